@@ -1,0 +1,133 @@
+using CadDrawing.EdgeResults;
+using CadDrawing.HiddenLines;
+using STA.Defaults;
+using STA.Geometries;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Namings;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CadDrawing
+{
+    /// <summary>
+    /// View of one connection detail. The detail is both the drawn part and the naming source.
+    /// </summary>
+    public class ConnectionDrawing : DrawingBase
+    {
+        private DetailBase az;
+        private DrawViewType ba;
+
+        public ConnectionDrawing(DetailBase assembly, DrawViewType viewtype) : base(assembly.Structure, assembly)
+        {
+            this.Detail = assembly;
+            this.AssemblyViewType = viewtype;
+           
+
+            // As in the assembly view, the reference point comes from CalculateViewDirections. For
+            // the Back, Side and Top views, the directions are taken from the detail's own axes.
+            switch (viewtype)
+            {
+                case DrawViewType.Back:
+                    CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
+                    FrontDirection = Detail.GetUcsAxis(2);
+                    UpDirection = Detail.GetUcsAxis(1).Mul(-1);
+                    RightDirection = Detail.GetUcsAxis(0);
+                    break;
+                case DrawViewType.Side:
+                    CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
+                    FrontDirection = Detail.GetUcsAxis(0);
+                    UpDirection = Detail.GetUcsAxis(1).Mul(-1);
+                    RightDirection = Detail.GetUcsAxis(2);
+                    break;
+                case DrawViewType.Top:
+                    CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
+                    FrontDirection = Detail.GetUcsAxis(1);
+                    UpDirection = Detail.GetUcsAxis(2);
+                    RightDirection = Detail.GetUcsAxis(0);
+                    break;
+                case DrawViewType.Axon:
+                    CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+
+        private void PrepareCut()
+        {
+            var parts = new IDrawingPart[] { Detail };
+
+            var strs = parts;
+            var cutinfo = GetCutInfo();
+
+            _ = Detail;
+        }
+
+        public DetailBase Detail { get => az; set => az = value; }
+        public DrawViewType AssemblyViewType { get => ba; set => ba = value; }
+
+        /// <summary>
+        /// Wraps the single detail so callers get the same array shape as other drawings.
+        /// </summary>
+        public override IDrawingPart[] GetDrawingPart()
+        {
+            return new IDrawingPart[] { Detail };
+        }
+
+        internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
+        {
+          
+            CalculateHiddenLine(new IDrawingPart[] { this.Detail }, iscalculatemultithread,out parteresult);
+        }
+
+        internal override void CreateAutoDimensionsInner()
+        {
+        }
+        HiddenLines.ViewInfo GetDefaultViewInfo(Vector3d e,Vector3d g,Vector3d o,Vector3d t)
+        {
+            HiddenLines.ViewInfo result;
+            if (DefaultObjects.Get("viewInfo", out result))
+            {
+                return result;
+            }
+            else
+            {
+                return new ViewInfo { Front = new Vector3d(0, 0, -1), Up = new Vector3d(0, 1, 0), Right = new Vector3d(1, 0, 0), Referencepoint = new Vector3d() };
+            }
+        }
+        /// <summary>
+        /// Merges the detail's own box with the combined boxes of all its parents, recursing up the
+        /// parent chain. The chain must not loop back on itself. The list always holds e's box, so
+        /// the result is never null.
+        /// </summary>
+        BoundingBox? GetCombinedBoundingBox(DetailBase e)
+        {
+            List<BoundingBox> lst=new List<BoundingBox>();
+            lst.Add(e.BoundingBox);
+            if (e.Parents!=null&&e.Parents.Length>0)
+            {
+                foreach (var v in e.Parents)
+                {
+                    var g = GetCombinedBoundingBox(v);
+                    if (g!=null)
+                    {
+                        lst.Add(g.Value);
+                    }
+                   
+                }
+            }
+            if (lst.Count>0)
+            {
+                return MergeBoundingBoxes(lst.ToArray());
+            }
+            return null;
+        }
+        BoundingBox MergeBoundingBoxes(BoundingBox[] e)
+        {
+            return BoundingBox.FromBoundingBoxes(e);
+        }
+    }
+}

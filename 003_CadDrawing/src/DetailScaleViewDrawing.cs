@@ -1,0 +1,99 @@
+using CadDrawing.EdgeResults;
+using CadDrawing.HiddenLines;
+using STA.Defaults;
+using STA.Geometries;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Namings;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CadDrawing
+{
+    /// <summary>
+    /// Enlarged view of a region of another drawing. It shares that drawing's directions, parts and
+    /// naming item.
+    /// </summary>
+    public class DetailScaleViewDrawing : DrawingBase
+    {
+
+        public DetailScaleViewDrawing(DrawingBase maindrawing, DrawingBound bound) : base(maindrawing.Structure, maindrawing.Namingitem)
+        {
+            MainDrawing = maindrawing;
+            // Registers as a child page of the main drawing. Deletion later uses MainDrawing as
+            // this view's dimension-list source.
+            MainDrawing.ChildPages.Add(this);
+            DetailBound = bound;
+            FrontDirection = maindrawing.FrontDirection;
+            UpDirection = maindrawing.UpDirection;
+            // The view is centred on the middle of the chosen region rather than on the main
+            // drawing's reference point.
+            PlaneReferencePoint = bound.MeanPoint;
+            RightDirection = maindrawing.RightDirection;
+        }
+
+        private DrawingBase bb;
+
+        public DrawingBase MainDrawing { get => bb; set => bb = value; }
+
+        public override IDrawingPart[] GetDrawingPart()
+        {
+            return MainDrawing.GetDrawingPart();
+        }
+
+        /// <summary>
+        /// The result is replaced only when the "viewinfo" default lookup succeeds. Otherwise the
+        /// previous parteresult stays. The looked-up value is then discarded in favour of a bound
+        /// built from the four corners.
+        /// </summary>
+        internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
+        {
+            var mainor= DetailBound;
+            var orgg= MainDrawing;
+            DetailBound = new DrawingBound(mainor.p1, mainor.p2, mainor.p3, mainor.p4, mainor.MeanPoint, mainor.ViewType);
+
+            HiddenLines.DrawingBound value;
+            if (DefaultObjects.Get("viewinfo", out value))
+            {
+                {
+                    List<Vector3d> vc = new List<Vector3d>();
+                    vc.Add(DetailBound.p1);
+                    vc.Add(DetailBound.p2);
+                    vc.Add(DetailBound.p3);
+                    vc.Add(DetailBound.p4);
+                    value = HiddenLines.DrawingBound.CreateFromPoints(vc);
+                }
+                // The main drawing computes its result inside this extended bound.
+                value.Extend(0.25);
+                HiddenLines.DrawingBound pnt = null;
+                parteresult = orgg.CalculateResult(value, iscalculatemultithread, out pnt);
+            }
+
+        }
+        /// <summary>
+        /// Clipped pieces come first, then every original result unchanged, so the output holds
+        /// between n and 2n items. A piece whose Clip returns null is dropped.
+        /// </summary>
+        public PartResult[] ClipResult(DrawingBound boundcurrent,params PartResult[] results)
+        {
+            List<PartResult> al = new List<PartResult>();
+            foreach (var v in results)
+            {
+               var g= v.Clip(boundcurrent);
+                if (g != null)
+                {
+                    al.Add(g);
+                }
+
+            }
+            al.AddRange(results);
+            return al.ToArray();
+        }
+
+        public override string DisplayName => "Detail Scale View";
+
+        internal override void CreateAutoDimensionsInner()
+        {
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using CadDrawing.CadEntities;
+using CadDrawing.DrawingConnectors;
+using CadDrawing.DrawingParts;
+using Drawing.Entities;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using WW.Cad.Base;
+using WW.Cad.Model;
+using WW.Math;
+
+namespace CadDrawing.DrawingPages
+{
+    /// <summary>
+    /// Abstract base for anything placed on a drawing page. Subclasses supply the bounds, the page
+    /// location, the DXF output and the entity rebuild.
+    /// </summary>
+    public abstract class PageElement : EntitiesContainer, IDrawableObject, ISelectable, IMoveObject, ICadObjectcs
+    {
+        public Ofset Margin;
+        public Ofset Padding;
+
+        public double minx; public double miny;
+        public double maxx; public double maxy;
+        public Vector2d Origin { get ; }
+        public Vector2d OfsetToPage { get; set ; }
+        public double Width { get; }
+        public double Height { get; }
+        public float Scale { get; set; }
+
+        public DrawingPage ParentPage;
+
+        protected float scale;
+
+        protected List<DrawingConnectorBase> connectorslist = new List<DrawingConnectorBase>();
+        public List<Part> drawingparts= new List<Part>(); 
+        /// <summary>
+        /// Builds a new array on each call, so callers can loop over it while connectors are added
+        /// or removed.
+        /// </summary>
+        public DrawingConnectorBase[] Connectors { get=>connectorslist.ToArray(); }   
+        /// <summary>
+        /// Duplicates are not filtered, so adding the same connector twice stores it twice.
+        /// </summary>
+        public void AddConnectors(params DrawingConnectorBase[] connectors) { foreach(var item in connectors) connectorslist.Add(item);  }
+        /// <summary>
+        /// List.Remove drops only the first match and ignores connectors that are not in the list.
+        /// </summary>
+        public void RemoveConnectors(params DrawingConnectorBase[] connectors) { foreach (var item in connectors) connectorslist.Remove(item); }
+
+        public abstract void CalculateBound();
+        public abstract void GetPageLocation(out double xmin, out double xmax, out double ymin, out double ymax);
+        public abstract void SaveDxf(DxfModel document, double scale);
+        public abstract void UpdateDrawingSimple();
+        public abstract void UpdateDrawingFull();
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode){ }
+        void ISelectable.DeSelectEntity() { }
+        private bool isselcted;
+        private bool isselectedmanuel;
+        bool ISelectable.Selected { get { return true; } set { } }
+        bool ISelectable.IsManuelSelected { get ; set ; }
+        object ISelectable.SelectedTag { get ; }
+        public MoveInfo MoveInfo { get; }
+        public abstract void CreateEntity();
+
+        public void Move(CopyOperations.CopyData data)
+        {
+        }
+        /// <summary>
+        /// Updates started from this element are routed to the page that owns it. This is null
+        /// until the element is on a page.
+        /// </summary>
+        public object GetParentUpdateObject()
+        {
+            return ParentPage;
+        }
+        
+        public MoveMode Mode { get; }
+        protected EntityGroup drawgrup;
+        public EntityGroup DrawingEntity { get => drawgrup;}
+        
+    }
+}

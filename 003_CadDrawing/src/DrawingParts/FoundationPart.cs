@@ -1,0 +1,18 @@
+using CadDrawing.AutomaticPositioner;
+using CadDrawing.EdgeResults;
+using Drawing;
+using Drawing.Entities;
+
+namespace CadDrawing.DrawingParts
+{
+    public class FoundationPart : Part
+    {
+        /// <summary>
+        /// Foundations never get a mark label.
+        /// </summary>
+        public override bool Ismarkable()
+        {
+            return false;
+        }
+    }
+}

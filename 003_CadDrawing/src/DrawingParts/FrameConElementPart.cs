@@ -1,0 +1,31 @@
+using CadDrawing.AutomaticPositioner;
+using CadDrawing.EdgeResults;
+using CadDrawing.HiddenLines;
+using Drawing;
+using Drawing.Entities;
+using STA.Drawing3;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace CadDrawing.DrawingParts
+{
+    public class FrameConElementPart : PartFrameBase
+    {
+        /// <summary>
+        /// Null whenever the main part is not a Frame, because the as cast does not throw.
+        /// </summary>
+        public override Frame FrameST => this.MainPart as Frame;
+
+        /// <summary>
+        /// These frame connection parts are never marked.
+        /// </summary>
+        public override bool Ismarkable()
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using CadDrawing.AutomaticPositioner;
+using CadDrawing.EdgeResults;
+using CadDrawing.FrameSpliting;
+using CadDrawing.HiddenLines;
+using STA.Geometries;
+using ZENTEZO.Graphics;
+using STA.Settings;
+using ZENTEZO.Structures.Enums;
+using ZENTEZO.Structures.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Namings;
+using System.Runtime.CompilerServices;
+namespace CadDrawing.DrawingParts
+{
+    /// <summary>
+    /// A named grid placed in a drawing, given by two points and a grid type.
+    /// </summary>
+    public class GridInfo
+    {
+        /// <summary>
+        /// firstpoint and secontpoint locate the grid. name and type are also exposed through the
+        /// matching properties.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public GridInfo(string name, Vector3d firstpoint, Vector3d secontpoint, GridType type)
+        {
+        }
+
+        public GridType GridType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(GridType);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        public string Name
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(string);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        private GridType gridtype;
+        private string name;
+    }
+}

@@ -1,0 +1,52 @@
+using CadDrawing.AutomaticPositioner;
+using CadDrawing.EdgeResults;
+using CadDrawing.Snaps;
+using Drawing.Entities;
+using Drawing.Entities.LinedEntities;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Frames;
+using System.Runtime.CompilerServices;
+using WW.Cad.Model.Tables;
+using ConcreteAnalysis.Rebars;
+using ZENTEZO.Structures.ConcreteRebar;
+
+namespace CadDrawing.DrawingParts
+{
+    public class PlatePart : Part
+    {
+        public PartPlate Plate
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return null; }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Ismarkable()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CalculateMainDirection(out Vector3d v1, out Vector3d v2, out Vector3d v3)
+        {
+            // Plate is read once into a local, so its getter runs only a single time.
+            var plate = Plate;
+            CalculatePlateMainDirection(plate, out v1, out v2, out v3);
+            return true;
+        }
+
+        /// <summary>
+        /// Static, so plate axes can be computed from any PartPlate without a PlatePart. The third
+        /// output is the plate normal.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CalculatePlateMainDirection(PartPlate plate, out Vector3d v1, out Vector3d v2, out Vector3d normal)
+        {
+            v1 = default(Vector3d);
+            v2 = default(Vector3d);
+            normal = default(Vector3d);
+        }
+    }
+
+}

@@ -1,0 +1,189 @@
+using Drawing.Entities;
+using Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Graphics;
+using System;
+using System.Collections.Generic;
+
+namespace CadDrawing.Tables
+{
+    /// <summary>
+    /// Base for drawn tables. Subclasses set rows and columns in Precreate and fill cells in
+    /// UpdateTableInner.
+    /// </summary>
+    public abstract class Table:DrawingPacking.ArrangableElement,Drawing.Entities.IDrawableObject,Drawing.Entities.ISelectable
+    {
+        public bool IsEnable;
+        DrawingPages.DrawingPage page;
+        TableAlingVertical vertaling;
+        TableAlingHorizontal horaling;
+
+
+
+        public List<Row> rows;
+        public List<Column> columns;
+
+        protected List<Cell> cellslist; 
+        protected EntityGroup drawing;
+
+        /// <summary>
+        /// Precreate is called here, before the bodies of derived constructors run. Overrides must
+        /// not rely on anything those bodies set.
+        /// </summary>
+        public Table(DrawingPages.DrawingPage page)
+        {
+            this.page = page;
+            cellslist = new List<Cell>();
+            drawing = new EntityGroup();
+
+            Precreate();
+
+
+
+        }
+        public Table(DrawingPages.DrawingPage page,TableAlingVertical veraling,TableAlingHorizontal horaling)
+        {
+            this.page = page;
+            cellslist = new List<Cell>();
+            drawing = new EntityGroup();
+
+            vertaling = veraling;
+            this.horaling = horaling;
+
+            Precreate();
+
+
+
+        }
+
+        protected virtual void Precreate()
+        {
+
+        }
+        public DrawingPages.DrawingPage Page { get => page; set => page = value; }
+        public TableAlingVertical VerticalAling { get => vertaling; set => vertaling = value; }
+        public TableAlingHorizontal HorizontalAling { get => horaling; set => horaling = value; }
+
+        public void Calculateorigin( )
+        {
+
+        }
+        
+        /// <summary>
+        /// Clears entities and cells, refills both through UpdateTableInner, then draws every cell.
+        /// </summary>
+        public void UpdateTable()
+        {
+
+            isselected = false;
+
+            drawing.Entities.Clear();
+            cellslist.Clear();
+            UpdateTableInner();
+            EntityGroup en = new EntityGroup();
+            foreach (var cell in cellslist)
+                foreach (var drawing in cell.DrawCell())
+            en.Entities.Add(drawing);
+
+
+            foreach (var x in drawing.Entities)
+            {
+                if (x.EntityDescription == null)
+                    drawing.Entities.Add(x);
+            }
+            // Cell entities are placed after those the subclass added.
+            drawing.Entities.AddRange(en);
+         
+            CreateEntity();
+
+
+
+
+        }
+        protected abstract void UpdateTableInner();
+
+
+
+        /// <summary>
+        /// Sum of column widths. For example, MaterialListTable's scaled widths.
+        /// </summary>
+        public int GetWidth()
+        {
+            int val=0;
+            foreach (Column column in columns)
+                val += column.Width;
+            return val;
+        }
+        /// <summary>
+        /// Sum of row heights. For example, 5 × 300 = 1500.
+        /// </summary>
+        public int GetHeight()
+        {
+            int val = 0;
+            foreach (Row row in rows)
+                val += row.Height;
+            return val;
+        }
+
+
+
+        /// <summary>
+        /// A new row or column has size 0 until it is set.
+        /// </summary>
+        public void AddRow()
+        {
+            rows.Add(new Row());
+        }
+        public void AddColumn()
+        {
+            columns.Add(new Column());
+        }
+        public void AddColumn(int count)
+        {
+            for (int i = 0; i < count; i++)
+                AddColumn();
+        }
+        /// <summary>
+        /// Throws on a repeated row and column. Cells before the duplicate in the same call stay
+        /// added.
+        /// </summary>
+        public void AddCell(params Cell[] cells)
+        {
+            foreach (var item in cells)
+                if (cellslist.Find(k => (k.Row == item.Row && k.Column == item.Column)) == null)
+                    cellslist.Add(item);
+                else
+                    throw new System.Exception("This cell already added");
+        }
+        public void CreateEntity()
+        {
+
+        }
+        public EntityGroup DrawingEntity { 
+         get {
+                return drawing;
+              
+            }
+        }
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode)
+        {
+        }
+
+        void ISelectable.DeSelectEntity()
+        {
+           
+        }
+
+        bool isselected;
+
+        bool ISelectable.Selected { get => isselected;
+            set => isselected =value; }
+
+        bool ismanuelselected;
+
+        bool ISelectable.IsManuelSelected { get => ismanuelselected;
+            set => ismanuelselected = value; }
+
+        object ISelectable.SelectedTag { get => drawing.Entities; }
+    }
+
+}

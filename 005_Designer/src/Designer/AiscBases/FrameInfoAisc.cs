@@ -1,0 +1,57 @@
+namespace Designer.AiscBases;
+
+using Designer.Calculator.Set;
+using Designer.DesignMethod;
+using Designer.Infos;
+using Designer.SteelSectionResults;
+
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations.User;
+using ZENTEZO.FiniteElements.States;
+using STA.Maths;
+using ZENTEZO.Structures.Loads.Iternal_Utility.Infos;
+using ZENTEZO.Structures.Sections.Basics;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Lines.Basics;
+using ZENTEZO.Structures.StructureElements.Members;
+using ZENTEZO.Structures.Sections.Shapes.Sectors;
+using STA.Maths.LowLevel;
+using ZENTEZO.Structures.Materials;
+using STA.BestElements.Buckling;
+
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.States.FEState;
+
+/// <summary>
+/// Holds one frame and one load combination for the AISC checks.
+/// </summary>
+public class FrameInfoAisc
+{
+	private ZENTEZO.Structures.StructureElements.Frames.Frame fr;
+	private Designer.Infos.SteelFrameTestLocation[] allinfos;
+
+    /// <summary>
+    /// Only the Frame and Combination properties are set. The private fr and allinfos fields are
+    /// separate storage and are not touched. AllInfos stays null until it is assigned.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public FrameInfoAisc(ZENTEZO.Structures.StructureElements.Frames.Frame frame, LoadCombination combination)
+	{
+        this.Frame = frame;
+        Combination = combination;
+	}
+
+	/// <summary>
+	/// create is virtual and may be overridden.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual void create(float[] controlpos, AnalysisInfo[] analysisinfos,
+		SectionInfo[] sectioninfos)
+	{
+	}
+
+	public LoadCombination Combination { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+	public ZENTEZO.Structures.StructureElements.Frames.Frame Frame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+	public SteelFrameTestLocation[] AllInfos { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+}

@@ -1,0 +1,88 @@
+using Drawing;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.DesingCodes.Bucklinglength;
+using ZENTEZO.Structures.DesingCodes.LibManager;
+using ZENTEZO.Structures.DesingCodes.Steels;
+using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
+using ZENTEZO.Structures.FrameSystems;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.ProProperties;
+using ZENTEZO.Structures.Sections;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+
+
+namespace Designer.EarthQuake.Braces
+{
+    public partial class BagKirisRegion
+    {
+
+        public BagKirisRegion(Vector3d start, Vector3d end)
+        {
+            this.start = start;
+            this.end = end;
+
+
+        }
+
+ 
+
+		public string BerkitmeAralıkString {
+			get { return null;  
+			}}
+
+
+		public double? BerkitmeLevhaAralığı { get; set; }
+		public bool IsBerkitmeLevhaYeterli { get { return true; } set { } }
+
+		/// <summary>
+		/// For a non-beam frame, distances are measured along Y; for a beam, the end nearer start
+		/// in XZ is used as the origin.
+		/// </summary>
+		public void CalculateRelativedist(Frame frame, out double startrel,out double endrel)
+		{
+
+			if(frame.IsBeam==false)
+			{
+				startrel = frame.Start.Y-   start.y;
+                endrel =   end.y-frame.Start.Y;
+			}
+			else
+			{
+                Vector3d start0;
+                Vector3d align;
+
+                // When the frame's start is farther from this region's start, its end becomes the
+                // origin and the region's end is the alignment target.
+                if (frame.StartVector.DistanceToXZ(start)> frame.EndVector.DistanceToXZ(start)) {
+                    start0 = frame.End.ToVector3d();
+                    align = this.end;
+                }
+                else
+                {
+                    start0 = ((Frame)frame).Start.ToVector3d();
+                    align = this.start;
+                }
+
+                      startrel =Distance(out var lineBerkitmeBaslangic1,  start0, align);
+
+
+				// Measured to end on both branches.
+				endrel = Distance(out var lineBerkitmeBaslangic0,start0, end);
+
+            }
+
+            
+        }
+
+
+		public double Calculate_e()
+		{
+			return 0;
+		}
+
+    }
+}

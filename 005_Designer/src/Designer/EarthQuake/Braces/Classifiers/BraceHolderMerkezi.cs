@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures;
+using MatrixMN.Structures;
+using STA.LoadGenerators.Seismics.ResultBases;
+using STA.Defines;
+using STA.AnalysisBases;
+using STA.Geometry;
+using STA.Loads;
+using STA;
+using STA.Generals;
+using ZENTEZO.Numerics;
+using ZENTEZO.Numerics.Matrixes;
+using ZENTEZO.Numerics.MathProcess;
+using STA.Decleares;
+using STA.CrossSections;
+using STA.Sections;
+using STA.Loads.LoadCombinations;
+using Drawing = System.Drawing;
+using Color = ZENTEZO.Structures.Color;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.FrameSystems;
+using ZENTEZO.Structures.StructureElements.Frames.Connections;
+using ZENTEZO.Structures.FiniteElements.Sections;
+using ZENTEZO.Structures.FiniteElements.Sections.ProfileBases;
+using ZENTEZO.Structures.FiniteElements.Sections.SectionGenerator.SlaeedProcess;
+using STA.StructuralProcesses.WindGenerator;
+
+namespace Designer.EarthQuake.Braces.Classifiers
+{
+    /// <summary>
+    /// Groups the braces of one seismic bracing set with the columns on each side and the beams
+    /// they connect to.
+    /// </summary>
+    class BraceHolderMerkezi
+    {
+        /// <summary>
+        /// Starts false and is not changed by any code in this class.
+        /// </summary>
+        public bool isdelete = false;
+
+        /// <summary>
+        /// Not created here; it must be assigned before the first call that adds a brace, or the
+        /// add will throw.
+        /// </summary>
+        public List<SteelBeam> braces;
+
+        public Column[] Column1;
+
+        public Column[] Column2;
+
+        public List<Beam> connectedbeams;
+
+        /// <summary>
+        /// Only appends the brace; the column groups passed in are not read here, and adding the
+        /// same brace twice stores it twice.
+        /// </summary>
+        public void Prosesles(SteelBeam brace, Dictionary<Column, FrameSystem<SteelColumn>> columnGroups)
+        {
+            braces.Add(brace);
+        }
+
+        internal void Prosesles(Beam beam)
+        {
+        }
+
+        internal void Prosesles(SteelBeam brace)
+        {
+        }
+
+        internal bool Prosesle()
+        {
+            return true;
+        }
+
+        private List<Frame> GetFramesByType(BraceSesimicType braceType)
+        {
+            return null;
+        }
+
+        internal void Process()
+        {
+        }
+
+        /// <summary>
+        /// Always reports true as written, whatever holder or brace type is passed.
+        /// </summary>
+        internal bool Prosesle(BraceHolderMerkezi holder, BraceSesimicType bracetype)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Static, so it works from the brace alone without a holder; it returns null as written.
+        /// </summary>
+        internal static List<SteelBeam> GetBraceChain(SteelBeam brace)
+        {
+            return null;
+        }
+
+        private static void CollectBraces(List<SteelBeam> list, SteelBeam brace, bool beforeflag)
+        {
+        }
+
+        private Column[] FindColumns()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Always true as written, so every holder compared here counts as having the same braces.
+        /// </summary>
+        private bool IsSameBraces(BraceHolderMerkezi holder)
+        {
+            return true;
+        }
+
+        private bool IsRelatedColumn(Column column, BraceHolderMerkezi holder)
+        {
+            return true;
+        }
+
+        private void MergeColumns(BraceHolderMerkezi holder)
+        {
+        }
+
+        private void MergeBraces(BraceHolderMerkezi holder)
+        {
+        }
+
+        private void MergeConnectedBeams(BraceHolderMerkezi holder)
+        {
+        }
+
+        /// <summary>
+        /// Returns null as written; callers must check for null before using the result.
+        /// </summary>
+        public BraceMerkezi CreateBrace()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+using static Designer.CalculateErrorStatic;
+using static Designer.HelpTypes;
+using BinarySaver;
+using static Analitik.Statistik;
+using ZENTEZO.Structures;
+using Designer.Steel;
+using System.Runtime.CompilerServices;
+
+namespace Designer.EarthQuake
+{
+    public class EarthquakeCalculator
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Calculate(Designer.Steel.SteelFrameDesigner[] designers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Initialize()
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using BinarySaver;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.CalculationReport;
+using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using CalculationReportTables;
+using Designer;
+using Designer.Steel;
+using static Designer.HelpTypes;
+using ZENTEZO.Structures.CalculationReport.Tables;
+using static Designer.HelpTypes;
+using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake;
+
+namespace Designer.EarthQuake.Enkesit
+{
+    public class EnKesitKosuluKontrol2007
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Calculate(SteelFrameDesigner framedesigner)
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static double CaHesapla(SteelFrameDesigner designer)
+        {
+            return 0;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void Uygula(double ca, SteelFrameDesigner designer)
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static EnkesitKosuluBase filldata_2017(Frame frame, SectionDesigner.GeometricSection section, double Ca)
+        {
+            // A standard profile is checked using half the height and half the width of the
+            // section, e.g. ht 300 and bt 150 become 150 and 75. Any other material value falls to
+            // the built-up branch. Ag is passed scaled by 100, so Ag 12.5 arrives as 1250.
+            return (SteelSection)frame.Section.sectionmodal.Metarial ==SteelSection.Steel_StandardProfil?StandartProfilKosulu(frame, section.CMZd, section.ht / 2, section.CaMN, section.bt /2, Ca): YapmaProfilKosulu(frame, Ca, section.bt, section.tf, section.ht, section.tw, section.Ag * 100);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static EnkesitKosulu StandartProfilKosulu(Frame frame, float cmzd, float yariYukseklik, float camn, float yariGenislik, double ca)
+        {
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static EnkesitKosulu YapmaProfilKosulu(Frame frame, double ca, float bt, float tf, float ht, float tw, double alan)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using BinarySaver;
+using static Designer.HelpTypes;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.SectionMaterials;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
+using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
+using System.Runtime.CompilerServices;
+
+namespace Designer.EarthQuake.Enkesit
+{
+    /// <summary>
+    /// Shared saved base for the cross-section results. GerekliDeğil marks a member that is exempt;
+    /// Ca and Nmax hold the axial-load inputs.
+    /// </summary>
+    public abstract class EnkesitKosuluBase : SaveObjeBase
+    {
+        public bool GerekliDeğil;
+        public float Ca;
+        public double Nmax;
+
+        /// <summary>
+        /// Each derived result decides on its own whether its condition holds.
+        /// </summary>
+        public abstract bool EnkesitKoşuluSağlandı { get; }
+        public abstract float GetSafeRatio();
+    }
+}

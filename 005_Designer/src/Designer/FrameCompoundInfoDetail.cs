@@ -1,0 +1,39 @@
+using Designer;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+
+
+
+using ZENTEZO.Structures.Connections.ConnectionParts.Base;
+using Designer.Steel.Connections;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Members;
+using ZENTEZO.Structures.Utilities.Geometry;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Numerics;
+using Designer.Steel.Members;
+
+using ZENTEZO.Structures.Connections.ConnectionParts;
+
+using CoreApi.Report;
+namespace Designer
+{
+    /// <summary>
+    /// Holds the compound-section data worked out for one frame.
+    /// </summary>
+    public class FrameCompoundInfoDetail
+    {
+        float CompoundElement_a_dist;
+        private void CalculateCompoundInfo(Frame Frame)
+        {
+
+
+
+
+        }
+
+        public FrameCompoundInfoDetail() { }
+    
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.FiniteElements;
+using SectionDesigner;
+using STA.Settings;
+using CoreApi.AutoSaving;
+using STA;
+using STA.Settings.SectionProfileOptions;
+using ZENTEZO.Structures;
+using System.Runtime.CompilerServices;
+using CoreApi.Design;
+
+
+namespace Designer.Infos
+{
+    /// <summary>
+    /// Section values for design checks, filled from the material and geometric section by Create.
+    /// Fields marked [NonSerialized] are not stored with the saved object and stay at zero until
+    /// Create runs again.
+    /// </summary>
+    public class SectionInfo : AutoSavable
+    {
+        public CastellatedSectionInfo PetekKesitInfo;
+        internal CraneRunwayInfo CraneRunwayInfo;
+        public bool IsSymetricAbout2, IsSymetricAbout3;
+        public float mascenterx, mascentery;
+        public double WelB2, WelT2, WelL3, WelR3;
+        [NonSerialized] FrameMaterial malzeme;
+        [NonSerialized] double i2_p;
+        [NonSerialized] double i3_p;
+        [NonSerialized] double A_p;
+        [NonSerialized] double Anet_p;
+        [NonSerialized] double Av2_p;
+        [NonSerialized] double Av3_p;
+        [NonSerialized] double I1_p;
+        /// <summary>
+        /// Unlike the other section values, cw has no [NonSerialized] mark, so it is saved with the
+        /// object.
+        /// </summary>
+        double cw;
+        [NonSerialized] double I2_p;
+        [NonSerialized] double I3_p;
+        [NonSerialized] double Wp2_p;
+        [NonSerialized] double Wp3_p;
+        [NonSerialized] double We2_p;
+        [NonSerialized] double We3_p;
+        [NonSerialized] MaterialFE fematerial;
+        [NonSerialized] GeometricSection geometricsection;
+
+        public void Create(Frame fr)
+        {
+            // The frame and its SectionInfo must be non-null; the frame's local-buckling option is
+            // used when it has calculation arguments.
+            Initialize(fr, fr.Material, fr.SectionInfo.GeometricSection);
+        }
+        
+        public void Create(FrameMaterial malzeme, GeometricSection geosection)
+        {
+            // With no frame, the elastic moduli are always computed with
+            // DesignOption.NoDesignOption.
+            Initialize(null, malzeme, geosection);
+        }
+        void Initialize(Frame frame, FrameMaterial material, GeometricSection section)
+        {
+            malzeme = material;
+            geometricsection = section;
+            // A null section leaves earlier section values unchanged, but the material is still
+            // replaced.
+            if (geometricsection != null)
+            {
+                // SideOption.Right always fills the axis-2 values and SideOption.Left the axis-3
+                // values.
+                i2 = geometricsection.Section.EtaleletYaricapi((int)SideOption.Right);
+                i3 = geometricsection.Section.EtaleletYaricapi((int)SideOption.Left);
+                A = geometricsection.Section.KesitAlani;
+                Av2 = geometricsection.Section.CesitAlani((int)SideOption.Right);
+                Av3 = geometricsection.Section.CesitAlani((int)SideOption.Left);
+                I1 = geometricsection.Section.CTor;
+                I2 = geometricsection.Section.EtaleletMoment((int)SideOption.Right);
+                I3 = geometricsection.Section.EtaleletMoment((int)SideOption.Left);
+                if (frame != null && frame.TECalculationArguments != null)
+                {
+                    We2 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Right, frame.TECalculationArguments.LocalBucklingCalculationOption);
+                    We3 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Left, frame.TECalculationArguments.LocalBucklingCalculationOption);
+                }
+                else
+                {
+                    We2 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Right, DesignOption.NoDesignOption);
+                    We3 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Left, DesignOption.NoDesignOption);
+                }
+                Cw = geometricsection.Section.CW;
+            }
+        }
+        /// <summary>
+        /// Right returns i2; every other side, not only Left, returns i3.
+        /// </summary>
+        public double GetAtaletYarıçapı(SideOption side)
+        {
+            if (side == SideOption.Right)
+                return i2;
+            return i3;
+        }
+        public bool ISDoubleSymetric => true;
+        public bool ISNoneSymetric => true;
+
+        public MaterialFE FeMaterial { get => fematerial; set => fematerial = value; }
+        public GeometricSection GeometricSection { get => geometricsection; set => geometricsection = value; }
+        public FrameMaterial Malzeme { get => malzeme; set => malzeme = value; }
+        public double i2 { get => i2_p; set => i2_p = value; }
+        public double i3 { get => i3_p; set => i3_p = value; }
+        public double A { get => A_p; set => A_p = value; }
+        public double Anet { get => Anet_p; set => Anet_p = value; }
+        public double Av2 { get => Av2_p; set => Av2_p = value; }
+        public double Av3 { get => Av3_p; set => Av3_p = value; }
+        public double I1 { get => I1_p; set => I1_p = value; }
+        public double Cw { get => cw; set => cw = value; }
+        public double I2 { get => I2_p; set => I2_p = value; }
+        public double I3 { get => I3_p; set => I3_p = value; }
+        public double Wp2 { get => Wp2_p; set => Wp2_p = value; }
+        public double Wp3 { get => Wp3_p; set => Wp3_p = value; }
+        public double We2 { get => We2_p; set => We2_p = value; }
+        public double We3 { get => We3_p; set => We3_p = value; }
+
+        public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
+    }
+
+}

@@ -1,0 +1,18 @@
+using SectionDesigner;
+using ZENTEZO.Structures.Materials;
+using static CoreApi.Design.SectionClass;
+
+namespace Designer.Steel.AiscBases;
+
+/// <summary>
+/// The geometric section may be null, so classification must handle a missing section.
+/// </summary>
+public class SectionClassifierAisc
+{
+    // Methods ........................................................ Methods 
+    #region    Methods
+
+    public static AiscSectionClass CalculateSectionType(GeometricSection? GeometricSection, FrameMaterial material)
+    {return default;}
+    #endregion Methods
+}

@@ -1,0 +1,114 @@
+using ST4;
+using Designer.Steel.Members;
+using STA;
+using STA.Geometry;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.DesingCodes.BoltBases;
+using ZENTEZO.Structures.DesingCodes.NormBases.Lambdas;
+using ZENTEZO.Structures.DesingCodes.ResultBases;
+using ZENTEZO.Structures.Members;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using static System.Runtime.CompilerServices.MethodImplOptions;
+using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
+using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
+using ZENTEZO.Structures.DesingCodes.NormBases.Gaps;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.Atachments;
+using ZENTEZO.Structures.FiniteElements.Loads.CrossSection;
+using ZENTEZO.Structures.FiniteElements.Loads;
+using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.Drawings;
+
+namespace Designer.Steel.Connections.Bolts
+{
+    /// <summary>
+    /// Cıvata hesaplarını yapar.
+    /// </summary>
+    public class BoltDesigner : DesignResultContainer
+    {
+        /// <summary>
+        /// Cıvata tasarımı yapan nesneyi oluşturur.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        internal BoltDesigner()
+        {
+        }
+        /// <summary>
+        /// Cıvata tasarımı yapan nesneyi oluşturur.
+        /// </summary>
+        /// <param name="bolt">Tasarımda kullanılacak Cıvata</param>
+		[MethodImpl(NoInlining)]
+        public BoltDesigner(BoltConnector bolt)
+        {
+            // Stores the bolt given. The internal constructor leaves it unset.
+            Bolt = bolt;
+        }
+        /// <summary>
+        /// Yük kombinasyonu
+        /// </summary>
+        public LoadCombination Kombination { get; set; }
+        /// <summary>
+        /// En elverişsiz sonuç hesaplanır.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public void Calculate(LoadCombination combination, double[] forces)
+        {
+            var analiz = new BoltAnalysisInfo();
+            // Tension maps to Pozitive; any other MemberEffect maps to Negative.
+            analiz.AxialDir = combination.MemberEffect == MemberEffect.Tension ? AxialDir.Pozitive : AxialDir.Negative;
+            BoltResult result = default;
+            // Shear is the only check run per combination. Its outcome arrives only through the
+            // ref result.
+            CalculateShear(analiz, forces, ref result);
+            // The list is created on the first call, and every combination appends one result.
+            if (Results == null) Results = new List<BoltResult>();
+            Results.Add(result);
+        }
+        /// <summary>
+        /// Kesmeyi hesaplar
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public static void CalculateShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
+        {
+            // EN 1993-1-8:2005 and any code not listed go to Eurocode 3. AISC 360-16 LRFD and ASD
+            // both go to the AISC method, so they share one routine.
+            switch (info.Bolt.Projeler.Options.YonetmelikTuru)
+            {
+                // C# matches cases regardless of order, so default listed first still only catches
+                // codes not named below.
+                default: CalculateShear_ec3(info, forces, ref result); break;
+                case YonetmelikTipi.EN1993_1_8_2005: CalculateShear_ec3(info, forces, ref result); break;
+                case YonetmelikTipi.AISC_360_16_LRFD: CalculateShear_aisc(info, forces, ref result); break;
+                case YonetmelikTipi.AISC_360_16_ASD: CalculateShear_aisc(info, forces, ref result); break;
+            }
+        }
+        /// <summary>
+        /// Eurocode 3 standardına göre Kesme dayanımı hesaplanır.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public static void CalculateShear_ec3(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
+        {
+            // result is replaced by a new BoltResult built from info, so any value passed in by
+            // ref is discarded.
+            result = new BoltResult(info);
+        }
+        /// <summary>
+        /// AISC standardına göre Kesme dayanımı hesaplanır.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public static void CalculateShear_aisc(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
+         {
+            // As in the Eurocode branch, the incoming result is overwritten with one built from
+            // info.
+            result = new BoltResult(info);
+        }
+        /// <summary>
+        /// Returns true for every instance, independent of Results.
+        /// </summary>
+        public override bool IsYeterli { [MethodImpl(NoInlining)] get => true; }
+    }
+}

@@ -1,0 +1,33 @@
+using Designer.Steel.Connections.Welds;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Graphics;
+using STA.Mathematics;
+using STA.Limits.Connections;
+using STA.Limits.Connections.Plates;
+using STA.Limits.Connections.Bolts;
+using STA.Limits.Connections.Base;
+using STA.Limits.Base;
+using STA.Limits.Beams;
+using ZENTEZO.Structures.Connections.Fasteners.PartConnectors;
+using System.Runtime.CompilerServices;
+
+namespace Designer.Steel.Connections.Cuts
+{
+    /// <summary>
+    /// Geometry helpers used by the net section and block shear finders.
+    /// </summary>
+    public static class Helper
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool splitinner(Vector2d[] edgebaş, Vector2d[] edgeson, Vector2d dir, Vector2d otherdir, double start, double end, double otherpos, ref Vector2d basres, ref Vector2d sonres)
+        {
+            return true;
+        }
+
+
+
+    }
+}

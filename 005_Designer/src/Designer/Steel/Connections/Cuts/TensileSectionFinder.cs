@@ -1,0 +1,66 @@
+using Designer.Steel.Connections.Cuts;
+using Designer.Steel.Connections.Welds;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.Collections.Generic;
+using ZENTEZO.Graphics;
+using STA.Mathematics;
+using STA.Limits.Connections;
+using STA.Limits.Connections.Plates;
+using STA.Limits.Connections.Bolts;
+using STA.Limits.Connections.Base;
+using STA.Limits.Base;
+using System.Runtime.CompilerServices;
+using Designer.Limits.SteelLimits;
+
+namespace Designer.Steel.Connections.Cuts
+{
+    /// <summary>
+    /// Finds net section rupture data for tension and shear along a given test direction.
+    /// </summary>
+    public static class TensileSectionFinder
+    {
+
+        /// <summary>
+        /// Kırılmadaki ikinci terimi hesaplar.
+        /// </summary>
+        public static RuptureInfo CalculateTensileRupture(IDrawingPart part, Vector3d testdir)
+        {
+            return default(RuptureInfo);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static RuptureInfo CalculateShearRupture(IDrawingPart part, Vector3d testdir)
+        {
+           return default(RuptureInfo);
+        }
+
+        #region plate icin tekil fonksiyonlar
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static RuptureInfo CalculateRuptureInfo(PartPlate plate, Vector3d testdir)
+        {
+            return default(RuptureInfo);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static RuptureInfo testlocation(double testloc, Vector2d[] baş, Vector2d[] son, float thickness, SingleHoleInfo[] infos)
+        {
+           return default(RuptureInfo);
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void addx(List<double> list, double testloc_x)
+        {
+           
+        }
+
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,60 @@
+using Drawing.Drawers;
+using Drawing.Entities;
+using Drawing.Visuals.Frames;
+using STA;
+using STA.Geometry;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.LoadBases;
+using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
+using ZENTEZO.Structures.DesingCodes.NormBases.Gaps;
+using ZENTEZO.Structures.DesingCodes.NormBases.Lambdas;
+using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
+using ZENTEZO.Structures.DesingCodes.ResultBases;
+using ZENTEZO.Structures.Members;
+using ZENTEZO.Structures.Members.PanelZones;
+using ZENTEZO.Structures.Sections;
+using System.Runtime.CompilerServices;
+using static System.Runtime.CompilerServices.MethodImplOptions;
+using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.Connections.ConnectionParts.Atachments;
+using System.ComponentModel;
+using ZENTEZO.Structures.Drawings;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.BaseStiffeners;
+using ZENTEZO.Structures.Connections.ConnectionParts.Atachments.Stiffeners;
+using ZENTEZO.Structures.DesingCodes.NormBases.HazirlikYontemleris;
+
+namespace Designer.Steel.Connections.Parts
+{
+    /// <summary>
+    /// Plate checks. Results are kept through DesignResultContainer, as with the weld and bolt
+    /// designers. The internal parameterless constructor means only this assembly can create one
+    /// without a plate.
+    /// </summary>
+    public class PlateDesigner : DesignResultContainer
+    {
+        /// <summary>
+        /// Levha tasarımı yapan nesneyi oluşturur.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        internal PlateDesigner()
+        {
+        }
+        /// <summary>
+        /// Levha tasarımı yapan nesneyi oluşturur.
+        /// </summary>
+        /// <param name="plate">Levha</param>
+        [MethodImpl(NoInlining)]
+        public PlateDesigner(PartPlate plate)
+        {
+        }
+        /// <summary>
+        /// Reports the plate as adequate for every instance, whatever results are stored.
+        /// </summary>
+        public override bool IsYeterli { [MethodImpl(NoInlining)] get => true; }
+    }
+}

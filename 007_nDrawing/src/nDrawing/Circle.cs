@@ -1,0 +1,102 @@
+using Genel;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace nDrawing
+{
+    /// <summary>
+    /// Serializable; Arc derives from it and inherits R.
+    /// </summary>
+    [System.Serializable]
+    public class Circle : Entity
+    {
+        /// <summary>
+        /// Radius in drawing units; nothing here guards against zero or negative values.
+        /// </summary>
+        public double R;
+        public override DrwngEnts MyType { get; }
+        public override Vec2[] Bounds()
+        {
+            // Null from both Bounds overloads, so circles add nothing to drawing extents.
+            return null;
+        }
+        public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
+        {
+            return null;
+        }
+        public override bool ToGraphics(Graphics g)
+        {
+            // Always true without drawing.
+            return true;
+        }
+        public override List<Vec2[]> ToLines()
+        {
+            // ToLines, ToPoints and LineRepresent all return null instead of approximating
+            // segments.
+            return null;
+        }
+        public override List<Vec2> ToPoints()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Arc hides this with new, so which version runs depends on the static type of the
+        /// reference.
+        /// </summary>
+        public List<Vec2> LineRepresent()
+        {
+            return null;
+        }
+        public override string ToString()
+        {
+            return null;
+        }
+        public override void CarbonCopy(DrawingBase targetdrawing)
+        {
+        }
+        public override void CarbonCopy(DrawingFormats targetdrawing, AllEntityCollections AEC)
+        {
+        }
+        public override void CarbonCopy(Entity target, DrawingFormats targetdrawing)
+        {
+        }
+        public override void CarbonCopy(Entity target)
+        {
+        }
+        public override void CarbonCopy(Entity target, double dX, double dY)
+        {
+        }
+        public override Entity CopyTo(Vec2 Delta)
+        {
+            // Both CopyTo overloads return null whatever the offset.
+            return null;
+        }
+        public override Entity CopyTo(double dX, double dY)
+        {
+            return null;
+        }
+        /// <summary>
+        /// Scale, Move and Rotate leave R and position unchanged.
+        /// </summary>
+        public override void Scale(double Xo, double Yo, double Factor)
+        {
+        }
+        public override void Move(double dX, double dY)
+        {
+        }
+        public override void Rotate(double CentX, double CentY, double AngInRad)
+        {
+        }
+        public override bool SelectWin(Vec2[] SelectRectangle, bool InsideSelectionWin)
+        {
+            // Always true, inside or crossing.
+            return true;
+        }
+        public override SelectCommand Select(Vec2[] SelectRectangle, SelectCommand Command, bool CrossingSelectionOK)
+        {
+            // Default SelectCommand for every input.
+            return default;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using Genel;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace nDrawing
+{
+    /// <summary>
+    /// Serializable so a line is kept with the drawing it belongs to.
+    /// </summary>
+    [System.Serializable]
+    public class Line : Entity
+    {
+        public override DrwngEnts MyType { get; }
+        public override Vec2[] Bounds()
+        {
+            // Always null; code merging extents must not assume an array of corners.
+            return null;
+        }
+        public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
+        {
+            // The DirX/DirY overload also returns null, so oriented extents give nothing either.
+            return null;
+        }
+        public override bool ToGraphics(Graphics g)
+        {
+            // Always returns true, so a caller cannot tell from the result whether anything was
+            // drawn.
+            return true;
+        }
+        public override string ToString()
+        {
+            return null;
+        }
+        public override Entity CopyTo(double dX, double dY)
+        {
+            // Returns null for any offset, including zero.
+            return null;
+        }
+        public override void CarbonCopy(DrawingFormats targetdrawing, AllEntityCollections AEC)
+        {
+        }
+        public override void CarbonCopy(DrawingBase targetdrawing)
+        {
+        }
+        public override void CarbonCopy(Entity target, DrawingFormats targetdrawing)
+        {
+        }
+        public override void CarbonCopy(Entity target)
+        {
+        }
+        public override void CarbonCopy(Entity target, double dX, double dY)
+        {
+        }
+        public override void Scale(double Xo, double Yo, double Factor)
+        {
+        }
+        public override void Move(double dX, double dY)
+        {
+        }
+        public override void Rotate(double CentX, double CentY, double AngInRad)
+        {
+        }
+        public override bool SelectWin(Vec2[] SelectRectangle, bool InsideSelectionWin)
+        {
+            // Reports a hit for every rectangle, inside or crossing.
+            return true;
+        }
+        public override SelectCommand Select(Vec2[] SelectRectangle, SelectCommand Command, bool CrossingSelectionOK)
+        {
+            // Every call yields the default command value.
+            return default;
+        }
+        public override List<Vec2[]> ToLines()
+        {
+            // Returns null rather than a list holding the segment's end pair.
+            return null;
+        }
+        public override List<Vec2> ToPoints()
+        {
+            // Null result; callers must guard before reading points.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System.Collections.Concurrent;
+using System.Drawing;
+using Drawing.Gl4;
+using OpenTK.Graphics.OpenGL;
+using ZENTEZO.Graphics;
+
+namespace Drawing.Entities
+{
+    /// <summary>
+    /// Named set of entities that is selected and coloured as one unit.
+    /// </summary>
+    public class EntityGroup
+    {
+        public string Name;
+        private bool selected;
+        /// <summary>
+        /// Nullable so that "no colour remembered" stays distinct from any real colour.
+        /// </summary>
+        public Color? lastselectedcolor;
+        public Color? lastselectedgecolor;
+        /// <summary>
+        /// Internal flag; callers outside this assembly cannot mark a group deleted.
+        /// </summary>
+        internal bool isdelete = false;
+        public EntityGroup(Entity[] entities)
+        {
+            // Keeps the caller's array itself, so later changes to that array show through the
+            // group.
+            ents = entities;          
+        }
+        public EntityGroup()
+        {
+        }
+        private Entity[] ents;
+
+        public void Select(Color? color, Color? edgecolor, Mode mode)
+        {
+        }
+
+        public void UnSelect()
+        {
+        }
+
+        /// <summary>
+        /// The getter always returns null and the setter discards its value, whatever the
+        /// constructor stored.
+        /// </summary>
+        public Entity[] Entities { get => null; set { } }
+        /// <summary>
+        /// Starts true, so a new group counts as needing an update until something clears it.
+        /// </summary>
+        public bool IsRequireUpdate = true;
+        public void UpdateEntitySelections()
+        {
+        }
+
+        /// <summary>
+        /// Always returns null as written, whatever filter is passed.
+        /// </summary>
+        private static Entity[] getentities(Entity[] entities, EntityType type, bool? condition, bool include)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Always returns null as written, so callers must handle a null result.
+        /// </summary>
+        public static EntityGroup[] CreateGroupsFromEntites(Entity[] ents)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Public entry point; the private overload with the same name takes an explicit entity
+        /// array.
+        /// </summary>
+        public void creategroupbufer(WPFDraw drawer)
+        {
+        }
+
+        private void creategroupbufer(WPFDraw drawer, Entity[] entities)
+        {
+        }
+
+        private void AddBuffer(VertexFloatBuffer buffer)
+        {
+
+        }
+
+        private void UpdateContainers(EntityContainer[] containers)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// Extension methods on IDrawableObject; the setters here have empty bodies and change nothing.
+    /// </summary>
+    public static class FunctionExtension
+    {
+        public static void SetDrawingTag(this IDrawableObject draw,object Tag)
+        {
+
+        }
+        public static void SetEnableAlpha(this IDrawableObject draw,bool IsEnableAlpha)
+        {
+
+        }
+        public static void SetDrawingColor(this IDrawableObject draw, Color Color)
+        {
+
+        }
+        public static void SetDrawingEdgeColor(this IDrawableObject draw, Color Color)
+        {
+
+        }
+        public static void SetDrawingMode(this IDrawableObject draw, EntityDrawingMode Mode)
+        {
+
+        }
+        /// <summary>
+        /// Returns the default BoundingSphere, never a computed bound.
+        /// </summary>
+        public static BoundingSphere GetDrawingBound(this IDrawableObject draw)
+        {
+            return default;
+        }
+        /// <summary>
+        /// Always returns null; prefer this over GetDrawingBound where "no bound" must be detected.
+        /// </summary>
+        public static BoundingSphere? GetDrawingBoundNullAble(this IDrawableObject draw)
+        {
+            return null;
+        }
+
+        public static void SetDrawingVisible(this IDrawableObject draw, bool IsVisible)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using ZENTEZO.Editor.General;
+using ZENTEZO.Editor.History;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Usermakros;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+
+namespace ZENTEZO.Editor.Connections.Parts
+{
+    /// <summary>
+    /// Interaction logic for AngleSimpleEditor.xaml
+    /// </summary>
+    public partial class AngleSimpleEditor : System.Windows.Controls.UserControl
+    {
+        PartAngle angle;
+        public AngleSimpleEditor()
+        {
+            InitializeComponent();
+        }
+        #region Events
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+         
+        }
+
+        #endregion
+
+        #region Method
+
+        /// <summary>
+        /// The section editor gets a one-element array because this editor works on a single angle.
+        /// </summary>
+        public void SetData(PartAngle angle)
+        {
+            this.angle = angle;
+            //Material
+            editor_material.ItemsSource =
+                 AppData.ParameterAllSections.Sections.Concrete.ToArray().ToList();
+            //Section
+            this.editor_section.SetData(
+                 new MultiValueProperty[] { angle.SectionAdr });
+            //Position
+            editor_position.DataContext = angle.InvertPositionPropertyAdress;
+
+
+        }
+
+        /// <summary>
+        /// These properties read and write the child editors' DataContext directly, and the getters
+        /// return null when that context is not a MultiValueProperty.
+        /// </summary>
+        public MultiValueProperty InvertPosition
+        {
+            get => editor_position.DataContext as MultiValueProperty;
+            set => editor_position.DataContext = value;
+        }
+
+        public MultiValueProperty Section
+        {
+            get => editor_section.DataContext as MultiValueProperty;
+            set => editor_section.DataContext = value;
+        }
+
+        public MultiValueProperty Material
+        {
+            get => editor_material.DataContext as MultiValueProperty;
+            set => editor_material.DataContext = value;
+        }
+
+        #endregion
+
+        
+    }
+}

@@ -1,0 +1,46 @@
+using System.Windows;
+using System.Windows.Controls;
+using ZENTEZO.Editor;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Usermakros;
+
+namespace ZENTEZO.Editor.Connections.Parts
+{
+    /// <summary>
+    /// HaunchSizeEditor.xaml için etkileşim mantığı
+    /// </summary>
+    public partial class HaunchSizeEditor : UserControl
+    {
+
+        #region Ctor
+
+        public HaunchSizeEditor()
+        {
+            InitializeComponent();
+        }
+
+        #endregion Ctor
+
+        #region Function
+
+
+
+        #endregion Function
+        /// <summary>
+        /// Fills the C1, C2, C3 and material editors from all gussets at once, so a multi-selection
+        /// is shown in one panel. Null leaves the editors as they were.
+        /// </summary>
+        public void SetData(PartGussetTriangle[] gussets,PartGussetTriangleBottom[] gussetsbottom)
+        {
+            if (gussets == null)
+                return;
+            editor_c1.SetData(gussets.GetElementObjects(x => x.C1));
+            editor_c2.SetData(gussets.GetElementObjects(x => x.C2));
+            editor_c3.SetData(gussets.GetElementObjects(x => x.C3));
+            editör_material.SetData(gussets.GetElementObjects(itt => itt.Material));
+        }
+
+        
+    }
+}

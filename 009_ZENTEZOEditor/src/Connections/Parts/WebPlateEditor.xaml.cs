@@ -1,0 +1,32 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections.Parts
+{
+    /// <summary>
+    /// Interaction logic for WebPlateEditor.xaml
+    /// </summary>
+    public partial class WebPlateEditor : UserControl
+    {
+        public WebPlateEditor()
+        {
+            InitializeComponent();
+            // Each box copies its state to the other on both Checked and Unchecked, so the two
+            // always match. The copied value equals the current one, so no further event fires and
+            // the handlers do not loop.
+            editor_checkleft.Checked += delegate (object o, RoutedEventArgs s) { editor_checkright.IsChecked = editor_checkleft.IsChecked.Value; };
+            editor_checkright.Checked += delegate (object o, RoutedEventArgs s) { editor_checkleft.IsChecked = editor_checkright.IsChecked.Value; };
+            editor_checkleft.Unchecked += delegate (object o, RoutedEventArgs s) { editor_checkright.IsChecked = editor_checkleft.IsChecked.Value; };
+            editor_checkright.Unchecked += delegate (object o, RoutedEventArgs s) { editor_checkleft.IsChecked = editor_checkright.IsChecked.Value; };
+        }
+
+        public void SetData(WebPlate[] webplatesleft, WebPlate[] webplatesright)
+        {
+            // webplatesleft must hold at least one plate. The Visible value of its first plate
+            // sets both boxes.
+            editor_checkleft.IsChecked = webplatesleft[0].Visible;
+            editor_checkright.IsChecked = webplatesleft[0].Visible;
+        }
+    }
+}

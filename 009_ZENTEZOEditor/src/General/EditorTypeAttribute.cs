@@ -1,0 +1,42 @@
+using CoreApi.Creations;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Local;
+using ZENTEZO.Settings;
+using ZENTEZO.Steel;
+using ZENTEZO.Steel.Joints;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Floors;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Members.Connections;
+using ZENTEZO.Structures.StructureElements.Profiles;
+using ZENTEZO.Structures.StructureElements.SectionDamageds;
+using ZENTEZO.Structures.StructureElements.Surfaces;
+using System;
+
+#pragma warning disable CS8625 // Cannot convert null literal to non-nullable reference type.
+#pragma warning disable CS8602 // Dereference of a possibly null reference.
+#pragma warning disable CS8603 // Possible null reference return.
+
+namespace ZENTEZO.Editor.General
+{
+    /// <summary>
+    /// Without an AttributeUsage, it may go on any target, once per target, and derived classes
+    /// inherit it.
+    /// </summary>
+    public class EditorTypeAttribute : Attribute
+    {
+        Type[] tipler;
+
+        /// <summary>
+        /// Called with no types, Tip is an empty array, not null. Passing null explicitly gives
+        /// null.
+        /// </summary>
+        public EditorTypeAttribute(params Type[] tip)
+        {
+            this.Tip = tip;
+        }
+        public Type[] Tip { get => tipler; set => tipler = value; }
+    }
+}

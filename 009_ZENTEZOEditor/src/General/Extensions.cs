@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media;
+
+namespace ZENTEZO.Editor.General
+{
+    /// <summary>
+    /// Helpers for walking the WPF visual and logical trees and picking out elements of one type.
+    /// </summary>
+    public static class extensions
+    {
+        /// <summary>
+        /// Breadth-first and lazy: nothing is walked until enumeration starts. The parent itself is
+        /// yielded if it is a T. A null parent yields nothing.
+        /// </summary>
+        public static IEnumerable<T> FindVisualChildren<T>(this DependencyObject parent)
+           where T : DependencyObject
+        {
+            if (parent != null)
+            {
+                var queue = new Queue<DependencyObject>();
+                queue.Enqueue(parent);
+
+                while (queue.Count != 0)
+                {
+                    var child = queue.Dequeue();
+
+                    if (child is T)
+                        yield return child as T;
+
+                    var count = VisualTreeHelper.GetChildrenCount(child);
+
+                    for (var i = 0; i < count; i++)
+                    {
+                        queue.Enqueue(VisualTreeHelper.GetChild(child, i));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same breadth-first walk over the logical tree. Logical children can be plain objects
+        /// such as strings, so only DependencyObjects are queued.
+        /// </summary>
+        public static IEnumerable<T> FindLogicalChildren<T>(this DependencyObject parent)
+        where T : DependencyObject
+        {
+            if (parent != null)
+            {
+                var queue = new Queue<DependencyObject>();
+                queue.Enqueue(parent);
+
+                while (queue.Count != 0)
+                {
+                    var child = queue.Dequeue();
+
+                    if (child is T)
+                        yield return child as T;
+
+                    foreach (var item in LogicalTreeHelper.GetChildren(child).OfType<DependencyObject>())
+                    {
+                        queue.Enqueue(item);
+                    }
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using SectionDesigner;
+using SectionDesigner.Command;
+using SectionDesigner.Geometry;
+using ZENTEZO.Drawing.DrawableSections.GroupSections;
+using ZENTEZO.Geometry;
+using ZENTEZO.Geometry.ColdFormed;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Usermakros.Tools;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
+{
+    /// <summary>
+    /// Interaction logic for ColdFormLippedCEditor.xaml
+    /// </summary>
+    public partial class ColdFormLippedCEditor : UserControl
+    {
+        /// <summary>
+        /// ColdFormSectionEditor creates this editor for two of its keys; the section property
+        /// reaches it through the inherited DataContext rather than through SetData.
+        /// </summary>
+        public ColdFormLippedCEditor()
+        {
+            InitializeComponent();
+        }
+        public void SetData(MultiValueProperty sectionproperty)
+        {
+             
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using HidroMekanik.Usermakros;
+using SectionDesigner;
+using ZentezoMath;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Commands.Usermakros;
+using System.Windows;
+using System.Windows.Controls;
+using System.Reflection.PortableExecutable;
+using ZENTEZO.Structures.Usermakros;
+
+namespace ZENTEZO.Editor.General.Sections
+{
+    /// <summary>
+    /// Interaction logic for ConcreteSectionEditor.xaml
+    /// </summary>
+    public partial class ConcreteSectionEditor : UserControl
+    {
+        /// <summary>
+        /// Handlers are attached to Checked here; each handler shows the grid for its own shape and
+        /// hides the other one.
+        /// </summary>
+        public ConcreteSectionEditor()
+        {
+            InitializeComponent();
+            radibutton_rec.Checked += radibutton_rec_Checked;
+            radibutton_circ.Checked += radibutton_circ_Checked;
+        }
+
+        MultiValueProperty sectionproperty;
+
+        public MultiValueProperty Sectionproperty
+        {
+            get { return sectionproperty; }
+            set
+            {
+                sectionproperty = value;
+            }
+        }
+
+
+        /// <summary>
+        /// Shows the rectangle inputs and hides the circle ones. Hidden keeps the hidden grid's
+        /// layout space, unlike Collapsed.
+        /// </summary>
+        private void radibutton_rec_Checked(object sender ,RoutedEventArgs e)
+        {
+            if (radibutton_rec.IsChecked == true)
+            {
+                
+                grid_circle.Visibility = Visibility.Hidden;
+                grid_rectangle.Visibility = Visibility.Visible;
+
+            }
+            else
+            {
+                grid_circle.Visibility = Visibility.Visible;
+                grid_rectangle.Visibility = Visibility.Hidden;
+            }
+
+        }
+
+        private void radibutton_circ_Checked(object sender, RoutedEventArgs e)
+        {
+            if (radibutton_circ.IsChecked == true)
+            {
+                grid_circle.Visibility = Visibility.Visible;
+                grid_rectangle.Visibility = Visibility.Hidden;
+            }
+            else
+            {
+                grid_circle.Visibility = Visibility.Hidden;
+                grid_rectangle.Visibility = Visibility.Visible;
+
+            }
+
+        }
+
+        /// <summary>
+        /// The property is stored even when null; the text editor is only filled and subscribed
+        /// when it is non-null. Each call adds one more handler.
+        /// </summary>
+        public void SetData(MultiValueProperty sectionpropert)
+        {
+            sectionproperty = sectionpropert;
+
+            if (sectionproperty != null)
+            {
+
+                texteditor.SetData(sectionproperty);
+
+                // The change info is dropped, because any change only needs to raise the concrete
+                // update.
+                texteditor.PropertyChanged += (s, e) => Texteditor_PropertyChanged(null);
+
+            }
+
+
+        }
+
+        void Texteditor_PropertyChanged(PropertyCahngedInfo o)
+        {
+            this.FireConcreteSectionUpdated();
+        }
+    }
+}

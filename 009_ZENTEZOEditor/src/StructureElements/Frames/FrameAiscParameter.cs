@@ -1,0 +1,19 @@
+using ZENTEZO.Structures.Usermakros;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.StructureElements.Frames {
+    public partial class FrameAiscParameter : UserControl {
+        public FrameAiscParameter() {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Each automatic unbraced-length flag under AISC360_16 is bound across all frames.
+        /// PropertyChanged writes every click straight to the model.
+        /// </summary>
+        public void setdata(ZENTEZO.Structures.StructureElements.Frames.Frame[] frames) {
+            checkbox_autolb2.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_b2") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            checkbox_autolb3.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_b3") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            checkbox_autoltb.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_tb") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using DevExpress.Xpf.Accordion;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureGroups.Rods;
+using System.ComponentModel.Design;
+using ZENTEZO.Editor.General.Sections;
+using System.Windows.Controls;
+using ZENTEZO.Editor.Usermakro;
+using ZENTEZO.Editor.General;
+
+namespace ZENTEZO.Editor.StructureElements.Rods
+{
+	[EditorType(typeof(ZENTEZO.Structures.StructureGroups.Rods.RodGroup))]
+	public partial class RodEditor : UserControl, IEditorControl
+	{
+		/// <summary>
+		/// Tagged through EditorType for RodGroup; the accordion holds the size, offset and section
+		/// panels.
+		/// </summary>
+		public RodEditor()
+		{
+			InitializeComponent();
+		}
+
+		public void SetSource(params object[] objects)
+		{
+		}
+		public string Header => null;
+	}
+}

@@ -1,0 +1,24 @@
+using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.Rebars;
+using ZENTEZO.Structures.Rebars.StandardCode;
+using ZENTEZO.Editor.Usermakro;
+using System.Windows.Controls;
+using ZENTEZO.Editor.General;
+
+namespace ZENTEZO.Editor.StructureElements.Rods
+{
+	public partial class RodOfsetEditor : UserControl
+	{
+		public RodOfsetEditor()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Takes a plain array, not params, so callers must pass RodGroup[].
+		/// </summary>
+		public void SetData(RodGroup[] framegroups)
+		{
+		}
+	}
+}

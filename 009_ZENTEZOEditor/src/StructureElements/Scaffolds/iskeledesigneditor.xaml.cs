@@ -1,0 +1,45 @@
+using ZENTEZO.Editor.ElementEditor;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Editor.StructureElements.Internals;
+using ZENTEZO.Editor.StructureElements.StructureBases;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Backup;
+using ZENTEZO.Structures.Definitions;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.StructureBases;
+using ZENTEZO.Structures.StructureGroups.Beams;
+using ZENTEZO.Structures.StructureGroups.Fabrications;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
+using System.Windows;
+using System.Windows.Controls;
+using ZENTEZO.Structures.Usermakros;
+
+namespace ZENTEZO.Editor.StructureElements.Scaffolds
+{
+    /// <summary>
+    /// iskeledesigneditor.xaml etkileşim mantığı
+    /// </summary>
+    public partial class iskeledesigneditor : UserControl
+    {
+        public iskeledesigneditor()
+        {
+            InitializeComponent();
+        }
+
+
+        /// <summary>
+        /// Parallel overloads for ScaffoldBase and ScaffoldsH_Eski, so either array type can be
+        /// passed directly.
+        /// </summary>
+        public void SetData(params ScaffoldBase[] objects)
+        {
+
+        }
+        public void SetData(params ScaffoldsH_Eski[] objects)
+        {
+
+        }
+    }
+
+
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
+using ZENTEZO.Structures.Backup;
+using ZENTEZO.Structures.SectionProperties;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Editor.SectionDesignEngine;
+using ZENTEZO.Editor.General;
+using ZENTEZO.CAD.Structural;
+
+namespace ZENTEZO.Editor.StructureElements.SpaceTrusses
+{
+    /// <summary>
+    /// SpaceTrussEdgeEditor.xaml etkileşim mantığı
+    /// </summary>
+    public partial class SpaceTrussEdgeEditor : UserControl
+    {
+        public SpaceTrussEdgeEditor()
+        {
+            InitializeComponent();
+        }
+
+
+        public void SetSource(params Object[] objects)
+        {
+        }
+    }
+}

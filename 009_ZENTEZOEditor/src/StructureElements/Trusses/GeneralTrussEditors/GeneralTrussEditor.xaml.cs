@@ -1,0 +1,88 @@
+namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+{
+    using ZENTEZO.Editor.General;
+    using ZENTEZO.Editor.Helpers;
+    using ZENTEZO.PainterDefinitions;
+    using ZENTEZO.Structures.Collections;
+    using ZENTEZO.Structures.Sections;
+    using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
+    using System;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Data;
+    using System.Windows.Interop;
+
+    /// <summary>
+    /// Interaction logic for GeneralTrussEditor.xaml
+    /// </summary>
+    public partial class GeneralTrussEditor : UserControl
+    {
+        /// <summary>
+        /// Constructor of the class,
+        /// </summary>
+        public GeneralTrussEditor()
+        {
+
+            this.InitializeComponent();
+        }
+        TrusGeneralChord[] Generaltruss;
+        object[] controlparentobjects;
+
+        /// <summary>
+        /// The truses array must be non-empty. Only the first element becomes the DataContext for
+        /// the XAML bindings.
+        /// </summary>
+        public void setdata(GeneralTruss[] truses)
+        {
+            this.DataContext = truses[0];
+            this.Generaltruss = truses;
+        }
+
+        /// <summary>
+        /// The truses array must be non-empty. This overload sets the DataContext but does not fill
+        /// the child editors.
+        /// </summary>
+        public void setdata(TrusGeneralChord[] truses)
+        {
+            this.DataContext = truses[0];
+            this.Generaltruss = truses[0].GeneralTruss;
+        }
+
+        /// <summary>
+        /// Unlike the other overloads, this one fills the child editors through Refresh.
+        /// </summary>
+        public void setdata(TrusGeneralChord[] truses, object[] parentrefreshobjects)
+        {
+            this.Refresh(truses, parentrefreshobjects);
+        }
+
+        private void Refresh(TrusGeneralChord[] o, object[] s)
+        {
+            // Only a single chord fills the editors. A null, empty or multiple selection leaves
+            // them as they were.
+            if (o != null && o.Length == 1)
+            {
+                this.DataContext = o[0];
+                // Both group boxes get their height from the chord's SectionHeight. The converter
+                // is needed because HeightProperty is a double.
+                this.group_topchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay, Converter = new IntToDoubleConverter() });
+                this.group_bottomchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay, Converter = new IntToDoubleConverter() });
+                // The chord editors get the chord's GeneralTruss, while the part editors below get
+                // s instead.
+                this.editor_topchord.SetData(o[0].TopChords, o[0].GeneralTruss);
+                this.editor_bottomchord.SetData(o[0].BottomChords, o[0].GeneralTruss);
+                // Each part editor passes its array on to a HideIndexEditor, which reads element
+                // 0, so each array must be non-empty.
+                this.editor_dikme.setdata(o[0].Dikmeler, s);
+                this.editor_diagonal.setdata(o[0].Diagonals, s);
+                this.editor_xbrace.setdata(o[0].Capraz, s);
+                this.editor_zigzag.setdata(o[0].ZigZags, s);
+            }
+        }
+
+        private void ButtonBase_OnClick(object sender, RoutedEventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using ZENTEZO.Editor.StructureElements.Foundations;
+using ZENTEZO.Structures.StructureElements.ShearWalls;
+using ZENTEZO.Structures.StructureElements.Walls;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.StructureElements.Walls
+{
+	/// <summary>
+	/// Interaction logic for WallsSizeEditor.xaml
+	/// </summary>
+	public partial class WallsSizeEditor : UserControl
+	{
+		public WallsSizeEditor()
+		{
+			InitializeComponent();
+		}
+		/// <summary>
+		/// A null array hides the same-height editor and keeps the previous location source.
+		/// Otherwise the location editor gets every wall's location in selection order.
+		/// </summary>
+		public void SetData(Wall2PH[] walls)
+		{
+			editor_sameheight.Visibility = walls == null ? Visibility.Collapsed : Visibility.Visible;
+			if (walls != null)
+			{
+				editoloc.Source = walls.Select(x => x.location).ToArray();
+			}
+		}
+		/// <summary>
+		/// Same rule as the Wall2PH overload, applied to shear walls. Both overloads feed editoloc.
+		/// </summary>
+		public void SetData(Structures.StructureElements.ShearWalls.ShearWall2PH[] walls)
+		{
+			editor_sameheight.Visibility = walls == null ? Visibility.Collapsed : Visibility.Visible;
+			if (walls != null)
+			{
+				editoloc.Source = walls.Select(x => x.location).ToArray();
+			}
+		}
+	}
+}

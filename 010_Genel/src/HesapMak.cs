@@ -1,0 +1,489 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+using System.Windows.Forms;
+
+using Button = System.Windows.Forms.Button;
+using Application = System.Windows.Forms.Application;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace Genel
+{
+    public partial class HesapMak : Form
+    {
+        private string SonucOndaAyr;
+        private string SonucMenuText;
+        public static string[] Rakamlar = new string[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" };
+        private static string[] Boyutlar;
+        private static string[] B_Uzunluk = new string[] { "mm", "cm", "m", "inch", "feet" };
+        private static string[] B_Kuvvet = new string[] { "N", "kN", "TonF", "kgF", "kips", "poundF" };
+        private static string[] B_Kutle = new string[] { "kg", "Ton", "pound" };
+        private static string[] B_Aci = new string[] { "Deg", "Rad" };
+        private static string[] B_Basinc = new string[] { "Pa", "N/m²", "kN/m²", "kN/cm²", "TonF/m²", "kgF/cm²", "MPa", "GPa", "PSI", "KSI", "pnd/in²", "pnd/ft²" };
+        private static string[] B_Enerji = new string[] { "J", "Nm", "erg", "ft.lbf" };
+        private Arayuz.List2<string> Gecmis;
+        private int LastCalled;
+        private int SelChange;
+        private double SonSonuc;
+        private double valX;
+        private double valY;
+        private double valZ;
+        public bool Unloaded;
+        public bool TopWindowOnLoad;
+
+        private IContainer components;
+        private RichTextBox rchOut;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem dosyaToolStripMenuItem;
+        private ToolStripMenuItem MenuCik;
+        private ToolStripMenuItem ayarlarToolStripMenuItem;
+        private ToolStripMenuItem MenuUst;
+        private ToolStripMenuItem yardımToolStripMenuItem;
+        private ToolStripMenuItem MenuYarGen;
+        private ToolStripMenuItem MenuWinHes;
+        private GroupBox groupBox1;
+        private GroupBox groupBox2;
+        private TextBox txtIn;
+        private TextBox txtBrmCev;
+        private ComboBox CombBoyut;
+        private ComboBox combBirim;
+        private ListBox lstBrmCev;
+        private Button butBrmKAp;
+        private RadioButton radBr2Pano;
+        private Label label1;
+        private RadioButton radBr2Veri;
+        private ToolStripMenuItem ButDerRad;
+        public ToolStripMenuItem MenuBirimCev;
+        private ToolStripMenuItem menuSonOnda;
+
+        public static partial class YaziHesaplayici
+        {
+            /// <summary>
+            /// One parsed token: an operator or function (islem) or a number (sayi, with islem left
+            /// at Islemler.sayi).
+            /// </summary>
+            internal struct Temel
+            {
+                internal Islemler islem;
+                internal double sayi;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal Temel(Islemler islem)
+                {
+                    this.islem = islem;
+                    this.sayi = 0;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal Temel(double sayi)
+                {
+                    // Zero is Islemler.sayi, the first enum member, so this token counts as a
+                    // number.
+                    this.islem = 0;
+                    this.sayi = sayi;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override string ToString()
+                {
+                    if (islem == Islemler.sayi) return sayi.ToString();
+                    if (islem == Islemler.top) return "+";
+                    if (islem == Islemler.cik) return "-";
+                    if (islem == Islemler.carp) return "*";
+                    if (islem == Islemler.bol) return "/";
+                    if (islem == Islemler.sin) return "sin";
+                    if (islem == Islemler.cos) return "cos";
+                    if (islem == Islemler.tan) return "tan";
+                    if (islem == Islemler.ust) return "^";
+                    if (islem == Islemler.ln) return "ln";
+                    if (islem == Islemler.log) return "log";
+                    if (islem == Islemler.atan) return "atan";
+                    if (islem == Islemler.sinh) return "sinh";
+                    if (islem == Islemler.cosh) return "cosh";
+                    if (islem == Islemler.exp) return "exp";
+                    return "";
+                }
+            }
+
+            /// <summary>
+            /// Keep sayi first: the number constructor relies on it being the default value 0.
+            /// </summary>
+            internal enum Islemler
+            {
+                sayi, top, cik, carp, bol, sin, cos, tan, ust, exp, ln, log, atan, sinh, cosh
+            }
+
+            /// <summary>
+            /// When false, angles are read in degrees: sin of 90 becomes Math.Sin(90 / 180 * π) =
+            /// 1. atan's result is converted back to degrees instead.
+            /// </summary>
+            public static bool AngInRad = true;
+
+            /// <summary>
+            /// Functions and π come in as single characters, so each token is one char and the
+            /// parser never reads names.
+            /// </summary>
+            private const char sin = 'à';
+            private const char cos = 'á';
+            private const char tan = 'â';
+            private const char pi = 'ã';
+            private const char doglog = 'å';
+            private const char ln = 'æ';
+            private const char log = 'è';
+            private const char atan = 'é';
+            private const char sinh = 'ê';
+            private const char cosh = 'ë';
+            private const char exp = 'ì';
+            private const char dr = 'í';
+            private const char rd = 'î';
+            private const char fakt = 'ï';
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static bool SayiMi(double Deger)
+            {
+                string SayiMiCalc = SayiMiCalc_(Deger.ToString());
+                // Only a "NaN" text fails here; any other formatted value passes.
+                return SayiMiCalc == "" || double.TryParse(SayiMiCalc, out _);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static string SayiMiCalc_(string data)
+            {
+                if (data.Contains("NaN")) return "NaN";
+                if (data.Contains("Sonsuz")) return string.Empty;
+                return "765";
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double Hesapla(string Denklem)
+            {
+                // Nested parentheses call this recursively, so the shared read position is saved
+                // and restored around the parse; otherwise the outer parse would resume at the
+                // inner string's offset.
+                int oncekiKonum = currentPosition;
+                currentPosition = 0;
+                char[] denk = Denklem.ToCharArray();
+                List<Temel> temel = Ayristir(denk);
+                currentPosition = oncekiKonum;
+                return SonucHesapla(temel);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static double SonrakiKarakter(char[] data)
+            {
+                // Returns '\0' at the end of input; the parse loop stops on that value, so a
+                // literal '\0' in the formula also ends parsing.
+                return currentPosition < data.Length ? data[currentPosition++] : '\0';
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static double BoslukAtla(char[] data)
+            {
+                // Returns the next non-space character without consuming it.
+                while (currentPosition < data.Length && data[currentPosition] == ' ')
+                    currentPosition++;
+                return currentPosition < data.Length ? data[currentPosition] : '\0';
+            }
+            /// <summary>
+            /// Turns the formula into a token list. Powers and functions are applied as soon as
+            /// their operand arrives, so only + - * / remain for Hesapla_.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static List<Temel> Ayristir(char[] denk)
+            {
+                List<Temel> temel = new List<Temel>();
+
+                char next = (char)SonrakiKarakter(denk);
+
+                while (next != '\0')
+                {
+                    // A '-' is a sign only at the start or after a non-number token: in "3-2" it
+                    // is subtraction, in "3*-2" it starts the number -2.
+                    if ((next >= '0' && next <= '9') || next == '.' || next == ',' ||
+                        (next == '-' && (temel.Count == 0 || temel[^1].islem != Islemler.sayi)))
+                    {
+                        string num = next.ToString();
+                        next = (char)SonrakiKarakter(denk);
+
+                        // "-(" has no digits to read, so it becomes -1 * (...).
+                        if (next == '(' && num == "-")
+                        {
+                            Sablon(-1.0);
+                            Sablon(Islemler.carp);
+                            continue;
+                        }
+
+                        while (!(next != '.' && next != ',' && (next < '0' || next > '9')) && currentPosition <= denk.Length)
+                        {
+                            num += next;
+                            next = (char)SonrakiKarakter(denk);
+                        }
+
+                        // Invariant culture first; if that fails, commas are read as decimal
+                        // points, so "1,5" gives 1.5.
+                        if (!double.TryParse(num, NumberStyles.Float, CultureInfo.InvariantCulture, out double d))
+                        {
+                            string dinput = num.Replace(',', '.');
+                            double.TryParse(dinput, NumberStyles.Float, CultureInfo.InvariantCulture, out d);
+                        }
+
+                        Sablon(d);
+
+                        continue;
+                    }
+                    switch (next)
+                    {
+                        case '+':
+                            Sablon(Islemler.top); break;
+                        case '-':
+                            Sablon(Islemler.cik); break;
+                        case '*':
+                            Sablon(Islemler.carp); break;
+                        case '/':
+                            Sablon(Islemler.bol); break;
+                        case pi:
+                            Sablon(Math.PI); break;
+                        case sin:
+                            Sablon(Islemler.sin); break;
+                        case cos:
+                            Sablon(Islemler.cos); break;
+                        case tan:
+                            Sablon(Islemler.tan); break;
+                        case '^':
+                            Sablon(Islemler.ust); break;
+                        case ln:
+                            Sablon(Islemler.ln); break;
+                        case log:
+                            Sablon(Islemler.log); break;
+                        case atan:
+                            Sablon(Islemler.atan); break;
+                        case sinh:
+                            Sablon(Islemler.sinh); break;
+                        case cosh:
+                            Sablon(Islemler.cosh); break;
+                        case exp:
+                            Sablon(Islemler.exp); break;
+                        default:
+                            if (next == '(')
+                            {
+                                // Finds the matching ')' by counting depth. If the brackets never
+                                // balance, the rest of the formula is taken as the inner text.
+                                int parantezSay = 1;
+                                int pos = currentPosition;
+                                while (pos < denk.Length && parantezSay > 0)
+                                {
+                                    if (denk[pos] == '(') parantezSay++;
+                                    if (denk[pos] == ')') parantezSay--;
+                                    pos++;
+                                }
+
+                                // For "(2+3)" the inner length excludes the closing ')', giving
+                                // "2+3"; unbalanced input has no ')' to drop.
+                                int uzunluk = parantezSay == 0 ? pos - currentPosition - 1 : pos - currentPosition;
+                                char[] parantezIc = new ArraySegment<char>(denk, currentPosition, uzunluk).ToArray();
+                                currentPosition = pos;
+
+                                // The bracket content is evaluated now and enters the list as one
+                                // number.
+                                double d = Hesapla(new string(parantezIc));
+                                Sablon(d);
+
+                                if (!(temel.Count > 0 && temel[^1].islem == Islemler.sayi))
+                                {
+                                    Sablon(Islemler.carp);
+                                    Sablon(d);
+                                }
+
+                                break;
+                            }
+
+                            // Any character not handled above, including letters left from
+                            // unreplaced variables, stops parsing with an error.
+                            throw new Exception($"{next} olarak bilinilmiyor");
+                    }
+
+
+                    next = (char)SonrakiKarakter(denk);
+
+                    // Adds a token, first letting a pending power or function token in the last
+                    // slot consume it.
+                    void Sablon(object nesne)
+                    {
+                        if (temel.Count == 0)
+                        {
+                            if (nesne is Islemler isl) temel.Add(new Temel(isl));
+                            if (nesne is double d) temel.Add(new Temel(d));
+                            return;
+                        }
+
+                        switch (temel[^1].islem)
+                        {
+                            // A power token waits for its exponent: for "2^3" the base 2 and the
+                            // '^' are removed and 8 is pushed.
+                            case Islemler.ust:
+                                if (nesne is Islemler isl)
+                                {
+                                    // An operator right after '^' evaluates everything gathered so
+                                    // far into one number before it continues.
+                                    double d = Hesapla_(temel);
+                                    temel.Clear();
+                                    temel.Add(new Temel(d));
+                                    temel.Add(new Temel(isl));
+                                }
+                                if (nesne is double d2)
+                                {
+                                    double l = temel[^2].sayi;
+                                    temel.RemoveAt(temel.Count - 1);
+                                    temel.RemoveAt(temel.Count - 1);
+                                    temel.Add(new Temel(Math.Pow(l, d2)));
+                                }
+                                break;
+                            case Islemler.sin:
+                                temel.RemoveAt(temel.Count - 1);
+                                // The operand is applied at once and the function token is
+                                // replaced by its result.
+                                temel.Add(new Temel(Math.Sin(AngInRad ? (double)nesne : (double)nesne / 180 * Math.PI)));
+                                if (nesne is Islemler isl2)
+                                    temel.Add(new Temel(isl2));
+                                break;
+                            case Islemler.cos:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Cos(AngInRad ? (double)nesne : (double)nesne / 180 * Math.PI)));
+                                if (nesne is Islemler isl3)
+                                    temel.Add(new Temel(isl3));
+                                break;
+                            case Islemler.tan:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Tan(AngInRad ? (double)nesne : (double)nesne / 180 * Math.PI)));
+                                if (nesne is Islemler isl4)
+                                    temel.Add(new Temel(isl4));
+                                break;
+                            case Islemler.sinh:
+                                temel.RemoveAt(temel.Count - 1);
+                                // sinh and cosh also apply the degree conversion when AngInRad is
+                                // false.
+                                temel.Add(new Temel(Math.Sinh(AngInRad ? (double)nesne : (double)nesne / 180 * Math.PI)));
+                                if (nesne is Islemler isl5)
+                                    temel.Add(new Temel(isl5));
+                                break;
+                            case Islemler.cosh:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Cosh(AngInRad ? (double)nesne : (double)nesne / 180 * Math.PI)));
+                                if (nesne is Islemler isl6)
+                                    temel.Add(new Temel(isl6));
+                                break;
+                            case Islemler.ln:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Log((double)nesne)));
+                                if (nesne is Islemler isl7)
+                                    temel.Add(new Temel(isl7));
+                                break;
+                            case Islemler.log:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Log10((double)nesne)));
+                                if (nesne is Islemler isl8)
+                                    temel.Add(new Temel(isl8));
+                                break;
+                            case Islemler.atan:
+                                temel.RemoveAt(temel.Count - 1);
+                                // Unlike sin/cos/tan, atan converts its output, not its input, to
+                                // degrees.
+                                temel.Add(new Temel(AngInRad ?
+                                    Math.Atan((double)nesne) : Math.Atan((double)nesne) * 180 / Math.PI));
+                                if (nesne is Islemler isl9)
+                                    temel.Add(new Temel(isl9));
+                                break;
+                            case Islemler.exp:
+                                temel.RemoveAt(temel.Count - 1);
+                                temel.Add(new Temel(Math.Exp((double)nesne)));
+                                if (nesne is Islemler isl10)
+                                    temel.Add(new Temel(isl10));
+                                break;
+                            default:
+                                if (nesne is Islemler isl11) temel.Add(new Temel(isl11));
+                                if (nesne is double d3) temel.Add(new Temel(d3));
+                                break;
+                        }
+                    }
+                }
+
+                return temel;
+            }
+
+            /// <summary>
+            /// A NaN result, such as from 0/0 or the log of a negative number, becomes an exception
+            /// with a user message; infinities are returned as numbers.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static double SonucHesapla(List<Temel> temel)
+            {
+                double d = Hesapla_(temel);
+                return SayiMiCalc_(d.ToString()) switch
+                {
+                    "NaN" => throw new Exception("Hesaplanan sayı Tanımsız veya 0'a bölünme gerçekleşmiştir."),
+                    _ => d
+                };
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double FonkHes(string Fonk, string DegDeg)
+            {
+                // Every occurrence of the variable character is replaced with the same value text.
+                return Hesapla(Fonk.Replace(doglog.ToString(), DegDeg));
+            }
+            /// <summary>
+            /// Fills each 'a' in order with the next value. Extra values are ignored and extra 'a's
+            /// stay in the text.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double FonkHes(string Fonk, params string[] Degiskenler)
+            {
+                string input = Fonk;
+                int i = 0;
+                int konum = input.IndexOf('a');
+                while (konum >= 0 && i < Degiskenler.Length)
+                {
+                    input = input.Remove(konum, 1).Insert(konum, Degiskenler[i]);
+                    // The search resumes after the inserted text, so an 'a' inside a value is
+                    // never replaced again.
+                    konum = input.IndexOf('a', konum + Degiskenler[i].Length);
+                    i++;
+                }
+
+                return Hesapla(input);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double FonkHes(string Fonk, params double[] Degiskenler)
+            {
+                string[] Sayilar = new string[Degiskenler.Length];
+                int i = 0;
+                foreach (double item in Degiskenler)
+                {
+                    // Values are formatted with the current culture; a comma decimal separator is
+                    // handled when the number is parsed.
+                    Sayilar[i] = item.ToString();
+                    i++;
+                }
+
+                return FonkHes(Fonk, Sayilar);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double FonkHes2(string Fonk, string DegIsim, string DegDeg)
+            {
+                // An empty or null name leaves the formula unchanged instead of calling Replace
+                // with an empty search string.
+                return Hesapla(string.IsNullOrEmpty(DegIsim) ? Fonk : Fonk.Replace(DegIsim, DegDeg));
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static double FonkHes(string Fonk, string[] DegIsim, string[] DegDeg)
+            {
+                string input = Fonk;
+
+                // Pairs are matched only up to the shorter array. Replacements run in order, so a
+                // later name can match text inserted by an earlier value.
+                for (int i = 0; i < Math.Min(DegIsim.Length, DegDeg.Length); i++)
+                    input = input.Replace(DegIsim[i], DegDeg[i]);
+
+                return Hesapla(input);
+            }
+        }
+    }
+}

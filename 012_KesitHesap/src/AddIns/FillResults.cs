@@ -1,0 +1,61 @@
+using System.Collections.Concurrent;
+using Koru.UyEF;
+using KesitHesap.Map;
+using KesitHesap.DesignerForm;
+using nDocument;
+using STA.Dimensions;
+using ZENTEZO.Graphics;
+using STA.Loads.LoadCombinationsCode;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Designer;
+using ZENTEZO.Structures.Designer.EarthQuake;
+using ZENTEZO.Structures.Designer.EarthQuake.Braces;
+using ZENTEZO.Structures.Designer.EarthQuake.ColumnBeamZone;
+using ZENTEZO.Structures.Designer.EarthQuake.DepremPlastik;
+using ZENTEZO.Structures.Designer.EarthQuake.Enkesit;
+using ZENTEZO.Structures.Designer.Steel;
+using ZENTEZO.Structures.Designer.Steel.SteelSectionResults;
+using ZENTEZO.Structures.Designer.Steel.SteelSectionResults.Connections;
+using ZENTEZO.Structures.FiniteElements.Elements;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sections;
+using ZENTEZO.Structures.StructureElements.Sections.SectionSpecific;
+using ZENTEZO.Structures.StructureElements.Sections.SectionSpecific.SectionProperties;
+using STA.Util;
+using static KesitHesap.DesignerForm.DepremGosterimiBase;
+#pragma warning disable 8618
+#pragma warning disable CS1591
+#pragma warning disable 0168
+#pragma warning disable 0219
+
+namespace KesitHesap.AddIns;
+
+internal static class FillResults
+{
+    /// <summary>
+    /// For every AISC data-entry part, attaches the matching connection controls and writes a
+    /// summary of the warnings whose check name is listed for that form.
+    /// </summary>
+    internal static void Fill_DocumentParts(DesignMap.MapFrame a, DocBase doc)
+    {
+        foreach(var it in doc.PartsCodes)
+            if(it.Value is DocFormPartMem{ Form: DataEntryForm_AISC} dfp)
+            {
+                // Entries are matched by form name; Item2 of each matching tuple is added as an
+                // anchor tool.
+                var nr = Connections.conpancontrols.Where(p => p.Item1 == dfp.Form.Name);
+                foreach(var ii in nr)
+                    dfp.Form.anchor_tools.Add(ii.Item2);
+                // Collects the check names (Item1) registered for this form; an empty array means
+                // no summary text is built.
+                var st = Connections.parknames.Where(next => next.Item2 == dfp.Form.Name).Select(jp => jp.Item1).ToArray();
+                // Joins one description per line. If names exist but no warning matches, the
+                // result is an empty string, not null, so the default message below is not shown.
+                var pr = st.Length > 0 ? string.Join(Environment.NewLine, Connections.uyarılar.Where(uenz => uenz.FormName == dfp.Form.Name && st.Contains(uenz.Kontrol)).Select(uenz => uenz.Açıklama)) : null;
+                // The default "all checks within elastic limits" text appears only when no check
+                // names were found for the form.
+                dfp.Form.kisaolarak.Text = pr ?? "TÜM KONTROLLER ELASTİK SINIRLAR İÇERİSİNDEDİR.";
+            }
+    }
+}

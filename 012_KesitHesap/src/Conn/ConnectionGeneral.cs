@@ -1,0 +1,219 @@
+using Genel;
+using nDocument;
+using nDocument.DocObject;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace KesitHesap.Conn
+{
+    /// <summary>
+    /// Base for every connection check. It holds the detail, the failure flags in yet, and the
+    /// check and table output hooks that subclasses override.
+    /// </summary>
+    public abstract class ConnectionGeneral : Savable, DesignMap.IShowRes, StaticFunc.FuncArayuz.IGuvenlikKatsMek
+    {
+        /// <summary>
+        /// Marked NonSerialized, so serializers that honour the attribute skip this reference; it
+        /// is not part of the saved state.
+        /// </summary>
+        [NonSerialized] public ZENTEZO.Structures.Connections.DetailBase conn;
+        int SaveConnDesID;
+
+        public Yetersiz yet;
+
+        public virtual bool KonstriktiUygun => true;
+
+        internal static string Localize(string tr) => null;
+        internal static string Localize(string tr, string en) => null;
+        internal static string Localize(string tr, string en, object v) => null;
+        internal static string Localize(string tr, string en, object v, object v0) => null;
+
+        float guvenlikkats;
+        public float GuvenlikKatsMek => 0;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ConnectionGeneral(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) 
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void RunChecksCagir(PreCalcData PreCalc, DocBase dbase)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static byte HesabiKismenTamamlanmamisBirlesim(ZENTEZO.Structures.Connections.DetailBase conn)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// With params, a call with no values gives an empty array, not null. Null only arrives if
+        /// a caller passes it explicitly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GuvenlikKatsayisiAyarla(params double[] degerler)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnSaving()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectCreated()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void KonstriktifHataIslem(string HataMesaj, DocBase dbase)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StandartBaslik(DocBase dbase, string DebugIsaret)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StandartBaslik(DocBase dbase, CombHolder OutComb, string DebugIsaret, params object[] CiktiBilgiEk)
+        {
+        }
+
+        /// <summary>
+        /// The out parameter yik must be set on every path, so callers always receive a value, even
+        /// the default one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StandartBaslik(DocBase dbase, CombHolder OutComb, string DebugIsaret, out FrameCombGen.YuklemeIsimKatag yik, params object[] CiktiBilgiEk)
+        {
+            yik = default(FrameCombGen.YuklemeIsimKatag);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual int TipAyraci() => 0;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void RunChecks(PreCalcData PreCalc, DocBase dbase)
+        { }
+
+        /// <summary>
+        /// SatKul is passed by ref, so an override can advance the caller's row counter while it
+        /// writes rows.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual List<string> TabloCikti(CiktiTip Flag, Table tab, ref int SatKul) => null;
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected static string[] FrmName(params Frame[] f) => null;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string NmId(ZENTEZO.Structures.StructureElements.StructureElement elm) => Localization.NmId(elm);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string ConnName(ZENTEZO.Structures.Connections.DetailBase conn) => null;
+
+        public virtual string Name => null;
+        public bool Ankastre => true;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static ConnectionGeneral GenerateConnCalc(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ShowRes(DocBase dbase)
+        {
+        }
+
+        public class PreCalcData
+        {
+            /// <summary>
+            /// The constructor sets neither list, so both stay null until a caller assigns them.
+            /// </summary>
+            public List<string> PreCalc;
+            public List<StiffnessData> StiffData;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public PreCalcData()
+            {
+            }
+
+            public class StiffnessData
+            {
+                public Frame Frame;
+                public double Moment2;
+                public double Moment3;
+                public double Shear2;
+                public double Shear3;
+                public double[,] StiffIniSec;
+                /// <summary>
+                /// Public static and not readonly, so changing this value affects every
+                /// StiffnessData at once.
+                /// </summary>
+                public static double HINGESPRING = 10;
+                public static double[,] Mafsalli;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal StiffnessData(Frame Frame)
+                {
+                }
+
+                /// <summary>
+                /// A call with just a frame binds to the one-parameter constructor. C# prefers the
+                /// overload that needs no optional argument filled in.
+                /// </summary>
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal StiffnessData(Frame Frame, double[,] StiffIniSec = null)
+                {
+                    this.Frame = Frame;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override string ToString() => null;
+            }
+        }
+
+        public enum CiktiTip
+        {
+            Baslik = 0,
+            Aciklama = 1,
+            TabloIlkSatir = 2,
+            TabloAraSatir = 3,
+        }
+
+        /// <summary>
+        /// Combine values with |. None is 0, so HasFlag(None) is true for every value; test for it
+        /// with == instead.
+        /// </summary>
+        [Flags]
+        public enum Yetersiz
+        {
+            None = 0,
+            Bilinmeyen = 1,
+            Konst = 2,
+            Bulon = 4,
+            Kaynak = 8,
+            Levha = 16,
+            Beton = 32,
+            Ankraj = 64,
+            Profil = 256,
+            /// <summary>
+            /// Declaration order does not matter here; each member is a distinct bit (128 here, 256
+            /// for Profil).
+            /// </summary>
+            SablonDisi = 128,
+            /// <summary>
+            /// 255 is 1|2|4|8|16|32|64|128. Profil at 256 lies outside it, so masking with this
+            /// value drops Profil.
+            /// </summary>
+            ButunHatalar = 255,
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Genel.MyM.PoligonChecks;
+
+
+namespace KesitHesap.Conn
+{
+	internal static partial class FuncConn
+	{
+		internal class YirtilmaTahkik
+		{
+			/// <summary>
+			/// Adds no members. It only gives PoliKenIzd a name under this nesting.
+			/// </summary>
+			internal class Kenar : PoliKenIzd
+			{
+			}
+		}
+	}
+}

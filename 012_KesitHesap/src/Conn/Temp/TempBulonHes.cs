@@ -1,0 +1,1577 @@
+using System;
+using System.Collections.Generic;
+using Genel;
+using GenelKesit.Betonarme;
+using nDocument;
+using STA.Connection;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Bolts;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.Remarks;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Masses;
+using ZENTEZO.Structures.StructureElements.Materials;
+using StaticFunc;
+using static StaticFunc.Hes;
+using static StaticFunc.Hes.TP;
+using static StaticFunc.Section;
+using System.Windows.Forms;
+using ZENTEZO.Structures.Connections.ConnectionParts.HoleMaterials;
+using nDocument.DocObject;
+using static ZENTEZO.Structures.Connections.ConnectorRow;
+
+
+namespace KesitHesap.Conn.Temp
+{
+    internal partial class TempBulonHes : TempBulonHesGeom
+    {
+        #region Fields
+
+        /// <summary>
+        /// This field is of type BaEzilHesapBilgi. The BaEzilHesapBilgi constructor and
+        /// OrtakLevhKAl use the same name for a PartPlate[] parameter; these are different objects.
+        /// </summary>
+        internal TempBulonHes.BaEzilHesapBilgi BaEzilEngelLevh;
+        private FuncConn.BoltAraChck BoltAraChck;
+        private object[] mCmbBulLevh_HesapDetay;
+        internal CombHolder OutCombColCel;
+        internal CombHolder OutCombColBA;
+        internal List<TempBulonHes.CombSonuc> CombColCelSon;
+        internal List<TempBulonHes.CombSonuc> CombColCelBA;
+        private double ConcreteStrength;
+        private double ConcreteDesignStrength;
+        /// <summary>
+        /// This one is float while GKLevha, GKProfil and GKBulon are double. When mixed, a float
+        /// widens exactly, not to the decimal it was written as: 1.15f becomes 1.149999976158142.
+        /// </summary>
+        private float GKBetonEzil;
+        private AnkKenetTS500 ankKenet;
+        internal double TopKesAlan;
+        internal double TopEzilAlan;
+        internal double TopEzilAlanEtKal;
+        internal bool BAEzilTahkikAtla;
+        private double ABulonCalis;
+        private double GKLevha;
+        private double GKProfil;
+        private double GKBulon;
+        private BulonBurulmaHesap BulBurul;
+        private FuncConn.LevhaGuvenlik levhGuven;
+        internal BulonDayanim bulday;
+        private int KesKuvBulSa;
+        /// <summary>
+        /// Both modellers are created only through YieldLineModeller.New&lt;T&gt;, because its
+        /// constructor is private.
+        /// </summary>
+        private TempBulonHes.BulonCompMeth.YieldLineModeller YieldLineAlin;
+        private TempBulonHes.BulonCompMeth.YieldLineModeller YieldLineKolon;
+        private CombEk mCmbGenel;
+        private Tesir tGenel;
+        private Tesir tBetonarme;
+        private TempBulonHes.CombSonuc csBulLevh;
+        private TempBulonHes.CombSonuc csBetonarme;
+        /// <summary>
+        /// Kept finite on purpose. 1/1e10 = 1e-10, and two such stiffnesses in series give
+        /// 1e10·1e10/2e10 = 5e9. With double.PositiveInfinity the same expressions would give 0 and
+        /// NaN. Being static rather than const, the value is read at run time.
+        /// </summary>
+        private static double SonsuzRijit = 1e+10;
+        internal TempBulonHes.SingleBoltInfo.Comp7 Comp7KirGuseBas;
+        private const int DeneMax = 100;
+
+        #endregion
+
+        #region Bilgi sınıfları
+
+        internal class OnemliBilgiler : TempBirlBase.OnemliBilgiler
+        {
+            /// <summary>
+            /// These three and the ones below are float, while the TempBulonHes fields GKLevha,
+            /// GKProfil and GKBulon are double. Copying from those needs an explicit cast and keeps
+            /// about 7 significant digits.
+            /// </summary>
+            internal System.Single GuvenlikKatsHeps;
+            private System.Single GKLevha;
+            private System.Single GKProfil;
+            private System.Single GKBulon;
+            string Komb;
+            #region Constructors and destructors
+
+            /// <summary>
+            /// Every member in this file is marked MethodImplOptions.NoInlining. The JIT never
+            /// inlines them, so each keeps its own frame in stack traces. Removing the attribute
+            /// changes traces and timing, not results.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal OnemliBilgiler(TempBulonHes tbh)
+            {
+                // Reads tbh.csBulLevh.Komb, so csBulLevh and its Komb must be set on tbh before
+                // this object is built; otherwise this line throws NullReferenceException. The
+                // label is always taken with StructureLanguage.Turkish.
+                Komb = tbh.csBulLevh.Komb.getTip(StructureLanguage.Turkish);
+            }
+            #endregion
+
+            #region Methods
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string[] BaslikBuff(int EkKarakterNo)
+            {return null;}
+
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal override string[] GovdeBuff(Bir b)
+            { return null; }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string[] GovdeBuffEmpty()
+            { return null; }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<string> Aciklama(Bir b, int EkKarakterNo)
+            {
+                return null;
+            }
+            #endregion
+        }
+
+        internal class Bulon
+        {
+            internal string AssemblyName;
+            internal string MaterialName;
+            internal BoltType btype;
+            internal System.Single DiameterOne;  //Profildeki delik çapı
+            internal System.Single DiameterTwo;  //Ankraj için daha yukarıdaki platedeki delik çapı
+            #region Constructors and destructors
+            /// <summary>
+            /// Copy constructor alongside constructors from BoltLinear, AnchorFoundBasePlate and
+            /// AnchorBolt. The same Bulon shape describes both bolts and anchors.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal Bulon(Bulon CopyFrom)
+            {
+            }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal Bulon(BoltLinear bl)
+            {   }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal Bulon(AnchorFoundBasePlate bl)
+            {   }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal Bulon(AnchorBolt bl)
+            {   }
+            #endregion
+
+            #region Methods
+
+            /// <summary>
+            /// Overload binding: a List or other IList argument binds here. A BoltLinear[] argument
+            /// binds to the params overload in normal form, because the identity conversion to the
+            /// array beats the conversion to IList. A bare null, or a call with no arguments, is
+            /// ambiguous across the overloads and needs a cast.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<Bulon> BoldLst(IList<BoltLinear> Bolds)
+            {
+                return null;
+            }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<Bulon> BoldLst(params BoltLinear[] Bolds)
+            {
+                return null;
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<Bulon> BoldLst(IList<AnchorFoundBasePlate> Bolds)
+            {
+                return null;
+            }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<Bulon> BoldLst(params AnchorFoundBasePlate[] Bolds)
+            {
+                return null;
+            }
+
+            #endregion
+        }
+
+        /// <summary>
+        /// Bulon ve levha her kombinasyon için gerekli kesme kontrolü
+        /// yapıldı ve 1 veya 6 kısımda gerekli diğer hesaplar
+        /// yapıldı. Sonucu oluşturan bulon kesmesi ve levhadaki gerilmeleri
+        /// gösterir
+        /// </summary>
+        internal class CombSonuc
+        {
+            #region Fields
+            internal BoltResult[] BulonSonuc;
+            internal BoltResult BasincElemaniSonuc0;    //Eğer basınç varsa burası 0 - Ana yönde kontrol hesaplarını yapar
+            internal BoltResult BasincElemaniSonuc1;   //Eğer basınç varsa burası 0 - Laterale doğru kontl hesaplr
+
+            internal double TELineer;      //Lineer kontrolde standalon Teta Elastic
+            internal double PlateStress;  //Bulonların bağlandığı kesitteki levha yapısı yönünde teorik gerilme
+            internal double Moment;
+            internal double Axial;
+            internal CombEk Komb;
+            private byte ozellik;
+
+            /// <summary>
+            /// Çok küçük eksantrisiteler ile kesme elemanı hesaplarını durdurmadan önce
+            /// yapar
+            /// </summary>
+            internal bool KucukEksantrisite
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return true; }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                set { }
+            }
+
+
+            /// <summary>
+            /// Dir&gt;, De&lt; 0
+            /// </summary>
+            internal bool ProfilSadeceBasinc
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return true; }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                set { }
+            }
+
+            /// <summary>
+            /// Eksantrisiteler biri için çok küçük olduğu için diğer yönler için min eksantrisite kullanmıştır.
+            /// </summary>
+            internal bool MinEksantKullanildi
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return true; }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                set { }
+            }
+
+            internal bool Hatali
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return true; }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                set { }
+            }
+
+            #endregion Fields
+
+            #region Constructors and destructors
+
+            /// <summary>
+            /// W2W3A is passed by ref, so the caller must pass an assignable variable, and any
+            /// change made here is visible to the caller. CombCozECComponent and CombCozLineer take
+            /// it the same way.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal CombSonuc(CombEk Komb, double N, List<Rijitlestirici> RijitKabulAlin, ref Vec3 W2W3A, bool BasincKontrol)
+            {
+            }
+            #endregion
+
+            #region Methods
+            
+        
+            /// <param name="BulonSonucYer">Bulon Sonuç bu elemanı hangi indisinde</param>
+            /// <param name="YapiElemani">Bağlı olduğu elemanlar</param>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal double YardimciElemanKuvvetABS(ref int BulonSonucYer, List<PartPlate> YapiElemani)
+            { return 0; }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override string ToString()
+            { return null; }
+
+            #endregion Methods
+
+            #region Nested Types
+
+            internal class BoltResult
+            {
+                internal double Location;
+                internal double TEyer;
+                internal double Force;
+                internal double StiffenerStiffness;  //Kare Rijk
+                internal double Stress;
+
+                #region Constructors and destructors
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal BoltResult(double k_Rij)
+                { }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal BoltResult(double F, double Ger, double Yer)
+                { }
+
+                #endregion
+
+                #region Methods
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public override string ToString()
+                { return null; }
+                #endregion
+            }
+            #endregion Nested Types
+        }
+
+        #region Bulon ekseni civatalarınca ve yük dağılımlarına göre belirlenen kuvvetle hesaplar
+        internal abstract partial class BulonCompMeth
+        {
+            internal TempBulonHes.SingleBoltInfo.Comp4_5 CompCalc;   //Burada TEKL'er var
+            internal TempBulonHes.SingleBoltInfo.Comp10 Comp10BulUza; //Bulon Uzama Rd
+
+            internal System.Single BoltLength;
+            internal System.Single Alan;
+            internal System.Single PlateEffectiveWidth;
+            internal System.Single ColumnEffectiveWidth;
+            internal IDrawingPart YapiElemani;
+            internal bool IsHelperPlate
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return true; }
+            }
+
+            #region Static yük dağılımlarının hesabı
+            /// <summary>
+            /// HMaxEffDist olabilir ya da olmayabilir de --> HMaxEffDist.IsCalculated
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void CalcSprAndRes<T>(IList<T> Bulon2D, double AlinlevhaKAl,
+                double AlinLevhFy, Dictionary<TempBulonHes.SingleBoltInfo.BulTipTab66, double> BpHepsi, bool SkipStiffness,
+                PartPlate BackingPlate = null) where T : TempBulonHes.BulonCompMeth
+            { }
+            /// <summary>
+            /// This produces the BpHepsi dictionary that CalcSprAndRes takes as input, so for the
+            /// same bolt list it runs first. The out parameter is assigned on every return path.
+            /// IList&lt;T&gt; is invariant, so a List&lt;SingleBoltInfo&gt; cannot be passed as
+            /// IList&lt;BulonCompMeth&gt;. The type parameter, constrained to BulonCompMeth, lets
+            /// such lists be passed directly, and this holds for every generic method in this
+            /// class.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void CalcCompVars<T>(IList<T> Bulon2D, IList<List<BulonCompMeth>> BoltRowBilgi, bool BoltRowYonX,
+                bool KaynakliEtkalinligi, List<TempBulonHes.Rijitlestirici> RijitKabul, Vec2[] ProfilVeRjtBnds,
+                List<Vec2> LevhaGercekKoord, Vec2[] LevhaGercekKoordBnds, bool ProfilVeRjtBndsGenYanaBuyut,
+                out Dictionary<TempBulonHes.SingleBoltInfo.BulTipTab66, double> BpHepsi) where T : TempBulonHes.BulonCompMeth
+            {
+                BpHepsi = null;
+
+            }
+            /// <summary>
+            /// hatalı Comp10 çıktıları sıfırlanacak
+            /// </summary>
+            /// <param name="Bulon2D"></param>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void Comp10Kur<T>(IList<T> Bulon2D) where T : TempBulonHes.BulonCompMeth
+            {
+            }
+            #endregion
+
+            /// <summary>
+            /// Takes IList&lt;T&gt; but returns rows typed as List&lt;BulonCompMeth&gt;. Members of
+            /// a subclass such as SingleBoltInfo need a cast when read back from the rows.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<List<BulonCompMeth>> BoltRowBilgi<T>(Frame FrameForBnd, IList<T> Bulon2D, bool BoltRowYonX)
+                where T : TempBulonHes.BulonCompMeth
+            {
+                return null;
+            }
+
+
+            #region Yield line teorisinin uygulanma konusu
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            protected BulonCompMeth() { }
+
+
+
+
+            #region Nested Types
+            internal partial class YieldLineModeller
+            {
+                internal List<MomKapasite> Kapasiteler;
+                internal List<GocmeSekili> GocmeSekilleri;
+
+                //x yönündeki yapı eleman indisi ile yapı elemanı arasındaki ilişki korunmalıdır
+                //cünkü bunların minimum özdeğer sonucuna göre ilgili rd değerlerini güncellenir
+                //BirlKalin yeni hesaplarda dr değerine ihtiyaç duyulduğu için iptal edilmemeli
+                internal List<BulonCompMeth> BulonKabul;
+                internal RowBilgi[] SiraX;
+                internal RowBilgi[] SiraY;
+                internal byte Error;
+
+
+
+                #region Constructors and destructors
+                /// <summary>
+                /// The constructor is private, so code outside YieldLineModeller can only obtain an
+                /// instance through New&lt;T&gt;.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                private YieldLineModeller(List<TempBulonHes.Rijitlestirici> RijitKabul,
+                    List<Vec2> LevhaGercekKoord, List<LevhaKenar> Kenarlar, List<BulonCompMeth> BulonKabul,
+                    RowBilgi[] SiraX, RowBilgi[] SiraY)
+                {
+                }
+                #endregion
+
+                #region Methods
+                /// <summary>
+                /// Only way to create a modeller from outside. BackingPlate defaults to null, so
+                /// callers without a backing plate may leave it out.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal static YieldLineModeller New<T>(IList<T> ButunBulonlar, TempBulonHes.YuzeySistemi yuz,
+                    bool RijitlestiriciKaynakliBagli, PartPlate BackingPlate = null) where T : TempBulonHes.BulonCompMeth
+                {
+                    return null;
+                }
+
+
+                /// <summary>
+                /// M1Rd,M2Rd ve M3Rd değerlerini tüm mekanizmalar içinden alır
+                /// sonra hesabı yapar en az olanı kapasiteye et eder. Kapasitelere ekler
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                private void KapasiteBelirle<T>(float tLevh, float FuLevh, IList<T> butunBulonlar) where T : TempBulonHes.BulonCompMeth
+                {
+                }
+
+
+                #region M1Rd M2Rd M3Rd
+
+                /// <summary>
+                /// Alt sıra için üst sıra Kabul etmeyebilir
+                /// yine üst sıra için üst sıra için de aynısı olabilir
+                /// Bütün kapasiteleri tarayıp Kabul olanlar arasından en küçük kapasiteyi döndürür.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal float KapasiteGK(CombEk cmb, out MomKapasite used2, out MomKapasite used3)
+                {
+                    used2 = null;
+                    used3 = null;
+                    return 0;
+                }
+
+                #endregion
+                #region CiktiOlustur
+
+                /// <summary>
+                /// gocisim and LevhAkEC default to null and GizliAlanOlustur to true. Callers that
+                /// pass nothing for them get those values.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Table CiktiOlustur(Bir b, DocBase dbase, bool IlkTablo, bool Profil,
+                    Dictionary<GocmeSekili, string> gocisim = null, Table LevhAkEC = null, bool GizliAlanOlustur = true)
+                {
+                    return null;
+                }
+                #endregion
+                #endregion
+
+                #region Nested Types
+                internal class RowBilgi
+                {
+                    //Kısmen 2 de 2 listede olabilir bu durumdan ayrı olarak 2 şer adet oluşur
+                    internal List<BulonCompMeth> Bulonlar;   //Aynı x veya y lerde olan bulonlar
+
+                    internal RowBilgi AltSira;
+
+
+                    internal double Coordinate;     //Bulonların x y koordinatı
+                    internal double ParallelEdgeDistance;
+                    internal double PerpendicularEdgeDistance;
+                    internal double SiraGenislik;   //Bulon üstten koordinatına kadar +BloAlt, bu yüzden ortaya kısayol mesafesi olarak düşünülebilir
+
+                    internal bool BulonYAyni;  //Bu tipik sıra BulonCompMeth.YAyni'ye uyuyor
+
+
+                    internal bool PryingForceOccurs;        //Karşı moment apmakta mı?
+                    internal double mKullan;
+
+                    internal double eMin;   //Pryingforce occur yoksa 0 aliniyor
+
+                    internal byte Error;
+
+
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal RowBilgi(double YX, bool BulonYAyni, BulonCompMeth ilk)
+                    { }
+
+                    #endregion
+                    #region Method
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    { return null; }
+
+                    public double Kars
+                    {
+                        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return 0;
+                        }
+                    }
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal void Analiz(RowBilgi[] TumSiralar, int SiraNo, List<TempBulonHes.Rijitlestirici> RijitKabul,
+                        List<LevhaKenar> Kenarlar)
+                    { }
+
+                    #endregion
+                }
+
+                internal abstract class GocmeSekili
+                {
+                    internal double outMplRd1;
+                    internal double outMplRd2;
+                    internal double outMplRdBP;     //Back plate
+                    internal Sekiller Sekil;
+
+                    internal List<BulonCompMeth> Bulonlar;  //Etkiyen t ile dr değerleri bu bulonlardan seçilecek
+                    internal List<int> BoltForceNumbers;
+                    internal double leff;
+                    internal double TekBulonFtRd;
+                    internal double TekBulonk;
+                    internal double TensionRd;
+                    internal double StiffnessFactor;
+                    internal double MomentArm;
+                    internal double emin;   //Min Eksantrisite
+                    internal CalisYon Direction;
+                    internal virtual bool PryingForceOccurs
+                    {
+                        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get { return true; }
+                    }
+                    #region Methods
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal bool Kullan(bool M2AnaMom)
+                    {
+                        return true;
+                    }
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal virtual void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
+                    {
+                    }
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    protected void TekBulonTamamla()
+                    {
+                    }
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal double FTop(CombSonuc.BoltResult[] BulKuvGer)
+                    { return 0; }
+
+
+                    #endregion
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    protected GocmeSekili()
+                    { }
+
+                    #endregion
+                    #region Nested Types
+
+                    /// <summary>
+                    /// Values are implicit, so GroupDoubleCurv is 0. That is what Sekil, Sekil_Crc
+                    /// and Sekil_NonC hold until assigned. Inserting a member renumbers every later
+                    /// one.
+                    /// </summary>
+                    internal enum Sekiller
+                    {
+                        GroupDoubleCurv,
+                        IndivYield_Crc,
+                        IndivEndYield_Crc,
+                        IndivEndYield_NoCrc,
+                        IndivCornerYieldm_NoCrc,
+                        IndivCornerYielda_NoCrc,    //Prying Force Var yok (Trimlendiğinde kullanılacak)
+                        IndivSideYield_NoCrc,
+                        IndivAraYield_Crc,
+                        IndivAraYieldm_NoCrc,
+                        IndivAraYielda_NoCrc,
+                        GrupYield_Crc,                  //Prying Force Var yok (Trimlendiğinde kullanılacak)
+                        GrupEndYield_NoCrc
+
+
+                    }
+                    /// <summary>
+                    /// Trimleme için eğer iki yönde calısma sekline göre kontrol edilecekse Hepsi
+                    /// seçilir.
+                    /// Assymmetrik durumlarda karşı kısmanda burada şablon kullanılamayacaktır
+                    /// Ancak Bcreber plate koyulduğunda iki sıra ise bu biçim incelenmeli çünkü mminmum mesafe
+                    /// Birinci sıranın yanında her zaman değil girik alanın arkasındaki plate ile olabiliyor.
+                    /// </summary>
+                    internal enum CalisYon
+                    {
+                        /// <summary>
+                        /// Hepsi is 0, so a CalisYon field left at its default, such as Direction
+                        /// before it is set, means both directions. Axis2 and Axis3 carry the
+                        /// numbers of the M2 and M3 axes they are set up for.
+                        /// </summary>
+                        Hepsi = 0,
+
+                        /// <summary>
+                        /// M2 ye göre bu istikamet kurulu
+                        /// </summary>
+                        Axis2 = 2,
+                        /// <summary>
+                        /// M3 e göre bu istikamet kurulu
+                        /// </summary>
+                        Axis3 = 3,
+                    }
+
+
+                    #endregion
+                }
+
+                internal class GocmeKonsol : GocmeSekili
+                {
+                    internal override bool PryingForceOccurs { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return true; } }
+
+
+                    #region Methods
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal override void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
+                    {
+                    }
+                    #endregion
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public GocmeKonsol() { }
+                    #endregion
+                }
+
+                internal class GocmeTekBul : GocmeSekili
+                {
+                    internal double leff_Crc;
+                    internal double leff_NonC;
+                    internal Sekiller Sekil_Crc;
+                    internal Sekiller Sekil_NonC;
+
+                    internal override bool PryingForceOccurs { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return true; } }
+
+
+
+                    #region Methods
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal override void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
+                    { }
+                    #endregion
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public GocmeTekBul() { }
+                    #endregion
+                }
+
+                /// <summary>
+                /// Because this class derives from GocmeTekBul, a test such as "is GocmeTekBul" or
+                /// a cast to GocmeTekBul also matches every GocmeSiraGrubu. Where the two need
+                /// different handling, test for GocmeSiraGrubu first. It also carries the inherited
+                /// leff_Crc, leff_NonC, Sekil_Crc and Sekil_NonC fields.
+                /// </summary>
+                internal class GocmeSiraGrubu : GocmeTekBul     //TEK bul sınıfından türetildi çünkü aynı
+                                                                //kuvvetlerle uğraşıyor
+                {
+                    internal RowBilgi[] Rows;
+
+                    internal double MomentArmVertical;
+
+                    internal double Pitch;   //Minimum mesafe Birdahaki sıraya olan mesafe
+
+                    internal double TensionOneRd;      //Sadece Birinci sıranın kendisinin basit halde yaptığı yoksa hiçbir anlamı yok
+                    internal double TensionTwoRd;
+
+                    internal override bool PryingForceOccurs { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return true; } }
+
+
+                    #region Methods
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal override void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
+                    {
+                    }
+                    #endregion
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public GocmeSiraGrubu() { }
+
+
+                    #endregion
+                }
+
+                internal class mBulon
+                {
+                    /// <summary>
+                    /// Sentinel marking a value as not yet computed. Compare against this field
+                    /// rather than a retyped literal, because the test needs the identical double.
+                    /// It is static but not readonly, so assigning it changes the marker for every
+                    /// mBulon at once.
+                    /// </summary>
+                    internal static double NotCalculated = 1.00000000234;
+                    internal double MomentValue;
+                    internal double VerticalMomentValue;
+                    internal double PryingMoment;
+                    internal double PryingMomentSecond;
+
+                    #region Constructors and destructors
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public mBulon()
+                    {
+                    }
+                    #endregion
+
+                }
+
+                /// <summary>
+                /// Moment kapasite hesabı, Bir sıra yada çift sıradan meydana geliyor
+                /// Bir kolon koduna uyacak
+                /// </summary>
+                internal class MomKapasite
+                {
+                    internal double KesmeKap;
+                    internal double DestekNok;
+                    internal double MomentKapABS;
+                    internal bool BasincAltTaraf;
+                    internal bool Direction2;
+                    internal int KesmeBulonSay;
+                    #region Constructors and destructors
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public MomKapasite(bool Yon2, bool BasincAltTaraf, int KesmeBulonSay, RowBilgi[] Siralar,
+                        double[] SiraKap, List<Rijitlestirici> RijitKabul,
+                         Dictionary<BulonCompMeth, float> BulKesKap)
+                    { }
+                    #endregion
+                    #region Methods
+
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    { return null; }
+                    #endregion
+                }
+                #endregion
+
+            }
+            #endregion
+            #endregion
+        }
+
+        /// <summary>
+        /// Tek Bulon bilgilerinin tutulduğu sınıftır.
+        /// Bu sınıftan panel ve alınlevhaya göre ayrı sınıflar türem
+        /// 
+        /// </summary>
+        internal class SingleBoltInfo : BulonCompMeth
+        {
+            #region bilgi saklayıcıları
+
+            #region Component 4
+
+            internal Comp4_5 Comp5AlinEgil;
+            internal Comp4_5 Comp4KolBasEgil;
+            #endregion
+
+
+            internal bool RijitDagilimdaGecerli;  //tüm basma elemanlarının içinde oluğu kutu şeklindeki bölgede bulunmaktadır
+                                                  //Rijitliklere göre gevşek
+            internal double YCevir;
+            internal double PlateWidth;
+            #region Modellemede gerekli
+
+            /// <summary>
+            /// Yük dağılımlarında kullanılan etki gene
+            /// </summary>
+
+            internal double AlanCekme;
+            #endregion
+            /// <summary>
+            /// Payanda hesabında kullanılacak tam kesme kapasitesi
+            /// burada EN ÖNEMLİSİ kolon (kirişin ardına yerleştirilen bilgi) ile karışma
+            /// Kirişin ardında kesme hesabı yapılmaz
+            /// </summary>
+            internal float DBulonTam;
+
+      
+
+            #region Calculated Values
+
+            internal double FtAlinLevh
+            {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return 0; }
+            }
+
+            /// <summary>
+            /// 3 birbirine karışabilecek eleman
+            /// F_t_fc_Rd olabilir.
+            /// Ft_wc_Rd=0.9 * OMEGA * beff_t_wc * twc * fyc / GamaM0
+            /// </summary>
+            /// <param name="Ft_wc_Rd"></param>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal double FtKolon(double Ft_wc_Rd)
+            {
+                return 0;
+            }
+
+            #endregion
+            #endregion
+            #region Constructors and destructors
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal SingleBoltInfo(double X, double Y, Vector3d OrgLoc, BoltConnector BulBilgi, bool CivataBaslikProfilde)
+            {
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal SingleBoltInfo(double X, double Y, Vector3d OrgLoc, AnchorBolt AnkBilgi)
+            {
+            }
+
+            /// <summary>
+            /// Yardımcı levha için eklendi
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal SingleBoltInfo(double X, double Y, PartPlate BulonYardimLevh, Vector3d IsinYon)
+            {  }
+            #endregion
+
+            #region Methods
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal double kTOP(double k1SingleBolt, double k2SingleBolt, double k3SingleBolt)
+            { return 0; }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override string ToString()
+            {
+                return null;
+            }
+
+            /// <summary>
+            /// Bulon sistemi için calculated class infoları tarafından 
+            /// kullanılacak, hem ankraj hem de bulon bilgilerine sahip olan sistem.
+            /// PanAkAE için üstteki bu düzende kullanılır
+            /// </summary>
+            /// <param name="BltsAll">lyuz için bolt bilgisi borýr</param>
+            /// <param name="AnkAll">Ankrajlar BAEzilme kontrolü için</param>
+            /// <param name="lyuz">Bulon sistemi için</param>
+            /// <param name="BulonYardimLevh">Alın levhaya göre Kkes=0.5 1.0+1.2ex/dr için burada kırık vida bilgisi</param>
+            /// <param name="BoltForShape">Burada Bükülme için Mcl değeri doğrudan bulonun bu değeri alarak ele alınır</param>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static List<SingleBoltInfo> BulonSistemKur(Vector3d ForcePnt, Vector3d CompressVec, Vector3d M2OnPlate,
+                Vector3d M3OnPlate, LevhaYuzeySistemi lyuz, List<BoltConnector> BltsAll, List<AnchorBolt> AnkAll,
+                PartPlate BulonYardimLevh, out BoltConnector BoltForShape, out AnchorBolt AnkForShape)
+            {
+                BoltForShape = null;
+                AnkForShape = null;
+                return null;
+            }
+
+            #endregion
+            #region Comp4_5 için yapıştırıcı
+            /// <summary>
+            /// external'dan sonuçlara gitmeden kolayca girildi
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void Comp4_5Ayarla(List<SingleBoltInfo> Bulon2D, byte islem)
+            { }
+            #endregion
+
+            #region Nested Types
+            internal class Comp4_5
+            {
+                #region Old Hesaplar (Deprecated) TS500
+
+                /// <summary>
+                /// Çerçeve kolonlarda tfb kalınlığı hesabı için kullanılır.
+                /// 
+                /// </summary>
+                internal deprecated Legacy;
+
+                internal double mYakin4AnaYon
+                {
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return 0;
+                    }
+                }
+                internal double eYakin4AnaYon
+                {
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return 0;
+                    }
+                }
+                #endregion
+                /// <summary>
+                /// Bu sınıfın kurucusu içinde yapılır
+                /// k4'lerin çekme uzama altında eşleniği olmadığı için tek
+                /// </summary>
+                internal BulonCompMeth.YieldLineModeller.GocmeSekili GocmeBilgisi2;    //Sadece k4 için
+
+                internal double k4_5SingleBolt;   //Sadece k4 hesaplarında ele alınacak
+
+                internal double TensionRd;
+                /// <summary>
+                /// double.MaxValue marks a resistance that is not used. In a Math.Min over
+                /// resistances it never governs. Multiplying it by a factor above 1 or adding a
+                /// comparable value gives positive infinity, and an equality test against NotUse
+                /// then fails.
+                /// </summary>
+                internal static double NotUse = double.MaxValue;
+                #region Constructors and destructors
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal static float ProEtKalUzak(bool KaynakliEtkalinligi, List<KesitParcalari> KolDikParca) { return 0; }
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public Comp4_5() { }
+                #endregion
+                #region Nested Types
+                internal class deprecated
+                {
+                    internal double eYakin;
+                    internal double eUzak;
+                    internal double MomentFigure68;
+                    internal double mYakin;
+                    internal double mUzak;
+                    internal double WebPitch; //TS500 SAYFA 112
+                    internal double Count; //TS500 Şekil 6.8
+                    internal double[] leff;
+                    internal double[] MomentResistances;
+                    internal double[] FTRdAll;
+                    internal CollTypes CollapseType;
+                    internal BulTipTab66 BoltTypeValue;   //Net hesaplar için kullanılır
+                    #region Constructors and destructors
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public deprecated() { }
+                    #endregion
+                }
+                #endregion
+            }
+
+            internal class Comp1
+            {
+                internal double WebPlateShearRd;
+                internal double k1BoltRow_LevArm;
+
+
+                internal bool UnValid
+                {
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    get { return true; }
+                }
+                #region Constructors and destructors
+
+                /// <summary>
+                /// Comp1 takes a Comp2 instance, so the Comp2 component has to be built before this
+                /// one, whatever order the fields are declared in.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Comp1(Frame Column, double Avc, Comp2 c2)
+                { }
+                #endregion
+            }
+            internal class Comp2
+            {
+                internal double WebCompressionRd;
+                internal double k2BoltRow;
+                internal double Lambda;
+                internal double Beta;
+                internal double WebDepth;
+                internal double WebThickness;
+
+                internal bool UnValid
+                {
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    get { return true; }
+                }
+                #region Constructors and destructors
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Comp2(Frame Column, Frame Beam, PartPlate Alinlevha,
+                    double Avc, List<KesitParcalari> KolDikParca, List<KesitParcalari> AlinLevhYapisikParca, bool KarsiKirisVar)
+                { }
+                #endregion
+            }
+            internal class Comp3
+            {
+                internal double WebTensionRd;
+                internal double k3BoltRow;
+                internal double beff_t_wc;
+                internal double omega;
+
+                internal double mMin;
+                internal double eMin;
+
+                internal bool UnValid
+                {
+                    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    get { return true; }
+                }
+                #region Constructors and destructors
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Comp3(List<TempBulonHes.SingleBoltInfo> Bulon2D, Frame Column, double Avc, double dwc, double twc)
+                {
+                }
+                #endregion
+
+
+            }
+
+            internal class Comp7
+            {
+                internal bool Elastik;
+
+                #region Constructors and destructors
+
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Comp7(List<Rijitlestirici> RijitKabulAlin, Frame beam)
+                {  }
+                #endregion
+            }
+
+            internal class Comp10
+            {
+                internal double TensionRd;
+                internal double k10SingleBolt;
+                #region Constructors and destructors
+
+                /// <summary>
+                /// Keys are typed object, so lookups use each key's own Equals and GetHashCode.
+                /// Boxed numbers or enums match by value; other keys match by whatever equality
+                /// their type defines.
+                /// </summary>
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                internal Comp10(Dictionary<object, double> F_t_RdAll, BulonCompMeth bul)
+                {  }
+
+
+                #endregion
+            }
+            #endregion
+            #region Enums
+            /// <summary>
+            /// NotAssigned is first, so it is 0 and is what any field of this type holds until set.
+            /// Members have no explicit values, so inserting one mid-list renumbers every later
+            /// member wherever the numbers are stored or compared. As the key of the BpHepsi
+            /// dictionaries, each member maps to at most one entry.
+            /// </summary>
+            internal enum BulTipTab66
+            {
+                NotAssigned,   //Sadece k4 özel Bunu hep yield line ilgili istediğimiz bulon için kopyalayacağız
+                OutsideFlangeUst,     //Eğer kolon olursa Sadece UstFlange için karşılık geliyor. Sadece(k5)
+                OutsideFlangeAlt,     //Eğer kolon olursa Sadece AltFlange için karşılık geliyor
+                OutsideFlangeSag,   //k 10 da olduğu gibi
+                OutsideFlangeSol,   //Komponent 10 da kullanıldı (Bu ayrımı sadece ilk II.Tip için yapıyor) 
+                FirstRowBellowFlange_OtherEnd, //Eğer ilk sıranın karşısı yoksa yarıya bölmeye gerek yoktur. outside flange
+                OtherInner
+            }
+            /// <summary>
+            /// No member has the value 0. So default(CollTypes), as held by deprecated.CollapseType
+            /// before assignment, is not a named member, and Enum.IsDefined returns false for it.
+            /// The Crc members use 1 to 4 and the NonCrc members 11 to 15. The values are explicit,
+            /// so inserting a member does not renumber the others.
+            /// </summary>
+            internal enum CollTypes
+            {
+                /// <summary>
+                /// Böyle tip birtane olabilir
+                /// </summary>
+                CrcA1 = 1,
+                /// <summary>
+                /// Türde 1 den fazla olabilir
+                /// </summary>
+                CrcB2 = 2,
+                /// <summary>
+                /// Bu bulona karşılık gelmektedir.
+                /// </summary>
+                CrcC3 = 3,
+                /// <summary>
+                /// Dışarıya taşan saç
+                /// </summary>
+                CrcBit4 = 4,
+                NonCrcA11 = 11,
+                NonCrcB12 = 12,
+                NonCrcC13 = 13,
+                NonCrcD14 = 14,
+                NonCrcE15 = 15
+            }
+            #endregion
+
+        }
+        #endregion
+
+
+        internal class BaEzilHesapBilgi
+        {
+
+            internal double hBeton;
+
+            #region Constructors and destructors
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal BaEzilHesapBilgi(PartPlate[] BaEzilEngelLevh, double hBeton)
+            { }
+            #endregion
+
+        }
+        internal class YuzeySistemi
+        {
+            internal System.Int32[] SurekliKenar;
+            internal System.Single LevhKalin;
+            #region Constructors and destructors
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public YuzeySistemi() { }
+            #endregion
+
+        }
+
+        /// <summary>
+        /// Levha yüzeyi yapı elemanlarını alır ve Comp7 koordinatları için
+        /// hesaplar yapar
+        /// </summary>
+        internal class KolonYuzeySistemi : YuzeySistemi
+        {
+
+            //Kullanıcı bunu bir görünce levha yapı elemanındaki aynı ölçülen eleman için değiştirebilsin
+            internal bool KolonGovdeBagliBulonRijIptal;
+
+            internal bool BoltRowYonX;
+            internal bool Valid;
+            internal TempBulonHes.SingleBoltInfo.Comp1 Comp1KolGovKes;
+            internal TempBulonHes.SingleBoltInfo.Comp2 Comp2KolGovEzil;
+            internal TempBulonHes.SingleBoltInfo.Comp3 Comp3KolGovCek;
+            #region Constructors and destructors
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal KolonYuzeySistemi()
+            { }
+            #endregion
+            #region Methods
+
+            /// <summary>
+            /// BulonLevhayaBagli defaults to null, matching the same optional parameter of the
+            /// TempBulonHes constructor and StandartCalc.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal void GenerateColSys(Frame Column, Frame Beam,
+                LevhaYuzeySistemi lyuz, PartPlate Alinlevha, Vector3d ForcePnt,
+                Vector3d CompressVec, Vector3d M2OnPlate, Vector3d M3OnPlate, PartPlate BulonLevhayaBagli = null)
+            { }
+
+            /// <summary>
+            /// Comp2 has to be constructed before Comp1 here, because Comp1's constructor takes it.
+            /// Comp3 needs neither of them; it takes the bolt list together with the web depth and
+            /// thickness.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal void CalcComp123(Frame Column, Frame Beam, PartPlate Alinlevha, List<TempBulonHes.SingleBoltInfo> Bulon2D,
+                List<Rijitlestirici> RijitKabulAlin, bool KarsiKirisVar)
+            {  }
+            #endregion
+
+        }
+        /// <summary>
+        /// Levhadaki RijitlestiriciDışınGecen ve içinden geçen bulunuyor
+        /// </summary>
+        internal class LevhaYuzeySistemi : YuzeySistemi
+        {
+            #region Constructors and destructors
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public LevhaYuzeySistemi(PartPlate Alinlevha,
+                IList<PartGusset> AlinlevhaRijitlestirici, Vector3d ForcePnt, Vector3d CompressVec, Vector3d M2Vec, Vector3d M3Vec, Frame FrameForBnd)
+            {
+            }
+            #endregion
+
+        }
+        #endregion
+
+        #region Temp BltLvNode sınıfının üstündeki hesaplamalar
+        /// <summary>
+        /// Fonksiyon ya da Sub RController dışa açılmadan verilen kesimlerde veya
+        /// bu sınıftan TempBulonHes kullanılıcak RController en alttaki selamet önlemi
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal TempBulonHes(
+            //Eski olanlarıda toplayarak bu sınıfı kur
+            bool SetBoldDesign,
+            List<BoltConnector> BltsAll,
+            List<AnchorBolt> AnkAll,
+            PartPlate Alinlevha,
+            PartPlate BulYardLEvh,
+            Vector3d ForcePnt, Vector3d CompressVec, Vector3d M3Vec, Frame FrameForBnd,
+            IList<PartGusset> AlinlevhaRijitlestirici,
+            double KolonEtKal4BoltAraChck, Frame Column, bool AtlaKolonGovEgilChk, bool KarsiKirisVar,
+
+            // Burada sadece Bulon lavhalarında bar hesabı yapılıyor
+            PartPlate BulonLevhayaBagli = null
+            )
+        {
+        }
+        #endregion
+
+
+
+
+        #region Diğer Tüm Gerekli olabilecek Tahkikler
+
+        #region Bulon yok
+        /// <summary>
+        /// hesabın geri kalanı yapılıyor
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void BulonYok(ConnectionGeneral cnn, DocBase dbase)
+        {}
+
+        #endregion
+
+        #region Standart Hesap ve Yeni gelen Lineer Kombinasyonka ayrılması
+        /// <summary>
+        /// cnn = Bu durumda KirisKolonAlinlayanEklenti
+        /// </summary>
+        /// <param name="EndFrame">Kiriş kolon veya kiris/kolonun ekseninde kirise dik çerçeve
+        /// dir burada.</param>
+        /// <param name="AlinYapisikFrm">Kiriş kolonun kiriş bağlantıları için Kolon,
+        /// ya da Kolon kolon bağlantıları için kolonun ekseninde kirişe dik
+        /// çerçeve dir burada.</param>
+        /// <param name="KarsiKirisVar">Bu da Comp2 de aynı </param>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static TempBulonHes StandartCalc(bool DepremselBirlesimTipi, bool SetBoldDesign, Frame EndFrame, Frame AlinYapisikFrm,
+            DetailBase cnn, PartPlate Alinlevha, PartPlate BulonYardimLevh, IList<PartGusset> AlinlevhaRijitlestirici,
+            double KolonEtKal4BoltAraChck, bool AtlaKolonGovEgilChk, bool KarsiKirisVar, bool SkipComb7ChkZayifYon,
+            ConnectionGeneral.PreCalcData PreCalc, out int Hata, out FrameCombGen CombGenerator, DocBase dbase,
+            bool SendNull4NoBolts = true, PartPlate BulonLevhayaBagli = null)
+        {
+            CombGenerator = null;
+            Hata = 0;
+            return null;
+        }
+
+        /// <summary>
+        /// Aşağıdaki gibi out dönen kombinasyonlar tanımlar
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void OutCombColCel_BA(DetailBase cnn, Frame EndFrame, Vector3d CompressVec, Vector3d M2Vec, Vector3d M3Vec,
+        float StrtGpUzak, Tesir[] FrmTes, bool BAVar,
+            bool BirlesimKapasiteKombinasyonuEkle, bool AnaTasarimOncesi, out CombHolder OutCombColCel, out CombHolder OutCombColBA,
+            out FrameCombGen cgen)
+        {
+            OutCombColCel = null;
+            OutCombColBA = null;
+            cgen = null;
+        }
+
+
+        /// <summary>
+        /// Yukarıdaki kombinasyonları kullanarak aşağıdaki çözümlemeleri yapar
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void RunChecks(bool BulonKesmeDayanimKontrolEt = true)
+        { }
+
+        #endregion
+
+        #region BAEzilHesapBil için çok levhalı olma durumu, ayrıca bunların yeni kuruluşuda var
+        /// <summary>
+        /// Yeni kuruluşu için yeni bir BAEzilHesapBil sınıfı gerekli
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double OrtakLevhKAl(PartPlate[] BaEzilEngelLevh)
+        {return 0;}
+        #endregion
+        #endregion
+        #region Comp7 Katkısının olmadığı durumlar
+        internal bool UseBulonYukDagilimECComp
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return true; }
+        }
+
+
+
+
+        /// <summary>
+        /// Bu yapı elemanı basinc da olsa cekmede olsa 
+        /// ikisinin de içinden geçer. Bu yüzden fiziksel olarak
+        /// elemanın üst kristali önemlidir. Bu elemanların her biri için ayrı
+        /// devrilme aksı kurulur maximum bastığı için orada devrilme yok diyebiliriz
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Rijitlestirici BasincYonUcRij(List<Rijitlestirici> RijitKabulAlin, Vec2 BasincYon, out double YerMax)
+        {
+            // When null is returned, YerMax is left at double.MinValue, the most negative double,
+            // not 0. A caller reading it without checking the return gets a value below every real
+            // coordinate.
+            YerMax = double.MinValue;
+            return null;
+        }
+        /// <summary>
+        /// BasinYonUcRij ile farkı basınca göre değil çekmede en dış yapı
+        /// </summary>
+        /// <param name="BasincYon"></param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Rijitlestirici CekmeYonUcRij(List<Rijitlestirici> RijitKabulAlin, Vec2 BasincYon, out double YerMin)
+        {
+            // When null is returned, YerMin is left at double.MaxValue, above every real
+            // coordinate, not 0.
+            YerMin = double.MaxValue;
+            return null;
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal double[,] StiffIniSec(DocBase dbase, ref byte IProfilOrtaKAynakli)
+        {
+            return null;
+        }
+        #region Rijitlestirici Comp1,2,ve3 şartların hesaplanmadığı durum
+
+
+        /// <summary>
+        /// Rijitleme hesaplarında bu bulon sıra
+        /// MesafeKabul seçede olsa olmasa da
+        /// en dışta bulunuyor olsa bile kesinlikle en dış yapı
+        /// içinde değil ise Comp... hesaplarına dahil edilmez
+        /// Bu durumda true döner.
+        /// <para>--Normalde Comp diğer hesaplar 0 dan büyük bulon ihtiyacı sorar.</para>
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private bool SkipCmp123(Rijitlestirici TamRijElemHes)
+        {
+            return true;
+        }
+        #endregion
+
+        #region Comp1 Komponent
+
+        /// <summary>
+        /// Değişken bir değer olabilir!!!
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double Cmp1Dayan(Rijitlestirici TamRijElemHes)
+        {
+            return 0;
+        }
+        #endregion
+        #region Comp1 Rijitlestirici
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double Comp1Stiffener(Rijitlestirici TamRijElemHes, Vec2 BasYon, SingleBoltInfo bul)
+        {
+            return 0;
+        }
+        #endregion
+
+        #region Comp2 Dayanım
+        /// <summary>
+        /// Değişken bir değer olabilir!!!
+        /// </summary>
+        /// <param name="TamRijElemHes"></param>
+        /// <param name="dayanim">
+        /// True Dayanım Denetimi için, False Rijitlik Denetimi için</param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double Cmp2ForUse(Rijitlestirici TamRijElemHes, bool dayanim)
+        {
+            return 0;
+        }
+        #endregion
+        #region Comp3
+
+        /// <summary>
+        /// True Dayanım Denetimi için, False Rijitlik Denetimi için
+        /// <param name="BoltRow">True ise bulonlar birbirinden az uzakta bolt rowlar oluşturuyor</param>
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double Cmp3ForUse(bool dayanim, bool BoltRow)
+        {
+            return 0;
+        }
+        #endregion
+        #region Comp7 Bulonların rijitliğin tam içinde olması şartı
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double Cmp7Dayan(Rijitlestirici TamRijElemHes, Vec2 BasYon)
+        {
+            return 0;
+        }
+        #endregion
+        #endregion
+        #region Bulonların kesme basınç akabilme kapasitesi hesaps
+        /// <summary>
+        /// Bu tipteki sonuçları kullanmadan önce Kombinasyon eklentisi
+        /// güncellenmişmi ona bak, eski bir sonu ise tekrar hesaplatılacaktır
+        /// </summary>
+        /// <param name="OutComb"></param>
+        /// <returns>Eğer Kombinasyonda Eksantrisite yoksa ya da Sonsuza kadar
+        /// çıkmışsa o da dahil null döner</returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal List<CombSonuc> CombCozECComponent(List<CombEk> OutComb, ref Vec3 W2W3A, bool BasincKontrol)
+        { return null; }
+
+
+
+
+        /// <summary>
+        /// 
+        /// </summary>
+        /// <param name="BulYayYer">Yayılı Bulon yeri</param>
+        /// <param name="N">Burada G olmalı</param>
+        /// <param name="M">Burada G olmalı</param>
+        /// <param name="RijitKabulAlin"></param>
+        /// <param name="cson"></param>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void NMCompMetLevhRij(CombSonuc.BoltResult[] BulYayYer, double N, double M, List<Rijitlestirici> RijitKabulAlin, CombSonuc cson)
+        { }
+
+        /// <summary>
+        /// Comp7 sistemi ile karşıya taşınan kuvvetleri çözer
+        /// Bu taraf doğal olarak sıradaki bulonlara basınç yapabilir ya da çekmeye çalışır
+        /// çıkan sonuca bakılır kadar,
+        /// 
+        /// </summary>
+        /// <param name="N">=G Bu kuvvet kolon veya alın levhasından kesme kısmından çıkan Normal kuvvettir</param>
+        /// <param name="M">Bu kuvvet kolon veya alın levhasından çıkan Moment kuvvettir.</param>
+        /// <param name="cson"></param>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool BasincSistemiCoz(double N, double M, List<Rijitlestirici> RijitKabulAlin, CombSonuc cson)
+        {
+            return true;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static double[] CekmeSistemiCoz(CombSonuc.BoltResult[] BulYayYer, double N, double M)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Kontrol ve CombCozEC metotları tam Clone Kodu
+        /// Levha kalınlıkları dolduktan sonra ya da RController u kullanmadan önce
+        /// tekrar çalıştırılmalıdır.
+        /// Chck montajdaki kmabın kontrol edilmesi amacı
+        /// Sadece Standart hesap edildikten sonrah çağrılabilir,Standar hesap nedeni
+        /// yupsilon değerleri etkiyã çünkü
+        /// </summary>
+        /// <param name="OutComb"></param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal List<CombSonuc> CombCozLineer(List<CombEk> OutComb, bool ForBAHesap, ref Vec3 W2W3A, bool BasincKontrol)
+        { return null; }
+
+
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private bool KontrolLineer(KesitMekBil MekBil,
+            double TEKabul, CombSonuc.BoltResult[] BulKuvGer,
+            double LevhGer, double Nhedef, double Mhedef, bool BAHesap, DocBase dbase)
+        {
+            return true;
+        }
+
+
+
+
+        /// <summary>
+        /// Alınlevha ya da kolon kesitindeki Nodlardan oluşan elemanlarda 
+        /// çekmenin de basmanında en kritik noktalardaki gerilmenin hangileri
+        /// olduğu bulunmaktadır.
+        /// </summary>
+        /// <param name="MekBil">KOlon Kesiti ya da Alınlevha kesiti ola bilir</param>
+        /// <param name="TEYer">Teta Elastic yeri</param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Vec2 NMLevhaGerBirim(KesitMekBil MekBil, double TEYer, bool BAGerilme)
+        {
+            return default(Vec2);
+        }
+
+        /// <summary>
+        /// Eğer BAHesap ise BAGerilmeler alir gerilmeyi
+        /// </summary>
+        /// <param name="ForBAHesap"></param>
+        /// <returns>Levha kenarları AE ya da BA kesitleri ayrı geliyor
+        /// </returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Vec2[] LevhaKenarUse(bool ForBAHesap)
+        { return null; }
+
+        /// <summary>
+        /// BasincYon göre kesitin hizalanması
+        /// </summary>
+        /// <param name="LevhaKenar"></param>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void KesitCevir(Vec2 BasincYon, bool ForBAHesap, out Vec2[] LevhaKenar)
+        {
+            LevhaKenar = null;
+        }
+
+        #endregion
+
+        #region 7.4.3.2 HepsiTemas Temas durumunda Bulon tahkiki
+
+        /// <summary>
+        /// CombBulonKesmeKol edildikten sonra çalıştır bunun için
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void TahkikBulonLevha(List<CombEk> OutCombBulon,
+            List<CombSonuc> CombBulonSon)
+        { }
+
+
+
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void CheckAnchorCompression(List<CombEk> OutCombBA,
+            List<CombSonuc> CombBASon, AnchorBolt anch)
+        { }
+        #endregion
+        #region Çıktı oluşturma
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void CiktiOlus(Bir b, DocBase dbase)
+        {}
+
+        internal double BetonMaksimumGerilme
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return 0; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using STA.Connections.Databases;
+using ZENTEZO.FiniteElements;
+namespace KesitHesap.Conn.Temp
+{
+    /// <summary>
+    /// Chain of Islem steps applied to a Tesir. Islemler is a List, so steps keep insertion order.
+    /// Order decides the result when steps do not commute: with a component of 2, doubling it then
+    /// adding 1 gives 5, while adding 1 first then doubling gives 6.
+    /// </summary>
+    internal class TesirIslem
+    {
+
+        /// <summary>
+        /// Base step. Subclasses override Apply to return the changed Tesir, and Aciklama to
+        /// describe the step in report text.
+        /// </summary>
+        internal class Islem
+        {
+            internal virtual Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal virtual String Aciklama()
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Works on two components, TesKay and TesHed, scaled by Carpan. CarpEkleABSTes takes the
+        /// same arguments but holds Carpan as a double.
+        /// </summary>
+        internal class CarpEkleTes : Islem
+        {
+            int TesKay;
+            int TesHed;
+            float Carpan;
+            internal CarpEkleTes(int TesKay, int TesHed, float Carpan)
+            {
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+        }
+        internal class CarpEkleABSTes : Islem
+        {
+            int TesKay;
+            int TesHed;
+            double Carpan;
+            internal CarpEkleABSTes(int TesKay, int TesHed, double Carpan)
+            {
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// One factor per component, given in the order N, V2, V3, T, M2, M3. This is the same
+        /// order ApplyValues uses.
+        /// </summary>
+        internal class Carp : Islem
+        {
+            float[] crp;
+            internal Carp(double N, double V2, double V3, double T, double M2, double M3)
+            {
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// Scales a single component, chosen by Hedef, by Carp.
+        /// </summary>
+        internal class CarpTek : Islem
+        {
+            float Carp;
+            int Hedef;
+            internal CarpTek(float Carp, int Hedef)
+            {
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+        }
+        internal class YonTrans : Islem
+        {
+            ForceTrans ft;
+            internal YonTrans(ForceTrans ft)
+            {
+                this.ft = ft;
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+            public override string ToString()
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// Scales component Tes by Carp only when the chosen Sart holds for that component.
+        /// </summary>
+        internal class SartliCarp : Islem
+        {
+            internal enum Sartlar { GreaterThanZero, LessThanZero }
+
+            byte Tes;
+            float Carp;
+            Sartlar Sart;
+            internal SartliCarp(byte Tes, float Carp, Sartlar Sart)
+            {
+            }
+            internal override Tesir Apply(Tesir t)
+            {
+                return null;
+            }
+            internal override string Aciklama()
+            {
+                return null;
+            }
+        }
+        internal List<Islem> Islemler;
+
+        internal TesirIslem()
+        {
+        }
+
+        internal TesirIslem(int Sablon)
+        {
+        }
+
+        /// <summary>
+        /// Starts the chain with a single step, ekle.
+        /// </summary>
+        internal TesirIslem(Islem ekle)
+        {
+        }
+        internal Tesir Apply(Tesir t)
+        {
+            return null;
+        }
+        /// <summary>
+        /// Takes the six components in the same order as the Carp constructor.
+        /// </summary>
+        internal Tesir ApplyValues(double N, double V2, double V3, double T, double M2, double M3)
+        {
+            return null;
+        }
+        internal string Aciklama()
+        {
+            return null;
+        }
+
+    }
+}

@@ -1,0 +1,668 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ZENTEZO.Structures;
+using System.Runtime.CompilerServices;
+using DesignMap;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Shells;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.Structures.StructureElements.Nodes;
+using ZENTEZO.Structures.StructureElements;
+using KesitHesap.Conn;
+using Genel;
+using KesitHesap.ConnModel;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Serialization;
+using STA.SapFiDllCore;
+using STA.StaEngine;
+using STA.Models.SolvePreparation;
+using STA.Models.SectionSeparation;
+using ZENTEZO.Graphics;
+using static KesitHesap.KesitKontrol.StaticResultOrganiser.ResultFrame;
+using static KesitHesap.KesitKontrol.StaticResultOrganiser.ResultFrame.TasarimOzelDurum;
+using static GenTasFonk.GenTas;
+using Tesir = ZENTEZO.FiniteElements.Results.FrameResult;
+
+namespace KesitHesap
+{
+    public class KesitKontrol : Savable
+    {
+        /// <summary>
+        /// Not serialized, so this list does not survive a save and load with the rest of
+        /// KesitKontrol.
+        /// </summary>
+        [NonSerialized]
+        internal List<GenTasFonk.CubukCekmeAlani> CubukKesimleri;
+
+        /// <summary>
+        /// Not serialized either, unlike MapBurk and MapSeh, which are saved with the object.
+        /// </summary>
+        [NonSerialized]
+        internal Dictionary<Frame, float> L1TekParcaBurkBoy;
+
+        internal MapBurkulma MapBurk;
+
+        internal MapSehim MapSeh;
+
+        /// <summary>
+        /// These three public flags are plain fields and are serialized along with the object.
+        /// </summary>
+        public bool FEBirlesimTahkiki;
+        public bool TumBirlesimTahkiki;
+        public bool ElemanTahkiki;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal KesitKontrol()
+            : base()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectCreated()
+        {
+        }
+        public StaticResultOrganiser LCaseRes;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal string GenelKontrol()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void RamUyar()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        bool StatikTesir()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void KestKontOncesi()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void BinaGeneliIslemler()
+        {
+        }
+
+        public class StaticResultOrganiser : Savable
+        {
+            [NonSerialized]
+            private bool catlamisOluvar;
+            [NonSerialized]
+            private bool catlamisHareketlivar;
+            [NonSerialized]
+            private bool catlamisKarvar;
+            [NonSerialized]
+            private bool duseydepremvar;
+
+            /// <summary>
+            /// Starts empty in the constructor. Being NonSerialized, its contents are not part of
+            /// the saved state of the organiser.
+            /// </summary>
+            [NonSerialized]
+            private Dictionary<Frame, Tesir[][]> cubukbassontesir;
+
+
+            public List<LoadCase> AllCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public bool CatlamisOluYapildi
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            public bool CatlamisHareketliYapildi
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            public bool CatlamisKarYapildi
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            public bool DuseyDepremVar
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool YuklemeBos(LoadCase lcase)
+            {
+                return false;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AsgnAllCases_Dead_Live()
+            {
+
+            }
+
+            public LoadCase Dead
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public LoadCase Live
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public List<List<LoadCase>> GroupedCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public List<LoadCase> LiveCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public List<LoadCase> SnowCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public List<LoadCase> SeismicCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public List<LoadCase> WindCases
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public CombEk DeadLiveNew()
+            {
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public List<LoadCase> Grouped(LoadCaseType type)
+            {
+                return null;
+            }
+            /// <summary>
+            /// Same as the type-only overload, with an extra CaseDirection argument.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public List<LoadCase> Grouped(LoadCaseType type, CaseDirection yon)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal StaticResultOrganiser()
+            {
+                // Created here so that lookups on a fresh organiser find an empty map rather than
+                // a null field.
+                cubukbassontesir = new Dictionary<Frame, Tesir[][]>();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void OzelDurumlar()
+            {
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected override void ObjectCreated()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Tesir[] CubukBasSonTesir(Frame cubuk, bool Bas)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool CubukBas(Frame stafrm, DetailBase cnn)
+            {
+                return true;
+            }
+
+
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CombHolder FrameToConn(Frame frm, DetailBase cnn)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm)
+            {
+                desfrm = null;
+                return null;
+            }
+
+            /// <summary>
+            /// Every out parameter is assigned before return, as C# requires on every path. The
+            /// overloads differ only in how many of these extra results they hand back.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm, out Tesir[] FrmConnectorForces)
+            {
+                desfrm = null;
+                FrmConnectorForces = null;
+                return null;
+            }
+
+            /// <summary>
+            /// ForcePnt defaults to the zero vector until something else is assigned.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm,
+                out Tesir[] FrmConnectorForces, out Vector3d ForcePnt)
+            {
+                desfrm = null;
+                FrmConnectorForces = null;
+                ForcePnt = default(Vector3d);
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static MapFrame FindContainNode(Frame frm, NodeSt[] nodes)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt)
+            {
+                ForcePnt = default(Vector3d);
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt, ref float StrtGpUzak,
+                bool FromNearestEnd = false)
+            {
+                ForcePnt = default(Vector3d);
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void FrameToConnOzellik(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt,
+                ref float StrtGpUzak, out NodeSt[] nodes, bool FromNearestEnd = false)
+            {
+                ForcePnt = default(Vector3d);
+                nodes = null;
+            }
+
+            /// <summary>
+            /// Same inputs as the static FrameToConnOzellik, plus a Tesir[] result that needs this
+            /// instance.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt, ref float StrtGpUzak,
+                out NodeSt[] nodes, bool FromNearestEnd = false)
+            {
+                ForcePnt = default(Vector3d);
+                nodes = null;
+                return null;
+            }
+
+
+            /// <summary>
+            /// Kes2 is optional and defaults to null, so a call may name just one node.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Tesir[] ForceFromFrameToNodes(Frame stafrm, NodeFE Kes1, NodeFE Kes2 = null)
+            {
+                return null;
+            }
+
+
+            public static class ResultFrame
+            {
+                /// <summary>
+                /// Alt üst baştan belirli offset aralığı için ara değer bakmayacak.
+                /// 6.01 : 5 mm
+                /// </summary>
+                internal const double BasSonOffset = 0.005;
+                /// <summary>
+                /// Aradaki iki nokta arasında 0.3 olduğundan 0.01 metreden önemli
+                /// farklar olursa üst alt uç bakılmayan kısma kayabilir bir şekilde
+                /// tasarım yapılmıyor. aradaki ile uçlar arasında 0.3 dan çok olmuyor sadece ara nokta var.
+                /// küçük hesaplar için 0.1 ara da varmış gibi gözüküyor.
+                /// </summary>
+                internal const double NokAra = 0.3;
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public static Tesir[] AllLCaseTesir(Frame frame, double RelYerStaFrame)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public static double FindRelativeDistance(Frame frame, NodeFE node)
+                {
+                    return 0;
+                }
+
+                /// <summary>
+                /// Savable point on a frame. Its OnSaving, ObjectSaved and ObjectCreated hooks
+                /// surround the saving and creation of the object.
+                /// </summary>
+                public class ResultPnt : Savable
+                {
+                    [NonSerialized]
+                    internal Tesir[] tesir;
+                    /// <summary>
+                    /// Held as float even though the constructor receives a double, so any
+                    /// precision beyond float is lost once it is stored here.
+                    /// </summary>
+                    internal float StrtGpUzak;
+                    /// <summary>
+                    /// tesir and Frame are excluded from serialization, but SaveTesir and
+                    /// SaveDesignNo are not. So these two fields are all that a saved point keeps
+                    /// besides StrtGpUzak.
+                    /// </summary>
+                    float[][] SaveTesir;
+                    [NonSerialized]
+                    internal Frame Frame;
+                    int SaveDesignNo;
+
+                    #region Constructor
+                    /// <summary>
+                    /// TesirUyariVer is passed by ref, so the caller sees any change this
+                    /// constructor makes to it.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal ResultPnt(Tesir[] tesir, double StrtGpUzak, Frame Frame, ref bool TesirUyariVer)
+                        : base()
+                    {
+
+                    }
+
+                    /// <summary>
+                    /// Takes the same float[] type that KayitBil returns, alongside the Frame,
+                    /// which is not serialized.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal ResultPnt(float[] kayitbil, Frame Frame)
+                        : base()
+                    {
+
+                    }
+                    #endregion
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal float[] KayitBil()
+                    {
+                        return null;
+                    }
+
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal double IzdYer(MapFrame.Assambly assm)
+                    {
+                        return 0;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    protected override void OnSaving()
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    protected override void ObjectSaved()
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    protected override void ObjectCreated()
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+                }
+
+                /// <summary>
+                /// Both constructors are private, so only code inside TasarimOzelDurum can create
+                /// an instance.
+                /// </summary>
+                internal class TasarimOzelDurum : Savable
+                {
+                    /// <summary>
+                    /// Hangi tesirlerde atlayacak
+                    /// </summary>
+                    internal SkipType AtlaTip;
+
+                    /// <summary>
+                    /// Eğer atlasın dendiyse atlanacak yönlerde tesir olup olmadığını kontrol etmek için.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    TasarimOzelDurum(bool AnaYonTutulu)
+                        : base()
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    TasarimOzelDurum(SkipType tip)
+                        : base()
+                    {
+
+                    }
+
+                    /// <summary>
+                    /// Static, so it can be called without first making a TasarimOzelDurum.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal static void Ekle(MapFrame mpfrm, ResultPnt res, SkipType tip)
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal static SkipType YonSec(bool AnaYonTutulu)
+                    {
+                        return SkipType.None;
+                    }
+
+                    /// <summary>
+                    /// The instance overloads use the object's own AtlaTip, while the static ones
+                    /// take the mask as an argument and need no instance.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal void TesirDuzelt(Tesir t)
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal Tesir TesirDuzelt2(Tesir t)
+                    {
+                        return null;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal static void TesirDuzelt(SkipType AtlaTip, Tesir t)
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal static void TesirDuzelt(SkipType AtlaTip, Tesir[] Tesir)
+                    {
+
+                    }
+                    /// <summary>
+                    /// The ref parameters let the caller's own Vec2f values be changed in place
+                    /// rather than returned.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal void TesirDuzelt(ref Vec2f V2V3, ref Vec2f M2M3)
+                    {
+
+                    }
+
+                    /// <summary>
+                    /// Same in-place pattern as the Vec2f overloads, but for two separate moment
+                    /// components.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal void TesirDuzelt(ref float M2, ref float M3)
+                    {
+
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal void TesirDuzelt(ref Vec2f M2M3)
+                    {
+
+                    }
+
+                    /// <summary>
+                    /// Each member is a distinct power of two, so combinations never collide. For
+                    /// example, None | Node | Torsion = 9 can still be taken apart bit by bit.
+                    /// </summary>
+                    [Flags]
+                    internal enum SkipType
+                    {
+                        None = 0,
+                        Node = 1,
+                        Vector2 = 2,
+                        Vector3 = 4,
+                        Torsion = 8,
+                        Moment2 = 16,
+                        Moment3 = 32,
+                        /// <summary>
+                        /// AnaYon is Vector3 | Moment2 = 4 + 16 = 20. Each combination pairs a
+                        /// shear with the moment acting in the same local plane, so one mask drops
+                        /// both together.
+                        /// </summary>
+                        AnaYon = Vector3 | Moment2,
+                        /// <summary>
+                        /// ZayifYon is Vector2 | Moment3 = 2 + 32 = 34. It shares no bit with
+                        /// AnaYon, and Node (1) and Torsion (8) belong to neither, so skipping one
+                        /// direction leaves those untouched.
+                        /// </summary>
+                        ZayifYon = Vector2 | Moment3
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void GenerateDesVar(List<MapFrame> designframes, bool AfterStaticAnalysis,
+        MapFrame.DesignOut.OptimData odat
+)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void YenidenKontrol(List<MapFrame> designframes)
+        {
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void YenidenKontrol(List<MapFrame> designframes, MapFrame.DesignOut.OptimData odat)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void YenidenKontrol(List<MapFoundation> designfound)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        bool CubukKesitKontrol()
+        {
+            return true;
+        }
+        #region //Birleşim Kontrolleri
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void BirlesimKontrol()
+        {
+        }
+
+        /// <summary>
+        /// There are no parameters to infer T from, so every call must name T explicitly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static List<AyniTasarimBase> BenzerGruplandir<T>() where T : IConnectionAyniTasar
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        List<AyniTasarimBase> BirlesimGrupOlustur()
+        {
+            return null;
+        }
+        #endregion
+    }
+}

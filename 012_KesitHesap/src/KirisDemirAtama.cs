@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Genel;
+using GenelKesit.Betonarme;
+using Metraj;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace KesitHesap
+{
+    /// <summary>
+    /// Beam reinforcement result. Each bar list below lines up name for name with a member of
+    /// KesitDemiri.Tipler other than None: eleven lists for eleven types.
+    /// </summary>
+    public class KirisDemirAtama : DemirAtama
+    {
+        public NoktaTasar[] NokTasar;
+        public List<KesitDemiri> DemirDuzD;
+        public List<KesitDemiri> DemirDuzT;
+        public List<KesitDemiri> DemirMontD;
+        public List<KesitDemiri> DemirMontT;
+        public List<KesitDemiri> DemirGovde;
+        public List<KesitDemiri> DemirPilD;
+        public List<KesitDemiri> DemirPilT;
+        public List<KesitDemiri> DemirUstIlave;
+        public List<KesitDemiri> DemirAltIlave;
+        public List<KesitDemiri> DemirTemelDagitma;
+        public List<KesitDemiri> DemirAmpartman;
+        public List<AcikDemir> Acikliklar;
+        public double KirBrutYuks;
+        public double KirFaydYuks;
+        public double FaydaliAlan;
+        public double RhoDenge;
+        public double BoyDemirYayUz;
+        public double AlanMinMesnetCekme;
+        public double MinPursTS500;
+        bool terskiris;
+        internal int DemirAtamaHata;
+        public bool CiftEtriye;
+
+        private double[] DonYerDuzKes;
+        private double[] DonYerTersKes;
+        /// <summary>
+        /// Excluded from serialization by the attribute. SaveIdTemel beside it is a plain int and
+        /// is not excluded.
+        /// </summary>
+        [NonSerialized] public ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous Temel;
+        private int SaveIdTemel;
+
+        private List<double> SaveDuzKesit;
+        private List<double> SaveTersKes;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal KirisDemirAtama(
+            IList<Vec2> KolonBirlesBolge, TS500TemelCheck.NoktaSonuc[] FrmYerAbs, double MaxDemUz, List<Demir> DemirKullanDuz, List<Demir> DemirKullanEtriye,
+            DesignMap.MapFrame desfrm, bool TersKiris, bool KolonSeridiMomentiIhmal, double kZemin, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { }
+
+        public bool TersKiris { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+
+        public BaseDefinitions.MainData.DesignCodeData.BetonarmeMalzemeBilgisi Malzeme
+        { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CombHolder BATasarComb() { return null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnSaving() { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectSaved() { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectCreated() { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StaTemelDemirAta() { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TasarimTesirBul(DesignMap.MapFrame desfrm, List<CombEk> OutComb) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EtriyeKontrol(
+            BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil, DesignMap.MapFrame desfrm, List<Demir> DemirKullanEtriye) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EtriyeTasarimi(
+            BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil, DesignMap.MapFrame desfrm, List<Demir> DemirKullanEtriye,
+            double EpsCU, double Fcd, double Fctd, double Fywd, Vec2[] PeklesmeliModel, bool Tasarim, List<CombEk> OutComb) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DemirGerekAlanBelirle(KesitMekBil DuzKesit, KesitMekBil TersKes, double DuzKesAltDonYer, double TersKesUstDonYer, double Fcd, double Fyd) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ResetBars(Demir dem) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DemirCapAdetBelirle(List<Demir> DemirKullanOrj, List<Demir> DemirKullanEtriye,
+            BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil,
+            double kZemin, TS500TemelCheck.NoktaSonuc[] FrmYerAbs, List<CombEk> OutComb, double PasPayi, double Fcd, double Fyd) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DuzMonGovDemAta(List<Vec4> DemBitBas, double KirBas, double KirBit,
+            double MaxDemUz, double IlkSonAcikGonyeFark, Demir MinBoyuna,
+            KesitDemiri.Tipler AtaTip, List<KesitDemiri> Ata)
+        { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DemirDizilimiBelirle(IList<Vec2> KolonBirlesBolge, List<Demir> DemirKullan, double MaxDemUz,
+            bool KolonSeridiMomentiIhmal, double Paspayi, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil,
+            DesignMap.MapFrame desfrm)
+        { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal double[] MevDemirAlanUstOrtaAlt(double Yer) { return null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UstOrtAlt MevDemirUstOrtaAlt(double TasarimNoktasiYeri, AcikDemir ToleransAyar, bool SifirSayiliDemirYolla) { return null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<KesitDemiri> DemirHepsi() { return null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla) { return default(DesignMap.MapFrame.DesignOut.FrmYetersizlik); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool AralikYetersiz(AcikDemir acik, int SolOrSag, int UstOrtaAlt) { return true; }
+
+        /// <summary>
+        /// Ust, Ort and Alt have no initializer, so each is null until assigned.
+        /// </summary>
+        public class UstOrtAlt
+        {
+            public List<KesitDemiri> Ust, Ort, Alt;
+            internal bool Hesapsiz { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal UstOrtAlt() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal double[] MevDemirAlanUstOrtaAlt() { return null; }
+        }
+
+        public class EtriyeBilgisi : Savable
+        {
+            /// <summary>
+            /// Public static and not readonly, so an assignment anywhere changes the value for
+            /// every instance.
+            /// </summary>
+            public static double TUMKIRISSARILMA = 1e10;
+            /// <summary>
+            /// The 20.0 literal keeps the division in double: 20.0 / 180 × π ≈ 0.3491 radians.
+            /// Written as 20 / 180, integer division would give 0.
+            /// </summary>
+            public static double AcilimDondurme = 20.0 / 180 * Math.PI;
+            public double SarBolUz;
+            public double SarilmaAralik;
+            public double AciklikAralik;
+            public List<AcikDemir> BagliOlanKirisler;
+
+            public bool EtriyeTasarimiBaskaKiriste { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public EtriyeBilgisi(double TemizAc, double KirYuks, Demir EnKucukDemir, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private EtriyeBilgisi(double SarBolUz, Demir EnKucukDemir) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static double SarilBolHes(double TemizAc, double KirYuks, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { return 0; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public KesitDemir2 DemirCizim(KirisDemirAtama demata, AcikDemir acik, double paspay, out double kayd, out List<Vec2> cizAcik) { kayd = 0; cizAcik = null; return null; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public int[] AcikSarilEtrSayi(AcikDemir acik) { return null; }
+
+            public string Name
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override string ToString() { return null; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void Uygula(AcikDemir acik) { }
+        }
+
+        public class KesitDemiri : Savable
+        {
+            /// <summary>
+            /// MinTwo and Double occupy separate bits, so both can be set together, giving value 3.
+            /// None is 0, and HasFlag(None) is true for every value, so test for None with equality
+            /// instead.
+            /// </summary>
+            [Flags]
+            public enum DemirKisitlari
+            {
+                None = 0,
+                MinTwo = 1,
+                Double = 2,
+            }
+
+            /// <summary>
+            /// Members take consecutive values from 0 in declaration order, so None is 0 and is
+            /// also the default. Inserting or reordering members shifts every value after that
+            /// point, which changes the meaning of any value stored as a number.
+            /// </summary>
+            public enum Tipler
+            {
+                None,
+                DuzD,
+                DuzT,
+                MontajD,
+                MontajT,
+                Govde,
+                PilyeD,
+                PilyeT,
+                UstIlave,
+                AltIlave,
+                TemelDagitma,
+                TemelAmpartman,
+            }
+
+            public Tipler Tip;
+            /// <summary>
+            /// Bar count held as a byte, 0 to 255. DemirBul yields the count as an int, so storing
+            /// it here needs a cast, and counts above 255 do not fit.
+            /// </summary>
+            public byte DemirSa;
+
+            public DemirKisitlari DemirKisit { [MethodImpl(MethodImplOptions.NoInlining)]get {return DemirKisitlari.None;} }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal KesitDemiri(Tipler Tip, Demir Demir, double BasBitFizX, double BasBitFizY, double BasBitCalisX, double BasBitCalisY) { }
+
+            /// <summary>
+            /// Same inputs as the four-double constructor, with each X/Y pair packed into a Vec2.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal KesitDemiri(Tipler Tip, Demir Demir, Vec2 BasBitFiz, Vec2 BasBitCalis) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int DemirSayisi(double GerekliAlan, Demir Demir) { return 0; }
+
+            /// <summary>
+            /// Because overloads take both List&lt;Demir&gt; and Demir, a call with a literal null
+            /// second argument is ambiguous. Cast the null to choose one.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool DemirAta(double GerekliAlan, List<Demir> DemirKullan, int MinAd) { return true; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void DemirBul(double GerekliAlan, List<Demir> DemirKullan, int MinAd, out Demir DemirOut, out int DemirSaOut)
+            {
+                DemirOut = null; DemirSaOut = 0;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool DemirAta(double GerekliAlan, Demir DemirKullan, int MinAd) { return true; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void DemirAta(KesitDemiri kopya) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal double MevcutAlan() { return 0; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public KesitDemir2 DemirCizim(KirisDemirAtama kir, out Vec2 TemStaRef, out byte IlkSonAcikDemKir, out int PilyeIlkKirNokNo)
+            { TemStaRef = default(Vec2); IlkSonAcikDemKir = 0; PilyeIlkKirNokNo = 0; return null; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override string ToString() { return null; }
+
+            public string MenuName { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
+        }
+
+        public class AcikDemir : Savable
+        {
+            /// <summary>
+            /// These three arrays are excluded from serialization. The nine private Save lists
+            /// below are not excluded: three each for Sol, Acik and Sag, with suffixes 0 to 2.
+            /// </summary>
+            [NonSerialized] public List<KesitDemiri>[] SolUstOrtaAlt;
+            [NonSerialized] public List<KesitDemiri>[] AcikUstOrtaAlt;
+            [NonSerialized] public List<KesitDemiri>[] SagUstOrtaAlt;
+            internal List<KesitDemiri> PilyeAciklik;
+
+            /// <summary>
+            /// LSolKol and LSagKol share names with constructor parameters. Inside that constructor
+            /// the bare names mean the parameters, and this. is needed to reach the fields.
+            /// </summary>
+            internal double LTemiz, LUzat, LSolKol, LSagKol;
+            public EtriyeBilgisi EtriyeBil;
+
+            private List<KesitDemiri> SaveSol0;
+            private List<KesitDemiri> SaveSol1;
+            private List<KesitDemiri> SaveSol2;
+            private List<KesitDemiri> SaveAcik0;
+            private List<KesitDemiri> SaveAcik1;
+            private List<KesitDemiri> SaveAcik2;
+            private List<KesitDemiri> SaveSag0;
+            private List<KesitDemiri> SaveSag1;
+            private List<KesitDemiri> SaveSag2;
+
+            public bool KolSol { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+            public bool KolSag { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+            internal bool EtriyeTasarimYapma { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+
+            public double Uzun { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal AcikDemir(double Bas, double Bit, double LSolKol, double LSagKol, double LbAcik, double LUzatMin, NoktaTasar[] NokTasar, bool KolonSeridiMomentiIhmal, Vec2 PilyeKirNok) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected override void OnSaving() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected override void CreateInnerdata() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public double DemirAlanMevcut(int SolOrtaSag, int UstOrtaAlt) { return 0; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public Vec2 DemirAlanGerMev(int SolOrtaSag, int UstOrtaAlt) { return default(Vec2); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<KesitDemiri>[] SolOrtaSagDem(int SolOrtaSag) { return null; }
+
+            internal List<KesitDemiri>[][] ButunDemirler { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal double MaxDemCapMetre() { return 0; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override string ToString() { return null; }
+        }
+
+        public class NoktaTasar : Savable
+        {
+            public int BATasarCmbUst;
+            public int BATasarCmbAlt;
+            public double DemNok;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal NoktaTasar(double DemNok) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void DemirGerekAlanBelirle(double MinPursTS500, KesitMekBil DuzKesit, double DuzKesAltDonYer,
+                KesitMekBil TersKes, double TersKesUstDonYer, double Fcd, double Fyd) { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void AsignComb(List<CombEk> OutComb, Frame Temel) { }
+        }
+    } // DemirAtama
+}

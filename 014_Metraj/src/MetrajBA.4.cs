@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using Genel;
+
+namespace Metraj
+{
+    public static partial class MetrajBA
+    {
+        #region Foundation
+
+        /// <summary>
+        /// Radye çevresini poligon olarak tutan sınıf.
+        /// </summary>
+        public class TemKarsBilPoligon : TemKarsBil
+        {
+            #region Methods
+
+            #region Public
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override List<Vec2> Cevre()
+            {
+                // Returns the stored list itself, so a caller that changes it changes this
+                // polygon's outline.
+                return cevre;
+            }
+
+            #endregion
+
+            #region Static
+
+            /// <summary>
+            /// Radyenin noktalarından yeni bir poligon oluşturur.
+            /// </summary>
+            /// <param name="radye"></param>
+            /// <param name="ZOnem"></param>
+            /// <returns></returns>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public static TemKarsBilPoligon Yeni(MatSlab radye, List<double> ZOnem = null)
+            {
+                TemKarsBilPoligon yeni=new TemKarsBilPoligon();
+                // Each call makes its own list, so two polygons built from the same slab never
+                // share an outline.
+                yeni.cevre = new List<Vec2>();
+                
+                // Points are copied in the slab's own order, so the polygon's winding follows
+                // Spl3DPoints; an empty point list gives an empty outline.
+                for (int i = 0; i < radye.Spl3DPoints.Count; i++)
+                {
+                    // Only X and Y are kept and Z is dropped, giving the plan outline.
+                    yeni.cevre.Add(new Vec2(radye.Spl3DPoints[i].X,radye.Spl3DPoints[i].Y));   
+                }
+
+                return yeni;
+            }
+
+            #endregion
+              
+            #endregion
+
+        }
+
+        /// <summary>
+        /// Dikdörtgen çevreli temel sınıfı.
+        /// </summary>
+        public class TemKarsBilDikdortgen : MetrajBA.TemKarsBil
+        {
+            #region Methods
+            #region Overrides
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override List<Vec2> Cevre()
+            {
+                return null;
+            }
+
+            #endregion
+
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override string ToString()
+            {
+                return null;
+            }
+
+
+
+            #endregion
+        }
+        #endregion
+    }
+}

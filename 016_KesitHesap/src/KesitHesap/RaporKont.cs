@@ -1,0 +1,1304 @@
+using Genel;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Dileme;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using nDocument;
+using BaseDefinitions;
+using BaseDefinitions.Raporlama;
+using Genel.Mat;
+using ZENTEZO.FiniteElements.Loads.Static;
+using KesitHesap.DesignMap;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.FiniteElements.Loads.Dynamic.LTHA;
+using KesitHesap.Conn;
+using STA.General.Tolerances;
+using ZENTEZO.Structures.StructureElements.Lines;
+using ZENTEZO.Structures.StructureElements.Panels;
+using ZENTEZO.Structures.StructureElements.Meshs;
+using ZENTEZO.FiniteElements.Properties.Physics;
+using DocInfo = BaseDefinitions.DocInfo;
+using System.Windows.Forms;
+using ZENTEZO.Structures.Materials.Validation;
+using static KesitHesap.RaporKont.GenelRapor.YapiYetersizlik;
+using static KesitHesap.ConnTabInfo;
+using static BaseDefinitions.Raporlama.RaporMsg;
+using STA.General;
+using System;
+using KesitHesap.Conn.Conn_Bolt.ForceDist;
+using WelleRel.Properties;
+using FinalCheckReport;
+using static KesitHesap.UserSettings;
+using static STA.General.Tolerances.Errors;
+using ZENTEZO.Structures.StructureElements.Frames.Nodes;
+using KesitHesap.CmpFdnModule;
+using ZENTEZO.Structures.StructureElements.Panels.Supports.FrictionSlider;
+using ZENTEZO.Structures.StructureElements.Frames.Supports.Friction;
+using ZENTEZO.Structures.StructureElements.Frames.Supports.FrictionSlider;
+
+namespace KesitHesap
+{
+    public static class RaporKont
+    {
+        static string FirmaIsSon = "";
+
+        #region Kategori isimleri.........................................................................
+        public static class FrameRapor
+        {
+            /// <summary>
+            /// Decides which identifiers appear in a frame's label: element name, section name and
+            /// ID.
+            /// </summary>
+            public class Isim
+            {
+                public bool ElmIsim, KesIsim, ID;
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public string GetLabel(MapFrame frm)
+                {
+                    return "";
+                }
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public string GetLabel(Frame frm)
+                {
+                    return "";
+                }
+
+            }
+            public const string _CubukHesapDetay = "Eleman Hesap Detayları";
+            public const string _CubukHesapDetayEN = "Frame checks";
+
+
+            #region Eurocode ve TDY ortak....
+
+            internal const string _EC3TasOrtak =
+                                            "EC3 ortak parametreler";
+            internal const string _EC3TasOrtakEN =
+                                            "EC3 parameters";
+            internal const string _EC3BurkEgil =
+                                            "Burkulmalı eğilme (EN 1993-1-1,6.3.3)";
+            internal const string _EC3BurkEgilEN =
+                                            "Bending and buckling (EN 1993-1-1,6.3.3)";
+            internal const string _EC3Egilme =
+                                            "Eğilme Dayanımı(EN 1993-1-1,6.2.5)";
+            internal const string _EC3EgilmeEN =
+                                            "Bending checks(EN 1993-1-1,6.2.5)";
+            /// <summary>
+            /// Section titles for the scaffolding output, in order. The cl entries pair a Turkish
+            /// and an English text. One entry is a plain Turkish string, and one is taken from
+            /// GenelRapor._YetersizElLisRap.
+            /// </summary>
+            public static string[] IskeleCikti = new string[] {
+                                            cl("Eurocode burkulmalı eğilme çıktıları",
+                                            "Eurocode buckling & bending checks"),
+                                            cl("Eurocode eğilme çıktıları",
+                                            "Eurocode bending checks"),
+                                            "Yetersiz eleman listeleri ve kontrol detayları ",
+                                            GenelRapor._YetersizElLisRap,
+                                            cl("Kesme kuvveti kontrolleri (EN 1993-1-1,6.2.6)",
+                                            "Shear strength checks(EN 1993-1-1,6.2.6)")};
+            internal const string _IskeleBoru =
+                                            "EN 12811 10.3.3.2 Boru elemanlar";
+            internal const string _IskeleBoruEN =
+                                            "EN 12811 10.3.3.2 Box/Circular sections";
+            internal const string _ECCokParBasCb =
+                                            "Çok parçalı basınç çubuğu";
+            internal const string _ECCokParBasCbEN =
+                                            "Build-Up Compression Frames";
+
+            internal const string _EC3KesmePlastik =
+                            "Kesme Dayanımı(EN 1993-1-1,6.2.6)";
+            internal const string _EC3KesmePlastikEN =
+                            "Shear checks(EN 1993-1-1,6.2.6)";
+            internal static string _KesmeKuvvetiRap = "Plastik kesme altında kesit hesapları ve çubuklar arası yetersiz bağlantıların özeti";
+            internal static string _KesmeKuvvetiRapEN = "Shear checks & Flange deck connector defficiency";
+
+            internal const string _PetekKirisKontrol =
+                                            "Petek Kiriş Hesabı";
+            internal const string _PetekKirisKontrolEN =
+                                            "Castellated beams";
+            internal const string _EgilBurkBasit =
+                                            "Sadece Burkulmalı Eğilme Altında Hesap";
+            internal const string _EgilBurkBasitEN =
+                                            "Buckling and Bending";
+            #endregion
+
+
+
+            #region TS648...........
+            internal const string _Din120DegisZor =
+                                            "Din120 değişken zorlanma";
+            internal const string _Din120DegisZorEN =
+                                            "Din120 loading/unloading fatigue";
+            #endregion
+
+            internal const string _BasincDayRap =
+                                            "Eksenel Kuvvet Altında Hesap";
+            internal const string _BasincDayRapEN =
+                                            "Compression and Tension";
+            internal const string _SurekTemelRap =
+                                            "Sürekli Temel Raporları";
+            internal const string _SurekTemelRapEN =
+                                            "Continuous foundations";
+            internal const string _DosemeDayanim =
+                                            "Döşeme Dayanımı";
+            public const string _SehimRaporu = "Sehim hesabı";
+            public const string _SehimRaporuEN = "Deflection checks";
+
+            #region cubuklar burkulma hesapları
+            /// <summary>
+            /// Writes the detailed frame checks for the given design frames.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void CubukHesapDetay(List<MapFrame> OutDesFrms, DocBase dbase)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region EC burkulmalı eğilme
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BurkEgilRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region EC eğilme
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BurkBasRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            /// <summary>
+            /// BurkHataMesaj controls whether buckling error messages are shown.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static bool BurkMod(DocBase dbase, bool BurkHataMesaj)
+            {
+                return true;
+            }
+
+            #endregion
+
+            #region burkulmalı basınç çubukları
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BurkCubGenRap(List<MapFrame> OutDesFrms, DocBase dbase, bool BurkHataMesaj, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region birleşik eğilme
+
+            #region TS648
+
+
+            #endregion
+
+            #region eurocode EN 1993-1-1
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BirlesikEgRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #endregion
+
+            #region EC3 Çelik hesap ortak genel özellikler
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string EC3TasOrtak()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EC3TasOrtak(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region EC3 Çelik burkulmalı eğilme
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string EC3BurkEgil()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EC3BurkEgil(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region EC3 Çelik eğilme
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string EC3Egilme()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EC3Egilme(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region İskele boru elemanı
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string IskeleBoru()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void IskeleBoru(List<MapFrame> OutDesFrms, Structure Yapi,
+                List<LoadCase> SelectedLCases, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region çok parçalı basınç çubukları
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string ECCokParBasCb()
+            {
+                return "";
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void ECCokParBasCb(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            #region EC3 Çelik kesme kuvveti
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string EC3KesmePlastik()
+            {
+                return "";
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EC3KesmePlastik(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region petek kiriş
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string PetekKirisKontrol()
+            {
+                return "";
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void PetekKirisKontrol(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region Sadece burkulmalı eğilme
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string EgilBurkBasit()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EgilBurkBasit(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region din120 fatigue
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string Din120DegisZor()
+            {
+                return "";
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void Din120DegisZor(List<MapFrame> OutDesFrms, DocBase dbase, RaporKont.FrameRapor.Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region Basınç dayanımı
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string BasincDayRap()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BasincDayRap(List<MapFrame> OutDesFrms, DocBase dbase, RaporKont.FrameRapor.Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region AISC Kompresyon
+
+            public static string _AiscCompression
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+            public static string _AiscCompressionEN
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            static bool isyenitasarım()
+            {
+                return true;
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string AiscCompression()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void AiscCompression(DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region Aisc Bending
+
+            public static string _AiscBending
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+            public static string _AiscBendingEN
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string AiscBending()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void AiscBending(DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region Aisc Shear
+
+            public static string _AiscShear
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+            public static string _AiscShearEN
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string AiscShear()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void AiscShear(DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region aisc combined
+
+            public static string _AiscCombined
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            public static string _AiscCombinedEN
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            #region Copied from CmpRepViewCom.cs
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string AiscCombined()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void AiscCombined(DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            /// <summary>
+            /// Returns the set of frames that are left out of the AISC checks.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static System.Collections.Generic.HashSet<Frame> AtlaFrameAISC()
+            {
+                return null;
+            }
+
+            #endregion
+
+            #region Sürekli Temeller
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string SurekTemelRap()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void SurekTemelRap(DocBase dbase)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region EN1994 Koopozit Döşeme.........................................
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void EC4KompDoseme(DocBase dbase, Isim ism)
+            {
+                return;
+            }
+            #endregion
+
+            #region Döşeme ve duvar paneli dayanımı
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static string DosemeDayanim()
+            {
+                return "";
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void DosemeDayanim(DocBase dbase)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region şehimler
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void SehimRaporu(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            #region Kesme kuvvetleri
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void KesmeKuvvetiRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+
+            #region DesignMap rap
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public static void DesignMapRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            #region Eleman Deprem Hesapları
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void DepremYonRapor(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            #region Basit Burulma
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BasitBurulma(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+            #endregion
+
+            #region Şerit ve İnce çidar
+
+            /// <summary>
+            /// Handles a link click in the document view.
+            /// </summary>
+            private class TutGoster
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public void RunCommand(DocObject.LinkInfo lnk, int PartClick, DocBase doc, object dview, object form)
+                {
+                    return ;
+                }
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void InceCidarKirisKontrol(DocBase dbase, Isim ism)
+            {
+                return ;
+            }
+
+            #endregion
+        }
+        #endregion
+
+        #region Hesaplanması yapılamayan elemanlar
+
+        public static class GenelRapor
+        {
+            /// <summary>
+            /// A fixed marker string for rows whose result is NaN. Keep it unchanged wherever it is
+            /// matched.
+            /// </summary>
+            public const string CheckNaNRow = "JF7UKDm9moMRwMlLGe";
+
+
+            #region Genel Bilgiler.............................................................
+
+            #region General Bilgiler
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public static void GenelBilgiRap(DocBase dbase, Structure Yapi,
+                Version ver, bool IskeleVar)
+            {
+                return ;
+            }
+            #endregion
+
+            #endregion...........................................................................
+
+            #region Modelle ilgili hatsız var mı
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void ModelKontrol(DocBase dbase)
+            {
+                return ;
+            }
+            #endregion
+
+            #region yetersiz eleman listesi
+
+            /// <summary>
+            /// The section title shared with the scaffolding output list in FrameRapor.IskeleCikti.
+            /// </summary>
+            public static string _YetersizElLisRap
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                get { return null; }
+            }
+
+            /// <summary>
+            /// Writes the list of failing items. The flags choose whether frame output is given,
+            /// whether buckling errors are reported, and whether details with missing calculations
+            /// are skipped.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void YetersizElLisRap(DocBase dbase,
+                bool BaCubukCikti, bool BurkHataMesaj, bool HesabiEksikDetaylariAtla)
+            {
+                return ;
+            }
+
+            #region Yetersizlik detaylı düzenlenmiş class
+
+            /// <summary>
+            /// Collects the failing items of the model into one report: single foundations,
+            /// connections, frames and general structural faults. Each item derives from
+            /// ElemanYetersizlik.
+            /// </summary>
+            public class YapiYetersizlik
+            {
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<StaStrcElmYetersizlik> YetersizStaStrcElm()
+                {
+                    return null;
+                }
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<BiresYetersizlik> YetersizBirlesimler(bool HesabiEksikDetaylariAtla)
+                {
+                    return null;
+                }
+
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<FrameYetersizlik> YetersizCubuklar(bool BaCubukCikti)
+                {
+                    return null;
+                }
+
+                // Complementary message about defficiency of checkin
+                /// <summary>
+                /// Please dont change it without Checking 'Sections deficiency report' out put
+                /// </summary>
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<GenelYetersizlik> YetersizYapiGenel()
+                {
+                    // This overload discards both the seismic error and the other-error flags, and
+                    // only the list is returned. All four overloads route to the two-out version,
+                    // so any logic change belongs there.
+                    return this.YetersizYapiGenel(out SeismStrucCheck.SeismicError _, out OtherErrors _);
+                }
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<GenelYetersizlik> YetersizYapiGenel(out OtherErrors OtrErr)
+                {
+                    // The seismic error is discarded, and only the other-error flags are passed
+                    // back to the caller.
+                    return this.YetersizYapiGenel(out SeismStrucCheck.SeismicError _, out OtrErr);
+                }
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<GenelYetersizlik> YetersizYapiGenel(out SeismStrucCheck.SeismicError ErrDep)
+                {
+                    // The other-error flags are discarded, and only the seismic error is passed
+                    // back to the caller.
+                    return this.YetersizYapiGenel(out ErrDep, out OtherErrors _);
+                }
+                /// <summary>
+                /// This is the single overload that does the work. Both out values are always
+                /// assigned, even when the returned list is empty.
+                /// </summary>
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public List<GenelYetersizlik> YetersizYapiGenel(out SeismStrucCheck.SeismicError ErrDep, out OtherErrors OtrErr)
+                {
+                    // Start from an empty list rather than null, so callers can enumerate the
+                    // result without a null check even when no general fault is recorded.
+                    List<GenelYetersizlik> ret = new List<GenelYetersizlik>();
+                    // Every out parameter has to be assigned before the method returns, so the
+                    // seismic error is reset to its default here before any check can set it.
+                    ErrDep = default(SeismStrucCheck.SeismicError);
+                    // OtherErrors.None is zero, so with no fault recorded a caller that tests any
+                    // flag against this value gets false.
+                    OtrErr = OtherErrors.None;
+                    return ret;
+                }
+
+                #region Diğer
+
+                /// <summary>
+                /// Common base for one failing item. MenuName, GuvenlikKatsMek and YetStr are
+                /// virtual so each kind of item can give its own label, safety factor and message.
+                /// The base also implements MyM.IKarsilastir through Kars.
+                /// </summary>
+                public abstract class ElemanYetersizlik : MyM.IKarsilastir
+                {
+                    public virtual string MenuName
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => null;
+                    }
+                    /// <summary>
+                    /// The safety factor that each subclass overrides for its own kind of item.
+                    /// </summary>
+                    public virtual float GuvenlikKatsMek
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public virtual string YetStr()
+                    {
+                        return null;
+                    }
+                    public double Kars
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    protected ElemanYetersizlik()
+                    {
+                    }
+                }
+
+                /// <summary>
+                /// One failing item built from a MapSingleFoundation. The Yetersiz field starts
+                /// false.
+                /// </summary>
+                public class StaStrcElmYetersizlik : ElemanYetersizlik
+                {
+                    public bool Yetersiz = false;
+
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal StaStrcElmYetersizlik(MapSingleFoundation tem)
+                    {
+                        return;
+                    }
+
+                    public override string MenuName
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => null;
+                    }
+                    /// <summary>
+                    /// Starts at 1 before any check result is stored.
+                    /// </summary>
+                    float gk = 1;
+                    public override float GuvenlikKatsMek
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string YetStr()
+                    {
+                        return null;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal string YetStrUzun()
+                    {
+                        return null;
+                    }
+                }
+
+                /// <summary>
+                /// One failing frame. It can be built either from a plain Frame with an error text
+                /// and a seismic flag, or from a MapFrame.
+                /// </summary>
+                public class FrameYetersizlik : ElemanYetersizlik
+                {
+                    public bool Yetersiz = false;
+
+                    private Frame Frame;
+                    private string EkHata;
+                    public override string MenuName
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => null;
+                    }
+                    /// <summary>
+                    /// Depremsel marks whether the error text comes from the seismic checks.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal FrameYetersizlik(Frame Frame, string Hata, bool Depremsel)
+                    {
+                        return;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal FrameYetersizlik(MapFrame frm)
+                    {
+                        return;
+                    }
+                    public override float GuvenlikKatsMek
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string YetStr()
+                    {
+                        return null;
+                    }
+
+                    /// <summary>
+                    /// Writes the explanatory notes for the given frame-failure and seismic-warning
+                    /// data into dbase.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal static void Aciklamalar(MapFrame.DesignOut.FrmYetersizlik TasAll,
+                        MapFrame.DesignOut.HesapSonuc.TDYOrtak.HataUyar DepAll, DocBase dbase)
+                    {
+                        return;
+                    }
+                }
+
+                /// <summary>
+                /// One failing connection built from a ConnectionGeneral. Message holds its text.
+                /// </summary>
+                public class BiresYetersizlik : ElemanYetersizlik
+                {
+                    public string Message;
+
+                    public override string MenuName
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => null;
+                    }
+
+                    public override float GuvenlikKatsMek
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal BiresYetersizlik(ConnectionGeneral conn)
+                    {
+                        return;
+                    }
+
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string YetStr()
+                    {
+                        return null;
+                    }
+
+                    /// <summary>
+                    /// Writes the explanatory notes for the given connection-failure data into
+                    /// dbase.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal static void Aciklamalar(ConnectionGeneral.Yetersiz hepsi,
+                        DocBase dbase)
+                    {
+                        return;
+                    }
+                }
+
+                /// <summary>
+                /// One general structural fault, such as overturning or loss of stability. It holds
+                /// a category and both the Turkish and English texts.
+                /// </summary>
+                public class GenelYetersizlik : ElemanYetersizlik
+                {
+                    public string[] BaslikAciklama = null;
+
+                    private string katogori;
+                    private string ayrinti;
+                    internal OtherErrors OtrErr;
+
+                    public override string MenuName
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => null;
+                    }
+
+                    public override float GuvenlikKatsMek
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get => 0;
+                    }
+                    /// <summary>
+                    /// This overload is for faults that come from the seismic checks.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal GenelYetersizlik(string katogori, string tr, string en, SeismStrucCheck.SeismicError e)
+                    {
+                        return;
+                    }
+
+                    /// <summary>
+                    /// This overload is for faults described by OtherErrors flags.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal GenelYetersizlik(string katogori, string tr, string en, OtherErrors e)
+                    {
+                        return;
+                    }
+
+                    /// <summary>
+                    /// Baslik and Aciklama add a heading and an explanation, kept in
+                    /// BaslikAciklama.
+                    /// </summary>
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    internal GenelYetersizlik(string katogori, string tr, string en, OtherErrors e, string Baslik, string Aciklama)
+                    {
+                        return;
+                    }
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    private GenelYetersizlik(string katogori, string tr, string en)
+                    {
+                        return;
+                    }
+
+                    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                    public override string YetStr()
+                    {
+                        return null;
+                    }
+
+                    /// <summary>
+                    /// Each read builds a new DocBase, so repeated reads do not share one document.
+                    /// </summary>
+                    public DocBase Report
+                    {
+                        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            // A fresh document on every call, so a caller's edits never reach
+                            // later reads.
+                            DocBase ret = new DocBase();
+                            return ret;
+                        }
+                    }
+                }
+
+                /// <summary>
+                /// The members are single bits (1, 2, 4), so several faults can be combined in one
+                /// value. For example, DuseyYukDevrilme | YapiStabilite gives 5, and testing (value
+                /// &amp; YatayYukDevrilme) != 0 on 5 gives false.
+                /// </summary>
+                public enum OtherErrors
+                {
+                    /// <summary>
+                    /// Zero is the "no general fault" value that YetersizYapiGenel assigns before
+                    /// any check runs. Don't give a real fault this value, or it could never be
+                    /// told apart from a clean result.
+                    /// </summary>
+                    None = 0,
+                    DuseyYukDevrilme = 1,
+                    YatayYukDevrilme = 2,
+                    /// <summary>
+                    /// The next free bit is 8. A value of 3 or 5 here would overlap the existing
+                    /// flags and break bitwise tests.
+                    /// </summary>
+                    YapiStabilite = 4
+                }
+                
+
+                #endregion
+            }
+            #endregion
+
+            #endregion
+        }
+        #endregion
+
+        #region Raporlar
+
+        #region Ortak fonksiyonlar......................................................................
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static string StoryLabel(MapDiaph md)
+        {
+            // Builds the story label with the selected story group. SelectableStoryFirst is set to
+            // true.
+            return new StoryLabel()
+            {
+                ChoosedStoryType = SelectedSsStoryGrup,
+                SelectableStoryFirst = true
+            }.Text(md);
+        }
+
+        /// <summary>
+        /// Picks the report text from a Turkish and an English string. The overloads with extra
+        /// objects also take values to insert into the text.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr, string en)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr, string en, object v)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr, string en, object v, object v0)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr, string en, object v, object v0, object v1)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string cl(string tr, string en, object v, object v0, object v1, object v2)
+        {
+            return null;
+        }
+        #endregion.......................................................................................
+
+
+
+        #region Hasar Bölgesi Raporu
+
+        /// <summary>
+        /// Writes the connection check reports.
+        /// </summary>
+        private static class BirlesRap
+        {
+            /// <summary>
+            /// Decides whether a connection is left out of the report. HesabiEksikDetaylariAtla
+            /// asks for details with missing calculations to be skipped.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static bool Gosterme(bool HesabiEksikDetaylariAtla, ConnectionGeneral cnn)
+            {
+                return true;
+            }
+
+            #region Bağlantı raporları.............................................................
+
+            #region ALl------------------------------------/
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal static void BirlesimHesapRap(DocBase dbase, bool DetayHesap, bool HesabiEksikDetaylariAtla)
+            {
+                return ;
+            }
+            #endregion
+
+
+            /// <summary>
+            /// Builds one table for the connections in AllSameType, all of one type.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            private static void ConnTabloYap(List<ConnectionGeneral> AllSameType, DocBase dbase)
+            {
+                return ;
+            }
+
+            #endregion
+        }
+
+        #endregion
+
+        #region Diğer Raporlar
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string SectClass(MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.SectionClass c)
+        {
+            return null;
+        }
+        #endregion
+
+        #region Sayfa formatı
+
+        /// <summary>
+        /// Sets up the page format with the firm and project names. Iskele switches on the
+        /// scaffolding layout.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void SayafaFormat(DocBase dbase, string FirmaIs,
+            string ProjeIsim, bool Iskele = false)
+        {
+            return;
+        }
+        #endregion
+
+        /// <summary>
+        /// Decides which report type the given structure allows. Any extra items are returned
+        /// through EkListe.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static RaporTip IzinVerilenRapor(Structure Yapi,
+            out List<string> EkListe)
+        {
+            // EkListe is assigned before the return, as every out parameter must be, so callers
+            // always get a non-null list.
+            EkListe = new List<string>();
+            // default(RaporTip) is the enum's zero value.
+            return default(RaporTip);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string RaporStr(RaporTip tip)
+        {
+            return null;
+        }
+        #endregion
+
+        #region Ana hesap raporu
+
+
+        #region Çıktı oluşturulması
+
+        #region Analizsiz.............................
+        /// <summary>
+        /// Builds the report parts that do not need analysis results.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void CiktiOlusAnalizsiz(DocBase dbase, Structure Yapi, RaporTip rap, Control IlerlemeBilgi)
+        {
+            return ;
+        }
+        #endregion
+
+        #region ********************************** CiktiOlus ***********************************
+        /// <summary>
+        /// The main entry point for building the report for the selected report type and load
+        /// cases. Progress text is shown on IlerlemeBilgi.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void CiktiOlus(DocBase dbase, Structure Yapi,
+            RaporTip rap, List<string> EkListe,
+            bool BaCubukCikti,
+            bool BurkHataMesaj,
+            bool HesabiEksikDetaylariAtla,
+            List<LoadCase> SelectedLCases, Control IlerlemeBilgi,
+            List<Frame> YeterliCubukCiktiVer, FrameRapor.Isim ism)
+        {
+            return ;
+        }
+        #endregion
+        #region Deprem raporu
+
+
+        /// <summary>
+        /// Shows progress text on the given control.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void IlerBilVer(string bil, Control IlerlemeBilgi)
+        {
+            return;
+        }
+        #endregion
+
+        #region yanal etikilerin kontrolü
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void YanalEtkiRaporuHazirla(DocBase dbase)
+        {
+            return ;
+        }
+        #endregion
+
+        #region Cıkti olusturma
+
+        /// <summary>
+        /// Writes the output section named by cikti for the given frames.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void CiktiOlus(string cikti, List<string> EkListe,
+            List<MapFrame> OutDesFrms, Structure Yapi,
+            List<LoadCase> SelectedLCases, DocBase dbase, Control IlerlemeBilgi,
+            FrameRapor.Isim ism)
+        {
+            return ;
+        }
+
+        #endregion
+        #endregion
+
+        #region GenelRapor
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool DinamikRaporYeni(DocBase dbase)
+        {
+            return true;
+        }
+        #endregion
+
+        #region Deprem Raporları....................................................................
+
+        #region Deprem OpenOut.2007
+
+        #endregion
+
+        #endregion
+        #endregion
+
+        #region Deprem raporu..........................................................................
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GenSeisOutput(DocBase dbase, Bir b)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GenEC8Output(DocBase output, Bir b)
+        {
+        }
+
+        /// <summary>
+        /// Builds the main table of the seismic report. Iskele selects the scaffolding form.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static DocObject.Table DepremRapGovde(bool Iskele, Structure yapi)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GenTDY2018Output(DocBase dbase, Bir b)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GenTDY2007Output(DocBase dbase, Bir b)
+        {
+        }
+
+        #region Deprem Hata raporu
+
+        /// <summary>
+        /// Writes the seismic error report into dbase.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void DepremRaporuHazirla(DocBase dbase)
+        {
+            return;
+        }
+        #endregion
+        #endregion
+    }
+}

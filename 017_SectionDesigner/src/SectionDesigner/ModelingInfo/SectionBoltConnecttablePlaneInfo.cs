@@ -1,0 +1,32 @@
+using ZENTEZO.Graphics;
+using System;
+
+namespace SectionDesigner.ModelingInfo
+{
+    public class SectionBoltConnecttablePlaneInfo
+    {
+        public float Thickness;
+        public float? Pmax;
+        public float? Pmin;
+        public BoltConnecttablePlaneType Type;
+
+        public void Transform(in MatrixDG TransformMatrix)
+        {
+            Pmin = TransformMatrix.Transform(Pmin.Value);
+            Pmax = TransformMatrix.Transform(Pmax.Value);
+        }
+        /// <summary>
+        /// Mirrors the range and swaps its ends so Pmin stays the lower bound: Pmin 2, Pmax 5
+        /// become -5 and -2.
+        /// </summary>
+        public void Invert()
+        {
+            // Pmin is saved first because it is overwritten before Pmax is read. Value throws if
+            // Pmin is null.
+            float s = Pmin.Value;
+            Pmin = -Pmax;
+            Pmax = -s;
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ZENTEZO.Structures.Connections.Bolts
+{
+	/// <summary>
+	/// Members take values 0 to 3 in order, so reordering changes any stored integers.
+	/// </summary>
+	public enum BoltType
+	{
+		UygunBulon,
+		KabaBulon,
+		ÖngermeliUygun,
+		ÖngermeliKaba
+	}
+}

@@ -1,0 +1,25 @@
+using UI.Dialogs;
+using library;
+using System;
+using CoreApi.DialogBuilding.CommonDialogs;
+using CoreApi.AutoSaving;
+using ZENTEZO.Structures.Connections.Bolts;
+using ZENTEZO.Structures.DataBases;
+using ZENTEZO.Structures.Materials;
+
+namespace ZENTEZO.Structures.DataBases
+{
+    public static class Helper
+    {
+        /// <summary>
+        /// Dots become commas before a current-culture parse. A failed parse returns 0.
+        /// </summary>
+        public static float convert(string str)
+        {
+            float değer;
+            string str2 = str.Replace(".", ",");
+            float.TryParse(str2, out değer);
+            return değer;
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using Genel;
+using nDrawing;
+
+namespace SonluEleman
+{
+    [Serializable]
+    public class AnalPush : AnalStepped
+    {
+        /// <summary>
+        /// Upper bound for the invalid-step counter GecersizAdimSa; it is a compile-time constant,
+        /// so changing it means rebuilding every assembly in this one that reads it.
+        /// </summary>
+        internal const int MaximumGecersizAdim = 50;
+        internal int GecersizAdimSa;
+        [Serializable]
+        public class PushStepInfo
+        {
+            public double YukArtKats;
+            public HingeReac[] HingeSolv;
+            public LoadCase LCaseSolved;
+            public LoadCase LCaseTotal;
+            internal AnalPush APush;
+            public AnalDeprem SonrakiAdimDeprem;
+            internal int[] DepremModNo;
+            public AnalPerformNonlin.YapiHasari YapiHasari;
+            /// <summary>
+            /// 
+            /// </summary>
+            /// <param name="APush"></param>
+            /// <param name="ModelHingeSa"></param>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public PushStepInfo(AnalPush APush, int ModelHingeSa)
+            { }
+            /// <summary>
+            /// Result recorded for one hinge at one push step; it is a value type, so elements of
+            /// HingeSolv are copied on read and must be written back through the array index.
+            /// </summary>
+            [Serializable]
+            public struct HingeReac
+            {
+                public Frame.Tesir t;
+                /// <summary>
+                /// Single-byte flags keep each per-hinge record small, since one array of these is
+                /// kept for every step.
+                /// </summary>
+                public byte Active;
+                public byte YuzJ;
+                public byte YuzK;
+                public double SekilDeg;
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public override string ToString()
+                { return null; }
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override string ToString()
+            { return null; }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            internal void SonrakiDepremHazirla(AnalDeprem deprem, double katsayi, double oran)
+            { }
+        }
+        public PushStepInfo StepLin;
+        public LoadCase LCSecondOrder;
+        public ILoadOut LCIncrmntFirst
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return null; }
+        }
+        internal bool GecersizAnalizOncesi
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return true; }
+        }
+        public System.Collections.Generic.Dictionary<ILoadOut, float> LCIncrmnt;
+        public AnalDeprem ADepIncrmnt;
+        public Joint ControlJoint;
+        public System.Collections.Generic.List<Joint> SpecialOut;
+        public double YukArtimKatsayisiLimiti;
+        public double ItmeAnaliziAdimMinimumYerdegistirmeZorla;
+        public double OS_ItmeAnaliziHedef;
+        /// <summary>
+        /// Eðer Kesme kuvveti bu deðere düþerse analiz durdurulur
+        /// </summary>
+        public double KesmeKuvvetiLimiti;
+        /// <summary>
+        /// Kontrol için gerekli deplatsman
+        /// </summary>
+        public bool OS_DisplacementControl;
+        public bool StopInReverseDisp;
+        public int OS_AdimSa;
+        public bool ModKapasiteleriAgirligaGoreSirali;
+        public bool YerdegYonKontrol;
+        public AnalPerformNonlin APerf;
+        public INamed ContinueFrom;
+        public AnalVlasov VlasovUpdate;
+        public int[] ModYonleri;
+        public bool ContinueLinLoadHinge;
+        internal double contdirrefload;
+        public int MaxAdim;
+        public int ModelHingeSa;
+        public double MaxDepBolLinDepOran;
+        public bool IncLoadsFromEquQuakeAn;
+        public bool ForceHingeReactionsToSurface;
+        public bool DegisimYuzeyeDikKont;
+        /// <summary>
+        /// Normalde 0 o zaman tüm gerekli ardýþýk kotroller uygulanýr 1 Göçme performansýna eriþtiðinde durur 2 Can Güvenliði Limitlerine eriþtiðinde durur
+        /// </summary>
+        public byte GocmePerformansindaDur;
+        public double CONTDIRREFLOAD
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return 0; }
+        }
+        public int GocmePerformansAdimi
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            { return 0; }
+        }
+        public override AnalCase.Types Type
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            { return AnalCase.Types.LINEAR; }
+        }
+        /// <summary>
+        /// Ýtme sýrasýnda inputlardaki Combo(Mod)(1)*1+LCIncrmnt*0.2 özelliðini bulmak için kullanýlýr 
+        /// </summary>
+        public string LCIncrmntAllDefination
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return null; }
+        }
+        public bool UyarlamaliArtimsal;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public AnalPush(string Name,
+        INamed LCConst_OR_PushPrev, INamed LAIncrmnt, Joint ControlJoint, Vec3 ControlDir)
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal override void Reset()
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Arayuz.List2<Vec2> YerdKuv()
+        { return null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Arayuz.List2<Vec2>[] YerdKuvN()
+        {
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Arayuz.List2<Vec2>[] YerdIvmeSdSaN()
+        {
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int HerAdimdaBulunanMinModSayisi()
+        { return 0; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal List<int>[] ModIndeksleri()
+        { return null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal double YukKatsayisi(LoadCase lc)
+        { return 0; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static double[][] CalcJntDisp(AnalPush apush, double[][] JointDspTot, PushStepInfo add)
+        { return null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public double[][] CalcJntDispTotal(List<LoadCase> LCaseCmb)
+        { return null; }
+        /// <summary>
+        /// C# requires the out flag to be assigned on every path, so it is set before returning.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override AnalCase CopyTo(FEModel other, out bool NotComplete)
+        { NotComplete = false; return null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void GeciciVerileriTemizle()
+        { }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CopyToPart2(FEModel other, AnalCase target)
+        { return true; }
+        public override INamed[] DependsOn
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            { return null; }
+        }
+        public FEModel MyMod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return null; } }
+    }
+}

@@ -1,0 +1,1043 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Genel;
+
+namespace SonluEleman
+{
+    public partial class FEModel
+    {
+        public class OpenSeesData : IDisposable
+        {
+            private BinaryReader binReadDspRea;
+            public FEModel Model;
+            private List<Material> tagMT;
+            private Dictionary<FrameNonlin.RelSection, string> SectTags;
+            private List<Joint> tagJNT;
+            private List<INamed> tagPARTnames;
+            private List<INamed> tagOTR;
+            private List<INamed> tagFunc;
+            private List<INamed> AddedNonelasticParts;
+            public List<FrameInfo> Frames;
+            public List<ResRead> Results;
+            public Dictionary<uint, string> Uyarilar;
+            /// <summary>
+            /// Marker strings used when writing and reading the solver input and output files.
+            /// Changing them breaks parsing of files written with the old values.
+            /// </summary>
+            private const string OutFileID = "OutFileID";
+            private const string OutFileCommand = "#";
+            private const string ResSave = "RES:";
+            private int id;
+            /// <summary>
+            /// The static counter starts at 1 and is shared by every OpenSeesData instance in the
+            /// process.
+            /// </summary>
+            private static int idCnt = 1;
+            private static int ANALVER = 7;
+            public List<SolveThread> SlvThrds;
+            private static bool DisplayDisplacements = false;
+            private static double YayYukParAra = 1.0;
+            public string TCLFile;
+            public bool Analysed;
+            public int SingleFileLimit;
+            private List<SaveFileSplit> SavedTCLData;
+            private FESolver2 FeSolv;
+            private bool FESolver2New;
+            private bool THCarpildi;
+            public List<string> Warnings;
+            /// <summary>
+            /// File extensions for the fiber, force and analysis output files, and the name of the
+            /// command file.
+            /// </summary>
+            private const string FIBERFILE = ".fibStp";
+            private const string FORCEFILE = ".frcStp";
+            private const string ANALOUTFILE = ".anout";
+            private const string COMMANDFILE = "command.txt";
+
+            public List<Joint> AllJoints
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            public int ID
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return 0;
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public string FileDir()
+            {
+                return null;
+            }
+
+            public string DspReaFile
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+            }
+
+            /// <summary>
+            /// The constructor is private, so instances can only be obtained through PrepareAndSave
+            /// or Read.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private OpenSeesData(FEModel m)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public Dictionary<string, List<string>> GenerateSaveFiles(string TCLFilePath)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public void SetFeProp4NewRun()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void GenerateModel(bool SaveDisk)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private bool YaklasikAyni(FrameNonlin.RelSection s1, FrameNonlin.RelSection s2)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void SaveList(string FileName, IList<string> satirlar)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private string FuncName(AnalTimeHistBase.Function func, AnalTimeHistBase analTimeHistBase, out double dtAcc)
+            {
+                // The out value is set to 0 before returning.
+                dtAcc = 0.0;
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void Add2Main(ref List<string> SatNewFile, string NewFileName, int NewFileOption = -1)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static OpenSeesData PrepareAndSave(FEModel m, string RunPath, string FName, OpenSeesData Old4Dispose)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static OpenSeesData Read(FEModel m)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void UyarEkl(uint flag, string Mesaj)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static string FileNames(byte reason, string MenuName)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static bool CheckFileName(string filename)
+            {
+                return true;
+            }
+
+            public static string mpiexecPath
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return null;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static string OSExeFileName(string Komut)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private INamed SaveLC(SolveThread.SolveOne SolveOne, string OSTag, List<string> SatLC)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private List<string> DefineExternalLoad(LoadCase lcase, string OSTag)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void DefineExternalLoad(Frame.Load load, IFrame frm2, List<string> SatLoads, FrameInfo fInf, List<double> EkNoktaRelYer)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddJointLoad(string jnm, Restraint Dir, double Value, Joint jnt, List<string> SatLoads)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddJointLoad(FrameInfo.PartInfo prt, Frame.Load.Direction Dir, bool SolNok, double Pi, List<string> SatLoads)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddJointLoadCubTek(FrameInfo.PartInfo prt, Frame.Load.Direction Dir, double RelYer, double Pi, List<string> SatLoads)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddJointLoadCubYay(FrameInfo.PartInfo prt, Frame.Load.Direction Dir, double Pi, double Pj, List<string> SatLoads)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddFramePointLoad(Frame.Load.Direction Dir, string fnm, double RelYer, double Pi, double mult, List<string> SatLoads, FrameInfo fInf, FrameInfo.PartInfo prt)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddFramePointLoad(FrameInfo fInf, FrameInfo.PartInfo prt, string PartName, Frame.Load.Direction Dir, double RelYer, double Pi, List<string> SatLoads)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void SaveStepResults(List<string> SatUse, string OpenSeesName)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public void Dispose()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static string OutFileLCInfo(string lcname, string step)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static bool OutFileLCInfo(string sat, ResRead son, ref int StepSa)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void DispAndWrite(string message, List<string> Sat, bool Display = true)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddTruss(FrameInfo.SpringInfo spr, double A, List<string> Sat)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddTruss(FrameInfo.PartInfo prt, string trID, Joint J1, Joint J2, List<string> Sat)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddSpring(FrameInfo.SpringInfo spr, List<string> Sat)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddFrmElastic(FrameInfo.PartInfo prt, string trID, Joint J1, Joint J2, List<string> Sat)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void ElasInfo(IFrame FrameSonEl, FrameSection sec, out string A, out string E, out string G, out string J, out string Iy, out string Iz)
+            {
+                A = null;
+                E = null;
+                G = null;
+                J = null;
+                Iy = null;
+                Iz = null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void AddFrmNonElastic(FrameInfo inf, FrameInfo.PartInfo prt, string trID, Joint J1, Joint J2, List<string> Sat)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static string s(double v)
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static string s<T>(T v, List<T> k, bool Add) where T : INamed
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void ConnFile()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool AfterAnal()
+            {
+                return true;
+            }
+
+            internal class AlterName : INamed
+            {
+                internal INamed obj;
+                private string name;
+
+                public string Name
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    set
+                    {
+                    }
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal AlterName(INamed obj, string name)
+                {
+                }
+            }
+
+            public class ThreadFile
+            {
+                public int No;
+                public Process AnalProcess;
+                public int StartTick;
+                public int EndTick;
+                public string SolvedBefore;
+                public string TCLFile;
+
+                public string SubDir
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                public string FileName
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                public string Dir
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal ThreadFile(int No)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public ThreadFile(int No, string TCLFile)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public void Stop()
+                {
+                }
+
+                public string MenuName
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+            }
+
+            public class SolveThread : ThreadFile
+            {
+                public List<SolveOne> Solve;
+                internal string[] AnalOutput;
+
+                /// <summary>
+                /// The thread number is passed on to ThreadFile unchanged.
+                /// </summary>
+                internal SolveThread(int No) : base(No)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static List<SolveThread> CreateThreads(FEModel model, string dir)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static void WriteSetup(List<string> lines, int threadNo, string text, int count)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override string ToString()
+                {
+                    return null;
+                }
+
+                public class SolveOne
+                {
+                    public INamed Self;
+                    internal INamed Pre;
+                    internal SolveOne PreS;
+                    internal List<SolveOne> Nexts;
+                    internal ResRead Result;
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal SolveOne(INamed Self, INamed Pre = null)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal SolveOne Root()
+                    {
+                        return null;
+                    }
+                }
+            }
+
+            public class ResRead : INamed
+            {
+                internal string OSTag;
+                private OpenSeesData data;
+                internal long DspStart;
+                private static int DispBasOS = 8;
+                private static int JntBandUz = 48;
+                public INamed LACase;
+                public int ValidStepSa;
+                public int LCVer;
+                internal int[] SatInf;
+                internal SolveThread.SolveOne SolveOne;
+
+                public string Name
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    set
+                    {
+                    }
+                }
+
+                public string DispFileName
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                public string ReacFileName
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                internal string DispFile
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                internal string ReacFile
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return null;
+                    }
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal ResRead(INamed LACase, string OSTag, OpenSeesData dat, int LCVer)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public Dictionary<Joint, double[]> ReadDSP2(int AdimNo = 0)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public Dictionary<Joint, double[]> ReadREA2(int AdimNo = 0)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public double[] ReadDSP2(Joint jnt, int AdimNo = 0)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private double[] ReadDisp(Joint jnt, BinaryReader reader)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private double[] ReadReac(Joint jnt, BinaryReader reader)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static Dictionary<Joint, double[]> ReadStep(BinaryReader reader, int step, ResRead res)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private int StepSize()
+                {
+                    return 0;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override string ToString()
+                {
+                    return null;
+                }
+            }
+
+            public class FrameInfo
+            {
+                public List<PartInfo> SortedParts;
+                internal List<Joint> EkNokta;
+                internal List<double> EkNoktaRelYer;
+                public IFrame ModelFrame;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static string MaterialTag(Material mat, List<Material> tags, double value1, double value2, double value3, FEModel model)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static string ConfinedMaterialTag(OpenSeesData data, MaterialCONConfined mat, FEModel model)
+                {
+                    return null;
+                }
+
+                internal bool FrameWithHng
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return true;
+                    }
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal FrameInfo(IFrame frm, OpenSeesData data)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public static double SelectMafUz(FrameSection sect, FEOptions FeOpt, byte MainDir)
+                {
+                    return 0.0;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal int FindPart(double relLoc, out double partRelLoc)
+                {
+                    partRelLoc = 0.0;
+                    return 0;
+                }
+
+                internal class SpringInfo : INamed
+                {
+                    private Joint j1;
+                    private Joint j2;
+                    private string name;
+                    internal Material Mat;
+
+                    internal Joint J1
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    internal Joint J2
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public string Name
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal SpringInfo(Joint j1, Joint j2, Material mat)
+                    {
+                    }
+                }
+
+                public class PartInfo : IFrame, IReset, IJointed, INamed
+                {
+                    private Joint j1;
+                    private Joint j2;
+                    private double length;
+                    public IFrame MainFrame;
+                    public FrameNonlin.RelSection[] SectInf;
+                    public int IntPntSa;
+                    private byte ozellik;
+
+                    public bool Elastic
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return true;
+                        }
+                    }
+
+                    public Joint J1
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Joint J2
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public double L
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return 0.0;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    internal bool TrussInOS
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return true;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal PartInfo(Joint J1, Joint J2, IFrame main, params FrameNonlin.RelSection[] RelSectAll)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public override string ToString()
+                    {
+                        return null;
+                    }
+
+                    public FrameSection Section
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public double RotationInRad
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return 0.0;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public double[,] DonMat
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void SetRotation(double RotationInRad)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void CalcVecs()
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void CalcTrans()
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public double CalcVolume()
+                    {
+                        return 0.0;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void KutleAta(ref byte UseMembMass)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void PreAnal(int AnalNo, int FrameNo)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public bool CalcGlobStiffAndLoadMat(IList<LoadCase> LoadCases, double NIkinciMer)
+                    {
+                        return true;
+                    }
+
+                    public int AnalNo
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return 0;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public int FrameNo
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return 0;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Vec3 Dir1
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return default;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Vec3 Dir2
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return default;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Vec3 Dir3
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return default;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public double CalcReact(LoadCase LCase, Frame.CubYon T, double YerIRel)
+                    {
+                        return 0.0;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public void Reset(FEModel fem)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public Joint[] AllJoints()
+                    {
+                        return null;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public Frame.Load AddLoad(double P1, double P2, double RelYer1, double RelYer2, LoadCase LCase, Frame.Load.Direction Dir)
+                    {
+                        return default;
+                    }
+
+                    public string Name
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public List<Frame.Load> Loads
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Frame.CubYon MafI
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return default;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public Frame.CubYon MafJ
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return default;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+
+                    public object Tag
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return null;
+                        }
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        set
+                        {
+                        }
+                    }
+                }
+            }
+
+            public class SaveFileSplit
+            {
+                public List<string> Icerik;
+                private string Name;
+                private string ID;
+                /// <summary>
+                /// Marker for database command lines in split save files.
+                /// </summary>
+                internal static string DATABASECOMMAND = "#DATABASECOMMAND";
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal SaveFileSplit(string Name, List<string> Icerik)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal string GetText()
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private void AddLines(List<string> lines, string text)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private string ConvertLine(string line)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private string RestoreLine(string line)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static string CommandOf(string line)
+                {
+                    return null;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static Dictionary<string, List<string>> Split(string path, List<SaveFileSplit> parts, bool save)
+                {
+                    return null;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,945 @@
+using System;
+using System.Collections.Generic;
+using Genel;
+using AnalizFonkPub;
+using AnalizFonkPub.JointOptimiser;
+using Genel.Tools2D;
+using System.Runtime.CompilerServices;
+using System.Drawing;
+namespace SonluEleman;
+public static class FrameFuncs
+{
+	//Frame eleman kýsmý
+	//Genelde ABAQUS'un methodlarý kullanýlmýþ bunda
+	//global koordinatlarý bulmak için
+	//lokal x koordinatýndan sapmanýn hesabý için
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double GlobalCoordinate(double a, double b, double c, double d, double f, double g)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[] GlobalCoordinates(ref double a, ref double b, ref double c, ref double d)
+	{
+		return default(double[]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double LocalDeviation(double a, double b, double c, double d, double f, double g)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[] LocalDeviations(ref double a, ref double b, ref double c, ref double d)
+	{
+		return default(double[]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[] Factors2(ref double a, ref double b)
+	{
+		return default(double[]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[] Factors1(ref double a)
+	{
+		return default(double[]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[] EndFactors(double a, byte b, double c, double d)
+	{
+		return default(double[]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[,] MatrixA(double a, double b, double c)
+	{
+		return default(double[,]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[,] MatrixB(double a, double b, double c)
+	{
+		return default(double[,]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[,] MatrixC(double a, double b, double c)
+	{
+		return default(double[,]);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double[,] MatrixD(double a, double b, double c, out double d)
+	{
+		d = default(double);
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermA(double a, double b, double c, double d, double f, double g, double h, double[,] i)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermB(double a, double b, double c, double d, double f, double g, double h, double[,] i)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermC(double a, double b, double c, double d, double f, double g, double[,] h)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermD(double a, double b, double c, double d, double f, double g, double h, double[,] i)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermE(double a, double b, double c, double d, double f, double g, double h, double[,] i)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static double TermF(double a, double b, double c, double d, double f, double g, double h, double[,] i)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static void BuildMatrices(double a, double b, double c, out double[,] d, out double[,] f, out double[] g)
+	{
+		d = (f = default(double[,]));
+		g = null;
+	}
+}
+/// <summary>
+/// A joint is a node. Its freedoms get analysis numbers through SerbNo and RestSerbNo, and it can
+/// belong to at most one diaphragm through Dyf.
+/// </summary>
+[Serializable]
+public class Joint : IReset, IOptimJoint, INamed
+{//Düðüm noktasý
+ //Yönsüz
+	[Serializable]
+	//Düðüme uygulanan YÜK
+	public struct Load
+	{
+		//Yükün deðeri
+		public double Value;
+		//Yükü istismar etmek istediðimiz yüküm birimi
+		//Mesela kiþi yükü = 75.Kiþi gibi
+		//Her Lcase Bagýmsýz
+		public LoadCase LCase;
+		//Yükün düþtüðü yön
+		public Restraint Dir;
+
+
+		//Yükü Kullanýcý ekledi diye bir deðiþken
+		internal byte User;
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal Load(double Value, LoadCase LCase, Restraint Dir)
+		{
+		}
+
+		//Düðüm noktasýna uygulanan yüküm adý + Deðeri.Mesela Kiþi Yükü = 75
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override string ToString()
+		{
+			return null;
+		}
+	}
+	[Serializable]
+	//Ayný Hizadaki Noktalar
+	public class Diyaf : IReset, INamed
+	{
+		private string name;
+
+		//Ayný Hizadaki Noktalar
+		internal List<Joint> joints;
+
+		//Diyaframýn her yapýsý bir no
+		public int[] SerbNo;
+
+		//Diyafram,Diyaframý oluþturan joint'lerde uygulanan Loadlardýr.
+		internal List<Load> Loads;
+
+		//Z deðeri
+		public double ZVal;
+		internal int No;
+
+		//Ýsim
+		public string Name
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return null;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+			}
+		}
+
+		//Ýsimle üret
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Diyaf(string Name)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Joint[] Joints()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void Prepare()
+		{
+		}
+
+		//Diyaframýn kütle varyasyonlarý
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte[] KutleVar()
+		{
+			return null;
+		}
+
+		//Diyaframý ada çevir
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override string ToString()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Reset(FEModel fem)
+		{
+		}
+	}
+	[Serializable]
+	//Animasyon Vs.. Ýþler için Load
+	public class DispLoad
+	{
+		public Joint J;
+		public int[] Serb;
+		public double[] SerbYerd;
+		public LoadCase LCase;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DispLoad(Joint J, LoadCase LCase, int[] Serb, double[] SerbYerd)
+		{
+		}
+	}
+	private string name;
+
+	//Noktaya etki eden boþ=>0 Kar=1 Rüzgar yüklerinin belirlenmesi gerekli.
+	//Default 0
+	public byte SpecialJoint;
+
+	//Uygulanan Loadlar bu koleksiyonda
+	public List<Load> Loads;
+
+	public double[] Kutle;
+
+	internal double[] KutleHes;
+
+	//Serbestlik derecleri
+	public Restraint Rest;
+
+	private double[,] diyafdonmat;
+
+	//Spring Tipinde Eleman
+	public List<Spring> Springs;
+	private Diyaf jntdyf;
+
+	//Bir joint birden fazla serbestlik derecesine sahip olabilir.
+	public int[] SerbNo;
+	public int[] RestSerbNo;
+
+	//Tam Yapý Ortak Elemaný Bu
+	public int AltBagDer;
+	private List<IOptimJoint> connectedJoints;
+	private int analNo;
+	public object Tag;
+
+	public string Name
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	public List<IOptimJoint> ConnectedJoints
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	public int AnalNo
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return 0;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	//Serbest tip to vektör
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec3 Rest2Vec(Restraint r)
+	{
+		return default(Vec3);
+	}
+
+	//Enum ise no
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static int Rest2No(Restraint restraint)
+	{
+		return 0;
+	}
+
+	//Bana no ver
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Restraint Rest2No(int no)
+	{
+		return default(Restraint);
+	}
+
+
+	//Diyaféram Tipinde Joint'ler
+	public Diyaf Dyf
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	internal double[,] DiyafDonMat
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	//Kütleleri bilinenleri bilinenlerle bilinmeyenleride bilinmeyenle topla
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal void AddMass(double[] a)
+	{
+	}
+
+	//Kütleler hesaplanýrken kullanýlýyor
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal void AddCalcMass(double[] a)
+	{
+	}
+
+
+	//Düðüm noktalarýn koordinatý
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal Joint(Vec3 P)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal Joint(double X, double Y, double Z)
+	{
+	}
+
+	//Serbestlik derecesinin analize no atamasý
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public int AnalNoJ(FEModel model)
+	{
+		return 0;
+	}
+
+	//Konumlarý toplama
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec3 operator +(Joint a, Joint b)
+	{
+		return default(Vec3);
+	}
+
+	//Mesafeleri çýkarma
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec3 operator -(Joint a, Joint b)
+	{
+		return default(Vec3);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void AddLinearSpr(double[] YaySbt, FEModel MyMod)
+	{
+	}
+
+	//Eðer bir düðüm noktasý yaya baðlýysa yay üret
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Spring AddLinearSpr(double YaySbt, int SerbNo, FEModel MyMod)
+	{
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void AddSingFoundSpring(double p1, Vec2 DirX, double b, double h, bool p2, FEModel fe)
+	{
+	}
+
+	//Bir düðüm noktasýna Load uygula
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Load AddLoad(double Value, LoadCase LCase, Restraint Dir)
+	{
+		return default(Load);
+	}
+
+	//Shell Global Axes Stresses
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double ShellOrtGer(LoadCase lcase, Shell.Gerilme ger)
+	{
+		return 0.0;
+	}
+
+	//Düðüm noktasýný adlandýrma
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override string ToString()
+	{
+		return null;
+	}
+
+	//Serbestlik derecesini adlandýrma
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static string YonToString(Restraint Yon)
+	{
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Reset(FEModel fem)
+	{
+	}
+}
+//Üçgen ve Dörtgen Shell ve onlarýn Nonlinear gösterimlerini bu class üzerindeki methodlarla hesaplayacaðýz
+public abstract class Shell : IReset, IJointed, INamed
+{
+	//Düzlem Elemanlarýn hangi gerilmesinin ne olduðu yazýlmýþ
+	public enum Gerilme
+	{
+		/// <summary>
+		/// YOK is the first member, so it is also default(Gerilme).
+		/// </summary>
+		YOK,
+		N11,
+		N22,
+		N12,
+		M11,
+		M22,
+		M12,
+		Q31,
+		Q32,
+		ZemGer,
+		SL11,
+		SL22,
+		SL33,
+		SL12,
+		SL13,
+		SL23
+	}
+
+	public class ShellOrtGerHesap
+	{
+		//Bu class içinde elemanlarý sakla
+		public List<Shell> Shells;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public double[][] JointShellForces(FEModel MyMod, LoadCase lcase)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ShellOrtGerHesap()
+		{
+		}
+	}
+
+	//Çizim için Renk
+	public DrawinColors ColorOverWrite;
+
+	public int AnalNo;
+
+	//Rijitlik matrisi
+	public double[,] Kijkl;
+
+	public double[,] KijklOverWrite;
+	private string name;
+	public object Tag;
+	protected double[,] DonMat6X6;
+	public ShellSect Section;
+	internal double _alan;
+	internal Shell Benzer;
+
+	public Color Color
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return default(Color);
+		}
+	}
+
+	public double ALAN
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return 0.0;
+		}
+	}
+
+	public string Name
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	//3 tane vektör DIR1 DIR2 DIR3
+	public Vec3 DIR1
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return default(Vec3);
+		}
+	}
+
+	public Vec3 DIR2
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return default(Vec3);
+		}
+	}
+
+	public Vec3 DIR3
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return default(Vec3);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual void CalcVecs()
+	{
+	}
+
+	//Alaný Hesapla
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual double CalcArea()
+	{
+		return 0.0;
+	}
+
+	//Hacmi Hesapla
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double CalcVolume()
+	{
+		return 0.0;
+	}
+
+	//Rijitlik matrisini hesapla
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual bool CalcStiff()
+	{
+		return true;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual Joint[] AllJoints()
+	{
+		return null;
+	}
+
+	//Kütleyi oluþtur
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual void KutleAta(ref byte UseMembMass)
+	{
+	}
+
+	//Gerilme Hesabý
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double[] CalcStress(LoadCase LCase, Gerilme Gerilme)
+	{
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double CalcStress(int No, LoadCase LCase, Gerilme Gerilme, int Type)
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public virtual void Reset(FEModel fem)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal virtual void CalcTransform()
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal bool CheckSimilar(Shell a, Vec3[,] b, ref int c, ref int d)
+	{
+		return true;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	protected Shell()
+	{
+	}
+}
+//SHELL MEMBRANEDE KULLANILABÝLÝR
+//MEMBRANE ÝLE CST KULLANILABÝLÝR YA DA PLAKA ÝLE DKT
+[Serializable]
+//Plaka Bending Withor Zaman da Yapabiliriz
+//3 joint'ten oluþuyor düzlem elemanýmýz
+//güzel bir hali
+public partial class Shell3 : Shell
+{
+	/// <summary>
+	/// The triangle is described in its own plane. Node 0 is at the origin and node 1 lies on the
+	/// local x axis, so only x2, y2, x3 and y3 are stored. Alan2 is the area term derived from
+	/// them.
+	/// </summary>
+	internal abstract class TriangleShell
+	{
+		protected double x2;
+		protected double y2;
+		protected double x3;
+		protected double y3;
+		protected double Alan2;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected TriangleShell(Shell3 a)
+		{
+		}
+	}
+	//Ana plakanýn baðýmsýz x-y koordinatlarý dk joint'ten oluþuyordu.
+	internal partial class DKTPlate : TriangleShell
+	{
+		private double[,] KMat;
+
+		//Membrane elemanýn yoksayýlarak dikkate alýnacak serbestlikleri 
+		//Rotasyon ile transformasyona uðramayacak düðüm noktasýnýn kaçýncý serbestlik derecesinin atýlacaðý
+		private static int[] Sub2Main;
+
+		private double x12;
+		private double x31;
+		private double x23;
+		private double y12;
+		private double y31;
+		private double y23;
+		//Edge length ^2
+		//Kenar Boyutlara
+		private double l12K;
+		private double l31K;
+		private double l23K;
+		private double a6;
+		private double a5;
+		private double a4;
+		private double b6;
+		private double b5;
+		private double b4;
+		private double c6;
+		private double c5;
+		private double c4;
+		private double d6;
+		private double d5;
+		private double d4;
+		private double e6;
+		private double e5;
+		private double e4;
+		private double p4;
+		private double q4;
+		private double r4;
+		private double t4;
+		private double p5;
+		private double q5;
+		private double r5;
+		private double t5;
+		private double p6;
+		private double q6;
+		private double r6;
+		private double t6;
+		//Generalýzed Plane Stress frame için 
+		//ksi(1-psi)/(1+psi)
+		//2ksi/(1+psi)
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[,] B(ref double ξ, ref double η)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] HDerivative1(ref double a, ref double b)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] HDerivative2(ref double a, ref double b)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] HDerivative3(ref double a, ref double b)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] HDerivative4(ref double a, ref double b)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] Transform1(double[] a)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected double[] Transform2(double[] a)
+		{
+			return null;
+		}
+
+		//X,Y Koordinatlarýný Normlu Alyýorlar -1=>1 ile baðlý olsunlar diye
+		//Gauss baþlangýcý deðiþiyordu bu bende yorumlandýrým
+		//-1 ve +1 arasýnda kalan bir deðiþken olarak konsept üzerinde gelir
+		//Bunlarý kullanmamýzda ki amaç rijitlik matrisini hesaplamaktýr
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected static double[] N(ref double ξ, ref double η)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected static double[] NDerivative(ref double a, ref double b)
+		{
+			return null;
+		}
+		/*
+		Formüller
+		Diðer SerbNo'muz rot. Ýçin ayný
+		Ai=1/5(7ΛİXİ−ΛkXk−ΛjXj)
+		Ny=Ly1N4−Ly2N5
+		bi=3/4(Λi(Yİ−Yk))
+		ci=3/4(Λi(Xk−Xj))
+		di=1/5(ΛkΛi(Xi−Xj)−ΛiΛj(Xk−Xi))
+		ei=1/5(ΛkΛi(Yi−Yk)−ΛiΛj(Yj−Yi))
+		pi=3(ΛİXİ−ΛkXk)/5Λİ
+		ri=3(ΛİXİ−ΛjXj)/5Λİ
+		qi=3(YİXİ−YkXk)/5Λİ
+		ti=4(YİXİ−YkXk)/5Λİ
+
+		xi=Xi-Xj matrisi
+		Rotasyon nöktalarý için kullanýlacak.
+		Diyelim bu joint'e sadece öteleme uyguluyorsak hatalý oluyor.
+		Noktada θy ve θx ile bir dönme hareketi olabilir
+		*/
+
+		//Aktarýlenler
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void AddStiffness(double[,] a)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double[] CalcForces(double[] a, double[] b, double[] c, Shell3 d)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static DKTPlate()
+		{
+			// Each node carries six freedoms, so node k's local freedom d sits at 6k+d in the
+			// 18-entry element vector. Freedoms 2, 3 and 4 of each node (for example 8, 9 and 10
+			// for node 1) are the ones the plate stiffness is scattered into. This list, the
+			// membrane's Sub2Main and SerbRot must stay disjoint and together cover 0..17 exactly
+			// once.
+			Sub2Main = new int[9] { 2, 3, 4, 8, 9, 10, 14, 15, 16 };
+			// These are the three mid-side points of the triangle in area coordinates, and the
+			// third component is each point's weight. The weights 1/3+1/3+1/3 sum to 1, so the sum
+			// still has to be scaled by the triangle's area.
+			gss3 = new Vec3[3]
+			{
+				new Vec3(0.5, 0.0, 1.0 / 3.0),
+				new Vec3(0.5, 0.5, 1.0 / 3.0),
+				new Vec3(0.0, 0.5, 1.0 / 3.0)
+			};
+		}
+	}
+	//Constant Strain Trianguler => Normal Gerilmelerin Lineer Formda Arttýðý bir düzlem elemaný Rotasyon Serbestlik derecesi bu kýsýmda kullanýlmýyor.
+	internal partial class CSTMembran : TriangleShell
+	{
+		//9x9 matris
+		private double[,] KMat;
+
+		//Membrane elemanýn yoksayýlarak dikkate alýnacak serbestlikleri
+		private static int[] Sub2Main;
+
+		//Rotasyon joint'lerinin serbestlik derecesi
+		//Eðer bir elaman Membrane ve Plak ile çözülüyorsa 
+		//Membrane'nin rotasyonu plaðýn rotasyonuyla temsil ediliyor.
+		//birden fazla serbestlik derecesinde nasýl bulunduklarý
+		private static int[] SerbRot;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void AddStiffness(double[,] a)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double[] CalcForces(double[] a, double[] b, double[] c, Shell3 d)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static CSTMembran()
+		{
+			// The membrane takes only the two in-plane translations of each node, at 6k+0 and
+			// 6k+1, giving 0,1 / 6,7 / 12,13.
+			Sub2Main = new int[6] { 0, 1, 6, 7, 12, 13 };
+			// The sixth freedom of each node (6k+5, giving 5, 11, 17) is in neither the membrane
+			// list nor the plate list. If Shell3 combines both parts, that freedom gets no
+			// stiffness from either one.
+			SerbRot = new int[3] { 5, 11, 17 };
+		}
+	}
+
+	//Shell3 Nodes
+	//3 node'ye ihtiyacýmýz var
+	public Joint[] Joints;
+	private CSTMembran CST;
+
+	/// <summary>
+	/// The three joints are given in a fixed order. The local freedom layout 6k+d follows this
+	/// order, so swapping them changes the numbering of the element's freedoms.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Shell3(string Name, ShellSect Section, Joint j0, Joint j1, Joint j2)
+	{
+	}
+
+	//Kütleleri Ata
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override void KutleAta(ref byte UseMembMass)
+	{
+	}
+
+	//x-y-z yi bulma
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override void CalcVecs()
+	{
+	}
+
+	//Alan Hesabý
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override double CalcArea()
+	{
+		return 0.0;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal override void CalcTransform()
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override Joint[] AllJoints()
+	{
+		return null;
+	}
+
+	//Stiffness matrix Hesabý
+	//Rijitlik matrisi hesabý
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override bool CalcStiff()
+	{
+		return true;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override string ToString()
+	{
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal double[][] CalcForces(double[] a, double[] b, double[] c, double[][] d)
+	{
+		return null;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override void Reset(FEModel fem)
+	{
+	}
+}

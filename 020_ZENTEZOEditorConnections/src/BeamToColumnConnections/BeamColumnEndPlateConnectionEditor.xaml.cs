@@ -1,0 +1,47 @@
+using ZENTEZO.Defaults;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
+{
+    /// <summary>
+    /// Interaction logic for BeamColumnEndPlateConnectionEditor.xaml
+    /// </summary>
+    [EditorType(typeof(ConnectionAlın1))]
+
+    public partial class BeamColumnEndPlateConnectionEditor : UserControl, ZENTEZO.Editor.General.IEditorControl
+    {
+
+        ConnectionAlın1[] connecions;
+        public BeamColumnEndPlateConnectionEditor()
+        {
+            this.InitializeComponent();
+        }
+        /// <summary>
+        /// Needs at least one ConnectionAlın1 in the arguments; the first one becomes the
+        /// DataContext.
+        /// </summary>
+        public void SetSource(params object[] objects)
+        {
+            connecions = objects.OfType<ConnectionAlın1>().ToArray();
+            explorer.DataContext = connecions[0];
+            var endplatesource = connecions.Select(o => o.EndPlate).ToArray();
+            editor_endplate.SetSource(endplatesource);
+
+            // The stiffener and web plate editors get the first connection's parts only, while the
+            // end plate and bolt editors get the whole selection.
+            editor_stiffener_size_top.SetSource(connecions.First().StiffenerTop);
+            editor_stiffener_size_bottom.SetSource(connecions.First().StiffenerBottom);
+            editor_webplate.SetSource(connecions.First().WebPlate);
+
+            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
+        }
+        public string Header => ConnectionEditorConstant.BearIntegratedEndplateConnection;
+
+    }
+}

@@ -1,0 +1,108 @@
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.AtosSettings;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections
+{
+    /// <summary>
+    /// Interaction logic for ConnetionSelector.xaml
+    /// </summary>
+    public partial class ConnetionSelector : UserControl
+    {
+        /// <summary>
+        /// Kept so that setup can run again when the control is loaded.
+        /// </summary>
+        ZENTEZO.Structures.Connections.ConnectionTypeLinker[] links;
+        ZENTEZO.Structures.Usermakros.MultiValueProperty property;
+
+        public ConnetionSelector()
+        {
+            InitializeComponent();
+            // Loaded can fire more than once, and each time the selection is rebuilt from the
+            // stored links.
+            Loaded += UserControl_Loaded;
+        }
+
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (links != null)
+                setup();
+        }
+
+        /// <summary>
+        /// Wraps a single linker in a one-element array so both overloads go through Links.
+        /// </summary>
+        public void SetData(ZENTEZO.Structures.Connections.ConnectionTypeLinker link)
+        {
+            SetData(new ZENTEZO.Structures.Connections.ConnectionTypeLinker[] { link });
+
+        }
+
+        public void SetData(ZENTEZO.Structures.Connections.ConnectionTypeLinker[] links)
+        {
+            Links = links;
+        }
+
+        /// <summary>
+        /// Setting Links rebuilds the selection at once. Null or empty leaves the combo and
+        /// ContipProperty as they were.
+        /// </summary>
+        public ZENTEZO.Structures.Connections.ConnectionTypeLinker[] Links { get { return links; }
+            set{ links = value;
+                setup(); } }
+
+        private void setup()
+        {
+            if (links == null)
+                return;
+
+            if (links.Length == 0)
+                return;
+            // Cleared first, so the combo shows no earlier choice if the joined property comes
+            // back null.
+            combo.SelectedIndex = -1;
+
+
+            MultiValueProperty[] properties = new MultiValueProperty[links.Length];
+
+
+            for (int i = 0; i < links.Length; i++)
+            {
+                ConnectionTypeLinker link = links[i];
+                ConnectionType value = link.type;
+                // Each linker's type goes in at the same index as its linker.
+                properties[i] = value;
+
+            }
+            ContipProperty = Parser.Join(properties);
+
+
+
+        }
+
+        /// <summary>
+        /// Property for connection type
+        /// </summary>
+        public ZENTEZO.Structures.Usermakros.MultiValueProperty ContipProperty
+        {
+            get { return property; }
+            // A null value is stored but does not change the combo's selection.
+            set
+            {
+                property = value;
+                if (property != null)
+                {
+
+                    combo.SelectedValue = property.Value;
+                     
+                }
+            }
+           
+        }
+        
+    }
+}

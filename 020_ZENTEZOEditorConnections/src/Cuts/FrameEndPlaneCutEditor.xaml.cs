@@ -1,0 +1,64 @@
+using System.Windows;
+using System.Windows.Controls;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Editor.Shapes;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+
+namespace ZENTEZO.Editor.Connections.Cuts
+{
+    /// <summary>
+    /// FrameEndPlaneCutEditor.xaml etkileşim mantığı
+    /// </summary>
+    [EditorType(typeof(CutFrameElementPlane))]
+    public partial class FrameEndPlaneCutEditor : UserControl, IEditorControl
+    {
+        public FrameEndPlaneCutEditor()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Single selection only; the 'as' cast turns other types into a null DataContext.
+        /// </summary>
+        public void SetSource(params object[] objects)
+        {
+            if (objects.Length == 1)
+            {
+                CutFrameElementPlane geometry = objects[0] as CutFrameElementPlane;
+                DataContext = geometry;
+
+            }
+        }
+
+        public string Header => "Frame Cut Editor";
+
+    }
+
+
+    public class EndCutAlingDataTemplateSelector : DataTemplateSelector
+    {
+        /// <summary>
+        /// Casts the container with 'as', so a container that is not a FrameworkElement throws on
+        /// the next line.
+        /// </summary>
+        public override DataTemplate SelectTemplate(object item, DependencyObject container)
+        {
+            var presenter = container as FrameworkElement;
+
+            // The key expression always evaluates to the empty string, so the lookup never depends
+            // on item.
+            return presenter.FindResource("" ?? "" ) as DataTemplate;
+        }
+    }
+
+    public class CutOptionTemplateSelector : DataTemplateSelector
+    {
+        /// <summary>
+        /// Returning null makes WPF fall back to its default content presentation.
+        /// </summary>
+        public override DataTemplate SelectTemplate(object item, DependencyObject container)
+        {
+            return null;
+        }
+    }
+}

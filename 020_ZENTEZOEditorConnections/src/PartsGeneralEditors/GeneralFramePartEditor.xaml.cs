@@ -1,0 +1,41 @@
+using ZENTEZO.Editor.Connections.Parts;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.BolttedCaps;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Enums;
+using ZENTEZO.Structures.Plates;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
+{
+    [EditorType(typeof(FramePartBase))]
+    public partial class GeneralFramePartEditor : UserControl, IEditorControl
+    {
+        /// <summary>
+        /// InitializeComponent creates editor_section from the XAML. Until it runs the field is
+        /// null, so SetSource cannot be used.
+        /// </summary>
+        public GeneralFramePartEditor()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// The selected objects are forwarded as one array to the single-section editor. This panel
+        /// does no type check on them.
+        /// </summary>
+        public void SetSource(params object[] objects)
+        {
+            editor_section.SetSource(objects);
+        }
+
+        /// <summary>
+        /// Panel title shown to the user.
+        /// </summary>
+        public string Header => "قاب";
+    }
+}

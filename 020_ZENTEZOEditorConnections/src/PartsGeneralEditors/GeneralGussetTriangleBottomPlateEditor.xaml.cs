@@ -1,0 +1,40 @@
+using ZENTEZO.Editor.Connections.Parts;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Enums;
+using ZENTEZO.Structures.General;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
+{
+    [EditorType(typeof(PartGussetTriangleBottom))]
+    public partial class GeneralGussetTriangleBottomPlateEditor : UserControl, IEditorControl
+    {
+        /// <summary>
+        /// InitializeComponent creates the nested haunch size editor. editor_size is null until
+        /// this call has run.
+        /// </summary>
+        public GeneralGussetTriangleBottomPlateEditor()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// The selection is handed to the haunch size editor. That is the same nested editor type
+        /// the triangle gusset panel uses.
+        /// </summary>
+        public void SetSource(params object[] objects)
+        {
+            editor_size.SetSource(objects);
+        }
+
+        /// <summary>
+        /// This title is the same text as the one on the triangle gusset panel.
+        /// </summary>
+        public string Header => "شکم برش سقف سه‌گوش";
+    }
+}

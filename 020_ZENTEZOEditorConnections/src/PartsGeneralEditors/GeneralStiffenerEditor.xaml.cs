@@ -1,0 +1,41 @@
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using System.Windows.Controls;
+
+namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
+{
+    [EditorType(typeof(PartStiffener))]
+    public partial class GeneralStiffenerEditor : UserControl, IEditorControl
+    {
+        #region variables
+        #endregion
+        #region Function
+        /// <summary>
+        /// Define the instance of editor
+        /// </summary>
+        public GeneralStiffenerEditor()
+        {
+            // Builds the accordion holding the stiffener sub-editor.
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Saving 
+        /// </summary>
+        /// <param name="objects"></param>
+        public void SetSource(params object[] objects)
+        {
+            // Only the first argument is read, and it must be a PartStiffener or null. Anything
+            // else throws InvalidCastException.
+            PartStiffener derivedClassPolygon = (PartStiffener)objects[0];
+            editor_stiffener.SetSource(derivedClassPolygon);
+        }
+        /// <summary>
+        /// No assignment exists in this class, so Header is null.
+        /// </summary>
+        public string Header
+        {
+            get;
+        }
+        #endregion
+    }
+}

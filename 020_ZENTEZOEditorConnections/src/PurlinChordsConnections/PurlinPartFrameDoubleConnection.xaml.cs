@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using DevExpress.Xpf.Accordion;
+using ZENTEZO.Structures.Connections;
+
+using ZENTEZO.Editor.Connections.Parts;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.PurlinConnections;
+
+using ZENTEZO.Editor.Connections.Bolts;
+using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
+using ZENTEZO.Structures.Usermakros;
+
+namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
+{
+    /// <summary>
+    /// Interaction logic for PurlinPartFrameDoubleConnection.xaml
+    /// </summary>
+    [EditorType(typeof(PurlinConnectionDoubleFramePart))]
+    public partial class PurlinPartFrameDoubleConnection : UserControl, IEditorControl
+    {
+        private PurlinConnectionDoubleFramePart[] connecions;
+
+        public PurlinPartFrameDoubleConnection()
+        {
+            InitializeComponent();
+        }
+
+        // EditorControl
+        public void SetSource(params object[] objects)
+        {
+            explorer.SelectedItem = null;
+
+            // Only the first object is tested; an empty array returns here.
+            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleFramePart))
+                return;
+
+            PurlinConnectionDoubleFramePart[] connections = objects.OfType<PurlinConnectionDoubleFramePart>().ToArray();
+
+            // Requires at least one entry in subpurlins; the bolt of the first one is edited.
+            this.editor_boltproperty.SetSource(connections[0].subpurlins[0].bolt);
+            this.editor_boltpattern.SetSource(connections[0].subpurlins[0].bolt);
+
+            // The frame comes from purlinend.purlinpart, not from the sub-purlin.
+            this.editor_partframe.SetSource(connections[0].purlinend.purlinpart.partframe);
+
+         
+            // The frame item is selected, then every group is expanded.
+            explorer.SelectedItem = editor_partframe.plate_explorer;
+            explorer.ExpandAllItems();
+        }
+
+   
+
+    public string Header
+        {
+            get
+            {
+
+                // Fixed text, not taken from the current translation.
+                return "Element property";
+            }
+
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Springs;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.FiniteElements
+{
+    public abstract class AssignableElement : BaseFeObject
+    {
+
+        /// <summary>
+        /// params lets callers pass several loads, one array or none; with none there is nothing to
+        /// remove.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveLoad(params Load[] loads)
+        {
+
+        }
+
+        public Spring[] Springs
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected AssignableElement()
+        {
+        }
+    }
+}

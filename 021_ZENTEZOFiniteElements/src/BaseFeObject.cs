@@ -1,0 +1,44 @@
+using CoreApi.AutoSaving;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.FiniteElements
+{
+    public abstract class BaseFeObject : AutoSavable
+    {
+        /// <summary>
+        /// Virtual, so each element type can supply its own copy, node list and node replacement.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual BaseFeObject CreateCopy()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Dictionary keys are unique, so each node can map to at most one replacement.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void ReplaceNodes(Dictionary<NodeFE,NodeFE> nodesdata)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetFiniteelementZeroMass()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual NodeFE[] ExtractNodes()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected BaseFeObject()
+        {
+        }
+    }
+}

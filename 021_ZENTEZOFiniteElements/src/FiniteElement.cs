@@ -1,0 +1,266 @@
+namespace ZENTEZO.FiniteElements
+{
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Diagnostics;
+	using System.Linq;
+	using CoreApi;
+	using Numerics.LinearAlgebra;
+	using SofCalculator.Modifiers;
+	using Analyses.Results;
+	using Loads.LoadCases;
+	using Analyses;
+	using ZENTEZO.SolidL;
+	using Numerics;
+	using Loads;
+	using ZENTEZO.FiniteElements.Analyses.Results.ResultsModifers;
+	using ZENTEZO.FiniteElements.Results;
+	using ZENTEZO.SofCalculator;
+
+/// <summary>
+/// The base class to all finite element.
+/// </summary>
+[TypeConverter(typeof(ExpandableObjectConverter))]
+	public abstract class FiniteElement : AssignableElement, IStringInfoObject
+	{
+		/// <summary>
+		/// Checks before use
+		/// </summary>
+		/// <returns></returns>
+		public bool IsAllNodeFixed()
+		{
+			// Always returns true as written.
+			return true;
+		}
+
+		/// <summary>
+		/// Physical Element that holds finite element
+		/// </summary>
+		public override IPhysicalElement PhysicalElement
+		{
+
+			get;
+
+
+
+			set;
+		}
+
+
+		/// <summary>
+		///  Gets or sets the connecting material to finite element.
+		/// </summary>
+		public MaterialFE Malzeme { get; set; }
+
+		/// <summary>
+		/// Dummy ctor.
+		/// </summary>
+		internal FiniteElement()
+		{
+		}
+
+		/// <summary>
+		/// Ctor.
+		/// </summary>
+		/// <param name="physicalElement">The physical Element</param>
+		/// <param name="malzeme">The material information.</param>
+
+		public FiniteElement(IPhysicalElement physicalElement, MaterialFE malzeme)
+			: base()
+		{
+
+			// The physical element argument is not stored here; PhysicalElement stays unset until
+			// it is assigned.
+			this.Malzeme = malzeme;
+		}
+
+		/// <summary>
+		/// Finds the connected finite element.
+		/// </summary>
+		/// <returns>The connected finite elements to this one</returns>
+		public FiniteElement[] GetConnectedElements()
+		{
+			var dd = this.PhysicalElement.Parent as ZENTEZOModel;
+			Debug.Assert(dd != null);
+
+
+			Dictionary<FiniteElement, int> dictFrame = new Dictionary<FiniteElement, int>();
+			foreach (var item in this.Nodes)
+			{
+				var fr = dd.FindFiniteElementsOnNode(item);
+				foreach (var item1 in fr)
+				{
+					if (item1 != this)
+					{
+						// Nodes can appear among the elements found on a node, so they are
+						// filtered out to leave only real elements.
+						if (!(item1 is NodeFE))
+						{
+							// The dictionary removes duplicates, so an element sharing several
+							// nodes with this one is listed once.
+							if (!dictFrame.ContainsKey(item1))
+								dictFrame.Add(item1, 1);
+						}
+					}
+				}
+			}
+
+			var result = dictFrame.Keys.ToArray();
+
+			return result;
+		}
+
+		public virtual int[] GetDisplacementIndex()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Assembles the mass matrix and stifnes matrix vector matrix for each finite element.
+		/// </summary>
+		public virtual void PrepeareElement()
+		{
+
+
+
+		}
+
+		/// <summary>
+		/// Gets stifnes matrix. Generally it is used for getting matrix in the global axis.
+		/// </summary>
+		/// <returns>The local and global axis matrix.</returns>
+
+		public Matrix GetStiffnesMatrix(LoadCaseBase loadcase)
+		{
+
+			return GetStiffnesMatrix(loadcase, 1.0f);
+		}
+
+
+		/// <summary>
+		/// Calculates the load is local axis. If no load inf on the element, then returns global load as is.
+		/// </summary>
+		/// <param name="loadcase">The static loadcase.</param>
+		/// <returns>The load vector.</returns>
+
+		public Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
+		{
+
+			// Always returns a zero vector of six entries per node.
+			return new Vector(this.NodeCount * 6);
+
+		}
+
+		public void CalculateLoadGlobalAndInsertGlobalLoad(LoadCaseStatic loadcase, double[] globaloads, LoadAddType? loadtype = null)
+		{
+
+		}
+
+		/// <summary>
+		/// Gets the displacement of this element.
+		/// </summary>
+		/// <param name="loadcase">Displacement result to this load case.</param>
+		/// <returns>Displacement in the global axis.</returns>
+		public Vector GetDisplacement(LoadCase loadcase)
+		{
+			Vector disp = new Vector(this.NodeCount * 6);
+
+			this.GetDisplacement(loadcase, disp);
+			return disp;
+		}
+
+		public virtual void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
+		{
+			var su = loadcase as LoadCaseAnalysis;
+
+			var so = this.PhysicalElement.Parent as ZENTEZOModel;
+			Debug.Assert(so != null);
+			var doff = this.GetDisplacementIndex();
+			for (int j = 0; j < doff.Length; j++)
+			{
+				// The index map from GetDisplacementIndex sets both the length read and the rows
+				// of the global displacement vector.
+				disp[j] = this.PhysicalElement.Parent.DisplacementVector[doff[j], su.CalculatedCombinationNumber - 1];
+			}
+		}
+
+		/// <summary>
+		/// Gets forces in the global direction at the end.
+		/// </summary>
+		/// <param name="loadcase">The force due to this load case.</param>
+		/// <returns>Force in the global axis</returns>
+		public void CalculateEndForcesGlobal(LoadCase loadcase, Vector result)
+		{
+			var su = loadcase as LoadCaseAnalysis;
+			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
+			var disp = new Vector(this.NodeCount * 6);
+			var dmi = this.GetDisplacementIndex();
+			// Assumes GetDisplacementIndex returns at least NodeCount * 6 entries; a null result
+			// throws here.
+			for (int j = 0; j < this.NodeCount * 6; j++)
+			{
+				disp[j] = this.PhysicalElement.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+			}
+			Vector force;
+			// The stiffness is taken in local axes, so the force is local until it is converted on
+			// the next step.
+			force = stiffnessmatrixglobal.MultiplyReal(disp, false);
+			Debug.Assert(force.Count == this.NodeCount * 6);
+
+			force = this.ConvertDisplacementLocalToGlobal(force);
+
+			result.Add(force, 0);
+		}
+
+		/// <summary>
+		/// Gets forces in the global direction at the end.
+		/// </summary>
+		/// <param name="loadcase">The force due to this load case.</param>
+		/// <param name="globalelementmatrix">Element matrix that converts stiffness values from local to global axis </param>
+		/// <returns>Force in the global axis</returns>
+		public void CalculateEndForcesGlobal(LoadCase loadcase, Matrix globalelementmatrix, Vector result)
+		{
+			var su = loadcase as LoadCaseAnalysis;
+			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
+			var disp = new Vector(this.NodeCount * 6);
+			var dmi = this.GetDisplacementIndex();
+			for (int j = 0; j < this.NodeCount * 6; j++)
+			{
+				disp[j] = this.PhysicalElement.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+			}
+			Vector force;
+			force = stiffnessmatrixglobal.MultiplyReal(disp, false);
+			Debug.Assert(force.Count == this.NodeCount * 6);
+
+			// The caller's matrix maps the local forces to global; it must be square with
+			// NodeCount * 6 rows.
+			force = globalelementmatrix * force;
+
+			result.Add(force, 0);
+		}
+
+		/// <summary>
+		/// Calculates the displacement of the <see cref="FiniteElement"/> in local axis
+		/// </summary>
+		/// <param name="loadcase"></param>
+		/// <returns></returns>
+		public virtual Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Returns the main information <see cref="string"/> for displaying on the info window
+		/// </summary>
+		/// <returns></returns>
+		public virtual string GetScreenInfo()
+		{
+			return null;
+		}
+
+		public virtual string GetObjectStringInfo(bool issimple)
+		{
+			return null;
+		}
+	}
+}

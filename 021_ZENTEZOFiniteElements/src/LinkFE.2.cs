@@ -1,0 +1,448 @@
+using CoreApi.FrameAxis;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.FiniteElements.Springs;
+using ZENTEZO.Numerics.LinearAlgebra;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using FrameSectionFE = ZENTEZO.FiniteElements.Sections.Frame_Section.FrameSectionFE;
+using FrameSectionFE_I = ZENTEZO.FiniteElements.Sections.Frame_Section.FrameSectionFE_I;
+
+namespace ZENTEZO.FiniteElements
+{
+    public class LinkFE : FiniteElement
+    {
+        internal bool Isused = true;
+        NodeFE ee, ef;
+        LinkRelease release;
+        internal double? penaltvalue = null;
+        public static FrameSectionFE sec;
+        static MaterialFE mat;
+        public int LinkFeaNo;
+
+        static double samenodetolerance;
+
+        static LinkFE()
+        {
+            mat = MaterialFE.GetMaterial("A36");
+            sec = FrameSectionFE.GetSection("ZENTEZO01050100");
+            samenodetolerance = Math.Pow(10, -7);
+        }
+        public LinkFE():base(FiniteElementType.link, Math.PI)
+        {
+        }
+        public override string GetObjectStringInfo(bool issimple)
+        {
+            return "";
+        }
+        public override BaseFeObject CreateCopy()
+        {
+            LinkFE Cop = new LinkFE();
+            this.PropertiesCopy(Cop);
+            return Cop;
+        }
+        public override void ReplaceNodes(Dictionary<NodeFE, NodeFE> nodesdata)
+        {
+
+        }
+        public NodeFE Node1
+        {
+            get
+            {
+                return ee;
+            }
+            set
+            {
+                ee = value;
+                if (ee != null && ef != null)
+                {
+                    sec.UpdateSelfAxises(this.CalculateAxis());
+                }
+            }
+        }
+        public NodeFE Node2
+        {
+            get
+            {
+                return ef;
+            }
+            set
+            {
+                ef = value;
+                if (ee != null && ef != null)
+                {
+                    sec.UpdateSelfAxises(this.CalculateAxis());
+                }
+            }
+        }
+        public LinkRelease Release
+        {
+            get
+            {
+                if(release == null)
+                {
+                    release = new LinkRelease();
+                }
+                return release;
+            }
+            set
+            {
+                release = value;
+            }
+        }
+        public override int[] GetDisplacementIndex()
+        {
+            int[] mypos = new int[]{ this.Node1.NodeNumber * 6, this.Node1.NodeNumber * 6 + 1, (this.Node1.NodeNumber) * 6 + 2, (this.Node1.NodeNumber) * 6 + 3, (this.Node1.NodeNumber) * 6 + 4, (this.Node1.NodeNumber) * 6 + 5,
+                                     this.Node2.NodeNumber * 6, this.Node2.NodeNumber * 6 + 1, (this.Node2.NodeNumber) * 6 + 2, (this.Node2.NodeNumber) * 6 + 3, (this.Node2.NodeNumber) * 6 + 4, (this.Node2.NodeNumber) * 6 + 5};
+            return mypos;
+        }
+        public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
+        {
+            Node1.GetDisplacement(loadcase, disp,usestagedanalysis);
+            Node2.GetDisplacement(loadcase, disp,usestagedanalysis);
+        }
+        public LinkResults GetResults()
+        {
+            var k = new FiniteElements.Results.LinkResults(this);
+            return k;
+        }
+        public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
+        {
+            FiniteElements.Results.LinkResults.CreateResults(loadcase, new[] { this },usestagedanalysis);
+            var y = new Vector(this.Nodes[0].Disp[loadcase]);
+            y.AddRangeTo(this.Nodes[1].Disp[loadcase]);
+            return y;
+        }
+        public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
+        {
+            return GetStiffnesMatrix(loadcase, 1);
+        }
+        public override Matrix GetMassMatrix()
+        {
+            var k = new Matrix(12);
+            return k;
+        }
+        public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
+        {
+            var matritx = GetStiffnesMatrixLocal(loadcase, framebendingscale);
+            var globalMatrix = ConvertStifnessLocalToGlobal(matritx);
+            if(penaltvalue == null)
+            {
+                Release.Set();
+            }
+
+            return globalMatrix;
+        }
+        public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1)
+        {
+            var k = new Matrix(12);
+            if(this.penaltvalue != null)
+            {
+                k[0] = penaltvalue.Value;
+                k[7] = -penaltvalue.Value;
+                k[6] = -penaltvalue.Value;
+                k[1] = penaltvalue.Value;
+                return k;
+            }
+            var l = Convert.ToSingle(this.Getlength());
+            if (l == 0) return k;
+            var E = mat.E;
+            var axis = this.CalculateAxis();
+            var G = mat.G;
+            var A = sec.Area;
+            var arrAy = sec.Arrangeaxisy(axis);
+            sec.SrArrangeaxisyekseni = -1;
+            var arrA = sec.Arrangeaxisz(axis);
+            sec.SrArrangeaxisyekseni = -1;
+            if (!double.TryParse(this.Release.PI.StartF, out double sop) || sop == 0)
+            {
+                k[0] = E * A / l;
+                k[6] = -k[0];
+            }
+            if (!double.TryParse(this.Release.VI.StartF, out _))
+            {
+                k[1] = 12 * E * arrAy.Iz / (l * l * l);
+                k[5] = 6 * E * arrAy.Iz / (l * l);
+                k[7] = -k[1];
+                k[11] = k[5];
+                k[13] = k[6] = -k[5];
+                k[17] = k[7] = -k[1];
+            }
+            if (!double.TryParse(this.Release.LI.StartF, out _))
+            {
+                k[2] = 12 * E * arrA.Iy / (l * l * l);
+                k[4] = -6 * E * arrA.Iy / (l * l);
+                k[8] = -k[2];
+                k[10] = -k[4];
+                k[12] = k[4];
+                k[16] = k[8];
+            }
+
+            if (!double.TryParse(this.Release.MI.StartF, out _))
+            {
+                k[3] = G * arrA.J / l;
+
+                k[14] = -k[3];
+            }
+            if (!double.TryParse(this.Release.VJ.StartF, out _))
+            {
+                k[5] = 4 * E * arrAy.Iz / l;
+                k[11] = 2 * E * arrAy.Iz / l;
+            }
+            if (!double.TryParse(this.Release.LJ.StartF, out _))
+            {
+
+                k[4] = 4 * E * arrA.Iy / l;
+                k[10] = 2 * E * arrA.Iy / l;
+            }
+            if (!double.TryParse(this.Release.PJ.StartF, out double Js) || Js == 0)
+            {
+                k[6] = -E * A / l;
+                k[0] = E * A / l;
+            }
+            if (!double.TryParse(this.Release.MJ.StartF, out _))
+            {
+                k[9] = G * arrA.J / l;
+                k[15] = -k[9];
+                k[3] = G * arrA.J / l;
+                k[14] = -k[3];
+            }
+            if (!double.TryParse(this.Release.VJ.StartF, out _))
+            {
+                k[1] = 12 * E * arrAy.Iz / (l * l * l);
+                k[5] = 6 * E * arrAy.Iz / (l * l);
+                k[7] = -k[1];
+                k[11] = k[5];
+                k[13] = k[6] = -k[5];
+                k[17] = k[7] = -k[1];
+            }
+            if (!double.TryParse(this.Release.LJ.StartF, out _))
+            {
+                k[2] = 12 * E * arrA.Iy / (l * l * l);
+                k[4] = -6 * E * arrA.Iy / (l * l);
+                k[8] = -k[2];
+                k[10] = -k[4];
+                k[12] = k[4];
+                k[16] = k[8];
+            }
+            if (!double.TryParse(this.Release.MJ.StartF, out _))
+            {
+                k[9] = G * arrA.J / l;
+                k[15] = -k[9];
+            }
+
+            if (!double.TryParse(this.Release.VR.StartF, out _))
+            {
+                k[5] = 4 * E * arrAy.Iz / l + 2 * E * arrAy.Iz / l;
+                k[11] = 2 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+            }
+            if (!double.TryParse(this.Release.LR.StartF, out _))
+            {
+
+                k[4] = 2 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
+                k[10] = 4 * E * arrA.Iy / l + 2 * E * arrA.Iy / l;
+            }
+            if (!double.TryParse(this.Release.VJ.StartF, out _))
+            {
+                k[5] = 2 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+                k[11] = 4 * E * arrAy.Iz / l + 2 * E * arrAy.Iz / l;
+            }
+            if (!double.TryParse(this.Release.LJ.StartF, out _))
+            {
+
+                k[4] = 2 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
+                k[10] = 4 * E * arrA.Iy / l + 2 * E * arrA.Iy / l;
+            }
+            if (!double.TryParse(this.Release.VR.StartF, out _))
+            {
+                k[5] = 4 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+                k[11] = 4 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+            }
+            if (!double.TryParse(this.Release.LR.StartF, out _))
+            {
+
+                k[4] = 4 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
+                k[10] = 4 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
+            }
+            k[7] = -PassValue(k[1] * l, 0);
+            k[18] = -PassValue(-k[1] * l, 0);
+            k[8] = k[2] * l;
+            k[18] = PassValue(-k[2] * l, 0);
+            k[7] = PassValue(-k[1] * l, 0);
+            return k;
+        }
+        public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
+        {
+            var transform = new Matrix(12);
+            var cosines = CalculateAxis().Cosines;
+            transform[0, 0] = transform[0 + 3 * 1, 0 + 3 * 1] = transform[0 + 3 * 2, 0 + 3 * 2] = transform[0 + 3 * 3, 0 + 3 * 3] = cosines[0, 0];
+            transform[0, 1] = transform[0 + 3 * 1, 0 + 3 * 1 + 1] = transform[0 + 3 * 2, 0 + 3 * 2 + 1] = transform[0 + 3 * 3, 0 + 3 * 3 + 1] = cosines[0, 1];
+            transform[0, 2] = transform[0 + 3 * 1, 0 + 3 * 1 + 2] = transform[0 + 3 * 2, 0 + 3 * 2 + 2] = transform[0 + 3 * 3, 0 + 3 * 3 + 2] = cosines[0, 2];
+            transform[1, 0] = transform[1 + 3 * 1, 0 + 3 * 1] = transform[1 + 3 * 2, 0 + 3 * 2] = transform[1 + 3 * 3, 0 + 3 * 3] = cosines[1, 0];
+            transform[1, 1] = transform[1 + 3 * 1, 0 + 3 * 1 + 1] = transform[1 + 3 * 2, 0 + 3 * 2 + 1] = transform[1 + 3 * 3, 0 + 3 * 3 + 1] = cosines[1, 1];
+            transform[1, 2] = transform[1 + 3 * 1, 0 + 3 * 1 + 2] = transform[1 + 3 * 2, 0 + 3 * 2 + 2] = transform[1 + 3 * 3, 0 + 3 * 3 + 2] = cosines[1, 2];
+            transform[2, 0] = transform[2 + 3 * 1, 0 + 3 * 1] = transform[2 + 3 * 2, 0 + 3 * 2] = transform[2 + 3 * 3, 0 + 3 * 3] = cosines[2, 0];
+            transform[2, 1] = transform[2 + 3 * 1, 0 + 3 * 1 + 1] = transform[2 + 3 * 2, 0 + 3 * 2 + 1] = transform[2 + 3 * 3, 0 + 3 * 3 + 1] = cosines[2, 1];
+            transform[2, 2] = transform[2 + 3 * 1, 0 + 3 * 1 + 2] = transform[2 + 3 * 2, 0 + 3 * 2 + 2] = transform[2 + 3 * 3, 0 + 3 * 3 + 2] = cosines[2, 2];
+            var transformTransposed = transform.Transpose(transform);
+            return transformTransposed * localmatrix * transform;
+        }
+        public double Getlength()
+        {
+            double hj1 = Node2.Location.X - Node1.Location.X;
+            double hj2 = Node2.Location.Y - Node1.Location.Y;
+            double hj3 = Node2.Location.Z - Node1.Location.Z;
+            double hj = Math.Pow(hj1 * hj1 + hj2 * hj2 + hj3 * hj3, 0.5);
+            return hj;
+        }
+        public CoreApi.FrameAxis.FrameAxis CalculateAxis()
+        {
+
+            var angle = Angle;
+            var node1 = this.Node1;
+            var node2 = this.Node2;
+            double lenght = this.Getlength();
+            var _Cosines = new Matrix(new double[3, 3]);
+            _Cosines[0, 0] = (node2.X - node1.X) / lenght;
+            _Cosines[0, 1] = (node2.Y - node1.Y) / lenght;
+            _Cosines[0, 2] = (node2.Z - node1.Z) / lenght;
+            if (_Cosines[0, 0] == 0 && _Cosines[0, 1] == 0)
+            {
+                _Cosines[1, 0] = 0;
+                _Cosines[1, 1] = -_Cosines[0, 2];
+                _Cosines[1, 2] = 0;
+            }
+            else
+            {
+                var cosalfax1 = _Cosines[0, 0];
+                var cosalfay1 = _Cosines[0, 1];
+                var cosalfaz1 = _Cosines[0, 2];
+                _Cosines[1, 0] = -cosalfax1 * cosalfaz1;
+                _Cosines[1, 1] = -cosalfay1 * cosalfaz1;
+                _Cosines[1, 2] = cosalfax1 * cosalfax1 + cosalfay1 * cosalfay1;
+            }
+            _Cosines[2, 0] = _Cosines[0, 1] * _Cosines[1, 2] - _Cosines[0, 2] * _Cosines[1, 1];
+            _Cosines[2, 1] = _Cosines[0, 2] * _Cosines[1, 0] - _Cosines[0, 0] * _Cosines[1, 2];
+            _Cosines[2, 2] = _Cosines[0, 0] * _Cosines[1, 1] - _Cosines[0, 1] * _Cosines[1, 0];
+            CoreApi.FrameAxis.FrameAxis Eksen = new CoreApi.FrameAxis.FrameAxis(_Cosines);
+            double Ostx = _Cosines[0, 0];
+            double Osty = _Cosines[0, 1];
+            double Ostz = _Cosines[0, 2];
+            double Oly = _Cosines[1, 0];
+            double Olx = _Cosines[1, 1];
+            double Olz = _Cosines[1, 2];
+            double Osnx = _Cosines[2, 0];
+            double Osny = _Cosines[2, 1];
+            double Osnz = _Cosines[2, 2];
+            double cosA = Math.Cos(Angle);
+            double sinA = Math.Sin(Angle);
+            Matrix Mülq = new Matrix(new double[,]
+            {
+                { Ostx,  Ostz*sinA-Oly*cosA, Osnx*cosA-Ostz*sinA},
+                { Osty,  Olx*cosA-Osnz*sinA,  Oly*sinA+Osnz*cosA},
+                { Ostz,  Olz*cosA+Osny*sinA,  Ostx*sinA-Olz*cosA }
+        });
+            Eksen.Cosine = Mülq;
+            return Eksen;
+        }
+        public double[] GetStiffValues(double length)
+        {
+            var k = new Matrix(12);
+            var E = mat.E;
+            var axis = this.CalculateAxis();
+            var G = mat.G;
+            var A = sec.Area;
+            var arrA = sec.Arrangeaxisy(axis);
+            sec.SrArrangeaxisyekseni = -1;
+            var Ax = sec.Arrangeaxisz(axis);
+            sec.SrArrangeaxisyekseni = -1;
+            k[0] = E * A / length;
+            k[6] = -k[0];
+            k[1] = 12 * E * Ax.Iz / (length * length * length);
+            k[5] = 6 * E * Ax.Iz / (length * length);
+            k[7] = -k[1];
+            k[11] = k[5];
+            k[13] = k[6] = -k[5];
+            k[17] = k[7] = -k[1];
+            k[2] = 12 * E * arrA.Iy / (length * length * length);
+            k[4] = -6 * E * arrA.Iy / (length * length);
+            k[8] = -k[2];
+            k[10] = -k[4];
+            k[12] = k[4];
+            k[16] = k[8];
+            k[3] = G * Ax.J / length;
+            k[14] = -k[3];
+            k[5] = 4 * E * arrA.Iz / length;
+            k[11] = 2 * E * arrA.Iz / length;
+            k[4] = 4 * E * Ax.Iy / length;
+            k[10] = 2 * E * Ax.Iy / length;
+            k[6] = -E * A / length;
+            k[0] = E * A / length;
+            k[9] = G * arrA.J / length;
+            k[15] = -k[9];
+
+            k[3] = G * Ax.J / length;
+            k[14] = -k[3];
+            k[1] = 12 * E * arrA.Iz / (length * length * length);
+            k[5] = 6 * E * arrA.Iz / (length * length);
+            k[7] = -k[1];
+            k[11] = k[5];
+            k[13] = k[6] = -k[5];
+            k[17] = k[7] = -k[1];
+            k[2] = 12 * E * Ax.Iy / (length * length * length);
+            k[4] = -6 * E * Ax.Iy / (length * length);
+            k[8] = -k[2];
+            k[10] = -k[4];
+            k[12] = k[4];
+            k[16] = k[8];
+            k[9] = G * Ax.J / length;
+            k[15] = -k[9];
+
+
+            k[5] = 4 * E * arrA.Iz / length + 2 * E * arrA.Iz / length;
+            k[11] = 2 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
+            k[4] = 2 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
+            k[10] = 4 * E * Ax.Iy / length + 2 * E * Ax.Iy / length;
+            k[5] = 2 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
+            k[11] = 4 * E * arrA.Iz / length + 2 * E * arrA.Iz / length;
+            k[4] = 2 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
+            k[10] = 4 * E * Ax.Iy / length + 2 * E * Ax.Iy / length;
+            k[5] = 4 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
+            k[11] = 4 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
+            k[4] = 4 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
+            k[10] = 4 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
+            k[7] = -PassValue(k[1] * length, 0);
+            k[18] = -PassValue(-k[1] * length, 0);
+            k[8] = k[2] * length;
+            k[18] = PassValue(-k[2] * length, 0);
+            k[7] = PassValue(-k[1] * length, 0);
+            return new double[12];
+        }
+        double PassValue(double a, double b)
+        {
+
+            return a;
+        }
+        public void CalculateMasterSlave()
+        {
+
+        }
+        public override ZENTEZO.FiniteElements.Loads.LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
+        {
+            return null;
+        }
+        public override void AddSprings(params Spring[] springs)
+        {
+        }
+        public override void RemoveSprings(params Spring[] springs)
+        {
+        }
+        public override void AddLoad(params Load[] loads)
+        {
+        }
+        public override NodeFE[] Nodes => new System.Collections.ObjectModel.ObservableCollection<NodeFE>() { Node1, Node2 }.ToArray();
+        public override int NodeCount => 2;
+    }
+}

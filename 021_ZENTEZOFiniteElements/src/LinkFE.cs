@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Numerics;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Springs;
+using ZENTEZO.Mathematics;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Graphics;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.FiniteElements
+{
+	/// <summary>
+	/// Master Slave İliskisi
+	/// </summary>
+	public partial class LinkFE : FiniteElement
+	{
+        private static double samenodetolerance = 1e-7;
+
+		#region Constructors
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public LinkFE() : base()
+		{
+
+		}
+
+		#endregion
+
+		#region Overrided Functions
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override BaseFeObject CreateCopy()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Nodes with no key in the map are kept. Node1 stays the master and Node2 the slave after
+        /// replacement. The map must not be null, and both nodes must be set, because
+        /// Dictionary.ContainsKey throws on a null key.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void ReplaceNodes(Dictionary<NodeFE, NodeFE> nodesdata)
+        {
+            if (nodesdata.ContainsKey(Node1))
+            {
+                Node1 = nodesdata[Node1];
+            }
+            if (nodesdata.ContainsKey(Node2))
+            {
+                Node2 = nodesdata[Node2];
+            }
+        }
+		#endregion
+
+		#region Public Properties
+
+		/// <summary>
+		/// Link master node
+		/// </summary>
+		public NodeFE Node1
+		{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+			{
+				return _node1;
+			}
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+			{
+				_node1 = value;
+			}
+		}
+
+		/// <summary>
+		/// Link slave node
+		/// </summary>
+		public NodeFE Node2
+		{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+			{
+				return _node2;
+			}
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+			{
+				_node2 = value;
+			}
+		}
+
+		/// <summary>
+		/// Link release
+		/// </summary>
+		public LinkRelease Release
+		{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+			{
+				return _linkrelease;
+			}
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+			{
+				_linkrelease = value;
+			}
+		}
+
+		#endregion
+
+		#region GetVectors
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int[] GetDisplacementIndex()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
+        {
+
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public LinkResults GetResults()
+        {
+            LinkResults strs = new LinkResults();
+            return strs;
+        }
+
+		#endregion
+
+		#region GetState
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region GetMatrix
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Matrix GetMassMatrix()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FrameFE GetFrame()
+        {
+            return null;
+        }
+
+        #endregion GetMatrix
+
+        /// <summary>
+        /// The larger of Power(penaltyvalue, 6) and length * minvalue is rounded up to the first
+        /// table entry that is not smaller than it. Values above the last entry pass through
+        /// unchanged.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal Double[] GetStiffValues(double penaltyvalue, double minvalue, double length)
+        {
+            // The table must stay in ascending order, because the loop stops at the first entry
+            // that is large enough.
+            double[] dataarray = new[] { 2e8, 1e10, 2e11, 1e12, 2e12, 2e13, 2e14 };
+            double uyvalue = Math.Max(Power(penaltyvalue, 6), length * minvalue);
+            foreach (double item in dataarray)
+            {
+                if (uyvalue <= item)
+                {
+                    uyvalue = item;
+                    break;
+                }
+            }
+
+            // The first value is twice the second. For example, 5e9 rounds up to 1e10 and gives
+            // {2e10, 1e10}, while 3e14 stays as it is and gives {6e14, 3e14}.
+            return new double[] { 2 * uyvalue, uyvalue };
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Matrix CreateLinkMatrix(double L, double penaltyvalue)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double Power(double alt, double üst)
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Matrix CreateLinkMatrix2(double L, double penaltyvalue)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CalculateMasterSlave()
+        {
+
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void AddSprings(params Spring[] springs)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void RemoveSprings(params Spring[] springs)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void AddLoad(params Load[] loads)
+		{
+		}
+
+		#region Public Properties
+
+		/// <summary>
+		/// Kirişin bulunduğu düğüm noktaları
+		/// </summary>
+		public override NodeFE[] Nodes
+		{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+			{
+				// The master node comes first, then the slave node.
+				return new NodeFE[] { Node1, Node2 };
+			}
+		}
+
+		public override int NodeCount
+		{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+			{
+				return 2;
+			}
+		}
+
+		#endregion Public Properties
+
+	}
+}

@@ -1,0 +1,75 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Grids;
+using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
+using ZENTEZO.Geometry;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.Numerics.Options;
+using ZENTEZO.SolidL.Geometries;
+
+namespace ZENTEZO.FiniteElements.Loads.FrameLoads
+{
+    /// <summary>
+    /// Base class for loads on frame members. A load defined on a frame group is split over the
+    /// member elements that make up the group.
+    /// </summary>
+    public abstract class FrameLoad : LoadTek
+    {
+        internal FrameGroup framegroup;
+
+        /// <summary>
+        /// Distributes this load over every element of the group.
+        /// </summary>
+        internal abstract void SplitLoadToFrames(FrameGroup framegrup);
+
+        /// <summary>
+        /// Applies the part of the load that falls on one element. framestartrel and frameendrel
+        /// are the element's relative span on the main frame, and scaler multiplies the value.
+        /// </summary>
+        internal abstract void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scaler);
+
+        /// <summary>
+        /// Relative positions along the member where results should be sampled, given a relative
+        /// step size.
+        /// </summary>
+        internal abstract double[] GetCriticalRelativeDistance(double relativeadım);
+
+        /// <summary>
+        /// Yalnızca serializasyon için.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal FrameLoad()
+        {
+
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public FrameLoad(LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
+        {
+
+        }
+
+   
+
+        /// <summary>
+        /// Global load vector for the parent object in the given load case.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal override Vector CalculateLoadGlobal(object parantobject, LoadCaseBase stateparent)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Copy of the load with its value multiplied by scale.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override Load CreateCopy(double scale)
+        {
+            return null;
+        }
+    }
+}

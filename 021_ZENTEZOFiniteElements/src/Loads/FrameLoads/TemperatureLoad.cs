@@ -1,0 +1,72 @@
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
+using ZENTEZO.FiniteElements.Materials;
+using ZENTEZO.Geometry;
+using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.FiniteElements.Loads.FrameLoads.LoadAssist;
+using ZENTEZO.FiniteElements.Locals;
+using ZENTEZO.FiniteElements.Update;
+using CoreApi;
+using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
+using ZENTEZO.FiniteElements.Groups;
+
+namespace ZENTEZO.FiniteElements.Loads.FrameLoads
+{
+  /// <summary>
+  /// Kesite Sıcaklık etkisi yükleme
+  /// </summary>
+  public class TemperatureLoad : FrameLoad
+  {
+    /// <summary>
+    /// Serialization constructor. Direk olarak kullanmaın sadece
+    /// </summary>
+    internal TemperatureLoad() { }
+
+    /// <summary>
+    /// The load belongs to the given pattern, and type sets how it is added to others.
+    /// </summary>
+    public TemperatureLoad(LoadCaseStatic pattern, LoadAddType type)
+      : base(pattern, type)
+    {
+    }
+
+    #region Hesap kütüphanesi
+
+    /// <summary>
+    /// Splitting along a frame group adds no pieces for this load type.
+    /// </summary>
+    internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale)
+    {
+
+    }
+
+    internal override void SplitLoadToFrames(FrameGroup framegrup)
+    {
+    }
+
+    #endregion
+
+
+    #region Hesap Kütüphanesi
+
+    internal override void CalculateLoadLocal(FrameFE frame, Vector res)
+    {
+
+    }
+
+    internal override Vector CalculateLoadsOnPoint(FrameFE frame, double RelativeDistanceFromStartpoint)
+    {
+      // Returns null, so point results for a temperature load are not available.
+      return null;
+    }
+
+    internal override double[] GetCriticalRelativeDistance(double relativeadım)
+    {
+      return null;
+    }
+    #endregion
+
+  }
+}

@@ -1,0 +1,83 @@
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
+using ZENTEZO.FiniteElements.Materials;
+using ZENTEZO.FiniteElements.Results.ResultSets;
+using ZENTEZO.FiniteElements.Loads.LoadCases.SpecialAnalysis;
+using ZENTEZO.FiniteElements.Locals;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.FeObjects;
+using ZENTEZO.Numerics.LinearAlgebra;
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
+{
+  /// <summary>
+  /// STAGED CONSTRUCTION tipine gore load case tipini belirleyemse
+  /// O Class olusturmaya yarayan 1. yuk kulbudur
+  /// </summary>
+  public class StagedConstructionLoad : LoadCaseStatic
+  {
+    /// <summary>
+    /// Serialization constructor. Direk olarak kullanmaın Field leri bozuyor
+    /// </summary>
+    internal StagedConstructionLoad() { }
+
+    /// <summary>
+    /// Normal constructor
+    /// </summary>
+    /// <param name="mainload">Main load case. Sadece strain leri kullanılıyor</param>
+    /// <param name="groups">Group lardır dikkat edilmesi gereken konu group load caseler main load case ile aynı nodları kullanacaklardır</param>
+    public StagedConstructionLoad(LoadCaseStatic mainload, ConstructionsGroup[] groups)
+    {
+    }
+
+    /// <summary>
+    /// Reports that this case holds several results, one per stage.
+    /// </summary>
+    public override bool IsMultiResultContainer()
+    {
+      return true;
+    }
+
+    /// <summary>
+    /// Each stage is shown as one step of an animation.
+    /// </summary>
+    public override bool IsMultiStepAnimation()
+    {
+      return true;
+    }
+
+    /// <summary>
+    /// Returns null, so callers that take the stage results must handle a null array.
+    /// </summary>
+    public override LoadCase[] GetMultiResults()
+    {
+      return null;
+    }
+
+    /// <summary>
+    /// Aşama düzeltmesi yapar
+    /// </summary>
+    /// <param name="disp"></param>
+    /// <param name="elementstage"></param>
+    /// <param name="displacementindex"></param>
+    /// <param name="dispstartindex"></param>
+    public void AşamaDüzeltmeYap(Vector disp, int elementstage, int[] displacementindex, int dispstartindex = 0)
+    {
+    }
+
+    /// <summary>
+    /// Returns null for any stage and node set.
+    /// </summary>
+    public Vector GetDüzeltmeDisplacement(int elementstage, NodeFE[] nodes)
+    {
+      return null;
+    }
+
+    /// <summary>
+    /// Leaves disp unchanged whatever the stage flag.
+    /// </summary>
+    public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
+    {
+    }
+  }
+}

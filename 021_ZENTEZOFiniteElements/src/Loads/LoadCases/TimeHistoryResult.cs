@@ -1,0 +1,35 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Geometric;
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases
+{
+    /// <summary>
+    /// Result case for step-by-step ground-motion runs.
+    /// </summary>
+    public class TimeHistoryResult : LoadCase
+    {
+        public TimeHistoryResult() { }
+
+        public TimeHistoryResult(double[] displacement)
+        {
+        }
+
+        /// <summary>
+        /// Groups these cases under "History".
+        /// </summary>
+        public override string Groupname { get { return "History"; } }
+
+        /// <summary>
+        /// Always returns null for the indexed request.
+        /// </summary>
+        public override Numerics.LinearAlgebra.Vector GetDisplacment(int[] displacementindex)
+        {
+            return null;
+        }
+
+        public override double[] GetDisplacment()
+        {
+            return Displacementvector;
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System.Reflection.Emit;
+
+
+
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Groups.GroupTypes;
+using ZENTEZO.Numerics.LinearAlgebra;
+using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
+using CoreApi.AutoSaving;
+
+using ZENTEZO.FiniteElements.Sections;
+using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Combinations;
+using ZENTEZO.FiniteElements.Loads;
+using static ZENTEZO.FiniteElements.Matrices;
+
+namespace ZENTEZO.FiniteElements.Loads.ShellLoads
+{
+    /// <summary>
+    /// Area load on a three-node shell with a separate value for each corner.
+    /// </summary>
+    public class Shell3AreaLoad : ShellLoad
+    {
+       
+        #region Constructor
+        internal Shell3AreaLoad() : base()
+        {
+           
+        }
+        #endregion
+
+        #region Constructor
+        public Shell3AreaLoad (LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
+        {
+          
+        }
+
+        #endregion
+
+       
+
+        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
+        {
+        }
+      
+        
+
+        #region Load1
+
+        public float Load1;
+        #endregion
+
+        #region Load2
+        
+        public float Load2;
+        #endregion
+
+        #region Load3
+
+        public float Load3;
+        #endregion
+    
+        #region Direction
+        YayılıLoadDirection direction;
+        public YayılıLoadDirection Direction
+        {
+            get
+            {
+                return default;
+            }
+            set
+            {
+            }
+        }
+
+        #endregion
+        public bool OnlyFrameConnectetNode=false;
+        /// <summary>
+        /// Only load1 is used; load2 and load3 are ignored, so the three corner values do not
+        /// blend.
+        /// </summary>
+        internal static Vector CalculateLoadVector(YayılıLoadDirection direction, float load1, float load2, float load3, ShellFE shell, bool onlyFrameNode)
+        {
+
+            var vect = ShellAreaLoadConstant.CalculateDirectionalLoad(direction, load1, shell.GetLocalAxis(), shell.matTriad,
+                        (shell as iLoadableFE).LoadOrientationMatrix, onlyFrameNode);
+            return vect;
+           
+        }
+
+
+        internal override Vector CalculateLoadGlobal(object parantobject, LoadCaseBase stateparent)
+        {
+            // Loads that have been turned into harmonic loads contribute nothing here.
+            if (IsHarmonicCreated) return null;
+            var shellfe = (ShellFE)parantobject;
+            
+            // Each corner value is divided by three, for example 9, 6, 3 become 3, 2, 1, and only
+            // the 3 goes on.
+            var load = CalculateLoadVector(Direction, Load1/3, Load2/3, Load3/3, shellfe, OnlyFrameConnectetNode);
+
+            // A Subtract add type flips the sign of the whole vector.
+            var factor = LoadAddType == LoadAddType.Subtract ? -1 : 1;
+
+           
+            return load * factor;
+        }
+
+        public override Load CreateCopy(double scale)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+
+using MathNet.Numerics;
+using MathNet.Numerics.LinearAlgebra;
+using MathNet.Numerics.LinearAlgebra.Complex;
+using MathNet.Numerics.LinearAlgebra.Double;
+using MathNet.Numerics.LinearAlgebra.Solvers;
+using MathNet.Numerics.Providers.LinearAlgebra;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Groups.GroupTypes;
+
+using System.Reflection.Emit;
+using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
+using Matrix = ZENTEZO.Numerics.LinearAlgebra.Matrix;
+using CoreApi.AutoSaving;
+
+using ZENTEZO.FiniteElements.Sections;
+using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+
+using ZENTEZO.FiniteElements.Loads;
+using static ZENTEZO.FiniteElements.Matrices;
+using STAAISettings;
+
+namespace ZENTEZO.FiniteElements.Loads.ShellLoads
+{
+    /// <summary>
+    /// Uniform area load; also provides the direction-to-vector routine used by the three- and
+    /// four-corner loads.
+    /// </summary>
+    public class ShellAreaLoadConstant : ShellLoad
+    {
+        #region Constructor
+
+        #region Constructor
+        internal ShellAreaLoadConstant() : base()
+        {
+           
+        }
+        #endregion
+
+        #region Constructor
+        public ShellAreaLoadConstant(LoadCaseStatic pattern,
+        LoadAddType addtype) : base(pattern, addtype)
+        {
+           
+        }
+        #endregion
+        #endregion
+
+       
+        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
+        {
+        }
+
+
+
+        #region Direction
+        YayılıLoadDirection direction;
+        public YayılıLoadDirection Direction
+        {
+            get
+            {
+                return default;
+            }
+            set
+            {
+            }
+        }
+
+        #endregion
+        public bool OnlyFrameConnectetNode=false;
+        #region Load
+
+        public float Load;
+        #endregion
+
+        #region Metotlar
+        /// <summary>
+        /// Builds a unit direction, points it the other way for a negative load, then scales by the
+        /// size of the load, so -5 along +X becomes 5 along -X.
+        /// </summary>
+        internal static Vector CalculateDirectionalLoad(YayılıLoadDirection direction, float load, Vector elementaxis, Matrix triad, Matrix loadtransformationmatrix, bool onlyframenode)
+        {          
+
+            Vector Load;
+            if (direction == YayılıLoadDirection.GlobalX)
+            {
+                // Global directions take a column of the element triad.
+                Load = new Vector(triad * new Vector(1, 0, 0));
+            }
+            else if (direction == YayılıLoadDirection.GlobalY)
+            {
+                Load = new Vector(triad * new Vector(0, 1, 0));
+            }
+
+            else if (direction == YayılıLoadDirection.GlobalZ)
+            {
+                Load = new Vector(triad * new Vector(0, 0, 1));
+            }
+            else if (direction == YayılıLoadDirection.LocalX)
+            {
+                Load = new Vector(elementaxis);
+            }
+            else if (direction == YayılıLoadDirection.LocalY)
+            {
+                // LocalY is the element axis crossed with the same axis after its components are
+                // rotated (Z, X, Y).
+                Load = new Vector(elementaxis.Cross(new Vector(elementaxis.Z, elementaxis.X, elementaxis.Y)));
+            }
+            else if (direction == YayılıLoadDirection.LocalZ)
+            {
+                // LocalZ is the element axis crossed with the LocalY vector above, so it is normal
+                // to both.
+                Load = new Vector(elementaxis).Cross(new Vector(elementaxis.Cross(new Vector(elementaxis.Z, elementaxis.X, elementaxis.Y))));
+            }
+            else if (direction < 0)
+            {
+                if (direction == YayılıLoadDirection.FrameLineGlobalX)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineGlobalY)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineGlobalZ)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineLocalX)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineEsnelOrt)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineEsnelDik)
+                {
+                    return null;
+                }
+                else if (direction == YayılıLoadDirection.FrameLineLocalY)
+                {
+                    return null;
+                }
+                else
+                    return null;
+            }
+            else if (direction == YayılıLoadDirection.Gravity)
+            {
+                return null;
+            }
+
+            else
+            {
+                return null;
+            }
+            if (load<0)
+            {
+                Load = -Load;
+               
+            }
+            // The orientation matrix maps the vector onto the element's nodal load layout.
+            return  (loadtransformationmatrix) * Load * Math.Abs(load);
+
+        }
+      
+       
+
+        internal override Vector CalculateLoadGlobal(object parantobject, LoadCaseBase stateparent)
+        {
+            if (IsHarmonicCreated) return null;
+            var loadable = (iLoadableFE)parantobject;
+            // The partition runs before the element load is built; its output el is not used
+            // afterwards.
+            EnforcedFrameLocalLoadPartition.Load(parantobject as ShapeFE, this, out var el);
+
+            var factor = LoadAddType == LoadAddType.Subtract ? -1 : 1;
+
+
+            var forcv = CalculateDirectionalLoad(Direction, Load, (loadable as Element).GetLocalAxis(),
+                        (loadable as Element).matTriad, loadable.LoadOrientationMatrix, OnlyFrameConnectetNode);
+
+            return forcv * factor;
+        }
+
+        public override Load CreateCopy(double scale)
+        {
+            return null;
+        }
+        #endregion
+    }
+
+    
+}

@@ -1,0 +1,65 @@
+using MathNet.Numerics.LinearAlgebra;
+using ZENTEZO.FiniteElements;
+
+using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
+using ZENTEZO.Numerics.LinearAlgebra;
+using CoreApi.AutoSaving;
+
+using ZENTEZO.FiniteElements.Sections;
+
+using MathNet.Numerics.LinearAlgebra.Double;
+
+using System.Reflection.Emit;
+using ZENTEZO.FiniteElements.Groups;
+
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+
+using static ZENTEZO.FiniteElements.Matrices;
+using STAAISettings;
+
+
+namespace ZENTEZO.FiniteElements.Loads.ShellLoads
+{
+    /// <summary>
+    /// Surface load that takes its value and direction at construction.
+    /// </summary>
+    public class SurfaceLoad : ShellLoad
+    {
+       
+        #region Constructor
+       
+        public SurfaceLoad(LoadCaseStatic pattern,float load, LoadAddType addtype, YayılıLoadDirection dir) : base(pattern, addtype)
+        {
+            Load = load;
+
+            Direction = dir;
+        }
+        #endregion
+
+
+        #region Load
+
+        public float Load;
+        #endregion
+
+        #region Direction
+        YayılıLoadDirection direction;
+        public YayılıLoadDirection Direction
+        {
+            get
+            {
+                return default;
+            }
+            set
+            {
+            }
+        }
+        #endregion
+        public bool OnlyFrameConnectetNode = false;
+        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
+        {
+        }
+
+        
+    }
+}

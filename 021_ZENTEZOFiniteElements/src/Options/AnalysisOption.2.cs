@@ -1,0 +1,31 @@
+using CoreApi.AI;
+using CoreApi.Settings;
+using ZENTEZO.Entities;
+using ZENTEZO.Entities.Accounts;
+using ZENTEZO.Entities.Utilities;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Postprocess;
+using ZENTEZO.FiniteElements.Solvers;
+using System.Dynamic;
+
+namespace ZENTEZO.FiniteElements.Options
+{
+    /// <summary>
+    /// Analysis settings that are saved through the auto-saving mechanism.
+    /// </summary>
+    public class AnalysisOption : CoreApi.AutoSaving.AutoSavable
+    {
+        #region Analiz Options
+        //*******************************
+        // Result Options
+        //*******************************
+        public ModalSolver ModalMethod;
+       
+        #endregion
+
+        public AnalysisOption()
+        {
+        }
+    }
+}

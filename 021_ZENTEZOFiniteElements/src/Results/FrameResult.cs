@@ -1,0 +1,86 @@
+using System;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.Numerics.LinearAlgebra;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics;
+using FeMesh;
+using FeMesh.Interpolation;
+
+namespace ZENTEZO.FiniteElements.Results
+{
+	/// <summary>
+	/// Abstract base for beam results. Positions are relative, meaning length divided by frame
+	/// length, so 0 is the start and 1 is the end.
+	/// </summary>
+	public abstract class FrameResult : ElementResult
+	{
+		/// <summary>
+		/// Excluded from serialization, so it does not survive a serialize and restore cycle.
+		/// </summary>
+		[NonSerialized]
+		public float bendingscale;
+		public FrameFE Frame { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] protected set { } }
+		/// <summary>
+		/// Framein ilk arabağlandığı grup
+		/// </summary>
+		public FrameGroup FrameGroup { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] protected set { } }
+
+		/// <summary>
+		/// Start noktasındaki deplasman(global eksendeki koordinatlar)
+		/// </summary>
+		public Vector StartEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+		/// <summary>
+		/// End noktasındaki deplasman (global eksendeki koordinatlar)
+		/// </summary>
+		public Vector EndEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+
+		public Vector StartEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+
+		public Vector EndEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+
+		/// <summary>
+		/// Array form of the single-point conversion below. Each displacement is paired with the
+		/// relative distance at the same index.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected Vector[] ConvertAbsoluteDispToRelativeFrameEnd(Vector[] disp, double[] relativedistances, Vector startdisp, Vector enddisp)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected Vector ConvertAbsoluteDispToRelativeFrameEnd(Vector disp, double relativedistances, Vector startdisp, Vector enddisp)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double[] CreateRelativeDistancesForDisplacement(int bölümsayısı)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double[] CreateRelativeDistancesForFramePattern(double yayılıloadmeshadım, LoadCaseStatic patterns, FrameFE frame)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Builds the relative distances where forces are sampled, taking the frame's loads and a
+		/// mesh step into account.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double[] CreateRelativeDistancesForForces(double yayılıloadmeshadım, FrameLoad[] loads, FrameFE frame)
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected FrameResult()
+		{
+		}
+	}
+}

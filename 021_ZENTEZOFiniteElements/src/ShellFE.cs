@@ -1,0 +1,287 @@
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Meshing.DataStructures;
+using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements.States;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Springs;
+
+namespace ZENTEZO.FiniteElements
+{
+    public abstract class ShellFE : FiniteElement
+    {
+        static ShellFE()
+        {
+            // Twelve node result values per shell element.
+            noderescount = 12;
+        }
+
+        /// <summary>
+        /// All three scales stay 0 unless a cracked state sets them, so callers get 0 for normal
+        /// states and for anything that is not a LoadCase.
+        /// </summary>
+        public static void CalculateStatedScale(ShellFE element, LoadCaseBase loadcase,
+          out double planeinscale,out double planeinshearscale, out double platebendingscale)
+        {
+            planeinscale = 0f;
+            planeinshearscale = 0f;
+            platebendingscale = 0f;
+            if (loadcase is LoadCase)
+            {
+                var lcase = loadcase as LoadCase;
+
+                if (lcase == null)
+                    return;
+                if (lcase.LoadState == null)
+                    return;
+                var state = lcase.LoadState as FeaState;
+                // A null cast to FeaState throws here when LoadState is of another type.
+                switch (state.State)
+                {
+                    case LoadStateTipi.Normal:
+                        break;
+                    case LoadStateTipi.Cracked:
+                    case LoadStateTipi.Cracked_Long_Time:
+                        var diccracked = state.OriginalStates[0];
+                        var v11 = diccracked.m1;
+                        var v12 = diccracked.m2;
+                        var v22 = diccracked.m3;
+                        var v1 = diccracked.v1;
+                        var v2 = diccracked.v2;
+                        // When all three stiffness terms are below 0.1, every scale is set to 1.
+                        if (v11 < 0.1 && v22 < 0.1 && v12 < 0.1)
+                        {
+                            platebendingscale = 1;
+                            planeinscale = 1;
+                            planeinshearscale = 1;
+                        }
+                        if (state.State == LoadStateTipi.Cracked)
+                        {
+                            switch (state.GerilmeKontrolTipi)
+                            {
+                                case GerilmeKontrolTipi.Yalın:
+                                    break;
+                                case GerilmeKontrolTipi.Aci:
+                                    List<Vector> r1 = new List<Vector>(element.SonHaliElementVectorR());
+
+                                    for (int i = 0; i < element.Nodes.Length; i++)
+                                    {
+                                        var nodevector = r1[i];
+                                        element.Nodes[i].TransformToCouple(element.GetTransformationMatrix(), ref nodevector);
+                                        r1[i] = nodevector;
+
+                                    }
+
+
+                                    Vector[] newr = r1.ToArray();
+                                    // Only the first four node vectors are turned to global
+                                    // direction, so this assumes a four-node element.
+                                    for (int i = 0; i < 4; i++)
+                                    {
+                                        var glbal = ShellLoad.ToGlobalDirection(new Vector(newr[i][0], newr[i][1], newr[i][2]), element.GetTransformationMatrix());
+                                        newr[i] = new Vector(glbal[0], glbal[1], glbal[2]);
+                                    }
+
+                                    var resultm = element.DortGenSekilMomentBul(newr);
+                                    Vector v1new =
+                                        ShellLoad.ToGlobalDirection(new Vector(v1.X, v1.Y, 0), element.GetTransformationMatrix());
+                                    Vector v2new =
+                                       ShellLoad.ToGlobalDirection(new Vector(v2.X, v2.Y, 0), element.GetTransformationMatrix());
+                                    // Holds reciprocals of the stiffness terms, so a zero v11, v22
+                                    // or v12 gives infinity.
+                                    Vector momentD = new Vector(1 / v11, 1 / v22, 1 / v12);
+                                    Matrix D=new Matrix(momentD[0],momentD[2],0,  momentD[1]);
+
+                                    //hesaplama burada
+                                    if (v11 < 0.1 && v22 < 0.1 && v12 < 0.1)
+                                    {
+                                        planeinscale = 1;
+                                        planeinshearscale = 1;
+                                        break;
+                                    }
+
+                                    Matrix a = new Matrix(2, 1);
+                                    a[0, 0] = v1new.X;
+                                    a[1, 0] = v1new.Y;
+                                    Matrix b = new Matrix(2, 1);
+                                    b[0, 0] = v2new.X;
+                                    b[1, 0] = v2new.Y;
+                                    
+
+                                    var v11new = Vector.DotProduct(D * a, a);
+                                    var v22new = Vector.DotProduct(D * b, b);
+                                    // The larger stiffness along the two directions over the
+                                    // larger reciprocal; e.g. v11=2, v22=4 gives a denominator of
+                                    // 0.5.
+                                    planeinscale = Math.Max(v11new, v22new)/Math.Max(1/v11,1/v22);
+                                    planeinshearscale = (1/v12)/(-resultm[1] - v12);
+                                    // Positive values are capped at 100; negative values below
+                                    // -100 are also replaced by 100.
+                                    planeinshearscale = Math.Abs(planeinshearscale) < 100 ? planeinshearscale : 100;
+
+                                    break;
+                                case GerilmeKontrolTipi.Donatı_Acilari:
+                                    break;
+                            }
+                        }
+                        break;
+                    default:
+                        throw new ArgumentOutOfRangeException();
+                }
+            }
+        }
+
+        public ShellResult GetResults()
+        {
+            return null;
+        }
+        public ShellFE()
+        {
+        }
+
+
+        public ShellFE(IPhysicalElement fizikseleleman, MaterialFE malzeme)
+        {
+            this.Material = (IHAveMaterialFE)malzeme;
+            points = fizikseleleman.Nodes.Select(x => new Vector3d(x.X, x.Y, x.Z)).ToArray();
+        }
+
+
+
+        #region methodlar
+
+
+        /// <summary>
+        /// Returns the largest distance between any two nodes, not an area.
+        /// </summary>
+        public double GetArea()
+        {
+
+            return (from item1 in this.Nodes
+                    from item2 in this.Nodes
+                    select item1.Distance(item2)).Max();
+        }
+
+        public Vector3d[] GetPoints()
+        {
+            if (points == null || points.Length == 0)
+            {
+                points = this.Nodes.Select(x => new Vector3d(x.X, x.Y, x.Z)).ToArray();
+            }
+            return points;
+
+        }
+
+
+        #endregion
+
+        #region loadmethod
+        
+        public override void AddLoad(params Load[] loads)
+        {
+            if (SomeLoads == null)
+            {
+                // On first use only the first load is kept and the rest are dropped; an empty
+                // array throws.
+                SomeLoads = new[] { loads[0] };
+            }
+            else
+            {
+                List<Load> loadlist = SomeLoads.Cast<Load>().ToList();
+                
+                // If any new load has the same case as an existing one, the old surface load is
+                // removed and only the first new load is kept.
+                if(loads.Any(load =>
+                loadlist.Any(load1 => (load1 as ShellLoad).LoadCase == (load as ShellLoad).LoadCase)))
+                {
+                    var oldcase = loads.FirstOrDefault(x => {
+                        return ((Load)x).LoadCase==loads[0].LoadCase;
+                    });
+                    if(oldcase != null)
+                        this.RemoveSurfaceLoad((oldcase as ShellLoad).ASDShellLoad);
+                    loads = new Load[] { loads[0] };
+                }
+                    
+
+                loadlist.AddRange(loads);
+                SomeLoads = loadlist.ToArray();
+
+            }
+        }
+        
+        public override void AddSprings(params Spring[] springs)
+        {
+            base.AddSprings(springs);
+            
+            
+        }
+       
+        
+
+        
+        public override void RemoveSprings(params Spring[] springs)
+        {
+            base.RemoveSprings(springs);
+        }
+
+       
+
+        #region zemin gerilmesi
+
+        /// <summary>
+        /// Non-self-weight cases are paired with the first self-weight case; without one, a marker
+        /// vector with 1e9 and -1 is returned.
+        /// </summary>
+        public Vector CalculateZeminGerilmesi(LoadCase loadcase)
+        {
+
+            if (loadcase.LoadType != LoadCaseType.SelfWeight)
+            {
+                var loadcaseselfweight = this.FeModel.LoadManager.GetLoadCase(LoadCaseType.SelfWeight);
+
+                if (loadcaseselfweight == null || loadcaseselfweight.Length == 0)
+                    return new Vector(1e9f, -1, 0, 0);
+                else
+                {
+                    return CalculateZeminGerilmesi(loadcase, loadcaseselfweight[0]);
+                }
+
+            }
+            return this.CalculateZeminGerilmesi(loadcase, loadcase);
+        }
+
+
+
+
+
+
+
+
+
+        /// <summary>
+        /// Principal stresses from the plane stress terms, largest first; e.g. S11=3, S22=1, S12=0
+        /// gives 3 and 1.
+        /// </summary>
+        public static double[] CalculateMaxMin(double S11, double S22, double S12)
+        {
+            double S1 = ((S11 + S22) / 2)
+                                 + Math.Sqrt((((S11 - S22) / 2) * ((S11 - S22) / 2)) + (S12 * S12));
+            double S2 = ((S11 + S22) / 2) -
+                        Math.Sqrt((((S11 - S22) / 2) * ((S11 - S22) / 2)) + (S12 * S12));
+
+            return new[] { S1, S2 };
+        }
+        #endregion
+
+
+        #endregion
+
+
+
+
+    }
+}

@@ -1,0 +1,96 @@
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
+using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
+using System;
+using ZENTEZO.FiniteElements.Reports;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.MKL;
+using ZENTEZO.MKL.Pardiso;
+using System.Collections.Concurrent;
+
+namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
+{
+    public abstract class NonlinearSolverBase
+    {
+        protected NonlinearSolverBase()
+        {
+        }
+        public abstract void Destroy();
+    }
+    /// <summary>
+    /// Maps an element's matrix entries into fixed positions in the global sparse data, so
+    /// stiffness can be updated without reassembling the whole matrix.
+    /// </summary>
+    public abstract class NonlinearElementContainer
+    {
+        public int[] ElementIndex;
+        internal int[] SparsedataIndex;
+        internal int[] elementmatrixindex;
+        public NonlinearElementContainer(FiniteElement element)
+        {
+        }
+
+        public static NonlinearElementContainer[] CreateContainer(FiniteElement[] feall, bool isfloorpdelta)
+        {
+            return null;
+        }
+        protected virtual Matrix gettestmatrix()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Resolves the sparse data indices against the global matrix's pattern. This must run
+        /// before InsertGlobalMatrix.
+        /// </summary>
+        internal void CreateData(SparseMatrix globalmatrix, LoadCase startload)
+        {
+        }
+        /// <summary>
+        /// Writes the scaled element data straight into the global value array using the
+        /// precomputed indices.
+        /// </summary>
+        protected unsafe void InsertGlobalMatrix(double* globaldata, double[] elementmatrixdata, double scaler)
+        {
+           
+        }
+        /// <summary>
+        /// Combines three element matrices with separate scale factors in a single pass.
+        /// </summary>
+        protected unsafe void InsertGlobalMatrix(double* globaldata, double[] elementmatrixdata1, double[] elementmatrixdata2, double[] elementmatrixdata3, double scaler1, double scaler2, double scaler3)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// Newton iteration driven by caller-supplied delegates that update stiffness and solve the
+    /// equations.
+    /// </summary>
+    public class NonlinearIterativeSolver
+    {
+
+        public double tolerance = 1e-6;
+        public Action<double[], NonlinearIterativeSolver> updatestiffness;
+        public Action<double[], NonlinearIterativeSolver, double[]> SolveEquation;
+        /// <summary>
+        /// The iteration count is -1 when no iteration has run.
+        /// </summary>
+        public bool Solve(double[] globaldisplacement, double[] deltaload, double[] newton_forces, double[] newton_deltadisp, out int newtoniteration, out double residual, double maxerrorkat = 500)
+        {
+
+            newtoniteration = -1;
+            residual = 0;
+
+            return true;
+        }
+        private void findmaxindex(double[] seri, out double absvalue, out int maxindex)
+        {
+            absvalue = 0;
+            maxindex = 0;
+        }
+    }
+
+
+
+}

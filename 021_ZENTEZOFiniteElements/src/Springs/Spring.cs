@@ -1,0 +1,17 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.Numerics.LinearAlgebra.Control;
+
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.FiniteElements.Springs
+{
+    public abstract partial class Spring  : AutoSavable
+    {
+        /// <summary>
+        /// Only derived spring types can be created.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected Spring() : base() { }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Graphics.Drawing.Entities;
+
+public enum SelectMode
+{
+	None,
+	Hihglight,
+	Selected
+}

@@ -1,0 +1,29 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+using System.Drawing;
+using YIUUF8l9DyxogahhQP3;
+
+namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+
+public class Torus : SurfaceEntity
+{
+    /// <summary>
+    /// Builds the torus at construction through Update.
+    /// </summary>
+    public Torus(float r, float innerr, Vector3f origin, Vector3f normal, Color color)
+    {
+        Update(r, innerr, origin, normal);
+    }
+
+    public void Update(float r, float innerr, Vector3f origin, Vector3f normal)
+    {
+        // The helper gets a fixed 1000, and it fills IndexTriangle through the out argument.
+        var rd = MN8gC1hY4S9vMvXZY30.CreateWreathP1(out IndexTriangle, 1000, r, innerr);
+
+        var rdd = rd.Select(x => x + origin).ToArray();
+
+        // No normals are passed, so the normal buffer is null for this torus.
+        SetBufer(rdd, null);
+        SetIndex(IndexTriangle, null);
+    }
+}

@@ -1,0 +1,77 @@
+using ZENTEZO.Graphics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Graphics.Drawing.Gl4
+{
+    /// <summary>
+    /// Provides operations relate to converting triangle to adjusement representation
+    /// </summary>
+    internal static class TriangleConverter
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int[] ConvertToAdjacency(int[] indices)
+        {
+            var edges = new Dictionary<edgeinfo, List<int>>(new EdgeEqualityComparer());
+            for (var i = 0; i < indices.Length; i += 3)
+            {
+                // Each edge stores the position of the vertex opposite it within its triangle.
+                AddEdge(edges, new edgeinfo(indices[i], indices[i + 1]), i + 2);
+                AddEdge(edges, new edgeinfo(indices[i + 1], indices[i + 2]), i);
+                AddEdge(edges, new edgeinfo(indices[i + 2], indices[i]), i + 1);
+            }
+            // For 3 input indices the result has 6 entries; triangle i's data begins at 2 * i.
+            var result = new int[6 * indices.Length / 3];
+            for (var i = 0; i < indices.Length; i += 3)
+            {
+                result[2 * i] = indices[i];
+                result[2 * i + 2] = indices[i + 1];
+                result[2 * i + 4] = indices[i + 2];
+                result[2 * i + 1] = FindAdjacent(edges, indices, new edgeinfo(indices[i], indices[i + 1]), i + 2);
+                result[2 * i + 3] = FindAdjacent(edges, indices, new edgeinfo(indices[i + 1], indices[i + 2]), i);
+                result[2 * i + 5] = FindAdjacent(edges, indices, new edgeinfo(indices[i + 2], indices[i]), i + 1);
+            }
+            // Forces a full collection to release the edge dictionary and its lists.
+            GC.Collect();
+
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddEdge(Dictionary<edgeinfo, List<int>> edges, edgeinfo edge, int opposite)
+        {
+            if (edges.TryGetValue(edge, out var list) == false)
+            {
+                edges.Add(edge, new List<int>() { opposite });
+            }
+            else
+                list.Add(opposite);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static int FindAdjacent(Dictionary<edgeinfo, List<int>> edges, int[] indices, edgeinfo edge, int opposite)
+        {
+            List<int> found = new List<int>();
+            foreach (var position in edges[edge])
+            {
+                // Keeps only stored positions whose own triangle contains this edge in the same
+                // direction, v1 then v2.
+                if ((position % 3 == 0 && indices[position] == edge.v1 && indices[position + 1] == edge.v2) || (position % 3 == 1 && indices[position - 1] == edge.v1 && indices[position] == edge.v2) || (position % 3 == 2 && indices[position - 2] == edge.v1 && indices[position - 1] == edge.v2))
+                {
+                    found.Add(position);
+                    continue;
+                }
+            }
+
+            // Exactly one match is required; none or several throws.
+            if (found.Count > 1)
+                throw new Exception();
+            else if (found.Count == 1)
+                return found[0];
+            else
+                throw new Exception();
+
+        }
+    }
+}

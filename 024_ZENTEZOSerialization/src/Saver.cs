@@ -1,0 +1,456 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+
+namespace ZENTEZO.Serialization
+{
+    public class Saver
+    {
+        Stream stream;
+        DataBaseObjeWriter[] databasewriters;
+        public Saver(Stream stream, DataBaseObjeWriter[] databasewriters)
+        {
+            this.stream = stream;
+            this.databasewriters = databasewriters;
+        }
+        /// <summary>
+        /// The type binder built by SaveGraph is never written, yet GetDatas reads a binder first,
+        /// so OpenObjectGraphBinary expects more than this writes.
+        /// </summary>
+        public void SaveObjectGraphBinary(params Savable[] objectgraph)
+        {
+            TypeDataBinder databinder;
+            Test.ObjectSaveData[] obje = SaveGraph(out databinder, objectgraph);
+            SaveDatas(obje, new Test.BinaryObjectWriter(stream));
+        }
+        public Savable[] OpenObjectGraphBinary()
+        {
+            var a = GetDatas();
+            return OpenGraph(a.Datas, a.Binder);
+        }
+
+        public void SaveDatas(Test.ObjectSaveData[] datas, Test.BinaryObjectWriter writer)
+        {
+            writer.WriteObject(datas);
+            writer.Flush();
+        }
+        public ReadResult GetDatas()
+        {
+            var reader = new Test.BinaryObjectReader(stream);
+
+            var ret = new ReadResult();
+
+            ret.Binder = (TypeDataBinder)reader.ReadObject();
+            ret.Datas = (Test.ObjectSaveData[])reader.ReadObject();
+            return ret;
+        }
+
+        #region SaveGraph
+        /// <summary>
+        /// Builds data for the roots first, then for every Savable they reference in repeated
+        /// batches, until a pass finds no new objects.
+        /// </summary>
+        Test.ObjectSaveData[] SaveGraph(out TypeDataBinder binder, params Savable[] savable)
+        {
+            var datas = new List<Test.ObjectSaveData>();
+            var helper = new WriterInfo() { databasewriters = databasewriters };
+
+            var fieldmanager = new Test.ObjectFieldFinderManager();
+            binder = new TypeDataBinder();
+
+            for (int i = 0; i < savable.Length; i++)
+            {
+                CreateData(savable[i], binder, helper, fieldmanager);
+                // OnSaving runs after the root's own data is built, so changes it makes to that
+                // root are not captured.
+                savable[i].OnSaving();
+            }
+
+            datas = helper.GetStack().ToList();
+            // Each CreateData may give ids to new objects; the loop ends only when
+            // GetNotDataCreated returns none.
+            while (true)
+            {
+                var array = helper.GetNotDataCreated_Objects_and_clear();
+                if (array.Length == 0)
+                    break;
+                // This array is only a copy and is never read; datas is rebuilt from the helper's
+                // stack.
+                var datalar2 = new Test.ObjectSaveData[array.Length + datas.Count];
+
+                datas.CopyTo(datalar2);
+
+                for (int i = datas.Count; i < datalar2.Length; i++)
+                {
+                    CreateData(array[i - datas.Count], binder, helper, fieldmanager);
+                }
+                datas = helper.GetStack().ToList();
+            }
+            var ret = datas.ToArray();
+            // The result is reversed, so the first root's record comes last and an index in this
+            // array no longer equals its save id.
+            return ret.Reverse().ToArray();
+        }
+        /// <summary>
+        /// Fills obje.SaveData; sub-steps run in a fixed order, and OpenGraph reads back reference
+        /// rows by field position.
+        /// </summary>
+        void CreateData(Savable obje, TypeDataBinder binder, WriterInfo helper, Test.ObjectFieldFinderManager fieldmanager)
+        {
+            var data = new Test.ObjectSaveData();
+            data.TypeDataId = binder.ObjectToData(obje);
+
+            var type = obje.GetType();
+
+            var valuetypedata = new Test.ObjectSaveValueData();
+
+            obje.savable_id = null;
+
+            // An object whose data is already on the stack would be written twice.
+            if (helper.GetStack().Any(q => q == obje.SaveData))
+                throw new Exception();
+
+            // Calling this before the reference fields are read makes the object keep a lower id
+            // than anything it refers to.
+            valuetypedata.savableId = helper.GetSaveId(obje);
+
+            var objemodifier = obje.GetType().GetCustomAttribute<SavableTypeAttribute>();
+            if (objemodifier != null)
+            {
+                data.Serializemodifier = new ObjectModifierInfoData() { type = objemodifier.TypeName };
+            }
+
+
+            var dıger = fieldmanager.GetFiledValueType(type, obje, databasewriters);
+            for (int i = 0; i < dıger.Length; i++)
+            {
+                var item1 = dıger[i];
+
+                // One row per field: empty means null, one id means a single reference, and
+                // several ids mean a collection.
+                List<int> myarray = new List<int>();
+                Action<object> add = (q) =>
+                {
+                    if (q != null)
+                    {
+                        // IsSubclassOf excludes the exact Savable type and non-Savable elements,
+                        // so those items leave no id in the row.
+                        if (q.GetType().IsSubclassOf(typeof(Savable)))
+                        {
+                            myarray.Add(helper.GetSaveId(q as Savable));
+                        }
+                    }
+                };
+                if (item1 != null)
+                {
+                    if (item1.GetType().IsArray)
+                    {
+                        foreach (var item in item1 as Array)
+                        {
+                            add(item);
+                        }
+                    }
+                    else if (item1.GetType().IsGenericType && item1.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
+                    {
+                        foreach (var item in item1 as System.Collections.IList)
+                        {
+                            add(item);
+                        }
+                    }
+                    // A single-element collection gives one id, which OpenGraph reads as a single
+                    // reference.
+                    valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(myarray.ToArray()));
+
+                }
+                else { valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(myarray.ToArray())); }
+            }
+            // Records with no reference fields store null.
+            if (valuetypedata.valuetypedatas.Count == 0)
+                data.valuetypedata = null;
+            else
+                data.valuetypedata = valuetypedata;
+
+
+            var childeclass = fieldmanager.GetFiledValueTypeChilde(type, obje);
+            for (int i = 0; i < childeclass.Length; i++)
+            {
+                Test.ObjectSaveClassChildeData MyObjectCAlled = null;
+
+                var item1 = childeclass[i];
+
+                if (item1 == null)
+                    continue;
+                // The record built here is never added to ChildeData.
+                if (item1.GetType().IsArray)
+                {
+                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataArray() { };
+                }
+                else if (item1.GetType().IsGenericType && item1.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
+                {
+                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataList() { };
+                }
+                else if (!item1.GetType().IsValueType)
+                {
+                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataStruct() { };
+                }
+                else { throw new Exception(); }
+            }
+            if (data.ChildeData.Count == 0)
+                data.ChildeData = null;
+
+
+            var structdata = new Test.ObjectSaveStructs();
+            var structs = fieldmanager.GetFiledValueTypeStructs(type, obje);
+            for (int i = 0; i < structs.Length; i++)
+            {
+                var item1 = structs[i];
+                if (item1 == null)
+                    continue;
+
+                // Fields that are not value types keep this empty record, so positions still match
+                // the field list.
+                var child = new Test.ObjectSaveStruct() { structData = new byte[0] };
+                if (item1.GetType().IsValueType)
+                {
+                    if (item1.GetType().IsGenericType && item1.GetType().GetGenericTypeDefinition() == typeof(Nullable<>))
+                    {
+                        foreach (var item2 in item1 as System.Collections.IEnumerable)
+                        {
+                            if (item2 is ISavableStructold)
+                            {
+                                child = new Test.ObjectSaveStruct() { typeIndex = binder.ObjectToData(item2 as Savable), structData = helper.GetDataObjeString(item2 as Savable).GetBytes() };
+                            }
+                        }
+                    }
+                    else if (item1.GetType().IsArray)
+                    {
+                        // Array layout: for each element its type index, byte length, then the
+                        // bytes, each stored as one int.
+                        List<int> ints = new List<int>();
+                        foreach (var item2 in item1 as System.Collections.IEnumerable)
+                        {
+                            if (item2 is ISavableStructold)
+                            {
+                                ints.Add(binder.ObjectToData(item2 as Savable));
+                                byte[] b = helper.GetDataObjeString(item2 as Savable).GetBytes();
+
+                                ints.Add(b.Length);
+                                ints.AddRange(b.Select(t => (int)t));
+                            }
+                        }
+                        {
+                            child = new Test.ObjectSaveStruct() { structData = ints.ToArray().ObjectToBytes() };
+                        }
+                    }
+                    else if (item1 is ISavableStructold)
+                    {
+                        child = new Test.ObjectSaveStruct() { typeIndex = binder.ObjectToData(item1 as Savable), structData = helper.GetDataObjeString(item1 as Savable).GetBytes() };
+                    }
+                }
+                structdata.Datas.Add(child);
+            }
+            if (structdata.Datas.Count == 0)
+                data.ObjectStructData = null;
+            else
+                data.ObjectStructData = structdata;
+
+            // Maps the field's Removeit key to the string its writer produced; null when no writer
+            // matches.
+            data.DataBaseObjeData = new Dictionary<int, string>();
+            var datas = fieldmanager.GetFiledTypeDataBaseObje(type);
+            for (int i = 0; i < datas.Length; i++)
+            {
+                data.DataBaseObjeData.Add(datas[i].Removeit, helper.GetDataObjeString(datas[i].fieldInfo.GetValue(obje) as Savable));
+            }
+            if (data.DataBaseObjeData.Count == 0)
+                data.DataBaseObjeData = null;
+
+            obje.SaveData = data;
+        }
+        #endregion
+
+        #region Open Graphı
+        Savable[] OpenGraph(Test.ObjectSaveData[] datas, TypeDataBinder binder)
+        {
+            // A null datas becomes an empty array here, but the loops below still read
+            // datas.Length.
+            ReaderInfo info = new ReaderInfo(datas != null?datas.ToArray():new Test.ObjectSaveData[0], databasewriters);
+
+            var fieldmanager = new Test.ObjectFieldFinderManager();
+            List<Savable> datalist = new List<Savable>();
+
+            for (int i = 0; i < datas.Length; i++)
+            {
+                var data = datas[i];
+                var tip = binder.DataToObject(data);
+                if (tip == null)
+                    continue;
+
+                var objetmodifier = tip.GetCustomAttribute<SavableTypeAttribute>();
+
+                Savable obje = null;
+                // Both branches do the same thing; no constructor runs, so field initialisers are
+                // skipped.
+                if (objetmodifier == null)
+                    obje = FormatterServices.GetUninitializedObject(tip) as Savable;
+                else
+                    obje = FormatterServices.GetUninitializedObject(tip) as Savable;
+
+
+                // This assumes valuetypedata is present; records with no reference fields have it
+                // set to null.
+                obje.savable_id = data.valuetypedata.savableId;
+                obje.SaveData = data;
+                datalist.Add(obje);
+            }
+
+            // The second pass fills references only after every object exists, so cycles and
+            // forward references resolve.
+            for (int i = 0; i < datas.Length; i++)
+            {
+                var data = datas[i];
+                var obje = datalist[i];
+                var tip = obje.GetType();
+
+                var valuedatas = fieldmanager.GetFiledValueType(tip, obje, databasewriters);
+                for (int i2 = 0; i2 < valuedatas.Length; i2++)
+                {
+                    var f = valuedatas[i2];
+                    // Rows are matched by position, so the field order must be the same as at save
+                    // time.
+                    var ob = data.valuetypedata.valuetypedatas.ToArray()[i2];
+                    if (ob.ids.Length == 0)
+                        f.SetValue(null);
+                    else if (ob.ids.Length == 1)
+                    {
+                        f.SetValue(info.GetObjectFromId(ob.ids[0]));
+                    }
+                    else
+                    {
+                        if (f.FieldType.IsArray)
+                        {
+                            var q = info.GetObjectArrayFromIds(ob.ids, f.FieldType.GetElementType());
+                            f.SetValue(q);
+                        }
+                        else if (f.FieldType.IsGenericType && f.FieldType.GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
+                        {
+                            var q = info.GetObjectListFromIds(ob.ids, f.FieldType);
+                            f.SetValue(q);
+                        }
+                        else { throw new Exception(); }
+                    }
+                }
+
+                var dbfiled = fieldmanager.GetFiledTypeDataBaseObje(tip);
+
+                for (int i2 = 0; i2 < dbfiled.Length; i2++)
+                {
+                    var f = dbfiled[i2];
+                    // Keys missing from the saved map leave the field as created (its default
+                    // value).
+                    if (data.DataBaseObjeData.ContainsKey(f.Removeit))
+                        f.fieldInfo.SetValue(obje, info.GetDataBaseObjeFromString(data.DataBaseObjeData[f.Removeit], f.fieldInfo.FieldType));
+
+                }
+                var childefields = fieldmanager.GetFiledValueTypeChilde(tip, obje);
+                for (int i2 = 0; i2 < childefields.Length; i2++)
+                {
+                    var f = childefields[i2];
+
+
+                    if (f == null)
+                        continue;
+                    if (f.GetType().IsArray)
+                    {
+
+                    }
+                    else if (f.GetType().IsGenericType && f.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
+                    {
+
+                    }
+                    else if (!f.GetType().IsValueType)
+                    {
+
+                    }
+                    else { throw new Exception(); }
+                }
+                var structsfiled = fieldmanager.GetFiledValueTypeStructs(tip, obje);
+                for (int i2 = 0; i2 < structsfiled.Length; i2++)
+                {
+                    var f = structsfiled[i2];
+                    if (f == null)
+                    {
+                        structsfiled[i2].SetValue(null);
+                        continue;
+                    }
+                    if (!f.GetType().IsValueType)
+                        continue;
+                    // Nullable structs that hold a value are boxed as the underlying type, so this
+                    // branch does not match a non-null Nullable.
+                    if (f.GetType().IsGenericType && f.GetType().GetGenericTypeDefinition() == typeof(Nullable<>))
+                    {
+                        foreach (var item2 in (data.ObjectStructData.Datas.ToArray())[i2].structData.BytesToObject<int[]>())
+                        {
+                            if (info.GetObjectFromId(item2) is ISavableStructold s)
+                                f.SetValue(s);
+                        }
+                    }
+                    else if (f.GetType().IsArray)
+                    {
+                        f.SetValue(null);
+                        var array = (data.ObjectStructData.Datas.ToArray())[i2].structData.BytesToObject<int[]>();
+                        if (array.Length == 0)
+                        {
+                            continue;
+                        }
+                        List<int> index = new List<int>();
+                        List<byte[]> b2 = new List<byte[]>();
+
+                        for (int i3 = 0; i3 < array.Length; i3 = i3 + 3)
+                        {
+                            index.Add(array[i3]);
+
+                            byte[] b = new byte[array[i3 + 1]];
+                            for (int i4 = i3 + 1; i4 < array[i3 + 1]; i4++)
+                            {
+                                b[i4] = ((byte)array[i4]);
+                            }
+                            b2.Add(b);
+                        }
+                        object[] values = new object[array.Length];
+                        for (int i4 = 0; i4 < b2.Count; i4++)
+                        {
+                            if (info.GetObjectFromId(index[i4]) is ISavableStructold s)
+                            {
+                                s.FromString(b2[i4].GetString());
+                                values[i4] = s;
+                            }
+                        }
+                        // This takes the element type from the first index, so an empty index list
+                        // throws here.
+                        Array array1 = Array.CreateInstance(info.GetObjectFromId(index[0]).GetType(), array.Length);
+                        array1.SetValue(values, 0);
+                        f.SetValue(array1);
+                    }
+                    else if (f is ISavableStructold)
+                    {
+                        var x = (data.ObjectStructData.Datas.ToArray()[i2]);
+                        if (info.GetObjectFromId(x.typeIndex) is ISavableStructold s)
+                        {
+                            s.FromString(x.structData.GetString());
+                            structsfiled[i2].SetValue(s);
+                        }
+                    }
+                    else throw new Exception();
+                }
+            }
+
+            return datalist.ToArray();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using ZENTEZO.Entitites;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.SolidL.Converter;
+
+namespace ZENTEZO.SolidL
+{
+    public static class BrepIntersectHelper
+    {
+        /// <summary>
+        /// Intersects a plane with an elips curve
+        /// </summary>
+        /// <param name="_eliptBase">Elips curve</param>
+        /// <param name="_plane">Plane</param>
+        public static ZENTEZO.Graphics.Vector3d[] IntersectPlaneElips(Curves3dBase _eliptBase, ZENTEZO.Graphics.PlaneD _plane)
+        {
+            // The result is the ellipse sampled at 100 intervals. _plane does not filter these
+            // points.
+            var pnt3 = _eliptBase.Intervalize(100).ToArray();
+
+
+            return pnt3;
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.SolidL.Curves;
+
+/// <summary>
+/// Empty base type.
+/// </summary>
+public abstract class CurveBase
+{
+}

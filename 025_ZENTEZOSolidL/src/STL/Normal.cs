@@ -1,0 +1,49 @@
+using ZENTEZO.Graphics;
+using System.IO;
+
+namespace ZENTEZO.SolidL.STL;
+
+/// <summary>
+/// An STL normal vector stored as a Vertex, with three float components.
+/// </summary>
+public class Normal : Vertex
+{
+    public Normal()
+    {
+    }
+
+    public Normal(float x, float y, float z) : base(x, y, z)
+    {
+    }
+
+
+    public void Invert()
+    {
+    }
+
+    public override string ToString()
+    {
+        return null;
+    }
+
+    #region Static methods
+
+    public static Normal Read(StreamReader reader)
+    {
+        return null;
+    }
+
+    public static Normal Read(BinaryReader reader)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Converts a plain vertex to the Normal type; as written it returns null.
+    /// </summary>
+    public static Normal FromVertex(Vertex v)
+    {
+        return null;
+    }
+    #endregion
+}

@@ -1,0 +1,9 @@
+using CoreApi.AutoSaving;
+
+namespace ZENTEZO.Structures.Changes
+{
+    /// <summary>
+    /// Base for change records. UpdateInfo and IsChanged are overridden from AutoSavable.
+    /// </summary>
+    public abstract class Changes : AutoSavable { }
+}

@@ -1,0 +1,81 @@
+using ZENTEZO.FiniteElements.Interfaces;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+
+namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
+{
+    /// <summary>
+    /// Rebar data for a ReatinWall element: frame rebar entries from cover values, and surface
+    /// rebar info from its cross-section.
+    /// </summary>
+    public class ReatinWallConcreteInfo : ConcreteInfoBase
+    {
+        public override void Update()
+        {
+            base.Update();
+
+            // The list is rebuilt from scratch after base.Update, so repeated calls never
+            // accumulate entries.
+            RebarInfos.Clear();
+
+            RebarFrameInfo frameinfo = createframeinfo();
+
+            // Each nonzero cover face adds one entry, so the list ends with zero, one or two
+            // entries.
+            if (CoverInfo.Top != 0)
+            {
+                RebarInfos.Add(frameinfo);
+            }
+
+            if (CoverInfo.Bottom != 0)
+            {
+                RebarInfos.Add(frameinfo);
+            }
+
+        }
+        private RebarFrameInfo createframeinfo()
+        {
+            RebarFrameInfo frameInfo = new RebarFrameInfo();
+
+            // Cover is resolved at runtime through dynamic. An element type without a Cover member
+            // throws RuntimeBinderException here.
+            dynamic _element = this.ElementStructure;
+            // A missing Cover is replaced on the element itself, so this call mutates the element.
+            if (_element.Cover == null)
+                _element.Cover = new Cover();
+            frameInfo.OwnerConcreteCore = this.ConcreteReinforcementCore;
+            frameInfo.TopAdvance = _element.Cover.Top;
+            frameInfo.BottomAdvance = _element.Cover.Bottom;
+            frameInfo.Direction = Vector3d.UnitY;
+
+            return frameInfo;
+        }
+        public override SurfaceRebarInfo GetRebarSurfaceInfo()
+        {
+            SurfaceReinforcementProperty RebarPropert = this.RebarPropert as SurfaceReinforcementProperty;
+            JointInfo StartJoint = null;
+            JointInfo EndJoint = null;
+            if (this.ElementDesigner is ISurfaceElement surface)
+            {
+                StartJoint = surface.StartJoint;
+                EndJoint = surface.EndJoint;
+            }
+            // Any element that is not a ReatinWall gives null here, and reading CrossSection then
+            // throws NullReferenceException.
+            var elementStructure = ElementStructure as ReatinWall;
+            return new SurfaceRebarInfo()
+            {
+
+                OwnerConcreteCore = this.ConcreteReinforcementCore,
+                Direction = elementStructure.CrossSection.TranslateVector(Vector3d.UnitY).Normalized,
+                CoverPropert = (this as IConcreteInfoElementBase).CoverPropert,
+                StartJoint = StartJoint,
+                EndJoint = EndJoint,
+                BaseElementDesigner = this.ElementDesigner as ISurfaceElement,
+                SurfaceRebarProperty = RebarPropert,
+                CutContext = (this as IConcreteInfoElementBase).CutContext,
+            };
+        }
+    }
+}

@@ -1,0 +1,277 @@
+using ZENTEZO.Extends.ExtendGeneric;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Logging;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Members;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Profiles;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ZENTEZO.Structures.CongruentFinders
+{
+    public partial class CongruentManager
+    {
+        public Structure Yapı { get; set; }
+        private ZENTEZO.Structures.Namings.IDrawingPart[] partsall;
+
+        private CongruentInfoPart[] solidspart;
+        private CongruentInfoAssembly[] solidsassemblies;
+
+        public CongruentManager(Structure yapı)
+        {
+            this.Yapı = yapı;
+        }
+        private void ClearAll()
+        {
+        }
+        /// <summary>
+        /// Builds comparison data for every project part, resolves each part's parent, stores the
+        /// latest data, then runs the profile step and resets the assignment flags. startyüzde and
+        /// endyüzde bound the progress range handed to process.
+        /// </summary>
+        public void CalculateAll(int startyüzde,int endyüzde)
+        {
+            // When the setting is off, the method returns before anything runs, so the part and
+            // assembly info arrays keep whatever an earlier run left in them.
+            if (!ZENTEZO.Settings.ProgramSetting.CalculateCongurent) return;
+            ClearAll();
+            partsall = Yapı.GetProjectParts();
+
+
+            solidspart = createinfos(partsall, startyüzde, endyüzde);
+            foreach (CongruentInfoPart info in solidspart)
+            {
+                // Parts without a parent are left as they are.
+                if (info.Parent != null)
+                {
+                    bool test = true;
+                    while (test)
+                    {
+                        info.Parent = selectmainpart(info.Parent, info.getsimilarparts());
+                        test = false;
+                    }
+
+                }
+            }
+
+            UpdateLastdata_and_setchangedelements();
+
+            Profil_Degisenler();
+
+            // This runs last and fetches the parts from Yapı again instead of using partsall, so
+            // every project part ends with IsAssing cleared.
+            Cleartags();
+        }
+
+        /// <summary>
+        /// Returns the largest-volume assembly among those that share testassembly's
+        /// DrawingAssemblyName. If the list is empty or none of them share the name, it returns
+        /// testassembly. For example, with a test volume of 5 and same-named volumes of 5 and 8,
+        /// the assembly with 8 is returned.
+        /// </summary>
+        private DrawingAssembly selectmainassembly(DrawingAssembly testassembly, DrawingAssembly[] sameassemblies)
+        {
+            if (sameassemblies.Count() == 0)
+            {
+                return testassembly;
+            }
+
+            // Only same-named assemblies can become the main one; a congruent assembly with a
+            // different name is ignored.
+            sameassemblies = sameassemblies.Where(yy => yy.DrawingAssemblyName == testassembly.DrawingAssemblyName).ToArray();
+            if (sameassemblies.Length == 0) return testassembly;
+
+            double testVolume = testassembly.GetVolumeAssembly();
+            DrawingAssembly maxassembly = sameassemblies.MaxBy(qq => qq.GetVolumeAssembly());
+            if (testVolume != maxassembly.GetVolumeAssembly())
+            {
+                selectmainassembly(maxassembly, sameassemblies.Remove(maxassembly.ToEnumerable()));
+            }
+
+
+            return maxassembly;
+        }
+
+        private IDrawingPart selectmainpart(IDrawingPart testpart, IDrawingPart[] sameparts)
+        {
+            return testpart;
+        }
+        private void Cleartags()
+        {
+            foreach (IDrawingPart prt in Yapı.GetProjectParts())
+            {
+                prt.IsAssing = false;
+            }
+        }
+
+        /// <summary>
+        /// The candidates come only from pinfo.getsimilarparts. The result always contains
+        /// testelement, and it is the only element when there are no candidates.
+        /// </summary>
+        public IDrawingPart[] FindCongruentelements(IDrawingPart testelement)
+        {
+            IDrawingPart[] otherParts = testelement.pinfo.getsimilarparts();
+            if (otherParts.Length == 0) return new IDrawingPart[] { testelement };
+
+
+            ObjectCongrumetBase[] congrumetobjects = FindCongruentelementsinner(testelement.pinfo, otherParts.Select(yy => yy.pinfo).ToArray());
+
+
+            return congrumetobjects.Select(yy => yy.ParentObject).ToArray();
+        }
+        private ObjectCongrumetBase[] FindCongruentelementsinner(ObjectCongrumetBase testelement, ObjectCongrumetBase[] others)
+        {
+            ConcurrentBag<ObjectCongrumetBase> results = new ConcurrentBag<ObjectCongrumetBase>();
+
+            // The exact volume match is a cheap filter that runs before IsEqual. Because the
+            // doubles are compared with ==, volumes that differ only by rounding never reach
+            // IsEqual. The loop runs in parallel, so the order of the results is not defined.
+            Parallel.ForEach(others
+                .Where(yy =>
+                yy.ParentObject.GetVolume() == testelement.ParentObject.GetVolume()
+                &&
+                yy != testelement),
+                item =>
+                {
+
+                    if (item.IsEqual(testelement) && item != testelement)
+                    {
+                        results.Add(item);
+                    }
+
+                });
+
+
+            // The filter keeps testelement out of the loop, so it is added once here.
+            results.Add(testelement);
+            return results.ToArray();
+        }
+
+        /// <summary>
+        /// Searches the whole solidspart array rather than a similar-parts subset, so it depends on
+        /// CalculateAll having filled that array.
+        /// </summary>
+        private IDrawingPart[] FindCongruentelementsinner(IDrawingPart testelement)
+        {
+            ConcurrentBag<IDrawingPart> results = new ConcurrentBag<IDrawingPart>();
+
+            Parallel.ForEach(solidspart
+                .Where(yy =>
+                yy.Parent.GetVolume() == testelement.GetVolume()
+                &&
+                yy.Parent != testelement), item =>
+                {
+
+                    if (item.IsEqual(testelement.pinfo) && item.Parent != testelement)
+                    {
+                        results.Add(item.Parent);
+                    }
+
+                });
+            results.Add(testelement);
+            return results.ToArray();
+        }
+        public DrawingAssembly[] FindCongruentelements(DrawingAssembly testelement)
+        {
+            DrawingAssembly[] otherParts = Yapı.DrawingAssemblyList.ToArray();
+
+            if (otherParts.Count() == 0) return new DrawingAssembly[] { testelement };
+
+
+            DrawingAssembly[] congrumetobjects = FindCongruentAssemblyinner(testelement);
+
+
+            return congrumetobjects;
+        }
+        public DetailBase[] FindCongruentelements(DetailBase detail)
+        {
+            // Matching is done on detail.Part, and each matched part is mapped to its
+            // connectedDetail.
+            return FindCongruentelementsinner(detail.Part).Select(yy => yy.connectedDetail).ToArray();
+
+        }
+        private DrawingAssembly[] FindCongruentAssemblyinner(DrawingAssembly testelement)
+        {
+            ConcurrentBag<CongruentInfoAssembly> results = new ConcurrentBag<CongruentInfoAssembly>();
+
+            // Works the same way as the part search, but over solidsassemblies and with exact
+            // equality on the assembly volume.
+            Parallel.ForEach(solidsassemblies
+                .Where(yy =>
+                yy.Parent.GetVolumeAssembly() == testelement.GetVolumeAssembly()
+                &&
+                yy.Parent != testelement), item =>
+                {
+
+                    if (item.IsEqual(testelement.pinfo) && item.Parent != testelement)
+                    {
+                        results.Add(item);
+                    }
+
+                });
+            // testelement.pinfo is added here so that testelement itself appears in the returned
+            // array of parents.
+            results.Add(testelement.pinfo);
+            return results.Select(yy => yy.Parent).ToArray();
+        }
+        private void CreateTestInfos(int startyüzde, int endyüzde)
+        {
+
+        }
+        private void UpdateLastdata_and_setchangedelements()
+        {
+            foreach (CongruentInfoPart info in solidspart)
+            {
+                info.UpdateLasts();
+            }
+            foreach (CongruentInfoAssembly info in solidsassemblies)
+            {
+                info.UpdateLasts();
+            }
+        }
+
+        /// <summary>
+        /// Builds one info per part in parallel, so the output order does not follow the input
+        /// order.
+        /// </summary>
+        private CongruentInfoPart[] createinfos(IDrawingPart[] parts,int startyüzde,int endyüzde)
+        {
+            var infos = new ConcurrentBag<CongruentInfoPart>();
+            int say = 0;
+            int total = parts.Count();
+
+            Parallel.ForEach(parts, prt =>
+            {
+                infos.Add(new CongruentInfoPart(prt));
+                say++;
+                process(say, total,startyüzde,endyüzde);
+            });
+          // Reports a fixed 20 once all parts are done, whatever the start and end range is.
+          Logger.ReportProgress(20);
+
+            return infos.ToArray();
+        }
+        /// <summary>
+        /// Assembly version of the method above, with no final progress report.
+        /// </summary>
+        private CongruentInfoAssembly[] createinfos(DrawingAssembly[] parts, int startyüzde, int endyüzde)
+        {
+            var infos = new ConcurrentBag<CongruentInfoAssembly>();
+            int say = 0;
+            int total = parts.Count();
+
+            Parallel.ForEach(parts, prt =>
+            {
+                infos.Add(new CongruentInfoAssembly(prt));
+                say++;
+                process(say, total, startyüzde, endyüzde);
+            });
+            return infos.ToArray();
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using ZENTEZO.FiniteElements.Connections;
+using ZENTEZO.Structures.Connections.Bases;
+using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
+using ZENTEZO.Structures.Connections.Bases.Definitions;
+using ZENTEZO.Structures.Connections.Bases.InterfaceImplements;
+using ZENTEZO.Structures.Connections.Bases.Parts;
+using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    /// <summary>
+    /// Base for types that join one main beam to one secondary beam. The joint is the main-beam end
+    /// that matches either end of SubBeam under Equals(…, 10).
+    /// </summary>
+    public abstract class BeamBeamConnection: Connection
+    {
+        public BeamBeamConnection()
+        {
+            
+        }
+    
+
+        public override string ConnectionType
+        {
+            // This differs from "Beam-Beam-Double" in BeamBeamDoubleConnection, so single and
+            // double types report distinct type strings.
+            get { return "Beam-Beam"; }
+        }
+
+
+
+        /// <summary>
+        /// Both beams are assigned before the joint check, so they stay set even when no shared end
+        /// is found and nothing is built. A null beam throws at the first end access.
+        /// </summary>
+        public void CreateConnection(Frame anabeam,
+            Frame beam)
+        {
+            this.MainBeam = anabeam;
+            this.SubBeam = beam;
+            FrameEnd e1 = null, e2 = null;
+            if (MainBeam.I.Equals(SubBeam.I, 10) || MainBeam.I.Equals(SubBeam.J, 10))
+            {
+                e1 = MainBeam.J;
+                e2 = MainBeam.I;
+            }
+            else if (MainBeam.J.Equals(SubBeam.I, 10) || MainBeam.J.Equals(SubBeam.J, 10))
+            {
+                e1 = MainBeam.I;
+                e2 = MainBeam.J;
+            }
+            // When no main-beam end matches SubBeam, this returns without calling
+            // base.CreateConnection.
+            if (e1 == null || e2 == null)
+            {
+                return;
+            }
+            base.CreateConnection();
+        }
+
+        public Frame  SubBeam
+        {
+            get; set;
+        }
+
+
+        public Frame MainBeam
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// MainBeam and SubBeam must be set first; if either is null, the end access throws.
+        /// </summary>
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            FrameEnd e1 = null, e2 = null;
+            if (MainBeam.I.Equals(SubBeam.I,10 )|| MainBeam.I.Equals(SubBeam.J,10))
+            {
+                e1 = MainBeam.J;
+                e2 = MainBeam.I;
+            }
+            else if (MainBeam.J.Equals(SubBeam.I, 10) || MainBeam.J.Equals(SubBeam.J, 10))
+            {
+                e1 = MainBeam.I;
+                e2 = MainBeam.J; 
+            }
+            if (e1 == null || e2 == null)
+            {
+                return null;
+            }
+            return null;
+        }
+
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+        public override void CreateSampleConnection()
+        {
+            // The Connection sample setup runs before the joint check. It therefore runs even when
+            // the beams share no end.
+            base.CreateSampleConnection();
+
+
+            FrameEnd e1 = null, e2 = null;
+            if (MainBeam.I.Equals(SubBeam.I, 10) || MainBeam.I.Equals(SubBeam.J, 10))
+            {
+                e1 = MainBeam.J;
+                e2 = MainBeam.I;
+            }
+            else if (MainBeam.J.Equals(SubBeam.I, 10) || MainBeam.J.Equals(SubBeam.J, 10))
+            {
+                e1 = MainBeam.I;
+                e2 = MainBeam.J;
+            }
+            if (e1 == null || e2 == null)
+            {
+                return;
+            }
+              
+        }
+
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+           return null;
+        }
+
+        protected ConnectionFemModelInfo createfemmodelankastre()
+        {
+            return null;
+        }
+
+        protected ConnectionFemModelInfo createfemmodelmafsallı()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    /// <summary>
+    /// Double-sided beam-to-beam connection: two clip-angle pairs and four bolt groups, each read
+    /// from the matching connector on OwnerConnection.
+    /// </summary>
+    public class BeamBeamDoubleAngel : BeamBeamDoubleConnection
+    {
+        public BeamBeamDoubleAngel()
+        {
+        }
+        public PartClipAngle angel1left { get; set; }
+        public PartClipAngle angel1right { get; set; }
+        public PartClipAngle angel2left { get; set; }
+        public PartClipAngle angel2right { get; set; }
+        public BoltFrameAngel bolt_gövde1 { get; set; }
+        public BoltFrameAngel bolt_gövde2 { get; set; }
+        public BoltFrameAngel bolt_gövde_ana1 { get; set; }
+        public BoltFrameAngel bolt_gövde_ana2 { get; set; }
+
+        public override void SetPartsInner()
+        {
+            // C# cannot pass a property by ref, so each part is copied to a local, handed to
+            // SetPart, then written back. Dropping the write-back would lose any instance SetPart
+            // assigns.
+            var leftAngle1Part = angel1left;
+            SetPart(ref leftAngle1Part, OwnerConnection.AngelLeft1.ConnectorData as PartClipAngle);
+            angel1left = leftAngle1Part;
+            var rightAngle1Part = angel1right;
+            SetPart(ref rightAngle1Part, OwnerConnection.AngelRight1.ConnectorData as PartClipAngle);
+            angel1right = rightAngle1Part;
+            var leftAngle2Part = angel2left;
+            SetPart(ref leftAngle2Part, OwnerConnection.AngelLeft2.ConnectorData as PartClipAngle);
+            angel2left = leftAngle2Part;
+            var rightAngle2Part = angel2right;
+            SetPart(ref rightAngle2Part, OwnerConnection.AngelRight2.ConnectorData as PartClipAngle);
+            angel2right = rightAngle2Part;
+            // Parts with suffix 1 read Baglanti_mod1 and BoltWeb1, and parts with suffix 2 read
+            // Baglanti_mod2 and BoltWeb2. Keep these suffixes paired when editing.
+            var mainWebBolt1Part = bolt_gövde_ana1;
+            SetPart(ref mainWebBolt1Part, OwnerConnection.Baglanti_mod1.ConnectorData as BoltFrameAngel);
+            bolt_gövde_ana1 = mainWebBolt1Part;
+            var mainWebBolt2Part = bolt_gövde_ana2;
+            SetPart(ref mainWebBolt2Part, OwnerConnection.Baglanti_mod2.ConnectorData as BoltFrameAngel);
+            bolt_gövde_ana2 = mainWebBolt2Part;
+            var webBolt1Part = bolt_gövde1;
+            SetPart(ref webBolt1Part, OwnerConnection.BoltWeb1.ConnectorData as BoltFrameAngel);
+            bolt_gövde1 = webBolt1Part;
+            var webBolt2Part = bolt_gövde2;
+            SetPart(ref webBolt2Part, OwnerConnection.BoltWeb2.ConnectorData as BoltFrameAngel);
+            bolt_gövde2 = webBolt2Part;
+
+        }
+        public override void SetDefaults()
+        {
+
+
+        }
+        protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+
+            return null;
+        }
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using ZENTEZO.Structures.Connections.Bases.Definitions;
+using ZENTEZO.Structures.Connections.Bases.Parts;
+using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    /// <summary>
+    /// Base for types where one main beam takes two secondary beams. The main beam may be any
+    /// Frame, but both secondary beams must be SteelBeam.
+    /// </summary>
+    public abstract class BeamBeamDoubleConnection : Connection
+    {
+        public BeamBeamDoubleConnection():base()
+        {
+
+
+        }
+       
+
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+
+
+        /// <summary>
+        /// All three beams are stored before the joint check, so they remain set even when no
+        /// shared end is found.
+        /// </summary>
+        public void CreateConnection(Frame anabeam,
+            SteelBeam beam1, SteelBeam beam2)
+        {
+            this.MainBeam = anabeam;
+            this.SubBeam1 = beam1;
+            this.SubBeam2 = beam2;
+            FrameEnd e1 = null, e2 = null;
+            if (MainBeam.I.Equals(SubBeam1.I, 10) || MainBeam.I.Equals(SubBeam1.J, 10))
+            {
+                e1 = MainBeam.J;
+                e2 = MainBeam.I;
+            }
+            else if (MainBeam.J.Equals(SubBeam1.I, 10) || MainBeam.J.Equals(SubBeam1.J, 10))
+            {
+                e1 = MainBeam.I;
+                e2 = MainBeam.J;
+            }
+            // When no main-beam end matches SubBeam1, base.CreateConnection is skipped.
+            if (e1 == null || e2 == null)
+            {
+                return;
+            }
+            base.CreateConnection();
+        }
+
+        public SteelBeam SubBeam1
+        {
+            get; set;
+        }
+        public SteelBeam SubBeam2
+        {
+            get; set;
+        }
+
+        public Frame MainBeam
+        {
+            get; set;
+        }
+
+       
+
+        /// <summary>
+        /// This differs from "Beam-Beam" in BeamBeamConnection, so double and single types report
+        /// distinct type strings.
+        /// </summary>
+        public override string ConnectionType
+        {
+            get { return "Beam-Beam-Double"; }
+        }
+
+        /// <summary>
+        /// Unlike BeamBeamConnection, this does not call base.CreateSampleConnection. MainBeam and
+        /// SubBeam1 must be set, or the end access throws.
+        /// </summary>
+        public override void CreateSampleConnection()
+        {
+            FrameEnd e1 = null, e2 = null;
+            if (MainBeam.I.Equals(SubBeam1.I, 10) || MainBeam.I.Equals(SubBeam1.J, 10))
+            {
+                e1 = MainBeam.J;
+                e2 = MainBeam.I;
+            }
+            else if (MainBeam.J.Equals(SubBeam1.I, 10) || MainBeam.J.Equals(SubBeam1.J, 10))
+            {
+                e1 = MainBeam.I;
+                e2 = MainBeam.J;
+            }
+            if (e1 == null || e2 == null)
+            {
+                return;
+            }
+          
+        }
+
+        #region femModel
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return null;
+        }
+
+        protected ConnectionFemModelInfo createfemmodelankastre()
+        {
+            return null;
+        }
+
+        protected ConnectionFemModelInfo createfemmodelmafsallı()
+        {
+            return null;
+        }
+        #endregion
+
+
+    }
+}

@@ -1,0 +1,46 @@
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionChecks;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Utility;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    /// <summary>
+    /// End plate welded on side W1 of Frame1, with Frame2 cut on the plate's plane.
+    /// </summary>
+    public class BeamBeamStiffenerEndPlateWelded : BeamBeamConnection
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BeamBeamStiffenerEndPlateWelded()
+        {
+        }
+
+        public PartPlateFrameEndRectangle EndPlate { get; set; }
+        public CutFrameElementPlane Cut { get; set; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+            //End Plate
+            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, ReferanceSide.W1); parts.Add(EndPlate);
+            EndPlate.Weld21.SetDefault();EndPlate.Weld41.SetDefault();
+
+            // Reads EndPlate.NewPlane, so the cut must be created after the end plate.
+            Cut = new CutFrameElementPlane("BB-Cut",Frame2,EndPlate.NewPlane); parts.Add(Cut);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
+using ZENTEZO.Structures.Connections.Bases.Parts;
+using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffener;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectorsOld.BoltConnections;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    /// <summary>
+    /// One-sided stiffener-plate type. Its only part of its own is a single plane cut; the beams
+    /// come from BeamBeamConnection.
+    /// </summary>
+    public class BeamBeamStifnerPlate: BeamBeamConnection
+    {
+        public BeamBeamStifnerPlate():base()
+        {
+            
+        }
+
+
+        public CutFrameElementPlane Cut
+        {
+            get; set;
+        }
+
+       
+        public override void SetPartsInner()
+        {
+
+        }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            
+        }
+
+
+        public override void SetDefaults()
+        {
+           
+        }
+
+
+
+        /// <summary>
+        /// This does not call base.CreateSampleConnection, so neither the Connection sample setup
+        /// nor the joint check runs.
+        /// </summary>
+        public override void CreateSampleConnection()
+        {
+
+            
+        }
+    }
+}

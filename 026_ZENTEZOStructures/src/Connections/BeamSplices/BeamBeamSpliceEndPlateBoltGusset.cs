@@ -1,0 +1,112 @@
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.PipeProfiles;
+using ZENTEZO.Structures.Section.DesignBases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Hinges;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Beam splice with a rectangular end plate on each beam and a four-plate splice gusset.
+    /// </summary>
+    public class BeamBeamSpliceEndPlateBoltGusset : BeamSpliceBase
+    {
+
+        public BeamBeamSpliceEndPlateBoltGusset() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+        public PartPlateFrameEndRectangle EndPlate1 { get; set; }
+        public PartPlateFrameEndRectangle EndPlate2 { get; set; }
+        public override void SetPartsInner()
+        {
+            var spltGusset = new SpliceGusset();
+
+            var endplate1 = new PartPlateFrameEndRectangle();
+            var endplate2 = new PartPlateFrameEndRectangle();
+            // The inner plates exist only when EndPlateCreate is set. The End plate takes the SB
+            // profile material; the Start plate takes MB.
+            var endplate1Matrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
+            endplate1Matrix.Position = BeamSpliceGussetPosition.End;
+            var endplate2Matrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material };
+            endplate2Matrix.Position = BeamSpliceGussetPosition.Start;
+
+            endplate1.Parts.Add(endplate1Matrix);
+            endplate2.Parts.Add(endplate2Matrix);
+
+            // endplate1 sits between gusset plates 3 and 0, and endplate2 between plates 2 and 1.
+            endplate1.PlaceAbove(spltGusset.Plates[3], Vector2.UnitY);
+            endplate1.PlaceBelow(spltGusset.Plates[0], Vector2.UnitY);
+
+            endplate2.PlaceAbove(spltGusset.Plates[2], Vector2.UnitY);
+            endplate2.PlaceBelow(spltGusset.Plates[1], Vector2.UnitY);
+
+
+
+            // ConnectionFrame must hold at least one frame.
+            spltGusset.Orientation = ConnectionFrame[0].Orientation.Clone();
+            SpliceGussetPart = spltGusset;
+
+            EndPlate1 = endplate1;
+            EndPlate2 = endplate2;
+
+            EndPlate1.Name = "endplate1";
+            EndPlate2.Name = "endplate2";
+
+            spltGusset.Name = "gusset";
+            // The names do not follow the index order: plate 0 is "gusset3" and plate 1 is
+            // "gusset1".
+            spltGusset.Plates[0].Name = "gusset3";
+            spltGusset.Plates[1].Name = "gusset1";
+            spltGusset.Plates[2].Name = "gusset2";
+            spltGusset.Plates[3].Name = "gusset4";
+
+
+            Parts.Add(endplate1);
+
+            Parts.Add(endplate2);
+            Parts.Add(spltGusset);
+
+        }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            CheckForTypeSplitPart();
+
+            // Example: profile size Y 300 and plate width 200 give 100 / 1.9 ≈ 52.6. A plate wider
+            // than the profile gives a negative distance.
+            EndPlate1.HoleDistance = (BaseProfileSB.Size.Y - EndPlate1.Width) / 1.9f;
+            EndPlate2.HoleDistance = (BaseProfileMB.Size.Y - EndPlate2.Width) / 1.9f;
+
+
+
+        }
+        public override void SetDefaults()
+        {
+          
+           
+        }
+    }
+
+
+}

@@ -1,0 +1,111 @@
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.PipeProfiles;
+using ZENTEZO.Structures.Section.DesignBases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Hinges;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Beam splice through a pipe splice, with a radial end plate on each beam.
+    /// </summary>
+    public class BeamBeamSpliceEndPlateBoltPipe : BeamSpliceBase
+    {
+
+        public BeamBeamSpliceEndPlateBoltPipe() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+        public PartPlateFrameEndRadial EndPlate1 { get; set; }
+        public PartPlateFrameEndRadial EndPlate2 { get; set; }
+        public override void SetPartsInner()
+        {
+            var spltPipe = new PipeSplice();
+
+            var endplate1 = new PartPlateFrameEndRadial();
+            var endplate2 = new PartPlateFrameEndRadial();
+            // The inner plates exist only when EndPlateCreate is set. The End plate uses SB
+            // material; the Start plate uses MB.
+            var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
+            endplate1Matrix.Position = BeamSpliceGussetPosition.End;
+            var endplate2Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material };
+            endplate2Matrix.Position = BeamSpliceGussetPosition.Start;
+
+            endplate1.Parts.Add(endplate1Matrix);
+            endplate2.Parts.Add(endplate2Matrix);
+
+            // Each end plate sits above one pipe part: pipe 0 for endplate1 and pipe 1 for
+            // endplate2.
+            endplate1.PlaceAbove(spltPipe.Plates[0], Vector2.UnitY);
+          
+
+            endplate2.PlaceAbove(spltPipe.Plates[1], Vector2.UnitY);
+           
+
+
+
+            spltPipe.Orientation = ConnectionFrame[0].Orientation.Clone();
+            SpliceGussetPart = spltPipe;
+
+            EndPlate1 = endplate1;
+            EndPlate2 = endplate2;
+
+            EndPlate1.Name = "endplate1";
+            EndPlate2.Name = "endplate2";
+
+            spltPipe.Name = "gusset";
+            spltPipe.Plates[0].Name = "pipe1";
+            spltPipe.Plates[1].Name = "pipe2";
+
+
+
+            Parts.Add(endplate1);
+
+            Parts.Add(endplate2);
+            Parts.Add(spltPipe);
+
+        }
+
+
+        public override void SetDefaults()
+        {
+          
+           
+        }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            CheckForTypeSplitPart();
+
+            // Example: profile size Y 300 and plate width 200 give about 52.6. A wider plate gives
+            // a negative distance.
+            EndPlate1.HoleDistance = (BaseProfileSB.Size.Y - EndPlate1.Width) / 1.9f;
+            EndPlate2.HoleDistance = (BaseProfileMB.Size.Y - EndPlate2.Width) / 1.9f;
+
+
+
+        }
+    }
+
+
+}

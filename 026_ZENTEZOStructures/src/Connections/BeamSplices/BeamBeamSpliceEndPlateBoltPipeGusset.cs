@@ -1,0 +1,172 @@
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.PipeProfiles;
+using ZENTEZO.Structures.Section.DesignBases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Hinges;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Pipe splice with radial end plates and two brace gussets, plus split stations along the
+    /// second connection frame.
+    /// </summary>
+    public class BeamBeamSpliceEndPlateBoltPipeGusset : BeamSpliceBase
+    {
+
+        public BeamBeamSpliceEndPlateBoltPipeGusset() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+        public PartPlateFrameEndRadial EndPlate1 { get; set; }
+        public PartPlateFrameEndRadial EndPlate2 { get; set; }
+
+
+        public FrameArray.SplitInfo GussetSplit { get; set; }
+        public float StartOfsetStep { get; set; }
+
+        internal override void previewpropertycopy()
+        {
+
+        }
+
+
+        public override ConnectionElement[] GetPropertyElements()
+        {
+         
+
+            return new ConnectionElement[] { SpliceGussetPart, EndPlate1, EndPlate2 };
+        }
+
+        public override void SetPartsInner()
+        {
+            var spltPipe = new PipeSplice();
+
+            var endplate1 = new PartPlateFrameEndRadial();
+            var endplate2 = new PartPlateFrameEndRadial();
+            // The end plate diameter is 1.1 × the hull diameter, so 200 gives 220.
+            var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material, Diameter = BaseProfileSB.HullDiameter * 1.1f };
+            endplate1Matrix.Position = BeamSpliceGussetPosition.End;
+            var endplate2Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material, Diameter = BaseProfileMB.HullDiameter * 1.1f };
+            endplate2Matrix.Position = BeamSpliceGussetPosition.Start;
+
+            endplate1.Parts.Add(endplate1Matrix);
+            endplate2.Parts.Add(endplate2Matrix);
+
+            endplate1.PlaceAbove(spltPipe.Plates[0], Vector2.UnitY);
+
+
+            endplate2.PlaceAbove(spltPipe.Plates[1], Vector2.UnitY);
+
+
+            // ConnectionFrame needs two entries. Example: length 6000 and step 100 give splice
+            // stations 50, 500, 5850 and 6300, and gusset stations 5900 and 6300.
+            SpliceSplit = new FrameArray.SplitInfo();
+
+            SpliceSplit.Add(StartOfsetStep - 50);
+            SpliceSplit.Add(StartOfsetStep + 400);
+
+            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep - 50);
+            SpliceSplit.Add(ConnectionFrame[1].Length - StartOfsetStep + 400);
+
+            GussetSplit = new FrameArray.SplitInfo();
+            GussetSplit.Add(ConnectionFrame[1].Length - StartOfsetStep);
+            GussetSplit.Add(ConnectionFrame[1].Length - StartOfsetStep + 400);
+
+            // The pipe splice kept and registered below is this new one, so the end plates are
+            // placed on it again.
+            spltPipe = new PipeSplice();
+
+
+            endplate1.PlaceAbove(spltPipe.Plates[0], Vector2.UnitY);
+
+
+            endplate2.PlaceAbove(spltPipe.Plates[1], Vector2.UnitY);
+
+
+            var bracegusset = new BraceGusset() { GussetCurveDescription = gussetCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetGusset, BrdrPrtOfsetXMin = BrdrPrtOfsetGusset };
+
+
+            // The second gusset differs from the first only in its minimum border offset.
+            var bracegusset2 = bracegusset.Clone();
+            bracegusset2.BrdrPrtOfsetXMin = BrdrPrtOfsetGusset2;
+
+
+            spltPipe.Parts.Add(bracegusset);
+            spltPipe.Parts.Add(bracegusset2);
+
+            spltPipe.Orientation = ConnectionFrame[0].Orientation.Clone();
+            SpliceGussetPart = spltPipe;
+
+            // On a rebuild, the previous end plates pass their settings to the new ones. On the
+            // first build both are null and nothing is copied.
+            var EndPlate1wekt = EndPlate1;
+            var EndPlate2wekt = EndPlate2;
+
+            EndPlate1 = endplate1;
+            if (EndPlate1wekt != null)
+            {
+                EndPlate1.SetToOtherDetail(EndPlate1wekt);
+            }
+            EndPlate2 = endplate2;
+            if (EndPlate2wekt != null)
+            {
+                EndPlate2.SetToOtherDetail(EndPlate2wekt);
+            }
+
+            EndPlate1.Name = "endplate1";
+            EndPlate2.Name = "endplate2";
+
+            spltPipe.Name = "gusset";
+            spltPipe.Plates[0].Name = "pipe1";
+            spltPipe.Plates[1].Name = "pipe2";
+
+
+            Parts.Add(endplate1);
+
+            Parts.Add(endplate2);
+            Parts.Add(spltPipe);
+
+        }
+
+
+        public override void SetDefaults()
+        {
+
+
+        }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            CheckForTypeSplitPart();
+
+            EndPlate1.HoleDistance = (BaseProfileSB.Size.Y - EndPlate1.Width) / 1.9f;
+            EndPlate2.HoleDistance = (BaseProfileMB.Size.Y - EndPlate2.Width) / 1.9f;
+
+
+
+        }
+    }
+
+
+}

@@ -1,0 +1,93 @@
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.WeldGussets;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.PipeProfiles;
+using ZENTEZO.Structures.Section.DesignBases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Hinges;
+using UnitConversionLib;
+using ZENTEZO.Structures.Connections.BeamSplices;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Welded splice with a single end plate on the start side and a four-plate splice gusset.
+    /// </summary>
+    public class BeamBeamSpliceEndPlateWeld : BeamSpliceBase
+    {
+
+        public BeamBeamSpliceEndPlateWeld() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+        public PartPlateFrameEndRectangle EndPlate { get; set; }
+        public override void SetPartsInner()
+        {
+            var spltGusset = new SpliceGusset();
+           
+
+            var endplate2 = new PartPlateFrameEndRectangle();
+            // The plate exists only when EndPlateCreate is set. It is at the Start position but
+            // takes the SB profile material.
+            var endplateMatrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
+            endplateMatrix.Position = BeamSpliceGussetPosition.Start;
+
+            endplate2.Parts.Add(endplateMatrix);
+
+            // Only gusset plates 2 and 1 carry the end plate. Plates 0 and 3 carry none.
+            endplate2.PlaceAbove(spltGusset.Plates[2], Vector2.UnitY);
+            endplate2.PlaceBelow(spltGusset.Plates[1], Vector2.UnitY);
+            
+      
+            spltGusset.Orientation = ConnectionFrame[0].Orientation.Clone();
+            SpliceGussetPart = spltGusset;
+
+            EndPlate = endplate2;
+          
+            EndPlate.Name = "endplate2";
+           
+
+            spltGusset.Name = "gusset";
+            spltGusset.Plates[0].Name = "gusset3";
+            spltGusset.Plates[1].Name = "gusset1";
+            spltGusset.Plates[2].Name = "gusset2";
+            spltGusset.Plates[3].Name = "gusset4";
+
+
+           
+            Parts.Add(endplate2);
+            Parts.Add(spltGusset);
+
+        }
+
+       
+        /// <summary>
+        /// With one end plate, the constraint pass only checks the split part type and sets no hole
+        /// distance.
+        /// </summary>
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            CheckForTypeSplitPart();
+        }
+    }
+
+
+}

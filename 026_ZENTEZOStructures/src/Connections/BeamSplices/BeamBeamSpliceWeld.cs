@@ -1,0 +1,74 @@
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Serialization;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.WeldGussets;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
+using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.Profiles.PipeProfiles;
+using ZENTEZO.Structures.Section.DesignBases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Hinges;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Welded beam splice made of the splice gusset alone, with no end plates or bolts.
+    /// </summary>
+    public class BeamBeamSpliceWeld : BeamSpliceBase
+    {
+
+        public BeamBeamSpliceWeld() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+
+        public override void SetPartsInner()
+        {
+            var spltGusset = new SpliceGusset();
+
+
+
+          
+            // ConnectionFrame must hold at least one frame. The gusset gets its own copy of that
+            // frame's orientation.
+            spltGusset.Orientation = ConnectionFrame[0].Orientation.Clone();
+            SpliceGussetPart = spltGusset;
+
+           
+
+
+            spltGusset.Name = "gusset";
+            // The names do not follow the index order: plate 0 is "gusset3", plate 3 is "gusset4".
+            spltGusset.Plates[0].Name = "gusset3";
+            spltGusset.Plates[1].Name = "gusset1";
+            spltGusset.Plates[2].Name = "gusset2";
+            spltGusset.Plates[3].Name = "gusset4";
+
+
+            Parts.Add(spltGusset);
+
+
+
+        }
+
+        
+    }
+
+
+}

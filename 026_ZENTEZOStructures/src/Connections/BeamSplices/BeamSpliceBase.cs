@@ -1,0 +1,105 @@
+using ZENTEZO.Integer;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.Windows.Media.Media3D;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// Base for joints between two frames, Beam1 and Beam2. Subclasses build their parts in
+    /// SetPartsInner.
+    /// </summary>
+    public abstract class BeamSpliceBase:Connection
+    {
+
+
+        /// <summary>
+        /// Subclasses that do not override this report this type name.
+        /// </summary>
+        public override string ConnectionType => "Beam Splice 1" ;
+        
+        
+        
+        public override void CreateSampleConnection()
+        {
+            // Sample joint: Beam2 covers the same 5000 span as Beam1 in the reverse direction,
+            // with the same section and material.
+            Beam1 = Factory.DefaultStructureElementLibrary.CreateFrame(spineCurve : new ZENTEZO.Geometries.Curves.Line(new System.Numerics.Vector3(0, 0, 0), new System.Numerics.Vector3(5000, 0, 0))
+                                                             , spineOrigin: Geometries.LocalAxes.WCS
+                                                             , section: Factory.StandardSectionLibrary.CreateIsection(250, 125, 6, 9)
+                                                             , material: Factory.StandardMaterialLibrary.CreateMaterial("S275", "")
+                                                             , ratotaionAngle : 0
+                                                             , init:true);
+
+            
+            Beam2 = Factory.DefaultStructureElementLibrary.CreateFrame(spineCurve : new ZENTEZO.Geometries.Curves.Line(new System.Numerics.Vector3(5000, 0, 0), new System.Numerics.Vector3(0, 0, 0))
+                                                             , spineOrigin: Geometries.LocalAxes.WCS
+                                                             , section: Factory.StandardSectionLibrary.CreateIsection(250, 125, 6, 9)
+                                                             , material: Factory.StandardMaterialLibrary.CreateMaterial("S275", "")
+                                                             , ratotaionAngle : 0
+                                                             , init: true);
+            // The link and the views are set up before CreateConnection registers the joint.
+            Beam1.LinkChildElement(Beam2);
+
+            Beam1.CreateView();
+            Beam2.CreateView();
+
+
+            CreateConnection(Beam1, Beam2);
+        }
+
+       
+
+        protected virtual void CreateSampleConnectionInner (bool egimli, SectionDesigner.GeometricSection section)
+        {
+
+             
+        }
+        
+        public void CreateConnection(Frame beam1, Frame beam2)
+        {
+            // These guards keep repeated calls from registering the connection twice on either
+            // beam.
+            if (!beam1.ConnectionContains(this)) beam1.AddConnection(this);
+            if (!beam2.ConnectionContains(this)) beam2.AddConnection(this);
+
+        }
+
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            // Returns null rather than an empty array, so callers must check for null.
+            return null;
+        }
+
+        public override  bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            // Always reports success and never reads the parameters.
+            return true;
+        }
+
+        public Frame Beam2 { get; set; }
+        public Frame Beam1 { get; set; }
+
+
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+
+            var model = new ConnectionFemModelInfo();
+
+            // The single analysis node is boundary point 7 of Beam1's local box, so that box must
+            // yield at least eight points.
+            model.Nodes.Add(new NodeEntityInfo(Beam1.GetLocalBox().GetBundryPoints()[7]));
+
+
+            return model;
+        }
+
+        public override void SetPartsInner()
+        {
+
+        }
+  
+    }
+    
+}

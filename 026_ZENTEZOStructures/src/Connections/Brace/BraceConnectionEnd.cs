@@ -1,0 +1,183 @@
+using System.Linq;
+using System.Numerics;
+using ZENTEZO.FiniteElements.Meshing.FeMesher;
+using ZENTEZO.FiniteElements.Regulations;
+using ZENTEZO.FiniteElements.SelfWeight;
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.Brace
+{
+    /// <summary>
+    /// Brace connection at a member end. It has a main plate with one gusset above and one below,
+    /// one socket and one bolt per sub-frame.
+    /// </summary>
+    public class BraceConnectionEnd : ConnectionBraceBase
+    {
+
+        public BraceConnectionEnd() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+          
+        }
+        public BraceGusset BracePlate { get; set; }
+        public BoltFramePlate[] BoltsSubFrame { get; set; }
+
+        public override void SetPartsInner()
+        {
+            var plate = new PartPlate();
+
+            var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
+            {
+                ColorRGB = System.Drawing.Color.Gray
+            };
+            
+
+            if (sbPlate1Pipe != null)
+            {
+                socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
+                {
+                    ColorRGB = System.Drawing.Color.Gray
+                };
+                plate.Parts.Add(sbPlate1Pipe);
+
+            }
+
+
+
+
+
+            
+            // The second gusset is a clone, so both share curve, border offsets and thickness.
+            var bracegusset = new BraceGusset() { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
+
+            var bracegusset2 = bracegusset.Clone();
+
+            plate.PlaceAbove(bracegusset);
+            plate.PlaceBelow(bracegusset2);
+
+            plate.RotateAround(bracegusset, 0, Vector3.UnitY);
+            plate.RotateAround(bracegusset2, 0, Vector3.UnitY);
+
+            BracePlate = bracegusset;
+            
+            plate.Name = "mainplate";
+            Parts.Add(plate);
+            PartPlate = plate;
+
+            // The 2D rotation setup below takes the socket's last part as a BraceGusset and uses
+            // SubFrame[0]. SubFrame must therefore hold at least one frame.
+            socket.Name = "socket1";
+            socket.PlaceAbove(bracegusset);
+            socket.PlaceBelow(bracegusset2);
+          
+            
+
+            
+
+            
+
+            ((socket.Parts.Last() as BraceGusset).Plates.First() as Plate).Is2DRotionForm = true;
+
+            ((socket.Parts.Last() as BraceGusset).Plates.First() as Plate).MirrorAxis2ddRotate = SubFrame[0].Orientation.XAxis;
+
+            Parts.Add(socket);
+
+
+          
+
+
+            
+
+
+            // One bolt per sub-frame, all with the same sb1 diameter, length and direction.
+            BoltsSubFrame = new BoltFramePlate[SubFrame.Length]; ;
+            for (int i = 0; i < SubFrame.Length; i++)
+            {
+                var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
+                bolt.Material = matBolt;
+                bolt.DirectionType = sb1BoltDir;
+                Parts.Add(bolt);
+                BoltsSubFrame[i] = bolt;
+
+            }
+
+            CreateCut();
+
+        }
+
+        protected virtual void CreateCut()
+        {
+
+        }
+
+
+
+        public override string ConnectionType => "Brace-Connection-Base-p2";
+
+        public override void SetDefaults()
+        {
+         
+        }
+
+        /// <summary>
+        /// The end gusset is the last child of the first selected inner part. The cut angle is
+        /// converted from degrees, so 30° gives about 0.5236 rad. The upper angle is 0 and both cut
+        /// heights equal the full gusset height.
+        /// </summary>
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+            var gussetend = ((BraceGusset)((PartPlate)SelectetInnerpart[0]).Children.Last());
+
+            ConnectionOrentationFix = sb1LowerCutAngle * GlobalPhysicalValues.degToRad * 1f;
+            gussetend.sbLowerCutAngle = sb1LowerCutAngle * GlobalPhysicalValues.degToRad * 1f;
+
+
+            gussetend.sbLowerCutHeigth = gussetend.Height;
+            gussetend.sbUpperCutAngle = 0;
+            gussetend.sbUpperCutHeigth = gussetend.Height;
+
+            gussetend.sbLowerCutAngle = sb1LowerCutAngle * GlobalPhysicalValues.degToRad;
+            gussetend.sbUpperCutHeigth = gussetend.Height;
+            gussetend.sbUpperCutAngle = 0;
+
+        }
+
+        public override void WriteConnection(StringDataWriter writer)
+        {
+            base.WriteConnection(writer);
+        }
+
+        public override void ReadConnectionConnection(StringDataReader reader, string[] data, int startindex)
+        {
+            base.ReadConnectionConnection(reader, data, startindex);
+        }
+
+        /// <summary>
+        /// Marks the newer save format. Reading and writing go to the base class.
+        /// </summary>
+        public override bool IsNewSaveConnection()
+        {
+            return true;
+        }
+
+    
+    }
+
+
+}

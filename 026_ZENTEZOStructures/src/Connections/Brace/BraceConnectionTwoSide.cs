@@ -1,0 +1,233 @@
+using System.Numerics;
+using ZENTEZO.FiniteElements.Meshing.FeMesher;
+using ZENTEZO.FiniteElements.Regulations;
+using ZENTEZO.FiniteElements.SelfWeight;
+using ZENTEZO.FiniteElements.Settings;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.WeldGussets;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
+using ZENTEZO.Structures.Element;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Import.SAT.SATGeometries;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Struts;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Connections.Brace
+{
+    /// <summary>
+    /// Two-sided brace connection. One main plate carries four brace gussets, two above and two
+    /// below. There is a socket plate on each side and one bolt per frame in each of the two
+    /// sub-frame groups.
+    /// </summary>
+    public class BraceConnectionTwoSide : ConnectionBraceTwoSideBase
+    {
+
+        public BraceConnectionTwoSide() : base()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+         
+          
+        }
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltFramePlate[] BoltsSubFrame1 { get; set; }
+        public BoltFramePlate[] BoltsSubFrame2 { get; set; }
+
+        public override void SetPartsInner()
+        {
+            var plate = new PartPlate();
+
+            var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
+            {
+                ColorRGB = System.Drawing.Color.Gray
+            };
+
+
+            // When a socket pipe is given, the pipe becomes a sub-part of the main plate, not of
+            // the socket.
+            if (sbPlate1Pipe != null)
+            {
+                socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
+                {
+                    ColorRGB = System.Drawing.Color.Gray
+                };
+                plate.Parts.Add(sbPlate1Pipe);
+
+            }
+
+
+            var bracegusset = new BraceGusset() { GussetCurveDescription = braceCurveSim1, BrdrPrtOfsetXMax = BrdrPrtOfsetBrace, BrdrPrtOfsetXMin = BrdrPrtOfsetBrace, Thickness = sb1GussetThickness };
+
+            // Clones share curve, border offsets and thickness. Gussets 3 and 4 then switch to
+            // braceCurveSim2 and each takes its own copy of the weld from the detail under
+            // braceboltsKey.
+            var bracegusset2 = bracegusset.Clone();
+
+            var bracegusset3 = bracegusset.Clone();
+            bracegusset3.GussetCurveDescription = braceCurveSim2;
+            bracegusset3.Weld = BraceKeyDetailDict[braceboltsKey].Weld.Clone();
+
+            var bracegusset4 = bracegusset2.Clone();
+            bracegusset4.GussetCurveDescription = braceCurveSim2;
+            bracegusset4.Weld = BraceKeyDetailDict[braceboltsKey].Weld.Clone();
+
+            // Two gussets go above and two below. The calls passing UnitX and true place gusset 3
+            // and gusset 2; the plain calls place gusset 1 and gusset 4.
+            plate.PlaceAbove(bracegusset3, Vector2.UnitX, true);
+            plate.PlaceAbove(bracegusset);
+            plate.PlaceBelow(bracegusset2, Vector2.UnitX, true);
+            plate.PlaceBelow(bracegusset4);
+
+            // All four gussets sit at the back face with zero offset, so they share one plane.
+            plate.PlaceBackOf(bracegusset3, 0);
+            plate.PlaceBackOf(bracegusset, 0);
+            plate.PlaceBackOf(bracegusset2, 0);
+            plate.PlaceBackOf(bracegusset4, 0);
+
+
+            BracePlate = bracegusset;
+
+            plate.Name = "mainplate";
+            Parts.Add(plate);
+            PartPlate = plate;
+
+            socket.Name = "socket1";
+            socket.PlaceAbove(bracegusset);
+            socket.PlaceBelow(bracegusset2);
+            socket.PlaceAbove(bracegusset3);
+            socket.PlaceBelow(bracegusset4);
+
+            // The socket gets copies of gussets 3 and 1 with every plate and bolt switched off.
+            // They keep the gusset outline on the socket without enabled plates or bolts.
+            var bracegussetsocket = bracegusset3.Clone();
+
+            for (int i = 0; i < bracegussetsocket.Plates.Count; i++)
+            {
+                bracegussetsocket.Plates[i].IsEnable = false;
+            }
+            for (int i = 0; i < bracegussetsocket.Bolts.Count; i++)
+            {
+                bracegussetsocket.Bolts[i].IsEnable = false;
+            }
+
+            var bracegussetsocket2 = bracegusset.Clone();
+
+
+
+
+
+            for (int i = 0; i < bracegussetsocket2.Plates.Count; i++)
+            {
+                bracegussetsocket2.Plates[i].IsEnable = false;
+            }
+            for (int i = 0; i < bracegussetsocket2.Bolts.Count; i++)
+            {
+                bracegussetsocket2.Bolts[i].IsEnable = false;
+            }
+            socket.Parts.Add(bracegussetsocket);
+            socket.Parts.Add(bracegussetsocket2);
+
+            socket.PlaceLeftOf(plate);
+
+            Parts.Add(socket);
+
+
+            // socket2 is whatever PlaceRightOf returns, cast to PartPlate. The second pipe is
+            // attached to it, not to the main plate.
+            var socket2 = socket.PlaceRightOf(plate, true, 0, Vector2.UnitY) as PartPlate;
+
+            Parts.Add(socket2);
+
+
+            if (sbPlate2Pipe != null)
+            {
+                socket2.Parts.Add(sbPlate2Pipe);
+
+            }
+
+            // Gusset welds are built only when HasGussetWeld is false. They join gusset 1 to 2, 1
+            // to 3 and 2 to 4, and are enabled only by mbCreateGussetWeld.
+            if (HasGussetWeld == false)
+            {
+                Parts.Add(new WeldRowStraight(bracegusset, bracegusset2, sb1GussetWeldThickness, sb1GussetWeldDescription) { IsEnable = mbCreateGussetWeld });
+
+                Parts.Add(new WeldRowStraight(bracegusset, bracegusset3, sb1GussetWeldThickness, sb1GussetWeldDescription) { IsEnable = mbCreateGussetWeld });
+                Parts.Add(new WeldRowStraight(bracegusset2, bracegusset4, sb1GussetWeldThickness, sb1GussetWeldDescription) { IsEnable = mbCreateGussetWeld });
+            }
+
+
+            // These rows index socket.Parts[0..3]. The order of the Place and Add calls on socket
+            // above decides which part each weld binds to. All are created disabled.
+            if (HasFlangeWeld == false)
+            {
+                Parts.Add(new WeldRowStraight(bracegusset2, socket.Parts[1] as IUserInputPart, mb1GussetWeldThickness) { IsEnable = false });
+
+                Parts.Add(new WeldRowStraight(bracegusset, (socket.Parts[0] as TermplateGusset), mb1GussetWeldThickness) { IsEnable = false });
+                Parts.Add(new WeldRowStraight(bracegusset4, (socket.Parts[3] as IUserInputPart), mb1GussetWeldThickness) { IsEnable = false });
+
+                Parts.Add(new WeldRowStraight(bracegusset3, (socket.Parts[2] as IUserInputPart), mb1GussetWeldThickness) { IsEnable = false });
+            }
+
+
+
+            // One bolt per sub-frame. An empty SubFrame1 gives an empty array and no bolts.
+            BoltsSubFrame1 = new BoltFramePlate[SubFrame1.Length]; ;
+            for (int i = 0; i < SubFrame1.Length; i++)
+            {
+                var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
+                bolt.Material = matBolt;
+                bolt.DirectionType = sb1BoltDir;
+                Parts.Add(bolt);
+                BoltsSubFrame1[i] = bolt;
+
+            }
+
+            // The second group also uses the sb1 diameter, length, direction and rectangle2
+            // corner.
+            BoltsSubFrame2 = new BoltFramePlate[SubFrame2.Length]; ;
+            for (int i = 0; i < SubFrame2.Length; i++)
+            {
+                var bolt = BoltData.Singel.CreateNewBolt(sb1Diameter, sb1BoltLength, rectangle2.Vertice2, true);
+                bolt.Material = matBolt;
+                bolt.DirectionType = sb1BoltDir;
+                Parts.Add(bolt);
+                BoltsSubFrame2[i] = bolt;
+
+            }
+            // Runs last, so an override sees every part already added.
+            CreateCut();
+
+        }
+
+        /// <summary>
+        /// Empty here. Subclasses add cut areas.
+        /// </summary>
+        protected virtual void CreateCut()
+        {
+
+        }
+
+
+
+        public override string ConnectionType => "Brace-Connection-TwoSide-p2";
+
+        public override void SetDefaults()
+        {
+           
+        }
+
+    }
+
+
+}

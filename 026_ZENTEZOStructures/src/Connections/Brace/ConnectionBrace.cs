@@ -1,0 +1,662 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Sections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.ExtendedGirders;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.ShearConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Frames.Outline;
+using ZENTEZO.Structures.StructureElements.Frames.OutlineUnevenI;
+using ZENTEZO.Structures.StructureElements.FrameStations;
+using ZENTEZO.Structures.StructureElements.Levels;
+using ZENTEZO.TempCodes;
+using System;
+using System.Linq;
+using static ZENTEZO.Structures.StructureElements.Frames.FrameExpressions;
+using static ZENTEZO.Structures.StructureElements.Frames.FrameHelpers;
+
+namespace ZENTEZO.Structures.Connections.Brace
+{
+    /// <summary>
+    /// Brace-to-two-frame connection made of one gusset, plate-to-plate bolts and pipe brace
+    /// plates.
+    /// </summary>
+    public class BraceConnectionTwoFramePipe : ConnectionBraceBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoFramePipe() : base()
+        {
+         
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            // No creation parameters are offered; callers receive null, not an empty array.
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+       
+            // Reports success for any argument, including null, without reading it.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+
+              
+        }
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltPlatePlate[] BoltsSubFrame { get; set; }
+
+        public PipeBracePlate[] PipePlates { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoFramePipe"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+            // Only the shared base defaults apply; this type adds none of its own.
+            SetDefaultsBase();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private float getpipeplatesedgemax()
+        {
+            // Returns the larger of two outer edges: plate 0 measured on the negative y side (its
+            // y negated) plus half its A, and plate 3 on the positive side plus half its A.
+            // Example: plate 0 at y = -120 with A = 80 gives 160, plate 3 at y = 100 with A = 80
+            // gives 140, so the result is 160. PipePlates must hold at least four entries, or
+            // indexing throws.
+            return MathF.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+    System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Vector3d? findplateintersectlocation(BraceGusset gussetplate , Frame frame , bool isstartnearest)
+        {
+            // Forwards to the gusset's lookup with isstartnearest unchanged. The nullable return
+            // lets the lookup report no location.
+            return gussetplate.FindBraceIntersectLocationOLD(frame, isstartnearest);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            // The finite-element info comes from the base unchanged.
+            return base.GetFemModelInfoInner();
+        }
+
+    }
+
+    /// <summary>
+    /// Bolted brace connection joining two frames through one gusset, with frame-to-plate bolts.
+    /// </summary>
+    public class BraceConnectionTwoFrame : ConnectionBraceBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoFrame() : base()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+       
+            // Reports success whatever is passed and does not read the parameters.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+        }
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltFramePlate[] BoltsSubFrame { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoFrame"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+            SetDefaultsBase();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return base.GetFemModelInfoInner();
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Brace connection between two frames in which the gusset is welded instead of bolted.
+    /// </summary>
+    public class BraceConnectionTwoFrameWelded : ConnectionBraceBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoFrameWelded() : base()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+       
+            // Always returns true and leaves the parameters unread.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+        }
+
+        public BraceGusset BracePlate { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+            {
+
+                // BracePlate must already be assigned here, or this call throws a
+                // NullReferenceException.
+                this.BracePlate.SetIsWelded( true);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoFrameWelded"; }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return base.GetFemModelInfoInner();
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Two-sided brace connection with a welded gusset. It carries an extra frame besides the main
+    /// frame and the two sub-frame groups.
+    /// </summary>
+    public class BraceConnectionTwoSide2Welded : ConnectionBraceTwoSideBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoSide2Welded() : base()
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+       
+            // Returns true for any input, null included.
+            return true;
+        }
+
+        public Frame OtherFrame { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateConnection(Frame[] mainframe, Frame[] subframe1 , Frame[] subframe2, Frame other)
+        {
+            // Frames are stored before CheckChangeLevel and Build run on this instance, so both
+            // calls see the frames passed here and not earlier ones.
+            this.mainFrame = mainframe;
+            this.SubFrames1 = subframe1;
+            this.SubFrames2 = subframe2;
+            this.OtherFrame = other;
+            CheckChangeLevel();
+            base.Build();
+        }
+
+     
+
+
+        public BraceGusset BracePlate { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+            {
+                // Requires BracePlate to be set beforehand; a null plate throws here.
+                this.BracePlate.SetIsWelded( true);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoSide2Welded"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return base.GetFemModelInfoInner();
+        }
+
+
+
+
+    }
+
+
+    /// <summary>
+    /// Brace connection at a pipe end, built from one gusset, plate-to-plate bolts and pipe brace
+    /// plates.
+    /// </summary>
+    public class BraceConnectionEndPipe : ConnectionBraceBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionEndPipe()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection()
+        {
+
+        }
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltPlatePlate[] BoltsSubFrame { get; set; }
+
+        public PipeBracePlate[] PipePlates { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+            // The first brace takes its gusset from the candidates prepared for the initial brace.
+            // Later braces search for a plate shared by this brace and the main frame. Either way
+            // the first hit is used, and an empty result throws.
+            if (IsFirstBrace)
+            {
+                BracePlate = base.PossibleGussetsOfInitBrace[0] as BraceGusset;
+            }
+            else
+            {
+                var gussetplates = base.Findplates(this.BraceFrame, this.mainFrame);
+
+                // The 'as' cast leaves BracePlate null when the found plate is not a BraceGusset.
+                // Nothing here checks for that.
+                BracePlate = gussetplates[0] as BraceGusset;
+
+            }
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionEndPipe"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private float getpipeplatesedgemax()
+        {
+            // Same edge rule as the two-frame pipe connection: the greater of -y0 + A0/2 and y3 +
+            // A3/2. It needs at least four pipe plates and throws if there are fewer.
+            return MathF.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Vector3d? findplateintersectlocation(BraceGusset gussetplate, Frame frame, bool isstartnearest)
+        {
+            // Pass-through to the gusset's intersection lookup; the result may be null, as the
+            // return type allows.
+            return gussetplate.FindBraceIntersectLocationOLD(frame, isstartnearest);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+            SetDefaultsBase();
+        }
+    }
+
+    /// <summary>
+    /// Two-sided pipe connection that keeps a separate bolt set and pipe plate set for each
+    /// sub-frame side.
+    /// </summary>
+    public class BraceConnectionTwoSidePipe : ConnectionBraceTwoSideBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoSidePipe() : base()
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+
+        }
+
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltPlatePlate[] BoltsSubFrame1 { get; set; }
+        public BoltPlatePlate[] BoltsSubFrame2 { get; set; }
+
+        public PipeBracePlate[] PipePlates1 { get; set; }
+        public PipeBracePlate[] PipePlates2 { get; set; }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoSidePipe"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+            SetDefaultsBase();
+        }
+
+        public float FrameGussetSpace
+        {
+            // Always reads 100, whatever was assigned.
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return 100;}
+            // Assigned values are discarded, so the getter never changes.
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set { }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private float getpipeplatesedgemax()
+        {
+            // Only PipePlates1 enters the result; PipePlates2 is not read. Indices 0 and 3 must
+            // exist, so PipePlates1 needs four or more entries.
+            return MathF.Max(-PipePlates1[0].Location.y + PipePlates1[0].A / 2, PipePlates1[3].Location.y + PipePlates1[3].A / 2);
+        }
+    }
+
+
+    /// <summary>
+    /// Two-sided bolted brace connection with frame-to-plate bolts for each sub-frame side and one
+    /// extra frame.
+    /// </summary>
+    public class BraceConnectionTwoSide2 : ConnectionBraceTwoSideBase
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BraceConnectionTwoSide2() : base()
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection( )
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+       
+            // Always returns true and does not touch the parameters.
+            return true;
+        }
+
+        public Frame OtherFrame { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateConnection(Frame[] mainframe, Frame[] subframe1 , Frame[] subframe2, Frame other)
+        {
+            // Frames are stored before the level check and the build so both calls work on the
+            // frames passed in.
+            this.mainFrame = mainframe;
+            this.SubFrames1 = subframe1;
+            this.SubFrames2 = subframe2;
+            this.OtherFrame = other;
+            CheckChangeLevel();
+            base.Build();
+        }
+
+
+
+
+        public BraceGusset BracePlate { get; set; }
+        public BoltFramePlate[] BoltsSubFrame1 { get; set; }
+        public BoltFramePlate[] BoltsSubFrame2 { get; set; }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override string ConnectionType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get { return "BraceConnectionTwoSide2"; }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(
+        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return base.GetFemModelInfoInner();
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,77 @@
+using ZENTEZO.Sections;
+using ZENTEZO.Sections.Materials;
+using ZENTEZO.Structures.Connections.ConnectionChecks;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureSubElements;
+using ZENTEZO.Units;
+using ZENTEZO.Utility;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.Connections.ColumnBeam
+{
+    /// <summary>
+    /// Beam end plate on side H2, with a bolt group through it.
+    /// </summary>
+    public class ConnectionColumnToBeam1 : ConnectionColumnToBeamMid
+    {
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionColumnToBeam1()
+        {
+        }
+
+        public PartPlateFrameEndRectangle EndPlate { get; set; }
+        public BoltFrameEndPlate BoltEndPlate { get; set; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+            
+            //EndPlate
+            EndPlate = new PartPlateFrameEndRectangle("EU-1.EndPlate", Beam, ReferanceSide.H2); parts.Add(EndPlate);
+            // The plate gets its defaults before the bolt group is built from it.
+            EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+
+            //Bolt
+            BoltEndPlate = new BoltFrameEndPlate("EU-1.BoltEndPlate", Beam, EndPlate); parts.Add(BoltEndPlate);
+
+            createstiffener();
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void createstiffener()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+            // Base defaults run first, so the bolt values set below override them.
+            base.SetDefaults();
+
+
+            BoltEndPlate.VerticalGage = 50;
+            // Half the plate length minus 25. With Lenght 300 this gives 125.
+            BoltEndPlate.VerticalColumnGage = (float)((EndPlate.Lenght / 2) - 25);
+
+            // A placement of 1 is raised to 2. Any other value is kept.
+            if(BoltEndPlate.VerticalPlacement == 1) {BoltEndPlate.VerticalPlacement=2;}
+            if(BoltEndPlate.ColumnVerticalPlacement == 1) {BoltEndPlate.ColumnVerticalPlacement=2;}
+            BoltEndPlate.IsfullLenght = true;
+
+
+
+
+
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using Api.Graphics.Primitives;
+using devDept.Geometry;
+using PropertyGridProject;
+using PropertyTools.DataAnnotations;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Constraint;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.SubAssemblies;
+using ZENTEZO.Structures.Tools;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Presentation.UserControls.ConnnectionUserControls.ColumnBeamConnectors;
+
+namespace ZENTEZO.Structures.Connections.ColumnBeam
+{
+    /// <summary>
+    /// Column-to-beam joint with column end plate, beam bottom plate and bolts. Its parts step adds
+    /// only the column web stiffener.
+    /// </summary>
+    public class ConnectionColumnToBeam2 : ConnectionColumnToBeamMid
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionColumnToBeam2()
+        {
+            if (ConnectionArt == null)
+            {
+                ConnectionArt = new ConnectionArt();
+            }
+            ConnectionArt.ArtType = ConnectionCategory.ColumnBeam;
+        }
+   
+       
+      
+        //End Plate
+        public PartPlateFrameEndRectangle BeamBottomPlate { get; set; } = null;
+        //End Plate2
+        public PartPlateFrameEndRectangle ColumnEndPlate { get; set; } = null;
+        //bolt
+        public BoltFrameEndPlate BoltEndPlate { get; set; } = null;
+
+
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+        
+
+            createstiffener();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void createstiffener()
+        {
+             // Always created, without the IsColumnWebStiffener check used by the haunch joints.
+             Stiffeners.CreateColumnStiffener(Column, Beam, ConnectionRule.ColumnWebStiffenerThickness, ConnectionRule.ColumnWebStiffenerHeight);
+            
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+            SteelColumn column = Column;
+            SteelBeam beam = Beam;
+            // SetDefaults here never sets the plate sizes, so a value of zero or less left in the
+            // rule fails these checks.
+            if (ConnectionRule.EndPlateHeight <= 0)
+                feedback.Error(this, "EndPlateHeight", "Height must be greter than 0");
+
+            if (ConnectionRule.EndPlateWidth <= 0)
+                feedback.Error(this, "EndPlateWidth", "Height must be greter than 0");
+
+            // Return before geometry once a size error is recorded.
+            if (feedback.HasError(this)) return;
+
+            CS cs = column.FrameCS;
+            Section section = column.Section;
+            double flangleThicknes = section.tf;
+            // Widen the span by flange thickness tf at both ends along AxisX.
+            Point3D start = column.StartDesign - (flangleThicknes) * cs.AxisX;
+            Point3D end = column.EndDesign + (flangleThicknes) * cs.AxisX;
+
+            Point3D point = beam.XVurtex(Plane.YZ, column.StartDesign);
+            point.Z = beam.StartDesign.Z;
+            // Project the beam point at the column start perpendicular onto the widened column
+            // line.
+            point = cs.Perpendicular(Plane.ZY, start.BPoint(end, point), end);
+
+
+            double distancePoint = start.BPoint(end, point);
+            // A distance of 0, or one at or past the span length, means the beam misses the
+            // column. That case is flagged and coloured at the start.
+            if (distancePoint == 0 || distancePoint >= start.DistanceTo(end))
+            {
+                feedback.AttentionToColor(this, start);
+            }
+            else
+            {
+                feedback.Attention(this);
+            }
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+
+            if (Connector == null)
+            {
+                Connector = new FrameConnector
+                {
+                    Connection = this,
+                };
+            }
+           
+            // The rule is created with no presets. Thicknesses and plate sizes keep whatever
+            // ConnectionRule starts with.
+            if (ConnectionRule == null)
+            {
+                ConnectionRule = new ConnectionRule(this);
+              
+            }
+           
+
+
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using devDept.Geometry;
+using PropertyGridProject;
+using PropertyTools.DataAnnotations;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Constraint;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.SubAssemblies;
+using ZENTEZO.Structures.Tools;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.FemModels.Tools;
+using ZENTEZO.Structures.EnumForces;
+using ZENTEZO.Structures.StructureElements.Materials;
+using ZENTEZO.Structures.Connections.Meshers;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Sections;
+using ZENTEZO.SectionDesigner;
+using ZENTEZO.Structures.Enums;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Presentation.UserControls.ConnnectionUserControls.ColumnBeamConnectors;
+
+namespace ZENTEZO.Structures.Connections.ColumnBeam
+{
+    /// <summary>
+    /// Column-to-beam joint using a shear plate and bolts.
+    /// </summary>
+    public class ConnectionColumnToBeamShear : ConnectionColumnToBeamMid
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionColumnToBeamShear()
+        {
+            if (ConnectionArt == null)
+            {
+                ConnectionArt = new ConnectionArt();
+            }
+            ConnectionArt.ArtType = ConnectionCategory.ColumnBeam;
+        }
+      
+       
+
+
+
+
+       //Shear plate
+        public PartShearPlate ShearPlate { get; set; } = null;
+   
+        //bolt
+        public BoltFrameShearPlate BoltEndPlate { get; set; } = null;
+
+
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+       
+        }
+
+       
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+
+            if (Connector == null)
+            {
+                // Adds a connector without a bolt layout, only when none exists.
+                Connector = new FrameConnector
+                {
+                    Connection = this,
+                };
+            }
+           
+            if (ConnectionRule == null)
+            {
+                // Presets apply only to a new rule: a plate 100 wide, 200 high and 15 thick, inset
+                // 20, with bolt edge distance 55.
+                ConnectionRule = new ConnectionRule(this);
+                
+                ConnectionRule.ShearPlateWidth = 100;
+                ConnectionRule.ShearPlateHeight = 200;
+                ConnectionRule.ShearPlateInset = 20;
+                ConnectionRule.ShearPlateThickness = 15;
+                ConnectionRule.BoltEdgeDistance = 55;
+            }
+           
+
+        }
+
+        /// <summary>
+        /// Reports no FEM model info (null) for this joint.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return null;
+        }
+
+
+    }
+}

@@ -1,0 +1,214 @@
+namespace ZENTEZO.Structures.Connections.ColumnSplices
+{
+    /// <summary>
+    /// this is a type of connection 
+    /// </summary>
+    public class ColumnSplice1 : ColumnSpliceBase
+    {
+     
+        /// <summary>
+        /// Parts are not created here; they are sized and placed in SetPartsInner.
+        /// </summary>
+        public ColumnSplice1()
+        {
+        }
+
+        #region Plates
+
+        public ConnectionParts.SplicePlates.SplicePlate PlateTop { get; set; }
+        public ConnectionParts.SplicePlates.SplicePlate PlateBottom { get; set; }
+        public ConnectionParts.SplicePlates.SplicePlate PlateRight { get; set; }
+        public ConnectionParts.SplicePlates.SplicePlate PlateLeft { get; set; }
+        #endregion
+
+        #region Bolt
+
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltTop1 { get; set; }
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltTop2 { get; set; }
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltBottom1 { get; set; }
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltBottom2 { get; set; }
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltWeb1 { get; set; }
+        public Connectors.BoltConnectors.BoltFrameSplicePlate BoltWeb2 { get; set; }
+
+        #endregion
+
+        #region Cut
+
+        public ConnectionCuts.CutFrameFrameEnd Cut { get; set; }
+
+        #endregion
+
+
+        #region Public
+
+        /// <summary>
+        /// Sizes all plates and bolts from the column section. The value from the level length
+        /// becomes the thickness of every splice plate.
+        /// </summary>
+        public override void SetPartsInner()
+        {
+
+
+            double flanj1 = Column.Height;
+
+            double flanj2 = Column.Width;
+
+            double flanj3 = ParentModel.GetLengthByLevel(this.Level);
+
+            // Normalises the level length before it is used as the thickness of all four plates
+            // and in the side plate heights.
+            flanj3 = flanj3.ToPositiveNumberSetZeroOr20(0.02);
+
+
+            double web1 = ColumnTop.Height;
+            double web2 = ColumnBottom.Height;
+
+
+            var plateTop = this.PlateTop.SetPlate();
+            plateTop.Height.Value = web1;
+            plateTop.Thickness.Value = flanj3;
+            plateTop.Width.Value = flanj2;
+            plateTop.Plane = ConnectionDirection3D.SHORTTOLONG;
+            plateTop.PlatePositions.StartVertical = plateTop.PlatePositions.Start3D.Y = flanj1;
+            plateTop.AnchorNr = 0;
+
+
+            var plateBottom = this.PlateBottom.SetPlate();
+            plateBottom.Height.Value = web2;
+            plateBottom.Thickness.Value = flanj3;
+            plateBottom.Width.Value = flanj2;
+            plateBottom.Plane = ConnectionDirection3D.SHORTTOLONG;
+            plateBottom.PlatePositions.StartVertical = plateBottom.PlatePositions.Start3D.Y = 0;
+            plateBottom.AnchorNr = 0;
+
+
+            var plateRight = this.PlateRight.SetPlate();
+            // The right plate is taller than the section by one thickness at each end. For
+            // example, height 0.30 and thickness 0.02 give 0.34.
+            var h = flanj1 + 2 * flanj3;
+            plateRight.Height.Value = h;
+            plateRight.Thickness.Value = flanj3;
+            plateRight.Width.Value = flanj2;
+            plateRight.Plane = ConnectionDirection3D.SHORTTOSHORT;
+            plateRight.PlatePositions.StartHorizontal = plateRight.PlatePositions.Start3D.X = 0.02;
+            plateRight.PlatePositions.StartVertical = plateRight.PlatePositions.Start3D.Y = 0.02;
+            plateRight.AnchorNr = 0;
+
+
+            var plateLeft = this.PlateLeft.SetPlate();
+            // The left plate is shorter by one thickness at each end and starts one thickness up.
+            // For example, 0.30 and 0.02 give 0.26, starting at 0.02.
+            var w = flanj1 - 2 * flanj3;
+            plateLeft.Height.Value = w;
+            plateLeft.Thickness.Value = flanj3;
+            plateLeft.Width.Value = flanj2;
+            plateLeft.Plane = ConnectionDirection3D.SHORTTOSHORT;
+            plateLeft.PlatePositions.StartHorizontal = plateLeft.PlatePositions.Start3D.X = 0.02;
+            plateLeft.PlatePositions.StartVertical = plateLeft.PlatePositions.Start3D.Y = flanj3;
+            plateLeft.AnchorNr = 0;
+
+            // dublicate plates
+            var PlateTop2 = this.PlateTop.DublicatePlate(ColumnDirection.StartRight);
+            // The copies made toward StartRight are the second members of each pair. The web bolts
+            // below join PlateRight2 and PlateLeft2.
+            var PlateBottom2 = this.PlateBottom.DublicatePlate(ColumnDirection.StartRight);
+            var PlateRight2 = this.PlateRight.DublicatePlate(ColumnDirection.StartRight);
+            var PlateLeft2 = this.PlateLeft.DublicatePlate(ColumnDirection.StartRight);
+
+
+
+            #region Bolt
+
+
+
+            this.BoltTop1.Diameter = 0.016;
+            this.BoltTop1.IsNegative = false;
+
+            this.BoltTop1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
+            this.BoltTop1.Bolt_PositionsOnPlane.Column = 1;
+            this.BoltTop1.Bolt_PositionsOnPlane.Row = 2;
+            this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance = 0.04;
+            this.BoltTop1.Bolt_PositionsOnPlane.FirstColumnSeparation = 0.05;
+
+            this.BoltTop1.Translate_2 = ConnectionDirection3D.SHORTTOSHORT;
+            this.BoltTop1.Bolt_PositionsOnPlane.HorizontalRightEdge = 0.125;
+
+
+            // BoltTop2 takes every setting from BoltTop1. Set BoltTop1 first, or these copies pick
+            // up stale values.
+            this.BoltTop2.Diameter = this.BoltTop1.Diameter;
+            this.BoltTop2.IsNegative = this.BoltTop1.IsNegative;
+            this.BoltTop2.Bolt_PositionsOnPlane.Column = this.BoltTop1.Bolt_PositionsOnPlane.Column;
+            this.BoltTop2.Bolt_PositionsOnPlane.Row = this.BoltTop1.Bolt_PositionsOnPlane.Row;
+            this.BoltTop2.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
+
+            this.BoltTop2.Bolt_PositionsOnPlane.FirstColumnSeparation = this.BoltTop1.Bolt_PositionsOnPlane.FirstColumnSeparation;
+            // Mirrors the bolt edge distance across the width. For example, width 0.30 gives 0.30
+            // - 0.125 = 0.175.
+            this.BoltTop2.Bolt_PositionsOnPlane.HorizontalRightEdge = flanj2 -
+            this.BoltTop1.Bolt_PositionsOnPlane.HorizontalRightEdge;
+
+            this.BoltTop2.Translate_1 = this.BoltTop1.Translate_1;
+            this.BoltTop2.Translate_2 = this.BoltTop1.Translate_2;
+
+            // in inner it is copied
+            this.BoltBottom1 = this.BoltTop1.Clone();
+            this.BoltBottom1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
+            // Measures the bottom bolts from the opposite face. For example, height 0.30 gives
+            // 0.30 - 0.04 = 0.26.
+            this.BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
+            this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
+            this.BoltBottom2 = this.BoltTop2.Clone();
+            this.BoltBottom2.Translate_1 = BoltBottom1.Translate_1;
+            this.BoltBottom2.Bolt_PositionsOnPlane.VerticalTopDistance = BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance;
+
+            // The web bolts are smaller than the flange bolts, with three rows in one column. The
+            // left group uses the mirrored top distance, like the bottom flange bolts.
+            var tr1 = ConnectionDirection3D.SHORTTOLONG;
+            var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.PlateRight, PlateRight2, this.Column);
+            generatebolt1.Diameter = 0.014;
+            generatebolt1.IsNegative = false;
+            generatebolt1.Translate_1 = tr1;
+            generatebolt1.Bolt_PositionsOnPlane.Column = 1;
+            generatebolt1.Bolt_PositionsOnPlane.Row = 3;
+            generatebolt1.Bolt_PositionsOnPlane.FirstColumnStart = 0.05;
+            generatebolt1.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
+
+            var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.PlateLeft, PlateLeft2, this.Column);
+            generatebolt2.Diameter = generatebolt1.Diameter;
+            generatebolt2.IsNegative = generatebolt1.IsNegative;
+            generatebolt2.Translate_1 = tr1;
+            generatebolt2.Bolt_PositionsOnPlane.Column = 1;
+            generatebolt2.Bolt_PositionsOnPlane.Row = generatebolt1.Bolt_PositionsOnPlane.Row;
+            generatebolt2.Bolt_PositionsOnPlane.FirstColumnStart = 0.05;
+            generatebolt2.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
+            this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
+
+            // Adds a bolt count and diameter line to each plate's report.
+            BoltTop1.Plate.AddReportParagraph($"{Bolt.Count} diameter {this.BoltTop1.Diameter.ToInt()} MM ");
+            BoltWeb1.Plate.AddReportParagraph($"{Bolt.Count} diameter {generatebolt1.Diameter.ToInt()} MM ");
+
+            #endregion
+
+
+            #region Cut
+            // Cuts ColumnTop against Column. Priority 1 sets its order among other cuts.
+            this.Cut = new ConnectionCuts.CutFrameFrameEnd(this.ColumnTop, this.Column);
+            this.Cut.Proritize = 1;
+            #endregion
+
+        }
+
+        /// <summary>
+        /// Left empty because every dimension comes from the column in SetPartsInner.
+        /// </summary>
+        public override void SetDefaults()
+        {
+
+        }
+
+        #endregion
+
+    }
+
+}

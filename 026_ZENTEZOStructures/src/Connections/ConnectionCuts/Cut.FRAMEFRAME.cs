@@ -1,0 +1,122 @@
+using ZENTEZO.Structures.Connections.ConnectionElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Models;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Cutting;
+using ZENTEZO.Graphics.Drawing.Entities;
+using Point = ZENTEZO.Graphics.Vector3d;
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    public partial class CutFrameFrameEnd : Cut
+    {
+        public Frame Frame1 { [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+        public Frame Frame2 { [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+        /// <summary>
+        /// The cut type given to the constructor, stored with the two frames.
+        /// </summary>
+        public FrameFrameCutType CutType {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }    
+        public AlingCenterType CenterAlingType{
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set; 
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CutFrameFrameEnd() : base()
+        {
+            
+        }
+        /// <summary>
+        /// ofset defaults to 0, so the trim lies directly on the other frame unless a value is
+        /// passed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CutFrameFrameEnd(Frame frame1, Frame frame2, FrameFrameCutType type, float ofset = 0) : base()
+        {
+           
+        }
+        public float Ofset
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get ;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set ;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float getofset()
+        {        
+                // Returns Ofset unchanged. Reading the offset through this one place keeps all
+                // uses of it consistent.
+                return this.Ofset;       
+        }
+    
+        /// <summary>
+        /// Has no default, so it can be null until it is assigned.
+        /// </summary>
+        public PartPlate[] OfsetPlates {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+    }
+    public partial class CutFrameFrameEnd //methods
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void CreateInner()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void UpdateInner()
+        {
+           
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cut_centerline()
+        {
+            // With AlingCenterType.None there is no centre-line trim, so the method exits early.
+            if (CenterAlingType == AlingCenterType.None) return;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cutframe_to_other(Frame main, Frame sub)
+        {
+            
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cutframe_to_other_subplaneray(Frame main, Frame sub)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override ConnectionElement CreateCopy()
+        {
+            // The copy is null, and callers have to handle that.
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Entity[] CreateCutEntities()
+        {
+            // Returns null rather than an empty array.
+            return null;
+        }
+    }
+
+}

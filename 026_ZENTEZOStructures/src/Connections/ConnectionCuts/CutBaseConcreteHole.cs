@@ -1,0 +1,124 @@
+using ZENTEZO.DocumentObjects.MatchingProperties;
+using ZENTEZO.Structures.StructureElements.Bars;
+using ZENTEZO.Structures.Results;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
+using ZENTEZO.Report;
+using ZENTEZO.Numerics;
+using ZENTEZO.Geometries;
+using ZENTEZO.Algorithms;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.DocumentObjects.Cloning;
+using ZENTEZO.Structures.UI.DialogsAndWindows;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Position;
+using ZENTEZO.AnchorBolts.Robot;
+using ZENTEZO.SolidL.Preview;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    /// <summary>
+    /// Hole cut in the concrete under a base plate. Its outline and normal come from the plate.
+    /// </summary>
+    public class CutBaseConcreteHole : CutSolid
+    {
+        #region Constructors
+
+        internal CutBaseConcreteHole()
+        {
+
+        }
+
+        /// <summary>
+        /// The plate is only stored here. Its plane is read when solid info is built.
+        /// </summary>
+        public CutBaseConcreteHole(PartPlate baseplate)
+        {
+            BasePlate = baseplate;
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The hole is linked to no connected element.
+        /// </summary>
+        internal override void AddCutToConnectedElements()
+        {
+          
+        }
+
+        #endregion
+
+        #region Properties
+
+        public PartPlate BasePlate { get; set; }
+
+        #endregion
+        #region OverridedMethods
+
+        protected override void CreateInner()
+        {
+        }
+
+        public float OfsetX { get; set; }
+        public float OfsetY { get; set; }
+        public float D { get; set; }
+
+        /// <summary>
+        /// The copy keeps the same base plate object. Apart from the base values, only the plate is
+        /// passed on.
+        /// </summary>
+        public override ConnectionElement CreateCopy()
+        {
+            CutBaseConcreteHole connection = new CutBaseConcreteHole(this.BasePlate);
+            base.CopyBaseValuesToCopyParts(connection);
+            return connection;
+        }
+
+        /// <summary>
+        /// The outline points and the normal come from the base plate plane. The depth is twice D
+        /// plus 5; for example, D = 20 gives 45.
+        /// </summary>
+        private void GetSolidInfo(out Vector3d[] pointspol, out Vector3d normal, out double boy)
+        {
+            pointspol = BasePlate.PartPlane.GetPolyline(-1, true).Points.ToArray();
+
+            normal = BasePlate.PartPlane.Plane.Value.Normal;
+
+            boy = D * 2 + 5;
+        }
+
+        /// <summary>
+        /// Returns null rather than an empty array.
+        /// </summary>
+        public override Solid[] GetCutSolid(ModelSolidOption option)
+        {
+            return null;
+        }
+
+        public override SolidCutShape GetSolidCutShape()
+        {
+
+            Entity[] plane1 = CreateCutEntities();
+
+            SolidCutShape shape = new SolidCutShape(SolidL.CutType.IntersectionConsider);
+            foreach (Entity item1 in plane1)
+            {
+                if (item1 is IGraphicsBody body)
+                {
+                    shape.AddPolygonSurface(body.SolidPolySurface);
+                }
+
+            }
+
+            return shape;
+        }
+        #endregion
+    }
+}

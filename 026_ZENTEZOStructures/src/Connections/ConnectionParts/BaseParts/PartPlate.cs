@@ -1,0 +1,752 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Linq;
+	using System.Numerics;
+	using Microsoft.Win32;
+	using ZENTEZO.Connections.Defaults;
+	using ZENTEZO.Connections.Defaults.ZENTEZO.Connections;
+	using ZENTEZO.FE;
+	using ZENTEZO.FE.Console;
+	using ZENTEZO.Graphics;
+	using ZENTEZO.Graphics.Drawing;
+	using ZENTEZO.Graphics.Drawing.Entities;
+	using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+	using ZENTEZO.Graphics.Drawing.Shapes;
+	using ZENTEZO.Numerics;
+	using ZENTEZO.Numerics.ConvexHull;
+	using ZENTEZO.Numerics.Polygon;
+	using ZENTEZO.SolidL;
+	using ZENTEZO.SolidL.SolidBuilding;
+	using ZENTEZO.SolidL.SolidBuilding.PrimitiveSolidBuilders;
+	using ZENTEZO.Structures.Connections;
+	using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+	using ZENTEZO.Structures.CopyOperations;
+	using ZENTEZO.Structures.Materials;
+	using ZENTEZO.Structures.Models;
+	using ZENTEZO.Structures.Namings;
+	using ZENTEZO.Structures.Namings.ApplicationIssues;
+	using ZENTEZO.Structures.Solvers.BitPolygon;
+	using ZENTEZO.Structures.Solvers.Collision;
+	using ZENTEZO.Structures.StructureElements.Frames;
+	using ZENTEZO.Structures.Namings;
+	using ZENTEZO.Structures.Connections.ConnectionParts;
+	using ZENTEZO.Structures.StructureElements.Supports;
+	using SectionDesigner.SectionRegions;
+	using SectionDesigner.Sections;
+	using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
+	using static ZENTEZO.Structures.Connections.ConnectionElement;
+	using ZENTEZO.Structures.Connections.ConnectionParts;
+
+	public abstract partial class PartPlate : Part, IContainModel, IMoveObject
+	{
+		public PartPlate()
+		{
+		}
+		public override string GetObjectStringInfo(bool issimple)
+		{
+			if (issimple)
+			{
+				return ToString();
+			}
+			return FullName;
+		}
+		public Frame CreateFrameFromPlate(Vector3d axis1)
+		{
+			return null;
+		}
+		/// <summary>
+		/// Picks the direction to use in the plate plane. A is |cos| between Normal and dir, and b
+		/// = 1 - a is tested against the minimum angle in radians. For example, dir equal to Normal
+		/// gives a = 1 and b = 0, so TopDirection is returned.
+		/// </summary>
+		public Vector3d GetParellelPlateDirection(Vector3d dir)
+		{
+			var a = Math.Abs(Vector3d.Dot(Normal, dir));
+			var b = 1 - a;
+			if (b <= this.GetMinimumAngle().Radians)
+			{
+				return TopDirection;
+			}
+			else
+			{
+				return dir;
+			}
+		}
+
+
+		/// <summary>
+		/// 0 , 0 merkezli 3 boyutlu tahtadaki noktayı 2 boyutlu plakanın çizimi için gerekli noktalara çevirir.
+		/// </summary>
+		public Vector2d ConvertPoint_3d_to_2d(Vector3d point)
+		{
+			// Projects onto MainDirection and TopDirection and drops any component along Normal.
+			// No origin is subtracted. With unit, perpendicular axes, 2*Main + 3*Top + 5*Normal
+			// maps to (2, 3).
+			var weight0 = Vector3d.Dot(point, MainDirection);
+			var weight1 = Vector3d.Dot(point, TopDirection);
+			return new Vector2d(weight0, weight1);
+		}
+		/// <summary>
+		/// 0 , 0 merkezli 3 boyutlu tahtadaki noktaları 2 boyutlu plakanın çizimi için gerekli noktalara çevirir.
+		/// </summary>
+		public Vector2d[] ConvertPoint_3d_to_2d(Vector3d[] point)
+		{
+			Vector2d[] dparr = new Vector2d[point.Length];
+			for (int i = 0; i < point.Length; i++)
+			{
+				dparr[i] = ConvertPoint_3d_to_2d(point[i]);
+			}
+			return dparr;
+		}
+		/// <summary>
+		/// 2 boyutlu plakanın çizimi için gerekli noktaları 0,0 noktalı 3 boyutlu plakanın noktalarına çevirir.
+		/// </summary>
+		public Vector3d ConvertPoint_2d_to_3d(Vector2d point)
+		{
+			// Inverse of the 3d-to-2d projection only for points lying in the plate plane. A
+			// normal offset lost there is not restored.
+			var val = point.X * MainDirection + TopDirection * point.Y;
+			return val;
+		}
+
+		/// <summary>
+		/// 2 boyutlu plakanın çizimi için gerekli noktaları 0,0 noktalı 3 boyutlu plakanın noktalarına çevirir.
+		/// </summary>
+		public Vector3d[] ConvertPoint_2d_to_3d(Vector2d[] points)
+		{
+			Vector3d[] dparr = new Vector3d[points.Length];
+			for (int i = 0; i < points.Length; i++)
+			{
+				dparr[i] = ConvertPoint_2d_to_3d(points[i]);
+			}
+			return dparr;
+		}
+
+		/// <summary>
+		/// Local direction coordinate point.
+		/// </summary>
+		public Vector2d ConvertPoint_3d_to_2d_normal(Vector3d point)
+		{
+			var dot = Vector3d.Dot(point, MainDirection);
+			var dot2 = Vector3d.Dot(point, TopDirection);
+			return new Vector2d(dot, dot2);
+		}
+		public Vector3d ConvertPoint_2d_to_3d_normal(Vector2d point)
+		{
+			return point.X * MainDirection + point.Y * TopDirection;
+		}
+		public RegionEdgeBase[] GetEdges()
+		{
+			// Returns null, not an empty array, when no profile exists. Callers must check for
+			// null.
+			if (_plateprofile == null)
+			{
+				return null;
+			}
+			return _plateprofile.Edges.ToArray();
+		}
+		/// <summary>
+		/// Unlike the other overloads, this replaces _plateprofile with the new section object.
+		/// Holders of the previous profile instance keep the old outline.
+		/// </summary>
+		public void SetPlatePoints(RegionEdgeBase[] edges, CornerInfoNew[] cornerinfos)
+		{
+			var section = new ZENTEZO.Structures.StructureElements.Frames.FrameCutSection();
+			var contour = new Countour(edges);
+			section.Contour = contour;
+			contour.Update();
+			// A null cornerinfos keeps the section's own corner infos.
+			if (cornerinfos != null)
+			{
+				section.CornerInfos = cornerinfos;
+			}
+			if (_plateprofile == null)
+			{
+				_plateprofile = new FrameCutSection();
+			}
+			_plateprofile = section;
+			// Size and name are refreshed after every outline change so they match the new
+			// profile. All SetPlatePoints overloads end this way.
+			UpdateMaterialSize();
+			NameingUpdate();
+		}
+		public Vector2d[] PlatePoints
+		{
+			get
+			{
+				if (_plateprofile == null)
+				{
+					return null;
+				}
+				// One point per edge, the start of each edge, so the closing vertex is not
+				// repeated.
+				return _plateprofile.Edges.Select(t => t.EdgePoints[0].Point).ToArray();
+			}
+		}
+		public void SetPlatePoints(params CornerInfo[] infos)
+		{
+			var section = new ZENTEZO.Structures.StructureElements.Frames.FrameCutSection();
+			section.SetPoints(this, infos);
+			if (_plateprofile == null)
+			{
+				_plateprofile = new FrameCutSection();
+			}
+			// Copies into the existing profile instance, so references to it see the new outline.
+			_plateprofile.SetFromOtherSection(section);
+			UpdateMaterialSize();
+			NameingUpdate();
+		}
+		void IMoveObject.Move(ZENTEZO.Structures.CopyOperations.CopyData data)
+		{
+			// Acts only when the Move flag is set. A move saver, if present, records the move, and
+			// Position is then left unchanged here.
+			Vector3d _movevector = data.GetMoveVector(this);
+			if (data.Mode.HasFlag(MoveMode.Move))
+			{
+				if (data.ObjectMovesaver != null)
+				{
+					data.ObjectMovesaver.SetBasicMove(this, _movevector);
+				}
+				else
+				{
+					Position += _movevector;
+				}
+			}
+		}
+		public void SetPlatePoints(params Vector2d[] points)
+		{
+			var section = new ZENTEZO.Structures.StructureElements.Frames.FrameCutSection();
+			section.SetPoints(points);
+			if (_plateprofile == null)
+			{
+				_plateprofile = new FrameCutSection();
+			}
+			_plateprofile.SetFromOtherSection(section);
+			UpdateMaterialSize();
+			NameingUpdate();
+		}
+		/// <summary>
+		/// Returns the corner vertices without arc interpolation points. With no profile this falls
+		/// back to PlatePoints and so returns null.
+		/// </summary>
+		public Vector2d[] GetNotChamferedPoints()
+		{
+			if (_plateprofile == null)
+			{
+				return PlatePoints;
+			}
+			// When any edge is an arc, the contour is read as CountourArc. The first point is
+			// kept, plus the point following each CenterNorms index.
+			if (_plateprofile.Edges.Any(t => t.IsArc == true))
+			{
+				var sectcontour = _plateprofile.Contour as CountourArc;
+				List<Vector2d> points = new List<Vector2d>();
+				if (sectcontour.Points.Length > 0)
+				{
+					points.Add(sectcontour.Points[0]);
+				}
+				foreach (var item in sectcontour.CenterNorms)
+				{
+					points.Add(sectcontour.Points[item + 1]);
+				}
+				return points.ToArray();
+			}
+			else
+			{
+				var sectcontour = _plateprofile.Contour;
+				return sectcontour.Points.ToArray();
+			}
+		}
+		public void CalculatePlateMainDirection(out Vector3d v1, out Vector3d v2, out Vector3d normal)
+		{
+			v1 = MainDirection;
+			v2 = TopDirection;
+			normal = Normal;
+		}
+		public void CalculateSize(out float v1length, out float v2length)
+		{
+			var stifplnpoints = GetNotChamferedPoints().ToArray();
+			// Largest extent of the outline measured along each plate axis.
+			v1length = PolygonHelpers.CalculateMaxSizeofPolygon(stifplnpoints, MainDirection);
+			v2length = PolygonHelpers.CalculateMaxSizeofPolygon(stifplnpoints, TopDirection);
+		}
+		public float Thickness
+		{
+			get
+			{
+				if (_plateprofile == null)
+				{
+					return 0;
+				}
+				// Thickness is the spread of the contour points along Normal, and is 0 without a
+				// profile. Points at normal offsets -5 and +5 give 10.
+				var points = _plateprofile.Contour.Points;
+				var resultmin = float.MaxValue;
+				var resultmax = float.MinValue;
+				foreach (var item in points)
+				{
+					var weight = Vector3d.Dot(Normal, item);
+					resultmax = Math.Max(weight, resultmax);
+					resultmin = Math.Min(resultmin, weight);
+				}
+				var dist = resultmax - resultmin;
+				return dist;
+			}
+			set
+			{
+				if (_plateprofile == null)
+				{
+					return;
+				}
+				// Without a profile the setter does nothing. The outline is offset along the
+				// normal by the full value both ways and by half one way. GetArc builds the new
+				// contour from those three.
+				var points = GetNotChamferedPoints();
+				var stifplnpointstemp3 = new Countour(points);
+				var stifplnpointstemp = stifplnpointstemp3.ExpandFromNormal(value, true);
+				var stifplnpointstemp2 = stifplnpointstemp3.ExpandFromNormal(value, false);
+				var stifplnpointstemp4 = stifplnpointstemp3.ExpandFromNormal(value / 2, true);
+				_plateprofile.Contour = CountourArc.GetArc(stifplnpointstemp, stifplnpointstemp2, stifplnpointstemp4);
+
+				UpdateMaterialSize();
+				NameingUpdate();
+
+
+			}
+		}
+		public override double GetSurfaceArea()
+		{
+			return 0;
+		}
+		public override double GetWeight()
+		{
+			return 0;
+		}
+		public FrameSteelMaterial PlateMaterial
+		{
+			get
+			{
+				return _platematerial as FrameSteelMaterial;
+			}
+			set
+			{
+				_platematerial = value;
+			}
+		}
+		public Vector3d MidPlanePosition
+		{
+			get
+			{
+				// Halfway between the top and bottom plane points. Top at 10 and bottom at 0 along
+				// Normal gives 5.
+				return (TopPlane.P + BottomPlane.P) / 2;
+			}
+		}
+		/// <summary>
+		/// Plakanın kütle merkezi her zaman ortalanma özelliğine sahiptir.
+		/// </summary>
+		[Browsable(false)]
+		virtual public Vector3d MassCenter
+		{
+			get
+			{
+				// Plain average of the corner vertices, not an area centroid. An empty outline
+				// falls back to MidPlanePosition.
+				var points = GetNotChamferedPoints();
+				if (points.Length == 0)
+				{
+					return MidPlanePosition;
+				}
+				return points.Sum(t => t) / points.Length.db();
+			}
+		}
+		public Vector3d GetContourNormal()
+		{
+			if (_plateprofile == null)
+			{
+				return Normal;
+			}
+			return _plateprofile.Contour.GetNormal(this);
+		}
+		/// <summary>
+		/// The direction of the normal of the edge, calculated according to the direction of
+		/// the plate, accepts points in the 3d plane,
+		/// </summary>
+		public Vector3d GetEdgeNormal(int edgestartindex, Vector3d? contournormal = null)
+		{
+			var points = GetNotChamferedPoints();
+			var p1 = points[edgestartindex];
+			var indx = points.NextIndex(edgestartindex);
+			var p2 = points[indx];
+			var normal = contournormal ?? GetContourNormal();
+			var tempdir = p2 - p1;
+			return normal ^ (tempdir);
+		}
+		public Vector3d GetNotChamferedEdgeNormal(int edgestartindex)
+		{
+			Vector3d p1, p2, normal;
+			FindEdge(edgestartindex, out p1, out p2, out normal, true);
+
+			return normal;
+		}
+		/// <summary>
+		/// Merkezi orta noktaya kurar. Kayma yapmaz.
+		/// </summary>
+		public void FindEdge(int index, out Vector3d p1, out Vector3d p2, out Vector3d normal, bool ileri)
+		{
+			var points = GetNotChamferedPoints();
+			p1 = points[index];
+			var indx = points.NextIndex(index);
+			p2 = points[indx];
+			var temppp = ileri ? indx : index;
+			if (_plateprofile.Contour is CountourArc)
+			{
+				var rre = _plateprofile.Contour as CountourArc;
+				for (int i = 0; i < rre.CenterNorms.Length; i++)
+				{
+					var item = rre.CenterNorms[i];
+					if (item + 1 == temppp || item == temppp)
+					{
+						var temp1 = rre.Rs[i];
+						var tempnormalcenter = temp1.Point + Normal;
+						p1 = temp1.Point;
+						p2 = temp1.Point1;
+						normal = tempnormalcenter;
+						return;
+					}
+				}
+			}
+			normal = ileri ? GetEdgeNormal(index) : GetEdgeNormal(indx);
+		}
+		public void FindEdge(int index, Vector3d dir, out Vector3d p1, out Vector3d p2, out Vector3d normal)
+		{
+			FindEdge(index, out p1, out p2, out normal, true);
+			// Flips the normal to face dir. A dir perpendicular to the normal leaves the sign
+			// unchanged.
+			if (Vector3d.Dot(normal, dir) < 0)
+			{
+				normal = -normal;
+			}
+		}
+
+
+		/// <summary>
+		/// Orta Plaka.
+		/// </summary>
+		[Browsable(false)]
+		public PlaneD MidPlane
+		{
+			get
+			{
+				return new PlaneD(MidPlanePosition, Normal);
+			}
+		}
+		public PlaneD TopPlane
+		{
+			get
+			{
+				return new PlaneD(Centeredposition, Normal);
+			}
+		}
+		[Browsable(false)]
+		public PlaneD BottomPlane
+		{
+			get
+			{
+				return new PlaneD(Bottomposition, Normal);
+			}
+		}
+		public override void CreateEntity()
+		{
+
+			List<Vector2d> areas;
+			// Without points nothing is built, and the previous Entity is kept.
+			if (this.PlatePoints == null) return;
+			// The label is set only once, so later size changes do not update it.
+			if (_drawingentity == null)
+			{
+				_drawingentity = NamingConstant.Plate + ", " + this.Size;
+			}
+			var countour = _plateprofile.Contour.GetContourMainDir(this);
+			var usedpoints = countour.Usedpoints;
+			_platedrawingpoints2d = countour.Points2d;
+			_plateanglelines2d = countour.Lines2d;
+			areas = _platedrawingpoints2d.ToList();
+			var edgeindexlist = new List<int>();
+			// Adds neighbour index pairs (k, k+1), each twice, wrapping by edge count. Four points
+			// give 0,1,0,1,1,2,1,2,2,3,2,3.
+			for (int i = 0; i < areas.Count * 2 - 2; i++)
+			{
+				edgeindexlist.Add(i / 2);
+				edgeindexlist.Add((i / 2 + 1) % (_plateprofile.Edges.Count));
+			}
+			var temppoi3d = usedpoints.ToList();
+			temppoi3d.Reverse();
+			var holepoints = new List<List<Vector2d>>();
+
+
+			var tmp = new SurfaceEntity(temppoi3d.ToArray(), ConvertPoint_2d_to_3d_normal(new Vector2d(1, 0)), edgeindexlist.Counts(t => t % 2 == 0), edgeindexlist.Counts(t => t % 2 == 1), holepoints);
+			tmp.AddEdgeAngleColor(areas.ToArray(), _plateanglelines2d.ToArray());
+			
+			// One movable sphere per plate vertex, drawn on the surface.
+			foreach (var item in PlatePoints)
+			{
+				var m = new MovableSphereEntity(this, item.ConvertPoint_2d_to_3d(this), Vector3d.Forward, MovableSphereMoveModes.General, ActionAfterUsage.JustDraw, PrimitiveExtensions.BaseMatter.ToColor());
+				tmp.Entities.Add(m);
+			}
+			tmp.HighlightingLines.Add(new LineEntity(Color.Gold.ToColor(), this._plateprofile.Contour.GetContourMainDir(this).Points));
+			Entity = tmp;
+		}
+		public override SurfaceEntity[] CreateIndivudualEntity()
+		{
+
+
+
+			var thickness = Thickness;
+			var casematerial = Case.PlatformMaterial;
+			// Chord plates take the chord material colour. All other plates take the platform
+			// material colour.
+			if (this is PartChord)
+			{
+				casematerial = Case.ChordMaterial;
+			}
+			var materialcolor = casematerial.Color.ToColor();
+			var surfaceentities = new SurfaceEntity[2] { new SurfaceEntity(this, "Plate upper" + thickness), new SurfaceEntity(this, "Plate under" + thickness) };
+			foreach (var item in surfaceentities)
+			{
+				item.PolygonMode = Solvers.Patterns.OpenTkHelper.PolygonMode.Fill;
+				item.SurfaceColor = materialcolor;
+				item.Entities.Add(new TextEntity3d(this, FullName.Replace(" ", "\n")));
+
+				if (Position != null)
+				{
+					item.AddEntity(this.GetMassCenterPointEntity());
+				}
+				// 40% of the material alpha, for example 255 gives 102. Both visibility branches
+				// below then set alpha to 50.
+				item.SurfaceColor.a = (byte)((4 * materialcolor.a) / 10);
+
+			}
+			if (KWrapper.Visibility(this))
+			{
+				surfaceentities[0].SurfaceColor.a = 50;
+				surfaceentities[1].SurfaceColor.a = 50;
+			}
+			else
+			{
+				surfaceentities[0].SurfaceColor.a = 50;
+				surfaceentities[1].SurfaceColor.a = 50;
+			}
+			return surfaceentities;
+		}
+		protected Solid[] GetSolidCut()
+		{
+			var solids = GetSolid(DrawingSolidOption.DrawEntire);
+			return solids;
+		}
+		public void SplitLineforPlatePolygon(Vector3d points1, Vector3d points2, out Vector2d[] bas, out Vector2d[] son)
+		{
+			var sonpoint = ConvertPoint_3d_to_2d(points1);
+			var sonpoint2 = ConvertPoint_3d_to_2d(points2);
+			List<Vector2d> bas2 = new List<Vector2d>();
+			List<Vector2d> son2 = new List<Vector2d>();
+			var result = Polygon2d.SplitPolygonbyLine(StructuralMath.ConvertToLine2d(PlatePoints), new Line2d(sonpoint, sonpoint2), bas2, son2, KWrapper.Get2dPlane(MainDirection, TopDirection));
+			bas = bas2.ToArray();
+			son = son2.ToArray();
+		}
+
+		protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
+		{
+			assingautoparentobject = true;
+			var solids = new List<Solid>();
+			var plap = GetNotChamferedPoints();
+			// An empty outline yields no solids.
+			if (plap == null || plap.Length==0) return solids.ToArray();
+			var midpoint = default(Vector3f);
+			// Faces sit half a thickness either side of the vertex average along Normal.
+			var point2 = (Vector3d)plap.Sum(t => t) / plap.Length;
+			midpoint = (Vector3f)point2;
+			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null)); 
+			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			var point3d = GetCircle(7);
+			// Uses every second point of GetCircle(7), scaled by 0.15, as cylinder centres around
+			// MassCenter. The cylinders are twice the thickness long and start one thickness
+			// below, so they pass through the plate.
+			var tessarr = point3d.Take(point3d.Length-1).Where((t, x) => x % 2 == 0)
+			    .Select(t => ConvertPoint_2d_to_3d(t) * .15f).Select(t => Solid.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+			    .ToArray();
+			solids.AddRange(tessarr);
+
+			foreach (var item in solids)
+			{
+				if (item.EdgeCount == 0) continue;
+				item.Attribute.WireWidthPixel = Entityattribbute.Screenssolidwidthpixel;
+				item.Attribute.WireColor = Entityattribbute.Screenwiresolidcolor;
+			}
+			// Every solid with edges ends with Tag4 equal to the vertex count. Four vertices give
+			// 4.
+			for (int i = 0; i < GetNotChamferedPoints().Length; i++)
+			{
+				foreach (var item2 in solids)
+				{
+					if (item2.EdgeCount == 0) continue;
+					item2.Tag4 = i + 1;
+				}
+			}
+			return solids.As<Solid[]>().ToArray();
+		}
+		protected Solid[] GetTechDrawingSolidplateInner(DrawingSolidOption option, out bool assingautoparentobject)
+		{
+			assingautoparentobject = true;
+			var solids = new List<Solid>();
+			var platenotchamferedpoints = GetNotChamferedPoints();
+			var midpoint = default(Vector3f);
+			if (option.HasFlag(DrawingSolidOption.DrawEntire))
+			{
+				// The midpoint is shifted half a thickness from the mid plane along the unit
+				// normal.
+				midpoint = (Vector3f)(((Vector3d)Normal).Unitize() * Thickness / 2 + MidPlanePosition);
+
+
+				solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+				solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+
+
+			}
+			if (option.HasFlag(DrawingSolidOption.BoltEntire))
+			{
+				var point3d = GetCircle(7);
+				var tessarr = point3d.Take(point3d.Length).Where((t, x) => x % 2 == 0)
+					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => Solid.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+					.ToArray();
+				solids.AddRange(tessarr);
+			}
+
+			solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+			solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			foreach (var item in solids)
+			{
+				if (item.EdgeCount == 0) continue;
+				item.Attribute.WireWidthPixel = Entityattribbute.Screenssolidwidthpixel;
+				item.Attribute.WireColor = Entityattribbute.Screenwiresolidcolor;
+			}
+			for (int i = 0; i < GetNotChamferedPoints().Length; i++)
+			{
+				foreach (var item2 in solids)
+				{
+					if (item2.EdgeCount == 0) continue;
+					item2.Tag4 = i + 1;
+				}
+			}
+			return solids.As<Solid[]>().ToArray();
+		}
+		protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
+		{
+			assingautoparentobject = true;
+			var solids = new List<SolidBrep>();
+			var platenotchamferedpoints = GetNotChamferedPoints();
+			// The upper face uses -Normal and the lower face uses Normal. Each face is offset half
+			// a thickness along its own normal.
+			var plateuppernormal = -Normal;
+			var platelowernormal = Normal;
+			var midpoint = default(Vector3f);
+			var plateuppernormalf = (Vector3f)plateuppernormal;
+			var platelowernormalf = (Vector3f)platelowernormal;
+			if (option.HasFlag(DrawingSolidOption.DrawEntire))
+			{
+				midpoint = (Vector3f)(((Vector3d)Normal).Unitize() * Thickness / 2 + MidPlanePosition);
+			
+				solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
+				solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
+
+			
+			}
+			if (option.HasFlag(DrawingSolidOption.BoltEntire))
+			{
+				var point3d = GetCircle(7);
+				var tessarr = point3d.Take(point3d.Length).Where((t, x) => x % 2 == 0)
+					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => SolidBrep.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+					.ToArray();
+				solids.AddRange(tessarr);
+			}
+
+			solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
+			solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
+			// Every solid with edges ends with Tag equal to the vertex count.
+			for (int i = 0; i < GetNotChamferedPoints().Length; i++)
+			{
+				foreach (var item2 in solids)
+				{
+					if (item2.Edges.Length == 0) continue;
+					item2.Tag = i + 1;
+				}
+			}
+			return solids.ToArray();
+		}
+		public Model GetModel()
+		{
+			var plateprofile = PlatePoints;
+			// No model is built when there are no points.
+			if (plateprofile == null || plateprofile.Length == 0) return null;
+			var model = Solid.CreateFromPlanePoints(PlatePoints, this.PlateMaterial, MidPlanePosition + Normal * Thickness / 2, Normal, null, null, null);
+			return new Model(model);
+		}
+		public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
+		{
+			// Modes below Size compare position within 0.5 and thickness within MinimumTolerance.
+			// Other must be a PartPlate.
+			if (mode < ShapeCongruentOption.Size)
+			{
+				if (!this.PartPosition.PointsInside(other.PartPosition, 0.5f)) return false;
+				if (!this.Thickness.EqualsWithTolerance(other.As<PartPlate>().Thickness, MinimumTolerance)) return false;
+			}
+			if (mode == ShapeCongruentOption.Perimeter)
+			{
+				// Perimeter matches only when this outline equals the other's points negated, in
+				// the same order.
+				if (!this.PlatePoints.SequenceEqual(other.As<PartPlate>().PlatePoints.Select(t => -t))) return false;
+			}
+			return true;
+		}
+		public override bool IsSame(ConnectionElement other, CopyData copydata)
+		{
+			if (other is PartPlate)
+			{
+				// Any plate whose position lies within 0.5 counts as the same. Shape is not
+				// compared.
+				if (!this.Position.PointsInside(other.Position, 0.5f)) return false;
+				return true;
+			}
+			return false;
+		}
+		protected Vector3d GetMoveOfset()
+		{
+			// The stored 2d move offset is expressed in plate axes.
+			return ConvertPoint_2d_to_3d(((IMoveObject)this).MoveInfo.Moveoffset);
+		}
+		MoveInfo IMoveObject.MoveInfo { get; }
+		/// <summary>
+		///  Gets the parent object, in some elements the parent of the move vector is not in this object.
+		///  Example in chord buttons.
+		/// </summary>
+		object IMoveObject.GetParentUpdateObject()
+		{
+			return this;
+		}
+		MoveMode IMoveObject.Mode { get; } = MoveMode.Normal;
+
+		public override Vector3f GetNamingPosition()
+		{
+			// Needs a profile. Names are placed at the average of the main-direction contour
+			// points.
+			var platedrawingpoints2d = this._plateprofile.Contour.GetContourMainDir(this).Points;
+			var midpoint = platedrawingpoints2d.Sum(t => t) / platedrawingpoints2d.Length;
+			return (Vector3f)ConvertPoint_2d_to_3d(midpoint);
+		}
+	}
+}

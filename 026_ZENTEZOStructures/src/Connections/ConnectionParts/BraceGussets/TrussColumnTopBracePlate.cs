@@ -1,0 +1,60 @@
+using ZENTEZO.Geometries;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltParts;
+using ZENTEZO.Structures.Fabrication;
+using ZENTEZO.Structures.StructureElements;
+using System.Linq;
+using ZENTEZO.Data;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
+{
+    /// <summary>
+    /// Brace gusset at a truss column top, tied to a TrussBottomPlate end plate.
+    /// </summary>
+    public class TrussColumnTopBracePlate : BraceGusset
+    {
+        internal TrussColumnTopBracePlate() : base() { }
+
+        public TrussColumnTopBracePlate(Frame chord, Frame[] subframes, TrussBottomPlate plate) : base()
+        {
+
+        }
+
+        /// <summary>
+        /// Returns the end plate's own dependants followed by the end plate itself, so it is listed
+        /// after the elements it depends on. EndPlate must be set first, or the call throws.
+        /// </summary>
+        internal override ConnectionElement[] GetDependedElements()
+        {
+            var d = this.EndPlate.GetDependedElements().ToList();
+            d.Add(this.EndPlate);
+            return d.ToArray();
+        }
+
+        public TrussBottomPlate EndPlate { get; set; }
+
+
+
+        /// <summary>
+        /// Default end offset of the frame is 8.
+        /// </summary>
+        public float FrameEndOfset { get; set; } = 8.0f;
+
+
+        protected override void CreatePlatePoints()
+        {
+
+        }
+
+        public override ConnectionElement CreateCopy()
+        {
+            TrussColumnTopBracePlate newsec = new TrussColumnTopBracePlate();
+            newsec.CopyFrom(this);
+            return newsec;
+        }
+
+    }
+}

@@ -1,0 +1,157 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.AutoSider;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltGroups;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltRows;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltsAndHoles;
+using ZENTEZO.Structures.Connections.ConnectionParts.WeldsAndStrength;
+using ZENTEZO.Structures.Interfaces.Connections.BoltGroups;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Linq;
+using ZENTEZO.Structures.Interfaces.Steel;
+using ZENTEZO.FiniteElements;
+using System.ComponentModel;
+using OpenTK.Graphics.OpenGL;
+using ZENTEZO.Structures.Connections.ConnectionParts.Welding;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
+{
+    //وصله اتصال شعاعی المان
+    public class PartPlateFrameEndRadial : PartPlate, IEndPlate
+    {
+        protected Vector3d Position
+        {
+            get;set;
+        }
+
+        public PartPlateFrameEndRadial() : base()
+        {
+            this.DirAngle = 3.14f / 2;
+            this.Dir = new Vector3d(0, 0, -1);
+            this.Position = new Vector3d();
+            IsCap = true;
+        }
+
+        public PartPlateFrameEndRadial(Frame frame, bool IsstartNode)
+        {
+            this.IsStartNode = IsstartNode;
+            this.DirAngle = 3.14f / 2;
+            this.Dir = frame.dir.Normalized();
+
+            this.EndPlateFrame = frame;
+            IsCap = true;
+        }
+
+        #region structureelement
+        public bool StartNode
+        {
+            get;set;
+        }
+        public Frame EndPlateFrame
+        {
+            get;set;
+        }
+
+        /// <summary>
+        /// EdgeDir frame must not be null here, or reading GlobalParent throws
+        /// NullReferenceException. ParentPlate may enter the array as null.
+        /// </summary>
+        internal override StructureElement[] GetUsedStructureElements()
+        {
+            StructureElement[] re = new StructureElement[3];
+            re[0] = this.ParentPlate;
+            re[1] = this.EndPlateFrame;
+            re[2] = this.EndPlateFrame.GlobalParent;
+            return re;
+        }
+        #endregion
+
+        #region Copy
+        /// <summary>
+        /// Every subclass must override this; calling it here always throws.
+        /// </summary>
+        public override ConnectionElement CreateCopy()
+        {
+            throw new Exception("use inherited classes");
+        }
+        #endregion
+
+        #region getmesh
+        /// <summary>
+        /// SetupPlate must run before Update so the mesh is built from current points.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            SetupPlate();
+            Update();
+        }
+
+        protected override void UpdateInner() 
+        {
+            SetupPlate();
+        }
+
+        #endregion
+
+        #region members
+        public float NormalOfset
+        {
+            get;set;
+        }
+        #endregion
+
+        protected override Vector3d BaseMidPlanePosition
+        {
+            get { return Position; }
+        }
+
+        #region AutoSizer
+        [Browsable(false)]
+        public override Vector3d MassCenter
+        {
+            get {
+                // The bolt mass center lies NormalOfset along Dir from the plate position.
+                return Position + Dir * NormalOfset;
+            }
+        }
+
+        public float R
+        {
+            get;set;
+        }
+
+        /// <summary>
+        /// بیشینه فاصله مرکز پیچ های این صفحه تا گوشه آن
+        /// </summary>
+        public float Rreal { 
+            get {
+                // Rows must hold at least one row, or Max throws. The result is never below -1.
+                float maxrreal = -1;
+                {
+                    var maxdis = this.Rows.Max(n => n.BoundingRadious);
+                    maxrreal = Math.Max(maxrreal, maxdis);
+                }
+
+                return maxrreal;
+            }
+        }
+
+        public float CalculateRealR()
+        {
+            return Rreal;
+        }
+        #endregion
+
+        #region points
+        /// <summary>
+        /// Empty here, so this class builds no points; subclasses place them.
+        /// </summary>
+        protected virtual void SetupPlate() 
+        {
+
+        }
+        #endregion
+    }
+}

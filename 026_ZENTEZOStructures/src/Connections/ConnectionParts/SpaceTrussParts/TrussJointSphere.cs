@@ -1,0 +1,190 @@
+using Newtonsoft.Json;
+using ZENTEZO.FaceAnalysis;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Guids;
+using ZENTEZO.LinearAlgebra;
+using ZENTEZO.Logs;
+using ZENTEZO.Logs.Connections;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Base;
+using ZENTEZO.SolidL.GraphMesher;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Features.Geometrys.PlateCutterGeometrys;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.References;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Nodes;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
+{
+    /// <summary>
+    /// Uzay kafes projeleri için tasarlanmış uns bağlantı elemanı
+    /// pabucu geometrisi gok olarak bağlatılıyor. elemanin bu elemana oturacağı varsayılıyor geometri o şekilde düzenleniyor
+    /// </summary>
+    public class TrussJointSphere : Part
+    {
+        internal TrussJointSphere()
+        {
+        }
+
+        /// <summary>
+        /// Half chord length where a line through the centre, shifted cutd along Y, meets the
+        /// sphere. Example: D = 10 and shifted distance from origin 3 gives sqrt(25 - 9) = 4.
+        /// </summary>
+        public double Calcultedistanceforcutd( double cutd)
+        {
+            var center = Center;
+
+            var centerline = center + Vector3d.YAxis * cutd;
+
+            // Distance is measured from the world origin, not from the sphere centre.
+            var centerxpoint = centerline.DistanceTo(Vector3d.Origin);
+
+            var r  = D / 2;
+
+            var x = Math.Pow(r, 2) - Math.Pow(centerxpoint, 2);
+
+            // Abs keeps Sqrt from returning NaN when the point lies outside the sphere; the result
+            // is then the overshoot length rather than a chord.
+            return Math.Sqrt(Math.Abs(x));
+
+        }
+
+        public TrussJointSphere(Frame[] beams)
+        {
+        }
+
+
+        public Vector3d Center
+        {
+            get
+            {
+                // All top outline points of the attached parts feed the fit; with no parts the
+                // list is empty.
+                IEnumerable<P3d> targetpts = from x in UsingParts
+                                             from y in x.Top.PolyLine().Points
+                                             select y;
+                
+                Arc3dTool a2 = new Arc3dTool(targetpts.ToList());
+                
+                // The node centre is the centre of the arc fitted through those points, so it
+                // moves with the parts.
+                return a2.Center;        
+            }
+        }
+
+
+        public float D { get;set; }
+
+
+        protected override void CreateInner()
+        {
+
+        }
+
+        protected override void UpdateInner()
+        {
+
+            setup();
+        }
+
+
+        void setup()
+        {
+            // D becomes the mean Z of the part faces. Average throws when there are no faces.
+            D = UsingPartsFaces.Average(_ => _.Z);
+        }
+
+
+        public PlaneD[] GetCuts()
+        {
+
+            return null;
+        }
+
+
+
+        protected override ZENTEZO.SolidL.SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
+        {
+            assingautoparentobject = true;
+
+
+
+
+            return null;
+        }
+
+        protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
+        {
+
+            assingautoparentobject = true;
+
+
+            return null;
+        }
+
+        public override void CreateEntity()
+        {
+        }
+
+        public override SurfaceEntity[] CreateIndivudualEntity()
+        {
+            // The out flag is discarded; only the solids are used for graphics.
+            SolidBrep[] brp = GetBrepSolidInner(DrawingSolidOption.brep, out _);
+
+
+
+            List<SurfaceEntity> entts = new List<SurfaceEntity>();
+            // A null brep gives an empty array, never null.
+            if (brp == null)
+                return entts.ToArray();
+
+            foreach (var solid in brp)
+            {
+
+                var func = solid.GetSolids();
+
+                foreach (var item in func)
+                {
+
+                    Face[] faces = item.GetFaces();
+
+                    // Each sub-solid is drawn with its own matrix, so faces stay in place.
+                    ZENTEZO.SolidL.GraphMesher.TechnicalDrawResult res = ZENTEZO.SolidL.GraphMesher.TechnicalDrawResult.GetDrawing(faces, item.Matrix);
+
+                    List<SurfaceEntity> parts = res.Graphics.ToList();
+
+                    foreach (SurfaceEntity entityy in parts)
+                    {
+                        if (entityy is LoopHatchEntity hh)
+                        {
+                            hh.Color = Framework.clr;
+                            // The id joins the part key with the face name so that hatches from
+                            // one part stay unique.
+                            hh.Id = this.KeyGuid.ToString() + " facename: " + hh.id;
+                        }
+
+                        if (entityy is Surface3dEntity hf)
+                        {
+                            hf.Color = Framework.clr;
+                            hf.ParentId = this.KeyGuid;
+                        }
+                    }
+
+                    // Every graphic gets the same name after colouring.
+                    parts.ForEach(part => part.Name = "brep graphics");
+
+                    entts.AddRange(parts.ToArray());
+                }
+
+
+            }
+            return entts.ToArray();
+        }
+    }
+}

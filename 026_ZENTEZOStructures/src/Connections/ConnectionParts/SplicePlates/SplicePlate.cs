@@ -1,0 +1,230 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using ZENTEZO.Defaults;
+using ZENTEZO.FEMesher;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Guids;
+using ZENTEZO.LinearAlgebra;
+using ZENTEZO.Logs;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.GraphMesher;
+using ZENTEZO.SolidL.GraphMesher.GraphElements.Faces;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.ItemBase;
+using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Features.Geometrys.PlateCutterGeometrys;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.References;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Nodes;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
+{
+    /// <summary>
+    /// Plate that joins two beams. Most members here return fixed defaults, so only the stored
+    /// properties carry data.
+    /// </summary>
+    public class SplicePlate : PartPlate, IRectanglePlate
+    {
+        internal SplicePlate()
+        {
+        }
+
+        /// <summary>
+        /// The arguments are not stored; frame1, frame2 and Dock stay unset after this constructor.
+        /// </summary>
+        public SplicePlate(Frame frame1, Frame frame2, EkPlatePosition position)
+        {
+
+        }
+
+        /// <summary>
+        /// Birleşme yapan iki profilde
+        /// </summary>
+        public Frame frame1 { get; internal set; }
+        public Frame frame2 { get; internal set; }
+
+        public EkPlatePosition Dock { get; set; }
+
+        internal Vector3d position { get; set; }
+
+
+        protected override void CreateInner()
+        {
+        }
+
+        protected override void UpdateInner()
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets a top mode of plate
+        /// </summary>
+        /// <value>
+        /// The p 1 mode.
+        /// </value>
+        public EndPartOfsetMode TopOfsetMode { get; set; }
+
+        /// <summary>
+        /// Gets or sets a bottom mode of plate
+        /// </summary>
+        /// <value>
+        /// The p 2 mode.
+        /// </value>
+        public EndPartOfsetMode BottomOfsetMode { get; set; }
+
+        /// <summary>
+        /// A
+        /// </summary>
+        public float B { get; set; }
+
+        /// <summary>
+        /// H
+        /// </summary>
+        public float BBottom
+        {
+            get
+            {
+                // The plate has one width, so the bottom width always equals B.
+                return B;
+            }
+        }
+
+        /// <summary>
+        /// H
+        /// </summary>
+        public float BTop
+        {
+            get
+            {
+                // Same single width as BBottom; changing B changes both.
+                return B;
+            }
+        }
+
+
+
+        public float BTopOfset { get; set; }
+        public float BBottomOfset { get; set; }
+
+
+
+        /// <summary>
+        /// Both offset flags start true on every new plate.
+        /// </summary>
+        public bool IsTopOfsetFix { get; set; } = true;
+        public bool IsBottomOfsetFix { get; set; } = true;
+
+        /// <summary>
+        /// B1
+        /// </summary>
+        public float HRight { get; set; }
+
+        /// <summary>
+        /// B2
+        /// </summary>
+        public float HLeft { get; set; }
+
+        public float HLeftAndRight { get; set; }
+
+        public float H
+        {
+            get
+            {
+                // H always reads 0 here; the heights are kept in HRight, HLeft and HLeftAndRight
+                // instead.
+                return 0;
+            }
+        }
+
+
+        private void kur() { }
+
+
+
+        /// <summary>
+        /// It is the center of the first bolt that will determine the bolt lines.
+        /// </summary>
+        protected override Vector3d BaseMidPlanePosition
+        {
+            get
+            {
+                // The bolt lines are laid out from this point, so moving it shifts every bolt.
+                return headerpartmidplanepoint;
+            }
+        }
+
+
+
+        #region IRectanglePlate
+        /// <summary>
+        /// The explicit interface members all return 0, so code that sees the plate only as
+        /// IRectanglePlate gets zero sizes.
+        /// </summary>
+        float IRectanglePlate.Bleft
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+
+
+        float IRectanglePlate.BRight
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+        float IRectanglePlate.HTop
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+        float IRectanglePlate.HBottom
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+        float IRectanglePlate.H
+        {
+            get
+            {
+                return default(float);
+            }
+        }
+
+        float IRectanglePlate.B
+        {
+            get
+            {
+                return default;
+            }
+        }
+        #endregion
+
+        protected override void SetAutoSize(BoltPartAutoSizerInfo info)
+        {
+
+        }
+
+        public override ConnectionElement CreateCopy()
+        {
+            // Returns null, so a caller that copies this part must handle a null copy.
+            return default;
+        }
+    }
+
+}

@@ -1,0 +1,85 @@
+using ZENTEZO.ConnectionWeldShapeSymbol;
+using ZENTEZO.Converters;
+using ZENTEZO.Exports.AutoReporters;
+using ZENTEZO.Exports.AutoReporters.CommonTraits;
+using ZENTEZO.Graphics;
+using ZENTEZO.Internal;
+using ZENTEZO.PropertyGridExtentions;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Connections.Bolts;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
+using ZENTEZO.Structures.Namings;
+using UnitConversionLib;
+using TALNOROStructure_v3.Utilities.ExtensionMethods;
+
+namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+/// <summary>
+/// Abstract base for anchor bolts. It holds an anchor shape, and subclasses build the bolt set
+/// through createwbolts.
+/// </summary>
+public abstract class AnchorBolt : BoltAnchorBase
+{
+    /// <summary>
+    /// Backing store for Shape. It is private, so derived patterns reach it only through the
+    /// property.
+    /// </summary>
+    private AnchorShapeBase shape;
+
+    protected abstract void createwbolts();
+
+    public AnchorBolt()
+    {
+    }
+
+    public override string GetObjectStringInfo(bool issimple)
+    {
+        return null;
+    }
+
+    public override DetailBase CreateSampleConnection(out bool showelement, out bool addpart)
+    {
+        showelement = false;
+        addpart = false;
+        return null;
+    }
+
+    public override float CutDiameter
+    {
+        get { return 0; }
+    }
+
+    protected override bool? CalculateContitionalVisibleinner()
+    {
+        return null;
+    }
+
+    public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
+    {
+        return true;
+    }
+
+    public AnchorShapeBase Shape
+    {
+        get { return null; }
+        set { }
+    }
+
+    protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
+    {
+        // The out flag is assigned on this path because C# requires it before any return.
+        assingautoparentobject = false;
+        return null;
+    }
+
+    public override void CreateEntity()
+    {
+    }
+
+    /// <summary>
+    /// Returns the base ConnectionElement type, so a caller needing AnchorBolt has to cast.
+    /// </summary>
+    public override ConnectionElement CreateCopy()
+    {
+        return null;
+    }
+}

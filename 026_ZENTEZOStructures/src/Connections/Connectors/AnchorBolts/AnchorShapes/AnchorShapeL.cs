@@ -1,0 +1,35 @@
+using static ZENTEZO.BoltConnection.AnchorBolt;
+
+
+using static ZENTEZO.Structures.AnchorBolt;
+using ZENTEZO.Analysis;
+using System.Security.AccessControl;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
+
+namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
+{
+    public class AnchorShapeL : AnchorShapeBase
+    {
+        public AnchorShapeL() : base()
+        {
+
+        }
+
+        /// <summary>
+        /// Only the type is compared, so a and b never make two L shapes differ.
+        /// </summary>
+        public override bool IsEqual(AnchorShapeBase other)
+        {
+            if (this.GetType() != other.GetType())
+            {
+                return false;
+            }
+            return true;
+        }
+        public float a
+        { get; set; }
+
+        public float b
+        { get; set; }
+    }
+}

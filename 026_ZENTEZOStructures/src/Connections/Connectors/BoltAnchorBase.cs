@@ -1,0 +1,169 @@
+using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis;
+using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis.BasicCalculations.BasePlateCalculations;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Controller;
+using ZENTEZO.Structures.Execptions;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.StructureElements.Frames.Columns;
+using ZENTEZO.Structures.StructureElements.Superstructures.Slaps;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Substructure.Supports;
+using ZENTEZO.Structures.UndoRedo;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Connections.Bolts;
+using ZENTEZO.Structures.Connections.Connectors.Bolts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+
+using ZENTEZO.UnitConversionLib.Converters;
+using ZENTEZO.UnitConversionLib.ForceUnits;
+using ZENTEZO.UnitConversionLib.LengthUnit;
+using ZENTEZO.UnitConversionLib.UnitConvertares;
+using CoreApi.FunctionSystem;
+using System.Xaml.Schema;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Graphics.Shapes;
+using ZENTEZO.Structures.Connections.Connectors.Bolts.Patterns;
+using ZENTEZO.Structures.Connections.ConnectionParts.Holes;
+
+namespace ZENTEZO.Structures.Connections.Connectors
+{
+    /// <summary>
+    /// Base for anchor bolts. Connection slots: 0 Position, 1 Plane1, 2 Plane2. Tag 0 holds the
+    /// bolt material.
+    /// </summary>
+    public abstract class BoltAnchorBase : Connectors.Connector
+    {
+        bool m_IsExtentBoltLength = true;
+
+        /// <summary>
+        /// Undo and redo restore the position through SetPositionInner, not through the Position
+        /// setter.
+        /// </summary>
+        internal static readonly UndoRedoProperty<BoltAnchorBase> PositionProperty = UndoRedoManager.Register<Vector3d, BoltAnchorBase>(nameof(Position), (element) => element.Position, (element, newvalue) => element.SetPositionInner(newvalue), (element, newvalue) => element.SetPositionInner(newvalue));
+        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane1Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane1),(element) => element.Plane1, (element, newvalue) => element.Plane1 = (PlaneD)newvalue,(element, newvalue) => element.Plane1 = (PlaneD)newvalue);
+        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane2Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane2), (element) => element.Plane2, (element, newvalue) => element.Plane2 = (PlaneD)newvalue, (element, newvalue) => element.Plane2 = (PlaneD)newvalue);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BoltAnchorBase()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual UndoRedoAction GetUndoRedoAction()
+        {
+            // One undo step captures position and both planes together.
+            return UndoRedoAction.Create(this, PositionProperty, Plane1Property, Plane2Property);
+        }
+
+        public Vector3d Position
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return (Vector3d)this.m_STARConnections[0]; }
+            // Every assignment goes through the undo manager; the registered setter stores the
+            // value.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { UndoRedoManager.ApplyProperty(this, PositionProperty, value); }
+        }
+
+        public PlaneD Plane1
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return (PlaneD)this.m_STARConnections[1]; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { UndoRedoManager.ApplyProperty(this, Plane1Property, value); }
+        }
+        public PlaneD Plane2
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return (PlaneD)this.m_STARConnections[2]; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { UndoRedoManager.ApplyProperty(this, Plane2Property,  value); }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Vector3d CalculateNormal()
+        {
+            // Direction of the line where the two planes meet. Example: normals X and Y give Z.
+            // Parallel planes give a zero vector.
+            return Toolkit.CrossProduct(this.Plane1.Normal, this.Plane2.Normal);
+        }
+        public bool IsExtentBoltLength
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.m_IsExtentBoltLength; }
+            // The old value is recorded before it is overwritten, so undo can restore it.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { UndoRedoManager.ApplyPropertyAction(this, nameof(IsExtentBoltLength),this.m_IsExtentBoltLength,  value); this.m_IsExtentBoltLength = value; }
+        }
+   
+        public Vector3d Dir1 { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.Plane1.Normal; } }
+        public Vector3d Dir2 { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.Plane2.Normal; } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Vector3d[] Calculate3dBoltPositions()
+        {
+        return null;
+        }
+        
+        public BoltMaterial BoltMaterial
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (BoltMaterial)this.m_Tags[0];
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.m_Tags[0] = value;
+            }
+        }
+        /// <summary>
+        /// Derived anchors override these defaults: zero bolts, no positions, zero cut diameter.
+        /// </summary>
+        public virtual int N
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return 0; }
+        }
+        [Browsable(false)]
+        public virtual Vector2f[] BoltsPositions
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return null; }
+
+        }
+        public virtual float CutDiameter
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return 0; }
+
+        }
+        /// <summary>
+        /// Empty hooks for derived anchors to override.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void CreateBoltHoles()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void SetPartAutoSize()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void UnLoadInner()
+        {
+            base.UnLoadInner();
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using ZENTEZO.Extentions;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Gui.FeaterEdits;
+using ZENTEZO.Structures.Connections.Bolts;
+using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Structures.Connections.DetailConnections;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.UtilityClasses;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures.IFCs;
+using ZENTEZO.Structures.UndoRedo;
+
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    public abstract class BoltConnector : BoltAnchorBase
+    {
+        public BoltConnector()
+        {
+            BoltType = BoltType.A325;
+            NutWasherOption = BoltNutWasherOption.BNW;
+            BoltSize = "M16";
+            BoltAssembly = BoltAssembly.Standart;
+            Length = 55;
+            HoleOfset = 2;
+#if (STAAD)
+            CreateEntity();
+#endif
+        }
+
+        #region ReportCode
+        public override string GetObjectStringInfo(bool issimple)
+        {
+            return null;
+        }
+
+        public override DetailBase CreateSampleConnection(out bool showelement, out bool addpart)
+        {
+            showelement = false;
+            addpart = false;
+            return null;
+        }
+        #endregion
+
+        #region Propertes
+        public bool IsRoundBoltDistance { get; set; } = true;
+
+        #region CalculateContitionalVisibleinner
+        protected override bool? CalculateContitionalVisibleinner()
+        {
+            return null;
+        }
+        #endregion
+
+
+        public BoltType BoltType
+        {
+            get { return this.boltBoundData.BoltType; }
+            set { this.boltBoundData.BoltType = value; }
+        }
+
+
+        public string BoltSize
+        {
+            get { return this.boltBoundData.Size; }
+            set { this.boltBoundData.Size = value; }
+        }
+        public bool IsChangeBoltDirection { get; set; } = true;
+        #endregion
+        #region ListedMethods
+
+        protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
+        {
+            assingautoparentobject = false;
+            if (option.HasFlag(DrawingSolidOption.Solids))
+                return new[] { new SolidBrep(Bolt.GetDisplaySolid(false, true)), new SolidBrep(Nut1.GetDisplaySolid(false, true)), new SolidBrep(WasherBolt.GetDisplaySolid(false, true)), new SolidBrep(WasherNut1.GetDisplaySolid(false, true)) };
+            return null;
+        }
+        protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)
+        {
+            assingautoparentobject = false;
+            if (drawoption == DrawingSolidOption.TechDrawing)
+                return new[] { new Cylinder(new Vector3d(0, 0, 0), 0.1, 10, 4.5) };
+            return null;
+        }
+        #endregion
+        #region Methods
+        public Vector3d CalculateBoltGroupCenter()
+        {
+            int n = BoltsPositions.Length;
+            return new Vector3d(BoltsPositions.Select(k => k.x).Sum(k => k) / n, BoltsPositions.Select(k => k.y).Sum(k => k) / n, 0);
+        }
+        #endregion
+
+        #region Objects
+
+        public Bolt Bolt { get { return null; } }
+        public Nut Nut1 { get { return null; } }
+        public Nut Nut2 { get { return null; } }
+        public WasherBase WasherBolt { get { return null; } }
+        public WasherBase WasherNut1 { get { return null; } }
+        public WasherBase WasherNut2 { get { return null; } }
+        #endregion
+        #region props
+        public override float CutDiameter => Bolt.CutDiameter;
+
+
+        public float Get_e1min()
+        {
+            double d0 = Bolt.CutDiameter;
+            double emin = Math.Max(1.2, 1.5 * d0);
+            return (float)emin;
+        }
+        public float Get_e2min()
+        {
+            double d0 = Bolt.CutDiameter;
+            double emin = Math.Max(1.2, 1.5 * d0);
+            return (float)emin;
+        }
+
+        public float Get_pmax()
+        {
+            return 10;
+        }
+
+        public float Get_pmin()
+        {
+            double pmin = Math.Max(2.5 * Bolt.CutDiameter, 40);
+            return (float)pmin;
+        }
+
+        public bool IntersectShearPlaneThreadtedPartion => true;
+
+        public float HoleOfset { get; set; }
+        public BoltNutWasherOption NutWasherOption { get; set; }
+
+        public float GetMinThickness()
+        {
+
+            var miktar = 0.5;
+            if (NutWasherOption == BoltNutWasherOption.NNW)
+                miktar = 1.5;
+            else if (NutWasherOption == BoltNutWasherOption.NNWW)
+                miktar = 2.5;
+            return (float)(this.boltBoundData.Bolt.BoltShank - Bolt.BoltGridth * miktar);
+        }
+
+
+        [Category("BoltConnectorGenel")]
+        public virtual BoltAssembly BoltAssembly { get; set; }
+        public float Length
+        {
+            get { return this.boltBoundData.Length; }
+            set { this.boltBoundData.Length = value; }
+        }
+
+
+        #endregion
+        #region Lb
+        public float GetLb()
+        {
+            float delta = 0;
+            if (NutWasherOption == BoltNutWasherOption.NNW)
+                delta = WasherNut1.Thickness;
+            else if (NutWasherOption == BoltNutWasherOption.NNWW)
+                delta = WasherBolt.Thickness + WasherNut1.Thickness;
+            else
+                delta = 0;
+
+            return (float)(delta + Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness);
+
+        }
+        #endregion
+
+        public SurfaceEntity CreateBoltEntity()
+        {
+            var e = new SurfaceEntity();
+            return e;
+        }
+        #region Featurelarin Methodları
+        public override void CreateEntity()
+        {
+            Entity = CreateBoltEntity();
+        }
+
+        protected void CalculateBoltlength()
+        {
+        }
+        #endregion
+        public override ConnectionElement CreateCopy()
+        {
+            return null;
+        }
+    }
+}

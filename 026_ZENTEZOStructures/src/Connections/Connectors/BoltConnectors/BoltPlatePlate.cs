@@ -1,0 +1,61 @@
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    using System.Collections.Generic;
+    using ZENTEZO.Structures.Connections.ConnectionParts;
+    using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+    using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+
+    public class BoltPlatePlate : BoltLinear
+    {
+        public BoltPlatePlate()
+        {
+        }
+
+        public BoltPlatePlate(params PartPlate[] plates)
+        {
+            Plates = plates;
+        }
+
+        /// <summary>
+        /// Only the first two plates are reported, however many were passed.
+        /// </summary>
+        public override Part[] ConnectedPart =>
+            new Part[2]
+            {
+                Plates.itemexist(0) ? Plates[0] : null,
+                Plates.itemexist(1) ? Plates[1] : null
+            };
+
+        /// <summary>
+        /// No frames take part, so this is null rather than an empty array.
+        /// </summary>
+        public override StructureElements.StructureElement[] ConnectedStructureElement => null;
+
+        public PartPlate[] Plates { get; set; } = new PartPlate[2];
+
+        protected override void createwbolts()
+        {
+            var lst = new List<BoltLinear>();
+
+            for (var i = 0; i < Plates.Length; i++)
+            {
+                if (Plates[i] != null)
+                {
+                    Plates[i].SetBasePoint();
+                    lst.AddRange(Plates[i].AttachedBolts);
+                    // Each plate's list is emptied after its bolts are taken, so a later run finds
+                    // none there.
+                    Plates[i].AttachedBolts.Clear();
+                }
+            }
+
+            AllBolts = lst;
+        }
+
+        public override ConnectionElement CreateCopy()
+        {
+            // The copy shares the Plates array with this instance.
+            return new BoltPlatePlate(Plates);
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
+using System.Collections.Generic;
+using System.Xaml;
+
+using ZENTEZO.SolidL;
+using SCon = ZENTEZO.SolidL.SolidConverter;
+using ZENTEZOMath;
+using SectionDesigner.SectionRegions;
+using SDCMD = SectionDesigner.Core.SectionCommands.AlignSectionsCmd;
+
+using ZENTEZO.Structures.Models;
+
+namespace ZENTEZO.Structures.Connections.Connectors.Welds
+{
+    public class WeldPart
+    {
+        /// <summary>
+        /// These backing fields are not read by the a1 and a2 properties below.
+        /// </summary>
+        internal float a1Value;
+        internal float a2Value;
+
+        /// <summary>
+        /// Starts as an empty list, so callers can add to it without a null check.
+        /// </summary>
+        public List<WeldThicknessInfo> thickinfos = new List<WeldThicknessInfo>();
+        public WeldConnectionSurface WeldSurface;
+        public WeldPartCreateType WeldCreateType;
+
+
+        public WeldPart(Weld parentweld,WeldConnectionSurface weldsurface, RegionEdgeBase parentedge)
+        {
+        }
+
+        /// <summary>
+        /// Reports true for any part passed in.
+        /// </summary>
+        public bool IsContains(WeldPart otherpart)
+        {
+            return true;
+        }
+        /// <summary>
+        /// Reads always give zero, and values set here are not kept.
+        /// </summary>
+        public float a1
+        {
+            get
+            {
+                return 0;
+            }
+            set
+            {
+            }
+        }
+        public float a2
+        {
+            get
+            {
+                return 0;
+            }
+            set
+            {
+            }
+        }
+        public float W1
+        {
+            get
+            {
+                return 0;
+            }
+        }
+        public float W2
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        private void SetAutoWeldType()
+        {
+
+        }
+
+        public void controlautoweldandthickness()
+        {
+
+        }
+
+        /// <summary>
+        /// Gives an empty array, never null, so callers can loop over it directly.
+        /// </summary>
+        public Entity[] CreateWeldCornerEntitiy(bool istexture, bool V3Invert, EntitiyTexture2d textture)
+        {
+            return new Entity[] { };
+        }
+
+
+        /// <summary>
+        /// Returns null, so callers must check the result before use.
+        /// </summary>
+        public Solid[] CreateSolid(Weld parentweld, bool V3Invert)
+        {
+
+            return null;
+
+        }
+    }
+}

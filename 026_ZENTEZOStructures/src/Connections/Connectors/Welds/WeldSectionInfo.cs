@@ -1,0 +1,78 @@
+using ZENTEZO.Graphics;
+using ZENTEZOMath;
+
+namespace ZENTEZO.Structures.Connections.Connectors.Welds
+{
+    public class WeldSectionInfo
+    {
+        WeldSectionInfoEdge[] bound1Edges;
+        WeldSectionInfoEdge[] bound2Edges;
+     
+        public WeldSectionInfo(WeldSectionInfoEdge[] bound1, WeldSectionInfoEdge[] bound2)
+        {
+
+        }
+        private void createbox()
+        {
+          
+        }
+
+        /// <summary>
+        /// Reads always give null, and values set here are not kept in bound1Edges.
+        /// </summary>
+        public WeldSectionInfoEdge[] Bound1
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Reads always give null, and values set here are not kept in bound2Edges.
+        /// </summary>
+        public WeldSectionInfoEdge[] Bound2
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Each read gives a new default plane, and a plane set here is not kept.
+        /// </summary>
+        public PlaneD SectionPlane
+        {
+            get
+            {
+                return new PlaneD();
+            }
+            set
+            {
+                
+            }
+        }
+    }
+
+    public class WeldSectionInfoEdge
+    {
+        public float t;
+        public WeldSectionInfoEdge(Vector3d p1, Vector3d p2, Vector3d dirout, float thickness)
+        {
+            
+        }
+    }
+    public class EdgeSegment
+    {
+        public float t;
+        public EdgeSegment(Vector3d p1, Vector3d p2, Vector3d dirctionout, float thisckness)
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,258 @@
+using STA.Geometries;
+using STA.Geometries.Extentions;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.Cranes
+{
+	/// <summary>
+	/// Derives from Connection directly rather than from ConnectionCraneBase, so it keeps its own
+	/// single CraneBeam instead of CraneBeam1 and CraneBeam2.
+	/// </summary>
+	public class ConnectionCrane : Connection
+	{
+
+		public ConnectionCrane()
+		{
+		}
+
+
+		public override string ConnectionType
+		{
+			// Reports "CRANE2" while ConnectionCraneDouble reports "CRANE". ConnectionCrane2 does
+			// not override this and inherits the base value instead.
+			get { return "CRANE2"; }
+		}
+
+		public override void CreateSampleConnection()
+		{
+		}
+
+		public BoltFrameFrame Bolt1 { get; set; }
+		public BoltPlatePlate Bolt { get; set; }
+
+		public override void SetPartsInner()
+		{
+		}
+
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			return null;
+		}
+
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+
+		public SteelColumn Column { get; set; }
+		public SteelBeam BaseBeam { get; set; }
+		public SteelBeam CraneBeam { get; set; }
+
+		public void CreateConnection(SteelColumn steelcolumn, SteelBeam basebeam,
+			SteelBeam beam)
+		{
+
+		}
+
+		public override void SetDefaults()
+		{
+		}
+
+		protected override void SetConstraint(ConctraintFeedBack feedback)
+		{
+
+		}
+
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			return null;
+		}
+	}
+
+	/// <summary>
+	/// Carries two BoltFrameFrame sets plus one BoltPlatePlate, as ConnectionCrane2 does.
+	/// ConnectionCrane1 has a single BoltFrameFrame.
+	/// </summary>
+	public class ConnectionCraneDouble : ConnectionCraneBase
+	{
+		public ConnectionCraneDouble()
+		{
+		}
+
+
+		public override string ConnectionType
+		{
+			get { return "CRANE"; }
+		}
+
+		public override void CreateSampleConnection()
+		{
+		}
+
+		public BoltFrameFrame Bolt1 { get; set; }
+		public BoltFrameFrame Bolt2 { get; set; }
+		public BoltPlatePlate Bolt { get; set; }
+
+		public override void SetPartsInner()
+		{
+		}
+
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			return null;
+		}
+
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+		public override void SetDefaults()
+		{
+		}
+
+		protected override void SetConstraint(ConctraintFeedBack feedback)
+		{
+
+		}
+
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			return null;
+		}
+	}
+
+	/// <summary>
+	/// Holds the members shared by crane seats: an optional column, a base beam, and one or two
+	/// crane beams.
+	/// </summary>
+	public abstract class ConnectionCraneBase : Connection
+	{
+		public ConnectionCraneBase()
+		{
+
+		}
+
+
+
+		public SteelColumn Column { get; set; }
+		public SteelBeam BaseBeam { get; set; }
+		public SteelBeam CraneBeam1 { get; set; }
+		public SteelBeam CraneBeam2 { get; set; }
+
+		/// <summary>
+		/// The overloads cover four layouts: with or without a column, and with one or two crane
+		/// beams.
+		/// </summary>
+		public void CreateConnection(SteelColumn column, SteelBeam basebeam, SteelBeam beam1,
+			SteelBeam beam2)
+		{
+		}
+
+		public void CreateConnection(SteelBeam basebeam, SteelBeam beam1,
+			SteelBeam beam2)
+		{
+		}
+
+		public void CreateConnection(SteelColumn column, SteelBeam basebeam, SteelBeam beam1)
+		{
+		}
+
+		public void CreateConnection(SteelBeam basebeam, SteelBeam beam1)
+		{
+		}
+
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// ConnectionCrane1 and ConnectionCrane2 do not override this, so they report this base
+		/// value.
+		/// </summary>
+		public override string ConnectionType
+		{
+			get { return null; }
+		}
+	}
+
+	public class ConnectionCrane1 : ConnectionCraneBase
+	{
+		public ConnectionCrane1()
+		{
+		}
+
+		public override void CreateSampleConnection()
+		{
+		}
+
+		public BoltFrameFrame Bolt { get; set; }
+
+		public override void SetPartsInner()
+		{
+		}
+
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			return null;
+		}
+
+		public override void SetDefaults()
+		{
+		}
+
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			return null;
+		}
+	}
+
+	public class ConnectionCrane2 : ConnectionCraneBase
+	{
+		public ConnectionCrane2()
+		{
+		}
+
+		public override void CreateSampleConnection()
+		{
+		}
+
+		public BoltFrameFrame Bolt1 { get; set; }
+		public BoltFrameFrame Bolt2 { get; set; }
+
+		public BoltPlatePlate Bolt { get; set; }
+
+		public override void SetPartsInner()
+		{
+		}
+
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			return null;
+		}
+
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+		public override void SetDefaults()
+		{
+		}
+
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			return null;
+		}
+	}
+}

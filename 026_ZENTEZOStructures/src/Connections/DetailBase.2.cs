@@ -1,0 +1,1161 @@
+using Drawing.Entities;
+using ZENTEZO.Data;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Analysis;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.History;
+using ZENTEZO.Structures.Sectionals.SectionalCalculations;
+using System.Collections.Concurrent;
+using ZENTEZO.Structures.Connections.CompoundConnectionImplements;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+using ZENTEZO.Structures.StructureElements.Plates;
+using ZENTEZO.Structures.StructureElements.Hollows;
+using ZENTEZO.Structures.Hesaps;
+using ZENTEZO.Structures.ErrorDefinition;
+using ZENTEZO.Structures.CapacityLoadPuncher;
+using ZENTEZO.Structures.UndoRedo;
+using ZENTEZO.General;
+using ZENTEZO.SolidL.SolidPrimitives;
+using ZENTEZO.Structures.Connections.Compound;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+using ZENTEZO.Structures.Showing;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.DesingCodes.DesignAISC360;
+using ZENTEZO.Structures.Sectionals;
+using ZENTEZO.Structures.Details;
+using System.Runtime.ExceptionServices;
+using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
+using ZENTEZO.Graphics.ObjectAngle;
+using ZENTEZO.SolidL;
+using ZENTEZO.Models;
+using ZENTEZO.Structures.Hesaps.CapacityCalculators;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.StructureElements.Connections;
+ 
+using ZENTEZO.Structures.CapacityLoadPuncher.Culture;
+using ZENTEZO.Structures.Joints.Buttons;
+using System.Data.Common;
+using ZENTEZO.Graphics.Frames;
+using System.IO.Compression;
+
+namespace ZENTEZO.Structures.Connections
+{
+    /// <summary>
+    /// Bütün bağlantıların türetildiği temel sınıftır. Tüm bağlantılar method specification de verilen methodların her ikisi de implemente edilerek oluşturulmuştur.
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public abstract class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
+    {
+        /// <summary>
+        /// Backing field for CompoundParentElement; the property accessors in this class neither
+        /// read nor write it, so assigning the property leaves this field unchanged.
+        /// </summary>
+        private StructureElement compoundparentelement;
+
+        internal bool isfemmodelused = false;
+
+        /// <summary>
+        /// Public and writable from outside. Nothing in this class reads or sets it beyond its
+        /// initial value of zero.
+        /// </summary>
+        public int StructureAddedOrder = 0;
+        bool usefeaanalysis;
+
+        AutoYesNo usecapacityload;
+
+        /// <summary>
+        /// Detayın birebir aynısını varsa.
+        /// </summary>
+
+        public DetailBase SameDetail;
+        /// <summary>
+        /// Detayın aynısı olan detay sayısını tutar.
+        /// </summary>
+
+        public int samecount = 0;
+
+        bool isnananalysisconnectionuser;
+
+        public ZENTEZO.Structures.DesingCodes.DesignResultContainer DesignResult;
+        /// <summary>
+        /// The attribute applies to fields and marks this reference as excluded from field
+        /// serialization, so a copy link held here is not carried into a serialized image.
+        /// </summary>
+        [NonSerialized]
+        internal DetailBase copy = null;
+        /// <summary>
+        /// Keyed by Frame, so each frame maps to a single array of release information; adding the
+        /// same frame twice through Dictionary.Add throws.
+        /// </summary>
+        public Dictionary<Frame, RelaseInfo[]> ReleaseInfoForExternal;
+
+        public FrameEndRelease UserEndRelease;
+
+        /// <summary>
+        /// Created empty at construction, so the list itself is never null unless reassigned;
+        /// AddDependedOnConnectionElements and GetDependedConnectionElements are its named
+        /// accessors.
+        /// </summary>
+        internal List<ConnectionElement> dependedonconnectionelements = new List<ConnectionElement>();
+
+        /// <summary>
+        /// Shows if the connection is selected.
+        /// </summary>
+        [NonSerialized]
+        bool selected;
+
+        /// <summary>
+        /// Starts false; the IsManuelSelected property does not read this field, so its getter
+        /// reports true regardless of this value.
+        /// </summary>
+        bool ismanuelselected = false;
+
+        public bool iscycyledetail;
+        public bool IsSingleSelectDisable = false;
+        /// <summary>
+        /// These three lists are created empty with the object. The Parts, Cuts and Connectors
+        /// properties return null here rather than these lists, so callers must not assume a
+        /// non-null array from the properties.
+        /// </summary>
+        List<Part> parts = new List<Part>();
+        List<Cut> cuts = new List<Cut>();
+        List<Connector> connector = new List<Connector>();
+        /// <summary>
+        /// Starts at ConnectionCreateMode.none; the Looded property getter returns the enum default
+        /// instead of reading this field.
+        /// </summary>
+        internal ConnectionCreateMode looded = ConnectionCreateMode.none;
+        /// <summary>
+        /// Gets the connection elements sorted according to their update order.
+        /// </summary>
+        public ConnectionElement[] sortedelements;
+
+        /// <summary>
+        /// Executes asynchronous codes. If True connection property changed code does not excute until process taking place.
+        /// </summary>
+        [NonSerialized]
+        internal bool InUpdate;
+
+        /// <summary>
+        /// Protected, so derived detail types can keep the element set that was in place before a
+        /// change.
+        /// </summary>
+        protected ConnectionElement[] oldelements;
+
+        /// <summary>
+        /// Bolt veya weld propertylerinin değişimi sırasında kesişen kayıt işlemini yavaşlattığı tespit edildi. Bu nedenle bolt ve weld değişiminde bu değer false yapılarak kayıt kapatılıyor.
+        /// </summary>
+        internal static bool IsUpdateWeld=true;
+
+        /// <summary>
+        /// Legacy kodlarda bağlantıların sürekli recreate edilmesi sırasında hız kaybına yol aldığı tespit edildi. Düzenlemeler yapılana kadar bu değer false yapılarak bağlantıların baştan oluşturlumamaısı sağlanabilir.
+        /// </summary>
+        internal static bool IsCreateConnection = true;
+
+
+
+
+
+        /// <summary>
+        /// Bağlantıyı oluşturan nesnelerin kaydediği dependency.
+        /// </summary>
+
+        protected internal List<StructureElement> conection_structure_element;
+
+        /// <summary>
+        /// Static, so setting it affects every detail in the process, not just one instance.
+        /// </summary>
+        public static bool controlnonstructureelements = true;
+
+        /// <summary>
+        /// Starts false for every new instance.
+        /// </summary>
+        public bool IsReadedNewSystem=false;
+        /// <summary>
+        /// Gets or sets the compound parent element. The value is null if there is no compound parent element.
+        /// </summary>
+        public StructureElement CompoundParentElement
+        {
+            // NoInlining keeps each accessor as its own call frame, which also keeps it visible in
+            // stack traces and to tools that patch methods at run time.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Always null, which by the summary means "no compound parent"; callers must
+                // handle null.
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                // The assigned value is discarded, so a later read still yields null.
+                return;
+            }
+        }
+
+        /// <summary>
+        /// FEA analizinde kullanılsın mı bilgisi set edilir
+        /// </summary>
+
+        public bool UseFeaAnalysis
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Always true, so every detail reports that it is used in FEA; a set through the
+                // property has no effect on this result.
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                return;
+            }
+        }
+
+        public AutoYesNo UseCapacityLoad
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Returns the default AutoYesNo value, the enum member whose underlying value is
+                // zero, whatever was assigned.
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Virtual so a derived detail can hide itself from the menu; the base version shows every
+        /// detail.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool IsVisibleForMenü()
+        {
+
+            return true;
+        }
+
+        public bool IsNanAnalysisConnectionUser
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Always true; the setter below does not change what is returned.
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                return;
+            }
+        }
+
+        public bool IsNanAnalysisConnection
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Read-only and always true in this class.
+                return true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsContainNonAnalysisElement()
+        {
+            // Reports true without inspecting any element, so callers branching on it always take
+            // the "contains" path.
+            return true;
+        }
+
+        public bool IsUserConnection
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Read-only and always true.
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Gets the cycle parts of the connection.
+        /// </summary>
+        /// <typeparam name="T">Type of the parts</typeparam>
+        /// <param name="count">Count of the cycling parts</param>
+        /// <returns>Array of cycling parts</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected T[] GetCycleParts<T>(int count) where T : Part
+        {
+            // Returns null for any count, including zero or negative; callers must null-check
+            // before indexing.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private T[] CastItems<T>(object[] items)
+        {
+            // Returns null for any input, including an empty or null array.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool CanDetailPropertyCopyOther(DetailBase targetdetail)
+        {
+            // Base answer allows copying properties to any target, including null; derived details
+            // narrow it by overriding.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EnableDisableDetailFrameEndCut(bool isenable)
+        {
+        }
+
+        /// <summary>
+        /// Parameterless constructor, usable when a detail is rebuilt from saved data rather than
+        /// from a template.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DetailBase()
+        {
+        }
+
+        /// <summary>
+        /// Gets the entity created by drawing module.
+        /// </summary>
+        public EntityGroup DrawingEntity
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Null whenever read, even after CreateEntity has been called.
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CreateEntity()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void SetElementGraphicTag(IDrawableObject[] objects)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual Entity CreateDetailBoundEntity()
+        {
+            // Virtual so each detail type can supply its own bound shape; the base returns null,
+            // meaning no bound entity.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Vector3f[] CreateBoundCorners(Vector3f origin, Vector3f xaxis, Vector3f yaxis, Vector3f zaxis, float length, float width, float height)
+        {
+            // Returns null rather than an array of corners for any axes or sizes, including zero
+            // lengths.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BoundingBox? CalculateBoundingBox()
+        {
+            // Nullable result; null here means no box could be formed, and callers must check
+            // HasValue before use.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionElement[] GetAllElements()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionElement[] GetAllVisibleElements()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// DetailBase nesnesi yaratan sınıfın constructorı
+        /// </summary>
+        /// <param name="template">Bağlantının creator objesi ConnectionTemplate nesnesi olur.</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DetailBase(ConnectionTemplate template)
+        {
+            // The template argument is not stored or read in this constructor.
+            return;
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void CreateCopy(out DetailBase detcopy)
+        {
+            // An out parameter must be assigned before return, so null is given; callers must
+            // treat a null copy as "no copy made".
+            detcopy = null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateCopyInner(out DetailBase detcopy)
+        {
+            detcopy = null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateCopyLegacy(out DetailBase detcopy)
+        {
+            detcopy = null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DeleteConnectionElementsCopyInfo()
+        {
+        }
+
+        /// <summary>
+        /// Overrides the base change hook; the base body here records nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void CreateChanges()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateChangesInner()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ConnectionFemModelInfo GetFemModelInfo()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void assingcalculatedendrelease(ConnectionFemModelInfo res)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private ForceConnectFramesInfo FindConnectInfo(ForceConnectFramesInfo[] infos, Frame frame)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AssignFemModelInfo(ConnectionFemModelInfo info)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private ForceConnectFramesInfo FindConnectInfoForFrame(ForceConnectFramesInfo[] infos, Frame frame)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool IsSameForCopy(DetailBase con)
+        {
+            // Base answer treats any detail, including null, as the same for copying.
+            return true;
+        }
+
+        /// <summary>
+        /// Kesişen iki elementin bağlantılarını creator metodu ile oluşturan method.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void CreateSampleConnection()
+        {
+        }
+
+        /// <summary>
+        /// Bir bağlantı parçasından veya cuttan bağlı olduğu connection element propertisindeki seçimi yapar.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddDependedOnConnectionElements(params ConnectionElement[] conels)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionElement[] GetDependedConnectionElements()
+        {
+            // Returns null instead of the dependedonconnectionelements list, so a caller cannot
+            // rely on getting what was added.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            // Returns true for any parameter array, including null or empty.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Connector[] GetElementConnector(StructureElement element)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Get connectors connected to parts.
+        /// </summary>
+        /// <param name="element">Spesific structure element.</param>
+        /// <returns>Array of connector element connected to element</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Connector[] GetElementConnector(Part element)
+        {
+            // Returns null for any part, including null.
+            return null;
+        }
+
+        #region Selected Tag
+
+        /// <summary>
+        /// Select the entity.
+        /// </summary>
+        /// <param name="color">Color of the object.</param>
+        /// <param name="edgecolor">Color of the edge of the object.</param>
+        /// <param name="mode">Select mode of the object.</param>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void DeSelectEntity()
+        {
+        }
+
+        [Browsable(false)]
+        public bool Selected
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Always true, so every detail reads as selected; the setter does not change the
+                // result.
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                return;
+            }
+        }
+
+        public bool IsManuelSelected
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Always true regardless of the ismanuelselected field.
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                return;
+            }
+        }
+
+        [Browsable(false)]
+        public object SelectedTag
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Null, so there is no selection tag object to compare against.
+                return null;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Sets the properties of connection to defaults.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void SetDefaults()
+        {
+        }
+
+        /// <summary>
+        /// Gets the drawable items of connection.
+        /// </summary>
+
+        public IDrawableObject[] AllDrawableObjects
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Null rather than an empty array; enumerate only after a null check.
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Gets the visible drawable items of connection.
+        /// </summary>
+
+        public IDrawableObject[] VisibleDrawableObjects
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        #region Data-stroge test codes
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TestDataStorage()
+        {
+        }
+
+        #endregion
+
+
+
+        /// <summary>
+        /// Get the visible parts.
+        /// </summary>
+        public Part[] Parts
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Differs from PartsAll by visibility filter per its summary; both return null
+                // here.
+                return null;
+            }
+        }
+
+        internal Part[] PartsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Get the visible cuts.
+        /// </summary>
+        public Cut[] Cuts
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        internal Cut[] CutsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Gets the visible connectors elements.
+        /// </summary>
+
+        public Connector[] Connectors
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        internal Connector[] ConnectorsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public WeldBase[] WeldsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public WeldBase[] Welds
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public BoltConnector[] BoltsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public BoltConnector[] Bolts
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public AnchorBolt[] AnchorsAll
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public AnchorBolt[] Anchors
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Gets the connected groups of connection.
+        /// </summary>
+        /// <returns>Array of connected groups.</returns>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureGroup[] GetConnectedGroups()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Gets connection element from index.
+        /// </summary>
+        /// <param name="index">Index of connection element</param>
+        /// <returns>Connection element in index.</returns>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionElement GetConnectionElementFromIndex(int index)
+        {
+            // Returns null for any index, including negative or out-of-range values, rather than
+            // throwing.
+            return null;
+        }
+
+        /// <summary>
+        /// Gets connection element index.
+        /// </summary>
+        /// <param name="element">Element to get index</param>
+        /// <returns>Index of the connection element of connection element not belongs to the connection returns -1.</returns>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int GetConnectionElementIndex(ConnectionElement element)
+        {
+            // Returns 0 for any element, including one not in the connection, although the summary
+            // promises -1 for that case; callers cannot use this value to test membership.
+            return 0;
+        }
+
+        /// <summary>
+        /// Add connection elemetns to connection.
+        /// </summary>
+        /// <param name="elements">Elements to add to connection.</param>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddConnectionElements(params ConnectionElement[] elements)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddConnectionElementsInner(params ConnectionElement[] elements)
+        {
+        }
+
+        [Browsable(false)]
+        public virtual string ConnectionType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ReloadConnection(bool updategraph = false)
+        {
+        }
+
+        public ConnectionCreateMode Looded
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected set
+            {
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Unload the connection by removing objects created for connection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UnloadConnection(bool setnullstructure = true, bool setunlooed = true)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void SetUpdateOrderSortedElements()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void CreatePartsAndConnection(bool setdefaults = true, bool isboltautosizeparts = true)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private StructureElement FindStructureElement(ConnectionElement element, ConnectionElement[] elements, List<ElementPartPair> pairs)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AssignPartStructureElements()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool ConvertBolttoWeld(BoltConnector bolt)
+        {
+            // Returns true for any bolt, including null, so true does not prove a conversion took
+            // place; ConvertWeldtoBolt below behaves the same for welds.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool ConvertWeldtoBolt(Weld weld)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateConnection()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateConnectionInner()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void UpdateForUpdater()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateForUpdaterInner()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetParts()
+        {
+        }
+
+        /// <summary>
+        /// Creates the new parts of connection by using the bolt and weight lengths.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SetNewParts()
+        {
+            // Returns true unconditionally; SetNewPartsInner below is the virtual step derived
+            // details override.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool SetNewPartsInner()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Creates the parts of connection.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void SetPartsInner()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void SetConnectionStructureElements(params StructureElement[] structureelement)
+        {
+        }
+
+        /// <summary>
+        /// Gets the structure elements of the connection.
+        /// </summary>
+
+        public StructureElement[] ConnectionStructureElements
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public string Key
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Null, so the detail has no key string; do not use it as a dictionary key.
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            // Returns null instead of a text, so string interpolation of a detail prints empty
+            // text.
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the node location of the structure element in connection. Plate, profile, hollow elements return Middle node. If there is no connection point it reuturns Null.
+        /// </summary>
+        /// <param name="frame">Frame for finding the node location.</param>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual NodeLocation FindNodeLocation(Frame frame)
+        {
+            // Returns the NodeLocation default for any frame, including null.
+            return default;
+        }
+
+        /// <summary>
+        /// Gets the connection nodes of frames inside connection.
+        /// </summary>
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NodeSt[] FindNodesInConnection(StructureElement element)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectCreated()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+        {
+            // Any other element counts as congruent under every mode.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void Move(CopyData data)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual object GetParentUpdateObject()
+        {
+            return null;
+        }
+
+        public virtual MoveInfo MoveInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        MoveMode IMoveObject.Mode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Explicit implementation: reachable only through an IMoveObject reference;
+                // returns the MoveMode default.
+                return default;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Vector3f? CalculateCenter()
+        {
+            // Nullable; null means no center is available.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual DetailFeBound[] GetFeBound()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual FiniteElement[] CreateFiniteElement(out NodeSt[] nodes)
+        {
+            // The out array must be assigned before return; both it and the result are null, so
+            // callers must check both.
+            nodes = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CalculateViewDirections(out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+            // All four outputs are the zero vector, so a view built from them has no valid
+            // direction.
+            planereferencepoint = default;
+            front = default;
+            up = default;
+            right = default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateViewDirectionsForFrame(object element, out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+
+            planereferencepoint = default;
+
+            front = default;
+
+            up = default;
+
+            right = default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateViewDirectionsForPlate(object element, out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+
+            planereferencepoint = default;
+
+            front = default;
+
+            up = default;
+
+            right = default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual ConnectionElement[] GetPropertyElements()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CutElement[] GetCutElements()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void WriteConnection(StringDataWriter writer)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void ReadConnectionConnection(StringDataReader reader, string[] data, int startindex)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool IsNewSaveConnection()
+        {
+            // Returns true, so every detail is treated as using the newer save layout.
+            return true;
+        }
+    }
+
+}

@@ -1,0 +1,150 @@
+using ZENTEZO.Graphics.Misc;
+using ZENTEZO.ZENTEZOMath.Polynoms;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltPlates;
+using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods.FastGeometryExtension;
+using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureExtansionMethods;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Base;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Bolt;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Conditional;
+using ZENTEZO.Structures.StructureModelExtansionMethods.MenuCreations.ConnectionMenuCreater;
+using ZENTEZO.ZENTEZOMath;
+using ZENTEZO.Units;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.TriangleModels;
+using ZENTEZO.UI.ConnectionCreaterUI;
+using System.Windows.Media.Media3D;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltPlates.VerticalPlates;
+using ZENTEZO.B.Geometries;
+using ZENTEZO.B.Geometries.Faces;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.B.Geometries.Edges;
+using ZENTEZO.Structures.StructureExtansionMethods.All.PartPlates;
+using ZENTEZO.Structures.Connections.Stabilities;
+using ZENTEZO.Structures.Connections.ConnectionCuts.Conditional.VerticalPlane;
+using ZENTEZO.Structures.Connections.ConnectionCuts.Conditional;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Ancors;
+using ZENTEZO.Structures.Finishings;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearKnobs;
+using ZENTEZO.ZentezoPlugin.ConnectionCreater.Forms;
+using ZENTEZO.ZentezoPlugin.ConnectionCreater.SolidModels;
+using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
+using ZENTEZO.ZENTEZOMath.Functions;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.Concreted;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods.PartPlate2Extension;
+using ZENTEZO.Structures.Connections.Welding;
+using ZENTEZO.Structures.Sections;
+using ZENTEZO.Structures.Sections.Frames;
+using ZENTEZO.Structures.Sections.SectionGroups.SectionRelationships;
+using SteelDetailsCommon.Interface.FemModelToReportUI.SupportingGroups;
+
+namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
+{
+    /// <summary>
+    /// çift kirişli birleşim oluşturmak için kullanılan temel sınıftır. 
+    /// </summary>
+    public abstract class ConnectionDoubleBeamColumnBase : Connection
+    {
+        #region  constructors
+
+        public ConnectionDoubleBeamColumnBase() : base()
+        {
+
+        }
+
+        #endregion
+
+        #region override methods
+
+
+       
+        /// <summary>
+        /// Reports the runtime class name, so subclasses get their own name without overriding
+        /// this.
+        /// </summary>
+        public override string ConnectionType { get { return this.GetType().Name; } }
+
+ 
+        #endregion
+
+        #region 3dModel
+
+        public override void CreateSampleConnection()
+        {
+        }
+
+
+        /// <summary>
+        /// Returns exactly one element, the summary parameters.
+        /// </summary>
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return new SummaryParameters[] {
+                this.Parameters.SummaryParameters
+            };
+        }
+
+        /// <summary>
+        /// Only assigns the column and the two beams. Relations and parts are not built here.
+        /// </summary>
+        public void CreateConnection(SteelColumn column, SteelBeam beam1, SteelBeam beam2)
+        {
+            this.Column = column;
+            this.Beam1 = beam1;
+            this.Beam2 = beam2;
+        }
+
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+
+        #endregion
+
+        #region member
+
+        /// <summary>
+        /// Subclasses pair Beam1 with the parts numbered 1 and Beam2 with those numbered 2 or
+        /// placed on the right.
+        /// </summary>
+        public SteelBeam Beam1 { get; set; }
+        public SteelBeam Beam2 { get; set; }
+        public SteelColumn Column { get; set; }
+
+
+        #endregion
+
+        #region methods
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return null;
+        }
+        protected ConnectionFemModelInfo createfemmodelankastre()
+        {
+            return null;
+        }
+        protected ConnectionFemModelInfo createfemmodelmafsallı()
+        {
+            return null;
+        }
+
+
+
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,205 @@
+using ZENTEZO.A;
+using ZENTEZO.B.Geometries;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Misc;
+using ZENTEZO.ZENTEZOMath.Polynoms;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BoltPlates;
+using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Sections.Connections;
+using ZENTEZO.Structures.Sections.SectionGroups;
+using ZENTEZO.Structures.Sections.SectionGroups.SectionRelationships;
+using ZENTEZO.Structures.StructureExtansionMethods;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Ancors;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Base;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Bolt;
+using ZENTEZO.Structures.StructureModelExtansionMethods.FemModelInfo.Conditional;
+using ZENTEZO.Structures.StructureModelExtansionMethods.MenuCreations.ConnectionMenuCreater;
+using ZENTEZO.ZENTEZOSolid.DefaultModelVisual3Ds.WorkPlaneVisuals;
+using ZENTEZO.UI.ConnectionCreaterUI;
+using System.Windows;
+using System.Windows.Media.Media3D;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.ZENTEZOMath;
+using ZENTEZO.Solution;
+using ZENTEZO.Units;
+using System.Security.Cryptography;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearKnobs;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Structures.Connections.Stabilities;
+using ZENTEZO.Structures.Connections.Welding;
+using ZENTEZO.Structures.Finishings;
+using ZENTEZO.Structures.Material;
+using ZENTEZO.Structures.Reports;
+using ZENTEZO.Structures.Reports.ProblemSolutions;
+using ZENTEZO.Structures.Sections;
+using ZENTEZO.Structures.Sections.Frames;
+using ZENTEZO.Structures.Sections.Frames.Build;
+using ZENTEZO.Structures.Sections.Frames.Build.BuildConnections;
+using ZENTEZO.Structures.Sections.Frames.Rolled;
+using ZENTEZO.Structures.Sections.Misc;
+using ZENTEZO.Structures.Utility;
+using SteelDetailsCommon.Sections.Frames.Build;
+
+namespace ZENTEZO.Structures.Connections.Foundations
+{
+    /// <summary>
+    /// Column foundation connection base class
+    /// </summary>
+    public abstract class ConnectionCFBase : Connection
+    {
+        private Frame _singleColumn;
+
+        public ConnectionCFBase() : base() { }
+
+       
+        public AnchorFoundBasePlate Anchor { get; set; }
+        public PartPlateColumnBase BasePlate { get; set; }
+        public PartPlateColumnBaseConcrete concrete { get; set; }
+        public float TabanLevhasıKaynakAktarımOranı { get; set; }
+
+        public void CreateConnection(Frame column, IAncharableObject temel)
+        {
+
+        }
+        /// <summary>
+        /// Columns and AnchorConcreteElement are assigned before SetConnectionRelations and
+        /// SetPartsInner run, so both calls, and any override of SetPartsInner, already see the new
+        /// elements.
+        /// </summary>
+        public void CreateConnection(Frame[] column, IAncharableObject temel)
+        {
+            this.Columns = column;
+            this.AnchorConcreteElement = temel;
+            SetConnectionRelations();
+            SetPartsInner();
+        }
+
+
+
+        /// <summary>
+        /// Uses the runtime type name, so each subclass reports its own class name without
+        /// overriding this. Renaming a subclass changes this string.
+        /// </summary>
+        public override string ConnectionType => this.GetType().Name;
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return base.GetConstructorparameter();
+        }
+
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+        public override void CreateSampleConnection()
+        {
+
+        }
+
+
+        #region member
+
+        /// <summary>
+        /// bağlantı yapılacak kolonlar
+        /// </summary>
+        public Frame[] Columns { get; set; }
+
+        /// <summary>
+        /// ankastre yada mafsallı  olarak kolonu temelle bağlayan eleman
+        /// </summary>
+        public IAncharableObject AnchorConcreteElement { get; set; }
+
+
+        /// <summary>
+        /// kolonda kesim oluşturmak içim kullanılır
+        /// </summary>
+        public ConnectionCuts.CutFrameElementPlane[] ColumnEndCuts { get; set; }
+
+
+
+
+        #endregion
+
+        public override void SetPartsInner()
+        {
+
+        }
+
+        /// <summary>
+        /// Needs BasePlate, Anchor and a non-empty Bolts array to be set first. A null or empty
+        /// value throws here instead of producing a partial model.
+        /// </summary>
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            // Only the connector at Bolts[0] supplies bolt FEM models, so the base-plate bolts
+            // must be the first entry of Bolts.
+            BoltPartFemModel[] basePlateboltFemModels = BoltConnectorExtension.GetBoltFemModels(Bolts[0]);
+            ColumnPartFemModel columnPartFemModel = ColumnPartFemModel.CreateAnchorColumnFemModel(Columns, this.BasePlate, this.Parameters.CFoundationParameters.Temel_KolonBoyuKesme, this.Parameters.CFoundationParameters.Temel_KolonHasirilmisBoy, this.Parameters.DFoundationParameters.Temel_KolonBoyuKesme);
+
+            // Hole models are taken from the base plate so that the plate model carries the same
+            // holes as the part.
+            BasePlateFemModelHole[] basePlateHoleModels = BasePlate.GetBasePlateModelHoles();
+            // DisplayName reuses the part name so the plate can be matched to its part in the
+            // model output.
+            BasePlateFemModel basePlateFemModel = new BasePlateFemModel(BasePlate.Plate, basePlateHoleModels)
+            {
+                DisplayName = BasePlate.PartName
+            };
+
+            FemAnchorConcreteModel anchodel = Anchor.GetAnchorConcretPart();
+
+            // Argument order is frame parts, then connectors, then bolt FEM models, then plate
+            // parts. The column and the base plate each go in as a single-element array.
+            ConnectionFemModelInfo connectionFemModel = new ConnectionFemModelInfo(new FemModelBase[] { columnPartFemModel }, this.Bolts, basePlateboltFemModels, new FemModelBase[] { basePlateFemModel });
+            return connectionFemModel;
+        }
+
+
+        #region helpers
+
+        /// <summary>
+        /// kolonda kesim yapılması için kullanılır 
+        /// </summary>
+        /// <param name="ofsetplates"></param>
+        protected void CreateColumnCut(params PartPlate[] ofsetplates)
+        {
+        }
+
+        protected Frame SingleColumn { get { return _singleColumn; } }
+
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+
+        private void UpdateSingleColumn()
+        {
+
+        }
+        #endregion
+
+        public override NodeLocation FindNodeLocation(Frame frame)
+        {
+            return null;
+        }
+
+        protected override StructureBaseElement CreateStructureBaseElementCopy()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using DALVORIX;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Collada;
+using ZENTEZO.Geometries;
+using ZENTEZO.FiniteElements;
+
+using ZENTEZO.UI;
+using ZENTEZO.Sections;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Numerics;
+
+using ZENTEZO.Structures.Connections.ConnectionParts.Base;
+
+using ZENTEZO.FemCalcs;
+using ZENTEZO.Structures.FemModels;
+
+using ZENTEZO.Structures.Materials;
+
+namespace ZENTEZO.Structures.Connections.Foundations
+{
+    /// <summary>
+    /// Circular column foundation connection with gussets. GussetSplit and StartOfsetStep are its
+    /// own settings on top of the circular base.
+    /// </summary>
+    public class ConnectionCFCircleGusset : ConnectionCFCircleBase
+    {
+        public ConnectionCFCircleGusset()
+        {
+        }
+        /// <summary>
+        /// SplitInfo
+        /// </summary>
+        public SplitInfo GussetSplit { get; set; }
+        /// <summary>
+        /// StartOfsetStep
+        /// </summary>
+        public float StartOfsetStep { get; set; }
+
+
+        internal override void previewpropertycopy()
+        {
+        }
+
+
+        /// <summary>
+        /// Returns null rather than an empty array, so callers must check for null before listing
+        /// property elements.
+        /// </summary>
+        public override ConnectionElement[] GetPropertyElements()
+        {
+            return null;
+        }
+
+
+        public override void SetPartsInner()
+        {
+        }
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+        /// <summary>
+        /// Set the default value of the connection
+        /// </summary>
+        public override void SetDefaults()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.ConnectionCan;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.LoadManager;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+	/// <summary>
+	/// Beam joint on a column top. It builds a column top plate, a bottom plate carrying an anchor
+	/// group, and a cut on the column frame.
+	/// </summary>
+	public class BeamConcreteColumnTopConnection2 : Connection
+	{
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BeamConcreteColumnTopConnection2()
+		{
+
+
+		}
+		
+		/// <summary>
+		/// Only stores the frames. This must be called before SetPartsInner, which reads both.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void CreateConnection(Frame column, Frame bottom)
+		{
+			this.Column = column;
+			this.BottomFrame = bottom;
+		}
+		
+		public Frame Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public Frame BottomFrame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		
+		public PartPlateFrameEndRectangle ColumnTopPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public TrussBottomPlate TrussBottomPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		
+		public AnchorFoundBasePlate Anchor { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetPartsInner()
+		{
+			// The plate is remapped through a frame that keeps X and maps local Y to -Z.
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new Frame(new Point3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,0,-1)));
+			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+
+			this.TrussBottomPlate.AckPlatedirectionMax();
+			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value,true);
+			// BottomFrame.Tag must be a Frame. The cut spans the plate tolerance along Y.
+			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame.Position, this.BottomFrame.Position.Translate(this.BottomFrame.Position.YAxis * (((Frame)this.BottomFrame.Tag).PlateTolerans.Value)));
+			// The anchor settings are fixed here and are not taken from the connection's
+			// parameters.
+			this.Anchor=new AnchorFoundBasePlate(this.TrussBottomPlate, 3.5, 0.3, 1.33, 500, 500, 400, 400, 100);
+
+
+			// Offset by the negated plate thickness. The cut must exist before SetConstraint,
+			// which writes to it.
+			this.ColumnCut = new CutFrame(this.Column,this.ColumnTopPlate,-this.PlateThikness.Value,true);
+			this.CreateCut();
+			// Registers the cut against Column under the name "Column".
+			this.SetConstraint(new ConctraintFeedBack());
+			
+			createstiffener();
+			this.CreateWeld();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void createstiffener()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void CreateWeld()
+		{
+		}
+		
+		public CutFrame ColumnCut { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected virtual void CreateCut()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void SetConstraint(ConctraintFeedBack feedback)
+		{
+			this.ColumnCut.Frame = this.Column;
+			this.ColumnCut.ToolityTextAdd($"<font color='Yellow'>Frame Cut</font>",CutFrame.ResultTextMeassage.CutStatus);
+			feedback.Add(ColumnCut,Column,nameof(Column));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void CreateSampleConnection()
+		{
+			this.SetSampleParameters(10, 10, 10, 20, 60, 500, 20, 500, 20,null);
+		}
+
+		#region Construction
+		public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get => "Beam ile Betonarme Kolon Üst Birleşim"; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			// Returns null, so callers receive no FEM model info from this connection.
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetDefaults()
+		{
+			base.SetDefaults();
+			this.PlateThkInDim = 35;
+			this.PlateWidthInDim = 0.25;
+			// Length is taken from the width as it stands after the base defaults, e.g. width 100
+			// gives 420. Later width changes do not update it.
+			this.PlateLength.Value = this.PlateWidth.Value * 4.2;
+		}
+		#endregion Construction
+	}
+}

@@ -1,0 +1,144 @@
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.ConnectionCan;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.LoadManager;
+using ZENTEZO.Structures.PropertyGridExtras;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+	/// <summary>
+	/// Column-top joint taking one column and any number of bottom frames. Only the first bottom
+	/// frame places the bottom plate, its cut and the anchor.
+	/// </summary>
+	public class BeamConcreteColumnTopConnectionMulti : Connection
+	{
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BeamConcreteColumnTopConnectionMulti()
+		{
+            
+		}
+		
+		/// <summary>
+		/// With no bottom frames, params yields an empty array and BottomFrame[0] in SetPartsInner
+		/// throws IndexOutOfRangeException. An explicit null throws NullReferenceException there.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void CreateConnection(Frame column, params Frame[] bottom)
+		{
+			this.Column = column;
+			this.BottomFrame = bottom;
+		}
+
+		
+		public Frame Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public Frame[] BottomFrame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		
+		public PartPlateFrameEndRectangle ColumnTopPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public TrussBottomPlate TrussBottomPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		
+		public AnchorFoundBasePlate Anchor { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetPartsInner()
+		{
+			// Unlike BeamConcreteColumnTopConnection2, the plate is not remapped to another axis
+			// set.
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value, this.Color);
+			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame[0], this.BottomPlateWidth.Value , this.BottomPlateThk.Value, this.Color, false);
+			this.TrussBottomPlate.AckPlatedirectionMax();
+			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
+		
+			// The cut spans the first bottom frame's plate tolerance along its Y axis.
+			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame[0].Position, this.BottomFrame[0].Position.Translate(this.BottomFrame[0].YAxis * (this.BottomFrame[0].PlateTolerans.Value)));
+
+			this.Anchor=new AnchorFoundBasePlate(this.TrussBottomPlate, 3.5, 0.3, 1.33, 500, 500, 400, 400, 100);
+
+			// Must be created before SetConstraint, which writes its frame and tooltip.
+			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
+			this.SetConstraint(new ConctraintFeedBack());
+			// Stiffeners and welds follow the constraint step, so they see the finished cut.
+			createstiffener();
+
+			this.CreateWeld();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void createstiffener()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void CreateWeld()
+		{
+		}
+		
+		public CutFrame ColumnCut { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected virtual void CreateCut()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void SetConstraint(ConctraintFeedBack feedback)
+		{
+			this.ColumnCut.Frame = this.Column;
+			this.ColumnCut.ToolityTextAdd($"<font color='Yellow'>Frame Cut</font>", CutFrame.ResultTextMeassage.CutStatus);
+			feedback.Add(ColumnCut, Column, nameof(Column));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void CreateSampleConnection()
+		{
+			this.SetSampleParameters(10, 10, 10, 20, 60, 500, 20, 500, 20,null);
+		}
+
+		#region Construction
+		public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get => "Beam ile Betonarme Kolon Üst Birleşim"; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			
+			// Returns null, so callers receive no FEM model info from this connection.
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+		
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetDefaults()
+		{
+			base.SetDefaults();
+			this.PlateThkInDim = 35;
+			this.PlateWidthInDim = 0.25;
+			// Length comes from the width current after base defaults, e.g. width 100 gives 420.
+			// Later width changes do not update it.
+			this.PlateLength.Value = this.PlateWidth.Value * 4.2;
+		}
+		#endregion Construction
+	}
+}

@@ -1,0 +1,140 @@
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.ConnectionCan;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.LoadManager;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+	/// <summary>
+	/// Column-top joint on a ConcreteColumn. Plates and the cut use the column's Position frame.
+	/// </summary>
+	public class BeamCutConcreteColumnTopConnection : Connection
+	{
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BeamCutConcreteColumnTopConnection()
+		{
+            
+		}
+		
+		/// <summary>
+		/// Only stores the inputs, and must run before SetPartsInner. Null inputs fail there rather
+		/// than here.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void CreateConnection(ConcreteColumn column, Frame bottom)
+		{
+			this.Column = column;
+			this.BottomFrame = bottom;
+		}
+		
+		public ConcreteColumn Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public Frame BottomFrame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		
+		public PartPlateFrameEndRectangle ColumnTopPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public TrussBottomPlate TrussBottomPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		
+		public AnchorFoundBasePlate Anchor { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetPartsInner()
+		{
+			// Built without axis remapping. Its rotation comes from the column's BetaAngle in
+			// SetConstraint.
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column.Position, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value,this.Color);
+			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame.Position, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+			this.TrussBottomPlate.AckPlatedirectionMax();
+			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
+			// The cut spans the bottom frame's plate tolerance along its Y axis.
+			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame.Position, this.BottomFrame.Position.Translate(this.BottomFrame.YAxis * (BottomFrame.PlateTolerans.Value)));
+			// Fixed anchor settings, the same as the other column-top joints.
+			this.Anchor=new AnchorFoundBasePlate(TrussBottomPlate,3.5, 0.3, 1.33,500,500,400,400,100);
+
+			CreateCut();
+			// SetConstraint reads ColumnCut and ColumnTopPlate, so both must be set before this
+			// call.
+			this.SetConstraint(new ConctraintFeedBack());
+			this.CreateWeld();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void CreateWeld()
+		{
+
+			
+			
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected virtual void CreateCut()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void SetConstraint(ConctraintFeedBack feedback)
+		{
+			this.ColumnCut.Frame = this.Column.Position;
+			this.ColumnCut.ToolityTextAdd($"<font color='Yellow'>Frame Cut</font>", CutFrame.ResultTextMeassage.CutStatus);
+			feedback.Add(ColumnCut, this.Column.Position, nameof(Column));
+
+			// The top plate follows the column's rotation. This needs ColumnTopPlate to be built
+			// first.
+			ColumnTopPlate.BetaAngle = Column.BetaAngle;
+			
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void CreateSampleConnection()
+		{
+			this.SetSampleParameters(10, 10, 10, 20, 60, 500, 20, 500, 20,null);
+
+		}
+
+		#region Construction
+		public override string ConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get => "Beamı Betonarme Kolu Bağlantısı"; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override ConnectionFemModelInfo GetFemModelInfoInner()
+		{
+			// Returns null, so callers receive no FEM model info from this connection.
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+		{
+			
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+		{
+			
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetDefaults()
+		{
+			base.SetDefaults();
+			// These values replace the base defaults set just above.
+			this.PlateThkInDim = 50;
+			this.PlateWidthInDim = 400;
+		}
+		
+
+		
+		#endregion Construction
+	}
+}

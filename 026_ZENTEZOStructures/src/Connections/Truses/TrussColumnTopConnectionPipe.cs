@@ -1,0 +1,175 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Geometries;
+using ZENTEZO.Structures.Helpers;
+using System.Xml.Serialization;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.HelperClasses;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+    /// <summary>
+    /// Joint seating a truss on a pipe column through a top plate, front and back gussets, side and
+    /// side-bottom gussets, a truss bottom plate and a bolted bottom plate.
+    /// </summary>
+    public class TrussColumnTopConnectionPipe : Connection
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussColumnTopConnectionPipe()
+        {
+        }
+
+        #region Serialization
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CreateConnection(SteelColumn[] column, Frame top, Frame bottom, Frame[] subframes)
+        {
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Held as an array, so more than one column can be attached.
+        /// </summary>
+        public SteelColumn[] Column { get; set;}
+
+        public Frame TopFrame { get; set; }
+
+        public Frame BottomFrame { get; set; }
+
+        public Frame[] SubFrames { get; set; }
+
+        public BraceGusset BracePlate { get; set; }
+
+        public PartPlateFrameEndRectangle ColumnTopPlate { get; set;}
+
+        public PartGussetRectangle GussetFront { get; set;}
+
+        public PartGussetRectangle GussetBack { get; set;}
+
+        public TrussBottomPlate TrussBottomPlate { get; set;}
+
+        public PartGussetPlatePlate GussetSide1 { get; set;}
+        public PartGussetPlatePlate GussetSide2 { get; set;}
+
+        public PartGussetRectangle GussetSideBottom1 { get; set;}
+        public PartGussetRectangle GussetSideBottom2 { get; set;}
+
+        public BoltPlatePlate BoltBottomPlate { get; set;}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetPartsInner()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void CreateWeld()
+        {
+          
+        }
+
+        public CutFrame[] ColumnCut { get; set;}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void CreateCut()
+        {
+        }
+
+        public float TwoPlateOfset { get; set; }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection()
+        {
+            var c = new TrussColumnTopConnection2();
+
+            var g1 = new SteelLibrary.Gusset(275, 8, 0);
+            var g2 = new SteelLibrary.Gusset(150, 15, 270);
+            // Four frames are built. j steps down by 50 to give tags T175P, T125P, T75P, T25P, and
+            // 150*i-225 gives -225, -75, 75, 225, spaced 150 apart about zero.
+            for (int i = 0, j = 175; i < 4; i++,j-= 50)
+            {
+                Frame frm = null;
+                frm = new StructureElements.Frames.Frame(250, 370, 12, 150 * i-225, 0) { TagValue = $"T{j}P"};
+                c.Frames.Add(frm);
+            }
+
+            var structre = new Structure();
+            foreach (var item in c.Frames)
+            {
+                // The lowercase prefix gives tags such as "t-T175P", unlike the "T-" used in the
+                // concrete-column sample.
+                item.TagValue = "t-"+item.TagValue;
+                // All frames' joints and members share one structure, so they are solved as one
+                // model.
+                structre.Joints.AddRange(item.Joints);
+                structre.Members.AddRange(item.Members);
+                // BreakAll is set on every frame before the frames are passed to SetCheckedFrames.
+                item.ConnectionBreakType = ConnectionBreakType.BreakAll;
+            }
+
+            // The frames are registered as checked before the solve runs.
+            this.SetCheckedFrames(c.Frames.ToArray());
+            var stres = structre.Solve_MPC_Response();
+        }
+
+        public override string ConnectionType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // Returns null, so callers get no type name from this connection.
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            // Returns null, so callers get no FE model info and must handle that.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            // Returns null rather than an empty array.
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            // Reports success for any input, including null, without reading the parameters.
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetDefaults()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Details.DetailFeBound[] GetFeBound()
+        {
+            // Returns null, so callers must handle a missing bound array.
+            return null;
+        }
+    }
+}

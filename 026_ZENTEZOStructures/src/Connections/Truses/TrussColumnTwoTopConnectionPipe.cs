@@ -1,0 +1,128 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Endplate;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.TrussColumnConnectionBoltLayouters;
+using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnSplitConnectionBolt;
+using ZENTEZO.Structures.Connections.Welds;
+using ZENTEZO.Structures.StructureElements.AdvanceSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Plates;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Endplate;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.TrussColumnConnectionBoltLayouters;
+using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnSplitConnectionBolt;
+using ZENTEZO.Structures.Connections.Welds;
+using ZENTEZO.Structures.Details.FeBounds;
+using ZENTEZO.Structures.StructureElements.AdvanceSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Plates;
+using ZENTEZO.Structures.StructureElements.Plates.RoundPlates;
+using ZENTEZO.SolidL.Parametrics;
+using ZENTEZO.SolidL.Shapes;
+using ZENTEZO.SolidL.Shapes.Edges;
+using ZENTEZO.SolidL.XtraMath;
+using ZENTEZO.Structures.Connections.Connectors.ColumnBracePipeBolt;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+    /// <summary>
+    /// Column-top truss joint for pipe diagonals: two brace plates, two edge plates bolted
+    /// together, front and back gussets, a top plate bolted to the column, and two bottom plates.
+    /// </summary>
+    public class TrussColumnTwoTopConnectionPipe : TrussColumnTwoTopConnectionBase
+    {
+        public TrussColumnTwoTopConnectionPipe() { }
+
+        public TrussColumnTopBracePlate BracePlate1 { get; set; }
+        public TrussColumnTopBracePlate BracePlate2 { get; set; }
+        public PartPlatePlateEdgeRectanglePlate EdgePlate1 { get; set; }
+        public PartPlatePlateEdgeRectanglePlate EdgePlate2 { get; set; }
+        public bool Columnistart { get; set; }
+        public PartGussetRectangle GussetFront { get; set; }
+        public PartGussetRectangle GussetBack { get; set; }
+        public PartPlateFrameEndRectangle ColumnTopPlate { get; set; }
+        public BoltPlatePlate TopPlateBolt1 { get; set; }
+        public BoltPlatePlate TopPlateBolt2 { get; set; }
+        public BoltPlatePlate BoltEdgePlateEdgePlate { get; set; }
+        public TrussBottomPlate TrussBottomPlate1 { get; set; }
+        public TrussBottomPlate TrussBottomPlate2 { get; set; }
+
+        public override void SetPartsInner()
+        {
+            // The base parts are built first so that an override of CreateCut can cut parts that
+            // already exist.
+            base.SetPartsInner();
+            CreateCut();
+        }
+
+        private void CreateWeld()
+        {
+            var weldmodel = new MuchoWeldModel(this, Beam3, Weld.WeldType.FilletWeld);
+            weldmodel.WeldFlange1 = TrussBottomPlate1;
+            weldmodel.WeldFlange2 = TrussBottomPlate2;
+            // Weld thickness is the right flange thickness of Beam3 plus 10, so a 12 flange gives
+            // 22; the width is the section height.
+            weldmodel.Thickness = Beam3.Section.SectionInfo.ThicknessOfFlangeRight + 10;
+            weldmodel.Width = (float)Beam3.Section.SectionInfo.HeightOfSection;
+            MainWelds.Add(weldmodel.CreatePartWeld());
+        }
+
+        /// <summary>
+        /// Hook for derived joints; this class adds no cuts.
+        /// </summary>
+        protected virtual void CreateCut()
+        {
+        }
+
+        public float TwoPlateOfset { get; set; }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+        }
+
+        public override void SetDefaults()
+        {
+            // Sets the start of the top plate from the column section height less the plate
+            // height, moved by TwoPlateOfset; for example 400 - 150 + 0 = 250.
+            ColumnTopPlate.DistanceToColumnStart = ColumnSectionHeight - HeightOfTopPlate + TwoPlateOfset;
+            // Both bottom plates share one distance: flange edge distance plus half the column
+            // section height, so 50 + 400 * 0.5 = 250.
+            TrussBottomPlate1.DistanceFromColumn = DistanceToBottonFlangeEdge + ColumnSectionHeight * .5f;
+            TrussBottomPlate2.DistanceFromColumn = DistanceToBottonFlangeEdge + ColumnSectionHeight * .5f;
+            Columnistart = false;
+
+            // Needs Beam3 and its section to be set, and needs every part used above to be
+            // non-null.
+            BracePlate1.TheSection = Beam3.Section.SectionInfo.HeightOfSection;
+        }
+
+        /// <summary>
+        /// Returns null, so callers must handle a joint without FE bounds.
+        /// </summary>
+        public override DetailFeBound[] GetFeBound()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Creates diagoal truss  colum top detail with two plate
+        /// </summary>
+        public override void CreateSampleConnection()
+        {
+            CenterBoltEnabled = true;
+            EdgeColumnConnectionBoltEnabled = true;
+            SectionStart.DistanceToColumnFlangeRight = 300;
+            ColumntoTopPlateBolt.SetDefaultLayout();
+            Connectiontype = ZENTEZOColumnConnectionTypesEnum.TrussDiagonalTwopltatePipe;
+            HeightOfTopPlate = 150;
+            // All sample settings come before Execute so that the build uses them.
+            TeklaXs.Execute();
+        }
+    }
+}

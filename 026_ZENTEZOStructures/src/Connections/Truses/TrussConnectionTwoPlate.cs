@@ -1,0 +1,88 @@
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.ColumnBoltLayouters;
+using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnBrace;
+using ZENTEZO.Structures.Connections.Welds;
+using ZENTEZO.Structures.StructureElements.AdvanceSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Plates;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.ColumnBoltLayouters;
+using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnBrace;
+using ZENTEZO.Structures.Connections.Welds;
+using ZENTEZO.Structures.Details.FeBounds;
+using ZENTEZO.Structures.StructureElements.AdvanceSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Plates;
+using ZENTEZO.SolidL.Shapes;
+using ZENTEZO.SolidL.Parametrics;
+using ZENTEZO.SolidL.Shapes.Edges;
+using ZENTEZO.SolidL.XtraMath;
+using ZENTEZO.Structures.StructureElements.Plates.RoundPlates;
+
+namespace ZENTEZO.Structures.Connections.Truses
+{
+    /// <summary>
+    /// Brace joint that uses two brace gussets.
+    /// </summary>
+    public class TrussConnectionTwoPlate : ConnectionBraceBase
+    {
+        public TrussConnectionTwoPlate() { }
+
+        public BraceGusset BracePlate1 { get; set; }
+        public BraceGusset BracePlate2 { get; set; }
+
+        public override void SetPartsInner()
+        {
+            // The base parts come first so that an override of CreateCut finds them in place.
+            base.SetPartsInner();
+            CreateCut();
+        }
+
+        /// <summary>
+        /// Hook for derived joints; this class adds no cuts.
+        /// </summary>
+        protected virtual void CreateCut()
+        {
+
+        }
+
+        public override void CreateSampleConnection()
+        {
+            CenterBoltEnabled = true;
+            EdgeColumnConnectionBoltEnabled = true;
+            SectionStart.DistanceToColumnFlangeRight = 250;
+            Connectiontype = ZENTEZOColumnConnectionTypesEnum.TrussDiagonalTwopltate;
+            // Row 0 of the centre bolt assembly takes its shape from the parent and holds four
+            // bolts at spacing 120.
+            var row = CenterBoltBoltAssembly.Position.GetRow(0);
+            row.ShapeType = TypeOfWorkingShape.CopyOfParent;
+            row.NumberOfBolts = 4;
+            row.Spacing = 120;
+
+            // Runs after the type and bolt row are set so that the sample uses them.
+            TeklaXs.Execute();
+        }
+
+        public override string ConnectionType => Connectiontype.ToString();
+
+        /// <summary>
+        /// Returns null; callers must allow a joint with no FE bounds.
+        /// </summary>
+        public override DetailFeBound[] GetFeBound()
+        {
+            return null;
+        }
+
+        protected override void SetConstraint(ConctraintFeedBack feedback)
+        {
+
+        }
+    }
+}

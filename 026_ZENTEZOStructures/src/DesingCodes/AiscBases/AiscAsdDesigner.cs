@@ -1,0 +1,105 @@
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Loads.LoadCombinations.BaseTypes;
+using ZENTEZO.Structures.FrameGeneralData;
+using ZENTEZO.Structures.FeStructures;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+
+using ZENTEZO.Structures.DesingCodes.Eurocode;
+using ZENTEZO.Database.Connections.ConnectionConcretes;
+using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using ZENTEZO.FiniteElements.States;
+using ZENTEZO.Loads.LoadGenerators;
+using ZENTEZO.UnitConversion;
+using ZENTEZO.Geometries;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Connections.ConnectorGenerals;
+using ZENTEZO.Sections.BoltDefinitions;
+using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
+
+namespace ZENTEZO.Structures.DesingCodes.AiscBases
+{
+    /// <summary>
+    /// AISC allowable stress design; the constructor ignores the structure and group, and the
+    /// overrides return null.
+    /// </summary>
+    public class AiscAsdDesigner : SteelCodeBase
+    {
+
+
+
+        public AiscAsdDesigner(Structure yapı, CodeGroup group)
+        {
+        }
+        /// <summary>
+        /// Null bolt distance setting, so consumers must handle the absence of bolt spacing rules.
+        /// </summary>
+        public override BoltAnchorSizer.BoltDistanceSetting BoltDistance => null;
+
+        public override SteelStandart SteelStandartType => ZENTEZO.Structures.DesingCodes.SteelStandart.AISC;
+        public override CodeDesignerType DesignType => CodeDesignerType.ASD;
+
+
+
+        protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Returns null rather than an empty array, so callers must null-check before iterating.
+        /// </summary>
+        internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
+        {
+            return null;
+        }
+
+
+
+        protected override DesignResultContainer_old[] GetContainers()
+        {
+            return null;
+        }
+
+        protected override void CalculateInner()
+        {
+
+        }
+
+
+
+
+
+
+
+
+
+        /// <summary>
+        /// Takes no action; the container is left unchanged for any combination set.
+        /// </summary>
+        public void Calculatesteel(SteelFrameResultContainer container, EartQuakeCodeBase ea, LoadCombination[] combinations)
+        {
+        }
+
+
+
+
+        /// <summary>
+        /// Null, not an empty array, is returned when no design combinations exist.
+        /// </summary>
+        public override LoadCombination[] GetDesignCombinations()
+        {
+            return null;
+        }
+
+    }
+
+
+
+
+}

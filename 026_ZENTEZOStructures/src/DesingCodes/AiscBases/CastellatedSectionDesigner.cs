@@ -1,0 +1,36 @@
+using ZENTEZO.Graphics.Texts;
+using ZENTEZO.Loads;
+using ZENTEZO.Loads.LoadGenerators;
+using ZENTEZO.Structures.DesingCodes.AiscBases;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.DesingCodes.GasBoruPipeEquipments;
+using ZENTEZO.Structures.FrameGeneralData;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using STAAD;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.FeStructures.Panels.MatrikPanels;
+using ZENTEZO.FiniteElements.Panels;
+using ZENTEZO.FiniteElements.Panels.PanelResults;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Numerics.MatrisMath;
+using ZENTEZO.FiniteElements.States;
+using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
+using ZENTEZO.UnitConversion;
+
+namespace ZENTEZO.Structures.DesingCodes.AiscBases
+{
+    /// <summary>
+    /// Aisc Pages 671
+    /// </summary>
+    public class CastellatedSectionDesigner : DesignResult
+    {
+        public virtual void Calculate(SteelFrameTestLocationAisc testpoint)
+        {
+
+        }
+    }
+
+}

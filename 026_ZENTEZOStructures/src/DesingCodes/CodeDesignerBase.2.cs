@@ -1,0 +1,72 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.StructureResults;
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.DesingCodes
+{
+    public abstract class CodeDesignerBase : CodeDesigner
+    {
+        [NonSerialized]
+        private Structure yapı;
+        public Structure Yapı
+        {
+            get => yapı;
+            set
+            {
+                yapı = value;
+            }
+        }
+        internal CodeDesignerBase() { }
+        public CodeDesignerBase(Structure yapı, CodeGroup group) : base(group)
+        {
+            Yapı = yapı;
+        }
+
+        /// <summary>
+        /// The public entry points forward to protected virtual hooks. By default the hooks return
+        /// empty arrays, so a code with no extra loads needs no override.
+        /// </summary>
+        public LoadCaseBase[] CreateLoadsPreAnalysis(Solver solver)
+        {
+            return CreateLoadsPreAnalysisInner(solver);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual LoadCombination[] CreateEarthQuakeCombination(float Dx,float Dy)
+        {
+           
+            return Array.Empty<LoadCombination>();
+        }
+
+        public LoadCaseBase[] CreateLoadsAfterAnalysis(Solver solver)
+                {
+            return CreateLoadsAfterAnalysisInner(solver);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
+        {
+            return new LoadCaseBase[0];
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
+        {
+            return new LoadCaseBase[0];
+        }
+
+        /// <summary>
+        /// Returns only combinations flagged for design that also belong to this code group,
+        /// matched by the group's Guid.
+        /// </summary>
+        public LoadCombination[] GetDesignCombinations()
+        {
+            return Yapı.PhysicalModel.LoadCombinations.Where(x => x.CombinationType.HasFlag(LoadCombinationType.Tasarim) && x.GroupCombine == Group.Guid).ToArray();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace ZENTEZO.Structures.DesingCodes.CodeInfos
+{
+/// <summary>
+/// Seismic code parameters per direction; persisted through AutoSavable like the foundation
+/// settings.
+/// </summary>
+abstract public class CodeInfoBase : CoreApi.AutoSaving.AutoSavable {
+
+	public float Rx {get;set;}
+	public float Ry {get;set;}
+	public float Dx {get;set;}
+	public float Dy {get;set;}
+
+	public float SönümOranı {get;set;}
+}
+}

@@ -1,0 +1,31 @@
+using ZENTEZO.FiniteElements.Panels;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.States;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
+using ZENTEZO.Geometries;
+using ZENTEZO.General;
+
+
+namespace ZENTEZO.Structures.DesingCodes.EarthQuakeHelpers
+{
+    /// <summary>
+    /// Holds horizontal deflection data for response-spectrum checks; AddNodeInfo records nothing.
+    /// </summary>
+    public struct HorizontalDeflection
+    {
+
+        public void AddNodeInfo()
+        {
+        }
+
+
+
+    }
+
+
+
+
+
+
+}

@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CoreApi.AutoSaving;
+using ZENTEZO.Base;
+using ZENTEZO.FiniteElements.Analysis.AnalysisOptions;
+using ZENTEZO.FiniteElements.Dynamics.Results.FreeVibrationsAnalysys.SpectrumResponseAnalysys;
+using ZENTEZO.FiniteElements.EnumDatas.Local;
+using ZENTEZO.FiniteElements.Loads.Analytics;
+using ZENTEZO.FiniteElements.Loads.Factors;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Loads.LoadRepository;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.States;
+using ZENTEZO.FiniteElements.Structures;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
+using ZENTEZO.Structures.DesingCodes.Spectrums;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
+using ZENTEZO.Structures.FEStructures.ExtraCodeDatas;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.PierSpandrels;
+using ZENTEZO.Structures.StructureElements.Shells;
+using DepremDataBlocks = ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock;
+using FEStructure = ZENTEZO.FiniteElements.Structures.Structure;
+using FEFrames = ZENTEZO.FiniteElements.Structures.Frames;
+using ZENTEZO.FiniteElements.Geometry.GeometryExceptions;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.IAbstract.Contracts;
+using ZENTEZO.FiniteElements.IAbstract;
+using CESection = ZENTEZO.Structures.StructureElements.Section;
+using ZENTEZO.Numerics.Matrix.TypeCast;
+using ZENTEZO.FiniteElements.IAbstract.Primitives;
+using ZENTEZO.FiniteElements.Sections;
+using ZENTEZO.Geometry.Exceptions;
+using ZENTEZO.FiniteElements.Geometry;
+using ZENTEZO.FiniteElements.TSEnumData;
+using ZENTEZO.Visual.Develop;
+using ZENTEZO.Structures.StructureElements.Metals;
+using System.Windows;
+using ZENTEZO.Structures.StructureElements;
+using TalmeBex.SteelStructure.Part.Details;
+using ZENTEZO.Structures.FeStructures.Members;
+using ZENTEZO.Numerics;
+using ZENTEZO.FiniteElements.Analysis.CalculateOptions;
+
+namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
+{
+    /// <summary>
+    /// Equivalent static earthquake for TS EC8. It reads values already present in the state and
+    /// has no mass eccentricity.
+    /// </summary>
+    public class EsdegerDepremEc8 : EsdegerEarthQuakeBase
+    {
+        /// <summary>
+        /// Info is never assigned in the shown code. Members that read it need it set by some other
+        /// path.
+        /// </summary>
+        TsEarthquakeInfoEc8 Info;
+        public override double? GetDepremAltKotuYüksekliği()
+        {
+            var bodrumlu = Info.BodrumKatVarmı;
+            if (bodrumlu == false) return null;
+
+            var zeminkotu = Yapı.StructuralBlockData.BuildingNodes.Where(c => c.IsZeminNode).ToList();
+            var bodrumustkotim = Info.BodrumKatÜstKotu;
+            var zeminkotu1 = zeminkotu[0].Z;
+            var abbodrumyüksekliği = bodrumustkotim - zeminkotu1;
+
+            return abbodrumyüksekliği;
+        }
+
+        public override float GetMassEksantiriste()
+        {
+            return 0;
+
+        }
+
+        public override CodeInfoBase GetEaCodeInfo()
+        {
+            var ucv = Info as CodeInfoBase;
+            // Without a structure, Info itself is returned, so changes to the result affect Info.
+            if (Yapı == null) return ucv;
+            var info = new TsEarthquakeInfoEc8();
+
+            info.structuretypex = Info.StructureTypeX;
+            info.structuretypey = Info.StructureTypeY;
+            info.Tb = Info.Tb;
+            info.Ta = Info.Ta;
+            info.I = Info.I;
+            info.A0 = Info.A0;
+            info.ye = Info.ye;
+            info.eksantiriste = Info.eksantiriste;
+            info.n = Info.n;
+            info.ÖtelemeSınırYüzde50Arttır = Info.ÖtelemeSınırYüzde50Arttır;
+            info.BodrumKatVarmı = Info.BodrumKatVarmı;
+            info.BodrumKatÜstKotu = Info.BodrumKatÜstKotu;
+            info.Cz = Info.Cz;
+            info.DepremZeminGerilmeArttırım = Info.DepremZeminGerilmeArttırım;
+            return info;
+
+
+
+        }
+        public override FeaState GetState()
+        {
+            // The cast relies on GetEaCodeInfo returning TsEarthquakeInfoEc8. Unlike
+            // EarthquakeEc8, the damping values here are fixed at 2.
+            var code = (TsEarthquakeInfoEc8)GetEaCodeInfo();
+            return new EarthQuake_FeaState()
+            {
+
+                DepremState = new EarthQuakeState
+                {
+                    depremTeleme = new List<DisplacementCheckResult>(),
+                    DynamicSpectrum = new EarthQuakeState.DynamicSpectrumInfo
+                    {
+                        EşitlikScale = 1,
+                        GerçekKütleScale = 1,
+                        MinKesmeScale = 1
+                    },
+
+                    StaticTorsion = new EarthQuakeState.ŞuanlıkCalistırılmıyor(),
+
+
+                    StaticInfo = new EarthQuakeState.StaticBasestoryCalculationSectionGroup
+                    {
+                        As1 = -1,
+                        BSr1 = -1,
+                        Kc1 = 1,
+                        Vt1 = -1,
+                        Sar = (float)Calculate_Sar(false, code.Ta, Rx),
+                        dbSA = (float)Calculate_SarBodrum(false, code.Ta),
+
+                    },
+
+                    StaticY = new EarthQuakeState.StaticBasestoryCalculationSectionGroup
+                    {
+                        As1 = -1,
+                        BSr1 = -1,
+                        Kc1 = 1,
+                        Vt1 = -1,
+                        Sar = (float)Calculate_Sar(true, code.Ta, Ry),
+                        dbSA = (float)Calculate_SarBodrum(false, code.Ta),
+
+
+                    },
+                    StaticX = new EarthQuakeState.StaticBasestoryCalculationSectionGroup
+                    {
+                        As1 = -1,
+                        BSr1 = -1,
+                        Kc1 = 1,
+                        Vt1 = -1,
+                        Sar = (float)Calculate_Sar(false, code.Ta, Rx),
+                        dbSA = (float)Calculate_SarBodrum(false, code.Ta),
+
+                    },
+                    ShearX = new EarthQuakeState.ShearCheckInfo
+                    {
+                        Cy1 = 1,
+                        Py = 1,
+                        Vsd = 1,
+                        Qdesign = 1
+                    },
+                    ShearY = new EarthQuakeState.ShearCheckInfo
+                    {
+                        Cy1 = 1,
+                        Py = 1,
+                        Vsd = 1,
+                        Qdesign = 1
+                    },
+                    DynamicX = new EarthQuakeState.ModalDynamicCalculationGroup
+                    {
+                        Fw1 = -1,
+                        Sad1 = -1,
+                        Sae1 = -1,
+                        Tcx = Info.Tb,
+                        Tx = Info.Ta,
+
+                        ksiX = 2,
+                        n=Info.n
+                    },
+                    DynamicY = new EarthQuakeState.ModalDynamicCalculationGroup
+                    {
+                        Fw1 = -1,
+                        Sad1 = -1,
+                        Sae1 = -1,
+                        Tcy = Info.Tb,
+                        Ty = Info.Ta,
+
+                        n=Info.n,
+                        ksiY=2
+
+                    }
+                ,
+
+
+
+                }
+            };
+        }
+
+        /// <summary>
+        /// Only copies base shears and summed top forces out of the state. The basement height and
+        /// block parameters are not used.
+        /// </summary>
+        public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, DepremDataBlocks block)
+        {
+            vtex = Yapı.State.DepremState.StaticInfo.BSr1;
+            vtey = Yapı.State.DepremState.StaticY.BSr1;
+            vtex_notmin = Yapı.State.DepremState.DynamicX.minspektrumgore;
+            vtey_notmin = Yapı.State.DepremState.DynamicY.minspektrumgore;
+            tepeFx = Yapı.State.DepremState.MasterX.LevelCombinations.Sum(c => c.FXInclinedBy0);
+            tepeFy = Yapı.State.DepremState.MasterY.LevelCombinations.Sum(c => c.FYInclinedBy0);
+
+
+
+        }
+
+
+        private double GetPeriodRatioFactor(double a, double b)
+        {
+            // Gives 2π·(min/max + 0.5). Example: periods of 1 and 2 give 2π·1.0 ≈ 6.28. A zero
+            // period makes the ratio infinite.
+            return (2 * Math.PI) * (1.0 / ((b > a ? b : a) / (b < a ? b : a)) + 0.5);
+        }
+
+
+        /// <summary>
+        /// Like EarthquakeEc8, both directions read the X analysis data. The fallback is 2.
+        /// </summary>
+        public override double Rx
+        {
+            get
+            {
+                if (DesingCode.Code.CodeSettings.CodeName == "E-2017")
+                    return 329.02634f;
+                else if (Yapı.EarthQuakeData.AnlysisिDataX != null)
+                    return Yapı.EarthQuakeData.AnlysisिDataX.OrderByDescending(c => c.Ta).First().R;
+                return 2;
+            }
+
+        }
+        public override double Ry
+        {
+            get
+            {
+                if (DesingCode.Code.CodeSettings.CodeName == "E-2017")
+                    return 329.02634f;
+                else if (Yapı.EarthQuakeData.AnlysisिDataX != null)
+                    return Yapı.EarthQuakeData.AnlysisिDataX.OrderByDescending(c => c.Ta).First().R;
+                return 2;
+            }
+        }
+        public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
+        {
+            newstates = null;
+            // Builds the cases from the damping values in the state without running an analysis.
+            var loadx = new LoadCaseResponseSpectrum(string.Format("{0}_EX", 102), Value: (float)Yapı.State.DepremState.DynamicX.ksiX);
+            var loady = new LoadCaseResponseSpectrum(string.Format("{0}_EY", 103), Value: (float)Yapı.State.DepremState.DynamicY.ksiY);
+
+
+
+            return new LoadCaseBase[] { loadx, loady };
+        }
+
+
+        protected override void CalculateInner()
+        {
+
+        }
+
+        public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
+        {
+            var code = GetEaCodeInfo();
+            if (code is null) return -1;
+
+
+            double el;
+            el = using1(xdirection, T, userR);
+
+
+            return el;
+        }
+
+        public override double Calculate_SarBodrum(bool xdirection, double T)
+        {
+            var code = GetEaCodeInfo();
+            if (code is null) return -1;
+
+
+            var al0 = Yapı.State.DepremState.ag;
+
+            double etato = calculateat0(xdirection);
+            var S = etato * al0;
+            double scb = S;
+
+            return scb;
+        }
+
+
+
+
+
+
+        public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
+        {
+
+            return 1;
+        }
+
+
+        public override double Calculate_Sarvertical(double T)
+        {
+            var code = GetEaCodeInfo();
+            if (code is null) return -1;
+            var al0 = Yapı.State.DepremState.ag;
+
+
+            var etav = verticalNormalizedStrengthResponseSpectrum(T);
+
+            return etav * al0;
+        }
+
+        /// <summary>
+        /// Always returns 1 and reads no analysis results.
+        /// </summary>
+        public override double Column_ShearWallRatio()
+        {
+            return 1;
+        }
+    }
+}

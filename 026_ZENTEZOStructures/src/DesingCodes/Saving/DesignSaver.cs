@@ -1,0 +1,256 @@
+using System;
+using System.Linq;
+using CoreApi.BinarySaving;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
+using ZENTEZO.Structures.Grids;
+using static CoreApi.BinarySaving.BinaryObjectWriter;
+using static CoreApi.BinarySaving.BinaryObjectReader;
+
+namespace ZENTEZO.Structures.DesingCodes.Saving
+{
+    public class DesignSaver
+    {
+
+        BinaryObjectWriter writer;
+        BinaryObjectReader reader;
+
+
+        public void Save(Structure yapı, string path, string filename)
+        {
+            // Ids must be assigned before the write, because each container's aspectid is the
+            // index that readstructureresult uses to look up its aspect data again.
+            AssingDesignId(yapı);
+            writer = new BinaryObjectWriter(path, filename); // main target file
+
+            // Extractdata rebuilds AspectDataContainers from Steelcontainers in the same order, so
+            // each id assigned earlier still matches an index in that list.
+            Extractdata();
+            writestructureresult();
+            writeAiscFrameResult();
+
+
+
+            // The file is closed before the binary objects are embedded.
+            writer.CloseFile();
+            writer.EmbedBinaryObjectsToAssembly();
+        }
+
+
+
+        private void AssingDesignId(Structure structure)
+        {
+            // structure için yapılan tüm tasarımların ıd numarasını veriyor;
+            // bu numara konteynerlerin listelendiği indexi belirliyor
+            foreach (var block in structure.YapıBlocks)
+            {
+                foreach (var container in block.Designdata.Steelcontainers)
+                {
+                    var aspectlist = block.Designdata.AspectDataContainers;
+                    // IndexOf returns -1 when AspectData is not in the list; that id is written as
+                    // is.
+                    container.aspectid = aspectlist.IndexOf(container.AspectData);
+                }
+
+            }
+
+
+
+        }
+
+        /// <summary>
+        /// Reading must follow the write order: per-block structure results first, then steel frame
+        /// results. The block order of YapıBlocks must also match the saved order.
+        /// </summary>
+        public void Open(Structure yapı, string path, string filename)
+        {
+            reader = new BinaryObjectReader(path, filename);
+
+
+
+            readstructureresult();
+            readAiscLrdfFrameResult();
+
+
+
+        }
+
+
+
+
+
+
+        #region EXTRACTDATA
+
+
+        void Extractdata()
+        {
+            foreach (var block in StructureObject.Structure.YapıBlocks)
+            {
+                // Builds one entry per steel container, so duplicates of the same AspectData stay
+                // as separate entries.
+                block.Designdata.AspectDataContainers = block.Designdata.Steelcontainers.Select(t => t.AspectData).ToList();
+            }
+        }
+
+
+        #endregion
+
+
+
+
+
+
+
+
+
+
+        #region ASSINGDESIGDATA   //  SOLID
+
+
+
+        void writestructureresult()
+        {
+            #region idindex bu yöntemle sorun yaşama ihtimalin en az
+
+            foreach (var blok in StructureObject.Structure.YapıBlocks)
+            {
+                // The count is written first so the reader knows how many id/value pairs follow
+                // for this block.
+                writer.Write(blok.Designdata.Steelcontainers.Count());
+                foreach (var res in blok.Designdata.Steelcontainers)
+                {
+                    writer.Write(res.aspectid);
+                    // The self-assignment only passes the same value through; what is stored is
+                    // the current Present value.
+                    writer.Write(res.Present.Value = res.Present.Value); // supply imposed  max combine loads
+                }
+            }
+
+            #endregion
+        }
+
+
+
+
+
+
+        void readstructureresult()
+        {
+
+            #region idindex
+
+            foreach (var blok in StructureObject.Structure.YapıBlocks)
+            {
+                // AspectDataContainers must already be filled before opening; an id of -1 or one
+                // outside the list throws here.
+                var containers = blok.Designdata.AspectDataContainers;
+                var count = reader.ReadInt32();
+                for (int i = 0; i < count; i++)
+                {
+                    var aspectid = reader.ReadInt32();
+                    var aspectdata = containers[aspectid];
+
+                    // New containers are appended, so opening into a block that already holds
+                    // containers keeps the old ones as well.
+                    var container = new AllDesignInfoContainer(aspectdata);
+                    blok.Designdata.Steelcontainers.Add(container);
+                    container.Present.Value = reader.ReadFloat();
+
+                }
+            }
+            #endregion
+        }
+
+
+
+        private BuildingBlock findblock(int id)
+        {
+            foreach (var block in StructureObject.Structure.YapıBlocks)
+            {
+                if (block.Id == id)
+                {
+                    return block;
+                }
+            }
+            return null;
+        }
+        private Story findstory(int id)
+        {
+            foreach (var block in StructureObject.Structure.YapıBlocks)
+            {
+                if (block.BaseStory.Id == id)
+                {
+                    return block.BaseStory;
+                }
+            }
+            return null;
+        }
+        #endregion
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+        #region AISCLRFDDESIGNRESULTS
+
+
+
+        void writeAiscFrameResult()
+        {
+            IWritetolList(writer, StructureObject.Structure.SteelFrameDesignResults);
+        }
+        void readAiscLrdfFrameResult()
+        {
+            // The read results are kept only in a local variable and are not passed on here.
+            var results = IReadtoList(reader, new SteelFrameResultContainer());
+        }
+
+
+        /// <summary>
+        /// A container is added once per matching id in id_frames, so a repeated block id adds it
+        /// more than once.
+        /// </summary>
+        void assingaisclrdfresult(SteelFrameResultContainer[] results)
+        {
+            foreach (var yapıblok in StructureObject.Structure.YapıBlocks)
+            {
+                foreach (var container in results)
+                {
+                    foreach (var member in container.BlokCodeCheck.Members)
+                    {
+                        member.Memberid = member.Member.Id;
+                    }
+
+                    foreach (var id in container.id_frames)
+                    {
+                        if (id == yapıblok.Id)
+                        {
+                            yapıblok.Designdata.SteelFrameDesignResults.Add(container);
+                        }
+                    }
+                }
+            }
+
+        }
+        #endregion
+    }
+
+
+
+
+
+}

@@ -1,0 +1,44 @@
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Solvers;
+using System.Linq;
+
+namespace ZENTEZO.Structures.DesingCodes.Ts;
+
+/// <summary>
+/// Concrete designer; its load creation and calculation steps return nothing and do no work.
+/// </summary>
+public class TsConcrete : CodeDesignerBase
+{
+    public override CodeDesignerType DesignType => CodeDesignerType.TsConcrete;
+
+    public TsConcrete(Structure yapı, CodeGroup group)
+        : base(yapı, group)
+    {
+    }
+
+    protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
+    {
+        return null;
+    }
+
+    public static LoadCaseBase[] CreateLoadCombination(Structure yapı)
+    {
+        return null;
+    }
+
+    protected override void CalculateInner()
+    {
+    }
+
+    /// <summary>
+    /// Only combinations that contain dead load together with either earthquake or live load are
+    /// used for design; dead-only combinations are left out.
+    /// </summary>
+    protected override LoadCombination[] GetDesignCombinations_inner()
+    {
+        return (from s in base.Structure.CreateTsConcreteLoadCombination(this)
+                where s.ContainsTsDeadLoad && (s.ContainsTsEarthquakeLoad || s.ContainsTsLiveLoad)
+                select s).ToArray();
+    }
+}

@@ -1,0 +1,250 @@
+using ZENTEZO.DataSharing;
+using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
+
+namespace ZENTEZO.Structures.DesingCodes.Ts
+{
+    public class TsEarthquakeInfo2018 : CodeInfoBase
+    {
+        #region private class lar
+        bool avm;
+        bool avn;
+
+        float avo;
+        float avp;
+
+        bool avq = true;
+        Ea2018BuildType buildtype_x;
+        Ea2018BuildType buildtype_y;
+        public CerceveTıpı CerceveTıpıX;
+        public CerceveTıpı CerceveTıpıY;
+        public CaprazTıpı CaprazTıpıX;
+        public CaprazTıpı CaprazTıpıY;
+        public PerdeTıpı PerdeTipiX;
+        public PerdeTıpı PerdeTipiY;
+        float Iinner = 0.2f;
+        float avr;
+        float avs;
+        float avt;
+        YerHareketiDuzeyi avu;
+        YerelZeminSınıfı avv;
+        DolguDuvarBağlantı avw;
+
+        float avx;
+        float avy;
+        float avz;
+        float awa;
+        float awb;
+        float awc;
+        float awd;
+        float awe;
+        float awf;
+        float awg;
+        float awh;
+        float awi;
+        float awj;
+        float awk;
+        float awl;
+
+        bool awm;
+        bool awn;
+        bool awo;
+        float awp;
+        float awq;
+        #endregion
+
+        /// <summary>
+        /// Returns null, so callers must check the result before use.
+        /// </summary>
+        public static TsEarthquakeInfo2018 CreateTestData()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Setters here and below discard the value and getters return fixed constants, so
+        /// assigning these properties has no effect on later reads.
+        /// </summary>
+        public bool IsUserEşdeğerTx { get => true; set { } }
+        public bool IsUserEşdeğerTy { get => true; set { } }
+        public float UserEşdeğerTx { get => 0f; set { } }
+        public float UserEşdeğerTy { get => 0; set { } }
+        /// <summary>
+        /// Returns null rather than a copy; callers that mutate the result must handle null.
+        /// </summary>
+        public TsEarthquakeInfo2018 CreateCopy()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Only R is assigned a value from the type; D is always left null. KısmiÇerçeveli gives 7,
+        /// while ÇerçeveliYapı, PerdeliYapı and every other type, including any value added later,
+        /// give 8.
+        /// </summary>
+        public static void CalculateValuesFromBuildingType(Ea2018BuildType type, out float? R, out float? D)
+        {
+            D = default;
+            R = default;
+            switch (type)
+            {
+                case Ea2018BuildType.ÇerçeveliYapı:
+                    R = 8;
+                    break;
+                case Ea2018BuildType.KısmiÇerçeveli:
+                    R = 7;
+                    break;
+                case Ea2018BuildType.PerdeliYapı:
+                    R = 8;
+                    break;
+                default:
+                    R = 8;
+                    break;
+            }
+        }
+        /// <summary>
+        /// Both directions always report that hinged column analysis is required.
+        /// </summary>
+        public bool RequireKolonMafsallıX  =>  true;
+        public bool RequireKolonMafsallıY { get => true; }
+
+        public bool IsrequireMafsallıanalizX()
+        {
+            return true;
+        }
+
+        public bool IsrequireMafsallıanalizY()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// mafsallı analizde öteleme sınırı yüzde 50 artırılabilir maddesi
+        /// </summary>
+        public bool ÖtelemeSınırYüzde50Arttır { get => true; set { } }
+        /// <summary>
+        /// Reads always give the enum default whatever was assigned, so GetSystemTypes fed from
+        /// this value sees only that default.
+        /// </summary>
+        public Ea2018BuildType BuildingTypeX
+        {
+            get => default;
+            set
+            {
+            }
+        }
+        public Ea2018BuildType BuildingTypeY
+        {
+            get => default;
+            set
+            {
+            }
+
+        }
+
+        /// <summary>
+        /// Maps one building type to its frame, brace and wall kinds. Only ÇerçeveliYapı,
+        /// CelikÇaprazlıYapı and PerdeliYapı are handled; any other type throws, so a caller
+        /// passing a new enum value gets an exception, not defaults.
+        /// </summary>
+        void GetSystemTypes(Ea2018BuildType a, out CerceveTıpı b, out CaprazTıpı c, out PerdeTıpı d)
+        {
+            // The out values are set to defaults first so every path assigns them before the throw
+            // branch or a return.
+            b = default(CerceveTıpı);
+            c = default(CaprazTıpı);
+            d = default(PerdeTıpı);
+            if (a == Ea2018BuildType.ÇerçeveliYapı)
+            {
+                b = CerceveTıpı.BetonarmeVeyaCelikCerceveli;
+                d = PerdeTıpı.PerdesizYapı;
+                c = CaprazTıpı.DiyagonalCaprazYok;
+            }
+            else if (a == Ea2018BuildType.CelikÇaprazlıYapı)
+            {
+                b = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CerceveTıpı.DepremCerceveSistemiTasiyicisizCelikCaprazSistem;
+                d = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.PerdeTıpı.PerdesizYapı;
+                c = CaprazTıpı.CelikCaprazlıSistem;
+            }
+            else if (a == Ea2018BuildType.PerdeliYapı)
+            {
+                b = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CerceveTıpı.BetonarmeVeyaCelikCerceveli;
+                d = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.PerdeTıpı.BetonarmePerdelerVeyaCelikCaprazliPerdeler;
+                c = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CaprazTıpı.BetonarmeVeyaCelikCaprazlıSistem;
+            }
+            else
+            {
+                throw new System.Exception();
+            }
+
+        }
+        /// <summary>
+        /// Computed on each read from GetBuildingUsageClass, which currently returns the enum
+        /// default.
+        /// </summary>
+        public BKS2018 BinaKullanımSınıfı { get => GetBuildingUsageClass(); }
+        BKS2018 GetBuildingUsageClass()
+        {
+            return default;
+        }
+        /// <summary>
+        /// Computed on each read from GetDesignClass, which currently returns the enum default.
+        /// </summary>
+        public DTS2018 DepremTasarımSınıfı { get => GetDesignClass(); }
+        DTS2018 GetDesignClass()
+        {
+            return default;
+        }
+        /// <summary>
+        /// bina önem katsayısı
+        /// </summary>
+        public float I { get => 0; set { } }
+        public float n { get => 0; set { } }
+        public float eksantiriste { get { return 0; } set { } }
+        public float ye { get => 0; set { } }
+        public YerHareketiDuzeyi YerHareketiDuzeyi { get => default; set { } }
+        public YerelZeminSınıfı YerelZeminSınıfı { get => default; set { } }
+        public DolguDuvarBağlantı DuvarBağlantıTipi { get => default; set { } }
+        public float Enlem { get => 0; set { } }
+        public float Boylam { get => 0; set { } }
+        public float Ss { get => 0; set { } }
+        public float S1 { get => 0; set { } }
+        public float Sds { get => 0; set { } }
+        public float Sd1 { get => 0; set { } }
+
+        public bool IsOnlyTensionBrace => true;
+        public float Sds1 { get => 0; set { } }
+        public float Sds2 { get => 0f; set { } }
+        public float Sds3 { get => 0; set { } }
+        public float Sds4 { get => 0; set { } }
+        public float Sd11 { get => 0; set { } }
+        public float Sd12 { get => 0; set { } }
+        public float Sd13 { get => 0; set { } }
+        public float Sd14 { get => 0; set { } }
+        public float BodrumKatÜstKotu { get => 0; set { } }
+        public bool ISDüşeyModelDeprem { get => true; set { } }
+        public bool DynamicAccidentalTorsion { get => true; set { } }
+        public bool BodrumKatVarmı { get => true; set { } }
+        public float Cz { get => 0; set { } }
+        public float DepremZeminGerilmeArttırım { get => 0; set { } }
+
+        /// <summary>
+        /// All three overloads return 0 for any period and direction; a caller dividing by the
+        /// result would divide by zero.
+        /// </summary>
+        public double calculate_Ra(double T, double Ruser, bool xdirection)
+        {
+
+            return 0;
+        }
+        public double calculate_Ra(double T, bool xdirection)
+        {
+
+
+            return 0;
+        }
+        public double calculate_Ra(double T, bool xdirection, double Duser, double R_böl_I)
+        {
+            return 0;
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
+using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.StiffenerSlotted;
+
+namespace ZENTEZO.Structures.Details
+{
+    /// <summary>
+    /// Every subclass reports its connection type as "Detail".
+    /// </summary>
+    public abstract class Detail : DetailBase
+    {
+        public override string ConnectionType => "Detail";
+        protected override ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            // The constraint is created on first use, so the FEM model info never receives a null
+            // constraint.
+            if (this.AdvanceConstraint is null)
+            {
+                this.AdvanceConstraint = new AdvanceConstraint();
+            }
+            // Front and back parts are copied into new arrays at this moment.
+            return new ConnectionFemModelInfo(this.BaseFemPart, this.PartsFront.ToArray(),this.PartsBack.ToArray(), this.AdvanceConstraint);
+        }
+
+        protected Detail()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Details.Utils;
+using ZENTEZO.Structures.Connections.ConnectionParts.StiffenerSlotted;
+using ZENTEZO.Structures.FemModels;
+
+namespace ZENTEZO.Structures.Details
+{
+	public class GeneralDetail : Detail
+	{
+	
+
+
+	
+        #region==========Methods=============
+        /// <summary>
+        /// Builds nothing and opens no transaction.
+        /// </summary>
+        public void CreateGeneralDetail()
+        {
+        }
+        #endregion
+        #region================Connection Details==============
+
+
+        #endregion
+
+        #region===========FEM STUFF===========
+      
+        /// <summary>
+        /// Adds no changes of its own to the FEM model.
+        /// </summary>
+        protected internal override void CreateChanges()
+        {
+        }
+        #endregion
+    }
+}

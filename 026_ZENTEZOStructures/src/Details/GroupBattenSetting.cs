@@ -1,0 +1,22 @@
+namespace ZENTEZO.Structures.Details
+{
+    public class GroupBattenSetting : CoreApi.Settings.Setting
+    {
+        public float Distance { get; set; } 
+
+        public float WeldThicknes { get; set; }
+
+        public float PlateB { get; set; }
+
+        public float HOfset { get; set; }
+
+        public float PlateThickness { get; set; }
+
+        public float BaslangıçOfset { get; set; }
+
+        /// <summary>
+        /// Only this setting has an initializer; every float starts at zero until assigned.
+        /// </summary>
+        public bool IsMaxWeld { get; set; } = true;
+    }
+}

@@ -1,0 +1,401 @@
+using System;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates.PartPlateWalls;
+using ZENTEZO.Structures.CU;
+using ZENTEZO.Structures.Details.Utils;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Geometrics;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Saving.DetailWriterReaders;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Transactions;
+using ZENTEZO.Structures.Utils;
+namespace ZENTEZO.Structures.Details
+{
+    /// <summary>
+    /// Detail between two frames: the first is stored as ParentElement and the second as
+    /// ParentElement2.
+    /// </summary>
+    public class GroupFrameBattens : Detail
+    {
+      
+        public GroupFrameBattens()
+        {
+
+        }
+
+        public override bool IsVisibleForMenü()
+        {
+            return true;
+        }
+        #region==========Methods=============
+
+        /// <summary>
+        /// Both frames are checked before the transaction opens. invertbatten is stored as
+        /// InvertBattenDirection.
+        /// </summary>
+        public void CreateDetail(Frame frame1, Frame frame2, bool invertbatten = false)
+        {
+            if (frame1 == null)
+            {
+                this.WriteErrorLine("Parent laminate frame not found");
+                return;
+            }
+            if (frame2 == null)
+            {
+                this.WriteErrorLine("Parent 1 frame not found");
+                return;
+            }
+            using (var tran = ITransaction.Begin("Create Group frame battens"))
+            {
+                // Both parents are set first, because the point calculations read ParentFrame1 and
+                // ParentFrame2.
+                ParentFrame1 = frame1;
+                ParentFrame2 = frame2;
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
+
+                this.ConstraintType = ConstraintTypeEnum.SameLocals;
+                // This must be set before SetPartsInner, since getpoints and getpoints2 branch on
+                // it.
+                this.InvertBattenDirection = invertbatten;
+
+                this.CalculationExecute(true);
+                this.Execute();
+                this.SetPartsInner();
+                this.CreateChanges();
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
+
+                tran.Commit();
+            }
+        }
+        public bool InvertBattenDirection
+        {
+            get
+            {
+                return GetPropertyBool(nameof(this.InvertBattenDirection), false);
+            }
+            set
+            {
+                SetPropertyBool(nameof(this.InvertBattenDirection), value);
+            }
+        }
+        public Frame ParentFrame1
+        {
+            get
+            {
+                return this.DetailConnection.ParentElement as Frame;
+            }
+            set
+            {
+                this.DetailConnection.ParentElement = value;
+            }
+        }
+        public Frame ParentFrame2
+        {
+            get
+            {
+                return this.DetailConnection.ParentElement2 as Frame;
+            }
+            set
+            {
+                this.DetailConnection.ParentElement2 = value;
+            }
+        }
+        /// <summary>
+        /// Distance between plate.
+        /// </summary>
+        public float Distance
+        {
+            get
+            {
+                return GetPropertyValue(nameof(Distance), 0.1f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(Distance), value);
+            }
+        }
+        public float PlateB
+        {
+            get
+            {
+                return GetPropertyValue(nameof(PlateB), 0.1f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(PlateB), value);
+            }
+        }
+        public float PlateThickness
+        {
+            get
+            {
+                return GetPropertyValue(nameof(PlateThickness), 0.015f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(PlateThickness), value);
+            }
+        }
+        public float HOfset
+        {
+            get
+            {
+                return GetPropertyValue(nameof(HOfset), 0.00f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(HOfset), value);
+            }
+        }
+        public float WeldThicknes
+        {
+            get
+            {
+                return GetPropertyValue(nameof(WeldThicknes), 0.00f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(WeldThicknes), value);
+            }
+        }
+        /// <summary>
+        /// Defaults to 0.100 when unset.
+        /// </summary>
+        public float BaslangıcOfset
+        {
+            get
+            {
+                return GetPropertyValue(nameof(BaslangıcOfset), 0.100f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(BaslangıcOfset), value);
+            }
+        }
+        public bool IsMaxWeld
+        {
+            get
+            {
+                return GetPropertyBool(nameof(IsMaxWeld), true);
+            }
+            set
+            {
+                SetPropertyBool(nameof(IsMaxWeld), value);
+            }
+        }
+        #endregion
+   
+
+        #region=========Set Parts=============
+        //1. Önce Çizgileri Bulur,
+        //2. Boyutlarını bulur
+        //3. uçlarından kesilir
+        //4. Uygun nokatalara atılırlar.
+
+        public override void SetPartsInner()
+        {//Sadece Fronta verilir
+            // Cleared so that rebuilding replaces the plates instead of adding more.
+            this.BaseParts.Clear();
+
+            // When Angle is in use, no plates are added and BaseParts stays empty.
+            if (FrameBattens.Battens.Angle.GetPropertyUIsUsingProperty() == true)
+            {
+
+            }
+            else
+            {
+                var d = FrameBattens.Battens.PlateThickness.GetPropertyUIsUsingProperty();
+
+                var dist1 = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+                // width1 is this detail's own Distance, not the batten Distance read into dist1.
+                var width1 = Distance;
+                var sd = FrameBattens.Battens.PlateB.GetPropertyUIsUsingPropertyValue(0.35f);
+
+
+                // getpoints always returns four points, and one plate is placed at each.
+                var pt11 = getpoints(0);
+                foreach (var item in pt11)
+                {
+                    var pl = new Graphics.Entities.Plate();
+                    pl.Position = item.Position;
+                    pl.Height = dist1;
+                    pl.Thickness = d;
+                    pl.plateweldTickness = FrameBattens.Battens.WeldThicknes.GetPropertyUIsUsingPropertyValue(7f);
+                    var cp = new CommandPanel();
+                    var par = cp.GetParameterBatten().GetSelectionPropertyData("BattenExtension");
+                    var battenextension = par.GetSelectionPropertyData(FrameBattens.Battens.BattenExtension.GetPropertyUIsUsingProperty());
+                    // Here BattenWidth gets (dist1, width1, PlateThickness). The second loop
+                    // passes (width1 + d, dist1, PlateThickness) instead.
+                    pl.Width = battenextension.BattenWidth(dist1, width1, PlateThickness);
+                    BaseParts.Add(pl);
+                }
+                // getpoints2 returns two point pairs. Each plate sits at the first point of its
+                // pair.
+                var pt22 = getpoints2(0);
+                foreach (var item1 in pt22)
+                {
+                    var pl1 = new Graphics.Entities.Plate();
+                    pl1.Position = item1[0].Position;
+                    pl1.Height = sd;
+                    pl1.Thickness = d;
+
+                    // A plate counts as horizontal when its pair's X coordinates differ by less
+                    // than 0.001.
+                    pl1.isHorizantal = Math.Abs(item1[0].X - item1[1].X) < 0.001;
+                    pl1.plateweldTickness = FrameBattens.Battens.WeldThicknes.GetPropertyUIsUsingPropertyValue(7f);
+                    if (pl1.isHorizantal == false) pl1.plateweldTickness = pl1.plateweldTickness.Max(pl1.Thickness / 2);
+
+                    var cp = new CommandPanel();
+                    var par = cp.GetParameterBatten().GetSelectionPropertyData("BattenExtension");
+                    var battenextension = par.GetSelectionPropertyData(FrameBattens.Battens.BattenExtension.GetPropertyUIsUsingProperty());
+                    pl1.Width = battenextension.BattenWidth(width1 + d, dist1, PlateThickness);
+                    BaseParts.Add(pl1);
+                }
+
+                foreach (var item in BaseParts)
+                {
+                    // The order matters: rotate the mesh, offset it in local axes, then move it
+                    // into the frame's coordinate system. Example: Distance 0.1 gives an offset of
+                    // (0.1, 0.1, 0) plus 0.01 along the frame X axis.
+                    item.MeshRotateY(90);
+                    item.Offset(new float3(Distance, Distance, 0).Add(this.ParentFrame1.FrameXAxis.ToFloat3() * 0.01f));
+                    item.RotateToCordinate(default, ParentFrame1.CoordinateSystem(default));
+                }
+               
+            }
+
+        }
+
+        private Graphics.Vector3d[][] getpoints2(float splitditance)
+        {
+            var act = new CommandPanel().GetInitializarActor();
+            var bat = act.PartBuilder.GetSelectionPropertyData("BuilderElementsReference",true) as BuilderElementsReferenceProperty;
+            var build = bat.GetElementBuilder();
+            var par = build.DistanceFrameBattenDistanceParameterproperty[0].GetPropertyArrayBase(this.ValuePropertyManager.Unit);
+
+            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
+
+            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
+
+
+            var distance = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+            int catnokta = (int)(gottendistance / distance);
+
+            // Example: Distance 0.1, PlateB 0.1 and ProfilYuksekligi 0.3 give 0.1 - 0.05 + 0.15 =
+            // 0.2, so the left and right points are mid ± 0.2 in Y.
+            var bslangıc = Distance - PlateB / 2 + (ParentFrame1.ProfilYuksekligi / 2d);
+            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
+            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var leftpoint = mid.AddY(bslangıc);
+            var rightpoint = mid.AddY(-bslangıc);
+            // The second pair is shifted by half the batten distance along the frame X axis.
+            // Example: 0.5 gives 0.25.
+            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
+            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+
+            // Not inverted: the first pair is split by bitiş and the second by PlateThickness.
+            // Inverted: the first pair by PlateThickness and the second by bitiş minus half the
+            // distance.
+            if (InvertBattenDirection == false)
+            {
+                var lst1 = splittwopoints(leftpoint, rightpoint, (float)bitiş);
+                var lst2 = splittwopoints(pt1, pt2, this.PlateThickness);
+                var pnts = lst1.Concat(lst2).ToArray();
+                // splittwopoints always returns two points, so pnts always has exactly four.
+                return new Vector3d[][]
+                {
+                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
+                };
+            }
+            else
+            {
+                var lst1 = splittwopoints(leftpoint, rightpoint, this.PlateThickness);
+                var lst2 = splittwopoints(pt1, pt2, (float)(bitiş - distance / 2));
+                var pnts = lst1.Concat(lst2).ToArray();
+                return new Vector3d[][]
+                {
+                     new Vector3d[] {pnts[0],pnts[1]}  , new Vector3d[] {pnts[2],pnts[3]}
+                };
+            }
+        }
+
+        public override void CreateSampleConnection()
+        {
+        }
+
+        private Graphics.Vector3d[] getpoints(float splitditance)
+        {
+            var act = new CommandPanel().GetInitializarActor();
+            var bat = act.PartBuilder.GetSelectionPropertyData("BuilderElementsReference", true) as BuilderElementsReferenceProperty;
+            var build = bat.GetElementBuilder();
+            var bar = build.DistanceFrameBattenDistanceParameterproperty[1].GetPropertyArrayBase(this.ValuePropertyManager.Unit);
+            var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
+
+            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
+
+
+            var distance = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+            int catnokta = (int)(gottendistance / distance);
+
+            // Unlike getpoints2, half the profile height is not added here. Example: 0.1 - 0.05 =
+            // 0.05.
+            var bslangıc = Distance - PlateB / 2;
+            var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
+            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var leftpoint = mid.AddY(bslangıc);
+            var rightpoint = mid.AddY(-bslangıc);
+            var pt1 = leftpoint.Add(direction.Multiply(distance / 2));
+            var pt2 = rightpoint.Add(direction.Multiply(distance / 2));
+
+            if (InvertBattenDirection == false)
+            {
+                return splittwopoints(leftpoint, rightpoint, (float)bitiş).Concat(splittwopoints(pt1, pt2, this.PlateThickness)).ToArray();
+            }
+            else
+            {
+                return splittwopoints(leftpoint, rightpoint, this.PlateThickness).Concat(splittwopoints(pt1, pt2, (float)(bitiş - distance / 2))).ToArray();
+            }
+        }
+
+
+        /// <summary>
+        /// Moves each point toward the other by distance along p1→p2. Example: (0,1,0), (0,-1,0)
+        /// and 0.2 give (0,0.8,0) and (0,-0.8,0). A distance over half the gap makes the points
+        /// cross.
+        /// </summary>
+        private Graphics.Vector3d[] splittwopoints(Graphics.Vector3d p1, Graphics.Vector3d p2, float distance)
+        {
+            var direc = p1.To(p2).GetUnitVector().Multiply(distance);
+            var pt1 = p1.Add(direc);
+            var pt2 = p2.Add(-direc);
+            return new Graphics.Vector3d[] { pt1, pt2 }; ;
+        }
+
+        #endregion
+
+        #region==========Get Set===========
+
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+        #endregion
+
+    
+
+    }
+}

@@ -1,0 +1,295 @@
+using System;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
+using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
+using ZENTEZO.Structures.Connections.ConnectionParts.Plates.PartPlateWalls;
+using ZENTEZO.Structures.CU;
+using ZENTEZO.Structures.Details.Utils;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Geometrics;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Saving.DetailWriterReaders;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Transactions;
+using ZENTEZO.Structures.Utils;
+namespace ZENTEZO.Structures.Details
+{
+    /// <summary>
+    /// Inner plates between two frames: the first is stored as ParentElement and the second as
+    /// ParentElement2.
+    /// </summary>
+    public class GroupFrameInnerPlateDetail : Detail
+    {
+      
+        public GroupFrameInnerPlateDetail()
+        {
+            
+        }
+        public override bool IsVisibleForMenü()
+        {
+            return true;
+        }
+        #region==========Methods=============
+
+        /// <summary>
+        /// Both frames are checked before the transaction opens, so a missing frame records
+        /// nothing.
+        /// </summary>
+        public void CreateDetail(Frame frame1, Frame frame2)
+        {
+            if (frame1 == null)
+            {
+                this.WriteErrorLine("Parent laminate frame not found");
+                return;
+            }
+            if (frame2 == null)
+            {
+                this.WriteErrorLine("Parent 1 frame not found");
+                return;
+            }
+            using (var tran = ITransaction.Begin("Create Group frame battens"))
+            {
+                ParentFrame1 = frame1;
+                ParentFrame2 = frame2;
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
+
+                this.ConstraintType = ConstraintTypeEnum.SameLocals;
+                this.CalculationExecute(true);
+                this.Execute();
+                this.SetPartsInner();
+
+                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
+                this.IConnectionUpdate();
+
+                tran.Commit();
+            }
+        }
+       
+
+        public Frame ParentFrame1
+        {
+            get
+            {
+                return this.DetailConnection.ParentElement as Frame;
+            }
+            set
+            {
+                this.DetailConnection.ParentElement = value;
+            }
+        }
+        public Frame ParentFrame2
+        {
+            get
+            {
+                return this.DetailConnection.ParentElement2 as Frame;
+            }
+            set
+            {
+                this.DetailConnection.ParentElement2 = value;
+            }
+        }
+        /// <summary>
+        /// Used only for the second location, and only while UseSecontPlane is true.
+        /// </summary>
+        public float SecontPlateOfset
+        {
+            get
+            {
+                return GetPropertyValue(nameof(SecontPlateOfset), 0.2f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(SecontPlateOfset), value);
+            }
+        }
+        public bool UseSecontPlane
+        {
+            get
+            {
+                return GetPropertyBool(nameof(UseSecontPlane), true);
+            }
+            set
+            {
+                SetPropertyBool(nameof(UseSecontPlane), value);
+            }
+        }
+        /// <summary>
+        /// Half of this value shifts the split point; the full value is the local X and Y offset of
+        /// every plate.
+        /// </summary>
+        public float PlateDistance
+        {
+            get
+            {
+                return GetPropertyValue(nameof(PlateDistance), 0.1f);
+            }
+            set
+            {
+                SetPropertyValue(nameof(PlateDistance), value);
+            }
+        }
+        #endregion
+
+        #region=========Set Parts=============
+        //1. Önce Çizgileri Bulur,
+        //2. Boyutlarını bulur
+        //3. uçlarından kesilir
+        //4. Uygun nokatalara atılırlar.
+        Vector3d[] midpoints;
+        public override void SetPartsInner()
+        {//Sadece Fronta verilir
+            this.BaseParts.Clear();
+            // getmidpoints reads and rewrites the midpoints field, so it must run before any plate
+            // uses it.
+            midpoints = getmidpoints(0);
+            if (UseSecontPlane)
+            {
+                // All front plates share midpoints[0] and all back plates share midpoints[1].
+                foreach (var item in FrameBattens.EndPlates.FrontPlates)
+                {
+                    var pl = new Graphics.Entities.Plate();
+                    pl.Position = midpoints[0].Position;
+                    var dist = ParentFrame1.Distance(ParentFrame2);
+                    // The height is at least the gap between the frames. Example: gap 0.3 and
+                    // plate height 0.25 give 0.3.
+                    pl.Height = dist.Max(item.Height);
+                    pl.Thickness = item.Thickness;
+                    pl.plateweldTickness = this.WeldThickness;
+                    pl.Width = item.Width;
+                    BaseParts.Add(pl);
+                }
+                foreach (var item in FrameBattens.EndPlates.BackPlates)
+                {
+                    var pl = new Graphics.Entities.Plate();
+                    pl.Position = midpoints[1].Position;
+                    var dist = ParentFrame1.Distance(ParentFrame2);
+                    pl.Height = dist.Max(item.Height);
+                    pl.Thickness = item.Thickness;
+                    pl.plateweldTickness = this.WeldThickness;
+                    pl.Width = item.Width;
+                    BaseParts.Add(pl);
+                }
+            }
+            else
+            {
+                foreach (var item in FrameBattens.EndPlates.FrontPlates)
+                {
+                    var pl = new Graphics.Entities.Plate();
+                    pl.Position = midpoints[0].Position;
+                    var dist = ParentFrame1.Distance(ParentFrame2);
+                    pl.Height = dist.Max(item.Height);
+                    pl.Thickness = item.Thickness;
+                    pl.plateweldTickness = this.WeldThickness;
+                    pl.Width = item.Width;
+                    BaseParts.Add(pl);
+                }
+            }
+
+            foreach (var item in BaseParts)
+            {
+                item.MeshRotateY(90);
+                // Unlike the battens, there is no extra shift along the frame axis.
+                item.Offset(new float3(PlateDistance, PlateDistance, 0));
+                item.RotateToCordinate(default, ParentFrame1.CoordinateSystem(default));
+            }
+        }
+ 
+
+        private Vector3d[] getmidpoints(float splitditance)
+        {
+            // Fills midpoints before it is read below. When the first node is not IsOrthagonalXorY
+            // the field keeps its earlier value, which is null before the first run.
+            GetPlatePoints();
+            var pnts = this.ParentFrame1.GroundPlateBaseNodes;
+            var start = pnts.First().ToVerctor3d();
+            var end = pnts.Last().ToVerctor3d();
+            // Example: node X 0 and PlateDistance 0.1 give a split distance of 0.05.
+            var pt1 = splittwopoints(ParentFrame1, start, end, (float)(midpoints[0].X + PlateDistance / 2)).ToArray();
+
+
+            if (UseSecontPlane)
+            {
+                // midpoints[1].X holds FrameLength. Example: length 6, PlateDistance 0.1 and
+                // offset 0.2 give 6.25.
+                var pt2 = splittwopoints(ParentFrame1, start, end, (float)(midpoints[1].X + PlateDistance / 2 + SecontPlateOfset)).ToArray();
+                // Four points are returned, but plates read only indices 0 and 1, which both come
+                // from the first pair.
+                return pt1.Concat(pt2).ToArray();
+            }
+            else
+            {
+                return pt1;
+            }
+        }
+
+        private void GetPlatePoints() {
+            var pnts = this.ParentFrame1.GroundPlateBaseNodes;
+            if (pnts[0].ToVerctor3d().IsOrthagonalXorY)
+            {
+                midpoints = new Vector3d[2];
+                var x = pnts[0].X;
+                midpoints[0] = new Graphics.Vector3d(x, 0, 0);
+                // This stores a frame length, not a node coordinate.
+                x = ParentFrame1.FrameLength;
+                midpoints[1] = new Graphics.Vector3d(x, 0, 0);
+            }
+        }
+        //              ( ------------------------  ) 0/1,2,3/( -------------------)  0/1,2,3
+        // (-------------------------------------  ) 0/1/2,3/ (------------------------------)  0/1/2,3
+        // (-------------)  0/1/2/3    (----------)   0/1/2/3
+        private Vector3d[] splittwopoints(Frame fr, Vector3d p1, Vector3d p2, float distance)
+        {
+            var unitvector = fr.FrameXAxis.Normalize();
+            var dist1 = (p1.To(p2)).Length();
+            var dist2 = dist1 - distance;
+            var multiple1 = distance / dist1;
+            var multiple2 = dist2 / dist1;
+
+
+            // dist1 * multiple1 equals distance, so pt11 is p1 moved by distance along the frame's
+            // X axis, not along p1→p2.
+            var direc1 = unitvector.Multiply(dist1 * multiple1);
+            var pt11 = p1.Add(direc1);
+
+
+            var direc2 = unitvector.Multiply(dist1 * multiple2);
+            var pt22 = p2.Add(direc2);
+
+            return new Graphics.Vector3d[] { pt11, pt22 }; ;
+        }
+        private Vector3d[] splittwopoints_eski(Frame fr, Vector3d p1, Vector3d p2, float distance)
+        {
+            var direc = fr.FrameXAxis.ToVerctor3d().Multiply(distance);
+            var pt1 = p1.Add(direc);
+            var pt2 = p2.Add(-direc);
+            return new Graphics.Vector3d[] { pt1, pt2 }; ;
+        }
+        #endregion
+
+        #region==========Get Set===========
+        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
+        {
+            return true;
+        }
+
+        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
+        {
+            return null;
+        }
+        #endregion
+
+
+        #region==========Samples============
+
+        public override void CreateSampleConnection()
+        {
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,127 @@
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Properties;
+using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.ElementConnectors
+{
+    public static class ElementConnectorManager
+    {
+        /// <summary>
+        /// Public and mutable, so a change here affects every later connection pass in the process.
+        /// </summary>
+        public static float ClashCheckTolerance = 0.002f;
+
+        /// <summary>
+        /// Twenty times the clash tolerance: points closer than this are meant to merge into one
+        /// node, while clash checks use the finer value.
+        /// </summary>
+        public static float SameNodeTolerance = 0.04f;
+
+        /// <summary>
+        /// Assigned once in the static constructor and readonly afterwards, so every caller locks
+        /// on the same object.
+        /// </summary>
+        static readonly object lockobje;
+
+        static ElementConnectorManager()
+        {
+            lockobje = new object();
+        }
+
+        /// <summary>
+        /// By default surfaces are connected and finite-element connection data is cleared
+        /// automatically; passing false keeps existing data.
+        /// </summary>
+        public static void ConnectAllStructure(Structure yapı, ForceConnectElementInfoBase[] constaints
+            = null, bool connectsurface = true, bool autoclearfeconnectdata = true)
+        {
+        }
+
+        static void ConnectAllStructure_inner(Structure yapı, StructureElement[] all, ForceConnectElementInfoBase[] constaints = null, bool connectsurface = true)
+        {
+        }
+
+        static SurfaceConnectors.SurfaceConenctorBase[] createautomaticconstaint(ElementConnectivityInfoNew[] infosframe, ElementConnectivityInfoNew[] infossurface)
+        {
+            return null;
+
+        }
+
+        static bool ispolytestuygun(Column kolon, Beam beam)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Every out array is assigned before return, as C# requires.
+        /// </summary>
+        static void createinfos(StructureElement[] elements, out ElementConnectivityInfoNew[] allinfos,
+            out ElementConnectivityInfoNew[] frameinfos, out ElementConnectivityInfoNew[] foundationinfos, out ElementConnectivityInfoNew[] surfaceinfos)
+        {
+            allinfos = null;
+            frameinfos = null;
+            foundationinfos = null;
+            surfaceinfos = null;
+        }
+
+        static void SetDetailBoundConstraints(DetailBase[] details) { }
+
+
+        public static void ConnectElementsToStructure(StructureElement[] testelements, ForceConnectElementInfoBase[] constaints = null)
+        {
+        }
+
+        static StructureElement[] GetConstaintElements(ForceConnectElementInfoBase[] constaints)
+        {
+            return null;
+        }
+
+        static StructureElement[] FindEtkileşimliElemanlar(StructureElement element)
+        {
+            return null;
+        }
+
+        static void CreateNodelink(params NodeLinker[] linkers)
+        {
+        }
+
+        public static void ClearUnnecasseryNodesAndLink(StructureElement[] elementall)
+        {
+        }
+
+        static ForceConnectElementInfoBase[] GetConnectionConstraint(StructureElement[] elements)
+        {
+            return null;
+        }
+
+        static ForceConnectElementInfoBase[] GetConnectionConstraint_speed(StructureElement[] elements)
+        {
+            return null;
+        }
+
+        static NodeLinker[] ForceConnect(ForceConnectElementInfoBase[] Constaraints)
+        {
+            return null;
+        }
+
+        internal static NodeLinker[] ConnectElementInner(StructureElement element, params StructureElement[] controlelements)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// There are two overloads: this one takes the elements themselves, the other takes their
+        /// connectivity infos.
+        /// </summary>
+        public static void DisconnectStructure(StructureElement[] elements)
+        {
+        }
+
+        public static void DisconnectStructure(ElementConnectivityInfoNew[] elemanlar)
+        {
+        }
+    }
+}

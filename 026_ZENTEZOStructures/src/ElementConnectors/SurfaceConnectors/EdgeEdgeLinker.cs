@@ -1,0 +1,70 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.LocalNodes;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.SolidL.Surfaces;
+using ZENTEZO.Structures.StructureElements.Lines;
+using CoreApi.Algorithms;
+using FeMesher;
+using ZENTEZO.FiniteElements.Sections;
+using ZENTEZO.Structures.StructureElements.FeElements;
+using ZENTEZO.Structures.Exceptions;
+
+namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
+{
+    /// <summary>
+    /// Links two surface edges that share an end point.
+    /// </summary>
+    public class EdgeEdgeLinker : SurfaceConenctorBase
+    {
+        public SurfaceEdgeConnectivityModel Edge1;
+        public SurfaceEdgeConnectivityModel Edge2;
+        /// <summary>
+        /// Called once for each direction of a shared point, so the same pair can arrive as (a, b)
+        /// and later as (b, a).
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public EdgeEdgeLinker(SurfaceEdgeConnectivityModel edge1, SurfaceEdgeConnectivityModel edge2)
+        {
+
+        }
+        /// <summary>
+        /// Always reports the edges as linkable; callers already filter by end-point distance.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool IsUygun()
+        {
+            return true;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void Prepare()
+        {
+
+
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void Connect()
+        {
+
+
+        }
+        /// <summary>
+        /// createmesh chooses whether mesh data is built as well as the link data.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void createdata2(bool createmesh)
+        {
+
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void connectinner(LineLineData item)
+        {
+
+
+        }
+    }
+
+}

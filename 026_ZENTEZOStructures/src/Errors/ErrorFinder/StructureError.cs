@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.SectionDesigner.Section.SectionShapes;
+using System.Windows.Media.Media3D;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.Errors;
+using ZENTEZO.Structures.Errors.Solveaction;
+
+namespace ZENTEZO.Structures.Errors.ErrorFinder
+{
+    /// <summary>
+    /// Checks a structure for elements that are null, and is loaded automatically through
+    /// reflection.
+    /// </summary>
+    public class StructureError: ErrorFinderBase
+    {
+        List<ErrorWarnigBase> resultsall;
+
+        public override ErrorWarnigBase[] Analysis()
+        {
+            return null;
+        }
+
+        void controlnullelements()
+        {
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Numerics;
+using ZENTEZO.Numerics.Geometry;
+using ZENTEZO.Structures.ElementConnectors;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+
+namespace ZENTEZO.Structures.FemModels
+{
+    public class ForceConnectFrameFrameDistance : ForceConnectElementInfoBase
+    {
+        LinkRelease uc;
+        double ud;
+
+        /// <summary>
+        /// Release starts as Unconstrained, so the frames are joined with no restriction until it
+        /// is set.
+        /// </summary>
+        public ForceConnectFrameFrameDistance(Frame frame1, Frame frame2, double maxnodedistance)
+        {
+            Release = LinkRelease.Unconstrained;
+            MaxNodeDistance = maxnodedistance;
+            Frame1 = frame1;
+            Frame2 = frame2;
+        }
+
+        /// <summary>
+        /// Type of frame to restrict the translation and rotation between both frames
+        /// </summary>
+        public LinkRelease Release { get; set; }
+
+        /// <summary>
+        /// Maximun distance allowed between nodes of the connected frames
+        /// </summary>
+        public double MaxNodeDistance { get; set; }
+        public Frame Frame1 { get; set; }
+        public Frame Frame2 { get; set; }
+
+        public override StructureElement[] GetConstraintsElements()
+        {
+            return (new StructureElement[] { Frame1, Frame2 });
+        }
+
+        public override bool Connected()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Always reports the release as handled, without storing the given infos.
+        /// </summary>
+        public override bool ReplaceEndRelease(Frame frame, RelaseInfo[] infos)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Creates no linkers, and callers get null rather than an empty array.
+        /// </summary>
+        public override NodeLinker[] CreateLinkers(double SameNodeTolerance)
+        {
+            return (null);
+        }
+    }
+}

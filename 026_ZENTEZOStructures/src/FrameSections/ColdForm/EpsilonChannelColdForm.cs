@@ -1,0 +1,51 @@
+using ZENTEZO.Structures;
+using SectionDesigner;
+using SectionDesigner.SectionRegions;
+using CoreApi.Design.SectionClass;
+using ZENTEZO.Structures.Materials;
+using SectionDesigner.ModelingInfo;
+using CoreApi.Attributies;
+using CoreApi.Extensions;
+using CoreApi;
+using CoreApi.Design;
+using ZENTEZO.Graphics;
+using ZENTEZO.Extensions;
+using System.ComponentModel;
+
+namespace ZENTEZO.Structures.FrameSections.ColdForm
+{
+    /// <summary>
+    /// Epsilon channel. DyBoğum is kept apart from Dy and Dx as its own input.
+    /// </summary>
+    public class EpsilonChannelColdForm : ColdFormSection
+    {
+        
+        public EpsilonChannelColdForm():base()
+        {
+            
+        }
+             
+        public float B { get; set; }
+        public float C { get; set; }
+        public float H { get; set; }
+        public float R { get; set; }
+        public float Dx { get; set; }
+        public float DyBoğum { get; set; }
+        public float Dy { get; set; }
+
+        public override void UpdateSection()
+        {
+            base.UpdateSection();
+
+           
+
+        }
+
+        /// <summary>
+        /// Redeclared to expose SectionName under the Section category in the property grid.
+        /// </summary>
+        [CategoryAttribute("Section"), DisplayName("SectionName"), ObjectifengProperty(newEffectObjectifeng.None,
+         newSpecificationCommandObjectifeng.None, newSpecificationTargetObjectifeng.None)]
+        public override string SectionName { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using ZENTEZO.FiniteElements.Section;
+using ZENTEZO.Structures.DataBases;
+using ZENTEZO.Structures.Grids.GridElements;
+using ZENTEZO.Structures.StructureGroups;
+using SectionDesigner;
+using System.Runtime.CompilerServices;
+using SaplamaCore.Section;
+namespace ZENTEZO.Structures.FrameSections
+{
+    /// <summary>
+    /// Özel SectionTypeErrorları bunun üzerinden geliştiriyoruz
+    /// </summary>
+    public abstract class NonShapeSection : AnalysisSection
+    {
+        /// <summary>
+        /// Every derived section passes 0 to the AnalysisSection constructor. A derived class
+        /// cannot supply another value through this constructor.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected NonShapeSection()
+         : base(0)
+        {
+        }
+    }
+}

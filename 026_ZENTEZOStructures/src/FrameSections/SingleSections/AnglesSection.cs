@@ -1,0 +1,227 @@
+using ZENTEZO.Structures.FrameSections.SingleSections.ManuelSectionProperty;
+using CoreApi.AutoSaving;
+using CoreApi.Design.SectionClass;
+using CoreApi.Design.Standards.Aisc;
+using CoreApi.Interfaces.Mesh;
+using CoreApi.Utility.Tolerance;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using SectionDesigner;
+using SectionDesigner.Design;
+using ZENTEZO.Structures.FrameSections.Stiffeners;
+using static SectionDesigner.SectionModelingOperations;
+using CoreApi.GUI;
+using CoreApi.Utility.StringUtils;
+using CoreApi.Settings.Interfaces;
+using CoreApi.Units;
+using FeMesher;
+
+using ZENTEZO.Structures.Materials;
+using SectionDesigner.ModelingInfo;
+using SectionDesigner.GUI.Drawing;
+using ExpressionEvaluator;
+using System.Drawing;
+
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections;
+
+/// <summary>
+/// angles
+/// </summary>
+public class AnglesSection : GeometricSection
+{
+    #region Constructors
+
+    /// <summary>
+    /// Every new instance starts with SectionIsChanged set; the three-value constructor chains
+    /// here, so it is set there too.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public AnglesSection()
+    {
+        this.SectionIsChanged = true;
+    }
+
+    /// <summary>
+    /// Only b, h and t are given here; r1, r2 and the other profile values stay 0 until assigned.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public AnglesSection(float b, float h, float t)
+        : this()
+    {
+
+        this.b = b;
+        this.h = h;
+        this.t = t;
+    }
+    #endregion
+    #region Members
+    public float eymin { get; set; }
+
+
+    public float eymax { get; set; }
+
+    public float ezmin { get; set; }
+
+    public float ezmax { get; set; }
+
+    public string MaxFlangeBolt_y { get; set; }
+
+    public string MaxFlangeBolt_z { get; set; }
+    #endregion
+
+    #region Predefined Profile
+    public float b { get; set; }
+
+    public float h { get; set; }
+
+    public float t { get; set; }
+
+    public float r1 { get; set; }
+
+    public float r2 { get; set; }
+
+    public float zs { get; set; }
+
+    public float ys { get; set; }
+
+    public float v1 { get; set; }
+
+    public float v2 { get; set; }
+
+    public float u1 { get; set; }
+
+    public float u2 { get; set; }
+
+    public float u3 { get; set; }
+
+    public float Iu { get; set; }
+
+    public float iu { get; set; }
+
+    public float Iv { get; set; }
+
+    public float iv { get; set; }
+
+    public float a { get; set; }
+
+    #region BOUND
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override SectionBound GetBound()
+    {
+        return default;
+    }
+    #endregion
+
+    #region ---> Graphics
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
+    {
+        return null;
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override SectionFeMeshInfo[] GetFeMeshInfos()
+    {
+        return null;
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override string ConvertToString()
+    {
+        return null;
+    }
+    #endregion
+    #region ---> Calculate Manuel
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override void AssingManuelSectionProperty()
+    {
+        // The property set is fetched once and read for every field below, so all assigned values
+        // come from the same computation.
+        var Properties = this.ConvertSectionPropertyToManuelsections().GetProperty;
+
+
+
+        // a takes Properties.A unchanged; the e values below are cast to float and can lose
+        // precision.
+        this.a = Properties.A;
+
+
+        this.eymin = (float)Properties.eymin;
+        this.eymax = (float)Properties.eymax;
+        this.ezmin = (float)Properties.ezmin;
+        this.ezmax = (float)Properties.ezmax;
+    }
+
+    #endregion
+
+
+    #region ---> kontroller
+    /// <summary>
+    /// The profile has a single thickness t, so GetMinThicknes and GetMaxThicknes always return the
+    /// same value.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override float GetMinThicknes()
+    {
+        return this.t;
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override float GetMaxThicknes()
+    {
+        return this.t;
+    }
+    #endregion
+    #endregion
+
+    #region ---> Manifesto
+    public override string SectionName
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        get
+        {
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        set { }
+    }
+    #endregion
+    #region ---> AiscSectionClass method
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+    {
+        // Any material that is not FrameSteelMaterial is classed as slender for compression
+        // without running the AISC check; sm is only assigned for steel.
+        if (material is FrameSteelMaterial sm == false) return AiscSectionClass.AiscSlenderForCompression;
+
+        return Aisc360_16LimitStateChecker.CalculateAnglesSectionClass(this, sm);
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+    {
+        return 0;
+    }
+    #endregion
+    #region ---> EcBucklingCurve
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override void GetEcBucklingCurve(FrameSteelMaterial material, out BucklingCurveEc eksen2, out BucklingCurveEc eksen3)
+    {
+        eksen2 = default;
+        eksen3 = default;
+    }
+    #endregion
+    #region ---> Ec3Ct
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override Ec3_ctpair[] GetEc3_ctpairs()
+    {
+        // An empty array rather than null, so callers can loop over the result without a null
+        // check.
+        return new Ec3_ctpair[0];
+    }
+
+    #endregion
+}

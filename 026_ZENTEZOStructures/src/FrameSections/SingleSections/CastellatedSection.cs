@@ -1,0 +1,158 @@
+using ZENTEZO.Graphics;
+using CoreApi.Design.SectionClass;
+using CoreApi.Extensions;
+using SectionDesigner;
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Math;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    /// <summary>
+    /// Abstract base for castellated I-beams; each derived shape keeps the uncut wide-flange
+    /// profile in BaseSection and derives its own H, hole size and step length.
+    /// </summary>
+    public abstract class CastellatedSection : GeometricSection , IWideFlange
+
+    { 
+        /// <summary>
+        /// Stores the given section as it is; the parameterless constructor leaves BaseSection
+        /// null, and each derived SetDefault fills it.
+        /// </summary>
+        public CastellatedSection(WideFlangeSection basesec)
+        {
+            this.BaseSection = basesec;
+        }
+        public int[] calculateFillcutindex()
+        {
+
+            return null;
+        }
+        public int[] FillCutIndexFromEnd { get;set; }
+        public int[] FillCutIndexFromStart { get; set; }
+        /// <summary>
+        /// Defaults to true.
+        /// </summary>
+        public bool IsEqualStartEndDistance { get; set; }=true;
+        public float StartFillLength { get; set; }
+        public float RealStartFillLength { get; set; }
+
+        public CastellatedSection()
+        {
+            
+        }
+        public virtual Vector2d[] GetHolePointsFull(int meshcountyarımdelik = 8)
+        {
+            return null;
+        }
+        public void CalculateSplitInfo(Frame frame,out int splitcount)
+        {
+            splitcount = 0;
+        }
+        public WideFlangeSection BaseSection { get; set; }
+        public override SectionBound GetBound()
+        {
+            return default;
+        }
+
+        public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
+        {
+            
+            return null;
+        }
+
+        public override SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
+        {
+            return null;
+        }
+
+        public override SectionBoltConnecttablePlaneInfo[][] GetBoltConnectablePlanesInfo(bool useroundingcorner)
+        {
+            return null;
+        }
+
+        public override SectionFeMeshInfo[] GetFeMeshInfos()
+        {
+            return null;
+        }
+
+
+        public WideFlangeSection CreateEquivalentWideSection()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Explicit cast only; a null section throws NullReferenceException when
+        /// CreateEquivalentWideSection is called on it.
+        /// </summary>
+        public static explicit operator WideFlangeSection(CastellatedSection sec)
+        {
+            return sec.CreateEquivalentWideSection();
+        }
+
+        public override System.Windows.Media.ImageSource Image
+        {
+            get
+            {
+                return null;
+            }
+        }
+        public override void AssingManuelSectionProperty()
+        {
+            
+        }
+       
+
+        protected void CalculateCastellatedsectionMecProperty()
+        {
+           
+        }
+       
+        public override string SectionName { get; set; }
+
+        /// <summary>
+        /// Explicit interface member, reachable only through IWideFlange; it returns the uncut base
+        /// profile, not an equivalent of the cut section.
+        /// </summary>
+        WideFlangeSection IWideFlange.GetWideFlange()
+        {
+            return this.BaseSection;
+        }
+
+        public override float GetMinThicknes()
+        {
+            return 0;
+        }
+
+        public override float GetMaxThicknes()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Read-only with no setter; CastellatedSectionRound declares its own d, which hides this
+        /// one.
+        /// </summary>
+        public float d { get;  } 
+        public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+        {
+            return default;
+        }
+        /// <summary>
+        /// Returns whatever Eurocode.alpha gives for the material's Fy and E and the passed Fcr.
+        /// </summary>
+        public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+        {
+            return Eurocode.alpha(material.Fy,material.E,Fcr);
+        }
+        public override Ec3_ctpair[] GetEc3_ctpairs()
+        {
+            return null;
+        }
+        public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel,out BucklingCurveEc BuckCurve2, out BucklingCurveEc BuckCurve3)
+        {
+            BuckCurve2 = BuckCurve3 = default;
+        }
+    }
+}

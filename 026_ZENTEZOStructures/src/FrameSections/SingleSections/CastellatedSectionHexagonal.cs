@@ -1,0 +1,114 @@
+using System;
+using ZENTEZO.Graphics;
+using ZENTEZO.Math;
+using CoreApi.Extensions;
+using ZENTEZO.SolidL.Curves;
+using SectionDesigner;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    public class CastellatedSectionHexagonal : CastellatedSection
+    {
+      
+        public CastellatedSectionHexagonal(WideFlangeSection sec):base(sec)
+        {
+            this.SetDefault();
+        }
+        public CastellatedSectionHexagonal()
+        {
+            this.SetDefault();
+        }
+        /// <summary>
+        /// Defaults are b=20, c=6, w=100 and AutoHScale=0; a null BaseSection is replaced by a new
+        /// WideFlangeSection.
+        /// </summary>
+        private void SetDefault()
+        {
+            if (this.BaseSection == null)
+                this.BaseSection = new WideFlangeSection();
+            this.b = 20;
+            this.c = 6;
+            this.w = 100;
+            this.AutoHScale = 0;
+        }
+        public bool IsAutoH { get; set; } = true;
+        public float AutoHScale { get; set; } 
+        public override void UpdateSection()
+        { 
+            // c is overwritten only when IsAutoH is set. sin(π/6)/√3 ≈ 0.2887, so with w=100 and
+            // b=20, c = (50 − 5.77)/1.2887 ≈ 34.3.
+            if(this.IsAutoH)
+            {
+                this.c = (this.w / 2 - this.b * ((float)Math.Sin((float)System.Math.PI /6)/ (float)Math.Sqrt(3)))/(1+ (float)Math.Sin((float)System.Math.PI / 6 )/ (float)Math.Sqrt(3));
+
+                float minhole = Math.Max(BaseSection.Thickness*3,this.w/8);
+                // With w=100 and b=20, maxhole = 50 − √2200 ≈ 3.1. With AutoHScale 0 the bound is
+                // minhole, and with 1 it is maxhole.
+                float maxhole = this.w / 2 - (float)Math.Sqrt((Math.Pow(this.w/2,2)-3.0/4*Math.Pow(b,2)));
+                // This local H only caps c/2. It does not set the H property.
+                float H = minhole + this.AutoHScale*(maxhole-minhole);
+
+                // The 2×Thickness floor comes first and the c/2 ≤ H cap second, so the cap wins
+                // when the two conflict.
+                if (c <BaseSection.Thickness*2)
+                    c = (float)(this.BaseSection.Thickness * 2);
+                if (c/2 > H)
+                    c = H * 2;
+            }
+        }
+
+        public float w { get; set; }
+        public float c { get; set; }
+        public float b { get; set; }
+       
+       
+        public override double GetHoleWidth()
+        {
+            return this.w -this.c;
+        }
+        public override float GetHoleHeight()
+        {
+            // The result is NaN when c/2 exceeds b.
+            return (float)System.Math.Sqrt(Math.Pow(this.b,2)-Math.Pow(this.c/2,2));
+        }
+        public override double GetStepLength()
+        {
+            // With the defaults this gives √3·20 + 6 ≈ 40.6.
+            return (float)Math.Sqrt(3) * b + c;
+        }
+        public override Vector2d[] GetHolePoints(int split = 8)
+        {
+            float stert = -Convert.ToSingle(Math.PI)/3*2;
+            float end =Convert.ToSingle(Math.PI/3*2);
+            // split must be at least 1. It gives split+1 points from −120° to +120°, so split 8
+            // gives 30° steps.
+            float step = (end - stert) / (split);
+            var yy = this.GetHoleHeight();
+            Vector2d[] res = new Vector2d[split+1];
+            for (int k = 0; k <= split; k++)
+            {
+
+                // Points lie on a circle of radius b, shifted left by half the hole height.
+                float xe = (float)System.Math.Cos(stert + k * step) * this.b-yy/2;
+                float ye = (float)System.Math.Sin(stert + k * step) * this.b;
+
+                res[k] = new Vector2d(xe, ye);
+            }
+
+            return (Vector2d[])res;
+        }
+        public override Curves3dBase[] GetHoleCurves(Vector3d center, Vector3d v1, Vector3d v2)
+        {
+            
+            return null;
+        }
+
+        public override float H
+        {
+            // c/2 plus the hole height. The setter ignores the value.
+            get { return this.c/2+(float)System.Math.Sqrt(Math.Pow(this.b,2)-Math.Pow(this.c/2,2)); }
+            set { }
+        }
+    }
+
+}

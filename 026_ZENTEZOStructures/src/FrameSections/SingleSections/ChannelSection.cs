@@ -1,0 +1,116 @@
+using CoreApi.Design.SectionClass;
+using SectionDesigner;
+using SectionDesigner.Design;
+using SectionDesigner.Math;
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Graphics;
+using ZENTEZO.Drawing;
+using ZENTEZO.FiniteElements.Enumarator;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructuresEnumarator;
+using UnitConversion;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    /// <summary>
+    /// Channel section. Dimensions are stored as given, with no range checks here.
+    /// </summary>
+    public class ChannelSection : GeometricSection
+    {
+        public ChannelSection()
+        {
+        }
+        /// <summary>
+        /// Argument order is h, tw, tf, b, with web thickness before flange thickness. All four are
+        /// float, so swapping them at a call site still compiles.
+        /// </summary>
+        public ChannelSection(float h, float tw, float tf, float b)
+        {
+            this.h = h;
+            this.tf = tf;
+            this.tw = tw;
+            this.b = b;
+        }
+
+        public float emin { get; set; }
+        public float emax { get; set; }
+        public string MaxFlangeBolt { get; set; }
+
+        public float h { get; set; }
+        public float b { get; set; }
+        public float tw { get; set; }
+        public float tf { get; set; }
+        public float r1 { get; set; }
+        public float r2 { get; set; }
+        public float d { get; set; }
+        public float ys { get; set; }
+        public float ym { get; set; }
+        public float fs { get; set; }
+        public float u { get; set; }
+        public float Ss { get; set; }
+
+        public override SectionBound GetBound()
+        {
+            return null;
+        }
+
+        public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
+        {
+            return null;
+        }
+
+        public override SectionFeMeshInfo[] GetFeMeshInfos()
+        {
+            return null;
+        }
+
+        public override string ConvertToString()
+        {
+            return null;
+        }
+
+        public override void AssingManuelSectionProperty()
+        {
+        }
+
+        public override string SectionName { get; set; }
+
+        public override float GetMinThicknes()
+        {
+            return 0;
+        }
+
+        public override float GetMaxThicknes()
+        {
+            return 0;
+        }
+
+        public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Material and Fcr are not used. The result is always the gross area A.
+        /// </summary>
+        public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+        {
+            return this.A;
+        }
+
+        /// <summary>
+        /// Both axes get curve ci, whatever the material or dimensions.
+        /// </summary>
+        public override void GetEcBucklingCurve(FrameSteelMaterial material, out BucklingCurveEc eksen2, out BucklingCurveEc eksen3)
+        {
+            eksen2 = BucklingCurveEc.ci;
+            eksen3 = BucklingCurveEc.ci;
+        }
+
+        public override Ec3_ctpair[] GetEc3_ctpairs()
+        {
+            return null;
+        }
+
+    }
+}

@@ -1,0 +1,100 @@
+using SectionDesigner;
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Graphics;
+using ZENTEZO.Drawing;
+using ZENTEZO.Structures.Joints;
+using System.Security.Permissions;
+using ZENTEZO.Structures.Materials;
+using CoreApi.Design.SectionClass;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    /// <summary>
+    /// Solid round section defined only by R.
+    /// </summary>
+    public class CircleSection : GeometricSection
+    {
+        /// <summary>
+        /// Leaves R at 0 until it is set.
+        /// </summary>
+        internal CircleSection() : base()
+        {
+            
+        }
+
+        public CircleSection(float R)
+            : base()
+        {
+            this.R = R;
+        }
+
+        public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
+        {
+            return null;
+        }
+
+        public float R { get; set; }
+
+        protected override void UpdateName()
+        {
+            // Both numbers in the name come from R converted to inches. For example, R converting
+            // to 2 gives "OD2x2".
+            SectionName = "OD" + UnitMng.LenghtConverter("Inch", R).ToString() + "x" + UnitMng.LenghtConverter("Inch", R).ToString();
+        }
+
+        public override void UpdateSectionMeshanicalProperty()
+        {
+            
+        }
+
+        public override void AssingManuelSectionProperty()
+        {
+            
+        }
+
+        public override Vector2d[] GetConnectivtyTestBound(double sectionboundofset)
+        {
+            return null;
+        }
+
+        public override SectionBound GetBound()
+        {
+            return null;
+        }
+
+       
+
+        public override string ConvertToString()
+        {
+            return null;
+        }
+
+        public override float GetMinThicknes()
+        {
+            // A solid round has no wall, so the full depth 2R is returned. For example, R = 5
+            // gives 10.
+            return this.R*2;
+        }
+
+        public override float GetMaxThicknes()
+        {
+            return 0;
+        }
+
+        public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+        {
+            return null;
+        }
+
+        public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+        {
+            return this.A;
+        }
+
+        public override void GetEcBucklingCurve(FrameSteelMaterial material, out BucklingCurveEc eksen2, out BucklingCurveEc eksen3)
+        {
+            eksen2 = BucklingCurveEc.ci;
+            eksen3 = BucklingCurveEc.ci;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Graphics;
+using ZENTEZO.Drawing;
+using PressDesigner;
+using SectionDesigner;
+using SectionDesigner.Math;
+using ZENTEZO.Structures.Materials;
+using CoreApi.Design.SectionClass;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    /// <summary>
+    /// Half of a wide-flange section. Depth H is held here, and web thickness comes from the
+    /// parent.
+    /// </summary>
+    public class HalfWideFlangeSection : GeometricSection
+    {
+        /// <summary>
+        /// This constructor leaves H at 0.
+        /// </summary>
+        public HalfWideFlangeSection(WideFlangeSection flange)
+        {
+            this.ParentWideFlange = flange;
+        }
+
+        public HalfWideFlangeSection(WideFlangeSection flange,float hhalf)
+        {
+            this.ParentWideFlange = flange;
+            this.H = hhalf;
+        }
+
+
+
+        //Properties
+        public WideFlangeSection ParentWideFlange { get; set; }
+        public float H { get; set; }
+
+        //Overrided methods.
+        public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
+        {
+            return null;
+        }
+
+        public override SectionBound GetBound()
+        {
+            return null;
+        }
+
+        public override void AssingManuelSectionProperty()
+        {
+            // Unlike the other single sections, manual property assignment just reruns the
+            // mechanical-property update.
+            this.UpdateSectionMeshanicalProperty();
+        }
+
+        public override float GetMinThicknes()
+        {
+            // Reads tw from the parent on every call, so later changes to the parent show up here.
+            // A null parent throws NullReferenceException.
+            return this.ParentWideFlange.tw;
+        }
+
+        public override float GetMaxThicknes()
+        {
+            return 0;
+        }
+
+        public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+        {
+           return null;
+        }
+
+        public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+        {
+            return this.A;
+        }
+
+        public override void GetEcBucklingCurve(FrameSteelMaterial material, out BucklingCurveEc eksen2, out BucklingCurveEc eksen3)
+        {
+            eksen2 = BucklingCurveEc.ci;
+            eksen3 = BucklingCurveEc.ci;
+        }
+
+    }
+}

@@ -1,0 +1,147 @@
+using CoreApi.Design.SectionClass;
+using SectionDesigner;
+using SectionDesigner.Design;
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Structures.Materials;
+using System.ComponentModel;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections;
+
+/// <summary>
+/// Single wide-flange section. The parameterless constructor leaves all dimensions at zero; they
+/// come only through the setters.
+/// </summary>
+public class WideFlangeSection : GeometricSection, IWideFlange
+{
+    public WideFlangeSection()
+    {
+    }
+
+    public WideFlangeSection(float h, float tw, float tf, float b)
+    {
+    }
+
+    /// <summary>
+    /// Sıcak haddelenmiş profiller için; Minumum kalınlıktır...
+    ///
+    /// Kullanıcının bilgisi dışında;
+    /// Standart profiller haddeler üzerinde prifilin web ve flanş kalınlıkları ile farklı üretilebilir.
+    /// Bu nedenle sadece minimum ve maksimum değerlerine göre profiller isimlendirilmektedir...
+    /// Ve Bu özellik sadece internel olarak kullanılır.
+    /// </summary>
+    public float Pmin { get; set; }
+
+    public float Pmax { get; set; }
+
+    public string MaxFlangeBolt { get; set; }
+
+    public float u { get; set; }
+
+    /// <summary>
+    /// Localizable(true) only marks the property for designer localisation of its presentation; the
+    /// stored float is unaffected.
+    /// </summary>
+    [Localizable(true)] public float b { get; set; }
+
+    [Localizable(true)] public float d { get; set; }
+
+    [Localizable(true)] public float h { get; set; }
+
+    [Localizable(true)] public float r1 { get; set; }
+
+    [Localizable(true)] public float r2 { get; set; }
+
+    /// <summary>
+    /// ReadOnly(true) affects property grids and designers only; the public setter still lets code
+    /// and deserialisers assign Ss.
+    /// </summary>
+    [ReadOnly(true), Localizable(true)] public float Ss { get; set; }
+
+    [Localizable(true)] public float tf { get; set; }
+
+    [Localizable(true)] public float tw { get; set; }
+
+    [Localizable(true)] public float fs { get; set; }
+
+    #region staging
+
+    public override SectionDesigner.SectionBound GetBound()
+    {
+        return default;
+    }
+
+    public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
+    {
+        return default(ShapeSectionGraphicsData);
+    }
+
+    public override SectionFeMeshInfo[] GetFeMeshInfos() { return null; }
+
+    /// <summary>
+    /// Explicit interface implementation: reachable only through an IWideFlange reference, not
+    /// through a WideFlangeSection variable.
+    /// </summary>
+    WideFlangeSection IWideFlange.GetWideFlange()
+    {
+        return null;
+    }
+
+    public override string ConvertToString()
+    {
+        return default(string);
+    }
+
+    public override void AssingManuelSectionProperty()
+    {
+    }
+
+    #region shap info staging
+
+    public override string SectionName { get; set; }
+
+    #endregion shap info staging
+
+    #region section design staging
+
+    #region section dimention staging
+
+    public override float GetMinThicknes()
+    {
+        return default;
+    }
+
+    public override float GetMaxThicknes()
+    {
+        return default;
+    }
+
+    #endregion section dimention staging
+
+    #endregion section design staging
+
+    #endregion staging
+
+    public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
+    {
+        return null;
+    }
+
+    public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr)
+    {
+        return default;
+    }
+
+    public override SectionDesigner.Design.Ec3_ctpair[] GetEc3_ctpairs()
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Chained assignment gives both axes the same value and satisfies the out rule in one
+    /// statement.
+    /// </summary>
+    public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve2, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve3)
+    {
+        BuckCurve2 = BuckCurve3 = default;
+    }
+}

@@ -1,0 +1,213 @@
+using CoreApi;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures;
+using System;
+using ZENTEZO.Graphics;
+namespace ZENTEZO.Structures.Grids
+{
+    /// <summary>
+    /// Kat konumunu ifade eden sınıf
+    /// </summary>
+    public class Story : UserMacroContainer, IMoveObject, IStringInfoObject
+    {
+        /// <summary>
+        /// Only code in this assembly can create a story without a level; callers elsewhere must
+        /// pass one.
+        /// </summary>
+        internal Story()
+        {
+        }
+        /// <summary>
+        /// The level is a float, like StoryHeight, so it keeps only about seven significant digits.
+        /// Two levels typed in different ways may not compare exactly equal.
+        /// </summary>
+        public Story(float kot)
+        {
+        }
+        /// <summary>
+        /// The this(kot) call runs the one-argument constructor first, so its setup is done before
+        /// this body runs.
+        /// </summary>
+        public Story(float kot, bool çizimkatı):this (kot)
+        {
+        }
+        /// <summary>
+        /// Kat tipi
+        /// </summary>
+        public StoryType KatTipi { get; set; }
+        public void  ClaculateStoryModalAvrageDisp(BuildingBlock block, out double delta, out double deltamax)
+        {
+           // Both out values must be assigned before return, as C# requires, so each starts at
+           // zero.
+           delta = 0; deltamax = 0;
+
+        }
+        public double CalculateStoryMass(LoadCaseResponseSpectrumBZ earthqload, BuildingBlock block)
+        {
+            return default(double);
+
+        }
+        /// <summary>
+        /// The property keeps the name GridSytem; code that binds to it by name must use that
+        /// spelling.
+        /// </summary>
+        public GridSystem GridSytem { get; set; }
+        /// <summary>
+        /// Katın kotu
+        /// </summary>
+        public float StoryHeight { get; set; }
+        /// <summary>
+        /// Aynı yükseklikteeki blokları toplayıp döndürür 
+        /// Bu metot kat çizimlerinde kullanılıyor
+        /// 
+        /// </summary>
+        public void GetBlockGroupNodes(out BuildingBlock[] blocks,out NodeSt[][] nodes)
+        {
+
+            // Both outputs are assigned even when nothing is grouped, so callers must expect null
+            // in blocks and nodes.
+            blocks = null;
+            nodes = null;
+
+        }
+        /// <summary>
+        /// Verilen bloğun bu katta eklenmş node larını verir
+        /// </summary>
+        public NodeSt[] GetBlockNode(BuildingBlock block)
+        {
+            return default(NodeSt[]);
+        }
+        /// <summary>
+        /// Bu kattaki towrun noktalarını bulur
+        /// </summary>
+        public NodeSt[] GetBlockNode(TowerBlock tower)
+        {
+            return default(NodeSt[]);
+        }
+        /// <summary>
+        /// Ekranda görülen isim
+        /// </summary>
+        public string DisplayName { get; }
+        /// <summary>
+        /// Verilen nodes[] dizisindeki noktalar arasından kattaki ile en yakın olanı bulur
+        /// </summary>
+        public NodeSt GetMinDistStoryNodes(NodeSt[] nodes)
+        {
+            return default(NodeSt);
+        }
+        /// <summary>
+        /// and Unique ID to identify the object form the others 
+        /// </summary>
+        public int Id { get; }
+        /// <summary>
+        /// Katın tutacu
+        /// </summary>
+        public string StoryLabel { get; set; }
+        /// <summary>
+        /// Katın düzlemi
+        /// </summary>
+        public PlaneD StoryPlane { get; }
+        /// <summary>
+        /// Kot değerlerine göre eşitlik testi
+        /// </summary>
+        public bool IsSame(Story other)
+        {
+            return default(bool);
+        }
+        /// <summary>
+        /// Kattaki node lari bulur
+        /// </summary>
+        /// <returns></returns>
+        public NodeSt[] GetStoryNodes()
+        {
+            return default(NodeSt[]);
+        }
+        /// <summary>
+        /// With params, callers can pass single nodes or a whole array. A call with no arguments
+        /// passes a zero-length array, not null.
+        /// </summary>
+        public void AddNodes(params NodeSt[] nodes)
+        {
+        }
+        public void RemoveNodes(params NodeSt[] nodes)
+        {
+        }
+        /// <summary>
+        /// This overrides object.ToString, so string formatting and default list displays show this
+        /// text for a story.
+        /// </summary>
+        public override string ToString()
+        {
+            return default(string);
+        }
+        /// <summary>
+        /// Verilen Node kat üzerindemi
+        /// </summary>
+        /// <param name="element"></param>
+        /// <returns></returns>
+        public bool containselement(Object element)
+        {
+            return default(bool);
+        }
+
+        public bool IsDrawingStory { get; set; }
+        #region IMoveObject 
+        public void Move(CopyData data)
+        {
+        }
+        public void MoveWithStory(CopyData data)
+        {
+        }
+        /// <summary>
+        /// This is an explicit interface implementation: Mode can be read only through an
+        /// IMoveObject reference, not through a Story variable.
+        /// </summary>
+        MoveMode IMoveObject.Mode { get; }
+        /// <summary>
+        /// Bindong olan üst elementi bular Story için StructureObject olur
+        /// </summary>
+        /// <returns></returns>
+        public virtual object GetParentUpdateObject()
+        {
+            return default(object);
+        }
+        private IMoveObject[] FindElements()
+        {
+            return default(IMoveObject[]);
+        }
+        #endregion
+        /// <summary>
+        /// A get-only auto property can be assigned only during construction, so it cannot be
+        /// swapped out later.
+        /// </summary>
+        public MoveInfo MoveInfo { get; }
+        /// <summary>
+        /// Because this is internal virtual, only types in this assembly can override how a story
+        /// is copied.
+        /// </summary>
+        internal virtual Story CreateCopy(CopyData data)
+        {
+            return default(Story);
+        }
+        /// <summary>
+        /// Sadece özellikleri kopyla 
+        /// </summary>
+        /// <returns></returns>
+        public virtual Story CreateCopyProperties()
+        {
+            return default(Story);
+        }
+        #region IStringInfoObject
+        /// <summary>
+        /// true ise kısa bilgi yolla
+        /// </summary>
+        public string GetObjectStringInfo(bool issimple)
+        {
+            return default(string);
+        }
+        #endregion
+    }
+}

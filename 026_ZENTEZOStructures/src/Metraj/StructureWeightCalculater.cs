@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.StructureElements.Frames.FrameDesigns.SectionFrame;
+
+namespace ZENTEZO.Structures.Metraj
+{
+    public class StructureWeightCalculater
+    {
+        private Structure yapı;
+        public StructureWeightCalculater(Structure yapı)
+        {
+            this.yapı = yapı;
+        }
+        public Structure Yapı
+        {
+            get => yapı;
+            set => yapı = value;
+        }
+
+        /// <summary>
+        /// Sums cross-section area × real length over steel frames, then multiplies by density.
+        /// Frames without a design add nothing.
+        /// </summary>
+        public double CalculateSteelFrameWeight()
+        {
+            var frames = yapı.GetSteelFrames();
+            double weight = 0;
+            int count = frames.Length;
+            for (int i = 0; i < count; i++)
+            {
+                var item = frames[i];
+                double length = item.CalculateLength(null,Graphics.DimmensionalDecisionType.Real);
+                var framedesign = item.frame.FrameDesign;
+                if (framedesign != null)
+                {
+                    weight += framedesign.CrossSectionArea * length;
+                }
+               
+            }
+
+            return weight*structures.Density;
+        }
+
+        /// <summary>
+        /// Sums volume (area × length) per design name. Density is not applied here, unlike
+        /// CalculateSteelFrameWeight.
+        /// </summary>
+        public Dictionary<string, double> CalculateSteelType()
+        {
+            var frames = yapı.GetSteelFrames();
+            var result = new Dictionary<string, double>();
+            int count = frames.Length;
+            for (int i = 0; i < count; i++)
+            {
+                var item = frames[i];
+                double length = item.CalculateLength(null, Graphics.DimmensionalDecisionType.Real);
+                var framedesign = item.frame.FrameDesign;
+                var typename = "";
+                if (framedesign != null)
+                {
+                    var weight = framedesign.CrossSectionArea * length;
+                    typename = framedesign.ToString();
+                    if (result.ContainsKey(typename))
+                    {
+                        result[typename] += weight;
+                    }
+                    else
+                    {
+                        result.Add(typename, weight);
+                    }
+                }
+
+            }
+
+            return result;
+        }
+        /// <summary>
+        /// Frames whose design type is missing, or whose text contains "seç", are grouped under the
+        /// literal key "DesignTypes". Values are volumes with no density applied.
+        /// </summary>
+        public Dictionary<string, double> CalculateSteelFrameWeightForDesingType()
+        {
+            var frames = yapı.GetSteelFrames();
+            var result = new Dictionary<string, double>();
+            int count = frames.Length;
+            for (int i = 0; i < count; i++)
+            {
+                var item = frames[i];
+                double length = item.CalculateLength(null, Graphics.DimmensionalDecisionType.Real);
+                var framedesign = item.frame.FrameDesign;
+                var typename = "";
+                if (framedesign != null)
+                {
+                    var weight = framedesign.CrossSectionArea * length;
+                    typename =nameof( structures.DesignTypes);
+                    if (item.designtype != null)
+                    {
+                        var stritem = item.designtype.ToString();
+                        if (!stritem.Contains("seç",StringComparison.OrdinalIgnoreCase))
+                            typename = item.designtype.ToString();
+                    }
+                   
+                    if (result.ContainsKey(typename))
+                    {
+                        result[typename] += weight;
+                    }
+                    else
+                    {
+                        result.Add(typename, weight);
+                    }
+                }
+
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Multiplies each connection's CalculateWeight result by density, so that result is taken
+        /// as a volume.
+        /// </summary>
+        public double CalculateConnectionFrameWeight()
+        {
+            var frames = yapı.BuildingConnections;
+            double weight = 0;
+            int count = frames.Length;
+            for (int i = 0; i < count; i++)
+            {
+                var item = frames[i];
+                var framedesign = item.CalculateWeight();
+                if (framedesign != 0)
+                {
+                    weight += framedesign;
+                }
+            }
+
+            return weight * structures.Density;
+        }
+        public double CalculateConnectionPlateWeight()
+        {
+            var frames = yapı.BuildingConnections;
+            double weight = 0;
+            int count = frames.Length;
+            for (int i = 0; i < count; i++)
+            {
+                var item = frames[i];
+                var parts = item.JointParts;
+                int partscount=parts.Length;
+                for (int j = 0; j < partscount; j++)
+                {
+                    var item2 = parts[j];
+                    if(item2 is PartPlate)
+                    {
+                        // Plates only. 7850 is a fixed factor here, not structures.Density, and it
+                        // multiplies the shape's Month value. Other joint parts add nothing.
+                        weight += 7850 * (item2.Model.GetShape().Month);
+                    }
+                    
+                }
+
+               
+            }
+            return weight ;
+        }
+    }
+}

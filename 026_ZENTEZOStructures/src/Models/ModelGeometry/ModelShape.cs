@@ -1,0 +1,21 @@
+using System.Runtime.CompilerServices;
+using Vector3 = ZENTEZO.Graphics.Vector3d;
+
+namespace ZENTEZO.Structures.Models.ModelGeometry
+{
+    /// <summary>
+    /// Every shape must implement both Distance overloads. The out form also returns a point.
+    /// </summary>
+    public abstract class ModelShape
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected ModelShape()
+        {
+
+        }
+
+        public abstract double Distance(Vector3 point);
+
+        public abstract double Distance(Vector3 point, out Vector3 intersectpoint);
+    }
+}

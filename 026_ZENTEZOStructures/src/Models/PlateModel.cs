@@ -1,0 +1,264 @@
+using SectionDesigner.ModelingInfo;
+
+using ZENTEZO.Common;
+using ZENTEZO.Common.Models.Geometry;
+using ZENTEZO.Geometries;
+using ZENTEZO.Graphics;
+using ZENTEZO.Mesh;
+using ZENTEZO.Results;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.Tables;
+using ZENTEZO.Structures.Models.ModelGeometry;
+using ZENTEZO.Structures.StructureElements.Straights;
+
+using System.Linq;
+
+using static SectionDesigner.Analysis.SectionPlate;
+
+namespace ZENTEZO.Structures.Models
+{
+  public class PlateModel : Model
+  {
+    #region Fields
+    #endregion
+    #region Constructor
+    public PlateModel(PartPlate plate) : base()
+    {
+      this.Plate = plate;
+    }
+    #endregion
+    #region Properties
+    public PartPlate Plate
+    {
+      get;
+      set;
+    }
+    #endregion
+    private WeldSectionInfo[] lastWeldSectionInfo;
+    private WeldableEdge[] lastWeldableEdges;
+    private WeldConnectionSurface[] lastWeldConectionPlanes;
+    /// <summary>
+    /// Builds the plate corners in a local frame: width along x, length along y, and the bottom
+    /// lifted by PushDir*PushDist. The top is the bottom plus Thicknes in z. Both are rotated from
+    /// the reference axis (Z for XY alignment, otherwise Y) onto Plate.Normal and moved to
+    /// BottomRefPoint.
+    /// </summary>
+    private void GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints)
+    {
+      Vector3d Vector3dNormal = (Plate.Alignment == PartAlignment.XY) ? Vector3d.UnitZ : Vector3d.UnitY;
+      Vector3d Normal = Plate.Normal;
+      Vector3d nn = Vector3dNormal.CrossProduct(Normal);
+      // A zero cross product means the normal is parallel to the reference axis, and no rotation
+      // is applied. The antiparallel case also gives a zero cross product, so it is not rotated
+      // either.
+      double Rotation = nn.LengthSquared == 0 ? 0 : Vector3dNormal.GetAngle(Normal);
+      Vector3d CenterPoint = Plate.BottomRefPoint;
+      Vector3d[] BottomPointTranslated = new Vector3d[4] {
+        new Vector3d(-Plate.Width / 2, -Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
+        new Vector3d(Plate.Width / 2, -Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
+        new Vector3d(Plate.Width / 2,  Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
+        new Vector3d(-Plate.Width / 2,  Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
+};
+      Vector3d[] BottomPointRotated = new Vector3d[4];
+      Vector3d[] BottomPointsTransformed = new Vector3d[4];
+
+      Vector3d[] TopPointTranslated = new Vector3d[4];
+      Vector3d[] TopPointRotated = new Vector3d[4];
+      Vector3d[] TopPointsTransformed = new Vector3d[4];
+      for (int i = 0; i < 4; ++i)
+      {
+        if (Rotation != 0)
+        {
+          BottomPointRotated[i] = BottomPointTranslated[i].GetRotated(Vector3D.GetRay(Vector3d.Zeros, nn), Rotation);
+          TopPointTranslated[i] = BottomPointTranslated[i] + new Vector3d(0, 0, Plate.Thicknes);
+          TopPointRotated[i] = TopPointTranslated[i].GetRotated(Vector3D.GetRay(Vector3d.Zeros, nn), Rotation);
+
+        }
+        else
+        {
+          BottomPointRotated[i] = BottomPointTranslated[i];
+          TopPointTranslated[i] = BottomPointTranslated[i] + new Vector3d(0, 0, Plate.Thicknes);
+          TopPointRotated[i] = TopPointTranslated[i];
+        }
+        BottomPointsTransformed[i] = BottomPointRotated[i] + CenterPoint;
+        TopPointsTransformed[i] = TopPointRotated[i] + CenterPoint;
+
+      }
+      BottomPoints = BottomPointsTransformed;
+      TopPoints = TopPointsTransformed;
+
+    }
+    #region Public Methodes
+
+    /// <summary>
+    /// The result is cached after the first build and never cleared, so later changes to the plate
+    /// are not picked up.
+    /// </summary>
+    public override WeldSectionInfo[] GetWeldSectionInfo()
+    {
+      if (lastWeldSectionInfo != null)
+        return lastWeldSectionInfo;
+      return createWeldSectionInfo();
+    }
+    private WeldSectionInfo[] createWeldSectionInfo()
+    {
+      Vector3d[] TopPoints;
+      Vector3d[] BottomPoints;
+      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
+
+      // pointsArray is the same array as TopPoints, so the transform overwrites the corner points
+      // in place.
+      Vector3d[] pointsArray = TopPoints;
+      for (int i = 0; i < 4; ++i)
+      {
+        // These edges are in global coordinates, unlike the weldable edges and surfaces, which
+        // stay in the plate's local placement.
+        pointsArray[i] = Plate.GlobalTransform.Transform(pointsArray[i]);
+      }
+      WeldSectionInfo[] topWeldInfo = new WeldSectionInfo[4]{
+                new WeldSectionInfo(WeldEdgeTip.TOP1, new Vector3d[] { pointsArray[0], pointsArray[1] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.TOP2, new Vector3d[] { pointsArray[1], pointsArray[2] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.TOP3, new Vector3d[] { pointsArray[2], pointsArray[3] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.TOP4, new Vector3d[] { pointsArray[3], pointsArray[0] }, Plate.Thicknes,Plate)
+            };
+      pointsArray = BottomPoints;
+      for (int i = 0; i < 4; ++i)
+      {
+        pointsArray[i] = Plate.GlobalTransform.Transform(pointsArray[i]);
+      }
+      WeldSectionInfo[] bottomWeldInfo = new WeldSectionInfo[4]{
+                new WeldSectionInfo(WeldEdgeTip.BOTTOM1, new Vector3d[] { pointsArray[0], pointsArray[1] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.BOTTOM2, new Vector3d[] { pointsArray[1], pointsArray[2] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.BOTTOM3, new Vector3d[] { pointsArray[2], pointsArray[3] }, Plate.Thicknes,Plate),
+                new WeldSectionInfo(WeldEdgeTip.BOTTOM4, new Vector3d[] { pointsArray[3], pointsArray[0] }, Plate.Thicknes,Plate)
+            };
+      // Order is TOP1..TOP4 and then BOTTOM1..BOTTOM4; each edge runs from corner i to corner i+1.
+      lastWeldSectionInfo = topWeldInfo.Concat(bottomWeldInfo).ToArray();
+      return lastWeldSectionInfo;
+    }
+    /// <summary>
+    /// The cache holds all eight edges, and each call filters them by tip.
+    /// </summary>
+    public override WeldableEdge[] GetWeldableEdges(WeldEdgeTip tip)
+    {
+      if (lastWeldableEdges != null)
+        return lastWeldableEdges.Where(i => i.EdgesType == tip).ToArray();
+      return createWeldableEdges(tip);
+    }
+    private WeldableEdge[] createWeldableEdges(WeldEdgeTip tip)
+    {
+      Vector3d[] TopPoints;
+      Vector3d[] BottomPoints;
+      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
+      WeldableEdge[] edges = new WeldableEdge[8]{
+                new WeldableEdge(TopPoints[0],TopPoints[1], Plate, WeldEdgeTip.TOP1),
+                new WeldableEdge(TopPoints[1],TopPoints[2], Plate, WeldEdgeTip.TOP2),
+                new WeldableEdge(TopPoints[2],TopPoints[3], Plate, WeldEdgeTip.TOP3),
+                new WeldableEdge(TopPoints[3],TopPoints[0], Plate, WeldEdgeTip.TOP4),
+                new WeldableEdge(BottomPoints[0],BottomPoints[1], Plate, WeldEdgeTip.BOTTOM1),
+                 new WeldableEdge(BottomPoints[1],BottomPoints[2], Plate, WeldEdgeTip.BOTTOM2),
+                                  new WeldableEdge(BottomPoints[2],BottomPoints[3], Plate, WeldEdgeTip.BOTTOM3),
+                                                   new WeldableEdge(BottomPoints[3],BottomPoints[0], Plate, WeldEdgeTip.BOTTOM4)
+            };
+      lastWeldableEdges = edges;
+      return edges.Where(i => i.EdgesType == tip).ToArray();
+    }
+    public override ModelShape GetShape()
+    {
+      return null;
+    }
+    /// <summary>
+    /// Also cached after the first build and never cleared.
+    /// </summary>
+    protected override WeldConnectionSurface[] GetWeldConectionPlanesInner()
+    {
+      if (this.lastWeldConectionPlanes != null)
+        return lastWeldConectionPlanes;
+      return createWeldConectionPlanes();
+    }
+    private WeldConnectionSurface[] createWeldConectionPlanes()
+    {
+      Vector3d[] TopPoints;
+      Vector3d[] BottomPoints;
+      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
+      // The ten surfaces are the top face (offset +Thicknes), each side face listed twice under
+      // section groups 1 to 4, and the bottom face (offset -Thicknes). The bottom corners run in
+      // reverse order so its normal is opposite the top's.
+      WeldConnectionSurface[] edges = new WeldConnectionSurface[10]{
+         new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],TopPoints[3],TopPoints[0] }, Plate.Thicknes, false,-1),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0]}, 0, false, 1),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0]}, 0, false, 1),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],BottomPoints[2],BottomPoints[1]}, 0, false, 2),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],BottomPoints[2],BottomPoints[1]}, 0, false, 2),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2]}, 0, false, 3),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2]}, 0, false, 3),
+         new WeldConnectionSurface(new Vector3d[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }, 0, false, 4),
+    new WeldConnectionSurface(new Vector3d[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }, 0, false, 4),
+                new WeldConnectionSurface(new Vector3d[] { BottomPoints[0],BottomPoints[3],BottomPoints[2],BottomPoints[1]}, -Plate.Thicknes, false,-1)
+            };
+      lastWeldConectionPlanes = edges;
+      return lastWeldConectionPlanes;
+    }
+    /// <summary>
+    /// Six faces: top, four sides and bottom. These are rebuilt on every call, with no cache.
+    /// </summary>
+    public override ConnectionSurface[] GetBoundingPlanes()
+    {
+      GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
+      return new ConnectionSurface[6] {
+                new ConnectionSurface(new[] { TopPoints[0],TopPoints[1],TopPoints[2],TopPoints[3] }),
+                new ConnectionSurface(new[] { TopPoints[0],BottomPoints[0],BottomPoints[1],TopPoints[1] }),
+                new ConnectionSurface(new[] { TopPoints[0],TopPoints[3],BottomPoints[3],BottomPoints[0] }),
+                new ConnectionSurface(new[] { TopPoints[2],TopPoints[1],BottomPoints[1],BottomPoints[2] }),
+                new ConnectionSurface(new[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2] }),
+
+                new ConnectionSurface(new[] { BottomPoints[0],BottomPoints[1],BottomPoints[2],BottomPoints[3] })
+            };
+    }
+    /// <summary>
+    /// Same layout as the weld surfaces: top, each side twice, then the bottom in reverse winding.
+    /// </summary>
+    public override ConnectionSurface[] GetConectionPlanes()
+    {
+      Vector3d[] TopPoints;
+      Vector3d[] BottomPoints;
+      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
+      ConnectionSurface[] edges = new ConnectionSurface[10] {
+                            new ConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],TopPoints[3],TopPoints[0] }) ,
+
+                new ConnectionSurface(new[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0] }),
+                new ConnectionSurface(new[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0] }) ,
+                new ConnectionSurface(new[] { TopPoints[1],TopPoints[2],BottomPoints[2],BottomPoints[1] }),
+                new ConnectionSurface(new[] { TopPoints[1],TopPoints[2],BottomPoints[2],BottomPoints[1] }) ,
+                new ConnectionSurface(new[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2] }),
+                new ConnectionSurface(new[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2] }),
+                new ConnectionSurface(new[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }) ,
+                new ConnectionSurface(new[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }),
+
+                new ConnectionSurface(new[] { BottomPoints[0],BottomPoints[3],BottomPoints[2],BottomPoints[1] })
+            };
+      return edges;
+    }
+    /// <summary>
+    /// The solid is built from the top corners extruded by the thickness; the bottom points are not
+    /// used.
+    /// </summary>
+    public override Solid getsolid(ModelSolidOption option)
+    {
+      GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
+      double thickness = Plate.Thicknes;
+      Creator solidTest = new Creator(TopPoints[0], TopPoints[1], TopPoints[2], TopPoints[3], thickness);
+      return solidTest.GetSolid();
+    }
+    public override SolidBrep getsolidBrep(ModelSolidOption option)
+    {
+      GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
+      double thickness = Plate.Thicknes;
+      Creator solidTest = new Creator(TopPoints[0], TopPoints[1], TopPoints[2], TopPoints[3], thickness);
+      return solidTest.GetSolidBrep();
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,229 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.Structures.Boards;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.Exceptions.ExceptionNaming;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Message;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.PartAssembly;
+using ZENTEZO.Structures.StructureElements.SectionProfile;
+using ZENTEZO.Structures.StructureElements.WeldRods;
+using System.Windows;
+using System.Windows.Controls;
+using ZENTEZO.Structures.CongruentFinders;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.FileIo;
+using ZENTEZO.Structures.Operations.History_Undo_Redo;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Connections.PlateEdgeFactory;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Exceptions.ExceptionShape;
+using ZENTEZO.Structures.Settings;
+
+namespace ZENTEZO.Structures.Namings
+{
+    /// <summary>
+    /// drawing assembly : a list of connected drawing parts
+    /// </summary>
+    public class DrawingAssembly : AutoSavable
+    {
+        #region Properties
+        /// <summary>
+        /// Name auto determined
+        /// twu set in Naming management.GetAssemblyName
+        /// </summary>
+        public string Name { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
+
+
+        /// <summary>
+        /// Name auto determined
+        /// twu set in Naming management.GetAssemblyName
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// get number of duplicate
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int FindPartCount(IDrawingPart part)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// The part is passed by its IDrawingPart interface, so any drawing part type can be
+        /// removed from the assembly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveElement(IDrawingPart part)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveDeletedObject()
+        {
+
+        }
+
+        /// <summary>
+        /// delete selected assemplies in TreeHelper element tag
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Delete()
+        {
+        }
+
+        /// <summary>
+        /// This holds the result of the congruence search, so the assembly can be compared with
+        /// assemblies that have the same parts.
+        /// </summary>
+        public CongruentInfo CongruentInfoTag { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
+        #endregion
+
+        #region Methodes
+        /// <summary>
+        /// Internal, so outside this assembly a DrawingAssembly can only be built from a parts
+        /// array.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal DrawingAssembly()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DrawingAssembly(IDrawingPart[] parts)
+        {
+
+        }
+
+        /// <summary>
+        /// Private, so the main part can only be chosen from inside this class.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void setmainpart()
+        {
+        }
+
+        /// <summary>
+        /// contains same element * (* is count)
+        /// </summary>
+        /// <param name="sameassbly"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AssingInfos(DrawingAssembly sameassbly, int count)
+        {
+        }
+
+        /// <summary>
+        /// Get all parts
+        /// </summary>
+        public IDrawingPart[] Parts { [MethodImpl(MethodImplOptions.NoInlining)]get; }
+
+        /// <summary>
+        /// Get all parts
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IDrawingPart[] GetPartsWithWelds()
+        {
+            return null;
+        }
+        /// <summary>
+        /// MainPart name must be Mp
+        /// </summary>
+        public IDrawingPart MainPart { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
+
+        /// <summary>
+        /// This used to view an object in 2d 
+        /// it calulates (plane reference point ,plane normal (here front ),maximum dimension
+        /// method :
+        /// </summary>
+        /// <param name="planereferencepoint"></param>
+        /// <param name="front"></param>
+        /// <param name="up"></param>
+        /// <param name="right"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CalculateViewDirections(out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+            // An out parameter must be assigned on every path before the method returns; each of
+            // the four vectors is set here.
+            planereferencepoint = default;
+            front = default;
+            up = default;
+            right = default;
+        }
+
+        /// <summary>
+        /// Private variant for the single-part case; it has the same four outputs as the public
+        /// method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateViewDirectionssingle(out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+            planereferencepoint = default;
+            front = default;
+            up = default;
+            right = default;
+        }
+
+        /// <summary>
+        /// Private variant for assemblies made of several frames; it has the same four outputs as
+        /// the public method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateMUltiFrameAssemblyDirection(out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+            planereferencepoint = default;
+            front = default;
+            up = default;
+            right = default;
+        }
+
+        /// <summary>
+        /// This overload takes concrete Frame objects; the overload below takes
+        /// IContainFrameElement. Which one runs is chosen at compile time from the argument type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Frame getmaxlengthframe(Frame[] frames)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Picks one plate from the array by area; plates are handled apart from frames.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private PartPlate getmaxareaplate(PartPlate[] plates)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Same name as the Frame overload above; an array declared as IContainFrameElement[] binds
+        /// here even if its items are Frames.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private IContainFrameElement getmaxlengthframe(IContainFrameElement[] frames)
+        {
+            return null;
+        }
+        /// <summary>
+        /// Tells whether the assembly still needs a name; the name is filled in later by naming
+        /// management.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsNullName()
+        {
+            return true;
+        }
+        #endregion
+
+
+
+    }
+}

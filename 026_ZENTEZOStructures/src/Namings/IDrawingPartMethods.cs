@@ -1,0 +1,179 @@
+using ZENTEZO.Checkers;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.OpenSTADD;
+using ZENTEZO.Structures.StructureElements;
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace ZENTEZO.Structures.Namings
+{
+	/// <summary>
+	/// Extension methods on IDrawingPart for finding connections, materials and weights.
+	/// </summary>
+	public static class IDrawingPartMethods
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void SentChengedInfoToDrawings(this IDrawingPart value)
+		{
+		}
+
+		//Amaç IDrawingpartı Kullanan dizayn bulmak
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static DrawingAssembly[] FindPartusedAssemblies(this IDrawingPart value)
+		{
+			return default(DrawingAssembly[]);
+		}
+
+		/// <summary>
+		/// Returns the parts joined to this one.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static IDrawingPart[] GetConnectedIdrawingParts(this IDrawingPart value)
+		{
+			return default(IDrawingPart[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetTableContent(this IDrawingPart value)
+		{
+			return default(string);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetProfileName(this IDrawingPart value)
+		{
+			return default(string);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static double GetWeight(this IDrawingPart value)
+		{
+			return default(double);
+		}
+
+		/// <summary>
+		/// Kept separate from GetWeight; the suffix in its name marks its unit.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static double GetWeightinternal_newton(this IDrawingPart value)
+		{
+			return default(double);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static FrameSteelMaterial GetSteelMaterial(this IDrawingPart value)
+		{
+			return default(FrameSteelMaterial);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetMaterial(this IDrawingPart value)
+		{
+			return default(string);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static double GetThickness(this IDrawingPart value)
+		{
+			return default(double);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Part[] GetBoltedConElements(this IDrawingPart value, ResultMode mode = ResultMode.OnlyEnable)
+		{
+			return default(Part[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static StructureElement[] GetWeldedElements(this IDrawingPart value, ResultMode mode = ResultMode.OnlyEnable)
+		{
+			return default(StructureElement[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Part[] GetWeldedConElements(this IDrawingPart value, DetailBase parenetconnection = null, ResultMode mode = ResultMode.OnlyEnable)
+		{
+			return default(Part[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Part[] GetPartsConencted(this IDrawingPart value)
+		{
+			return default(Part[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static T[] FindAraConnectedPart<T>(this IDrawingPart value, IDrawingPart target, DetailBase samedetail) where T : IDrawingPart
+		{
+			return default(T[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static StructureElement[] GetConnectedStructureElements(this IDrawingPart value)
+		{
+			return default(StructureElement[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static StructureElement[] GetBoltedElements(this IDrawingPart value, ResultMode mode = ResultMode.OnlyEnable)
+		{
+			return default(StructureElement[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Connector[] GetConnectors(this IDrawingPart value, ResultMode mode = ResultMode.OnlyEnable)
+		{
+			return default(Connector[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool IsConnectedWithConnector(this IDrawingPart value, IDrawingPart part)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// The count is taken with respect to the given assembly.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int CalculateCount(this IDrawingPart value, DrawingAssembly assembly)
+		{
+			return 0;
+		}
+
+		/// <summary>
+		/// These Find methods look up what joins the two given parts, one method per connector
+		/// kind.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Weld[] FindConnectorWelds(this IDrawingPart part1, IDrawingPart part2)
+		{
+			return default(Weld[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Connector[] FindConnectors(this IDrawingPart part1, IDrawingPart part2)
+		{
+			return default(Connector[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static BoltConnector[] FindConnectorBolts(this IDrawingPart part1, IDrawingPart part2)
+		{
+			return default(BoltConnector[]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static AnchorBolt[] FindConnectorAnchors(this IDrawingPart part1, IDrawingPart part2)
+		{
+			return default(AnchorBolt[]);
+		}
+	}
+}

@@ -1,0 +1,305 @@
+using FeMesher.Controls.SolidViewManagers;
+using ZENTEZO;
+using ZENTEZO.Forms;
+using ZENTEZO.Settings;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamBeam;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.ColumnBase;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Connections.SteelConcreteConnections;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.OpenSTADD;
+using ZENTEZO.Structures.Saving.DataInfos;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace ZENTEZO.Structures.Saving.Dets
+{
+    /// <summary>
+    /// Saves and reads connection detail settings, with one Write and one Read method per
+    /// connection type.
+    /// </summary>
+    public class DetailSettingSavercs
+    {
+		#region Settings
+		/// <summary>
+		/// NoInlining keeps this method as its own stack frame, so the JIT never folds it into
+		/// callers.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SaveDetailsSettings(DetailBase[] details, StringDataWriter writerrrr)
+        {
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ReadDetailsSettings(string[] datas, DetailBase readinfodetail = null)
+        {
+        }
+
+		#region Connection
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteConnectionCf2(ConnectionCF2[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadConnectionCf2(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteShearStud(ShearStudsDetail[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadShearStud(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteConnectionCfhac(ConnectionCFHac[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadConnectionCfhac(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadConnectionWeldedGusset2(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionCfbox(ConnectionCFBox[] connections)
+        {
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadConnectionCfbox(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void Writeweakaxisendplate(ConnectionWeakDirAlın1[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void Readweakaxisendplate(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void Writeweakaxisendplatewelded(ConnectionWeakDirAlınWelded[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void readweakaxisendplatewelded(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadHaunchCornerConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteHaunchCornerWeldedConnection(ConnectionHaunchCornerWelded[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadHaunchCornerWeldedConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussColumnTopConnection(TrussColumnTopConnection[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussColumnTopConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteStiffneerDetail(FrameStiffenerDetail[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadStiffneerDetail(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteFoundationCircleGusset(ConnectionCFCircleGusset[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadFoundationCircleGusset(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteSplicepipeconnection(BeamBeamSpliceEndPlateBoltPipeGusset[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadSplicepipeconnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussColumnTopConnectionPipe(TrussColumnTopConnectionPipe[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussColumnTopConnectionPipe(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussConcreteColumnTopConnection(TrussConcreteColumnTopConnection[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussConcreteColumnTopConnection(string[] datas)
+		{
+		}
+
+		//Truss Double Colum
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussDoubleRectangleColumnTopConnection(TrussColumnTwoRectangleTopConnection[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussDoubleRectangleColumnTopConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussDoubleColumnTopConnection2(TrussColumnTwoTopConnection2[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussDoubleColumnTopConnection2(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussDoubleConcreteColumnTopConnection(TrussConcreteColumnTwoTopConnection[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussDoubleConcreteColumnTopConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteTrussDoubleColumnTopConnection(TrussColumnTwoTopConnection[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadTrussDoubleColumnTopConnection(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteColumnToBeamhaunchdoubleplate(ConnectionColumnToBeamHaunchDoublePlate[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadColumnToBeamhaunchdoubleplate(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteColumnToBeamhaunch(ConnectionColumnToBeamHaunch[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadColumnToBeamhaunch(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteBeamconcretebaseplate(SteelBeamConcreteBasePlate[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadBeamconcretebaseplate(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteBeamBeamFinPlate(BeamBeamFinPlate[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadBeamBeamFinPlate(string[] datas)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteColumnToBeamDouble1(ConnectionColumnToBeamDouble1[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ReadColumnToBeamDouble1(string[] datas)
+		{
+		}
+		#endregion
+
+		#region Details
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteDetailId(DetailBase detail)
+        {
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        private static T GetDetail<T>(string[] data, out int index) where T : DetailBase
+        {
+            // An out parameter must be assigned on every path before the method returns.
+            index = 0;
+            return default(T);
+        }
+		#endregion
+		#endregion
+		public DetailSettingSavercs() { }
+	}
+}

@@ -1,0 +1,142 @@
+using Drawing.Entities;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.Saving;
+using CoreApi.FrameAxis;
+using CoreApi.Saving;
+
+namespace ZENTEZO.Structures.Shapes
+{
+    /// <summary>
+    /// An edge through an ordered list of points. The first point is the start and the last is the
+    /// end.
+    /// </summary>
+    public class EdgeSpline : EdgeBase
+    {
+        internal List<ShapePoint> splinepoints;
+
+        public EdgeSpline()
+        {
+            splinepoints = [];
+        }
+
+        public override ShapePoint[] GetEdgePoints()
+        {
+            return [.. splinepoints];
+        }
+
+        public override ShapePoint GetStartPoint()
+        {
+            return P1;
+        }
+
+        public override ShapePoint GetEndPoint()
+        {
+            return P2;
+        }
+
+        /// <summary>
+        /// Duplicate points are skipped, so a point object can appear in the list only once. A null
+        /// array does nothing.
+        /// </summary>
+        public void AddPoint(params ShapePoint[] points)
+        {
+            if (points == null)
+            {
+                return;
+            }
+            foreach (var point in points)
+            {
+                if (!splinepoints.Contains(point))
+                {
+                    splinepoints.Add(point);
+                }
+            }
+        }
+
+        public void RemovePoint(params ShapePoint[] points)
+        {
+            if (points == null)
+            {
+                return;
+            }
+            foreach (var point in points)
+            {
+                splinepoints.Remove(point);
+            }
+        }
+
+        public override EdgeBase CreateCopy()
+        {
+            return null!;
+        }
+
+        public Vector3d GetDir()
+        {
+            return (~(P2.pos - P1.pos)) ?? throw new Exception("Cant calculate line dir");
+        }
+
+        /// <summary>
+        /// P1 and P2 throw on an empty point list.
+        /// </summary>
+        public ShapePoint P1 => splinepoints[0];
+
+        public ShapePoint P2 => splinepoints[^1];
+
+        public override void CreateCurve(SurfaceBase region)
+        {
+          
+        }
+
+        public override bool IsSamePosition(EdgeBase other)
+        {
+            if (!(other is EdgeSpline edgeLine))
+            {
+                return false;
+            }
+            if ((P1.pos == edgeLine.P1.pos && P2.pos == edgeLine.P2.pos) || (P1.pos == edgeLine.P2.pos && P2.pos == edgeLine.P1.pos))
+            {
+                return true;
+            }
+            return false;
+        }
+
+       
+
+        public override void CreateEntity()
+        {
+            
+        }
+
+        /// <summary>
+        /// The result is cached per edge in EdgeFrameSaver.EdgeAxisCash. A later change to the
+        /// points does not recompute the axis unless that cache entry is removed.
+        /// </summary>
+        public FrameAxis calculateaxis()
+        {
+            FrameAxis axis2 = null!;
+            if (EdgeFrameSaver.EdgeAxisCash.ContainsKey(this))
+            {
+                return EdgeFrameSaver.EdgeAxisCash[this];
+            }
+
+            // Tessellation at 0.005 runs before the axis is generated from the curve. EdgeCurve
+            // must already be set.
+            EdgeCurve.Tesselate(0.005);
+            axis2 = FrameGenerator.GetAxis(EdgeCurve);
+            EdgeFrameSaver.EdgeAxisCash.Add(this, axis2);
+
+
+            return axis2;
+        }
+
+        public override void UpdateIfRequired()
+        {
+        }
+
+        protected override void TransformPoints(MatrixDG matrix)
+        {
+        }
+    }
+
+}

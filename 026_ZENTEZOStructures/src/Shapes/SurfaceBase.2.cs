@@ -1,0 +1,109 @@
+using Drawing.Entities;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.Generator;
+using ZENTEZO.Structures.Loads;
+using CoreApi.Saving;
+using System.Numerics;
+
+namespace ZENTEZO.Structures.Shapes
+{
+    public abstract class SurfaceBase : ShapeBase
+    {
+        public object Tag1;
+
+        public object Tag2;
+
+        public abstract EdgeBase[] GetEdges();
+
+        public abstract EdgeBase FindSamePositionEdge(EdgeBase edge);
+
+        protected SurfaceBase()
+        {
+        }
+
+        public virtual SurfaceBase CreateCopy()
+        {
+            return CopyGenerator.CreateCopy(this);
+        }
+
+        /// <summary>
+        /// Returns the first edge that touches testedge, or null if none do.
+        /// </summary>
+        public static EdgeBase FindConnectededge(EdgeBase testedge, params EdgeBase[] others)
+        {
+            EdgeBase[] array = others!;
+            foreach (var item in array)
+            {
+                if (item.IsConnected(testedge, out bool _))
+                {
+                    return item;
+                }
+            }
+            return null!;
+        }
+
+        public EdgeBase FindSamePositionEdge(EdgeLine testedge)
+        {
+            return FindSamePositionEdge((EdgeBase)testedge);
+        }
+
+        public override MoveInfo MoveInfo
+        {
+            get
+            {
+                EdgeBase[] edges = GetEdges();
+                List<ShapePoint> list = [];
+                Vector3d vector3d = new Vector3d();
+                EdgeBase[] array = edges;
+                foreach (var edgeBase in array)
+                {
+                    ShapePoint[] edgePoints = edgeBase.GetEdgePoints();
+                    foreach (var item in edgePoints)
+                    {
+                        if (!list.Contains(item))
+                        {
+                            list.Add(item);
+                            vector3d += item.pos;
+                        }
+                    }
+                }
+                // The centre is the mean of the distinct edge points. With no points this divides
+                // by zero.
+                return new MoveInfo(vector3d / ((double)list.Count + 0.0), this, [.. list]);
+            }
+        }
+
+        public override void Move(CopyData data)
+        {
+            EdgeBase[] edges = GetEdges();
+            EdgeBase[] array = edges;
+            foreach (var edgeBase in array)
+            {
+                ShapePoint[] edgePoints = edgeBase.GetEdgePoints();
+                foreach (var obj in edgePoints)
+                {
+                    data.MovePoint(obj);
+                }
+                // Loads are re-created through the copy data for every edge, so this block runs
+                // four times on a four-edged surface.
+                if (this is Surface4Edge surface4Edge)
+                {
+                    foreach (var item in surface4Edge.Structure!.GetLoadsOfObject(surface4Edge))
+                    {
+                        if (item is SurfaceLoad surfaceLoad)
+                        {
+                            surface4Edge.Structure.Loads.RemoveLoad(surfaceLoad);
+                            _ = surfaceLoad.CreateCopy(data);
+                        }
+                        else if (item is SurfaceThermalLoad surfaceThermalLoad)
+                        {
+                            surface4Edge.Structure.Loads.RemoveLoad(surfaceThermalLoad);
+                            _ = surfaceThermalLoad.CreateCopy(data);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

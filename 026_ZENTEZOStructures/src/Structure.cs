@@ -1,0 +1,1041 @@
+using SectionDesigner;
+using ZENTEZO.AddOn.Aks;
+using ZENTEZO.Drawing;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Options;
+using ZENTEZO.FiniteElements.SectionCuts;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.ModelEvents;
+using ZENTEZO.Pads.Options;
+using ZENTEZO.STM;
+using ZENTEZO.Structures.CranBeamProperties;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Constarints;
+using ZENTEZO.Structures.DataBases;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.Groups;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.MemberControls;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Sections.SectionPropeties;
+using ZENTEZO.Structures.Sections.SectionTemplates;
+using ZENTEZO.Structures.Settings;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureBuilds;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.Tools;
+using ZENTEZO.Generic;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Usermakros.Makros;
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+using System.Xml.Serialization;
+
+
+namespace ZENTEZO.Structures
+{
+    public partial class Structure : UserMacroContainer
+    {
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void SaveGeneralSettings()
+		{
+			
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadSectionsSettings()
+		{
+			
+		}
+        static Structure()
+        {
+			
+            // GeneralSectionFilter is static, so every Structure instance shares this one filter.
+            GeneralSectionFilter = new SectionFilter();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SectionCutGroups[] GetAllSectionCuts()
+		{
+	
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddMaterial(MaterialBase material)
+		{
+			
+			bool result = true;
+
+			return result;
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public object[] GetAllObjects()
+		{
+			List<object> objects = new List<object>();
+
+			// This reassigns LoadManager.useds itself, so the ConditionType order persists after
+			// this call. OrderBy is stable, so entries with equal ConditionType keep their
+			// previous relative order.
+			this.LoadManager.useds = this.LoadManager.useds.OrderBy(u => u.ConditionType).ToList();
+
+			// Namings come first, then grids, then the load entries. The returned array keeps this
+			// order.
+			objects.AddRange(this.Namings);
+			objects.AddRange(this.grids);
+
+			objects.AddRange(this.LoadManager.useds);
+
+
+			return objects.ToArray();
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ClearDeisgnData()
+		{
+			this.structureElementChecks.Clear();		
+				
+
+			// Each pass resets one field on every group. Parallel.ForEach returns only when all
+			// groups are done, so ResetColor1x below runs after all four resets.
+			Parallel.ForEach(this.structureGroups, grup => grup.ListedSectionForLastDesing.Clear());
+			Parallel.ForEach(this.structureGroups, grup => grup.CriticalSectionDefined = false);
+			Parallel.ForEach(this.structureGroups, grup => grup.RatioForColor = 0);
+			Parallel.ForEach(this.structureGroups, grup => grup.CriticSectionDesingResult = null);
+
+			this.ResetColor1x();
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal Structure(string structureid)
+        {
+			this.structureid = structureid;
+		}
+
+        public bool IsRequireNaming 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+        }
+        public bool IsSolveBuckling 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+        }
+
+        public bool IsAnalysed 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureElement[] FindElementFromNumberofEquation(int number)
+		{
+			
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool Controlnaminginner(bool clearall)
+		{
+			
+			bool retval1 = true;
+			
+			
+			return retval1;
+
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Controlnaming_arkaplan(bool clearall)
+		{
+			
+			
+			this.ptsNaming.Start();
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Controlnaming()
+		{
+			
+			return true;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateSectionMechanicalproperties(int? startyüzde = null, int? endyüzde = null)
+		{
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        
+        public Structure(bool CreateLoodsAks = true, bool innerstructure = false)
+		{
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DrawingAssembly[] GetStructureAllAssembliesOnlyDifferent()
+		{
+			
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConstraintBase[] GetAllConstraints(bool onlynewsavesystem = true)
+		{
+
+			return null;
+			
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DrawingAssembly[] GetStructureAllAssemblies()
+		{
+		
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IDrawingPart[] GetStructureAllPartsOnlyDifferent(bool isassemblied)
+		{
+			
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IDrawingPart[] GetAllDrawingPart()
+		{
+
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IDrawingPart[] GetStructureAllPart(bool isassemblied, bool addboltanchor = false)
+		{
+
+			return null;
+
+		}
+
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddElements(StructureBaseElement elements, bool addgraphic = true)
+		{
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddElements(StructureBaseElement[] elements, bool addgraphic = true)
+		{
+
+		}
+
+        public string ProjectName 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        public NamingSortOption NamingOption 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void createaks()
+		{
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void createfirst()
+		{
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetDefaultLoads()
+		{
+
+		}
+
+        public bool IsZentezo4SteelProject 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => true; 
+        }
+
+        public int StructureState 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal set { } 
+        }
+
+        public string LANTAVIAFile 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ChangeStructureState()
+		{
+
+		}
+
+        public string StructureId 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => this.structureid; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Is2007()
+		{
+			return true;
+		}
+
+        public DesingCodeTS DesingCode 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        public SectionFilter SectionFilter 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        public GridSystem AksSystem 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsExistSelectionGroupname(string name)
+		{
+			return this.Selectiongroups.Any(u => u.Name == name);
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string FindEmtySelectionGroupName(string name)
+		{
+			int num = -1;
+			
+			string name3 = name + "_" + num;
+			bool flag = this.IsExistSelectionGroupname(name3);
+			string result;
+			if (flag)
+			{
+				result = name3;
+			}
+			else
+			{
+
+
+				result = name + "_" + 0;
+			}
+			return result;
+			
+
+		}
+
+        public SelectionGroup[] Selectiongroups 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => this.selectionGroups.ToArray(); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddSelectionGroup(params SelectionGroup[] group)
+		{
+			// Selectiongroups is re-read for every incoming group. Two groups with the same name
+			// in one call therefore throw on the second one, and the groups added before it stay
+			// added.
+			foreach (SelectionGroup selectionGroup in group)
+			{
+				foreach (object obj in this.Selectiongroups)
+				{
+					SelectionGroup selectionGroup2 = (SelectionGroup)obj;
+					bool flag = selectionGroup.Name == selectionGroup2.Name;
+					if (flag)
+					{
+						// A name clash aborts the call with MemberCrashException instead of
+						// renaming the group.
+						throw new MemberCrashException(Language.GetTrans("SelectionGroup Named"));
+					}
+				}
+				this.selectionGroups.Add(selectionGroup);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveSelectiongrroup(params SelectionGroup[] group)
+		{
+			foreach (SelectionGroup item in group)
+			{
+				// List.Remove ignores items that are not present, so removing an unknown group
+				// does nothing.
+				this.selectionGroups.Remove(item);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureElement[] GetStructuralElement(StElementType elementtype = StElementType.All)
+		{
+			
+
+			return null;
+
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureElement[] GetStructuralElementAll(StElementType elementtype = StElementType.All)
+		{
+			
+
+			return null;
+
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureElement[] GetStructuralElementAllForAnalysis(StElementType elementtype = StElementType.All)
+		{
+			
+
+			return null;
+
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionElement[] FindShapeCongruent(ConnectionElement element, ShapeCongruentOption mode)
+		{
+			
+			return null;
+
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StructureBaseElement[] FindShapeCongruent(StructureBaseElement element, ShapeCongruentOption mode)
+		{
+			
+			return null;
+
+
+		}
+
+        public StructureGroup[] StructureGroups 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => this.structureGroups.ToArray(); 
+        }
+
+        public DetailBase[] Details 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => this.Connections.ToArray(); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DetailBase[] GetAllDetails_ForDrawing(bool isadddetail = false)
+		{
+			
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NodeSt[] GetStructureNodesOnlyConnected()
+		{
+
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NodeSt[] GetStructureNodes()
+		{
+			
+			
+			return null;
+
+		}
+
+        public ShapeBase[] Shapes 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => this.shapes.ToArray(); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddShapes(params ShapeBase[] shapes)
+		{
+		
+			foreach (ShapeBase item in shapes)
+			{
+				this.shapes.Add(item);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveShapes(params ShapeBase[] shapes)
+		{
+		
+
+			foreach (ShapeBase item in shapes)
+			{
+				this.shapes.Remove(item);
+			}
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddStructureElementinternal(params StructureElement[] addedelements)
+		{
+			StructureEvents.StructureElement_Added(this, new StructureEvents.StructureElementEventArgs(addedelements));
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddStructureGroupinternal(params StructureGroup[] structuregrups)
+		{
+			StructureEvents.StructureGroup_Added(this, new StructureEvents.StructureGroupEventArgs(structuregrups));
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddConnectioninternal(params DetailBase[] connection)
+		{
+			StructureEvents.Connection_Added(this, new StructureEvents.ConnectionEventArgs(connection));
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DeleteAllId()
+		{
+			List<StructureBaseElement> list = new List<StructureBaseElement>();
+			// Members are collected through their groups and not from structureElements, so every
+			// member that sits in a group is included.
+			list.AddRange(from st in this.structureGroups
+			from se in st.StructureElements
+			select se);
+			list.AddRange(this.Connections);
+			// Resetting the counter together with setting every id to -1 means get_usedmax_id
+			// finds no positive id afterwards. It then returns getmaxconecctionaddorder(), which
+			// is the connection count plus one.
+			this.currentid = 1;
+			foreach (StructureBaseElement structureBaseElement in list)
+			{
+				structureBaseElement.IdNum = -1;
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ResetAllId()
+		{
+			// currentid is not reset here, so numbering carries on from its current value. Call
+			// DeleteAllId first to start again from 1. Group members are numbered first, in group
+			// order, and connections follow.
+			foreach (object obj in this.structureGroups)
+			{
+				StructureGroup structureGroup = (StructureGroup)obj;
+				foreach (object obj2 in structureGroup.StructureElements)
+				{
+					StructureBaseElement structureBaseElement = (StructureBaseElement)obj2;
+					structureBaseElement.IdNum = this.currentid++;
+				}
+			}
+			foreach (object obj3 in this.Connections)
+			{
+				DetailBase detailBase = (DetailBase)obj3;
+				detailBase.IdNum = this.currentid++;
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AssingId(StructureBaseElement[] elements)
+		{
+			// -1 comes only from the catch in get_usedmax_id, which is reached when two selected
+			// elements share a positive IdNum. In that case every selected element is renumbered
+			// from 1 and the elements argument is ignored.
+			int num = this.get_usedmax_id();
+			if (num == -1)
+			{
+				this.currentid = 1;
+				foreach (StructureBaseElement structureBaseElement in this.AllSelectedStructureElement)
+				{
+					structureBaseElement.IdNum = this.currentid++;
+				}
+			}
+			else
+			{
+				// The elements passed in take consecutive ids starting at num. Any other selected
+				// element still without an id (IdNum <= 0) continues the same sequence. For
+				// example, with num = 7 and two elements passed in, they get 7 and 8, and the next
+				// unnumbered element gets 9.
+				foreach (StructureBaseElement structureBaseElement2 in elements)
+				{
+					structureBaseElement2.IdNum = num++;
+				}
+				foreach (StructureBaseElement structureBaseElement3 in this.AllSelectedStructureElement)
+				{
+					bool flag = structureBaseElement3.IdNum <= 0;
+					if (flag)
+					{
+						structureBaseElement3.IdNum = num++;
+					}
+				}
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int get_usedmax_id()
+		{
+			int result;
+			try
+			{
+				// SortedList.Add throws ArgumentException on a duplicate key. The catch below
+				// turns that into -1, which is the signal AssingId acts on.
+				SortedList<int, object> sortedList = new SortedList<int, object>();
+				foreach (StructureBaseElement structureBaseElement in this.AllSelectedStructureElement)
+				{
+					bool flag = structureBaseElement.IdNum > 0;
+					if (flag)
+					{
+						sortedList.Add(structureBaseElement.IdNum, null);
+					}
+				}
+				// The walk starts at the connection count plus one. The first sorted id that
+				// breaks the consecutive run is returned. For example, with 2 connections the
+				// start is 3. Ids {3,4,7} return 7, ids {3,4} return 5, and no ids return 3.
+				int num = this.getmaxconecctionaddorder();
+				foreach (object obj in sortedList.Keys)
+				{
+					int num2 = (int)obj;
+					bool flag2 = num2 != num;
+					if (flag2)
+					{
+						return num2;
+					}
+					num++;
+				}
+				result = num;
+			}
+			catch
+			{
+				result = -1;
+			}
+			return result;
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int getmaxconecctionaddorder()
+		{
+			// Starts at 1 and adds one per connection, so 0 connections give 1 and n connections
+			// give n+1. The ToList snapshot keeps the count steady if Connections changes while it
+			// is being read.
+			int num = 1;
+			using (List<DetailBase>.Enumerator enumerator = this.Connections.ToList<DetailBase>().GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					DetailBase detailBase = enumerator.Current;
+					num++;
+				}
+			}
+			return num;
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveAllStructureElement()
+		{
+			// The load id definition tables are cleared together with the members, because the ids
+			// they hold would no longer point to anything.
+			this.structureElements.Clear();
+			this.LoadManager.existedoverlaysiddefinitions.Clear();
+			this.LoadManager.existedconcentratedloadiddefinitions.Clear();
+			this.LoadManager.existeddistribuitedloadiddefinitions.Clear();
+			this.LoadManager.existedincreasediddefinitions.Clear();
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveAllStructureGroups()
+		{
+			this.structureGroups.Clear();
+			this.LoadManager.existedoverlaysiddefinitions.Clear();
+			this.LoadManager.existedconcentratedloadiddefinitions.Clear();
+			this.LoadManager.existeddistribuitedloadiddefinitions.Clear();
+			this.LoadManager.existedincreasediddefinitions.Clear();
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveAllConnections()
+		{
+			this.Connections.Clear();
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveElements(StructureBaseElement element)
+		{
+			bool flag = element is StructureElement;
+			if (flag)
+			{
+				Func<StructureElement, bool> func;
+				func = ((StructureElement se) => se == element.As<StructureElement>());
+				// The reference comparison runs over a snapshot, and an element that is not in the
+				// model returns without raising a delete event.
+				if (!this.structureElements.ToList<StructureElement>().Any(func))
+				{
+					return;
+				}
+				this.RemoveStructureElementinner(new StructureElement[]
+				{
+					element.As<StructureElement>()
+				});
+			}
+			else
+			{
+				bool flag2 = element is DetailBase;
+				if (flag2)
+				{
+					Func<DetailBase, bool> func;
+					func = ((DetailBase se) => se == element.As<DetailBase>());
+					if (!this.Connections.ToList<DetailBase>().Any(func))
+					{
+						return;
+					}
+					this.RemoveConnectionsinner(new DetailBase[]
+					{
+						element.As<DetailBase>()
+					});
+				}
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RemoveElements(StructureBaseElement[] elements)
+		{
+			// Members are matched by reference against a snapshot of structureElements. The first
+			// match for each input ends that inner search.
+			List<StructureElement> list = new List<StructureElement>();
+			foreach (object obj in elements)
+			{
+				StructureBaseElement structureBaseElement = (StructureBaseElement)obj;
+				foreach (StructureElement structureElement in this.structureElements.ToList<StructureElement>())
+				{
+					bool flag = structureElement == structureBaseElement;
+					if (flag)
+					{
+						list.Add(structureElement);
+						break;
+					}
+				}
+			}
+			// The delete event for members is raised only when at least one member matched, and it
+			// is raised once for the whole batch.
+			bool flag5 = list.Count > 0;
+			if (flag5)
+			{
+				this.RemoveStructureElementinner(list.ToArray());
+			}
+			List<DetailBase> list2 = new List<DetailBase>();
+			foreach (object obj3 in elements)
+			{
+				StructureBaseElement structureBaseElement2 = (StructureBaseElement)obj3;
+				foreach (DetailBase detailBase in this.Connections.ToList<DetailBase>())
+				{
+					bool flag2 = detailBase == structureBaseElement2;
+					if (flag2)
+					{
+						bool flag3 = detailBase.Details != null && detailBase.Details.Length != 0;
+						if (flag3)
+						{
+							list2.AddRange(from cem in detailBase.Details
+							where cem == structureBaseElement2
+							select cem);
+						}
+					}
+				}
+			}
+			bool flag4 = list2.Count > 0;
+			if (flag4)
+			{
+				this.RemoveConnectionsinner(list2.ToArray());
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveStructureElementinner(params StructureElement[] structureelements)
+		{
+			foreach (StructureElement item in structureelements)
+			{
+				this.structureElements.Remove(item);
+			}
+			// The delete event carries all the requested members, including any that were not in
+			// the list.
+			StructureEvents.StructureElement_Deleted(this, new StructureEvents.StructureElementEventArgs(structureelements));
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveStructureGroupsinner(params StructureGroup[] structuregroups)
+		{
+			foreach (StructureGroup item in structuregroups)
+			{
+				this.structureGroups.Remove(item);
+			}
+			StructureEvents.StructureGroup_Deleted(this, new StructureEvents.StructureGroupEventArgs(structuregroups));
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveConnectionsinner(params DetailBase[] connection)
+		{
+			// Connections is copied before the loop, so removing from it inside the loop does not
+			// disturb the enumeration.
+			List<DetailBase> allConnections = this.Connections.ToList<DetailBase>();
+
+			foreach (DetailBase item in connection)
+			{
+				DetailBase detailBase = item;
+				foreach (DetailBase detailBase2 in allConnections.ToList())
+				{
+					bool flag = detailBase2 == detailBase;
+					if (flag)
+					{
+						this.Connections.Remove(detailBase);
+					}
+					else
+					{
+						// A connection with null or empty Details cannot reference the removed one
+						// and is skipped.
+						bool flag2 = detailBase2.Details == null || detailBase2.Details.Length == 0;
+						if (!flag2)
+						{
+							bool flag3 = detailBase2.Details.Contains(detailBase);
+
+							if (flag3)
+							{
+								// The back-link on the removed connection is dropped and the
+								// parent's Details array is rebuilt without it. Details is an
+								// array, so it has to be replaced rather than edited in place.
+								detailBase.DetailConnections.Remove(detailBase2);
+
+								List<DetailBase> list = new List<DetailBase>(detailBase2.Details);
+								list.Remove(detailBase);
+								detailBase2.Details = list.ToArray();
+							}
+						}
+					}
+				}
+			}
+			// A single Connection_Deleted event covers every connection passed in, and it is
+			// raised after all the unlinking is done.
+			StructureEvents.Connection_Deleted(this, new StructureEvents.ConnectionEventArgs(connection));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Graphics.Drawing.Entities.IDrawableObject[] getobject()
+		{
+
+			return null;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IDrawableObject[] getconection_drawing()
+		{
+			return null;
+
+		}
+
+        public LoadManager LoadManager 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+        public FeStructure LastFEyapı 
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => default; 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { } 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BindFeModel(FeaModelType tip)
+		{
+
+			// The model's buckling flag is copied onto the finite-element structure so the
+			// analysis follows the current setting.
+			FeStructure lastFEyapı = GetFiniteElementStructure();
+
+			lastFEyapı.IsSolveBuckling = this.IsSolveBuckling;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FeStructure GetFiniteElementStructure()
+		{
+			return GetFiniteElementStructure(true, true, false);
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FeStructure GetFiniteElementStructure(bool applyautosplit, bool isdeleexternalcase = true, bool connectsurfacemesh = true)
+		{
+
+			FeStructure result;
+			result = this.LastFEyapı;
+			// The buckling flag is refreshed on every call, so the returned model always reflects
+			// the current IsSolveBuckling value.
+			result.IsSolveBuckling = this.IsSolveBuckling;
+			return result;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FeStructure GetFoundationFeaModel()
+		{
+
+			FeStructure result;
+			result = this.LastFEyapı;
+			return result;
+
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void assingstory()
+		{
+			// Each node's direction lengths are updated before its story is resolved.
+			foreach (object obj in this.GetStructureNodes())
+			{
+				NodeSt nodeSt = (NodeSt)obj;
+				this.assing_story(nodeSt);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void assing_story(NodeSt nod)
+		{
+
+
+			CalculatedValues.UpdateOneElementDirLength(nod);
+
+
+			// A story already assigned to the node takes precedence. Its name, number and height
+			// are copied without checking the node's z.
+			Level storyofsst = nod.storyofsst;
+			bool flag = storyofsst != null;
+			if (flag)
+			{
+
+
+				nod.storyname = storyofsst.Name;
+				nod.storyno = storyofsst.Fenokstu;
+				// The global height is the story base height plus the node's local z. For example,
+				// a base of 3.5 with z 0.2 gives 3.7.
+				nod.global_z_dir = nod.storyofsst.BaseHeight + nod.positionallocation.z;
+			}
+			else
+			{
+				// Levels are searched in gridlevel order with a tolerance of 5E-06 on z, and the
+				// first match wins. If no level matches, the node's story fields stay unchanged.
+				foreach (object obj in this.gridlevel)
+				{
+					Level yuksekliksinifindan = (Level)obj;
+					Level level = yuksekliksinifindan.GetLevel(nod.positionallocation.z, 5E-06);
+					bool flag2 = level != null;
+					if (flag2)
+					{
+						nod.storyname = level.Name;
+						nod.storyno = level.Fenokstu;
+						nod.storyofsst = level;
+						nod.global_z_dir = level.BaseHeight + nod.positionallocation.z;
+						return;
+					}
+				}
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FindMin_Max_z(out double zmin, out double zmax)
+		{
+			
+			NodeSt[] structureNodes = GetStructureNodes();
+			// Min and Max throw InvalidOperationException on an empty node array, so a model with
+			// no nodes cannot be measured here.
+			zmin = structureNodes.Min(u => u.positionallocation.z);
+			zmax = structureNodes.Max(u => u.positionallocation.z);
+			
+			
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void ObjectCreated()
+		{
+			// Runs on creation and binds this instance to the macro container base without the
+			// option flag.
+			base.BindObject(this, false);
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AnalysisOption CreateFeAnalysisOption()
+		{
+
+			AnalysisOption result;
+			result = new AnalysisOption();
+
+			return result;
+
+		}
+	}
+}

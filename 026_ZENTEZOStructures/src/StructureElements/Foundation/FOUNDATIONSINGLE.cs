@@ -1,0 +1,847 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.DrawingEntities;
+using ZENTEZO.Meshing;
+using ZENTEZO.SectionDesigner.Steels;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.CheckModel;
+using ZENTEZO.Structures.ConcreteRebar;
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.CrossSections;
+using ZENTEZO.Structures.FeObjects;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Columns;
+using ZENTEZO.Structures.Text;
+using ZENTEZO.Structures.Text.LeaderTexts;
+using ZENTEZO.Structures.Vectors;
+using ZENTEZO.Structures.ViewObjects;
+using ZENTEZO.Structures.ViewObjects.ViewObjectCableTrays;
+using ZENTEZO.Structures.ViewObjects.ViewObjectNodes;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace ZENTEZO.Structures.StructureElements.Foundation
+{
+    public partial class FoundationSingle : StructureElement, IFoundation, IAncharableObject, IRebarParent
+    {
+        #region Constructors
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FoundationSingle() : base()
+        {
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FoundationSingle(NodeSt node) : base()
+        {
+
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override bool IsBoltAnchorHoleCutable()
+        {
+            if (Structure?.StructureStandards?.DesignContinues is object)
+                return !(bool)Structure.StructureStandards.DesignContinues;
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool IsAvaibleForSteelAssembly()
+        {
+            if (Structure?.StructureStandards?.DesignContinues is object)
+                return !(bool)Structure.StructureStandards.DesignContinues;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FoundationSingle(Vector3d node) : base()
+        {
+            CreateFoundationSingle(node);
+        }
+        #endregion
+
+        #region Methods
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Vector3f GetNamingPosition()
+        {
+            return default(Vector3f);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override double GetWeight()
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CreateFoundationSingle(Vector3d node)
+        {
+            Rotation = 0;
+            MaterialType = 6;
+            Material = new FrameConcreteMaterial(Common.GuiSettings.EndUserMaterialDB.GetMaterialByName("C25/30"));
+            X = node.X;
+            Y = node.Y;
+            Z = node.Z;
+
+            _concreteRebarInfo = new RectFoundationInfo(this);
+        }
+
+
+        #region Props
+
+        public double X
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (double)Nodes[0]._X;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                Nodes[0]._X = (float)value;
+            }
+        }
+
+        public double Y
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (double)Nodes[0]._Y;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                Nodes[0]._Y = (float)value;
+            }
+        }
+
+
+        public double Z
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (double)Nodes[0]._Z;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                Nodes[0]._Z = (float)value;
+            }
+        }
+
+        #endregion
+        #region Copy - Move Operations
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool IsSame(StructureElement element, SameMode mode)
+        {
+            if (!(element is FoundationSingle otherColumn) || !base.IsSame(otherColumn, mode))
+                return false;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override ICopyObject CreateCopy(CopyData data)
+        {
+            if (data == null)
+                return null;
+            var newFoundation = new FoundationSingle();
+            PropertyTransfer(this, newFoundation);
+            Vector3d offsetVector = data.OffsetVector;
+            MatrixDG tra = MatrixDG.CreateTranslateMatrix(offsetVector);
+            MatrixDG rot = MatrixDG.CreateMatrixFromRotationData(data.RotationData);
+            var tr = Vector3dExtensions.TransformPosition(X, Y, Z, rot);
+            newFoundation.X = tr.x;
+            newFoundation.Y = tr.y;
+            newFoundation.Z = tr.z;
+            if (SecondNodeAxis != null)
+                newFoundation.SecondNodeAxis = SecondNodeAxis.CreateCopy();
+            newFoundation.Transform(tra);
+            newFoundation.TransformAxis(rot);
+            return newFoundation;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void Move(CopyData data)
+        {
+            if (data == null)
+                return;
+            MatrixDG tra = MatrixDG.CreateTranslateMatrix(data.OffsetVector);
+            MatrixDG rot = MatrixDG.CreateMatrixFromRotationData(data.RotationData);
+            var tr = Vector3dExtensions.TransformPosition(X, Y, Z, rot);
+            X = tr.x;
+            Y = tr.y;
+            Z = tr.z;
+            Transform(tra);
+
+            TransformAxis(rot);
+        }
+
+        public override MoveInfo MoveInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return new MoveInfo { MoveNumber = 1, DirectionNode = Nodes[0], MoveableNodes = new NodeSt[] { Nodes[0] }, ISAxisAffected = true };
+            }
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void TransformAxis(MatrixDG data)
+        {
+
+            if (SecondNodeAxis != null)
+                SecondNodeAxis.Transform(data);
+
+
+        }
+        #endregion
+        #region Copy Properties
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override StructureElement CreateCopyProperties()
+        {
+            FoundationSingle newFoundation = new FoundationSingle();
+            PropertyTransfer(this, newFoundation);
+            return newFoundation;
+        }
+
+        #endregion
+        #region Nodal Enforced Displacements
+
+
+        private bool specificSupportActions = false;
+
+        public bool IsSetAutomaticTopSize
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+
+
+
+
+            }
+        }
+
+        public float TopOfsetLeft
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+        public float TopOfsetRight
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+        public float TopOfsetTop
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+        public float TopOfsetBottom
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+        public float UserTopOfsetX
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+        public float UserTopOfsetY
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void UpdateStructureElementInner()
+        {
+            base.UpdateStructureElementInner();
+            setautosize();
+        }
+        private RectFoundationInfo info;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void setautosize()
+        {
+            if (IsSetAutomaticTopSize)
+            {
+                info = (RectFoundationInfo)_concreteRebarInfo;
+                info.CalculateBearingAreaSize();
+
+                Ax = info.LengthX + 2 * UserTopOfsetX;
+                Ay = info.LengthY + 2 * UserTopOfsetY;
+
+            }
+            else
+            {
+                Ax = Bx + 2 * UserTopOfsetX;
+                Ay = By + 2 * UserTopOfsetY;
+
+            }
+
+        }
+        public float Bx
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (ShapeX.BT);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                specificSupportActions = false;
+            }
+        }
+
+        public float By
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (ShapeY.BT);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                specificSupportActions = false;
+            }
+        }
+
+        public float BxT
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ShapeX.BB;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+        public float ByT
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ShapeY.BB;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+
+        [Category("Boyut")]
+        [DisplayName("Ampantman X")]
+        public FoundationSingleShape ShapeX
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _shapeX;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _shapeX = value;
+            }
+        }
+        [DisplayName("Ampantman Y")]
+        [Category("Boyut")]
+        public FoundationSingleShape ShapeY
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _shapeY;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _shapeY = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void ReplaceNode(NodeSt oldnode, NodeSt newnode)
+        {
+            base.ReplaceNode(oldnode, newnode);
+
+            if (Nodes.Contains(oldnode))
+
+            {
+
+                if (Nodes[0] == newnode)
+                {
+                    MakeBaseN0A0();
+                }
+                else
+                    MakeBaseN0A0WithNode1(newnode);
+
+                _mesh.Clear();
+                foreach (var item in _meshedElements)
+                {
+                    item.Dispose();
+                }
+                _meshedElements.Clear();
+
+            }
+        }
+
+        public float h1
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ShapeX.P1;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _shapeX.P1 = value;
+                _shapeY.P1 = value;
+            }
+        }
+
+
+        public float h2
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ShapeX.T1;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _shapeX.T1 = value;
+
+                _shapeY.T1 = value;
+
+            }
+        }
+
+
+        public float h3
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ShapeX.P2;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _shapeX.P2 = value;
+                _shapeY.P2 = value;
+            }
+        }
+
+        public float H
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return (float)(h1 + h2 + h3);
+            }
+
+        }
+        public Vector3d V1
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+
+                float TF = this.ShapeX.P1 + this.ShapeX.T1 + this.ShapeX.P2;
+                float BF = this.ShapeX.B2 / this.ShapeX.T2 * TF;
+
+                Vector3d temp = new Vector3d(Nodes[0]._X - Ax / 2f, Nodes[0]._Y + Ay / 2f, h3);
+                Vector3d rem = new Vector3d(BF, Ay / 2f, TF);
+                Vector3d v1 = temp - rem;
+
+                return v1;
+            }
+        }
+
+        public Vector3d V2
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return V1 + new Vector3d(AX, AY, 0);
+            }
+        }
+
+        public float RotateAngle
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+
+
+                return (float)Math.Atan2(Nodes[1].Y - Nodes[0].Y, Nodes[1].X - Nodes[0].X) + (float)Math.PI / 4;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+
+            }
+        }
+        #endregion
+        #region Properties
+        [Browsable(false)]
+        public override NodeSt[] Nodes
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                NodeSt[] nodes = new NodeSt[1];
+                nodes[0] = this.Node;
+                return nodes;
+            }
+        }
+        #endregion
+
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void CreateEntity()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Model GetModel()
+        {
+            DefaultModel temp = new DefaultModel();
+            temp.CreateExample(this);
+            return temp;
+        }
+
+        [Browsable(false)]
+        public Vector3d BottomAreaCenter
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return new Vector3d(Nodes[0].X, Nodes[0].Y, Nodes[0].Z);
+            }
+        }
+        
+        public Vector3d TopAreaCenter
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return new Vector3d(Nodes[0].X, Nodes[0].Y, Nodes[0].Z + H);
+            }
+        }
+
+        #region Drawing
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Entity CreateSingleFoundationEntity()
+        {
+
+            SingleFoundationEntity[] newEntity = new SingleFoundationEntity[1];
+            newEntity[0] = new SingleFoundationEntity();
+            newEntity[0].Color1 = Model.Color.GetColor();
+            newEntity[0].Thickness1 = h1 * 1000.0;
+
+            return new Entity(EntityType.Columns, newEntity, IsSelected);
+
+        }
+        /// <summary>
+        /// geometriye göre boyut
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override ZENTEZO.SolidL.SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            var norm = new Vector3d(0, 0, 1);
+            var normals = norm.GetVectorPrependicular();
+            return GetSegments().Select((x, i) => ZENTEZO.SolidL.SolidBrep.CreateBrepFootingCurvedFromOrderedCurvesWithEdgeNumber(x, norm, normals, 0.8f)).ToArray();
+        }
+
+        #endregion
+        #region checkings
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override SolidL.Solid CreateConnectivityBoundSolidInner(double ofset)
+        {
+            return null;
+        }
+
+        #endregion
+        #region Material
+
+        public FrameConcreteMaterial Material
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                if (!BehaviorExtensions.IsAnalysisProcess(GetTempBehavior()))
+
+                    if (Structure is object && Structure.StructureStandards.IsDesignContinues && FrameMaterial is object && FrameMaterial.HasCrossSection)
+
+                        return (FrameConcreteMaterial)LineFrameMaterial.CrossSection.FrameMaterial;
+                return new FrameConcreteMaterial(Common.GuiSettings.EndUserMaterialDB.GetMaterialByName("C25/30"));
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _material = value;
+            }
+        }
+
+        public object FoundationBarInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _concreteRebarInfo;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        FrameConcreteMaterial IAncharableObject.Material
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return Material;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                Material = value;
+            }
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        float IAncharableObject.GetH()
+        {
+            return (float)H;
+        }
+
+        StructureElement IAncharableObject.StructureElement
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this;
+            }
+        }
+        #endregion
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool CalculateColumnBound(out Vector3d center, out double width, out double height)
+        {
+            center = Vector3d.Zero;
+            width = 0;
+            height = 0;
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override bool RequireUpdate()
+        {
+            return true;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void UpdateAfterUpdate()
+        {
+
+        }
+
+        public ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ConcreteInfoBase ConcreRebarInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _concreteRebarInfo;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { _concreteRebarInfo = (RectFoundationInfo)value; }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void RemoveUnusedNodes()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override StructureElement[] GetInnerMeshElements_inner()
+        {
+            if (_elementMesh is null)
+                UpdateStructureElement();
+            return _meshedElements.Cast<StructureElement>().ToArray();
+        }
+
+        public MatSlab[] CuttetSlaps
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _cuttetSlaps;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _cuttetSlaps = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
+        {
+            double ax = (double)Nodes[0]._X - Bx / 2 - ofset;
+            double ay = (double)Nodes[0]._Y - By / 2 - ofset;
+            double az = (double)Nodes[0]._Z - ofset;
+            double ax1 = (double)Nodes[0]._X + Bx / 2 + ofset;
+            double ay1 = (double)Nodes[0]._Y + By / 2 + ofset;
+            double az1 = (double)Nodes[0]._Z + H + 2 * ofset;
+            ElementConnectivityInfoNew info = new ElementConnectivityInfoNew(this, new Vector3d(ax, ay, az), new Vector3d(ax1, ay1, az1));
+            return new ElementConnectivityInfoNew[] { info };
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void CreateIsolatedFoundationFeModel()
+        {
+            if (!IsInvalidElement())
+            {
+                BaseFeObject fe3d = CreateFeelementsinner(true);
+                if (fe3d is null)
+                    return;
+
+                FEObjects = new BaseFeObject[] { fe3d };
+            }
+            else
+            {
+                if (Structure is object)
+                {
+                    if (this is object)
+                        Structure.InavlidElementLists.Add(this);
+#if DEBUG
+                    if (!IsInvalidElementDrawingVerified())
+                    {
+                        MessageBox.Show("Elemanda Kayıp var :" + X.ToString() + "-" + Y.ToString() + "-" + Z.ToString(), "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+#endif
+
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void CreateFiniteElement()
+        {
+            _ = CreateFeelementsinner(false);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private BaseFeObject CreateFeelementsinner(bool iscreateisolated)
+        {
+            return null;
+        }
+        public override ElementType ElementType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ElementType.Col;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override FiniteElements.SectionCuts.SectionCutGroups[] GetSectionCutsGroups()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+        {
+            return true;
+        }
+    }
+}

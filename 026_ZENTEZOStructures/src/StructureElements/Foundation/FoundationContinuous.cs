@@ -1,0 +1,294 @@
+using System;
+using System.Linq;
+using SectionDesigner;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.FiniteElements.Supports;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Rendering;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.ConcreteRebar;
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+using ZENTEZO.Structures.Extensions;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Piles;
+using ZENTEZO.Structures.StructureElements.Structures;
+using ZENTEZO.Structures.StructureElements.SurfaceContainer;
+using ZENTEZO.UnitConversion;
+using ZENTEZO.Utility;
+
+namespace ZENTEZO.Structures.StructureElements.Foundation
+{
+    /// <summary>
+    /// Continuous strip footing. Its analysis model is a beam line between Node1 and Node2, plus a
+    /// shell mesh on soil springs when it is hybrid or cut by mat slabs.
+    /// </summary>
+    public class FoundationContinuous : ConcreteBeamBase, IFoundation, IAncharableObject, IRebarParent
+    {
+        #region Cosntructors
+        public ConcreteInfoBase ConcreRebarInfo { get; set; }
+        public FoundationContinuous() : base()
+        {
+        }
+
+        public override bool IsAvaibleForSteelAssembly()
+        {
+            return true;
+        }
+        public FoundationContinuous(Vector3d node1, Vector3d node2) : this()
+        {
+            this.CreateFoundationContinuous(node1, node2);
+        }
+        #endregion
+
+
+        public double Z { get; set; }
+
+        protected override void UpdateDesignType()
+        {
+
+        }
+
+        public float B { get; set; }
+        public float B0 { get; set; }
+        public float D1 { get; set; }
+        public float D2 { get; set; }
+        public float D3 { get; set; }
+        /// <summary>
+        /// Total depth counts only D2 and D3, so D1 is left out. For example, D2 = 0.5 and D3 = 0.3
+        /// give D = 0.8.
+        /// </summary>
+        public float D => D2 + D3;
+
+        public Column[] Columns { get; }
+
+        protected override SectionBound GetDockBound(bool isstart)
+        {
+            return null;
+        }
+
+        public FoundationSingleShape FootingType { get; set; }
+
+        protected override StructureElement[] GetInnerMeshElements_inner()
+        {
+            return null;
+        }
+
+
+        /// <summary>
+        /// Starts as an empty array so that Length and Max calls have something to work on before
+        /// any slabs are assigned.
+        /// </summary>
+        public MatSlab[] CuttetSlaps { get; set; } = new MatSlab[0];
+
+        /// <summary>
+        /// A frame counts as existing only when exactly one column is present, and frameheight is
+        /// then that column's B. Otherwise every output stays 0.
+        /// </summary>
+        void calculatecondition(out bool isframeexist, out float frameheight, out float matslapthick, out float matconnectivitythicknes)
+        {
+            isframeexist = Columns != null && Columns.Count() == 1;
+            frameheight = 0;
+
+            if (isframeexist) frameheight = Columns[0].B;
+
+
+            // Max throws on an empty sequence, so with no cut slabs the thickness falls back to 0.
+            // Slabs with D 0.4 and 0.6 give 0.6.
+            matslapthick = CuttetSlaps.Length > 0 ? CuttetSlaps.Max(t => t.D) : 0;
+
+            // Null or empty projection lists are skipped before flattening. The max is then taken
+            // over every projection of every cut slab.
+            var connectedMatSlabProjectionsThicknessesBeforeContinuous = CuttetSlaps.Select(t => t.ConnectedMatSlabProjections).Where(t => t != null && t.Count() > 0)
+                .SelectMany(t => t).Select(t => t.Thickness);
+
+            matconnectivitythicknes = 0;
+            if (connectedMatSlabProjectionsThicknessesBeforeContinuous.Count() > 0)
+            {
+                matconnectivitythicknes = (float)connectedMatSlabProjectionsThicknessesBeforeContinuous.Max();
+            }
+        }
+
+        public ConcreteBeam CreateFoundationBeamIfExist()
+        {
+
+            return null;
+        }
+
+        public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
+        {
+            return null;
+        }
+
+        public override NodeSt[] Nodes
+        {
+            get
+            {
+                return null;
+
+            }
+        }
+
+
+        public override void CreateIsolatedFoundationFeModel()
+        {
+        }
+
+        public override void CreateFiniteElement()
+        {
+
+
+            // Runs before the mesh branch, so hybrid and slab-cut footings also get the beam line
+            // built here.
+            createframefe();
+
+            var iscreateisolated = Project.FiniteElementModel.Section.SeparateFromElement;
+
+            // A hybrid footing is always meshed. Otherwise it is meshed only when at least one mat
+            // slab cuts it.
+            if (IsHibryd)
+            {
+                createmeshfe(iscreateisolated);
+            }
+
+            else
+            {
+                if (CuttetSlaps.Length > 0) createmeshfe(iscreateisolated);
+                else
+                {
+                    CreateFrameFiniteElement(Node1, Node2);
+
+                }
+            }
+            Reload();
+
+            return;
+
+
+
+        }
+
+        /// <summary>
+        /// In separated foundation models the beam line is built at once and the connectivity
+        /// checks are not evaluated.
+        /// </summary>
+        void createframefe()
+        {
+            var isIsolatedFoundation = Project.FiniteElementModel.Section.SeparateFromElement;
+
+            if (isIsolatedFoundation)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+
+            }
+
+            calculatecondition(out var frameexist, out var h, out var matslapthick, out var matconnectivitytickness);
+
+
+            if (frameexist && !IsHibryd && CuttetSlaps.Length == 0)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+            }
+            if (!frameexist && !IsHibryd && CuttetSlaps.Length > 0)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+            }
+
+            if (!frameexist && !IsHibryd && CuttetSlaps.Length == 0)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+            }
+            if (frameexist && !IsHibryd && CuttetSlaps.Length > 0)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+            }
+            if (!frameexist && !IsHibryd && CuttetSlaps.Length > 0)
+            {
+                CreateFrameFiniteElement(Node1, Node2);
+                return;
+
+            }
+            CreateFrameFiniteElement(Node1, Node2);
+
+        }
+
+        /// <summary>
+        /// Only shell elements get the soil modification from the project's KFactor and subgrade
+        /// constant. Other elements in the group are left unchanged.
+        /// </summary>
+        FiniteElements.Groups.MultiElementGroup createmeshfe(bool iscreateisolated)
+        {
+
+            var group = CreateMeshFiniteElements(Node1, Node2);
+            foreach (var fe in group.GetFiniteElements().OfType<ShellFiniteElement>())
+            {
+                fe.SetMaterialModification(Project.KFactor, Project.SubgardeConstId);
+            };
+            return group;
+        }
+        public override ElementType ElementType => ElementType.Element2D;
+        public void CreateFoundationContinuous(Vector3d node1, Vector3d node2)
+        {
+        }
+
+        public override void CreateEntity()
+        {
+
+        }
+
+        protected override void UpdateStructureElementInner()
+        {
+
+        }
+
+        void ControlDirection(Vector3d node1, Vector3d node2)
+        {
+        }
+
+        /// <summary>
+        /// Builds a column-type section with width B and a single height H.
+        /// </summary>
+        internal GeometricSection createsection()
+        {
+            var Section = new GeometricSection(StructureElementType.Column)
+            {
+                DynamicWidth = B,
+                Height = new float[] { H },
+            };
+            return Section;
+        }
+
+        public object FoundationBarInfo { get; set; }
+
+        Materials.FrameConcreteMaterial IAncharableObject.Material { get; set; }
+
+        float IAncharableObject.GetH()
+        {
+            return 0;
+        }
+
+        StructureElement IAncharableObject.StructureElement
+        {
+            get
+            {
+                return this;
+
+            }
+        }
+
+        public override SectionCuts.SectionCutGroups[] GetSectionCutsGroups()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,173 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.SectionDesign.Concretes;
+using ZENTEZO.Numerics;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.ConcreteRebar;
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+using ZENTEZO.Structures.Foundations;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using System.Linq;
+
+namespace ZENTEZO.Structures.StructureElements.Foundation
+{
+    /// <summary>
+    /// Mat slab
+    /// </summary>
+    public class MatSlab : SurfaceElement, IFoundation, IAncharableObject, FeSurfaceElement, IRebarParent
+    {
+        #region Overrides
+
+        internal override bool IsBoltAnchorHoleCutable() => true;
+        internal override void CreateSampleElement()
+        {
+        }
+        public override SurfaceAlignment GetSurfaceAligment() => default(SurfaceAlignment);
+        public override SurfaceRebarInfo CalculateRebarInfo() => null;
+        public ConcreteInfoBase ConcreRebarInfo { get; set; }
+        public override Model GetModel() => null;
+        public override bool IsAvaibleForSteelAssembly() => true;
+        public override string GetObjectStringInfo(bool issimple) => null;
+        #endregion
+        public Column[] Columns { get; }
+
+        #region Ctor
+        public void CreateMatSlab(Wire bound, params Wire[] holes)
+        {
+        }
+        public override void CreateIsolatedFoundationFeModel()
+        {
+        }
+
+
+        public override void CreateFiniteElement()
+        {
+        }
+        private void createfinitelementinner(bool isisolatedmodel)
+        {
+        }
+
+        #endregion
+        public override Vector3d CalculateNormal()
+        {
+            return default(Vector3d);
+        }
+        public override SurfaceShape CreateLoadShape()
+        {
+            return null;
+        }
+        public override void SetNodeConstraints(NodeConstraintsMode constraints)
+        {
+            // A disabled slab ignores the request, so neither the stored constraints nor any mesh
+            // node changes.
+            if (this.Enabled == false)
+            {
+                return;
+            }
+
+            // With no constraints stored yet the call does nothing, so the slab needs
+            // NodeConstraints before this call has any effect.
+            if (this.NodeConstraints != null)
+            {
+                // The flags are written into the result of CopyConcrete, and that object is then
+                // assigned back, so the NodeConstraints setter receives it.
+                var copy = this.NodeConstraints.CopyConcrete();
+                // Only indices 0 to 2 of each array are read, so both arrays in constraints need
+                // at least three entries.
+                copy.Translations[0] = constraints.Translations[0];
+                copy.Translations[1] = constraints.Translations[1];
+                copy.Translations[2] = constraints.Translations[2];
+                copy.Rotations[0] = constraints.Rotations[0];
+                copy.Rotations[1] = constraints.Rotations[1];
+                copy.Rotations[2] = constraints.Rotations[2];
+                this.NodeConstraints = copy;
+                // Without a Model only the stored constraints change.
+                if (this.Model != null)
+                {
+                    // Only shells of this slab are visited, but a node they share with another
+                    // element is overwritten too.
+                    foreach (var el in this.Model.FlatShells.Where(t => t.StructureElement == this))
+                    {
+                        foreach (var nd in el.Nodes)
+                        {
+                            // The order is three translations, then three rotations. Each node
+                            // gets its own array, so later edits to one node leave the others
+                            // alone.
+                            nd.ArrayConstraints = new bool[] { copy.Translations[0], copy.Translations[1],
+                            copy.Translations[2], copy.Rotations[0],
+                            copy.Rotations[1], copy.Rotations[2] };
+                        }
+                    }
+                }
+            }
+        }
+        public float Thickness { get; set; }
+        public override NodeSt[] Nodes { get; }
+        protected override void UpdateStructureElementInner()
+        {
+        }
+
+
+        public override void CreateEntity()
+        {
+        }
+        Entity createentitiy()
+        {
+            return null;
+        }
+        internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
+        {
+            return null;
+        }
+        internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            return null;
+        }
+        public NodeSt AddMidNode(NodeSt node, double samenodetolerance = 0)
+        {
+            return node;
+        }
+        public MatSlab[] CuttetSlaps { get; set; }
+        public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
+        {
+            return null;
+        }
+        public override Solid CreateConnectivityBoundSolidInner(double ofset)
+        {
+            return null;
+        }
+        #region IAncharableObject
+        float IAncharableObject.GetH()
+        {
+            return 0;
+        }
+        #endregion
+        public override float FeThickness { get; }
+        public override ElementType ElementType => ElementType.ShellElementLinear;
+        Structures.StructureElements.StructureElement FeSurfaceElement.StructureElement => this as StructureElement;
+        SolidFaceBrep FeSurfaceElement.TestFace => null;
+        SolidFaceBrep FeSurfaceElement.CenterFace => null;
+        MaterialFE FeSurfaceElement.Material { get; }
+        NodeSt[] FeSurfaceElement.MeshNewNodes { get; set; }
+        public FrameConcreteMaterial Material { get; set; }
+        public object FoundationBarInfo { get; set; }
+
+        #region IAncharableObject
+       /// <summary>
+       /// This explicit Material is a separate property from the public Material above, and setting
+       /// one does not change the other.
+       /// </summary>
+       FrameConcreteMaterial IAncharableObject.Material { get; set; }
+
+       StructureElement IAncharableObject.StructureElement => this;
+        #endregion
+    }
+
+}

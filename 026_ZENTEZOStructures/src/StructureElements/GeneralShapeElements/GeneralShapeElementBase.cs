@@ -1,0 +1,206 @@
+using System;
+
+namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
+{
+    using CoreApi.Alingment;
+    using CoreApi.AutoSaving;
+    using CoreApi.Changes;
+    using ZENTEZO.Drawing.Drawing3D.Setting;
+    using ZENTEZO.FiniteElements;
+    using ZENTEZO.FiniteElements.Meshing;
+    using ZENTEZO.FiniteElements.Meshing.models;
+    using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+    using ZENTEZO.Locating;
+    using ZENTEZO.Mathmatic.Contours.Trees;
+    using ZENTEZO.Structures.CopyOperations;
+    using ZENTEZO.Structures.ExportData.SaveFeModel;
+    using ZENTEZO.Structures.Loads;
+    using ZENTEZO.Structures.Namings;
+    using ZENTEZO.Structures.StructureElements.Boundaries;
+    using ZENTEZO.Structures.StructureElements.IconStructures.SurfaceIcons;
+    using ZENTEZO.Structures.StructureElements.SurfaceElements;
+    using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfaceFaces;
+    using System.Collections.Generic;
+    using System.Linq;
+    using static SolidL.SolidCreations.Faces;
+
+    /// <summary>
+    /// Base for free-form shapes that act as finite element surface elements; thickness defaults to
+    /// 25.
+    /// </summary>
+    public abstract class GeneralShapeElementBase :
+        SurfaceElement,
+        FeSurfaceElement
+    {
+        protected override void UpdateStructureElementInner()
+        {
+        }
+
+        protected override void DisconnectElementInner()
+        {
+        }
+
+
+        public override SolidL.Solid CreateConnectivityBoundSolidInner(double ofset)
+        {
+            return this.SolidShape.SolidBrep.BaseSolid;
+        }
+
+        /// <summary>
+        /// With glue hidden, a semi-transparent surface (alpha 0.8) tinted by the material colour
+        /// plus outlines are drawn; with glue visible only an uncoloured surface entity is added.
+        /// </summary>
+        public override void CreateEntity()
+        {
+
+            Entities.Clear();
+            GlueProperties glueProperties = this.GlueProperties;
+
+            if (!glueProperties.IsGlueVisible)
+            {
+                //Create Surface Entity
+                SurfaceEntity surfaceEntity = this.GetSurfaceEntityInner();
+                surfaceEntity.ColorChanged = this.UniqeColorChanged;
+                var c = this.GetMaterial().GetMainColor();
+
+                surfaceEntity.InteriorInfo.ColorManager.SetBaseColor(
+                    c.X, c.Y, c.Z, .8f);
+
+                Entities.Add(surfaceEntity);
+
+                //create outline entities 
+                var outiles = this.GetOutLineEntityInner(this.CreateSolid());
+                this.Entities.AddRange(outiles);
+            }
+            else
+            {
+
+
+                this.Entities.Add(GetSurfaceEntityInner());
+            }
+        }
+
+        /// <summary>
+        /// Without holes the stored solid is returned as is; otherwise each hole's base solid,
+        /// taken as a face brep, is subtracted from the shape.
+        /// </summary>
+        private SolidL.SolidBrep getfinalsolid()
+        {
+            if (this.holes.Count == 0)
+                return this.SolidShape.SolidBrep;
+
+
+
+            var faces = this.holes.Select(x => x.SolidShape.SolidBrep.BaseSolid as SolidL.SolidFaceBrep).ToList();
+
+            return this.SolidShape.DifferenceWith(faces);
+        }
+
+        public override StructureElement CreateCopyProperties()
+        {
+            GeneralShapeElementBase newshell = this.MakeCopy();
+            return newshell;
+
+        }
+
+        public override ICopyObject CreateCopy(CopyData data)
+        {
+            GeneralShapeElementBase newshell = (GeneralShapeElementBase)this.CreateCopyProperties();
+            this.AssignCopyMembers(newshell);
+
+            return newshell;
+        }
+
+
+        /// <summary>
+        /// Both points are converted into the small world system before moving; the move info and
+        /// anchoring flags are updated and listeners notified before the element rebuilds.
+        /// </summary>
+        public override void Move(CopyData data)
+        {
+            data.To = LocateSystems.SmallWorld.ConvertPoint(data.To);
+            data.From = LocateSystems.SmallWorld.ConvertPoint(data.From);
+            this.CurrentMoveInfo = this.MoveInfo.Move(data);
+            IsAutoAncharableChanged = true;
+            this.IscurrentMoveInfoChanged = true;
+            this.MemberMoved?.Invoke(this, EventArgs.Empty);
+
+            this.UpdateElement();
+        }
+
+        /// <summary>
+        /// Every element compares as the same, whatever the mode.
+        /// </summary>
+        public override bool IsSame(StructureElement element, SameMode mode)
+        {
+            return true;
+        }
+
+        #region Tech Drawing
+
+        /// <summary>
+        /// Created lazily from the shape's main point on first access and reused afterwards.
+        /// </summary>
+        public override MoveInfo MoveInfo
+        {
+            get
+            {
+                return this.CurrentMoveInfo ??= new MoveInfo(this.GetShapeMainPoint());
+            }
+        }
+
+        internal override SolidL.Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
+        {
+            return [this.SolidShape.SolidBase];
+
+        }
+
+        internal override SolidL.SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            return [this.SolidShape.SolidBrep];
+        }
+        #endregion
+
+        #region FeSurfaceElement
+        public override ElementType ElementType => ElementType.ShellWall;
+
+        /// <summary>
+        /// Returns early when there is no modifier structure.
+        /// </summary>
+        public override void CreateFiniteElement()
+        {
+            var mod = this.GetModifierStructure();
+            if (mod is null)
+                return;
+        }
+
+        public float Thickness { get; set; } = 25;
+        StructureElement FeSurfaceElement.StructureElement => this;
+        SolidL.SolidFaceBrep FeSurfaceElement.TestFace => this.SolidShape.SolidBrep.Face;
+        SolidL.SolidFaceBrep FeSurfaceElement.CenterFace => this.SolidShape.SolidBrep.Face;
+        public override float FeThickness => this.Thickness;
+        MaterialFE FeSurfaceElement.Material => null;
+        NodeSt[] FeSurfaceElement.MeshNewNodes { get; set; }
+        /// <summary>
+        /// Nodes are the mesh nodes assigned through the finite element interface; null until
+        /// meshing sets them.
+        /// </summary>
+        public override NodeSt[] Nodes => ((FeSurfaceElement)this).MeshNewNodes;
+        #endregion
+        public override SurfaceAlignment GetSurfaceAligment()
+        {
+            return (SurfaceAlignment)this.GetZAlign();
+        }
+
+
+        /// <summary>
+        /// Besides registering for autosave, enables textures for this element family.
+        /// </summary>
+        static GeneralShapeElementBase()
+        {
+            EntityCreater.IntilizeEntities();
+            AutoSavableRegistr<GeneralShapeElementBase>.Instance.RegisterToAutoSave();
+            usetexture = true;
+        }
+    }
+}

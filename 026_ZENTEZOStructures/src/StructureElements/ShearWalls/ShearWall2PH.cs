@@ -1,0 +1,436 @@
+using ZENTEZO.FiniteElements.Loads;
+using CoreApi.AutoSaving;
+using CoreApi.FrameAxis;
+using FeMesher.Algorithms.SurfaceMesher;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Curves;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Styles.Pen;
+using ZENTEZO.Graphics.Views;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.WallBased;
+using ZENTEZO.FiniteElements.FiniteElement;
+using ZENTEZO.FiniteElements.SectionCuts;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.Plotter;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.Structures.ConcreteRebar;
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.DSC;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureFeDetails;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZENTEZO.Structures.StructureElements.ShearWalls
+{
+    /// <summary>
+    /// Concrete wall between two points with heights H1 and H2. It owns rebar info and is meshed as
+    /// a ConShell4 element.
+    /// </summary>
+    public class ShearWall2PH : ShearWall, IRebarParent, FeSurfaceElement
+    {
+
+        public ConcreteInfoBase ConcreRebarInfo { get; set; }
+
+        public ShearWall2PH() : base()
+        {
+            Radius = 0;
+            
+        }
+
+        public ShearWall2PH(Vector3d p1, Vector3d p2, float h1, float h2) : base()
+        {
+            Radius = 0;
+        }
+        /// <summary>
+        /// Takes a copy of the project's "W25_300" section if one exists. Otherwise it makes a
+        /// section 0.3 long.
+        /// </summary>
+        internal override void CreateSampleElement()
+        {
+            var sec = StaticAPI.DataProvider.Project.GetItem<DimensionedConcreteWallSection>(s => s.Name.Equals("W25_300"));
+            if (null != sec)
+            {
+                Section = sec.CreateCopy();
+            }
+            else
+            {
+                Section = new DimensionedConcreteWallSection() { Name = "W25_300", MaximumLength = 0.3f };
+            }
+        }
+        public override double GetThickness()
+        {
+            return Section.MaximumLength ;
+        }
+
+        /// <summary>
+        /// The boundary uses the mean height. For example, h1 = 3 and h2 = 4 give 3.5.
+        /// </summary>
+        public void CreateWall2PH(Vector3d p1, Vector3d p2, float h1, float h2)
+        {
+            P1Referance = p1;
+            P2Referance = p2;
+            H1 = h1;
+            H2 = h2;
+            this.CreateSurfaceBoundaryInner(p1, p2, (h1 + h2) / 2);
+        }
+
+        public float Radius { get; set; }
+
+        internal override void GetCurve_eskisil(out Curve BaseCurve, out Curve topcurve, bool isgraphicpoint = true)
+        {
+            double solidOfset = BaseOfsetControl(isgraphicpoint);
+
+            base.GetCurve_eskisil(out BaseCurve, out topcurve, isgraphicpoint);
+        }
+
+        public override void GetCurve(out Curves3dBase BaseCurve, out Curves3dBase topcurve, bool isgraphicpoint = true)
+        {
+            base.GetCurve(out BaseCurve, out topcurve, isgraphicpoint);
+        }
+
+        /// <summary>
+        /// SurfaceShape is explicitly null for this wall.
+        /// </summary>
+        public override SurfaceAlignment GetSurfaceAligment()
+        {
+            var surfaceAligment = new SurfaceAlignment(this);
+
+            surfaceAligment.SurfaceShape = null;
+
+            return surfaceAligment;
+
+        }
+
+        /// <summary>
+        /// Unless the wall is loaded from a file, each update copies the axis points into the
+        /// references and sets H1 to H2. Both heights are therefore equal afterwards.
+        /// </summary>
+        protected override void UpdateStructureElementInner()
+        {
+            base.UpdateStructureElementInner();
+            if (!IsLoadedFile)
+            {
+                UpdatePoints();
+
+                {
+                    H1 = H2;
+                }
+
+            }
+
+        }
+
+        /// <summary>
+        /// This runs only when P1Referance's runtime type is exactly NodeSt. Coordinates are
+        /// written into the existing objects, so every holder of those nodes sees the move.
+        /// P2Referance is assumed to be of the same kind.
+        /// </summary>
+        private void UpdatePoints()
+        {
+            if (this.P1Referance.GetType()==typeof(NodeSt))
+            {
+                P1Referance.X = this.P1.X;
+                P1Referance.Y = this.P1.Y;
+                P1Referance.Z = this.P1.Z;
+                P2Referance.X = this.P2.X;
+                P2Referance.Y = this.P2.Y;
+                P2Referance.Z = this.P2.Z;
+               
+            }
+        }
+
+        public override void CreateEntity()
+        {
+
+          
+        }
+
+
+        /// <summary>
+        /// Zero thickness gives null, not an empty array.
+        /// </summary>
+        internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            if (Thickness != 0)
+            {
+                return GetBrepSolidInner(drawoption, Thickness, 0.0001f, 0.001f);
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Extrudes the center face against UpVector by H2 + topofset + sideofset. With H2 = 3 and
+        /// the default offsets, that is 3.0011.
+        /// </summary>
+        internal SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption, float thickness, float topofset, float sideofset)
+        {
+
+            var cutSolids = new List<SolidBrep>();
+       
+            var brep = GetBrepfaceinner(true);
+
+            SolidBrep solidView = SolidBrep.GetExtrudedBrep(brep, UpVector, -(H2 + topofset+ sideofset));
+            solidView.PenStyle = drawoption.SolidPen;
+
+            solidView.BrushStyle = drawoption.SolidBrush;
+            cutSolids.Add(solidView);
+
+
+            return cutSolids.ToArray();
+        }
+
+        public Vector3d P1Referance { get; set; }
+        public Vector3d P2Referance { get; set; }
+
+        /// <summary>
+        /// Returns a new axis with both ends shifted by the same MakeSmaller(UnitVector,
+        /// reldistance) vector.
+        /// </summary>
+        public FrameAxis calculateaxis(double reldistance)
+        {
+
+            var relaxis = GetAxis();
+
+
+            var relfaxis = new FrameAxis();
+            relfaxis.P1 = relaxis.P1 + MathHelper.MakeSmaller(UnitVector, reldistance);
+            relfaxis.P2 = relaxis.P2 + MathHelper.MakeSmaller(UnitVector, reldistance);
+
+
+
+            return relfaxis;
+        }
+
+        public FrameAxis GetAxis()
+        {
+
+            var relaxis = new FrameAxis();
+            relaxis.P1 = P1 ;
+            relaxis.P2 = P2 ;
+            return relaxis;
+
+        }
+
+        /// <summary>
+        /// These follow PrincipalAxis. They can differ from P1Referance and P2Referance until
+        /// UpdatePoints runs.
+        /// </summary>
+        public Vector3d P1 => PrincipalAxis.P1;
+        public Vector3d P2 => PrincipalAxis.P2;
+
+        public float H1 { get; set; }
+        public float H2 { get; set; }
+
+        public bool IsEqualHeight { get; set; }
+        public override NodeSt[] Nodes => Boundary.GetNodes();
+
+        protected override void DisconnectElementInner()
+        {
+
+        }
+
+
+        MaterialFE FeSurfaceElement.Material => 
+            Section.Material;
+
+        public override bool IsEliminateRigitMesh => false;
+
+        public override void CreateFiniteElement()
+        {
+
+        }
+
+        public override void PreSurfaceMesh()
+
+        {
+           
+
+        }
+
+
+        /// <summary>
+        /// The boundary is offset by -0.01 and approximated at 0.01 before it becomes the load
+        /// face.
+        /// </summary>
+        public override SurfaceShape CreateLoadShape()
+        {
+            var surfaceShape = SurfaceShapeCreator.CreateShape(this);
+            MeshedCloseCurve2 boundaryClosed = Boundary.CreateOfsetCurve(-0.01);
+
+            surfaceShape.SolidFaceBrep = new SolidFaceBrep(new CoreCurve(boundaryClosed.GetAproximatedCloseCurve(0.01)), UpVector);
+
+            surfaceShape.Thickness = Thickness;
+
+            surfaceShape.IsBrep = true;
+
+            return surfaceShape;
+        }
+
+
+        /// <summary>
+        /// Only Name and MaximumLength carry over into the new section. Other section data,
+        /// including Material, keeps its defaults. ConcreRebarInfo is shared.
+        /// </summary>
+        public override StructureElement CreateCopyProperties()
+        {
+
+            var element = new ShearWall2PH()
+            {
+                Text = Text,
+                X1 = X1,
+                Y1 = Y1,
+                Z1 = Z1,
+                X2 = X2,
+                Y2 = Y2,
+                Z2 = Z2,
+                ConcreRebarInfo = ConcreRebarInfo,
+                Section = new DimensionedConcreteWallSection()
+                {
+                    Name = Section.Name,
+
+                    MaximumLength = Section.MaximumLength
+                },
+                IsFehaving = IsFehaving,
+                Thickness = Thickness,
+
+            };
+
+            return element;
+        }
+
+        /// <summary>
+        /// CreateWall2PH runs last, so the boundary is rebuilt from the translated points after the
+        /// properties are set. The heights are kept.
+        /// </summary>
+        public override ICopyObject CreateCopy(CopyData data)
+        {
+            var result = new ShearWall2PH();
+
+            ElementCopyHelper.CreateCopyProperties(data, result);
+
+            result.ConcreRebarInfo = ConcreRebarInfo;
+            result.Section = new DimensionedConcreteWallSection()
+            {
+                Name = Section.Name,
+
+                MaximumLength = Section.MaximumLength
+            };
+            result.IsFehaving = IsFehaving;
+            result.Thickness = Thickness;
+            result.Radius = Radius;
+            result.IsEqualHeight = IsEqualHeight;
+            result.CreateWall2PH(MathHelper.AddNodes(P1, data.Direction), MathHelper.AddNodes(P2, data.Direction), H1, H2);
+
+            return result;
+        }
+
+        public override MoveInfo MoveInfo => MoveInfo.Wall;
+
+        public override void Move(CopyData data)
+        {
+
+        }
+        private void TransformPoint(ShearWall2PH wall, MatrixDG matrix)
+        {
+
+        }
+
+        public override bool IsSame(StructureElement element, SameMode mode)
+
+        {
+            return true;
+        }
+
+        public override ElementType ElementType => ShellType.ConShell4();
+
+        StructureElement FeSurfaceElement.StructureElement => this;
+        public SolidFaceBrep TestFace => GetOriginalSolidFace();
+        public SolidFaceBrep CenterFace => GetCenterFace();
+
+        /// <summary>
+        /// The mesher reads the section's MaximumLength, not the Thickness property.
+        /// </summary>
+        public override float FeThickness => Section.MaximumLength;
+        NodeSt[] FeSurfaceElement.MeshNewNodes { get => Nodes; set => Nodes = value; }
+
+        internal override SolidFaceBrep GetBrepface(bool addhole = true)
+        {
+            return GetBrepfaceinner(false, addhole);
+        }
+        /// <summary>
+        /// The boundary is offset by BaseOfsetControl. Holes are added at zero offset and only when
+        /// addhole is true and Holes is not null.
+        /// </summary>
+        internal SolidFaceBrep GetBrepfaceinner(bool centersurface, bool addhole = true)
+        {
+            var ofset = BaseOfsetControl();
+            var closeCurve = Boundary.CreateOfsetCurveWithForceWithControl(new Vector1d(ofset), true);
+
+            if (addhole == true && this.Holes != null)
+            {
+                List<CoreCurve> holecurves = new List<CoreCurve>();
+
+                foreach (var item in Holes)
+                {
+                    var ofsettedcurve = item.OfsetCurveWithForce(0);
+
+                    holecurves.Add(ofsettedcurve);
+                }
+
+                return new SolidFaceBrep(new CoreCurve(closeCurve.GetAproximatedCloseCurve(0.01)), holecurves.ToArray());
+
+
+
+            }
+            else
+            {
+                return new SolidFaceBrep(new CoreCurve(closeCurve.GetAproximatedCloseCurve(0.01)));
+            }
+
+
+        }
+
+
+        public override SectionCutGroups[] GetSectionCutsGroups()
+        {
+           
+            var sections = StaticDrawingEntities.SectionCutDrawings.GetFiniteSheetingSectionCutsForce(this);
+
+            return new SectionCutGroups[] { new SectionCutGroups(Structures.Colors.StructureColorBase.ConcreteSurfaceColor, sections) };
+        }
+
+        /// <summary>
+        /// Gives "Wall (X1,Y1,Z1) _/_ (X2,Y2,Z2)", each value rounded to 2 decimals. The values
+        /// come from the X/Y/Z properties, not from P1 and P2.
+        /// </summary>
+        public override string GetObjectStringInfo(bool issimple)
+        {
+            return "Wall (" + (Math.Round(X1,2)).ToString() + "," + (Math.Round(Y1,2)).ToString() + "," + (Math.Round(Z1,2)).ToString() + ")" +
+                " _/_ (" + (Math.Round(X2,2)).ToString() + "," + (Math.Round(Y2,2)).ToString() + "," + (Math.Round(Z2,2)).ToString() + ")";
+           
+        }
+
+        /// <summary>
+        /// These coordinates are stored apart from P1 and P2. CreateCopyProperties copies them, but
+        /// CreateCopy does not.
+        /// </summary>
+        public double X1 { get; set; }
+        public double Y1 { get; set; }
+        public double Z1 { get; set; }
+
+        public double X2 { get; set; }
+        public double Y2 { get; set; }
+        public double Z2 { get; set; }
+        public  double Z { get;  set; }
+    }
+}

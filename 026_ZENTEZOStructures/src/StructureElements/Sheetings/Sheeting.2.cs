@@ -1,0 +1,246 @@
+using CoreApi.AutoSaving;
+using Drawing;
+using ZENTEZO.Drawings;
+using Drawing.Entities;
+using FeMesher.Core.TwoDimensional;
+using ZENTEZO.Drawings.Renderings;
+using ZENTEZO.Numerics.Arithmetic;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.Graphics;
+using ZENTEZO.Locations;
+using ZENTEZO.Meshing;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.StructureElements.SlabAndWall.WallElements;
+using ZENTEZO.Structures.Descriptor;
+using ZENTEZO.Structures.LoadDatas.Controllers;
+using ZENTEZO.Structures.LoadDatas.Planars;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Loads.Collectors;
+using ZENTEZO.Structures.Loads.General.ElementLoads;
+using ZENTEZO.Structures.Loads.Helpers;
+using ZENTEZO.Structures.Loads.Visuals;
+using ZENTEZO.Structures.Loads.Volumes.Areals;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.PropertyGridHelpers;
+using ZENTEZO.Structures.StructureElements.Bases;
+using ZENTEZO.Structures.StructureElements.Data;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.TwoDimensionals.Modifiers;
+using ZENTEZO.Structures.StructureElements.Walls;
+using System;
+using System.Linq;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.StructureElements.Sheetings
+{
+    /// <summary>
+    /// Deck sheeting as a shape element that is also a finite-element surface through
+    /// FeSurfaceElement. The explicit interface members below are reachable only through that
+    /// interface.
+    /// </summary>
+    public class Sheeting : ShapeElementBase, FeSurfaceElement
+    {
+        internal bool useimpactload = false;
+        protected SheetingSection section;
+        private bool createfeamesh = false;
+        
+        public Sheeting()
+        {
+        }
+        public Sheeting(Vector3d[] floornodes)
+        {
+        }
+        internal override void CreateSampleElement()
+        {
+        }
+        public Sheeting(Vector3d[] floornodes, SheetingSection sec)
+        {
+        }
+
+        public bool UseImpactLoad
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        protected override void DisconnectElementInner()
+        {
+        }
+
+
+        public override SolidL.Solid CreateConnectivityBoundSolidInner(double solidofset)
+        {
+            return null;
+        }
+
+
+        public SheetingSection Section
+        {
+            get
+            { return null; }
+            set
+            {
+            }
+        }
+
+        public override void CreateEntity()
+        {
+        }
+
+
+        public override double GetThickness()
+        {
+            return 0;
+        }
+
+        public override Vector3d CalculateNormal()
+        {
+            return default;
+        }
+
+        protected Entity CreateSheetingentitiy()
+        {
+            var np = this.Nodes;
+            // The vertex list holds 2n points: indices 0..n-1 are the nodes, and n..2n-1 are the
+            // same nodes moved along RawNormal by MeshOfsetFromSolid. The single face lists only
+            // indices 0..n-1.
+            var polynoedls = new PolyNodes(np.Select(x => x.GetVector3d()).Concat(from x in np select x.GetVector3d() + this.RawNormal * (0+this.MeshOfsetFromSolid)).ToArray(), new int[][] { Enumerable.Range(0, np.Length).ToArray() });
+            var krl = Drawing.Produce.ModelCreator.CreateMesh(polynoedls);
+            // Building the entity also creates the FE element for static data, so every call to
+            // Createsolid repeats that step.
+            this.CreateFeElement(FeaAnalysis.DesignType.StaticData, false);
+
+
+            return krl;
+        }
+
+        public Solid Createsolid()
+        {
+            return new SolidL.Solid(CreateSheetingentitiy() as Entity, this.RawNormal);
+        }
+        internal override SolidL.Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
+        {
+            // Returns the cached RawSolid whatever drawoption holds.
+            return new Solid[] { this.RawSolid };
+        }
+
+
+        internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            return null;
+        }
+
+
+
+
+
+
+
+        public override ICopyObject CreateCopy(ZENTEZO.Structures.CopyOperations.CopyData data)
+        {
+            return null;
+        }
+        public override StructureElement CreateCopyProperties()
+        {
+            return null;
+        }
+        public override string GetObjectStringInfo(bool issimple)
+        {
+            return null;
+        }
+
+        
+        public override ElementType ElementType
+        {
+            get { return default; }
+        }
+
+        StructureElement FeSurfaceElement.StructureElement
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// Forwards to the inherited TestFace; CenterFace below does the same with CenterFace.
+        /// </summary>
+        SolidFaceBrep FeSurfaceElement.TestFace
+        {
+            get
+            {
+                return this.TestFace;
+            }
+        }
+        SolidFaceBrep FeSurfaceElement.CenterFace
+        {
+            get
+            {
+                return this.CenterFace;
+            }
+        }
+
+        float FeSurfaceElement.FeThickness
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+
+
+
+        MaterialFE FeSurfaceElement.Material
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        Materials.MaterialBase FeSurfaceElement.MaterialYapı
+        {
+            get
+            {
+                return null;
+            }
+        }
+        NodeSt[] FeSurfaceElement.MeshNewNodes
+        {
+            get { return null; }
+            set { }
+        }
+
+        public override SurfaceShape CreateLoadShape()
+        {
+            Vector3d[] ssd = this.Vertices;
+            // Only the first three vertices form the load shape, so Vertices needs at least three
+            // entries or this throws IndexOutOfRangeException. For a quad the load shape is the
+            // triangle of its first three corners.
+            return new TriangleShape(ssd[0], ssd[1], ssd[2]) { NormalDirection = RawNormal };
+        }
+
+        public override NodeSt[] Nodes
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public override void CreateFiniteElement()
+        {
+        }
+
+
+        SurfaceAlignment FeSurfaceElement.GetSurfaceAligment()
+        {
+            return default;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.SolidL.Numerics.Geometric;
+using ZENTEZO.Structures.CommonStructModels.StructAnalysisModel;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements
+{
+    /// <summary>
+    /// Edge constraint between two surface nodes.
+    /// </summary>
+    public class EdgeConstraint
+    {
+
+        public EdgeConstraint(NodeSt node1, NodeSt node2)
+        {
+        }
+
+
+        /// <summary>
+        /// Instances are flagged by this field rather than removed.
+        /// </summary>
+        public bool isdeleted;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void ReplaceNode(NodeSt oldnode, NodeSt newnode)
+        {
+
+        }
+
+        /// <summary>
+        /// Always returns zero.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double Getlength()
+        {
+            return 0;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+}

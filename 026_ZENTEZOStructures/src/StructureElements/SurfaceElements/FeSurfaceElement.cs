@@ -1,0 +1,19 @@
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Vectors;
+using System.Collections.Generic;
+
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements
+{
+    public interface FeSurfaceElement
+    {
+        float FeThickness { get; }
+        MaterialFE Material { get; }
+        /// <summary>
+        /// Get-only property, but callers can still change the returned list's contents.
+        /// </summary>
+        List<EdgeConstraint> Constraints { get; }
+        SurfaceEdgeConnectivityModel[] LastEdgeModels { get; set; }
+
+        SurfaceAlignment GetSurfaceAligment();
+    }
+}

@@ -1,0 +1,845 @@
+using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.SolidL;
+using ZENTEZO.Graphics;
+using ZENTEZO.Save;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.HelperClasses;
+using ZENTEZO.Structures.Interfaces;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Objects;
+using ZENTEZO.Structures.Results;
+using ZENTEZO.Structures.ReturnClasses;
+using ZENTEZO.Structures.StructureElements.Drawings;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Implementations;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Interfaces;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Types;
+using ZENTEZO.Structures.General;
+using ZENTEZO.Structures.HoverForces;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures.SurfaceElements.Loads;
+using ZENTEZO.Structures.StructureElements;
+using CoreApi;
+using ZENTEZO.Graphics.Drawing.Primitives;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements
+{
+    /// <summary>
+    /// Bütün yüzey elemanları için ortak metotları ve mülkiyetleri barındırır. 
+    /// </summary>
+    public abstract class SurfaceElement : StructureElement
+    {
+        /// <summary>
+        /// The base version builds no load distribution model and returns null; derived surfaces
+        /// may override it.
+        /// </summary>
+        public virtual Structure CreateLoadDistrubutemodel()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Eğer varsa yüzeylerin dış çizgisi.
+        /// </summary>
+        public Wire Bound
+        {
+            get;
+            set;
+
+        }
+
+        /// <summary>
+        /// Yüzeylerin iç deliklerinin geometric bilgisi.
+        /// </summary>
+        public Wire[] Holes
+        {
+            get;
+            set;
+        }
+
+
+       
+        /// <summary>
+        /// Sonlu elemann formulasyonundan sonra sonuç istendiğinde sonuçları hesaplayan bilgileri toplar.
+        /// </summary>
+        public override void UpdateForUpdater()
+        {
+
+        }
+
+        /// <summary>
+        /// Yüzeyin altta kalan çizgisini bulur.
+        /// </summary>
+        /// <returns></returns>
+        public Edge FindBottomEdge()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Yüzeyin üstte kalan çizgisini bulur.
+        /// </summary>
+        /// <returns></returns>
+        public Edge FindTopEdge()
+        {
+            return null;
+        }
+
+
+        /// <summary>
+        /// (Uygulamadı.)
+        /// </summary>
+        public override void SetNodeConstraints(NodeConstraintsMode constraints)
+        {
+
+        }
+
+
+
+        public void FindTopAndBottomEdge(out Edge edgetop, out Edge edgebottom)
+        {
+            edgetop = null;
+            edgebottom = null;
+        }
+
+        public void EliminateEdgeOnConstraint()
+        {
+            // A surface without an outer bound is left untouched here, and its holes are not
+            // visited either.
+            if (Bound == null)
+                return;
+            foreach (var item in Bound.edges)
+            {
+                item.EliminateOnConstraint();
+            }
+        }
+
+
+        /// <summary>
+        /// Elemana ait bütün kenarları verir.
+        /// </summary>
+        /// <returns></returns>
+        public Edge[] GetAllEdges()
+        {
+            return null;
+        }
+
+
+
+        /// <summary>
+        /// Elamana ait sınır çizgisi noktaları ile deliklerdeki noktaları verir.
+        /// </summary>
+        /// <returns></returns>
+        protected NodeSt[] GetBoundNodes()
+        {
+            // Holes are only collected when an outer bound exists. Each edge adds both its start
+            // and its end node, so a node shared by two edges appears twice in the result.
+            List<NodeSt> retnode = new List<NodeSt>();
+            if (this.Bound != null)
+            {
+                NodeSt[] aslk = this.Bound.GetWireNodes();
+                retnode.AddRange(aslk);
+                foreach (var item in this.Holes)
+                {
+                    var ltsn = item.GetWireNodes();
+                    retnode.AddRange(ltsn);
+                }
+            }
+            return retnode.ToArray();
+        }
+
+        /// <summary>
+        /// Links every wire and edge back to its owner and marks which wire is the outer one. It
+        /// must run after Bound and Holes are assigned, or the edges keep the parent of their
+        /// previous wire.
+        /// </summary>
+        private void assingparent()
+        {
+            if (Bound != null)
+            {
+                Bound.parentelement = this;
+                for (int i = 0; i < Bound.edges.Count; i++)
+                {
+                    Bound.edges[i].parent = Bound;
+                }
+                // IsBound is true only for the outer wire and false for every hole; code that
+                // tells the two apart relies on this flag.
+                Bound.IsBound = true;
+            }
+            if (Holes != null)
+            {
+                foreach (var item in Holes)
+                {
+                    item.parentelement = this;
+
+                    for (int i = 0; i < item.edges.Count; i++)
+                    {
+                        item.edges[i].parent = item;
+                    }
+                    item.IsBound = false;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// kapalı eleman oluşturur.
+        /// </summary>
+        /// <param name="holes"></param>
+        public SurfaceElement(params Wire[] holes)
+        {
+            // A null holes array is replaced by an empty one, so the loops over Holes elsewhere
+            // never meet null after construction.
+            if (holes == null)
+                holes = new Wire[0];
+            this.Bound = null;
+            this.Holes = holes;
+            assingparent();
+        }
+
+        public SurfaceElement(Wire bound, params Wire[] holes)
+        {
+            // Same null guard as the bound-less constructor.
+            if (holes == null)
+                holes = new Wire[0];
+            this.Bound = bound;
+            this.Holes = holes;
+            assingparent();
+        }
+
+        /// <summary>
+        /// Yüzeyin plane uzayında modellenmesi gerekip gerekmediğini bilmek için kullanılır.
+        /// </summary>
+        public virtual bool IsEliminateRigitMesh
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// Fe sol sürgünde kullanılan satıh bilgisi.
+        /// </summary>
+        /// <returns></returns>
+        internal virtual SolidFaceBrep GetBrepface(bool addhole = true)
+        {
+            // The outer wire goes in first and the holes follow it, so the face reads the first
+            // wire as its outer loop. Passing addhole as false gives the face of the bound alone.
+            List<SolidW> wires = new List<SolidW>();
+            if (Bound != null)
+            {
+                wires.Add((SolidW)Bound.CreateSolidWire());
+            }
+            if (Holes != null && addhole)
+            {
+                foreach (var item in Holes)
+                {
+                    wires.Add((SolidW)item.CreateSolidWire());
+                }
+            }
+            return new SolidFaceBrep(wires, 1);
+        }
+
+        #region surface
+
+        /// <summary>
+        /// Noktaların en yakın uzaklıklarını sıfırlar.
+        /// </summary>
+        public void ClearNearstPoints()
+        {
+            // Holes is walked without a null check; this relies on the constructors and Regenerate
+            // never leaving it null.
+            foreach (var item in Holes)
+            {
+                item.ClearNearestPoints();
+            }
+
+            if (Bound != null)
+            {
+                Bound.ClearNearestPoints();
+            }
+
+        }
+
+        /// <summary>
+        /// Yüzey bilgilerini hesaplar.
+        /// </summary>
+        /// <param name="startpoints"></param>
+        /// <param name="endpoints"></param>
+        /// <param name="origin"></param>
+        /// <param name="v1"></param>
+        /// <param name="v2"></param>
+        public void calculateedges2d(out Vector2d[] startpoints, out Vector2d[] endpoints, out Vector3d origin, out Vector3d v1,
+            out Vector3d v2)
+        {
+            // Holes and bound are all projected onto the plane of the outer bound. The hole edges
+            // come first and the bound edges last, and startpoints[i] and endpoints[i] always
+            // belong to the same edge.
+            List<Vector2d> fp1 = new List<Vector2d>();
+            List<Vector2d> fp2 = new List<Vector2d>();
+            ModelCore.CalculateEdges2d(Bound, out var originbound, out var v1bound, out var v2bound);
+            foreach (var item in Holes)
+            {
+                foreach (var edge in item.edges)
+                {
+                    var p = new Vector3d[] { edge.StartLocation, edge.EndLocation };
+                    var p1 = Tools.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+                    fp1.Add(new Vector2d(p1[0].X, p1[0].Y));
+                    fp2.Add(new Vector2d(p1[1].X, p1[1].Y));
+
+                }
+            }
+            // Bound must not be null here, because its plane is the reference for every projected
+            // point.
+            foreach (var edge in Bound.edges)
+            {
+                var p = new Vector3d[] { edge.StartLocation, edge.EndLocation };
+                var p1 = Tools.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+                fp1.Add(new Vector2d(p1[0].X, p1[0].Y));
+                fp2.Add(new Vector2d(p1[1].X, p1[1].Y));
+
+            }
+            startpoints = fp1.ToArray();
+            endpoints = fp2.ToArray();
+            origin = originbound;
+            v1 = v1bound;
+            v2 = v2bound;
+
+        }
+
+        #endregion
+
+        #region constraint
+
+        public SurfaceEdgeConnectivityModel[] LastEdgeModels { get; set; }
+        public List<EdgeConstraint> Constraints { get { return null; } }
+        #endregion
+
+
+        /// <summary>
+        /// Eleman diğerini kesebiliyor mu ?
+        /// </summary>
+        /// <param name="testelement"></param>
+        /// <returns></returns>
+        public virtual bool IsFeaCutable(StructureElement testelement)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Elemana ait donatı bilgilerini alır.
+        /// </summary>
+        /// <returns></returns>
+        public virtual SurfaceRebarInfo CalculateRebarInfo()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Sınırdaki delikleri yeneden oluşturur.
+        /// </summary>
+        /// <param name="holes"></param>
+        public void Regenerate(params Wire[] holes)
+        {
+            // The parent links are refreshed before the children are regenerated, so the children
+            // already see the new wires.
+            Holes = holes;
+            assingparent();
+            RegenerateChilds();
+        }
+
+        /// <summary>
+        /// Sınırdaki delikleri ve dış çizgiyi  yeneden oluşturur.
+        /// </summary>
+        /// <param name="bound"></param>
+        /// <param name="holes"></param>
+        public void Regenerate(Wire bound, params Wire[] holes)
+        {
+            // Replaces both wires and then relinks them in the same order as the single-argument
+            // overload.
+            Bound = bound;
+            Holes = holes;
+            assingparent();
+            RegenerateChilds();
+        }
+
+
+
+
+
+
+        #region offset
+        /// <summary>
+        /// Offset modundaki nodlarla birleşmelerle tam modlardaki modelleri düzler eğer elemanlar edge bağlantılı ise nodlarda
+        /// inheritikia devam eder.
+        /// </summary>
+        /// <param name="plane"></param>
+        public virtual void Aling(PlaneD plane)
+        {
+
+        }
+
+        /// <summary>
+        /// plane transform sonucunda tam pozisyonda ve z = 0 daki
+        /// noktaları elde eder.
+        /// </summary>
+        /// <returns></returns>
+        public void calculatepoints(out Vector3d[] boundpoints, out Vector3d[][] holepoints)
+        {
+
+            if (this.Bound != null)
+            {
+                boundpoints = this.Bound.GetPoints();
+            }
+            else
+            {
+                boundpoints = null;
+            }
+            // Gets one entry per hole, in the same order as Holes; boundpoints stays null when
+            // there is no outer bound.
+            holepoints = new Vector3d[this.Holes.Length][];
+
+            for (int i = 0; i < holepoints.Length; i++)
+            {
+                holepoints[i] = this.Holes[i].GetPoints();
+            }
+
+
+        }
+
+        #endregion
+
+        #region helpers
+
+
+        #region surface
+
+
+
+        /// <summary>
+        /// Normali verilmiş elemanları global uzayda çıktı olarak verir.
+        /// eğer bir frame burada verilmiş ise normale göre offset davranıyor.
+        /// </summary>
+        /// <param name="forcedir"></param>
+        /// <param name="frames"></param>
+        public void Aling(Vector3d forcedir, params Frame[] frames)
+        {
+
+        }
+
+
+        public void Aling(Vector3d forcedir, params Vector3d[] locations)
+        {
+
+        }
+        #endregion
+
+        #region boyut değiştirme
+
+        #region add or remove hole
+        /// <summary>
+        /// Mevcut deliklere ilave delikler oluşturur ve yüzey güncellemesini yapar.
+        /// </summary>
+        /// <param name="holes"></param>
+        public void AddHole(params Wire[] holes)
+        {
+            // Each new hole is moved to the origin and given this element as parent before it
+            // joins the list. The existing holes keep their order and the new ones are appended.
+            foreach (var item in holes)
+            {
+                TransformToOrigin(item);
+                item.parentelement = this;
+            }
+            this.Holes = this.Holes.Combine(holes).ToArray();
+
+            RegenerateChilds();
+        }
+
+
+        /// <summary>
+        ///  Mevzcut deliklerden bazılarını siler.
+        /// </summary>
+        /// <param name="holes"></param>
+        public void RemoveHole(params Wire[] holes)
+        {
+            // Holes are matched with Contains, and the remaining holes keep their order.
+            Holes = Holes.Where(x => !holes.Contains(x)).ToArray();
+            RegenerateChilds();
+        }
+        #endregion
+
+
+
+        #endregion
+
+
+
+
+        #region editing
+
+        public void RegenerateSketchEdgeEntity()
+        {
+
+        }
+
+        public void DeleteSketchEdgeEntity()
+        {
+
+        }
+        #endregion
+        #endregion
+
+        #region copying
+
+        public override ICopyObject CreateCopy(CopyData data)
+        {
+            SurfaceElement newelement;
+            // The copy is made from the transformed solid geometry, not from the wires. Its result
+            // is therefore always a SurfaceFromEdges, whatever the type of this element.
+            var e = GetBrep();
+            e = (SolidBrep)e.Transform(data.t);
+            // The empty wire is passed only as the starting argument; the outer and inner bounds
+            // come back through the out parameters.
+            ModelCore.ConvertWireToSurface(e as SolidFace, new Wire(new Edge[0]), out var outerbound, out var innerbounds);
+            newelement = new SurfaceFromEdges(outerbound, innerbounds);
+            CopyMeshProperties(this, newelement);
+            return newelement;
+        }
+
+        public override StructureElement CreateCopyProperties()
+        {
+            SurfaceElement copy = null;
+            // Only SurfaceFromEdges is handled; any other surface type leaves copy null and
+            // reaches the throw below. Only the outer bound is copied, and the holes are not
+            // passed to the new element.
+            if (this is SurfaceFromEdges krl)
+            {
+                if (krl.Bound != null)
+                {
+                    copy = new SurfaceFromEdges(krl.Bound.CreateCopy());
+                }
+                else
+                {
+                    copy = new SurfaceFromEdges();
+                }
+            }
+            if (copy == null)
+            {
+                throw new Exception();
+            }
+            copy.autosaves = new List<AutoSavable>();
+            var elementtobeadded = CopyMeshProperties(copy, this).ToList();
+            // A constraint is carried over only when none of its n1 entries are among the elements
+            // returned by CopyMeshProperties.
+            foreach (var item in Constraints)
+            {
+                if (!item.elements.Select(t => t.n1).Intersects(elementtobeadded))
+                {
+                    copy.Constraints.Add(item);
+                }
+            }
+            return copy;
+        }
+
+        #endregion
+
+
+        #region moving
+        public override void Move(CopyData data)
+        {
+        }
+
+        [Browsable(false)]
+        public override MoveInfo MoveInfo
+        {
+            get
+            {
+                // Without a gravity center the default move info is used, with neither the gravity
+                // point nor the bound point.
+                if (GetGravityCenter() == null)
+                {
+                    return StructureElementHelper.InitMoveInfo(this);
+                }
+
+                // details[0] is always the gravity point and details[1] the bound point; callers
+                // pick them by the identifier strings.
+                var details = new MoveDetails[2];
+
+                var origin = GetGravityCenter();
+
+                origin.isgridpoint = true;
+
+                details[0] = new MoveDetails()
+                {
+                    origin = origin,
+                    identifier = "GravityPoint"
+                };
+
+                var defhole = new NodeSt();
+                defhole.position = new Vector3d();
+                defhole.isgridpoint = true;
+
+                var plane = GetPlane().GetGlobalPlaneDouble();
+
+                Vector3d v1, v2;
+
+                if (GetBoundPosition() == null)
+                {
+                    var ce = GetGravityCenter();
+                    ce = new NodeSt(ce.position);
+                    ce.isgridpoint = true;
+                    RelatedToSnapPlane(ref ce);
+
+                    // The gravity center is related to the snap plane first and then taken into
+                    // the plane's local frame through the inverted plane transform.
+                    defhole = new NodeSt(ce.position.TransformPosition(plane.gettransform().Inverted));
+
+                    v1 = Edge.CalculateTransformVector(new Vector3d(1, 0, 0));
+                    v2 = Edge.CalculateTransformVector(new Vector3d(0, 1, 0));
+
+                    // Rounds the position to four places.
+                    defhole.position.RoundToTheNearest2(4);
+                }
+                else
+                {
+                    defhole = new NodeSt(GetBoundPosition().Copy().position);
+                    defhole.isgridpoint = true;
+
+                    v1 = Edge.CalculateTransformVector(new Vector3d(1, 0, 0));
+                    v2 = Edge.CalculateTransformVector(new Vector3d(0, 1, 0));
+
+                }
+
+
+                var dis = SurfaceHelper.FindNearestDistancePointToPlane(defhole.position, plane);
+
+
+                // Shifts the point back by its distance to the plane, which puts it on the plane
+                // before the final rounding.
+                defhole.position = defhole.position.Offset(-dis);
+
+
+                defhole.position.RoundToTheNearest(4);
+
+                details[1] = new MoveDetails()
+                {
+                    origin = defhole,
+                    identifier = "BoundPoint"
+                };
+
+                return new MoveInfo()
+                {
+                    details = details,
+
+                    normal = v2
+                };
+            }
+        }
+
+
+        /// <summary>
+        /// Returns the normalized plane of the element.
+        /// </summary>
+        public virtual Vector3d CalculateNormal()
+        {
+            var plane = GetPlane();
+
+            var normal = plane.Normalize();
+            return normal;
+
+        }
+        #endregion
+
+        internal override void ReplaceNode(NodeSt oldnod, NodeSt newnode)
+        {
+        }
+
+
+
+        #region loading
+
+        /// <summary>
+        /// These load settings ignore assigned values; every getter returns a constant.
+        /// </summary>
+        public bool IsSnowLoad { get { return true; } set { } }
+        public bool IsWindLoad { get { return true; } set { } }
+
+        public virtual float DeadLoad { get { return 0; } set { } }
+        public float LiveLoad { get { return 0; } set { } }
+
+        public bool iswindx { get { return true; } set { } }
+        public bool iswindeksix { get { return true; } set { } }
+        public bool iswindy { get { return true; } set { } }
+        public bool iswindeksiy { get { return true; } set { } }
+
+        public float windx { get { return 0; } set { } }
+        public float windeksix { get { return 0; } set { } }
+        public float windy { get { return 0; } set { } }
+        public float windeksiy { get { return 0; } set { } }
+        #endregion
+
+        #region otherconnections
+
+        public virtual bool IsFrameConnectable(Frame frame)
+        {
+            return true;
+        }
+
+        #endregion
+
+        public override Model GetModel()
+        {
+            return null;
+        }
+
+
+        public override bool IsAvaibleForSteelAssembly()
+        {
+            return true;
+        }
+
+        #region drawing
+        internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
+        {
+            return null;
+        }
+        #endregion
+
+
+
+        public override void DeleteConnectivityInfo()
+        {
+            base.DeleteConnectivityInfo();
+            foreach (var item in Holes)
+            {
+                item.DeleteConnectivityInfo();
+            }
+            if (Bound != null)
+            {
+                Bound.DeleteConnectivityInfo();
+            }
+        }
+
+        public List<NodeSt> MidNodes
+        {
+            get
+            {
+                // Only SurfaceFromEdges keeps mid nodes; every other type gets a new empty list,
+                // so adding to it changes nothing on the element.
+                if (this is SurfaceFromEdges krg)
+                {
+                    return krg.mid;
+                }
+
+                return new List<NodeSt>();
+
+            }
+        }
+
+        public virtual float FeThickness
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public virtual SurfaceAlignment GetSurfaceAligment()
+        {
+            if (this is SurfaceSlab sls)
+            {
+                // The alignment point sits half the thickness below the center line. For a
+                // thickness of 0.2 the offset is (0, 0, -0.1).
+                return new SurfaceAlignment(sls.GetElementCenterLine(),
+                    new Vector3d(0, 0, -sls.FeThickness / 2));
+            }
+
+            return default;
+        }
+        protected override void DisconnectElementInner()
+        {
+        }
+
+
+
+        protected void SetEdgeNodes(bool isnewnodecreate)
+        {
+            // Bound and holes are handled the same way; isnewnodecreate is passed on to each edge
+            // unchanged.
+            if (Bound != null)
+                Bound.CreateEdgeStartAndNode(isnewnodecreate, this);
+            if (Holes != null)
+            {
+                foreach (var item in Holes)
+                {
+                    item.CreateEdgeStartAndNode(isnewnodecreate, this);
+                }
+            }
+        }
+
+        internal override void RemoveUnusedNodes()
+        {
+        }
+
+        /// <summary>
+        /// iki element arasındaki edge bağlantısını belli eder.
+        /// </summary>
+        /// <param name="element"></param>
+        /// <returns></returns>
+        public override bool IsConnectedFromNode(StructureElement element)
+        {
+            return false;
+        }
+
+        public override bool IsConnectedFromNode(Type element)
+        {
+            return false;
+        }
+
+        public override void CreateLoads()
+        {
+
+        }
+        /// <summary>
+        /// The same element wit edge of nodes. Shallow Copy.
+        /// </summary>
+        /// <param name="element"></param>
+        /// <param name="mode"></param>
+        /// <returns></returns>
+        public override bool IsSame(StructureElement element, SameMode mode)
+        {
+            // Two surfaces match only when they have the same exact type, equal thickness and a
+            // non-null bound each. Their bound start and end nodes must then match either in the
+            // same order or reversed.
+            if (element is SurfaceElement px && px.FeThickness == FeThickness && px.GetType() == GetType() && px.Bound != null && Bound != null)
+            {
+                var s11 = Bound.startnode.IsSame(px.Bound.startnode);
+                var s12 = Bound.endnode.IsSame(px.Bound.endnode);
+
+                var s21 = Bound.startnode.IsSame(px.Bound.endnode);
+                var s22 = Bound.endnode.IsSame(px.Bound.startnode);
+                if ((s11 && s12) || (s21 && s22))
+                {
+                    return true;
+                }
+            }
+            return false;
+
+        }
+        #region simplemeshes
+        protected SurfaceShape CreateMeshLoadShape()
+        {
+            return null;
+        }
+        #endregion
+
+    }
+}

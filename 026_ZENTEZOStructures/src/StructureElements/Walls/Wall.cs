@@ -1,0 +1,206 @@
+using ZENTEZO.AnalysisSections;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Elements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Curves;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.GeometryEntities;
+using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.Structures.Codes;
+using ZENTEZO.Structures.Entities;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.Namings.ColorSchemeElements;
+using ZENTEZO.Structures.Properties;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.UndoRedo;
+
+namespace ZENTEZO.Structures.StructureElements.Walls
+{
+    public abstract class Wall : ShapeElementBase
+    {
+        #region properties
+        /// <summary>
+        /// Values of zero or less are ignored silently, so the element keeps its previous
+        /// thickness.
+        /// </summary>
+        public float Thickness
+        {
+            get { return _thicknes; }
+            set
+            {
+                if (value <= 0)
+                {
+                    return;
+                }
+
+                _thicknes = value; UpdateStructureElement();
+            }
+        }
+        public override double GetThickness()
+        {
+            return Thickness;
+        }
+        #endregion
+        #region constructors
+        public Wall() : base()
+        {
+
+
+        }
+        public Wall(Wire bound, params Wire[] holes) : this()
+        {
+            CreateWall(bound, holes);
+        }
+
+        /// <summary>
+        /// Adds one hole control per hole wire, but only the bound wire is passed on to build the
+        /// outline.
+        /// </summary>
+        public void CreateWall(Wire bound, params Wire[] holes)
+        {
+
+            int i;
+            for (i = 0; i < holes.Length; i++)
+            {
+                _solidHoles.Add(new SolidBrepControl());
+            }
+
+            CreateWall(bound);
+            UpdateStructureElement();
+        }
+
+
+
+
+        #endregion
+
+        #region entitiy
+        public override void CreateEntity()
+        {
+
+            CreateWallEntity();
+
+
+
+        }
+        private TextureEntity CreateWallEntity_eski()
+        {
+
+            CreateWallEntity();
+
+            TextureEntity entity = new TextureEntity
+            {
+                Name = "Wall",
+                Texture = Properties.Resources.wallTexture,
+                Image = Properties.Resources.wallTextureImage1,
+            };
+
+            entity.Mesh.CreateFace(Wires[0].Mesh, Normal);
+
+            entity.AddStructureData(this);
+
+            AddColor(entity.Mesh);
+
+
+            return entity;
+        }
+        #endregion
+
+        #region FiniteElement
+        /// <summary>
+        /// Default 25, presumably kN/m3; it is stored only and triggers no update.
+        /// </summary>
+        private double _wallUnitWeight = 25;
+
+        public float WallUnitWeight
+        {
+            get { return (float)_wallUnitWeight; }
+            set { _wallUnitWeight = value; }
+        }
+        private double _deadLoad = 1;
+
+        public override float DeadLoad
+        {
+            get { return (float)_deadLoad; }
+            set
+            {
+                // An unchanged value returns early, so the contents are not reset needlessly.
+                if (value == _deadLoad)
+                {
+                    return;
+                }
+                _deadLoad = value;
+                UpdateStructureElement();
+
+
+                // Content is reset after the update so that derived loads are rebuilt from the new
+                // dead load.
+                _icerikCollection.Reset();
+
+            }
+        }
+        public override void CreateFiniteElement()
+        {
+            CreateFiniteElementSimpleWall();
+        }
+
+        #endregion
+
+        #region solid
+
+        public override Solid CreateConnectivityBoundSolidInner(double ofset)
+        {
+            // The bound solid is built once and cached; an empty cache triggers a rebuild.
+            if (_wallSolid.CurveCount == 0)
+            {
+                _wallSolid = Curve.CreateBoundCurveSimple(new[] { Wires[0] }, Normal);
+            }
+
+            return _wallSolid;
+        }
+        internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
+        {
+            var solid = CreateInnerSoldid(Thickness);
+
+
+
+            return new[] { solid };
+        }
+
+        #endregion
+
+        #region From UndoRedoElement
+        public override ICopyObject CreateCopy(CopyOperations.CopyData data)
+        {
+
+
+
+            // The copy's concrete type comes from the current shape setting, not from the runtime
+            // type of this wall; the cast fails if that type is not a Wall.
+            Wall wall = (Wall)ShapeElementFactory.CreateNew(Setting.ShapeType);
+            wall.CopyFrom(this);
+
+            // Applies the copy matrix to the geometry copied from this wall.
+            wall.CopyMatrix(this,data.Matrix);
+            
+
+            UpdateStructureElement();
+
+            return wall;
+        }
+
+
+        #endregion
+
+
+
+        public override ElementType ElementType
+        {
+            get { return ElementType.Rectangular; }
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System.Linq;
+using Operations;
+using ZENTEZO.Drawing;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.Alings;
+using ZENTEZO.Structures.Alings.PositionConstarints;
+using ZENTEZO.Structures.Controllers;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.Layers;
+using ZENTEZO.Structures.Materyals;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.AddingOperations;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureRenders;
+using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.StructureGroups.BraceGroups;
+namespace ZENTEZO.Structures.StructureGroups.BeamGroup
+{
+
+    public partial class Girt : PurlinGirtBase
+    {
+        protected SectionSelector topsectionselector;
+        bool iscreatesheeting = true;
+        public float kaplama_yan_ofset1 = 0;
+        public float kaplama_yan_ofset2 = 0;
+        bool ischangedirection = false;
+        protected static string FrameKey = "Frames";
+        protected static string SheetingKey = "Sheeting";
+        public Girt()
+        {
+        }
+
+        internal override void CreateSampleElement()
+        {
+
+        }
+        /// <summary>
+        /// The first frame becomes the father group before any geometry is built, so the group
+        /// hangs under that frame.
+        /// </summary>
+        public Girt(params Frame[] columns)
+        {
+            SetFatherGroup(columns.First());
+            CreateGirt(columns);
+            
+            CreateElements();
+        }
+    
+        /// <summary>
+        /// Always reads true; assignments have no effect.
+        /// </summary>
+        public bool IsContainTopSectionSelector
+        {
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Always returns null; callers must handle a missing top selector.
+        /// </summary>
+        public SectionSelector TopSectionSelector
+        {
+            get
+            {
+                return null;
+            }
+
+            set
+            {
+            }
+        }
+        public  void CreateGirt(params Frame[] columns)
+        {
+            // Any count other than exactly two frames is ignored and nothing is created.
+            if (columns.Length != 2)
+                return;
+            // Corners go in loop order: min of first, min of second, max of second, max of first.
+            CreateGirt(columns[0].GetMinPoint(),
+                       columns[1].GetMinPoint(),
+                       columns[1].GetMaxPoint(),
+                       columns[0].GetMaxPoint());
+        }
+        /// <summary>
+        /// Align types are set only when StPointAlingType is null, so a group that already carries
+        /// alignment keeps it on rebuild.
+        /// </summary>
+        public  void CreateGirt(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            if (this.StPointAlingType == null)
+            {
+                // All three align types come from the same call on (p3, p1, p2), so start, centre
+                // and end begin identical.
+                this.STPointAlingType = AlignSerializationHelper.GetObjectFromPoints < PointAlignType>(p3, p1, p2);
+                this.CTPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+                this.EdPointAlingType = AlignSerializationHelper.GetObjectFromPoints<PointAlignType>(p3, p1, p2);
+            }
+
+            // The corners are passed as (p3, p1, p2, p4), the same order used for the align types.
+            CreateFrameGroupBase(p3, p1, p2, p4);
+        }
+        /// <summary>
+        /// Here the corner points are ignored; rebuilding only runs CreateChanges.
+        /// </summary>
+        protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+
+            CreateChanges();
+        }
+        private void SetCreateSheeting(bool value)
+        {
+        }
+        /// <summary>
+        /// Always reads true and the setter does nothing, so sheeting cannot be switched off
+        /// through this property.
+        /// </summary>
+        public bool IsCreateSheeting
+        {
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+              
+            }
+        }
+        protected override void UpdateStructureGroupsInner()
+        {
+
+        }
+      
+        /// <summary>
+        /// Always reads true; the setter is a no-op.
+        /// </summary>
+        public bool IsChangeDirection
+        {
+            get
+            {
+                return true;
+            }
+
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Returns the default vector, which has zero length, so callers must not normalise it.
+        /// </summary>
+        public override Vector3d GetPlaneDirection()
+        {
+            return default;
+        }
+        protected void CreateElements()
+        {
+        }
+        public override Frame[] GetGroupFrames()
+        {
+            return null;
+        }
+        private void UpdateSheeting()
+        {
+        }
+        private void AlignFrame(FrameAlinger alinger , SectionSelector selector , params Vector3d[] points)
+        {
+        }
+        /// <summary>
+        /// Returns null; callers must not assume a copy was made.
+        /// </summary>
+        public override StructureGroup  CreateCopy(CopyData data)
+        {
+            return null;
+        }
+        public override void Move(CopyData data)
+        {
+
+        }
+
+    }
+
+
+}

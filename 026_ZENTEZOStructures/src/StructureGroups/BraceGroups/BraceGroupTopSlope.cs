@@ -1,0 +1,38 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Alings.PositionConstarints;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.StructureGroups.BraceGroups
+{
+    public class BraceGroupTopSlope : BraceGroup
+    {
+        public BraceGroupTopSlope()
+        {
+        }
+        /// <summary>
+        /// The base constructor runs before CreateBrace is called with the same four points.
+        /// </summary>
+        public BraceGroupTopSlope(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4):base(p1,p2,p3,p4)
+        {
+            this.CreateBrace(p1, p2, p3, p4);
+           
+
+        }
+        /// <summary>
+        /// The base constructor runs before CreateBrace builds the brace between the two frames.
+        /// </summary>
+        public BraceGroupTopSlope(Frame frame1, Frame frame2) : base(frame1, frame2)
+        {
+            this.CreateBrace(frame1, frame2);
+          
+        }
+
+        internal override SteelBeam[] CreateBraceFrames(out SteelBeam[] diagonalbeams)
+        {
+            diagonalbeams = null;
+            return null;
+        }
+    }
+}

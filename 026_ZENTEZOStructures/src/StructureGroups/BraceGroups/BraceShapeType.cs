@@ -1,0 +1,19 @@
+namespace ZENTEZO.Structures.StructureGroups.BraceGroups
+{
+    /// <summary>
+    /// Geometric layout pattern used when generating braces.
+    /// </summary>
+    public enum BraceShapeType
+    {
+        Çapraz,
+        KüçükV,
+        BüyükV,
+        Önyatık,
+        AltYatık,
+        YukarıV,
+        AşagıV,
+        Zigzag,
+        ZigzagTers
+
+    }
+}

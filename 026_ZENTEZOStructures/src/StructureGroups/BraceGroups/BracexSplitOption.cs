@@ -1,0 +1,14 @@
+namespace ZENTEZO.Structures.StructureGroups.BraceGroups
+{
+    /// <summary>
+    /// Controls which brace members are split.
+    /// </summary>
+    public enum BracexSplitOption
+    {
+        
+        All,
+        OnlyFirst,
+        OnlySecont,
+        None
+    }
+}

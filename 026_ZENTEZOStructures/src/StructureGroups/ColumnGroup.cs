@@ -1,0 +1,366 @@
+using CoreApi.Alingment;
+using Flee.CalcEngine;
+using ZENTEZO.Geometries.Lines;
+using ZENTEZO.Geometries.Solids;
+using ZENTEZO.Geometries.Surfaces;
+using ZENTEZO.Geometries.Surfaces.SurfaceElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.CopyOperations;
+using SectionDesigner;
+using SectionDesigner.SectionParts;
+using ZENTEZO.ElasticityEntities.Sections;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Assigns;
+using System.Windows.Media;
+using ZENTEZO.Structures.StructureElements.SteelConnections;
+using ZENTEZO.Structures.Materials;
+using System.ComponentModel;
+using System.Windows.Media.Media3D;
+using System.Linq;
+using System.Drawing;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.ElasticityEntities.Cores;
+using ZENTEZO.Graphics.Gpu;
+using ZENTEZO.FiniteElements.AnalyseModels;
+using ZENTEZO.Geometries.Topologies;
+using System.Collections.Generic;
+using SectionDesigner.SectionPartForms.QuadForms;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Alings;
+using ZENTEZO.Structures.Alings.PositionConstarints;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.FrameArray.FrameFilters;
+using SteelConnectionInputs;
+using ZENTEZO.Numerics.Linera;
+using ZENTEZO.Geometries.Planes;
+using ZENTEZO.Structures.PaterialComponents;
+using Xbim.Presentation;
+using Xbim.Common.Step21;
+
+namespace ZENTEZO.Structures.StructureGroups
+{
+    namespace ColumnGroup
+    {
+
+
+
+
+
+
+
+
+        /// <summary>
+        /// Base for two-section built-up columns. Column and beam parts live in Elements;
+        /// PartColumns and PartBeams filter it by type on each read and keep insertion order.
+        /// </summary>
+        public abstract class ColumnGroup : StructureGroup
+        {
+            #region Regions
+
+            public ColumnGroup()
+            {
+            }
+
+            /// <summary>
+            /// CreateColumnGroup calls the virtual SetValues, so a derived override runs before the
+            /// derived constructor body. ChannelWideflange and DoubleChannel then replace p1 and h
+            /// with their own values; for example, new ChannelWideflange(p, 2000) ends with H =
+            /// 5000.
+            /// </summary>
+            public ColumnGroup(Vector3d p1, float h)
+            {
+                CreateColumnGroup(p1, h);
+            }
+
+            #endregion
+
+            #region Properties
+
+            public Vector3d P1 { get; set; }
+            public float H { get; set; }
+            /// <summary>
+            /// Needs at least one column part, since indexing an empty array throws. Each read
+            /// builds the column again.
+            /// </summary>
+            public Vector3d StartPoint { get => PartColumns[0].Columns[0].StartPoint; }
+
+            #endregion
+            #region ColumnProperties
+
+            public void CreateColumnGroup(Vector3d p1, float h)
+            {
+                P1 = p1;
+                H = h;
+                SetValues();
+            }
+            protected virtual void SetValues()
+            {
+
+            }
+            public SplitInfo SplitInfo { get; set; }
+            public virtual SteelColumn[] GetFoundationColumns()
+            {
+                return null;
+            }
+            #endregion
+            #region Methods
+
+            private void CreateFrame()
+            {
+
+
+            }
+            protected override void UpdateStructureGroupsInner()
+            {
+
+            }
+
+
+
+            public override StructureGroup CreateCopy(CopyData data)
+            {
+                return null;
+            }
+
+            public override void Move(CopyData data)
+            {
+
+            }
+            public override MoveInfo MoveInfo => default;
+
+            public override StructureGroup CreateCopyProperties()
+            {
+                return null;
+
+
+            }
+            public Vector3d GetCenter()
+            {
+                return default;
+
+
+            }
+            public FrameSteelMaterial Material { get; set; }
+
+
+
+            #endregion
+
+            #region ColumnParts
+
+            /// <summary>
+            /// Index 0 is the first column part added; StartPoint, BaseColumn and the axes all rely
+            /// on it.
+            /// </summary>
+            public PartColumn[] PartColumns { get => Elements.Where(p => p is PartColumn).Select(p => p as PartColumn).ToArray(); }
+
+            public void AddPartColumn(PartColumn partcolumn)
+            {
+                Elements.Add(partcolumn);
+            }
+            public PartBeam[] PartBeams { get => Elements.Where(p => p is PartBeam).Select(p => p as PartBeam).ToArray(); }
+            /// <summary>
+            /// Appends the parts in argument order; a call with no arguments adds nothing.
+            /// </summary>
+            public void AddPartBeam(params PartBeam[] partbeam)
+            {
+                Elements.AddRange(partbeam);
+            }
+
+            #endregion
+
+            #region Images 
+
+            public ImageSource GetImage(int width, int height)
+            {
+                return null;
+
+
+            }
+
+            #endregion
+            #region Parts
+
+            /// <summary>
+            /// The first column part must be a PartColumnDüz; any other type gives null from the
+            /// cast, and reading Columns then throws.
+            /// </summary>
+            private Column BaseColumn { get => (PartColumns[0] as PartColumnDüz).Columns[0]; }
+
+            /// <summary>
+            /// Read through a freshly built column each time, so it follows the first part's
+            /// current section.
+            /// </summary>
+            public GeometricSection Section { get => BaseColumn.Section; }
+            #endregion
+            #region Axis
+            /// <summary>
+            /// All three axes use the rotation of the first column of the first part.
+            /// </summary>
+            public Vector3d Axis1 { get => Section.GetShape().Axis1(PartColumns[0].Columns[0].Rotation); }
+            public Vector3d Axis2 { get => Section.GetShape().Axis2(PartColumns[0].Columns[0].Rotation); }
+            public Vector3d Axis3 { get => Section.GetShape().Axis3(PartColumns[0].Columns[0].Rotation); }
+
+
+            GeometricSection GetShapeSection()
+            {
+                return null;
+            }
+
+
+
+            GroupSectionPart ConvertColumnPartToSectionPart(PartColumn part)
+            {
+                return null;
+
+
+
+            }
+
+            #endregion
+
+
+
+
+
+            #region Groups
+
+            public float RotateDockAngle { get; }
+            public float RotationAngle { get; set; }
+            public FrameVerticalDock VerticalDock { get; set; }
+            public float VerticalOfset { get; set; }
+            public FrameHorizontalDock HorizontalDock { get; set; }
+            public float HorizontalOfset { get; set; }
+            public FrameRotateDock RotateDock { get; set; }
+
+
+
+
+
+            #endregion
+
+
+            public static ColumnGroup[] GetColumnGroups()
+            {
+
+                return StructureGroupCollection.Current.GetColumnGroups();
+
+            }
+
+
+
+
+            #region Parameters
+            public static readonly string ColumnPartKey = "Col";
+            public static readonly string BeamPartkey = "Beam";
+
+
+            #endregion
+        }
+
+
+
+
+
+        public class ChannelWideflange : ColumnGroup
+        {
+
+            public ChannelWideflange()
+            {
+            }
+
+            public ChannelWideflange(Vector3d p1, float h) : base(p1, h)
+            {
+            }
+
+            /// <summary>
+            /// Replaces whatever the constructor was given: P1 goes to the origin and H to 5000.
+            /// </summary>
+            protected override void SetValues()
+            {
+                P1 = new Vector3d(0);
+                H = 5000;
+            }
+            #region Properties
+            /// <summary>
+            /// The getter subtracts thickness but the setter writes the full width. Setting 200
+            /// with a thickness of 10 reads back as 190.
+            /// </summary>
+            [Category("Size")]
+            public float Bx { get => Section.Sides[SectionSide.Width] - Section.Sides[SectionSide.Thickness]; set => Section.Sides[SectionSide.Width] = value; }
+            [Category("Size")]
+            public GeometricSection ColumnSection { get => Section; set => PartColumns[0].Columns[0].Section = value; }
+            [Category("Size")]
+            public GeometricSection ColumnSection2 { get => Section; set => PartColumns[0].Columns[0].Section = value; }
+
+
+            #endregion
+
+            #region Parts
+            protected override void CreateParts()
+            {
+            }
+
+
+            #endregion
+        }
+
+
+
+
+
+        public class DoubleChannel : ColumnGroup
+        {
+            public DoubleChannel()
+            {
+
+            }
+
+            public DoubleChannel(Vector3d p1, float h) : base(p1, h)
+            {
+            }
+
+            /// <summary>
+            /// Replaces whatever the constructor was given: P1 goes to the origin and H to 3000.
+            /// </summary>
+            protected override void SetValues()
+            {
+                P1 = new Vector3d(0);
+                H = 3000;
+            }
+
+
+            #region Properties
+            /// <summary>
+            /// Reads width minus thickness but writes the full width.
+            /// </summary>
+            [Category("Size")]
+            public float Bx { get => Section.Sides[SectionSide.Width] - Section.Sides[SectionSide.Thickness]; set => Section.Sides[SectionSide.Width] = value; }
+            [Category("Size")]
+            public GeometricSection ColumnSection { get => Section; set => PartColumns[0].Columns[0].Section = value; }
+
+
+
+
+            #endregion
+
+            #region Parts
+            protected override void CreateParts()
+            {
+            }
+
+
+            #endregion
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,49 @@
+using System.ComponentModel;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using SectionDesigner;
+using UnitConversion;
+using SectionDesigner.Shapes.OpenSections;
+using static UnitConversion.UnitConverter;
+
+namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
+{
+    /// <summary>
+    /// Column made of two wide-flange profiles, standing vertically from a base node to a top node
+    /// at the given height above it.
+    /// </summary>
+    public class DoubleWideFlange : ColumnGroup
+    {
+        //==========================================================
+        [Category("Size")]
+        public float Bx { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetShapesSection().Shapes[0].W, Unit.cm); } set { } }
+
+
+        /// <summary>
+        /// One cross-section shared by every column of the group; Bx is derived from it.
+        /// </summary>
+        [Category("Size")]
+        public GeometricSection ColumnSection { get; set; }
+        //=====================================================
+        public DoubleWideFlange() : base() 
+        {
+        }
+        //=====================================================
+        public DoubleWideFlange(Vector3d p1,float h) : 
+            base(new Node3D[] { new Node3D(p1), new Node3D(p1 + new Vector3d(0, 0, h)) })
+        {
+
+        }
+        //=====================================================
+        protected override void SetValues()
+        {
+            
+        }
+        //=====================================================
+        protected override void CreateParts()
+        {
+
+        }
+        //=====================================================
+    }
+}

@@ -1,0 +1,55 @@
+using System.ComponentModel;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using SectionDesigner;
+using UnitConversion;
+using static UnitConversion.UnitConverter;
+
+namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
+{
+    /// <summary>
+    /// Column built from a group of four angles, standing vertically from a base node to a top node
+    /// at the given height.
+    /// </summary>
+    public class FourAngelGroup : ColumnGroup
+    {
+        //==========================================================
+        [Category("Size")]
+        public float Bx { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetSectionWidth(), Unit.cm); } set { } }
+
+
+        /// <summary>
+        /// Overall section depth, converted the same way as Bx and likewise read-only in effect.
+        /// </summary>
+        [Category("Size")]
+        public float By { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetSectionDepth(), Unit.cm); } set { } }
+
+
+        /// <summary>
+        /// Single cross-section for all columns of the group; both Bx and By are computed from it.
+        /// </summary>
+        [Category("Size")]
+        public GeometricSection ColumnSection { get; set; }
+        //=====================================================
+        public FourAngelGroup() : base() 
+        {
+        }
+        //=====================================================
+        public FourAngelGroup(Vector3d p1,float h) : 
+            base(new Node3D[] { new Node3D(p1), new Node3D(p1 + new Vector3d(0, 0, h)) })
+        {
+
+        }
+        //=====================================================
+        protected override void SetValues()
+        {
+            
+        }
+        //=====================================================
+        protected override void CreateParts()
+        {
+
+        }
+        //=====================================================
+    }
+}

@@ -1,0 +1,136 @@
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System.ComponentModel;
+using System.Numerics;
+
+namespace ZENTEZO.Structures.StructureGroups.Cranes
+{
+    /// <summary>
+    /// Shared base for crane groups: holds the crane, beam end offsets and crane load cases.
+    /// </summary>
+    public abstract class CranemakroBase : StructureGroup
+    {
+        public Crane crane;
+        /// <summary>
+        /// Static key shared by every crane group.
+        /// </summary>
+        protected static string cranekey = "craneproperty";
+        public string cranedatatext_eski;
+        float krenbaş;
+        float krenson;
+        public CranemakroBase()
+        {
+        }
+
+        public override string MenuGroupType
+        {
+            get
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// The getter always returns zero, so a set offset cannot be read back.
+        /// </summary>
+        public float KrenKirişBaşOfset
+        {
+            get
+            {
+                return default(float);
+            }
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Same as the start offset: always reads back as zero.
+        /// </summary>
+        public float KrenKirişSonOfset
+        {
+            get
+            {
+                return default(float);
+            }
+            set
+            {
+            }
+        }
+        protected void create__cranepart()
+        {
+        }
+        public override void CreateEntity()
+        {
+        }
+        /// <summary>
+        /// Returns null, so callers must not assume an empty array.
+        /// </summary>
+        public LoadCaseBase[] CraneLoadCase()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Subclasses supply the left and right support frames; either may be null.
+        /// </summary>
+        public abstract Frame[] GetleftFrames();
+        public abstract Frame[] GetRightFrames();
+        protected void sortcolumns(Column[] col1, Column[] col2)
+        {
+        }
+        /// <summary>
+        /// Returns null, so an exploded group yields no array.
+        /// </summary>
+        public override StructureBaseElement[] GetExplodedElements()
+        {
+            return null;
+        }
+
+        public override StructureGroup CreateCopyProperties()
+        {
+            return null;
+        }
+    }
+    /// <summary>
+    /// Base rail profile exposing area, inertia, section modulus and allowable stress for
+    /// subclasses to define.
+    /// </summary>
+    public abstract class CraneRails : CoreApi.AutoSaving.AutoSavable
+    {
+        string name = null;
+        /// <summary>
+        /// Always reads null even though a backing field exists.
+        /// </summary>
+        public string Name
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public abstract float Area { get; set; }
+        public abstract float Ix { get; set; }
+        public abstract float IY { get; set; }
+        public abstract float Wx { get; set; }
+        public abstract float TensileStress { get; set; }
+
+        /// <summary>
+        /// Hidden from property grids; always null.
+        /// </summary>
+        [Browsable(false)]
+        public System.Windows.Media.ImageSource Image
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        protected CraneRails()
+        {
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using FeMesher;
+using SectionDesigner;
+using ZENTEZO.Structures.StructureElements.Floors;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL.Primitive.Utility;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
+using ZENTEZO.Structures.StructureGroups.Utility;
+using ZENTEZO.FiniteElements.FiniteElements;
+using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.FormWorks
+{
+    /// <summary>
+    /// Formwork and props under a concrete floor; SurfaceElement is the floor it carries.
+    /// </summary>
+    public class FloorScaffold : FormWorkBase
+    {
+        internal FloorConcrete BaseFloor;
+        public FloorConcrete SurfaceElement;
+       
+        #region ctr
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FloorScaffold()
+        {
+        }
+       
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FloorScaffold(
+            FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
+        {
+            // tip and bottomlocation go to Create, which never stores them, so DikmeTipi and
+            // BottomLocation keep their defaults.
+            Create(surfaceelement,tip,bottomlocation);
+        }
+       
+
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Create(FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
+        {
+            // Runs the full floor analysis and reinforcement sizing on the given floor, in this
+            // order: prepare, analyze, then reinforce. It does not set SurfaceElement, so the
+            // members below that read it stay null-dependent.
+            ZENTEZO.Structures.Design.FloorAnalyzer floorAnalyzer = new ZENTEZO.Structures.Design.FloorAnalyzer();
+            floorAnalyzer.Floor = surfaceelement;
+            floorAnalyzer.PrepareAnalyzeModel();
+            floorAnalyzer.Analyze();
+            floorAnalyzer.CalculateReinforcement();
+        }
+
+        #endregion
+
+        public override StructureElement ParentElement
+        {
+            // The floor is the parent; null until SurfaceElement is assigned.
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.SurfaceElement; }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void UpdateStructureGroupsInner()
+        {
+        }
+
+        #region props
+        /// <summary>
+        /// Döşeme Kalınlığı
+        /// </summary>
+        public double H
+        {
+            // Throws if SurfaceElement is unset; the same holds for DöşemeIsmi.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return SurfaceElement.H; }
+        }
+
+        private float bottomloc;
+        public float BottomLocation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return bottomloc; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref bottomloc, value); }
+        }
+
+        /// <summary>
+        /// Döşemenin Adı
+        /// </summary>
+        public string DöşemeIsmi { 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return SurfaceElement.Name; } }
+
+
+
+        private GeometricSection _KesitBirincil;
+
+        /// <summary>
+        /// Birincil kesit
+        ///</summary>
+        public GeometricSection KesitBirincil
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _KesitBirincil;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                SetProperty(ref _KesitBirincil, value);
+            }
+        }
+
+        private GeometricSection _Kesitİkincil;
+
+        /// <summary>
+        /// İkincil kesit
+        /// </summary>
+        public GeometricSection Kesitİkincil
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _Kesitİkincil; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _Kesitİkincil, value); }
+        }
+
+        private float _Lbk;
+        public float Lbk
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _Lbk; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _Lbk, value); }
+        }
+
+        private float _Lik;
+        public float Lik
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _Lik; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _Lik, value); }
+        }
+
+        private float _Ld;
+        public float Ld
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _Ld; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _Ld, value); }
+        }
+        #endregion
+
+        #region Analysis
+
+        #region Kaplama
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculateSimpleMethod()
+        {
+            // Uses the DikmeTipi property, not the tip given to the constructor.
+            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement, DikmeTipi);
+            calculatesimplemethod.Calculate();
+        }
+
+
+
+
+        #endregion
+
+        #region DesignCalculations
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void SetDependedElements()
+        {
+            _dependelements = new AssistBase[] { SurfaceElement };
+        }
+
+
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void calculatekalıpload(out float g, out float q)
+        {
+            // Dead load is the floor's own p with a factor of 1.0, and live load is a fixed 4.0
+            // with a factor of 1.0, so g == p and q == 4. Raising either factor changes the design
+            // load directly.
+            float gdead = p;
+            var qlive = 4.0f;
+            var ffg = 1.0f;
+            var fgfq = 1.0f;
+            g = gdead * ffg;
+            q = qlive * fgfq;
+
+
+        }
+
+        #endregion
+
+        #region PropertiyUps
+        private float _p;
+        /// <summary>
+        /// DÜşemenin ?zg?l Y?k?
+        /// </summary>
+        public float p
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _p; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _p, value); }
+        }
+
+        /// <summary>
+        /// DÜşemenin ?zg?l y?k? kg/m2
+        /// </summary>
+        public float p_kn => p / 1000;
+
+        /// <summary>
+        /// Starts at 0 and nothing in this class raises it.
+        /// </summary>
+        private int _gerekliAltiskeleSayısı = 0;
+
+        /// <summary>
+        /// Gerekli alt iskele sayısı
+        /// </summary>
+        public int GerekliAltiskeleSayısı
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _gerekliAltiskeleSayısı; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { SetProperty(ref _gerekliAltiskeleSayısı, value); }
+        }
+        #endregion
+
+        #region Calculate
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Calculate()
+        {
+            // Same work as CalculateSimpleMethod; the result stays inside the method object and is
+            // not copied back onto this scaffold.
+            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement,DikmeTipi);
+            calculatesimplemethod.Calculate();
+        }
+        #endregion
+
+    }
+}

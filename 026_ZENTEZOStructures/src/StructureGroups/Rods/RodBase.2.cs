@@ -1,0 +1,492 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Storys;
+using ZENTEZO.Structures.Tools;
+using ZENTEZO.Structures.Parts;
+using ZENTEZO.Structures.DesignErrorsSpace;
+using ZENTEZO.Structures.TeklaTools;
+using ZENTEZO.Structures.FormElements;
+using ZENTEZO.Structures.Elements.ScaffoldComponents;
+using System.Collections.Generic;
+using System.Linq;
+using System;
+using System.Windows;
+using ZENTEZO.Structures.Elements;
+using ZENTEZO.Structures.Wrappers.TeklaStructures;
+using ZENTEZO.Structures.Columns;
+using ZENTEZO.Structures.Joints;
+
+namespace ZENTEZO.Structures.StructureGroups.Rods;
+[Serializable]
+public abstract partial class RodBase : StructureGroup
+{
+    protected float roddistance;
+    protected static string RodBeamsKey = "RodFrames";
+    protected RodSpanType rodspantype;
+    protected FrameSteelMaterial material;
+    protected Frame[] mainframes;
+    protected float rodextend;
+    protected SectionSelector sectionselector;
+    internal bool ischengenormal = false;
+    public override string MenuGroupType => null;
+
+
+    public RodBase()
+    {
+
+    }
+
+    public RodBase(Frame[] frames)
+       : base(frames)
+    {
+
+       
+        this.rodspantype = RodSpanType.OneSpan;
+    }
+    internal override void CreateSampleElement()
+    {
+        CreateRod(RodBase.CreateSampleElements());
+    }
+    public void CreateRod(Frame[] frames)
+    {
+        base.CreateStructureGroup(frames);
+    }
+
+    protected override void UpdateStructureGroupsInner()
+    {
+        this.create_gergiler();
+
+    }
+
+
+    protected internal override void SetDependedElements()
+    {
+        var signscaffold = this.DrawingElements.Where(a => ZENTEZOStructureObjectFinder.IsSignScaffold(a)).FirstOrDefault();
+        this.DependedElements = null;
+        if (signscaffold != null)
+        {
+            this.DependedElements = new StructureElement[] { signscaffold };
+        }
+    }
+    /// <summary>
+    /// Derives rod start and end points from two frames. Frame EndPoints form the bottom side and
+    /// OtherPoints the top side; each side's midpoint anchors the rod line, and rotatevec runs from
+    /// the bottom midpoint to the top midpoint.
+    /// </summary>
+    protected void calculatepointsandnormalfromtwoframe(Frame fr1, Frame fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir)
+    {
+       
+        var p11 = fr1.EndPoint;
+        var p12 = fr1.OtherPoint;
+        var p21 = fr2.EndPoint;
+        var p22 = fr2.OtherPoint;
+        var mid1 = (p11 + p21) / 2;
+        var mid2 = (p12 + p22) / 2;
+        topdir = (p12 - p22).GetNormal();
+        bottomdir = (p11 - p21).GetNormal();
+
+        var rotatevec = (mid2 - mid1).GetNormal();
+
+        if (_Debug.IsDebug)
+        {
+            _Debug.Line(mid1, mid2, "rodsides");
+            _Debug.Line(p12, p22, "rodtopdirection");
+            _Debug.Line(p11, p21, "rodbottomdirection");
+        }
+
+        // a pushes the start point back by roddistance plus rodextend, and b pulls the end point
+        // forward by roddistance minus rodextend. For example, roddistance 500 and rodextend 50
+        // give a = 550 and b = 450. Start points are also pushed back by each frame's profile
+        // height.
+        var a = this.roddistance + this.rodextend;
+        var b = this.roddistance - this.rodextend;
+        // Each start point is offset by its own frame's ProfileHeight, so two frames with
+        // different profiles give start points at different distances from their midpoints.
+        p1start = mid1 - (rotatevec * (a + fr1.Profile.ProfileHeight));
+        p2start = mid2 - (rotatevec * (a + fr2.Profile.ProfileHeight));
+        p1end = mid1 + (rotatevec * b);
+        p2end = mid2 + (rotatevec * b);
+
+    }
+
+    /// <summary>
+    /// Only clears the CutElements of every frame in uygulagnıFrames; no points are computed here.
+    /// </summary>
+    protected void CreatePointsFromFrames()
+    {
+       
+        foreach (Frame fr in this.uygulagnıFrames)
+        {
+            fr.CutElements.Clear();
+        }
+    }
+
+    public float RodDistance
+    {
+        get => roddistance;
+        set => roddistance = value;
+    }
+
+    public RodSpanType RodSpanType
+    {
+        get => rodspantype;
+        set => rodspantype = value;
+    }
+
+    public FrameSteelMaterial Material
+    {
+        get => material;
+        set => material = value;
+    }
+
+    public Frame[] MainFrames
+    {
+        get => mainframes;
+        set => mainframes = value;
+    }
+
+    public float RodExtend
+    {
+        get => rodextend;
+        set => rodextend = value;
+    }
+
+    public SectionSelector SectionSelector
+    {
+        get => sectionselector;
+        set => sectionselector = value;
+    }
+    public bool IsChangeNormal
+    {
+        get => ischengenormal;
+        set => ischengenormal = value;
+    }
+    protected abstract void create_gergiler();
+
+    public Vector3d CalculateDir()
+    {
+        this.GetDirections(out Vector3d dir1, out Vector3d dir2);
+        return dir1;
+    }
+
+    internal void GetDirections(out Vector3d dir1, out Vector3d dir2)
+    {
+        ZENTEZOScaffoldOtherBuilder.GetStructureGroupDirections(this, out dir1, out dir2);
+    }
+    /// <summary>
+    /// The copy is built only when every main frame has a mapped copy; if any mapping is null,
+    /// nothing is registered and null is returned. The new group is always a RodGroup, and
+    /// rodspantype is not carried over, so it takes the OneSpan default from the constructor.
+    /// </summary>
+    public override StructureGroup CreateCopy(CopyData data)
+    {
+        StructureElement[] newframes = ZENTEZOStructureObjectCopy.GetStructureElements(data, this.mainframes).ToArray();
+        if (newframes.Count(x => x == null) == 0)
+        {
+            RodGroup newgroup = new RodGroup((Frame[])newframes) { roddistance = roddistance, material = material, mainframes = (Frame[])newframes, rodextend = rodextend, sectionselector = sectionselector, ischengenormal = ischengenormal };
+
+            data.CopiedElements.Add(this, newgroup);
+            return newgroup;
+        }
+        return null;
+    }
+    public override void Move(CopyData data)
+    {
+        data.Move(this);
+    }
+
+    /// <summary>
+    /// Unlike CreateCopy, this copies material, mainframes and sectionselector through
+    /// ZENTEZOModelObject copy helpers rather than sharing references. CreateInstance must return a
+    /// RodBase subtype, or the cast throws.
+    /// </summary>
+    public override StructureGroup CreateCopyProperties()
+    {
+        RodBase newconcretegroup =(RodBase)this.CreateInstance();
+        newconcretegroup.roddistance = this.roddistance;
+        newconcretegroup.material = ZENTEZOModelObject.CreateCopyWhenNotNull(this.material);
+        newconcretegroup.mainframes = ZENTEZOModelObject.CreateCopyArray(this.mainframes);
+        newconcretegroup.rodextend = this.rodextend;
+        newconcretegroup.sectionselector = ZENTEZOModelObject.CreateCopyWhenNotNull(this.sectionselector);
+        newconcretegroup.ischengenormal = this.ischengenormal;
+        newconcretegroup.IsSignScaffoldOrRod = this.IsSignScaffoldOrRod;
+
+        return newconcretegroup;
+    }
+    public override MoveInfo MoveInfo => new RodGroupMoveInfo(this);
+}
+[Serializable]
+public class RodGroup : RodBase
+{
+    float topedgeofset;
+    float toprodextend;
+    float toprodradius;
+    internal bool iscreatetoprod = true;
+
+    public RodGroup()
+    {
+
+    }
+
+    public RodGroup(Frame[] frames)
+       : base(frames)
+    {
+    }
+
+    public float TopEdgeOfset
+    {
+        get => topedgeofset;
+        set => topedgeofset = value;
+    }
+
+    public float TopRodExtend
+    {
+        get => toprodextend;
+        set => toprodextend = value;
+    }
+    public float ToprodRadius
+    {
+        get => this.toprodradius;
+        set => this.toprodradius = value;
+    }
+    public Frame[] RodFrames => this.GetRodFrames();
+
+
+
+    /// <summary>
+    /// For TwoSpan groups, this group is removed from the result when a GusetablJoint among the
+    /// drawing elements holds exactly two RodGroups whose first directions point the same way
+    /// (positive dot product).
+    /// </summary>
+    Frame[] GetRodFrames()
+    {
+        var list = this.DrawingElements.ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = this.DrawingElements.Where(x => x is Joint joint && x.BaseType == typeof(GusetablJoint)).ToList();
+
+            foreach (Joint joint in l)
+            {
+                StructureElement[] array = joint.DrawingElements.Where(x => x is RodGroup).ToArray();
+                if(array.Length==2 && array[0] is RodGroup r1 && array[1] is RodGroup r2)
+                {
+                    // The dot product's return flag is ignored, so result is read even when the
+                    // call reports failure.
+                    r1.CalculateDir().Dot(r2.CalculateDir(),out double result);
+                    if(result>0)
+                    {
+                        list.Remove(this);
+                    }
+                }
+               
+            }
+        }
+
+
+        return list.Cast<Frame>().ToArray();
+    }
+    public bool IscreateTopRod
+    {
+        get => iscreatetoprod;
+        set => iscreatetoprod = value;
+    }
+
+    /// <summary>
+    /// For TwoSpan, frames judged first-vertical are appended again, so they appear twice in the
+    /// returned array.
+    /// </summary>
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
+    Frame[] CreateTopRods(Frame fr1, Frame fr2, Vector3d start, Vector3d end, Vector3d startofset, Vector3d endofset)
+    {
+        return base.createrodsinner(start, end, 2, startofset, endofset);
+    }
+
+    /// <summary>
+    /// Requires exactly two main frames; any other count leaves the drawing elements unchanged. The
+    /// frames are reordered in place so that the one with the lower EndPoint Y comes first, which
+    /// fixes the rod direction between runs.
+    /// </summary>
+    protected override void create_gergiler()
+    {
+        // Reset on every rebuild, so any value copied in from another group does not carry
+        // through.
+        this.ischengenormal = false;
+
+        if (this.mainframes != null && this.mainframes.Length == 2)
+        {
+            if(this.mainframes[0].EndPoint.Y > mainframes[1].EndPoint.Y)
+            {
+                Array.Reverse(mainframes);
+            }
+
+            var fr1 = this.mainframes[0];
+            var fr2 = this.mainframes[1];
+            this.calculatepointsandnormalfromtwoframe(fr1, fr2, out Vector3d p1start, out Vector3d p2start, out Vector3d p1end, out Vector3d p2end, out Vector3d bottomdir, out Vector3d topdir);
+            var frbeams = createrodsinner(p1start, p2start, 1, p1end, p2end);
+            // A top direction perpendicular to world Z (|cos| below 1e-5) means the top side is
+            // horizontal. This turns the top rod off permanently, since iscreatetoprod is never
+            // set back to true here.
+            if(topdir.Dot(new Vector3d(0, 0, 1), out double cos))
+            {
+                if(Math.Abs(cos)<0.00001)
+                {
+                    this.iscreatetoprod = false;
+                }
+            }
+            if (this.iscreatetoprod)
+            {
+                // Top rods run from the bottom-rod end points, with topdir and bottomdir as
+                // offsets, and are listed ahead of the bottom rods.
+                var frtop = CreateTopRods(fr1, fr2, p1end, p2end, topdir, bottomdir);
+                this.SetDrawingElements(frtop.Concat(frbeams));
+            }
+            else
+            {
+                this.SetDrawingElements(frbeams);
+            }
+        }
+    }
+}
+[Serializable]
+public class RodGroupSimple : RodBase
+{
+
+
+    public RodGroupSimple()
+    {
+
+    }
+
+    public RodGroupSimple(Frame[] frames)
+        : base(frames)
+    {
+    }
+
+    public Frame[] RodFrames => this.GetRodFrames();
+
+    Frame[] GetRodFrames()
+    {
+
+
+        var beams = this.DrawingElements.ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.Cast<Frame>().ToArray();
+    }
+
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
+    /// <summary>
+    /// Rods run directly between the frame EndPoints and OtherPoints, with no distance or extension
+    /// offsets. Drawing elements are replaced only when every created rod is non-null.
+    /// </summary>
+    protected override void create_gergiler()
+    {
+        if (this.mainframes != null && this.mainframes.Length == 2)
+        {
+            if (this.mainframes[0].EndPoint.Y > mainframes[1].EndPoint.Y)
+            {
+                Array.Reverse(mainframes);
+            }
+            
+            var fr1 = this.mainframes[0];
+            var fr2 = this.mainframes[1];
+
+            StructureElement[] frs = this.createrodsinner(fr1.EndPoint, fr2.EndPoint, 1, fr1.OtherPoint, fr2.OtherPoint);
+            if (frs.Count(x=>x== null)==0)
+            {
+                if (this.rodspantype == RodSpanType.TwoSpan)
+                {
+                    var l = frs.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
+                    // Every second vertical rod, starting with the first, is flipped when its
+                    // start lies below its end in Y, so alternating rods face opposite ways in a
+                    // two-span layout.
+                    for (int i = 0; i < l.Count; i += 2)
+                    {
+                        var fr = (Frame)l[i];
+                        if (fr.StartPoint.Y < fr.EndPoint.Y)
+                        {
+                            fr.ChangeNormal();
+                            fr.SaveBaseElementsProperties();
+                        }
+                    }
+                }
+                this.SetDrawingElements(frs);
+
+            }
+        }
+    }
+    public override StructureGroup CreateCopy(CopyData data)
+    {
+        StructureElement[] newframes = ZENTEZOStructureObjectCopy.GetStructureElements(data, this.mainframes).ToArray();
+        if (newframes.Count(x => x == null) == 0)
+        {
+            RodGroupSimple newgroup = new RodGroupSimple((Frame[])newframes) { roddistance = roddistance, material = material, mainframes = (Frame[])newframes, rodextend = rodextend, sectionselector = sectionselector, ischengenormal = ischengenormal };
+
+            data.CopiedElements.Add(this, newgroup);
+            return newgroup;
+        }
+        return null;
+    }
+    public override void Move(CopyData data)
+    {
+        data.Move(this);
+    }
+
+    public override StructureGroup CreateCopyProperties()
+    {
+        RodGroupSimple newconcretegroup = (RodGroupSimple)base.CreateCopyProperties();
+
+        return newconcretegroup;
+    }
+}

@@ -1,0 +1,1097 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.MaterialHelpers;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.FrameManager;
+using ZENTEZO.Structures.StructureElements.BackgroundItems;
+using ZENTEZO.Structures.StructureElements.Foundations;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.BracedWalls;
+using ZENTEZO.Structures.StructureGroups.ShearWalls;
+using ZENTEZO.Structures.StructureGroups.Stairs;
+using ZENTEZO.Structures.StructureGroups.Trusses;
+using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
+using ZENTEZO.Structures.StructureGroups.WallBlokcs;
+using ZENTEZO.Structures.StructureGroups.WallFrames;
+using ZENTEZO.Structures.StructureGroups.YarımSıcakDeneme;
+using ZENTEZO.Structures.StructureGroups.ZeminİPostu;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements.AnalysisAndDesign;
+using ZENTEZO.FiniteElements.Constraints;
+using ZENTEZO.FiniteElements.Elements;
+using ZENTEZO.FiniteElements.Loading;
+using ZENTEZO.FiniteElements.Materials;
+using ZENTEZO.FiniteElements.Physical;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Graphics.FramesVisualization.TransperantVisualizers;
+using ZENTEZO.Loading;
+using ZENTEZO.Numerics;
+using ZENTEZO.ProjectDevelopmentTools;
+using ZENTEZO.Structures.CollectionUpdateOperations;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.InternetOperations;
+using ZENTEZO.Structures.IO.TablonetworkFiles;
+using ZENTEZO.Structures.StructureGroups.FlatFrames;
+using ZENTEZO.Structures.StructureGroups.PlateMembers;
+using ZENTEZO.Structures.StructureGroups.Ramps;
+using ZENTEZO.Structures.StructureGroups.ScaffoldLines;
+using ZENTEZO.Structures.StructureGroups.SteelconFrames;
+using ZENTEZO.Structures.StructureGroups.Tekmeliks;
+using ZENTEZO.Structures.StructureGroups.Trusses.PerylmerTrusses;
+using ZENTEZO.Structures.StructureGroups.Trusses.TrusCalaculation;
+using ZENTEZO.Structures.StructureGroups.Trusses.Trussframes;
+using ZENTEZO.Structures.StructureGroups.Truses.Trusframes;
+using ZENTEZO.Structures.StructureGroups.WalldFramesV2;
+using SharpGLTF.Geometry;
+using SharpGLTF.Transforms;
+using ZENTEZO.Historis;
+using FeMesher;
+using ZENTEZO.CostCalculation;
+using System.Text.Json;
+using ZENTEZO.Structures.StructureGroups.SteelDecks;
+using ZENTEZO.Structures.IFC;
+
+namespace ZENTEZO.Structures.StructureGroups.Scaffolds
+{
+    /// <summary>
+    /// Abstract base for scaffold groups. Every settable property follows one pattern: when the new
+    /// value differs from the stored one, GroupsChanged is raised with an Update change carrying
+    /// the new value, and only then is the field assigned.
+    /// </summary>
+    public abstract class ScaffoldBase : StructureGroup, IcontainShapes, IScaffoldInfo
+    {
+        public BeamGroup.BeamGroup propertybeamgroup;
+        internal bool iscreatetekmelik;
+
+        internal bool iscreatearkakorkuluk;
+
+        internal bool iscreatearkakorkuluktruss;
+
+        private iskeletipi rd;
+
+
+
+        public EdgeBase[] Edges;
+
+        private double steplength;
+        private SplitInfo legnthsplit;
+        private bool isnonuniformdistance;
+        internal int workingstorycount;
+
+        internal SplitInfo verticalsplit;
+
+
+
+
+        internal SectionSelector columnsectionselector = new SectionSelector();
+        internal SectionSelector stairsectionselector = new SectionSelector();
+
+        internal SectionSelector stairbasamakselector = new SectionSelector();
+
+
+        internal SectionSelector wallframesectionselector = new SectionSelector();
+        internal SectionSelector bracesectionselector = new SectionSelector();
+
+        internal SectionSelector columndikmesectionselector = new SectionSelector();
+        internal SectionSelector arkadikmesectionselector = new SectionSelector();
+
+        internal SectionSelector steeldeckmainframesectionselector = new SectionSelector();
+
+        internal SectionSelector steeldecktrussframesectionselector = new SectionSelector();
+
+        internal SectionSelector diagonalsectionselcto = new SectionSelector();
+        /// <summary>
+        /// İskele Malzeme Şuan orta karbon Çelik Yapıyoruz iskeleleri
+        /// </summary>
+        FrameSteelMaterial material = new FrameSteelMaterial(CelikMalzemeSinifi.Y275);
+
+        internal float b;
+
+        internal float sheettingofset;
+
+        internal bool iscreatestair;
+
+        internal bool iscreatebrace;
+
+
+
+
+        internal float columnarkadikmeofset;
+
+        internal ScaffoldLoadType loadtype;
+
+        internal float steepplatedeadload;
+
+        public double liveload;
+        public double topliveload; //topplatformlarda
+
+        internal bool yöndeğiştir;
+
+        /// <summary>
+        /// Starts as an empty array rather than null, so readers can iterate it without a null
+        /// check.
+        /// </summary>
+        internal int[] disablewallbeamindex = new int[0];
+
+
+        List<StructureElements.Frames.SteelColumn[]> columnsdış;
+
+        List<StructureElements.Frames.SteelColumn[]> columnsiç;
+
+        private float flanşdikmeh;
+
+        internal float altofset;
+
+        /// <summary>
+        /// These static keys are fixed strings; keep them unchanged wherever they name child
+        /// element sets, because a renamed key no longer matches existing entries.
+        /// </summary>
+        static string keycolumns = "columns";
+        static string keyyankorkuluk = "yankorkuluk";
+        static string keycolumnarkadikme = "önkorkuluk";
+
+        public float columndikmeofsetbottom;
+        public float columndikmeofsettop;
+        internal float caprazofsetbottom;
+        internal float caprazofsettop;
+        internal bool isbraceofsetsamewithcolumndikme;
+        public TrusGeneralChord propertytruss;
+
+        internal float trussheight;
+        internal float trusstoplevelofset;
+        internal float korkulukuçkaçıklık;
+        SplitInfo trusssplit;
+        static string trussframekey = "arkakorkuluk";
+
+
+        public Stair stairproperty;
+        static string merdivenkey = "merdiven";
+
+
+        static string keybasewoods = "basewoods";
+        List<Frame[]> sheetingframes;
+
+        static string keycolumndikme = "columnsdikme";
+        float wallframelength;
+
+        static string wallbeamkey = "wallframe";
+
+        float cfdik;
+        float cfparalel;
+        float cs;
+        float qiprivate;
+        internal int bracestep;
+        internal bool iscreateönkorkuluk;
+        internal bool iscreatesinglebrace;
+        internal float braceendofset;
+        static string bracekeys = "braces";
+
+        public int steeldeckverticalcount;
+
+        public ScaffoldSurfaceType surfacetype;
+
+        public bool iscreatewoodkalas;
+        static string surfacekey = "kaplama";
+        static string ahşapkalaskey = "ahşapkalas";
+
+        static string steeldeckframeskey = "çeliktonozçubuklar";
+        static string tekmelikframekey = "tekmelikframes";
+
+        static string steeldecktrussframeskey = "çeliktonozaraçubuklar";
+
+        public float yürümeyolugenişliği;
+        public SteelPlate[][] katdöşemeleri;
+
+        public float tekmelikyüksekliği;
+
+        public float tekmelikkalınlığı;
+
+        Frame[] üstkatahşaplar;
+
+        public static string sheetkeys = "steelplate";
+        public override string MenuGroupType => ProjectLibrary.IskeleSınfı;
+
+        #region YapıyaÖzelAlanlar
+
+        public bool IsCreateTekmelik
+        {
+            get
+            {
+                return iscreatetekmelik;
+            }
+            set
+            {
+                // GroupsChanged runs before the field is written, so a handler that reads
+                // IsCreateTekmelik still sees the old value; the new value is only available
+                // through the event argument.
+                if (value != iscreatetekmelik)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreatetekmelik = value;
+            }
+        }
+        public bool IsCreateArkaKorkuluk
+        {
+            get
+            {
+                return iscreatearkakorkuluk;
+            }
+            set
+            {
+                if (value != iscreatearkakorkuluk)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreatearkakorkuluk = value;
+            }
+        }
+        public bool IsCreateArkaKorkulukTruss
+        {
+            get
+            {
+                return iscreatearkakorkuluktruss;
+            }
+            set
+            {
+                if (value != iscreatearkakorkuluktruss)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreatearkakorkuluktruss = value;
+            }
+        }
+
+        #endregion
+
+        #region Constructors
+
+        public ScaffoldBase()
+        {
+
+        }
+
+        internal override  void CreateSampleElement()
+        {
+
+        }
+
+
+        public ScaffoldBase(EdgeBase[] edges, iskeletipi iskeletipi)
+        {
+
+        }
+        #endregion
+
+
+
+        public iskeletipi IskeleTipi
+        {
+            get
+            {
+                return rd;
+            }
+            set
+            {
+                // Comparison uses the enum value, so assigning the same scaffold type again raises
+                // no event.
+                if (value != rd)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                rd = value;
+            }
+        }
+
+
+
+        public double StepLength
+        {
+            get
+            {
+                return steplength;
+            }
+            set
+            {
+                // Doubles are compared exactly, so 2.0 against 2.0000001 counts as a change and
+                // notifies listeners.
+                if (value != steplength)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                steplength = value;
+            }
+        }
+        public SplitInfo LengthSplit
+        {
+            get
+            {
+                return legnthsplit;
+            }
+            set
+            {
+                // The check uses the != operator of SplitInfo, so whether a changed split that is
+                // the same instance notifies depends on how SplitInfo defines equality.
+                if (value != legnthsplit)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                legnthsplit = value;
+            }
+        }
+        public bool IsNonUniformDistance
+        {
+            get
+            {
+                return isnonuniformdistance;
+            }
+            set
+            {
+                if (value != isnonuniformdistance)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                isnonuniformdistance = value;
+            }
+        }
+        public int WorkingStoryCount
+        {
+            get
+            {
+                return workingstorycount;
+            }
+            set
+            {
+                // As with the other setters, the event fires before the story count is stored, so
+                // listeners that rebuild from the property read the previous count.
+                if (value != workingstorycount)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+                workingstorycount = value;
+            }
+        }
+        public SplitInfo VerticalSplit
+        {
+            get
+            {
+                return verticalsplit;
+            }
+            set
+            {
+                if (value != verticalsplit)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                verticalsplit = value;
+
+            }
+        }
+
+        public SectionSelector ColumnSectionSelector
+        {
+            get
+            {
+                return columnsectionselector;
+            }
+            set
+            {
+                // The same selector comparison applies to every SectionSelector property below;
+                // replacing a selector with an equal one raises no event.
+                if (value != columnsectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                columnsectionselector = value;
+            }
+
+        }
+
+        public SectionSelector StairSectionSelector
+        {
+            get
+            {
+                return stairsectionselector;
+            }
+            set
+            {
+                if (value != stairsectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+
+                stairsectionselector = value;
+            }
+
+        }
+
+        public SectionSelector StairBasamakSelector
+        {
+            get
+            {
+                return stairbasamakselector;
+            }
+            set
+            {
+                if (value != stairbasamakselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                stairbasamakselector = value;
+            }
+        }
+
+        public SectionSelector WallBeamSectionSelector
+        {
+            get
+            {
+                return wallframesectionselector;
+            }
+            set
+            {
+                if (value != wallframesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                wallframesectionselector = value;
+            }
+        }
+        public SectionSelector BraceSectionSelector
+        {
+            get
+            {
+                return bracesectionselector;
+            }
+            set
+            {
+                if (value != bracesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                bracesectionselector = value;
+            }
+        }
+
+        public SectionSelector ColumnDikmeSectionSelector
+        {
+            get
+            {
+                return columndikmesectionselector;
+            }
+            set
+            {
+                if (value != columndikmesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                columndikmesectionselector = value;
+            }
+        }
+        public SectionSelector ArkaDikmeSectionSelector
+        {
+            get
+            {
+                return arkadikmesectionselector;
+            }
+            set
+            {
+                if (value != arkadikmesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                arkadikmesectionselector = value;
+            }
+        }
+        public SectionSelector SteelDeckmainFrameSectionSelector
+        {
+            get
+            {
+                return steeldeckmainframesectionselector;
+            }
+            set
+            {
+                if (value != steeldeckmainframesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                steeldeckmainframesectionselector = value;
+            }
+        }
+        public SectionSelector SteelDeckTrussFrameSectionSelector
+        {
+            get
+            {
+                return steeldecktrussframesectionselector;
+            }
+            set
+            {
+                if (value != steeldecktrussframesectionselector)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                steeldecktrussframesectionselector = value;
+            }
+        }
+        public SectionSelector DiagonalSectionSelector
+        {
+            get
+            {
+                return diagonalsectionselcto;
+            }
+            set
+            {
+                if (value != diagonalsectionselcto)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                diagonalsectionselcto = value;
+            }
+        }
+
+
+
+        public FrameSteelMaterial Material
+        {
+            get { return material; }
+            set
+            {
+                // Listeners are told about the new material before it replaces the old one, so
+                // they must take the material from the event argument.
+                if (value != material)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+                material = value;
+
+            }
+        }
+        public SteelColumn[] GetColumns()
+        {
+            return null;
+        }
+        public SteelBeam[] GetBraces()
+        {
+            return null;
+        }
+        public float B
+        {
+            get { return b; }
+            set
+            {
+                // Floats are compared exactly here and in the other float setters; any difference,
+                // however small, raises an event.
+                if (value != b)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+                b = value;
+            }
+        }
+        public float SheetingOfset
+        {
+            get { return sheettingofset; }
+            set
+            {
+                if (value != sheettingofset)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                sheettingofset = value;
+            }
+        }
+        public bool IsCreateStair
+        {
+            get { return iscreatestair; }
+            set
+            {
+                if (value != iscreatestair)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+                iscreatestair = value;
+            }
+        } //merdiven oluştursun mu
+        public bool IsCreateBrace
+        {
+            get { return iscreatebrace; }
+            set
+            {
+                if (value != iscreatebrace)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreatebrace = value;
+            }
+        }  //çaprazlar oluşturulsun mu
+        public float ColumnArkaDikmeOfset
+        {
+            get { return columnarkadikmeofset; }
+            set
+            {
+                if (value != columnarkadikmeofset)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                columnarkadikmeofset = value;
+            }
+        }
+
+        public  void CreateScafoldH(EdgeBase[] edges)
+        {
+
+        }
+
+       
+        protected override void UpdateStructureGroupsInner( )
+        {
+
+        }
+
+        void UpdateEdges()
+        {
+
+        }
+
+        void UpdateSplits()
+        {
+
+        }
+
+        public ScaffoldLoadType LoadType
+        {
+            get { return loadtype; }
+            set
+            {
+                if (value != loadtype)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                loadtype = value;
+            }
+        }
+        public float SteelPlateDeadLoad
+        {
+            get { return steepplatedeadload; }
+            set
+            {
+                if (value != steepplatedeadload)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                steepplatedeadload = value;
+            }
+        }
+
+        void UpdateScaffoldElements()
+        {
+        }
+
+        public override void CreateFiniteElement()
+        {
+        }
+
+        void CreateLoads()
+        {
+        }
+
+        public bool Yondeğiştir
+        {
+            get { return yöndeğiştir; }
+            set
+            {
+                if (value != yöndeğiştir)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                yöndeğiştir = value;
+            }
+        }
+        public int[] DisableWallRestraint
+        {
+            get { return disablewallbeamindex; }
+            set
+            {
+                // Arrays are compared by reference, so changing items inside the current array
+                // raises no event; assign a new array to notify listeners, for example replacing
+                // [1, 2] with a new [1, 2, 3].
+                if (value != disablewallbeamindex)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                disablewallbeamindex = value;
+            }
+        }
+        public float FlanşDikmeH
+        {
+            get { return flanşdikmeh; }
+            set
+            {
+                if (value != flanşdikmeh)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                flanşdikmeh = value;
+            }
+        }
+        public float AltOfset
+        {
+            get { return altofset; }
+            set
+            {
+                if (value != altofset)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                altofset = value;
+            }
+        }
+
+        void CreateColumns()
+        {
+        }
+
+        void CreateColumnDikmeler()
+        {
+        }
+
+        void CreateArkaDikmeler()
+        {
+        }
+
+        void UpdateColumnRotations()
+        {
+        }
+
+        void UpdateColumnOffsets()
+        {
+        }
+
+        public float ColumnDikmeOfsetBottom
+        {
+            get { return columndikmeofsetbottom; }
+            set
+            {
+                if (value != columndikmeofsetbottom)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                columndikmeofsetbottom = value;
+            }
+        }
+        public float ColumnDikmeOfsetTop
+        {
+            get { return columndikmeofsettop; }
+            set
+            {
+                if (value != columndikmeofsettop)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                columndikmeofsettop = value;
+            }
+        }
+        public float CaprazOfsetBottom
+        {
+            get { return caprazofsetbottom; }
+            set
+            {
+                if (value != caprazofsetbottom)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                caprazofsetbottom = value;
+            }
+        }
+        public float CaprazOfsetTop
+        {
+            get { return caprazofsettop; }
+            set
+            {
+                if (value != caprazofsettop)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                caprazofsettop = value;
+            }
+        }
+        public bool IsBraceOfsetSameWithColumn
+        {
+            get { return isbraceofsetsamewithcolumndikme; }
+            set
+            {
+                if (value != isbraceofsetsamewithcolumndikme)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                isbraceofsetsamewithcolumndikme = value;
+            }
+        }
+        public float TrussHeight
+        {
+            get { return trussheight; }
+            set
+            {
+                if (value != trussheight)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                trussheight = value;
+            }
+        }
+        /// <summary>
+        /// Unlike its neighbours, this is an auto-property, so changing TrussSideOfset never raises
+        /// GroupsChanged.
+        /// </summary>
+        public float TrussSideOfset { get; set; }
+        public float TrussTopLevelOfset
+        {
+            get { return trusstoplevelofset; }
+            set
+            {
+                if (value != trusstoplevelofset)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                trusstoplevelofset = value;
+            }
+        }
+        public float KorkuukUçkaçıklık
+        {
+            get { return korkulukuçkaçıklık; }
+            set
+            {
+                if (value != korkulukuçkaçıklık)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                korkulukuçkaçıklık = value;
+            }
+        }
+        public SplitInfo TrussSplit
+        {
+            get { return trusssplit; }
+            set
+            {
+                if (value != trusssplit)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                trusssplit = value;
+            }
+        }
+
+        void CreateArkaKorkuluk()
+        {
+        }
+
+        void CreateOnKorkuluk()
+        {
+        }
+
+        void CreateStairs()
+        {
+        }
+
+        void CreateTekmelik()
+        {
+        }
+
+        void CreateWoodKalas()
+        {
+        }
+
+        void CreateSteelDeck()
+        {
+        }
+
+        void CreateSheeting()
+        {
+        }
+
+        void CreateWallBeams()
+        {
+        }
+
+        public float WallFramelength
+        {
+            get { return wallframelength; }
+            set
+            {
+                if (value != wallframelength)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                wallframelength = value;
+            }
+        }
+
+        SteelBeam CreateWallBeam(Column column, Vector3d point)
+        {
+            return null;
+        }
+
+        public float Cf_dik
+        {
+            get { return cfdik; }
+            set
+            {
+                if (value != cfdik)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                cfdik = value;
+            }
+        }
+        public float Cf_paralel
+        {
+            get { return cfparalel; }
+            set
+            {
+                if (value != cfparalel)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                cfparalel = value;
+            }
+        }
+        public float Cs
+        {
+            get { return cs; }
+            set
+            {
+                if (value != cs)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                cs = value;
+            }
+        }
+        /// <summary>
+        /// Stored in qiprivate; setting it raises GroupsChanged like the other wind values.
+        /// </summary>
+        public float qi
+        {
+            get { return qiprivate; }
+            set
+            {
+                if (value != qiprivate)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                qiprivate = value;
+            }
+        }
+
+        void UpdateWindCoefficients()
+        {
+        }
+
+        public int BraceStep
+        {
+            get { return bracestep; }
+            set
+            {
+                if (value != bracestep)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                bracestep = value;
+            }
+        }
+        public bool IsCreateOnKorkuluk
+        {
+            get { return iscreateönkorkuluk; }
+            set
+            {
+                if (value != iscreateönkorkuluk)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreateönkorkuluk = value;
+            }
+        }
+        public bool IsCreateSingleBrace
+        {
+            get { return iscreatesinglebrace; }
+            set
+            {
+                if (value != iscreatesinglebrace)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                iscreatesinglebrace = value;
+            }
+        }
+        public float BraceEndOfset
+        {
+            get { return braceendofset; }
+            set
+            {
+                if (value != braceendofset)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                braceendofset = value;
+            }
+        }
+
+        void CreateBraces()
+        {
+        }
+
+        public int SteelDeckVerticalCount
+        {
+            get { return steeldeckverticalcount; }
+            set
+            {
+                if (value != steeldeckverticalcount)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                steeldeckverticalcount = value;
+            }
+        }
+
+        public ScaffoldSurfaceType SurfaceType
+        {
+            get
+            {
+                return surfacetype;
+            }
+            set
+            {
+                if (value != surfacetype)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                surfacetype = value;
+            }
+        }
+        public bool IsCreateWoodKalas
+        {
+            get
+            {
+                return iscreatewoodkalas;
+            }
+            set
+            {
+                if (value != iscreatewoodkalas)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+
+
+                iscreatewoodkalas = value;
+            }
+        }
+
+        void UpdateSurface()
+        {
+        }
+        Frame[] CreateSheetingFrames(Vector3d point1, Vector3d point2, Vector3d point3, Vector3d point4, bool isFirst)
+        {
+            return null;
+        }
+
+        public float YurumeYoluGenişliği
+        {
+
+            get
+            {
+                return yürümeyolugenişliği;
+            }
+            set
+            {
+                if (value != yürümeyolugenişliği)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                yürümeyolugenişliği = value;
+            }
+        }
+
+        Frame[] CreateSheetingPlates(Vector3d point1, Vector3d point2, Vector3d point3, Vector3d point4, out SteelPlate[] plates, out Frame[] frames, bool isFirst)
+        {
+            // Both out arrays start empty, so callers receive empty arrays, not null, for plates
+            // and frames.
+            plates = [];
+            frames = [];
+            return null;
+        }
+
+        public float TekmelikYuksekliği
+        {
+            get { return tekmelikyüksekliği; }
+            set
+            {
+                if (value != tekmelikyüksekliği)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                tekmelikyüksekliği = value;
+            }
+        }
+        public float TekmelikKalınlığı
+        {
+            get { return tekmelikkalınlığı; }
+            set
+            {
+                if (value != tekmelikkalınlığı)
+                    GroupsChanged.Invoke(this, new CollectionChangeEventArgs(CollectionChange.Update, value));
+                tekmelikkalınlığı = value;
+            }
+        }
+
+        void LoadDefaultProperties()
+        {
+        }
+
+
+
+        public override void Move(CopyData data)
+        {
+        }
+
+        public override MoveInfo MoveInfo
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            return null;
+        }
+
+        public override StructureGroup CreateCopyProperties()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Returns two shapes, first the outer columns, then the inner columns; callers that index
+        /// the result depend on this order.
+        /// </summary>
+        ZENTEZO.Structures.Shapes.ShapeBase[] IcontainShapes.GetShapes()
+        {
+            // For each outer column it keeps only edges whose ElementType contains one of the
+            // ScaffoldColumnType names, treats them as frames, and gathers the FilteredAncorPoints
+            // of all their edges into one flat list. The second argument is an empty list.
+            Shapes.Shape yandikmeshape = new([.. columnsdış.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames<ScaffoldColumnType>().AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
+            // Same gathering as above, but over the inner columns.
+            Shapes.Shape içdikmeshape = new([.. columnsiç.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames<ScaffoldColumnType>().AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
+            // The element types are set after construction, so each shape carries its own tag and
+            // the two stay apart.
+            yandikmeshape.ElementType = [yandikme]; içdikmeshape.ElementType = [içdikme];
+
+            return [yandikmeshape, içdikmeshape];
+        }
+    }
+}

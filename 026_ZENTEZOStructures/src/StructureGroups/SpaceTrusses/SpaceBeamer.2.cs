@@ -1,0 +1,263 @@
+using ZENTEZO.Drawing;
+using ZENTEZO.Drawing.Mesh;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Analysis.Static;
+using ZENTEZO.FiniteElements.CalculationModel;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Surface;
+using ZENTEZO.Numerics;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.GlobalClasses;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.Views;
+using SectionDesigner;
+using SectionDesigner.Sections;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection.PortableExecutable;
+using System.Runtime;
+
+namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
+{
+    public class SpaceBeamer : SpaceShapeBase
+    {
+        public override string MenuGroupType => TreeElementOrder.Trusses;
+        protected static string FrameKey = "Frames";
+        protected static string SheetingKey = "Sheetings";
+
+        #region Constructors
+
+        public SpaceBeamer():base()
+        {
+        }
+
+        public SpaceBeamer(params Surface4Edge[] regions):base()
+        {
+            Regions = regions;
+        }
+
+      
+
+        #endregion
+
+
+        internal override void CreateSampleElement()
+        {
+            this.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0)); 
+        }
+
+        #region Methods
+
+        #region CreateTruss
+        public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            CNC.Lofts.Surface4PointLoft loft = new CNC.Lofts.Surface4PointLoft(p1, p2, p3, p4, null);
+
+            CreateTruss(loft);
+        }
+
+        public void CreateTruss(params Surface4Edge[] regions)
+        {
+            Regions = regions;
+            this.Update();
+        }
+        #endregion
+
+        /// <summary>
+        /// Walks every region's triangulation and creates one beam per distinct index pair. Regions
+        /// that return no compute data are skipped.
+        /// </summary>
+        protected override void UpdateStructureGroupsInner()
+        {
+            var Surface= Regions.Select(p => p as Surface).ToArray();
+
+
+            // The cast throws when the selected design is not a Section. A null Section property
+            // fails at this line before CreateBeam's own null check is reached.
+            Section sec = (Section)Section.SectionDesign;
+
+            sec.CalculateCentroid();
+
+            for (int i = 0; i < Surface.Length; i++)
+            {
+                ComputeData result = Surface[i].GetComputeData();
+
+
+                if (result == null)
+                {
+                    continue;
+                }
+
+                var uvnodes = result.UVNodes;
+                var nodes = result.Nodes;
+                var triangles = result.Triangles;
+
+                HashSet<Edge> edge_list= new HashSet<Edge>(new Edge.IEqualtyEdge());
+                List<Tuple<double, double, Vector2d, IFiniteElement>> ls = new List<Tuple<double, double, Vector2d, IFiniteElement>>();
+
+
+                for (int j = 0; j < triangles.Count(); j++)
+                {
+                    // Each entry is read as a pair of node indices (X, Y), and not as three
+                    // triangle corners.
+                    Vector2d item = triangles[j];
+
+                    var basestartnode = nodes[(int)item.X];
+                    var basestopnode = nodes[(int)item.Y];
+
+                    var startkeynode = uvnodes[(int)item.X];
+                    var stopkeynode = uvnodes[(int)item.Y];
+
+                    // The edge comparer decides whether a reversed pair counts as the same edge,
+                    // and so whether one beam or two are made.
+                    Edge edge = new Edge((int)item.X,(int)item.Y);
+
+                    if (edge_list.Contains(edge))
+                    {
+                        continue;
+                    }
+                    else
+                    {
+                        edge_list.Add(edge);
+                    }
+
+                    SteelBeam beam = CreateBeam(basestartnode, basestopnode);
+                    // The collected beams and their U keys stay local to this loop. Nothing in
+                    // this method adds them to the group.
+                    ls.Add(new Tuple<double, double, Vector2d, IFiniteElement>(startkeynode.X, stopkeynode.X,item, beam));
+                }
+
+            }
+
+        }
+
+        private void UpdateElements()
+        {
+        }
+
+        private SteelBeam CreateBeam(Vector3d a, Vector3d b)
+        {
+            SteelBeam beam = new SteelBeam();
+
+            if (Section != null)
+            {
+                beam.Section = (GeometricSection)Section.SectionDesign;
+            }
+
+            beam.Start = beam.CreateGlobalPointInside(new Structures.Structure3DPoint(a,false));
+            beam.End = beam.CreateGlobalPointInside(new Structures.Structure3DPoint(b, false));
+
+            return beam;
+        }
+
+        #endregion
+
+
+        #region Properties
+
+        public GeometricSection Section
+        {
+            get {
+              // Throws when no selector has been assigned. SpaceBeamer's own constructors never
+              // assign one.
+              return  sectionselector.SelectedSection;
+            }
+            set {
+                sectionselector.SelectedSection = value;
+            }
+        }
+
+        public ZENTEZO.Structures.StructureElements.Frames.Frame[] Frames
+        {
+            get
+            {
+                var result = allelements.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().ToArray();
+
+                if (result is ZENTEZO.Structures.StructureElements.Frames.Frame[] results)
+                {
+                    return results;
+                }
+
+                return new Structures.StructureElements.Frames.Frame[0];
+            }
+        }
+
+
+        public Sheeting[] Sheetings
+        {
+            get
+            {
+                var result = allelements.OfType<ZENTEZO.Structures.StructureElements.Sheetings.Sheeting>().ToArray();
+
+                if (result is ZENTEZO.Structures.StructureElements.Sheetings.Sheeting[] results)
+                {
+                    return results;
+                }
+
+                return new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting[0];
+            }
+        }
+
+
+        #endregion
+
+
+        #region Copies / Move
+
+        public override StructureGroup CreateCopyProperties()
+        {
+            return new SpaceBeamer()
+            {
+                Parent = Parent,
+            };
+        }
+
+        public override void Move(CopyData data)
+        {
+        }
+        #endregion
+
+        #region MoveInfo
+
+        public override MoveInfo MoveInfo => base.MoveInfo;
+        #endregion
+    }
+
+    public abstract class SpaceShapeBase : StructureGroup, IcontainShapes
+    {
+        public  Surface4Edge[] Regions=new Surface4Edge[0];
+
+        #region IcontainShapes
+        public EdgeBase[] getedges()
+        {
+            return Regions.SelectMany(p => p.GetEdges()).ToArray();
+        }
+
+        public void calculateboundinfo()
+        {
+        }
+
+        public ShapeBase[] GetShapes()
+        {
+            // Only the first region is returned, and an empty Regions array throws here.
+            return new ShapeBase[1] { Regions[0] };
+        }
+        #endregion
+
+        #region Constructor
+        protected SpaceShapeBase()
+        {
+            
+        }
+        #endregion
+
+        
+    }
+
+
+}

@@ -1,0 +1,370 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.Structures.Alings;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+
+namespace ZENTEZO.Structures.StructureGroups.Stairs
+{
+    /// <summary>
+    /// Handrailing
+    /// </summary>
+    public class HandRailling : StructureGroup
+    {
+        private FrameSteelMaterial material;
+
+        /// <summary>
+        /// MainFrames returns and stores this array by reference, so a caller that changes the
+        /// array's elements changes this group's frames as well.
+        /// </summary>
+        private Frame[] mainframes;
+
+        /// <summary>
+        /// Public field with no property, read and written directly. Its value matches the
+        /// startframe argument of the second CreateHandRailling overload.
+        /// </summary>
+        public Frame startframe;
+        /// <summary>
+        /// Pairs with startframe and matches the startframeisstart argument of the second overload;
+        /// both fields are public, so callers can change them outside any build.
+        /// </summary>
+        public  bool startframefirst;
+
+        /// <summary>
+        /// Single height for the whole railing; per-section heights are kept separately in h1.
+        /// </summary>
+        private float h; // Uygulama için aranan yükseklik
+        /// <summary>
+        /// One height per section, unlike the single value in h. The array is exposed through H1 as
+        /// the same reference, so edits made through the getter's result change this field's
+        /// contents.
+        /// </summary>
+        private float[] h1; // Her bir bölüm için aranan yükseklik
+
+        private float verticalstartofset; // Başlangıç ofseti
+        private float verticalendofset; // Es ofseti
+
+        private float startofset; // Başlangıç ofseti
+        private float endofset; // Es ofseti
+
+        /// <summary>
+        /// Exposed unchanged through AraOfset; no range is enforced on set.
+        /// </summary>
+        private float araofset;
+
+        /// <summary>
+        /// Upper bound on the spacing between columns, exposed unchecked through MaxDistance; a
+        /// zero or negative value is stored as given.
+        /// </summary>
+        private float maxdistance; //Max kolonalr arası mesafe
+
+        /// <summary>
+        /// Section choices for the columns; the rails use the separate top and mid chord selectors
+        /// below.
+        /// </summary>
+        protected SectionSelector sectionselector; // Kolonlar için kesitler
+
+        protected SectionSelector sectionselectortopchord; // Üst set için kesitler
+        protected SectionSelector sectionselectormidchord;
+
+        /// <summary>
+        /// Holds the RailingSegmentInfo array from the most recent build. It is internal, so other
+        /// code in this assembly can read or replace it without going through a property.
+        /// </summary>
+        internal RailingSegmentInfo[] lastsegments; // Son oluşturulan kısımlar
+        /// <summary>
+        /// Static and shared like topbeamskey; the static constructor assigns it "columns" before
+        /// the class is first used.
+        /// </summary>
+        private static string keycolumns;
+        /// <summary>
+        /// Protected so derived groups can read or set the column alignment without going through
+        /// Align.
+        /// </summary>
+        protected HandRailingAling align; // Kolonlar için hizalama
+        /// <summary>
+        /// Protected and exposed through SideOfset with no range check.
+        /// </summary>
+        protected float sideofset; // Yanlara Giden Of Set
+        /// <summary>
+        /// Protected and exposed through VerticalBottomOfset with no range check.
+        /// </summary>
+        protected float verticalbottomofset; // Alttaki Çekeygenin Of Setini tutar
+
+        /// <summary>
+        /// Eski catıya göre mi yapılacak?
+        /// </summary>
+        public bool isoldsystem;
+
+        /// <summary>
+        /// Eğri Çizilecek mi?
+        /// </summary>
+        public bool isfitcurve;
+
+        /// <summary>
+        /// Static, so one value is shared by every HandRailling; the static constructor assigns it
+        /// "topbeams" before the class is first used.
+        /// </summary>
+        private static String topbeamskey;
+
+        /// <summary>
+        /// Параметры не задавать , только фабрика
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public HandRailling() { }
+
+        /// <summary>
+        /// Сооружает объект
+        /// </summary>
+        /// <param name="frames">Массив стропил</param>
+        /// <param name="startpoint">Начальная точка</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public HandRailling(Frame[] frames, Vector3d startpoint) { }
+
+        /// <summary>
+        /// Plain pass-through with no null check, so null is stored as given.
+        /// </summary>
+        public FrameSteelMaterial Material
+        {
+            get { return this.material; }
+            set { this.material = value; }
+        }
+
+        /// <summary>
+        /// Init sample element
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal override void CreateSampleElement() { }
+
+		/// <summary>
+		/// Menu group type
+		/// </summary>
+        public override string MenuGroupType
+        {
+            get
+            {
+                // Same menu group string as HandRailling2, so both classes appear under one menu
+                // group.
+                return "Handrailing";
+            }
+        }
+
+        /// <summary>
+        /// Create Handrail ,  mainframeler ile her şeyiyle ilgilenir!!!
+        /// </summary>
+        /// <param name="startpoint">Точка начала построения</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CreateFromStartPoint(Vector3d startpoint) { }
+
+        public Frame[] MainFrames
+        {
+            get { return mainframes; }
+            set { mainframes = value; }
+        }
+
+        /// <summary>
+        /// The setter stores any float, including zero or negative values.
+        /// </summary>
+        public float H
+        {
+            get { return h; }
+            set { h = value; }
+        }
+
+        public float[] H1
+        {
+            get { return h1; }
+            set { h1 = value; }
+        }
+
+        public float VerticalStartOfset
+        {
+            get { return verticalstartofset; }
+            set { verticalstartofset = value; }
+        }
+
+        public float VerticalEndOfset
+        {
+            get { return verticalendofset; }
+            set { verticalendofset = value; }
+        }
+
+        public float StartOfset
+        {
+            get { return this.startofset; }
+            set { this.startofset = value; }
+        }
+
+        public float EndOfset
+        {
+            get { return this.endofset; }
+            set { this.endofset = value; }
+        }
+
+        public float AraOfset
+        {
+            get { return this.araofset; }
+            set { this.araofset = value; }
+        }
+
+        public float MaxDistance
+        {
+            get { return this.maxdistance; }
+            set { this.maxdistance = value; }
+        }
+
+        public SectionSelector SectionSelector
+        {
+            get { return this.sectionselector; }
+            set { this.sectionselector = value; }
+        }
+
+        public SectionSelector SectionSelectorTopChord
+        {
+            get { return this.sectionselectortopchord; }
+            set { this.sectionselectortopchord = value; }
+        }
+
+        public SectionSelector SectionSelectorMidChord
+        {
+            get { return this.sectionselectormidchord; }
+            set { this.sectionselectormidchord = value; }
+        }
+
+        /// <summary>
+        /// Create Handrailling in 2d
+        /// </summary>
+        /// <param name="frames"></param>
+        /// <param name="startpoint"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateHandRailling(Frame[] frames, Vector3d startpoint) { }
+
+        /// <summary>
+        /// Create Handrailling in 2d
+        /// </summary>
+        /// <param name="frames"></param>
+        /// <param name="startframe"></param>
+        /// <param name="startframeisstart"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateHandRailling(Frame[] frames, Frame startframe, bool startframeisstart) { }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void UpdateStructureGroupsInner() { }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void RebuildRailing() { }
+
+        /// <summary>
+        /// Declared to return a Frame array, so callers should handle a null result.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Frame[] GetVerticals() { return null; }
+
+        /// <summary>
+        /// </summary>
+        /// <param name="segs"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CreateVerticals(RailingSegmentInfo[] segs) { }
+
+        public HandRailingAling Align
+        {
+            get { return this.align; }
+            set { this.align = value; }
+        }
+
+        public float SideOfset
+        {
+            get { return this.sideofset; }
+            set { this.sideofset = value; }
+        }
+
+        public float VerticalBottomOfset
+        {
+            get { return this.verticalbottomofset; }
+            set { this.verticalbottomofset = value; }
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private FrameAlinger CreateColumnAligner(RailingSegmentInfo segment) { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private FrameAlinger CreateChordAligner(RailingSegmentInfo segment, SectionSelector selector, bool istop) { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private FrameAlinger CreateTopChordAligner(RailingSegmentInfo segment, SectionSelector selector) { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private FrameAlinger CreateMidChordAligner(RailingSegmentInfo segment, SectionSelector selector) { return null; }
+
+        public bool IsOldSystem
+        {
+            get { return this.isoldsystem; }
+            set { this.isoldsystem = value; }
+        }
+
+        public bool IsFitCurve
+        {
+            get { return this.isfitcurve; }
+            set { this.isfitcurve = value; }
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CreateChords(RailingSegmentInfo[] segments) { }
+
+        /// <summary>
+        /// Declared to return Curves3dBase, so callers should handle a null result.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Curves3dBase GetSegmentCurve(RailingSegmentInfo segment, Frame frame) { return null; }
+
+        /// <summary>
+        /// The isstart, isend and istop flags are passed in separately from the segments.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Frame[] CreateChordFrames(RailingSegmentInfo[] segments, SectionSelector selector, float height, bool isstart, bool isend, bool istop) { return null; }
+
+        /// <summary>
+        /// Its result has the same type as lastsegments.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private RailingSegmentInfo[] CreateSegments() { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Frame FindStartFrame(Frame[] frames, Vector3d startpoint) { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected internal override void CreateChanges() { }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected internal override void SetDependedElements() { }
+
+        /// <summary>
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override StructureGroup CreateCopy(CopyData data) { return null; }
+
+        /// <summary>
+        /// This class gives its own override of both copy entry points, CreateCopy and
+        /// CreateCopyProperties.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override StructureGroup CreateCopyProperties() { return null; }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static HandRailling()
+        {
+            {
+                // These two strings are set once here, before any instance exists, and are not
+                // reassigned anywhere in this class, so every HandRailling shares the same
+                // "columns" and "topbeams" values.
+                keycolumns = "columns";
+                topbeamskey = "topbeams";
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.FrameArray;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
+{
+    /// <summary>
+    /// The part used by the OnekcocukMakas and Gable templates.
+    /// </summary>
+    public class TrussPartCapraz : GeneralTrussPart
+    {
+        /// <summary>
+        /// deletenext
+        /// </summary>
+        bool deletenext;
+        /// <summary>
+        /// deleteprev
+        /// </summary>
+        bool deleteprevious;
+        /// <summary>
+        /// deletecurrent
+        /// </summary>
+        bool deletecurrent;
+
+
+
+        public TrussPartCapraz()
+        {
+
+        }
+
+        /// <summary>
+        /// Returning null makes CreateArray skip the visibility step and return null as well.
+        /// </summary>
+        protected override ArrayFrame CreateArrayInner(Truss truss)
+        {
+            return null;
+        }
+
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Ilk eleman gosterilsin mi?
+        /// </summary>
+        public bool FirstVisible
+        {
+            // Reads always return true, and assigned values are not kept.
+            get => true;
+            set { }
+        }
+
+        /// <summary>
+        /// Son eleman gosterilsin mi?
+        /// </summary>
+        public bool LastVisible
+        {
+            get => true;
+            set { }
+        }
+
+        /// <summary>
+        /// Yon ters cevrilsin mi?
+        /// </summary>
+        public bool ChangeDirection
+        {
+            get => true;
+            set { }
+        }
+    }
+}

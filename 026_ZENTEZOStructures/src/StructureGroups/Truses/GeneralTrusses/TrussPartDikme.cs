@@ -1,0 +1,62 @@
+using ZENTEZO.SolidL.Curves;
+using ZENTEZO.SolidL.Curves.ExactCurves.Conic;
+using ZENTEZO.SolidL.Curves.LineAndArcs;
+using ZENTEZO.SolidL.Ext;
+using ZENTEZO.SolidL.Tessellation.Buffer;
+using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.FrameUserControl;
+using ZENTEZO.Structures.FrameUserControl.FrameUserControlModels;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Material;
+using ZENTEZO.Structures.OtherFrameElements;
+using ZENTEZO.Structures.Section.Section1b;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureGroups.Frames;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
+{
+    /// <summary>
+    /// Truss part whose array builders yield no frame array, so callers must handle a null result
+    /// from either truss type.
+    /// </summary>
+    public class TrussPartDikme : GeneralTrussPart
+    {
+        bool startAdded = false;
+        bool endAdded = false;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussPartDikme() { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override ArrayFrame CreateArrayInner(Truss truss)
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Always reports true; assigned values are discarded, so the first item cannot be hidden.
+        /// </summary>
+        public bool FirstVisible
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return true; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+        }
+        /// <summary>
+        /// Always reports true and ignores assignment, like FirstVisible.
+        /// </summary>
+        public bool LastVisible
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return true; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+        }
+    }
+}

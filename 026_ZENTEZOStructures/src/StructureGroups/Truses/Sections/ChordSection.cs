@@ -1,0 +1,41 @@
+using SectionDesigner;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.Interfaces;
+using ZENTEZO.Structures.Loads;
+using ZENTEZO.Structures.Loads.Meshers;
+using ZENTEZO.Structures.ReferencePoints;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups.Columns;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses.Sections
+{
+    /// <summary>
+    /// Section selector for chord members of a truss.
+    /// </summary>
+    public class ChordSection : SectionSelector
+    {
+        #region Constructo
+
+        /// <summary>
+        /// Tags the section with the truss context and the Chord section type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChordSection(GeometricSection section) : base(section, context_Type.Truss, SectionType.Chord)
+        {
+        }
+
+        /// <summary>
+        /// Builds from an existing selector, passing no context or section type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChordSection(SectionSelector selector) : base(selector)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.StructureGroups.Truses
+{
+    /// <summary>
+    /// Position of a truss relative to its reference line.
+    /// </summary>
+    public enum TrussAlingType
+    {
+        In,Middle,Out
+    }
+}

@@ -1,0 +1,31 @@
+using ZENTEZO.Geometry;
+using ZENTEZO.Graphics;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses
+{
+    /// <summary>
+    /// Second sloped-rectangle variant. It shares everything except CreateTrussPartInner with
+    /// TrussSlopeRectangleBase.
+    /// </summary>
+    public class TrussSlopeRectangle2 : TrussSlopeRectangleBase
+    {
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussSlopeRectangle2(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double olukmesafesi, Vector3d updirection)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussSlopeRectangle2() : base()
+        {
+        }
+
+ 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void CreateTrussPartInner()
+        { 
+        }
+    }
+}

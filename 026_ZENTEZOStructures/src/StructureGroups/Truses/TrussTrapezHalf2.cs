@@ -1,0 +1,35 @@
+using ZENTEZO.Geometry;
+using ZENTEZO.Graphics;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses
+{
+    /// <summary>
+    /// Second half-trapezoid variant. It shares everything except CreateTrussPartInner with
+    /// TrussTrapezHalfBase.
+    /// </summary>
+    public class TrussTrapezHalf2 : TrussTrapezHalfBase
+    {
+
+        /// <summary>
+        /// Uses the same argument order as the other half-trapezoid variants, so callers can switch
+        /// variants without reordering.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussTrapezHalf2(Vector3d node1, Vector3d node2, int bölümsayısı, double yanyükseklik, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussTrapezHalf2() : base()
+        {
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void CreateTrussPartInner()
+        {
+        }
+    }
+}

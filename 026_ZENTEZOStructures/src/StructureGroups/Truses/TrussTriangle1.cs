@@ -1,0 +1,35 @@
+using ZENTEZO.Geometry;
+using ZENTEZO.Graphics;
+using System.Runtime.CompilerServices;
+
+namespace ZENTEZO.Structures.StructureGroups.Truses
+{
+    /// <summary>
+    /// First full-triangle variant. It shares everything except CreateTrussPartInner with
+    /// TrussTriangleBase.
+    /// </summary>
+    public class TrussTriangle1 : TrussTriangleBase
+    {
+
+        /// <summary>
+        /// Uses the same argument order as the other full-triangle variants, so callers can switch
+        /// variants without reordering.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussTriangle1(Vector3d node1, Vector3d node2, int bölümsayısı, double ortayükseklik, double sehimyüksekligi, double olukmesafesi, Vector3d updirection)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TrussTriangle1() : base()
+        {
+        }
+   
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal override void CreateTrussPartInner()
+        {
+        }
+    }
+}

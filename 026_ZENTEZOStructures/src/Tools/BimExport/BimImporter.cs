@@ -1,0 +1,40 @@
+using ZENTEZO.Structures.StructureElements.Bars;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sections;
+using ZENTEZO.Structures.StructureElements.Shells;
+using ZENTEZO.Structures.StructureElements.Supports;
+using ZENTEZO.Structures.StructureElements.Nodes;
+using ZENTEZO.Structures.StructureElements.Elements.Abstracts;
+using ZENTEZO.Structures.StructureElements.Elements.Interfaces;
+using ZENTEZO.Structures.StructureElements;
+using Xbim.IO;
+using Xbim.Ifc;
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace ZENTEZO.Structures.Tools.BimExport
+{
+    public class BimImporter
+    {
+        private string FileName;
+
+        public BimImporter(string filename)
+        {
+        }
+        /// <summary>
+        /// Returns null rather than an empty array, so callers must null-check before iterating the
+        /// elements.
+        /// </summary>
+        public StructureElement[] getElements()
+        {
+            return null;
+        }
+        /// <summary>
+        /// Also returns null, so display code has to cope with getting no models at all.
+        /// </summary>
+        public ZENTEZO.Graphics.Drawing.Entities.Entity[] GetModels()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,400 @@
+namespace ZENTEZO.Structures.Tools.CopyOperations
+{
+    using ZENTEZO.Structures.Connections;
+    using ZENTEZO.Structures.StructureElements;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Linq;
+    using System.Runtime.Serialization.Formatters.Binary;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// This class is used to copy selective properties of an item to another
+    /// </summary> 
+    public class ElementpropertyCopier
+    {
+        /// <summary>
+        /// Copies the properties of a selected item to either a single selected element or a group of similar elements. 
+        /// The copy stream determines which properties will be copied to different elements.
+        /// For example, if all properties of the item need to be copied to a group of elements, a simple <c>SelectedObject.Clone()</c> can be used. 
+        /// If specific properties like CrossSection need to be copied to other elements, the copy stream will be used.
+        /// </summary>
+        /// <param name="sourceobjects">Copy source</param>
+        public static void Copyproperty(object sourceobjects, object[] targetobjects, bool addundoredo)
+        {
+            if (addundoredo == true)
+            {
+                CopyProperty p = new CopyProperty(sourceobjects, targetobjects);
+                structure.ANASTM.AddUndoRedo(p); 
+                p.Redo();
+            } 
+            else
+            {
+                Copypropertyinner(sourceobjects, targetobjects);
+            }
+        }
+
+        private static void Copypropertyinner(object sourceobjects, object[] targetobjects)
+        {
+            if (sourceobjects is StructureElement e)
+            {
+                var s1 = System.DateTime.Now;
+                var streamsteel = ElementpropertyCopier.CreatElementPropertyStream(e);
+                var s2 = System.DateTime.Now;
+                // Cast throws InvalidCastException if a target is not a StructureElement.
+                ElementpropertyCopier.CopyElementProperty(streamsteel, targetobjects.Cast<StructureElement>().ToArray());
+                streamsteel.Dispose();
+                var s3 = System.DateTime.Now;
+                Console.Write("E: " + (s2 - s1).TotalSeconds + "-" + (s3 - s2).TotalSeconds + "\n");
+            }
+
+            else if (sourceobjects is object[] els)
+            {
+                var s1 = System.DateTime.Now;
+                // Only the first element of the array is used as the source; the rest are ignored.
+                var streamsteel = ElementpropertyCopier.CreatElementPropertyStream(els[0] as StructureElement);
+                var s2 = System.DateTime.Now;
+                ElementpropertyCopier.CopyElementProperty(streamsteel, targetobjects.Cast<StructureElement>().ToArray());
+                var s3 = System.DateTime.Now;
+                Console.Write("E: " + (s2 - s1).TotalSeconds + "-" + (s3 - s2).TotalSeconds + "\n");
+            }
+
+            else if (sourceobjects is DetailBase detail)
+            {
+                var s1 = System.DateTime.Now;
+
+                // First every member element of the source detail receives the properties of its
+                // first member. Then the detail itself is copied to the targets.
+                ElementpropertyCopier.getdetailelements(detail, out var onlystructure, out var onlydetail, out var onlydetailnotanalysis, out var all);
+
+                // all[0] throws when the detail has no structures, slaves or slavesnotanalysis
+                // outside the overlaps removed by getdetailelements.
+                var basestream = ElementpropertyCopier.CreatElementPropertyStream(all[0]);
+                var s2 = System.DateTime.Now;
+                ElementpropertyCopier.CopyElementProperty(basestream, all.Skip(1).ToArray());
+                var s3 = System.DateTime.Now;
+                var streamsource = ElementpropertyCopier.CreatDetailPropertyStream(detail);
+                var s4 = System.DateTime.Now;
+                ElementpropertyCopier.CopyDetailProperty(streamsource, targetobjects.Cast<DetailBase>().ToArray());
+                var s5 = System.DateTime.Now;
+                streamsource.Dispose();
+                Console.WriteLine("E: " + (s2 - s1).TotalSeconds + "-" + (s3 - s2).TotalSeconds + "-" + (s4 - s3).TotalSeconds + "-" + (s5 - s4).TotalSeconds + "\n");
+
+
+            }
+            else if (sourceobjects is ZENTEZO.Structures.StructureGroups.StructureGroup group)
+            {
+
+                ElementpropertyCopier.CreateGroupPropertyStream(group, out System.IO.MemoryStream streammain, out System.IO.MemoryStream streamcopy);
+                // Only the first target group receives the copy, and FirstOrDefault gives null
+                // when there are no targets.
+                ElementpropertyCopier.CopyGroupProperty(streammain, streamcopy, targetobjects.Cast<ZENTEZO.Structures.StructureGroups.StructureGroup>().FirstOrDefault());
+                streamcopy.Dispose();
+                streammain.Dispose();
+
+            }
+        }
+
+        /// <summary>
+        /// targetobjects[0] chooses the branch for all targets, so the targets must be of one kind.
+        /// An empty params array throws IndexOutOfRange.
+        /// </summary>
+        internal static void Copypropertyinnerwithstream(System.IO.MemoryStream main, System.IO.MemoryStream copy, bool disposestream, params object[] targetobjects)
+        {
+            if (targetobjects[0] is StructureElement)
+            {
+                ElementpropertyCopier.CopyElementProperty(copy, targetobjects.Cast<StructureElement>().ToArray());
+            }
+
+            else if (targetobjects[0] is object[] els)
+            {
+                ElementpropertyCopier.CopyElementProperty(copy, targetobjects.Cast<StructureElement>().ToArray());
+            }
+
+            else if (targetobjects[0] is DetailBase)
+            {
+                ElementpropertyCopier.CopyDetailProperty(copy, targetobjects.Cast<DetailBase>().ToArray());
+
+                // copy is disposed only in the DetailBase branch and only when disposestream is
+                // true. In every other branch the caller keeps ownership of the streams.
+                if(disposestream == true)
+                {
+                    copy.Dispose();
+                } 
+            }
+            else if (targetobjects[0] is ZENTEZO.Structures.StructureGroups.StructureGroup group)
+            {
+                ElementpropertyCopier.CopyGroupProperty(main, copy, targetobjects.Cast<ZENTEZO.Structures.StructureGroups.StructureGroup>().FirstOrDefault()); 
+            }
+        }
+        /// <summary>
+        /// main is set only for groups; every other source leaves it null. For a detail, copy holds
+        /// the serialized detail alone and basestream is not returned.
+        /// </summary>
+        internal static void CreateCopyStream(object sourceobjects, out System.IO.MemoryStream main, out System.IO.MemoryStream copy)
+        {
+            main = null;
+            copy = null;
+            if (sourceobjects is StructureElement e)
+            {
+                copy = ElementpropertyCopier.CreatElementPropertyStream(e);
+
+            }
+
+            else if (sourceobjects is object[] els)
+            {
+                copy = ElementpropertyCopier.CreatElementPropertyStream(els[0] as StructureElement);
+            }
+
+            else if (sourceobjects is DetailBase detail)
+            {
+                ElementpropertyCopier.getdetailelements(detail, out var onlystructure, out var onlydetail, out var onlydetailnotanalysis, out var all);
+
+                var basestream = ElementpropertyCopier.CreatElementPropertyStream(all[0]);
+
+                copy = ElementpropertyCopier.CreatDetailPropertyStream(detail);
+
+            }
+            else if (sourceobjects is ZENTEZO.Structures.StructureGroups.StructureGroup group)
+            {
+
+                ElementpropertyCopier.CreateGroupPropertyStream(group, out main, out copy); 
+            }
+        } 
+
+        /// <summary>
+        /// Splits the members of a detail by role and ordering. onlystructure holds structures that
+        /// are not slaves, onlydetail holds slaves that are not structures, and
+        /// onlydetailnotanalysis holds slavesnotanalysis entries that are not slaves. all joins
+        /// them in that order. CopyDetailProperty pairs elements by these positions.
+        /// </summary>
+        private static void getdetailelements(DetailBase detail, out StructureElement[] onlystructure, out StructureElement[] onlydetail, out StructureElement[] onlydetailnotanalysis, out StructureElement[] all)
+        {
+            onlystructure = detail.structures.Where(t => detail.slaves.Contains(t) == false).ToArray();
+            onlydetail = detail.slaves.Where(t => detail.structures.Contains(t) == false).ToArray();
+            onlydetailnotanalysis = detail.slavesnotanalysis.Where(t => detail.slaves.Contains(t) == false).ToArray();
+            all = onlystructure.Concat(onlydetail).Concat(onlydetailnotanalysis).ToArray();
+        }
+
+        private static MemoryStream CreatDetailPropertyStream(DetailBase maindetail)
+        {
+            var BinaryFormatter = new BinaryFormatter();
+            System.IO.MemoryStream ms1 = new MemoryStream();
+            // BinaryFormatter needs the whole object graph to be [Serializable]. Deserializing the
+            // stream gives a deep copy that is separate from the model.
+            BinaryFormatter.Serialize(ms1, maindetail);
+            ms1.Seek(0, SeekOrigin.Begin);
+            return ms1;
+        }
+
+        private static void CopyDetailProperty(MemoryStream stream, params DetailBase[] otherdetails)
+        {
+            //object init with streamheres
+            var BinaryFormatter = new BinaryFormatter();
+            // Deserializing gives a detached clone c1. Its member elements are clones too, so they
+            // must be mapped back to the target's own elements below.
+            var c1 = BinaryFormatter.Deserialize(stream) as DetailBase;
+
+            // Rewinding lets the same stream be read again by a later call.
+            stream.Seek(0, SeekOrigin.Begin);
+            ConnectionElement c11 = c1 as ConnectionElement;
+            getdetailelements(c11, out var structures, out var detailelements, out var onlydetailinit, out var _);
+
+            //varible inits
+            PropertyDescriptorCollection pdc1 = TypeDescriptor.GetProperties(c1);
+
+            foreach (DetailBase element in otherdetails)
+            {
+                ConnectionElement other = element as ConnectionElement;
+
+                #region Get Original Elements
+                getdetailelements(other, out var structuresother, out var detailelementsother, out var onlydetailinitother, out var _);
+                #endregion
+
+                #region Create Data table for chaning
+                Dictionary<StructureElement, StructureElement> dic = new Dictionary<StructureElement, StructureElement>();
+                // Indexing structuresother[i] requires each target to have at least as many
+                // elements in each role as the source. Otherwise it throws IndexOutOfRange.
+                for (int i = 0; i < structures.Length; i++)
+                {
+                    dic.Add(structures[i], structuresother[i]);
+                }
+                for (int i = 0; i < detailelements.Length; i++)
+                {
+                    dic.Add(detailelements[i], detailelementsother[i]);
+                }
+                for (int i = 0; i < onlydetailinit.Length; i++)
+                {
+                    dic.Add(onlydetailinit[i], onlydetailinitother[i]);
+                }
+                #endregion
+
+                #region Step 1: Take From Streams
+                foreach (var item in pdc1)
+                {
+                    if (item is PropertyDescriptor pd)
+                    {
+                        var val = pd.GetValue(c1);
+                        // Element references and nulls are skipped. Only other values go across,
+                        // so a null in the source never clears a value on the target.
+                        if (val is StructureElement || val is StructureElement[] || val == null)
+                        {
+                            continue;
+                        }
+                        pd.SetValue(other, val);
+                    }
+                }
+                #endregion 
+
+                #region Step 2: Change Refererences
+                // Any object field of the target that now refers to the clone itself is pointed
+                // back at the target.
+                CopyReflectionHelper.ChangeReferenceCopy(other, c1, other);
+                foreach (var item in dic)
+                {
+                    CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
+                }
+                // The target detail loses its group link after the copy.
+                other.structuregroup = null;
+                #endregion
+                other.structuregroup = null;
+            }
+        }
+
+
+        private static System.IO.MemoryStream CreatElementPropertyStream(StructureElement maindetail)
+        {
+            var BinaryFormatter = new BinaryFormatter();
+            System.IO.MemoryStream ms1 = new MemoryStream();
+            BinaryFormatter.Serialize(ms1, maindetail);
+            ms1.Seek(0, SeekOrigin.Begin);
+            return ms1;
+        }
+        private static void CopyElementProperty(MemoryStream stream, StructureElement[] otherdetails)
+        {
+            //object init with streamheres
+            var BinaryFormatter = new BinaryFormatter();
+            // Deserializes one clone, which is shared by all the parallel targets below.
+            var c1 = BinaryFormatter.Deserialize(stream) as StructureElement;
+
+            stream.Seek(0, SeekOrigin.Begin);
+
+            // Targets are handled concurrently. ChangeReferenceCopy writes into each target's own
+            // fields, and the shared clone c1 is only read.
+            Parallel.ForEach(otherdetails, (element) =>
+            {
+                StructureElement other = element as StructureElement;
+
+                var s3 = System.DateTime.Now;
+
+                #region Create Data table for chaning
+                var s1 = System.DateTime.Now;
+                // The map is always empty, so only references to the clone itself are replaced.
+                // Element properties are not set by this method.
+                Dictionary<StructureElement, StructureElement> dic = new Dictionary<StructureElement, StructureElement>();
+                var s2 = System.DateTime.Now;
+                #endregion
+
+                var s4 = System.DateTime.Now;
+                #region Step 2: Change Refererences
+                CopyReflectionHelper.ChangeReferenceCopy(other, c1, other);
+                foreach (var item in dic)
+                {
+                    CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
+                }
+                #endregion
+                var s5 = System.DateTime.Now;
+                Console.Write("C: " + (s2 - s1).TotalSeconds + "-" + (s4 - s2).TotalSeconds + "-" + (s5 - s4).TotalSeconds + "-" + (s5 - s3).TotalSeconds + "\n");
+            });
+        }
+
+
+        private static void CreateGroupPropertyStream(ZENTEZO.Structures.StructureGroups.StructureGroup maindetail, out System.IO.MemoryStream streammain, out System.IO.MemoryStream streamcopy)
+        {
+            var BinaryFormatter = new BinaryFormatter();
+            streamcopy = new MemoryStream();
+            streammain = new MemoryStream();
+            BinaryFormatter.Serialize(streammain, maindetail);
+            streammain.Seek(0, SeekOrigin.Begin);
+            // streamcopy is left at its end position. Any reader has to seek it to 0 first.
+            BinaryFormatter.Serialize(streamcopy, maindetail);
+        }
+
+
+        private static void CopyGroupProperty(System.IO.MemoryStream streammain, System.IO.MemoryStream streamcopy, ZENTEZO.Structures.StructureGroups.StructureGroup otherdetails)
+        {
+            //object init with streamheres
+            var BinaryFormatter = new BinaryFormatter();
+            var c1 = BinaryFormatter.Deserialize(streammain) as ZENTEZO.Structures.StructureGroups.StructureGroup;
+            streammain.Seek(0, SeekOrigin.Begin);
+
+            //varible inits
+            PropertyDescriptorCollection pdc1 = TypeDescriptor.GetProperties(c1);
+            ZENTEZO.Structures.StructureGroups.StructureGroup other = otherdetails as ZENTEZO.Structures.StructureGroups.StructureGroup;
+
+
+            #region Create Data table for chaning
+            Dictionary<StructureElement, StructureElement> dic = new Dictionary<StructureElement, StructureElement>();
+            Dictionary<DetailBase, DetailBase> dic2 = new Dictionary<DetailBase, DetailBase>();
+
+            // Groups are paired by position. The target must have at least as many Elements and
+            // details as the source, and duplicate entries in the source throw on Add.
+            for (int i = 0; i < c1.Elements.Length; i++)
+            {
+                dic.Add(c1.Elements[i], other.Elements[i]);
+            }
+
+            for (int i = 0; i < c1.details.Length; i++)
+            {
+                dic2.Add(c1.details[i], other.details[i]);
+            }
+
+            #endregion
+
+            #region Step 1: Take From Streams
+            foreach (var item in pdc1)
+            {
+                if (item is PropertyDescriptor pd)
+                {
+                    // Read-only properties are skipped. Any setter exception is ignored, so a
+                    // property that fails to copy keeps the target's old value without notice.
+                    if (pd.IsReadOnly == true) continue;
+                    var val = pd.GetValue(c1);
+                    if (val is StructureElement || val is StructureElement[] || val is DetailBase || val is DetailBase[] || val == null)
+                    {
+                        continue;
+                    }
+
+                    try
+                    {
+                        pd.SetValue(other, val);
+                    }
+                    catch (Exception h)
+                    {
+
+                    }
+                }
+            }
+            #endregion
+
+            #region Step 2: Change Refererences
+            // Replacing the clone and its cloned elements and details with the target's own
+            // objects keeps the target free of references into the throwaway copy.
+            CopyReflectionHelper.ChangeReferenceCopy(other, c1, other);
+            foreach (var item in dic)
+            {
+                CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
+            }
+
+            foreach (var item in dic2)
+            {
+                CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
+            }
+            #endregion
+
+        }
+
+    }
+}

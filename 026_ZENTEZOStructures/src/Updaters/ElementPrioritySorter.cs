@@ -1,0 +1,173 @@
+using ZENTEZO.Numerics.Matrix;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.ConcreteElementMethods;
+using System.Collections.Generic;
+using System.Linq;
+using ExpressionEvaluator.Enumerations;
+using System;
+
+namespace ZENTEZO.Structures.Updaters
+{
+    public class ElementPrioritySorter
+    {
+        public ElementPrioritySorter(StructureBaseElement[] elements)
+        {
+            this.Elements = elements;
+        }
+        public StructureBaseElement[] Elements { get; set; }
+        public DetailBase[] Details { get; set; }
+        public StructureElement[] StElements { get; set; }
+        public StructureGroup[] Groups { get; set; }
+        public ConcreteBeam[] ConcreteBeams { get; set; }
+        public ConcreteColumn[] ConcreteColumn { get; set; }
+
+        /// <summary>
+        /// Runs the detail-priority pass at most twice: a second pass only when the first reports
+        /// it needs another loop, then sets priorities and orders members by element_priority
+        /// ascending.
+        /// </summary>
+        public StructureBaseElement[] Sort()
+        {
+            bool reqloop = false;
+            this.assingdetailelementpriority(ref reqloop);      
+            if (reqloop) this.assingdetailelementpriority(ref reqloop);
+
+            this.SetPriority();            
+  
+            // OrderBy is stable, so members with equal priority keep their order in Elements.
+            var ordered = this.Elements.OrderBy(item => item.element_priority);                        
+            return ordered.ToArray();
+        }
+        /// <summary>
+        /// Same passes as Sort, but returns one array per distinct priority, lowest first, so
+        /// members within one array share a priority and can be processed together.
+        /// </summary>
+        public StructureBaseElement[][] SortForParalel()
+        {
+            bool reqloop = false;
+            this.assingdetailelementpriority(ref reqloop);
+
+            if (reqloop) this.assingdetailelementpriority(ref reqloop);
+
+            this.SetPriority();
+
+            var items=this.Elements.GroupBy(x => x.element_priority).OrderBy(x=>x.Key);
+
+            List<StructureBaseElement[]> liste = new List<StructureBaseElement[]>();
+
+            foreach (var item in items)
+            {
+                liste.Add(item.ToArray());
+            }
+
+            return liste.ToArray();
+        }
+
+        private void assingdetailelementpriority(ref bool requireloop)
+        {
+        }
+        private void SetPriority()
+        {
+        }
+        /// <summary>
+        /// Finds dependent details, other than this one, that touch any member sharing this
+        /// detail's SortId.
+        /// </summary>
+        private DetailBase[] birleşiminbağımlıolduğubirleşimleribul(DetailBase detail)
+        {
+            var items = this.Elements.Where(x => x.SortId == detail.SortId).ToArray();
+            var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.Elements.Any(s => items.Contains(s.Element)))
+               .ToArray();
+
+            return bubirleşimebağımldetaylar;
+        }
+
+        private DetailBase[] Bubirleşimebağımlıbirleşimleribul(DetailBase detail)
+        {
+            return Bubirleşimebağımlıbirleşimleribulinner(detail);
+        }
+        /// <summary>
+        /// Collects dependent details, other than this one, that touch any member sharing a SortId
+        /// with one of this detail's members; each detail is added once.
+        /// </summary>
+        private DetailBase[] Bubirleşimebağımlıbirleşimleribulinner(DetailBase detail)
+        {
+            List<DetailBase> detaylar = new List<DetailBase>();
+
+            var elements = detail.Elements.Select(x => x.Element).ToArray();
+            for (int i = 0; i < elements.Length; i++)
+            {
+                var yeleman = elements[i];
+                var klnmıd = yeleman.SortId;
+                var eletems = this.Elements.Where(x => x.SortId == klnmıd).ToArray();
+
+                var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.Elements.Any(s => eletems.Contains(s.Element))).ToArray();
+                for (int j = 0; j < bubirleşimebağımldetaylar.Length; j++)
+                {
+                    var jbirleşim = bubirleşimebağımldetaylar[j];
+                    if (detaylar.Contains(jbirleşim) == false)
+                    {
+                        detaylar.Add(jbirleşim);
+                    }
+                }
+            }
+
+            return detaylar.ToArray();
+        }
+
+        private void setorderfor_detailstructureaddedorder()
+        {
+        }
+        /// <summary>
+        /// Merges the first element's SortId group into the second's, unless StElements already
+        /// holds members with the first SortId; in that case those members are only marked Order
+        /// and true is returned.
+        /// </summary>
+        private bool assingpriority(StructureBaseElement FirstPriorityElement, StructureBaseElement SecontPrioritytElement)
+        {
+            var SecondPriorityID = SecontPrioritytElement.SortId;
+            var FirstPriorityId = FirstPriorityElement.SortId;
+
+            // -9999 and -1 are treated as unassigned SortIds and rejected for either element.
+            if (FirstPriorityId == -9999 || FirstPriorityId == -1) throw new Exception("Unkown type");
+            if (SecondPriorityID == -9999 || SecondPriorityID == -1) throw new Exception("Unkown type");
+
+            var FirstPriorityElementSorted = this.StElements.Where(x => x.SortId == FirstPriorityId).ToArray();
+            if (FirstPriorityElementSorted.Length > 0)
+            {
+                this.Elements.Where(x => x.SortId == FirstPriorityId).ToList().ForEach(x => x.Order = true);
+                return true;
+            }
+
+            var assingelements = this.Elements.Where(x => x.SortId == FirstPriorityId).ToArray();
+
+            // Every element with the first SortId is moved to the second SortId; assingelements
+            // was captured before this, so it still lists the moved ones.
+            this.Elements.Where(x => x.SortId == FirstPriorityId).ToList().ForEach(x => x.SortId = SecondPriorityID);
+
+
+            //bu gruptaki tüm elemaların priority ' lerini ortalama yapıyor
+            var secon = this.StElements.Where(x => x.SortId == SecondPriorityID).ToArray();
+            // If no StElements carry the second SortId, Average throws on the empty sequence.
+            var middle = secon.Select(m => m.BolPrizma.Middle).ToArray();
+            var avrigepoint = new STPoint(middle.Average(x => x.X), middle.Average(x => x.Y), middle.Average(x => x.Z));
+            for (int i = 0; i < assingelements.Length; i++)
+            {
+                var secdat = assingelements[i];
+                // An element whose origin coincides with the average point keeps its old
+                // ElementPriority; the others get their distance to that point, e.g. origin
+                // (3,4,0) to average (0,0,0) gives 5.
+                if (secdat.BplOrgin.Same(avrigepoint)) continue;
+                var dist = secdat.BplOrgin.Distance(avrigepoint);
+                secdat.ElementPriority = dist;
+            }
+            return false;
+        }
+        private void ClearSortId()
+        {
+        }
+    }
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.ZENTEZOIslemleriUI.Elements;
+using ZENTEZO.ZENTEZOIslemleriUI.Groups;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Shapes;
+using ZENTEZO.Structures.Shell;
+using ZENTEZO.Structures.Namings;
+
+namespace ZENTEZO.Structures.Updaters
+{
+    /// <summary>
+    /// Collects elements, groups, details and shapes to update; the hash sets keep each object
+    /// once.
+    /// </summary>
+    public class UpdateStack
+    {
+        #region props
+        HashSet<StructureElement> Elementshash { get; set; }
+        HashSet<StructureGroup> Groupshash { get; set; }
+        HashSet<DetailBase> Detailshash { get; set; }
+        HashSet<ShapeBase> Shapeshash { get; set; }
+        private bool isrequireupdate = false;
+        #endregion
+
+        #region props__get
+        public StructureElement[] Elements { get; }
+        public StructureGroup[] Groups { get; }
+        public DetailBase[] Details { get; }
+        public ShapeBase[] Shapes { get; }
+        private void contropupdate()
+        {
+        }
+        #endregion
+
+        #region method
+        /// <summary>
+        /// note! all base modelar update required field changed
+        /// This method not effected child parts
+        /// </summary>
+        /// <param name="details"></param>
+        public void SetDetails(DetailBase[] details)
+        {
+            // Null arrays and null items are ignored; a detail is marked RequireUpdate only the
+            // first time it is added.
+            if (details == null) return;
+            foreach (var item in details)
+            {
+                if (item == null) continue;
+                if (Detailshash.Contains(item)) continue;
+                Detailshash.Add(item);
+                item.RequireUpdate = true;
+            }
+            // The flag is set even when nothing new was added.
+            isrequireupdate = true;
+        }
+        /// <summary>
+        /// note! all base modelar update required field changed
+        /// This method not effected child parts
+        /// </summary>
+        /// <param name="elements"></param>
+        public void SetElements(StructureElement[] elements)
+        {
+            // Only newly added elements get RequireUpdate; compound parts are not added here.
+            if (elements == null) return;
+            foreach (var item in elements)
+            {
+                if (item == null) continue;
+                if (Elementshash.Contains(item)) continue;
+                Elementshash.Add(item);
+                item.RequireUpdate = true;                
+            }
+            isrequireupdate = true;
+        }
+        /// <summary>
+        /// note! all base modelar update required field changed
+        /// This method not effected child parts
+        /// </summary>
+        /// <param name="groups"></param>
+        public void SetGroups(StructureGroup[] groups)
+        {
+            // Unlike elements and details, groups get no RequireUpdate flag.
+            if (groups == null) return;
+            foreach (var item in groups)
+            {
+                if (item == null) continue;
+                if (Groupshash.Contains(item)) continue;
+                Groupshash.Add(item);
+            }
+            isrequireupdate = true;
+        }
+        #endregion
+
+        #region contructors
+        public UpdateStack()
+        {
+            this.Elements = new StructureElement[0];
+            this.Details = new DetailBase[0];
+            this.Groups = new StructureGroup[0];
+            this.Shapes = new ShapeBase[0];
+
+            this.Elementshash = new HashSet<StructureElement>();
+            this.Detailshash = new HashSet<DetailBase>();
+            this.Groupshash = new HashSet<StructureGroup>();
+            this.Shapeshash = new HashSet<ShapeBase>();            
+        }
+        private void updatearray()
+        {
+        }
+        /// <summary>
+        /// Sorts the objects by type into elements, groups and details; other types are dropped and
+        /// null gives an empty stack.
+        /// </summary>
+        public UpdateStack(object[] objects)
+        {
+            this.Elements = new StructureElement[0];
+            this.Details = new DetailBase[0];
+            this.Groups = new StructureGroup[0];
+            this.Shapes = new ShapeBase[0];
+
+            this.Elementshash = new HashSet<StructureElement>();
+            this.Detailshash = new HashSet<DetailBase>();
+            this.Groupshash = new HashSet<StructureGroup>();
+            this.Shapeshash = new HashSet<ShapeBase>();
+
+            if (objects == null) return;
+            this.SetElements(objects.OfType<StructureElement>().ToArray());
+            this.SetGroups(objects.OfType<StructureGroup>().ToArray());
+            this.SetDetails(objects.OfType<DetailBase>().ToArray());
+        }
+        /// <summary>
+        /// When the flag is set, only concrete elements of the LANTAVIA kind are kept, despite
+        /// the parameter name suggesting removal.
+        /// </summary>
+        public UpdateStack(object[] objects,bool eliminate_lantavia_elements)
+        {
+            this.Elements = new StructureElement[0];
+            this.Details = new DetailBase[0];
+            this.Groups = new StructureGroup[0];
+            this.Shapes = new ShapeBase[0];
+
+            this.Elementshash = new HashSet<StructureElement>();
+            this.Detailshash = new HashSet<DetailBase>();
+            this.Groupshash = new HashSet<StructureGroup>();
+            this.Shapeshash = new HashSet<ShapeBase>();
+
+            if (objects == null) return;
+            var telements= objects.OfType<StructureElement>().ToArray();
+
+            if (eliminate_lantavia_elements) 
+                telements=telements.Where(Extensions.IsConcreteElement_LANTAVIA).ToArray();
+
+
+            this.SetElements(telements);
+            this.SetGroups(objects.OfType<StructureGroup>().ToArray());
+            this.SetDetails(objects.OfType<DetailBase>().ToArray());
+        }
+
+
+
+
+        #endregion
+
+        #region props
+        public int Count => 0;
+        #endregion
+
+        #region methos
+        public IDrawingPart[] GetAllIdrawing()
+        {
+            return null;
+        }
+        public object[] GetAll()
+        {
+            return null;
+        }
+        #endregion
+
+        #region internal
+        internal void Add(UpdateStack info)
+        {
+        }
+        internal void Remove(UpdateStack info)
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnitConversionlib;
+
+namespace ZENTEZO.Structures.ZENTEZOImport
+{
+    public class Converter
+    {
+        /// <summary>
+        /// Parses a text value into a float.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static float ConvertFloat(string str)
+        { return default; }
+    }
+}

@@ -1,0 +1,196 @@
+using Genel;
+using nDrawing;
+using nDrawing.CadEditor;
+using nDrawing.CadEditor.EditorControl;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using System;
+using System.Collections.Generic;
+using Genel.WpfOglControl;
+using static YapiCizim.CizimOps;
+
+namespace YapiCizim
+{
+    public partial class CizimOps : CizimOpsAlt
+    {
+        /// <summary>
+        /// Always gives null here, so every use of the draw styles needs a null check before
+        /// reaching layers or styles.
+        /// </summary>
+        internal DrawStyles ds { get { return null; } }
+
+        internal KullaniciOpsiyon KullOps { get { return null; } set { } }
+
+        internal double OlcekAssmMont { get { return 0; } }
+
+        internal double OlcuCizUzak { get { return 0; } }
+
+        internal double OlcuCizUzak2 { get { return 0; } }
+
+        internal double OlcuCizUzak3 { get { return 0; } }
+
+        /// <summary>
+        /// Both distances come back as 0; C# requires each out value to be assigned before the
+        /// method returns, so the assignments cannot be dropped.
+        /// </summary>
+        internal void OlcuUzakliklari(out double yatay, out double dusey)
+        {
+            yatay = 0;
+            dusey = 0;
+        }
+
+        /// <summary>
+        /// Static, so one value is shared by every CizimOps instance; reads always give null, so
+        /// callers must cope with no working set.
+        /// </summary>
+        internal static CizimOps WorkingOps { get { return null; } set { } }
+
+        internal Vec2 PaftaEbatUse { get { return default(Vec2); } }
+
+        public CizimOps() { }
+
+        public CizimOzellikForm EditorForm() { return null; }
+
+        internal nDrawing.DrawingFormats CizimFormati() { return null; }
+
+        [Serializable]
+        internal partial class KullaniciOpsiyon : CizimOpsAlt.KullaniciOpsiyonAlt
+        {
+            internal bool OtoOlcek { get { return true; } }
+
+            private static Vec2 A0Kagit { get { return default(Vec2); } }
+
+            internal static ElemanIsimYaz Ayar_ElmIsim { get { return default(ElemanIsimYaz); } set { } }
+
+            internal static int Ayar_CizElemanTip { get { return 0; } set { } }
+
+            internal static int Ayar_ElemanIsmi3DOps { get { return 0; } set { } }
+
+            internal static int Ayar_BulonOpsiyon { get { return 0; } set { } }
+
+            internal static int Ayar_TekCizAlttaKalanCizgiOps { get { return 0; } set { } }
+
+            internal static bool Ayar_Detay3Dciz { get { return true; } set { } }
+
+            internal static bool Ayar_AssmTelPArcAtla { get { return true; } set { } }
+
+            internal static bool Ayar_AssmTekTekPafta { get { return true; } set { } }
+
+            internal static bool Ayar_WireFrame { get { return true; } set { } }
+
+            internal static bool Ayar_AyniKesimliCubukOtomatikSec { get { return true; } set { } }
+
+            internal static bool Ayar_PlanAssmIsimKullan { get { return true; } set { } }
+
+            internal static bool Ayar_YuzeyGizle { get { return true; } set { } }
+
+            internal static bool Ayar_OkOlcusuKullan { get { return true; } set { } }
+
+            internal static bool Ayar_Opengl15 { get { return true; } set { } }
+
+            internal static bool Ayar_GenelCizimdeLevhaIsmi { get { return true; } set { } }
+
+            internal static bool Ayar_TabloAğırlıkEkle { get { return true; } set { } }
+
+            internal static bool Ayar_GenelYerlesim3DAksIsim { get { return true; } set { } }
+
+            internal static bool Ayar_TersdenBakis { get { return true; } set { } }
+
+            internal static bool Ayar_YuksekliklerKotGosterimi { get { return true; } set { } }
+
+            internal static bool Ayar_DuzEgimLevCiz { get { return true; } set { } }
+
+            internal static bool Ayar_DuzDikElIsim { get { return true; } set { } }
+
+            internal KullaniciOpsiyon(bool varsayilan) { }
+
+            internal void Uygula() { }
+
+            private void Hazirla() { }
+
+            /// <summary>
+            /// Gives null rather than a copy, so callers must check the result before applying or
+            /// editing it.
+            /// </summary>
+            internal KullaniciOpsiyon Kopyala() { return null; }
+
+            /// <summary>
+            /// Runs once per process, before the first KullaniciOpsiyon instance or static member
+            /// is used, so these first-run defaults are in place before any option is read.
+            /// </summary>
+            static KullaniciOpsiyon()
+            {
+                KayitYer = "CizAyar";
+                firstfont = "";
+                StilAyrac = "ϐ¶";
+                Ilk_ElemanIsmi3DOps = 1;
+                Ilk_BulonOpsiyon = 0;
+                Ilk_TekCizAlttaKalanCizgiOps = 0;
+                Ilk_YuksekliklerKotGosterimi = true;
+                Ilk_TersdenBakis = false;
+                Ilk_GenelYerlesim3DAksIsim = true;
+                Ilk_GenelYerlesim3DLevhaIsmi = false;
+                Ilk_DuzEgimLevCiz = false;
+                Ilk_DuzDikElIsim = false;
+                Ilk_Detay3Dciz = true;
+                Ilk_AssmTelPArcAtla = false;
+                Ilk_AssmTekTekPafta = false;
+                Ilk_WireFrame = false;
+                Ilk_AyniKesimliCubukOtomatikSec = true;
+                Ilk_PlanAssmIsimKullan = true;
+                Ilk_YuzeyGizle = false;
+                Ilk_OkOlcusuKullan = false;
+                Ilk_Opengl15 = true;
+                // int.MaxValue sets all 31 non-sign bits, so any bit test against this default
+                // succeeds for every positive flag.
+                Ilk_CizElemanTip = int.MaxValue;
+            }
+        }
+
+        internal partial class PaftaBilgisiCiz
+        {
+            internal PaftaBilgisiCiz(float ds, bool ak2) { }
+
+            internal void Ciz(AllEntityCollections alO, Vec2 pssLoc, global::YapiCizim.CizimOps ops, PaftaBilgisiCiz.Bilgi pastaBilgi) { }
+
+            internal List<Vec2> NoktalariHesapla(double xax, double yax, double ass, PaftaBilgisiCiz.Bilgi pastaBilgi) { return (List<Vec2>) null; }
+
+            /// <summary>
+            /// Static and uses only its two inputs; it gives 0.0 for any input, including null or
+            /// empty point lists.
+            /// </summary>
+            internal static double MesafeHesapla(List<Vec2> ScrcCrs, Vec2[] BoundT) { return 0.0; }
+
+            internal Vec2 WidHg { get { return default(Vec2); } }
+
+            internal Vec2[] BoundBil { get { return (Vec2[])null; } }
+
+            internal partial class Bilgi
+            {
+                internal Bilgi(Structure pls, double d, double d2, double d3, string prf, string wdt, EkBilgiEkle eke, params string[] EkAciklamalar) { }
+
+                internal Vec2[] Sinirlar() { return (Vec2[])null; }
+            }
+
+            internal class Text
+            {
+                internal Text(double xaa, double yaa, string ttx, float appy) { }
+
+                internal Text(Vec2 loct, string ttx, float appy) { }
+            }
+        }
+
+        internal class DrawStyles : CizimOpsAlt.DrawStylesAlt
+        {
+            /// <summary>
+            /// Both layer lookups give null for any input, so callers must handle a missing layer
+            /// before drawing with it.
+            /// </summary>
+            internal Layer KatmanGetir(object acq, bool melr) { return (Layer) null; }
+
+            internal Layer CubukKatmani(ZENTEZO.Structures.StructureElements.Frames.Frame frm2) { return (Layer)null; }
+
+            public DrawStyles() { }
+        }
+    }
+}

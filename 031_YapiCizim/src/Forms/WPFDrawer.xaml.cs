@@ -1,0 +1,786 @@
+using Genel;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Media3D;
+using System.Windows.Threading;
+using ActiproRibbon = ActiproSoftware.Windows.Controls.Ribbon;
+using UserControl = System.Windows.Controls.UserControl;
+using Vec3 = Genel.Vec3;
+
+namespace YapiCizim.Forms
+{
+    public partial class WPFDrawer : UserControl
+    {
+        /// <summary>
+        /// Flag values are powers of two so that several selection modes can be combined with
+        /// bitwise OR and tested separately; Yok = 0 means no mode is set.
+        /// </summary>
+        [Flags]
+        enum SecKomutlar { Yok = 0, Cubuk = 1, Levha = 2, Aks=4 }
+
+        /// <summary>
+        /// Holds the state for the 3D structure buffers. Opengl15 as shown always reports true, so
+        /// callers that branch on it always take that path.
+        /// </summary>
+        class BuffData
+        {
+            internal bool CallBeforeSelect;
+            private int UcgNoktaSa;
+            private int LineHepSa;
+            private uint[] StructureBufferObj;
+            uint LNvec { get { return 0u; } }
+            uint TRcol { get { return 0u; } }
+            uint TRvec { get { return 0u; } }
+            uint TRnor { get { return 0u; } }
+            uint LNcol { get { return 0u; } }
+
+            internal bool Opengl15
+            {
+                get
+                {
+                    return true;
+                }
+            }
+
+            /// <summary>
+            /// Takes the previous buffer and the working volume corners, so a rebuilt buffer can be
+            /// created from an existing one.
+            /// </summary>
+            internal BuffData(BuffData old, Vec3[] WorkVolume3D) { }
+
+            internal void DrawPlanes() { }
+
+            internal void DrawOutlines(bool LineSmooth) { }
+
+            internal void DeleteBuff() { }
+
+            /// <summary>
+            /// Line segments are grouped by colour: each dictionary key is a list of point arrays,
+            /// all drawn with the colour it maps to.
+            /// </summary>
+            internal void GenOutlines(Dictionary<System.Collections.Generic.List<ZENTEZO.Graphics.Vector3d[]>, System.Drawing.Color> LnCol,
+                bool QuadLine) { }
+
+            internal void GenPlanes(System.Collections.Generic.List<ListDataHolder> StrYuzeyGLData) { }
+        }
+
+        private byte[][] Renkler;
+        private StrctDataHolder str;
+        private DrawingEditor editor;
+        private int GraphicStructureState;
+        private ZENTEZO.Structures.StructureElements.Frames.Frame SeciliOnce;
+        private List<object> TumSecililer;
+        private string FirmaIsim;
+        private int HNMax;
+        private bool TamSur;
+        private bool AnimZoom;
+        private bool LineSmooth;
+        private bool QuadLine;
+        private bool CizgiUzakAtla;
+        private int HataUyariVerildi;
+        private List<int> LastDrawLines;
+        private int LastWheel;
+        private BuffData buff3D;
+        private ShowSolid soliddata;
+
+
+        /// <summary>
+        /// Caches frame and other draw data for a structure. LastState records the structure's
+        /// currState so later checks can compare against it.
+        /// </summary>
+        internal class StrctDataHolder
+        {
+            internal System.Collections.Generic.List<GenelCizim.FrameCizimYN>     HazirFrm;
+            internal System.Collections.Generic.List<GenelCizim.FrameDrawData>    HazirFrm2;
+            internal System.Collections.Generic.List<GenelCizim.OtherDrawData>    HazirOther2;
+            private int LastState;
+            private int[] GbCollChk;
+
+            internal StrctDataHolder() { }
+
+            /// <summary>
+            /// Clears the cache with the unloaded flag set when the structure is unloading, so no
+            /// draw data outlives its structure.
+            /// </summary>
+            private void UnloadEvent_Unloading(ZENTEZO.Structures.Structure structure)
+            {
+                Clear(true);
+            }
+
+            internal void Changed(ZENTEZO.Structures.Structure str)
+            {
+                LastState = str.currState;
+            }
+
+            /// <summary>
+            /// As shown, this always reports a change, so callers always rebuild rather than reuse
+            /// cached data.
+            /// </summary>
+            internal bool CheckApplyChanged()
+            {
+                return true;
+            }
+
+            internal void Clear4Debug()
+            {
+            }
+
+            private void Clear(bool Unloaded)
+            {
+            }
+
+            internal void CheckGC(int MinElmSa)
+            {
+            }
+
+        }
+
+        /// <summary>
+        /// One surface item for GL drawing. RFrame2 and the centre are passed in together with the
+        /// source object, its plane and its normal.
+        /// </summary>
+        private class ListDataHolder
+        {
+            internal double RFrame2;
+            internal object Source;
+            internal System.Drawing.Color Color;
+            internal bool DisableLight;
+
+            internal ListDataHolder(Vec3 Center, double RFrame2, object obj, Genel.Plane plane, Genel.Vec3f Norm)
+            {
+            }
+
+            internal Genel.Tools3D.GLList ToGLList()
+            {
+                return null;
+            }
+        }
+
+        internal class GununIpucu
+        {
+            internal Genel.Vec2[] Bounds
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            internal GununIpucu() { }
+        }
+
+        /// <summary>
+        /// One row of the section list, holding a grid line, frame or story as its source. Hepsi
+        /// gathers the managers from the list items; each depth and tolerance argument is nullable,
+        /// so null can be passed when no limit is given.
+        /// </summary>
+        public class EkranKesitCiz
+        {
+            internal GenelCizim.GenelCizimYonet yonet;
+            internal ZENTEZO.Structures.Grids.GridLine grd;
+            internal ZENTEZO.Structures.StructureElements.Frames.Frame frm;
+            internal ZENTEZO.Structures.Grids.Story stry;
+            private bool _checked;
+            private Genel.IglControl glc;
+
+            internal EkranKesitCiz(GenelCizim.GenelCizimYonet yonet, Genel.IglControl glc, object source, bool plan, bool Checked)
+            {
+            }
+
+            internal static System.Collections.Generic.List<GenelCizim.GenelCizimYonet>
+                Hepsi(System.Windows.Controls.ItemCollection Hepsi, double? KesimDerinGeri, double? KesimDerinIleri, double? IzdusumTolerans, bool TersBak)
+            {
+                return null;
+            }
+
+            public bool Checked
+            {
+                get
+                {
+                    return true;
+                }
+                set
+                {
+                }
+            }
+
+            public string MenuIsim
+            {
+                get
+                {
+                    return null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Common base for drawing entries in the list. Saved marks whether the entry has been
+        /// written out.
+        /// </summary>
+        internal abstract class DrawingHolderBase
+        {
+            internal bool Saved;
+            internal List<PaftaHolderBase> PaftaHolder;
+            internal System.Collections.Generic.IList<nDrawing.CadEditor.Pafta> Paftalar
+            {
+                get
+                {
+                    return null;
+                }
+            }
+            protected DrawingHolderBase() { }
+        }
+
+        /// <summary>
+        /// Tree view row for one drawing. Name, Secili, MenuItems and Kendi are public because the
+        /// XAML template binds to them, and the three *Vis strings drive the Visibility of the edit
+        /// and save buttons.
+        /// </summary>
+        private class DrawingHolder : WPFDrawer.DrawingHolderBase
+        {
+            private string name;
+            internal string InitialName;
+          
+            public string Name { get => null; set { } }
+
+            public string PaftaDuzenVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public string SaveVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public string SaveAllVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public System.Collections.ObjectModel.ObservableCollection<PaftaHolder> MenuItems
+            {
+                get
+                {
+                    return null;
+                }
+            }
+            private bool _secili;
+
+            internal DrawingHolder(string Name, nDrawing.DrawingFormats f, nDrawing.CadEditor.Pafta.PaftaYonet pafYon)
+            {
+            }
+
+            public bool Secili { get => true; set { } }
+            internal nDrawing.DrawingFormats Format
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            /// <summary>
+            /// Returns the holder itself, so the row buttons can carry it in Tag and the click
+            /// handlers can find the clicked entry.
+            /// </summary>
+            public WPFDrawer.DrawingHolder Kendi
+            {
+                get
+                {
+                    return null;
+                }
+            }
+        }
+
+        
+        private class LayerShow
+        {
+            private string name;
+            private string cizKalinlik;
+            private System.Windows.Media.Brush layColor;
+            public string Name { get => null; set { } }
+
+            public string CizKalinlik { get => null; set { } }
+            public System.Windows.Media.Brush LayColor
+            {
+                get
+                {
+                    return null;
+                }
+                set
+                {
+                }
+            }
+            internal LayerShow(string Name, string CizKalinlik, System.Drawing.Color c)
+            {
+            }
+        }
+
+       
+        internal abstract class PaftaHolderBase
+        {
+            protected PaftaHolderBase() { }
+        }
+
+        /// <summary>
+        /// Child row under a drawing, one per sheet. It exposes the same bound members as
+        /// DrawingHolder, so both row types can share one template.
+        /// </summary>
+        private class PaftaHolder : WPFDrawer.PaftaHolderBase
+        {
+            private bool _secili;
+            public string Name
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public string PaftaDuzenVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public string SaveVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            public string SaveAllVis
+            {
+                get
+                {
+                    return null;
+                }
+            }
+
+            internal PaftaHolder(nDrawing.CadEditor.Pafta pafta)
+            {
+            }
+
+            public bool Secili { get => true; set { } }
+            public WPFDrawer.PaftaHolder Kendi
+            {
+                get
+                {
+                    return null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised to pass status text to the host.
+        /// </summary>
+        public event altmenubilgi AltMenuBilgi;
+        private GununIpucu Ipucu;
+        altmenubilgi altMenuBilgiDelegate;
+
+
+        public WPFDrawer()
+        {
+            InitializeComponent();
+        }
+
+        private void tmr_Tick(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Command codes kept as explicit numbers; 4, 5 and 10 are not assigned. Iptal and Tamam
+        /// sit at 200 and 201, apart from the drawing commands.
+        /// </summary>
+        internal enum EkranKomut
+        {
+            Yok = 0,
+            CubTek = 1,
+            AssmTek = 2,
+            Genel3D = 3,
+            PlanToplu = 6,
+            AksToplu = 7,
+            CubSolid = 8,
+            KolonHepsi = 9,       // Toplu Kolon Ciz
+            BirlesHepsi = 11,
+            IskeleToplu = 12,     // Toplu Iskele Ciz
+            AssmToplu = 13,       // Toplu Asmolen Ciz
+            AssmSecim = 14,       // Asmolen Sec
+            DuzlemToplu = 15,     // Toplu Döşeme Ciz
+            SteelSecili = 16,     // Seçili Çubuk Üzerinden Ciz
+            Iptal = 200,
+            Tamam = 201,
+        }
+
+        /// <summary>
+        /// Current screen command; ButOKKomut holds the command that the OK button completes.
+        /// </summary>
+        internal EkranKomut Genelkomut;
+        internal EkranKomut ButOKKomut;
+
+        private SecKomutlar SecKomut;
+
+        private void MenuAll_Click(object sender, ActiproRibbon.Controls.ExecuteRoutedEventArgs e)
+        {
+        }
+
+        private void KesitIslem(EkranKesitCiz ekle)
+        {
+        }
+
+        private void BeforeDrawStart()
+        {
+        }
+
+        public void ChangeStructure(ZENTEZO.Structures.Structure str, string FirmaIsim, bool TamSur, int hnmx)
+        {
+        }
+
+        private void Reset()
+        {
+        }
+
+        public ActiproRibbon.Controls.Tab AllMenu()
+        {
+            return null;
+        }
+
+        public System.Windows.Controls.ContentControl AllContent()
+        {
+            return null;
+        }
+
+        public ActiproRibbon.Ribbon AllRibbon()
+        {
+            return null;
+        }
+
+        private void glcontrol_HandleDestroyed(object sender, EventArgs e)
+        {
+        }
+
+        private void UserControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void glcontrol_MouseDown2(object sender, Genel.WpfOglControl.MouseInfo e, Genel.Vec2 PointIN_Control, Vec3 vec)
+        {
+        }
+
+        bool FrstRun;
+        int LasrDr;
+        private void glcontrol_MouseWheel(object sender, System.Windows.Input.MouseWheelEventArgs e)
+        {
+        }
+
+        private void glcontrol_MouseMove2(object sender, Genel.WpfOglControl.MouseInfo e, Genel.Vec2 PointIN_Control, Vec3 vec)
+        {
+        }
+
+        bool HataMesajVerildi;
+
+        private void ChangeEditor(DrawingEditor NewEditor)
+        {
+        }
+
+        private void editor_ChangeEditor(nDrawing.CadEditor.CizimBlok hedefBlk, bool DuzenlemeBasla)
+        {
+        }
+
+        private void editor_MesajVer(string Mesaj)
+        {
+        }
+
+        private void SolidHazirla(Genel.Tools3D.GLList CizElm)
+        {
+        }
+
+        /// <summary>
+        /// Both pickers always assign the out plane first, so it is set even when no element is
+        /// found.
+        /// </summary>
+        private static ZENTEZO.Structures.StructureElements.Frames.Frame FrmSec(Genel.Tools3D.GLList CizElm, out Genel.Plane yuzey)
+        {
+            yuzey = null;
+            return null;
+        }
+
+        private static GenelCizim.LevhaCizimYN LevhaSec(Genel.Tools3D.GLList CizElm, out Genel.Plane yuzey)
+        {
+            yuzey = null;
+            return null;
+        }
+
+        internal void CizimHazirla(Genel.Tools3D.GLList CizElm, params object[] ekBilgi)
+        {
+        }
+
+        /// <summary>
+        /// Both out bounds are set to zero before returning.
+        /// </summary>
+        private GenelCizim.GenelCizimYonet CatiPlani(out double ust, out double alt)
+        {
+            ust = alt = 0;
+            return null;
+        }
+
+        private class ShowSolid
+        {
+            internal GenelCizim.SolidDrawData FrameSolidInfo;
+        }
+
+        bool window_KeyDownAssigned;
+
+        private DrawingHolder AddToList(DrawingHolder dHolder)
+        {
+            return null;
+        }
+
+        private void ShowCad(object show)
+        {
+        }
+
+        private void ShowCad(nDrawing.DrawingFormats f, List<nDrawing.CadEditor.Pafta> paftalar)
+        {
+        }
+
+        private void glcontrol_DrawModelEvent(object sender, EventArgs e)
+        {
+        }
+
+        private void ChangeView(byte View)
+        {
+        }
+
+        /// <summary>
+        /// Win32 device enumeration through SetupAPI and the registry.
+        /// </summary>
+        private class Win32DeviceMgmt
+        {
+            private struct DeviceInfo
+            {
+                public string name;
+                public string decsription;
+            }
+
+            /// <summary>
+            /// These flag and property constants are passed straight to native calls, so their
+            /// values must match the SetupAPI and registry definitions.
+            /// </summary>
+            private const uint DIGCF_PRESENT = 0x00000002;
+            private const uint DIGCF_DEVICEINTERFACE = 0x00000010;
+            private const uint SPDRP_DEVICEDESC = 0x00000000;
+            private const uint SPDRP_HARDWAREID = 0x00000001;
+            private const uint DICS_FLAG_GLOBAL = 0x00000001;
+            private const uint DIREG_DEV = 0x00000001;
+            private const uint KEY_QUERY_VALUE = 0x00000001;
+
+            private const string GUID_DEVINTERFACE_COMPORT =
+                "86E0D1E0-8089-11D0-9CE4-08003E301F73";
+
+            // API declarations...
+
+            [System.Runtime.InteropServices.DllImport("setupapi.dll")]
+            private static extern int SetupDiDestroyDeviceInfoList(IntPtr DeviceInfoSet);
+
+            /// <summary>
+            /// SetLastError = true lets the native error code be read with
+            /// Marshal.GetLastWin32Error after a failed call.
+            /// </summary>
+            [System.Runtime.InteropServices.DllImport("setupapi.dll", CharSet = CharSet.Auto, SetLastError = true)]
+            private static extern bool SetupDiEnumDeviceInterfaces(
+                IntPtr hDevInfo, IntPtr devInfo, ref System.Guid
+                   interfaceClassGuid, UInt32 memberIndex,
+                ref SP_DEVICE_INTERFACE_DATA deviceInterfaceData);
+
+            [System.Runtime.InteropServices.DllImport("setupapi.dll", CharSet = CharSet.Auto, SetLastError = true)]
+            private static extern bool SetupDiGetDeviceInterfaceDetail(
+                IntPtr hDevInfo, ref SP_DEVICE_INTERFACE_DATA deviceInterfaceData,
+                ref SP_DEVICE_INTERFACE_DETAIL_DATA deviceInterfaceDetailData,
+                UInt32 deviceInterfaceDetailDataSize, out UInt32 requiredSize,
+                ref SP_DEVINFO_DATA deviceInfoData);
+
+            [System.Runtime.InteropServices.DllImport("setupapi.dll")]
+            private static extern bool SetupDiEnumDeviceInfo(IntPtr DeviceInfoSet,
+                Int32 MemberIndex, ref SP_DEVINFO_DATA DeviceInterfaceData);
+
+            [System.Runtime.InteropServices.DllImport("setupapi.dll", CharSet = CharSet.Auto, SetLastError = true)]
+            private static extern bool SetupDiGetDeviceRegistryProperty(
+                IntPtr deviceInfoSet, ref SP_DEVINFO_DATA deviceInfoData,
+                UInt32 property, out UInt32 propertyRegDataType,
+                System.Text.StringBuilder propertyBuffer,
+                UInt32 propertyBufferSize, out UInt32 requiredSize);
+
+            [System.Runtime.InteropServices.DllImport("setupapi.dll", SetLastError = true)]
+            private static extern IntPtr SetupDiGetClassDevs(ref System.Guid
+               gClass, UInt32 iEnumerator, IntPtr hParent, UInt32 nFlags);
+
+            [System.Runtime.InteropServices.DllImport("Setupapi", CallingConvention = CallingConvention.StdCall,
+            CharSet = CharSet.Auto, SetLastError = true)]
+            private static extern IntPtr SetupDiOpenDevRegKey(IntPtr hDeviceInfoSet,
+               ref SP_DEVINFO_DATA deviceInfoData, UInt32 scope, UInt32 hwProfile,
+               UInt32 parameterRegistryValueKind, UInt32 samDesired);
+
+            /// <summary>
+            /// The W entry point is bound explicitly with Unicode marshalling, so the StringBuilder
+            /// receives UTF-16 text. lpcbData is a size in bytes, not characters.
+            /// </summary>
+            [System.Runtime.InteropServices.DllImport("advapi32.dll", EntryPoint = "RegQueryValueExW", CharSet =CharSet.Unicode, SetLastError=true)]
+            private static extern int RegQueryValueEx(IntPtr hKey,
+               string lpValueName, int lpReserved, out uint lpType,
+               System.Text.StringBuilder lpData, ref uint lpcbData);
+
+            [System.Runtime.InteropServices.DllImport("advapi32.dll",ExactSpelling=true,CharSet =CharSet.Ansi,SetLastError=true)]
+            private static extern int RegCloseKey(IntPtr hKey);
+
+            [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+            private static extern int GetLastError();
+
+            internal static int HaspExChk()
+            {
+                return 0;
+            }
+
+            private static string GetDeviceDescription(IntPtr hDeviceInfoSet,
+               SP_DEVINFO_DATA deviceInfoData, UInt32 property)
+            {
+                return null;
+            }
+
+            /// <summary>
+            /// Sequential layout keeps the field order of the native struct. cbSize must hold the
+            /// struct size before the structure is passed to SetupAPI.
+            /// </summary>
+            [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+            private struct SP_DEVICE_INTERFACE_DATA
+            {
+                public Int32 cbSize;
+                public System.Guid InterfaceClassGuid;
+                public Int32 DevInst;
+                public UIntPtr Reserved;
+            }
+
+            /// <summary>
+            /// DevicePath is marshalled as an inline buffer of 256 characters; longer paths are cut
+            /// to that length.
+            /// </summary>
+            [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+            private struct SP_DEVICE_INTERFACE_DETAIL_DATA
+            {
+                public UInt32 cbSize;
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 256)]
+                public string DevicePath;
+            }
+
+            private struct SP_DEVINFO_DATA
+            {
+                public Int32 cbSize;
+                public System.Guid ClassGuid;
+                public Int32 DevInst;
+                public UIntPtr Reserved;
+            }
+        }
+
+        private bool DuzenlemeAcik
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Every ribbon button is routed to this one handler, which tells the buttons apart by the
+        /// sender.
+        /// </summary>
+        private void Ribbon_Click(object sender, ActiproRibbon.Controls.ExecuteRoutedEventArgs e)
+        {
+        }
+
+        private void TopluCiz_Click(object sender)
+        {
+        }
+
+        private void butOK_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        internal static void DwgVerDusur()
+        {
+        }
+
+        private void Savelist_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void GenerateStructureLists()
+        {
+        }
+
+        /// <summary>
+        /// Static, so lists can be saved without a drawer instance; everything it needs is passed
+        /// in.
+        /// </summary>
+        internal static void ListeKaydet(object islem, bool AyriDosya, string FirmaIsim, bool TamSur, int HNMax, ZENTEZO.Structures.Structure str)
+        {
+            return;
+        }
+
+        private void DeleteGLData()
+        {
+        }
+
+        private void SolidIslem(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void editMenu_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void editor_ChangeStyle(object sender, EventArgs e)
+        {
+        }
+
+        void KomutBasla(EkranKomut yeni)
+        {
+        }
+
+        private void DrwMenu_MenuDugme(DrawingEditor.Komutlar c, object val)
+        {
+        }
+
+        private void BilgiVer(string bil)
+        {
+        }
+
+        private void window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,2515 @@
+using Genel;
+using Genel.MyM.PoligonChecks;
+using Genel.Tools3D;
+using nDrawing;
+using nDrawing.CadEditor;
+using nDrawing.DrawingGeneratorTools;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.SpaceTrussConnections;
+using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureGroups;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using YapiCizim.Forms.WPFDrawer;
+using Area = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase.Area;
+using EkBilgi = nDrawing.CadEditor.Pafta.EkBilgi;
+using PaftaYonet = nDrawing.CadEditor.Pafta.PaftaYonet;
+using ProjObjBase = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase;
+
+namespace YapiCizim
+{
+    /// <summary>
+    /// Every member carries MethodImpl(NoInlining), so the JIT keeps each one as its own call frame
+    /// and never folds it into its callers.
+    /// </summary>
+    public static class GenelCizim
+    {
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static GenelCizimYonet AksCiz(Object frmORgrd)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static GenelCizimYonet PlanCiz(Frame frm0, Frame frm1, Vector3d Look)
+        {
+            return default;
+        }
+
+        /// <summary>
+        /// This overload is private; code outside GenelCizim reaches plan drawing only through the
+        /// three internal PlanCiz overloads.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static GenelCizimYonet PlanCiz(Vector3d LookDir, Vector3d UpDir, double LookKesimYonet)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static GenelCizimYonet PlanCiz(Vector3d Look, Vector3d Up, Plane pln)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static GenelCizimYonet PlanCiz(Frame frm, Vector3d Look, Plane pln)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static List<Part> AddParts(Frame f)
+        {
+            return default;
+        }
+
+        /// <summary>
+        /// DrawParts is an out parameter, so it must be assigned on every return path before the
+        /// method ends.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddParts(Frame f, List<YuzeyliNesne> ButunNesneler, bool AddPartHoles, out List<Part> DrawParts, StrctDataHolder strHld)
+        {
+            DrawParts = default;
+        }
+
+        #region GorunumCiz
+
+        /// <summary>
+        /// Called with no extra arguments, bilgi arrives as an empty array, not null. It can still
+        /// be null if a caller passes null explicitly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void GorunumCiz(Structure str, Vector3d Look, Vector3d Up, params Object[] bilgi)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet BirlesCizHepsi(StrctDataHolder str, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+        #endregion
+
+        #region GenelCiz
+
+        /// <summary>
+        /// As with every params array, EkAciklamalar is empty, not null, when no extra strings are
+        /// given. It is null only if a caller passes null explicitly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static EkBilgi YapiBilgiAl(Structure str, uint debug, string CizimKonu, string PaftaKisaltma, string Firma, params string[] EkAciklamalar)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet TemelAplikasyon(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet TemelCizHepsi(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool NoAssmType(IDrawingPart item)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet AllAssm_FrameDetay(StrctDataHolder strHld, List<DrawingAssembly> GroupedAssemblies, nDrawing.DrawingFormats format, Genel.MTProgress.Bilgi mt, CizimOps o, string FirmaIsim, DrawingAssembly[] DiffAssmAll)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<IDrawingPart> AllParts(DrawingAssembly assm)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AssmbBilgiCerceve(PartAssmCiz SameParts, StrctDataHolder strHld, CizimBlok blok, DrawingFormats format, CizimOps o, double StaWeight, string Material, DrawingAssembly[] DiffAssmAll, double Length = 0)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet AssmVeDetayCiz(StrctDataHolder strHld, Object[] Secili, out DrawingFormats format, CizimOps o, string FirmaIsim, bool UcBoyutGorCiz)
+        {
+            format = default;
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet AllAssm_AssmAcilim(StrctDataHolder strHld, List<DrawingAssembly> GroupedAssemblies, nDrawing.DrawingFormats format, Genel.MTProgress.Bilgi mt, CizimOps o, string FirmaIsim, PaftaYonet CizilmisPaftalar, int PIsimNo, bool UcBoyutGorCiz)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet AllAssm_DetayLevhBirlPro(StrctDataHolder strHld, List<DrawingAssembly> GroupedAssemblies, nDrawing.DrawingFormats format, Genel.MTProgress.Bilgi mt, CizimOps o, string FirmaIsim, int PIsimNo, DrawingAssembly[] DiffAssmAll)
+        {
+            return default;
+        }
+        #endregion
+
+        #region CubukCiz
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet CubukCizHepsi(StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static CizimBlok CubukCiz(CubukCizInfo cinf, StrctDataHolder strHld, Vector3d Look, Vector3d Up, DrawingFormats EntProp, CizimOps o, string FirmaIsim, BenzerElemanBil beb)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void IsimMetrajYaz(Frame beam, Structure str, List<Frame> Benzer, int IlkEntityNo, ElemanAltMetraj ElemMetr, Vec2 KirIsimYer, nDrawing.AllEntityCollections aec, CizimOps o)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static String FrmAks(Frame f, Structure str)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void LevhaAcilim(List<Part> AllDrawParts, HashSet<PartPlate> PltTanimGoster, double Olcek, CizimBlok blok, CizimOps o, BenzerElemanBil beb, List<YuzeyliNesne> ButunNesneler, bool ArayaSikistir, bool MutlakaCiz, StrctDataHolder strHld, int DetayAcilimSekliOverwrite = -1)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool DrawPart(ConnectionElement BirElm, CizimBlok blok, double Olcek, CizimOps o, StrctDataHolder strHld, Vec3 PrefLook = default)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetPartFrameProp(Object partfrm, out Frame PartFrame, out Cut[] Cuts, out NamingOption Naming)
+        {
+            PartFrame = default;
+            Cuts = default;
+            Naming = default;
+
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool DrawPartClipAngle(Object partfrm, double Olcek, CizimBlok blok, CizimOps o, StrctDataHolder strHld, Vec3 PrefLook = default)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void DrawPartClipAngle(Object partfrm, CizimBlok blok, FrameDrawData ddat, Vec3 Look, Vec3 Up, double Olcek, CizimOps o, Area.GorOz[] gciz)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DrawPlate(PartPlate plt, double Olcek, bool OlcuVer, CizimBlok blok, CizimOps o, String Poz, String Aciklama, List<YuzeyliNesne> LevhaDisiNesneler, bool TanimNokVer, StrctDataHolder strHld)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<BulonCizBil> BulonDelikIsaretle(IEnumerable<CutBolts> cutbolts, Vector3d Look, Vector3d Right, Vector3d Up, double Olcek, AllEntityCollections aec, CizimOps o, out Double BulDelTol)
+        {
+            BulDelTol = default;
+
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void CubukCizYon(CubukCizInfo cinf, GenelCizimYonet yonet, YuzeyliNesne.DerinlikYuzey[][] SiraYuzFrm_Heps, List<Part> DrawParts, List<CizimBlok.OnemNokBulon.BulonAyar> CrcTanim, List<YuzeyliNesne> ButunNesneler, CizimOps o, CizimBlok blok, out Vec2[] FrmGpCizim, out List<CutBolts> PartCutsDrawed, StrctDataHolder strHld)
+        {
+            FrmGpCizim = default;
+            PartCutsDrawed = default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Entity[] PlateMarkaEkle(CizimBlok.OnemNok pltGrp, AllEntityCollections AEC, EmptyAreaFinder2 eaf, Vec2 OrtaCizim, double EndArrSize)
+        {
+            return default;
+        }
+        #endregion
+
+        #region GenelCizimYap
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet GenelCizimYap(Object YapiElm, int Tip, Vector3d Look, Vector3d Up, StrctDataHolder strHld,
+
+            out DrawingFormats format, CizimOps o, string FirmaIsim, Object CizHedef = null)
+        {
+            format = default;
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool TekFrameMontaj(Object MainFrm, StrctDataHolder strHld, DrawingFormats format, Vector3d Look, CizimOps o, List<CizimBlok> Bloklar, DrawingAssembly[] DiffAssmAll)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<YuzeyliNesne> YapiNesneleri(StrctDataHolder strHld, bool MultiThread, Genel.MTProgress.Bilgi mt)
+        {
+            return default;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void MTUpdate(Genel.MTProgress.Bilgi mt, string Acik, object YapiElm, IList<Int32> plnK, Int32 iOnPlnK, Int32 AllDataSa)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef)
+        {
+            return default;
+        }
+        #endregion
+
+        #region Multi
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet BakisToplu(List<GenelCizimYonet> TopluSecim, StrctDataHolder strHld, out DrawingFormats format, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+
+        /// <summary>
+        /// LimitFrames and KotEkle default to null, so seven arguments are enough to bind to this
+        /// overload. The other BakisCizTeknik overload has no optional parameters.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void BakisCizTeknik(GenelCizimYonet yonet, KesimCizBil.CizimAyar Ayar, StrctDataHolder strHld, CizimBlok blk, CizimOps o, Boolean UseMultiThread, Genel.MTProgress.Bilgi mt, HashSet<Frame> LimitFrames = null, List<Double> KotEkle = null)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void BakisCizTeknik(GenelCizimYonet yonet, KesimCizBil.CizimAyar Ayar, StrctDataHolder strHld, nDrawing.CadEditor.CizimBlok blk, CizimOps o, Boolean UseMultiThread, Genel.MTProgress.Bilgi mt, List<Frame> FrameCiz, List<FrameKesitCizim> FrameKes, List<SurfaceElement> SrfCiz, bool UcBoyutAciliBakis)
+        {
+        }
+        #endregion
+
+        #region Iskele
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet IskeleCizHepsi(StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+            return default;
+        }
+        #endregion
+
+        #region Makas
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static PaftaYonet MakCapCizHepsi(Boolean Makas, StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
+        {
+            format = default;
+
+            return default;
+        }
+        #endregion
+        #endregion
+
+        internal class CubukCizInfo
+        {
+            #region Fields
+
+            private static double TolBulon = 0.0001;
+            /// <summary>
+            /// Static fields are initialised in textual order, so TolBulon must stay declared above
+            /// this line. If it were moved below, TolBulon would still be 0 here and Tol2 would
+            /// become 0. The value is 0.0001 × 0.0001 = 1e-8: a squared tolerance that compares
+            /// directly with squared lengths. Tol2 is computed only once, so changing TolBulon at
+            /// run time does not update it.
+            /// </summary>
+            private static double Tol2 = TolBulon * TolBulon;
+
+            internal List<CubukCizInfo> Benzer;
+            internal Frame Frame;
+            internal List<YuzeyliNesne> ButunNesneler;
+            internal YuzeyliNesne.DerinlikYuzey[][][] SelectedCizimModel;
+            internal List<GenelCizimYonet> SelectedCams;
+            internal HashSet<CutBolts> AllPartCuts;
+            internal CubukCizInfo.KarsBil Karsilastir;
+
+            #endregion
+            #region Properties
+
+            internal bool Dusey
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return true; }
+            }
+            internal int KopyaSa
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+            #endregion
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CubukCizInfo(Frame f, byte IcSistOnly, StrctDataHolder strHld)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal YuzeyliNesne.DerinlikYuzey[][] CizimModel
+            (GenelCizimYonet yonet, bool BulonDelikHazirla, out List<CizimBlok.OnemNokBulon.BulonAyar> CrcTanim)
+            {
+                CrcTanim = default;
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<GenelCizimYonet> SelectCams()
+            {
+                return default;
+            }
+            #endregion
+            internal class KarsBil
+            {
+                #region Fields
+
+                private double GP1To2;
+
+                internal Frame Frame;
+                private KarsNes[] NesKars;
+                internal List<Frame> Benzer;
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal KarsBil(Frame frm, Dictionary<Object, Vector3d[]> ButunNesneler)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal bool Ayni(KarsBil kJ)
+                {
+                    return true;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override String ToString()
+                {
+                    return default;
+
+                }
+                internal class KarsNes
+                {
+                    #region Fields
+
+                    internal Object YapiElm;
+
+                    #endregion
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal KarsNes(object YapiElm)
+                    {
+                    }
+
+                    #region Methods
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public override String ToString()
+                    {
+                        return default;
+                    }
+                    #endregion
+
+                }
+            }
+        }
+        /// <summary>
+        /// Because this class is private, every method whose signature uses it, such as
+        /// BulonDelikIsaretle, must also stay private. Widening one of them will not compile until
+        /// this class is widened too.
+        /// </summary>
+        private class BulonCizBil
+        {
+            #region Fields
+
+            internal CutBolts Cut;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal BulonCizBil(CutBolts blnct)
+            {
+            }
+
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void BulonDelikIsimYaz(List<BulonCizBil> BulonDelik4Detay, CizimBlok blok, int DetayCizBas, CizimOps o, double Olcek5mm)
+            {
+            }
+            #endregion
+        }
+        internal class StaObjCizBil
+        {
+            #region Fields
+
+            internal Object YapiElemani;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal StaObjCizBil(Object YapiElemani)
+            {
+            }
+
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override String ToString()
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// These converters map STA connector types onto their CizimBlok counterparts. The
+            /// WldCnv overloads differ only by parameter type, so the static type of the argument
+            /// decides which mapping runs.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static CizimBlok.OnemNokBulon.BoltNonStrElm BltCnv(BoltAnchorBase blt)
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// The parameter uses the STA ConnectorCreatingType brought in by the using directives.
+            /// The return type is qualified because CizimBlok.KaynakBil declares a type with the
+            /// same simple name.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static CizimBlok.KaynakBil.ConnectorCreatingType WldCnv(ConnectorCreatingType CreatingType)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static CizimBlok.KaynakBil.WeldPositionType WldCnv(WeldPositionType PositionType)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static CizimBlok.KaynakBil.WeldType WldCnv(WeldType WeldType, Boolean BevelFullPenetration)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static CizimBlok.KaynakBil.WeldNonStrElm WldCnv(Weld w)
+            {
+                return default;
+            }
+            #endregion
+            internal class WldGrpBil
+            {
+                #region Fields
+
+                internal double CizUz2;
+                internal float WeldSize;
+                internal Weld WldOzel;
+                internal Object StrctElmnt;
+
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal WldGrpBil(float a1, object StrctElmnt, Weld WldOzel)
+                {
+                }
+            }
+        }
+        private class LineCizBil
+        {
+            #region Fields
+
+            internal double ProjDist0;
+
+            internal double ProjDist1;
+            internal double Perp0;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal LineCizBil(nDrawing.Line line)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override String ToString()
+            {
+                return default;
+            }
+        }
+
+        private class AlinCizBil
+        {
+            #region Fields
+
+            internal List<PartPlateFrameEndRectangle> AlinLevh;
+            internal List<PartClipAngle> Angles;
+            internal Boolean SolTaraf;
+
+            #endregion
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<Object> YuzeyYapiElm()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<Connector> DrawingPartConnectors()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<YuzeyliNesne> YuzeyBilg(StrctDataHolder strHld)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<CutBolts> CutBolts()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void Metraj(out String MetrIsim, out String PartNameDisplay)
+            {
+                MetrIsim = default;
+                PartNameDisplay = default;
+            }
+            #endregion
+        }
+
+        /// <summary>
+        /// Inside GenelCizim the plain name AksCizBil binds to this private class. The drawing
+        /// block's type of the same name has to be written as CizimBlok.AksCizBil, as in
+        /// DisCubukAc.
+        /// </summary>
+        private class AksCizBil
+        {
+            #region Fields
+
+            internal String Label;
+
+            internal double Kes0;
+            internal double Kes1;
+
+            internal int CevNo0;
+            internal int CevNo1;
+
+            internal List<AksCizBil> AksSeri0;
+            internal List<AksCizBil> AksSeri1;
+
+            internal double IsimIzak0;
+            internal double IsimIzak1;
+            internal Object YapiElm;
+
+            private double br;
+
+            #endregion
+            #region Properties
+
+            internal Boolean Valid
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            internal Vec2 Kes0Dir
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+
+            internal Vec2 Kes1Dir
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+
+            /// <summary>
+            /// Declared public, but the enclosing private class caps it, so it is reachable only
+            /// inside GenelCizim.
+            /// </summary>
+            public double Kars
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { }
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal AksCizBil(String Label, double p0x, double p0y, double p1x, double p1y, IList<Vec2> cevYapi, Object YapiElm)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal AksCizBil(String Label, Vec2 p0, Vec2 p1, IList<Vec2> cevYapi, Object YapiElm)
+            {
+            }
+
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 PointAtLength0(double uzk)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 PointAtLength1(double uzk)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override String ToString()
+            {
+                return default;
+            }
+            #endregion
+        }
+
+        /// <summary>
+        /// Base of MakasCaprazCizInfo and AssmCizInf. The protected members below are there so
+        /// those subclasses can reach them.
+        /// </summary>
+        internal class GrupCizInfo
+        {
+            #region Fields
+
+            internal List<ViewInf> AllCams;
+            private List<KarsBaseFrm> KarsHep;
+            protected List<SolidDrawData> GrupYN;
+            internal List<FrameDrawData> GrupFrmYN;
+            internal BenzerCizBil ButunCiz;
+            internal StructureGroup AnaGrup;
+            internal bool ForAssambly;
+
+            #endregion
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal GrupCizInfo(Boolean ForAssambly)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void TekYonetOlustur(DrawingFormats Format, double Olcek)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected void MakasCaprazFrameSec(GrupCizInfo GrpCz, StrctDataHolder strHld)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void YuzeyliNesneOlus(GrupCizElmSta item, List<SolidDrawData> GrupYN, List<FrameDrawData> GrupFrmYN, StrctDataHolder strHld)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected void SolidDrawDataOlus(bool Ilk, object AraYapElm, StrctDataHolder strHld)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected void KarsBilOlus()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Frame[][] Ayni(GrupCizInfo b)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void DigerNesneYuzeyOlustur(double Olcek, StrctDataHolder strHld)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void LevhaDetayCiz(HashSet<PartPlate> PltTanimGoster, CizimOps o, StrctDataHolder strHld, int DetayAcilimSekliOverwrite = -1)
+            {
+            }
+            #endregion
+            internal class ViewInf
+            {
+                #region Fields
+
+                internal GenelCizimYonet yonet;
+                internal List<SolidDrawData.DataDraw> NesGor;
+
+
+                private List<FrameDrawData> ViewFrmYN;
+                private List<SolidDrawData> ViewYN;
+                internal List<Frame> MainFrames;
+                internal Dictionary<Frame, MassCntProp> MsCent;
+                internal Boolean Valid;
+
+                private int ViewDrawStrt;
+
+                private static double MssCentUzat = 0.4;
+                /// <summary>
+                /// Fixed once to -0.4 from MssCentUzat during type initialisation. It must stay
+                /// declared after MssCentUzat, or it would read the unset 0 and become -0. Later
+                /// changes to MssCentUzat do not reach it.
+                /// </summary>
+                private static double MssCentUzatN = -MssCentUzat;
+                private static double MssCntCizOlcOran = 0.2;
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal ViewInf(GenelCizimYonet yonet)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void PreSteps(List<FrameDrawData> GrupFrmYN, List<SolidDrawData> GrupYN, double Olcek, Dictionary<Frame, Vector3d[]> FrmGpPntForFilter)
+                {
+                }
+
+                /// <summary>
+                /// Keys are Frame objects, so lookups in the returned map follow Frame's Equals and
+                /// GetHashCode.
+                /// </summary>
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static Dictionary<Frame, MassCntProp> FindMssCntConn(List<Frame> frames, GenelCizimYonet yonet, double Olcek)
+                {
+                    return default;
+                }
+
+                #region MainCube
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void GorunumCiz(GrupCizInfo gcinf, StrctDataHolder strHld, CizimOps o, bool UseMultiThread)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private void CizimTamamla(Dictionary<CizimBlok.FrameCizBil, Vec2[]> GorunFrmBil, List<CizimBlok.OnemNok> GorunPrt, GrupCizInfo gcinf, int EntStrt, StrctDataHolder strHld, CizimOps o, bool UseMultiThread)
+                {
+                }
+
+                /// <summary>
+                /// SonGpKul is passed by ref, so the value this call leaves in it is what the
+                /// caller holds afterwards.
+                /// </summary>
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private CizimBlok.FrameCizBil DisCubukAc(Frame Frame, ref Vec2 SonGpKul, GrupCizInfo gcinf, Vec2 DirAra, Vec2 czfrm_Dir, Dictionary<GridLine, Vec2[]> AksBil, Dictionary<CizimBlok.AksCizBil, Vec2[][]> UstFrmAks, int[] SearchPrev, double Olcek, CizimOps o, out List<CizimBlok.Grup> AclimGrup, StrctDataHolder strHld)
+                {
+                    AclimGrup = default;
+                    return default;
+                }
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override String ToString()
+                {
+                    return default;
+
+                }
+
+                #region Motaj2
+
+                internal class MassCntProp
+                {
+                    internal double Len;
+                    internal double LenLimit;
+
+                    internal double IzdLimit0;
+                    internal double IzdLimit1;
+
+                    internal double Izd0;
+                    internal double Izd1;
+
+                    internal double UzkKullan0;
+                    internal double UzkKullan1;
+
+                    internal bool GerKes0;
+                    internal bool GerKes1;
+                }
+                #endregion
+            }
+            internal class KarsBaseFrm
+            {
+                #region Fields
+
+                private static double Tol = 0.0001;
+
+                private Frame KarsBase;
+                private double LenKars;
+                private List<GrupDigerFrm> GrpFrameAll;
+
+                #endregion
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal KarsBaseFrm(Frame frmAna, Vector3d GP0, Vector3d GP1, List<FrameDrawData> FrmCizBil)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal Frame[][] Ayni(KarsBaseFrm b)
+                {
+                    return default;
+                }
+                #endregion
+
+                #region Structs
+
+                private class GrupDigerFrm
+                {
+                    #region Fields
+                    internal Frame Frm;
+                    #endregion
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal GrupDigerFrm(Object Frm, Vec3[] DgrCubNok)
+                    {
+                    }
+                }
+                #endregion
+            }
+
+            #region GrupElmSta
+            internal class GrupCizElmSta
+            {
+                #region Fields
+
+                internal Object YapiElm;
+                internal Boolean AnaCubuk;
+
+                internal List<GrupCizElmSta> Connected;
+                #endregion
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal GrupCizElmSta(Object YapiElm, Boolean AnaCubuk)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override String ToString()
+                {
+                    return default;
+                }
+                #endregion
+            }
+            #endregion
+            internal class BenzerCizBil
+            {
+                private List<BezerGrp> CizimBenzer;
+                private List<GrupCizElmSta> AnaGrupStaElmHeps;
+
+                internal IEnumerable<BezerGrp> BenzGez
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get { return default; }
+                }
+                internal IEnumerable<GrupCizElmSta> AnaGrupStaElmGez
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get { return default; }
+                }
+
+                #region Struct
+                internal class BezerGrp
+                {
+                    #region Fields
+
+                    internal StructureGroup Grup;
+                    internal Frame[][] BenzCub;
+                    internal GrupCizInfo GrpCz;
+
+                    #endregion
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal BezerGrp(StructureGroup Grup, Frame[][] BenzCub, GrupCizInfo GrpCz)
+                    {
+                    }
+                }
+                #endregion
+
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void BenzEkle(StructureGroup Grup, Frame[][] BenzCub, GrupCizInfo GrpCz)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal GrupCizElmSta AnaGrpStaElEkle(Object YapiElm, Boolean AnaCubuk)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal List<GrupCizElmSta> AnaGrpStaElYanElmBirlikteEkle(Frame f, Boolean AnaCubuk, GrupCizInfo GrpCz)
+                {
+                    return default;
+
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal Object ButunCizimNesTanimla(List<Frame> frmAll, GrupCizInfo GrpCz)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private void CubukNesneleriTamamla(Frame f, List<GrupCizElmSta> Connected, GrupCizInfo GrpCz)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal HashSet<object> TumBenzerGrupYapiElm()
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal ElemanAltMetraj TumBenzerlerMetrajHazirla()
+                {
+                    return default;
+                }
+                #endregion
+            }
+        }
+        internal class MakasCaprazCizInfo : GrupCizInfo
+        {
+        }
+        internal class AssmCizInf : GrupCizInfo
+        {
+            #region Fields
+
+            internal List<Frame> OnemliCubHeps;
+            private bool YanYana;
+            internal int Adet;
+
+            #endregion
+            #region Properties
+
+            internal Boolean Valid
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+            }
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private List<Int32[]> CizTekProfilMontaj(StrctDataHolder strHld, DrawingFormats Format, double Olcek, CizimOps o, Vec3 LookFor3D)
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// BndMev is a ref array, so the call can replace the caller's array itself and not
+            /// only its elements.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void CizTekProfilMontajYon(DetayCizimYonetim CzYon, DetayCizimYonetim.LookFromAxis Eksen, ref Vec2[] BndMev, StrctDataHolder strHld, DrawingFormats Format, CizimOps o, double Olcek, out Boolean GorunmeyenParcaVar)
+            {
+                GorunmeyenParcaVar = default;
+            }
+
+            #region 5-Motaj
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void CizAssmMontaj(StrctDataHolder strHld, DrawingFormats Format, CizimOps o, Vec3 LookFor3D, PaftaYonet CizilmisPaftalar = null)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static bool DrawAssm3D(DrawingAssembly Assm, CizimBlok Blok, Vec3 Look, double Olcek, nDrawing.AllEntityCollections AEC, StrctDataHolder strHld, CizimOps o, Vec2[] BndMevcut = null)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<Int32[]> CizGrupMontaj(StrctDataHolder strHld, DrawingFormats Format, double Olcek, CizimOps o, Vec3 LookFor3D = default)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<ProjObjBase> AssmPrjObjs(DrawingAssembly Assm, StrctDataHolder strHld, BackLineFinder blf)
+            {
+                return default;
+            }
+            #endregion
+        }
+
+        private class FrameIsimYaz
+        {
+            #region Fields
+
+            internal int Onem;
+            internal String Yaz;
+            internal int Kaydir;
+
+            internal bool Valid;
+
+            #endregion
+
+            #region Properties
+
+            internal Frame Frm
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+
+            #endregion
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal FrameIsimYaz(int ops, CizimOps.KullaniciOpsiyon.ElemanIsimYaz ElmIsimOps, CizimBlok.FrameCizBil grpFrmCizBil, TextStyle txtCubIs, CizimOps o)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static String Yazi(int ops, Frame frm, CizimOps.KullaniciOpsiyon.ElemanIsimYaz ElmIsimOps)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void YerBelirle(bool SikisiksaAtla, TextStyle txtCubIs, nDrawing.AllEntityCollections AEC, CizimOps o)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<CizimBlok.FrameCizBil> FrameAssmParalelIsimYaz(CizimBlok blk, List<CizimBlok.Grup> NesTan, bool UseMultiThread, CizimOps o)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<CizimBlok.FrameCizBil> FrameParalelIsimYaz(bool TopluCizim, List<CizimBlok.Grup> NesTan, nDrawing.AllEntityCollections AEC, bool UseMultiThread, CizimOps o, bool ButunCubukIsimleriniYaz, int IsimOps = 0)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<CizimBlok.FrameCizBil> FrameParalelIsimYazEski(bool TopluCizim, List<CizimBlok.Grup> NesTan, nDrawing.AllEntityCollections AEC, bool UseMultiThread, CizimOps o, bool ButunCubukIsimleriniYaz, int IsimOps = 0)
+            {
+                return default;
+            }
+            #endregion
+        }
+
+        internal class TipDetay
+        {
+            #region Fields
+
+            internal DetayTipi Detay;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal TipDetay(Byte[] TipDXF, double CalisOlcek, DrawingFormats format)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<TipDetay> TumDetaylar(double CalisOlcek, DrawingFormats format)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override String ToString()
+            {
+                return default;
+            }
+
+            #region Enums
+
+            /// <summary>
+            /// Diger is the first member, so a Detay field that has not been assigned reads as
+            /// Diger.
+            /// </summary>
+            internal enum DetayTipi
+            {
+                Diger, Hatali, IskeleDetay
+            }
+            #endregion
+        }
+
+        #region Pafta
+
+        /// <summary>
+        /// Inside GenelCizim this name hides nDrawing.CadEditor.Pafta. That is why the sheet type
+        /// is written out in full in this class, and why the EkBilgi and PaftaYonet aliases at the
+        /// top of the file are used elsewhere.
+        /// </summary>
+        internal class Pafta
+        {
+            /// <summary>
+            /// The constructor is private, so the only way to create this type is from inside it,
+            /// through the static SaveCAD.
+            /// </summary>
+            private class WWCopyGenerator
+            {
+                internal WW.Cad.Model.DxfModel WWDoc;
+                private Dictionary<Linetype, WW.Cad.Model.Tables.DxfLineType> Lty;
+                private Dictionary<String, WW.Cad.Model.Tables.DxfLayer> Lay;
+                private Dictionary<String, WW.Cad.Model.Tables.DxfTextStyle> Tst;
+                private Dictionary<String, WW.Cad.Model.Tables.DxfDimensionStyle> Dst;
+                private Dictionary<String, WW.Cad.Model.Tables.DxfBlock> Blks;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WWCopyGenerator(DrawingBase drw)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Tables.DxfBlock CopyBlock(Block blk1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private void AddEntities(Entities Entities1, WW.Cad.Model.Entities.DxfEntityCollection Entities2)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfDimension CopyDimension(Dimension dim1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfLine CopyLine(Line ln1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfText CopyText(Text txt1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfArc CopyArc(Arc arc1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfCircle CopyCircle(Circle crc1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfPolyline2D CopyPolyLine(PoliLine pl1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private WW.Cad.Model.Entities.DxfInsert CopyInsert(Insert ins1)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private void CopyEntInfo(nDrawing.Entity ent1, WW.Cad.Model.Entities.DxfEntity ent2)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static String SaveCAD(String FName, DrawingBase drw, Boolean Copy2WW)
+                {
+                    return default;
+                }
+            }
+
+            #region DXF
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static String PaftaKaydet(DrawingFormats Format, IList<nDrawing.CadEditor.Pafta> paftalar, string PrefFileName, double XEkle)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static string AskCadName(out SupportedDxfSave SaveType)
+            {
+                SaveType = default;
+                return default;
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void MetrajHazirla(nDrawing.CadEditor.Pafta p, DrawingFormats f, Layer lay, TextStyle tst)
+            {
+            }
+        }
+        #endregion
+
+        #region BenzerElemanBil
+        internal class BenzerElemanBil
+        {
+            #region Fields
+
+            internal List<BenzerEleman> TumElemalar;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<BenzerEleman> BenzerEkle(Object YapiElemani, CizimBlok blok)
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// Abstract, so it is used only through subclasses like BenzerLevha. A call to Ayni
+            /// through a BenzerEleman reference dispatches to the subclass override.
+            /// </summary>
+            internal abstract class BenzerEleman
+            {
+                #region Fields
+
+                protected double Tol2;
+                internal List<Object> ElemanKars;
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                protected BenzerEleman(Object YapiElm, CizimBlok blok)
+                {
+                }
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal virtual bool Ayni(Object kars)
+                {
+                    return true;
+                }
+                #endregion
+            }
+
+            internal class BenzerLevha : BenzerEleman
+            {
+                #region Fields
+
+                private double Thickness;
+                private Double[][] UzkKr;
+
+                #endregion
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal override bool Ayni(Object kars)
+                {
+                    return true;
+                }
+                #endregion
+            }
+        }
+        #endregion
+
+        #region KesimCizBil
+
+        /// <summary>
+        /// Private as well, so BakisCizTeknik, which takes KesimCizBil.CizimAyar, cannot be made
+        /// more visible than this class.
+        /// </summary>
+        private class KesimCizBil
+        {
+            #region Fields
+
+            internal GenelCizimYonet yonet;
+            internal List<double> KotEkle;
+            internal CizimAyar Ayar;
+            internal HashSet<Frame> LimitFrames;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal KesimCizBil(GenelCizimYonet yonet, CizimAyar Ayar)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool FrameTamKabul(Vector3d Look, Vector3d Right, Vector3d Up, double IzdKes0, double IzdKes1, double LookKesim, double IzdusumTolerans, double IzdusumToleransRod, Frame frm, bool BAElemanIptal, List<FrameKesitCizim> FrameKes, HashSet<Frame> LimitFrames, StrctDataHolder strHld, bool KesimUret)
+            {
+                return true;
+            }
+            #region Enums
+
+            /// <summary>
+            /// Each member is a separate bit, so they can be combined and tested with "&amp;". For
+            /// example, SadeKolAks | BAElemanIptal is 1 + 4 = 5. Yok, 0, is both the empty set and
+            /// the default value.
+            /// </summary>
+            [Flags]
+            internal enum CizimAyar
+            {
+                Yok = 0, SadeKolAks = 1, SadeYatayCubKot = 2, BAElemanIptal = 4
+            }
+            #endregion
+        }
+        #endregion
+
+        #region Info
+
+        internal class PartAssmCiz
+        {
+            #region Fields
+
+            internal IDrawingPart Part;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal PartAssmCiz(IDrawingPart Part)
+            {
+            }
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void AddParent(IDrawingPart PartAdd)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Frame Frame()
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// IList&lt;T&gt; is invariant, so the type parameter is what lets a list of a concrete
+            /// part type be passed in. Without it the list would first have to be copied into an
+            /// IList&lt;IDrawingPart&gt;.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<PartAssmCiz> Generate<T>(IList<T> AllFrms) where T : IDrawingPart
+            {
+                return default;
+            }
+            #endregion
+        }
+
+        internal class DetayCizimYonetim
+        {
+            /// <summary>
+            /// A const, so every test of it is decided at compile time. Code guarded by it is
+            /// either always taken or never taken.
+            /// </summary>
+            private const Boolean GorunmeyenBulonCizimiAtla = true;
+
+            #region Fields
+
+            internal Boolean AnaYonYatay;
+            internal Double[] OlcuAci;
+
+            private Boolean Part;
+            internal Double KesimUzun;
+            internal List<LookFromAxis> DrawedLookAxis;
+
+            #endregion
+
+            #region Properties
+
+            internal Double Olcek
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default;
+                }
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal DetayCizimYonetim(Boolean Part)
+            {
+            }
+
+            #region Assm
+
+            /// <summary>
+            /// The name contains the dotless letter ı. A call written with a plain i names a
+            /// different method and will not bind to this one.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void SingleAssmFrameYandanBakıslarıTamamla(StrctDataHolder strHld, Frame frm, DrawingFormats format, CizimOps o, double Olcek)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void SingleAssmFrame(StrctDataHolder strHld, IDrawingPart frmAsPrt, DrawingFormats format, CizimOps o, bool SadeceGvde, double Olcek4NewBlock, out bool GorunmeyenParcaVar, out bool GorunmeyenBulonAralikVar, LookFromAxis LookAxis = LookFromAxis.None)
+            {
+                GorunmeyenParcaVar = default;
+                GorunmeyenBulonAralikVar = default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void AssmBilTamamla(PartAssmCiz SameFrames, StrctDataHolder strHld, DrawingFormats format, CizimOps o, DrawingAssembly[] DiffAssmAll)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static string ElemanTanitici(IDrawingPart part)
+            {
+                return default;
+            }
+            #endregion
+
+            /// <summary>
+            /// None is the first member and therefore the value 0. It is what default(LookFromAxis)
+            /// gives, and it matches the LookAxis default of SingleAssmFrame.
+            /// </summary>
+            internal enum LookFromAxis
+            {
+                None, Ax2PLUS, Ax2MINUS, Ax3PLUS, Ax3MINUS
+            }
+        }
+        #endregion
+
+        #region YuzeyCikarCizimNesneleri
+        internal class YuzeyliNesne
+        {
+            #region Fields
+
+            /// <summary>
+            /// Static, so one value is shared by every YuzeyliNesne in the process, on every
+            /// thread. Changing it affects all instances that read it.
+            /// </summary>
+            internal static bool UseInnerSolid = true;
+
+            internal List<YuzeyTanim> Yuzeyler;
+
+            internal object YapiElm;
+            /// <summary>
+            /// Static and not readonly, so the 0.0001 closing tolerance is one shared value that
+            /// any code in the assembly can change.
+            /// </summary>
+            internal static double TolKapat = 0.0001;
+            #endregion
+            #region Properties
+
+            public Vector3d[] AllPoints3D
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { }
+            }
+            #endregion
+
+            /// <summary>
+            /// Protected, so instances exist only through subclasses such as FrameCizimYN and
+            /// BulonCizYN, or through code nested in this class.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected YuzeyliNesne(object YapiElm)
+            {
+            }
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<GrupluDerYuz> NesneYuzeyleri(DerinlikYuzey[] GorunurCizgi)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected void GetTechDrawingSolid(IList<Solid2> Solids)
+            {
+            }
+
+            /// <summary>
+            /// All four vectors are passed by ref, so the caller's variables are open to change by
+            /// this call.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<DerinlikYuzey> DerinlikAnaliz(ref Vector3d Look, ref Vector3d Up, ref Vector3d Right, ref Vector3d Origin)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool NesneSakli(object OrtenNesne, List<DerinlikYuzey> nesneArka, DerinlikYuzey[] YuzKullanHepsi)
+            {
+                return true;
+            }
+
+            /// <summary>
+            /// Overloaded only by passing mode. A call must write ref to reach the other overload,
+            /// and without ref it binds here.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected static int NokNo(Vector3d ekle, List<Vector3d> mevcut)
+            {
+
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected static int NokNo(ref Vector3d ekle, List<Vector3d> mevcut)
+            {
+
+                return default;
+            }
+            #endregion
+
+            #region SolidToCizimYuzeyiCizimi
+            internal class SolidInfo
+            {
+                #region Fields
+
+                /// <summary>
+                /// One tenth of the 0.0001 tolerances used by CubukCizInfo, KarsBaseFrm,
+                /// YuzeyliNesne and FrameDrawData. Each of those is its own field, so changing one
+                /// leaves the others as they are.
+                /// </summary>
+                private static double TolBirl = 0.00001;
+
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal SolidInfo(Frame frm)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal SolidInfo(PartPlate plate, bool ForCut)
+                {
+                }
+
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static bool Solid2YuzeyliNesne(YuzeyliNesne ynes, IList<Solid2> Solids)
+                {
+                    return true;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal bool GetTechDrawingSolid(YuzeyliNesne ynes, bool SolidHataKabul, out List<Solid2> Solids)
+                {
+                    Solids = default;
+                    return true;
+
+                }
+                #endregion
+            }
+            #endregion
+
+            internal class DerinlikYuzey
+            {
+                #region Fields
+
+                /// <summary>
+                /// Depths are stored as float, which keeps about seven significant digits. The
+                /// tolerances elsewhere in this file are double.
+                /// </summary>
+                internal float[] CevreDbth;
+                internal float[] CevreKenarUz;
+
+                internal float CevreMinDbth;
+                internal float CevreMaxDbth;
+
+                internal List<Kenar> KenarCiz;
+
+                internal object YapiElm;
+
+                internal bool Processed;
+
+                internal bool YuzeyDik;
+
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal DerinlikYuzey(Vec2[] Cevre, float[] CevreDbth, Vec2[][] Holes2D, float[][] HoleDpth, bool YuzeyDik, Solid2.Alan.Ozellik[] Ozellik, Object YapiElm)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static List<Kenar> Alan2KenarCiz(Vec2[] Alan, float[] AlanDbth, Vec2[] Bnds, ref Boolean YuzeyDik)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override String ToString()
+                {
+                    return default;
+                }
+
+                internal class Kenar
+                {
+                    #region Fields
+
+                    internal float[] Ilkp0p1Dbth;
+
+                    internal double IzdDik;
+                    internal List<Parca> Parcalar;
+
+                    #endregion
+                    #region Properties
+
+                    internal bool GonmezCizgiVar
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return true;
+                        }
+                    }
+                    #endregion
+
+                    #region Methods
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal Kenar(Vec2 Dir, Vec2 Dik, Vec2 p0, Vec2 p1, double len, double izd0, double izd1, float[] p0p1Dbth)
+                    {
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    public override String ToString()
+                    {
+                        return default;
+                    }
+
+
+                    internal class Parca
+                    {
+                        #region Fields
+
+                        internal Boolean Visable
+                        {
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            get
+                            {
+                                return true;
+                            }
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            set { }
+                        }
+                        internal Boolean Disabled
+                        {
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            get
+                            {
+                                return true;
+                            }
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            set { }
+                        }
+                        internal Boolean CevreAlti
+                        {
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            get
+                            {
+                                return true;
+                            }
+                            [MethodImpl(MethodImplOptions.NoInlining)]
+                            set { }
+                        }
+
+                        internal float[] p0p1Dbth;
+
+                        internal uint YuzeyBasla;
+
+                        /// <summary>
+                        /// The three markers are the top three uint values: uint.MaxValue, MaxValue
+                        /// − 1 and MaxValue − 2. They differ from each other and share the type of
+                        /// YuzeyBasla.
+                        /// </summary>
+                        internal const uint YuzeyBaslaGorunmez = 0xFFFFFFFF;
+                        internal const uint DisabledParca = 0xFFFFFFFE;
+                        internal const uint CevreAltiParca = 0xFFFFFFFD;
+
+                        #endregion
+
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        internal Parca(Vec2[] p0p1, float[] p0p1Dbth, uint YuzeyBasla)
+                        {
+                        }
+
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        internal Parca(Vec2 p0, Vec2 p1, ref Vec2 Yon, ref Vec2 Dik, float[] p0p1Dbth, uint YuzeyBasla)
+                        {
+                        }
+
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        internal void DegisYukl(out float d0_Min, out float d1_Max, out Vec2 p0, out Vec2 p1, out Double uzLn, out Double Izd0, out Double Izd1, out uint YuzAraBas)
+                        {
+                            d0_Min = default;
+                            d1_Max = default;
+                            p0 = default;
+                            p1 = default;
+                            uzLn = default;
+                            Izd0 = default;
+                            Izd1 = default;
+                            YuzAraBas = default;
+                        }
+                    }
+                    #endregion
+                }
+            }
+
+            internal class YuzeyTanim
+            {
+                #region Fields
+
+                internal object Source;
+                internal Int32[] CevreNokNo;
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal YuzeyTanim(Int32[] Noktalar, Int32 DelikSa)
+                {
+                }
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void NokOzel(Vec2[] AllPoints2D, float[] PointsDpth, out Vec2[] ekleCev, out float[] ekleDbth)
+                {
+                    ekleCev = default;
+                    ekleDbth = default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal Vec3[] Nok3D(Vector3d[] Points3D)
+                {
+                    return default;
+                }
+                #endregion
+            }
+
+            #region Gruplu
+            internal class GrupluDerYuz
+            {
+                #region Fields
+
+                internal List<YuzeyliNesne.DerinlikYuzey> Yuzeyler;
+                internal Object YapiElm;
+
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal GrupluDerYuz(object YapiElm)
+                {
+                }
+                #region Methods
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void ElemanCizgileri(bool GereksizSil, bool Kopya_p0p1, out List<Vec2[]> UstCizgi, out List<Vec2[]> AltCizgi)
+                {
+                    UstCizgi = default;
+                    AltCizgi = default;
+
+                }
+
+                /// <summary>
+                /// Tol is passed by ref, so any change made here is seen by the caller afterwards.
+                /// </summary>
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void GereksizCizgiSil(List<Vec2[]> UstCizgi, List<Vec2[]> AltCizgi, ref double Tol)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override String ToString()
+                {
+                    return default;
+                }
+                #endregion
+            }
+            #endregion
+        }
+
+        #region FrameCizimYN
+
+        internal class FrameCizimYN : YuzeyliNesne
+        {
+            #region Fields
+
+            internal bool Hazirlandi;
+
+            private byte StartParams;
+
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static FrameCizimYN EkleGetir(StrctDataHolder strHld, Frame frm, Boolean AlwaysFromSolid, Boolean AddHole, Boolean BasitCizim, byte IcSistOnly)
+            {
+                return default;
+            }
+
+            /// <summary>
+            /// Takes the same four settings as EkleGetir and yields a byte, matching the type of
+            /// the private StartParams field.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static byte StartParamsHes(Boolean AlwaysFromSolid, Boolean AddHole, Boolean BasitCizim, byte IcSistOnly)
+            {
+                return default;
+            }
+
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void BasitYuzeyOlustur(Frame Frame)
+            {
+            }
+        }
+        #endregion
+
+        #region BultCizimYN
+
+        internal class BulonCizYN : YuzeyliNesne
+        {
+        }
+        #endregion
+        #endregion
+
+        #region SubSolidDataCizim
+        /// <summary>
+        /// Abstract with a protected constructor. Objects are created as OtherDrawData or
+        /// FrameDrawData through their static EkleGetir methods.
+        /// </summary>
+        internal abstract class SolidDrawData
+        {
+            #region Structure
+            internal class DataDraw
+            {
+                #region Fields
+
+                internal object YapiElm;
+                internal const double TolAltCizgiSil = 0.00001;
+                #endregion
+
+                #region Properties
+
+                internal bool Valid
+                {
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    get
+                    {
+                        return true;
+                    }
+                }
+                #endregion
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal DataDraw(object YapiElm, List<ProjObjBase> ProjObj, Boolean CizgisiOlmayanAlanSeffaf = false)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal void FindLines(nDrawing.DrawingGeneratorTools.BackLineFinder blf, ProjObjBase.SortedPrjObj SiraliAlan, bool AddHidLines, byte Control = 0)
+                {
+                }
+
+                #region Statics
+
+                /// <summary>
+                /// The two ratios add up to 1.0: 0.02 + 0.98.
+                /// </summary>
+                private const double YanBakis = 0.02;
+                private const double ParalelBakis = 0.98;
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static Vec2[] BirimDaire(int ParSa)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static DataDraw EkleGetirOzel(Object YapiElm, BackLineFinder blf, Vec3 p0, Vec3 p1, double RDis, double Ric, Boolean CizgisiOlmayanAlanSeffaf)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static DataDraw EkleGetirOzel(Object YapiElm, BackLineFinder blf, Vec3 p0, Vec3 p1, double R, Boolean CizgisiOlmayanAlanSeffaf)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static DataDraw EkleGetirOzel(BackLineFinder blf, AnchorBolt ank)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static List<ProjObjBase> GenerateProjObj4BulAnk(Dictionary<Vec3[], Vec3[][]> nopos, Vec3 Dir1, Vec3 Dir2, Vector2f[] BoltsPositions, BackLineFinder blf)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static DataDraw EkleGetirOzel(BackLineFinder blf, BoltConnector bolt)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static Dictionary<Vec3[], Vec3[][]> SilindirYanYuzTamamla(BackLineFinder blf, Vec3 Extrd, Vec3[] ekleYakin, bool sadecebassoncizgi, bool devamibuyuk, bool TekAlanZorla = false)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static DataDraw GenerateFrameData(StrctDataHolder strHld, Frame frm, BackLineFinder bcklnfnd, bool CutBold)
+                {
+                    return default;
+                }
+
+                /// <summary>
+                /// The default tol of 0.00001 matches TolAltCizgiSil, but it is a separate literal.
+                /// Changing one does not change the other.
+                /// </summary>
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static void ClearVisibleBackLines(IList<DataDraw> data, double tol = 0.00001)
+                {
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                internal static List<DataDraw> GenerateSolidDataAll(StrctDataHolder strHld, bool MultiThread, Genel.MTProgress.Bilgi mt, int CutBoldOps, bool YuzeyGizle, BackLineFinder bcklnfnd = null, List<Frame> Frame2Draw = null,
+                    List<Frame> Frame4Detail = null, List<SurfaceElement> SrfCiz = null, object CizHedef = null)
+                {
+                    return default;
+                }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private static void GenerateSolidDataSphr(SphereSpaceTrussConnection sphr, List<Frame> Frame2Draw, BackLineFinder bcklnfnd, List<Vec2> DaiBirim, Dictionary<float, Vec2[]> DaiHep, List<DataDraw> ret)
+                {
+                }
+
+                /// <summary>
+                /// One dictionary for the whole process, keyed by Int32 and shared by every
+                /// DataDraw call and thread.
+                /// </summary>
+                private static Dictionary<Int32, Vec2[]> BrmDai = new Dictionary<Int32, Vec2[]>();
+                #endregion
+
+                #region Optimizasyon
+                internal class CubukCizimDuzelt
+                {
+                    #region Fields
+
+                    internal Frame frm;
+
+                    private const double HatchMesafe = 0.02;
+                    private const double Tol = 0.001;
+
+
+                    #endregion
+                    #region Properties
+
+                    internal bool Valid
+                    {
+                        [MethodImpl(MethodImplOptions.NoInlining)]
+                        get
+                        {
+                            return true;
+                        }
+                    }
+                    #endregion
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal CubukCizimDuzelt(Object YapiElm, BackLineFinder blf)
+                    {
+                    }
+                    #region Methods
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal bool GovdeCizgiSil(Area.Kenar kenar)
+                    {
+                        return true;
+                    }
+
+                    /// <summary>
+                    /// The private overload takes List&lt;PoliKenIzdTol&gt;, and the other internal
+                    /// one takes a single List&lt;Area.Line&gt;. Only arguments of type
+                    /// List&lt;Vec2[]&gt; bind to this params overload.
+                    /// </summary>
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal List<Vec2[]> PetekKapaliGoz(BackLineFinder blf, params List<Vec2[]>[] LineGroups)
+                    {
+                        return default;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    internal List<Vec2[]> PetekKapaliGoz(BackLineFinder blf, List<Area.Line> DrawedLines)
+                    {
+                        return default;
+                    }
+
+                    [MethodImpl(MethodImplOptions.NoInlining)]
+                    private List<Vec2[]> PetekKapaliGoz(BackLineFinder blf, List<PoliKenIzdTol> KesKont)
+                    {
+                        return default;
+                    }
+                    #endregion
+                    #region Statics
+
+                    private static readonly Vec2 HtchYon = new Vec2(1.2217304763960306);
+                    /// <summary>
+                    /// Computed once from HtchYon when the type is initialised, so it must stay
+                    /// declared after HtchYon. Declared before it, HtchYon90 would be derived from
+                    /// the default Vec2 instead.
+                    /// </summary>
+                    private static readonly Vec2 HtchYon90 = HtchYon.RotatedPIb2Val();
+                    #endregion
+                }
+                #endregion
+            }
+            #endregion
+
+            #region Fields
+
+            internal object YapiElm;
+
+            #endregion
+
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            protected SolidDrawData(Object YapiElm)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<ProjObjBase> ProjObjects(BackLineFinder blf, bool UseCuts)
+            {
+                return default;
+            }
+        }
+        #endregion
+
+        #region Data
+
+        internal class OtherDrawData : SolidDrawData
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static OtherDrawData EkleGetir(StrctDataHolder strHld, StructureElement selm)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static OtherDrawData EkleGetir(StrctDataHolder strHld, ConnectionElement blt_ank)
+            {
+                return default;
+            }
+        }
+
+        internal class FrameDrawData : SolidDrawData
+        {
+            #region Fields
+
+            private byte ozellik;
+
+            private const double Tol = 0.0001;
+
+            /// <summary>
+            /// Starts equal to Tol, 0.0001. Unlike Tol it is a static field and not a const, so it
+            /// can be changed at run time while Tol stays fixed.
+            /// </summary>
+            private static double TolCizBir = Tol;
+
+            #endregion
+            #region Properties
+
+            internal bool CutBold
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return true; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { }
+            }
+            internal bool CutBoldExtra
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return true; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { }
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void Constr(Frame frm, bool CutBold, IList<Cut> ExtraCuts)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static FrameDrawData EkleGetir(StrctDataHolder strHld, Object frmORPrt, Boolean CutBold = true, IList<Cut> ExtraCuts = null)
+            {
+                return default;
+
+            }
+
+            #region To2D
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<Area.Line> Cizgiler(Frame frm, ProjObjBase PrObj, BackLineFinder blf, ProjObjBase.SortedPrjObj sorter, Area.GorOz[] buffUse)
+            {
+                return default;
+
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal CubukCizInfo.KarsBil KarsilastirBil()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static Dictionary<Area.ISekil, object> CizgiBirles(BackLineFinder blf, List<Area.Line> Lines, List<Cut> AllCuts)
+            {
+                return default;
+            }
+        }
+        #endregion
+
+        #region FrameToSub
+        internal class FrameKesitCizim
+        {
+            #region Fields
+
+            internal Frame Frame;
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal FrameKesitCizim(Frame f, Vec3 Look, Vec3 Right, Vec3 Up, double KesIzd, StrctDataHolder strHld)
+            {
+            }
+        }
+        #endregion
+
+        #region SinglePart
+
+        internal class SinglePartDraw
+        {
+            #region Fields
+
+            internal List<IDrawingPart> AllPArts;
+            private object keep;
+
+            #endregion
+            #region Propertie
+
+            internal NamingOption Naming
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal SinglePartDraw()
+            {
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal SinglePartDraw(IDrawingPart part)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal virtual void Ciz(DrawingFormats format, double Olcek, CizimOps o, StrctDataHolder strHld, DrawingAssembly[] DiffAssmAll)
+            {
+            }
+            #region PartSekilCiz
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static List<Entity> CizBLF(PartPlate plt, List<Area.Line> Lines, nDrawing.AllEntityCollections AEC, BackLineFinder blf, double Olcek)
+            {
+                return default;
+            }
+            #endregion
+        }
+        #endregion
+
+        #region Multi
+
+        internal class GenelCizimYonet
+        {
+            #region Fields
+
+            internal const double DefaultIzdusumTolerans = 0.01;
+            internal const double DefaultKesimDerin = 0.6;
+
+            internal double KesimDerinGeri;
+            internal double KesimDerinIleri;
+            internal double Perspektif;
+            internal double LookKesim;
+            internal double IzdusumTolerans;
+            internal bool PlanCizimi;
+            internal bool AssamblyCiz;
+            internal bool ProfilArkasiGizle;
+            internal bool DivideToThreads;
+
+
+
+            private double olcek;
+
+            private bool EnableOrigin;
+            private bool EnablePaper;
+
+            /// <summary>
+            /// Static, so this switch, like GizliCizgiBirlestir below, is shared by every
+            /// GenelCizimYonet instance and every thread, not set per view.
+            /// </summary>
+            internal static bool KomsuAlanBirlestir = true;
+            internal String Aciklama;
+            internal static bool GizliCizgiBirlestir = true;
+
+            #endregion
+            #region Properties
+
+            internal Vector3d Origin
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { }
+            }
+
+            internal Vec2 PaperX
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+
+            internal Vec2 PaperY
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+
+            internal Vec2 Paper0
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return default; }
+            }
+            #endregion
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal GenelCizimYonet(Vector3d LookDir, Vector3d UpDir)
+            {
+            }
+            #region Methods
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal double IzdKesGeri()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal double IzdKesIleri()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool UcBoyCiz(Frame Frame)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override String ToString()
+            {
+                return default;
+            }
+
+            #region DerinlikAnalizi
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal nDrawing.DrawingGeneratorTools.BackLineFinder toBLF()
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<YuzeyliNesne.DerinlikYuzey> DerinlikAnaliz(List<YuzeyliNesne> ButunNesneler)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private void Persp(List<YuzeyliNesne.DerinlikYuzey> ret)
+            {
+            }
+            #endregion
+
+            #region AsilCizgi
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal YuzeyliNesne.DerinlikYuzey[] GorunurCizgiBul(YuzeyliNesne Nesne)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal YuzeyliNesne.DerinlikYuzey[] GorunurCizgiBul(List<YuzeyliNesne> ButunNesneler)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal YuzeyliNesne.DerinlikYuzey[] GorunurCizgiBul(List<YuzeyliNesne.DerinlikYuzey> CizilecekYuzey, bool IlkAnaliz)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool Gorunur(Vector3d p03D, Vector3d p13D, IList<YuzeyliNesne.DerinlikYuzey> Yuzeyler)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static bool KenarGorunumBul_(YuzeyliNesne.DerinlikYuzey yCiz, YuzeyliNesne.DerinlikYuzey yKont, ref float d1_Max, ref Vec2 SolAlt, ref Vec2 SagUst, Vec2[] BndsCevre)
+            {
+                return true;
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void KenarGorunumBul(YuzeyliNesne.DerinlikYuzey.Kenar kCiz, IList<YuzeyliNesne.DerinlikYuzey> DerinlikYuzeyleri, YuzeyliNesne.DerinlikYuzey yCiz)
+            {
+            }
+            #region Statics
+
+            private class KesisNok
+            {
+                #region Fields
+
+                internal float YuzeyDerin;
+                internal float KenarDerin;
+                internal double KenarIUzak;
+                #endregion
+            }
+            #endregion
+            #endregion
+
+            #region BirSeferlik
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void SetPaper(double Olcek)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void SetPaper(Vec2 KagitX, Vec2 Kagit0, double Olcek)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void SetPaper(Vec2 KagitX, Vec2 Kagit0, double Olcek, bool YTers)
+            {
+            }
+            #endregion
+
+            #region Donusum
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 ApplyPaperP(Vec2 p3DYuzey)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 ApplyPaperV(Vec2 p3DYon)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 Mod2PapV(Vector3d vec)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vec2 Mod2PapP(Vector3d point)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vector3d Pap2ModV(Vec2 vec)
+            {
+                return default;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Vector3d Pap2ModP(Vec2 point)
+            {
+                return default;
+            }
+            #endregion
+            #endregion
+        }
+        #endregion
+    }
+}
