@@ -1,7 +1,8 @@
 using System;
 using System.Windows.Input;
 using ZENTEZO.Graphics;
-using Drawing.Entities;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace Drawing
 {

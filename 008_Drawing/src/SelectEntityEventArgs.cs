@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using Drawing.Entities;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace Drawing
 {

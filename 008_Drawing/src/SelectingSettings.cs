@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 using OpenTK;
 using Color = System.Drawing.Color;
-using CoreApi.Conversion.Visualizing;
 
 namespace Drawing
 {

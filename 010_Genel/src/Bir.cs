@@ -345,7 +345,7 @@ namespace Genel
         }
         public static Vec3 cuD(Vec3 val, double buyukCarp)
         {
-            return null;
+            return default;
         }
         public override string ToString()
         {

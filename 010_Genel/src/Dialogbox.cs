@@ -367,7 +367,7 @@ namespace Genel
                     butCanc.Left = butOK.Left * 2 + butOK.Width;
                     // The 3D view is sized from the label, three times its width and six times its
                     // height, and anchored to all sides so it grows with the form.
-                    GLControl = new GLControl2(AntialiasingMode.Max);
+                    GLControl = new GLControl2();
                     GLControl.Left = 0;
                     GLControl.Top = 20;
                     GLControl.Width = texting.Width * 3;

@@ -116,7 +116,9 @@ namespace Genel
         private bool rotateActive = false;
         private bool panActive = false;
         private bool zoomActive = false;
-        private WriteableBitmap WriteableBitmap;
+        // Typed as object, not as the WPF WriteableBitmap it holds, so that the WinForms control
+        // (and DialogBox, which makes one) loads where WPF is missing, as under Mono.
+        private object WriteableBitmap;
         public System.Windows.Media.Imaging.BitmapSource GenerateBitmapImage()
         {
             return null;
@@ -178,7 +180,7 @@ namespace Genel
             // result is the same as with ||.
             if (PUB.SapCoord == null | MainWindow.mosel == null)
             {
-                Coo = Vec3.Zero;
+                Coo = Vec3.Vec0;
                 return 0;
             }
             // Each minimum starts at MaxValue and each maximum at MinValue, so the first joint

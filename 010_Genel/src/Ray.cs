@@ -15,7 +15,7 @@ namespace Genel
         }
         public Vec3 Izdusum(Vec3 Point)
         {
-            return null;
+            return default;
         }
         /// <summary>
         /// Both nearest points come back through out parameters and must be assigned on every path.

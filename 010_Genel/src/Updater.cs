@@ -56,10 +56,13 @@ namespace Genel
 
             }
 
-            public const string WebDomain = "http://www.tortevo.example/";
+            /// <summary>
+            /// Address of the update server, from the setting Genel/Updater/WebDomain.
+            /// </summary>
+            public static string WebDomain => GenelMain.Ayar( "Updater", "WebDomain", "http://www.tortevo.example/" );
 
-            public const string UpdaterFolderWeb = WebDomain + @"lantavia/ekuygulamalar/";
-            public const string DocumentFolderWeb = WebDomain + @"lantavia/dokuman/";
+            public static string UpdaterFolderWeb => WebDomain + @"lantavia/ekuygulamalar/";
+            public static string DocumentFolderWeb => WebDomain + @"lantavia/dokuman/";
 
             public const string UpdaterExeName = "Updater.exe";
             public const string UpdaterZipName = "updater.zip";
@@ -68,11 +71,11 @@ namespace Genel
 
             internal static string DllName = "Genel.dll";
 
-            internal static string UpdaterPathWeb = UpdaterFolderWeb + UpdaterExeName;
+            internal static string UpdaterPathWeb => UpdaterFolderWeb + UpdaterExeName;
 
-            internal static string UpdaterZipPathWeb = UpdaterFolderWeb + UpdaterZipName;
+            internal static string UpdaterZipPathWeb => UpdaterFolderWeb + UpdaterZipName;
 
-            internal static string GenelPathWeb = UpdaterFolderWeb + DllName;
+            internal static string GenelPathWeb => UpdaterFolderWeb + DllName;
 
             const int UseZip4Update = 2;
 
@@ -129,6 +132,14 @@ namespace Genel
             [MethodImpl( MethodImplOptions.NoInlining )]
             private void UseTimer_Tick( object sender, EventArgs e )
             {
+                usetimer.Stop();
+                usetimer.Dispose();
+
+                timermessage = Status;
+
+                RunCommand( new object[] { timermessage } );
+
+                Finished?.Invoke( this );
             }
 
             Commands timermessage;
@@ -136,6 +147,10 @@ namespace Genel
             [MethodImpl( MethodImplOptions.NoInlining )]
             public UpdateWorker( params string[] PackNames )
             {
+                MainProgramDir = Path.GetDirectoryName( ExecutablePathUse );
+                LocalUpdateDir = Path.Combine( MainProgramDir, UpdateFolder );
+                Directory.CreateDirectory( LocalUpdateDir );
+
                 Packages = Package.CreatePackages( PackNames, UpdaterID );
 
                 if( Packages == null )
@@ -183,6 +198,37 @@ namespace Genel
                 SetStatus( Commands.WaitingResult );
 
                 ErrorLog = "";
+
+                if( Packages == null )
+                {
+                    ErrorLog = LastError;
+                    SetStatus( Commands.ServerError );
+                    return;
+                }
+
+                var need = Packages.Where( q => q.NeedUpdate ).ToArray();
+
+                if( need.Length == 0 )
+                {
+                    SetStatus( Commands.NoActionNeed );
+                    return;
+                }
+
+                switch( (Commands)obj[ 0 ] )
+                {
+                    case Commands.Check:
+                        // newer files are on the server
+                        SetStatus( Commands.UpdateMainProgram );
+                        break;
+                    case Commands.UpdateMainProgram:
+                        // the updater form downloads and installs them once the user confirms
+                        new Updater( this, true, need ).Show();
+                        SetStatus( Commands.OperationComplete );
+                        break;
+                    default:
+                        SetStatus( Commands.UpdateSkipped );
+                        break;
+                }
             }
         }
 
@@ -211,6 +257,7 @@ namespace Genel
 
             internal string LocalFile;
             internal string RemoteFile;
+            internal string WebFile;
 
             internal List<string> Aciklama;
 
@@ -231,6 +278,8 @@ namespace Genel
             internal Package( string name, string Afile )
             {
                 this.Name = name;
+
+                WebFile = UpdateWorker.UpdaterFolderWeb + Afile.Replace( '\\', '/' );
 
                 string[] sel = { ".exe", ".cs", ".cpp", ".dll", ".c", ".h", ".lsp", ".scr", ".pdf", ".txt", ".doc" };
 
@@ -297,7 +346,7 @@ namespace Genel
                 {
                     foreach( var pp in Packages )
                     {
-                        WebFilePropRes wfr = WebFilePropRes.GetFromWeb( pp.RemoteFile, 2 );
+                        WebFilePropRes wfr = WebFilePropRes.GetFromWeb( pp.WebFile, 2 );
 
                         pp.NewUpdateETag = wfr.ETag;
                         pp.WebLastModified = wfr.LastModified;
@@ -512,24 +561,24 @@ namespace Genel
         string LocalUpdateDir
         {
             [MethodImpl( MethodImplOptions.NoInlining )]
-            get;
+            get => upwrker.LocalUpdateDir;
         }
         string MainProgramDir
         {
             [MethodImpl( MethodImplOptions.NoInlining )]
-            get;
+            get => upwrker.MainProgramDir;
         }
 
         string LocalUpdateProgram
         {
             [MethodImpl( MethodImplOptions.NoInlining )]
-            get;
+            get => upwrker.LocalUpdateProgram;
         }
 
         string LocalGenelDll
         {
             [MethodImpl( MethodImplOptions.NoInlining )]
-            get;
+            get => upwrker.LocalGenelDll;
         }
         UpdateWorker upwrker;
 
@@ -753,6 +802,8 @@ namespace Genel
 
                 var pk = pack.LocalFile;
 
+                DownloadFile( pack.WebFile, pk, pack.WebLastModified, ref TotalError, ref DownloadPack );
+
                 if( pk.ToLower().EndsWith( ".zip" ) )
                 {
                     string extrract_folder1 = pack.RemoteFile;
@@ -829,7 +880,9 @@ namespace Genel
 
                 try
                 {
-                    File.Copy( pk, Path.Combine( Application.StartupPath, pack.LocalFile ), true ); // yeni dosyaya tasi
+                    // a download already in the program folder is not copied onto itself
+                    if( Path.GetFullPath( pk ) != Path.GetFullPath( Path.Combine( Application.StartupPath, pack.LocalFile ) ) )
+                        File.Copy( pk, Path.Combine( Application.StartupPath, pack.LocalFile ), true ); // yeni dosyaya tasi
                 }
                 catch
                 {
@@ -865,7 +918,7 @@ namespace Genel
                 {
                     dlg.Timeout += i * 30; // 30 sn ekle
 
-                    dlg.DownloadFileAsync( new Uri( BatchFile ), OutFile );
+                    dlg.DownloadFile( new Uri( BatchFile ), OutFile );
                     break;
                 }
                 catch( Exception e )
@@ -914,6 +967,13 @@ namespace Genel
             TotalError += downloadErrors;
 
             SProj.Dispose();
+
+            if( downloadErrors == 0 )
+            {
+                File.Copy( tempPath, LocalFile, true );
+            }
+
+            File.Delete( tempPath );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]

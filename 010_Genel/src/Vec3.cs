@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using At;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Drawing.Printing;

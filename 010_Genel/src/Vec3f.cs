@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using At;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

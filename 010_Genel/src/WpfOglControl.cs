@@ -12,11 +12,10 @@ using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using OpenTK.Mathematics;
-using OpenTK.Windowing.Common;
+using OpenTK;
 using GL = OpenTK.Graphics.OpenGL;
-using Tools2D;
-using Tools3D;
+using static Genel.Tools2D;
+using Genel.Tools3D;
 
 namespace Genel
 {

@@ -1,4 +1,3 @@
-using CadApplication.Geometry;
 using ZENTEZO.Graphics.Drawing.Entities;
 using System.Collections.Generic;
 
@@ -35,12 +34,12 @@ public class ContainerManager
         // Group order is fixed: normal, two-sided, the two topmost 2D groups, 3D text, and last
         // the transparent group, the only one that sorts by depth.
         containergroups = new EntityContainerGrouping[6];
-        containergroups[0] = new EntityContainerGroupingNormal(EntityType.LINEDENT, false, false, false, false, Entities.EntityProjectionMode.NORMAL);
-        containergroups[1] = new EntityContainerGroupingNormal(EntityType.RICHLINED, true, false, true, false, Entities.EntityProjectionMode.NORMAL);
-        containergroups[2] = new EntityContainerGroupingNormal(EntityType.LINEDENTTOPMOST, false, true, false, true, Entities.EntityProjectionMode.NORMAL2D);
-        containergroups[3] = new EntityContainerGroupingNormal(EntityType.RICHTOPMOST, true, true, false, true, Entities.EntityProjectionMode.NORMAL2D);
-        containergroups[4] = new EntityContainerGroupingNormal(EntityType.TEXT3D, false, true, true, true, Entities.EntityProjectionMode.NORMAL2D);
-        containergroups[5] = new EntityContainerGroupingAlpha(EntityType.TRANSPARENT, false, false, true, false, Entities.EntityProjectionMode.NORMAL);
+        containergroups[0] = new EntityContainerGroupingNormal(EntityType.LINEDENT, false, false, false, false, Entities.EntityProjectionMode.Normal);
+        containergroups[1] = new EntityContainerGroupingNormal(EntityType.RICHLINED, true, false, true, false, Entities.EntityProjectionMode.Normal);
+        containergroups[2] = new EntityContainerGroupingNormal(EntityType.LINEDENTTOPMOST, false, true, false, true, Entities.EntityProjectionMode.ScreenCoord2d);
+        containergroups[3] = new EntityContainerGroupingNormal(EntityType.RICHTOPMOST, true, true, false, true, Entities.EntityProjectionMode.ScreenCoord2d);
+        containergroups[4] = new EntityContainerGroupingNormal(EntityType.TEXT3D, false, true, true, true, Entities.EntityProjectionMode.ScreenCoord2d);
+        containergroups[5] = new EntityContainerGroupingAlpha(EntityType.TRANSPARENT, false, false, true, false, Entities.EntityProjectionMode.Normal);
     }
 
     public void Add(EntityContainer[] containers)

@@ -34,7 +34,7 @@ public abstract class EntityContainerGrouping
     /// </summary>
     public void TestAndAddEntities(EntityContainer container)
     {
-        if (container.Ent.Type == EntityType)
+        if (container.Ent.EntitType == EntityType)
             AddContainer(container);
     }
 
@@ -42,7 +42,7 @@ public abstract class EntityContainerGrouping
 
     public void TestAndRemoveEntities(EntityContainer container)
     {
-        if (container.Ent.Type == EntityType)
+        if (container.Ent.EntitType == EntityType)
             RemoveContainer(container);
     }
 

@@ -18,14 +18,15 @@ namespace ZENTEZO.Serialization
             this.databasewriters = databasewriters;
         }
         /// <summary>
-        /// The type binder built by SaveGraph is never written, yet GetDatas reads a binder first,
-        /// so OpenObjectGraphBinary expects more than this writes.
+        /// Writes the type binder, then the records; GetDatas reads them in that order.
         /// </summary>
         public void SaveObjectGraphBinary(params Savable[] objectgraph)
         {
             TypeDataBinder databinder;
             Test.ObjectSaveData[] obje = SaveGraph(out databinder, objectgraph);
-            SaveDatas(obje, new Test.BinaryObjectWriter(stream));
+            var writer = new Test.BinaryObjectWriter(stream);
+            writer.WriteObject(databinder);
+            SaveDatas(obje, writer);
         }
         public Savable[] OpenObjectGraphBinary()
         {
@@ -90,10 +91,8 @@ namespace ZENTEZO.Serialization
                 }
                 datas = helper.GetStack().ToList();
             }
-            var ret = datas.ToArray();
-            // The result is reversed, so the first root's record comes last and an index in this
-            // array no longer equals its save id.
-            return ret.Reverse().ToArray();
+            // Records stand in save id order, so an index in this array equals its save id.
+            return datas.ToArray();
         }
         /// <summary>
         /// Fills obje.SaveData; sub-steps run in a fixed order, and OpenGraph reads back reference
@@ -128,7 +127,7 @@ namespace ZENTEZO.Serialization
             var dıger = fieldmanager.GetFiledValueType(type, obje, databasewriters);
             for (int i = 0; i < dıger.Length; i++)
             {
-                var item1 = dıger[i];
+                var item1 = dıger[i].Value;
 
                 // One row per field: empty means null, one id means a single reference, and
                 // several ids mean a collection.
@@ -161,8 +160,9 @@ namespace ZENTEZO.Serialization
                             add(item);
                         }
                     }
-                    // A single-element collection gives one id, which OpenGraph reads as a single
-                    // reference.
+                    else add(item1);
+                    // A single-element collection gives one id too; OpenGraph tells the two apart
+                    // by the field's type.
                     valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(myarray.ToArray()));
 
                 }
@@ -180,7 +180,7 @@ namespace ZENTEZO.Serialization
             {
                 Test.ObjectSaveClassChildeData MyObjectCAlled = null;
 
-                var item1 = childeclass[i];
+                var item1 = childeclass[i].Value;
 
                 if (item1 == null)
                     continue;
@@ -207,7 +207,7 @@ namespace ZENTEZO.Serialization
             var structs = fieldmanager.GetFiledValueTypeStructs(type, obje);
             for (int i = 0; i < structs.Length; i++)
             {
-                var item1 = structs[i];
+                var item1 = structs[i].Value;
                 if (item1 == null)
                     continue;
 
@@ -301,10 +301,10 @@ namespace ZENTEZO.Serialization
                     obje = FormatterServices.GetUninitializedObject(tip) as Savable;
 
 
-                // This assumes valuetypedata is present; records with no reference fields have it
-                // set to null.
-                obje.savable_id = data.valuetypedata.savableId;
+                // Records with no reference fields have no valuetypedata.
+                obje.savable_id = data.valuetypedata?.savableId;
                 obje.SaveData = data;
+                data.data = obje;
                 datalist.Add(obje);
             }
 
@@ -325,7 +325,7 @@ namespace ZENTEZO.Serialization
                     var ob = data.valuetypedata.valuetypedatas.ToArray()[i2];
                     if (ob.ids.Length == 0)
                         f.SetValue(null);
-                    else if (ob.ids.Length == 1)
+                    else if (ob.ids.Length == 1 && typeof(Savable).IsAssignableFrom(f.FieldType))
                     {
                         f.SetValue(info.GetObjectFromId(ob.ids[0]));
                     }
@@ -359,7 +359,7 @@ namespace ZENTEZO.Serialization
                 var childefields = fieldmanager.GetFiledValueTypeChilde(tip, obje);
                 for (int i2 = 0; i2 < childefields.Length; i2++)
                 {
-                    var f = childefields[i2];
+                    var f = childefields[i2].Value;
 
 
                     if (f == null)
@@ -381,7 +381,7 @@ namespace ZENTEZO.Serialization
                 var structsfiled = fieldmanager.GetFiledValueTypeStructs(tip, obje);
                 for (int i2 = 0; i2 < structsfiled.Length; i2++)
                 {
-                    var f = structsfiled[i2];
+                    var f = structsfiled[i2].Value;
                     if (f == null)
                     {
                         structsfiled[i2].SetValue(null);
@@ -396,12 +396,12 @@ namespace ZENTEZO.Serialization
                         foreach (var item2 in (data.ObjectStructData.Datas.ToArray())[i2].structData.BytesToObject<int[]>())
                         {
                             if (info.GetObjectFromId(item2) is ISavableStructold s)
-                                f.SetValue(s);
+                                structsfiled[i2].SetValue(s);
                         }
                     }
                     else if (f.GetType().IsArray)
                     {
-                        f.SetValue(null);
+                        structsfiled[i2].SetValue(null);
                         var array = (data.ObjectStructData.Datas.ToArray())[i2].structData.BytesToObject<int[]>();
                         if (array.Length == 0)
                         {
@@ -434,7 +434,7 @@ namespace ZENTEZO.Serialization
                         // throws here.
                         Array array1 = Array.CreateInstance(info.GetObjectFromId(index[0]).GetType(), array.Length);
                         array1.SetValue(values, 0);
-                        f.SetValue(array1);
+                        structsfiled[i2].SetValue(array1);
                     }
                     else if (f is ISavableStructold)
                     {

@@ -9,6 +9,7 @@ namespace ZENTEZO.Serialization
     /// <summary>
     /// Open ederken asil nesneli bulmak için kullanılır.
     /// </summary>
+    [Serializable]
     public class TypeDataBinder
     {
         /// <summary>

@@ -1,7 +1,5 @@
-using ZENTEZO.Entitites;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Converter;
 
 namespace ZENTEZO.SolidL
 {
@@ -16,7 +14,7 @@ namespace ZENTEZO.SolidL
         {
             // The result is the ellipse sampled at 100 intervals. _plane does not filter these
             // points.
-            var pnt3 = _eliptBase.Intervalize(100).ToArray();
+            var pnt3 = _eliptBase.GetMeshPoints(101);
 
 
             return pnt3;

@@ -1,7 +1,4 @@
-using ZENTEZO.Entitites;
-using ZENTEZO.Internal;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Lims;
 using ZENTEZO.SolidL.Surfaces;
 using System.Linq;
 
@@ -43,9 +40,8 @@ namespace ZENTEZO.SolidL
         /// Virtual Coedge creator method for 
         /// </summary>
         /// <param name="_parentEdge">BREP Edge partner for this virtual interface</param>
-        public CoedgeBrep( EdgeBrep _parentEdge)
+        public CoedgeBrep( EdgeBrep _parentEdge) : this(_parentEdge, CoEdgeDirection.Same)
         {
-          
         }
 
 
@@ -56,7 +52,10 @@ namespace ZENTEZO.SolidL
         /// <param name="_direction">Initial direction</param>
         public CoedgeBrep(EdgeBrep _parentEdge, CoEdgeDirection _direction)
         {
-
+            paredge = _parentEdge;
+            ParentEdge = _parentEdge;
+            Direction = _direction;
+            CoEdgeCurve = _parentEdge.Curve;
         }
 
         /// <summary>
@@ -95,12 +94,12 @@ namespace ZENTEZO.SolidL
         /// Get Start vertex according to Direction
         /// </summary>
         public VertexBrep GetStartVertex()
-        { return null; }
+        { return Direction == CoEdgeDirection.Same ? paredge.StartVertex : paredge.EndVertex; }
         /// <summary>
         /// Counterpart of GetStartVertex, following Direction.
         /// </summary>
         public VertexBrep GetEndVertex()
-        { return null; }
+        { return Direction == CoEdgeDirection.Same ? paredge.EndVertex : paredge.StartVertex; }
         /// <summary>
         /// This auto-property has its own backing field, separate from the paredge field. Setting
         /// one leaves the other unchanged.

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using DevExpress.Drawing;
+using verb.core;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Surfaces;
 

@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.CoreApi;
 
 namespace ZENTEZO.SolidL;
 
@@ -12,15 +11,15 @@ public class SurfaceCutter
     public SurfaceCutter(Solid s1, Solid s2)
     {
         // Both inputs are copied, so the cut never alters the caller's solids.
-        InputSolid1 = s1.copy();
-        InputSolid2 = s2.copy();
+        InputSolid1 = s1.CreateCopy();
+        InputSolid2 = s2.CreateCopy();
         split();
     }
     public SurfaceCutter(Solid s1, PlaneD s2)
     {
-        InputSolid1 = s1.copy();
+        InputSolid1 = s1.CreateCopy();
         // The plane is wrapped as a Solid so both constructors run the same split.
-        InputSolid2 = new Solid(s2);
+        InputSolid2 = Solid.CreatePlaneCutSolid(s2);
         split();
     }
 

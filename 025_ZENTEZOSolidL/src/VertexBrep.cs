@@ -8,6 +8,7 @@ namespace ZENTEZO.SolidL;
 public class VertexBrep
 {
     public List<EdgeBrep> edges;
+    public Vector3d Point;
 
     internal bool visited;
     internal int index;
@@ -18,7 +19,8 @@ public class VertexBrep
     [MethodImpl(MethodImplOptions.NoInlining)]
     public VertexBrep(Vector3d point)
     {
-
+        Point = point;
+        edges = new List<EdgeBrep>();
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining | MethodImplOptions.NoInlining)]
@@ -40,12 +42,12 @@ public class VertexBrep
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static VertexBrep[] CreateVertexs(Vector3d[] points)
     {
-        return default(VertexBrep[]);
+        return points.Select(p => new VertexBrep(p)).ToArray();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string ToString()
     {
-        return default(string);
+        return Point.ToString();
     }
 }

@@ -22,7 +22,7 @@ public class WireBrep
     [MethodImpl(MethodImplOptions.NoInlining)]
     public WireBrep(params CoedgeBrep[] edges)
     {
-
+        coedges = edges;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,7 +55,9 @@ public class WireBrep
     [MethodImpl(MethodImplOptions.NoInlining)]
     public PlanarSurface calculatePlane()
     {
-        return default(PlanarSurface);
+        var points = GetVertexs().Select(v => v.Point).ToArray();
+        var normal = new Wire(points).GetAreaNormal().Normalize();
+        return new PlanarSurface(points[0], normal);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,6 +86,6 @@ public class WireBrep
     [MethodImpl(MethodImplOptions.NoInlining)]
     public VertexBrep[] GetVertexs()
     {
-        return default(VertexBrep[]);
+        return coedges.Select(c => c.GetStartVertex()).ToArray();
     }
 }

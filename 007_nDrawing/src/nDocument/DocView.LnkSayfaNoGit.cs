@@ -1,4 +1,4 @@
-using DocObject;
+using static nDocument.DocObject;
 using System.Windows.Forms;
 
 namespace nDocument

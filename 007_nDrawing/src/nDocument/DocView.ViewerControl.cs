@@ -1,4 +1,4 @@
-using DocObject;
+using static nDocument.DocObject;
 using Genel;
 using System;
 using System.Collections.Generic;
@@ -69,7 +69,7 @@ namespace nDocument
 
             private EventHandler CompletingDrawAll;
             internal event EventHandler CompletedDrawAll { [MethodImpl(MethodImplOptions.NoInlining)] add { CompletingDrawAll += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { CompletingDrawAll -= value; } }
-            internal WPFDocView vWW;
+            internal WPFDocViewNew vWW;
             internal WPFDocViewNew vWWnew;
             internal DocView vWF;
             private object[] ScroolCursor;

@@ -1,9 +1,8 @@
-using DocObject;
-using DocViewSettings;
+using static nDocument.DocObject;
+using static nDocument.DocViewSettings;
 using Genel;
 using Genel.ArayuzOgeleri;
 using Genel.Structures;
-using nDocConnectIn;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

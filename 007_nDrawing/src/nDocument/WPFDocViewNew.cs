@@ -188,7 +188,7 @@ namespace nDocument
             }
         }
     }
-    public class YazdirmaSecenek : System.Windows.Forms.Form
+    public partial class YazdirmaSecenek : System.Windows.Forms.Form
     {
         internal YazdirKomutlar YazdirKomut;
         string Yazici;

@@ -7,7 +7,7 @@ namespace nDrawing
 {
     public static partial class DrawingGeneratorTools
     {
-        public class BackLineFinder
+        public partial class BackLineFinder
         {
             public abstract partial class ProjObjBase
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Genel;
-using Genel.Tools2D;
+using static Genel.Tools2D;
 using Genel.Structures;
 using System.Drawing.Drawing2D;
 namespace nDrawing

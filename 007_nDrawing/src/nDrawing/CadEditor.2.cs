@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Genel;
-using Microsoft.Office.Interop.Word;
 using Microsoft.Win32;
-using Brush = Genel.Brush;
-using Pen = Genel.Pen;
 
 namespace nDrawing {
     public partial class CadEditor {

@@ -1,5 +1,4 @@
 using Genel;
-using nDrawing.DrawingMetod;
 using OpenTK.Graphics.OpenGL;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ namespace nDrawing
 {
     public partial class CadEditor
     {
-        public partial class CizimBlok : BlockAlt, IDisCevre, ITanimNok
+        public partial class CizimBlok : BlockAlt, BlockAlt.IDisCevre, ITanimNok
         {
             /// <summary>
             /// Implemented by containers that hold drawing blocks next to loose entities, such as a

@@ -480,7 +480,7 @@ namespace nDrawing
     /// <summary>
     /// Entity Type
     /// </summary>
-    public override DrawingBase.DrwngEnts MyType { get { return DrawingBase.DrwngEnts.Dimension; } }
+    public override DrwngEnts MyType { get { return DrwngEnts.Dimension; } }
     private System.Drawing.Font DrawFont { get { return DimStyle.TextStyle.CreateFont(Height); } }
 
     /// <summary>

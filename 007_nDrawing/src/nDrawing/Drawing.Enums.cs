@@ -14,6 +14,10 @@ namespace nDrawing
         Text = 5,
         Dimension = 6,
         Insert = 7,
+        /// <summary>
+        /// Kind of an entity that is only waiting to be deleted; the base Entity reports it.
+        /// </summary>
+        drForDELETE = 8,
     }
 
     public enum DrwngObjTypes
@@ -54,6 +58,39 @@ namespace nDrawing
         None = 10,
         LineCENTER = 100,
         LineHIDDEN = 101,
+        LineCONTINUOUS = 102,
+        /// <summary>
+        /// The upper-case names are the DXF line types the pens draw; BYLAYER and BYBLOCK are the
+        /// same as ByLayer and ByBlock.
+        /// </summary>
+        ByBlock = 998,
+        BYLAYER = ByLayer,
+        BYBLOCK = ByBlock,
+        CONTINUOUS = 200,
+        Solid = 201,
+        DASHED = 202,
+        DASHED2 = 203,
+        DASHEDX2 = 204,
+        HIDDEN = 205,
+        HIDDEN2 = 206,
+        HIDDENX2 = 207,
+        CENTER = 208,
+        CENTER2 = 209,
+        CENTERX2 = 210,
+        PHANTOM = 211,
+        PHANTOM2 = 212,
+        PHANTOMX2 = 213,
+        DashDotGap = 214,
+        Central = 215,
+        Hidden = 216,
+        Dot = 217,
+        Dash = 218,
+        DashDot = 219,
+        Divide = 220,
+        /// <summary>
+        /// A DXF line type name that is none of the known ones.
+        /// </summary>
+        AutoCAD = 221,
     }
 
     public enum SupportedDxfSave
@@ -64,5 +101,8 @@ namespace nDrawing
         DXF12 = 0,
         DXF2000v3 = 1,
         DWGUnSupported = 2,
+        DXF2000v1 = 3,
+        DXF2k_v0 = 4,
+        DXF2k_v2 = 5,
     }
 }

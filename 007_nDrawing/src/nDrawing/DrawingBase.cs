@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using Genel;
 using OpenTK.Graphics.OpenGL;
-using nDrawing.DrawingMetod;
 
 namespace nDrawing
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GraphRuns;
-using PuzzleTools;
 using Genel;
 using Genel.Tools3D;
 using Klasor;
 using System.Runtime.CompilerServices;
-using STA.Geometry;                                             
 using System.Runtime.InteropServices;
 
 namespace nDrawing

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Genel;
 using System.Drawing;
-using Genel.Tools2D;
+using static Genel.Tools2D;
 using System.Drawing.Drawing2D;
 using Genel.Structures;
 
@@ -12,7 +12,7 @@ namespace nDrawing
     /// Drawing entities. Contains line,pline,arc,circle,text to recognise in the other Entity class.
     /// </summary>
     [Serializable]
-    public abstract class Entity
+    public abstract partial class Entity
     {
         protected AllEntityCollections AEC;
 
@@ -420,6 +420,6 @@ namespace nDrawing
             return ToGraphics(g);
         }
 
-        public enum SelectCommand : int { ResultUnSelected, ResultSelected, ResultNoChange, CommandSelect, CommandUnSelect, CommandNoAction };
+        public enum SelectCommand : int { ResultUnSelected, ResultSelected, ResultNoChange, CommandSelect, CommandUnSelect, CommandNoAction, CROSSING, WINDOW, EXCEPT, FORCED, NewSelect, Replace };
     }
 }

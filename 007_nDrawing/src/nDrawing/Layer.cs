@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.Design.Serialization;
-using System.Net.Http.Headers;
 
 namespace nDrawing {
     /// <summary>

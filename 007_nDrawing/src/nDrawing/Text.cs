@@ -66,7 +66,7 @@ namespace nDrawing
     /// <summary>
     /// Entity Type
     /// </summary>
-    public override DrawingBase.DrwngEnts MyType { get { return DrawingBase.DrwngEnts.Text; } }
+    public override DrwngEnts MyType { get { return DrwngEnts.Text; } }
 
     /// <summary>
     /// Height to be used on the screen or in the drawing.

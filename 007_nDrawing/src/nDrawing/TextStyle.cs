@@ -2,7 +2,6 @@ using System;
 using Genel;
 using Genel.Structures;
 using System.Runtime.InteropServices;
-using Interop=Microsoft.Office.Interop.Word;
 namespace nDrawing
 {
 	[Serializable]

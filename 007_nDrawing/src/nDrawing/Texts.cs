@@ -1,4 +1,3 @@
-using STAHelpers;
 using Genel;
 using System;
 using System.Collections.Generic;

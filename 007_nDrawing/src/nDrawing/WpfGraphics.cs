@@ -1,5 +1,4 @@
 using Genel;
-using nDrawing.DrawingMetod;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

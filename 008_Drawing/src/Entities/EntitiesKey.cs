@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics.Drawing.Entities;
+
 namespace Drawing.Entities
 {
     public class EntitiesKey

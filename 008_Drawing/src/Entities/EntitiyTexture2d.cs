@@ -1,11 +1,8 @@
-using Drawing.Gl4;
+using ZENTEZO.Graphics.Drawing.Gl4;
 using System.Drawing;
-using OpenTK.Mathematics;
 using OpenTK.Graphics.OpenGL4;
 using System.Drawing.Imaging;
 using PixelFormat = System.Drawing.Imaging.PixelFormat;
-using CoreApi;
-using Drawing.Gl4.TextureGl4;
 using System.Collections.Generic;
 
 

@@ -4,19 +4,18 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using System.Drawing;
-using Drawing.Gl4;
+using ZENTEZO.Graphics.Drawing.Gl4;
 using OpenTK.Graphics.OpenGL4;
 using System.Windows.Controls;
-using CoreApi;
-using ZENTEZO.SolidL;
 using System.Security.Cryptography;
 
-using Drawing.Entities.LabelEntities;
 using WW.Cad.Model.Entities;
+using Drawing;
+using DragEventArgs = Drawing.DragEventArgs;
 
 
 
-namespace Drawing.Entities
+namespace ZENTEZO.Graphics.Drawing.Entities
 {
     /// <summary>
     /// Temel çizilebilir nesnelerden türetiliyor.
@@ -43,7 +42,7 @@ namespace Drawing.Entities
         public bool AutoEdgeColor = false;
 
 
-        public DragMode DragMode = DragMode.None;
+        public DragMode DragMode = DragMode.Default;
 
 
         protected Color? colortag = null;
@@ -87,11 +86,11 @@ namespace Drawing.Entities
 
         public bool IsSelectable;
 
-        EntityDrawingMode drawmode = EntityDrawingMode.Normal;
+        EntityDrawingMode drawmode = EntityDrawingMode.Automatic;
 
-        EntityProjectionMode projectionmode = EntityProjectionMode.LikeView;
+        EntityProjectionMode projectionmode = EntityProjectionMode.Normal;
 
-        public PickMode PickMode = PickMode.PickVisible;
+        public PickMode PickMode = PickMode.NormalSide;
 
         #region Privates
         internal abstract VertexFloatBuffer GetAllVertexBuffer();
@@ -164,8 +163,6 @@ namespace Drawing.Entities
             triangledata = null;
             return null;
         }
-
-        public bool IsDragable => true;
 
         internal bool DragStart(DragEventArgs e)
         {

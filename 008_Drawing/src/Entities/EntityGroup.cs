@@ -1,8 +1,10 @@
 using System.Collections.Concurrent;
 using System.Drawing;
-using Drawing.Gl4;
+using ZENTEZO.Graphics.Drawing.Gl4;
 using OpenTK.Graphics.OpenGL;
 using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace Drawing.Entities
 {

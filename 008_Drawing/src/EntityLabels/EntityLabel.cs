@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Text;
 using ZENTEZO.Graphics;
-using CoreApi;
 
 namespace Drawing.EntityLabels
 {

@@ -1,10 +1,9 @@
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using System;
 using OpenTK.Graphics.OpenGL4;
 using System.Runtime.CompilerServices;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
 
 

@@ -1,8 +1,7 @@
-using STA.Geometry;
 using OpenTK.Graphics.OpenGL4;
 using System.Runtime.CompilerServices;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     /// <summary>
     /// Colors surfaces by stress. All uniforms are re-sent on every Use, so field changes apply on

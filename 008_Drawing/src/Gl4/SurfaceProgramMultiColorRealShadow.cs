@@ -1,8 +1,7 @@
-using STA.Geometry;
 using OpenTK.Graphics.OpenGL4;
 using System.Runtime.CompilerServices;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     /// <summary>
     /// Shadow-mapped per-vertex color variant. It shares Surface_fs with the other surface

@@ -1,8 +1,7 @@
-using STA.Geometry;
 using OpenTK.Graphics.OpenGL4;
 using System.Runtime.CompilerServices;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     /// <summary>
     /// Shadow-mapped textured program that shares Texture_fs with TextureProgram.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     //Converst quad faces to triangle faces
     internal static class TriangleConverter

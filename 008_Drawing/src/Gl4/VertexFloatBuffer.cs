@@ -1,21 +1,22 @@
 using System.Drawing;
-using OpenTK.Mathematics;
+using OpenTK;
 using System;
 using OpenTK.Graphics.OpenGL4;
 using PrimitiveType = OpenTK.Graphics.OpenGL4.PrimitiveType;
 using System.Linq;
 using System.Runtime.InteropServices;
+using ZENTEZO.Graphics.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
 using Drawing.Entities;
 using System.Runtime;
 using System.Collections.Generic;
-using Drawing.Entities.PointEntities;
-using Drawing.Entities.TextureEntities;
-using Drawing.Entities.SurfaceEntities;
-using Drawing.Entities.LinedEntities;
+using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using System.Security;
 using ZENTEZO.Graphics;
 
-namespace Drawing.Gl4
+namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     /// <summary>
     /// Packs the vertex, triangle-adjacency and edge data of a group of entity containers into one

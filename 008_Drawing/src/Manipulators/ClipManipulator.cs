@@ -1,11 +1,8 @@
 using OpenTK.Graphics.OpenGL;
 using Drawing.Entities;
-using Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Graphics;
-using STA.Geometry;
-using STA.Local;
-using STA.Drawing;
-using Drawing.Gl4;
 using Vector3d = ZENTEZO.Graphics.Vector3d;
 
 namespace Drawing.Manipulators
@@ -98,11 +95,11 @@ namespace Drawing.Manipulators
         /// <summary>
         /// Creates an entities resembling the manipulator.
         /// </summary>
-        private Drawing.Entities.SurfaceEntities.QuadFace CreateManipulatorEntity()
+        private QuadFace CreateManipulatorEntity()
         {
             // The vectors are passed as copies, so the face does not share storage with the
             // manipulator's fields.
-            Drawing.Entities.SurfaceEntities.QuadFace section = new Entities.SurfaceEntities.QuadFace(DrawingControl,
+            QuadFace section = new QuadFace(DrawingControl,
                 new Vector3d(startLocation.X, startLocation.Y, startLocation.Z),
                 new Vector3d(_axis1.X, _axis1.Y, _axis1.Z),
                 new Vector3d(_axis2.X, _axis2.Y, _axis2.Z), false);

@@ -10,7 +10,28 @@ public enum EntityType
 	SurfaceContourColor,
 	Text3d,
 	LinedMultiColor,
-	Point
+	Point,
+	/// <summary>
+	/// The kinds the lined entities and the draw groups name.
+	/// </summary>
+	line,
+	polygonline,
+	polyline,
+	rectanglerline,
+	solidline,
+	richline,
+	richlinecad,
+	cadline,
+	cadlwpolyline,
+	text3D,
+	text3DRoundBound,
+	LinedEntity,
+	LINEDENT,
+	RICHLINED,
+	LINEDENTTOPMOST,
+	RICHTOPMOST,
+	TEXT3D,
+	TRANSPARENT
 }
 
 public enum EntityProjectionMode

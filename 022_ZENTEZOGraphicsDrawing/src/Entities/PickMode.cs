@@ -7,5 +7,9 @@ public enum PickMode
 	/// normal faces.
 	/// </summary>
 	TwoSide,
-	NormalSide
+	NormalSide,
+	/// <summary>
+	/// Picks the entity by its surface triangles.
+	/// </summary>
+	SurfaceEntity
 }

@@ -4,7 +4,11 @@ public enum LineType
 {
 	TextureEnt,
 	SurfaceEnt,
-	LineEnt
+	LineEnt,
+	/// <summary>
+	/// The line program's own shaders.
+	/// </summary>
+	Default
 }
 
 public enum VertexFormat

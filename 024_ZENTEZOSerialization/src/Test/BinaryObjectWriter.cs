@@ -13,9 +13,13 @@ namespace ZENTEZO.Serialization.Test
     public class BinaryObjectWriter : BinaryWriter
     {
         BinaryFormatter serializer = new BinaryFormatter();
+        public BinaryObjectWriter(Stream output) : base(output)
+        {
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void WriteObject(object obje)
         {
+            serializer.Serialize(BaseStream, obje);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ControlValue(object value)

@@ -1,4 +1,3 @@
-using ZENTEZO.Graphics.FormGraphics;
 using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
@@ -41,6 +40,11 @@ namespace ZENTEZO.Serialization.Test
 		stringtype,
 		ValueTypeArray,
 		PrimativeTypeArray,
-		Other
+		Other,
+		PrivativeValueType,
+		SavaebleClass,
+		StructSavable,
+		DataBaseObjectt,
+		Parent
 	}
 }

@@ -26,7 +26,14 @@ public static class CurveIntersect
 
     static int CompareResults(res first, res second)
     {
-        return 0;
+        return first.t1.CompareTo(second.t1);
+    }
+
+    /// <summary>One intersection: its parameter on the first curve and its point.</summary>
+    class res
+    {
+        public double t1;
+        public Vector3d point;
     }
 
     /// <summary>

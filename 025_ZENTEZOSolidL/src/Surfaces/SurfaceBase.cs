@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
-using STEPRepresantation;
 using static ZENTEZO.Graphics.Triangulaters.Earcut2D;
 using ZENTEZO.Graphics.Voronois.Geometry;
-using ZENTEZO.SolidL.DataTransfer.Abstracts;
 using ZENTEZO.SolidL.STEPRepresantation;
 using verb.core;
 using verb.geom;
-using ZENTEZO.SolidL.DataTransfer;
 using ZENTEZO.Graphics.Triangulaters;
 using CoreApi.AutoSaving;
 

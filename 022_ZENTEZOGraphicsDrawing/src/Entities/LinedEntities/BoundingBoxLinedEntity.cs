@@ -14,9 +14,9 @@ public class BoundingBoxLinedEntity : LinedEntity
     /// </summary>
     public BoundingBoxLinedEntity(BoundingBox box)
     {
-        var x = box.foDjY7deIV;
-        var y = box.E7oiEVddQLF_9IHYas;
-        var z = box.CsbcErdQcR4AAtP1Xcd;
+        var x = box.Min;
+        var y = box.Max;
+        var z = box.Max;
 
         Vertexs = new[]
         {

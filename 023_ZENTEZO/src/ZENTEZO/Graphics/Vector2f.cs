@@ -12,6 +12,9 @@ namespace ZENTEZO.Graphics {
             this.y = y;
         }
 
+        public float X { get => x; set => x = value; }
+        public float Y { get => y; set => y = value; }
+
         public float Length => (float)Math.Sqrt(x * x + y * y);
 
         public static Vector2f operator +(Vector2f a, Vector2f b) => new Vector2f(a.x + b.x, a.y + b.y);

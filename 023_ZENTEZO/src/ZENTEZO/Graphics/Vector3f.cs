@@ -18,6 +18,10 @@ namespace ZENTEZO.Graphics {
 
         public static readonly Vector3f Zero = new Vector3f(0, 0, 0);
 
+        public float X { get => x; set => x = value; }
+        public float Y { get => y; set => y = value; }
+        public float Z { get => z; set => z = value; }
+
         public float Length => (float)Math.Sqrt(x * x + y * y + z * z);
 
         public Vector3f Normalize() {
@@ -25,7 +29,21 @@ namespace ZENTEZO.Graphics {
             return new Vector3f(x / l, y / l, z / l);
         }
 
+        public Vector3f Inverted() => -this;
+        public Vector3f Ofset(Vector3f v) => this + v;
+        public Vector3f TransformMatrix(MatrixDG m) => (Vector3f)m.Transform(this);
+
         public float Dot(Vector3f v) => x * v.x + y * v.y + z * v.z;
+
+        public static float Distance(Vector3f a, Vector3f b) => (a - b).Length;
+        /// <summary>Vector from a to b.</summary>
+        public static Vector3f Vector(Vector3f a, Vector3f b) => b - a;
+        /// <summary>Unit normal of triangle p1-p2-p3 (counter-clockwise front).</summary>
+        public static Vector3f CalculatetriangleNormal(Vector3f p1, Vector3f p2, Vector3f p3) => Cross(p2 - p1, p3 - p1).Normalize();
+        /// <summary>Places local point p in the frame (v1, v2, v3) at origin: result = origin + p.x·v1 + p.y·v2 + p.z·v3.</summary>
+        public static void Transform(ref Vector3f p, ref Vector3f v1, ref Vector3f v2, ref Vector3f v3, Vector3f origin, out Vector3f result) {
+            result = origin + v1 * p.x + v2 * p.y + v3 * p.z;
+        }
 
         public static Vector3f Cross(Vector3f a, Vector3f b) => new Vector3f(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 

@@ -76,6 +76,20 @@ namespace ZENTEZO.MKL.ExtendedEigenValues {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SortEigensAndVectors() {
+            // Orders the eigenvalues ascending and moves each eigenvector and relative error with
+            // its eigenvalue, so modes and frequencies keep matching.
+            int n = EigenValues.Length;
+            int[] order = new int[n];
+            for (int i = 0; i < n; i++) order[i] = i;
+            Array.Sort((double[])EigenValues.Clone(), order, new EigenSıralayıcı());
+            EigenValues = Reorder(EigenValues, order);
+            if (EigenVectors != null) EigenVectors = Reorder(EigenVectors, order);
+            if (RelativeErrors != null && RelativeErrors.Length == n) RelativeErrors = Reorder(RelativeErrors, order);
+        }
+        private static T[] Reorder<T>(T[] values, int[] order) {
+            var result = new T[order.Length];
+            for (int i = 0; i < order.Length; i++) result[i] = values[order[i]];
+            return result;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SwapVectorColumns(double[] values, int start, int count) {

@@ -1,0 +1,44 @@
+using Genel;
+
+namespace nDrawing
+{
+    /// <summary>
+    /// Something placed in a drawing by a definition point (tanım noktası): a sheet, or a drawing
+    /// block on a sheet.
+    /// </summary>
+    public interface ITanimNok
+    {
+    }
+
+    public delegate void zoomstatechangeddelegate(object sender, System.EventArgs e);
+
+    public partial class CadEditor
+    {
+        public abstract partial class BlockAlt
+        {
+            /// <summary>
+            /// A block or group that has an outline (dış çevre) around its entities.
+            /// </summary>
+            public interface IDisCevre
+            {
+            }
+        }
+
+        public partial class CizimBlok
+        {
+            /// <summary>
+            /// A group whose text can be moved (kaydır) by the editor.
+            /// </summary>
+            public interface IKaydirYazVar
+            {
+            }
+
+            /// <summary>
+            /// A group that draws a structural element with entities of its own.
+            /// </summary>
+            public interface IYapiElmEnties
+            {
+            }
+        }
+    }
+}

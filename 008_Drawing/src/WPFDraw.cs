@@ -1,0 +1,66 @@
+// Plain stand-in for the OpenGL drawing control (the renderer, which the first commit does not
+// hold): it keeps the camera state the entities and manipulators read and has no GL context, so
+// nothing is rendered. It is a plain class, not a WPF element, so the entity classes that name it
+// also load where WPF does not (Mono).
+using ZENTEZO.Graphics;
+
+namespace Drawing
+{
+    public class WPFDraw
+    {
+        public DrawingPanel stapanel = new DrawingPanel();
+
+        public MainDrawing maindrawn = new MainDrawing();
+
+        /// <summary>
+        /// Set by the container groups when a container is added or removed, so the projection
+        /// is rebuilt on the next frame.
+        /// </summary>
+        public bool IsProjectionModeChanged;
+    }
+
+    public class DrawingPanel
+    {
+        public DrawingCamera controlcamera = new DrawingCamera();
+    }
+
+    /// <summary>
+    /// Camera of the drawing panel: the caret (the point the section plane passes through) and
+    /// the cross-section normal.
+    /// </summary>
+    public class DrawingCamera
+    {
+        public Vector3d Caretpos;
+        public Vector3d CrossSectionNormal = new Vector3d(0, 0, 1);
+    }
+
+    public class MainDrawing
+    {
+        public CameraWrapper CameraWrapper = new CameraWrapper();
+    }
+
+    public class CameraWrapper
+    {
+        public CameraTransform Transform = new CameraTransform();
+    }
+
+    /// <summary>
+    /// The camera's view transform; the stand-in camera looks along -Z from the origin, so the
+    /// view-space Z of a point is its own Z.
+    /// </summary>
+    public class CameraTransform
+    {
+        public float ZCoordinateOfPoint(Vector3f point)
+        {
+            return point.z;
+        }
+    }
+
+    /// <summary>
+    /// The drawing control the entities update their buffers in when no other is given.
+    /// </summary>
+    public static class WPF
+    {
+        public static WPFDraw DrawVtk;
+    }
+}

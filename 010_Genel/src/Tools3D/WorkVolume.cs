@@ -1,0 +1,9 @@
+namespace Genel.Tools3D
+{
+	/// <summary>
+	/// The box the model takes up.
+	/// </summary>
+	public class WorkVolume
+	{
+	}
+}

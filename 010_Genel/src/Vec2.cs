@@ -1,0 +1,352 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Genel
+{
+#region <Vec2> ********** Vec2
+/// <summary>
+/// Two-component double vector for points and directions on the drawing plane; the == and !=
+/// operators compare components exactly.
+/// </summary>
+[Serializable]
+[StructLayout(LayoutKind.Sequential)]
+public struct Vec2
+{
+	public static Vec2 Vec0 = new Vec2(0d, 0d), VecX = new Vec2(1d, 0d), VecY = new Vec2(0d, 1d);
+	public double X, Y;
+	#region <Vec2.Ctor>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2(double x, double y) { X = x; Y = y; }
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2(double[] xy)
+	{
+		const int _2_In_Arr = 2;
+		if (xy == null || xy.Length != _2_In_Arr) throw new Exception("Vec2(double[] xy) Hatalı");
+		X = xy[0];
+		Y = xy[1];
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2(Vec2f v) { X = v.X; Y = v.Y; }
+	/// <summary>
+	/// Builds the vector that goes from point 1 to point 2, that is second minus first.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2(Vec2 v1, Vec2 v2) { X = v2.X - v1.X; Y = v2.Y - v1.Y; }
+	/// <summary>
+	/// Builds the unit direction for an angle: 0 gives (1,0) and pi/2 gives about (0,1).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2(double RotInRad)
+	{ X = Math.Cos(RotInRad); Y = Math.Sin(RotInRad); }
+	#endregion //Vec2.Ctor
+	#region <Vec2.Indeksleme>
+	/// <summary>0 = X Koordinat, 1 = Y Koordinat</summary>
+	public double this[int x0_y1]
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			if (x0_y1 == 0) return X; if (x0_y1 == 1) return Y;
+			throw new IndexOutOfRangeException("Vec2 get İndex Hatası");
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+			if (x0_y1 == 0) X = value;
+			else if (x0_y1 == 1) Y = value;
+			else throw new IndexOutOfRangeException("Vec2 set İndex Hatası");
+		}
+	}
+	#endregion
+	#region <Vec2.Pkr>
+	public float Xf
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return (float)X; }
+	}
+	public float Yf
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return (float)Y; }
+	}
+	public double Length
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Math.Sqrt(X * X + Y * Y); }
+	}
+	public double LengthSquare
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return X * X + Y * Y; }
+	}
+	#endregion
+	#region <Vec2.Methods>
+	/// <summary>
+	/// Lengths at or below 1e-6 are treated as zero: the vector becomes (0,0) and L becomes 0.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Normalise(out double L)
+	{
+		var leng = Length;
+		if (leng > 0.000001)
+		{
+			L = leng;
+			X = X / leng;
+			Y = Y / leng;
+		}
+		else
+		{
+			L = 0;
+			X = 0;
+			Y = 0;
+		}
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Normalise()
+	{
+		Normalise(out _);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 NormalisedVal(out double L)
+	{
+		var leng = Length;
+		if (leng > 0.000001)
+		{
+			L = leng;
+			return new Vec2(X / leng, Y / leng);
+		}
+		else
+		{
+			L = 0;
+			return new Vec2(0, 0);
+		}
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 NormalisedVal()
+	{
+		return NormalisedVal(out _);
+	}
+
+	/// <summary>
+	/// Rotates counter-clockwise about the origin by the angle, keeping the length.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Rotate(double AngleInRadian)
+	{
+		double cs = Math.Cos(AngleInRadian);
+		double sn = Math.Sin(AngleInRadian);
+		this = new Vec2(X * cs - Y * sn, X * sn + Y * cs);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 RotatedVal(double AngleInRadian)
+	{
+		var v = this;
+		v.Rotate(AngleInRadian);
+		return v;
+	}
+	/// <summary>
+	/// Treats the argument as (cos, sin) of the angle and rotates by that angle while keeping the
+	/// length; the argument has to be unit length or the result is scaled.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Rotate(Vec2 NewX_NORMAL)
+	{
+		double ct = NewX_NORMAL.X, st = NewX_NORMAL.Y;
+		this = new Vec2(X * ct - Y * st, X * st + Y * ct);
+	}
+	/// <summary>
+	/// Rotates 90 degrees counter-clockwise: (1,0) becomes (0,1).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void RotatePIb2()
+	{
+		var normThis = X;
+		this.X = -this.Y;
+		this.Y = normThis;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 RotatedPIb2Val()
+	{
+		return new Vec2(-this.Y, X);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void RotatePI()
+	{
+		this.X = -this.X;
+		this.Y = -this.Y;
+	}
+	/// <summary>
+	/// The point moved by a GDI+ matrix: (M11*X + M21*Y + dX, M12*X + M22*Y + dY).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 TMatrix(System.Drawing.Drawing2D.Matrix mat)
+	{
+		float[] m = mat.Elements;
+		return new Vec2(m[0] * X + m[2] * Y + m[4], m[1] * X + m[3] * Y + m[5]);
+	}
+	#endregion
+	#region <Vec2.Create>
+	/// <summary>
+	/// Intersects the lines Point1 + t*Norm1 and Point2 + s*Norm2, where t is cross(P2-P1, N2) /
+	/// cross(N1, N2). Parallel directions make the denominator 0, which gives infinity or NaN.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 Kesisim(Vec2 Point1, Vec2 Norm1, Vec2 Point2, Vec2 Norm2)
+	{
+		return Point1 + KesisimUzakPoint2(Point1, Norm1, Point2, Norm2) * Norm1;
+	}
+	/// <summary>
+	/// Point1 den kesişim noktasına kadar olan Norm1 katsayısı
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static double KesisimUzakPoint2(Vec2 Point1, Vec2 Norm1, Vec2 Point2, Vec2 Norm2)
+	{
+		Vec2 AK = Point2 - Point1;
+		double cross1 = AK.X * Norm2.Y - AK.Y * Norm2.X;
+		double cross2 = Norm1.X * Norm2.Y - Norm1.Y * Norm2.X;
+		return cross1 / cross2;
+	}
+	#endregion
+	#region <Vec2.CompareMath>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static bool operator ==(Vec2 a, Vec2 b)
+	{
+		if (a.X != b.X || a.Y != b.Y) return false;
+		return true;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static bool operator !=(Vec2 a, Vec2 b)
+	{
+		if (a.X != b.X || a.Y != b.Y) return true;
+		return false;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override bool Equals(object obj)
+	{
+		return obj is Vec2 v && v == this;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override int GetHashCode()
+	{
+		return X.GetHashCode() ^ (Y.GetHashCode() * 397);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public bool NearlyEq(Vec2 Compare, double Error2)
+	{
+		return (Compare - this).LengthSquare < Error2;
+	}
+	/// <summary>
+	/// Skaler çarpım
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static double operator %(Vec2 Vec1, Vec2 Vec2)
+	{
+		return Vec1.X * Vec2.X + Vec1.Y * Vec2.Y;
+	}
+	/// <summary>
+	/// Vektörel çarpımın Z bileşeni: a.X*b.Y - a.Y*b.X
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static double operator *(Vec2 a, Vec2 b)
+	{
+		return a.X * b.Y - a.Y * b.X;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static double DotPr(Vec2 Vec1, Vec2 Vec2)
+	{
+		return Vec1.X * Vec2.X + Vec1.Y * Vec2.Y;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static double CrsPro(Vec2 Vec1, Vec2 Vec2)
+	{
+		return Vec1.X * Vec2.Y - Vec1.Y * Vec2.X;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator +(Vec2 a, Vec2 b)
+	{
+		return new Vec2(a.X + b.X, a.Y + b.Y);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator -(Vec2 a)
+	{
+		return new Vec2(-a.X, -a.Y);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator -(Vec2 a, Vec2 b)
+	{
+		return new Vec2(a.X - b.X, a.Y - b.Y);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator *(Vec2 vector, double scalar)
+	{
+		return new Vec2(vector.X * scalar, vector.Y * scalar);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator *(double scalar, Vec2 vector)
+	{
+		return new Vec2(vector.X * scalar, vector.Y * scalar);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator /(Vec2 vector, double scalar)
+	{
+		return new Vec2(vector.X / scalar, vector.Y / scalar);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static implicit operator Vec2(Vec2f v)
+	{
+		return new Vec2(v.X, v.Y);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static explicit operator Vec2f(Vec2 v)
+	{
+		return new Vec2f(v);
+	}
+	#endregion
+	#region <Formullar>
+	/// <summary>
+	/// Radyan cinsinden (1,0) ile çakışık gelirse 0 açı verir
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double AciBul()
+	{
+		double A1;
+		if (Y == 0)
+			if (X >= 0)
+				A1 = 0;
+			else
+				A1 = Math.PI;
+		else if (X == 0)
+			if (Y > 0)
+				A1 = Math.PI / 2;
+			else
+				A1 = Math.PI * 1.5;
+		else if (X > 0)
+			A1 = Math.Atan(Y / X);
+		else
+			A1 = Math.PI + Math.Atan(Y / X);
+		return A1;
+	}
+	#endregion
+	#region <Vec2.Conv>
+	public string Xs
+	{ [MethodImpl(MethodImplOptions.NoInlining)] get { return _str.MakeObjStr(X); } }
+	public string Ys
+	{ [MethodImpl(MethodImplOptions.NoInlining)] get { return _str.MakeObjStr(Y); } }
+
+	public System.Drawing.PointF ToPointF
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return new System.Drawing.PointF((float)X, (float)Y); }
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public override string ToString()
+	{
+		return _str.MakeObjStrNear0(X) + ", " + _str.MakeObjStrNear0(Y);
+	}
+	#endregion //Vec2
+}
+#endregion //Vec2
+}

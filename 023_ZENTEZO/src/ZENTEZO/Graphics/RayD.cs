@@ -1,0 +1,45 @@
+using System;
+
+namespace ZENTEZO.Graphics {
+    /// <summary>A ray (or line when Infinite) from Origin along Direction.</summary>
+    [Serializable]
+    public struct RayD {
+        public Vector3d Origin;
+        public Vector3d Direction;
+        public bool Infinite;
+        /// <summary>Length of the ray; 0 when not bounded.</summary>
+        public double mLength;
+
+        public RayD(Vector3d origin, Vector3d direction) {
+            Origin = origin;
+            Direction = direction;
+            Infinite = false;
+            mLength = 0;
+        }
+
+        public RayD(Vector3d origin, Vector3d direction, double length) : this(origin, direction) {
+            mLength = length;
+        }
+
+        /// <summary>The part of the ray between parameters start and end, kept as origin moved to start and length end - start.</summary>
+        public RayD(Vector3d origin, Vector3d direction, double start, double end) : this(origin + direction * start, direction, end - start) { }
+
+        public Vector3d Start => Origin;
+
+        public static RayD CreateRayFromPoint(Vector3d origin, Vector3d direction) => new RayD(origin, direction);
+        public static RayD FromPoints(Vector3d from, Vector3d to) => new RayD(from, to - from, (to - from).Length);
+
+        public Vector3d GetPoint(double t) => Origin + Direction * t;
+        /// <summary>The ray pointing the other way from the same origin.</summary>
+        public RayD Flip() => new RayD(Origin, -Direction, mLength) { Infinite = Infinite };
+
+        /// <summary>Parameter t at which the ray reaches height z.</summary>
+        public double GetScaleAtPlaneZ(double z) => (z - Origin.z) / Direction.z;
+
+        /// <summary>Point of the ray's line closest to p.</summary>
+        public Vector3d ClosestPointTo(Vector3d p) => Origin + Direction * ((p - Origin).Dot(Direction) / Direction.LengthSquared);
+
+        /// <summary>Closest point on this ray's line to the other ray's line; null when parallel.</summary>
+        public Vector3d? Intersection(RayD other) => Vector3d.FindIntersectionForLines(Origin, Origin + Direction, other.Origin, other.Origin + other.Direction);
+    }
+}

@@ -1,0 +1,259 @@
+// Stand-in for the Poly2Tri polygon triangulation library (not served by any registry here).
+// Only the members the program calls: a polygon of points, its triangulation into Delaunay
+// triangles (ear clipping, then edge flips until every inner edge is locally Delaunay, the
+// polygon's own edges kept), and each triangle's points and neighbours.
+using System;
+using System.Collections.Generic;
+
+namespace Poly2Tri
+{
+    public class TriangulationPoint
+    {
+        public double X;
+        public double Y;
+
+        public TriangulationPoint(double x, double y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public override string ToString() => X + "," + Y;
+    }
+
+    public class PolygonPoint : TriangulationPoint
+    {
+        public PolygonPoint(double x, double y) : base(x, y)
+        {
+        }
+    }
+
+    /// <summary>Three items, reached as _0, _1, _2 or by index.</summary>
+    public struct FixedArray3<T> where T : class
+    {
+        public T _0, _1, _2;
+
+        public T this[int index]
+        {
+            get
+            {
+                switch (index)
+                {
+                    case 0: return _0;
+                    case 1: return _1;
+                    case 2: return _2;
+                    default: throw new IndexOutOfRangeException();
+                }
+            }
+            set
+            {
+                switch (index)
+                {
+                    case 0: _0 = value; break;
+                    case 1: _1 = value; break;
+                    case 2: _2 = value; break;
+                    default: throw new IndexOutOfRangeException();
+                }
+            }
+        }
+
+        public int IndexOf(T value)
+        {
+            if (ReferenceEquals(_0, value)) return 0;
+            if (ReferenceEquals(_1, value)) return 1;
+            if (ReferenceEquals(_2, value)) return 2;
+            return -1;
+        }
+    }
+
+    /// <summary>A counter-clockwise triangle; Neighbors[i] lies across the edge opposite Points[i].</summary>
+    public class DelaunayTriangle
+    {
+        public FixedArray3<TriangulationPoint> Points;
+        public FixedArray3<DelaunayTriangle> Neighbors;
+
+        public DelaunayTriangle(TriangulationPoint p1, TriangulationPoint p2, TriangulationPoint p3)
+        {
+            Points._0 = p1;
+            Points._1 = p2;
+            Points._2 = p3;
+        }
+    }
+
+    public class Polygon
+    {
+        public IList<TriangulationPoint> Points { get; }
+        public IList<DelaunayTriangle> Triangles { get; } = new List<DelaunayTriangle>();
+
+        public Polygon(IList<PolygonPoint> points)
+        {
+            if (points.Count < 3)
+                throw new ArgumentException("A polygon needs at least three points");
+            Points = new List<TriangulationPoint>(points);
+        }
+    }
+
+    public static class P2T
+    {
+        public static void Triangulate(Polygon polygon)
+        {
+            var pts = new List<TriangulationPoint>(polygon.Points);
+            if (SignedArea(pts) < 0)
+                pts.Reverse();
+
+            var tris = EarClip(pts);
+            var constrained = new HashSet<(TriangulationPoint, TriangulationPoint)>(new PairComparer());
+            for (int i = 0; i < pts.Count; i++)
+                constrained.Add(Key(pts[i], pts[(i + 1) % pts.Count]));
+
+            LinkNeighbors(tris);
+            FlipToDelaunay(tris, constrained);
+            LinkNeighbors(tris);
+
+            polygon.Triangles.Clear();
+            foreach (var t in tris)
+                polygon.Triangles.Add(t);
+        }
+
+        static double SignedArea(IList<TriangulationPoint> pts)
+        {
+            double a = 0;
+            for (int i = 0; i < pts.Count; i++)
+            {
+                var p = pts[i];
+                var q = pts[(i + 1) % pts.Count];
+                a += p.X * q.Y - q.X * p.Y;
+            }
+            return a / 2;
+        }
+
+        static double Orient(TriangulationPoint a, TriangulationPoint b, TriangulationPoint c)
+            => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+
+        static bool InTriangle(TriangulationPoint p, TriangulationPoint a, TriangulationPoint b, TriangulationPoint c)
+            => Orient(a, b, p) >= 0 && Orient(b, c, p) >= 0 && Orient(c, a, p) >= 0;
+
+        static List<DelaunayTriangle> EarClip(List<TriangulationPoint> ring)
+        {
+            var result = new List<DelaunayTriangle>();
+            var v = new List<TriangulationPoint>(ring);
+            int guard = 0;
+            while (v.Count > 3 && guard < 10 * ring.Count * ring.Count)
+            {
+                guard++;
+                bool clipped = false;
+                for (int i = 0; i < v.Count; i++)
+                {
+                    var a = v[(i + v.Count - 1) % v.Count];
+                    var b = v[i];
+                    var c = v[(i + 1) % v.Count];
+                    if (Orient(a, b, c) <= 0)
+                        continue;
+                    bool empty = true;
+                    foreach (var p in v)
+                    {
+                        if (ReferenceEquals(p, a) || ReferenceEquals(p, b) || ReferenceEquals(p, c))
+                            continue;
+                        if (InTriangle(p, a, b, c)) { empty = false; break; }
+                    }
+                    if (!empty)
+                        continue;
+                    result.Add(new DelaunayTriangle(a, b, c));
+                    v.RemoveAt(i);
+                    clipped = true;
+                    break;
+                }
+                if (!clipped)
+                    throw new InvalidOperationException("Polygon is not simple; it cannot be triangulated");
+            }
+            if (v.Count == 3 && Orient(v[0], v[1], v[2]) > 0)
+                result.Add(new DelaunayTriangle(v[0], v[1], v[2]));
+            return result;
+        }
+
+        static (TriangulationPoint, TriangulationPoint) Key(TriangulationPoint a, TriangulationPoint b) => (a, b);
+
+        class PairComparer : IEqualityComparer<(TriangulationPoint, TriangulationPoint)>
+        {
+            public bool Equals((TriangulationPoint, TriangulationPoint) x, (TriangulationPoint, TriangulationPoint) y)
+                => (ReferenceEquals(x.Item1, y.Item1) && ReferenceEquals(x.Item2, y.Item2))
+                || (ReferenceEquals(x.Item1, y.Item2) && ReferenceEquals(x.Item2, y.Item1));
+
+            public int GetHashCode((TriangulationPoint, TriangulationPoint) obj)
+                => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj.Item1)
+                 ^ System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj.Item2);
+        }
+
+        static void LinkNeighbors(List<DelaunayTriangle> tris)
+        {
+            var edges = new Dictionary<(TriangulationPoint, TriangulationPoint), (DelaunayTriangle, int)>(new PairComparer());
+            foreach (var t in tris)
+            {
+                t.Neighbors = default;
+                for (int i = 0; i < 3; i++)
+                {
+                    var key = Key(t.Points[(i + 1) % 3], t.Points[(i + 2) % 3]);
+                    if (edges.TryGetValue(key, out var other))
+                    {
+                        t.Neighbors[i] = other.Item1;
+                        var n = other.Item1.Neighbors;
+                        n[other.Item2] = t;
+                        other.Item1.Neighbors = n;
+                    }
+                    else
+                        edges[key] = (t, i);
+                }
+            }
+        }
+
+        /// <summary>True when d lies inside the circle through the counter-clockwise a, b, c.</summary>
+        static bool InCircle(TriangulationPoint a, TriangulationPoint b, TriangulationPoint c, TriangulationPoint d)
+        {
+            double ax = a.X - d.X, ay = a.Y - d.Y;
+            double bx = b.X - d.X, by = b.Y - d.Y;
+            double cx = c.X - d.X, cy = c.Y - d.Y;
+            double det = (ax * ax + ay * ay) * (bx * cy - cx * by)
+                       - (bx * bx + by * by) * (ax * cy - cx * ay)
+                       + (cx * cx + cy * cy) * (ax * by - bx * ay);
+            return det > 1e-12;
+        }
+
+        static void FlipToDelaunay(List<DelaunayTriangle> tris, HashSet<(TriangulationPoint, TriangulationPoint)> constrained)
+        {
+            bool flipped = true;
+            int guard = 0;
+            while (flipped && guard++ < 100 * (tris.Count + 1))
+            {
+                flipped = false;
+                foreach (var t in tris)
+                {
+                    for (int i = 0; i < 3 && !flipped; i++)
+                    {
+                        var o = t.Neighbors[i];
+                        if (o == null)
+                            continue;
+                        var p = t.Points[i];
+                        var a = t.Points[(i + 1) % 3];
+                        var b = t.Points[(i + 2) % 3];
+                        if (constrained.Contains(Key(a, b)))
+                            continue;
+                        int j = 0;
+                        while (ReferenceEquals(o.Points[j], a) || ReferenceEquals(o.Points[j], b)) j++;
+                        var q = o.Points[j];
+                        if (!InCircle(p, a, b, q))
+                            continue;
+                        // the quad p-a-q-b must be convex for the new diagonal p-q
+                        if (Orient(p, a, q) <= 0 || Orient(p, q, b) <= 0)
+                            continue;
+                        t.Points = new FixedArray3<TriangulationPoint> { _0 = p, _1 = a, _2 = q };
+                        o.Points = new FixedArray3<TriangulationPoint> { _0 = p, _1 = q, _2 = b };
+                        LinkNeighbors(tris);
+                        flipped = true;
+                    }
+                    if (flipped)
+                        break;
+                }
+            }
+        }
+    }
+}
