@@ -8,7 +8,7 @@ namespace Genel
     /// This class is used to display results according to task variables.
     /// </summary>   
     [System.Serializable]
-    public class Bir
+    public partial class Bir
     {
         /// <summary>
         /// Metrik is 0, so default(BirimTip) and a zeroed field mean Metrik. None sits at 0xFF,

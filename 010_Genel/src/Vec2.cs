@@ -14,7 +14,22 @@ namespace Genel
 public struct Vec2
 {
 	public static Vec2 Vec0 = new Vec2(0d, 0d), VecX = new Vec2(1d, 0d), VecY = new Vec2(0d, 1d);
+	/// <summary>
+	/// The same vectors under the names the drawing code uses: zero and NolVec2 are (0,0), ux and
+	/// uy the unit axes, BirlerVec is (1,1).
+	/// </summary>
+	public static readonly Vec2 zero = Vec0, NolVec2 = Vec0, ux = VecX, uy = VecY, BirlerVec = new Vec2(1d, 1d);
 	public double X, Y;
+	public double x
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return X; }
+	}
+	public double y
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Y; }
+	}
 	#region <Vec2.Ctor>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Vec2(double x, double y) { X = x; Y = y; }
@@ -81,6 +96,44 @@ public struct Vec2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get { return X * X + Y * Y; }
 	}
+	public double LenSqr
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return X * X + Y * Y; }
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double LengthSquared()
+	{
+		return X * X + Y * Y;
+	}
+	/// <summary>
+	/// Direction angle in radians from the X axis, between -PI and PI.
+	/// </summary>
+	public double Angle
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Math.Atan2(Y, X); }
+	}
+	/// <summary>
+	/// Direction angle in degrees; with Pozitif it is given from 0 up to 360, else from -180 to 180.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double Deg360(bool Pozitif)
+	{
+		double d = Angle * 180 / Math.PI;
+		if (Pozitif && d < 0) d += 360;
+		return d;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double ToVec2X()
+	{
+		return X;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double ToVec2Y()
+	{
+		return Y;
+	}
 	#endregion
 	#region <Vec2.Methods>
 	/// <summary>
@@ -127,6 +180,114 @@ public struct Vec2
 	public Vec2 NormalisedVal()
 	{
 		return NormalisedVal(out _);
+	}
+	/// <summary>
+	/// The unit vector of this direction, (0,0) for a zero vector.
+	/// </summary>
+	public Vec2 Normalized
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return NormalisedVal(out _); }
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Norm()
+	{
+		return NormalisedVal(out _);
+	}
+	/// <summary>
+	/// Makes this a unit vector and gives it back.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Normalize()
+	{
+		Normalise(out _);
+		return this;
+	}
+	/// <summary>
+	/// Turned 90 degrees clockwise: (1,0) gives (0,-1).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Cw90()
+	{
+		return new Vec2(Y, -X);
+	}
+	/// <summary>
+	/// Turned 90 degrees counter-clockwise: (1,0) gives (0,1).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Ccw90()
+	{
+		return new Vec2(-Y, X);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Vcw()
+	{
+		return Cw90();
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Vccw()
+	{
+		return Ccw90();
+	}
+	public Vec2 R90DegVec
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Ccw90(); }
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Topla(Vec2 v)
+	{
+		return this + v;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 Topla(Vec2 a, Vec2 b)
+	{
+		return a + b;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 Fark(Vec2 a, Vec2 b)
+	{
+		return a - b;
+	}
+	/// <summary>
+	/// Distance to the point.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double Uzaklik(Vec2 p)
+	{
+		return (p - this).Length;
+	}
+	/// <summary>
+	/// Component of this vector square to the direction, times the direction's length: the
+	/// cross product X*d.Y - Y*d.X, so dividing by d's length gives the perpendicular part.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double Dik(Vec2 d)
+	{
+		return X * d.Y - Y * d.X;
+	}
+	/// <summary>
+	/// The point moved by dx and dy.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 ofs(Vec2 p, double dx, double dy)
+	{
+		return new Vec2(p.X + dx, p.Y + dy);
+	}
+	/// <summary>
+	/// True when the point lies inside or on the box spanned by the given corner points.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static bool IsInside(Vec2 p, Vec2[] Kutu)
+	{
+		if (Kutu == null || Kutu.Length == 0) return false;
+		double mnx = double.MaxValue, mny = double.MaxValue, mxx = double.MinValue, mxy = double.MinValue;
+		foreach (var k in Kutu)
+		{
+			mnx = Math.Min(mnx, k.X); mny = Math.Min(mny, k.Y);
+			mxx = Math.Max(mxx, k.X); mxy = Math.Max(mxy, k.Y);
+		}
+		return p.X >= mnx && p.X <= mxx && p.Y >= mny && p.Y <= mxy;
 	}
 
 	/// <summary>

@@ -105,6 +105,31 @@ public Vec2f NormalisedVal(out float L)
 			return VN;
 		}
 	}
+	/// <summary>
+	/// Makes this a unit vector and gives it back.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public Vec2f Normalize()
+	{
+		Normalise();
+		return this;
+	}
+	/// <summary>
+	/// Direction angle in radians from the X axis, between -PI and PI.
+	/// </summary>
+public double Angle
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Math.Atan2(Y, X); }
+	}
+	/// <summary>
+	/// Skaler çarpım
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public float Dot(Vec2f v)
+	{
+		return this % v;
+	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
 public Vec2f NormalisedVal()
 	{

@@ -24,7 +24,23 @@ public struct Vec3
 	/// returns it when the plane normal cannot be used.
 	/// </summary>
 	public static Vec3 VecNone = new Vec3(double.MaxValue, double.MaxValue, double.MaxValue);
+	/// <summary>
+	/// (0,0,0) under the name the solver uses.
+	/// </summary>
+	public static readonly Vec3 Sifir = Vec0;
 	public double X, Y, Z;
+	public double x
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)] get { return X; }
+	}
+	public double y
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)] get { return Y; }
+	}
+	public double z
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)] get { return Z; }
+	}
 	public static int LastError = 0;
 	public float Xf
 	{
@@ -475,6 +491,28 @@ public static double DotPr(Vec3 Vec1, Vec3 Vec2)
 public static Vec3 CrsPro(Vec3 Vec1, Vec3 Vec2)
 	{
 		return new Vec3(Vec1.Y * Vec2.Z - Vec1.Z * Vec2.Y, Vec1.Z * Vec2.X - Vec1.X * Vec2.Z, Vec1.X * Vec2.Y - Vec1.Y * Vec2.X);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public static Vec3 Cross(Vec3 Vec1, Vec3 Vec2)
+	{
+		return CrsPro(Vec1, Vec2);
+	}
+	/// <summary>
+	/// Cosine of the angle between the vectors: 1 for the same direction, -1 for opposite ones.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public static double CosAngle(Vec3 Vec1, Vec3 Vec2)
+	{
+		return DotPr(Vec1, Vec2) / (Vec1.Length * Vec2.Length);
+	}
+	/// <summary>
+	/// The point at the given share of the way from v1 to v2: 0 gives v1, 1 gives v2.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public static Vec3 Mix(Vec3 v1, Vec3 v2, double Oran)
+	{
+		return v1 + (v2 - v1) * Oran;
 	}
 
 	#region <Arr>

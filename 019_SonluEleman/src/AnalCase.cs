@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Genel;
 using Genel.Arayuz;
-using GenelMat = Genel.Matris;
 using System.Windows.Forms;
 
 namespace SonluEleman

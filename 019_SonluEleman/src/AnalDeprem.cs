@@ -8,7 +8,6 @@ namespace SonluEleman;
 /// <summary>
 /// Deprem etkisi analizi
 /// </summary>
-[Serializable]
 public partial class AnalDeprem : AnalCase
 {
 

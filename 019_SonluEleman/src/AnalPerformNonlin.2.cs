@@ -5,7 +5,6 @@ namespace SonluEleman;
 /// <summary>
 /// Doğrusal Olmayan Performans Analizi sınıfı. 
 /// </summary>
-[Serializable]
 public partial class AnalPerformNonlin : AnalCase
 {
     /// <summary>

@@ -6,7 +6,7 @@ using nDrawing;
 namespace SonluEleman
 {
     [Serializable]
-    public class AnalPerformNonlin : AnalCase
+    public partial class AnalPerformNonlin : AnalCase
     {
         public PerformansAciklama PerfRapor;
         public class PerformansAciklama

@@ -1,16 +1,12 @@
-using Dynamic;
 using Genel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PostProcessor;
 using System.Runtime;
-using PointDrwLib;
 using System.Threading.Tasks;
 using Parallel = System.Threading.Tasks.Parallel;
 using System.Windows.Forms.Layout;
-using Rebar;
-using static AnalizFonkPub;
+using static SonluEleman.AnalizFonkPub;
 
 namespace SonluEleman
 {

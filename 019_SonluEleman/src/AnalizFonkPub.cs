@@ -1,5 +1,5 @@
 using Genel;
-using Genel.MatrixOper;
+using static Genel.MatrixOper;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
-using AnalizFonkPub;
+using static SonluEleman.AnalizFonkPub;
 using Genel;
 
 namespace SonluEleman

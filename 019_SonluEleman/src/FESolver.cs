@@ -1,17 +1,12 @@
-using GenelMat = Genel.Matris;
 using Genel;
 using GenelKesit;
 using System.Collections.Generic;
 using System;
-using Document = Genel.Document;
-using FESolver2;
 using System.Collections;
 using System.Threading;
 using Genel.Arayuz;
 using Php = System.Threading.Thread;
-using ZENTEZO.Numerics.Complex;
 using System.Numerics;
-using FESolver2.SolveDynamic;
 namespace SonluEleman
 {
     #region nested type: SolveInf

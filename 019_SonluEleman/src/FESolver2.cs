@@ -6,9 +6,6 @@ using System.IO;
 
 using System.Linq;
 using Genel;
-using AnalizFonkPub;
-using MDOF.Helpers;
-using ShHelper;
 
 namespace SonluEleman
 {

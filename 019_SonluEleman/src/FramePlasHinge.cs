@@ -1,6 +1,5 @@
 using Genel;
 using nDrawing;
-using Simd;
 using System;
 using System.Collections.Generic;
 

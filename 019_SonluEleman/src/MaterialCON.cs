@@ -1,4 +1,4 @@
-using DesignBase;
+using static SonluEleman.DesignBase;
 using System;
 using System.Collections.Generic;
 using Genel;

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Genel;
-using AnalizFonkPub;
-using AnalizFonkPub.JointOptimiser;
-using Genel.Tools2D;
+using static SonluEleman.AnalizFonkPub;
+using static SonluEleman.AnalizFonkPub.JointOptimiser;
+using static Genel.Tools2D;
 using System.Runtime.CompilerServices;
 using System.Drawing;
 namespace SonluEleman;

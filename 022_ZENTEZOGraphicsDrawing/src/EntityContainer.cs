@@ -1,5 +1,6 @@
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Gl4;
+using Drawing;
 
 namespace ZENTEZO.Graphics.Drawing;
 
@@ -29,6 +30,20 @@ public class EntityContainer
     public bool IsVisible { get => isvisible; set => isvisible = value; }
     public VertexFloatBuffer bufer;
 
+    /// <summary>
+    /// The container's slot in its VertexFloatBuffer.
+    /// </summary>
+    public int baseindex;
+    public TriangleBuffer trianglebuffer;
+    public TriangleBuffer[] trianglebuffers;
+    public EdgeBuffer edgebuffer;
+
+    public Entity InsideEntity { get => Ent; set => Ent = value; }
+
+    public bool Visible => IsVisible;
+
+    public EntityType EntitType => Ent.EntitType;
+
     public EntityContainer(Entity entity, WPFDraw drawer)
     {
         this.Ent = entity;
@@ -39,7 +54,7 @@ public class EntityContainer
 
     public void UpdateVisiblty()
     {
-        IsVisible = Ent.IsVisible;
+        IsVisible = Ent.Visible;
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ namespace ZENTEZO.Graphics.Drawing
     using ZENTEZO.Graphics.Drawing.Entities;
     using System.Drawing;
     using System.Runtime.CompilerServices;
+    using global::Drawing.Entities;
 
 
     /// <summary>

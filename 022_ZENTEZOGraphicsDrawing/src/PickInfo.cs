@@ -1,5 +1,5 @@
-using ZENTEZO.Graphics.Drawing.Drawing;
 using System.Linq;
+using Drawing;
 
 namespace ZENTEZO.Graphics.Drawing
 {

@@ -1,7 +1,8 @@
 // Stand-in for the Poly2Tri polygon triangulation library (not served by any registry here).
-// Only the members the program calls: a polygon of points, its triangulation into Delaunay
-// triangles (ear clipping, then edge flips until every inner edge is locally Delaunay, the
-// polygon's own edges kept), and each triangle's points and neighbours.
+// Only the members the program calls: a polygon of points with holes, its triangulation into
+// Delaunay triangles (holes bridged into the outline, ear clipping, then edge flips until every
+// inner edge is locally Delaunay, the polygon's and holes' own edges kept), and each triangle's
+// points and neighbours.
 using System;
 using System.Collections.Generic;
 
@@ -84,12 +85,18 @@ namespace Poly2Tri
     {
         public IList<TriangulationPoint> Points { get; }
         public IList<DelaunayTriangle> Triangles { get; } = new List<DelaunayTriangle>();
+        public IList<Polygon> Holes { get; } = new List<Polygon>();
 
         public Polygon(IList<PolygonPoint> points)
         {
             if (points.Count < 3)
                 throw new ArgumentException("A polygon needs at least three points");
             Points = new List<TriangulationPoint>(points);
+        }
+
+        public void AddHole(Polygon hole)
+        {
+            Holes.Add(hole);
         }
     }
 
@@ -101,10 +108,24 @@ namespace Poly2Tri
             if (SignedArea(pts) < 0)
                 pts.Reverse();
 
-            var tris = EarClip(pts);
             var constrained = new HashSet<(TriangulationPoint, TriangulationPoint)>(new PairComparer());
             for (int i = 0; i < pts.Count; i++)
                 constrained.Add(Key(pts[i], pts[(i + 1) % pts.Count]));
+            var holes = new List<List<TriangulationPoint>>();
+            foreach (var hole in polygon.Holes)
+            {
+                var h = new List<TriangulationPoint>(hole.Points);
+                if (SignedArea(h) > 0)
+                    h.Reverse();
+                for (int i = 0; i < h.Count; i++)
+                    constrained.Add(Key(h[i], h[(i + 1) % h.Count]));
+                holes.Add(h);
+            }
+            holes.Sort((a, b) => MaxX(b).CompareTo(MaxX(a)));
+            foreach (var h in holes)
+                pts = Bridge(pts, h);
+
+            var tris = EarClip(pts);
 
             LinkNeighbors(tris);
             FlipToDelaunay(tris, constrained);
@@ -125,6 +146,77 @@ namespace Poly2Tri
                 a += p.X * q.Y - q.X * p.Y;
             }
             return a / 2;
+        }
+
+        static double MaxX(List<TriangulationPoint> ring)
+        {
+            double m = double.MinValue;
+            foreach (var p in ring) m = Math.Max(m, p.X);
+            return m;
+        }
+
+        /// <summary>
+        /// Joins the clockwise hole into the counter-clockwise ring through a cut from the hole's
+        /// rightmost point to a ring point it sees; the cut's two ends appear twice.
+        /// </summary>
+        static List<TriangulationPoint> Bridge(List<TriangulationPoint> ring, List<TriangulationPoint> hole)
+        {
+            int hi = 0;
+            for (int i = 1; i < hole.Count; i++)
+                if (hole[i].X > hole[hi].X) hi = i;
+            var h = hole[hi];
+
+            // nearest crossing of the ray from h towards +X with the ring
+            double bestX = double.MaxValue;
+            int bestEdge = -1;
+            for (int i = 0; i < ring.Count; i++)
+            {
+                var a = ring[i];
+                var b = ring[(i + 1) % ring.Count];
+                if ((a.Y > h.Y) == (b.Y > h.Y) && a.Y != h.Y && b.Y != h.Y)
+                    continue;
+                if (a.Y == b.Y)
+                    continue;
+                double x = a.X + (h.Y - a.Y) * (b.X - a.X) / (b.Y - a.Y);
+                if (x >= h.X && x < bestX && Math.Min(a.Y, b.Y) <= h.Y && Math.Max(a.Y, b.Y) >= h.Y)
+                {
+                    bestX = x;
+                    bestEdge = i;
+                }
+            }
+            if (bestEdge < 0)
+                throw new InvalidOperationException("Hole lies outside the polygon");
+            var ea = ring[bestEdge];
+            var eb = ring[(bestEdge + 1) % ring.Count];
+            int mi = ea.X > eb.X ? bestEdge : (bestEdge + 1) % ring.Count;
+            var m = ring[mi];
+            var ip = new TriangulationPoint(bestX, h.Y);
+            // a ring point inside triangle h-ip-m would block the cut: take the one with the
+            // smallest angle to the ray
+            double bestAngle = double.MaxValue;
+            for (int i = 0; i < ring.Count; i++)
+            {
+                var p = ring[i];
+                if (ReferenceEquals(p, m))
+                    continue;
+                bool inside = Orient(h, ip, m) > 0 ? InTriangle(p, h, ip, m) : InTriangle(p, h, m, ip);
+                if (!inside)
+                    continue;
+                double angle = Math.Abs(Math.Atan2(p.Y - h.Y, p.X - h.X));
+                if (angle < bestAngle)
+                {
+                    bestAngle = angle;
+                    mi = i;
+                }
+            }
+            m = ring[mi];
+
+            var merged = new List<TriangulationPoint>();
+            for (int i = 0; i <= mi; i++) merged.Add(ring[i]);
+            for (int k = 0; k <= hole.Count; k++) merged.Add(hole[(hi + k) % hole.Count]);
+            merged.Add(m);
+            for (int i = mi + 1; i < ring.Count; i++) merged.Add(ring[i]);
+            return merged;
         }
 
         static double Orient(TriangulationPoint a, TriangulationPoint b, TriangulationPoint c)

@@ -79,7 +79,7 @@ namespace nDrawing
     /// Plain list of entities; the entities of a drawing or of a block.
     /// </summary>
     [Serializable]
-    public class Entities : List<Entity>
+    public partial class Entities : List<Entity>
     {
         public AllEntityCollections AEC;
         /// <summary>

@@ -9,7 +9,7 @@ namespace nDrawing
     /// An arc is a Circle plus start and end angles, so it shares R.
     /// </summary>
     [System.Serializable]
-    public class Arc : Circle
+    public partial class Arc : Circle
     {
         /// <summary>
         /// Angles are in radians, as the names state.

@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 namespace nDrawing
 {
     [Serializable]
-    public class Block
+    public partial class Block
     {
        internal int Handle;
        static internal int HANDLENEEDED=2;

@@ -319,7 +319,7 @@ namespace nDrawing
 			{
 			}
 
-			public abstract class Grup : IContainEntities
+			public abstract partial class Grup : IContainEntities
 			{
 				protected const ushort DisabledNo = ushort.MaxValue;
 
@@ -392,7 +392,7 @@ namespace nDrawing
 				}
 			}
 
-			public class AksCizBil : Grup
+			public partial class AksCizBil : Grup
 			{
 				private ushort Name2No;
 
@@ -555,7 +555,7 @@ namespace nDrawing
 					Vec2 ter;
 					Vec2 vec = (ter = DisYon.Cw90());
 					Vec2 NesneDir = TanimNok - Name.Position;
-					NesneDir = NesneDir.Aci(Text.TextBoundsAlign(Name.Position, Name.Height, true, Name.TextMode, Name.Width, Name.Justification, Name.Font, Name.Text, Name.Rotate).CloseBounds(1u, 1u, 1u)).Dik(Name.Rotate);
+					NesneDir = NesneDir.Aci(Text.TextBoundsAlign(Name.Position, Name.Height, true, Name.TextMode, Name.Width, Name.Justification, Name.Font, Name.text, Name.RotationInRad).CloseBounds(1u, 1u, 1u)).Dik(Name.RotationInRad);
 					double NesneUzak = NesneDir * DisYon;
 					double NesneUzak2 = NesneDir.ZYon * vec;
 					// The sign of NesneUzak2 picks the side, and the length is 27 inches = 685.8
@@ -677,7 +677,7 @@ namespace nDrawing
 							}
 							return FrameNameCevre.PointSample().ToArray();
 						}
-						return Text.TextBoundsAlign(Yazi.Position, Yazi.Height, true, Yazi.TextMode, Yazi.Width, Yazi.Justification, Yazi.Font, Yazi.Text, Yazi.Rotate).CloseBounds(1u, 1u, 1u);
+						return Text.TextBoundsAlign(Yazi.Position, Yazi.Height, true, Yazi.TextMode, Yazi.Width, Yazi.Justification, Yazi.Font, Yazi.text, Yazi.RotationInRad).CloseBounds(1u, 1u, 1u);
 					}
 				}
 
@@ -800,13 +800,13 @@ namespace nDrawing
 						result = move;
 						return result;
 					}
-					byte b = Vec2.TekProjeBulucu0(((Text)base.Entities[FrameNameNo0]).Rotate, move);
+					byte b = Vec2.TekProjeBulucu0(((Text)base.Entities[FrameNameNo0]).RotationInRad, move);
 					if (b != 0)
 					{
 						byte b2;
 						// Odd codes keep X and project Y onto the rotation. Codes 2, 3 and 6 keep
 						// only the X projection. Other even codes project X and keep Y.
-						move = ((!b.Bit00()) ? ((b2 = b) ==2 || b2 == 3 || b2 == 6) ? ((Vec2)move.X * ((Text)base.Entities[FrameNameNo0]).Rotate) : ((Vec2)move.X * ((Text)base.Entities[FrameNameNo0]).Rotate + move.Y) : ((Vec2)move.Y * ((Text)base.Entities[FrameNameNo0]).Rotate + move.X));
+						move = ((!b.Bit00()) ? ((b2 = b) ==2 || b2 == 3 || b2 == 6) ? ((Vec2)move.X * ((Text)base.Entities[FrameNameNo0]).RotationInRad) : ((Vec2)move.X * ((Text)base.Entities[FrameNameNo0]).RotationInRad + move.Y) : ((Vec2)move.Y * ((Text)base.Entities[FrameNameNo0]).RotationInRad + move.X));
 					}
 					result = move;
 					return result;

@@ -7,7 +7,7 @@ namespace nDrawing
 {
     public partial class DrawingBase
     {
-        public class CadGraphics
+        public partial class CadGraphics
         {
             public List<List<EntityGraphics>> DrawAll;
 

@@ -9,7 +9,7 @@ namespace nDrawing
     /// Serializable; Arc derives from it and inherits R.
     /// </summary>
     [System.Serializable]
-    public class Circle : Entity
+    public partial class Circle : Entity
     {
         /// <summary>
         /// Radius in drawing units; nothing here guards against zero or negative values.

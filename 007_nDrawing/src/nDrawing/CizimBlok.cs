@@ -210,7 +210,11 @@ namespace nDrawing
                 {
                     Single,
                     Symetric,
-                    Unsymetric
+                    Unsymetric,
+                    /// <summary>
+                    /// The leader bends at vertex 2 of the arrow.
+                    /// </summary>
+                    Dirsek
                 }
 
                 public enum WeldType
@@ -296,7 +300,7 @@ namespace nDrawing
                 }
             }
 
-            public class YapiElemaniKaynak : YapiElemani, IYapiElmEnties, IContainEntities
+            public partial class YapiElemaniKaynak : YapiElemani, IYapiElmEnties, IContainEntities
             {
                 public class KaynakEkranBil
                 {
@@ -477,7 +481,7 @@ namespace nDrawing
                 }
             }
 
-            public class OnemNokBulon : OnemNokYapEl
+            public partial class OnemNokBulon : OnemNokYapEl
             {
                 public class BoltNonStrElm
                 {

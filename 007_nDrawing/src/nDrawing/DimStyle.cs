@@ -9,7 +9,7 @@ namespace nDrawing
     [Serializable]
   
 
-    public class DimStyle
+    public partial class DimStyle
     {
         private DimStyles MyStylBase;
         private string name;

@@ -147,17 +147,17 @@ namespace nDrawing
     /// <summary>
     /// The 1th dim point
     /// </summary>
-    public Vec2 DefPoint1 { get { return Point1; } }
+    public Vec2 DefPoint1 { get { return Point1; } set { Point1 = value; } }
 
     /// <summary>
     /// The 2th dim point
     /// </summary>
-    public Vec2 DefPoint2 { get { return Point2; } }
+    public Vec2 DefPoint2 { get { return Point2; } set { Point2 = value; } }
 
     /// <summary>
     /// LinePosition Point
     /// </summary>
-    public Vec2 LinePosition { get { return Point3; } }
+    public Vec2 LinePosition { get { return Point3; } set { Point3 = value; } }
 
     /// <summary>
     /// TextPosition Point. Fill this field only in ChangeProp function
@@ -208,8 +208,8 @@ namespace nDrawing
         PointF[] Result;
         // Extension-line ends for each dimension point. Swapping Point1 and Point2 gives the ends
         // of the opposite line.
-        PointF[] FromP = DimStyle.CalcInsertPlace(Point1, Point2, LinePosition, DimStyle.ExtLinToDimPtDist, DimStyle.ExtLinOutDist, Insert);
-        PointF[] ToP = DimStyle.CalcInsertPlace(Point2, Point1, LinePosition, DimStyle.ExtLinToDimPtDist, DimStyle.ExtLinOutDist, Insert);
+        PointF[] FromP = DimStyle.CalcInsertPlace(Point1, Point2, LinePosition, DimStyle.ExtLineDist1, DimStyle.ExtLineDist2, Insert);
+        PointF[] ToP = DimStyle.CalcInsertPlace(Point2, Point1, LinePosition, DimStyle.ExtLineDist1, DimStyle.ExtLineDist2, Insert);
 
         PointF[] CntrP;
 
@@ -321,7 +321,7 @@ namespace nDrawing
         // Assigning the same style again adds another subscription. The recalculation then runs at
         // once.
         dimstyle = value;
-        dimstyle.Changed += dimstyle_Changed;
+        dimstyle.StyleChanged += dimstyle_Changed;
         this.dimstyle_Changed(null, null);
       }
     }
@@ -592,7 +592,7 @@ namespace nDrawing
 
       // A new font and brush are created on every call. The style text colour wins unless it
       // equals the entity colour.
-      g.DrawString(GetText(), this.DimStyle.TextStyle.CreateFont(this.Height), new SolidBrush(DimStyle.TextColor == this.Color ? this.Color : DimStyle.TextColor), TextPosition, StringFormat.GenericTypographic);
+      g.DrawString(GetText(), this.DimStyle.TextStyle.CreateFont(this.Height), new SolidBrush((DimStyle.TextColor == this.Color ? this.Color : DimStyle.TextColor).ToColor(NDrwng_Generic.drwColorINDEX.Index256RGB)), TextPosition, StringFormat.GenericTypographic);
       return true;
     }
 

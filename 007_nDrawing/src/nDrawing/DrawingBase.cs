@@ -95,7 +95,7 @@ namespace nDrawing
             set
             {
                 circquality=value;
-                Entities.Circles.Cir2PolyCount=(uint)value;
+                Circles.Cir2PolyCount=(uint)value;
             }
         }
         /// <summary>
@@ -212,6 +212,7 @@ namespace nDrawing
             else
                 format.driForSomeEnds = 16384;
             circquality = ScreenQuality;
+            InitCollections();
             ZoomStateChanged += (_, __) => ZoomEkrana();
         }
 
@@ -249,10 +250,10 @@ namespace nDrawing
             Layers = new Layers();
             Corners = new Corners();
             LayerIndex = 0;
-            Texts = new Texts();
-            Dimensions = new Dimensions();
-            Inserts = new Inserts();
-            Blocks = new Blocks();
+            Texts = new Texts(AEC);
+            Dimensions = new Dimensions(AEC);
+            Inserts = new Inserts(AEC);
+            Blocks = new Blocks(AEC);
         }
         /// <summary>
         /// Only the DXF2000v3 save mode scales anything; the other two modes throw FormatException,
@@ -732,7 +733,7 @@ namespace nDrawing
         }
         public bool SelectAll(bool Select)
         {
-            return lpRedu(AllEntityCollections.AllSelect(Select),Entity.SelectCommand.Replace);
+            return lpRedu(AllEntityCollections.AllSelect(Splnmj(),Select),Entity.SelectCommand.Replace);
         }
         public int SelectPixel
         {
@@ -884,7 +885,7 @@ namespace nDrawing
                             sw1.DiscardBufferedData();
                             Result.NewDrawing();
                             Result.ArkaFon=null;
-                            return HWyjwVzCCWhp(sw1,Result);
+                            return gxB6(sw1,Result);
 		}
                 }
             }
@@ -1022,21 +1023,21 @@ namespace nDrawing
                 {
                     case "“1”":
                         DXFSaveVer=SupportedDxfSave.DXF2000v1;
-                        jcvl(sw1,drawing);
+                        gxB6(sw1,drawing);
                         return;
                     case "AC1006":
                     case "AC1009":
                         DXFSaveVer=SupportedDxfSave.DXF2k_v0;
-                        jcvl(sw1,drawing);
+                        gxB6(sw1,drawing);
                         return;
                     case "AC1012":
                         DXFSaveVer=SupportedDxfSave.DXF2k_v2;
-                        jcvl(sw1,drawing);
+                        gxB6(sw1,drawing);
                         return;
                     case "AC1014":
                     case "AC1015":
                         DXFSaveVer=SupportedDxfSave.DXF2000v3;
-                        jcvl(sw1,drawing);
+                        gxB6(sw1,drawing);
                         return;
                     case "AC1018":
                     case "AC1021":
@@ -1056,7 +1057,7 @@ namespace nDrawing
         /// </summary>
         void WriteCommon(StreamWriter sw1,Entity Entity1,Block block)
         {
-            sw1.WriteLine("5");sw1.WriteLine(Convert.ToString(Entity1.handle+1,16).ToUpper());
+            sw1.WriteLine("5");sw1.WriteLine(Convert.ToString(Entity1.Handle+1,16).ToUpper());
             sw1.WriteLine("8");sw1.WriteLine(Entity1.LayerName);
             sw1.WriteLine("6");sw1.WriteLine(LineTypeProp.DXFLineTypeName(Entity1.Linetype));
             sw1.WriteLine("62");sw1.WriteLine(((int)Entity1.Color).ToString());
@@ -1115,7 +1116,7 @@ namespace nDrawing
         {
             sw1.WriteLine("0");sw1.WriteLine("CIRCLE");
             WriteCommon(sw1,cir,block);
-            Vec2 Mrkz=cir.Center;
+            Vec2 Mrkz=cir.Point1;
             sw1.WriteLine("10");sw1.WriteLine(FormatDouble(Mrkz.X));
             sw1.WriteLine("20");sw1.WriteLine(FormatDouble(-Mrkz.Y));
             sw1.WriteLine("30");sw1.WriteLine("0");
@@ -1139,10 +1140,10 @@ namespace nDrawing
             sw1.WriteLine("10");sw1.WriteLine(FormatDouble(txt.X));
             sw1.WriteLine("20");sw1.WriteLine(FormatDouble(-txt.Y));
             sw1.WriteLine("30");sw1.WriteLine("0");
-            sw1.WriteLine("40");sw1.WriteLine(FormatDouble(txt.Rectangle.Y1));
+            sw1.WriteLine("40");sw1.WriteLine(FormatDouble(txt.Height));
             sw1.WriteLine("41");sw1.WriteLine(FormatDouble(txt.Extension));
             sw1.WriteLine("50");sw1.WriteLine("0");
-            sw1.WriteLine("1");sw1.WriteLine(txt.Text);
+            sw1.WriteLine("1");sw1.WriteLine(txt.text);
             sw1.WriteLine("7");sw1.WriteLine("Standart");
             sw1.WriteLine("10");sw1.WriteLine(FormatDouble(txt.X));
             sw1.WriteLine("20");sw1.WriteLine(FormatDouble(-txt.Y));
@@ -1176,8 +1177,8 @@ namespace nDrawing
             sw1.WriteLine("10");sw1.WriteLine(FormatDouble(inst.X));
             sw1.WriteLine("20");sw1.WriteLine(FormatDouble(-inst.Y));
             sw1.WriteLine("30");sw1.WriteLine("0");
-            sw1.WriteLine("41");sw1.WriteLine(FormatDouble(inst.Scale));
-            sw1.WriteLine("42");sw1.WriteLine(FormatDouble(inst.Scale));
+            sw1.WriteLine("41");sw1.WriteLine(FormatDouble(inst.ScaleX));
+            sw1.WriteLine("42");sw1.WriteLine(FormatDouble(inst.ScaleX));
             sw1.WriteLine("43");sw1.WriteLine("0");
             sw1.WriteLine("50");sw1.WriteLine(FormatDouble(-inst.RotationAngle));
         }
@@ -1498,7 +1499,7 @@ namespace nDrawing
         }
         void AppendCommon(List<string> CodAndVa,Entity Entity1,Block block,ref int VerCurNum)
         {
-            CodAndVa[VerCurNum++]="5";CodAndVa[VerCurNum++]=Convert.ToString(Entity1.handle+1,16).ToUpper();
+            CodAndVa[VerCurNum++]="5";CodAndVa[VerCurNum++]=Convert.ToString(Entity1.Handle+1,16).ToUpper();
             CodAndVa[VerCurNum++]="8";CodAndVa[VerCurNum++]=Entity1.LayerName;
             CodAndVa[VerCurNum++]="6";CodAndVa[VerCurNum++]=LineTypeProp.DXFLineTypeName(Entity1.Linetype);
             CodAndVa[VerCurNum++]="62";CodAndVa[VerCurNum++]=((int)Entity1.Color).ToString();
@@ -1550,7 +1551,7 @@ namespace nDrawing
         {
             CodAndVa[VerCurNum++]="0";CodAndVa[VerCurNum++]="CIRCLE";
             AppendCommon(CodAndVa,cir,block,ref VerCurNum);
-            Vec2 Mrkz=cir.Center;
+            Vec2 Mrkz=cir.Point1;
             CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(Mrkz.X);
             CodAndVa[VerCurNum++]="20";CodAndVa[VerCurNum++]=FormatDouble(-Mrkz.Y);
             CodAndVa[VerCurNum++]="30";CodAndVa[VerCurNum++]="0";
@@ -1574,10 +1575,10 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(txt.X);
             CodAndVa[VerCurNum++]="20";CodAndVa[VerCurNum++]=FormatDouble(-txt.Y);
             CodAndVa[VerCurNum++]="30";CodAndVa[VerCurNum++]="0";
-            CodAndVa[VerCurNum++]="40";CodAndVa[VerCurNum++]=FormatDouble(txt.Rectangle.Y1);
+            CodAndVa[VerCurNum++]="40";CodAndVa[VerCurNum++]=FormatDouble(txt.Height);
             CodAndVa[VerCurNum++]="41";CodAndVa[VerCurNum++]=FormatDouble(txt.Extension);
             CodAndVa[VerCurNum++]="50";CodAndVa[VerCurNum++]="0";
-            CodAndVa[VerCurNum++]="1";CodAndVa[VerCurNum++]=txt.Text;
+            CodAndVa[VerCurNum++]="1";CodAndVa[VerCurNum++]=txt.text;
             CodAndVa[VerCurNum++]="7";CodAndVa[VerCurNum++]="Standart";
             CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(txt.X);
             CodAndVa[VerCurNum++]="20";CodAndVa[VerCurNum++]=FormatDouble(-txt.Y);
@@ -1611,8 +1612,8 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(inst.X);
             CodAndVa[VerCurNum++]="20";CodAndVa[VerCurNum++]=FormatDouble(-inst.Y);
             CodAndVa[VerCurNum++]="30";CodAndVa[VerCurNum++]="0";
-            CodAndVa[VerCurNum++]="41";CodAndVa[VerCurNum++]=FormatDouble(inst.Scale);
-            CodAndVa[VerCurNum++]="42";CodAndVa[VerCurNum++]=FormatDouble(inst.Scale);
+            CodAndVa[VerCurNum++]="41";CodAndVa[VerCurNum++]=FormatDouble(inst.ScaleX);
+            CodAndVa[VerCurNum++]="42";CodAndVa[VerCurNum++]=FormatDouble(inst.ScaleX);
             CodAndVa[VerCurNum++]="43";CodAndVa[VerCurNum++]="0";
             CodAndVa[VerCurNum++]="50";CodAndVa[VerCurNum++]=FormatDouble(-inst.RotationAngle);
         }

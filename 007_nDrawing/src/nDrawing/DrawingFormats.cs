@@ -9,7 +9,7 @@ namespace nDrawing
   /// <summary>
   /// Statistical Properties of the drawing
   /// </summary>
-  public class DrawingFormats
+  public partial class DrawingFormats
   {
 
     /// <summary>
@@ -105,6 +105,7 @@ namespace nDrawing
           break;
       }
       CizOran = ratio;
+      InitFormats();
     }
 
     internal void PrepareDimensionInserts(AllEntityCollections collections)

@@ -931,7 +931,7 @@ namespace nDrawing
         }
 
 
-        public class EmptyAreaFinder2
+        public partial class EmptyAreaFinder2
         {
 
 

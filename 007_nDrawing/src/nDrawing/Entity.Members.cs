@@ -219,3 +219,58 @@ namespace nDrawing
         public Dimensions Dimension;
     }
 }
+
+namespace nDrawing
+{
+    public abstract partial class Entity
+    {
+        /// <summary>
+        /// Objects made for this entity by others (e.g. its GL graphics), each kept under the
+        /// types of its maker.
+        /// </summary>
+        [NonSerialized]
+        internal List<BouncedBlock> bouncedBlockCache = new List<BouncedBlock>();
+    }
+
+    /// <summary>
+    /// An object kept for an entity under a key of types.
+    /// </summary>
+    internal class BouncedBlock
+    {
+        internal Type[] Key;
+        internal object Block;
+        internal object GetBlock(Type[] key) => Key != null && key.SequenceEqual(Key) ? Block : null;
+    }
+
+    public partial class Entities
+    {
+        /// <summary>
+        /// Scales the sizes of the entities that do not follow their points: line type scales.
+        /// </summary>
+        public void ScaleScalable(float Factor)
+        {
+            foreach (Entity e in this) e.LineTypeScale *= Factor;
+        }
+    }
+
+    public partial class AllEntityCollections
+    {
+        /// <summary>
+        /// The entities of the store that can be picked at the given scale: all of them.
+        /// </summary>
+        public static List<Entity> ZmzoimrfCaf(double Scale, AllEntityCollections aec) => aec.Entities.ToList();
+        /// <summary>
+        /// The entities of the store inside the window (X1, Y1)-(X2, Y2), or crossing it with
+        /// Crossing.
+        /// </summary>
+        public static List<Entity> xSmo(double X1, double Y1, double X2, double Y2, AllEntityCollections aec, bool Crossing)
+        {
+            Vec2[] win = { new Vec2(X1, Y1), new Vec2(X2, Y1), new Vec2(X2, Y2), new Vec2(X1, Y2) };
+            return aec.Entities.Where(e => e.SelectWin(win, !Crossing)).ToList();
+        }
+        /// <summary>
+        /// All entities of the store; with Select false none of them.
+        /// </summary>
+        public static List<Entity> AllSelect(AllEntityCollections aec, bool Select) => Select ? aec.Entities.ToList() : new List<Entity>();
+    }
+}

@@ -185,7 +185,7 @@ namespace nDrawing
         public const double MinCalcAcisi = 0.01;
     }
 
-    public static class LineMath
+    public static partial class LineMath
     {
         /// <summary>
         /// True when the points are closer than Tol.
@@ -216,11 +216,9 @@ namespace nDrawing
         public class Matrix4x4_Delegator
         {
             public double m0, m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15;
-            public Matrix4x4_Delegator(double[] m)
+            public Matrix4x4_Delegator(OpenTK.Matrix4 m)
             {
-                if (m == null) return;
-                double[] v = new double[16];
-                Array.Copy(m, v, Math.Min(16, m.Length));
+                double[] v = { m.M11, m.M12, m.M13, m.M14, m.M21, m.M22, m.M23, m.M24, m.M31, m.M32, m.M33, m.M34, m.M41, m.M42, m.M43, m.M44 };
                 m0 = v[0]; m1 = v[1]; m2 = v[2]; m3 = v[3]; m4 = v[4]; m5 = v[5]; m6 = v[6]; m7 = v[7];
                 m8 = v[8]; m9 = v[9]; m10 = v[10]; m11 = v[11]; m12 = v[12]; m13 = v[13]; m14 = v[14]; m15 = v[15];
             }

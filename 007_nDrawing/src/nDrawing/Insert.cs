@@ -9,7 +9,7 @@ namespace nDrawing
     /// Serializable; the Block reference is saved with the insert.
     /// </summary>
     [System.Serializable]
-    public class Insert : Entity
+    public partial class Insert : Entity
     {
         /// <summary>
         /// Rotation stored as a double apart from the block.
@@ -24,27 +24,27 @@ namespace nDrawing
         private void BlockChanged(object sender, EventArgs e)
         {
         }
+        double scaleX = 1, scaleY = 1;
         public double ScaleX
         {
             get
             {
-                // Getter always returns 0, and the setter discards the value, so ScaleX reads 0
-                // after any assignment.
-                return 0;
+                return scaleX;
             }
             set
             {
+                scaleX = value;
             }
         }
         public double ScaleY
         {
             get
             {
-                // Same as ScaleX: reads 0 whatever was set.
-                return 0;
+                return scaleY;
             }
             set
             {
+                scaleY = value;
             }
         }
         public override DrwngEnts MyType { get; }

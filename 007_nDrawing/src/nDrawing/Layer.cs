@@ -6,7 +6,7 @@ namespace nDrawing {
     /// Varolan bütün katmanlar. <see cref="Layer.SkipType"/> is the whether print or not
     /// </summary>
     [Serializable]
-    public class Layer {
+    public partial class Layer {
         Layers MyLayBase;
         /// <summary>
         /// AutoCad handle
@@ -15,6 +15,8 @@ namespace nDrawing {
         int color;
         internal int linewidth;
         Linetype linetype;
+        [NonSerialized]
+        DrawingFormats drawingFormat;
         string name;
         /// <summary>
         /// G-Code için vardır.
@@ -43,24 +45,24 @@ namespace nDrawing {
             SaveAndGraph = 2
         }
         public SkipType SkipLayer;
-        internal DrawingFormats DrawingFormat { get { return null; } }
+        internal DrawingFormats DrawingFormat { get { return drawingFormat; } }
         public Layer(Layers mybase) { MyLayBase = mybase; }
         /// <summary>
         /// Automatically updated the Layers list
         /// </summary>
-        public Linetype Linetype { get { return null; } set { } }
+        public Linetype Linetype { get { return linetype; } set { linetype = value; } }
         /// <summary>
         /// Color int
         /// </summary>
-        public int Color { get { return 0; } set { } }
-        public int LineWidth { get { return 0; } set { } }
-        public string Name { get { return null; } set { } }
-        public override string ToString() { return null; }
-        internal void SetDrawingFormat(DrawingFormats drawingFormat) { }
+        public int Color { get { return color; } set { color = value; } }
+        public int LineWidth { get { return linewidth; } set { linewidth = value; } }
+        public string Name { get { return name; } set { name = value; } }
+        public override string ToString() { return name; }
+        internal void SetDrawingFormat(DrawingFormats drawingFormat) { this.drawingFormat = drawingFormat; }
         /// <summary>
         /// Copies this layer's settings into target.
         /// </summary>
-        public void CarbonCopy(Layer target) { }
+        public void CarbonCopy(Layer target) { target.name = name; target.color = color; target.linewidth = linewidth; target.linetype = linetype; target.DisablePlot = DisablePlot; target.DefaultLineTypeScale = DefaultLineTypeScale; target.SkipLayer = SkipLayer; target.drawingFormat = drawingFormat; }
 
     }
 }

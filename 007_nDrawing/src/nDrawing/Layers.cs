@@ -70,9 +70,12 @@ namespace nDrawing
         /// </summary>
         public bool HnO1i5xbC1(string Name) => this[Name] != null;
 
-        public TextStyle NewTextStyle(string Name, float Height, string Font)
+        /// <summary>
+        /// Adds a style of that face name and height, whose dimension values round up to Adi.
+        /// </summary>
+        public TextStyle NewTextStyle(string TypeFace, float Height, double Adi)
         {
-            TextStyle s = new TextStyle(this) { Name = Name, Height = Height, Font = Font };
+            TextStyle s = new TextStyle(this) { Name = TypeFace, Font = TypeFace, Height = Height, Adi = Adi, WidthFactor = 1 };
             Add(s);
             return s;
         }

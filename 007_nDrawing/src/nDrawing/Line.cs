@@ -9,7 +9,7 @@ namespace nDrawing
     /// Serializable so a line is kept with the drawing it belongs to.
     /// </summary>
     [System.Serializable]
-    public class Line : Entity
+    public partial class Line : Entity
     {
         public override DrwngEnts MyType { get; }
         public override Vec2[] Bounds()

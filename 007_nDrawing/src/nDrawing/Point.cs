@@ -8,7 +8,7 @@ namespace nDrawing
     /// Serializable so a point can be saved and restored with the rest of the drawing.
     /// </summary>
     [System.Serializable]
-    public class Point : Entity
+    public partial class Point : Entity
     {
         public override DrwngEnts MyType { get; }
         public override Vec2[] Bounds()

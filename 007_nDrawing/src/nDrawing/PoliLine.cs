@@ -9,7 +9,7 @@ namespace nDrawing
     /// Serializable so the vertex chain and the Closed flag persist together.
     /// </summary>
     [System.Serializable]
-    public class PoliLine : Entity
+    public partial class PoliLine : Entity
     {
         /// <summary>
         /// When true the chain is meant to close back to its first vertex; no member shown here

@@ -104,7 +104,7 @@ namespace nDrawing
         {
             // New() supplies the polyline to fill, and Last then reads it back from the shared
             // list, so this relies on New() having just appended it there.
-            AddArrow(New(), Start, End, EndArrSize, Close, ArrawHeadRatio);
+            AddArrow(Add(), Start, End, EndArrSize, Close, ArrawHeadRatio);
             return Last;
         }
 

@@ -27,3 +27,12 @@ namespace nDrawing
         }
     }
 }
+
+namespace nDrawing
+{
+    internal static class tm
+    {
+        internal static double u9YLb38BRNl() => 0;
+        internal static Genel.Vec2 Sip4cyaq2h() => default;
+    }
+}

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace nDrawing
 {
 	[Serializable]
-	public class TextStyle
+	public partial class TextStyle
 	{
 
 		

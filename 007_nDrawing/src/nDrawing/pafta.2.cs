@@ -66,7 +66,7 @@ namespace nDrawing
                         LastPaftaAra = PaftaAra;
                         Lastekbil = ekbil;
 
-                        string isim = Paftalar[0].name;
+                        string isim = Paftalar[0].Name;
                         // Keeps only the prefix before "PAFT". With a name such as "KOLONPAFT-01"
                         // the prefix becomes "KOLON".
                         isim = isim.Substring(0, isim.IndexOf("PAFT"));
@@ -74,7 +74,7 @@ namespace nDrawing
                         // Every sheet name must contain "PAFT"; IndexOf returns -1 otherwise and
                         // Substring throws. The prefix before "PAFT" is compared across all sheets
                         // in parallel, and only a single distinct prefix keeps the common name.
-                        bool ayni = Paftalar.AsParallel().Select(p => p.name.Substring(0, p.name.IndexOf("PAFT"))).Distinct().Count() == 1;
+                        bool ayni = Paftalar.AsParallel().Select(p => p.Name.Substring(0, p.Name.IndexOf("PAFT"))).Distinct().Count() == 1;
                         if (!ayni) isim = "BILINMEYEN";
 
                         // All the given sheets go into one new series, so each of them gets the
@@ -578,7 +578,7 @@ namespace nDrawing
                 }
             }
         }
-        public class SelectHelper
+        public partial class SelectHelper
         {
             [Flags]
             public enum SnapTypes : int
@@ -650,7 +650,7 @@ namespace nDrawing
 
         }
 
-        public class EditorControl
+        public partial class EditorControl
         {
 
             /// <summary>
@@ -749,7 +749,7 @@ namespace nDrawing
                         // entity makes the cast null and throws.
                         var Secim = (item as IEntSelectable).CizimSectir(Mouse, editor.Format.DrawingVars.GirintiAraligi * pix5)
                             .ConvArray(p => p + blok.Orjin);
-                        (editor as DrawingEditor)?.SelectedLyrTyp(item);
+                        (editor as ISelectedLyrTyp)?.SelectedLyrTyp(item);
 
                         return Secim;
                     }

@@ -11,6 +11,7 @@ using System.Security.Cryptography;
 
 using WW.Cad.Model.Entities;
 using Drawing;
+using Drawing.Entities;
 using DragEventArgs = Drawing.DragEventArgs;
 
 
@@ -101,7 +102,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities
         /// <summary>
         /// Nesneyi hangi formatada çizileceğini tanımlıyoruz .
         /// </summary>
-        public abstract EntityType EntitType { get; }
+        public virtual EntityType EntitType { get => entittype; set => entittype = value; }
+
+        EntityType entittype;
        
         
 

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Drawing;
 using ZENTEZO.Graphics.Drawing.Gl4;
 using OpenTK.Graphics.OpenGL;
@@ -34,6 +35,14 @@ namespace Drawing.Entities
         {
         }
         private Entity[] ents;
+
+        /// <summary>
+        /// Appends the entity to the group's entities.
+        /// </summary>
+        public void AddEntity(Entity entity)
+        {
+            ents = ents == null ? new[] { entity } : ents.Concat(new[] { entity }).ToArray();
+        }
 
         public void Select(Color? color, Color? edgecolor, Mode mode)
         {

@@ -20,6 +20,8 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
         private string GeometryShaderField;
 
         public int ColorUniformLocation;
+        public int ColorLoc;
+        public int EdgeColorLoc;
         
         int VertexIDField;
         int FragmentIDField;
@@ -392,7 +394,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
 
             // Writes to uniform location 0 without a current program from this call, because
             // UseProgram is never called in this method.
-            GL.Uniform4(0, 1, STAColor.BlankColor.ToFloat());
+            GL.Uniform4(0, 1, new float[4]);
             GL.UseProgram(0);
 
 

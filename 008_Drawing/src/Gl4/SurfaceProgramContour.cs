@@ -66,7 +66,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                 GL.Uniform1(enablendloc, 0);
 
 
-            GL.Uniform2(enterpolationdataloc, 1, STA.Local.Globals.ContourMinMax.ToArr());
+            GL.Uniform2(enterpolationdataloc, 1, new[] { MinStress, MaxStress });
         }
     }
 

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Graphics.Drawing.Gl4
 {
     //Converst quad faces to triangle faces
-    internal static class TriangleConverter
+    internal static partial class TriangleConverter
     {
         //Converts quad face index data to triangle index data
         [MethodImpl(MethodImplOptions.NoInlining)]

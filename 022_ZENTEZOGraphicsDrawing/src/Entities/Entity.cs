@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Drawing;
+using ZENTEZO.Graphics.Drawing.Gl4;
 
 
 
@@ -72,5 +73,36 @@ namespace ZENTEZO.Graphics.Drawing.Entities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Vector3f[] GetVertexBufer()
         { return null; }
+
+        // Members the callers use that neither copy holds.
+
+        /// <summary>
+        /// The container the entity's GPU slot is updated through: the first attached one.
+        /// </summary>
+        public EntityContainer AttechedContainer => attechedcontainers.Count > 0 ? attechedcontainers[0] : null;
+
+        /// <summary>
+        /// Vertex positions and normals of the entity.
+        /// </summary>
+        protected internal Vector3f[] Vertexs;
+        protected internal Vector3f[] VertexNormal;
+
+        internal Vector3f[] vertexs => Vertexs;
+        internal Vector3f[] normals => VertexNormal;
+
+        /// <summary>
+        /// Layout of the entity's vertices in the GPU buffer: position and normal.
+        /// </summary>
+        internal VertexFormat format = VertexFormat.XYZ_NORMAL;
+
+        /// <summary>
+        /// The entity's triangles; entities without triangles have none.
+        /// </summary>
+        internal virtual TriangleData[] triangle_data => new TriangleData[0];
+
+        /// <summary>
+        /// Centre of the entity, the transparent draw group sorts by its depth.
+        /// </summary>
+        public Vector3f Center;
     }
 }

@@ -1,3 +1,5 @@
+using Drawing.Entities;
+
 namespace ZENTEZO.Graphics.Drawing.Entities;
 
 /// <summary>

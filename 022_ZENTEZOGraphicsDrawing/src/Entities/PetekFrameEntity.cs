@@ -2,12 +2,7 @@ using OpenTK.Graphics.OpenGL;
 using System;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
-using ZENTEZO.Graphics.Drawing.Entities.MeshEntities;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.SolidL.Actions.Profiles;
-using ZENTEZO.SolidL.Bodies;
-using ZENTEZO.SolidL.Geometries;
-using ZENTEZO.SolidL.Sections;
 
 namespace ZENTEZO.Graphics.Drawing.Entities
 {

@@ -43,7 +43,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override VertexFloatBuffer CreateVertexBuffer()
+        internal override VertexFloatBuffer GetAllVertexBuffer()
         {
             return null;
         }

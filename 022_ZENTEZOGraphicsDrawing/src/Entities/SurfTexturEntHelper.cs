@@ -1,12 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Gl4;
-using ZENTEZO.Graphics.OpenTk;
-using OpenTK.Mathematics;
 using ZENTEZO.SolidL;
-using ZENTEZO.Win;
-using ZENTEZO.Win.WpfControlHelpers;
-using ZENTEZO.Win.WpfRender;
 using System;
 using System.Windows.Controls;
 using System.Windows.Forms;
@@ -15,12 +10,12 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using System.Windows.Shapes;
-using WW.Text;
 using Cursors = System.Windows.Input.Cursors;
-using Orientation = WW.Text.Orientation;
 using Panel = System.Windows.Controls.Panel;
 using ZENTEZO.Graphics.Triangulaters;
 using ZENTEZO.Graphics.Drawing.Entities;
+using Drawing;
+using Drawing.Entities;
 
 namespace ZENTEZO.Graphics.Drawing.Entities
 {
@@ -322,7 +317,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
             this.texture = texture;
 
             TextureVertexs = new Vector3f[pointcount];
-            ColorVertexs = new OpenTK.Mathematics.Vector4[pointcount];
+            ColorVertexs = new OpenTK.Vector4[pointcount];
             NormalVertexs = new Vector3f[pointcount];
             // The solid's contour and triangle index arrays are used directly as the edge and
             // triangle buffers.
@@ -338,12 +333,12 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
             var g = ((float)color.B) / 255;
             var b = ((float)color.A) / 255;
 
-            var colorvec3 = new OpenTK.Mathematics.Vector4(a, r, g, b);
+            var colorvec3 = new OpenTK.Vector4(a, r, g, b);
 
 
             {
 
-                var coluntarray = new OpenTK.Mathematics.Vector4[pointcount];
+                var coluntarray = new OpenTK.Vector4[pointcount];
                 // Every vertex, in every copy, gets the solid's one colour.
                 for (int i = 0; i < pointcount; i += solid.Vertexs.Length)
                 {
@@ -511,7 +506,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal override Gl4.VertexFloatBuffer DobbIV7DCeX()
+        internal override Gl4.VertexFloatBuffer GetAllVertexBuffer()
         {
             return null;
         }

@@ -1,4 +1,3 @@
-using OpenTK.Windowing.Common.Input;
 using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace ZENTEZO.Graphics.Drawing.Gl4

@@ -1,6 +1,5 @@
 using OpenTK.Graphics.OpenGL4;
 using System.Runtime.CompilerServices;
-using OpenTK.Mathematics;
 
 namespace ZENTEZO.Graphics.Drawing.Gl4
 {

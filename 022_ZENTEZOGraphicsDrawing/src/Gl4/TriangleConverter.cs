@@ -8,7 +8,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
     /// <summary>
     /// Provides operations relate to converting triangle to adjusement representation
     /// </summary>
-    internal static class TriangleConverter
+    internal static partial class TriangleConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int[] ConvertToAdjacency(int[] indices)
@@ -36,17 +36,6 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
             GC.Collect();
 
             return result;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void AddEdge(Dictionary<edgeinfo, List<int>> edges, edgeinfo edge, int opposite)
-        {
-            if (edges.TryGetValue(edge, out var list) == false)
-            {
-                edges.Add(edge, new List<int>() { opposite });
-            }
-            else
-                list.Add(opposite);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

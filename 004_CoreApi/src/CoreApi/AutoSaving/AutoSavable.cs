@@ -35,6 +35,13 @@ namespace CoreApi.AutoSaving
 
         public EventHandler ConstarintChanged;
 
+        /// <summary>
+        /// Runs when the object has been made and added to the model.
+        /// </summary>
+        protected virtual void ObjectCreated()
+        {
+        }
+
         protected float GetAsFloat([CallerMemberName] string name = null)
         {
             return (float)Attributes.GetValue(name, 0f);
@@ -100,7 +107,17 @@ namespace CoreApi.AutoSaving
                     {
                         foreach (var method in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                         {
-                            if (method.GetParameters().Length == 0 && !method.ContainsGenericParameters && method.IsDefined(typeof(AutoLoadedCommandAttribute), false))
+                            bool attributed;
+                            try
+                            {
+                                attributed = method.IsDefined(typeof(AutoLoadedCommandAttribute), false) && method.GetParameters().Length == 0 && !method.ContainsGenericParameters;
+                            }
+                            catch (System.IO.FileNotFoundException)
+                            {
+                                // The method's signature names an assembly this runtime lacks.
+                                attributed = false;
+                            }
+                            if (attributed)
                             {
                                 method.Invoke(null, null);
                             }

@@ -2,7 +2,6 @@ using ZENTEZO.Graphics;
 using System.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Utility;
-using WW.Cad.Model.Entities;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using OpenTK.Graphics.OpenGL4;
 using System.Drawing;
-using CoreApi.IO;
+using WW.Cad.Model.Tables;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
@@ -381,9 +381,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 
             this.Color = renk;
 
-            var a = new OpenTK.Mathematics.Vector3(v1.X, v1.Y, v1.Z);
-            var b = new OpenTK.Mathematics.Vector3(v2.X, v2.Y, v2.Z);
-            var res = OpenTK.Mathematics.Vector3.Cross(a, b);
+            var a = new OpenTK.Vector3(v1.X, v1.Y, v1.Z);
+            var b = new OpenTK.Vector3(v2.X, v2.Y, v2.Z);
+            var res = OpenTK.Vector3.Cross(a, b);
             this.Normal = new Vector3f(res.X, res.Y, res.Z);
             Text2Three text = new Text2Three(Text, size, origin, 0, renk, 50);
 
@@ -402,9 +402,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
             // Clears the buffer first so a failure in the text build leaves no stale outline.
             this.BuferFloat = new Vector3f[0];
 
-            var a = new OpenTK.Mathematics.Vector3(v1.X, v1.Y, v1.Z);
-            var b = new OpenTK.Mathematics.Vector3(v2.X, v2.Y, v2.Z);
-            var res = OpenTK.Mathematics.Vector3.Cross(a, b);
+            var a = new OpenTK.Vector3(v1.X, v1.Y, v1.Z);
+            var b = new OpenTK.Vector3(v2.X, v2.Y, v2.Z);
+            var res = OpenTK.Vector3.Cross(a, b);
             this.Normal = new Vector3f(res.X, res.Y, res.Z);
 
             // The outline is built in red and does not use the entity's Color, which stays
@@ -466,8 +466,8 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
             this.haling = horaling;
             this.valing = veraling;
             this.EntitType = EntityType.text3DRoundBound;
-            OpenTK.Mathematics.Vector3 basedir = new OpenTK.Mathematics.Vector3(1, 0, 0);
-            var normal = OpenTK.Mathematics.Vector3.Cross(new OpenTK.Mathematics.Vector3(v1.X, v1.Y, v1.Z), new OpenTK.Mathematics.Vector3(v2.X, v2.Y, v2.Z));
+            OpenTK.Vector3 basedir = new OpenTK.Vector3(1, 0, 0);
+            var normal = OpenTK.Vector3.Cross(new OpenTK.Vector3(v1.X, v1.Y, v1.Z), new OpenTK.Vector3(v2.X, v2.Y, v2.Z));
             this.Color = renk;
             Text3DSurface text = new Text3DSurface(Text, size, origin, normal, basedir, elipsstep, renk, font, this.haling, this.valing);
             Vector3f[] points = new Vector3f[text.Buffer.Length / 3];
@@ -486,8 +486,8 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
         public void update(string Text, float size, Vector3f origin, Vector3f v1, Vector3f v2, int elipsstep)
         {
             this.BuferFloat = new Vector3f[] { };
-            OpenTK.Mathematics.Vector3 basedir = new OpenTK.Mathematics.Vector3(1, 0, 0);
-            OpenTK.Mathematics.Vector3 normal = OpenTK.Mathematics.Vector3.Cross(new OpenTK.Mathematics.Vector3(v1.X, v1.Y, v1.Z), new OpenTK.Mathematics.Vector3(v2.X, v2.Y, v2.Z));
+            OpenTK.Vector3 basedir = new OpenTK.Vector3(1, 0, 0);
+            OpenTK.Vector3 normal = OpenTK.Vector3.Cross(new OpenTK.Vector3(v1.X, v1.Y, v1.Z), new OpenTK.Vector3(v2.X, v2.Y, v2.Z));
             // The rebuild reuses the stored font and alignment, so the alignment properties take
             // effect only on the next update.
             Text3DSurface text = new Text3DSurface(Text, size, origin, normal, basedir, elipsstep, Color, this.Font, this.haling, this.valing);

@@ -4,14 +4,11 @@ using System.Linq;
 using System;
 using ZENTEZO.Graphics.Drawing.Entities;
 using System.Collections.Generic;
-using WW.Cad.Model.Entities;
 using ZENTEZO.Graphics.Drawing.Gl4;
-using ZENTEZO.Graphics.Drawing.Const;
-using WW.Cad.Model;
 using ZENTEZO.SolidL.Curves;
-using CoreAPI;
-using ZENTEZO.Graphics.SolidBased.SolidPropaties;
 using ZENTEZO.SolidL;
+using ZENTEZO.Graphics.Drawing.Utility;
+using Drawing;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 
@@ -21,6 +18,15 @@ public class LinedEntity : Entity
     private float? lineWidth;
     public int[] indexbufer;
     internal static float lineintersectwide = 10f;
+
+    // Members the lined entities use that the first commit lacks.
+    public Color Color { get => color; set => color = value; }
+    public ref Vector3f[] BuferFloat => ref Vertexs;
+    public int[] Indexes { get => indexbufer; set => indexbufer = value; }
+    public bool IsClosedPolyLine;
+    public Vector3f Normal;
+    public bool Highlighted => SelectMode == SelectMode.Hihglight;
+    protected void zentezo_CreateList() => RegenarateList();
 
     public LinedEntity() : base()
     {
@@ -160,7 +166,7 @@ public class LinedEntity : Entity
 
     public override EntityType EntitType
     {
-        get { return default; }
+        get { return base.EntitType; }
     }
 
     public LinedEntity(Vector3d[] vertex)
@@ -252,7 +258,7 @@ public class LinedEntity : Entity
                 // The distance is scaled by the longer of the two distances from the closest point
                 // p3 to the endpoints. For example, a distance of 2 with endpoint distances of 3
                 // and 5 gives 10.
-                t = destc1 * MathF.Max(
+                t = destc1 * Math.Max(
                     Vector3f.Distance(vv[0], p3),
                     Vector3f.Distance(p3, vv[1]));
                 tho = destc1;
@@ -306,7 +312,7 @@ public class LinedEntity : Entity
     {
     }
 
-    internal override Gl4.VertexFloatBuffer DobbIV7DCeX()
+    internal override Gl4.VertexFloatBuffer GetAllVertexBuffer()
     {
         return null;
     }

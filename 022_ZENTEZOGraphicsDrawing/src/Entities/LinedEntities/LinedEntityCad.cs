@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using WW.Cad.Model.Entities;
 using WW.Cad.Model.Tables;
 using WW.Cad.Model;
 using ZENTEZO.Graphics;
 using OpenTK.Graphics.OpenGL4;
-using CoreApi.IO;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 {
@@ -140,6 +140,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities.LinedEntities
 
                     break;
             }
+            if (entities != null)
+                foreach (var entity in entities)
+                    entity.Layer = Layer;
             return entities;
         }
 

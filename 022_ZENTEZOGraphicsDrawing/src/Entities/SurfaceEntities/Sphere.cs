@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ZENTEZO.Graphics;
 using System.Drawing;
-using YIUUF8l9DyxogahhQP3;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 

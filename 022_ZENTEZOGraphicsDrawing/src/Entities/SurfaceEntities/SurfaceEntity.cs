@@ -3,19 +3,10 @@ using System.Linq;
 using ZENTEZO.Graphics;
 using System.Drawing;
 using System.Diagnostics;
-using YIUUF8l9DyxogahhQP3;
-using ZENTEZO.Graphics.Drawing.SelectedEntityHelpers;
 using ZENTEZO.SolidL;
-using WW.Cad.Model.Entities;
-using WW.Cad.Model.Entities.Proxies;
-using WW.Cad.Model.Tables;
-using WW.Cad.Model;
-using WW.Math;
-using WW.Math.Geometry;
 using ZENTEZO.Graphics.Drawing.Gl4;
-using CoreAPI;
-using ZENTEZO.Graphics.Drawing.HelpClasses.Compress;
-using ZENTEZO.Graphics.Triangulaters;
+using ZENTEZO.Graphics.Drawing.Utility;
+using Drawing;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
@@ -323,7 +314,7 @@ public class SurfaceEntity : Entity
     {
     }
 
-    internal override Gl4.VertexFloatBuffer DobbIV7DCeX()
+    internal override Gl4.VertexFloatBuffer GetAllVertexBuffer()
     {
         return null;
     }

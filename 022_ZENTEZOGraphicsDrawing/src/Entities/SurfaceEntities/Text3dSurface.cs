@@ -1,15 +1,7 @@
 using System.Diagnostics;
 using ZENTEZO.Graphics;
 using System.Drawing;
-using WW.Cad.Model.Entities;
 using ZENTEZO.Graphics.Drawing.Gl4;
-using WW.Cad.Model;
-using WW.Math.Geometry;
-using ZENTEZO.Graphics.Drawing.Gl4.LiberationFonts;
-using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
-using WW.Cad.Model.Entities.Proxies;
-using ZENTEZO.Graphics.Drawing.Utility;
-using ZENTEZO.Graphics.Drawing.Entities.Font;
 
 
 
@@ -25,7 +17,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities
 
 
 
-        internal override Gl4.VertexFloatBuffer DobbIV7DCeX()
+        internal override Gl4.VertexFloatBuffer GetAllVertexBuffer()
         {
             return null;
         }

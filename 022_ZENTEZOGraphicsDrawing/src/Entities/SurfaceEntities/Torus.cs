@@ -1,7 +1,6 @@
 using System.Linq;
 using ZENTEZO.Graphics;
 using System.Drawing;
-using YIUUF8l9DyxogahhQP3;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 

@@ -1,12 +1,9 @@
 using System;
 using ZENTEZO.Graphics;
-using WW.Cad.Model.Entities;
 using System.Drawing;
 using System.Diagnostics;
-using ZENTEZO.Graphics.Drawing.Const;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Utility;
-using CoreApi;
 
 namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
