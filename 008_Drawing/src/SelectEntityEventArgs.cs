@@ -87,5 +87,9 @@ namespace Drawing
         /// </summary>
         public float TriangleV;
         public int SurfaceTriangleTriangleIndex;
+        /// <summary>
+        /// Corners of the triangle that was hit.
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3f p1, p2, p3;
     }
 }

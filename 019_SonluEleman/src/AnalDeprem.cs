@@ -2,6 +2,7 @@ using System.Drawing;
 using Genel;
 using nDocument;
 using static nDocument.DocObject;
+using static SonluEleman.AnalTimeHistBase;
 
 namespace SonluEleman;
 
@@ -15,7 +16,7 @@ public partial class AnalDeprem : AnalCase
     /// Yer Hareketi ozeti (AnalDeprem analizi için gerekli).
     /// </summary>
     [Serializable]
-    public class Spectrum : AnalTimeHistBase.FuncBase
+    public partial class Spectrum : AnalTimeHistBase.FuncBase
     {
         /// <summary>TDY 2007 Z1 yerel zemin sınıfı için TA - TB.</summary>
         public static readonly Vec2 Z1TaTb = new(0.1, 0.3);

@@ -149,7 +149,7 @@ namespace SonluEleman
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
-            { return Types.NONLINEAR; }
+            { return Types.PerformNonlin; }
         }
         public override INamed[] DependsOn
         {

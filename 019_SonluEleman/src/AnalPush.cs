@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Genel;
 using nDrawing;
+using Arayuz = Genel.Arayuz;
 
 namespace SonluEleman
 {
@@ -122,7 +123,7 @@ namespace SonluEleman
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
-            { return AnalCase.Types.LINEAR; }
+            { return AnalCase.Types.Push; }
         }
         /// <summary>
         /// Ýtme sýrasýnda inputlardaki Combo(Mod)(1)*1+LCIncrmnt*0.2 özelliðini bulmak için kullanýlýr 

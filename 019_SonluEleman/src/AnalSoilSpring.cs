@@ -12,7 +12,7 @@ namespace SonluEleman
         public override Types Type
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return Types.LINEAR; }
+            get { return Types.SoilSpr; }
         }
         public override INamed[] DependsOn
         {

@@ -132,7 +132,7 @@ namespace SonluEleman
 
       public double[][] COverWrite = null;
 
-      public override AnalCase.Types Type => AnalCase.Types.AnalTimeHistoryNonlin;
+      public override AnalCase.Types Type => AnalCase.Types.TimeHistNonLin;
 
       public AnalTimeHistNonlin(
           string Name, NonLinAnal NonLin,

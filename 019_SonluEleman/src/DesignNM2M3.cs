@@ -60,6 +60,7 @@ namespace SonluEleman
     /// </summary>
     public void KapasiteEgriHesap()
     {
+      Dilim.Sect = this;
       KapaNok2Yuzey(Kap.KapaAkmaNokParam, Kap.SekilAkmaNok, out Kap.Yuzey);
       Kap.MyChgBar = new ScndFunc<string, FrameSection, int, double, int, double, double>(KapasChgBar);
     }

@@ -659,11 +659,10 @@ namespace SonluEleman
         public SectPoli AddFrameSec(string Name, IList<Vec2> Kesit, double i1, double ShearArea2, double ShearArea3, Material Material)
         {
             SectPoli sectPoli = new SectPoli(Name, Material);
-            // The polygon is applied first. I2 and I3 are then set from the shear-area arguments,
-            // so those values are the ones that remain afterwards.
-            sectPoli.Edit(Kesit);
-            sectPoli.I2 = ShearArea2;
-            sectPoli.I3 = ShearArea3;
+            // The polygon is applied first, then the two shear areas.
+            sectPoli.SetPoints(Kesit);
+            sectPoli.As2 = ShearArea2;
+            sectPoli.As3 = ShearArea3;
             return sectPoli;
         }
 

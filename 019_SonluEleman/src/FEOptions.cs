@@ -86,7 +86,7 @@ namespace SonluEleman
                     if (AutoAddSect0Corners)
                     {
                         // Only the corner fibers of the frame's first section are kept.
-                        SectFiber.Fiber[] array = Frame.Section0.Fibers(false, 0, 0);
+                        SectFiber.Fiber[] array = Frame.Section.Fibers(false, 0, 0);
                         List<SectFiber.Fiber> list = new();
                         int num = array.Length - 1;
                         // Checked arithmetic makes any integer overflow in the loop throw instead
@@ -589,9 +589,9 @@ namespace SonluEleman
             public bool SaveResultsDisabled;
 
             /// <summary>
-            /// The default matrix optimisation level is _2.
+            /// The default matrix optimisation level is Strong.
             /// </summary>
-            public JointOptimiser.OptimizationLevel MatrixOptimLevel = JointOptimiser.OptimizationLevel._2;
+            public JointOptimiser.OptimizationLevel MatrixOptimLevel = JointOptimiser.OptimizationLevel.Strong;
 
             public byte UseMembMass;
 

@@ -42,7 +42,7 @@ namespace SonluEleman
         {
           // Half of the support reaction at j0 minus the segment's axial force, clamped at zero.
           // For example, a reaction of 100 and N = 30 give 20. MaxEtki updates both ends.
-          double n = 0.5 * Frame.j0.Reaction1 - Dilim.Kuvvet.N;
+          double n = 0.5 * Frame.J1.Reaction1 - Dilim.Kuvvet.N;
           if (n < 0)
             n = 0;
           var d = Dilim.Kuvvet;
@@ -50,7 +50,7 @@ namespace SonluEleman
         }
         if (t == Frame.Tesir.Cekme || t == Frame.Tesir.MaxEtki)
         {
-          double n = 0.5 * Frame.j1.Reaction1 - Dilim.Kuvvet2.N;
+          double n = 0.5 * Frame.J2.Reaction1 - Dilim.Kuvvet2.N;
           if (n < 0)
             n = 0;
           var d = Dilim.Kuvvet2;
@@ -63,7 +63,7 @@ namespace SonluEleman
     /// Combined hinge types are active only when the end nodes j1 and j2 differ. Every other type
     /// is always active.
     /// </summary>
-    internal bool Active => (HingeType == HingeTypes.KolTyp || HingeType == HingeTypes.KirTyp) ? Frame.j1 != Frame.j2 : true;
+    internal bool Active => (HingeType == HingeTypes.KolTyp || HingeType == HingeTypes.KirTyp) ? Frame.J1 != Frame.J2 : true;
 
     internal Frame.Tesir t;
     public Frame Frame;
@@ -76,16 +76,16 @@ namespace SonluEleman
     {
       // Exact comparisons, so only positions stored exactly as 0 or 1 are named after an end
       // joint.
-      if (RelatifYer == 0) return $"J{Frame.j0.HamAd}_Mafs";
-      if (RelatifYer == 1) return $"J{Frame.j1.HamAd}_Mafs";
-      return $"{Frame.HamAd}_Mafs";
+      if (RelatifYer == 0) return $"J{Frame.J1.Name}_Mafs";
+      if (RelatifYer == 1) return $"J{Frame.J2.Name}_Mafs";
+      return $"{Frame.Name}_Mafs";
     }
     public Vec3 Location()
     {
       switch (Frame.Type)
       {
         case FrameType.LINEAR:
-          return Vec3.DogSat((Vec3)Frame.j0, (Vec3)Frame.j1, RelatifYer);
+          return Vec3.Mix((Vec3)Frame.J1, (Vec3)Frame.J2, RelatifYer);
         case FrameType.NURBS:
           return ((FrameNurbs)Frame).EvalSkl(RelatifYer);
         default:

@@ -6,7 +6,7 @@ using Genel;
 namespace SonluEleman
 {
     [Serializable]
-    public abstract class FrameSection: Section
+    public partial class FrameSection: Section
     {
         #region 1. başlık: Enumlar
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace SonluEleman
 {
     [Serializable]
-    public class SectPoli : SectGen
+    public partial class SectPoli : SectGen
     {
         /// <summary>
         /// Runs once, before SectPoli is first used, so MinLifKal is already 0.01 when any instance

@@ -128,7 +128,7 @@ public static class FrameFuncs
 /// belong to at most one diaphragm through Dyf.
 /// </summary>
 [Serializable]
-public class Joint : IReset, IOptimJoint, INamed
+public partial class Joint : IReset, IOptimJoint, INamed
 {//Düðüm noktasý
  //Yönsüz
 	[Serializable]

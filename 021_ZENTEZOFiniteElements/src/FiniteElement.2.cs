@@ -1,51 +1,20 @@
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.DoubleArray;
-using ZENTEZO.FiniteElements.Sections.ShellSections;
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics.Drawing;
 using System.ComponentModel;
 using CoreApi.Attributes;
-using CoreApi.Constants;
-using CoreApi.CoordSystem;
-using CoreApi.History;
-using CoreApi.History.BindClass;
-using CoreApi.Lists;
-using CoreApi.Messaging;
-using CoreApi.Results;
 using System;
-using CoreApi.Undo;
 using System.Runtime.CompilerServices;
-using CoreApi.UiBuildInGrid;
 using CoreApi;
 using FeMesher;
-using ZENTEZO.SolidL.Buffers.ShapeBuff.BuffedShape;
 using Point = ZENTEZO.Numerics.Cartesian.Point;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Additions;
-using ZENTEZO.FiniteElements.Stiffness;
-using ZENTEZO.FiniteElements.Geometric;
-using ZENTEZO.FiniteElements.Masses;
-using ZENTEZO.FiniteElements.Results.SectionResult;
 using InternalForce = ZENTEZO.FiniteElements.Results.InternalForce.FiniteElementResult;
-using MaterialFE.Davranisi;
 using ZENTEZO.SolidL;
-using ZENTEZO.FiniteElements.Sections.SolidSections;
-using ZENTEZO.FiniteElements.Dynamics.ModalAnalysis;
-using ZENTEZO.Numerics.Factorization;
 using static ZENTEZO.SolidL.WordRepresentations;
-using ZENTEZO.Numerics.Cartesian;
-using CoreApi.Helpers;
-using CoreApi.ObjectBuff;
-using MaterialFE;
-using CoreApi.Selection;
-using CoreApi.Numbering;
-using ZENTEZO.Numerics.Quaternions;
 using ZENTEZO.FiniteElements.Results;
-using CoreApi.AuxiliaryAttributes;
-using CoreApi.GeneralDelegates;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -53,8 +22,7 @@ namespace ZENTEZO.FiniteElements
     /// Lets a property grid show this element as an expandable node whose public members can be
     /// edited in place.
     /// </summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
-    public abstract class FiniteElement : AssignableElement, IStringInfoObject
+    public abstract partial class FiniteElement : AssignableElement, IStringInfoObject
     {
         /// <summary>
         /// Excluded from binary serialization, so this reference is not restored when a saved
@@ -71,7 +39,7 @@ namespace ZENTEZO.FiniteElements
         /// Starts false, like IsLumpMass, so a new element has both flags off until set.
         /// </summary>
         public bool IsZeroMass = false;
-        private MaterialFE.MaterialFE material;
+        private MaterialFE material;
         public FiniteElementGroup ParentGroup;
         #region Abstract Members
 
@@ -114,81 +82,19 @@ namespace ZENTEZO.FiniteElements
         /// Builds a self-weight load for the given static pattern, multiplied by the given scale.
         /// </summary>
         public abstract Loads.LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale);
+
         #endregion
-
-
-        /// <summary>
-        /// NoInlining makes the JIT keep this method as its own call and never inline it into
-        /// callers.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool IsAllNodeFixed()
+        public FiniteElement(IPhysicalElement physicalElement, MaterialFE malzeme)
         {
-
-            return true;
-
-
-        }
-
-
-        /// <summary>
-        /// Internal, so only code in this assembly can use the parameterless constructor; other
-        /// derived types must use the public one.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal FiniteElement() { }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public FiniteElement(IPhysicalElement physicalElement, MaterialFE.MaterialFE malzeme)
-        {
-
-        }
-        public override IPhysicalElement PhysicalElement
-        {
-            get
-            {
-                return null;
-            }
-            set
-            {
-            }
-        }
-
-        public MaterialFE.MaterialFE Malzeme
-        {
-            get
-            {
-                return null;
-            }
-            set
-            {
-            }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public FiniteElement[] GetConnectedElements()
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual int[] GetDisplacementIndex()
-        {
-            return null;
 
         }
         /// <summary>
         /// Internal field, so code outside this assembly cannot read or set it.
         /// </summary>
         internal int StageIndex;
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void PrepeareElement()
-        {
-        }
+
         #region Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Matrix GetStiffnesMatrix(LoadCaseBase loadcase)
-        {
-            return null;
-        }
         #endregion
 
 
@@ -213,65 +119,6 @@ namespace ZENTEZO.FiniteElements
         public void CalculateLoadGlobalAndInsertGlobalLoad(LoadCaseStatic loadcase, LoadCaseBase feastate, double[] globaloads, LoadAddType? loadtype=null)
         {
 
-        }
-        /// <summary>
-        /// Returns elements displacement vector in global system for given load case.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Vector GetDisplacement(LoadCase loadcase)
-        {
-            return null;
-        }
-
-        /// <summary>
-        /// Returns elements displacement vector in global system for given load case.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CalculateEndForcesGlobal(LoadCase loadcase, Vector result)
-        {
-        }
-
-        /// <summary>
-        /// Overload that takes an already-built global element matrix from the caller.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CalculateEndForcesGlobal(LoadCase loadcase, Matrix globalelementmatrix, Vector result)
-        {
-        }
-        /// <summary>
-        /// Returns elements displacement vector in local system for given load case.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
-        {
-            return null;
-        }
-
-
-
-
-        /// <summary>
-        /// This function returns element Info String for Screen.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual string GetScreenInfo()
-        {
-            return null;
-        }
-
-
-        /// <summary>
-        /// Used for giving info to user about this Element, regularly done with descpription.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual string GetObjectStringInfo(bool issimple)
-        {
-            return null;
         }
     }
 }

@@ -6,22 +6,17 @@ namespace ZENTEZO.FiniteElements
 	using System.Linq;
 	using CoreApi;
 	using Numerics.LinearAlgebra;
-	using SofCalculator.Modifiers;
-	using Analyses.Results;
 	using Loads.LoadCases;
-	using Analyses;
 	using ZENTEZO.SolidL;
 	using Numerics;
 	using Loads;
-	using ZENTEZO.FiniteElements.Analyses.Results.ResultsModifers;
 	using ZENTEZO.FiniteElements.Results;
-	using ZENTEZO.SofCalculator;
 
 /// <summary>
 /// The base class to all finite element.
 /// </summary>
 [TypeConverter(typeof(ExpandableObjectConverter))]
-	public abstract class FiniteElement : AssignableElement, IStringInfoObject
+	public abstract partial class FiniteElement : AssignableElement, IStringInfoObject
 	{
 		/// <summary>
 		/// Checks before use

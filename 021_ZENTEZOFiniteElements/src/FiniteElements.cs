@@ -368,7 +368,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// CQC is the first member and so the default value of an uninitialised field of this type.
         /// </summary>
         CQC,
-        SRSS
+        SRSS,
+        RMS,
+        ABS
     }
 
     /// <summary>
@@ -405,43 +407,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     {
         SelfWeight,
         Other
-    }
-}
-
-namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
-{
-    /// <summary>
-    /// Yük Birleşimi Yönetmelikleri
-    /// </summary>
-    public enum CombinationCodes
-    {
-        /// <summary>
-        /// Kullanıcı tanımlı
-        /// </summary>
-        None,
-        /// <summary>
-        /// LRFD
-        /// </summary>
-        AiscLrfd,
-        /// <summary>
-        /// ASD
-        /// </summary>
-        AiscAsd,
-        /// <summary>
-        /// Çelik yapılar, yük ve dayanım katsayıları ile tasarım
-        /// </summary>
-        TÇY2016YDKT,
-        /// <summary>
-        /// Çelik yapılar, güvenlik katsayıları ile tasarım
-        /// </summary>
-        TÇY2016GKT,
-        /// <summary>
-        /// These three codes have no summary; their numbers come from their position after the
-        /// steel codes.
-        /// </summary>
-        TS500,
-        Ec3,
-        TBDY2018
     }
 }
 

@@ -7,7 +7,7 @@ namespace ZENTEZO.FiniteElements
 	/// End releases of a frame for three displacements and three rotations; null stands for an
 	/// unreleased, infinitely stiff component.
 	/// </summary>
-	public class FrameEndRelease : AutoSavable, IStringInfoObject
+	public partial class FrameEndRelease : AutoSavable, IStringInfoObject
 	{
 
 		public FrameEndRelease()

@@ -6,9 +6,7 @@ using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Logs;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.Mathematics;
 using ZENTEZO.FiniteElements.Springs;
 using System.Runtime.CompilerServices;
 

@@ -1,24 +1,12 @@
 namespace ZENTEZO.FiniteElements
 {
     using CoreApi.AutoSaving;
-    using FEMzer;
 
     /// <summary>
     /// Class shares section properties for both Steel and Timber design
     /// </summary>
-    public class FrameSectionFE : AutoSavable
+    public partial class FrameSectionFE : AutoSavable
     {
-        /// <summary>
-        /// A is a public property with its own accessors, so setting it here is separate from
-        /// assigning the private area field.
-        /// </summary>
-        public double A
-        {
-            get => 0;
-            set
-            {
-            }
-        }
 
         /// <summary>
         /// This is the private area field. The A property is declared separately, so edits to this
@@ -36,61 +24,13 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         private double shearArea3;
 
-        public double As2
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public double As3
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public double I1
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public double I2
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
         /// <summary>
         /// Inertia fields are declared apart from the I1, I2 and I3 properties. Keep each index
         /// matched to its property when editing.
         /// </summary>
         private double inertia1;
 
-        public double I3
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
         private double inertia2;
-
-        public float WeightScaler
-        {
-            get => 0;
-            set
-            {
-            }
-        }
 
         private double inertia3;
 
@@ -104,38 +44,6 @@ namespace ZENTEZO.FiniteElements
         /// This is a float, like WeightScaler, while the section properties above are double.
         /// </summary>
         private float weightScaler;
-
-        public float Top
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public float Bottom
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public float Left
-        {
-            get => 0;
-            set
-            {
-            }
-        }
-
-        public float Right
-        {
-            get => 0;
-            set
-            {
-            }
-        }
 
         /// <summary>
         /// Internal flags can be set by any code in this assembly without going through a property.
@@ -151,11 +59,5 @@ namespace ZENTEZO.FiniteElements
         private float left;
 
         private float right;
-
-        /// <summary>
-        /// Returns New Copy of Class
-        /// </summary>
-        /// <returns></returns>
-        public FrameSectionFE CreateCopy() { return null; }
     }
 }

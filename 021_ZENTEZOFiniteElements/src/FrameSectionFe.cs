@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements
 	/// <summary>
 	/// Section properties of a frame; A is in cm².
 	/// </summary>
-	public class FrameSectionFE : AutoSavable
+	public partial class FrameSectionFE : AutoSavable
 	{
 		#region Propeties
 

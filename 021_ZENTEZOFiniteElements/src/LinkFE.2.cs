@@ -1,4 +1,3 @@
-using CoreApi.FrameAxis;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
@@ -12,7 +11,7 @@ using FrameSectionFE_I = ZENTEZO.FiniteElements.Sections.Frame_Section.FrameSect
 
 namespace ZENTEZO.FiniteElements
 {
-    public class LinkFE : FiniteElement
+    public partial class LinkFE : FiniteElement
     {
         internal bool Isused = true;
         NodeFE ee, ef;
@@ -21,8 +20,6 @@ namespace ZENTEZO.FiniteElements
         public static FrameSectionFE sec;
         static MaterialFE mat;
         public int LinkFeaNo;
-
-        static double samenodetolerance;
 
         static LinkFE()
         {
@@ -42,10 +39,6 @@ namespace ZENTEZO.FiniteElements
             LinkFE Cop = new LinkFE();
             this.PropertiesCopy(Cop);
             return Cop;
-        }
-        public override void ReplaceNodes(Dictionary<NodeFE, NodeFE> nodesdata)
-        {
-
         }
         public NodeFE Node1
         {
@@ -425,24 +418,6 @@ namespace ZENTEZO.FiniteElements
 
             return a;
         }
-        public void CalculateMasterSlave()
-        {
-
-        }
-        public override ZENTEZO.FiniteElements.Loads.LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
-        {
-            return null;
-        }
-        public override void AddSprings(params Spring[] springs)
-        {
-        }
-        public override void RemoveSprings(params Spring[] springs)
-        {
-        }
-        public override void AddLoad(params Load[] loads)
-        {
-        }
         public override NodeFE[] Nodes => new System.Collections.ObjectModel.ObservableCollection<NodeFE>() { Node1, Node2 }.ToArray();
-        public override int NodeCount => 2;
     }
 }

@@ -6,7 +6,6 @@ using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Springs;
-using ZENTEZO.Mathematics;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
@@ -21,22 +20,8 @@ namespace ZENTEZO.FiniteElements
         private static double samenodetolerance = 1e-7;
 
 		#region Constructors
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        public LinkFE() : base()
-		{
-
-		}
-
 		#endregion
-
 		#region Overrided Functions
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override BaseFeObject CreateCopy()
-        {
-            return null;
-        }
 
         /// <summary>
         /// Nodes with no key in the map are kept. Node1 stays the master and Node2 the slave after
@@ -55,127 +40,15 @@ namespace ZENTEZO.FiniteElements
                 Node2 = nodesdata[Node2];
             }
         }
-		#endregion
 
+		#endregion
 		#region Public Properties
-
-		/// <summary>
-		/// Link master node
-		/// </summary>
-		public NodeFE Node1
-		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-			{
-				return _node1;
-			}
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-			{
-				_node1 = value;
-			}
-		}
-
-		/// <summary>
-		/// Link slave node
-		/// </summary>
-		public NodeFE Node2
-		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-			{
-				return _node2;
-			}
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-			{
-				_node2 = value;
-			}
-		}
-
-		/// <summary>
-		/// Link release
-		/// </summary>
-		public LinkRelease Release
-		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-			{
-				return _linkrelease;
-			}
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-			{
-				_linkrelease = value;
-			}
-		}
-
 		#endregion
-
 		#region GetVectors
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override int[] GetDisplacementIndex()
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
-        {
-
-        }
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        public LinkResults GetResults()
-        {
-            LinkResults strs = new LinkResults();
-            return strs;
-        }
-
 		#endregion
-
 		#region GetState
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
-        {
-            return null;
-        }
-
         #endregion
-
         #region GetMatrix
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Matrix GetMassMatrix()
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
-        {
-            return null;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameFE GetFrame()
@@ -257,19 +130,6 @@ namespace ZENTEZO.FiniteElements
 		}
 
 		#region Public Properties
-
-		/// <summary>
-		/// Kirişin bulunduğu düğüm noktaları
-		/// </summary>
-		public override NodeFE[] Nodes
-		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-			{
-				// The master node comes first, then the slave node.
-				return new NodeFE[] { Node1, Node2 };
-			}
-		}
 
 		public override int NodeCount
 		{

@@ -1,12 +1,8 @@
 using CoreApi.AutoSaving;
-using CoreApi.Communications;
-using CoreApi.Undo;
-using ZENTEZO.FiniteElements.Messages;
-using ZENTEZO.Messages;
 
 namespace ZENTEZO.FiniteElements
 {
-    public class LinkRelease : AutoSavable
+    public partial class LinkRelease : AutoSavable
     {
         public LinkRelease()
         {

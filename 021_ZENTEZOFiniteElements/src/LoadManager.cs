@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Loads.ValueTypeLoads;
 using System.Xml.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using CoreApi;
-using ZENTEZO.Numerics.Metaheuristic.PSO;
-using ZENTEZO.FiniteElements.LoadCombinations;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.EarthquakeLoad;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -25,8 +21,6 @@ namespace ZENTEZO.FiniteElements
         /// also wait on each other.
         /// </summary>
         static object lockobject = new object();
-        public event AddedNewLoadCaseDelegate AddedNewLoadCase;
-        public event AddedNewLoadCaseDelegate RemovedLoadCase;
 
 
         public event AddedNewLoadCombinationDelegate AddedNewLoadCombination;

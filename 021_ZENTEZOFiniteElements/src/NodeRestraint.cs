@@ -1,5 +1,3 @@
-using ZENTEZO.FiniteElements.Messages;
-using ZENTEZO.Messages;
 using System;
 using System.Runtime.Remoting.Messaging;
 

@@ -5,22 +5,17 @@ namespace ZENTEZO.FiniteElements
 	using System.Diagnostics;
 	using System.Linq;
 	using CoreApi;
-	using Analyses.Results;
 	using Loads.LoadCases;
 	using Numerics.LinearAlgebra;
 	using Results;
-	using Results.ResultInfos;
-	using SofCalculator;
 	using Numerics;
 	using ZENTEZO.SolidL;
-	using SofCalculator.Modifiers;
-	using ZENTEZO.Analyses;
 	using ZENTEZO.FiniteElements.Loads;
 
 	/// <summary>
 	/// Summary description for Shell3FE.
 	/// </summary>
-	public class Shell3FE : ShellFE
+	public partial class Shell3FE : ShellFE
 	{
 		#region Kurucu fonk(ctor)
 
@@ -58,16 +53,6 @@ namespace ZENTEZO.FiniteElements
 		}
 
 		#endregion
-
-
-		/// <summary>
-		/// Replaces the nodes with the mesh.
-		/// </summary>
-		/// <param name="nodesdata">The nodes</param>
-		public override void ReplaceNodes(Dictionary<NodeFE, NodeFE> nodesdata)
-		{
-
-		}
 
 		public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
@@ -186,12 +171,6 @@ namespace ZENTEZO.FiniteElements
 			kgx = kgy = kgxy = null;
 		}
 
-
-		public override Matrix GetMassMatrix()
-		{
-			return null;
-		}
-
 		public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
 		{
 			// With neither rotational flag set, the local matrix is returned unchanged and no
@@ -214,17 +193,6 @@ namespace ZENTEZO.FiniteElements
 
 			var kglobal = new SymmetricMatrix(glomatrix);
 			return kglobal;
-		}
-
-
-		public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1.0f)
-		{
-			return null;
-		}
-
-		public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
-		{
-			return null;
 		}
 
 		[Obsolete("Getresult kullan daha optimize bunu kullanma.", false)]
@@ -256,11 +224,6 @@ namespace ZENTEZO.FiniteElements
 
 			}
 			return result;
-		}
-
-		public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
-		{
-			return null;
 		}
 	}
 }

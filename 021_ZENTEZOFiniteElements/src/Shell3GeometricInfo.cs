@@ -1,7 +1,5 @@
 using ZENTEZO.Graphics;
 using System;
-using ZENTEZO.Geometry;
-using ZENTEZO.Meshing;
 using System.Runtime.CompilerServices;
 namespace ZENTEZO.FiniteElements{
     /// <summary>

@@ -6,9 +6,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Numerics.LinearAlgebra;
  
-using ZENTEZO.SolidL.Section;
-using ZENTEZO.SolidL.Section.Definitions;
-using ZENTEZO.SolidL.Section.Stress.Target;
 
 namespace ZENTEZO.FiniteElements;
 

@@ -4,10 +4,8 @@ using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Shapes;
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
-using SolidL;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -17,20 +15,10 @@ namespace ZENTEZO.FiniteElements
     /// Abstract base for shell elements; each instance carries its own state, axis and section, so
     /// sections shared between shells must be copied before they are edited per element.
     /// </summary>
-    public abstract class ShellFE : FiniteElement
+    public abstract partial class ShellFE : FiniteElement
     {
+
         #region Statics
-        /// <summary>
-        /// Every out parameter is assigned before return, as C# requires; callers currently receive
-        /// zero for all three scales.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CalculateStatedScale(ShellFE element, LoadCaseBase loadcase, out double planeinscale, out double planeinshearscale, out double platebendingscale)
-        {
-            planeinscale = default;
-            planeinshearscale = default;
-            platebendingscale = default;
-        }
 
         /// <summary>
         /// Public, static and writable, so one change here affects every shell element in the
@@ -49,68 +37,10 @@ namespace ZENTEZO.FiniteElements
         /// thickness changes.
         /// </summary>
         public ShellSection Kesit;
+
         #endregion
         #region methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public ShellResult GetResults()
-        {
-            return default;
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public ShellFE()
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public ShellFE(IPhysicalElement fizikseleleman, MaterialFE malzeme)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public double GetArea()
-        {
-            return default;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Vector3d[] GetPoints()
-        {
-            return default;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void AddLoad(params Load[] loads)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void AddSprings(params Springs.Spring[] springs)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void RemoveSprings(params Springs.Spring[] springs)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Vector CalculateZeminGerilmesi(LoadCase loadcase)
-        {
-            return default;
-        }
-
-        /// <summary>
-        /// Takes the in-plane components S11, S22 and S12 and returns an array, or null when
-        /// nothing is computed; check for null before indexing.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static double[] CalculateMaxMin(double S11, double S22, double S12)
-        {
-            return default;
-        }
         #endregion
     }
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.Meshing.DataStructures;
 using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.FiniteElements.Loads;
@@ -12,7 +11,7 @@ using ZENTEZO.FiniteElements.Springs;
 
 namespace ZENTEZO.FiniteElements
 {
-    public abstract class ShellFE : FiniteElement
+    public abstract partial class ShellFE : FiniteElement
     {
         static ShellFE()
         {

@@ -1,8 +1,6 @@
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Numerics;
 using ZENTEZO.Graphics;
-using Debug;
-using DataConnection.SolidFE;
 using CoreApi.AutoSaving;
 using System.Runtime.CompilerServices;
 

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements
 {
-    public class StoryDiyaframRegionFea : AutoSavable
+    public partial class StoryDiyaframRegionFea : AutoSavable
     {
         public int DiyaframId;
 
@@ -21,12 +21,6 @@ namespace ZENTEZO.FiniteElements
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public float GetDikSize(bool xdirection)
-        {
-            return default(float);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void GetMassCenter(MassSource msource, out double x, out double y)
         {
             x = 0.0;
@@ -35,11 +29,6 @@ namespace ZENTEZO.FiniteElements
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AssingEccentrcy(MassSource msource, Span<double> loads, bool xdirection, double eccentircy)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ModifyMassSource(MassSource msource, float eksantiristedeğeri, bool xdirection)
         {
         }
 

@@ -29,6 +29,22 @@ namespace ZENTEZO.Graphics.Drawing
 
         public WPFDraw DrawingControlWpf { get => null; set { } }
 
+        // Members the entities' pick tests use that the first commit lacks.
+        public Ray ray => Ray;
+        public Vector3f startpoint => Ray.Origin;
+        public Vector3f dir => Ray.Direction;
+
+        /// <summary>
+        /// Pick distance within which a line counts as hit.
+        /// </summary>
+        public float AbsoluteSensitivite => LinePickDistanceTolerance;
+
+        /// <summary>
+        /// Bounding sphere of the entity being tested, set by the picker before the test.
+        /// </summary>
+        public Vector3f BoundingCenter;
+        public float BoundingRadous;
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Vector3f[] ProjectScreen(Vector3f[] points)
         {

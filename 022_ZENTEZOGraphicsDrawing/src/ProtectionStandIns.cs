@@ -43,3 +43,18 @@ namespace ZENTEZO.Graphics
         }
     }
 }
+
+namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities
+{
+    internal static class GraphicsExtentions
+    {
+        internal static SurfaceEntity[] SU00saKK34<T>(System.Collections.Generic.IEnumerable<T> loops)
+        {
+            return new SurfaceEntity[0];
+        }
+
+        internal static void PM7fs845Xv<T>(this T point)
+        {
+        }
+    }
+}

@@ -12,7 +12,7 @@ namespace ZENTEZO.SolidL
     public class CoedgeBrep
     {
         /// <summary>
-        /// The constructors shown do not set this field, so it stays null until assigned.
+        /// The constructors set it to the parent edge's curve.
         /// </summary>
         public ZENTEZO.SolidL.Curves.Curves3dBase CoEdgeCurve; 
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.ClipperLib;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.SolidL.Curves;
 
@@ -467,8 +466,8 @@ namespace ZENTEZO.SolidL
             var faces = SolidFace.CreateEdgeExtrudeFace(outline.ToArray(), top, true).ToList();
             if (Caps)
             {
-                faces.Add(SolidFace.CreatePolygonFace(outline.ToArray()));
-                faces.Add(SolidFace.CreatePolygonFace(top.Reverse().ToArray()));
+                faces.Add(SolidFace.CreatePolygonFace(Enumerable.Reverse(outline).ToArray()));
+                faces.Add(SolidFace.CreatePolygonFace(top));
             }
             var axis = ZDirOrder.Normalize();
             var side = faces[0];
@@ -517,7 +516,7 @@ namespace ZENTEZO.SolidL
             for (int i = 0; i < sides.Length; i++)
                 if (DoubleIds == null || !DoubleIds.Contains(i))
                     faces.Add(sides[i]);
-            faces.Add(SolidFace.CreatePolygonFace(bottom.Reverse().ToArray()));
+            faces.Add(SolidFace.CreatePolygonFace(Enumerable.Reverse(bottom).ToArray()));
             faces.Add(SolidFace.CreatePolygonFace(top));
             return Orient(faces, isReverse);
         }
@@ -538,8 +537,8 @@ namespace ZENTEZO.SolidL
         }
 
         /// <summary>
-        /// basePoints carried along the curve; Localform is the side the section was drawn on and
-        /// only tells which way the end faces look when the solid is open.
+        /// basePoints carried along the curve without turning, so Localform is not needed to place
+        /// them.
         /// </summary>
         public static Solid CreateSegmentsExtrudeSolid
         (Vector3d[] basePoints, Vector3d Localform, Curves3dBase SparinePointsBaseForm, int devisionCount, FaceType Normalization, bool isClose, bool WriteFacesType, bool isReverse, double scaleStart, double scaleEnd)
@@ -564,7 +563,7 @@ namespace ZENTEZO.SolidL
             var faces = SolidFace.CreateSegmentsExtrudeSideFace(Sparines, Normalization, WriteFacesType, isClose, CreateShematix).ToList();
             if (!isClose)
                 return new Solid(faces.ToArray());
-            faces.Add(SolidFace.CreatePolygonFace(Sparines[0].Reverse().ToArray()));
+            faces.Add(SolidFace.CreatePolygonFace(Enumerable.Reverse(Sparines[0]).ToArray()));
             faces.Add(SolidFace.CreatePolygonFace((Vector3d[])Sparines[Sparines.Length - 1].Clone()));
             return Orient(faces, isReverse);
         }
@@ -573,9 +572,52 @@ namespace ZENTEZO.SolidL
         /// Create Extrude Solid
         /// </summary>
         /// <returns></returns>
+        /// <remarks>
+        /// BasePoints, with the holes CutedPoints, moved Depth along Value; where startplane or
+        /// endplane is given, that end lies on the plane instead (each point carried along Value
+        /// onto it). IsMergeEdjes first drops points lying on the straight line of their
+        /// neighbours. isReverse: see Orient.
+        /// </remarks>
         public static Solid CreateExtrudeSolidEndPlanes(Vector3d[] BasePoints, Vector3d[][] CutedPoints, Vector3d Value, double Depth, PlaneD? startplane, PlaneD? endplane, bool isReverse = true, bool IsMergeEdjes = false)
         {
-            return null;
+            var dir = Value.Normalize();
+            var loops = new List<Vector3d[]> { BasePoints };
+            if (CutedPoints != null)
+                loops.AddRange(CutedPoints);
+            if (IsMergeEdjes)
+                loops = loops.Select(MergeStraight).ToList();
+            // the outline counter-clockwise about dir, the holes clockwise, so every side looks out
+            for (int i = 0; i < loops.Count; i++)
+                if (new Wire(loops[i]).GetAreaNormal().Dot(dir) < 0 == (i == 0))
+                    loops[i] = Enumerable.Reverse(loops[i]).ToArray();
+            Vector3d OnPlane(Vector3d p, PlaneD? plane, double fallback)
+            {
+                if (plane is PlaneD pl && pl.IntersectLine(p, p + dir, out var hit))
+                    return hit;
+                return p + dir * fallback;
+            }
+            var bottom = loops.Select(l => l.Select(p => OnPlane(p, startplane, 0)).ToArray()).ToList();
+            var top = loops.Select(l => l.Select(p => OnPlane(p, endplane, Depth)).ToArray()).ToList();
+            var faces = new List<SolidFace>();
+            for (int i = 0; i < loops.Count; i++)
+                faces.AddRange(CreateStripFaces(bottom[i], top[i], true));
+            var holes = loops.Count > 1 ? bottom.Skip(1).ToArray() : null;
+            faces.Add(SolidFace.CreatePolygonFace(bottom[0], holes, -dir));
+            faces.Add(SolidFace.CreatePolygonFace(top[0], loops.Count > 1 ? top.Skip(1).ToArray() : null, dir));
+            return Orient(faces, isReverse);
+        }
+
+        static Vector3d[] MergeStraight(Vector3d[] loop)
+        {
+            var result = new List<Vector3d>();
+            for (int i = 0; i < loop.Length; i++)
+            {
+                var prev = loop[(i + loop.Length - 1) % loop.Length];
+                var next = loop[(i + 1) % loop.Length];
+                if ((loop[i] - prev).Cross(next - loop[i]).Length > 1e-9 * (loop[i] - prev).Length * (next - loop[i]).Length)
+                    result.Add(loop[i]);
+            }
+            return result.ToArray();
         }
 
         /// <summary>
@@ -585,16 +627,26 @@ namespace ZENTEZO.SolidL
         /// <returns></returns>
         public bool IsPointInside(Vector3d point)
         {
-            return true;
+            return IsPointInside(point, new Vector3d(0.5773, 0.5779, 0.5768));
         }
+        /// <summary>Counts the faces' triangles the ray from point along atdir crosses: odd is inside.</summary>
         public bool IsPointInside(Vector3d point, Vector3d atdir)
         {
-            return true;
+            var ray = new RayD(point, atdir);
+            int crossings = 0;
+            foreach (var face in Faces)
+            {
+                var tri = face.Triangles;
+                for (int i = 0; i + 2 < tri.Indices.Length; i += 3)
+                    if (SolidFace.IntersectTriangle(ray, tri.Points[tri.Indices[i]], tri.Points[tri.Indices[i + 1]], tri.Points[tri.Indices[i + 2]], out _))
+                        crossings++;
+            }
+            return crossings % 2 == 1;
         }
 
         public override string ToString()
         {
-            return null;
+            return "Solid " + (Faces?.Length ?? 0) + " faces";
         }
         public class IntersectionCurveResult
         {

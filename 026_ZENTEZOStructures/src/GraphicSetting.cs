@@ -2,13 +2,8 @@ using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Parts;
-using ZENTEZO.Structures.Parts.Plates;
-using ZENTEZO.Structures.Parts.Sections;
-using ZENTEZO.Structures.Sections;
 using ZENTEZO;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Structures.Analysis;
 
 namespace ZENTEZO.Structures
 {

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.DesignProperties;
 using System;
 using System.Collections;
 using System.Collections.Generic;

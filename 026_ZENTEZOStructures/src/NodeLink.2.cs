@@ -1,7 +1,6 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Lines;
 using System.Collections.Generic;
 
 namespace ZENTEZO.Structures

@@ -1,9 +1,7 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.NumericMethods;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Lines;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System;
 using System.Collections.Generic;

@@ -1,14 +1,9 @@
 using CoreApi;
-using CoreApi.CoreApiMessage;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.NumericMethods;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.SectionDefinitions;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Lines;
-using ZENTEZO.Structures.Sttaad;
 using System.Numerics;
 using UnitConversionLib;
 

@@ -1,4 +1,3 @@
-using PropertyChanged;
 namespace ZENTEZO.Structures
 
 {

@@ -1,7 +1,6 @@
 using CoreApi;
 
 using ZENTEZO.Structures.Changes;
-using ZENTEZO.Structures.DAO;
 using ZENTEZO.Structures.Usermakros;
 
 using System;

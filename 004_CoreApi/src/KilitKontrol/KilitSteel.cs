@@ -49,10 +49,6 @@ namespace KilitKontrol
             public DateTime Kapanis = DateTime.Today;
         }
 
-        public bool KilitVar { get; private set; }
-
-        public HaspStatus Durum { get; private set; } = HaspStatus.DeviceNotFound;
-
         /// <summary>
         /// Lines telling what the last lock operation did.
         /// </summary>
@@ -76,7 +72,7 @@ namespace KilitKontrol
                 device.Logout();
                 Uyarilar.Add("Kilit bulundu.");
             }
-            return KilitVar;
+            return device != null;
         }
 
         /// <summary>
@@ -168,13 +164,11 @@ namespace KilitKontrol
 
         private HaspDevice Ac()
         {
-            KilitVar = Sonuc(HaspDevice.Login(SunucuAdresi, SunucuPortu, ProxyAdresi, ProxyPortu, ZamanAsimi, out var device));
-            return KilitVar ? device : null;
+            return Sonuc(HaspDevice.Login(SunucuAdresi, SunucuPortu, ProxyAdresi, ProxyPortu, ZamanAsimi, out var device)) ? device : null;
         }
 
         private bool Sonuc(HaspStatus durum)
         {
-            Durum = durum;
             if (durum == HaspStatus.StatusOk)
             {
                 return true;

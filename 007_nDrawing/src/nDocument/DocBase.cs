@@ -252,9 +252,11 @@ namespace nDocument
         }
         public void Add(string s)
         {
+            Add(ObjType.Text, s);
         }
         public void Add(string tr, string en)
         {
+            Add(Lang(tr, en));
         }
         public void Add(string tr, string en, object v)
         {
@@ -341,17 +343,20 @@ namespace nDocument
         #region Heading
         public Heading AddHeading(int HeadNo, string tr, string en)
         {
-            return null;
+            return AddHeading(HeadNo, Lang(tr, en));
         }
         public void AddHeading(int HeadNo, string tr, string en, object v)
         {
         }
         public Heading AddHeading(int HeadNo, string s)
         {
-            return null;
+            DocObject d = new DocObject((byte)HeadNo, s);
+            AddObj(d);
+            return (Heading)d.o;
         }
         public void Add(ObjType ot, string s)
         {
+            AddObj(new DocObject(ot, s));
         }
         #endregion
         #region Table
@@ -400,19 +405,19 @@ namespace nDocument
         {
             // This cast assumes Add(ObjType.Table) returns a Table. If it returns another
             // DocObject type, an InvalidCastException is thrown here.
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom((System.Collections.Generic.IList<string[]>) s, baslik);
             return table;
         }
         public Table Add(IList<string> Tablo)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom(Tablo);
             return table;
         }
         public Table Add(IList<int> Array)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom(Array);
             return table;
         }
@@ -423,13 +428,13 @@ namespace nDocument
         }
         public Table Add(IList<double> Array, bool Left2Right)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom(Array, Left2Right);
             return table;
         }
         public Table Add(IList<Vec2> list)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom(list);
             return table;
         }
@@ -445,7 +450,7 @@ namespace nDocument
         }
         public Table Add(double[,] Matrix, double ZeroVal, bool UseFloat)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.SetFrom(Matrix, ZeroVal, UseFloat);
             return table;
         }
@@ -456,20 +461,20 @@ namespace nDocument
         }
         public Table Add(string[,] s, int baslik)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.InitFrom(s, baslik);
             return table;
         }
         public Table Add(string[,] s, Table.Flags Flag)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             // This overload passes false where the header overload passes a row count.
             table.InitFrom(Flag, s, false);
             return table;
         }
         public Table Add(string[,] s, Table.Flags Flag, int baslik)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.InitFrom(Flag, s, baslik);
             return table;
         }
@@ -480,7 +485,7 @@ namespace nDocument
         }
         public Table Add(List<string[]> s, Flags Flag, int baslik)
         {
-            Table table = (Table)Add(ObjType.Table);
+            Table table = (Table)Add(ObjType.Table).o;
             table.InitFrom(Flag, s, baslik);
             return table;
         }
@@ -524,7 +529,7 @@ namespace nDocument
         #region Doc ile ilgili görselletirme saymalayai
         public Form ShowDoc(int Format)
         {
-            return null;
+            return ShowDoc(Format, null, -1f, -1f);
         }
         /// <summary>
         /// This is a relative folder, with a trailing backslash, for pictures written next to an
@@ -538,7 +543,10 @@ namespace nDocument
 
         public Form ShowDoc(int Format, Form ownerform, float PaperWidth, float PaperHeight)
         {
-            return null;
+            DocForm f = new DocForm(this, PaperWidth, PaperHeight);
+            if (ownerform != null) f.Owner = ownerform;
+            f.Show();
+            return f;
         }
 
         #endregion
@@ -605,12 +613,14 @@ namespace nDocument
             return null;
         }
 
-        public int Count => 0;
+        public int Count => Objs.Count;
         #endregion
 
         #region Clear
         public void Clear()
         {
+            Objs.Clear();
+            headings.Clear();
         }
         #endregion
         #region PageSettings
@@ -783,11 +793,26 @@ namespace nDocument
             [MethodImpl(MethodImplOptions.NoInlining)]
             public DocForm(DocBase dbase, float PaperWidth = -1f, float PaperHeight = -1f, bool EskiSistem = false)
             {
+                this.dbase = dbase;
+                if (PaperWidth > 0) dbase.PaperDimension.X = PaperWidth;
+                if (PaperHeight > 0) dbase.PaperDimension.Y = PaperHeight;
+                Text = dbase.Title ?? "";
+                Size = new Size(900, 1000);
+                dvw = new DocView() { Dock = DockStyle.Fill };
+                Controls.Add(dvw);
+                Load += DocForm_Load;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void DocForm_Load(object sender, EventArgs e)
             {
+                if (rendered) return;
+                dvw.RenderDocument(dbase);
+                rendered = true;
             }
+            /// <summary>
+            /// The viewer the form shows the document in.
+            /// </summary>
+            public DocView View => dvw;
         }
         #endregion
         #endregion

@@ -155,7 +155,7 @@ namespace nDocument
         }
 
         [Serializable]
-        public class Table
+        public partial class Table
         {
             [Flags]
             public enum Flags
@@ -170,6 +170,10 @@ namespace nDocument
                 TableGray4 = 64,
                 TableGrayEqHead = 128,
                 CiftStun = 256,
+                /// <summary>
+                /// The first row is a head row: the first column starts further in.
+                /// </summary>
+                IlkSatirBaslik = 512,
             }
 
             public Flags Flag;
@@ -3294,7 +3298,7 @@ namespace nDocument
 
             public Text AddText(Vec2f loc, string txt, float Hght, Vec2f Dir, bool CorrectAngleAndLocation)
             {
-                Text l = new Text(txt, loc.X, loc.Y, Hght, Dir.Angle);
+                Text l = new Text(txt, loc.X, loc.Y, Hght, (float)Dir.Angle);
                 if (CorrectAngleAndLocation)
                 {
                     if (Dir.X < 0) l.RotInRad += MathExt.pi;

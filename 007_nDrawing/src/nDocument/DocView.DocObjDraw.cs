@@ -1,5 +1,4 @@
 using Genel;
-using Genel.Structures;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using Genel;
-using Genel.Structures;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -182,7 +181,7 @@ namespace nDocument
                 {
                     // Line heights are sorted from tallest to shortest. The gap used is taken from
                     // the neighbouring heights.
-                    PointF[] lin = new PointF[] { linBaslik2, linBaslik3, linBaslik1, linEqu, linGen }.OrderBy(u => u.Y).ToArray().Reverse().ToArray();
+                    PointF[] lin = new PointF[] { linBaslik2, linBaslik3, linBaslik1, linEqu, linGen }.OrderBy(u => u.Y).ToArray().AsEnumerable().Reverse().ToArray();
                     float[] type = lin.OrderBy(u => u.X).ToArray().Select(u => u.Y).ToArray();
                     {
                         float[] finalValue = new float[lin.Length];
@@ -199,7 +198,7 @@ namespace nDocument
                         for (int No = Math.Max(0, Index - 1); No >= 0; No--) finalValue[No] = type[No] + (No == 0 ? -linGen.Y : type[0] - type[No] + finalValue[No + 1]);
                         // Index has to be at least 1 here, or finalValue[Index - 1] throws. The
                         // larger of the two neighbours is padded by 20%.
-                        LineHeightGen = MathF.Max(finalValue[Index - 1], finalValue[Index]) * 1.2f;
+                        LineHeightGen = Math.Max(finalValue[Index - 1], finalValue[Index]) * 1.2f;
                     }
 
                 }

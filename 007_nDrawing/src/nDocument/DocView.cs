@@ -1,8 +1,6 @@
 using static nDocument.DocObject;
 using static nDocument.DocViewSettings;
 using Genel;
-using Genel.ArayuzOgeleri;
-using Genel.Structures;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

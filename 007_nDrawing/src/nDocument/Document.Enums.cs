@@ -25,6 +25,15 @@ namespace nDocument
         VectorDraw = 16,
         VerticalSpaceUntilAutoExtraSpaceEnd = 17,
         Isaret = 18,
+        /// <summary>
+        /// A numbered heading (Heading object) and a heading given as plain text.
+        /// </summary>
+        Header = 19,
+        Heading = 20,
+        /// <summary>
+        /// Process card: lines laid out on a grid, GPRMaxSatUz cells long.
+        /// </summary>
+        IslemKarti = 21,
     }
 
     /// <summary>

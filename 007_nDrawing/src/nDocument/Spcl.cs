@@ -2448,7 +2448,7 @@ namespace nDocument
 
                 // The header row is added by the merge. BaslikSira has to be read after it,
                 // because RCount only then includes the new row.
-                Table.TableMerge(Table.StunCount, Genel.DocObject.Table.Cmd.Add, Genel.Bir.Pos.H);
+                Table.TableMerge(Table.StunCount, DocObject.Table.Cmd.Add, Genel.Bir.Pos.H);
                 // Zero-based index of the header row just added. With an empty table this becomes
                 // 0.
                 this.BaslikSira = Table.RCount - 1;

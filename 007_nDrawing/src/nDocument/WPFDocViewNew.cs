@@ -121,12 +121,9 @@ namespace nDocument
         {
         }
 
-        /// <summary>
-        /// Always returns null; callers must not dereference the result without a check.
-        /// </summary>
         private Genel.Vec2 GetMousePoz()
         {
-            return null;
+            return default;
         }
 
         private void docImage_MouseDown(object b, System.Windows.Input.MouseButtonEventArgs c)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Genel;
 using static Genel.Tools2D;
-using Genel.Structures;
 using System.Drawing.Drawing2D;
 namespace nDrawing
 {

@@ -961,7 +961,7 @@ namespace nDrawing
 						{
 							num2 = -num2;
 						}
-						value = vec2.Rotate(num2).Length * vec3.Normalized + vec;
+						value = vec2.RotatedVal(num2).Length * vec3.Normalized + vec;
 						Ok.Vertices[num].Point = value;
 						if (pt != WeldPositionType.Dirsek)
 						{

@@ -1,6 +1,5 @@
 using System;
 using Genel;
-using Genel.Structures;
 namespace nDrawing
 {
     /// <summary>

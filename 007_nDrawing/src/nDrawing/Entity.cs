@@ -4,7 +4,6 @@ using Genel;
 using System.Drawing;
 using static Genel.Tools2D;
 using System.Drawing.Drawing2D;
-using Genel.Structures;
 
 namespace nDrawing
 {

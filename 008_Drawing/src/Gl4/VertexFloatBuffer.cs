@@ -170,7 +170,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
                     GL.BufferStorage(BufferTarget.ArrayBuffer, vertex_data.Length * sizeof(float), vertex_data, flags);
                     // The mapping stays valid while drawing because of the persistent and coherent
                     // bits; the pointer is only usable until the buffer is deleted.
-                    arraybuferpointer = GL.MapBufferRange(BufferTarget.ArrayBuffer, 0, vertex_data.Length * sizeof(float), BufferAccessMask.MapWriteBit | BufferAccessMask.MapPersistentBit | BufferAccessMask.MapCoherentBit);
+                    arraybuferpointer = GL.MapBufferRange(BufferTarget.ArrayBuffer, IntPtr.Zero, vertex_data.Length * sizeof(float), BufferAccessMask.MapWriteBit | BufferAccessMask.MapPersistentBit | BufferAccessMask.MapCoherentBit);
                 }
                 else
                 {
@@ -219,26 +219,26 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
 
             id_indirectbuf_tri = GL.GenBuffer();
 
-            DrawElementsIndirectCommand[] commands = new DrawElementsIndirectCommand[trianglebaseindex_array.Length];
+            indirectdata[] commands = new indirectdata[trianglebaseindex_array.Length];
             this.elementtype = DrawElementsType.UnsignedInt;
 
             for (int i = 0; i < commands.Length; i++)
             {
                 // A hidden container has its count set to 0 by UpdateVisiblty, so its command
                 // draws nothing while keeping its slot.
-                commands[i].Count = this.triangleadcancycount_array[i];
+                commands[i].count = (uint)this.triangleadcancycount_array[i];
                 // The offsets are stored in bytes, but FirstIndex is in indices. For example, a
                 // byte offset of 48 gives FirstIndex 12.
-                commands[i].FirstIndex = (int)(this.trianglebaseadcancyindex_array[i] / sizeof(uint));
-                commands[i].BaseVertex = this.basevertexindex_array[i];
+                commands[i].firstIndex = (uint)(this.trianglebaseadcancyindex_array[i] / sizeof(uint));
+                commands[i].baseVertex = (uint)this.basevertexindex_array[i];
                 // BaseInstance is the container index, so the shader can pick this container's
                 // entry from the colour uniform arrays.
-                commands[i].BaseInstance = i;
+                commands[i].baseInstance = (uint)i;
                 // This field is the instance count. It must be 1, or the command is skipped.
-                commands[i].PrimitiveCount = 1;
+                commands[i].instancecount = 1;
             }
             var flags = BufferStorageFlags.MapWriteBit | BufferStorageFlags.DynamicStorageBit | BufferStorageFlags.MapPersistentBit | BufferStorageFlags.MapCoherentBit;
-            int commandsize = commands.Length * Marshal.SizeOf<DrawElementsIndirectCommand>();
+            int commandsize = commands.Length * Marshal.SizeOf<indirectdata>();
             GL.BindBuffer(BufferTarget.DrawIndirectBuffer, id_indirectbuf_tri);
             GL.BufferStorage(BufferTarget.DrawIndirectBuffer, commandsize, commands, flags);
             var ptr = GL.MapBufferRange(BufferTarget.DrawIndirectBuffer, IntPtr.Zero, commandsize, BufferAccessMask.MapWriteBit | BufferAccessMask.MapPersistentBit | BufferAccessMask.MapCoherentBit);
@@ -443,7 +443,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
 
             // If the first triangle is degenerate, the cross product is zero and its normal is not
             // a valid unit vector.
-            Vector3f normal = Vector3f.Cross(vektor1, vektor2).Normalized();
+            Vector3f normal = Vector3f.Cross(vektor1, vektor2).Normalize();
       
 
             int index_vertex_normal = 0;

@@ -6,9 +6,7 @@ namespace SectionDesigner
     using SectionDesigner.SectionRegions;
     using SectionDesigner.ModelingInfo;
     using System.Drawing.Drawing2D;
-    using STA.Extansions;
     using ZENTEZO.FiniteElements;
-    using ZENTEZO.Structures.IsoSecions.Aisc;
     using CoreApi.Design.SectionClass;
 
     //Bu bassedn türeyen sınıflar dataları aynan kalmasına dikkat etmek gerekiyor

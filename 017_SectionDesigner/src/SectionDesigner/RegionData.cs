@@ -2,12 +2,9 @@ namespace SectionDesigner
 {
     using CoreApi;
     using CoreApi.AutoSaving;
-    using CoreApi.ModelingInfo;
     using CoreApi.Settings;
     using SectionDesigner.Design;
     using SectionDesigner.SectionRegions;
-    using STA;
-    using STA.Extansions;
     using ZENTEZO.FiniteElements;
     using ZENTEZO.Graphics;
     using ZENTEZO.SolidL;

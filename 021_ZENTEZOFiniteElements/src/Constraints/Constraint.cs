@@ -1,7 +1,5 @@
 using CoreApi.AutoSaving;
-using Physics;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.FiniteElements.Connections;
 
 namespace ZENTEZO.FiniteElements.Constraints
 {

@@ -1,4 +1,3 @@
-using Physics;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Numerics;

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using CoreApi;
 using CoreApi.AutoSaving;
-using CoreApi.ComponentModel;
-using Physics;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.FiniteElements.Groups

@@ -2,22 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
-using CoreApi.ComponentModel;
-using CoreApi.Units;
-using ZENTEZO.FiniteElements.Displacements;
-using ZENTEZO.Imperative.UnitPowerTools;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.Factors;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Numerics.LinearAlgebra;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Numerics;
 using FeMesher;
-using ZENTEZO.Numerics.LinearAlgebra.SparseMatrices;
 using ZENTEZO.FiniteElements.Springs;
-using ZENTEZO.FiniteElements.Connections;
-using CoreApi.Math;
 
 
 namespace ZENTEZO.FiniteElements.Groups

@@ -1,6 +1,3 @@
-using Fastran.Math;
-using ZENTEZO.FiniteElements.Sections3;
-using ZENTEZO.FiniteElements.Sections2;
 using System;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;

@@ -1,12 +1,7 @@
 using CoreApi.AutoSaving;
-using CoreApi.History;
-using CoreApi.History.Messages;
-using CoreApi.Signals;
-using ZENTEZO.Defaults;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
-using ZENTEZO.Numerics.Geometry;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using ZENTEZO.Defaults;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;

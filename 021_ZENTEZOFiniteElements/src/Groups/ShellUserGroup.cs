@@ -3,12 +3,8 @@ using System.Linq;
 using ZENTEZO.Numerics;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using CoreApi.Units;
 using ZENTEZO.Graphics;
-using ZENTEZO.Imperative.UnitPowerTools;
 using FeMesher;
-using ZENTEZO.FiniteElements.Displacements;
-using CoreApi.ComponentModel;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Results;
 

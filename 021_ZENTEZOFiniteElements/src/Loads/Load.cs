@@ -7,7 +7,7 @@ namespace ZENTEZO.FiniteElements.Loads
     /// Base of every load; each load belongs to one static load case and records how it is added
     /// through LoadAddType.
     /// </summary>
-    public abstract class Load:AutoSavable
+    public abstract partial class Load:AutoSavable
     {
         public LoadCaseStatic LoadPattern { get; set; }
 

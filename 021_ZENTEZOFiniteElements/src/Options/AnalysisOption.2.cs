@@ -1,11 +1,6 @@
-using CoreApi.AI;
 using CoreApi.Settings;
-using ZENTEZO.Entities;
-using ZENTEZO.Entities.Accounts;
-using ZENTEZO.Entities.Utilities;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Postprocess;
 using ZENTEZO.FiniteElements.Solvers;
 using System.Dynamic;
 
@@ -14,18 +9,14 @@ namespace ZENTEZO.FiniteElements.Options
     /// <summary>
     /// Analysis settings that are saved through the auto-saving mechanism.
     /// </summary>
-    public class AnalysisOption : CoreApi.AutoSaving.AutoSavable
+    public partial class AnalysisOption : CoreApi.AutoSaving.AutoSavable
     {
         #region Analiz Options
         //*******************************
         // Result Options
         //*******************************
         public ModalSolver ModalMethod;
-       
-        #endregion
 
-        public AnalysisOption()
-        {
-        }
+        #endregion
     }
 }

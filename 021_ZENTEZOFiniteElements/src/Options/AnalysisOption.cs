@@ -1,14 +1,11 @@
 using CoreApi.AutoSaving;
 using System.Runtime.CompilerServices;
 using CoreApi.Attributes;
-using CoreApi.Modification;
-using CoreApi.Variables;
-using CoreApi.FileWriter;
 
 
 namespace ZENTEZO.FiniteElements.Options
 {
-    public class AnalysisOption : AutoSavable
+    public partial class AnalysisOption : AutoSavable
     {
        [MethodImpl(MethodImplOptions.NoInlining)]
         public AnalysisOption() { }

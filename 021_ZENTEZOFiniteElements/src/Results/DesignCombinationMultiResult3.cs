@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 using ZENTEZO.Numerics.LinearAlgebra;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using STAAISettings;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Modifiers;
 
 namespace ZENTEZO.FiniteElements.Results
 {

@@ -6,8 +6,6 @@ using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
-using FeMesh;
-using FeMesh.Interpolation;
 
 namespace ZENTEZO.FiniteElements.Results
 {

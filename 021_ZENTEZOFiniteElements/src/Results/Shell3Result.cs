@@ -1,18 +1,12 @@
 using System.Runtime.CompilerServices;
 
-using ZENTEZO.Geometries;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.ShellLoads;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.FiniteElements.Settings.Interfaces;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.IO.Extension;
 using ZENTEZO.FiniteElements.Elements;
-using ZENTEZO.FiniteElements.Materials.Anisotropic;
-using ZENTEZO.FiniteElements.Elements.ShellElements;
 
 namespace ZENTEZO.FiniteElements.Results
 {

@@ -9,35 +9,15 @@ namespace ZENTEZO.FiniteElements.Shapes;
 /// Base for every surface or solid shape in the model; each shape builds its own mesh and its own
 /// self-weight load.
 /// </summary>
-public abstract class Shape : AssignableElement
+public abstract partial class Shape : AssignableElement
 {
     [NonSerialized] private IPhysicalElement physicalElement;
-    public override IPhysicalElement PhysicalElement { get { return null; } set { } }
-    internal Shape()
-    {
-    }
-    public Shape(IPhysicalElement fizikseleleman)
-    {
-    }
     internal abstract void CreateMesh();
     internal abstract void ClearMesh();
-    public virtual Shape CreateCopyProperties()
-    {
-        return default;
-    }
 
     /// <summary>
     /// Each concrete shape decides how its self weight becomes a load in the given static pattern,
     /// scaled by scale.
     /// </summary>
     public abstract Load CreateSelfWeightLoad(LoadCaseStatic pattern, float scale);
-
-    public override void AddSprings(params Spring[] springs)
-    {
-    }
-
-    public override void RemoveSprings(params Spring[] springs)
-    {
-       
-    }
 }

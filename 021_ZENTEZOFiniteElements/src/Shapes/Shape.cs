@@ -9,10 +9,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using CoreApi;
 using CoreApi.Attributes;
-using CoreApi.Variables;
 
 using CoreApi.AutoSaving;
-using CoreApi.FileWriter;
 
 
 namespace ZENTEZO.FiniteElements.Shapes

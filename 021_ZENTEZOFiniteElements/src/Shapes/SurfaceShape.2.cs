@@ -11,25 +11,19 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 using Line3D = ZENTEZO.Graphics.Line3D;
-using STAAISettings;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Rebars;
 
-using ZENTEZO.FiniteElements.Postprocess;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 using ZENTEZO.FiniteElements.Loads.ShapeLoad;
 using LoadAddType = ZENTEZO.FiniteElements.Loads.LoadAddType;
 using static System.Formats.Asn1.AsnWriter;
-using ZENTEZO.FiniteElements.Combinations;
-using ZENTEZO.FiniteElements.Modifiers;
 
 namespace ZENTEZO.FiniteElements.Shapes;
-public class SurfaceShape : Shape
+public partial class SurfaceShape : Shape
 {
     public double karbirikimtoleransı = 0.0001;
     public bool HatakontrolVar = true;
@@ -40,73 +34,14 @@ public class SurfaceShape : Shape
     public ShellUserGroup usershell;
     
     public bool OnlyFrameConnectetNode=false;
-    LoadCreationMode loaddistrubutionmode = LoadCreationMode.HavuzMantığı;
-    internal SurfaceShape() : base()
-    {
-       
-    }
+    LoadCreationMode loaddistrubutionmode = LoadCreationMode.Distributed;
     
     bool gb, gc, gd, ge;
-    public SurfaceShape(IPhysicalElement fizikseleleman, bool yükkatarımuyarısıversinmi = true) : base(fizikseleleman)
-    {
-        
-    }
-    public FrameGroup[] SurfaceFrames { get { return null; } set { } }
-
-    public float BirimAlanAgırlıgı { get { return 0; } set { } }
-   
-
-    public override Load CreateSelfWeightLoad(LoadCaseStatic pattern, float scale) {
-
-        return null;
-      
-    }
-    /// <summary>
-    /// Returns the plain average of the corner points, so for points (0,0,0), (2,0,0) and (2,2,0)
-    /// the center is (4/3, 2/3, 0).
-    /// </summary>
-    public Vector3d CalculateCenter() {
-
-        // Every assembled element is cast to ShellUserGroup, so any other kind of element here
-        // throws an invalid cast exception.
-        foreach (var item in AssembledElements)
-        {
-            // Once any assembled group is meshed, the default vector is returned instead of an
-            // average.
-            if (((ShellUserGroup)item).IsMeshed)
-                return default;
-        }
-        // Points must hold at least one point; an empty array throws before the division below.
-        Vector3d center = Points[0];
-
-        for (int i = 1; i < Points.Length; i++)
-        {
-            center += Points[i];
-        }
-        center /= Points.Length;
-        return center;
-
-        }
-    
-    public override void AddLoad(params Load[] loads)
-    {
-    }
-
-    internal override void CreateMesh()
-    {
-    }
   
     
     void CollectSurfaceFrames() {
     }
     void CollectSurfaceFramesByFaces() {
-    }
-    public LoadCreationMode LoadDistrubutionMode {
-        get {
-            return default;
-        }
-        set {
-        }
     }
     /// <summary>
     /// Turns a group line load into a constant line load on one frame, with the same value at both
@@ -268,127 +203,6 @@ public class SurfaceShape : Shape
         }
         // Any combination not matched above falls back to gravity.
         return YayılıLoadDirection.Gravity;
-    }
-    /// <summary>
-    /// Returns -999 when no surface frame lies parallel to the plane normal.
-    /// </summary>
-    public double calculateangle(Vector3d planenormal)
-    {
-        var xlocal = planenormal.Cross(Vector3d.UnitZ).Unit;
-
-        FrameGroup[] Frames = SurfaceFrames;
-        // The section arrays are filled for every frame visited, but only the value for the first
-        // matching frame is returned.
-        var xsections = new Vector3d[Frames.Length];
-        var ysections = new Vector3d[Frames.Length];
-        for (int i = 0; i < Frames.Length; i++)
-        {
-            var f = Frames[i];
-
-            // Ãerçevenin yöneliminde (x) axsis (normal) ne seviyede
-            var xsection = (f.Fes[1].Cord - f.Fes[0].Cord).Unit;
-            xsections[i] = xsection;
-            var ysection = (-f.Section.Tw * f.Section.Height * xsection.Cross(planenormal.Unit)
-                - f.Section.Tw * f.Section.Height * f.Section.Width * planenormal) / (f.Section.Inertia());
-            ysections[i] = ysection;
-            var x_ = xsection.Dot(planenormal);
-            // Only frames whose axis is within about 1e-6 of the unit normal go on to the angle
-            // step.
-            if (x_ < 0.999999) continue;
-
-            var y_ = Math.Acos(ysection.Dot(xlocal));
-            y_ = y_ * (360 / (Math.PI * 2));
-            y_ = Math.Acos(-1 - 1e-8);
-            y_ = y_ * (360 / (Math.PI * 2));
-
-            return y_;
-        }
-        return -999;
-    }
-
-    internal override void ClearMesh()
-    {
-    }
-   
-    public bool AutomaticDetectionSnow
-    {
-        get
-        {
-            return true;
-        }
-        set
-        {
-        }
-    }
-
-    public bool ContainSnowLoad
-    {
-        get
-        {
-            return true;
-        }
-        set
-        {
-        }
-    }
-
-    public bool AutomaticDetectionWind
-    {
-        get
-        {
-            return true;
-        }
-        set
-        {
-        }
-    }
-
-    public bool ContainWindLoad
-    {
-        get
-        {
-            return true;
-        }
-        set
-        {
-        }
-    }
-    public PlaneD LoadSurface
-    {
-        get
-        {
-            var plane = (Plane)MeshedShape;
-            var mac = plane.OpeningFaces[0] as MultiArcFace;
-            var x = new Vector3d(mac.ArcList[1].Center - mac.ArcList[0].Center);
-            // A null first area point gives a zero y axis, and its Unit is then taken as it
-            // stands.
-            var y = Area()[0] == null ? new Vector3d() : new Vector3d(Area()[0] - mac.ArcList[0].Center);
-
-            return new PlaneD(mac.ArcList[0].Center, x.Unit, y.Unit);
-        }
-    }
-
-    public void GetMeshInfo(out Vector3d[] points,out int[] triangleindex)
-    { 
-        var vertices = MeshedShape.Points;
-        var EdgeArcIndices = MeshedShape.EdgeArcIndices;
-       
-        var PolyCurveType = MeshedShape.PolycurveType;
-
-        ZENTEZO3D.PolycurveMesher(vertices, EdgeArcIndices, PolyCurveType, out var vert, out var index, out var pro);
-
-        points = vert;
-        // Each mesh triangle fills three consecutive slots, so n triangles give 3n indices in X,
-        // Y, Z order.
-        triangleindex = new int[index.Length * 3];
-        for (var i = 0; i < index.Length; i++)
-        {
-            triangleindex[i * 3] = index[i].X;
-            triangleindex[i * 3 + 1] = index[i].Y;
-            triangleindex[i * 3 + 2] = index[i].Z;
-        }
-
-      
     }
 
 }

@@ -1,4 +1,3 @@
-using EnumPStructure;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.ShapeLoad;
@@ -10,7 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using CoreApi.AutoSaving;
-using CoreApi.FileWriter;
 
 namespace ZENTEZO.FiniteElements.Shapes
 {
@@ -144,7 +142,7 @@ namespace ZENTEZO.FiniteElements.Shapes
             if (this.SurfaceFrames == null) throw new InvalidOperationException("Group for the shape is not defined");
             this.SurfaceFrames.AssignLateralLoadToWheel(this.Loads.Where(t => t is YayılıLoad).Cast<YayılıLoad>().ToArray());
         }
-        public LoadCreationMode LoadDistrubutionMode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = LoadCreationMode.Normal;
+        public LoadCreationMode LoadDistrubutionMode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = LoadCreationMode.General;
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void distributeyayılıload(YayılıGroupLoad load)
         {

@@ -1,5 +1,4 @@
 using ZENTEZO.MKL;
-using ZENTEZO.MKL.BlasPartial;
 using ZENTEZO.MKL.Pardiso;
 using CoreApi;
 using ZENTEZO.FiniteElements.Loads.LoadCases;

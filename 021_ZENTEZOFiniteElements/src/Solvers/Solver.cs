@@ -5,21 +5,15 @@ using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using System.Collections.Concurrent;
-using ZENTEZO.FiniteElements.Sections;
-using ZENTEZO.Drawing;
-using ZENTEZO.Geometry;
-using ZENTEZO.WindowsUtilities;
 using System.IO.MemoryMappedFiles;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Numerics;
 using ZENTEZO.MKL.ExtendedEigenValues;
-using ZENTEZO.FiniteElements.Eigenvalue;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.FiniteElements.Solvers.NonlinearSolvers;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.FiniteElements.Reports;
 #pragma warning disable IDE1006
 namespace ZENTEZO.FiniteElements.Solvers
 {

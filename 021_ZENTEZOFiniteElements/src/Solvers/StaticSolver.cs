@@ -1,4 +1,3 @@
-using ZENTEZO.Drawing;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
@@ -8,15 +7,11 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading.Tasks;
-using ZENTEZO.FiniteElements.Reports;
-using ZENTEZO.FiniteElements.Eigenvalue;
 using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
 using ZENTEZO.MKL.ExtendedEigenValues;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
-using ZENTEZO.MKL.Sparse;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
-using ZENTEZO.FiniteElements.Loads.Functions;
 using ZENTEZO.FiniteElements.Solvers.NonlinearSolvers;
 
 namespace ZENTEZO.FiniteElements.Solvers

@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using CoreApi.MainContainer;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;

@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Exceptions;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 using System.Runtime.CompilerServices;
@@ -9,7 +8,7 @@ namespace ZENTEZO.FiniteElements.Springs
     /// <summary>
     /// A spring laid along a frame member. It only accepts a parent that is an IFrameElement.
     /// </summary>
-    public class FrameSpring : Spring
+    public partial class FrameSpring : Spring
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector CalculateSpringStiffNess(out int[] index, object parentelement)

@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Exceptions;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 using System.Runtime.CompilerServices;

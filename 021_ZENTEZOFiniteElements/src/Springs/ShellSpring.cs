@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Exceptions;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
@@ -12,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Springs
     /// <summary>
     /// A spring spread over the area of a shell element. Stiffness is given per unit area.
     /// </summary>
-    public abstract class ShellSpring : Spring
+    public abstract partial class ShellSpring : Spring
     {
         private int[] index;
 

@@ -1,6 +1,5 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.LinearAlgebra.Control;
 
 using System.Runtime.CompilerServices;
 

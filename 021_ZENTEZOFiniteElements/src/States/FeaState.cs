@@ -1,10 +1,6 @@
 using CoreApi.AutoSaving;
-using EnumPStructure;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCases.ResponseSpectrum;
-using ZENTEZO.FiniteElements.Loads.LoadCombination;
-using String_Converter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

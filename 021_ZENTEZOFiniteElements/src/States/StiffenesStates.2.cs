@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements.States
 {
-    public class StiffenesStates : AutoSavable
+    public partial class StiffenesStates : AutoSavable
     {
         public double ShearWallPlane;
 
@@ -54,11 +54,5 @@ namespace ZENTEZO.FiniteElements.States
         public double SteelColumnTorsion;
 
         public bool EnableCustomEndRelease;
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public StiffenesStates CreateCopy()
-        {
-            return null;
-        }
     }
 }

@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Groups.StiffnesStatesGroups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
@@ -9,7 +8,7 @@ namespace ZENTEZO.FiniteElements.States
     /// <summary>
     /// Holds a count of state changes with a limit of 10 and a time interval of 0.25.
     /// </summary>
-    public  class StiffenesStates : AutoSavable
+    public  partial class StiffenesStates : AutoSavable
     {
         int StateChangeCount = 0;
         double BufferTimeInterval = 0.25;

@@ -104,5 +104,10 @@ namespace ZENTEZO.Graphics.Drawing.Entities
         /// Centre of the entity, the transparent draw group sorts by its depth.
         /// </summary>
         public Vector3f Center;
+
+        /// <summary>
+        /// The object the entity stands for, picking leads back to it.
+        /// </summary>
+        public object EntityTag { get => Tag; set => Tag = value; }
     }
 }

@@ -277,6 +277,24 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
 
         public System.Drawing.Color ColorEdge;
 
+        // Members the constructors use that the first commit lacks.
+        internal ZENTEZO.SolidL.Solid bulksolid;
+        internal Vector3f[] TextureVertexs;
+        internal OpenTK.Vector4[] ColorVertexs;
+        internal Vector3f[] NormalVertexs;
+        internal int[] EdgeBuffer;
+        internal int[] TriangleBuffer;
+        internal bool IsFlatedGeometry = true;
+        internal object normalstype;
+        internal bool normalsTypeSet;
+        internal Vector3f? objectsize_Vector;
+        internal System.Drawing.Color knowncolor;
+
+        /// <summary>
+        /// The positions the entity is picked and drawn by.
+        /// </summary>
+        internal Vector3f[] VertexPositions => Vertexs;
+
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -342,7 +360,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities.TextureEntities
                 // Every vertex, in every copy, gets the solid's one colour.
                 for (int i = 0; i < pointcount; i += solid.Vertexs.Length)
                 {
-                    Array.Fill(coluntarray, colorvec3, i, solid.Vertexs.Length);
+                    for (int j = i; j < i + solid.Vertexs.Length; j++) coluntarray[j] = colorvec3;
                 }
                 ColorVertexs = coluntarray;
             }

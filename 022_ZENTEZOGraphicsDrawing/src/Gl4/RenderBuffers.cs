@@ -84,12 +84,12 @@ namespace ZENTEZO.Graphics.Drawing
 
     public static class ArrayExtensions
     {
-        /// <summary>
-        /// A one-item array holding the item.
-        /// </summary>
-        public static T[] MyAsArray<T>(this T item)
+        extension<T>(T item)
         {
-            return new T[] { item };
+            /// <summary>
+            /// A one-item array holding the item.
+            /// </summary>
+            public T[] MyAsArray => new T[] { item };
         }
     }
 }

@@ -44,9 +44,9 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
             List<int> found = new List<int>();
             foreach (var position in edges[edge])
             {
-                // Keeps only stored positions whose own triangle contains this edge in the same
-                // direction, v1 then v2.
-                if ((position % 3 == 0 && indices[position] == edge.v1 && indices[position + 1] == edge.v2) || (position % 3 == 1 && indices[position - 1] == edge.v1 && indices[position] == edge.v2) || (position % 3 == 2 && indices[position - 2] == edge.v1 && indices[position - 1] == edge.v2))
+                // Keeps the stored positions of the other triangles on this edge: every one but
+                // this triangle's own opposite vertex.
+                if (position != opposite)
                 {
                     found.Add(position);
                     continue;
@@ -57,7 +57,7 @@ namespace ZENTEZO.Graphics.Drawing.Gl4
             if (found.Count > 1)
                 throw new Exception();
             else if (found.Count == 1)
-                return found[0];
+                return indices[found[0]];
             else
                 throw new Exception();
 

@@ -14,21 +14,17 @@ public class Facet : IEnumerable<Vertex>
     private IList<Vertex> verts;
     private ushort acbc;
 
-    /// <summary>
-    /// The getter always returns null and the setter discards the value; the backing field is set
-    /// only by the three-argument constructor.
-    /// </summary>
     public Normal Normal
     {
         #region Getter
 
-        get { return null; }
+        get { return normal; }
 
         #endregion
 
         #region Setter
 
-        set { }
+        set { normal = value; }
         #endregion
     }
 
@@ -36,24 +32,21 @@ public class Facet : IEnumerable<Vertex>
     {
         #region Getter
 
-        get { return null; }
+        get { return verts; }
 
         #endregion
 
         #region Setter
 
-        set { }
+        set { verts = value; }
 
         #endregion
     }
 
-    /// <summary>
-    /// Always reads 0, even when acbc was set by the constructor.
-    /// </summary>
     public ushort AttributeByteCount
     {
-        get { return 0; }
-        set { }
+        get { return acbc; }
+        set { acbc = value; }
     }
 
     #region Constructors
@@ -70,36 +63,47 @@ public class Facet : IEnumerable<Vertex>
     public Facet(Normal normal,IEnumerable<Vertex> Vertices, ushort acbc)
     {
         this.Normal = normal;
-        // Assigns the field directly because the Vertices setter discards values; this throws if
-        // the vertices argument is null.
+        // Throws if the vertices argument is null.
         this.verts = Vertices.ToList();
         this.acbc = acbc;
     }
     #endregion
 
     #region Writing methods
+    /// <summary>Text form: "facet normal ...", the outer loop of vertices, "endfacet".</summary>
     public void Write(StreamWriter writer)
     {
+        writer.WriteLine("facet " + Normal);
+        writer.WriteLine("outer loop");
+        foreach (var v in verts)
+            v.Write(writer);
+        writer.WriteLine("endloop");
+        writer.WriteLine("endfacet");
     }
 
+    /// <summary>Binary form: the normal, the three vertices, the attribute byte count.</summary>
     public void Write(BinaryWriter writer)
     {
+        normal.Write(writer);
+        foreach (var v in verts)
+            v.Write(writer);
+        writer.Write(acbc);
     } 
     #endregion
 
     public override string ToString()
     {
-        return null;
+        return "facet " + Normal + " (" + verts.Count + " vertices)";
     }
 
     public IEnumerator<Vertex> GetEnumerator()
     {
-        return null;
+        return verts.GetEnumerator();
     }
 
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
     {
-        return null;
+        return GetEnumerator();
     }
 
     #region Static methods

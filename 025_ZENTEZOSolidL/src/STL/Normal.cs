@@ -19,11 +19,15 @@ public class Normal : Vertex
 
     public void Invert()
     {
+        X = -X;
+        Y = -Y;
+        Z = -Z;
     }
 
+    /// <summary>Text form: "normal x y z".</summary>
     public override string ToString()
     {
-        return null;
+        return "normal " + base.ToString();
     }
 
     #region Static methods
@@ -39,11 +43,11 @@ public class Normal : Vertex
     }
 
     /// <summary>
-    /// Converts a plain vertex to the Normal type; as written it returns null.
+    /// Converts a plain vertex to the Normal type.
     /// </summary>
     public static Normal FromVertex(Vertex v)
     {
-        return null;
+        return new Normal(v.X, v.Y, v.Z);
     }
     #endregion
 }

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.IO;
 
 namespace ZENTEZO.SolidL.STL;
@@ -16,22 +17,37 @@ public class Vertex : IEquatable<Vertex>
 
     public Vertex(float x, float y, float z)
     {
+        X = x;
+        Y = y;
+        Z = z;
     }
 
     /// <summary>
     /// Moves this vertex in place by the offset's coordinates.
     /// </summary>
-    public void Shift(Vertex offset) { }
+    public void Shift(Vertex offset)
+    {
+        X += offset.X;
+        Y += offset.Y;
+        Z += offset.Z;
+    }
 
-    public void Write(StreamWriter w) { }
+    /// <summary>Text form: the line "vertex x y z".</summary>
+    public void Write(StreamWriter w) => w.WriteLine("vertex " + ToString());
     /// <summary>
     /// Binary form writes the coordinates as raw floats, X then Y then Z.
     /// </summary>
-    public void Write(BinaryWriter w) { }
+    public void Write(BinaryWriter w)
+    {
+        w.Write(X);
+        w.Write(Y);
+        w.Write(Z);
+    }
 
-    public override string ToString() => null;
+    /// <summary>The three coordinates, space separated, in invariant culture.</summary>
+    public override string ToString() => string.Join(" ", new[] { X, Y, Z }.Select(v => v.ToString("e6", CultureInfo.InvariantCulture)));
 
-    public bool Equals(Vertex other) => true;
+    public bool Equals(Vertex other) => other != null && X == other.X && Y == other.Y && Z == other.Z;
 
     public static Vertex Read(StreamReader r) => null;
     public static Vertex Read(BinaryReader r) => null;

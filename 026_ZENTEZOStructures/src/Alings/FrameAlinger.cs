@@ -3,16 +3,9 @@ namespace ZENTEZO.Structures.Alings
 	using FiniteElements;
 	using ZENTEZO.Graphics;
 	using ZENTEZO.Structures.Alings.PositionConstarints;
-	using SectionDesigner.Lib.UserCommands.ActionWithTimer;
-	using ZENTEZO.Graphics.Model;
 	using System.Numerics;
 	using System.Runtime.CompilerServices;
 	using System.Windows.Media.Media3D;
-	using Units;
-	using CsEvalLib.Expressions;
-	using Point = Graphics.Point;
-	using Transform3D = Graphics.Transfom3D;
-	using Graphics.Converter;
 	using System.Xaml.Schema;
 	using Structures;
 

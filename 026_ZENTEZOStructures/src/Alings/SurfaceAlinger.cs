@@ -6,7 +6,6 @@ namespace ZENTEZO.Structures.Alings
 	using System.Runtime.CompilerServices;
 	using System.Windows.Media.Media3D;
 	using System.Xml.Serialization;
-	using Units;
 	/// <summary>
 	/// Aligns a set of points to a plane constraint given in the constructor.
 	/// </summary>

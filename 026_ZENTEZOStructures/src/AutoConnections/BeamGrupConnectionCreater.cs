@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ZENTEZO.Structures.StructureLODs;
 
 namespace ZENTEZO.Structures.AutoConnections
 {

@@ -1,11 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.CraneProject;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
-using ZENTEZO.Structures.Utilities;
-using ZENTEZO.Structures.Utilities.Product;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,5 @@
-using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Tolerance;
 using System.Linq;
 using System.Runtime.CompilerServices;
 

@@ -1,8 +1,6 @@
-using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Cranes;
-using ZENTEZO.Structures.Tolerance;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.TextFormatting;

@@ -1,12 +1,7 @@
-using CoreApi.ZentezoConsole;
-using Microsoft.Extensions.Logging;
-using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
-using ZENTEZO.Structures.Flow;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.Tolerance;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;

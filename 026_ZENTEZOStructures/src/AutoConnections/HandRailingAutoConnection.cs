@@ -1,9 +1,7 @@
-using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Stairs;
-using ZENTEZO.Structures.Tolerance;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;

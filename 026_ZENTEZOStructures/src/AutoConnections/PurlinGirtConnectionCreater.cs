@@ -1,10 +1,7 @@
-using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ZENTEZO.Structures.StructureGroups.Sections;
-using ZENTEZO.Structures.Tolerance;
 using System.Linq;
 using System.Runtime.CompilerServices;
 

@@ -3,7 +3,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Tools;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.FiniteElements.Mesh;
 
 namespace ZENTEZO.Structures.Changes
 {

@@ -9,7 +9,6 @@ using CoreApi.HiddenLine;
 
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Mathematics;
 using ZENTEZO.SolidL;
 using Structures.CongruentFinders;
 using Structures.Connections.Connectors;

@@ -6,9 +6,7 @@ using System.Drawing;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Mathematics;
 using ZENTEZO.SolidL;
-using Structures.FemMesherExtentions;
 using Structures.Namings;
 
 public abstract class StirrupBase : RebarBase, IRebarFrameInfoContain

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionSolids;
 using ZENTEZO.Structures.Namings;
 
 namespace ZENTEZO.Structures.CongruentFinders

@@ -1,6 +1,5 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Analysis;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 

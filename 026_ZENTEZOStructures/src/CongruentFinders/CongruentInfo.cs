@@ -1,6 +1,5 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Members;
 using ZENTEZO.Structures.Namings;
 using System;
 using System.Collections.Generic;

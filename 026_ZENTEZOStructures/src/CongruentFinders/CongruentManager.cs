@@ -1,11 +1,7 @@
-using ZENTEZO.Extends.ExtendGeneric;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Logging;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Members;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Profiles;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Controls.ThreeDControls;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.SolidL;
 

@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Details;
-using ZENTEZO.Structures.Details.Beams;
 
 
 namespace ZENTEZO.Structures.Connections

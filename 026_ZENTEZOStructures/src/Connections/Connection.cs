@@ -1,7 +1,4 @@
 using CoreApi;
-using CoreApi.Structure;
-using DBapis;
-using ZENTEZO.FemModels;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using System.Numerics;

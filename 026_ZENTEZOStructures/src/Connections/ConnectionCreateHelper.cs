@@ -1,7 +1,5 @@
-using ZentezoApi.ZENTEZO.SolidL;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Controls.ThreeDControls;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;

@@ -1,5 +1,3 @@
-using ZENTEZO.ComponentBase;
-using ZENTEZO.Geometry;
 using System;
 using ZENTEZO.Numerics;
 

@@ -1,4 +1,3 @@
-using ZENTEZO.Geometry;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements;
 

@@ -11,24 +11,13 @@ using ZENTEZO.Structures.Connections.Connectors;
 using CoreApi;
 using ZENTEZO.Structures.Connections.DetailConstraint;
 
-using CoreApi.FormalProg;
-using ZENTEZO.Structures.ProjectSettings.Translations;
 using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Graphics;
-using CoreApi.Model;
-using ZENTEZO.Structures.LoadingWindow;
-using ZENTEZO.Structures.Loading;
-using Attributes;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.ProjectSettings.ConnectorPages;
 using CoreApi.HiddenLine;
-using ZENTEZO.Structures.Modelization;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Robot;
-using ZENTEZO.Structures.Drawing;
-using ZENTEZO.Structures.ProjectSettings;
 
 namespace ZENTEZO.Structures.Connections
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ZENTEZO.Structures.FiniteElements.Analysis;
 using ZENTEZO.Structures;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections;
@@ -10,7 +9,6 @@ using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Numerics;
-using ZENTEZO.Geometry.Base;
 
 namespace ZENTEZO.Structures.Connections
 {

@@ -7,7 +7,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.Watchers;
 using ZENTEZO.Structures.Connections.DetailConstraint;
 using ZENTEZO.Structures.Models;
 

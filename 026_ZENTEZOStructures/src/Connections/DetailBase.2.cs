@@ -1,5 +1,4 @@
 using Drawing.Entities;
-using ZENTEZO.Data;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using System;
@@ -7,14 +6,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Analysis;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.History;
-using ZENTEZO.Structures.Sectionals.SectionalCalculations;
 using System.Collections.Concurrent;
-using ZENTEZO.Structures.Connections.CompoundConnectionImplements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Connectors;
@@ -24,34 +19,15 @@ using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
-using ZENTEZO.Structures.StructureElements.Plates;
-using ZENTEZO.Structures.StructureElements.Hollows;
-using ZENTEZO.Structures.Hesaps;
-using ZENTEZO.Structures.ErrorDefinition;
-using ZENTEZO.Structures.CapacityLoadPuncher;
 using ZENTEZO.Structures.UndoRedo;
-using ZENTEZO.General;
-using ZENTEZO.SolidL.SolidPrimitives;
-using ZENTEZO.Structures.Connections.Compound;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
-using ZENTEZO.Structures.Showing;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.DesingCodes.DesignAISC360;
-using ZENTEZO.Structures.Sectionals;
 using ZENTEZO.Structures.Details;
 using System.Runtime.ExceptionServices;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
-using ZENTEZO.Graphics.ObjectAngle;
 using ZENTEZO.SolidL;
-using ZENTEZO.Models;
-using ZENTEZO.Structures.Hesaps.CapacityCalculators;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.StructureElements.Connections;
  
-using ZENTEZO.Structures.CapacityLoadPuncher.Culture;
-using ZENTEZO.Structures.Joints.Buttons;
 using System.Data.Common;
-using ZENTEZO.Graphics.Frames;
 using System.IO.Compression;
 
 namespace ZENTEZO.Structures.Connections

@@ -1,8 +1,6 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Markers;
 using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.Connections

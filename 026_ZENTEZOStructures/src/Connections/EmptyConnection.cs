@@ -1,4 +1,3 @@
-using ZENTEZO.Connections;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 

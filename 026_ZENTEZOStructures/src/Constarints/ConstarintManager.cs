@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Linq;
 using System.Reflection;
-using Xbim.Ifc2x3.MeasureResource;
 
 namespace ZENTEZO.Structures.Constarints
 {

@@ -1,6 +1,3 @@
-using CoreApi.Notification;
-using CoreApi.Plugin;
-using CoreApi.ScriptCommand;
 using ZENTEZO.Structures;
 
 namespace ZENTEZO.Structures.Constarints

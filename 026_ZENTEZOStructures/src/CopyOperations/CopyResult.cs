@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.Groups;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Exceptions;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.Groups;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

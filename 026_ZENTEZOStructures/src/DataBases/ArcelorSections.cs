@@ -1,6 +1,5 @@
 #region
 
-using CoreApi.DataBases;
 using SectionDesigner;
 
 #endregion

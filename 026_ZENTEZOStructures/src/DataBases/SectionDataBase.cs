@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using System.IO;
-using CoreApi.DataBases;
 using SectionDesigner;
 
 #endregion

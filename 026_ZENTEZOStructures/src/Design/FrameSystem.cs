@@ -1,7 +1,6 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Updaters;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Lines;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Graphics;
 

@@ -1,6 +1,4 @@
 using System.Windows.Media.Media3D;
-using ZENTEZO.Structures.ElementParts.Frames;
-using ZENTEZO.Structures.ElementParts.Frames.Connections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
@@ -8,13 +6,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Design;
-using ZENTEZO.Structures.LocalNodes;
-using ZENTEZO.Graphics.Graphics3D.Drawing;
-using ZENTEZO.FiniteElements.Loads.LoadValues;
-using ZENTEZO.Structures.StructureElements.FeElements.FiniteFrameElements;
-using ZENTEZO.FiniteElements.Results.ElementResults;
 using ZENTEZO.Structures.Updaters;
-using ZENTEZO.Structures.LocalNodes.DualNodes;
 
 namespace ZENTEZO.Structures.Design
 {

@@ -4,7 +4,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureResults;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -1,12 +1,8 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.HelperClasses;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
-using ZENTEZO.Structures.LoadDefinitions;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Loads.Earthquake;
 using System;
 using System.Collections.Generic;
 using System.Linq;

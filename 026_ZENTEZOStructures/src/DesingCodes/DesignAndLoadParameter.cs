@@ -1,19 +1,14 @@
 using System.Collections.Generic;
 using CoreApi.AutoSaving;
-using CoreApi.Translations;
 using FeMesher;
-using ZENTEZO.FiniteElements.Model;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Numerics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Loads.SnowLoads;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureElements.FrameConnections.Detailings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.FormWorks;
-using ZENTEZO.Structures.StructureGroups.Generics;
-using TalmeBex;
 
 namespace ZENTEZO.Structures.DesingCodes
 {

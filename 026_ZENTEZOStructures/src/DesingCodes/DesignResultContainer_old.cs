@@ -1,19 +1,9 @@
-using AdaptiveSectioner.Sections;
-using ZENTEZO.Solvers;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Mesh;
-using ZENTEZO.Mesh.Shell;
-using ZENTEZO.Section.Rebar;
-using ZENTEZO.Structures.StructureElements.Slabs;
-using ZENTEZO.Structures.StructureElements.Storeys;
-using ZENTEZO.Structures.StructureElements.Transverses;
 using System;
 using System.Drawing;
 using System.Linq;
-using Base.Units;
-using Base.Output;
 using CoreApi.AutoSaving;
-using ZENTEZO.Structures.DesingCodes.UserInterface.Core;
 
 namespace ZENTEZO.Structures.DesingCodes
 {

@@ -1,37 +1,17 @@
 using CoreApi.AutoSaving;
 using CoreApi.History;
-using CoreApi.ModelForest;
-using CoreApi.Notification;
-using CoreApi.Plugin;
-using CoreApi.UnitConversion;
-using CoreApi.Visitors;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.ElementConnections;
-using ZENTEZO.FiniteElements.Exceptions;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Actions;
-using ZENTEZO.Structures.BasicTypes;
-using ZENTEZO.Structures.ErrorOutput;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.StructureGroups.Elements;
-using ZENTEZO.Structures.StructureGroups.StructureAbility;
-using ZENTEZOProjNLib.CalculationGraphs;
-using ZENTEZOProjNLib.CalculationGraphs.Desingers.Columns;
-using ZENTEZOProjNLib.ErrorOutput;
-using ZENTEZOProjNLib.ProgressHandle;
-using ZENTEZOProjNLib.Tools;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Runtime;
 using SectionDesigner;
-using TalmeBex;
 using ZENTEZO.Structures.StructureGroups.FormWorks;
-using ZENTEZO.Structures.StructureGroups.ElelementStress;
-using ZENTEZOProjNLib.Analysize;
 
 namespace ZENTEZO.Structures.DesingCodes
 {

@@ -4,23 +4,11 @@ using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.FESection;
-using ZENTEZO.FiniteElements.IFE;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.BigNumbers;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.StructureElements.Bars;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.Structures.StructureElements.Shells;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Structures.StructureElements.Supports;
-using ZENTEZO.Structures.StructureElements.Elements;
-using ZENTEZO.Structures.StructureElements.Elements.Interfaces;
-using ZENTEZO.Structures.StructureElements.Elements.Abstracts;
-using ZENTEZO.Structures.StructureElements.Abstracts;
 using ZENTEZO.Structures.StructureElements;
 
 

@@ -1,18 +1,11 @@
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Model;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
-using ZENTEZO.Structures.DesingCodes.Parameters;
-using ZENTEZO.Structures.Loads.SeismicLoads;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.FiniteElements.Loads.Loads;
-using CoreApi.Units;
-using ZENTEZO.Structures.StructureGroups.Generics;
 using ZENTEZO.Structures.Connections;
 
 namespace ZENTEZO.Structures.DesingCodes

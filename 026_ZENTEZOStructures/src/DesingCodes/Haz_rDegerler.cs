@@ -1,5 +1,4 @@
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.DesingCodes.DesignOptions;
 
 namespace ZENTEZO.Structures.DesingCodes
 {

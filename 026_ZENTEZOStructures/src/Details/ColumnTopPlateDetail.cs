@@ -2,16 +2,11 @@ using OpenTK.Graphics.ES20;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.CU;
-using ZENTEZO.Structures.Details.Utils;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Saving.DetailWriterReaders;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Transactions;
 namespace ZENTEZO.Structures.Details
 {
    public class ColumnTopPlateDetail : Detail

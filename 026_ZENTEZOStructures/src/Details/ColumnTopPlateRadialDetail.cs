@@ -1,12 +1,8 @@
-using ZENTEZO.Structures.Bolts;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
-using ZENTEZO.Structures.Connections.Connectors.SteelHolderSizer;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.StraightPlates;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 
 namespace ZENTEZO.Structures.Details
 {

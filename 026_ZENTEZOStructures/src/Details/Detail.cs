@@ -3,11 +3,7 @@ using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.StiffenerSlotted;
 
 namespace ZENTEZO.Structures.Details
 {

@@ -1,22 +1,13 @@
 using OpenTK.Graphics.ES20;
-using Spatial.Spatial;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.CU;
-using ZENTEZO.Structures.Details.Utils;
-using ZENTEZO.Structures.Extensions;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Saving.DetailWriterReaders;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Transactions;
-using ZENTEZO.Structures.Utils;
 using System.Linq;
 namespace ZENTEZO.Structures.Details
 {

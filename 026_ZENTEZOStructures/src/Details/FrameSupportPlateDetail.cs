@@ -1,17 +1,9 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.CU;
-using ZENTEZO.Structures.Details.Utils;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Saving.DetailWriterReaders;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Transactions;
-using ZENTEZO.Structures.Utils;
 namespace ZENTEZO.Structures.Details
 {
    public class FrameSupportPlateDetail: Detail

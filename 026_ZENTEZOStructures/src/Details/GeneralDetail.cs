@@ -2,11 +2,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
-using ZENTEZO.Structures.Details.Utils;
-using ZENTEZO.Structures.Connections.ConnectionParts.StiffenerSlotted;
 using ZENTEZO.Structures.FemModels;
 
 namespace ZENTEZO.Structures.Details

@@ -3,19 +3,9 @@ using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionCreateParameters;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates.PartPlateWalls;
-using ZENTEZO.Structures.CU;
-using ZENTEZO.Structures.Details.Utils;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Geometrics;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Saving.DetailWriterReaders;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Transactions;
-using ZENTEZO.Structures.Utils;
 namespace ZENTEZO.Structures.Details
 {
     /// <summary>

@@ -1,8 +1,4 @@
-using ZENTEZO.Structures.Bolts;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionCreaters;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
-using ZENTEZO.Structures.Connections.ConnectionParts.StraightPlates;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Details

@@ -3,9 +3,6 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Geometry;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
-using ZENTEZO.FemMesher;
 
 namespace ZENTEZO.Structures.ElementConnectors
 {

@@ -1,9 +1,7 @@
 using FeMesher;
 using ZENTEZO.Graphics;
-using ZENTEZO.Pure;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.Utility;
 
 
 namespace ZENTEZO.Structures.ElementConnectors

@@ -1,13 +1,8 @@
 using System.Windows.Media.Media3D;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometry;
-using ZENTEZO.SectionDesigner.Section;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Punches;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.FemMesher;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Numerics.Matrix;
 
 namespace ZENTEZO.Structures.ElementConnectors
 {

@@ -3,10 +3,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Numerics.Vectors;
 using ZENTEZO.Numerics;
-using ZENTEZO.Geometry;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
 using System.Windows.Media.Media3D;
 
 namespace ZENTEZO.Structures.ElementConnectors

@@ -2,9 +2,6 @@ using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
-using ZENTEZO.Geometry;
-using ZENTEZO.FemMesher;
 
 namespace ZENTEZO.Structures.ElementConnectors
 {

@@ -1,6 +1,5 @@
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.Properties;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -2,7 +2,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.Utility;
 
 namespace ZENTEZO.Structures.ElementConnectors
 {

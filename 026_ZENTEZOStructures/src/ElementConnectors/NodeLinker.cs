@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Elements;
-using ZENTEZO.FiniteElements.Models;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,23 +1,14 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Graphics.Drawing.Materials;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces.JointExtensions;
 using SectionDesigner;
-using ZENTEZO.Database;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using System.IO;
-using ZENTEZO.Database.Tables;
-using System.Windows.Media.Imaging.GifOprations;
-using ZENTEZO.Database.Tables.Programs;
-using ZENTEZO.Database.Tables.Programs.Extensions;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces.FramePieceExtensions;
 
 namespace ZENTEZO.Structures.Export
 {

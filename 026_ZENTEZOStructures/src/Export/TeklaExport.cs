@@ -3,27 +3,20 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.PartTemplates;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionTemplates;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO;
-using ZENTEZO.Structures.ModelParts;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.SurfaceStructure;
 using System.Collections.Generic;
 using System;
 using SectionDesigner;
 using System.Linq;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionForces;
-using TalmeBex;
 using BinaryWriter = System.IO.BinaryWriter;
 using ReaderFile = System.IO.File;
 using System.Text;
-using ZENTEZO.Structures.StructureElements.Surface;
 
 namespace ZENTEZO.Structures.Export
 {

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Supports;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Structures.StructureElements;
@@ -7,14 +6,11 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.StructureElements.Grids;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Connections.Foundations;
-using ZENTEZO.Structures.ChangeFEatures;
 using SectionDesigner;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces;
 
 namespace ZENTEZO.Structures.FeStructures
 {

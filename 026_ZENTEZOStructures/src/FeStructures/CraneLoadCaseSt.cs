@@ -1,9 +1,7 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Geometry;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Fe;
 
 namespace ZENTEZO.Structures.FeStructures
 {

@@ -1,27 +1,16 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Group;
-using ZENTEZO.FiniteElements.Meshes;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.InnerMesys;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Grids;
-using ZENTEZO.Graphics.Drawing.Section;
-using ZENTEZO.Structures.Loads.FrameLoad;
-using ZENTEZO.Structures.Loads.NodalLoad;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Walls;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.Loads.SurfaceLoad;
-using ZENTEZO.FiniteElements.Releases;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.FeStructures

@@ -1,24 +1,15 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Meshes;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.FiniteElements.Loads.FrameLoads.SelfWeight;
-using ZENTEZO.FiniteElements.Loads.CaseCombinations;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
 using ZENTEZO.Structures.Loads.SurfaceLoad;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.Loads.FrameLoad;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Walls;
-using ZENTEZO.Structures.StructureElements.Grids;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.FeStructures

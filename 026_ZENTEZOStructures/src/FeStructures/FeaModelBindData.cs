@@ -1,5 +1,4 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Group;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements;

@@ -4,7 +4,6 @@ using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Springs;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,10 +1,5 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Sections;
-using ZENTEZO.Geometry;
-using ZENTEZO.Structures.ModellingElements;
-using ZENTEZO.Structures.Fe;
-using ZENTEZO.Structures.Fe.Database;
 
 namespace ZENTEZO.Structures.FeStructures
 {

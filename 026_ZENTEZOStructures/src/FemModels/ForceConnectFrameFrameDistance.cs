@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.Geometry;
 using ZENTEZO.Structures.ElementConnectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

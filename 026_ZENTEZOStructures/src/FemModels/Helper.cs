@@ -2,10 +2,7 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using CoreApi.DataBases;
-using CoreApi.FrameScripts;
 using ZENTEZO.Graphics;
-using ZENTEZO.Mesher.Entities;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors;

@@ -1,17 +1,13 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.FrameArrays;
-using ZENTEZO.Structures.Shapes.Parameters;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Joints;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.FrameSections;
 using System;
 using ZENTEZO.Structures.Materials;
 using static ZENTEZO.Structures.Joints.FrameArrayJoint;
-using ZENTEZO.Structures.Views;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.Connections;
 

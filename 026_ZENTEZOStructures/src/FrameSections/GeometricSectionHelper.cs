@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using SectionDesigner;
-using ZENTEZO.Section.Geometry;
 
 namespace ZENTEZO.Structures.FrameSections
 {

@@ -1,10 +1,7 @@
-using ZENTEZO.FiniteElements.Section;
 using ZENTEZO.Structures.DataBases;
-using ZENTEZO.Structures.Grids.GridElements;
 using ZENTEZO.Structures.StructureGroups;
 using SectionDesigner;
 using System.Runtime.CompilerServices;
-using SaplamaCore.Section;
 namespace ZENTEZO.Structures.FrameSections
 {
     /// <summary>

@@ -1,19 +1,11 @@
-using CoreApi.AsciiFileUtils;
-using CoreApi.Utility.Tolerance;
 using CoreApi.Alingment;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
-using CoreApi.Interfaces.Mesh;
-using CoreApi.Units;
-using CoreApi.Utility.StringUtils;
-using ExpressionEvaluator;
 using FeMesher;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing2D;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using SectionDesigner;
-using SectionDesigner.GUI.Drawing;
 using SectionDesigner.ModelingInfo;
 
 using System;

@@ -1,11 +1,6 @@
-using ZENTEZO.Structures.FrameSections.DefaultSections;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
-using CoreApi.GUI;
-using CoreApi.Settings.Interfaces;
-using ExpressionEvaluator;
 using SectionDesigner;
-using CoreApi.Api.SectionUIControlApiLib;
 
 using System.Windows;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -14,8 +9,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using SingleSection = SectionDesigner.SingleSection;
-using CoreApi.Utility.StringUtils;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.FrameSections;

@@ -1,6 +1,5 @@
 using System.Linq;
 using SectionDesigner;
-using ZENTEZO.Section.Geometry;
 
 
 

@@ -1,4 +1,3 @@
-using Drawing.Entities.Widgets;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.STBridgeNS;
 
 namespace ZENTEZO.Structures.FrameSystems
 {

@@ -1,13 +1,9 @@
-using CoreApi.MathLib;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Structures.ElementExtensions;
-using ZENTEZO.Structures.FiniteElements.StructureElements;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Grids.GridSystems;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.WallFloor;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using ZENTEZO.Extensions;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;

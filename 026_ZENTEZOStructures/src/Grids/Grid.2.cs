@@ -1,17 +1,7 @@
-using ZENTEZO.Attributes;
-using ZENTEZO.Data;
-using ZENTEZO.EditModel;
-using ZENTEZO.EditModel.SelectionRestore;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
-using ZENTEZO.Loads;
-using ZENTEZO.Materials;
-using ZENTEZO.Sections;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Geometry;
-using ZENTEZO.Structures.Intersect2Line;
 using System;
 using System.Windows;
 

@@ -1,11 +1,7 @@
-using ZENTEZO.Extensions;
-using ZENTEZO.FEMFoundation;
-using ZENTEZO.FEMFoundation.Elements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
 using System;
 using System.Linq;
-using ZENTEZO.Geometry.Melements;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.Tools.CopyOperations;
 

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Grids.Initilizers;
-using ZENTEZO.Structures.Obsolate;
 
 namespace ZENTEZO.Structures.Grids;
 /// <summary>

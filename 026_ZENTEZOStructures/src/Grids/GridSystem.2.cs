@@ -1,19 +1,8 @@
 using System.Buffers;
 using System.Runtime.CompilerServices;
-using FiniteElementEditor;
-using FiniteElementEditor.BuildingBlocks;
-using FiniteElementEditor.Fisiksel;
-using FiniteElementEditor.Fisiksel.Groups;
-using FiniteElementEditor.Topology;
-using FiniteElementEditor.Topology.TopologyElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.FeGroups;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.FeStructures.FrameElements.LineElements;
-using ZENTEZO.Structures.Grids.Initilizers;
-using ZENTEZO.Structures.Grids.Operations;
-using ZENTEZO.Structures.Obsolate;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Grids;

@@ -1,4 +1,3 @@
-using ZENTEZO.Extensions;
 using ZENTEZO.Structures.Namings;
 using System;
 using System.Linq;

@@ -2,7 +2,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Loads.SurfaceLoad;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Models.ModelGeometry;
-using ZENTEZO.Structures.StructureElements.Multiples;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 

@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.CoreApi;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.FiniteElements.Groups;
 using System.Runtime.CompilerServices;

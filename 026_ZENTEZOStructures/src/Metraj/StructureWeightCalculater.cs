@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.StructureElements.Frames.FrameDesigns.SectionFrame;
 
 namespace ZENTEZO.Structures.Metraj
 {

@@ -3,7 +3,6 @@ using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Models.ModelGeometry;
-using ZENTEZO.Structures.StructureElements.Straights;
 
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using SectionDesigner.ModelingInfo;
 
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
-using ZENTEZO.Results;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.StructureElements.Foundation;
 

@@ -1,11 +1,7 @@
-using ZENTEZO.FiniteElements.Mesh;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Structures.Connections.Connectors.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.ConnectToArchitectures;
-using ZENTEZO.Structures.Joints;
 using ZENTEZO.Structures.Models.ModelGeometry;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -16,7 +12,6 @@ using SectionDesigner.ModelingInfo;
 using SectionDesigner;
 using ZENTEZO.SolidL;
 using System.Numerics;
-using ZENTEZO.Data.UnitConvert;
 using Curves = ZENTEZO.Graphics.Curves;
 
 namespace ZENTEZO.Structures.Models

@@ -1,15 +1,8 @@
 using CoreApi.History.Attributies;
-using ZENTEZO.Drawing.Center.Converters;
 using ZENTEZO.Graphics;
-using ZENTEZO.OpenSees;
-using ZENTEZO.OpenSees.Section;
-using ZENTEZO.OpenSeesSection;
-using ZENTEZO.OpenSeesTools;
 using System;
 using System.Collections.Generic;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.FrameDesigns;
-using ZENTEZO.Structures.StructureElements.Frames.FrameDesigns.SectionFrame;
 using ZENTEZO.Structures.Models.ModelGeometry;
 
 namespace ZENTEZO.Structures.Models

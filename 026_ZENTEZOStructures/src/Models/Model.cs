@@ -1,11 +1,9 @@
 using SectionDesigner.SectionRegions;
-using ZENTEZO.Databases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.Models.JsonClasses;
 using System.Numerics;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
 
@@ -15,10 +13,6 @@ using Vector3 = ZENTEZO.Graphics.Vector3d;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements;
 using SectionDesigner;
-using ZENTEZO.Generic;
-using ZENTEZO.Drawing;
-using ZENTEZO.Structures.Generates;
-using ZENTEZO.Mesher;
 using ZENTEZO.Structures.Models.ModelGeometry;
 using System.Security.Cryptography;
 

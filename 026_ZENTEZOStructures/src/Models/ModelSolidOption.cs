@@ -2,7 +2,6 @@ using SectionDesigner.ModelingInfo;
 
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Models.ModelGeometry;
-using ZENTEZO.Structures.StructureElements.Straights;
 
 
 namespace ZENTEZO.Structures.Models

@@ -1,17 +1,11 @@
 using SectionDesigner.ModelingInfo;
 
-using ZENTEZO.Common;
-using ZENTEZO.Common.Models.Geometry;
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Mesh;
-using ZENTEZO.Results;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.Connections.Tables;
 using ZENTEZO.Structures.Models.ModelGeometry;
-using ZENTEZO.Structures.StructureElements.Straights;
 
 using System.Linq;
 

@@ -1,11 +1,7 @@
 using SectionDesigner.ModelingInfo;
 
-using ZENTEZO.Common.Models.Geometry;
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
-using ZENTEZO.Results;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionTableBases;
 using ZENTEZO.Structures.StructureElements;
 
 

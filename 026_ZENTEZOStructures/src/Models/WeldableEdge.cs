@@ -3,7 +3,6 @@ using SectionDesigner.SectionRegions;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Generic;
 using System.Collections.Generic;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
 

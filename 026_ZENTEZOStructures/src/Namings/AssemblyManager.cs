@@ -1,9 +1,6 @@
 using FeMesher;
-using ZENTEZO.Checkers;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ColumnBase;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.OpenSTADD;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using System.Windows;

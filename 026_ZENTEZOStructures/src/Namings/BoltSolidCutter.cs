@@ -1,4 +1,3 @@
-using ZENTEZO.Rebars;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;

@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using CoreApi.History.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

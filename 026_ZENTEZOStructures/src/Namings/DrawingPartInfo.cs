@@ -1,7 +1,5 @@
-using ZENTEZO.Checkers;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.OpenSTADD;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -2,7 +2,6 @@ using FeMesher.Controls.SolidViewManagers;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.OpenSTADD;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
 

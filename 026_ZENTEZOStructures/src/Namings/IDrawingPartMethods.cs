@@ -1,4 +1,3 @@
-using ZENTEZO.Checkers;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
@@ -7,7 +6,6 @@ using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.OpenSTADD;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using System.Windows;

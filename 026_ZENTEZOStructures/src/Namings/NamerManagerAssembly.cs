@@ -1,4 +1,3 @@
-using ZENTEZO.Forms;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;

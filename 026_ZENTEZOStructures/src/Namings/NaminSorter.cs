@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZENTEZO.Extensions;
-using ZENTEZO.FEMFoundation;
 using ZENTEZO.Graphics;
-using ZENTEZO.Geometry;
-using ZENTEZO.Settings.Namings.StructureObjects;
 
 namespace ZENTEZO.Structures.Namings
 {

@@ -1,4 +1,3 @@
-using ZENTEZO.Settings.Namings.StructureObjects;
 
 namespace ZENTEZO.Structures.Namings
 {

@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Settings.Namings.StructureObjects;
 
 namespace ZENTEZO.Structures.Namings
 {

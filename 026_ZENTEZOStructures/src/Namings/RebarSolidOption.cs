@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.Tools.SolidOperations;
 
 namespace ZENTEZO.Structures.Namings
 {

@@ -1,12 +1,9 @@
 using CoreApi;
-using CoreApi.Materials;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Rebars;
-using Application = CoreApi.Application;
 
 namespace ZENTEZO.Structures.Saving
 {

@@ -1,7 +1,3 @@
-using ZENTEZO.Structures.Options.BoltOptions;
-using ZENTEZO.Structures.Options.NailOptions;
-using ZENTEZO.Structures.Options.StructureOptions;
-using ZENTEZO.Structures.Options.NamingOption;
 using System.IO;
 
 namespace ZENTEZO.Structures.Saving

@@ -1,6 +1,3 @@
-using CoreApi.Interfaces;
-using CoreApi.Serilizings;
-using ZENTEZO.Structures.Assemblies;
 using ZENTEZO.Structures.Namings;
 using System;
 using System.Collections.Generic;

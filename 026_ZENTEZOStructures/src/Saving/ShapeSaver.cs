@@ -1,10 +1,7 @@
-using CoreApi.Serilizings;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Structures.Shapes.ShapeImporters;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
-using SurfaceDisplaying.Shapes.ShapeImporters.OneDimObjectPart;
 using System.IO;
 
 

@@ -1,4 +1,3 @@
-using ZENTEZO.SectionDesigner;
 using ZENTEZO.Structures;
 using System.IO;
 using ZENTEZO.SolidL;

@@ -2,12 +2,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Numerics.Curves;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Loading.Creators;
-using ZENTEZO.Structures.Sections.GeomProperties;
-using ZENTEZO.Structures.Supports;
-using ZENTEZO.Structures.UserForceDatas;
 using System;
 using System.Linq;
 

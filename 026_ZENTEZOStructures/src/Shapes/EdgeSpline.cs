@@ -1,19 +1,12 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Loads.Loading;
-using ZENTEZO.Numerics.Curves;
-using ZENTEZO.Structures.Sections.GeomProperties;
-using ZENTEZO.Structures.Supports;
-using ZENTEZO.Structures.UserForceDatas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.CopyOperations;
 using CoreApi.AutoSaving;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Loading.Creators;
 
 namespace ZENTEZO.Structures.Shapes
 {

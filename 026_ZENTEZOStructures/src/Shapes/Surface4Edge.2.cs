@@ -1,22 +1,12 @@
 using Drawing.Entities;
-using Drawing.Entities.Surfaces;
-using ZENTEZO.Draw;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.MathLib;
-using ZENTEZO.Structures.Generator;
-using ZENTEZO.Structures.Groups;
-using ZENTEZO.Structures.Reporting;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Structures.Saving.Dets;
 using CoreApi.AutoSaving;
-using CoreApi.Saving;
-using ZENTEZO.Options;
-using ZENTEZO.FloatingWindows;
 using UnitConversionLib.DigitFormatting;
 using System.Drawing;
 using ZENTEZO.Structures.FrameArray;
-using CoreApi.FrameAxis;
 using ZENTEZO.Structures.Loads;
 
 namespace ZENTEZO.Structures.Shapes

@@ -1,9 +1,7 @@
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Generator;
 using ZENTEZO.Structures.Loads;
-using CoreApi.Saving;
 using System.Numerics;
 
 namespace ZENTEZO.Structures.Shapes

@@ -1,8 +1,6 @@
 #region Using directives
 
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.GeometryRegionOptimizer;
-using ZENTEZO.SolidL.Bodys;
 using ZENTEZO.SolidL.Curves;
 using System.Runtime.CompilerServices;
 

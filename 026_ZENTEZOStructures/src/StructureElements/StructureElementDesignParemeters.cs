@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.SensitiveLists;
 
 namespace ZENTEZO.Structures.StructureElements
 {

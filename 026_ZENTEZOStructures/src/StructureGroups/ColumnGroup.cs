@@ -1,20 +1,11 @@
 using CoreApi.Alingment;
-using Flee.CalcEngine;
-using ZENTEZO.Geometries.Lines;
-using ZENTEZO.Geometries.Solids;
-using ZENTEZO.Geometries.Surfaces;
-using ZENTEZO.Geometries.Surfaces.SurfaceElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using SectionDesigner;
-using SectionDesigner.SectionParts;
-using ZENTEZO.ElasticityEntities.Sections;
 using SectionDesigner.GroupSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Assigns;
 using System.Windows.Media;
-using ZENTEZO.Structures.StructureElements.SteelConnections;
 using ZENTEZO.Structures.Materials;
 using System.ComponentModel;
 using System.Windows.Media.Media3D;
@@ -22,25 +13,13 @@ using System.Linq;
 using System.Drawing;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.ElasticityEntities.Cores;
-using ZENTEZO.Graphics.Gpu;
-using ZENTEZO.FiniteElements.AnalyseModels;
-using ZENTEZO.Geometries.Topologies;
 using System.Collections.Generic;
-using SectionDesigner.SectionPartForms.QuadForms;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.Alings.PositionConstarints;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.FrameArray.FrameFilters;
-using SteelConnectionInputs;
-using ZENTEZO.Numerics.Linera;
-using ZENTEZO.Geometries.Planes;
-using ZENTEZO.Structures.PaterialComponents;
-using Xbim.Presentation;
-using Xbim.Common.Step21;
 
 namespace ZENTEZO.Structures.StructureGroups
 {

@@ -3,14 +3,7 @@ using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Boundaries;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Infills;
-using ZENTEZO.Structures.StructureElements.Panels;
-using ZENTEZO.Structures.StructureElements.Railings;
-using ZENTEZO.Structures.StructureElements.RebarReinforcements;
-using ZENTEZO.Structures.StructureElements.Stairs;
-using ZENTEZO.Structures.StructureElements.Supports;
 using SharpGLTF.Schema2;
 
 namespace ZENTEZO.Structures.StructureGroups

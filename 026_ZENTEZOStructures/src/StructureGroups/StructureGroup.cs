@@ -1,12 +1,7 @@
 using CoreApi.AutoSaving;
-using CoreApi.AutoSaving.AutoSaveClasses;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Database;
-using ZENTEZO.Structures.Document;
-using ZENTEZO.Structures.Matrices;
-using ZENTEZO.Structures.Operations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups;
 using System.Collections.Generic;
@@ -14,7 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Structures.StructureGroups.RCSections;
 using ZENTEZO.Structures.StructureGroups.WindWall;
 using Color = System.Drawing.Color;
 

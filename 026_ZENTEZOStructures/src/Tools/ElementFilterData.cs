@@ -4,7 +4,6 @@ using ZENTEZO.SolidL;
 using System.Linq;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 using ZENTEZO.Structures.Connections;
 using System;
 

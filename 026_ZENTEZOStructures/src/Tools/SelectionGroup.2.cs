@@ -1,10 +1,7 @@
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.ModelParts;
-using CoreApi.Desing;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using ZENTEZO.Structures.StructureElements.SurfaceStructure;
 using ZENTEZO.Structures.Models;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Connections.ConnectionParts;

@@ -1,6 +1,5 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using ZENTEZO.Trigonometrics;
 
 namespace ZENTEZO.Structures.Tools
 {

@@ -1,9 +1,4 @@
-using ZENTEZO.Trigonometrics;
-using ZENTEZO.Sections.SteelProfileSections;
-using ZENTEZO.Section.SteelProfiles;
-using ZENTEZO.StructureModeler;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureParts;
 using UnitConversion;
 using System.Collections.Generic;
 

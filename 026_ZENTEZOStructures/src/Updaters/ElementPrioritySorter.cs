@@ -1,12 +1,9 @@
-using ZENTEZO.Numerics.Matrix;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.ConcreteElementMethods;
 using System.Collections.Generic;
 using System.Linq;
-using ExpressionEvaluator.Enumerations;
 using System;
 
 namespace ZENTEZO.Structures.Updaters

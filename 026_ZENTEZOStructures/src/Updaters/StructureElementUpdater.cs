@@ -1,10 +1,7 @@
-using ExpressionEvaluator.Enumerations;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Linq;
-using ZENTEZO.Structures.ConcreteElementMethods;
-using ZENTEZO.Structures.ExtentionClasses;
 
 namespace ZENTEZO.Structures.Updaters
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.ZENTEZOIslemleriUI.Elements;
-using ZENTEZO.ZENTEZOIslemleriUI.Groups;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Structures.Shell;
 using ZENTEZO.Structures.Namings;
 
 namespace ZENTEZO.Structures.Updaters

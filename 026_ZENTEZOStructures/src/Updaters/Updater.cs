@@ -3,17 +3,9 @@ using System.Linq;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Concrete;
-using SharpGLTF.Geometry.VertexTypes;
-using ZENTEZO.Structures.GraphicsService;
 using System.Windows.Media.Media3D;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.Assemblies;
-using ZENTEZO.Structures.Reports;
-using ZENTEZO.Structures.ConcreteElementMethods;
-using ZENTEZO.Structures.Shell;
-using ZENTEZO.Connection.Models;
 using ZENTEZO.Structures.ConcreteRebar;
 
 namespace ZENTEZO.Structures.Updaters

@@ -3,8 +3,6 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Concrete;
-using ZENTEZO.Structures.Shell;
 using System.Collections.Generic;
 using System.Linq;
 

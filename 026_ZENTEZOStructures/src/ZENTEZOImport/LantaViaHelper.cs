@@ -1,5 +1,4 @@
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.Numerics.LinearAlgebra.Double.Solvers;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;

@@ -1,9 +1,6 @@
-using CoreApi.AutoSaving.Contants;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
-using SectionDesigner.SolidModel.Builders.SectionModelBuilders;
-using STA.Defaults;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;

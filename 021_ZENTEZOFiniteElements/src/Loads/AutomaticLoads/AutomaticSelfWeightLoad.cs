@@ -1,11 +1,8 @@
 using CoreApi.AutoSaving;
-using CoreApi.Data.Mesh;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
-using ZENTEZO.Numerics.Geometry;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.ShortestPathCore;
 using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 
 namespace ZENTEZO.FiniteElements.Loads.AutomaticLoads

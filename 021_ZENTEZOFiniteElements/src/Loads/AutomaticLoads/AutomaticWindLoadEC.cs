@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using CoreApi.Data.Mesh;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;

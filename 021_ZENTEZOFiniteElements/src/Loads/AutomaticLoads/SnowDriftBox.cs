@@ -1,7 +1,5 @@
-using CoreApi.Data.Mesh;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
-using ZENTEZO.Numerics.Geometry;
 using System.Linq;
 
 namespace ZENTEZO.FiniteElements.Loads.AutomaticLoads
@@ -10,7 +8,7 @@ namespace ZENTEZO.FiniteElements.Loads.AutomaticLoads
     /// Drift data for one surface. Count and ContidsurfaceCount record how many surfaces were
     /// counted.
     /// </summary>
-    public class SnowDriftInfo
+    public partial class SnowDriftInfo
     {
         public SurfaceShape Surface { get; set; }
 

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements.Loads.AutomaticLoads
 {
-    public class SnowDriftInfo
+    public partial class SnowDriftInfo
     {
         public SurfaceShape Surface1 { get; set; }
 

@@ -1,13 +1,9 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Grids;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.Options;
-using ZENTEZO.SolidL.Geometries;
 
 namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 {
@@ -15,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
     /// Base class for loads on frame members. A load defined on a frame group is split over the
     /// member elements that make up the group.
     /// </summary>
-    public abstract class FrameLoad : LoadTek
+    public abstract partial class FrameLoad : LoadTek
     {
         internal FrameGroup framegroup;
 
@@ -36,22 +32,6 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         /// </summary>
         internal abstract double[] GetCriticalRelativeDistance(double relativeadım);
 
-        /// <summary>
-        /// Yalnızca serializasyon için.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal FrameLoad()
-        {
-
-        }
-
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public FrameLoad(LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
-        {
-
-        }
-
    
 
         /// <summary>
@@ -59,15 +39,6 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal override Vector CalculateLoadGlobal(object parantobject, LoadCaseBase stateparent)
-        {
-            return null;
-        }
-
-        /// <summary>
-        /// Copy of the load with its value multiplied by scale.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override Load CreateCopy(double scale)
         {
             return null;
         }

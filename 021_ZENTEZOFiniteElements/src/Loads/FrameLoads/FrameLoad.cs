@@ -1,16 +1,9 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.Geometry;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Loads.FrameLoads.LoadAssist;
-using ZENTEZO.FiniteElements.Locals;
-using ZENTEZO.FiniteElements.Update;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.Automatics;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Groups;
 
@@ -20,7 +13,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
   /// Base for loads placed along a frame. Subclasses split themselves across the frames of a group
   /// and give end forces.
   /// </summary>
-  public abstract class FrameLoad : LoadTek
+  public abstract partial class FrameLoad : LoadTek
   {
     /// <summary>
     /// Serialization constructor. Direk olarak kullanmaın Field leri bozuyor

@@ -1,16 +1,10 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.Geometry;
 using System;
 using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Locals;
-using ZENTEZO.FiniteElements.Update;
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Loads.FrameLoads.LoadAssist;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Groups;
 
@@ -19,7 +13,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
   /// <summary>
   /// İki node arası yük tipi
   /// </summary>
-  public class TekilLoadsFrame : FrameLoad
+  public partial class TekilLoadsFrame : FrameLoad
   {
     public LoadType LoadType { get; set; }
 

@@ -1,13 +1,7 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.Geometry;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Loads.FrameLoads.LoadAssist;
-using ZENTEZO.FiniteElements.Locals;
-using ZENTEZO.FiniteElements.Update;
 using CoreApi;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Groups;
@@ -17,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
   /// <summary>
   /// Kesite Sıcaklık etkisi yükleme
   /// </summary>
-  public class TemperatureLoad : FrameLoad
+  public partial class TemperatureLoad : FrameLoad
   {
     /// <summary>
     /// Serialization constructor. Direk olarak kullanmaın sadece

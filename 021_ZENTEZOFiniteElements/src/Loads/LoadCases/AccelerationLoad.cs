@@ -3,9 +3,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
-    public enum AccelerationDir
-    { X, Y, Z, }
-
     /// <summary>
     /// Load case applying an acceleration along one AccelerationDir axis.
     /// </summary>

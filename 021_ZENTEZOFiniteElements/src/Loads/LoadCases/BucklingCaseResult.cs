@@ -1,7 +1,5 @@
 using FeMesher;
-using ZENTEZO.FiniteElements.Display;
 using ZENTEZO.FiniteElements.Elements;
-using ZENTEZO.FiniteElements.Elements.Beam;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Numerics;
 using ZENTEZO.Numerics.LinearAlgebra;

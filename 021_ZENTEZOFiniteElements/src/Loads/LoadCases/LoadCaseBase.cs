@@ -1,6 +1,5 @@
 using System;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.BucklingAnalysis.PDelta;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using CoreApi.AutoSaving;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,4 @@
-using ZENTEZO.FiniteElements.Loads.LoadCases.CraneCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases

@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Loads.LoadCases.CraneCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Numerics;
 using ZENTEZO.Numerics.LinearAlgebra;

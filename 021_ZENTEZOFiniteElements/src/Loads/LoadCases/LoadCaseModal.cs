@@ -1,5 +1,4 @@
 using System;
-using ZENTEZO.FiniteElements.DynamicAnalysis;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.IO;
 using CoreApi.AutoSaving;

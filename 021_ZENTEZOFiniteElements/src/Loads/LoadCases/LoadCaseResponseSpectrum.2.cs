@@ -6,7 +6,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// <summary>
     /// User load cases
     /// </summary>
-    public class LoadCaseResponseSpectrum : LoadCase
+    public partial class LoadCaseResponseSpectrum : LoadCase
     {
         /// <summary>
         /// Sign load. nor used
@@ -78,15 +78,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         AccelerationLoad[] loods;
         private ModeCombinationType combinationType;
 
-        /// <summary>
-        /// Yeni bir SpektrumLoad objesi oluşturur. Forms üzerinden kullanıcı tarafından 
-        /// kullanıma açılmıştır.
-        /// </summary>
-        public LoadCaseResponseSpectrum()
-        {
-
-        }
-
 
 
         /// <summary>
@@ -101,23 +92,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
             modalcase = loadcasemodal;
             Direction = direction;
             Sönümoranı = sönümoranı;
-        }
-
-
-
-        /// <summary>
-        /// calculated using modal analysis result
-        /// </summary>
-        public LoadCaseModal ModalCase
-        {
-            get
-            {
-                return modalcase;
-            }
-            set
-            {
-                modalcase = value;
-            }
         }
 
         /// <summary>
@@ -666,21 +640,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
         }
 
-        /// <summary>
-        /// Spektrum fonksiyonu
-        /// </summary>
-        public AccelerationLoad[] Loads
-        {
-            get
-            {
-                return loods;
-            }
-            set
-            {
-                loods = value;
-            }
-        }
-
 
 
 
@@ -725,19 +684,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         }
 
         #region **************** Properties and Functions ****************
-
-        /// <summary>
-        /// Always returns null; use the parameterless overload for the full vector.
-        /// </summary>
-        public override Numerics.LinearAlgebra.Vector GetDisplacment(int[] displacementindex)
-        {
-            return null;
-        }
-
-        public override double[] GetDisplacment()
-        {
-            return Displacementvector;
-        }
 
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.DynamicAnalysis;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.Runtime.CompilerServices;
 
@@ -9,7 +8,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// <summary>
     /// response spectrum loadcase
     /// </summary>
-    public class LoadCaseResponseSpectrum : LoadCase //çok kayıtlı olsa bile, sonuçlardaki multistep sonucu bunlardan türetiliyor değilden bu load case çok kayıtlı değil multiresult node,frame,… olarak görülür
+    public partial class LoadCaseResponseSpectrum : LoadCase //çok kayıtlı olsa bile, sonuçlardaki multistep sonucu bunlardan türetiliyor değilden bu load case çok kayıtlı değil multiresult node,frame,… olarak görülür
     {
         /// <summary>
         /// For example, MassEffectiveMode 12 in X gives "Smax-12 X".

@@ -1,16 +1,9 @@
 using System;
-using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Numerics.LinearAlgebra;
 using FeMesher;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
-    public enum ModeCombinationType
-    {
-        SRSS = 0, // Square Root Of Sum of Squares
-        CQC = 1, // Complete Quadratic Combination
-    }
-
     /// <summary>
     /// Response-spectrum case built on a modal case, with mode results combined by CombinationType
     /// using damping SönümOranı.

@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases

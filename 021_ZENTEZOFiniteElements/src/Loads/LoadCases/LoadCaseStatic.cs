@@ -1,12 +1,7 @@
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using System.Linq;
-using ZENTEZO.Defaults;
-using ZENTEZO.FiniteElements.Loads.Automatics;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
-using ZENTEZO.FiniteElements.Materials;
 using CoreApi;
-using ZENTEZO.FiniteElements.DataSets;
-using ZENTEZO.FiniteElements.Loads.SurfaceLoads.AutomaticLoads;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases

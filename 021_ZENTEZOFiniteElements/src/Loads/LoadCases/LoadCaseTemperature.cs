@@ -1,7 +1,5 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
-using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.Interpolation;
 using FeMesher;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases

@@ -1,8 +1,5 @@
-using ZENTEZO.FiniteElements.Loads.TimeFunctions;
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.Linear;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.Linear.Solvers;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
@@ -29,33 +26,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public LoadCaseTimeHistory()
         {
-        }
-    }
-
-    /// <summary>
-    /// Single result case built from one displacement array.
-    /// </summary>
-    public class TimeHistoryResult : LoadCase
-    {
-        internal TimeHistoryResult()
-        { }
-
-        public TimeHistoryResult(double[] displacement)
-        { }
-
-        public override string Groupname
-        {
-            get { return null; }
-        }
-
-        public override Vector GetDisplacment(int[] displacementindex)
-        {
-            return null;
-        }
-
-        public override double[] GetDisplacment()
-        {
-            return null;
         }
     }
 }

@@ -1,9 +1,8 @@
-using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {
-    public class LoadCaseWind : LoadCaseStatic
+    public partial class LoadCaseWind : LoadCaseStatic
     {
         internal LoadCaseWind()
         { }

@@ -1,5 +1,4 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometric;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
 {

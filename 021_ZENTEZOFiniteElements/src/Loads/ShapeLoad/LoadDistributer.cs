@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
-using ZENTEZO.FiniteElements.Internal;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
@@ -305,12 +304,5 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
                 z += nodalforces[i][2];
             }
         }
-    }
-
-    public enum LoadCreationMode
-    {
-        PointLoad,
-        LineLoad,
-        PointAndLineLoad
     }
 }

@@ -1,6 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Models;
-using ZENTEZO.Models.Structure;
 
 namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 {

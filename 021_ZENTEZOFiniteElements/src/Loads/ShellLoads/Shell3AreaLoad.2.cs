@@ -3,15 +3,12 @@ using System.Reflection.Emit;
 
 
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 using ZENTEZO.Numerics.LinearAlgebra;
 using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Combinations;
 using ZENTEZO.FiniteElements.Loads;
 using static ZENTEZO.FiniteElements.Matrices;
 
@@ -20,29 +17,13 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Area load on a three-node shell with a separate value for each corner.
     /// </summary>
-    public class Shell3AreaLoad : ShellLoad
+    public partial class Shell3AreaLoad : ShellLoad
     {
-       
-        #region Constructor
-        internal Shell3AreaLoad() : base()
-        {
-           
-        }
-        #endregion
 
         #region Constructor
-        public Shell3AreaLoad (LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
-        {
-          
-        }
-
         #endregion
-
-       
-
-        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
-        {
-        }
+        #region Constructor
+        #endregion
       
         
 
@@ -63,16 +44,6 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     
         #region Direction
         YayılıLoadDirection direction;
-        public YayılıLoadDirection Direction
-        {
-            get
-            {
-                return default;
-            }
-            set
-            {
-            }
-        }
 
         #endregion
         public bool OnlyFrameConnectetNode=false;
@@ -105,11 +76,6 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 
            
             return load * factor;
-        }
-
-        public override Load CreateCopy(double scale)
-        {
-            return null;
         }
     }
 }

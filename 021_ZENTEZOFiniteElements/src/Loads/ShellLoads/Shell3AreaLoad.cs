@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Area load for three-node shells.
     /// </summary>
-    public class Shell3AreaLoad : ShellLoad
+    public partial class Shell3AreaLoad : ShellLoad
     {
 
 

@@ -1,16 +1,12 @@
 using MathNet.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 using System.Reflection.Emit;
 using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using ZENTEZO.Numerics.LinearAlgebra;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using STAAISettings;
-using ZENTEZO.FiniteElements.Combinations;
 using ZENTEZO.FiniteElements.Loads;
 using static ZENTEZO.FiniteElements.Matrices;
 
@@ -19,24 +15,13 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Area load on a four-node shell with a separate value for each corner.
     /// </summary>
-    public class Shell4AreaLoad : ShellLoad
+    public partial class Shell4AreaLoad : ShellLoad
     {
-        
-        #region Constructor
-        internal Shell4AreaLoad() : base()
-        {           
-        }
-        #endregion
-       
-        #region Constructor
-        public Shell4AreaLoad(LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
-        {           
-        }
-        #endregion
 
-        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
-        {
-        }
+        #region Constructor
+        #endregion
+        #region Constructor
+        #endregion
       
 
         #region Load1       
@@ -53,16 +38,6 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         #endregion
         #region Direction
         YayılıLoadDirection direction;
-        public YayılıLoadDirection Direction
-        {
-            get
-            {
-                return default;
-            }
-            set
-            {
-            }
-        }
         #endregion
 
         public bool OnlyFrameConnectetNode=false;
@@ -97,11 +72,6 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
             var factor = LoadAddType == LoadAddType.Subtract ? -1 : 1;
 
             return load * factor;
-        }
-
-        public override Load CreateCopy(double scale)
-        {
-            return null;
         }
         #endregion
     }

@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Area load for four-node shells, with one value for each corner P1 to P4.
     /// </summary>
-    public class Shell4AreaLoad : ShellLoad
+    public partial class Shell4AreaLoad : ShellLoad
     {
 
 

@@ -7,20 +7,17 @@ using MathNet.Numerics.LinearAlgebra.Double;
 using MathNet.Numerics.LinearAlgebra.Solvers;
 using MathNet.Numerics.Providers.LinearAlgebra;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 
 using System.Reflection.Emit;
 using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using Matrix = ZENTEZO.Numerics.LinearAlgebra.Matrix;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 using ZENTEZO.FiniteElements.Loads;
 using static ZENTEZO.FiniteElements.Matrices;
-using STAAISettings;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
@@ -28,45 +25,20 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// Uniform area load; also provides the direction-to-vector routine used by the three- and
     /// four-corner loads.
     /// </summary>
-    public class ShellAreaLoadConstant : ShellLoad
+    public partial class ShellAreaLoadConstant : ShellLoad
     {
-        #region Constructor
 
         #region Constructor
-        internal ShellAreaLoadConstant() : base()
-        {
-           
-        }
-        #endregion
-
         #region Constructor
-        public ShellAreaLoadConstant(LoadCaseStatic pattern,
-        LoadAddType addtype) : base(pattern, addtype)
-        {
-           
-        }
+        #endregion
+        #region Constructor
         #endregion
         #endregion
-
-       
-        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
-        {
-        }
 
 
 
         #region Direction
         YayılıLoadDirection direction;
-        public YayılıLoadDirection Direction
-        {
-            get
-            {
-                return default;
-            }
-            set
-            {
-            }
-        }
 
         #endregion
         public bool OnlyFrameConnectetNode=false;
@@ -183,11 +155,6 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
                         (loadable as Element).matTriad, loadable.LoadOrientationMatrix, OnlyFrameConnectetNode);
 
             return forcv * factor;
-        }
-
-        public override Load CreateCopy(double scale)
-        {
-            return null;
         }
         #endregion
     }

@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Constant area load over a shell group, applied in Direction.
     /// </summary>
-    public class ShellAreaLoadConstant : ShellLoad
+    public partial class ShellAreaLoadConstant : ShellLoad
     {
 
 

@@ -2,14 +2,12 @@ using CoreApi;
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.LinearAlgebra.Double;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 
 
 using System.Reflection.Emit;
 using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 
 using ZENTEZO.FiniteElements.Loads.LoadCases;

@@ -5,7 +5,6 @@ using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using ZENTEZO.Numerics.LinearAlgebra;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 
 using MathNet.Numerics.LinearAlgebra.Double;
 
@@ -15,7 +14,6 @@ using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 using static ZENTEZO.FiniteElements.Matrices;
-using STAAISettings;
 
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
@@ -23,7 +21,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Surface load that takes its value and direction at construction.
     /// </summary>
-    public class SurfaceLoad : ShellLoad
+    public partial class SurfaceLoad : ShellLoad
     {
        
         #region Constructor
@@ -44,21 +42,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 
         #region Direction
         YayılıLoadDirection direction;
-        public YayılıLoadDirection Direction
-        {
-            get
-            {
-                return default;
-            }
-            set
-            {
-            }
-        }
         #endregion
         public bool OnlyFrameConnectetNode = false;
-        internal override void SplitLoadToShells(SheelGroupBase shellgurup)
-        {
-        }
 
         
     }

@@ -6,18 +6,8 @@ using ZENTEZO.FiniteElements.Loads;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
-    public class SurfaceLoad : ShellLoad
+    public partial class SurfaceLoad : ShellLoad
     {
-
-        /// <summary>
-        /// The load and dir arguments are not stored, so Direction keeps its default value after
-        /// construction.
-        /// </summary>
-        public SurfaceLoad(LoadCaseStatic pattern, float load ,LoadAddType addtype,YayılıLoadDirection dir)
-            : base(pattern, addtype)
-        {
-            
-        }
 
         public YayılıLoadDirection Direction { get; set; }
 

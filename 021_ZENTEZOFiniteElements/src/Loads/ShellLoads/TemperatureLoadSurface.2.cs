@@ -5,15 +5,12 @@ using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using ZENTEZO.Numerics.LinearAlgebra;
 using CoreApi.AutoSaving;
 
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 using static ZENTEZO.FiniteElements.Matrices;
 using ZENTEZO.FiniteElements.Loads;
-using STAAISettings;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.FiniteElements.Groups.GroupTypes;
 using Matrix = ZENTEZO.Numerics.LinearAlgebra.Matrix;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
@@ -21,28 +18,13 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
     /// <summary>
     /// Uniform temperature change over a shell.
     /// </summary>
-    public class TemperatureLoadSurface : ShellLoad
+    public partial class TemperatureLoadSurface : ShellLoad
     {
-       
-        #region Constructor
-        internal TemperatureLoadSurface() : base()
-        {
-           
-        }
-        #endregion
 
         #region Constructor
-        public TemperatureLoadSurface(LoadCaseStatic pattern, LoadAddType addtype) : base(pattern, addtype)
-        {
-           
-        }
-
         #endregion
-
-
-        internal override void SplitLoadToShells(SheelGroupBase framegrup)
-        {
-        }
+        #region Constructor
+        #endregion
         
         #region Delta T        
         public float DeltaTemperature;

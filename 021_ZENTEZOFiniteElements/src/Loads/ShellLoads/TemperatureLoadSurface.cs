@@ -3,14 +3,13 @@ using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.SolidL.Elements.Elements2D;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
     /// <summary>
     /// Temperature load on shell surfaces.
     /// </summary>
-    public class TemperatureLoadSurface: ShellLoad
+    public partial class TemperatureLoadSurface: ShellLoad
     {
         internal TemperatureLoadSurface()
         {

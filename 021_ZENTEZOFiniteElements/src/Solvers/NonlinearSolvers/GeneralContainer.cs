@@ -1,9 +1,7 @@
-using CoreApi.MainContainer;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.Solvers.DirectSolvers;
 using System.Runtime.CompilerServices;
 
  
@@ -13,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
     /// <summary>
     /// A nonlinear element container. All three overrides return without doing anything.
     /// </summary>
-    public class GeneralContainer : NonlinearElementContainer
+    public partial class GeneralContainer : NonlinearElementContainer
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override unsafe void UpdateGlobalMatrix(LoadCase load, double* globaldata)

@@ -3,7 +3,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
 using System;
-using ZENTEZO.FiniteElements.Reports;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;

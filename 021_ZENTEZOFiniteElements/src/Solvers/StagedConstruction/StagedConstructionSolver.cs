@@ -2,7 +2,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
 using System.Collections.Generic;
-using ZENTEZO.FiniteElements.Reports;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 

@@ -1,7 +1,5 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System.Collections.Concurrent;
-using ZENTEZO.Geometry;
-using ZENTEZO.FiniteElements.Loads.LoadCases.Functions;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 using ZENTEZO.Numerics;

@@ -1,10 +1,6 @@
-using ZENTEZO.Drawing;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCases.Functions;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Sections;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Geometry;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.ExtendedEigenValues;
 using ZENTEZO.MKL.Pardiso;

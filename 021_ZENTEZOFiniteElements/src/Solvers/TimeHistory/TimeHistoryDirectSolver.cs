@@ -2,8 +2,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using System;
 using System.Collections.Concurrent;
-using ZENTEZO.Geometry;
-using ZENTEZO.FiniteElements.Loads.LoadCases.Functions;
 using ZENTEZO.Numerics;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;

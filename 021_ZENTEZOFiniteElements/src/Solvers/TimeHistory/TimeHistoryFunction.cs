@@ -1,10 +1,7 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System.Collections.Concurrent;
-using ZENTEZO.FiniteElements.Loads.LoadCases.Functions;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
-using ZENTEZO.FiniteElements.Solvers.PdeltaTypes;
-using ZENTEZO.Geometry;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements.Solvers.TimeHistory

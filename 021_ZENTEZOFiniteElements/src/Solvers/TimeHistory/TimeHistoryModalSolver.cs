@@ -1,8 +1,6 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Solvers;
 using System.Collections.Concurrent;
-using ZENTEZO.Geometry;
-using ZENTEZO.FiniteElements.Loads.LoadCases.Functions;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 

@@ -37,8 +37,8 @@ public class BoundingBoxLinedEntity : LinedEntity
 
     public BoundingBoxLinedEntity(BoundingBoxD box)
     {
-        var x = box.Min;
-        var y = box.Max;
+        var x = (Vector3f)box.Min;
+        var y = (Vector3f)box.Max;
 
         // Same layout as above, with Min and Max as the two corners: 8 segments that outline the
         // two x end faces.

@@ -297,9 +297,10 @@ public class SurfaceEntity : Entity
                 {
                     // index is the triangle number (i), not the offset into IndexTriangle. U and V
                     // are barycentric values on that triangle.
-                    triangledata.index = i;
-                    triangledata.U = u;
-                    triangledata.V = v;
+                    triangledata ??= new TriangleIntersectUvData();
+                    triangledata.SurfaceTriangleTriangleIndex = i;
+                    triangledata.TriangleU = u;
+                    triangledata.TriangleV = v;
                     tho = res;
                     t1 = res;
                 }
@@ -412,6 +413,39 @@ public class SurfaceEntity : Entity
     }
 
     public override void UpdateBufer(Entity ent)
+    {
+    }
+
+    // Members the callers use that the first commit lacks.
+
+    /// <summary>
+    /// The vertex positions moved by ofset, or as they stand when there is none.
+    /// </summary>
+    Vector3f[] GetTransformPointBufer(MatrixDG? ofset)
+    {
+        if (ofset == null) return Vertexs;
+        return Vertexs.Select(x => x.TransformMatrix(ofset.Value)).ToArray();
+    }
+
+    /// <summary>
+    /// Runs the action over the entities this one is made of; the entities added to it are
+    /// merged into its own buffers, so that is this entity.
+    /// </summary>
+    void ForEachInner(Action<SurfaceEntity[]> action)
+    {
+        action(new[] { this });
+    }
+
+    internal override TriangleData[] triangle_data =>
+        IndexTriangle == null ? new TriangleData[0] :
+        Selector.CreateArray(IndexTriangle.Length / 3, i => new TriangleData { i1 = IndexTriangle[3 * i], i2 = IndexTriangle[3 * i + 1], i3 = IndexTriangle[3 * i + 2] });
+
+    // Plain stand-ins for calls into the protection tool (random names no file defines).
+    void SURFCC0jb(Solid solid, object faceedgetag = null)
+    {
+    }
+
+    void SURFCC0jb(SolidFace solid)
     {
     }
 

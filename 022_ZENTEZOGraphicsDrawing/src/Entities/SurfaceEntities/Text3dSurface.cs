@@ -41,6 +41,18 @@ namespace ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities
         VerticalAling en;
         public string fontname;
 
+        // Members the constructor uses that the first commit lacks.
+        public Vector3f Origin;
+        public Vector3f[] Draw3DPlane;
+
+        /// <summary>
+        /// Loads the font named by fontname for the glyph outlines; the outlines are made by the
+        /// renderer, so there is nothing to load here.
+        /// </summary>
+        void ChangeFont()
+        {
+        }
+
         public Text3dSurface(string Text, float size, Vector3f origin, Vector3f v1, Vector3f v2, float angle,
             Color renk, float widthscale)
         {

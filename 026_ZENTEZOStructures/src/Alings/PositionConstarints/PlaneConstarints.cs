@@ -2,7 +2,6 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
 {
 	using FiniteElements;
 	using ZENTEZO.Graphics;
-	using ZENTEZO.Graphics.Model;
 	using ZENTEZO.Structures.Models;
 	using ZENTEZO.Structures.StructureElements.Frames;
 	using System.Runtime.CompilerServices;

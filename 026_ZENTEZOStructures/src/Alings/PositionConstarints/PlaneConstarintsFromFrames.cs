@@ -1,8 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Families;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Types;
 using ZENTEZO.Structures.Models;
 using System;
 using static ZENTEZO.Structures.StructurePreferences;

@@ -2,7 +2,6 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
 {
 	using FiniteElements;
 	using Graphics;
-	using Graphics.Model;
 	using ZENTEZO.Structures.Models;
 	using System.Runtime.CompilerServices;
 

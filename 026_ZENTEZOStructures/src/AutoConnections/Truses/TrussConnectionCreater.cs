@@ -1,13 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.CraneProject;
-using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
-using ZENTEZO.Structures.Utilities;
-using ZENTEZO.Structures.Utilities.Product;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.ConcreteRebar.RebarInfos;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.FrameElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.ConcreteRebar.RebarInfos;
-using ZENTEZO.Structures.StructureElements.FrameElements;
 
 namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 {

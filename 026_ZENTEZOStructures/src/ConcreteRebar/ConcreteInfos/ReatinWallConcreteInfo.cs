@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Interfaces;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;

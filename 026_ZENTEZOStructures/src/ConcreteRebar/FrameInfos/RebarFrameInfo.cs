@@ -3,8 +3,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Foundations;
-using ZENTEZO.SolidL.Polyface;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 
 namespace ZENTEZO.Structures.ConcreteRebar.FrameInfos;

@@ -1,7 +1,5 @@
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
-using ZENTEZO.Units;
-using ZENTEZO.Utility;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam

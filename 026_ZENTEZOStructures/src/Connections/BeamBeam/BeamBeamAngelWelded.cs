@@ -1,13 +1,9 @@
-using ZENTEZO.Sections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Units;
-using ZENTEZO.Utility;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
-using ZENTEZO.Structures.StructureSubElements;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {

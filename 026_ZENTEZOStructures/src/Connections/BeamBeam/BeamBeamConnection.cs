@@ -1,10 +1,3 @@
-using ZENTEZO.FiniteElements.Connections;
-using ZENTEZO.Structures.Connections.Bases;
-using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
-using ZENTEZO.Structures.Connections.Bases.Definitions;
-using ZENTEZO.Structures.Connections.Bases.InterfaceImplements;
-using ZENTEZO.Structures.Connections.Bases.Parts;
-using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;

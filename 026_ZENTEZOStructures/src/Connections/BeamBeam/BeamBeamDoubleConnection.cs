@@ -1,6 +1,3 @@
-using ZENTEZO.Structures.Connections.Bases.Definitions;
-using ZENTEZO.Structures.Connections.Bases.Parts;
-using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;

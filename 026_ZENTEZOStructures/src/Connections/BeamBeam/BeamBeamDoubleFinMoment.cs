@@ -1,5 +1,3 @@
-using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
-using ZENTEZO.Structures.Connections.Bases.Parts;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.Connectors;

@@ -1,11 +1,9 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionChecks;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
-using ZENTEZO.Utility;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {

@@ -1,7 +1,4 @@
-using ZENTEZO.FiniteElements.Connections;
-using ZENTEZO.Structures.Connections.Bases.Parts;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Stiffener;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 

@@ -1,5 +1,3 @@
-using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
-using ZENTEZO.Structures.Connections.Bases.Parts;
 
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using static OpenTK.Graphics.OpenGL.GL;

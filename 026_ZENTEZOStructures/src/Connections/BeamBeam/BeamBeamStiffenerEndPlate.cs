@@ -1,13 +1,8 @@
-using ZENTEZO.FiniteElements.Connections;
-using ZENTEZO.Structures.Connections.Bases;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.FemModels;
 using static OpenTK.Input.GamePadState;
-using ZENTEZO.Structures.Connections.Bases.InterfaceImplements;
-using ZENTEZO.Structures.Connections.Bases.Definitions;
-using ZENTEZO.Structures.Connections.Bases.Enum;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {

@@ -3,9 +3,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionChecks;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Utility;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {

@@ -1,11 +1,6 @@
-using ZENTEZO.Structures.Connections.Bases.ConnectionParts.Stiffener;
-using ZENTEZO.Structures.Connections.Bases.Parts;
-using ZENTEZO.Structures.Connections.Bases.Parts.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Stiffener;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectorsOld.BoltConnections;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {

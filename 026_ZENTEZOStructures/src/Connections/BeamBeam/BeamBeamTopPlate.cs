@@ -1,9 +1,6 @@
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Stiffener;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectorsOld.BoltConnections;
-using ZENTEZO.Structures.FemMesh;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static OpenTK.Graphics.OpenGL.GL;

@@ -1,11 +1,9 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.IconDrawing;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.LoadsOperation;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Graphics.Drawing;
@@ -17,7 +15,6 @@ using OpenTK;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Details;
-using ZENTEZO.Graphics.WpfVisualGraphics;
 
 namespace ZENTEZO.Structures.Connections.BeamColumnMids
 {

@@ -5,7 +5,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Section;
 
 namespace ZENTEZO.Structures.Connections.BeamColumnMids
 {

@@ -1,23 +1,13 @@
 using System;
 using System.Numerics;
 
-using ZENTEZO.Geometry;
-using ZENTEZO.CSection;
 
-using ZENTEZO.PanelSection;
-using ZENTEZO.PanelSection.Section_Part;
 
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Functions_Model;
-using ZENTEZO.FiniteElements.Load_Solution;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.EngineResults.Checks.FEM_Checks;
-using ZENTEZO.Structures.Connections.ConnectionToDrawing;
-using ZENTEZO.Structures.Connections.ConnectionParts.SolidParts;
-using ZENTEZO.Structures.Results;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 

@@ -3,7 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Connections.ConnectionSketches;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 

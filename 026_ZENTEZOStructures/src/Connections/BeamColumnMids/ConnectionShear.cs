@@ -1,17 +1,12 @@
 using System;
 using System.Numerics;
 
-using ZENTEZO.Geometry;
 
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Functions_Model;
-using ZENTEZO.FiniteElements.Load_Solution;
 
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
-using ZENTEZO.PanelSection;
-using ZENTEZO.PanelSection.Section_Part;
 
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;

@@ -3,7 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.Connections.ConnectionSketches;
 using ZENTEZO.Structures.FemModels;
 using System.Numerics;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,14 +1,10 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.Connections.BeamColumnCorners;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.Columns;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
-using ZENTEZO.Structures.Parts.I;
 
 
 namespace ZENTEZO.Structures.Connections.BeamColumnMids

@@ -2,7 +2,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Geometries;
 using Matrix4x4 = System.Numerics.Matrix4x4;
 using Vector3 = System.Numerics.Vector3;
 namespace  ZENTEZO.Structures.Connections.BeamColumnMids

@@ -1,23 +1,10 @@
-using ZENTEZO.FiniteElements.Settings;
 using ZENTEZO.Numerics;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BeamSpliceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
-using ZENTEZO.Structures.Element;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Import.SAT.SATGeometries;
-using ZENTEZO.Structures.CyririaManufactoringParts.ConnectorBase;
-using ZENTEZO.Structures.Profiles;
-using ZENTEZO.Structures.Profiles.PipeProfiles;
-using ZENTEZO.Structures.Section.DesignBases;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Hinges;
 using UnitConversionLib;
 using ZENTEZO.Structures.Connections.BeamSplices;
 

@@ -1,7 +1,3 @@
-using ZENTEZO.Geometries;
-using ZENTEZO.Geometries.Extrusions;
-using ZENTEZO.Integer;
-using ZENTEZO.Logics;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;

@@ -1,9 +1,6 @@
-using ZENTEZO.Geometries;
-using ZENTEZO.Geometries.Extrusions;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {

@@ -1,4 +1,3 @@
-using ZENTEZO.Integer;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

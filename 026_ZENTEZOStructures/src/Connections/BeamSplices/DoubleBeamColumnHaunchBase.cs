@@ -3,7 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.ConnectionsExplorer;
 using ZENTEZO.Structures.FemModels;
 using System.Runtime.CompilerServices;
 

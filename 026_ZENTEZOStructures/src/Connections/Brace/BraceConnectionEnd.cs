@@ -1,16 +1,9 @@
 using System.Linq;
 using System.Numerics;
-using ZENTEZO.FiniteElements.Meshing.FeMesher;
-using ZENTEZO.FiniteElements.Regulations;
-using ZENTEZO.FiniteElements.SelfWeight;
-using ZENTEZO.FiniteElements.Settings;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Element;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Structures.StructureElements;

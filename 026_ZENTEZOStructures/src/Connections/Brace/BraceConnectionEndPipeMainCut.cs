@@ -1,7 +1,4 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Base;
-using ZENTEZO.Structures.Connections.Center.MainFrameCuts;
-using ZENTEZO.Structures.Connections.Center.SubFrameCuts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Graphics;

@@ -1,22 +1,11 @@
 using System.Numerics;
-using ZENTEZO.FiniteElements.Meshing.FeMesher;
-using ZENTEZO.FiniteElements.Regulations;
-using ZENTEZO.FiniteElements.SelfWeight;
-using ZENTEZO.FiniteElements.Settings;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Brace;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
-using ZENTEZO.Structures.Element;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Import.SAT.SATGeometries;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Struts;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Connections.Brace

@@ -1,20 +1,12 @@
 using System.Numerics;
-using ZENTEZO.FiniteElements.Meshing.FeMesher;
-using ZENTEZO.FiniteElements.Regulations;
-using ZENTEZO.FiniteElements.SelfWeight;
-using ZENTEZO.FiniteElements.Settings;
 using CoreApi;
-using ZENTEZO.Plastic;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Struts;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Connections.Brace

@@ -1,6 +1,3 @@
-using ZENTEZO.Sections;
-using ZENTEZO.Sections.Materials;
-using ZENTEZO.Structures.Connections.ConnectionChecks;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
@@ -9,9 +6,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.StructureSubElements;
-using ZENTEZO.Units;
-using ZENTEZO.Utility;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam

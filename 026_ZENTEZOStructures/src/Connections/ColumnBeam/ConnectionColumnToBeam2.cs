@@ -1,18 +1,11 @@
-using Api.Graphics.Primitives;
-using devDept.Geometry;
-using PropertyGridProject;
-using PropertyTools.DataAnnotations;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Constraint;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.SubAssemblies;
 using ZENTEZO.Structures.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
-using ZENTEZO.Presentation.UserControls.ConnnectionUserControls.ColumnBeamConnectors;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {

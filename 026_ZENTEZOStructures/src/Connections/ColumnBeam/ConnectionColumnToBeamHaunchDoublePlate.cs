@@ -6,12 +6,9 @@ using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.IO.InputOutput;
-using ZENTEZO.Structures.IO.InputOutput.InputF;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureMarks;
 using System;
 using System.Linq;
 

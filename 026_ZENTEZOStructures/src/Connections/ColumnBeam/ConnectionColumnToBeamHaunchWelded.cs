@@ -5,15 +5,10 @@ using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.IO.InputOutput;
-using ZENTEZO.Structures.IO.InputOutput.InputF;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureMarks;
 using System;
 using System.Linq;
-using ZENTEZO.Graphics.Drawing.Geometries;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam

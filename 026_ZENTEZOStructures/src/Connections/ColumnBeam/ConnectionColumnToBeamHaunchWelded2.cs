@@ -1,17 +1,11 @@
-using devDept.Geometry;
-using PropertyGridProject;
-using PropertyTools.DataAnnotations;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Constraint;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.SubAssemblies;
 using ZENTEZO.Structures.Tools;
-using ZENTEZO.SubAssemblies.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.Connections.ConnectionChecks;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;

@@ -1,23 +1,13 @@
-using PropertyGridProject;
-using PropertyTools.DataAnnotations;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Constraint;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.EnumForces;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.FemModels.Tools;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Materials;
-using ZENTEZO.Structures.SubAssemblies;
 using ZENTEZO.Structures.Tools;
-using ZENTEZO.Structures.UnitPresentation;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using XbimXmlSerializer.Attributes;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {

@@ -1,26 +1,13 @@
-using devDept.Geometry;
-using PropertyGridProject;
-using PropertyTools.DataAnnotations;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Constraint;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.SubAssemblies;
 using ZENTEZO.Structures.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.FemModels.Tools;
-using ZENTEZO.Structures.EnumForces;
-using ZENTEZO.Structures.StructureElements.Materials;
-using ZENTEZO.Structures.Connections.Meshers;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.SectionDesigner;
-using ZENTEZO.Structures.Enums;
 using ZENTEZO.Structures.Connections.ColumnBeam;
-using ZENTEZO.Presentation.UserControls.ConnnectionUserControls.ColumnBeamConnectors;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {

@@ -1,17 +1,12 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Connections.ConnectionChecks;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
-using ZENTEZO.Sections.CreatedSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Units;
-using ZENTEZO.Utility;
-using ZENTEZO.Structures.StructureSubElements;
 using ZENTEZO.Structures.FemModels;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam

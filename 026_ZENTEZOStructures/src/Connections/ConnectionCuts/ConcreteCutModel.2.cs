@@ -1,12 +1,6 @@
-using ZENTEZO.Data;
-using ZENTEZO.CoreApi;
-using ZENTEZO.Structures.GraphicObjects.Base;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections.AbstractSections;
-using ZENTEZO.Structures.StructureElements.Sections.SteelSetions;
-using ZENTEZO.Structures.StructureElements.Shells;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {

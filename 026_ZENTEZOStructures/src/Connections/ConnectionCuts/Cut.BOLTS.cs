@@ -1,13 +1,9 @@
-using ZENTEZO.Structures.Connections.ConnectionElements;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Cutting;
-using ZENTEZO.Geometry;
 using Point = ZENTEZO.Graphics.Vector3d;
 using Plane = ZENTEZO.Graphics.PlaneD;
 

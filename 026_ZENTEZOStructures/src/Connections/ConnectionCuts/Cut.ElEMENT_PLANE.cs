@@ -1,36 +1,14 @@
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Connections.ConnectionElements;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.PlateConnectors;
-using ZENTEZO.Structures.Connections.Fittings;
-using ZENTEZO.Structures.Connections.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Slab;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using BIMCOMMON.Core.AttributeExtensions;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.FrameSections.SolidSections;
-using ZENTEZO.Structures.FrameSections.SolidSections.WF;
-using ZENTEZO.Structures.FrameSections.SolidSections.Base;
-using ZENTEZO.Structures.StandardSections.WF;
-using ZENTEZO.Structures.StructureElements.Slab.SolidSlab;
-using ZENTEZO.Structures.FrameSections.SolidSections.Sheet;
-using ZENTEZO.Structures.FrameSections.SolidSections.Tubes;
-using ZENTEZO.Structures.StandardSections.Tubes;
-using ZENTEZO.Structures.StandardSections.HSS;
-using ZENTEZO.Structures.StandardSections.ColdRolled;
-using ZENTEZO.Structures.StandardSections.Sheet;
-using ZENTEZO.Structures.StandardSections.Concrete;
-using ZENTEZO.Structures.FrameSections.SolidSections.ColdRolled;
-using ZENTEZO.Structures.Cutting;
-using ZENTEZO.Structures.Connections.ConnectionSpecialParts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Drawing.Entities.Planars;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {

@@ -1,11 +1,8 @@
-using ZENTEZO.Structures.Connections.ConnectionElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Cutting;
 using ZENTEZO.Graphics.Drawing.Entities;
 using Point = ZENTEZO.Graphics.Vector3d;
 

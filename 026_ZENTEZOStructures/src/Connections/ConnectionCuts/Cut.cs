@@ -2,8 +2,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Graphics;
 using System;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Connections.ConnectionElements;
-using ZENTEZO.Structures.Cutting;
 using System.ComponentModel;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.SolidL;
@@ -35,6 +33,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         {
 
         }
+
+        internal abstract void AddCutToConnectedElements();
+
+        public abstract SolidCutShape GetSolidCutShape();
      
     }
     [TypeConverter(typeof(ExpandableObjectConverter))]

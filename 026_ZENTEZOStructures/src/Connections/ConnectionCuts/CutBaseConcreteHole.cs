@@ -1,21 +1,10 @@
-using ZENTEZO.DocumentObjects.MatchingProperties;
-using ZENTEZO.Structures.StructureElements.Bars;
-using ZENTEZO.Structures.Results;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Linq;
-using ZENTEZO.Report;
 using ZENTEZO.Numerics;
-using ZENTEZO.Geometries;
-using ZENTEZO.Algorithms;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.DocumentObjects.Cloning;
-using ZENTEZO.Structures.UI.DialogsAndWindows;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Position;
-using ZENTEZO.AnchorBolts.Robot;
-using ZENTEZO.SolidL.Preview;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 

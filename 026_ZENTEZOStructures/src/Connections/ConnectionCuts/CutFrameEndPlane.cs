@@ -2,14 +2,11 @@ using CoreApi.AutoSaving;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
-using ZENTEZO.Connections.ConnectionCuts.CutElements;
 using System.ComponentModel;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.StructureElements.Bars;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Geometries;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {

@@ -1,29 +1,17 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.Algorithms;
-using ZENTEZO.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.DocumentObjects;
-using ZENTEZO.DocumentObjects.Cloning;
-using ZENTEZO.DocumentObjects.MatchingProperties;
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.IfcModel;
-using ZENTEZO.Mathematics;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.Structures.Connections.ConnectionElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.Bars;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.HollowSections;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.Structures.Connections.ConnectionParts.TransitionParts;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {

@@ -1,6 +1,4 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.DocumentObjects.Cloning;
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Numerics;
@@ -8,9 +6,7 @@ using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.TransitionParts;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.Bars;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;

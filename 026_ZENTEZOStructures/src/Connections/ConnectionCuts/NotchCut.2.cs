@@ -3,7 +3,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.WPFC;
 using System;
 using System.Xml.Serialization;
 

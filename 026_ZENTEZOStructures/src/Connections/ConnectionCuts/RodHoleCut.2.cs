@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Lang;
 using Drawing.Entities;
-using ZENTEZO.Structures.Meshing;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;

@@ -1,9 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.SolidVectors;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.StructureElements.Base;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts

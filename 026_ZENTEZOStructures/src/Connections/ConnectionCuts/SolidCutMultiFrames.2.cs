@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using Drawing.Entities;
-using ZENTEZO.Structures.Meshing;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.WPFC;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Drawing;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {

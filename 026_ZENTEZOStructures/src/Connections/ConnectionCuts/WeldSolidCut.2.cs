@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using Drawing.Entities;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Drawing;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.Structures.Meshing;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,13 +1,10 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.PreDefinedSections.SteelSections;
 using SectionDesigner;
-using ZENTEZO.Structures.StructureElements.Frames.Members;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
-using ZENTEZO.Structures.StructureElements.SectionDimensions;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 namespace ZENTEZO.Structures.Connections.ConnectionHelpers

@@ -3,12 +3,9 @@ using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.PreDefinedSections.SteelSections;
 using SectionDesigner;
 
-using ZENTEZO.Structures.StructureElements.Frames.Members;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.PartType;
 using static ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BracePlate.BracePlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;

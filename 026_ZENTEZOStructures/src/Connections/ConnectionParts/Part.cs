@@ -6,7 +6,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.PartBoltConstructors;
 using System.Linq;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts

@@ -1,10 +1,6 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.ParametricPropertyClasses;
-using ZENTEZO.Structures.StructureElements.Pointers;
-using ZENTEZO.Structures.StructureElements.Sections.Sets;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureElements.Geometry;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts
 {

@@ -1,15 +1,8 @@
-using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis;
-using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis.BasicCalculations.BasePlateCalculations;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Controller;
-using ZENTEZO.Structures.Execptions;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.StructureElements.Frames.Columns;
-using ZENTEZO.Structures.StructureElements.Superstructures.Slaps;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Substructure.Supports;
 using ZENTEZO.Structures.UndoRedo;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
@@ -21,7 +14,6 @@ using ZENTEZO.UnitConversionLib.Converters;
 using ZENTEZO.UnitConversionLib.ForceUnits;
 using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
-using CoreApi.FunctionSystem;
 using System.Xaml.Schema;
 using ZENTEZO.Structures.Connections.Truses;
 

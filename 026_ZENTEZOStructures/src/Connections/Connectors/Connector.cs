@@ -1,22 +1,13 @@
 using System.ComponentModel;
 
 using System.Runtime.CompilerServices;
-using CoreApi.FunctionSystem;
 
-using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis;
-using ZENTEZO.Structures.Analysis.LoadCalculateAndAnalysis.LoadCombinations;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Superstructures;
-using ZENTEZO.Structures.Designs;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.StructureElements.Substructure;
 using ZENTEZO.Structures.UndoRedo;
-using ZENTEZO.Structures.Execptions;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Controller;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.Numerics;
 
 namespace ZENTEZO.Structures.Connections.Connectors
 {

@@ -1,6 +1,3 @@
-using STA.Geometries;
-using STA.Geometries.Extentions;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;

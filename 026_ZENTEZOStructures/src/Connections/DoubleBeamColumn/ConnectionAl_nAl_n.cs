@@ -1,17 +1,8 @@
-using ZENTEZO.ZENTEZOMath.Polynoms;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltPlates;
-using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods.FastGeometryExtension;
-using ZENTEZO.Structures.Connections.Connectors.ConectorExtensionMethods;
-using ZENTEZO.UI.ConnectionCreaterUI;
 using System.Windows.Media.Media3D;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureExtansionMethods.All;
-using ZENTEZO.Structures.StructureModelExtansionMethods.MenuCreations.ConnectionMenuCreater.Parameters;
-using ZENTEZO.ZENTEZOMath;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.StructureExtansionMethods.FasteningStructureExtension;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.DoubleBeamColumn

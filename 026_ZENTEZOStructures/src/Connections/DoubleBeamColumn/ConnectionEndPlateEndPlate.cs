@@ -1,10 +1,6 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements;
 
-using PlateLoadProps = ZENTEZO.General.General3DLoadProps;
-using ColumnLoadProps = ZENTEZO.General.General3DLoadProps;
-using beamLoadProps = ZENTEZO.General.General3DLoadProps;
-using elementName = ZENTEZO.Structures.Structures.Connections.ConnectionParts.Others.FrameWebDivisionPiecess;
 
 namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 {

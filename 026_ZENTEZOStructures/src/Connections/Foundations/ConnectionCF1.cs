@@ -3,7 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
 using ZENTEZO.Structures.FemModels;
 using System;
 

@@ -1,17 +1,9 @@
-using DALVORIX;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Collada;
-using ZENTEZO.Geometries;
 using ZENTEZO.FiniteElements;
 
-using ZENTEZO.UI;
-using ZENTEZO.Sections;
-using ZENTEZO.FrameArray;
 using ZENTEZO.Numerics;
 
-using ZENTEZO.Structures.Connections.ConnectionParts.Base;
 
-using ZENTEZO.FemCalcs;
 using ZENTEZO.Structures.FemModels;
 
 using ZENTEZO.Structures.Materials;

@@ -1,13 +1,11 @@
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
-using ZENTEZO.Structures.PropertyEditorHelpers.CustomControls;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {

@@ -4,18 +4,14 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameArray;
 using static ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Friction;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.RelaConnections;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {

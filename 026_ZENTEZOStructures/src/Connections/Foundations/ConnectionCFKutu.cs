@@ -4,9 +4,6 @@ using ZENTEZO.Structures;
 using Structures = ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
  
-using PlateLoadProps = ZENTEZO.General.General3DLoadProps;
-using ColumnLoadProps = ZENTEZO.General.General3DLoadProps;
-using beamLoadProps = ZENTEZO.General.General3DLoadProps;
 
 
 namespace ZENTEZO.Structures.Connections.Foundations

@@ -1,18 +1,8 @@
-using CoreApi.api;
-using ZENTEZO.FiniteElements.FemClasses;
-using ZENTEZO.Structures.CloningAndCopying;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
-using ZENTEZO.Structures.Connections.Support;
-using ZENTEZO.Structures.DataManagement;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.Memories;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryConverter;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryModels;
-using ZENTEZO.Structures.Types;
 using System;
 using System.Linq;
 

@@ -1,11 +1,6 @@
-using CoreApi.api;
-using CoreApi.FuncLib;
-using ZENTEZO.FiniteElements.FemClasses;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryConverter;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

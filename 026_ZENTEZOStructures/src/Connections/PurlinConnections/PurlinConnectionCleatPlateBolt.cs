@@ -1,21 +1,8 @@
-using CoreApi.api;
-using CoreApi.apiTypes;
-using CoreApi.FuncLib;
-using SectionDesigner.model.sections.base_classes;
-using ZENTEZO.FiniteElements.FemClasses;
-using ZENTEZO.Structures.CloningAndCopying;
-using ZENTEZO.Structures.Connections.Connectors.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.Hidden;
-using ZENTEZO.Structures.DataManagement;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryConverter;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryModels;
-using ZENTEZO.Structures.StructureElements.Sections.ProfileTypes;
-using ZENTEZO.Structures.Types;
 using UnitConversionLib;
 
 

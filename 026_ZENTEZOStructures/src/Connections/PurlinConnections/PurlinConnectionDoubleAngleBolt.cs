@@ -1,10 +1,7 @@
-using ZENTEZO.Loads;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionCuts.ConnectionFrameCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 
 namespace ZENTEZO.Structures.Connections.PurlinConnections
 {

@@ -1,9 +1,6 @@
-using ZENTEZO.Loads;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionCuts.ConnectionFrameCuts;
 
 namespace ZENTEZO.Structures.Connections.PurlinConnections
 {

@@ -1,8 +1,6 @@
-using ZENTEZO.Loads;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.FemModels.Services;
 
 namespace ZENTEZO.Structures.Connections.PurlinConnections
 {

@@ -1,13 +1,8 @@
-using CoreApi.api;
-using CoreApi.apiTypes.structTypes;
-using ZENTEZO.FiniteElements.FemClasses;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryConverter;
-using ZENTEZO.Structures.StructureElements.Sections.GeometryModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

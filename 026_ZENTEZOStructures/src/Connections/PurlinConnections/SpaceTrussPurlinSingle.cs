@@ -1,7 +1,5 @@
-using ZENTEZO.Loads;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 
 namespace ZENTEZO.Structures.Connections.PurlinConnections
 {

@@ -1,24 +1,11 @@
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.CustomConnectionParts;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.Connectors.Modifications;
-using ZENTEZO.Structures.Connections.Connectors.Modifications.BoltModifications;
-using ZENTEZO.Structures.Evaluation;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.FormulaProcessors;
 using ZENTEZO.Structures.Saving;
-using ZENTEZO.Structures.Settings.AnalysisSettings;
-using ZENTEZO.Structures.Settings.AnalysisSettings.FeAnalysisSettings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Tools;
-using ZENTEZO.Structures.TemplateBase;
-using ZENTEZO.Structures.Universal.UiExtension;
-using ZENTEZOGeneral;
-using ZENTEZOTools;
-using ZENTEZOTools.Errors;
 using System.Drawing.Design;
 using UnitConversionLib;
 

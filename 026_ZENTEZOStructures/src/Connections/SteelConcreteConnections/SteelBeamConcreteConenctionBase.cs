@@ -1,5 +1,4 @@
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.Connections.CreaterWithAssistants;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.SteelConcreteConnections

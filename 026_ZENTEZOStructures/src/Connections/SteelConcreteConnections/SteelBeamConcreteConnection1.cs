@@ -7,7 +7,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
  
 
  
-using ZENTEZO.Structures.Reports;
 
 namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 {

@@ -3,7 +3,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Connections.Connectors;
 
-using ZENTEZO.Structures.Connections.CreaterWithAssistants;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;

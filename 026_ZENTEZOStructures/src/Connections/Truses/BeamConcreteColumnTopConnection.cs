@@ -1,19 +1,13 @@
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionParts.WEB;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Manufactoring;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Connections.ConnectionParts.WEB.Stiffeners;
-using ZENTEZO.Structures.Connections.ConnectionCuts.CutSettings;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.Structures.Connections.Plates;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Entities;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

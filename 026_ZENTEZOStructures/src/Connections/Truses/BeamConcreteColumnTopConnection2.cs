@@ -1,15 +1,11 @@
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Connections.ConnectionCan;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.LoadManager;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

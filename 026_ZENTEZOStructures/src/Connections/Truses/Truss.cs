@@ -1,8 +1,5 @@
 using ZENTEZO;
-using ZENTEZO.Base;
-using ZENTEZO.Geometries;
 using ZENTEZO.Graphics;
-using ZENTEZO.SectionsInterfaces;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -11,8 +8,6 @@ using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.StructureGeometries.GridSystems;
-using ZENTEZO.Structures.StructureGraphics.StructureGraphicsModels;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -1,8 +1,6 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.Scallop;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.FrameParts.Web;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

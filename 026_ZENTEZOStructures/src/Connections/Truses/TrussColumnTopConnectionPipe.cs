@@ -5,14 +5,11 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Geometries;
-using ZENTEZO.Structures.Helpers;
 using System.Xml.Serialization;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.HelperClasses;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.Truses

@@ -1,8 +1,6 @@
-using ZENTEZO.Graphics.IconDrawing;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldIcons;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Details;
@@ -10,10 +8,8 @@ using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Structures.Connections.StructLines;
 using ZENTEZO.FiniteElements;
 using OpenTK;
-using ZENTEZO.Graphics.WpfVisualGraphics;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 
 namespace ZENTEZO.Structures.Connections.Truses

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.Connections.ConnectionCan;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -6,16 +5,11 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FemModels;
-using ZENTEZO.Structures.LoadManager;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Structures;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionPlates;
-using ZENTEZO.Section.Sections;
-using ZENTEZO.Sections;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

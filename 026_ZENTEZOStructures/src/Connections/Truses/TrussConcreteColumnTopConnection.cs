@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using ZENTEZO.FiniteElements.Objects;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
 using ZENTEZO.Structures.Details;
-using ZENTEZO.Structures.FEMModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;

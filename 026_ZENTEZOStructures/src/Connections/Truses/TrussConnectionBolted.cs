@@ -1,12 +1,9 @@
-using ZENTEZO.FiniteElements.Objects;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.Connectors.BendingPlateConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Details;
-using ZENTEZO.Structures.FEMModels;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,11 +1,7 @@
-using ZENTEZO.FiniteElements.Objects;
-using ZENTEZO.Structures.Connections.Connectors.BendingPlateConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Details;
-using ZENTEZO.Structures.FEMModels;
 using ZENTEZO.Structures.FemModels;
 
 namespace ZENTEZO.Structures.Connections.Truses

@@ -1,30 +1,12 @@
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.ColumnBoltLayouters;
-using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnBrace;
-using ZENTEZO.Structures.Connections.Welds;
-using ZENTEZO.Structures.StructureElements.AdvanceSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.Ribs;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.BoltLayouters.ColumnBoltLayouters;
-using ZENTEZO.Structures.Connections.Connectors.BoltPositioners.ColumnBrace;
-using ZENTEZO.Structures.Connections.Welds;
-using ZENTEZO.Structures.Details.FeBounds;
-using ZENTEZO.Structures.StructureElements.AdvanceSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
-using ZENTEZO.SolidL.Shapes;
-using ZENTEZO.SolidL.Parametrics;
-using ZENTEZO.SolidL.Shapes.Edges;
-using ZENTEZO.SolidL.XtraMath;
-using ZENTEZO.Structures.StructureElements.Plates.RoundPlates;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {

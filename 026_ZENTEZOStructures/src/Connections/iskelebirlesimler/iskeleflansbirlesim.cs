@@ -1,5 +1,3 @@
-using CoreApi.api;
-using ZENTEZO.FiniteElements.FemClasses;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;

@@ -1,7 +1,5 @@
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Loads.LoadCombinations.BaseTypes;
-using ZENTEZO.Structures.FrameGeneralData;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Solvers;
@@ -11,15 +9,10 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 using ZENTEZO.Structures.DesingCodes.Eurocode;
-using ZENTEZO.Database.Connections.ConnectionConcretes;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.Loads.LoadGenerators;
 using ZENTEZO.UnitConversion;
-using ZENTEZO.Geometries;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.Connections.ConnectorGenerals;
-using ZENTEZO.Sections.BoltDefinitions;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 
 namespace ZENTEZO.Structures.DesingCodes.AiscBases

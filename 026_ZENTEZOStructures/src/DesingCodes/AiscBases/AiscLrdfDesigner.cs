@@ -1,17 +1,12 @@
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
-using ZENTEZO.Structures.DesingCodes.SteelCodes.EC3Codes;
 using CoreApi;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseTypes;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadGenerators;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
-using ZENTEZO.Structures.DesingCodes.SteelCodeHelpers;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 using System;
 using System.Collections.Generic;
 using System.Linq;

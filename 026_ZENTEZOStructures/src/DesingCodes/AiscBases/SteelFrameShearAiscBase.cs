@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.DesingCodes.SteelDesignCodes;
 using SectionDesigner;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using SteelSection = SectionDesigner.GeometricSection;

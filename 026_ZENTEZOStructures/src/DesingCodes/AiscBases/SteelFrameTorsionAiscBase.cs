@@ -1,4 +1,3 @@
-using ZENTEZO.Loads;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -6,18 +5,12 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Eurocode;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
-using ZENTEZO.Structures.FrameGeneralData;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.FeStructures.Panels.MatrikPanels;
-using ZENTEZO.Graphics.Texts;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
-using ZENTEZO.Structures.DesingCodes.GasBoruPipeEquipments;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.UnitConversion;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Panels;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Numerics.MatrisMath;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 

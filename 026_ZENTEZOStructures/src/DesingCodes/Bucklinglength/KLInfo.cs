@@ -1,14 +1,6 @@
-using ZENTEZO.Geometries;
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.FeStructures.GraphicClasses;
-using ZENTEZO.Structures.FeStructures.Panels.MatrikPanels;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureMesher;
-using ZENTEZO.Graphics.Drawing.GraphicClasses;
-using ZENTEZO.FiniteElements.Panels;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Numerics.MatrisMath;
-using ZENTEZO.FiniteElements.Nodes;
 
 namespace ZENTEZO.Structures.DesingCodes.Bucklinglength
 

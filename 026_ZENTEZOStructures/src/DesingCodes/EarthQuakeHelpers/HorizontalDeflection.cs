@@ -1,10 +1,7 @@
-using ZENTEZO.FiniteElements.Panels;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Geometries;
-using ZENTEZO.General;
 
 
 namespace ZENTEZO.Structures.DesingCodes.EarthQuakeHelpers

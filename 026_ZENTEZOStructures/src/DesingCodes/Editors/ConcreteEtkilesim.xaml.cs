@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.DesingCodes.ConcreteSectionDesigs;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Materials;
 
 namespace ZENTEZO.Structures.DesingCodes.Editors
 {

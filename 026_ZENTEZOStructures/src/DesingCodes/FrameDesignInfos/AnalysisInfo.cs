@@ -1,4 +1,3 @@
-using ZENTEZO.FiniteElements.Analysis.Results;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using System.Runtime.CompilerServices;
 

@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Analysis;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos

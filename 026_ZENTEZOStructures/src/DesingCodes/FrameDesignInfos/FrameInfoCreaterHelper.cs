@@ -1,7 +1,4 @@
 using ZENTEZO.Structures.DesingCodes.ConcreteSectionDesigs;
-using ZENTEZO.Structures.DesingCodes.RebarDesigns;
-using ZENTEZO.Structures.DesingCodes.SteelCodes;
-using ZENTEZO.Structures.DesingCodes.SteelCodes.EurocodeSteelDesing;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

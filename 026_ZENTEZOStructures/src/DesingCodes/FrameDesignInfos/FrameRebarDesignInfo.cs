@@ -1,8 +1,6 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Analysis;
 using ZENTEZO.Structures.Materials;
-using CoreApi.Math;
 
 namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {

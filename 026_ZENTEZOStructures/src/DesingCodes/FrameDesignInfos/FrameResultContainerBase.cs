@@ -1,5 +1,4 @@
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Results.Containers;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;

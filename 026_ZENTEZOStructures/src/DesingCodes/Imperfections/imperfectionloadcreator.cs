@@ -3,9 +3,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.MKL;
-using ZENTEZO.MKL.MKLServices;
-using ZENTEZO.Numerics.Extensions;
-using ZENTEZO.Numerics.Vector;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.DesingCodes.Imperfections

@@ -2,8 +2,6 @@ using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 namespace ZENTEZO.Structures.DesingCodes.ResultBases
 {
-	using Resultbases;
-    using ZENTEZO.Generics;
 
 		/// <summary>
 		/// Base class for all structural analaysis results

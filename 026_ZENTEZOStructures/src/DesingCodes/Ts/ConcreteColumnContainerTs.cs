@@ -1,13 +1,10 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Numerics.Util;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.STProcessProgress;
 using System.Security.Cryptography;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Numerics.Probability;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {

@@ -1,25 +1,12 @@
 using System;
 using System.Linq;
-using ZENTEZO.FiniteElements.EarthQuake;
-using ZENTEZO.FiniteElements.Elements.ElementBases;
-using ZENTEZO.FiniteElements.Elements.ElementTypes;
-using ZENTEZO.FiniteElements.Entities.Joints;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.FiniteElements.Entities.Points;
-using ZENTEZO.FiniteElements.Entities.Joints.SupportConditions;
-using ZENTEZO.FiniteElements.Helpers.ConcurrentSection;
-using ZENTEZO.FiniteElements.Loads.Loadings;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Mathematics;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
-using ZENTEZO.Structures.DesingCodes.Spectrums;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.Geometry;
-using ZENTEZO.Structures.Loads.LineLoads;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;

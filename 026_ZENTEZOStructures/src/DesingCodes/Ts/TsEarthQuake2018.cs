@@ -1,27 +1,11 @@
-using ZENTEZO.FiniteElements.Colapses.PushOver.Colapses;
-using ZENTEZO.FiniteElements.Colapses.PushOver;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.PrimitiveLoads;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Numerics.Util;
-using ZENTEZO.Structures.Connections.Joints3Ds;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.Spectrums;
-using ZENTEZO.Structures.DesingCodes.Ts.TS18Serialization;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.Nonlinears.HingeManagers;
-using ZENTEZO.Structures.Nonlinears.Wrappers;
-using ZENTEZO.Structures.STProcessProgress;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureInfos;
-using ZENTEZO.Structures.StructureElements.Slabs;
-using ZENTEZO.Structures.DesingCodes.CodeInfos.EaCodes;
-using ZENTEZO.Structures.DesingCodes.Concretes.TBDY18Colapses;
-using ZENTEZO.FiniteElements.Graphs;
 using ZENTEZO.FiniteElements.States;
 using static ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018.EaData;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {

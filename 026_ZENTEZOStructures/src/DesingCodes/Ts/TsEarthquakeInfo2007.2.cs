@@ -1,6 +1,4 @@
-using ZENTEZO.FiniteElements.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 

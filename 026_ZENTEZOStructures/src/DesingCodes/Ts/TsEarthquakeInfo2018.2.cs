@@ -1,6 +1,4 @@
-using ZENTEZO.DataSharing;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {

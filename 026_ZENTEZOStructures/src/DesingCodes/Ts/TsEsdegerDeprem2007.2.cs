@@ -1,16 +1,7 @@
 using System;
-using ZentezoSteelTekla.Data.Enums.ExtendedsForEnum;
-using ZENTEZO.FiniteElements.Elements.ElementBases;
-using ZENTEZO.FiniteElements.EarthQuake;
-using ZENTEZO.FiniteElements.Entities.Joints;
-using ZENTEZO.FiniteElements.Entities.Points;
-using ZENTEZO.FiniteElements.Entities.Joints.SupportConditions;
-using ZENTEZO.FiniteElements.Helpers.ConcurrentSection;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.Loadings;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.Mathematics;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 

@@ -1,6 +1,4 @@
 using System;
-using ZENTEZO.Structures.DesingCodes.EarthQuakes;
-using ZENTEZO.Structures.DesingCodes.Spectrums;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>

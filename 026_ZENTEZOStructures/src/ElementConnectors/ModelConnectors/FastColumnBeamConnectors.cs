@@ -1,17 +1,13 @@
 using System;
 using System.Linq;
 using System.Windows.Media.Media3D;
-using ZENTEZO.Structures.ElementParts.Frames;
-using ZENTEZO.Structures.ElementParts.Frames.Connections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.LocalNodes;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Lines;
 
 namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
 {

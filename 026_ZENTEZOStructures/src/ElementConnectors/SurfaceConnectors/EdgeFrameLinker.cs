@@ -1,16 +1,11 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.LocalNodes;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL.Surfaces;
-using ZENTEZO.Structures.StructureElements.Lines;
-using CoreApi.Algorithms;
 using FeMesher;
-using ZENTEZO.FiniteElements.Sections;
-using ZENTEZO.Structures.StructureElements.FeElements;
 using ZENTEZO.Structures.Exceptions;
 
 namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CoreApi.Algorithms;
 using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;

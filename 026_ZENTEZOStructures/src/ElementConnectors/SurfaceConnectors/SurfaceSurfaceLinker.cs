@@ -1,4 +1,3 @@
-using CoreApi.Algorithms;
 using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;

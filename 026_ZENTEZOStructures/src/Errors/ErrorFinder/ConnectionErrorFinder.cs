@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometry;
-using ZENTEZO.SectionDesigner.Section;
-using ZENTEZO.Structures.StructureElements.Punches;
-using ZENTEZO.Structures.Connections.Properties;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Foundation;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
 using System.Windows.Media.Media3D;
 
 namespace ZENTEZO.Structures.Errors.ErrorFinder

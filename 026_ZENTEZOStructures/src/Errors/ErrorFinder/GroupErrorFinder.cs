@@ -3,7 +3,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements;
 using System.Windows.Media.Media3D;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
 
 namespace ZENTEZO.Structures.Errors.ErrorFinder
 {

@@ -3,12 +3,9 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
 using System.Collections.Generic;
 using System.Windows.Media.Media3D;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Punches;
-using ZENTEZO.Structures.StructureElements.Truss;
 
 namespace ZENTEZO.Structures.Errors.ErrorFinder
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.SectionDesigner.Section.SectionShapes;
 using System.Windows.Media.Media3D;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Errors;

@@ -1,5 +1,5 @@
 using CoreApi.Extensions;
-using ZENTEZO.Structures.FiniteElements;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.Numerics;
 using CoreApi;
 using CoreApi.Design;

@@ -1,6 +1,5 @@
 using CoreApi;
-using ZENTEZO.Structures.Errors.Solveerrors;
-using ZENTEZO.Structures.FiniteElements;
+using ZENTEZO.FiniteElements;
 
 namespace ZENTEZO.Structures.Errors.Solveaction
 {

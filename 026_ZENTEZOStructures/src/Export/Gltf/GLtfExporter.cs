@@ -1,19 +1,9 @@
-using ZENTEZO.Graphics.Drawing.Entities.Displayable.Element.Mesh;
-using ZENTEZO.Graphics.Drawing.Mesh;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Drawing.Materials;
 using OpenTK;
-using SharpGLTF.Geometry;
-using SharpGLTF.Geometry.VertexTypes;
-using SharpGLTF.Materials;
-using SharpGLTF.Scenes;
 using SharpGLTF.Schema2;
 using SMath = System.Numerics;
 using System.Drawing;
-using ZENTEZO.Graphics.Drawing.Curves;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Graphics.Drawing.Mesh.Parts;
 
 namespace ZENTEZO.Structures.Export.Gltf
 {

@@ -1,10 +1,5 @@
 using FeMesher.Algorithms;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Geometry;
-using ZENTEZO.Structures.ModellingElements;
-using ZENTEZO.Structures.Fe;
-using ZENTEZO.Structures.Database;
-using ZENTEZO.Structures.Helpers;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Windows.Media;
 

@@ -1,17 +1,12 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Pieces.FramePieceExtensions;
 using System.Collections.Generic;
-using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.FiniteElements.Group;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.StructureElements.Grids;
 
 namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 {

@@ -1,7 +1,3 @@
-using CalculationHelperLibrary;
-using CsgFem.Materials;
-using CsgFem.Structures;
-using ZENTEZO.Structures.DesignNormsCore.BuildingCode;
 using System.Xml.Serialization;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm

@@ -1,4 +1,3 @@
-using ZENTEZO.Appearance;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {

@@ -13,7 +13,6 @@ using CoreApi;
 using CoreApi.Design;
 using ZENTEZO.Graphics;
 using System.Xml.Linq;
-using ZENTEZO.Extensions;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {

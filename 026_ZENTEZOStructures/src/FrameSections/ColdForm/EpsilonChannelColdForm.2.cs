@@ -1,11 +1,7 @@
-using ZENTEZO.Structures.FrameSections.Base;
 using SectionDesigner;
-using SectionDesigner.SectionPointDatasClasses;
 using ZENTEZO.Graphics;
 using SectionDesigner.SectionRegions;
-using SectionDesigner.SectionDefinitionAndCalculationTool;
 using ZENTEZO.Structures.Materials;
-using ExpressionEvaluator;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {

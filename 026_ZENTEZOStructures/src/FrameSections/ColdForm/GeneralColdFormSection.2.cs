@@ -1,11 +1,8 @@
-using ZENTEZO.Structures.FrameSections.Base;
 using SectionDesigner;
-using SectionDesigner.SectionPointDatasClasses;
 using SectionDesigner.ModelingInfo;
 using CoreApi.Design;
 using ZENTEZO.Structures.Materials;
 using SectionDesigner.SectionRegions;
-using SectionDesigner.SectionDefinitionAndCalculationTool;
 using ZENTEZO.Graphics;
 using CoreApi.Design.SectionClass;
 

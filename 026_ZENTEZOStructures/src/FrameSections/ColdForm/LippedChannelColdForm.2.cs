@@ -1,13 +1,7 @@
 using ZENTEZO.Structures.FrameSections;
 using SectionDesigner;
-using SectionDesigner.SectionPointDatasClasses;
-using ExpressionEvaluator;
-using SectionDesigner.SectionDefinitionAndCalculationTool;
-using ZENTEZO.Structures.FrameSections.Base;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ACI_318_2019.ConcreteMaterialMethods;
-using ZENTEZO.Structures.Materials.Steel;
 using SectionDesigner.SectionRegions;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm

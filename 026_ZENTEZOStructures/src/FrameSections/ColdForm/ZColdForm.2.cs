@@ -1,10 +1,6 @@
-using ExpressionEvaluator;
 using SectionDesigner;
-using SectionDesigner.SectionDefinitionAndCalculationTool;
-using SectionDesigner.SectionPointDatasClasses;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Materials.Steel;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {

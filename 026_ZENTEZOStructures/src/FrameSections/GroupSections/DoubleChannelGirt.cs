@@ -1,13 +1,8 @@
-using CoreApi.ASTMThreadedFastener;
-using CoreApi.Design.BoltConnection;
-using CoreApi.SteelDesign;
 using SectionDesigner;
-using ZENTEZO.Design.Section3DModeling;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Joints;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections;
 

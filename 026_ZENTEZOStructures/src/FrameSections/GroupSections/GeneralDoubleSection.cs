@@ -1,17 +1,10 @@
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ExpressionEvaluator;
 using System;
 using System.ComponentModel;
 using CoreApi.Design;
-using CoreApi.SteelDesign;
 using CoreApi;
 using SectionDesigner;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.ProjectModel;
-using ZENTEZO.Structures.Analysis;
-using ZENTEZO.Structures.StructureElements.Joints;
-using CoreApi.ASTMThreadedFastener;
-using ZENTEZO.Design.Section3DModeling;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {

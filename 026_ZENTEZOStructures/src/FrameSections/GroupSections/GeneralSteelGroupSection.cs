@@ -1,6 +1,5 @@
 using SectionDesigner;
 using SectionDesigner.GroupSections;
-using ZENTEZO.Design.Section3DModeling;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections;
 

@@ -1,18 +1,12 @@
 using CoreApi;
-using CoreApi.Design.BoltConnection;
 using CoreApi.Design.SectionClass;
-using CoreApi.SteelDesign;
-using Geo3d;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
-using ZENTEZO.Design.Section3DModeling;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Joints;
-using ZENTEZO.Structures.StructureModel.MaterialDefinitions;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections;
 

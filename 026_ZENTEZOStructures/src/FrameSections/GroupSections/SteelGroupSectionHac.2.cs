@@ -2,19 +2,11 @@ using System.Runtime.CompilerServices;
 using SectionDesigner;
 using ZENTEZO;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Extensions;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.ElementParameters;
 using ZENTEZO.Structures.FrameSections.GroupSections;
-using ZENTEZO.Structures.FrameSections.GroupSections.Base;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.Loads.FrameLoad.FrameLoads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Node;
-using ZENTEZO.Structures.StructureElements.Results;
-using ZentezoGeometry;
-using ZentezoGeometry._3D;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections

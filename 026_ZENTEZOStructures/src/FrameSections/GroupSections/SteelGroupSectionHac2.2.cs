@@ -1,15 +1,10 @@
 using System.Runtime.CompilerServices;
 using SectionDesigner;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.ElementParameters;
 using ZENTEZO.Structures.FrameSections.GroupSections;
-using ZENTEZO.Structures.FrameSections.GroupSections.Base;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Node;
-using ZentezoGeometry;
-using ZentezoGeometry._3D;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections

@@ -1,10 +1,8 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
-using ZENTEZO.Section.Geometry;
 using System;
 using SectionDesigner;
-using ZENTEZO.Appearance;
 
 namespace ZENTEZO.Structures.FrameSections.PolygonConverter
 {

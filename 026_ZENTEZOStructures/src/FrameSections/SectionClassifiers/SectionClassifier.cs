@@ -1,7 +1,6 @@
 using CoreApi.Design.SectionClass;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.MaterialSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using SectionDesigner.Design;

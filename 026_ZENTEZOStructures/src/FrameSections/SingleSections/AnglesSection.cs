@@ -1,25 +1,14 @@
-using ZENTEZO.Structures.FrameSections.SingleSections.ManuelSectionProperty;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
-using CoreApi.Design.Standards.Aisc;
-using CoreApi.Interfaces.Mesh;
-using CoreApi.Utility.Tolerance;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using SectionDesigner;
 using SectionDesigner.Design;
-using ZENTEZO.Structures.FrameSections.Stiffeners;
 using static SectionDesigner.SectionModelingOperations;
-using CoreApi.GUI;
-using CoreApi.Utility.StringUtils;
-using CoreApi.Settings.Interfaces;
-using CoreApi.Units;
 using FeMesher;
 
 using ZENTEZO.Structures.Materials;
 using SectionDesigner.ModelingInfo;
-using SectionDesigner.GUI.Drawing;
-using ExpressionEvaluator;
 using System.Drawing;
 
 

@@ -3,7 +3,6 @@ using CoreApi.Design.SectionClass;
 using CoreApi.Extensions;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
-using ZENTEZO.Math;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 

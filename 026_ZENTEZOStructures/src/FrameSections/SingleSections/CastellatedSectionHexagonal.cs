@@ -1,6 +1,5 @@
 using System;
 using ZENTEZO.Graphics;
-using ZENTEZO.Math;
 using CoreApi.Extensions;
 using ZENTEZO.SolidL.Curves;
 using SectionDesigner;

@@ -1,11 +1,9 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Math;
 using CoreApi.Extensions;
 using ZENTEZO.SolidL.Curves;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Taslar;
 using UnitConversion;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections

@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Math;
 using CoreApi.Extensions;
 using ZENTEZO.SolidL.Curves;
 using SectionDesigner;

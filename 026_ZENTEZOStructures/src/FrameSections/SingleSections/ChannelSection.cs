@@ -1,13 +1,9 @@
 using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using SectionDesigner.Design;
-using SectionDesigner.Math;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using ZENTEZO.Drawing;
-using ZENTEZO.FiniteElements.Enumarator;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructuresEnumarator;
 using UnitConversion;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections

@@ -6,7 +6,6 @@ using ZENTEZO.Structures.Materials;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
-using SectionDesigner.ZentezoFeMesher.MeshingInfo;
 using System;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections

@@ -1,9 +1,6 @@
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using ZENTEZO.Drawing;
-using PressDesigner;
 using SectionDesigner;
-using SectionDesigner.Math;
 using ZENTEZO.Structures.Materials;
 using CoreApi.Design.SectionClass;
 

@@ -1,7 +1,5 @@
 using Drawing.Entities;
-using ZENTEZO.Structures.GridExtensions;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.BaseItems;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Grids.GridSystems

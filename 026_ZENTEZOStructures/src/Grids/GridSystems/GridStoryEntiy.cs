@@ -1,8 +1,6 @@
 using CoreApi;
 using Drawing.Entities;
-using ZENTEZO.Structures.ElementExtensions;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.BaseItems;
 using System.Drawing;
 
 namespace ZENTEZO.Structures.Grids.GridSystems

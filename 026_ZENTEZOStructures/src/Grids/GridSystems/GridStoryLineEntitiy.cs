@@ -5,31 +5,14 @@
 
 using Drawing;
 using ZENTEZO;
-using ZENTEZO.Data;
-using ZENTEZO.Defines;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using System.Windows.Media.Media3D;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Loads.Ranges;
-using ZENTEZO.Structures.StructureGroups.Trusses.StartTrusses.InfoTruss;
 using static TablasDataBase.Tools.TabExtentions;
 using Drawing.Entities;
-using Drawing.Transform;
-using ZENTEZO.Structures.StructureGroups.Columns.ColumnMethods;
-using ZENTEZO.Structures.GridObjectBase;
-using ZENTEZO.Geometry.Model.Visual;
-using ZENTEZO.Geometry.Model;
-using ZENTEZO.Geometry.Model.ModelItem;
-using ZENTEZO.Geometry.Model.Components;
-using ZENTEZO.Geometry.Model.ModelAlgorithms;
-using ZENTEZO.Geometry.Model.Math;
-using ZENTEZO.Analyse.OpenglModel.Revit;
-using ZENTEZO.Structures.GridObjectBase.Editors;
 using System.Runtime.CompilerServices;
-using Core.Geometry;
 namespace ZENTEZO.Structures.Grids.GridSystems
 {
     /// <summary>

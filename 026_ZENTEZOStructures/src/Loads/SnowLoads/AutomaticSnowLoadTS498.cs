@@ -4,8 +4,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 
-using CoreApi.Building;
-using CoreApi.Structure;
 
 namespace ZENTEZO.Structures.Loads.SnowLoads
 {

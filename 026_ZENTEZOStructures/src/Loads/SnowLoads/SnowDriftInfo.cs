@@ -1,16 +1,10 @@
-using ZENTEZO.Base;
-using ZENTEZO.Data;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Entities;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
-using ZENTEZO.Mathematic;
 
 using CoreApi;
-using CoreApi.Building;
-using CoreApi.Structure;
 
 namespace ZENTEZO.Structures.Loads.SnowLoads
 {

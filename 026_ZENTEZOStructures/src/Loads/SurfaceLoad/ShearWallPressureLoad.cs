@@ -1,7 +1,5 @@
-using ZENTEZO.Drawing.Actions;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Nodes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Models.ModelGeometry;

@@ -2,13 +2,10 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.FeStructures;
-using ZENTEZO.Structures.Loads.FrameLoad;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using System.Runtime.CompilerServices;
-using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 namespace ZENTEZO.Structures.Loads.SurfaceLoad
 {

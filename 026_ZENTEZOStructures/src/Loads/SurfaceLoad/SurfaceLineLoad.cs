@@ -2,12 +2,9 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Displayable;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.FeStructures;
-using ZENTEZO.Structures.Loads.FrameLoad;
 using System.Runtime.CompilerServices;
-using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 namespace ZENTEZO.Structures.Loads.SurfaceLoad
 {

@@ -7,9 +7,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 
-using CoreApi.Building;
-using CoreApi.Structure;
-using ZENTEZO.Building;
 
 namespace ZENTEZO.Structures.Loads.WindLoads
 {

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.General;
 using System.Numerics;
 using static ZENTEZO.General.Constraints;
 

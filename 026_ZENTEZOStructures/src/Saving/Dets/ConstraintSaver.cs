@@ -1,6 +1,3 @@
-using Drawing.Entities.Surfaces;
-using ZENTEZO.Structures.Groups;
-using CoreApi.Saving;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {

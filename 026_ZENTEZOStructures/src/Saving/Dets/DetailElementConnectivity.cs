@@ -1,10 +1,8 @@
 using ZENTEZO.Structures;
 
 using System.Numerics;
-using ZENTEZO.Connections;
 using System.Windows;
 using System.Windows.Media.Media3D;
-using ZENTEZO.General;
 using UnitConversionLib;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -14,18 +12,15 @@ using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Connections.ConnectionParts.PartPocketSlot;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.Structures.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
 namespace ZENTEZO.Structures.Saving.Dets

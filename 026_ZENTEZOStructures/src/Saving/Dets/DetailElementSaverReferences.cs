@@ -1,13 +1,11 @@
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.Analysis;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
@@ -17,17 +15,11 @@ using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.Connectors.AnchorPlateConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 
-using ZENTEZO.Structures.Connections.SolidElement;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Generals;
-using ZENTEZO.Structures.Reports;
-using ZENTEZO.Structures.Runs;
 using UnitConversionLib;
-using Xbim.Ifc4.Interfaces;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {

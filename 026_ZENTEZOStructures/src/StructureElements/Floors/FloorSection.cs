@@ -1,13 +1,8 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureElements.Floors.Rebars;
-using ZENTEZO.Structures.ApiImplements;
-using ZENTEZO.SectionDesign.ConcreteRebarSection;
-using ZENTEZO.Structures.Collections;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Diagnostics.CodeAnalysis;
-using ZENTEZO.Structures.ConnectionDetails;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Graphics.Drawing.Entities;
 

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Graphics.Extension;
 
 namespace ZENTEZO.Structures.StructureElements.Floors
 {

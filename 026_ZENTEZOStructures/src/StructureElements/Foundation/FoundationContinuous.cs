@@ -3,19 +3,12 @@ using System.Linq;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Supports;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Rendering;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
-using ZENTEZO.Structures.Extensions;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Piles;
-using ZENTEZO.Structures.StructureElements.Structures;
-using ZENTEZO.Structures.StructureElements.SurfaceContainer;
 using ZENTEZO.UnitConversion;
-using ZENTEZO.Utility;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {

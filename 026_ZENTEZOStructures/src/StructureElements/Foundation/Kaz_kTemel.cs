@@ -1,13 +1,9 @@
 using SectionDesigner;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.Entities3DD;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
-using ZENTEZO.Structures.Structures3D.ColumnShape;
 
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Namings.Iso12006.Parsers;
-using ZENTEZO.Structures.Structures3D;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.ConcreteRebar;

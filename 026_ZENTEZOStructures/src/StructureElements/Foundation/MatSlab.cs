@@ -1,13 +1,11 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.SectionDesign.Concretes;
 using ZENTEZO.Numerics;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
-using ZENTEZO.Structures.Foundations;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Foundation;

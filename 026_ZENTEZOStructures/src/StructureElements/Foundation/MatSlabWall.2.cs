@@ -1,25 +1,14 @@
-using Drawing.Entities.PointEntities;
-using Drawing.Entities.SurfaceEntities;
-using Drawing.Utils;
 using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Mathh;
-using ZENTEZO.Selection;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Analysis.Results;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Editor;
-using ZENTEZO.Structures.Editor.Helpers;
-using ZENTEZO.Structures.FiniteElements;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using System.Diagnostics.Metrics;
 using System.Linq;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Helpers;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,30 +1,15 @@
 using Drawing;
-using Drawing.Entities.LineEntities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Structures.FiniteElements;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.UOIRegion;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Editor;
-using ZENTEZO.Helpers;
-using ZENTEZO.Mathh;
-using CoreApi.GeometryCore;
-using CoreApi.GeometryCore.ProxyGeometry;
 using SectionDesigner;
-using ZENTEZO.Chebyshev;
 using ZENTEZO.SolidL;
-using ExpressionEvaluator;
-using ZENTEZO.Shape.Structures;
-using ZENTEZO.Structures.Analysis.Results;
-using ZENTEZO.Core;
 using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
-using ZENTEZO.Shape.Section;
-using ZENTEZO.Structures.StructureElements.Columns;
-using Xbim.Ifc2x3.GeometricModelResource;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {

@@ -2,7 +2,6 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.StructureElements.Frames.SolidCreators;
 using ZENTEZO.Structures.FrameSections;
 using CoreApi.AutoSaving;
 

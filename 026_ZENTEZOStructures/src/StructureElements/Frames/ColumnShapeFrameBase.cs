@@ -1,14 +1,7 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Structures.Sections.EdgeElements;
-using ZENTEZO.Structures.Sections.SectionDesigner;
-using ZENTEZO.Structures.StructureElements.FiniteElements;
-using ZENTEZO.Structures.StructureElements.Joints;
-using ZENTEZO.Structures.Sections.StandartSections;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Structures.StructureElements.Materials;
 using ZENTEZO.Structures.Materials;
 using SectionDesigner;
 

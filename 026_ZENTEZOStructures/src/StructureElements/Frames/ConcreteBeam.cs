@@ -1,10 +1,8 @@
-using ZENTEZO.Connections.Models;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.NodalLoading;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.ComTypes;
 using SWS = System.Windows.Shapes;

@@ -1,11 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Windows.CADBase;
-using ZENTEZO.Graphics.Windows.CADBase.Web;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Sections.StandartSections;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Nodes;
 using SectionDesigner;
 
 namespace ZENTEZO.Structures.StructureElements.Frames

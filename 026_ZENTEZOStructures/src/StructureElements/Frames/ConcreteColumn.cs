@@ -1,14 +1,9 @@
-using ZENTEZO.AssemblyModeler;
-using ZENTEZO.AssemblyModeler.Models;
-using ZENTEZO.Connections.Models;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureElements.ComponentModels;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
-using ZENTEZO.FiniteElements.Tensors;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {

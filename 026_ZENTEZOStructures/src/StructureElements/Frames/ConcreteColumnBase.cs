@@ -1,17 +1,9 @@
-using ZENTEZO.Defaults;
-using ZENTEZO.Global;
 using ZENTEZO.Graphics;
-using ZENTEZO.Reports;
-using ZENTEZO.Steels;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.FoundationDesign;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.ReportCalculationsBases;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Shells;
 using SectionDesigner;
 using System.Collections.Concurrent;
-using System.Reflection.Metadata;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 

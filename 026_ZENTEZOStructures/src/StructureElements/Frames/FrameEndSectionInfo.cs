@@ -1,9 +1,6 @@
-using ZENTEZO.AssemblyModeler;
-using ZENTEZO.AssemblyModeler.Models;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Conversion.AssemblyConverters;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -11,7 +8,6 @@ using ZENTEZO.SolidL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TriangleNet.Geometry;
 using CoreApi.AutoSaving;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.ComTypes;

@@ -7,7 +7,6 @@ using System.Reflection.Emit;
 
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.SectionProfileDescription;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;

@@ -1,9 +1,6 @@
 using System;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.MoveOperations;
-using ZENTEZO.Settings;
 
 
 namespace ZENTEZO.Structures.StructureElements.Frames

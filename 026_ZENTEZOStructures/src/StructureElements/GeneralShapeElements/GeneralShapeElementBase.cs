@@ -4,22 +4,12 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 {
     using CoreApi.Alingment;
     using CoreApi.AutoSaving;
-    using CoreApi.Changes;
-    using ZENTEZO.Drawing.Drawing3D.Setting;
     using ZENTEZO.FiniteElements;
-    using ZENTEZO.FiniteElements.Meshing;
-    using ZENTEZO.FiniteElements.Meshing.models;
     using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-    using ZENTEZO.Locating;
-    using ZENTEZO.Mathmatic.Contours.Trees;
     using ZENTEZO.Structures.CopyOperations;
-    using ZENTEZO.Structures.ExportData.SaveFeModel;
     using ZENTEZO.Structures.Loads;
     using ZENTEZO.Structures.Namings;
-    using ZENTEZO.Structures.StructureElements.Boundaries;
-    using ZENTEZO.Structures.StructureElements.IconStructures.SurfaceIcons;
     using ZENTEZO.Structures.StructureElements.SurfaceElements;
-    using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfaceFaces;
     using System.Collections.Generic;
     using System.Linq;
     using static SolidL.SolidCreations.Faces;

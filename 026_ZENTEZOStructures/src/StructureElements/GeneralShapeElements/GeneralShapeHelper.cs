@@ -1,11 +1,7 @@
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.Rendering;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.StructureElements.VolumeElements;
 using System;
 using System.Linq;
-using SIGraphics;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements

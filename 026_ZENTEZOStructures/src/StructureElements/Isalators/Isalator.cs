@@ -2,13 +2,9 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.StructureElements.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Sections.StandartSections;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Sections.SectionDesigner;
 namespace ZENTEZO.Structures.StructureElements.Isalators
 {
     /// <summary>

@@ -1,20 +1,4 @@
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
-using ZENTEZO.SolidL.Tessellation.Buffer;
-using ZENTEZO.Structures.CommonStructModels;
-using ZENTEZO.Structures.CommonStructModels.StructAnalysisModel;
-using ZENTEZO.Structures.CoreStructModels.Triads;
-using ZENTEZO.Structures.CoreUserStructModels.Triads;
-using ZENTEZO.Structures.FrameUserControl.FrameUserControlModels;
-using ZENTEZO.Structures.FrameUserControl.SectionDesignerLibrary.SlenderFrameSectionLib.SlenderPlateDataModels;
-using ZENTEZO.Structures.StructureElements.FrameElements;
-using ZENTEZO.Structures.StructureParts.FrameParts.FrameSections.SectionDesings;
-using ZENTEZO.Structures.StructureParts.FrameParts.FrameSections.SectionDesings.SectionReadWrite.XmlDocument.SectionStandartDesignXmlReader;
-using ZENTEZO.Structures.StructureParts.FrameParts.FrameSections.SectionDesings.SectionReadWrite.XmlDocument.SectionXmlReader;
-using ZENTEZO.Structures.StructureParts.FrameParts.FrameSections.SectionDesings.SectionReadWrite.XmlDocument.SectionXmlWriter;
-using ZENTEZO.Structures.StructureParts.FrameParts.FrameSections.SectionDesings.SectionReadWrite.XmlDocument.SectionXmlWriter.SectionComponentsWriter.CompleteSectionWriter;
-using ZENTEZO.Structures.StructureParts.MaterialParts.MaterialSteel;
-using ZENTEZO.Structures.StructureParts.MaterialParts.MaterialSteel.SteelSection;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,11 +1,7 @@
 using CoreApi.AutoSaving;
-using CoreApi.Changes;
-using CoreApi.Selecting;
 using SectionDesigner;
-using ZENTEZO.Drawing.Drawing3D.Setting;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Locating;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,23 +10,16 @@ using static ZENTEZO.SolidL.SolidCreations.Faces;
 
 namespace ZENTEZO.Structures.StructureElements.RetainWalls
 {
-    using ZENTEZO.FiniteElements.Fe3d;
     using ZENTEZO.SolidL;
     using ZENTEZO.SolidL.Curves;
-    using ZENTEZO.SolidL.Intersections;
     using ZENTEZO.Structures.ConcreteRebar;
     using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
     using ZENTEZO.Structures.CopyOperations;
-    using ZENTEZO.Structures.DetailModeling.ConcreteRebarDetails;
-    using ZENTEZO.Structures.ExportData.SaveFeModel;
-    using ZENTEZO.Structures.Foundations;
     using ZENTEZO.Structures.Loads;
     using ZENTEZO.Structures.Namings;
     using ZENTEZO.Structures.StructureElements.Foundation;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using ZENTEZO.Structures.StructureElements.RetainWalls.RetainWallsInformations;
     using static Materials.MaterialsNames;
-    using ZENTEZO.SolidL.SolidCreations;
 
     /// <summary>
     /// Retaining wall modelled as a concrete beam so it reuses beam placement, design properties
@@ -263,64 +252,9 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         StructureElement IAncharableObject.StructureElement => this;
     }
 
-    /// <summary>
-    /// Cantilever retaining wall holding its height, footing and stem dimensions; defaults are left
-    /// toe 25, right heel 45, base width 35 and stem thickness 25, all in the same units as the
-    /// other dimensions.
-    /// </summary>
-    public class RetainWallKonsol : RetainWall
+    // RetainWallKonsol's members are in RetainWallKonsol.cs; this part registers it for saving.
+    public partial class RetainWallKonsol : RetainWall
     {
-
-        public RetainWallKonsol() :
-            base()
-        {
-
-        }
-
-
-
-        /// <summary>
-        /// Gets or sets the height (H) of the retaining wall. This value informs the height
-        /// of the wall above the ground level, which is crucial for structural design and calculations.
-        /// </summary>
-        public float H { get; set; }
-        /// <summary>
-        /// Gets or sets the thickness of the left base foot of the retaining wall. 
-        /// This value is the lenght of the base footing on the left side, essential for structural stability and design calculations,
-        /// particularly in determining the wall's footprint and foundation requirements.
-        /// </summary>
-        public float TBaseLeft { get; set; } = 25;
-
-        /// <summary>
-        /// Gets or sets the thickness of the right base foot of the retaining wall. 
-        /// This value is crucial for determining the wall's footprint and for ensuring adequate stability and structural support,
-        /// especially in asymmetrical or complex wall designs.
-        /// </summary>
-        public float TBaseRight { get; set; } = 45;
-
-        /// <summary>
-        /// Gets or sets the width of the base of the retaining wall, measured horizontally. 
-        /// This dimension is crucial for understanding the load distribution and ensuring the wall's stability.
-        /// </summary>
-        public float WidthBase { get; set; } = 35;
-
-        /// <summary>
-        /// Gets or sets the starting distance from the top of the base to the bottom of the vertical wall.
-        /// This parameter is essential for defining the stem's height from the base, influencing the wall's structural design.
-        /// </summary>
-        public float VerticalStartDist { get; set; }
-
-        /// <summary>
-        /// Gets or sets the thickness of the stem. This dimension defines the thickness of the wall stem,
-        /// which contributes to the overall strength and stability of the retaining wall.
-        /// </summary>
-        public float TVertical { get; set; } = 25;
-
-
-        protected override GeometricSection createsection()
-        {
-            return null;
-        }
         static RetainWallKonsol()
         {
             EntityCreater.IntilizeEntities();

@@ -2,8 +2,6 @@ using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureElements.Loads;
-using ZENTEZO.Structures.StructureElements.SectionGeometries;
 
 namespace ZENTEZO.Structures.StructureElements.RetainWalls
 {
@@ -11,7 +9,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
     /// A cantilever wall section built from base and stem dimensions. The defaults are a 3-wide
     /// base, a 1.1 height and a 0.4 stem.
     /// </summary>
-    public class RetainWallKonsol : RetainWall
+    public partial class RetainWallKonsol : RetainWall
     {
         private float h = 1.1f;
         private float tbaseleft = 0.4f;

@@ -1,26 +1,18 @@
 using Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;
-using CoreApi.Frames;
 using ZENTEZO.Structures.Namings;
-using Drawing.Api;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using static CoreApi.Alingment.FrameHorizontalDock;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using Numerics.Conts;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Assignments;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.SolidL.TopologyInfos;
 using SectionDesigner;
-using ZENTEZO.Structures.StructureElements.Columns;
-using ZENTEZO.Structures.Mepas;
 using CoreApi.Alingment;
-using Drawing.Entities.SurfaceEntities;
 namespace ZENTEZO.Structures.StructureElements.ShearWalls;
 /// <summary>
 /// İki boyutlu faces seçimi yapılabilip içine uygrama yüklerinin girildiği çekme basma ve makaslama yükleri tanımlanabilen taşıyıcı eleman

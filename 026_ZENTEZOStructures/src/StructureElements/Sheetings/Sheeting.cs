@@ -1,25 +1,18 @@
-using CoreApi.FrameAxis;
 using FeMesher.Algorithms.EdgeMesherSpace;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Drawing.Styles.Pen;
-using ZENTEZO.Graphics.Views;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.FiniteElement;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Shapes;
-using ZENTEZO.FiniteElements.WallBased;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.DSC;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.StructureFeDetails;
 using System;
 using System.Linq;
-using ZENTEZO.Structures.StructureElements.Surface;
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
 {

@@ -1,16 +1,12 @@
-using ZENTEZO.AnalysisSections;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Analyzers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.Structures.Entities;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
-using ZENTEZO.UndoRedo;
 using System;
 using System.Linq;
 

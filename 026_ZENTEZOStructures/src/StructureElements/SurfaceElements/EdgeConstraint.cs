@@ -1,6 +1,4 @@
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Numerics.Geometric;
-using ZENTEZO.Structures.CommonStructModels.StructAnalysisModel;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements

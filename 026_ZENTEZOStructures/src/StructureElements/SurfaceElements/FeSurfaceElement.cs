@@ -1,5 +1,4 @@
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Vectors;
 using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements

@@ -3,7 +3,6 @@ using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Nodes;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements

@@ -3,11 +3,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
-using ZENTEZO.Mesher.Entities;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Geometric.Domain;
-using ZENTEZO.Structures.StructureElements.Members;
 using ZENTEZO.Structures.StructureElements.Walls;
 
 
@@ -18,7 +15,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
     /// <summary>
     /// Describes one edge of a surface element and the members connected along it.
     /// </summary>
-    public class SurfaceEdgeConnectivityModel
+    public partial class SurfaceEdgeConnectivityModel
     {
         #region ctors
 

@@ -1,7 +1,4 @@
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
-using ZENTEZO.SolidL.Numerics.Geometric;
-using ZENTEZO.Structures.CommonStructModels.StructAnalysisModel;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements

@@ -6,7 +6,6 @@ using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
-using ZENTEZO.UndoRedo;
 
 
 namespace ZENTEZO.Structures.StructureElements.Walls

@@ -1,22 +1,16 @@
-using ZENTEZO.AnalysisSections;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Elements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.Graphics.Drawing.Entities.GeometryEntities;
 using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.Structures.Codes;
-using ZENTEZO.Structures.Entities;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Namings.ColorSchemeElements;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.UndoRedo;
 
 namespace ZENTEZO.Structures.StructureElements.Walls
 {

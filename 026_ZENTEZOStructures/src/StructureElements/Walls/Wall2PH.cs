@@ -1,4 +1,3 @@
-using ZENTEZO.AnalysisSections;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
@@ -8,12 +7,9 @@ using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.Structures.Codes;
 using ZENTEZO.Structures.ElementConnectors.SurfaceConnectors;
-using ZENTEZO.Structures.Entities;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
-using ZENTEZO.UndoRedo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

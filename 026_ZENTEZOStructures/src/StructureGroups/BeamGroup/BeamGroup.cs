@@ -1,16 +1,10 @@
 using ZENTEZO.Structures.Alings.PositionConstarints;
-using ZENTEZO.Structures.Defaults;
-using ZENTEZO.Structures.Profiles;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
-using ZENTEZO.Structures.StructureGroups.Cladding;
-using ZENTEZO.Structures.StructureMenu.Menues;
-using ZENTEZO.Structures.StructureModifying;
 using System.Linq;
 using System.Windows.Markup;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.DefaultsCreate;
 using static ZENTEZO.Structures.Variables.DefaultNames;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.FiniteElements.AdditionalElements.Curves;
-using ZENTEZO.FiniteElements.Collections;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Graphics;
@@ -10,31 +8,12 @@ using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.Intersections;
-using ZENTEZO.Structures.Lines;
-using ZENTEZO.Structures.Loads.Arrays;
-using ZENTEZO.Structures.Meshes;
-using ZENTEZO.Structures.Points;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Shapes;
-using ZENTEZO.Structures.StructureElements.Surfaces;
-using ZENTEZO.Structures.Layers;
 
 using Group = ZENTEZO.Structures.StructureGroups.BeamGroup.FrameGroupBase;
 using Str = ZENTEZO.Structures.Strings.StructureStrings;
-using ZENTEZO.Structures.Alings.Pointers;
-using ZENTEZO.Geometry.Utils;
-using ZENTEZO.Structures.Groups;
-using ZENTEZO.Resources.Results;
-using ZENTEZO.Resources.Tables;
-using ZENTEZO.Structures.StructureGroups.GroundFloors;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Layers.DocumentLayers;
-using ZENTEZO.Structures.Meshes.Optimizations;
-using ZENTEZO.Library.LocalCoordinates;
-using ZENTEZO.Local;
-using ZENTEZO.Structures.StructureLibraries.Sections;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {

@@ -3,9 +3,6 @@ using System;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureGroups.Utilites;
-using ZENTEZO.Structures.FrameLine;
-using ZENTEZO.EditablesInterfaces;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {

@@ -2,8 +2,6 @@ using System;
 
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureGroups.Utilites;
-using ZENTEZO.EditablesInterfaces;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {

@@ -7,27 +7,9 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.Meshes;
-using ZENTEZO.Structures.Lines;
-using ZENTEZO.Structures.Points;
-using ZENTEZO.Structures.Lines.Dashs;
-using ZENTEZO.Structures.StructureManupilations;
-using ZENTEZO.FiniteElements.AdditionalElements.Curves;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.Structures.StructureElements.Surfaces;
-using ZENTEZO.Structures.Strings;
-using ZENTEZO.Structures.StructureGroups.SurfaceGroup;
-using ZENTEZO.Structures.StructureGroups.SurfaceGroup.GroundFloorBase;
-using ZENTEZO.Structures.Intersections;
-using ZENTEZO.Structures.Layers.DocumentLayers;
-using ZENTEZO.Structures.StructureGroups.GroundFloors;
 using System.Reflection;
-using ZENTEZO.Geometry.AdditionalArea;
 using System.Diagnostics;
-using ZENTEZO.Structures.StructureLibraries.SectionLibraries;
-using ZENTEZO.Structures.StructureElements.Shapes;
-using ZENTEZO.Local;
-using ZENTEZO.Structures.Enums;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {

@@ -1,23 +1,16 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.GeometryObjects;
 using ZENTEZO.Structures.Alings;
-using ZENTEZO.Structures.Controllers;
 using System.Collections.Generic;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Drawing;
-using Operations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.Layers;
-using ZENTEZO.Structures.AddingOperations;
 using ZENTEZO.Structures.StructureGroups.Rods;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Alings.PositionConstarints;
 using ZENTEZO.Structures.StructureGroups.Truses;
-using ZENTEZO.Structures.StructureRenders;
 
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup

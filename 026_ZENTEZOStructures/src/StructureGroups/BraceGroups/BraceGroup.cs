@@ -3,23 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.StructureSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.Extentions;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.StructureBases;
 using ZENTEZO;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Alings.PositionConstarints;
-using Xbim.Ifc2x3.BuildingControlsDomain;
-using ZENTEZO.Structures.Loading.LoadGroups;
 using static ZENTEZO.Structures.StructureGroups.BryMdlGrp.DirectionX;
 using ZENTEZO.Structures.Alings;
-using ZENTEZO.Structures.Dimensions;
 using ZENTEZO.Numerics;
 
 namespace ZENTEZO.Structures.StructureGroups.BraceGroups

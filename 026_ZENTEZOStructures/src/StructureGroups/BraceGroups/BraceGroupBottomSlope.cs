@@ -1,11 +1,9 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Alings.PositionConstarints;
-using ZENTEZO.Structures.Extentions;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.StructureGroups.BryMdlGrp;
 
 namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 {

@@ -1,7 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.Alings.PositionConstarints;
-using ZENTEZO.Structures.Extentions;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -3,7 +3,6 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using SectionDesigner;
 using UnitConversion;
-using SectionDesigner.Shapes.OpenSections;
 using static UnitConversion.UnitConverter;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup

@@ -1,12 +1,9 @@
 using SectionDesigner;
-using ZENTEZO.FiniteElements.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureProperties.Customs;
-using ZENTEZO.Structures.StructureProperties.LoadDefinitions;
 using System.ComponentModel;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup

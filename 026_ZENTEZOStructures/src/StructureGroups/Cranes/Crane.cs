@@ -1,12 +1,9 @@
-using CoreApi.Common.Title;
-using PlaneGeometry.Meshes;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.ExtentionMethods;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

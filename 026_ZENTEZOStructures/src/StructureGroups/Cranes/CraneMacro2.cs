@@ -1,15 +1,10 @@
 using CoreApi.AutoSaving;
-using CoreApi.Common.Title;
 using SectionDesigner;
-using ZENTEZO.Connections.ConnectedStrucures;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.LineEntities;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.Structures.Attributes;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.ExtentionMethods;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;

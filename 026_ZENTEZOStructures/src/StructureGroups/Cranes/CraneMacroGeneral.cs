@@ -1,28 +1,16 @@
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.JointConstraints;
 using ZENTEZO.Structures.FrameSections;
-using ShapeSize = ZENTEZO.Structures.SteelItems.ShapeSize;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Tables;
-using ZENTEZO.Structures.LoadCombinations;
-using ZENTEZO.Structures.Documents;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.LoadCombinations.LoadingStandarts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Structures.FiniteElement;
-using ZENTEZO.Structures.Systems;
-using ZENTEZO.UndoRedo;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using ZENTEZO.Settings;
-using Color = ZENTEZO.Graphics.Drawing.Color;
-using ZENTEZO.Structures.StructureGroups.GroupElements;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {

@@ -1,14 +1,11 @@
 using CoreApi.AutoSaving;
 using System.ComponentModel;
-using CoreApi.Common.Timming;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using System.Windows.Media;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using PlaneGeometry.Meshes;
-using ZENTEZO.Structures.Structures.Details;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {

@@ -1,17 +1,13 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.Structures.Attributes.Displays;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSections;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using ZENTEZO.Graphics.Drawing.Entities.LineEntities;
-using ZENTEZO.Structures.Attributes;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Structures.Details;
 using System.Xml.Serialization;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes

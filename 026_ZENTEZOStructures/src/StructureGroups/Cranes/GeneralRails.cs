@@ -1,12 +1,9 @@
 using CoreApi.AutoSaving;
-using CoreApi.Common.Timming;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using PlaneGeometry.Meshes;
-using ZENTEZO.Structures.Structures.Details;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {

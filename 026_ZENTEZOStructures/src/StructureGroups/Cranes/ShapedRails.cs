@@ -1,13 +1,10 @@
 using CoreApi.AutoSaving;
-using CoreApi.Common.Timming;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using PlaneGeometry.Meshes;
-using ZENTEZO.Structures.Structures.Details;
 using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes

@@ -1,11 +1,8 @@
 using SectionDesigner;
-using ZENTEZO.CoreApi;
-using ZENTEZO.Structures.Braces;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Tools;
-using ZENTEZO.Structures.Elements;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
@@ -13,9 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using System.Windows;
-using ZENTEZO.CncData;
-using ZENTEZO.Structures.BIM;
-using ZENTEZO.Structures.StructureElements.Belirsiz;
 
 namespace ZENTEZO.Structures.StructureGroups.FormWorks;
 [Serializable]

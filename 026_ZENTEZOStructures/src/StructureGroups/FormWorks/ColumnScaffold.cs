@@ -1,16 +1,10 @@
-using ZENTEZO.FiniteElements.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Primitive.Utility;
-using ZENTEZO.Structures.GlobalHelper;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using Core;
-using Core.ZentezoInput;
 using Drawing;
-using Drawing.Quantity;
 using FeMesher;
 using SectionDesigner;
 using System.Runtime.CompilerServices;

@@ -4,12 +4,9 @@ using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Numerics;
-using ZENTEZO.SolidL.Primitive.Utility;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
-using ZENTEZO.Structures.StructureGroups.Utility;
-using ZENTEZO.FiniteElements.FiniteElements;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 

@@ -1,12 +1,7 @@
-using Core.AllKeys;
 using FeMesher;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.FrameSections.Assist;
-using ZENTEZO.Structures.FrameSections.RestSections;
-using ZENTEZO.Structures.Material;
-using ZENTEZO.Structures.Material.MaterialParts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureGroups;

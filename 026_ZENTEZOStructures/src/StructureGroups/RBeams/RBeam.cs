@@ -2,14 +2,6 @@ using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Document;
-using ZENTEZO.Structures.Matrices;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Sections.SectionsRC;
-using ZENTEZO.Structures.StructureElements.Rebar1d;
-using ZENTEZO.Structures.StructureGroups.RCSections;
-using ZENTEZO.Structures.StructureGroups.RCSections.RCSubnSections;
-using ZENTEZO.Structures.StructureGroups.RCSections.RCSubnSubSections;
 namespace ZENTEZO.Structures.StructureGroups.RBeams
 {
     /// <summary>

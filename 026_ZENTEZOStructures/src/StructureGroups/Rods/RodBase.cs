@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Media.Effects;
 using SectionDesigner;
-using ZENTEZO.FiniteElements.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.MaterialDesignCalculate;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureConnections;
-using ZENTEZO.Structures.StructureConnections.FrameConnections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Points;
-using ZENTEZO.Structures.StructureProperties.Customs;
-using ZENTEZO.Structures.StructureProperties.LoadDefinitions;
 
 namespace ZENTEZO.Structures.StructureGroups.Rods
 {

@@ -1,15 +1,9 @@
 using SectionDesigner;
-using ZENTEZO.FiniteElements.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.MaterialDesignCalculate;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Pieces;
-using ZENTEZO.Structures.StructureElements.Points;
-using ZENTEZO.Structures.StructureProperties.Customs;
-using ZENTEZO.Structures.StructureProperties.LoadDefinitions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.FrameAlignment;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.FrameSections.Wood;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Shapes;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.StructureGroups.Frames;
 
 namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 {

@@ -3,16 +3,12 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.FiniteElement;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Tables;
 using SharpGLTF.Schema2;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Documents;
 
 namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 {

@@ -4,31 +4,15 @@ using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Manager;
-using ZENTEZO.GraphicsD;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureGroups.Trusses;
-using ZENTEZO.FiniteElements.Mesh;
-using ZENTEZO.FiniteElements.Analysis.Static;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Connections;
-using ZENTEZO.FiniteElements.Analysis;
 using ZENTEZO.SolidL;
-using ZENTEZO.FiniteElements.Mesh.Graphics;
-using SolidExtruder;
-using ZENTEZO.Graphics.Surface;
 
 using System.Windows.Markup;
-using ZENTEZO.Structures.CalculationParameters;
 using SectionDesigner;
-using SectionDesigner.Sections;
-using ZENTEZO.Structures.Views;
-using ZENTEZO.FiniteElements.CalculationModel;
-using ZENTEZO.Drawing;
-using BinarySaverLib;
 
 namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 {

@@ -1,25 +1,16 @@
-using ZENTEZO.Drawing;
-using ZENTEZO.Drawing.Mesh;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Analysis.Static;
-using ZENTEZO.FiniteElements.CalculationModel;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Surface;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.GlobalClasses;
 using ZENTEZO.Structures.Shapes;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.Views;
 using SectionDesigner;
-using SectionDesigner.Sections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection.PortableExecutable;
 using System.Runtime;
 
 namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses

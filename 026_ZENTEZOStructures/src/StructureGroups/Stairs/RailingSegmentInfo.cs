@@ -2,9 +2,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Stairs;
-using ZENTEZO.Structures.StructureElements.Supports;
-using ZENTEZO.Structures.Serialization;
 
 namespace ZENTEZO.Structures.StructureGroups.Stairs
 {

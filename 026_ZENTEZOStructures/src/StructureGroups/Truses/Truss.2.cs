@@ -2,26 +2,17 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using CoreApi;
-using CoreApi.FrameAxis;
 
-using ZENTEZO.Construstion.Components.Models;
 using ZENTEZO.Graphics;
-using ZENTEZO.EventDatas;
-using ZENTEZO.Geometry;
 using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.StructureGroups.Truses.Sections;
-using ZENTEZO.Structures.StructureElements.Connections;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Alings.PositionConstarints;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureElements.Shells;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.StructureElements.Tendens;
-using ZENTEZO.Structures.GroupProjection;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Groups.Arrays;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {

@@ -3,29 +3,18 @@ using System.Linq;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
 
-using HelixToolkit.Wpf;
 
 using System.Windows.Media.Media3D;
 using System.Windows.Media;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.EditablesInterfaces;
 
 
 using ZENTEZO.Graphics;
 
-using ZENTEZO.Structures.StructureGroups.Utilites;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ExpressionEvaluator;
 using FeMesher;
-using ZENTEZO.Structures.HighLighterControl;
-using ZENTEZO.Structures.StructureElements.Planes;
-using ZENTEZO.Structures.CardGroupControl;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.Reinforces;
-using ZENTEZO.Structures.StructureGroups.Tribune;
-using MaterialControl;
-using ZENTEZO.Structures.StructureGroups.GroupEditControls;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups.Truses.TrussChordShapes;
 using ZENTEZO.Structures.StructureGroups.Truses.TrussInnerShape;

@@ -1,4 +1,3 @@
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 

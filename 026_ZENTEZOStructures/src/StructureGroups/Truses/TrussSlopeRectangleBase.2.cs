@@ -1,16 +1,8 @@
-using ZENTEZO.LoadCombine;
 using ZENTEZO.Graphics;
-using Fiziksel;
-using ZENTEZO.Geometry;
 using System.Windows;
 using ZENTEZO.FiniteElements;
-using CrossSectionLibrary;
-using ZENTEZO.Section;
-using ZENTEZO.Loads;
-using ZENTEZO.Structures.StructureGroups.Girders;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using ZENTEZO.Serializer;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {

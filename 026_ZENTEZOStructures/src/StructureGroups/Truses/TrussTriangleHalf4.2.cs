@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Serializer;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {

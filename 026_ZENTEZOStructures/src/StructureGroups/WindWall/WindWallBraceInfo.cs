@@ -1,6 +1,4 @@
 using CoreApi.AutoSaving;
-using CoreApi.AutoSaving.AutoSaveClasses;
-using ZENTEZO.Structures.Document;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using System.Runtime.CompilerServices;
 using SDrawing = ZENTEZO.Graphics;

@@ -8,9 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Connections.Joints;
-using ZENTEZO.Structures.StructureElements.Plates;
-using CoreApi.AttachProperies.Attributes;
 
 namespace ZENTEZO.Structures.StructureGroups.WindWall
 {

@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ModelParts;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,50 +1,20 @@
 namespace ZENTEZO.Structures.Tools.BimExport
 {
     using Xbim.Ifc;
-    using Xbim.Ifc2x3.Interfaces;
-    using Xbim.IO;
-    using Xbim.Common;
-    using Xbim.Common.Step21;
-    using Xbim.Ifc2x3.SharedBldgElements;
     using Xbim.Ifc2x3.ProductExtension;
-    using Xbim.Ifc2x3.GeometricModelResource;
     using Xbim.Ifc2x3.GeometryResource;
-    using Xbim.Ifc2x3.MaterialResource;
-    using Xbim.Ifc2x3.PresentationAppearanceResource;
-    using Xbim.Ifc2x3.PresentationOrganizationResource;
-    using Xbim.Ifc2x3.PresentationDefinitionResource;
-    using Xbim.Ifc2x3.ProfilePropertyResource;
-    using Xbim.Ifc2x3.PropertyResource;
-    using Xbim.Ifc2x3.QuantityResource;
     using Xbim.Ifc2x3.RepresentationResource;
-    using Xbim.Ifc2x3.QuantityResource;
-    using Xbim.Ifc2x3.PropertyResource;
-    using Xbim.Ifc2x3.MeasureResource;
-    using Xbim.Ifc2x3.ExternalReferenceResource;
-    using Xbim.Ifc2x3.TopologyResource;
-    using Xbim.Ifc2x3.StructuralElementsDomain;
     using ZENTEZO.Structures.StructureElements;
     using ZENTEZO.Graphics;
     using ZENTEZO.Structures.Connections;
     using ZENTEZO.Structures.StructureElements.Floors;
-    using Xbim.Presentation;
     using System.Collections.Generic;
-    using Xbim.Ifc2x3.ProcessExtension;
     using ZENTEZO.Structures.StructureGroups;
-    using Xbim.Ifc2x3.ActorResource;
-    using Xbim.Ifc2x3.TypeResource;
-    using ZENTEZO.Tools.Shapes3D;
-    using ZENTEZO.Tools.Shapes3D.FaceCreators;
-    using Xbim.Ifc4.Interfaces;
     using static Xbim.Ifc4.MaterialResource.IfcMaterialLayerSetUsage;
     using Xbim.Ifc2x3.RepresentationResource;
     using Xbim.Ifc2x3.ProductExtension;
     using System.IO;
-    using Xbim.Ifc2x3.SharedBldgHvacElements;
-    using Xbim.Ifc2x3.PlumbingFireProtectionDomain;
     using Xbim.Ifc2x3.Kernel;
-    using Xbim.Ifc2x3.ExternalReferenceResource;
-    using Xbim.Ifc2x3.MaterialResource;
 
     public class BimExporter
     {

@@ -1,13 +1,5 @@
-using ZENTEZO.Structures.StructureElements.Bars;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.Structures.StructureElements.Shells;
-using ZENTEZO.Structures.StructureElements.Supports;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Structures.StructureElements.Elements.Abstracts;
-using ZENTEZO.Structures.StructureElements.Elements.Interfaces;
 using ZENTEZO.Structures.StructureElements;
-using Xbim.IO;
 using Xbim.Ifc;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -1,36 +1,13 @@
 namespace ZENTEZO.Structures.Tools.BimExport
 {
     using Xbim.Ifc;
-    using Xbim.Ifc2x3.Interfaces;
-    using Xbim.IO;
-    using Xbim.Common;
-    using Xbim.Common.Step21;
-    using Xbim.Ifc2x3.SharedBldgElements;
     using Xbim.Ifc2x3.ProductExtension;
-    using Xbim.Ifc2x3.GeometricModelResource;
     using Xbim.Ifc2x3.GeometryResource;
-    using Xbim.Ifc2x3.MaterialResource;
-    using Xbim.Ifc2x3.PresentationAppearanceResource;
-    using Xbim.Ifc2x3.PresentationOrganizationResource;
-    using Xbim.Ifc2x3.PresentationDefinitionResource;
-    using Xbim.Ifc2x3.ProfilePropertyResource;
-    using Xbim.Ifc2x3.PropertyResource;
-    using Xbim.Ifc2x3.QuantityResource;
     using Xbim.Ifc2x3.RepresentationResource;
-    using Xbim.Ifc2x3.QuantityResource;
-    using Xbim.Ifc2x3.PropertyResource;
-    using Xbim.Ifc2x3.MeasureResource;
-    using Xbim.Ifc2x3.ExternalReferenceResource;
-    using Xbim.Ifc2x3.TopologyResource;
-    using Xbim.Ifc2x3.StructuralElementsDomain;
     using ZENTEZO.Structures.StructureElements;
     using ZENTEZO.Graphics;
     using ZENTEZO.Structures.Connections;
     using ZENTEZO.Structures.StructureElements.Floors;
-    using Xbim.Presentation;
-    using Xbim.Ifc2x3.ProcessExtension;
-    using Xbim.Ifc2x3.ActorResource;
-    using Xbim.ModelGeometry.Scene;
     using System.Windows.Media.Media3D;
 
     public class BimModelAlıcı

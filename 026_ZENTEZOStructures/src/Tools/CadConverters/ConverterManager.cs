@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.Connections.ConnectionTemplates;
 using ZENTEZO.Structures.Models;
 using System;
 

@@ -2,7 +2,6 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 {
     using ZENTEZO.Structures.Connections;
     using ZENTEZO.Structures.StructureElements;
-    using ZENTEZO.Structures.Tools.AkıllıKopyalama;
     using ZENTEZO.Structures.Tools.CopyOperations;
     using System;
     using System.Collections.Generic;

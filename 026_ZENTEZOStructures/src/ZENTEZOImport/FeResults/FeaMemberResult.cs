@@ -4,12 +4,9 @@ using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Structures.DesingCodes.DesingLibrary;
 using ZENTEZO.Structures.ZENTEZOImport.FeResults;
-using ZENTEZO.Structures.StructureElements.ConnectionElements;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using CodeElements = ZENTEZO.Structures.DesingCodes.CodeElements;
 
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using System.Diagnostics.CodeAnalysis;

@@ -1,25 +1,14 @@
-using ExpressionEvaluator;
-using ZENTEZO.DataBase;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.Structures.Bases.Concretes;
-using ZENTEZO.Structures.Bases.Configs;
-using ZENTEZO.Structures.Bases.FactorBases;
 using ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using RebarProperties = ZENTEZO.Structures.FeStructures.SectionProperties.RebarProperties;
-using ZENTEZO.Structures.Hazard;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Structures.SlabCalculation;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using System.Collections.Generic;
-using CalculationSettings = ZENTEZO.Structures.DesingCodes.DesingLibrary.CalculationSettings;
 using System.Runtime.CompilerServices;
-using CodeElements = ZENTEZO.Structures.DesingCodes.CodeElements;
 using System.Windows.Controls.Primitives;
 
 namespace ZENTEZO.Structures.ZENTEZOImport.FeResults

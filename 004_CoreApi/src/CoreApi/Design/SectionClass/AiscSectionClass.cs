@@ -1,5 +1,8 @@
 namespace CoreApi.Design.SectionClass
 {
+    using System;
+    using System.Collections.Generic;
+
     /// <summary>
     /// AISC classification data of a section: the section values the AISC checks read, and
     /// whether the section is slender for compression.
@@ -33,6 +36,16 @@ namespace CoreApi.Design.SectionClass
             Y0 = y0;
             Cw = cw;
             Slenderness = slenderness;
+        }
+
+        /// <summary>
+        /// Class read from the section's plate elements: the first one is lw; the material
+        /// multiplier (sqrt(Eref / E)) scales their width to thickness ratios.
+        /// </summary>
+        public AiscSectionClass(LocalBuckleng lw, float multiplermaterial)
+        {
+            MaterialMultiplier = multiplermaterial;
+            AddPlateType(lw);
         }
 
         /// <summary>
@@ -70,6 +83,19 @@ namespace CoreApi.Design.SectionClass
 
         public float Slenderness { get; set; }
 
+        public float MaterialMultiplier { get; set; } = 1f;
+
+        public List<LocalBuckleng> PlateTypes { get; private set; } = new List<LocalBuckleng>();
+
+        /// <summary>
+        /// Adds a plate element; Slenderness becomes the largest scaled width to thickness ratio.
+        /// </summary>
+        public void AddPlateType(LocalBuckleng plate)
+        {
+            PlateTypes.Add(plate);
+            Slenderness = Math.Max(Slenderness, (float)(plate.Ratio * MaterialMultiplier));
+        }
+
         /// <summary>
         /// Takes over every value of the other class.
         /// </summary>
@@ -90,6 +116,8 @@ namespace CoreApi.Design.SectionClass
             Y0 = other.Y0;
             Cw = other.Cw;
             Slenderness = other.Slenderness;
+            MaterialMultiplier = other.MaterialMultiplier;
+            PlateTypes = new List<LocalBuckleng>(other.PlateTypes);
         }
     }
 }

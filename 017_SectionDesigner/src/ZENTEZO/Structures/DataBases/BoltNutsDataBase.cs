@@ -1,6 +1,4 @@
 using CoreApi.AutoSaving;
-using CoreApi.CommandLine;
-using CoreApi.DialogBuilding.CommonDialogs;
 using ZENTEZO.Structures.Connections.Bolts;
 
 namespace ZENTEZO.Structures.DataBases

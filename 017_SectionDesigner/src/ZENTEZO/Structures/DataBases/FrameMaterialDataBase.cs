@@ -1,7 +1,5 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Sections.SectionTolerances;
 
 namespace ZENTEZO.Structures.DataBases
 {

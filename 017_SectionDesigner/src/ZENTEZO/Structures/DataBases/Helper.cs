@@ -1,7 +1,4 @@
-using UI.Dialogs;
-using library;
 using System;
-using CoreApi.DialogBuilding.CommonDialogs;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.DataBases;

@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using DataBases;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.DataBases;
 using System;

@@ -1,7 +1,5 @@
 using CoreApi.AutoSaving;
-using DataBases;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Structures.Materials
 {

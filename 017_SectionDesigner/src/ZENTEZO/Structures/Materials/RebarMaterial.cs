@@ -1,5 +1,3 @@
-using DataBases;
-using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Structures.Materials
 {

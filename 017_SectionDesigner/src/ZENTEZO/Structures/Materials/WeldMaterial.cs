@@ -1,4 +1,3 @@
-using DataBases;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.DataBases;

@@ -1,9 +1,5 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.FiniteElements.Loads.LoadCases.SpecialAnalysis;
-using ZENTEZO.FiniteElements.Masses.MassComponents;
 using ZENTEZO.FiniteElements.Options;
-using ZENTEZO.FiniteElements.Results.ResultSets;
-using ZENTEZO.Geometry;
 using ZENTEZO.MKL;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
@@ -11,7 +7,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
   /// <summary>
   /// Kütle katılımı nasıl hesaplanılacağını bulunduran class
   /// </summary>
-  public class MassSource : AutoSavable
+  public partial class MassSource : AutoSavable
   {
     /// <summary>
     /// Parameterless constructor for serialization.

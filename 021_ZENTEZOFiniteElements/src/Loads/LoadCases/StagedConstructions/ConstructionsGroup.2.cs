@@ -1,13 +1,9 @@
 using CoreApi.AutoSaving;
-using Geometry.PolygonAng;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.MKL;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.Numerics.Options;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Geometries;
 using System;
 using System.Linq;
 
@@ -18,7 +14,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     /// GetRelevantCase and restores stored start displacements for nodes of member groups listed in
     /// Groups.
     /// </summary>
-    public class ConstructionsGroup : LoadCase
+    public partial class ConstructionsGroup : LoadCase
     {
         public FiniteElement[] FiniteElements;
 
@@ -53,15 +49,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
         internal static double[] MapDisplacement(double[] displacement, int[] displacementindex)
         {
             return null;
-        }
-
-        public override string Groupname
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
         }
 
 

@@ -1,7 +1,5 @@
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
-using ZENTEZO.Geometry;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
-using ZENTEZO.FiniteElements.Results.ResultSets;
 using CoreApi;
 using ZENTEZO.Numerics.LinearAlgebra;
 
@@ -11,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
   /// Load case for one construction group in a staged analysis. The displacement members return
   /// null or do nothing here.
   /// </summary>
-  public class ConstructionsGroup : LoadCase
+  public partial class ConstructionsGroup : LoadCase
   {
     internal void ConvertDisplacementtoGlobal(int[] original)
     {
@@ -29,21 +27,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     }
 
     #region Functions
-
-    public override Vector GetDisplacment(int[] displacementindex)
-    {
-      return null;
-    }
-
-    public override double[] GetDisplacment()
-    {
-      return null;
-    }
-
-    public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp,
-      bool usestagedanalysis = true, int dispstartindex = 0)
-    {
-    }
     #endregion
   }
 }

@@ -1,8 +1,4 @@
-using ZENTEZO.FiniteElements.DisplacementFunctions;
-using ZENTEZO.FiniteElements.FunctionTool.SteelControls;
-using ZENTEZO.FiniteElements.Grids;
 using ZENTEZO.FiniteElements.Groups;
-using ZENTEZO.FiniteElements.Restraints;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
@@ -11,7 +7,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     /// Static load case made of ordered construction stages. It is a multi-result container and an
     /// animation with one step per stage.
     /// </summary>
-    public class StagedConstructionLoad : LoadCaseStatic
+    public partial class StagedConstructionLoad : LoadCaseStatic
     {
         public ConstructionsGroup[] Groups;
 
@@ -33,38 +29,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
         /// slot of a node only, so only those entries need to be set.
         /// </summary>
         internal int[] DeflectionStageIndex;
+
         #endregion
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public StagedConstructionLoad()
-        {
-
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public StagedConstructionLoad(LoadCaseStatic mainload, ConstructionsGroup[] groups)
-        {
-
-        }
-
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override bool IsMultiResultContainer()
-        {
-            return true;
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override bool IsMultiStepAnimation()
-        {
-            return true;
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override LoadCase[] GetMultiResults()
-        {
-            return null;
-        }
 
 
 

@@ -1,11 +1,6 @@
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
-using ZENTEZO.FiniteElements.Materials;
-using ZENTEZO.FiniteElements.Results.ResultSets;
-using ZENTEZO.FiniteElements.Loads.LoadCases.SpecialAnalysis;
-using ZENTEZO.FiniteElements.Locals;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.FeObjects;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
@@ -14,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
   /// STAGED CONSTRUCTION tipine gore load case tipini belirleyemse
   /// O Class olusturmaya yarayan 1. yuk kulbudur
   /// </summary>
-  public class StagedConstructionLoad : LoadCaseStatic
+  public partial class StagedConstructionLoad : LoadCaseStatic
   {
     /// <summary>
     /// Serialization constructor. Direk olarak kullanmaın Field leri bozuyor
@@ -63,14 +58,6 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     /// <param name="dispstartindex"></param>
     public void AşamaDüzeltmeYap(Vector disp, int elementstage, int[] displacementindex, int dispstartindex = 0)
     {
-    }
-
-    /// <summary>
-    /// Returns null for any stage and node set.
-    /// </summary>
-    public Vector GetDüzeltmeDisplacement(int elementstage, NodeFE[] nodes)
-    {
-      return null;
     }
 
     /// <summary>

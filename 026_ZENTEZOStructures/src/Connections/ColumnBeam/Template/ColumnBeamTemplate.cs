@@ -1,13 +1,9 @@
 using SectionDesigner;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Coordinates;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Settings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.FrameParts;
-using ZENTEZO.Structures.Helpers;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam.Template
 {

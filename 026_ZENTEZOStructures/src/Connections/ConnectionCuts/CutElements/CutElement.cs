@@ -1,12 +1,9 @@
 using CoreApi.AutoSaving;
-using CoreApi.Parameters;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.IO.InputOutput.InputF;
-using ZENTEZO.Structures.IO.Log;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;

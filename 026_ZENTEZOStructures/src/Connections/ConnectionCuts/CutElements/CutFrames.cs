@@ -1,9 +1,7 @@
 using CoreApi.AutoSaving;
-using CoreApi.Parameters;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.IO.InputOutput.InputF;
 using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Models;

@@ -1,12 +1,8 @@
 using CoreApi.AutoSaving;
-using CoreApi.Exceptions;
-using CoreApi.Parameters;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.StructureElements.Beams;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.IO.InputOutput.InputF;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,9 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.Connections.Plates;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Numerics.Math;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
 {

@@ -1,12 +1,8 @@
-using ZENTEZO.Geometries;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltParts;
-using ZENTEZO.Structures.Fabrication;
 using ZENTEZO.Structures.StructureElements;
 using System.Linq;
-using ZENTEZO.Data;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets

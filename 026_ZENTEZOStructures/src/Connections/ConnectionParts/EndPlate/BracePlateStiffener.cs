@@ -1,15 +1,9 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltRows;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
-using ZENTEZO.Structures.Interfaces.Connections.BoltGroups;
 using System;
 using System.Linq;
-using ZENTEZO.Structures.Connections.ConnectionParts.AutoSider;
-using ZENTEZO.Structures.Interfaces.Steel;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldsAndStrength;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.CompressionOnlyElements;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {

@@ -1,9 +1,5 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts.AutoSider;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltRows;
-using ZENTEZO.Structures.Interfaces.Connections.BoltGroups;
-using ZENTEZO.Structures.Interfaces.Steel;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 

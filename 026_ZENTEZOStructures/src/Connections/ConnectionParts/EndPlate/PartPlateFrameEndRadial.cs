@@ -1,20 +1,12 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts.AutoSider;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltGroups;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltRows;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltsAndHoles;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldsAndStrength;
-using ZENTEZO.Structures.Interfaces.Connections.BoltGroups;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
-using ZENTEZO.Structures.Interfaces.Steel;
 using ZENTEZO.FiniteElements;
 using System.ComponentModel;
 using OpenTK.Graphics.OpenGL;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welding;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {

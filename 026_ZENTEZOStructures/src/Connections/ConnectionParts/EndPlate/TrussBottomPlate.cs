@@ -1,15 +1,9 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts.AutoSider;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltRows;
-using ZENTEZO.Structures.Interfaces.Connections.BoltGroups;
-using ZENTEZO.Structures.Interfaces.Steel;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using ZENTEZO.Structures.Connections.ConnectionParts.Stepwise;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.WeldsAndStrength;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {

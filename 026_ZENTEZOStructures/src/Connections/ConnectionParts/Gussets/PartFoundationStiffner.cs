@@ -1,10 +1,7 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.AbstractClasses.BaseConnection;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.StructureElements.Elements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
-using ZENTEZO.Drawing.Drawing3D;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {

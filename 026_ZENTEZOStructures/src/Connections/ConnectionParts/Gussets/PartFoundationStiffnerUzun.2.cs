@@ -3,7 +3,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Utils.Files.Tekla;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {

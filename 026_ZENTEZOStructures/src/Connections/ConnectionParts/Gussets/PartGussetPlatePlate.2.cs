@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Base;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using ZENTEZO.Structures.Materials;

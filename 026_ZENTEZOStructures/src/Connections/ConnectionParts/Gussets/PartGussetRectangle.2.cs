@@ -1,8 +1,6 @@
 using System.Numerics;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using ZENTEZO.Primitives.Brushes;
-using ZENTEZO.Structures.Base;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using ZENTEZO.Structures.Materials;

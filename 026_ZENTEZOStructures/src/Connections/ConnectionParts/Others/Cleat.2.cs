@@ -1,23 +1,12 @@
-using Drawing.Entities.SurfaceEntities;
 using ZENTEZO;
-using ZENTEZO.Drawing.GraphicalOperators.Operations;
-using ZENTEZO.General;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.TechnicalDrawings;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Analysis.ConnectionChecks;
-using ZENTEZO.Structures.BlockGenerator;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Exceptions.Connection;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.ModelOperator;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Nodes;
 using System.Linq;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others

@@ -1,17 +1,11 @@
 using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Definition;
-using ZENTEZO.Structures.Definition.Sections;
 using System.Drawing;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Materials;
 using System;
-using ZENTEZO.Structures.CalculationOptions;
-using ZENTEZO.Graphics.Drawing.Module;
-using ZENTEZO.Structures.OtherValidationResults;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 using ZENTEZO.Structures.CopyOperations;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others

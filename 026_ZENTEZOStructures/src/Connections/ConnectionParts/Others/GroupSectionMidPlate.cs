@@ -1,17 +1,12 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Definition;
-using ZENTEZO.Structures.Definition.Sections;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Drawing.Entities.MeshEntities;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Graphics.Drawing.Module;
 using System;
 using SectionDesigner;
 using System.Collections.Generic;
 using ZENTEZO.SolidL;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.CalculationOptions;
 using ZENTEZO.Structures.Namings;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others

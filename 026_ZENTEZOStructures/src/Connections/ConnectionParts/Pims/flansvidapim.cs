@@ -1,5 +1,3 @@
-using ZENTEZO.EntityUtilityMethods;
-using ZENTEZO.Geometry.Surface;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;

@@ -1,7 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
-using ZENTEZO.Structures.Materials.MaterialUtility;
 using System.Runtime.CompilerServices;
 
 #nullable disable

@@ -1,11 +1,6 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.MaterialDatabase;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ParametricInformation;
-using ZENTEZO.Structures.Connections.TeklaApi;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.StructureMember;
-using ZENTEZOAdvFea2.SecondaryObjects;
 using System;
 using System.Numerics;
 

@@ -1,13 +1,9 @@
 using System;
-using ZENTEZO.Geometries;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Fabrication;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.Connections.Framed;
 
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates

@@ -1,10 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BoltParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
-using ZENTEZO.Structures.Connections.Connections.Framed;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Utility;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 {

@@ -1,25 +1,12 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
-using ZENTEZO.Defaults;
-using ZENTEZO.FEMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.Guids;
-using ZENTEZO.LinearAlgebra;
-using ZENTEZO.Logs;
 using ZENTEZO.Numerics;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.GraphMesher;
-using ZENTEZO.SolidL.GraphMesher.GraphElements.Faces;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.ItemBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Features.Geometrys.PlateCutterGeometrys;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.References;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Nodes;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
 {

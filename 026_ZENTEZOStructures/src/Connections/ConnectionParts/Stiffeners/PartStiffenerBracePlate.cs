@@ -5,7 +5,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 	using ZENTEZO.Graphics;
 	using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 	using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-	using ZENTEZO.Structures.Connections.ConnectionParts.BraceParts;
 	using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 	using ZENTEZO.Structures.Materials;
 	using ZENTEZO.Structures.StructureElements.Frames;

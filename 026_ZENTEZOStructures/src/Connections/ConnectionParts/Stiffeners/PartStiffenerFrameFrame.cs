@@ -1,9 +1,3 @@
-using ZENTEZO.Element_Interaction;
-using ZENTEZO.FEmesh.CrossSections;
-using ZENTEZO.Immutable;
-using ZENTEZO.Mathematics;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners

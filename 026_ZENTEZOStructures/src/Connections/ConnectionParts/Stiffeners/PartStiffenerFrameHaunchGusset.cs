@@ -1,10 +1,4 @@
-using ZENTEZO.Element_Interaction;
-using ZENTEZO.FEmesh.CrossSections;
 using ZENTEZO.Graphics;
-using ZENTEZO.Immutable;
-using ZENTEZO.Mathematics;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,6 +1,5 @@
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {
-	using ZENTEZO.FE.Console;
 	using ZENTEZO.Graphics;
 	using ZENTEZO.Graphics.Drawing.Entities;
 	using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;

@@ -1,16 +1,9 @@
-using ZENTEZO.ConnectionWeldShapeSymbol;
-using ZENTEZO.Converters;
-using ZENTEZO.Exports.AutoReporters;
-using ZENTEZO.Exports.AutoReporters.CommonTraits;
 using ZENTEZO.Graphics;
-using ZENTEZO.Internal;
-using ZENTEZO.PropertyGridExtentions;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
 using ZENTEZO.Structures.Namings;
 using UnitConversionLib;
-using TALNOROStructure_v3.Utilities.ExtensionMethods;
 
 namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 /// <summary>

@@ -1,8 +1,4 @@
-using ZENTEZO.Converters;
-using ZENTEZO.Exports.AutoReporters;
-using ZENTEZO.Exports.AutoReporters.CommonTraits;
 using ZENTEZO.Graphics;
-using ZENTEZO.PropertyGridExtentions;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
@@ -10,12 +6,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FrameArray;
 using System.ComponentModel;
 using static ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltSlot;
-using ZENTEZO.Exports;
-using ZENTEZO.Exports.Reports;
-using ZENTEZO.Exports.Reports.ReportContainer;
-using ZENTEZO.Exports.Reports.ReportDataTypes;
-using ZENTEZO.Exports.Reports.ReportDocuments.BoltReports;
-using TALNOROStructure_v3.Utilities.ExtensionMethods;
 
 namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 

@@ -5,11 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Bolting.BoltShape;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Bolting.BoltGeneration;
-using ZENTEZO.Structures.Bolting.BoltPatterns;
-using ZENTEZO.Structures.Bolting.Anchors;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer

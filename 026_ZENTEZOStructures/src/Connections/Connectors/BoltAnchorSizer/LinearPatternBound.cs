@@ -1,12 +1,7 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Bolting;
-using ZENTEZO.Structures.Bolting.Anchors;
-using ZENTEZO.Structures.Bolting.BoltPatterns;
-using ZENTEZO.Structures.Bolting.BoltShape;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.StructureElements.Anchors;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

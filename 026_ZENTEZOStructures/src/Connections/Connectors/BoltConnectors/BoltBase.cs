@@ -1,9 +1,5 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Helper;
-using ZENTEZO.Graphics.Tools;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Operations;
-using ZENTEZO.Structures.Bars;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.FrameArray;
@@ -12,7 +8,6 @@ using ZENTEZO.Structures.StructureElements;
 using System.ComponentModel;
 using System.Linq;
 using static ZENTEZO.Graphics.ProgressDialogExtensions;
-using SolidModelerLib;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {

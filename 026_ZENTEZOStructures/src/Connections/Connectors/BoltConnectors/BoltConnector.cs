@@ -1,20 +1,15 @@
-using ZENTEZO.Extentions;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
-using ZENTEZO.Gui.FeaterEdits;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
-using ZENTEZO.Structures.Connections.DetailConnections;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.UtilityClasses;
 using System;
 using System.ComponentModel;
 using System.Linq;
-using ZENTEZO.Structures.IFCs;
 using ZENTEZO.Structures.UndoRedo;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors

@@ -1,10 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Structures.Connections.Bolts;
-using ZENTEZO.Structures.ProfileDesigner;
 using System.Runtime.CompilerServices;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Connections.Bolts.BoltUtilities;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {

@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
-using ZENTEZO.Structures.Connections.ConnectionParts.Plates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -7,7 +7,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
     using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using ZENTEZO.Structures.StructureElements.StructureBlocks;
 
     /// <summary>
     /// Çerçevenin alt-üst uçlarında bağlantı oluşturan

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
-using ZENTEZO.Structures.Connections.Parameters;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors

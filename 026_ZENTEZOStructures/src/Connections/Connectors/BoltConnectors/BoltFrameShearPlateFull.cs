@@ -6,7 +6,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
     using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using ZENTEZO.Structures.StructureElements.StructureBlocks;
 
     /// <summary>
     /// Builds bolts for one or two full-depth shear plates on a frame.

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using ZENTEZO.Structures.Connections.Parameters;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 

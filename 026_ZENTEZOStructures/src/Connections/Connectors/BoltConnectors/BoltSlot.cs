@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.Repetitions;
 using System;
 using System.Windows.Controls;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
-using FemMath;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;
 

@@ -1,14 +1,10 @@
-using HelixToolkit.Wpf;
-using ZENTEZO.CrossSectionDesigner;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Helper;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Section;
 using ZENTEZO.Structures.StructureElements;
 using System;
 using System.Linq;

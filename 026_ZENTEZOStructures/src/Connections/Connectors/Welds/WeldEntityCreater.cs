@@ -1,11 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.Properties;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Models;
-using SCon = ZENTEZO.SolidL.SolidConverter;
 using ZENTEZO.SolidL;
-using ZENTEZOMath;
 
 using SectionDesigner.SectionRegions;
 

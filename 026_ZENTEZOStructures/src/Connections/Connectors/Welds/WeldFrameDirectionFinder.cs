@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Superstructures.Slaps;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.Connections.Connectors.Welds

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using System.Xaml;
 
 using ZENTEZO.SolidL;
-using SCon = ZENTEZO.SolidL.SolidConverter;
-using ZENTEZOMath;
 using SectionDesigner.SectionRegions;
-using SDCMD = SectionDesigner.Core.SectionCommands.AlignSectionsCmd;
 
 using ZENTEZO.Structures.Models;
 

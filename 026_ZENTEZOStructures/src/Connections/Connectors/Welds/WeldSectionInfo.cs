@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZOMath;
 
 namespace ZENTEZO.Structures.Connections.Connectors.Welds
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZENTEZOMath;
 namespace ZENTEZO.Structures.Connections.Connectors.Welds
 {
 	public class WeldThicknessInfo

@@ -1,11 +1,5 @@
 using System.Security.AccessControl;
-using ZENTEZO.Geometries;
-using ZENTEZO.Structures.StructureElements.Lines;
 using SectionDesigner;
-using ZENTEZO.Structures.Analysis.FiniteElementCoupler.FeMainEntry;
-using ZENTEZO.Structures.Analysis.FiniteElementCoupler.Geometry;
-using ZENTEZO.Structures.Sections.Shape;
-using ZENTEZO.Structures.Sections.Material;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Truses.Template

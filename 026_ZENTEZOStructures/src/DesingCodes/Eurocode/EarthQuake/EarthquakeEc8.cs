@@ -1,62 +1,27 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.Base;
-using ZENTEZO.FiniteElements.Analysis.AnalysisOptions;
-using ZENTEZO.FiniteElements.Dynamics.Results.FreeVibrationsAnalysys.SpectrumResponseAnalysys;
-using ZENTEZO.FiniteElements.Loads.Factors;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadRepository;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.FiniteElements.Structures;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
-using ZENTEZO.Structures.DesingCodes.Spectrums;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.FEStructures.ExtraCodeDatas;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.PierSpandrels;
-using ZENTEZO.Structures.StructureElements.Shells;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FESection = ZENTEZO.FiniteElements.Sections.Section;
 
-using CESection = ZENTEZO.Structures.StructureElements.Section;
-using ZENTEZO.FiniteElements.EnumDatas.Local;
-using ZENTEZO.FiniteElements.Loads.Analytics;
-using ZENTEZO.Structures.FeStructures.FeElements.Shells;
-using ZENTEZO.FiniteElements.Materials;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.FiniteElements.TempStates;
-using ZENTEZO.FiniteElements.Analysis;
-using ZENTEZO.Structures.FEStructures.Metals;
 
 
-using CoreApi.Linq;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.IAbstract.Contracts;
-using FEStructure = ZENTEZO.FiniteElements.Structures.Structure;
-using FEFrames = ZENTEZO.FiniteElements.Structures.Frames;
 
-using ZENTEZO.Geometry;
 
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Geometry.GeometryExceptions;
-using ZENTEZO.FiniteElements.IAbstract;
-using ZENTEZO.Numerics.Vectors;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations.Exceptions;
-using ZENTEZO.Structures.FEStructures.Concretes.DesignSettings;
-using ZENTEZO.FiniteElements.Materials.CodeData;
 using ZENTEZO.Numerics;
 
-using ZENTEZO.FiniteElements.IAbstract.Primitives;
-using ZENTEZO.FiniteElements.TSEnumData;
 
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases.Exceptions;
-using ZENTEZO.Structures.FeStructures.Members;
 
 namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 {

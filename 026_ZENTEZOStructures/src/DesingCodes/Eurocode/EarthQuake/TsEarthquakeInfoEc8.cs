@@ -1,11 +1,8 @@
 using CoreApi;
-using CoreApi.Linq;
 using System;
 using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadRepository;
-using ZENTEZO.FiniteElements.Loads.Factors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,19 +1,11 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadRepository;
-using ZENTEZO.FiniteElements.Membranes.Data;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.Eurocode.Loads;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.FEStructures.Concretes.DesignSettings;
-using ZENTEZO.Structures.Optimizations;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Metals;
-using ZENTEZO.Structures.StructureElements.PierSpandrels;
-using ZENTEZO.Structures.StructureElements.Shells;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,12 +13,7 @@ using System.Linq;
 using System.Numerics;
 
 using FESection = ZENTEZO.FiniteElements.Sections.Section;
-using CESection = ZENTEZO.Structures.StructureElements.Section;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Limits.ElementLimitCalculators;
-using ZENTEZO.Structures.FeStructures.Members;
-using ZENTEZO.Structures.Limits;
 
 namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel
 {

@@ -1,8 +1,6 @@
 using System;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.DesingCodes.EarthQuakes;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
-using ZENTEZO.Structures.DesingCodes.Utilities;
 using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel;

@@ -1,27 +1,12 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadRepository;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
-using ZENTEZO.Structures.FEStructures.Concretes.DesignSettings;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Metals;
-using ZENTEZO.Structures.StructureElements.PierSpandrels;
-using ZENTEZO.Structures.StructureElements.Shells;
-using FESection = ZENTEZO.FiniteElements.Sections.Section;
-using CESection = ZENTEZO.Structures.StructureElements.Section;
 
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
-using ZENTEZO.Structures.DesingCodes.Othcodes;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Limits.ElementLimitCalculators;
-using ZENTEZO.Structures.FeStructures.Members;
-using ZENTEZO.Structures.Limits;
-using ZENTEZO.FiniteElements.Membranes.Data;
-using ZENTEZO.FiniteElements.Materials.CodeData;
-using ZENTEZO.Structures.FEStructures.Metals;
 
 
 namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel

@@ -1,11 +1,9 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Nodes;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Grids;
-using ZENTEZO.Translations;
 
 namespace ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake
 {

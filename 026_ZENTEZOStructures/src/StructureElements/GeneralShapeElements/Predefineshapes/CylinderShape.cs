@@ -6,10 +6,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
     using ZENTEZO.Graphics;
     using ZENTEZO.SolidL;
     using ZENTEZO.Structures.CopyOperations;
-    using ZENTEZO.Structures.Geometries;
-    using ZENTEZO.Structures.StructureElements.Boundaries;
     using ZENTEZO.Structures.StructureElements.SurfaceElements;
-    using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfaceFaces;
     using System.Linq;
     using static ZENTEZO.Structures.Transforming;
 

@@ -1,16 +1,9 @@
 using CoreApi.AutoSaving;
-using CoreApi.Interfaces;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Meshing;
-using ZENTEZO.FiniteElements.Meshing.models;
 using ZENTEZO.Graphics;
-using ZENTEZO.Locating;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.SolidCreations;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Geometries;
-using ZENTEZO.Structures.StructureElements.Boundaries;
 
 
 namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes

@@ -1,23 +1,15 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.Definitions;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Intersections;
 using ZENTEZO.SolidL.Surfaces;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.ElementConnectors;
-using ZENTEZO.Structures.NodeClasses;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Nodes;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.MeshCreating;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfacePropertyFiles;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfacePropertyFiles.Edge;
-using ZENTEZO.Structures.Structures;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -27,11 +19,6 @@ using System.Windows.Markup;
 using ZENTEZO.SolidL;
 using FeMesher;
 using ZENTEZO.Structures.Materials;
-using Common.InputOutPut;
-using Common;
-using Common.Structures;
-using ZENTEZO.Structures.StructureElements.Nodes.NodeLoads;
-using ZENTEZO.Structures.Definitions;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {

@@ -3,29 +3,17 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Structures.StructureElements.ReinforcedConctrete.Meshing;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.MeshCreating;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Markup;
-using CurveMassProperties = ZENTEZO.Graphics.CurveMassProperties;
-using Line3d = ZENTEZO.SolidL.Curves.Line3d;
-using Arnold.Surfaces;
-using Arnold;
-using Arnold.CurveMath;
-using Arnold.Extractors;
-using Arnold.Solids;
 using ZENTEZO.SolidL.Surfaces;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL;
-using Arnold.CSGBase;
 using static System.Collections.Specialized.BitVector32;
 using FeMesher;
-using Common;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {

@@ -1,19 +1,11 @@
-using Common;
-using Common.InputOutPut;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.StructureElements.Nodes;
-using ZENTEZO.Structures.StructureElements.ReinforcedConctrete;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.MeshCreating;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfacePropertyFiles;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfacePropertyFiles.Edge;
 using ZENTEZO.SolidL.Surfaces;
 using FeMesher;
-using Common.Structures;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {

@@ -1,12 +1,8 @@
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Implementations;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Types;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Objects;
 using ZENTEZO.SolidL.Curves;
-using CurveType = ZENTEZO.Structures.StructureElements.SurfaceElements.Types.CurveType;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures;

@@ -1,14 +1,12 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
 using ZENTEZO.Structures.StructureGroups.Truses.Sections;
 using ZENTEZO.Structures.StructureGroups.Truses.Trapez;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Loads.Meshers;
 using ZENTEZO.Structures.Loads;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses

@@ -1,10 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.Interfaces;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Loads.Meshers;
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
 using System.Runtime.CompilerServices;

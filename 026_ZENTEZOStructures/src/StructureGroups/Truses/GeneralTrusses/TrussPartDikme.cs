@@ -1,17 +1,7 @@
 using ZENTEZO.SolidL.Curves;
-using ZENTEZO.SolidL.Curves.ExactCurves.Conic;
-using ZENTEZO.SolidL.Curves.LineAndArcs;
-using ZENTEZO.SolidL.Ext;
-using ZENTEZO.SolidL.Tessellation.Buffer;
 using ZENTEZO.Structures.FrameArray;
-using ZENTEZO.Structures.FrameUserControl;
-using ZENTEZO.Structures.FrameUserControl.FrameUserControlModels;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Material;
-using ZENTEZO.Structures.OtherFrameElements;
-using ZENTEZO.Structures.Section.Section1b;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureGroups.Frames;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses

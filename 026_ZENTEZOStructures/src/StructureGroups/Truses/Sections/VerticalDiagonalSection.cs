@@ -2,13 +2,9 @@ using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.Interfaces;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.Loads.Meshers;
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureGroups.Columns;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses.Sections

@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Runtime.CompilerServices;

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

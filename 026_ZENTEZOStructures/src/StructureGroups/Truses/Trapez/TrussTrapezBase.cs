@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ReferencePoints;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

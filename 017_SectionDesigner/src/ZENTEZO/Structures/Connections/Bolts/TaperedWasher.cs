@@ -1,6 +1,5 @@
 using System;
 using CoreApi.AutoSaving;
-using DataBases;
 using ZENTEZO.Structures.DataBases;
 
 namespace ZENTEZO.Structures.Connections.Bolts

@@ -1,5 +1,4 @@
 using CoreApi.AutoSaving;
-using DataBases;
 using ZENTEZO.Structures.DataBases;
 
 namespace ZENTEZO.Structures.Connections.Bolts

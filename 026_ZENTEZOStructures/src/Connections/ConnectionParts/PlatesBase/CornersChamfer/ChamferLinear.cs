@@ -1,4 +1,3 @@
-using ZENTEZO.ZentezoMath;
 using System.Runtime.CompilerServices;
 
 #nullable disable

@@ -6,7 +6,6 @@ using CoreApi.AutoSaving;
 
 
 using static ZENTEZO.Structures.AnchorBolt;
-using ZENTEZO.Analysis;
 using System.Security.AccessControl;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
 

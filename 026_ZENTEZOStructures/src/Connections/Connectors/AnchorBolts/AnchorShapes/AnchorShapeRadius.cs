@@ -2,7 +2,6 @@ using static ZENTEZO.BoltConnection.AnchorBolt;
 
 
 using static ZENTEZO.Structures.AnchorBolt;
-using ZENTEZO.Analysis;
 using System.Security.AccessControl;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
 

@@ -1,5 +1,4 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ProfileDesigner;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties
 {

@@ -1,0 +1,169 @@
+using Genel;
+namespace SonluEleman;
+
+/// <summary>
+/// Çubuğun ekseninin türü.
+/// </summary>
+public enum FrameType { LINEAR, NURBS }
+
+/// <summary>
+/// İki düğüm arasındaki doğrusal çubuk eleman.
+/// </summary>
+[Serializable]
+public class Frame : IFrame
+{
+    /// <summary>
+    /// Çubuk yönleri ve uç kuvvetleri: YOK hiçbiri, N1-N3 yerel eksenler, ardından sırasıyla N, V2,
+    /// V3, T, M2, M3.
+    /// </summary>
+    public enum CubYon { YOK, N1, N2, N3, F11_N, F12_V2_KRS, F13_V3, M11_T, M12_M2, M13_M3_KRS }
+
+    /// <summary>
+    /// Çubuk kesitindeki etkinin türü.
+    /// </summary>
+    public enum Tesir { Basinc, Cekme, MaxEtki }
+
+    /// <summary>
+    /// Çubuğa uygulanan yük: RelYer1-RelYer2 göreli aralığında P1'den P2'ye değişen yayılı yük, iki
+    /// yer eşitse tekil yük.
+    /// </summary>
+    [Serializable]
+    public struct Load
+    {
+        /// <summary>Yükün doğrultusu: yerel ya da global eksenlerde kuvvet veya moment.</summary>
+        public enum Direction { Local1, Local2, Local3, GlobalX, GlobalY, GlobalZ, MomentLocal1, MomentLocal2, MomentLocal3 }
+
+        public double P1, P2, RelYer1, RelYer2;
+        public LoadCase LCase;
+        public Direction Dir;
+
+        public Load(double P1, double P2, double RelYer1, double RelYer2, LoadCase LCase, Direction Dir)
+            => (this.P1, this.P2, this.RelYer1, this.RelYer2, this.LCase, this.Dir) = (P1, P2, RelYer1, RelYer2, LCase, Dir);
+
+        public override string ToString() => $"{LCase}:{Dir} {P1}-{P2} ({RelYer1}-{RelYer2})";
+    }
+
+    internal Joint j1, j2;
+
+    public Joint J1 { get => j1; set => j1 = value; }
+    public Joint J2 { get => j2; set => j2 = value; }
+    public FrameSection Section { get; set; }
+    public double RotationInRad { get; set; }
+    public double[,] DonMat { get; set; }
+    public double L { get; set; }
+    public int AnalNo { get; set; }
+    public int FrameNo { get; set; }
+    public List<Load> Loads { get; set; } = new();
+    public CubYon MafI { get; set; }
+    public CubYon MafJ { get; set; }
+    public object Tag { get; set; }
+    public string Name { get; set; }
+
+    /// <summary>Eksen türü; bu sınıfta doğrusaldır.</summary>
+    public virtual FrameType Type => FrameType.LINEAR;
+
+    public Frame(string Name, Joint J1, Joint J2, FrameSection Section)
+        => (this.Name, j1, j2, this.Section) = (Name, J1, J2, Section);
+
+    public void SetRotation(double RotationInRad) => this.RotationInRad = RotationInRad;
+
+    /// <summary>Boyu uç düğümlerden hesaplar.</summary>
+    public virtual void CalcVecs() => L = (J2 - J1).Length;
+
+    /// <summary>
+    /// Yerel eksenlerin global doğrultu kosinüslerini (satırlar 1, 2, 3) DonMat'a yazar. Düşey
+    /// çubukta 2. eksen global X, diğerlerinde 3. eksen düşey düzlemdedir; RotationInRad 2 ve 3
+    /// eksenlerini 1. eksen etrafında döndürür.
+    /// </summary>
+    public void CalcTrans()
+    {
+        CalcVecs();
+        var e1 = (J2 - J1) / L;
+        var dusey = Math.Abs(e1.Z) > 1 - 1e-9;
+        var e2 = dusey ? Vec3.VecX : Vec3.Cross(Vec3.VecZ, e1).NormalisedVal();
+        var e3 = Vec3.Cross(e1, e2);
+        double c = Math.Cos(RotationInRad), s = Math.Sin(RotationInRad);
+        var r2 = e2 * c + e3 * s;
+        var r3 = e3 * c - e2 * s;
+        DonMat = new double[3, 3] { { e1.X, e1.Y, e1.Z }, { r2.X, r2.Y, r2.Z }, { r3.X, r3.Y, r3.Z } };
+    }
+
+    public void PreAnal(int AnalNo, int FrameNo)
+    {
+        this.AnalNo = AnalNo;
+        this.FrameNo = FrameNo;
+        CalcTrans();
+    }
+
+    /// <summary>
+    /// Eleman rijitlik ve yük matrisleri analiz çözücüsünde kurulur; burada kurulmadığı bildirilir.
+    /// </summary>
+    public virtual bool CalcGlobStiffAndLoadMat(IList<LoadCase> LoadCases, double NIkinciMer) => false;
+
+    /// <summary>
+    /// İç kuvvet analiz sonuçlarından okunur; sonuç yokken sıfırdır.
+    /// </summary>
+    public virtual double CalcReact(LoadCase LCase, CubYon T, double YerIRel) => 0;
+
+    public Load AddLoad(double P1, double P2, double RelYer1, double RelYer2, LoadCase LCase, Load.Direction Dir)
+    {
+        var load = new Load(P1, P2, RelYer1, RelYer2, LCase, Dir);
+        Loads.Add(load);
+        return load;
+    }
+
+    public double CalcVolume() => Section.Area() * (J2 - J1).Length;
+
+    public Joint[] AllJoints() => new[] { J1, J2 };
+
+    /// <summary>Çubuğun kütlesi analiz sırasında düğümlere dağıtılır; burada bir şey yapılmaz.</summary>
+    public void KutleAta(ref byte UseMembMass)
+    {
+    }
+
+    public virtual void Reset(FEModel fem)
+    {
+    }
+
+    public override string ToString() => Name;
+}
+
+/// <summary>
+/// Ekseni rasyonel bir eğri (NURBS, tek açıklık) olan çubuk: kontrol noktaları ve ağırlıklarıyla
+/// tanımlanır, uçları J1 ve J2'dir.
+/// </summary>
+[Serializable]
+public class FrameNurbs : Frame
+{
+    /// <summary>Uçlar dahil kontrol noktaları.</summary>
+    public Vec3[] KontrolNok;
+    /// <summary>Kontrol noktalarının ağırlıkları.</summary>
+    public double[] Agirlik;
+
+    public override FrameType Type => FrameType.NURBS;
+
+    public FrameNurbs(string Name, Joint J1, Joint J2, FrameSection Section, Vec3[] KontrolNok, double[] Agirlik)
+        : base(Name, J1, J2, Section) => (this.KontrolNok, this.Agirlik) = (KontrolNok, Agirlik);
+
+    /// <summary>
+    /// Eğri parametresi 0..1 için eksen üzerindeki nokta (ağırlıklı de Casteljau).
+    /// </summary>
+    public Vec3 EvalSkl(double t)
+    {
+        int n = KontrolNok.Length;
+        var p = new Vec3[n];
+        var w = new double[n];
+        for (int i = 0; i < n; i++)
+        {
+            w[i] = Agirlik[i];
+            p[i] = KontrolNok[i] * w[i];
+        }
+        for (int r = 1; r < n; r++)
+            for (int i = 0; i < n - r; i++)
+            {
+                p[i] = p[i] * (1 - t) + p[i + 1] * t;
+                w[i] = w[i] * (1 - t) + w[i + 1] * t;
+            }
+        return p[0] / w[0];
+    }
+}

@@ -1,0 +1,21 @@
+namespace SonluEleman;
+
+/// <summary>
+/// Yük durumu: düğüm ve çubuk yüklerinin bağlandığı, analiz sonuçlarının okunduğu isimli küme.
+/// </summary>
+[Serializable]
+public class LoadCase : INamed
+{
+    /// <summary>Yük durumunun türü.</summary>
+    public enum LcType { Dead, Earthquake }
+
+    /// <summary>Yük durumunun türü; yeni bir yük durumu sabit yüktür.</summary>
+    public LcType Type;
+
+    /// <summary>İsim.</summary>
+    public string Name { get; set; }
+
+    public LoadCase(string Name) => this.Name = Name;
+
+    public override string ToString() => Name;
+}
