@@ -10,7 +10,7 @@ namespace SonluEleman
     /// AnalCase nesnelerinin soyut giriş sınıfı
     /// </summary>
     [Serializable]
-    public abstract class AnalCase  : INamed
+    public abstract partial class AnalCase  : INamed
     {
         private string name;
         public bool Valid;
@@ -672,7 +672,7 @@ namespace SonluEleman
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < n; j++)
                         for (int k = 0; k < n; k++)
-                            flexmat[i, j] += OzVektor[i, k] * OzVektor[j, k] / PeriyotBil[k].Value;
+                            flexmat[i, j] += OzVektor[i, k] * OzVektor[j, k] / PeriyotBil[k].Eigen;
 
                 return flexmat;
             }

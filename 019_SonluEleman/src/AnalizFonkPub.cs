@@ -668,6 +668,12 @@ namespace SonluEleman
 
                 internal ulong MatrixNo;
 
+                /// <summary>
+                /// MKL PARDISO bu yapıda yoktur: denklem takımı MathNet.Numerics ile, simetrik matrisin
+                /// Cholesky ayrışımıyla çözülür.
+                /// </summary>
+                MathNet.Numerics.LinearAlgebra.Factorization.Cholesky<double> cholesky;
+
 
                 /// <summary>
                 /// This P/Invoke declaration binds to CopyMemory in kernel32.dll.
@@ -719,10 +725,21 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public IntelMathLibrary(AnalizFonkPub.UpperSparseMatrix sprmat, bool MultiThread, FEModel f = null)
                 {
-
-
-
-
+                    this.f = f;
+                    n = sprmat._rows.Length;
+                    var k = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.Dense(n, n);
+                    // Only the upper triangle is stored, so each entry is mirrored.
+                    for (int row = 0; row < n; row++)
+                        if (sprmat._rows[row] != null)
+                            foreach (var entry in sprmat._rows[row])
+                            {
+                                k[row, entry.Key] = entry.Value;
+                                k[entry.Key, row] = entry.Value;
+                            }
+                    // A matrix that is not positive definite (an unstable system) leaves no
+                    // factorization, and every solve then reports an error.
+                    try { cholesky = k.Cholesky(); }
+                    catch (ArgumentException) { cholesky = null; }
                 }
 
 
@@ -735,10 +752,9 @@ namespace SonluEleman
                 public bool SolveEq(Vector Right, bool DisposeAfterAnal, out Vector X_solve)
                 {
                     X_solve = null;
-
-
-
-
+                    if (SolveEq(Right.Values, DisposeAfterAnal, out double[] x) != 0)
+                        return false;
+                    X_solve = new Vector(x);
                     return true;
 
 
@@ -749,11 +765,11 @@ namespace SonluEleman
                 public int SolveEq(double[] Right, bool DisposeAfterAnal, out double[] X_solve)
                 {
                     X_solve = null;
-
-
-
-
-
+                    if (cholesky == null)
+                        return -1;
+                    X_solve = cholesky.Solve(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.DenseOfArray(Right)).ToArray();
+                    if (DisposeAfterAnal)
+                        Dispose();
                     return 0;
 
                 }
@@ -763,10 +779,13 @@ namespace SonluEleman
                 public int SolveEq(List<double[]> Right, bool DisposeAfterAnal, out List<double[]> X_solve)
                 {
                     X_solve = null;
-
-
-
-
+                    if (cholesky == null)
+                        return -1;
+                    X_solve = new List<double[]>(Right.Count);
+                    foreach (var right in Right)
+                        X_solve.Add(cholesky.Solve(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.DenseOfArray(right)).ToArray());
+                    if (DisposeAfterAnal)
+                        Dispose();
                     return 0;
 
 
@@ -780,13 +799,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public void Dispose()
                 {
-
-
-
-
-
-
-
+                    cholesky = null;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]

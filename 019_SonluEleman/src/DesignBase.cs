@@ -59,10 +59,10 @@ namespace SonluEleman
 
     internal void DonatiAlanGuncelle(IList<Vec2> ilk, IList<Vec2> son)
     {
-      // Every bar area is rescaled in place by FyD / (son[i].X + ilk[i].Y), so both lists must
+      // Every bar area is rescaled in place by fyd() / (son[i].X + ilk[i].Y), so both lists must
       // hold at least as many points as DonatiAlan. A zero denominator gives infinity or NaN, and
       // calling this twice scales the areas twice.
-      for (int i = 0; i < DonatiAlan.Length; i++) DonatiAlan[i] = DonatiMalz.FyD * DonatiAlan[i] / (son[i].X + ilk[i].Y);
+      for (int i = 0; i < DonatiAlan.Length; i++) DonatiAlan[i] = DonatiMalz.fyd() * DonatiAlan[i] / (son[i].X + ilk[i].Y);
     }
 
     /// @brief Karşılaştırma yapar. Ortak bir özellik varsa "karsi" parametreli karşılaştırma kullanılır
@@ -113,11 +113,11 @@ namespace SonluEleman
         {
           switch (this)
           {
-            // The description is built from type letter, bar area, 1000·Fyk, EIc and the
+            // The description is built from type letter, bar area, 1000·fyk(), E and the
             // dimensions times 1000. Two stirrups with the same text have the same stored values
             // up to the printed rounding.
-            case EtriyeOzDikd dikd: return $"{TipDikd}{CubukKesit:F2}-{1000 * Malzeme.Fyk:F0}-{Malzeme.EIc:F0}-{dikd.EtrAra * 1000}x{1000 * dikd.b0}x{1000 * dikd.h0}";
-            case EtriyeOzDaire dair: return $"{TipDair}{CubukKesit:F2}-{1000 * Malzeme.Fyk:F0}-{Malzeme.EIc:F0}-{dair.EtrAra * 1000}x{1000 * dair.D}";
+            case EtriyeOzDikd dikd: return $"{TipDikd}{CubukKesit:F2}-{1000 * Malzeme.fyk():F0}-{Malzeme.E:F0}-{dikd.EtrAra * 1000}x{1000 * dikd.b0}x{1000 * dikd.h0}";
+            case EtriyeOzDaire dair: return $"{TipDair}{CubukKesit:F2}-{1000 * Malzeme.fyk():F0}-{Malzeme.E:F0}-{dair.EtrAra * 1000}x{1000 * dair.D}";
             // Any subclass other than rectangular or circular breaks into the debugger and yields
             // null, so callers must handle a null description.
             default: System.Diagnostics.Debugger.Break(); return null;
@@ -133,7 +133,7 @@ namespace SonluEleman
       /// Writes only the bar area and material name. Read expects the type letter before this token
       /// and the spacing and dimensions after it, and the material name must not contain '_'.
       /// </summary>
-      public string SaveString() => $"{CubukKesit}_{Malzeme.name}";
+      public string SaveString() => $"{CubukKesit}_{Malzeme.Name}";
 
       /// <summary>
       /// Reads tokens from par starting at yer and advances yer past every token it consumes. A

@@ -59,6 +59,11 @@ public class Frame : IFrame
     public object Tag { get; set; }
     public string Name { get; set; }
 
+    /// <summary>Yerel eksenler (1 çubuk ekseni); CalcTrans ile hesaplanır.</summary>
+    public Vec3 Dir1 { get; private set; }
+    public Vec3 Dir2 { get; private set; }
+    public Vec3 Dir3 { get; private set; }
+
     /// <summary>Eksen türü; bu sınıfta doğrusaldır.</summary>
     public virtual FrameType Type => FrameType.LINEAR;
 
@@ -71,7 +76,7 @@ public class Frame : IFrame
     public virtual void CalcVecs() => L = (J2 - J1).Length;
 
     /// <summary>
-    /// Yerel eksenlerin global doğrultu kosinüslerini (satırlar 1, 2, 3) DonMat'a yazar. Düşey
+    /// Yerel eksenleri (Dir1-3) ve onların global doğrultu kosinüslerini (satırlar 1, 2, 3) DonMat'a yazar. Düşey
     /// çubukta 2. eksen global X, diğerlerinde 3. eksen düşey düzlemdedir; RotationInRad 2 ve 3
     /// eksenlerini 1. eksen etrafında döndürür.
     /// </summary>
@@ -85,6 +90,7 @@ public class Frame : IFrame
         double c = Math.Cos(RotationInRad), s = Math.Sin(RotationInRad);
         var r2 = e2 * c + e3 * s;
         var r3 = e3 * c - e2 * s;
+        (Dir1, Dir2, Dir3) = (e1, r2, r3);
         DonMat = new double[3, 3] { { e1.X, e1.Y, e1.Z }, { r2.X, r2.Y, r2.Z }, { r3.X, r3.Y, r3.Z } };
     }
 

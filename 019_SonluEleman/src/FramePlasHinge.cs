@@ -7,7 +7,7 @@ namespace SonluEleman
 {
   /// @brief Belirtilen özle göre yarı rijit çubuk aralığı oluşturması için kırılan ve ya akan noktalar
   [Serializable]
-  public class FramePlasHinge : IReset, INamed
+  public partial class FramePlasHinge : IReset, INamed
   {
     /// @brief	Plastik mafsalın hangi tür olacağını saklar
     public HingeTypes HingeType;

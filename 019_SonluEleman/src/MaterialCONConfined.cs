@@ -6,7 +6,7 @@ using static System.Globalization.CultureInfo;
 
 namespace SonluEleman
 {
-	public class MaterialCONConfined : Material, IMaterialCON, INamed
+	public partial class MaterialCONConfined : Material, IMaterialCON, INamed
 	{
 		/// <summary>
 		/// Float fields hold the confined concrete parameters, while fck is stored as a double.

@@ -460,7 +460,7 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	}
 }
 //Üçgen ve Dörtgen Shell ve onlarýn Nonlinear gösterimlerini bu class üzerindeki methodlarla hesaplayacaðýz
-public abstract class Shell : IReset, IJointed, INamed
+public abstract partial class Shell : IReset, IJointed, INamed
 {
 	//Düzlem Elemanlarýn hangi gerilmesinin ne olduðu yazýlmýþ
 	public enum Gerilme

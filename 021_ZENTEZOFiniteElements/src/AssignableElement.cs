@@ -26,6 +26,24 @@ namespace ZENTEZO.FiniteElements
             }
         }
 
+        /// <summary>
+        /// Loads assigned to this object; derived objects keep only the kinds they carry.
+        /// </summary>
+        public virtual void AddLoad(params Load[] loads)
+        {
+        }
+
+        /// <summary>
+        /// Springs assigned to this object; derived objects keep only the kinds they carry.
+        /// </summary>
+        public virtual void AddSprings(params Spring[] springs)
+        {
+        }
+
+        public virtual void RemoveSprings(params Spring[] springs)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected AssignableElement()
         {

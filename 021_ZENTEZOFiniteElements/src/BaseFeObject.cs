@@ -36,6 +36,16 @@ namespace ZENTEZO.FiniteElements
             return null;
         }
 
+        /// <summary>
+        /// The model object (frame, plate, wall...) this finite-element object was made for.
+        /// </summary>
+        public virtual IPhysicalElement PhysicalElement { get; set; }
+
+        /// <summary>
+        /// Number given by FeStructure.CreateElementNodesEtcID (1-based, per kind of object).
+        /// </summary>
+        public int ID { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BaseFeObject()
         {

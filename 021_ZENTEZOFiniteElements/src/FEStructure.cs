@@ -66,9 +66,9 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// Returns a new array on every call; adding to it does not change the model.
         /// </summary>
-        public MultiElementGroup[] MultiElementGroups { [MethodImpl(MethodImplOptions.NoInlining)] get => multigroups.ToArray(); }
+        public MultiElementGroup[] MultiElementGroups { [MethodImpl(MethodImplOptions.NoInlining)] get => multielementgroup.ToArray(); }
         
-        public NodeFE[] Nodes { [MethodImpl(MethodImplOptions.NoInlining)] get => nodes.OfType<NodeFE>().ToArray(); }
+        public NodeFE[] Nodes { [MethodImpl(MethodImplOptions.NoInlining)] get => nodlar.OfType<NodeFE>().ToArray(); }
         public Constraint[] Constarints { [MethodImpl(MethodImplOptions.NoInlining)] get => constarints.OfType<Constraint>().ToArray(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,21 +97,21 @@ namespace ZENTEZO.FiniteElements
             int multigroupID = 0;
             
             var allelelman = GetElementsAll();
-            var allnodes = GetNodes();
-            var allconstarint = GetConstraints();
-            var allgroup = Groups;
+            var allnodes = Nodes;
+            var allconstarint = Constarints;
+            var allgroup = grouplist;
             var extramgrp = GetExtraMultigGroup();
 
 
             // Extra multi-groups share the element ID sequence, numbered after all elements, so
             // they never collide with an element ID.
             foreach (var item in allelelman.Concat(extramgrp)) { elementid++; item.ID = elementid; }
-            foreach (var item in allnodes) { NodeID++; item.ID = NodeID; }
+            foreach (var item in allnodes) { NodeID++; item.NodeId = NodeID; }
             foreach (var item in allconstarint) { constID++; item.ID = constID; }
             foreach (var item in allgroup) { groupID++; item.ID = groupID; }
             // Multi-groups also get their own separate 1-based sequence; the extra groups that
             // took element IDs above are renumbered here as well.
-            foreach (var item in multigroups.Concat(extramgrp.OfType<MultiElementGroup>())) { multigroupID++; item.ID = multigroupID; }
+            foreach (var item in multielementgroup.Concat(extramgrp.OfType<MultiElementGroup>())) { multigroupID++; item.ID = multigroupID; }
 
 
         }
@@ -121,8 +121,8 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetNodesNumber() {
             int NodeID = 0;
-            var allnodes = GetNodes();
-            foreach (var item in allnodes) { NodeID++; item.ID = NodeID;    }
+            var allnodes = Nodes;
+            foreach (var item in allnodes) { NodeID++; item.NodeId = NodeID;    }
         
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,7 +166,7 @@ namespace ZENTEZO.FiniteElements
         {
             // Nodes are prepared before free elements attach to them and frame groups are
             // prepared.
-            var nodes = GetNodes();
+            var nodes = Nodes;
             foreach (var item in nodes)item.PrepeareToCalculate();
             foreach (var item in elements.OfType<FreeFE>()) item.AssignNode();
             foreach (var item in MultiElementGroups.OfType<FrameGroup>()) item.PrepeareForCalculation(Parameters.RigidFE.UpvektorateBeta0NoktalarıAyrılsın);
@@ -182,7 +182,7 @@ namespace ZENTEZO.FiniteElements
         {
             int index = 0;
             // Unlike the other numbering methods, this one starts node IDs at zero.
-            foreach (var item in nodes) item.ID = index++;
+            foreach (var item in nodlar) item.NodeId = index++;
             foreach (var item in GetElementsAll())
             {
                   foreach (var itm in item.ConnectionNodes)
@@ -261,12 +261,12 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         /// <param name="nods">Nodlar</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddNode(params NodeFE[] nods) { this.nodes.AddRange(nods); }
+        public void AddNode(params NodeFE[] nods) { this.nodlar.AddRange(nods); }
         /// <summary>
         /// Sonlu eleman modeline NodContain elman ekler
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddNode(params INodeFEContain []nods) { this.nodes.AddRange(nods); }
+        public void AddNode(params INodeFEContain []nods) { this.nodlar.AddRange(nods.Select(x => x.NodeFE)); }
         /// <summary>
         /// Sonlu eleman modeline sonlu eleman ekleme
         /// </summary>
@@ -280,18 +280,18 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         /// <param name="groups">Düzenli gruplar</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddFiniteElementGroups(params FiniteElementGroup[] groups) { this.groups.AddRange(groups); }
+        public void AddFiniteElementGroups(params FiniteElementGroup[] groups) { this.grouplist.AddRange(groups); }
         /// <summary>
         /// Sonlu eleman modeline düzenli olmayan gruplar ekler
         /// </summary>
         /// <param name="groups">Düzenli olmayan çubuk gruplarıdır</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddFiniteMultiElementGroups(params MultiElementGroup[] groups) { this.multigroups.AddRange(groups); }
+        public void AddFiniteMultiElementGroups(params MultiElementGroup[] groups) { this.multielementgroup.AddRange(groups); }
         /// <summary>
         /// Sonlu eleman modeline eleman ekler
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddElements(params IContainFeElements[]elements) { this.elements.AddRange(elements); }
+        public void AddElements(params IContainFeElements[]elements) { this.elements.AddRange(elements.Cast<FiniteElement>()); }
         /// <summary>
         /// The branch is chosen from the array's element type, not from each item, so a mixed
         /// BaseFeObject[] matches neither branch and nothing is added.

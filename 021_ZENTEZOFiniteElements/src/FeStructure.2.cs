@@ -11,9 +11,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using static Core.Mass.Mass;
-using static ZENTEZO.FiniteElements.LogManager;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace ZENTEZO.FiniteElements
 {

@@ -1,19 +1,14 @@
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Shapes;
-using ZENTEZO.Graphics.Drawing;
 using System.ComponentModel;
 using CoreApi.Attributes;
 using System;
 using System.Runtime.CompilerServices;
 using CoreApi;
 using FeMesher;
-using Point = ZENTEZO.Numerics.Cartesian.Point;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Groups;
-using InternalForce = ZENTEZO.FiniteElements.Results.InternalForce.FiniteElementResult;
-using ZENTEZO.SolidL;
-using static ZENTEZO.SolidL.WordRepresentations;
 using ZENTEZO.FiniteElements.Results;
 
 namespace ZENTEZO.FiniteElements
@@ -84,11 +79,6 @@ namespace ZENTEZO.FiniteElements
         public abstract Loads.LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale);
 
         #endregion
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public FiniteElement(IPhysicalElement physicalElement, MaterialFE malzeme)
-        {
-
-        }
         /// <summary>
         /// Internal field, so code outside this assembly cannot read or set it.
         /// </summary>

@@ -7,7 +7,6 @@ namespace ZENTEZO.FiniteElements
 	using CoreApi;
 	using Numerics.LinearAlgebra;
 	using Loads.LoadCases;
-	using ZENTEZO.SolidL;
 	using Numerics;
 	using Loads;
 	using ZENTEZO.FiniteElements.Results;

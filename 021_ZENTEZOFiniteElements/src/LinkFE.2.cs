@@ -6,8 +6,6 @@ using ZENTEZO.Numerics.LinearAlgebra;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FrameSectionFE = ZENTEZO.FiniteElements.Sections.Frame_Section.FrameSectionFE;
-using FrameSectionFE_I = ZENTEZO.FiniteElements.Sections.Frame_Section.FrameSectionFE_I;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -290,7 +288,7 @@ namespace ZENTEZO.FiniteElements
             double hj = Math.Pow(hj1 * hj1 + hj2 * hj2 + hj3 * hj3, 0.5);
             return hj;
         }
-        public CoreApi.FrameAxis.FrameAxis CalculateAxis()
+        public FrameAxis CalculateAxis()
         {
 
             var angle = Angle;

@@ -41,34 +41,12 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// WireLoad Load Hier ekleniyorsa event burda oluşturulacak analiz begin de izlenecek
         /// </summary>
-        public event AddedNewLoadCaseDelegate AddedNewLoadCase
-        {
-            // With custom accessors, subscriptions are stored only where this accessor puts them.
-            // No compiler-generated backing delegate exists.
-            add
-            {
-            }
-
-            remove
-            {
-            }
-        }
+        public event AddedNewLoadCaseDelegate AddedNewLoadCase;
 
         /// <summary>
         /// WireLoad Load Hier ekleniyorsa event burda oluşturulacak analiz begin de izlenecek
         /// </summary>
-        public event AddedNewLoadCaseDelegate RemovedLoadCase
-        {
-            // The removal event also uses custom accessors, so its subscription storage is defined
-            // here.
-            add
-            {
-            }
-
-            remove
-            {
-            }
-        }
+        public event AddedNewLoadCaseDelegate RemovedLoadCase;
 
         /// <summary>
         /// Analiz fırsatlarını almanın tek yöntemidir

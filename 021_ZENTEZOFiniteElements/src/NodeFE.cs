@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements
 {
-    public class NodeFE : AutoSavable
+    public partial class NodeFE : AutoSavable
     {
 
         public int BlockId;

@@ -1,4 +1,5 @@
 using BinarySaver;
+using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;

@@ -9,7 +9,6 @@ namespace ZENTEZO.FiniteElements
 	using Numerics.LinearAlgebra;
 	using Results;
 	using Numerics;
-	using ZENTEZO.SolidL;
 	using ZENTEZO.FiniteElements.Loads;
 
 	/// <summary>

@@ -1,4 +1,6 @@
 using BinarySaver;
+using System;
+using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;

@@ -212,6 +212,14 @@ namespace ZENTEZO.FiniteElements
             }
         }
         
+        /// <summary>
+        /// Nodal forces of the element for the given case.
+        /// </summary>
+        public virtual Vector CalculateForces(LoadCase loadcase)
+        {
+            return null;
+        }
+
         public override void AddSprings(params Spring[] springs)
         {
             base.AddSprings(springs);

@@ -7,7 +7,6 @@ namespace ZENTEZO.FiniteElements
 	using CoreApi.AutoSaving;
 	using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 	using ZENTEZO.Numerics.LinearAlgebra;
-	using ZENTEZO.SolidL;
 
 	public partial class StoryDiyaframRegionFea : AutoSavable
 	{

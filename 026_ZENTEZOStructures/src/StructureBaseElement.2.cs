@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures
     /// including the change list and update flags.
     /// </summary>
     [Serializable]
-    public abstract class StructureBaseElement : UserMacroContainer, IShapeCongruent, IStringInfoObject
+    public abstract partial class StructureBaseElement : UserMacroContainer, IShapeCongruent, IStringInfoObject
     {
         #region BaseElementMetotlari
 
@@ -24,83 +24,13 @@ namespace ZENTEZO.Structures
         public abstract void UpdateForUpdater();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual String GetObjectStringInfo(bool issimple)
-        {
-            // Returns null here; a subclass that lists itself in text must override this.
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual String GetGroupString()
         {
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void previewpropertycopy()
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void CreateSampleElement()
-        {
-        }
-
-        /// <summary>
-        /// Static and keyed by type, so it can supply an image before any element of that type
-        /// exists.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static ImageSource GetElementImage(Type elementtype)
-        {
-            return null;
-        }
-
-        [Browsable(false)]
-        public ImageSource ElementImage100
-        {
-            // The three image sizes are separate properties; the 100 and 150 ones are hidden from
-            // property grids by Browsable(false), the 200 one is not.
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-        [Browsable(false)]
-        public ImageSource ElementImage150
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-        public ImageSource ElementImage200
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        public String Ad
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
         #endregion BaseElementMetotlari
-
         #region Constructord
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public StructureBaseElement()
-        {
-
-        }
         #endregion
 
         /// <summary>
@@ -108,35 +38,6 @@ namespace ZENTEZO.Structures
         /// shown.
         /// </summary>
         private Structure structure;
-        public virtual Structure Structure { [MethodImpl(MethodImplOptions.NoInlining)] get => null; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void PreSurfaceMesh()
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void AssingLoadsToOther()
-        {
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void CreateLoads()
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void CreateFiniteElement()
-        {
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void CreateIsolatedFoundationFeModel()
-        {
-
-        }
 
         /// <summary>
         /// NonSerialized, so this tag is lost on save and load and must be set again at run time.
@@ -148,20 +49,6 @@ namespace ZENTEZO.Structures
         /// Internal so the owning model can assign it; outside code reads it only through Id.
         /// </summary>
         internal int id;
-        public int Id
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return 0;
-            }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ResetId()
-        {
-
-        }
 
         /// <summary>
         /// NonSerialized like ElementTag; holds run-time state only.
@@ -201,71 +88,14 @@ namespace ZENTEZO.Structures
         protected List<Changes.Changes> changes;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void UpdateAfterUpdate()
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual bool RequireUpdate()
-        {
-            // Returns true, so by default every element asks to be updated.
-            return true;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ApplyUpdate()
         {
 
         }
 
-  
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected internal virtual void CreateChanges()
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual IMoveObject[] GetModifyObjects()
-        {           
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddChanges(Changes.Changes change)
-        {
-
-        }
-
-
         #endregion Change
         #endregion Update
-
         #region Copy
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual StructureBaseElement CreateStructureBaseElementCopy()
-        {
-            return null;
-        }
         #endregion
-
-
-        /// <summary>
-        /// Returns true here, so without an override any two elements count as congruent under
-        /// every mode.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public object[] FindShapeCongruent(ShapeCongruentOption mode)
-        {
-            return null;
-        }
     }
 }

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures
     /// Abstract base for all structural elements; subclasses override the virtual hooks for
     /// meshing, loads, finite-element output, change tracking and copying.
     /// </summary>
-    public abstract class StructureBaseElement : UserMacroContainer, IShapeCongruent, IStringInfoObject
+    public abstract partial class StructureBaseElement : UserMacroContainer, IShapeCongruent, IStringInfoObject
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]

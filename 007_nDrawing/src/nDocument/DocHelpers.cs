@@ -25,6 +25,8 @@ namespace nDocument
         internal const char Rigth_Down_Corner = '\u231F';
         internal const char U_Oprtt4 = '\u2192';
         internal const char U_Square11 = '\u221A';
+        internal const string U_Square55 = "\u2308";
+        internal const string U_Square66 = "\u2309";
     }
 
     internal static class StringOp
@@ -82,8 +84,8 @@ namespace nDocument
     /// </summary>
     internal static class HepColors
     {
-        internal static Color HeadC = Color.LightGray, HeadC1 = Color.LightGray, HeadC2 = Color.Gainsboro;
-        internal static Color Cont1 = Color.White, Cont2 = Color.WhiteSmoke;
+        internal static Color? HeadC = Color.LightGray, HeadC1 = Color.LightGray, HeadC2 = Color.Gainsboro;
+        internal static Color? Cont1 = Color.White, Cont2 = Color.WhiteSmoke;
 
         /// <summary>
         /// The named colours a table tag may use (System.Drawing names); null for other names.

@@ -13,7 +13,7 @@ namespace nDocument
         /// holds a new table, a text object the text s. SatirNo and MaxSatUz are kept with
         /// process cards (IslemKarti), whose lines are MaxSatUz grid cells long.
         /// </summary>
-        internal static DocObject IkinciDalga(ObjType ot, DocBase doc, int SatirNo, short MaxSatUz, string s)
+        internal static DocObject IkinciDalga(ObjType ot, DocBase doc, int SatirNo, int MaxSatUz, string s)
         {
             DocObject d;
             switch (ot)
@@ -191,6 +191,10 @@ namespace nDocument
                 this.Flag |= Flag;
                 SetFrom(s, Math.Max(0, baslik));
             }
+            /// <summary>
+            /// The rows with the document object's flags (which only place the table).
+            /// </summary>
+            internal void InitFrom(DocObject.Flags Flag, List<string[]> s, int baslik) => SetFrom(s, Math.Max(0, baslik));
         }
 
         public partial class DrawBase

@@ -88,7 +88,7 @@ namespace nDocument
         }
 
         [Serializable]
-        public class LinkInfo
+        public partial class LinkInfo
         {
             public interface IAutoRun
             {
@@ -4373,7 +4373,7 @@ namespace nDocument
 
                 public override void Move(Vec2f Kayd)
                 {
-                    Entities[0] = (Vec2f)Entities[0] + Kayd;
+                    Entities[0] = (Vec2f)((Vec2f)Entities[0] + Kayd);
                 }
 
                 public override void Move(double X, double Y)
@@ -4464,7 +4464,7 @@ namespace nDocument
 
                 public override void Move(Vec2f Kayd)
                 {
-                    Entities[0] = (Vec2f)Entities[0] + Kayd;
+                    Entities[0] = (Vec2f)((Vec2f)Entities[0] + Kayd);
                 }
 
                 public override void Move(Vec2 Kayd)
@@ -4563,7 +4563,7 @@ namespace nDocument
 
                 public override void Move(Vec2 Kayd)
                 {
-                    Entities[0] = (Vec2f)Entities[0] + Kayd;
+                    Entities[0] = (Vec2f)((Vec2f)Entities[0] + Kayd);
                 }
 
                 public override void Rotate(double X, double Y, double RotInRad)

@@ -16,7 +16,7 @@ namespace nDocument
         /// Layout settings for one output, either screen or printer. Margins and fonts are
         /// recalculated in FontlariAyarla.
         /// </summary>
-        internal class SayfaOzellikleri
+        internal partial class SayfaOzellikleri
         {
             internal PointF paper, mtopleft, mbutrght;
             internal List<DocObjDraw> DrawObjs;

@@ -10,7 +10,7 @@ namespace nDocument
         /// <summary>
         /// Settings of one document viewer.
         /// </summary>
-        public class DocViewSet
+        public partial class DocViewSet
         {
         }
     }

@@ -61,7 +61,7 @@ namespace nDrawing
                 foreach(var v4 in DrawAll)
                 {
                     foreach(var v5 in v4)
-                        Vec2.AddExtremesTo(ref extrms,v5.Entity.ExtremeValues);
+                        Entity.AddExtremesTo(ref extrms,v5.Entity.ExtremeValues);
                 }
                 return extrms;
             }

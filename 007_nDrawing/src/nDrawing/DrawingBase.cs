@@ -497,11 +497,11 @@ namespace nDrawing
         }
         public System.Drawing.PointF Cad2Screen(System.Drawing.PointF Point,bool ToScreen)
         {
-            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointf();
+            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
         }
         public System.Drawing.PointF Cad2Screen(System.Drawing.Point Point,bool ToScreen)
         {
-            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointf();
+            return dmpa(new Vec2(Point.X,Point.Y),ToScreen).ToPointF;
         }
 
         /// <summary>
@@ -575,14 +575,14 @@ namespace nDrawing
             if(e.Button==MouseButtons.Middle || e.Button==MouseButtons.Left && MousePanWithLeftBut)
             {
                 LastTrn=new PointF(Transform.X,Transform.Y);
-                MouseDownPointInModel=Transform.WndSpc2CadSpc(new Vec2(e.Location)).ToPointf();
+                MouseDownPointInModel=Transform.WndSpc2CadSpc(new Vec2(e.Location.X,e.Location.Y)).ToPointF;
             }
         }
         private void OnMouseMove(object sender,MouseEventArgs e)
         {
             if((e.Button==MouseButtons.Middle || e.Button==MouseButtons.Left && MousePanWithLeftBut))
             {
-                Vec2 MousePointOnModel=Transform.WndSpc2CadSpc(new Vec2(e.Location));
+                Vec2 MousePointOnModel=Transform.WndSpc2CadSpc(new Vec2(e.Location.X,e.Location.Y));
                 // The shift is the model distance from the press point to the current point,
                 // applied to the translation saved at press time, so the point under the cursor
                 // stays under the cursor.

@@ -50,7 +50,7 @@ namespace nDrawing
             for (int i = 0, j = Polygon.Count - 1; i < Polygon.Count; j = i++)
             {
                 Vec2 a = Polygon[i], b = Polygon[j];
-                if (Vec2.CrsPro(b - a, P - a) == 0 && (P - a) * (P - b) <= 0) return true;
+                if (Vec2.CrsPro(b - a, P - a) == 0 && Vec2.DotPr(P - a, P - b) <= 0) return true;
                 if ((a.Y > P.Y) != (b.Y > P.Y) && P.X < (b.X - a.X) * (P.Y - a.Y) / (b.Y - a.Y) + a.X) inside = !inside;
             }
             return inside;

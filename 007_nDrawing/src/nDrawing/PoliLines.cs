@@ -202,7 +202,7 @@ namespace nDrawing
             Vec2 DirXNorm = (Pnt1 - Pnt2).Norm();
             // The segment length becomes the rectangle width and w its height, centred on the
             // midpoint along the Pnt1-Pnt2 direction.
-            return AddRectange((Pnt1 + Pnt2) / 2, DirXNorm, (Pnt1 - Pnt2).Norm2.Rad, w);
+            return AddRectange((Pnt1 + Pnt2) / 2, DirXNorm, (Pnt1 - Pnt2).Length, w);
         }
 
         public void Remove(Entity item)

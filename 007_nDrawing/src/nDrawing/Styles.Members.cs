@@ -113,7 +113,7 @@ namespace nDrawing
             Vec2 d = Other - P;
             double l = d.Length;
             Vec2 n = l == 0 ? new Vec2(0, 1) : new Vec2(-d.Y / l, d.X / l);
-            double off = (LinePos - P) * n;
+            double off = Vec2.DotPr(LinePos - P, n);
             double s = Math.Sign(off) == 0 ? 1 : Math.Sign(off);
             Vec2 a = P + n * (s * FromPoint), b = P + n * (off + s * BeyondLine);
             return new[] { a.ToPointF, b.ToPointF };
@@ -190,7 +190,7 @@ namespace nDrawing
             double dist;
             Vec2 d = DimDirection(out dist);
             Vec2 n = new Vec2(-d.Y, d.X);
-            Vec2 center = (Point1 + Point2) / 2 + n * ((Point3 - Point1) * n);
+            Vec2 center = (Point1 + Point2) / 2 + n * Vec2.DotPr(Point3 - Point1, n);
             if (dimstyle != null) PlaceTextAt(center);
             else Point4 = center;
         }

@@ -609,7 +609,7 @@ namespace nDrawing
                 // longer line scores as farther for the same mouse offset.
                 double areaSin = Math.Abs(Tools2D.AreaSin(ln0, ln1, mouseonpaf));
 
-                var fl = Vec2.Fark(ln1, ln0).Ln;
+                var fl = Vec2.Fark(ln1, ln0).Length;
 
                 return areaSin * fl;
             }

@@ -113,7 +113,10 @@ namespace SonElForms
         /// <summary>
         /// Figure terbih edici
         /// </summary>
-        public FKapasite(SonluEleman.DesignBase DesInf, List<SonluEleman.FramePlasHinge> plaskes, SonluEleman.AnalPush APush) { }
+        public FKapasite(SonluEleman.DesignBase DesInf, List<SonluEleman.FramePlasHinge> plaskes, SonluEleman.AnalPush APush)
+        {
+            InitializeComponent();
+        }
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FKapasite_Load(object sender, EventArgs e) { }
@@ -210,7 +213,12 @@ namespace SonElForms
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
 
         private void butDeneme_Click(object sender, EventArgs e)
         {
@@ -223,7 +231,356 @@ namespace SonElForms
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void InitializeComponent() { }
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.butHesap = new System.Windows.Forms.Button();
+            this.butEgrHes = new System.Windows.Forms.Button();
+            this.butCelMod = new System.Windows.Forms.Button();
+            this.butKesCiz = new System.Windows.Forms.Button();
+            this.butMafBil = new System.Windows.Forms.Button();
+            this.butCatKes = new System.Windows.Forms.Button();
+            this.butDeneme = new System.Windows.Forms.Button();
+            this.butCik = new System.Windows.Forms.Button();
+            this.chkAlCiz = new System.Windows.Forms.CheckBox();
+            this.chkKatCiz = new System.Windows.Forms.CheckBox();
+            this.chkKapEgSif = new System.Windows.Forms.CheckBox();
+            this.chkSD = new System.Windows.Forms.CheckBox();
+            this.chkEgrilik = new System.Windows.Forms.CheckBox();
+            this.chkNorGos = new System.Windows.Forms.CheckBox();
+            this.chkSabGer = new System.Windows.Forms.CheckBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtMBuyut = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtPSize = new System.Windows.Forms.TextBox();
+            this.panL = new System.Windows.Forms.Panel();
+            this.PanR = new System.Windows.Forms.Panel();
+            this.PanRUst = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.trackBar1 = new System.Windows.Forms.TrackBar();
+            this.LAbAci = new System.Windows.Forms.Label();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.labMPx = new System.Windows.Forms.Label();
+            this.LabMpY = new System.Windows.Forms.Label();
+            this.labYon1 = new System.Windows.Forms.Label();
+            this.labYon2 = new System.Windows.Forms.Label();
+            this.labYon3 = new System.Windows.Forms.Label();
+            this.panRAlt = new System.Windows.Forms.Panel();
+            this.listView1 = new System.Windows.Forms.ListView();
+            this.lstAtaMaf = new System.Windows.Forms.ListBox();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).BeginInit();
+            this.panel1.SuspendLayout();
+            this.PanR.SuspendLayout();
+            this.PanRUst.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panRAlt.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // panel1: komutlar ve çizim seçenekleri
+            //
+            this.panel1.Controls.Add(this.butHesap);
+            this.panel1.Controls.Add(this.butEgrHes);
+            this.panel1.Controls.Add(this.butCelMod);
+            this.panel1.Controls.Add(this.butKesCiz);
+            this.panel1.Controls.Add(this.butMafBil);
+            this.panel1.Controls.Add(this.butCatKes);
+            this.panel1.Controls.Add(this.butDeneme);
+            this.panel1.Controls.Add(this.butCik);
+            this.panel1.Controls.Add(this.chkAlCiz);
+            this.panel1.Controls.Add(this.chkKatCiz);
+            this.panel1.Controls.Add(this.chkKapEgSif);
+            this.panel1.Controls.Add(this.chkSD);
+            this.panel1.Controls.Add(this.chkEgrilik);
+            this.panel1.Controls.Add(this.chkNorGos);
+            this.panel1.Controls.Add(this.chkSabGer);
+            this.panel1.Controls.Add(this.label11);
+            this.panel1.Controls.Add(this.txtMBuyut);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.txtPSize);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(984, 64);
+            //
+            // butHesap
+            //
+            this.butHesap.Location = new System.Drawing.Point(4, 4);
+            this.butHesap.Name = "butHesap";
+            this.butHesap.Size = new System.Drawing.Size(90, 24);
+            this.butHesap.Text = "Hesap";
+            this.butHesap.Click += new System.EventHandler(this.butHesap_Click);
+            //
+            // butEgrHes
+            //
+            this.butEgrHes.Location = new System.Drawing.Point(98, 4);
+            this.butEgrHes.Name = "butEgrHes";
+            this.butEgrHes.Size = new System.Drawing.Size(90, 24);
+            this.butEgrHes.Text = "Eğrilik Hesap";
+            this.butEgrHes.Click += new System.EventHandler(this.butEgrHes_Click);
+            //
+            // butCelMod
+            //
+            this.butCelMod.Location = new System.Drawing.Point(192, 4);
+            this.butCelMod.Name = "butCelMod";
+            this.butCelMod.Size = new System.Drawing.Size(90, 24);
+            this.butCelMod.Text = "Çelik Modeli";
+            this.butCelMod.Click += new System.EventHandler(this.butCelMod_Click);
+            //
+            // butKesCiz
+            //
+            this.butKesCiz.Location = new System.Drawing.Point(286, 4);
+            this.butKesCiz.Name = "butKesCiz";
+            this.butKesCiz.Size = new System.Drawing.Size(90, 24);
+            this.butKesCiz.Text = "Kesit Çiz";
+            this.butKesCiz.Click += new System.EventHandler(this.butKesCiz_Click);
+            //
+            // butMafBil
+            //
+            this.butMafBil.Location = new System.Drawing.Point(380, 4);
+            this.butMafBil.Name = "butMafBil";
+            this.butMafBil.Size = new System.Drawing.Size(90, 24);
+            this.butMafBil.Text = "Mafsal Bilgi";
+            this.butMafBil.Click += new System.EventHandler(this.butMafBil_Click);
+            //
+            // butCatKes
+            //
+            this.butCatKes.Location = new System.Drawing.Point(474, 4);
+            this.butCatKes.Name = "butCatKes";
+            this.butCatKes.Size = new System.Drawing.Size(90, 24);
+            this.butCatKes.Text = "Çatlamış Kesit";
+            this.butCatKes.Click += new System.EventHandler(this.butCatKes_Click);
+            //
+            // butDeneme
+            //
+            this.butDeneme.Location = new System.Drawing.Point(568, 4);
+            this.butDeneme.Name = "butDeneme";
+            this.butDeneme.Size = new System.Drawing.Size(90, 24);
+            this.butDeneme.Text = "Deneme";
+            this.butDeneme.Click += new System.EventHandler(this.butDeneme_Click);
+            //
+            // butCik
+            //
+            this.butCik.Location = new System.Drawing.Point(890, 4);
+            this.butCik.Name = "butCik";
+            this.butCik.Size = new System.Drawing.Size(90, 24);
+            this.butCik.Text = "Çıkış";
+            this.butCik.Click += new System.EventHandler(this.butCik_Click);
+            //
+            // chkAlCiz
+            //
+            this.chkAlCiz.Location = new System.Drawing.Point(4, 34);
+            this.chkAlCiz.Name = "chkAlCiz";
+            this.chkAlCiz.Size = new System.Drawing.Size(80, 24);
+            this.chkAlCiz.Text = "Alan Çiz";
+            //
+            // chkKatCiz
+            //
+            this.chkKatCiz.Location = new System.Drawing.Point(88, 34);
+            this.chkKatCiz.Name = "chkKatCiz";
+            this.chkKatCiz.Size = new System.Drawing.Size(80, 24);
+            this.chkKatCiz.Text = "Kat Çiz";
+            this.chkKatCiz.CheckedChanged += new System.EventHandler(this.chkKatCiz_CheckedChanged);
+            //
+            // chkKapEgSif
+            //
+            this.chkKapEgSif.Location = new System.Drawing.Point(172, 34);
+            this.chkKapEgSif.Name = "chkKapEgSif";
+            this.chkKapEgSif.Size = new System.Drawing.Size(90, 24);
+            this.chkKapEgSif.Text = "N=0 Eğrisi";
+            this.chkKapEgSif.CheckedChanged += new System.EventHandler(this.chkKapEgSif_CheckedChanged);
+            //
+            // chkSD
+            //
+            this.chkSD.Location = new System.Drawing.Point(266, 34);
+            this.chkSD.Name = "chkSD";
+            this.chkSD.Size = new System.Drawing.Size(60, 24);
+            this.chkSD.Text = "Sd";
+            //
+            // chkEgrilik
+            //
+            this.chkEgrilik.Location = new System.Drawing.Point(330, 34);
+            this.chkEgrilik.Name = "chkEgrilik";
+            this.chkEgrilik.Size = new System.Drawing.Size(70, 24);
+            this.chkEgrilik.Text = "Eğrilik";
+            this.chkEgrilik.CheckedChanged += new System.EventHandler(this.chkEgrilik_CheckedChanged);
+            //
+            // chkNorGos
+            //
+            this.chkNorGos.Location = new System.Drawing.Point(404, 34);
+            this.chkNorGos.Name = "chkNorGos";
+            this.chkNorGos.Size = new System.Drawing.Size(90, 24);
+            this.chkNorGos.Text = "Normal Göster";
+            this.chkNorGos.CheckedChanged += new System.EventHandler(this.chkNorGos_CheckedChanged);
+            //
+            // chkSabGer
+            //
+            this.chkSabGer.Location = new System.Drawing.Point(498, 34);
+            this.chkSabGer.Name = "chkSabGer";
+            this.chkSabGer.Size = new System.Drawing.Size(110, 24);
+            this.chkSabGer.Text = "Sabit Beton Ger.";
+            //
+            // label11
+            //
+            this.label11.Location = new System.Drawing.Point(612, 38);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(60, 18);
+            this.label11.Text = "M Büyüt";
+            //
+            // txtMBuyut
+            //
+            this.txtMBuyut.Location = new System.Drawing.Point(674, 35);
+            this.txtMBuyut.Name = "txtMBuyut";
+            this.txtMBuyut.Size = new System.Drawing.Size(60, 20);
+            this.txtMBuyut.Text = "1";
+            //
+            // label1
+            //
+            this.label1.Location = new System.Drawing.Point(740, 38);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(60, 18);
+            this.label1.Text = "Yazı Boy.";
+            //
+            // txtPSize
+            //
+            this.txtPSize.Location = new System.Drawing.Point(802, 35);
+            this.txtPSize.Name = "txtPSize";
+            this.txtPSize.Size = new System.Drawing.Size(40, 20);
+            this.txtPSize.Text = "10";
+            this.txtPSize.TextChanged += new System.EventHandler(this.txtPSize_TextChanged);
+            //
+            // panL: kapasite eğrisinin çizildiği alan
+            //
+            this.panL.BackColor = System.Drawing.Color.White;
+            this.panL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panL.Name = "panL";
+            this.panL.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panL_MouseDown);
+            //
+            // PanR
+            //
+            this.PanR.Controls.Add(this.panRAlt);
+            this.PanR.Controls.Add(this.PanRUst);
+            this.PanR.Dock = System.Windows.Forms.DockStyle.Right;
+            this.PanR.Name = "PanR";
+            this.PanR.Size = new System.Drawing.Size(300, 497);
+            //
+            // PanRUst: 2B kesitin açısı ve değerleri
+            //
+            this.PanRUst.Controls.Add(this.panel3);
+            this.PanRUst.Controls.Add(this.panel2);
+            this.PanRUst.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PanRUst.Name = "PanRUst";
+            this.PanRUst.Size = new System.Drawing.Size(300, 200);
+            //
+            // panel2
+            //
+            this.panel2.Controls.Add(this.LAbAci);
+            this.panel2.Controls.Add(this.trackBar1);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(300, 70);
+            //
+            // trackBar1
+            //
+            this.trackBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.trackBar1.Maximum = 360;
+            this.trackBar1.Name = "trackBar1";
+            this.trackBar1.TickFrequency = 15;
+            this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            //
+            // LAbAci
+            //
+            this.LAbAci.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.LAbAci.Name = "LAbAci";
+            this.LAbAci.Size = new System.Drawing.Size(300, 20);
+            this.LAbAci.Text = "Açı = 0°";
+            //
+            // panel3
+            //
+            this.panel3.Controls.Add(this.labMPx);
+            this.panel3.Controls.Add(this.LabMpY);
+            this.panel3.Controls.Add(this.labYon1);
+            this.panel3.Controls.Add(this.labYon2);
+            this.panel3.Controls.Add(this.labYon3);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel3.Name = "panel3";
+            //
+            // labMPx
+            //
+            this.labMPx.Location = new System.Drawing.Point(4, 4);
+            this.labMPx.Name = "labMPx";
+            this.labMPx.Size = new System.Drawing.Size(290, 18);
+            this.labMPx.Text = "Mpx";
+            //
+            // LabMpY
+            //
+            this.LabMpY.Location = new System.Drawing.Point(4, 26);
+            this.LabMpY.Name = "LabMpY";
+            this.LabMpY.Size = new System.Drawing.Size(290, 18);
+            this.LabMpY.Text = "Mpy";
+            //
+            // labYon1
+            //
+            this.labYon1.Location = new System.Drawing.Point(4, 52);
+            this.labYon1.Name = "labYon1";
+            this.labYon1.Size = new System.Drawing.Size(290, 18);
+            this.labYon1.Text = "1";
+            //
+            // labYon2
+            //
+            this.labYon2.Location = new System.Drawing.Point(4, 74);
+            this.labYon2.Name = "labYon2";
+            this.labYon2.Size = new System.Drawing.Size(290, 18);
+            this.labYon2.Text = "2";
+            //
+            // labYon3
+            //
+            this.labYon3.Location = new System.Drawing.Point(4, 96);
+            this.labYon3.Name = "labYon3";
+            this.labYon3.Size = new System.Drawing.Size(290, 18);
+            this.labYon3.Text = "3";
+            //
+            // panRAlt: kapasite noktaları ve atanmış mafsallar
+            //
+            this.panRAlt.Controls.Add(this.listView1);
+            this.panRAlt.Controls.Add(this.lstAtaMaf);
+            this.panRAlt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panRAlt.Name = "panRAlt";
+            //
+            // listView1
+            //
+            this.listView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listView1.FullRowSelect = true;
+            this.listView1.Name = "listView1";
+            this.listView1.View = System.Windows.Forms.View.Details;
+            //
+            // lstAtaMaf
+            //
+            this.lstAtaMaf.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lstAtaMaf.Name = "lstAtaMaf";
+            this.lstAtaMaf.Size = new System.Drawing.Size(300, 120);
+            this.lstAtaMaf.SelectedIndexChanged += new System.EventHandler(this.lstAtaMaf_SelectedIndexChanged);
+            //
+            // FKapasite
+            //
+            this.ClientSize = new System.Drawing.Size(984, 561);
+            this.Controls.Add(this.panL);
+            this.Controls.Add(this.PanR);
+            this.Controls.Add(this.panel1);
+            this.Name = "FKapasite";
+            this.Text = "Kesit Kapasitesi";
+            this.Load += new System.EventHandler(this.FKapasite_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FKapasite_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.PanR.ResumeLayout(false);
+            this.PanRUst.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.panRAlt.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
         #endregion
 
     }

@@ -346,11 +346,11 @@ namespace SonluEleman
             if (double.IsNaN(val)) return val;
             switch (ShlGer)
             {
-                case Shell.Gerilme.x: return val * BoyutCarpan[0];
-                case Shell.Gerilme.y: return val * BoyutCarpan[1];
-                // Shear uses the smaller of the x and y multipliers. For example, factors 2 and
-                // 0.5 give xy × 0.5.
-                case Shell.Gerilme.xy: return val * Math.Min(BoyutCarpan[1], BoyutCarpan[0]);
+                case Shell.Gerilme.N11: return val * BoyutCarpan[0];
+                case Shell.Gerilme.N22: return val * BoyutCarpan[1];
+                // Shear uses the smaller of the 11 and 22 multipliers. For example, factors 2 and
+                // 0.5 give N12 × 0.5.
+                case Shell.Gerilme.N12: return val * Math.Min(BoyutCarpan[1], BoyutCarpan[0]);
             }
             return val;
         }
@@ -416,10 +416,10 @@ namespace SonluEleman
             Frame f = frm as Frame;
             if (f != null)
             {
-                // Hinge ends are taken from the frame's MomentOfAreaZ_I and MomentOfAreaZ_J, so
-                // the end curvature follows the section's release settings.
-                return LineCubCurveOlus(f.Length, f.NodeI.Location, f.NodeJ.Location, f.Direction1, f.Direction2, f.Direction3
-                    , DispI, DispJ, JointDispOran, out SehimMax, ParSa, f.MomentOfAreaZ_I, f.MomentOfAreaZ_J);
+                // Hinge ends are taken from the frame's MafI and MafJ, so the end curvature
+                // follows the frame's release settings.
+                return LineCubCurveOlus(f.L, (Vec3)f.J1, (Vec3)f.J2, f.Dir1, f.Dir2, f.Dir3
+                    , DispI, DispJ, JointDispOran, out SehimMax, ParSa, f.MafI, f.MafJ);
             }
             else
             {
@@ -428,8 +428,8 @@ namespace SonluEleman
                 {
                     SehimMax = PlasticHingeFrameCalculator.PlascisSiniriMaxSapma(fp);
                     DispI.CopyTo(DispJ, 8);
-                    Vec3 jnt1Loc = fp.NodeI.Location,
-                        jnt2Loc = fp.NodeJ.Location;
+                    Vec3 jnt1Loc = (Vec3)fp.Frame.J1,
+                        jnt2Loc = (Vec3)fp.Frame.J2;
                     // The returned list must be ordered along the member, because consecutive
                     // entries are joined below.
                     var fplist = fp.CreateListWithCCurve(DispI, DispJ, JointDispOran, false);

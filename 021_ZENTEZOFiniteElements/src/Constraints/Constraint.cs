@@ -9,5 +9,10 @@ namespace ZENTEZO.FiniteElements.Constraints
         /// Protected, so only derived constraints such as Diaphragm create instances.
         /// </summary>
         protected Constraint() { }
+
+        /// <summary>
+        /// Number given by FeStructure.CreateElementNodesEtcID.
+        /// </summary>
+        public int ID { get; set; }
     }
 }

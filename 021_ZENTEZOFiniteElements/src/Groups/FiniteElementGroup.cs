@@ -27,6 +27,28 @@ namespace ZENTEZO.FiniteElements.Groups
 
         }
 
+        /// <summary>
+        /// The finite elements the mesh of this group produced.
+        /// </summary>
+        public abstract FiniteElement[] GroupElements { get; }
+
+        /// <summary>
+        /// Builds the finite elements of the group.
+        /// </summary>
+        public abstract void CreateMeshInner();
+
+        /// <summary>
+        /// Removes the finite elements built by the last mesh.
+        /// </summary>
+        internal abstract void ClearMesh();
+
+        /// <summary>
+        /// Hands the group's loads and springs to its finite elements.
+        /// </summary>
+        internal abstract void DistrubuteLoadsSpringetc();
+
+        public abstract Loads.LoadTek CreateSelfWeightLoad(Loads.LoadCases.LoadCaseStatic pattern, float scale);
+
         public virtual void Create()
         {
 

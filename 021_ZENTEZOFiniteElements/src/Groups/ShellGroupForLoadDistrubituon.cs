@@ -2,6 +2,7 @@ using CoreApi.AutoSaving;
 using FeMesher;
 using Poly2Tri;
 using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Springs;
 using ZENTEZO.Graphics;

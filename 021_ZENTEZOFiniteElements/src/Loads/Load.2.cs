@@ -11,7 +11,6 @@ using Vector = ZENTEZO.Numerics.LinearAlgebra.Vector;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using static ZENTEZO.FiniteElements.Matrices;
 using ZENTEZO.FiniteElements.Results;
 using CoreApi;
 using ZENTEZO.FiniteElements.Solvers;

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.SolidL;
 using ZENTEZO.FiniteElements.Loads;
 
 namespace ZENTEZO.FiniteElements.Results

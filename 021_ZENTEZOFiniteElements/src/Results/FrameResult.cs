@@ -76,6 +76,31 @@ namespace ZENTEZO.FiniteElements.Results
 		{
 			return null;
 		}
+		/// <summary>
+		/// Internal forces at a relative position (0 start, 1 end).
+		/// </summary>
+		public abstract Vector CalculateForceAtRelativeDistance(double relativedistance);
+
+		public abstract void CalculateForceAtRelativeDistance(double relativedistance, Vector res);
+
+		/// <summary>
+		/// Internal forces at a distance from the start of the frame.
+		/// </summary>
+		public abstract Vector CalculateForceAtDistance(double LenghtFromStart);
+
+		/// <summary>
+		/// Internal forces at points a relative step apart, with the relative positions used.
+		/// </summary>
+		public abstract Vector[] CalculateForcesMultiPoint(double relativeadım, out double[] relativedistances);
+
+		public abstract Vector[] CalculateForcesMultiPoint(double[] relativedistances);
+
+		public abstract Vector CalculteDisplacementAtRelativeDistance(double relativedistance, DisplacementType type);
+
+		public abstract Vector CalculteDisplacementAtDistance(double LenghtFromStart, DisplacementType type);
+
+		public abstract Vector[] CalculateDisplacementsAtMultiPoint(int bölümsaysı, out double[] relativedistances, DisplacementType type);
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected FrameResult()
 		{

@@ -10,6 +10,22 @@ namespace ZENTEZO.FiniteElements.Results
     public abstract class ShellResult
     {
         protected int noderescount;
+        /// <summary>
+        /// Stand-in for the protection tool's method of this name.
+        /// </summary>
+        internal virtual ZENTEZO.Numerics.LinearAlgebra.Vector b1FWB4MVcGC(LoadCaseResponseSpectrum spectload, double[][] cqc, ZENTEZO.Numerics.LinearAlgebra.Vector[] bufferloads)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Forces of the shell for the given case.
+        /// </summary>
+        public virtual ZENTEZO.Numerics.LinearAlgebra.Vector CalculateForces(LoadCase lcase)
+        {
+            return null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellResult(ShellFE shell)
         {

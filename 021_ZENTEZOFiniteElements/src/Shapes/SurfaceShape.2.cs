@@ -2,15 +2,12 @@ using MathNet.Numerics.LinearAlgebra.Double.Factorization;
 using System;
 using System.Linq;
 
-using System.Reflection.Metadata;
-using Color = ZENTEZO.Graphics.Color;
 using ZENTEZO.Graphics;
 
 
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Numerics.LinearAlgebra;
 
-using Line3D = ZENTEZO.Graphics.Line3D;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
 
@@ -20,7 +17,6 @@ using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.ShapeLoad;
 using LoadAddType = ZENTEZO.FiniteElements.Loads.LoadAddType;
-using static System.Formats.Asn1.AsnWriter;
 
 namespace ZENTEZO.FiniteElements.Shapes;
 public partial class SurfaceShape : Shape

@@ -33,7 +33,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// Copies one eigen result into the result slot selected by index.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void writebucklingresult(ResultEigen eigenresult, Result result, int index)
+        private static void writebucklingresult(ResultEigen eigenresult, EigenResult result, int index)
         {
 
         }

@@ -17,7 +17,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         public double[][] eigenvectors;
         int resultIndex;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ResultEigen(Result res,int size)
+        public ResultEigen(EigenResult res,int size)
         {
 
         }

@@ -4,6 +4,7 @@ using CoreApi;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Numerics;
+using ZENTEZO.Numerics.LinearAlgebra;
 using System.Runtime.CompilerServices;
 using ZENTEZO.MKL.ExtendedEigenValues;
 

@@ -129,7 +129,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         {
             return null;
         }
-        private void writemoderesults(ResultEigen eigenresult, Result result, int index)
+        private void writemoderesults(ResultEigen eigenresult, EigenResult result, int index)
         {
             
         }

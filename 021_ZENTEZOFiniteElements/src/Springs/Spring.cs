@@ -12,5 +12,10 @@ namespace ZENTEZO.FiniteElements.Springs
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Spring() : base() { }
+
+        /// <summary>
+        /// The spring stiffness for the degrees of freedom given in index, on the given parent element.
+        /// </summary>
+        public abstract Vector CalculateSpringStiffNess(out int[] index, object parentelement);
     }
 }

@@ -25,7 +25,7 @@ namespace ZENTEZO.Structures.Connections
     /// Abstract base for connection parts; every virtual member here returns a neutral default, so
     /// a subclass only overrides what its part supports.
     /// </summary>
-    public abstract class ConnectionElement : ConstarintsElementBase, IDrawingPart,IShapeCongruent,IStringInfoObject
+    public abstract partial class ConnectionElement : ConstarintsElementBase, IDrawingPart,IShapeCongruent,IStringInfoObject
     {
         public ConnectionElement() : base()
         {

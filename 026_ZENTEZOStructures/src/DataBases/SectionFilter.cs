@@ -3,7 +3,7 @@ using SectionDesigner;
 
 namespace ZENTEZO.Structures.DataBases
 {
-    public class SectionFilter : AutoSavable
+    public partial class SectionFilter : AutoSavable
     {
         public SectionFilter()
         {

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.DesingCodes;
 /// Holds the design outcome of one element, together with any error messages collected while
 /// designing it.
 /// </summary>
-public abstract class DesignResultContainer : AutoSavable
+public abstract partial class DesignResultContainer : AutoSavable
 {
     public int ElementDesignNo;
 

@@ -4,12 +4,8 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public class DesignResultContainer : AutoSavable
+    public partial class DesignResultContainer : AutoSavable
     {
-        public void AddError(string error)
-        {
-            
-        }
 
         public void AddWarning(string warningtext)
         {
@@ -17,11 +13,6 @@ namespace ZENTEZO.Structures.DesingCodes
 
             
         }
-
-        /// <summary>
-        /// Always true here, so callers checking for errors will always see an error state.
-        /// </summary>
-        public bool IsContainError { get { return true; } }
 
 
         /// <summary>

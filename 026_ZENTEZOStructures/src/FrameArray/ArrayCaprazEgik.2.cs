@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.FrameArray
     /// Diagonal bracing layout over an ArrayFrame. Direction, direction change and end visibility
     /// stay private to this layout.
     /// </summary>
-    public class ArrayCaprazEgik : ArrayFrame
+    public partial class ArrayCaprazEgik : ArrayFrame
     {
 
         private bool FirstVisible;
@@ -14,14 +14,5 @@ namespace ZENTEZO.Structures.FrameArray
         private CaprazYon yön;
         private CaprazYonDegisim yöndeğişim;
         internal bool isaddaraeleman;
-
-        protected override Vector3d[] GetSegmentPointsInner()
-        {
-           
-
-
-
-            return null;
-        }
     }
 }

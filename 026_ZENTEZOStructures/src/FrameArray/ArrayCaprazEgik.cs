@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.FrameArray
     /// <summary>
     /// Array frame whose segment points come from GetSegmentPointsInner, which returns null here.
     /// </summary>
-    public class ArrayCaprazEgik : ArrayFrame
+    public partial class ArrayCaprazEgik : ArrayFrame
     {
         protected override Graphics.Vector3d[] GetSegmentPointsInner()
         {

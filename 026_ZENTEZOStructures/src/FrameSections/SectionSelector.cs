@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.FrameSections;
 /// <summary>
 /// Kesit acilan aracta uygubya persisten olarak tanimlanacak
 /// </summary>
-public class SectionSelector : AutoSavable
+public partial class SectionSelector : AutoSavable
 {
     #region ---> Constructors
 

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.Grids
     /// This is an arc grid axis. It gives its own Intersect and IntersectInfinite overrides of
     /// Grid, and both return a nullable point.
     /// </summary>
-    public class GridArc:Grid
+    public partial class GridArc:Grid
     {
         public GridArc(string Label, Vector2d v1, Vector2d v2, Vector2d v3)
         {

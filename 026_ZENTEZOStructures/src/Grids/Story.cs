@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Grids
     /// <summary>
     /// Kat konumunu ifade eden sınıf
     /// </summary>
-    public class Story : UserMacroContainer, IMoveObject, IStringInfoObject
+    public partial class Story : UserMacroContainer, IMoveObject, IStringInfoObject
     {
         /// <summary>
         /// Only code in this assembly can create a story without a level; callers elsewhere must

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Loads
     /// structure elemanların üzerine gelen uniform yükleri hesaplar.Hesaplanan yükler çelik ve betonarme eleman oluşturulurken
     /// otomatik olarak analiz modeline aktarılır.
     /// </summary>
-    public class StructureElementLoads : AutoSavable
+    public partial class StructureElementLoads : AutoSavable
     {
         /// <summary>
         /// Always returns null.

@@ -1,10 +1,7 @@
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.ConnectionElements;
-using ZENTEZO.Graphics.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Models.ModelGeometry;
-using ZENTEZO.Structures.ModellingElements;
 namespace ZENTEZO.Structures.Models {
     /// <summary>
     /// Curved frame model that answers every geometry query with no result. Callers therefore get

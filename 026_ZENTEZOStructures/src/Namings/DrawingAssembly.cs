@@ -1,28 +1,17 @@
 using CoreApi.AutoSaving;
-using ZENTEZO.Structures.Boards;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Exceptions.ExceptionNaming;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Message;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.PartAssembly;
-using ZENTEZO.Structures.StructureElements.SectionProfile;
-using ZENTEZO.Structures.StructureElements.WeldRods;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.CongruentFinders;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.FileIo;
-using ZENTEZO.Structures.Operations.History_Undo_Redo;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Connections.PlateEdgeFactory;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Exceptions.ExceptionShape;
-using ZENTEZO.Structures.Settings;
 
 namespace ZENTEZO.Structures.Namings
 {

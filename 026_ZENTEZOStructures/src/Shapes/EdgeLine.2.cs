@@ -1,8 +1,6 @@
 using Drawing.Entities;
-using ZENTEZO.Draw;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Saving;
-using CoreApi.Saving;
 
 namespace ZENTEZO.Structures.Shapes
 {

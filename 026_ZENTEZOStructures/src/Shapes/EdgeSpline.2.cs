@@ -2,8 +2,6 @@ using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Saving;
-using CoreApi.FrameAxis;
-using CoreApi.Saving;
 
 namespace ZENTEZO.Structures.Shapes
 {

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Usermakros
     /// <summary>
     /// Exposes a named property of the first bound object as a macro parameter.
     /// </summary>
-    public class MacroPropertyProperty : MacropropertyBase
+    public partial class MacroPropertyProperty : MacropropertyBase
     {
         public object[] PropertyObjects { get; set; } 
 

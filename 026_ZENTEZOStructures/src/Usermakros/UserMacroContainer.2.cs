@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Usermakros
     /// Shared base for anything that can own user parameters; StructureBaseElement builds on it.
     /// </summary>
     [Serializable]
-    public abstract class UserMacroContainer : AutoSavable
+    public abstract partial class UserMacroContainer : AutoSavable
     {
 
         #region Properties
@@ -26,11 +26,6 @@ namespace ZENTEZO.Structures.Usermakros
         /// </summary>
         private List<MacropropertyBase> userparameters = new List<MacropropertyBase>();
 
-        /// <summary>
-        /// Exposed as an array so callers cannot add to the list directly; use AddUserParameter.
-        /// </summary>
-        public MacropropertyBase[] UserParameters { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-
         #endregion
 
         #region Methods
@@ -40,46 +35,8 @@ namespace ZENTEZO.Structures.Usermakros
         /// </summary>
         private bool inside;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool IsSuitableName(MacropropertyBase parameter)
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// Takes params, so a call with no arguments passes an empty array.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddUserParameter(params MacropropertyBase[] parameters)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveUserParameter(params MacropropertyBase[] parameters)
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateUserParameter(MacropropertyBase mainproperty)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public UserMacroContainer CreateContainerCopy()
-        {
-            return null;
-        }
-
         #endregion
-
         #region Constructor
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected UserMacroContainer()
-        {
-
-        }
         #endregion
     }
 }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace ZENTEZO.Structures.Usermakros
 {
-    public abstract class UserMacroContainer : CoreApi.AutoSaving.AutoSavable 
+    public abstract partial class UserMacroContainer : CoreApi.AutoSaving.AutoSavable 
     {
         /// <summary>
         /// Assumes every AutoSaves entry is a MacropropertyBase, since Cast throws on any other

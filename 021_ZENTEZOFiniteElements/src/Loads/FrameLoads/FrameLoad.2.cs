@@ -32,6 +32,24 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         /// </summary>
         internal abstract double[] GetCriticalRelativeDistance(double relativeadım);
 
+        /// <summary>
+        /// Load intensity at the given distance from the start of the frame.
+        /// </summary>
+        internal abstract Vector CalculateLoadsOnPoint(FrameFE frame, double DistanceFromStartpoint);
+
+        /// <summary>
+        /// Adds the fixed-end forces of this load (frame local axes) into res.
+        /// </summary>
+        internal abstract void CalculateLoadLocal(FrameFE frame, Vector res);
+
+        /// <summary>
+        /// As above, for the state of the given case; by default the state does not change the load.
+        /// </summary>
+        public virtual void CalculateLoadLocal(FrameFE frame, LoadCaseBase stateparent, Vector res)
+        {
+            CalculateLoadLocal(frame, res);
+        }
+
    
 
         /// <summary>

@@ -1,4 +1,3 @@
-using ZENTEZO.SolidL;
 using ZENTEZO.Numerics.LinearAlgebra;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Numerics;
@@ -48,6 +47,22 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// The base has no group name, so the value is null unless a derived case overrides it.
         /// </summary>
         public virtual string Groupname => null;
+
+        /// <summary>
+        /// Load vector of the case for the given state.
+        /// </summary>
+        public virtual void CalculateLoadVector(FeStructure yapı, FiniteElement[] elements, LoadCaseBase stateparent, double[] results)
+        {
+            CalculateLoadVector(yapı, elements, results);
+        }
+
+        /// <summary>
+        /// Support reactions of the case.
+        /// </summary>
+        public virtual double[] CalculateBaseReaction(FeStructure yapı, bool eliminatefoundation = false)
+        {
+            return null;
+        }
 
 
         /// <summary>

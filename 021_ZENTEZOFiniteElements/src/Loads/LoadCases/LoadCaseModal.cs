@@ -109,7 +109,7 @@ public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, ModalCaseResult[
 
             // With no block list, the ratios are recomputed here using TotalTableMass for all
             // three directions. Otherwise they must already be current.
-            if (yapı.BlokListesi == null) ModalCaseResult.CalculateMassRatio(yapı, modalresults, yapı.TotalTableMass, yapı.TotalTableMass, yapı.TotalTableMass, yapı.DispCount, yapı.FreedomTypes, yapı.MassMatrix, yapı.MassMatrixScaleFactor);
+            if (yapı.BuildingBlocks == null) ModalCaseResult.CalculateMassRatio(yapı, modalresults, yapı.TotalTableMass, yapı.TotalTableMass, yapı.TotalTableMass, yapı.bilinmeyensayısı, yapı.FreedomInfo, yapı.MassMatrix, yapı.MassMatrixScaleFactor);
 
             double getratio(ModalCaseResult r, SpectrumDirection _dir)
             {
@@ -183,7 +183,7 @@ public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, ModalCaseResult[
 public ModalCaseResult GetMaxMassratioResult(FeStructure yapı, SpectrumDirection dir, double totalx, double totaly, double totalz, int blockid)
         {
             var modaplerim = Results;
-            ModalCaseResult.CalculateMassRatio(yapı, modaplerim, totalx, totaly, totalz, yapı.DispCount, yapı.FreedomTypes, yapı.MassMatrix, yapı.MassMatrixScaleFactor);
+            ModalCaseResult.CalculateMassRatio(yapı, modaplerim, totalx, totaly, totalz, yapı.bilinmeyensayısı, yapı.FreedomInfo, yapı.MassMatrix, yapı.MassMatrixScaleFactor);
             return GetMaxMassratioResult(yapı, modaplerim, dir);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,5 +1,6 @@
 using System;
 using ZENTEZO.Numerics.LinearAlgebra;
+using ZENTEZO.FiniteElements.SectionCuts;
 using FeMesher;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases

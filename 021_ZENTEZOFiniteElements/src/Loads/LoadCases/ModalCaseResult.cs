@@ -12,7 +12,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// One mode of a modal analysis. e_vectors holds the mode shape indexed by global DOF. The mass
     /// ratios and Smax sums are filled only by CalculateMassRatio.
     /// </summary>
-    public class ModalCaseResult : LoadCase
+    public partial class ModalCaseResult : LoadCase
     {
         /// <summary>
         /// Every mode shares this group name.
@@ -73,9 +73,10 @@ public override void GetDisplacment(FiniteElement element, int[] displacementind
             // With displacementindex null, the element's global DOF numbers index e_vectors.
             // Otherwise displacementindex[j] replaces them and must follow the element's DOF
             // order. disp needs dispstartindex plus the element's DOF count entries.
-            for (int j = 0; j < element.DisplacementIndex.Length; j++)
+            var elementindex = element.GetDisplacementIndex();
+            for (int j = 0; j < elementindex.Length; j++)
             {
-                var i = element.DisplacementIndex[j];
+                var i = elementindex[j];
                 var dofindex = displacementindex == null ? i : displacementindex[j];
                 disp[dispstartindex + j] = e_vectors[dofindex];
             }
@@ -137,21 +138,21 @@ public static void CalculateMassRatio(FeStructure yapı, int blockid, ModalCaseR
                 {
                     // Only nodes of the given block count. DisplacementIndex[0], [1] and [2] are
                     // read as the X, Y and Z DOFs.
-                    if (nd.BlockID != blockid) continue;
-                    var i = nd.DisplacementIndex[0] + _b;
-                    var mass = nd.Mass[FreedomType.DISP_X];
+                    if (nd.BlockId != blockid) continue;
+                    var i = nd.index[0] + _b;
+                    var mass = nd.Mass[(int)FreedomType.Dx];
                     var nodemass = mass;
                     var distx = mod1.e_vectors[i];
                     var r = distx * mass;
 
-                    i = nd.DisplacementIndex[1] + _b;
-                    mass = nd.Mass[FreedomType.DISP_Y];
+                    i = nd.index[1] + _b;
+                    mass = nd.Mass[(int)FreedomType.Dy];
                     nodemass += mass;
                     var disty = mod1.e_vectors[i];
                     var r2 = disty * mass;
 
-                    i = nd.DisplacementIndex[2] + _b;
-                    mass = nd.Mass[FreedomType.DISP_Z];
+                    i = nd.index[2] + _b;
+                    mass = nd.Mass[(int)FreedomType.Dz];
                     nodemass += mass;
                     var distz = mod1.e_vectors[i];
                     var r3 = distz * mass;
@@ -197,19 +198,19 @@ public static void CalculateMassRatio(FeStructure yapı, ModalCaseResult[] resul
                     var dim = freedominfo[i];
                     var distx = mod1.e_vectors[i];
 
-                    if (dim == FreedomType.DISP_X)
+                    if (dim == FreedomType.Dx)
                     {
                         var mggx = fcum1tm[i];
                         var r = distx * mggx;
                         mod1._MassRatioX = mod1.MassRatioX + r * r * massmatrixscale;
                     }
-                    else if (dim == FreedomType.DISP_Y)
+                    else if (dim == FreedomType.Dy)
                     {
                         var mggy = fcum1tm[i];
                         var r = distx * mggy;
                         mod1._MassRatioY = mod1.MassRatioY + r * r * massmatrixscale;
                     }
-                    else if (dim == FreedomType.DISP_Z)
+                    else if (dim == FreedomType.Dz)
                     {
                         var mggz = fcum1tm[i];
                         var r = distx * mggz;

@@ -10,7 +10,6 @@ using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads;
-using static ZENTEZO.FiniteElements.Matrices;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {

@@ -8,7 +8,6 @@ using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads;
-using static ZENTEZO.FiniteElements.Matrices;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {

@@ -17,7 +17,6 @@ using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 using ZENTEZO.FiniteElements.Loads;
-using static ZENTEZO.FiniteElements.Matrices;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {

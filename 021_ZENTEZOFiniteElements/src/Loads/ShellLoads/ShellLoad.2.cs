@@ -11,7 +11,6 @@ using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Groups;
 
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using static ZENTEZO.FiniteElements.Matrices;
 
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads

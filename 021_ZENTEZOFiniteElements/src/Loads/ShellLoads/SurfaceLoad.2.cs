@@ -13,7 +13,6 @@ using ZENTEZO.FiniteElements.Groups;
 
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
-using static ZENTEZO.FiniteElements.Matrices;
 
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads

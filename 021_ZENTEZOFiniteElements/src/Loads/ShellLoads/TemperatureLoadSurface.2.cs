@@ -8,7 +8,6 @@ using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
-using static ZENTEZO.FiniteElements.Matrices;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Solvers;
 using Matrix = ZENTEZO.Numerics.LinearAlgebra.Matrix;

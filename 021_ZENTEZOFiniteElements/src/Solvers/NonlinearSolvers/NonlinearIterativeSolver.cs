@@ -34,6 +34,23 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
         {
             return null;
         }
+        /// <summary>
+        /// Writes the element's current matrix into the global sparse values.
+        /// </summary>
+        public abstract unsafe void UpdateGlobalMatrix(LoadCase load, double* globaldata);
+
+        /// <summary>
+        /// Recomputes the element's matrix for the state of the given case.
+        /// </summary>
+        public abstract void UpdateElementMatrix(LoadCase load);
+
+        public virtual void UpdateElementMatrix(LoadCase load, bool usetension, bool usecompression)
+        {
+            UpdateElementMatrix(load);
+        }
+
+        protected abstract void CreateInitialData(LoadCase loadcase);
+
         protected virtual Matrix gettestmatrix()
         {
             return null;

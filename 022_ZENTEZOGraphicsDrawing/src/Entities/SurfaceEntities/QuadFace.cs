@@ -65,7 +65,8 @@ public class QuadFace : SurfaceEntity
         };
         IndexTriangle = new[] { 0, 1, 2, 0, 2, 3 };
         IndexEdge = new[] { 0, 1, 1, 2, 2, 3, 3, 0 };
-        SetBufer(corners, GetNormalBufer());
+        SetBufer(corners, null);
+        VertexNormal = GetNormalBufer();
     }
 }
 

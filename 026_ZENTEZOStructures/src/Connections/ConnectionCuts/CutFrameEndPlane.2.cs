@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
-using ZENTEZO.Numerics.Linear;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
-using ZENTEZO.Structures.Constants;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Plates;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts;
 /// <summary>
@@ -14,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts;
 /// rows instead of one text value.
 /// </summary>
 [TypeConverter(typeof(ExpandableObjectConverter))]
-public class CutFrameEndPlane : CoreApi.AutoSaving.AutoSavable
+public partial class CutFrameEndPlane : CoreApi.AutoSaving.AutoSavable
 {
   /// <summary>
   /// cutelement is a params object array, so any mix of element types can be passed. If none are
@@ -41,58 +38,4 @@ public class CutFrameEndPlane : CoreApi.AutoSaving.AutoSavable
   }
 
   private Cut parentCut;
-
-  public Cut ParentCut
-  {
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    get
-		{
-			return null;
-		}
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    set
-		{
-		}
-  }
-
-  /// <summary>
-  /// ParentDetail has no setter and is read-only.
-  /// </summary>
-  public DetailBase ParentDetail
-  {
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    get
-		{
-			return null;
-		}
-  }
-
-  public PlaneD? Plane
-  {
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    get
-		{
-			return null;
-		}
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    set
-		{
-		}
-  }
-
-  [MethodImpl(MethodImplOptions.NoInlining)]
-	public bool IsEqualEndCut(CutFrameEndPlane other)
-	{
-		return true;
-	}
-
-	/// <summary>
-	/// This method is static, so it works from the detail alone without needing an end-cut
-	/// instance.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static EndCutFindInfo[] GetEndCuttedFrames(DetailBase detail)
-	{
-		return null;
-	}
 }

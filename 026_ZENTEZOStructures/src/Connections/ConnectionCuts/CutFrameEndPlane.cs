@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// özel bir kesme işlemi yapabilmek için kullanıyoruz.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class CutFrameEndPlane : AutoSavable
+    public partial class CutFrameEndPlane : AutoSavable
     {
         #region Constructors
         /// <summary>

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// Cut that trims several frames against main frames. The frames being cut and the main frames
     /// are kept in two separate arrays of cut elements.
     /// </summary>
-    public class CutMultiFramesSolid : Cut
+    public partial class CutMultiFramesSolid : Cut
     {
 
         #region Constructors

@@ -1,19 +1,12 @@
-using ExpressionEvaluator;
-using ZENTEZO.DocumentObjects.MatchingProperties;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
-using ZENTEZO.IfcModel;
 using ZENTEZO.Numerics;
-using ZENTEZO.Report;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.GraphicsBodies;
-using ZENTEZO.SolidL.Preview;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.GLTF;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts

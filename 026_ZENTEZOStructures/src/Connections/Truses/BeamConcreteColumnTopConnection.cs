@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// A beam resting on top of a concrete column, joined through a plate on the column top, a
     /// plate under the beam and anchor bolts.
     /// </summary>
-    public class BeamConcreteColumnTopConnection : Connection
+    public partial class BeamConcreteColumnTopConnection : Connection
     {
         /// <summary>
         /// NoInlining stops the JIT from folding these members into their callers, so each stays a

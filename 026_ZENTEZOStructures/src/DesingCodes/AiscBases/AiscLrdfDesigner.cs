@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 
 namespace ZENTEZO.Structures.DesingCodes.AiscBases
 {
-    public class AiscLrdfDesigner : SteelCodeBase
+    public partial class AiscLrdfDesigner : SteelCodeBase
     {
         internal AiscLrdfDesigner() { }
         public AiscLrdfDesigner(Structure yapı, CodeGroup group):base(yapı,group)

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// Concrete designer; its load creation and calculation steps return nothing and do no work.
 /// </summary>
-public class TsConcrete : CodeDesignerBase
+public partial class TsConcrete : CodeDesignerBase
 {
     public override CodeDesignerType DesignType => CodeDesignerType.TsConcrete;
 

@@ -1,24 +1,10 @@
-using ZENTEZO.FiniteElements.Colapses.PushOver;
-using ZENTEZO.FiniteElements.Colapses.PushOver.Colapses;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.PrimitiveLoads;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.FiniteElements.SurfaceLoadApplyMachine;
-using ZENTEZO.Structures.Connections.Joints3Ds;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using ZENTEZO.Structures.DesingCodes.Concretes.TBDY18Colapses;
-using ZENTEZO.Structures.DesingCodes.Spectrums;
-using ZENTEZO.Structures.DesingCodes.Ts.Serialization;
-using ZENTEZO.Structures.DesingCodes.Ts.TS18Serialization;
-using ZENTEZO.Structures.Nonlinears.HingeManagers;
-using ZENTEZO.Structures.Nonlinears.Wrappers;
-using ZENTEZO.Structures.STProcessProgress;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Slabs;
 using ZENTEZO.Structures.StructureElements.Walls;
-using ZENTEZO.Structures.StructureInfos;
 using System.Windows.Media.Media3D;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts

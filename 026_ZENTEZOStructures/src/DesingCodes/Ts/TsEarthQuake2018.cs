@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
     /// <summary>
     /// Deprem yuku hesaplayan class.
     /// </summary>
-    public class TsEarthQuake2018 : EartQuakeCodeBase
+    public partial class TsEarthQuake2018 : EartQuakeCodeBase
     {
         /// <summary>
         /// Has no parameters and skips the base setup that takes a structure, group and info.

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// Earthquake code parameters. Setting a structure type also resets the frame, brace and wall types
 /// that go with it.
 /// </summary>
-public class TsEarthquakeInfo2007 : CodeInfoBase
+public partial class TsEarthquakeInfo2007 : CodeInfoBase
 {
     /// <summary>
     /// Defaults: BET1 in X and BET2 in Y.

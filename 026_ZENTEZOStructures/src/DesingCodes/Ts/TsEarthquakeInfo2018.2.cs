@@ -2,7 +2,7 @@ using ZENTEZO.Structures.DesingCodes.CodeInfos;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
-    public class TsEarthquakeInfo2018 : CodeInfoBase
+    public partial class TsEarthquakeInfo2018 : CodeInfoBase
     {
         #region private class lar
         bool avm;

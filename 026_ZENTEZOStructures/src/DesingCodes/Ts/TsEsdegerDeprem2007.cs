@@ -1,5 +1,4 @@
 using System;
-using ZENTEZO.Structures.DesingCodes.EarthQuakes;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 

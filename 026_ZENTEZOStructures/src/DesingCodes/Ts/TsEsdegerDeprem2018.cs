@@ -4,7 +4,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// Esdeğer deprem yükleri altında tasarım yapmak için kullanılacak temel yapı.
 /// </summary>
-public class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
+public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
 {
 
 

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// TS885-550 tasarımcısını oluşturur.
 /// </summary>
-public class TsSteelGKT : SteelCodeBase
+public partial class TsSteelGKT : SteelCodeBase
 {
 
     #region Properties

@@ -9,7 +9,6 @@ using CoreApi.Extensions;
 using CoreApi;
 using CoreApi.Design;
 using ZENTEZO.Graphics;
-using ZENTEZO.Extensions;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {

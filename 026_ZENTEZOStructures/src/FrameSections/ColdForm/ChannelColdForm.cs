@@ -9,7 +9,6 @@ using CoreApi.Extensions;
 using CoreApi;
 using CoreApi.Design;
 using ZENTEZO.Graphics;
-using ZENTEZO.Extensions;
 using System.ComponentModel;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm

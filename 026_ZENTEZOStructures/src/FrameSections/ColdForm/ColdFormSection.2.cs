@@ -1,37 +1,15 @@
 using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
-using SectionDesigner.SectionDefinitionAndCalculationTool;
-using SectionDesigner.SectionPointDatasClasses;
 using SectionDesigner.SectionRegions;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.ACI_318_2019.ConcreteMaterialMethods;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Materials.Steel;
 using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {
     public abstract partial class ColdFormSection : GeometricSection
     {
-        /// <summary>
-        /// Seksiyon kesit nokta verileri. 0,0,0 noktasından başlaması zorunlu değildir. Çünkü yerleşim bu verilerin sınırdaeğerleri baz alınarak gerçekleşir.
-        /// </summary>
-        public ColdFormPointData[] SectionDatas => sectionDatas;
-
-        public void SetSectionData(ColdFormPointData[] secdatas)
-        {
-        }
-
-        public override float GetMinThicknes()
-        {
-            return 0;
-        }
-
-        public override float GetMaxThicknes()
-        {
-            return 0;
-        }
 
         /// <summary>
         /// Lowest X and lowest Y are found independently, so the result need not be one of the
@@ -64,57 +42,10 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
             };
         }
 
-        public ColdFormSegments[] GetSegments()
-        {
-            return null;
-        }
-
         private RegionEdgeBase[] GetRegionEdges(bool isInner)
         {
             return null;
         }
-
-        public float Thickness
-        {
-            get
-            {
-                return 0;
-            }
-            set
-            {
-            }
-        }
-
-        public override SectionBound GetBound()
-        {
-            return default;
-        }
-
-        public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
-        {
-            return null;
-        }
-
-        public override SectionFeMeshInfo[] GetFeMeshInfos()
-        {
-            return null;
-        }
-
-        public override AnalysisSection CreateCopy()
-        {
-            return null;
-        }
-
-        public override void AssingManuelSectionProperty()
-        {
-        }
-
-        public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
-        {
-            return null;
-        }
-
-        public override double GetAiscCompressionEffectiveArea(FrameMaterial material, double Fcr) => 0;
 
         /// <summary>
         /// Only derived shapes can construct this abstract base.

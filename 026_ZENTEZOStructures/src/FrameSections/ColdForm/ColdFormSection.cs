@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
     /// Base for all cold-formed shapes. Both thickness queries return 0 regardless of the Thickness
     /// property.
     /// </summary>
-    public abstract class ColdFormSection : GeometricSection
+    public abstract partial class ColdFormSection : GeometricSection
     {
        
         public ColdFormPointData[] SectionDatas { get; }

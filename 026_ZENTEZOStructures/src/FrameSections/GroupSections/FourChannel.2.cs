@@ -1,17 +1,10 @@
 using CoreApi;
-using CoreApi.ASTMThreadedFastener;
-using CoreApi.Design.BoltConnection;
-using CoreApi.SteelDesign;
 using SectionDesigner;
-using ZENTEZO.Design.Section3DModeling;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.ConstantsAndEnums;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureComboNSection;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Joints;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {

@@ -4,7 +4,6 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Shells;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using SectionDesigner;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.GroupSections;
-using ZENTEZO.Structures.FrameSections.GroupSections.Base;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using UnitConversionLib;

@@ -1,4 +1,3 @@
-using OpenTK.Mathematics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;

@@ -1,9 +1,7 @@
 using SectionDesigner;
 using SectionDesigner.Design;
-using SectionDesigner.Math;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using ZENTEZO.Drawing;
 using ZENTEZO.Numerics;
 using UnitConversion;
 using ZENTEZO.Structures.Materials;

@@ -1,8 +1,6 @@
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using ZENTEZO.Drawing;
-using ZENTEZO.Structures.Joints;
 using System.Security.Permissions;
 using ZENTEZO.Structures.Materials;
 using CoreApi.Design.SectionClass;

@@ -1,10 +1,7 @@
 using SectionDesigner;
 using SectionDesigner.Design;
-using SectionDesigner.Math;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using ZENTEZO.Drawing;
-using ZENTEZO.FiniteElements.Enumarator;
 using ZENTEZO.Structures.Materials;
 using CoreApi.Design.SectionClass;
 

@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
     /// Continuous strip footing. Its analysis model is a beam line between Node1 and Node2, plus a
     /// shell mesh on soil springs when it is hybrid or cut by mat slabs.
     /// </summary>
-    public class FoundationContinuous : ConcreteBeamBase, IFoundation, IAncharableObject, IRebarParent
+    public partial class FoundationContinuous : ConcreteBeamBase, IFoundation, IAncharableObject, IRebarParent
     {
         #region Cosntructors
         public ConcreteInfoBase ConcreRebarInfo { get; set; }

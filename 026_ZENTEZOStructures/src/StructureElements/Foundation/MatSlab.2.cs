@@ -8,8 +8,6 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Coordinates;
-using ZENTEZO.Structures.Data;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
@@ -24,135 +22,19 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
     /// Foundation mat slab as a surface element. It also serves as an anchor host, a finite-element
     /// surface and a rebar parent.
     /// </summary>
-    public class MatSlab : SurfaceElement, IFoundation, IAncharableObject, FeSurfaceElement, IRebarParent
+    public partial class MatSlab : SurfaceElement, IFoundation, IAncharableObject, FeSurfaceElement, IRebarParent
     {
-        internal override bool IsBoltAnchorHoleCutable()
-        {
-            return true;
-        }
-
-        internal override void CreateSampleElement()
-        {
-        }
-
-        public override SurfaceAlignment GetSurfaceAligment()
-        {
-            return default(SurfaceAlignment);
-        }
-
-        public override SurfaceRebarInfo CalculateRebarInfo()
-        {
-            return null;
-        }
 
 
         internal MatSlapConcreteInfo concreteinfo;
-        public ConcreteInfoBase ConcreRebarInfo
-        {
-            get
-            {
-                return null;
-            }
-
-            set
-            {
-            }
-        }
-
-
-        public override Model GetModel()
-        {
-            return null;
-        }
 
 
         private float thickness;
         internal float? connectivitythicknes;
-        public override bool IsAvaibleForSteelAssembly()
-        {
-            return true;
-        }
-        public override string GetObjectStringInfo(bool issimple)
-        {
-            return null;
-        }
-        public Column[] Columns
-        {
-            get
-            {
-                return null;
-            }
-        }
-        public void CreateMatSlab(Wire bound, params Wire[] holes)
-        {
-        }
-
-        public override void CreateIsolatedFoundationFeModel()
-        {
-        }
-        public override void CreateFiniteElement()
-        {
-        }
 
         private void ApplyOption(bool value)
         {
 
-        }
-
-        public override Vector3d CalculateNormal()
-        {
-            Vector3d zrd = new Vector3d();
-
-            return zrd;
-        }
-
-        public override FiniteElements.Shapes.SurfaceShape CreateLoadShape()
-        {
-            SurfaceShape geometry;
-
-            // Centroid sits at mid-depth below the bound plane, so an FeThickness of 0.6 gives
-            // -0.3. Nodes are copied into a new array, so the shape never shares the base array.
-            geometry = new SurfaceShape(this.GetFeBound(), this.GetFeHoles())
-            {
-                Nodes = (from nd in base.Nodes select nd).ToArray(),
-                Sidelength = this.LoadSideths,
-                Centroid = Bound.GetCenterPointof3(-this.FeThickness / 2f),
-                Arc = this.LoadScrHelper.Arc,
-                CurrentRotation = TransformHelper.Convert(this.Bound.BackwardTransform),
-            };
-            return geometry;
-
-        }
-        public override void SetNodeConstraints(NodeConstraintsMode constraints)
-        {
-        }
-
-        public float Thickness
-        {
-            get
-            {
-                return 0;
-            }
-            set
-            {
-            }
-        }
-
-
-        public override NodeSt[] Nodes
-        {
-            get
-            {
-                return null;
-            }
-        }
-
-        protected override void UpdateStructureElementInner()
-        {
-        }
-
-        public override void CreateEntity()
-        {
         }
 
         private Drawing.Entities.Entity CreateDrawingEntity()
@@ -198,67 +80,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
             return item5;
         }
-        internal override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
-        {
-            // The drawing solid uses Thickness, while the connectivity solid uses FeThickness. The
-            // revolve argument is CirclePartRevolve over 45, negated, so 90 gives -2.
-            return new Solid[] { this.Bound.RevolveSolidAtZ(this.Thickness, -CirclePartRevolve / 45) };
-        }
-
-        internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
-        {
-            return null;
-        }
-
-        public NodeSt AddMidNode(NodeSt node, double samenodetolerance = 0)
-        {
-            return null;
-        }
-
-        public MatSlab[] CuttetSlaps
-        {
-            get
-            {
-                return null;
-            }
-            set
-            {
-            }
-        }
-
-        public override ElementConnectivityInfo[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
-        {
-            return null;
-        }
-
-
-        public override Solid CreateConnectivityBoundSolidInner(double ofset)
-        {
-            // Built from FeThickness rather than Thickness, so it follows the finite-element
-            // depth.
-            Solid concretehole = this.Bound.RevolveSolidAtZ(this.FeThickness, -CirclePartRevolve / 45);
-
-            return concretehole;
-        }
-
-        public override ElementType ElementType => default(ElementType);
-        StructureElement FeSurfaceElement.StructureElement => null;
-
-        SolidFaceBrep FeSurfaceElement.TestFace => null;
-
-        /// <summary>
-        /// The centre face comes from Bound.MatSlabFace, while TestFace yields none.
-        /// </summary>
-        SolidFaceBrep FeSurfaceElement.CenterFace => Bound.MatSlabFace();
-
-
-        public override float FeThickness => 0;
-
-        MaterialFE FeSurfaceElement.Material => null;
 
         MaterialBase FeSurfaceElement.MaterialYapı => null;
-
-        NodeSt[] FeSurfaceElement.MeshNewNodes { get => null; set { } }
 
         FrameConcreteMaterial material;
 
@@ -267,15 +90,6 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         /// </summary>
         [NonSerialized]
         object foundabarinfo;
-
-        public FrameConcreteMaterial Material { get => null; set { } }
-        public object FoundationBarInfo { get => null; set { } }
-
-        FrameConcreteMaterial IAncharableObject.Material { get => null; set { } }
-
-        float IAncharableObject.GetH() => 0;
-
-        StructureElement IAncharableObject.StructureElement => null;
 
         MatSlab[] abr;
     }

@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
     /// <summary>
     /// Mat slab
     /// </summary>
-    public class MatSlab : SurfaceElement, IFoundation, IAncharableObject, FeSurfaceElement, IRebarParent
+    public partial class MatSlab : SurfaceElement, IFoundation, IAncharableObject, FeSurfaceElement, IRebarParent
     {
         #region Overrides
 

@@ -4,14 +4,10 @@ using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.StructureElements.DesignInfo;
-using ZENTEZO.Structures.Symbols;
-using ZENTEZO.Structures.Structures3D;
 
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Meshing;
 using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation

@@ -1,11 +1,8 @@
 using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
-using ZENTEZO.Graphics.Drawing.Entities.Entities3DD;
-using ZENTEZO.Graphics.GeometricEntities;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Structures3D.ColumnShape;
 
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Materials;

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// <summary>
     /// Concrete column that adds foundation anchorage and rebar data on top of Column.
     /// </summary>
-    public class ConcreteColumn : Column, Foundation.IAncharableObject, ConcreteRebar.IRebarParent
+    public partial class ConcreteColumn : Column, Foundation.IAncharableObject, ConcreteRebar.IRebarParent
     {
 
 

@@ -1,23 +1,15 @@
 using CoreApi.Alingment;
 using CoreApi.AutoSaving;
-using CoreApi.Changes;
-using CoreApi.Selecting;
-using ZENTEZO.Drawing.Drawing3D.Setting;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Intersections;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.ExportData.SaveFeModel;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.IconStructures.ShearIcons;
-using ZENTEZO.Structures.StructureElements.IconStructures.SurfaceIcons;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.SurfaceFaces;
 using System;
 
 namespace ZENTEZO.Structures.StructureElements.ShearWalls

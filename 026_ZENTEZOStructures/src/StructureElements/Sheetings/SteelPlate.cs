@@ -2,27 +2,14 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Properties;
-using ZENTEZO.Structures.StructureElements.Beams;
-using ZENTEZO.Structures.StructureElements.FloorGeometricTypes;
-using ZENTEZO.Structures.StructureElements.JointsCreation;
-using ZENTEZO.Structures.StructureElements.Loads;
-using ZENTEZO.Structures.DrawingObjects;
-using ZENTEZO.Structures.StructureElements.Members;
-using ZENTEZO.Structures.StructureElements.Piles;
-using ZENTEZO.Structures.StructureElements.Pipes;
-using ZENTEZO.Structures.StructureElements.Solids;
 using ZENTEZO.Structures.StructureElements.Walls;
-using ZENTEZO.Structures.StructureElementsBase;
 using System.Linq;
 using System.Windows.Media.Media3D;
 using Entities = ZENTEZO.Structures.GetObjectsFromStrings.Entities;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Design;
-using ZENTEZO.Structures.StructureElements.Columns;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.StructureElements.Openings;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.SurfaceTools;
 
 namespace ZENTEZO.Structures.StructureElements.Sheetings
 {

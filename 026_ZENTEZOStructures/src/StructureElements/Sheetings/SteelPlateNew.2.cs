@@ -1,12 +1,10 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using Drawing.Entities;
-using Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
-using Numerics.Conts;
 namespace ZENTEZO.Structures.StructureElements.Sheetings;
 /// <summary>
 /// Temel Döşemeli tabani özel çelik plaka (tekla Pad Footing) nesnesidir

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     /// <summary>
     /// Steel plank along _start-_end with width B and height H, shown as an I-profile sweep.
     /// </summary>
-    public class celikiskelekalası : ShapeElementBase
+    public partial class celikiskelekalası : ShapeElementBase
     {
         #region constructor
         public celikiskelekalası() : base()

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
     /// Wall-like element on the segment P1-P2 of height H; its bound wire is rebuilt from P1 and P2
     /// on every update.
     /// </summary>
-    public class Door : ShapeElementBase
+    public partial class Door : ShapeElementBase
     {
         static Door()
         {

@@ -22,7 +22,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     /// MainFrame2 must be set, normally by SortMain, before CreatePointsFromFrames, CalculateDirs
     /// or IsShapeCongruent run, because those read them without null checks.
     /// </summary>
-    public abstract class FrameGroupBase : StructureGroup, IcontainSplitInfo
+    public abstract partial class FrameGroupBase : StructureGroup, IcontainSplitInfo
     {
         public FrameGroupBase()
         {

@@ -1,9 +1,6 @@
-using ZENTEZO.FiniteElements.StructurePoints;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.FrameSections.Steel;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.GenericElements;
 using System.ComponentModel;
 using System.Windows.Controls;
 using UnitConversionLib;

@@ -14,7 +14,7 @@ using static ZENTEZO.Structures.StructureElements.Frames.Column;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
-    public class CraneMacro2 : CranemakroBase
+    public partial class CraneMacro2 : CranemakroBase
     {
         private static readonly string FrameLeftKey = string.Empty;
         private static readonly string FrameRightKey = string.Empty;

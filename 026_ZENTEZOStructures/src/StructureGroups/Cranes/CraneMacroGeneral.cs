@@ -14,7 +14,7 @@ using System.Windows.Media.Media3D;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
-    public class CraneMacroGeneral : CranemakroBase
+    public partial class CraneMacroGeneral : CranemakroBase
     {
         /// <summary>
         /// Does not call CreateCraneMacro.

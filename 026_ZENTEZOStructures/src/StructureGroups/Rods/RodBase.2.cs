@@ -4,21 +4,11 @@ using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Storys;
 using ZENTEZO.Structures.Tools;
-using ZENTEZO.Structures.Parts;
-using ZENTEZO.Structures.DesignErrorsSpace;
-using ZENTEZO.Structures.TeklaTools;
-using ZENTEZO.Structures.FormElements;
-using ZENTEZO.Structures.Elements.ScaffoldComponents;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.Windows;
-using ZENTEZO.Structures.Elements;
-using ZENTEZO.Structures.Wrappers.TeklaStructures;
-using ZENTEZO.Structures.Columns;
-using ZENTEZO.Structures.Joints;
 
 namespace ZENTEZO.Structures.StructureGroups.Rods;
 [Serializable]

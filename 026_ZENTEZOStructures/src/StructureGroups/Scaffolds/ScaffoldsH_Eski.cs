@@ -3,13 +3,11 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.FiniteElement;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Tables;
 using SharpGLTF.Schema2;
 
 namespace ZENTEZO.Structures.StructureGroups.Scaffolds

@@ -1,17 +1,11 @@
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.NonVisuals;
 using ZENTEZO.Structures.Properties;
-using ZENTEZO.Structures.Properties.Dock;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.JointTrans;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Structures.SheetingSections;
-using ZENTEZO.Structures.StructureElements.Supports;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.Structures.StructureGroups.GeoBased;
 using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
 using ZENTEZO.Graphics;
 using System.Windows.Controls;
@@ -20,7 +14,6 @@ using System.Windows.Documents;
 using ZENTEZO.Structures;
 using System.Windows;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Structures.Content.Files.BinaryKeyManageNew;
 using SectionDesigner;
 
 

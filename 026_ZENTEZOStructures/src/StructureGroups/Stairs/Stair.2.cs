@@ -1,31 +1,16 @@
 using Microsoft.Win32;
-using ZENTEZO.Drawing;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.GraphicsD;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Stifners;
 using ZENTEZO.Structures.StructureElements.Sheetings;
-using ZENTEZO.Structures.StructureGroups.Trusses;
-using ZENTEZO.Tekla.Models.StructureGroups.Beams;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection.Metadata;
-using DWGStructs.DataObjects.Sections.Parametrics;
-using ZENTEZO.Drawing.Mesh;
 using SectionDesigner;
-using ZENTEZO.FiniteElements.Analysis.Static;
 using ZENTEZO.SolidL;
-using ZENTEZO.FiniteElements.Mesh.Graphics;
-using SolidExtruder;
-using ZENTEZO.Graphics.Surface;
-using ZENTEZO.Structures.Views;
-using ZENTEZO.FiniteElements.CalculationModel;
-using BinarySaverLib;
 
 
 namespace ZENTEZO.Structures.StructureGroups.Stairs

@@ -3,7 +3,6 @@ using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Graphics;
 using ZENTEZO.MKL;
 using ZENTEZO.Numerics.LinearAlgebra;
-using ZENTEZO.SolidL;
 using System;
 using System.Linq;
 

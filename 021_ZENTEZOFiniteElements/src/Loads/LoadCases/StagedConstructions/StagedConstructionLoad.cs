@@ -49,22 +49,5 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
       return null;
     }
 
-    /// <summary>
-    /// Aşama düzeltmesi yapar
-    /// </summary>
-    /// <param name="disp"></param>
-    /// <param name="elementstage"></param>
-    /// <param name="displacementindex"></param>
-    /// <param name="dispstartindex"></param>
-    public void AşamaDüzeltmeYap(Vector disp, int elementstage, int[] displacementindex, int dispstartindex = 0)
-    {
-    }
-
-    /// <summary>
-    /// Leaves disp unchanged whatever the stage flag.
-    /// </summary>
-    public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
-    {
-    }
   }
 }

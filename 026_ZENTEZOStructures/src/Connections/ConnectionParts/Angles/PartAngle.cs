@@ -6,7 +6,7 @@ using ZENTEZO.Structures.FrameSections;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
 {
-    public abstract class PartAngle : FramePartBase
+    public abstract partial class PartAngle : FramePartBase
     {
         public PartAngle() : base()
         {

@@ -2,7 +2,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using ZENTEZO.Structures.Models;
-using ZENTEZO.Structures.Enums;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;

@@ -11,7 +11,7 @@ using OpenTK.Graphics.OpenGL;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
     //وصله اتصال شعاعی المان
-    public class PartPlateFrameEndRadial : PartPlate, IEndPlate
+    public partial class PartPlateFrameEndRadial : PartPlate, IEndPlate
     {
         protected Vector3d Position
         {

@@ -1,12 +1,8 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.AbstractClasses.BaseConnection;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.StructureElements.Elements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
-using ZENTEZO.Drawing.Drawing3D;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
-using DividedSolids;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {

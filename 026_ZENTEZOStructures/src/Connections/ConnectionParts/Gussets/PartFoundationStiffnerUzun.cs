@@ -1,8 +1,6 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
-using ZENTEZO.SectionDesigner;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
-using ZENTEZO.Structures.IO.Ifc;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
 

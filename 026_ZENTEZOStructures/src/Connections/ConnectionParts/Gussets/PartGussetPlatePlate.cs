@@ -1,12 +1,8 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Drawing;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using System;
-using ZENTEZO.Structures.Connections.AbstractClasses.BaseConnection;
-using ZENTEZO.Structures.Design.StructureCodes;
-using DividedSolids;
 using static System.Math;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets

@@ -1,8 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
-using ZENTEZO.Structures.IO.Ifc;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Connections.ConnectionElements.TypicalConnections;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {

@@ -1,9 +1,5 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.AbstractClasses.BaseConnection;
-using ZENTEZO.Structures.Design.StructureCodes;
-using ZENTEZO.Structures.Specifications;
-using ZENTEZO.Structures.StructureElements.Elements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets

@@ -1,26 +1,11 @@
-using Drawing.Entities.SurfaceEntities;
-using Drawing.Operator;
-using ZENTEZO.Defaults;
-using ZENTEZO.FiniteElements.Checks;
-using ZENTEZO.General;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.TechnicalDrawings;
 using ZENTEZO.SolidL;
-using ZENTEZO.Structures.Analysis;
-using ZENTEZO.Structures.BlockGenerator;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Cut;
 using ZENTEZO.Structures.CopyOperations;
-using ZENTEZO.Structures.Exceptions.Connection;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.ModelOperator;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.LoadCases.LoadItems;
-using ZENTEZO.Structures.StructureElements.Nodes;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {
-    public class PipeBraceEndPlate : PartPlateFrameEndRectangle
+    public partial class PipeBraceEndPlate : PartPlateFrameEndRectangle
     {
         
         public PipeBraceEndPlate() { }

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
     /// Shear plate on a frame end that is bound to another structure element; when that element is
     /// a Frame it is positioned from the frame's horizontal alignment curve.
     /// </summary>
-    public class PartShearPlate : PartPlate
+    public partial class PartShearPlate : PartPlate
     {
 
         internal PartShearPlate() : base() { }

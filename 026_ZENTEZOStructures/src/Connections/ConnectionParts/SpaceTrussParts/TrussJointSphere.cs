@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
     /// Uzay kafes projeleri için tasarlanmış uns bağlantı elemanı
     /// pabucu geometrisi gok olarak bağlatılıyor. elemanin bu elemana oturacağı varsayılıyor geometri o şekilde düzenleniyor
     /// </summary>
-    public class TrussJointSphere : Part
+    public partial class TrussJointSphere : Part
     {
         internal TrussJointSphere()
         {

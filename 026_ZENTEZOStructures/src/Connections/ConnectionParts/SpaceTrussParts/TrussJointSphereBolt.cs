@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
     /// Uzay kafes projeleri için tasarlanmış uns bağlantı elemanı  
     /// SADECE brep dahil tum modeller 1 parcaya baglı geliyor olarak tasarlanmıştır
     /// </summary>
-    public class TrussJointSphereBolt : Part
+    public partial class TrussJointSphereBolt : Part
     {
         internal TrussJointSphereBolt()
         {

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
     /// Plate that joins two beams. Most members here return fixed defaults, so only the stored
     /// properties carry data.
     /// </summary>
-    public class SplicePlate : PartPlate, IRectanglePlate
+    public partial class SplicePlate : PartPlate, IRectanglePlate
     {
         internal SplicePlate()
         {

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 	using ZENTEZO.Structures.Materials;
 	using ZENTEZO.Structures.StructureElements.Frames;
 
-	public class PartStiffenerBracePlate : PartStiffener
+	public partial class PartStiffenerBracePlate : PartStiffener
 	{
 		/// <summary>
 		/// Gives a default dock at the origin with default material, so Dock is never null here.

@@ -1,13 +1,6 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Beams;
-using ZENTEZO.Structures.Connections.ConnectionParts.PartCreators.Stiffeners;
 using ZENTEZO.Graphics;
 using ZENTEZO.UnitConversion;
-using ZENTEZO.Tekla.Objects;
-using ZENTEZO.CalculatorObjects;
-using ZENTEZO.ResultWarnings;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionUtils;
-using ZENTEZO.Structures.DatasManager.ObjectConfigFiles;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {

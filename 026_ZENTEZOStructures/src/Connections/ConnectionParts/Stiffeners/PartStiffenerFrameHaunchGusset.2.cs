@@ -1,11 +1,6 @@
-using ZENTEZO.CalculatorObjects;
 using ZENTEZO.Graphics;
-using ZENTEZO.ResultWarnings;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionUtils;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.StructureElements.Beams;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Tekla.Objects;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {

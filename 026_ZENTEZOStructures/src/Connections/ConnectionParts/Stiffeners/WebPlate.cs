@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 	using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 	using ZENTEZO.Structures.StructureElements.Frames;
 
-	public class WebPlate : PartPlate, IRectanglePlate
+	public partial class WebPlate : PartPlate, IRectanglePlate
 	{
 		public WebPlate()
 		{

@@ -14,7 +14,7 @@ using ZENTEZO.Structures.UndoRedo;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
-    public abstract class BoltConnector : BoltAnchorBase
+    public abstract partial class BoltConnector : BoltAnchorBase
     {
         public BoltConnector()
         {

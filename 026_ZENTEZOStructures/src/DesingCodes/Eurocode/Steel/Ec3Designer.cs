@@ -2,15 +2,9 @@ using System;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadPatterns;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Solvers;
-using ZENTEZO.Structures.Analyzes.Members.Assistants;
-using ZENTEZO.Structures.DesingCodes.EarthQuakes;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
-using ZENTEZO.Structures.DesingCodes.Sections.Steel;
-using ZENTEZO.Structures.DesingCodes.Sections.Steel.Elements;
-using ZENTEZO.Structures.DesingCodes.Utilities;
 using ZENTEZO.Structures.StructureGroups;
 using System.Linq;
 

@@ -1,13 +1,9 @@
 using CoreApi.AutoSaving;
 using FeMesher;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.BasicShapes;
-using ZENTEZO.FiniteElements.Region;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Surfaces;
-using ZENTEZO.Structures.StructureElements.FiniteElement;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Elements;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;

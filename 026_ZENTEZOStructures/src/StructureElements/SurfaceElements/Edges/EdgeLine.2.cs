@@ -1,17 +1,13 @@
 using CoreApi.AutoSaving;
 using FeMesher;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Region;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Surfaces;
-using ZENTEZO.Structures.StructureElements.FiniteElement;
-using ZENTEZO.Structures.StructureElements.SurfaceElements.Elements;
 using System;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using System.Windows.Media;
-using Polyline = Drawing.Entities.Polyline;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 {

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
     /// Yüzeye vidalanması gereken cıvataları modellemeye izin verir.
     /// Bundan oluşturulan bir başlangıç ve bitiş nodu her zaman bulunur.
     /// </summary>
-    public class EdgePoint : Edge
+    public partial class EdgePoint : Edge
     {
         internal EdgePoint()
         {

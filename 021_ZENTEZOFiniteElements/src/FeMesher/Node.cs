@@ -1,0 +1,48 @@
+namespace FeMesher
+{
+    /// <summary>
+    /// A mesher vertex: its position (x, y, z) and the id it was given.
+    /// </summary>
+    public class Node
+    {
+        public double[] Position;
+        public int Id;
+
+        public Node(double[] position, int id)
+        {
+            Position = position;
+            Id = id;
+        }
+    }
+
+    /// <summary>
+    /// An edge of the mesh between two vertices.
+    /// </summary>
+    public class Segment
+    {
+        public Node FirstVertex;
+        public Node SecondVertex;
+
+        public Segment(Node first, Node second)
+        {
+            FirstVertex = first;
+            SecondVertex = second;
+        }
+
+        /// <summary>
+        /// True when either end has one of the given ids.
+        /// </summary>
+        public bool HasEnd(int[] ids)
+        {
+            return System.Array.IndexOf(ids, FirstVertex.Id) >= 0 || System.Array.IndexOf(ids, SecondVertex.Id) >= 0;
+        }
+
+        /// <summary>
+        /// True when one end has the given id.
+        /// </summary>
+        public bool Contains(int id)
+        {
+            return FirstVertex.Id == id || SecondVertex.Id == id;
+        }
+    }
+}

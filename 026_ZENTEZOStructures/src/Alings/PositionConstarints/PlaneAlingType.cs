@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Alings.PositionConstarints
+{
+    public enum PlaneAlingType
+    {
+        Left,
+        Right,
+        TopChord,
+        InV3PlaneOutofset,
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZENTEZO.Structures.ConcreteRebar
+{
+    /// <summary>
+    /// A concrete element that holds reinforcement.
+    /// </summary>
+    public interface IRebarParent
+    {
+    }
+}

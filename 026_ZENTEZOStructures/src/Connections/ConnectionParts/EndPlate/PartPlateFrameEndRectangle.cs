@@ -1,0 +1,12 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
+{
+    /// <summary>
+    /// Rectangular plate at the end of a member (end plates, base plates, cap plates).
+    /// </summary>
+    public class PartPlateFrameEndRectangle : PartPlate, IEndPlate, IRectanglePlate
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
+{
+    /// <summary>
+    /// Triangular gusset (stiffener) between a member and a plate.
+    /// </summary>
+    public class PartGussetTriangle : PartGusset
+    {
+    }
+
+    /// <summary>
+    /// Triangular gusset under a member end.
+    /// </summary>
+    public class PartGussetTriangleBottom : PartGusset
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZENTEZO.Structures.CopyOperations
+{
+    /// <summary>
+    /// An object that the copy tools can copy.
+    /// </summary>
+    public interface ICopyObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZENTEZO.Structures.DesingCodes
+{
+    public enum StructureType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZENTEZO.Structures.StructureElements.Foundation
+{
+    /// <summary>
+    /// A concrete element that anchor bolts can be set into.
+    /// </summary>
+    public interface IAncharableObject
+    {
+    }
+}

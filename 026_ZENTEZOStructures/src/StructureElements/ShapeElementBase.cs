@@ -1,0 +1,9 @@
+namespace ZENTEZO.Structures.StructureElements
+{
+    /// <summary>
+    /// Base of the elements built from a shape (walls, doors, plates, sheeting, shear walls).
+    /// </summary>
+    public abstract class ShapeElementBase : StructureElement
+    {
+    }
+}
