@@ -61,7 +61,7 @@ namespace GenelKesit
                     if (AlanUst(m) > yarim) lo = m; else hi = m;
                 }
                 Vec2 P = n * ((lo + hi) / 2);
-                return StatikMomentYari(P, Dir) - StatikMomentYari(P, -Dir);
+                return StatikMomentYari(P, Dir) + StatikMomentYari(P, -Dir);
             }
 
             public partial class Profil

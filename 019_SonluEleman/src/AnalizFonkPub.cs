@@ -745,8 +745,7 @@ namespace SonluEleman
 
 
                 /// <summary>
-                /// When DisposeAfterAnal is true, the solver's native memory is to be released
-                /// after the solve.
+                /// When DisposeAfterAnal is true, the factorization is released after the solve.
                 /// </summary>
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public bool SolveEq(Vector Right, bool DisposeAfterAnal, out Vector X_solve)
@@ -794,7 +793,7 @@ namespace SonluEleman
 
 
                 /// <summary>
-                /// Releases the native PARDISO data held in pt.
+                /// Releases the factorization.
                 /// </summary>
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public void Dispose()

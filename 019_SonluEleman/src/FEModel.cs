@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Genel;
-using GenelKesit;
 using nDocument;
 
 namespace SonluEleman

@@ -1,5 +1,4 @@
 using Genel;
-using GenelKesit;
 using System.Collections.Generic;
 using System;
 using System.Collections;

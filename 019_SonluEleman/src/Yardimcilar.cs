@@ -56,6 +56,9 @@ namespace SonluEleman
         /// <summary>Değer sayı değilse ya da sonsuzsa (fasit değer) true.</summary>
         public static bool FastDegerMi(this double d) => double.IsNaN(d) || double.IsInfinity(d);
 
+        /// <summary>Raporlarda sayının gösterimi: en çok üç ondalık, nokta ayraçlı.</summary>
+        public static string ToStandardized(this double d) => d.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture);
+
         /// <summary>Listede adı verilen ilk nesne; yoksa varsayılan.</summary>
         public static T GetFromName<T>(this IList<T> list, string Name) where T : INamed
             => list.FirstOrDefault(x => x != null && x.Name == Name);

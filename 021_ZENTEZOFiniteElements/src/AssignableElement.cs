@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements
 {
-    public abstract class AssignableElement : BaseFeObject
+    public abstract partial class AssignableElement : BaseFeObject
     {
 
         /// <summary>
@@ -47,6 +47,14 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected AssignableElement()
         {
+        }
+
+        /// <summary>
+        /// Object made for the given model object.
+        /// </summary>
+        protected AssignableElement(IPhysicalElement physicalelement)
+        {
+            PhysicalElement = physicalelement;
         }
     }
 }

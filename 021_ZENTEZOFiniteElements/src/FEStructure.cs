@@ -185,7 +185,7 @@ namespace ZENTEZO.FiniteElements
             foreach (var item in nodlar) item.NodeId = index++;
             foreach (var item in GetElementsAll())
             {
-                  foreach (var itm in item.ConnectionNodes)
+                  foreach (var itm in item.Nodes)
                 {
                    var nd=  itm as NodeFE;
                     if (nd == null)
@@ -204,7 +204,7 @@ namespace ZENTEZO.FiniteElements
                 if (item is INodeFEContain) 
                 {
                     var el = item as INodeFEContain;
-                    foreach (var itm in el.GetNodesFEAll())
+                    foreach (var itm in new[] { el.NodeFE })
                     {
                         var nd = itm as NodeFE;
                         if (nd == null)
@@ -272,7 +272,7 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         /// <param name="elements">Çubuk, kabuk elemanlar</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddFiniteElements(params FiniteElement[] elements) { this.elements.AddRange(elements); }
+        public void AddFiniteElements(params FiniteElement[] elements) { this.elements.AddRange(elements); foreach (var item in elements) item.Parent = this; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddShapes(params Shape[] shapes) { this.shapes.AddRange(shapes); }
         /// <summary>

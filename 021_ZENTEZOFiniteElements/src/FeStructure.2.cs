@@ -26,7 +26,7 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// A new structure starts in Edit state.
         /// </summary>
-        public FeaState FeaState = FeaState.Edit;
+        public FeaState FeaState = FeaState.defaultstate;
         internal List<NodeFE> nodlar;
 
         /// <summary>

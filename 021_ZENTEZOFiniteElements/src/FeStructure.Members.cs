@@ -1,4 +1,5 @@
 using System.Linq;
+using ZENTEZO.Graphics;
 using ZENTEZO.MKL;
 
 namespace ZENTEZO.FiniteElements
@@ -36,6 +37,62 @@ namespace ZENTEZO.FiniteElements
         private FiniteElement[] GetExtraMultigGroup()
         {
             return grouplist.Where(g => g.GroupElements != null).SelectMany(g => g.GroupElements).Except(elements).ToArray();
+        }
+
+        /// <summary>
+        /// Displacement of every degree of freedom (rows) for each solved case (columns, numbered
+        /// by LoadCase.CalculatedCombinationNumber from 1).
+        /// </summary>
+        public double[,] DisplacementVector { get; set; }
+
+        /// <summary>
+        /// Global load vector of the case being solved.
+        /// </summary>
+        public double[] GlobalLoadVector { get; set; }
+
+        /// <summary>
+        /// Number of degrees of freedom of the structure (the unknowns).
+        /// </summary>
+        public int DegreesOfFreedom => bilinmeyensayısı;
+
+        /// <summary>
+        /// Elements of the model that have the given node.
+        /// </summary>
+        public FiniteElement[] FindFiniteElementsOnNode(NodeFE node)
+        {
+            return GetElementsAll().Where(e => e.Nodes != null && e.Nodes.Contains(node)).ToArray();
+        }
+
+        const double locationtolerance = 1e-6;
+
+        static bool samelocation(Vector3d a, Vector3d b)
+        {
+            return (a - b).Length < locationtolerance;
+        }
+
+        /// <summary>
+        /// The node at the given location; null when there is none.
+        /// </summary>
+        public NodeFE FindNode(Vector3d location)
+        {
+            return Nodes.FirstOrDefault(n => samelocation(n.Position, location));
+        }
+
+        /// <summary>
+        /// The frame that starts and ends at the given locations; null when there is none.
+        /// </summary>
+        public FrameFE FindFrame(Vector3d start, Vector3d end)
+        {
+            return GetElementsAll().OfType<FrameFE>().FirstOrDefault(f => samelocation(f.Nodes[0].Position, start) && samelocation(f.Nodes[1].Position, end));
+        }
+
+        /// <summary>
+        /// The shell whose nodes are at the given locations, in the same order; null when there is
+        /// none.
+        /// </summary>
+        public ShellFE FindShell(Vector3d[] locations)
+        {
+            return GetElementsAll().OfType<ShellFE>().FirstOrDefault(s => s.Nodes.Length == locations.Length && s.Nodes.Select((n, i) => samelocation(n.Position, locations[i])).All(x => x));
         }
     }
 }

@@ -74,7 +74,7 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>The connected finite elements to this one</returns>
 		public FiniteElement[] GetConnectedElements()
 		{
-			var dd = this.PhysicalElement.Parent as ZENTEZOModel;
+			var dd = this.Parent;
 			Debug.Assert(dd != null);
 
 
@@ -165,16 +165,16 @@ namespace ZENTEZO.FiniteElements
 
 		public virtual void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var su = loadcase as LoadCaseAnalysis;
+			var su = loadcase as LoadCase;
 
-			var so = this.PhysicalElement.Parent as ZENTEZOModel;
+			var so = this.Parent;
 			Debug.Assert(so != null);
 			var doff = this.GetDisplacementIndex();
 			for (int j = 0; j < doff.Length; j++)
 			{
 				// The index map from GetDisplacementIndex sets both the length read and the rows
 				// of the global displacement vector.
-				disp[j] = this.PhysicalElement.Parent.DisplacementVector[doff[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[doff[j], su.CalculatedCombinationNumber - 1];
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Vector result)
 		{
-			var su = loadcase as LoadCaseAnalysis;
+			var su = loadcase as LoadCase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();
@@ -193,7 +193,7 @@ namespace ZENTEZO.FiniteElements
 			// throws here.
 			for (int j = 0; j < this.NodeCount * 6; j++)
 			{
-				disp[j] = this.PhysicalElement.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
 			}
 			Vector force;
 			// The stiffness is taken in local axes, so the force is local until it is converted on
@@ -214,13 +214,13 @@ namespace ZENTEZO.FiniteElements
 		/// <returns>Force in the global axis</returns>
 		public void CalculateEndForcesGlobal(LoadCase loadcase, Matrix globalelementmatrix, Vector result)
 		{
-			var su = loadcase as LoadCaseAnalysis;
+			var su = loadcase as LoadCase;
 			var stiffnessmatrixglobal = this.GetStiffnesMatrixLocal(loadcase);
 			var disp = new Vector(this.NodeCount * 6);
 			var dmi = this.GetDisplacementIndex();
 			for (int j = 0; j < this.NodeCount * 6; j++)
 			{
-				disp[j] = this.PhysicalElement.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
+				disp[j] = this.Parent.DisplacementVector[dmi[j], su.CalculatedCombinationNumber - 1];
 			}
 			Vector force;
 			force = stiffnessmatrixglobal.MultiplyReal(disp, false);

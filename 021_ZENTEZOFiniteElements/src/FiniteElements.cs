@@ -100,7 +100,7 @@ namespace ZENTEZO.FiniteElements
         MultiElementContainer
     }
 
-    public interface IPhysicalElement
+    public partial interface IPhysicalElement
     {
         int Id { get; }
     }
@@ -343,6 +343,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// Eşdeğer deprem yükü
         /// </summary>
         ELF,
+        /// <summary>
+        /// Elemanların öz ağırlığı
+        /// </summary>
+        SelfWeight,
     }
 
     /// <summary>

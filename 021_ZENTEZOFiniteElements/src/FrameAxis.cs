@@ -4,7 +4,7 @@ using ZENTEZO.Graphics;
 
 namespace ZENTEZO.FiniteElements
 {
-    public class FrameAxis : AutoSavable
+    public partial class FrameAxis : AutoSavable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameAxis()

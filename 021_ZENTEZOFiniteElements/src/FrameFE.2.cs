@@ -53,7 +53,7 @@ namespace ZENTEZO.FiniteElements
 
         public bool IsUsedBuckling;
 
-        internal List<LoadCase> CompressionLimitedCases;
+        internal List<LoadCase> CompressionLimitedCases = new List<LoadCase>();
 
         /// <summary>
         /// The initializer runs before either constructor body, so both constructors start with an

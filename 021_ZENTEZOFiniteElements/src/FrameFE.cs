@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -25,7 +26,7 @@ namespace ZENTEZO.FiniteElements
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public FrameFE(IPhysicalElement fiizkseleleman, NodeFE node1, NodeFE node2, FrameSectionFE sec, MaterialFE malzeme, FrameAxis axis)
-            : base(fiizkseleleman)
+            : base(fiizkseleleman, malzeme)
         {
             using (new MethodLogger(_classLogger, node1, node2))
             {
@@ -39,12 +40,12 @@ namespace ZENTEZO.FiniteElements
                 // same two nodes.
                 _orjnode1 = node1;
                 _orjnode2 = node2;
-                _node1 = node1;
-                _node2 = node2;
-                _section = sec;
+                this.node1 = node1;
+                this.node2 = node2;
+                section = sec;
                 _frameaxis = axis;
                 _ffeset = true;
-                _material1 = malzeme;
+                Malzeme = malzeme;
                 // Runs only after every field is assigned, so it sees the complete element.
                 Update();
             }
@@ -100,14 +101,14 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _node1;
+                return node1;
             }
             // Setting the current node also overwrites the original-node reference, so the two
             // never differ after an assignment.
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _node1 = value;
+                node1 = value;
                 _orjnode1 = value;
             }
         }
@@ -120,12 +121,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _node2;
+                return node2;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _node2 = value;
+                node2 = value;
                 _orjnode2 = value;
             }
         }
@@ -138,12 +139,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _section;
+                return section;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _section = value;
+                section = value;
             }
         }
 
@@ -152,12 +153,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _section2;
+                return section2;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _section2 = value;
+                section2 = value;
             }
         }
 
@@ -166,12 +167,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _frameiliskibaslangıc;
+                return startRelease;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _frameiliskibaslangıc = value;
+                startRelease = value;
             }
         }
 
@@ -180,12 +181,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _frameiliskibitis;
+                return endRelease;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _frameiliskibitis = value;
+                endRelease = value;
             }
         }
 
@@ -194,12 +195,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _ray;
+                return elasticFoundationFactorK;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _ray = value;
+                elasticFoundationFactorK = value;
             }
         }
 
@@ -303,15 +304,14 @@ namespace ZENTEZO.FiniteElements
 		#region Methods
 
 		/// <summary>
-		/// The dictionary is used as a set: the value is always true and a case that is already
-		/// present is ignored.
+		/// The list is used as a set: a case that is already present is ignored.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddCompressionLimitCase(LoadCase loadcase)
         {
-            if (_loadcompressionlimitlist.ContainsKey(loadcase) == false)
+            if (CompressionLimitedCases.Contains(loadcase) == false)
             {
-                _loadcompressionlimitlist.Add(loadcase, true);
+                CompressionLimitedCases.Add(loadcase);
             }
         }
 
@@ -321,16 +321,16 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveCompressionLimitCase(LoadCase loadcase)
         {
-            if (_loadcompressionlimitlist.ContainsKey(loadcase) == true)
+            if (CompressionLimitedCases.Contains(loadcase) == true)
             {
-                _loadcompressionlimitlist.Remove(loadcase);
+                CompressionLimitedCases.Remove(loadcase);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ClearCompressionLimitCases()
         {
-            _loadcompressionlimitlist.Clear();
+            CompressionLimitedCases.Clear();
         }
 
 		/// <summary>
@@ -345,7 +345,7 @@ namespace ZENTEZO.FiniteElements
 
 				// Rejects coincident nodes (length 0) and non-finite lengths before analysis. The
 				// axis vectors divide by Length, and any NaN coordinate makes the length NaN. The
-				// message carries _Id and the class logger so the element can be traced.
+				// message carries ID and the class logger so the element can be traced.
 				double XX = Node1.X - Node2.X;
 				double YY = Node1.Y - Node2.Y;
 				double ZZ = Node1.Z - Node2.Z;
@@ -353,19 +353,19 @@ namespace ZENTEZO.FiniteElements
 
 				if (LL is float.NaN)
 				{
-					throw new Exception(string.Format("Length of the FrameFE can not be NaN. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Length of the FrameFE can not be NaN. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				else if (LL == 0)
 				{
-					throw new Exception(string.Format("Length of the FrameFE can not be 0. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Length of the FrameFE can not be 0. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				else if (LL is double.PositiveInfinity)
 				{
-					throw new Exception(string.Format("Length of the FrameFE can not be PositiveInfinity. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Length of the FrameFE can not be PositiveInfinity. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				else if (LL is double.NegativeInfinity)
 				{
-					throw new Exception(string.Format("Length of the FrameFE can not be NegativeInfinity. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Length of the FrameFE can not be NegativeInfinity. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 
 				#endregion
@@ -429,11 +429,11 @@ namespace ZENTEZO.FiniteElements
 				}
 				else if (_frameaxis == FrameAxis.NotDefined)
 				{
-					throw new Exception(string.Format("Axis of the FrameFE can not be NotDefined. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Axis of the FrameFE can not be NotDefined. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				else
 				{
-					throw new Exception(string.Format("End of the conditions. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("End of the conditions. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				return (new Vector3d(Node1.X + xoffset, Node1.Y + yoffset, Node1.Z + zoffset));
 			}
@@ -495,11 +495,11 @@ namespace ZENTEZO.FiniteElements
 				}
 				else if (_frameaxis == FrameAxis.NotDefined)
 				{
-					throw new Exception(string.Format("Axis of the FrameFE can not be NotDefined. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("Axis of the FrameFE can not be NotDefined. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				else
 				{
-					throw new Exception(string.Format("End of the conditions. {1} Id : {0}{1}{2}", _Id, (char)10, _classLogger));
+					throw new Exception(string.Format("End of the conditions. {1} Id : {0}{1}{2}", ID, (char)10, _classLogger));
 				}
 				return (new Vector3d(Node2.X + xoffset, Node2.Y + yoffset, Node2.Z + zoffset));
 			}
@@ -509,25 +509,25 @@ namespace ZENTEZO.FiniteElements
 		#region Load
 
 		/// <summary>
-		/// Only LoadFrame instances are stored; any other load type is silently skipped.
+		/// Only FrameLoad instances are stored; any other load type is silently skipped.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public override void AddLoad(params Load[] loads)
         {
             foreach (Load load in loads)
             {
-                if (load is LoadFrame)
+                if (load is FrameLoad)
                 {
-                    Loadlist.Add((LoadFrame)load);
+                    Loadlist.Add((FrameLoad)load);
 
-                    if (load.CLoadCase != null)
+                    if (load.LoadPattern != null)
                     {
                         // A load whose case is marked as a compression-limit case registers that
                         // case with this element. Loads without a case are stored but register
                         // nothing.
-                        if (load.CLoadCase.LStructureLoad.IsCompressionLimitCase == true)
+                        if (load.LoadPattern.IsCompressionLimitCase == true)
                         {
-                            AddCompressionLimitCase(load.CLoadCase);
+                            AddCompressionLimitCase(load.LoadPattern);
                         }
                     }
                 }
@@ -539,7 +539,7 @@ namespace ZENTEZO.FiniteElements
 		#region Springs
 
 		/// <summary>
-		/// Only LineSpring instances are kept; other spring types are ignored both here and in
+		/// Only FrameSpring instances are kept; other spring types are ignored both here and in
 		/// RemoveSprings.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -547,9 +547,9 @@ namespace ZENTEZO.FiniteElements
         {
             foreach (Spring ray in springs)
             {
-                if (ray is LineSpring)
+                if (ray is FrameSpring)
                 {
-                    _Lrayllist.Add((LineSpring)ray);
+                    _Lrayllist.Add((FrameSpring)ray);
                 }
             }
         }
@@ -559,9 +559,9 @@ namespace ZENTEZO.FiniteElements
         {
             foreach (Spring ray in springs)
             {
-                if (ray is LineSpring)
+                if (ray is FrameSpring)
                 {
-                    _Lrayllist.Remove((LineSpring)ray);
+                    _Lrayllist.Remove((FrameSpring)ray);
                 }
             }
         }
@@ -791,9 +791,9 @@ namespace ZENTEZO.FiniteElements
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				double X = _node1.X - _node2.X;
-				double Y = _node1.Y - _node2.Y;
-				double Z = _node1.Z - _node2.Z;
+				double X = node1.X - node2.X;
+				double Y = node1.Y - node2.Y;
+				double Z = node1.Z - node2.Z;
 				double L = Math.Sqrt(X * X + Y * Y + Z * Z);
 
 				return (L);
@@ -806,7 +806,7 @@ namespace ZENTEZO.FiniteElements
         public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
         {
             // Response-spectrum cases have no displacement vector to read here, so they throw.
-            if (loadcase.LoadCaseType == LoadCaseType.Response_Spectrum)
+            if (loadcase is LoadCaseResponseSpectrum)
             {
                 throw new Exception(ExceptionDefinitions.LoadCaseResulst13);
             }
@@ -817,14 +817,14 @@ namespace ZENTEZO.FiniteElements
                 // Node1's equation numbers fill the vector first, then Node2's. The two nodes
                 // together must not list more than 12 numbers, the size of the vector.
                 int i = 0;
-                foreach (int v in _node1.LEquaNumbers)
+                foreach (int v in node1.index)
                 {
-                    vector[i] = loadcase._Displacement[v];
+                    vector[i] = loadcase.GetDisplacment()[v];
                     i++;
                 }
-                foreach (int v in _node2.LEquaNumbers)
+                foreach (int v in node2.index)
                 {
-                    vector[i] = loadcase._Displacement[v];
+                    vector[i] = loadcase.GetDisplacment()[v];
                     i++;
                 }
 
@@ -848,7 +848,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameResult GetResult(LoadCase loadcase, float bendingscale = 1, bool iscalculateforce = true)
         {
-            FrameResult strs = new FrameResult();
+            FrameResult strs = new Results.FrameResultStatic(this, loadcase);
 
             return strs;
         }

@@ -25,7 +25,7 @@ namespace ZENTEZO.FiniteElements
             sec = FrameSectionFE.GetSection("ZENTEZO01050100");
             samenodetolerance = Math.Pow(10, -7);
         }
-        public LinkFE():base(FiniteElementType.link, Math.PI)
+        public LinkFE():base(null, mat)
         {
         }
         public override string GetObjectStringInfo(bool issimple)
@@ -85,14 +85,14 @@ namespace ZENTEZO.FiniteElements
         }
         public override int[] GetDisplacementIndex()
         {
-            int[] mypos = new int[]{ this.Node1.NodeNumber * 6, this.Node1.NodeNumber * 6 + 1, (this.Node1.NodeNumber) * 6 + 2, (this.Node1.NodeNumber) * 6 + 3, (this.Node1.NodeNumber) * 6 + 4, (this.Node1.NodeNumber) * 6 + 5,
-                                     this.Node2.NodeNumber * 6, this.Node2.NodeNumber * 6 + 1, (this.Node2.NodeNumber) * 6 + 2, (this.Node2.NodeNumber) * 6 + 3, (this.Node2.NodeNumber) * 6 + 4, (this.Node2.NodeNumber) * 6 + 5};
+            int[] mypos = new int[]{ this.Node1.NodeId * 6, this.Node1.NodeId * 6 + 1, (this.Node1.NodeId) * 6 + 2, (this.Node1.NodeId) * 6 + 3, (this.Node1.NodeId) * 6 + 4, (this.Node1.NodeId) * 6 + 5,
+                                     this.Node2.NodeId * 6, this.Node2.NodeId * 6 + 1, (this.Node2.NodeId) * 6 + 2, (this.Node2.NodeId) * 6 + 3, (this.Node2.NodeId) * 6 + 4, (this.Node2.NodeId) * 6 + 5};
             return mypos;
         }
         public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
         {
             Node1.GetDisplacement(loadcase, disp,usestagedanalysis);
-            Node2.GetDisplacement(loadcase, disp,usestagedanalysis);
+            Node2.GetDisplacement(loadcase, disp,usestagedanalysis, 6);
         }
         public LinkResults GetResults()
         {
@@ -102,8 +102,8 @@ namespace ZENTEZO.FiniteElements
         public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
         {
             FiniteElements.Results.LinkResults.CreateResults(loadcase, new[] { this },usestagedanalysis);
-            var y = new Vector(this.Nodes[0].Disp[loadcase]);
-            y.AddRangeTo(this.Nodes[1].Disp[loadcase]);
+            var y = new Vector(this.Nodes[0].GetDisplacement(loadcase));
+            y.AddRangeTo(this.Nodes[1].GetDisplacement(loadcase));
             return y;
         }
         public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
@@ -142,7 +142,7 @@ namespace ZENTEZO.FiniteElements
             var E = mat.E;
             var axis = this.CalculateAxis();
             var G = mat.G;
-            var A = sec.Area;
+            var A = sec.A;
             var arrAy = sec.Arrangeaxisy(axis);
             sec.SrArrangeaxisyekseni = -1;
             var arrA = sec.Arrangeaxisz(axis);
@@ -154,8 +154,8 @@ namespace ZENTEZO.FiniteElements
             }
             if (!double.TryParse(this.Release.VI.StartF, out _))
             {
-                k[1] = 12 * E * arrAy.Iz / (l * l * l);
-                k[5] = 6 * E * arrAy.Iz / (l * l);
+                k[1] = 12 * E * arrAy.I3 / (l * l * l);
+                k[5] = 6 * E * arrAy.I3 / (l * l);
                 k[7] = -k[1];
                 k[11] = k[5];
                 k[13] = k[6] = -k[5];
@@ -163,8 +163,8 @@ namespace ZENTEZO.FiniteElements
             }
             if (!double.TryParse(this.Release.LI.StartF, out _))
             {
-                k[2] = 12 * E * arrA.Iy / (l * l * l);
-                k[4] = -6 * E * arrA.Iy / (l * l);
+                k[2] = 12 * E * arrA.I2 / (l * l * l);
+                k[4] = -6 * E * arrA.I2 / (l * l);
                 k[8] = -k[2];
                 k[10] = -k[4];
                 k[12] = k[4];
@@ -173,20 +173,20 @@ namespace ZENTEZO.FiniteElements
 
             if (!double.TryParse(this.Release.MI.StartF, out _))
             {
-                k[3] = G * arrA.J / l;
+                k[3] = G * arrA.I1 / l;
 
                 k[14] = -k[3];
             }
             if (!double.TryParse(this.Release.VJ.StartF, out _))
             {
-                k[5] = 4 * E * arrAy.Iz / l;
-                k[11] = 2 * E * arrAy.Iz / l;
+                k[5] = 4 * E * arrAy.I3 / l;
+                k[11] = 2 * E * arrAy.I3 / l;
             }
             if (!double.TryParse(this.Release.LJ.StartF, out _))
             {
 
-                k[4] = 4 * E * arrA.Iy / l;
-                k[10] = 2 * E * arrA.Iy / l;
+                k[4] = 4 * E * arrA.I2 / l;
+                k[10] = 2 * E * arrA.I2 / l;
             }
             if (!double.TryParse(this.Release.PJ.StartF, out double Js) || Js == 0)
             {
@@ -195,15 +195,15 @@ namespace ZENTEZO.FiniteElements
             }
             if (!double.TryParse(this.Release.MJ.StartF, out _))
             {
-                k[9] = G * arrA.J / l;
+                k[9] = G * arrA.I1 / l;
                 k[15] = -k[9];
-                k[3] = G * arrA.J / l;
+                k[3] = G * arrA.I1 / l;
                 k[14] = -k[3];
             }
             if (!double.TryParse(this.Release.VJ.StartF, out _))
             {
-                k[1] = 12 * E * arrAy.Iz / (l * l * l);
-                k[5] = 6 * E * arrAy.Iz / (l * l);
+                k[1] = 12 * E * arrAy.I3 / (l * l * l);
+                k[5] = 6 * E * arrAy.I3 / (l * l);
                 k[7] = -k[1];
                 k[11] = k[5];
                 k[13] = k[6] = -k[5];
@@ -211,8 +211,8 @@ namespace ZENTEZO.FiniteElements
             }
             if (!double.TryParse(this.Release.LJ.StartF, out _))
             {
-                k[2] = 12 * E * arrA.Iy / (l * l * l);
-                k[4] = -6 * E * arrA.Iy / (l * l);
+                k[2] = 12 * E * arrA.I2 / (l * l * l);
+                k[4] = -6 * E * arrA.I2 / (l * l);
                 k[8] = -k[2];
                 k[10] = -k[4];
                 k[12] = k[4];
@@ -220,42 +220,42 @@ namespace ZENTEZO.FiniteElements
             }
             if (!double.TryParse(this.Release.MJ.StartF, out _))
             {
-                k[9] = G * arrA.J / l;
+                k[9] = G * arrA.I1 / l;
                 k[15] = -k[9];
             }
 
             if (!double.TryParse(this.Release.VR.StartF, out _))
             {
-                k[5] = 4 * E * arrAy.Iz / l + 2 * E * arrAy.Iz / l;
-                k[11] = 2 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+                k[5] = 4 * E * arrAy.I3 / l + 2 * E * arrAy.I3 / l;
+                k[11] = 2 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
             }
             if (!double.TryParse(this.Release.LR.StartF, out _))
             {
 
-                k[4] = 2 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
-                k[10] = 4 * E * arrA.Iy / l + 2 * E * arrA.Iy / l;
+                k[4] = 2 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
+                k[10] = 4 * E * arrA.I2 / l + 2 * E * arrA.I2 / l;
             }
             if (!double.TryParse(this.Release.VJ.StartF, out _))
             {
-                k[5] = 2 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
-                k[11] = 4 * E * arrAy.Iz / l + 2 * E * arrAy.Iz / l;
+                k[5] = 2 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
+                k[11] = 4 * E * arrAy.I3 / l + 2 * E * arrAy.I3 / l;
             }
             if (!double.TryParse(this.Release.LJ.StartF, out _))
             {
 
-                k[4] = 2 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
-                k[10] = 4 * E * arrA.Iy / l + 2 * E * arrA.Iy / l;
+                k[4] = 2 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
+                k[10] = 4 * E * arrA.I2 / l + 2 * E * arrA.I2 / l;
             }
             if (!double.TryParse(this.Release.VR.StartF, out _))
             {
-                k[5] = 4 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
-                k[11] = 4 * E * arrAy.Iz / l + 4 * E * arrAy.Iz / l;
+                k[5] = 4 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
+                k[11] = 4 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
             }
             if (!double.TryParse(this.Release.LR.StartF, out _))
             {
 
-                k[4] = 4 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
-                k[10] = 4 * E * arrA.Iy / l + 4 * E * arrA.Iy / l;
+                k[4] = 4 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
+                k[10] = 4 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
             }
             k[7] = -PassValue(k[1] * l, 0);
             k[18] = -PassValue(-k[1] * l, 0);
@@ -277,14 +277,14 @@ namespace ZENTEZO.FiniteElements
             transform[2, 0] = transform[2 + 3 * 1, 0 + 3 * 1] = transform[2 + 3 * 2, 0 + 3 * 2] = transform[2 + 3 * 3, 0 + 3 * 3] = cosines[2, 0];
             transform[2, 1] = transform[2 + 3 * 1, 0 + 3 * 1 + 1] = transform[2 + 3 * 2, 0 + 3 * 2 + 1] = transform[2 + 3 * 3, 0 + 3 * 3 + 1] = cosines[2, 1];
             transform[2, 2] = transform[2 + 3 * 1, 0 + 3 * 1 + 2] = transform[2 + 3 * 2, 0 + 3 * 2 + 2] = transform[2 + 3 * 3, 0 + 3 * 3 + 2] = cosines[2, 2];
-            var transformTransposed = transform.Transpose(transform);
+            var transformTransposed = Matrix.Transpose(transform);
             return transformTransposed * localmatrix * transform;
         }
         public double Getlength()
         {
-            double hj1 = Node2.Location.X - Node1.Location.X;
-            double hj2 = Node2.Location.Y - Node1.Location.Y;
-            double hj3 = Node2.Location.Z - Node1.Location.Z;
+            double hj1 = Node2.Position.X - Node1.Position.X;
+            double hj2 = Node2.Position.Y - Node1.Position.Y;
+            double hj3 = Node2.Position.Z - Node1.Position.Z;
             double hj = Math.Pow(hj1 * hj1 + hj2 * hj2 + hj3 * hj3, 0.5);
             return hj;
         }
@@ -317,7 +317,7 @@ namespace ZENTEZO.FiniteElements
             _Cosines[2, 0] = _Cosines[0, 1] * _Cosines[1, 2] - _Cosines[0, 2] * _Cosines[1, 1];
             _Cosines[2, 1] = _Cosines[0, 2] * _Cosines[1, 0] - _Cosines[0, 0] * _Cosines[1, 2];
             _Cosines[2, 2] = _Cosines[0, 0] * _Cosines[1, 1] - _Cosines[0, 1] * _Cosines[1, 0];
-            CoreApi.FrameAxis.FrameAxis Eksen = new CoreApi.FrameAxis.FrameAxis(_Cosines);
+            FrameAxis Eksen = new FrameAxis(_Cosines);
             double Ostx = _Cosines[0, 0];
             double Osty = _Cosines[0, 1];
             double Ostz = _Cosines[0, 2];
@@ -335,7 +335,7 @@ namespace ZENTEZO.FiniteElements
                 { Osty,  Olx*cosA-Osnz*sinA,  Oly*sinA+Osnz*cosA},
                 { Ostz,  Olz*cosA+Osny*sinA,  Ostx*sinA-Olz*cosA }
         });
-            Eksen.Cosine = Mülq;
+            Eksen.Cosines = Mülq;
             return Eksen;
         }
         public double[] GetStiffValues(double length)
@@ -344,66 +344,66 @@ namespace ZENTEZO.FiniteElements
             var E = mat.E;
             var axis = this.CalculateAxis();
             var G = mat.G;
-            var A = sec.Area;
+            var A = sec.A;
             var arrA = sec.Arrangeaxisy(axis);
             sec.SrArrangeaxisyekseni = -1;
             var Ax = sec.Arrangeaxisz(axis);
             sec.SrArrangeaxisyekseni = -1;
             k[0] = E * A / length;
             k[6] = -k[0];
-            k[1] = 12 * E * Ax.Iz / (length * length * length);
-            k[5] = 6 * E * Ax.Iz / (length * length);
+            k[1] = 12 * E * Ax.I3 / (length * length * length);
+            k[5] = 6 * E * Ax.I3 / (length * length);
             k[7] = -k[1];
             k[11] = k[5];
             k[13] = k[6] = -k[5];
             k[17] = k[7] = -k[1];
-            k[2] = 12 * E * arrA.Iy / (length * length * length);
-            k[4] = -6 * E * arrA.Iy / (length * length);
+            k[2] = 12 * E * arrA.I2 / (length * length * length);
+            k[4] = -6 * E * arrA.I2 / (length * length);
             k[8] = -k[2];
             k[10] = -k[4];
             k[12] = k[4];
             k[16] = k[8];
-            k[3] = G * Ax.J / length;
+            k[3] = G * Ax.I1 / length;
             k[14] = -k[3];
-            k[5] = 4 * E * arrA.Iz / length;
-            k[11] = 2 * E * arrA.Iz / length;
-            k[4] = 4 * E * Ax.Iy / length;
-            k[10] = 2 * E * Ax.Iy / length;
+            k[5] = 4 * E * arrA.I3 / length;
+            k[11] = 2 * E * arrA.I3 / length;
+            k[4] = 4 * E * Ax.I2 / length;
+            k[10] = 2 * E * Ax.I2 / length;
             k[6] = -E * A / length;
             k[0] = E * A / length;
-            k[9] = G * arrA.J / length;
+            k[9] = G * arrA.I1 / length;
             k[15] = -k[9];
 
-            k[3] = G * Ax.J / length;
+            k[3] = G * Ax.I1 / length;
             k[14] = -k[3];
-            k[1] = 12 * E * arrA.Iz / (length * length * length);
-            k[5] = 6 * E * arrA.Iz / (length * length);
+            k[1] = 12 * E * arrA.I3 / (length * length * length);
+            k[5] = 6 * E * arrA.I3 / (length * length);
             k[7] = -k[1];
             k[11] = k[5];
             k[13] = k[6] = -k[5];
             k[17] = k[7] = -k[1];
-            k[2] = 12 * E * Ax.Iy / (length * length * length);
-            k[4] = -6 * E * Ax.Iy / (length * length);
+            k[2] = 12 * E * Ax.I2 / (length * length * length);
+            k[4] = -6 * E * Ax.I2 / (length * length);
             k[8] = -k[2];
             k[10] = -k[4];
             k[12] = k[4];
             k[16] = k[8];
-            k[9] = G * Ax.J / length;
+            k[9] = G * Ax.I1 / length;
             k[15] = -k[9];
 
 
-            k[5] = 4 * E * arrA.Iz / length + 2 * E * arrA.Iz / length;
-            k[11] = 2 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
-            k[4] = 2 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
-            k[10] = 4 * E * Ax.Iy / length + 2 * E * Ax.Iy / length;
-            k[5] = 2 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
-            k[11] = 4 * E * arrA.Iz / length + 2 * E * arrA.Iz / length;
-            k[4] = 2 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
-            k[10] = 4 * E * Ax.Iy / length + 2 * E * Ax.Iy / length;
-            k[5] = 4 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
-            k[11] = 4 * E * arrA.Iz / length + 4 * E * arrA.Iz / length;
-            k[4] = 4 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
-            k[10] = 4 * E * Ax.Iy / length + 4 * E * Ax.Iy / length;
+            k[5] = 4 * E * arrA.I3 / length + 2 * E * arrA.I3 / length;
+            k[11] = 2 * E * arrA.I3 / length + 4 * E * arrA.I3 / length;
+            k[4] = 2 * E * Ax.I2 / length + 4 * E * Ax.I2 / length;
+            k[10] = 4 * E * Ax.I2 / length + 2 * E * Ax.I2 / length;
+            k[5] = 2 * E * arrA.I3 / length + 4 * E * arrA.I3 / length;
+            k[11] = 4 * E * arrA.I3 / length + 2 * E * arrA.I3 / length;
+            k[4] = 2 * E * Ax.I2 / length + 4 * E * Ax.I2 / length;
+            k[10] = 4 * E * Ax.I2 / length + 2 * E * Ax.I2 / length;
+            k[5] = 4 * E * arrA.I3 / length + 4 * E * arrA.I3 / length;
+            k[11] = 4 * E * arrA.I3 / length + 4 * E * arrA.I3 / length;
+            k[4] = 4 * E * Ax.I2 / length + 4 * E * Ax.I2 / length;
+            k[10] = 4 * E * Ax.I2 / length + 4 * E * Ax.I2 / length;
             k[7] = -PassValue(k[1] * length, 0);
             k[18] = -PassValue(-k[1] * length, 0);
             k[8] = k[2] * length;

@@ -46,9 +46,9 @@ namespace ZENTEZO.FiniteElements
                 foreach (var item in loadcombinations)
                 {
                     
-                    if (loadcombination.Contains(item))
+                    if (this.loadcombinations.Contains(item))
                         continue;
-                    loadcombination.Add(item);
+                    this.loadcombinations.Add(item);
                     // The event is raised while the lock is still held, so a handler that blocks
                     // delays every other caller waiting on the lock.
                     if (AddedNewLoadCombination != null)
@@ -87,9 +87,9 @@ namespace ZENTEZO.FiniteElements
                 foreach (var item in loadcombinations)
                 {
                     
-                    if (!loadcombination.Contains(item))
+                    if (!this.loadcombinations.Contains(item))
                         continue;
-                    loadcombination.Remove(item);
+                    this.loadcombinations.Remove(item);
                     if (RemovedNewLoadCombination != null)
                         RemovedNewLoadCombination(item);
                 }
@@ -97,26 +97,16 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
-        /// A duplicate case is skipped before any side effect, so its shell load is not created a
-        /// second time.
+        /// A duplicate case is skipped, so the added event is raised once per case.
         /// </summary>
         public void AddLoadCase(params LoadCaseBase[] loadcases)
         {
             lock (lockobject)
                 foreach (var item in loadcases)
                 {
-                    if(loadcase.Contains(item))
+                    if(this.loadcases.Contains(item))
                         continue;
-                    loadcase.Add(item);
-                    var sload = item as SurfaceLoad;
-                    if (sload != null)
-                    {
-                        // Each surface load case also gets a ShellLoad wrapper in someLoAds, which
-                        // takes its id only after it has been added.
-                        var shellload = new ShellLoad(item as SurfaceLoad);
-                        someLoAds.Add(shellload);
-                        shellload.SetId();
-                    }
+                    this.loadcases.Add(item);
                     if(AddedNewLoadCase!=null)
                         AddedNewLoadCase(item);
 
@@ -129,9 +119,9 @@ namespace ZENTEZO.FiniteElements
             lock (lockobject)
                 foreach (var item in loadcases)
                 {
-                    if (!loadcase.Contains(item))
+                    if (!this.loadcases.Contains(item))
                         continue;
-                    loadcase.Remove(item);
+                    this.loadcases.Remove(item);
                     if (RemovedLoadCase != null)
                         RemovedLoadCase(item);
                 }
@@ -145,7 +135,7 @@ namespace ZENTEZO.FiniteElements
         {
             lock (lockobject)
             {
-                this.loadcombination.Clear();
+                this.loadcombinations.Clear();
                 this.loadcombinationelementwise.Clear();
             }
         }
@@ -161,9 +151,9 @@ namespace ZENTEZO.FiniteElements
         {
 
             lock (lockobject)
-                foreach (var item in this.loadcase)
+                foreach (var item in this.loadcases)
                 {
-                    if (item.Id == oldcase.Id)
+                    if (item.caseno == oldcase.caseno)
                         return item as T;
                     // A combination can hold sub-cases, so the search also looks inside it.
                     if (item is LoadCombination)
@@ -179,19 +169,19 @@ namespace ZENTEZO.FiniteElements
         public void SetId()
         {
             lock (lockobject)
-                loadcase.ForEach(x => x.SetId());
+                this.loadcases.ForEach(x => x.SetId());
 
         }
 
 
         /// <summary>
-        /// Only the case list is cleared; someLoAds and the combination lists stay as they are.
+        /// Only the case list is cleared; the combination lists stay as they are.
         /// </summary>
         public void ClearLoadCases()
         {
             lock (lockobject)
             {
-                this.loadcase.Clear();
+                this.loadcases.Clear();
             }
         }
 
@@ -202,7 +192,7 @@ namespace ZENTEZO.FiniteElements
             {
                 // LoadCases returns a copy, so the filter runs on a snapshot; re-entering the lock
                 // on the same thread is allowed.
-                LoadCaseBase[] r = this.LoadCases.Where(x => x.CaseDirection == direction && x.CaseType == tip).ToArray();
+                LoadCaseBase[] r = this.LoadCases.OfType<LoadCase>().Where(x => x.Direction == direction && x.CaseType == tip).ToArray();
                 return r.Where(x => x is LoadCase).Cast<LoadCase>().ToArray();
             }
         }
@@ -243,9 +233,9 @@ namespace ZENTEZO.FiniteElements
         {
             lock (lockobject)
                 if (catlamışkesit)
-                    return this.FeModel.LoadManager.GetLoadCase(tip);
+                    return this.GetLoadCase(tip);
                 else
-                    return this.FeModel.LoadManager.GetLoadCase(tip, FeModel.LoadManager.States[0]);
+                    return this.GetLoadCase(tip, this.States[0]);
 
         }
 
@@ -253,7 +243,7 @@ namespace ZENTEZO.FiniteElements
         {
             lock (lockobject)
                 return (from item in this.LoadCases
-                        where item.CaseType == tip && item is LoadCase
+                        where (item as LoadCase)?.CaseType == tip
                         select item as LoadCase).ToArray();
 
         }
@@ -268,7 +258,7 @@ namespace ZENTEZO.FiniteElements
             get
             {
                 lock (lockobject)
-                    return loadcase.ToArray();
+                    return this.loadcases.ToArray();
             }
         }
 
@@ -277,7 +267,7 @@ namespace ZENTEZO.FiniteElements
             get
             {
                 lock (lockobject)
-                    return loadcase.Where(x => x.IsVisible).ToArray();
+                    return this.loadcases.Where(x => x.Visible).ToArray();
             }
         }
 
@@ -289,9 +279,9 @@ namespace ZENTEZO.FiniteElements
             {
                 // Structural combinations come first, then the element-wise ones, e.g. 3 plus 2
                 // gives indices 0-2 and 3-4.
-                var lst = new LoadCombination[loadcombination.Count + loadcombinationelementwise.Count];
-                loadcombination.CopyTo(lst, 0);
-                loadcombinationelementwise.CopyTo(lst, loadcombination.Count);
+                var lst = new LoadCombination[this.loadcombinations.Count + loadcombinationelementwise.Count];
+                this.loadcombinations.CopyTo(lst, 0);
+                loadcombinationelementwise.CopyTo(lst, this.loadcombinations.Count);
                 return lst;
             }
         }
@@ -302,7 +292,7 @@ namespace ZENTEZO.FiniteElements
             {
 
                 lock (lockobject)
-                    return loadcombination.ToArray();
+                    return this.loadcombinations.ToArray();
             }
         }
 
@@ -326,11 +316,9 @@ namespace ZENTEZO.FiniteElements
             {
                 (from item in LoadCases
                  where
-                     ((item as LoadCase)?.LoadType == LoadCaseType.ExternalLoad || item is AutoLoadCase ||
+                     (item.ExternalCase || item is LoadCaseSnow || item is LoadCaseWind ||
                       (item as LoadCase)?.CaseType == LoadCaseType.SelfWeight)
-                 select item).ToArray().ToList().ForEach(x => loadcase.Remove(x));
-                // All shell loads are dropped, not only those that belong to the removed cases.
-                this.someLoAds.Clear();
+                 select item).ToArray().ToList().ForEach(x => this.loadcases.Remove(x));
             }
 
 

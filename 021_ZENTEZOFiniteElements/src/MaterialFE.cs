@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements
 {
-    public class MaterialFE : AutoSavable
+    public partial class MaterialFE : AutoSavable
     {
         private double elasticModulus;
 

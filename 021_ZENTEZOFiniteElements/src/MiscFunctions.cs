@@ -34,3 +34,17 @@ namespace ZENTEZO.FiniteElements
         }
     }
 }
+
+namespace ZENTEZO.FiniteElements
+{
+    public static class StringExtensions
+    {
+        /// <summary>
+        /// The text in a form that compares without regard to letter case.
+        /// </summary>
+        public static string Caseless(this string text)
+        {
+            return text?.ToUpperInvariant();
+        }
+    }
+}

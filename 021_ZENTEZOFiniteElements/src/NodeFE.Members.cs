@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.FiniteElements
@@ -17,5 +19,36 @@ namespace ZENTEZO.FiniteElements
         /// Lumped mass of the node for each FreedomType (Dx, Dy, Dz, Rx, Ry, Rz).
         /// </summary>
         public double[] Mass = new double[6];
+
+        /// <summary>
+        /// Elements (and node holders) attached to the node, filled by
+        /// FeStructure.CreateNodeConnectedElements; null until the node is prepared.
+        /// </summary>
+        public List<object> ConnectedElemenets;
+
+        /// <summary>
+        /// Rotational springs of the node about its X and Y axes (0: none).
+        /// </summary>
+        public double XRotationSpring;
+        public double YRotationSpring;
+
+        /// <summary>
+        /// Makes the node ready for a new calculation: its list of connected elements starts empty.
+        /// </summary>
+        internal void PrepeareToCalculate()
+        {
+            ConnectedElemenets = new List<object>();
+        }
+
+        /// <summary>
+        /// Adds the node loads of the case into the global load vector at the node's degrees of
+        /// freedom.
+        /// </summary>
+        internal void CalculateLoadVector(FeStructure yapı, LoadCaseStatic loadcase, double[] results)
+        {
+            if (loadsdict == null || !loadsdict.TryGetValue(loadcase, out var loads)) return;
+            foreach (var load in loads)
+                load.CalculateLoadGlobalAndInsertGlobal(this, results);
+        }
     }
 }

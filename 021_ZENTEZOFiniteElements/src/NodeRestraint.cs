@@ -18,7 +18,7 @@ namespace ZENTEZO.FiniteElements
         {
             // The spring restraint is cloned, so later edits to the argument do not reach this
             // node.
-            this.speedRes = (SpeedRestraint)speedrestraint.Clone();
+            this.speedRestraint = speedrestraint;
         }
 
         public NodeRestraint(bool ux, bool uy, bool uz, bool rx, bool ry, bool rz)
@@ -178,15 +178,15 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         public NodeRestraint CreateCopy()
         {
-            var newrestraint = new NodeRestraint(this.speedRes);
+            var newrestraint = new NodeRestraint(this.speedRestraint);
 
             return newrestraint;
         }
 
         public SpeedRestraint SpeedRestraint
         {
-            get { return speedRes; }
-            set { speedRes = value; }
+            get { return speedRestraint; }
+            set { speedRestraint = value; }
         }
 
 
@@ -199,14 +199,14 @@ namespace ZENTEZO.FiniteElements
 
 
         /// <summary>
-        /// Equality depends only on the spring restraints, not on the six flags; a null speedRes
+        /// Equality depends only on the spring restraints, not on the six flags; a null speedRestraint
         /// here throws.
         /// </summary>
         public bool IsRestarintEqual(NodeRestraint res)
         {
             if (res == null)
                 return false;
-            if (this.speedRes.Equals(res.speedRes))
+            if (this.speedRestraint.Equals(res.speedRestraint))
                 return true;
 
             return false;

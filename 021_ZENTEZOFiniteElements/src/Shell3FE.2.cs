@@ -1,8 +1,10 @@
 using BinarySaver;
+using System;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements;
@@ -39,14 +41,14 @@ public partial class Shell3FE : ShellFE
     /// </summary>
     void GetPlateRigidityMatrices(out SymmetricMatrix a, out SymmetricMatrix b, out SymmetricMatrix c)
     { 
-        var a1 = Material.Et / Math.Pow(this.Kesit.PlateA, 2);
+        var a1 = Malzeme.E / Math.Pow(this.Kesit.h_membrane, 2);
 
 
         var axial = new SymmetricMatrix(3); // normal
-        axial[1, 1] = (a1 * this.Kesit.PlateA) / ((1 -  Material.Nu_temp * 2));
+        axial[1, 1] = (a1 * this.Kesit.h_membrane) / ((1 -  Malzeme.v * 2));
 
         var smallshear = new SymmetricMatrix(3);
-        smallshear[1, 1] = axial[1, 1] * this.Kesit.PlateA / 2;
+        smallshear[1, 1] = axial[1, 1] * this.Kesit.h_membrane / 2;
 
         var twist = new SymmetricMatrix(3);
         twist[1, 1] = smallshear[1, 1];
@@ -65,8 +67,8 @@ public partial class Shell3FE : ShellFE
     /// </summary>
     public override Matrix GetMassMatrix()
     {
-        var area = this.Kesit.PlateA;
-        var row = Material.NonStructuralRho / 7850 * area; // t/m3 unit of mass or force
+        var area = this.Kesit.h_membrane;
+        var row = Malzeme.BirimHacimAgırlık / 7850 * area; // t/m3 unit of mass or force
 
         var sm = new Matrix(12, 12);
 
@@ -90,8 +92,8 @@ public partial class Shell3FE : ShellFE
     public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1f)
     {
         var axial = new Matrix(12, 12, "axial");
-        var db = this.Material.Et * this.Kesit.PlateA;
-        var dbs = this.Material.Et * this.Kesit.PlateA;
+        var db = this.Malzeme.E * this.Kesit.h_membrane;
+        var dbs = this.Malzeme.E * this.Kesit.h_membrane;
         var bendingstiffness = new Matrix(12, 12, "bend");
         bendingstiffness[0, 0] = dbs;
         bendingstiffness[0, 6] = -dbs;
@@ -111,7 +113,7 @@ public partial class Shell3FE : ShellFE
     public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
     {
 
-        var rn = this.GetTransformationMatrixglobalToLocal();
+        var rn = this.Axis.T_Global_to_Local(this.NodeCount);
        return this.ConvertStifnessLocalToGlobal(localmatrix, rn);
 
     }
@@ -123,13 +125,13 @@ public partial class Shell3FE : ShellFE
     public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
     {
         var g = pattern.GravityDirection;
-        var gx = this.Node1.GlobalLocation[0,0];
-        var gy = this.Node2.GlobalLocation[0,0];
-        var gz = this.Node3.GlobalLocation[0,0];
+        var gx = this.Node1.Position[0];
+        var gy = this.Node2.Position[0];
+        var gz = this.Node3.Position[0];
 
 
-        var forcevector = (this.Kesit.PlateA) *
-                          (this.Material.NonStructuralRho / 7850) * new Vector3(gx, gy, gz) *
+        var forcevector = (this.Kesit.h_membrane) *
+                          (this.Malzeme.BirimHacimAgırlık / 7850) * new Vector3d(gx, gy, gz) *
                           scale;
 
 

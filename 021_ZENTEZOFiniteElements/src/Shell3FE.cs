@@ -32,9 +32,9 @@ namespace ZENTEZO.FiniteElements
 
 		public Shell3FE(IPhysicalElement fizikseleleman, NodeFE n1, NodeFE n2, NodeFE n3, ShellSection kesit, MaterialFE malzeme)
 		{
-			this._nodes = new NodeFE[] { n1, n2, n3 };
+			this.Node1 = n1; this.Node2 = n2; this.Node3 = n3;
 			this.PhysicalElement = fizikseleleman;
-			this.Section = kesit;
+			this.Kesit = kesit;
 			this.Malzeme = malzeme;
 			// Nodes must be set before this call, because the local frame is derived from the
 			// three node positions.
@@ -55,14 +55,14 @@ namespace ZENTEZO.FiniteElements
 
 		public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
 		{
-			var lc = loadcase as LoadCaseAnalysis;
+			var lc = loadcase as LoadCase;
 			Debug.Assert(lc != null);
-			var t = this._parentPhysicalElement.Parent as IStaticResult;
+			var t = this.Parent;
 			Debug.Assert(t != null);
 
 			for (int i = 0; i < this._nodes.Length; i++)
 			{
-				var disp1 = t.GetDisplacement(lc, this._nodes[i], usestagedanalysis);
+				var disp1 = this._nodes[i].GetDisplacement(lc);
 				// Each node takes six consecutive slots, so node i starts at offset i * 6 and the
 				// vector must hold at least 18 entries.
 				disp.Add(disp1, i * 6);
@@ -71,21 +71,15 @@ namespace ZENTEZO.FiniteElements
 
 		public override int[] GetDisplacementIndex()
 		{
-			var lc = this._parentPhysicalElement.Parent as ZENTEZOModel;
+			var lc = this.Parent;
 			Debug.Assert(lc != null);
 			var n = this.NodeCount * 6;
-			var t = lc.Results as IStaticResult;
-			Debug.Assert(t != null);
 			int[] index = new int[n];
 			for (int i = 0; i < this._nodes.Length; i++)
 			{
 
-				ZENTEZO.Analyses.DegreeOfFreedomTypes dt;
-				dt = t.GetDegreeOfFreedomType(this._nodes[i]);
-				// Degrees of freedom are created before reading StiffnesMatrixIndices, so the
-				// first six indices exist for every node.
-				this._nodes[i].CheckOrCreateDegreeOfFreedom(dt);
-				int[] ff = this._nodes[i].StiffnesMatrixIndices;
+				// The node's degrees of freedom (six per node) give its rows in the global system.
+				int[] ff = this._nodes[i].index;
 
 				for (int j = 0; j < 6; j++)
 				{
@@ -137,13 +131,13 @@ namespace ZENTEZO.FiniteElements
 		{
 			Matrix tk;
 
-			var lc = this._parentPhysicalElement.Parent as ZENTEZOModel;
+			var lc = this.Parent;
 			var loadcase2 = loadcase;
-			if (loadcase is LoadCaseBuckling2)
+			if (loadcase is BucklingCaseResult)
 			{
 				// A buckling case refers to another load case by name; when no case has that name,
 				// the result is null and a 24 by 24 zero matrix is returned.
-				loadcase2 = lc.LoadCases.FirstOrDefault(t => t.Name == (loadcase as LoadCaseBuckling2).LoadCaseName);
+				loadcase2 = lc.LoadManager.LoadCases.OfType<LoadCase>().FirstOrDefault(t => t.Name == (loadcase as BucklingCaseResult).LoadCaseName);
 			}
 
 			if (loadcase2 == null)
@@ -197,10 +191,10 @@ namespace ZENTEZO.FiniteElements
 		[Obsolete("Getresult kullan daha optimize bunu kullanma.", false)]
 		public override Vector CalculateForces(LoadCase loadcase)
 		{
-			var so = loadcase as LoadCaseAnalysis;
+			var so = loadcase as LoadCase;
 
 			Vector result = new Vector(this.NodeCount * 6);
-			ZENTEZOModel model = this.PhysicalElement.Parent;
+			FeStructure model = this.Parent;
 			Vector disp = new Vector(6);
 
 			var mt = GetStiffnesMatrix(loadcase);
@@ -210,7 +204,7 @@ namespace ZENTEZO.FiniteElements
 				{
 					// Displacements are read by node index times six; the combination number is
 					// one-based, hence the minus one.
-					disp[j] = model.DisplacementVector[this.Nodes[i].Index * 6 + j, so.CalculatedCombinationNumber - 1];
+					disp[j] = model.DisplacementVector[this.Nodes[i].NodeId * 6 + j, so.CalculatedCombinationNumber - 1];
 				}
 
 				// Each node's six displacements are multiplied on their own, so coupling between

@@ -26,7 +26,7 @@ namespace ZENTEZO.FiniteElements{
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Shell3GeometricInfo(Shell3FE shell)
         {
-            Object2d v0 = shell.GetNode(0); Object2d v1 = shell.GetNode(1); Object2d v2 = shell.GetNode(2);
+            Vector3d v0 = shell.Nodes[0].Position; Vector3d v1 = shell.Nodes[1].Position; Vector3d v2 = shell.Nodes[2].Position;
             Vector3d v21, axis1, axis2, axis3, t21, t32, t13;
             v21.x = v1.x - v0.x; v21.y = v1.y - v0.y; v21.z = v1.z - v0.z;
             t21.x = v2.x - v1.x; t21.y = v2.y - v1.y; t21.z = v2.z - v1.z;

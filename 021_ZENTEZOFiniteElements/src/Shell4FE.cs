@@ -1,6 +1,7 @@
 using BinarySaver;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
@@ -15,7 +16,7 @@ namespace ZENTEZO.FiniteElements;
 /// Four-node shell element. It follows the three-node element, with 20-slot local matrices and a
 /// 10-value force block per node.
 /// </summary>
-public class Shell4FE : ShellFE
+public partial class Shell4FE : ShellFE
 {
     public NodeFE Node1 { get; set; }
     public NodeFE Node2 { get; set; }
@@ -35,7 +36,7 @@ public class Shell4FE : ShellFE
         Node3 = n3;
         Node4 = n4;
         this.Kesit = kesit;
-        Material = malzeme;
+        Malzeme = malzeme;
     }
     public Shell4FE(IPhysicalElement fizikseleleman, NodeFE n1, NodeFE n2, NodeFE n3, NodeFE n4,
         ShellSection kesit, MaterialFE malzeme, ShellAxis axis)
@@ -46,7 +47,7 @@ public class Shell4FE : ShellFE
         Node3 = n3;
         Node4 = n4;
         this.Kesit = kesit;
-        Material = malzeme;
+        Malzeme = malzeme;
     }
 
     /// <summary>
@@ -127,8 +128,8 @@ public class Shell4FE : ShellFE
     /// </summary>
     public override Matrix GetMassMatrix()
     {
-        var area = this.Kesit.PlateA;
-        var row = Material.NonStructuralRho / 7850 * this.Kesit.PlateA; // t/m3 unit of mass or force
+        var area = this.Kesit.h_membrane;
+        var row = Malzeme.BirimHacimAgırlık / 7850 * this.Kesit.h_membrane; // t/m3 unit of mass or force
 
         var sm = new Matrix(20, 20);
 
@@ -160,8 +161,8 @@ public class Shell4FE : ShellFE
     {
         var axial = new Matrix(20, 20, "axial"); // membrane
 
-        var db = Material.Et * this.Kesit.PlateA / 2;
-        var dbs = Material.Et * this.Kesit.PlateA / 2;
+        var db = Malzeme.E * this.Kesit.h_membrane / 2;
+        var dbs = Malzeme.E * this.Kesit.h_membrane / 2;
         var bendingstiffness = new Matrix(20, 20, "bend");
         bendingstiffness[00, 00] = dbs;
         bendingstiffness[00, 10] = -dbs;
@@ -181,7 +182,7 @@ public class Shell4FE : ShellFE
 
     public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
     {
-        var rn = this.GetTransformationMatrixglobalToLocal();
+        var rn = this.Axis.T_Global_to_Local(this.NodeCount);
         return this.ConvertStifnessLocalToGlobal(localmatrix, rn);
 
     }
@@ -196,7 +197,7 @@ public class Shell4FE : ShellFE
         var km = this.GetStiffnesMatrixLocal(loadcase);
         var forces = km *result;
 
-        var scale = 1.0 / this.Kesit.PlateA;
+        var scale = 1.0 / this.Kesit.h_membrane;
 
         var n1 = new Vector(10, "P");
         var n2 = new Vector(10, "P");
@@ -229,14 +230,14 @@ public class Shell4FE : ShellFE
     public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
     {
         var g = pattern.GravityDirection;
-        var gx = this.Node1.GlobalLocation[0,0];
-        var gy = this.Node2.GlobalLocation[0,0];
-        var gz = this.Node3.GlobalLocation[0,0];
+        var gx = this.Node1.Position[0];
+        var gy = this.Node2.Position[0];
+        var gz = this.Node3.Position[0];
 
 
-        var forcevector = (this.Kesit.PlateA) *
-                          (this.Material.NonStructuralRho / 7850) *
-                          new Vector3(gx, gy, gz) * scale;
+        var forcevector = (this.Kesit.h_membrane) *
+                          (this.Malzeme.BirimHacimAgırlık / 7850) *
+                          new Vector3d(gx, gy, gz) * scale;
 
 
         var bf = new LoadBodyForce()

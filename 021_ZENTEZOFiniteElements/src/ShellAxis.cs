@@ -9,6 +9,11 @@ namespace ZENTEZO.FiniteElements
     public class ShellAxis : AutoSavable
     {
         /// <summary>
+        /// Local axes 1, 2 and 3 of the shell in global coordinates (3 is the shell normal).
+        /// </summary>
+        public Vector3d axis1, axis2, axis3;
+
+        /// <summary>
         /// ShellAxis derives from AutoSavable, not BaseFeObject, so this CreateCopy is its own
         /// method, not an override.
         /// </summary>

@@ -78,6 +78,19 @@ namespace ZENTEZO.FiniteElements
         /// changes.
         /// </summary>
         public bool EğilmeRijitliğiİhmal = false;
+        /// <summary>
+        /// Local axis 1 the meshed shells take; zero length leaves it to the mesh.
+        /// </summary>
+        public Vector3d LocalAxisXDir;
+        /// <summary>
+        /// When true, loads on shells of this section are passed on to the frames around them.
+        /// </summary>
+        public bool TransferShellLoadsToFrames;
+        /// <summary>
+        /// Id of the section, drawn from ActiveObjectCounter by the public constructors.
+        /// </summary>
+        private int _activeid;
+        private static int ActiveObjectCounter;
         private string name;
         public string isim
         {

@@ -8,6 +8,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Springs;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -35,9 +36,9 @@ namespace ZENTEZO.FiniteElements
 
                 if (lcase == null)
                     return;
-                if (lcase.LoadState == null)
+                if (lcase.ContainingFeaState == null)
                     return;
-                var state = lcase.LoadState as FeaState;
+                var state = lcase.ContainingFeaState as FeaState;
                 // A null cast to FeaState throws here when LoadState is of another type.
                 switch (state.State)
                 {
@@ -70,7 +71,7 @@ namespace ZENTEZO.FiniteElements
                                     for (int i = 0; i < element.Nodes.Length; i++)
                                     {
                                         var nodevector = r1[i];
-                                        element.Nodes[i].TransformToCouple(element.GetTransformationMatrix(), ref nodevector);
+                                        element.Nodes[i].TransformToCouple(element.matTriad, ref nodevector);
                                         r1[i] = nodevector;
 
                                     }
@@ -81,15 +82,15 @@ namespace ZENTEZO.FiniteElements
                                     // direction, so this assumes a four-node element.
                                     for (int i = 0; i < 4; i++)
                                     {
-                                        var glbal = ShellLoad.ToGlobalDirection(new Vector(newr[i][0], newr[i][1], newr[i][2]), element.GetTransformationMatrix());
+                                        var glbal = ShellLoad.ToGlobalDirection(new Vector(newr[i][0], newr[i][1], newr[i][2]), element.matTriad);
                                         newr[i] = new Vector(glbal[0], glbal[1], glbal[2]);
                                     }
 
                                     var resultm = element.DortGenSekilMomentBul(newr);
                                     Vector v1new =
-                                        ShellLoad.ToGlobalDirection(new Vector(v1.X, v1.Y, 0), element.GetTransformationMatrix());
+                                        ShellLoad.ToGlobalDirection(new Vector(v1.X, v1.Y, 0), element.matTriad);
                                     Vector v2new =
-                                       ShellLoad.ToGlobalDirection(new Vector(v2.X, v2.Y, 0), element.GetTransformationMatrix());
+                                       ShellLoad.ToGlobalDirection(new Vector(v2.X, v2.Y, 0), element.matTriad);
                                     // Holds reciprocals of the stiffness terms, so a zero v11, v22
                                     // or v12 gives infinity.
                                     Vector momentD = new Vector(1 / v11, 1 / v22, 1 / v12);
@@ -145,7 +146,7 @@ namespace ZENTEZO.FiniteElements
 
         public ShellFE(IPhysicalElement fizikseleleman, MaterialFE malzeme)
         {
-            this.Material = (IHAveMaterialFE)malzeme;
+            this.Malzeme = malzeme;
             points = fizikseleleman.Nodes.Select(x => new Vector3d(x.X, x.Y, x.Z)).ToArray();
         }
 
@@ -162,7 +163,7 @@ namespace ZENTEZO.FiniteElements
 
             return (from item1 in this.Nodes
                     from item2 in this.Nodes
-                    select item1.Distance(item2)).Max();
+                    select item1.Position.Distance(item2.Position)).Max();
         }
 
         public Vector3d[] GetPoints()
@@ -195,10 +196,10 @@ namespace ZENTEZO.FiniteElements
                 // If any new load has the same case as an existing one, the old surface load is
                 // removed and only the first new load is kept.
                 if(loads.Any(load =>
-                loadlist.Any(load1 => (load1 as ShellLoad).LoadCase == (load as ShellLoad).LoadCase)))
+                loadlist.Any(load1 => (load1 as ShellLoad).LoadPattern == (load as ShellLoad).LoadPattern)))
                 {
                     var oldcase = loads.FirstOrDefault(x => {
-                        return ((Load)x).LoadCase==loads[0].LoadCase;
+                        return ((Load)x).LoadPattern==loads[0].LoadPattern;
                     });
                     if(oldcase != null)
                         this.RemoveSurfaceLoad((oldcase as ShellLoad).ASDShellLoad);
@@ -246,9 +247,9 @@ namespace ZENTEZO.FiniteElements
         public Vector CalculateZeminGerilmesi(LoadCase loadcase)
         {
 
-            if (loadcase.LoadType != LoadCaseType.SelfWeight)
+            if (loadcase.CaseType != LoadCaseType.SelfWeight)
             {
-                var loadcaseselfweight = this.FeModel.LoadManager.GetLoadCase(LoadCaseType.SelfWeight);
+                var loadcaseselfweight = this.Parent.LoadManager.GetLoadCase(LoadCaseType.SelfWeight);
 
                 if (loadcaseselfweight == null || loadcaseselfweight.Length == 0)
                     return new Vector(1e9f, -1, 0, 0);

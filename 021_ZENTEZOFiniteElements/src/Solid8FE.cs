@@ -115,7 +115,7 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Solid8FE(IPhysicalElement fizikseleleman, NodeFE n1, NodeFE n2, NodeFE n3, NodeFE n4, NodeFE n5, NodeFE n6, NodeFE n7, NodeFE n8, MaterialFE malzeme) :
-      base(fizikseleleman: fizikseleleman, nodeleri: new NodeFE[] { n1, n2, n3, n4, n5, n6, n7, n8 })
+      base(fizikseleleman, malzeme)
         {
         }
         #endregion Constructors

@@ -1,3 +1,5 @@
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Structures.Converter;
 using System;
 using System.Collections;
 using System.Collections.Generic;

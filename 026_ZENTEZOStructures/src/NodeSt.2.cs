@@ -93,6 +93,11 @@ namespace ZENTEZO.Structures
         public Vector3d NodeLocation { get; set; }
 
         /// <summary>
+        /// The node location under the name its callers use.
+        /// </summary>
+        public Vector3d Position { get => NodeLocation; set => NodeLocation = value; }
+
+        /// <summary>
         /// Is a End Point of Frame
         /// </summary>
         /// <returns></returns>

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.CopyOperations;
 using CoreApi;
 
 using ZENTEZO.Structures.Changes;

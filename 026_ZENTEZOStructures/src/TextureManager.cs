@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace ZENTEZO.Structures

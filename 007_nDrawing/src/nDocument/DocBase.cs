@@ -573,9 +573,36 @@ namespace nDocument
         #region Rtf
         private void AddRtfText(RtfDocument document, FontDescriptor font, float size, ref bool newParagraph, ref string text)
         {
+            // The text goes into a new paragraph of this font and size; the text is used up.
+            if (string.IsNullOrEmpty(text)) return;
+            DW.RtfWriter.RtfParagraph p = document.AddParagraph();
+            p.DefaultCharFormat.Font = font;
+            p.DefaultCharFormat.FontSize = size;
+            p.DefaultCharFormat.Bold = newParagraph;
+            p.Text.Append(text);
+            text = "";
+            newParagraph = false;
         }
         public void GenerateRTFDoc(string FileName, bool Open)
         {
+            // Headings bold and larger, texts as paragraphs, table rows with their cells
+            // separated by tabs.
+            RtfDocument document = new RtfDocument();
+            FontDescriptor font = document.CreateFont(Page?.PreferredFontName ?? FirstFont);
+            foreach (DocObject o in Objs)
+            {
+                bool bas = o.o is Heading;
+                string text = o.o is Heading h ? h.Name : o.o as string;
+                if (o.o is Table t)
+                    foreach (string[] row in t.Hepsi())
+                    {
+                        string r = string.Join("\t", row);
+                        AddRtfText(document, font, 11, ref bas, ref r);
+                    }
+                else AddRtfText(document, font, bas ? 14 : 11, ref bas, ref text);
+            }
+            document.Save(FileName);
+            OpenGeneratedFile(FileName, Open);
         }
         #endregion
         #region Csv

@@ -361,6 +361,11 @@ namespace nDocument
             }
 
             /// <summary>
+            /// The document of the WPF viewer this viewer works for.
+            /// </summary>
+            internal DocBase WpfDoc => (vWW as WPFDocViewNew)?.doc;
+
+            /// <summary>
             /// Makes the drawing buffer the size of the viewer again.
             /// </summary>
             internal void TamponYenile()

@@ -69,8 +69,10 @@ namespace nDocument
 
             private EventHandler CompletingDrawAll;
             internal event EventHandler CompletedDrawAll { [MethodImpl(MethodImplOptions.NoInlining)] add { CompletingDrawAll += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { CompletingDrawAll -= value; } }
-            internal WPFDocViewNew vWW;
-            internal WPFDocViewNew vWWnew;
+            // The WPF viewers this viewer works for, if any; kept as object so that the WinForms
+            // viewer loads where WPF does not (Mono).
+            internal object vWW;
+            internal object vWWnew;
             internal DocView vWF;
             private object[] ScroolCursor;
             private class BaslikKont

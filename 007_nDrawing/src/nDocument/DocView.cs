@@ -189,7 +189,7 @@ namespace nDocument
             {
                 // The X position is mapped from control width to paper units. If LastDoc is null,
                 // vWW must be set.
-                int OlcekX(int x) => (int)((double)x / vcnt.ZoomFit.X * (vcnt.LastDoc ?? vcnt.vWW.doc).PaperDimension.X);
+                int OlcekX(int x) => (int)((double)x / vcnt.ZoomFit.X * (vcnt.LastDoc ?? vcnt.WpfDoc).PaperDimension.X);
                 vcnt.MouseDownTrckZoom = OlcekX(e.Location.X);
             }
             vcnt.MouseDownScroolVal = vcnt.vScroolVal;

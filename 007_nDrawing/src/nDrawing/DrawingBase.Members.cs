@@ -9,6 +9,11 @@ using Genel;
 
 namespace nDrawing
 {
+    /// <summary>
+    /// Raised when the zoom of a drawing changes.
+    /// </summary>
+    public delegate void zoomstatechangeddelegate(object sender, EventArgs e);
+
     public partial class DrawingBase
     {
         /// <summary>
@@ -334,6 +339,8 @@ namespace nDrawing
             {
                 string code = sr.ReadLine();
                 lineNo++;
+                // The caller may stop after the code of the version group: its value is skipped.
+                if (lineNo == 1 && !int.TryParse(code.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out _)) continue;
                 if (code.Trim().Length == 0 && sr.EndOfStream) break;
                 if (!int.TryParse(code.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int c))
                     return "DXF: group code expected at line " + lineNo + ": '" + code.Trim() + "'";

@@ -829,6 +829,8 @@ namespace nDrawing
                             if(ValT.Trim().Equals("$ACADVER"))
                             {
                                 string p345=sw1.ReadLine().Trim();
+                                // In a DXF file the group code 1 comes before the version.
+                                if(p345=="1") p345=sw1.ReadLine().Trim();
                                 if(p345.Equals("SECTION"))
                                 {
                                     // This marker ends in "1" once its quote is ignored, so the
@@ -1004,6 +1006,8 @@ namespace nDrawing
                             if(ValT.Trim().Equals("$ACADVER"))
                             {
                                 string p345=sw1.ReadLine().Trim();
+                                // In a DXF file the group code 1 comes before the version.
+                                if(p345=="1") p345=sw1.ReadLine().Trim();
                                 if(p345.Equals("SECTION"))
                                 {
                                     VersionInNoRead="“1”";

@@ -10,8 +10,6 @@ namespace nDrawing
     {
     }
 
-    public delegate void zoomstatechangeddelegate(object sender, System.EventArgs e);
-
     public partial class CadEditor
     {
         public abstract partial class BlockAlt

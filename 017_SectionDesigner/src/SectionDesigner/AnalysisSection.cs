@@ -1,3 +1,4 @@
+using DataBases;
 namespace SectionDesigner
 {
     using CoreApi;

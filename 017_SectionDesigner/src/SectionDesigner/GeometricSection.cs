@@ -23,6 +23,7 @@ namespace SectionDesigner
     using System.Security;
     using System.Windows.Media;
     using System.Windows.Media.Media3D;
+    using RectangleF = System.Drawing.RectangleF;
 
     /// <summary>
     /// Geometriksel özellileri olan kesitler, çokgen kesitleri gibi rectanglesection die bu sınıfdan miras alıyor. rect sectionun
@@ -151,6 +152,14 @@ namespace SectionDesigner
         /// </summary>
         public virtual void UpdateSection()
         {
+        }
+
+        /// <summary>
+        /// The bound of the section's outline (with corner radii).
+        /// </summary>
+        public virtual SectionBound GetBound()
+        {
+            return GetSectionShapeData(SectionPolygonPointsType.WithCornerRadius).GetBound();
         }
         protected virtual void UpdateName()
         {

@@ -16,7 +16,7 @@ namespace SectionDesigner
     /// <summary>
     /// İçice boşluk olan ya da içinde hole olan herhangi bir kesiti kapsar.
     /// </summary>
-    public class RegionData : AutoSavable
+    public partial class RegionData : AutoSavable
     {
 
         public PlateGroupEdgeInfo[] PlateInfos;

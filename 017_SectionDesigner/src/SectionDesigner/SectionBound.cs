@@ -28,6 +28,22 @@ namespace SectionDesigner
         }
 
         /// <summary>
+        /// A bound whose mass centre is taken at its middle.
+        /// </summary>
+        public SectionBound(double left, double right, double bottom, double top)
+            : this((float)left, (float)right, (float)bottom, (float)top, new Vector2f((float)(left + right) / 2, (float)(bottom + top) / 2))
+        {
+        }
+
+        public float Xmin => left;
+
+        public float Xmax => right;
+
+        public float Ymin => bottom;
+
+        public float Ymax => top;
+
+        /// <summary>
         /// Edges count as inside. This relies on left &lt;= right.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,7 +14,7 @@ namespace SectionDesigner
     /// <summary>
     /// Kesit normal ve nervür için aynı yapıda çalışılırsa işleri kolaylaştırır.
     /// </summary>
-    public class ShapeSectionGraphicsData : AutoSavable
+    public partial class ShapeSectionGraphicsData : AutoSavable
     {
 
         /// <summary>
@@ -179,9 +179,11 @@ namespace SectionDesigner
 
         public void FlipCenterX(double? ylocation = null)
         {
+            // Without a location the shape is mirrored about its own middle.
+            double y = ylocation ?? (GetBound().Ymin + GetBound().Ymax) / 2;
             foreach (RegionData reg in realsectionpolygons)
             {
-                reg.FlipCenterX(ylocation);
+                reg.FlipCenterX(y);
             }
         }
 
@@ -195,9 +197,10 @@ namespace SectionDesigner
 
         public void FlipCenterY(double? xlocation = null)
         {
+            double x = xlocation ?? (GetBound().Xmin + GetBound().Xmax) / 2;
             foreach (RegionData reg in realsectionpolygons)
             {
-                reg.FlipCenterY(xlocation);
+                reg.FlipCenterY(x);
             }
         }
 
@@ -253,10 +256,10 @@ namespace SectionDesigner
         public SectionBound GetBound()
         {
 
-            // Returns null when there are no regions.
+            // Returns an empty bound when there are no regions.
             if (realsectionpolygons == null || realsectionpolygons.Length == 0)
             {
-                return null;
+                return default;
             }
 
             // If no region yields a point, the starting values come back unchanged: Xmin
@@ -268,9 +271,9 @@ namespace SectionDesigner
 
                 // Bounds come from each region's sampled points, so curved edges count only where
                 // they are sampled.
-                Vector3ds points = region.GetPoints();
+                var points = region.GetPoints();
 
-                foreach (Vector3d point in points)
+                foreach (var point in points)
                 {
 
                     xmax = Math.Max(xmax, point.X);
@@ -402,7 +405,7 @@ namespace SectionDesigner
                 ymax = 0;
             }
 
-            return new SectionBound { Width = xmax, Height = ymax };
+            return new SectionBound(0, xmax, 0, ymax);
 
         }
 

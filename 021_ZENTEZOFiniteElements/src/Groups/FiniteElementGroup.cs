@@ -87,5 +87,15 @@ namespace ZENTEZO.FiniteElements.Groups
             assingchildphsicalelement();
             OnMeshCreated();
         }
+
+        /// <summary>
+        /// Raised after the mesh of the group has been recreated.
+        /// </summary>
+        public event System.EventHandler MeshCreated;
+
+        protected virtual void OnMeshCreated()
+        {
+            MeshCreated?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

@@ -171,8 +171,8 @@ namespace ZENTEZO.FiniteElements.Groups
             var dizi = new int[12];
             // Each node must hold at least six DOF indices, or Array.Copy throws
             // ArgumentException. Node order follows GetSortedNodes(true).
-            Array.Copy(nodes[0].DofIndex, 0, dizi, 0, 6);
-            Array.Copy(nodes[1].DofIndex, 0, dizi, 6, 6);
+            Array.Copy(nodes[0].index, 0, dizi, 0, 6);
+            Array.Copy(nodes[1].index, 0, dizi, 6, 6);
             return dizi;
         }
 
@@ -234,23 +234,25 @@ namespace ZENTEZO.FiniteElements.Groups
             var eles = new FrameFE[itemcount - 1];
             for (int i = 0; i < itemcount - 1; i++)
             {
-                eles[i] = new FrameFE(PhysicalElement, nodes[i], nodes[i + 1], this.Section.Area.Value, ElasticFoundationSpringFactor: ElasticFoundationFactor_K)
+                eles[i] = new FrameFE(PhysicalElement, nodes[i], nodes[i + 1], this.Section, this.Malzeme, this.FrameAxis)
                 {
                     Modifiers = this.Section.Modifiers,
+                    ElasticFoundationFactor_K = ElasticFoundationFactor_K,
                 };
             }
             this.groupElements = eles;
+            this._nodes = nodes;
         }
         private NodeFE[] Split(NodeFE node1, NodeFE node2,int splitcount)
         {
             // Station i sits at i / splitcount along the chord: for splitcount 4 at 0, 0.25, 0.5,
             // 0.75 and 1. A splitcount of 0 gives 0/0 = NaN for its single station.
             var result = new NodeFE[splitcount+1];
-            var vector = new AxisD(node1.Position, node2.Position);
+            var vector = RayD.FromPoints(node1.Position, node2.Position);
             for (int i = 0; i <=splitcount; i++)
             {
-                var nodepoint = vector.LocationAt((double)i / splitcount,false);
-                // LocationAt's result is added to node1.Position. Every station, the ends
+                var nodepoint = vector.Direction * ((double)i / splitcount);
+                // The offset along the chord is added to node1.Position. Every station, the ends
                 // included, becomes a new NodeFE created with PhysicalElement.
                 result[i] = new NodeFE(nodepoint + node1.Position,PhysicalElement);
             }
@@ -287,15 +289,15 @@ namespace ZENTEZO.FiniteElements.Groups
 
         private NodeFE[] getmeshnode(out double[] lengths)
         {
-            var dos = node2.DofIndex;
+            var dos = node2.index;
             // Direction is decided by comparing the first DOF index of the cached first node with
             // Node2's. right_to_left must already be filled by GetSortedNodes.
-            var lefttoright = right_to_left[0].DofIndex[0] == dos[0];
+            var lefttoright = right_to_left[0].index[0] == dos[0];
 
             if (lefttoright)
-                lengths = _fe.Select(x => x.Length).ToArray();
+                lengths = Frames.Select(x => x.Length).ToArray();
             else
-                lengths = _fe.Reverse().Select(x => x.Length).ToArray();
+                lengths = Frames.AsEnumerable().Reverse().Select(x => x.Length).ToArray();
 
             return _nodes;
         }
@@ -327,7 +329,7 @@ namespace ZENTEZO.FiniteElements.Groups
         /// <summary>
         /// Length of finite element in SI
         /// </summary>
-        public double Length { get { return (node1.Position - node2.Position).Length(); } }
+        public double Length { get { return (node1.Position - node2.Position).Length; } }
 
         /// <summary>
         /// Finite elemnt and relative distance measured within the finite element
@@ -380,13 +382,13 @@ namespace ZENTEZO.FiniteElements.Groups
             // The result is (ID - 1) / (node count - 1), since Length cancels out. It matches the
             // position only when IDs count from 1 along the group. With 5 nodes, IDs 2 and 3 give
             // 0.25 and 0.5, and a zero Length gives NaN.
-            startrelativedistance = ((int)frame.Node1.ID - 1) * Length / (lastindextool) / (Length);
-            var endrel = ((int)frame.Node2.ID - 1) * (Length) / (lastindextool);
+            startrelativedistance = ((int)frame.Node1.NodeId - 1) * Length / (lastindextool) / (Length);
+            var endrel = ((int)frame.Node2.NodeId - 1) * (Length) / (lastindextool);
             endrelativedistance = endrel / (Length);
             var ordered = GetSortedNodes(true);
             // When the element starts at the other end from the first sorted node, both values are
             // mirrored and swapped so start stays below end: 0.25 and 0.5 become 0.5 and 0.75.
-            if (ordered[0].DofIndex[0] != frame.Node1.DofIndex[0])
+            if (ordered[0].index[0] != frame.Node1.index[0])
             {
                 startrelativedistance = 1 - startrelativedistance;
                 endrelativedistance = 1 - endrelativedistance;
@@ -405,15 +407,15 @@ namespace ZENTEZO.FiniteElements.Groups
         public double FindRelativeDistance(NodeFE nodefe)
         {
             int DistanceToPosition = 0;
-            if (right_to_left[0].DofIndex[0] == nodefe.DofIndex[0])
+            if (right_to_left[0].index[0] == nodefe.index[0])
             {
                 var vector = (nodefe.Position - right_to_left[0].Position);
-                DistanceToPosition = (int)(vector.Length() / (Length));
+                DistanceToPosition = (int)(vector.Length / (Length));
             }
             else
             {
                 var vector = (right_to_left[0].Position - nodefe.Position);
-                DistanceToPosition = (int)(vector.Length() / (Length));
+                DistanceToPosition = (int)(vector.Length / (Length));
             }
             double result = (double)DistanceToPosition / SplitCount;
 
@@ -427,7 +429,7 @@ namespace ZENTEZO.FiniteElements.Groups
         /// <returns></returns>
         public double FindRelativeDistance(Vector3d position)
         {
-            return new NodeFE(position, this.PhysicalElement).FindRelativeDistance(this);
+            return FindRelativeDistance(new NodeFE(position, this.PhysicalElement));
         }
 
         /// <summary>
@@ -456,23 +458,23 @@ namespace ZENTEZO.FiniteElements.Groups
             var loadaxis = this.FrameAxis;
             foreach (Load load in loads)
             {
-                if (LoadValidator.IsValid(loadaxis, load, loadcase.LoadCaseType))
+                if (LoadValidator.IsValid(loadaxis, load, loadcase.CaseType))
                     GroupElements.First().AddLoads(loadaxis, loadcase, load);
             }
             if (calculateforces)
             {
                 // Forces are calculated on the first element only, using the group's end node IDs.
-                GroupElements.First().CalculateForces(loadcase, out double[] temperature, Node1.ID, Node2.ID);
+                GroupElements.First().CalculateForces(loadcase, out double[] temperature, Node1.NodeId, Node2.NodeId);
             }
 
-            var result = new ResultFrameElementOutputs(GroupElements.First(), loadcase);
+            var result = new FrameResultStatic(GroupElements.First(), loadcase);
             for (int i = 0; i < GroupElements.Length; i++)
             {
-                // Only elements that already hold a ResultFrameElementOutputs for this load case
+                // Only elements that already hold a FrameResultStatic for this load case
                 // are merged, so GetOuterResult is reached only for a matching type.
-                if (GroupElements[i].OuterResults.Any(x => x.Item1 == loadcase && x.Item2 is ResultFrameElementOutputs))
+                if (GroupElements[i].OuterResults.Any(x => x.Item1 == loadcase && x.Item2 is FrameResultStatic))
                 {
-                    var firstresult = GroupElements[i].GetOuterResult<ResultFrameElementOutputs>(loadcase);
+                    var firstresult = GroupElements[i].GetOuterResult<FrameResultStatic>(loadcase);
                     firstresult.CopyNodeResults(result);
                 }
             }
@@ -488,15 +490,15 @@ namespace ZENTEZO.FiniteElements.Groups
         /// <returns>Result of member ,null template</returns>
         public FrameResult GetResult(LoadCase loadcase, float bendscale)
         {
-            var _pointnodes = GroupElements[0].Nodes.Select(x => new NodeFE(x.Position + this.StartGraphicPoint, (DiscreteElement)x.OwnerElement)
+            var _pointnodes = GroupElements[0].Nodes.Select(x => new NodeFE(x.Position + this.StartGraphicPoint, (IPhysicalElement)x.OwnerElement)
             {
-                DofIndex = x.DofIndex
+                index = x.index
             }).ToArray();
 
             foreach (var item in _pointnodes)
             {
-                item.SetDisplacement(loadcase, item.GetDisplacements(loadcase));
-                item.AddResult(loadcase, item.GetResults(loadcase));
+                item.SetDisplacement(loadcase, item.GetDisplacement(loadcase));
+                item.AddResult(loadcase, item.GetReactionForces(loadcase));
             }
             return GetResult(loadcase);
         }
@@ -559,20 +561,20 @@ namespace ZENTEZO.FiniteElements.Groups
             case2 = null;
             case3 = null;
 
-            // With one or two cases, each is picked by its local axis. A later case on the same
-            // axis replaces an earlier one, and X cases are ignored.
+            // With one or two cases, each is picked by its direction. A later case on the same
+            // direction replaces an earlier one, and X cases are ignored.
             if (buckcase.Length <= 2) //in some applications people use one buckling case
             {
                 foreach (var bloadcase in buckcase)
                 {
-                    switch (bloadcase.Factor.LocalAxis)
+                    switch (bloadcase.Direction)
                     {
-                        case Axis.X:
+                        case CaseDirection.X:
                             break;
-                        case Axis.Y:
+                        case CaseDirection.Y:
                             case2 = bloadcase;
                             break;
-                        case Axis.Z:
+                        case CaseDirection.Z:
                             case3 = bloadcase;
                             break;
                         default:
@@ -589,26 +591,26 @@ namespace ZENTEZO.FiniteElements.Groups
                 {
                     foreach (var bloadcase in buckcase)
                     {
-                        switch (bloadcase.Factor.LocalAxis)
+                        switch (bloadcase.Direction)
                         {
-                            case Axis.X:
+                            case CaseDirection.X:
                                 break;
-                            case Axis.Y:
-                                var disp = frame.GetDisplacements((BucklingLoadCase)bloadcase, i);
+                            case CaseDirection.Y:
+                                var disp = frame.GetDisplacements((BucklingCaseResult)bloadcase, i);
                                 // The strict comparison keeps the first case on a tie, and a case
                                 // whose moments are all zero is never chosen.
-                                if (Math.Abs(disp.MomentY) > maxtop2)
+                                if (Math.Abs(disp[4]) > maxtop2)
                                 {
-                                    maxtop2 = Math.Abs(disp.MomentY);
+                                    maxtop2 = Math.Abs(disp[4]);
                                     case2 = bloadcase;
                                 }
                                 break;
-                            case Axis.Z:
-                                disp = frame.GetDisplacements((BucklingLoadCase)bloadcase, i);
+                            case CaseDirection.Z:
+                                disp = frame.GetDisplacements((BucklingCaseResult)bloadcase, i);
 
-                                if (Math.Abs(disp.MomentZ) > maxtop3)
+                                if (Math.Abs(disp[5]) > maxtop3)
                                 {
-                                    maxtop3 = Math.Abs(disp.MomentZ);
+                                    maxtop3 = Math.Abs(disp[5]);
                                     case3 = bloadcase;
                                 }
                                 break;

@@ -35,11 +35,11 @@ namespace ZENTEZO.FiniteElements.Groups
                 var mod2 = (i + 1) % (samples.Length - 1);
                 if (mod1 == 0)
                 {
-                    startsec = group.FirstElement.StartSection;
+                    startsec = group.FirstElement.Section;
                 }
                 if (mod2 == 0)
                 {
-                    endsec = group.LastElement.EndSection;
+                    endsec = group.LastElement.Section2;
                 }
 
                 for (int k = 0; k < samples[i].element_counts; k++)

@@ -1,6 +1,7 @@
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
+using System.Collections.Generic;
 
 namespace ZENTEZO.FiniteElements.Groups
 {
@@ -8,13 +9,22 @@ namespace ZENTEZO.FiniteElements.Groups
     /// Shell group base; the internal constructor allows creation without a physical element or
     /// material.
     /// </summary>
-    public abstract class SheelGroupBase : FiniteElementGroup
+    public abstract partial class SheelGroupBase : FiniteElementGroup
     {
         internal SheelGroupBase()
         {
         }
         public SheelGroupBase(IPhysicalElement fizikseleleman, MaterialFE malzeme)
         {
+        }
+
+        /// <summary>
+        /// Adds the node to the pool unless it is already there.
+        /// </summary>
+        protected static void updatepool(List<NodeFE> pool, NodeFE node)
+        {
+            if (node != null && !pool.Contains(node))
+                pool.Add(node);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using ZENTEZO.Numerics;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using ZENTEZO.Graphics;
 using FeMesher;
 using CoreApi.AutoSaving;
@@ -46,13 +47,21 @@ namespace ZENTEZO.FiniteElements.Groups
             for (int i = 0; i < GroupElements.Length; i++)
             {
                 var el = (ShellFE)GroupElements[i];
-                updatepool(pool, el.Node1);
-                updatepool(pool, el.Node2);
-                updatepool(pool, el.Node3);
-                updatepool(pool, el.Node4);
+                foreach (var node in el.Nodes)
+                    updatepool(pool, node);
             }
             this.AllNodes = pool.ToArray();
         }
+        /// <summary>
+        /// Nodes of all elements of the group, each once.
+        /// </summary>
+        private NodeFE[] AllNodes;
+
+        /// <summary>
+        /// Border faces of the group.
+        /// </summary>
+        public List<GenericFace> Borders { get; } = new List<GenericFace>();
+
         internal override NodeFE[] GetAllNodes()
         {
             return this.AllNodes;
@@ -95,7 +104,7 @@ namespace ZENTEZO.FiniteElements.Groups
         {
             // Any load that is not a LoadShellUniformToFrame makes Cast throw InvalidCastException
             // during ToArray, before any element is touched.
-            loads = loads.Cast<LoadShellUniformToFrame>().ToArray();
+            loads = loads.Cast<ShellAreaLoadConstant>().ToArray();
             for (int i = 0; i < GroupElements.Length; i++)
             {
                 var el = (ShellFE)GroupElements[i];

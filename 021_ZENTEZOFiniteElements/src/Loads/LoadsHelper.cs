@@ -15,7 +15,7 @@ namespace ZENTEZO.FiniteElements.Loads
         public static void AssingElementLoadToGlobalLoad(Shell4FE shell, Vector elementload, double[] globalload)
         {
             int[] index;
-            shell.GlobalDofIndices(out index);
+            index = shell.GetDisplacementIndex();
             AssingElementLoadToGlobalLoad(elementload, globalload, index, 0);
         }
 
@@ -30,7 +30,7 @@ namespace ZENTEZO.FiniteElements.Loads
         public static void AssingElementLoadToGlobalLoad(FrameFE frame, Vector elementload, double[] globalload)
         {
             int[] index;
-            frame.GlobalDofIndices(out index);
+            index = frame.GetDisplacementIndex();
             AssingElementLoadToGlobalLoad(elementload, globalload, index, 0);
         }
 

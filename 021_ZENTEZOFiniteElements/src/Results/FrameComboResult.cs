@@ -11,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Results
     /// Result for one frame under a load combination, built from the frame's per-load-case results
     /// in the order the combination lists its used load cases.
     /// </summary>
-    public class FrameComboResult : FrameResult
+    public partial class FrameComboResult : FrameResult
     {
         FrameResult[] results;
 
@@ -21,12 +21,12 @@ namespace ZENTEZO.FiniteElements.Results
         {
             // One slot per used load case; the index here lines up with scalefactors[i + 1] in the
             // scaled overloads below.
-            results = new FrameResult[combination.UsedLoadCases.Length];
-            for (int i = 0; i < combination.UsedLoadCases.Length; i++)
+            results = new FrameResult[combination.LoadCases.Length];
+            for (int i = 0; i < combination.LoadCases.Length; i++)
             {
                 // Looks up the frame's own result for that load case, so every case in the
                 // combination must already have a result on this frame.
-                results[i] = frame.Results[combination.UsedLoadCases[i].LoadCase];
+                results[i] = frame.sonuctut[combination.LoadCases[i]];
             }
             createresult();
         }
@@ -184,7 +184,7 @@ namespace ZENTEZO.FiniteElements.Results
 
         /// <summary>
         /// Returns three components, ordered Y, Z and axial, read from the owner's displacement
-        /// curves chosen by type: Global uses the plain curves, X the Blue ones and anything else
+        /// curves chosen by type: Absolute uses the plain curves, RelativeToFrameEnds the Blue ones and anything else
         /// the Red ones.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,26 +203,26 @@ namespace ZENTEZO.FiniteElements.Results
                 double val = 0;
                 // Every pass reads results[0].Owner and never applies a scale factor, so the
                 // result is that same curve value multiplied by the number of passes.
-                if (type == DisplacementType.Global)
+                if (type == DisplacementType.Absolute)
                     val = results[0].Owner.DisplacementY.GetInterpValue(relativedistance);
-                else if (type == DisplacementType.X)
+                else if (type == DisplacementType.RelativeToFrameEnds)
                     val = results[0].Owner.DisplacementYBlue.GetInterpValue(relativedistance);
                 else
                     val = results[0].Owner.DisplacementYRed.GetInterpValue(relativedistance);
 
                 res[0] = res[0] + val;
 
-                if (type == DisplacementType.Global)
+                if (type == DisplacementType.Absolute)
                     val = results[0].Owner.DisplacementZ.GetInterpValue(relativedistance);
-                else if (type == DisplacementType.X)
+                else if (type == DisplacementType.RelativeToFrameEnds)
                     val = results[0].Owner.DisplacementZBlue.GetInterpValue(relativedistance);
                 else
                     val = results[0].Owner.DisplacementZRed.GetInterpValue(relativedistance);
                 res[1] = res[1] + val;
 
-                if (type == DisplacementType.Global)
+                if (type == DisplacementType.Absolute)
                     val = results[0].Owner.DisplacementAxial.GetInterpValue(relativedistance);
-                else if (type == DisplacementType.X)
+                else if (type == DisplacementType.RelativeToFrameEnds)
                     val = results[0].Owner.DisplacementAxialBlue.GetInterpValue(relativedistance);
                 else
                     val = results[0].Owner.DisplacementAxialRed.GetInterpValue(relativedistance);

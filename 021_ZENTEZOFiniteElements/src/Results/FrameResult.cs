@@ -13,7 +13,7 @@ namespace ZENTEZO.FiniteElements.Results
 	/// Abstract base for beam results. Positions are relative, meaning length divided by frame
 	/// length, so 0 is the start and 1 is the end.
 	/// </summary>
-	public abstract class FrameResult : ElementResult
+	public abstract partial class FrameResult : ElementResult
 	{
 		/// <summary>
 		/// Excluded from serialization, so it does not survive a serialize and restore cycle.

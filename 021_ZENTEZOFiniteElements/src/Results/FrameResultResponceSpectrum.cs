@@ -25,14 +25,14 @@ namespace ZENTEZO.FiniteElements.Results
             // Slot 0 must hold the control load case and slot 1 the first single mode's control
             // case. Every force method reads them in that order.
             frameresults = new FrameResultStatic[2];
-            frameresults[0] = frame.FrameResultStatic(loadcase.ControlLoadCase);
-            frameresults[1] = frame.FrameResultStatic(loadcase.CalculateSingleMode(1).ControlLoadCase);
+            frameresults[0] = frame.FrameResultStatic(loadcase.SignLoad);
+            frameresults[1] = frame.FrameResultStatic(loadcase.CalculateSingleMode(1).SignLoad);
             // Static result of the first single mode itself, kept apart from the two compared
             // results.
             MainSingResult = frame.FrameResultStatic(loadcase.CalculateSingleMode(1));
             // Displacements use this static result and not the absolute-value envelope applied to
             // forces.
-            displacementresult = loadcase.CalculateStatic();
+            displacementresult = frame.FrameResultStatic(loadcase.eşdeğerdepremload);
             CalculateResult();
         }
 
@@ -72,7 +72,7 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector CalculateForceAtDistance(double LenghtFromStart)
         {
-            return CalculateForceAtRelativeDistance(LenghtFromStart / Frame.FrameLength);
+            return CalculateForceAtRelativeDistance(LenghtFromStart / Frame.Length);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector CalculteDisplacementAtDistance(double LenghtFromStart, DisplacementType type)
         {
-            return CalculteDisplacementAtRelativeDistance(LenghtFromStart / Frame.FrameLength, type);
+            return CalculteDisplacementAtRelativeDistance(LenghtFromStart / Frame.Length, type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

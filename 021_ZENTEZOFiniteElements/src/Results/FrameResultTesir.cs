@@ -44,7 +44,7 @@ namespace ZENTEZO.FiniteElements.Results
         {
             // Turns an absolute length into a relative position by dividing by the frame length.
             // For example, 2.5 on a frame 10 long gives 0.25.
-            return CalculateForceAtRelativeDistance(LenghtFromStart / Frame.FrameLength);
+            return CalculateForceAtRelativeDistance(LenghtFromStart / Frame.Length);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,7 +58,7 @@ namespace ZENTEZO.FiniteElements.Results
         public override Numerics.LinearAlgebra.Vector CalculteDisplacementAtDistance(double LenghtFromStart, DisplacementType type)
         {
             // Same length-to-relative conversion as the force overload, so both use one scale.
-            return CalculteDisplacementAtRelativeDistance(LenghtFromStart / Frame.FrameLength, type);
+            return CalculteDisplacementAtRelativeDistance(LenghtFromStart / Frame.Length, type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Results
     /// Local force results for one link element. The link's local matrix is read once, when the
     /// object is built.
     /// </summary>
-    public class LinkResults
+    public partial class LinkResults
     {
         private Matrix LokalMatrix;
 

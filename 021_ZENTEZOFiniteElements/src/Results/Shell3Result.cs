@@ -27,6 +27,11 @@ namespace ZENTEZO.FiniteElements.Results
         FeaState laststate;
         object lockobject;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Shell3Result(ShellFE shell) : base(shell)
+        {
+        }
+
         /// <summary>
         /// Every method in this class is marked NoInlining, so the JIT keeps each one as its own
         /// call and never folds it into its caller.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Springs;
@@ -12,6 +13,10 @@ namespace ZENTEZO.FiniteElements.Shapes;
 public abstract partial class Shape : AssignableElement
 {
     [NonSerialized] private IPhysicalElement physicalElement;
+    /// <summary>
+    /// Springs of the shape by kind: surface (shell) springs, line (frame) springs, node springs.
+    /// </summary>
+    private List<Spring> backinglayer = new List<Spring>(), linearlayer = new List<Spring>(), nodelayer = new List<Spring>();
     internal abstract void CreateMesh();
     internal abstract void ClearMesh();
 

@@ -67,15 +67,15 @@ public partial class SurfaceShape : Shape
         dis.DirectionX = false;
         dis.DirectionY = false;
         dis.DirectionZ = false;
-        if (dir == YayılıLoadDirection.GlobalX)
+        if (dir == YayılıLoadDirection.X)
             dis.DirectionX = true;
-        else if (dir == YayılıLoadDirection.GlobalY)
+        else if (dir == YayılıLoadDirection.Y)
             dis.DirectionY = true;
-        else if (dir == YayılıLoadDirection.GlobalZ)
+        else if (dir == YayılıLoadDirection.Z)
             dis.DirectionZ = true;
-        else if (dir == YayılıLoadDirection.LocalY)
+        else if (dir == YayılıLoadDirection.Local2)
             dis.DirectionYLocal = true;
-        else if (dir == YayılıLoadDirection.LocalZ)
+        else if (dir == YayılıLoadDirection.Local3)
             dis.DirectionZLocal = true;
         else if (dir == YayılıLoadDirection.Gravity)
             dis.DirectionG = true;
@@ -90,9 +90,9 @@ public partial class SurfaceShape : Shape
         // A rate of 0 anchors the load at the first node; 0.5 and 1 both anchor it at the last
         // node.
         if (rate1 == 0)
-            dis.StartNode = a1.Fes[0];
+            dis.StartNode = a1.Nodes[0];
         else
-            dis.StartNode = a1.Fes.Last();
+            dis.StartNode = a1.Nodes.Last();
        
 
         a1.AddLoad(dis);
@@ -116,84 +116,84 @@ public partial class SurfaceShape : Shape
        
         // The frame's orientation is judged only by whether its first node lies at a smaller X
         // than its last node.
-        if (a.Fes[0].Cord.X < a.Fes.Last().Cord.X)
+        if (a.Nodes[0].Position.X < a.Nodes.Last().Position.X)
         {
-            if (b == YayılıLoadDirection.LocalX)
+            if (b == YayılıLoadDirection.Local1)
             {
                 {
                     c = 0;
 
                     // Section angles are compared exactly, so an angle such as 45 matches neither
                     // group and falls through to the checks below.
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalZ;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalY;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local3;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local2;
                 }
             }
         }
         else
         {
-            if (b == YayılıLoadDirection.LocalX)
+            if (b == YayılıLoadDirection.Local1)
             {
                 {
                     c = 1;
 
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalZ;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalY;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local3;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local2;
                 }
             }
         }
         // Reached for LocalY and LocalZ, and for LocalX at angles that are not multiples of 90.
-        if (a.Fes[0].Cord.X < a.Fes.Last().Cord.X)
+        if (a.Nodes[0].Position.X < a.Nodes.Last().Position.X)
         {
-            if (b == YayılıLoadDirection.LocalY)
+            if (b == YayılıLoadDirection.Local2)
             {
                 {
                     
 
                     // At a quarter-turn section angle LocalY stays LocalY; at a half-turn angle
                     // LocalY and LocalZ swap.
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalY;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalZ;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local2;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local3;
                 }
             }
-            else if (b == YayılıLoadDirection.LocalZ)
+            else if (b == YayılıLoadDirection.Local3)
             {
                 {
                    
 
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalZ;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalY;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local3;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local2;
                 }
             }
         }
         else
         {
-            if (b == YayılıLoadDirection.LocalY)
+            if (b == YayılıLoadDirection.Local2)
             {
                 {
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalY;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalZ;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local2;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local3;
                 }
             }
-            else if (b == YayılıLoadDirection.LocalZ)
+            else if (b == YayılıLoadDirection.Local3)
             {
                 {
                     
 
-                    if (a.SectionAngle == 90 || a.SectionAngle == -270 || a.SectionAngle == -90 || a.SectionAngle == 270)
-                        return YayılıLoadDirection.LocalZ;
-                    else if (a.SectionAngle == 0 || a.SectionAngle == 360 || a.SectionAngle == 180 || a.SectionAngle == -180)
-                        return YayılıLoadDirection.LocalY;
+                    if (a.FirstElement.AxisRotateAngle == 90 || a.FirstElement.AxisRotateAngle == -270 || a.FirstElement.AxisRotateAngle == -90 || a.FirstElement.AxisRotateAngle == 270)
+                        return YayılıLoadDirection.Local3;
+                    else if (a.FirstElement.AxisRotateAngle == 0 || a.FirstElement.AxisRotateAngle == 360 || a.FirstElement.AxisRotateAngle == 180 || a.FirstElement.AxisRotateAngle == -180)
+                        return YayılıLoadDirection.Local2;
                 }
             }
         }

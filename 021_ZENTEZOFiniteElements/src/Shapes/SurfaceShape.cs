@@ -9,6 +9,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using CoreApi.AutoSaving;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
 
 namespace ZENTEZO.FiniteElements.Shapes
 {
@@ -36,19 +37,19 @@ namespace ZENTEZO.FiniteElements.Shapes
             // The physical element must have both a material and a section, or this throws.
             var mat = (this.PhysicalElement as IHaveMaterial).Material;
             var a = (this.PhysicalElement as ISectionElement).Section;
-            var loadname = a.Name + $" KabukSelfWeigtLoad X (1,0,0)*{mat.SpecificWeight}";
+            var loadname = a.isim + $" KabukSelfWeigtLoad X (1,0,0)*{mat.BirimHacimAgırlık}";
 
            // Load per area is thickness times specific weight. Example: 0.2 × 25 = 5.
-           return new SurfaceLoad(loadname, pattern * scale, YayılıLoadBildDirection.X, a.ThickNess * mat.SpecificWeight, null);
+           return new SurfaceLoad(pattern, (float)(a.h_membrane * mat.BirimHacimAgırlık * scale), LoadAddType.SelfWeight, YayılıLoadDirection.X);
             
         }
         public float BirimAlanAgırlıgı { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Vector3d CalculateCenter()
         {
-            var ring = Boundary.OuterBoundary;
+            var ring = BoundPoints;
 
-            return ring.CenterPoint;
+            return Vector3d.CenterPoint(ring);
         }
 
 
@@ -57,17 +58,18 @@ namespace ZENTEZO.FiniteElements.Shapes
         {
             // The section thickness becomes the multiplier for every uniform inlayer.
             var scale = (this.PhysicalElement as ISectionElement).Section;
+            this.Loads.AddRange(loads);
 
             foreach (var item in loads)
             {
                 var pattern = item.LoadPattern;
                 foreach (var inl in item.GetInlayers)
                 {
-                    if (inl is ShapeUniformLoad)
+                    if (inl is YayılıGroupLoad)
                     {
-                        var yayılıloadinla = inl as ShapeUniformLoad;
+                        var yayılıloadinla = inl as YayılıGroupLoad;
 
-                        yayılıloadinla.Multiplier = scale.ThickNess;
+                        yayılıloadinla.Multiplier = scale.h_membrane;
 
 
                         distributeyayılıload(yayılıloadinla);
@@ -87,7 +89,7 @@ namespace ZENTEZO.FiniteElements.Shapes
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateMesh()
         {
-            Shell[] mesh = Mesher.MeshShell(this);
+            ShellFE[] mesh = Mesher.MeshShell(this);
       
 
             // Throws if the mesher returns no shells.
@@ -98,7 +100,7 @@ namespace ZENTEZO.FiniteElements.Shapes
             }
             // The allocated array is replaced right away by the mesh itself, so Meshes ends up
             // holding the same array as mesh.
-            this.Meshes = new Shell[mesh.Length];
+            this.Meshes = new ShellFE[mesh.Length];
             Meshes = mesh;
            for (int i = 0; i < mesh.Length; i++) this.Meshes[i] = mesh[i];
         }
@@ -123,7 +125,7 @@ namespace ZENTEZO.FiniteElements.Shapes
                         foreach (var shl in Meshes)
                         {
                             // The pressure acts against each shell's own direction.
-                            shl.AddLoad(new ShellPressure(load * -shl.ShellDirection, itm.LoadPattern));
+                            shl.AddLoad(new ShellAreaLoadConstant(itm.LoadPattern, LoadAddType.Distrubuted) { Load = -load, Direction = YayılıLoadDirection.Local3 });
                         }
                         // Only the first SurfaceLoad found is applied; the method returns after
                         // it.
@@ -140,7 +142,7 @@ namespace ZENTEZO.FiniteElements.Shapes
         {
             // SurfaceFrames must be set first. ClearMesh sets it back to null.
             if (this.SurfaceFrames == null) throw new InvalidOperationException("Group for the shape is not defined");
-            this.SurfaceFrames.AssignLateralLoadToWheel(this.Loads.Where(t => t is YayılıLoad).Cast<YayılıLoad>().ToArray());
+            this.SurfaceFrames.AssignLateralLoadToWheel(this.Loads.Where(t => t is YayılıGroupLoad).Cast<YayılıGroupLoad>().ToArray());
         }
         public LoadCreationMode LoadDistrubutionMode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = LoadCreationMode.General;
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -151,22 +153,24 @@ namespace ZENTEZO.FiniteElements.Shapes
             int loadlayercount = load.GetInlayers.Length;
             foreach (var item in Meshes)
             {
-                item.AddLoad(new ShellRectangularLoad(new YeniYükParametreleri(EPlaneLoadAxis.Z) { LoadAxis = EPlaneLoadAxis.Z }, load.LoadPattern));
+                item.AddLoad(new ShellAreaLoadConstant(load.LoadPattern, LoadAddType.Distrubuted) { Direction = YayılıLoadDirection.Z });
 
             }
-            foreach (var item in this.SurfaceFrames.Select(t => this.finddirectionand_projectionscale(t, -plane.ZVector, out var dfsaddfas)))
+            foreach (var item in this.SurfaceFrames.Select(t => this.finddirectionand_projectionscale(t, -plane.Normal, out var dfsaddfas)))
             {
                 foreach (var h in this.SurfaceFrames)
                 {
-                    h.AddLoad(new YayılıGroupLoadBuilder(load.LoadPattern,obj,obj) { LoadFaceDirection = item }.SetLoad(load.GetLoads()).CreateLoad());
+                    h.AddLoad(new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Direction = item, Points = load.Points, Loads = load.Loads });
                 }
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private YayılıLoadDirection finddirectionand_projectionscale(FrameGroup frame, YayılıLoadDirection dir, out double scale)
+        private YayılıLoadDirection finddirectionand_projectionscale(FrameGroup frame, Vector3d dir, out double scale)
         {
-            var point0 = frame.Element[0].StartNode.ABCGlobCoordinates.ToVector3D();
-            var point1 = frame.Element[0].EndNode.ABCGlobCoordinates.ToVector3D();
+            var point0 = frame.FirstElement.Nodes[0].Position;
+            var point1 = frame.FirstElement.Nodes[1].Position;
+            // Direction cosines of the frame: the unit vector from its start to its end.
+            var dircos = (point1 - point0).Normalize();
             // The direction row and two fixed rows are inverted together; the matrix has to be
             // non-singular.
             var matris = new double[,]
@@ -175,7 +179,7 @@ namespace ZENTEZO.FiniteElements.Shapes
                 {1000,0,0 },
                 {0,1000,0 },
               };
-            var ters = New.Matrix(matris).Inv.ToArray();
+            var ters = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfArray(matris).Inverse().ToArray();
             var sonuc1 = new double[] { ters[0, 0] * 1, ters[0, 1] * 1, ters[0, 2] * 1 };
             var sonuc2 = new double[] { ters[1, 0] * 1, ters[1, 1] * 1, ters[1, 2] * 1 };
             var sonuc3 = new double[] { ters[2, 0], ters[2, 1], ters[2, 2] };
@@ -185,10 +189,10 @@ namespace ZENTEZO.FiniteElements.Shapes
 
             var point00 = point0;
            
-                var carpan = frame.Element[0].DirectionCos.X;
+                var carpan = dircos.X;
 
-                point00 += (projectionX(sonuc1, point0.ToArray())[0] / carpan) * frame.Element[0].DirectionCos;
-                var carpan1 = Vector3d.DotPrduct(frame.Element[0].DirectionInteriorFace, point00 - point0);
+                point00 += (projectionX(sonuc1, point0.ToArray())[0] / carpan) * dircos;
+                var carpan1 = Vector3d.DotPrduct(interiorface(frame), point00 - point0);
 
 
             double sonuc5 = 0;
@@ -196,17 +200,17 @@ namespace ZENTEZO.FiniteElements.Shapes
             // next and then Z.
             if (Math.Abs(carpan1 - 0) < 0.01)
             {
-                carpan = frame.Element[0].DirectionCos.Y;
+                carpan = dircos.Y;
 
-                point00 += (projectionX(sonuc2, point0.ToArray())[0] / carpan) * frame.Element[0].DirectionCos;
-                var carpan2 = Vector3d.DotPrduct(frame.Element[0].DirectionInteriorFace, point00 - point0);
+                point00 += (projectionX(sonuc2, point0.ToArray())[0] / carpan) * dircos;
+                var carpan2 = Vector3d.DotPrduct(interiorface(frame), point00 - point0);
 
                 if (Math.Abs(carpan2 - 0) < 0.01)
                 {
-                    carpan = frame.Element[0].DirectionCos.Z;
+                    carpan = dircos.Z;
 
-                    point00 += (projectionX(sonuc3, point0.ToArray())[0] / carpan) * frame.Element[0].DirectionCos;
-                    var carpan3 = Vector3d.DotPrduct(frame.Element[0].DirectionInteriorFace, point00 - point0);
+                    point00 += (projectionX(sonuc3, point0.ToArray())[0] / carpan) * dircos;
+                    var carpan3 = Vector3d.DotPrduct(interiorface(frame), point00 - point0);
                     if (Math.Abs(carpan3 - 0) < 0.01)
                     {
                         sonuc5 = 0;
@@ -225,7 +229,7 @@ namespace ZENTEZO.FiniteElements.Shapes
             // The scale is always overwritten with the length of the direction, so the earlier
             // setting to 1 has no effect on the result.
             scale = ((Vector3d)(dir.ToArray())).Length;
-            var newdir = YayılıLoadDirection.FromDirectionVector((point00 - point0)/ scale);
+            var newdir = LoadDirectionHelper.FromDirectionVector((point00 - point0)/ scale);
             return newdir;
 
 
@@ -269,14 +273,14 @@ namespace ZENTEZO.FiniteElements.Shapes
             // Clearing the mesh also drops the frame group, so it has to be assigned again before
             // loads go to the frames.
             this.SurfaceFrames = null;
-            Meshes.Clear();
+            Meshes = new ShellFE[0];
         }
         public bool AutomaticDetectionSnow { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = true;
         public bool ContainSnowLoad { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = true;
         public bool AutomaticDetectionWind { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = true;
         public bool ContainWindLoad { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; } = true;
 
-        public PlaneD LoadSurface { [MethodImpl(MethodImplOptions.NoInlining)] get => new PlaneD(Boundary.OuterBoundary); }
+        public PlaneD LoadSurface { [MethodImpl(MethodImplOptions.NoInlining)] get => new PlaneD(BoundPoints[0], BoundPoints[1], BoundPoints[2]); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetMeshInfo(out Vector3d[] points,out int[] triangleindex)
         {
@@ -284,12 +288,12 @@ namespace ZENTEZO.FiniteElements.Shapes
             List<int> dizin = new List<int>();
             foreach (var item in Meshes)
             {
-                foreach (var item2 in item.GetCoordList)
+                foreach (var item2 in item.GetPoints())
                 {
                     // Points closer than 0.001 are merged into one index, so neighbouring meshes
                     // share vertices. The search is linear, so the cost grows with the square of
                     // the point count.
-                    int found = points2.FindIndex(t => (t - item2).Length() < 0.001);
+                    int found = points2.FindIndex(t => (t - item2).Length < 0.001);
                     if (found < 0)
                     {
                         points2.Add(item2);

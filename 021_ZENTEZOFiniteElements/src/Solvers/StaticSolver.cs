@@ -32,7 +32,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         public StaticSolver(Solver solver, FeStructure structure, int bilinmeyensayısı)
         {
             MainSolver = solver;
-            Containers= ElementContainer.CreateContainer(structure.FiniteElements.ToArray());
+            Containers= ElementContainer.CreateContainer(structure.elements.ToArray());
             Structure = structure;
             DispNumber = bilinmeyensayısı;
         }
@@ -58,9 +58,9 @@ namespace ZENTEZO.FiniteElements.Solvers
         private bool ControlLoopRequiredAndSet(LoadCase loadcase)
         {
             bool loopreuired = false;
-            Parallel.For(0, Structure.FiniteElements.Count, i =>
+            Parallel.For(0, Structure.elements.Count, i =>
             {
-                var fe = Structure.FiniteElements[i];
+                var fe = Structure.elements[i];
 
                 // Once any element has set the flag, the remaining iterations skip their work.
                 // This is a shortcut rather than a guarantee, because parallel iterations that
@@ -75,7 +75,7 @@ namespace ZENTEZO.FiniteElements.Solvers
                 {
                     return;
                 }
-                if (fe.DofControl(DofType.Uz))
+                if (fe.DofControl(FreedomType.Dz))
                 {
                     return;
                 }
@@ -89,7 +89,7 @@ namespace ZENTEZO.FiniteElements.Solvers
                         // The value is three times E*A divided by the case's limit stiffness. For
                         // example, E=2e8 and A=0.01 with a limit of 1000 gives 3*2e6/1000 = 6000.
                         // A limit of zero gives infinity or NaN.
-                        double yekseneneigilme = 3 * ((emax * Amax) / loadcase.Defaultlimitstiff.DoubleValue);
+                        double yekseneneigilme = 3 * ((emax * Amax) / loadcase.Defaultlimitstiff);
                         fet.Structures[j].A = yekseneneigilme;
                         fet.Structures[j].As = yekseneneigilme;
                         fet.Structures[j].As2 = yekseneneigilme;
@@ -140,7 +140,7 @@ namespace ZENTEZO.FiniteElements.Solvers
                         var para = fet2.GetParameters(j);
                         double emax = para.E;
                         double Amax = para.A;
-                        double yekseneneigilme = 3 * ((emax * Amax) / loadcase.Defaultlimitstiff.DoubleValue);
+                        double yekseneneigilme = 3 * ((emax * Amax) / loadcase.Defaultlimitstiff);
                         fet2.Structures[j].A = yekseneneigilme;
                         fet2.Structures[j].As = yekseneneigilme;
                         fet2.Structures[j].As2 = yekseneneigilme;

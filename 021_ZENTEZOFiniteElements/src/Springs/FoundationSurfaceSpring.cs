@@ -11,7 +11,7 @@ namespace ZENTEZO.FiniteElements.Springs
     /// <summary>
     /// A shell spring spread over the shell groups whose meshes it covers.
     /// </summary>
-    public class FoundationSurfaceSpring : ShellSpring
+    public partial class FoundationSurfaceSpring : ShellSpring
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FoundationSurfaceSpring():base() { }
@@ -22,22 +22,20 @@ namespace ZENTEZO.FiniteElements.Springs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SplitSpringToShells(SheelGroupBase shellgroups)
         {
-            // Splitter is null when the group passed in is not a SheelGroup.
-            this.Splitter = shellgroups as SheelGroup;
+            this.Splitter = shellgroups;
             
-             List<SheelGroup> tablaalansspringleri= new List<SheelGroup>();
+             List<SheelGroupBase> tablaalansspringleri= new List<SheelGroupBase>();
             foreach (var item in shellgroups.MergeAllShellForRegion())
             {
                 if (item.ContainsShell(this.ShellSurface.Meshes))
                 {
                     tablaalansspringleri.Add(item);
-                    item.AddSpring(this);
+                    item.AddSprings(this);
                 }
                    
             }
 
-            // A new array of this type has only null entries, so each slot has to be set before
-            // AddSpring can be called on it.
+            // SpringGroup is a struct, so each slot of the new array is set in place by AddSpring.
             Springs_ = new SpringGroup[tablaalansspringleri.Count];
             for (int i = 0; i < tablaalansspringleri.Count; i++) Springs_[i].AddSpring(tablaalansspringleri[i], this);
             

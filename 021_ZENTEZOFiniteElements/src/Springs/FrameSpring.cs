@@ -6,14 +6,14 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.FiniteElements.Springs
 {
     /// <summary>
-    /// A spring laid along a frame member. It only accepts a parent that is an IFrameElement.
+    /// A spring laid along a frame member. It only accepts a parent that is a FrameFE.
     /// </summary>
     public partial class FrameSpring : Spring
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector CalculateSpringStiffNess(out int[] index, object parentelement)
         {
-            var element = parentelement as IFrameElement;
+            var element = parentelement as FrameFE;
             if (element == null) throw new ElementGeometryException();
             var yönler = this.Direction.GetDirections();
             int baslangıcsayısı = 0;
@@ -38,8 +38,8 @@ namespace ZENTEZO.FiniteElements.Springs
 
 
 
-            int[] konumyön = element.StartNode.ABCGlobCoordinates.coordinatesystem.FindDof();
-            int[] konumson = element.EndNode.ABCGlobCoordinates.coordinatesystem.FindDof();
+            int[] konumyön = element.Node1.index;
+            int[] konumson = element.Node2.index;
 
             double[]  kartezyenler=  new double[konumyön.Length];
             for (int i = 0; i < konumyön.Length; i++)
@@ -62,7 +62,7 @@ namespace ZENTEZO.FiniteElements.Springs
 
             // Example: directions active from 1 to 3 give an index array of length 3.
             index = new int[bitissayisi - baslangıcsayısı + 1];
-            var localindex = element.LocalSystemNodeIndex;
+            var localindex = element.GetDisplacementIndex();
 
             return null;
         }

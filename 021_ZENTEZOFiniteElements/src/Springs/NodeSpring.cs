@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.FiniteElements.Springs
 {
     /// <summary>
-    /// A spring on a single node. The parent must be an INodeFE.
+    /// A spring on a single node. The parent must be a NodeFE.
     /// </summary>
     public class NodeSpring :Spring
     {
@@ -16,23 +16,23 @@ namespace ZENTEZO.FiniteElements.Springs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector CalculateSpringStiffNess(out int[] index, object parentelement)
         {
-            var node = parentelement as INodeFE;
+            var node = parentelement as NodeFE;
             var yönler = this.Direction.GetDirections();
 
-            int tipi = node.NodeFEType;
+            int tipi = (int)node.masstype;
 
 
             // Both arrays come from the same node, so they are always equal.
-            int[] konum = node.ABCGlobCoordinates.coordinatesystem.FindDof();
-            int[] konumson = node.ABCGlobCoordinates.coordinatesystem.FindDof();
+            int[] konum = node.index;
+            int[] konumson = node.index;
 
             double[] yönelamanlarıkrtzyn = new double[6];
             for (int i = 0; i < 6; i++)
             {
                 // Each local axis is projected onto the first three direction components, which
                 // are taken as the translation part.
-                yönelamanlarıkrtzyn[i] = node.ABCGlobCoordinates.coordinatesystem.axis[i].X * yönler[0]
-                    + node.ABCGlobCoordinates.coordinatesystem.axis[i].Y * yönler[1] + node.ABCGlobCoordinates.coordinatesystem.axis[i].Z * yönler[2];
+                yönelamanlarıkrtzyn[i] = node.DofAxes[i].X * yönler[0]
+                    + node.DofAxes[i].Y * yönler[1] + node.DofAxes[i].Z * yönler[2];
             }
 
 

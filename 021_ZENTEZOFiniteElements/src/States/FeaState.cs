@@ -1,6 +1,7 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +28,7 @@ namespace ZENTEZO.FiniteElements.States
 
 
             // Automatic analysis cases are removed before filtering by state.
-            var cases = AnalyzeState.FreeOfAutoAnalysisCases(loadmanager.Cases.ToArray());
+            var cases = AnalyzeState.FreeOfAutoAnalysisCases(loadmanager.LoadCases.ToArray());
 
 
 
@@ -62,7 +63,7 @@ namespace ZENTEZO.FiniteElements.States
             {
                 return filteredloadcase.ToArray();
             }
-            var loadcombination = filteredloadcase.OfType<LinearCombination>();
+            var loadcombination = filteredloadcase.OfType<LoadCombination>();
             var loadcases = filteredloadcase.OfType<LoadCase>();
             List<LoadCaseBase> combination = new List<LoadCaseBase>();
             foreach (var item in loadcombination)
@@ -75,7 +76,7 @@ namespace ZENTEZO.FiniteElements.States
                 {
                     var caseName = item2.Caseless();
 
-                    var fwewf = loadcases.FirstOrDefault(t => t.PatternName.Caseless() == caseName);
+                    var fwewf = loadcases.FirstOrDefault(t => t.Name.Caseless() == caseName);
                     if (fwewf != null)
                     {
                         // Each case appears only once, in the order it is first referenced. Names
@@ -87,7 +88,7 @@ namespace ZENTEZO.FiniteElements.States
                         continue;
                     }
 
-                    var satsatsa = loadcombination.FirstOrDefault(t => t.PatternName.Caseless() == caseName);
+                    var satsatsa = loadcombination.FirstOrDefault(t => t.Name.Caseless() == caseName);
                     if (satsatsa != null)
                     {
                         if (combination.Contains(satsatsa) == false)

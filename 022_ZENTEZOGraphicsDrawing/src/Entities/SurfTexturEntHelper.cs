@@ -82,9 +82,9 @@ namespace ZENTEZO.Graphics.Drawing.Entities
                     triangleuvdata.p2 = p2;
                     triangleuvdata.p3 = p3;
                     triangledata = triangleuvdata;
-                    // The distance is measured from info.startpoint as given, not from the
-                    // transformed local start point.
-                    return MathMesh.GetDistance(info.startpoint, pick.Value);
+                    // The hit is in the entity's local space, so the distance is measured from the
+                    // local start point.
+                    return MathMesh.GetDistance(kpnt, pick.Value);
 
                 }
 

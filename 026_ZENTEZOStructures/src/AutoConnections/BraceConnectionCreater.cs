@@ -1,3 +1,4 @@
+using ZENTEZO.SolidL;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FemModels;

@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;

@@ -1,3 +1,5 @@
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+
 namespace ZENTEZO.Structures.ConcreteRebar
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace ZENTEZO.Structures.ConcreteRebar
     /// </summary>
     public interface IRebarParent
     {
+        ConcreteInfoBase ConcreRebarInfo { get; set; }
     }
 }

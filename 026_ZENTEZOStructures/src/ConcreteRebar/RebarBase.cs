@@ -1,3 +1,5 @@
+using Drawing.Entities;
+using ZENTEZO.Structures.Grids;
 namespace ZENTEZO.Structures.ConcreteRebar;
 
 using System;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Constarints;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.DetailConstraint;
 using ZENTEZO.Structures.Namings;

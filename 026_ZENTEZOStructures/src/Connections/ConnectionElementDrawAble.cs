@@ -1,10 +1,10 @@
+using Drawing.Entities;
 using CoreApi;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.ComponentModel.Design;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using UnitConversionLib.Datatypes;
 using UnitConversionLib;
 using System.ComponentModel;
 using ZENTEZO.Structures.Details;

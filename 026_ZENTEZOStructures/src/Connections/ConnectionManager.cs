@@ -1,3 +1,4 @@
+using Drawing;
 using System;
 using System.Linq;
 using ZENTEZO.Structures;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities;
 using Drawing.Entities;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;

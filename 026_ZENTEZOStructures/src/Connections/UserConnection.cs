@@ -6,7 +6,6 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FemModels;
 using UnitConversionLib;
-using UnitConversionLib.Converters;
 using System.Windows.Media.Media3D;
 using System.Windows;
 using ZENTEZO.Structures.StructureElements.Walls;

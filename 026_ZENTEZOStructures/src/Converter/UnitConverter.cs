@@ -1,3 +1,4 @@
+using UnitConversionLib;
 using System;
 using System.ComponentModel;
 

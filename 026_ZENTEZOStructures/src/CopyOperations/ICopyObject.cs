@@ -5,5 +5,6 @@ namespace ZENTEZO.Structures.CopyOperations
     /// </summary>
     public interface ICopyObject
     {
+        ICopyObject CreateCopy(CopyData data);
     }
 }

@@ -1,10 +1,18 @@
 namespace ZENTEZO.Structures.CopyOperations
 {
     /// <summary>
-    /// An object that can be moved by the move and drag tools.
+    /// An object that the move and drag tools can move: how it moves, its move offset, the object
+    /// to update after the move, and the move itself.
     /// </summary>
     public interface IMoveObject
     {
+        MoveMode Mode { get; }
+
+        MoveInfo MoveInfo { get; }
+
+        object GetParentUpdateObject();
+
+        void Move(CopyData data);
     }
 
     public enum MoveMode

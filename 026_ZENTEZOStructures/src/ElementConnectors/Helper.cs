@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionCuts;

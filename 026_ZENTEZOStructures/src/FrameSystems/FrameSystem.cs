@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Grids;

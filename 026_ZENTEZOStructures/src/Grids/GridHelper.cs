@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
 using System;

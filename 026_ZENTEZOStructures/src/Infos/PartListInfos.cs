@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Namings;
 using System;
 using System.Linq;

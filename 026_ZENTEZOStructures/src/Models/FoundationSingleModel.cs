@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Models.ModelGeometry;
 using SectionDesigner.ModelingInfo;
 
 using ZENTEZO.Graphics;
@@ -5,7 +6,6 @@ using ZENTEZO.SolidL;
 using ZENTEZO.Structures.StructureElements.Foundation;
 
 
-using static SectionDesigner.Analysis.SectionPlate;
 
 namespace ZENTEZO.Structures.Models
 {

@@ -5,5 +5,6 @@ namespace ZENTEZO.Structures.Models
     /// </summary>
     public interface IContainModel
     {
+        Model GetModel();
     }
 }

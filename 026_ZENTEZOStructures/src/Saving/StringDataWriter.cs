@@ -1,3 +1,7 @@
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 #define SURFACELOAD
 using System;
 using System.IO;

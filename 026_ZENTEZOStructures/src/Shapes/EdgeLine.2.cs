@@ -1,3 +1,4 @@
+using System;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Saving;

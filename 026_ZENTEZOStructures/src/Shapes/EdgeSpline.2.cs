@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameArray;

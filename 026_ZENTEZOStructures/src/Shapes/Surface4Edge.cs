@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.FrameArray;
 using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;

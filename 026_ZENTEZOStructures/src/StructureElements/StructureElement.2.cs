@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics.Drawing.Entities;
+using System.Collections.Generic;
 using System.ComponentModel;
 using Drawing.Entities;
 using ZENTEZO.FiniteElements;
@@ -45,9 +47,10 @@ namespace ZENTEZO.Structures.StructureElements
         public StructureElement FeParentElement;
         protected internal List<DetailBase> elementconection;
         /// <summary>
-        /// Each concrete element supplies the integer vector used to compare copies for equality.
+        /// The integer vector used to compare copies for equality; elements that compare copies
+        /// (frames, surfaces, single foundations) supply it.
         /// </summary>
-        public abstract Vector3Int64 GetCopyEqualHashVector();
+        public virtual Vector3Int64 GetCopyEqualHashVector() { return default; }
 
         private CongruentInfo congruentinfo;
         private NamingOption namingoption;

@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using CoreApi.HiddenLine;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Shapes;

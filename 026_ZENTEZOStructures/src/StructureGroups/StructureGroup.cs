@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using UnitConversion;
 using System.Collections.Generic;
 
 

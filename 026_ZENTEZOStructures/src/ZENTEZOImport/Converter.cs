@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using UnitConversionlib;
 
 namespace ZENTEZO.Structures.ZENTEZOImport
 {

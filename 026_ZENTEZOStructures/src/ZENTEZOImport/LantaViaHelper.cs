@@ -4,7 +4,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using System.IO;
 using System.Runtime.CompilerServices;
-using UnitConversionlib;
 
 namespace ZENTEZO.Structures.ZENTEZOImport
 {

@@ -23,6 +23,7 @@ namespace SectionDesigner.GroupSections
         }
 
         public GeometricSection Section { get => null; set { } }
+        public GeometricSection GeometricSection { get => Section; set => Section = value; }
         public double TranslateX { get => 0; set { } }
         public double TranslateY { get => 0; set { } }
         public Vector2d Translate { get => default; set { } }

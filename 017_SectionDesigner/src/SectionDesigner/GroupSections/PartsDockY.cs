@@ -7,6 +7,7 @@ namespace SectionDesigner.GroupSections
 	{
 		Center,
 		Bottom,
-		Top
+		Top,
+		Middle = Center
 	}
 }

@@ -7,6 +7,13 @@ namespace SectionDesigner.ModelingInfo
 	{
 		WithCornerRadius,
 		WithoutCornerRadius,
-		ForTechnicalDrawing
+		ForTechnicalDrawing,
+		HighQuality,
+		LowQuality,
+		Preview,
+		WeldGeometry,
+		DimensionPoints,
+		Outer,
+		SectionDesignPoints
 	}
 }

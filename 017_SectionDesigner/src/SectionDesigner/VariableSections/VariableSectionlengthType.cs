@@ -6,6 +6,7 @@ namespace SectionDesigner.VariableSections
 	public enum VariableSectionlengthType
 	{
 		Relative,
-		Real
+		Real,
+		Absolute = Real
 	}
 }

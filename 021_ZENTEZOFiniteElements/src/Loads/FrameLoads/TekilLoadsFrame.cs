@@ -101,7 +101,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
     internal override void SplitLoadToFrames(FrameGroup framegrup)
     {
       // Elymanın dışındaysa işlem yapılamaz.
-      if (this.DistType == LoadDistanceType.RelativePosition)
+      if (this.DistType == LoadDistanceType.Relatif)
       {
         // Loads outside 0 to the group length are dropped with no pieces made. The same limit is
         // used for both distance types.
@@ -111,7 +111,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         }
       }
 
-      if (this.DistType == LoadDistanceType.Value)
+      if (this.DistType == LoadDistanceType.Gerçek)
       {
         if (LoadDistance > framegrup.Length || LoadDistance < 0)
         {
@@ -148,34 +148,34 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         // frame this gives 1.0.
         double distance = this.LoadDistance * (framewise[j] / length);
 
-        if (this.DistType == LoadDistanceType.RelativePosition)
+        if (this.DistType == LoadDistanceType.Relatif)
         {
           // Non-short-circuit AND: both bounds are always checked.
           if (eleman_get_sayi >= lengthstart & eleman_get_sayi <= lengthend)
           {
-            var newframeload = new TekilLoadsFrame(this.Pattern, this.LoadType, this.Direction, this.AutomaticLoadType);
+            var newframeload = new TekilLoadsFrame(this.LoadPattern, this.LoadType, this.Direction, this.LoadAddType);
 
             //X orani 50 ise burada dogru konumu sadece burada kontrol ediyor 
-            var relativxpos = framegrup.RelativeLengthToFrame(eleman.Guid, LoadDistance);
+            framegrup.FindElementAtRelativeDistance(LoadDistance, out double relativxpos);
 
             // Position is converted to one relative to this frame, then narrowed to float.
-            newframeload.LoadDistance = (float)relativxpos.RelativeLengthToFrame;
-            newframeload.DistType = LoadDistanceType.RelativePosition;
+            newframeload.LoadDistance = (float)relativxpos;
+            newframeload.DistType = LoadDistanceType.Relatif;
 
             newframeload.LoadValue = this.LoadValue;
             newframeload.SplitResults = this.SplitResults;
             grupelemanlara_yayilmis_yuk.Add(newframeload);
           }
         }
-        else if (this.DistType == LoadDistanceType.Value)
+        else if (this.DistType == LoadDistanceType.Gerçek)
         {
           // Any frame whose scaled distance falls within its own length gets a copy, so more than
           // one frame can take the same load.
           if (distance <= eleman.Length & distance >= 0)
           {
-            var newframeload = new TekilLoadsFrame(this.Pattern, this.LoadType, this.Direction, this.AutomaticLoadType);
+            var newframeload = new TekilLoadsFrame(this.LoadPattern, this.LoadType, this.Direction, this.LoadAddType);
             newframeload.LoadDistance = (float)distance;
-            newframeload.DistType = LoadDistanceType.Value;
+            newframeload.DistType = LoadDistanceType.Gerçek;
             newframeload.LoadValue = this.LoadValue;
             newframeload.SplitResults = this.SplitResults;
             grupelemanlara_yayilmis_yuk.Add(newframeload);

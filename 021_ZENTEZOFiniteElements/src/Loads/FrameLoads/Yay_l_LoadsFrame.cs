@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
     /// Distributed load on a frame member, given by two values (LoadValue1, LoadValue2) at two
     /// distances along the member.
     /// </summary>
-    public class YayılıLoadsFrame : FrameLoad
+    public partial class YayılıLoadsFrame : FrameLoad
     {
         public LoadType LoadType { get; set; }
 
@@ -23,11 +23,11 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         { }
 
         /// <summary>
-        /// Only the pattern reaches the base; the tip, direction and add type arguments are not
-        /// stored by this constructor.
+        /// The pattern and add type reach the base; the tip and direction arguments are not stored
+        /// by this constructor.
         /// </summary>
         public YayılıLoadsFrame(LoadCaseStatic pattern, LoadType tip, YayılıLoadDirection direction, LoadAddType addtype)
-            :base(pattern)
+            :base(pattern, addtype)
         {
 
         }
@@ -76,14 +76,14 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         /// </summary>
         internal void SplitGlobalLoadToLocalLoad(FrameFE frame, double load1, double load2, out double axis1value1, out double axis2value1, out double axis3value1, out double axis1value2, out double axis2value2, out double axis3value2)
         {
-            // Example: Direction FY with load1 = 5 and load2 = 8 gives axis2value1 = 5 and
+            // Example: Direction Y with load1 = 5 and load2 = 8 gives axis2value1 = 5 and
             // axis2value2 = 8, and every other output is 0.
-            axis1value1 = this.Direction == YayılıLoadDirection.FX ? load1 : 0;
-            axis2value1 = this.Direction == YayılıLoadDirection.FY ? load1 : 0;
-            axis3value1 = this.Direction == YayılıLoadDirection.FZ ? load1 : 0;
-            axis1value2 = this.Direction == YayılıLoadDirection.FX ? load2 : 0;
-            axis2value2 = this.Direction == YayılıLoadDirection.FY ? load2 : 0;
-            axis3value2 = this.Direction == YayılıLoadDirection.FZ ? load2 : 0;
+            axis1value1 = this.Direction == YayılıLoadDirection.X ? load1 : 0;
+            axis2value1 = this.Direction == YayılıLoadDirection.Y ? load1 : 0;
+            axis3value1 = this.Direction == YayılıLoadDirection.Z ? load1 : 0;
+            axis1value2 = this.Direction == YayılıLoadDirection.X ? load2 : 0;
+            axis2value2 = this.Direction == YayılıLoadDirection.Y ? load2 : 0;
+            axis3value2 = this.Direction == YayılıLoadDirection.Z ? load2 : 0;
 
 
         }

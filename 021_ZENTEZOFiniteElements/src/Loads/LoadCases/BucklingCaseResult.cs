@@ -10,7 +10,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// One buckling result: Eigenvalue together with its vector e_vectors, listed under the
     /// EigenValue group.
     /// </summary>
-    public class BucklingCaseResult : LoadCase
+    public partial class BucklingCaseResult : LoadCase
     {
         public override string Groupname => "EigenValue";
 

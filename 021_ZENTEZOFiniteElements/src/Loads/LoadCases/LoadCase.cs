@@ -8,7 +8,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// Represents a load case.Tüm statik yükler <see cref="LoadCase"/> gelecek gelecek mod içinde farklı bir şekilde yönetilecek dolayısıyla mod nesneside 
     /// statik hal yoklamasında <see cref="LoadCase "/> sınıfı türünde kabul edilecek.
     /// </summary>
-    public abstract class LoadCase:LoadCaseBase
+    public abstract partial class LoadCase:LoadCaseBase
     {
         /// <summary>
         /// Yük durumunun bir kopyasını oluşturur.

@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// <summary>
     /// Root of all load cases. Derived types override Name, because the setter here always throws.
     /// </summary>
-    public abstract class LoadCaseBase : AutoSavable
+    public abstract partial class LoadCaseBase : AutoSavable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
 public LoadCaseBase()

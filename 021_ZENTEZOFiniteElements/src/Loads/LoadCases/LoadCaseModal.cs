@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     /// <summary>
     /// modal loadcase
     /// </summary>
-    public class LoadCaseModal : LoadCaseBase
+    public partial class LoadCaseModal : LoadCaseBase
     {
         /// <summary>
         /// modal loadcase

@@ -130,7 +130,7 @@ public override double[] GetDisplacment()
             for (int i = 0; i < n; i++)
             {
                 var PureSpecPeakResponse = Loads[i].GetDisplacment();
-                veri[i] = Vector.Copy(PureSpecPeakResponse);
+                veri[i] = Vector.Copy(new Vector(PureSpecPeakResponse));
             }
 
             var C = new Vector(n);

@@ -85,6 +85,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public AccelerationLoad[] Loads { get; set; }
 
+        /// <summary>
+        /// Combined displacement of every degree of freedom, filled by CalculateLoadVector.
+        /// </summary>
+        public double[] DisplacementResult;
+
+        /// <summary>
+        /// The structure whose elements and nodes hold the results of this case.
+        /// </summary>
+        public FeStructure StructureCore { get; set; }
+
         public void ClearResults()
         {
             // Works on StructureCore rather than on a structure passed in, and stores null under

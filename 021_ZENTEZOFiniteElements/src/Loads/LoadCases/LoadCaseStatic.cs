@@ -9,7 +9,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
   /// <summary>
   /// Temel Yükler
   /// </summary>
-  public class LoadCaseStatic : LoadCase
+  public partial class LoadCaseStatic : LoadCase
   {
     /// <summary>
     /// Self-weight factor starts at zero, so a new case adds no self weight until a factor is set.
@@ -46,7 +46,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     {
       foreach (var nodeload in NodeLoads.Where(p => p.Loads.Where(k => k.IsNoFlag == false).Count() > 0))
       {
-        var item1 = yapı.FindNode(nodeload.Node.Location);
+        var item1 = yapı.FindNode(nodeload.Node.Position);
         // FindNode is matched by location, so the target structure must hold a node at the same
         // coordinates. The assert only fires in debug builds.
         System.Diagnostics.Debug.Assert(item1 != null);
@@ -59,7 +59,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
       {
         // Frames are matched by their two end locations, so the target needs a frame with the same
         // start and end points.
-        var item2 = yapı.FindFrame(subgrup.Frame.NodesLocation[0], subgrup.Frame.NodesLocation[1]);
+        var item2 = yapı.FindFrame(subgrup.Frame.Nodes[0].Position, subgrup.Frame.Nodes[1].Position);
         System.Diagnostics.Debug.Assert(item2 != null);
 
         copyloadcase.FrameLoads.Add(subgrup.CreateCopy(item2, scaler, modifyaddtype));
@@ -67,7 +67,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
       foreach (var subgrup in AutomaticLoads.Where(p => p.Loads.Where(m => m.IsNoFlag == false).Count() > 0))
       {
-        var item2 = yapı.FindFrame(subgrup.Frame.NodesLocation[0], subgrup.Frame.NodesLocation[1]);
+        var item2 = yapı.FindFrame(subgrup.Frame.Nodes[0].Position, subgrup.Frame.Nodes[1].Position);
         System.Diagnostics.Debug.Assert(item2 != null);
 
         copyloadcase.AutomaticLoads.Add(subgrup.CreateCopy(item2, scaler, modifyaddtype));
@@ -76,7 +76,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
       foreach (var subgrup in ShellLoads.Where(p => p.Loads.Where(m => m.IsNoFlag == false).Count() > 0))
       {
         // Shells are matched by the full list of their node locations.
-        var item2 = yapı.FindShell(subgrup.Shell.Nodelist.Select(m => m.Location).ToArray());
+        var item2 = yapı.FindShell(subgrup.Shell.Nodes.Select(m => m.Position).ToArray());
         System.Diagnostics.Debug.Assert(item2 != null);
 
         copyloadcase.ShellLoads.Add(subgrup.CreateCopy(item2, scaler, modifyaddtype));
@@ -129,12 +129,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
       foreach (var item in FrameLoads)
       {
 
-        item.Frame.CalculateLoadVector(this, yapı, results);
+        item.Frame.CalculateLoadGlobalAndInsertGlobalLoad(this, results);
       }
 
       foreach (var item in ShellLoads)
       {
-        item.Shell.CalculateLoadVector(this, yapı, results);
+        item.Shell.CalculateLoadGlobalAndInsertGlobalLoad(this, results);
       }
     }
 
@@ -146,7 +146,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     {
       foreach (var item in AutomaticLoads)
       {
-        item.Frame.CalculateLoadVector(this, yapı, vec);
+        item.Frame.CalculateLoadGlobalAndInsertGlobalLoad(this, vec);
       }
 
       if (elements == null)
@@ -157,7 +157,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
       foreach (var el in elements)
       {
-        el.CalculateLoadVector(this, yapı, vec);
+        el.CalculateLoadGlobalAndInsertGlobalLoad(this, vec);
       }
     }
 

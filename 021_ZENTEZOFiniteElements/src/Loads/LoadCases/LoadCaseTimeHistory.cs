@@ -27,5 +27,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public LoadCaseTimeHistory()
         {
         }
+
+        /// <summary>
+        /// One result for each time step.
+        /// </summary>
+        public TimeHistoryResult[] Results { get; set; }
     }
 }

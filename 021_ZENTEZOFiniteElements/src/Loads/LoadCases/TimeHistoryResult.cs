@@ -9,6 +9,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
     {
         public TimeHistoryResult() { }
 
+        /// <summary>
+        /// Displacement of every degree of freedom at this time step.
+        /// </summary>
+        public double[] Displacementvector;
+
         public TimeHistoryResult(double[] displacement)
         {
         }

@@ -23,7 +23,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
     /// Case whose displacements are the weighted sum of its member cases; it carries no load vector
     /// of its own.
     /// </summary>
-    public class LoadCombination:LoadCase
+    public partial class LoadCombination:LoadCase
     {
         public override LoadCase CreateCopy()
         {

@@ -89,17 +89,17 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 
                     for (int j = 0; j < allpoints.Length; j++)
                     {
-                        var newpoint = new NodeFE(-1, allpoints[j].x, allpoints[j].y, loadpoints[i].z);
+                        var newpoint = new NodeFE(new Vector3d(allpoints[j].x, allpoints[j].y, loadpoints[i].z));
                         FrameNodetag minframe = null;
                         double minmesafe = 0;
 
                         for (int k = 0; k < Frames.Length; k++)
                         {
                             var frame = Frames[k];
-                            var frameyonu = frame.FULocalAxis;
+                            var frameyonu = frame.FrameAxis;
 
-                            var dogrusu = newpoint - frame.StartPoint;
-                            var dogrusudegisti = Vector3d.CoordinateChanger(dogrusu, frameyonu);
+                            var dogrusu = newpoint.Position - frame.Node1.Position;
+                            var dogrusudegisti = frameyonu.Cosines * dogrusu.ToArray();
 
                             // Points more than 0.1 above the frame in its local third axis are not
                             // assigned to it; points below any distance still count.
@@ -175,17 +175,17 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             {
                 // LengthKare is squared, so it is checked against samenodelocation directly; nodes
                 // closer than this merge.
-                if ((allnodes[i] - newnode).LengthKare < samenodelocation)
+                if ((allnodes[i].Position - newnode.Position).LengthSquared < samenodelocation)
                 {
                     NodeFE node = null;
                     int elementname = -1;
                     if ((node = (allnodes[i].Tag as FrameNodetag).Frame.NodeAHaveName(allnodes[i])) != null)
                     {
-                        elementname = node.Id;
+                        elementname = node.NodeId;
                     }
                     else if ((node = (allnodes[i].Tag as FrameNodetag).Frame.NodeBHaveName(allnodes[i])) != null)
                     {
-                        elementname = node.Id;
+                        elementname = node.NodeId;
                     }
                     // The matched node is named after the frame end node's Id, or "-1" when
                     // neither end matches.
@@ -203,7 +203,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Vector2d[] SplitPoints(Vector2d vec1, Vector2d vec2, double meshlength)
+        private Vector2d[] SplitPoints(Vector3d vec1, Vector3d vec2, double meshlength)
         {
             return null;
         }
@@ -268,26 +268,24 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         [MethodImpl(MethodImplOptions.NoInlining)]
         private YayılıLoadsFrame[] CreateLoad(double startrelative, double endrelative, double xforce, double yforce, double zforce, LoadCaseStatic pattern)
         {
-            var retval = new YayılıLoadsFrame[1];
+            var retval = new YayılıLoadsFrame[3];
             // Region ends are rounded to two decimals, so positions closer than 0.005 of the
             // length snap together.
             startrelative = Math.Round(startrelative,2);
             endrelative = Math.Round(endrelative,2);
-            retval[0] = new YayılıLoadsFrame(Frame, QuantityUnit.Meter)
-            {
-                XValue = (float)xforce,
-                YValue = (float)yforce,
-                ZValue = (float)zforce,
-                Region =
-                    new SectionRegion(QuantityUnit.Meter)
-                    {
-                        StartPoint = startrelative,
-                        EndPoint = endrelative,
-                        ValueMode= SectionRegion.PointValueMode.Relative
-
-                    },
-                Pattern = pattern,
-            };
+            // One uniform load over the region for each global direction.
+            var forces = new[] { xforce, yforce, zforce };
+            var directions = new[] { YayılıLoadDirection.X, YayılıLoadDirection.Y, YayılıLoadDirection.Z };
+            for (int i = 0; i < 3; i++)
+                retval[i] = new YayılıLoadsFrame(pattern, LoadType.Force, directions[i], LoadAddType.Distrubuted)
+                {
+                    Direction = directions[i],
+                    LoadValue1 = forces[i],
+                    LoadValue2 = forces[i],
+                    DistType = LoadDistanceType.Relatif,
+                    LoadDistance1 = (float)startrelative,
+                    LoadDistance2 = (float)endrelative,
+                };
             return retval;
         }
 

@@ -48,5 +48,40 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 
 
         public YayılıLoadDirection Direction { get; set; }
+
+        /// <summary>
+        /// Factor the load values are multiplied by (a surface sets its thickness here).
+        /// </summary>
+        public double Multiplier { get; set; } = 1;
+
+        /// <summary>
+        /// Value of the load along a line (same at both ends).
+        /// </summary>
+        public float Load { get; set; }
+
+        /// <summary>
+        /// The object (frame group, frame) the load was given on.
+        /// </summary>
+        public object ParentObject { get; set; }
+
+        /// <summary>
+        /// True when the load is a self weight.
+        /// </summary>
+        public bool SelfWeight { get; set; }
+
+        /// <summary>
+        /// When true, a later load equal to this one replaces it instead of adding to it.
+        /// </summary>
+        public bool DeleteNextLoadsIfLoadsAreSame { get; set; }
+
+        /// <summary>
+        /// Offset of the load line from the member axis.
+        /// </summary>
+        public double LoadAlignment { get; set; }
+
+        /// <summary>
+        /// When true, only nodes connected to frames take the load.
+        /// </summary>
+        public bool OnlyFrameConnectetNode { get; set; }
     }
 }

@@ -17,6 +17,7 @@ using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Shapes;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
@@ -55,31 +56,31 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         {          
 
             Vector Load;
-            if (direction == YayılıLoadDirection.GlobalX)
+            if (direction == YayılıLoadDirection.X)
             {
                 // Global directions take a column of the element triad.
                 Load = new Vector(triad * new Vector(1, 0, 0));
             }
-            else if (direction == YayılıLoadDirection.GlobalY)
+            else if (direction == YayılıLoadDirection.Y)
             {
                 Load = new Vector(triad * new Vector(0, 1, 0));
             }
 
-            else if (direction == YayılıLoadDirection.GlobalZ)
+            else if (direction == YayılıLoadDirection.Z)
             {
                 Load = new Vector(triad * new Vector(0, 0, 1));
             }
-            else if (direction == YayılıLoadDirection.LocalX)
+            else if (direction == YayılıLoadDirection.Local1)
             {
                 Load = new Vector(elementaxis);
             }
-            else if (direction == YayılıLoadDirection.LocalY)
+            else if (direction == YayılıLoadDirection.Local2)
             {
                 // LocalY is the element axis crossed with the same axis after its components are
                 // rotated (Z, X, Y).
                 Load = new Vector(elementaxis.Cross(new Vector(elementaxis.Z, elementaxis.X, elementaxis.Y)));
             }
-            else if (direction == YayılıLoadDirection.LocalZ)
+            else if (direction == YayılıLoadDirection.Local3)
             {
                 // LocalZ is the element axis crossed with the LocalY vector above, so it is normal
                 // to both.
@@ -145,13 +146,13 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
             var loadable = (iLoadableFE)parantobject;
             // The partition runs before the element load is built; its output el is not used
             // afterwards.
-            EnforcedFrameLocalLoadPartition.Load(parantobject as ShapeFE, this, out var el);
+            EnforcedFrameLocalLoadPartition.Load(parantobject as SurfaceShape, this, out var el);
 
             var factor = LoadAddType == LoadAddType.Subtract ? -1 : 1;
 
 
-            var forcv = CalculateDirectionalLoad(Direction, Load, (loadable as Element).GetLocalAxis(),
-                        (loadable as Element).matTriad, loadable.LoadOrientationMatrix, OnlyFrameConnectetNode);
+            var forcv = CalculateDirectionalLoad(Direction, Load, (loadable as ShellFE).GetLocalAxis(),
+                        (loadable as ShellFE).matTriad, loadable.LoadOrientationMatrix, OnlyFrameConnectetNode);
 
             return forcv * factor;
         }

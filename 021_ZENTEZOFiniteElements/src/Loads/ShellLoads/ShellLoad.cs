@@ -1,5 +1,6 @@
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Numerics.LinearAlgebra;
 
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
@@ -21,6 +22,31 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         /// Called with a shell group; each subclass decides what it does with that group.
         /// </summary>
         internal abstract void SplitLoadToShells(SheelGroupBase shellgurup);
+
+        /// <summary>
+        /// Set once a harmonic load has been made from this load; the load then adds nothing by
+        /// itself.
+        /// </summary>
+        public bool IsHarmonicCreated { get; set; }
+
+        /// <summary>
+        /// The shell load this load stands for on the element; itself unless set.
+        /// </summary>
+        public ShellLoad ASDShellLoad
+        {
+            get { return asdShellLoad ?? this; }
+            set { asdShellLoad = value; }
+        }
+        private ShellLoad asdShellLoad;
+
+        /// <summary>
+        /// Turns a vector in the element's local axes into global axes with the element triad
+        /// (rows = local axes): the transpose of the triad times the vector.
+        /// </summary>
+        public static Vector ToGlobalDirection(Vector local, Matrix triad)
+        {
+            return Matrix.Transpose(triad) * local;
+        }
 
        
         /// <summary>

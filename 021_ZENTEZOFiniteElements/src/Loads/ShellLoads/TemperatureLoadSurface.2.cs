@@ -45,7 +45,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
             dTy1d = -999;
             dTz1d = -999;
 
-            var bsik = shell.GetTemperatureSectionTransformationMatrix2();
+            var bsik = shell.Axis.T_Global_to_Local(shell.NodeCount);
 
 
             trmtyr = bsik;
@@ -63,8 +63,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
         internal override Vector CalculateLoadGlobal(object parantobject, LoadCaseBase stateparent)
         {
             if (IsHarmonicCreated) return null;
-            var element = (Element)parantobject;
-            var transformation = element.GetTransformationFromLocalToGlobal();
+            var element = (ShellFE)parantobject;
+            var transformation = Matrix.Transpose(element.Axis.T_Global_to_Local(element.NodeCount));
 
             // Starts as a 12-term zero vector, so elements that are not Shell4FE return zeros
             // after transformation.

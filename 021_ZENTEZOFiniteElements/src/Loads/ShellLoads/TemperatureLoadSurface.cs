@@ -68,7 +68,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShellLoads
             vy4 = shell.Shell4Nodes[3].Y;
             // The same transformation matrix object as the shell's is passed out, so changes to it
             // show up on the shell.
-            T_G_to_L = shell.TransformationMatrix_G_to_L;
+            T_G_to_L = shell.Axis.T_Global_to_Local(shell.NodeCount);
 
         }
 

@@ -13,6 +13,10 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
     /// </summary>
     public partial class GeneralContainer : NonlinearElementContainer
     {
+        public GeneralContainer(FiniteElement element) : base(element)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override unsafe void UpdateGlobalMatrix(LoadCase load, double* globaldata)
         { 

@@ -1,11 +1,14 @@
 using System;
 
 namespace ZENTEZO.Graphics {
-    /// <summary>A sphere enclosing a drawable, used for quick clash and pick tests.</summary>
+    /// <summary>A sphere enclosing a drawable, used for quick clash and pick tests (null where an
+    /// object has none).</summary>
     [Serializable]
-    public struct BoundingSphere {
+    public class BoundingSphere {
         public Vector3d Center;
         public double Radius;
+
+        public BoundingSphere() { }
 
         public BoundingSphere(Vector3d center, double radius) {
             Center = center;

@@ -1,8 +1,9 @@
 using System;
 
 namespace ZENTEZO.Graphics {
-    /// <summary>A 4x4 affine transform in double precision, stored by rows. Points are column vectors
-    /// (p' = M·p), so the translation sits in the last column and A * B applies B first.</summary>
+    /// <summary>A 4x4 affine transform in double precision, stored by rows. Points are row vectors
+    /// (p' = p·M), so the translation sits in the last row and A * B applies A first (model * view *
+    /// projection).</summary>
     [Serializable]
     public struct MatrixDG {
         public Vector4d row0;
@@ -38,15 +39,41 @@ namespace ZENTEZO.Graphics {
 
         Vector4d Row(int r) => r == 0 ? row0 : r == 1 ? row1 : r == 2 ? row2 : row3;
 
-        /// <summary>The offset part (last column).</summary>
-        public Vector3d Translation => new Vector3d(row0.w, row1.w, row2.w);
+        /// <summary>The offset part (last row).</summary>
+        public Vector3d Translation => new Vector3d(row3.x, row3.y, row3.z);
 
         /// <summary>Transforms a point (w = 1).</summary>
         public Vector3d Transform(Vector3d p) {
-            var v = new Vector4d(p, 1);
-            double w = row3.Dot(v);
-            var r = new Vector3d(row0.Dot(v), row1.Dot(v), row2.Dot(v));
+            var r = new Vector3d(
+                p.x * row0.x + p.y * row1.x + p.z * row2.x + row3.x,
+                p.x * row0.y + p.y * row1.y + p.z * row2.y + row3.y,
+                p.x * row0.z + p.y * row1.z + p.z * row2.z + row3.z);
+            double w = p.x * row0.w + p.y * row1.w + p.z * row2.w + row3.w;
             return w == 1 || w == 0 ? r : r / w;
+        }
+
+        /// <summary>The inverse of the rotation part alone (translation dropped), for turning directions back.</summary>
+        public MatrixDG invertrotationref {
+            get {
+                var m = this;
+                m.row0.w = m.row1.w = m.row2.w = 0;
+                m.row3 = new Vector4d(0, 0, 0, 1);
+                return m.Invert();
+            }
+        }
+
+        /// <summary>The 16 values row by row; OpenGL, reading them untransposed, takes them as the column-major form of the same transform.</summary>
+        public float[] ToFloat() {
+            var f = new float[16];
+            for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) f[i * 4 + j] = (float)this[i, j];
+            return f;
+        }
+
+        /// <summary>The matrix as a 4 × 4 array, rows first.</summary>
+        public double[,] ToMatrix3d() {
+            var a = new double[4, 4];
+            for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) a[i, j] = this[i, j];
+            return a;
         }
 
         /// <summary>The inverse matrix (Gauss-Jordan with partial pivoting).</summary>
@@ -76,9 +103,7 @@ namespace ZENTEZO.Graphics {
 
         public static MatrixDG CreateTranslateMatrix(Vector3d d) {
             var m = Identity;
-            m.row0.w = d.x;
-            m.row1.w = d.y;
-            m.row2.w = d.z;
+            m.row3 = new Vector4d(d, 1);
             return m;
         }
 
@@ -87,14 +112,26 @@ namespace ZENTEZO.Graphics {
             var k = axis.Normalize();
             double c = Math.Cos(angle), s = Math.Sin(angle), t = 1 - c;
             return new MatrixDG {
-                row0 = new Vector4d(t * k.x * k.x + c, t * k.x * k.y - s * k.z, t * k.x * k.z + s * k.y, 0),
-                row1 = new Vector4d(t * k.x * k.y + s * k.z, t * k.y * k.y + c, t * k.y * k.z - s * k.x, 0),
-                row2 = new Vector4d(t * k.x * k.z - s * k.y, t * k.y * k.z + s * k.x, t * k.z * k.z + c, 0),
+                row0 = new Vector4d(t * k.x * k.x + c, t * k.x * k.y + s * k.z, t * k.x * k.z - s * k.y, 0),
+                row1 = new Vector4d(t * k.x * k.y - s * k.z, t * k.y * k.y + c, t * k.y * k.z + s * k.x, 0),
+                row2 = new Vector4d(t * k.x * k.z + s * k.y, t * k.y * k.z - s * k.x, t * k.z * k.z + c, 0),
                 row3 = new Vector4d(0, 0, 0, 1),
             };
         }
 
         public static MatrixDG RotationZ(double angle) => CreateRotation(Vector3d.ZAxis, angle);
+
+        /// <summary>The global axes a rotation can be about.</summary>
+        public enum EksenTipi { X, Y, Z }
+
+        /// <summary>Rotation by angle (radians) about the global axis.</summary>
+        public static MatrixDG Eksen(double angle, EksenTipi eksen) =>
+            CreateRotation(eksen == EksenTipi.X ? Vector3d.XAxis : eksen == EksenTipi.Y ? Vector3d.YAxis : Vector3d.ZAxis, angle);
+        /// <summary>Rotation about the axis named "X", "Y" or "Z".</summary>
+        public static MatrixDG Eksen(double angle, string eksen) => Eksen(angle, (EksenTipi)Enum.Parse(typeof(EksenTipi), eksen));
+
+        /// <summary>Takes over all the values of m.</summary>
+        public void Assign(MatrixDG m) => this = m;
 
         public static MatrixDG operator *(MatrixDG a, MatrixDG b) {
             var m = new MatrixDG();

@@ -35,6 +35,13 @@ namespace ZENTEZO.Graphics {
         public double B => Normal.y;
         public double C => Normal.z;
         public double D => -Normal.Dot(Origin);
+        public double dA => A;
+        public double dB => B;
+        public double dC => C;
+
+        public Vector3d GetNormalVector() => Normal;
+        /// <summary>The plane's own point (its origin).</summary>
+        public Vector3d GetPoint1() => Origin;
 
         public bool IsZero => Normal.LengthSquared == 0;
         public bool IsValid(double tolerance) => Normal.IsValid() && Normal.Length > tolerance;
@@ -42,10 +49,12 @@ namespace ZENTEZO.Graphics {
         /// <summary>Signed distance of p (positive on the normal side).</summary>
         public double Distance(Vector3d p) => (p - Origin).Dot(Normal);
         public double GetDistance(Vector3d p) => Distance(p);
+        public double iDistance(Vector3d p) => Distance(p);
         public bool IsInfrontOfPlane(Vector3d p) => Distance(p) > 0;
 
         /// <summary>Foot of the perpendicular from p.</summary>
         public Vector3d ClosestPointTo(Vector3d p) => p - Normal * Distance(p);
+        public Vector3d GetClosestPointTo(Vector3d p) => ClosestPointTo(p);
         /// <summary>p projected onto the plane.</summary>
         public Vector3d this[Vector3d p] => ClosestPointTo(p);
 

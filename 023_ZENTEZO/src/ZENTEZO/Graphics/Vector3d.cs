@@ -43,6 +43,9 @@ namespace ZENTEZO.Graphics {
         public static readonly Vector3d UnitYVector = YAxis;
         public static readonly Vector3d UnitZVector = ZAxis;
         public static readonly Vector3d XVector = XAxis;
+        public static readonly Vector3d VX = XAxis;
+        /// <summary>The unit vector i (global X).</summary>
+        public static readonly Vector3d I = XAxis;
         public static readonly Vector3d VectorZ = ZAxis;
         /// <summary>The horizontal reference direction (global X).</summary>
         public static readonly Vector3d Yatay = XAxis;
@@ -76,6 +79,8 @@ namespace ZENTEZO.Graphics {
         public double Length => Math.Sqrt(x * x + y * y + z * z);
         public double LengthSquared => x * x + y * y + z * z;
         public double Norm => Length;
+        public double norm => Length;
+        public double Lenght => Length;
         public double GetLength() => Length;
 
         public Vector3d Normalize() {
@@ -93,10 +98,16 @@ namespace ZENTEZO.Graphics {
         public Vector3d normalised() => Normalize();
         public static Vector3d Normalize(Vector3d v) => v.Normalize();
 
+        /// <summary>Unit vector, or fallback when this vector has no length.</summary>
+        public Vector3d SafeNormalize(Vector3d fallback) => LengthSquared == 0 ? fallback : Normalize();
+
         public Vector3d Negated() => -this;
+        public Vector3d Inverse => -this;
         public Vector3d Revert() => -this;
         public Vector3d Clone() => this;
         public double[] ToArray() => new[] { x, y, z };
+        /// <summary>This point as a one-point array.</summary>
+        public Vector3d[] MakeArray() => new[] { this };
         public Vector3f ToVector3f() => new Vector3f((float)x, (float)y, (float)z);
 
         public double Dot(Vector3d v) => x * v.x + y * v.y + z * v.z;
@@ -123,10 +134,17 @@ namespace ZENTEZO.Graphics {
         public double DistTo(Vector3d p) => DistanceTo(p);
         public double GetDistanceTo(Vector3d p) => DistanceTo(p);
         public double GetDistance(Vector3d p) => DistanceTo(p);
+        public double Distanse(Vector3d p) => DistanceTo(p);
         public double DistanceSquaredTo(Vector3d p) => (this - p).LengthSquared;
         public static double Distance(Vector3d a, Vector3d b) => a.DistanceTo(b);
 
         public Vector3d Add(Vector3d v) => this + v;
+        public Vector3d Plus(Vector3d v) => this + v;
+        public Vector3d Divide(double d) => this / d;
+        /// <summary>Copies with one coordinate increased by d.</summary>
+        public Vector3d AddX(double d) => new Vector3d(x + d, y, z);
+        public Vector3d AddY(double d) => new Vector3d(x, y + d, z);
+        public Vector3d AddZ(double d) => new Vector3d(x, y, z + d);
         public Vector3d Subtract(Vector3d v) => this - v;
         public Vector3d Multiply(double d) => this * d;
         public Vector3d GetMultiply(double d) => this * d;
@@ -172,6 +190,9 @@ namespace ZENTEZO.Graphics {
         /// <summary>Returns replace when v is the same point as match, else v.</summary>
         public static Vector3d ApplyIfEqual(Vector3d v, Vector3d match, Vector3d replace) => v.IsEqual(match) ? replace : v;
 
+        /// <summary>v in the frame of the three unit axes: its components along axes[0], axes[1], axes[2].</summary>
+        public static Vector3d CoordinateChanger(Vector3d v, Vector3d[] axes) => new Vector3d(v.Dot(axes[0]), v.Dot(axes[1]), v.Dot(axes[2]));
+
         /// <summary>Component of a along b.</summary>
         public static Vector3d ProjectAOnB(Vector3d a, Vector3d b) => b * (a.Dot(b) / b.LengthSquared);
         public static Vector3d ProjectionPoint(Vector3d a, Vector3d b) => ProjectAOnB(a, b);
@@ -179,6 +200,8 @@ namespace ZENTEZO.Graphics {
         public bool IsEqual(Vector3d v) => Math.Abs(x - v.x) < Eps && Math.Abs(y - v.y) < Eps && Math.Abs(z - v.z) < Eps;
         public bool IsEquals(Vector3d v) => IsEqual(v);
         public bool Similar(Vector3d v) => IsEqual(v);
+        /// <summary>True when p is within 1e-6 of this point.</summary>
+        public bool Near(Vector3d p) => DistanceTo(p) < 1e-6;
         public bool IsSame(Vector3d v, double tolerance) => DistanceTo(v) <= tolerance;
         public bool IsValid() => !(double.IsNaN(x) || double.IsNaN(y) || double.IsNaN(z) || double.IsInfinity(x) || double.IsInfinity(y) || double.IsInfinity(z));
 
@@ -195,6 +218,9 @@ namespace ZENTEZO.Graphics {
             double t = ap.Dot(ab) / ab.LengthSquared;
             return t >= -tol && t <= 1 + tol;
         }
+
+        /// <summary>True when this point lies on the segment a-b.</summary>
+        public bool IsBetween(Vector3d a, Vector3d b) => IsPointOnLine(a, b, true);
 
         /// <summary>True when all points lie in one plane.</summary>
         public static bool IsPlanar(Vector3d[] points) {

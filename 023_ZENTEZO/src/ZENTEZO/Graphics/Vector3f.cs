@@ -32,6 +32,13 @@ namespace ZENTEZO.Graphics {
         public Vector3f Inverted() => -this;
         public Vector3f Ofset(Vector3f v) => this + v;
         public Vector3f TransformMatrix(MatrixDG m) => (Vector3f)m.Transform(this);
+        /// <summary>The point moved by the transform m (rotation and translation).</summary>
+        public Vector3f ApplyOffset(MatrixDG m) => TransformMatrix(m);
+        /// <summary>(x, y, z, 1)·m for a 4 × 4 array m, rows first (see MatrixDG.ToMatrix3d).</summary>
+        public Vector3f ApplyTransformWithTranslate(double[,] m) => new Vector3f(
+            (float)(x * m[0, 0] + y * m[1, 0] + z * m[2, 0] + m[3, 0]),
+            (float)(x * m[0, 1] + y * m[1, 1] + z * m[2, 1] + m[3, 1]),
+            (float)(x * m[0, 2] + y * m[1, 2] + z * m[2, 2] + m[3, 2]));
 
         public float Dot(Vector3f v) => x * v.x + y * v.y + z * v.z;
 
@@ -48,6 +55,8 @@ namespace ZENTEZO.Graphics {
         public static Vector3f Cross(Vector3f a, Vector3f b) => new Vector3f(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
         public static Vector3f operator +(Vector3f a, Vector3f b) => new Vector3f(a.x + b.x, a.y + b.y, a.z + b.z);
+        /// <summary>a moved by b in its x-y plane.</summary>
+        public static Vector3f operator +(Vector3f a, Vector2f b) => new Vector3f(a.x + b.x, a.y + b.y, a.z);
         public static Vector3f operator -(Vector3f a, Vector3f b) => new Vector3f(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3f operator -(Vector3f a) => new Vector3f(-a.x, -a.y, -a.z);
         public static Vector3f operator *(Vector3f a, float d) => new Vector3f(a.x * d, a.y * d, a.z * d);

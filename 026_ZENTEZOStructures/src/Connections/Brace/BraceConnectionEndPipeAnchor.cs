@@ -9,8 +9,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using UnitConversion;
-using static ZENTEZO.Structures.ZentezoGeometry;
 
 namespace ZENTEZO.Structures.Connections.Brace
 {

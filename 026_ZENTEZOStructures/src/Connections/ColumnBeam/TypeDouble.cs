@@ -1,3 +1,4 @@
+using CoreApi.Primitives;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using System.Runtime.CompilerServices;

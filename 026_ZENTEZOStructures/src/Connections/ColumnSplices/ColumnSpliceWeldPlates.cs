@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;

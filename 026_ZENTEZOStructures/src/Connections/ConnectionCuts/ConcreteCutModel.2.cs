@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -6,7 +6,6 @@ using ZENTEZO.Structures.StructureElements;
 using SectionDesigner;
 
 using ZENTEZO.Structures.StructureElements.Frames;
-using static ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BracePlate.BracePlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;

@@ -7,8 +7,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.UndoRedo;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using ZENTEZO.UnitConversionLib.Converters;
-using ZENTEZO.UnitConversionLib.ForceUnits;
 using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
 using ZENTEZO.Graphics;

@@ -13,8 +13,6 @@ using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.UnitConversionLib.Converters;
-using ZENTEZO.UnitConversionLib.ForceUnits;
 using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
 using System.Xaml.Schema;

@@ -10,8 +10,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Connections.Bolts;
-using ZENTEZO.UnitConversionLib.Converters;
-using ZENTEZO.UnitConversionLib.ForceUnits;
 using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
 using System.Xaml.Schema;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;

@@ -1,3 +1,4 @@
+using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;

@@ -22,7 +22,6 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Graphics;
 using ZENTEZO.UnitConversionLib.LengthUnit;
 using ZENTEZO.UnitConversionLib.UnitConvertares;
-using ZENTEZO.UnitConversionLib.ForceUnits;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 

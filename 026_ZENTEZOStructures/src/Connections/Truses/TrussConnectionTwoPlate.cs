@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;

@@ -11,7 +11,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.Eurocode;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.UnitConversion;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 

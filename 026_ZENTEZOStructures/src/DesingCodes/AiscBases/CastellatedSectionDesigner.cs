@@ -8,7 +8,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
-using ZENTEZO.UnitConversion;
 
 namespace ZENTEZO.Structures.DesingCodes.AiscBases
 {

@@ -8,7 +8,6 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.UnitConversion;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;

@@ -10,7 +10,6 @@ using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
-using static ZENTEZO.Structures.StructureElements.Frames.Connections.FrameDetailsBase;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {

@@ -5,7 +5,6 @@ using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.States;
-using static ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018.EaData;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {

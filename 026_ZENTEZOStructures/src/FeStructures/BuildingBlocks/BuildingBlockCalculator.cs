@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Grids;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;

@@ -1,3 +1,4 @@
+using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections;

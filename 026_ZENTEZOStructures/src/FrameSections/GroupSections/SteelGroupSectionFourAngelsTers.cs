@@ -1,3 +1,4 @@
+using SectionDesigner;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;

@@ -1,3 +1,4 @@
+using SectionDesigner.Design;
 using ZENTEZO.Graphics;
 using CoreApi.Design.SectionClass;
 using CoreApi.Extensions;

@@ -4,7 +4,6 @@ using ZENTEZO.SolidL.Curves;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
-using UnitConversion;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {

@@ -4,7 +4,6 @@ using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Materials;
-using UnitConversion;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {

@@ -1,9 +1,9 @@
+using UnitConversionLib;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
-using UnitConversion;
 using ZENTEZO.Structures.Materials;
 using CoreApi.Design.SectionClass;
 

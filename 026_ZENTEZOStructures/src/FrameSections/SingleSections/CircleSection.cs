@@ -1,3 +1,4 @@
+using UnitConversionLib;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;

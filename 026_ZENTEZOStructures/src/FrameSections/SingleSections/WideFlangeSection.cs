@@ -47,6 +47,13 @@ public class WideFlangeSection : GeometricSection, IWideFlange
 
     [Localizable(true)] public float h { get; set; }
 
+    public float Height { get => h; set => h = value; }
+
+    /// <summary>
+    /// The section itself, for callers that take the geometric section of a part.
+    /// </summary>
+    public GeometricSection GeometricSection => this;
+
     [Localizable(true)] public float r1 { get; set; }
 
     [Localizable(true)] public float r2 { get; set; }

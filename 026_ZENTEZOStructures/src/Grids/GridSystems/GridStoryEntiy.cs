@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities;
 using CoreApi;
 using Drawing.Entities;
 using ZENTEZO.Structures.StructureElements;

@@ -10,7 +10,6 @@ using System.Windows.Media.Media3D;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.Loads;
-using static TablasDataBase.Tools.TabExtentions;
 using Drawing.Entities;
 using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.Grids.GridSystems

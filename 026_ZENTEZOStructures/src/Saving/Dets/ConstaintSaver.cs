@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.Connections;
 using System.Numerics;
-using static ZENTEZO.General.Constraints;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {

@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using Drawing.Entities;
 using FeMesher;
 using Microsoft.Win32;

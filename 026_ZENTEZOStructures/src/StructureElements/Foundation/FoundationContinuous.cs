@@ -8,7 +8,6 @@ using ZENTEZO.Numerics;
 using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.UnitConversion;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {

@@ -20,19 +20,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         #endregion
-
-
-
         #region Interface (IAnchorable)Mathods
-
-        FrameConcreteMaterial IAncharableObject.Material { get => null; set { } }
-
-        float IAncharableObject.GetH()
-        {
-            return 0;
-        }
-
-        StructureElement IAncharableObject.StructureElement { get => null; }
 
         #endregion
         #region new

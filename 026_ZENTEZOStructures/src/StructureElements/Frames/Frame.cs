@@ -38,9 +38,91 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public Vector3d EndPoint { get => DrawEnd; set => DrawEnd = value; }
 
+        public Vector3d Start { get => DrawStart; set => DrawStart = value; }
+
+        public Vector3d End { get => DrawEnd; set => DrawEnd = value; }
+
         public NodeSt StartNode { get; set; }
 
         public NodeSt EndNode { get; set; }
+
+        public NodeSt Node1 { get => StartNode; set => StartNode = value; }
+
+        public NodeSt Node2 { get => EndNode; set => EndNode = value; }
+
+        public NodeSt StartJoint { get => StartNode; set => StartNode = value; }
+
+        public NodeSt EndJoint { get => EndNode; set => EndNode = value; }
+
+        /// <summary>
+        /// Moves both ends by the vector.
+        /// </summary>
+        public void Translate(Vector3d move)
+        {
+            DrawStart += move;
+            DrawEnd += move;
+        }
+
+        /// <summary>
+        /// Corners of the box around the member axis (for a column: its foot and its head).
+        /// </summary>
+        public Vector3d GetMinPoint()
+        {
+            return new Vector3d(System.Math.Min(DrawStart.X, DrawEnd.X), System.Math.Min(DrawStart.Y, DrawEnd.Y), System.Math.Min(DrawStart.Z, DrawEnd.Z));
+        }
+
+        public Vector3d GetMaxPoint()
+        {
+            return new Vector3d(System.Math.Max(DrawStart.X, DrawEnd.X), System.Math.Max(DrawStart.Y, DrawEnd.Y), System.Math.Max(DrawStart.Z, DrawEnd.Z));
+        }
+
+        /// <summary>
+        /// Shortest distance between the axes of the two members (as segments). Two parallel
+        /// members 300 apart give 300.
+        /// </summary>
+        public double Distance(Frame other)
+        {
+            Vector3d p1 = DrawStart, q1 = DrawEnd, p2 = other.DrawStart, q2 = other.DrawEnd;
+            Vector3d d1 = q1 - p1, d2 = q2 - p2, r = p1 - p2;
+            double a = d1.Dot(d1), e = d2.Dot(d2), f = d2.Dot(r);
+            double s, t;
+            if (a <= 1e-12 && e <= 1e-12)
+                return r.Length;
+            if (a <= 1e-12)
+            {
+                s = 0;
+                t = Clamp(f / e);
+            }
+            else
+            {
+                double c = d1.Dot(r);
+                if (e <= 1e-12)
+                {
+                    t = 0;
+                    s = Clamp(-c / a);
+                }
+                else
+                {
+                    double b = d1.Dot(d2);
+                    double denom = a * e - b * b;
+                    s = denom != 0 ? Clamp((b * f - c * e) / denom) : 0;
+                    t = (b * s + f) / e;
+                    if (t < 0)
+                    {
+                        t = 0;
+                        s = Clamp(-c / a);
+                    }
+                    else if (t > 1)
+                    {
+                        t = 1;
+                        s = Clamp((b - c) / a);
+                    }
+                }
+            }
+            return ((p1 + d1 * s) - (p2 + d2 * t)).Length;
+        }
+
+        private static double Clamp(double v) => v < 0 ? 0 : v > 1 ? 1 : v;
 
         /// <summary>
         /// Sets both end points.
@@ -64,6 +146,20 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double FrameLength => Length;
 
         public Vector3d DirectionX => ElementVector.Normalize();
+
+        public Vector3d Direction => DirectionX;
+
+        public Vector3d GetDirection() => DirectionX;
+
+        /// <summary>
+        /// The end points, start first.
+        /// </summary>
+        public Vector3d[] Points => new[] { DrawStart, DrawEnd };
+
+        /// <summary>
+        /// The end nodes, start first.
+        /// </summary>
+        public NodeSt[] Joints => new[] { StartNode, EndNode };
 
         public Vector3d DirectionZ
         {
@@ -90,6 +186,31 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public SectionContainer SectionContainer { get => SectionProfileModel; set => SectionProfileModel = value; }
 
+        /// <summary>
+        /// The cross-section; setting it puts a new section container on the member.
+        /// </summary>
+        public GeometricSection Section
+        {
+            get => SectionProfileModel?.BaseSection;
+            set => SectionProfileModel = value == null ? null : new SectionContainer(value);
+        }
+
+        public GeometricSection FrameSection { get => Section; set => Section = value; }
+
+        public GeometricSection ActualSection { get => Section; set => Section = value; }
+
+        /// <summary>
+        /// Depth and width of the section (its bound).
+        /// </summary>
+        public double Height => SectionProfileModel?.GetBound().Height ?? 0;
+
+        public double Width => SectionProfileModel?.GetBound().Width ?? 0;
+
+        /// <summary>
+        /// Chooses the section of a member that belongs to a group (purlins, girts, rods...).
+        /// </summary>
+        public SectionSelector SectionSelector { get; set; }
+
         public FrameMaterial FrameMaterial { get; set; }
 
         public FrameMaterial Material { get => FrameMaterial; set => FrameMaterial = value; }
@@ -114,6 +235,17 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             Vector3Int64 vct = ((DrawStart + DrawEnd) * 0.5) / SceneManager.CurrentScene.smallestDistance;
             return vct;
         }
+
+        public int ID { get; set; }
+
+        public Structure StructureParent { get => Structure; set => Structure = value; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Which line of its group the member was made on.
+        /// </summary>
+        public string LineType { get; set; }
 
         public override Vector3f GetNamingPosition()
         {

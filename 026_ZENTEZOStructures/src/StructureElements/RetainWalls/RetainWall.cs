@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Materials;
 using CoreApi.AutoSaving;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;

@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Structures.CopyOperations;
 using CoreApi.AutoSaving;
 using Drawing;
 using Drawing.Entities;

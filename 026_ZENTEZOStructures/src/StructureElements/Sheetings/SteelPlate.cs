@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;

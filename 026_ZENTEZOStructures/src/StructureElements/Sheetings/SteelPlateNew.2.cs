@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using Drawing.Entities;

@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics.Curves;
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;

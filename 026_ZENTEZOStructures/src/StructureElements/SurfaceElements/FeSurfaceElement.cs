@@ -1,4 +1,6 @@
 using ZENTEZO.FiniteElements;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Materials;
 using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements
@@ -14,5 +16,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         SurfaceEdgeConnectivityModel[] LastEdgeModels { get; set; }
 
         SurfaceAlignment GetSurfaceAligment();
+
+        StructureElement StructureElement { get; }
+
+        SolidFaceBrep TestFace { get; }
+
+        SolidFaceBrep CenterFace { get; }
+
+        MaterialBase MaterialYapı { get; }
+
+        NodeSt[] MeshNewNodes { get; set; }
     }
 }

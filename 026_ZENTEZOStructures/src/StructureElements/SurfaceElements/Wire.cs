@@ -1,3 +1,4 @@
+using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities.TextureEntities;
 using System;
 using ZENTEZO.Graphics;
 using ZENTEZO.FiniteElements;

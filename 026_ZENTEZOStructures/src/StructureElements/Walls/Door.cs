@@ -1,3 +1,5 @@
+using Drawing.Entities;
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Elements;
 using ZENTEZO.Graphics;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;

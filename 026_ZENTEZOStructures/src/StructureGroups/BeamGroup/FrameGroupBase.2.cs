@@ -8,13 +8,8 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.FiniteElements.Groups;
-using static ZENTEZO.FiniteElements.Groups.GroupTools;
 using static ZENTEZO.Graphics.Vector3d;
-using static ZENTEZO.Structures.GeoHelpers.BeamGroupHelpers;
-using static ZENTEZO.Structures.StructureElements.StructureElementTools;
-using static ZENTEZO.Graphics.CoordSystems;
 using Xbim.Ifc;
-using static ZENTEZO.Structures.StructureElements.Graphics3d.CurveEditorTools;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {

@@ -4,11 +4,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
 using System.Windows.Controls;
 using UnitConversionLib;
-using UnitConversionLib.ForcePerLengthUnits;
-using UnitConversionLib.ForceUnits;
-using UnitConversionLib.LengthUnits;
-using UnitConversionLib.MomentUnits;
-using UnitConversionLib.StressUnits;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
 {

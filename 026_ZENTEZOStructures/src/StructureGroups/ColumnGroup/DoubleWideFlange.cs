@@ -1,9 +1,8 @@
+using UnitConversionLib;
 using System.ComponentModel;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using SectionDesigner;
-using UnitConversion;
-using static UnitConversion.UnitConverter;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
 {

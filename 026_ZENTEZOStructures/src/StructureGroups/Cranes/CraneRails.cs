@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
     /// Base type for crane rail cross sections. Derived types supply the section values used in
     /// analysis.
     /// </summary>
-    public abstract class CraneRails : AutoSavable
+    public abstract partial class CraneRails : AutoSavable
     {
         public string Name
         {

@@ -94,43 +94,14 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
     /// Base rail profile exposing area, inertia, section modulus and allowable stress for
     /// subclasses to define.
     /// </summary>
-    public abstract class CraneRails : CoreApi.AutoSaving.AutoSavable
+    public abstract partial class CraneRails : CoreApi.AutoSaving.AutoSavable
     {
         string name = null;
-        /// <summary>
-        /// Always reads null even though a backing field exists.
-        /// </summary>
-        public string Name
-        {
-            get
-            {
-                return null;
-            }
-            set
-            {
-            }
-        }
 
         public abstract float Area { get; set; }
         public abstract float Ix { get; set; }
         public abstract float IY { get; set; }
         public abstract float Wx { get; set; }
         public abstract float TensileStress { get; set; }
-
-        /// <summary>
-        /// Hidden from property grids; always null.
-        /// </summary>
-        [Browsable(false)]
-        public System.Windows.Media.ImageSource Image
-        {
-            get
-            {
-                return null;
-            }
-        }
-
-        protected CraneRails()
-        {
-        }
     }
 }

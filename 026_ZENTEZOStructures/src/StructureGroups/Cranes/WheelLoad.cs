@@ -1,7 +1,4 @@
 using UnitConversionLib;
-using UnitConversionLib.ForceUnits;
-using UnitConversionLib.LengthUnits;
-using UnitConversionLib.MomentUnits;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {

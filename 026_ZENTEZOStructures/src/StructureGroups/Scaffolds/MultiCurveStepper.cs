@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;

@@ -1,3 +1,4 @@
+using UnitConversionLib;
 using ZENTEZO.Graphics;
 using System.Windows;
 using ZENTEZO.FiniteElements;

@@ -10,7 +10,6 @@ namespace ZENTEZO.Structures.Tools.BimExport
     using ZENTEZO.Structures.StructureElements.Floors;
     using System.Collections.Generic;
     using ZENTEZO.Structures.StructureGroups;
-    using static Xbim.Ifc4.MaterialResource.IfcMaterialLayerSetUsage;
     using Xbim.Ifc2x3.RepresentationResource;
     using Xbim.Ifc2x3.ProductExtension;
     using System.IO;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Sheetings;
 namespace ZENTEZO.Structures.Tools.CopyOperations
 {
     using ZENTEZO.Structures.Connections;

@@ -57,5 +57,19 @@ namespace ZENTEZO.Structures.DataBases
 
         public string Code { get => code; set => code = value; }
         public Bolt[] Bolts { get => bolts; set => bolts = value; }
+
+        /// <summary>
+        /// Size name of each bolt, parallel to Bolts.
+        /// </summary>
+        public string[] SizeNames { get; set; }
+
+        /// <summary>
+        /// The nut and washer groups used with this bolt group.
+        /// </summary>
+        public NutGroup Nut1DataBase { get; set; }
+        public NutGroup Nut2DataBase { get; set; }
+        public WasherGroup BoltWasherDataBase { get; set; }
+        public WasherGroup NutWasherDataBase { get; set; }
+        public WasherGroup Nut2WasherDataBase { get; set; }
     }
 }

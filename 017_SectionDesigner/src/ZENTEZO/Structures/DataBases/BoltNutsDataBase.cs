@@ -56,5 +56,10 @@ namespace ZENTEZO.Structures.DataBases
 
         public string Code { get => code; set => code = value; }
         public Nut[] Nuts { get => nuts; set => nuts = value; }
+
+        /// <summary>
+        /// Size name of each nut, parallel to Nuts.
+        /// </summary>
+        public string[] SizeNames { get; set; }
     }
 }

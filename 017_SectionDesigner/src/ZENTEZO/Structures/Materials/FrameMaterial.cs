@@ -1,3 +1,4 @@
+using DataBases;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.DataBases;
@@ -162,8 +163,14 @@ namespace ZENTEZO.Structures.Materials
         {
         }
 
+        public FrameSteelMaterial(string name)
+        {
+            Name = name;
+        }
+
         public float fy { get => yieldStress; set => yieldStress = value; }
         public float fu { get => tensileStress; set => tensileStress = value; }
+        public float Fy { get => yieldStress; set => yieldStress = value; }
         /// <summary>
         /// Every band up to 100 returns fy. Anything above 100, or NaN, falls through to 0.
         /// </summary>

@@ -1,3 +1,4 @@
+using DataBases;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Materials;
 

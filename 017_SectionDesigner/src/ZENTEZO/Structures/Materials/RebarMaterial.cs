@@ -1,3 +1,4 @@
+using DataBases;
 
 namespace ZENTEZO.Structures.Materials
 {

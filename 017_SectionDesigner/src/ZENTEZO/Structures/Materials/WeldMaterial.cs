@@ -1,3 +1,4 @@
+using DataBases;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.DataBases;

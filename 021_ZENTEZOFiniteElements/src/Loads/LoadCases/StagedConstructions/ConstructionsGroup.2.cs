@@ -106,7 +106,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
         {
             // Looked up before the null check, so an element whose ObjectId is not in the
             // dictionary throws even when disp is null.
-            var id = ParentLoad.Model.ObjectIdToFeNodeIdentity[element.ObjectId];
+            var id = ParentLoad.Model.ObjectIdToFeNodeIdentity[element.ID];
             if (disp == null)
                 return;
 

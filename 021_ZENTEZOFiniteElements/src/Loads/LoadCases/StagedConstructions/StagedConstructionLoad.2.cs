@@ -51,12 +51,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
                 // DeflectionStageIndex lookup.
                 if (nodindex != -1 && DeflectionStageIndex[nodindex] == elementstage)
                 {
-                    disp[nodindex + (int)FreedomCase.UX] = NodeFirstDeflection[nodindex + (int)FreedomCase.UX];
-                    disp[nodindex + (int)FreedomCase.UY] = NodeFirstDeflection[nodindex + (int)FreedomCase.UY];
-                    disp[nodindex + (int)FreedomCase.UZ] = NodeFirstDeflection[nodindex + (int)FreedomCase.UZ];
-                    disp[nodindex + (int)FreedomCase.RX] = NodeFirstDeflection[nodindex + (int)FreedomCase.RX];
-                    disp[nodindex + (int)FreedomCase.RY] = NodeFirstDeflection[nodindex + (int)FreedomCase.RY];
-                    disp[nodindex + (int)FreedomCase.RZ] = NodeFirstDeflection[nodindex + (int)FreedomCase.RZ];
+                    disp[nodindex + (int)FreedomType.Dx] = NodeFirstDeflection[nodindex + (int)FreedomType.Dx];
+                    disp[nodindex + (int)FreedomType.Dy] = NodeFirstDeflection[nodindex + (int)FreedomType.Dy];
+                    disp[nodindex + (int)FreedomType.Dz] = NodeFirstDeflection[nodindex + (int)FreedomType.Dz];
+                    disp[nodindex + (int)FreedomType.Rx] = NodeFirstDeflection[nodindex + (int)FreedomType.Rx];
+                    disp[nodindex + (int)FreedomType.Ry] = NodeFirstDeflection[nodindex + (int)FreedomType.Ry];
+                    disp[nodindex + (int)FreedomType.Rz] = NodeFirstDeflection[nodindex + (int)FreedomType.Rz];
                 }
             }
         }
@@ -77,12 +77,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
                 int nodindex = Model.DisplacmentIndex[index];
                 if (nodindex != -1 && DeflectionStageIndex[nodindex] == elementstage)
                 {
-                    disp[index*6] = NodeFirstDeflection[nodindex + (int)FreedomCase.UX];
-                    disp[index*6 + 1] = NodeFirstDeflection[nodindex + (int)FreedomCase.UY];
-                    disp[index*6 + 2] = NodeFirstDeflection[nodindex + (int)FreedomCase.UZ];
-                    disp[index * 6 + 3] = NodeFirstDeflection[nodindex + (int)FreedomCase.RX];
-                    disp[index * 6 + 4] = NodeFirstDeflection[nodindex + (int)FreedomCase.RY];
-                    disp[index * 6 + 5] = NodeFirstDeflection[nodindex + (int)FreedomCase.RZ];
+                    disp[index*6] = NodeFirstDeflection[nodindex + (int)FreedomType.Dx];
+                    disp[index*6 + 1] = NodeFirstDeflection[nodindex + (int)FreedomType.Dy];
+                    disp[index*6 + 2] = NodeFirstDeflection[nodindex + (int)FreedomType.Dz];
+                    disp[index * 6 + 3] = NodeFirstDeflection[nodindex + (int)FreedomType.Rx];
+                    disp[index * 6 + 4] = NodeFirstDeflection[nodindex + (int)FreedomType.Ry];
+                    disp[index * 6 + 5] = NodeFirstDeflection[nodindex + (int)FreedomType.Rz];
                 }
             }
             return disp;
@@ -100,7 +100,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
             //düzeltme yüklerini uygula
             if (usestagedanalysis && DeflectionStageIndex != null)
             {
-                var id = Model.ObjectIdToFeNodeIdentity[element.ObjectId];
+                var id = Model.ObjectIdToFeNodeIdentity[element.ID];
                 AşamaDüzeltmeYap(disp, id.Elementstage, displacementindex, dispstartindex);
             }
             base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Numerics.LinearAlgebra {
     /// <summary>A dense matrix of doubles (element stiffness, mass and transformation matrices).</summary>
@@ -52,6 +53,17 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             return r;
         }
 
+        public Matrix Transpose() => Transpose(this);
+
+        /// <summary>This 3 × 3 matrix applied to each point; the results one after another (point i at 3i,
+        /// 3i + 1, 3i + 2).</summary>
+        public double[] LinearTransform(Vector3d[] points) {
+            var r = new double[points.Length * 3];
+            for (int k = 0; k < points.Length; k++)
+                for (int i = 0; i < 3; i++) r[3 * k + i] = Data[i, 0] * points[k].x + Data[i, 1] * points[k].y + Data[i, 2] * points[k].z;
+            return r;
+        }
+
         /// <summary>Block-diagonal rotation for nodes with 6 freedoms: node k's local axes (3 consecutive
         /// values of vx, vy and vz) form the rows of a 3 × 3 rotation placed on the diagonal for its
         /// translations and for its rotations.</summary>
@@ -95,6 +107,9 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             }
             return r;
         }
+
+        /// <summary>The matrix times the column of values v.</summary>
+        public static double[] operator *(Matrix a, double[] v) => (a * new Vector(v)).Data;
 
         public static Matrix operator *(Matrix a, double d) {
             var r = new Matrix(a.Rows, a.Columns);

@@ -27,5 +27,13 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             get => upper[Index(row, column)];
             set => upper[Index(row, column)] = value;
         }
+
+        /// <summary>The full (dense) matrix.</summary>
+        public static implicit operator Matrix(SymmetricMatrix m) {
+            var r = new Matrix(m.Size);
+            for (int i = 0; i < m.Size; i++)
+                for (int j = 0; j < m.Size; j++) r.Data[i, j] = m[i, j];
+            return r;
+        }
     }
 }

@@ -43,6 +43,9 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             set => Array.Resize(ref Data, value);
         }
 
+        /// <summary>The order of the vector: its number of entries.</summary>
+        public int OrderLength => Data.Length;
+
         public double this[int i] {
             get => Data[i];
             set => Data[i] = value;
@@ -66,12 +69,34 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             return s;
         }
 
+        /// <summary>Dot product of two column matrices.</summary>
+        public static double DotProduct(Matrix a, Matrix b) {
+            double s = 0;
+            for (int i = 0; i < a.Rows; i++) s += a[i, 0] * b[i, 0];
+            return s;
+        }
+
         /// <summary>Cross product of two 3-vectors.</summary>
         public Vector Cross(Vector v) => new Vector(Y * v.Z - Z * v.Y, Z * v.X - X * v.Z, X * v.Y - Y * v.X);
 
         /// <summary>Adds v into this vector starting at offset.</summary>
         public void Add(Vector v, int offset) {
             for (int i = 0; i < v.Count; i++) Data[offset + i] += v.Data[i];
+        }
+
+        /// <summary>A copy of the entries.</summary>
+        public double[] ToArray() => (double[])Data.Clone();
+
+        /// <summary>Appends the entries of v after this vector's own.</summary>
+        public void AddRangeTo(Vector v) => Data = Data.Concat(v.Data).ToArray();
+
+        /// <summary>Gives length entries from start the sign of the matching entries of control from
+        /// controlStart, keeping their magnitude (a zero control value counts as positive).</summary>
+        public void SignAdjust(Vector control, int length, int controlStart, int start) {
+            for (int i = 0; i < length; i++) {
+                double v = Math.Abs(Data[start + i]);
+                Data[start + i] = control.Data[controlStart + i] >= 0 ? v : -v;
+            }
         }
 
         /// <summary>Copies this vector into target starting at offset.</summary>
@@ -95,6 +120,7 @@ namespace ZENTEZO.Numerics.LinearAlgebra {
             for (int i = 0; i < Data.Length; i++) result.Data[i] += scale * Data[i];
         }
 
+        public static Vector operator -(Vector v) => new Vector(v.Data.Select(x => -x).ToArray());
         public static Vector operator *(Vector v, double d) => new Vector(v.Data.Select(x => x * d).ToArray());
         public static Vector operator +(Vector a, Vector b) => new Vector(a.Data.Zip(b.Data, (x, y) => x + y).ToArray());
     }

@@ -13,9 +13,6 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Drawing;
 using System.Xml.Serialization;
-using UnitConversionLib.Units.LengthUnit;
-using static ZENTEZO.Structures.Errors.ExceptionsError;
-using static UnitConversionLib.Conversion.Length;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 
 /// <summary>

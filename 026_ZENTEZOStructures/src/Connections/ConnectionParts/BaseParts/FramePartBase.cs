@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using CoreApi.Alingment;
 using SectionDesigner;
 using ZENTEZO.Graphics;
@@ -11,9 +12,6 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Drawing;
 using System.Xml.Serialization;
-using UnitConversionLib.Units.LengthUnit;
-using static ZENTEZO.Structures.Errors.ExceptionsError;
-using static UnitConversionLib.Conversion.Length;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 /// <summary>

@@ -14,13 +14,8 @@ using ZENTEZO.Structures.Namings;
 using SectionDesigner;
 using ZENTEZO.SolidL;
 using CoreApi.Alingment;
-using UnitConversionLib.Units.LengthUnit;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using static SectionDesigner.SectionRegions.FillRegion;
-using static ZENTEZO.Structures.Errors.ExceptionsError;
-using static UnitConversionLib.Conversion.Length;
 using ZENTEZO.Numerics;
-using static STA.Drawing.StaMessage;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 {
 	using System;

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using ZENTEZO;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;

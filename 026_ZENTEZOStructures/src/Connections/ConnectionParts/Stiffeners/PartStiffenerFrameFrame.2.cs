@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
-using ZENTEZO.UnitConversion;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {

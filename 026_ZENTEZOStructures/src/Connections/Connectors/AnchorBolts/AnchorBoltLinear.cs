@@ -5,7 +5,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
 using System.ComponentModel;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using static ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltSlot;
-using static ZENTEZO.Graphics.AngleUtils;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 

@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;

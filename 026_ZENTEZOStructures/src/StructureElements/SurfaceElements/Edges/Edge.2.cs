@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities;
 using CoreApi.AutoSaving;
 using Drawing.Entities;
 using FeMesher;

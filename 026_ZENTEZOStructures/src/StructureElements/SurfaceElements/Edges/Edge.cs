@@ -1,3 +1,4 @@
+using Drawing.Entities;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

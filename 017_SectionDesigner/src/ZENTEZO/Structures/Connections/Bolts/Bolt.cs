@@ -1,3 +1,4 @@
+using DataBases;
 using System;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.DataBases;

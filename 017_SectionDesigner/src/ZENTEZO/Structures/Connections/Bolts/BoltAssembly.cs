@@ -1,3 +1,4 @@
+using DataBases;
 using System;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.DataBases;
@@ -237,6 +238,15 @@ namespace ZENTEZO.Structures.Connections.Bolts
             {
                 name = value;
             }
+        }
+
+        /// <summary>
+        /// The name the assembly database looks the assembly up by.
+        /// </summary>
+        public string Category
+        {
+            get => Name;
+            set => Name = value;
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
-using static ZENTEZO.BoltConnection.AnchorBolt;
 
 
-using static ZENTEZO.Structures.AnchorBolt;
 using System.Security.AccessControl;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
 

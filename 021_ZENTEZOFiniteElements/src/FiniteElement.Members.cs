@@ -1,0 +1,58 @@
+using ZENTEZO.Numerics.LinearAlgebra;
+
+namespace ZENTEZO.FiniteElements
+{
+    public abstract partial class FiniteElement
+    {
+        /// <summary>
+        /// The finite-element model that holds this element (set by FeStructure.AddFiniteElements).
+        /// </summary>
+        public FeStructure Parent { get; set; }
+
+        /// <summary>
+        /// Turns an end-force/displacement vector from the element's local axes to the global axes.
+        /// Elements whose local axes are the global axes keep the vector as it is.
+        /// </summary>
+        public virtual Vector ConvertDisplacementLocalToGlobal(Vector local)
+        {
+            return local;
+        }
+    }
+}
+
+namespace ZENTEZO.FiniteElements
+{
+    using System.Collections.Generic;
+
+    public abstract partial class FiniteElement
+    {
+        [System.NonSerialized]
+        Dictionary<string, object> storedresults;
+
+        /// <summary>
+        /// Keeps a result of the element under the symbol of its case (null clears it).
+        /// </summary>
+        public void StoreResult(string symbol, object result)
+        {
+            if (storedresults == null) storedresults = new Dictionary<string, object>();
+            if (result == null) storedresults.Remove(symbol);
+            else storedresults[symbol] = result;
+        }
+    }
+
+    public partial class NodeFE
+    {
+        [System.NonSerialized]
+        Dictionary<string, object> resultmapping;
+
+        /// <summary>
+        /// Keeps a result of the node under the symbol of its case (null clears it).
+        /// </summary>
+        public void AddResultMaping(string symbol, object result)
+        {
+            if (resultmapping == null) resultmapping = new Dictionary<string, object>();
+            if (result == null) resultmapping.Remove(symbol);
+            else resultmapping[symbol] = result;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using ZENTEZO.Graphics;
+
+namespace ZENTEZO.FiniteElements.Groups
+{
+    public partial class FrameGroup
+    {
+        private NodeFE node1;
+        private NodeFE node2;
+        private FrameSectionFE section;
+
+        /// <summary>
+        /// Local axes 1, 2 and 3 of the group (unit vectors), set by findelementaxis.
+        /// </summary>
+        private Vector3d x, y, z;
+
+        /// <summary>
+        /// Works out the local axes from the positions of Node1 and Node2.
+        /// </summary>
+        private void findelementaxis()
+        {
+            FrameFE.CalculateLocalAxes(node1.Position, node2.Position, out x, out y, out z);
+        }
+
+        /// <summary>
+        /// Number of elements the mesh splits the group into.
+        /// </summary>
+        public int SplitCount { get; set; } = 1;
+
+        /// <summary>
+        /// Nodes of the last mesh, from Node1 to Node2.
+        /// </summary>
+        private NodeFE[] _nodes;
+
+        /// <summary>
+        /// End nodes in the order GetSortedNodes gave them first.
+        /// </summary>
+        private NodeFE[] right_to_left;
+
+        /// <summary>
+        /// Frame elements of the last mesh, from Node1 to Node2.
+        /// </summary>
+        internal FrameFE[] Frames
+        {
+            get { return groupElements?.OfType<FrameFE>().ToArray(); }
+        }
+
+        internal FrameFE FirstElement
+        {
+            get { return Frames.First(); }
+        }
+
+        internal FrameFE LastElement
+        {
+            get { return Frames.Last(); }
+        }
+
+        /// <summary>
+        /// Sections sampled along the group, each with the elements of the interval it starts.
+        /// </summary>
+        internal FrameSectionFE[] Sections;
+
+        /// <summary>
+        /// Raised when the group drops results of a step (e.g. its mesh), so they are made again.
+        /// </summary>
+        public event Action<AnalyzeSteps> StructuralReset;
+
+        protected void OnStructuralReset(AnalyzeSteps step)
+        {
+            StructuralReset?.Invoke(step);
+        }
+    }
+
+    /// <summary>
+    /// Steps of an analysis whose results a change can drop.
+    /// </summary>
+    public enum AnalyzeSteps
+    {
+        Meshing
+    }
+}

@@ -1,0 +1,28 @@
+using System.Linq;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.States;
+
+namespace ZENTEZO.FiniteElements
+{
+    public partial class LoadManager
+    {
+        /// <summary>
+        /// The analysis states of the registered cases, the default state first.
+        /// </summary>
+        public FeaState[] States
+        {
+            get
+            {
+                return new[] { FeaState.defaultstate }.Concat(LoadCases.Select(x => x.ContainingFeaState)).Where(x => x != null).Distinct().ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Cases of the given type that belong to the given analysis state.
+        /// </summary>
+        public LoadCase[] GetLoadCase(LoadCaseType tip, FeaState state)
+        {
+            return GetLoadCase(tip).Where(x => x.ContainingFeaState == state).ToArray();
+        }
+    }
+}

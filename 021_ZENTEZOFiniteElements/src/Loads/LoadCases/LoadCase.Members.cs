@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.Threading;
+using ZENTEZO.FiniteElements.States;
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases
+{
+    public abstract partial class LoadCaseBase
+    {
+        static int lastcaseno;
+
+        /// <summary>
+        /// The analysis state (FeaState) the case belongs to; null when it belongs to none.
+        /// </summary>
+        public FeaState ContainingFeaState { get; set; }
+
+        /// <summary>
+        /// Gives the case a new unique number (caseno).
+        /// </summary>
+        public void SetId()
+        {
+            caseno = Interlocked.Increment(ref lastcaseno);
+        }
+    }
+
+    public abstract partial class LoadCase
+    {
+        protected LoadCase()
+        {
+        }
+
+        protected LoadCase(string name)
+        {
+            this.Name = name;
+        }
+
+        /// <summary>
+        /// 1-based column of this case in the structure's displacement matrix
+        /// (FeStructure.DisplacementVector).
+        /// </summary>
+        public int CalculatedCombinationNumber { get; set; }
+
+        /// <summary>
+        /// Damping ratio of a dynamic case (response spectrum).
+        /// </summary>
+        protected double Sönümoranı;
+
+        /// <summary>
+        /// Limit stiffness the static solver divides the frame axial stiffness by (E·A / limit).
+        /// </summary>
+        public double Defaultlimitstiff { get; set; }
+
+        /// <summary>
+        /// Displacements of the solved cases, kept while a solver runs (cleared by StaticSolver.Destroy).
+        /// </summary>
+        public static Dictionary<LoadCase, double[]> LoadCasesDisplacement = new Dictionary<LoadCase, double[]>();
+
+        /// <summary>
+        /// Cases solved by the running solver.
+        /// </summary>
+        public static List<LoadCase> LoadCaseList = new List<LoadCase>();
+
+        /// <summary>
+        /// Displacement of the case being solved.
+        /// </summary>
+        public static double[] CurrenLoadCaseDisplacement;
+
+        /// <summary>
+        /// True for the cases that come from a modal analysis: mode results and response spectra.
+        /// </summary>
+        public bool IsModalCase()
+        {
+            return this is ModalCaseResult || this is LoadCaseResponseSpectrum || this is LoadCaseResponseSpectrumBZ;
+        }
+    }
+}
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases
+{
+    using ZENTEZO.Numerics.LinearAlgebra;
+
+    public partial class LoadCaseModal
+    {
+        /// <summary>
+        /// Displacement of every degree of freedom that the modal case gives; null until set.
+        /// </summary>
+        public double[] DisplacementResult { get; set; }
+
+        /// <summary>
+        /// The entries of DisplacementResult at the given degrees of freedom; null when there is no
+        /// result.
+        /// </summary>
+        public Vector GetDisplacment(int[] displacementindex)
+        {
+            if (DisplacementResult == null) return null;
+            var disp = new Vector(displacementindex.Length);
+            for (int i = 0; i < displacementindex.Length; i++)
+                disp[i] = DisplacementResult[displacementindex[i]];
+            return disp;
+        }
+    }
+}

@@ -1,0 +1,491 @@
+using System;
+using System.Linq;
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases
+{
+    // The response-spectrum calculation of LoadCaseResponseSpectrum, moved here from
+    // LoadCaseResponseSpectrum.2.cs. It is written against a model API no part has (per-element
+    // result arrays and ids on FeStructure, frames and shells, per-mode response objects,
+    // GetCustomMemoryManager, ZENTEZO.Geometric, ZENTEZO.Settings) and is left out of the build.
+    public partial class LoadCaseResponseSpectrum
+    {
+        /// <summary>
+        /// Modal hesabı kullanarak dinamik deprem analizi yapar.
+        /// </summary>
+        /// <param name="yapı"></param>
+        /// <param name="cutgroups"></param>
+        public void CalculateResponse(FeStructure yapı, SectionCuts.SectionCutGroups[] cutgroups)
+        {
+            yapı.ExtractKM_Free(out var stiffnessT, out var massT);
+
+            SolveEquivalentStaticLoad(yapı);
+
+
+            ExtractModalExtremumResponse(yapı.ForceLoadVector, yapı.Nodes.Last(), yapı.Displacementvector);
+            ExtractModalExtremumResponse(yapı.ForceLoadVector, yapı.Foundation, yapı.ReactionForces);
+
+            // Any exception inside is reported through ErrorManager and not rethrown, so
+            // pierforces may hold only the groups finished before the failure.
+            CalculatePierForces(cutgroups);
+
+
+            CalculateFrameAndLinkForces(yapı);
+
+
+            CalculateShell3Forces(yapı);
+            // CalculateShell4Forces only adds into this array, so it must be allocated first.
+            // Example: largest number 9 gives 240 entries. Max throws if the structure has no
+            // Shell4 elements.
+            Shell4Forces = new double[(1 + yapı.Shell4.Max(i => i.GlobalElementNumber)) * 24];
+
+            CalculateShell4Forces(yapı);
+
+            NodeReactions = new double[1 + yapı.Nodes.Max(i => i.GlobalNodeNumber) * 6];
+            CalculateNodeReactions(modalcase.SpecX.dualmass, yapı.Foundation, yapı.NodalMass, NodeReactions);
+
+        }
+        private void SolveEquivalentStaticLoad(FeStructure yapı)
+        {
+        }
+        /// <summary>
+        /// modal extrimum response
+        /// </summary>
+        private void ExtractModalExtremumResponse(double[] forces, NodeFE node, double[] results)
+        {
+            {
+                // Writes only this node's DOF slots in results; all other entries keep their
+                // previous values.
+                var displacementindex = node.GetDofIdex();
+                for (int i = 0; i < displacementindex.Length; i++)
+                {
+                    // The where clause tests only the force, so First throws
+                    // InvalidOperationException when the force at that DOF is zero or there are no
+                    // modal loads.
+                    results[displacementindex[i]] = (from otherclass in modalcase.Loads where forces[displacementindex[i]] != 0 select otherclass.Response.Displacement[displacementindex[i]] / forces[displacementindex[i]]).First();
+                }
+            }
+        }
+
+        private void CalculatePierForces(SectionCuts.SectionCutGroups[] cutgroups)
+        {
+            try
+            {
+
+
+                foreach (var item in cutgroups)
+                {
+                    // Every group is cut in node mode before any forces are extracted in the
+                    // second pass.
+                    item.SectionCutStatus = SectionCuts.SectionCutStatus.Nodemode;
+
+                    item.DoSectionCut();
+                }
+
+                pierforces = new System.Collections.Generic.Dictionary<int, PierResults>();
+
+
+                foreach (var item in cutgroups)
+                {
+                    var resultt = new PierResults();
+                    // With 1 the extracted section forces are used unscaled.
+                    double modalcoef = 1;
+
+
+                    foreach (var sectionCut in item.SectionCuts)
+                    {
+                        sectionCut.ExtractForcesForModal(out var forcesresultcombine, FrameForceResults, LinkForceResults, Shell3Forces, Shell4Forces, modalcoef);
+
+
+                        double[] forceresultpiercombine = new double[]
+                        {
+                        forcesresultcombine[0],forcesresultcombine[1],forcesresultcombine[2],forcesresultcombine[3],  // V2 , V3, P (-bas kuvvet, +üst kuvvet ) 
+                        forcesresultcombine[4], forcesresultcombine[5], //M2 ,M3
+                        forcesresultcombine[6],  //T
+                        };
+                        resultt.AddForce(forceresultpiercombine.ToArray());
+                    }
+
+
+
+                    // Keyed by the BranchID of the first element's parent. First throws on a group
+                    // with no elements, and Add throws on a repeated BranchID; either ends the
+                    // loop through the catch.
+                    pierforces.Add(item.elements.First().Parent.BranchID, resultt);
+                }
+            }
+            catch (Exception ex)
+            {
+                ZENTEZO.Settings.ErrorManager.ErrorExeptionMessage(ex);
+            }
+        }
+
+
+        /// <summary>
+        /// modal extrimum response
+        /// </summary>
+        private void CalculateFrameAndLinkForces(FeStructure yapı)
+        {
+            // Sized (1 + largest GlobalElementNumber) * 12 and indexed at GlobalElementNumber *
+            // 12. Example: largest number 4 gives 60 entries, and element 4 fills 48..59. Max
+            // throws if there are no frames or no links.
+            FrameForceResults = new double[(1 + yapı.Frames.Max(i => i.GlobalElementNumber)) * 12];//fx,fy,fz mx,my,mz; üst alt node için
+            LinkForceResults = new double[(1 + yapı.Links.Max(i => i.GlobalElementNumber)) * 12];//fx,fy,fz mx,my,mz;üst alt node için
+
+            var cqcfactors = GetCqckatsayı();
+
+
+            var frame = yapı.Frames;
+            var link = yapı.Links;
+
+            // Frames use slot _internalID and links use _internalID + frame.Length. Each parallel
+            // task writes only its own row, so _internalID values must be unique per element type
+            // and below that type's count.
+            var cqc = new double[frame.Length + link.Length][];
+
+
+            System.Threading.Tasks.Parallel.ForEach(frame, (xx) =>
+            {
+                // The 12-by-12 transformation built from the element's local axes. It maps the
+                // combined values into FrameForceResults below.
+                var frame = ZENTEZO.Geometric.MatrixOperations.U6ToT12(xx.LocalAxis);
+
+                cqc[xx._internalID] = new double[12];
+                for (int j = 0; j < 12; j++)
+                {
+                    var cqcfactor = new double[modalcase.Loads.Count][];
+                    for (int i = 0; i < cqcfactors.Length; i++)
+                    {
+                        cqcfactor[i] = new double[12];
+                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][xx.NodeA_ID * 6 + j] * cqcfactors[i][xx.NodeA_ID * 6 + j];
+                    }
+                    cqc[xx._internalID][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
+                }
+
+                for (int j = 0; j < 12; j++)
+                {
+                    var val = 0.0;
+                    for (int k = 0; k < 12; k++)
+                    {
+                        // Row j of the transformation times the combined 12-vector.
+                        val += frame.Multiply(j, k) * cqc[xx._internalID][k];
+                    }
+
+                    // Abs before Sqrt avoids NaN when the transformed sum is negative, so every
+                    // stored value is a nonnegative magnitude. Each element writes only its own
+                    // 12-slot range, so no lock is taken.
+                    FrameForceResults[xx.GlobalElementNumber * 12 + j] = Math.Sqrt(Math.Abs(val));
+                }
+
+
+
+
+            });
+
+
+
+            System.Threading.Tasks.Parallel.ForEach(link, (xx) =>
+            {
+                // Same steps as for frames, but writing to the link rows of cqc and
+                // LinkForceResults.
+                var link = ZENTEZO.Geometric.MatrixOperations.U6ToT12(xx.LocalAxis);
+                cqc[xx._internalID + frame.Length] = new double[12];
+
+                for (int j = 0; j < 12; j++)
+                {
+                    var cqcfactor = new double[modalcase.Loads.Count][];
+                    for (int i = 0; i < cqcfactors.Length; i++)
+                    {
+                        cqcfactor[i] = new double[12];
+                        for (int k = 0; k < 12; k++) cqcfactor[i][k] = cqcfactors[i][xx.NodeA_ID * 6 + j] * cqcfactors[i][xx.NodeA_ID * 6 + j];
+                    }
+
+                    cqc[xx._internalID + frame.Length][j] = Combine(xx.ElementStateStructuralForces[j], cqcfactor);
+                }
+
+                for (int j = 0; j < 12; j++)
+                {
+                    var val = 0.0;
+                    for (int k = 0; k < 12; k++)
+                    {
+                        val += link.Multiply(j, k) * cqc[xx._internalID + frame.Length][k];
+                    }
+                    LinkForceResults[xx.GlobalElementNumber * 12 + j] = Math.Sqrt(Math.Abs(val));
+                }
+
+            });
+        }
+
+        private void CalculateShell3Forces(FeStructure yapı)
+        {
+            Shell3Forces = new double[(1 + yapı.Shell3.Max(i => i.GlobalElementNumber)) * 18];
+            var shell3 = new System.Tuple<int, int>[yapı.Shell3.Length].GetCustomMemoryManager((int)1e+7, 1);
+            var cqcfactors = GetCqckatsayı();
+
+            var greatest = yapı.Shell3.Max(i => i.n_Nodes);
+
+            // One lock object per local node position, up to the largest n_Nodes of any Shell3.
+            object[] olist1 = new object[greatest];
+            for (int j = 0; j < greatest; j++) olist1[j] = new object();
+            int shell3totalcount = 0;
+            System.Threading.Tasks.Parallel.ForEach(yapı.Shell3, (xx) =>
+            {
+                for (int k = 0; k < xx.n_Nodes; k++)
+                {
+                    lock (olist1[k])
+                    {
+                        // Stores the element's start offset and the local node position. Example:
+                        // element 3, node 2 becomes (54, 2).
+                        shell3[shell3totalcount++] = new Tuple<int, int>(xx.GlobalElementNumber * 18, k);
+
+                    }
+                }
+            });
+            System.Threading.Tasks.Parallel.ForEach(shell3, item =>
+            {
+                int j = item.Item1;
+                int k = item.Item2;
+                var cqc = new double[18];
+                for (int l = 0; l < 18; l++)
+                {
+                    var sourceid = Shell3[k + j];
+                    cqc[l] = sourceid * sourceid;
+                }
+                for (int i = 0; i < cqcfactors.Length; i++)
+                {
+                    for (int l = 0; l < 18; l++)
+                    {
+                        var sourceid = cqcfactors[i][k * 3 + l];
+                        var sourceid2 = sourceid * sourceid;
+                        cqc[l] = cqc[l] + sourceid2;
+                    }
+                }
+                for (int l = 0; l < 18; l++)
+                {
+                    // Sums of squares from every node of an element accumulate into that element's
+                    // 18 slots; the square root is taken afterwards.
+                    lock (olist1[k])
+                        Shell3Forces[j + l] += cqc[l];
+
+                }
+            });
+
+
+            // Only components 9 to 14, Nxx through Mxy, are square-rooted. The other slots keep
+            // the accumulated sums.
+            for (int i = 0; i < Shell3Forces.Length; i += 18)
+            {
+                Shell3Forces[i + 9] = Math.Sqrt(Math.Abs(Shell3Forces[i + 9]));
+                Shell3Forces[i + 10] = Math.Sqrt(Math.Abs(Shell3Forces[i + 10]));
+                Shell3Forces[i + 11] = Math.Sqrt(Math.Abs(Shell3Forces[i + 11]));
+
+                Shell3Forces[i + 12] = Math.Sqrt(Math.Abs(Shell3Forces[i + 12]));
+                Shell3Forces[i + 13] = Math.Sqrt(Math.Abs(Shell3Forces[i + 13]));
+                Shell3Forces[i + 14] = Math.Sqrt(Math.Abs(Shell3Forces[i + 14]));
+            }
+
+
+        }
+
+        private void CalculateShell4Forces(FeStructure yapı)
+        {
+            var shell4 = new System.Tuple<int, int>[yapı.Shell4.Length].GetCustomMemoryManager((int)1e+7, 1);
+            var cqcfactors = GetCqckatsayı();
+
+
+            var greatest = yapı.Shell4.Max(i => i.n_Nodes);
+            object[] olist1 = new object[greatest];
+            for (int j = 0; j < greatest; j++) olist1[j] = new object();
+            int shell4totalcount = 0;
+            System.Threading.Tasks.Parallel.ForEach(yapı.Shell4, (xx) =>
+            {
+                for (int k = 0; k < xx.n_Nodes; k++)
+                {
+                    lock (olist1[k])
+                    {
+                        // 24 slots per Shell4 element, matching the size allocated in
+                        // CalculateResponse.
+                        shell4[shell4totalcount++] = new Tuple<int, int>(xx.GlobalElementNumber * 24, k);
+
+                    }
+                }
+            });
+            System.Threading.Tasks.Parallel.ForEach(shell4, item =>
+            {
+                int j = item.Item1;
+                int k = item.Item2;
+                var cqc = new double[24];
+
+                for (int l = 0; l < 24; l++)
+                {
+                    var sourceid = Shell4[k + j];
+                    cqc[l] = sourceid * sourceid;
+                }
+                for (int i = 0; i < cqcfactors.Length; i++)
+                {
+                    for (int l = 0; l < 24; l++)
+                    {
+                        var sourceid = cqcfactors[i][k * 24 + l];
+                        var sourceid2 = sourceid * sourceid;
+                        cqc[l] = cqc[l] + sourceid2;
+                    }
+                }
+                for (int l = 0; l < 24; l++)
+                {
+                    lock (olist1[k])
+                        Shell4Forces[j + l] += cqc[l];
+
+                }
+            });
+
+
+            for (int i = 0; i < Shell3Forces.Length; i += 18)
+            {
+                Shell3Forces[i + 9] = Math.Sqrt(Math.Abs(Shell3Forces[i + 9]));
+                Shell3Forces[i + 10] = Math.Sqrt(Math.Abs(Shell3Forces[i + 10]));
+                Shell3Forces[i + 11] = Math.Sqrt(Math.Abs(Shell3Forces[i + 11]));
+
+                Shell3Forces[i + 12] = Math.Sqrt(Math.Abs(Shell3Forces[i + 12]));
+                Shell3Forces[i + 13] = Math.Sqrt(Math.Abs(Shell3Forces[i + 13]));
+                Shell3Forces[i + 14] = Math.Sqrt(Math.Abs(Shell3Forces[i + 14]));
+            }
+
+
+
+
+        }
+        /// <summary>
+        /// modal extrimum response
+        /// </summary>
+        private void CalculateNodeReactions(double dualmass, NodeFE node, double[][] nodalmass, double[] reactions)
+        {
+            var displacementindex = node.GetDisplacementeIndex();
+            var realdispindex = node.GetDofIdex();
+
+            var totalmassfx = 0.0;
+            var totalmassfy = 0.0;
+
+
+            var result = (from otherclass in modalcase.Loads where totalmassfx != 0 select otherclass.Response.Displacement[realdispindex[0]] / totalmassfx).First();
+            var result2 = (from otherclass in modalcase.Loads where totalmassfy != 0 select otherclass.Response.Displacement[realdispindex[1]] / totalmassfy).First();
+
+            reactions[displacementindex[0]] = result;
+            reactions[displacementindex[1]] = result2;
+
+
+
+            return;
+        }
+
+
+        public double Combine(double[] values)
+        {
+
+            double result;
+            // CQC and RMS share one branch, and any other value, including unset ones, falls to
+            // SRSS. Example: values [3, 4] gives sqrt(9 + 16) = 5.
+            switch (CombinationType)
+            {
+                case ModeCombinationType.CQC:
+                case ModeCombinationType.RMS:
+                    // The where clause does not depend on the modal load, so First throws unless
+                    // some value at a CQCID is nonzero. Ratios come from the first matching modal
+                    // load only.
+                    result = (from otherclass in modalcase.Loads where values[otherclass.CQCID] != 0 select otherclass.Response.Displacement[otherclass.CQCID] / values[otherclass.CQCID]).First();
+                    break;
+                case ModeCombinationType.ABS:
+                    // Max throws InvalidOperationException when no modal load has a nonzero value
+                    // at its CQCID.
+                    result = (from otherclass in modalcase.Loads where values[otherclass.CQCID] != 0 select otherclass.Response.Displacement[otherclass.CQCID] / values[otherclass.CQCID]).Max(Math.Abs);
+                    break;
+                case ModeCombinationType.SRSS:
+                default:
+                    result = Math.Sqrt(values.Sum(i => i * i));
+                    break;
+            }
+            return result;
+        }
+
+
+        /// <summary>
+        /// Mode i+1 pairs with cqcfactors[i], and values[0] is squared on its own. So values needs
+        /// at least cqcfactors.Length + 1 entries, and only column 0 of each cqcfactors row is
+        /// read.
+        /// </summary>
+        public double Combine(double[] values, double[][] cqcfactors)
+        {
+            double result = 0;
+
+
+            switch (CombinationType)
+            {
+                case ModeCombinationType.CQC:
+                case ModeCombinationType.RMS:
+                    {
+                        result = values[0] * values[0];
+                        for (int i = 0; i < cqcfactors.Length; i++)
+                        {
+                            for (int j = 0; j < cqcfactors.Length; j++)
+                            {
+                                if (i == j) continue;
+                                result += (cqcfactors[i][0] * values[i + 1] * values[j + 1] + values[i + 1] * values[j + 1]) * cqcfactors[i][0] * cqcfactors[j][0];
+                            }
+
+
+                            result += values[i + 1] * values[i + 1] * cqcfactors[i][0];
+                        }
+
+                        // Abs before Sqrt keeps a negative cross-term total from giving NaN.
+                        result = Math.Sqrt(Math.Abs(result));
+                    }
+                    break;
+                case ModeCombinationType.ABS:
+                    result = (from otherclass in modalcase.Loads where values[otherclass.CQCID] != 0 select otherclass.Response.Displacement[otherclass.CQCID] / values[otherclass.CQCID]).Max(Math.Abs);
+                    break;
+                case ModeCombinationType.SRSS:
+                default:
+                    result = Math.Sqrt(values.Sum(i => i * i));
+                    break;
+            }
+            return result;
+        }
+
+        #region **************** Properties and Functions ****************
+
+
+        /// <summary>
+        /// Adds into yapı.ReactionForces in place, and TotalBaseReaction receives a copy at the
+        /// end.
+        /// </summary>
+        public override double[] CalculateBaseReaction(FeStructure yapı, bool eliminatefoundation = false)
+        {
+            var results = yapı.ReactionForces;
+
+            var doflength = yapı.Nodes.Count * 6;
+
+            // Negated transpose, sized for 6 DOFs per node.
+            var stiffnesstransposed = this.stiffness.Multiply(-1).GetTranspose(doflength);
+
+            foreach (var item in Nodes)
+            {
+                var index = item.GetDofIdex();
+                var rowresult = stiffnesstransposed.RowsMulVectorWithNonBlock(Displacementvector, index);
+                for (int i = 0; i < index.Length; i++) results[index[i]] += rowresult[i];
+            }
+
+            // Distinct ensures a foundation DOF shared by several nodes is adjusted only once.
+            var reactionindex = yapı.Foundation.BaseAssigment.Nodes.SelectMany(i => i.GetDofIdex()).Distinct().ToArray();
+
+            // Removes the applied load at foundation DOFs so that only the reaction remains.
+            if (eliminatefoundation) foreach (var item in reactionindex) results[item] -= yapı.ForceLoadVector[item];
+
+            TotalBaseReaction = new double[results.Length];
+
+            // A separate array, so later changes to ReactionForces do not alter TotalBaseReaction.
+            Array.Copy(results, TotalBaseReaction, TotalBaseReaction.Length);
+
+            return TotalBaseReaction;
+        }
+
+        #endregion
+    }
+}
