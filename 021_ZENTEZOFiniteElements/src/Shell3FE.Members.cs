@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.FiniteElements
@@ -46,6 +47,14 @@ namespace ZENTEZO.FiniteElements
             if (xdirection.Length < 0.001)
                 return GetCoordinateMatrix();
             return LocalCoordinateSystem.FromNormal(Node1.Position, xdirection, Normal);
+        }
+
+        /// <summary>
+        /// True when every node lies inside the plan rectangle (global X, Y).
+        /// </summary>
+        public bool IsInArea(RectangleF box)
+        {
+            return Nodes.All(n => n.X >= box.X && n.X <= box.Right && n.Y >= box.Y && n.Y <= box.Bottom);
         }
 
         /// <summary>

@@ -32,13 +32,13 @@ namespace ZENTEZO.FiniteElements{
             t21.x = v2.x - v1.x; t21.y = v2.y - v1.y; t21.z = v2.z - v1.z;
             // Nodes (0,0,0), (2,0,0), (0,1,0) give axis3 (0,0,-1), then axis2 (0,-1,0) and axis1
             // (1,0,0). Collinear or coincident nodes make this cross product zero.
-            axis3 = Vector3d.Cross(ref t21, ref v21); axis3.Normalize();
+            axis3 = Vector3d.Cross(ref t21, ref v21); axis3 = axis3.Normalize();
             t32.x = v0.x - v2.x; t32.y = v0.y - v2.y; t32.z = v0.z - v2.z;
             // t13 repeats v21 unnormalized, because v21 is normalized next.
             t13.x = v1.x - v0.x; t13.y = v1.y - v0.y; t13.z = v1.z - v0.z;
 
-            v21.Normalize();
-            axis2 = Vector3d.Cross(ref axis3, ref v21); axis2.Normalize();
+            v21 = v21.Normalize();
+            axis2 = Vector3d.Cross(ref axis3, ref v21); axis2 = axis2.Normalize();
             // axis2 and axis3 are unit and perpendicular, so axis1 needs no normalizing, and it
             // equals the direction of v21.
             axis1 = Vector3d.Cross(ref axis2, ref axis3);

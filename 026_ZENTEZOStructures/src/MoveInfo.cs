@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures
     /// <summary>
     /// Represents move tool in <see cref="StructuresViewer3D"/>.
     /// </summary>
-    public class MoveInfo
+    public partial class MoveInfo
     {
         /// <summary>
         /// Size is a plain double with no range enforced here. The six switches are one translate

@@ -97,6 +97,40 @@ namespace ZENTEZO.Structures
         /// </summary>
         public Vector3d Position { get => NodeLocation; set => NodeLocation = value; }
 
+        public Vector3d position { get => NodeLocation; set => NodeLocation = value; }
+
+        public Vector3d DirectPosition { get => NodeLocation; set => NodeLocation = value; }
+
+        public Vector3d JointPoint { get => NodeLocation; set => NodeLocation = value; }
+
+        public Vector3d BasePoint { get => NodeLocation; set => NodeLocation = value; }
+
+        public Vector3d OriginPoint { get => NodeLocation; set => NodeLocation = value; }
+
+        public Vector3d Coordinate { get => NodeLocation; set => NodeLocation = value; }
+
+        public double X => NodeLocation.X;
+
+        public double Y => NodeLocation.Y;
+
+        public double Z => NodeLocation.Z;
+
+        public double _X => NodeLocation.X;
+
+        public double _Y => NodeLocation.Y;
+
+        public double _Z => NodeLocation.Z;
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Whether the other node is at this node's place, within ofset.
+        /// </summary>
+        public bool IsSame(NodeSt other, double ofset)
+        {
+            return NodeLocation.DistanceTo(other.NodeLocation) <= ofset;
+        }
+
         /// <summary>
         /// Is a End Point of Frame
         /// </summary>

@@ -1,3 +1,4 @@
+using System;
 using FeMesher;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;

@@ -120,13 +120,12 @@ namespace nDocument
         /// <summary>
         /// Number format per kind of quantity; "0.###" when none is set.
         /// </summary>
-        internal class FormatTypes
+        internal class FormatTypes : Dictionary<Bir.Buyuk, string>
         {
-            readonly Dictionary<Bir.Buyuk, string> formats = new Dictionary<Bir.Buyuk, string>();
-            internal string this[Bir.Buyuk b]
+            internal new string this[Bir.Buyuk b]
             {
-                get => formats.TryGetValue(b, out string f) ? f : "0.###";
-                set => formats[b] = value;
+                get => TryGetValue(b, out string f) ? f : "0.###";
+                set => base[b] = value;
             }
         }
     }

@@ -17,7 +17,7 @@ namespace SectionDesigner
     using System.Windows.Media.Media3D;
 
     //Bu bassedn türeyen sınıflar dataları aynan kalmasına dikkat etmek gerekiyor
-    public abstract class AnalysisSection :AutoSavable, DataBases.IDataBaseObject
+    public abstract partial class AnalysisSection :AutoSavable, DataBases.IDataBaseObject
     {
         /// <summary>
         /// Starts at 1, so the weight uses the analysis volume unchanged until a scaler is set.

@@ -29,7 +29,7 @@ namespace SectionDesigner
     /// Geometriksel özellileri olan kesitler, çokgen kesitleri gibi rectanglesection die bu sınıfdan miras alıyor. rect sectionun
     /// 4 tane noktası olduyu için bu noktaları buradaki kesite uygulayabiliyoruz.
     /// </summary>
-    public abstract class GeometricSection : AnalysisSection
+    public abstract partial class GeometricSection : AnalysisSection
     {
 
         // Bu bassedn türeyen sınıflar dataları aynan kalmasına dikkat etmek gerekiyor

@@ -7,7 +7,7 @@ namespace FeMesher
     /// <summary>
     /// The finite-element mesh that is being built: the elements the mesher made.
     /// </summary>
-    public class FeMesh
+    public partial class FeMesh
     {
         public static FeMesh Instance { get; } = new FeMesh();
 

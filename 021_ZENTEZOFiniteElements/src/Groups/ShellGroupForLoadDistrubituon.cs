@@ -67,7 +67,7 @@ namespace ZENTEZO.FiniteElements.Groups
             if (pool == null)
             {
                 pool = new List<NodeFE>();
-                foreach (Membrane3FE item in GroupElements.Cast<Membrane3FE>())
+                foreach (Shell3FE item in GroupElements.Cast<Shell3FE>())
                 {
                     updatepool(pool,item.Node1);
                     updatepool(pool, item.Node2);
@@ -88,7 +88,7 @@ namespace ZENTEZO.FiniteElements.Groups
             Vector3d xaxiss;
             // Without a usable section axis (null or under 0.001 long), local x runs between the
             // two points DisatnecAxis returns from the boundary and hole points.
-            if (this.Section.LocalAxisXDir == null || this.Section.LocalAxisXDir.Length() < 0.001)
+            if (this.Section.LocalAxisXDir == null || this.Section.LocalAxisXDir.Length < 0.001)
             {
                 //panel how to create local 1 axis from points
                 Vector3d maxpoint1, maxpoint2;
@@ -126,44 +126,44 @@ namespace ZENTEZO.FiniteElements.Groups
                 if (Bound[i] == Holes[Holes.Length - 1].Last())//handling last hole
                 {
                     newlist.Add(new Vector3d(copkovan[i * 3], copkovan[i * 3 + 1], copkovan[i * 3 + 2]));
-                    newtags.Add(Bound[i].Tag);
+                    newtags.Add(Bound[i].Tag as Label);
                     // When InnerPoints is null, hole points are skipped in both branches.
                     if (InnerPoints == null)
                         continue;
                     foreach (var item1 in InnerPoints)
                         {
                         newlistInner.Add(item1.Position);
-                        newtagsInner.Add(item1.Tag);
+                        newtagsInner.Add(item1.Tag as Label);
                     }
                     foreach (var item in Holes)
                     {
                         foreach (var item1 in item)
                         {
                             newlist.Add(item1.Position);
-                            newtags.Add(item1.Tag);
+                            newtags.Add(item1.Tag as Label);
                         }
                     }
                 }
                 else
                 {
                     newlist.Add(new Vector3d(copkovan[i * 3], copkovan[i * 3 + 1], copkovan[i * 3 + 2]));
-                    newtags.Add(Bound[i].Tag);
+                    newtags.Add(Bound[i].Tag as Label);
                     if (InnerPoints == null)
                         continue;
                     else if (Bound[i] == Holes[doublecount].First())
                     {
                         // Hole nodes are added in reverse order, without the hole's last node,
                         // which is the first of the reversed sequence.
-                        foreach (var item in Holes[doublecount].Reverse().Skip(1))
+                        foreach (var item in Enumerable.Reverse(Holes[doublecount]).Skip(1))
                         {
                             newlist.Add(item.Position);
-                            newtags.Add(item.Tag);
+                            newtags.Add(item.Tag as Label);
                         }
                         // Inner points are added again for every matched hole.
                         foreach (var item in InnerPoints)
                         {
                             newlistInner.Add(item.Position);
-                            newtagsInner.Add(item.Tag);
+                            newtagsInner.Add(item.Tag as Label);
                         }
                         doublecount++;
                     }
@@ -171,7 +171,7 @@ namespace ZENTEZO.FiniteElements.Groups
                 }
             }
 
-            var facets = new List<TriFacet>();
+            var facets = new List<Shell3FE>();
 
             // The origin and axes returned here are passed to createshell3 to place each
             // triangle's corners.
@@ -265,27 +265,27 @@ namespace ZENTEZO.FiniteElements.Groups
             //find maxdipslacment shell x and shell y and move the stiffness contribution
             //move all the stiffness. All other load and internal nodes
 
-            var sewupload = LoadDistrubitor.LoadAllocator(PhysicalElement, this);
+            var sewupload = Loads.ShapeLoad.LoadDistributer.LoadAllocator(PhysicalElement, this);
         }
 
         private Shell3FE createshell3(DelaunayTriangle tri, Vector3d origin, Vector3d v1, Vector3d v2)
         {
             // Each triangle gets three new NodeFE objects, so corners are not shared with
             // neighbouring triangles here. ShellNodeId 1 to 3 follows the triangle's point order.
-            var createshell = new Shell3FE(PhysicalElement, (float)this.Section.Thickness,
-                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._0), origin, v1, v2), PhysicalElement) { Tag = tri.Points._0.LabelT, ShellNodeId = 1 }.UpdateDOF(),
-                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._1), origin, v1, v2), PhysicalElement) { Tag = tri.Points._1.LabelT, ShellNodeId = 2 }.UpdateDOF(),
-                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._2), origin, v1, v2), PhysicalElement) { Tag = tri.Points._2.LabelT, ShellNodeId = 3 }.UpdateDOF(), null);
+            var createshell = new Shell3FE(PhysicalElement,
+                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._0.X, tri.Points._0.Y, 0), origin, v1, v2), PhysicalElement) { Tag = (tri.Points._0 as LabelledPoint)?.LabelT, ShellNodeId = 1 }.UpdateDOF(),
+                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._1.X, tri.Points._1.Y, 0), origin, v1, v2), PhysicalElement) { Tag = (tri.Points._1 as LabelledPoint)?.LabelT, ShellNodeId = 2 }.UpdateDOF(),
+                new NodeFE(findpointfromtriv2(new Vector3d(tri.Points._2.X, tri.Points._2.Y, 0), origin, v1, v2), PhysicalElement) { Tag = (tri.Points._2 as LabelledPoint)?.LabelT, ShellNodeId = 3 }.UpdateDOF(), this.Section, this.Malzeme);
 
             if (InnerEdges != null)
             {
 
 
                 var axiss = createshell.CreateLocalAxisWithOverride(this.Section.LocalAxisXDir);
-                var shellfigure = new ZENTEZO.Graphics.Plane(axiss.Origin.ToArray(), axiss.XAxis.ToArray(), axiss.YAxis.ToArray());
+                var shellfigure = new ZENTEZO.Graphics.Plane(axiss.X1.ToArray(), axiss.Vx.ToArray(), axiss.Vy.ToArray());
                 // The boundary is projected and triangulated again for every triangle this method
                 // builds.
-                var dd = new FeMesher.DT(Bound.Select(x => shellfigure.ProjectPoint(x.ToVector3d()).ToArray()).ToArray(), Bound.Select(x => (object)x.Tag.LabelT).ToArray());
+                var dd = new FeMesher.DT(Bound.Select(x => shellfigure.ProjectPoint(x.Position).ToArray()).ToArray(), Bound.Select(x => (x.Tag as Label)?.LabelT).ToArray());
 
                 dd.AddROW(new double[] { 0, 0, 0, 0, 0 });
                 dd.ExecuteDT();
@@ -294,7 +294,7 @@ namespace ZENTEZO.FiniteElements.Groups
                 {
                     // InnerEdges holds indices into Bound. Edge i runs to i + 1 and wraps, so with
                     // 4 points edge 3 joins points 3 and 0.
-                    var result = panels.Where(x => x.ContainsLine1((int)Bound[item].Tag.LabelT, (int)Bound[(item + 1) % Bound.Length].Tag.LabelT)).ToList();
+                    var result = panels.Where(x => x.ContainsLine1((int)(Bound[item].Tag as Label).LabelT, (int)(Bound[(item + 1) % Bound.Length].Tag as Label).LabelT)).ToList();
                     if (result.Count > 0)
                     {
                         //calculate bending angle with panels
@@ -309,8 +309,8 @@ namespace ZENTEZO.FiniteElements.Groups
                         foreach (var item1 in result)
                         {
                             //foreachresult create theditonal rotation spring.
-                            var node1 = item1.Points.MinElement(x => (x - Bound[item].Position).Length());
-                            var node2 = item1.Points.MinElement(x => (x - Bound[(item + 1) % Bound.Length].Position).Length());
+                            var node1 = item1.Points.MinElement(x => (x - Bound[item].Position).Length);
+                            var node2 = item1.Points.MinElement(x => (x - Bound[(item + 1) % Bound.Length].Position).Length);
                             // Both ends snapping to the same panel point would make a zero-length
                             // edge.
                             if (node1 == node2)
@@ -319,12 +319,12 @@ namespace ZENTEZO.FiniteElements.Groups
                             node2 = findpointfromtriv2(node2, axiss);
                             // The edge frame joins the shell nodes nearest each projected end and
                             // carries its own modifier spring.
-                            var element = new FrameFE(PhysicalElement, createshell.Nodes.MinElement(x => (x.Position - node1).Length()),
-                                createshell.Nodes.MinElement(x => (x.Position - node2).Length()), FeMesh.Instance.CircularHollowSection(1, 0.2, axis: Axis.Y),
-                                FeMesh.Instance.Steels.A36.FEMaterial)
+                            var element = new FrameFE(PhysicalElement, createshell.Nodes.MinElement(x => (x.Position - node1).Length),
+                                createshell.Nodes.MinElement(x => (x.Position - node2).Length), FeMesh.Instance.CircularHollowSection(1, 0.2, axis: Axis.Y),
+                                MaterialFE.GetMaterial("A36"))
                             {
                                 TagText = "Edge",
-                                Modifiers = new MemberEndModifiers(true, false, true, Settings.BulidingAxis.Z)
+                                Modifiers = new MemberEndModifiers(true, false, true, StructuralSettings.BulidingAxis.Z)
                             };
                             Spring spring= element.GetLocalModifierSpring();
                             element.AddSprings(spring);
@@ -395,7 +395,7 @@ namespace ZENTEZO.FiniteElements.Groups
             var box = RestrainBoundingBoxArea;
             var boxarea = box.Width * box.Height;
             var totalarea = 0.0;
-            var eles = GroupElements.Cast<Membrane3FE>();
+            var eles = GroupElements.Cast<Shell3FE>();
             foreach (var item in eles)
             {
                 var area = item.Area;
@@ -423,7 +423,7 @@ namespace ZENTEZO.FiniteElements.Groups
         {
             var grp = Bound.Where(x => x != null).Select(x => x.Position)
                 .Concat(Holes.Where(x => x != null).SelectMany(y => y.Select(z => z.Position)));
-            if (this.Section.LocalAxisXDir == null || this.Section.LocalAxisXDir.Length() < 0.001)
+            if (this.Section.LocalAxisXDir == null || this.Section.LocalAxisXDir.Length < 0.001)
             {
                 DisatnecAxis(grp, out Vector3d maxpoint1, out Vector3d maxpoint2);
                 Vector3d line = maxpoint2 - maxpoint1;

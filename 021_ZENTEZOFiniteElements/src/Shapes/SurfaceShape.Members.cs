@@ -28,14 +28,17 @@ namespace ZENTEZO.FiniteElements.Shapes
         public Vector3d[][] HolePoints { get; set; }
 
         /// <summary>
-        /// Shells the last mesh made.
+        /// Number of edges of the outline.
         /// </summary>
-        public ShellFE[] Meshes { get; set; } = new ShellFE[0];
+        public int EdgeCount => BoundPoints.Length;
 
         /// <summary>
-        /// Loads given on the surface.
+        /// Puts the surface loads on the shells of the mesh.
         /// </summary>
-        public List<Load> Loads { get; } = new List<Load>();
+        public override void AssignLoad()
+        {
+            assingloadtoshell();
+        }
 
         /// <summary>
         /// Plane of the surface, through its first three outline points.

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.Alings
 	/// <summary>
 	/// Base type for axis constraints; each subclass defines how its direction is reversed.
 	/// </summary>
-	public abstract class AxisConstraint
+	public abstract partial class AxisConstraint
 	{
 		public abstract void InvertDirection();
 

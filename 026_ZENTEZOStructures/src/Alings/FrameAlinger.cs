@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Alings
 	/// Aligns a frame's axes and position to axis constraints and one or more plane constraints,
 	/// using a priority to order the axes.
 	/// </summary>
-	public class FrameAlinger
+	public partial class FrameAlinger
 	{
 
 

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Base for one automatic connection type. Subclasses supply the Caption and the connection
     /// type links.
     /// </summary>
-    public abstract class AutoConnectionCreaterBase
+    public abstract partial class AutoConnectionCreaterBase
     {
         public abstract string Caption { get; }
 

@@ -5,5 +5,5 @@ namespace ZENTEZO.Structures.Changes
     /// <summary>
     /// Base for change records. UpdateInfo and IsChanged are overridden from AutoSavable.
     /// </summary>
-    public abstract class Changes : AutoSavable { }
+    public abstract partial class Changes : AutoSavable { }
 }

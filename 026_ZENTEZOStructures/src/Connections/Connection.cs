@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections
     /// Abstract base for connections. It adds only a protected constructor to DetailBase, so only
     /// subclasses can be instantiated.
     /// </summary>
-    public abstract class Connection : DetailBase
+    public abstract partial class Connection : DetailBase
 	{
 		#region --constructors
 		[MethodImpl(MethodImplOptions.NoInlining)]

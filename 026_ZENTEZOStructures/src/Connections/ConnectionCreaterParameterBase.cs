@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections
     /// <summary>
     /// Base for the questions asked of the user when a joint is created.
     /// </summary>
-    public class ConnectionCreaterParameterBase
+    public partial class ConnectionCreaterParameterBase
     {
         /// <summary>
         /// Public field, so it can be read and written directly without going through a property.

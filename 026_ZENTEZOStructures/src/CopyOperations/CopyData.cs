@@ -4,7 +4,7 @@ using ZENTEZO.Structures.Tools.CopyOperations;
 
 namespace ZENTEZO.Structures.CopyOperations
 {
-  public class CopyData
+  public partial class CopyData
   {
     TransFormFilter3d filter3d;
 

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public abstract class CodeDesignerBase : CodeDesigner
+    public abstract partial class CodeDesignerBase : CodeDesigner
     {
         [NonSerialized]
         private Structure yapı;
@@ -63,7 +63,7 @@ namespace ZENTEZO.Structures.DesingCodes
         /// Returns only combinations flagged for design that also belong to this code group,
         /// matched by the group's Guid.
         /// </summary>
-        public LoadCombination[] GetDesignCombinations()
+        public virtual LoadCombination[] GetDesignCombinations()
         {
             return Yapı.PhysicalModel.LoadCombinations.Where(x => x.CombinationType.HasFlag(LoadCombinationType.Tasarim) && x.GroupCombine == Group.Guid).ToArray();
         }

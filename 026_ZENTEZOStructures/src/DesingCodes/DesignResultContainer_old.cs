@@ -7,7 +7,7 @@ using CoreApi.AutoSaving;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public abstract class DesignResultContainer_old : AutoSavable
+    public abstract partial class DesignResultContainer_old : AutoSavable
     {
 
 

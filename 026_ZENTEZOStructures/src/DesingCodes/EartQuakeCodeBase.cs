@@ -14,7 +14,7 @@ using OpenTK;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public abstract class EartQuakeCodeBase : CodeDesignerBase
+    public abstract partial class EartQuakeCodeBase : CodeDesignerBase
     {
         internal EartQuakeCodeBase()
         {

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.DesingCodes
   /// <summary>
   /// Adds nothing yet; passes the structure and group on to EartQuakeCodeBase.
   /// </summary>
-  public abstract  class EsdegerEarthQuakeBase:EartQuakeCodeBase
+  public abstract  partial class EsdegerEarthQuakeBase:EartQuakeCodeBase
   {
       public EsdegerEarthQuakeBase(Structure yapı, CodeGroup group) : base(yapı, group)
       {

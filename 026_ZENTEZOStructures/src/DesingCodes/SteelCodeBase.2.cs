@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.DesingCodes;
 /// Steel design base whose deflection limits are stored as span divisors, for example 250 meaning
 /// span/250.
 /// </summary>
-public abstract class SteelCodeBase : CodeDesignerBase
+public abstract partial class SteelCodeBase : CodeDesignerBase
 {
     /// <summary>
     /// Defaults: live 250, roof live 150, live plus dead 250, cantilever 150, crane 600.

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Details
     /// <summary>
     /// Every subclass reports its connection type as "Detail".
     /// </summary>
-    public abstract class Detail : DetailBase
+    public abstract partial class Detail : DetailBase
     {
         public override string ConnectionType => "Detail";
         protected override ConnectionFemModelInfo GetFemModelInfoInner()

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Details
    /// <summary>
    /// Rüzgar bağ kirişi varsa çelik sitreyn veya brache diye bir detayda gerekiyor.
    /// </summary>
-   public class FrameStiffenerDetail : Detail
+   public partial class FrameStiffenerDetail : Detail
    {
         
         public FrameStiffenerDetail()

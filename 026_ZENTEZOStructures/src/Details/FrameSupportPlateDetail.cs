@@ -6,7 +6,7 @@ using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Details
 {
-   public class FrameSupportPlateDetail: Detail
+   public partial class FrameSupportPlateDetail: Detail
     {
         #region======Suoort Plate Props========
        

@@ -1,6 +1,6 @@
 namespace ZENTEZO.Structures.Details
 {
-    public class GroupBattenSetting : CoreApi.Settings.Setting
+    public partial class GroupBattenSetting : CoreApi.Settings.Setting
     {
         public float Distance { get; set; } 
 

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.FrameArray
     /// <summary>
     /// X yıldız array oluşturmak için konumlar listesi
     /// </summary>
-    public class Chord : AutoSavable, IFrameSpline
+    public partial class Chord : AutoSavable, IFrameSpline
     {
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.FrameArray
     /// <summary>
     /// Carries the segment count and distance ratios used to split chords.
     /// </summary>
-    public class SplitInfo : AutoSavable, ICloneable
+    public partial class SplitInfo : AutoSavable, ICloneable
     {
         public SplitInfo() : base()
         {

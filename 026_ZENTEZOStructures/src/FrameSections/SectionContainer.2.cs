@@ -22,6 +22,7 @@ using ZENTEZO.Structures.Materials;
 using System.Drawing.Drawing2D;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
+using RegionData = SectionDesigner.RegionData;
 
 namespace ZENTEZO.Structures.FrameSections
 {

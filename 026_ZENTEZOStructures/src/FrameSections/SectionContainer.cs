@@ -18,6 +18,7 @@ using System.Windows.Media.Imaging;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.FrameSections.PolygonConverter;
+using RectangleF = System.Drawing.RectangleF;
 
 namespace ZENTEZO.Structures.FrameSections;
 
@@ -85,15 +86,17 @@ public partial class SectionContainer : AutoSavable
     #endregion
 
     #region ---> Getters & Setters
+    private GeometricSection basesection;
+
     public GeometricSection BaseSection
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return basesection;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        set { }
+        set { basesection = value; }
     }
 
     public bool FlipX
@@ -602,9 +605,14 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.Area;
         }
     }
+
+    /// <summary>
+    /// The section area (A), under the name the quantity take-off reads.
+    /// </summary>
+    public float CrossSectionArea => A;
     public float WeightScaler
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Grids
     /// <summary>
     /// Abstract Grid
     /// </summary>
-    public abstract class Grid : UserMacroContainer, IMoveObject
+    public abstract partial class Grid : UserMacroContainer, IMoveObject
     {
 
         GridSystem _GridSystem = default;

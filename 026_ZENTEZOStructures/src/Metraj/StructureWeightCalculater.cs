@@ -40,7 +40,7 @@ namespace ZENTEZO.Structures.Metraj
                
             }
 
-            return weight*structures.Density;
+            return weight*yapı.Density;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace ZENTEZO.Structures.Metraj
                 if (framedesign != null)
                 {
                     var weight = framedesign.CrossSectionArea * length;
-                    typename =nameof( structures.DesignTypes);
+                    typename ="DesignTypes";
                     if (item.designtype != null)
                     {
                         var stritem = item.designtype.ToString();
@@ -136,7 +136,7 @@ namespace ZENTEZO.Structures.Metraj
                 }
             }
 
-            return weight * structures.Density;
+            return weight * yapı.Density;
         }
         public double CalculateConnectionPlateWeight()
         {
@@ -153,7 +153,7 @@ namespace ZENTEZO.Structures.Metraj
                     var item2 = parts[j];
                     if(item2 is PartPlate)
                     {
-                        // Plates only. 7850 is a fixed factor here, not structures.Density, and it
+                        // Plates only. 7850 is a fixed factor here, not yapı.Density, and it
                         // multiplies the shape's Month value. Other joint parts add nothing.
                         weight += 7850 * (item2.Model.GetShape().Month);
                     }

@@ -16,7 +16,7 @@ using Curves = ZENTEZO.Graphics.Curves;
 
 namespace ZENTEZO.Structures.Models
 {
-    public class FrameModel : Model
+    public partial class FrameModel : Model
     {
         #region Ctor
         public FrameModel(Frame frame) : base(frame)

@@ -18,7 +18,7 @@ using System.Security.Cryptography;
 
 namespace ZENTEZO.Structures.Models
 {
-    public abstract class Model
+    public abstract partial class Model
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WeldConnectionSurface[] GetSolidFaceWeldConnectionSurface(ModelSolidOption optionmain)

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Models
   /// Options that control how frame solids are built. CreateCopy and Isequal must list the same
   /// fields, so a new field has to be added to both.
   /// </summary>
-  public class ModelSolidOption
+  public partial class ModelSolidOption
   {
 
     public bool circlesectionsinglesurface = false;

@@ -12,6 +12,7 @@ using ZENTEZO.Structures.CongruentFinders;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Connections.ConnectionParts;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 namespace ZENTEZO.Structures.Namings
 {

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Namings
     /// Settings that control how part solids are built: rebar options, bolt hole filter and steps,
     /// cut faces, and how bolts and anchors are drawn.
     /// </summary>
-    public class DrawingSolidOption
+    public partial class DrawingSolidOption
     {
         public RebarSolidOption RebarSolidOption;
 

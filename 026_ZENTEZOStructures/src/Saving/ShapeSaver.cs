@@ -3,6 +3,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefineshapes;
 using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
 using System.IO;
+using EdgeLine = ZENTEZO.Structures.Shapes.EdgeLine;
 
 
 namespace ZENTEZO.Structures.Saving

@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures.StructureElements
     /// <summary>
     /// Base of the elements built from a shape (walls, doors, plates, sheeting, shear walls).
     /// </summary>
-    public abstract class ShapeElementBase : StructureElement
+    public abstract partial class ShapeElementBase : StructureElement
     {
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using ZENTEZO.Graphics.Drawing.Entities;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -37,7 +37,7 @@ namespace ZENTEZO.Structures.StructureGroups
         /// Base for two-section built-up columns. Column and beam parts live in Elements;
         /// PartColumns and PartBeams filter it by type on each read and keep insertion order.
         /// </summary>
-        public abstract class ColumnGroup : StructureGroup
+        public abstract partial class ColumnGroup : StructureGroup
         {
             #region Regions
 

@@ -290,6 +290,8 @@ namespace ZENTEZO.Structures.StructureGroups
         }
 
         [System.ComponentModel.Browsable(false)]
+        public StructureElement[] StructureElements => Elements;
+
         public StructureElement[] Elements { [MethodImpl(MethodImplOptions.NoInlining)] get {
                 return ElementList.GetAll();
             } }

@@ -46,7 +46,7 @@ namespace ZENTEZO.Structures.Usermakros
 
     }
     
-    public abstract class MacropropertyBase : CoreApi.AutoSaving.AutoSavable 
+    public abstract partial class MacropropertyBase : CoreApi.AutoSaving.AutoSavable 
     {
         public UserMacroContainer Container { get; set; }
 

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace SectionDesigner.GroupSections
 {
-    public class GroupSectionPart : CoreApi.AutoSaving.AutoSavable
+    public partial class GroupSectionPart : CoreApi.AutoSaving.AutoSavable
     {
         private GeometricSection _section;
         private float _rotationangle;
@@ -56,7 +56,7 @@ namespace SectionDesigner.GroupSections
     /// <summary>
     /// Subclasses must supply dominance through the three abstract members below.
     /// </summary>
-    public abstract class SteelGroupSection : GeometricSection
+    public abstract partial class SteelGroupSection : GeometricSection
     {
         #region Properties
         public List<GroupSectionPart> parts = new List<GroupSectionPart>();

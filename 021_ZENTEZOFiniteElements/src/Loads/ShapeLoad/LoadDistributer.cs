@@ -45,6 +45,24 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             samenodelocation = frame0.CriticalLenght * 0.5;
         }
 
+        /// <summary>
+        /// Distributes the loads of a shell group to the frame groups of its structure that run
+        /// along its bound (both end nodes on the bound); null when there are none.
+        /// </summary>
+        internal static LoadDistributerResult LoadAllocator(IPhysicalElement owner, ShellGroupForLoadDistrubituon group)
+        {
+            var structure = group.GroupElements?.FirstOrDefault()?.Parent;
+            if (structure == null || group.Bound == null)
+                return null;
+            var frames = structure.grouplist.OfType<FrameGroup>()
+                .Where(f => group.Bound.Contains(f.Node1) && group.Bound.Contains(f.Node2)).ToArray();
+            if (frames.Length == 0)
+                return null;
+            var bound = group.Bound.Select(x => x.Position).ToArray();
+            var holes = group.Holes?.Where(h => h != null).Select(h => h.Select(x => x.Position).ToArray()).ToArray();
+            return new LoadDistributer(bound, holes, bound, frames, null, owner.Id).Calculate();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LoadDistributerResult Calculate()
         {

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 	/// Describes one point of a truss where several frames meet, and builds the connections for
 	/// that point from its chords, main frame, vertical and other members.
 	/// </summary>
-	public class TrussPointInfo
+	public partial class TrussPointInfo
 	{
 		public TrussPointInfo(Truss truss, Frame[] frames, TrussPointType cornertype, Vector3d position, bool iscreateinnerconnectionforside)
 		{

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
     /// Base for types that join one main beam to one secondary beam. The joint is the main-beam end
     /// that matches either end of SubBeam under Equals(…, 10).
     /// </summary>
-    public abstract class BeamBeamConnection: Connection
+    public abstract partial class BeamBeamConnection: Connection
     {
         public BeamBeamConnection()
         {

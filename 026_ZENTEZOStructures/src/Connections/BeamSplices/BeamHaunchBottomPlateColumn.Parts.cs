@@ -8,6 +8,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     public partial class BeamHaunchBottomPlateColumn
     {
+        /// <summary>
+        /// The connection's parts are its own members; SetDefaults and SetPartsInner reach them as
+        /// Part.X.
+        /// </summary>
+        private BeamHaunchBottomPlateColumn Part => this;
+
         public PartGussetTriangle GussetTriangle1
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,6 +14,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     /// </summary>
     public class BeamHaunchColumn : DoubleBeamColumnHaunchBase
     {
+        /// <summary>
+        /// The connection's parts are its own members; SetDefaults and SetPartsInner reach them as
+        /// Part.X.
+        /// </summary>
+        private BeamHaunchColumn Part => this;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BeamHaunchColumn()
         {

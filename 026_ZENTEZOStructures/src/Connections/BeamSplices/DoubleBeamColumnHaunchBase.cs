@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     /// Base for connections that join two beams to one column. It holds the three members, builds
     /// sample geometry and maps the joint to one frame member for the finite-element model.
     /// </summary>
-    public abstract class DoubleBeamColumnHaunchBase : Connection
+    public abstract partial class DoubleBeamColumnHaunchBase : Connection
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DoubleBeamColumnHaunchBase()

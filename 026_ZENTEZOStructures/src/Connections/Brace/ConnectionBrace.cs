@@ -290,7 +290,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// Two-sided brace connection with a welded gusset. It carries an extra frame besides the main
     /// frame and the two sub-frame groups.
     /// </summary>
-    public class BraceConnectionTwoSide2Welded : ConnectionBraceTwoSideBase
+    public partial class BraceConnectionTwoSide2Welded : ConnectionBraceTwoSideBase
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -564,7 +564,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// Two-sided bolted brace connection with frame-to-plate bolts for each sub-frame side and one
     /// extra frame.
     /// </summary>
-    public class BraceConnectionTwoSide2 : ConnectionBraceTwoSideBase
+    public partial class BraceConnectionTwoSide2 : ConnectionBraceTwoSideBase
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

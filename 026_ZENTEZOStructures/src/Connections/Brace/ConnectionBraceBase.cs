@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Brace
     /// Base for brace connections with one main frame group and one sub-frame group. It supplies no
     /// FEM model info.
     /// </summary>
-    public abstract class ConnectionBraceBase : Connection
+    public abstract partial class ConnectionBraceBase : Connection
     {
         #region Properties
 

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Brace
     /// Base for brace connections with one main frame group and two sub-frame groups. It supplies
     /// no FEM model info.
     /// </summary>
-    public abstract class ConnectionBraceTwoSideBase : Connection
+    public abstract partial class ConnectionBraceTwoSideBase : Connection
     {
         #region Properties
 

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;

@@ -180,7 +180,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         }
     }
 
-    public abstract class ConnectionColumnToBeamMidDouble : Connection
+    public abstract partial class ConnectionColumnToBeamMidDouble : Connection
     {
 
 

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// <summary>
     /// Hole cut in the concrete under a base plate. Its outline and normal come from the plate.
     /// </summary>
-    public class CutBaseConcreteHole : CutSolid
+    public partial class CutBaseConcreteHole : CutSolid
     {
         #region Constructors
 

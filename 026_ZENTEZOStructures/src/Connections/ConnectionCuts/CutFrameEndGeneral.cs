@@ -3,7 +3,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
-    public class CutFrameEndGeneral : Cut
+    public partial class CutFrameEndGeneral : Cut
     {
 		private Frame parentFrame;
 		private PlaneD? cutplane;

@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
     /// <summary>
     /// What a part's automatic sizing is to fit its bolts to.
     /// </summary>
-    public class BoltPartAutoSizerInfo
+    public partial class BoltPartAutoSizerInfo
     {
     }
 

@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
 
         #endregion
         #region Methods
-        public Model GetModel()
+        public virtual Model GetModel()
         {
             return DB.GetModel(ModelID);
         }
@@ -206,7 +206,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
     /// <summary>
     /// Деталь соединительная типа уголок
     /// </summary>
-    public class PartClipAngle : ConnectionParts.Angles.PartAngle
+    public partial class PartClipAngle : ConnectionParts.Angles.PartAngle
     {
         #region Properties
         /// <summary>

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
@@ -25,7 +26,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// <summary>
     /// Linear anchor bolt group tying a foundation, held in slot 0, to base plate parts.
     /// </summary>
-    public class AnchorFoundBasePlate : AnchorBoltLinear
+    public partial class AnchorFoundBasePlate : AnchorBoltLinear
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
@@ -23,7 +24,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// <summary>
     /// Circular anchor bolt group tying a foundation, held in slot 0, to base plate parts.
     /// </summary>
-    public class AnchorFoundBasePlateCircle : AnchorBoltRadial
+    public partial class AnchorFoundBasePlateCircle : AnchorBoltRadial
     {
         public StructureElement foundation { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IFoundation)this.m_StructureElements[0]; } [MethodImpl(MethodImplOptions.NoInlining)] set { this.m_StructureElements[0] = value; } }
         public IContainModel[] AncHorParts { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IContainModel[])GetIModels(); } [MethodImpl(MethodImplOptions.NoInlining)] set { SetIModels(value); } }

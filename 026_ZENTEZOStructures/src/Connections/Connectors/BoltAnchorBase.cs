@@ -25,7 +25,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// Base for anchor bolts. Connection slots: 0 Position, 1 Plane1, 2 Plane2. Tag 0 holds the
     /// bolt material.
     /// </summary>
-    public abstract class BoltAnchorBase : Connectors.Connector
+    public abstract partial class BoltAnchorBase : Connectors.Connector
     {
         bool m_IsExtentBoltLength = true;
 

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
     /// <summary>
     /// çift kirişli birleşim oluşturmak için kullanılan temel sınıftır. 
     /// </summary>
-    public abstract class ConnectionDoubleBeamColumnBase : Connection
+    public abstract partial class ConnectionDoubleBeamColumnBase : Connection
     {
         #region  constructors
 

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
     /// radial base plate and the concrete pedestal, plus the column and the anchorable concrete
     /// element they attach to.
     /// </summary>
-    public abstract class ConnectionCFCircleBase : Connection
+    public abstract partial class ConnectionCFCircleBase : Connection
     {
         public AnchorFoundBasePlateCircle Anchor { get; set; }
         public ConnectionParts.EndPlate.PartPlateColumnBaseRadial BasePlate { get; set; }

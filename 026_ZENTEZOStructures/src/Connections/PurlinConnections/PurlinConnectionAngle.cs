@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     /// Purlin joint with two angles on the main frame, an end cut on the purlin and a bolt near
     /// EndPoint.
     /// </summary>
-    public class PurlinConnectionAngle : PurlinConnectionBase
+    public partial class PurlinConnectionAngle : PurlinConnectionBase
     {
         public PartAngleAsık angel { get; set; }
         public BoltFrameAngel Bolt { get; set; }

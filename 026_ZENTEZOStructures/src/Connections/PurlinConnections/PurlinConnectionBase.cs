@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     /// <summary>
     /// Base for purlin joints between one main frame and one sub frame. Subclasses place the parts.
     /// </summary>
-    public abstract class PurlinConnectionBase : Connection
+    public abstract partial class PurlinConnectionBase : Connection
     {
         public Frame MainFrame { get; set; }
         public Frame SubFrame { get; set; }

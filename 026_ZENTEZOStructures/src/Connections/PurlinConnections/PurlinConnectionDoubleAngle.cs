@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     /// Purlin joint with one angle on the main frame, a bolt into SubFrame1 and end cuts on the sub
     /// frames.
     /// </summary>
-    public class PurlinConnectionDoubleAngle : PurlinDoubleConnectionBase
+    public partial class PurlinConnectionDoubleAngle : PurlinDoubleConnectionBase
     {
         public BoltFrameAngel BoltSub1 { get; set; }
         public BoltFrameAngel BoltSub2 { get; set; }

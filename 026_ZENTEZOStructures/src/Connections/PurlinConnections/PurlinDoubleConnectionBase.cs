@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     /// Base for purlin joints that tie two sub frames to one main frame. Subclasses place the parts
     /// in SetPartsInner.
     /// </summary>
-    public abstract class PurlinDoubleConnectionBase : Connection
+    public abstract partial class PurlinDoubleConnectionBase : Connection
     {
         public Frame MainFrame { get; set; }
         public Frame SubFrame1 { get; set; }

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
     /// Base for end plate connections where the concrete side is any IAncharableObject rather than
     /// a Frame.
     /// </summary>
-    public abstract class SteelBeamConcreteEndPlateBase : Connection
+    public abstract partial class SteelBeamConcreteEndPlateBase : Connection
     {
         public Frame Beam { get; set; }
         public IAncharableObject ConcreteElement { get; set; }

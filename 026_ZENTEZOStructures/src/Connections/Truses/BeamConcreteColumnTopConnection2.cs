@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 	/// Beam joint on a column top. It builds a column top plate, a bottom plate carrying an anchor
 	/// group, and a cut on the column frame.
 	/// </summary>
-	public class BeamConcreteColumnTopConnection2 : Connection
+	public partial class BeamConcreteColumnTopConnection2 : Connection
 	{
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

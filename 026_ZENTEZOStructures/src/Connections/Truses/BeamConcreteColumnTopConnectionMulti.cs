@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 	/// Column-top joint taking one column and any number of bottom frames. Only the first bottom
 	/// frame places the bottom plate, its cut and the anchor.
 	/// </summary>
-	public class BeamConcreteColumnTopConnectionMulti : Connection
+	public partial class BeamConcreteColumnTopConnectionMulti : Connection
 	{
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

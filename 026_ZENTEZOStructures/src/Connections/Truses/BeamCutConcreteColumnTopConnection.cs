@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 	/// <summary>
 	/// Column-top joint on a ConcreteColumn. Plates and the cut use the column's Position frame.
 	/// </summary>
-	public class BeamCutConcreteColumnTopConnection : Connection
+	public partial class BeamCutConcreteColumnTopConnection : Connection
 	{
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 	/// plate, a bolt group on its brace plate and a bottom plate. The other parts and settings come
 	/// from TrussColumnTwoTopConnectionBase.
 	/// </summary>
-	public class TrussColumnTwoTopConnectionPipe2 : TrussColumnTwoTopConnectionBase
+	public partial class TrussColumnTwoTopConnectionPipe2 : TrussColumnTwoTopConnectionBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public  TrussColumnTwoTopConnectionPipe2()

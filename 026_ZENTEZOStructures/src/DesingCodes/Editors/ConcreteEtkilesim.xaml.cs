@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.DesingCodes.ConcreteSectionDesigs;
 using ZENTEZO.Structures.StructureElements.Frames;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 namespace ZENTEZO.Structures.DesingCodes.Editors
 {

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {
     #region Class Of AnalysisInfo
     //----------------------------------------------------------------------------
-    public class AnalysisInfo : CoreApi.AutoSaving.AutoSavable
+    public partial class AnalysisInfo : CoreApi.AutoSaving.AutoSavable
     {
         #region Properties
         public ZENTEZO.FiniteElements.Loads.LoadCombinations.LoadCombination Combinasyon{get;set;}

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {
     #region Class Of FrameResultBase
     //----------------------------------------------------------------------------
-    public abstract class FrameResultBase:DesignResult
+    public abstract partial class FrameResultBase:DesignResult
     {
         #region Constructors
         /// <summary>

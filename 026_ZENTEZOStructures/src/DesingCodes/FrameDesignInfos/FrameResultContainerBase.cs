@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {
     #region Class Of FrameResultContainerBase
     //----------------------------------------------------------------------------
-    public abstract class FrameResultContainerBase:DesignResultContainer_old
+    public abstract partial class FrameResultContainerBase:DesignResultContainer_old
     {
         /// <summary>
         /// Backing field for ParentFrame; it is null after the serialization constructor until it

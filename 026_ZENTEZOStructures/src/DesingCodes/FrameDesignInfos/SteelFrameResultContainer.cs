@@ -25,7 +25,7 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
     /// along the member for each selected load combination. It then keeps either only the governing
     /// capacity values or every design result, depending on resultcontainer_OPTION.
     /// </summary>
-    public class SteelFrameResultContainer : FrameResultContainerBase
+    public partial class SteelFrameResultContainer : FrameResultContainerBase
     {
         #region Constructors
         /// <summary>

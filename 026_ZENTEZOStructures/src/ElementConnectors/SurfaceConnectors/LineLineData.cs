@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
 {
-    public class LineLineData
+    public partial class LineLineData
     {
         /// <summary>
         /// Start and end positions on each edge, relative to its own curve.

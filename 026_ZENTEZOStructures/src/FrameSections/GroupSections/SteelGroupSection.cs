@@ -11,7 +11,7 @@ using System.Linq;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     // represent a group of sections
-    public abstract class SteelGroupSection : SectionDesigner.GroupSections.SteelGroupSection
+    public abstract partial class SteelGroupSection : SectionDesigner.GroupSections.SteelGroupSection
     {
         /// <summary>
         /// These settings are passed to DetailBuildUp_v2 in CreateDetails.

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections;
 /// <summary>
 /// angles
 /// </summary>
-public class AnglesSection : GeometricSection
+public partial class AnglesSection : GeometricSection
 {
     #region Constructors
 

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     /// Abstract base for castellated I-beams; each derived shape keeps the uncut wide-flange
     /// profile in BaseSection and derives its own H, hole size and step length.
     /// </summary>
-    public abstract class CastellatedSection : GeometricSection , IWideFlange
+    public abstract partial class CastellatedSection : GeometricSection , IWideFlange
 
     { 
         /// <summary>

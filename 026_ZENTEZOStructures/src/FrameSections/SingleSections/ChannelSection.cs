@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     /// <summary>
     /// Channel section. Dimensions are stored as given, with no range checks here.
     /// </summary>
-    public class ChannelSection : GeometricSection
+    public partial class ChannelSection : GeometricSection
     {
         public ChannelSection()
         {

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     /// <summary>
     /// Rectangular tube with width B, height H, wall t and radii r1 and r2.
     /// </summary>
-    public class RectanglePipeSection : GeometricSection
+    public partial class RectanglePipeSection : GeometricSection
     {
         public RectanglePipeSection()
             : base()

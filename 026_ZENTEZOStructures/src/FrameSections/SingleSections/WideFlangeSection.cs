@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections;
 /// Single wide-flange section. The parameterless constructor leaves all dimensions at zero; they
 /// come only through the setters.
 /// </summary>
-public class WideFlangeSection : GeometricSection, IWideFlange
+public partial class WideFlangeSection : GeometricSection, IWideFlange
 {
     public WideFlangeSection()
     {

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
     /// Base for the snow standards. It holds the ground snow value Pk, the drift switch and the
     /// half-load direction shared by all of them.
     /// </summary>
-    public abstract class AutomaticSnowLoad : AutomaticLoad
+    public abstract partial class AutomaticSnowLoad : AutomaticLoad
     {
         public float Pk
         {

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
     /// it.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public abstract class DeckSection : AutoSavable
+    public abstract partial class DeckSection : AutoSavable
     {
 
         public DeckSection()

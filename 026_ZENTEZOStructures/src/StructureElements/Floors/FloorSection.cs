@@ -8,7 +8,7 @@ using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace ZENTEZO.Structures.StructureElements.Floors
 {
-    public abstract class FloorSection : AutoSavable
+    public abstract partial class FloorSection : AutoSavable
     {
         public float TConcrete { get; set; }
 

@@ -26,6 +26,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.FormWorks;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 #nullable disable // when removing this, you should completely check all sources.
 namespace ZENTEZO.Structures.StructureElements.Floors;
@@ -34,7 +35,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors;
 /// Abstract base for both slab kinds. Subclasses supply the full and concrete heights and the
 /// two-side flag, while the normal always comes from the outer bound.
 /// </summary>
-public abstract class Floor : SurfaceElement
+public abstract partial class Floor : SurfaceElement
 {
 	public abstract float GetFloorFullHeight();
 	public abstract float GetFloorConcreteHeight();

@@ -13,6 +13,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System.Linq;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.Foundation
 {

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// Frame member that serves as the base for WoodBeam. ConcreteBeam derives from
     /// ConcreteBeamBase instead.
     /// </summary>
-    public class Beam : Frame
+    public partial class Beam : Frame
     {
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public Beam() : base()

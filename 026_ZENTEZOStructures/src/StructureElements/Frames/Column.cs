@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// <summary>
     /// Shared base for wood and concrete columns.
     /// </summary>
-    public abstract class Column : ColumnShapeFrameBase
+    public abstract partial class Column : ColumnShapeFrameBase
     {
 
         #region Constructor

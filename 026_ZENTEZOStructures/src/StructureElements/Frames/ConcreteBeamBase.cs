@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// <summary>
     /// Concrete beams expose themselves for anchoring through IAncharableObject.
     /// </summary>
-    public abstract class ConcreteBeamBase : Beam, IAncharableObject
+    public abstract partial class ConcreteBeamBase : Beam, IAncharableObject
     {
         public ConcreteBeamBase() : base()
         {

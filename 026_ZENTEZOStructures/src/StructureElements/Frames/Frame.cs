@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// or global X for a vertical member); DirectionY = DirectionZ x DirectionX.
     /// Written from the members its callers use.
     /// </summary>
-    public class Frame : StructureElement
+    public partial class Frame : StructureElement
     {
         public Frame() : base()
         {
@@ -187,6 +187,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public SectionContainer SectionContainer { get => SectionProfileModel; set => SectionProfileModel = value; }
 
         /// <summary>
+        /// The section design of the member (its section container: area, name).
+        /// </summary>
+        public SectionContainer FrameDesign => SectionProfileModel;
+
+        /// <summary>
+        /// The member's design type (main beam, column, brace, purlin...).
+        /// </summary>
+        public FrameDesingTyper DesingTyper { get; set; }
+
+        /// <summary>
         /// The cross-section; setting it puts a new section container on the member.
         /// </summary>
         public GeometricSection Section
@@ -225,27 +235,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             return new Vector3d(0, 0, 0);
         }
         #endregion
-
-        /// <summary>
-        /// The midpoint in units of the scene's smallest distance, as for surfaces: members at the
-        /// same place give equal vectors.
-        /// </summary>
-        public override Vector3Int64 GetCopyEqualHashVector()
-        {
-            Vector3Int64 vct = ((DrawStart + DrawEnd) * 0.5) / SceneManager.CurrentScene.smallestDistance;
-            return vct;
-        }
-
-        public int ID { get; set; }
-
-        public Structure StructureParent { get => Structure; set => Structure = value; }
-
-        public string Name { get; set; }
-
-        /// <summary>
-        /// Which line of its group the member was made on.
-        /// </summary>
-        public string LineType { get; set; }
 
         public override Vector3f GetNamingPosition()
         {

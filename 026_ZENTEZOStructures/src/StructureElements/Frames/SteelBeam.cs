@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// The positioned constructor only takes a FrameSteelMaterial; the parameterless one relies on
     /// Beam defaults.
     /// </summary>
-    public class SteelBeam : Beam
+    public partial class SteelBeam : Beam
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelBeam() : base()

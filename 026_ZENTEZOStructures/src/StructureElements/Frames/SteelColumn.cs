@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// The positioned constructor only takes a FrameSteelMaterial, so the material type is checked
     /// at compile time.
     /// </summary>
-    public class SteelColumn : Column
+    public partial class SteelColumn : Column
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelColumn() : base()

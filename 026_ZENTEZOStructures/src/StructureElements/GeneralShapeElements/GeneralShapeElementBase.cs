@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
     /// Base for free-form shapes that act as finite element surface elements; thickness defaults to
     /// 25.
     /// </summary>
-    public abstract class GeneralShapeElementBase :
+    public abstract partial class GeneralShapeElementBase :
         SurfaceElement,
         FeSurfaceElement
     {

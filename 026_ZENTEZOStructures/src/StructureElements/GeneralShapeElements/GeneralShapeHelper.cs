@@ -3,6 +3,7 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 {

@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
     /// Retaining wall modelled as a concrete beam so it reuses beam placement, design properties
     /// and material handling.
     /// </summary>
-    public abstract class RetainWall :
+    public abstract partial class RetainWall :
         ConcreteBeamBase,
         IAncharableObject, IRebarParent
     {

@@ -11,6 +11,7 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.ShearWalls
 {
@@ -19,7 +20,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
     /// an anchorable object whose material is the frame concrete material and whose height is the
     /// wall thickness.
     /// </summary>
-    public abstract class ShearWall :
+    public abstract partial class ShearWall :
         ShapeElementBase, IAncharableObject
     {
 

@@ -25,7 +25,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
     /// Concrete wall between two points with heights H1 and H2. It owns rebar info and is meshed as
     /// a ConShell4 element.
     /// </summary>
-    public class ShearWall2PH : ShearWall, IRebarParent, FeSurfaceElement
+    public partial class ShearWall2PH : ShearWall, IRebarParent, FeSurfaceElement
     {
 
         public ConcreteInfoBase ConcreRebarInfo { get; set; }

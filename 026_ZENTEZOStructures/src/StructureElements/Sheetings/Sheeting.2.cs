@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     /// FeSurfaceElement. The explicit interface members below are reachable only through that
     /// interface.
     /// </summary>
-    public class Sheeting : ShapeElementBase, FeSurfaceElement
+    public partial class Sheeting : ShapeElementBase, FeSurfaceElement
     {
         internal bool useimpactload = false;
         protected SheetingSection section;

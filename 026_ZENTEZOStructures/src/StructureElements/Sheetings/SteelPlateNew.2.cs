@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings;
 /// <summary>
 /// Temel Döşemeli tabani özel çelik plaka (tekla Pad Footing) nesnesidir
 /// </summary>
-public class SteelPlateNew : ShapeElementBase
+public partial class SteelPlateNew : ShapeElementBase
 {
     /// <summary>
     /// çelik plaka dokusu

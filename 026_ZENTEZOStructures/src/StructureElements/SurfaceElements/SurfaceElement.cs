@@ -17,13 +17,14 @@ using System.Linq;
 using ZENTEZO.Structures.StructureElements;
 using CoreApi;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using Edge = ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.Edge;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 {
     /// <summary>
     /// Bütün yüzey elemanları için ortak metotları ve mülkiyetleri barındırır. 
     /// </summary>
-    public abstract class SurfaceElement : StructureElement
+    public abstract partial class SurfaceElement : StructureElement
     {
         /// <summary>
         /// The base version builds no load distribution model and returns null; derived surfaces

@@ -13,6 +13,7 @@ using ZENTEZO.Structures;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Edge = ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.Edge;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 {

@@ -12,10 +12,11 @@ using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 namespace ZENTEZO.Structures.StructureElements.Walls
 {
-    public abstract class Wall : ShapeElementBase
+    public abstract partial class Wall : ShapeElementBase
     {
         #region properties
         /// <summary>

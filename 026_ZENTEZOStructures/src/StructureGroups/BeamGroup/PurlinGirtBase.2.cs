@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     /// Shared base for girts, purlins and space purlins, holding sag rod, sheeting and out-of-plane
     /// alignment options.
     /// </summary>
-    public abstract class PurlinGirtBase : FrameGroupBase
+    public abstract partial class PurlinGirtBase : FrameGroupBase
     {
         /// <summary>
         /// This key is shared by every derived group type because the field is static.

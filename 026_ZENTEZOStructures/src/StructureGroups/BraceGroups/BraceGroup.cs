@@ -18,7 +18,7 @@ using ZENTEZO.Numerics;
 
 namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 {
-    public abstract class BraceGroup : StructureGroup,IcontainSplitInfo
+    public abstract partial class BraceGroup : StructureGroup,IcontainSplitInfo
     {
         public BraceGroup()
         { }

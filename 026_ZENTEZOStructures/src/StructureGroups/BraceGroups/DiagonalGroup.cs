@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 {
-    public class DiagonalGroup : BraceGroup
+    public partial class DiagonalGroup : BraceGroup
     {
         public DiagonalGroup()
         {

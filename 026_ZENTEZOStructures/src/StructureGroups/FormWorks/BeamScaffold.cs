@@ -13,7 +13,7 @@ using System.Windows;
 
 namespace ZENTEZO.Structures.StructureGroups.FormWorks;
 [Serializable]
-public class BeamScaffold : FormWorkBase
+public partial class BeamScaffold : FormWorkBase
 {
     float bottomloc;
     public ConcreteBeam ConcreteBeam;

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
     /// Abstract base for tie-rod groups built from one or two host frames; subclasses supply the
     /// rod geometry in create_gergiler.
     /// </summary>
-    public abstract class RodBase : StructureGroup
+    public abstract partial class RodBase : StructureGroup
     {
         public RodBase()
         {

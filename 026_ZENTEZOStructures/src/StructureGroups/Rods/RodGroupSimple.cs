@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
     /// Rod group that places one rod along a single frame, or two split rods between a pair of
     /// frames.
     /// </summary>
-    public class RodGroupSimple : RodBase
+    public partial class RodGroupSimple : RodBase
     {
         public RodGroupSimple() : base() { }
 

@@ -5,6 +5,7 @@ using System.Linq;
 
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Shapes;
+using EdgeLine = ZENTEZO.Structures.Shapes.EdgeLine;
 
 namespace ZENTEZO.Structures.StructureGroups.Scaffolds
 {

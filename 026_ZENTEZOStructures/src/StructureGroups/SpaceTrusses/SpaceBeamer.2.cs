@@ -219,7 +219,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         #endregion
     }
 
-    public abstract class SpaceShapeBase : StructureGroup, IcontainShapes
+    public abstract partial class SpaceShapeBase : StructureGroup, IcontainShapes
     {
         public  Surface4Edge[] Regions=new Surface4Edge[0];
 

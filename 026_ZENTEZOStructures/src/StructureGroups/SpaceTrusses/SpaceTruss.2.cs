@@ -15,6 +15,7 @@ using ZENTEZO.Structures;
 using System.Windows;
 using ZENTEZO.FiniteElements;
 using SectionDesigner;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 
 
 namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses

@@ -24,7 +24,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     /// Abstract base for roof and bridge trusses. Through IcontainSplitInfo and IAlingableFrame it
     /// can be split and aligned like a single frame.
     /// </summary>
-    public abstract class Truss : StructureGroup, IcontainSplitInfo, IAlingableFrame
+    public abstract partial class Truss : StructureGroup, IcontainSplitInfo, IAlingableFrame
     {
         /// <summary>
         /// DebuggerStepThrough makes the debugger step over this member and the others marked with

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 	/// <summary>
 	/// Represents a base class for rectangle truss elements.
 	/// </summary>
-	public abstract class TrussRectangleBase : Truss
+	public abstract partial class TrussRectangleBase : Truss
 	{
 		/// <summary>
 		/// Creates a truss rectangle base element.

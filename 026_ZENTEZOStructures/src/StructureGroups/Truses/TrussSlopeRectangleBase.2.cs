@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 	/// <summary>
 	/// Represents a base class for sloped rectangle truss elements.
 	/// </summary>
-	public abstract class TrussSlopeRectangleBase : Truss
+	public abstract partial class TrussSlopeRectangleBase : Truss
 	{
 		/// <summary>
 		/// Creates a truss slope rectangle base element.

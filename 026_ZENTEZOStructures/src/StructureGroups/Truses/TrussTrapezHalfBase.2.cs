@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 	/// <summary>
 	/// Represents a base class for half trapezium truss elements.
 	/// </summary>
-	public abstract class TrussTrapezHalfBase : Truss
+	public abstract partial class TrussTrapezHalfBase : Truss
 	{
 		/// <summary>
 		/// Creates a truss trapez half base element.

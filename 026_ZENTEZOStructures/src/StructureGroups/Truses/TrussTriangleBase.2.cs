@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 	/// <summary>
 	/// Represents a base class for triangle truss elements.
 	/// </summary>
-	public abstract class TrussTriangleBase : Truss
+	public abstract partial class TrussTriangleBase : Truss
 	{
 		/// <summary>
 		/// Creates a truss triangle base element.

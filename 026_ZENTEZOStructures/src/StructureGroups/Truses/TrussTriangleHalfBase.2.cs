@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 	/// <summary>
 	/// Represents a base class for half triangle truss elements.
 	/// </summary>
-	public abstract class TrussTriangleHalfBase : Truss
+	public abstract partial class TrussTriangleHalfBase : Truss
 	{
 		/// <summary>
 		/// Creates a truss triangle half base element.

@@ -2,7 +2,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 {
     using ZENTEZO.Structures.StructureElements;
 
-    public abstract class TransFormFilter3d
+    public abstract partial class TransFormFilter3d
     {
         /// <summary>
         /// Always returns null; no copy is made.

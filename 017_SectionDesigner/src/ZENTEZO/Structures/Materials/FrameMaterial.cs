@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Materials
     /// Base for frame materials. Subclasses supply the yield and tensile stress for a given
     /// thickness.
     /// </summary>
-    public abstract class FrameMaterial : MaterialBase
+    public abstract partial class FrameMaterial : MaterialBase
     {
         public FrameMaterial()
         {

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
     /// <summary>
     /// Деталь с настройкой смещения на концах детали, к примеру есть расположение уголка под бульбой профиля
     /// </summary>
-    public class PartAngleAsık : ConnectionParts.Angles.PartAngle
+    public partial class PartAngleAsık : ConnectionParts.Angles.PartAngle
     {
         #region Constructors
 

@@ -9,7 +9,7 @@ using Point = ZENTEZO.Graphics.Vector3d;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 {
-    public class BraceGusset : PartPlate
+    public partial class BraceGusset : PartPlate
     {
         internal BraceGusset() { }
         public BraceGusset(Frame[] chords, Frame[] subs, Frame[] subs2 = null)

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     /// <summary>
     /// Brace gusset at a truss column top, tied to a TrussBottomPlate end plate.
     /// </summary>
-    public class TrussColumnTopBracePlate : BraceGusset
+    public partial class TrussColumnTopBracePlate : BraceGusset
     {
         internal TrussColumnTopBracePlate() : base() { }
 

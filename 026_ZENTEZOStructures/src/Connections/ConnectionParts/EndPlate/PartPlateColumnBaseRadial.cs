@@ -6,7 +6,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
     //فلنح اتصال شعاعی ستون
-    public class PartPlateColumnBaseRadial: PartPlateFrameEndRadial
+    public partial class PartPlateColumnBaseRadial: PartPlateFrameEndRadial
     {
         internal PartPlateColumnBaseRadial() : base()
         {

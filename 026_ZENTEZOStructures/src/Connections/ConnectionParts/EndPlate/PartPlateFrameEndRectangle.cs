@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     /// <summary>
     /// Rectangular plate at the end of a member (end plates, base plates, cap plates).
     /// </summary>
-    public class PartPlateFrameEndRectangle : PartPlate, IEndPlate, IRectanglePlate
+    public partial class PartPlateFrameEndRectangle : PartPlate, IEndPlate, IRectanglePlate
     {
     }
 }

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     /// <summary>
     ///صفحه پای خرپا سقفی
     /// </summary>
-    public class TrussBottomPlate : PartPlateFrameEndRectangle
+    public partial class TrussBottomPlate : PartPlateFrameEndRectangle
     {
         public TrussBottomPlate() : base() 
         {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
-    public abstract class PartFoundationStiffner : PartPlate
+    public abstract partial class PartFoundationStiffner : PartPlate
     {
         [Browsable(false)]
         public Frame Column { get; set; }

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
    /// <summary>
    /// Abstract base for gusset plates; concrete shapes derive from it.
    /// </summary>
-   public abstract class PartGusset : PartPlate
+   public abstract partial class PartGusset : PartPlate
    {
       /// <summary>
       /// Internal, so only this assembly can create a gusset without a frame.

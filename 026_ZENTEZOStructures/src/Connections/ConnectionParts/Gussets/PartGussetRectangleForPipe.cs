@@ -4,7 +4,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
-    public class PartGussetRectangleForPipe :PartGussetRectangle
+    public partial class PartGussetRectangleForPipe :PartGussetRectangle
     {
         public PartGussetRectangleForPipe() { }
 

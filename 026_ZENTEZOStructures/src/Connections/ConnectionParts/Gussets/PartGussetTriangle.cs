@@ -3,14 +3,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
     /// <summary>
     /// Triangular gusset (stiffener) between a member and a plate.
     /// </summary>
-    public class PartGussetTriangle : PartGusset
+    public partial class PartGussetTriangle : PartGusset
     {
     }
 
     /// <summary>
     /// Triangular gusset under a member end.
     /// </summary>
-    public class PartGussetTriangleBottom : PartGusset
+    public partial class PartGussetTriangleBottom : PartGusset
     {
     }
 }

@@ -8,6 +8,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Numerics;
+using Plane = ZENTEZO.Graphics.Plane;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {
@@ -559,7 +560,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
     }
 
-    public class PipeBracePlate : PartPlate
+    public partial class PipeBracePlate : PartPlate
     {
         private Frame _framepr;
         private float height;
@@ -690,7 +691,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
 
     }
-    public class ShearPlateAsık : PartPlate
+    public partial class ShearPlateAsık : PartPlate
     {
 
 

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
     /// <summary>
     /// Foundation shear which is created by girders-like shape
     /// </summary>
-    public class FoundationShearFrame : FramePartBase
+    public partial class FoundationShearFrame : FramePartBase
     {
         internal FoundationShearFrame()
         {

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
     /// Plate part whose mid-plane sits at its own Position. MainFrame and SubFrame are not set by
     /// the shown constructors and start null.
     /// </summary>
-    public class GirtPurlinGusset : PartPlate
+    public partial class GirtPurlinGusset : PartPlate
     {
         #region Members
         public float ofset = 0;

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
     /// <summary>   
     /// Diğer plakalar sayesinde oluşturulan parçaların kendisini referans almasını engeller
     /// </summary>
-    public class TwoGussetBottomPlatePlate : BaseParts.PartPlate
+    public partial class TwoGussetBottomPlatePlate : BaseParts.PartPlate
     {
         PartGussetTriangleBottom plate1 = new();
         PartGussetTriangleBottom plate2 = new();

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
     /// <summary>
     /// Corner of a plate identified by point index, with an optional chamfer.
     /// </summary>
-    public class CornerInfoNew
+    public partial class CornerInfoNew
     {
         int bmw;
 

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
     /// Full-depth shear plate that joins a frame to a main frame; its centre is found from the end
     /// of the connected frame selected by IsBottomOfsetFix.
     /// </summary>
-    public class PartShearPlateFullDepth : PartPlate
+    public partial class PartShearPlateFullDepth : PartPlate
     {
         internal PartShearPlateFullDepth() : base() { }
 

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 #nullable disable
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 {
-  public class PartStiffener : PartPlate, IMoveObject
+  public partial class PartStiffener : PartPlate, IMoveObject
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public PartStiffener()

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
     /// Stiffener for a joint between two frames; Frame is the main member and subframe is the
     /// connected one.
     /// </summary>
-    public class PartStiffenerFrameFrame:PartStiffener
+    public partial class PartStiffenerFrameFrame:PartStiffener
     {
         Frame m_Subframe;
         public Frame subframe { get { return m_Subframe; } internal set {m_Subframe = value; } }

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 /// Abstract base for anchor bolts. It holds an anchor shape, and subclasses build the bolt set
 /// through createwbolts.
 /// </summary>
-public abstract class AnchorBolt : BoltAnchorBase
+public abstract partial class AnchorBolt : BoltAnchorBase
 {
     /// <summary>
     /// Backing store for Shape. It is private, so derived patterns reach it only through the

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 /// start and end edge distance and alignment, and the class also supports a slot, staggering and
 /// deleted bolt indices.
 /// </summary>
-public abstract class AnchorBoltLinear : AnchorBolt, ILinearBoltAnchor
+public abstract partial class AnchorBoltLinear : AnchorBolt, ILinearBoltAnchor
 {
     private bool isroundboltdistance;
     private float edir1start;

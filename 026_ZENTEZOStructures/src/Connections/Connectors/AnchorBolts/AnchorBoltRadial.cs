@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 /// Circular anchor pattern on radius R. Placement uses a start offset step and a radial split, and
 /// the class supports deleted bolt indices, a slot and staggering.
 /// </summary>
-public abstract class AnchorBoltRadial : AnchorBolt, ICircleBoltAnchor
+public abstract partial class AnchorBoltRadial : AnchorBolt, ICircleBoltAnchor
 {
     private float r;
     /// <summary>

@@ -5,7 +5,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
-    public class BoltFrameAngel : BoltLinear
+    public partial class BoltFrameAngel : BoltLinear
     {
         public BoltFrameAngel()
         {

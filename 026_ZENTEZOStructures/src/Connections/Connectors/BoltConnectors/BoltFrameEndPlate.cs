@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// Çerçevenin alt-üst uçlarında bağlantı oluşturan
     /// ucuz pafta tipi
     /// </summary>
-    public class BoltFrameEndPlate : BoltLinear
+    public partial class BoltFrameEndPlate : BoltLinear
     {
         public BoltFrameEndPlate()
         {

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// <summary>
     /// Builds bolts for one or two full-depth shear plates on a frame.
     /// </summary>
-    public class BoltFrameShearPlateFull : BoltLinear
+    public partial class BoltFrameShearPlateFull : BoltLinear
     {
         public BoltFrameShearPlateFull()
         {

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// Çerçeveye itilmiş ek levha kullanarak
     /// parça birleşiminde kullanılan bağlpnan
     /// </summary>
-    public class BoltFrameSplicePlate : BoltLinear
+    public partial class BoltFrameSplicePlate : BoltLinear
     {
         public BoltFrameSplicePlate()
         {

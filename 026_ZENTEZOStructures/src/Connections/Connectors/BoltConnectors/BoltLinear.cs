@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// Base for rectangular bolt grids of N1 by N2 positions. Subclasses lay out the bolts in
     /// createwbolts.
     /// </summary>
-    public abstract class BoltLinear : BoltConnector, ILinearBoltAnchor, INotifyPropertyChanged
+    public abstract partial class BoltLinear : BoltConnector, ILinearBoltAnchor, INotifyPropertyChanged
     {
         public BoltLinear()
         {

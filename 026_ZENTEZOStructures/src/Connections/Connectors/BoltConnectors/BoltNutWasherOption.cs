@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// <summary>
     /// Boltun var olan alana ek olarak özelleştirmek için kullanılır
     /// </summary>
-    public class BoltNutWasherOption : AutoSavable, ICloneable
+    public partial class BoltNutWasherOption : AutoSavable, ICloneable
     {
         /// <summary>
         /// All four options start enabled; the connectors turn off the ones they do not use.

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
     using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
-    public class BoltPlatePlate : BoltLinear
+    public partial class BoltPlatePlate : BoltLinear
     {
         public BoltPlatePlate()
         {

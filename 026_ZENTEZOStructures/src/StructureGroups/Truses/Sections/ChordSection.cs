@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Sections
     /// <summary>
     /// Section selector for chord members of a truss.
     /// </summary>
-    public class ChordSection : SectionSelector
+    public partial class ChordSection : SectionSelector
     {
         #region Constructo
 

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Trapez
     /// Base for the trapezoidal trusses. Subclasses that do not override CreteAndUpdateChord or
     /// GetVerticalVisibltity get the behaviour defined here.
     /// </summary>
-    public abstract class TrussTrapezBase : Truss
+    public abstract partial class TrussTrapezBase : Truss
     {
         
         #region Constructors

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
     /// One bolt size within a BoltGroup. The group sets DataBase, which gives the group code used
     /// when saving.
     /// </summary>
-    public class Bolt : AutoSavable, IDataBaseObject
+    public partial class Bolt : AutoSavable, IDataBaseObject
     {
         #region private fields
         string name;

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
     /// Ties one bolt size to its bolt, nut and washer groups, and is saved by bolt group code and
     /// size.
     /// </summary>
-    public class BoltAssembly : AutoSavable, IDataBaseObject
+    public partial class BoltAssembly : AutoSavable, IDataBaseObject
     {
         #region private fields
         string boltsize;

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
     /// Common base for flat and tapered washers. Name is the key used when a bolt assembly looks a
     /// washer up.
     /// </summary>
-    public abstract class WasherBase : AutoSavable
+    public abstract partial class WasherBase : AutoSavable
     {
         #region private fields
         string name;

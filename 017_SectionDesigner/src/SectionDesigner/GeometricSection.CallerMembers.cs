@@ -1,0 +1,38 @@
+namespace SectionDesigner
+{
+    // Values the callers of GeometricSection set and read under these names.
+    public partial class GeometricSection
+    {
+        public double Ag { get; set; }
+
+        public double Depth { get; set; }
+
+        public double FlangeWidth { get; set; }
+
+        public double H1 { get; set; }
+
+        public double Height { get; set; }
+
+        public bool IsCircular { get; set; }
+
+        public bool IsRectangular { get; set; }
+
+        public double MaxX { get; set; }
+
+        public float MaxY { get; set; }
+
+        public double WebHeight { get; set; }
+
+        public double WebThickness { get; set; }
+
+        public double Y { get; set; }
+
+        public double Z { get; set; }
+
+        public double bt { get; set; }
+
+        public double ht { get; set; }
+
+        public double tfi { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Connections.Bolts
+{
+    // Values the callers of WasherBase set and read under these names.
+    public partial class WasherBase
+    {
+        public float Thickness { get; set; }
+    }
+}

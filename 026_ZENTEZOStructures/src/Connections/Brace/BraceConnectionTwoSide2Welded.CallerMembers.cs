@@ -1,0 +1,12 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.Brace
+{
+    // Values the callers of BraceConnectionTwoSide2Welded set and read under these names.
+    public partial class BraceConnectionTwoSide2Welded
+    {
+        public Frame[] SubFrames1 { get; set; }
+
+        public Frame[] SubFrames2 { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    // Values the callers of CutFrameElementPlane set and read under these names.
+    public partial class CutFrameElementPlane
+    {
+        public int ApplyculumulativeDistanceToValue { get; set; }
+
+        public int Proritize { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
+{
+    // Values the callers of TrussBottomPlate set and read under these names.
+    public partial class TrussBottomPlate
+    {
+        public bool IsParentXFlipped { get; set; }
+    }
+}

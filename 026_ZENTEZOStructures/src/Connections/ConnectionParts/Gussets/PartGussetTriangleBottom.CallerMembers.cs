@@ -1,0 +1,12 @@
+using ZENTEZO.Graphics;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
+{
+    // Values the callers of PartGussetTriangleBottom set and read under these names.
+    public partial class PartGussetTriangleBottom
+    {
+        public Vector3d BaseLine { get; set; }
+
+        public double StartVertical1 { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
+{
+    // Values the callers of GirtPurlinGusset set and read under these names.
+    public partial class GirtPurlinGusset
+    {
+        public bool BaseOnWebLine { get; set; }
+
+        public int BottomDeepnes { get; set; }
+
+        public bool IsTaperRequired { get; set; }
+
+        public int Width { get; set; }
+    }
+}

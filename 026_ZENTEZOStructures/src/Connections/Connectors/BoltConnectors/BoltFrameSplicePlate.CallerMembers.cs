@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    // Values the callers of BoltFrameSplicePlate set and read under these names.
+    public partial class BoltFrameSplicePlate
+    {
+        public double Type { get; set; }
+    }
+}

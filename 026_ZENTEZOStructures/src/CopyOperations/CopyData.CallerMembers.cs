@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.CopyOperations
+{
+    // Values the callers of CopyData set and read under these names.
+    public partial class CopyData
+    {
+        public bool IsCopyProperties { get; set; }
+
+        public double ZAxisRotate { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Details
+{
+    // Values the callers of FrameSupportPlateDetail set and read under these names.
+    public partial class FrameSupportPlateDetail
+    {
+        public bool InvertOffset { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
+{
+    // Values the callers of LineLineData set and read under these names.
+    public partial class LineLineData
+    {
+        public double OtherRelativeEnd { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    // Values the callers of RectanglePipeSection set and read under these names.
+    public partial class RectanglePipeSection
+    {
+        public float Height { get; set; }
+    }
+}

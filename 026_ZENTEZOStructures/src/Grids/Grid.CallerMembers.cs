@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Grids
+{
+    // Values the callers of Grid set and read under these names.
+    public partial class Grid
+    {
+        public string GridName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.Namings
+{
+    // Values the callers of DrawingSolidOption set and read under these names.
+    public partial class DrawingSolidOption
+    {
+        public bool IsEnableBrepMod { get; set; }
+    }
+}

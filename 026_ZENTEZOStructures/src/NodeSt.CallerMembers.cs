@@ -1,0 +1,15 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures
+{
+    // Values the callers of NodeSt set and read under these names.
+    public partial class NodeSt
+    {
+        public Frame[] ConnectedFrames { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public Vector3d _Location { get; set; }
+    }
+}

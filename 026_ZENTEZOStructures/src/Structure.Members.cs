@@ -1,0 +1,99 @@
+using ZENTEZO.Structures.Tools;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Selections;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups;
+
+namespace ZENTEZO.Structures
+{
+    // The model's contents (elements, groups, connections, selection groups) that Structure's
+    // methods work on, and the steel member list of the quantity take-off.
+    public partial class Structure
+    {
+        List<StructureElement> structureElements = new List<StructureElement>();
+
+        List<StructureGroup> structureGroups = new List<StructureGroup>();
+
+        List<SelectionGroup> selectionGroups = new List<SelectionGroup>();
+
+        /// <summary>
+        /// The connections (details) of the model.
+        /// </summary>
+        public List<DetailBase> Connections { get; } = new List<DetailBase>();
+
+        /// <summary>
+        /// Next id given by AssingId / ResetAllId.
+        /// </summary>
+        int currentid;
+
+        /// <summary>
+        /// The elements of the model; members added here belong to the model.
+        /// </summary>
+        public List<StructureElement> Frames => structureElements;
+
+        public List<StructureElement> Elements => structureElements;
+
+        /// <summary>
+        /// The connections as an array (used by the quantity take-off).
+        /// </summary>
+        public DetailBase[] BuildingConnections => Connections.ToArray();
+
+        /// <summary>
+        /// Elements and groups that are selected.
+        /// </summary>
+        public StructureBaseElement[] AllSelectedStructureElement =>
+            structureElements.Where(e => e.Selected).Cast<StructureBaseElement>().ToArray();
+
+        /// <summary>
+        /// Set while the structure is a scratch one (copying, samples): elements are made without
+        /// being registered for display and updates.
+        /// </summary>
+        public bool IsInactiveCreateMod { get; set; }
+
+        /// <summary>
+        /// Density of steel used by the weight take-off, in kg per cubic unit of the model's
+        /// area x length (default 7850 kg/m3 for a model in metres).
+        /// </summary>
+        public double Density { get; set; } = 7850;
+
+        /// <summary>
+        /// The steel members of the model, each with its design type, for the quantity take-off.
+        /// </summary>
+        public SteelFrameInfo[] GetSteelFrames()
+        {
+            return structureElements.OfType<Frame>()
+                .Where(f => f.FrameMaterial is FrameSteelMaterial)
+                .Select(f => new SteelFrameInfo(f))
+                .ToArray();
+        }
+    }
+
+    /// <summary>
+    /// One steel member in the take-off: the member and its design type.
+    /// </summary>
+    public class SteelFrameInfo
+    {
+        public Frame frame;
+
+        public FrameDesingTyper designtype;
+
+        public SteelFrameInfo(Frame frame)
+        {
+            this.frame = frame;
+            designtype = frame.DesingTyper;
+        }
+
+        /// <summary>
+        /// Length of the member: its real (3D) length between its drawn end points.
+        /// </summary>
+        public double CalculateLength(object option, DimmensionalDecisionType type)
+        {
+            return frame.Length;
+        }
+    }
+}

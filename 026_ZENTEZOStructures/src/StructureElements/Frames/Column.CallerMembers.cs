@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.StructureElements.Frames
+{
+    // Values the callers of Column set and read under these names.
+    public partial class Column
+    {
+        public bool IsScaffold { get; set; }
+    }
+}

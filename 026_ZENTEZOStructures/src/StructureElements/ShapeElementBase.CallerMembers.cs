@@ -1,0 +1,17 @@
+using Drawing.Entities;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+
+namespace ZENTEZO.Structures.StructureElements
+{
+    // Values the callers of ShapeElementBase set and read under these names.
+    public partial class ShapeElementBase
+    {
+        public string Name { get; set; }
+
+        public SheetingSection Section { get; set; }
+
+        public float _thicknes { get; set; }
+
+        public EntitiyTexture2d platetexture { get; set; }
+    }
+}

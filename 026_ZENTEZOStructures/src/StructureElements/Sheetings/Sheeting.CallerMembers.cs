@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.StructureElements.Sheetings
+{
+    // Values the callers of Sheeting set and read under these names.
+    public partial class Sheeting
+    {
+        public double MeshOfsetFromSolid { get; set; }
+    }
+}

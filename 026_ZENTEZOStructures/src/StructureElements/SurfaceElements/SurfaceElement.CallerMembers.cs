@@ -1,0 +1,15 @@
+using CoreApi.AutoSaving;
+using System.Collections.Generic;
+
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements
+{
+    // Values the callers of SurfaceElement set and read under these names.
+    public partial class SurfaceElement
+    {
+        public bool IsAutoAncharableChanged { get; set; }
+
+        public List<AutoSavable> autosaves { get; set; }
+
+        public bool usetexture { get; set; }
+    }
+}

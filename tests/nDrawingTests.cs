@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Genel;
+using GenelKesit;
+using nDocument;
+using nDrawing;
+using Xunit;
+
+namespace Tests
+{
+    public class nDrawingTests
+    {
+        static string TempDxf(params string[] lines)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ndrawing_" + Guid.NewGuid().ToString("N") + ".dxf");
+            File.WriteAllText(path, string.Join("\n", lines));
+            return path;
+        }
+
+        static readonly string[] Header = { "0", "SECTION", "2", "HEADER", "9", "$ACADVER", "1", "AC1015", "0", "ENDSEC" };
+
+        static string[] Entities(params string[] ents) =>
+            Header.Concat(new[] { "0", "SECTION", "2", "ENTITIES" }).Concat(ents).Concat(new[] { "0", "ENDSEC", "0", "EOF" }).ToArray();
+
+        static string Num(double v) => v.ToString(CultureInfo.InvariantCulture);
+
+        [Fact]
+        public void DxfLoadedSavedAndLoadedAgainKeepsItsEntities()
+        {
+            string src = TempDxf(Entities(
+                "0", "LINE", "8", "Walls", "10", "0", "20", "0", "30", "0", "11", "10", "21", "5", "31", "0",
+                "0", "LINE", "8", "Walls", "10", "10", "20", "5", "30", "0", "11", "2.5", "21", "-7.25", "31", "0",
+                "0", "CIRCLE", "8", "0", "10", "4", "20", "3", "30", "0", "40", "1.5",
+                "0", "TEXT", "8", "0", "10", "1", "20", "2", "30", "0", "40", "0.35", "1", "Kolon S1"));
+            string again = Path.ChangeExtension(src, ".out.dxf");
+            try
+            {
+                DrawingBase first = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(src, first));
+
+                // The model's Y axis points the other way to DXF's: Y values come in negated.
+                Line[] lines = first.Entities.OfType<Line>().ToArray();
+                Assert.Equal(2, lines.Length);
+                Assert.Equal(new[] { 0.0, 0, 10, -5 }, new[] { lines[0].X1, lines[0].Y1, lines[0].X2, lines[0].Y2 });
+                Assert.Equal("Walls", lines[0].LayerName);
+                Circle circle = first.Entities.OfType<Circle>().Single();
+                Assert.Equal(new Vec2(4, -3), circle.Point1);
+                Assert.Equal(1.5, circle.R);
+                Text text = first.Entities.OfType<Text>().Single();
+                Assert.Equal("Kolon S1", text.text);
+
+                Assert.True(first.SaveDXF(again));
+                DrawingBase second = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(again, second));
+
+                Assert.Equal(first.Entities.Select(e => e.GetType()), second.Entities.Select(e => e.GetType()));
+                Line[] lines2 = second.Entities.OfType<Line>().ToArray();
+                for (int i = 0; i < lines.Length; i++)
+                    Assert.Equal(new[] { lines[i].X1, lines[i].Y1, lines[i].X2, lines[i].Y2, }, new[] { lines2[i].X1, lines2[i].Y1, lines2[i].X2, lines2[i].Y2 });
+                Assert.Equal("Walls", lines2[1].LayerName);
+                Circle circle2 = second.Entities.OfType<Circle>().Single();
+                Assert.Equal(circle.Point1, circle2.Point1);
+                Assert.Equal(circle.R, circle2.R);
+                Text text2 = second.Entities.OfType<Text>().Single();
+                Assert.Equal(text.text, text2.text);
+                Assert.Equal(text.Point1, text2.Point1);
+                Assert.Equal(text.Height, text2.Height);
+            }
+            finally
+            {
+                File.Delete(src);
+                File.Delete(again);
+            }
+        }
+
+        [Fact]
+        public void MalformedOrTooOldDxfIsReportedNotLoaded()
+        {
+            // A group code that is no number, a value that is no number, and an R12 file.
+            string badCode = TempDxf(Entities("0", "LINE", "8", "0", "1O", "0", "20", "0", "11", "1", "21", "1"));
+            string badValue = TempDxf(Entities("0", "CIRCLE", "8", "0", "10", "4", "20", "three", "40", "1"));
+            string old = TempDxf("0", "SECTION", "2", "HEADER", "9", "$ACADVER", "1", "AC1009", "0", "ENDSEC", "0", "EOF");
+            try
+            {
+                DrawingBase d = new DrawingBase();
+                string e1 = DrawingBase.LoadDXF(badCode, d);
+                Assert.Contains("group code", e1);
+                Assert.Contains("1O", e1);
+                Assert.Empty(d.Entities.OfType<Line>());
+
+                string e2 = DrawingBase.LoadDXF(badValue, new DrawingBase());
+                Assert.Contains("three", e2);
+
+                Assert.StartsWith("Non compatibile", DrawingBase.LoadDXF(old, new DrawingBase()));
+            }
+            finally
+            {
+                File.Delete(badCode);
+                File.Delete(badValue);
+                File.Delete(old);
+            }
+        }
+
+        [Fact]
+        public void RectangularSectionPropertiesMatchHandValues()
+        {
+            // b = 0.3, h = 0.5, placed away from the origin: A = bh, I = bh³/12, W = bh²/6,
+            // S = bh²/8 (half section about the centroid), Wpl = bh²/4.
+            double b = 0.3, h = 0.5;
+            var ga = new Mukavemet.GerilmeAnaliz();
+            ga.AddProfil(new Vec2(2, 1), new Vec2(2 + b, 1), new Vec2(2 + b, 1 + h), new Vec2(2, 1 + h));
+            ga.CalcMekOz();
+
+            Assert.True(ga.MekOzHesaplandi);
+            Assert.False(ga.HataliMekOz);
+            Assert.Equal(b * h, ga.Area, 6);
+            Assert.Equal(b * h * h * h / 12, ga.IxAgMerk, 6);
+            Assert.Equal(h * b * b * b / 12, ga.IyAgMerk, 6);
+            Assert.Equal(b * h * h / 6, ga.WxElasMomPnt, 6);
+            Assert.Equal(b * h * h / 8, ga.SxAgMerk, 6);
+            Assert.Equal(b * h * h / 4, ga.WxPlasAgMerk, 6);
+            Assert.Equal(h, ga.Yuk, 6);
+            Assert.Equal(new Vec2(2 + b / 2, 1 + h / 2).X, ga.AgMerk.X, 9);
+        }
+
+        [Fact]
+        public void TeeSectionOfPlatesUsesItsOwnCentroid()
+        {
+            // Flange 0.2 × 0.02 on a web 0.02 × 0.18: the centroid lies above mid-height and the
+            // inertia adds each plate's own part and A·d².
+            var ga = new Mukavemet.GerilmeAnaliz();
+            ga.AddProfil(new Vec2f(0, 0.19f), new Vec2f(0.2f, 0.19f), 0.02f);
+            ga.AddProfil(new Vec2f(0.1f, 0), new Vec2f(0.1f, 0.18f), 0.02f);
+            ga.CalcMekOz();
+
+            double Af = 0.2 * 0.02, Aw = 0.02 * 0.18, A = Af + Aw;
+            double yc = (Af * 0.19 + Aw * 0.09) / A;
+            double I = 0.2 * Math.Pow(0.02, 3) / 12 + Af * Math.Pow(0.19 - yc, 2) + 0.02 * Math.Pow(0.18, 3) / 12 + Aw * Math.Pow(0.09 - yc, 2);
+            Assert.Equal(A, ga.Area, 6);
+            Assert.Equal(0.2 - yc, ga.Ust, 5);
+            Assert.Equal(I, ga.IxAgMerk, 8);
+        }
+
+        [Fact]
+        public void DesignCutAtCentroidGivesShearStressOfRectangle()
+        {
+            // τmax = 1.5·V/(b·h) at the centroid; σ = M·y/I at the top.
+            double b = 0.3, h = 0.5;
+            var ga = new Mukavemet.GerilmeAnaliz();
+            ga.AddProfil(new Vec2(0, 0), new Vec2(b, 0), new Vec2(b, h), new Vec2(0, h));
+            ga.CalcMekOzANDDsgn();
+
+            Assert.True(ga.DsgnHesaplandi);
+            var merkez = ga.TasarSatir.Single(k => Math.Abs(k.PositionY) < 1e-6);
+            Assert.Equal(1.5 * 100 / (b * h), merkez.Vy2SigABS(100), 2);
+            var ust = ga.TasarSatir.OrderBy(k => k.PositionY).Last();
+            Assert.Equal(50 / (b * h * h / 6), ust.Mx2SigABS(50), 1);
+            Assert.Equal(0, ust.Vy2SigABS(100), 3);
+        }
+
+        [Fact]
+        public void BeamCapacityIsTensionForceTimesLeverArm()
+        {
+            // 0.3 × 0.5 beam, 3Ø16 at 0.05 from the bottom, no axial force, top in compression:
+            // T = As·fyd, a = T/(0.85·fcd·b), M = T·(d − a/2).
+            double b = 0.3, h = 0.5, d = 0.45, fcd = 20000, fyd = 365000;
+            var kesit = new List<Vec2> { new Vec2(0, 0), new Vec2(b, 0), new Vec2(b, h), new Vec2(0, h) };
+            var celik = Betonarme.CelikModel2D(fyd / 2e8, 0.1, fyd);
+            double As = 3 * Betonarme.FiD[16];
+
+            Vec4 r = Betonarme.KesitKap(kesit, new[] { new Vec2(0.15, h - d) }, new[] { As }, celik, 0.0035, fcd, 0, new Vec2(0, 1));
+
+            double T = As * fyd, a = T / (0.85 * fcd * b);
+            Assert.Equal(0, r.Y, 2);
+            Assert.Equal(T * (d - a / 2), r.X, 1);
+            Assert.Equal(As, Betonarme.DemirAlanGerekli(T * (d - a / 2), d, b, fcd, fyd), 7);
+        }
+
+        [Fact]
+        public void DocumentIsLaidOutOnPagesAndShownInDocView()
+        {
+            DocBase doc = new DocBase();
+            doc.AddHeading(1, "Kesit hesabı");
+            for (int i = 0; i < 120; i++) doc.Add("Satır " + i + ": kesit kontrolü yapıldı, gerilmeler sınırın altında.");
+            doc.Add(new List<string[]> { new[] { "A", "Ix" }, new[] { "0.15", "0.003125" } }, 1);
+
+            using (Form f = doc.ShowDoc(2))
+            {
+                Application.DoEvents();
+                DocView view = ((DocBase.DocForm)f).View;
+                Assert.True(doc.PageCount > 1);
+                Assert.Equal(0, view.CurrentPage);
+
+                using (Bitmap bmp = new Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                    int dark = 0;
+                    for (int x = 0; x < bmp.Width; x += 2)
+                        for (int y = 0; y < bmp.Height; y += 2)
+                            if (bmp.GetPixel(x, y).GetBrightness() < 0.3f) dark++;
+                    Assert.True(dark > 0);
+                }
+            }
+        }
+    }
+}
