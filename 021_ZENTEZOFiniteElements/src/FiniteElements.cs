@@ -169,7 +169,18 @@ namespace ZENTEZO.FiniteElements.Loads
         GravityProjected,
         Local1,
         Local2,
-        Local3
+        Local3,
+        /// <summary>
+        /// Yükün çubuk çizgisine göre verildiği yönler; negatif değerleri yüzey yüklerinin
+        /// çubuklara aktarılan yönlerini ayırır (direction &lt; 0).
+        /// </summary>
+        FrameLineGlobalX = -1,
+        FrameLineGlobalY = -2,
+        FrameLineGlobalZ = -3,
+        FrameLineLocalX = -4,
+        FrameLineEsnelOrt = -5,
+        FrameLineEsnelDik = -6,
+        FrameLineLocalY = -7
     }
 
 
@@ -227,6 +238,10 @@ namespace ZENTEZO.FiniteElements.Loads
         /// Elemanlar için öz ağırlıktır
         /// </summary>
         SelfWeight,
+        /// <summary>
+        /// Yük ters işaretle eklenir
+        /// </summary>
+        Subtract,
     }
 }
 

@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements;
+﻿using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
@@ -115,11 +115,15 @@ namespace ZENTEZO.Structures
 
         public double Z => NodeLocation.Z;
 
-        public double _X => NodeLocation.X;
+        public Vector3d Location { get => NodeLocation; set => NodeLocation = value; }
 
-        public double _Y => NodeLocation.Y;
+        public Vector3d _Location { get => NodeLocation; set => NodeLocation = value; }
 
-        public double _Z => NodeLocation.Z;
+        public float _X { get => (float)NodeLocation.X; set => NodeLocation = new Vector3d(value, NodeLocation.Y, NodeLocation.Z); }
+
+        public float _Y { get => (float)NodeLocation.Y; set => NodeLocation = new Vector3d(NodeLocation.X, value, NodeLocation.Z); }
+
+        public float _Z { get => (float)NodeLocation.Z; set => NodeLocation = new Vector3d(NodeLocation.X, NodeLocation.Y, value); }
 
         public string Name { get; set; }
 

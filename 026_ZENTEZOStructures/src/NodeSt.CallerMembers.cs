@@ -10,6 +10,6 @@ namespace ZENTEZO.Structures
 
         public bool IsSelected { get; set; }
 
-        public Vector3d _Location { get; set; }
+        public bool isgridpoint { get; set; }
     }
 }

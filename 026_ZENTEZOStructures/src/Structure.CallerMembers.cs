@@ -4,5 +4,9 @@ namespace ZENTEZO.Structures
     public partial class Structure
     {
         public bool IsFeResultUsed { get; set; }
+
+        public int IsRequireCalculate { get; set; }
+
+        public int currState { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using ZENTEZO.Structures.Alings.PositionConstarints;
 
 namespace ZENTEZO.Structures.Alings
 {
-    public class AxisConstraintPlaneConstraint : AxisConstraint
+    public partial class AxisConstraintPlaneConstraint : AxisConstraint
     {
         PlaneConstarints cur;
         bool invertdirection = false;

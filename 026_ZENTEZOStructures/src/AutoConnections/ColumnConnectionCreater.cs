@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// <summary>
     /// Splices stacked columns, either one explicit pair or a clone-based multi-pane group.
     /// </summary>
-    public class ColumnConnectionCreater : AutoConnectionCreaterBase
+    public partial class ColumnConnectionCreater : AutoConnectionCreaterBase
     {
         ConnectionTypeLinker ctf;
         public ColumnConnectionCreater()

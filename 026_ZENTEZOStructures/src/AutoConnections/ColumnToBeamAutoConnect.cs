@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Registers the column-to-beam connection type. Creating details returns null, so it
     /// contributes no details.
     /// </summary>
-    public class ColumnToBeamAutoConnect : AutoConnectionCreaterBase
+    public partial class ColumnToBeamAutoConnect : AutoConnectionCreaterBase
     {
         ConnectionTypeLinker? tipkolonkiriş;
         public ColumnToBeamAutoConnect()

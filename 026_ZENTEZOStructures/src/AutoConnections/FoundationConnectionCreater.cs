@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// <summary>
     /// Ties column bases to isolated foundations or to multi-pane columns.
     /// </summary>
-    public class FoundationConnectionCreater : AutoConnectionCreaterBase
+    public partial class FoundationConnectionCreater : AutoConnectionCreaterBase
     {
         ConnectionTypeLinker cte;
         public FoundationConnectionCreater()

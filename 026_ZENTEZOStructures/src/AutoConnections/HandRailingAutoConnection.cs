@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Builds the handrail connection details: post bases, posts to the stair top nodes, the top
     /// rail, and welded joints between rail members.
     /// </summary>
-    public class HandRailingAutoConnection :AutoConnectionCreaterBase
+    public partial class HandRailingAutoConnection :AutoConnectionCreaterBase
     {
         ConnectionTypeLinker cta;
         ConnectionTypeLinker ctb;

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Purlin and girt joints: one detail over all connections with the normal linker, plus one
     /// limited to multi-parent joints with the multi-part linker.
     /// </summary>
-    public class PurlinGirtConnectionCreater : AutoConnectionCreaterBase
+    public partial class PurlinGirtConnectionCreater : AutoConnectionCreaterBase
     {
         ConnectionTypeLinker ctg;
         ConnectionTypeLinker cth;

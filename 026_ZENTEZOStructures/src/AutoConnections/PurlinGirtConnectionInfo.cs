@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Describes one purlin joint: a main frame with one or two sub frames, plus the linkers for
     /// single and double joints.
     /// </summary>
-    public class PurlinGirtConnectionInfo
+    public partial class PurlinGirtConnectionInfo
     {
         ConnectionTypeLinker ctk;
         ConnectionTypeLinker ctl;

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// <summary>
     /// Builds welded details for space-truss members that meet at sphere splices.
     /// </summary>
-    public class SpaceTrussConnectionCreater : AutoConnectionCreaterBase
+    public partial class SpaceTrussConnectionCreater : AutoConnectionCreaterBase
     {
         ConnectionTypeLinker ctd;
         public SpaceTrussConnectionCreater()

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.DataBases
     /// Builds AnalysisSection objects from one split catalogue row; values are positional, so the
     /// index of each column must match the row layout.
     /// </summary>
-    public class ArcelorSections
+    public partial class ArcelorSections
     {
         /// <summary>
         /// captions is not read by any builder. Returns null for a section type not listed, and

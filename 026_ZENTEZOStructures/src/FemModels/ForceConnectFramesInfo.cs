@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.FemModels
     /// <summary>
     /// redefines the end release of a frame inside the fem model builder
     /// </summary>
-    public class ForceConnectFramesInfo : ForceConnectElementInfoBase
+    public partial class ForceConnectFramesInfo : ForceConnectElementInfoBase
     {
         public bool NotAssingElasticToFrame;
 

@@ -153,7 +153,7 @@ namespace ZENTEZO.Structures.FrameArray
 
     }
 
-    public class FrameArrayHelper
+    public partial class FrameArrayHelper
     {
 
 

@@ -7,7 +7,7 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.Models
 {
-  public class WeldConnectionSurface : ConSurfaceBase
+  public partial class WeldConnectionSurface : ConSurfaceBase
   {
 
     #region Constructor
@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.Models
 
     #endregion
   }
-  public class BoltConnectionSurface : ConSurfaceBase
+  public partial class BoltConnectionSurface : ConSurfaceBase
   {
     #region Fields
     public float t;//0-1 arası değer. kaynak raund shape uygulanırken bu değere göre düzenleme yapılır.

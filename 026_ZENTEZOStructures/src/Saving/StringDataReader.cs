@@ -351,9 +351,9 @@ namespace ZENTEZO.Structures.Saving
       if (StringDataReader.IsNull(str))
         return (KLInfo[]) null;
       string[] arrayinfos = str.Split('!');
-      int length = int.Parse(ObsoleteStringDataReader.FinddataStartWith("Length:", arrayinfos)[0][1]);
+      int length = int.Parse(StringDataReader.FinddataStartWith("Length:", arrayinfos)[0][1]);
       KLInfo[] klInfoArray = new KLInfo[length];
-      string[][] arrayInfosArray = ObsoleteStringDataReader.FinddataStartWith("KL:", arrayinfos);
+      string[][] arrayInfosArray = StringDataReader.FinddataStartWith("KL:", arrayinfos);
       for (int index = 0; index < length; ++index)
         klInfoArray[index] = StringDataReader.ReadKLInfo(arrayInfosArray[index][1]);
       return klInfoArray;
@@ -494,15 +494,15 @@ namespace ZENTEZO.Structures.Saving
     {
       TrussPartDikme trussPartDikme = new TrussPartDikme();
       string[] arrayinfos = data.Split('!');
-      string[][] strArray1 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("Direction", arrayinfos);
+      string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartDikme.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
-      string[][] existanceclauses = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
-      string[][] strArray2 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray3 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray4 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("GSAO", arrayinfos);
+      string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
+      ((TrussPartBetween) trussPartDikme).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartDikme).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartDikme).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
         string[] strArray5 = strArray4[0][1].Split('_');
@@ -533,15 +533,15 @@ namespace ZENTEZO.Structures.Saving
     {
       TrussPartEgik trussPartEgik = new TrussPartEgik();
       string[] arrayinfos = data.Split('!');
-      string[][] strArray1 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("Direction", arrayinfos);
+      string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartEgik.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
-      string[][] existanceclauses = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
-      string[][] strArray2 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray3 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray4 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("GSAO", arrayinfos);
+      string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
+      ((TrussPartBetween) trussPartEgik).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartEgik).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartEgik).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
         string[] strArray5 = strArray4[0][1].Split('_');
@@ -572,15 +572,15 @@ namespace ZENTEZO.Structures.Saving
     {
       TrussPartCapraz trussPartCapraz = new TrussPartCapraz();
       string[] arrayinfos = data.Split('!');
-      string[][] strArray1 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("Direction", arrayinfos);
+      string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartCapraz.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
-      string[][] existanceclauses = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
-      string[][] strArray2 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray3 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray4 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("GSAO", arrayinfos);
+      string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
+      ((TrussPartBetween) trussPartCapraz).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartCapraz).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartCapraz).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
         string[] strArray5 = strArray4[0][1].Split('_');
@@ -611,15 +611,15 @@ namespace ZENTEZO.Structures.Saving
     {
       TrussPartZigZag trussPartZigZag = new TrussPartZigZag();
       string[] arrayinfos = data.Split('!');
-      string[][] strArray1 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("Direction", arrayinfos);
+      string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartZigZag.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
-      string[][] existanceclauses = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
-      string[][] strArray2 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray3 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadInt(x))).ToArray<int>());
-      string[][] strArray4 = ZENTEZO.Structures.Saving.ObsoleteStringDataReader.Finddata("GSAO", arrayinfos);
+      string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
+      ((TrussPartBetween) trussPartZigZag).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartZigZag).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
+      ((TrussPartBetween) trussPartZigZag).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
         string[] strArray5 = strArray4[0][1].Split('_');

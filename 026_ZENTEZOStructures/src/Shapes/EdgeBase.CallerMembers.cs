@@ -4,5 +4,7 @@ namespace ZENTEZO.Structures.Shapes
     public partial class EdgeBase
     {
         public bool IsReverse { get; set; }
+
+        public bool nullentitycreated { get; set; }
     }
 }

@@ -124,7 +124,7 @@ namespace SectionDesigner.SectionRegions
             for (int i = 0; i < Points.Length; i++)
             {
 
-                points[i] = Points[i].DublicateVectorssdf();
+                points[i] = Points[i];
 
             }
             döner.Points = points;

@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.Brace
     /// Brace connection on a corner plate. It has a main plate with one gusset above and one below,
     /// a socket on one side, one bolt per sub-frame and one cut area on the main frame.
     /// </summary>
-    public class BraceCornerConnectionPlate : ConnectionBraceBase
+    public partial class BraceCornerConnectionPlate : ConnectionBraceBase
     {
 
         public BraceCornerConnectionPlate() : base()

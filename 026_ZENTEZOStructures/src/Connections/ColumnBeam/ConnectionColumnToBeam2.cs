@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// Column-to-beam joint with column end plate, beam bottom plate and bolts. Its parts step adds
     /// only the column web stiffener.
     /// </summary>
-    public class ConnectionColumnToBeam2 : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeam2 : ConnectionColumnToBeamMid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeam2()

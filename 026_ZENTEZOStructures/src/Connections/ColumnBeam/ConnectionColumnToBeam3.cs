@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// <summary>
     /// Column-to-beam end plate joint; its parts step adds no parts.
     /// </summary>
-    public class ConnectionColumnToBeam3 : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeam3 : ConnectionColumnToBeamMid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeam3()

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// haunches. SetDefaults sizes plates from the sections, and SetConstraint checks that the beam
     /// lands within the column length.
     /// </summary>
-    public class ConnectionColumnToBeamHaunch : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeamHaunch : ConnectionColumnToBeamMid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamHaunch()

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// forming a top haunch and a bottom haunch. SetDefaults sizes the plates from the sections,
     /// and SetConstraint checks that the beam lands within the column length.
     /// </summary>
-    public class ConnectionColumnToBeamHaunchWelded2 : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeamHaunchWelded2 : ConnectionColumnToBeamMid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamHaunchWelded2()

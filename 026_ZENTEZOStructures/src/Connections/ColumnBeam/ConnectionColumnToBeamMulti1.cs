@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// <summary>
     /// Multi-beam joint whose parts step adds only the column web stiffener.
     /// </summary>
-    public class ConnectionColumnToBeamMulti1 : ConnectionColumnToBeamMid2
+    public partial class ConnectionColumnToBeamMulti1 : ConnectionColumnToBeamMid2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamMulti1()

@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// Multi-beam joint with a column web stiffener. The constraint check looks at the first beam
     /// only.
     /// </summary>
-    public class ConnectionColumnToBeamMulti2 : ConnectionColumnToBeamMid2
+    public partial class ConnectionColumnToBeamMulti2 : ConnectionColumnToBeamMid2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamMulti2()

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// <summary>
     /// Column-to-beam joint using a shear plate and bolts.
     /// </summary>
-    public class ConnectionColumnToBeamShear : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeamShear : ConnectionColumnToBeamMid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamShear()

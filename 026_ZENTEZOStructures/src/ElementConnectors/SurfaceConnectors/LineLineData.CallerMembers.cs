@@ -4,5 +4,9 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
     public partial class LineLineData
     {
         public double OtherRelativeEnd { get; set; }
+
+        public double OtherRelativeStart { get; set; }
+
+        public double OwnRelativeEnd { get; set; }
     }
 }

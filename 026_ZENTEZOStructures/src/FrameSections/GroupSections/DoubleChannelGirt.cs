@@ -6,7 +6,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections;
 
-public class DoubleChannelGirt : SteelGroupSection
+public partial class DoubleChannelGirt : SteelGroupSection
 {
     #region ctor
 

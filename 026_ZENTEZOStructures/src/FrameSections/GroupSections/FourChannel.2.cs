@@ -8,7 +8,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
-    public class FourChannel : SteelGroupSection
+    public partial class FourChannel : SteelGroupSection
     {
         public FourChannel()
         {

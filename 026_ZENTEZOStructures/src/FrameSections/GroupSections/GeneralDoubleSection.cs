@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// <summary>
     /// Aynı olmayan kesiler için
     /// </summary>
-    public class GeneralDoubleSection : SteelGroupSection
+    public partial class GeneralDoubleSection : SteelGroupSection
     {
         #region Ctor
 

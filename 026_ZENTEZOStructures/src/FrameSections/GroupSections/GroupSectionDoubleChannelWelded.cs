@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections;
 /// <summary>
 /// Welded double channel: one ChannelSection part under "mainsection" plus two shop welds.
 /// </summary>
-public class GroupSectionDoubleChannelWelded : SteelGroupSection
+public partial class GroupSectionDoubleChannelWelded : SteelGroupSection
 {
     public GroupSectionDoubleChannelWelded()
     {

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// value of zero or less for the gusset height or plate thickness leaves that part out, so
     /// GetSectionGroups' HaunchSection(...,0,0,0,0) has only the main part.
     /// </summary>
-    public class HaunchSection : SteelGroupSection
+    public partial class HaunchSection : SteelGroupSection
     {
         public HaunchSection(SectionDesigner.GeometricSection mainsection,float GussetH, float gussetthickness, float Bottomplatet, float bottomplatewidth)
         {

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// CreateParts adds the wide flange first and the channel second. Every
     /// parts[(int)ChannelWideFlangeProp...] lookup below depends on that order.
     /// </summary>
-    public class SectionChannelWideFlange:SteelGroupSection
+    public partial class SectionChannelWideFlange:SteelGroupSection
     {
 
         public SectionChannelWideFlange()

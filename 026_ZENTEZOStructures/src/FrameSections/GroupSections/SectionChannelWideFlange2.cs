@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Holds raw GeometricSection objects rather than section types. CreateParts rotates both by 90
     /// degrees before use.
     /// </summary>
-    public class SectionChannelWideFlange2:SteelGroupSection
+    public partial class SectionChannelWideFlange2:SteelGroupSection
     {
 
         public SectionChannelWideFlange2()

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Same part order as SectionChannelWideFlange2: wide flange first, channel second. The name
     /// prefix is "DCWF".
     /// </summary>
-    public class SectionDoubleChannelWideFlange:SteelGroupSection
+    public partial class SectionDoubleChannelWideFlange:SteelGroupSection
     {
 
         public SectionDoubleChannelWideFlange()

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// A second wide flange is set at 90 degrees against the left edge of the main one. The name
     /// uses the same "CWF" prefix as the channel combination.
     /// </summary>
-    public class SectionWideFlangeSideWideFlange:SteelGroupSection
+    public partial class SectionWideFlangeSideWideFlange:SteelGroupSection
     {
 
         public SectionWideFlangeSideWideFlange()

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Two parts: the angle at index 0, and a spacer of width AraMesafe and height 0.001 at index
     /// 1. SetDominantSection and SetGussetPlateThickness rely on this order.
     /// </summary>
-    public class SteelGroupSectionDoubleAngels : SteelGroupSection
+    public partial class SteelGroupSectionDoubleAngels : SteelGroupSection
     {
         public SteelGroupSectionDoubleAngels()
         {

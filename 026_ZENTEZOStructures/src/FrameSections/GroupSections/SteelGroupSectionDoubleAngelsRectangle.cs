@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Five parts in order: main angle, rectangle, right angle, left angle, bottom angle.
     /// CreateDetails indexes frames 0 to 4 in that order.
     /// </summary>
-    public class SteelGroupSectionDoubleAngelsRectangle : SteelGroupSection
+    public partial class SteelGroupSectionDoubleAngelsRectangle : SteelGroupSection
     {
         public SteelGroupSectionDoubleAngelsRectangle()
         {

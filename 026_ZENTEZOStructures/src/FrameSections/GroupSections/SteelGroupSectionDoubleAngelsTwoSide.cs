@@ -7,7 +7,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
-    public class SteelGroupSectionDoubleAngelsTwoSide : SteelGroupSection
+    public partial class SteelGroupSectionDoubleAngelsTwoSide : SteelGroupSection
     {
         public SteelGroupSectionDoubleAngelsTwoSide()
         {

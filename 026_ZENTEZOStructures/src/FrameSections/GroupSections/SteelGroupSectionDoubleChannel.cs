@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Two back-to-back channels with a gusset plate between them. One channel section drives both
     /// parts.
     /// </summary>
-    public class SteelGroupSectionDoubleChannel : SteelGroupSection
+    public partial class SteelGroupSectionDoubleChannel : SteelGroupSection
     {
         
         public SteelGroupSectionDoubleChannel() : base()

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// A channel pair with prefix "2QsC". It has no name or manual-property override of its own, so
     /// both come from the base class.
     /// </summary>
-    public class SteelGroupSectionDoubleChannelTube : SteelGroupSection
+    public partial class SteelGroupSectionDoubleChannelTube : SteelGroupSection
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelGroupSectionDoubleChannelTube()

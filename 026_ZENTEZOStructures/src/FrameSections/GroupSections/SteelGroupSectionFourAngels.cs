@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Four identical angles at the corners of a 2*AraMesafeX by 2*AraMesafeY rectangle, each
     /// turned a further quarter turn.
     /// </summary>
-    public class SteelGroupSectionFourAngels : SteelGroupSection
+    public partial class SteelGroupSectionFourAngels : SteelGroupSection
     {
 
         public SteelGroupSectionFourAngels() : base()

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// The same corner layout as the four-angle set, but each angle is also turned half a turn
     /// about Y. X and Y spacings stay independent here.
     /// </summary>
-    public class SteelGroupSectionFourAngelsTers : SteelGroupSection
+    public partial class SteelGroupSectionFourAngelsTers : SteelGroupSection
     {
 
         public SteelGroupSectionFourAngelsTers() : base()

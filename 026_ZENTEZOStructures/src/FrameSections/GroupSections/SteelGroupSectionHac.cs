@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Two cruciform sets of four wide flanges each, an A side and a B side, sharing the gusset and
     /// reference lengths.
     /// </summary>
-    public class SteelGroupSectionHac : SteelGroupSection
+    public partial class SteelGroupSectionHac : SteelGroupSection
     {
         public SteelGroupSectionHac() : base()
         {

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// <summary>
     /// A cruciform of two main and two side wide flanges around a gusset plate.
     /// </summary>
-    public class SteelGroupSectionHac2 : SteelGroupSection
+    public partial class SteelGroupSectionHac2 : SteelGroupSection
     {
         public SteelGroupSectionHac2():base()
         {

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// A welded I-section made of plates: three stacked plates, three turned plates, the same
     /// mirrored on the other side, and a gusset. Seven plate sections are shared by the parts.
     /// </summary>
-    public class SteelGroupSectionWeldedWideFlange : SteelGroupSection
+    public partial class SteelGroupSectionWeldedWideFlange : SteelGroupSection
     {
 
         public SteelGroupSectionWeldedWideFlange() : base()

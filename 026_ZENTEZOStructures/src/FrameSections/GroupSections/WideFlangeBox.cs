@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Two wide flanges closed into a box by plates, with gusset plates. Sections: 0 the flange, 1
     /// the side plate, 2 the reference plate, 3 the cross plate, 4 the square gusset.
     /// </summary>
-    public class WideFlangeBox : SteelGroupSection
+    public partial class WideFlangeBox : SteelGroupSection
     {
 
 

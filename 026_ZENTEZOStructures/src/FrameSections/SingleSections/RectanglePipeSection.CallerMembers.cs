@@ -1,8 +1,12 @@
+using SectionDesigner;
+
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {
     // Values the callers of RectanglePipeSection set and read under these names.
     public partial class RectanglePipeSection
     {
+        public GeometricSection GeometricSection { get; set; }
+
         public float Height { get; set; }
     }
 }

@@ -1,4 +1,7 @@
+using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
@@ -7,9 +10,37 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     {
         public bool AddHoles { get; set; }
 
+        public ArcDirection ArcDir { get; set; }
+
+        public float ArcRadius { get; set; }
+
+        public Vector3d BaseDirection { get; set; }
+
+        public bool CanMove { get; set; }
+
+        public bool CanOffsetMove { get; set; }
+
+        public bool Cizgi { get; set; }
+
         public bool ConcreteFramed { get; set; }
 
+        public bool CopyFrame { get; set; }
+
         public double Depath { get; set; }
+
+        public bool DisableCreateUndoRedo { get; set; }
+
+        public int ElevationNormalRotateAngle { get; set; }
+
+        public double EndPointCut { get; set; }
+
+        public StructureElement GlobalParent { get; set; }
+
+        public Vector3d GlobalZAxes { get; set; }
+
+        public float H1 { get; set; }
+
+        public int ID { get; set; }
 
         public bool IsBeam { get; set; }
 
@@ -17,7 +48,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public bool IsRotated { get; set; }
 
+        public string LineGroupIndex { get; set; }
+
+        public string LineType { get; set; }
+
         public double LongSide { get; set; }
+
+        public float MainDirection { get; set; }
+
+        public string Name { get; set; }
 
         public double NoP { get; set; }
 
@@ -29,12 +68,24 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public bool PointInGeometryStart { get; set; }
 
+        public float[] PolybBeamRadius { get; set; }
+
+        public Vector3d Position { get; set; }
+
         public double ProfilYuksekligi { get; set; }
 
+        public float RotationAngle { get; set; }
+
         public bool RoundingCorner { get; set; }
+
+        public double StartPointCut { get; set; }
+
+        public float StartRadius { get; set; }
 
         public Vector3d ToLocation { get; set; }
 
         public bool WebRotated { get; set; }
+
+        public double ZRotate { get; set; }
     }
 }

@@ -221,6 +221,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public SectionSelector SectionSelector { get; set; }
 
+        /// <summary>
+        /// Factors placing the section about the member axis (Y across, Z up), multiplied into the
+        /// section offsets; zero keeps the section centred on the axis.
+        /// </summary>
+        public Vector3d SectionAlignment { get; set; }
+
         public FrameMaterial FrameMaterial { get; set; }
 
         public FrameMaterial Material { get => FrameMaterial; set => FrameMaterial = value; }
@@ -235,6 +241,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             return new Vector3d(0, 0, 0);
         }
         #endregion
+
+        public Structure StructureParent { get => Structure; set => Structure = value; }
 
         public override Vector3f GetNamingPosition()
         {

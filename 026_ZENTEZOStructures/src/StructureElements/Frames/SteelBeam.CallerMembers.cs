@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
@@ -7,6 +8,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     {
         public double BFlange { get; set; }
 
+        public List<Vector3d> EdgesList { get; set; }
+
+        public int ID { get; set; }
+
+        public string Name { get; set; }
+
         public Vector3d SectionCenterVector { get; set; }
+
+        public string Tag { get; set; }
+
+        public double Tolerance { get; set; }
     }
 }

@@ -6,5 +6,9 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     public partial class SteelColumn
     {
         public FrameSteelMaterial A1Properties { get; set; }
+
+        public string Name { get; set; }
+
+        public float RotationAngle { get; set; }
     }
 }

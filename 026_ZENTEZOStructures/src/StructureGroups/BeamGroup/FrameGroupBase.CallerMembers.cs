@@ -7,6 +7,8 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     {
         public bool HasPropertyValues { get; set; }
 
+        public bool IsInitialized { get; set; }
+
         public Vector3d Normal { get; set; }
     }
 }

@@ -11,7 +11,7 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.StructureGroups.WindWall
 {
-    public class WindWallCreater : AutoSavable
+    public partial class WindWallCreater : AutoSavable
     {
         [ManipulatableProperty]
         public SteelColumn MidColumnProperties { get => (SteelColumn)Get(); set => Set(value); }

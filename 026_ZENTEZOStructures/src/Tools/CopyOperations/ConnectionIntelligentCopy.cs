@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
     /// <summary>
     /// Represents a tool for intelligently copying structural connections based on similar analyses.
     /// </summary>
-    public class ConnectionIntelligentCopy
+    public partial class ConnectionIntelligentCopy
     {
         /// <summary>
         /// Counts genoms compared across every call on this instance and is never reset. Below 5 it

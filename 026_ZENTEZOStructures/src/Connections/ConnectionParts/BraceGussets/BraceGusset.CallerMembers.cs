@@ -1,4 +1,6 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.UnitConversionLib.UnitConvertares;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 {
@@ -7,8 +9,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     {
         public Frame[] BraceFrames { get; set; }
 
+        public Interval BracePositionInterval { get; set; }
+
         public Frame Chord { get; set; }
 
         public Frame[] ChordSubframe { get; set; }
+
+        public Vector3d ChordWorldFaceNormal { get; set; }
+
+        public Interval FirstSideTopDistance { get; set; }
+
+        public int RotationAngleByWorldFaceNormal { get; set; }
+
+        public Interval SecondSideTopDistance { get; set; }
+
+        public float Width { get; set; }
+
+        public int sbUpperCutAngle { get; set; }
     }
 }

@@ -1,8 +1,26 @@
+using ZENTEZO.Structures.Connections;
+
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
     // Values the callers of PartPlateFrameEndRectangle set and read under these names.
     public partial class PartPlateFrameEndRectangle
     {
+        public float BottomDifference { get; set; }
+
+        public int ColCount { get; set; }
+
+        public ConnectionCreaterParameterBase[] CreaterParameters { get; set; }
+
+        public int Id { get; set; }
+
+        public float MainPlateOfsetAuto { get; set; }
+
+        public string Name { get; set; }
+
+        public int RowCount { get; set; }
+
         public float RowOfsetAuto { get; set; }
+
+        public double ZDim { get; set; }
     }
 }

@@ -1,10 +1,26 @@
+using ZENTEZO.Graphics;
+
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
     // Values the callers of PartGussetTriangle set and read under these names.
     public partial class PartGussetTriangle
     {
+        public Vector3d BaseLine { get; set; }
+
+        public System.Windows.Media.Color Color { get; set; }
+
+        public bool IsVisibleByConnector { get; set; }
+
+        public Vector2d Offset { get; set; }
+
+        public bool Reverse { get; set; }
+
+        public bool UsePointDForBase { get; set; }
+
         public double WorkingLint { get; set; }
 
         public double Working_Length { get; set; }
+
+        public double ZDim { get; set; }
     }
 }

@@ -7,6 +7,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
     {
         public Vector3d BaseLine { get; set; }
 
+        public bool IsVisibleByConnector { get; set; }
+
+        public Vector2d Offset { get; set; }
+
+        public double StartHorizontal1 { get; set; }
+
+        public double StartHorizontal2 { get; set; }
+
         public double StartVertical1 { get; set; }
+
+        public double StartVertical2 { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics;
+
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {
     // Values the callers of GirtPurlinGusset set and read under these names.
@@ -8,6 +10,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         public int BottomDeepnes { get; set; }
 
         public bool IsTaperRequired { get; set; }
+
+        public Plane Plane { get; set; }
 
         public int Width { get; set; }
     }

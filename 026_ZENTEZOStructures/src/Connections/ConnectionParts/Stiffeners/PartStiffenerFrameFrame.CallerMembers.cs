@@ -4,5 +4,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
     public partial class PartStiffenerFrameFrame
     {
         public double Lenght { get; set; }
+
+        public int Width { get; set; }
     }
 }

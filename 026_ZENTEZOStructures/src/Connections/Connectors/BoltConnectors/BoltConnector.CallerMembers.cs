@@ -5,6 +5,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     {
         public double As { get; set; }
 
+        public double Diameter { get; set; }
+
         public double EffectiveDiameter { get; set; }
+
+        public bool IsThreadinPlate { get; set; }
+
+        public int ShearingPlates { get; set; }
     }
 }

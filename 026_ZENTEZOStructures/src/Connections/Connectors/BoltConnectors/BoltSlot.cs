@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// <summary>
     /// Cıvatalarında, kahcı veya parçalarda açılan açıklıklardır
     /// </summary>
-    public class BoltSlot : AutoSavable, ICloneable
+    public partial class BoltSlot : AutoSavable, ICloneable
     {
         /// <summary>
         /// slotun 1.yöndeki uzunluğu

@@ -29,7 +29,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
     /// Earthquake code based on the Eurocode 8 (TS EC8) settings in Info. It builds the response
     /// spectrum load cases, the storey drift checks and the base shear state.
     /// </summary>
-    public class EarthquakeEc8 : EartQuakeCodeBase
+    public partial class EarthquakeEc8 : EartQuakeCodeBase
     {
         public TsEarthquakeInfoEc8 Info;
         private double kesmex, kesmex_yaklasık, kesmey, kesmey_yaklasık;

@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
     /// Equivalent static earthquake for TS EC8. It reads values already present in the state and
     /// has no mass eccentricity.
     /// </summary>
-    public class EsdegerDepremEc8 : EsdegerEarthQuakeBase
+    public partial class EsdegerDepremEc8 : EsdegerEarthQuakeBase
     {
         /// <summary>
         /// Info is never assigned in the shown code. Members that read it need it set by some other

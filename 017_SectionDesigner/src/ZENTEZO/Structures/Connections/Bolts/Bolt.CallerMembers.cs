@@ -4,5 +4,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
     public partial class Bolt
     {
         public double BoltGridth { get; set; }
+
+        public double CutDiameter { get; set; }
     }
 }

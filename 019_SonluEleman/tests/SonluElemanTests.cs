@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Genel;
+using SonElForms;
+using SonluEleman;
+using Xunit;
+
+namespace Tests
+{
+    public class SonluElemanTests
+    {
+        [Fact]
+        public void SeismicSpectrumReadsItsOwnTableAndConvertsToSdSa()
+        {
+            // Ground C, spectrum type 1: S = 1.5, Tb = 0.4, Tc = 0.8, Td = 2; q = 1, so the plateau is 3.75.
+            var spc = new AnalDeprem.Spectrum("C-1", 0.4, 1, 'C', 1, 0.5);
+
+            Assert.Equal(AnalDeprem.Spectrum.SpekDegSa, spc.Spektrum.Count);
+            Assert.Equal(1.0, spc.Value(0), 9);        // 2/3·S at T = 0
+            Assert.Equal(3.75, spc.Value(0.4), 9);     // rises to the plateau at Tb
+            Assert.Equal(3.75, spc.Value(0.65), 9);    // plateau up to Tc
+            Assert.Equal(3.0, spc.Value(1.0), 9);      // 3.75·Tc/T between Tc and Td
+            Assert.Equal(6.0 / 9, spc.Value(3.0), 9);  // 3.75·Tc·Td/T² beyond Td
+            Assert.Equal(0.5, spc.Value(3.9), 9);      // floored at Beta (0.39 unfloored)
+
+            // Sd-Sa form: X = 4π²/T², Y scaled by the ground acceleration.
+            var sdsa = spc.Spect2SdSa();
+            Assert.Equal(4 * System.Math.PI * System.Math.PI, sdsa[10].X, 9);
+            Assert.Equal(3.0 * 0.4, sdsa[10].Y, 9);
+        }
+
+        [Fact]
+        public void SymmetricSystemIsSolvedFromItsUpperTriangle()
+        {
+            // [[4, 1], [1, 3]] x = [1, 2], stored as its upper triangle.
+            var k = new AnalizFonkPub.UpperSparseMatrix(2)
+            {
+                _rows = new[] { new Dictionary<int, double> { { 0, 4 }, { 1, 1 } }, new Dictionary<int, double> { { 1, 3 } } }
+            };
+            var solver = new AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary(k, false);
+            Assert.Equal(0, solver.SolveEq(new[] { 1.0, 2.0 }, false, out double[] x));
+            Assert.Equal(1.0 / 11, x[0], 12);
+            Assert.Equal(7.0 / 11, x[1], 12);
+
+            // An unstable (not positive definite) system gives an error code and no result.
+            k._rows = new[] { new Dictionary<int, double> { { 0, 1 }, { 1, 2 } }, new Dictionary<int, double> { { 1, 1 } } };
+            Assert.Equal(-1, new AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary(k, false).SolveEq(new[] { 1.0, 2.0 }, false, out x));
+            Assert.Null(x);
+        }
+
+        private static DesignNM2M3 RectangleDesign(params double[] bars)
+        {
+            var beton = new MaterialCON("C25", 3e7, 0.2);
+            var celik = new MaterialSTL("S420", 2e8, 0.3);
+            var sect = new SectRect("K50x30", 0.5, 0.3, beton) { CubSa = bars.Length, DonTipSa = 1 };
+            var des = new DesignNM2M3(sect, celik) { DonatiAlan = bars };
+            // Yield points on a surface of revolution: 6 N levels × 8 directions.
+            var nok = new Vec3[6, 8];
+            for (int j = 0; j < 6; j++)
+                for (int k = 0; k < 8; k++)
+                {
+                    double n = -2000 + 800 * j, r = 300 * System.Math.Sin(System.Math.PI * (j + 0.5) / 6), a = k * System.Math.PI / 4;
+                    nok[j, k] = new Vec3(n, r * System.Math.Cos(a), r * System.Math.Sin(a));
+                }
+            des.Kap.KapaAkmaNokParam = nok;
+            des.Kap.SekilAkmaNok = (Vec3[,])nok.Clone();
+            return des;
+        }
+
+        [Fact]
+        public void CapacitySurfaceOfARectangularSectionOpensInFKapasite()
+        {
+            // A general bar layout closes every band into a ring of faces.
+            var genel = RectangleDesign(300, 200, 250, 300);
+            genel.KapasiteEgriHesap();
+            Assert.Equal(new[] { 8, 8, 8, 8, 8 }, genel.Kap.Yuzey.Select(b => b.Count));
+            Assert.All(genel.Kap.Yuzey.SelectMany(b => b), y => Assert.Equal(1.0, y.Nor.Length, 9));
+
+            // Four bars with equal opposite pairs take the special layout: rows 1 and 4 are fanned
+            // from their first point and closed by an extra face, row 2 gets none.
+            var simetrik = RectangleDesign(300, 200, 200, 300);
+            simetrik.KapasiteEgriHesap();
+            Assert.Equal(new[] { 2, 8, 0, 2, 8 }, simetrik.Kap.Yuzey.Select(b => b.Count));
+
+            using (var form = new FKapasite(simetrik, null, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(form.Visible);
+                Assert.Contains(form.Controls.Cast<Control>(), c => c.Name == "panL");
+                form.Close();
+            }
+        }
+    }
+}

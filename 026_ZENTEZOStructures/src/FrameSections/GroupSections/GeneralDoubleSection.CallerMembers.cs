@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.FrameSections.GroupSections
+{
+    // Values the callers of GeneralDoubleSection set and read under these names.
+    public partial class GeneralDoubleSection
+    {
+        public bool bReplication { get; set; }
+    }
+}

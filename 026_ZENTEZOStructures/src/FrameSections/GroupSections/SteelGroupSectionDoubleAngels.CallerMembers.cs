@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.FrameSections.GroupSections
+{
+    // Values the callers of SteelGroupSectionDoubleAngels set and read under these names.
+    public partial class SteelGroupSectionDoubleAngels
+    {
+        public bool AssingSectionProperties { get; set; }
+
+        public string Name { get; set; }
+    }
+}

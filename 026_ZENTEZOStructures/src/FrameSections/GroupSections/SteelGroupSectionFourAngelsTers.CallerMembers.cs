@@ -1,0 +1,8 @@
+namespace ZENTEZO.Structures.FrameSections.GroupSections
+{
+    // Values the callers of SteelGroupSectionFourAngelsTers set and read under these names.
+    public partial class SteelGroupSectionFourAngelsTers
+    {
+        public int GussetPlateThickness { get; set; }
+    }
+}
