@@ -15,7 +15,7 @@ namespace Genel
         /// outside the 0 to 2 range of real systems.
         /// </summary>
         public enum BirimTip { None = 0xFF, Metrik = 0, Eski = 1, Imperial = 2 }
-        public enum Buyuk { X, m, cm, mm, kN, kNé, kNm, kNcm, cm4, cm3, mm3, mm4, m2, m3, cm2, mm2, kg, t, N_mm2, kN_cm2, kN_m2, kNé_m2, Dir }
+        public enum Buyuk { X, m, cm, mm, kN, kNé, kNm, kNcm, cm4, cm3, mm3, mm4, m2, m3, cm2, mm2, kg, t, N_mm2, kN_cm2, kN_m2, kNé_m2, Dir, HTML, WORD, NOT }
 
         /// <summary>
         /// Threshold below which a magnitude counts as zero; 1e-8 is the smallest magnitude treated
@@ -27,6 +27,15 @@ namespace Genel
         /// system affects all of them.
         /// </summary>
         public static Bir Arayuz = new Bir(BirimTip.Metrik);
+        /// <summary>
+        /// Instance passed by tests: text written for it takes the full (HTML) form whatever its
+        /// Buyuk.
+        /// </summary>
+        public static Bir TestEdilenler = new Bir(BirimTip.Metrik);
+        /// <summary>
+        /// Place of a table row: H, the head.
+        /// </summary>
+        public enum Pos { H }
 
         BirimTip Birim = BirimTip.Metrik;
         public Buyuk ActiveBuyuk;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
@@ -61,6 +62,109 @@ namespace Genel
             Arr.CopyTo(yeni, 0);
             yeni[Arr.Length] = Item;
             return yeni;
+        }
+
+        /// <summary>
+        /// True when bit 0 of the byte is set.
+        /// </summary>
+        public static bool Bit00(this byte b)
+        {
+            return (b & 1) != 0;
+        }
+
+        /// <summary>
+        /// True when the number lies within Tol of zero.
+        /// </summary>
+        public static bool IsZero(this double d, double Tol)
+        {
+            return Math.Abs(d) <= Tol;
+        }
+
+        public static bool IsZero(this float d, double Tol)
+        {
+            return Math.Abs(d) <= Tol;
+        }
+
+        public static Vec2[] ConvArray(this Vec2[] Arr, Func<Vec2, Vec2> Cevir)
+        {
+            return Array.ConvertAll(Arr, p => Cevir(p));
+        }
+
+        public static Vec2[] CopyA(this Vec2[] Arr)
+        {
+            return (Vec2[])Arr.Clone();
+        }
+
+        /// <summary>
+        /// The corners of a box (base, along the width, far corner, along the height) pushed out
+        /// from its centre by Dx along the width and Dy along the height; with Kapat other than 0
+        /// the first corner is repeated at the end, closing the outline.
+        /// </summary>
+        public static Vec2[] CloseBounds(this Vec2[] Kose, uint Dx, uint Dy, uint Kapat)
+        {
+            Vec2 u = (Kose[1] - Kose[0]).Normalized, v = (Kose[Kose.Length - 1] - Kose[0]).Normalized, m = Vec2.Vec0;
+            foreach (var k in Kose) m += k / Kose.Length;
+            var r = new List<Vec2>();
+            foreach (var k in Kose)
+                r.Add(k + u * (Math.Sign((k - m) % u) * (double)Dx) + v * (Math.Sign((k - m) % v) * (double)Dy));
+            if (Kapat != 0) r.Add(r[0]);
+            return r.ToArray();
+        }
+
+        /// <summary>
+        /// Where the point lies against the polygon: null outside, true inside, false on an edge.
+        /// </summary>
+        public static bool? IsInside(this List<Vec2> Poly, Vec2 P)
+        {
+            bool ic = false;
+            for (int i = 0, j = Poly.Count - 1; i < Poly.Count; j = i++)
+            {
+                Vec2 a = Poly[j], b = Poly[i];
+                if (Math.Abs(Tools2D.AreaSin(a, b, P)) <= 1e-9 * (b - a).Length && (P - a) % (P - b) <= 0) return false;
+                if ((a.Y > P.Y) != (b.Y > P.Y) && P.X < a.X + (P.Y - a.Y) * (b.X - a.X) / (b.Y - a.Y)) ic = !ic;
+            }
+            return ic ? true : (bool?)null;
+        }
+
+        static bool Kesisir(Vec2 a0, Vec2 a1, Vec2 b0, Vec2 b1)
+        {
+            return Math.Sign(Tools2D.AreaSin(a0, a1, b0)) * Math.Sign(Tools2D.AreaSin(a0, a1, b1)) < 0
+                && Math.Sign(Tools2D.AreaSin(b0, b1, a0)) * Math.Sign(Tools2D.AreaSin(b0, b1, a1)) < 0;
+        }
+
+        /// <summary>
+        /// How each edge of the closed outline stands against the polygon: 1 when it crosses an
+        /// edge of the polygon, 2 when it lies inside, 0 when outside.
+        /// </summary>
+        public static int[] LineStatus(this List<Vec2> Sekil, List<Vec2> Poly)
+        {
+            var d = new int[Sekil.Count];
+            for (int i = 0; i < Sekil.Count; i++)
+            {
+                Vec2 a = Sekil[i], b = Sekil[(i + 1) % Sekil.Count];
+                bool kes = false;
+                for (int j = 0; j < Poly.Count && !kes; j++) kes = Kesisir(a, b, Poly[j], Poly[(j + 1) % Poly.Count]);
+                d[i] = kes ? 1 : Poly.IsInside(a).HasValue && Poly.IsInside(b).HasValue ? 2 : 0;
+            }
+            return d;
+        }
+
+        /// <summary>
+        /// With Kesisen, the number of crossings of the closed outline's edges with the polygon's;
+        /// added to it, the number of the outline's points inside the polygon (on an edge counts
+        /// as inside) when Icerde, else of those outside: (false, false) gives 0 for an outline
+        /// wholly inside.
+        /// </summary>
+        public static int Crossing(this List<Vec2> Sekil, List<Vec2> Poly, bool Kesisen, bool Icerde)
+        {
+            int n = 0;
+            if (Kesisen)
+                for (int i = 0; i < Sekil.Count; i++)
+                    for (int j = 0; j < Poly.Count; j++)
+                        if (Kesisir(Sekil[i], Sekil[(i + 1) % Sekil.Count], Poly[j], Poly[(j + 1) % Poly.Count])) n++;
+            foreach (var p in Sekil)
+                if (Poly.IsInside(p).HasValue == Icerde) n++;
+            return n;
         }
 
         public static void CenterScreen(this Form f)

@@ -475,8 +475,23 @@ namespace Genel
         internal void DrawUcsIndicator()
         {
         }
-        //Klavyede kamer hareketlerine kullanılacak pozisyonlar
-        public enum CamPosDfn { Top, Bottom, Left, Right, Back, Front, Special1, Special2,Special3,Special4, Pers3D, Plan2D, None, Random,Switch2D3D }
+        /// <summary>
+        /// A camera position: the camera at PointOfView looks at Target. Default looks at the
+        /// origin from the corner (1, 1, 1), from the right, the front and above.
+        /// </summary>
+        [Serializable]
+        public class CamPosDfn
+        {
+            public Vec3 PointOfView, Target;
+
+            public CamPosDfn(Vec3 PointOfView, Vec3 Target)
+            {
+                this.PointOfView = PointOfView;
+                this.Target = Target;
+            }
+
+            public static readonly CamPosDfn Default = new CamPosDfn(new Vec3(1, 1, 1), Vec3.Vec0);
+        }
         /// <summary>
         /// ekranın orta noktasından bir pixel sağda olursa orta noktadan o kadar pixel uzakta olan camdaki pixel in cad dünyasında kaç m olduğunu verir.
         /// </summary>

@@ -96,6 +96,26 @@ namespace Genel
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Stops the work with an OperationCanceledException carrying Mesaj when the form was
+        /// closed by hand and Durabilir allows stopping here; kisalt, when given, is shown as the
+        /// bar's message. Without a progress object nothing is checked.
+        /// </summary>
+        public static void CheckForCancel(Bilgi mt, Func<bool> Durabilir, string Mesaj, string kisalt = null)
+        {
+            if (mt == null) return;
+            if (kisalt != null) mt.Guncelle(kisalt);
+            if (mt.Iptal() && Durabilir()) throw new OperationCanceledException(Mesaj);
+        }
+
+        /// <summary>
+        /// Shows Deger steps of Final as a percentage with the message.
+        /// </summary>
+        public static void SetProgress(Bilgi mt, int Deger, int Final, string Mesaj)
+        {
+            mt?.Guncelle(Mesaj, Final > 0 ? Deger * 100f / Final : 0);
+        }
+
         public partial class Bilgi
         {
             private readonly object Kilit = new object();

@@ -74,6 +74,17 @@ public class MatGDIold
         this.M32 = M32;
     }
 
+    /// <summary>
+    /// The matrix of a drawing's window transform: the model point (x, y) lands on the window
+    /// pixel (X + x*Scale, Y + y*Scale). The window size is not needed for it.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public MatGDIold(int ScreenHeight, int ScreenWidth, Matrix2 Transform, int CircQuality)
+        : this(Transform.Scale, 0.0, 0.0, -Transform.Scale, Transform.X, Transform.Y)
+    {
+        this.CircQuality = CircQuality;
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public MatGDIold(Graphics g)
     {

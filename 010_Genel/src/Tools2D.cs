@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 
 namespace Genel
@@ -9,11 +11,142 @@ namespace Genel
 	public static partial class Tools2D
 	{
 		/// <summary>
-		/// Colours of the drawings; Opposite is drawn in the inverse of the background.
+		/// A colour of the drawings: Index is its number in the palette Colors, the number layers
+		/// and entities keep (0 black, 1 red, 2 yellow, 3 green, 4 cyan, 5 blue, 6 magenta, 7 white,
+		/// 8 and 9 grays, then 24 hues in five shades, full and pale, and six grays up to white).
+		/// A one-byte colour (@byte) turns into one whose Index is that byte.
 		/// </summary>
-		public enum DrawinColors
+		[Serializable]
+		public class DrawinColors
 		{
-			Black, Red, Yellow, Green, Cyan, Blue, Magenta, White, Gray, Opposite
+			/// <summary>
+			/// One-byte colour, two bits per channel AARRGGBB (the BittenBit masks); Reset is the
+			/// colour drawn against the page, opaque black.
+			/// </summary>
+			public enum @byte : byte { Reset = DefaultOppositeYer }
+
+			/// <summary>
+			/// Opposite is drawn in the inverse of the background: it is no colour of the palette,
+			/// and null stands for it.
+			/// </summary>
+			public const DrawinColors Opposite = null;
+
+			public readonly int Index;
+			public readonly Color Color;
+
+			DrawinColors(int Index, Color Color)
+			{
+				this.Index = Index;
+				this.Color = Color;
+			}
+
+			public static readonly DrawinColors[] Colors = Palet();
+
+			static DrawinColors[] Palet()
+			{
+				var p = new DrawinColors[256];
+				Color[] ilk = { Color.FromArgb(0, 0, 0), Color.FromArgb(255, 0, 0), Color.FromArgb(255, 255, 0), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 255, 255), Color.FromArgb(0, 0, 255), Color.FromArgb(255, 0, 255), Color.FromArgb(255, 255, 255), Color.FromArgb(128, 128, 128), Color.FromArgb(192, 192, 192) };
+				double[] parlak = { 1, 0.8, 0.6, 0.45, 0.3 };
+				for (int i = 0; i < 256; i++)
+				{
+					Color c;
+					if (i < 10) c = ilk[i];
+					else if (i >= 250) { int g = 51 + (i - 250) * 204 / 5; c = Color.FromArgb(g, g, g); }
+					else
+					{
+						// Hue steps of 15 degrees from red; even numbers are full colours, odd ones pale.
+						double h = (i / 10 - 1) * 15 / 60.0, v = parlak[i % 10 / 2], s = i % 2 == 0 ? 1 : 0.5;
+						int k = (int)h;
+						double f = h - k;
+						double a = v * (1 - s), b = v * (1 - s * f), d = v * (1 - s * (1 - f));
+						double[][] rgb = { new[] { v, d, a }, new[] { b, v, a }, new[] { a, v, d }, new[] { a, b, v }, new[] { d, a, v }, new[] { v, a, b } };
+						var q = rgb[k % 6];
+						c = Color.FromArgb((int)Math.Round(q[0] * 255), (int)Math.Round(q[1] * 255), (int)Math.Round(q[2] * 255));
+					}
+					p[i] = new DrawinColors(i, c);
+				}
+				return p;
+			}
+
+			/// <summary>
+			/// Named colours: Set64 holds the 64 colours of two bits a channel (those of @byte,
+			/// opaque), Set216 the 216 of six levels a channel; both are named like "R1G0B3" by
+			/// their levels, red first, and indexed red-major. An unknown name gives Color.Empty.
+			/// </summary>
+			public class ColorSet
+			{
+				public readonly List<string> Names = new List<string>();
+				readonly List<Color> Renkler = new List<Color>();
+
+				internal ColorSet(int Seviye)
+				{
+					for (int r = 0; r < Seviye; r++)
+						for (int g = 0; g < Seviye; g++)
+							for (int b = 0; b < Seviye; b++)
+							{
+								Names.Add("R" + r + "G" + g + "B" + b);
+								Renkler.Add(Color.FromArgb(r * 255 / (Seviye - 1), g * 255 / (Seviye - 1), b * 255 / (Seviye - 1)));
+							}
+				}
+
+				public Color this[int i] => Renkler[i];
+
+				public Color this[string Isim]
+				{
+					get
+					{
+						int i = Names.IndexOf(Isim);
+						return i < 0 ? Color.Empty : Renkler[i];
+					}
+				}
+			}
+
+			public static readonly ColorSet Set64 = new ColorSet(4), Set216 = new ColorSet(6);
+
+			/// <summary>
+			/// Every named colour: those of Set64, in its order.
+			/// </summary>
+			public static ColorSet All => Set64;
+
+			public static implicit operator DrawinColors(@byte Renk)
+			{
+				return new DrawinColors((byte)Renk, Renk.ToColor());
+			}
+
+			public static explicit operator byte(DrawinColors Renk)
+			{
+				return (byte)Renk.Index;
+			}
+
+			public static explicit operator int(DrawinColors Renk)
+			{
+				return Renk.Index;
+			}
+		}
+
+		/// <summary>
+		/// The colour of a one-byte colour: each two-bit channel 0 to 3 gives 0, 85, 170 or 255.
+		/// </summary>
+		public static Color ToColor(this DrawinColors.@byte Renk)
+		{
+			int b = (byte)Renk;
+			return Color.FromArgb((b >> 6 & 3) * 85, (b >> 4 & 3) * 85, (b >> 2 & 3) * 85, (b & 3) * 85);
+		}
+
+		/// <summary>
+		/// Pens and brushes of the drawing colours.
+		/// </summary>
+		public static class DrawingPenBrush
+		{
+			public static System.Drawing.Pen Pen(DrawinColors Renk, int Kalinlik)
+			{
+				return new System.Drawing.Pen(Renk.Color, Kalinlik);
+			}
+
+			public static System.Drawing.Brush Brush(DrawinColors Renk)
+			{
+				return new SolidBrush(Renk.Color);
+			}
 		}
 
 		/// <summary>
@@ -38,6 +171,18 @@ namespace Genel
 		public static double AreaSin(Vec2 a, Vec2 b, Vec2 c)
 		{
 			return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+		}
+
+		/// <summary>
+		/// Distance of P from the line through A and B; T takes P's place along the line (0 at A,
+		/// 1 at B) and Uzak2 the square of the distance.
+		/// </summary>
+		public static double perp(ref double T, ref double Uzak2, Vec2 P, Vec2 A, Vec2 B)
+		{
+			Vec2 ab = B - A;
+			T = (P - A) % ab / ab.LengthSquare;
+			Uzak2 = (A + ab * T - P).LengthSquare;
+			return Math.Sqrt(Uzak2);
 		}
 
 		/// <summary>

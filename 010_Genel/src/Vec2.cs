@@ -258,13 +258,144 @@ public struct Vec2
 		return (p - this).Length;
 	}
 	/// <summary>
-	/// Component of this vector square to the direction, times the direction's length: the
-	/// cross product X*d.Y - Y*d.X, so dividing by d's length gives the perpendicular part.
+	/// The part of this vector square to the direction d: this less its projection on d.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public double Dik(Vec2 d)
+	public Vec2 Dik(Vec2 d)
 	{
-		return X * d.Y - Y * d.X;
+		return this - d * (this % d / d.LengthSquare);
+	}
+	/// <summary>
+	/// The part of this vector square to the direction of the angle.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Dik(double AciRad)
+	{
+		return Dik(new Vec2(AciRad));
+	}
+	/// <summary>
+	/// The foot of the perpendicular dropped from P on the line through the origin along this
+	/// vector.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 DiketAyak(Vec2 P)
+	{
+		return this * (P % this / LengthSquare);
+	}
+	/// <summary>
+	/// Distance of this point from the line through A and B: how far the three are from lying
+	/// on one line.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double YakinlikDogrusuzluk(Vec2 A, Vec2 B)
+	{
+		return Math.Abs((B - A) * (this - A)) / (B - A).Length;
+	}
+	/// <summary>
+	/// True when P lies closer to this point than Tol.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public bool KycUzk(ref Vec2 P, ref double Tol)
+	{
+		return (P - this).LengthSquare < Tol * Tol;
+	}
+	/// <summary>
+	/// This vector turned a right angle about the Z axis (Z cross this): (1,0) gives (0,1).
+	/// </summary>
+	public Vec2 ZYon
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Ccw90(); }
+	}
+	/// <summary>
+	/// This vector in the axes of the outline's first edge: along that edge, and square to it.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Aci(Vec2[] Cevre)
+	{
+		Vec2 u = (Cevre[1] - Cevre[0]).Normalized;
+		return new Vec2(this % u, u * this);
+	}
+	/// <summary>
+	/// The direction angle brought into -PI/2 to PI/2 by a half turn, so that a text along it
+	/// reads from left to right.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double ToAnglePi_2()
+	{
+		double a = Angle;
+		if (a > Math.PI / 2) a -= Math.PI;
+		else if (a <= -Math.PI / 2) a += Math.PI;
+		return a;
+	}
+	/// <summary>
+	/// The corners of the box of this size (width X, height Y) set at the base point and turned
+	/// about it by the angle: base, along the width, the far corner, along the height.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2[] TransformSelf(Vec2 Baz, double AciRad)
+	{
+		Vec2[] k = { Vec0, new Vec2(X, 0), this, new Vec2(0, Y) };
+		for (int i = 0; i < k.Length; i++) k[i] = Baz + k[i].RotatedVal(AciRad);
+		return k;
+	}
+	/// <summary>
+	/// Points along this vector at the steps Bas/Bolum, (Bas+1)/Bolum ... up to its tip: (1, 4)
+	/// gives its quarter, half, three quarters and the tip.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2[] VectorOf(int Bas, double Bolum)
+	{
+		var l = new System.Collections.Generic.List<Vec2>();
+		for (int k = Bas; k <= Bolum; k++) l.Add(this * (k / Bolum));
+		return l.ToArray();
+	}
+	/// <summary>
+	/// The point moved by the step from Kaynak to Hedef.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec2 Translate(Vec2 Kaynak, Vec2 Hedef)
+	{
+		return this + (Hedef - Kaynak);
+	}
+	/// <summary>
+	/// The point alone as a sequence of T.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public System.Collections.Generic.IEnumerable<T> AsEnumerable<T>()
+	{
+		return new[] { (T)(object)this };
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public System.Collections.Generic.IEnumerable<T> ConvertToBaseType<T>()
+	{
+		return AsEnumerable<T>();
+	}
+	/// <summary>
+	/// The four corners of the box around the points, counter-clockwise from the smallest X and Y.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2[] EntireBoundary(Vec2[] P)
+	{
+		double mnx = double.MaxValue, mny = double.MaxValue, mxx = double.MinValue, mxy = double.MinValue;
+		foreach (var k in P)
+		{
+			mnx = Math.Min(mnx, k.X); mny = Math.Min(mny, k.Y);
+			mxx = Math.Max(mxx, k.X); mxy = Math.Max(mxy, k.Y);
+		}
+		return new[] { new Vec2(mnx, mny), new Vec2(mxx, mny), new Vec2(mxx, mxy), new Vec2(mnx, mxy) };
+	}
+	/// <summary>
+	/// Which part of a move is to be carried along a text at the angle: 0 when the angle lies on
+	/// an axis (the move needs no change), 1 when the move runs mostly along Y (bit 0 set), 2 when
+	/// mostly along X.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static byte TekProjeBulucu0(double AciRad, Vec2 Hareket)
+	{
+		double c = Math.Abs(Math.Cos(AciRad)), s = Math.Abs(Math.Sin(AciRad));
+		if (c < 1e-9 || s < 1e-9) return 0;
+		return (byte)(Math.Abs(Hareket.Y) > Math.Abs(Hareket.X) ? 1 : 2);
 	}
 	/// <summary>
 	/// The point moved by dx and dy.
@@ -453,6 +584,27 @@ public struct Vec2
 	public static Vec2 operator /(Vec2 vector, double scalar)
 	{
 		return new Vec2(vector.X / scalar, vector.Y / scalar);
+	}
+	/// <summary>
+	/// Adds the number to both components.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec2 operator +(Vec2 a, double d)
+	{
+		return new Vec2(a.X + d, a.Y + d);
+	}
+	/// <summary>
+	/// The vector with both components equal to the number.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static explicit operator Vec2(double d)
+	{
+		return new Vec2(d, d);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static explicit operator Vec2(System.Drawing.Size s)
+	{
+		return new Vec2(s.Width, s.Height);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static implicit operator Vec2(Vec2f v)

@@ -147,28 +147,69 @@ public Vec2f NormalisedVal()
 	}
 
 	/// <summary>
-	/// The result always has unit length, because the current direction is rebuilt from its angle
-	/// plus the added angle; the original length is lost, and a zero vector becomes (cos a, sin a).
+	/// Turns the vector by the angle, keeping its length, and gives it back: the direction is
+	/// rebuilt from its angle plus the added angle and scaled by the length.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-public void Rotate(float AngleInRadian)
+public Vec2f Rotate(float AngleInRadian)
 	{
-		var normThis = NormalisedVal();
+		var normThis = NormalisedVal(out float L);
 		var Radian = Math.Atan2(normThis.Y, normThis.X);
 		AngleInRadian += (float)Radian;
 		double cs = Math.Cos(AngleInRadian);
 		double sn = Math.Sin(AngleInRadian);
-		this = new Vec2f(cs, sn);
+		this = new Vec2f(cs * L, sn * L);
+		return this;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-public void Rotate(double AngleInRadian)
+public Vec2f Rotate(double AngleInRadian)
 	{
-		var normThis = NormalisedVal();
+		var normThis = NormalisedVal(out float L);
 		var Radian = Math.Atan2(normThis.Y, normThis.X);
 		AngleInRadian += (float)Radian;
 		double cs = Math.Cos(AngleInRadian);
 		double sn = Math.Sin(AngleInRadian);
-		this = new Vec2f(cs, sn);
+		this = new Vec2f(cs * L, sn * L);
+		return this;
+	}
+	/// <summary>
+	/// The point turned about the centre by the angle.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public Vec2f Rotate(double AngleInRadian, Vec2 Merkez)
+	{
+		return Rotate(AngleInRadian, Merkez.X, Merkez.Y);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public Vec2f Rotate(double AngleInRadian, double MerkezX, double MerkezY)
+	{
+		double cs = Math.Cos(AngleInRadian), sn = Math.Sin(AngleInRadian);
+		double dx = X - MerkezX, dy = Y - MerkezY;
+		return new Vec2f(MerkezX + dx * cs - dy * sn, MerkezY + dx * sn + dy * cs);
+	}
+	/// <summary>
+	/// The vector's length times the cosine of its angle from the direction AciDer (in degrees):
+	/// its part along that direction. Sin gives its part square to it, counter-clockwise positive.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public double Cos(double AciDer)
+	{
+		double a = AciDer * Math.PI / 180;
+		return X * Math.Cos(a) + Y * Math.Sin(a);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public double Sin(double AciDer)
+	{
+		double a = AciDer * Math.PI / 180;
+		return Y * Math.Cos(a) - X * Math.Sin(a);
+	}
+	/// <summary>
+	/// The mean of the two vectors.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public Vec2f Mean(Vec2f v)
+	{
+		return new Vec2f((X + v.X) / 2, (Y + v.Y) / 2);
 	}
 
 	/// <summary>

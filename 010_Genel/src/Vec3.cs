@@ -507,6 +507,58 @@ public static double CosAngle(Vec3 Vec1, Vec3 Vec2)
 		return DotPr(Vec1, Vec2) / (Vec1.Length * Vec2.Length);
 	}
 	/// <summary>
+	/// Cosine of the angle between this vector and the other.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public double CosAngle(Vec3 v)
+	{
+		return CosAngle(this, v);
+	}
+	/// <summary>
+	/// The vector divided by its X component, so that X becomes 1: a direction turned to point
+	/// along +X.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public Vec3 WrtX1()
+	{
+		return this / X;
+	}
+	/// <summary>
+	/// The points of a smooth curve (Catmull-Rom) through Bas, the Ara points and Son, each span
+	/// cut into ParcaSa pieces (0 or 1 gives the points themselves); Sehim takes the largest
+	/// distance of the curve's points from the chord Bas-Son.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public static Vec3[] SplineAdd(Vec3 Bas, Vec3[] Ara, Vec3 Son, int ParcaSa, out double Sehim)
+	{
+		var p = new System.Collections.Generic.List<Vec3> { Bas };
+		p.AddRange(Ara);
+		p.Add(Son);
+		var r = new System.Collections.Generic.List<Vec3>();
+		int n = Math.Max(1, ParcaSa);
+		for (int i = 0; i < p.Count - 1; i++)
+		{
+			Vec3 p0 = p[Math.Max(i - 1, 0)], p1 = p[i], p2 = p[i + 1], p3 = p[Math.Min(i + 2, p.Count - 1)];
+			for (int k = 0; k < n; k++)
+			{
+				double t = (double)k / n, t2 = t * t, t3 = t2 * t;
+				r.Add(0.5 * (2 * p1 + (p2 - p0) * t + (2 * p0 - 5 * p1 + 4 * p2 - p3) * t2 + (3 * p1 - p0 - 3 * p2 + p3) * t3));
+			}
+		}
+		r.Add(Son);
+		Vec3 d = Son - Bas;
+		double L = d.Length;
+		Sehim = 0;
+		foreach (var q in r)
+			Sehim = Math.Max(Sehim, L == 0 ? (q - Bas).Length : CrsPro(q - Bas, d).Length / L);
+		return r.ToArray();
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+public static Vec3[] SplineAdd(Vec3 Bas, Vec3 Orta, Vec3 Son, int ParcaSa, out double Sehim)
+	{
+		return SplineAdd(Bas, new[] { Orta }, Son, ParcaSa, out Sehim);
+	}
+	/// <summary>
 	/// The point at the given share of the way from v1 to v2: 0 gives v1, 1 gives v2.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -290,6 +290,8 @@ namespace Genel
 			}
 		}
 
+		public enum MouseButton { None, Left, Right, Middle }
+
 		public class MouseInfo
 		{
 			public bool Left;
@@ -307,14 +309,28 @@ namespace Genel
 				}
 			}
 
+			/// <summary>
+			/// The pressed button, the left one first when several are down.
+			/// </summary>
+			public MouseButton Button
+			{
+				get { return Left ? MouseButton.Left : Right ? MouseButton.Right : Middle ? MouseButton.Middle : MouseButton.None; }
+			}
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public MouseInfo(System.Windows.Input.MouseEventArgs e)
 			{
+				Left = e.LeftButton == System.Windows.Input.MouseButtonState.Pressed;
+				Right = e.RightButton == System.Windows.Input.MouseButtonState.Pressed;
+				Middle = e.MiddleButton == System.Windows.Input.MouseButtonState.Pressed;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public MouseInfo(System.Windows.Forms.MouseEventArgs e)
 			{
+				Left = (e.Button & System.Windows.Forms.MouseButtons.Left) != 0;
+				Right = (e.Button & System.Windows.Forms.MouseButtons.Right) != 0;
+				Middle = (e.Button & System.Windows.Forms.MouseButtons.Middle) != 0;
 			}
 		}
 

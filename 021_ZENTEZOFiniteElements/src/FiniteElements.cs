@@ -103,6 +103,16 @@ namespace ZENTEZO.FiniteElements
     public partial interface IPhysicalElement
     {
         int Id { get; }
+
+        /// <summary>
+        /// Whether the model object is part of the foundation.
+        /// </summary>
+        bool isfoundation();
+
+        /// <summary>
+        /// Whether the model object is a floor left out of the P-delta analysis.
+        /// </summary>
+        bool IsPdeltaKapalıDoseme();
     }
 
     public interface IContainFeElements

@@ -19,7 +19,5 @@ namespace ZENTEZO.Structures
         public bool IsDeleted { get; set; }
 
         public bool IsError { get; set; }
-
-        public bool Update { get; set; }
     }
 }

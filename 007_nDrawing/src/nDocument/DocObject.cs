@@ -3704,13 +3704,13 @@ namespace nDocument
                 /// </summary>
                 public virtual void Rotate(double X, double Y, double RotInRad)
                 {
-                    Vec2f unt = (new Vec2(X, Y).Rotate(RotInRad, new Vec2(0, 0)));
+                    Vec2f unt = (new Vec2f(X, Y).Rotate(RotInRad, new Vec2(0, 0)));
                     Move(unt);
                 }
 
                 public virtual void Rotate(float X, float Y, float RotInRad)
                 {
-                    Vec2f unt = (new Vec2(X, Y).Rotate(RotInRad, new Vec2(0, 0)));
+                    Vec2f unt = (new Vec2f(X, Y).Rotate(RotInRad, new Vec2(0, 0)));
                     Move(unt);
                 }
 

@@ -43,11 +43,11 @@ namespace nDrawing
             }
             public void ReleaseGL(Entity ent)
             {
-                // Finds each cached graphic by the key (this type, IglContext) and frees its GL
+                // Finds each cached graphic by the key (this type, IglControl) and frees its GL
                 // resources. A cache entry of any other type makes the cast throw.
                 foreach(var v4 in ent.bouncedBlockCache)
                 {
-                    EntityGraphics eG=(EntityGraphics)v4.GetBlock(new Type[] { GetType(),typeof(IglContext) });
+                    EntityGraphics eG=(EntityGraphics)v4.GetBlock(new Type[] { GetType(),typeof(IglControl) });
                     eG.ReleaseGL();
                 }
             }
@@ -57,7 +57,7 @@ namespace nDrawing
             /// </summary>
             public Vec2[] AllBounds()
              {
-                Vec2[] extrms=new Vec2[] { new Vec2(double.MaxValue),new Vec2(double.MinValue) };
+                Vec2[] extrms=new Vec2[] { new Vec2(double.MaxValue,double.MaxValue),new Vec2(double.MinValue,double.MinValue) };
                 foreach(var v4 in DrawAll)
                 {
                     foreach(var v5 in v4)

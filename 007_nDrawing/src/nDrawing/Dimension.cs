@@ -213,7 +213,7 @@ namespace nDrawing
 
         PointF[] CntrP;
 
-        PointF TP1 = (PointF)nDrawing.Text.MeasureText(DimStyle.TextStyle.LogFontFormat, Height, Height, Text);
+        PointF TP1 = nDrawing.Text.MeasureText(DimStyle.TextStyle.LogFontFormat, Height, Height, Text).ToPointF;
         // TxtLen is the distance between the dimension points. When it is at least NWidth plus the
         // text height, the centre segment is placed with negative offsets that also subtract the
         // text width.
@@ -592,7 +592,7 @@ namespace nDrawing
 
       // A new font and brush are created on every call. The style text colour wins unless it
       // equals the entity colour.
-      g.DrawString(GetText(), this.DimStyle.TextStyle.CreateFont(this.Height), new SolidBrush((DimStyle.TextColor == this.Color ? this.Color : DimStyle.TextColor).ToColor(NDrwng_Generic.drwColorINDEX.Index256RGB)), TextPosition, StringFormat.GenericTypographic);
+      g.DrawString(GetText(), this.DimStyle.TextStyle.CreateFont(this.Height), new SolidBrush((DimStyle.TextColor == this.Color ? this.Color : DimStyle.TextColor).ToColor(NDrwng_Generic.drwColorINDEX.Index256RGB)), TextPosition.ToPointF, StringFormat.GenericTypographic);
       return true;
     }
 

@@ -139,16 +139,18 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Fits the drawing's bounds into the screen.
+        /// Fits the drawing's bounds into the screen (sWd by sHg pixels), their top-left corner at the
+        /// window's.
         /// </summary>
         public void ZoomEkrana()
         {
             Vec2[] b = Bounds;
             if (b[0].X > b[1].X) return;
-            double w = Math.Max(b[1].X - b[0].X, b[1].Y - b[0].Y);
-            Transform.Scale = (float)(w == 0 ? 1 : w);
-            Transform.X = (float)b[0].X;
-            Transform.Y = (float)b[1].Y;
+            double w = b[1].X - b[0].X, h = b[1].Y - b[0].Y;
+            double s = Math.Min(w > 0 ? sWd / w : double.MaxValue, h > 0 ? sHg / h : double.MaxValue);
+            Transform.Scale = (float)(s == double.MaxValue ? 1 : s);
+            Transform.X = (float)(-b[0].X * Transform.Scale);
+            Transform.Y = (float)(-b[0].Y * Transform.Scale);
         }
         void UpdateXAndY()
         {

@@ -476,7 +476,7 @@ namespace nDrawing
         {
             get
             {
-                Vec2[] Extrms={new Vec2(double.MaxValue),new Vec2(double.MinValue)};
+                Vec2[] Extrms={new Vec2(double.MaxValue,double.MaxValue),new Vec2(double.MinValue,double.MinValue)};
                 Entities.AddExtremesTo(ref Extrms);
                 Points.AddExtremesTo(ref Extrms);
                 Lines.AddExtremesTo(ref Extrms);
@@ -566,7 +566,7 @@ namespace nDrawing
         }
         private void OnMouseWheel(object sender,MouseEventArgs e)
         {
-            SetVisibleArea(((DrawingCtl)sender).Graphics,e);
+            SetVisibleArea(((DrawingCtl)sender).g,e);
         }
         private void OnMouseDown(object sender,MouseEventArgs e)
         {
@@ -620,7 +620,7 @@ namespace nDrawing
         }
         public void SetVisibleArea(DrawingCtl dctl)
         {
-            SetVisibleArea(dctl.Graphics);
+            SetVisibleArea(dctl.g);
         }
         public void SetVisibleArea(Graphics g,int ScreenWidth,int ScreenHeight)
         {
@@ -701,7 +701,7 @@ namespace nDrawing
         #region ToGraphics
         public void ToGraphics(DrawingCtl dctl)
         {
-            Graphics g=dctl.Graphics;
+            Graphics g=dctl.g;
             ToGraphics(g);
         }
         public void ToGraphics(Graphics g)

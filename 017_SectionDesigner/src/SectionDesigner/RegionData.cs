@@ -129,7 +129,7 @@ namespace SectionDesigner
 
             for (int i = 0; i < count; i++)
             {
-                edges[i] = new NormalRegionEdge(EdgeGeometry.CreateLine2d(points[i + 0], points[i + 1]), edgethickness);
+                edges[i] = new RegionEdgeLine(points[i + 0], points[i + 1], edgethickness);
             }
             return edges;
         }
@@ -316,7 +316,7 @@ namespace SectionDesigner
                 {
                     // Hole edges are rebuilt as NormalRegionEdge with thickness 6 and ControlNomel
                     // false, so the inputs' hole edge types and thicknesses do not carry over.
-                    hole[i][j] = new NormalRegionEdge(EdgeGeometry.Interpole(data1.HoleEdges[i][j].Geometry, data2.HoleEdges[i][j].Geometry, scale), 6);
+                    hole[i][j] = RegionEdgeBase.InterpoleEdge(data1.HoleEdges[i][j], data2.HoleEdges[i][j], default, default, scale); hole[i][j].modelineThiskness = 6;
                     hole[i][j].ControlNomel = false;
                 }
             }

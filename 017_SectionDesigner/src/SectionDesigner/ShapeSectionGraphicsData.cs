@@ -104,7 +104,7 @@ namespace SectionDesigner
 
                 RegionData region2 = data2.Regions[i];
 
-                RegionData interpolate = RegionData.Interpolate(region1, region2, çarpan);
+                RegionData interpolate = RegionData.InterpoleData(region1, region2, çarpan);
 
                 list.Add(interpolate);
 

@@ -137,7 +137,7 @@ namespace ZENTEZO.Structures.FrameArray
             }
 
 
-            return null;
+            return default;
         }
 
         private Vector3d GetPointcurve(double distance)

@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.FrameSections
             FrameEndAxis axis)
         {
           
-            return null;
+            return default;
         }
 
     }

@@ -61,7 +61,7 @@ namespace ZENTEZO.Structures.Saving
 
                         if (very)
                         {
-                            iasesleme.Update();
+                            iasesleme.UpdateStructureElement();
 
                         }
                     }

@@ -664,9 +664,9 @@ namespace ZENTEZO.Structures.StructureElements
             BuiltStatus = BuiltStatusType.Built;
             // The flag is cleared before the work runs, so if an update throws, the element stays
             // marked as up to date.
-            if (Update)
+            if (isupdaterequired)
             {
-                Update= false;
+                isupdaterequired= false;
                 UpdateStructureElementInner();
                 _StrMemb.UpdateMemberGrouping();
                 UpdateRelatedData();

@@ -7,6 +7,12 @@ namespace ZENTEZO.Graphics {
         public Vector2d Min;
         public Vector2d Max;
 
+        public Vector2d center => (Min + Max) / 2;
+        public double width => Max.x - Min.x;
+        public double height => Max.y - Min.y;
+        /// <summary>Length of the diagonal from Min to Max.</summary>
+        public double Diagonal() => (Max - Min).Length;
+
         /// <summary>The smallest box holding all the points.</summary>
         public BoundingBox2d(Vector2d[] points) {
             Min = new Vector2d(double.MaxValue, double.MaxValue);

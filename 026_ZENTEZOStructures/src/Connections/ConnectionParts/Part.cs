@@ -301,7 +301,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
         /// <returns>центр системы координат на основе ориентации и от ориентции в ориентацию.</returns>
         private Graphics.Vector3d FindCenterGeneral()
         {
-            return null;
+            return default;
         }
 
         /// <summary>

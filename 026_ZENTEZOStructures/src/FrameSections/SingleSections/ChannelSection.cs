@@ -46,7 +46,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return null;
+            return default;
         }
 
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)

@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return null;
+            return default;
         }
 
         public override void UpdateSectionMeshanicalProperty()

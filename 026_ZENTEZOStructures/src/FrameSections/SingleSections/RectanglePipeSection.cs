@@ -57,7 +57,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return null;
+            return default;
         }
 
      

@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return null;
+            return default;
         }
 
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)

@@ -48,7 +48,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
 
         public override Vector3f CalculateDirVector()
         {
-            return null;
+            return default;
         }
 
         public override float GetUnitAreaWeight()

@@ -56,7 +56,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         protected override SectionBound GetDockBound(bool isstart)
         {
-            return null;
+            return default;
         }
 
         public FoundationSingleShape FootingType { get; set; }

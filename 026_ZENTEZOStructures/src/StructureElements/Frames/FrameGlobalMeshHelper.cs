@@ -118,7 +118,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
         private static SolidFace Intersetcsolid_egrisel(Solid solid, ElipsCurve curve, out double t, out double resdot, out RayD ray)
         {
-            ray = null;
+            ray = default;
             t = 0; resdot = 0;
             return null;
         }

@@ -58,7 +58,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public override ElementType ElementType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return default; }
         }
         public FrameMaterial Material
         {

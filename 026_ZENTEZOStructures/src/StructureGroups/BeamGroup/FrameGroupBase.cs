@@ -49,7 +49,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public Frame MainFrame1 { get; set; } = null;
         public Frame MainFrame2 { get; set; } = null;
         public FrameSteelMaterial Material { get; set; } = null;
-        public ArcDirection ArcDirection { get; set; } = null;
+        public ArcDirection ArcDirection { get; set; } = default;
         /// <summary>
         /// Zero means no arc is applied. In CreatePointsFromFrames, -1 makes each frame move by its
         /// own distance from the computed mid point instead of a fixed radius.

@@ -202,8 +202,8 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
                 bottomLocation = ShearWall.LocationSLeft;
                 return ShearWall.AxisCurve.CurvesPath;
             }
-            topLocation = null;
-            bottomLocation = null;
+            topLocation = default;
+            bottomLocation = default;
             return null;
         }
 

@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.Tools.BimExport
         /// </summary>
         private static bool getdata(IfcProductRepresentation prep, out ZENTEZO.Graphics.Vector3d p1, out ZENTEZO.Graphics.Vector3d p2, out ZENTEZO.Graphics.Vector3d dir)
         { 
-            p1 = p2 = dir = null;
+            p1 = p2 = dir = default;
             return true;
         }
     }

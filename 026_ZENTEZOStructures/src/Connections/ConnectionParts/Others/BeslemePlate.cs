@@ -199,7 +199,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             get
             {
-                return null;
+                return default;
             }
         }
 
@@ -351,8 +351,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         private Vector3d findmindistanceplanes(Vector3d point, Models.Model model1, Models.Model model2, out Vector3d planenormal)
         {
             double mindist = double.MaxValue;
-            Vector3d result = null;
-            planenormal = null;
+            Vector3d result = default;
+            planenormal = default;
             foreach (var i in model1.Planes)
             {
                 Vector3d pline = point - (i.Plane[3] * Geometry3d.VectorAlgebra.Unit(i.GetNormal));
@@ -387,7 +387,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             get
             {
-                return null;
+                return default;
             }
         }
 
@@ -468,7 +468,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             get
             {
-                return null;
+                return default;
             }
         }
 
@@ -623,7 +623,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         private void getwidthinfo(out Vector3d v2, out float width)
         {
             Vector3d v1 = Frame.Position;
-            v2 = null;
+            v2 = default;
             if (MainPlate is PurlinAngleBasePlate)
             {
                 PurlinAngleBasePlate p = MainPlate as PurlinAngleBasePlate;
@@ -668,7 +668,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             get
             {
-                return null;
+                return default;
             }
         }
 
@@ -796,7 +796,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             get
             {
-                return null;
+                return default;
             }
         }
 

@@ -42,9 +42,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Pims
         }
         Graphics.Vector3d calculatepos(out Graphics.Vector3d v1, out Graphics.Vector3d v2)
         {
-            v1 = null;
-            v2 = null;
-            return null;
+            v1 = default;
+            v2 = default;
+            return default;
         }
         public ZENTEZO.SolidL.Solid GetSolid(Structures.Models.ModelSolidOption option)
         {

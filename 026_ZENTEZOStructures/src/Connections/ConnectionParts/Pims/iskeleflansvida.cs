@@ -59,8 +59,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Pims
 
         public void calculatepos(out Graphics.Vector3d frameside, out Graphics.Vector3d otherside)
         {
-            frameside = null;
-            otherside = null;
+            frameside = default;
+            otherside = default;
         }
 
         public ZENTEZO.SolidL.Solid GetSolid(Structures.Models.ModelSolidOption option)

@@ -59,12 +59,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
 
         public Vector3d EdgeDir
         {
-            get { return null; }
+            get { return default; }
             set { }
         }
         protected new Vector3d Position
         {
-            get { return null; }
+            get { return default; }
             set { }
         }
 
@@ -110,7 +110,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
 
         protected override Vector3d BaseMidPlanePosition
         {
-            get { return null; }
+            get { return default; }
         }
         float IRectanglePlate.Bleft
         {

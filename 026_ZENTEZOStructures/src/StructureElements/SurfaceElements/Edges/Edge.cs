@@ -274,11 +274,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         public virtual EntityGroup DrawingEntity { get; }
         public virtual Vector3d CalculateEdgeDir()
         {
-            return null;
+            return default;
         }
         public Vector3d CalculateEdgeSideNormal(Vector3d planenormal)
         {
-            return null;
+            return default;
         }
         public void SetEnts(Entity ent)
         {
