@@ -107,6 +107,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TextIsPickedByAWindowAroundItOrACrossingWindowThatCutsIt()
+        {
+            // "Kolon S1" one unit high at (10,10) takes up about x 10..16, y 10..11.
+            Text t = new DrawingBase().Texts.Add(10, 10, "Kolon S1");
+            t.Height = 1;
+            Vec2[] around = { new Vec2(0, 0), new Vec2(100, 0), new Vec2(100, 100), new Vec2(0, 100) };
+            Vec2[] cut = { new Vec2(0, 0), new Vec2(11, 0), new Vec2(11, 100), new Vec2(0, 100) };
+            Vec2[] away = { new Vec2(50, 50), new Vec2(60, 50), new Vec2(60, 60), new Vec2(50, 60) };
+
+            Assert.Equal(Entity.SelectCommand.ResultSelected, t.Select(around, Entity.SelectCommand.WINDOW, false));
+            // A window that only cuts the text drops it; a crossing window that cuts it picks it.
+            Assert.Equal(Entity.SelectCommand.WINDOW, t.Select(cut, Entity.SelectCommand.WINDOW, false));
+            Assert.False(t.Selected);
+            Assert.Equal(Entity.SelectCommand.ResultSelected, t.Select(cut, Entity.SelectCommand.CROSSING, true));
+            t.Selected = false;
+            t.Select(away, Entity.SelectCommand.CROSSING, true);
+            Assert.False(t.Selected);
+        }
+
+        [Fact]
         public void RectangularSectionPropertiesMatchHandValues()
         {
             // b = 0.3, h = 0.5, placed away from the origin: A = bh, I = bh³/12, W = bh²/6,

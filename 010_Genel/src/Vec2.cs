@@ -317,6 +317,14 @@ public struct Vec2
 		return new Vec2(this % u, u * this);
 	}
 	/// <summary>
+	/// Direction angle in radians, from the X axis, of the way from this point to P.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double Aci(Vec2 P)
+	{
+		return (P - this).Angle;
+	}
+	/// <summary>
 	/// The direction angle brought into -PI/2 to PI/2 by a half turn, so that a text along it
 	/// reads from left to right.
 	/// </summary>

@@ -16,6 +16,16 @@ public struct Vec2f
 {
 	public static Vec2f Vec0 = new Vec2f(0f, 0f), VecX = new Vec2f(1f, 0f), VecY = new Vec2f(0f, 1f); // ROT dünyasında ilk parametre X olsa da, math mantığı ile x ekseni olarak çizilir
 	public float X, Y; // ROT dünyasında ilk parametre X olsa da, math mantığı ile x ekseni olarak çizilir
+	public float x
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return X; }
+	}
+	public float y
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return Y; }
+	}
 	#region <Vec2f.Ctor>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Vec2f(double x, double y) { X = (float)x; Y = (float)y; }

@@ -25,6 +25,23 @@ public struct Vec3
 	/// </summary>
 	public static Vec3 VecNone = new Vec3(double.MaxValue, double.MaxValue, double.MaxValue);
 	/// <summary>
+	/// A new zero vector.
+	/// </summary>
+	public static Vec3 New => new Vec3(0d, 0d, 0d);
+	/// <summary>
+	/// The plane point at height 0, and the point's plane part.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static explicit operator Vec3(Vec2 v)
+	{
+		return new Vec3(v.X, v.Y, 0d);
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static explicit operator Vec2(Vec3 v)
+	{
+		return new Vec2(v.X, v.Y);
+	}
+	/// <summary>
 	/// (0,0,0) under the name the solver uses.
 	/// </summary>
 	public static readonly Vec3 Sifir = Vec0;

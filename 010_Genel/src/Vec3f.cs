@@ -27,7 +27,37 @@ public struct Vec3f
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Vec3f(Vec3 v)
 	{ X = (float)v.X; Y = (float)v.Y; Z = (float)v.Z; }
+	/// <summary>
+	/// The plane point with the height Z.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec3f(Vec2f xy, float z)
+	{ X = xy.X; Y = xy.Y; Z = z; }
+	/// <summary>
+	/// All three components equal to the number.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public Vec3f(double d)
+	{ X = Y = Z = (float)d; }
 	#endregion
+	/// <summary>
+	/// The smaller (Min) or larger (Max) of each pair of components.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec3f Min(Vec3f a, Vec3f b)
+	{
+		return new Vec3f(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Min(a.Z, b.Z));
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static Vec3f Max(Vec3f a, Vec3f b)
+	{
+		return new Vec3f(Math.Max(a.X, b.X), Math.Max(a.Y, b.Y), Math.Max(a.Z, b.Z));
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static implicit operator Vec3(Vec3f v)
+	{
+		return new Vec3(v);
+	}
 
 	#region <Vec3f.Ops>
 	/// <summary>indis[0]=x indis[1]=y indis[2]=z</summary>

@@ -1,5 +1,5 @@
-using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
 
 namespace ZENTEZO.Structures
 {
@@ -8,7 +8,11 @@ namespace ZENTEZO.Structures
     {
         public Frame[] ConnectedFrames { get; set; }
 
+        public bool IsFeUsed { get; set; }
+
         public bool IsSelected { get; set; }
+
+        public SteelBeamType Type { get; set; }
 
         public bool isgridpoint { get; set; }
     }

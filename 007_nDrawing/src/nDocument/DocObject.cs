@@ -31,7 +31,12 @@ namespace nDocument
             NoIncreaseLoc = 4,
             AutoExtraSpace = 8,
             VerticalSpaceUntilAutoExtraSpaceEnd = 16,
-            AutoExtraSpANDNoIncLoc = AutoExtraSpace | NoIncreaseLoc
+            AutoExtraSpANDNoIncLoc = AutoExtraSpace | NoIncreaseLoc,
+            /// <summary>
+            /// The object is not saved with the document, and is not broken across pages.
+            /// </summary>
+            disableSave = 32,
+            disableBreak = 64
         }
         public Flags Flag;
 

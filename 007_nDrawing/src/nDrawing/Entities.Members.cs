@@ -96,6 +96,10 @@ namespace nDrawing
         }
         public string Content { get => text; set => text = value; }
         /// <summary>
+        /// The four corners of the written text (Bounds4).
+        /// </summary>
+        protected override Vec2[] CommonBoundAlgorithm() => Bounds4();
+        /// <summary>
         /// The insertion point as a float point.
         /// </summary>
         public PointF Insert

@@ -304,7 +304,8 @@ namespace nDrawing
         }
         else
           font = TextStyle.CreateFont(logFont, height, width);
-        float contrast = 200f;
+        // GDI+ takes a text contrast from 0 to 12 and refuses more; 12 is its highest.
+        float contrast = 12f;
         graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
         graphics.TextContrast = (int)contrast;
         // An empty or null content is measured as "a", so empty text still gets a non-zero width.

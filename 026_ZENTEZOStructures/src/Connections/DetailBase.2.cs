@@ -110,7 +110,7 @@ namespace ZENTEZO.Structures.Connections
         /// properties return null here rather than these lists, so callers must not assume a
         /// non-null array from the properties.
         /// </summary>
-        List<Part> parts = new List<Part>();
+        protected List<Part> parts = new List<Part>();
         List<Cut> cuts = new List<Cut>();
         List<Connector> connector = new List<Connector>();
         /// <summary>

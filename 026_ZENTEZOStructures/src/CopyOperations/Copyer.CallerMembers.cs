@@ -27,6 +27,8 @@ namespace ZENTEZO.Structures.CopyOperations
 
         public Structure structure { get; set; }
 
+        public MatrixDG transformation { get; set; }
+
         public MatrixDG[] transforms { get; set; }
     }
 }

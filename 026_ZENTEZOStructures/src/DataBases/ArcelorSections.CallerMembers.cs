@@ -19,6 +19,8 @@ namespace ZENTEZO.Structures.DataBases
 
         public double Diameter_Zone_Area { get; set; }
 
+        public string GroupName { get; set; }
+
         public double H { get; set; }
 
         public double IX { get; set; }

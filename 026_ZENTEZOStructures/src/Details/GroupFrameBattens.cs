@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Details
     /// Detail between two frames: the first is stored as ParentElement and the second as
     /// ParentElement2.
     /// </summary>
-    public class GroupFrameBattens : Detail
+    public partial class GroupFrameBattens : Detail
     {
       
         public GroupFrameBattens()

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Details
     /// Inner plates between two frames: the first is stored as ParentElement and the second as
     /// ParentElement2.
     /// </summary>
-    public class GroupFrameInnerPlateDetail : Detail
+    public partial class GroupFrameInnerPlateDetail : Detail
     {
       
         public GroupFrameInnerPlateDetail()

@@ -4,7 +4,7 @@ using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Settings; using ZENTEZO.Graphics; using ZENTEZO.Numerics;
+using ZENTEZO.Graphics; using ZENTEZO.Numerics;
 using ZENTEZO.Structures.FrameSystems;
 using System.Linq;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.Graphics; using ZENTEZO.Numerics; using STA.Settings;
+using ZENTEZO.Graphics; using ZENTEZO.Numerics;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Automation;

@@ -1,4 +1,3 @@
-using FeMesher.Controls.SolidViewManagers;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Namings;

@@ -5,14 +5,14 @@ namespace ZENTEZO.Structures.Saving
     public partial class StringDataReader
     {
         /// <summary>
-        /// True for a missing value: no text, "null", or one of the writer's null markers.
+        /// True for a missing value: no text, or one of the null markers the writer puts in place of one.
         /// </summary>
         public static bool IsNull(string str)
         {
             if (string.IsNullOrWhiteSpace(str))
                 return true;
             str = str.Trim();
-            return str == "null" || str == BinaryDataStrings.STRING_NULLDOUBLE
+            return str == BinaryDataStrings.STRING_NULLDOUBLE
                 || str == BinaryDataStrings.STRING_NULLBOOL || str == BinaryDataStrings.STRING_NULLFLOAT;
         }
 

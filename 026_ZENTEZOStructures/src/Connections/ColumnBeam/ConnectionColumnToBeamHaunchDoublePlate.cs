@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// A haunched column-to-beam joint with double end plates, and top and bottom triangular
     /// gussets.
     /// </summary>
-    public class ConnectionColumnToBeamHaunchDoublePlate : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeamHaunchDoublePlate : ConnectionColumnToBeamMid
     {
         public ConnectionColumnToBeamHaunchDoublePlate() : base()
         {

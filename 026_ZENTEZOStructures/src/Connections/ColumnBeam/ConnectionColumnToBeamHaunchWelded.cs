@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// <summary>
     /// A haunched column-to-beam joint with welded beam end, and top and bottom triangular gussets.
     /// </summary>
-    public class ConnectionColumnToBeamHaunchWelded : ConnectionColumnToBeamMid
+    public partial class ConnectionColumnToBeamHaunchWelded : ConnectionColumnToBeamMid
     {
         public ConnectionColumnToBeamHaunchWelded() : base()
         {

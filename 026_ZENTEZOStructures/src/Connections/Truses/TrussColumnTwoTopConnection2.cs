@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// truss bottom plate and a bolt set. All of them share one column top plate. Parts live in
     /// properties and are created once; later calls only re-apply cuts to the existing objects.
     /// </summary>
-    public class TrussColumnTwoTopConnection2 : TrussColumnTwoTopConnectionBase
+    public partial class TrussColumnTwoTopConnection2 : TrussColumnTwoTopConnectionBase
     {
 	    public TrussColumnTwoTopConnection2()
 	    {

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// Column-top truss joint for pipe diagonals: two brace plates, two edge plates bolted
     /// together, front and back gussets, a top plate bolted to the column, and two bottom plates.
     /// </summary>
-    public class TrussColumnTwoTopConnectionPipe : TrussColumnTwoTopConnectionBase
+    public partial class TrussColumnTwoTopConnectionPipe : TrussColumnTwoTopConnectionBase
     {
         public TrussColumnTwoTopConnectionPipe() { }
 

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// A single truss top on a concrete column. It uses one brace plate on side 2, a top plate, a
     /// truss bottom plate and an anchor base plate.
     /// </summary>
-    public class TrussConcreteColumnTopConnection : Connection
+    public partial class TrussConcreteColumnTopConnection : Connection
     {
         public TrussConcreteColumnTopConnection()
         {

@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// Pipe brace joint with one brace gusset, a closing end plate with edge and rib plates, and
     /// bolt rows sized from the brace section.
     /// </summary>
-    public class TrussConnectionPipe2 : ConnectionBraceBase
+    public partial class TrussConnectionPipe2 : ConnectionBraceBase
     {
         public TrussConnectionPipe2() { }
 

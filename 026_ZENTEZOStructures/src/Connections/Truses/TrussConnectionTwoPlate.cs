@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// <summary>
     /// Brace joint that uses two brace gussets.
     /// </summary>
-    public class TrussConnectionTwoPlate : ConnectionBraceBase
+    public partial class TrussConnectionTwoPlate : ConnectionBraceBase
     {
         public TrussConnectionTwoPlate() { }
 

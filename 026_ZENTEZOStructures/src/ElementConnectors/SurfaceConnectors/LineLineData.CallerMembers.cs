@@ -8,5 +8,7 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         public double OtherRelativeStart { get; set; }
 
         public double OwnRelativeEnd { get; set; }
+
+        public double OwnRelativeStart { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using FeMesher.Algorithms;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Windows.Media;

@@ -1,4 +1,3 @@
-using FeMesher.Controls.SolidViewManagers;
 using ZENTEZO;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;

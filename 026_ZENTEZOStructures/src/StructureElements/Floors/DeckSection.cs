@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.StructureElements.Floors
         /// </summary>
         public static DeckSection[] DatabaseSections { get; set; }
 
-        public float GetTotalThickness()
+        public virtual float GetTotalThickness()
         {
             return TSteel + TConcrete;
         }

@@ -11,8 +11,20 @@ namespace ZENTEZO.Structures.StructureElements.Floors
     // Members the subclasses of FloorSection override (their overrides name them), declared here.
     public abstract partial class FloorSection
     {
-        public abstract double GetUnitAreaWeight(LoadInfos loadinfo, FrameConcreteMaterial malzeme);
+        /// <summary>
+        /// Weight per unit area of the plain slab: concrete thickness times the material's unit weight.
+        /// </summary>
+        public virtual double GetUnitAreaWeight(LoadInfos loadinfo, FrameConcreteMaterial malzeme)
+        {
+            return TConcrete * malzeme.BirimHacimAgırlık;
+        }
 
-        public abstract float GetFullFloorHeight();
+        /// <summary>
+        /// Height of the plain slab: its concrete thickness.
+        /// </summary>
+        public virtual float GetFullFloorHeight()
+        {
+            return TConcrete;
+        }
     }
 }

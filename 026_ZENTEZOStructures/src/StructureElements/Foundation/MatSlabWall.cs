@@ -341,6 +341,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             }
         }
 
+        MaterialBase FeSurfaceElement.MaterialYapı => Material;
+
         /// <summary>
         /// Nodes produced by meshing this surface; both get and set go through the interface.
         /// </summary>

@@ -1,7 +1,8 @@
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
@@ -15,6 +16,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public float ArcRadius { get; set; }
 
         public Vector3d BaseDirection { get; set; }
+
+        public BattenArrangement BattensArrangement { get; set; }
 
         public bool CanMove { get; set; }
 
@@ -51,6 +54,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public string LineGroupIndex { get; set; }
 
         public string LineType { get; set; }
+
+        public CalculatorState LinearState { get; set; }
 
         public double LongSide { get; set; }
 

@@ -18,6 +18,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
         }
 
+        /// <summary>
+        /// A member between two points; section and material are set later.
+        /// </summary>
+        public Frame(Vector3d p1, Vector3d p2) : this(p1, p2, null, null)
+        {
+        }
+
         public Frame(Vector3d p1, Vector3d p2, GeometricSection section, FrameMaterial material) : this()
         {
             if (section != null)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureGroups.Scaffolds;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
@@ -8,13 +9,21 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     {
         public double BFlange { get; set; }
 
+        public BattenArrangement BattensArrangement { get; set; }
+
         public List<Vector3d> EdgesList { get; set; }
+
+        public MovingType EndJointMovingType { get; set; }
 
         public int ID { get; set; }
 
         public string Name { get; set; }
 
+        public MovingType PreferJointMoving { get; set; }
+
         public Vector3d SectionCenterVector { get; set; }
+
+        public MovingType StartJointMoveking { get; set; }
 
         public string Tag { get; set; }
 

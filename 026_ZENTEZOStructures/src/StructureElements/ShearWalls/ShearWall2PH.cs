@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements.Loads;
 using CoreApi.AutoSaving;
-using FeMesher.Algorithms.SurfaceMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing;

@@ -3,7 +3,6 @@ using ZENTEZO.Structures.CopyOperations;
 using CoreApi.AutoSaving;
 using Drawing;
 using Drawing.Entities;
-using FeMesher.Core.TwoDimensional;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;

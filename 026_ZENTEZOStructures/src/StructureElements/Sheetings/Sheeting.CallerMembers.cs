@@ -7,6 +7,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     {
         public double MeshOfsetFromSolid { get; set; }
 
+        public double NormalDirection { get; set; }
+
         public double RawNormal { get; set; }
 
         public Vector3d[] Vertices { get; set; }

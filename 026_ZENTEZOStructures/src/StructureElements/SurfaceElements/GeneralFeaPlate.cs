@@ -98,6 +98,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             get { return null; }
         }
 
+        MaterialBase FeSurfaceElement.MaterialYapı => Material;
+
 
         NodeSt[] FeSurfaceElement.MeshNewNodes
         {

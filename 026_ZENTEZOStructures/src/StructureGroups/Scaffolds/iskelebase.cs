@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
     /// times 1000 plus 1, e.g. key K, level 2, node 3 gives K + 2004, so IDs stay apart per level
     /// only while Nodescount is below 1000.
     /// </summary>
-    public abstract class iskelebase : StructureGroup, IcontainShapes,IScaffoldInfo
+    public abstract partial class iskelebase : StructureGroup, IcontainShapes,IScaffoldInfo
     {
 
         #region controls

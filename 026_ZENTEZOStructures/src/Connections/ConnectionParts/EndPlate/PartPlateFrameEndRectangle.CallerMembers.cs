@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamSplices;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
@@ -16,6 +17,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public float MainPlateOfsetAuto { get; set; }
 
         public string Name { get; set; }
+
+        public BeamSpliceGussetPosition Position { get; set; }
 
         public int RowCount { get; set; }
 

@@ -1,3 +1,5 @@
+using ZENTEZO.Structures.Connections;
+
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
     // Values the callers of BoltFrameAngel set and read under these names.
@@ -8,6 +10,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public int Countrow2 { get; set; }
 
         public double Lmin { get; set; }
+
+        public ConnectionDirection3D TranslateDirection { get; set; }
 
         public double VerticalTopDistance1 { get; set; }
     }

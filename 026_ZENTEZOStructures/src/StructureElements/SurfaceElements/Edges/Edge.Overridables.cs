@@ -27,8 +27,6 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 
         public virtual Vector3d[] GetEdgePoints() { return default; }
 
-        public virtual Vector3d[] GetEdgePoints(FeMesher.MeshCreateInfo info) { return default; }
-
         public virtual Vector3d[] GetEdgePoints(MeshCreateInfo info) { return default; }
     }
 }

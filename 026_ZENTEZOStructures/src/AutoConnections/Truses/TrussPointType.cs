@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.AutoConnections.Truses
+{
+    /// <summary>
+    /// Values of TrussPointType as the code names them.
+    /// </summary>
+    public enum TrussPointType
+    {
+        Corner,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    /// <summary>
+    /// Values of AlingCenterType as the code names them.
+    /// </summary>
+    public enum AlingCenterType
+    {
+        None,
+    }
+}

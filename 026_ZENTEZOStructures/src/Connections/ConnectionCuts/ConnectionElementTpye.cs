@@ -1,0 +1,11 @@
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    /// <summary>
+    /// Values of ConnectionElementTpye as the code names them.
+    /// </summary>
+    public enum ConnectionElementTpye
+    {
+        PlaneSolidCut,
+        RodOpening,
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
+{
+    /// <summary>
+    /// Values of PlaneCutOptionMulti as the code names them.
+    /// </summary>
+    public enum PlaneCutOptionMulti
+    {
+        plane,
+        partialrayparallel,
+    }
+}

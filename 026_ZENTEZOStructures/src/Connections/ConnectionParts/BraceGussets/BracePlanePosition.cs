@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
+{
+    /// <summary>
+    /// Values of BracePlanePosition as the code names them.
+    /// </summary>
+    public enum BracePlanePosition
+    {
+        Undefined,
+    }
+}

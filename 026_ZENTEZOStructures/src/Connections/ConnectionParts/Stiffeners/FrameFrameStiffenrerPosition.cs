@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
+{
+    /// <summary>
+    /// Values of FrameFrameStiffenrerPosition as the code names them.
+    /// </summary>
+    public enum FrameFrameStiffenrerPosition
+    {
+        FrameTopWeb,
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZENTEZO.Structures.Connections.Connectors.Welds
+{
+    /// <summary>
+    /// Values of WeldDirection as the code names them.
+    /// </summary>
+    public enum WeldDirection
+    {
+        X,
+        Y,
+    }
+}

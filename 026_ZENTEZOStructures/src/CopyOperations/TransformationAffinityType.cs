@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.CopyOperations
+{
+    /// <summary>
+    /// Values of TransformationAffinityType as the code names them.
+    /// </summary>
+    public enum TransformationAffinityType
+    {
+        AfineNonUniform,
+    }
+}

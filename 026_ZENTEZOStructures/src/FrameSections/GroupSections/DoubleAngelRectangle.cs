@@ -1,0 +1,11 @@
+namespace ZENTEZO.Structures.FrameSections.GroupSections
+{
+    /// <summary>
+    /// Values of DoubleAngelRectangle as the code names them.
+    /// </summary>
+    public enum DoubleAngelRectangle
+    {
+        Angle,
+        Rectangle,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
+{
+    /// <summary>
+    /// Values of EdgeConstraintElimination as the code names them.
+    /// </summary>
+    public enum EdgeConstraintElimination
+    {
+        OnConstraint,
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZENTEZO.Structures.StructureGroups.Scaffolds
+{
+    /// <summary>
+    /// Values of SteelBeamType as the code names them.
+    /// </summary>
+    public enum SteelBeamType
+    {
+        BRACING,
+        MESH,
+    }
+}
