@@ -32,6 +32,11 @@ namespace ZENTEZO.FiniteElements
         public double EigenvalueShift { get; set; }
 
         /// <summary>
+        /// Whether the analysis also solves the buckling cases (the model copies its setting on).
+        /// </summary>
+        public bool IsSolveBuckling { get; set; }
+
+        /// <summary>
         /// Elements that belong to groups and are not in the element list, numbered after it.
         /// </summary>
         private FiniteElement[] GetExtraMultigGroup()

@@ -97,7 +97,17 @@ namespace ZENTEZO.FiniteElements
         FiniteElement,
         FiniteElementsGroup,
         Shape,
-        MultiElementContainer
+        MultiElementContainer,
+        Shell,
+        TrussLine,
+        Rectangular,
+        ShellWall,
+        Element2D,
+        Col,
+        ShellElementLinear,
+        Shell3D,
+        SHEETING,
+        SheetingElement_v2
     }
 
     public partial interface IPhysicalElement

@@ -26,7 +26,10 @@ namespace ZENTEZO.FiniteElements
 
 		public double I3 { get; set; }
 
-		public float WeightScaler { get; set; }
+		/// <summary>
+		/// Defaults to 1 so a new section keeps the plain unit weight until the user scales it.
+		/// </summary>
+		public float WeightScaler { get; set; } = 1;
 
 		/// <summary>
 		/// cm. Distance from the centoidal axis to the patch.
@@ -47,6 +50,29 @@ namespace ZENTEZO.FiniteElements
 		/// cm. Distance from the centoidal axis to the patch
 		/// </summary>
 		public float Right { get; set; }
+
+		/// <summary>
+		/// Values of the cross-section as the section designer works them out from its polygons:
+		/// moments of inertia, elastic moduli and radii of gyration about the section's axes 1 and
+		/// 2, shear areas along 2 and 3, and the torsion constant.
+		/// </summary>
+		public double I11 { get; set; }
+
+		public double I22 { get; set; }
+
+		public double Z11 { get; set; }
+
+		public double Z22 { get; set; }
+
+		public double R11 { get; set; }
+
+		public double R22 { get; set; }
+
+		public double AV2 { get; set; }
+
+		public double AV3 { get; set; }
+
+		public double IT { get; set; }
 		#endregion
 
 		public FrameSectionFE CreateCopy()

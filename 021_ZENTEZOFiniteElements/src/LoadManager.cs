@@ -28,6 +28,9 @@ namespace ZENTEZO.FiniteElements
 
         public LoadManager()
         {
+            loadcases = new List<LoadCaseBase>();
+            loadcombinations = new List<LoadCombination>();
+            loadcombinationelementwise = new List<LoadCombination>();
         }
 
         public void Add(params LoadCaseBase[] loads)

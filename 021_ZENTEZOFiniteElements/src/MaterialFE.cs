@@ -5,13 +5,13 @@ namespace ZENTEZO.FiniteElements
 {
     public partial class MaterialFE : AutoSavable
     {
-        private double elasticModulus;
+        private double elasticModulus = 12;
 
-        private double poissonRatio;
+        private double poissonRatio = 0.24;
 
-        private string name;
+        private string name = "";
 
-        private double unitWeight;
+        private double unitWeight = 25;
 
         private double thermalCoefficient;
 
@@ -20,11 +20,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return elasticModulus;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                elasticModulus = value;
             }
         }
 
@@ -33,11 +34,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return poissonRatio;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                poissonRatio = value;
             }
         }
 
@@ -46,11 +48,12 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                name = value;
             }
         }
 
@@ -59,9 +62,24 @@ namespace ZENTEZO.FiniteElements
         {
         }
 
+        /// <summary>
+        /// The first argument sets E and the second sets v.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MaterialFE(double E, double v)
         {
+            this.E = E;
+            this.v = v;
+        }
+
+        /// <summary>
+        /// A named material: elastic modulus, Poisson's ratio, unit weight and thermal coefficient.
+        /// </summary>
+        public MaterialFE(string name, double E, double v, double w, double a) : this(E, v)
+        {
+            Name = name;
+            BirimHacimAgırlık = w;
+            IsıKatsayı = a;
         }
 
         public double BirimHacimAgırlık
@@ -69,20 +87,25 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return unitWeight;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                unitWeight = value;
             }
         }
 
+        /// <summary>
+        /// Shear modulus from E and v: G = E / (2(1 + v)). It is never stored, so it always follows
+        /// E and v.
+        /// </summary>
         public double G
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return E / (2 + 2 * v);
             }
         }
 
@@ -91,18 +114,26 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return thermalCoefficient;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                thermalCoefficient = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MaterialFE CreateCopy()
         {
-            return null;
+            return new MaterialFE
+            {
+                E = this.E,
+                Name = this.Name,
+                v = this.v,
+                BirimHacimAgırlık = this.BirimHacimAgırlık,
+                IsıKatsayı = this.IsıKatsayı
+            };
         }
     }
 }

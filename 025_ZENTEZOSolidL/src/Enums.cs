@@ -41,6 +41,13 @@ namespace ZENTEZO.SolidL
         Plane = 0,
     }
 
+    /// <summary>What a solid is built for: the physical model or the steel report.</summary>
+    public enum SolidModTypes
+    {
+        ModelPhysical = 0,
+        SteelReport,
+    }
+
     /// <summary>Where a vertex lies against the other solid of a boolean operation.</summary>
     public enum VertexClassify
     {

@@ -95,6 +95,34 @@ namespace ZENTEZO.SolidL
             }
         }
 
+        /// <summary>How the solid's edges are drawn.</summary>
+        public SolidAttribute Attribute { get; } = new SolidAttribute();
+
+        public int Tag4 { get; set; }
+
+        /// <summary>
+        /// The number of edges of the faces' bounds and holes; an edge two faces share counts once.
+        /// </summary>
+        public int EdgeCount
+        {
+            get
+            {
+                if (Faces == null) return 0;
+                (long, long, long) Key(Vector3d p) => ((long)Math.Round(p.x / Helper.pointequalitytolerance), (long)Math.Round(p.y / Helper.pointequalitytolerance), (long)Math.Round(p.z / Helper.pointequalitytolerance));
+                var edges = new HashSet<((long, long, long), (long, long, long))>();
+                foreach (var face in Faces)
+                    foreach (var wire in new[] { face.Bound }.Concat(face.Holes ?? Array.Empty<Wire>()))
+                        for (int i = 0; i < wire.Points.Length; i++)
+                        {
+                            var a = Key(wire.Points[i]);
+                            var b = Key(wire.Points[(i + 1) % wire.Points.Length]);
+                            if (a.CompareTo(b) > 0) (a, b) = (b, a);
+                            if (a != b) edges.Add((a, b));
+                        }
+                return edges.Count;
+            }
+        }
+
         public SolidFace[] Faces
         {
             get { return facesArray; }
@@ -644,9 +672,37 @@ namespace ZENTEZO.SolidL
             return crossings % 2 == 1;
         }
 
+        /// <summary>
+        /// The separate solids the brep is made of: its polygon faces grouped into shells, faces
+        /// touching at a point going in the same shell. Both kinds of use get the same shells.
+        /// </summary>
+        public static Solid[] GetAllSolids(SolidModTypes mode, SolidBrep brep)
+        {
+            var faces = ((Solid)brep).Faces ?? Array.Empty<SolidFace>();
+            var shell = Enumerable.Range(0, faces.Length).ToArray();
+            int Root(int i) => shell[i] == i ? i : shell[i] = Root(shell[i]);
+            var owner = new Dictionary<(long, long, long), int>();
+            for (int i = 0; i < faces.Length; i++)
+                foreach (var p in faces[i].Bound.Points)
+                {
+                    var key = ((long)Math.Round(p.x / Helper.pointequalitytolerance), (long)Math.Round(p.y / Helper.pointequalitytolerance), (long)Math.Round(p.z / Helper.pointequalitytolerance));
+                    if (owner.TryGetValue(key, out var j))
+                        shell[Root(i)] = Root(j);
+                    else
+                        owner[key] = i;
+                }
+            return Enumerable.Range(0, faces.Length).GroupBy(Root).Select(g => new Solid(g.Select(i => faces[i]).ToArray())).ToArray();
+        }
+
         public override string ToString()
         {
             return "Solid " + (Faces?.Length ?? 0) + " faces";
+        }
+        /// <summary>The wire-draw settings of a solid: line width in pixels and colour.</summary>
+        public class SolidAttribute
+        {
+            public float WireWidthPixel;
+            public Color WireColor;
         }
         public class IntersectionCurveResult
         {

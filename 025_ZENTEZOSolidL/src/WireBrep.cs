@@ -25,9 +25,24 @@ public class WireBrep
         coedges = edges;
     }
 
+    /// <summary>
+    /// One coedge a curve, in the given order; a curve starting where the one before it ends
+    /// shares its vertex, and the last curve closes on the first vertex when it ends there.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public WireBrep(params Curves3dBase[] curves)
     {
+        coedges = new CoedgeBrep[curves.Length];
+        VertexBrep first = null, previous = null;
+        for (int i = 0; i < curves.Length; i++)
+        {
+            var ends = curves[i].GetMeshPoints(0, 1, 2);
+            var start = previous != null && (previous.Point - ends[0]).Length <= Tolerance.BooleanLoopEquals ? previous : new VertexBrep(ends[0]);
+            first ??= start;
+            var end = (i == curves.Length - 1 || curves[i].IsClosed()) && (first.Point - ends[1]).Length <= Tolerance.BooleanLoopEquals ? first : new VertexBrep(ends[1]);
+            coedges[i] = new CoedgeBrep(new EdgeBrep(start, end, curves[i]));
+            previous = end;
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

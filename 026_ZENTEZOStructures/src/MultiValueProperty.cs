@@ -1,5 +1,6 @@
-using ZENTEZO.FiniteElements.Loads.LoadCases;
+﻿using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Converter;
+using ZENTEZO.Structures.Loads;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -995,7 +996,7 @@ namespace ZENTEZO.Structures
                 }
                 if (this.PropertyName == "PointLoad" || this.PropertyName == "LineLoad")
                 {
-                    LoadCase l = (LoadCase)((Loads)this.Source.Owner).LoadCase;
+                    LoadCase l = (LoadCase)((StLoad)this.Source.Owner).LoadCase;
                     Console.WriteLine(l.Key);
                 }
                 // Keeps each element's old value before it is written, so the undo record can be
@@ -1127,7 +1128,7 @@ namespace ZENTEZO.Structures
                 }
                 if (this.PropertyName == "PointLoad" || this.PropertyName == "LineLoad")
                 {
-                    LoadCase l = (LoadCase)((Loads)this.Source.Owner).LoadCase;
+                    LoadCase l = (LoadCase)((StLoad)this.Source.Owner).LoadCase;
                     Console.WriteLine(l.Key);
                 }
 

@@ -4,7 +4,7 @@ namespace ZENTEZO.Structures
     /// <summary>
     /// Holds how matching shapes are handled: a frame cut mode and a grouping mode.
     /// </summary>
-    public class ShapeCongruentOption
+    public partial class ShapeCongruentOption
     {
         /// <summary>
         /// Field defaults are NoEdit and Group. The properties below neither read nor write these

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Selections;
 using ZENTEZO.Structures.StructureElements;
@@ -60,6 +62,43 @@ namespace ZENTEZO.Structures
         /// area x length (default 7850 kg/m3 for a model in metres).
         /// </summary>
         public double Density { get; set; } = 7850;
+
+        /// <summary>
+        /// The naming options of the model (listed first by GetAllObjects).
+        /// </summary>
+        public List<NamingOption> Namings { get; } = new List<NamingOption>();
+
+        /// <summary>
+        /// The grids of the model (listed after the namings by GetAllObjects).
+        /// </summary>
+        internal List<Grid> grids = new List<Grid>();
+
+        /// <summary>
+        /// The height levels that nodes without a story are matched against, in search order.
+        /// </summary>
+        internal List<Level> gridlevel = new List<Level>();
+
+        /// <summary>
+        /// Check results of the elements from the last design (cleared with the design data).
+        /// </summary>
+        internal List<object> structureElementChecks = new List<object>();
+
+        /// <summary>
+        /// The background naming run started by Controlnaming_arkaplan: each start runs Controlnaming
+        /// on a new background thread.
+        /// </summary>
+        System.Threading.Thread ptsNaming => new System.Threading.Thread(() => Controlnaming()) { IsBackground = true };
+
+        /// <summary>
+        /// Gives every element its own colour back after the design ratios are cleared.
+        /// </summary>
+        internal void ResetColor1x()
+        {
+            foreach (var element in structureElements)
+            {
+                element.ObjectColor = null;
+            }
+        }
 
         /// <summary>
         /// The steel members of the model, each with its design type, for the quantity take-off.

@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements.SectionCuts;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Options;

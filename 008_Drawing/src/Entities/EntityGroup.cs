@@ -102,6 +102,59 @@ namespace Drawing.Entities
         {
 
         }
+
+        // Members the structure elements use on the group that draws them.
+
+        /// <summary>
+        /// The object the group draws, picking leads back to it.
+        /// </summary>
+        public object Tag { get; set; }
+
+        private bool visible = true;
+
+        /// <summary>
+        /// Shows or hides every entity of the group.
+        /// </summary>
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                visible = value;
+                if (ents != null)
+                    foreach (var e in ents) e.Visible = value;
+            }
+        }
+
+        /// <summary>
+        /// Drops all the entities of the group.
+        /// </summary>
+        public void Clear()
+        {
+            ents = null;
+        }
+
+        public void Add(Entity e) => AddEntity(e);
+
+        public void AddRange(System.Collections.Generic.IEnumerable<Entity> entities)
+        {
+            foreach (var e in entities) AddEntity(e);
+        }
+
+        /// <summary>
+        /// Selects the group with the default colours.
+        /// </summary>
+        public void Select() => Select(null, null, Mode.Select);
+
+        public void DeSelect() => UnSelect();
+
+        /// <summary>
+        /// Drops the entities; the group draws nothing afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            ents = null;
+        }
     }
 
     /// <summary>

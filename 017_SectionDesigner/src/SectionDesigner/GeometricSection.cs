@@ -69,7 +69,7 @@ namespace SectionDesigner
             // Built from LowQuality points and a fixed "Steel" material.
             // UpdateSectionMeshanicalProperty uses HighQuality, so the two finite-element sections
             // can differ.
-            FrameSectionFE section = new FrameSectionFE(GetSectionShapeData(SectionPolygonPointsType.LowQuality), new ZENTEZO.Structures.Materials.FrameSteelMaterial("Steel"), settings, SectionName);
+            FrameSectionFE section = Calculater.SectionCalculater.CreateFeSection(GetSectionShapeData(SectionPolygonPointsType.LowQuality), new ZENTEZO.Structures.Materials.FrameSteelMaterial("Steel"), settings, SectionName);
             return section;
         }
 
@@ -92,7 +92,7 @@ namespace SectionDesigner
         public virtual void UpdateSectionMeshanicalProperty()
         {
 
-            FrameSectionFE section = new FrameSectionFE(
+            FrameSectionFE section = Calculater.SectionCalculater.CreateFeSection(
             this.GetSectionShapeData(SectionPolygonPointsType.HighQuality), new ZENTEZO.Structures.Materials.FrameSteelMaterial("Steel"), settings, SectionName);
 
             Area = (float)section.A;
@@ -284,7 +284,7 @@ namespace SectionDesigner
             {
                 if (item.EdgeType != RegionEdgeType.Normal)
                     continue;
-                var weldinfos = item.GetSectionWeldInfo(70, 15);
+                var weldinfos = item.GetWeldInfo(70, 15);
                 if (weldinfos.Length > 0)
                     list.AddRange(weldinfos);
             }
@@ -416,7 +416,7 @@ namespace SectionDesigner
             var origin = (bb.center);
 
             var centeraxis = ((origin) - upoint);
-            centeraxis.Length = (bb.Diagonal()/2) * ( 0);
+            centeraxis = Vector2d.ToLength((bb.Diagonal()/2) * ( 0), centeraxis);
 
             // cos 0 and sin(π/2) are both 1, so these are half the bound width and height. A 200 x
             // 100 bound gives 100 and 50.
@@ -425,7 +425,7 @@ namespace SectionDesigner
             switch (hdock)
             {
                 case FrameHorizontalDock.Left:
-                    dockpoint = origin - (Math.PI+0) ^ witdho2;
+                    dockpoint = origin - polar(Math.PI+0, witdho2);
 
                     break;
                 case FrameHorizontalDock.Center:
@@ -435,7 +435,7 @@ namespace SectionDesigner
                     break;
                 case FrameHorizontalDock.Right:
                     
-                    dockpoint = origin - (0) ^ witdho2;
+                    dockpoint = origin - polar(0, witdho2);
                     break;
                 default: dockpoint = origin; break;
             }
@@ -444,12 +444,12 @@ namespace SectionDesigner
             switch (vdock)
             {
                 case FrameVerticalDock.Top:
-                    dockpoint =dockpoint- (Math.PI / 2+0) ^ height02;
+                    dockpoint =dockpoint- polar(Math.PI / 2+0, height02);
                     break;
                 case FrameVerticalDock.Center:
                     break;
                 case FrameVerticalDock.Bottom:
-                    dockpoint =dockpoint- (3 * Math.PI / 2+0) ^ height02;
+                    dockpoint =dockpoint- polar(3 * Math.PI / 2+0, height02);
                     break;
                 default:
                     break;
@@ -615,7 +615,7 @@ namespace SectionDesigner
         /// <returns></returns>
         public virtual Ec3_ctpair[] GetEc3_ctpairs()
         {
-            return new Ec3_ctpair[] { new Ec3_ctpair(10,10,10,10) };
+            return new Ec3_ctpair[] { new Ec3_ctpair(10, 10, Ec3pairthicknesstype.Inner) };
         }
 
         /// <summary>

@@ -435,7 +435,7 @@ namespace SectionDesigner
         public static WireBrep CreateWirefromedges(RegionEdgeBase[] edges, Vector3d origin, Vector3d v1, Vector3d v2, double v2scale, double v3scale)
         {
             // Same mapping as CreateSolidFace, for a single edge list with no holes.
-            var C1 = new GeneralPtsBrep(calculatePathPoints(edges).Select(item => origin + v1 * item.x + v2 * item.y).ToArray());
+            var C1 = new CurveBrep(calculatePathPoints(edges).Select(item => origin + v1 * item.x + v2 * item.y).ToArray());
             return new WireBrep(C1);
         }
 

@@ -1,3 +1,5 @@
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL.STEPRepresantation;
 using ZENTEZO.SolidL.Surfaces;
 
@@ -13,7 +15,34 @@ public class SolidFaceBrep
     /// <summary>Edges a face made between two edges was built from.</summary>
     public EdgeBrep baseedge, lastedge;
 
+    /// <summary>The triangles of a face made from a triangle mesh.</summary>
+    public TriangleMesh Mesh;
+
     public SurfaceBase Surface => surface;
+
+    public SolidFaceBrep()
+    {
+    }
+
+    /// <summary>A plane face bounded by the mesh's outer curve, with its holes as inner wires.</summary>
+    public SolidFaceBrep(TriangleMesh mesh)
+    {
+        Mesh = mesh;
+        outerwire.Add(new WireBrep(mesh.Outer));
+        innerwire.AddRange(mesh.Holes.Select(h => new WireBrep(h)));
+        surface = PlaneThrough(mesh.Outer.Points);
+    }
+
+    /// <summary>A plane face bounded by one loop of curves.</summary>
+    public SolidFaceBrep(params Curves3dBase[] curves)
+    {
+        outerwire.Add(new WireBrep(curves));
+        surface = PlaneThrough(curves.SelectMany(c => c.GetMeshPoints(0, 1, 9)).ToArray());
+    }
+
+    /// <summary>The plane of a loop of points, its normal following the loop's winding.</summary>
+    static PlanarSurface PlaneThrough(Vector3d[] points)
+        => new PlanarSurface(points[0], new Wire(points).GetAreaNormal().Normalize());
 
     /// <summary>The outer loops, then the inner ones.</summary>
     public SolidLoop[] Loops => outerwire.Select(w => new SolidLoop(w, LoopType.OuterLoop))

@@ -108,7 +108,7 @@ public abstract class Curves3dBase
     /// <summary>
     /// Calculates the surface length between the specified points.
     /// </summary>
-    public double GetLength(double p1, double p2) => 0;
+    public double GetLength(double p1, double p2) => CreateSplitCurve(p1, p2).GetLength();
 
     /// <summary>
     /// Whether the surface is closed.
@@ -235,4 +235,52 @@ public abstract class Curves3dBase
     /// Clones this instance.
     /// </summary>
     public virtual Curves3dBase CreateCopy() => null;
+
+    /// <summary>
+    /// The point at the given length along the curve from its start (the parameter runs in step
+    /// with the length).
+    /// </summary>
+    public Vector3d PositionInDistance(double distance)
+    {
+        var length = GetLength();
+        return GetMeshPoints(0, length == 0 ? 0 : distance / length, 2)[1];
+    }
+
+    /// <summary>
+    /// Sorts the curves into closed loops: each loop chains curves end to start (a curve is turned
+    /// round where it fits the other way), and a closed curve is a loop of its own. Curves that
+    /// close no loop are left out.
+    /// </summary>
+    public static Curves3dBase[][] OrganiseSingleLoop(Curves3dBase[] curves)
+    {
+        var loops = curves.Where(c => c != null && c.IsClosed()).Select(c => new[] { c }).ToList();
+        var left = curves.Where(c => c != null && !c.IsClosed()).ToList();
+        bool Same(Vector3d a, Vector3d b) => (a - b).Length <= Tolerance.BooleanLoopEquals;
+        while (left.Count > 0)
+        {
+            var loop = new List<Curves3dBase> { left[0] };
+            left.RemoveAt(0);
+            var start = loop[0].GetMeshPoints(0, 1, 2)[0];
+            var end = loop[0].GetMeshPoints(0, 1, 2)[1];
+            while (!Same(start, end))
+            {
+                int i = left.FindIndex(c => { var e = c.GetMeshPoints(0, 1, 2); return Same(e[0], end) || Same(e[1], end); });
+                if (i < 0)
+                    break;
+                var next = left[i];
+                left.RemoveAt(i);
+                var ends = next.GetMeshPoints(0, 1, 2);
+                if (!Same(ends[0], end))
+                {
+                    next.InvertCurve();
+                    ends = next.GetMeshPoints(0, 1, 2);
+                }
+                loop.Add(next);
+                end = ends[1];
+            }
+            if (Same(start, end))
+                loops.Add(loop.ToArray());
+        }
+        return loops.ToArray();
+    }
 }

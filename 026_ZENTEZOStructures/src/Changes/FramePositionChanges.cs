@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureElements.Frames;
+﻿using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Tools;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
@@ -11,6 +11,10 @@ namespace ZENTEZO.Structures.Changes
     /// </summary>
     public class FramePositionChanges : Changes
     {
+        protected FramePositionChanges()
+        {
+        }
+
         public FramePositionChanges(Frame frame, PositionOption positionoption)
         {
             Frame = frame;

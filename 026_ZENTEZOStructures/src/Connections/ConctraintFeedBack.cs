@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.Connections
     /// Carries feedback from a constraint update: whether another pass is needed and a pass
     /// counter.
     /// </summary>
-    public class ConctraintFeedBack
+    public partial class ConctraintFeedBack
     {
         bool requireReUpdate;
         int updatenumber;

@@ -4,7 +4,7 @@ namespace ZENTEZO.Structures.Connections
     /// <summary>
     /// A creation parameter that holds one object as its answer.
     /// </summary>
-    public class ConnectionCreaterParameter:ConnectionCreaterParameterBase
+    public partial class ConnectionCreaterParameter:ConnectionCreaterParameterBase
     {
         private object parameter;
         public override T GetParameter<T>()

@@ -38,7 +38,7 @@ namespace ZENTEZO.Structures.Connections
             return null;
         }
 
-        public void AddDetailConstaint(ConstraintBase detconstaint)
+        public void AddDetailConstaint(DetailConstraint.ConstraintBase detconstaint)
         {
         }
 

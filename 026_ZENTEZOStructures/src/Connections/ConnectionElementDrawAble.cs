@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Connections
     /// expandable entry.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class ConnectionElementDrawAble : ConnectionElement, IDrawableObject, ISelectable
+    public partial class ConnectionElementDrawAble : ConnectionElement, IDrawableObject, ISelectable
     {
         /// <summary>
         /// Clone returns null, as CreateCopy does, so callers copying this element must check for

@@ -35,7 +35,6 @@ using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 
 namespace ZENTEZO.Structures.Connections
 {
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public abstract partial class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
     {
 

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections
     /// <summary>
     /// Wraps one connection element with its tip and the elements it depends on, for ordering.
     /// </summary>
-    public class ElementContainer
+    public partial class ElementContainer
     {
         /// <summary>
         /// The argument is not stored, so Element stays null until it is set.

@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.DesingCodes
     // Members the subclasses of EartQuakeCodeBase override (their overrides name them), declared here.
     public abstract partial class EartQuakeCodeBase
     {
-        public virtual CodeInfoBase GetEaCodeInfo() { return default; }
+        public virtual CodeInfoBase GetEaCodeInfo() { return codeinfo; }
 
         public virtual double Calculate_Sar(bool xdirection, double T, double? userR = null) { return default; }
 

@@ -11,6 +11,10 @@ namespace ZENTEZO.Structures.DesingCodes
       {
       }
 
+      internal EsdegerEarthQuakeBase()
+      {
+      }
+
 
       
   }

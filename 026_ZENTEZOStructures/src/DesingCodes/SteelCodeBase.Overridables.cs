@@ -13,6 +13,6 @@ namespace ZENTEZO.Structures.DesingCodes
 
         public virtual LoadCombination[] GetDesignCombinations() { return default; }
 
-        public abstract SteelStandart SteelStandartType { get; }
+        public virtual SteelStandart SteelStandartType { get { return default(SteelStandart); } }
     }
 }

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.Details
     /// <summary>
     /// Bounding region used in finite-element detailing, created from a BoundingBoxD.
     /// </summary>
-    public class DetailFeBound
+    public partial class DetailFeBound
     {
         public DetailFeBound(BoundingBoxD bound)
         {

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Errors.Solveaction;
+﻿using ZENTEZO.Structures.Errors.Solveaction;
 
 namespace ZENTEZO.Structures.Errors
 {
@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Errors
         /// </summary>
         public void Solve()
         {
-            SolveAction.SolveIt();
+            SolveAction.Solve();
         }
     }
     public class Warning : ErrorWarnigBase

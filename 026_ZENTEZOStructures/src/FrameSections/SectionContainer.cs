@@ -19,6 +19,8 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.FrameSections.PolygonConverter;
 using RectangleF = System.Drawing.RectangleF;
+using HorizontalDock = CoreApi.Alingment.FrameHorizontalDock;
+using VerticalDock = CoreApi.Alingment.FrameVerticalDock;
 
 namespace ZENTEZO.Structures.FrameSections;
 
@@ -268,7 +270,7 @@ public partial class SectionContainer : AutoSavable
             #region --> draw dashed image
 
             if (this.isfocused == false) GlobalPresentationObjects.IsSectionPage = true;
-            var pathdash =GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGraphicsPath();
+            var pathdash =GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGeometricPath(out _);
 
             matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.Translate(xsfixer - (float)(bound.Right), ysfixer - (float)(bound.Bottom));
@@ -361,7 +363,7 @@ public partial class SectionContainer : AutoSavable
         #region --> draw dashed image
 
         if (this.isfocused == false) GlobalPresentationObjects.IsSectionPage = true;
-        var pathdash = this.GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGraphicsPath();
+        var pathdash = this.GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGeometricPath(out _);
 
         matrix = new System.Drawing.Drawing2D.Matrix();
         matrix.Translate(xsfixer - (float)(bound.Right), ysfixer - (float)(bound.Bottom));
@@ -446,7 +448,7 @@ public partial class SectionContainer : AutoSavable
         #region --> draw dashed image
 
         if (this.isfocused == false) GlobalPresentationObjects.IsSectionPage = true;
-        var pathdash = this.GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGraphicsPath();
+        var pathdash = this.GetSectionShapeData(SectionPolygonPointsType.DimensionPoints).GetGeometricPath(out _);
 
         pathdash.TranslateBounding(xsfixer - (float)(bound.Right), ysfixer - (float)(bound.Bottom));
         pathdash.TranslateBounding(path.PathPoints.Max((x) => x.X) * (xscaler), path.PathPoints.Min((x) => x.Y) * (yscaler));

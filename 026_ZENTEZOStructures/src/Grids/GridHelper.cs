@@ -185,7 +185,7 @@ namespace ZENTEZO.Structures.Grids
             if (Vector2d.Equals(mainslidenew, mainslideold))
             {
                 move = (maingridnewfirst - maingridoldfirst);
-                return MatrixDG.Translation(new Vector3d(move, 0)) * currenttransform;
+                return MatrixDG.CreateTranslateMatrix(new Vector3d(move, 0)) * currenttransform;
             }
 
             double rad = mainslidenew.GetAngleTo(mainslideold);
@@ -200,7 +200,7 @@ namespace ZENTEZO.Structures.Grids
             // returned unchanged.
             try
             {
-                MatrixDG transformationtotranspose = MatrixDG.Translation(new Vector3d(rotationpoint.Value, 0));
+                MatrixDG transformationtotranspose = MatrixDG.CreateTranslateMatrix(new Vector3d(rotationpoint.Value, 0));
 
                 // The pivot translations must wrap the rotation on both sides; changing their
                 // order rotates about a different point.
@@ -208,7 +208,7 @@ namespace ZENTEZO.Structures.Grids
 
                 newtransform = MatrixDG.RotationZ(-1 * rad) * newtransform;
 
-                newtransform = MatrixDG.Translation(new Vector3d(-rotationpoint.Value, 0)) * newtransform;
+                newtransform = MatrixDG.CreateTranslateMatrix(new Vector3d(-rotationpoint.Value, 0)) * newtransform;
 
                 newtransform = currenttransform * newtransform;
 
@@ -308,7 +308,7 @@ namespace ZENTEZO.Structures.Grids
 
             // matris becomes a translation by the shift from its current translation to the
             // snapped point plus offset.
-            MatrixDG mat = MatrixDG.Translation(d + vec1 - matris.Translation);
+            MatrixDG mat = MatrixDG.CreateTranslateMatrix(d + vec1 - matris.Translation);
 
             matris.Assign(mat);
         }

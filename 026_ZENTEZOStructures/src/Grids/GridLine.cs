@@ -1,4 +1,4 @@
-using CoreApi;
+﻿using CoreApi;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Grids;
@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Grids
     /// This is a straight grid axis running from FirstPoint to SecontPoint. Through
     /// IStringInfoObject it also gives short or full text info.
     /// </summary>
-    public class GridLine : Grid, IStringInfoObject
+    public partial class GridLine : Grid, IStringInfoObject
     {
         /// <summary>
         /// Only code in this assembly can create an axis without end points; callers elsewhere must

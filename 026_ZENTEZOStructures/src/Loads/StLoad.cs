@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements.Loads;
+﻿using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.FiniteElements.Groups;
@@ -13,9 +13,18 @@ namespace ZENTEZO.Structures.Loads
         {
 
         }
+
+        protected StLoad()
+        {
+        }
         public LoadAddType LoadType;
 
         public LoadCaseStatic StaticCase;
+
+        /// <summary>
+        /// The load case of the load (its static case).
+        /// </summary>
+        public LoadCaseStatic LoadCase => StaticCase;
 
       
         /// <summary>

@@ -1,4 +1,4 @@
-using SectionDesigner.SectionRegions;
+﻿using SectionDesigner.SectionRegions;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
@@ -18,7 +18,7 @@ using System.Security.Cryptography;
 
 namespace ZENTEZO.Structures.Models
 {
-    public abstract partial class Model
+    public abstract partial class Model : ZENTEZO.FiniteElements.BaseFeObject
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WeldConnectionSurface[] GetSolidFaceWeldConnectionSurface(ModelSolidOption optionmain)

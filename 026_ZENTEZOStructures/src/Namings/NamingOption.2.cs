@@ -1,4 +1,4 @@
-using CoreApi.AutoSaving;
+﻿using CoreApi.AutoSaving;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Namings
         public bool UseProfileHoleArea = false;
     }
 
-    public class NamingOption : AutoSavable
+    public partial class NamingOption : AutoSavable
     {
         /// <summary>
         /// Aynı grup içerisindeki ilk iş parçası

@@ -1,3 +1,4 @@
+using CoreApi.GlobalClasses;
 using CoreApi.AutoSaving;
 using ZENTEZO;
 using ZENTEZO.FiniteElements;

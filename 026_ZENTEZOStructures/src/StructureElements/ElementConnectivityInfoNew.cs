@@ -1,4 +1,4 @@
-using FeMesher;
+﻿using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.SolidL.Surfaces;
@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements
     /// Connectivity and bounding data for one structure element, or for one element checked against
     /// a main element.
     /// </summary>
-    public class ElementConnectivityInfoNew
+    public partial class ElementConnectivityInfoNew
     {
         public Curves3dBase FrameCurve;
 
@@ -24,6 +24,7 @@ namespace ZENTEZO.Structures.StructureElements
         public ElementConnectivityInfoNew(StructureElement element, double ofset)
         {
             lockobje = new object();
+            StructureElement = element;
         }
 
         public double SolidBounfOfset;
@@ -34,6 +35,7 @@ namespace ZENTEZO.Structures.StructureElements
         public ElementConnectivityInfoNew(StructureElement mainelement, StructureElement element, double ofset)
         {
             lockobje = new object();
+            StructureElement = element;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void createcurve_etc()

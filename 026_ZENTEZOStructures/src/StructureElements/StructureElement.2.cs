@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using ZENTEZO.Graphics.Drawing.Entities;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,7 +25,6 @@ using static ZENTEZO.FiniteElements.Solvers.Solver;
 
 namespace ZENTEZO.Structures.StructureElements
 {
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public abstract partial class StructureElement : StructureBaseElement,
             IDrawingPart, IContainFeElements, IDrawableObject,
             ISelectable, IPhysicalElement, IMoveObject, ICopyObject, IContainModel,
@@ -152,11 +151,11 @@ namespace ZENTEZO.Structures.StructureElements
         public int FeElementId;
    
         bool islumpmass;
-        Drawing.Entities.Entity[] GetDrawingEntities()
+        ZENTEZO.Graphics.Drawing.Entities.Entity[] GetDrawingEntities()
         {
             return null;
         }
-        Drawing.Entities.Entity[] GetSelectionEntities()
+        ZENTEZO.Graphics.Drawing.Entities.Entity[] GetSelectionEntities()
         {
             return null;
         }

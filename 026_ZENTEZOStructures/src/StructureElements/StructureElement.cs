@@ -1,3 +1,4 @@
+﻿using ZENTEZO.FiniteElements.SectionCuts;
 using Drawing.Entities;
 using CoreApi.HiddenLine;
 using ZENTEZO.FiniteElements;
@@ -25,7 +26,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using static ZENTEZO.Structures.Models.Analysis.DataInputForAnalysisCreator;
 
 namespace ZENTEZO.Structures.StructureElements
 {
@@ -88,7 +88,7 @@ namespace ZENTEZO.Structures.StructureElements
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Story GetStory()
         {
-            return GetAxis()?.Story;
+            return Nodes?.FirstOrDefault()?.Story;
         }
 
         /// <summary>
@@ -1353,7 +1353,7 @@ namespace ZENTEZO.Structures.StructureElements
                     ents[i] = basedetailanchor.InvertEntityForRebarShow(basedetailanchor);
                 }
             }
-            return ents;
+            return ents.OfType<Entity>().ToArray();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

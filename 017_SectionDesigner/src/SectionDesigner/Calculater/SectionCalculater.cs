@@ -5,7 +5,7 @@ using ZENTEZO.SolidL.Curves;
 
 namespace SectionDesigner.Calculater
 {
-    public class SectionCalculater
+    public partial class SectionCalculater
     {
         public static SectionProperties CalculateProperties(GeometricSection section,CalculateMetric current,CalculateMetric result)
         {

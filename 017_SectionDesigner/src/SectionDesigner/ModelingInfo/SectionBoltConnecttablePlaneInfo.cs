@@ -12,8 +12,8 @@ namespace SectionDesigner.ModelingInfo
 
         public void Transform(in MatrixDG TransformMatrix)
         {
-            Pmin = TransformMatrix.Transform(Pmin.Value);
-            Pmax = TransformMatrix.Transform(Pmax.Value);
+            Pmin = (float)TransformMatrix.Transform(new Vector3d(Pmin.Value, 0, 0)).X;
+            Pmax = (float)TransformMatrix.Transform(new Vector3d(Pmax.Value, 0, 0)).X;
         }
         /// <summary>
         /// Mirrors the range and swaps its ends so Pmin stays the lower bound: Pmin 2, Pmax 5

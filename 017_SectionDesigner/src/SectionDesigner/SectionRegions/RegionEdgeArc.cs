@@ -155,7 +155,8 @@ namespace SectionDesigner.SectionRegions
             {
 
 
-                Vector2d d = arc.GetPoint(t);
+                var d3 = arc.GetPoint(t);
+                Vector2d d = new Vector2d(d3.x, d3.y);
 
                 cikan[i] = d;
 
@@ -320,7 +321,7 @@ namespace SectionDesigner.SectionRegions
 
 
 
-            Curves3dBase döner = new ArcEllipse3d(d1, d2, d3);
+            Curves3dBase döner = new Arc3d(d1, d2, d3);
 
             return döner;
         }

@@ -213,7 +213,7 @@ namespace SectionDesigner.SectionRegions
             Vector3d d2 = origin + (p2.X * v2) + (p2.Y * dummy);
 
 
-            Curves3dBase döner = new Line3d(d1, d2);
+            Curves3dBase döner = new LineCurve(d1, d2);
 
             return döner;
         }

@@ -24,6 +24,14 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         }
 
         /// <summary>
+        /// For an info made before its element is known (Floors make theirs this way); Parent is
+        /// set later.
+        /// </summary>
+        protected ConcreteInfoBase()
+        {
+        }
+
+        /// <summary>
         /// Public and separate from the Rebars property, so changes made here do not pass through
         /// that property.
         /// </summary>
@@ -92,6 +100,10 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         float mainrebarangle;
 
         public SurfaceConcreteInfoBase(IRebarParent parent) : base(parent)
+        {
+        }
+
+        protected SurfaceConcreteInfoBase()
         {
         }
 

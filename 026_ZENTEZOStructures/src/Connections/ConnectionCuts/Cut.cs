@@ -40,7 +40,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
      
     }
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public abstract partial class Cut : ConnectionElementDrawAble
+    public abstract partial class Cut : Connectors.Connector
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()

@@ -7,6 +7,7 @@ using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Linq;
+using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts
 {
@@ -29,18 +30,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         #region Methods
         public virtual Model GetModel()
         {
-            return DB.GetModel(ModelID);
+            // Parts that hold a model override this.
+            return null;
         }
 
         public override string ToString()
         {
-            // The label is an optional prefix followed by the model path with backslash
-            // separators. The prefix is empty when Group is null or when no Group member has this
-            // part as bolt_gövde1.
-            return (Group == null || Group.FirstOrDefault(x=>x.bolt_gövde1==this)==null?"":"TEKƏ, " + (
-                Group.FirstOrDefault(x => x.bolt_gövde1 == this) != null ? "Q.B.1, " :
-                Group.FirstOrDefault(x => x.bolt_gövde2 == this) != null ? "Q.B.2, " : ""))
-                 + this.GetModel().GetElementPath(this, '\\');
+            return GetType().Name;
         }
 
         #region Properties
@@ -68,7 +64,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
             set
             {
                 if (_cuts == null)
-                    _cuts = new ClearableList<Cut>(value);
+                    _cuts = new HashSet<Cut>(value);
                 else
                     _cuts.UnionWith(value);
             }

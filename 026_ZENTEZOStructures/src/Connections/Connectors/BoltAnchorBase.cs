@@ -34,8 +34,8 @@ namespace ZENTEZO.Structures.Connections.Connectors
         /// setter.
         /// </summary>
         internal static readonly UndoRedoProperty<BoltAnchorBase> PositionProperty = UndoRedoManager.Register<Vector3d, BoltAnchorBase>(nameof(Position), (element) => element.Position, (element, newvalue) => element.SetPositionInner(newvalue), (element, newvalue) => element.SetPositionInner(newvalue));
-        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane1Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane1),(element) => element.Plane1, (element, newvalue) => element.Plane1 = (PlaneD)newvalue,(element, newvalue) => element.Plane1 = (PlaneD)newvalue);
-        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane2Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane2), (element) => element.Plane2, (element, newvalue) => element.Plane2 = (PlaneD)newvalue, (element, newvalue) => element.Plane2 = (PlaneD)newvalue);
+        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane1Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane1),(element) => element.Plane1, (element, newvalue) => element.m_STARConnections[1] = newvalue,(element, newvalue) => element.Plane1 = (PlaneD)newvalue);
+        internal static readonly UndoRedoProperty<BoltAnchorBase> Plane2Property = UndoRedoManager.Register<PlaneD,BoltAnchorBase>(nameof(Plane2), (element) => element.Plane2, (element, newvalue) => element.m_STARConnections[2] = newvalue, (element, newvalue) => element.Plane2 = (PlaneD)newvalue);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BoltAnchorBase()
@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
         {
             // Direction of the line where the two planes meet. Example: normals X and Y give Z.
             // Parallel planes give a zero vector.
-            return Toolkit.CrossProduct(this.Plane1.Normal, this.Plane2.Normal);
+            return Vector3d.CrossProduct(this.Plane1.Normal, this.Plane2.Normal);
         }
         public bool IsExtentBoltLength
         {

@@ -14,12 +14,13 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// <summary>
     /// Base for bolts, anchors and other connectors. New connectors start with creating type Bolt.
     /// </summary>
-    public abstract class Connector : ConnectionElementDrawAble
+    public abstract partial class Connector : ConnectionElementDrawAble
     {
+        internal ConnectorCreatingType m_STARConnectionCreatingType;
 
        
 
-        internal static readonly UndoRedoProperty<Connector> CreatingTypeProperty = UndoRedoManager.Register<ConnectorCreatingType, Connector>(nameof(CreatingType), (element) => element.CreatingType, (element, newvalue) => element.CreatingType= newvalue, (element, newvalue) => element.CreatingType= newvalue);
+        internal static readonly UndoRedoProperty<Connector> CreatingTypeProperty = UndoRedoManager.Register<ConnectorCreatingType, Connector>(nameof(CreatingType), (element) => element.CreatingType, (element, newvalue) => element.m_STARConnectionCreatingType = newvalue, (element, newvalue) => element.CreatingType= newvalue);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
@@ -108,9 +109,9 @@ namespace ZENTEZO.Structures.Connections.Connectors
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected Connector() : base(ConnectorCreatingType.Bolt)
+        protected Connector() : base()
         {
-            
+            m_STARConnectionCreatingType = ConnectorCreatingType.Bolt;
         }
     }
 }

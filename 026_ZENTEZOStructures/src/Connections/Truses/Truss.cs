@@ -116,7 +116,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// plate, two edge plates, three bolt groups and two bottom plates sized from the pin force.
     /// </summary>
     [Serializable]
-    public class TrussColumnTwoTopConnection : TrussColumnTwoTopConnectionBase
+    public partial class TrussColumnTwoTopConnection : TrussColumnTwoTopConnectionBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrussColumnTwoTopConnection()
@@ -324,7 +324,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             // value from the pin force and limb area.
             TrussBottomPlate1.CreaterParameters = TrussBottomPlate2.CreaterParameters = new ConnectionCreaterParameterBase[]
          {
-              new TrussBottomPlate() { },
+              new TrussBottomPlateParameter() { },
                new PlatePlateRectangleConcreateParameter(){Height=600,Width=600,Thickness=20},
                new Point3DConcreateParameter() { KeyPoint = this.Column[0].StartKeyPoint },
                new DataBaseParameter() { RelatedElement = this.Column[0] }

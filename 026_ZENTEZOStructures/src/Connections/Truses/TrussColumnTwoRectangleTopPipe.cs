@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// Truss-to-column top connection. It has two brace plates, a column top plate carrying two
     /// bolt groups, and two truss bottom plates.
     /// </summary>
-    public class TrussColumnTwoRectangleTopPipe : TrussColumnTwoTopConnectionBase
+    public partial class TrussColumnTwoRectangleTopPipe : TrussColumnTwoTopConnectionBase
     {
         public TrussColumnTwoRectangleTopPipe()
         {

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// Shared base for connections where two truss tops meet at a column. It keeps the top, bottom
     /// and sub frames for each side.
     /// </summary>
-    public abstract class TrussColumnTwoTopConnectionBase : Connection
+    public abstract partial class TrussColumnTwoTopConnectionBase : Connection
     {
 	    public TrussColumnTwoTopConnectionBase()
 	    {

@@ -8,6 +8,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -43,7 +44,7 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         private void CreateWeld()
         {
-            var weldmodel = new MuchoWeldModel(this, Beam3, Weld.WeldType.FilletWeld);
+            var weldmodel = new MuchoWeldModel(this, Beam3, WeldType.FilletWeld);
             weldmodel.WeldFlange1 = TrussBottomPlate1;
             weldmodel.WeldFlange2 = TrussBottomPlate2;
             // Weld thickness is the right flange thickness of Beam3 plus 10, so a 12 flange gives

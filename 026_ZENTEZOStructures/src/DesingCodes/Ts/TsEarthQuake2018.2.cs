@@ -16,7 +16,7 @@ using ZENTEZO.Structures.DesingCodes.CodeInfos;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
-    public partial class TsEarthQuake2018 : EarthQuakeBases.EartQuakeCodeBase
+    public partial class TsEarthQuake2018 : EartQuakeCodeBase
     {
         public TsEarthquakeInfo2018 Info;
         private double kesmex;
@@ -66,11 +66,11 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             return default;
         }
 
-        private float GetFrameFactor(ZENTEZO.Structures.StructureElements.Frames.Frame frame, float value, EarthQuakeBases.CerceveTıpı cerceveTipi, EarthQuakeBases.CaprazTıpı caprazTipi)
+        private float GetFrameFactor(ZENTEZO.Structures.StructureElements.Frames.Frame frame, float value, CerceveTıpı cerceveTipi, CaprazTıpı caprazTipi)
         {
             return default;
         }
-        private EarthQuake.TS2018.Binayüksekliksınıfı CalculateBinaYükseklikSınıfı()
+        private Binayüksekliksınıfı CalculateBinaYükseklikSınıfı()
         {
             return default;
         }

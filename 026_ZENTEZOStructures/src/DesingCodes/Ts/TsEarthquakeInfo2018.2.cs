@@ -158,15 +158,15 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             }
             else if (a == Ea2018BuildType.CelikÇaprazlıYapı)
             {
-                b = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CerceveTıpı.DepremCerceveSistemiTasiyicisizCelikCaprazSistem;
-                d = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.PerdeTıpı.PerdesizYapı;
+                b = CerceveTıpı.DepremCerceveSistemiTasiyicisizCelikCaprazSistem;
+                d = PerdeTıpı.PerdesizYapı;
                 c = CaprazTıpı.CelikCaprazlıSistem;
             }
             else if (a == Ea2018BuildType.PerdeliYapı)
             {
-                b = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CerceveTıpı.BetonarmeVeyaCelikCerceveli;
-                d = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.PerdeTıpı.BetonarmePerdelerVeyaCelikCaprazliPerdeler;
-                c = ZENTEZO.Structures.DesingCodes.EarthQuakeBases.CaprazTıpı.BetonarmeVeyaCelikCaprazlıSistem;
+                b = CerceveTıpı.BetonarmeVeyaCelikCerceveli;
+                d = PerdeTıpı.BetonarmePerdelerVeyaCelikCaprazliPerdeler;
+                c = CaprazTıpı.BetonarmeVeyaCelikCaprazlıSistem;
             }
             else
             {

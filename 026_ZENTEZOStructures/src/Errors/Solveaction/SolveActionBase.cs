@@ -1,4 +1,4 @@
-using ZENTEZO.Structures;
+﻿using ZENTEZO.Structures;
 
 namespace ZENTEZO.Structures.Errors.Solveaction
 {
@@ -8,6 +8,10 @@ namespace ZENTEZO.Structures.Errors.Solveaction
     public class SolveActionBase
     {
         public SolveActionBase(Structure yapı)
+        {
+        }
+
+        protected SolveActionBase()
         {
         }
 

@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics.Drawing.Entities;
+﻿using ZENTEZO.Graphics.Drawing.Entities;
 using OpenTK;
 using SharpGLTF.Schema2;
 using SMath = System.Numerics;
@@ -35,11 +35,11 @@ namespace ZENTEZO.Structures.Export.Gltf
         /// rotatex is applied to every entity added to the scene.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void createIdrawable(ZENTEZO.Graphics.Drawing.Entities.Entity[] ents, SceneBuilder scene, SMath.Matrix4x4 rotatex)
+        private void createIdrawable(ZENTEZO.Graphics.Drawing.Entities.Entity[] ents, Scene scene, SMath.Matrix4x4 rotatex)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void fill(ZENTEZO.Graphics.Drawing.Entities.Entity ent, SharpGLTF.Geometry.IPrimitiveBuilder builder)
+        private void fill(ZENTEZO.Graphics.Drawing.Entities.Entity ent, MeshPrimitive builder)
         {
         }
 

@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics.Drawing.Entities;
+﻿using ZENTEZO.Graphics.Drawing.Entities;
 using CoreApi;
 using Drawing.Entities;
 using ZENTEZO.Structures.StructureElements;
@@ -15,6 +15,10 @@ namespace ZENTEZO.Structures.Grids.GridSystems
         private bool ismanuelselected;
 
         public abstract void CreateEntityInner();
+
+        protected GridStoryEntiy()
+        {
+        }
 
         public GridStoryEntiy(object parentobject)
         {

@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using Drawing.Entities;
@@ -284,7 +285,7 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		return null;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public override ElementConnectivityInfo[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
+	public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
 	{
 		return null;
 	}

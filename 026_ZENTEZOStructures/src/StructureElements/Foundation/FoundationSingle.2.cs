@@ -748,7 +748,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         #region ConnectivityNode
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override ElementConnectivityInfo[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
+        public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
         {
             return null;
         }

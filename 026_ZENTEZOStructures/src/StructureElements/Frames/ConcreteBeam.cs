@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             // Anchorage height is the length of the vector between the drawn end points, narrowed
             // to float.
-            return (float)(this.DrawStart - this.DrawEnd).Length(2);
+            return (float)(this.DrawStart - this.DrawEnd).Length;
         }
 
         StructureElements.StructureElement Foundation.IAncharableObject.StructureElement => this;

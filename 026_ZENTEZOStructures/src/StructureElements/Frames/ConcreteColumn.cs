@@ -81,7 +81,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             // Anchorage height is the column's drawn length, taken from the vector between its end
             // points and narrowed to float.
-            return (float)(this.DrawStart - this.DrawEnd).Length(2);
+            return (float)(this.DrawStart - this.DrawEnd).Length;
         }
 
         StructureElements.StructureElement Foundation.IAncharableObject.StructureElement => this;

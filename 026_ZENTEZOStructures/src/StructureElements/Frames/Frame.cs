@@ -198,6 +198,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public SectionContainer FrameDesign => SectionProfileModel;
 
+        public override SectionContainer SectionPropertie => SectionProfileModel;
+
         /// <summary>
         /// The member's design type (main beam, column, brace, purlin...).
         /// </summary>
@@ -236,7 +238,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public FrameMaterial FrameMaterial { get; set; }
 
-        public FrameMaterial Material { get => FrameMaterial; set => FrameMaterial = value; }
+        public override FrameMaterial Material { get => FrameMaterial; set => FrameMaterial = value; }
 
         /// <summary>
         /// The section at a position along the member (a prismatic member has one section) and

@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.FiniteElements.Loads;
 using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;

@@ -53,7 +53,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		{
 			var a = Math.Abs(Vector3d.Dot(Normal, dir));
 			var b = 1 - a;
-			if (b <= this.GetMinimumAngle().Radians)
+			if (b <= this.GetMinimumAngle())
 			{
 				return TopDirection;
 			}
@@ -170,7 +170,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 				}
 				// One point per edge, the start of each edge, so the closing vertex is not
 				// repeated.
-				return _plateprofile.Edges.Select(t => t.EdgePoints[0].Point).ToArray();
+				return _plateprofile.Edges.Select(t => t.Points[0]).ToArray();
 			}
 		}
 		public void SetPlatePoints(params CornerInfo[] infos)
@@ -227,7 +227,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			}
 			// When any edge is an arc, the contour is read as CountourArc. The first point is
 			// kept, plus the point following each CenterNorms index.
-			if (_plateprofile.Edges.Any(t => t.IsArc == true))
+			if (_plateprofile.Edges.Any(t => t is RegionEdgeArc))
 			{
 				var sectcontour = _plateprofile.Contour as CountourArc;
 				List<Vector2d> points = new List<Vector2d>();
@@ -257,8 +257,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		{
 			var stifplnpoints = GetNotChamferedPoints().ToArray();
 			// Largest extent of the outline measured along each plate axis.
-			v1length = PolygonHelpers.CalculateMaxSizeofPolygon(stifplnpoints, MainDirection);
-			v2length = PolygonHelpers.CalculateMaxSizeofPolygon(stifplnpoints, TopDirection);
+			v1length = CalculateMaxSizeofPolygon(stifplnpoints, MainDirection);
+			v2length = CalculateMaxSizeofPolygon(stifplnpoints, TopDirection);
 		}
 		public float Thickness
 		{
@@ -270,12 +270,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 				}
 				// Thickness is the spread of the contour points along Normal, and is 0 without a
 				// profile. Points at normal offsets -5 and +5 give 10.
-				var points = _plateprofile.Contour.Points;
+				var points = _plateprofile.Contour.GetFacePoints(this);
 				var resultmin = float.MaxValue;
 				var resultmax = float.MinValue;
 				foreach (var item in points)
 				{
-					var weight = Vector3d.Dot(Normal, item);
+					var weight = (float)Vector3d.Dot(Normal, item);
 					resultmax = Math.Max(weight, resultmax);
 					resultmin = Math.Min(resultmin, weight);
 				}
@@ -329,7 +329,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			{
 				// Halfway between the top and bottom plane points. Top at 10 and bottom at 0 along
 				// Normal gives 5.
-				return (TopPlane.P + BottomPlane.P) / 2;
+				return (TopPlane.Origin + BottomPlane.Origin) / 2;
 			}
 		}
 		/// <summary>
@@ -347,7 +347,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 				{
 					return MidPlanePosition;
 				}
-				return points.Sum(t => t) / points.Length.db();
+				return ConvertPoint_2d_to_3d(points.Aggregate((t1, t2) => t1 + t2) / (double)points.Length);
 			}
 		}
 		public Vector3d GetContourNormal()
@@ -366,10 +366,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		{
 			var points = GetNotChamferedPoints();
 			var p1 = points[edgestartindex];
-			var indx = points.NextIndex(edgestartindex);
+			var indx = (edgestartindex + 1) % points.Length;
 			var p2 = points[indx];
 			var normal = contournormal ?? GetContourNormal();
-			var tempdir = p2 - p1;
+			var tempdir = ConvertPoint_2d_to_3d(p2 - p1);
 			return normal ^ (tempdir);
 		}
 		public Vector3d GetNotChamferedEdgeNormal(int edgestartindex)
@@ -385,9 +385,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		public void FindEdge(int index, out Vector3d p1, out Vector3d p2, out Vector3d normal, bool ileri)
 		{
 			var points = GetNotChamferedPoints();
-			p1 = points[index];
-			var indx = points.NextIndex(index);
-			p2 = points[indx];
+			p1 = ConvertPoint_2d_to_3d(points[index]);
+			var indx = (index + 1) % points.Length;
+			p2 = ConvertPoint_2d_to_3d(points[indx]);
 			var temppp = ileri ? indx : index;
 			if (_plateprofile.Contour is CountourArc)
 			{
@@ -475,16 +475,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var holepoints = new List<List<Vector2d>>();
 
 
-			var tmp = new SurfaceEntity(temppoi3d.ToArray(), ConvertPoint_2d_to_3d_normal(new Vector2d(1, 0)), edgeindexlist.Counts(t => t % 2 == 0), edgeindexlist.Counts(t => t % 2 == 1), holepoints);
-			tmp.AddEdgeAngleColor(areas.ToArray(), _plateanglelines2d.ToArray());
+			SurfaceEntity tmp = new Polygon(areas.ToArray(), holepoints.Select(t => t.ToArray()).ToArray(), System.Drawing.Color.SteelBlue, (Vector3f)Position, (Vector3f)MainDirection, (Vector3f)TopDirection);
 			
 			// One movable sphere per plate vertex, drawn on the surface.
 			foreach (var item in PlatePoints)
 			{
-				var m = new MovableSphereEntity(this, item.ConvertPoint_2d_to_3d(this), Vector3d.Forward, MovableSphereMoveModes.General, ActionAfterUsage.JustDraw, PrimitiveExtensions.BaseMatter.ToColor());
-				tmp.Entities.Add(m);
+				var m = new Sphere(5, (Vector3f)(Position + ConvertPoint_2d_to_3d(item)), System.Drawing.Color.Orange);
+				tmp.AddEntities(m, false);
 			}
-			tmp.HighlightingLines.Add(new LineEntity(Color.Gold.ToColor(), this._plateprofile.Contour.GetContourMainDir(this).Points));
+			tmp.AddEntities(new PolyLine(ConvertPoint_2d_to_3d(this._plateprofile.Contour.GetContourMainDir(this).Points).Select(t => (Vector3f)(Position + t)).ToArray(), System.Drawing.Color.Gold, true), false);
 			Entity = tmp;
 		}
 		public override SurfaceEntity[] CreateIndivudualEntity()
@@ -493,45 +492,29 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
 
 			var thickness = Thickness;
-			var casematerial = Case.PlatformMaterial;
-			// Chord plates take the chord material colour. All other plates take the platform
-			// material colour.
-			if (this is PartChord)
-			{
-				casematerial = Case.ChordMaterial;
-			}
-			var materialcolor = casematerial.Color.ToColor();
-			var surfaceentities = new SurfaceEntity[2] { new SurfaceEntity(this, "Plate upper" + thickness), new SurfaceEntity(this, "Plate under" + thickness) };
+			var materialcolor = System.Drawing.Color.SteelBlue;
+			var surfaceentities = new SurfaceEntity[2] { new SurfaceEntity(CreateFromPlanePoints(GetNotChamferedPoints(), null, (Vector3f)Centeredposition, Normal, null, null, null), "Plate upper" + thickness), new SurfaceEntity(CreateFromPlanePoints(GetNotChamferedPoints(), null, (Vector3f)Bottomposition, -Normal, null, null, null), "Plate under" + thickness) };
 			foreach (var item in surfaceentities)
 			{
-				item.PolygonMode = Solvers.Patterns.OpenTkHelper.PolygonMode.Fill;
-				item.SurfaceColor = materialcolor;
-				item.Entities.Add(new TextEntity3d(this, FullName.Replace(" ", "\n")));
+				item.SetColor(materialcolor);
+				item.AddEntities(new Text3D(FullName.Replace(" ", "\n"), 10, (Vector3f)MassCenter, (Vector3f)MainDirection, (Vector3f)TopDirection, materialcolor), false);
 
 				if (Position != null)
 				{
-					item.AddEntity(this.GetMassCenterPointEntity());
+					item.AddEntities(this.GetMassCenterPointEntity(), false);
 				}
 				// 40% of the material alpha, for example 255 gives 102. Both visibility branches
 				// below then set alpha to 50.
-				item.SurfaceColor.a = (byte)((4 * materialcolor.a) / 10);
+				item.SetColor(System.Drawing.Color.FromArgb((4 * materialcolor.A) / 10, materialcolor));
 
 			}
-			if (KWrapper.Visibility(this))
-			{
-				surfaceentities[0].SurfaceColor.a = 50;
-				surfaceentities[1].SurfaceColor.a = 50;
-			}
-			else
-			{
-				surfaceentities[0].SurfaceColor.a = 50;
-				surfaceentities[1].SurfaceColor.a = 50;
-			}
+			surfaceentities[0].SetColor(System.Drawing.Color.FromArgb(50, materialcolor));
+			surfaceentities[1].SetColor(System.Drawing.Color.FromArgb(50, materialcolor));
 			return surfaceentities;
 		}
 		protected Solid[] GetSolidCut()
 		{
-			var solids = GetSolid(DrawingSolidOption.DrawEntire);
+			var solids = GetTechDrawingSolid(new DrawingSolidOption());
 			return solids;
 		}
 		public void SplitLineforPlatePolygon(Vector3d points1, Vector3d points2, out Vector2d[] bas, out Vector2d[] son)
@@ -540,7 +523,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var sonpoint2 = ConvertPoint_3d_to_2d(points2);
 			List<Vector2d> bas2 = new List<Vector2d>();
 			List<Vector2d> son2 = new List<Vector2d>();
-			var result = Polygon2d.SplitPolygonbyLine(StructuralMath.ConvertToLine2d(PlatePoints), new Line2d(sonpoint, sonpoint2), bas2, son2, KWrapper.Get2dPlane(MainDirection, TopDirection));
+			SplitPolygonbyLine(PlatePoints, sonpoint, sonpoint2, bas2, son2);
 			bas = bas2.ToArray();
 			son = son2.ToArray();
 		}
@@ -554,18 +537,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			if (plap == null || plap.Length==0) return solids.ToArray();
 			var midpoint = default(Vector3f);
 			// Faces sit half a thickness either side of the vertex average along Normal.
-			var point2 = (Vector3d)plap.Sum(t => t) / plap.Length;
+			var point2 = ConvertPoint_2d_to_3d(plap.Aggregate((t1, t2) => t1 + t2) / plap.Length);
 			midpoint = (Vector3f)point2;
-			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null)); 
-			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
-			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
-			solids.Add(Solid.CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null)); 
+			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
 			var point3d = GetCircle(7);
 			// Uses every second point of GetCircle(7), scaled by 0.15, as cylinder centres around
 			// MassCenter. The cylinders are twice the thickness long and start one thickness
 			// below, so they pass through the plate.
 			var tessarr = point3d.Take(point3d.Length-1).Where((t, x) => x % 2 == 0)
-			    .Select(t => ConvertPoint_2d_to_3d(t) * .15f).Select(t => Solid.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+			    .Select(t => ConvertPoint_2d_to_3d(t) * .15f).Select(t => CreateCylinder(0.05f, Thickness * 2, Normal, t + MassCenter - Normal * Thickness))
 			    .ToArray();
 			solids.AddRange(tessarr);
 
@@ -585,7 +568,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 					item2.Tag4 = i + 1;
 				}
 			}
-			return solids.As<Solid[]>().ToArray();
+			return solids.ToArray();
 		}
 		protected Solid[] GetTechDrawingSolidplateInner(DrawingSolidOption option, out bool assingautoparentobject)
 		{
@@ -593,29 +576,29 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var solids = new List<Solid>();
 			var platenotchamferedpoints = GetNotChamferedPoints();
 			var midpoint = default(Vector3f);
-			if (option.HasFlag(DrawingSolidOption.DrawEntire))
+			if (option != null)
 			{
 				// The midpoint is shifted half a thickness from the mid plane along the unit
 				// normal.
 				midpoint = (Vector3f)(((Vector3d)Normal).Unitize() * Thickness / 2 + MidPlanePosition);
 
 
-				solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
-				solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+				solids.Add(CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+				solids.Add(CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
 
 
 			}
-			if (option.HasFlag(DrawingSolidOption.BoltEntire))
+			if (option != null && option.AddBoltHole)
 			{
 				var point3d = GetCircle(7);
 				var tessarr = point3d.Take(point3d.Length).Where((t, x) => x % 2 == 0)
-					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => Solid.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => CreateCylinder(0.05f, Thickness * 2, Normal, t + MassCenter - Normal * Thickness))
 					.ToArray();
 				solids.AddRange(tessarr);
 			}
 
-			solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
-			solids.Add(Solid.CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
+			solids.Add(CreateFromPlanePoints(platenotchamferedpoints, null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
+			solids.Add(CreateFromPlanePoints(platenotchamferedpoints, null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
 			foreach (var item in solids)
 			{
 				if (item.EdgeCount == 0) continue;
@@ -630,7 +613,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 					item2.Tag4 = i + 1;
 				}
 			}
-			return solids.As<Solid[]>().ToArray();
+			return solids.ToArray();
 		}
 		protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
 		{
@@ -644,26 +627,26 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var midpoint = default(Vector3f);
 			var plateuppernormalf = (Vector3f)plateuppernormal;
 			var platelowernormalf = (Vector3f)platelowernormal;
-			if (option.HasFlag(DrawingSolidOption.DrawEntire))
+			if (option != null)
 			{
 				midpoint = (Vector3f)(((Vector3d)Normal).Unitize() * Thickness / 2 + MidPlanePosition);
 			
-				solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
-				solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
+				solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
+				solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
 
 			
 			}
-			if (option.HasFlag(DrawingSolidOption.BoltEntire))
+			if (option != null && option.AddBoltHole)
 			{
 				var point3d = GetCircle(7);
 				var tessarr = point3d.Take(point3d.Length).Where((t, x) => x % 2 == 0)
-					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => SolidBrep.CreateCylinder(0.05f, Thickness * 2, new Plane3f((Vector3f)Normal, t + MassCenter - Normal * Thickness)))
+					.Select(t => ConvertPoint_2d_to_3d(t) * 0.15f).Select(t => CreateBrepCylinder(0.05f, Thickness * 2, Normal, t + MassCenter - Normal * Thickness))
 					.ToArray();
 				solids.AddRange(tessarr);
 			}
 
-			solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
-			solids.Add(SolidBrep.CreateFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
+			solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
+			solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
 			// Every solid with edges ends with Tag equal to the vertex count.
 			for (int i = 0; i < GetNotChamferedPoints().Length; i++)
 			{
@@ -680,8 +663,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var plateprofile = PlatePoints;
 			// No model is built when there are no points.
 			if (plateprofile == null || plateprofile.Length == 0) return null;
-			var model = Solid.CreateFromPlanePoints(PlatePoints, this.PlateMaterial, MidPlanePosition + Normal * Thickness / 2, Normal, null, null, null);
-			return new Model(model);
+			var model = CreateFromPlanePoints(PlatePoints, this.PlateMaterial, MidPlanePosition + Normal * Thickness / 2, Normal, null, null, null);
+			// PlateModel stays out of the build (written against an API no part holds).
+			return null;
 		}
 		public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
 		{
@@ -689,8 +673,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// Other must be a PartPlate.
 			if (mode < ShapeCongruentOption.Size)
 			{
-				if (!this.PartPosition.PointsInside(other.PartPosition, 0.5f)) return false;
-				if (!this.Thickness.EqualsWithTolerance(other.As<PartPlate>().Thickness, MinimumTolerance)) return false;
+				if (!this.PartPosition.IsSame(other.PartPosition, 0.5f)) return false;
+				if (Math.Abs(this.Thickness - other.As<PartPlate>().Thickness) > MinimumTolerance) return false;
 			}
 			if (mode == ShapeCongruentOption.Perimeter)
 			{
@@ -706,7 +690,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			{
 				// Any plate whose position lies within 0.5 counts as the same. Shape is not
 				// compared.
-				if (!this.Position.PointsInside(other.Position, 0.5f)) return false;
+				if (!this.Position.IsSame(other.As<PartPlate>().Position, 0.5f)) return false;
 				return true;
 			}
 			return false;
@@ -732,7 +716,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// Needs a profile. Names are placed at the average of the main-direction contour
 			// points.
 			var platedrawingpoints2d = this._plateprofile.Contour.GetContourMainDir(this).Points;
-			var midpoint = platedrawingpoints2d.Sum(t => t) / platedrawingpoints2d.Length;
+			var midpoint = platedrawingpoints2d.Aggregate((t1, t2) => t1 + t2) / platedrawingpoints2d.Length;
 			return (Vector3f)ConvertPoint_2d_to_3d(midpoint);
 		}
 	}

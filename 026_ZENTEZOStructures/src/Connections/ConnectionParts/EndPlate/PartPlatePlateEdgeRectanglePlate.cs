@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     /// صفحه ای که به یکی از یال های وصله دیگر فلش شده
     /// </summary>
     /// 
-    public class PartPlatePlateEdgeRectanglePlate : PartPlate, IRectanglePlate
+    public partial class PartPlatePlateEdgeRectanglePlate : PartPlate, IRectanglePlate
     {
         public PartPlatePlateEdgeRectanglePlate() : base() { }
         public PartPlatePlateEdgeRectanglePlate(PartPlate parentplate, int pointindex, Vector3d dir) 

@@ -76,7 +76,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             // (Fixed, Free, Free), with Y and Z eliminated on constraint.
             if (en_constraint.Translation.X == ConstraintType.Free & en_constraint.Translation.Y == ConstraintType.Fixed & en_constraint.Translation.Z == ConstraintType.Fixed)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Fixed, ConstraintType.Free, ConstraintType.Free),
                 };
@@ -87,7 +87,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
             else if (en_constraint.Translation.X == ConstraintType.Fixed & en_constraint.Translation.Y == ConstraintType.Free & en_constraint.Translation.Z == ConstraintType.Fixed)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Free, ConstraintType.Fixed, ConstraintType.Free),
                 };
@@ -98,7 +98,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
             else if (en_constraint.Translation.X == ConstraintType.Fixed & en_constraint.Translation.Y == ConstraintType.Fixed & en_constraint.Translation.Z == ConstraintType.Free)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Free, ConstraintType.Free, ConstraintType.Fixed),
                 };
@@ -109,7 +109,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
             else if (sn_constraint.Translation.X == ConstraintType.Free & sn_constraint.Translation.Y == ConstraintType.Fixed & sn_constraint.Translation.Z == ConstraintType.Fixed)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Fixed, ConstraintType.Free, ConstraintType.Free),
                 };
@@ -120,7 +120,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
             else if (sn_constraint.Translation.X == ConstraintType.Fixed & sn_constraint.Translation.Y == ConstraintType.Free & sn_constraint.Translation.Z == ConstraintType.Fixed)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Free, ConstraintType.Fixed, ConstraintType.Free),
                 };
@@ -131,7 +131,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
             else if (sn_constraint.Translation.X == ConstraintType.Fixed & sn_constraint.Translation.Y == ConstraintType.Fixed & sn_constraint.Translation.Z == ConstraintType.Free)
             {
-                NodeConstraintsMode cnstx = new()
+                NodeConstraint cnstx = new()
                 {
                     Translation = new ThreeDimDirType(ConstraintType.Free, ConstraintType.Free, ConstraintType.Fixed),
                 };

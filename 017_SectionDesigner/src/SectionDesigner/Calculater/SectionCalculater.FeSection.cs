@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CoreApi.Settings;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Materials;
+
+namespace SectionDesigner.Calculater
+{
+    // The finite-element section of a cross-section shape (GeometricSection.CreateFeSection and
+    // UpdateSectionMeshanicalProperty). 021's FrameSectionFE cannot see the section types, so the
+    // values are worked out here from the shape's outlines and holes.
+    public partial class SectionCalculater
+    {
+        /// <summary>
+        /// Number of strips the shear areas are integrated over.
+        /// </summary>
+        private const int shearstrips = 400;
+
+        /// <summary>
+        /// Section values of the shape, in the units of its coordinates: area, inertias about the
+        /// centroidal x axis (11) and y axis (22), elastic moduli to the farthest fibre, radii of
+        /// gyration, shear areas for shear along y (AV2) and along x (AV3) from the shear flow
+        /// (A_s = I² / ∫ Q² / b), and the torsion constant by Saint-Venant's approximation
+        /// A⁴ / (4π² Ip). The FE values take them as I3 = I11, I2 = I22, I1 = IT, As2 = AV2,
+        /// As3 = AV3. The material and settings are not needed for the geometric values.
+        /// </summary>
+        public static FrameSectionFE CreateFeSection(ShapeSectionGraphicsData data, FrameMaterial material, Setting[] settings, string name)
+        {
+            var outlines = new List<Vector2d[]>();
+            var holes = new List<Vector2d[]>();
+            foreach (var region in data.Regions)
+            {
+                outlines.Add(region.calculatePathPoints());
+                holes.AddRange(region.calculateHolePoints());
+            }
+
+            double a = 0, sx = 0, sy = 0, ixx = 0, iyy = 0;
+            foreach (var poly in outlines.Select(p => (p, 1.0)).Concat(holes.Select(p => (p, -1.0))))
+            {
+                PolygonIntegrals(poly.Item1, out double pa, out double psx, out double psy, out double pixx, out double piyy);
+                double sign = poly.Item2 * Math.Sign(pa);
+                a += sign * pa;
+                sx += sign * psx;
+                sy += sign * psy;
+                ixx += sign * pixx;
+                iyy += sign * piyy;
+            }
+
+            var section = new FrameSectionFE { Name = name };
+            if (a <= 0)
+                return section;
+
+            double xc = sy / a, yc = sx / a;
+            double i11 = ixx - a * yc * yc;
+            double i22 = iyy - a * xc * xc;
+            var all = outlines.SelectMany(p => p).ToArray();
+            double ymax = all.Max(p => p.Y), ymin = all.Min(p => p.Y);
+            double xmax = all.Max(p => p.X), xmin = all.Min(p => p.X);
+
+            section.A = a;
+            section.I11 = i11;
+            section.I22 = i22;
+            section.Z11 = i11 / Math.Max(ymax - yc, yc - ymin);
+            section.Z22 = i22 / Math.Max(xmax - xc, xc - xmin);
+            section.R11 = Math.Sqrt(i11 / a);
+            section.R22 = Math.Sqrt(i22 / a);
+            section.AV2 = ShearArea(outlines, holes, i11, yc, ymin, ymax, false);
+            section.AV3 = ShearArea(outlines, holes, i22, xc, xmin, xmax, true);
+            section.IT = a * a * a * a / (4 * Math.PI * Math.PI * (i11 + i22));
+
+            section.I3 = section.I11;
+            section.I2 = section.I22;
+            section.I1 = section.IT;
+            section.As2 = section.AV2;
+            section.As3 = section.AV3;
+            return section;
+        }
+
+        /// <summary>
+        /// Area, first moments (about x: ∫y, about y: ∫x) and second moments (∫y², ∫x²) about the
+        /// origin of a closed polygon; negative for a clockwise polygon.
+        /// </summary>
+        private static void PolygonIntegrals(Vector2d[] p, out double a, out double sx, out double sy, out double ixx, out double iyy)
+        {
+            a = sx = sy = ixx = iyy = 0;
+            for (int i = 0; i < p.Length; i++)
+            {
+                Vector2d p0 = p[i], p1 = p[(i + 1) % p.Length];
+                double c = p0.X * p1.Y - p1.X * p0.Y;
+                a += c / 2;
+                sx += (p0.Y + p1.Y) * c / 6;
+                sy += (p0.X + p1.X) * c / 6;
+                ixx += (p0.Y * p0.Y + p0.Y * p1.Y + p1.Y * p1.Y) * c / 12;
+                iyy += (p0.X * p0.X + p0.X * p1.X + p1.X * p1.X) * c / 12;
+            }
+        }
+
+        /// <summary>
+        /// Shear area for shear across the strips: I² / ∫ Q(t)² / b(t) dt, t running from min to
+        /// max (y, or x when alongx), b the width of the section at t and Q the first moment about
+        /// the centroid (at c) of the part beyond t.
+        /// </summary>
+        private static double ShearArea(List<Vector2d[]> outlines, List<Vector2d[]> holes, double inertia, double c, double min, double max, bool alongx)
+        {
+            double h = (max - min) / shearstrips;
+            if (h <= 0 || inertia <= 0)
+                return 0;
+            var b = new double[shearstrips];
+            for (int i = 0; i < shearstrips; i++)
+            {
+                double t = min + (i + 0.5) * h;
+                b[i] = outlines.Sum(p => ChordLength(p, t, alongx)) - holes.Sum(p => ChordLength(p, t, alongx));
+            }
+            double q = 0, integral = 0;
+            for (int i = shearstrips - 1; i >= 0; i--)
+            {
+                double t = min + (i + 0.5) * h;
+                double qmid = q + b[i] * h / 2 * (t - c);
+                q += b[i] * h * (t - c);
+                if (b[i] > 1e-12)
+                    integral += qmid * qmid / b[i] * h;
+            }
+            return integral > 0 ? inertia * inertia / integral : 0;
+        }
+
+        /// <summary>
+        /// Length of the polygon's inside on the line y = t (x = t when alongx).
+        /// </summary>
+        private static double ChordLength(Vector2d[] p, double t, bool alongx)
+        {
+            var cuts = new List<double>();
+            for (int i = 0; i < p.Length; i++)
+            {
+                Vector2d p0 = p[i], p1 = p[(i + 1) % p.Length];
+                double v0 = alongx ? p0.X : p0.Y, v1 = alongx ? p1.X : p1.Y;
+                double u0 = alongx ? p0.Y : p0.X, u1 = alongx ? p1.Y : p1.X;
+                if ((v0 <= t && v1 > t) || (v1 <= t && v0 > t))
+                    cuts.Add(u0 + (t - v0) / (v1 - v0) * (u1 - u0));
+            }
+            cuts.Sort();
+            double length = 0;
+            for (int i = 0; i + 1 < cuts.Count; i += 2)
+                length += cuts[i + 1] - cuts[i];
+            return length;
+        }
+    }
+}

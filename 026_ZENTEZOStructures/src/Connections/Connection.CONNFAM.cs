@@ -1,0 +1,194 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.Truses;
+
+namespace ZENTEZO.Structures.Connections
+{
+    // Members the connection families (trusses, column tops, ...) use on their base.
+    public abstract partial class Connection
+    {
+        /// <summary>
+        /// The connection's parts and connectors, which the subclasses fill as they create them.
+        /// </summary>
+        protected new ConnectionPartList Parts => new ConnectionPartList(parts, PartConnectors);
+
+        /// <summary>
+        /// The connectors (bolts, anchors, welds) the subclasses create with their parts.
+        /// </summary>
+        protected List<Connectors.Connector> PartConnectors { get; } = new List<Connectors.Connector>();
+
+        /// <summary>
+        /// The cuts the connection's parts take (column cuts, plate cuts), rebuilt with the parts.
+        /// </summary>
+        protected List<CutElement> PartsCuts { get; } = new List<CutElement>();
+
+        /// <summary>
+        /// True when the connection already holds its cuts, so they are not built again.
+        /// </summary>
+        protected bool DoesCutExist()
+        {
+            return Cuts != null && Cuts.Length > 0;
+        }
+
+        /// <summary>
+        /// Empties the connection before its elements are set.
+        /// </summary>
+        protected void Initialize()
+        {
+            Parts.Clear();
+            PartsCuts.Clear();
+        }
+
+        /// <summary>
+        /// Builds the parts from the elements set.
+        /// </summary>
+        protected void SetGeometry()
+        {
+            SetParts();
+        }
+
+        /// <summary>
+        /// The cut at the bottom of the connection's plates.
+        /// </summary>
+        public CutElement BottomCut { get; set; }
+
+        /// <summary>
+        /// The members (limbs) that meet at the connection, and the brace plates made for them,
+        /// in the same order.
+        /// </summary>
+        public ConnectionLimb[] Limbs { get; set; } = new ConnectionLimb[0];
+
+        public BraceGusset[] BracePlates { get; set; } = new BraceGusset[0];
+
+        /// <summary>
+        /// The connection's parts by kind, each keyed by its place in the connection.
+        /// </summary>
+        public Dictionary<int, ConnectionElement> BracePlateParts { get; } = new Dictionary<int, ConnectionElement>();
+        public Dictionary<int, ConnectionElement> GussetParts { get; } = new Dictionary<int, ConnectionElement>();
+        public Dictionary<int, ConnectionElement> BoltParts { get; } = new Dictionary<int, ConnectionElement>();
+        public Dictionary<int, ConnectionElement> PlateParts { get; } = new Dictionary<int, ConnectionElement>();
+        public Dictionary<int, ConnectionElement> PlatePartsTwoPart { get; } = new Dictionary<int, ConnectionElement>();
+
+        /// <summary>
+        /// Kind of column connection the connection is built as.
+        /// </summary>
+        public ZENTEZOColumnConnectionTypesEnum Connectiontype { get; set; }
+
+        /// <summary>
+        /// Where the connected section starts on the column.
+        /// </summary>
+        public ColumnSectionStart SectionStart { get; } = new ColumnSectionStart();
+
+        /// <summary>
+        /// Runs the connection: builds its parts from the values set.
+        /// </summary>
+        public ConnectionExecuter TeklaXs => new ConnectionExecuter(this);
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void NotifyPropertyChange(string propertyname)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyname));
+        }
+
+        #region constraint constants (truss tops)
+
+        protected TypeConnectionConstraintGroup grt;
+        protected BasicConstants nds;
+        protected BasicConstants brd;
+        protected BasicConstants cJ1;
+        protected BasicConstants cJ2;
+        protected TrussPlateCuts tomPlateCuts = new TrussPlateCuts();
+        protected TrussPlateCuts bottomCuts = new TrussPlateCuts();
+        protected FeedBackDefaultCollection fe;
+        protected TopToColumnCreater topToColumnCreater;
+
+        /// <summary>
+        /// Key of the connection's constraint type: the values of all its constraint groups.
+        /// Connections with the same key are constrained alike.
+        /// </summary>
+        public string ConstraintTypeKey { get; private set; }
+
+        protected void SetConstraintType()
+        {
+            ConstraintTypeKey = grt == null ? null : string.Join(";", grt.Groups.Select(g => string.Join(",", g)));
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// The part list of a connection seen as one list: parts go to the parts, connectors to the
+    /// connectors.
+    /// </summary>
+    public class ConnectionPartList
+    {
+        private readonly List<Part> parts;
+        private readonly List<Connectors.Connector> connectors;
+
+        public ConnectionPartList(List<Part> parts, List<Connectors.Connector> connectors)
+        {
+            this.parts = parts;
+            this.connectors = connectors;
+        }
+
+        public void Add(ConnectionElement element)
+        {
+            if (element is Part part)
+                parts.Add(part);
+            else if (element is Connectors.Connector connector)
+                connectors.Add(connector);
+        }
+
+        public void Clear()
+        {
+            parts.Clear();
+            connectors.Clear();
+        }
+    }
+
+    /// <summary>
+    /// A member that meets at a connection.
+    /// </summary>
+    public class ConnectionLimb
+    {
+        public StructureElements.Frames.Frame Frame { get; set; }
+
+        /// <summary>
+        /// True for the member the connection is based on.
+        /// </summary>
+        public bool IsBase { get; set; }
+
+        public ConnectionCreaterParameterBase[] CreaterParameters { get; set; } = new ConnectionCreaterParameterBase[0];
+    }
+
+    /// <summary>
+    /// Distances of a connected section from the column.
+    /// </summary>
+    public class ColumnSectionStart
+    {
+        public float DistanceToColumnFlangeRight { get; set; }
+    }
+
+    /// <summary>
+    /// Builds a connection's parts on request.
+    /// </summary>
+    public class ConnectionExecuter
+    {
+        private readonly DetailBase detail;
+
+        public ConnectionExecuter(DetailBase detail)
+        {
+            this.detail = detail;
+        }
+
+        public void Execute()
+        {
+            detail.SetParts();
+        }
+    }
+}

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
+{
+    public abstract partial class PartPlate
+    {
+        /// <summary>
+        /// The plate outline: its edges and contour in plate axes (MainDirection, TopDirection)
+        /// and its corner data.
+        /// </summary>
+        internal FrameCutSection _plateprofile;
+
+        /// <summary>
+        /// Label of the plate entity, set the first time the entity is built.
+        /// </summary>
+        string _drawingentity;
+
+        Vector2d[] _platedrawingpoints2d;
+
+        Vector2d[] _plateanglelines2d;
+
+        /// <summary>
+        /// The drawing entity built by CreateEntity.
+        /// </summary>
+        public Entity Entity { get; set; }
+
+        /// <summary>
+        /// Origin of the plate axes on the plate's mid plane; the outline points are measured from
+        /// it.
+        /// </summary>
+        public Vector3d Position { get; set; }
+
+        /// <summary>
+        /// Point of the upper face (half a thickness along Normal from Position).
+        /// </summary>
+        public Vector3d Centeredposition => Position + Normal * (Thickness / 2.0);
+
+        /// <summary>
+        /// Point of the lower face (half a thickness against Normal from Position).
+        /// </summary>
+        public Vector3d Bottomposition => Position - Normal * (Thickness / 2.0);
+
+        public override Vector3d PartPosition => Position;
+
+        /// <summary>
+        /// Plate size as thickness x length x width, the outline's extents along MainDirection and
+        /// TopDirection.
+        /// </summary>
+        public string Size
+        {
+            get
+            {
+                if (PlatePoints == null || PlatePoints.Length == 0)
+                    return Thickness.ToString();
+                CalculateSize(out var v1length, out var v2length);
+                return Thickness + "x" + v1length + "x" + v2length;
+            }
+        }
+
+        public string FullName => NamingConstant.Plate + " " + Size;
+
+        /// <summary>
+        /// Tolerance of the thickness comparison in IsShapeCongruent.
+        /// </summary>
+        const float MinimumTolerance = 0.01f;
+
+        /// <summary>
+        /// Smallest angle (radians) at which a direction still counts as leaving the plate plane.
+        /// </summary>
+        public double GetMinimumAngle()
+        {
+            return 0.01;
+        }
+
+        /// <summary>
+        /// Outline size and name follow the outline; the outline change itself is all they need,
+        /// since Size and FullName are read from it.
+        /// </summary>
+        void UpdateMaterialSize()
+        {
+            _drawingentity = null;
+        }
+
+        void NameingUpdate()
+        {
+            _drawingentity = NamingConstant.Plate + ", " + Size;
+        }
+
+        /// <summary>
+        /// A small sphere at the mass centre.
+        /// </summary>
+        public Entity GetMassCenterPointEntity()
+        {
+            return new Sphere(3, (Vector3f)MassCenter, System.Drawing.Color.Red);
+        }
+
+        /// <summary>
+        /// count points of the unit circle, the first on the X axis.
+        /// </summary>
+        static Vector2d[] GetCircle(int count)
+        {
+            var points = new Vector2d[count];
+            for (int i = 0; i < count; i++)
+            {
+                var a = 2 * Math.PI * i / count;
+                points[i] = new Vector2d(Math.Cos(a), Math.Sin(a));
+            }
+            return points;
+        }
+
+        /// <summary>
+        /// A planar face of the outline (plate-axis points) placed at origin, facing normal.
+        /// </summary>
+        Solid CreateFromPlanePoints(Vector2d[] points, object material, Vector3d origin, Vector3d normal, object holes, object chamfers, object tag)
+        {
+            var face3d = points.Select(t => origin + ConvertPoint_2d_to_3d(t)).ToArray();
+            return new Solid(SolidFace.CreatePolygonFaceForceNormal(face3d, normal));
+        }
+
+        SolidBrep CreateBrepFromPlanePoints(Vector2d[] points, object holes, object chamfers, object tag, Vector3d normal, Vector3d othernormal, Vector3d origin, double ofset)
+        {
+            var face3d = points.Select(t => origin + normal * ofset + ConvertPoint_2d_to_3d(t)).ToArray();
+            if (face3d.Length > 0)
+                face3d = face3d.Concat(new[] { face3d[0] }).ToArray();
+            return new SolidBrep(new SolidFaceBrep(new CurveBrep(face3d)));
+        }
+
+        /// <summary>
+        /// A cylinder of the given radius and length whose axis starts at basepoint along axis.
+        /// </summary>
+        static Solid CreateCylinder(float radius, float length, Vector3d axis, Vector3d basepoint)
+        {
+            axis = axis.Normalize();
+            var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
+            var y = axis.Cross(x);
+            return Solid.CreateElipsExtrudeSolid(axis, basepoint, x * radius, y * radius, length, 12, 1, true);
+        }
+
+        static SolidBrep CreateBrepCylinder(float radius, float length, Vector3d axis, Vector3d basepoint)
+        {
+            axis = axis.Normalize();
+            var x = Math.Abs(axis.Dot(Vector3d.XAxis)) < 0.9 ? axis.Cross(Vector3d.XAxis).Normalize() : axis.Cross(Vector3d.YAxis).Normalize();
+            var y = axis.Cross(x);
+            var circle = Enumerable.Range(0, 13).Select(i => basepoint + x * (radius * Math.Cos(2 * Math.PI * i / 12)) + y * (radius * Math.Sin(2 * Math.PI * i / 12))).ToArray();
+            return new SolidBrep(new SolidFaceBrep(new CurveBrep(circle)), new SolidFaceBrep(new CurveBrep(circle.Select(t => t + axis * length).ToArray())));
+        }
+
+        /// <summary>
+        /// Largest extent of the outline (plate-axis points) along dir.
+        /// </summary>
+        float CalculateMaxSizeofPolygon(Vector2d[] points, Vector3d dir)
+        {
+            if (points == null || points.Length == 0) return 0;
+            var w = points.Select(t => ConvertPoint_2d_to_3d(t).Dot(dir)).ToArray();
+            return (float)(w.Max() - w.Min());
+        }
+
+        /// <summary>
+        /// Splits the outline polygon by the line p1-p2: the vertices (and crossing points) on the
+        /// left of the line go to left, the others to right.
+        /// </summary>
+        static void SplitPolygonbyLine(Vector2d[] polygon, Vector2d p1, Vector2d p2, List<Vector2d> left, List<Vector2d> right)
+        {
+            if (polygon == null) return;
+            var d = p2 - p1;
+            double side(Vector2d p) => d.X * (p.Y - p1.Y) - d.Y * (p.X - p1.X);
+            for (int i = 0; i < polygon.Length; i++)
+            {
+                var a = polygon[i];
+                var b = polygon[(i + 1) % polygon.Length];
+                var sa = side(a);
+                var sb = side(b);
+                if (sa >= 0) left.Add(a);
+                if (sa <= 0) right.Add(a);
+                if (sa * sb < 0)
+                {
+                    var cross = a + (b - a) * (sa / (sa - sb));
+                    left.Add(cross);
+                    right.Add(cross);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Names the plate labels start with.
+    /// </summary>
+    public static class NamingConstant
+    {
+        public const string Plate = "PL";
+    }
+
+    /// <summary>
+    /// Wire-draw settings of part solids on the screen.
+    /// </summary>
+    public static class Entityattribbute
+    {
+        public static float Screenssolidwidthpixel = 1f;
+        public static System.Drawing.Color Screenwiresolidcolor = System.Drawing.Color.Black;
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    // Members the truss top connections call on their plate bolts.
+    public partial class BoltPlatePlate
+    {
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Side of the column the bolts were made for.
+        /// </summary>
+        public ColumnSide Side { get; set; }
+
+        /// <summary>
+        /// The frame whose end the bolted plate sits on.
+        /// </summary>
+        public Frame Frame { get; set; }
+
+        /// <summary>
+        /// Bolts the given plate for the given side of the column, at the end of the given frame.
+        /// </summary>
+        public void CreatePart(ColumnSide side, PartPlateFrameEndRectangle plate, Frame frame)
+        {
+            Side = side;
+            ParentObject = plate;
+            Plates = new ConnectionParts.BaseParts.PartPlate[] { plate, null };
+            Frame = frame;
+            Create();
+        }
+
+        /// <summary>
+        /// The cut elements the bolt holes are cut with, whatever the bolts' length direction.
+        /// </summary>
+        public List<CutElement> CutElements { get; } = new List<CutElement>();
+
+        public void ApplyCutConnectionIndependetFromLengthDirection(CutElement cut, GeometryType type)
+        {
+            if (cut != null)
+                CutElements.Add(cut);
+        }
+
+        /// <summary>
+        /// True when the bolts are cut in their own local axes rather than the plate's.
+        /// </summary>
+        public bool IsCutLocalAxes { get; set; }
+
+        public void SetCutLocalAxes()
+        {
+            IsCutLocalAxes = true;
+        }
+    }
+}

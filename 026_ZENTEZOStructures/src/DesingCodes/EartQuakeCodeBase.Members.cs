@@ -1,0 +1,20 @@
+using ZENTEZO.Structures.DesingCodes.CodeInfos;
+
+namespace ZENTEZO.Structures.DesingCodes
+{
+    // The code values an earthquake code is made with (the Turkish codes pass theirs to the base).
+    public abstract partial class EartQuakeCodeBase
+    {
+        /// <summary>
+        /// The code values given at construction; GetEaCodeInfo hands them back unless a code
+        /// overrides it.
+        /// </summary>
+        private CodeInfoBase codeinfo;
+
+        public EartQuakeCodeBase(Structure yapı, CodeGroup group, CodeInfoBase info)
+            : this(yapı, group)
+        {
+            codeinfo = info;
+        }
+    }
+}

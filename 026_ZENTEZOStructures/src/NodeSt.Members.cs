@@ -1,0 +1,68 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.SurfaceElements.Edges;
+
+namespace ZENTEZO.Structures
+{
+    // Members of NodeSt that the model (story assignment, elements, edges) uses.
+    public partial class NodeSt
+    {
+        /// <summary>
+        /// The node's position (as NodeLocation).
+        /// </summary>
+        public Vector3d positionallocation { get => NodeLocation; set => NodeLocation = value; }
+
+        /// <summary>
+        /// The level the node lies on, and the story name and number it takes from it.
+        /// </summary>
+        public Level storyofsst { get; set; }
+
+        public string storyname { get; set; }
+
+        public int storyno { get; set; }
+
+        /// <summary>
+        /// The node's height in the building: its level's base height plus its own z.
+        /// </summary>
+        public double global_z_dir { get; set; }
+
+        /// <summary>
+        /// The node's supports and the constraints its edges put on it.
+        /// </summary>
+        public NodeConstraint NodeConstraints { get; set; } = new NodeConstraint();
+
+        /// <summary>
+        /// Moves the node to the position.
+        /// </summary>
+        public void SetLocation(Vector3d location)
+        {
+            NodeLocation = location;
+        }
+
+        /// <summary>
+        /// Registers the element on the node.
+        /// </summary>
+        public void AddConnectedElements(StructureElement element)
+        {
+            AddStructureElement(element);
+        }
+
+        /// <summary>
+        /// The element is one of the node's elements.
+        /// </summary>
+        public bool IsOnElement(StructureElement element)
+        {
+            return StructureElements.Contains(element);
+        }
+
+        /// <summary>
+        /// Some element still uses the node (elements marked deleted do not count).
+        /// </summary>
+        public bool Employed(double ofset)
+        {
+            return StructureElements.Any(d => !d.Deleted);
+        }
+    }
+}

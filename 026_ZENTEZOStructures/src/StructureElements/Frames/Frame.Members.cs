@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using ZENTEZO.Graphics;
+
+namespace ZENTEZO.Structures.StructureElements.Frames
+{
+    // Node connections and angles between members.
+    public partial class Frame
+    {
+        /// <summary>
+        /// The member's end nodes (those that are set).
+        /// </summary>
+        public override NodeSt[] Nodes => new[] { StartNode, EndNode }.Where(d => d != null).ToArray();
+
+        /// <summary>
+        /// The elements joined to the member at its nodes.
+        /// </summary>
+        public StructureElement[] ConnectedElements =>
+            Nodes.SelectMany(d => d.StructureElements).Where(d => d != this).Distinct().ToArray();
+
+        /// <summary>
+        /// Which end of the member lies on the node: 0 its start, 1 its end, -1 neither.
+        /// </summary>
+        public int CheckNodeConnection(NodeSt node)
+        {
+            if (node == null) return -1;
+            if (IsOnEnd(node, StartNode, DrawStart)) return 0;
+            if (IsOnEnd(node, EndNode, DrawEnd)) return 1;
+            return -1;
+        }
+
+        /// <summary>
+        /// Which end of the member meets one of the other member's ends: 0 its start, 1 its end,
+        /// -1 neither.
+        /// </summary>
+        public int CheckNodeConnection(Frame other)
+        {
+            if (other == null) return -1;
+            if (IsSamePoint(DrawStart, other.DrawStart) || IsSamePoint(DrawStart, other.DrawEnd)) return 0;
+            if (IsSamePoint(DrawEnd, other.DrawStart) || IsSamePoint(DrawEnd, other.DrawEnd)) return 1;
+            return -1;
+        }
+
+        static bool IsOnEnd(NodeSt node, NodeSt endnode, Vector3d endpoint)
+        {
+            return node == endnode || IsSamePoint(node.NodeLocation, endpoint);
+        }
+
+        static bool IsSamePoint(Vector3d a, Vector3d b)
+        {
+            return (a - b).Length <= ModelCenter.Settings.Nodes.PositionTolerance;
+        }
+
+        /// <summary>
+        /// Angle between the directions of two members, in radians (0 to pi).
+        /// </summary>
+        public static double CalculateAngle(Frame a, Frame b)
+        {
+            var cos = a.DirectionX.Dot(b.DirectionX);
+            return Math.Acos(Math.Max(-1, Math.Min(1, cos)));
+        }
+
+        /// <summary>
+        /// Angle between the lines of two members, in radians (0 to pi/2: the direction along
+        /// each line does not count).
+        /// </summary>
+        public static double CalculateAngle1(Frame a, Frame b)
+        {
+            var cos = Math.Abs(a.DirectionX.Dot(b.DirectionX));
+            return Math.Acos(Math.Min(1, cos));
+        }
+    }
+}
