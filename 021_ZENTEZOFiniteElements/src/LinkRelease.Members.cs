@@ -3,6 +3,21 @@ namespace ZENTEZO.FiniteElements
     public partial class LinkRelease
     {
         /// <summary>
+        /// A new release with every degree of freedom free.
+        /// </summary>
+        public static LinkRelease Unconstrained => new LinkRelease(true, true, true, true, true, true);
+
+        LinkRelease(bool d1, bool d2, bool d3, bool r1, bool r2, bool r3)
+        {
+            D1 = d1;
+            D2 = d2;
+            D3 = d3;
+            R1 = r1;
+            R2 = r2;
+            R3 = r3;
+        }
+
+        /// <summary>
         /// Release of one force component, as the link's stiffness routine reads it: StartF holds the
         /// spring stiffness of a released component as text and is null when it is not released.
         /// </summary>

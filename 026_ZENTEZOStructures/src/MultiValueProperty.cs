@@ -997,7 +997,7 @@ namespace ZENTEZO.Structures
                 if (this.PropertyName == "PointLoad" || this.PropertyName == "LineLoad")
                 {
                     LoadCase l = (LoadCase)((StLoad)this.Source.Owner).LoadCase;
-                    Console.WriteLine(l.Key);
+                    Console.WriteLine(l.Name);
                 }
                 // Keeps each element's old value before it is written, so the undo record can be
                 // built from them.
@@ -1129,7 +1129,7 @@ namespace ZENTEZO.Structures
                 if (this.PropertyName == "PointLoad" || this.PropertyName == "LineLoad")
                 {
                     LoadCase l = (LoadCase)((StLoad)this.Source.Owner).LoadCase;
-                    Console.WriteLine(l.Key);
+                    Console.WriteLine(l.Name);
                 }
 
 

@@ -101,6 +101,11 @@ namespace ZENTEZO.Structures
         }
 
         /// <summary>
+        /// The model's elements as the updater walks them.
+        /// </summary>
+        public StructureElementList StructurElements => new StructureElementList(structureElements);
+
+        /// <summary>
         /// The steel members of the model, each with its design type, for the quantity take-off.
         /// </summary>
         public SteelFrameInfo[] GetSteelFrames()
@@ -134,5 +139,18 @@ namespace ZENTEZO.Structures
         {
             return frame.Length;
         }
+    }
+
+    /// <summary>
+    /// A view of the model's elements.
+    /// </summary>
+    public class StructureElementList
+    {
+        public StructureElementList(IEnumerable<StructureElement> elements)
+        {
+            items = elements.Cast<StructureBaseElement>().ToList();
+        }
+
+        public List<StructureBaseElement> items { get; }
     }
 }

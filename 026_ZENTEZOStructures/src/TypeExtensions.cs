@@ -22,5 +22,24 @@ namespace ZENTEZO.Structures
         {
             return Activator.CreateInstance(type) as T;
         }
+
+        /// <summary>
+        /// The sequence has an element.
+        /// </summary>
+        public static bool HasAny<T>(this System.Collections.Generic.IEnumerable<T> items)
+        {
+            return items != null && System.Linq.Enumerable.Any(items);
+        }
+
+        /// <summary>
+        /// The name of the type's public property of that name (matched without regard to case),
+        /// or null when it has none.
+        /// </summary>
+        public static string GetPropertyOfType(this Type type, string name)
+        {
+            if (name == null) return null;
+            return type.GetProperty(name)?.Name
+                ?? type.GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase)?.Name;
+        }
     }
 }

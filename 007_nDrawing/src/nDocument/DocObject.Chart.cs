@@ -143,10 +143,14 @@ namespace nDocument
                 Group.Marks.Add(this);
             }
 
+            /// <summary>
+            /// The group's points up to el1; a point with an infinite or undefined coordinate has
+            /// no place on the chart and is left out.
+            /// </summary>
             IEnumerable<Vec2> Egri(DrawGroup g)
             {
                 var p = g.Points.Select(k => k.Point);
-                return el1 < 0 ? p : p.Take(el1 + 1);
+                return (el1 < 0 ? p : p.Take(el1 + 1)).Where(k => !double.IsInfinity(k.X) && !double.IsNaN(k.X) && !double.IsInfinity(k.Y) && !double.IsNaN(k.Y));
             }
 
             T Ek<T>(List<object> Additions, T Yoksa) => Additions.OfType<T>().DefaultIfEmpty(Yoksa).First();

@@ -22,7 +22,7 @@ namespace ZENTEZO.Graphics.Drawing.Entities
     /// Temel çizilebilir nesnelerden türetiliyor.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public abstract partial class Entity
+    public abstract partial class Entity : BaseDrawableObject
     {
         #region delegateevents
 

@@ -12,7 +12,7 @@ namespace Drawing.Entities
     /// <summary>
     /// Named set of entities that is selected and coloured as one unit.
     /// </summary>
-    public class EntityGroup
+    public class EntityGroup : BaseDrawableObject
     {
         public string Name;
         private bool selected;
@@ -144,9 +144,9 @@ namespace Drawing.Entities
         /// <summary>
         /// Selects the group with the default colours.
         /// </summary>
-        public void Select() => Select(null, null, Mode.Select);
+        public void Select() => SelectEntity();
 
-        public void DeSelect() => UnSelect();
+        public void DeSelect() => DeSelectEntity();
 
         /// <summary>
         /// Drops the entities; the group draws nothing afterwards.
@@ -154,6 +154,106 @@ namespace Drawing.Entities
         public void Dispose()
         {
             ents = null;
+        }
+
+        public Entity[] GetEntities() => ents;
+
+        public bool Selected { get => selected; set => selected = value; }
+
+        /// <summary>
+        /// Set while the user picked the group by hand.
+        /// </summary>
+        public bool IsManuelSelected { get; set; }
+
+        /// <summary>
+        /// The group's tag while it is selected, else null.
+        /// </summary>
+        public object SelectedTag => selected ? Tag : null;
+
+        public void SelectEntity() => SelectEntity(null, null);
+
+        /// <summary>
+        /// Selects the group, remembering the colours (null for the default ones).
+        /// </summary>
+        public void SelectEntity(Color? color, Color? edgecolor)
+        {
+            selected = true;
+            lastselectedcolor = color;
+            lastselectedgecolor = edgecolor;
+            Select(color, edgecolor, Mode.Select);
+        }
+
+        public void DeSelectEntity()
+        {
+            selected = false;
+            UnSelect();
+        }
+
+        // The group of a structure group: its owner, placement and colours, and the groups of its
+        // elements.
+
+        /// <summary>
+        /// A group drawn for owner, with its fill and edge colours.
+        /// </summary>
+        public EntityGroup(object owner, string name, Color color, Color edgecolor, bool visible)
+        {
+            OwnerGroup = owner;
+            Name = name;
+            Renk = color;
+            RenkKenar = edgecolor;
+            Visible = visible;
+        }
+
+        public object OwnerGroup { get; set; }
+
+        /// <summary>
+        /// The placement the group is drawn with.
+        /// </summary>
+        public MatrixDG ObjectMatrix { get; set; }
+
+        /// <summary>
+        /// Fill and edge colours, used when Mode is RenkValue.
+        /// </summary>
+        public Color? Renk { get; set; }
+        public Color? RenkKenar { get; set; }
+
+        public Mode Mode { get; set; }
+
+        private System.Collections.Generic.List<EntityGroup> groups = new System.Collections.Generic.List<EntityGroup>();
+
+        /// <summary>
+        /// Adds an entity, or the group of an element, to this group.
+        /// </summary>
+        public void AddEntity(BaseDrawableObject item)
+        {
+            if (item is Entity entity)
+                AddEntity(entity);
+            else if (item is EntityGroup group)
+                groups.Add(group);
+        }
+
+        public void RemoveEntity(Entity entity)
+        {
+            if (ents != null)
+                ents = ents.Where(e => e != entity).ToArray();
+        }
+
+        /// <summary>
+        /// The owner's placement changed: the group is redrawn on the next pass.
+        /// </summary>
+        public void UpdateMatrix(object owner)
+        {
+            IsRequireUpdate = true;
+        }
+
+        /// <summary>
+        /// The owner deletes the group: its entities and element groups are dropped.
+        /// </summary>
+        public void DestroyByOwner()
+        {
+            ents = null;
+            groups.Clear();
+            isdelete = true;
         }
     }
 

@@ -10,7 +10,7 @@ namespace SectionDesigner
     using CoreApi.Design.SectionClass;
 
     //Bu bassedn türeyen sınıflar dataları aynan kalmasına dikkat etmek gerekiyor
-    public class GeneralShapeSection : GeometricSection
+    public partial class GeneralShapeSection : GeometricSection
     {
         ShapeSectionGraphicsData sectionpoints;
         public GeneralShapeSection()

@@ -14,6 +14,24 @@ namespace SectionDesigner
         public double OrgY => GetBound().Height;
 
         /// <summary>
+        /// Flange thickness (of the upper flange).
+        /// </summary>
+        public double tf => tfs;
+
+        /// <summary>
+        /// Depth and width of the section's outline, which the haunch plates take.
+        /// </summary>
+        public double gamadepth()
+        {
+            return GetBound().Height;
+        }
+
+        public double gamawidth()
+        {
+            return GetBound().Width;
+        }
+
+        /// <summary>
         /// The section's main sizes as the connections read them.
         /// </summary>
         public GeometricSectionInfo SectionInfo => new GeometricSectionInfo(this);

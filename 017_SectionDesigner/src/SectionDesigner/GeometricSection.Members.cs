@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using SectionDesigner.Calculater;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
 
@@ -27,5 +30,31 @@ namespace SectionDesigner
         {
             return new Vector2d(System.Math.Cos(angle) * length, System.Math.Sin(angle) * length);
         }
+
+        /// <summary>
+        /// Size of the mesh cells the section is worked on with (the frame's mesh size).
+        /// </summary>
+        public float CellSize { get; set; }
+
+        /// <summary>
+        /// The section values worked out from its outline and holes (HighQuality points).
+        /// </summary>
+        public SectionProperties GetSectionProperties()
+        {
+            return SectionCalculater.CalculateSimpleproperties(GetSectionShapeData(SectionPolygonPointsType.HighQuality), 1);
+        }
+
+        /// <summary>
+        /// The section's outline and holes as geometry (HighQuality points).
+        /// </summary>
+        public SectionGeometry GetGeometry()
+        {
+            return new SectionGeometry(GetSectionShapeData(SectionPolygonPointsType.HighQuality));
+        }
+
+        /// <summary>
+        /// The picture of the section.
+        /// </summary>
+        public SectionDepiction SectionDepiction => new SectionDepiction(this);
     }
 }

@@ -1,3 +1,4 @@
+// Stand-in: the old line's main form (MyProject.MainForm) is not in this code; CreateGLC() gives a plain new GLControl2.
 using Genel;
 
 namespace SonluEleman

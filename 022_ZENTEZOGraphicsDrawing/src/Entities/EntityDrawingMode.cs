@@ -55,5 +55,15 @@ public enum EntityDrawingMode
 public enum Mode
 {
 	HighLight,
-	Select
+	Select,
+	/// <summary>
+	/// The analysis result views.
+	/// </summary>
+	FinalResult,
+	SpaceResult,
+	/// <summary>
+	/// Drawn in the colours set on the object (Renk, RenkKenar).
+	/// </summary>
+	RenkValue,
+	StructureGroupsSelection
 }

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.CongruentFinders

@@ -22,6 +22,39 @@ namespace ZENTEZO.Structures.Connections
         }
 
         /// <summary>
+        /// Errors found per connection, as (key, message) pairs.
+        /// </summary>
+        public Dictionary<DetailBase, List<KeyValuePair<string, string>>> Errors { get; } = new Dictionary<DetailBase, List<KeyValuePair<string, string>>>();
+
+        public void Error(DetailBase detail, string key, string message)
+        {
+            if (!Errors.TryGetValue(detail, out var list))
+                Errors[detail] = list = new List<KeyValuePair<string, string>>();
+            list.Add(new KeyValuePair<string, string>(key, message));
+        }
+
+        public bool HasError(DetailBase detail)
+        {
+            return Errors.ContainsKey(detail);
+        }
+
+        /// <summary>
+        /// Connections that need the user's attention, and the point to mark for them (null: no
+        /// point).
+        /// </summary>
+        public Dictionary<DetailBase, ZENTEZO.Graphics.Vector3d?> Attentions { get; } = new Dictionary<DetailBase, ZENTEZO.Graphics.Vector3d?>();
+
+        public void Attention(DetailBase detail)
+        {
+            Attentions[detail] = null;
+        }
+
+        public void AttentionToColor(DetailBase detail, ZENTEZO.Graphics.Vector3d point)
+        {
+            Attentions[detail] = point;
+        }
+
+        /// <summary>
         /// Values the update measured, by constraint property.
         /// </summary>
         public Dictionary<ConstraintProperyType, float> Values { get; } = new Dictionary<ConstraintProperyType, float>();

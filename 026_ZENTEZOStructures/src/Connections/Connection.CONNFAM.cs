@@ -44,6 +44,44 @@ namespace ZENTEZO.Structures.Connections
         }
 
         /// <summary>
+        /// Builds the connection from the elements already set.
+        /// </summary>
+        protected void CreateConnection()
+        {
+            SetParts();
+        }
+
+        /// <summary>
+        /// Builds the connection between the given frames.
+        /// </summary>
+        protected void CreateConnection(params StructureElements.Frames.Frame[] frames)
+        {
+            SetConnectionStructureElements(frames);
+            SetParts();
+        }
+
+        /// <summary>
+        /// The level (story) of the model the connection is at, and the model.
+        /// </summary>
+        public Grids.Level Level { get; set; }
+
+        public Structure ParentModel => Structure;
+
+        /// <summary>
+        /// Objects the user edits together with the connection (its concrete element ...).
+        /// </summary>
+        public List<object> ConnectedEditObjects { get; } = new List<object>();
+
+        /// <summary>
+        /// The frames the user selected for the named parameter.
+        /// </summary>
+        protected StructureElements.Frames.Frame[] GetFrames(string name, ConnectionCreaterParameterBase[] parameters)
+        {
+            return parameters.OfType<ConnectionCreaterParameterElement>().Where(x => x.Name == name)
+                .SelectMany(x => x.SelectedElements.OfType<StructureElements.Frames.Frame>()).ToArray();
+        }
+
+        /// <summary>
         /// Builds the parts from the elements set.
         /// </summary>
         protected void SetGeometry()

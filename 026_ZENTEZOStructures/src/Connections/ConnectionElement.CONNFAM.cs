@@ -35,6 +35,18 @@ namespace ZENTEZO.Structures.Connections
         }
 
         /// <summary>
+        /// The long and the short size of the element's phases (its sides in the two directions).
+        /// </summary>
+        public double LongPhaseSize { get; private set; }
+        public double ShortPhaseSize { get; private set; }
+
+        public void SetPhasesShortTop(double longsize, double shortsize)
+        {
+            LongPhaseSize = longsize;
+            ShortPhaseSize = shortsize;
+        }
+
+        /// <summary>
         /// Makes the element from its current values.
         /// </summary>
         public void CreatePart()

@@ -16,5 +16,18 @@ namespace ZENTEZO.Structures.Connections
         /// Where the part stands in the model; parts with a position override it.
         /// </summary>
         public virtual Vector3d PartPosition => default;
+
+        /// <summary>
+        /// The bolt groups laid out on the element.
+        /// </summary>
+        public System.Collections.Generic.List<Connectors.Connector> BoltGroups { get; } = new System.Collections.Generic.List<Connectors.Connector>();
+
+        /// <summary>
+        /// Sets the point the element's bolts are laid out from; elements with bolt points
+        /// override it.
+        /// </summary>
+        public virtual void SetBasePoint()
+        {
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace ZENTEZO.Structures.CopyOperations
         public Vector3d MoveStartPoint => From;
 
         public Vector3d MoveEndPoint => To;
-
+    
         /// <summary>
         /// The object copied and the copy made of it.
         /// </summary>

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.DesingCodes
     /// Settings object for a design run. Every property is a plain field-backed accessor, so no
     /// setter checks ranges or nulls; consumers must treat zero or null as "not set" themselves.
     /// </summary>
-    public class DesignAndLoadParameter:AutoSavable
+    public partial class DesignAndLoadParameter:AutoSavable
     {
 
         /// <summary>
@@ -200,20 +200,8 @@ namespace ZENTEZO.Structures.DesingCodes
             get => hrüz4;
             set => hrüz4 = value;
         }
-        private AutoSnowLoadType snowloadtype;
 
-        public AutoSnowLoadType SnowLoadType
-        {
-            get => snowloadtype;
-            set => snowloadtype = value;
-        }
-        private AutoWindLoadType windloadtype;
 
-        public AutoWindLoadType WindLoadType
-        {
-            get => windloadtype;
-            set => windloadtype = value;
-        }
 
 
 

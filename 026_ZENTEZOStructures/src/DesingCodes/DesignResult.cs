@@ -3,7 +3,7 @@ using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    public abstract class DesignResult: ResultBase
+    public abstract partial class DesignResult: ResultBase
     {
         public DesignResult()
         {

@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.Connections.Connectors;
+using BoltAnchorSizer = ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using System;
 
 namespace ZENTEZO.Structures.DesingCodes;

@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements;
+﻿using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Elements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FemModels;
@@ -14,6 +14,13 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// points.
         /// </summary>
         public NodeLinker(Frame mainframe,Frame otherframe,Vector3d point1,Vector3d point2,double samenotolerance)
+        {
+        }
+
+        /// <summary>
+        /// A linker with no frames or points given yet.
+        /// </summary>
+        public NodeLinker()
         {
         }
 

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.FemModels
     /// <summary>
     /// Collects force connection constraints for one connection; the list only grows.
     /// </summary>
-    public class ConnectionFemModelInfo
+    public partial class ConnectionFemModelInfo
     {
         #region data
 

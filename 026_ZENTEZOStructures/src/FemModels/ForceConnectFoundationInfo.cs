@@ -1,4 +1,4 @@
-#region
+﻿#region
 
 using System.Collections.Generic;
 using ZENTEZO.Structures.Connections;
@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.FemModels
         {
             var elements = new List<StructureElement>();
             elements.Add(MainElement);
-            elements.Add(OtherElement.Element);
+            elements.Add(OtherElement.StructureElement);
             return elements.ToArray();
         }
 

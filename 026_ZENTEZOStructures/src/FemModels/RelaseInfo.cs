@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.FemModels
@@ -5,7 +6,7 @@ namespace ZENTEZO.Structures.FemModels
     /// <summary>
     /// Holds the end release value, its type and its position on a frame end.
     /// </summary>
-    public class RelaseInfo
+    public partial class RelaseInfo
     {
         #region
 

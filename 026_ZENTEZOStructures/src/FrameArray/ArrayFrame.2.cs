@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.FrameArray;
 /// Base for member arrays spanning two chords. Each chord is divided by SplitInfo, and subclasses
 /// pair the division points into members through GetSegmentPointsInner.
 /// </summary>
-public abstract class ArrayFrame(Chord firschord, Chord seconschord, SplitInfo SplitInfo) : AutoSavable, IFrameSpline
+public abstract partial class ArrayFrame(Chord firschord, Chord seconschord, SplitInfo SplitInfo) : AutoSavable, IFrameSpline
 {
     public string GroupKey;
     public bool isvisible = true;

@@ -10,7 +10,6 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.PolygonConverter;
-using ZENTEZO.Structures.FrameSections.SectionClassifiers;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Windows;
 using UnitConversionLib;

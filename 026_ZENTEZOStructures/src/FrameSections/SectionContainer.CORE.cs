@@ -4,6 +4,11 @@ namespace ZENTEZO.Structures.FrameSections
     public partial class SectionContainer
     {
         /// <summary>
+        /// The section's depth (the height of its bound).
+        /// </summary>
+        public double Depth => GetBound().Height;
+
+        /// <summary>
         /// Both containers hold equal section shapes.
         /// </summary>
         public bool ShapeIsSame(SectionContainer other)

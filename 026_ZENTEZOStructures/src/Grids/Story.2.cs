@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics; using ZENTEZO.Numerics;
 using System.ComponentModel;
@@ -33,7 +33,6 @@ namespace ZENTEZO.Structures.Grids
         /// <summary>
         ///  Programın belli bir noktası için ojelerin program tarafindan dizayn edilip edilmediğinin kantrolü 
         /// </summary>
-        [STAAnnotation(ChekPointModificationType.Change_Any)]
         public bool islantaviastory;  
         GridSystem gridSystem;
         float storyheight;

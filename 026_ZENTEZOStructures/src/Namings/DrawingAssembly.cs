@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.Namings
     /// <summary>
     /// drawing assembly : a list of connected drawing parts
     /// </summary>
-    public class DrawingAssembly : AutoSavable
+    public partial class DrawingAssembly : AutoSavable
     {
         #region Properties
         /// <summary>

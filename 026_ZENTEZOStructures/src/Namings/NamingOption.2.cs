@@ -36,14 +36,10 @@ namespace ZENTEZO.Structures.Namings
         /// <summary>
         /// Hangi montajların derlendiğini gösterir.
         /// </summary>
-        [OpenSees.OpenSeesIgnore(true)]
-        [SolidL.Properties.Attributes.HideInManipulator]
         public DrawingAssembly ParentAssembly;
         /// <summary>
         /// Aynı montajı bulmak için referansı tutar
         /// </summary>
-        [OpenSees.OpenSeesIgnore(true)]
-        [SolidL.Properties.Attributes.HideInManipulator]
         public DrawingAssembly SameAssembly;
         public string oldassemlyname = null;
 
@@ -174,7 +170,6 @@ namespace ZENTEZO.Structures.Namings
         public double partnamepriorty = 0;
 
         private int partstartnumber = 1;
-        [SolidL.Properties.Attributes.Integer(1)]
         public int PartStartNumber
         {
             get
@@ -188,7 +183,6 @@ namespace ZENTEZO.Structures.Namings
         }
 
         private int assemblystartnumber = 1;
-        [SolidL.Properties.Attributes.Integer(1)]
         public int AssemblyStartNumber
         {
             get

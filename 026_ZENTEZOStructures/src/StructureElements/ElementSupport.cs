@@ -315,4 +315,25 @@ namespace ZENTEZO.Structures.StructureElements
             operation.Run();
         }
     }
+
+    /// <summary>
+    /// Drawings of breps put into an element's entity group.
+    /// </summary>
+    public static class EntityGroupBrepExtensions
+    {
+        /// <summary>
+        /// Adds a drawing of every face of the breps.
+        /// </summary>
+        public static void Add(this global::Drawing.Entities.EntityGroup group, SolidBrep[] breps)
+        {
+            foreach (var brep in breps)
+            {
+                if (brep?.Faces == null) continue;
+                foreach (var face in brep.Faces)
+                {
+                    group.Add(new SurfaceEntity(face));
+                }
+            }
+        }
+    }
 }

@@ -14,6 +14,11 @@ namespace ZENTEZO.Structures.StructureGroups
         public StructureGroupSet Group { get; set; }
 
         /// <summary>
+        /// The group's name as the groups are sorted by it.
+        /// </summary>
+        public string GroupName => Name;
+
+        /// <summary>
         /// Sections listed for the group in its last design (cleared with the design data).
         /// </summary>
         public List<string> ListedSectionForLastDesing { get; } = new List<string>();

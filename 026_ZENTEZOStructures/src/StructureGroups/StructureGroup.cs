@@ -11,6 +11,7 @@ using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.StructureGroups.WindWall;
+using ZENTEZO.Structures.Document;
 using Color = System.Drawing.Color;
 
 namespace ZENTEZO.Structures.StructureGroups
@@ -198,7 +199,7 @@ namespace ZENTEZO.Structures.StructureGroups
             foreach (var item in els)
             {
                 // Each depended element records this group as an independent group.
-                item.AddIndependetStructureGroup(this);
+                item.AddDependedGroups(this);
             }
         }
 
@@ -286,7 +287,7 @@ namespace ZENTEZO.Structures.StructureGroups
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DetailBase[] GetConnections()
         {
-            return ((Structures.StructureBaseElement)this).GetLinkedObjects<DetailBase>(ParentAnalysisGroupName, this).ToArray();
+            return ElementList.GetAll().SelectMany(el => el.StructureElementDetails).Distinct().ToArray();
         }
 
         [System.ComponentModel.Browsable(false)]
@@ -307,13 +308,13 @@ namespace ZENTEZO.Structures.StructureGroups
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureElement[] GetConnectedElements()
         {
-            return GetConnections().SelectMany(el => el.ConnectedElements).ToArray();
+            return GetConnections().SelectMany(el => el.ConnectionStructureElements).ToArray();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureGroup[] GetConnectedGroups()
         {
             // Elements without a parent group are skipped, and Distinct removes repeated groups.
-            return GetConnections().SelectMany(el => el.ConnectedElements.Select(el2=>el2.ParentGroup).Where(gr=>gr!=null)).Distinct().ToArray();
+            return GetConnections().SelectMany(el => el.ConnectionStructureElements.Select(el2=>el2.ParentGroup).Where(gr=>gr!=null)).Distinct().ToArray();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureGroup[] GetDependedGroups()

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.StructureElements;
 using System;
 using System.Collections.Generic;
 using System.Text;

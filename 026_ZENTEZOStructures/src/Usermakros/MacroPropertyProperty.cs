@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using CoreApi.AutoSaving;
 
 namespace ZENTEZO.Structures.Usermakros
@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Usermakros
 
             // Reads the property from the first object only, and other bound objects are ignored
             // when getting and setting.
-            get => PropertyObjects.GetFirst().GetType().GetPropertyValue(PropertyName);
+            get => PropertyObjects.GetFirst().GetPropertyValue(PropertyName);
             set => PropertyObjects.GetFirst().SetPropertyValueWithLocalization(PropertyName, value);
 
         }

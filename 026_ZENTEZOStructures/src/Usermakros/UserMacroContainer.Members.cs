@@ -10,6 +10,14 @@ namespace ZENTEZO.Structures.Usermakros
         public bool IsBoundWithOption { get; private set; }
 
         /// <summary>
+        /// A property name that is no setter name used by constraints (as for parameters).
+        /// </summary>
+        public bool IsSuitableName(string propertyname)
+        {
+            return propertyname != null && !propertyname.Contains("set_");
+        }
+
+        /// <summary>
         /// Binds the container's macro parameters to the object.
         /// </summary>
         protected void BindObject(object obj, bool option)

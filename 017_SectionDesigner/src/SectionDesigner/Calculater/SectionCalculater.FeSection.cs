@@ -19,23 +19,62 @@ namespace SectionDesigner.Calculater
         private const int shearstrips = 400;
 
         /// <summary>
-        /// Section values of the shape, in the units of its coordinates: area, inertias about the
-        /// centroidal x axis (11) and y axis (22), elastic moduli to the farthest fibre, radii of
-        /// gyration, shear areas for shear along y (AV2) and along x (AV3) from the shear flow
-        /// (A_s = I² / ∫ Q² / b), and the torsion constant by Saint-Venant's approximation
-        /// A⁴ / (4π² Ip). The FE values take them as I3 = I11, I2 = I22, I1 = IT, As2 = AV2,
-        /// As3 = AV3. The material and settings are not needed for the geometric values.
+        /// The finite-element section of the shape: area, inertias about the centroidal x axis
+        /// (11) and y axis (22), elastic moduli to the farthest fibre, radii of gyration, shear
+        /// areas for shear along y (AV2) and along x (AV3) and the torsion constant, from
+        /// CalculateShapeProperties. The FE values take them as I3 = I11, I2 = I22, I1 = IT,
+        /// As2 = AV2, As3 = AV3. The material and settings are not needed for the geometric values.
         /// </summary>
         public static FrameSectionFE CreateFeSection(ShapeSectionGraphicsData data, FrameMaterial material, Setting[] settings, string name)
+        {
+            var section = new FrameSectionFE { Name = name };
+            var p = CalculateShapeProperties(data, 1);
+            if (p.A <= 0)
+                return section;
+
+            section.A = p.A;
+            section.I11 = p.Ix;
+            section.I22 = p.Iy;
+            section.Z11 = p.Ix / Math.Max(p.eymax, p.eymin);
+            section.Z22 = p.Iy / Math.Max(p.ezmax, p.ezmin);
+            section.R11 = Math.Sqrt(p.Ix / p.A);
+            section.R22 = Math.Sqrt(p.Iy / p.A);
+            section.AV2 = p.ShearAreaLocalY;
+            section.AV3 = p.ShearAreaLocalX;
+            section.IT = p.J;
+
+            section.I3 = section.I11;
+            section.I2 = section.I22;
+            section.I1 = section.IT;
+            section.As2 = section.AV2;
+            section.As3 = section.AV3;
+            return section;
+        }
+
+        /// <summary>
+        /// The section values of the shape with its coordinates multiplied by çarpan (1 keeps its
+        /// units): see SectionProperties. The torsion constant is Saint-Venant's approximation
+        /// A⁴ / (4π² Ip), exact for circles and ellipses; the shear areas come from the shear flow
+        /// (A_s = I² / ∫ Q² / b).
+        /// </summary>
+        internal static SectionProperties CalculateShapeProperties(ShapeSectionGraphicsData data, double çarpan)
         {
             var outlines = new List<Vector2d[]>();
             var holes = new List<Vector2d[]>();
             foreach (var region in data.Regions)
             {
-                outlines.Add(region.calculatePathPoints());
-                holes.AddRange(region.calculateHolePoints());
+                outlines.Add(region.calculatePathPoints().Select(v => v * çarpan).ToArray());
+                holes.AddRange(region.calculateHolePoints().Select(h => h.Select(v => v * çarpan).ToArray()));
             }
+            return CalculatePolygonProperties(outlines, holes);
+        }
 
+        /// <summary>
+        /// The section values of outlines less holes (closed polygons, either winding).
+        /// </summary>
+        internal static SectionProperties CalculatePolygonProperties(List<Vector2d[]> outlines, List<Vector2d[]> holes)
+        {
+            var result = new SectionProperties();
             double a = 0, sx = 0, sy = 0, ixx = 0, iyy = 0;
             foreach (var poly in outlines.Select(p => (p, 1.0)).Concat(holes.Select(p => (p, -1.0))))
             {
@@ -47,35 +86,36 @@ namespace SectionDesigner.Calculater
                 ixx += sign * pixx;
                 iyy += sign * piyy;
             }
-
-            var section = new FrameSectionFE { Name = name };
             if (a <= 0)
-                return section;
+                return result;
 
             double xc = sy / a, yc = sx / a;
-            double i11 = ixx - a * yc * yc;
-            double i22 = iyy - a * xc * xc;
             var all = outlines.SelectMany(p => p).ToArray();
             double ymax = all.Max(p => p.Y), ymin = all.Min(p => p.Y);
             double xmax = all.Max(p => p.X), xmin = all.Min(p => p.X);
+            result.A = (float)a;
+            result.X = xc;
+            result.Y = yc;
+            result.Ix = ixx - a * yc * yc;
+            result.Iy = iyy - a * xc * xc;
+            result.eymin = yc - ymin;
+            result.eymax = ymax - yc;
+            result.ezmin = xc - xmin;
+            result.ezmax = xmax - xc;
+            result.ShearAreaLocalY = ShearArea(outlines, holes, result.Ix, yc, ymin, ymax, false);
+            result.ShearAreaLocalX = ShearArea(outlines, holes, result.Iy, xc, xmin, xmax, true);
+            result.J = a * a * a * a / (4 * Math.PI * Math.PI * (result.Ix + result.Iy));
+            return result;
+        }
 
-            section.A = a;
-            section.I11 = i11;
-            section.I22 = i22;
-            section.Z11 = i11 / Math.Max(ymax - yc, yc - ymin);
-            section.Z22 = i22 / Math.Max(xmax - xc, xc - xmin);
-            section.R11 = Math.Sqrt(i11 / a);
-            section.R22 = Math.Sqrt(i22 / a);
-            section.AV2 = ShearArea(outlines, holes, i11, yc, ymin, ymax, false);
-            section.AV3 = ShearArea(outlines, holes, i22, xc, xmin, xmax, true);
-            section.IT = a * a * a * a / (4 * Math.PI * Math.PI * (i11 + i22));
-
-            section.I3 = section.I11;
-            section.I2 = section.I22;
-            section.I1 = section.IT;
-            section.As2 = section.AV2;
-            section.As3 = section.AV3;
-            return section;
+        /// <summary>
+        /// How many units of the result metric one unit of the current metric is (m to mm gives
+        /// 1000).
+        /// </summary>
+        internal static double MetricScale(CalculateMetric current, CalculateMetric result)
+        {
+            double PerMeter(CalculateMetric m) => m == CalculateMetric.mm ? 1000 : m == CalculateMetric.cm ? 100 : m == CalculateMetric.dm ? 10 : 1;
+            return PerMeter(result) / PerMeter(current);
         }
 
         /// <summary>

@@ -9,11 +9,11 @@ namespace SectionDesigner.Calculater
     {
         public static SectionProperties CalculateProperties(GeometricSection section,CalculateMetric current,CalculateMetric result)
         {
-           return null;
+           return CalculateSimpleproperties(section.GetSectionShapeData(ModelingInfo.SectionPolygonPointsType.HighQuality), MetricScale(current, result));
         }
-        private static SectionProperties CalculateSimpleproperties(ShapeSectionGraphicsData data, double çarpan)
+        internal static SectionProperties CalculateSimpleproperties(ShapeSectionGraphicsData data, double çarpan)
         {
-            return null;
+            return CalculateShapeProperties(data, çarpan);
         }
         /// <summary>
         /// C# requires every out parameter to be assigned before returning. Both shear areas are

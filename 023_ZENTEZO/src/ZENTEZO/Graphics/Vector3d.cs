@@ -80,6 +80,7 @@ namespace ZENTEZO.Graphics {
         public double LengthSquared => x * x + y * y + z * z;
         public double Norm => Length;
         public double norm => Length;
+        public double R => Length;
         public double Lenght => Length;
         public double GetLength() => Length;
 
@@ -109,6 +110,9 @@ namespace ZENTEZO.Graphics {
         /// <summary>This point as a one-point array.</summary>
         public Vector3d[] MakeArray() => new[] { this };
         public Vector3f ToVector3f() => new Vector3f((float)x, (float)y, (float)z);
+        public Vector2d ToXY => new Vector2d(x, y);
+        /// <summary>The point as text: (x; y; z).</summary>
+        public string ToStringInfo() => "(" + x + "; " + y + "; " + z + ")";
 
         public double Dot(Vector3d v) => x * v.x + y * v.y + z * v.z;
         public double dotProduct(Vector3d v) => Dot(v);
@@ -151,6 +155,17 @@ namespace ZENTEZO.Graphics {
         public Vector3d Translate(Vector3d v) => this + v;
         public Vector3d Translate(double dx, double dy, double dz) => new Vector3d(x + dx, y + dy, z + dz);
         public Vector3d Offset(Vector3d v) => this + v;
+        /// <summary>This point moved by step along u + v.</summary>
+        public Vector3d MoveAsVector(Vector3d u, Vector3d v, double step) => this + (u + v) * step;
+
+        /// <summary>Rounds each coordinate to the given number of decimals, in place, and returns the result.</summary>
+        public Vector3d RoundToTheNearest(int digits) {
+            x = Math.Round(x, digits);
+            y = Math.Round(y, digits);
+            z = Math.Round(z, digits);
+            return this;
+        }
+        public Vector3d RoundToTheNearest2(int digits) => RoundToTheNearest(digits);
         public static Vector3d Subtract(Vector3d a, Vector3d b) => a - b;
         public static Vector3d Multiply(Vector3d v, double d) => v * d;
 

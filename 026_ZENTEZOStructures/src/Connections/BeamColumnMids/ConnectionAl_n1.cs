@@ -77,21 +77,21 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             // size 1.2.
             WeldTop =  new Weld();
             WeldTop.ParentConnection = this;
-            WeldTop.Set(Welds.ElementPart.Flange, WeldGap.Middle);
+            WeldTop.Set(ElementPart.Flange, WeldGap.Middle);
             WeldTop.ParentPart = EndPlate;
             WeldTop.FilletSizeFixed = true;
             WeldTop.FilletSizeValue = 1.2;
 
             WeldMid =  new Weld();
             WeldMid.ParentConnection = this;
-            WeldMid.Set(Welds.ElementPart.Web,WeldGap.Middle);
+            WeldMid.Set(ElementPart.Web,WeldGap.Middle);
             WeldMid.ParentPart = EndPlate;
             WeldMid.FilletSizeFixed = true;
             WeldMid.FilletSizeValue = 1.2;
 
             WeldBottom = new Weld();
             WeldBottom.ParentConnection = this;
-            WeldBottom.Set(Welds.ElementPart.Flange,WeldGap.Middle);
+            WeldBottom.Set(ElementPart.Flange,WeldGap.Middle);
             WeldBottom.ParentPart = EndPlate;
             WeldBottom.FilletSizeFixed = true;
             WeldBottom.FilletSizeValue = 1.2;
@@ -131,21 +131,21 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
             WeldTop =  new Weld();
             WeldTop.ParentConnection = this;
-            WeldTop.Set(Welds.ElementPart.Flange, WeldGap.HalfArc);
+            WeldTop.Set(ElementPart.Flange, WeldGap.HalfArc);
             WeldTop.ParentPart = EndPlate;
             WeldTop.FilletSizeFixed = true;
             WeldTop.FilletSizeValue = 1.2;
 
             WeldMid =  new Weld();
             WeldMid.ParentConnection = this;
-            WeldMid.Set(Welds.ElementPart.Web,WeldGap.Middle);
+            WeldMid.Set(ElementPart.Web,WeldGap.Middle);
             WeldMid.ParentPart = EndPlate;
             WeldMid.FilletSizeFixed = true;
             WeldMid.FilletSizeValue = 1.2;
 
             WeldBottom = new Weld();
             WeldBottom.ParentConnection = this;
-            WeldBottom.Set(Welds.ElementPart.Flange,WeldGap.HalfArc);
+            WeldBottom.Set(ElementPart.Flange,WeldGap.HalfArc);
             WeldBottom.ParentPart = EndPlate;
             WeldBottom.FilletSizeFixed = true;
             WeldBottom.FilletSizeValue = 1.2;

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 	/// Bolted end-plate joint from a beam to the middle of a column. It holds the plate, a cut, two
 	/// gussets, four bolt groups, seven welds, four stiffeners and two web plates.
 	/// </summary>
-	public class ConnectionEndPlate2 : ConnectionBeamToColumnMidBase
+	public partial class ConnectionEndPlate2 : ConnectionBeamToColumnMidBase
 	{
 		#region Fields
 

@@ -82,7 +82,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             {
                 // A fixed type code. Of these three connections, only this one reports its own
                 // type instead of the base value.
-                return ZENTEZO.Structures.Name.ConnectonType.BeamToColumnMid_HaunchEndPlated;
+                return "BeamToColumnMid_HaunchEndPlated";
             }
         }
     }

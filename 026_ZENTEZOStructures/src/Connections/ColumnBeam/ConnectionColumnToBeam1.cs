@@ -8,6 +8,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
 using System.Runtime.CompilerServices;
 
+using static ZENTEZO.Structures.Connections.Utility;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
@@ -34,7 +35,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
 
             //Bolt
-            BoltEndPlate = new BoltFrameEndPlate("EU-1.BoltEndPlate", Beam, EndPlate); parts.Add(BoltEndPlate);
+            BoltEndPlate = new BoltFrameEndPlate("EU-1.BoltEndPlate", Beam, EndPlate); Parts.Add(BoltEndPlate);
 
             createstiffener();
 

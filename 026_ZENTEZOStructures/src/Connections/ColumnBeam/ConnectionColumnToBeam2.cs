@@ -8,6 +8,10 @@ using ZENTEZO.Structures.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 
+using Point3D = ZENTEZO.Graphics.Vector3d;
+using Plane = ZENTEZO.Structures.Connections.ColumnBeam.CoordinatePlane;
+using Section = SectionDesigner.GeometricSection;
+using WeldType = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
@@ -59,8 +63,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
 
-            SteelColumn column = Column;
-            SteelBeam beam = Beam;
+            SteelColumn column = (SteelColumn)Column;
+            SteelBeam beam = (SteelBeam)Beam;
             // SetDefaults here never sets the plate sizes, so a value of zero or less left in the
             // rule fails these checks.
             if (ConnectionRule.EndPlateHeight <= 0)

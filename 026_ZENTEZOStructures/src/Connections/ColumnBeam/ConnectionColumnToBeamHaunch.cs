@@ -10,6 +10,10 @@ using ZENTEZO.Structures.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 
+using Point3D = ZENTEZO.Graphics.Vector3d;
+using Plane = ZENTEZO.Structures.Connections.ColumnBeam.CoordinatePlane;
+using Section = SectionDesigner.GeometricSection;
+using WeldType = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
@@ -88,7 +92,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             // The weld set is the end plate plus both bottom gussets. The gussets are repeated as
             // the attached parts, with the same parameters as the top haunch.
-            var weldEndPlateTo = new[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
+            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle, GussetTriangleBottomPlate);
@@ -126,7 +130,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate_Top.Material.Mirror(FrameArt.Section);
             }
 
-            var weldEndPlateTo = new[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
+            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle_Top, GussetTriangleBottomPlate_Top);
@@ -211,8 +215,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
 
-            SteelColumn column = Column;
-            SteelBeam beam = Beam;
+            SteelColumn column = (SteelColumn)Column;
+            SteelBeam beam = (SteelBeam)Beam;
             if (ConnectionRule.EndPlateHeight <= 0)
                 feedback.Error(this, "EndPlateHeight", "Height must be greter than 0");
 

@@ -10,6 +10,10 @@ using ZENTEZO.Structures.Tools;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 
+using Point3D = ZENTEZO.Graphics.Vector3d;
+using Plane = ZENTEZO.Structures.Connections.ColumnBeam.CoordinatePlane;
+using Section = SectionDesigner.GeometricSection;
+using WeldType = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
@@ -98,7 +102,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             // The weld set holds the end plate and both bottom gussets. The gussets are passed
             // again as the parts the weld attaches, with the same weld parameters the top haunch
             // uses.
-            var weldEndPlateTo = new[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
+            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle, GussetTriangleBottomPlate);
@@ -135,7 +139,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate_Top.Material.Mirror(FrameArt.Section);
             }
 
-            var weldEndPlateTo = new[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
+            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle_Top, GussetTriangleBottomPlate_Top);
@@ -221,8 +225,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
 
-            SteelColumn column = Column;
-            SteelBeam beam = Beam;
+            SteelColumn column = (SteelColumn)Column;
+            SteelBeam beam = (SteelBeam)Beam;
             // Both size errors are collected before returning, so the user sees every failing
             // field at once.
             if (ConnectionRule.EndPlateHeight <= 0)

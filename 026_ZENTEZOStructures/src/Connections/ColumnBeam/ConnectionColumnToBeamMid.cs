@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// Base for single-beam column joints. The beam is used as Base, so parts are placed relative
     /// to it.
     /// </summary>
-    public abstract class ConnectionColumnToBeamMid : Connection
+    public abstract partial class ConnectionColumnToBeamMid : Connection
     {
 
 

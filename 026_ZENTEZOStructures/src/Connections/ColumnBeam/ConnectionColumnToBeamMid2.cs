@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// <summary>
     /// Base for joints where one column meets several beams, held as an array.
     /// </summary>
-    public abstract class ConnectionColumnToBeamMid2 : Connection
+    public abstract partial class ConnectionColumnToBeamMid2 : Connection
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionColumnToBeamMid2()

@@ -9,6 +9,8 @@ using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Sections.CreatedSections;
+using static ZENTEZO.Structures.Connections.Utility;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
@@ -16,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     /// Column-to-beam joint with two beams. Every part is attached to Beam1 and sized from Beam1's
     /// or Beam2's profile, so both beams must have sections before SetPartsInner runs.
     /// </summary>
-    public class ConnectionColumnToBeamDouble1 : ConnectionColumnToBeamMidDouble
+    public partial class ConnectionColumnToBeamDouble1 : ConnectionColumnToBeamMidDouble
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,7 +96,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             Gusset2.Weld11.SetDefault();
             Gusset2.Location = new Base.Point3d(Beam1.Profile.Width / 2 - s1 / 2, -Beam1.Profile.Height / 2, 0);
             //Bolt
-            Bolt = new BoltPlatePlate("EU.Bolt", Beam1, EndPlate, Beam2.Profile.Width*2/3, Beam2.Profile.Height, ReferanceSide.H3); parts.Add(Bolt);
+            Bolt = new BoltPlatePlate("EU.Bolt", Beam1, EndPlate, Beam2.Profile.Width*2/3, Beam2.Profile.Height, ReferanceSide.H3); Parts.Add(Bolt);
 
             TopStiffener = new PartStiffenerFrameFrame("EU-2.TopStiffener", Beam1, StiffenerPosition.Top, 1990, 400); parts.Add(TopStiffener);
             TopStiffener.Width = 200;
@@ -169,7 +171,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             beam2.Section = new IPE(200);
             // Puts beam2's centre half a column height plus half its own depth below the origin,
             // so it lies just clear of the column.
-            beam2.Y = -(c1.Section as ISection).Height / 2 - beam2.Section.Depth / 2;
+            beam2.Y = -c1.Section.Height / 2 - beam2.Section.Depth / 2;
 
             Column.Structure.Groups.Add(new GPart("sample1", beam1));
             Column.Structure.Groups.Add(new GPart("sample2", beam2));

@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
     /// <summary>
     /// this is a type of connection 
     /// </summary>
-    public class ColumnSplice1 : ColumnSpliceBase
+    public partial class ColumnSplice1 : ColumnSpliceBase
     {
      
         /// <summary>
@@ -152,20 +152,20 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             this.BoltTop2.Translate_2 = this.BoltTop1.Translate_2;
 
             // in inner it is copied
-            this.BoltBottom1 = this.BoltTop1.Clone();
+            this.BoltBottom1 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop1.Clone();
             this.BoltBottom1.Translate_1 = ConnectionDirection3D.SHORTTOLONG;
             // Measures the bottom bolts from the opposite face. For example, height 0.30 gives
             // 0.30 - 0.04 = 0.26.
             this.BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance = flanj1 -
             this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
-            this.BoltBottom2 = this.BoltTop2.Clone();
+            this.BoltBottom2 = (Connectors.BoltConnectors.BoltFrameSplicePlate)this.BoltTop2.Clone();
             this.BoltBottom2.Translate_1 = BoltBottom1.Translate_1;
             this.BoltBottom2.Bolt_PositionsOnPlane.VerticalTopDistance = BoltBottom1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
             // The web bolts are smaller than the flange bolts, with three rows in one column. The
             // left group uses the mirrored top distance, like the bottom flange bolts.
             var tr1 = ConnectionDirection3D.SHORTTOLONG;
-            var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.PlateRight, PlateRight2, this.Column);
+            var generatebolt1 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateRight, PlateRight2);
             generatebolt1.Diameter = 0.014;
             generatebolt1.IsNegative = false;
             generatebolt1.Translate_1 = tr1;
@@ -174,7 +174,7 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
             generatebolt1.Bolt_PositionsOnPlane.FirstColumnStart = 0.05;
             generatebolt1.Bolt_PositionsOnPlane.VerticalTopDistance = this.BoltTop1.Bolt_PositionsOnPlane.VerticalTopDistance;
 
-            var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.PlateLeft, PlateLeft2, this.Column);
+            var generatebolt2 = new Connectors.BoltConnectors.BoltFrameSplicePlate(this.Column, this.PlateLeft, PlateLeft2);
             generatebolt2.Diameter = generatebolt1.Diameter;
             generatebolt2.IsNegative = generatebolt1.IsNegative;
             generatebolt2.Translate_1 = tr1;

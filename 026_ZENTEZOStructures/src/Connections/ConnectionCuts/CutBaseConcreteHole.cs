@@ -70,18 +70,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             return connection;
         }
 
-        /// <summary>
-        /// The outline points and the normal come from the base plate plane. The depth is twice D
-        /// plus 5; for example, D = 20 gives 45.
-        /// </summary>
-        private void GetSolidInfo(out Vector3d[] pointspol, out Vector3d normal, out double boy)
-        {
-            pointspol = BasePlate.PartPlane.GetPolyline(-1, true).Points.ToArray();
-
-            normal = BasePlate.PartPlane.Plane.Value.Normal;
-
-            boy = D * 2 + 5;
-        }
 
         /// <summary>
         /// Returns null rather than an empty array.

@@ -75,54 +75,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         }
 
      
-       /// <summary>
-       /// Collects end-cut info for members connected at the start, then for members connected at
-       /// the end. Entries whose member is not a structure instance are skipped.
-       /// </summary>
-       public static EndCutFindInfo[] GetEndCuttedFrames(DetailBase detail)
-        {
-            List<FrameCheckInfo> membersendplanes = detail.GetConnectedMembersStart();
-
-            List<EndCutFindInfo> framesfindinof = new List<EndCutFindInfo>();
-
-            foreach (FrameCheckInfo fri in membersendplanes)
-            {
-                IStructureInstance structureinstance = fri.mainstart as IStructureInstance;
-
-                if (structureinstance == null)
-                    continue;
-
-                // Null when the represented element is not a Bar. It is passed on as it is.
-                Bar frame = structureinstance.RepresentedStructureElement as Bar;
-
-                // The check option is passed as its integer value.
-                EndCutFindInfo endcut = new EndCutFindInfo(frame, fri.mainstart, structureinstance, (int)FrameCheckOption.StartNodeCheck);
-
-                framesfindinof.Add(endcut);
-
-
-            }
-
-            List<FrameCheckInfo> membersendplanesend = detail.GetConnectedMembersEnd();
-            foreach (FrameCheckInfo fri in membersendplanesend)
-            {
-                IStructureInstance structureinstance = fri.mainstart as IStructureInstance;
-
-                if (structureinstance == null)
-                    continue;
-
-                Bar frame = structureinstance.RepresentedStructureElement as Bar;
-
-                EndCutFindInfo endcut = new EndCutFindInfo(frame, fri.mainstart, structureinstance, (int)FrameCheckOption.EndNodeCheck);
-
-                framesfindinof.Add(endcut);
-
-
-
-            }
-
-            return framesfindinof.ToArray();
-        }
         #endregion
     }
 }

@@ -43,3 +43,46 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
     {
     }
 }
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts
+{
+    public abstract partial class Part
+    {
+        /// <summary>
+        /// Offset layers the part's length is measured over: at the part's start and on the main
+        /// member.
+        /// </summary>
+        internal PartLayer startlayer = new PartLayer();
+
+        internal PartLayer mainframelayer = new PartLayer();
+
+        /// <summary>
+        /// The largest technical chamfer at the part's ends.
+        /// </summary>
+        internal double largestechchamfer;
+    }
+
+    /// <summary>
+    /// An offset layer of a part (its distance from the reference).
+    /// </summary>
+    public class PartLayer
+    {
+        public double Offset { get; set; }
+    }
+
+    /// <summary>
+    /// A part made on a member that it reports as its structure element.
+    /// </summary>
+    public interface IContainSTElement
+    {
+        StructureElements.StructureElement StElement { get; }
+    }
+
+    /// <summary>
+    /// A part that holds a member (its frame).
+    /// </summary>
+    public interface IContainFrameElement
+    {
+        Frame Frame { get; }
+    }
+}

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
     /// <summary>
     /// this is a type of connection 
     /// </summary>
-    public class PurlinConnectionAngleBolt : PurlinConnectionBase
+    public partial class PurlinConnectionAngleBolt : PurlinConnectionBase
     {
         public PurlinConnectionAngleBolt()
         {

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
     /// <summary>
     /// Base where the concrete side must be a Frame.
     /// </summary>
-    public abstract class SteelBeamConcreteConenctionBase : Connection
+    public abstract partial class SteelBeamConcreteConenctionBase : Connection
     {
         public Frame Beam { get; set; }
         public Frame ConcreteElement { get; set; }

@@ -10,7 +10,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
 namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 {
-    public class SteelBeamConcreteConnection1 : SteelBeamConcreteEndPlateBase
+    public partial class SteelBeamConcreteConnection1 : SteelBeamConcreteEndPlateBase
     {
         #region Parts
 
@@ -88,7 +88,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             //senaryo 1 
             #region Beams
 
-            this.EndPlate.Thickness.Value = 0.020;
+            this.EndPlate.Thickness = 0.020f;
             this.EndPlate.PlatePositions.StartHorizontal = 0.010;
             this.EndPlate.PlatePositions.StartVertical = 0.010;
             // For example, height 0.40, width 0.18 and Tf 0.012 give a long side of 0.38 and a
@@ -96,7 +96,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             this.EndPlate.SetPhasesShortTop(longsize: BeamProfilDetaylar.Height - 0.020, shortsize: BeamProfilDetaylar.Width + BeamProfilDetaylar.Tf - 0.020);
 
 
-            this.EndPlateConcrete.Thickness.Value = 0.018;
+            this.EndPlateConcrete.Thickness = 0.018f;
             this.EndPlateConcrete.PlatePositions.StartHorizontal = 0.010;
             this.EndPlateConcrete.PlatePositions.StartVertical = 0.010;
             this.EndPlateConcrete.SetPhasesShortTop(longsize: 0.7, shortsize: 0.500);
@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 
 
             #region Anchor
-            Anchor.Position = ConnectionDirection3D.DOWN;
+            Anchor.AnchorDirection = ConnectionDirection3D.DOWN;
             // 0.150 / 2 = 0.075.
             Anchor.PlatePosition.StartHorizontal = 0.150/2;
 

@@ -1,10 +1,10 @@
-using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections.Connectors;
+using BoltAnchorSizer = ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.DesingCodes.AiscBases;
-using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             else if (TestPoint.SectionInfo.Section is CirclePipeSection)
                 calculate_boru(TestPoint.SectionInfo.Section as CirclePipeSection);
 
-            else if (TestPoint.SectionInfo.Section is PolyLineSection poly)
+            else if (TestPoint.SectionInfo.Section is GeneralShapeSection poly)
             {
                 // Polyline sections are routed only by display name. Names with "L " or "L-" both
                 // go to the same routine, and any other polyline gets no section-specific step.

@@ -4,7 +4,6 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Eurocode;
 using ZENTEZO.Structures.FeStructures;
-using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.FiniteElements.Loads;

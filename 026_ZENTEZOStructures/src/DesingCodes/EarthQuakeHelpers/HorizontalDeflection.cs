@@ -1,6 +1,5 @@
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
 

@@ -1,3 +1,4 @@
+using System;
 using SectionDesigner;
 using SectionDesigner.GroupSections;
 

@@ -1,10 +1,16 @@
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {
-    // Values the callers of WideFlangeSection set and read under these names.
+    // Values the callers of WideFlangeSection read under these names.
     public partial class WideFlangeSection
     {
-        public double FlangeWidth { get; set; }
+        /// <summary>
+        /// The flange width (b).
+        /// </summary>
+        public double FlangeWidth { get => b; set => b = (float)value; }
 
-        public double Thickness { get; set; }
+        /// <summary>
+        /// The web thickness (tw), which the castellated beams size their holes from.
+        /// </summary>
+        public float Thickness { get => tw; set => tw = value; }
     }
 }

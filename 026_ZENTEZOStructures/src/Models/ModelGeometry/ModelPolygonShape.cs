@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics;
+﻿using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using System.Runtime.CompilerServices;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
@@ -21,6 +21,23 @@ namespace ZENTEZO.Structures.Models.ModelGeometry
             get { return default;}
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
+        }
+        /// <summary>
+        /// The area the points enclose (half the length of the summed cross products).
+        /// </summary>
+        public override double Month
+        {
+            get
+            {
+                var pts = Points;
+                if (pts == null || pts.Length < 3) return 0;
+                var sum = new Vector3(0, 0, 0);
+                for (int i = 0; i < pts.Length; i++)
+                {
+                    sum += pts[i].Cross(pts[(i + 1) % pts.Length]);
+                }
+                return sum.Length / 2;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override double Distance(Vector3 point)

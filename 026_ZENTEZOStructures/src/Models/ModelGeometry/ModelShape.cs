@@ -1,4 +1,4 @@
-using System.Runtime.CompilerServices;
+﻿using System.Runtime.CompilerServices;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
 
 namespace ZENTEZO.Structures.Models.ModelGeometry
@@ -17,5 +17,10 @@ namespace ZENTEZO.Structures.Models.ModelGeometry
         public abstract double Distance(Vector3 point);
 
         public abstract double Distance(Vector3 point, out Vector3 intersectpoint);
+
+        /// <summary>
+        /// The shape's measure: the area a polygon shape encloses; a point or a line has none.
+        /// </summary>
+        public virtual double Month => 0;
     }
 }

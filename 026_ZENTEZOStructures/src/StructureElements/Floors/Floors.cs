@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements.SectionCuts;
+﻿using ZENTEZO.FiniteElements.SectionCuts;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 using Drawing.Entities;
@@ -90,7 +90,7 @@ public abstract partial class Floor : SurfaceElement
 	public override Vector3d CalculateNormal()
 	{
 		// Only the outer bound feeds the normal; openings never change it.
-		Vector3d vector3d = bound.CreatePath().CalculateNormalFast();
+		Vector3d vector3d = Bound.CreatePath().CalculateNormalFast();
 		if (!vector3d.IsValid())
 			vector3d = Vector3d.XVector.Cross(vector3d);
 		// Normalized so callers get a unit vector whatever the size of the bound.

@@ -13,5 +13,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         float GetH();
 
         StructureElement StructureElement { get; }
+
+        void AddReportParagraph(string paragraph);
     }
 }

@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics;
+﻿using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Foundation;

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureElements.Foundation;
+﻿using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.ConcreteRebar;
 using SectionDesigner;
@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// </summary>
     public partial class ConcreteColumn : Column, IAncharableObject,IRebarParent
     {
-        internal ConcreteInfos.ColumnConcreteInfo columnconcreteinfo;
+        internal ConcreteRebar.ConcreteInfos.ColumnConcreteInfo columnconcreteinfo;
         #region Rebar Region
 
         private void UpdateStirrupInfo()

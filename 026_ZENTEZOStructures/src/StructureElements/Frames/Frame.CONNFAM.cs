@@ -15,6 +15,169 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Vector3d EndKeyPoint => DrawEnd;
 
         /// <summary>
+        /// The frame's start (I) and end (J) as frame ends.
+        /// </summary>
+        public FrameEnd I => new FrameEnd(this, true);
+
+        public FrameEnd J => new FrameEnd(this, false);
+
+        /// <summary>
+        /// The flange (and web) sizes of the frame's section.
+        /// </summary>
+        public FrameFlange Flange => new FrameFlange(Section);
+
+        /// <summary>
+        /// The point in the frame's local coordinates (along its X, Y, Z from its start), as the
+        /// purlin connections index their points.
+        /// </summary>
+        public Connections.PurlinConnections.Point3d GetLocalpointIndex(DetailBase connection, Vector3d point)
+        {
+            var d = point - DrawStart;
+            return new Connections.PurlinConnections.Point3d(d.Dot(DirectionX), d.Dot(DirectionY), d.Dot(DirectionZ));
+        }
+
+        /// <summary>
+        /// Height, flange width and web thickness of the frame's section.
+        /// </summary>
+        public Connections.PurlinConnections.PurlinSectionProperties sectionProperties => new Connections.PurlinConnections.PurlinSectionProperties
+        {
+            h = Section?.GetBound().Height ?? 0,
+            bf = Section?.FlangeWidth ?? 0,
+            tw = Section?.WebThickness ?? 0,
+        };
+
+        /// <summary>
+        /// The angles that turn the global X axis to the frame's direction: none about X, the
+        /// slope about Y, the plan angle about Z.
+        /// </summary>
+        public Connections.PurlinConnections.Euler StartEndEulerAngles
+        {
+            get
+            {
+                var d = DirectionX;
+                return new Connections.PurlinConnections.Euler(0, -System.Math.Atan2(d.Z, System.Math.Sqrt(d.X * d.X + d.Y * d.Y)), System.Math.Atan2(d.Y, d.X));
+            }
+        }
+
+        /// <summary>
+        /// The frame's design line ends and coordinate system, as the column-beam connections
+        /// read them.
+        /// </summary>
+        public Vector3d StartDesign => DrawStart;
+
+        public Vector3d EndDesign => DrawEnd;
+
+        public Connections.ColumnBeam.CS FrameCS => new Connections.ColumnBeam.CS(this);
+
+        /// <summary>
+        /// Where the frame's line crosses the plane through the point: for YZ, the plane normal
+        /// to the global X axis (the frame's start when it runs parallel to the plane).
+        /// </summary>
+        public Vector3d XVurtex(Connections.ColumnBeam.CoordinatePlane plane, Vector3d point)
+        {
+            var d = DrawEnd - DrawStart;
+            if (System.Math.Abs(d.X) < 1e-12)
+                return DrawStart;
+            var t = (point.X - DrawStart.X) / d.X;
+            return DrawStart + d * t;
+        }
+
+        /// <summary>
+        /// Where the frame is: its start point.
+        /// </summary>
+        public Vector3d Location => DrawStart;
+
+        /// <summary>
+        /// The frame's rotation about its axis.
+        /// </summary>
+        public int AutoRotationAngle => Rotation;
+
+        /// <summary>
+        /// The frame's Y coordinate (at its start); setting it moves the frame along Y.
+        /// </summary>
+        public double Y
+        {
+            get => DrawStart.Y;
+            set => Translate(new Vector3d(0, value - DrawStart.Y, 0));
+        }
+
+        /// <summary>
+        /// Levels of the frame's lower and upper end.
+        /// </summary>
+        public double levelBot => System.Math.Min(DrawStart.Z, DrawEnd.Z);
+
+        public double levelTop => System.Math.Max(DrawStart.Z, DrawEnd.Z);
+
+        /// <summary>
+        /// The connections the frame takes part in: whether it takes part in one, and adding one.
+        /// </summary>
+        public bool ConnectionContains(DetailBase connection)
+        {
+            return StructureElementDetails.Contains(connection);
+        }
+
+        public void AddConnection(DetailBase connection)
+        {
+            AddDetails(connection);
+        }
+
+        /// <summary>
+        /// Elements linked to the frame as its children (moved and deleted with it).
+        /// </summary>
+        public System.Collections.Generic.List<StructureElement> LinkedChildElements { get; } = new System.Collections.Generic.List<StructureElement>();
+
+        public void LinkChildElement(StructureElement child)
+        {
+            if (!LinkedChildElements.Contains(child))
+                LinkedChildElements.Add(child);
+        }
+
+        /// <summary>
+        /// Makes the frame's drawing.
+        /// </summary>
+        public void CreateView()
+        {
+            CreateEntity();
+        }
+
+        /// <summary>
+        /// The box of the frame in its local axes: its length, section width and height, and its
+        /// corners in global coordinates.
+        /// </summary>
+        public FrameLocalBox GetLocalBox()
+        {
+            var bound = Section?.GetBound();
+            double w = bound?.Width ?? 0, h = bound?.Height ?? 0;
+            return new FrameLocalBox(DrawStart, DirectionX, DirectionY, DirectionZ, Length, w, h);
+        }
+
+        /// <summary>
+        /// The planes of the frame's section faces (top, bottom, right, left), through the faces
+        /// with their outward normals.
+        /// </summary>
+        public FrameCrossSectionLoft CrossSectionLoft
+        {
+            get
+            {
+                var bound = Section?.GetBound();
+                double w = (bound?.Width ?? 0) / 2, h = (bound?.Height ?? 0) / 2;
+                var o = DrawStart;
+                return new FrameCrossSectionLoft(new[]
+                {
+                    new PlaneD(o + DirectionZ * h, DirectionZ),
+                    new PlaneD(o - DirectionZ * h, DirectionZ * -1),
+                    new PlaneD(o + DirectionY * w, DirectionY),
+                    new PlaneD(o - DirectionY * w, DirectionY * -1),
+                });
+            }
+        }
+
+        /// <summary>
+        /// Gauge of the frame's bolt lines, for the connections sized from it.
+        /// </summary>
+        public double G { get; set; }
+
+        /// <summary>
         /// The connection at the frame's start that joins it to another (non-column) frame, or
         /// null.
         /// </summary>
@@ -49,5 +212,145 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         public DetailBase Item { get; }
+    }
+
+    /// <summary>
+    /// One end of a frame.
+    /// </summary>
+    public class FrameEnd
+    {
+        public FrameEnd(Frame frame, bool isstart)
+        {
+            Frame = frame;
+            IsStart = isstart;
+        }
+
+        public Frame Frame { get; }
+
+        public bool IsStart { get; }
+
+        public Vector3d Point => IsStart ? Frame.DrawStart : Frame.DrawEnd;
+
+        /// <summary>
+        /// Both ends are at the same point, within the tolerance.
+        /// </summary>
+        public bool Equals(FrameEnd other, double tolerance)
+        {
+            return other != null && Point.DistanceTo(other.Point) <= tolerance;
+        }
+    }
+
+    /// <summary>
+    /// Flange and web sizes of a frame's section.
+    /// </summary>
+    public class FrameFlange
+    {
+        private readonly SectionDesigner.GeometricSection section;
+
+        public FrameFlange(SectionDesigner.GeometricSection section)
+        {
+            this.section = section;
+        }
+
+        /// <summary>
+        /// Web thickness.
+        /// </summary>
+        public double Tw => section?.WebThickness ?? 0;
+
+        /// <summary>
+        /// Flange thickness (T and Tf name the same).
+        /// </summary>
+        public double Tf => section?.tfs ?? 0;
+
+        public double T => Tf;
+
+        /// <summary>
+        /// Flange width.
+        /// </summary>
+        public double B => section?.FlangeWidth ?? 0;
+    }
+
+    /// <summary>
+    /// Height, width and thicknesses of a frame's section.
+    /// </summary>
+    public class FrameProfileDetails
+    {
+        /// <summary>
+        /// Flange and web thickness, and root radius (of a wide-flange section), under the names
+        /// the column-beam connections use.
+        /// </summary>
+        public double Tickness => Tf;
+
+        public double Webthinckness => Tw;
+
+        public double Rootradius => (section as FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0;
+
+        private readonly SectionDesigner.GeometricSection section;
+
+        public FrameProfileDetails(SectionDesigner.GeometricSection section)
+        {
+            this.section = section;
+        }
+
+        public double Height => section?.GetBound().Height ?? 0;
+
+        public double Width => section?.GetBound().Width ?? 0;
+
+        /// <summary>
+        /// Flange and web thickness.
+        /// </summary>
+        public double Tf => section?.tfs ?? 0;
+
+        public double Tw => section?.WebThickness ?? 0;
+    }
+
+    /// <summary>
+    /// Box of a frame in its local axes.
+    /// </summary>
+    public class FrameLocalBox
+    {
+        private readonly Vector3d origin, x, y, z;
+
+        public FrameLocalBox(Vector3d origin, Vector3d x, Vector3d y, Vector3d z, double length, double width, double height)
+        {
+            this.origin = origin;
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            Dimensions = new Vector3d(length, width, height);
+        }
+
+        /// <summary>
+        /// Length (X), width (Y) and height (Z) of the box.
+        /// </summary>
+        public Vector3d Dimensions { get; }
+
+        /// <summary>
+        /// The eight corners: along the frame (start, end) in the outer loop, then width, then
+        /// height.
+        /// </summary>
+        public Vector3d[] GetBundryPoints()
+        {
+            var points = new Vector3d[8];
+            int i = 0;
+            foreach (var a in new[] { 0.0, 1.0 })
+                foreach (var b in new[] { -0.5, 0.5 })
+                    foreach (var c in new[] { -0.5, 0.5 })
+                        points[i++] = origin + x * (a * Dimensions.X) + y * (b * Dimensions.Y) + z * (c * Dimensions.Z);
+            return points;
+        }
+    }
+
+    /// <summary>
+    /// Planes of a frame's section faces.
+    /// </summary>
+    public class FrameCrossSectionLoft
+    {
+        public FrameCrossSectionLoft(PlaneD[] planes)
+        {
+            ComponentPlanes = planes;
+        }
+
+        public PlaneD[] ComponentPlanes { get; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameSections;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
@@ -11,6 +12,23 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The member's end nodes (those that are set).
         /// </summary>
         public override NodeSt[] Nodes => new[] { StartNode, EndNode }.Where(d => d != null).ToArray();
+
+        /// <summary>
+        /// The member's local axes: Plane.X along it, Plane.Z the section's depth direction.
+        /// </summary>
+        public FrameLocalAxis LocalAxis => new FrameLocalAxis(DirectionX, DirectionY, DirectionZ);
+
+        /// <summary>
+        /// The member's section profile (SectionProfileModel).
+        /// </summary>
+        public SectionContainer Profile { get => SectionProfileModel; set => SectionProfileModel = value; }
+
+        /// <summary>
+        /// Start and end node (StartNode, EndNode).
+        /// </summary>
+        public NodeSt SN { get => StartNode; set => StartNode = value; }
+
+        public NodeSt EN { get => EndNode; set => EndNode = value; }
 
         /// <summary>
         /// The elements joined to the member at its nodes.
@@ -69,5 +87,30 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             var cos = Math.Abs(a.DirectionX.Dot(b.DirectionX));
             return Math.Acos(Math.Min(1, cos));
         }
+    }
+
+    /// <summary>
+    /// The local axes of a member.
+    /// </summary>
+    public class FrameLocalAxis
+    {
+        public FrameLocalAxis(Vector3d x, Vector3d y, Vector3d z)
+        {
+            Plane = new LocalAxisPlane { X = x, Y = y, Z = z };
+        }
+
+        public LocalAxisPlane Plane { get; }
+    }
+
+    /// <summary>
+    /// Three axis directions.
+    /// </summary>
+    public class LocalAxisPlane
+    {
+        public Vector3d X { get; set; }
+
+        public Vector3d Y { get; set; }
+
+        public Vector3d Z { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
     /// <summary>
     /// Edge constraint between two surface nodes.
     /// </summary>
-    public class EdgeConstraint
+    public partial class EdgeConstraint
     {
 
         public EdgeConstraint(NodeSt node1, NodeSt node2)

@@ -6,6 +6,9 @@ namespace ZENTEZO.Graphics.Curves {
     public class Curve {
         public Vector3d[] Points;
 
+        /// <summary>Tolerance under which two angles or lengths of curves count as the same.</summary>
+        public static double tolerance = 1e-6;
+
         public Curve(params Vector3d[] points) {
             Points = points;
         }

@@ -18,14 +18,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 /// Base for connection parts built on a member section. The part's geometry is held in a frame, and
 /// subclasses supply the display colour and the frame setup.
 /// </summary>
-public abstract class FramePartBase : Part, IContainModel, IContainFrameElement, IMoveObject
+public abstract partial class FramePartBase : Part, IContainModel, IContainFrameElement, IMoveObject
 
 {
 
     /// <summary>
     /// Each concrete part decides its own colour.
     /// </summary>
-    protected abstract Color GetColor();
+    protected virtual Color GetColor() => Color.SteelBlue;
 
     private Frame partframe;
 
@@ -40,7 +40,7 @@ public abstract class FramePartBase : Part, IContainModel, IContainFrameElement,
     /// Both directions cast. Reading throws InvalidCastException when the frame's section is not a
     /// GeometricSection.
     /// </summary>
-    public SectionDesigner.GeometricSection Section { get => (SectionDesigner.GeometricSection)PartFrame.Section; set => PartFrame.Section = (SectionBase)value; }
+    public SectionDesigner.GeometricSection Section { get => (SectionDesigner.GeometricSection)PartFrame.Section; set => PartFrame.Section = value; }
 
     /// <summary>
     /// Receives the frame the subclass configures for its part.
@@ -65,14 +65,14 @@ public abstract class FramePartBase : Part, IContainModel, IContainFrameElement,
     {
         // Every part begins with a BeamFrame, so a parameterless part still has a frame to carry
         // the section.
-        PartFrame = new BeamFrame();
+        PartFrame = new Frame();
     }
 
     public FramePartBase(GeometricSection shapesection)
     {
-        PartFrame = new BeamFrame();
+        PartFrame = new Frame();
         // The explicit cast throws InvalidCastException if the given section is not a SectionBase.
-        PartFrame.Section = (SectionBase)shapesection;
+        PartFrame.Section = shapesection;
 
     }
 

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public int ColCount { get; set; }
 
-        public Vector3d Dimension1 { get; set; }
+        public float Dimension1 { get; set; }
 
         public float Dimension2 { get; set; }
 
@@ -31,11 +31,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public float Length { get; set; }
 
-        public BraceGusset MainObject { get; set; }
-
         public string Name { get; set; }
-
-        public BraceGusset NewObject { get; set; }
 
         public Vector3d NormalDirection { get; set; }
 

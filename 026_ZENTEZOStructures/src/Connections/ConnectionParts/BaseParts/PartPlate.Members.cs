@@ -67,6 +67,135 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         public string FullName => NamingConstant.Plate + " " + Size;
 
         /// <summary>
+        /// True while the connection creates its parts; the frame checks wait until it ends.
+        /// </summary>
+        internal bool Create_Process_Started { get; set; }
+
+        /// <summary>
+        /// The members the plate is made on.
+        /// </summary>
+        public List<Frame> Frames { get; } = new List<Frame>();
+
+        /// <summary>
+        /// Plane the plate lies in: its origin and offset from the reference.
+        /// </summary>
+        public PlatePlane Plane { get; } = new PlatePlane();
+
+        /// <summary>
+        /// The plate's main (length) direction.
+        /// </summary>
+        public Vector3d Direction { get => MainDirection; set => MainDirection = value; }
+
+        /// <summary>
+        /// The outline closed: its points with the first repeated at the end.
+        /// </summary>
+        public Vector2d[] Points2d
+        {
+            get
+            {
+                var p = PlatePoints;
+                if (p == null || p.Length == 0) return new Vector2d[0];
+                return p.Concat(new[] { p[0] }).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Parameters the plate's outer edges carry.
+        /// </summary>
+        public object OuterEdgeParamType { get; set; }
+
+        /// <summary>
+        /// The member the plate belongs to (its first member).
+        /// </summary>
+        public StructureElements.StructureElement MainStructureElement => Frames.FirstOrDefault();
+
+        /// <summary>
+        /// The plate's axes as a matrix (origin at Position).
+        /// </summary>
+        public MatrixDG Matrix => MatrixDG.CreateTranslateMatrix(Position);
+
+        /// <summary>
+        /// Bolts laid out on the plate, and the points they are laid out from.
+        /// </summary>
+        public List<Connectors.BoltConnectors.BoltLinear> AttachedBolts { get; } = new List<Connectors.BoltConnectors.BoltLinear>();
+
+        public Vector3d[] BolttPoints { get; private set; } = new Vector3d[0];
+
+        /// <summary>
+        /// The plate's bolts start at its position.
+        /// </summary>
+        public override void SetBasePoint()
+        {
+            BolttPoints = new[] { Position };
+        }
+
+        /// <summary>
+        /// Rotation of the plate's member about its axis.
+        /// </summary>
+        public float Rotationz { get; set; }
+
+        /// <summary>
+        /// A member can be added when it is not one of the plate's members yet.
+        /// </summary>
+        internal bool CheckIfCanAdd(Frame frame)
+        {
+            return frame == null || !Frames.Contains(frame);
+        }
+
+        /// <summary>
+        /// Marks whether the plate's last two members cross each other.
+        /// </summary>
+        internal void checkifcross()
+        {
+            IsCrossLast = Frames.Count > 1 && Frames[Frames.Count - 2] != null && Frames[Frames.Count - 1] != null
+                && Frames[Frames.Count - 2].Distance(Frames[Frames.Count - 1]) < 1e-3;
+        }
+
+        /// <summary>
+        /// The default length direction of a plate on a member of the given direction: the
+        /// horizontal direction across it.
+        /// </summary>
+        protected Vector3d GetDefaultL(Vector3d direction)
+        {
+            return Vector3dVXVY.CrossArbitraryWithXY(direction, 1);
+        }
+
+        /// <summary>
+        /// The line along the plate's length on its face ofset along the normal (reversed: pointing
+        /// back).
+        /// </summary>
+        public RayD GetSurfaceRay(double ofset, bool reverse = false)
+        {
+            var r = new RayD(Position + Normal * ofset, MainDirection);
+            return reverse ? r.GetReverse() : r;
+        }
+
+        /// <summary>
+        /// The plate's member other than the given one (the last member when none is given).
+        /// </summary>
+        public Frame GetOtherFrame(Frame except = null)
+        {
+            return except == null ? Frames.LastOrDefault() : Frames.FirstOrDefault(t => t != except);
+        }
+
+        /// <summary>
+        /// Lines on the plate's face along the asal members, pointing towards the chord: each
+        /// member's axis projected into the plate plane.
+        /// </summary>
+        public RayD[] GetAxes_PlateFaceWithChord(Frame chord, Frame[] asal)
+        {
+            var frames = asal ?? Frames.Where(t => t != chord).ToArray();
+            return frames.Where(t => t != null).Select(f =>
+            {
+                var start = f.DrawStart - Normal * Normal.Dot(f.DrawStart - Position);
+                var dir = f.DirectionX - Normal * Normal.Dot(f.DirectionX);
+                if (chord != null && (chord.GetClosestPointTo(start, Geometry3d.CoordinateAxis.X) - start).Dot(dir) < 0)
+                    dir = -dir;
+                return new RayD(start, dir);
+            }).ToArray();
+        }
+
+        /// <summary>
         /// Tolerance of the thickness comparison in IsShapeCongruent.
         /// </summary>
         const float MinimumTolerance = 0.01f;
@@ -187,6 +316,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// The plane a plate lies in: origin and offset from its reference.
+    /// </summary>
+    public class PlatePlane
+    {
+        public Vector3d Position { get; set; }
+
+        public float Offset0 { get; set; }
     }
 
     /// <summary>

@@ -109,7 +109,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
                 var r = surfaceray.Intersect(vert, false);
 
-                var len = r.Point.DistanceTo(vert.Mid) - (d / 2);
+                var len = r.Point.DistanceTo(vert.GetPoint(0.5)) - (d / 2);
 
                 return (float)len;
             }
@@ -315,9 +315,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
             // Every axis from the plate face is reversed so the rays point away from the chord
             // rather than toward it.
-            foreach (var item in mainaxes)
+            for (int i = 0; i < mainaxes.Length; i++)
             {
-                item.Direction = item.Direction.GetInversed();
+                mainaxes[i].Direction = mainaxes[i].Direction.GetInversed();
             }
         }
 
@@ -346,22 +346,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             return RayD.FromPoints(this.GetWebSubPlate().vertices[0], this.GetWebSubPlate().vertices[1]);
         }
 
-        private void findtwomainray(out RayD ray1, out RayD ray2)
-        {
-            // With a single asal frame the second ray is built from the asal ray and the first ray
-            // positions instead of a second frame.
-            ray1 = RayD.FromPoints(this.asal[0].HeadPoint, this.asal[0].TailPoint);
-
-            if (1 == this.asal.Count())
-            {
-                ray2 = RayD.FromPoints(GetAsalRay(this.asal[0]).ToDebugTil().Position,
-                    ray1.ToDebugTil().Position);
-            }
-            else
-            {
-                ray2 = RayD.FromPoints(this.asal[1].HeadPoint, this.asal[1].TailPoint);
-            }
-        }
 
         public virtual void FindPosition()
         {
@@ -374,7 +358,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             // at the origin and no rotation is set.
             if (this.mainaxes.Count() == 1)
             {
-                if (this.mainaxes[0] == null)
+                if (this.mainaxes[0].Direction == Vector3d.Zero)
                 {
                     position = Vector3d.Zero;
                     return;
@@ -416,7 +400,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             if (ism == false)
             {
                 v3 = (Vecd)mainaxes[1].Direction;
-                v3 = v3.GetTransformedBy(plane.ToGlobalAxes);
+                v3 = v3.GetTransformedBy(plane.ToGlobalAxes());
             }
             else
             {
@@ -425,18 +409,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
                 if (mainaxes.Count() < 3)
                 {
                     v3 = mainframe.GetRelativeAxes()[2];
-                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes);
+                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes());
                 }
                 else if (this.IsForceEndAngle == false)
                 {
                     v3 = mainaxes[2].Direction + mainaxes[1].Direction;
                     v3 = v3 / 2;
-                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes);
+                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes());
                 }
                 else
                 {
                     v3 = mainaxes[1].Direction;
-                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes);
+                    v3 = v3.GetTransformedBy(plane.ToGlobalAxes());
                 }
             }
 
@@ -448,7 +432,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
             // teta is the angle left in the triangle by the chord and plate angles, in radians.
             // With 60 and 75 degrees it is 45 degrees, so tan is 1 and xdistance equals q.
-            var teta = (180f - Chord2Angle - BracePlateAngle) * Angles.Deg2Rad;
+            var teta = (180f - Chord2Angle - BracePlateAngle) * (float)(Math.PI / 180);
             // With no extend option q is twice the distance from the frame's right bottom point to
             // its head; otherwise it is the distance from the found point to the plane origin.
             var q = this.ExtendPlateFarBound == BracePlateExtendOption.undefined ? (2 * HelperX.GetFrameRightBottomPoint(GetMainFrame()).DistanceTo(mainframe.HeadPoint)) : v.Value.DistanceTo(plane.Origin);
@@ -481,7 +465,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             if (ism == false)
                 diro = diro.GetReverse();
 
-            rotation = Quaternion.LookForward(Matrix.Transpose(diro), Vector3d.UnitZ);
+            rotation = LookForward(diro, Vector3d.UnitZ);
         }
 
         public BracePlanePosition OutOfPlaneDock { get; set; } = BracePlanePosition.Undefined;
@@ -500,7 +484,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             var globalnormal = f.Axis;
             // When the frame axis is close to itself, which a dot product above 0.707 shows, the
             // gusset's third axis is used as the normal instead.
-            if (0.707 < Vector3.Dot(globalnormal, f.Axis))
+            if (0.707 < Vector3d.Dot(globalnormal, f.Axis))
                 globalnormal = this.GussetAxes[2];
 
             return globalnormal;
@@ -551,59 +535,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             position = SetPositionForPlane(v);
         }
 
-        private void FindPosition_TwoMain()
-        {
-            var main = GetMainFrame();
-            var sphere = this.GetWebSubPlate();
-
-            if (null == mainaxes[0] || null == mainaxes[1])
-            {
-                position = Vector3d.Zero;
-                return;
-            }
-
-            var r = RayD.FromPoints(GetAsalRay(this.asal[0]).ToDebugTil().Position,
-                GetAsalRay(this.GetSubs()[1]).ToDebugTil().Position);
-
-            var rc = RayD.FromPoints(Chord1.HeadPoint, Chord1.TailPoint);
-            var rb = rc.ShortestDistanceBetweenLines(r);
-
-            var ro1 = r.Intersect(sphere.GetSurfaceRay(bracePlateThickness / 2, true), false);
-            var ro2 = rb.Intersect(sphere.GetSurfaceRay(-OutOfPlaneOfset - AssumedGussetPlateWidth, true), false);
-
-            var rarr = new RayD[] { GussetAxes[2], normaloutofplane, ro1, ro2 };
-            // The dock value indexes this array directly, so its integer values must stay within 0
-            // to 3 in this order.
-            var ray = rarr[this.OutOfPlaneDock.GetValue<int>()];
-
-            var br = 2 * HelperX.GetFrameRightBottomPoint(main).DistanceTo(main.HeadPoint) * Math.Tan((180 - Chord1Angle - BracePlateAngle) * Angles.Deg2Rad);
-
-            // If the overhang would make the length negative it is dropped, so the plate is not
-            // moved backwards.
-            if (FrameLenght + 2 * main.GetWeldLenght() + EdgeOfsetEnd - EdgeOfsetStart + Chord1Ofset - br < 0)
-            {
-                br = 0;
-            }
-
-            var secondpos = rb.GetTranslated(
-                    FrameLenght + 2 * main.GetWeldLenght() + EdgeOfsetEnd - EdgeOfsetStart + Chord1Ofset - br, false);
-
-            var ro = r.Intersect(rb, false);
-            var temp = ro.Point.GetTranslated(secondpos.Mid - ro.Point, false);    //ray tranlatedaxes
-            var aa = RayD.FromPoints(temp.Mid, ro.Point);
-            aa = aa.GetReverse();
-
-            var rt = ray.Intersect(aa, false);
-
-            position = rb.GetProjectOf(rt.Point).Mid;
-
-            var ms = position.GetTranslated(ro.Point - position).Mid;
-
-            // A fixed 41 mm shift along the gusset's first axis is applied after the projection.
-            var mf = ms.GetTranslated(GussetAxes[0] * 41 * Units.mm).Mid;
-
-            position = mf;
-        }
 
         private Vector3d? findintersetpoint(Frame main, RayD ray, float boundofset, float surfaceofset, out PlaneD plane)
         {
@@ -613,7 +544,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             // its chord intersection and by half the frame width, and the point is found again.
             if(this.ExtendPlateFarBound== BracePlateExtendOption.brace_width_plus_radius)
             {
-                v = findintersetpoint_inner(main, ray, (float)(boundofset - mainframe.ToGlobalAxes.GetOrigin().DistanceTo(mainframe.GetIntersectionWithChord(Chord1).Mid) - 0.5 * mainframe.GetWidth()), surfaceofset, out plane_inner);
+                v = findintersetpoint_inner(main, ray, (float)(boundofset - mainframe.ToGlobalAxes.GetOrigin().DistanceTo(mainframe.GetIntersectionWithChord(Chord1).GetPoint(0.5)) - 0.5 * mainframe.GetWidth()), surfaceofset, out plane_inner);
             }
 
             plane = plane_inner;
@@ -722,7 +653,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             {
                 var ray = RayD.FromPoints(GetMainFrame().ToGlobalAxes.GetOrigin(), this.Chord2.ToGlobalAxes.GetOrigin());
 
-                return ray.Mid;
+                return ray.GetPoint(0.5);
             }
         }
 

@@ -90,7 +90,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         #region Points
         private void Createinner()
         {
-            Vector3d DirVec = this.Dir.Normalized();
+            Vector3d DirVec = this.Dir.Normalize();
 
             Vector3d ppos = ParentPlate.Position;
             Vector3d mainpos;
@@ -207,7 +207,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
             float[] s = ClippingStifness(EdgeDir, Dir, true, false, false, false, 0f, 0f, cham[0], null);
 
-            Vector3d dir = (this).Dir.Normalized();
+            Vector3d dir = (this).Dir.Normalize();
             Vector3d p1 = Rows[0].StartBoltPosition;
 
             float ms = 0;
@@ -278,7 +278,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
                 p1 = Rows[0].NextBoltPoint(p1);
             }
 
-            dir = (this).EdgeDir.Normalized();
+            dir = (this).EdgeDir.Normalize();
                 float ms2 = 0;
                 
                 int n2 = 0;

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
    /// Foundation stiffener plate at a column base, built on PartFoundationStiffner and placed by a
    /// FoundStiffDock.
    /// </summary>
-   public  class PartFoundationStiffnerUzun : PartFoundationStiffner
+   public  partial class PartFoundationStiffnerUzun : PartFoundationStiffner
    {
       
 

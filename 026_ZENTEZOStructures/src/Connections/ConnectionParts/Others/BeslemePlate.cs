@@ -4,6 +4,9 @@ using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.CopyOperations;
+using SectionDesigner;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -12,7 +15,7 @@ using Plane = ZENTEZO.Graphics.Plane;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 {
-    public class BeslemePlate : PartPlate
+    public partial class BeslemePlate : PartPlate
     {
         private Frame _frame;
 
@@ -206,14 +209,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         public override ConnectionElement CreateCopy()
         {
             // The copied frame is also written back into this part's ElementFrame.
-            var other = (ElementFrame = ElementFrame.CreateCopy() as Frame);
+            var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             // Initializer values are assigned after the constructor, so its setup call sees H, B
             // and Bofset as zero. The copied values apply on the next UpdateInner.
             return new BeslemePlate(other, StartOfset, EndOfset) { H = this.H, B = this.B, Bofset = this.Bofset };
         }
     }
 
-    public class Battens : PartPlate
+    public partial class Battens : PartPlate
     {
 
 
@@ -232,7 +235,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             ParentFrame2 = frame2;
             OtherSurface = othersurface;
             FramePosition = frameposition;
-            ElementFrame.Position = (Vector3d)frameposition.Clone();
+            ElementFrame.Position = frameposition;
             setup();
         }
 
@@ -330,7 +333,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
             var point = ParentFrame2.Position;
             var pointonit = ParentFrame.GetClosestPointTo(point, Geometry3d.CoordinateAxis.X);
-            var normalrel = findmindistanceplanes(pointonit, ParentFrame.NetModel, ParentFrame2.NetModel, out Vector3d normalplane);
+            var normalrel = findmindistanceplanes(pointonit, ParentFrame.GetNetModel(), ParentFrame2.GetNetModel(), out Vector3d normalplane);
 
             // Steps back from the second member's position along the found normal by half its
             // width plus B, e.g. 120/2 + 10 = 70.
@@ -348,7 +351,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// it. Returns the shifted point of the model1 plane with the smallest such distance, and
         /// that plane's normal.
         /// </summary>
-        private Vector3d findmindistanceplanes(Vector3d point, Models.Model model1, Models.Model model2, out Vector3d planenormal)
+        private Vector3d findmindistanceplanes(Vector3d point, FrameNetModel model1, FrameNetModel model2, out Vector3d planenormal)
         {
             double mindist = double.MaxValue;
             Vector3d result = default;
@@ -362,10 +365,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                     var pointonplane2 = j.GetClosestPointTo(pline, Geometry3d.CoordinateAxis.X);
                     // Only closest points reported On the plane count, so a model1 plane with no
                     // match keeps MaxValue and is never chosen.
-                    if (j.PositionOnPlane(pointonplane2) == ZENTEZO.Model.PositionStatus.On)
-                        if (mindist2 > (pointonplane2 - pline).Abs)
+                    if (j.PositionOnPlane(pointonplane2) == PositionStatus.On)
+                        if (mindist2 > (pointonplane2 - pline).Length)
                         {
-                            mindist2 = (pointonplane2 - pline).Abs;
+                            mindist2 = (pointonplane2 - pline).Length;
                         }
 
                 }
@@ -393,12 +396,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            var other = (ElementFrame = ElementFrame.CreateCopy() as Frame);
+            var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             return new Battens(other, ParentFrame2, FramePosition, OtherSurface) { B = this.B, BOfset = this.BOfset };
         }
     }
 
-    public class PurlinAngleBasePlate : PartPlate
+    public partial class PurlinAngleBasePlate : PartPlate
     {
 
 
@@ -506,12 +509,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            var other = (ElementFrame = ElementFrame.CreateCopy() as Frame);
+            var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             return new PurlinAngleBasePlate(other, mainframe) { B = this.B, Bara = this.Bara };
         }
     }
 
-    public class GirtFramePart : FramePartBase, IContainSTElement
+    public partial class GirtFramePart : FramePartBase, IContainSTElement
     {
 
         StructureElement IContainSTElement.StElement => BasePartFrame;
@@ -553,8 +556,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            var baseframe = BasePartFrame.CreateCopy();
-            var subframe = SubFrame.CreateCopy();
+            var baseframe = BasePartFrame.CreateCopy(new CopyData());
+            var subframe = SubFrame.CreateCopy(new CopyData());
             var framepart = new GirtFramePart(baseframe as Frame, subframe as Frame);
             return framepart;
         }
@@ -640,7 +643,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             }
             if (v2 == null)
             {
-                height = (float)Frame.LengthTo(v1).Abs;
+                height = (float)Frame.LengthTo(v1).Length;
                 width = 0;
             }
             else
@@ -649,14 +652,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
                 // the distance from the frame to its position moved to v1's X.
                 if (Geometry3d.VectorAlgebra.Vector3dCross(MainPlate.Direction, Frame.Direction).astezero())
                 {
-                    height = (float)((v1 - v2).Abs);
+                    height = (float)((v1 - v2).Length);
                     var p = Frame.Position;
                     p = p - ((p - v1).X * Vector3d.VX);
-                    width = (float)(2.0 * (Frame.GetClosestPointTo(p, Geometry3d.CoordinateAxis.X)).LengthTo(p).Abs);
+                    width = (float)(2.0 * (Frame.GetClosestPointTo(p, Geometry3d.CoordinateAxis.X)).LengthTo(p).Length);
                 }
                 else
                 {
-                    height = (float)((v1 - v2).Abs);
+                    height = (float)((v1 - v2).Length);
                     // v2 is non-null only for these two plate types, so the cast to Battens holds
                     // when the first test fails. A Bara of 40 gives a width of 80.
                     width = 2 * (float)(MainPlate is PurlinAngleBasePlate ? ((PurlinAngleBasePlate)MainPlate).Bara : ((Battens)MainPlate).BOfset);
@@ -685,7 +688,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            var other = (ElementFrame = ElementFrame.CreateCopy() as Frame);
+            var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             return new PipeBracePlate(other, MainPlate) { BOfset = this.BOfset, HInner = this.HInner, HOut = this.HOut };
         }
 
@@ -758,7 +761,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             // The section is replaced, built from the main member depth, H and Thickness, before
             // the rotation is applied.
-            ElementFrame.section = new Built_upWSection("WPlate", Dimension1, H, Thickness, Thickness, Build_up_Girder_Steel_Property_Type.Girder, "S235", "S235");
+            ElementFrame.Section = new WideFlangeSection(Dimension1, Thickness, Thickness, H);
             ElementFrame.ApplyGlobalRotation(Rotationz, Vector3dVXVY.AlongY(NormalDirection));
         }
 
@@ -802,7 +805,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public override ConnectionElement CreateCopy()
         {
-            var other = (ElementFrame = ElementFrame.CreateCopy() as Frame);
+            var other = (ElementFrame = ElementFrame.CreateCopy(new CopyData()) as Frame);
             return new ShearPlateAsık(other, mainframe) { LBottomOfset = this.LBottomOfset, L = this.L };
         }
 

@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
         public FoundationShearFrame(PartPlate parentplate)
         {
-
+            ParentPlate = parentplate;
         }
 
         protected override void CreatePartFrameFirst()

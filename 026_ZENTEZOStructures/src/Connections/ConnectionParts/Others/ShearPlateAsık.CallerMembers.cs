@@ -9,8 +9,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public string JsonTypeBilgisi { get; set; }
 
-        public Plane Plane { get; set; }
-
         public int WY { get; set; }
 
         public int Width { get; set; }

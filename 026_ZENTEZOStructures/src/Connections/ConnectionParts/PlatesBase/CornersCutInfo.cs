@@ -31,7 +31,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
     /// <summary>
     /// Corner identified by a 2D location rather than by point index.
     /// </summary>
-    public class CornerInfo
+    public partial class CornerInfo
     {
         int bmy;
 

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
 	/// Holds the start and end limits of a linear bolt pattern in two directions, together with an
 	/// edge distance for each side and the bolt surface it belongs to.
 	/// </summary>
-	public class LinearPatternBound
+	public partial class LinearPatternBound
 	{
 		private float dir1StartEdgeDistance;
 		private float dir1EndEdgeDistance;

@@ -7,14 +7,13 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using System.ComponentModel;
 using System.Linq;
-using static ZENTEZO.Graphics.ProgressDialogExtensions;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
     /// <summary>
     /// Circular bolt pattern. Changes to R and NRadial are reported through PropertyChanged.
     /// </summary>
-    public abstract class BoltRadial : BoltConnector, ICircleBoltAnchor, INotifyPropertyChanged
+    public abstract partial class BoltRadial : BoltConnector, ICircleBoltAnchor, INotifyPropertyChanged
     {
         private int[] _deleteboltindex;
         private float _R;
@@ -124,7 +123,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         #endregion INotifyPropertyChanged Members
     }
 
-    public class BoltPlatePlateCircle : BoltRadial
+    public partial class BoltPlatePlateCircle : BoltRadial
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public BoltPlatePlateCircle()

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     {
         public BoltConnector()
         {
-            BoltType = BoltType.A325;
+            BoltType = BoltType.UygunBulon;
             NutWasherOption = BoltNutWasherOption.BNW;
             BoltSize = "M16";
             BoltAssembly = BoltAssembly.Standart;
@@ -81,7 +81,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             assingautoparentobject = false;
             if (drawoption == DrawingSolidOption.TechDrawing)
-                return new[] { new Cylinder(new Vector3d(0, 0, 0), 0.1, 10, 4.5) };
+                return new[] { Solid.CreateElipsExtrudeSolid(Vector3d.ZAxis, new Vector3d(0, 0, 0), Vector3d.XAxis * 4.5, Vector3d.YAxis * 4.5, 10, 12, 1, true) };
             return null;
         }
         #endregion
@@ -103,7 +103,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public WasherBase WasherNut2 { get { return null; } }
         #endregion
         #region props
-        public override float CutDiameter => Bolt.CutDiameter;
+        public override float CutDiameter => (float)Bolt.CutDiameter;
 
 
         public float Get_e1min()
@@ -135,16 +135,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public float HoleOfset { get; set; }
         public BoltNutWasherOption NutWasherOption { get; set; }
 
-        public float GetMinThickness()
-        {
-
-            var miktar = 0.5;
-            if (NutWasherOption == BoltNutWasherOption.NNW)
-                miktar = 1.5;
-            else if (NutWasherOption == BoltNutWasherOption.NNWW)
-                miktar = 2.5;
-            return (float)(this.boltBoundData.Bolt.BoltShank - Bolt.BoltGridth * miktar);
-        }
 
 
         [Category("BoltConnectorGenel")]
@@ -158,19 +148,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         #endregion
         #region Lb
-        public float GetLb()
-        {
-            float delta = 0;
-            if (NutWasherOption == BoltNutWasherOption.NNW)
-                delta = WasherNut1.Thickness;
-            else if (NutWasherOption == BoltNutWasherOption.NNWW)
-                delta = WasherBolt.Thickness + WasherNut1.Thickness;
-            else
-                delta = 0;
-
-            return (float)(delta + Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness);
-
-        }
         #endregion
 
         public SurfaceEntity CreateBoltEntity()

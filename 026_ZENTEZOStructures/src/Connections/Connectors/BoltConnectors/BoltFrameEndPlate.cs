@@ -123,7 +123,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                         SlotOption.SlotDistance1 = bt.Distance / 2f;
                         SlotOption.SlotDistance2 = bt.Distance / 2f;
                         IsScaleBolt = false;
-                        lst.Add(CreateCopy());
+                        lst.Add((BoltLinear)CreateCopy());
                     }
                 }
                 else if (
@@ -151,7 +151,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                         SlotOption.SlotDistance1 = bt.Distance;
                         SlotOption.SlotDistance2 = 0;
                         IsScaleBolt = false;
-                        lst.Add(CreateCopy());
+                        lst.Add((BoltLinear)CreateCopy());
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                         SlotOption.SlotDistance1 = bt.Distance /= 2f;
                         SlotOption.SlotDistance2 = bt.Distance;
                         IsScaleBolt = false;
-                        lst.Add(CreateCopy());
+                        lst.Add((BoltLinear)CreateCopy());
                     }
 
                     // The layout is built again because the first loop halved each entry's
@@ -213,7 +213,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                         SlotOption.SlotDistance1 = bt.Distance /= 2f;
                         SlotOption.SlotDistance2 = bt.Distance;
                         IsScaleBolt = false;
-                        lst.Add(CreateCopy());
+                        lst.Add((BoltLinear)CreateCopy());
                     }
                 }
                 else if (
@@ -246,7 +246,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                         NutWasherOption.NutExtraWasherEnable = false;
                         // SlotOption is not set on this path and keeps its earlier values.
                         IsScaleBolt = false;
-                        lst.Add(CreateCopy());
+                        lst.Add((BoltLinear)CreateCopy());
                     }
                 }
             }

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// <summary>
     /// Çerçevenin alt-üst uçlarında bağlantı oluşturan essiz Dock pafta tipi
     /// </summary>
-    public class BoltFrameEndPlateDock : BoltLinear
+    public partial class BoltFrameEndPlateDock : BoltLinear
     {
         /// <summary>
         /// Çerçeveye bağlanacak birleşim parçaları
@@ -118,7 +118,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             // for the loop below.
             AllBolts.Clear();
 
-            var point = default(System.Numerics.Vector3);
+            var point = default(ZENTEZO.Graphics.Vector3d);
 
             // Plate1 wins when both plates exist, so only one plate's bolts are collected.
             // BolttPoints must hold at least one entry; its first point is used for every bolt.
@@ -154,7 +154,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 SlotOption.SlotDistance1 = bt.SlotOption.SlotDistance1;
                 SlotOption.SlotDistance2 = bt.SlotOption.SlotDistance2;
                 IsScaleBolt = false;
-                lst.Add(CreateCopy());
+                lst.Add((BoltLinear)CreateCopy());
             }
 
             // Under ties the new bolts to Plate1 and Upper to Plate2. With any other mode, or when
@@ -201,18 +201,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
         }
 
-        private float gettf()
-        {
-            if (Frame is null)
-                return 0;
-
-            if (Frame.FrameType == StructureElements.DataStructure.FrameTypes.Column)
-                return Frame.SectionProperties.Height / 2;
-            else if (Frame.FrameType == StructureElements.DataStructure.FrameTypes.Beam)
-                return Frame.SectionProperties.Width / 2;
-            else
-                return 0;
-        }
 
         public override LinearPatternBound GetBound(bool findedgedistances, bool useroundingcorner)
         {

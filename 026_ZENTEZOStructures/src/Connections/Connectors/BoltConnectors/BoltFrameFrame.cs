@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     /// <summary>
     /// Bolt group joining two frames; BoltMainFrame is the main side.
     /// </summary>
-    public class BoltFrameFrame : BoltLinear
+    public partial class BoltFrameFrame : BoltLinear
     {
         //İlk profil primary profil olmak zorundadır.
         public BoltFrameFrame()

@@ -82,7 +82,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                     SlotOption.SlotDistance1 = bt.Distance / 2f;
                     SlotOption.SlotDistance2 = bt.Distance / 2f;
                     IsScaleBolt = false;
-                    lst.Add(CreateCopy());
+                    lst.Add((BoltLinear)CreateCopy());
                 }
             }
             else
@@ -119,7 +119,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                     SlotOption.SlotDistance1 = bt.Distance;
                     SlotOption.SlotDistance2 = 0;
                     IsScaleBolt = false;
-                    lst.Add(CreateCopy());
+                    lst.Add((BoltLinear)CreateCopy());
                 }
             }
 

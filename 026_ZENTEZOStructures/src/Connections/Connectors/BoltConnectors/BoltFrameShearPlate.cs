@@ -3,7 +3,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
-    public class BoltFrameShearPlate : BoltLinear
+    public partial class BoltFrameShearPlate : BoltLinear
     { 
         public BoltFrameShearPlate()
         {

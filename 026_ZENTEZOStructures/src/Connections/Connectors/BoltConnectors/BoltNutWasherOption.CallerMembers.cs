@@ -12,3 +12,14 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public bool HasTopWasher { get; set; }
     }
 }
+
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    public partial class BoltNutWasherOption
+    {
+        /// <summary>
+        /// Bolt, nut and washers: every option on.
+        /// </summary>
+        public static BoltNutWasherOption BNW => new BoltNutWasherOption();
+    }
+}

@@ -12,6 +12,32 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public string Name { get; set; }
 
         /// <summary>
+        /// Bolts made under the name through the plate on the member, over the width and height
+        /// given, referenced to the side of the member's section.
+        /// </summary>
+        public BoltPlatePlate(string name, Frame frame, PartPlateFrameEndRectangle plate, double width, double height, Utility.ReferanceSide side)
+            : this(plate)
+        {
+            Name = name;
+            Frame = frame;
+            LayoutWidth = width;
+            LayoutHeight = height;
+            ReferenceSide = side;
+        }
+
+        public double LayoutWidth { get; set; }
+        public double LayoutHeight { get; set; }
+        public Utility.ReferanceSide ReferenceSide { get; set; }
+
+        /// <summary>
+        /// The bolts as the section loss list names them: the bolts' count and diameter.
+        /// </summary>
+        public string GetBoltedLostsectionString()
+        {
+            return $"{AllBolts?.Count ?? 0} x M{Diameter:0}";
+        }
+
+        /// <summary>
         /// Side of the column the bolts were made for.
         /// </summary>
         public ColumnSide Side { get; set; }

@@ -53,7 +53,7 @@ public class Ec3Designer : SteelCodeBase
     /// <summary>
     /// Statik Tasarım Yapmak için bir EC3_Designer tasarımcı oluşturur
     /// </summary>
-    public Ec3Designer(Structure yapı, CodeGroup group) : base(yapı, group)
+    public Ec3Designer(Structure yapı, CodeGroup group) : base(yapı, group, false)
     {
 
     }

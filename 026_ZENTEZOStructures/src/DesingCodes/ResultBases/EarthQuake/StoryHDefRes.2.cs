@@ -102,7 +102,7 @@ namespace ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake
         /// </summary>
         public override string ToString()
         {
-            return $"{Text.Kat}:{mKat?.Name} | {Direction.Translate()}| {Text.Result}: {Result:F3}" ;
+            return $"{Text.Kat}:{mKat?.DisplayName} | {Direction.Translate()}| {Text.Result}: {SafeFactor:F3}" ;
         }
 
        

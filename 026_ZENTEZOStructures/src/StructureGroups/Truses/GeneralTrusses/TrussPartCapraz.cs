@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     /// <summary>
     /// The part used by the OnekcocukMakas and Gable templates.
     /// </summary>
-    public class TrussPartCapraz : GeneralTrussPart
+    public partial class TrussPartCapraz : GeneralTrussPart
     {
         /// <summary>
         /// deletenext

@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     /// Truss part whose array builders yield no frame array, so callers must handle a null result
     /// from either truss type.
     /// </summary>
-    public class TrussPartDikme : GeneralTrussPart
+    public partial class TrussPartDikme : GeneralTrussPart
     {
         bool startAdded = false;
         bool endAdded = false;

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     /// <summary>
     /// The part used by the Pratt template.
     /// </summary>
-    public class TrussPartEgik : GeneralTrussPart
+    public partial class TrussPartEgik : GeneralTrussPart
     {
         /// <summary>
         /// deleteprev

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     /// <summary>
     /// The part used by the Warren template.
     /// </summary>
-    public class TrussPartZigZag : GeneralTrussPart
+    public partial class TrussPartZigZag : GeneralTrussPart
     {
         /// <summary>
         /// deletenext

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
     /// One nut size within a NutGroup. Bolt assemblies find it by its position in the group's
     /// SizeNames, not by Name.
     /// </summary>
-    public class Nut : AutoSavable, IDataBaseObject
+    public partial class Nut : AutoSavable, IDataBaseObject
     {
         #region private fields
         string name;

@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamf
           vector2dList.AddRange(ar1);
           // A NaN point means the cut could not be built, for example on a zero-length edge. The
           // whole result is dropped and the uncut outline is returned.
-          if (float.IsNaN(ar1[0].x))
+          if (double.IsNaN(ar1[0].x))
           {
             return plate.Points2d;
           }
@@ -134,9 +134,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamf
             ChamferBase.findcornerinfo(cornerinfos, index1).ofset11, ChamferBase.findcornerinfo(cornerinfos, index1).ofset21, 40);
           vector2dList.AddRange(ar1);
           vector2dList.Add(Vector2d.Lerp(v1, v2, ChamferBase.findcornerinfo(cornerinfos, index1).chamfer.d2 / (float) (v2 - v1).magnitude));
-          if (float.IsNaN(ar1[0].x))
+          if (double.IsNaN(ar1[0].x))
           {
-            return plate.Points2d;
+            return PointExtensions2d.CalculateEdges(plate.Points2d, plate.OuterEdgeParamType);
           }
         }
       }

@@ -5,7 +5,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPropertie
     /// <summary>
     /// Cıvıta Yerleşim bilgileri
     /// </summary>
-    public class StaggeredManager
+    public partial class StaggeredManager
     {
         #region Method  
         /// <summary>
@@ -99,14 +99,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPropertie
         #endregion
 
         #region Method
-        /// <summary>
-        /// Tüm Sıralama Mantıkları çek
-        /// </summary>
-        /// <returns></returns>
-        public static StaggeredInfo[] GetStaggeredTypes()
-        {
-            return null;
-        }
         #endregion
     }
 }

@@ -1,0 +1,10 @@
+namespace ZENTEZO.Structures.Materials
+{
+    /// <summary>
+    /// An element made of materials: GetMalzemeListesi lists them, the main one first.
+    /// </summary>
+    public interface IMaterialContainer
+    {
+        FrameMaterial[] GetMalzemeListesi();
+    }
+}

@@ -1,0 +1,15 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+
+namespace ZENTEZO.Structures.Connections.BeamColumnMids
+{
+    /// <summary>
+    /// Column stiffener of an end plate connection, at the beam's top or bottom flange, left or
+    /// right of the column web.
+    /// </summary>
+    public class StiffenerAlin1 : PartStiffener
+    {
+        public bool IsbeamTop { get; set; }
+
+        public bool IsLeft { get; set; }
+    }
+}

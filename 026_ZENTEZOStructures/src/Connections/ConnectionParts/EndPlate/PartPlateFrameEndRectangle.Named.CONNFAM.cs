@@ -1,0 +1,69 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+using static ZENTEZO.Structures.Connections.Utility;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
+{
+    // Named end plates of the column-beam connections.
+    public partial class PartPlateFrameEndRectangle
+    {
+        public PartPlateFrameEndRectangle()
+        {
+        }
+
+        /// <summary>
+        /// An end plate made under the name on the member, referenced to the side of its section.
+        /// </summary>
+        public PartPlateFrameEndRectangle(string name, Frame frame, ReferanceSide side)
+        {
+            SetNamed(name, frame, side);
+        }
+
+        /// <summary>
+        /// Length and width of the plate.
+        /// </summary>
+        public float Lenght { get; set; }
+
+        public float Width { get; set; }
+
+        /// <summary>
+        /// Whether the plate is welded all round, the plate's overhang at its top and end, the
+        /// distance of its bolts from its edge, and the resistance it is designed for.
+        /// </summary>
+        public bool IsFullWeld { get; set; }
+        public float TopDifference { get; set; }
+        public float EndDifferance { get; set; }
+        public float HorizentalBoltDistance { get; set; }
+        public float Resistance { get; set; }
+
+        public void SetDefault()
+        {
+            SetDefaults();
+        }
+
+        /// <summary>
+        /// The plate as its section names it: "PL" thickness x width x length.
+        /// </summary>
+        public string GetSectionString()
+        {
+            return $"PL{Thickness:0.#}x{Width:0.#}x{Lenght:0.#}";
+        }
+    }
+
+    public partial class TrussBottomPlate
+    {
+        /// <summary>
+        /// A bottom plate made under the name on the member, against the other member, referenced
+        /// to the side of its section.
+        /// </summary>
+        public TrussBottomPlate(string name, Frame frame, Frame otherframe, ReferanceSide side) : this()
+        {
+            SetNamed(name, frame, side);
+            DirFrame = otherframe;
+        }
+
+        /// <summary>
+        /// Whether the plate is welded all round.
+        /// </summary>
+        public bool IsfullWeld { get; set; }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures.StructureElements.Frames;
+using static ZENTEZO.Structures.Connections.Utility;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts
+{
+    // Named parts of the column-beam connections: a part made on a member, referenced to a side
+    // of its section, with its location and numbered welds.
+    public abstract partial class Part
+    {
+        /// <summary>
+        /// Name the part is made under, the member it is made on, and the side of the member's
+        /// section it is referenced to.
+        /// </summary>
+        public string PartName { get; set; }
+
+        public Frame ReferenceFrame { get; set; }
+
+        public ReferanceSide ReferenceSide { get; set; }
+
+        protected void SetNamed(string name, Frame frame, ReferanceSide side)
+        {
+            PartName = name;
+            ReferenceFrame = frame;
+            ReferenceSide = side;
+        }
+
+        /// <summary>
+        /// Location of the part relative to its member.
+        /// </summary>
+        public Base.Point3d Location { get; set; }
+
+        private readonly Dictionary<int, PartWeldSetting> weldsettings = new Dictionary<int, PartWeldSetting>();
+
+        private PartWeldSetting weldsetting(int number)
+        {
+            if (!weldsettings.TryGetValue(number, out var w))
+                weldsettings[number] = w = new PartWeldSetting();
+            return w;
+        }
+
+        /// <summary>
+        /// The part's welds by edge (first digit) and member face (second digit).
+        /// </summary>
+        public PartWeldSetting Weld11 => weldsetting(11);
+        public PartWeldSetting Weld12 => weldsetting(12);
+        public PartWeldSetting Weld13 => weldsetting(13);
+        public PartWeldSetting Weld14 => weldsetting(14);
+        public PartWeldSetting Weld21 => weldsetting(21);
+        public PartWeldSetting Weld22 => weldsetting(22);
+        public PartWeldSetting Weld23 => weldsetting(23);
+        public PartWeldSetting Weld31 => weldsetting(31);
+        public PartWeldSetting Weld33 => weldsetting(33);
+        public PartWeldSetting Weld41 => weldsetting(41);
+        public PartWeldSetting Weld42 => weldsetting(42);
+        public PartWeldSetting Weld43 => weldsetting(43);
+    }
+}

@@ -1,0 +1,34 @@
+namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
+{
+    // Members the end plate connections use on their bolts.
+    public partial class BoltFrameEndPlate
+    {
+        /// <summary>
+        /// Bolts made under the name through the end plate on the member.
+        /// </summary>
+        public BoltFrameEndPlate(string name, StructureElements.Frames.Frame frame, ConnectionParts.EndPlate.PartPlateFrameEndRectangle plate)
+            : this(frame, plate)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Distance of the bolts from the column flange, and from the beam's mid flange.
+        /// </summary>
+        public double ColumnFlangeDistance { get; set; }
+
+        public double BeamMidFlangeDistance { get; set; }
+
+        public void SetColumnFlange(double distance)
+        {
+            ColumnFlangeDistance = distance;
+        }
+
+        public void SetBeamMidflanc(double distance)
+        {
+            BeamMidFlangeDistance = distance;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZENTEZO.Structures.Connections.DetailConstraint
+{
+    /// <summary>
+    /// Which plane of a plate a constraint uses; the code names no value.
+    /// </summary>
+    public enum PlatePlaneType
+    {
+    }
+}

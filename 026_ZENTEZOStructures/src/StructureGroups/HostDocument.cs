@@ -1,0 +1,147 @@
+// Stand-in for the host program's document services (project, design manager, open views,
+// current model container), which no part of the product holds: the groups call them when they
+// are deleted, re-lumped or given an entity. The program's window sets CurrentContainer.Structure.
+using System;
+using System.Collections.Generic;
+using Drawing.Entities;
+using ZENTEZO.Structures.StructureGroups;
+
+namespace ZENTEZO.Structures.Document
+{
+    public class ProjectBase
+    {
+        public static ProjectBase Instance { get; } = new ProjectBase();
+
+        public DesignManager DesignManager { get; } = new DesignManager();
+
+        /// <summary>
+        /// Runs the method; the host's automatic saving is not running here.
+        /// </summary>
+        public void RunMethodWithoutAutomisedSave(object sender, Action method, bool updateviews)
+        {
+            method();
+        }
+    }
+
+    public class DesignManager
+    {
+        public ProjectSettings ProjectSettings { get; } = new ProjectSettings();
+
+        public bool IsProjectDesigned { get; set; }
+
+        /// <summary>
+        /// Groups (by analysis group name) whose analysis data changed since the last analysis.
+        /// </summary>
+        public Dictionary<string, bool> ProjectFlags { get; } = new Dictionary<string, bool>();
+
+        public void UpdateProjectFlag(string name, bool value)
+        {
+            ProjectFlags[name] = value;
+        }
+    }
+
+    public class ProjectSettings
+    {
+        public bool IsAutomaticAnalyse { get; set; }
+    }
+
+    public static class Database
+    {
+        static int lastid;
+
+        public static int GetNewId()
+        {
+            return System.Threading.Interlocked.Increment(ref lastid);
+        }
+    }
+
+    public static class ProcessPool
+    {
+        /// <summary>
+        /// The host's analysis processes are told a group's mass lumping changed; none run here.
+        /// </summary>
+        public static void MassLumpChange(StructureGroup group)
+        {
+        }
+    }
+
+    public static class Matrices
+    {
+        public static ScreenRectangle DikdortgenEkranMatrisi { get; } = new ScreenRectangle();
+    }
+
+    public class ScreenRectangle
+    {
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Gray;
+    }
+
+    /// <summary>
+    /// The host's main window: its open views (none here).
+    /// </summary>
+    public class TitleWindow
+    {
+        public ViewList GetCurrentEntities()
+        {
+            return new ViewList();
+        }
+    }
+
+    public class ViewList : List<ViewEntities>
+    {
+        public void AssignAttention(Action<ViewEntities> action)
+        {
+            foreach (var view in ToArray())
+                action(view);
+        }
+    }
+
+    public class ViewEntities
+    {
+        public List<EntityGroup> Entities { get; } = new List<EntityGroup>();
+
+        public void RemoveEntity(EntityGroup entity, bool update)
+        {
+            Entities.Remove(entity);
+        }
+    }
+
+    public class ModelContainerCenter
+    {
+        public GroupContainer CurrentContainer { get; } = new GroupContainer();
+    }
+
+    /// <summary>
+    /// The model being edited and its group lists.
+    /// </summary>
+    public class GroupContainer
+    {
+        public Structure Structure { get; set; }
+
+        public GroupList GetGroupListBase(Type grouptype)
+        {
+            return new GroupList(this);
+        }
+
+        public GroupList RBeamGroupList => GetGroupListBase(typeof(StructureGroups.RBeams.RBeam));
+    }
+
+    public class GroupList
+    {
+        readonly GroupContainer container;
+
+        public GroupList(GroupContainer container)
+        {
+            this.container = container;
+        }
+
+        public void AddInner(StructureGroup group)
+        {
+            container.Structure?.AddStructureGroupinternal(group);
+        }
+
+        public void RemoveInner(StructureGroup group)
+        {
+            container.Structure?.RemoveStructureGroupsinner(group);
+        }
+    }
+}
