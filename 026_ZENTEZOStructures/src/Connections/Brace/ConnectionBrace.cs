@@ -9,8 +9,6 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
-using static ZENTEZO.Structures.StructureElements.Frames.FrameExpressions;
-using static ZENTEZO.Structures.StructureElements.Frames.FrameHelpers;
 
 namespace ZENTEZO.Structures.Connections.Brace
 {
@@ -100,7 +98,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             // Example: plate 0 at y = -120 with A = 80 gives 160, plate 3 at y = 100 with A = 80
             // gives 140, so the result is 160. PipePlates must hold at least four entries, or
             // indexing throws.
-            return MathF.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+            return Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -384,7 +382,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// Brace connection at a pipe end, built from one gusset, plate-to-plate bolts and pipe brace
     /// plates.
     /// </summary>
-    public class BraceConnectionEndPipe : ConnectionBraceBase
+    public partial class BraceConnectionEndPipe : ConnectionBraceBase
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -446,7 +444,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
             // Same edge rule as the two-frame pipe connection: the greater of -y0 + A0/2 and y3 +
             // A3/2. It needs at least four pipe plates and throws if there are fewer.
-            return MathF.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+            return Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -555,7 +553,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
             // Only PipePlates1 enters the result; PipePlates2 is not read. Indices 0 and 3 must
             // exist, so PipePlates1 needs four or more entries.
-            return MathF.Max(-PipePlates1[0].Location.y + PipePlates1[0].A / 2, PipePlates1[3].Location.y + PipePlates1[3].A / 2);
+            return Math.Max(-PipePlates1[0].Location.y + PipePlates1[0].A / 2, PipePlates1[3].Location.y + PipePlates1[3].A / 2);
         }
     }
 

@@ -65,5 +65,12 @@ namespace ZENTEZO.Structures.Connections.Base
         }
 
         public static implicit operator Vector3d(Point3d p) => new Vector3d(p.X, p.Y, p.Z);
+
+        /// <summary>
+        /// The coordinates in single precision, as the pipe plate sizes take them.
+        /// </summary>
+        public float x => (float)X;
+        public float y => (float)Y;
+        public float z => (float)Z;
     }
 }

@@ -6,5 +6,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     public enum TrussVerticalDock
     {
         Top,Bottom
+        , Left, Right
     }
 }

@@ -1,4 +1,6 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 {
@@ -14,5 +16,25 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         /// The member of the connection the plate is made for.
         /// </summary>
         public ConnectionLimb Limb { get; set; }
+
+        /// <summary>
+        /// Whether the brace is welded to the plate (not bolted).
+        /// </summary>
+        public bool IsWelded { get; set; }
+
+        public void SetIsWelded(bool welded)
+        {
+            IsWelded = welded;
+        }
+
+        /// <summary>
+        /// Where the brace meets the plate: the brace end nearer the plate (its start when asked).
+        /// </summary>
+        public Vector3d? FindBraceIntersectLocationOLD(Frame frame, bool isstartnearest)
+        {
+            if (frame == null)
+                return null;
+            return isstartnearest ? frame.DrawStart : frame.DrawEnd;
+        }
     }
 }
