@@ -32,6 +32,17 @@ namespace SectionDesigner
         }
 
         /// <summary>
+        /// Flange width, flange and web thickness, and outline width (B).
+        /// </summary>
+        public double GetFlangeWidth() => FlangeWidth;
+
+        public double GetThicknessFlange() => tfs;
+
+        public double GetThicknessWeb() => WebThickness;
+
+        public float B => GetBound().Width;
+
+        /// <summary>
         /// The section's main sizes as the connections read them.
         /// </summary>
         public GeometricSectionInfo SectionInfo => new GeometricSectionInfo(this);

@@ -32,24 +32,11 @@ namespace SectionDesigner
         }
 
         /// <summary>
-        /// Size of the mesh cells the section is worked on with (the frame's mesh size).
-        /// </summary>
-        public float CellSize { get; set; }
-
-        /// <summary>
         /// The section values worked out from its outline and holes (HighQuality points).
         /// </summary>
         public SectionProperties GetSectionProperties()
         {
             return SectionCalculater.CalculateSimpleproperties(GetSectionShapeData(SectionPolygonPointsType.HighQuality), 1);
-        }
-
-        /// <summary>
-        /// The section's outline and holes as geometry (HighQuality points).
-        /// </summary>
-        public SectionGeometry GetGeometry()
-        {
-            return new SectionGeometry(GetSectionShapeData(SectionPolygonPointsType.HighQuality));
         }
 
         /// <summary>

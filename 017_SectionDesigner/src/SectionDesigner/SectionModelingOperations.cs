@@ -1,76 +1,8 @@
-using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
-using CoreApi.Primitives;
 using SectionDesigner.Calculater;
-using ZENTEZO.Graphics;
 
 namespace SectionDesigner
 {
-    /// <summary>
-    /// A section's outlines and holes as polygons (GeometricSection.GetGeometry).
-    /// </summary>
-    public class SectionGeometry
-    {
-        private readonly List<Vector2d[]> outlines = new List<Vector2d[]>();
-
-        public SectionGeometry(ShapeSectionGraphicsData data)
-        {
-            var holes = new List<SectionHole>();
-            foreach (var region in data.Regions)
-            {
-                outlines.Add(region.calculatePathPoints());
-                holes.AddRange(region.calculateHolePoints().Select(h => new SectionHole(h)));
-            }
-            Holes = holes.ToArray();
-        }
-
-        /// <summary>
-        /// The materials the section is made of.
-        /// </summary>
-        public ISection[] UsedMaterials { get; set; } = new ISection[0];
-
-        public SectionHole[] Holes { get; }
-
-        /// <summary>
-        /// An outline point with the largest Y.
-        /// </summary>
-        public Vector2d GetHighestPoint()
-        {
-            return outlines.SelectMany(p => p).OrderByDescending(p => p.Y).First();
-        }
-
-        /// <summary>
-        /// An outline point with the smallest Y.
-        /// </summary>
-        public Vector2d GetLowestPoint()
-        {
-            return outlines.SelectMany(p => p).OrderBy(p => p.Y).First();
-        }
-    }
-
-    /// <summary>
-    /// A hole of a section, as a polygon.
-    /// </summary>
-    public class SectionHole
-    {
-        public SectionHole(Vector2d[] points)
-        {
-            Points = points;
-        }
-
-        public Vector2d[] Points { get; }
-
-        /// <summary>
-        /// The values of the hole taken as a full polygon (its area is what it takes off).
-        /// </summary>
-        public SectionProperties GetSectionProperties()
-        {
-            return SectionCalculater.CalculatePolygonProperties(new List<Vector2d[]> { Points }, new List<Vector2d[]>());
-        }
-    }
-
     /// <summary>
     /// The picture of a section (GeometricSection.SectionDepiction).
     /// </summary>
@@ -93,13 +25,13 @@ namespace SectionDesigner
     }
 
     /// <summary>
-    /// Sums over the parts of a section.
+    /// Conversions of the section values.
     /// </summary>
-    public static class SectionGeometryExtensions
+    public static class SectionValueExtensions
     {
-        public static double CalculateSum<T>(this IEnumerable<T> items, Func<T, double> value)
+        public static double ToDouble(this float value)
         {
-            return items.Sum(value);
+            return value;
         }
     }
 

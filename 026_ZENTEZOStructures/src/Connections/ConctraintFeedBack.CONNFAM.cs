@@ -7,6 +7,34 @@ namespace ZENTEZO.Structures.Connections
     public partial class ConctraintFeedBack
     {
         /// <summary>
+        /// What the update does to the connection's elements, which property sent it, and the
+        /// value it carries (the mirror axis of a mirror).
+        /// </summary>
+        public enum perform
+        {
+            NA,
+            init,
+            add,
+            remove,
+            delete,
+            mirror,
+        }
+
+        public perform Type { get; set; }
+
+        public string Sender { get; set; }
+
+        public object Value { get; set; }
+
+        /// <summary>
+        /// How strongly a creation parameter binds the connection.
+        /// </summary>
+        public enum ConstraintType
+        {
+            Significant,
+        }
+
+        /// <summary>
         /// Level of a strong constraint (the connection follows its elements exactly).
         /// </summary>
         public const int Strong = 1;

@@ -128,6 +128,15 @@ namespace ZENTEZO.Structures.Connections
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Sets the field and tells the listeners the property changed.
+        /// </summary>
+        protected void SetProperty<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string propertyname = null)
+        {
+            field = value;
+            NotifyPropertyChange(propertyname);
+        }
+
         protected void NotifyPropertyChange(string propertyname)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyname));

@@ -18,6 +18,25 @@ namespace ZENTEZO.Structures.Connections
         public virtual Vector3d PartPosition => default;
 
         /// <summary>
+        /// Raised when a property of the element changes.
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnProperyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyname = null)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyname));
+        }
+
+        /// <summary>
+        /// The structure element the connection element stands on (the first it uses).
+        /// </summary>
+        public virtual StructureElements.StructureElement GetStructureElementParent()
+        {
+            var used = GetUsedStructureElements();
+            return used == null || used.Length == 0 ? null : used[0];
+        }
+
+        /// <summary>
         /// The bolt groups laid out on the element.
         /// </summary>
         public System.Collections.Generic.List<Connectors.Connector> BoltGroups { get; } = new System.Collections.Generic.List<Connectors.Connector>();

@@ -158,6 +158,11 @@ namespace ZENTEZO.Structures.Connections
         /// <summary>
         /// The array has an element at the index and it is set.
         /// </summary>
+        /// <summary>
+        /// The array without the entries equal to value.
+        /// </summary>
+        public static T[] reRemove<T>(this T[] array, T value) => array.Where(x => !Equals(x, value)).ToArray();
+
         public static bool itemexist<T>(this T[] array, int index) where T : class => array != null && index >= 0 && index < array.Length && array[index] != null;
     }
 }

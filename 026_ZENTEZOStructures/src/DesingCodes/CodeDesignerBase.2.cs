@@ -59,13 +59,5 @@ namespace ZENTEZO.Structures.DesingCodes
             return new LoadCaseBase[0];
         }
 
-        /// <summary>
-        /// Returns only combinations flagged for design that also belong to this code group,
-        /// matched by the group's Guid.
-        /// </summary>
-        public virtual LoadCombination[] GetDesignCombinations()
-        {
-            return Yapı.PhysicalModel.LoadCombinations.Where(x => x.CombinationType.HasFlag(LoadCombinationType.Tasarim) && x.GroupCombine == Group.Guid).ToArray();
-        }
     }
 }

@@ -32,5 +32,19 @@ namespace ZENTEZO.Structures.DesingCodes
             set => windloadtype = value;
         }
 
+        /// <summary>
+        /// Public fields left unset here, so they stay null until a caller assigns a list.
+        /// </summary>
+        public List<KalıpDikme> DikmeDayanımlar;
+
+        public List<KalıpDikme> DikmeDayanımlar_Kiriş;
+
+        private KalıpKesitMalzeme kolonikincilkesit_malzemetip;
+
+        public KalıpKesitMalzeme KolonİkincilKesit_MalzemeTip
+        {
+            get => kolonikincilkesit_malzemetip;set => kolonikincilkesit_malzemetip = value;
+        }
+
     }
 }

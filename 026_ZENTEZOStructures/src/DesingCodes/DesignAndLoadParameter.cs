@@ -246,11 +246,6 @@ namespace ZENTEZO.Structures.DesingCodes
             get => nd_masa;
             set => nd_masa = value;
         }
-        /// <summary>
-        /// Public fields left unset here, so they stay null until a caller assigns a list.
-        /// </summary>
-        public List<KalıpDikme> DikmeDayanımlar;
-        public List<KalıpDikme> DikmeDayanımlar_Kiriş;
 
         private double ahşap_fel;
 
@@ -358,11 +353,6 @@ namespace ZENTEZO.Structures.DesingCodes
 
         public SectionDesigner.GeometricSection Döşeme_Kesitİkincil { get; set; }
 
-        private KalıpKesitMalzeme kolonikincilkesit_malzemetip;
 
-        public KalıpKesitMalzeme KolonİkincilKesit_MalzemeTip
-        {
-            get => kolonikincilkesit_malzemetip;set => kolonikincilkesit_malzemetip = value;
-        }
     }
 }

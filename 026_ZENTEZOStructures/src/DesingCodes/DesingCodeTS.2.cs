@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.DesingCodes
     /// Holds the settings used when checking a structure against the design code; it derives from
     /// AutoSavable, so its values are carried with the saved project.
     /// </summary>
-    public class DesingCodeTS : AutoSavable
+    public partial class DesingCodeTS : AutoSavable
     {
        
 
@@ -267,12 +267,6 @@ namespace ZENTEZO.Structures.DesingCodes
         }
 
         /// <summary>
-        /// Shore capacity tables, one for slabs and one for beams. They are public fields that the
-        /// constructor never fills, so they stay null until set.
-        /// </summary>
-        public List<KalıpDikme> DikmeDayanımlar;
-        public List<KalıpDikme> DikmeDayanımlar_Kiriş;
-        /// <summary>
         /// Timber, sheathing and steel strength and stiffness values for the formwork, stored in
         /// three parallel groups.
         /// </summary>
@@ -366,11 +360,6 @@ namespace ZENTEZO.Structures.DesingCodes
 
 
 
-        /// <summary>
-        /// Material type of the secondary column formwork section; the other sections below are
-        /// kept per member type and layer.
-        /// </summary>
-        private KalıpKesitMalzeme kolonikincilkesit_malzemetip;
 
         public GeometricSection Kiriş_KesitBirincil { get; set; }
         public GeometricSection Kiriş_Kesitİkincil { get; set; }
@@ -380,11 +369,6 @@ namespace ZENTEZO.Structures.DesingCodes
         public GeometricSection Kolon_Kesitİkincil { get; set; }
         public GeometricSection Döşeme_KesitBirincil { get; set; }
         public GeometricSection Döşeme_Kesitİkincil { get; set; }
-        public KalıpKesitMalzeme KolonİkincilKesit_MalzemeTip
-        {
-            get { return this.kolonikincilkesit_malzemetip; }
-            set { this.kolonikincilkesit_malzemetip = value; }
-        }
 
         #region hassas kısım
         /// <summary>

@@ -63,12 +63,6 @@ namespace ZENTEZO.Structures.DesingCodes
             return containters.ToArray();
         }
 
-        public override LoadCombination[] GetDesignCombinations()
-        {
-            
-            var combinationlist=new List<LoadCombination>();
-            return combinationlist.ToArray();
-        }
 
         protected virtual LoadCombination[] CreateElementWiseLoadsInner(CodeDesignerBase codedesigner,Frame frame)
         {

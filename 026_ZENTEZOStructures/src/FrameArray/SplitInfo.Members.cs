@@ -18,6 +18,6 @@ namespace ZENTEZO.Structures.FrameArray
         /// <summary>
         /// Distance the line is trimmed by at this end.
         /// </summary>
-        public float Ofset { get; set; }
+        public double Ofset { get; set; }
     }
 }

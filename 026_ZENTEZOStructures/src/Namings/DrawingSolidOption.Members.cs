@@ -8,6 +8,17 @@ namespace ZENTEZO.Structures.Namings
     public partial class DrawingSolidOption
     {
         /// <summary>
+        /// Walls drawn with their openings cut and the opening layers in place.
+        /// </summary>
+        public static DrawingSolidOption Normal { get; } = new DrawingSolidOption();
+
+        /// <summary>
+        /// Walls drawn with their openings cut and left empty.
+        /// </summary>
+        public static DrawingSolidOption FillOpenings { get; } = new DrawingSolidOption();
+
+
+        /// <summary>
         /// The option used where none is given.
         /// </summary>
         public static DrawingSolidOption DefaultOption { get; set; } = new DrawingSolidOption();

@@ -52,14 +52,15 @@ namespace ZENTEZO.Structures.Shapes
 
         public Vector3d GetDir()
         {
-            // The ~ operator can yield null, for example for two points at the same place, and
-            // that throws.
-            return (~(P2.pos - P1.pos)) ?? throw new Exception("Cant calculate line dir");
+            // Two points at the same place give no direction, and that throws.
+
+            return (P2.pos - P1.pos).GetLength() > 0 ? (P2.pos - P1.pos).Normalize() : throw new Exception("Cant calculate line dir");
         }
 
         public override void CreateCurve(SurfaceBase region)
         {
-            EdgeCurve = new Graphics.Curves.Line3d(P1.pos, P2.pos);
+            EdgeCurve = new Graphics.Curves.Curve(P1.pos, P2.pos);
+
         }
 
         /// <summary>

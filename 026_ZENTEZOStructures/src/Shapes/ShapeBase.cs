@@ -55,11 +55,11 @@ namespace ZENTEZO.Structures.Shapes
             if (drawingEntity != null)
             {
                 ents = ents.Where(xx => !drawingEntity.Entities.Contains(xx)).ToArray();
-                drawingEntity.Add(ents);
+                drawingEntity.AddRange(ents);
             }
             else
             {
-                drawingEntity = new EntityGroup(this, ents);
+                drawingEntity = new EntityGroup(ents) { OwnerGroup = this };
             }
 
         }

@@ -2,6 +2,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.CopyOperations;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Shapes
 {
@@ -85,9 +86,10 @@ namespace ZENTEZO.Structures.Shapes
         public override void CreateEntity()
         {
             base.CreateEntity();
-            foreach (var point in DrawingEntity.GetEntities())
+            foreach (var point in DrawingEntity.GetEntities().OfType<PointEntity>())
             {
-                point.AlwaysTop = true;
+                point.IsShowTopEntity = true;
+
                 point.Size = 4;
                 point.Color = System.Drawing.Color.Blue;
             }

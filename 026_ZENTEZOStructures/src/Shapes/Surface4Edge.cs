@@ -3,6 +3,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Updaters;
@@ -27,14 +28,14 @@ namespace ZENTEZO.Structures.Shapes
 
             ShapePoint p3 = edge1.P1.CreateCopy();
             ShapePoint p4 = edge1.P2.CreateCopy();
-            MatrixDG matrix = MatrixDG.CreateRotation(new Vector3d(rotateaxis.P1.Position, rotateaxis.P2.Position), rotateangle * Math.PI / 180);
+            MatrixDG matrix = MatrixDG.CreateRotation(rotateaxis.P2.Position - rotateaxis.P1.Position, rotateangle * Math.PI / 180);
             ShapePoint[] points = new ShapePoint[] {  p3, p4 };
             foreach (var point in points)
             {
                 point.TransForm(matrix);
             }
             // The original edge's curve is rotated too, which changes mainedge in place.
-            edge1.EdgeCurve.Rotate(matrix);
+            edge1.EdgeCurve = new Curve(edge1.EdgeCurve.Points.Select(matrix.Transform).ToArray());
 
             EdgeLine edge3 = rotateaxis;
             // p4 to p3 reverses the direction of the rotated edge so the loop closes head to tail.
@@ -44,7 +45,7 @@ namespace ZENTEZO.Structures.Shapes
             edgebases.Add(edge1);
             edgebases.Add(edge2);
             edgebases.Add(edge3);
-            var area = Surface4Edge.CreateSurface(edgebases.ToArray());
+            var area = Surface4Edge.CreateSurface(edgebases[0], edgebases[1], edgebases[2], edgebases[2], out _, out _);
             return area;
         }
 
@@ -174,7 +175,7 @@ namespace ZENTEZO.Structures.Shapes
 
         public override void CreateEntity()
         {
-            Entity[] ents = getmeshcurves(out Vector3d[] pos).Select(xx => xx as Entity).ToArray();
+            Entity[] ents = getmeshcurves(out Vector3d[] pos).Select(xx => (Entity)new LinedEntity(xx.Points)).ToArray();
             SetEntitity(ents);
 
             base.CreateEntity();
@@ -192,22 +193,23 @@ namespace ZENTEZO.Structures.Shapes
                 points = new Vector3d[0];
                 return new Curve[0];
             }
-            int meshu = Edge2_2.EdgeCurve.Points.Count;
-            int meshv = Edge1_1.EdgeCurve.Points.Count;
+            int meshu = Edge2_2.EdgeCurve.Points.Length;
+            int meshv = Edge1_1.EdgeCurve.Points.Length;
             List<Curve> curves = new List<Curve>();
             points = CreatePointsforent(meshu, meshv);
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitInfo.OverAllDivisionInfo.division + 1;
-            countv = SplitInfo.OverAllDivisionInfo.division + 1;
+            countu = SplitInfo.N + 1;
+            countv = SplitInfo.N + 1;
 
             List<Vector3d> temppois = new List<Vector3d>();
 
             var min = edges.Min(xx => xx.MinLenght);
+            var max = edges.Max(xx => xx.MinLenght);
 
             // Integer truncation can make div zero, and then i % div throws DivideByZeroException.
-            int div = (int)((max - min) / (SplitInfo.OverAllDivisionInfo.division)); //get divition according to min lenght of surface
+            int div = (int)((max - min) / (SplitInfo.N)); //get divition according to min lenght of surface
 
             for (int i = 0; i < countu * countv; i = i + countu)
             {
@@ -276,35 +278,35 @@ namespace ZENTEZO.Structures.Shapes
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitInfo.OverAllDivisionInfo.division + 1;
-            countv = SplitInfo.OverAllDivisionInfo.division + 1;
+            countu = SplitInfo.N + 1;
+            countv = SplitInfo.N + 1;
             // A division of zero makes inc infinite.
-            double inc = 1.0 / (SplitInfo.OverAllDivisionInfo.division);
+            double inc = 1.0 / (SplitInfo.N);
 
             double u;
             double v;
-            if (SplitInfo.SubDivisions.Count > 0)
+            if (SplitU.DistanceRatio != null && SplitV.DistanceRatio != null)
             {
-                // When there are subdivisions, at least two are needed: index 0 scales u and index
-                // 1 scales v.
-                u = SplitInfo.SubDivisions[0].Values.Average();
-                v = SplitInfo.SubDivisions[1].Values.Average();
+                // When both directions have distance ratios, the U ratios scale u and the V
+                // ratios scale v.
+                u = SplitU.DistanceRatio.Average();
+                v = SplitV.DistanceRatio.Average();
             }
             else
             {
                 u = countu;
                 v = countu;
             }
-            GRhinoCurveModel = GetGRhinoCurveModel(u, true);
+
             for (int i = 0; i < countu; i++)
             {
                 double meshuu = i * inc;
-                double pu = GRhinoCurveModel.GetUfromLocation(meshuu) * u;
+                double pu = meshuu * u;
                 for (int j = 0; j < countv; j++)
                 {
-                    GRhinoCurveModel2 = GetGRhinoCurveModel(v, false);
+
                     double meshvv = j * inc;
-                    double pv = GRhinoCurveModel2.GetUfromLocation(meshvv) * v;
+                    double pv = meshvv * v;
                     var vec = new Vector3d(pu, 0, pv);
                     temp.Add(vec);
                 }
@@ -319,8 +321,8 @@ namespace ZENTEZO.Structures.Shapes
         /// </summary>
         public Vector3d[,] CreateMeshPoints()
         {
-            int meshu = Edge2_2.EdgeCurve.Points.Count;
-            int meshv = Edge1_1.EdgeCurve.Points.Count;
+            int meshu = Edge2_2.EdgeCurve.Points.Length;
+            int meshv = Edge1_1.EdgeCurve.Points.Length;
             Vector3d[,] points = default;
             if (MeshType == MeshTypes.SquardMesh)
             {
@@ -328,11 +330,11 @@ namespace ZENTEZO.Structures.Shapes
             }
             if (MeshType == MeshTypes.RevolvedMesh)
             {
-                points = CreatePoints4revolve(meshu, meshv);
+                points = CreatePoints(meshu, meshv);
             }
             if (MeshType == MeshTypes.DoublyCurvedMesh)
             {
-                points = CreatePoints4rblearning(meshu, meshv);
+                points = CreatePoints(meshu, meshv);
             }
             return points;
         }
@@ -413,8 +415,8 @@ namespace ZENTEZO.Structures.Shapes
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitInfo.OverAllDivisionInfo.division + 1;
-            countv = SplitInfo.OverAllDivisionInfo.division + 1;
+            countu = SplitInfo.N + 1;
+            countv = SplitInfo.N + 1;
 
 
             Vector3d[,] points = new Vector3d[countu, countv];
@@ -437,7 +439,8 @@ namespace ZENTEZO.Structures.Shapes
                             double v = (double)(j * inc);
 
                             Vector3d res = GetPosition(boundarypoints, pos, u, v);
-                            temp[i, j] = edge.EdgeCurve.GetClosestPoint(res);
+                            temp[i, j] = edge.EdgeCurve.ClosestPointTo(res);
+
                         }
                     }
                 }
@@ -451,7 +454,8 @@ namespace ZENTEZO.Structures.Shapes
                             double v = (double)(j * inc);
 
                             Vector3d res = GetPosition(u, v);
-                            temp[i, j] = edge.EdgeCurve.GetClosestPoint(res);
+                            temp[i, j] = edge.EdgeCurve.ClosestPointTo(res);
+
                         }
                     }
                 }

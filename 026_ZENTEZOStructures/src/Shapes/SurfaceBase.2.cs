@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.ShellLoads;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
@@ -8,7 +9,8 @@ using System.Numerics;
 
 namespace ZENTEZO.Structures.Shapes
 {
-    public abstract class SurfaceBase : ShapeBase
+    public abstract partial class SurfaceBase : ShapeBase
+
     {
         public object Tag1;
 
@@ -24,7 +26,7 @@ namespace ZENTEZO.Structures.Shapes
 
         public virtual SurfaceBase CreateCopy()
         {
-            return CopyGenerator.CreateCopy(this);
+            return (SurfaceBase)MemberwiseClone();
         }
 
         /// <summary>
@@ -70,7 +72,8 @@ namespace ZENTEZO.Structures.Shapes
                 }
                 // The centre is the mean of the distinct edge points. With no points this divides
                 // by zero.
-                return new MoveInfo(vector3d / ((double)list.Count + 0.0), this, [.. list]);
+                return new MoveInfo(vector3d / ((double)list.Count + 0.0), this, [.. list.Select(p => p.pos)]);
+
             }
         }
 
@@ -83,7 +86,7 @@ namespace ZENTEZO.Structures.Shapes
                 ShapePoint[] edgePoints = edgeBase.GetEdgePoints();
                 foreach (var obj in edgePoints)
                 {
-                    data.MovePoint(obj);
+                    obj.pos = data.MovePoint(obj.pos);
                 }
                 // Loads are re-created through the copy data for every edge, so this block runs
                 // four times on a four-edged surface.
@@ -94,12 +97,13 @@ namespace ZENTEZO.Structures.Shapes
                         if (item is SurfaceLoad surfaceLoad)
                         {
                             surface4Edge.Structure.Loads.RemoveLoad(surfaceLoad);
-                            _ = surfaceLoad.CreateCopy(data);
+                            _ = surfaceLoad.CreateCopy(1);
                         }
-                        else if (item is SurfaceThermalLoad surfaceThermalLoad)
+                        else if (item is TemperatureLoadSurface surfaceThermalLoad)
                         {
                             surface4Edge.Structure.Loads.RemoveLoad(surfaceThermalLoad);
-                            _ = surfaceThermalLoad.CreateCopy(data);
+                            _ = surfaceThermalLoad.CreateCopy(1);
+
                         }
                     }
                 }

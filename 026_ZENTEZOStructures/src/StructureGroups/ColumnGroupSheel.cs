@@ -170,41 +170,6 @@ namespace ZENTEZO.Structures.StructureGroups
 
                 #region Methods
 
-                /// <summary>
-                /// Every CreateBeams call builds new frames and subscribes the move handlers once
-                /// more, so the three behaviors act on three separate beam arrays. The third
-                /// behavior gets LocalGeometryDir only when LocalAlingDir has a value.
-                /// </summary>
-                public PlaneConstarints CreatePlaneConstarint()
-                {
-
-                    var alingType1 = new PlaneAlingType(GeometryConstarintType.Position, true, false, true);
-
-                    SurfaceAreaAlingBehavior behevior1 =
-                        new SurfaceAreaAlingBehavior(Column1.Plane, CreateBeams(), alingType1);
-                    behevior1.LocalGeometryDir = new Vector2d(Column1.Bx / 2, 0);
-                    behevior1.SetAlingDir(AlingDir);
-
-
-                    var alingType2 = new PlaneAlingType(GeometryConstarintType.Position, true, false, true);
-
-                    SurfaceAreaAlingBehavior behevior2 =
-                        new SurfaceAreaAlingBehavior(Column2.Plane, CreateBeams(), alingType2);
-                    behevior2.LocalGeometryDir = new Vector2d(-Column1.Bx / 2, 0);
-                    behevior2.SetAlingDir(AlingDir);
-
-
-
-                    SurfaceAreaAlingBehavior behevior =
-                        new SurfaceAreaAlingBehavior(Column2.Plane, CreateBeams(), AlingType);
-                    if (LocalAlingDir != null)
-                        behevior.LocalGeometryDir = (Vector2d)LocalAlingDir;
-
-                    behevior.SetAlingDir(AlingDir);
-
-                    return new PlaneConstarints(new SurfaceAreaAlingBehavior[] { behevior1, behevior2, behevior });
-
-                }
                 public abstract Frame[] CreateBeams();
 
 

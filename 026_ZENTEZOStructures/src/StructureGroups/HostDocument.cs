@@ -123,6 +123,21 @@ namespace ZENTEZO.Structures.Document
         }
 
         public GroupList RBeamGroupList => GetGroupListBase(typeof(StructureGroups.RBeams.RBeam));
+
+        public PropertyParameters GetPropertyParameters()
+        {
+            return new PropertyParameters();
+        }
+    }
+
+    /// <summary>
+    /// The project's property parameters (none are kept here).
+    /// </summary>
+    public class PropertyParameters
+    {
+        public void SetDependedElements()
+        {
+        }
     }
 
     public class GroupList
@@ -142,6 +157,20 @@ namespace ZENTEZO.Structures.Document
         public void RemoveInner(StructureGroup group)
         {
             container.Structure?.RemoveStructureGroupsinner(group);
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.StructureGroups
+{
+    /// <summary>
+    /// The host's analysis calculator: the project container the groups belong to.
+    /// </summary>
+    public static class Calculator
+    {
+        public static Document.GroupContainer GetCurrentProjectContainer()
+        {
+            return Global.DegiskenlikMerkezi.CurrentContainer;
         }
     }
 }

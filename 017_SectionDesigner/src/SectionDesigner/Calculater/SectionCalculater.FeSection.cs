@@ -53,14 +53,16 @@ namespace SectionDesigner.Calculater
 
         /// <summary>
         /// The section values of the shape with its coordinates multiplied by çarpan (1 keeps its
-        /// units): see SectionProperties. The torsion constant is Saint-Venant's approximation
-        /// A⁴ / (4π² Ip), exact for circles and ellipses; the shear areas come from the shear flow
-        /// (A_s = I² / ∫ Q² / b).
+        /// units): see SectionProperties; all zero for a section without shape. The torsion
+        /// constant is Saint-Venant's approximation A⁴ / (4π² Ip), exact for circles and ellipses;
+        /// the shear areas come from the shear flow (A_s = I² / ∫ Q² / b).
         /// </summary>
         internal static SectionProperties CalculateShapeProperties(ShapeSectionGraphicsData data, double çarpan)
         {
             var outlines = new List<Vector2d[]>();
             var holes = new List<Vector2d[]>();
+            if (data?.Regions == null)
+                return new SectionProperties();
             foreach (var region in data.Regions)
             {
                 outlines.Add(region.calculatePathPoints().Select(v => v * çarpan).ToArray());

@@ -56,15 +56,4 @@ namespace SectionDesigner.Calculater
             return (float)Math.Sqrt((side == SideOption.Left ? Ix : Iy) / A);
         }
     }
-
-    /// <summary>
-    /// Conversions of the section values.
-    /// </summary>
-    public static class SectionValueExtensions
-    {
-        public static double ToDouble(this float value)
-        {
-            return value;
-        }
-    }
 }

@@ -7,6 +7,7 @@ namespace SectionDesigner.ModelingInfo
 	{
 		Flange,
 		Web,
-		AngleFlange
+		AngleFlange,
+		Base
 	}
 }

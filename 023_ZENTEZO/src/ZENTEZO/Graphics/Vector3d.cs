@@ -178,6 +178,7 @@ namespace ZENTEZO.Graphics {
 
         /// <summary>Mid point between this point and p.</summary>
         public Vector3d GetCenter(Vector3d p) => (this + p) / 2;
+        public Vector3d GetAverage(Vector3d p) => GetCenter(p);
         public static Vector3d Mid(Vector3d a, Vector3d b) => (a + b) / 2;
         public static Vector3d CenterPoint(Vector3d[] points) {
             var s = Zero;

@@ -252,7 +252,7 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
    
 
-    public class TrussPointCreater
+    public partial class TrussPointCreater
     {
         public bool IsCreateInnerConnectionForSide;
 
@@ -276,12 +276,6 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
             return null;
         }
 
-        public static TrussPointInfo[] CreateInnerinfo(Frame frame, Truss truss, bool IsCreateInnerConnectionForSide)
-        {
-            List<TrussPointInfo> infos = new List<TrussPointInfo>();
-
-          return  infos.Where(r=> r.ConnectionFrameType.Any(t=> t.IsProfile)).ToArray();
-        }
 
         static int countTrusselemenets(NodeSt node, Truss truss)
         {
@@ -289,35 +283,12 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
             return 0;
         }
 
-        Frame[] gettrusstopchords()
-        {
 
-            var all = TrussGeneralChord.GetTopFrames();
-            // A flipped truss reports its chords mirrored, so the nodes line up with the flipped
-            // geometry.
-            if (!Truss.IsFlipped)
-                return all;
-            return all.Select(t => t.AsMirror()).ToArray();
-        }
-
-        Frame[] gettrussbottomchords()
-        {
-            var all = TrussGeneralChord.GetBottomFrames();
-            if (!Truss.IsFlipped)
-                return all;
-            return all.Select(t => t.AsMirror()).ToArray();
-        }
 
 
         TrussPointInfo[] CreateCornerinfo()
         {
             return null;
-        }
-        static Frame[] GetConnectedFrames(Frame frame, Truss truss)
-        {
-            // Only frames one level below the given frame are returned, and the true flag is
-            // passed to GetChilds.
-            return truss.GetChilds(frame, 1, true).ToArray();
         }
 
         static void GroupPoint(Vector3d[] nodes, Frame[] frames, out BoundingSphereD[] boundspheres, out Frame[][] boundframes)

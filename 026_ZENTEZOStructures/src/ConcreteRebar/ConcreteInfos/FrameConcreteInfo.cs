@@ -7,18 +7,8 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// and one stirrup. These are public fields the constructor does not set, so they stay null
     /// until assigned.
     /// </summary>
-    public class BeamConcreteInfo : FrameConcreteInfo
+    public partial class BeamConcreteInfo : FrameConcreteInfo
     {
-        public BeamRebarEk SolÜstDonatı;
-        public BeamRebarEk SolAltDonatı;
-        public BeamRebarEk SağÜstDonatı;
-        public BeamRebarEk SağAltDonatı;
-        public BeamRebarPilye Pilye1;
-        public BeamRebarPilye Pilye2;
-        public FrameReBarRectangle MontajDonatısı;
-        public FrameReBarRectangle DüzDonatı;
-        public FrameReBarRectangle GövdeDonatı;
-        public StirrupBase etriye;
 
         public BeamConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -44,11 +34,8 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// <summary>
     /// Columns and piles share the same layout: BaşlıkDonatısı, GövdeDonatısı and etriye.
     /// </summary>
-    public class ColumnConcreteInfo : FrameConcreteInfo
+    public partial class ColumnConcreteInfo : FrameConcreteInfo
     {
-        public FrameBarBase BaşlıkDonatısı;
-        public FrameBarBase GövdeDonatısı;
-        public StirrupBase etriye;
 
         public ColumnConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -65,11 +52,8 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 
     }
 
-    public class PileConcreteInfo : FrameConcreteInfo
+    public partial class PileConcreteInfo : FrameConcreteInfo
     {
-        public FrameBarBase BaşlıkDonatısı;
-        public FrameBarBase GövdeDonatısı;
-        public StirrupBase etriye;
 
         public PileConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -88,12 +72,8 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// <summary>
     /// Tie beams keep the beam's rectangular bar sets and stirrup but have no end or pilye bars.
     /// </summary>
-    public class TieBeamConcreteInfo : FrameConcreteInfo
+    public partial class TieBeamConcreteInfo : FrameConcreteInfo
     {
-        public FrameReBarRectangle MontajDonatısı;
-        public FrameReBarRectangle DüzDonatı;
-        public FrameReBarRectangle GövdeDonatı;
-        public StirrupBase etriye;
 
         public TieBeamConcreteInfo(IRebarParent parent) : base(parent)
         {

@@ -98,7 +98,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             // Example: plate 0 at y = -120 with A = 80 gives 160, plate 3 at y = 100 with A = 80
             // gives 140, so the result is 160. PipePlates must hold at least four entries, or
             // indexing throws.
-            return Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+            return (float)Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -444,7 +444,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
             // Same edge rule as the two-frame pipe connection: the greater of -y0 + A0/2 and y3 +
             // A3/2. It needs at least four pipe plates and throws if there are fewer.
-            return Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
+            return (float)Math.Max(-PipePlates[0].Location.y + PipePlates[0].A / 2, PipePlates[3].Location.y + PipePlates[3].A / 2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -553,7 +553,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
             // Only PipePlates1 enters the result; PipePlates2 is not read. Indices 0 and 3 must
             // exist, so PipePlates1 needs four or more entries.
-            return Math.Max(-PipePlates1[0].Location.y + PipePlates1[0].A / 2, PipePlates1[3].Location.y + PipePlates1[3].A / 2);
+            return (float)Math.Max(-PipePlates1[0].Location.y + PipePlates1[0].A / 2, PipePlates1[3].Location.y + PipePlates1[3].A / 2);
         }
     }
 

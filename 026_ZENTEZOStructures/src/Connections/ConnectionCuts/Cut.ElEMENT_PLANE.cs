@@ -89,7 +89,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             {
                 // Only the frames of CutFrame entries are collected, and each entry must be
                 // non-null.
-                said.AddRange(this.CutFrame.Select(x => x.Frame).ToArray().reRemove(null));
+                said.AddRange(this.CutFrame.Select(x => x.Frame).ToArray().reRemove(null).OfType<ConnectionElement>());
             }
             // ERKEN DURDURMA KONTROLÜ
             if (this.Main == null || this.Main.Length == 0) return said.ToArray();

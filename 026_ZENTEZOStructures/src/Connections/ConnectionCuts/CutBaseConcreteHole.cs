@@ -84,15 +84,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             Entity[] plane1 = CreateCutEntities();
 
-            SolidCutShape shape = new SolidCutShape(SolidL.CutType.IntersectionConsider);
-            foreach (Entity item1 in plane1)
-            {
-                if (item1 is IGraphicsBody body)
-                {
-                    shape.AddPolygonSurface(body.SolidPolySurface);
-                }
-
-            }
+            // The hole's outline (the points of its entities) is cut through the plate and the
+            // concrete below along the plate's normal.
+            SolidCutShape shape = new SolidCutShape(plane1.Where(e => e?.Points != null).SelectMany(e => e.Points).Select(p => new Vector3d(p.x, p.y, p.z)).ToArray(), -BasePlate.Normal, D);
 
             return shape;
         }

@@ -16,6 +16,28 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             CutOfset = ofset;
         }
 
+        /// <summary>
+        /// Cuts the column at the plate (at the plate's face when ofsetbyplate).
+        /// </summary>
+        public CutFrameElementPlane(StructureElements.Frames.Frame column, PartPlate plate, bool ofsetbyplate) : this()
+        {
+            ParentElement = column;
+            CutPlate = plate;
+            OfsetByPlate = ofsetbyplate;
+        }
+
+        public bool OfsetByPlate { get; set; }
+
+        /// <summary>
+        /// Extents of the cut column's section about its axis.
+        /// </summary>
+        public Foundations.RectOfsetInfo GetRectProperties()
+        {
+            var bound = (ParentElement as StructureElements.Frames.Frame)?.Section?.GetBound();
+            float w = (bound?.Width ?? 0) / 2, h = (bound?.Height ?? 0) / 2;
+            return new Foundations.RectOfsetInfo { Top = h, Bottom = -h, Right = w, Left = -w };
+        }
+
         public PartPlate CutPlate { get; set; }
 
         public double CutOfset { get; set; }

@@ -14,7 +14,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// Frame kesme işlemleri olduğu zaman kesilen kesitin uç kısmı boru tipinde kesildiği zaman
     /// özel bir kesme işlemi yapabilmek için kullanıyoruz.
     /// </summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public partial class CutFrameEndPlane : AutoSavable
     {
         #region Constructors
@@ -71,7 +70,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
                 return false;
             }
 
-            return this.Plane.Value.IsEqual(other.Plane.Value);
+            return this.Plane.Value.Equals(other.Plane.Value);
         }
 
      

@@ -10,6 +10,5 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         public IContainModel CuttedElement { get; set; }
 
-        public DetailBase ParentDetail { get; set; }
     }
 }

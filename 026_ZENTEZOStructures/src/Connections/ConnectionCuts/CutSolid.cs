@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts;
 /// This is the base for cuts made on solid bodies. Subclasses must supply AddCutToConnectedElements
 /// and GetSolidCutShape.
 /// </summary>
-public abstract class CutSolid : Cut
+public abstract partial class CutSolid : Cut
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected CutSolid()

@@ -166,7 +166,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         {
             // The copy shares the same frame array and registers under the parent cut's host
             // connection.
-            SolidCutMultiFrames fds = new SolidCutMultiFrames(frame_main, OtherFrames, ParentCut.CutFrame.HostConnection);
+            SolidCutMultiFrames fds = new SolidCutMultiFrames(frame_main, OtherFrames, ParentDetail);
             fds.UseFrameBoundModel = UseFrameBoundModel;
             return fds;
         }

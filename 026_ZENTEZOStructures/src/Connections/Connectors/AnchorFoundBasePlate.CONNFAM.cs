@@ -19,5 +19,21 @@ namespace ZENTEZO.Structures.Connections.Connectors
         /// Direction the anchors point to.
         /// </summary>
         public ConnectionDirection3D AnchorDirection { get; set; }
+
+        /// <summary>
+        /// The concrete the anchors are set in, as the finite-element model takes it.
+        /// </summary>
+        public FemModels.FemAnchorConcreteModel GetAnchorConcretPart()
+        {
+            return new FemModels.FemAnchorConcreteModel(this);
+        }
+
+        /// <summary>
+        /// The part the anchors' plate is welded to (their plate).
+        /// </summary>
+        public ConnectionParts.Part GetWeldPart()
+        {
+            return Plates[0];
+        }
     }
 }

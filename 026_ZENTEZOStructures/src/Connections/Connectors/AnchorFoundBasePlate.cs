@@ -34,7 +34,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
             : base()
         {
          }
-        public StructureElement foundation { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IFoundation)this.m_StructureElements[0]; } [MethodImpl(MethodImplOptions.NoInlining)] set { this.m_StructureElements[0] = value; } }
+        public StructureElement foundation { [MethodImpl(MethodImplOptions.NoInlining)] get { return (StructureElement)(IFoundation)this.m_StructureElements[0]; } [MethodImpl(MethodImplOptions.NoInlining)] set { this.m_StructureElements[0] = value; } }
         public IContainModel[] AncHorParts { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IContainModel[])GetIModels(); } [MethodImpl(MethodImplOptions.NoInlining)] set { SetIModels(value); } }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnchorFoundBasePlate(StructureElement element, params IContainModel[] parts) : base(element, parts)

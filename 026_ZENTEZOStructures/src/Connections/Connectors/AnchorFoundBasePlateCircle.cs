@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// </summary>
     public partial class AnchorFoundBasePlateCircle : AnchorBoltRadial
     {
-        public StructureElement foundation { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IFoundation)this.m_StructureElements[0]; } [MethodImpl(MethodImplOptions.NoInlining)] set { this.m_StructureElements[0] = value; } }
+        public StructureElement foundation { [MethodImpl(MethodImplOptions.NoInlining)] get { return (StructureElement)(IFoundation)this.m_StructureElements[0]; } [MethodImpl(MethodImplOptions.NoInlining)] set { this.m_StructureElements[0] = value; } }
         public IContainModel[] AncHorParts { [MethodImpl(MethodImplOptions.NoInlining)] get { return (IContainModel[])GetIModels(); } [MethodImpl(MethodImplOptions.NoInlining)] set { SetIModels(value); } }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnchorFoundBasePlateCircle() : base()
@@ -36,8 +36,8 @@ namespace ZENTEZO.Structures.Connections.Connectors
             this.Navigation = (int)DirectionMode.Circ;
             this.CutMode = CutMode.NoCut;
             this.NavigatonH = 50;
-            this.Direction = Graphics.NumericConstants.Z_AXIS;
-            this.Length = Toolkit.Vector3dMinValue;
+            this.Direction = Vector3d.ZAxis;
+            this.Length = Vector3d.MinValue;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnchorFoundBasePlateCircle(StructureElement element, params IContainModel[] parts) : base(element, parts)
@@ -48,7 +48,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
             this.Navigation = (int)DirectionMode.Circ;
             this.CutMode = CutMode.NoCut;
             this.NavigatonH = 50;
-            this.Direction = Graphics.NumericConstants.Z_AXIS;
+            this.Direction = Vector3d.ZAxis;
         }
 
         public override StructureElement[] ConnectedStructureElement { [MethodImpl(MethodImplOptions.NoInlining)] get => new StructureElement[] { this.foundation }; }
@@ -61,7 +61,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
 
             // The plate is searched along the X axis line through the global bolt position, only
             // among the anchor parts.
-            this.SlectTargetFor(this.getGlobalBoltPosition(), true, SearchAreaType.Line, NumericConstants.X_AXIS, 0, 0, out plate, this.AncHorParts);
+            this.SlectTargetFor(this.getGlobalBoltPosition(), true, SearchAreaType.Line, Vector3d.XAxis, 0, 0, out plate, this.AncHorParts);
 
             return plate;
         }

@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
     /// <summary>
     /// Column foundation connection base class
     /// </summary>
-    public abstract class ConnectionCFBase : Connection
+    public abstract partial class ConnectionCFBase : Connection
     {
         private Frame _singleColumn;
 

@@ -309,7 +309,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
                     var val = (BasePlate.CordinatesWRTColumn).MirrorMH(SingleColumn, m_axis);
                     BasePlate.SetCordinatesWRTColumn(val);
 
-                    if (feedback.Sender == nameof(ZENTEZO.Structures.Connections.Connector.CuboidConcreteElements))
+                    if (feedback.Sender == "CuboidConcreteElements")
                     {
                         this.UpdateSingleColumn();
                     }

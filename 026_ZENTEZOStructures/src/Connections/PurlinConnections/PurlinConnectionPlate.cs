@@ -46,7 +46,7 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             // For example, main depth 400 and gooffset 50 give a plate height of 350.
             ShearPlate.Height = this.MainFrame.sectionProperties.h - gooffset;
             ShearPlate.UpdateOrijantationMatrix();
-            ShearPlate.Plane = plateboltplane;
+            ShearPlate.BoltPlane = plateboltplane;
             ShearPlate.Tranform(index1, euler, this);
             ShearPlate.SetPart();
 

@@ -30,7 +30,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     /// Gusset joint between a brace and a truss chord. It also places and inclines the gusset's
     /// first base plate.
     /// </summary>
-    public class TrussConnection : ConnectionBraceBase
+    public partial class TrussConnection : ConnectionBraceBase
     {
        
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -121,7 +121,7 @@ namespace ZENTEZO.Structures.Connections.Truses
                     // Ratio of rectangle width to gusset frame width B plus 50. Example: width 300
                     // and B 250 give 1.0, which is below 1.21, so the size becomes 0.5. The size
                     // only ever decreases across the loop.
-                    float dd = rectangle.Width / (this.BracePlate.GetMainFrame().GetSections()[0].B + 50);
+                    float dd = rectangle.Width / (this.BracePlate.GussetMainFrame.GetSections()[0].B + 50);
 
                     if (dd < cutcpff)
                     {
@@ -151,7 +151,7 @@ namespace ZENTEZO.Structures.Connections.Truses
             // frame; LineCouple ties the chord sub-frame inside it.
             return new DetailFeBound[]
             {
-                new DetailFeBound("Link2D2",this.BracePlate.GetMainFrame(),this.BracePlate.GetBasePlates()[0].GetSideFrame()),
+                new DetailFeBound("Link2D2",this.BracePlate.GussetMainFrame,this.BracePlate.GetBasePlates()[0].GetSideFrame()),
                 new DetailFeBound("LineCouple",this.Chord.CreateSubFrameInBasePlate(this.BracePlate.GetBasePlates()[0],1))
           
             };

@@ -12,5 +12,10 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
         public float[] capacityaveragesofratios { get; set; }
 
         public float[] capacityshareratios { get; set; }
+
+        /// <summary>
+        /// The design results kept for the frame, in the order they were worked out.
+        /// </summary>
+        internal System.Collections.Generic.IList<DesignResult> results = new System.Collections.Generic.List<DesignResult>();
     }
 }

@@ -82,18 +82,6 @@ public partial class TsSteelGKT : SteelCodeBase
     {
     }
 
-    public override LoadCombination[] GetDesignCombinations()
-    {
-        // Earthquake combinations are left out because this designer checks members under static
-        // combinations only.
-        var allcombinations = YapıSistemi.Patterns.GetLoadCombinations();
-        var combinations = allcombinations.Where(x => x.Tip != CombinationType.EarthQuake).ToArray();
-        // At least two non-earthquake combinations are required; one or none throws, and the
-        // caller must add combinations before design.
-        if (combinations.Length < 2)
-            throw new Exception("Combination Count Less");
-        return combinations;
-    }
 
 
 }

@@ -14,7 +14,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
 /// TSE885-181457 tasarımcısını oluşturur.
 /// </summary>
-public class TsSteelYDKT : SteelCodeBase
+public partial class TsSteelYDKT : SteelCodeBase
 {
     #region Public Properties   
 
@@ -95,19 +95,6 @@ public class TsSteelYDKT : SteelCodeBase
     }
 
 
-    /// <inheritdoc/>
-    public override LoadCombination[] GetDesignCombinations()
-    {
-        // Earthquake combinations are filtered out even though CalculateSteel takes an earthquake
-        // code.
-        var allcombinations = YapıSistemi.Patterns.GetLoadCombinations();
-        var combinations = allcombinations.Where(x => x.Tip != CombinationType.EarthQuake).ToArray();
-        // Fewer than two remaining combinations throws, including when every combination is of
-        // earthquake type.
-        if (combinations.Length < 2)
-            throw new Exception("Combination Count Less");
-        return combinations;
-    }
     /// <inheritdoc/>
     public override void SetPreAnalysisParameters()
     {

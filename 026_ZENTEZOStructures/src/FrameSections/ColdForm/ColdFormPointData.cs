@@ -1,7 +1,7 @@
 
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {
-    public class ColdFormPointData 
+    public partial class ColdFormPointData 
     {
         private float tk;
         private float tl;

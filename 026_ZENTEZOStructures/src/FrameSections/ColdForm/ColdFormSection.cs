@@ -122,7 +122,8 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return new ShapeSectionGraphicsData(new NevralMesh.MeshableMesh2d(), type);
+            // The shape was read from a new, empty mesh (a mesh type no part holds): the empty shape.
+            return new ShapeSectionGraphicsData(new RegionData[0]);
         }
 
         #endregion

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
     /// A straight segment of a cold-formed profile between Point1 and Point2, with corner radii R1
     /// at the start and R2 at the end; segments chain through NextSegment and PreviewSegment.
     /// </summary>
-    public class ColdFormSegments
+    public partial class ColdFormSegments
     {
         float r1, r2;
         Vector2d p1, p2;

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     /// <summary>
     /// Solid rectangle with width B and height H.
     /// </summary>
-    public class RectangleSection : GeometricSection
+    public partial class RectangleSection : GeometricSection
     {
         /// <summary>
         /// This constructor is internal, so only code in this assembly can create an empty
@@ -34,34 +34,6 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
            return null;
         }
 
-        /// <summary>
-        /// Disposes and clears Shape and zeroes the computed properties. IXX and WarpingConstant
-        /// keep their values.
-        /// </summary>
-        public override void AssingManuelSectionProperty()
-        {
-            if (Shape != null) Shape.Dispose();
-            Shape = null;
-
-            this.SectionPropertis.Area = 0;
-
-            this.SectionPropertis.ShearY = 0;
-            this.SectionPropertis.ShearZ = 0;
-
-            this.SectionPropertis.IYY = 0;
-            this.SectionPropertis.IZZ = 0;
-
-            this.SectionPropertis.Dy = 0;
-            this.SectionPropertis.Dz = 0;
-
-            this.SectionPropertis.PlasticModulusY = 0;
-            this.SectionPropertis.PlasticModulusZ = 0;
-            this.SectionPropertis.ElasticModulusY = 0;
-            this.SectionPropertis.ElasticModulusZ = 0;
-
-            this.SectionPropertis.Dy = 0;
-            this.SectionPropertis.Dz = 0;
-        }
 
         public float B { get; set; }
 

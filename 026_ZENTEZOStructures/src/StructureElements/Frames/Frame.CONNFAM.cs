@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
@@ -170,6 +171,61 @@ namespace ZENTEZO.Structures.StructureElements.Frames
                     new PlaneD(o - DirectionY * w, DirectionY * -1),
                 });
             }
+        }
+
+        /// <summary>
+        /// The frame's sections (its section, one along its length).
+        /// </summary>
+        public SectionDesigner.GeometricSection[] GetSections()
+        {
+            return new[] { Section };
+        }
+
+        /// <summary>
+        /// A weld of the given size along the frame.
+        /// </summary>
+        public Connections.Truses.GussetWeld CreateWeldAuto(double size)
+        {
+            return new Connections.Truses.GussetWeld(size, DirectionX);
+        }
+
+        /// <summary>
+        /// The part of the frame that lies on the base plate: from the plate's position along the
+        /// frame, over the given number of plate lengths.
+        /// </summary>
+        public Frame CreateSubFrameInBasePlate(Connections.Truses.GussetBasePlate plate, int count)
+        {
+            var length = plate.Frame.Length * count;
+            var start = DrawStart + DirectionX * (plate.Position - DrawStart).Dot(DirectionX);
+            return new Frame(start, start + DirectionX * length, Section, Material);
+        }
+
+        /// <summary>
+        /// Where the frame is (its start).
+        /// </summary>
+        public Vector3d GetPosition()
+        {
+            return DrawStart;
+        }
+
+        /// <summary>
+        /// The container of the frame's elements (the frame itself and its details).
+        /// </summary>
+        public FrameElementContainer GetContainer()
+        {
+            return new FrameElementContainer(this);
+        }
+
+        /// <summary>
+        /// Gives all the frames the first frame's section, so their thicknesses match.
+        /// </summary>
+        public static void MakeSameThickness(Frame[] frames)
+        {
+            var first = frames?.FirstOrDefault(f => f?.Section != null);
+            if (first == null)
+                return;
+            foreach (var f in frames)
+                f.Section = first.Section;
         }
 
         /// <summary>
@@ -352,5 +408,23 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         public PlaneD[] ComponentPlanes { get; }
+    }
+
+    /// <summary>
+    /// The elements a frame holds: its details' parts.
+    /// </summary>
+    public class FrameElementContainer
+    {
+        private readonly Frame frame;
+
+        public FrameElementContainer(Frame frame)
+        {
+            this.frame = frame;
+        }
+
+        public IEnumerable<object> GetElements()
+        {
+            return frame.StructureElementDetails.SelectMany(d => d.JointParts);
+        }
     }
 }

@@ -10,5 +10,26 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// stops short of the column faces by these).
         /// </summary>
         public SplitInfo SplitInfo { get; set; } = new SplitInfo();
+
+        /// <summary>
+        /// The member's local axes (X along the member, Z the section's depth direction).
+        /// </summary>
+        public FrameLocalAxes LocalCoordinateSystem => new FrameLocalAxes(DirectionX, DirectionY, DirectionZ);
+    }
+
+    public class FrameLocalAxes
+    {
+        public FrameLocalAxes(ZENTEZO.Graphics.Vector3d xaxis, ZENTEZO.Graphics.Vector3d yaxis, ZENTEZO.Graphics.Vector3d zaxis)
+        {
+            XAxis = xaxis;
+            YAxis = yaxis;
+            ZAxis = zaxis;
+        }
+
+        public ZENTEZO.Graphics.Vector3d XAxis { get; }
+
+        public ZENTEZO.Graphics.Vector3d YAxis { get; }
+
+        public ZENTEZO.Graphics.Vector3d ZAxis { get; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.SolidL.Curves;
 
 namespace ZENTEZO.Structures.StructureElements.SurfaceElements
@@ -5,7 +6,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
     // Values the callers of Wire set and read under these names.
     public partial class Wire
     {
-        public Curves3dBase Curve { get; set; }
+        /// <summary>
+        /// The wire's outline as one closed curve through its points.
+        /// </summary>
+        public Curves3dBase Curve => new ZENTEZO.SolidL.CurveBrep(GetPoints().Concat(GetPoints().Take(1)).ToArray());
+
 
         public double FlexiblityRatio { get; set; }
 

@@ -8,6 +8,7 @@ using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 
 
 namespace ZENTEZO.Structures.StructureElements.Walls
@@ -48,7 +49,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             P2 = p2;
             H = h;
             Wire wire = new Wire(P1, P2);
-            CreateWall(wire);
+            CreateWireShape(wire);
             UpdateStructureElement();
         }
 
@@ -65,12 +66,12 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             Wires[0] = wire;
             // The normal comes from the plane of the wire points, so P1 equal to P2 gives no
             // usable plane.
-            Normal = Structures.Wire.CalculatePlane(wire.Points).Normal;
+            Normal = wire.CalculatePlane().Normal;
         }
 
         public override double GetThickness()
         {
-            return Thickness;
+            return _thicknes;
         }
         #endregion methods
         #region properties
@@ -176,18 +177,18 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         #endregion
         public override void CreateFiniteElement()
         {
-            CreateFiniteElementSimpleWall();
+            base.CreateFiniteElement();
         }
         #region solid
 
         public override Solid CreateConnectivityBoundSolidInner(double ofset)
         {
-            // The bound solid is cached while it has curves; it is rebuilt only when the cache is
-            // empty.
-            if (_wallSolid.CurveCount == 0)
+            // The bound solid is cached once built; it is rebuilt only when the cache is empty.
+            if (_wallSolid == null)
             {
-                _wallSolid = Curve.CreateBoundCurveSimple(new[] { Wires[0] }, Normal);
+                _wallSolid = new Solid(Wires[0].GetPoints(), Normal, _thicknes);
             }
+
 
             return _wallSolid;
         }

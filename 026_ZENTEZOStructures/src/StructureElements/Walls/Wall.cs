@@ -1,3 +1,4 @@
+using System;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Elements;
@@ -65,7 +66,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                 _solidHoles.Add(new SolidBrepControl());
             }
 
-            CreateWall(bound);
+            CreateWireShape(bound);
             UpdateStructureElement();
         }
 
@@ -88,18 +89,13 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
             CreateWallEntity();
 
-            TextureEntity entity = new TextureEntity
+            TextureEntity entity = new TextureEntity(CreateInnerSoldid(Thickness), new global::Drawing.Entities.EntitiyTexture2d(Properties.Resources.Brick)
+, 1, 1)
             {
-                Name = "Wall",
-                Texture = Properties.Resources.wallTexture,
-                Image = Properties.Resources.wallTextureImage1,
+                EntityTag = "Wall",
             };
 
-            entity.Mesh.CreateFace(Wires[0].Mesh, Normal);
-
-            entity.AddStructureData(this);
-
-            AddColor(entity.Mesh);
+            entity.Tag = new ElementTagInfo(this);
 
 
             return entity;
@@ -141,7 +137,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         }
         public override void CreateFiniteElement()
         {
-            CreateFiniteElementSimpleWall();
+            base.CreateFiniteElement();
         }
 
         #endregion
@@ -151,10 +147,11 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         public override Solid CreateConnectivityBoundSolidInner(double ofset)
         {
             // The bound solid is built once and cached; an empty cache triggers a rebuild.
-            if (_wallSolid.CurveCount == 0)
+            if (_wallSolid == null)
             {
-                _wallSolid = Curve.CreateBoundCurveSimple(new[] { Wires[0] }, Normal);
+                _wallSolid = CreateInnerSoldid(Thickness);
             }
+
 
             return _wallSolid;
         }
@@ -175,9 +172,9 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
 
 
-            // The copy's concrete type comes from the current shape setting, not from the runtime
-            // type of this wall; the cast fails if that type is not a Wall.
-            Wall wall = (Wall)ShapeElementFactory.CreateNew(Setting.ShapeType);
+            // The copy has this wall's runtime type.
+            Wall wall = (Wall)Activator.CreateInstance(GetType());
+
             wall.CopyFrom(this);
 
             // Applies the copy matrix to the geometry copied from this wall.

@@ -11,6 +11,7 @@ using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.ElementConnectors.SurfaceConnectors;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.Properties;
+using Wire = ZENTEZO.Structures.StructureElements.SurfaceElements.Wire;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +21,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
     /// <summary>
     /// Straight wall from P1 to P2 whose top edge slopes from height H1 at P1 to H2 at P2.
     /// </summary>
-    public class Wall2PH : Wall
+    public partial class Wall2PH : Wall
     {
         #region constructors
         public Wall2PH() : base()
@@ -45,7 +46,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
             // Rotates the contents by 90 degrees about an axis through (0.5, 1, 0.25), then copies
             // them 2 units along -Y.
-            _icerikCollection.CreateCopy(new CopyOperations.RotateCopy(new MatrixDG(axis, Math.PI / 2)), CopyOperations.CopyMode.MainMode);
+            _icerikCollection.CreateCopy(new CopyOperations.RotateCopy(axis.CreateRotation(Math.PI / 2)), CopyOperations.CopyMode.MainMode);
             _icerikCollection.CreateCopy(new CopyOperations.TranslateCopy(new Vector3d(0, -2, 0)), CopyOperations.CopyMode.MainMode);
 
 
@@ -73,7 +74,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         /// </summary>
         public override Structure CreateLoadDistrubutemodel()
         {
-            var line = new Structures.Line(P1, P2);
+            var line = new Line(P1, P2);
             var element = _icerikCollection[0];
             var opening = _openings[0];
 
@@ -85,9 +86,10 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
             // Origin is the centre of the bound box of the wall outline; its x is later replaced
             // by the offset along the line from P1.
-            centeraxis.Origin = Structures.Wire.CalculateBoundsBox(Wires[0].WirePoints).Center;
+            centeraxis.Origin = Vector3d.Mid(Vector3d.Minimal(Wires[0].GetPoints()), Vector3d.Maximal(Wires[0].GetPoints()));
+
             centeraxis.XVector = new Vector3d(0, 0, 1);
-            centeraxis.YVector = Structures.Wire.CalculatePlane(Wires[0].Points).Normal;
+            centeraxis.YVector = Wires[0].CalculatePlane().Normal;
             Vector3d distance = line.RelativeVector(centeraxis.Origin, line.P1);
 
             centeraxis.Origin.x = distance.x;
@@ -108,7 +110,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             if (isgraphicpoint == false)
             {
 
-                var line = new Structures.Line(P1, P2);
+                var line = new Line(P1, P2);
 
                 Vector3d vp1 = new Vector3d();
                 Vector3d vp2 = new Vector3d();
@@ -130,9 +132,9 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                 }
 
 
-                var wire = new Structures.Wire(vp1, vp2);
+                var wire = new Wire(vp1, vp2);
 
-                BaseCurve = Curve.CreateBoundCurveSimple(new[] { wire }, line.YDirection).Surfaces[0].OuterLoop[0].Curve;
+                BaseCurve = wire.Curve;
 
 
 
@@ -163,10 +165,10 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             var wire = new Wire(P1, P2);
 
-            _baseCurve = new Line3d(P1, P2);
+            _baseCurve = new LineCurve(P1, P2);
             // The top edge is raised by H1 at P1 and by H2 at P2, for example H1 = 3, H2 = 4 gives
             // a slope of 1 over the wall length.
-            _topCurve = new Line3d(P1 + new Vector3d(0, 0, H1), P2 + new Vector3d(0, 0, H2));
+            _topCurve = new LineCurve(P1 + new Vector3d(0, 0, H1), P2 + new Vector3d(0, 0, H2));
 
 
             // Horizontal normal at right angles to P1-P2: (dy, -dx, 0). It is zero-length when P1
@@ -186,7 +188,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
             // Vertex order is bottom start, bottom end, top end, top start, so the outline is a
             // closed quadrilateral.
-            Wires[0] = new Wire(point1, point2, point3, point4);
+            Wires = new List<Wire> { new Wire(point1, point2, point3, point4) };
 
             Normal = normal1;
 
@@ -201,12 +203,12 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             var vector3 = Normal * Thickness;
 
 
-            var curvetranslate = new Curves3dTransform(BaseCurve, new TranslateTransform(vector3));
+            var curvetranslate = MoveCurve(BaseCurve, vector3);
 
             var newlist = new List<Curves3dBase>();
             newlist.Add(curvetranslate.CreateCopy());
 
-            var wire = new Wire(BaseCurve.CreateCopy(), newlist);
+            var wire = CreateWire(BaseCurve.CreateCopy(), newlist);
 
             Curves3dBase libCurves = wire.Curve;
             // The base is extruded along +Normal first; if the test rejects that side, it is
@@ -218,8 +220,8 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             else
             {
                 vector3 = -Normal * Thickness;
-                curvetranslate = new Curves3dTransform(BaseCurve, new TranslateTransform(vector3));
-                wire = new Wire(BaseCurve.CreateCopy(), new[] { curvetranslate.CreateCopy() });
+                curvetranslate = MoveCurve(BaseCurve, vector3);
+                wire = CreateWire(BaseCurve.CreateCopy(), new[] { curvetranslate.CreateCopy() });
 
                 libCurves = wire.Curve;
                 topcurve = libCurves;
@@ -229,14 +231,14 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         internal override void GetCurve_eskisil(out Curve BaseCurve, out Curve topcurve, bool isgraphicpoint = true)
         {
 
-            BaseCurve = _baseCurve.CreateCopyAsCurve();
-            topcurve = _topCurve.CreateCopyAsCurve();
+            BaseCurve = new Curve(_baseCurve.GetMeshPoints(2));
+            topcurve = new Curve(_topCurve.GetMeshPoints(2));
 
 
             if (isgraphicpoint == false)
             {
 
-                var line = new Structures.Line(P1, P2);
+                var line = new Line(P1, P2);
 
                 Vector3d vp1 = new Vector3d();
                 Vector3d vp2 = new Vector3d();
@@ -256,9 +258,9 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                 }
 
 
-                var wire = new Structures.Wire(vp1, vp2);
+                var wire = new Wire(vp1, vp2);
 
-                BaseCurve = Curve.CreateBoundCurveSimple(new[] { wire }, line.YDirection).Surfaces[0].OuterLoop[0].Curve;
+                BaseCurve = new Curve(wire.GetPoints());
 
 
 
@@ -270,12 +272,13 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             // Only the first curve component decides, because both branches return.
             Curves3dBase basecurve = Wires[0].Curve;
-            foreach (var item in basecurve.CurveCompents)
+            foreach (var item in Curves3dBase.OrganiseSingleLoop(new[] { basecurve })[0])
+
             {
-                Vector3d tanget = item.Tanget(0.5);
-                Vector3d normal = curves.Normal(item.Ortalama);
+                Vector3d tanget = item.GetTangant(item.PositionInDistance(item.GetLength() / 2));
+                Vector3d normal = CurveNormal(curves);
                 Vector3d vxcross = Vector3d.CreateCrossVector(tanget, normal);
-                double[] cos = Vector3d.CreateCosVector(Normal, vxcross);
+                double[] cos = CosVector(Normal, vxcross);
                 // Compares a cosine array entry against pi/2.
                 if (cos[2] > Math.PI / 2)
                 {
@@ -340,13 +343,14 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             get
             {
-                var solid = CreateConnectivityBoundSolid();
+                var solid = CreateConnectivityBoundSolidInner(0);
+
                 // The solid is shifted by half the thickness along the normal before its faces are
                 // picked.
-                solid = solid.Move(new TranslateTransform(Normal * Thickness / 2));
+                solid.Move(Normal * Thickness / 2);
                 // Second largest face with this normal; this throws if fewer than two such faces
                 // exist.
-                return solid.Faces.Where(te => te.Curve.Normal(new Vector3d()) == Normal).OrderByDescending(te => te.Curve.Area).ToList()[1];
+                return ToBrep(solid).Faces.Where(te => FaceNormal(te) == Normal).OrderByDescending(te => FaceArea(te)).ToList()[1];
             }
 
         }
@@ -354,16 +358,18 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         {
             get
             {
-                var solid = CreateConnectivityBoundSolid();
+                var solid = CreateConnectivityBoundSolidInner(0);
+
                 // Largest face whose normal equals the wall normal exactly; the equality is exact,
                 // not within a tolerance.
-                return solid.Faces.Where(te => te.Curve.Normal(new Vector3d()) == Normal).OrderByDescending(te => te.Curve.Area).ToList()[0];
+                return ToBrep(solid).Faces.Where(te => FaceNormal(te) == Normal).OrderByDescending(te => FaceArea(te)).ToList()[0];
             }
         }
         internal override SolidFaceBrep GetBrepface(bool addhole = true)
         {
             var solidprop = (GetBrepSolid(DrawingSolidOption.FillOpenings))[0];
-            return solidprop.Faces.Where(te => te.Curve.Normal(new Vector3d()) == Normal).OrderByDescending(te => te.Curve.Area).ToList()[0];
+            return solidprop.Faces.Where(te => FaceNormal(te) == Normal).OrderByDescending(te => FaceArea(te)).ToList()[0];
+
         }
         public override void CreateEntity()
         {
@@ -426,8 +432,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
             wall.AssingLoadsToOther();
 
-            // This wall is passed both as the meshed set and as the reference set.
-            FeMesher = new FiniteElementMesher(walls, walls);
+            base.CreateFiniteElement();
         }
         public override float FeThickness
         {
@@ -443,33 +448,28 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         internal override SolidBrep[] GetBrepSolidInner(DrawingSolidOption drawoption)
         {
             var baseWire = Wires[0].CreateCopy();
-            // Copy of the outline moved one thickness against the normal; its points seed the
-            // solid's vertices.
-            var oppWire = baseWire.CreateCopy().Move(new CopyOperations.TranslateCopy(Normal * -Thickness).Matrix);
+            // The outline moved one thickness against the normal; the solid is built on its points.
+            var oppWire = baseWire.GetPoints(Normal * -Thickness);
 
             SolidBrep solid = new SolidBrep();
-            foreach (var item in oppWire.WirePoints)
-            {
-                solid.AddVertex(item);
-            }
 
 
 
             var vector3 = Normal * Thickness;
 
 
-            var curvetranslate = new Curves3dTransform(_baseCurve, new TranslateTransform(vector3));
+            var curvetranslate = MoveCurve(_baseCurve, vector3);
 
             var newlist = new List<Curves3dBase>();
             newlist.Add(curvetranslate.CreateCopy());
 
-            var wire = new Wire(_baseCurve.CreateCopy(), newlist);
+            var wire = CreateWire(_baseCurve.CreateCopy(), newlist);
 
             Curves3dBase libCurves = wire.Curve;
 
 
-            // The solid spans from the base curve to its copy moved one thickness along +Normal.
-            solid.CreateSolid(_baseCurve, libCurves);
+            // The solid spans from the moved outline one thickness along +Normal.
+            solid = ToBrep(new Solid(oppWire, Normal, Thickness));
 
 
 
@@ -485,13 +485,13 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                 // the opening's first parent point moved to the back face.
                 if (drawoption == DrawingSolidOption.Normal)
                 {
-                    solid = solid.Subtract(brep);
+                    solid = Subtract(solid, brep);
 
                     foreach (var layercollection in item.Layercollections)
                     {
 
                         var offsetvalue = Normal * -Thickness;
-                        var pp1 = new TranslateTransform(offsetvalue).Transform(item._parentPoint[0]);
+                        var pp1 = item._parentPoint[0] + offsetvalue;
                         var lowerlayercollections = layercollection.OrderBy(te => te.Origin.Distance(pp1)).ToList();
 
                         // Sample openings are cut but get no layer solids.
@@ -510,7 +510,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
                             if (layersolid!=null)
                             {
-                                solid = solid.Add(layersolid);
+                                solid = Add(solid, layersolid);
                             }
 
                         }
@@ -518,7 +518,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
                 }
                 else if (drawoption == DrawingSolidOption.FillOpenings)
                 {
-                    solid = solid.Subtract(brep);
+                    solid = Subtract(solid, brep);
                     foreach (var layercollection in item.Layercollections)
                     {
                         for (int i = 0; i < layercollection.Count; i++)
@@ -532,16 +532,16 @@ namespace ZENTEZO.Structures.StructureElements.Walls
 
                     // In other modes the opening is cut and its section with the wall face,
                     // lowered by 0.1 in z, is added back.
-                    var brepface1 = (SolidFaceBrep)brepface.Move(new CopyOperations.TranslateCopy(new Vector3d(0, 0, -0.1)).Matrix);
-                    solid = solid.Subtract(brep) as SolidBrep;
+                    var brepface1 = MoveFace(brepface, new Vector3d(0, 0, -0.1));
+                    solid = Subtract(solid, brep) as SolidBrep;
 
 
-                    solid = solid.Add(brep.InterSectionSection(brepface1));
+                    solid = Add(solid, InterSectionSection(brep, brepface1));
                 }
             }
 
             SolidBrep[] solids = new[] { solid };
-            solids[0].UpdateBoundBox();
+
 
 
 

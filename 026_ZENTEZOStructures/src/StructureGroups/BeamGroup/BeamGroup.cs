@@ -9,7 +9,7 @@ using static ZENTEZO.Structures.Variables.DefaultNames;
 
 namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {
-    public class BeamGroup : FrameGroupBase
+    public partial class BeamGroup : FrameGroupBase
     {
 
         public BeamGroup() : base()
@@ -31,13 +31,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             Vector3d p4 = p3 + new Vector3d(5, 0, 0) * 4.30;
             CreateBeamGroup(p1, p2, p3, p4);
         }
-        public BeamGroup(params Frame[] beams)
-        {
-            _frames = beams
-                .Select(f => new SteelBeam(f))
-                .ToList();
-
-        }
 
         /// <summary>
         /// This builds a new array on every access. Code that indexes [0] and [1] needs at least
@@ -46,11 +39,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public SteelBeam[] Frames =>
             _frames.OfType<SteelBeam>().ToArray();
 
-        public void CreateBeamGroup(params Frame[] beams)
-        {
-            IsInitialized = true;
-            AddFrame<SteelBeam>(beams);
-        }
         public void CreateBeamGroup(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
             IsInitialized = true;
@@ -132,29 +120,12 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                 if (iscreate)
                     PlatingDefaults.Sheeting.Create(this);
                 if (CreatedSheetings != null)
-                    CreatedSheetings.ForEach(f => f.MemberGroup = this);
+                    CreatedSheetings.ForEach(f => f.ParentGroup = this);
             }
 
         }
         public bool IsCreateSheeting { get; set; } = true;
         public SheetingSection SheetingSection { get; set; }
-        protected void CreateElements()
-        {
-            Frames[0].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
-            // Both beams take their edge offset from the first beam's length. For the sample's
-            // 21.5-long beam that is 1.075.
-            Frames[1].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
-            foreach (var item in Frames)
-            {
-                // A section set on the group overrides each beam's own section.
-                var section = (this.SheetingSection == null) ? item.SheetingSection : this.SheetingSection;
-                if (section != null)
-                {
-                    item.InsertSheetingsIfNot(section);
-
-                }
-            }
-        }
         public BraceFrameAlingType PlaneOutMainAling { get; set; } = BraceFrameAlingType.Right;
         public PlaneAlingType PlaneOutAling { get; set; } = PlaneAlingType.Right;
         public float PlaneOutOfset { get; set; } = 0;
@@ -174,7 +145,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
                     var section = (SheetingSection == null) ? item.SheetingSection : SheetingSection;
                     if (section != null)
                     {
-                        item.LocationPoints.SheetingMeashOfset(section.SheetLenght);
+                        item.LocationPoints.SheetingMeashOfset(section.MaximumLength);
                     }
                     var left = item.LocationPoints.GetChildPointsInPlane(PlaneAlingType.Left);
                     var right = item.LocationPoints.GetChildPointsInPlane(PlaneAlingType.Right);

@@ -8,6 +8,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         NearBoundPlane,
         FarBoundPlane,
         MiddlePlane
+        , Manual
 
 
     }

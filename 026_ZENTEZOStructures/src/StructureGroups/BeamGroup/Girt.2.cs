@@ -90,7 +90,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// </summary>
         public  void CreateGirt(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-            if (this.StPointAlingType == null)
+            if (this.STPointAlingType == null)
             {
                 // All three align types come from the same call on (p3, p1, p2), so start, centre
                 // and end begin identical.

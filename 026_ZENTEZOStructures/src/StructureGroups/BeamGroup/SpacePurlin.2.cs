@@ -101,7 +101,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// </summary>
         public void CreatePurlin(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-            if (this.StPointAlingType == null)
+            if (this.STPointAlingType == null)
             {
                 // Start, centre and end align types share one source (p3, p1, p2) and begin
                 // identical.

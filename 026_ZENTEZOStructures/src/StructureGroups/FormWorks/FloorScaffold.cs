@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
     /// <summary>
     /// Formwork and props under a concrete floor; SurfaceElement is the floor it carries.
     /// </summary>
-    public class FloorScaffold : FormWorkBase
+    public partial class FloorScaffold : FormWorkBase
     {
         internal FloorConcrete BaseFloor;
         public FloorConcrete SurfaceElement;
@@ -41,18 +41,6 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Create(FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
-        {
-            // Runs the full floor analysis and reinforcement sizing on the given floor, in this
-            // order: prepare, analyze, then reinforce. It does not set SurfaceElement, so the
-            // members below that read it stay null-dependent.
-            ZENTEZO.Structures.Design.FloorAnalyzer floorAnalyzer = new ZENTEZO.Structures.Design.FloorAnalyzer();
-            floorAnalyzer.Floor = surfaceelement;
-            floorAnalyzer.PrepareAnalyzeModel();
-            floorAnalyzer.Analyze();
-            floorAnalyzer.CalculateReinforcement();
-        }
 
         #endregion
 
@@ -75,7 +63,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         {
             // Throws if SurfaceElement is unset; the same holds for DöşemeIsmi.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return SurfaceElement.H; }
+            get { return SurfaceElement.GetFloorFullHeight(); }
         }
 
         private float bottomloc;
@@ -159,13 +147,6 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         #region Analysis
 
         #region Kaplama
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CalculateSimpleMethod()
-        {
-            // Uses the DikmeTipi property, not the tip given to the constructor.
-            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement, DikmeTipi);
-            calculatesimplemethod.Calculate();
-        }
 
 
 
@@ -176,7 +157,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override void SetDependedElements()
         {
-            _dependelements = new AssistBase[] { SurfaceElement };
+            _dependelements = new StructureElement[] { SurfaceElement };
         }
 
 
@@ -237,14 +218,6 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
 
         #region Calculate
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Calculate()
-        {
-            // Same work as CalculateSimpleMethod; the result stays inside the method object and is
-            // not copied back onto this scaffold.
-            var calculatesimplemethod = new FloorScaffoldSimpleMethod(SurfaceElement,DikmeTipi);
-            calculatesimplemethod.Calculate();
-        }
         #endregion
 
     }

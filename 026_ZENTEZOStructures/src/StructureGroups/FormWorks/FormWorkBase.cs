@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
     /// sheathing and steel, loads, and the prop type. Setters go through SetProperty, so the UI is
     /// told of changes.
     /// </summary>
-    public abstract class FormWorkBase : StructureGroup
+    public abstract partial class FormWorkBase : StructureGroup
     {
         #region ctr
 

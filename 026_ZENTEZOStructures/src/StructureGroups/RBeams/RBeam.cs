@@ -2,12 +2,13 @@ using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.Document;
 namespace ZENTEZO.Structures.StructureGroups.RBeams
 {
     /// <summary>
     ///  sadece RB için yazılmıştır. 
     /// </summary>
-    public class RBeam : StructureGroup
+    public partial class RBeam : StructureGroup
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]

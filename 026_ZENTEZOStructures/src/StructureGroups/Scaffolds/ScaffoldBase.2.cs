@@ -28,7 +28,7 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
     /// value differs from the stored one, GroupsChanged is raised with an Update change carrying
     /// the new value, and only then is the field assigned.
     /// </summary>
-    public abstract class ScaffoldBase : StructureGroup, IcontainShapes, IScaffoldInfo
+    public abstract partial class ScaffoldBase : StructureGroup, IcontainShapes, IScaffoldInfo
     {
         public BeamGroup.BeamGroup propertybeamgroup;
         internal bool iscreatetekmelik;

@@ -58,8 +58,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
 			// Each chord direction points from its end node straight up along Z by h, then is
 			// normalized. With h = 80 it is (0,0,1). A negative h flips it to (0,0,-1).
-			var chord1dir = (new Vector3d(node1.X, node1.Y, node1.Z + h) - node1).GetNormalizedVector();
-			var chord2dir = (new Vector3d(node2.X, node2.Y, node2.Z + h) - node2).GetNormalizedVector();
+			var chord1dir = (new Vector3d(node1.X, node1.Y, node1.Z + h) - node1).Normalize();
+			var chord2dir = (new Vector3d(node2.X, node2.Y, node2.Z + h) - node2).Normalize();
 			CreateAndUpdateTopChord(chord1dir, chord2dir, 90);
 
 		}

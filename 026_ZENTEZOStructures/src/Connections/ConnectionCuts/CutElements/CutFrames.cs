@@ -132,7 +132,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
         public override CutElement CreateCopy()
         {
             var x = (CutFrame)base.CreateCopy();
-            x.EndCutOfsetPlates = EndCutOfsetPlates.Select(q => q.CreateCopy()).ToArray();
+            x.EndCutOfsetPlates = EndCutOfsetPlates.Select(q => (PartPlate)q.CreateCopy()).ToArray();
             return x;
         }
     }

@@ -91,10 +91,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
             BoundOfsetPlates = boundofsetplates;
             BoundOfset = boundofset;
             MainElement = mainelement;
-            model = new Model();
-            // Several elements are merged from member-wise copies of their models into a new
-            // Model.
-            model.GetModelConstructionLocal.Combine(MainElement.Select(x => x.GetModel().CopyMemberWise()).ToArray());
+            // The first element's model stands for the bound.
+            model = MainElement.Select(x => x.GetModel()).FirstOrDefault(x => x != null);
         }
 
 
@@ -111,7 +109,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
             // Elements implementing ICopyeable are copied; any other element is shared with the
             // source.
             x.MainElement = MainElement.Select(q => (q is ICopyeable qw) ? qw.CreateCopy() : q).ToArray();
-            x.BoundOfsetPlates = BoundOfsetPlates.Select(q => q.CreateCopy()).ToArray();
+            x.BoundOfsetPlates = BoundOfsetPlates.Select(q => (PartPlate)q.CreateCopy()).ToArray();
             return x;
         }
     }

@@ -1,7 +1,7 @@
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 {
     // Members the connections use to size and place their plates.
-    public abstract partial class PartPlate
+    public partial class PartPlate
     {
         /// <summary>
         /// Where the plate starts, horizontally and vertically, from its reference.

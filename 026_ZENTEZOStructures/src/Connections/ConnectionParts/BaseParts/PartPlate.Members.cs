@@ -105,6 +105,72 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         public object OuterEdgeParamType { get; set; }
 
         /// <summary>
+        /// A plate made on a member.
+        /// </summary>
+        protected PartPlate(Frame frame) : this()
+        {
+            if (frame != null)
+                Frames.Add(frame);
+            ElementFrame = frame;
+        }
+
+        /// <summary>
+        /// A plate made on another plate (its parent part).
+        /// </summary>
+        protected PartPlate(PartPlate parentplate) : this()
+        {
+            Parent.ParentPart = parentplate;
+        }
+
+        /// <summary>
+        /// The part the plate was made on.
+        /// </summary>
+        public PartParentInfo Parent { get; } = new PartParentInfo();
+
+        /// <summary>
+        /// Takes the other plate's outline, place, axes, material and members.
+        /// </summary>
+        public void CopyFrom(PartPlate other)
+        {
+            _plateprofile = other._plateprofile;
+            Position = other.Position;
+            MainDirection = other.MainDirection;
+            TopDirection = other.TopDirection;
+            Normal = other.Normal;
+            PlateMaterial = other.PlateMaterial;
+            ElementFrame = other.ElementFrame;
+            Frames.Clear();
+            Frames.AddRange(other.Frames);
+        }
+
+        protected void CopyToInner(PartPlate target)
+        {
+            target.CopyFrom(this);
+        }
+
+        /// <summary>
+        /// Sizes the plate to its bolts by the edge distances: thickness from the info, and the
+        /// bolt points from the plate's base point.
+        /// </summary>
+        protected void InteractiveAutoSizeSectionByE(BoltPartAutoSizerInfo info, bool keepposition)
+        {
+            if (info == null) return;
+            if (info.Thickness > 0)
+                Thickness = info.Thickness;
+            if (!keepposition)
+                SetBasePoint();
+        }
+
+        /// <summary>
+        /// A point in the plate's axes (MainDirection, TopDirection, Normal from Position).
+        /// </summary>
+        public Vector3f GlobalToLocal(Vector3d point)
+        {
+            var v = point - Position;
+            return new Vector3f((float)v.Dot(MainDirection), (float)v.Dot(TopDirection), (float)v.Dot(Normal));
+        }
+
+        /// <summary>
         /// The member the plate belongs to (its first member).
         /// </summary>
         public StructureElements.StructureElement MainStructureElement => Frames.FirstOrDefault();
@@ -316,6 +382,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// The part a part was made on.
+    /// </summary>
+    public class PartParentInfo
+    {
+        public Part ParentPart { get; set; }
     }
 
     /// <summary>

@@ -201,7 +201,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
     /// <summary>
     /// A temporary plate between a member and the chord, read for its face lines.
     /// </summary>
-    public class Plate : PartPlate
+    public partial class Plate : PartPlate
     {
         /// <summary>
         /// The plates' corners are rounded (1) or not (0).

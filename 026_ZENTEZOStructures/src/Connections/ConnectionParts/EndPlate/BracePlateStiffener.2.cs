@@ -93,7 +93,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             // plate's inner face lies on the plane at Web.h/2. For example, Web.h = 300 and
             // thickness = 10 give x = 155, with that face at 150. Frame must be assigned first,
             // because a null Frame throws here.
-            get { return new Vector3d(Frame.Web.h / 2+thickness/2, B/2, H); }
+            get { return new Vector3d(Frame.Height / 2+thickness/2, B/2, H); }
         }
 
         float IRectanglePlate.Bleft

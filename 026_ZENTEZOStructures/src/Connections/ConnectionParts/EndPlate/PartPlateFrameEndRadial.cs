@@ -30,7 +30,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         {
             this.IsStartNode = IsstartNode;
             this.DirAngle = 3.14f / 2;
-            this.Dir = frame.dir.Normalized();
+            this.Dir = frame.Direction.Normalize();
 
             this.EndPlateFrame = frame;
             IsCap = true;

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
    /// <summary>
    /// Rectangular gusset plate with inner and outer corner chamfers and a side offset.
    /// </summary>
-   public class PartGussetRectangle : PartGusset
+   public partial class PartGussetRectangle : PartGusset
    {
       public PartGussetRectangle() : base()
       {

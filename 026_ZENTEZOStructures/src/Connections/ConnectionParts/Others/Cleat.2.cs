@@ -163,8 +163,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override SurfaceEntity[] CreateIndivudualEntity()
         {
-            var entity = partFrame.CreateIndividualEntity();
-            entity.ForEach(p => p.AssignFrameColor(partFrame));
+            var entity = (partFrame.Entities ?? new SurfaceEntity[0]).ToList();
+            entity.ForEach(p => p.SetColor(partFrame.ColorMaterial));
             return entity.ToArray();
         }
 
@@ -184,9 +184,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         /// </summary>
         public override Model GetModel()
         {
-            var model= new Model(Name);
-            model.AddModels(partFrame.GetModel(VisiblityOption.Visible,DrawingResolutionMode.Absolute,new ModelState { ContainsSubElement=false,StandartName=false}));
-            return model;
+            return partFrame.GetModel();
         }
 
         public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)

@@ -14,8 +14,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         public double Height { get; set; }
 
         /// <summary>
-        /// The plane the plate and its bolts lie in.
+        /// The plane the plate's bolts lie in.
         /// </summary>
-        public ZENTEZO.Graphics.Plane Plane { get; set; }
+        public ZENTEZO.Graphics.Plane BoltPlane { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
     /// <summary>
     /// Shear Stud
     /// </summary>
-    public class ShearStud : Part, IContainModel
+    public partial class ShearStud : Part, IContainModel
     {
         internal ShearStud()
         {
@@ -59,16 +59,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             float t;
             // Math.Abs drops the sign, so the shift below always runs the same way along
             // parametric(orthDir), whichever side MainFrame's start lies on.
-            t = Math.Abs(MainFrame.Solid.From.distanceToPointInnerLine(orthDir, ParentFrame.PartLocation, out _));
+            t = Math.Abs((float)MainFrame.LengthTo(ParentFrame.PartLocation).Length);
             çivialt = ParentFrame.PartLocation + orthDir*SideOfset+ parametric(orthDir) * t;
             çiviüst = ParentFrame.ToLocation + orthDir * SideOfset + parametric(orthDir) * t;
             topuzüst = 2 * çiviüst - çivialt;
             v1 = çiviüst.getPerpendicularVectorWith(yön);
-            Vector3d v2 = Vector3d.createPerpendicularVect(yön, v1);
-            // SectionCreator must be a THF; the as-cast yields null for any other type.
-            var dir = (SectionCreator as THF).Outer.getClosestPosition(new float[2] { 0, 0 });
-            v1 *= THF.Height / 2 + dir.sayiyagoregetir(HCF.Index);
-            v2 *= THF.Height / 2 + dir.sayiyagoregetir(HCF.Index);
+            Vector3d v2 = Vector3d.CrossProduct(yön, v1);
+            // The stud stands on the main member's top: half its height from the axis.
+            v1 *= MainFrame.Height / 2;
+            v2 *= MainFrame.Height / 2;
 
             // Picks whichever of v1 and -v1 has a negative dot product with the çivialt-to-çiviüst
             // axis, so the shifts below do not depend on the sign that getPerpendicularVectorWith
@@ -124,17 +123,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         private SurfaceEntity createanent()
         {
             calculatepoints(out Vector3d çivialt, out Vector3d çiviüst, out Vector3d topuzüst, out Vector3d maindir, out Vector3d otherdir, out Vector3d v1);
-            float distTop = (float)(topuzüst - çivialt).dotProduct(v1);
-            var rect = ParentFrame.Direction.cross(v1).Normalize();
-            ZENTEZOSection sec = new(20,15, rect);
-            sec.Origin = çivialt;
-            ZENTEZOSection sec2 = new(18.25f, 5, rect);
-            sec2.Origin = çiviüst;
-            ZENTEZOSection sec3 = new(29, 5, rect);
-            sec3.Origin = çiviüst-v1*5;
-            ZENTEZOSection sec4 = new(20, distTop - 20, rect);
-            sec4.Origin = çiviüst - v1 * 15;
-            return ArrowHeadMeshEntity.CreateCylinderMeshEntityByUnion([sec, sec2, sec3, sec4],PartsColor.AliceBlue,1).GetSurfaceEntity();
+            // The stud's four cylinders as one surface entity.
+            return new SurfaceEntity(Solid.CombineAll(GetTechDrawingSolidInner(DrawingSolidOption.TechDrawing, out _)), this);
         }
 
 

@@ -133,45 +133,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts
             if (brp == null)
                 return entts.ToArray();
 
+            // Each brep solid is drawn as one surface entity.
             foreach (var solid in brp)
             {
-
-                var func = solid.GetSolids();
-
-                foreach (var item in func)
-                {
-
-                    Face[] faces = item.GetFaces();
-
-                    // Each sub-solid is drawn with its own matrix, so faces stay in place.
-                    ZENTEZO.SolidL.GraphMesher.TechnicalDrawResult res = ZENTEZO.SolidL.GraphMesher.TechnicalDrawResult.GetDrawing(faces, item.Matrix);
-
-                    List<SurfaceEntity> parts = res.Graphics.ToList();
-
-                    foreach (SurfaceEntity entityy in parts)
-                    {
-                        if (entityy is LoopHatchEntity hh)
-                        {
-                            hh.Color = Framework.clr;
-                            // The id joins the part key with the face name so that hatches from
-                            // one part stay unique.
-                            hh.Id = this.KeyGuid.ToString() + " facename: " + hh.id;
-                        }
-
-                        if (entityy is Surface3dEntity hf)
-                        {
-                            hf.Color = Framework.clr;
-                            hf.ParentId = this.KeyGuid;
-                        }
-                    }
-
-                    // Every graphic gets the same name after colouring.
-                    parts.ForEach(part => part.Name = "brep graphics");
-
-                    entts.AddRange(parts.ToArray());
-                }
-
-
+                entts.Add(SurfaceEntity.CreateBrepSolidEntity(solid));
             }
             return entts.ToArray();
         }

@@ -129,7 +129,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
     /// occurrence, so the remaining points stay in contour order.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Vector2d[] GetStiffPoints(GeometricSection section) => section.RegionOuter.Edges.ToArray().GetConturePoints().ToList<Vector2d>().Distinct<Vector2d>().ToArray<Vector2d>();
+    public static Vector2d[] GetStiffPoints(GeometricSection section) => section.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality).Regions[0].calculatePathPoints().ToList<Vector2d>().Distinct<Vector2d>().ToArray<Vector2d>();
 
     protected override Vector3d BaseMidPlanePosition
     {

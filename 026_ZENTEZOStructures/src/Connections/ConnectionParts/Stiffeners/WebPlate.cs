@@ -86,7 +86,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 			{
 				// Starts from the frame position, moves half the frame's Size.X along its normal,
 				// then half of (B + TopOfset + H) along its main direction. 10, 20 and 30 give 30.
-				return _plateframe.Position + _plateframe.Normal * _plateframe.Size.X / 2 + _plateframe.MainDirection * (B + TopOfset + H) / 2;
+				return _plateframe.Position + _plateframe.DirectionZ * _plateframe.Height / 2 + _plateframe.DirectionX * (B + TopOfset + H) / 2;
 			}
 		}
 		/// <summary>

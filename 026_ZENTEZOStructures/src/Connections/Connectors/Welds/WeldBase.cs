@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
     /// <summary>
     /// Base for weld connectors. It exposes the default edge parts and the throat values.
     /// </summary>
-    public abstract class WeldBase : Connector
+    public abstract partial class WeldBase : Connector
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public WeldBase()

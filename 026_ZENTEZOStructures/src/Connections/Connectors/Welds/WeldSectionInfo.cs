@@ -2,7 +2,7 @@ using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.Connections.Connectors.Welds
 {
-    public class WeldSectionInfo
+    public partial class WeldSectionInfo
     {
         WeldSectionInfoEdge[] bound1Edges;
         WeldSectionInfoEdge[] bound2Edges;

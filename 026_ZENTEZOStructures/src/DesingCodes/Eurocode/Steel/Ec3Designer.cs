@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 /// <summary>
 /// EC3 şartnamesine göre Steel hesapları 
 /// </summary>
-public class Ec3Designer : SteelCodeBase
+public partial class Ec3Designer : SteelCodeBase
 {
 
 
@@ -107,18 +107,4 @@ public class Ec3Designer : SteelCodeBase
     #endregion
 
 
-    /// <inheritdoc/>
-    public override LoadCombination[] GetDesignCombinations()
-    {
-
-        // Only non-earthquake combinations are used for EC3 member design.
-        var allcombinations = YapıSistemi.Patterns.GetLoadCombinations();
-        var combinations = allcombinations.Where(x => x.Tip != CombinationType.EarthQuake).ToArray();
-        // Throws when fewer than two combinations remain, so a model with only earthquake
-        // combinations cannot be designed.
-        if (combinations.Length < 2) throw new Exception("Combination Count Less");
-        return combinations;
-
-
-    }
 }

@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 /// <summary>
 /// EC3 şartnamesine göre Steel hesapları 
 /// </summary>
-public class Ec3DesignerCalrador : SteelCodeBase
+public partial class Ec3DesignerCalrador : SteelCodeBase
 {
 
 
@@ -28,19 +28,6 @@ public class Ec3DesignerCalrador : SteelCodeBase
 
 
 
-    /// <inheritdoc/>
-    public override LoadCombination[] GetDesignCombinations()
-    {
-
-        // Earthquake-type combinations are excluded before the count check.
-        var allcombinations = YapıSistemi.Patterns.GetLoadCombinations();
-        var combinations = allcombinations.Where(x => x.Tip != CombinationType.EarthQuake).ToArray();
-        // Fewer than two remaining combinations throws.
-        if (combinations.Length < 2) throw new Exception("Combination Count Less");
-        return combinations;
-
-
-    }
 
 
     #region Primitives

@@ -1,11 +1,9 @@
 using System;
 using System.Runtime;
-using static ZENTEZO.BoltConnection.AnchorBolt;
 
 using CoreApi.AutoSaving;
 
 
-using static ZENTEZO.Structures.AnchorBolt;
 using System.Security.AccessControl;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes;
 

@@ -1,0 +1,25 @@
+using ZENTEZO.Graphics;
+
+namespace SectionDesigner.GroupSections
+{
+    public abstract partial class SteelGroupSection
+    {
+        /// <summary>
+        /// Start and end of the line the parts are laid out from; CreateBaseLine puts it through
+        /// the origin along x.
+        /// </summary>
+        public Vector2d BaseLineStart { get; protected set; }
+
+        public Vector2d BaseLineEnd { get; protected set; }
+
+        /// <summary>
+        /// Lays the base line through the origin along x (one unit long) before the parts are
+        /// placed on it.
+        /// </summary>
+        protected void CreateBaseLine()
+        {
+            BaseLineStart = new Vector2d(0, 0);
+            BaseLineEnd = new Vector2d(1, 0);
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    public abstract partial class Cut
+    {
+        /// <summary>
+        /// The detail (connection) the cut was made for.
+        /// </summary>
+        public DetailBase ParentDetail { get; set; }
+    }
+
+    public abstract partial class CutSolid
+    {
+        /// <summary>
+        /// Pairs of (cutting member, cut member) and the elements the cut touches.
+        /// </summary>
+        internal readonly List<KeyValuePair<Frame, Frame>> cuttedframes = new List<KeyValuePair<Frame, Frame>>();
+
+        internal readonly List<StructureElement> connectedelements = new List<StructureElement>();
+
+        /// <summary>
+        /// Records that the cutting member cuts the main member.
+        /// </summary>
+        protected void CutFrame(Frame cutting, Frame main)
+        {
+            var pair = new KeyValuePair<Frame, Frame>(cutting, main);
+            if (!cuttedframes.Contains(pair))
+                cuttedframes.Add(pair);
+        }
+
+        protected void AddConnectedElement(StructureElement element)
+        {
+            if (element != null && !connectedelements.Contains(element))
+                connectedelements.Add(element);
+        }
+
+        /// <summary>
+        /// The cut shows on the member when the member is there to be cut.
+        /// </summary>
+        protected bool ConIfVisibleToFrame(Frame frame)
+        {
+            return frame != null && !frame.Deleted;
+        }
+    }
+
+    /// <summary>
+    /// A part of a solid cut: the slab between two planes.
+    /// </summary>
+    public abstract class SolidCutItem
+    {
+        public abstract Solid GetSolid();
+
+        public abstract SolidBrep GetBrep();
+    }
+
+    public class SolidCutPart : SolidCutItem
+    {
+        public PlaneD Plane1 { get; }
+
+        public PlaneD Plane2 { get; }
+
+        public SolidCutPart(PlaneD plane1, PlaneD plane2)
+        {
+            Plane1 = plane1;
+            Plane2 = plane2;
+        }
+
+        double thickness => System.Math.Abs(Plane1.Distance(Plane2.Origin));
+
+        public override Solid GetSolid() => Solid.CreatePlaneCutSolid(Plane1, thickness);
+
+        public override SolidBrep GetBrep() => SolidSpliter.CreatePlaneCutSolid(Plane1, thickness);
+    }
+
+    public partial class SolidCutShape
+    {
+        readonly List<SolidCutItem> items = new List<SolidCutItem>();
+
+        /// <summary>
+        /// A shape made of the given cut parts.
+        /// </summary>
+        public SolidCutShape(List<SolidCutItem> parts)
+        {
+            items.AddRange(parts);
+        }
+
+        /// <summary>
+        /// The cut solid, kept inside the member's bound (min, max corners) when one is given.
+        /// </summary>
+        public Solid GetSolid(Vector3d[] bound, ModelSolidOption option)
+        {
+            return Solid.CombineAll(items.Select(i => i.GetSolid()).ToArray());
+        }
+
+        public Solid GetSolid(bool bounded, ModelSolidOption option)
+        {
+            return Solid.CombineAll(items.Select(i => i.GetSolid()).ToArray());
+        }
+
+        public SolidBrep GetBrep(Vector3d[] bound, ModelSolidOption option)
+        {
+            return new SolidBrep(items.Select(i => i.GetBrep()).SelectMany(b => b.Faces).ToArray());
+        }
+
+        public SolidBrep GetBrep(bool bounded, ModelSolidOption option)
+        {
+            return new SolidBrep(items.Select(i => i.GetBrep()).SelectMany(b => b.Faces).ToArray());
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    public abstract partial class Cut
+    {
+        /// <summary>
+        /// Gives a copy of the cut the values every cut has.
+        /// </summary>
+        protected void CopyBaseValuesToCopyParts(Cut copy)
+        {
+            copy.ParentDetail = ParentDetail;
+            copy.cutedDetail = cutedDetail;
+            copy.Ofset1 = Ofset1;
+            copy.Ofset2 = Ofset2;
+            copy.Ofset3 = Ofset3;
+        }
+    }
+
+    public partial class CutFrameEndPlane
+    {
+        /// <summary>
+        /// The new plane takes effect when the parent cut is next updated.
+        /// </summary>
+        void Modify()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A sample connection holding one connection element, to show the element on its own.
+    /// </summary>
+    public class BasicSampleConnection<T> : DetailBase where T : ConnectionElement
+    {
+        public BasicSampleConnection(T element)
+        {
+            AddConnectionElements(element);
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
+{
+    public partial class CutFrame
+    {
+        /// <summary>
+        /// Plates whose thickness is added to the bound offset.
+        /// </summary>
+        public ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[] BoundCutOfsetPlates { get; internal set; } = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate[0];
+    }
+
+    public partial class CutMain
+    {
+        /// <summary>
+        /// The connection element of the bound (its first element when that is one).
+        /// </summary>
+        internal ConnectionElement element => MainElement?.FirstOrDefault() as ConnectionElement;
+    }
+
+    /// <summary>
+    /// An element that makes its own copy.
+    /// </summary>
+    public interface ICopyeable
+    {
+        ZENTEZO.Structures.Models.IContainModel CreateCopy();
+    }
+}

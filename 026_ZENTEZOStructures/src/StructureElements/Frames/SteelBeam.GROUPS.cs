@@ -1,0 +1,42 @@
+using ZENTEZO.Geometry;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+
+namespace ZENTEZO.Structures.StructureElements.Frames
+{
+    // Members of SteelBeam that the beam groups use.
+    public partial class SteelBeam
+    {
+        LocationPointVecrtor locationpoints;
+
+        /// <summary>
+        /// The beam's placement in its group: end points and cross directions (from its end points
+        /// while none was given).
+        /// </summary>
+        public LocationPointVecrtor LocationPoints
+        {
+            get => locationpoints ??= new LocationPointVecrtor(DrawStart, DrawEnd);
+            set => locationpoints = value;
+        }
+
+        /// <summary>
+        /// The sheeting laid on the beam, if any.
+        /// </summary>
+        public SheetingSection SheetingSection { get; set; }
+
+        /// <summary>
+        /// Whether the beam has been made in the model yet (a copy is not).
+        /// </summary>
+        public bool IsCreareted { get; set; }
+
+        /// <summary>
+        /// Takes the section, material and sheeting of the other beam.
+        /// </summary>
+        public void SetCopyProperty(SteelBeam other)
+        {
+            Section = other.Section;
+            FrameMaterial = other.FrameMaterial;
+            SectionSelector = other.SectionSelector;
+            SheetingSection = other.SheetingSection;
+        }
+    }
+}

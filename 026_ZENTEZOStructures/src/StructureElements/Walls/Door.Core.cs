@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+
+namespace ZENTEZO.Structures.StructureElements.Walls
+{
+    public partial class Door
+    {
+        /// <summary>
+        /// The layers of the opening (frames, leaves), in groups.
+        /// </summary>
+        public List<List<OpeningLayer>> Layercollections = new List<List<OpeningLayer>>();
+
+        /// <summary>
+        /// The points of the wall the opening sits on: its two ends.
+        /// </summary>
+        public Vector3d[] _parentPoint => new[] { P1, P2 };
+
+        /// <summary>
+        /// A sample opening (cut into the wall, without layers).
+        /// </summary>
+        public bool IsSample { get; set; }
+    }
+
+    /// <summary>
+    /// One layer of an opening: where it stands and its solid.
+    /// </summary>
+    public class OpeningLayer
+    {
+        public Vector3d Origin;
+        public SolidBrep Solid;
+    }
+}

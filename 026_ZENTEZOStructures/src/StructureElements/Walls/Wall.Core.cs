@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.CopyOperations;
+
+namespace ZENTEZO.Structures.StructureElements.Walls
+{
+    public abstract partial class Wall
+    {
+        /// <summary>
+        /// One control per hole of the wall.
+        /// </summary>
+        protected List<SolidBrepControl> _solidHoles = new List<SolidBrepControl>();
+
+        /// <summary>
+        /// The wall's contents (elements carried by the wall).
+        /// </summary>
+        protected IcerikCollection _icerikCollection = new IcerikCollection();
+
+        /// <summary>
+        /// The openings (doors) cut into the wall.
+        /// </summary>
+        protected List<Door> _openings = new List<Door>();
+
+        /// <summary>
+        /// The wall body: the bound outline extruded by the given thickness along the normal.
+        /// </summary>
+        protected Solid CreateInnerSoldid(double thickness)
+        {
+            return new Solid(Wires[0].GetPoints(), Normal, thickness);
+        }
+
+        /// <summary>
+        /// Takes the source's outline moved by the matrix.
+        /// </summary>
+        public void CopyMatrix(ShapeElementBase source, MatrixDG matrix)
+        {
+            Wires = source.Wires.ConvertAll(w => w.CreateCopy());
+            var data = new CopyData() { Transform = matrix };
+            foreach (var wire in Wires)
+            {
+                wire.TransForm(data);
+            }
+            Normal = data.TransformNormal(source.Normal);
+            _wallSolid = null;
+        }
+    }
+
+    /// <summary>
+    /// The solid of one hole of a wall.
+    /// </summary>
+    public class SolidBrepControl
+    {
+        public SolidBrep Solid;
+    }
+
+    /// <summary>
+    /// The elements a wall carries.
+    /// </summary>
+    public class IcerikCollection : List<StructureElement>
+    {
+        /// <summary>
+        /// Adds a copy of every element, made with the copy data.
+        /// </summary>
+        public void CreateCopy(CopyData data, CopyMode mode)
+        {
+            foreach (var item in this.ToArray())
+            {
+                if (item.CreateCopy(data) is StructureElement copy)
+                {
+                    Add(copy);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drops the contents (they are rebuilt from the wall).
+        /// </summary>
+        public void Reset()
+        {
+            Clear();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace ZENTEZO.Structures.StructureGroups.RBeams
+{
+    // Members RBeam.cs calls that no file declared.
+    public partial class RBeam
+    {
+        /// <summary>
+        /// Gives the new beam this beam's points and name.
+        /// </summary>
+        void GenerateCopyConstructor(RBeam beam)
+        {
+            beam.StartPoint = StartPoint;
+            beam.EndPoint = EndPoint;
+            beam.Name = Name;
+        }
+
+        /// <summary>
+        /// Moves the beam's points by the copy's move.
+        /// </summary>
+        public void ApplyCopyData(CopyOperations.CopyData data)
+        {
+            var move = data.GetMoveVector(this);
+            StartPoint += move;
+            EndPoint += move;
+        }
+    }
+}
+
+namespace ZENTEZO.Structures
+{
+    /// <summary>
+    /// Names of the model's menu operations, by desk.
+    /// </summary>
+    public static class SelectionDesks
+    {
+        public static class MenuOperations
+        {
+            public const string RBEAM = "RBEAM";
+        }
+    }
+}

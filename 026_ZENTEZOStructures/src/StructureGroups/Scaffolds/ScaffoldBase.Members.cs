@@ -1,0 +1,37 @@
+using System.ComponentModel;
+
+namespace ZENTEZO.Structures.StructureGroups.Scaffolds
+{
+    // Members ScaffoldBase's properties call.
+    public abstract partial class ScaffoldBase
+    {
+        /// <summary>
+        /// Raised when a setting of the scaffold changes, with the new value, before it is stored.
+        /// </summary>
+        public CollectionChangeEventHandler GroupsChanged = delegate { };
+    }
+
+    /// <summary>
+    /// The change a group reports through GroupsChanged: one of its values was updated.
+    /// </summary>
+    public static class CollectionChange
+    {
+        public const CollectionChangeAction Update = CollectionChangeAction.Refresh;
+    }
+
+    /// <summary>
+    /// Menu group names of the model's object library.
+    /// </summary>
+    public static class ProjectLibrary
+    {
+        public const string IskeleSınfı = "İskele";
+    }
+
+    /// <summary>
+    /// Names of the structural steel grades (TS EN 10025 in Turkish naming).
+    /// </summary>
+    public static class CelikMalzemeSinifi
+    {
+        public const string Y275 = "S275";
+    }
+}
