@@ -27,6 +27,12 @@ namespace ZENTEZO.FiniteElements
         public Matrix Cosines { get; set; }
 
         /// <summary>
+        /// The ends of the segment the axes stand on.
+        /// </summary>
+        public Vector3d P1 { get; set; }
+        public Vector3d P2 { get; set; }
+
+        /// <summary>
         /// Local axis 1 (along the member) in global coordinates.
         /// </summary>
         public Vector3d XAxis

@@ -31,6 +31,8 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameAxis(Vector3d bas, Vector3d son, double rotateangle, Vector3f? forcedaxis3)
         {
+            P1 = bas;
+            P2 = son;
         }
 
         /// <summary>

@@ -100,6 +100,9 @@ namespace ZENTEZO.SolidL
 
         public int Tag4 { get; set; }
 
+        /// <summary>The material the solid is made of.</summary>
+        public object Material { get; set; }
+
         /// <summary>
         /// The number of edges of the faces' bounds and holes; an edge two faces share counts once.
         /// </summary>
@@ -230,6 +233,7 @@ namespace ZENTEZO.SolidL
                 IsNotUseOtherForHiddenLine = IsNotUseOtherForHiddenLine,
                 HiddenLineExceptType = HiddenLineExceptType,
                 HiddenLineTestType = HiddenLineTestType,
+                Material = Material,
             };
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures
@@ -32,6 +33,15 @@ namespace ZENTEZO.Structures
             Owner = owner;
             Points = points;
         }
+
+        /// <summary>
+        /// The move tool after the move: its centre and points moved by the copy data.
+        /// </summary>
+        public MoveInfo Move(CopyOperations.CopyData data)
+        {
+            return new MoveInfo(data.MovePoint(Center), Owner, Points?.Select(data.MovePoint).ToArray());
+        }
+
     }
 
     /// <summary>

@@ -1,10 +1,43 @@
+using System.Collections.Generic;
+using ZENTEZO.Graphics;
+
 namespace ZENTEZO.Structures
 {
     public partial class MoveInfo
     {
         /// <summary>
+        /// The move tool of the owner, moving the points of the source object.
+        /// </summary>
+        public MoveInfo(object owner, object source) : this(owner)
+        {
+            Source = source;
+        }
+
+        public object Source;
+
+        /// <summary>
+        /// The points the tool moves, each with the point it is shown at.
+        /// </summary>
+        public List<MoveLocation> Locations { get; set; }
+        /// <summary>
         /// Whether the move tool offers a move along the second (Y) direction.
         /// </summary>
         public bool HasDeltaY { get; set; }
+    }
+
+    /// <summary>
+    /// A point the move tool moves and the point it is shown at.
+    /// </summary>
+    public class MoveLocation
+    {
+        public MoveLocation(Vector3d point, Vector3d showpoint)
+        {
+            Point = point;
+            ShowPoint = showpoint;
+        }
+
+        public Vector3d Point { get; set; }
+
+        public Vector3d ShowPoint { get; set; }
     }
 }

@@ -26,6 +26,10 @@ namespace ZENTEZO.Graphics.Drawing.Entities
             [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
+        /// <summary>
+        /// The drawn size of the marker, in pixels.
+        /// </summary>
+        public float Size { get; set; }
         Color color;
         public Color Color
         {

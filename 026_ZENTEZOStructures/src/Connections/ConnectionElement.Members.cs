@@ -18,16 +18,6 @@ namespace ZENTEZO.Structures.Connections
         public virtual Vector3d PartPosition => default;
 
         /// <summary>
-        /// Raised when a property of the element changes.
-        /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnProperyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyname = null)
-        {
-            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyname));
-        }
-
-        /// <summary>
         /// The structure element the connection element stands on (the first it uses).
         /// </summary>
         public virtual StructureElements.StructureElement GetStructureElementParent()

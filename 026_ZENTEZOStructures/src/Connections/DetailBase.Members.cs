@@ -11,14 +11,6 @@ namespace ZENTEZO.Structures.Connections
         public Part[] JointParts => parts.ToArray();
 
         /// <summary>
-        /// Adds an element the detail builds itself (a cut made for its parts).
-        /// </summary>
-        public void AddBuildInChild(ConnectionElement element)
-        {
-            AddConnectionElements(element);
-        }
-
-        /// <summary>
         /// Total of what the connection's parts and connectors report by GetWeight.
         /// </summary>
         public double CalculateWeight()

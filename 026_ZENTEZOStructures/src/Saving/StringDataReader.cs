@@ -38,7 +38,7 @@ namespace ZENTEZO.Structures.Saving
 
     public static ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes.AnchorShapeBase ReadAnchorShape(string data)
     {
-      ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes.AnchorShapeBase anchorShapeBase = ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBoltsTypes.AnchorBoltsTypesGenerator.Generator();
+      ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes.AnchorShapeBase anchorShapeBase = new ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes.AnchorShapeL();
       string[] arrayinfos = data.Split('-');
       anchorShapeBase.Elevation = StringDataReader.ReadDouble(StringDataReader.Finddata("Elevaiton", arrayinfos)[0][1]);
       string[][] strArray1 = StringDataReader.Finddata("Isembedded", arrayinfos);
@@ -65,12 +65,12 @@ namespace ZENTEZO.Structures.Saving
           string[] strArray2 = new string[1]{ "USA" };
           string[] strArray3 = new string[2]{ "EC3European", "EUROPE" };
           if (((IEnumerable<string>) strArray1).Contains<string>(str))
-            return (T) (object) DesignCodes.AISC360_10;
+            return (T) (object) ZENTEZO.Structures.DesingCodes.SteelStandart.AISC;
           if (((IEnumerable<string>) strArray2).Contains<string>(str))
-            return (T) (object) DataBase.VariousDatas.SectionType.ShapeDatabaseUSA;
+            return (T) (object) SectionDataBaseType.ShapeDatabaseUSA;
           if (((IEnumerable<string>) strArray3).Contains<string>(str))
           {
-            string name1 = DataBase.VariousDatas.SectionType.ShapeDatabaseEC3.ToString();
+            string name1 = SectionDataBaseType.ShapeDatabaseEC3.ToString();
             string name2 = StringDataReader.numberformat.NumberDecimalSeparator;
             string str1 = str;
             StringDataReader.numberformat.NumberDecimalSeparator = ",";
@@ -82,9 +82,9 @@ namespace ZENTEZO.Structures.Saving
             string newValue = str2;
             string[] strArray4 = name1.Replace(" - EC3-", newValue).Split(' ');
             string str3 = strArray4[strArray4.Length - 1];
-            StringDataReader.ReadEnum<DataBase.VariousDatas.SectionType>(str3);
+            StringDataReader.ReadEnum<SectionDataBaseType>(str3);
             StringDataReader.numberformat.NumberDecimalSeparator = name2;
-            return (T) (object) DataBase.VariousDatas.SectionType.ShapeDatabaseEC3;
+            return (T) (object) SectionDataBaseType.ShapeDatabaseEC3;
           }
         }
         catch
@@ -106,7 +106,7 @@ namespace ZENTEZO.Structures.Saving
         char[] chArray1 = new char[1]{ ',' };
         foreach (char ch1 in chArray1)
           str1 = str1.Replace(ch1.ToString(), String.Empty);
-        chamferBase = ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer.ChamferGenerator.GenerateChamfer(new ZENTEZO.Geometries.Box2D(location, StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2])), location, true, StringDataReader.ReadEnum<Orientation>(strArray2[3]), str1);
+        chamferBase = StringDataReader.CreateChamfer(str1, StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2]));
       }
       catch
       {
@@ -114,7 +114,7 @@ namespace ZENTEZO.Structures.Saving
         char[] chArray2 = new char[1]{ ',' };
         foreach (char ch2 in chArray2)
           strArray3[3] = ((IEnumerable<string>) strArray3).Last<string>().Replace(ch2.ToString(), String.Empty);
-        chamferBase = ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer.ChamferGenerator.GenerateChamfer(new ZENTEZO.Geometries.Box2D(location, StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2])), location, true, StringDataReader.ReadEnum<Orientation>(strArray2[3]), strArray2[4]);
+        chamferBase = StringDataReader.CreateChamfer(strArray2[4], StringDataReader.ReadDouble(strArray2[1]), StringDataReader.ReadDouble(strArray2[2]));
       }
       return chamferBase;
     }
@@ -151,13 +151,13 @@ namespace ZENTEZO.Structures.Saving
       SectionFilter sectionFilter = new SectionFilter();
       string[] strArray1 = data.Split('-');
       int length1;
-      if (DataBaseManager.CurrentDataBase.SectionType == DataBase.VariousDatas.SectionType.ShapeDatabaseEC3)
+      if (DataBaseManager.CurrentDataBase.SectionType == SectionDataBaseType.ShapeDatabaseEC3)
       {
         length1 = 7;
       }
       else
       {
-        if (DataBaseManager.CurrentDataBase.SectionType != DataBase.VariousDatas.SectionType.ShapeDatabaseUSA)
+        if (DataBaseManager.CurrentDataBase.SectionType != SectionDataBaseType.ShapeDatabaseUSA)
           throw new NotSupportedException();
         length1 = 2;
       }
@@ -223,7 +223,9 @@ namespace ZENTEZO.Structures.Saving
       string str,
       StructureGroup group)
     {
-      return new GroupElementList(group, ((IEnumerable<ZENTEZO.Structures.StructureGroups.StructureGroupElement>) StringDataReader.ReadObjectArayFromIds<ZENTEZO.Structures.StructureGroups.StructureGroupElement>(str, false)).ToArray<ZENTEZO.Structures.StructureGroups.StructureGroupElement>());
+      var list = new GroupElementList(group);
+      list.AddElements(StringDataReader.ReadObjectArayFromIds<ZENTEZO.Structures.StructureElements.StructureElement>(str, true), string.Empty);
+      return list;
     }
 
     public static ZENTEZO.Structures.FrameSections.SectionSelector ReadSectionSelector(
@@ -240,12 +242,12 @@ namespace ZENTEZO.Structures.Saving
 
     public static ZENTEZO.Structures.StructureElements.Floors.DeckSection ReadFloorSection(string data)
     {
-      return new ZENTEZO.Structures.StructureElements.Floors.DeckSection();
+      return new ZENTEZO.Structures.StructureElements.Floors.DeckSectionTrapez();
     }
 
     public static Wire ReadWire(string data)
     {
-      Wire wire = (Wire) SttTetherWire.CreateSystemTether();
+      Wire wire = new Wire(new ZENTEZO.Structures.StructureElements.SurfaceElements.Edges.Edge[0]);
       string[] strArray = data.Split('-');
       wire.FlexiblityRatio = StringDataReader.ReadDouble(strArray[0]);
       wire.IsSystemWire = StringDataReader.ReadInt(strArray[1]) < 0;
@@ -259,7 +261,7 @@ namespace ZENTEZO.Structures.Saving
       string path1 = strArray[0];
       string str1 = ((IEnumerable<string>) strArray).Last<string>();
       Assembly assembly = StringDataReader.LoadTypeAssembly(path1);
-      return !(assembly != null) ? (Type) null : GeneralFuncs.GetType(assembly, str1);
+      return !(assembly != null) ? (Type) null : assembly.GetType(str1);
     }
 
     private static Assembly LoadTypeAssembly(string path)
@@ -314,7 +316,7 @@ namespace ZENTEZO.Structures.Saving
     public static NodeRestraint ReadNodeRestaint(string str)
     {
       string[] strArray = str.Split('_');
-      return new NodeRestraint(StringDataReader.ReadInt(strArray[0]), StringDataReader.ReadInt(strArray[1]), StringDataReader.ReadInt(strArray[2]), StringDataReader.ReadInt(strArray[3]), StringDataReader.ReadInt(strArray[4]), StringDataReader.ReadInt(strArray[5]));
+      return new NodeRestraint(StringDataReader.ReadInt(strArray[0]) != 0, StringDataReader.ReadInt(strArray[1]) != 0, StringDataReader.ReadInt(strArray[2]) != 0, StringDataReader.ReadInt(strArray[3]) != 0, StringDataReader.ReadInt(strArray[4]) != 0, StringDataReader.ReadInt(strArray[5]) != 0);
     }
 
     public static Vector3d ReadVector3d(string str)
@@ -328,13 +330,13 @@ namespace ZENTEZO.Structures.Saving
     public static ZENTEZO.Structures.StructureElements.Isalators.LinkStiffnes ReadLinkStiffness(string str)
     {
       string[] strArray = str.Split('_');
-      return new ZENTEZO.Structures.StructureElements.Isalators.LinkStiffnes(StringDataReader.ReadDouble(strArray[0]), StringDataReader.ReadDouble(strArray[1]), StringDataReader.ReadDouble(strArray[2]), StringDataReader.ReadDouble(strArray[3]), StringDataReader.ReadDouble(strArray[4]), StringDataReader.ReadDouble(strArray[5]));
+      return new ZENTEZO.Structures.StructureElements.Isalators.LinkStiffnes() { U1 = (float)StringDataReader.ReadDouble(strArray[0]), U2 = (float)StringDataReader.ReadDouble(strArray[1]), U3 = (float)StringDataReader.ReadDouble(strArray[2]), R1 = (float)StringDataReader.ReadDouble(strArray[3]), R2 = (float)StringDataReader.ReadDouble(strArray[4]), R3 = (float)StringDataReader.ReadDouble(strArray[5]) };
     }
 
     public static KLInfo ReadKLInfo(string str)
     {
       string[] strArray = str.Split('_');
-      return KLInfo.GetInstance(StringDataReader.ReadDouble(strArray[0]), StringDataReader.ReadDouble(strArray[1]));
+      return new KLInfo((float)StringDataReader.ReadDouble(strArray[0]), (float)StringDataReader.ReadDouble(strArray[1]), strArray.Length > 2 ? (float)StringDataReader.ReadDouble(strArray[2]) : 1f);
     }
 
     public static PlaneD ReadPlane3d(string str)
@@ -427,7 +429,7 @@ namespace ZENTEZO.Structures.Saving
       for (int index = 0; index < strArray1.Length; ++index)
       {
         string[] strArray2 = strArray1[index].Split('_');
-        trusChordPointArray[index] = new TrusChordPoint(StringDataReader.ReadDouble(strArray2[0]), (TrusChordPointDirection) StringDataReader.ReadInt(strArray2[1]));
+        trusChordPointArray[index] = new TrusChordPoint((float)StringDataReader.ReadDouble(strArray2[0]), StringDataReader.ReadFloat(strArray2[1]));
       }
       return trusChordPointArray;
     }
@@ -498,11 +500,11 @@ namespace ZENTEZO.Structures.Saving
       string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartDikme.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
       string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      ((GeneralTrussPart) trussPartDikme).SetExistanceClauses((byte[]) ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
       string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartDikme).ScrewedAccessDirections = (string[]) ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartDikme).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartDikme).WelededAccessDirections = (string[]) ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
@@ -525,7 +527,7 @@ namespace ZENTEZO.Structures.Saving
           StringDataReader.ReadInt(strArray5[7]),
           StringDataReader.ReadInt(strArray5[8])
         };
-        trussPartDikme.GroupSetterinformation = (GroupSetterInformation) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
+        trussPartDikme.GroupSetterinformation = (GroupSetterInformation) ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
       }
       return trussPartDikme;
     }
@@ -537,11 +539,11 @@ namespace ZENTEZO.Structures.Saving
       string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartEgik.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
       string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      ((GeneralTrussPart) trussPartEgik).SetExistanceClauses((byte[]) ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
       string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartEgik).ScrewedAccessDirections = (string[]) ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartEgik).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartEgik).WelededAccessDirections = (string[]) ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
@@ -564,7 +566,7 @@ namespace ZENTEZO.Structures.Saving
           StringDataReader.ReadInt(strArray5[7]),
           StringDataReader.ReadInt(strArray5[8])
         };
-        trussPartEgik.GroupSetterinformation = (GroupSetterInformation) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
+        trussPartEgik.GroupSetterinformation = (GroupSetterInformation) ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
       }
       return trussPartEgik;
     }
@@ -576,11 +578,11 @@ namespace ZENTEZO.Structures.Saving
       string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartCapraz.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
       string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      ((GeneralTrussPart) trussPartCapraz).SetExistanceClauses((byte[]) ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
       string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartCapraz).ScrewedAccessDirections = (string[]) ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartCapraz).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartCapraz).WelededAccessDirections = (string[]) ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
@@ -603,7 +605,7 @@ namespace ZENTEZO.Structures.Saving
           StringDataReader.ReadInt(strArray5[7]),
           StringDataReader.ReadInt(strArray5[8])
         };
-        trussPartCapraz.GroupSetterinformation = (GroupSetterInformation) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
+        trussPartCapraz.GroupSetterinformation = (GroupSetterInformation) ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
       }
       return trussPartCapraz;
     }
@@ -615,11 +617,11 @@ namespace ZENTEZO.Structures.Saving
       string[][] strArray1 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("Direction", arrayinfos);
       trussPartZigZag.Direction = (EndPointType) StringDataReader.ReadInt(strArray1[0][1]);
       string[][] existanceclauses = ZENTEZO.Structures.Saving.StringDataReader.Finddata("existanceclauses", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).SetExistanceClauses((byte[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
+      ((GeneralTrussPart) trussPartZigZag).SetExistanceClauses((byte[]) ObsoleteStringDataReader.ReadExistanceClauses((IEnumerable<string>) ((IEnumerable<string>) existanceclauses[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).Select<int, string>((Func<int, string>) (x => x.ToString())).ToArray<string>()));
       string[][] strArray2 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("ScrewedAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).ScrewedAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartZigZag).ScrewedAccessDirections = (string[]) ObsoleteStringDataReader.ReadScrewedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray2[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray3 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("WelededAccessDirections", arrayinfos);
-      ((TrussPartBetween) trussPartZigZag).WelededAccessDirections = (string[]) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
+      ((GeneralTrussPart) trussPartZigZag).WelededAccessDirections = (string[]) ObsoleteStringDataReader.ReadWeldedAccessDirections((IEnumerable<int>) ((IEnumerable<string>) strArray3[0][1].Split('_')).Select<string, int>((Func<string, int>) (x => ZENTEZO.Structures.Saving.StringDataReader.ReadInt(x))).ToArray<int>());
       string[][] strArray4 = ZENTEZO.Structures.Saving.StringDataReader.Finddata("GSAO", arrayinfos);
       if (strArray4.Length > 0)
       {
@@ -642,7 +644,7 @@ namespace ZENTEZO.Structures.Saving
           StringDataReader.ReadInt(strArray5[7]),
           StringDataReader.ReadInt(strArray5[8])
         };
-        trussPartZigZag.GroupSetterinformation = (GroupSetterInformation) ZENTEZO.Structures.Saving.ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
+        trussPartZigZag.GroupSetterinformation = (GroupSetterInformation) ObsoleteStringDataReader.cnv_gsao(int_array1, int_array2, int_array3);
       }
       return trussPartZigZag;
     }

@@ -1,13 +1,14 @@
+#define SURFACELOAD
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
-#define SURFACELOAD
 using System;
 using System.IO;
 using System.Windows.Media;
 using ZENTEZO.Structures;
 using System.Text;
+using System.Linq;
 using ZENTEZO.Graphics;
 using System.Windows.Media.Media3D;
 using ZENTEZO.Structures.FrameSections;
@@ -120,114 +121,36 @@ namespace ZENTEZO.Structures.Saving
         public void WriteSectionFilter(SectionFilter filter)
         {
             WriteType(filter.GetType());
-            filter.WriteTextData(this);
+            WriteFilterData(filter);
         }
 
 
         public void WriteNutWasherOption(Connections.Connectors.BoltConnectors.BoltNutWasherOption option)
         {
-            Write(option.No);
+            Write(string.Join("!", option.HasTopNut, option.HasBottomNut, option.HasTopWasher, option.HasBottomWasher));
         }
 
 
         /// <summary>
-        /// Loads, steel combinations and anchor checks write their save id and then their own data.
-        /// Everything else writes a type marker or a save id first, then a type-specific payload.
-        /// The connection data below follows either way.
+        /// Loads write their save id. Everything else writes a type marker or a save id first, then
+        /// a selector's save id. Branches for object kinds no part of the program holds are left out.
         /// </summary>
         public void WriteDataBase(CoreApi.AutoSaving.AutoSavable obje)
         {
-            if (obje is Load
-                #region Steel
-                || obje is SteelCombination 
-                #endregion
-                #region Anchor 
-                || obje is AnchorBoltCheck
-                #endregion
-                )
+            if (obje is Load)
             {
                 this.writesaveid(obje);
-                if (obje is Load load) load.Save(this);
-                #region Steel 
-                else if (obje is SteelCombination sc) sc.Save(this);
-                #endregion
-                #region Anchor
-                else if (obje is AnchorBoltCheck anc)
-                {
-                    anc.WriteTextData(this);
-                }
-                #endregion
             }
             else
             {
                 
                 if (obje is NodeRestraint) Write(BinaryDataStrings.STRING_TTYPYRESTRAINEDJOİNT);
-                else if (obje is SectionORIENTAChangeChanceChance chance) Write(BinaryDataStrings.STRING_TTYPNONETabakSectionChanger + chance.GetTag());
                 else if (obje is LoadCombination) Write(BinaryDataStrings.STRING_TYE_LOADCOMBİNAsyon);
-                else if (obje is FrameSection) { Write(BinaryDataStrings.STRING_TTYPSECTİON); }
-                else if (obje is LoadCase l) { Write("" + BinaryDataStrings.STRING_LLOCAD + l.LoadType); }
+                else if (obje is SectionDesigner.GeometricSection) { Write(BinaryDataStrings.STRING_TTYPSECTİON); }
+                else if (obje is LoadCase l) { Write("" + BinaryDataStrings.STRING_LLOCAD + l.CaseType); }
                 else writesaveid(obje);
-                // This is not part of the chain below, so a State1D also writes its mappable,
-                // selector or buckling payload.
-                if (obje is State1D state) state.Wdrite(this);
-                // IMapAble wins over SectionSelector and Bucklinglength when an object is more
-                // than one of these.
-                if (obje is IMapAble mp) Write(mp.GetMappableString());
-                else if (obje is SectionSelector sc) sc.Write(this);
-                else if (obje is Bucklinglength bc) { bc.GetInfoAsString(this); }
+                if (obje is SectionSelector sc) writesaveid(sc);
             }
-
-
-
-            // Any StructureObject writes its No again here, after the branch above, and then a
-            // separator.
-            if (obje is StructureObject) writesaveid(obje as StructureObject);
-            if (obje is StructureObject fr) WriteSeperator();
-
-
-            #region Connections
-            // The field order below is the stored layout. IDComponets and WasherPositions need at
-            // least two entries each.
-            if (obje is BoltInformationData bptd)
-            {
-                // The source part number is written only when Source is set.
-                if (bptd.Source != null) Write(bptd.Source.MyBasePart.No);
-                Write(bptd.ShowID);
-                Write(bptd.ID);
-                Write(bptd.IsAutoID);
-                Write(bptd.AutoID);
-                Write(bptd.IDComponets[0]);
-                Write(bptd.IDComponets[1]);
-                Write(bptd.ConnectionName);
-                Write(bptd.CutLenght);
-                Write(bptd.GroupElementPosition);
-                Write(bptd.Length);
-                Write(bptd.ComponentPosition);
-                Write(bptd.PlatePosition);
-                Write(bptd.PlatePosition4);
-                Write(bptd.PlatePosition5);
-                Write(bptd.WasherPositions[0]);
-                Write(bptd.WasherPositions[1]);
-                Write(bptd.NodeRestraint2);
-
-            }
-            else if (obje is ConnectionInter interactiondata)
-            {
-                // The object's own data comes first, then both enums as integers, then the source
-                // number if there is one.
-                interactiondata.FilePostributeString(this);
-                WriteEnum(interactiondata.ConnectionForceType);
-                WriteEnum(interactiondata.SelectionMode);
-                if (interactiondata.Source != null) Write(interactiondata.Source.No);
-
-            }
-            else if (obje is ComponentPart)
-            {
-            }
-            else if (obje is ElemanCut elem) elem.GetInfoAsString(this);
-            else if (obje is MeID me) me.GetInfoAsString(this);
-            else if (obje is AnchorBolt ancbol) { ancbol.GetInfoAsString(this); }
-            #endregion
         }
 
         public void WriteSplitInfo(ZENTEZO.Structures.FrameArray.SplitInfo info)
@@ -347,27 +270,24 @@ namespace ZENTEZO.Structures.Saving
        
         public void Write(SectionSelector secselector)
         {
-            secselector.Write(this);
+            writesaveid(secselector);
             
           
         }
 
         public void WriteSheetingSection(ZENTEZO.Structures.StructureElements.Sheetings.SheetingSection sheetingsection)
         {
-            // Throws if SheetingParameters is null. The null-forgiving operator adds no check.
-            Write(sheetingsection.SheetingParameters!.SheetingBrand.BrandName);
+            Write(sheetingsection.Name);
 
-            Write(sheetingsection.SheetingParameters!.SheetingBrand.SheetingType.SheetingTypeName);
-            Write(sheetingsection.SheetingParameters!.SheetingBrand.Thickness);
-
-            Write(sheetingsection.Structure.No);
+            Write(sheetingsection.UnitAreaWeight);
+            Write(sheetingsection.MaximumLength);
         }
 
         public void WriteFloorSection(ZENTEZO.Structures.StructureElements.Floors.DeckSection sheetingsection)
         {
             Write(sheetingsection.GetType().ToString());
 
-            Write(sheetingsection.Brand.Thickness);
+            Write(sheetingsection.GetTotalThickness());
         }
 
         public void WriteWire(ZENTEZO.Structures.StructureElements.SurfaceElements.Wire wire)
@@ -375,9 +295,9 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Non-structure objects are saved with id -1.
+        /// Model objects are saved with their save number; other objects with id -1.
         /// </summary>
-        public void writesaveid(AutoSavable obje) => Write(obje is StructureObject ? (obje as StructureObject).No : -1);
+        public void writesaveid(AutoSavable obje) => Write(obje is StructureBaseElement ? (obje as StructureBaseElement).Id : -1);
 
         /// <summary>
         /// The length comes first, then one id per element, with -1 for non-structure entries.
@@ -395,27 +315,26 @@ namespace ZENTEZO.Structures.Saving
 
         public void Write(in Vector3d v)
         {
-            WriteVector(v);
+            WriteSeperator();
+            Write(v.x);
+            Write(v.y);
+            Write(v.z);
+            WriteSeperator();
         }
 
         public void Write(ZENTEZO.Structures.StructureElements.Isalators.LinkStiffnes linkstiff)
         {
-            writesaveid(linkstiff);
-            Write(linkstiff.ForceLimit);
-            Write(linkstiff.StrainLimit);
-            Write(linkstiff.DynamicFrictionForceCoefficient);
-            Write(linkstiff.Radius);
-            Write(linkstiff.StaticFrictionForceCoefficient);
-            Write(linkstiff.MaximumTractionForce);
-            Write(linkstiff.MaximumCompressionForce);
-            Write(linkstiff.YieldForce);
-            Write(linkstiff.YieldForceSlopeCoefficient);
+            Write(linkstiff.U1);
+            Write(linkstiff.U2);
+            Write(linkstiff.U3);
+            Write(linkstiff.R1);
+            Write(linkstiff.R2);
+            Write(linkstiff.R3);
         }
 
         public void Write(in ZENTEZO.Structures.DesingCodes.Bucklinglength.KLInfo v)
         {
             this.WriteType(typeof(ZENTEZO.Structures.DesingCodes.Bucklinglength.KLInfo));
-            v.Wdrite(this);
         }
 
         /// <summary>
@@ -489,7 +408,7 @@ namespace ZENTEZO.Structures.Saving
 
         public void Write(ZENTEZO.FiniteElements.NodeRestraint v)
         {
-            Write(v.Fixity);
+            Write(string.Join("_", v.ToBoolArray().Select(x => x ? 1 : 0)));
         }
 
         /// <summary>

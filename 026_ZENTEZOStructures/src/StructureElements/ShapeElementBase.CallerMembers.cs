@@ -12,6 +12,10 @@ namespace ZENTEZO.Structures.StructureElements
 
         public float _thicknes { get; set; }
 
-        public EntitiyTexture2d platetexture { get; set; }
+        /// <summary>
+        /// The texture plates are drawn with (one for the whole type).
+        /// </summary>
+        public static EntitiyTexture2d platetexture { get; set; }
+
     }
 }

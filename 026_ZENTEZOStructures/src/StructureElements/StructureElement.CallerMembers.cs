@@ -36,7 +36,6 @@ namespace ZENTEZO.Structures.StructureElements
 
         public StructureGroup ParentGroup { get; set; }
 
-        public bool RequireUpdate { get; set; }
 
         public int Rotation { get; set; }
 

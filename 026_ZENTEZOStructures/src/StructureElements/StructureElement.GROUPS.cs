@@ -25,5 +25,13 @@ namespace ZENTEZO.Structures.StructureElements
         {
             ParentGroup = group;
         }
+
+        /// <summary>
+        /// A new element of type T carrying this element's properties (a member-by-member copy).
+        /// </summary>
+        protected T CreateCopyPropertiesBase<T>() where T : StructureElement
+        {
+            return (T)Clone();
+        }
     }
 }

@@ -262,7 +262,7 @@ namespace ZENTEZO.Structures.StructureGroups
             /// </summary>
             protected override void SetValues()
             {
-                P1 = new Vector3d(0);
+                P1 = new Vector3d(0, 0, 0);
                 H = 5000;
             }
             #region Properties
@@ -309,7 +309,7 @@ namespace ZENTEZO.Structures.StructureGroups
             /// </summary>
             protected override void SetValues()
             {
-                P1 = new Vector3d(0);
+                P1 = new Vector3d(0, 0, 0);
                 H = 3000;
             }
 

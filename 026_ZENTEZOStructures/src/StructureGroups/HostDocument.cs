@@ -3,6 +3,7 @@
 // are deleted, re-lumped or given an entity. The program's window sets CurrentContainer.Structure.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Drawing.Entities;
 using ZENTEZO.Structures.StructureGroups;
 
@@ -166,6 +167,26 @@ namespace ZENTEZO.Structures.StructureGroups
     /// <summary>
     /// The host's analysis calculator: the project container the groups belong to.
     /// </summary>
+    /// <summary>
+    /// The groups of the model being edited.
+    /// </summary>
+    public class StructureGroupCollection
+    {
+        readonly Structure structure;
+
+        public StructureGroupCollection(Structure structure)
+        {
+            this.structure = structure;
+        }
+
+        public static StructureGroupCollection Current => new StructureGroupCollection(Global.DegiskenlikMerkezi.CurrentContainer.Structure);
+
+        public ColumnGroup.ColumnGroup[] GetColumnGroups()
+        {
+            return structure?.StructureGroups.OfType<ColumnGroup.ColumnGroup>().ToArray() ?? new ColumnGroup.ColumnGroup[0];
+        }
+    }
+
     public static class Calculator
     {
         public static Document.GroupContainer GetCurrentProjectContainer()

@@ -69,7 +69,8 @@ namespace ZENTEZO.Structures.Updaters
                 if (item == null) continue;
                 if (Elementshash.Contains(item)) continue;
                 Elementshash.Add(item);
-                item.RequireUpdate = true;                
+                item.isupdaterequired = true;                
+
             }
             isrequireupdate = true;
         }

@@ -10,7 +10,7 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 	/// Welded beam-to-column joint: two web plates on the beam, four stiffeners and four
 	/// rectangular gussets on the column.
 	/// </summary>
-	public class ConnectionWeldedGusset2:ConnectionBeamToColumnMidBase
+	public partial class ConnectionWeldedGusset2:ConnectionBeamToColumnMidBase
 	{
 
 		/// <summary>
@@ -174,34 +174,6 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 			ConnectionGeometryChanged();
 		}
 		
-		public override void CreateSampleConnection()
-		{
-			// Sample joint: the column runs 1000 along X and the beam 4000 along Y, both starting
-			// at the origin.
-			Column = Factory.DefaultStructureElementLibrary.CreateFrame(spineCurve : new ZENTEZO.Geometries.Curves.Line(new System.Numerics.Vector3(0, 0, 0), new System.Numerics.Vector3(1000, 0, 0))
-				                                                  , spineOrigin: Geometries.LocalAxes.WCS
-				                                                  , section: Factory.StandardSectionLibrary.CreateIsection(400, 250, 22, 15)
-				                                                  , material: Factory.StandardMaterialLibrary.CreateMaterial("S275", "")
-				                                                  , ratotaionAngle : 0
-				                                                  , init: true);
-
-
-			Beam = Factory.DefaultStructureElementLibrary.CreateFrame(spineCurve : new ZENTEZO.Geometries.Curves.Line(new System.Numerics.Vector3(0, 0, 0), new System.Numerics.Vector3(0, 4000, 0))
-				                                                , spineOrigin: Geometries.LocalAxes.WCS
-				                                                , section: Factory.StandardSectionLibrary.CreateIsection(300, 120, 12, 15)
-				                                                , material: Factory.StandardMaterialLibrary.CreateMaterial("S275", "")
-				                                                , ratotaionAngle : 0
-				                                                , init: true);
-			Beam.LinkChildElement(Column);
-
-			Beam.CreateView();
-			Column.CreateView();
-
-
-
-			// The column is passed first and the beam second.
-			CreateConnection(Column, Beam);
-		}
 
 		
 		

@@ -1,3 +1,7 @@
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using System.Numerics;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts;
@@ -8,6 +12,70 @@ namespace ZENTEZO.Structures.Connections.Brace
 {
     public abstract partial class ConnectionBraceBase
     {
+        // The socket of the brace connection: plate 1 (its sizes, the pipe or inner plate it
+        // carries), the gusset outline and border offset, and the bolts through it.
+
+        /// <summary>
+        /// Width, height and thickness of socket plate 1.
+        /// </summary>
+        public float sbPlate1Width { get; set; }
+
+        public float sbPlate1Height { get; set; }
+
+        public float sbPlate1Thickness { get; set; }
+
+        /// <summary>
+        /// The pipe socket plate 1 carries (none: a plain plate).
+        /// </summary>
+        public Part sbPlate1Pipe { get; set; }
+
+        /// <summary>
+        /// The gusset outline of side 1 and the border offset of the brace gussets.
+        /// </summary>
+        public GussetCurveDescription braceCurveSim1 { get; set; } = new GussetCurveDescription();
+
+        public float BrdrPrtOfsetBrace { get; set; }
+
+        /// <summary>
+        /// Diameter, length, material and direction of the bolts of side 1, and the rectangle
+        /// (in the socket's axes) whose second corner they are put at.
+        /// </summary>
+        public float sb1Diameter { get; set; }
+
+        public float sb1BoltLength { get; set; }
+
+        public BoltMaterial matBolt { get; set; }
+
+        public BoltDirectionType sb1BoltDir { get; set; }
+
+        public PlateRectangle rectangle2 { get; set; } = new PlateRectangle();
+
+        /// <summary>
+        /// The main plate of the connection.
+        /// </summary>
+        public PartPlate PartPlate { get; set; }
+
+        /// <summary>
+        /// A point (or direction) in the socket's axes.
+        /// </summary>
+        protected Vector3 Vector(float x, float y, float z)
+        {
+            return new Vector3(x, y, z);
+        }
+
+        /// <summary>
+        /// The lower cut angle of the end gusset (degrees), and the turn it gives the connection
+        /// (radians).
+        /// </summary>
+        public float sb1LowerCutAngle { get; set; }
+
+        public float ConnectionOrentationFix { get; set; }
+
+        /// <summary>
+        /// The inner parts selected in the connection (the main plate first).
+        /// </summary>
+        public List<ConnectionElement> SelectetInnerpart { get; } = new List<ConnectionElement>();
+
         /// <summary>
         /// Takes the main frames back from the import parameters; frames the parameters do not
         /// carry are kept.

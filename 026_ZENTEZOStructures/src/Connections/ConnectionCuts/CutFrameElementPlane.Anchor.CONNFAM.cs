@@ -41,5 +41,40 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         public PartPlate CutPlate { get; set; }
 
         public double CutOfset { get; set; }
+
+        /// <summary>
+        /// The cut's plane in the axes of the column base: through the column axis, square to the
+        /// column, reaching CutOfset above it.
+        /// </summary>
+        public ColumnCutPlane CutPlane => new ColumnCutPlane(new ZENTEZO.Graphics.Vector3d(0, 0, 0), new ZENTEZO.Graphics.Vector3d(0, 0, 1), (float)CutOfset);
+
+        /// <summary>
+        /// How far points are pulled toward the column's end node before they are taken onto the
+        /// cut plane: 1 onto the node, 0 (the default) leaves them.
+        /// </summary>
+        public float ExtensionLevel { get; set; }
+    }
+}
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    /// <summary>
+    /// The plane of a column's end cut in the axes of the column base, and how far the cut reaches
+    /// above it.
+    /// </summary>
+    public class ColumnCutPlane
+    {
+        public ColumnCutPlane(ZENTEZO.Graphics.Vector3d origin, ZENTEZO.Graphics.Vector3d normal, float cutabove)
+        {
+            Origin = origin;
+            Normal = normal;
+            CutAboveValue = cutabove;
+        }
+
+        public ZENTEZO.Graphics.Vector3d Origin { get; }
+
+        public ZENTEZO.Graphics.Vector3d Normal { get; }
+
+        public float CutAboveValue { get; }
     }
 }

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// <summary>
     /// göri çıkarıcı içeren solidrin birinde kesme yapıyor
     /// </summary>
-    public partial class SolidCutShape
+    public class SolidCutShape
     {
         /// <summary>
         /// Profil düzlemine göre dahili kesit olarak çizim için

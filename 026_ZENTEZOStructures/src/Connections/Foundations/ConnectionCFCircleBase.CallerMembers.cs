@@ -6,7 +6,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
     // Values the callers of ConnectionCFCircleBase set and read under these names.
     public partial class ConnectionCFCircleBase
     {
-        public PartGussetRectangleForPipe[] GussetPlates { get; set; }
+        /// <summary>
+        /// The gussets around the column; a field, as the base is built by filling it as an out
+        /// value.
+        /// </summary>
+        public PartGussetRectangleForPipe[] GussetPlates;
 
         public ConctraintFeedBack feedback { get; set; }
     }

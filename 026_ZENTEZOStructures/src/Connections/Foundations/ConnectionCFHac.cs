@@ -12,13 +12,14 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.StructureElements.RelaConnections;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {
     /// <summary>
     /// Circular base with side plates and inner gussets set around the column end.
     /// </summary>
-    public class ConnectionCFHac : ConnectionCFCircleBase
+    public partial class ConnectionCFHac : ConnectionCFCircleBase
     {
 
         #region PROPERTIES

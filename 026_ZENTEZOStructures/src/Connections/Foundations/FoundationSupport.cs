@@ -9,12 +9,14 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Connections.Foundations
 {
     /// <summary>
-    /// A point in the plane of a column base, relative to the column axis.
+    /// A point (or a step) in the axes of a column base: X and Y in the plane of the base plate,
+    /// measured from the column axis, Z along the column.
     /// </summary>
-    public struct Point
+    public class Point
     {
         public double X;
         public double Y;
+        public double Z;
 
         public Point(double x, double y)
         {
@@ -22,12 +24,38 @@ namespace ZENTEZO.Structures.Connections.Foundations
             Y = y;
         }
 
+        public Point(double x, double y, double z) : this(x, y)
+        {
+            Z = z;
+        }
+
         /// <summary>
-        /// The point moved by dx, dy.
+        /// The point moved by dx, dy (and dz).
         /// </summary>
         public Point GetTranslatedPoint(double dx, double dy)
         {
-            return new Point(X + dx, Y + dy);
+            return new Point(X + dx, Y + dy, Z);
+        }
+
+        public Point GetTranslatedPoint(double dx, double dy, double dz)
+        {
+            return new Point(X + dx, Y + dy, Z + dz);
+        }
+
+        /// <summary>
+        /// The point moved by the step given as a point (none: no point).
+        /// </summary>
+        public Point GetTranslatedPoint(Point step)
+        {
+            return step == null ? null : this + step;
+        }
+
+        /// <summary>
+        /// The point moved by the distance along X (across the web).
+        /// </summary>
+        public Point GetTranslatedPoint(float dx)
+        {
+            return new Point(X + dx, Y, Z);
         }
 
         /// <summary>
@@ -35,7 +63,130 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         public Point MirrorMH(Frame column, tMirrorAxis axis)
         {
-            return axis == tMirrorAxis.X ? new Point(X, -Y) : new Point(-X, Y);
+            return axis == tMirrorAxis.X ? new Point(X, -Y, Z) : new Point(-X, Y, Z);
+        }
+
+        /// <summary>
+        /// The point mirrored about the line along the given axis through the centre point.
+        /// </summary>
+        public Point Mirror(tMirrorAxis axis, Point center)
+        {
+            return axis == tMirrorAxis.X ? new Point(X, 2 * center.Y - Y, Z) : new Point(2 * center.X - X, Y, Z);
+        }
+
+        /// <summary>
+        /// The point mirrored about the base's axis given (through the column axis).
+        /// </summary>
+        public Point GetMirroredPoint(Axis axis)
+        {
+            switch (axis)
+            {
+                case Axis.X: return new Point(X, -Y, Z);
+                case Axis.Y: return new Point(-X, Y, Z);
+                default: return new Point(X, Y, -Z);
+            }
+        }
+
+        /// <summary>
+        /// The point taken along Z onto the cut's plane (the point itself when there is no plane or
+        /// the plane stands along Z).
+        /// </summary>
+        public Point SetInPlaneElement(ConnectionCuts.ColumnCutPlane plane)
+        {
+            if (plane == null || Math.Abs(plane.Normal.Z) < 1e-9)
+                return this;
+            var n = plane.Normal;
+            var z = plane.Origin.Z - (n.X * (X - plane.Origin.X) + n.Y * (Y - plane.Origin.Y)) / n.Z;
+            return new Point(X, Y, z);
+        }
+
+        public static Point operator +(Point a, Point b) => new Point(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+
+        public static Point operator -(Point a, Point b) => new Point(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+
+        public static Point operator *(Point a, double f) => new Point(a.X * f, a.Y * f, a.Z * f);
+
+        public static Point operator *(double f, Point a) => a * f;
+    }
+
+    /// <summary>
+    /// The axes of a column base.
+    /// </summary>
+    public enum Axis
+    {
+        X,
+        Y,
+        Z,
+    }
+
+    /// <summary>
+    /// Unit factors of the column base lengths (the model is in mm).
+    /// </summary>
+    public static class WD
+    {
+        public static class UFloat
+        {
+            public const float mm = 1f;
+            public const float cm = 10f;
+            public const float m = 1000f;
+        }
+    }
+
+    /// <summary>
+    /// Unit directions on the column's section, in the axes of the column base: along its web and
+    /// along its flanges.
+    /// </summary>
+    public static class DirectionOnColumn
+    {
+        public static Point Web => new Point(0, 1, 0);
+
+        public static Point Flange => new Point(1, 0, 0);
+    }
+
+    /// <summary>
+    /// Angle conversions of the column bases.
+    /// </summary>
+    public static class MathHelper
+    {
+        public static float ToDegree(double radians) => (float)(radians * 180.0 / Math.PI);
+
+        public static float ToRadian(double degrees) => (float)(degrees * Math.PI / 180.0);
+    }
+
+    /// <summary>
+    /// Lines of the column base plane.
+    /// </summary>
+    public static class CoordinateSystem
+    {
+        /// <summary>
+        /// The line through two points (in the base plate's plane).
+        /// </summary>
+        public class Line
+        {
+            public Point P1 { get; set; }
+
+            public Point P2 { get; set; }
+        }
+    }
+
+    /// <summary>
+    /// Intersections of the column base lines.
+    /// </summary>
+    public static class Intersection
+    {
+        /// <summary>
+        /// Where the two lines cross in the base plate's plane (X, Y), with Z taken on the first
+        /// line; none when they are parallel.
+        /// </summary>
+        public static Point LineLine(CoordinateSystem.Line a, CoordinateSystem.Line b)
+        {
+            double d1x = a.P2.X - a.P1.X, d1y = a.P2.Y - a.P1.Y;
+            double d2x = b.P2.X - b.P1.X, d2y = b.P2.Y - b.P1.Y;
+            var den = d1x * d2y - d1y * d2x;
+            if (Math.Abs(den) < 1e-12)
+                return null;
+            var t = ((b.P1.X - a.P1.X) * d2y - (b.P1.Y - a.P1.Y) * d2x) / den;
+            return new Point(a.P1.X + t * d1x, a.P1.Y + t * d1y, a.P1.Z + t * (a.P2.Z - a.P1.Z));
         }
     }
 
@@ -225,6 +376,27 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// The welds of the base plate, and the share of the column force they carry.
         /// </summary>
         public ColumnBaseWelds Welds { get; } = new ColumnBaseWelds();
+
+        /// <summary>
+        /// Gives the other concrete block this block's sizes and place (a new block when there is
+        /// none), and returns it.
+        /// </summary>
+        public PartPlateColumnBaseConcrete SetGetCuboidConcreteElement(PartPlateColumnBaseConcrete other)
+        {
+            var c = other ?? new PartPlateColumnBaseConcrete();
+            c.Height = Height;
+            c.Width = Width;
+            c.Thickness = Thickness;
+            c.CordinatesWRTColumn = CordinatesWRTColumn;
+            return c;
+        }
+    }
+
+    /// <summary>
+    /// A plain plate on a pipe column's end: the plate its end cut is offset by.
+    /// </summary>
+    public class PartPlatePipeGeneral : PartPlate
+    {
     }
 
     public class ColumnBaseWelds

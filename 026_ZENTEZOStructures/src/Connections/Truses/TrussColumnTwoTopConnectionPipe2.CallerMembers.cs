@@ -1,3 +1,5 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
+
 namespace ZENTEZO.Structures.Connections.Truses
 {
     // Values the callers of TrussColumnTwoTopConnectionPipe2 set and read under these names.
@@ -6,5 +8,30 @@ namespace ZENTEZO.Structures.Connections.Truses
         public int CutWidthRatio { get; set; }
 
         public double EdgeThikness { get; set; }
+
+        /// <summary>
+        /// The heads of the two pipe members (TopFrame1, TopFrame2) the edge plates are put on;
+        /// each is made again when its member changes.
+        /// </summary>
+        public TrussHeadFrame Headframe1 => headframe1 != null && headframe1.Tag == TopFrame1 ? headframe1 : (headframe1 = TopFrame1 == null ? null : new TrussHeadFrame(TopFrame1));
+
+        public TrussHeadFrame Headframe2 => headframe2 != null && headframe2.Tag == TopFrame2 ? headframe2 : (headframe2 = TopFrame2 == null ? null : new TrussHeadFrame(TopFrame2));
+
+        private TrussHeadFrame headframe1;
+        private TrussHeadFrame headframe2;
+
+        /// <summary>
+        /// The colour the connection's plates are made in.
+        /// </summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Gray;
+
+        /// <summary>
+        /// Width, thickness and length of the bottom plates under the truss.
+        /// </summary>
+        public PlateValue BottomPlateWidth { get; } = new PlateValue();
+
+        public PlateValue BottomPlateThk { get; } = new PlateValue();
+
+        public PlateValue BottomPlateLength { get; } = new PlateValue();
     }
 }

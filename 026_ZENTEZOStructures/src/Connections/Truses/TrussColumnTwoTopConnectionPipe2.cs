@@ -11,6 +11,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using IronPipe = ZENTEZO.Structures.FrameSections.SingleSections.CirclePipeSection;
 
 namespace ZENTEZO.Structures.Connections.Truses
 {
@@ -157,17 +158,6 @@ namespace ZENTEZO.Structures.Connections.Truses
 			this.CutWidthRatio = 3;
 		}
         
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override DetailFeBound[] GetFeBound()
-		{
-			
-			return ((ISpringSolutionSupport)this.TrussTopPlate1).GetFeBounds().Concat(((ISpringSolutionSupport)this.TrussTopPlate2).GetFeBounds()).Concat(((ISpringSolutionSupport)this.TrussBottomPlate1).GetFeBounds()).Concat(((ISpringSolutionSupport)this.TrussBottomPlate2).GetFeBounds()).ToArray();
-        }
         
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void CreateSampleConnection()
-		{
-			SetSampleParameters(40, 30, 30, 30, 40, 400, 20, 500, 20, 10, 150, 50, 40,null);
-		}
 	}
 }

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     /// <summary>
     /// Round pipe defined by radius R and wall thickness t.
     /// </summary>
-    public class CirclePipeSection : GeometricSection
+    public partial class CirclePipeSection : GeometricSection
     {
         public CirclePipeSection()
             : base()

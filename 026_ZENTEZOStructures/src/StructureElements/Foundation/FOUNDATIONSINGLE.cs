@@ -74,7 +74,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
             Rotation = 0;
             MaterialType = 6;
-            Material = new FrameConcreteMaterial(Common.GuiSettings.EndUserMaterialDB.GetMaterialByName("C25/30"));
+            Material = new FrameConcreteMaterial(31000, 0.2f, (float)FrameMaterial.ConcreteVolumeWeight, 1e-5f, "C25/30");
             X = node.X;
             Y = node.Y;
             Z = node.Z;
@@ -147,8 +147,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             PropertyTransfer(this, newFoundation);
             Vector3d offsetVector = data.OffsetVector;
             MatrixDG tra = MatrixDG.CreateTranslateMatrix(offsetVector);
-            MatrixDG rot = MatrixDG.CreateMatrixFromRotationData(data.RotationData);
-            var tr = Vector3dExtensions.TransformPosition(X, Y, Z, rot);
+            MatrixDG rot = CreateRotationMatrix(data);
+            var tr = rot.Transform(new Vector3d(X, Y, Z));
             newFoundation.X = tr.x;
             newFoundation.Y = tr.y;
             newFoundation.Z = tr.z;
@@ -165,8 +165,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             if (data == null)
                 return;
             MatrixDG tra = MatrixDG.CreateTranslateMatrix(data.OffsetVector);
-            MatrixDG rot = MatrixDG.CreateMatrixFromRotationData(data.RotationData);
-            var tr = Vector3dExtensions.TransformPosition(X, Y, Z, rot);
+            MatrixDG rot = CreateRotationMatrix(data);
+            var tr = rot.Transform(new Vector3d(X, Y, Z));
             X = tr.x;
             Y = tr.y;
             Z = tr.z;
@@ -180,7 +180,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return new MoveInfo { MoveNumber = 1, DirectionNode = Nodes[0], MoveableNodes = new NodeSt[] { Nodes[0] }, ISAxisAffected = true };
+                return new MoveInfo(Nodes[0].Position, this, Nodes[0].Position);
             }
         }
 
@@ -190,7 +190,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
 
             if (SecondNodeAxis != null)
-                SecondNodeAxis.Transform(data);
+                SecondNodeAxis = SecondNodeAxis.CreateTransform(data);
 
 
         }
@@ -446,7 +446,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
                 _mesh.Clear();
                 foreach (var item in _meshedElements)
                 {
-                    item.Dispose();
+                    item.Delete();
                 }
                 _meshedElements.Clear();
 
@@ -533,7 +533,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return V1 + new Vector3d(AX, AY, 0);
+                return V1 + new Vector3d(Ax, Ay, 0);
             }
         }
 
@@ -578,8 +578,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Model GetModel()
         {
-            DefaultModel temp = new DefaultModel();
-            temp.CreateExample(this);
+            var temp = new FoundationSingleModel(this);
             return temp;
         }
 
@@ -608,12 +607,9 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         public Entity CreateSingleFoundationEntity()
         {
 
-            SingleFoundationEntity[] newEntity = new SingleFoundationEntity[1];
-            newEntity[0] = new SingleFoundationEntity();
-            newEntity[0].Color1 = Model.Color.GetColor();
-            newEntity[0].Thickness1 = h1 * 1000.0;
+            var blocks = GetBrepSolidInner(DrawingSolidOption.DefaultOption).Cast<Solid>().ToArray();
 
-            return new Entity(EntityType.Columns, newEntity, IsSelected);
+            return new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(Solid.CombineAll(blocks));
 
         }
         /// <summary>
@@ -624,7 +620,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
             var norm = new Vector3d(0, 0, 1);
             var normals = norm.GetVectorPrependicular();
-            return GetSegments().Select((x, i) => ZENTEZO.SolidL.SolidBrep.CreateBrepFootingCurvedFromOrderedCurvesWithEdgeNumber(x, norm, normals, 0.8f)).ToArray();
+            return GetSegments().Select((x, i) => ShapeElementBase.ToBrep(new Solid(x.Outline, norm, x.Height))).ToArray();
         }
 
         #endregion
@@ -643,12 +639,9 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (!BehaviorExtensions.IsAnalysisProcess(GetTempBehavior()))
-
-                    if (Structure is object && Structure.StructureStandards.IsDesignContinues && FrameMaterial is object && FrameMaterial.HasCrossSection)
-
-                        return (FrameConcreteMaterial)LineFrameMaterial.CrossSection.FrameMaterial;
-                return new FrameConcreteMaterial(Common.GuiSettings.EndUserMaterialDB.GetMaterialByName("C25/30"));
+                if (_material is FrameConcreteMaterial material)
+                    return material;
+                return new FrameConcreteMaterial(31000, 0.2f, (float)FrameMaterial.ConcreteVolumeWeight, 1e-5f, "C25/30");
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -770,7 +763,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             double ax1 = (double)Nodes[0]._X + Bx / 2 + ofset;
             double ay1 = (double)Nodes[0]._Y + By / 2 + ofset;
             double az1 = (double)Nodes[0]._Z + H + 2 * ofset;
-            ElementConnectivityInfoNew info = new ElementConnectivityInfoNew(this, new Vector3d(ax, ay, az), new Vector3d(ax1, ay1, az1));
+            ElementConnectivityInfoNew info = new ElementConnectivityInfoNew(new BoundingBoxD(new Vector3d(ax, ay, az), new Vector3d(ax1, ay1, az1)), infotype, this);
             return new ElementConnectivityInfoNew[] { info };
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,6 +9,49 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     public partial class Frame
     {
         /// <summary>
+        /// The frame's axes at its start: DirectionX along the member, DirectionY, DirectionZ.
+        /// </summary>
+        public OrientationSystem Orientation => new OrientationSystem(DrawStart, DirectionX, DirectionY, DirectionZ);
+
+        /// <summary>
+        /// The frame's axis as a line from its start.
+        /// </summary>
+        public FrameLine Line => new FrameLine(OrientationSystem.ToVector3(DrawStart), OrientationSystem.ToVector3(DirectionX));
+
+        /// <summary>
+        /// The frame's end section as the column base connections read it (one for the frame, so
+        /// the cut angle a connection sets stays).
+        /// </summary>
+        public FrameEndSectionInfo EndSectionInfo => endsectioninfo ?? (endsectioninfo = new FrameEndSectionInfo(this, false));
+
+        private FrameEndSectionInfo endsectioninfo;
+
+        /// <summary>
+        /// The frame's start and end nodes in the axes of a column base on its start (Z along the
+        /// frame).
+        /// </summary>
+        public Connections.Foundations.Point StartPointOnColumn => new Connections.Foundations.Point(0, 0, 0);
+
+        public Connections.Foundations.Point EndPointOnColumn => new Connections.Foundations.Point(0, 0, Length);
+
+        /// <summary>
+        /// The frame's Y axis (across it, DirectionY).
+        /// </summary>
+        public Vector3d YAxis => DirectionY;
+
+        /// <summary>
+        /// The gap the plates put on the frame leave between them.
+        /// </summary>
+        public Connections.ConnectionParts.SplicePlates.PlateValue PlateTolerans { get; } = new Connections.ConnectionParts.SplicePlates.PlateValue();
+
+        /// <summary>
+        /// The kind of the frame's profile: a tube for hollow (pipe) sections.
+        /// </summary>
+        public FrameProfilData profilData => new FrameProfilData(
+            Section is FrameSections.SingleSections.CirclePipeSection || Section is FrameSections.SingleSections.RectanglePipeSection
+                ? PhysicalProfilType.Tube : PhysicalProfilType.Open);
+
+        /// <summary>
         /// The frame's end points as the connections' key points.
         /// </summary>
         public Vector3d StartKeyPoint => DrawStart;

@@ -64,16 +64,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Connections.FrameBoltLayout SectionProperties => new Connections.FrameBoltLayout(this);
 
         /// <summary>
-        /// The member's end planes and its mid plane (start, middle, end; normals along the member).
-        /// </summary>
-        public System.Tuple<PlaneD, PlaneD, PlaneD> ElementPlaneData => System.Tuple.Create(new PlaneD(DrawStart, -DirectionX), new PlaneD((DrawStart + DrawEnd) / 2, DirectionX), new PlaneD(DrawEnd, DirectionX));
-
-        /// <summary>
-        /// The member's bound: its least and greatest corner points.
-        /// </summary>
-        public Vector3d[] GetBoundingShape() => new[] { GetMinPoint(), GetMaxPoint() };
-
-        /// <summary>
         /// The member's model for a cut that reaches extend past its ends (the member's own
         /// model; FrameModel, which would lengthen it, stays out of the build).
         /// </summary>

@@ -65,7 +65,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public double NoP { get; set; }
 
-        public Vector3d Orientation { get; set; }
 
         public Vector3d PartLocation { get; set; }
 

@@ -15,6 +15,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The member's local axes (X along the member, Z the section's depth direction).
         /// </summary>
         public FrameLocalAxes LocalCoordinateSystem => new FrameLocalAxes(DirectionX, DirectionY, DirectionZ);
+
+        /// <summary>
+        /// The pieces of the member (the member itself while it is not split).
+        /// </summary>
+        public Frame[] Edges => new[] { this };
+
+        /// <summary>
+        /// The points other members can be anchored to: the member's two ends (once each).
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d[] FilteredAncorPoints => DrawStart.Equals(DrawEnd) ? new[] { DrawStart } : new[] { DrawStart, DrawEnd };
     }
 
     public class FrameLocalAxes

@@ -40,7 +40,8 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
         /// </summary>
         internal override void CreateSampleElement()
         {
-            this.Material = new FrameConcreteMaterial(Concrete.MaterialConcrete.GetMaterial(Concrete.GenericConcreteQuality.C25_30));
+            this.Material = new FrameConcreteMaterial(31000, 0.2f, (float)FrameMaterial.ConcreteVolumeWeight, 1e-5f, "C25/30");
+
         }
 
 

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
     using ZENTEZO.Structures.StructureElements.SurfaceElements;
     using System.Collections.Generic;
     using System.Linq;
-    using static SolidL.SolidCreations.Faces;
+
 
     /// <summary>
     /// Base for free-form shapes that act as finite element surface elements; thickness defaults to
@@ -33,40 +33,39 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 
         public override SolidL.Solid CreateConnectivityBoundSolidInner(double ofset)
         {
-            return this.SolidShape.SolidBrep.BaseSolid;
+            return this.SolidShape.SolidBrep;
         }
 
         /// <summary>
-        /// With glue hidden, a semi-transparent surface (alpha 0.8) tinted by the material colour
+        /// With glue hidden, a semi-transparent surface (alpha 0.8) in the concrete surface colour
         /// plus outlines are drawn; with glue visible only an uncoloured surface entity is added.
         /// </summary>
         public override void CreateEntity()
         {
 
-            Entities.Clear();
+            DrawingEntity.Clear();
             GlueProperties glueProperties = this.GlueProperties;
 
             if (!glueProperties.IsGlueVisible)
             {
                 //Create Surface Entity
                 SurfaceEntity surfaceEntity = this.GetSurfaceEntityInner();
-                surfaceEntity.ColorChanged = this.UniqeColorChanged;
-                var c = this.GetMaterial().GetMainColor();
+                var c = Structures.Colors.StructureColorBase.ConcreteSurfaceColor;
 
-                surfaceEntity.InteriorInfo.ColorManager.SetBaseColor(
-                    c.X, c.Y, c.Z, .8f);
+                surfaceEntity.SetColor(System.Drawing.Color.FromArgb(
+                    (int)(255 * .8f), c));
 
-                Entities.Add(surfaceEntity);
+                DrawingEntity.Add(surfaceEntity);
 
                 //create outline entities 
-                var outiles = this.GetOutLineEntityInner(this.CreateSolid());
-                this.Entities.AddRange(outiles);
+                var outiles = new Graphics.Drawing.Entities.Entity[] { new Graphics.Drawing.Entities.LinedEntities.LinedEntity(this.getfinalsolid()) };
+                this.DrawingEntity.AddRange(outiles);
             }
             else
             {
 
 
-                this.Entities.Add(GetSurfaceEntityInner());
+                this.DrawingEntity.Add(GetSurfaceEntityInner());
             }
         }
 
@@ -81,7 +80,7 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 
 
 
-            var faces = this.holes.Select(x => x.SolidShape.SolidBrep.BaseSolid as SolidL.SolidFaceBrep).ToList();
+            var faces = this.holes.Select(x => x.SolidShape.SolidBrep.Faces.FirstOrDefault()).ToList();
 
             return this.SolidShape.DifferenceWith(faces);
         }
@@ -103,19 +102,17 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 
 
         /// <summary>
-        /// Both points are converted into the small world system before moving; the move info and
-        /// anchoring flags are updated and listeners notified before the element rebuilds.
+        /// The move info and anchoring flags are updated and listeners notified before the element
+        /// rebuilds.
         /// </summary>
         public override void Move(CopyData data)
         {
-            data.To = LocateSystems.SmallWorld.ConvertPoint(data.To);
-            data.From = LocateSystems.SmallWorld.ConvertPoint(data.From);
             this.CurrentMoveInfo = this.MoveInfo.Move(data);
             IsAutoAncharableChanged = true;
             this.IscurrentMoveInfoChanged = true;
             this.MemberMoved?.Invoke(this, EventArgs.Empty);
 
-            this.UpdateElement();
+            this.UpdateStructureElement();
         }
 
         /// <summary>
@@ -166,8 +163,8 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 
         public float Thickness { get; set; } = 25;
         StructureElement FeSurfaceElement.StructureElement => this;
-        SolidL.SolidFaceBrep FeSurfaceElement.TestFace => this.SolidShape.SolidBrep.Face;
-        SolidL.SolidFaceBrep FeSurfaceElement.CenterFace => this.SolidShape.SolidBrep.Face;
+        SolidL.SolidFaceBrep FeSurfaceElement.TestFace => this.SolidShape.SolidBrep.Faces.FirstOrDefault();
+        SolidL.SolidFaceBrep FeSurfaceElement.CenterFace => this.SolidShape.SolidBrep.Faces.FirstOrDefault();
         public override float FeThickness => this.Thickness;
         MaterialFE FeSurfaceElement.Material => null;
         NodeSt[] FeSurfaceElement.MeshNewNodes { get; set; }
@@ -184,7 +181,8 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements
 
 
         /// <summary>
-        /// Besides registering for autosave, enables textures for this element family.
+        /// Besides registering for autosave, enables textures for the surface element family.
+
         /// </summary>
         static GeneralShapeElementBase()
         {

@@ -123,20 +123,19 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         /// </summary>
         public void GetFeAlingCurve(out SolidL.Curves.Curves3dBase BaseCurve, out SolidL.Curves.Curves3dBase topcurve)
         {
-            this.GetFeDesignCurve(out BaseCurve, out topcurve);
+            this.GetCurve(out BaseCurve, out topcurve);
         }
 
 
         /// <summary>
         /// Entities are cleared first so repeated calls rebuild the display instead of accumulating
-        /// duplicates; the wall surface is added before rebar and punching entities.
+        /// duplicates.
+
         /// </summary>
         public override void CreateEntity()
         {
-            Entities.Clear();
-            Entities.Add(this.CreateWallEntity());
-            this.CreateRebarEntity();
-            this.CreatePuchingSlabEntity();
+            DrawingEntity.Clear();
+            DrawingEntity.Add(this.CreateWallEntity());
         }
 
         #region Tech Drawing
@@ -151,20 +150,15 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         #endregion
 
         /// <summary>
-        /// The interior colour follows the concrete and the selection colour follows the
-        /// reinforcement material, so Material must be set before entities are created or this
-        /// throws.
+        /// The wall face drawn in the concrete surface colour.
         /// </summary>
-        private SurfaceEntity CreateWallEntity()
+        private new SurfaceEntity CreateWallEntity()
         {
-            var surface = this.GetSurface();
-            var entity = this.GetcurrentEntity(surface);
-            entity.ColorChanged = this.UniqeColorChanged;
-            var c = this.Material.Concrete.GetColor();
-            entity.InteriorInfo.ColorManager.SetBaseColor(c.X, c.Y, c.Z);
-            c = this.Material.Reinforce.GetColor();
-            entity.SelectedColorManager.SetBaseColor(c.X, c.Y, c.Z);
+            var surface = this.GetBrepface();
+            var entity = new SurfaceEntity(surface);
+            entity.SetColor(Structures.Colors.StructureColorBase.ConcreteSurfaceColor);
             return entity;
+
         }
 
 

@@ -6,7 +6,7 @@ using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.FiniteElement;
+
 using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.SolidL;
 using ZENTEZO.SolidL.Curves;
@@ -15,6 +15,7 @@ using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using ZENTEZO.Structures.StructureElements.Sheetings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,14 +47,14 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         /// </summary>
         internal override void CreateSampleElement()
         {
-            var sec = StaticAPI.DataProvider.Project.GetItem<DimensionedConcreteWallSection>(s => s.Name.Equals("W25_300"));
+            var sec = StaticAPI.DataProvider.Project.GetItem<SheetingSection>(s => s.Name.Equals("W25_300"));
             if (null != sec)
             {
                 Section = sec.CreateCopy();
             }
             else
             {
-                Section = new DimensionedConcreteWallSection() { Name = "W25_300", MaximumLength = 0.3f };
+                Section = new SheetingSection() { Name = "W25_300", MaximumLength = 0.3f };
             }
         }
         public override double GetThickness()
@@ -88,13 +89,11 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         }
 
         /// <summary>
-        /// SurfaceShape is explicitly null for this wall.
+        /// The wall is aligned on its center.
         /// </summary>
         public override SurfaceAlignment GetSurfaceAligment()
         {
-            var surfaceAligment = new SurfaceAlignment(this);
-
-            surfaceAligment.SurfaceShape = null;
+            var surfaceAligment = SurfaceAlignment.Center;
 
             return surfaceAligment;
 
@@ -128,12 +127,8 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         {
             if (this.P1Referance.GetType()==typeof(NodeSt))
             {
-                P1Referance.X = this.P1.X;
-                P1Referance.Y = this.P1.Y;
-                P1Referance.Z = this.P1.Z;
-                P2Referance.X = this.P2.X;
-                P2Referance.Y = this.P2.Y;
-                P2Referance.Z = this.P2.Z;
+                P1Referance = this.P1;
+                P2Referance = this.P2;
                
             }
         }
@@ -171,10 +166,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
        
             var brep = GetBrepfaceinner(true);
 
-            SolidBrep solidView = SolidBrep.GetExtrudedBrep(brep, UpVector, -(H2 + topofset+ sideofset));
-            solidView.PenStyle = drawoption.SolidPen;
-
-            solidView.BrushStyle = drawoption.SolidBrush;
+            SolidBrep solidView = GetExtrudedBrep(brep, UpVector, -(H2 + topofset+ sideofset));
             cutSolids.Add(solidView);
 
 
@@ -195,8 +187,8 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
 
 
             var relfaxis = new FrameAxis();
-            relfaxis.P1 = relaxis.P1 + MathHelper.MakeSmaller(UnitVector, reldistance);
-            relfaxis.P2 = relaxis.P2 + MathHelper.MakeSmaller(UnitVector, reldistance);
+            relfaxis.P1 = relaxis.P1 + UnitVector * reldistance;
+            relfaxis.P2 = relaxis.P2 + UnitVector * reldistance;
 
 
 
@@ -224,7 +216,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         public float H2 { get; set; }
 
         public bool IsEqualHeight { get; set; }
-        public override NodeSt[] Nodes => Boundary.GetNodes();
+        public override NodeSt[] Nodes => Boundary.GetWireNodes();
 
         protected override void DisconnectElementInner()
         {
@@ -233,7 +225,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
 
 
         MaterialFE FeSurfaceElement.Material => 
-            Section.Material;
+            Material.Fematerial;
 
         public override bool IsEliminateRigitMesh => false;
 
@@ -251,19 +243,13 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
 
 
         /// <summary>
-        /// The boundary is offset by -0.01 and approximated at 0.01 before it becomes the load
-        /// face.
+        /// The boundary is offset by -0.01 before it becomes the load face.
+
         /// </summary>
         public override SurfaceShape CreateLoadShape()
         {
-            var surfaceShape = SurfaceShapeCreator.CreateShape(this);
-            MeshedCloseCurve2 boundaryClosed = Boundary.CreateOfsetCurve(-0.01);
-
-            surfaceShape.SolidFaceBrep = new SolidFaceBrep(new CoreCurve(boundaryClosed.GetAproximatedCloseCurve(0.01)), UpVector);
-
-            surfaceShape.Thickness = Thickness;
-
-            surfaceShape.IsBrep = true;
+            var boundaryClosed = Boundary.CreateOfsetCurve(-0.01);
+            var surfaceShape = new SurfaceShape(boundaryClosed, new Vector3d[0][]);
 
             return surfaceShape;
         }
@@ -278,7 +264,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
 
             var element = new ShearWall2PH()
             {
-                Text = Text,
+                Name = Name,
                 X1 = X1,
                 Y1 = Y1,
                 Z1 = Z1,
@@ -286,7 +272,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
                 Y2 = Y2,
                 Z2 = Z2,
                 ConcreRebarInfo = ConcreRebarInfo,
-                Section = new DimensionedConcreteWallSection()
+                Section = new SheetingSection()
                 {
                     Name = Section.Name,
 
@@ -308,10 +294,10 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         {
             var result = new ShearWall2PH();
 
-            ElementCopyHelper.CreateCopyProperties(data, result);
+            this.AssignCopyMembers(result);
 
             result.ConcreRebarInfo = ConcreRebarInfo;
-            result.Section = new DimensionedConcreteWallSection()
+            result.Section = new SheetingSection()
             {
                 Name = Section.Name,
 
@@ -321,12 +307,12 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
             result.Thickness = Thickness;
             result.Radius = Radius;
             result.IsEqualHeight = IsEqualHeight;
-            result.CreateWall2PH(MathHelper.AddNodes(P1, data.Direction), MathHelper.AddNodes(P2, data.Direction), H1, H2);
+            result.CreateWall2PH(P1 + data.Direction, P2 + data.Direction, H1, H2);
 
             return result;
         }
 
-        public override MoveInfo MoveInfo => MoveInfo.Wall;
+        public override MoveInfo MoveInfo => new MoveInfo(this);
 
         public override void Move(CopyData data)
         {
@@ -343,17 +329,17 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
             return true;
         }
 
-        public override ElementType ElementType => ShellType.ConShell4();
+        public override ElementType ElementType => ElementType.ShellWall;
 
         StructureElement FeSurfaceElement.StructureElement => this;
-        public SolidFaceBrep TestFace => GetOriginalSolidFace();
-        public SolidFaceBrep CenterFace => GetCenterFace();
+        public SolidFaceBrep TestFace => GetBrepfaceinner(false);
+        public SolidFaceBrep CenterFace => GetBrepfaceinner(true);
 
         /// <summary>
         /// The mesher reads the section's MaximumLength, not the Thickness property.
         /// </summary>
         public override float FeThickness => Section.MaximumLength;
-        NodeSt[] FeSurfaceElement.MeshNewNodes { get => Nodes; set => Nodes = value; }
+        NodeSt[] FeSurfaceElement.MeshNewNodes { get => Nodes; set => meshNewNodes = value; }
 
         internal override SolidFaceBrep GetBrepface(bool addhole = true)
         {
@@ -366,27 +352,27 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         internal SolidFaceBrep GetBrepfaceinner(bool centersurface, bool addhole = true)
         {
             var ofset = BaseOfsetControl();
-            var closeCurve = Boundary.CreateOfsetCurveWithForceWithControl(new Vector1d(ofset), true);
+            var closeCurve = Boundary.CreateOfsetCurve(ofset);
 
             if (addhole == true && this.Holes != null)
             {
-                List<CoreCurve> holecurves = new List<CoreCurve>();
+                List<Curves3dBase> holecurves = new List<Curves3dBase>();
 
                 foreach (var item in Holes)
                 {
-                    var ofsettedcurve = item.OfsetCurveWithForce(0);
+                    var ofsettedcurve = new CurveBrep(item.CreateOfsetCurve(0));
 
                     holecurves.Add(ofsettedcurve);
                 }
 
-                return new SolidFaceBrep(new CoreCurve(closeCurve.GetAproximatedCloseCurve(0.01)), holecurves.ToArray());
+                return new SolidFaceBrep(new Curves3dBase[] { new CurveBrep(closeCurve) }.Concat(holecurves).ToArray());
 
 
 
             }
             else
             {
-                return new SolidFaceBrep(new CoreCurve(closeCurve.GetAproximatedCloseCurve(0.01)));
+                return new SolidFaceBrep(new CurveBrep(closeCurve));
             }
 
 
@@ -396,9 +382,10 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
         public override SectionCutGroups[] GetSectionCutsGroups()
         {
            
-            var sections = StaticDrawingEntities.SectionCutDrawings.GetFiniteSheetingSectionCutsForce(this);
+            var sections = new SectionCutGroups();
 
-            return new SectionCutGroups[] { new SectionCutGroups(Structures.Colors.StructureColorBase.ConcreteSurfaceColor, sections) };
+            return new SectionCutGroups[] { sections };
+
         }
 
         /// <summary>

@@ -90,14 +90,12 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         protected Entity CreateSheetingentitiy()
         {
             var np = this.Nodes;
-            // The vertex list holds 2n points: indices 0..n-1 are the nodes, and n..2n-1 are the
-            // same nodes moved along RawNormal by MeshOfsetFromSolid. The single face lists only
-            // indices 0..n-1.
-            var polynoedls = new PolyNodes(np.Select(x => x.GetVector3d()).Concat(from x in np select x.GetVector3d() + this.RawNormal * (0+this.MeshOfsetFromSolid)).ToArray(), new int[][] { Enumerable.Range(0, np.Length).ToArray() });
-            var krl = Drawing.Produce.ModelCreator.CreateMesh(polynoedls);
-            // Building the entity also creates the FE element for static data, so every call to
-            // Createsolid repeats that step.
-            this.CreateFeElement(FeaAnalysis.DesignType.StaticData, false);
+            // The entity is the single face through the nodes.
+            var polynoedls = SolidFace.CreatePolygonFace(np.Select(x => x.Position).ToArray());
+            var krl = new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(polynoedls);
+            // Building the entity also creates the FE element, so every call to Createsolid
+            // repeats that step.
+            this.CreateFiniteElement();
 
 
             return krl;
@@ -105,7 +103,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
         public Solid Createsolid()
         {
-            return new SolidL.Solid(CreateSheetingentitiy() as Entity, this.RawNormal);
+            var entity = CreateSheetingentitiy() as Entity;
+            return new SolidL.Solid(SolidFace.CreatePolygonFace(this.Nodes.Select(x => x.Position).ToArray()));
         }
         internal override SolidL.Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption)
         {
@@ -205,7 +204,8 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             // Only the first three vertices form the load shape, so Vertices needs at least three
             // entries or this throws IndexOutOfRangeException. For a quad the load shape is the
             // triangle of its first three corners.
-            return new TriangleShape(ssd[0], ssd[1], ssd[2]) { NormalDirection = RawNormal };
+            return new SurfaceShape(new[] { ssd[0], ssd[1], ssd[2] }, new Vector3d[0][]);
+
         }
 
         public override NodeSt[] Nodes

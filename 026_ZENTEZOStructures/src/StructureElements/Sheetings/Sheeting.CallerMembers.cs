@@ -7,10 +7,9 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
     {
         public double MeshOfsetFromSolid { get; set; }
 
-        public double NormalDirection { get; set; }
-
-        public double RawNormal { get; set; }
-
-        public Vector3d[] Vertices { get; set; }
+        /// <summary>
+        /// The sheeting plane's normal as placed (before any alignment).
+        /// </summary>
+        public Vector3d RawNormal { get; set; }
     }
 }

@@ -51,10 +51,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             var points = new List<Vector3f>() { };
 
             Vector3f aVector = Vector3f.Vector(p1, p2);
-            Vector3f ar1 = VectorG.Rotated(aVector, -up, Math.PI / 180 * a1).UnitVector;
-            Vector3f ar2 = VectorG.Rotated(aVector, -up, Math.PI / 180 * a2).UnitVector;
+            Vector3f ar1 = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a1).Normalize();
+            Vector3f ar2 = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a2).Normalize();
 
-            Vector3f ar = Vector3d.UnitVector(VectorG.Rotated(aVector, -up, Math.PI / 180 * a));
+            Vector3f ar = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a).Normalize();
 
             // a must not be zero. With a = 4, astep = π/2, cos = 0 and sin = 1, so r = h. With a =
             // 6, cos = 0.5, so r = 2h.
@@ -66,14 +66,14 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
        
             // The axis is ar1/sin + ar1·cos. As sin nears zero (a of 1 or 2), the axis grows
             // without bound.
-            Vector3f axis1d = VectorG.VectorDivide(ar1, (float)sn);
-            Vector3f axis1c = VectorG.VectorMultiplyScalar(ar1, (float)cs);
-            Vector3f axis1 = VectorG.VectorSum(axis1d, axis1c);
+            Vector3f axis1d = ar1 / (float)sn;
+            Vector3f axis1c = ar1 * (float)cs;
+            Vector3f axis1 = axis1d + axis1c;
 
 
-            Vector3f axis2d = VectorG.VectorDivide(ar2, (float)sn);
-            Vector3f axis2c = VectorG.VectorMultiplyScalar(ar2, (float)cs);
-            Vector3f axis2 = VectorG.VectorSum(axis2d, axis2c);
+            Vector3f axis2d = ar2 / (float)sn;
+            Vector3f axis2c = ar2 * (float)cs;
+            Vector3f axis2 = axis2d + axis2c;
 
             Vector3f p11 = axis1 * r + p1;
             Vector3f p11n = ar * r + p11;
@@ -108,10 +108,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         {
 
             Vector3f aVector = Vector3f.Vector(p1, p2);
-            Vector3f ar1 = VectorG.Rotated(aVector, -up, Math.PI / 180 * a1).UnitVector;
-            Vector3f ar2 = VectorG.Rotated(aVector, -up, Math.PI / 180 * a2).UnitVector;
+            Vector3f ar1 = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a1).Normalize();
+            Vector3f ar2 = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a2).Normalize();
 
-            Vector3f ar = Vector3d.UnitVector(VectorG.Rotated(aVector, -up, Math.PI / 180 * a));
+            Vector3f ar = (Vector3f)((Vector3d)aVector).Rotate(-up, Math.PI / 180 * a).Normalize();
 
             var sectionpoints = CreateDeckSectionPoints(p1, p2, up, h, a1, a2, a);
 

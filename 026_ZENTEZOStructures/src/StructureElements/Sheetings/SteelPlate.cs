@@ -6,7 +6,7 @@ using ZENTEZO.Structures.Properties;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Linq;
 using System.Windows.Media.Media3D;
-using Entities = ZENTEZO.Structures.GetObjectsFromStrings.Entities;
+
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Design;
 using ZENTEZO.SolidL;
@@ -68,9 +68,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector3d CalculateNormal()
         {
-            // With no nodes the normal is a zero vector rather than a call into BIMOps, so an
-            // empty plate never passes an empty vertex list to the normal computation.
-            return nodes.Count==0? new Vector3d():BIMOps.GetNormal(null,Vertices.ToList());
+            // With no outline the normal is a zero vector, so an empty plate never asks for the
+            // plane of an empty point list.
+            return Wires.Count==0? new Vector3d():Wires[0].CalculatePlane().Normal;
+
         }
 
         public override ElementType ElementType

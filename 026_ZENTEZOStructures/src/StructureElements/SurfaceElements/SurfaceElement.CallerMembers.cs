@@ -10,6 +10,10 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 
         public List<AutoSavable> autosaves { get; set; }
 
-        public bool usetexture { get; set; }
+        /// <summary>
+        /// Surface elements are drawn with textures (set once for a whole element family).
+        /// </summary>
+        public static bool usetexture { get; set; }
+
     }
 }

@@ -10,5 +10,6 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         OnlyFirst,
         OnlySecont,
         None
+        , KeepLowerFrames
     }
 }

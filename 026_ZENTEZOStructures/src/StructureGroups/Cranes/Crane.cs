@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
-    public class Crane : StructureElement
+    public partial class Crane : StructureElement
     {
         public Crane() : base()
         {
@@ -28,20 +28,6 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public float TekerleklerArasıMesafe { get; set; } = 3f;
         public int TekerlekSayısı { get; set; } = 8;
 
-        /// <summary>
-        /// Wheel loads move in opposite directions on the two lines: left runs Bas to Son, right
-        /// runs Son to Bas.
-        /// </summary>
-        public LoadCaseCrane CraneLoadCase(Frame[] beamlefts, Frame[] beamrights)
-        {
-            var sol = new MovingLoad(Bas.ToVectorM(), Son.ToVectorM(), TekerleklerArasıMesafe);
-            var sag = new MovingLoad(Son.ToVectorM(), Bas.ToVectorM(), TekerleklerArasıMesafe);
-
-            sol.ResolveToFrames(beamlefts);
-            sag.ResolveToFrames(beamrights);
-
-            return new LoadCaseCrane(this, sol, sag);
-        }
 
         public override bool IsAvaibleForSteelAssembly()
         {

@@ -48,3 +48,18 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
 
     }
 }
+namespace ZENTEZO.Structures.StructureGroups.FormWorks
+{
+    partial class FloorScaffold
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FloorScaffold(
+            FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
+        {
+            // tip and bottomlocation go to Create, which never stores them, so DikmeTipi and
+            // BottomLocation keep their defaults.
+            Create(surfaceelement,tip,bottomlocation);
+        }
+
+    }
+}

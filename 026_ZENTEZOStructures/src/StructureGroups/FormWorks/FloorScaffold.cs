@@ -28,14 +28,6 @@ namespace ZENTEZO.Structures.StructureGroups.FormWorks
         }
        
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public FloorScaffold(
-            FloorConcrete surfaceelement, DikmeTipi tip, float bottomlocation)
-        {
-            // tip and bottomlocation go to Create, which never stores them, so DikmeTipi and
-            // BottomLocation keep their defaults.
-            Create(surfaceelement,tip,bottomlocation);
-        }
        
 
 

@@ -1046,9 +1046,9 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             // For each outer column it keeps only edges whose ElementType contains one of the
             // ScaffoldColumnType names, treats them as frames, and gathers the FilteredAncorPoints
             // of all their edges into one flat list. The second argument is an empty list.
-            Shapes.Shape yandikmeshape = new([.. columnsdış.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames<ScaffoldColumnType>().AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
+            Shapes.Shape yandikmeshape = new([.. columnsdış.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames(typeof(ScaffoldColumnType)).AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
             // Same gathering as above, but over the inner columns.
-            Shapes.Shape içdikmeshape = new([.. columnsiç.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames<ScaffoldColumnType>().AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
+            Shapes.Shape içdikmeshape = new([.. columnsiç.SelectMany(a => a.Select(a => a.Edges.Where(a => Enum.GetNames(typeof(ScaffoldColumnType)).AsSpan().ContainsAny(a.ElementType)).Cast<Frame>().ToArray())).SelectMany(a => a).SelectMany(a => a.Edges).SelectMany(a => a.FilteredAncorPoints)], []);
             // The element types are set after construction, so each shape carries its own tag and
             // the two stay apart.
             yandikmeshape.ElementType = [yandikme]; içdikmeshape.ElementType = [içdikme];

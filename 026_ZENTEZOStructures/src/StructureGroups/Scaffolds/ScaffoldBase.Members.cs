@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace ZENTEZO.Structures.StructureGroups.Scaffolds
@@ -9,6 +10,35 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         /// Raised when a setting of the scaffold changes, with the new value, before it is stored.
         /// </summary>
         public CollectionChangeEventHandler GroupsChanged = delegate { };
+
+        /// <summary>
+        /// Element types of the scaffold's shapes: the side (outer) posts and the inner posts.
+        /// </summary>
+        const string yandikme = "yandikme";
+        const string içdikme = "içdikme";
+    }
+
+    /// <summary>
+    /// Element types a piece of a scaffold post can have.
+    /// </summary>
+    public enum ScaffoldColumnType
+    {
+        Col,
+    }
+
+    internal static class ScaffoldNameExtensions
+    {
+        /// <summary>
+        /// Whether the value's name is one of the names.
+        /// </summary>
+        public static bool ContainsAny<T>(this Span<string> names, T value)
+        {
+            var name = value?.ToString();
+            foreach (var item in names)
+                if (item == name)
+                    return true;
+            return false;
+        }
     }
 
     /// <summary>

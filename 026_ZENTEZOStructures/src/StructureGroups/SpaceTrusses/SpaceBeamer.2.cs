@@ -15,7 +15,7 @@ using System.Runtime;
 
 namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 {
-    public class SpaceBeamer : SpaceShapeBase
+    public partial class SpaceBeamer : SpaceShapeBase
     {
         public override string MenuGroupType => TreeElementOrder.Trusses;
         protected static string FrameKey = "Frames";
@@ -37,26 +37,11 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         #endregion
 
 
-        internal override void CreateSampleElement()
-        {
-            this.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0)); 
-        }
 
         #region Methods
 
         #region CreateTruss
-        public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
-        {
-            CNC.Lofts.Surface4PointLoft loft = new CNC.Lofts.Surface4PointLoft(p1, p2, p3, p4, null);
 
-            CreateTruss(loft);
-        }
-
-        public void CreateTruss(params Surface4Edge[] regions)
-        {
-            Regions = regions;
-            this.Update();
-        }
         #endregion
 
         /// <summary>
@@ -200,13 +185,6 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
 
         #region Copies / Move
 
-        public override StructureGroup CreateCopyProperties()
-        {
-            return new SpaceBeamer()
-            {
-                Parent = Parent,
-            };
-        }
 
         public override void Move(CopyData data)
         {

@@ -6,6 +6,5 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     public enum TrussAlingType
     {
         In,Middle,Out
-        , M1, M2, M3
     }
 }

@@ -6,6 +6,5 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     public enum TrussVerticalDock
     {
         Top,Bottom
-        , Left, Right
     }
 }

@@ -146,11 +146,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         }
 
         /// <summary>
-        /// The contour of a plate whose faces are top and bottom, with the outline of mid.
+        /// The contour of a plate with the outline of mid: top and bottom are the outline moved a
+        /// full thickness up and down, mid half a thickness up, so the plate reaches from mid down
+        /// by one thickness (half a thickness either side of its mid plane).
         /// </summary>
         public static CountourArc GetArc(Countour top, Countour bottom, Countour mid)
         {
-            return new CountourArc(mid.Points) { NormalMax = top.NormalMax, NormalMin = bottom.NormalMin };
+            var thickness = (top.NormalMax - bottom.NormalMin) / 2;
+            return new CountourArc(mid.Points) { NormalMax = mid.NormalMax, NormalMin = mid.NormalMax - thickness };
         }
     }
 

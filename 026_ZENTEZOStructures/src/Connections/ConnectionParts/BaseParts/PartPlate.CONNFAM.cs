@@ -1,3 +1,6 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 {
     // Members the connections use to size and place their plates.
@@ -20,6 +23,115 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             PlateWidth = width;
             Thickness = (float)thickness;
             Update();
+        }
+
+        /// <summary>
+        /// The parts that belong to the plate (gussets, pipes, sockets placed on it).
+        /// </summary>
+        public System.Collections.Generic.List<ConnectionElement> Parts { get; } = new System.Collections.Generic.List<ConnectionElement>();
+
+        /// <summary>
+        /// The plate's sub-parts (its Parts).
+        /// </summary>
+        public System.Collections.Generic.List<ConnectionElement> Children => Parts;
+
+        /// <summary>
+        /// The plate's axes: Position and MainDirection, TopDirection, Normal.
+        /// </summary>
+        public OrientationSystem Orientation
+        {
+            get => new OrientationSystem(Position, MainDirection, TopDirection, Normal);
+            set
+            {
+                Position = OrientationSystem.ToVector3d(value.Origin);
+                MainDirection = OrientationSystem.ToVector3d(value.XAxis);
+                TopDirection = OrientationSystem.ToVector3d(value.YAxis);
+                Normal = OrientationSystem.ToVector3d(value.ZAxis);
+            }
+        }
+
+        /// <summary>
+        /// Puts the element on the plate's upper face (along Normal) and makes it one of the
+        /// plate's parts. With alongedge it is moved to the plate's edge on the side given in the
+        /// plate's axes (X main direction, Y top direction).
+        /// </summary>
+        public void PlaceAbove(ConnectionElement element, System.Numerics.Vector2 side = default, bool alongedge = false)
+        {
+            PlaceOnFace(element, 1, side, alongedge);
+        }
+
+        /// <summary>
+        /// As PlaceAbove, on the lower face (against Normal).
+        /// </summary>
+        public void PlaceBelow(ConnectionElement element, System.Numerics.Vector2 side = default, bool alongedge = false)
+        {
+            PlaceOnFace(element, -1, side, alongedge);
+        }
+
+        private void PlaceOnFace(ConnectionElement element, int face, System.Numerics.Vector2 side, bool alongedge)
+        {
+            if (element == null)
+                return;
+            if (!Parts.Contains(element))
+                Parts.Add(element);
+            if (!(element is PartPlate p))
+                return;
+            p.MainDirection = MainDirection;
+            p.TopDirection = TopDirection;
+            p.Normal = Normal;
+            var pos = Position + Normal * (face * (Thickness + p.Thickness) / 2.0);
+            if (alongedge)
+                pos = pos + MainDirection * (side.X * Length / 2.0) + TopDirection * (side.Y * Length / 2.0);
+            p.Position = pos;
+        }
+
+        /// <summary>
+        /// Moves the element (a plate) so that it starts at the plate's back end (against its main
+        /// direction), the offset further back.
+        /// </summary>
+        public void PlaceBackOf(ConnectionElement element, float offset)
+        {
+            if (!(element is PartPlate p))
+                return;
+            var back = Vector3d.Dot(Position, MainDirection) - Length / 2.0 - offset;
+            var now = Vector3d.Dot(p.Position, MainDirection);
+            p.Position = p.Position + MainDirection * (back - now);
+        }
+
+        /// <summary>
+        /// Turns the element (a plate) by the angle (radians) about the plate's axis given in the
+        /// plate's axes (X main direction, Y top direction, Z normal), through the plate's
+        /// position.
+        /// </summary>
+        public void RotateAround(ConnectionElement element, float angle, System.Numerics.Vector3 localaxis)
+        {
+            if (!(element is PartPlate p))
+                return;
+            var axis = Orientation.LocalToGlobal(localaxis) - Orientation.Origin;
+            Turn(p, angle, axis);
+        }
+
+        /// <summary>
+        /// Turns every plate among the parts by the angle (radians) about the global axis through
+        /// the plate's position.
+        /// </summary>
+        public void RotateParts(double angle, System.Numerics.Vector3 axis)
+        {
+            foreach (var p in Parts.OfType<PartPlate>())
+                Turn(p, (float)angle, axis);
+        }
+
+        private void Turn(PartPlate p, float angle, System.Numerics.Vector3 axis)
+        {
+            if (axis.Length() == 0)
+                return;
+            var q = System.Numerics.Quaternion.CreateFromAxisAngle(System.Numerics.Vector3.Normalize(axis), angle);
+            System.Numerics.Vector3 rot(Vector3d v) => System.Numerics.Vector3.Transform(OrientationSystem.ToVector3(v), q);
+            var center = OrientationSystem.ToVector3(Position);
+            p.Position = OrientationSystem.ToVector3d(center + rot(p.Position - Position));
+            p.MainDirection = OrientationSystem.ToVector3d(rot(p.MainDirection));
+            p.TopDirection = OrientationSystem.ToVector3d(rot(p.TopDirection));
+            p.Normal = OrientationSystem.ToVector3d(rot(p.Normal));
         }
     }
 

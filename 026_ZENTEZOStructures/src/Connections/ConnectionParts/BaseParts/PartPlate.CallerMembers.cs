@@ -37,8 +37,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public float Offset0 { get; set; }
 
-        public Vector3d Orientation { get; set; }
-
         public Vector3d[] Points { get; set; }
 
         public int RowCount { get; set; }

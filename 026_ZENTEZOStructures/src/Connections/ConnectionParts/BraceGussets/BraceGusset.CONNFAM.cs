@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -111,3 +113,104 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         }
     }
 }
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
+{
+    // Members the brace socket connections (Brace/BraceConnectionEnd, TwoSide, CornerPlate) use.
+    public partial class BraceGusset : TermplateGusset
+    {
+        /// <summary>
+        /// The outline curve the gusset is drawn with.
+        /// </summary>
+        public GussetCurveDescription GussetCurveDescription { get; set; }
+
+        /// <summary>
+        /// Border offsets of the gusset at its far and near ends along the plate's X axis.
+        /// </summary>
+        public float BrdrPrtOfsetXMax { get; set; }
+
+        public float BrdrPrtOfsetXMin { get; set; }
+
+        /// <summary>
+        /// The plates and bolts that belong to the gusset.
+        /// </summary>
+        public System.Collections.Generic.List<PartPlate> Plates { get; private set; } = new System.Collections.Generic.List<PartPlate>();
+
+        public System.Collections.Generic.List<ConnectionElement> Bolts { get; private set; } = new System.Collections.Generic.List<ConnectionElement>();
+
+        /// <summary>
+        /// The weld of the gusset.
+        /// </summary>
+        public Brace.BraceWeld Weld { get; set; } = new Brace.BraceWeld();
+
+        /// <summary>
+        /// The gusset's height: its extent along TopDirection.
+        /// </summary>
+        public float Height
+        {
+            get
+            {
+                var p = PlatePoints;
+                if (p == null || p.Length == 0)
+                    return 0;
+                return (float)(p.Max(x => x.Y) - p.Min(x => x.Y));
+            }
+        }
+
+        /// <summary>
+        /// The cuts at the gusset's lower and upper ends: their angles (radians) and heights.
+        /// </summary>
+        public float sbLowerCutAngle { get; set; }
+
+        public float sbLowerCutHeigth { get; set; }
+
+        public float sbUpperCutHeigth { get; set; }
+
+        /// <summary>
+        /// A gusset with the same curve, border offsets, thickness and weld, and copies of its
+        /// plates and bolts.
+        /// </summary>
+        public new BraceGusset Clone()
+        {
+            var c = new BraceGusset
+            {
+                GussetCurveDescription = GussetCurveDescription,
+                BrdrPrtOfsetXMax = BrdrPrtOfsetXMax,
+                BrdrPrtOfsetXMin = BrdrPrtOfsetXMin,
+                Thickness = Thickness,
+                Weld = Weld?.Clone(),
+                sbLowerCutAngle = sbLowerCutAngle,
+                sbLowerCutHeigth = sbLowerCutHeigth,
+                sbUpperCutAngle = sbUpperCutAngle,
+                sbUpperCutHeigth = sbUpperCutHeigth,
+            };
+            c.CopyFrom(this);
+            c.Plates = Plates.Select(x => (x.Clone() ?? x.CreateCopy()) as PartPlate ?? x).ToList();
+            c.Bolts = Bolts.Select(x => x.Clone() ?? x.CreateCopy() ?? x).ToList();
+            return c;
+        }
+    }
+
+    /// <summary>
+    /// A part the user places in a connection (gussets, sockets), that welds can join.
+    /// </summary>
+    public interface IUserInputPart
+    {
+    }
+
+    /// <summary>
+    /// A gusset made from a template (its curve description).
+    /// </summary>
+    public interface TermplateGusset : IUserInputPart
+    {
+    }
+
+    /// <summary>
+    /// The outline curve of a gusset: its points in the gusset's plane.
+    /// </summary>
+    public class GussetCurveDescription
+    {
+        public System.Collections.Generic.List<System.Numerics.Vector2> Points { get; } = new System.Collections.Generic.List<System.Numerics.Vector2>();
+    }
+}
+

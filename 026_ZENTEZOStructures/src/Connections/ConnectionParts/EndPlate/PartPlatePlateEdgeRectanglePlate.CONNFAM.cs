@@ -7,5 +7,25 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// The parameters the connection makes and places the plate with.
         /// </summary>
         public ConnectionCreaterParameterBase[] CreaterParameters { get; set; }
+
+        /// <summary>
+        /// An edge plate on the piece: as long as the piece, of the given width (centred on it or
+        /// beside it) and thickness, drawn in the colour given; flipped turns its normal round.
+        /// </summary>
+        public PartPlatePlateEdgeRectanglePlate(Truses.PlacedFrame piece, double width, double thickness, System.Drawing.Color color, bool centered, bool flipped) : this()
+        {
+            piece?.PlaceRectanglePlate(this, width, thickness, centered);
+            if (flipped)
+            {
+                TopDirection = -TopDirection;
+                Normal = -Normal;
+            }
+            PlateColor = color;
+        }
+
+        /// <summary>
+        /// The colour the plate is drawn in.
+        /// </summary>
+        public System.Drawing.Color PlateColor { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Linq;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
@@ -36,5 +37,67 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// Distance of the plate from the column axis.
         /// </summary>
         public float DistanceFromColumn { get; set; }
+
+        /// <summary>
+        /// A bottom plate on the piece under the truss, of the given width and thickness, drawn in
+        /// the colour given, for the gusset above it.
+        /// </summary>
+        public TrussBottomPlate(Truses.PlacedFrame piece, double width, double thickness, System.Drawing.Color color, bool centered, BraceGussets.BraceGusset gusset) : this()
+        {
+            Piece = piece;
+            PlateWidth = width;
+            Centered = centered;
+            piece?.PlaceRectanglePlate(this, width, thickness, centered);
+            PlateColor = color;
+            Gusset = gusset;
+        }
+
+        public Truses.PlacedFrame Piece { get; private set; }
+
+        public bool Centered { get; private set; }
+
+        public BraceGussets.BraceGusset Gusset { get; private set; }
+
+        public System.Drawing.Color PlateColor { get; set; }
+
+        /// <summary>
+        /// Turns the plate so that it opens toward its gusset (its top direction pointing to the
+        /// gusset's side).
+        /// </summary>
+        public void AckPlatedirectionMax()
+        {
+            if (Gusset == null)
+                return;
+            if (Vector3d.Dot(Gusset.PartPosition - PartPosition, TopDirection) < 0)
+            {
+                TopDirection = -TopDirection;
+                Normal = -Normal;
+            }
+        }
+
+        /// <summary>
+        /// Makes the plate the given length along its piece (from the piece's far end when
+        /// fromend).
+        /// </summary>
+        public void SetPlateLengthofset(double length, bool fromend)
+        {
+            if (Piece == null)
+                return;
+            var at = fromend ? Piece.Position.Translate(Piece.Position.XAxis * (Piece.Length - length)) : Piece.Position;
+            new Truses.PlacedFrame(at, length).PlaceRectanglePlate(this, PlateWidth, Thickness, Centered);
+        }
+
+        /// <summary>
+        /// The line the plate is cut at before it is made: from the first placement to the second.
+        /// </summary>
+        public Truses.PlacementFrame CutFrameStart { get; private set; }
+
+        public Truses.PlacementFrame CutFrameEnd { get; private set; }
+
+        public void SetBeforCutframe(Truses.PlacementFrame start, Truses.PlacementFrame end)
+        {
+            CutFrameStart = start;
+            CutFrameEnd = end;
+        }
     }
 }

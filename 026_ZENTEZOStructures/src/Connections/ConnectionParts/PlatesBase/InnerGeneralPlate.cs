@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase
   /// A plate built directly from a given list of 3D positions; update takes a new list for the same
   /// plate.
   /// </summary>
-  public class InnerGeneralPlate : PartPlate
+  public partial class InnerGeneralPlate : PartPlate
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public InnerGeneralPlate(Vector3d[] poslar)

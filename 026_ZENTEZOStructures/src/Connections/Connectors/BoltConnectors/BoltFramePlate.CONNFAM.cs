@@ -1,8 +1,9 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
-    // Members the purlin connections use on their plate bolts.
+    // Members the purlin and brace connections use on their plate bolts.
     public partial class BoltFramePlate
     {
         public BoltFramePlate()
@@ -19,5 +20,36 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         }
 
         public PartPlate Plate { get; set; }
+
+        /// <summary>
+        /// The bolt's material (its BoltMaterial).
+        /// </summary>
+        public BoltMaterial Material
+        {
+            get => BoltMaterial;
+            set => BoltMaterial = value;
+        }
+
+        /// <summary>
+        /// Which way the bolt is put through the plates.
+        /// </summary>
+        public BoltDirectionType DirectionType { get; set; }
+
+        /// <summary>
+        /// Whether the bolt has its nut.
+        /// </summary>
+        public bool WithNut { get; set; } = true;
+
+        /// <summary>
+        /// The bolt's axes (set from the member it fastens).
+        /// </summary>
+        public OrientationSystem Orientation { get; set; } = OrientationSystem.Global;
+    }
+
+    /// <summary>
+    /// Which way a bolt is put through the plates; the code names no value.
+    /// </summary>
+    public enum BoltDirectionType
+    {
     }
 }

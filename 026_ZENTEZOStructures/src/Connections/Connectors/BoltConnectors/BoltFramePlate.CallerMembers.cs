@@ -11,8 +11,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         public double NutFacePullFromSurface { get; set; }
 
-        public Vector3d Orientation { get; set; }
-
         public double Type { get; set; }
     }
 }

@@ -25,6 +25,24 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             ReferenceSide = side;
         }
 
+        /// <summary>
+        /// Bolts through the plate, laid in the direction given in the plate's axes (dirx, diry),
+        /// the edge distance from its edges, staggered or in line.
+        /// </summary>
+        public BoltPlatePlate(ConnectionParts.BaseParts.PartPlate plate, double dirx, double diry, int edgedistance, bool staggered)
+            : this(plate)
+        {
+            LayoutDirection = new ZENTEZO.Graphics.Vector2d(dirx, diry);
+            EdgeDistance = edgedistance;
+            Staggered = staggered;
+        }
+
+        public ZENTEZO.Graphics.Vector2d LayoutDirection { get; set; }
+
+        public int EdgeDistance { get; set; }
+
+        public bool Staggered { get; set; }
+
         public double LayoutWidth { get; set; }
         public double LayoutHeight { get; set; }
         public Utility.ReferanceSide ReferenceSide { get; set; }

@@ -50,29 +50,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             return array;
 
         }
-        /// <summary>
-        /// Same steps as the Truss overload, for Truss2.
-        /// </summary>
-        public ArrayFrame CreateArray(Truss2 truss)
-        {
-            ArrayFrame array = CreateArrayInner(truss);
-            int[] data = nonVisibleIndex;
-            if (array != null && data != null)
-            {
-                ArraySelectGroup group = array.SelectGroups[0];
-                group.SetIndexRange(group.TotalCount, false);
-                foreach (int item in data)
-                {
-                    if (item <= group.TotalCount)
-                    {
-                        group.SetIndex(false, item);
-                    }
-                }
-
-            }
-            return array;
-
-        }
 
         /// <summary>
         /// create copy

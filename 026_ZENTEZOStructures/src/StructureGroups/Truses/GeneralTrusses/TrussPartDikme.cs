@@ -22,11 +22,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override ArrayFrame CreateArrayInner(Truss2 truss)
-        {
-            return null;
-        }
 
         /// <summary>
         /// Always reports true; assigned values are discarded, so the first item cannot be hidden.

@@ -41,10 +41,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             return null;
         }
 
-        protected override ArrayFrame CreateArrayInner(Truss2 truss)
-        {
-            return null;
-        }
 
         /// <summary>
         /// Ilk eleman gosterilsin mi?

@@ -3,6 +3,10 @@ namespace ZENTEZO.Structures.Connections.Bolts
     // Values the callers of BoltAssembly set and read under these names.
     public partial class BoltAssembly
     {
-        public BoltAssembly Standart { get; set; }
+        /// <summary>
+        /// The standard assembly new bolt connectors start with (BoltConnector's constructor reads it
+        /// through the type: `BoltAssembly = BoltAssembly.Standart`).
+        /// </summary>
+        public static BoltAssembly Standart { get; set; } = new BoltAssembly();
     }
 }

@@ -1,0 +1,158 @@
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.ConcreteRebar.ConcreteInfos;
+using ZENTEZO.Structures.CopyOperations;
+
+namespace ZENTEZO.Structures.StructureElements.Foundation
+{
+    public partial class FoundationSingle
+    {
+        FoundationSingleShape _shapeX = new FoundationSingleShape();
+        FoundationSingleShape _shapeY = new FoundationSingleShape();
+
+        RectFoundationInfo _concreteRebarInfo;
+
+        /// <summary>
+        /// The footing's mesh points and the elements it is meshed into (rebuilt after a node
+        /// change).
+        /// </summary>
+        readonly List<Vector3d> _mesh = new List<Vector3d>();
+        readonly List<StructureElement> _meshedElements = new List<StructureElement>();
+        object _elementMesh;
+
+        bool invalidDrawingVerified;
+
+        /// <summary>
+        /// The axis of the footing's second node (its turn), when it has one.
+        /// </summary>
+        public FrameAxis SecondNodeAxis { get; set; }
+
+        /// <summary>
+        /// Moves the footing by the matrix.
+        /// </summary>
+        public void Transform(MatrixDG matrix)
+        {
+            var p = matrix.Transform(new Vector3d(X, Y, Z));
+            X = p.x;
+            Y = p.y;
+            Z = p.z;
+        }
+
+        /// <summary>
+        /// The rotation of the copy data about its reference point (none when it has no angle).
+        /// </summary>
+        static MatrixDG CreateRotationMatrix(CopyData data)
+        {
+            if (data.rotangle == 0 || data.rotaxis.GetLength() == 0)
+            {
+                return MatrixDG.CreateTranslateMatrix(new Vector3d());
+            }
+            return MatrixDG.CreateTranslateMatrix(-data.refpoint) * MatrixDG.CreateRotation(data.rotaxis, data.rotangle) * MatrixDG.CreateTranslateMatrix(data.refpoint);
+        }
+
+        /// <summary>
+        /// Gives the other footing this footing's shape, turn, material and settings.
+        /// </summary>
+        static void PropertyTransfer(FoundationSingle from, FoundationSingle to)
+        {
+            to._shapeX = Copy(from._shapeX);
+            to._shapeY = Copy(from._shapeY);
+            to.Rotation = from.Rotation;
+            to.MaterialType = from.MaterialType;
+            to._material = from._material;
+            to._concreteRebarInfo = new RectFoundationInfo(to);
+        }
+
+        static FoundationSingleShape Copy(FoundationSingleShape s)
+        {
+            return new FoundationSingleShape { P1 = s.P1, T1 = s.T1, P2 = s.P2, T2 = s.T2, B2 = s.B2, BB = s.BB, BT = s.BT };
+        }
+
+        /// <summary>
+        /// Rebuilds the footing on its (new) first node.
+        /// </summary>
+        void MakeBaseN0A0()
+        {
+            UpdateStructureElement();
+        }
+
+        /// <summary>
+        /// Puts the footing on the given node and rebuilds it.
+        /// </summary>
+        void MakeBaseN0A0WithNode1(NodeSt node)
+        {
+            Node = node;
+            UpdateStructureElement();
+        }
+
+        /// <summary>
+        /// The footing's blocks from the bottom up, each an outline at its base and a height: the
+        /// bottom step (BB wide), the sloped part and the top step (BT wide).
+        /// </summary>
+        (Vector3d[] Outline, double Height)[] GetSegments()
+        {
+            var c = new Vector3d(X, Y, Z);
+            Vector3d[] Rect(double bx, double by, double z)
+            {
+                return new[]
+                {
+                    c + new Vector3d(-bx / 2, -by / 2, z), c + new Vector3d(bx / 2, -by / 2, z),
+                    c + new Vector3d(bx / 2, by / 2, z), c + new Vector3d(-bx / 2, by / 2, z)
+                };
+            }
+            var list = new List<(Vector3d[], double)>();
+            if (h1 > 0)
+                list.Add((Rect(BxT, ByT, 0), h1));
+            if (h2 > 0)
+                list.Add((Rect(Bx, By, h1), h2));
+            if (h3 > 0)
+                list.Add((Rect(Bx, By, h1 + h2), h3));
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// A footing without height or width has lost its geometry.
+        /// </summary>
+        bool IsInvalidElement()
+        {
+            return H <= 0 || Bx <= 0 || By <= 0;
+        }
+
+        /// <summary>
+        /// Whether the invalid footing has been shown to the user.
+        /// </summary>
+        bool IsInvalidElementDrawingVerified()
+        {
+            return invalidDrawingVerified;
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
+{
+    /// <summary>
+    /// Rebar data of a rectangular single footing, with the size of its bearing area.
+    /// </summary>
+    public class RectFoundationInfo : ConcreteInfoBase
+    {
+        readonly StructureElements.Foundation.FoundationSingle foundation;
+
+        public RectFoundationInfo(StructureElements.Foundation.FoundationSingle foundation) : base(foundation)
+        {
+            this.foundation = foundation;
+        }
+
+        public float LengthX { get; private set; }
+        public float LengthY { get; private set; }
+
+        /// <summary>
+        /// The bearing area is the top of the footing (its top widths).
+        /// </summary>
+        public void CalculateBearingAreaSize()
+        {
+            LengthX = foundation.ShapeX.BT;
+            LengthY = foundation.ShapeY.BT;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+
+namespace ZENTEZO.Structures.StructureElements
+{
+    // Solid operations the shape elements build their bodies with (on the polygon solids of SolidL).
+    public abstract partial class ShapeElementBase
+    {
+        /// <summary>
+        /// The solid's polygon faces as B-rep faces.
+        /// </summary>
+        internal static SolidBrep ToBrep(Solid solid)
+        {
+            return new SolidBrep(solid.Faces.Select(f => new SolidFaceBrep(new CurveBrep(f.Bound.Points.Concat(f.Bound.Points.Take(1)).ToArray()))).ToArray());
+        }
+
+        protected static SolidFace PolygonFace(SolidFaceBrep face)
+        {
+            return new Solid(new SolidBrep(face)).Faces.FirstOrDefault();
+        }
+
+        protected static Vector3d FaceNormal(SolidFaceBrep face)
+        {
+            return PolygonFace(face)?.Normal ?? new Vector3d();
+        }
+
+        protected static double FaceArea(SolidFaceBrep face)
+        {
+            var f = PolygonFace(face);
+            if (f == null)
+            {
+                return 0;
+            }
+            var pts = f.Bound.Points;
+            var sum = new Vector3d();
+            for (int i = 0; i < pts.Length; i++)
+            {
+                sum += pts[i].Cross(pts[(i + 1) % pts.Length]);
+            }
+            return sum.GetLength() / 2;
+        }
+
+        /// <summary>
+        /// The solid less the other.
+        /// </summary>
+        protected static SolidBrep Subtract(SolidBrep solid, Solid other)
+        {
+            return ToBrep(solid.SplitSolid(other));
+        }
+
+        /// <summary>
+        /// The solid joined with the other.
+        /// </summary>
+        protected static SolidBrep Add(SolidBrep solid, Solid other)
+        {
+            return ToBrep(Solid.CombineAll(solid, other));
+        }
+
+        protected static SolidFaceBrep MoveFace(SolidFaceBrep face, Vector3d vector)
+        {
+            var pts = PolygonFace(face).Bound.Points.Select(p => p + vector).ToList();
+            pts.Add(pts[0]);
+            return new SolidFaceBrep(new CurveBrep(pts.ToArray()));
+        }
+
+        /// <summary>
+        /// The part of the face inside the solid.
+        /// </summary>
+        protected static Solid InterSectionSection(Solid solid, SolidFaceBrep face)
+        {
+            var facesolid = new SolidBrep(face);
+            return facesolid.SplitSolid(facesolid.SplitSolid(solid));
+        }
+
+        /// <summary>
+        /// The planar face swept along the direction by the length.
+        /// </summary>
+        protected static SolidBrep GetExtrudedBrep(SolidFaceBrep face, Vector3d direction, double length)
+        {
+            var f = PolygonFace(face);
+            return ToBrep(new Solid(f.Bound.Points, length < 0 ? -direction : direction, System.Math.Abs(length)));
+        }
+    }
+}

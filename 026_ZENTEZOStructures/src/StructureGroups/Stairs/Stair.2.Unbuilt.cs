@@ -1,0 +1,359 @@
+using Microsoft.Win32;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Graphics;
+using ZENTEZO.Numerics;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SectionDesigner;
+using ZENTEZO.SolidL;
+
+// Members nothing calls, written against an API no part holds: left out of the build
+// (ZENTEZO.Structures.csproj); moved here unchanged from Stair.2.cs.
+namespace ZENTEZO.Structures.StructureGroups.Stairs
+{
+    partial class Stair
+    {
+        public override void CreateFiniteElement()
+        {
+            BuildFiniteElements();
+        }
+
+        /// <summary>
+        /// Builds the analysis model from the stair's own beam lists. It does nothing while the
+        /// group has no parent or no selected main section. Beams, Sahanlık1 and Sahanlık2 must
+        /// each hold at least one element, because the [0] and [^1] lookups below throw on an empty
+        /// list.
+        /// </summary>
+        private void BuildFiniteElements()
+        {
+            if (Parent == null)
+            {
+                return;
+            }
+
+            // A null sectionselector throws here rather than returning, so the selector has to be
+            // assigned before finite elements are built.
+            if (sectionselector.SelectedSection == null)
+            {
+                return;
+            }
+
+            if (FinElements == null)
+            {
+                FinElements = new FiniteElementData();
+            }
+
+            // The element data is reused between calls, so it is cleared first to stop a rebuild
+            // from doubling the frames, rigids and loads.
+            FinElements.Clear();
+
+
+            FinElements.FiniteElements.AddRange(Beams);
+            FinElements.FiniteElements.AddRange(Sahanlık2);
+            FinElements.FiniteElements.AddRange(Sahanlık1);
+
+
+            for (int i = 0; i < Beams.Count; i++)
+            {
+                Beams[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+            }
+
+            // The Sahanlık2 index follows the Sahanlık1 count. Both landing lists must be the same
+            // length, or this loop throws or skips frames.
+            for (int i = 0; i < Sahanlık1.Count; i++)
+            {
+                Sahanlık1[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+                Sahanlık2[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
+            }
+
+            LinearLoad loadobj = new LinearLoad();
+            // The dead load is applied as a downward value in the f2 direction and is tagged with
+            // the combination group that is active at build time.
+            loadobj.f2 = -deadload;
+            loadobj.LoadProvision = (int)GlobalStatic.ActiveCombinationGroup;
+
+
+            // The first and last frames of each list supply the end nodes. AddUnique collapses
+            // shared joints, so nodes[0] is always the start of the first stair beam.
+            List<Statik3DNode> nodes = new List<Statik3DNode>();
+            nodes.AddUnique(Beams[0].Start);
+            nodes.AddUnique(Beams[0].End);
+            nodes.AddUnique(Beams[^1].Start);
+            nodes.AddUnique(Beams[^1].End);
+            nodes.AddUnique(Sahanlık2[0].Start);
+            nodes.AddUnique(Sahanlık2[0].End);
+            nodes.AddUnique(Sahanlık2[^1].Start);
+            nodes.AddUnique(Sahanlık2[^1].End);
+            nodes.AddUnique(Sahanlık1[0].Start);
+            nodes.AddUnique(Sahanlık1[0].End);
+            nodes.AddUnique(Sahanlık1[^1].Start);
+            nodes.AddUnique(Sahanlık1[^1].End);
+
+            // The first node is reset to the origin even when no bottom restraint is set.
+            nodes[0].LocalPosition = new Vector3d();
+
+
+            if (bottomrestraint != null)
+            {
+                // The restraint settings are copied onto the node itself, so the node is added as
+                // the support element. Its original position is then restored, which undoes the
+                // reset to the origin made just above.
+                ObjectCopier.Copy(bottomrestraint, nodes[0]);
+                nodes[0].LocalPosition = nodes[0].OriginalLocalPosition;
+                FinElements.FiniteElements.Add(nodes[0]);
+            }
+
+
+
+            // This assignment replaces the rigid list instead of appending to it. Only the outer
+            // landing frames (first and last of each landing) contribute rigid links.
+            FinElements.Rigids = Sahanlık1[0].GetBuckles();
+            FinElements.Rigids.AddRange(Sahanlık2[0].GetBuckles());
+
+            FinElements.Rigids.AddRange(Sahanlık1[^1].GetBuckles());
+            FinElements.Rigids.AddRange(Sahanlık2[^1].GetBuckles());
+
+            FinElements.Loads.Add(loadobj);
+        }
+
+        /// <summary>
+        /// Deep-copies every frame, optionally transforms it, and then rebuilds the rigid links so
+        /// they point at the cloned frames rather than the originals.
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            Stair clone = new Stair();
+
+
+            try
+            {
+                for (int i = 0; i < Beams.Count; i++)
+                {
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Beams[i]);
+
+                    if (data.TranformationMatrix != null)
+                    {
+
+                        // The work plane and the transform are rebuilt for every frame. If the
+                        // plane yields no coordinate system, the frame is copied untransformed.
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
+
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
+
+                        if (worldcoordinatesystem != null)
+                        {
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
+                        }
+                    }
+
+                    clone.Beams.Add(Beam);
+
+                    // Each copied frame is chained to the one before it in the same list. A
+                    // failure to link is ignored and the copy carries on.
+                    if (i - 1 >= 0)
+                    {
+
+
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Beams[i - 1]);
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
+                    }
+                }
+
+
+                for (int i = 0; i < Sahanlık2.Count; i++)
+                {
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Sahanlık2[i]);
+
+                    if (data.TranformationMatrix != null)
+                    {
+
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
+
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
+
+                        if (worldcoordinatesystem != null)
+                        {
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
+                        }
+                    }
+
+                    clone.Sahanlık2.Add(Beam);
+
+                    if (i - 1 >= 0)
+                    {
+
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Sahanlık2[i - 1]);
+
+
+
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
+                        
+
+                    }
+                }
+
+
+                for (int i = 0; i < Sahanlık1.Count; i++)
+                {
+                    var Beam = ObjectCopier.Copy<SteelBeam>(Sahanlık1[i]);
+
+                    if (data.TranformationMatrix != null)
+                    {
+
+                        CoordinateSystem2d worldcoordinatesystem = data.Work.WorkplainGeometricPlane.ToCoordinateSystem2d();
+
+                        ZENTEZO.Structures.Structure3DTransform copyOperationMatrix = new ZENTEZO.Structures.Structure3DTransform(data.TranformationMatrix);
+
+                        if (worldcoordinatesystem != null)
+                        {
+                            var point3d = Beam.Start.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.Start = Beam.CreateGlobalPointInside(point3d);
+
+                            point3d = Beam.End.Copy3DModelToGlobalSpace(copyOperationMatrix, worldcoordinatesystem);
+
+                            Beam.End = Beam.CreateGlobalPointInside(point3d);
+                        }
+                    }
+
+                    clone.Sahanlık1.Add(Beam);
+
+                    if (i - 1 >= 0)
+                    {
+                            try
+                            {
+                                Beam.AddPredecessor(clone.Sahanlık1[i - 1]);
+
+
+                            }
+                            catch (Exception e)
+                            {
+
+                            }
+
+                    }
+                }
+
+            }
+            catch (Exception ee)
+            {
+
+            }
+
+            // Rigid links are remapped by index. Each end is found in the original list and the
+            // frame at the same position in the clone is used. If a reference is in none of the
+            // three lists, that end stays null. An exception earlier in the try block leaves the
+            // clone lists short, and the index lookup then throws.
+            foreach (var rigidlink in FinElements.Rigids)
+            {
+                var a = ((ZENTEZO.Structures.StructureElements.Frames.Frame)rigidlink.StartReference);
+                var b = ((ZENTEZO.Structures.StructureElements.Frames.Frame)rigidlink.EndReference);
+
+                ZENTEZO.Structures.StructureElements.Frames.Frame st = null;
+                ZENTEZO.Structures.StructureElements.Frames.Frame en = null;
+
+                if (Beams.Contains(a))
+                {
+                    st = clone.Beams[Beams.IndexOf(a)];
+                }
+                else if (Sahanlık1.Contains(a))
+                {
+                    st = clone.Sahanlık1[Sahanlık1.IndexOf(a)];
+                }
+                else if (Sahanlık2.Contains(a))
+                {
+                    st = clone.Sahanlık2[Sahanlık2.IndexOf(a)];
+                }
+
+
+                if (Beams.Contains(b))
+                {
+                    en = clone.Beams[Beams.IndexOf(b)];
+                }
+                else if (Sahanlık1.Contains(b))
+                {
+                    en = clone.Sahanlık1[Sahanlık1.IndexOf(b)];
+                }
+                else if (Sahanlık2.Contains(b))
+                {
+                    en = clone.Sahanlık2[Sahanlık2.IndexOf(b)];
+                }
+
+
+                clone.FinElements.Rigids.Add(new ZENTEZO.FiniteElements.RigidLink(st, en, false));
+            }
+
+
+
+            // The loads are a shallow list copy, so the clone shares the same LinearLoad objects
+            // with the source.
+            clone.FinElements.Loads = FinElements.Loads.ToList();
+            // This rebuild clears and reassigns the clone's element data, including the rigid
+            // links added just above.
+            clone.CreateFiniteElement();
+
+            return clone;
+        }
+
+        public override StructureGroup CreateCopyProperties()
+        {
+           // After the object copy, the scalar settings are assigned again explicitly. The section
+           // selectors are copied separately, so the clone does not share them with the source.
+           Stair clone= ObjectCopier.Copy<Stair>(this);
+
+            clone.DeadLoad = deadload;
+            clone.LiveLoad = liveload;
+            clone.H = h;
+
+            clone.L1Visible = l1visible;
+            clone.L1 = l1;
+
+            clone.L2Visible = l2visible;
+            clone.L2 = l2;
+            clone.Witdh = witdh;
+
+            clone.StepHeight = stepheight;
+            clone.FirstStepOfset = firststepofset;
+            clone.LastStepOfset = laststepofset;
+
+            clone.BasamakSectionSelector = ObjectCopier.Copy(basamaksectionselector);
+            clone.SectionSelector = ObjectCopier.Copy(sectionselector);
+
+
+
+
+
+            return clone;
+        }
+
+    }
+}
