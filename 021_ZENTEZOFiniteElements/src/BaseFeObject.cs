@@ -1,3 +1,4 @@
+using System.Linq;
 using CoreApi.AutoSaving;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -34,6 +35,18 @@ namespace ZENTEZO.FiniteElements
         public virtual NodeFE[] ExtractNodes()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The links that join a node of this object to a node of the other, each once; empty when
+        /// either object has no nodes.
+        /// </summary>
+        public LinkFE[] FindLinks(BaseFeObject other)
+        {
+            var nodes = ExtractNodes();
+            var othernodes = other?.ExtractNodes();
+            if (nodes == null || othernodes == null) return new LinkFE[0];
+            return nodes.SelectMany(n => othernodes.SelectMany(o => n.FindLinks(o))).Distinct().ToArray();
         }
 
         /// <summary>

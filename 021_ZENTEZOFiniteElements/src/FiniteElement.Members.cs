@@ -10,6 +10,14 @@ namespace ZENTEZO.FiniteElements
         public FeStructure Parent { get; set; }
 
         /// <summary>
+        /// The element's nodes.
+        /// </summary>
+        public override NodeFE[] ExtractNodes()
+        {
+            return Nodes;
+        }
+
+        /// <summary>
         /// Turns an end-force/displacement vector from the element's local axes to the global axes.
         /// Elements whose local axes are the global axes keep the vector as it is.
         /// </summary>

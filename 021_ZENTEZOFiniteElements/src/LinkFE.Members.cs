@@ -10,6 +10,14 @@ namespace ZENTEZO.FiniteElements
         public double Angle { get; set; }
 
         /// <summary>
+        /// Whether the link frees any of its degrees of freedom.
+        /// </summary>
+        public bool IsLinkRelease
+        {
+            get { return Release != null && Release.IsContainRelease(); }
+        }
+
+        /// <summary>
         /// Stiffness matrix of the link in its local axes.
         /// </summary>
         public Matrix LocalMatrix

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.States;
@@ -6,6 +7,14 @@ namespace ZENTEZO.FiniteElements
 {
     public partial class LoadManager
     {
+        /// <summary>
+        /// Ids given to the overlay, concentrated, distributed and increase loads defined so far.
+        /// </summary>
+        public List<int> existedoverlaysiddefinitions = new List<int>();
+        public List<int> existedconcentratedloadiddefinitions = new List<int>();
+        public List<int> existeddistribuitedloadiddefinitions = new List<int>();
+        public List<int> existedincreasediddefinitions = new List<int>();
+
         /// <summary>
         /// The analysis states of the registered cases, the default state first.
         /// </summary>

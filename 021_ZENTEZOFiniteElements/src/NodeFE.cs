@@ -1,3 +1,4 @@
+using System.Linq;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -69,7 +70,9 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LinkFE[] FindLinks(NodeFE otjernode)
         {
-            return null;
+            // The links among the elements attached to this node that join it to the other node.
+            return ConnectedElemenets?.OfType<LinkFE>().Where(l => (l.Node1 == this && l.Node2 == otjernode) || (l.Node2 == this && l.Node1 == otjernode)).ToArray()
+                ?? new LinkFE[0];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -72,17 +72,16 @@ namespace ZENTEZO.Structures
 		{
 			List<object> objects = new List<object>();
 
-			// This reassigns LoadManager.useds itself, so the ConditionType order persists after
-			// this call. OrderBy is stable, so entries with equal ConditionType keep their
-			// previous relative order.
-			this.LoadManager.useds = this.LoadManager.useds.OrderBy(u => u.ConditionType).ToList();
 
 			// Namings come first, then grids, then the load entries. The returned array keeps this
 			// order.
 			objects.AddRange(this.Namings);
 			objects.AddRange(this.grids);
 
-			objects.AddRange(this.LoadManager.useds);
+			// The load cases in use, ordered by their type. OrderBy is stable, so cases of one
+			// type keep their relative order.
+			objects.AddRange(this.LoadManager.LoadCases.OrderBy(u => (u as ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase)?.CaseType));
+
 
 
 			return objects.ToArray();

@@ -19,11 +19,49 @@ namespace SectionDesigner
         /// <summary>
         /// The section's outline dimensions (always available for a geometric section).
         /// </summary>
+        /// <summary>
+        /// The section's design data (its centre).
+        /// </summary>
+        public Section SectionDesign => new Section(this);
+
         public bool TryGetShape(out GeometricSectionShape shape)
         {
             shape = new GeometricSectionShape(this);
             return true;
         }
+    }
+
+    /// <summary>
+    /// The design data of a geometric section: its centre, worked out from its outline.
+    /// </summary>
+    public class Section
+    {
+        readonly GeometricSection section;
+
+        public Section(GeometricSection section)
+        {
+            this.section = section;
+        }
+
+        public Vector2d Centroid { get; private set; }
+
+        /// <summary>
+        /// The centre of the section's bounding outline.
+        /// </summary>
+        public void CalculateCentroid()
+        {
+            var bound = section.GetBound();
+            var points = bound.GetBoundPoints();
+            double x = 0, y = 0;
+            foreach (var p in points)
+            {
+                x += p.X;
+                y += p.Y;
+            }
+            Centroid = points.Length == 0 ? new Vector2d(0, 0) : new Vector2d(x / points.Length, y / points.Length);
+        }
+
+        public static explicit operator GeometricSection(Section design) => design.section;
     }
 
     /// <summary>

@@ -62,6 +62,14 @@ namespace ZENTEZO.FiniteElements.Groups
         }
 
         /// <summary>
+        /// The nodes of the group.
+        /// </summary>
+        public override NodeFE[] ExtractNodes()
+        {
+            return GetAllNodes();
+        }
+
+        /// <summary>
         /// Owner of the object
         /// </summary>
         public override IPhysicalElement PhysicalElement { get; set; }

@@ -42,28 +42,25 @@ namespace ZENTEZO.Structures.Details
                 this.WriteErrorLine("Parent 1 frame not found");
                 return;
             }
-            using (var tran = ITransaction.Begin("Create Group frame battens"))
             {
                 // Both parents are set first, because the point calculations read ParentFrame1 and
                 // ParentFrame2.
                 ParentFrame1 = frame1;
                 ParentFrame2 = frame2;
-                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
-                this.IConnectionUpdate();
+                this.SetConnectionStructureElements(frame1, frame2);
+                this.UpdateConnection();
 
                 this.ConstraintType = ConstraintTypeEnum.SameLocals;
                 // This must be set before SetPartsInner, since getpoints and getpoints2 branch on
                 // it.
                 this.InvertBattenDirection = invertbatten;
 
-                this.CalculationExecute(true);
-                this.Execute();
+                this.CreatePartsAndConnection(true);
                 this.SetPartsInner();
                 this.CreateChanges();
-                this.DetailConnection.ConnectionElements.Add(this.DetailConnection);
-                this.IConnectionUpdate();
+                this.SetConnectionStructureElements(frame1, frame2);
+                this.UpdateConnection();
 
-                tran.Commit();
             }
         }
         public bool InvertBattenDirection
@@ -81,22 +78,22 @@ namespace ZENTEZO.Structures.Details
         {
             get
             {
-                return this.DetailConnection.ParentElement as Frame;
+                return this.ParentElement as Frame;
             }
             set
             {
-                this.DetailConnection.ParentElement = value;
+                this.ParentElement = value;
             }
         }
         public Frame ParentFrame2
         {
             get
             {
-                return this.DetailConnection.ParentElement2 as Frame;
+                return this.ParentElement2 as Frame;
             }
             set
             {
-                this.DetailConnection.ParentElement2 = value;
+                this.ParentElement2 = value;
             }
         }
         /// <summary>
@@ -194,71 +191,67 @@ namespace ZENTEZO.Structures.Details
         public override void SetPartsInner()
         {//Sadece Fronta verilir
             // Cleared so that rebuilding replaces the plates instead of adding more.
-            this.BaseParts.Clear();
+            this.parts.Clear();
 
             // When Angle is in use, no plates are added and BaseParts stays empty.
-            if (FrameBattens.Battens.Angle.GetPropertyUIsUsingProperty() == true)
+            if (GetPropertyBool("Angle", false) == true)
             {
 
             }
             else
             {
-                var d = FrameBattens.Battens.PlateThickness.GetPropertyUIsUsingProperty();
+                var d = PlateThickness;
 
-                var dist1 = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+                var dist1 = GetPropertyValue("BattenDistance", 0.5f);
                 // width1 is this detail's own Distance, not the batten Distance read into dist1.
                 var width1 = Distance;
-                var sd = FrameBattens.Battens.PlateB.GetPropertyUIsUsingPropertyValue(0.35f);
+                var sd = GetPropertyValue("BattenPlateB", 0.35f);
 
 
                 // getpoints always returns four points, and one plate is placed at each.
                 var pt11 = getpoints(0);
                 foreach (var item in pt11)
                 {
-                    var pl = new Graphics.Entities.Plate();
-                    pl.Position = item.Position;
+                    var pl = new BattenPlate();
+                    pl.Position = item;
                     pl.Height = dist1;
                     pl.Thickness = d;
-                    pl.plateweldTickness = FrameBattens.Battens.WeldThicknes.GetPropertyUIsUsingPropertyValue(7f);
-                    var cp = new CommandPanel();
-                    var par = cp.GetParameterBatten().GetSelectionPropertyData("BattenExtension");
-                    var battenextension = par.GetSelectionPropertyData(FrameBattens.Battens.BattenExtension.GetPropertyUIsUsingProperty());
+                    pl.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
+                    var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
                     // Here BattenWidth gets (dist1, width1, PlateThickness). The second loop
                     // passes (width1 + d, dist1, PlateThickness) instead.
                     pl.Width = battenextension.BattenWidth(dist1, width1, PlateThickness);
-                    BaseParts.Add(pl);
+                    parts.Add(pl);
                 }
                 // getpoints2 returns two point pairs. Each plate sits at the first point of its
                 // pair.
                 var pt22 = getpoints2(0);
                 foreach (var item1 in pt22)
                 {
-                    var pl1 = new Graphics.Entities.Plate();
-                    pl1.Position = item1[0].Position;
+                    var pl1 = new BattenPlate();
+                    pl1.Position = item1[0];
                     pl1.Height = sd;
                     pl1.Thickness = d;
 
                     // A plate counts as horizontal when its pair's X coordinates differ by less
                     // than 0.001.
                     pl1.isHorizantal = Math.Abs(item1[0].X - item1[1].X) < 0.001;
-                    pl1.plateweldTickness = FrameBattens.Battens.WeldThicknes.GetPropertyUIsUsingPropertyValue(7f);
-                    if (pl1.isHorizantal == false) pl1.plateweldTickness = pl1.plateweldTickness.Max(pl1.Thickness / 2);
+                    pl1.plateweldTickness = GetPropertyValue("BattenWeldThicknes", 7f);
+                    if (pl1.isHorizantal == false) pl1.plateweldTickness = Math.Max(pl1.plateweldTickness, pl1.Thickness / 2);
 
-                    var cp = new CommandPanel();
-                    var par = cp.GetParameterBatten().GetSelectionPropertyData("BattenExtension");
-                    var battenextension = par.GetSelectionPropertyData(FrameBattens.Battens.BattenExtension.GetPropertyUIsUsingProperty());
+                    var battenextension = new BattenExtension(GetPropertyValue("BattenExtension", 0f));
                     pl1.Width = battenextension.BattenWidth(width1 + d, dist1, PlateThickness);
-                    BaseParts.Add(pl1);
+                    parts.Add(pl1);
                 }
 
-                foreach (var item in BaseParts)
+                foreach (var item in parts.OfType<BattenPlate>())
                 {
                     // The order matters: rotate the mesh, offset it in local axes, then move it
                     // into the frame's coordinate system. Example: Distance 0.1 gives an offset of
                     // (0.1, 0.1, 0) plus 0.01 along the frame X axis.
                     item.MeshRotateY(90);
-                    item.Offset(new float3(Distance, Distance, 0).Add(this.ParentFrame1.FrameXAxis.ToFloat3() * 0.01f));
-                    item.RotateToCordinate(default, ParentFrame1.CoordinateSystem(default));
+                    item.Offset(new Vector3d(Distance, Distance, 0).Add(this.ParentFrame1.DirectionX * 0.01f));
+                    item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
                 }
                
             }
@@ -267,24 +260,20 @@ namespace ZENTEZO.Structures.Details
 
         private Graphics.Vector3d[][] getpoints2(float splitditance)
         {
-            var act = new CommandPanel().GetInitializarActor();
-            var bat = act.PartBuilder.GetSelectionPropertyData("BuilderElementsReference",true) as BuilderElementsReferenceProperty;
-            var build = bat.GetElementBuilder();
-            var par = build.DistanceFrameBattenDistanceParameterproperty[0].GetPropertyArrayBase(this.ValuePropertyManager.Unit);
 
             var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
 
-            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
+            var direction = ParentFrame1.DirectionX;
 
 
-            var distance = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+            var distance = GetPropertyValue("BattenDistance", 0.5f);
             int catnokta = (int)(gottendistance / distance);
 
             // Example: Distance 0.1, PlateB 0.1 and ProfilYuksekligi 0.3 give 0.1 - 0.05 + 0.15 =
             // 0.2, so the left and right points are mid ± 0.2 in Y.
             var bslangıc = Distance - PlateB / 2 + (ParentFrame1.ProfilYuksekligi / 2d);
             var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
-            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var mid = Vector3d.Mid(this.ParentFrame1.Start, this.ParentFrame1.End);
             var leftpoint = mid.AddY(bslangıc);
             var rightpoint = mid.AddY(-bslangıc);
             // The second pair is shifted by half the batten distance along the frame X axis.
@@ -324,23 +313,19 @@ namespace ZENTEZO.Structures.Details
 
         private Graphics.Vector3d[] getpoints(float splitditance)
         {
-            var act = new CommandPanel().GetInitializarActor();
-            var bat = act.PartBuilder.GetSelectionPropertyData("BuilderElementsReference", true) as BuilderElementsReferenceProperty;
-            var build = bat.GetElementBuilder();
-            var bar = build.DistanceFrameBattenDistanceParameterproperty[1].GetPropertyArrayBase(this.ValuePropertyManager.Unit);
             var gottendistance = ParentFrame1.Distance(ParentFrame2);          //Önce iki frame arasındaki mesafeyi bul
 
-            var direction = ParentFrame1.FrameXAxis.ToVerctor3d();
+            var direction = ParentFrame1.DirectionX;
 
 
-            var distance = FrameBattens.Battens.Distance.GetPropertyUIsUsingPropertyValue(0.5f);
+            var distance = GetPropertyValue("BattenDistance", 0.5f);
             int catnokta = (int)(gottendistance / distance);
 
             // Unlike getpoints2, half the profile height is not added here. Example: 0.1 - 0.05 =
             // 0.05.
             var bslangıc = Distance - PlateB / 2;
             var bitiş = (this.ParentFrame1.FrameLength - bslangıc);
-            var mid = this.ParentFrame1.FrameMidPoint.ToVerctor3d();
+            var mid = Vector3d.Mid(this.ParentFrame1.Start, this.ParentFrame1.End);
             var leftpoint = mid.AddY(bslangıc);
             var rightpoint = mid.AddY(-bslangıc);
             var pt1 = leftpoint.Add(direction.Multiply(distance / 2));

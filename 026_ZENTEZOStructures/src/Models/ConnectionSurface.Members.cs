@@ -49,7 +49,30 @@ namespace Common.Models.Geometry
         }
 
         /// <summary>
+        /// Where the ray from origin along direction meets the plane of the outline points (null
+        /// when it runs parallel to it); dist is the signed distance along the unit direction.
+        /// </summary>
+        public static Vector3d? RayPlaneIntersection(Vector3d origin, Vector3d direction, Vector3d[] points, out double dist)
+        {
+            dist = 0;
+            var normal = new Vector3d();
+            for (int i = 0; i < points.Length; i++)
+            {
+                normal += points[i].Cross(points[(i + 1) % points.Length]);
+            }
+            var dir = direction.Normalize();
+            double den = normal.Dot(dir);
+            if (points.Length < 3 || Math.Abs(den) < 1e-12)
+            {
+                return null;
+            }
+            dist = normal.Dot(points[0] - origin) / den;
+            return origin + dir * dist;
+        }
+
+        /// <summary>
         /// The nearest points of segments p1-p2 and q1-q2.
+
         /// </summary>
         static void ClosestPoints(Vector3d p1, Vector3d p2, Vector3d q1, Vector3d q2, out Vector3d p, out Vector3d q)
         {

@@ -82,7 +82,7 @@ namespace ZENTEZO.Structures.Models
       {
         // Back-face culling
         var x = new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z);
-        var dp = Normal.DotProduct(x);
+        var dp = Normal.Dot(x);
         if (dp > 0)
           return null;
       }
@@ -116,10 +116,10 @@ namespace ZENTEZO.Structures.Models
         // Cast ray twice to form two triangles
         var th1 = Vector3d.RayTriangleIntersectCull(new Vector3d(ray.Origin.x, ray.Origin.y, ray.Origin.z), new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z), vertices[0],
             vertices[1], vertices[2], out tp);
-        if (tp != null) { t = tp.Value; return th1; }
+        if (tp != null) { t = tp.Value; return th1 ? new Vector3d(ray.Origin.x, ray.Origin.y, ray.Origin.z) + new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z) * t : null; }
         var th2 = Vector3d.RayTriangleIntersectCull(new Vector3d(ray.Origin.x, ray.Origin.y, ray.Origin.z), new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z), vertices[2], vertices[3],
             vertices[0], out t1);
-        if (t1 != null) { t = t1.Value; return th2; }
+        if (t1 != null) { t = t1.Value; return th2 ? new Vector3d(ray.Origin.x, ray.Origin.y, ray.Origin.z) + new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z) * t : null; }
       }
       // On a miss t stays 0 here, not NaN.
       return null;
@@ -141,11 +141,12 @@ namespace ZENTEZO.Structures.Models
 
       Vector3d intersectionpoint;
       double intersectionAbsDist;
-      // The plane passes through point 1 with the stored Normal, so a stale Normal after the
-      // points are edited gives a wrong plane.
-      Plane plane = new Plane(Normal, Points[1]);
+      // The plane is the one the corner points span.
+      var hit = Helper.RayPlaneIntersection(v1, direction, Points, out intersectionAbsDist);
 
-      bool isintersected = plane.findIntersection(direction, v1, out intersectionpoint, out intersectionAbsDist);
+      bool isintersected = hit != null;
+      intersectionpoint = hit ?? default;
+
       // A hit behind the ray origin counts as no hit, and t is reset to 0.
       if (intersectionAbsDist < 0)
       {

@@ -97,7 +97,7 @@ namespace ZENTEZO.Structures.Models
       this.Center1 = plate.BottomRefPoint;
       var normal = plate.Normal;
       Center2 = Center1 + normal * plate.Thicknes;
-      var org1 = (plate.Lenght / 2F + plate.Thicknes) * plate.Normal;
+      var org1 = (plate.Length / 2F + plate.Thicknes) * plate.Normal;
       var org2 = -org1;
       Points = new Vector3d[4] {
 Center1+org1,Center1+org2,Center2+org2,Center2+org1
@@ -106,7 +106,11 @@ Center1+org1,Center1+org2,Center2+org2,Center2+org1
       this.StructuralElement = plate;
     }
     #endregion
-    public StructureElement StructuralElement { get; set; }
+    /// <summary>
+    /// The element the surface belongs to: a structure element or a connection plate.
+    /// </summary>
+    public object StructuralElement { get; set; }
+
     public Vector3d Center1 { get; set; }
     public Vector3d Center2 { get; set; }
     public BoltConnecttablePlaneType PlaneType { get; set; }

@@ -763,11 +763,13 @@ namespace ZENTEZO.Structures.StructureElements
                     {
                         // Released links are not recorded as connectivity.
                         if (item2.IsLinkRelease) continue;
-                        if (item2.Analysable is StructureElement stl)
+                        if (item2.PhysicalElement is StructureElement stl)
                         {
-                            // Only Fx, Fz and MZ from each link end are passed on.
-                            LinkConnections.CreateConnectivityInfo(stl, bbox, new double[] { item2.First.Fx, item2.First.Fz, item2.First.MZ },
-                                new double[] { item2.Second.Fx, item2.Second.Fz, item2.Second.MZ });
+                            // The link holds no end forces (they need a load case), so none are
+                            // passed on.
+                            LinkConnections.CreateConnectivityInfo(stl, bbox, null,
+                                null);
+
 
                         }
                     }

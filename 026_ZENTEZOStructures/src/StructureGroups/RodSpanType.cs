@@ -6,5 +6,6 @@ namespace ZENTEZO.Structures.StructureGroups
     public enum RodSpanType
     {
         Tekli,Çiftli
+        , OneSpan = Tekli, TwoSpan = Çiftli
     }
 }

@@ -22,6 +22,38 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Frame[] Edges => new[] { this };
 
         /// <summary>
+        /// The member's other end (its start point, across from EndPoint).
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d OtherPoint => StartPoint;
+
+        /// <summary>
+        /// The point in model coordinates (a local point is taken along the member's axes from
+        /// its start).
+        /// </summary>
+        public ZENTEZO.Graphics.Vector3d CreateGlobalPointInside(Structure3DPoint point)
+        {
+            if (!point.IsLocal)
+                return point.Point;
+            return DrawStart + DirectionX * point.Point.X + DirectionY * point.Point.Y + DirectionZ * point.Point.Z;
+        }
+
+        /// <summary>
+        /// Turns the member's section over (half a turn about its axis).
+        /// </summary>
+        public void ChangeNormal()
+        {
+            RotationAngle = (RotationAngle + 180) % 360;
+        }
+
+        /// <summary>
+        /// Marks the member changed so its properties are written back on the next update.
+        /// </summary>
+        public void SaveBaseElementsProperties()
+        {
+            isupdaterequired = true;
+        }
+
+        /// <summary>
         /// The points other members can be anchored to: the member's two ends (once each).
         /// </summary>
         public ZENTEZO.Graphics.Vector3d[] FilteredAncorPoints => DrawStart.Equals(DrawEnd) ? new[] { DrawStart } : new[] { DrawStart, DrawEnd };

@@ -4,7 +4,7 @@ using ZENTEZO.Structures.StructureElements.Sheetings;
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
     // Members of SteelBeam that the beam groups use.
-    public partial class SteelBeam
+    public partial class SteelBeam : StructureGroups.SpaceTrusses.IFiniteElement
     {
         LocationPointVecrtor locationpoints;
 

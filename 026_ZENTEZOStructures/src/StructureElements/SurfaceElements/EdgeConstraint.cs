@@ -11,7 +11,14 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 
         public EdgeConstraint(NodeSt node1, NodeSt node2)
         {
+            Nodes = new[] { node1, node2 };
         }
+
+        /// <summary>
+        /// The two nodes the constraint joins.
+        /// </summary>
+        public NodeSt[] Nodes { get; }
+
 
 
         /// <summary>

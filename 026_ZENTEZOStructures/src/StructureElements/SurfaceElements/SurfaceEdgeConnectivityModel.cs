@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
     {
         #region ctors
 
-        public SurfaceEdgeConnectivityModel(SurfaceElement surface, SurfaceEdge edge, params Member[] members)
+        public SurfaceEdgeConnectivityModel(SurfaceElement surface, Edges.Edge edge, params StructureElement[] members)
         {
             surfaceElement = surface;
             CloseEdge = edge;
@@ -35,7 +35,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// <summary>
         /// The initializer is always overwritten by the constructor.
         /// </summary>
-        public List<Member> connectedmembers { get; private set; } = new List<Member>();
+        public List<StructureElement> connectedmembers { get; private set; } = new List<StructureElement>();
         public bool SkipGeometricConstraint { get; set; }
 
         public bool IsEquilibriumResponse { get; set; }
@@ -48,7 +48,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// <summary>
         ///     YüzeyElemanının Ucundaki Noktalar Farklı çözülür. Farklı elemanlarla...
         /// </summary>
-        public SurfaceEdge CloseEdge { get; }
+        public Edges.Edge CloseEdge { get; }
 
         public SurfaceElement surfaceElement { get; }
 

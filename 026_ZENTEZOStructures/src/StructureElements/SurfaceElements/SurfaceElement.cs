@@ -107,7 +107,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
                 return;
             foreach (var item in Bound.edges)
             {
-                item.EliminateOnConstraint();
+                item.EliminateEdgeOnConstaint();
+
             }
         }
 
@@ -220,19 +221,19 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         {
             // The outer wire goes in first and the holes follow it, so the face reads the first
             // wire as its outer loop. Passing addhole as false gives the face of the bound alone.
-            List<SolidW> wires = new List<SolidW>();
+            List<Curves3dBase> wires = new List<Curves3dBase>();
             if (Bound != null)
             {
-                wires.Add((SolidW)Bound.CreateSolidWire());
+                wires.Add(Bound.Curve);
             }
             if (Holes != null && addhole)
             {
                 foreach (var item in Holes)
                 {
-                    wires.Add((SolidW)item.CreateSolidWire());
+                    wires.Add(item.Curve);
                 }
             }
-            return new SolidFaceBrep(wires, 1);
+            return new SolidFaceBrep(wires.ToArray());
         }
 
         #region surface
@@ -278,7 +279,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
                 foreach (var edge in item.edges)
                 {
                     var p = new Vector3d[] { edge.StartLocation, edge.EndLocation };
-                    var p1 = Tools.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+                    var p1 = ModelCore.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
                     fp1.Add(new Vector2d(p1[0].X, p1[0].Y));
                     fp2.Add(new Vector2d(p1[1].X, p1[1].Y));
 
@@ -289,7 +290,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             foreach (var edge in Bound.edges)
             {
                 var p = new Vector3d[] { edge.StartLocation, edge.EndLocation };
-                var p1 = Tools.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+                var p1 = ModelCore.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
                 fp1.Add(new Vector2d(p1[0].X, p1[0].Y));
                 fp2.Add(new Vector2d(p1[1].X, p1[1].Y));
 
@@ -438,14 +439,13 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// <param name="holes"></param>
         public void AddHole(params Wire[] holes)
         {
-            // Each new hole is moved to the origin and given this element as parent before it
-            // joins the list. The existing holes keep their order and the new ones are appended.
+            // Each new hole is given this element as parent before it joins the list. The existing
+            // holes keep their order and the new ones are appended.
             foreach (var item in holes)
             {
-                TransformToOrigin(item);
                 item.parentelement = this;
             }
-            this.Holes = this.Holes.Combine(holes).ToArray();
+            this.Holes = this.Holes.Concat(holes).ToArray();
 
             RegenerateChilds();
         }
@@ -489,14 +489,17 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public override ICopyObject CreateCopy(CopyData data)
         {
             SurfaceElement newelement;
-            // The copy is made from the transformed solid geometry, not from the wires. Its result
-            // is therefore always a SurfaceFromEdges, whatever the type of this element.
-            var e = GetBrep();
-            e = (SolidBrep)e.Transform(data.t);
-            // The empty wire is passed only as the starting argument; the outer and inner bounds
-            // come back through the out parameters.
-            ModelCore.ConvertWireToSurface(e as SolidFace, new Wire(new Edge[0]), out var outerbound, out var innerbounds);
-            newelement = new SurfaceFromEdges(outerbound, innerbounds);
+            // The copy has this element's type; its bound and holes are copies of this element's
+            // wires moved by the copy data.
+            var outerbound = Bound.CreateCopy();
+            outerbound.TransForm(data);
+            var innerbounds = Holes.Select(x => x.CreateCopy()).ToArray();
+            foreach (var item in innerbounds)
+            {
+                item.TransForm(data);
+            }
+            newelement = (SurfaceElement)Activator.CreateInstance(GetType());
+            newelement.Regenerate(outerbound, innerbounds);
             CopyMeshProperties(this, newelement);
             return newelement;
         }
@@ -504,19 +507,12 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public override StructureElement CreateCopyProperties()
         {
             SurfaceElement copy = null;
-            // Only SurfaceFromEdges is handled; any other surface type leaves copy null and
-            // reaches the throw below. Only the outer bound is copied, and the holes are not
-            // passed to the new element.
-            if (this is SurfaceFromEdges krl)
+            // The copy has this element's type. Only the outer bound is copied, and the holes are
+            // not passed to the new element.
+            copy = (SurfaceElement)Activator.CreateInstance(GetType());
+            if (Bound != null)
             {
-                if (krl.Bound != null)
-                {
-                    copy = new SurfaceFromEdges(krl.Bound.CreateCopy());
-                }
-                else
-                {
-                    copy = new SurfaceFromEdges();
-                }
+                copy.Regenerate(Bound.CreateCopy());
             }
             if (copy == null)
             {
@@ -524,11 +520,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             }
             copy.autosaves = new List<AutoSavable>();
             var elementtobeadded = CopyMeshProperties(copy, this).ToList();
-            // A constraint is carried over only when none of its n1 entries are among the elements
+            // A constraint is carried over only when none of its nodes are among the nodes
             // returned by CopyMeshProperties.
             foreach (var item in Constraints)
             {
-                if (!item.elements.Select(t => t.n1).Intersects(elementtobeadded))
+                if (!item.Nodes.Intersect(elementtobeadded).Any())
                 {
                     copy.Constraints.Add(item);
                 }
@@ -549,84 +545,18 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         {
             get
             {
-                // Without a gravity center the default move info is used, with neither the gravity
-                // point nor the bound point.
+                // Without a gravity center the default move info is used; otherwise the move tool
+                // stands at the gravity center, facing along the surface normal.
                 if (GetGravityCenter() == null)
                 {
-                    return StructureElementHelper.InitMoveInfo(this);
+                    return new MoveInfo(this);
                 }
-
-                // details[0] is always the gravity point and details[1] the bound point; callers
-                // pick them by the identifier strings.
-                var details = new MoveDetails[2];
 
                 var origin = GetGravityCenter();
 
-                origin.isgridpoint = true;
-
-                details[0] = new MoveDetails()
+                return new MoveInfo(origin.Position, this, origin.Position)
                 {
-                    origin = origin,
-                    identifier = "GravityPoint"
-                };
-
-                var defhole = new NodeSt();
-                defhole.position = new Vector3d();
-                defhole.isgridpoint = true;
-
-                var plane = GetPlane().GetGlobalPlaneDouble();
-
-                Vector3d v1, v2;
-
-                if (GetBoundPosition() == null)
-                {
-                    var ce = GetGravityCenter();
-                    ce = new NodeSt(ce.position);
-                    ce.isgridpoint = true;
-                    RelatedToSnapPlane(ref ce);
-
-                    // The gravity center is related to the snap plane first and then taken into
-                    // the plane's local frame through the inverted plane transform.
-                    defhole = new NodeSt(ce.position.TransformPosition(plane.gettransform().Inverted));
-
-                    v1 = Edge.CalculateTransformVector(new Vector3d(1, 0, 0));
-                    v2 = Edge.CalculateTransformVector(new Vector3d(0, 1, 0));
-
-                    // Rounds the position to four places.
-                    defhole.position.RoundToTheNearest2(4);
-                }
-                else
-                {
-                    defhole = new NodeSt(GetBoundPosition().Copy().position);
-                    defhole.isgridpoint = true;
-
-                    v1 = Edge.CalculateTransformVector(new Vector3d(1, 0, 0));
-                    v2 = Edge.CalculateTransformVector(new Vector3d(0, 1, 0));
-
-                }
-
-
-                var dis = SurfaceHelper.FindNearestDistancePointToPlane(defhole.position, plane);
-
-
-                // Shifts the point back by its distance to the plane, which puts it on the plane
-                // before the final rounding.
-                defhole.position = defhole.position.Offset(-dis);
-
-
-                defhole.position.RoundToTheNearest(4);
-
-                details[1] = new MoveDetails()
-                {
-                    origin = defhole,
-                    identifier = "BoundPoint"
-                };
-
-                return new MoveInfo()
-                {
-                    details = details,
-
-                    normal = v2
+                    Translation = CalculateNormal()
                 };
             }
         }
@@ -639,7 +569,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         {
             var plane = GetPlane();
 
-            var normal = plane.Normalize();
+            var normal = plane.Normal.Normalize();
             return normal;
 
         }
@@ -719,13 +649,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         {
             get
             {
-                // Only SurfaceFromEdges keeps mid nodes; every other type gets a new empty list,
-                // so adding to it changes nothing on the element.
-                if (this is SurfaceFromEdges krg)
-                {
-                    return krg.mid;
-                }
-
+                // Mid nodes are not kept on the element: every call gets a new empty list, so
+                // adding to it changes nothing on the element.
                 return new List<NodeSt>();
 
             }
@@ -741,14 +666,6 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 
         public virtual SurfaceAlignment GetSurfaceAligment()
         {
-            if (this is SurfaceSlab sls)
-            {
-                // The alignment point sits half the thickness below the center line. For a
-                // thickness of 0.2 the offset is (0, 0, -0.1).
-                return new SurfaceAlignment(sls.GetElementCenterLine(),
-                    new Vector3d(0, 0, -sls.FeThickness / 2));
-            }
-
             return default;
         }
         protected override void DisconnectElementInner()
@@ -808,11 +725,11 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             // same order or reversed.
             if (element is SurfaceElement px && px.FeThickness == FeThickness && px.GetType() == GetType() && px.Bound != null && Bound != null)
             {
-                var s11 = Bound.startnode.IsSame(px.Bound.startnode);
-                var s12 = Bound.endnode.IsSame(px.Bound.endnode);
+                var s11 = Bound.startnode.IsSame(px.Bound.startnode, 0.001);
+                var s12 = Bound.endnode.IsSame(px.Bound.endnode, 0.001);
 
-                var s21 = Bound.startnode.IsSame(px.Bound.endnode);
-                var s22 = Bound.endnode.IsSame(px.Bound.startnode);
+                var s21 = Bound.startnode.IsSame(px.Bound.endnode, 0.001);
+                var s22 = Bound.endnode.IsSame(px.Bound.startnode, 0.001);
                 if ((s11 && s12) || (s21 && s22))
                 {
                     return true;

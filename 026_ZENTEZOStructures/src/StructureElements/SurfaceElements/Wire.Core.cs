@@ -6,6 +6,39 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
     public partial class Wire
     {
         /// <summary>
+        /// The first and last node of the wire (its first edge's start, its last edge's end).
+        /// </summary>
+        public NodeSt startnode => edges.FirstOrDefault()?.startnode;
+
+        public NodeSt endnode => edges.LastOrDefault()?.endnode;
+
+        /// <summary>
+        /// Marks the edges to keep: from start on, an edge is kept when it is at least minlength
+        /// long.
+        /// </summary>
+        static bool[] ClearNearstPoints(double minlength, bool[] keep, Edges.Edge[] edges, int start)
+        {
+            for (int i = start; i < edges.Length; i++)
+            {
+                keep[i] = edges[i].StartLocation.DistanceTo(edges[i].EndLocation) >= minlength;
+            }
+            return keep;
+        }
+
+        /// <summary>
+        /// Drops the nodes connections inserted on the wire's edges.
+        /// </summary>
+        public void DeleteConnectivityInfo()
+        {
+            foreach (var edge in edges)
+            {
+                edge.MidNodes.Clear();
+            }
+        }
+
+
+
+        /// <summary>
         /// Whether two sides of the outline that do not meet at a corner cross each other.
         /// </summary>
         public bool DoesIntersectWithSelf(double tolerance = 1e-6)

@@ -61,7 +61,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             }
             // The returned mask has one flag per edge; only edges flagged true are kept, in their
             // original order.
-            bool[] x = MiscTools.ClearNearstPoints(minlength, new bool[edges.Count], edges.ToArray(), 0);
+            bool[] x = ClearNearstPoints(minlength, new bool[edges.Count], edges.ToArray(), 0);
 
 
 
@@ -98,35 +98,36 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         public double GetArea()
         {
             PlaneD p = CalculatePlane();
-            // gr picks, from the signs and sizes of the normal components, which matrix is used
-            // and whether the local X,Z or X,Y pair feeds the area formula.
+            // gr picks the branch from the signs and sizes of the normal components; both take the
+            // points into the wire's own plane frame, whose X,Y pair feeds the area formula.
             bool gr = (p.Normal.X <= 0 && (p.Normal.Y * p.Normal.Y <= p.Normal.Z * p.Normal.Z)
                 || (p.Normal.Y <= 0 && p.Normal.Z * p.Normal.Z >= p.Normal.X * p.Normal.X) || (p.Normal.Z <= 0 && p.Normal.X * p.Normal.X >= p.Normal.Y * p.Normal.Y));
 
             Vector3d[] nodes = GetPoints();
-            Matrix m = p.CalculateMatrixBase();
-            m = gr ? m.Inverted : m;
+            ModelCore.CalculateEdges2d(this, out var origin, out var v1, out var v2);
             Vector3d[] localnodes = new Vector3d[nodes.Length];
             if (gr)
                 for (int i = 0; i < nodes.Length; i++)
                 {
-                    localnodes[i] = nodes[i].TransformPosition(m);
-                    localnodes[i] = new Vector3d(localnodes[i].X, localnodes[i].Z); ;
+                    localnodes[i] = ModelCore.TranslateToGlobalPlaneForSnapPlaneObjects(origin, v1, v2, new[] { nodes[i] })[0];
+                    localnodes[i] = new Vector3d(localnodes[i].X, localnodes[i].Y, 0); ;
                 }
             else
                 for (int i = 0; i < nodes.Length; i++)
                 {
-                    localnodes[i] = nodes[i].TransformPosition(m);
-                    localnodes[i] = new Vector3d(localnodes[i].X, localnodes[i].Y);
+                    localnodes[i] = ModelCore.TranslateToGlobalPlaneForSnapPlaneObjects(origin, v1, v2, new[] { nodes[i] })[0];
+                    localnodes[i] = new Vector3d(localnodes[i].X, localnodes[i].Y, 0);
                 }
             nodes = localnodes;
             double retvalue = 0;
-            // Shoelace sum over consecutive start points; the absolute value makes the result
-            // independent of winding direction.
-            for (int i = 0; i < nodes.Length - 1; i++)
+            // Shoelace sum over consecutive start points, the last joined back to the first; the
+            // absolute value makes the result independent of winding direction.
+            for (int i = 0; i < nodes.Length; i++)
             {
-                retvalue = retvalue + (nodes[i].X * nodes[i + 1].Y) - (nodes[i + 1].X * nodes[i].Y);
+                int k = (i + 1) % nodes.Length;
+                retvalue = retvalue + (nodes[i].X * nodes[k].Y) - (nodes[k].X * nodes[i].Y);
             }
+
             return Math.Abs(retvalue / 2);
         }
 
@@ -176,7 +177,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             foreach (var edge in edges)
             {
                 var p = new Vector3d[] { edge.StartLocation, edge.EndLocation };
-                var p1 = Tools.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+                var p1 = ModelCore.TranslateToGlobalPlaneForSnapPlaneObjects(originbound, v1bound, v2bound, p);
+
                 fp1.Add(p1[0]);
             }
             var des = new Vector2d[fp1.Count];
@@ -198,7 +200,6 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// <param name="plane"></param>
         public void Aling(PlaneD plane)
         {
-            TransformToPlane(plane);
             foreach (var item in edges)
             {
                 item.Aling(plane);
@@ -217,7 +218,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         {
             foreach (var item in edges)
             {
-                item.EliminateOnConstraint();
+                item.EliminateEdgeOnConstaint();
+
             }
         }
         #endregion
@@ -263,7 +265,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             Vector3d[] newpoints = new Vector3d[p1.Length + 1];
             Array.Copy(p1, newpoints, p1.Length);
             newpoints[p1.Length] = (newpoints[0]);
-            edges = new LineSet(newpoints).GetEdgeSets().ToList();
+            edges = Enumerable.Range(0, newpoints.Length - 1).Select(i => (Edge)new EdgeLine(newpoints[i], newpoints[i + 1])).ToList();
             guid = new Guid();
         }
 
@@ -380,7 +382,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
                 var spoints = edges[i].GetEdgePoints();
                 for (int k = 0; k < spoints.Length; k++)
                 {
-                    if (retvec.IsEmpty())
+                    if (retvec.Count == 0)
+
                     {
                         retvec.Add(spoints[k]);
                         continue;

@@ -38,3 +38,15 @@ namespace ZENTEZO.Structures
         }
     }
 }
+
+namespace ZENTEZO.Structures
+{
+    /// <summary>
+    /// Names of the groups of the model tree the groups are listed under.
+    /// </summary>
+    public static class TreeElementOrder
+    {
+        public const string Mainprofiles = "Mainprofiles";
+        public const string Trusses = "Trusses";
+    }
+}

@@ -30,21 +30,6 @@ public abstract partial class RodBase : StructureGroup
 
     }
 
-    public RodBase(Frame[] frames)
-       : base(frames)
-    {
-
-       
-        this.rodspantype = RodSpanType.OneSpan;
-    }
-    internal override void CreateSampleElement()
-    {
-        CreateRod(RodBase.CreateSampleElements());
-    }
-    public void CreateRod(Frame[] frames)
-    {
-        base.CreateStructureGroup(frames);
-    }
 
     protected override void UpdateStructureGroupsInner()
     {
@@ -76,10 +61,10 @@ public abstract partial class RodBase : StructureGroup
         var p22 = fr2.OtherPoint;
         var mid1 = (p11 + p21) / 2;
         var mid2 = (p12 + p22) / 2;
-        topdir = (p12 - p22).GetNormal();
-        bottomdir = (p11 - p21).GetNormal();
+        topdir = (p12 - p22).Normalize();
+        bottomdir = (p11 - p21).Normalize();
 
-        var rotatevec = (mid2 - mid1).GetNormal();
+        var rotatevec = (mid2 - mid1).Normalize();
 
         if (_Debug.IsDebug)
         {
@@ -96,24 +81,13 @@ public abstract partial class RodBase : StructureGroup
         var b = this.roddistance - this.rodextend;
         // Each start point is offset by its own frame's ProfileHeight, so two frames with
         // different profiles give start points at different distances from their midpoints.
-        p1start = mid1 - (rotatevec * (a + fr1.Profile.ProfileHeight));
-        p2start = mid2 - (rotatevec * (a + fr2.Profile.ProfileHeight));
+        p1start = mid1 - (rotatevec * (a + fr1.Profile.Height));
+        p2start = mid2 - (rotatevec * (a + fr2.Profile.Height));
         p1end = mid1 + (rotatevec * b);
         p2end = mid2 + (rotatevec * b);
 
     }
 
-    /// <summary>
-    /// Only clears the CutElements of every frame in uygulagnıFrames; no points are computed here.
-    /// </summary>
-    protected void CreatePointsFromFrames()
-    {
-       
-        foreach (Frame fr in this.uygulagnıFrames)
-        {
-            fr.CutElements.Clear();
-        }
-    }
 
     public float RodDistance
     {
@@ -157,60 +131,11 @@ public abstract partial class RodBase : StructureGroup
     }
     protected abstract void create_gergiler();
 
-    public Vector3d CalculateDir()
-    {
-        this.GetDirections(out Vector3d dir1, out Vector3d dir2);
-        return dir1;
-    }
 
-    internal void GetDirections(out Vector3d dir1, out Vector3d dir2)
-    {
-        ZENTEZOScaffoldOtherBuilder.GetStructureGroupDirections(this, out dir1, out dir2);
-    }
-    /// <summary>
-    /// The copy is built only when every main frame has a mapped copy; if any mapping is null,
-    /// nothing is registered and null is returned. The new group is always a RodGroup, and
-    /// rodspantype is not carried over, so it takes the OneSpan default from the constructor.
-    /// </summary>
-    public override StructureGroup CreateCopy(CopyData data)
-    {
-        StructureElement[] newframes = ZENTEZOStructureObjectCopy.GetStructureElements(data, this.mainframes).ToArray();
-        if (newframes.Count(x => x == null) == 0)
-        {
-            RodGroup newgroup = new RodGroup((Frame[])newframes) { roddistance = roddistance, material = material, mainframes = (Frame[])newframes, rodextend = rodextend, sectionselector = sectionselector, ischengenormal = ischengenormal };
 
-            data.CopiedElements.Add(this, newgroup);
-            return newgroup;
-        }
-        return null;
-    }
-    public override void Move(CopyData data)
-    {
-        data.Move(this);
-    }
-
-    /// <summary>
-    /// Unlike CreateCopy, this copies material, mainframes and sectionselector through
-    /// ZENTEZOModelObject copy helpers rather than sharing references. CreateInstance must return a
-    /// RodBase subtype, or the cast throws.
-    /// </summary>
-    public override StructureGroup CreateCopyProperties()
-    {
-        RodBase newconcretegroup =(RodBase)this.CreateInstance();
-        newconcretegroup.roddistance = this.roddistance;
-        newconcretegroup.material = ZENTEZOModelObject.CreateCopyWhenNotNull(this.material);
-        newconcretegroup.mainframes = ZENTEZOModelObject.CreateCopyArray(this.mainframes);
-        newconcretegroup.rodextend = this.rodextend;
-        newconcretegroup.sectionselector = ZENTEZOModelObject.CreateCopyWhenNotNull(this.sectionselector);
-        newconcretegroup.ischengenormal = this.ischengenormal;
-        newconcretegroup.IsSignScaffoldOrRod = this.IsSignScaffoldOrRod;
-
-        return newconcretegroup;
-    }
-    public override MoveInfo MoveInfo => new RodGroupMoveInfo(this);
 }
 [Serializable]
-public class RodGroup : RodBase
+public partial class RodGroup : RodBase
 {
     float topedgeofset;
     float toprodextend;
@@ -222,10 +147,6 @@ public class RodGroup : RodBase
 
     }
 
-    public RodGroup(Frame[] frames)
-       : base(frames)
-    {
-    }
 
     public float TopEdgeOfset
     {
@@ -243,71 +164,15 @@ public class RodGroup : RodBase
         get => this.toprodradius;
         set => this.toprodradius = value;
     }
-    public Frame[] RodFrames => this.GetRodFrames();
 
 
 
-    /// <summary>
-    /// For TwoSpan groups, this group is removed from the result when a GusetablJoint among the
-    /// drawing elements holds exactly two RodGroups whose first directions point the same way
-    /// (positive dot product).
-    /// </summary>
-    Frame[] GetRodFrames()
-    {
-        var list = this.DrawingElements.ToList();
-
-        if (this.rodspantype == RodSpanType.TwoSpan)
-        {
-            var l = this.DrawingElements.Where(x => x is Joint joint && x.BaseType == typeof(GusetablJoint)).ToList();
-
-            foreach (Joint joint in l)
-            {
-                StructureElement[] array = joint.DrawingElements.Where(x => x is RodGroup).ToArray();
-                if(array.Length==2 && array[0] is RodGroup r1 && array[1] is RodGroup r2)
-                {
-                    // The dot product's return flag is ignored, so result is read even when the
-                    // call reports failure.
-                    r1.CalculateDir().Dot(r2.CalculateDir(),out double result);
-                    if(result>0)
-                    {
-                        list.Remove(this);
-                    }
-                }
-               
-            }
-        }
-
-
-        return list.Cast<Frame>().ToArray();
-    }
     public bool IscreateTopRod
     {
         get => iscreatetoprod;
         set => iscreatetoprod = value;
     }
 
-    /// <summary>
-    /// For TwoSpan, frames judged first-vertical are appended again, so they appear twice in the
-    /// returned array.
-    /// </summary>
-    Frame[] GetMainFrames()
-    {
-        var beams = this.mainframes.ToList();
-
-
-        if (this.rodspantype == RodSpanType.TwoSpan)
-        {
-            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
-
-            foreach (Frame fr in l)
-            {
-                beams.Add(fr);
-            }
-
-        }
-
-        return beams.ToArray();
-    }
 
     Frame[] CreateTopRods(Frame fr1, Frame fr2, Vector3d start, Vector3d end, Vector3d startofset, Vector3d endofset)
     {
@@ -361,7 +226,7 @@ public class RodGroup : RodBase
     }
 }
 [Serializable]
-public class RodGroupSimple : RodBase
+public partial class RodGroupSimple : RodBase
 {
 
 
@@ -370,51 +235,9 @@ public class RodGroupSimple : RodBase
 
     }
 
-    public RodGroupSimple(Frame[] frames)
-        : base(frames)
-    {
-    }
-
-    public Frame[] RodFrames => this.GetRodFrames();
-
-    Frame[] GetRodFrames()
-    {
 
 
-        var beams = this.DrawingElements.ToList();
 
-        if (this.rodspantype == RodSpanType.TwoSpan)
-        {
-            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
-
-            foreach (Frame fr in l)
-            {
-                beams.Add(fr);
-            }
-
-        }
-
-        return beams.Cast<Frame>().ToArray();
-    }
-
-    Frame[] GetMainFrames()
-    {
-        var beams = this.mainframes.ToList();
-
-
-        if (this.rodspantype == RodSpanType.TwoSpan)
-        {
-            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
-
-            foreach (Frame fr in l)
-            {
-                beams.Add(fr);
-            }
-
-        }
-
-        return beams.ToArray();
-    }
 
     /// <summary>
     /// Rods run directly between the frame EndPoints and OtherPoints, with no distance or extension
@@ -456,27 +279,5 @@ public class RodGroupSimple : RodBase
             }
         }
     }
-    public override StructureGroup CreateCopy(CopyData data)
-    {
-        StructureElement[] newframes = ZENTEZOStructureObjectCopy.GetStructureElements(data, this.mainframes).ToArray();
-        if (newframes.Count(x => x == null) == 0)
-        {
-            RodGroupSimple newgroup = new RodGroupSimple((Frame[])newframes) { roddistance = roddistance, material = material, mainframes = (Frame[])newframes, rodextend = rodextend, sectionselector = sectionselector, ischengenormal = ischengenormal };
 
-            data.CopiedElements.Add(this, newgroup);
-            return newgroup;
-        }
-        return null;
-    }
-    public override void Move(CopyData data)
-    {
-        data.Move(this);
-    }
-
-    public override StructureGroup CreateCopyProperties()
-    {
-        RodGroupSimple newconcretegroup = (RodGroupSimple)base.CreateCopyProperties();
-
-        return newconcretegroup;
-    }
 }

@@ -58,10 +58,10 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
     }
 
     /// <summary>
-    /// Names of the structural steel grades (TS EN 10025 in Turkish naming).
+    /// Names of the structural steel grades.
     /// </summary>
     public static class CelikMalzemeSinifi
     {
-        public const string Y275 = "S275";
+        public const string Y275 = "Y275";
     }
 }

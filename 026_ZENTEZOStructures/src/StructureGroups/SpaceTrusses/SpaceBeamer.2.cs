@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
-            var Surface= Regions.Select(p => p as Surface).ToArray();
+            var Surface= Regions.Select(p => p as SurfaceBase).ToArray();
 
 
             // The cast throws when the selected design is not a Section. A null Section property
@@ -141,10 +141,10 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             get {
               // Throws when no selector has been assigned. SpaceBeamer's own constructors never
               // assign one.
-              return  sectionselector.SelectedSection;
+              return  sectionselector.Section;
             }
             set {
-                sectionselector.SelectedSection = value;
+                sectionselector.Section = value;
             }
         }
 

@@ -41,15 +41,10 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         protected SectionSelector diagonalsection;
         private SpaceTrussDock verticaldock = new SpaceTrussDock();
         /// <summary>
-        /// Every Alpha value starts at two thirds.
+        /// Starts as the first shape (TopBig).
         /// </summary>
         private SpaceTrussShape shape = new SpaceTrussShape()
-        {
-            Alpha1 = 2f / 3f,
-            Alpha2 = 2f / 3f,
-            Alpha3 = 2f / 3f,
-            Alpha4 = 2f / 3f,
-        };
+        ;
 
         protected static string FrameKey = "Frames";
         protected static string SheetingKey = "Sheetings";

@@ -62,7 +62,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		private FindNodeResult FindNodeFromEdge(ref Vector3d m0, double tolerance)
 		{
-				foreach (var node in this.ParentElement.Definition.NodeList.Nodes)
+				foreach (var node in ((IPhysicalElement)this.ParentElement).Nodes)
+
 				{
 					// Exact type match: an object of a type derived from NodeFE is skipped here,
 					// unlike with an "is" test.
@@ -71,7 +72,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 						// Strict comparison, so a node exactly at the tolerance distance does not
 						// match. The first node within range is returned, even if a closer one
 						// comes later.
-						if (node.Location.DistTo(m0) < tolerance)
+						if (node.Position.DistTo(m0) < tolerance)
 						{
 							return new FindNodeResult(node as NodeFE);
 						}

@@ -283,13 +283,13 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         public void SetEnts(Entity ent)
         {
             // This replaces the entity list rather than appending to it.
-            DrawingEntity.Entities.Clear();
-            DrawingEntity.Entities.Add(ent);
+            DrawingEntity.Clear();
+            DrawingEntity.Add(ent);
         }
         public void SetEnts(Entity[] ents)
         {
-            DrawingEntity.Entities.Clear();
-            DrawingEntity.Entities.AddRange(ents);
+            DrawingEntity.Clear();
+            DrawingEntity.AddRange(ents);
         }
         internal Edge CreateCopy()
         {
@@ -308,7 +308,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             {
                 // Each double point is narrowed to single precision, so large coordinates lose
                 // digits.
-                vec[i] = pts[i];
+                vec[i] = (Vector3f)pts[i];
+
             }
             return vec;
         }

@@ -139,7 +139,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
                 // vn is not normalized, so the offset from the chord midpoint is trunc times its
                 // length. Reversing arcnormal reverses vn and moves vmid to the other side of the
                 // chord.
-                var vn = Vector3d.CrosProduct(Vector3d.NullColumnToPlaneDirY(nodeend - nodestart), arcnormal);
+                var vn = Vector3d.CrosProduct(new Vector3d(0, 0, 1), arcnormal);
                 vmid = (nodestart + nodeend) / 2 + vn * trunc;
             }
 
@@ -182,7 +182,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 
 
             // This is the chord between the resolved ends; half of it is passed as the radius.
-            float radlength = vecstart.DistTo(vecend);
+            float radlength = (float)vecstart.DistTo(vecend);
+
 
             // The point count is 2π·chord / RadLength, truncated, capped at MaxPointsCircle and
             // then raised to at least MinPointsCircle. For example, chord 2 with RadLength 0.5
@@ -224,7 +225,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             }
 
 
-            float radlength = vecstart.DistTo(vecend);
+            float radlength = (float)vecstart.DistTo(vecend);
+
 
             // Uses a fixed count of 8 when no mesh settings are given.
             var vecs = Ops.GetPointsFromArc(vecstart, vecend, radlength / 2, 8);

@@ -122,7 +122,8 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
 
             Vector3d dr = (Point2 - Point1);
             // Unit vector from start to end, used by CalculateEdgeSideNormal for the side normal.
-            return dr.GetAsVector3dNormalized();
+            return dr.Normalize();
+
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]

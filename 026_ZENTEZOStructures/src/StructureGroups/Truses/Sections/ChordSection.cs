@@ -16,13 +16,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Sections
     {
         #region Constructo
 
-        /// <summary>
-        /// Tags the section with the truss context and the Chord section type.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public ChordSection(GeometricSection section) : base(section, context_Type.Truss, SectionType.Chord)
-        {
-        }
 
         /// <summary>
         /// Builds from an existing selector, passing no context or section type.

@@ -12,17 +12,10 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Sections
     /// <summary>
     /// Section selector shared by verticals and diagonals; both kinds use SectionType.Diagonal.
     /// </summary>
-    public class VerticalDiagonalSection : SectionSelector
+    public partial class VerticalDiagonalSection : SectionSelector
     {
         #region Constructo
 
-        /// <summary>
-        /// Tags the section with the truss context and the Diagonal section type.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public VerticalDiagonalSection(GeometricSection section) : base(section, context_Type.Truss, SectionType.Diagonal)
-        {
-        }
 
         /// <summary>
         /// Builds from an existing selector, passing no context or section type.

@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.StructureElements;
+
+namespace ZENTEZO.Structures.Details
+{
+    public partial class GroupFrameBattens
+    {
+        /// <summary>
+        /// The two frames the battens join.
+        /// </summary>
+        public StructureElement ParentElement { get; set; }
+        public StructureElement ParentElement2 { get; set; }
+
+        /// <summary>
+        /// Messages of details that could not be made.
+        /// </summary>
+        public List<string> Errors { get; } = new List<string>();
+
+        readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+        void WriteErrorLine(string message)
+        {
+            Errors.Add(message);
+        }
+
+        /// <summary>
+        /// The detail's stored value under the name, or the default while none is stored.
+        /// </summary>
+        T GetPropertyValue<T>(string name, T defaultvalue)
+        {
+            return properties.TryGetValue(name, out var value) && value is T t ? t : defaultvalue;
+        }
+
+        void SetPropertyValue<T>(string name, T value)
+        {
+            properties[name] = value;
+        }
+
+        bool GetPropertyBool(string name, bool defaultvalue)
+        {
+            return GetPropertyValue(name, defaultvalue);
+        }
+
+        void SetPropertyBool(string name, bool value)
+        {
+            SetPropertyValue(name, value);
+        }
+    }
+
+    /// <summary>
+    /// A batten plate: a rectangular plate of the given width and height, with its weld.
+    /// </summary>
+    public class BattenPlate : PartPlate
+    {
+        float width, height;
+
+        public float Width
+        {
+            get => width;
+            set { width = value; SetOutline(); }
+        }
+
+        public float Height
+        {
+            get => height;
+            set { height = value; SetOutline(); }
+        }
+
+        public float plateweldTickness { get; set; }
+
+        public bool isHorizantal { get; set; }
+
+        /// <summary>
+        /// Turn of the plate about its Y axis, in degrees.
+        /// </summary>
+        public double RotationY { get; private set; }
+
+        void SetOutline()
+        {
+            SetPlatePoints(new Vector2d(0, 0), new Vector2d(width, 0), new Vector2d(width, height), new Vector2d(0, height));
+        }
+
+        public void MeshRotateY(double degree)
+        {
+            RotationY += degree;
+        }
+
+        public void Offset(Vector3d vector)
+        {
+            Position = Position + vector;
+        }
+
+        /// <summary>
+        /// Puts the plate's local offset into the frame's axes.
+        /// </summary>
+        public void RotateToCordinate(Vector3d xaxis, Vector3d yaxis)
+        {
+            Direction = xaxis;
+        }
+    }
+
+    /// <summary>
+    /// How far a batten reaches past the frames: its width is the distance it spans plus the
+    /// extension on each side.
+    /// </summary>
+    public class BattenExtension
+    {
+        readonly float extension;
+
+        public BattenExtension(float extension)
+        {
+            this.extension = extension;
+        }
+
+        public float BattenWidth(float span, float distance, float thickness)
+        {
+            return span + 2 * extension;
+        }
+    }
+}
