@@ -9,7 +9,7 @@ using ZENTEZO.SolidL.Curves;
 
 namespace ZENTEZO.SolidL
 {
-    public class Solid 
+    public partial class Solid 
     {
         public bool IsNotUseOtherForHiddenLine;
         /// <summary>
@@ -594,10 +594,12 @@ namespace ZENTEZO.SolidL
         {
             var faces = SolidFace.CreateSegmentsExtrudeSideFace(Sparines, Normalization, WriteFacesType, isClose, CreateShematix).ToList();
             if (!isClose)
-                return new Solid(faces.ToArray());
+                return new Solid(faces.ToArray()) { NormalsType = Normalization };
             faces.Add(SolidFace.CreatePolygonFace(Enumerable.Reverse(Sparines[0]).ToArray()));
             faces.Add(SolidFace.CreatePolygonFace((Vector3d[])Sparines[Sparines.Length - 1].Clone()));
-            return Orient(faces, isReverse);
+            var solid = Orient(faces, isReverse);
+            solid.NormalsType = Normalization;
+            return solid;
         }
 
         /// <summary>

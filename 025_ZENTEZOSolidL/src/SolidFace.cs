@@ -50,6 +50,12 @@ namespace ZENTEZO.SolidL
             set { triangles = value; }
         }
 
+        /// <summary>
+        /// The straight edges of the bound, then of each hole, each loop linked in order by NextEdge.
+        /// </summary>
+        public Edge[] Edges => new[] { Bound }.Concat(Holes ?? new Wire[0])
+            .SelectMany(w => Edge.Chain(w.Points.Select((p, i) => new Edge(p, w.Points[(i + 1) % w.Points.Length])).ToArray())).ToArray();
+
         /// <summary>Unit normal of the bound, following its winding (counter-clockwise seen from it).</summary>
         public Vector3d Normal => Bound.GetAreaNormal().Normalize();
         

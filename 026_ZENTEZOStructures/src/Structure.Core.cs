@@ -27,5 +27,11 @@ namespace ZENTEZO.Structures
         public bool? DesignContinues { get; set; }
 
         public bool IsDesignContinues => DesignContinues == true;
+
+        /// <summary>
+        /// Foundations are analysed in a model of their own, separated from the superstructure.
+        /// </summary>
+        public bool SeparateFoundationModel { get; set; }
+
     }
 }

@@ -2,10 +2,15 @@
 namespace FeMesher
 {
     /// <summary>
-    /// How a surface is meshed: the length of one mesh step along its edges.
+    /// How a surface's edges are meshed: the length one mesh segment covers, and the least and
+    /// most points an edge is given.
     /// </summary>
     public class MeshCreateInfo
     {
-        public double StepLenght { get; set; }
+        public double RadLength { get; set; }
+
+        public int MinPointsCircle { get; set; }
+
+        public int MaxPointsCircle { get; set; }
     }
 }

@@ -17,7 +17,7 @@ public class SolidBrep : Solid
     public object Tag { get; set; }
 
     /// <summary>The edges of the faces' wires, each once.</summary>
-    public EdgeBrep[] Edges => Faces.SelectMany(f => f.outerwire.Concat(f.innerwire)).Where(w => w.coedges != null)
+    public new EdgeBrep[] Edges => Faces.SelectMany(f => f.outerwire.Concat(f.innerwire)).Where(w => w.coedges != null)
         .SelectMany(w => w.coedges).Select(c => c.paredge).Where(e => e != null).Distinct().ToArray();
 
     /// <summary>A new brep with no faces.</summary>

@@ -20,6 +20,14 @@ public class SolidFaceBrep
 
     public SurfaceBase Surface => surface;
 
+    SolidFace face;
+
+    /// <summary>
+    /// The polygon face of this face: its first outer loop, less its inner loops (made on first
+    /// read).
+    /// </summary>
+    public SolidFace Face => face ??= new Solid(new SolidBrep(this)).Faces.FirstOrDefault();
+
     public SolidFaceBrep()
     {
     }

@@ -21,6 +21,16 @@ public class SolidLoop
         TypeValue = type;
     }
 
+    /// <summary>An edge for each coedge, along its curve in the loop's direction, linked in order.</summary>
+    public Edge[] Edges => Edge.Chain(Wire.coedges.Select(coedge =>
+    {
+        var curve = coedge.CoEdgeCurve ?? coedge.paredge.Curve;
+        var mesh = curve.GetMeshPoints(curve.IsLinearCurve ? 2 : 20);
+        if (coedge.Direction == CoEdgeDirection.Reverse)
+            Array.Reverse(mesh);
+        return new Edge(mesh);
+    }).ToArray());
+
     /// <summary>
     /// Joins the loop's coedge curves into one polyline; curvidx is the number of curves joined.
     /// </summary>

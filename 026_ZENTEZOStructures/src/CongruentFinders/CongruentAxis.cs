@@ -8,7 +8,7 @@ namespace ZENTEZO.Structures.CongruentFinders
     /// <summary>
     /// Eşit linmiş
     /// </summary>
-    public class CongruentAxis
+    public partial class CongruentAxis
     {
         #region Ctor
         public CongruentAxis()
@@ -19,7 +19,12 @@ namespace ZENTEZO.Structures.CongruentFinders
 
         public CongruentAxis(Vector3d origin, Vector3d v1, Vector3d v2, Vector3d v3)
         {
+            Origin = origin;
+            V1 = v1;
+            V2 = v2;
+            V3 = v3;
         }
+
         #endregion
         #region Static
 

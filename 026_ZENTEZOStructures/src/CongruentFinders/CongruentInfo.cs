@@ -120,21 +120,21 @@ namespace ZENTEZO.Structures.CongruentFinders
             Vector3d currentmasscenter, out Vector3d masscenter)
         {
             int count = 1000;
-            Vector3d testvector = info.Parent.GetMassCenterPoint();
-            masscenter = info.Parent.GetMassCenterPoint();
+            Vector3d testvector = info.ParentDrawingElement.GetMassCenterPoint();
+            masscenter = info.ParentDrawingElement.GetMassCenterPoint();
             double mindistance = testvector.DistanceTo(currentmasscenter);
 
             var u = info.TestAxis[0];
             var v = info.TestAxis[1];
             var origin = info.TestAxis[2];
 
-            double maxdist = info.Parent.GetMaxDistance(origin, u, v);
+            double maxdist = info.ParentDrawingElement.GetMaxDistance(origin, u, v);
             double step = maxdist / count;
 
             for (int ix = 0; ix < count; ix++)
                 for (int iy = 0; iy < count; iy++)
                 {
-                    masscenter = masscenter.MoveAsVector(u, v, step);
+                    masscenter = masscenter.MoveAsVector(u.V1, v.V1, step);
                     double test = masscenter.DistanceTo(currentmasscenter);
                     if (test < mindistance)
                         mindistance = test;
@@ -170,7 +170,7 @@ namespace ZENTEZO.Structures.CongruentFinders
                 {
                     for (int i = 0; i < testvector.Length; i++)
                     {
-                        testvector[i] = testvector[i].MoveAsVector(u, v, step);
+                        testvector[i] = testvector[i].MoveAsVector(u.V1, v.V1, step);
                     }
                     double test = testvector[0].DistanceTo(currentmasscenter[0]);
                     if (test < mindistance)

@@ -15,14 +15,9 @@ namespace ZENTEZO.Structures.Details
         public override string ConnectionType => "Detail";
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            // The constraint is created on first use, so the FEM model info never receives a null
-            // constraint.
-            if (this.AdvanceConstraint is null)
-            {
-                this.AdvanceConstraint = new AdvanceConstraint();
-            }
-            // Front and back parts are copied into new arrays at this moment.
-            return new ConnectionFemModelInfo(this.BaseFemPart, this.PartsFront.ToArray(),this.PartsBack.ToArray(), this.AdvanceConstraint);
+            // A detail adds no contact model of its own: its FEM model info starts empty.
+            return new ConnectionFemModelInfo();
+
         }
 
         protected Detail()

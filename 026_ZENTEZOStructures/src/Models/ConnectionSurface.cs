@@ -130,7 +130,7 @@ namespace ZENTEZO.Structures.Models
       Vector3d direction = new Vector3d(ray.Direction.x, ray.Direction.y, ray.Direction.z);
       double intersectionAbsDist;
 
-      return Helper.RayPlaneIntersection(v1, direction, Points, out intersectionAbsDist);
+      return Common.Models.Geometry.Helper.RayPlaneIntersection(v1, direction, Points, out intersectionAbsDist);
 
     }
     public Vector3d? IntersectsPoint(ref RayD ray, out double t, double tolerance = 1e-06)
@@ -142,7 +142,7 @@ namespace ZENTEZO.Structures.Models
       Vector3d intersectionpoint;
       double intersectionAbsDist;
       // The plane is the one the corner points span.
-      var hit = Helper.RayPlaneIntersection(v1, direction, Points, out intersectionAbsDist);
+      var hit = Common.Models.Geometry.Helper.RayPlaneIntersection(v1, direction, Points, out intersectionAbsDist);
 
       bool isintersected = hit != null;
       intersectionpoint = hit ?? default;

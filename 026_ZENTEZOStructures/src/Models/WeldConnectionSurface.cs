@@ -61,7 +61,8 @@ namespace ZENTEZO.Structures.Models
     #endregion
     #region Constructor
     public BoltConnectionSurface(Vector3d Center1, Vector3d Center2, Vector3d p1, Vector3d p2,
-        Vector3d p3, Vector3d p4, StructureElement parentframe) : base()
+        Vector3d p3, Vector3d p4, object parentframe) : base()
+
     {
       this.Center1 = Center1;
       this.Center2 = Center2;

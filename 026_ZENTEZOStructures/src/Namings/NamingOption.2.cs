@@ -201,16 +201,16 @@ namespace ZENTEZO.Structures.Namings
         }
 
         /// <summary>
-        /// Applies only when SamePart belongs to a ConnectionComponent with a DesignType. It copies
-        /// both prefixes and then turns automatic prefixing off. A null SamePart throws.
+        /// Applies only when SamePart is a connection part. It copies both connection part
+        /// prefixes and then turns automatic prefixing off.
         /// </summary>
         public void SetAutoPrefix()
         {
-            if (!(SamePart.StructurePart is Structures.Connections.ConnectionComponent conn)) return;
-            if (conn.DesignType == null) return;
+            if (!(SamePart is Structures.Connections.ConnectionElement conn)) return;
 
-            string prefix = conn.DesignType.PartPrefix;
-            string assmeblyprefix = conn.DesignType.AssemblyPrefix;
+            string prefix = NamingPrefixOptions.PartPrefix;
+            string assmeblyprefix = NamingPrefixOptions.PartAssemblyPrefix;
+
 
             PartPrefix = prefix;
             AssemblyPrefix = assmeblyprefix;

@@ -51,7 +51,7 @@ namespace ZENTEZO.Structures.Tools
 
                 if (frame == null) continue;
                 objects.Add(frame);
-                objects.AddRange(frame.GetModelItem());
+                objects.AddRange((frame as StructureElements.StructureElement)?.StructureElementDetails ?? new Connections.DetailBase[0]);
 
             }
 
@@ -60,9 +60,10 @@ namespace ZENTEZO.Structures.Tools
             {
                 if (item == null) continue;
                 objects.Add(item);
-                objects.AddRange(item.BaseCuts);
-                objects.AddRange(item.GetAllParts());
-                objects.AddRange(item.ConnectionCuts);
+                objects.AddRange(item.DrawingPartConnectors ?? new Connections.Connectors.Connector[0]);
+                objects.AddRange(item.GetUsedElements() ?? new Connections.ConnectionElement[0]);
+                objects.AddRange(item.GetDependedDetails() ?? new Connections.DetailBase[0]);
+
             }
             return objects.ToArray();
         }

@@ -90,7 +90,8 @@ public abstract partial class Floor : SurfaceElement
 	public override Vector3d CalculateNormal()
 	{
 		// Only the outer bound feeds the normal; openings never change it.
-		Vector3d vector3d = Bound.CreatePath().CalculateNormalFast();
+		Vector3d vector3d = Bound.CalculatePlane().Normal;
+
 		if (!vector3d.IsValid())
 			vector3d = Vector3d.XVector.Cross(vector3d);
 		// Normalized so callers get a unit vector whatever the size of the bound.

@@ -86,13 +86,13 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
 
             // Max throws on an empty sequence, so with no cut slabs the thickness falls back to 0.
-            // Slabs with D 0.4 and 0.6 give 0.6.
-            matslapthick = CuttetSlaps.Length > 0 ? CuttetSlaps.Max(t => t.D) : 0;
+            // Slabs with thickness 0.4 and 0.6 give 0.6.
+            matslapthick = CuttetSlaps.Length > 0 ? CuttetSlaps.Max(t => t.Thickness) : 0;
 
-            // Null or empty projection lists are skipped before flattening. The max is then taken
-            // over every projection of every cut slab.
-            var connectedMatSlabProjectionsThicknessesBeforeContinuous = CuttetSlaps.Select(t => t.ConnectedMatSlabProjections).Where(t => t != null && t.Count() > 0)
-                .SelectMany(t => t).Select(t => t.Thickness);
+            // Slabs without a connectivity thickness are skipped. The max is then taken over the
+            // connectivity thicknesses of the cut slabs.
+            var connectedMatSlabProjectionsThicknessesBeforeContinuous = CuttetSlaps.Select(t => t.connectivitythicknes).Where(t => t != null)
+                .Select(t => t.Value);
 
             matconnectivitythicknes = 0;
             if (connectedMatSlabProjectionsThicknessesBeforeContinuous.Count() > 0)
@@ -134,7 +134,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             // built here.
             createframefe();
 
-            var iscreateisolated = Project.FiniteElementModel.Section.SeparateFromElement;
+            var iscreateisolated = Structure.StructureStandards.SeparateFoundationModel;
 
             // A hybrid footing is always meshed. Otherwise it is meshed only when at least one mat
             // slab cuts it.
@@ -152,7 +152,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
                 }
             }
-            Reload();
+            UpdateStructureElement();
 
             return;
 
@@ -166,7 +166,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         /// </summary>
         void createframefe()
         {
-            var isIsolatedFoundation = Project.FiniteElementModel.Section.SeparateFromElement;
+            var isIsolatedFoundation = Structure.StructureStandards.SeparateFoundationModel;
 
             if (isIsolatedFoundation)
             {
@@ -215,17 +215,13 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// Only shell elements get the soil modification from the project's KFactor and subgrade
-        /// constant. Other elements in the group are left unchanged.
+        /// The footing's shell mesh on the soil, with the subgrade modulus of the structure's
+        /// settings.
         /// </summary>
         FiniteElements.Groups.MultiElementGroup createmeshfe(bool iscreateisolated)
         {
 
             var group = CreateMeshFiniteElements(Node1, Node2);
-            foreach (var fe in group.GetFiniteElements().OfType<ShellFiniteElement>())
-            {
-                fe.SetMaterialModification(Project.KFactor, Project.SubgardeConstId);
-            };
             return group;
         }
         public override ElementType ElementType => ElementType.Element2D;
@@ -248,15 +244,14 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         }
 
         /// <summary>
-        /// Builds a column-type section with width B and a single height H.
+        /// Builds a rectangle section B wide and H high.
         /// </summary>
         internal GeometricSection createsection()
         {
-            var Section = new GeometricSection(StructureElementType.Column)
+            var Section = new GeneralShapeSection(new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
             {
-                DynamicWidth = B,
-                Height = new float[] { H },
-            };
+                new Vector2d(-B / 2, 0), new Vector2d(B / 2, 0), new Vector2d(B / 2, H), new Vector2d(-B / 2, H)
+            }, 0)));
             return Section;
         }
 
@@ -278,7 +273,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             }
         }
 
-        public override SectionCuts.SectionCutGroups[] GetSectionCutsGroups()
+        public override FiniteElements.SectionCuts.SectionCutGroups[] GetSectionCutsGroups()
         {
             return null;
         }

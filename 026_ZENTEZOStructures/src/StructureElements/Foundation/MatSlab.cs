@@ -78,31 +78,28 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
                 // The flags are written into the result of CopyConcrete, and that object is then
                 // assigned back, so the NodeConstraints setter receives it.
                 var copy = this.NodeConstraints.CopyConcrete();
-                // Only indices 0 to 2 of each array are read, so both arrays in constraints need
-                // at least three entries.
-                copy.Translations[0] = constraints.Translations[0];
-                copy.Translations[1] = constraints.Translations[1];
-                copy.Translations[2] = constraints.Translations[2];
-                copy.Rotations[0] = constraints.Rotations[0];
-                copy.Rotations[1] = constraints.Rotations[1];
-                copy.Rotations[2] = constraints.Rotations[2];
+                // The first node's flags of constraints give the three translations and the three
+                // rotations.
+                copy.Translations[0] = constraints.HasFlag(NodeConstraintsMode.FirstNodeMoveX);
+                copy.Translations[1] = constraints.HasFlag(NodeConstraintsMode.FirstNodeMoveY);
+                copy.Translations[2] = constraints.HasFlag(NodeConstraintsMode.FirstNodeMoveZ);
+                copy.Rotations[0] = constraints.HasFlag(NodeConstraintsMode.FirstNodeRotateX);
+                copy.Rotations[1] = constraints.HasFlag(NodeConstraintsMode.FirstNodeRotateY);
+                copy.Rotations[2] = constraints.HasFlag(NodeConstraintsMode.FirstNodeRotateZ);
                 this.NodeConstraints = copy;
-                // Without a Model only the stored constraints change.
-                if (this.Model != null)
+                // Without finite element nodes only the stored constraints change.
+                var fenodes = ((IPhysicalElement)this).Nodes;
+                if (fenodes != null)
                 {
-                    // Only shells of this slab are visited, but a node they share with another
-                    // element is overwritten too.
-                    foreach (var el in this.Model.FlatShells.Where(t => t.StructureElement == this))
+                    // A node shared with another element is overwritten too.
+                    foreach (var nd in fenodes)
                     {
-                        foreach (var nd in el.Nodes)
-                        {
-                            // The order is three translations, then three rotations. Each node
-                            // gets its own array, so later edits to one node leave the others
-                            // alone.
-                            nd.ArrayConstraints = new bool[] { copy.Translations[0], copy.Translations[1],
-                            copy.Translations[2], copy.Rotations[0],
-                            copy.Rotations[1], copy.Rotations[2] };
-                        }
+                        // The order is three translations, then three rotations. Each node
+                        // gets its own restraint, so later edits to one node leave the others
+                        // alone.
+                        nd.Restraint = new NodeRestraint(new bool[] { copy.Translations[0], copy.Translations[1],
+                        copy.Translations[2], copy.Rotations[0],
+                        copy.Rotations[1], copy.Rotations[2] });
                     }
                 }
             }

@@ -29,7 +29,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public override Vector3f GetNamingPosition()
         {
-            return (SN.Location.GetAverage(EN.Location));
+            return (Vector3f)(SN.Location.GetAverage(EN.Location));
+
         }
 
     }

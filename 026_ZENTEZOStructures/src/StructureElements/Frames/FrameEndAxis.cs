@@ -6,6 +6,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 {
     public class FrameEndAxis : AutoSavable
     {
+        /// <summary>
+        /// The axes of a frame's start and of its end, as the end section info names its end.
+        /// </summary>
+        public static FrameEndAxis Start { get; } = new FrameEndAxis();
+        public static FrameEndAxis End { get; } = new FrameEndAxis();
+
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal FrameEndAxis() { }//for automations
 

@@ -54,7 +54,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void Calculate()
         {
-            if (this.Frame.CutterPolygon == null)
+            if (this.Frame.Cuts == null || !this.Frame.Cuts.OfType<CutSolid>().Any())
                 Calculate_nonsolid();
             else
                 Calculate_solid();
@@ -63,8 +63,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private CutSolid[] GetSolidCuts()
         {
-            // Only cuts whose cutter is a Solid take part, and other cutter kinds are ignored.
-            var cutters = Frame.CutterPolygon.RelatedConnectionCuts.Where(x => x.CutterObject is ZENTEZO.SolidL.Solid).ToArray();
+            // Only the frame's solid cuts take part, and other cut kinds are ignored.
+            var cutters = Frame.Cuts.OfType<CutSolid>().ToArray();
             return cutters;
         }
 
@@ -103,11 +103,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             var cutters = GetSolidCuts();
             // Reversal only matters for ties, because the strict comparison below keeps the first
             // surface that reaches the top score.
-            if (endAxis == FrameEndAxis.End) cutters = cutters.Reverse().ToArray();
+            if (endAxis == FrameEndAxis.End) cutters = cutters.AsEnumerable().Reverse().ToArray();
             List<Solid> surfaces = new List<Solid>();
             for (int i = 0; i < cutters.Length; i++)
             {
-                surfaces.Add(cutters[i]);
+                surfaces.AddRange(cutters[i].GetCutSolid(new ZENTEZO.Structures.Models.ModelSolidOption()));
             }
             // The plain section solid goes in last, so the list is never empty. The section solid
             // is chosen only when it scores strictly above every cut.
@@ -120,7 +120,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
                 // Score: vertex normals are weighted by how far each vertex lies along them from
                 // DrawStart, combined with Vector3d.Maximal, and the length of the result is
                 // taken.
-                double max = Vector3d.Maximal(surface.Vertexes.Select(x => x.Normal * Vector3d.Dot(x.Normal, (x.Start - Frame.DrawStart).GetUnitVector())).ToArray()).Length(2);
+                double max = Vector3d.Maximal(Vertexes(surface).Select(x => x.Normal * Vector3d.Dot(x.Normal, (x.Start - Frame.DrawStart).GetUnitVector())).ToArray()).Length;
                 if (max > maxdist)
                 {
                     maxdist = max;
@@ -252,7 +252,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             var dz = -Frame.dz * Frame.SectionAlignment.Z;
             var dy = Frame.dy * Frame.SectionAlignment.Y;
 
-            var points2d = SectionGeometricalProperties.FindComplexProfile(section.SectionModel.Points);
+            var points2d = section.SectionModel.Points;
             var points3d = createpoints_from2d(center, dy, dz, points2d);
             // For n outline points there are 3n face counts. All are 3 except the last two, which
             // are n. Example: n = 4 gives ten 3s followed by two 4s.
@@ -295,7 +295,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
                 faceVertexIndices[currenI + i] = (ushort)(i < points3d.Length ? (i) % points3d.Length : i);
             }
-            var svvv = Solid.CreateSolid(points3d, faceVertexCounts, faceVertexIndices, null);
+            var svvv = CreateSolid(points3d, faceVertexCounts, faceVertexIndices);
 
             return svvv;
         }
@@ -312,7 +312,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static Vector3d find_max_distancepoints(Solid surface, Vector3d dir, Vector3d center) =>
-            center + dir.GetUnitVector() * surface.Vertexes.Max(x => Vector3d.Dot(dir.GetUnitVector(), x.Start - center));
+            center + dir.GetUnitVector() * Vertexes(surface).Max(x => Vector3d.Dot(dir.GetUnitVector(), x.Start - center));
 
         #endregion
     }

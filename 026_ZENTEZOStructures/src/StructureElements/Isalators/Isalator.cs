@@ -35,14 +35,14 @@ namespace ZENTEZO.Structures.StructureElements.Isalators
 
         }
         /// <summary>
-        /// The base entity is built first, then slot 0 is replaced by the curve. The cast throws if
-        /// the curve is not an Entity.
+        /// The base entity is built first, then replaced by the isolator's axis line.
         /// </summary>
         public override void CreateEntity()
         {
             base.CreateEntity();
-            var c = CreateCurve(0);
-            SetEntityAt(0, (Entity)c);
+            var c = new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntity(new[] { DrawStart, DrawEnd });
+            SetEnts(c);
+
             updatesection();
         }
         /// <summary>

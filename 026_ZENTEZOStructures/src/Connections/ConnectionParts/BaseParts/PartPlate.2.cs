@@ -22,7 +22,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 /// Base for flat plate parts. It holds the corner data, the plate thickness and the steel material,
 /// and converts points between the 3D model and the plate's 2D outline.
 /// </summary>
-public abstract partial class PartPlate : Part, IContainModel, IMoveObject
+public partial class PartPlate : Part, IContainModel, IMoveObject
 {
     /// <summary>
     /// Corner data for the outline. It is internal so sibling part types in the assembly can read

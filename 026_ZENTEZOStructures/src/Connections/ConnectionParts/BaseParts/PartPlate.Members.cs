@@ -9,7 +9,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 {
-    public abstract partial class PartPlate
+    public partial class PartPlate
     {
         /// <summary>
         /// The plate outline: its edges and contour in plate axes (MainDirection, TopDirection)

@@ -27,7 +27,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts;
 namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 {
     // Members the subclasses of PartPlate override (their overrides name them), declared here.
-    public abstract partial class PartPlate
+    public partial class PartPlate
     {
         protected virtual Vector3d BaseMidPlanePosition => default;
     }

@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 	using static ZENTEZO.Structures.Connections.ConnectionElement;
 	using ZENTEZO.Structures.Connections.ConnectionParts;
 
-	public abstract partial class PartPlate : Part, IContainModel, IMoveObject
+	public partial class PartPlate : Part, IContainModel, IMoveObject
 	{
 		public PartPlate()
 		{

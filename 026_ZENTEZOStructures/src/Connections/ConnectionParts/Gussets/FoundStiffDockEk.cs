@@ -1,9 +1,23 @@
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
     /// <summary>
-    /// FoundStiffDockEk as the code names it; the code names no value.
+    /// Where an added foundation stiffener stands: whether it is shown and how it is turned
+    /// (degrees about X, Y and Z).
     /// </summary>
-    public enum FoundStiffDockEk
+    public class FoundStiffDockEk
     {
+        public bool Visible { get; set; } = true;
+
+        public float RotationX { get; set; }
+        public float RotationY { get; set; }
+        public float RotationZ { get; set; }
+
+        /// <summary>
+        /// A copy turned further by the given angles.
+        /// </summary>
+        public FoundStiffDockEk GetRotatedPlate(float rx, float ry, float rz)
+        {
+            return new FoundStiffDockEk { Visible = Visible, RotationX = RotationX + rx, RotationY = RotationY + ry, RotationZ = RotationZ + rz };
+        }
     }
 }
