@@ -115,7 +115,13 @@ namespace ZENTEZO.Structures
         /// <summary>
         /// Null means no explicit colour has been set for the element.
         /// </summary>
-        public Color? ObjectColor { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public Color? ObjectColor { [MethodImpl(MethodImplOptions.NoInlining)] get => (Color?)objectcolor; [MethodImpl(MethodImplOptions.NoInlining)] set => objectcolor = value; }
+
+        /// <summary>
+        /// ObjectColor's value, held as object so the class also loads where WPF is absent.
+        /// </summary>
+        object objectcolor;
+
 
 
         /// <summary>

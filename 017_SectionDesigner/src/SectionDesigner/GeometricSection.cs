@@ -541,9 +541,13 @@ namespace SectionDesigner
 
         /// <summary>
         /// Modeling ekranında kesitin gösterilmek için
+        /// The picture is an ImageSource; the property is typed object so section types also load
+        /// where WPF is absent (the screen binds to it the same way).
         /// </summary>
+
         [Browsable(false)]
-        public virtual ImageSource Image
+        public virtual object Image
+
         {
             get
             {

@@ -21,11 +21,15 @@ namespace ZENTEZO.Structures.Binding
             set { key = value; }
         }
 
-        private ImageSource imageSoure;
+        /// <summary>
+        /// The picture, held as object so the class also loads where WPF is absent.
+        /// </summary>
+        private object imageSoure;
 
         public ImageSource ImageSoure
         {
-            get { return imageSoure; }
+            get { return (ImageSource)imageSoure; }
+
             set { imageSoure = value; }
         }
     }

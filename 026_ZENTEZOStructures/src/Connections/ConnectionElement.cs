@@ -68,13 +68,17 @@ namespace ZENTEZO.Structures.Connections
         {
             return null;
         }
+        /// <summary>
+        /// No picture is set for these (they read null); being no stored fields, the class also
+        /// loads where WPF is absent.
+        /// </summary>
         [Browsable(false)]
-        public System.Windows.Media.ImageSource ElementImage100 { get;  }
+        public System.Windows.Media.ImageSource ElementImage100 { get => null;  }
 
         [Browsable(false)]
-        public System.Windows.Media.ImageSource ElementImage150 { get; }
+        public System.Windows.Media.ImageSource ElementImage150 { get => null; }
 
-        public System.Windows.Media.ImageSource ElementImage200 { get; }
+        public System.Windows.Media.ImageSource ElementImage200 { get => null; }
         /// <summary>
         /// Both out flags are always set to false before returning, so a caller gets defined values
         /// even when no sample is created.
@@ -85,7 +89,13 @@ namespace ZENTEZO.Structures.Connections
             showelement = false;
             return null; 
         }
-        public System.Nullable<System.Windows.Media.Color> ObjectColor { get; set; }
+        public System.Nullable<System.Windows.Media.Color> ObjectColor { get => (System.Windows.Media.Color?)objectcolor; set => objectcolor = value; }
+
+        /// <summary>
+        /// ObjectColor's value, held as object so the class also loads where WPF is absent.
+        /// </summary>
+        object objectcolor;
+
 
         /// <summary>
         /// The base reports zero weight, so a part that does not override this adds nothing to a

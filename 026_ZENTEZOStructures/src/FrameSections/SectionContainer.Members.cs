@@ -32,7 +32,13 @@ namespace ZENTEZO.Structures.FrameSections
         /// </summary>
         internal bool widtherrorcorrecting;
 
-        internal BitmapSource _currentImage;
+        /// <summary>
+        /// The last picture (a BitmapSource), held as object so the class also loads where WPF is
+        /// absent.
+        /// </summary>
+        internal object _currentImage;
+
+
 
         /// <summary>
         /// The place of a dock marker: on the circle of radius r about the origin, at angle degrees

@@ -322,7 +322,8 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public BitmapSource GetSectionImage(int witdh, int height, float angle)
     {
-        if (widtherrorcorrecting == true) return _currentImage;
+        if (widtherrorcorrecting == true) return (BitmapSource)_currentImage;
+
         focusedanimationcomplated = false;
         var _Image = witdh.GetInteropBitmap(height);
         System.Drawing.Bitmap bmp = new Bitmap(witdh, height);
@@ -410,7 +411,8 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public BitmapSource GetSectionImageDock(int witdh, int height, FrameVerticalDock verticaldock, FrameHorizontalDock horizontaldock, FrameRotateDock rotatedock, float rotateangle = 0)
     {
-        if (widtherrorcorrecting == true) return _currentImage;
+        if (widtherrorcorrecting == true) return (BitmapSource)_currentImage;
+
         focusedanimationcomplated = false;
         var _Image = witdh.GetInteropBitmap(height);
         System.Drawing.Bitmap bmp = new Bitmap(witdh, height);

@@ -17,7 +17,12 @@ namespace ZENTEZO.Structures.Usermakros
         /// <summary>
         /// Nullable so that no colour set can be told apart from any actual colour.
         /// </summary>
-        private System.Windows.Media.Color? objectColor;
+        /// <summary>
+        /// The container's colour (a System.Windows.Media.Color?), held as object so the class
+        /// also loads where WPF is absent.
+        /// </summary>
+        private object objectColor;
+
 
         public System.Windows.Media.Color? ObjectColor { [MethodImpl(MethodImplOptions.NoInlining)] get => default; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
 

@@ -103,7 +103,13 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         /// Get-only with no initializer, so it keeps its default 0.
         /// </summary>
         public int ShowId { get; }
-        public Color Color { get; set; }
+        public Color Color { get => color is Color c ? c : default; set => color = value; }
+
+        /// <summary>
+        /// Color's value, held as object so the class also loads where WPF is absent.
+        /// </summary>
+        object color;
+
         public string TypeName { get; }
 
         public override string ToString()

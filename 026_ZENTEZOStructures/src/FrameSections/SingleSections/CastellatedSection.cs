@@ -91,7 +91,8 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             return sec.CreateEquivalentWideSection();
         }
 
-        public override System.Windows.Media.ImageSource Image
+        public override object Image
+
         {
             get
             {
