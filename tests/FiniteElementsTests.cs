@@ -36,6 +36,24 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadManagerRegistersEachCaseOnceAndClearsAutoLoads()
+        {
+            var manager = new LoadManager();
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var self = new LoadCaseStatic("SW") { CaseType = LoadCaseType.SelfWeight, ExternalCase = false };
+            int added = 0;
+            manager.AddedNewLoadCase += c => added++;
+            manager.Add(dead, self, dead);
+            Assert.Equal(2, added);
+            Assert.Equal(new LoadCaseBase[] { dead, self }, manager.LoadCases);
+            Assert.Same(self, Assert.Single(manager.GetLoadCase(LoadCaseType.SelfWeight)));
+
+            // Self-weight cases go with the automatic loads; the model's own dead case stays.
+            manager.ClearExtarnalCaseAndAutoLoads();
+            Assert.Equal("G", Assert.Single(manager.LoadCases).Name);
+        }
+
+        [Fact]
         public void ModalMassRatioNeedsTheTotalMassOfEveryDirection()
         {
             var mode = new ModalCaseResult { e_vectors = new[] { 0.5, 0.5 } };

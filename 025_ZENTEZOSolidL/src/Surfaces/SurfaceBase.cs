@@ -296,11 +296,11 @@ public abstract partial class SurfaceBase : AutoSavable
                 int[] array2 = new int[holes.Length];
                 for (int i = 0; i < array2.Length; i++)
                 {
-                    array2[i] = holes[i].Length;
+                    array2[i] = i == 0 ? trires.Points.Length : array2[i - 1] + holes[i - 1].Length;
                 }
 
-                // Flat point buffer: the outer points first, then every hole in order, with hole
-                // lengths in array2.
+                // Flat point buffer: the outer points first, then every hole in order, with each
+                // hole's start index in array2.
                 Vector2d[] array3 = new Vector2d[trires.Points.Length + holes.Sum((Vector2d[] x) => x.Length)];
                 int num = 0;
                 Array.Copy(trires.Points, array3, trires.Points.Length);
@@ -411,7 +411,7 @@ public abstract partial class SurfaceBase : AutoSavable
             int[] deligi = new int[holes.Length];
             for (int i = 0; i < deligi.Length; i++)
             {
-                deligi[i] = holes[i].Length;
+                deligi[i] = i == 0 ? result.Points.Length : deligi[i - 1] + holes[i - 1].Length;
             }
 
             var yeniarr = new Vector2d[result.Points.Length + holes.Sum(x => x.Length)];

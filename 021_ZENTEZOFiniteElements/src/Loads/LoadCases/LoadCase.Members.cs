@@ -34,6 +34,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         }
 
         /// <summary>
+        /// The case's name (LoadCaseBase's own setter refuses a name, so the cases keep it here).
+        /// </summary>
+        public override string Name { get; set; }
+
+        /// <summary>
         /// 1-based column of this case in the structure's displacement matrix
         /// (FeStructure.DisplacementVector).
         /// </summary>
