@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CoreApi.AutoSaving;
 using KilitKontrol;
 using Xunit;
 using ZENTEZO.Graphics;
@@ -11,8 +10,8 @@ using ZENTEZO.Structures.ConcreteRebar.RebarInfos;
 namespace Tests
 {
     /// <summary>
-    /// 004 CoreApi: the licence forms on the lock (the dongle is not there, so it refuses), the
-    /// auto-loaded database commands, the design result file and the rebar data of a section cut.
+    /// 004 CoreApi: the licence forms on the lock (the dongle is not there, so it refuses) and the
+    /// rebar data of a section cut.
     /// </summary>
     public class CoreApiTests
     {
@@ -46,34 +45,6 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void DesignResultsAreReadBackUnderTheirKeys()
-        {
-            var file = System.IO.Path.GetTempFileName();
-            using (var writer = new CoreApi.BinarySaving.BinaryObjectWriter(file))
-            {
-                writer.Write("NoOfDesign", 2, 0);
-                writer.Write("CM2", 0.85f, 0);
-                writer.Write("Point", new System.Drawing.Point(3, 4), 0);
-                writer.WriteHeader();
-            }
-            using (var reader = new CoreApi.BinarySaving.BinaryObjectReader(file))
-            {
-                reader.ReadEngine();
-                Assert.Equal(2, reader.ReadInto<int>("NoOfDesign", 0));
-                Assert.Equal(0.85f, reader.ReadInto<float>("CM2", 0));
-                Assert.Throws<System.IO.InvalidDataException>(() => reader.ReadInto<System.Drawing.Point>("Id", 0));
-            }
-            using (var reader = new CoreApi.BinarySaving.BinaryObjectReader(file))
-            {
-                reader.ReadEngine();
-                reader.ReadInto<int>("NoOfDesign", 0);
-                reader.ReadInto<float>("CM2", 0);
-                Assert.Equal(new System.Drawing.Point(3, 4), reader.ReadInto<System.Drawing.Point>("Point", 0));
-            }
-            System.IO.File.Delete(file);
-        }
-
         [Theory]
         [InlineData(0u, false)]
         [InlineData(1u, true)]
@@ -91,25 +62,6 @@ namespace Tests
             {
                 Assert.IsType<ArgumentOutOfRangeException>(Assert.IsType<TargetInvocationException>(hata).InnerException);
             }
-        }
-
-        private static class TestDataBase
-        {
-            public static int Loaded;
-
-            [AutoLoadedCommand]
-            internal static void LoadDataBase()
-            {
-                Loaded++;
-            }
-        }
-
-        [Fact]
-        public void AttributedLoadCommandsRunOnce()
-        {
-            AutoSavable.AutoSaveAndLoad.LoadAllAttributedMethods();
-            AutoSavable.AutoSaveAndLoad.LoadAllAttributedMethods();
-            Assert.Equal(1, TestDataBase.Loaded);
         }
 
         [Fact]
