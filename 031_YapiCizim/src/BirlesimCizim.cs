@@ -3,18 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using FastWritableSiemensCT;
 using Genel;
-using Genel.MathUtils;
-using Metraj;
-using Metraj.MetrajYonet;
 using nDrawing;
-using nDrawing.CadEditor;
+using static nDrawing.CadEditor;
 
-using STA;
-using STA.Generic;
-using STA.Generic.Drawer3DGL;
-using STA.Operation;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
@@ -22,20 +14,11 @@ using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using STAData;
-using YapiCizim.Forms.WPFDrawer;
-using Base;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionParts.FlangePlate;
+using static YapiCizim.Forms.WPFDrawer;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.FiniteElements;
-using nDrawing.Filter;
-using AdvanceMath;
-using ZENTEZO.Structures.Connections.Connections;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionParts;
 
-using Genel.Extensions;
-using AdvanceMath.Geometry2D;
 
 namespace YapiCizim
 {

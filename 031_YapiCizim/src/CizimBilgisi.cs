@@ -1,22 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
-using STA.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.StructureElements.Algorithms;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.PaftSlab;
-using Base;
-using ZENTEZO.Structures.StructureElements.Commons;
 using ZENTEZO.FiniteElements;
 
-using static STA.Generic.SerializationEx;
 
-using Genel.Extensions;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionParts;
 
 namespace YapiCizim
 {

@@ -1,12 +1,12 @@
 using Genel;
 using nDrawing;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System;
 using System.Collections.Generic;
-using Genel.WpfOglControl;
+using static Genel.WpfOglControl;
 using static YapiCizim.CizimOps;
 
 namespace YapiCizim
@@ -59,6 +59,15 @@ namespace YapiCizim
             internal bool OtoOlcek { get { return true; } }
 
             private static Vec2 A0Kagit { get { return default(Vec2); } }
+
+            /// <summary>
+            /// What is written beside a member in a drawing; the bits combine.
+            /// </summary>
+            [Flags]
+            internal enum ElemanIsimYaz
+            {
+                Yok = 0, Isim = 1, Kesit = 2, PartName = 4, ID = 8
+            }
 
             internal static ElemanIsimYaz Ayar_ElmIsim { get { return default(ElemanIsimYaz); } set { } }
 
@@ -164,6 +173,11 @@ namespace YapiCizim
             internal Vec2 WidHg { get { return default(Vec2); } }
 
             internal Vec2[] BoundBil { get { return (Vec2[])null; } }
+
+            /// <summary>
+            /// Gives the extra lines written in the title block for a structure.
+            /// </summary>
+            internal delegate string[] EkBilgiEkle(Structure str);
 
             internal partial class Bilgi
             {

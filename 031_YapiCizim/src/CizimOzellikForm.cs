@@ -5,15 +5,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using STA;
-using STA.Generic;
 using ZENTEZO.Structures.Connections;
 using Genel;
-using Genel.MathUtils;
 using nDrawing;
-using nDrawing.CadEditor;
+using static nDrawing.CadEditor;
 using System.ComponentModel;
-using Base;
+using Point = System.Drawing.Point;
 
 using System.Runtime.CompilerServices;
 

@@ -1,10 +1,7 @@
 using Genel;
 using nDrawing;
-using nDrawing.CadEditor;
+using static nDrawing.CadEditor;
 using static nDrawing.DrawingBase;
-using STA;
-using STA.Gizmo;
-using STA.Sections;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -17,6 +14,9 @@ using static ZENTEZO.Structures.Connections.Connectors.Welds.Weld;
 
 namespace YapiCizim
 {
+    internal delegate void MesajVerDlgt(string Mesaj);
+    internal delegate void BlokEditDelegate(CizimBlok hedefBlk, bool DuzenlemeBasla);
+
     internal partial class DrawingEditor : nDrawing.CadEditor.EditorControl.IDrawingEditor
     {
         /// <summary>
@@ -54,6 +54,36 @@ namespace YapiCizim
         public int ActiveTextStyleNo { get; set; }
         public int ActiveDimStyleNo { get; set; }
         public Dictionary<CizimBlok, List<Actions.GrupSecGoster>> SeciliGruplar { get; set; }
+
+        /// <summary>
+        /// The command chosen in the menu.
+        /// </summary>
+        internal Komutlar Komut;
+
+        public CadGraphics CadGrp => CadGraphics;
+
+        /// <summary>
+        /// How far the outline of a selected group stands off its entities: half the smallest
+        /// text height.
+        /// </summary>
+        public double SecCevreOfset => MinYaziYuks / 2;
+
+        /// <summary>
+        /// Ends the running command; with KomutAktif the command stays chosen for the next pick.
+        /// </summary>
+        public void KomutBitir(bool KomutAktif)
+        {
+            actKom = null;
+            if (!KomutAktif)
+                Komut = Komutlar.None;
+            ShowEditorLines();
+        }
+
+        public void ApplyStyle() => ChangeStyle?.Invoke(this, EventArgs.Empty);
+
+        public void ShowEditorLines() => glCont?.InvalidateVisual();
+
+        public void Undo(UndoHelper.Action act, bool MakeUndo) => UndoHelp.Undo(act, MakeUndo, CadGrp, glCont, SecCevreOfset, Paftalar, SeciliGruplar);
 
         #region ActAddLabel
 

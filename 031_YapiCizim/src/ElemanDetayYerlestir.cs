@@ -1,10 +1,6 @@
-using FastWritableSiemensCT;
-using STA.Generic;
 using nDrawing;
-using Base;
 using static YapiCizim.EntityListManipule;
 using ZENTEZO.Structures;
-using Helper = Base.Helper;
 
 
 namespace YapiCizim
@@ -42,5 +38,26 @@ namespace YapiCizim
         }
 
 
+    }
+}
+
+namespace YapiCizim
+{
+    /// <summary>
+    /// Reads of the entities drawn from a given entity number on.
+    /// </summary>
+    internal static class EntityListManipule
+    {
+        internal static double GetMinY(AllEntityCollections d, int From) => Extremes(d, From)[0].Y;
+
+        internal static double GetMaxY(AllEntityCollections d, int From) => Extremes(d, From)[1].Y;
+
+        static Genel.Vec2[] Extremes(AllEntityCollections d, int From)
+        {
+            Genel.Vec2[] e = { new Genel.Vec2(double.MaxValue, double.MaxValue), new Genel.Vec2(double.MinValue, double.MinValue) };
+            for (int i = From; i < d.Entities.Count; i++)
+                Entity.AddExtremesTo(ref e, d.Entities[i].Bounds());
+            return e;
+        }
     }
 }

@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Runtime.CompilerServices;
 using Genel;
 using nDrawing;
-using nDrawing.CadEditor;
+using static nDrawing.CadEditor;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;

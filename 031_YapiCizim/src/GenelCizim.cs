@@ -1,9 +1,9 @@
 using Genel;
-using Genel.MyM.PoligonChecks;
+using static Genel.MyM.PoligonChecks;
 using Genel.Tools3D;
 using nDrawing;
-using nDrawing.CadEditor;
-using nDrawing.DrawingGeneratorTools;
+using static nDrawing.CadEditor;
+using static nDrawing.DrawingGeneratorTools;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -26,10 +26,11 @@ using ZENTEZO.Structures.StructureGroups;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using YapiCizim.Forms.WPFDrawer;
+using static YapiCizim.Forms.WPFDrawer;
 using Area = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase.Area;
 using EkBilgi = nDrawing.CadEditor.Pafta.EkBilgi;
 using PaftaYonet = nDrawing.CadEditor.Pafta.PaftaYonet;
+using Plane = Genel.Plane;
 using ProjObjBase = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase;
 
 namespace YapiCizim
@@ -38,7 +39,7 @@ namespace YapiCizim
     /// Every member carries MethodImpl(NoInlining), so the JIT keeps each one as its own call frame
     /// and never folds it into its callers.
     /// </summary>
-    public static class GenelCizim
+    public static partial class GenelCizim
     {
         #region Methods
 

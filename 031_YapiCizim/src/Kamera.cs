@@ -1,28 +1,17 @@
 using Genel;
-using STA.Analysis;
 using ZENTEZO.Structures;
-using STA.Base;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Validation;
-using STA.Geometry;
 
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts;
-using STA.LoadTypes;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts.BoltHoleObjects;
-using ZENTEZO.Structures.Connections.ConnectionParts.Bolts.BaseObjects;
 using System.Runtime.CompilerServices;
 
-using ZENTEZO.Structures.Connections.Connectors.Bolts;
 using GenelKesit;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using WW.Cad.Geometry;
 using WW.Cad.Model;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using System.Windows;

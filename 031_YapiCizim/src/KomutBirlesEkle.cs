@@ -1,7 +1,7 @@
 using Genel;
-using Genel.WpfOglControl;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static Genel.WpfOglControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System.Collections.Generic;
 using static YapiCizim.CizimOps;

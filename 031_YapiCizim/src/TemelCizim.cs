@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Genel;
-using Genel.MTProgress;
+using static Genel.MTProgress;
 using nDrawing;
-using nDrawing.CadEditor;
+using static nDrawing.CadEditor;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;

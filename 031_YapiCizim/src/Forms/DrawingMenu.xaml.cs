@@ -10,20 +10,20 @@ using System.Windows.Documents;
 
 using Genel;
 using nDrawing;
-using nView;
 using ZENTEZO.Graphics.Drawing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Color = System.Windows.Media.Color;
 using System.Windows.Media.TextFormatting;
-using ZENTEZO.Graphics.Drawing_2d;
-using ZENTEZO.Graphics.Drawing_2d.Helpers;
-using Document;
-using PlanAssm;
 using ZENTEZO.Structures;
 
 namespace YapiCizim.Forms
 {
+    /// <summary>
+    /// A menu button pressed: the button, and whether element mode is on.
+    /// </summary>
+    internal delegate void MenuDugmeDel(object sender, bool ElemanIslem);
+
 	public partial class DrawingMenu : UserControl
     {
         #region Degiskenler

@@ -17,6 +17,8 @@ using Vec3 = Genel.Vec3;
 
 namespace YapiCizim.Forms
 {
+    public delegate void altmenubilgi(string bil);
+
     public partial class WPFDrawer : UserControl
     {
         /// <summary>
