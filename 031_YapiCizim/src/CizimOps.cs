@@ -61,6 +61,33 @@ namespace YapiCizim
             private static Vec2 A0Kagit { get { return default(Vec2); } }
 
             /// <summary>
+            /// The settings' values, from their first-run defaults (set in the static constructor)
+            /// on; the Ayar_ properties read and change them.
+            /// </summary>
+            static string KayitYer, firstfont, StilAyrac;
+            static int Ilk_ElemanIsmi3DOps;
+            static int Ilk_BulonOpsiyon;
+            static int Ilk_TekCizAlttaKalanCizgiOps;
+            static bool Ilk_YuksekliklerKotGosterimi;
+            static bool Ilk_TersdenBakis;
+            static bool Ilk_GenelYerlesim3DAksIsim;
+            static bool Ilk_GenelYerlesim3DLevhaIsmi;
+            static bool Ilk_DuzEgimLevCiz;
+            static bool Ilk_DuzDikElIsim;
+            static bool Ilk_Detay3Dciz;
+            static bool Ilk_AssmTelPArcAtla;
+            static bool Ilk_AssmTekTekPafta;
+            static bool Ilk_WireFrame;
+            static bool Ilk_AyniKesimliCubukOtomatikSec;
+            static bool Ilk_PlanAssmIsimKullan;
+            static bool Ilk_YuzeyGizle;
+            static bool Ilk_OkOlcusuKullan;
+            static bool Ilk_Opengl15;
+            static int Ilk_CizElemanTip;
+            static bool Ilk_TabloAğırlıkEkle = true;
+            static ElemanIsimYaz Ilk_ElmIsim = ElemanIsimYaz.Isim;
+
+            /// <summary>
             /// What is written beside a member in a drawing; the bits combine.
             /// </summary>
             [Flags]
@@ -69,47 +96,47 @@ namespace YapiCizim
                 Yok = 0, Isim = 1, Kesit = 2, PartName = 4, ID = 8
             }
 
-            internal static ElemanIsimYaz Ayar_ElmIsim { get { return default(ElemanIsimYaz); } set { } }
+            internal static ElemanIsimYaz Ayar_ElmIsim { get { return Ilk_ElmIsim; } set { Ilk_ElmIsim = value; } }
 
-            internal static int Ayar_CizElemanTip { get { return 0; } set { } }
+            internal static int Ayar_CizElemanTip { get { return Ilk_CizElemanTip; } set { Ilk_CizElemanTip = value; } }
 
-            internal static int Ayar_ElemanIsmi3DOps { get { return 0; } set { } }
+            internal static int Ayar_ElemanIsmi3DOps { get { return Ilk_ElemanIsmi3DOps; } set { Ilk_ElemanIsmi3DOps = value; } }
 
-            internal static int Ayar_BulonOpsiyon { get { return 0; } set { } }
+            internal static int Ayar_BulonOpsiyon { get { return Ilk_BulonOpsiyon; } set { Ilk_BulonOpsiyon = value; } }
 
-            internal static int Ayar_TekCizAlttaKalanCizgiOps { get { return 0; } set { } }
+            internal static int Ayar_TekCizAlttaKalanCizgiOps { get { return Ilk_TekCizAlttaKalanCizgiOps; } set { Ilk_TekCizAlttaKalanCizgiOps = value; } }
 
-            internal static bool Ayar_Detay3Dciz { get { return true; } set { } }
+            internal static bool Ayar_Detay3Dciz { get { return Ilk_Detay3Dciz; } set { Ilk_Detay3Dciz = value; } }
 
-            internal static bool Ayar_AssmTelPArcAtla { get { return true; } set { } }
+            internal static bool Ayar_AssmTelPArcAtla { get { return Ilk_AssmTelPArcAtla; } set { Ilk_AssmTelPArcAtla = value; } }
 
-            internal static bool Ayar_AssmTekTekPafta { get { return true; } set { } }
+            internal static bool Ayar_AssmTekTekPafta { get { return Ilk_AssmTekTekPafta; } set { Ilk_AssmTekTekPafta = value; } }
 
-            internal static bool Ayar_WireFrame { get { return true; } set { } }
+            internal static bool Ayar_WireFrame { get { return Ilk_WireFrame; } set { Ilk_WireFrame = value; } }
 
-            internal static bool Ayar_AyniKesimliCubukOtomatikSec { get { return true; } set { } }
+            internal static bool Ayar_AyniKesimliCubukOtomatikSec { get { return Ilk_AyniKesimliCubukOtomatikSec; } set { Ilk_AyniKesimliCubukOtomatikSec = value; } }
 
-            internal static bool Ayar_PlanAssmIsimKullan { get { return true; } set { } }
+            internal static bool Ayar_PlanAssmIsimKullan { get { return Ilk_PlanAssmIsimKullan; } set { Ilk_PlanAssmIsimKullan = value; } }
 
-            internal static bool Ayar_YuzeyGizle { get { return true; } set { } }
+            internal static bool Ayar_YuzeyGizle { get { return Ilk_YuzeyGizle; } set { Ilk_YuzeyGizle = value; } }
 
-            internal static bool Ayar_OkOlcusuKullan { get { return true; } set { } }
+            internal static bool Ayar_OkOlcusuKullan { get { return Ilk_OkOlcusuKullan; } set { Ilk_OkOlcusuKullan = value; } }
 
-            internal static bool Ayar_Opengl15 { get { return true; } set { } }
+            internal static bool Ayar_Opengl15 { get { return Ilk_Opengl15; } set { Ilk_Opengl15 = value; } }
 
-            internal static bool Ayar_GenelCizimdeLevhaIsmi { get { return true; } set { } }
+            internal static bool Ayar_GenelCizimdeLevhaIsmi { get { return Ilk_GenelYerlesim3DLevhaIsmi; } set { Ilk_GenelYerlesim3DLevhaIsmi = value; } }
 
-            internal static bool Ayar_TabloAğırlıkEkle { get { return true; } set { } }
+            internal static bool Ayar_TabloAğırlıkEkle { get { return Ilk_TabloAğırlıkEkle; } set { Ilk_TabloAğırlıkEkle = value; } }
 
-            internal static bool Ayar_GenelYerlesim3DAksIsim { get { return true; } set { } }
+            internal static bool Ayar_GenelYerlesim3DAksIsim { get { return Ilk_GenelYerlesim3DAksIsim; } set { Ilk_GenelYerlesim3DAksIsim = value; } }
 
-            internal static bool Ayar_TersdenBakis { get { return true; } set { } }
+            internal static bool Ayar_TersdenBakis { get { return Ilk_TersdenBakis; } set { Ilk_TersdenBakis = value; } }
 
-            internal static bool Ayar_YuksekliklerKotGosterimi { get { return true; } set { } }
+            internal static bool Ayar_YuksekliklerKotGosterimi { get { return Ilk_YuksekliklerKotGosterimi; } set { Ilk_YuksekliklerKotGosterimi = value; } }
 
-            internal static bool Ayar_DuzEgimLevCiz { get { return true; } set { } }
+            internal static bool Ayar_DuzEgimLevCiz { get { return Ilk_DuzEgimLevCiz; } set { Ilk_DuzEgimLevCiz = value; } }
 
-            internal static bool Ayar_DuzDikElIsim { get { return true; } set { } }
+            internal static bool Ayar_DuzDikElIsim { get { return Ilk_DuzDikElIsim; } set { Ilk_DuzDikElIsim = value; } }
 
             internal KullaniciOpsiyon(bool varsayilan) { }
 

@@ -9,6 +9,8 @@ namespace YapiCizim {
 
         internal class LevhaCizimYN : GenelCizim.YuzeyliNesne
         {
+            private LevhaCizimYN(PartPlate plate) : base(plate) { }
+
             /// <summary>
             /// Static factory; gives null for every input, so callers must check the result before
             /// use.
@@ -23,6 +25,8 @@ namespace YapiCizim {
  
     internal class PlateDrawData : GenelCizim.SolidDrawData
     {
+        private PlateDrawData(PartPlate plate) : base(plate) { }
+
         /// <summary>
         /// Also gives null for every input; callers must null-check.
         /// </summary>

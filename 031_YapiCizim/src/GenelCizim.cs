@@ -1028,9 +1028,13 @@ namespace YapiCizim
         }
         internal class MakasCaprazCizInfo : GrupCizInfo
         {
+            internal MakasCaprazCizInfo() : base(false) { }
+
         }
         internal class AssmCizInf : GrupCizInfo
         {
+            internal AssmCizInf() : base(true) { }
+
             #region Fields
 
             internal List<Frame> OnemliCubHeps;
@@ -1349,6 +1353,8 @@ namespace YapiCizim
 
             internal class BenzerLevha : BenzerEleman
             {
+            internal BenzerLevha(Object YapiElm, CizimBlok blok) : base(YapiElm, blok) { }
+
                 #region Fields
 
                 private double Thickness;
@@ -1889,6 +1895,8 @@ namespace YapiCizim
 
         internal class FrameCizimYN : YuzeyliNesne
         {
+            private FrameCizimYN(Frame frm) : base(frm) { }
+
             #region Fields
 
             internal bool Hazirlandi;
@@ -1925,6 +1933,8 @@ namespace YapiCizim
 
         internal class BulonCizYN : YuzeyliNesne
         {
+            private BulonCizYN(object YapiElm) : base(YapiElm) { }
+
         }
         #endregion
         #endregion
@@ -2149,6 +2159,8 @@ namespace YapiCizim
 
         internal class OtherDrawData : SolidDrawData
         {
+            private OtherDrawData(object YapiElm) : base(YapiElm) { }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static OtherDrawData EkleGetir(StrctDataHolder strHld, StructureElement selm)
             {
@@ -2164,6 +2176,8 @@ namespace YapiCizim
 
         internal class FrameDrawData : SolidDrawData
         {
+            private FrameDrawData(object YapiElm) : base(YapiElm) { }
+
             #region Fields
 
             private byte ozellik;

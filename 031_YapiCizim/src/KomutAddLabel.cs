@@ -12,6 +12,8 @@ namespace YapiCizim
     {
         private class KomutAddLabel : ControlBos
         {
+            internal KomutAddLabel(IDrawingEditor editor) : base(editor) { }
+
             internal static void EtiketNoktasi(Vec2 nokta, IDrawingEditor editor, ref Vec2[] lt, ref CizimBlok.IYapiElmEnties cbs, ref CizimBlok p) { }
 
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }

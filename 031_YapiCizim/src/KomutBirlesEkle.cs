@@ -15,6 +15,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutBirlesEkle : ControlBos
         {
+            internal KomutBirlesEkle(IDrawingEditor editor) : base(editor) { }
+
             /// <summary>
             /// Omitting the argument passes false, so a plain Birlestir() call is the same as
             /// Birlestir(false); true must be passed explicitly.

@@ -15,6 +15,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutKaynakOnOff : ControlBos
         {
+            internal KomutKaynakOnOff(IDrawingEditor editor) : base(editor) { }
+
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }
 
             public override void MouseDown(Vec2 nokta, MouseInfo fare) { }

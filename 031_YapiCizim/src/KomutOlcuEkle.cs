@@ -14,6 +14,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutOlcuEkle : ControlBos
         {
+            internal KomutOlcuEkle(IDrawingEditor editor) : base(editor) { }
+
             public override void MouseDown(Vec2 nokta, MouseInfo fare) { }
 
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }

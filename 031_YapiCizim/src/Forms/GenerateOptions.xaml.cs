@@ -85,7 +85,7 @@ namespace YapiCizim.Forms
                 this.LevhDetay = Config.LevhAltCizgileri;
                 this.DuzDikElIsim = Config.DuzDikElIsim;
                 if (glcontrol != null)
-                    this.chkWireFrame.IsChecked = glcontrol.glControl.WireFrame;
+                    this.chkWireFrame.IsChecked = CizimOps.KullaniciOpsiyon.Ayar_WireFrame;
             }
         }
 

@@ -525,13 +525,13 @@ namespace YapiCizim.Forms
         /// </summary>
         private static ZENTEZO.Structures.StructureElements.Frames.Frame FrmSec(Genel.Tools3D.GLList CizElm, out Genel.Plane yuzey)
         {
-            yuzey = null;
+            yuzey = default;
             return null;
         }
 
         private static GenelCizim.LevhaCizimYN LevhaSec(Genel.Tools3D.GLList CizElm, out Genel.Plane yuzey)
         {
-            yuzey = null;
+            yuzey = default;
             return null;
         }
 
