@@ -1,6 +1,4 @@
 using CadDrawing.HiddenLines;
-using STA.Defaults;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;

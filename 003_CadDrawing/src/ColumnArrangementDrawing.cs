@@ -1,5 +1,4 @@
 using CadDrawing.HiddenLines;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Namings;

@@ -1,8 +1,5 @@
-using CadDrawing.DetailGenerics;
 using CadDrawing.EdgeResults;
 using CadDrawing.HiddenLines;
-using STA.Defaults;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;

@@ -1,7 +1,5 @@
 using CadDrawing.EdgeResults;
 using CadDrawing.HiddenLines;
-using STA.Defaults;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Namings;

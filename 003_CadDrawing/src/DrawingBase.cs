@@ -7,21 +7,14 @@ using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using CadDrawing.DrawingPages;
 using CadDrawing.DrawingParts;
-using CadDrawing.Drawings.DimensionDrawing;
-using CadDrawing.GridDrawings;
 using CadDrawing.HiddenLines;
 using CadDrawing.Settings;
 using Drawing;
 using Drawing.Entities;
-using Drawing.Levels;
-using Mesh3DObject;
-using STA.Common;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Bolts;
 using ZENTEZO.Structures.Grids.GridSystems;
-using ZENTEZO.Structures.Grids.GridTest;
 using ZENTEZO.Structures.Namings;
 
 namespace CadDrawing

@@ -1,13 +1,9 @@
 using CadDrawing.HiddenLines;
 using Drawing.Entities;
-using Drawing.Entities.SurfaceEntities;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Profiles;
-using ZENTEZO.Structures.Supports;
 
 namespace CadDrawing
 {

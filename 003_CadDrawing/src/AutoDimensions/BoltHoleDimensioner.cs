@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 
-using CadDrawing.Elements;
 
 namespace CadDrawing.AutoDimensions
 {

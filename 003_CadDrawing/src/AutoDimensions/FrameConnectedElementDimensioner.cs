@@ -1,12 +1,9 @@
 using CadDrawing.DrawingParts;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using System.Runtime.CompilerServices;
 using WW;
 
-using CadDrawing.Elements;
-using CadDrawing.M2DGeometries;
 
 namespace CadDrawing.AutoDimensions
 {

@@ -1,12 +1,10 @@
 using CadDrawing.DrawingParts;
 using System.Runtime.CompilerServices;
 
-using STA.Geometries;
 using ZENTEZO.Graphics;
 
 using WW.Math;
 
-using CadDrawing.Elements;
 
 namespace CadDrawing.AutoDimensions
 {

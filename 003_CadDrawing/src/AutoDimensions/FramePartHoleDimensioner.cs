@@ -1,12 +1,10 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 
 using CadDrawing.DrawingParts;
-using CadDrawing.Elements;
 
 namespace CadDrawing.AutoDimensions
 {

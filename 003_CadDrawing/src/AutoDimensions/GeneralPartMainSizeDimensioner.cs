@@ -1,7 +1,6 @@
 using CadDrawing.DrawingParts;
 using System.Runtime.CompilerServices;
 
-using STA.Geometries;
 using ZENTEZO.Graphics;
 
 namespace CadDrawing.AutoDimensions

@@ -1,16 +1,8 @@
-using STA.Settings.GridSettings;
 using System.Runtime.CompilerServices;
-using STA.Geometries;
-using CadDrawing.DrawingVariables;
-using STA.Gadgets;
-using CadDrawing.Elements;
 using CadDrawing.DrawingParts;
 using System.Collections.Generic;
 using ZENTEZO.Graphics;
-using CadDrawing.Levels;
 using CadDrawing.DrawingPages;
-using STA.Settings;
-using WW.Cad.Drawing;
 
 
 

@@ -1,17 +1,10 @@
 using CadDrawing.DrawingParts;
 using System.Runtime.CompilerServices;
 
-using STA.Connections;
-using STA.Geometries;
 using ZENTEZO.Graphics;
-using STA.Plates;
-using ZENTEZO.Structures.Material;
 
-using WW.Cad.Drawing;
 using WW.Math;
 
-using CadDrawing.DrawingVariables;
-using CadDrawing.Elements;
 using CadDrawing.EdgeResults;
 
 namespace CadDrawing.AutoDimensions

@@ -1,10 +1,8 @@
 using CadDrawing.DrawingParts;
 using System.Runtime.CompilerServices;
 
-using STA.Geometries;
 using ZENTEZO.Graphics;
 
-using CadDrawing.Elements;
 
 namespace CadDrawing.AutoDimensions
 {

@@ -1,8 +1,3 @@
-using STA.Connections;
-using STA.Gadgets;
-using STA.Geometries;
-using STA.Plates;
-using ZENTEZO.Structures.Material;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures;
@@ -11,20 +6,10 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
-using STA.Helpers;
-using STA;
 using CadDrawing.AutoDimensions;
-using CadDrawing.Bolts;
 using CadDrawing.DrawingPages;
 using CadDrawing.DrawingParts;
-using CadDrawing.DrawingVariables;
-using CadDrawing.Elements;
-using CadDrawing.Geometries;
 using CadDrawing.HiddenLines;
-using CadDrawing.SectionViewNamespace;
-using CadDrawing.ColorClasses;
-using CadDrawing.MarkViewAssignPartDialog;
-using CadDrawing.Elements.DrawingPartMarks;
 
 namespace CadDrawing.AutomaticCreator
 {

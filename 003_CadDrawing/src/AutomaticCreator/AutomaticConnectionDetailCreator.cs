@@ -8,8 +8,6 @@ using ZENTEZO.Structures.Connections;
 using CadDrawing.AutoDimensions;
 using CadDrawing.DrawingPages;
 using CadDrawing.DrawingParts;
-using CadDrawing.DrawingVariables;
-using CadDrawing.Elements;
 using CadDrawing.HiddenLines;
 
 namespace CadDrawing.AutomaticCreator

@@ -1,16 +1,10 @@
-using CadDrawing.Levels;
-using CadDrawing.Parts;
 using System.Runtime;
 using ZENTEZO.Structures.Namings;
 
 using System.Runtime.CompilerServices;
 
-using STA.Gadgets;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Material;
-using ZENTEZO.Structures.Parts;
 
-using CadDrawing.DrawingVariables;
 using CadDrawing.DrawingParts;
 
 namespace CadDrawing.AutomaticCreator

@@ -5,7 +5,6 @@ using ZENTEZO.Structures.Namings;
 
 using CadDrawing.DrawingPages;
 using CadDrawing.DrawingParts;
-using CadDrawing.DrawingVariables;
 
 namespace CadDrawing.AutomaticCreator
 {

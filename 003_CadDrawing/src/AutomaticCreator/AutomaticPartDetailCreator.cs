@@ -6,10 +6,8 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 
-using CadDrawing.M2DGeometries;
 using CadDrawing.AutoDimensions;
 using CadDrawing.DrawingPages;
-using CadDrawing.DrawingVariables;
 
 namespace CadDrawing.AutomaticCreator
 {

@@ -2,25 +2,14 @@ using CadDrawing.DrawingParts;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 
-using STA.Connections;
-using STA.Gadgets;
-using STA.Geometries;
 using ZENTEZO.Graphics;
-using STA.Plates;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Material;
 
-using WW.Cad.Drawing;
 using WW.Math;
 
-using CadDrawing.Levels;
-using CadDrawing.Parts;
 
 using CadDrawing.HiddenLines;
-using CadDrawing.DrawingVariables;
-using CadDrawing.Elements;
 using CadDrawing.DrawingPages;
-using CadDrawing.ColorClasses;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 namespace CadDrawing.AutomaticCreator

@@ -3,17 +3,12 @@ using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Namings;
 using System.Runtime.CompilerServices;
 
-using CadDrawing.Bolts;
 using CadDrawing.DrawingPages;
 using CadDrawing.DrawingParts;
-using CadDrawing.DrawingVariables;
-using CadDrawing.Elements;
 using CadDrawing.EdgeResults;
 using WW.Cad.Model.Entities;
 using WW.Math;
 
-using CadDrawing.Elements.DrawingPartMarks;
-using CadDrawing.ColorClasses;
 
 namespace CadDrawing.AutomaticCreator
 {

@@ -1,16 +1,11 @@
 using CadDrawing.DrawingPages;
 using Drawing.Entities;
 using ZENTEZO.Structures;
-using WW.Cad.Base;
-using STA.Mathmatics;
-using STA.Helpers;
 using static CadDrawing.CopyManuplation;
 using System.Security.Cryptography;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Math;
-using WW.Math.Geometry;
-using WW.Cad.IO;
 using CadDrawing.Drawings;
 
 namespace CadDrawing.CadEntities

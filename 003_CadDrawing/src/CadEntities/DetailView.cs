@@ -1,13 +1,7 @@
 using Drawing;
 using Drawing.Entities;
-using Drawing.VisibilityCheck;
-using Drawing.VisibilityCheck.Occulaters;
-using Drawing.VisibilityCheck.Visibletes;
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Elements;
-using ZENTEZO.SolidL.Elements.BaseElements;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 

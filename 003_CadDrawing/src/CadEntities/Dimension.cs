@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using Drawing;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
-using Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Graphics;
-using Drawing.DrawingColors;
-using Drawing.LayoutHandling.OperationSettings.BoundDrawingSettings;
 using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;

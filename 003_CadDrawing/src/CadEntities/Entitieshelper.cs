@@ -1,8 +1,5 @@
 using Drawing;
-using Drawing.DrawingColors;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;

@@ -1,5 +1,4 @@
 using Drawing;
-using Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 

@@ -1,7 +1,5 @@
 using Drawing;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
-using Drawing.DrawingColors;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
 

@@ -2,12 +2,8 @@ using CadDrawing.CadEntities;
 using CadDrawing.DrawingPages;
 using CadDrawing.Drawings;
 using Drawing.Entities;
-using Drawing.Graphics;
 using ZENTEZO.Graphics;
-using STA.Helpers;
-using STA.Mathmatics;
 using ZENTEZO.Structures;
-using WW.Cad.Extensions;
 using WW.Cad.Model.Entities;
 
 namespace CadDrawing.DrawingConnectors

@@ -1,9 +1,6 @@
 using CadDrawing.Drawings;
 using Drawing.Entities;
-using Drawing.Graphics;
 using ZENTEZO.Graphics;
-using STA.Helpers;
-using STA.Mathmatics;
 using System.Xml.Serialization;
 
 namespace CadDrawing.DrawingConnectors

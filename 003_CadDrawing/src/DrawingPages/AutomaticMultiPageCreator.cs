@@ -1,10 +1,6 @@
 using System.Linq;
 using CadDrawing.CadEntities;
-using CoreApi.GridParts;
-using CoreApi.GridParts.TableParts;
-using CoreApi.GridParts.TablesV2;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Cutting;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures;
 namespace CadDrawing.DrawingPages

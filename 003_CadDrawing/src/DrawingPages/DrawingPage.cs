@@ -1,19 +1,10 @@
 using CadDrawing.CadEntities;
 using CoreApi;
-using CoreApi.CoreBridge;
-using CoreApi.Cutting;
-using CoreApi.GridParts;
-using CoreApi.GridParts.TableParts;
-using CoreApi.GridParts.TablesV2;
 using CoreApi.HiddenLine;
-using CoreApi.MatrialSystem;
-using CoreApi.MatrialSystem.Notes;
-using CoreApi.Structures;
 using Drawing;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
-using ZENTEZO.SolidL.Cutting;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Namings;
 using System;
@@ -25,15 +16,9 @@ using System.Security.Cryptography;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Media3D;
-using WW.Cad.Base;
-using WW.Cad.Drawing;
-using WW.Cad.Drawing.GDI;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Cad.Model.Tables;
-using WW.CodeProject;
-using CoreApi.CoreBridge.ModelDrawingBridges;
-using CoreApi.Helpers;
 
 namespace CadDrawing.DrawingPages
 {

@@ -1,6 +1,4 @@
-using CoreApi.CoreBridge.ModelDrawingBridges.InteriorPart;
 using ZENTEZO.Structures;
-using CoreApi.CoreBridge.ModelDrawingBridges;
 
 namespace CadDrawing.DrawingPages
 {

@@ -4,7 +4,6 @@ using CadDrawing.DrawingParts;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
-using WW.Cad.Base;
 using WW.Cad.Model;
 using WW.Math;
 

@@ -1,8 +1,6 @@
 using CadDrawing.CadEntities;
 using Drawing.Entities;
-using Drawing.Graphics;
 using ZENTEZO.Structures;
-using WW.Cad.Base;
 
 namespace CadDrawing.DrawingPages
 {

@@ -1,11 +1,8 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using Drawing;
 using Drawing.Entities;
-using STA.Drawing3;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
-using ZENTEZO.Structures.StructureElements.TwoDimensions;
 
 namespace CadDrawing.DrawingParts
 {

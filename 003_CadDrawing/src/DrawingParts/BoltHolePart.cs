@@ -1,13 +1,10 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing;
 using Drawing.Entities;
-using STA.Drawing3;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
-using ZENTEZO.Structures.StructureElements.Lines;
 using System.Collections.Generic;
 
 namespace CadDrawing.DrawingParts

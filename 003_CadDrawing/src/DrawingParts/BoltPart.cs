@@ -1,18 +1,10 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using Drawing;
 using Drawing.Entities;
-using Drawing.MapObjects.DrawableObject2d;
-using STA.Drawing2;
-using STA.Drawing3;
 
 using ZENTEZO.Graphics;
-using STA.Messages;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.StructureElements.Lines;
-using ZENTEZO.Structures.StructureElements.TwoDimensions;
-using ZENTEZO.Structures.Structures.PrincipleStructures.Buildings;
 
 namespace CadDrawing.DrawingParts
 {

@@ -1,4 +1,3 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using Drawing;
 using Drawing.Entities;

@@ -1,9 +1,7 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.HiddenLines;
 using Drawing;
 using Drawing.Entities;
-using STA.Drawing3;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;

@@ -1,10 +1,7 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Frames;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
 namespace CadDrawing.DrawingParts

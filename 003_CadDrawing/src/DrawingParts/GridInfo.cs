@@ -1,12 +1,6 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
-using CadDrawing.FrameSpliting;
 using CadDrawing.HiddenLines;
-using STA.Geometries;
 using ZENTEZO.Graphics;
-using STA.Settings;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.Frames;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Namings;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,5 @@
 using CadDrawing.EdgeResults;
 using CadDrawing.HiddenLines;
-using STA.Geometries;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 namespace CadDrawing.DrawingParts

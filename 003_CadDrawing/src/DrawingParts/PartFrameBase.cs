@@ -1,8 +1,6 @@
 using CadDrawing.EdgeResults;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;

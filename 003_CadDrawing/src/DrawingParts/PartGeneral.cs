@@ -1,7 +1,5 @@
 using CadDrawing.EdgeResults;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Frames;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
 namespace CadDrawing.DrawingParts

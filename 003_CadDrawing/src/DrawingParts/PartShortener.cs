@@ -7,8 +7,6 @@ using ZENTEZO.Structures;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Collections.Concurrent;
-using CadDrawing.Customize;
-using CoreApi.Helpers;
 
 namespace CadDrawing.DrawingParts
 {

@@ -1,14 +1,10 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Frames;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
-using ConcreteAnalysis.Rebars;
 using ZENTEZO.Structures.ConcreteRebar;
 
 namespace CadDrawing.DrawingParts

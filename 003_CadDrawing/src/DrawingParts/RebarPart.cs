@@ -1,12 +1,8 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.Connections.Anchorages;
 using ZENTEZO.Structures.ConcreteRebar;
-using ZENTEZO.Structures.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;

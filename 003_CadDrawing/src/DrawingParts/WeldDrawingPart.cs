@@ -1,17 +1,12 @@
-using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing.Entities;
-using Drawing.Entities.LinedEntities;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.Frames;
 using ZENTEZO.Structures.ConcreteRebar;
-using ZENTEZO.Structures.Connections.Anchorages;
 using ZENTEZO.Structures.Namings;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.Structurals;
 
 namespace CadDrawing.DrawingParts
 {

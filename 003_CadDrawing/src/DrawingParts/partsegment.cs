@@ -1,6 +1,5 @@
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
-using CoreApi.Helpers;
 
 namespace CadDrawing.DrawingParts
 {

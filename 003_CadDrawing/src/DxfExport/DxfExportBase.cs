@@ -3,7 +3,6 @@ using CadDrawing.HiddenLines;
 using CadDrawing.Snaps;
 using Drawing;
 using Drawing.Entities;
-using STA.Drawing2;
 using ZENTEZO.Graphics;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZENTEZO.Graphics;
-using STA.Shell_MATH;
 using System.Runtime.CompilerServices;
 
 namespace CadDrawing.HiddenLines

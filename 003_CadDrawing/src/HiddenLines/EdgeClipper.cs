@@ -3,7 +3,6 @@ using ZENTEZO.SolidL;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using STA.Shell_MATH;
 using CadDrawing.EdgeResults;
 using CadDrawing.Regions;
 using System.Runtime.CompilerServices;

@@ -1,7 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using System.Collections.Generic;
-using STA.Shell_MATH;
 using CadDrawing.EdgeResults;
 using CadDrawing.Regions;
 using System.Runtime.CompilerServices;

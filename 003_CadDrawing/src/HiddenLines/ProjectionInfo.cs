@@ -1,4 +1,3 @@
-using STA.Drawing3;
 using ZENTEZO.Graphics;
 
 namespace CadDrawing.HiddenLines

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
-using STA;
-using Drawing.Entities.SurfaceEntities;
 using System.Drawing;
-using STA.Geometries;
 namespace CadDrawing.Tables
 {
     /// <summary>

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ZENTEZO.Graphics;
-using STA.Geometries;
 using Drawing.Entities;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.SolidL;
 using CadDrawing.DrawingPages;
 using CadDrawing.HiddenLines;
-using ZENTEZO.Structures.Profiles;
-using ZENTEZO.Structures.Supports;
-using ZENTEZO.Structures.Profiles.Bolts;
 
 namespace CadDrawing.Tables
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZENTEZO.Graphics;
 using Drawing.Entities;
-using Drawing.Entities.SurfaceEntities;
 using CadDrawing.Tables;
 using WW.Cad.Model.Entities;
 using CadDrawing.DrawingPages;

@@ -4,17 +4,13 @@ using System.Linq;
 using System.Text;
 
 using ZENTEZO.Graphics;
-using STA.Geometries;
 using Drawing.Entities;
 
-using Drawing.Entities.SurfaceEntities;
 
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Profiles;
 
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Namings;
-using ZENTEZO.Structures.Profiles.Bolts;
 using ZENTEZO.SolidL;
 namespace CadDrawing.Tables
 {

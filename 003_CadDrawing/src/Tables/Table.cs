@@ -1,5 +1,4 @@
 using Drawing.Entities;
-using Drawing.Entities.SurfaceEntities;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using SectionDesigner.Details.Markers;
 using System.Runtime.CompilerServices;
 
 namespace CadDrawing.CadEntities.Markers;

@@ -1,5 +1,4 @@
 using Drawing;
-using SectionDesigner.Details.Markers;
 using System.Runtime.CompilerServices;
 
 namespace CadDrawing.CadEntities.Markers;
