@@ -23,6 +23,21 @@ namespace nDrawing
         public partial class CizimBlok
         {
             /// <summary>
+            /// An empty block drawing with Format's layers and styles, at scale 1.
+            /// </summary>
+            public CizimBlok(DrawingFormats Format)
+                : base(Format)
+            {
+                Olcek = 1;
+                AltBloklar = new List<CizimBlok>();
+            }
+
+            public CizimBlok()
+                : this(null)
+            {
+            }
+
+            /// <summary>
             /// The entities of the block.
             /// </summary>
             public Entities Entities => AEC.Entities;
@@ -136,37 +151,82 @@ namespace nDrawing
             /// </summary>
             public List<CizimBlok> CerMasBlok = new List<CizimBlok>();
             /// <summary>
-            /// The blocks that frame the sheet's drawing areas.
+            /// The blocks of the sheet, each with its frame (CerPnt).
             /// </summary>
-            public List<CizimBlok> Cercevele = new List<CizimBlok>();
+            public List<CizimBlok> Cercevele => Blocks;
+            /// <summary>
+            /// The sheet's size, and the options and text style its title block is written with.
+            /// </summary>
+            Vec2 ebat;
+            CizimOpsAlt ops;
+            TextStyle txtHar;
+            /// <summary>
+            /// Where the next block goes: the top left corner of the free space of the row, and the
+            /// lowest point of the row so far.
+            /// </summary>
+            Vec2 yerles;
+            double satirAlt;
 
             /// <summary>
-            /// A sheet of size PaftaEbat holding Blok.
+            /// A sheet of size PaftaEbat; Blok is put on it by PaftaSeriEkle.
             /// </summary>
             public Pafta(CizimBlok Blok, Vec2 PaftaEbat, TextStyle txtHar, DrawingFormats format, bool Cercevele, EkBilgi ekbil, CizimOpsAlt o)
                 : base(format)
             {
                 EkBil = ekbil;
-                if (Blok != null) this.Cercevele.Add(Blok);
+                ebat = PaftaEbat;
+                ops = o;
+                this.txtHar = txtHar;
+                Vec2[] ic = IcCerc();
+                yerles = ic[3];
+                satirAlt = yerles.Y;
             }
 
             /// <summary>
-            /// Lays the sheet out again; with Cercevele the frames too.
+            /// Lays the sheet out again; with Cercevele the blocks' frames too.
             /// </summary>
             public void TekrarDuzenle(bool Cercevele)
             {
+                if (Cercevele)
+                    foreach (CizimBlok b in Blocks) b.CerceveTekrarDuzenle(PaftaAra(ops));
                 RecalcBndTanim();
             }
 
+            static double PaftaAra(CizimOpsAlt o) => 2 * (o?.MinYazYuk ?? PaftaEbat.DefAMinYazBoy);
+
             /// <summary>
-            /// Puts the blocks From to To (not included) on this sheet, named Isim.
+            /// Puts the blocks From to To (not included) on this sheet, named Isim, left to right in
+            /// rows from the top of its inner frame, PaftaAra apart; a block that no longer fits
+            /// starts a new sheet, which joins Yeni.
             /// </summary>
             public void PaftaSeriEkle(IList<CizimBlok> BlockHepsi, int From, int To, string Isim, TextStyle txtHar, bool Cercevele, Vec2 PaftaEbat, CizimOpsAlt o, List<Pafta> Yeni, DrawingFormats format, double PaftaAra, EkBilgi ekbil)
             {
                 PIsim = Isim;
-                for (int i = From; i < To && i < BlockHepsi.Count; i++)
-                    if (!this.Cercevele.Contains(BlockHepsi[i])) this.Cercevele.Add(BlockHepsi[i]);
+                Name = Isim + "PAFT-" + Genel.Tools2D.StringExts.ToString(Yeni.Count + 1, "00");
                 Yeni.Add(this);
+                Pafta p = this;
+                Vec2[] ic = IcCerc();
+                for (int i = From; i < To && i < BlockHepsi.Count; i++)
+                {
+                    CizimBlok b = BlockHepsi[i];
+                    if (p.Blocks.Contains(b)) continue;
+                    Vec2[] bnd = b.CalcBounds();
+                    Vec2 wh = bnd[1] - bnd[0];
+                    if (p.yerles.X + wh.X > ic[2].X && p.Blocks.Count > 0)
+                        p.yerles = new Vec2(ic[0].X, p.satirAlt - PaftaAra);
+                    if (p.yerles.Y - wh.Y < ic[0].Y + p.BaslikYuk && p.Blocks.Count > 0)
+                    {
+                        p = new Pafta(null, ebat, txtHar, format, Cercevele, ekbil, o) { PIsim = Isim, paftano = paftano };
+                        p.Name = Isim + "PAFT-" + Genel.Tools2D.StringExts.ToString(Yeni.Count + 1, "00");
+                        Yeni.Add(p);
+                    }
+                    b.Move(new Vec2(p.yerles.X - bnd[0].X, p.yerles.Y - bnd[1].Y) - b.Orjin);
+                    if (Cercevele) b.CerceveEkle(PaftaAra / 2, null);
+                    b.Pafta = p;
+                    p.Blocks.Add(b);
+                    p.satirAlt = Math.Min(p.satirAlt, p.yerles.Y - wh.Y);
+                    p.yerles += new Vec2(wh.X + PaftaAra, 0);
+                }
             }
         }
 

@@ -15,6 +15,11 @@ namespace nDrawing
 
 		public class PaftaBil : CadEditor.CizimBlok
 		{
+			public PaftaBil(DrawingFormats Format)
+				: base(Format)
+			{
+			}
+
 			public class PafAlan
 			{
 				internal double HgPafDetay;
@@ -38,29 +43,48 @@ namespace nDrawing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal PafAlan(double MinYazYuk, CadEditor.Pafta.EkBilgi ebil)
 				{
+					// Five rows of text two text heights apart, as wide as the longest of them needs
+					// but at least 60 text heights.
+					int enUzun = new[] { string.Join(" ", ebil.FirmKelime), ebil.ProjeKelime[0], ebil.CizimKonu }.Max(s => s?.Length ?? 0);
+					WdHepsi = Math.Max(60, enUzun + 4) * MinYazYuk;
+					HgHepsi = 5 * 2 * MinYazYuk;
+					Sag = WdHepsi;
+					Ust = HgHepsi;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal PafAlan(double Sol, double Sag, double Alt, double Ust, CadEditor.PaftaBil.PafAlan ozelAl)
 				{
+					this.Sol = Sol;
+					this.Sag = Sag;
+					this.Alt = Alt;
+					this.Ust = Ust;
+					WdHepsi = Sag - Sol;
+					HgHepsi = Ust - Alt;
+					if (ozelAl != null)
+					{
+						HgPafDetay = ozelAl.HgPafDetay;
+						HgUstAciklama = ozelAl.HgUstAciklama;
+						HgDeprAciklama = ozelAl.HgDeprAciklama;
+					}
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal double SolSinir()
 				{
-					return 0.0;
+					return Sol;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal double AltSinir()
 				{
-					return 0.0;
+					return Alt;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal Vec2[] KoseNoktalari()
 				{
-					return null;
+					return new Vec2[] { new Vec2(Sol, Alt), new Vec2(Sag, Alt), new Vec2(Sag, Ust), new Vec2(Sol, Ust) };
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
@@ -138,13 +162,21 @@ namespace nDrawing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Vec2[] CalcBounds()
 			{
-				return null;
+				// {lower left, upper right} of the entities, in the block's own coordinates.
+				Vec2[] e = { new Vec2(double.MaxValue, double.MaxValue), new Vec2(double.MinValue, double.MinValue) };
+				foreach (Entity ent in AllEntWithAltBlok())
+					Entity.AddExtremesTo(ref e, ent.Bounds());
+				if (e[0].X > e[1].X) e = new Vec2[] { Vec2.zero, Vec2.zero };
+				return e;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public List<Entity> AllEntWithAltBlok()
 			{
-				return null;
+				List<Entity> ret = new List<Entity>(Entities);
+				if (AltBloklar != null)
+					foreach (CizimBlok b in AltBloklar) ret.AddRange(b.AllEntWithAltBlok());
+				return ret;
 			}
 
 			public Vec2 TanimNok
@@ -152,14 +184,16 @@ namespace nDrawing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return default(Vec2);
+					return Orjin;
 				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Vec2[] DisCevreOffset(double offset)
 			{
-				return null;
+				Vec2[] b = CalcBounds();
+				Vec2 o = new Vec2(offset, offset);
+				return new Vec2[] { b[0] - o, new Vec2(b[1].X + offset, b[0].Y - offset), b[1] + o, new Vec2(b[0].X - offset, b[1].Y + offset) };
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -170,7 +204,7 @@ namespace nDrawing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override string ToString()
 			{
-				return null;
+				return Name ?? IcerikTanitici;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,16 +216,30 @@ namespace nDrawing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void CerceveTekrarDuzenle(double CercEk)
 			{
+				if (Cerceve == null) return;
+				Layer lay = Cerceve.Layer;
+				AEC.PoliLines.Remove(Cerceve);
+				AEC.Entities.Remove(Cerceve);
+				Cerceve = null;
+				CerceveEkle(CercEk, lay);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void CerceveEkle(double BndOffset, Layer lay)
 			{
+				Vec2[] c = DisCevreOffset(BndOffset);
+				CerceveEkle(c[0], c[2], lay);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void CerceveEkle(Vec2 p0, Vec2 p1, Layer lay, bool UpdateBounds = true)
 			{
+				// The frame is a rectangle round the block; CerPnt holds its corners on the sheet.
+				Vec2[] c = { p0, new Vec2(p1.X, p0.Y), p1, new Vec2(p0.X, p1.Y) };
+				Cerceve = AEC.PoliLines.Add(c, true);
+				Cerceve.Layer = lay;
+				if (UpdateBounds)
+					CerPnt = c.Select(p => p + Orjin).ToList();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -317,6 +365,9 @@ namespace nDrawing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Move(Vec2 move)
 			{
+				// The entities stay in the block's coordinates; the block's origin on the sheet moves.
+				Orjin += move;
+				CerPnt = CerPnt.Select(p => p + move).ToList();
 			}
 
 			public abstract partial class Grup : IContainEntities

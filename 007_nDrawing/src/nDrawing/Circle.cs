@@ -18,8 +18,8 @@ namespace nDrawing
         public override DrwngEnts MyType { get; }
         public override Vec2[] Bounds()
         {
-            // Null from both Bounds overloads, so circles add nothing to drawing extents.
-            return null;
+            Vec2 r = new Vec2(R, R);
+            return new Vec2[] { Point1 - r, new Vec2(Point1.X + R, Point1.Y - R), Point1 + r, new Vec2(Point1.X - R, Point1.Y + R) };
         }
         public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
         {
@@ -69,21 +69,23 @@ namespace nDrawing
         }
         public override Entity CopyTo(Vec2 Delta)
         {
-            // Both CopyTo overloads return null whatever the offset.
-            return null;
+            return CopyTo(Delta.X, Delta.Y);
         }
         public override Entity CopyTo(double dX, double dY)
         {
-            return null;
+            Circle c = (Circle)CarbonCopyToPointStream(new Circle(), dX, dY);
+            c.R = R;
+            return c;
         }
         /// <summary>
-        /// Scale, Move and Rotate leave R and position unchanged.
+        /// Scale and Rotate leave R and position unchanged.
         /// </summary>
         public override void Scale(double Xo, double Yo, double Factor)
         {
         }
         public override void Move(double dX, double dY)
         {
+            Point1 += new Vec2(dX, dY);
         }
         public override void Rotate(double CentX, double CentY, double AngInRad)
         {

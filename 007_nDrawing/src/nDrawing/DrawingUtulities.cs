@@ -1,6 +1,7 @@
 using Genel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Text;
 
@@ -553,7 +554,11 @@ namespace nDrawing
 			/// The layer, text style and entity collection are stored once per table, so every cell
 			/// added later shares the same settings.
 			/// </summary>
-			public Table(Layer Lay, TextStyle tst, AllEntityCollections aec){ // nDrawing.DrawingUtulities.Table
+			public Table(Layer Lay, TextStyle tst, AllEntityCollections aec){
+				this.Lay = Lay;
+				this.tst = tst;
+				this.aec = aec;
+				All = new List<List<Text>>();
 			} // nDrawing.DrawingUtulities.Table.Table(Layer, TextStyle, AllEntityCollections)
 			#endregion Table.Constructor(s)
 
@@ -581,7 +586,19 @@ namespace nDrawing
 			/// Tablo ekler
 			/// </summary>
 			/// <param name="satir"></param>
-			public void Add(params string[] satir){ // nDrawing.DrawingUtulities.Table
+			public void Add(params string[] satir){
+				// The cells are written now and placed by Finish.
+				List<Text> row = new List<Text>();
+				foreach (string s in satir)
+				{
+					Text t = aec.AddText(0, 0, s ?? "");
+					t.Height = tst.Height;
+					t.TextStyle = tst;
+					t.Just = Text.Justify.BottomLeft;
+					t.Layer = Lay;
+					row.Add(t);
+				}
+				All.Add(row);
 			} // nDrawing.DrawingUtulities.Table.Add(params string[])
 
 			/// <summary>
@@ -589,7 +606,35 @@ namespace nDrawing
 			/// </summary>
 			/// <param name="Xsag"></param>
 			/// <param name="Yust"></param>
-			public void Finish(double Xsag, double Yust){ // nDrawing.DrawingUtulities.Table
+			public void Finish(double Xsag, double Yust){
+				// Each column is as wide as its widest cell plus one text height; rows are two text
+				// heights high; the grid is drawn round the cells.
+				double h = tst.Height;
+				int sutun = All.Count == 0 ? 0 : All.Max(r => r.Count);
+				double[] gen = new double[sutun];
+				foreach (List<Text> r in All)
+					for (int i = 0; i < r.Count; i++)
+						gen[i] = Math.Max(gen[i], tst.WidthHeight(r[i].text).X + h);
+				double x0 = Xsag - gen.Sum(), y = Yust;
+				foreach (List<Text> r in All)
+				{
+					double x = x0;
+					for (int i = 0; i < r.Count; i++)
+					{
+						r[i].Point1 = new Vec2(x + h / 2, y - 1.5 * h);
+						x += gen[i];
+					}
+					aec.AddLine(new Vec2(x0, y), new Vec2(Xsag, y), Lay);
+					y -= 2 * h;
+				}
+				aec.AddLine(new Vec2(x0, y), new Vec2(Xsag, y), Lay);
+				double xc = x0;
+				for (int i = 0; i <= sutun; i++)
+				{
+					aec.AddLine(new Vec2(xc, Yust), new Vec2(xc, y), Lay);
+					if (i < sutun) xc += gen[i];
+				}
+				TabloOlusNxtEntNo = aec.Entities.Count;
 			} // nDrawing.DrawingUtulities.Table.Finish(double, double)
 			#endregion Table.Methods
 

@@ -14,13 +14,11 @@ namespace nDrawing
         public override DrwngEnts MyType { get; }
         public override Vec2[] Bounds()
         {
-            // Always null; code merging extents must not assume an array of corners.
-            return null;
+            return OriginalBounds();
         }
         public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
         {
-            // The DirX/DirY overload also returns null, so oriented extents give nothing either.
-            return null;
+            return OriginalBounds();
         }
         public override bool ToGraphics(Graphics g)
         {
@@ -34,8 +32,7 @@ namespace nDrawing
         }
         public override Entity CopyTo(double dX, double dY)
         {
-            // Returns null for any offset, including zero.
-            return null;
+            return CarbonCopyToPointStream(new Line(), dX, dY);
         }
         public override void CarbonCopy(DrawingFormats targetdrawing, AllEntityCollections AEC)
         {
@@ -54,9 +51,13 @@ namespace nDrawing
         }
         public override void Scale(double Xo, double Yo, double Factor)
         {
+            Point1 = new Vec2(Xo, Yo) + (Point1 - new Vec2(Xo, Yo)) * Factor;
+            Point2 = new Vec2(Xo, Yo) + (Point2 - new Vec2(Xo, Yo)) * Factor;
         }
         public override void Move(double dX, double dY)
         {
+            Point1 += new Vec2(dX, dY);
+            Point2 += new Vec2(dX, dY);
         }
         public override void Rotate(double CentX, double CentY, double AngInRad)
         {
@@ -73,13 +74,11 @@ namespace nDrawing
         }
         public override List<Vec2[]> ToLines()
         {
-            // Returns null rather than a list holding the segment's end pair.
-            return null;
+            return new List<Vec2[]> { new Vec2[] { Point1, Point2 } };
         }
         public override List<Vec2> ToPoints()
         {
-            // Null result; callers must guard before reading points.
-            return null;
+            return new List<Vec2> { Point1, Point2 };
         }
     }
 }

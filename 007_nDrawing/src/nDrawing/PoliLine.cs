@@ -22,21 +22,25 @@ namespace nDrawing
         }
         public void Append(double X, double Y)
         {
+            Add(X, Y);
         }
         public void Append(Vec2 v)
         {
+            Add(v);
         }
         public void Append(Vec2f v)
         {
         }
         public void Append(List<Vec2> v)
         {
+            foreach (Vec2 p in v) Add(p);
         }
         /// <summary>
         /// params lets callers pass any number of vertices, including none.
         /// </summary>
         public void Append(params Vec2[] v)
         {
+            foreach (Vec2 p in v) Add(p);
         }
         /// <summary>
         /// The Delta forms take an offset rather than an absolute position.
@@ -58,18 +62,19 @@ namespace nDrawing
         }
         public List<Vec2[]> Lines()
         {
-            // Returns null, so Lines and ToLines both leave callers with nothing to iterate.
-            return null;
+            List<Vec2[]> ret = new List<Vec2[]>();
+            for (int i = 1; i < Pnts.Count; i++) ret.Add(new Vec2[] { Pnts[i - 1], Pnts[i] });
+            if (Closed && Pnts.Count > 2) ret.Add(new Vec2[] { Pnts[Pnts.Count - 1], Pnts[0] });
+            return ret;
         }
         public override DrwngEnts MyType { get; }
         public override Vec2[] Bounds()
         {
-            // Null for both Bounds overloads; extent code must tolerate it.
-            return null;
+            return OriginalBounds();
         }
         public override Vec2[] Bounds(Vec2 DirX, Vec2 DirY)
         {
-            return null;
+            return OriginalBounds();
         }
         public override bool ToGraphics(Graphics g)
         {
@@ -78,17 +83,22 @@ namespace nDrawing
         }
         public override void Scale(double Xo, double Yo, double Factor)
         {
+            Vec2 o = new Vec2(Xo, Yo);
+            for (int i = 0; i < Pnts.Count; i++) Pnts[i] = o + (Pnts[i] - o) * Factor;
         }
         public override void Move(double dX, double dY)
         {
+            for (int i = 0; i < Pnts.Count; i++) Pnts[i] += new Vec2(dX, dY);
         }
         public override void Rotate(double CentX, double CentY, double AngInRad)
         {
         }
         public override Entity CopyTo(double dX, double dY)
         {
-            // Returns null for every offset.
-            return null;
+            PoliLine p = (PoliLine)CarbonCopyToPointStream(new PoliLine(), dX, dY);
+            p.Bulges = new List<double>(Bulges);
+            p.Closed = Closed;
+            return p;
         }
         public override void CarbonCopy(DrawingFormats targetdrawing, AllEntityCollections AEC)
         {
@@ -116,11 +126,11 @@ namespace nDrawing
         }
         public override List<Vec2[]> ToLines()
         {
-            return null;
+            return Lines();
         }
         public override List<Vec2> ToPoints()
         {
-            return null;
+            return new List<Vec2>(Pnts);
         }
         /// <summary>
         /// Shared helper for window tests over a point list; always returns true, whatever the

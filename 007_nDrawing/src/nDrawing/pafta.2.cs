@@ -160,12 +160,23 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public void Ekle(PaftaYonet ekle, bool PIsimUpdate)
                 {
+                    // The series of ekle follow this one's; with PIsimUpdate each gets its number here.
+                    foreach (var seri in ekle.PaftaHepsi)
+                    {
+                        PaftaHepsi.Add(seri);
+                        if (PIsimUpdate)
+                            foreach (Pafta p in seri) p.paftano = PaftaHepsi.Count;
+                    }
+                    YeniPaftaNo = Paftalar().Count + 1;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public string TanimBul(string Ara)
                 {
-                    return null;
+                    // The sheet that holds the block of that name.
+                    foreach (Pafta p in Paftalar())
+                        if (p.Blocks.Any(b => b.Name == Ara)) return p.Name;
+                    return Bulunmuyor;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,12 +187,14 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public void TekrarDuzenle(bool BlokCerceveDuzen)
                 {
+                    foreach (Pafta p in Paftalar())
+                        p.TekrarDuzenle(BlokCerceveDuzen);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public List<Pafta> Paftalar()
                 {
-                    return null;
+                    return PaftaHepsi.SelectMany(seri => seri).ToList();
                 }
             }
             #endregion
@@ -393,7 +406,10 @@ namespace nDrawing
             public string FontName;
             public bool LayerRenkCizKal;
 
-            public static Pafta.PaftaEbat DefPaf { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+            /// <summary>
+            /// The default sheet: A1.
+            /// </summary>
+            public static Pafta.PaftaEbat DefPaf { [MethodImpl(MethodImplOptions.NoInlining)] get { return Pafta.PaftaEbat.DefaultA[1]; } }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected CizimOpsAlt()
@@ -575,6 +591,71 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public void GenerateStyles(DrawingFormats d, CadEditor.CizimOpsAlt o)
                 {
+                    // One layer per kind of line, each made once in d; texts are sized from the
+                    // smallest text height of the options.
+                    Layer Lay(string isim, int renk, int kalinlik, Linetype tip = Linetype.LineCONTINUOUS)
+                    {
+                        Layer l = d.Layers[isim];
+                        if (l == null)
+                        {
+                            l = new Layer(d.Layers) { Name = isim, Color = renk, LineWidth = kalinlik, Linetype = tip };
+                            l.SetDrawingFormat(d);
+                            d.Layers.Add(l);
+                        }
+                        return l;
+                    }
+                    LayAksCizgi = Lay(sLayAksCizgi, 1, 1, Linetype.LineCENTER);
+                    LayElmEksen = Lay(sLayEksen, 1, 1, Linetype.LineCENTER);
+                    LayGizli = Lay(sLayGizli, 8, 1, Linetype.LineHIDDEN);
+                    LayKol = Lay(sLayKol, 4, 3);
+                    LayMakas = Lay(sLayMak, 4, 2);
+                    LayPro = Lay(sLayPro, 7, 3);
+                    LayPro2 = Lay(sLayPro2, 7, 2);
+                    LayKir = LayAsik = LayKusak = LayAraKir = LayPro;
+                    LayTemel = LayConc = Lay("Temel", 3, 2);
+                    LayDemir = Lay(sLayDemir, 1, 2);
+                    LayBir = Lay(sLayBir, 6, 2);
+                    LayLevDet = Lay(sLayLevDet, 5, 2);
+                    LayTxt = Lay(sLayTxt, 2, 1);
+                    LayDim = Lay(sLayDim, 3, 1);
+                    LayMetFrm = Lay(sLayMetFrm, 7, 1);
+                    LayPafta = Lay(sLayerPafta, 7, 3);
+                    LayCizgi30 = Lay(sLayCizgi30, 7, 3);
+                    LayCizgi9 = Lay(sLayCizgi9, 9, 1);
+                    LayCizgi20 = Lay(sLayCizgi20, 7, 2);
+                    LayWeld = Lay(sLayWeld, 6, 1);
+                    LaySkip = Lay(sLaySkip, 8, 1);
+                    LaySkip.SkipLayer = Layer.SkipType.SaveOnly;
+
+                    float h = o.MinYazYuk > 0 ? o.MinYazYuk : (float)Pafta.PaftaEbat.DefAMinYazBoy;
+                    TextStyle Yazi(string isim, float yuk)
+                    {
+                        TextStyle t = d.TextStyles[isim];
+                        if (t == null)
+                        {
+                            t = new TextStyle(d.TextStyles) { Name = isim, Font = o.FontName ?? "romans", Height = yuk, WidthFactor = 0.8f };
+                            d.TextStyles.Add(t);
+                        }
+                        return t;
+                    }
+                    txtEnKcuk = Yazi("EnKucuk", h);
+                    txtKucuk = Yazi("Kucuk", h * 1.25f);
+                    txtDim = Yazi("Olcu", h * 1.25f);
+                    txtOrta = Yazi("Orta", h * 1.5f);
+                    txtOnemli = Yazi("Onemli", h * 2);
+                    txtKonu = Yazi("Konu", h * 2.5f);
+                    DimStyle Olcu(string isim)
+                    {
+                        DimStyle s = d.DimStyles[isim];
+                        if (s == null)
+                        {
+                            s = new DimStyle(d.DimStyles) { Name = isim, TextHeight = txtDim.Height, ArrowSize = txtDim.Height };
+                            d.DimStyles.Add(s);
+                        }
+                        return s;
+                    }
+                    dimEks = Olcu("Eksen");
+                    dimDet = Olcu("Detay");
                 }
             }
         }
