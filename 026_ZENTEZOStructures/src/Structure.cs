@@ -246,12 +246,14 @@ namespace ZENTEZO.Structures
 
 		}
 
+        string projectname;
+
         public string ProjectName 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => projectname; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set => projectname = value; 
         }
 
         public NamingSortOption NamingOption 

@@ -17,41 +17,67 @@ namespace YapiCizim
         /// Always gives null here, so every use of the draw styles needs a null check before
         /// reaching layers or styles.
         /// </summary>
-        internal DrawStyles ds { get { return null; } }
+        DrawStyles drawStyles;
+        KullaniciOpsiyon kullOps;
 
-        internal KullaniciOpsiyon KullOps { get { return null; } set { } }
+        internal DrawStyles ds { get { return drawStyles; } }
 
-        internal double OlcekAssmMont { get { return 0; } }
+        internal KullaniciOpsiyon KullOps { get { return kullOps; } set { kullOps = value; } }
 
-        internal double OlcuCizUzak { get { return 0; } }
-
-        internal double OlcuCizUzak2 { get { return 0; } }
-
-        internal double OlcuCizUzak3 { get { return 0; } }
+        internal double OlcekAssmMont { get { return OlcekKesit; } }
 
         /// <summary>
-        /// Both distances come back as 0; C# requires each out value to be assigned before the
-        /// method returns, so the assignments cannot be dropped.
+        /// How far the first, second and third dimension lines stand off what they measure, on
+        /// paper: four, seven and ten text heights.
         /// </summary>
+        internal double OlcuCizUzak { get { return 4 * MinYazYuk; } }
+
+        internal double OlcuCizUzak2 { get { return 7 * MinYazYuk; } }
+
+        internal double OlcuCizUzak3 { get { return 10 * MinYazYuk; } }
+
         internal void OlcuUzakliklari(out double yatay, out double dusey)
         {
-            yatay = 0;
-            dusey = 0;
+            yatay = OlcuCizUzak;
+            dusey = OlcuCizUzak2;
         }
 
         /// <summary>
-        /// Static, so one value is shared by every CizimOps instance; reads always give null, so
-        /// callers must cope with no working set.
+        /// Static, so one value is shared by every CizimOps instance.
         /// </summary>
-        internal static CizimOps WorkingOps { get { return null; } set { } }
+        internal static CizimOps WorkingOps { get { return CizimOpsAlt.WorkingOps as CizimOps; } set { CizimOpsAlt.WorkingOps = value; } }
 
-        internal Vec2 PaftaEbatUse { get { return default(Vec2); } }
+        internal Vec2 PaftaEbatUse { get { return new Vec2(KullOps.PaftaEbatX, KullOps.PaftaEbatY); } }
 
-        public CizimOps() { }
+        /// <summary>
+        /// The options of a new drawing: the user's, from their defaults.
+        /// </summary>
+        public CizimOps()
+        {
+            KullOps = new KullaniciOpsiyon(true);
+            KulOps = KullOps;
+            OlcekEksen = KullOps.OlcekEksen;
+            OlcekKesit = KullOps.OlcekKesit;
+            OlcekPlan = KullOps.OlcekPlan;
+            OlcekGosterBol = KullOps.OpsiyonOlcekGosterBol;
+            MinYazYuk = KullOps.MinimumYaziYuksekAyar;
+            LayerRenkCizKal = KullOps.LayerRenkCizKalin;
+            FontName = "romans";
+        }
 
-        public CizimOzellikForm EditorForm() { return null; }
+        public CizimOzellikForm EditorForm() { return new CizimOzellikForm(this); }
 
-        internal nDrawing.DrawingFormats CizimFormati() { return null; }
+        /// <summary>
+        /// A new drawing's formats, with the layers and styles the drawings use.
+        /// </summary>
+        internal nDrawing.DrawingFormats CizimFormati()
+        {
+            var d = new nDrawing.DrawingFormats();
+            drawStyles = new DrawStyles();
+            drawStyles.GenerateStyles(d, this);
+            drst = drawStyles;
+            return d;
+        }
 
         [Serializable]
         internal partial class KullaniciOpsiyon : CizimOpsAlt.KullaniciOpsiyonAlt
@@ -138,17 +164,31 @@ namespace YapiCizim
 
             internal static bool Ayar_DuzDikElIsim { get { return Ilk_DuzDikElIsim; } set { Ilk_DuzDikElIsim = value; } }
 
-            internal KullaniciOpsiyon(bool varsayilan) { }
+            internal KullaniciOpsiyon(bool varsayilan)
+            {
+                if (varsayilan) Hazirla();
+            }
 
             internal void Uygula() { }
 
-            private void Hazirla() { }
-
             /// <summary>
-            /// Gives null rather than a copy, so callers must check the result before applying or
-            /// editing it.
+            /// The defaults: the default sheet with the scales and text height it prefers.
             /// </summary>
-            internal KullaniciOpsiyon Kopyala() { return null; }
+            private void Hazirla()
+            {
+                Pafta.PaftaEbat paf = CizimOpsAlt.DefPaf;
+                PaftaIsim = paf.Name;
+                PaftaEbatX = paf.Ebat.X;
+                PaftaEbatY = paf.Ebat.Y;
+                OlcekEksen = paf.PrefOlcekEksen;
+                OlcekKesit = paf.PrefOlcekKesit;
+                OlcekPlan = paf.PrefOlcekPlan;
+                MinimumYaziYuksekAyar = (float)paf.PrefMinYazBoy;
+                OpsiyonOlcekGosterBol = 1;
+                fontname = "romans";
+            }
+
+            internal KullaniciOpsiyon Kopyala() { return (KullaniciOpsiyon)MemberwiseClone(); }
 
             /// <summary>
             /// Runs once per process, before the first KullaniciOpsiyon instance or static member
@@ -224,12 +264,31 @@ namespace YapiCizim
         internal class DrawStyles : CizimOpsAlt.DrawStylesAlt
         {
             /// <summary>
-            /// Both layer lookups give null for any input, so callers must handle a missing layer
-            /// before drawing with it.
+            /// The layer an object is drawn on; melr draws a member on its own kind's layer, else
+            /// on the second profile layer.
             /// </summary>
-            internal Layer KatmanGetir(object acq, bool melr) { return (Layer) null; }
+            internal Layer KatmanGetir(object acq, bool melr)
+            {
+                switch (acq)
+                {
+                    case ZENTEZO.Structures.StructureElements.Frames.Frame f: return melr ? CubukKatmani(f) : LayPro2;
+                    case ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate _: return LayLevDet;
+                    case ZENTEZO.Structures.Connections.Connectors.Connector _: return LayBir;
+                    case ZENTEZO.Structures.StructureElements.Foundation.IFoundation _: return LayTemel;
+                    default: return LayPro;
+                }
+            }
 
-            internal Layer CubukKatmani(ZENTEZO.Structures.StructureElements.Frames.Frame frm2) { return (Layer)null; }
+            /// <summary>
+            /// Columns on the column layer, truss members on the truss layer, other members on the
+            /// beam layer.
+            /// </summary>
+            internal Layer CubukKatmani(ZENTEZO.Structures.StructureElements.Frames.Frame frm2)
+            {
+                if (Math.Abs(frm2.DirectionX.z) > 0.99) return LayKol;
+                if (frm2.ParentGroup is ZENTEZO.Structures.StructureGroups.Truses.Truss) return LayMakas;
+                return LayKir;
+            }
 
             public DrawStyles() { }
         }

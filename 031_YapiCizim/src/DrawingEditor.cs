@@ -29,7 +29,7 @@ namespace YapiCizim
         public event BlokEditDelegate EditBlock;
 
         SelectHelper Isrt;
-        Forms.WPFDrawer.StrctDataHolder strHld;
+        Forms.StrctDataHolder strHld;
         DrawingMenu DrwMenu;
         internal UndoHelper UndoHelp;
         byte disposestate;

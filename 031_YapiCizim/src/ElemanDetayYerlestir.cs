@@ -52,6 +52,8 @@ namespace YapiCizim
 
         internal static double GetMaxY(AllEntityCollections d, int From) => Extremes(d, From)[1].Y;
 
+        internal static double GetMaxX(AllEntityCollections d, int From) => Extremes(d, From)[1].X;
+
         static Genel.Vec2[] Extremes(AllEntityCollections d, int From)
         {
             Genel.Vec2[] e = { new Genel.Vec2(double.MaxValue, double.MaxValue), new Genel.Vec2(double.MinValue, double.MinValue) };

@@ -25,13 +25,21 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.StructureGroups;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using YapiCizim.Forms;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.StructureGroups.BraceGroups;
+using ZENTEZO.Structures.StructureGroups.Truses;
 using static YapiCizim.Forms.WPFDrawer;
 using Area = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase.Area;
 using EkBilgi = nDrawing.CadEditor.Pafta.EkBilgi;
 using PaftaYonet = nDrawing.CadEditor.Pafta.PaftaYonet;
 using Plane = Genel.Plane;
 using ProjObjBase = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase;
+
+// The drawing jobs are internal; the tests call them as the drawing window does.
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace YapiCizim
 {
@@ -80,7 +88,14 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<Part> AddParts(Frame f)
         {
-            return default;
+            // The parts of the connections the member is in.
+            List<Part> ret = new List<Part>();
+            if (f.Structure == null) return ret;
+            foreach (DetailBase d in f.Structure.Connections)
+                if (d.ConnectionStructureElements?.Contains(f) == true)
+                    foreach (Part p in d.JointParts)
+                        if (!ret.Contains(p)) ret.Add(p);
+            return ret;
         }
 
         /// <summary>
@@ -107,8 +122,17 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet BirlesCizHepsi(StrctDataHolder str, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // Each connection with its members and parts, seen from the side of its first member.
+            format = o.CizimFormati();
+            PaftaYonet ret = null;
+            foreach (DetailBase con in str.Yapi.Connections)
+            {
+                Frame ana = (con.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().FirstOrDefault();
+                PaftaYonet p = GenelCizimYap(con, (int)WPFDrawer.EkranKomut.BirlesHepsi, ana?.DirectionY ?? Vector3d.YAxis, ana?.DirectionZ ?? Vector3d.ZAxis, str, out _, o, FirmaIsim, format);
+                if (ret == null) ret = p;
+                else ret.Ekle(p, true);
+            }
+            return ret;
         }
         #endregion
 
@@ -121,7 +145,8 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static EkBilgi YapiBilgiAl(Structure str, uint debug, string CizimKonu, string PaftaKisaltma, string Firma, params string[] EkAciklamalar)
         {
-            return default;
+            // The title block's texts: the subject, the structure's project name, the firm.
+            return new EkBilgi(CizimKonu, PaftaKisaltma, str?.ProjectName ?? "", Firma ?? "", EkAciklamalar);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,8 +158,34 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet TemelCizHepsi(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // The foundation plan, seen from above: each single foundation's outline with its name,
+            // the columns standing on the foundations, and the plan's overall dimensions.
+            format = o.CizimFormati();
+            StrctDataHolder strHld = new StrctDataHolder();
+            strHld.YapiYukle(str);
+            List<FoundationSingle> temeller = str.Elements.OfType<FoundationSingle>().ToList();
+            List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && temeller.Any(t => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - t.Z) < 1e-3)).ToList();
+            CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar);
+            GenelCizimYonet yonet = new GenelCizimYonet(-Vector3d.ZAxis, Vector3d.YAxis) { Origin = kolonlar.Count > 0 ? kolonlar[0].DrawStart : Vector3d.Zero };
+            yonet.SetPaper(blk.Olcek);
+            ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = str };
+            foreach (FoundationSingle t in temeller)
+            {
+                double bx = t.ShapeX.BT / 2, by = t.ShapeY.BT / 2;
+                Vec2[] kose = new[] { new Vector3d(t.X - bx, t.Y - by, t.Z), new Vector3d(t.X + bx, t.Y - by, t.Z), new Vector3d(t.X + bx, t.Y + by, t.Z), new Vector3d(t.X - bx, t.Y + by, t.Z) }.Select(yonet.Mod2PapP).ToArray();
+                blk.AEC.PoliLines.Add(kose, true).Layer = o.ds.LayTemel;
+                Text yazi = blk.AEC.AddText(kose[3] + new Vec2(0, o.ds.txtKucuk.Height / 2), Metraj.MetrajYonet.PozIsim(t));
+                yazi.Height = o.ds.txtKucuk.Height;
+                yazi.TextStyle = o.ds.txtKucuk;
+                yazi.Just = Text.Justify.BottomLeft;
+                yazi.Layer = o.ds.LayTxt;
+                em.AddMetrEski(t);
+            }
+            blk.Name = "TEMEL PLANI";
+            Vec2[] bnd = blk.CalcBounds();
+            em.DetailNameTablo(bnd[1].X, bnd[0].Y - o.OlcuCizUzak3, blk.AEC, o.ds.LayMetFrm, o.ds.txtKucuk);
+            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(str, 0, "TEMEL PLANI", "TEMEL", FirmaIsim), null);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool NoAssmType(IDrawingPart item)
@@ -162,8 +213,43 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet AssmVeDetayCiz(StrctDataHolder strHld, Object[] Secili, out DrawingFormats format, CizimOps o, string FirmaIsim, bool UcBoyutGorCiz)
         {
-            format = default;
-            return default;
+            // The assemblies of the selected members (of all steel members without a selection),
+            // those that are the same drawn once: the member with its parts from its side, with
+            // UcBoyutGorCiz also seen from a corner; then each plate once, square to its face, with
+            // its sizes.
+            format = o.CizimFormati();
+            IEnumerable<Frame> secili = Secili == null || Secili.Length == 0 ? strHld.Yapi.GetSteelFrames().Select(s => s.frame) : Secili.OfType<Frame>();
+            List<CubukCizInfo> farkli = new List<CubukCizInfo>();
+            foreach (Frame fr in secili)
+            {
+                CubukCizInfo cinf = new CubukCizInfo(fr, 0, strHld);
+                CubukCizInfo ayni = farkli.Find(c => c.Karsilastir.Ayni(cinf.Karsilastir));
+                if (ayni != null) ayni.Benzer.Add(cinf);
+                else farkli.Add(cinf);
+            }
+            PaftaYonet ret = null;
+            void Ekle(PaftaYonet p)
+            {
+                if (ret == null) ret = p;
+                else ret.Ekle(p, true);
+            }
+            HashSet<string> levhalar = new HashSet<string>();
+            foreach (CubukCizInfo c in farkli)
+            {
+                Ekle(GenelCizimYap(c.Frame, (int)WPFDrawer.EkranKomut.AssmTek, c.Frame.DirectionY, c.Frame.DirectionZ, strHld, out _, o, FirmaIsim, format));
+                if (UcBoyutGorCiz)
+                    Ekle(GenelCizimYap(c.Frame, (int)WPFDrawer.EkranKomut.Genel3D, c.Frame.DirectionY - c.Frame.DirectionX - c.Frame.DirectionZ, c.Frame.DirectionZ, strHld, out _, o, FirmaIsim, format));
+                foreach (PartPlate plt in AddParts(c.Frame).OfType<PartPlate>())
+                {
+                    var satir = Metraj.MetrajYonet.TabloPoz3_15.Satir(plt);
+                    if (!levhalar.Add(satir.Poz + satir.Profil + satir.Boy)) continue;
+                    CizimBlok blk = new CizimBlok(format) { Olcek = o.OlcekKesit, Name = satir.Poz };
+                    DrawPlate(plt, o.OlcekKesit, true, blk, o, satir.Poz, satir.Profil + " L=" + satir.Boy, null, false, strHld);
+                    Ekle(new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                        YapiBilgiAl(strHld.Yapi, 0, "LEVHA DETAYI", "LEVHA", FirmaIsim), null));
+                }
+            }
+            return ret;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,19 +270,51 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet CubukCizHepsi(StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // The steel members, those that are the same drawn once: each seen from its side with
+            // its web up, on sheets.
+            format = o.CizimFormati();
+            List<CubukCizInfo> farkli = new List<CubukCizInfo>();
+            foreach (Frame fr in strHld.Yapi.GetSteelFrames().Select(s => s.frame))
+            {
+                CubukCizInfo cinf = new CubukCizInfo(fr, 0, strHld);
+                CubukCizInfo ayni = farkli.Find(c => c.Karsilastir.Ayni(cinf.Karsilastir));
+                if (ayni != null) ayni.Benzer.Add(cinf);
+                else farkli.Add(cinf);
+            }
+            DrawingFormats fmt = format;
+            List<CizimBlok> bloklar = farkli.Select(c => CubukCiz(c, strHld, c.Frame.DirectionY, c.Frame.DirectionZ, fmt, o, FirmaIsim, null)).ToList();
+            return new PaftaYonet(bloklar, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(strHld.Yapi, 0, "ÇUBUK ÇİZİMLERİ", "ÇUBUK", FirmaIsim), null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static CizimBlok CubukCiz(CubukCizInfo cinf, StrctDataHolder strHld, Vector3d Look, Vector3d Up, DrawingFormats EntProp, CizimOps o, string FirmaIsim, BenzerElemanBil beb)
         {
-            return default;
+            // The member's view with its parts, its name and its part list for all its copies.
+            Frame fr = cinf.Frame;
+            CizimBlok blk = GenelYerlesim3D(Look, Up, strHld, EntProp, o, null, fr);
+            blk.Name = Metraj.MetrajYonet.PozIsim(fr);
+            ElemanAltMetraj em = (ElemanAltMetraj)blk.Metraj;
+            em.KopyaSa = cinf.KopyaSa;
+            Vec2[] bnd = blk.CalcBounds();
+            IsimMetrajYaz(fr, strHld.Yapi, cinf.Benzer.Select(c => c.Frame).ToList(), 0, em, new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak2 - o.ds.txtOnemli.Height), blk.AEC, o);
+            return blk;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void IsimMetrajYaz(Frame beam, Structure str, List<Frame> Benzer, int IlkEntityNo, ElemanAltMetraj ElemMetr, Vec2 KirIsimYer, nDrawing.AllEntityCollections aec, CizimOps o)
         {
+            // "mark  section  L=length  n ADET" at KirIsimYer, and the part list under it, its right
+            // edge at the right of what was drawn from IlkEntityNo on.
+            double h = o.ds.txtOnemli.Height;
+            string poz = Metraj.MetrajYonet.PozIsim(beam), kesit = beam.Section?.SectionName;
+            Text t = aec.AddText(KirIsimYer, poz + (kesit != poz ? "  " + kesit : "") + "  L=" + Math.Round(beam.Length * 1000) + "  " + Benzer.Count + " ADET");
+            t.Height = (float)h;
+            t.TextStyle = o.ds.txtOnemli;
+            t.Just = Text.Justify.BottomLeft;
+            t.Layer = o.ds.LayTxt;
+            double sag = Math.Max(EntityListManipule.GetMaxX(aec, IlkEntityNo), KirIsimYer.X + 40 * o.MinYazYuk);
+            ElemMetr.DetailNameTablo(sag, KirIsimYer.Y - h, aec, o.ds.LayMetFrm, o.ds.txtKucuk);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,9 +355,38 @@ namespace YapiCizim
         {
         }
 
+        /// <summary>
+        /// A dimension from p0 to p1 with its line through yer, on the dimension layer, showing
+        /// the model length in mm at the drawing's scale; its text is not laid out on screen here.
+        /// </summary>
+        private static void OlcuEkle(AllEntityCollections aec, Vec2 p0, Vec2 p1, Vec2 yer, double Olcek, CizimOps o)
+        {
+            Dimension d = new DimAligned { LockCalculations = true, DefPoint1 = p0, DefPoint2 = p1, LinePosition = yer };
+            d.Style = o.ds.dimDet;
+            d.Text = Math.Round((p1 - p0).Length / Olcek * 1000).ToString();
+            d.Layer = o.ds.LayDim;
+            aec.Dimensions.Add(d);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawPlate(PartPlate plt, double Olcek, bool OlcuVer, CizimBlok blok, CizimOps o, String Poz, String Aciklama, List<YuzeyliNesne> LevhaDisiNesneler, bool TanimNokVer, StrctDataHolder strHld)
         {
+            // The plate seen square to its face, its mark and description under it; with OlcuVer
+            // its width and height dimensioned.
+            GenelCizimYonet yonet = new GenelCizimYonet(-plt.Normal, plt.TopDirection) { Origin = plt.Position };
+            yonet.SetPaper(Olcek);
+            yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blok.AEC, o.ds.LayLevDet, new HashSet<string>());
+            Vec2[] bnd = blok.CalcBounds();
+            if (OlcuVer && bnd[1].X > bnd[0].X)
+            {
+                OlcuEkle(blok.AEC, bnd[0], new Vec2(bnd[1].X, bnd[0].Y), new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak), Olcek, o);
+                OlcuEkle(blok.AEC, new Vec2(bnd[1].X, bnd[0].Y), bnd[1], new Vec2(bnd[1].X + o.OlcuCizUzak, bnd[0].Y), Olcek, o);
+            }
+            Text t = blok.AEC.AddText(new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak2 - o.ds.txtOrta.Height), Poz + "  " + Aciklama);
+            t.Height = o.ds.txtOrta.Height;
+            t.TextStyle = o.ds.txtOrta;
+            t.Just = Text.Justify.BottomLeft;
+            t.Layer = o.ds.LayTxt;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,8 +417,44 @@ namespace YapiCizim
 
             out DrawingFormats format, CizimOps o, string FirmaIsim, Object CizHedef = null)
         {
-            format = default;
-            return default;
+            // One drawing of YapiElm on its own sheet: its view, a title under it and its part
+            // list; CizHedef, when given, is the drawing formats to draw with.
+            format = CizHedef as DrawingFormats ?? o.CizimFormati();
+            CizimBlok blk = GenelYerlesim3D(Look, Up, strHld, format, o, null, YapiElm);
+            string konu;
+            switch (Tip)
+            {
+                case (int)WPFDrawer.EkranKomut.AssmTek:
+                case (int)WPFDrawer.EkranKomut.AssmToplu:
+                    konu = "MONTAJ";
+                    break;
+                case (int)WPFDrawer.EkranKomut.BirlesHepsi:
+                    konu = "BİRLEŞİM";
+                    break;
+                case (int)WPFDrawer.EkranKomut.IskeleToplu:
+                    konu = "İSKELE";
+                    break;
+                case (int)WPFDrawer.EkranKomut.KolonHepsi:
+                    konu = "KOLON";
+                    break;
+                case (int)WPFDrawer.EkranKomut.CubTek:
+                    konu = "ÇUBUK";
+                    break;
+                default:
+                    konu = YapiElm is StructureGroup ? "MAKAS - ÇAPRAZ" : "GENEL";
+                    break;
+            }
+            blk.Name = konu + " " + (YapiElm is StructureGroup || YapiElm is DetailBase ? YapiElm.ToString() : Metraj.MetrajYonet.PozIsim(YapiElm));
+            Vec2[] bnd = blk.CalcBounds();
+            double h = o.ds.txtOnemli.Height;
+            Text t = blk.AEC.AddText(new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak2 - h), blk.Name);
+            t.Height = (float)h;
+            t.TextStyle = o.ds.txtOnemli;
+            t.Just = Text.Justify.BottomLeft;
+            t.Layer = o.ds.LayTxt;
+            ((ElemanAltMetraj)blk.Metraj).DetailNameTablo(Math.Max(bnd[1].X, bnd[0].X + 40 * o.MinYazYuk), t.Point1.Y - h, blk.AEC, o.ds.LayMetFrm, o.ds.txtKucuk);
+            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(strHld.Yapi, 0, konu + " ÇİZİMİ", konu, FirmaIsim), null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,7 +477,76 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef)
         {
-            return default;
+            // The members of the target (a member, a group, a connection, a list of members; all
+            // of the structure without one), seen along Look: a member or a connection at the
+            // section scale, more at the axis scale, with the overall dimensions, the members'
+            // names when there are several, and the parts counted into the block's part list.
+            List<Frame> frames = new List<Frame>();
+            switch (CizHedef)
+            {
+                case Frame fr:
+                    frames.Add(fr);
+                    break;
+                case StructureGroup g:
+                    frames.AddRange(strHld.Yapi.Frames.OfType<Frame>().Where(fr => fr.ParentGroup == g));
+                    frames.AddRange((g.GetExplodedElements() ?? new StructureBaseElement[0]).OfType<Frame>().Where(fr => !frames.Contains(fr)));
+                    break;
+                case DetailBase d:
+                    frames.AddRange((d.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>());
+                    break;
+                case IEnumerable<Frame> liste:
+                    frames.AddRange(liste);
+                    break;
+                case null:
+                    frames.AddRange(strHld.Yapi.Frames.OfType<Frame>());
+                    break;
+            }
+            double olcek = CizHedef is Frame || CizHedef is DetailBase ? o.OlcekKesit : o.OlcekEksen;
+            GenelCizimYonet yonet = new GenelCizimYonet(Look, Up) { Origin = frames.Count > 0 ? frames[0].DrawStart : Vector3d.Zero };
+            yonet.SetPaper(olcek);
+            CizimBlok blk = new CizimBlok(format) { Olcek = olcek, IcerikTanitici = CizHedef?.ToString() };
+            BakisCizTeknik(yonet, KesimCizBil.CizimAyar.Yok, strHld, blk, o, false, mt, frames, null, null, false);
+
+            ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = strHld.Yapi };
+            foreach (Frame fr in frames)
+            {
+                em.AddMetrEski(fr);
+                foreach (Part p in AddParts(fr)) em.AddMetrEski(p);
+            }
+            if (CizHedef is DetailBase con)
+                foreach (Part p in con.JointParts)
+                {
+                    em.AddMetrEski(p);
+                    if (p is PartPlate plt)
+                        yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), new HashSet<string>());
+                }
+            blk.Metraj = em;
+
+            double h = o.ds.txtKucuk.Height;
+            if (frames.Count > 1)
+                foreach (Frame fr in frames)
+                {
+                    Vec2 a = yonet.Mod2PapP(fr.DrawStart), b = yonet.Mod2PapP(fr.DrawEnd);
+                    Vec2 yon = (b - a).NormalisedVal();
+                    if (yon.X < -1e-9 || (Math.Abs(yon.X) <= 1e-9 && yon.Y < 0)) yon = -yon;
+                    Text t = blk.AEC.AddText((a + b) / 2 + new Vec2(-yon.Y, yon.X) * h, Metraj.MetrajYonet.PozIsim(fr));
+                    t.Height = (float)h;
+                    t.TextStyle = o.ds.txtKucuk;
+                    t.Just = Text.Justify.BottomLeft;
+                    t.RotationInRad = Math.Atan2(yon.Y, yon.X);
+                    t.Layer = o.ds.LayTxt;
+                }
+
+            Vec2[] bnd = blk.CalcBounds();
+            if (bnd[1].X - bnd[0].X > 1e-9)
+            {
+                OlcuEkle(blk.AEC, bnd[0], new Vec2(bnd[1].X, bnd[0].Y), new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak), olcek, o);
+            }
+            if (frames.Count > 1 && bnd[1].Y - bnd[0].Y > 1e-9)
+            {
+                OlcuEkle(blk.AEC, new Vec2(bnd[1].X, bnd[0].Y), bnd[1], new Vec2(bnd[1].X + o.OlcuCizUzak, bnd[0].Y), olcek, o);
+            }
+            return blk;
         }
         #endregion
 
@@ -314,11 +566,31 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void BakisCizTeknik(GenelCizimYonet yonet, KesimCizBil.CizimAyar Ayar, StrctDataHolder strHld, CizimBlok blk, CizimOps o, Boolean UseMultiThread, Genel.MTProgress.Bilgi mt, HashSet<Frame> LimitFrames = null, List<Double> KotEkle = null)
         {
+            // The members of the structure (only LimitFrames when given) drawn as the view sees them.
+            List<Frame> ciz = strHld.Yapi.Frames.OfType<Frame>().Where(fr => LimitFrames == null || LimitFrames.Contains(fr)).ToList();
+            BakisCizTeknik(yonet, Ayar, strHld, blk, o, UseMultiThread, mt, ciz, null, null, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void BakisCizTeknik(GenelCizimYonet yonet, KesimCizBil.CizimAyar Ayar, StrctDataHolder strHld, nDrawing.CadEditor.CizimBlok blk, CizimOps o, Boolean UseMultiThread, Genel.MTProgress.Bilgi mt, List<Frame> FrameCiz, List<FrameKesitCizim> FrameKes, List<SurfaceElement> SrfCiz, bool UcBoyutAciliBakis)
         {
+            // Each member with the parts on it: the edges of the surfaces that face the viewer,
+            // each line once; a member without a section is drawn as its axis.
+            HashSet<string> cizilen = new HashSet<string>();
+            HashSet<Part> parcalar = new HashSet<Part>();
+            foreach (Frame fr in FrameCiz)
+            {
+                if (mt?.Iptal() == true) return;
+                FrameCizimYN yn = FrameCizimYN.EkleGetir(strHld, fr, false, false, true, 0);
+                if (yn.Yuzeyler.Count == 0)
+                    blk.AEC.AddLine(yonet.Mod2PapP(fr.DrawStart), yonet.Mod2PapP(fr.DrawEnd), o.ds.LayElmEksen);
+                else
+                    yonet.GorunenKenarlariCiz(yn, blk.AEC, o.ds.KatmanGetir(fr, (Ayar & KesimCizBil.CizimAyar.BAElemanIptal) == 0), cizilen);
+                foreach (Part p in AddParts(fr)) parcalar.Add(p);
+            }
+            foreach (Part p in parcalar)
+                if (p is PartPlate plt)
+                    yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), cizilen);
         }
         #endregion
 
@@ -326,8 +598,17 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet IskeleCizHepsi(StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // Each scaffold from the front, at the axis scale, with its members' names and part
+            // list.
+            format = o.CizimFormati();
+            PaftaYonet ret = null;
+            foreach (StructureGroup g in strHld.Yapi.Groups.Where(g => g is ZENTEZO.Structures.StructureGroups.Scaffolds.IScaffoldInfo))
+            {
+                PaftaYonet p = GenelCizimYap(g, (int)WPFDrawer.EkranKomut.IskeleToplu, Vector3d.YAxis, Vector3d.ZAxis, strHld, out _, o, FirmaIsim, format);
+                if (ret == null) ret = p;
+                else ret.Ekle(p, true);
+            }
+            return ret;
         }
         #endregion
 
@@ -336,9 +617,20 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet MakCapCizHepsi(Boolean Makas, StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-
-            return default;
+            // Each truss (Makas) or brace group square to its plane, with its members' names and
+            // part list.
+            format = o.CizimFormati();
+            PaftaYonet ret = null;
+            foreach (StructureGroup g in strHld.Yapi.Groups.Where(g => Makas ? g is Truss : g is BraceGroup))
+            {
+                Frame[] frames = strHld.Yapi.Frames.OfType<Frame>().Where(fr => fr.ParentGroup == g).ToArray();
+                if (frames.Length == 0) continue;
+                Kamera cam = new Kamera(frames);
+                PaftaYonet p = GenelCizimYap(g, (int)WPFDrawer.EkranKomut.PlanToplu, cam.LookDir, cam.UpDir, strHld, out _, o, FirmaIsim, format);
+                if (ret == null) ret = p;
+                else ret.Ekle(p, true);
+            }
+            return ret;
         }
         #endregion
         #endregion
@@ -371,12 +663,12 @@ namespace YapiCizim
             internal bool Dusey
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return true; }
+                get { return Math.Abs(Frame.DirectionX.z) > 1 - TolBulon; }
             }
             internal int KopyaSa
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return default; }
+                get { return Benzer.Count; }
             }
             #endregion
             #region Methods
@@ -384,6 +676,20 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CubukCizInfo(Frame f, byte IcSistOnly, StrctDataHolder strHld)
             {
+                // The member with the parts on it; Benzer gathers the members drawn with it, itself
+                // first.
+                Frame = f;
+                Benzer = new List<CubukCizInfo> { this };
+                ButunNesneler = new List<YuzeyliNesne> { FrameCizimYN.EkleGetir(strHld, f, false, false, true, IcSistOnly) };
+                Dictionary<Object, Vector3d[]> nesneler = new Dictionary<object, Vector3d[]>();
+                foreach (Part p in AddParts(f))
+                    if (p is PartPlate plt)
+                    {
+                        LevhaCizimYN lev = LevhaCizimYN.UbvQ7eFB0O2(null, plt, false);
+                        ButunNesneler.Add(lev);
+                        nesneler[plt] = lev.AllPoints3D;
+                    }
+                Karsilastir = new KarsBil(f, nesneler);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -414,31 +720,53 @@ namespace YapiCizim
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal KarsBil(Frame frm, Dictionary<Object, Vector3d[]> ButunNesneler)
                 {
+                    // What makes two members the same: their length, their section, and the points of
+                    // their parts measured along and across the member from its start.
+                    Frame = frm;
+                    Benzer = new List<Frame> { frm };
+                    GP1To2 = frm.Length;
+                    NesKars = ButunNesneler.Select(kv => new KarsNes(kv.Key)
+                    {
+                        Yer = kv.Value.Select(p => new Vector3d((p - frm.DrawStart).Dot(frm.DirectionX), (p - frm.DrawStart).Dot(frm.DirectionY), (p - frm.DrawStart).Dot(frm.DirectionZ))).ToArray()
+                    }).ToArray();
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal bool Ayni(KarsBil kJ)
                 {
+                    if (Math.Abs(GP1To2 - kJ.GP1To2) > Math.Sqrt(Tol2) || NesKars.Length != kJ.NesKars.Length) return false;
+                    if (Frame.Section?.SectionName != kJ.Frame.Section?.SectionName) return false;
+                    for (int i = 0; i < NesKars.Length; i++)
+                    {
+                        Vector3d[] a = NesKars[i].Yer, b = kJ.NesKars[i].Yer;
+                        if (a.Length != b.Length) return false;
+                        for (int j = 0; j < a.Length; j++)
+                            if ((a[j] - b[j]).LengthSquared > Tol2) return false;
+                    }
                     return true;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public override String ToString()
                 {
-                    return default;
-
+                    return Frame + " L=" + GP1To2;
                 }
                 internal class KarsNes
                 {
                     #region Fields
 
                     internal Object YapiElm;
+                    /// <summary>
+                    /// The object's points in the member's axes.
+                    /// </summary>
+                    internal Vector3d[] Yer;
 
                     #endregion
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
                     internal KarsNes(object YapiElm)
                     {
+                        this.YapiElm = YapiElm;
                     }
 
                     #region Methods
@@ -446,7 +774,7 @@ namespace YapiCizim
                     [MethodImpl(MethodImplOptions.NoInlining)]
                     public override String ToString()
                     {
-                        return default;
+                        return YapiElm?.ToString();
                     }
                     #endregion
 
@@ -1217,73 +1545,153 @@ namespace YapiCizim
                 private Dictionary<String, WW.Cad.Model.Tables.DxfDimensionStyle> Dst;
                 private Dictionary<String, WW.Cad.Model.Tables.DxfBlock> Blks;
 
+                static Vector3d V(Vec2 p) => new Vector3d(p.X, p.Y, 0);
+
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WWCopyGenerator(DrawingBase drw)
                 {
+                    // A DXF 2000 model with the drawing's line types, layers, text styles and blocks,
+                    // then its entities.
+                    WWDoc = new WW.Cad.Model.DxfModel(WW.Cad.Model.DxfVersion.Dxf15);
+                    Lty = new Dictionary<Linetype, WW.Cad.Model.Tables.DxfLineType>();
+                    Lay = new Dictionary<string, WW.Cad.Model.Tables.DxfLayer>();
+                    Tst = new Dictionary<string, WW.Cad.Model.Tables.DxfTextStyle>();
+                    Dst = new Dictionary<string, WW.Cad.Model.Tables.DxfDimensionStyle>();
+                    Blks = new Dictionary<string, WW.Cad.Model.Tables.DxfBlock>();
+                    foreach (Layer l in drw.Layers)
+                    {
+                        if (l.Linetype != Linetype.LineCONTINUOUS && l.Linetype != Linetype.ByLayer && !Lty.ContainsKey(l.Linetype))
+                        {
+                            Lty[l.Linetype] = new WW.Cad.Model.Tables.DxfLineType(l.Linetype.ToString(), l.Linetype == Linetype.LineCENTER ? new[] { 0.0125, -0.0025, 0.0025, -0.0025 } : new[] { 0.005, -0.0025 });
+                            WWDoc.LineTypes.Add(Lty[l.Linetype]);
+                        }
+                        var ll = new WW.Cad.Model.Tables.DxfLayer(l.Name)
+                        {
+                            Color = WW.Cad.Model.Color.CreateFrom(drw.ColorIndexCol[Math.Max(0, Math.Min(drw.ColorIndexCol.Length - 1, l.Color))]),
+                            LineType = Lty.TryGetValue(l.Linetype, out var lt) ? lt : null
+                        };
+                        Lay[l.Name] = ll;
+                        WWDoc.Layers.Add(ll);
+                    }
+                    foreach (TextStyle t in drw.TextStyles)
+                    {
+                        Tst[t.Name] = new WW.Cad.Model.Tables.DxfTextStyle(t.Name, t.Font);
+                        WWDoc.TextStyles.Add(Tst[t.Name]);
+                    }
+                    foreach (Block b in drw.Blocks) CopyBlock(b);
+                    AddEntities(drw.Entities, WWDoc.Entities);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Tables.DxfBlock CopyBlock(Block blk1)
                 {
-                    return default;
+                    var b = new WW.Cad.Model.Tables.DxfBlock(blk1.Name);
+                    Blks[blk1.Name] = b;
+                    AddEntities(blk1.Entities, b.Entities);
+                    WWDoc.Blocks.Add(b);
+                    return b;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private void AddEntities(Entities Entities1, WW.Cad.Model.Entities.DxfEntityCollection Entities2)
                 {
+                    foreach (nDrawing.Entity e in Entities1)
+                    {
+                        WW.Cad.Model.Entities.DxfEntity e2;
+                        switch (e)
+                        {
+                            case Line l: e2 = CopyLine(l); break;
+                            case Text t: e2 = CopyText(t); break;
+                            case Arc a: e2 = CopyArc(a); break;
+                            case Circle c: e2 = CopyCircle(c); break;
+                            case PoliLine p: e2 = CopyPolyLine(p); break;
+                            case Dimension d: e2 = CopyDimension(d); break;
+                            case Insert i: e2 = CopyInsert(i); break;
+                            default: e2 = null; break;
+                        }
+                        if (e2 == null) continue;
+                        CopyEntInfo(e, e2);
+                        Entities2.Add(e2);
+                    }
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfDimension CopyDimension(Dimension dim1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfDimension
+                    {
+                        ExtensionLine1StartPoint = V(dim1.DefPoint1),
+                        ExtensionLine2StartPoint = V(dim1.DefPoint2),
+                        DimensionLineLocation = V(dim1.LinePosition),
+                        Text = dim1.Text,
+                        TextHeight = dim1.DimStyle?.TextHeight ?? 0,
+                        ArrowSize = dim1.DimStyle?.ArrowSize ?? 0
+                    };
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfLine CopyLine(Line ln1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfLine(V(ln1.Point1), V(ln1.Point2));
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfText CopyText(Text txt1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfText(txt1.text, V(txt1.Point1), txt1.Height)
+                    {
+                        Rotation = txt1.RotationInRad,
+                        Style = txt1.TextStyle != null && Tst.TryGetValue(txt1.TextStyle.Name, out var st) ? st : null
+                    };
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfArc CopyArc(Arc arc1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfArc(V(arc1.Point1), arc1.R, arc1.AngStInRad, arc1.AngEndInRad);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfCircle CopyCircle(Circle crc1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfCircle(V(crc1.Point1), crc1.R);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfPolyline2D CopyPolyLine(PoliLine pl1)
                 {
-                    return default;
+                    return new WW.Cad.Model.Entities.DxfPolyline2D(pl1.Closed, pl1.Points.Select(p => new Vector2d(p.X, p.Y)).ToArray());
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private WW.Cad.Model.Entities.DxfInsert CopyInsert(Insert ins1)
                 {
-                    return default;
+                    if (ins1.Block == null || !Blks.TryGetValue(ins1.Block.Name, out var b)) return null;
+                    return new WW.Cad.Model.Entities.DxfInsert(b, V(ins1.Point1))
+                    {
+                        ScaleFactor = new Vector3d(ins1.ScaleX, ins1.ScaleY, 1),
+                        Rotation = ins1.RotInDer * Math.PI / 180
+                    };
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 private void CopyEntInfo(nDrawing.Entity ent1, WW.Cad.Model.Entities.DxfEntity ent2)
                 {
+                    // The layer of the same name; a colour of its own only when not by layer.
+                    if (ent1.Layer != null && Lay.TryGetValue(ent1.Layer.Name, out var l)) ent2.Layer = l;
+                    if (ent1.Color > 0 && ent1.Color < 256)
+                        ent2.Color = WW.Cad.Model.Color.CreateFrom(ent1.DrwngMain?.ColorIndexCol[ent1.Color] ?? System.Drawing.Color.Empty);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal static String SaveCAD(String FName, DrawingBase drw, Boolean Copy2WW)
                 {
-                    return default;
+                    // With Copy2WW through a WW.Cad model and its writer, else with the drawing's own
+                    // DXF writer; the file's name, or null when it could not be written.
+                    if (!Copy2WW)
+                        return drw.SaveDXF(FName) ? FName : null;
+                    WW.Cad.IO.DxfWriter.Write(FName, new WWCopyGenerator(drw).WWDoc);
+                    return FName;
                 }
             }
 
@@ -1292,7 +1700,23 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static String PaftaKaydet(DrawingFormats Format, IList<nDrawing.CadEditor.Pafta> paftalar, string PrefFileName, double XEkle)
             {
-                return default;
+                // The sheets side by side, XEkle apart, in one drawing with Format's layers and
+                // styles, written to PrefFileName through WW.Cad.
+                DrawingBase drw = new DrawingBase(Format);
+                double x = 0;
+                foreach (nDrawing.CadEditor.Pafta p in paftalar)
+                {
+                    foreach (nDrawing.Entity e in p.NonBlockEntities) Ekle(e.CopyTo(x, 0));
+                    foreach (CizimBlok b in p.Blocks)
+                        foreach (nDrawing.Entity e in b.AllEntWithAltBlok()) Ekle(e.CopyTo(x + b.Orjin.X, b.Orjin.Y));
+                    x += p.EBAT.X + XEkle;
+                }
+                return WWCopyGenerator.SaveCAD(PrefFileName, drw, true);
+
+                void Ekle(nDrawing.Entity e)
+                {
+                    if (e != null) drw.Add(e);
+                }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1552,6 +1976,8 @@ namespace YapiCizim
             /// any code in the assembly can change.
             /// </summary>
             internal static double TolKapat = 0.0001;
+
+            private Vector3d[] allPoints3D;
             #endregion
             #region Properties
 
@@ -1560,10 +1986,10 @@ namespace YapiCizim
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return default;
+                    return allPoints3D;
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                set { allPoints3D = value; }
             }
             #endregion
 
@@ -1574,6 +2000,9 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected YuzeyliNesne(object YapiElm)
             {
+                this.YapiElm = YapiElm;
+                Yuzeyler = new List<YuzeyTanim>();
+                allPoints3D = new Vector3d[0];
             }
             #region Methods
 
@@ -1611,15 +2040,18 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected static int NokNo(Vector3d ekle, List<Vector3d> mevcut)
             {
-
-                return default;
+                return NokNo(ref ekle, mevcut);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected static int NokNo(ref Vector3d ekle, List<Vector3d> mevcut)
             {
-
-                return default;
+                // The number of the point in the list: an earlier point within TolKapat, or the point
+                // added at the end.
+                for (int i = 0; i < mevcut.Count; i++)
+                    if ((mevcut[i] - ekle).LengthSquared <= TolKapat * TolKapat) return i;
+                mevcut.Add(ekle);
+                return mevcut.Count - 1;
             }
             #endregion
 
@@ -1831,6 +2263,9 @@ namespace YapiCizim
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal YuzeyTanim(Int32[] Noktalar, Int32 DelikSa)
                 {
+                    // The outline's point numbers, counter-clockwise seen from outside the object;
+                    // DelikSa holes would follow it, the surfaces made here have none.
+                    CevreNokNo = Noktalar;
                 }
                 #region Methods
 
@@ -1844,7 +2279,13 @@ namespace YapiCizim
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal Vec3[] Nok3D(Vector3d[] Points3D)
                 {
-                    return default;
+                    Vec3[] ret = new Vec3[CevreNokNo.Length];
+                    for (int i = 0; i < ret.Length; i++)
+                    {
+                        Vector3d p = Points3D[CevreNokNo[i]];
+                        ret[i] = new Vec3(p.x, p.y, p.z);
+                    }
+                    return ret;
                 }
                 #endregion
             }
@@ -1908,7 +2349,17 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static FrameCizimYN EkleGetir(StrctDataHolder strHld, Frame frm, Boolean AlwaysFromSolid, Boolean AddHole, Boolean BasitCizim, byte IcSistOnly)
             {
-                return default;
+                // A member's surfaces are made once per setting and kept in strHld.
+                byte prm = StartParamsHes(AlwaysFromSolid, AddHole, BasitCizim, IcSistOnly);
+                FrameCizimYN ret = strHld.HazirFrm.Find(h => h.YapiElm == frm && h.StartParams == prm);
+                if (ret == null)
+                {
+                    ret = new FrameCizimYN(frm) { StartParams = prm };
+                    ret.BasitYuzeyOlustur(frm);
+                    ret.Hazirlandi = true;
+                    strHld.HazirFrm.Add(ret);
+                }
+                return ret;
             }
 
             /// <summary>
@@ -1918,13 +2369,53 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static byte StartParamsHes(Boolean AlwaysFromSolid, Boolean AddHole, Boolean BasitCizim, byte IcSistOnly)
             {
-                return default;
+                return (byte)((AlwaysFromSolid ? 1 : 0) | (AddHole ? 2 : 0) | (BasitCizim ? 4 : 0) | (IcSistOnly << 3));
             }
 
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void BasitYuzeyOlustur(Frame Frame)
             {
+                // The section's outline, counter-clockwise in the member's Y-Z plane, swept from its
+                // start to its end: one surface per outline edge and one at each end.
+                Vec2[] kesit;
+                SectionDesigner.GeometricSection sec = Frame.Section;
+                if (sec is ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection wf && wf.h > 0)
+                {
+                    double b2 = wf.b / 2, h2 = wf.h / 2, t = wf.tw / 2, f = wf.tf;
+                    kesit = new[]
+                    {
+                        new Vec2(-b2, -h2), new Vec2(b2, -h2), new Vec2(b2, -h2 + f), new Vec2(t, -h2 + f),
+                        new Vec2(t, h2 - f), new Vec2(b2, h2 - f), new Vec2(b2, h2), new Vec2(-b2, h2),
+                        new Vec2(-b2, h2 - f), new Vec2(-t, h2 - f), new Vec2(-t, -h2 + f), new Vec2(-b2, -h2 + f)
+                    };
+                }
+                else
+                {
+                    SectionDesigner.SectionBound bnd = sec == null ? default : sec.GetBound();
+                    kesit = new[] { new Vec2(bnd.Xmin, bnd.Ymin), new Vec2(bnd.Xmax, bnd.Ymin), new Vec2(bnd.Xmax, bnd.Ymax), new Vec2(bnd.Xmin, bnd.Ymax) };
+                    if (bnd.Xmax - bnd.Xmin <= TolKapat || bnd.Ymax - bnd.Ymin <= TolKapat)
+                        return;
+                }
+                Vector3d y = Frame.DirectionY, z = Frame.DirectionZ;
+                List<Vector3d> pts = new List<Vector3d>();
+                int n = kesit.Length;
+                int[] bas = new int[n], son = new int[n];
+                for (int i = 0; i < n; i++)
+                {
+                    bas[i] = NokNo(Frame.DrawStart + y * kesit[i].X + z * kesit[i].Y, pts);
+                    son[i] = NokNo(Frame.DrawEnd + y * kesit[i].X + z * kesit[i].Y, pts);
+                }
+                for (int i = 0; i < n; i++)
+                {
+                    int j = (i + 1) % n;
+                    Yuzeyler.Add(new YuzeyTanim(new[] { bas[i], bas[j], son[j], son[i] }, 0) { Source = Frame });
+                }
+                int[] basTers = (int[])bas.Clone();
+                Array.Reverse(basTers);
+                Yuzeyler.Add(new YuzeyTanim(basTers, 0) { Source = Frame });
+                Yuzeyler.Add(new YuzeyTanim(son, 0) { Source = Frame });
+                AllPoints3D = pts.ToArray();
             }
         }
         #endregion
@@ -2329,6 +2820,14 @@ namespace YapiCizim
             private bool EnablePaper;
 
             /// <summary>
+            /// The view: looking along look, with right and up the paper's X and Y before the paper
+            /// turns them (PaperX, PaperY) and moves them (Paper0); origin is the model point at the
+            /// paper's origin.
+            /// </summary>
+            private Vector3d look, up, right, origin;
+            private Vec2 paperX, paperY, paper0;
+
+            /// <summary>
             /// Static, so this switch, like GizliCizgiBirlestir below, is shared by every
             /// GenelCizimYonet instance and every thread, not set per view.
             /// </summary>
@@ -2341,59 +2840,93 @@ namespace YapiCizim
 
             internal Vector3d Origin
             {
-                [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return default; }
-                [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                get { return origin; }
+                set { origin = value; EnableOrigin = true; }
+            }
+
+            internal Vector3d LookDir => look;
+
+            /// <summary>
+            /// Draws the edges of the object's surfaces that face the viewer, on paper; a line drawn
+            /// before (its ends' text in cizilen) is not drawn again.
+            /// </summary>
+            internal void GorunenKenarlariCiz(YuzeyliNesne yn, AllEntityCollections aec, Layer lay, HashSet<string> cizilen)
+            {
+                Vector3d[] p = yn.AllPoints3D;
+                foreach (YuzeyliNesne.YuzeyTanim y in yn.Yuzeyler)
+                {
+                    int[] c = y.CevreNokNo;
+                    Vector3d normal = Vector3d.Zero;
+                    for (int i = 0; i < c.Length; i++)
+                        normal += p[c[i]].Cross(p[c[(i + 1) % c.Length]]);
+                    if (normal.Dot(look) >= -1e-9 * normal.Length) continue;
+                    for (int i = 0; i < c.Length; i++)
+                    {
+                        Vec2 a = Mod2PapP(p[c[i]]), b = Mod2PapP(p[c[(i + 1) % c.Length]]);
+                        if ((a - b).Length < 1e-9) continue;
+                        string ka = a.X.ToString("0.000000") + ";" + a.Y.ToString("0.000000"), kb = b.X.ToString("0.000000") + ";" + b.Y.ToString("0.000000");
+                        if (cizilen.Add(string.CompareOrdinal(ka, kb) < 0 ? ka + " " + kb : kb + " " + ka))
+                            aec.AddLine(a, b, lay);
+                    }
+                }
             }
 
             internal Vec2 PaperX
             {
-                [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return default; }
+                get { return paperX; }
             }
 
             internal Vec2 PaperY
             {
-                [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return default; }
+                get { return paperY; }
             }
 
             internal Vec2 Paper0
             {
-                [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return default; }
+                get { return paper0; }
             }
             #endregion
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal GenelCizimYonet(Vector3d LookDir, Vector3d UpDir)
             {
+                look = LookDir.Normalize();
+                right = look.Cross(UpDir);
+                if (right.Length < 1e-9)
+                    right = look.Cross(Vector3d.YAxis);
+                right = right.Normalize();
+                up = right.Cross(look);
+                KesimDerinGeri = KesimDerinIleri = DefaultKesimDerin;
+                IzdusumTolerans = DefaultIzdusumTolerans;
+                SetPaper(1);
             }
             #region Methods
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal double IzdKesGeri()
             {
-                return default;
+                return LookKesim - KesimDerinGeri;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal double IzdKesIleri()
             {
-                return default;
+                return LookKesim + KesimDerinIleri;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool UcBoyCiz(Frame Frame)
             {
-                return true;
+                // A member that neither lies in the paper's plane nor points at the viewer is seen
+                // slanting, and is drawn in 3D.
+                double d = Math.Abs(Frame.DirectionX.Dot(look));
+                return d > IzdusumTolerans && d < 1 - IzdusumTolerans;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override String ToString()
             {
-                return default;
+                return Aciklama ?? ("Look " + look + " Up " + up);
             }
 
             #region DerinlikAnalizi
@@ -2472,16 +3005,23 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SetPaper(double Olcek)
             {
+                SetPaper(Vec2.ux, Vec2.zero, Olcek, false);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SetPaper(Vec2 KagitX, Vec2 Kagit0, double Olcek)
             {
+                SetPaper(KagitX, Kagit0, Olcek, false);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SetPaper(Vec2 KagitX, Vec2 Kagit0, double Olcek, bool YTers)
             {
+                paperX = KagitX.NormalisedVal();
+                paperY = YTers ? new Vec2(paperX.Y, -paperX.X) : new Vec2(-paperX.Y, paperX.X);
+                paper0 = Kagit0;
+                olcek = Olcek;
+                EnablePaper = true;
             }
             #endregion
 
@@ -2490,37 +3030,37 @@ namespace YapiCizim
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vec2 ApplyPaperP(Vec2 p3DYuzey)
             {
-                return default;
+                return paper0 + ApplyPaperV(p3DYuzey);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vec2 ApplyPaperV(Vec2 p3DYon)
             {
-                return default;
+                return paperX * p3DYon.X + paperY * p3DYon.Y;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vec2 Mod2PapV(Vector3d vec)
             {
-                return default;
+                return ApplyPaperV(new Vec2(vec.Dot(right), vec.Dot(up)) * olcek);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vec2 Mod2PapP(Vector3d point)
             {
-                return default;
+                return paper0 + Mod2PapV(point - origin);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vector3d Pap2ModV(Vec2 vec)
             {
-                return default;
+                return (right * (vec % paperX) + up * (vec % paperY)) / olcek;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Vector3d Pap2ModP(Vec2 point)
             {
-                return default;
+                return origin + Pap2ModV(point - paper0);
             }
             #endregion
             #endregion

@@ -117,6 +117,10 @@ namespace YapiCizim
         /// </summary>
         Vec3 Look, Up, Right, Zero;
 
+        internal Vector3d LookDir => new Vector3d(Look.X, Look.Y, Look.Z);
+
+        internal Vector3d UpDir => new Vector3d(Up.X, Up.Y, Up.Z);
+
         static Vec3 V(Vector3d v) => new Vec3(v.x, v.y, v.z);
 
 

@@ -57,7 +57,7 @@ namespace WW.Cad.IO
                     styles.Add(t.Style);
 
             dxf.Pair(0, "SECTION"); dxf.Pair(2, "HEADER");
-            dxf.Pair(9, "$ACADVER"); dxf.Pair(1, "AC1009");
+            dxf.Pair(9, "$ACADVER"); dxf.Pair(1, model.Version == DxfVersion.Dxf15 ? "AC1015" : "AC1009");
             dxf.Pair(9, "$INSBASE"); dxf.Point(0, Vector3d.Zero);
             dxf.Pair(0, "ENDSEC");
 

@@ -8,11 +8,31 @@ namespace WW.Cad.Model
     /// written out by WW.Cad.IO.DxfWriter.</summary>
     public class DxfModel
     {
+        public DxfModel()
+            : this(DxfVersion.Dxf12)
+        {
+        }
+
+        public DxfModel(DxfVersion version)
+        {
+            Version = version;
+        }
+
+        /// <summary>The AutoCAD release the file is written for (the header's $ACADVER).</summary>
+        public DxfVersion Version { get; set; }
+
         public List<Tables.DxfLineType> LineTypes { get; } = new List<Tables.DxfLineType>();
         public List<Tables.DxfLayer> Layers { get; } = new List<Tables.DxfLayer>();
         public List<Tables.DxfTextStyle> TextStyles { get; } = new List<Tables.DxfTextStyle>();
         public List<Tables.DxfBlock> Blocks { get; } = new List<Tables.DxfBlock>();
         public Entities.DxfEntityCollection Entities { get; } = new Entities.DxfEntityCollection();
+    }
+
+    /// <summary>AutoCAD releases by their DXF version: R12 and 2000.</summary>
+    public enum DxfVersion
+    {
+        Dxf12,
+        Dxf15
     }
 
     /// <summary>An entity or layer colour, held as ARGB.</summary>

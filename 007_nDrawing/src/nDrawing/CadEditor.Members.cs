@@ -319,10 +319,12 @@ namespace nDrawing
         }
 
         /// <summary>
-        /// Shows the dialog; on OK the values are written to Gen and Yuk.
+        /// Shows the dialog; on OK the values are written to Gen and Yuk. Outside a running
+        /// window's message loop (a batch run) there is no one to ask, and the sizes stay as given.
         /// </summary>
         public static void Get(string Baslik, ref double Gen, ref double Yuk)
         {
+            if (!Application.MessageLoop) return;
             using (Pan_BoyutForm f = new Pan_BoyutForm(Baslik, Gen, Yuk))
             {
                 if (f.ShowDialog() != DialogResult.OK) return;

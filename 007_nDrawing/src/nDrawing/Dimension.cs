@@ -664,6 +664,13 @@ namespace nDrawing
     /// </summary>
     /// <param name="dX"></param>
     /// <param name="dY"></param>
+    public override Entity CopyTo(double dX, double dY)
+    {
+      Dimension d = (Dimension)MemberwiseClone();
+      d.Pnts = Pnts.Select(p => p + new Vec2(dX, dY)).ToList();
+      return d;
+    }
+
     public override void Move(double dX, double dY)
     {
       Point1 = Point1 + (new Vec2(dX, dY));

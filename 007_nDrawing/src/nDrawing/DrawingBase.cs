@@ -192,6 +192,7 @@ namespace nDrawing
         public DrawingBase(DrawingFormats CopyFrom)
             :base(CopyFrom)
         {
+            InitCollections();
             ZoomStateChanged+=(p,q)=>ZoomEkrana();
         }
 

@@ -19,11 +19,16 @@ namespace YapiCizim.Forms
     }
 
     /// <summary>
-    /// None of the three lists is created by the constructor, so each stays null until assigned;
-    /// callers must check before adding or reading.
+    /// The drawing data made of a structure (its members' and parts' surfaces), kept while the
+    /// structure does not change.
     /// </summary>
     internal class StrctDataHolder
     {
+        /// <summary>
+        /// The structure the data is of.
+        /// </summary>
+        internal ZENTEZO.Structures.Structure Yapi;
+
         internal List<GenelCizim.FrameCizimYN> HazirFrm;
         internal List<GenelCizim.FrameDrawData> HazirFrm2;
         internal List<GenelCizim.OtherDrawData> HazirOther2;
@@ -31,21 +36,45 @@ namespace YapiCizim.Forms
         int LastState = 0;
         int[] GbCollChk;
 
-        internal StrctDataHolder() { }
+        internal StrctDataHolder() {
+            HazirFrm = new List<GenelCizim.FrameCizimYN>();
+            HazirFrm2 = new List<GenelCizim.FrameDrawData>();
+            HazirOther2 = new List<GenelCizim.OtherDrawData>();
+        }
 
-        void YapiHazirla(ZENTEZO.Structures.Structure yapi) { }
+        void YapiHazirla(ZENTEZO.Structures.Structure yapi) {
+            Yapi = yapi;
+            LastState = yapi.currState;
+        }
 
-        internal void YapiYukle(ZENTEZO.Structures.Structure yapi) { }
+        internal void YapiYukle(ZENTEZO.Structures.Structure yapi) {
+            if (yapi != Yapi) Temizle();
+            YapiHazirla(yapi);
+        }
 
         internal bool DrawnYap()
         {
-            return true;
+            // Ready to draw: a structure is loaded and its data is of its present state.
+            Guncelle(false);
+            return Yapi != null;
         }
 
-        internal void Temizle() { }
+        internal void Temizle() {
+            HazirFrm.Clear();
+            HazirFrm2.Clear();
+            HazirOther2.Clear();
+        }
 
-        void Guncelle(bool tumu) { }
+        void Guncelle(bool tumu) {
+            // With tumu, or when the structure changed, the data is made anew.
+            if (Yapi == null) return;
+            if (tumu || Yapi.currState != LastState) Temizle();
+            LastState = Yapi.currState;
+        }
 
-        internal void AktifDurumDegistir(int durum) { }
+        internal void AktifDurumDegistir(int durum) {
+            if (durum != LastState) Temizle();
+            LastState = durum;
+        }
     }
 }

@@ -19,6 +19,12 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
+        this.h = h;
+        this.tw = tw;
+        this.tf = tf;
+        this.b = b;
+        tfs = tf;
+        WebThickness = tw;
     }
 
     /// <summary>
@@ -74,7 +80,8 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public override SectionDesigner.SectionBound GetBound()
     {
-        return default;
+        // The section's box, centred on its axes.
+        return new SectionDesigner.SectionBound(-b / 2.0, b / 2.0, -h / 2.0, h / 2.0);
     }
 
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)

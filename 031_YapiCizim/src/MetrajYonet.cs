@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using nDrawing;
+using YapiCizim;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Metraj
+{
+    /// <summary>
+    /// The part lists of the drawings. It reads YapiCizim's ElemanAltMetraj, an internal class of
+    /// this assembly, so it is built here and not in the Metraj part.
+    /// </summary>
+    internal class MetrajYonet
+    {
+        /// <summary>
+        /// The mark a part is listed under: its part name, else its section's name.
+        /// </summary>
+        internal static string PozIsim(object eleman)
+        {
+            string isim = (eleman as IDrawingPart)?.Naming?.PartNameDisplay;
+            if (!string.IsNullOrWhiteSpace(isim)) return isim;
+            return (eleman as Frame)?.Section?.SectionName ?? eleman?.GetType().Name;
+        }
+
+        /// <summary>
+        /// The part table: one row per mark (POZ) with its count, profile, length and weight, and
+        /// a total row; counts are multiplied by the copies drawn (KopyaSa).
+        /// </summary>
+        internal class TabloPoz3_15
+        {
+            readonly ElemanAltMetraj Metraj;
+
+            internal TabloPoz3_15(ElemanAltMetraj Metraj)
+            {
+                this.Metraj = Metraj;
+            }
+
+            /// <summary>
+            /// One part: mark, profile, length in mm, weight of one piece in kg (NaN when it is
+            /// not known).
+            /// </summary>
+            internal static (string Poz, string Profil, double Boy, double Agirlik) Satir(object eleman, double yogunluk = double.NaN)
+            {
+                switch (eleman)
+                {
+                    case Frame f:
+                        return (PozIsim(f), f.Section?.SectionName ?? "", Math.Round(f.Length * 1000), (f.FrameDesign?.CrossSectionArea ?? double.NaN) * f.Length * yogunluk);
+                    case PartPlate p:
+                        Vector2d[] c = p.GetNotChamferedPoints() ?? new Vector2d[0];
+                        double alan = 0, enX = 0, enY = 0;
+                        for (int i = 0; i < c.Length; i++)
+                            alan += c[i].X * c[(i + 1) % c.Length].Y - c[(i + 1) % c.Length].X * c[i].Y;
+                        if (c.Length > 0)
+                        {
+                            enX = c.Max(v => v.X) - c.Min(v => v.X);
+                            enY = c.Max(v => v.Y) - c.Min(v => v.Y);
+                        }
+                        return (PozIsim(p), "PL" + Math.Round(p.Thickness * 1000) + "x" + Math.Round(Math.Min(enX, enY) * 1000), Math.Round(Math.Max(enX, enY) * 1000), Math.Abs(alan) / 2 * p.Thickness * yogunluk);
+                    case BoltConnector b:
+                        return (PozIsim(b), "M" + Math.Round(b.Diameter * 1000), Math.Round(b.Length * 1000), double.NaN);
+                    default:
+                        return (PozIsim(eleman), "", 0, double.NaN);
+                }
+            }
+
+            /// <summary>
+            /// Draws the table with its top right corner at (x, y), on the part-list layer with the
+            /// small text style of the drawing when it has them.
+            /// </summary>
+            internal void Ciz(AllEntityCollections d, double x, double y)
+            {
+                Layer lay = d.Format.GetLayerByName("Metraj");
+                TextStyle tst = d.TextStyles["Kucuk"] ?? d.TextStyles[0];
+                DrawingUtulities.Table tablo = new DrawingUtulities.Table(lay, tst, d);
+                tablo.Add("POZ", "ADET", "PROFİL", "BOY (mm)", "AĞIRLIK (kg)");
+                double toplam = 0;
+                foreach (var g in Metraj.Elemanlar.Select(e => Satir(e, Metraj.Yapi?.Density ?? double.NaN)).GroupBy(s => (s.Poz, s.Profil, s.Boy)).OrderBy(g => g.Key.Poz))
+                {
+                    int adet = g.Count() * Math.Max(1, Metraj.KopyaSa);
+                    double agirlik = g.First().Agirlik * adet;
+                    if (!double.IsNaN(agirlik)) toplam += agirlik;
+                    tablo.Add(g.Key.Poz, adet.ToString(), g.Key.Profil, g.Key.Boy.ToString(), double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0"));
+                }
+                tablo.Add("TOPLAM", "", "", "", toplam.ToString("0.0"));
+                tablo.Finish(x, y);
+            }
+        }
+    }
+}
