@@ -1,0 +1,70 @@
+using System.IO;
+using System.Linq;
+using Genel;
+using nDrawing;
+using Xunit;
+using YapiCizim;
+using YapiCizim.Forms;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class YapiCizimTests
+    {
+        // Member drawings of a portal frame (two HEA200 columns 4 m, an IPE200 beam 6 m): the two
+        // same columns are drawn once, each member on its own sheet at 1/10 with its length
+        // dimensioned and its part list; the beam's sheet saved as DXF reads back with its lines
+        // and texts.
+        [Fact]
+        public void MemberDrawingsOfAPortalFrameGoOnSheetsAndIntoDxf()
+        {
+            var structure = new Structure(false, true) { ProjectName = "Depo" };
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" };
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel));
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+
+            var sheets = GenelCizim.CubukCizHepsi(data, out DrawingFormats format, new CizimOps(), "Firma").Paftalar();
+
+            Assert.Equal(2, sheets.Count);
+            var beam = sheets.Single(p => p.Blocks[0].Name == "IPE200").Blocks[0];
+            // Seen from its side at 1/10: 0.6 long, flanges' outer faces 0.01 and inner faces
+            // 0.01 - 0.00085 from the axis.
+            var lines = beam.Entities.OfType<Line>().ToList();
+            Assert.Contains(lines, l => l.Y1 == l.Y2 && System.Math.Abs(l.Y1 - 0.00915) < 1e-6 && System.Math.Abs(l.X2 - l.X1) > 0.59);
+            Dimension length = beam.Entities.OfType<Dimension>().Single();
+            Assert.Equal(0.6, length.DefPoint2.X - length.DefPoint1.X, 6);
+            Assert.Equal("6000", length.Text);
+            // Part list: 0.00285 m2 x 6 m x 7850 kg/m3 = 134.2 kg; the columns' 2 x 168.9 kg.
+            var texts = beam.Entities.OfType<Text>().Select(t => t.text).ToList();
+            Assert.Contains("134.2", texts);
+            Assert.Contains("337.9", sheets.Single(p => p.Blocks[0].Name == "HEA200").Blocks[0].Entities.OfType<Text>().Select(t => t.text));
+
+            string file = Path.Combine(Path.GetTempPath(), "yapicizim_" + System.Guid.NewGuid().ToString("N") + ".dxf");
+            try
+            {
+                var sheet = sheets.Single(p => p.Blocks.Contains(beam));
+                Assert.Equal(file, GenelCizim.Pafta.PaftaKaydet(format, new[] { sheet }, file, 0));
+                var read = new DrawingBase();
+                Assert.Null(DrawingBase.LoadDXF(file, read));
+                Assert.Equal(lines.Count + sheet.NonBlockEntities.OfType<Line>().Count(), read.Entities.OfType<Line>().Count());
+                // The model's Y is the file's negated.
+                Assert.Contains(read.Entities.OfType<Line>(), l => System.Math.Abs(l.Y1 + beam.Orjin.Y + 0.00915) < 1e-6 && System.Math.Abs(l.X2 - l.X1) > 0.59);
+                Assert.Contains("134.2", read.Entities.OfType<Text>().Select(t => t.text));
+                Assert.Contains("TOPLAM", read.Entities.OfType<Text>().Select(t => t.text));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
