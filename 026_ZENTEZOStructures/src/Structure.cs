@@ -237,13 +237,22 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddElements(StructureBaseElement elements, bool addgraphic = true)
 		{
-
+			this.AddElements(new StructureBaseElement[] { elements }, addgraphic);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddElements(StructureBaseElement[] elements, bool addgraphic = true)
 		{
-
+			// Elements and groups join the model and take it as their structure; one already in
+			// the model is not added twice.
+			foreach (StructureBaseElement item in elements)
+			{
+				item.Structure = this;
+				if (item is StructureElement element && !this.structureElements.Contains(element))
+					this.structureElements.Add(element);
+				else if (item is StructureGroup group && !this.structureGroups.Contains(group))
+					this.structureGroups.Add(group);
+			}
 		}
 
         public string ProjectName 
@@ -339,9 +348,9 @@ namespace ZENTEZO.Structures
         public GridSystem AksSystem 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => p_akssystem ??= new GridSystem(this); 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set => p_akssystem = value; 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -164,7 +164,7 @@ namespace ZENTEZO.Structures
         /// <summary>
         /// Get-only, so it is assigned only during construction inside this class.
         /// </summary>
-        public int Id { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public int Id { [MethodImpl(MethodImplOptions.NoInlining)] get => IdNum; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ResetId()

@@ -24,6 +24,31 @@ namespace ZENTEZO.Structures.CongruentFinders
         public Type PartType { get; set; }
 
         /// <summary>
+        /// Set while the info's part is being given its name.
+        /// </summary>
+        public bool IsAssing;
+
+        /// <summary>
+        /// Whether the two parts (or assemblies) are the same shape: same kind, and congruent by
+        /// their own test (a member: same section, material and length).
+        /// </summary>
+        public bool IsEqual(CongruentInfo other)
+        {
+            if (other == null || PartType != other.PartType)
+                return false;
+            if (ParentElement is StructureBaseElement element)
+                return element.IsShapeCongruent((StructureBaseElement)other.ParentElement, new ShapeCongruentOption());
+            if (ParentElement is ConnectionElement part)
+                return part.IsShapeCongruent((ConnectionElement)other.ParentElement, new ShapeCongruentOption());
+            if (ParentElement is DrawingAssembly assembly)
+            {
+                var parts = ((DrawingAssembly)other.ParentElement).Parts;
+                return assembly.Parts.Length == parts.Length && assembly.Parts.Zip(parts, (a, b) => a.CongruentInfoTag != null && a.CongruentInfoTag.IsEqual(b.CongruentInfoTag)).All(yy => yy);
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Both TestAxis arrays must have at least three entries. A single AxisComparer mismatch on
         /// any of the first three axes rejects the pair before any faces are compared.
         /// </summary>

@@ -14,9 +14,20 @@ namespace ZENTEZO.Structures.CongruentFinders
         /// </summary>
         public CongruentInfoAssembly(DrawingAssembly assembly)
         {
-            
+            Parent = assembly;
+            ParentElement = assembly;
+            PartType = assembly.GetType();
+            assembly.CongruentInfoTag = this;
+        }
 
+        public DrawingAssembly Parent { get; set; }
 
+        /// <summary>
+        /// Keeps the assembly found as the same assembly of its parent.
+        /// </summary>
+        public void UpdateLasts()
+        {
+            Parent.CongruentInfoTag = this;
         }
         #endregion
         #region Methods

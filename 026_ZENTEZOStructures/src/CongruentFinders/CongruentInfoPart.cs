@@ -1,6 +1,7 @@
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures.Namings;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.CongruentFinders
 {
@@ -16,7 +17,38 @@ namespace ZENTEZO.Structures.CongruentFinders
         /// </summary>
         public CongruentInfoPart(IDrawingPart part)
         {
-           
+            ParentDrawingElement = part;
+            ParentElement = part;
+            Parent = part;
+            PartType = part.GetType();
+            part.CongruentInfoTag = this;
+        }
+
+        /// <summary>
+        /// The main part of the part's congruent group (the part itself until one is chosen).
+        /// </summary>
+        public IDrawingPart Parent { get; set; }
+
+        /// <summary>
+        /// The other parts of the project that are congruent with this part.
+        /// </summary>
+        public IDrawingPart[] getsimilarparts()
+        {
+            return (ParentDrawingElement.Structure?.GetProjectParts() ?? new IDrawingPart[0])
+                .Where(yy => yy != ParentDrawingElement && yy.CongruentInfoTag != null && IsEqual(yy.CongruentInfoTag))
+                .ToArray();
+        }
+
+        /// <summary>
+        /// Keeps the main part found as the part's same part; a part whose main part changed is
+        /// to be named again.
+        /// </summary>
+        public void UpdateLasts()
+        {
+            var naming = ParentDrawingElement.Naming;
+            if (naming.SamePart != Parent || naming.PartName == null)
+                Parent.Naming.isrequirenaming = true;
+            naming.SamePart = Parent;
         }
         #endregion
         #region Methods

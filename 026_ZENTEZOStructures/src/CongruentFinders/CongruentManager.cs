@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.CongruentFinders
         private ZENTEZO.Structures.Namings.IDrawingPart[] partsall;
 
         private CongruentInfoPart[] solidspart;
-        private CongruentInfoAssembly[] solidsassemblies;
+        private CongruentInfoAssembly[] solidsassemblies = new CongruentInfoAssembly[0];
 
         public CongruentManager(Structure yapı)
         {
@@ -79,29 +79,33 @@ namespace ZENTEZO.Structures.CongruentFinders
 
             // Only same-named assemblies can become the main one; a congruent assembly with a
             // different name is ignored.
-            sameassemblies = sameassemblies.Where(yy => yy.DrawingAssemblyName == testassembly.DrawingAssemblyName).ToArray();
+            sameassemblies = sameassemblies.Where(yy => yy.Name == testassembly.Name).ToArray();
             if (sameassemblies.Length == 0) return testassembly;
 
             double testVolume = testassembly.GetVolumeAssembly();
-            DrawingAssembly maxassembly = sameassemblies.MaxBy(qq => qq.GetVolumeAssembly());
+            DrawingAssembly maxassembly = sameassemblies.OrderByDescending(qq => qq.GetVolumeAssembly()).First();
             if (testVolume != maxassembly.GetVolumeAssembly())
             {
-                selectmainassembly(maxassembly, sameassemblies.Remove(maxassembly.ToEnumerable()));
+                selectmainassembly(maxassembly, sameassemblies.Where(qq => qq != maxassembly).ToArray());
             }
 
 
             return maxassembly;
         }
 
+        /// <summary>
+        /// The main part of a congruent group is the one that comes first in the project.
+        /// </summary>
         private IDrawingPart selectmainpart(IDrawingPart testpart, IDrawingPart[] sameparts)
         {
-            return testpart;
+            return sameparts.Append(testpart).OrderBy(yy => Array.IndexOf(partsall, yy)).First();
         }
         private void Cleartags()
         {
             foreach (IDrawingPart prt in Yapı.GetProjectParts())
             {
-                prt.IsAssing = false;
+                if (prt.CongruentInfoTag != null)
+                    prt.CongruentInfoTag.IsAssing = false;
             }
         }
 
@@ -111,25 +115,26 @@ namespace ZENTEZO.Structures.CongruentFinders
         /// </summary>
         public IDrawingPart[] FindCongruentelements(IDrawingPart testelement)
         {
-            IDrawingPart[] otherParts = testelement.pinfo.getsimilarparts();
+            var pinfo = (CongruentInfoPart)testelement.CongruentInfoTag;
+            IDrawingPart[] otherParts = pinfo.getsimilarparts();
             if (otherParts.Length == 0) return new IDrawingPart[] { testelement };
 
 
-            ObjectCongrumetBase[] congrumetobjects = FindCongruentelementsinner(testelement.pinfo, otherParts.Select(yy => yy.pinfo).ToArray());
+            CongruentInfoPart[] congrumetobjects = FindCongruentelementsinner(pinfo, otherParts.Select(yy => (CongruentInfoPart)yy.CongruentInfoTag).ToArray());
 
 
-            return congrumetobjects.Select(yy => yy.ParentObject).ToArray();
+            return congrumetobjects.Select(yy => yy.Parent).ToArray();
         }
-        private ObjectCongrumetBase[] FindCongruentelementsinner(ObjectCongrumetBase testelement, ObjectCongrumetBase[] others)
+        private CongruentInfoPart[] FindCongruentelementsinner(CongruentInfoPart testelement, CongruentInfoPart[] others)
         {
-            ConcurrentBag<ObjectCongrumetBase> results = new ConcurrentBag<ObjectCongrumetBase>();
+            ConcurrentBag<CongruentInfoPart> results = new ConcurrentBag<CongruentInfoPart>();
 
             // The exact volume match is a cheap filter that runs before IsEqual. Because the
             // doubles are compared with ==, volumes that differ only by rounding never reach
             // IsEqual. The loop runs in parallel, so the order of the results is not defined.
             Parallel.ForEach(others
                 .Where(yy =>
-                yy.ParentObject.GetVolume() == testelement.ParentObject.GetVolume()
+                yy.Parent.GetVolume() == testelement.Parent.GetVolume()
                 &&
                 yy != testelement),
                 item =>
@@ -163,7 +168,7 @@ namespace ZENTEZO.Structures.CongruentFinders
                 yy.Parent != testelement), item =>
                 {
 
-                    if (item.IsEqual(testelement.pinfo) && item.Parent != testelement)
+                    if (item.IsEqual(testelement.CongruentInfoTag) && item.Parent != testelement)
                     {
                         results.Add(item.Parent);
                     }
@@ -174,7 +179,7 @@ namespace ZENTEZO.Structures.CongruentFinders
         }
         public DrawingAssembly[] FindCongruentelements(DrawingAssembly testelement)
         {
-            DrawingAssembly[] otherParts = Yapı.DrawingAssemblyList.ToArray();
+            DrawingAssembly[] otherParts = Yapı.GetStructureAllAssemblies() ?? new DrawingAssembly[0];
 
             if (otherParts.Count() == 0) return new DrawingAssembly[] { testelement };
 
@@ -188,7 +193,7 @@ namespace ZENTEZO.Structures.CongruentFinders
         {
             // Matching is done on detail.Part, and each matched part is mapped to its
             // connectedDetail.
-            return FindCongruentelementsinner(detail.Part).Select(yy => yy.connectedDetail).ToArray();
+            return FindCongruentelementsinner(detail.JointParts.First()).Select(yy => (yy as ConnectionElement)?.ParentConnection).ToArray();
 
         }
         private DrawingAssembly[] FindCongruentAssemblyinner(DrawingAssembly testelement)
@@ -204,7 +209,7 @@ namespace ZENTEZO.Structures.CongruentFinders
                 yy.Parent != testelement), item =>
                 {
 
-                    if (item.IsEqual(testelement.pinfo) && item.Parent != testelement)
+                    if (item.IsEqual(testelement.CongruentInfoTag) && item.Parent != testelement)
                     {
                         results.Add(item);
                     }
@@ -212,7 +217,7 @@ namespace ZENTEZO.Structures.CongruentFinders
                 });
             // testelement.pinfo is added here so that testelement itself appears in the returned
             // array of parents.
-            results.Add(testelement.pinfo);
+            results.Add((CongruentInfoAssembly)testelement.CongruentInfoTag);
             return results.Select(yy => yy.Parent).ToArray();
         }
         private void CreateTestInfos(int startyüzde, int endyüzde)
@@ -248,7 +253,7 @@ namespace ZENTEZO.Structures.CongruentFinders
                 process(say, total,startyüzde,endyüzde);
             });
           // Reports a fixed 20 once all parts are done, whatever the start and end range is.
-          Logger.ReportProgress(20);
+          Tools.ProgressReportManager.RaiseInfoProgress("CONGRUENT PARTS", 20, false);
 
             return infos.ToArray();
         }

@@ -15,26 +15,27 @@ namespace ZENTEZO.Structures.Constarints
         /// </summary>
         public static void AddConstaint(ConstraintBase constraint)
         {
-            ApplicationServices.Settings.recordundo = false;
-            if (constraint is ConstarintsElementBase)
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = false;
+            if (constraint.Elements != null)
             {
-                foreach (var element in (constraint as ConstarintsElementBase).baseobjects)
+                foreach (var element in constraint.Elements)
                 {
-                    element.ConstraintOwner = constraint;
+                    element.AddConstarints(constraint);
                 }
             }
 
-            ApplicationServices.Settings.recordundo = true;
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = true;
 
         }
 
         public static void AddSame(ConstraintPair cons)
         {
 
-            ApplicationServices.Settings.recordundo = false;
-            var x = new Constarint1PSameMaterial(cons.Properties.Select(item => item.Name).ToArray(), cons.BaseElements.ToArray());
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = false;
+            var x = new ConstraintProperty(new[] { cons.ProName1, cons.ProName2 }.Distinct().ToArray(), cons.Elements.ToArray());
+            AddConstaint(x);
 
-            ApplicationServices.Settings.recordundo = true;
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = true;
         }
 
 
@@ -42,10 +43,11 @@ namespace ZENTEZO.Structures.Constarints
         public static void AddSame(string[] propertyNames,params ConstarintsElementBase[]elements)
         {
 
-            ApplicationServices.Settings.recordundo = false;
-            var x = new Constarint1PSameMaterial(propertyNames, elements);
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = false;
+            var x = new ConstraintProperty(propertyNames, elements);
+            AddConstaint(x);
 
-            ApplicationServices.Settings.recordundo = true;
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = true;
         }
 
 
@@ -58,10 +60,11 @@ namespace ZENTEZO.Structures.Constarints
         public static void AddSameWithExculusion(string[] ExculusionList, params ConstarintsElementBase[] elements)
         {
 
-            ApplicationServices.Settings.recordundo = false;
-            var x = new Constarint1PSameMaterial(elements[0].BaseObject.GetProperties().Select(item => item.Name).ToArray().Except(ExculusionList).Except(new string[] { "IDCounter" }).ToArray(), elements);
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = false;
+            var x = new ConstraintProperty(elements[0].GetType().GetProperties().Select(item => item.Name).ToArray().Except(ExculusionList).Except(new string[] { "IDCounter" }).ToArray(), elements);
+            AddConstaint(x);
 
-            ApplicationServices.Settings.recordundo = true;
+            UndoRedo.UndoRedoManager.CurrentManager.EnableUndoRedo = true;
         }
     }
 

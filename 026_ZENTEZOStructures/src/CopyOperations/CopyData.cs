@@ -7,48 +7,43 @@ namespace ZENTEZO.Structures.CopyOperations
   public partial class CopyData
   {
     TransFormFilter3d filter3d;
+    MatrixDG transform;
+    bool hastransform;
 
     public CopyData()
     {
     }
 
+    public TransFormFilter3d Filter3d { get { return filter3d; } set { filter3d = value; } }
     /// <summary>
-    /// Always reads null, and a value assigned here is not stored, so callers must not rely on a
-    /// filter being present.
+    /// The matrix given, else the move by OffsetVector.
     /// </summary>
-    public TransFormFilter3d Filter3d { get { return null; } set { } }
-    /// <summary>
-    /// Always reads the default matrix; an assigned matrix is not kept.
-    /// </summary>
-    public virtual MatrixDG Transform { get { return default(MatrixDG); } set { } }
+    public virtual MatrixDG Transform { get { return hastransform ? transform : MatrixDG.CreateTranslateMatrix(OffsetVector); } set { transform = value; hastransform = true; } }
 
-    /// <summary>
-    /// Always returns null, so callers cannot use the result without a null check.
-    /// </summary>
     public CopyData CreateCopy()
     {
-      return null;
+      return (CopyData)MemberwiseClone();
     }
 
     /// <summary>
-    /// Always returns the default vector for any input.
+    /// The point moved by the transformation.
     /// </summary>
     public virtual Vector3d TransformVector(Vector3d vector)
     {
-      return default(Vector3d);
+      return Transform.Transform(vector);
+    }
+
+    public virtual Vector3d[] TransformVector(Vector3d[] vector)
+    {
+      return System.Array.ConvertAll(vector, TransformVector);
     }
 
     /// <summary>
-    /// Always returns null, not a transformed array.
+    /// A direction turned by the transformation (its move left out).
     /// </summary>
-    public virtual Vector3d[] TransformVector(Vector3d[] vector)
-    {
-      return null;
-    }
-
     public virtual Vector3d TransformNormal(Vector3d dir)
     {
-      return default(Vector3d);
+      return Transform.Transform(dir) - Transform.Transform(Vector3d.Zero);
     }
   }
 }

@@ -21,13 +21,11 @@ namespace ZENTEZO.Structures.CopyOperations
 
         public Story[] copystory { get; set; }
 
-        public List<StructureGroup> passiveGroups { get; set; }
+        public List<StructureGroup> passiveGroups { get; set; } = new List<StructureGroup>();
 
-        public List<DetailBase> passivecondetail { get; set; }
+        public List<DetailBase> passivecondetail { get; set; } = new List<DetailBase>();
 
         public Structure structure { get; set; }
-
-        public MatrixDG transformation { get; set; }
 
         public MatrixDG[] transforms { get; set; }
     }

@@ -318,7 +318,7 @@ namespace ZENTEZO.Structures.CopyOperations
         {
             foreach (var item in source.Elements)
             {
-                copy.Elements.Add(item.CopiedElement);
+                copy.ElementList.AddElements(item.CopiedElement, source.ElementList.AllLists.First(part => part.Elements.Contains(item)).Key);
             }
         }
 
@@ -492,7 +492,7 @@ namespace ZENTEZO.Structures.CopyOperations
             bool mask = group.ElementCopyExist();
             if (!mask)
             {
-                foreach (var ig in data.GetoOldElements().ToArray().ConvertAll(item => ((Frame)item.BaseElement)))
+                foreach (var ig in data.GetoOldElements().ToList().ConvertAll(item => ((Frame)item.BaseElement)))
                 {
                     if (ig.BaseElement == null)
                     {
@@ -501,7 +501,7 @@ namespace ZENTEZO.Structures.CopyOperations
                     if (group.Elements.Contains(ig.BaseElement))
                     {
 
-                        group.Elements.Add(ig);
+                        group.ElementList.AddElements(ig, group.ElementList.AllLists.First(part => part.Elements.Contains(ig.BaseElement)).Key);
                         mask = group.ElementCopyExist();
                     }
                     if (mask)
@@ -527,7 +527,7 @@ namespace ZENTEZO.Structures.CopyOperations
             bool mask = detail.ElementCopyExist();
             if (!mask)
             {
-                foreach (var ig in data.GetoOldElements().ToArray().ConvertAll(item => ((Frame)item.BaseElement)))
+                foreach (var ig in data.GetoOldElements().ToList().ConvertAll(item => ((Frame)item.BaseElement)))
                 {
                     if (ig.BaseElement == null)
                     {
@@ -536,7 +536,7 @@ namespace ZENTEZO.Structures.CopyOperations
                     
 
 
-                     if (detail.GetConnectedItems().HasElement(ig.BaseElement))
+                     if (detail.GetConnectedItems().Contains(ig.BaseElement))
                     {
                         detail.GetConnectedItems().Add(ig);
                         mask = detail.ElementCopyExist();
@@ -643,7 +643,7 @@ namespace ZENTEZO.Structures.CopyOperations
                 {
                     if (element.IsSameElement(item) && element.BaseElement == item)
                     {
-                        sameelement = item as ConnectionElement;
+                        sameelement = (object)item as ConnectionElement;
                         state.Break();
 
                     }
@@ -652,7 +652,7 @@ namespace ZENTEZO.Structures.CopyOperations
             }
             else
             {
-                foreach (ConnectionElement item in data.copyiedelements.Where(stelement => stelement is ConnectionElement))
+                foreach (ConnectionElement item in data.copyiedelements.Cast<object>().Where(stelement => stelement is ConnectionElement))
                 {
                     if (element.BaseElement == item)
                     {

@@ -87,8 +87,8 @@ namespace ZENTEZO.Structures.Grids
                     GridLine grid1 = xgrids[i] as GridLine;
                     GridLine grid2 = xgrids[j] as GridLine;
 
-                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length();
-                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length();
+                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length;
+                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length;
 
                     if (Math.Round(uzunluk1, 6) > Math.Round(uzunluk2, 6))
                     {
@@ -126,8 +126,8 @@ namespace ZENTEZO.Structures.Grids
                     GridLine grid1 = ygrids[i] as GridLine;
                     GridLine grid2 = ygrids[j] as GridLine;
 
-                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length();
-                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length();
+                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length;
+                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length;
 
                     if (Math.Round(uzunluk1, 6) > Math.Round(uzunluk2, 6))
                     {
@@ -175,12 +175,12 @@ namespace ZENTEZO.Structures.Grids
         public static void CattegoryGris(GridLine[] grids, out GridLine[] xler , out GridLine[] yler)
         {
             xler = grids
-                    .Where(m => (m.EndPoint.X - m.StartPoint.X).IsZero())
+                    .Where(m => Math.Abs(m.EndPoint.X - m.StartPoint.X) < 1e-9)
                     .OrderBy(m => m.StartPoint.X)
                     .ToArray();
 
             yler = grids
-                   .Where(m => (m.EndPoint.Y - m.StartPoint.Y).IsZero())
+                   .Where(m => Math.Abs(m.EndPoint.Y - m.StartPoint.Y) < 1e-9)
                    .OrderBy(m => m.StartPoint.Y)
                    .ToArray();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 
@@ -18,6 +19,19 @@ namespace ZENTEZO.Structures.Grids
         /// The structure of the grid's grid system.
         /// </summary>
         public Structure Structure => GridSytem?.Structure;
+
+        /// <summary>
+        /// A grid is active while it belongs to a grid system.
+        /// </summary>
+        public bool IsActive => GridSytem != null && GridSytem.Grids.Contains(this);
+
+        /// <summary>
+        /// The grid's copy moved by the transformation.
+        /// </summary>
+        public Grid NewDublicate(MatrixDG transformation)
+        {
+            return CreateCopy(new CopyOperations.CopyData { Transform = transformation });
+        }
     }
 
     public partial class GridLine
@@ -25,6 +39,16 @@ namespace ZENTEZO.Structures.Grids
         public override Vector3d Start => FirstPoint.ToVector3d;
 
         public override Vector3d End => SecontPoint.ToVector3d;
+
+        public Vector3d StartPoint => Start;
+
+        public Vector3d EndPoint => End;
+
+        /// <summary>
+        /// The axis's place across its run: its distance from the origin along its normal (an X
+        /// or Y axis gives its X or Y).
+        /// </summary>
+        public virtual double Location => Vector2d.Dot(FirstPoint, Normal);
 
         /// <summary>
         /// The curve a curved grid line follows; null for a straight one.
@@ -35,6 +59,21 @@ namespace ZENTEZO.Structures.Grids
         /// The vertical plane through the line.
         /// </summary>
         public PlaneD Plane => VerticalPlane;
+
+        /// <summary>
+        /// The direction of the axis; lines of another axis cross this one.
+        /// </summary>
+        public Vector2d Axis => Direction;
+
+        /// <summary>
+        /// Where the other grids of the grid system cross this line.
+        /// </summary>
+        public GridIntersectPoint[] ConnectionPoints => (GridSytem?.Grids ?? new Grid[0])
+            .Where(g => g != this && Intersect(g) != null)
+            .Select(g => new GridIntersectPoint(new Grid[] { this, g }, Intersect(g).Value.ToVector3d))
+            .ToArray();
+
+        public GridIntersectPoint[] Connections => ConnectionPoints;
     }
 
     public partial class GridArc

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Grids
 
         public static Result[] CalculateGridElementInfo(GridLine grid,double gridofset)
         {
-            var elements = grid.Structure.Elements;
+            var elements = grid.Structure.Elements.ToArray();
 
             // Only groups that are StructureGroup are searched; the rest are dropped by OfType.
             var moveobjects = grid.Structure.Groups
@@ -41,14 +41,14 @@ namespace ZENTEZO.Structures.Grids
             // element.
             Result[] results1 = elements
 
-                        .Select(m => new { m, CenterOfGravity = m.StructureMesh.Mesh.Center, m.StructureMesh.Mesh.MinPoint, m.StructureMesh.Mesh.MaxPoint })
+                        .Select(m => new { m, m.CenterOfGravity, m.MinPoint, m.MaxPoint })
 
                         .Select(m => new
                         {
                             m,
-                            mind = grid.Plane.GetDistanceToPoint(m.MinPoint),
-                            cgd = grid.Plane.GetDistanceToPoint(m.CenterOfGravity),
-                            maxd = grid.Plane.GetDistanceToPoint(m.MaxPoint),
+                            mind = grid.Plane.GetDistance(m.MinPoint),
+                            cgd = grid.Plane.GetDistance(m.CenterOfGravity),
+                            maxd = grid.Plane.GetDistance(m.MaxPoint),
                         })
 
                         .Select(m => new
@@ -71,19 +71,19 @@ namespace ZENTEZO.Structures.Grids
                         .Select(m => new Result() { MainGrid = grid, MoveObject = m as IMoveObject })
                         .ToArray();
 
-            // Group members get the same test, then one entry per ConstraintGroupID, so each
+            // Group members get the same test, then one entry per StructureElementGroup, so each
             // constrained group appears once.
             Result[] results2 = groups
                         .SelectMany(m => m.Elements)
 
-                        .Select(m => new { m, CenterOfGravity = m.StructureMesh.Mesh.Center, m.StructureMesh.Mesh.MinPoint, m.StructureMesh.Mesh.MaxPoint })
+                        .Select(m => new { m, m.CenterOfGravity, m.MinPoint, m.MaxPoint })
 
                         .Select(m => new
                         {
                             m,
-                            mind = grid.Plane.GetDistanceToPoint(m.MinPoint),
-                            cgd = grid.Plane.GetDistanceToPoint(m.CenterOfGravity),
-                            maxd = grid.Plane.GetDistanceToPoint(m.MaxPoint),
+                            mind = grid.Plane.GetDistance(m.MinPoint),
+                            cgd = grid.Plane.GetDistance(m.CenterOfGravity),
+                            maxd = grid.Plane.GetDistance(m.MaxPoint),
                         })
 
                         .Select(m => new
@@ -105,7 +105,7 @@ namespace ZENTEZO.Structures.Grids
                         .Where(m => m.sum > 0)
                         .OrderBy(m => m.sum)
                         .Select(m => m.m.m.m.m)
-                        .DistinctBy(m => m.ConstraintGroupID)
+                        .GroupBy(m => m.StructureElementGroup).Select(m => m.First())
                         .Select(m => new Result() { MainGrid = grid, MoveObject = m })
                         .ToArray();
 
@@ -125,9 +125,9 @@ namespace ZENTEZO.Structures.Grids
                         .Select(m => new
                         {
                             m,
-                            mind = m.Plane.GetDistanceToPoint(mov.MinPoint) < gridofset && m.Plane.GetDistanceToPoint(mov.MinPoint) > -gridofset,
-                            cgd = m.Plane.GetDistanceToPoint(mov.CenterOfGravity) < gridofset && m.Plane.GetDistanceToPoint(mov.CenterOfGravity) > -gridofset,
-                            maxd = m.Plane.GetDistanceToPoint(mov.MaxPoint) < gridofset && m.Plane.GetDistanceToPoint(mov.MaxPoint) > -gridofset,
+                            mind = m.Plane.GetDistance(mov.GetBound().Min) < gridofset && m.Plane.GetDistance(mov.GetBound().Min) > -gridofset,
+                            cgd = m.Plane.GetDistance(mov.GetBound().Center) < gridofset && m.Plane.GetDistance(mov.GetBound().Center) > -gridofset,
+                            maxd = m.Plane.GetDistance(mov.GetBound().Max) < gridofset && m.Plane.GetDistance(mov.GetBound().Max) > -gridofset,
                         })
 
                         .Select(m => new
@@ -142,6 +142,16 @@ namespace ZENTEZO.Structures.Grids
                         .ToArray();
 
             return results;
+        }
+
+        /// <summary>
+        /// Lowest corner, centre and highest corner of the object's box (an element's bounding
+        /// box; a point at the origin for any other object).
+        /// </summary>
+        static (Vector3d Min, Vector3d Center, Vector3d Max) GetBound(this IMoveObject mov)
+        {
+            var element = mov as StructureElement;
+            return element == null ? default : (element.MinPoint, element.CenterOfGravity, element.MaxPoint);
         }
 
         /// <summary>
@@ -190,7 +200,7 @@ namespace ZENTEZO.Structures.Grids
 
             double rad = mainslidenew.GetAngleTo(mainslideold);
 
-            var rotationpoint = Intersect2d.GetLineLine(
+            Vector2d? rotationpoint = GeometryUtil.IntersectInfiniteLine(
                                                         maingridnewfirst,
                                                         maingridnewend,
                                                         maingridoldfirst,
@@ -327,8 +337,21 @@ namespace ZENTEZO.Structures.Grids
 
         public GridIntersectPoint(Grid[] aks, Vector3d connectionpoint)
         {
+            Grids = aks;
             ConnectionPoint = connectionpoint;
         }
+
+        /// <summary>
+        /// The grids that meet at the point.
+        /// </summary>
+        public Grid[] Grids { get; }
+
+        public GridLine[] GridLines => Grids.OfType<GridLine>().ToArray();
+
+        /// <summary>
+        /// The other grids met at the point.
+        /// </summary>
+        public Grid[] GetGridPoints(Grid grid) => Grids.Where(g => g != grid).ToArray();
 
         public float? Isıntersect(Ray ray, float sphereradius)
         {

@@ -20,11 +20,13 @@ namespace ZENTEZO.Structures.Grids
         internal GridLine()
         {
         }
-        public GridLine(Vector2d first, Vector2d secont, string Label)
+        public GridLine(Vector2d first, Vector2d secont, string Label) : base(Label)
         {
+            SetPosition(first, secont);
         }
         public GridLine(Vector2d first, Vector2d secont)
         {
+            SetPosition(first, secont);
         }
         public LineAksType Type { get; set; }
         /// <summary>
@@ -46,9 +48,11 @@ namespace ZENTEZO.Structures.Grids
         /// <param name="end"></param>
         public void SetPosition(Vector2d first, Vector2d end)
         {
+            FirstPoint = first;
+            SecontPoint = end;
         }
-        public Vector2d Direction { get; }
-        public Vector2d Normal { get; }
+        public Vector2d Direction => (SecontPoint - FirstPoint).Normalize();
+        public Vector2d Normal => new Vector2d(-Direction.Y, Direction.X);
         /// <summary>
         /// Akın üst nta 
         /// </summary>
@@ -108,11 +112,25 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public override Vector2d? Intersect(Grid grid)
         {
-            return default(Vector2d?);
+            // The crossing of the infinite lines, kept when it lies on both grids (within 1e-6).
+            var p = IntersectInfinite(grid);
+            if (p == null || !IsOnLine(p.Value))
+                return null;
+            if (grid is GridLine line && !line.IsOnLine(p.Value))
+                return null;
+            return p;
         }
         public override Vector2d? IntersectInfinite(Grid grid)
         {
-            return default(Vector2d?);
+            if (grid is GridLine line && Math.Abs(Direction.X * line.Direction.Y - Direction.Y * line.Direction.X) < 1e-9)
+                return null;
+            return IntersectInfiniteZentezo4(grid);
+        }
+        bool IsOnLine(Vector2d p)
+        {
+            double length = (SecontPoint - FirstPoint).Length;
+            double t = Vector2d.Dot(p - FirstPoint, Direction);
+            return t > -1e-6 && t < length + 1e-6 && Math.Abs(Vector2d.Dot(p - FirstPoint, Normal)) < 1e-6;
         }
         public override void Move(CopyData data)
         {
@@ -121,7 +139,7 @@ namespace ZENTEZO.Structures.Grids
         {
             return default(object[]);
         }
-        public PlaneD VerticalPlane { get; }
+        public PlaneD VerticalPlane => new PlaneD(Start, Normal.ToVector3d);
         /// <summary>
         /// This get-only override can be assigned only during construction.
         /// </summary>
@@ -132,7 +150,13 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         internal override Grid CreateCopy(CopyData data)
         {
-            return default(Grid);
+            // The copy runs between the moved end points, in the plan.
+            var first = data.TransformVector(Start);
+            var second = data.TransformVector(End);
+            var copy = (GridLine)Activator.CreateInstance(GetType(), new Vector2d(first.X, first.Y), new Vector2d(second.X, second.Y), Label);
+            copy.Type = Type;
+            copy.IsAutoname = IsAutoname;
+            return copy;
         }
         /// <summary>
         /// Aksın properities sini kopyala

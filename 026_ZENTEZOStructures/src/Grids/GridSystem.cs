@@ -2,6 +2,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures;
 using ZENTEZO.Graphics;
+using System.Linq;
 namespace ZENTEZO.Structures.Grids
 {
     public partial class GridSystem : AutoSavable
@@ -15,6 +16,7 @@ namespace ZENTEZO.Structures.Grids
         }
         public GridSystem(Structure structure)
         {
+            Structure = structure;
         }
         /// <summary>
         /// OnGridChange Olayı
@@ -35,12 +37,13 @@ namespace ZENTEZO.Structures.Grids
         /// <summary>
         /// Eklenen grid leri tutan dizin
         /// </summary>
-        public Grid[] Grids { get; internal set; }
+        public Grid[] Grids { get; internal set; } = new Grid[0];
         /// <summary>
         /// Tüm difiniyonları siler
         /// </summary>
         public void ClearAllGrids()
         {
+            RemoveAks(Grids);
         }
         /// <summary>
         /// gridlerin bulunduğu bölgenin sınırlarını çizdirir
@@ -106,6 +109,10 @@ namespace ZENTEZO.Structures.Grids
         /// <param name="aks"></param>
         public void AddGrids(params Grid[] aks)
         {
+            foreach (var item in aks)
+                item.GridSytem = this;
+            Grids = Grids.Concat(aks.Except(Grids)).ToArray();
+            FireChangedEvent();
         }
         public void UpdateGridSystem()
         {
@@ -116,6 +123,10 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public void RemoveAks(params Grid[] aks)
         {
+            Grids = Grids.Except(aks).ToArray();
+            foreach (var item in aks)
+                item.GridSytem = null;
+            FireChangedEvent();
         }
 
         /// <summary>
@@ -186,6 +197,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public void FireChangedEvent()
         {
+            GridSystemChangedEvent?.Invoke();
         }
         /// <summary>
         /// Otomatik Dblok main column isimlerini eklemk için

@@ -26,6 +26,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public Story(float kot)
         {
+            StoryHeight = kot;
         }
         /// <summary>
         /// The this(kot) call runs the one-argument constructor first, so its setup is done before
@@ -33,6 +34,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public Story(float kot, bool çizimkatı):this (kot)
         {
+            IsDrawingStory = çizimkatı;
         }
         /// <summary>
         /// Kat tipi
@@ -190,7 +192,16 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         internal virtual Story CreateCopy(CopyData data)
         {
-            return default(Story);
+            // The copy stands at the level the transformation moves this story's level to.
+            return new Story((float)data.TransformVector(new Vector3d(0, 0, StoryHeight)).Z, IsDrawingStory) { StoryLabel = StoryLabel, KatTipi = KatTipi };
+        }
+
+        /// <summary>
+        /// The story's copy moved by the transformation.
+        /// </summary>
+        public Story NewDublicate(MatrixDG transformation)
+        {
+            return CreateCopy(new CopyData { Transform = transformation });
         }
         /// <summary>
         /// Sadece özellikleri kopyla 

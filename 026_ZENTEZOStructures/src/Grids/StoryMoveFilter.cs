@@ -31,11 +31,11 @@ namespace ZENTEZO.Structures.Grids
 
         public override void Transform(MatrixDG matris)
         {
-            double z = Plane.GetValueOfNormalAt(null);
+            double z = -Plane.D;
 
             var point = new Vector3d(0, 0, z);
 
-            matris.Translation = point;
+            matris.row3 = new Vector4d(point.X, point.Y, point.Z, matris.row3.w);
         }
 
         #endregion

@@ -50,6 +50,17 @@ namespace ZENTEZO.Structures.Namings
 			return default(string);
 		}
 
+		/// <summary>
+		/// The part's volume: a member's section area x length; for any other part its weight,
+		/// which is equal for equal parts of one material.
+		/// </summary>
+		public static double GetVolume(this IDrawingPart value)
+		{
+			if (value is StructureElements.Frames.Frame frame)
+				return frame.GetVolume();
+			return value.GetWeight();
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double GetWeight(this IDrawingPart value)
 		{

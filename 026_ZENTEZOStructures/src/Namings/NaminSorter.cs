@@ -47,8 +47,8 @@ namespace ZENTEZO.Structures.Namings
         public override int Compare(IDrawingPart x, IDrawingPart y)
         {
 
-            Vector3f vec1 = x.Representation.GetCenterPoint();
-            Vector3f vec2 = y.Representation.GetCenterPoint();
+            Vector3f vec1 = x.GetNamingPosition();
+            Vector3f vec2 = y.GetNamingPosition();
 
             float[] compare1 = createcomparedata(vec1);
             float[] compare2 = createcomparedata(vec2);
@@ -67,12 +67,20 @@ namespace ZENTEZO.Structures.Namings
             // Equal on all three axes: bounding box IDs decide, ascending with AllReverse and
             // descending otherwise.
             if (namingsortoption.AllReverse)
-                return x.Representation.BoundingBox.ID.CompareTo(y.Representation.BoundingBox.ID);
+                return IdOf(x).CompareTo(IdOf(y));
 
-            return y.Representation.BoundingBox.ID.CompareTo(x.Representation.BoundingBox.ID);
+            return IdOf(y).CompareTo(IdOf(x));
         }
         #endregion
         #region Private Methods
+
+        /// <summary>
+        /// The number the structure gave the part (0 for a part that is no structure element).
+        /// </summary>
+        private static int IdOf(IDrawingPart part)
+        {
+            return (part as StructureBaseElement)?.IdNum ?? 0;
+        }
 
         /// <summary>
         /// Any direction other than X or Y reads Z. Example: directions {Y, X, Z} and centre (1, 2,

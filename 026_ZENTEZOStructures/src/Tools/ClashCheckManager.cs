@@ -67,11 +67,11 @@ namespace ZENTEZO.Structures.Tools
           parallelcreatedata();
           // Bolted connections and bolt systems join the test list as connectors so they can skip
           // the parts they join.
-          Parallel.ForEach(yapı.yapisalbaglantilar.Where(x=>x is BoltedConnection),
-              x => { var clsobj = new ClashObjeConenctor(x as SteelConnector); lock (lockobject) testobjects.Add(clsobj); }
+          Parallel.ForEach(yapı.Details.SelectMany(d => d.JointConnectors).Where(x=>x is Connections.Connectors.BoltConnectors.BoltConnector),
+              x => { var clsobj = new ClashObjeConenctor(x); lock (lockobject) testobjects.Add(clsobj); }
               );
-          Parallel.ForEach(yapı.birlesimler.Where(x => x is BoltSystemBase),
-              x => { var clsobj = new ClashObjeConenctor(x as BoltSystemBase); lock (lockobject) testobjects.Add(clsobj); }
+          Parallel.ForEach(yapı.Details.SelectMany(d => d.JointConnectors).Where(x => x is Connections.Connectors.AnchorBolts.AnchorBolt),
+              x => { var clsobj = new ClashObjeConenctor(x); lock (lockobject) testobjects.Add(clsobj); }
               );
 
       }
@@ -85,7 +85,7 @@ namespace ZENTEZO.Structures.Tools
               Parallel.For(0, ii.Count, i =>
               {
                   // Only plates, columns and beams are tested; other parts are left out.
-                  if (ii[i] is STPlate == false && ii[i] is STColumn == false && ii[i] is STBeam == false)
+                  if (ii[i] is Connections.ConnectionParts.BaseParts.PartPlate == false && ii[i] is Column == false && ii[i] is Beam == false)
                   {
                      return;
                   }
@@ -143,12 +143,12 @@ namespace ZENTEZO.Structures.Tools
               {
                   if (TestBoltAndConnectePart == false)
                   {
-                      if (testobjects[i].Obje as STFrame != null)
+                      if (testobjects[i].Obje as Frame != null)
                       {
-                          var fr = testobjects[i].Obje as STFrame;
+                          var fr = testobjects[i].Obje as Frame;
                           if (fr != null)
                           {
-                              if (fr.Connections.Count > 0)
+                              if (fr.StructureElementDetails.Length > 0)
                                   return;
                           }
                       }

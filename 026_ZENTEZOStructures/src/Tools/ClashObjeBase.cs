@@ -53,20 +53,14 @@ namespace ZENTEZO.Structures.Tools
        {
            this.Connector = connector;
            this.Obje = connector;
-           var sol = this.Solid = new Solid();
-
            // Connected elements are read before the null check below, so a null connector fails
            // here.
-           var fill = this.connectedelements = connector.ConnectedElements.ToArray<object>();
+           var fill = this.connectedelements = (connector.ConnectedDrawingParts ?? new Namings.IDrawingPart[0]).ToArray<object>();
 
            if (connector != null)
            {
-               if (connector as BoltedConnection != null)
-               {
-                   var bc = connector as BoltedConnection;
-                   var bool1 = sol.BooleanAdd(bc.Bolt.Solid);
-                   sol.BooleanAdd(bc.Plate.Solid);
-               }
+               // The connector's solids (a bolt with its nut and washers) as one solid.
+               this.Solid = Solid.CombineAll(connector.GetTechDrawingSolid(new Namings.DrawingSolidOption()) ?? new Solid[0]);
            }
        }
 
@@ -84,7 +78,7 @@ namespace ZENTEZO.Structures.Tools
                if (connectedelements == null)
                {
                    Connector = (Connections.Connectors.Connector)Obje;
-                   this.connectedelements = Connector.ConnectedElements.ToArray<object>();
+                   this.connectedelements = (Connector.ConnectedDrawingParts ?? new Namings.IDrawingPart[0]).ToArray<object>();
                }
 
                // Reference comparison: a part the connector joins is not reported as clashing with

@@ -6,6 +6,11 @@ using ZENTEZO.Numerics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections;
 using System;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Structures.Tools
 {
@@ -24,101 +29,92 @@ namespace ZENTEZO.Structures.Tools
         internal void Fill()
         {
             calculategraphicbound(DataObject as IDrawableObject);
-            if (DataObject is STFrame fr)
+            if (DataObject is Frame fr)
             {
-                STColumn clm = fr as STColumn;
-                PartName = fr.Label;
-                AssemblyName = fr.AssemblyPositionLabel;
+                Column clm = fr as Column;
+                PartName = fr.Naming.GetName();
+                AssemblyName = fr.Naming.ParentAssembly?.Name;
                 ElementType = fr.GetType().Name;
-
-                // Length is refreshed here because the frame keeps it cached; reading it first
-                // could give a value from before the last edit.
-                fr.CalculateLenght();
 
                 // Model values are in metres and shown in millimetres, so a 6.5 m member lists as
                 // 6500.
-                Length = (float)fr.Lenght * 1000;
+                Length = (float)fr.Length * 1000;
 
                 if (clm != null)
                 {
                     DesignType = "COLUMN";
                     // Columns take the largest profile size and beams the smallest, so the same
                     // section can list a different thickness depending on its role.
-                    Kalınlık = (float)clm.GeneralBeamShape.ProfileSizes.Max()*1000;
+                    Kalınlık = (float)Math.Max(clm.Height, clm.Width)*1000;
                 }
                 else
                 {
                     DesignType = "BEAM";
-                    Kalınlık = (float)fr.GeneralBeamShape.ProfileSizes.Min()*1000;
+                    Kalınlık = (float)Math.Min(fr.Height, fr.Width)*1000;
                 }
 
-                Section = fr.SectionName;
+                Section = fr.Section?.SectionName;
                 Malzeme = fr.Material.Name;
 
                 // Only the first bolted connection is listed; a weld label is used only when no
                 // bolted connection exists.
-                var boltcon = fr.Connections.FirstOrDefault(x => x is BoltedConnection) as BoltedConnection;
+                var boltcon = fr.StructureElementDetails.SelectMany(x => x.JointConnectors).FirstOrDefault(x => x is BoltConnector) as BoltConnector;
                 if (boltcon != null)
                 {
-                    BoltAssembly = boltcon.Bolt.Label;
-                    var bolt = boltcon.Bolt.HeadProfile as ZENTEZO.Section.SteelProfiles.CircularProfile;
-                    // Diameter comes from the head radius, so a 0.012 m radius gives 24 mm;
-                    // non-circular heads leave the diameter at zero.
-                    if (bolt != null)
-                        BoltDiameter = (float)bolt.Radius*2*1000;
+                    BoltAssembly = boltcon.Bolt?.Name;
+                    // The bolt diameter in metres is listed in millimetres, so 0.024 gives 24 mm.
+                    BoltDiameter = (float)boltcon.Diameter*1000;
                 }
                 else 
                 {
-                    var bsn = fr.Connections.FirstOrDefault(x => x is WeldConnection) as WeldConnection;
+                    var bsn = fr.StructureElementDetails.SelectMany(x => x.JointConnectors).FirstOrDefault(x => x is WeldBase) as WeldBase;
                     if (bsn != null)
-                        BoltAssembly = bsn.Label;
+                        BoltAssembly = bsn.ToString();
                     else
                         BoltAssembly = "NOT DEFINED";
                 }
                 Id = fr.Id;
             }
-            else if (DataObject is STPlate pl)
+            else if (DataObject is PartPlate pl)
             {
-                PartName = pl.Label;
-                AssemblyName = pl.AssemblyPositionLabel;
+                PartName = pl.Naming.GetName();
+                AssemblyName = pl.Naming.ParentAssembly?.Name;
                 ElementType = pl.GetType().Name;
 
                 // Length of a plate is the longer side of the first outline's axis-aligned extent,
                 // for example 0.3 by 0.5 gives 500 mm.
-                float d1 =
-                     pl.ProfileModeler.Shape.Section.Profiles[0].OutLine.Points.Max(x => x.Point.X) -
-                     pl.ProfileModeler.Shape.Section.Profiles[0].OutLine.Points.Min(x => x.Point.X);
+                float d1 = (float)(
+                     pl.Points.Max(x => x.X) -
+                     pl.Points.Min(x => x.X));
 
-                float d2 =
-                    pl.ProfileModeler.Shape.Section.Profiles[0].OutLine.Points.Max(x => x.Point.Y) -
-                    pl.ProfileModeler.Shape.Section.Profiles[0].OutLine.Points.Min(x => x.Point.Y);
+                float d2 = (float)Math.Max(
+                    pl.Points.Max(x => x.Y) - pl.Points.Min(x => x.Y),
+                    pl.Points.Max(x => x.Z) - pl.Points.Min(x => x.Z));
 
                 Length= d1>d2? d1*1000 : d2*1000;
 
-                Kalınlık = (float)pl.GeneralPlateShape.Thickness * 1000;
+                Kalınlık = (float)pl.Thickness * 1000;
                 // Plates have no section name, so the literal text "NULL" is stored rather than a
                 // null reference.
                 Section = "NULL";
-                Malzeme = pl.Material.Name;
-                DesignType = pl.DesignType.ToString().ToUpper();
+                Malzeme = pl.PlateMaterial?.Name;
+                DesignType = "PLATE";
 
-                var boltcon = pl.Connections.FirstOrDefault(x => x is BoltedConnection) as BoltedConnection;
+                var boltcon = (pl.DrawingPartConnectors ?? new Connector[0]).FirstOrDefault(x => x is BoltConnector) as BoltConnector;
                 if (boltcon != null)
                 {
-                    BoltAssembly = boltcon.Bolt.Label;
-                    var bolt = boltcon.Bolt.HeadProfile as ZENTEZO.Section.SteelProfiles.CircularProfile;
-                    if (bolt != null)
-                        BoltDiameter = (float)bolt.Radius * 2 * 1000;
+                    BoltAssembly = boltcon.Bolt?.Name;
+                    BoltDiameter = (float)boltcon.Diameter * 1000;
                 }
                 else 
                 {
-                    var bsn = pl.Connections.FirstOrDefault(x => x is WeldConnection) as WeldConnection;
+                    var bsn = (pl.DrawingPartConnectors ?? new Connector[0]).FirstOrDefault(x => x is WeldBase) as WeldBase;
                     if (bsn != null)
-                        BoltAssembly = bsn.Label;
+                        BoltAssembly = bsn.ToString();
                     else
                         BoltAssembly = "NOT DEFINED";
                 }
-                Id = pl.Id;
+                Id = pl.ParentConnection?.IdNum ?? 0;
             }
             else 
             {
@@ -139,21 +135,20 @@ namespace ZENTEZO.Structures.Tools
         }
 
         /// <summary>
-        /// Copies the drawable's bounding box corners; P0 is taken as the minimum and P1 as the
-        /// maximum.
+        /// Copies the element's bounding box corners.
         /// </summary>
         void calculategraphicbound(IDrawableObject obje) 
         {
-           if(obje!=null)
+           if(obje is StructureElement element)
            {
-               var bd= obje.Bounds;
-               MinX = (float)bd.BoundingBox.P0.X;
-               MinY = (float)bd.BoundingBox.P0.Y;
-               MinZ = (float)bd.BoundingBox.P0.Z;
+               var bd= element.GetBoundingBox();
+               MinX = (float)bd.Min.X;
+               MinY = (float)bd.Min.Y;
+               MinZ = (float)bd.Min.Z;
 
-               MaxX = (float)bd.BoundingBox.P1.X;
-               MaxY = (float)bd.BoundingBox.P1.Y;
-               MaxZ = (float)bd.BoundingBox.P1.Z;
+               MaxX = (float)bd.Max.X;
+               MaxY = (float)bd.Max.Y;
+               MaxZ = (float)bd.Max.Z;
            }
         }
 

@@ -1,5 +1,9 @@
 namespace ZENTEZO.Structures.Tools
 {
+    public delegate void ProgressDelegate(string info);
+
+    public delegate void ProgressInfoDelegate(string info, int stepyuzde, bool indetermine);
+
     public static partial class ProgressReportManager
     {
         /// <summary>

@@ -16,9 +16,18 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
 
 
         public PlaneConstarintsFromFrames(Vector3d planeforcedir,Frame[] frames,bool forcefindsurface = false, PlaneForceDirType forcedirtype = PlaneForceDirType.Enuzak
-            ) : base(planeforcedir)
+            ) : base()
         {
+            Planeforcedir = planeforcedir;
+            Frames = frames;
+            ForceFindSurface = forcefindsurface;
+            ForcePlaneDistType = forcedirtype;
         }
+
+        /// <summary>
+        /// The direction the constraint plane is forced to face.
+        /// </summary>
+        public Vector3d Planeforcedir { get; set; }
 
 
         /// <summary>
@@ -38,10 +47,10 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
         /// </summary>
         PlaneD FindPlaneForce(out ConnectionSurface surf)
         {
-            var dir = Frames[0].StructuralProfiles.WebAxis.Normalized();
+            var dir = Frames[0].DirectionZ.Normalized;
             // Crossing with the web axis leaves the lookup direction perpendicular to it, unlike
             // findplane, which uses the web axis itself.
-            dir = Vector3d.CrossProduct(ModelUtilities.GetConnectionPlanePerpendicularToAxis(dir), dir);
+            dir = Vector3d.CrossProduct(ModelUtilities.GetConnectionPlanePerpendicularToAxis(dir).Vector1, dir);
             PlaneD plane;
             // Plane: perpendicular plane, no surface. Enuzak: preference plane and surface, or the
             // perpendicular plane if that is zero. Otherwise: preference plane as is, no surface.
@@ -122,7 +131,7 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
             if (frame != null)
             {
                 PlaneD plane;
-                var dir = frame.StructuralProfiles.WebAxis.Normalized();
+                var dir = frame.DirectionZ.Normalized;
                 if (ForcePlaneDistType == PlaneForceDirType.Plane)
                 {
                     resultsurface = null;
@@ -158,7 +167,7 @@ namespace ZENTEZO.Structures.Alings.PositionConstarints
                 if(item.StartPoint == pos || item.EndPoint == pos)
                     return item;
 
-                var axis = item.StructuralProfiles.WebAxis.Normalized();
+                var axis = item.DirectionZ.Normalized;
                 // With v = pos - StartPoint, the measure is |pos - (StartPoint + a×(a×v))|: axis
                 // (1,0,0), start at origin, pos (3,4,0) gives point (0,-4,0), distance √73 ≈ 8.54.
                 var dirpos = Vector3d.CrossProduct(axis, Vector3d.CrossProduct(axis, pos - item.StartPoint));

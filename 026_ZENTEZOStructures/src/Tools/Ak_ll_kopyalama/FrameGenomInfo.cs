@@ -12,6 +12,8 @@ namespace ZENTEZO.Structures.Tools.Akıllıkopyalama
         public FrameGenomInfo(Frame a)
         {
             this.ParentFrame = a;
+            a.Node1?.GenomInfo.Add(this);
+            a.Node2?.GenomInfo.Add(this);
         }
 
         /// <summary>
@@ -21,8 +23,8 @@ namespace ZENTEZO.Structures.Tools.Akıllıkopyalama
         public RayD GetRayViaPointIndex(bool isAdvanced)
         {
             int index = !isAdvanced ? (1) : 2;
-            var nnomode = this.ParentFrame.RefRayByParent==null?this.ParentFrame.FramedRayD: this.ParentFrame.RefRayByParent;
-            return nnomode.GetBetweenPoint(ParentFrame.FramedPoints[0], ParentFrame.FramedPoints[index]);
+            var nnomode = this.ParentFrame.RefRayByParent ?? this.ParentFrame.FramedRayD;
+            return RayD.FromPoints(nnomode.ClosestPointTo(ParentFrame.FramedPoints[0]), nnomode.ClosestPointTo(ParentFrame.FramedPoints[index]));
         }
         /// <summary>
         /// Projects Node1's location onto that ray, giving the closest point on the ray's line.
@@ -30,14 +32,14 @@ namespace ZENTEZO.Structures.Tools.Akıllıkopyalama
         public Vector3d GetProjectPointViaPointIndex(bool isAdvanced)
         {
             RayD rayd = GetRayViaPointIndex(isAdvanced);
-            return (ParentFrame.Node1._Location - rayd.Location).Project(rayd.Direction) + rayd.Location;
+            return rayd.ClosestPointTo(ParentFrame.Node1._Location);
         }
 
 
         void DeleteNodeGenomInfo()
         {
-            this.ParentFrame.Node1.DeleteGenomInfo();
-            this.ParentFrame.Node2.DeleteGenomInfo();
+            this.ParentFrame.Node1.GenomInfo.Remove(this);
+            this.ParentFrame.Node2.GenomInfo.Remove(this);
         }
         
 

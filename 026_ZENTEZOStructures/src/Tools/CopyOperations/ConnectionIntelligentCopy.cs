@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             //Note: Detailstructure bir detayın sadece yapıdaki elemanlarını ve duvarlarını belirtir,isattachlar ise bay adçıkartılmamış gerçek değerlerini içerir bu 
             //değeler bay addan gelebilir
             #endregion
-            return this.Calculateinner(yapı,  yapı.alldetails);
+            return this.Calculateinner(yapı,  yapı.Details);
         }
         /// <summary>
         /// Every connection marked ismain gets the matching base details appended to its
@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
         {
             // Cast assumes that every detail with DetailType.Connection really is a
             // ConnectionElement, or it throws InvalidCastException.
-            var details = testconnection.Where(t => t.DetailType == DetailType.Connection).Cast<ConnectionElement>().ToArray();
+            var details = testconnection.Where(t => t.DetailType == DetailType.Connection).Cast<Connection>().ToArray();
             var maindetails = details.Where(t => t.ismain == true).ToArray();
             var computeelements = testconnection.ToArray();
 
@@ -100,9 +100,26 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             var started = System.DateTime.Now;
             // The parallel path is used only once at least 5 genoms have been compared by earlier
             // matching on this instance.
-            DetailBase[] calculatedConnetions = this.iterationcount < 5 ? RenderingHost.CalculateResults(computeelements, yapı) : RenderingHost.ParallelCalculateResults(computeelements, yapı);
+            DetailBase[] calculatedConnetions = this.iterationcount < 5 ? CalculateResults(computeelements) : ParallelCalculateResults(computeelements);
             var finished = System.DateTime.Now;
             Console.Write("Calculation Time" + (finished - started).TotalSeconds + "\n");  return calculatedConnetions;
+        }
+
+        /// <summary>
+        /// Brings every detail up to date (its parts made again from its elements), one after
+        /// the other or in parallel.
+        /// </summary>
+        private static DetailBase[] CalculateResults(DetailBase[] details)
+        {
+            foreach (var item in details)
+                item.UpdateConnection();
+            return details;
+        }
+
+        private static DetailBase[] ParallelCalculateResults(DetailBase[] details)
+        {
+            Parallel.ForEach(details, item => item.UpdateConnection());
+            return details;
         }
 
         /// <summary>
@@ -112,7 +129,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
         {
             // Only connection-type base details take part; any other detail type in Details is
             // skipped.
-            var basedetails = this.Details.Where(t => t.DetailType == DetailType.Connection).Cast<ConnectionElement>().ToArray();
+            var basedetails = this.Details.Where(t => t.DetailType == DetailType.Connection).Cast<Connection>().ToArray();
             // Each base connection's structures list is expanded into type genoms and compared
             // exactly with det. Every genom equal to det becomes one result with match and
             // matchbool set to 1.
@@ -166,54 +183,10 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             int he = 0;
             foreach (var item in eles)
             {
-                types.Add(item.GetType());
-                // Checked before the profile types, so anything that is a SteelElement or
-                // ConcreteElement keeps its exact runtime type as its only candidate.
-                if (item is SteelElement || item is ConcreteElement)
-                {
-                    same[he] = new List<Type>() { item.GetType() };
-                }
-                else if (item is SteelAngular)
-                {
-                    same[he] = new List<Type>() { typeof(SteelAngular) };
-                }
-                else if (item is SteelIProfile)
-                {
-                    same[he] = new List<Type>() { typeof(SteelIProfile) };
-                }
-                else if (item is SteelHProfile)
-                {
-                    same[he] = new List<Type>() { typeof(SteelHProfile), typeof(SteelIProfile) };
-                }
-
-                else if (item is SteelPlate)
-                {
-                    same[he] = new List<Type>() { typeof(SteelPlate) };
-                }
-
-                else if (item is SteelRebar)
-                {
-                    same[he] = new List<Type>() { typeof(SteelRebar) };
-                }
-
-                else if (item is SteelTube)
-                {
-                    same[he] = new List<Type>() { typeof(SteelTube) };
-                }
-
-                else if (item is ConcreteCircle)
-                {
-                    same[he] = new List<Type>() { typeof(ConcreteCircle) };
-                }
-
-                else if (item is ConcreteRectangular)
-                {
-                    same[he] = new List<Type>() { typeof(ConcreteRectangular) };
-                }
-                else
-                {
-                    same[he] = new List<Type>() { item.GetType() };
-                }
+                types.Add(detailgenom.GetGenomType(item));
+                // Members are matched by the kind of their section, other elements by their own
+                // type.
+                same[he] = new List<Type>() { detailgenom.GetGenomType(item) };
 
                 he++;
             }

@@ -11,6 +11,43 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
     using System.Threading.Tasks;
 
     /// <summary>
+    /// The copy of an item's properties to other items as one undoable step: Redo copies, Undo
+    /// puts back what each target held before.
+    /// </summary>
+    public class CopyProperty : UndoRedo.UndoRedoAction
+    {
+        readonly object source;
+        readonly object[] targets;
+        MemoryStream[] before;
+
+        public CopyProperty(object sourceobjects, object[] targetobjects)
+        {
+            source = sourceobjects;
+            targets = targetobjects;
+            Changedobjectinfo = source?.ToString();
+            Changedpropertyinfo = "Copy Property";
+        }
+
+        public void Redo()
+        {
+            before = targets.Select(t => { ElementpropertyCopier.CreateCopyStream(t, out _, out var copy); return copy; }).ToArray();
+            ElementpropertyCopier.CreateCopyStream(source, out var main, out var copystream);
+            ElementpropertyCopier.Copypropertyinnerwithstream(main, copystream, true, targets);
+        }
+
+        internal override void Redo(bool elementsisinerror) => Redo();
+
+        internal override void Undo(bool elementsisinerror)
+        {
+            for (int i = 0; i < targets.Length; i++)
+            {
+                before[i].Seek(0, SeekOrigin.Begin);
+                ElementpropertyCopier.Copypropertyinnerwithstream(before[i], before[i], true, targets[i]);
+            }
+        }
+    }
+
+    /// <summary>
     /// This class is used to copy selective properties of an item to another
     /// </summary> 
     public class ElementpropertyCopier
@@ -27,7 +64,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
             if (addundoredo == true)
             {
                 CopyProperty p = new CopyProperty(sourceobjects, targetobjects);
-                structure.ANASTM.AddUndoRedo(p); 
+                UndoRedo.UndoRedoManager.CurrentManager?.AddAction(p); 
                 p.Redo();
             } 
             else
@@ -199,7 +236,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 
             // Rewinding lets the same stream be read again by a later call.
             stream.Seek(0, SeekOrigin.Begin);
-            ConnectionElement c11 = c1 as ConnectionElement;
+            DetailBase c11 = c1;
             getdetailelements(c11, out var structures, out var detailelements, out var onlydetailinit, out var _);
 
             //varible inits
@@ -207,7 +244,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
 
             foreach (DetailBase element in otherdetails)
             {
-                ConnectionElement other = element as ConnectionElement;
+                DetailBase other = element;
 
                 #region Get Original Elements
                 getdetailelements(other, out var structuresother, out var detailelementsother, out var onlydetailinitother, out var _);
@@ -256,10 +293,7 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
                 {
                     CopyReflectionHelper.ChangeReferenceCopy(other, item.Key, item.Value);
                 }
-                // The target detail loses its group link after the copy.
-                other.structuregroup = null;
                 #endregion
-                other.structuregroup = null;
             }
         }
 
@@ -346,9 +380,9 @@ namespace ZENTEZO.Structures.Tools.CopyOperations
                 dic.Add(c1.Elements[i], other.Elements[i]);
             }
 
-            for (int i = 0; i < c1.details.Length; i++)
+            for (int i = 0; i < c1.GetConnections().Length; i++)
             {
-                dic2.Add(c1.details[i], other.details[i]);
+                dic2.Add(c1.GetConnections()[i], other.GetConnections()[i]);
             }
 
             #endregion

@@ -1,0 +1,32 @@
+using System.Linq;
+using ZENTEZO.Structures.Namings;
+
+namespace ZENTEZO.Structures
+{
+    // Members the tools (identical parts, clash check, copies) use.
+    public partial class Structure
+    {
+        /// <summary>
+        /// Set while the copier makes elements (in parallel for large copies).
+        /// </summary>
+        public bool IsParalelCreateMode { get; set; }
+
+        /// <summary>
+        /// The drawable parts of the project: its elements, then the parts of its connections.
+        /// </summary>
+        public IDrawingPart[] GetProjectParts()
+        {
+            return structureElements.Cast<IDrawingPart>()
+                .Concat(Connections.SelectMany(d => d.JointParts))
+                .ToArray();
+        }
+
+        /// <summary>
+        /// The parts tested by the tools (GetProjectParts).
+        /// </summary>
+        public IDrawingPart[] GetParts()
+        {
+            return GetProjectParts();
+        }
+    }
+}

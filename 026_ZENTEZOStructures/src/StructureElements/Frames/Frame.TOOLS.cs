@@ -1,0 +1,103 @@
+using System.Linq;
+
+namespace ZENTEZO.Structures.StructureElements.Frames
+{
+    // Members the tools (identical parts, clash check, copies) use.
+    public partial class Frame : SolidL.ISolidModel
+    {
+        /// <summary>
+        /// The member's solid: each region of its section, centred on the axis (width along
+        /// DirectionY, depth along DirectionZ), drawn along the member from its start to its end.
+        /// </summary>
+        public SolidL.Solid Solid
+        {
+            get
+            {
+                var data = Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality);
+                if (data == null)
+                    return null;
+                var bound = data.GetBound();
+                var center = new Graphics.Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
+                var solids = data.Regions.Select(region => SolidL.Solid.CreateExtrudeSolid(
+                    region.calculatePathPoints().Select(p => DrawStart + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray(),
+                    DirectionX, Length)).ToArray();
+                return SolidL.Solid.CombineAll(solids);
+            }
+        }
+
+        /// <summary>
+        /// Two members are the same part when they are of one kind, with equal sections, the same
+        /// material and the same length (within 1e-6).
+        /// </summary>
+        public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
+        {
+            var frame = other as Frame;
+            if (frame == null || frame.GetType() != GetType())
+                return false;
+            if (System.Math.Abs(frame.Length - Length) > 1e-6)
+                return false;
+            if (FrameMaterial?.Name != frame.FrameMaterial?.Name)
+                return false;
+            if (SectionProfileModel == null || frame.SectionProfileModel == null)
+                return SectionProfileModel == frame.SectionProfileModel;
+            return SectionProfileModel.IsEqualSection(frame.SectionProfileModel);
+        }
+
+        /// <summary>
+        /// The box around the member: its two end sections, the section's width across
+        /// (DirectionY) and its depth (DirectionZ), centred on the axis.
+        /// </summary>
+        public override Graphics.BoundingBoxD GetBoundingBox()
+        {
+            var y = DirectionY * (Width / 2);
+            var z = DirectionZ * (Height / 2);
+            var corners = new[] { DrawStart, DrawEnd }.SelectMany(p => new[] { p + y + z, p + y - z, p - y + z, p - y - z }).ToArray();
+            return new Graphics.BoundingBoxD(Graphics.Vector3d.Minimal(corners), Graphics.Vector3d.Maximal(corners));
+        }
+
+        /// <summary>
+        /// The member's axis as a ray from its start to its end.
+        /// </summary>
+        public Graphics.RayD FramedRayD => Graphics.RayD.FromPoints(DrawStart, DrawEnd);
+
+        /// <summary>
+        /// The axis of the group member the member lies on (the group's first member), if it
+        /// belongs to a group.
+        /// </summary>
+        public Graphics.RayD? RefRayByParent => (StructureElementGroup?.Elements?.FirstOrDefault() as Frame)?.FramedRayD;
+
+        /// <summary>
+        /// The member's start and end, then the points along it where other members' ends meet
+        /// it, in order from the start.
+        /// </summary>
+        public Graphics.Vector3d[] FramedPoints => new[] { DrawStart, DrawEnd }
+            .Concat((Structure?.Elements ?? new System.Collections.Generic.List<StructureElement>()).OfType<Frame>().Where(f => f != this)
+                .SelectMany(f => f.Points).Where(p => p != DrawStart && p != DrawEnd && FramedRayD.ClosestPointTo(p).DistanceTo(p) < 1e-6 && (p - DrawStart).Dot(DirectionX) > 0 && (p - DrawStart).Dot(DirectionX) < Length)
+                .Distinct().OrderBy(p => (p - DrawStart).Dot(DirectionX)))
+            .ToArray();
+
+        /// <summary>
+        /// A member of the same kind, section, material and design type between the two moved
+        /// end points.
+        /// </summary>
+        public override StructureElement NewDublicate(Graphics.MatrixDG transformation)
+        {
+            var copy = (Frame)System.Activator.CreateInstance(GetType());
+            copy.SectionProfileModel = SectionProfileModel;
+            copy.FrameMaterial = FrameMaterial;
+            copy.DesingTyper = DesingTyper;
+            copy.SectionAlignment = SectionAlignment;
+            copy.Structure = Structure;
+            copy.CreateFrame(transformation.Transform(DrawStart), transformation.Transform(DrawEnd));
+            return copy;
+        }
+
+        /// <summary>
+        /// Section area x length.
+        /// </summary>
+        public double GetVolume()
+        {
+            return (FrameDesign?.CrossSectionArea ?? 0) * Length;
+        }
+    }
+}
