@@ -222,10 +222,9 @@ namespace ZENTEZO.Structures.Grids
             {
                 if(grid is GridLineX)
                 {
-                    // The index is the count of X lines west of this one minus one, so the
-                    // westmost line gets null. Example with locations 0, 5, 10: the line at 5 gets
-                    // "A", the one at 10 gets "B".
-                    var westxgrids = grids.Where(m => (m as GridLineX).Location < grid.Location).OrderBy(m => (m as GridLineX).Location);
+                    // The index is the count of X lines west of this one, so the westmost line
+                    // gets "A". Example with locations 0, 5, 10: the line at 5 gets "B".
+                    var westxgrids = grids.OfType<GridLineX>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 
@@ -244,7 +243,7 @@ namespace ZENTEZO.Structures.Grids
                 {
                     // The index is the count of Y lines with a greater Location, so the line with
                     // the largest Location gets "A".
-                    var eastygrids = grids.Where(m => (m as GridLineY).Location > grid.Location).OrderBy(m => (m as GridLineY).Location);
+                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
@@ -263,7 +262,7 @@ namespace ZENTEZO.Structures.Grids
 
         /// <summary>
         /// Mirrors getcharname with the sides swapped: the X line with the largest Location gets
-        /// "1", the Y line with the smallest gets null.
+        /// "1", the Y line with the smallest gets "1".
         /// </summary>
         private static string getnumbername(GridLine grid,GridSystem system)
         {
@@ -273,7 +272,7 @@ namespace ZENTEZO.Structures.Grids
             {
                 if (grid is GridLineX)
                 {
-                    var eastygrids = grids.Where(m => (m as GridLineX).Location > grid.Location).OrderBy(m => (m as GridLineX).Location);
+                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
@@ -285,7 +284,7 @@ namespace ZENTEZO.Structures.Grids
                 }
                 else if (grid is GridLineY)
                 {
-                    var westxgrids = grids.Where(m => (m as GridLineY).Location < grid.Location).OrderBy(m => (m as GridLineY).Location);
+                    var westxgrids = grids.OfType<GridLineY>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 

@@ -19,6 +19,10 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
+        this.h = h;
+        this.tw = tw;
+        this.tf = tf;
+        this.b = b;
     }
 
     /// <summary>
@@ -72,14 +76,27 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     #region staging
 
+    /// <summary>
+    /// b wide and h high, centred on the origin.
+    /// </summary>
     public override SectionDesigner.SectionBound GetBound()
     {
-        return default;
+        return new SectionDesigner.SectionBound(-b / 2.0, b / 2.0, -h / 2.0, h / 2.0);
     }
 
+    /// <summary>
+    /// The I outline (flanges b x tf, web tw), centred on the origin; the root radii are left
+    /// out.
+    /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
     {
-        return default(ShapeSectionGraphicsData);
+        double x = b / 2.0, y = h / 2.0, w = tw / 2.0, f = y - tf;
+        return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
+        {
+            new ZENTEZO.Graphics.Vector2d(-x, -y), new ZENTEZO.Graphics.Vector2d(x, -y), new ZENTEZO.Graphics.Vector2d(x, -f), new ZENTEZO.Graphics.Vector2d(w, -f),
+            new ZENTEZO.Graphics.Vector2d(w, f), new ZENTEZO.Graphics.Vector2d(x, f), new ZENTEZO.Graphics.Vector2d(x, y), new ZENTEZO.Graphics.Vector2d(-x, y),
+            new ZENTEZO.Graphics.Vector2d(-x, f), new ZENTEZO.Graphics.Vector2d(-w, f), new ZENTEZO.Graphics.Vector2d(-w, -f), new ZENTEZO.Graphics.Vector2d(-x, -f),
+        }, 0));
     }
 
     public override SectionFeMeshInfo[] GetFeMeshInfos() { return null; }

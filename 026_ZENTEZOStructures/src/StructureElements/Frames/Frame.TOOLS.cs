@@ -18,9 +18,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
                     return null;
                 var bound = data.GetBound();
                 var center = new Graphics.Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
-                var solids = data.Regions.Select(region => SolidL.Solid.CreateExtrudeSolid(
-                    region.calculatePathPoints().Select(p => DrawStart + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray(),
-                    DirectionX, Length)).ToArray();
+                var solids = data.Regions.Select(region =>
+                {
+                    var points = region.calculatePathPoints().Select(p => DrawStart + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray();
+                    return SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length, points.Length > 1 && points[0].DistanceTo(points[points.Length - 1]) < 1e-9);
+                }).ToArray();
                 return SolidL.Solid.CombineAll(solids);
             }
         }
