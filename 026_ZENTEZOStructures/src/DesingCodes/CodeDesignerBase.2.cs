@@ -59,5 +59,14 @@ namespace ZENTEZO.Structures.DesingCodes
             return new LoadCaseBase[0];
         }
 
+        /// <summary>
+        /// Returns only the structure's combinations that are meant for design (a combination of
+        /// type NoDesign is solved but left out of design).
+        /// </summary>
+        public virtual LoadCombination[] GetDesignCombinations()
+        {
+            return Yapı.LoadManager.LoadCombinations.Where(x => x.CaseType != LoadCaseType.NoDesign).ToArray();
+        }
+
     }
 }

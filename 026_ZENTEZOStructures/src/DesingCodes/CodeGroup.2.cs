@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.DesingCodes
 {
     public class CodeGroup : AutoSavable
     {
-        public FoundationInfoBase FoundationInfo = new FoundationInfoBase();
+        public FoundationInfoBase FoundationInfo = new TsFoundationInfo();
 
         SteelCodeBase steelcode;
         public SteelCodeBase SteelCode
@@ -68,7 +68,7 @@ namespace ZENTEZO.Structures.DesingCodes
         {
             get
             {
-                return SteelCode.StandartType;
+                return SteelCode.SteelStandartType;
             }
             
         }
@@ -78,7 +78,7 @@ namespace ZENTEZO.Structures.DesingCodes
         {
             get
             {
-                return SteelCode.StandartTypeRaporlama;
+                return SteelCode.SteelStandartType;
             }
 
         }

@@ -353,6 +353,34 @@ namespace ZENTEZO.Structures.DesingCodes
 
         public SectionDesigner.GeometricSection Döşeme_Kesitİkincil { get; set; }
 
+        private AutoSnowLoadType snowloadtype;
 
+        public AutoSnowLoadType SnowLoadType
+        {
+            get => snowloadtype;
+            set => snowloadtype = value;
+        }
+
+        private AutoWindLoadType windloadtype;
+
+        public AutoWindLoadType WindLoadType
+        {
+            get => windloadtype;
+            set => windloadtype = value;
+        }
+
+        /// <summary>
+        /// Public fields left unset here, so they stay null until a caller assigns a list.
+        /// </summary>
+        public List<KalıpDikme> DikmeDayanımlar;
+
+        public List<KalıpDikme> DikmeDayanımlar_Kiriş;
+
+        private KalıpKesitMalzeme kolonikincilkesit_malzemetip;
+
+        public KalıpKesitMalzeme KolonİkincilKesit_MalzemeTip
+        {
+            get => kolonikincilkesit_malzemetip;set => kolonikincilkesit_malzemetip = value;
+        }
     }
 }

@@ -9,5 +9,15 @@ namespace ZENTEZO.Structures.DesingCodes
         {
             
         }
+
+        public DesignResultPart(StructureElements.Frames.Frame frame)
+        {
+            Frame = frame;
+        }
+
+        /// <summary>
+        /// The frame the part belongs to.
+        /// </summary>
+        public StructureElements.Frames.Frame Frame { get; }
     }
 }

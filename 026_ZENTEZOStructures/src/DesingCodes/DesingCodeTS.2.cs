@@ -392,5 +392,24 @@ namespace ZENTEZO.Structures.DesingCodes
         }
         #endregion
 
+        /// <summary>
+        /// Shore capacity tables, one for slabs and one for beams. They are public fields that the
+        /// constructor never fills, so they stay null until set.
+        /// </summary>
+        public List<KalıpDikme> DikmeDayanımlar;
+
+        public List<KalıpDikme> DikmeDayanımlar_Kiriş;
+
+        /// <summary>
+        /// Material type of the secondary column formwork section; the other sections below are
+        /// kept per member type and layer.
+        /// </summary>
+        private KalıpKesitMalzeme kolonikincilkesit_malzemetip;
+
+        public KalıpKesitMalzeme KolonİkincilKesit_MalzemeTip
+        {
+            get { return this.kolonikincilkesit_malzemetip; }
+            set { this.kolonikincilkesit_malzemetip = value; }
+        }
     }
 }

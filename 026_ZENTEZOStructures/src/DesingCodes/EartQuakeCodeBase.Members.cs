@@ -11,6 +11,11 @@ namespace ZENTEZO.Structures.DesingCodes
         /// </summary>
         private CodeInfoBase codeinfo;
 
+        /// <summary>
+        /// The earthquake code this designer works by.
+        /// </summary>
+        public abstract DepremStandart StandartType { get; }
+
         public EartQuakeCodeBase(Structure yapı, CodeGroup group, CodeInfoBase info)
             : this(yapı, group)
         {

@@ -115,5 +115,12 @@ namespace ZENTEZO.Structures.DesingCodes
         {
             return null;
         }
+
+        public override LoadCombination[] GetDesignCombinations()
+        {
+            
+            var combinationlist=new List<LoadCombination>();
+            return combinationlist.ToArray();
+        }
     }
 }

@@ -59,11 +59,11 @@ namespace ZENTEZO.Structures.DesingCodes
             // calculateelementwise receives it as the element index.
             int say = 0;
             // The CQC factors are fetched once and shared by every element call.
-            var cqcfactors = loadcase.GetCQCFactors();
+            var cqcfactors = loadcase.GetCqckatsayı();
 
             // The size comes from the first modal result's data length, so modalcase.Results needs
             // at least one entry. This single buffer is passed to every element call.
-            var loads = new double[modalcase.Results[0].Data.Length];
+            var loads = new double[modalcase.Results[0].e_vectors.Length];
             foreach (var item in yapı.Elements)
             {
                 calculateelementwise(item, say, directionload, loadcase, depremdir, loads, blocks, cqcfactors);

@@ -1,4 +1,3 @@
-using ZENTEZO.Numerics.Mathematic;  using ZENTEZO.Structures.ExtentionsNamespace;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Properties;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;

@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// </summary>
         public override BoltDistanceSetting BoltDistance => null;
 
-        public override SteelStandart SteelStandartType => SteelStandart.Aisc;
+        public override SteelStandart SteelStandartType => SteelStandart.AISC;
 
         public override CodeDesignerType DesignType =>  CodeDesignerType.LrfdAisc;
 

@@ -12,5 +12,17 @@ abstract public class CodeInfoBase : CoreApi.AutoSaving.AutoSavable {
 	public float Dy {get;set;}
 
 	public float SönümOranı {get;set;}
+
+	/// <summary>
+	/// The code's short name (for example "EC8") and the name it is shown under.
+	/// </summary>
+	public string CodeName {get;set;}
+	public string Description {get;set;}
+
+	protected CodeInfoBase() {}
+	protected CodeInfoBase(string codename, string description) {
+		CodeName = codename;
+		Description = description;
+	}
 }
 }

@@ -91,6 +91,62 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
         public double We2 { get; set; }
 
         public double We3 { get; set; }
+
+        /// <summary>
+        /// Relative position of the section along the frame (0 start, 1 end).
+        /// </summary>
+        public float Location { get; set; }
+
+        /// <summary>
+        /// Unit weight of the section's material.
+        /// </summary>
+        public double EqDensity { get; set; }
+
+        /// <summary>
+        /// setdata must run first because it sets GeometricSection and Malzeme, which
+        /// CalculateCompoundInfo and EqDensity read. The frame must have a section, or
+        /// CalculateCompoundInfo meets a null GeometricSection.
+        /// </summary>
+        public void Create(Frame fr, float pos, bool isconcrete)
+        {
+            Location = pos;
+
+            this.setdata(fr);
+            this.CalculateCompoundInfo(fr);
+            this.EqDensity = Malzeme.BirimHacimAgırlık;
+        }
+
+        private void setdata(Frame Frame)
+        {
+            if (Frame.Section == null) return;
+            this.Malzeme = Frame.FrameMaterial;
+            GeometricSection = (GeometricSection)Frame.Section.CreateCopy();
+        }
+
+        private void CalculateCompoundInfo(Frame Frame)
+        {
+            var prop = GeometricSection.GetSectionProperties();
+
+            // The section's holes are already taken out of its area.
+            A = prop.Area;
+            Anet = prop.Area;
+
+            Av2 = prop.ShearAreaLocalY;
+            Av3 = prop.ShearAreaLocalX;
+
+            I1 = prop.J;
+
+            // Parallel-axis shift to the reference origin: I2 pairs Ix with Y, and I3 pairs Iy
+            // with X. Example: Ix = 100, Y = 2, A = 50 give I2 = 100 + 4·50 = 300.
+            I2 = prop.Ix + (prop.Y * prop.Y)*A;
+            I3 = prop.Iy + (prop.X * prop.X)*A;
+
+            Wp2 = I2 / prop.eymax;
+            Wp3 = I3 / Math.Max(Math.Abs(prop.ezmax),Math.Abs(prop.ezmin));
+            // Example: Wp2 = 20 gives We2 = 30.
+            We2 = 1.5 * Wp2;
+            We3 = 1.5 * Wp3;
+        }
     }
     #endregion
 }

@@ -9,9 +9,25 @@ public class ConcreteBeamResultTs :FrameResultBase{
 	}
 
     /// <summary>
-    /// Read from the frame's active section on every access, so a section change shows immediately.
+    /// Read from the frame's section on every access, so a section change shows immediately.
     /// </summary>
-    public override SectionInfo SectionInfo =>_frame.ActiveSection.Information;
+    public override SectionInfo SectionInfo
+    {
+        get
+        {
+            var info = new SectionInfo();
+            info.Create(_frame, StartPoint, true);
+            return info;
+        }
+    }
+
+    /// <summary>
+    /// The check that governs the longitudinal design, and the capacity ratio of each check.
+    /// </summary>
+    public TsLongitudinalDesignType DesignType { get; set; }
+    public float PureCapacityRatio { get; set; }
+    public float TorsionCapacityRatio { get; set; }
+    public float ShearCapacityRatio { get; set; }
 
     protected override void CalculateInner(LoadCombination combination) {
     }

@@ -85,7 +85,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         {
         }
 
-        private void Calculate_LongRebar(ConcreteFrameInfo info)
+        private void Calculate_LongRebar(ConcreteRebar.ConcreteInfos.FrameConcreteInfo info)
         {
         }
     }

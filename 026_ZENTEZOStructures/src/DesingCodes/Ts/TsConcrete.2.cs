@@ -37,8 +37,9 @@ public partial class TsConcrete : CodeDesignerBase
     /// </summary>
     protected override LoadCombination[] GetDesignCombinations_inner()
     {
-        return (from s in base.Structure.CreateTsConcreteLoadCombination(this)
-                where s.ContainsTsDeadLoad && (s.ContainsTsEarthquakeLoad || s.ContainsTsLiveLoad)
+        return (from s in Yapı.LoadManager.LoadCombinations
+                where s.LoadCases.Any(c => c.CaseType == LoadCaseType.Dead)
+                   && s.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.CaseType == LoadCaseType.Live)
                 select s).ToArray();
     }
 }

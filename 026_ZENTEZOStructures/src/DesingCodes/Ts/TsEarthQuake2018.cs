@@ -126,6 +126,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// Both R values read 0, so dividing by them yields infinity or NaN.
         /// </summary>
+        public override DepremStandart StandartType => DepremStandart.TBDY2018;
+
         public override double Rx => default;
 
         public override double Ry => default;

@@ -362,5 +362,28 @@ public partial class TsEarthquakeInfo2007 : CodeInfoBase
         }
     }
 
+    /// <summary>
+    /// Local site class, which sets the spectrum periods where Ta and Tb are not given.
+    /// </summary>
+    public ZeminSınıfı ZeminSınıfı { get; set; }
 
+    public double calculateA_t(double T, double? st = null)
+    {
+        return Etki_B_TablosuDegerleri.InterpolateA_t(ZeminSınıfı, T, Ta, Tb, ye, st, A0, I, Cz, DepremZeminGerilmeArttırım);
+    }
+
+    /// <summary>
+    /// The xdirection argument is not read; Rx is used unless Ruser is given.
+    /// </summary>
+    public double calculate_Ra(double T, bool xdirection, double? Ruser = null)
+    {
+        double num = Rx;
+
+        if (Ruser.HasValue)
+        {
+            num = Ruser.Value;
+        }
+
+        return Etki_B_TablosuDegerleri.InterpolateSar(ZeminSınıfı, num, T, Ta, Tb, ye, A0, I, Cz, DepremZeminGerilmeArttırım);
+    }
 }

@@ -38,6 +38,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <summary>
     /// X Yönündeki Taşıyıcı Sistem Davranış Katsayısı Tanımlar ve Hesaplar
     /// </summary>
+    public override DepremStandart StandartType => DepremStandart.TDY2007;
+
     public override double Rx => 4;
 
     /// <summary>

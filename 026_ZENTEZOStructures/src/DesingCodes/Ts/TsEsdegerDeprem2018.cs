@@ -38,6 +38,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <summary>
     /// X Yönündeki Taşıyıcı Sistem Davranış Katsayısı Tanımlar ve Hesaplar
     /// </summary>
+    public override DepremStandart StandartType => DepremStandart.TBDY2018;
+
     public override double Rx => 4;
 
     /// <summary>

@@ -82,6 +82,16 @@ public partial class TsSteelGKT : SteelCodeBase
     {
     }
 
-
-
+    public override LoadCombination[] GetDesignCombinations()
+    {
+        // Earthquake combinations are left out because this designer checks members under static
+        // combinations only.
+        var allcombinations = Yapı.LoadManager.LoadCombinations;
+        var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
+        // At least two non-earthquake combinations are required; one or none throws, and the
+        // caller must add combinations before design.
+        if (combinations.Length < 2)
+            throw new Exception("Combination Count Less");
+        return combinations;
+    }
 }

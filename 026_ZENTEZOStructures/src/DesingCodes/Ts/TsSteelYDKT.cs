@@ -100,4 +100,18 @@ public partial class TsSteelYDKT : SteelCodeBase
     {
 
     }
+
+    /// <inheritdoc/>
+    public override LoadCombination[] GetDesignCombinations()
+    {
+        // Earthquake combinations are filtered out even though CalculateSteel takes an earthquake
+        // code.
+        var allcombinations = Yapı.LoadManager.LoadCombinations;
+        var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
+        // Fewer than two remaining combinations throws, including when every combination is of
+        // earthquake type.
+        if (combinations.Length < 2)
+            throw new Exception("Combination Count Less");
+        return combinations;
+    }
 }

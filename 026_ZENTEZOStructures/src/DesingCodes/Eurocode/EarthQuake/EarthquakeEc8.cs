@@ -323,6 +323,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// Rx and Ry have the same body. Both read R from the X analysis data with the largest Ta,
         /// and Ry never looks at Y data. When there is no data the fallback is 2.
         /// </summary>
+        public override DepremStandart StandartType => DepremStandart.EC8;
+
         public override double Rx
         {
             get

@@ -202,6 +202,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// <summary>
         /// Like EarthquakeEc8, both directions read the X analysis data. The fallback is 2.
         /// </summary>
+        public override DepremStandart StandartType => DepremStandart.EC8;
+
         public override double Rx
         {
             get

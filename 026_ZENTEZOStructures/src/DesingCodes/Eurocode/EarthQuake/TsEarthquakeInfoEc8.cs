@@ -106,7 +106,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         {
 
             double ta = Ta == 0 ? Math.Max(0.15f * Math.Pow(st ?? T, 0.75f), 0.2f) : this.Ta;
-            if (DesingCode.Code.CodeSettings.CodeName == "E-2017")
+            if (CodeName == "E-2017")
                 ta = Ta;
             return ta;
         }
@@ -119,7 +119,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         {
 
             double b;
-            if (DesingCode.Code.CodeSettings.CodeName == "E-2017")
+            if (CodeName == "E-2017")
                 b = 329.02634f;
             else if (Ruser is null || Ruser is 0)
                 b = Calculate_R1ax1();
@@ -128,5 +128,10 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
             return b;
         }
+
+        /// <summary>
+        /// The behaviour factor the user gave for the first (X) axis.
+        /// </summary>
+        double Calculate_R1ax1() => Rx;
     }
 }

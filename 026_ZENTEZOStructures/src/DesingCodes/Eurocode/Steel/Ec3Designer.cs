@@ -106,5 +106,18 @@ public partial class Ec3Designer : SteelCodeBase
     }
     #endregion
 
+    /// <inheritdoc/>
+    public override LoadCombination[] GetDesignCombinations()
+    {
 
+        // Only non-earthquake combinations are used for EC3 member design.
+        var allcombinations = Yapı.LoadManager.LoadCombinations;
+        var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
+        // Throws when fewer than two combinations remain, so a model with only earthquake
+        // combinations cannot be designed.
+        if (combinations.Length < 2) throw new Exception("Combination Count Less");
+        return combinations;
+
+
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using System.Linq;
@@ -51,4 +52,17 @@ public partial class Ec3DesignerCalrador : SteelCodeBase
 
     }
 
+    /// <inheritdoc/>
+    public override LoadCombination[] GetDesignCombinations()
+    {
+
+        // Earthquake-type combinations are excluded before the count check.
+        var allcombinations = Yapı.LoadManager.LoadCombinations;
+        var combinations = allcombinations.Where(x => !x.LoadCases.Any(c => c.CaseType == LoadCaseType.Quake || c.IsModalCase())).ToArray();
+        // Fewer than two remaining combinations throws.
+        if (combinations.Length < 2) throw new Exception("Combination Count Less");
+        return combinations;
+
+
+    }
 }
