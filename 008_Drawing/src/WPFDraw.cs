@@ -2,7 +2,12 @@
 // hold): it keeps the camera state the entities and manipulators read and has no GL context, so
 // nothing is rendered. It is a plain class, not a WPF element, so the entity classes that name it
 // also load where WPF does not (Mono).
+using System.Collections.Generic;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
 using ZENTEZO.Graphics;
+using Drawing.Entities;
+using IDrawableObject = ZENTEZO.Graphics.Drawing.Entities.IDrawableObject;
 
 namespace Drawing
 {
@@ -17,6 +22,28 @@ namespace Drawing
         /// is rebuilt on the next frame.
         /// </summary>
         public bool IsProjectionModeChanged;
+
+        /// <summary>
+        /// The entities of the objects given to draw, created when they are given.
+        /// </summary>
+        public List<EntityGroup> DrawnEntities = new List<EntityGroup>();
+
+        public void DrawElements(IEnumerable<IDrawableObject> objects)
+        {
+            foreach (var o in objects)
+            {
+                o.CreateEntity();
+                DrawnEntities.Add(o.DrawingEntity);
+            }
+        }
+
+        /// <summary>
+        /// The view as an image of the size given: blank, as nothing is rendered.
+        /// </summary>
+        public ImageSource SaveAsImage(int width, int height)
+        {
+            return BitmapSource.Create(width, height, 96, 96, PixelFormats.Bgra32, null, new byte[width * height * 4], width * 4);
+        }
     }
 
     public class DrawingPanel

@@ -28,21 +28,16 @@ namespace ZENTEZO.Structures.Connections
         }
 
         #region STATIC Accesssion
-        /// <summary>
-        /// Meant to return the types assignable to T without creating them; as written it returns
-        /// null.
-        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Type[] FindTypesNotCreate<T>()
         {
-            return null;
+            return typeof(ConnectionManager).Assembly.GetTypes()
+                .Where(x => typeof(T).IsAssignableFrom(x) && !x.IsAbstract && !x.IsGenericTypeDefinition && x.GetConstructor(Type.EmptyTypes) != null)
+                .ToArray();
         }
-        /// <summary>
-        /// Returns null, so callers must test the result before using it.
-        /// </summary>
         public static T[] FindTypes<T>()
         {
-            return null;
+            return FindTypesNotCreate<T>().Select(x => (T)Activator.CreateInstance(x)).ToArray();
         }
         /// <summary>
         /// Geniş bir çerçevede bağdaşımların cinslerini bulmaya yarar
@@ -50,8 +45,7 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static DetailBase[] GetAllConnectionsAndDetails()
         {
-            // Returns null, not an empty array.
-            return null;
+            return FindTypes<DetailBase>();
         }
         /// <summary>
         /// Geniş bir çerçevede bağdaşımlaraktif elmanlarını bulmaya yarar
@@ -59,8 +53,7 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static ConnectionElement[] GetAllConectionElementUserDefine()
         {
-
-            return null;
+            return GetAllConectionElements().Where(x => x.AvaibleForUserConnection()).ToArray();
         }
         /// <summary>
         /// Geniş bir çerçevede bağdaşımlaraktif elmanlarını bulmaya yarar
@@ -68,16 +61,12 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static ConnectionElement[] GetAllConectionElements()
         {
-            return null;
+            return FindTypes<ConnectionElement>();
         }
 
-        /// <summary>
-        /// Returns null, like the other static finders in this region.
-        /// </summary>
         public static Connection[] GetAllConnections()
         {
-
-            return null;
+            return FindTypes<Connection>();
         }
 
 
@@ -87,25 +76,16 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static Detail[] GetAllDetails()
         {
-
-            return null;
+            return FindTypes<Detail>();
         }
-        /// <summary>
-        /// Returns null.
-        /// </summary>
         public static DetailBase[] GetAllDetailsAndConnection()
 
         {
-
-            return null;
+            return GetAllConnections().Cast<DetailBase>().Concat(GetAllDetails()).ToArray();
         }
-        /// <summary>
-        /// Returns null, so no grouping keys are produced.
-        /// </summary>
         public static IGrouping<string, DetailBase>[] GetConnectionsAndDetailsGrouping()
         {
-
-            return null;
+            return GetAllConnectionsAndDetails().GroupBy(x => Group(x)).ToArray();
         }
         /// <summary>
         /// Grouping Structure.static.File.extensions.cs dosyasındadır
@@ -113,8 +93,7 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static IGrouping<string, ConnectionElement>[] GetAllUserConnectionElements()
         {
-
-            return null;
+            return GetAllConectionElementUserDefine().GroupBy(x => x.MenuGroupString() ?? Group(x)).ToArray();
         }
         /// <summary>
         /// Grouping Structure.static.File.extensions.cs dosyasındadır
@@ -122,17 +101,23 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public static IGrouping<string, Connection>[] GetConnectionsGrouping()
         {
-
-            return null;
+            return GetAllConnections().GroupBy(x => Group(x)).ToArray();
+        }
+        /// <summary>
+        /// The group a connection type is listed under: its family (the last part of its namespace).
+        /// </summary>
+        private static string Group(object item)
+        {
+            var ns = item.GetType().Namespace;
+            return ns.Substring(ns.LastIndexOf('.') + 1);
         }
         #endregion
         /// <summary>
-        /// Instance member in a class whose other members are static; it returns null for any
-        /// connection.
+        /// The name the connection is listed under.
         /// </summary>
         private string Name(Connection con)
         {
-            return null;
+            return con.ConnectionType;
         }
         /// <summary>
         /// The hiddenline argument is never read here, so it has no effect on the image.
@@ -150,12 +135,10 @@ namespace ZENTEZO.Structures.Connections
             // The width and height are passed through unchanged and are not checked here.
             return dr.SaveAsImage(imagewitdh, imageheight);
         }
-        /// <summary>
-        /// Returns null for any input, so callers must not show the result directly.
-        /// </summary>
         public static System.Windows.Media.ImageSource CreatePartImage(WPFDraw dr, DetailBase connection, ConnectionElement element, int imagewitdh, int imageheight, bool hiddenline = false)
         {
-            return null;
+            dr.DrawElements(new[] { element }, true);
+            return dr.SaveAsImage(imagewitdh, imageheight);
         }
 
     }

@@ -372,7 +372,7 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionElement[] GetAllElements()
         {
-            return null;
+            return parts.Cast<ConnectionElement>().Concat(cuts).Concat(connector).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.Connections;
 
 namespace ZENTEZO.Structures.StructureElements
 {
@@ -14,5 +16,10 @@ namespace ZENTEZO.Structures.StructureElements
         {
             ReportParagraphs.Add(paragraph);
         }
+
+        /// <summary>
+        /// The parts, cuts and connectors of the element's connections.
+        /// </summary>
+        public ConnectionElement[] Connections => StructureElementDetails.SelectMany(x => x.ConnectionElements).ToArray();
     }
 }

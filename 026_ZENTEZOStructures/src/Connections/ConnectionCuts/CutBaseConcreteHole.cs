@@ -91,5 +91,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             return shape;
         }
         #endregion
+
+        /// <summary>
+        /// The outline points and the normal come from the base plate plane. The depth is twice D
+        /// plus 5; for example, D = 20 gives 45.
+        /// </summary>
+        private void GetSolidInfo(out Vector3d[] pointspol, out Vector3d normal, out double boy)
+        {
+            pointspol = BasePlate.ConvertPoint_2d_to_3d(BasePlate.PlatePoints).Select(x => x + BasePlate.Position).ToArray();
+
+            normal = BasePlate.Normal;
+
+            boy = D * 2 + 5;
+        }
     }
 }

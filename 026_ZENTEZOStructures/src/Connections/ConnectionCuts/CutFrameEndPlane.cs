@@ -75,5 +75,54 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
      
         #endregion
+
+       /// <summary>
+       /// Collects end-cut info for members connected at the start, then for members connected at
+       /// the end. Entries whose member is not a structure instance are skipped.
+       /// </summary>
+       public static EndCutFindInfo[] GetEndCuttedFrames(DetailBase detail)
+        {
+            List<FrameCheckInfo> membersendplanes = detail.GetConnectedMembersStart();
+
+            List<EndCutFindInfo> framesfindinof = new List<EndCutFindInfo>();
+
+            foreach (FrameCheckInfo fri in membersendplanes)
+            {
+                StructureElements.StructureElement structureinstance = fri.mainstart;
+
+                if (structureinstance == null)
+                    continue;
+
+                // Null when the represented element is not a Bar. It is passed on as it is.
+                Frame frame = structureinstance as Frame;
+
+                // The check option is passed as its integer value.
+                EndCutFindInfo endcut = new EndCutFindInfo(frame, fri.mainstart, structureinstance, (int)FrameCheckOption.StartNodeCheck);
+
+                framesfindinof.Add(endcut);
+
+
+            }
+
+            List<FrameCheckInfo> membersendplanesend = detail.GetConnectedMembersEnd();
+            foreach (FrameCheckInfo fri in membersendplanesend)
+            {
+                StructureElements.StructureElement structureinstance = fri.mainstart;
+
+                if (structureinstance == null)
+                    continue;
+
+                Frame frame = structureinstance as Frame;
+
+                EndCutFindInfo endcut = new EndCutFindInfo(frame, fri.mainstart, structureinstance, (int)FrameCheckOption.EndNodeCheck);
+
+                framesfindinof.Add(endcut);
+
+
+
+            }
+
+            return framesfindinof.ToArray();
+        }
     }
 }

@@ -18,5 +18,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         /// </summary>
         public bool IsStartCut { get; set; } = true;
 
+        public EndCutFindInfo()
+        {
+        }
+
+        /// <summary>
+        /// The end cut of the frame found as a member of the connection, at the start or end node
+        /// the option checks.
+        /// </summary>
+        public EndCutFindInfo(Frame frame, object member, object instance, int checkoption)
+        {
+            EndCuttedFrame = frame;
+            IsStartCut = checkoption == (int)FrameCheckOption.StartNodeCheck;
+        }
+
     }
 }

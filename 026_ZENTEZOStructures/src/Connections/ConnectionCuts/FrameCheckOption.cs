@@ -9,3 +9,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         EndNodeCheck,
     }
 }
+
+namespace ZENTEZO.Structures.Connections.ConnectionCuts
+{
+    /// <summary>
+    /// A member of a connection found meeting it at one of its ends.
+    /// </summary>
+    public class FrameCheckInfo
+    {
+        public FrameCheckInfo(StructureElements.StructureElement member)
+        {
+            mainstart = member;
+        }
+
+        public StructureElements.StructureElement mainstart;
+    }
+}

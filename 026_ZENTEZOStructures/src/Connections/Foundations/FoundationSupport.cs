@@ -262,38 +262,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
     }
 
     /// <summary>
-    /// Base plate of a column, placed relative to the column axis.
-    /// </summary>
-    public class PartPlateColumnBase : PartPlate, IColumnBasePart
-    {
-        public Point CordinatesWRTColumn { get; private set; }
-
-        public void SetCordinatesWRTColumn(Point point)
-        {
-            CordinatesWRTColumn = point;
-        }
-
-        public void SetParents(DetailBase connection)
-        {
-            ParentConnection = connection;
-        }
-
-        /// <summary>
-        /// The plate of the part, as its finite-element model takes it.
-        /// </summary>
-        public PartPlate Plate => this;
-
-        /// <summary>
-        /// The holes of the plate, as its finite-element model takes them (one a bolt of its
-        /// connection).
-        /// </summary>
-        public FemModels.BasePlateFemModelHole[] GetBasePlateModelHoles()
-        {
-            return new FemModels.BasePlateFemModelHole[0];
-        }
-    }
-
-    /// <summary>
     /// Creation parameter answered by selecting frames (the columns).
     /// </summary>
     public class ConnectionCreaterParameterFrameArray : ConnectionCreaterParameterBase
@@ -352,6 +320,38 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 {
+    /// <summary>
+    /// Base plate of a column, placed relative to the column axis.
+    /// </summary>
+    public class PartPlateColumnBase : PartPlate, Foundations.IColumnBasePart
+    {
+        public Foundations.Point CordinatesWRTColumn { get; private set; }
+
+        public void SetCordinatesWRTColumn(Foundations.Point point)
+        {
+            CordinatesWRTColumn = point;
+        }
+
+        public void SetParents(DetailBase connection)
+        {
+            ParentConnection = connection;
+        }
+
+        /// <summary>
+        /// The plate of the part, as its finite-element model takes it.
+        /// </summary>
+        public PartPlate Plate => this;
+
+        /// <summary>
+        /// The holes of the plate, as its finite-element model takes them (one a bolt of its
+        /// connection).
+        /// </summary>
+        public FemModels.BasePlateFemModelHole[] GetBasePlateModelHoles()
+        {
+            return new FemModels.BasePlateFemModelHole[0];
+        }
+    }
+
     /// <summary>
     /// Concrete block under a column base plate, placed relative to the column axis.
     /// </summary>

@@ -14,6 +14,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public OrientationSystem Orientation => new OrientationSystem(DrawStart, DirectionX, DirectionY, DirectionZ);
 
         /// <summary>
+        /// Distance of the point from the frame's axis, between its start and end.
+        /// </summary>
+        public double DistanceToAxis(Vector3d point)
+        {
+            var t = System.Math.Max(0, System.Math.Min(1, (point - DrawStart).Dot(ElementVector) / ElementVector.LengthSquared));
+            return point.DistanceTo(DrawStart + ElementVector * t);
+        }
+
+        /// <summary>
         /// The frame's axis as a line from its start.
         /// </summary>
         public FrameLine Line => new FrameLine(OrientationSystem.ToVector3(DrawStart), OrientationSystem.ToVector3(DirectionX));

@@ -112,5 +112,34 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
             x.BoundOfsetPlates = BoundOfsetPlates.Select(q => (PartPlate)q.CreateCopy()).ToArray();
             return x;
         }
+
+        /// <summary>
+        /// Gathers the connections of Frame and Beam elements, plus the bolt connectors of
+        /// rectangular end plates. Bolts without a ConnectionBoltParr are dropped.
+        /// </summary>
+        public ConnectionElement[] GetDependedElement()
+        {
+            var v = new List<ConnectionElement>();
+            foreach (object ele in MainElement)
+            {
+
+                if (ele is Frame frame)
+                {
+                    if (frame.Connections != null)
+                        v.AddRange(frame.Connections);
+                }
+                else if (ele is Beam Beam)
+                {
+                    if (Beam.Connections != null)
+                        v.AddRange(Beam.Connections);
+                }
+            }
+            var bolts = BoundOfsetPlates.Where(x => x is PartPlateFrameEndRectangle)
+                .Select(x => (PartPlateFrameEndRectangle)x)
+                .SelectMany(x => x.Bolts)
+                .Select(x => x.ConnectionBoltParr).Where(x => x != null).ToArray();
+            v.AddRange(bolts);
+            return v.ToArray();
+        }
     }
 }

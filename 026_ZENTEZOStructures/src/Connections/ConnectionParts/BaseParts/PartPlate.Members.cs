@@ -185,6 +185,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         /// </summary>
         public List<Connectors.BoltConnectors.BoltLinear> AttachedBolts { get; } = new List<Connectors.BoltConnectors.BoltLinear>();
 
+        public Connectors.BoltConnectors.BoltLinear[] Bolts => AttachedBolts.ToArray();
+
         public Vector3d[] BolttPoints { get; private set; } = new Vector3d[0];
 
         /// <summary>

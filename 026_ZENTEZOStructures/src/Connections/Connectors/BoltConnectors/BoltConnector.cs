@@ -169,5 +169,30 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             return null;
         }
+
+        public float GetMinThickness()
+        {
+
+            var miktar = 0.5;
+            if (NutWasherOption == BoltNutWasherOption.NNW)
+                miktar = 1.5;
+            else if (NutWasherOption == BoltNutWasherOption.NNWW)
+                miktar = 2.5;
+            return (float)(Bolt.BoltShank - Bolt.BoltGridth * miktar);
+        }
+
+        public float GetLb()
+        {
+            float delta = 0;
+            if (NutWasherOption == BoltNutWasherOption.NNW)
+                delta = WasherNut1.Thickness;
+            else if (NutWasherOption == BoltNutWasherOption.NNWW)
+                delta = WasherBolt.Thickness + WasherNut1.Thickness;
+            else
+                delta = 0;
+
+            return (float)(delta + Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness);
+
+        }
     }
 }

@@ -206,5 +206,18 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             return new LinearPatternBound(this);
         }
+
+        private float gettf()
+        {
+            if (Frame is null)
+                return 0;
+
+            if (Frame.FrameType == StructureElements.DataStructure.FrameTypes.Column)
+                return Frame.SectionProperties.Height / 2;
+            else if (Frame.FrameType == StructureElements.DataStructure.FrameTypes.Beam)
+                return Frame.SectionProperties.Width / 2;
+            else
+                return 0;
+        }
     }
 }

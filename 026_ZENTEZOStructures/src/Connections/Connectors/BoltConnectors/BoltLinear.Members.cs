@@ -91,6 +91,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public float Thickness => Connecteditem1.ConnectionTotalThickness + Connecteditem2.ConnectionTotalThickness;
 
+        /// <summary>
+        /// The bolt group a laid-out bolt was made by.
+        /// </summary>
+        public BoltLinear ConnectionBoltParr { get; private set; }
+
         void removeallbolts()
         {
             AllBolts?.Clear();
@@ -129,6 +134,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             Matrix = plate.Matrix;
             var bolt = (BoltLinear)CreateCopy();
             if (bolt == null) return;
+            bolt.ConnectionBoltParr = this;
             plate.AttachedBolts.Add(bolt);
             connection?.BoltGroups.Add(bolt);
         }

@@ -42,7 +42,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// <summary>
         /// Bolt seçilen bu nesne ile aynı mı
         /// </summary>
-        public bool IsEqual(BoltNutWasherOption other) => true;
+        public bool IsEqual(BoltNutWasherOption other) => other is object && BoltWasherEnable == other.BoltWasherEnable && NutWasherEnable == other.NutWasherEnable && NutExtraWasherEnable == other.NutExtraWasherEnable && ExtraNutEnable == other.ExtraNutEnable;
 
         /// <summary>
         /// Copies all four flags into a new instance, so each bolt can hold its own options.

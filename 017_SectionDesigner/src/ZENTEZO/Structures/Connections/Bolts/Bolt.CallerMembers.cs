@@ -5,6 +5,8 @@ namespace ZENTEZO.Structures.Connections.Bolts
     {
         public double BoltGridth { get; set; }
 
+        public double BoltShank { get; set; }
+
         public double CutDiameter { get; set; }
     }
 }

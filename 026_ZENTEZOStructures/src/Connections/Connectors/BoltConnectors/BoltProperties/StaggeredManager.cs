@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties
@@ -8,6 +9,15 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPropertie
     public partial class StaggeredManager
     {
         #region Method  
+        /// <summary>
+        /// Tüm Sıralama Mantıkları çek
+        /// </summary>
+        /// <returns></returns>
+        public static StaggeredInfo[] GetStaggeredTypes()
+        {
+            return ((StaggeredType[])System.Enum.GetValues(typeof(StaggeredType))).Select(x => new StaggeredInfo(x)).ToArray();
+        }
+
         /// <summary>
         /// Şahıust Yerleşimi hesabı
         /// </summary>
