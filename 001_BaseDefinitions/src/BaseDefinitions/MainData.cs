@@ -103,7 +103,7 @@ namespace BaseDefinitions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData(STA.Structures.Structure Yapi)
+        public MainData(Structure Yapi)
         {
             // This constructor creates empty sub-objects without reading saved defaults and leaves
             // the static mdata unchanged. The seismic settings always start as the TDY2007 type
@@ -114,7 +114,7 @@ namespace BaseDefinitions
             YapiEkData = new YapiBilgiEkData();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData(bool KullaniciKaydedilmisVarsayilanYukle, STA.Structures.Structure Yapi)
+        public MainData(bool KullaniciKaydedilmisVarsayilanYukle, Structure Yapi)
         {
             // The static initializer on line 54 runs this constructor while mdata is still null.
             // Publishing this instance before loading lets code reached from LoadFile find
@@ -159,7 +159,7 @@ namespace BaseDefinitions
         /// </summary>
         /// <param name="yapi"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void GetOptions(STA.Structures.Structure yapi)
+        public void GetOptions(Structure yapi)
         {
             // Building this temporary object also replaces the static mdata with it, through line
             // 131. It does not leave this instance as the global one.
@@ -177,7 +177,7 @@ namespace BaseDefinitions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData Copy(STA.Structures.Structure Yapi)
+        public MainData Copy(Structure Yapi)
         {
             // The copy is made by round-tripping through the text form that SaveFile produces. The
             // copy therefore shares no sub-objects with this instance, and it only carries what
@@ -194,10 +194,24 @@ namespace BaseDefinitions
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public List<string> SaveFile()
         {
-            return null;
+            // Written in the order LoadFile reads: version, codes, design settings, carrier
+            // system (flag names joined with "+"), the seismic settings' type and values, and the
+            // extra building data.
+            Genel.Arayuz.Dosyalama dos = new Genel.Arayuz.Dosyalama();
+            dos.Add("OpsVer", SaveOpsVer);
+            dos.Set(Code);
+            dos.Set(OptDesign);
+            dos.Add("CarrierSystem", CarrierSystem.ToString().Replace(", ", "+"));
+            if (OptSeismic != null)
+            {
+                dos.Add("SeismicType", OptSeismic.GetType().Name);
+                dos.Set(OptSeismic);
+            }
+            dos.Set(YapiEkData);
+            return dos.Satirlar;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void LoadFile(List<string> Satir, STA.Structures.Structure Yapi)
+        public void LoadFile(List<string> Satir, Structure Yapi)
         {
             Genel.Arayuz.Dosyalama dos = new Genel.Arayuz.Dosyalama(Satir);
 
@@ -263,14 +277,19 @@ namespace BaseDefinitions
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveFile(string filename)
         {
+            File.WriteAllLines(filename, SaveFile());
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveFile(Stream str, bool DisposeStream = true)
         {
+            var sw = new StreamWriter(str);
+            foreach (var l in SaveFile()) sw.WriteLine(l);
+            sw.Flush();
+            if (DisposeStream) sw.Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadFile(string filename, bool ExistingProject, STA.Structures.Structure Yapi)
+        public void LoadFile(string filename, bool ExistingProject, Structure Yapi)
         {
             // A filename that does not exist gives an empty list. Loading then proceeds with
             // freshly created sub-objects and no stored values, and no exception is thrown.
@@ -279,7 +298,7 @@ namespace BaseDefinitions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadFile(Stream str, bool ExistingProject, STA.Structures.Structure Yapi)
+        public void LoadFile(Stream str, bool ExistingProject, Structure Yapi)
         {
             // The stream lines are handed to the same list-based loader, so the stream path and
             // the file path share one set of rules.
@@ -323,7 +342,7 @@ namespace BaseDefinitions
             public DesignCodesStl DesCodeStl;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal Codes(STA.Structures.Structure yapi)
+            internal Codes(Structure yapi)
             {
                 // A new Codes object starts with no seismic code and the YDKT steel code. Stored
                 // values replace these only when they are read afterwards.
@@ -334,11 +353,22 @@ namespace BaseDefinitions
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SaveFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.SaveFields(this, "Code.");
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void LoadFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.LoadFields(this, "Code.");
+            }
+
+            /// <summary>
+            /// Takes over the codes of the other settings.
+            /// </summary>
+            internal void SetOptions(Codes other)
+            {
+                Seismic = other.Seismic;
+                DesCodeStl = other.DesCodeStl;
             }
 
         }
@@ -431,17 +461,17 @@ namespace BaseDefinitions
             public double PeakGroundAcceleration
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return 0; }
+                get { return agr; }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                set { agr = value; }
             }
 
             public double Sonum
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return 0; }
+                get { return sonum; }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                set { sonum = value; }
             }
 
             public bool EC_DuctileDesignX
@@ -502,7 +532,7 @@ namespace BaseDefinitions
 
             #region Yönetmelik Uygunluk
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool YonetmelikUygunlukTDY2007(nDocument.DocBase dbase, STA.Structures.Structure yapi)
+            public bool YonetmelikUygunlukTDY2007(nDocument.DocBase dbase, Structure yapi)
             {
                 return true;
             }
@@ -547,17 +577,29 @@ namespace BaseDefinitions
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SaveFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.SaveFields(this, "Seismic.");
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void LoadFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.LoadFields(this, "Seismic.");
+            }
+
+            /// <summary>
+            /// Takes over the values of the other seismic settings.
+            /// </summary>
+            internal void FillFrom(SeismicData other)
+            {
+                var dos = new Genel.Arayuz.Dosyalama();
+                other.SaveFile(dos);
+                LoadFile(dos);
             }
 
             #endregion
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool SeismicDesign(STA.Structures.Structure Yapi)
+            public bool SeismicDesign(Structure Yapi)
             {
                 return true;
             }
@@ -995,11 +1037,30 @@ namespace BaseDefinitions
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SaveFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.SaveFields(this, "Design.");
+                EC_Komb_Konut?.SaveFile(dos);
+                EC_Komb_GecIskele?.SaveFile(dos);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void LoadFile(Genel.Arayuz.Dosyalama dos)
             {
+                dos.LoadFields(this, "Design.");
+                // The Eurocode combination factors are read where the file holds them.
+                if (dos.Fill("Komb" + EC_KombCarpBil.KombTip.Konut + ".tip", out _))
+                    (EC_Komb_Konut = new EC_KombCarpBil(EC_KombCarpBil.KombTip.Konut)).LoadFile(dos);
+                if (dos.Fill("Komb" + EC_KombCarpBil.KombTip.GeciciIskele + ".tip", out _))
+                    (EC_Komb_GecIskele = new EC_KombCarpBil(EC_KombCarpBil.KombTip.GeciciIskele)).LoadFile(dos);
+            }
+
+            /// <summary>
+            /// Takes over the values of the other design settings.
+            /// </summary>
+            internal void FillFrom(DesignCodeData other)
+            {
+                var dos = new Genel.Arayuz.Dosyalama();
+                other.SaveFile(dos);
+                LoadFile(dos);
             }
             #endregion
 
@@ -1512,7 +1573,7 @@ namespace BaseDefinitions
                 public KombTip Tip
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return KombTip.Konut; }
+                    get { return tip; }
                 }
 
                 /// <summary>
@@ -1534,11 +1595,13 @@ namespace BaseDefinitions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal void SaveFile(Genel.Arayuz.Dosyalama dos)
                 {
+                    dos.SaveFields(this, "Komb" + tip + ".");
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal void LoadFile(Genel.Arayuz.Dosyalama dos)
                 {
+                    dos.LoadFields(this, "Komb" + tip + ".");
                 }
 
             }
@@ -1780,12 +1843,12 @@ namespace BaseDefinitions
                 /// <param name="Yapi"></param>
                 /// <returns></returns>
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                public HashSet<Frame> CiktiFrame(STA.Structures.Structure Yapi)
+                public HashSet<Frame> CiktiFrame(Structure Yapi)
                 {
                     // Each type flag that is switched off passes 0, so that design type is left
                     // out of the query. With a null structure the result is null unless a
                     // selection exists.
-                    var CiktiFrm = Yapi == null ? null : Yapi.GetStructurePartsByDesignType(TipKIRIS ? FrameDesignType.BEAM : 0, TipKOLON ? FrameDesignType.COLUMN : 0, TipCAPRAZ ? FrameDesignType.BRACE : 0, TipGERGI ? FrameDesignType.TENSIONONLYBRACE : 0, TipMAKAS ? FrameDesignType.TRUSS : 0, TipASIK ? FrameDesignType.TRUSSDEPUTY : 0);
+                    var CiktiFrm = Yapi == null ? null : Yapi.GetStructurePartsByDesignType(TipKIRIS ? (FrameDesignType.AnaKiriş | FrameDesignType.AraKiriş | FrameDesignType.ConcreteBeam) : 0, TipKOLON ? (FrameDesignType.SteelColumn | FrameDesignType.ConcreteColumn) : 0, TipCAPRAZ ? FrameDesignType.Çapraz : 0, TipGERGI ? FrameDesignType.Rod : 0, TipMAKAS ? FrameDesignType.TrussAll : 0, TipASIK ? FrameDesignType.Aşık : 0);
 
                     // A non-empty selection replaces the type-based result entirely. The type
                     // switches have no effect on which frames are returned in that case.
@@ -1853,7 +1916,7 @@ namespace BaseDefinitions
                     // MinLoad; the bound is inclusive, so a value equal to MinLoad prints. The
                     // type part passes when TipKullan is 0 or TipAtla is true on its own. CiktiFrm
                     // must not be null here.
-                    if (CiktiFrm.Contains(item.Key) && (CiktiTipKisitlamasi || (CiktiTipler.Contains(item.Key.Properties.sActive) && TipKullan == 1 && TipAtla == true) || TipAtla) && item.Value >= MinLoad)
+                    if (CiktiFrm.Contains(item.Key) && (CiktiTipKisitlamasi || (CiktiTipler.Contains(item.Key.DesingTyper.DesingType) && TipKullan == 1 && TipAtla == true) || TipAtla) && item.Value >= MinLoad)
                         return true;
                     else
                         return false;
@@ -1870,12 +1933,12 @@ namespace BaseDefinitions
                     // Vec2 array whose elements start at their default value. Types that are
                     // switched off get no key, so lookups for them must check for the key first.
                     Dictionary<Object, Vec2[]> PlanKesitDuzlem = new Dictionary<object, Vec2[]>();
-                    if (TipKIRIS) PlanKesitDuzlem.Add(FrameDesignType.BEAM, new Vec2[2]);
-                    if (TipKOLON) PlanKesitDuzlem.Add(FrameDesignType.COLUMN, new Vec2[2]);
-                    if (TipCAPRAZ) PlanKesitDuzlem.Add(FrameDesignType.BRACE, new Vec2[2]);
-                    if (TipGERGI) PlanKesitDuzlem.Add(FrameDesignType.TENSIONONLYBRACE, new Vec2[2]);
-                    if (TipMAKAS) PlanKesitDuzlem.Add(FrameDesignType.TRUSS, new Vec2[2]);
-                    if (TipASIK) PlanKesitDuzlem.Add(FrameDesignType.TRUSSDEPUTY, new Vec2[2]);
+                    if (TipKIRIS) PlanKesitDuzlem.Add((FrameDesignType.AnaKiriş | FrameDesignType.AraKiriş | FrameDesignType.ConcreteBeam), new Vec2[2]);
+                    if (TipKOLON) PlanKesitDuzlem.Add((FrameDesignType.SteelColumn | FrameDesignType.ConcreteColumn), new Vec2[2]);
+                    if (TipCAPRAZ) PlanKesitDuzlem.Add(FrameDesignType.Çapraz, new Vec2[2]);
+                    if (TipGERGI) PlanKesitDuzlem.Add(FrameDesignType.Rod, new Vec2[2]);
+                    if (TipMAKAS) PlanKesitDuzlem.Add(FrameDesignType.TrussAll, new Vec2[2]);
+                    if (TipASIK) PlanKesitDuzlem.Add(FrameDesignType.Aşık, new Vec2[2]);
                     return PlanKesitDuzlem;
                 }
                 #endregion

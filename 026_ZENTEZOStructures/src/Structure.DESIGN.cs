@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures
+{
+    // Members of Structure that the design settings and the design codes use.
+    public partial class Structure
+    {
+        /// <summary>
+        /// The frames whose design type has any of the given types (a 0 type adds nothing).
+        /// </summary>
+        public HashSet<Frame> GetStructurePartsByDesignType(params FrameDesignType[] types)
+        {
+            var mask = types.Aggregate((FrameDesignType)0, (all, type) => all | type);
+            return new HashSet<Frame>(Elements.OfType<Frame>().Where(f => f.DesingTyper != null && (f.DesingTyper.DesingType & mask) != 0));
+        }
+    }
+}
