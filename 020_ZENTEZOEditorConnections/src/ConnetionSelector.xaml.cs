@@ -1,7 +1,5 @@
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Profiles;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.AtosSettings;
 using System.Windows;
 using System.Windows.Controls;
 

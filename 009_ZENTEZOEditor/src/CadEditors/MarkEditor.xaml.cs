@@ -1,9 +1,7 @@
 using CadDrawing.CadEntities;
-using CadDrawing.CadEntities.Enums;
 using CadDrawing.CadEntities.Markers;
 using CadDrawing.DrawingParts;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.ConnectionUtilLibrary.Geometric;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

@@ -1,18 +1,9 @@
-using CoreApi.Creations;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Local;
-using ZENTEZO.Settings;
-using ZENTEZO.Steel;
-using ZENTEZO.Steel.Joints;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Members.Connections;
-using ZENTEZO.Structures.StructureElements.Profiles;
-using ZENTEZO.Structures.StructureElements.SectionDamageds;
-using ZENTEZO.Structures.StructureElements.Surfaces;
 using System;
 
 #pragma warning disable CS8625 // Cannot convert null literal to non-nullable reference type.

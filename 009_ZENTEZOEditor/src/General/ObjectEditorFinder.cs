@@ -1,27 +1,12 @@
 using DevExpress.Xpf.Accordion;
-using ZENTEZO;
-using ZENTEZO.BaseForms;
-using ZENTEZO.Editor.Connection_Editor;
-using ZENTEZO.Editor.StruturalGroups_Editors;
-using ZENTEZO.Editor.StruturalPanel_Editors;
-using ZENTEZO.Editor.StruturalPlate_Editors;
-using ZENTEZO.Editor.Passports;
-using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.FiniteElements;
-using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.StructureGroups.SteelGroups;
-using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Panels;
-using ZENTEZO.Uyarılar;
-using ZENTEZO.VisualElements;
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
-using ZENTEZO.Settings.StandartSettings;
+using System.Linq;
 using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
+using BeamGroup = ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup;
+using ColumnGroup = ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroup;
 
 namespace ZENTEZO.Editor.General
 {
@@ -32,8 +17,13 @@ namespace ZENTEZO.Editor.General
         /// </summary>
         static Dictionary<Type, Type> editortypes;
         /// <summary>
-        /// Types match exactly, so subclasses of a listed type are skipped, as are unlisted types.
-        /// The same type listed twice makes Dictionary.Add throw ArgumentException.
+        /// Every model type named by an [EditorType] attribute of this assembly, with the editor
+        /// that carries the attribute; read once.
+        /// </summary>
+        static Dictionary<Type, Type> attributetypes;
+        /// <summary>
+        /// Types match exactly, so subclasses of a listed type are skipped, as are types no editor
+        /// names. The same type listed twice makes Dictionary.Add throw ArgumentException.
         /// </summary>
         public static void SetEditor(Type[] tips)
         {   
@@ -41,45 +31,39 @@ namespace ZENTEZO.Editor.General
             
             for (int i = 0; i < tips.Length; i++)
             {
-                if (tips[i] == typeof(StructureGroup))
+                if (GetAttributeTypes().TryGetValue(tips[i], out var editortype))
                 {
-                    editortypes.Add(typeof(StructureGroup), typeof(StructureGroupGrid));
+                    editortypes.Add(tips[i], editortype);
                 }
-                else if (tips[i] == typeof(Plate))
-                {
-                    editortypes.Add(typeof(Plate), typeof(StructuralPlateGeneralEditor));
-                }
-                else if (tips[i] == typeof(Material))
-                {
-                    editortypes.Add(typeof(Material), typeof(MaterialEditorFrame));
-                }
-                else if (tips[i] == typeof(RectangularPanel))
-                {
-                    editortypes.Add(typeof(RectangularPanel), typeof(StructuralPanel_Control));
-                }
-                else if (tips[i] == typeof(DetailBase))
-                {
-                    // GetDetailEditorType ignores its argument and always gives
-                    // GeneralDetailEditor.
-                    editortypes.Add(typeof(DetailBase), (GetDetailEditorType(tips[i])));
-                }
-                else if (tips[i] == typeof(PlaneWall))
-                {
-                    editortypes.Add(typeof(PlaneWall), typeof(PlaneWallGridEditor));
-                } else if (tips[i] == typeof(Canstrution_Error))
-                {
-                    editortypes.Add(typeof(Canstrution_Error), typeof(SteelCode_HATA_Editor));
-                }
-
-
             }
-
-
         }
 
-        private static Type GetDetailEditorType(Type o)
+        private static Dictionary<Type, Type> GetAttributeTypes()
         {
-            return typeof(GeneralDetailEditor);
+            if (attributetypes == null)
+            {
+                attributetypes = new Dictionary<Type, Type>();
+                foreach (var editortype in typeof(ObjectEditorFinder).Assembly.GetTypes())
+                    foreach (EditorTypeAttribute attribute in editortype.GetCustomAttributes(typeof(EditorTypeAttribute), false))
+                        foreach (var tip in attribute.Tip ?? new Type[0])
+                            if (!attributetypes.ContainsKey(tip))
+                                attributetypes.Add(tip, editortype);
+            }
+            return attributetypes;
+        }
+
+        /// <summary>
+        /// The editor for a model type: the one SetEditor registered for it, else the editor whose
+        /// [EditorType] names the type or, failing that, its nearest base type. Null when none does.
+        /// </summary>
+        public static Type GetEditorType(Type modeltype)
+        {
+            if (editortypes != null && editortypes.TryGetValue(modeltype, out var registered))
+                return registered;
+            for (var tip = modeltype; tip != null; tip = tip.BaseType)
+                if (GetAttributeTypes().TryGetValue(tip, out var editortype))
+                    return editortype;
+            return null;
         }
         
         /// <summary>
@@ -96,80 +80,23 @@ namespace ZENTEZO.Editor.General
                 header = "";
                 return;
             }
-            else if (objects.Length == 1)
+            Create_Accordian(out Content, out header, objects);
+            if (objects.Length == 1)
             {
                 if (objects[0] is Frame)
                 {
-                    Content = new Frame_Editor_Navigator((Frame)objects[0]);
                     header = "Çubuk Özellikleri " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                } else if (objects[0] is BeamGroup)
+                } else if (objects[0] is StructureGroup)
                 {
-                    Content = new Frame_Editor_Navigator((BeamGroup)objects[0]);
                     header = "Yapı Grubu " + NameFinder.GetObjectName(objects[0]);
-                    return;
                 }
-                else if (objects[0] is ColumnGroup)
-                {
-                    Content = new Frame_Editor_Navigator((ColumnGroup)objects[0]);
-                    header = "Yapı Grubu " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                } else if (objects[0] is BracingGroup)
-                {
-                    Content = new Frame_Editor_Navigator((BracingGroup)objects[0]);
-                    header = "Yapı Grubu " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                } else if (objects[0] is CompressionMemberGroup)
-                {
-                    Content = new Frame_Editor_Navigator((CompressionMemberGroup)objects[0]);
-                    header = "Yapı Grubu " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                }
-                else if (objects[0] is Material)
-                {
-                    // Material yields null Content and header, unlike the empty strings used for
-                    // no objects.
-                    Content = null;
-                    header = null;
-                    return;
-                } else if (objects[0] is PlaneWall)
-                {
-                    Editor.StruturalDesigner.MembaranElements.Frame_MembranElementGrid meg = new StruturalDesigner.MembaranElements.Frame_MembranElementGrid(objects[0]);
-                    Content = meg;
-                    header = "Düzlem Duvar Editörü";
-                    return;
-                } else if (objects[0] is Connection_Designer_Form_)
-                {
-                    Create_Accordian(out Content, out header, objects);
-                    return;
-                    
-                } else if (objects[0] is RectangularPanel)
-                {
-                    StructuralPanel_Control Content1=new StructuralPanel_Control(objects[0] as RectangularPanel);
-                    Content=Content1;
-                    header = "Dikdörtgen Alan " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                }
-            } else if (objects[0] is DetailBase)
-            {
-                Create_Accordian(out Content, out header, objects);
-                return;
-            } else if (objects[0] is Frame && objects[1] is AnalysisModel)
-            {
-                Create_Accordian(out Content, out header, objects);
-                return;
             }
-            // Every case with more than one object, and every single object that is not matched,
-            // ends here with an accordion.
-            Create_Accordian(out Content,out header,objects);
         }
 
         
         /// <summary>
-        /// Uses the same dispatch as GetEditorWithNavigater, with different editors. Frame and
-        /// BeamGroup get Frame_Control. Material, AnalysisModel and PlaneWall return null Content
-        /// and header, so callers have to handle null as well as the empty strings given for no
-        /// objects.
+        /// Uses the same dispatch as GetEditorWithNavigater, with the headers of the single
+        /// editors.
         /// </summary>
         public static void GetEditor(out Object Content, out String header, params Object[] objects)
         {
@@ -179,75 +106,33 @@ namespace ZENTEZO.Editor.General
                 header = "";
                 return;
             }
-            else if (objects.Length == 1)
+            Create_Accordian(out Content, out header, objects);
+            if (objects.Length == 1)
             {
                 if (objects[0] is Frame)
                 {
-                    Content = new Frame_Control((Frame)objects[0]);
                     header = "Çubuk Özellik Editörü " + NameFinder.GetObjectName(objects[0]);
-                    return;
                 }
                 else if (objects[0] is BeamGroup)
                 {
-                    Content = new Frame_Control(objects[0]);
                     header = "Kiriş Editörü " + NameFinder.GetObjectName(objects[0]);
-                    return;
                 }
                 else if (objects[0] is ColumnGroup)
                 {
-                    Content = new Frame_Editor_Navigator((ColumnGroup)objects[0]);
                     header = "Kolon Editörü " + NameFinder.GetObjectName(objects[0]);
-                    return;
                 }
-                else if (objects[0] is BracingGroup)
-                {
-                    Content = new Frame_Editor_Navigator((BracingGroup)objects[0]);
-                    header = "Çapraz Editörü " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                }
-                else if (objects[0] is CompressionMemberGroup)
-                {
-                    Content = new Frame_Editor_Navigator((CompressionMemberGroup)objects[0]);
-                    header = "Basınç Çubuğu Editörü " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                }
-                else if (objects[0] is Material || objects[0] is AnalysisModel)
-                {
-                    Content = null;
-                    header = null;
-                    return;
-                }
-                else if (objects[0] is PlaneWall)
-                {
-                   
-                    Content =null;
-                    header =null;
-                    return;
-                }
-                else if (objects[0] is Connection_Designer_Form_)
-                {
-                    Create_Accordian(out Content, out header, objects);
-                    return;
+            }
+        }
 
-                }
-                else if (objects[0] is RectangularPanel)
-                {
-                    StructuralPanel_Control Content1 = new StructuralPanel_Control(objects[0] as RectangularPanel);
-                    Content = Content1;
-                    header = "Dikdörtgen Alan " + NameFinder.GetObjectName(objects[0]);
-                    return;
-                }
-            }
-            else if (objects[0] is DetailBase)
-            {
-                Create_Accordian(out Content, out header, objects);
-                return;
-            } else if (objects[0] is Frame && objects[1] is AnalysisModel)
-            {
-                Create_Accordian(out Content, out header, objects);
-                return;
-            }
-            Create_Accordian(out Content, out header, objects);
+        /// <summary>
+        /// An accordion with one element per object; the header joins the objects' names.
+        /// </summary>
+        private static void Create_Accordian(out Object Content, out String header, Object[] objects)
+        {
+            var accordion = new AccordionControl();
+            Create_Accordian(objects, accordion);
+            Content = accordion;
+            header = string.Join(", ", objects.Select(NameFinder.GetObjectName).Where(n => n != null).Distinct());
         }
 
         /// <summary>
@@ -272,6 +157,26 @@ namespace ZENTEZO.Editor.General
                     item.ExpandAllItems();
                 }
             }
+        }
+
+        /// <summary>
+        /// The element of one object: its editor, given the object, under the editor's header (or
+        /// the object's name). An object no editor names gets a header alone.
+        /// </summary>
+        private static AccordionControlElement SeeElementAndCreateUIElement(object o)
+        {
+            var element = new AccordionControlElement();
+            string name = NameFinder.GetObjectName(o) ?? o.GetType().Name;
+            var editortype = GetEditorType(o.GetType());
+            if (editortype != null && typeof(IEditorControl).IsAssignableFrom(editortype))
+            {
+                var editor = (IEditorControl)Activator.CreateInstance(editortype);
+                editor.SetSource(o);
+                element.Content = editor;
+                name = editor.Header ?? name;
+            }
+            element.Header = name;
+            return element;
         }
     }
     

@@ -1,4 +1,3 @@
-using Extensions;
 using System;
 using System.Globalization;
 using System.Windows.Data;

@@ -1,10 +1,6 @@
-using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.LayoutControl;
-using KesitHesapForm.SectionDesignerWPF;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Undo;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows;

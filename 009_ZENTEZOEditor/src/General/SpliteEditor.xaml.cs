@@ -1,7 +1,7 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
+using FrameArray = ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Undo;
 using System;
 using System.Linq;
 using System.Windows;

@@ -1,15 +1,11 @@
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 using CoreApi;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Microsoft.VisualBasic;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.Settings;
-using ZENTEZO.Steel;
-using ZENTEZO.Steel.Joints;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Profiles;
-using ZENTEZO.Structures.StructureElements.SectionDamageds;
 using ZENTEZO.Structures.Usermakros;
 using System.ComponentModel;
 using System.Windows;

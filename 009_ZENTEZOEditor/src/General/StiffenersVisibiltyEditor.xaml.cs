@@ -1,6 +1,5 @@
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Undo;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using Extensions;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,5 +1,4 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.StructureElements.Frames;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;

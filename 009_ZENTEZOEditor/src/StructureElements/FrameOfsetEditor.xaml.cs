@@ -1,4 +1,3 @@
-using ZENTEZO.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;

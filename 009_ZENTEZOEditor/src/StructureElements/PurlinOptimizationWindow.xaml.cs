@@ -1,11 +1,5 @@
-using ZENTEZO.ImageBase.Editor.CommandHelpers;
-using ZENTEZO.ImageBase.New.Controllers;
-using ZENTEZO.Optimizations;
-using ZENTEZO.ProfileCreator.CreationHandlers;
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.Truses;
-using ZENTEZO.Structures.StructureProperties.TrussMatherials;
-using ZENTEZO.Structures.StructureProperties.TrussProfiles;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;

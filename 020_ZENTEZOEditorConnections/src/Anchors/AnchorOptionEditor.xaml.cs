@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using ZENTEZO.Structures.RebarProperties;
-using ZENTEZO.Helpers;
 
 namespace ZENTEZO.Editor.Connections.Anchors
 {

@@ -1,11 +1,8 @@
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Helpers;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
-using ZENTEZO.Structures.RebarProperties;
-using ZENTEZO.Structures.Sections.SectionParameterization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

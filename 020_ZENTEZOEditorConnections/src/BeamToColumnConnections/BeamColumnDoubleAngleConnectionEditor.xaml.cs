@@ -1,4 +1,3 @@
-using ZENTEZO.Defaults;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.DoubleBeamColumn;
 using System.Linq;

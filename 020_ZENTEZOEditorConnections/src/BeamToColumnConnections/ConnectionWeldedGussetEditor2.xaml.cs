@@ -1,4 +1,3 @@
-using ZENTEZO.Defaults;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.BeamColumnMids;
 using System.Linq;

@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Xml.Serialization;
-using ZENTEZO.Structures.Standards;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {

@@ -2,7 +2,6 @@ using ZENTEZO.Editor;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Shapes;
-using ZENTEZO.Structures.Standards;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;

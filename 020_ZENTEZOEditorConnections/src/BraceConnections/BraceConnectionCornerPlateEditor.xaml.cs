@@ -4,14 +4,9 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts.Gussets;
 using ZENTEZO.Editor.Connections.Converters;
 using ZENTEZO.Geometries;
-using ZENTEZO.Checks.Welds;
-using ZENTEZO.CrossSections;
-using ZENTEZO.Utility;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Welds;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Brace;
-using ZENTEZO.Connections.Drawings;
 
 namespace ZENTEZO.Editor.Connections.BraceConnections
 {

@@ -1,5 +1,4 @@
 using System;
-using ZENTEZO.Utility;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;

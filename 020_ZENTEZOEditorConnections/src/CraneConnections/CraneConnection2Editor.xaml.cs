@@ -3,19 +3,10 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Geometries;
-using ZENTEZO.Checks.Welds;
-using ZENTEZO.CrossSections;
-using ZENTEZO.Utility;
-using ZENTEZO.Section;
-using ZENTEZO.Sections;
-using ZENTEZO.Steels;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Welds;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Columns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Cranes;
-using ZENTEZO.Structures.Connections.Beams;
 
 namespace ZENTEZO.Editor.Connections.CraneConnections
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.Shapes;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 
 namespace ZENTEZO.Editor.Connections.Cuts

@@ -1,4 +1,3 @@
-using ZENTEZO.Area;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.Parts;

@@ -1,16 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
-using Structure;
-using Structure.Classes.Libraries.Types.Helpers;
-using Structure.Classes.SectionGeometries;
-using Structure.Classes.Sections;
-using Structure.Classes.Sections.Materials;
-using Structure.Classes.Sections.Parts;
-using Structure.Elements.Editors;
-using Structure.StructureDesinger3d.Geometries.ObjectResult.Att;
 using ZENTEZO.Structures.Details;
-using Structure.StructureDesinger3d.Geometries;
 using ZENTEZO.Editor.Connections.Cuts;
 
 namespace ZENTEZO.Editor.Connections.Detailseditor

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.ConnectionTypes.HaunchConnections;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {

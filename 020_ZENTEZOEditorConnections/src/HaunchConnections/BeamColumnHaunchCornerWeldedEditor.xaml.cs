@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.ConnectionTypes.HaunchConnections;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {

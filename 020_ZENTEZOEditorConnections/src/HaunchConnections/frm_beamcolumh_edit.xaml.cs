@@ -1,8 +1,6 @@
-using ZENTEZO.Area;
 using ZENTEZO.Structures.Connections;
 using System.Windows;
 using System.Windows.Controls;
-using ZENTEZO.Section;
 using ZENTEZO.Editor.Connections.HaunchConnections;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections

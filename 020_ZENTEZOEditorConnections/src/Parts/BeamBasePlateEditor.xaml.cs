@@ -2,7 +2,6 @@ using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using System.Windows;
 using System.Windows.Controls;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 
 namespace ZENTEZO.Editor.Connections.Parts
 {

@@ -1,5 +1,4 @@
 using ZENTEZO.Editor.Connections.Parts;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectionBoltParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Sections;
 using System.Windows;

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 
-using ZENTEZO.Settings;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;

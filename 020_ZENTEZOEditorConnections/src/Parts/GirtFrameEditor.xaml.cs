@@ -1,11 +1,8 @@
 using DevExpress.Xpf.Core;
 
-using ZENTEZO.Connections.Models.FormModels;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
-using ZENTEZO.Structures.Models.BaseModels;
-using ZENTEZO.Structures.Models.ProfileModels;
 
 using System.Linq;
 using System.Windows;

@@ -1,11 +1,8 @@
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Connections.BolttedCaps;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.Plates;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,10 +1,6 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.General.Materials;
-using ZENTEZO.Editor.ViewModels.Backings;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.Connections.PlateAndBracing.BRBraceConnections;
 using System;
 using System.Linq;
 using System.Windows;

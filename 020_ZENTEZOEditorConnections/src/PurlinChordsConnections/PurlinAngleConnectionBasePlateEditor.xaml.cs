@@ -8,8 +8,6 @@ using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
-using ZENTEZO.Structures.Translations;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

@@ -2,31 +2,15 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Accordion;
-using ZENTEZO.Connections;
-using ZENTEZO.Connector;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Connections.Anchors;
-using ZENTEZO.Connections.Bolts;
-using ZENTEZO.Connections.Gussets;
-using ZENTEZO.Connections.Parameters;
-using ZENTEZO.Connections.Parameters.Seismic;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.General.Parameters;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
 using ZENTEZO.Structures.Connections.SteelConcreteConnections;
-using ZENTEZO.Structures.HashTable;
-using ZENTEZO.Structures.Structures;
-using ZENTEZO.Structures.Translations;
-using ZENTEZO.Structures.Translations.Connections;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Editor.Connections.Parts.EndPlates;
-using ZENTEZO.Structures.Connections.Parts.BasePlates;
-using ZENTEZO.Structures.Connections.Parts.EndPlates;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 {

@@ -2,14 +2,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Accordion;
-using ZENTEZO.Connections;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

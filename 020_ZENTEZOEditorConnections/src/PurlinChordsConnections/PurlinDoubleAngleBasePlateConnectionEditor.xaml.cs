@@ -6,7 +6,6 @@ using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 {

@@ -2,21 +2,13 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Accordion;
-using ZENTEZO.Connections;
-using ZENTEZO.Connector;
 using ZENTEZO.Structures.Connections;
 
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.General.Parameters;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
-using ZENTEZO.Structures.HashTable;
-using ZENTEZO.Structures.Structures;
-using ZENTEZO.Structures.Translations;
-using ZENTEZO.Structures.Translations.Connections;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

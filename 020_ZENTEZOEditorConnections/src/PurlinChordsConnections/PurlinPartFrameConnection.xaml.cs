@@ -10,7 +10,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 
 using ZENTEZO.Editor.Connections.Bolts;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

@@ -9,7 +9,6 @@ using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Connections.PurlinConnections.Parts;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

@@ -7,16 +7,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Accordion;
-using ZENTEZO.Editor.Connections.Parts.EndPlates;
-using ZENTEZO.Structures.Connections.Parts.BasePlates;
-using ZENTEZO.Structures.Connections.Parts.EndPlates;
-using ZENTEZO.Editor.General.Parts;
-using ZENTEZO.Structures.Connections.Parts;
-using ZENTEZO.Connections.Parameters;
-using ZENTEZO.Structures.Translations;
-using ZENTEZO.Structures.HashTable;
-using ZENTEZO.Connector.Functions;
-using ZENTEZO.Connector;
 
 namespace ZENTEZO.Editor.Connections.SteelBeamsConcreteConnections
 {

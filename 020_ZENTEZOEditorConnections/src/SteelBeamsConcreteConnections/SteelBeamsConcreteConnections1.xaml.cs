@@ -2,16 +2,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Accordion;
-using ZENTEZO.Connections;
-using ZENTEZO.Connections.Anchors;
-using ZENTEZO.Connections.Gussets;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.SteelConcreteConnections;
-using ZENTEZO.Structures.Structures;
-using ZENTEZO.Structures.Translations;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.SteelBeamsConcreteConnections

@@ -1,11 +1,5 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.Bolting;
-using ZENTEZO.Structures.Connections.EndPlates;
-using ZENTEZO.Structures.Connections.GenTol;
-using ZENTEZO.Structures.Connections.Modifications;
-using ZENTEZO.Structures.Connections.Modifications.CreateParts;
 using ZENTEZO.Structures.Connections.Truses;
-using ZENTEZO.Structures.General;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,4 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.Bolting;
-using ZENTEZO.Structures.Connections.GenTol;
 using ZENTEZO.Structures.Connections.Truses;
 using System.Windows;
 using System.Windows.Controls;

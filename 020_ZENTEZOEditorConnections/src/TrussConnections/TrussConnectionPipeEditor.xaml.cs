@@ -4,14 +4,9 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Parts.Gussets;
 using ZENTEZO.Geometries;
-using ZENTEZO.Checks.Welds;
-using ZENTEZO.CrossSections;
-using ZENTEZO.Utility;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Welds;
-using ZENTEZO.Steels;
 
 namespace ZENTEZO.Editor.Connections.TrussConnections
 {

@@ -3,11 +3,7 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.General;
-using ZENTEZO.Structures.Profiles;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.AtosSettings;
-using ZENTEZO.Structures.General.Loading.BymCode;
 
 namespace ZENTEZO.Editor.Connections.Welds
 {

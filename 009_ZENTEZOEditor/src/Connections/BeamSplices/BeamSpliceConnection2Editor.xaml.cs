@@ -4,17 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.BeamSplices;
-using ZENTEZO.Editor.History;
-using ZENTEZO.Base.Forms.MessageForms;
 using DevExpress.Xpf.Accordion;
-using ZentezoGraphics;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Welds;
-using ZENTEZO.Structures.Bracings.Interfaces;
-using ZENTEZO.Editor.Connections.Bolts.BoltPatternEditors;
-using ZENTEZO.Editor.Usermakros.Data;
 
 
 namespace ZENTEZO.Editor.Connections.BeamSplices

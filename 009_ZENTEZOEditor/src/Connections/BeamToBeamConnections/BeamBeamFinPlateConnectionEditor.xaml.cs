@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ZENTEZO.Structures;
-using ZENTEZO.Base.Forms.MessageForms;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;

@@ -1,14 +1,10 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.ConnectionType;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.StoreData;
 using ZENTEZO.Structures.Usermakros;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using BoltType = ZENTEZO.Structures.Bolts.BoltType;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Accordion;
-using Solid.Connections.ColumnSplices;
 using ZENTEZO.Editor.Connections;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using ZENTEZO.Editor.Connections.BeamEndPlateDescriptions;
-using ZENTEZO.Editor.Connections.BasePlateDescriptions;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Structures.Connections.ColumnBeam;
-using ZENTEZO.Structures.ConstructionLineDescriptions;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Editor.General;

@@ -1,9 +1,7 @@
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionDatas;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.Foundations;
 using System.Windows;

@@ -1,12 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionDatas;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Bolts;
 using ZENTEZO.Editor.Connections.Bolts;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections

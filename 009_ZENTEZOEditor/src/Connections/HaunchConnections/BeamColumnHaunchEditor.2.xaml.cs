@@ -2,12 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.ConnectionDatas;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.EndPlates;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Bolts;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Parts;
 

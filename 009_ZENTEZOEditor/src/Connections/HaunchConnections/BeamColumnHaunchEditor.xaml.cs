@@ -9,7 +9,6 @@ using Forces = ZENTEZO.Structures;
 using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.HaunchConnections;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Anchors;
 using ZENTEZO.Editor.Connections.Bolts;

@@ -1,5 +1,4 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.History;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Usermakros;

@@ -1,5 +1,4 @@
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Usermakros.UserControlValues;
 using System.Windows;
 using System.Windows.Controls;
 namespace ZENTEZO.Editor.Connections.Parts;

@@ -1,3 +1,5 @@
+using System.Windows;
+using System.Windows.Controls;
 namespace ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 

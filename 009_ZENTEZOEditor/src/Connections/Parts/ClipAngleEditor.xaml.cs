@@ -1,3 +1,5 @@
+using System.Windows;
+using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Usermakros;
 

@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Parts;

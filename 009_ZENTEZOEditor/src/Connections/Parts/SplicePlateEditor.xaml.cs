@@ -1,7 +1,5 @@
 using DevExpress.Xpf.Editors;
 using Microsoft.Win32;
-using ZENTEZO.Editor.Forms;
-using ZENTEZO.Editor.Structure;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Usermakros;
 using System.Linq;

@@ -1,4 +1,3 @@
-using ZENTEZO.Editor.Connections.GeneralEditors;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;

@@ -1,4 +1,3 @@
-using ZENTEZO.Editor.Connections.GeneralEditors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using System.Linq;
 using System.Windows.Controls;

@@ -1,7 +1,4 @@
-using ZENTEZO.Editor.Connections.GeneralEditors;
-using ZENTEZO.Editor.Operation;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Structures;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

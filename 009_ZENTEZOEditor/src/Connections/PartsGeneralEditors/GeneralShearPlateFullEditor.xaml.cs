@@ -3,7 +3,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
-using ZENTEZO.Editor.Core.MainPage;
 
 namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
 {

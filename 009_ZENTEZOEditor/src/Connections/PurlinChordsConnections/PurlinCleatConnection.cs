@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Enums;
 using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections

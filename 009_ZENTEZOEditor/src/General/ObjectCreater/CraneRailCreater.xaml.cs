@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.FrameSections.SectionDesigner;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Structures.StructureGroups.Cranes;

@@ -1,9 +1,4 @@
-using Nemetschek.GeometryEngineInterface.Geometry2d;
-using Nemetschek.GeometryEngineInterface.Geometry3d;
 using SectionDesigner;
-using ZENTEZO.Geometry.Primitive2d;
-using ZENTEZO.Json;
-using ZENTEZO.Structures.FrameSections.SectionDesigner;
 using System.Windows;
 using System.Windows.Controls;
 

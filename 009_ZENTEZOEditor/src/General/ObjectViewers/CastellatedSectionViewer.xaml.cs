@@ -1,5 +1,3 @@
-using ZENTEZO.Geometry.Primitive2d;
-using ZENTEZO.Structures.FrameSections.SectionDesigner;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using System.Security.Policy;
 using System.Windows;

@@ -1,8 +1,3 @@
-using SectionDesigner.Command;
-using ZENTEZO.Drawing.DrawableModels;
-using ZENTEZO.Geometry.Primitive2d;
-using ZENTEZO.Models.Editor;
-using ZENTEZO.Structures.FrameSections.SectionDesigner;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Floors;
 using System.Security.Policy;

@@ -1,4 +1,3 @@
-using SectionDesigner.Command;
 using ZENTEZO.Structures.FrameSections.GroupSections;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,17 +1,7 @@
-using Nemetschek.GeometryEngineInterface.Core.Model.Primitive2d;
-using SectionDesigner.Command;
-using SectionDesigner.Geometry.Primitive2d;
  
-using ZENTEZO.Structures.FrameSections.SectionDesigner;
 using System.Windows;
 using System.Windows.Controls;
 using SectionDesigner;
-using SectionDesigner.General;
-using ZENTEZO.Models.Editor;
-using SectionDesigner.Execution.Management;
-using SectionDesigner.Models.GroupSection;
-using SectionDesigner.Models.Primitive2d.Connectors;
-using SectionDesigner.Geometry;
 
 namespace ZENTEZO.Editor.General.ObjectViewers
 {

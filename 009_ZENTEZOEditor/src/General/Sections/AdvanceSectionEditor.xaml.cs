@@ -1,12 +1,8 @@
 using DevExpress.Xpf.Editors;
-using Extensions;
-using ZENTEZO.Editor.General.CastellatedSectionType;
 using ZENTEZO.Editor.General.Sections.ColdFormEditors;
 using ZENTEZO.Editor.General.Sections.CompoundSections;
 using ZENTEZO.Editor.General.Sections.SingleSectionEditors;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.ProjectCreationData;
-using ZENTEZO.Structures.StructureElements.ElementInfo.ConcreteDesignInfo;
 using ZENTEZO.Structures.Usermakros;
 using System;
 using System.ComponentModel;

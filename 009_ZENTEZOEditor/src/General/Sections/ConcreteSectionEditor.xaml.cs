@@ -1,11 +1,7 @@
-using HidroMekanik.Usermakros;
 using SectionDesigner;
-using ZentezoMath;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using System.Reflection.PortableExecutable;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.General.Sections

@@ -1,11 +1,8 @@
-using HidroMekanik.CoreApi.Sections;
 using SectionDesigner;
-using ZentezoMath;
 using ZENTEZO.Structures.FrameSections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows.Controls;
 using System.Windows.Data;
 using DevExpress.Xpf.Editors;

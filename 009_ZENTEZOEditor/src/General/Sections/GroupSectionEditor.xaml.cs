@@ -1,9 +1,5 @@
 using SectionDesigner;
-using ZentezoMath;
 using ZENTEZO.Structures.FrameSections;
-using DevExpress.Xpf.Editors.ExpressionEditor.Editor;
-using ZENTEZO.Commands.InterAction;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

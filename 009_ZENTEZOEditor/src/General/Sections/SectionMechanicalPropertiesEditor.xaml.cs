@@ -1,5 +1,4 @@
 using SectionDesigner;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;

@@ -1,4 +1,3 @@
-using ZENTEZO.Commands.Usermakros;
 using ZENTEZO.Structures.FrameSections;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,9 +1,6 @@
 using System.ComponentModel;
-using ZentezoMath;
 using ZENTEZO.Structures.FrameSections;
 using System.Windows.Threading;
-using ZENTEZO.Commands.InterAction;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;

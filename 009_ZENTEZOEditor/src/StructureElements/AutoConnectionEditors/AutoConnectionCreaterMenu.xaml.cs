@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.AutoConnections;
-using ZENTEZO.Structures.StructureGroups.BeamGroups;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
-using ZENTEZO.Structures.StructureGroups.ColumnGroups;
-using ZENTEZO.Structures.StructureGroups.PurlinGirtGroups;
 
 namespace ZENTEZO.Editor.StructureElements.AutoConnectionEditors
 {

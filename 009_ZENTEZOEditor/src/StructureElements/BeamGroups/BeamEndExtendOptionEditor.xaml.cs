@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Usermakros;
-using STA.Definitions;
 using ZENTEZO.Graphics;
 using SectionDesigner;
 

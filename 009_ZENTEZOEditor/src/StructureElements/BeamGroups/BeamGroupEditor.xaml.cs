@@ -8,7 +8,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors;
-using ZENTEZO.Structures.Sap;
 
 namespace ZENTEZO.Editor.StructureElements.BeamGroups
 {

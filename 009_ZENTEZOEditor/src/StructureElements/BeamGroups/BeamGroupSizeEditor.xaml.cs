@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ZENTEZO.Editor.StructureElements.Surfaces.SurfaceComponents;
-using STA.Localization;
 using ZENTEZO.Structures.StructureGroups;
-using ZENTEZO.Structures.Attributes;
 using ZENTEZO.Structures.Usermakros;
 using SectionDesigner;
 

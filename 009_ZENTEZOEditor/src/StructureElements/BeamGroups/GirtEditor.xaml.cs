@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using Structure = ZENTEZO.Structures.Structure;
-using Section = ZENTEZO.Structures.Sections.Section;
 using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Editor.StructureElements.BeamGroups

@@ -1,6 +1,5 @@
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ZENTEZO.Structures.Structures3D;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;

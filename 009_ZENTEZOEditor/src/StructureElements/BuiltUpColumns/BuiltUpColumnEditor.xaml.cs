@@ -1,16 +1,11 @@
-using ZENTEZO.Editor.General.BuiltUpColumnSectionEditors;
-using ZENTEZO.Editor.General.ColumnSectionEditors;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Settings.Comands;
 using ZENTEZO.Structures.StructureGroups.ColumnGroup;
 using ZENTEZO.Structures.Usermakros;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Converters;
-using ZENTEZO.Structures.Interfaces;
-using ZENTEZO.Editor.Localization;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 

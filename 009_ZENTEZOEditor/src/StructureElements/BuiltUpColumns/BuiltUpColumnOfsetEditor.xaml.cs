@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using ZENTEZO.Structures.StructureGroups.ColumnGroup;
-using STA.Definitions;
 
 namespace ZENTEZO.Editor.StructureElements.BuiltUpColumns
 {

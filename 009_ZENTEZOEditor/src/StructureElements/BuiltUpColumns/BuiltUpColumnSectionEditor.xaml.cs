@@ -9,12 +9,10 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using ZENTEZO.Structures.StructureGroups.ColumnGroup;
 using SectionDesigner;
-using STA.Definitions;
 using ZENTEZO.Graphics;
 using System.Reflection.Emit;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
-using ZENTEZO.Editor.StructureElements.Surfaces.SurfaceComponents;
 using ZENTEZO.Structures.StructureGroups;
 
 namespace ZENTEZO.Editor.StructureElements.BuiltUpColumns

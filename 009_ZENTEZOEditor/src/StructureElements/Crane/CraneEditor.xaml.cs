@@ -1,16 +1,10 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.General.BuiltUpColumnSectionEditors;
-using ZENTEZO.Editor.General.ColumnSectionEditors;
-using ZENTEZO.Editor.Localization;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
 using ZENTEZO.Editor.StructureElements.BuiltUpColumns;
-using ZENTEZO.Editor.StructureElements.Columns;
 using ZENTEZO.Editor.StructureElements.Crane;
 using ZENTEZO.Editor.StructureElements.Trusses;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Interfaces;
-using ZENTEZO.Structures.StructureElements.Columns;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.Usermakros;
 using System;

@@ -7,7 +7,6 @@ using System.Windows.Markup;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.Localization;
 using System.Text;
 using System.Windows;
 using System.Windows.Data;

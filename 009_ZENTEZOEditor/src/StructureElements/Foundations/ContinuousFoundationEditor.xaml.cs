@@ -2,7 +2,6 @@ using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.StructureElements.Frames.DesignOptions;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures;

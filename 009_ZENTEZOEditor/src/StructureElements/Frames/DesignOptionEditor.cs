@@ -1,7 +1,5 @@
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Rules;
-using ZENTEZO.Structures.StructureElements.Rules.CalculationRules;
 using ZENTEZO.Structures.Usermakros;
 using System.Linq;
 using System.Windows.Controls;

@@ -1,4 +1,3 @@
-using ZENTEZO.Structures.StructureElements.CadObjects;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;

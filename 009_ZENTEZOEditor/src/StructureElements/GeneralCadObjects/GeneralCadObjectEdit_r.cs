@@ -1,5 +1,4 @@
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.StructureElements.CadObjects;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.StructureElements.GeneralCadObjects {

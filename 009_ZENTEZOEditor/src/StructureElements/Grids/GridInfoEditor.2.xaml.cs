@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core.Native;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;

@@ -1,15 +1,11 @@
-using CadDrawing.CadSymbols.Grids;
 using DevExpress.Xpf.Editors;
 using FeMesher;
-using ZENTEZO.ObjectModel;
-using ZENTEZO.ObjectModel.Messages;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using CadDrawing.CadProjection;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Loads;
-using STA.geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Grids;
 using System.Windows;

@@ -2,8 +2,6 @@ using DevExpress.Xpf.Accordion;
 using DevExpress.Xpf.Editors;
 using FeMesher;
 using ZENTEZO.Editor.General;
-using ZENTEZO.ObjectModel;
-using ZENTEZO.ObjectModel.Messages;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Usermakros;

@@ -5,7 +5,6 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.SymbolicEntities;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;

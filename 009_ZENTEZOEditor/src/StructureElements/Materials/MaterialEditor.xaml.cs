@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Materials;
-using ZENTEZO.Editor.StructureElements.Properties;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Materials;

@@ -1,5 +1,3 @@
-using ZENTEZO.Structures.Rebars;
-using ZENTEZO.Structures.Rebars.RebarGroups;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,4 @@
-using FeMesher.Meshes.Uniform2D;
-using ZENTEZO.ObjectModel;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Analysises.Results;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;

@@ -4,7 +4,6 @@ using ZENTEZO.Structures.StructureGroups.Rods;
 using System.ComponentModel.Design;
 using ZENTEZO.Editor.General.Sections;
 using System.Windows.Controls;
-using ZENTEZO.Editor.Usermakro;
 using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.StructureElements.Rods

@@ -1,7 +1,4 @@
 using ZENTEZO.Structures.StructureGroups.Rods;
-using ZENTEZO.Structures.Rebars;
-using ZENTEZO.Structures.Rebars.StandardCode;
-using ZENTEZO.Editor.Usermakro;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 

@@ -4,12 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using ZENTEZO.Editor.General.Sections;
-using ZENTEZO.Structures.Rebars.StandardCode;
-using ZENTEZO.Structures.StructureGroups.Frames;
 using ZENTEZO.Structures.StructureGroups.Rods;
-using ZENTEZO.Editor.Usermakro;
-using ZENTEZO.Editor.General.Splines;
-using ZENTEZO.FiniteElements.LoadTypes;
 
 namespace ZENTEZO.Editor.StructureElements.Rods
 {

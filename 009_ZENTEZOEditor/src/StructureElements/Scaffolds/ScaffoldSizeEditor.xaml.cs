@@ -6,7 +6,6 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Editor.Usermakro;
 
 namespace ZENTEZO.Editor.StructureElements.Scaffolds
 {

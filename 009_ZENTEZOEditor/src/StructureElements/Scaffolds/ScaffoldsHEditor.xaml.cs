@@ -4,8 +4,6 @@ using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using ZENTEZO.Editor.StructureElements.Stairs;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Editor.StructureElements.Trusses;
-using ZENTEZO.Editor.StructureElements.Solutions;
-using ZENTEZO.Editor.Drawconnector;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors;
 

@@ -2,12 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
-using ZENTEZO.Structures.Backup;
-using ZENTEZO.Structures.SectionProperties;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Editor.SectionDesignEngine;
 using ZENTEZO.Editor.General;
-using ZENTEZO.CAD.Structural;
 
 namespace ZENTEZO.Editor.StructureElements.Scaffolds
 {

@@ -1,14 +1,6 @@
-using ZENTEZO.Editor.ElementEditor;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.StructureElements.Internals;
-using ZENTEZO.Editor.StructureElements.StructureBases;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Backup;
-using ZENTEZO.Structures.Definitions;
 using ZENTEZO.Structures.Loads;
-using ZENTEZO.Structures.StructureBases;
-using ZENTEZO.Structures.StructureGroups.Beams;
-using ZENTEZO.Structures.StructureGroups.Fabrications;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using System.Windows;
 using System.Windows.Controls;

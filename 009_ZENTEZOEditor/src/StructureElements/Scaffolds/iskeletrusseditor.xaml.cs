@@ -6,11 +6,7 @@ using ZENTEZO.Structures.StructureGroups.Scaffolds;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Editor.StructureElements.Trusses;
-using ZENTEZO.Editor.General.Splines;
-using ZENTEZO.Editor.Usermakro;
-using ZENTEZO.Editor.StructureElements.Rebars.Main;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.UserMakros.Slabs.TopSlabs;
 
 namespace ZENTEZO.Editor.StructureElements.Scaffolds
 {

@@ -4,9 +4,7 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
-using ZENTEZO.Structures.Backup;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.CAD.Structural;
 
 namespace ZENTEZO.Editor.StructureElements.SpaceTrusses
 {

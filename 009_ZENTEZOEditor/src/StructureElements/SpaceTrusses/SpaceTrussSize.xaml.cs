@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
-using ZENTEZO.Structures.Backup;
-using ZENTEZO.Structures.Prm;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.CAD.Structural;
 
 namespace ZENTEZO.Editor.StructureElements.SpaceTrusses
 {

@@ -1,21 +1,13 @@
 namespace ZENTEZO.Editor.StructureElements.Stairs
 {
     using DevExpress.Xpf.Core;
-    using DevExpress.Xpf.Core.ServerMode;
     using ZENTEZO.Editor.General;
-    using ZENTEZO.PainterDefinitions;
-    using ZENTEZO.Structures.StructureGroups.Beams.Stairs;
-    using ZENTEZO.Structures.CompositeSections;
     using ZENTEZO.Structures.StructureElements;
     using System.Windows;
     using System.Windows.Controls;
-    using ZENTEZO.Structures.StructureGroups.Beams;
-    using ZENTEZO.Editor.StructureElements.Ballusters;
-    using ZENTEZO.Editor.Helpers;
     using ZENTEZO.Structures.Usermakros;
     using ZENTEZO.Structures.Sections;
     using ZENTEZO.Structures;
-    using ZENTEZO.Structures.StructureGroups.Beams.Stairs.CizgiselElemanlar;
     using DevExpress.Xpf.Grid;
     using DevExpress.Xpf.Bars;
 

@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.Stairs;
-using ZENTEZO.Structures.Backup;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.CAD.Structural;
-using ZENTEZO.Structures.Definitions;
 using ZENTEZO.Structures.Loads;
 
 namespace ZENTEZO.Editor.StructureElements.Stairs

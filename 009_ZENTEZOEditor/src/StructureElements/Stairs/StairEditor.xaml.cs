@@ -1,12 +1,4 @@
-using ZENTEZO.Editor.ElementEditor;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.SectionDesignEngine;
-using ZENTEZO.Editor.StructureElements.Internals;
-using ZENTEZO.Structures.CutCalculations;
-using ZENTEZO.Structures.Joints;
-using ZENTEZO.Structures.Planes;
-using ZENTEZO.Structures.StructureGroups.Beams;
-using ZENTEZO.Structures.StructureGroups.Fabrications;
 using ZENTEZO.Structures.StructureGroups.Stairs;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -14,8 +6,6 @@ using System;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
-using ZENTEZO.Editor.StructureElements.StructureBases.Controls;
-using ZENTEZO.Editor.CoreWindow;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 
 namespace ZENTEZO.Editor.StructureElements.Stairs

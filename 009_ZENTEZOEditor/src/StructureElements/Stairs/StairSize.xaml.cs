@@ -2,12 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.Stairs;
-using ZENTEZO.Structures.Backup;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Planes;
-using ZENTEZO.CAD.Structural;
-using ZENTEZO.Editor.CoreWindow;
-using ZENTEZO.Structures.Definitions;
 
 namespace ZENTEZO.Editor.StructureElements.Stairs
 {

@@ -1,5 +1,3 @@
-using ZENTEZO.Editor.Graphic.Models;
-using ZENTEZO.Editor.StructureElements.GeneralElements;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Usermakros;

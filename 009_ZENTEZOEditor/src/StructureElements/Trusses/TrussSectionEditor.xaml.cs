@@ -1,10 +1,7 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.MainVisual;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
-using ZENTEZO.Editor.StructureElements.GeneralElements;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.StructureGroups.Scopes;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Usermakros;
 using System;

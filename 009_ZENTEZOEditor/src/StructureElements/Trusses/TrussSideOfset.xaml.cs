@@ -1,5 +1,3 @@
-using ZENTEZO.Editor.Graphic.Models;
-using ZENTEZO.Editor.StructureElements.GeneralElements;
 using ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Windows;

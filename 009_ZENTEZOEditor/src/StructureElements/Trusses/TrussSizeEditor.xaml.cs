@@ -1,6 +1,3 @@
-using ZENTEZO.Editor.Graphic.Models;
-using ZENTEZO.Editor.StructureElements.BeamGroups.BeamSizers;
-using ZENTEZO.Editor.StructureElements.GeneralElements;
 using ZENTEZO.Editor.StructureElements.Trusses.Sizers;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureGroups;

@@ -1,10 +1,7 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Editor.Graphic;
-using ZENTEZO.Editor.Graphic.Models;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
 using ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors;
-using ZENTEZO.Editor.StructureElements.BeamGroups.GeneralBeamEditors;
 using ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureGroups.Truses;

@@ -1,8 +1,5 @@
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
-using ZENTEZO.LSA.Steelpre.Structures.Other;
-using ZENTEZO.Structures.StructureElements.FoundationModels;
-using ZENTEZO.Structures.StructureElements.Materials;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.Usermakros;
 using System.Linq;

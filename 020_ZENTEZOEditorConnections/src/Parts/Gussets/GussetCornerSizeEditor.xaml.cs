@@ -1,8 +1,6 @@
-using ZENTEZO.Global;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using System.Windows;
 using System.Windows.Controls;
-using Eng = ZENTEZO.Global.Calculations;
 
 namespace ZENTEZO.Editor.Connections.Parts.Gussets
 {

@@ -1,15 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using Eng = ZENTEZO.Global.Calculations;
 using DLG = ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Global;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using SectionDesigner;
-using ZENTEZO.Editor.Connections.Control;
 
 namespace ZENTEZO.Editor.Connections.Parts.Gussets
 {

@@ -1,11 +1,6 @@
 using SectionDesigner;
-using SectionDesigner.Command;
-using SectionDesigner.Geometry;
-using ZENTEZO.Drawing.DrawableSections.GroupSections;
 using ZENTEZO.Geometry;
-using ZENTEZO.Geometry.ColdFormed;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Usermakros.Tools;
 using System.Windows;
 using System.Windows.Controls;
 

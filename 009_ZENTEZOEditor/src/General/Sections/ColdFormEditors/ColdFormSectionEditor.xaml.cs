@@ -1,7 +1,4 @@
-using SectionDesigner.Command;
-using ZENTEZO.Geometry.ColdFormed;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Usermakros.Tools;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,9 +1,5 @@
-using SectionDesigner.Command;
-using ZENTEZO.Drawing.DrawableSections.GroupSections;
 using ZENTEZO.Geometry;
-using ZENTEZO.Geometry.ColdFormed;
 using ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Structures.Usermakros.Tools;
 using System.Windows;
 using System.Windows.Controls;
 

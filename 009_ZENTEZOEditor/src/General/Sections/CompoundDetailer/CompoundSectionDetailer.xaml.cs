@@ -1,6 +1,4 @@
-using SectionDesigner.Helpers;
 using ZENTEZO.Structures.FrameSections.GroupSections;
-using ZENTEZO.Structures.FrameSections.Interfaces;
 using ZENTEZO.Structures.Usermakros;
 using System.Linq;
 using System.Windows;

@@ -1,5 +1,4 @@
 using SectionDesigner.GroupSections;
-using SectionDesigner.Helpers;
 using System.Windows.Media;
 
 namespace ZENTEZO.Editor.General.Sections.CompoundDetailer

@@ -1,9 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using SectionDesigner;
-using ZentezoMath;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Commands.Usermakros;
 using System.Windows.Controls;
 using System.Windows;
 using ZENTEZO.Structures.Usermakros;

@@ -1,9 +1,7 @@
 using ZENTEZO.Structures.FrameSections;
-using ZentezoMath;
 using SectionDesigner;
 using System.Windows;
 using System.Windows.Controls;
-using ZENTEZO.Commands.Usermakros;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.General.Sections.CompoundSections

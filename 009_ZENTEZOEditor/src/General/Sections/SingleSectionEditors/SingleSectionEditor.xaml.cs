@@ -1,8 +1,5 @@
 using SectionDesigner;
-using HidroMekanik.CoreApi.Sections;
-using ZentezoMath;
 using System.Windows.Controls;
-using ZENTEZO.Commands.Usermakros;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.General.Sections.SingleSectionEditors

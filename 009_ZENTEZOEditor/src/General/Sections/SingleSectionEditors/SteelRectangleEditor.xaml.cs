@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 
-using ZentezoMath;
-using ZENTEZO.Commands.Usermakros;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.General.Sections.SingleSectionEditors

@@ -1,7 +1,6 @@
 namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
-    using ZENTEZO.Structures.Collections;
     using ZENTEZO.Structures.Sections;
     using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
     using System.Windows;

@@ -1,9 +1,6 @@
 namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using ZENTEZO.Editor.General;
-    using ZENTEZO.Editor.Helpers;
-    using ZENTEZO.PainterDefinitions;
-    using ZENTEZO.Structures.Collections;
     using ZENTEZO.Structures.Sections;
     using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
     using System;

@@ -2,7 +2,6 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Editor.General;
-    using ZENTEZO.Structures.Collections;
     using ZENTEZO.Structures.Sections;
     using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
     using ZENTEZO.Structures.Usermakros;

@@ -1,7 +1,6 @@
 namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using ZENTEZO.Editor.General;
-    using ZENTEZO.Structures.Collections;
     using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
     using System;
     using System.Globalization;

@@ -9,17 +9,12 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.Sizers
     using System.Windows.Controls;
     using System.Xaml;
     using DevExpress;
-    using ZENTEZO.PainterDefinitions;
     using ZENTEZO.Structures.Sections;
     using System.ComponentModel;
     using System.ComponentModel.Design.Serialization;
     using CoreApi;
     using DevExpress.Xpf.Bars;
-    using ZENTEZO.Structures.Definitions.Enums;
-    using CadDrawing;
-    using ZENTEZO.PainterDefinitions.Models;
     using System.Windows.Media.Media3D;
-    using ZENTEZO.Editor.StructureElements.Ballusters;
 
     /// <summary>
     /// Interaction logic for TrussTriangleHalfSizer.xaml
