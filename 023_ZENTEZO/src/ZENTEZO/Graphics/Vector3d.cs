@@ -349,6 +349,10 @@ namespace ZENTEZO.Graphics {
         public static Vector3d operator -(Vector3d a, double d) => new Vector3d(a.x - d, a.y - d, a.z - d);
         public static Vector3d operator -(Vector3d a) => new Vector3d(-a.x, -a.y, -a.z);
         public static Vector3d operator *(Vector3d a, double d) => new Vector3d(a.x * d, a.y * d, a.z * d);
+        /// <summary>The direction turned by the matrix (its translation left out).</summary>
+        public static Vector3d operator *(Vector3d a, MatrixDG m) => m.Transform(a) - m.Transform(ZeroVector);
+        /// <summary>The vector with its rounding noise dropped: components within 1e-9 of zero become zero.</summary>
+        public static Vector3d GetTruevector(Vector3d v) => new Vector3d(Math.Abs(v.x) < 1e-9 ? 0 : v.x, Math.Abs(v.y) < 1e-9 ? 0 : v.y, Math.Abs(v.z) < 1e-9 ? 0 : v.z);
         public static Vector3d operator *(double d, Vector3d a) => new Vector3d(a.x * d, a.y * d, a.z * d);
         /// <summary>Dot product.</summary>
         public static double operator *(Vector3d a, Vector3d b) => a.Dot(b);

@@ -15,5 +15,8 @@ namespace CoreApi.Design.SectionClass
     /// </summary>
     public enum SectionSelectorSectionType
     {
+        None,
+        Chord,
+        Diagonal,
     }
 }

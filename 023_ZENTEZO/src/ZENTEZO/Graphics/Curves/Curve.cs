@@ -24,6 +24,9 @@ namespace ZENTEZO.Graphics.Curves {
             }
         }
 
+        /// <summary>The length of the curve.</summary>
+        public double GetLength() => Length;
+
         /// <summary>Point at distance d along the curve from its first point (clamped to the ends).</summary>
         public Vector3d GetPointAtLenght(double d) {
             if (d <= 0) return Points[0];
