@@ -6,9 +6,8 @@ namespace KesitHesap
     using Genel;
     using CoreApi;
     using nDocument;
-    using ZENTEZO.FiniteElements.Loads.Combinations;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using DesignMap;
+    using static DesignMap;
     using ZENTEZO.Structures.FrameSections.ColdForm;
     using ZENTEZO.Numerics.LinearAlgebra;
     using ZENTEZO.Structures.Materials;

@@ -1,10 +1,10 @@
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.Structures.StructureElements.Frames;
-using KesitKontrol.StaticResultOrganiser;
 using System.IO;
 using System.Runtime.CompilerServices;
 using Genel;
+using static KesitHesap.KesitKontrol.StaticResultOrganiser;
 
 namespace KesitHesap
 {

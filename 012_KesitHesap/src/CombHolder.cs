@@ -2,17 +2,11 @@ using System.Collections.Generic;
 
 namespace KesitHesap
 {
-    using Malz;
-    using FrameCombGen;
-    using bdy = STA.BaseFunctions;
-    using STA.Defines;
-    using STA.Geometry;
     using Structures = ZENTEZO.Structures.StructureElements;
     using Veri = ZENTEZO.Structures.Connections;
-    using STA.Arrays;
     using Res = KesitHesap.Conn.FuncConn;
-    using KesitKontrol;
-    using DesignMap;
+    using static KesitKontrol;
+    using static DesignMap;
 
     public class CombHolder
     {

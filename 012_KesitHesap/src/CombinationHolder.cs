@@ -1,7 +1,6 @@
 namespace KesitHesap
 {
     using Genel;
-    using FrameCombGen;
 
     internal class CombinationHolder
     {

@@ -4,16 +4,13 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 
 using nDocument;
-using StaticFunc.Section;
+using static StaticFunc.Section;
 using ZENTEZO.Graphics;
-using ZENTEZO.Graphics.Structures;
 using KesitHesap;
 using SectionDesigner;
 using ZENTEZO.Structures;
 using Genel;
-using KesitKontrol;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Nodes;
 using ZENTEZO.Structures.FrameSections;
 using CoreApi;
 using ZENTEZO.Numerics;

@@ -1,9 +1,9 @@
 using System;
+using Metraj;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Genel;
-using GenelKesit.Betonarme;
-using Metraj;
+using static GenelKesit.Betonarme;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,4 +1,5 @@
 using nDocument;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 using SonluEleman;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;

@@ -4,26 +4,17 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.StructureElements.Frames;
-using StaBase;
 using System;
 using System.Collections.Generic;
-using STA.Geometric;
 using ZENTEZO.Graphics;
 using Genel;
 using ZENTEZO.FiniteElements.Results;
-using StaSection;
-using StaStructure.Loads;
-using ZENTEZO.Structures.DesignMaps;
-using WizardLanguageTRENG;
-using StaTools.Section.GeometricSection;
 using SectionDesigner;
-using Document;
 using nDocument;
-using FrameCheck;
-using KesitHesap.DesignMap;
-using StaTools;
+using static KesitHesap.DesignMap;
+using static KesitHesap.FrameCheck;
 using StaticFunc;
-using StaticFunc.Section;
+using static StaticFunc.Section;
 namespace KesitHesap
 {
     internal static class TDY2018FrameCheck

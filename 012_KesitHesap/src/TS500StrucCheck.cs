@@ -1,24 +1,11 @@
 using System;
-using Document;
-using StaMath;
-using STA.Generic;
-using StaDesignOut;
-using STA.Geometric;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Serialization;
-using STA;
-using StaDesign;
 using ZENTEZO.Graphics;
-using KesitHesap.DBSource;
-using StaTools;
-using WizardLanguageTRENG;
-using lg = WizardLanguageTRENG.Lang;
-using wl = WizardLanguageTRENG.Lang;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.DesingCodes.Ts;
-using KesitHesap.DesignMap;
-using ZENTEZO.Structures.Optimization;
+using static KesitHesap.DesignMap;
 using ZENTEZO.FiniteElements.Results;
 namespace KesitHesap
 {

@@ -1,15 +1,11 @@
 using BaseDefinitions;
 using Genel;
 using KesitHesap.Conn;
-using KesitHesap.DesignMap;
-using STA;
-using STA.Analysis.HighRiseBonusMethodForSeismicForce;
+using static KesitHesap.DesignMap;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.UserSections;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.Loads;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
@@ -17,17 +13,10 @@ using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Floors;
-using ZENTEZO.Structures.StructureElements.Foundations;
 using ZENTEZO.Structures.StructureElements.Frames;
-using StaSection;
-using StaTools.Section.GeometricSection;
 using System;
 using System.Collections.Generic;
-using FrameView = STA.Analysis.HighRisePlusBonusDeformation.FrameView;
-using StaTools;
 using StaticFunc;
-using DesignMapXML;
-using ZENTEZO.FiniteElements.Materials.HostMaterials;
 
 namespace KesitHesap
 {

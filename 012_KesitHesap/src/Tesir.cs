@@ -1,11 +1,8 @@
 namespace KesitHesap
 {
-    using STA.Defines;
-    using bdy = STA.BaseFunctions;
     using ZENTEZO.Graphics;
     using ZENTEZO.Numerics.LinearAlgebra;
     using Structures = ZENTEZO.Structures.StructureElements;
-    using STA.Arrays;
     using Genel;
 
     public class Tesir : ZENTEZO.Serialization.Savable

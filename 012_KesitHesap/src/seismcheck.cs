@@ -6,17 +6,14 @@ namespace KesitHesap
     using System.Runtime.CompilerServices;
     using ZENTEZO.Serialization;
     using nDocument;
-    using ZENTEZO.Structures.Loads.LoadCases;
-    using ZENTEZO.FiniteElements.Loads.Combinations;
     using ZENTEZO.Structures;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using DesignMap;
-    using MapSpecialCalc;
+    using static DesignMap;
+    using static MapSpecialCalc;
     using CoreApi;
     using ZENTEZO.FiniteElements.Loads.LoadCases;
     using ZENTEZO.Numerics.LinearAlgebra;
     using BaseDefinitions;
-    using STA.Loads;
     using ZENTEZO.FiniteElements;
 
     /// <summary>

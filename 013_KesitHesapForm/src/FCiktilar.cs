@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.Integration;
-using BaseDefinitions.Raporlama;
+using static BaseDefinitions.Raporlama;
 using KesitHesap;
 using KesitHesap.RaporKont;
 using nDocument;

@@ -1,18 +1,5 @@
-using KesitHesap.DesignerForm;
 using KesitHesap.Map;
-using STA.Loads.LoadCombinationsCode;
-using ZENTEZO.Structures.Designer;
-using ZENTEZO.Structures.Designer.EarthQuake;
-using ZENTEZO.Structures.Designer.EarthQuake.Braces;
-using ZENTEZO.Structures.Designer.EarthQuake.ColumnBeamZone;
-using ZENTEZO.Structures.Designer.EarthQuake.DepremPlastik;
-using ZENTEZO.Structures.Designer.Steel;
-using ZENTEZO.Structures.Designer.Steel.SteelSectionResults;
-using ZENTEZO.Structures.Designer.Steel.SteelSectionResults.Connections;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Structures.Math;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.Structures;
 
 namespace KesitHesap.AddIns;
 

@@ -1,11 +1,3 @@
-using ZENTEZO.Structures.Designer.Beams;
-using ZENTEZO.Structures.Designer.Braces;
-using ZENTEZO.Structures.Designer.EarthQuake;
-using ZENTEZO.Structures.Designer.EarthQuake.Braces;
-using ZENTEZO.Structures.Designer.EarthQuake.ColumnBeamZone;
-using ZENTEZO.Structures.Designer.EarthQuake.Enkesit;
-using ZENTEZO.Structures.Designer.Steel;
-using ZENTEZO.Structures.Designer.Steel.SteelSectionResults;
 using NR = ZENTEZO.Structures.Designer.Steel.SteelSectionResults.PMM;
 namespace KesitHesap.AddIns;
 

@@ -1,28 +1,10 @@
 using System.Collections.Concurrent;
-using Koru.UyEF;
 using KesitHesap.Map;
-using KesitHesap.DesignerForm;
 using nDocument;
-using STA.Dimensions;
 using ZENTEZO.Graphics;
-using STA.Loads.LoadCombinationsCode;
 using ZENTEZO.Numerics;
-using ZENTEZO.Structures.Designer;
-using ZENTEZO.Structures.Designer.EarthQuake;
-using ZENTEZO.Structures.Designer.EarthQuake.Braces;
-using ZENTEZO.Structures.Designer.EarthQuake.ColumnBeamZone;
-using ZENTEZO.Structures.Designer.EarthQuake.DepremPlastik;
-using ZENTEZO.Structures.Designer.EarthQuake.Enkesit;
-using ZENTEZO.Structures.Designer.Steel;
-using ZENTEZO.Structures.Designer.Steel.SteelSectionResults;
-using ZENTEZO.Structures.Designer.Steel.SteelSectionResults.Connections;
-using ZENTEZO.Structures.FiniteElements.Elements;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.Structures.StructureElements.Sections.SectionSpecific;
-using ZENTEZO.Structures.StructureElements.Sections.SectionSpecific.SectionProperties;
-using STA.Util;
 using static KesitHesap.DesignerForm.DepremGosterimiBase;
 #pragma warning disable 8618
 #pragma warning disable CS1591

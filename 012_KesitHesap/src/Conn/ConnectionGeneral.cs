@@ -1,6 +1,6 @@
 using Genel;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;

@@ -1,6 +1,6 @@
 using Genel.Tools3D;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;

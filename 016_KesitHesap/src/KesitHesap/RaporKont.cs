@@ -1,42 +1,20 @@
 using Genel;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Dileme;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using nDocument;
 using BaseDefinitions;
-using BaseDefinitions.Raporlama;
-using Genel.Mat;
-using ZENTEZO.FiniteElements.Loads.Static;
-using KesitHesap.DesignMap;
+using static BaseDefinitions.Raporlama;
+using static Genel.Mat;
+using static KesitHesap.DesignMap;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.FiniteElements.Loads.Dynamic.LTHA;
 using KesitHesap.Conn;
-using STA.General.Tolerances;
-using ZENTEZO.Structures.StructureElements.Lines;
-using ZENTEZO.Structures.StructureElements.Panels;
-using ZENTEZO.Structures.StructureElements.Meshs;
-using ZENTEZO.FiniteElements.Properties.Physics;
-using DocInfo = BaseDefinitions.DocInfo;
 using System.Windows.Forms;
-using ZENTEZO.Structures.Materials.Validation;
 using static KesitHesap.RaporKont.GenelRapor.YapiYetersizlik;
-using static KesitHesap.ConnTabInfo;
-using static BaseDefinitions.Raporlama.RaporMsg;
-using STA.General;
 using System;
-using KesitHesap.Conn.Conn_Bolt.ForceDist;
-using WelleRel.Properties;
-using FinalCheckReport;
 using static KesitHesap.UserSettings;
-using static STA.General.Tolerances.Errors;
-using ZENTEZO.Structures.StructureElements.Frames.Nodes;
-using KesitHesap.CmpFdnModule;
-using ZENTEZO.Structures.StructureElements.Panels.Supports.FrictionSlider;
-using ZENTEZO.Structures.StructureElements.Frames.Supports.Friction;
-using ZENTEZO.Structures.StructureElements.Frames.Supports.FrictionSlider;
 
 namespace KesitHesap
 {
@@ -742,7 +720,7 @@ namespace KesitHesap
                 /// virtual so each kind of item can give its own label, safety factor and message.
                 /// The base also implements MyM.IKarsilastir through Kars.
                 /// </summary>
-                public abstract class ElemanYetersizlik : MyM.IKarsilastir
+                public abstract class ElemanYetersizlik : Genel.MyM.IKarsilastir
                 {
                     public virtual string MenuName
                     {

@@ -2,10 +2,6 @@
 #pragma warning disable 1591
 using System.Runtime.CompilerServices;
 
-using ZENTEZO.Structures.FiniteElements.Elements;
-using ZENTEZO.Structures.FiniteElements.Loads.FrameLoads;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCases;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCases.Cranes;
 namespace KesitHesap.AddIns.LoadsNew;
 
 /// <summary>

@@ -4,9 +4,6 @@
 
 using System.Runtime.CompilerServices;
 using KesitHesap.Map;
-using ZENTEZO.Structures.FiniteElements.Elements;
-using ZENTEZO.Structures.FiniteElements.Loads.FrameLoads;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCases;
 
 namespace KesitHesap.AddIns.LoadsNew;
 

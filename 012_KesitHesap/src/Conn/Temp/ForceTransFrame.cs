@@ -2,9 +2,9 @@ using System;
 
 namespace KesitHesap.Conn.Temp
 {
-    class ForceTransFrame : ForceTrans
+    partial class ForceTransFrame : ForceTrans
     {
-        internal class KaynakTrans : Object
+        internal partial class KaynakTrans : Object
         {
             /// <summary>
             /// Both properties are get-only, so a KayOz keeps the values it was created with.
