@@ -21,7 +21,7 @@ using Tesir = ZENTEZO.FiniteElements.Results.FrameResult;
 
 namespace KesitHesap
 {
-    public class KesitKontrol : Savable
+    public partial class KesitKontrol : Savable
     {
         /// <summary>
         /// Not serialized, so this list does not survive a save and load with the rest of
@@ -642,19 +642,6 @@ namespace KesitHesap
         {
         }
 
-        /// <summary>
-        /// There are no parameters to infer T from, so every call must name T explicitly.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static List<AyniTasarimBase> BenzerGruplandir<T>() where T : IConnectionAyniTasar
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        List<AyniTasarimBase> BirlesimGrupOlustur()
-        {
-            return null;
-        }
         #endregion
     }
 }

@@ -1,5 +1,4 @@
 using BaseDefinitions;
-using BaseDefinitions.FrameDesign;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes.Ts;

@@ -10,7 +10,7 @@ namespace KesitHesap
     /// Static entry points for the steel member strength checks. The private check methods share
     /// one parameter list, so a change to that list has to be repeated in each of them.
     /// </summary>
-    public static class YDKTAkis
+    public static partial class YDKTAkis
     {
         /// <summary>
         /// Every member here carries NoInlining, which keeps each call as its own stack frame, so
@@ -59,15 +59,6 @@ namespace KesitHesap
         private static void EgilmeDayanim(DesignMap.MapFrame desfrm,
             List<Frame> Frames, FrameCheck.FrameTasarSabit fcmbs, FrameCheck.CalcForSection kesoz, DocBase dbase) { }
 
-        /// <summary>
-        /// All four outputs are out parameters and each must be assigned before any return.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OrtakCiktiEgiDayan(
-            Designer.SteelSectionResults.BendingAisc Show,
-            Frame ShowF, out string M2Type, out string M3Type, out float Mn2, out float Mn3)
-        { M2Type = M3Type = null; Mn2 = Mn3 = 0; }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CekmeDayanim(DesignMap.MapFrame desfrm,
             List<Frame> Frames, FrameCheck.FrameTasarSabit fcmbs, FrameCheck.CalcForSection kesoz, DocBase dbase) { }
@@ -79,15 +70,6 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void EquationBasincDayanim(DocBase dbase) { }
 
-        /// <summary>
-        /// Ag, Fcr and Pn are float out parameters and must be assigned on every return path.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OrtakCiktiKarakteristikEksBas8_2(
-            Designer.SteelSectionResults.Compression Show,
-            Frame ShowF, out float Ag, out float Fcr, out float Pn)
-        { Ag = Fcr = Pn = 0; }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void GenelGiris(DesignMap.MapFrame desfrm,
             List<Frame> Frames, FrameCheck.FrameTasarSabit fcmbs, FrameCheck.CalcForSection kesoz, DocBase dbase) { }
@@ -97,9 +79,8 @@ namespace KesitHesap
     /// Base for the beam and column reinforcement results. The constructor is protected, so only
     /// derived types such as KirisDemirAtama and KolonDemirAtama create instances.
     /// </summary>
-    public abstract class DemirAtama : ZENTEZO.Serialization.Savable
+    public abstract partial class DemirAtama : ZENTEZO.Serialization.Savable
     {
-        public KirisDemirAtama ToKir { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
         public KolonDemirAtama ToKol { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -103,7 +103,7 @@ namespace BaseDefinitions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData(STA.Structures.Structure Yapi)
+        public MainData(ZENTEZO.Structures.Structure Yapi)
         {
             // This constructor creates empty sub-objects without reading saved defaults and leaves
             // the static mdata unchanged. The seismic settings always start as the TDY2007 type
@@ -114,7 +114,7 @@ namespace BaseDefinitions
             YapiEkData = new YapiBilgiEkData();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData(bool KullaniciKaydedilmisVarsayilanYukle, STA.Structures.Structure Yapi)
+        public MainData(bool KullaniciKaydedilmisVarsayilanYukle, ZENTEZO.Structures.Structure Yapi)
         {
             // The static initializer on line 54 runs this constructor while mdata is still null.
             // Publishing this instance before loading lets code reached from LoadFile find
@@ -159,7 +159,7 @@ namespace BaseDefinitions
         /// </summary>
         /// <param name="yapi"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void GetOptions(STA.Structures.Structure yapi)
+        public void GetOptions(ZENTEZO.Structures.Structure yapi)
         {
             // Building this temporary object also replaces the static mdata with it, through line
             // 131. It does not leave this instance as the global one.
@@ -177,7 +177,7 @@ namespace BaseDefinitions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainData Copy(STA.Structures.Structure Yapi)
+        public MainData Copy(ZENTEZO.Structures.Structure Yapi)
         {
             // The copy is made by round-tripping through the text form that SaveFile produces. The
             // copy therefore shares no sub-objects with this instance, and it only carries what
@@ -197,7 +197,7 @@ namespace BaseDefinitions
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void LoadFile(List<string> Satir, STA.Structures.Structure Yapi)
+        public void LoadFile(List<string> Satir, ZENTEZO.Structures.Structure Yapi)
         {
             Genel.Arayuz.Dosyalama dos = new Genel.Arayuz.Dosyalama(Satir);
 
@@ -270,7 +270,7 @@ namespace BaseDefinitions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadFile(string filename, bool ExistingProject, STA.Structures.Structure Yapi)
+        public void LoadFile(string filename, bool ExistingProject, ZENTEZO.Structures.Structure Yapi)
         {
             // A filename that does not exist gives an empty list. Loading then proceeds with
             // freshly created sub-objects and no stored values, and no exception is thrown.
@@ -279,7 +279,7 @@ namespace BaseDefinitions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void LoadFile(Stream str, bool ExistingProject, STA.Structures.Structure Yapi)
+        public void LoadFile(Stream str, bool ExistingProject, ZENTEZO.Structures.Structure Yapi)
         {
             // The stream lines are handed to the same list-based loader, so the stream path and
             // the file path share one set of rules.
@@ -288,6 +288,16 @@ namespace BaseDefinitions
         }
 
         #endregion
+
+        /// <summary>
+        /// Copies the fields that type t and its bases declare from one settings object to another.
+        /// </summary>
+        static void KopyaAl(object to, object from, Type t)
+        {
+            for (; t != null && t != typeof(Savable); t = t.BaseType)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    f.SetValue(to, f.GetValue(from));
+        }
 
         #region Codes
 
@@ -323,12 +333,21 @@ namespace BaseDefinitions
             public DesignCodesStl DesCodeStl;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal Codes(STA.Structures.Structure yapi)
+            internal Codes(ZENTEZO.Structures.Structure yapi)
             {
                 // A new Codes object starts with no seismic code and the YDKT steel code. Stored
                 // values replace these only when they are read afterwards.
                 Seismic = SeismicCodes.None;
                 DesCodeStl = DesignCodesStl.YDKT;
+            }
+
+            /// <summary>
+            /// Takes the codes chosen in another settings object.
+            /// </summary>
+            internal void SetOptions(Codes from)
+            {
+                Seismic = from.Seismic;
+                DesCodeStl = from.DesCodeStl;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -346,6 +365,11 @@ namespace BaseDefinitions
 
         public class SeismicData : Savable
         {
+            /// <summary>
+            /// Takes every setting of another seismic settings object of the same kind; of another
+            /// kind, the settings common to all seismic codes.
+            /// </summary>
+            internal void FillFrom(SeismicData from) => KopyaAl(this, from, from.GetType() == GetType() ? GetType() : typeof(SeismicData));
             #region Temel Ayarlar
             /// <summary>
             /// Spektrum Tipi
@@ -502,7 +526,7 @@ namespace BaseDefinitions
 
             #region Yönetmelik Uygunluk
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool YonetmelikUygunlukTDY2007(nDocument.DocBase dbase, STA.Structures.Structure yapi)
+            public bool YonetmelikUygunlukTDY2007(nDocument.DocBase dbase, ZENTEZO.Structures.Structure yapi)
             {
                 return true;
             }
@@ -557,7 +581,7 @@ namespace BaseDefinitions
             #endregion
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool SeismicDesign(STA.Structures.Structure Yapi)
+            public bool SeismicDesign(ZENTEZO.Structures.Structure Yapi)
             {
                 return true;
             }
@@ -586,6 +610,10 @@ namespace BaseDefinitions
         [TypeConverter(typeof(ExpandableObjectConverter))]
         public class DesignCodeData : Savable
         {
+            /// <summary>
+            /// Takes every setting of another design settings object.
+            /// </summary>
+            internal void FillFrom(DesignCodeData from) => KopyaAl(this, from, typeof(DesignCodeData));
             private BetonarmeKirisTasarimBilgisi kirisTasarimBilgi;
             private BetonarmeMalzemeBilgisi malzemeBilgi;
             public string tsen4save;
@@ -1780,12 +1808,12 @@ namespace BaseDefinitions
                 /// <param name="Yapi"></param>
                 /// <returns></returns>
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                public HashSet<Frame> CiktiFrame(STA.Structures.Structure Yapi)
+                public HashSet<Frame> CiktiFrame(ZENTEZO.Structures.Structure Yapi)
                 {
                     // Each type flag that is switched off passes 0, so that design type is left
                     // out of the query. With a null structure the result is null unless a
                     // selection exists.
-                    var CiktiFrm = Yapi == null ? null : Yapi.GetStructurePartsByDesignType(TipKIRIS ? FrameDesignType.BEAM : 0, TipKOLON ? FrameDesignType.COLUMN : 0, TipCAPRAZ ? FrameDesignType.BRACE : 0, TipGERGI ? FrameDesignType.TENSIONONLYBRACE : 0, TipMAKAS ? FrameDesignType.TRUSS : 0, TipASIK ? FrameDesignType.TRUSSDEPUTY : 0);
+                    var CiktiFrm = Yapi == null ? null : Yapi.GetStructurePartsByDesignType(TipKIRIS ? (FrameDesignType.AnaKiriş | FrameDesignType.AraKiriş) : 0, TipKOLON ? FrameDesignType.SteelColumn : 0, TipCAPRAZ ? FrameDesignType.Çapraz : 0, TipGERGI ? FrameDesignType.Rod : 0, TipMAKAS ? FrameDesignType.TrussAll : 0, TipASIK ? FrameDesignType.Aşık : 0);
 
                     // A non-empty selection replaces the type-based result entirely. The type
                     // switches have no effect on which frames are returned in that case.
@@ -1853,7 +1881,7 @@ namespace BaseDefinitions
                     // MinLoad; the bound is inclusive, so a value equal to MinLoad prints. The
                     // type part passes when TipKullan is 0 or TipAtla is true on its own. CiktiFrm
                     // must not be null here.
-                    if (CiktiFrm.Contains(item.Key) && (CiktiTipKisitlamasi || (CiktiTipler.Contains(item.Key.Properties.sActive) && TipKullan == 1 && TipAtla == true) || TipAtla) && item.Value >= MinLoad)
+                    if (CiktiFrm.Contains(item.Key) && (CiktiTipKisitlamasi || (CiktiTipler.Contains(item.Key.DesingTyper.DesingType) && TipKullan == 1 && TipAtla == true) || TipAtla) && item.Value >= MinLoad)
                         return true;
                     else
                         return false;
@@ -1870,12 +1898,12 @@ namespace BaseDefinitions
                     // Vec2 array whose elements start at their default value. Types that are
                     // switched off get no key, so lookups for them must check for the key first.
                     Dictionary<Object, Vec2[]> PlanKesitDuzlem = new Dictionary<object, Vec2[]>();
-                    if (TipKIRIS) PlanKesitDuzlem.Add(FrameDesignType.BEAM, new Vec2[2]);
-                    if (TipKOLON) PlanKesitDuzlem.Add(FrameDesignType.COLUMN, new Vec2[2]);
-                    if (TipCAPRAZ) PlanKesitDuzlem.Add(FrameDesignType.BRACE, new Vec2[2]);
-                    if (TipGERGI) PlanKesitDuzlem.Add(FrameDesignType.TENSIONONLYBRACE, new Vec2[2]);
-                    if (TipMAKAS) PlanKesitDuzlem.Add(FrameDesignType.TRUSS, new Vec2[2]);
-                    if (TipASIK) PlanKesitDuzlem.Add(FrameDesignType.TRUSSDEPUTY, new Vec2[2]);
+                    if (TipKIRIS) PlanKesitDuzlem.Add((FrameDesignType.AnaKiriş | FrameDesignType.AraKiriş), new Vec2[2]);
+                    if (TipKOLON) PlanKesitDuzlem.Add(FrameDesignType.SteelColumn, new Vec2[2]);
+                    if (TipCAPRAZ) PlanKesitDuzlem.Add(FrameDesignType.Çapraz, new Vec2[2]);
+                    if (TipGERGI) PlanKesitDuzlem.Add(FrameDesignType.Rod, new Vec2[2]);
+                    if (TipMAKAS) PlanKesitDuzlem.Add(FrameDesignType.TrussAll, new Vec2[2]);
+                    if (TipASIK) PlanKesitDuzlem.Add(FrameDesignType.Aşık, new Vec2[2]);
                     return PlanKesitDuzlem;
                 }
                 #endregion

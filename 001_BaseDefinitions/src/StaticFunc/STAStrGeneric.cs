@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Connections.ConnectionElements;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts;
@@ -37,14 +36,14 @@ namespace StaticFunc
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void CubukKesimYuzey(ZENTEZO.Structures.StructureElements.Frames.Frame Frm, double StrtGpUzak,
             out Vector3d KesimNokta, out Vector3d KesNor, out Vector3d FrmAx2, out Vector3d FrmAx3)
-        { KesimNokta = FrmAx2 = FrmAx3 = null; KesNor = null; }
+        { KesimNokta = FrmAx2 = FrmAx3 = default; KesNor = default; }
 
         /// <summary>
         /// Sürekli Temel Çevresi - P0 ve P1 Sol Alt ve Sol Üst Köşe, Dik Kat Sayısı P1, P0 Farkı
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SurekliTemelCevre(FoundationContinuous surek, out Vec2 p0, out Vec2 p1, out Vec2 DikGenis)
-        { p0 = p1 = DikGenis = null; }
+        { p0 = p1 = DikGenis = default; }
 
         /// <summary>
         /// Mesnette Kabul Yetkisi 
@@ -82,13 +81,13 @@ namespace StaticFunc
         public static void CalcAxisInPoint(Frame frm,
             double StartGPUzREL, double frmLEN, Vector3d StartGraphicsPoint,
             out Vector3d KolAx1,out Vector3d KolAx2,out Vector3d KolAx3, out Vector3d point)
-        { KolAx1 = KolAx2 = KolAx3 = point = null; }
+        { KolAx1 = KolAx2 = KolAx3 = point = default; }
 
         /// <summary> Çubuk Üzerinde Hat Koordinatı Bulur </summary>
         /// <param name="StartGPUzak">Relatif değil Gerçek Uzaklık</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Vector3d PointOnFrame(Frame frm, double StartGPUzak)
-        { return null; }
+        { return default; }
 
         /// <summary> Çubuk Üzerinde Hat Koordinatı Bulur </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -150,7 +149,7 @@ namespace StaticFunc
         /// <summary> Parçanın V1V2 Levhalarının Max Değerlerini Bul (en,boy) </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Vec2f LevhaV1V2BH(Part part)
-        { return null; }
+        { return default; }
 
         #endregion
 
@@ -185,7 +184,7 @@ namespace StaticFunc
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Vector3d ArcCenter(Frame frm)
-        { return null; }
+        { return default; }
 
         #endregion
 
@@ -218,6 +217,11 @@ namespace StaticFunc
         #endregion
 
         #region UnloadEventSender2
+
+        /// <summary>
+        /// Called when a structure is unloaded.
+        /// </summary>
+        public delegate void UnloadingDelegate(ZENTEZO.Structures.Structure structure);
 
         public partial class UnloadEventSender2
         {
@@ -275,21 +279,21 @@ namespace StaticFunc
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public Vector3d Nearest(Vector3d point)
-            { return null; }
+            { return default; }
 
             /// <summary>
             /// Çubuk Üzerindeki En yakın noktayı bulur
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static Vector3d Nearest(Frame frm, Vector3d point)
-            { return null; }
+            { return default; }
 
             /// <summary>
             /// Uzaklıktaki Noktalara Çubuk Eksenleri Etki Eden Kolon Tesirler
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void CalcAxisInPoint(Vector3d point, out Vector3d KolAx1, out Vector3d KolAx2, out Vector3d KolAx3)
-            { KolAx1 = KolAx2 = KolAx3 = null; }
+            { KolAx1 = KolAx2 = KolAx3 = default; }
 
             /// <summary>
             /// The C# language requires every out parameter to be assigned on all paths, which is
@@ -297,7 +301,7 @@ namespace StaticFunc
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void CalcAxisInPoint(Frame frm, DetailBase conn, out Vector3d KolAx1, out Vector3d KolAx2, out Vector3d KolAx3)
-            { KolAx1 = KolAx2 = KolAx3 = null; }
+            { KolAx1 = KolAx2 = KolAx3 = default; }
 
             /// <summary>
             /// Sağlam noktalara Çubuk Eksenleri Etki Eden Kolon Tesirler
@@ -305,7 +309,7 @@ namespace StaticFunc
             /// <param name="KolAx1">Kolon' da Baseload0:OutGUY,KolAxis1:, KolAxis2:</param>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void CalcAxisInPoint(Frame frm, Vector3d point, out Vector3d KolAx1, out Vector3d KolAx2, out Vector3d KolAx3)
-            { KolAx1 = KolAx2 = KolAx3 = null; }
+            { KolAx1 = KolAx2 = KolAx3 = default; }
 
 
             /// <summary>

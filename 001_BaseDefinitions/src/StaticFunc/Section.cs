@@ -12,7 +12,7 @@ using ZENTEZO.Serialization;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 
 using Genel;
-using GenelKesit.Mukavemet;
+using static GenelKesit.Mukavemet;
 using SectionDesigner;
 
 namespace StaticFunc
@@ -468,7 +468,7 @@ namespace StaticFunc
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ZENTEZO.Graphics.Vector3d[] P0P1(ZENTEZO.Graphics.Vector3d GrpPnt, ZENTEZO.Graphics.Vector3d Ax2, ZENTEZO.Graphics.Vector3d Ax3)
-				=> P0P1(GrpPnt, Ax2, Ax3, ZENTEZO.Graphics.Vector3d.UnitExtrude(Ax2, Ax3));
+				=> P0P1(GrpPnt, Ax2, Ax3, ZENTEZO.Graphics.Vector3d.CreateCrossVector(Ax2, Ax3));
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ZENTEZO.Graphics.Vector3d[] P0P1(ZENTEZO.Graphics.Vector3d GrpPnt, ZENTEZO.Graphics.Vector3d Ax2, ZENTEZO.Graphics.Vector3d Ax3, ZENTEZO.Graphics.Vector3d UcKesimNorm) => null;
 			#endregion Fiziksel

@@ -1,6 +1,6 @@
-using static KesitHesap.Conn.Temp.MakCapBir;
+using KesitHesap.Conn.Temp.MakCapBir;
 using nDocument;
-using static nDocument.DocObject;
+using nDocument.DocObject;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

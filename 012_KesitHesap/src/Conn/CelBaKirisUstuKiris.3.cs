@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using nDocument;
-using static nDocument.DocObject;
+using nDocument.DocObject;
 
 namespace KesitHesap.Conn
 {

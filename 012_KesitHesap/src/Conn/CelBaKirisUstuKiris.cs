@@ -1,6 +1,6 @@
 using KesitHesap.Conn.Temp;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using static nDocument.DocObject;
+using nDocument.DocObject;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -4,7 +4,10 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Shear;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffn;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlts;
 
 
 namespace KesitHesap.Conn

@@ -15,7 +15,6 @@ using System.Runtime.CompilerServices;
 
 namespace KesitHesap.Conn
 {
-    using Temp;
 
     internal static partial class FuncConn
     {

@@ -1,6 +1,6 @@
 using Genel.Tools3D;
 using nDocument;
-using static nDocument.DocObject;
+using nDocument.DocObject;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;

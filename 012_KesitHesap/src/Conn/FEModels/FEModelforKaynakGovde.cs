@@ -1,4 +1,6 @@
+using Genel.ExceptionHelpers;
 
+using ZENTEZO.Structures.Connections.SectionCut;
 
 namespace KesitHesap.Conn.FEModels
 {

@@ -2,9 +2,9 @@ using System;
 
 namespace KesitHesap.Conn.Temp
 {
-    partial class ForceTransFrame : ForceTrans
+    class ForceTransFrame : ForceTrans
     {
-        internal partial class KaynakTrans : Object
+        internal class KaynakTrans : Object
         {
             /// <summary>
             /// Both properties are get-only, so a KayOz keeps the values it was created with.

@@ -5,11 +5,17 @@ using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
+using STA;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using nDocument;
-using static nDocument.Spcl;
+using WELD.Hesaplar;
+using nDocument.Spcl;
+using Metraj;
+using ZENTEZO.Structures.Connections.Connectors.Abstraction;
+using WELD;
 using BaseDefinitions;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using STA.Generic;
 
 namespace KesitHesap.Conn.Temp
 {

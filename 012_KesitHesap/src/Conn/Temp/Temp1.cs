@@ -1,5 +1,5 @@
 using Genel;
-using static Genel.MyM.PoligonChecks;
+using Genel.MyM.PoligonChecks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -9,7 +9,7 @@ namespace KesitHesap.Conn.Temp
 	{
         internal abstract partial class BulonCompMeth
 		{
-			internal partial class YieldLineModeller
+			internal class YieldLineModeller
 			{
 				internal class LevhaKenar : PoliKenTol
 				{

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Genel;
-using static GenelKesit.Betonarme;
+using GenelKesit.Betonarme;
 using nDocument;
+using STA.Connection;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Bolts;
@@ -11,14 +12,19 @@ using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.Remarks;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Masses;
+using ZENTEZO.Structures.StructureElements.Materials;
 using StaticFunc;
 using static StaticFunc.Hes;
 using static StaticFunc.Hes.TP;
 using static StaticFunc.Section;
 using System.Windows.Forms;
-using static nDocument.DocObject;
+using ZENTEZO.Structures.Connections.ConnectionParts.HoleMaterials;
+using nDocument.DocObject;
+using static ZENTEZO.Structures.Connections.ConnectorRow;
 
 
 namespace KesitHesap.Conn.Temp

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using STA.Connections.Databases;
 using ZENTEZO.FiniteElements;
 namespace KesitHesap.Conn.Temp
 {
