@@ -18,36 +18,11 @@ namespace KesitHesap
     /// Static helpers for cold-formed member checks: building section parts and their points on a
     /// design frame, and the frame design types this check accepts.
     /// </summary>
-    public static class AISIFrameCheck
+    public static partial class AISIFrameCheck
     {
         internal static float MomGuvKats = 1.0f;
 
-        /// <summary>
-        /// Frame design types this check accepts.
-        /// </summary>
-        internal static FrameDesignType[] DesignAccept = new FrameDesignType[]
-        {
-                FrameDesignType.Beam,
-                FrameDesignType.CastellBeam,
-                FrameDesignType.Column,
-                FrameDesignType.GirderEccentricBrace,
-                FrameDesignType.Brace,
-                FrameDesignType.GirderSingletonBrace
-        };
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InceCidarKesitOzellik(DesignMap.MapFrame desfrm, DocBase dbase)
-        {
-            desfrm.IncCidClds = new List<CldFrmParca>();
-            desfrm.KesitCevir = false;
-
-            // Sec must be a ColdFormSection; otherwise the cast gives null and reading its Nodes
-            // throws.
-            desfrm.IncCidKsitNokt = CldFrmParca.KesitNokta(desfrm.Sec as ColdFormSection, desfrm.KesitCevir);
-            // Mat.Matyasi must be a SteelMaterial; otherwise the cast gives null and reading
-            // Thickness throws.
-            desfrm.IncCidClds = CldFrmParca.Kesit(desfrm.Sec as ColdFormSection, (desfrm.Mat.Matyasi as SteelMaterial).Thickness, desfrm.KesitCevir);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InceCidarAsikKusak(DesignMap.MapFrame desfrm, DocBase dbase)
@@ -58,7 +33,7 @@ namespace KesitHesap
         /// One flat or curved part of a cold-formed section, holding its geometry, stiffness and
         /// buckling values.
         /// </summary>
-        internal class CldFrmParca
+        internal partial class CldFrmParca
         {
             internal RijitTip RijTip;
             internal TasarTip TasTip;
@@ -109,7 +84,7 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CldFrmParca(Vec2f p0, Vec2f p1, float t, float w_Eksenel)
             {
-                this.LoadedWidth = (p1 - p0).Length;
+                this.LoadedWidth = (float)(p1 - p0).Length;
                 this.w_Eksenel = w_Eksenel;
                 this.WidthToThickness = LoadedWidth;
             }
@@ -125,41 +100,6 @@ namespace KesitHesap
                 this.OuterCornerRadius = R + t05;
                 this.FlangeDistance = (EgrilikAci);
                 this.RequiredInertia = (EgrilikAci * R * OuterCornerRadius);
-            }
-            /// <summary>
-            /// Moves the section nodes to Z = 0 and shifts them so the centre of their bounding box
-            /// sits at the origin. This is not the area centroid. Example: x from 0 to 10 and y
-            /// from 0 to 20 give centre (5,10), so node (0,0) becomes (-5,-10). No nodes give an
-            /// empty array.
-            /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Vec3f[] KesitNokta(ColdFormSection cfSec, bool KesitCevir)
-            {
-                Vec2f[] npts = cfSec.Nodes;
-                Vec3f[] pts = new Vec3f[npts.Length];
-                {
-                    for (int i = 0; i < pts.Length; i++)
-                    {
-                        pts[i] = new Vec3f(npts[i], 0.0f);
-                    }
-                }
-
-                Vec3f min = new Vec3f(double.MaxValue);
-                Vec3f max = new Vec3f(double.MinValue);
-                for (int i = 0; i < pts.Length; i++)
-                {
-                    min = Vec3f.Min(min, pts[i]);
-                    max = Vec3f.Max(max, pts[i]);
-                }
-                Vec3f avr = new Vec3f((min + max) / 2.0);
-                // Keeps the shift in the section plane so Z stays 0 for every point.
-                avr.Z = 0;
-
-                for (int i = 0; i < pts.Length; i++)
-                {
-                    pts[i] -= avr;
-                }
-                return pts;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static List<CldFrmParca> Kesit(ColdFormSection cfSec, float t, bool KesitCevir)

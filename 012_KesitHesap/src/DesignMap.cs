@@ -1916,6 +1916,7 @@ namespace KesitHesap
 			#region Çelik
 			public class DesignOutS : DesignOut
 			{
+				internal DesignOutS(MapFrame mframe, OptimData odat) : base(mframe, odat) { }
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static float KesitOner(MapFrame mframe, SectionContainer SectUse) { return 0; }
 				[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1926,6 +1927,7 @@ namespace KesitHesap
 			#region Beton
 			public class DesignOutC : DesignOut
 			{
+				internal DesignOutC(MapFrame mframe, OptimData odat) : base(mframe, odat) { }
 				public DemirAtama demata;
 
 				#region Hatalar
@@ -2131,8 +2133,8 @@ namespace KesitHesap
 				// reinforced concrete column and 1.5 for a steel beam. Every other type keeps the
 				// rounded length. Only Tasiyici[0] is looked at, so the order of that list decides
 				// which rule applies.
-				if (this.Tasiyici[0].Frame.DesignType == FrameDesignType.REINFORCED_CONCRETE_COLUMN) limt = 0.8;
-				else if (this.Tasiyici[0].Frame.DesignType == FrameDesignType.STEEL_BEAM) limt = 1.5;
+				if (this.Tasiyici[0].Frame.DesingTyper.DesingType == FrameDesignType.ConcreteColumn) limt = 0.8;
+				else if ((this.Tasiyici[0].Frame.DesingTyper.DesingType & (FrameDesignType.AnaKiriş | FrameDesignType.AraKiriş)) != 0) limt = 1.5;
 				// The displayed range always starts at 0, so the upper limit set above is what
 				// gives the range its width.
 				dbase.ExpProp.MinMax = new Vec2(0, limt);

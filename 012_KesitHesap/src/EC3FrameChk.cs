@@ -25,7 +25,7 @@ namespace KesitHesap
     /// Eurocode 3 checks for steel frame members: section class, flexural and lateral-torsional
     /// buckling, web shear buckling, cold-formed sections and the bending-axial interaction.
     /// </summary>
-    public static class EC3FrameChk
+    public static partial class EC3FrameChk
     {
         #region callerHelp
         internal static string TSEN { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
@@ -106,30 +106,37 @@ namespace KesitHesap
             }
 
             /// <summary>
-            /// Computes imperfection factors, Φ values and reduction factors for three slenderness
-            /// values at once. Component x goes with Lam_X, y with Lam_Y and z with Lam_XY.
+            /// Imperfection factors (EN 1993-1-1 Table 6.1), Φ and reduction factors χ (6.3.1.2)
+            /// for three slenderness values: x for Lam_X with the curve's Y letter, y for Lam_Y
+            /// and z for Lam_XY (torsional buckling) with its Z letter. HataliKesit is set when
+            /// BuckCurve names no curve for an axis.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void BuclingReduction(DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes BuckCurve, double Lam_X, double Lam_Y, double Lam_XY, out Genel.Vec3 Alfa, out Genel.Vec3 Phi, out Genel.Vec3 XX, out bool HataliKesit)
             {
-                // Only the first imperfection factor depends on BuckCurve: 0.8 for EjectDergi,
-                // otherwise 0.21. The second and third components are fixed at 0.34 and 0.49 for
-                // every curve.
-                Alfa = new Genel.Vec3(BuckCurve == DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes.EjectDergi ? 0.8f : 0.21f, 0.34f, 0.49f);
-                Phi = new Genel.Vec3((float)((Lam_X.Pow2() + (1 + Genel.Mat.Abs(Alfa.x) * (Lam_X - 0.2)) + Lam_X.Pow2()) / 2),
-                                      (float)((Lam_Y.Pow2() + (1 + Genel.Mat.Abs(Alfa.y) * (Lam_Y - 0.2)) + Lam_Y.Pow2()) / 2),
-                                      (float)((Lam_XY.Pow2() + (1 + Genel.Mat.Abs(Alfa.z) * (Lam_XY - 0.2)) + Lam_XY.Pow2()) / 2));
-                XX = new Genel.Vec3((float)(1 / (Phi.x + Genel.Mat.Sqr(Phi.x.Pow2() - Lam_X.Pow2()))),
-                                    (float)(1 / (Phi.y + Genel.Mat.Sqr(Phi.y.Pow2() - Lam_Y.Pow2()))),
-                                    (float)(1 / (Phi.z + Genel.Mat.Sqr(Phi.z.Pow2() - Lam_XY.Pow2()))));
-                // The flag is set whenever any one of the three slenderness values exceeds 1. It
-                // does not depend on the computed reduction factors.
-                HataliKesit = Lam_X > 1f || Lam_Y > 1f || Lam_XY > 1f;
+                float ay = EgriAlfa((int)BuckCurve & 0x1F), az = EgriAlfa(((int)BuckCurve >> 5) & 0x1F);
+                HataliKesit = ay == 0 || az == 0;
+                Alfa = new Genel.Vec3(ay, az, az);
+                Phi = new Genel.Vec3(PhiHes(Alfa.x, Lam_X), PhiHes(Alfa.y, Lam_Y), PhiHes(Alfa.z, Lam_XY));
+                XX = new Genel.Vec3(XXHes(Phi.x, Lam_X), XXHes(Phi.y, Lam_Y), XXHes(Phi.z, Lam_XY));
             }
 
             /// <summary>
+            /// α of the curve whose bit is given: a0, a, b, c, d.
+            /// </summary>
+            static float EgriAlfa(int egri) => egri == 0x1 ? 0.13f : egri == 0x2 ? 0.21f : egri == 0x4 ? 0.34f : egri == 0x8 ? 0.49f : egri == 0x10 ? 0.76f : 0;
+            /// <summary>
+            /// Φ = 0.5 [1 + α (λ̄ - 0.2) + λ̄²]
+            /// </summary>
+            static double PhiHes(double Alfa, double Lam) => 0.5 * (1 + Alfa * (Lam - 0.2) + Lam.Pow2());
+            /// <summary>
+            /// χ = 1 / (Φ + √(Φ² - λ̄²)), at most 1.
+            /// </summary>
+            static double XXHes(double Phi, double Lam) => Math.Min(1, 1 / (Phi + Genel.Mat.Sqr(Phi.Pow2() - Lam.Pow2())));
+
+            /// <summary>
             /// Picks the imperfection factor from the curve letter, then derives Φ_LT and the
-            /// reduction factor from Lam_LT.
+            /// reduction factor from Lam_LT (EN 1993-1-1 6.3.2.2).
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void BuclingReductionLateralTorsional(char LatTorBckCr, float Lam_LT, out float Alfa_LT, out float Phi_LT, out float XX_LT)
@@ -144,8 +151,8 @@ namespace KesitHesap
                     case 'c': Alfa_LT = 0.49f; break;
                     case 'd': Alfa_LT = 0.76f; break;
                 }
-                Phi_LT = (float)((Lam_LT.Pow2() + (1 + Alfa_LT * (Lam_LT - 0.2f)) + Lam_LT.Pow2()) / 2);
-                XX_LT = (float)(1 / (Phi_LT + Genel.Mat.Sqr(Phi_LT.Pow2() - Lam_LT.Pow2())));
+                Phi_LT = (float)PhiHes(Alfa_LT, Lam_LT);
+                XX_LT = (float)XXHes(Phi_LT, Lam_LT);
             }
 
             #region ec1993 buckling helper
@@ -241,7 +248,7 @@ namespace KesitHesap
         /// Models a cold-formed section as profiles built from nodes and lines, so each plate part
         /// can be checked separately.
         /// </summary>
-        public class ColdForm
+        public partial class ColdForm
         {
             internal float AburutKesit;
             internal float tRedMin;
@@ -258,8 +265,6 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             static ColdForm() { }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ColdForm(SectionContainer sec, BasincYonleri BasincYonu, float BasincCizgisiOrtayaUzaklik, ZENTEZO.Structures.StructureElements.Frames.Frame Frame, DocBase dbase) { var sp = sec.dijitalCiz(Frame.kesit?.rotation ?? 0, Frame.kesit?.offset ?? new Genel.Vec2f()); }
             internal class CalisKisim
             {
                 internal class CalisYon
@@ -409,9 +414,8 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void fyEps(Frame stafrm, out float fy, out float eps)
         {
-            // The material value is narrowed to float here, and every later eps-based limit uses
-            // this rounded fy.
-            fy = (float)stafrm.DesSteelMaterial.fy.t.f;
+            // The yield strength of the frame's steel material; every later eps-based limit uses it.
+            fy = ((FrameSteelMaterial)stafrm.Material).fy;
             // 235 is the reference yield strength, so fy must be in the same unit. Example: fy =
             // 355 gives eps = √(235 / 355) ≈ 0.814, and fy = 235 gives 1. fy of zero gives an
             // infinite eps, and a negative fy gives NaN.

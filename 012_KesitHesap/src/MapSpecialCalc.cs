@@ -23,13 +23,13 @@ namespace KesitHesap
     /// bracing (MapCapraz) and bracing axes (MapAksSistem). Each type is Savable and is built from
     /// a DesignMap by its static Generate.
     /// </summary>
-    public static class MapSpecialCalc
+    public static partial class MapSpecialCalc
     {
         /// <summary>
         /// Design data for one member group, reached through MainFrames and the chord groups
         /// GrupAx2, GrupAx3 and GrpOthr.
         /// </summary>
-        public class MapCokParBasCubugu : Savable
+        public partial class MapCokParBasCubugu : Savable
         {
             /// <summary>
             /// The chord groups and MainFrames are marked NonSerialized, so they are not in the
@@ -92,34 +92,6 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal MapCokParBasCubugu(List<TrusGeneralChord> Gruplar, List<Frame> mainframes)
             {
-            }
-
-            /// <summary>
-            /// Collects the static second nodes of the first main frame that are also chord nodes
-            /// of the truss that owns the frame. The result is empty when none of them lie on a
-            /// chord. The HashSet drops any node listed twice.
-            /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            internal HashSet<NodeFE> LinkedTrussGrupNodes()
-            {
-                // Only the first frame is used. MainFrames must be non-null and hold at least one
-                // frame, or this line throws.
-                var Cubuk = MainFrames[0];
-                var nds = new HashSet<NodeFE>();
-                // The cast gives null when the owning structure is not a Truss, and the next line
-                // then throws NullReferenceException. The frame must therefore belong to a Truss.
-                var trss = Cubuk.HP.Structure as Truss;
-                var chrdnds = trss.ChordNodes();
-                // Keeps only the nodes that appear in both sets, in the order the second nodes are
-                // visited.
-                foreach (var nd in Cubuk.HP.StaticSecondNodes)
-                {
-                    if (chrdnds.Contains(nd))
-                    {
-                        nds.Add(nd);
-                    }
-                }
-                return nds;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -483,7 +455,14 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal MapAksSistem(MapCapraz ilkcap, Vec2 Dir, Vec2 Dik, Vec2 Loc)
             {
+                this.Dir = Dir;
             }
+
+            Vec2 Dir;
+            /// <summary>
+            /// The axis system runs along the global X direction rather than Y.
+            /// </summary>
+            public bool YonX => System.Math.Abs(Dir.x) >= System.Math.Abs(Dir.y);
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             void SelectMembers(Dictionary<Frame, Vec2[]> ColKabul, Dictionary<Frame, Vec2[]> KirKabul)

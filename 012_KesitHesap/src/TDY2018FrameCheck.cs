@@ -16,7 +16,7 @@ using StaticFunc;
 using static StaticFunc.Section;
 namespace KesitHesap
 {
-    internal static class TDY2018FrameCheck
+    internal static partial class TDY2018FrameCheck
     {
         const float nrnLimAlta = 1E+4f;
         const float nrnProAlta = 1E-4f;
@@ -175,7 +175,7 @@ namespace KesitHesap
             return true;
         }
 
-        internal class KolKirBolge
+        internal partial class KolKirBolge
         {
             /// <summary>
             /// Kolon burada düğüm noktasındaki Mpb/Mpc nin MIN degerini bulunacak.
@@ -260,7 +260,7 @@ namespace KesitHesap
             {
             }
 
-            internal class BeamDat
+            internal partial class BeamDat
             {
                 /// <summary>
                 /// Kutu Lsm 7*10+2*6+2*6+2*6=110. Kesit hasarı etkileşiminde Ip, Iv ve 2. Yönder kesit hasarı farklılıkları var. Ip ve Iv de loglama farklı.
@@ -297,21 +297,6 @@ namespace KesitHesap
                     Bitis, KolonUstuKiris, KontrolEdilmedi
                 }
 
-                internal BeamDat(SteelBeam Beam, MapFrame ColumnDesFrm, List<NodeSt> NodeCheck)
-                {
-                    this.Beam = Beam;
-                    // Beam, Beam.RParent and Beam.RParent.RParent are dereferenced without a
-                    // check, so each must be non-null or this line throws.
-                    var dbaseTs = Beam.RParent.RParent.GetBase<TDYBase>("dbasetdb");
-                    // If no TDYBase is found under that key, DosemeTutar keeps its default false.
-                    if (dbaseTs != null)
-                    {
-                        // Only AkilliKutuKesit, AkilliHadde, PinnedAkilliKutuKesit and
-                        // PinnedAkilliHadde set it true; every other design type leaves it false.
-                        DosemeTutar = Beam.Type == FrameDesignType.AkilliKutuKesit || Beam.Type == FrameDesignType.AkilliHadde ||
-                                 Beam.Type == FrameDesignType.PinnedAkilliKutuKesit || Beam.Type == FrameDesignType.PinnedAkilliHadde;
-                    }
-                }
 
                 internal void KuvvHes(Dictionary<SteelBeam, FrameResult[]> BeamRes, List<NodeSt> Nodes, ref Vector3d KolAx1)
                 {

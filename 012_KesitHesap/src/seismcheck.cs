@@ -51,6 +51,11 @@ namespace KesitHesap
         public abstract class StructuralResult:Savable
         {
             public SeismicError Errors;
+            /// <summary>
+            /// The report the member checks of the seismic design write into.
+            /// </summary>
+            [NonSerialized]
+            public DocBase Doc;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal virtual void CubukTasarimindanSonra(TDYStrucCheck tdy) { }

@@ -7,7 +7,7 @@ namespace KesitHesapForm
   /// Results window; its captions come from the nested Quavivel class so they share the QuavivelGenel
   /// language base.
   /// </summary>
-  public class FCiktilar : Form
+  public partial class FCiktilar : Form
   {
     #region Properties
 

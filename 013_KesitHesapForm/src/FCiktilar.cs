@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms.Integration;
 using static BaseDefinitions.Raporlama;
 using KesitHesap;
-using KesitHesap.RaporKont;
+using static KesitHesap.RaporKont;
 using nDocument;
 
 #pragma warning disable
@@ -16,7 +16,7 @@ namespace KesitHesapForm
    /// <summary>
    /// A form that shows the output information.
    /// </summary>
-   public class FCiktilar : Form
+   public partial class FCiktilar : Form
    {
       #region Structs
       /// <summary>

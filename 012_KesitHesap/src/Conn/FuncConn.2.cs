@@ -1,11 +1,11 @@
-using static Genel.MyM.PoligonChecks;
+using Genel.MyM.PoligonChecks;
 
 
 namespace KesitHesap.Conn
 {
 	internal static partial class FuncConn
 	{
-		internal partial class YirtilmaTahkik
+		internal class YirtilmaTahkik
 		{
 			/// <summary>
 			/// Adds no members. It only gives PoliKenIzd a name under this nesting.

@@ -1,6 +1,6 @@
 using Genel;
 using nDocument;
-using static nDocument.DocObject;
+using nDocument.DocObject;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -9,14 +9,18 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.StructureElements.Concretes;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace KesitHesap.Conn
 {
+    using Temp;
+    using KesitHesap.Kernel;
+    using KesitHesap.Kernel.Porposal;
 
-    internal static partial class FuncConn
+    internal static class FuncConn
     {
         /// <summary>
         /// This field is static and not readonly, so any code can change the 0.003 for every later
@@ -188,7 +192,7 @@ namespace KesitHesap.Conn
             }
         }
 
-        internal partial class YirtilmaTahkik
+        internal class YirtilmaTahkik
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal YirtilmaTahkik(PartPlate plate, Vector3d Center, Vector3d DirX, Vector3d DirY)

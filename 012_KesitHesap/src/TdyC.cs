@@ -1,0 +1,24 @@
+namespace KesitHesap
+{
+    /// <summary>
+    /// The codes the TBDY 2018 member checks return.
+    /// </summary>
+    internal static class TdyC
+    {
+        /// <summary>
+        /// Which slenderness limit a section was checked against.
+        /// </summary>
+        internal static class NarinlikHesap
+        {
+            internal const byte ND_118YOK = 0;
+        }
+
+        /// <summary>
+        /// The high-ductility structural system types.
+        /// </summary>
+        internal static class YuksekSunekTipleri
+        {
+            internal const byte MerkezKolonKirisYandan = 0;
+        }
+    }
+}
