@@ -218,11 +218,6 @@ namespace StaticFunc
 
         #region UnloadEventSender2
 
-        /// <summary>
-        /// Called when a structure is unloaded.
-        /// </summary>
-        public delegate void UnloadingDelegate(ZENTEZO.Structures.Structure structure);
-
         public partial class UnloadEventSender2
         {
             /// <summary>
