@@ -163,7 +163,8 @@ namespace ZENTEZO.FiniteElements.Groups
     public enum ArcDirection
     {
         Horizontal,
-        Vertical
+        Vertical,
+        No
     }
     public enum RigidZoneDirection
     {

@@ -15,13 +15,18 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameAxis CreateCopy()
         {
-            return null;
+            return (FrameAxis)MemberwiseClone();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameAxis CreateTransform(MatrixDG matrix)
         {
-            return null;
+            // The ends move with the matrix, the axes turn with it.
+            var axis = CreateCopy();
+            axis.P1 = matrix.Transform(P1);
+            axis.P2 = matrix.Transform(P2);
+            axis.gro(matrix, true);
+            return axis;
         }
 
         /// <summary>
@@ -33,6 +38,7 @@ namespace ZENTEZO.FiniteElements
         {
             P1 = bas;
             P2 = son;
+            Createxis(ref bas, ref son, rotateangle, forcedaxis3);
         }
 
         /// <summary>
@@ -42,7 +48,29 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Createxis(ref Vector3d bas, ref Vector3d son, double rotateangle, Vector3f? forcedaxis3)
         {
-            
+            // Axis 1 runs from the start to the end. Axis 2 stands up (global Z) square to it, or
+            // along global X for a vertical member, axis 3 is their cross product; both are turned
+            // by the rotation (degrees) about axis 1. A forced axis 3 fixes the plane of axes 1-3.
+            var x = (son - bas).Normalize();
+            Vector3d y;
+            if (forcedaxis3.HasValue)
+            {
+                var f = forcedaxis3.Value;
+                y = new Vector3d(f.X, f.Y, f.Z).Cross(x).Normalize();
+            }
+            else
+            {
+                y = Vector3d.ZAxis - x * x.Dot(Vector3d.ZAxis);
+                if (y.Length < 1e-9)
+                    y = Vector3d.XAxis - x * x.Dot(Vector3d.XAxis);
+                y = y.Normalize();
+            }
+            var z = x.Cross(y);
+            var a = rotateangle * System.Math.PI / 180.0;
+            axis1_Forward = x;
+            axis2_Up = y * System.Math.Cos(a) + z * System.Math.Sin(a);
+            axis3_Side = x.Cross(axis2_Up);
+            SetCosines();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -23,6 +23,12 @@ namespace ZENTEZO.Structures
         /// Whether the move tool offers a move along the second (Y) direction.
         /// </summary>
         public bool HasDeltaY { get; set; }
+
+        /// <summary>
+        /// Kinds of frame points that move together with the moved group (a truss's door and wind
+        /// ranges).
+        /// </summary>
+        public StructureGroups.Truses.FramePointType[] MustTransformPointTypes { get; set; }
     }
 
     /// <summary>

@@ -18,6 +18,11 @@ namespace ZENTEZO.Structures.FrameArray
         /// Visibility groups of the array's members; the first covers all N members.
         /// </summary>
         public List<ArraySelectGroup> SelectGroups => selectgroups ??= new List<ArraySelectGroup>() { new ArraySelectGroup(N) };
+
+        /// <summary>
+        /// The members last made from the array's segment points.
+        /// </summary>
+        public StructureElements.Frames.Frame[] LastCreatedFrames { get; set; } = new StructureElements.Frames.Frame[0];
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.FrameArray;
 
 public partial class Chord(params Vector3d[] points) : AutoSavable, IFrameSpline
 {
-    Curve arc = new Polyline(points);
+    Curve arc = new Curve(points);
     public Curve Arc { get => arc; set => arc = value; }
     public double StartOfset = 0.0;
     public double EndOfset = 0.0;
@@ -66,7 +66,8 @@ public partial class Chord(params Vector3d[] points) : AutoSavable, IFrameSpline
             case 1:
                 // With a single frame, rods follow that frame's own split points instead of this
                 // chord's split.
-                PointsFrame = SplitChord(frames[0].Points, 0, 0, meshdir).Select(Frame.CreateRod).ToArray();
+                var splitpoints = SplitChord(frames[0].Points, 0, 0, meshdir);
+                PointsFrame = Enumerable.Range(0, splitpoints.Length - 1).Select(i => Frame.CreateRod(splitpoints[i], splitpoints[i + 1])).ToArray();
                 break;
             default:
                 PointsFrame = new Frame[chord.Length - 1];

@@ -7,7 +7,7 @@ using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.FrameSections;
 using System;
 using ZENTEZO.Structures.Materials;
-using static ZENTEZO.Structures.Joints.FrameArrayJoint;
+
 using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.Connections;
 

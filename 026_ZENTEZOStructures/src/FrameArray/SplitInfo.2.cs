@@ -11,7 +11,7 @@ using static System.Math;
 
 
 namespace ZENTEZO.Structures.FrameArray;
-public class SplitInfo : AutoSavable, ICloneable
+public partial class SplitInfo : AutoSavable, ICloneable
 {
     public bool IsAllowNegativeOfset;
     bool linearProjectOnCurve = false;
@@ -26,11 +26,19 @@ public class SplitInfo : AutoSavable, ICloneable
             OnNChanged();
         }
     }
+    /// <summary>
+    /// A new division count gets equal panels unless the ratios already hold one per panel.
+    /// </summary>
     private void OnNChanged()
     {
+        if (distanceratio == null || distanceratio.Length != n)
+            distanceratio = Enumerable.Repeat(1f, Max(n, 0)).ToArray();
     }
 
-    float[] distanceratio;
+    float[] distanceratio = [];
+    /// <summary>
+    /// The relative length of each panel (one entry per division).
+    /// </summary>
     public float[] DistanceRatio
     {
         get => distanceratio;
@@ -40,97 +48,36 @@ public class SplitInfo : AutoSavable, ICloneable
         }
     }
     /// <summary>
-    /// Returns the summed ratios within [start, end], rescaled by 1/(end - start). If start equals
-    /// end, it returns only start.
+    /// The division points as fractions of the chord, mapped into [start, end]: N + 1 values from
+    /// start to end. Example: N = 4 equal panels in [0, 1] give 0, 0.25, 0.5, 0.75, 1.
     /// </summary>
     public float[] GetSummedDistanceratioNormalized(float start = 0, float end = 1)
     {
-        if (end == start) return [start];
-        ObservableFloats observables = new() { };
         var arr = GetSummedDistanceratio(0);
-
-
-        int i = 0;
-        float a = end - start;
-        foreach (var ar in arr)
-        {
-            if (ar <= start)
-            {
-                continue;
-            }
-            else if (ar >= end)
-            {
-                // When the sequence stops at end and the previous ratio is beyond start, start is
-                // added back through ReverseAdd.
-                if(arr.ElementAtOrDefault( i - 1) >start)
-                {
-                    observables.ReverseAdd(start);
-                }
-                break;
-            }
-            // The value is start + (ar - start)/a, not a*t. Example: start 0.1, end 0.9, ar 0.5
-            // gives 0.1 + 0.4/0.8 = 0.6.
-            float b =start+ (ar-start) / a;
-            observables.Add(b);
-
-            i++;
-        }
-        return observables;
+        var total = arr[^1];
+        return [.. arr.Select(ar => total == 0 ? start : start + (end - start) * ar / total)];
     }
+    /// <summary>
+    /// The running sums of the panel ratios, each panel lengthened by ofset: N + 1 values, the
+    /// first 0 and the last the total. Ratios that are zero or negative (unless negative offsets
+    /// are allowed) count as 1.
+    /// </summary>
     public float[] GetSummedDistanceratio(float ofset = 0)
     {
-        ObservableFloats observables = [];
-        var n = N;
-        // Without ratios, N + 1 entries of 1 are assumed, giving equal spacing.
-        float[] arr = distanceratio ?? new float[n].Add(1f);
-        var itemcount = arr.Length;
-        // A ratio array that does not hold N - 1 entries is replaced by defaults. The local arr
-        // still holds the old values for this pass.
-        if (itemcount + 1 != n)
-        {
-            distanceratio = new float[n].Add(1f);
-            itemcount = distanceratio.Length;
-        }
-        var vals = arr.Select(a => a * (a + ofset));
+        OnNChanged();
+        ObservableFloats observables = [0];
         float summointm = 0;
-
-        for (int i = 0, ie = 0; i < n; i++)
+        foreach (var ratio in distanceratio)
         {
-            // Negative ratios larger than 1 in magnitude are clamped to 1 unless negative offsets
-            // are allowed. Zero or non-positive scaled ratios become 1.
-            if (arr[ie] < 0)
-            {
-                if (Abs(arr[ie]) > 1 && !IsAllowNegativeOfset)
-                {
-                    arr[ie] = 1;
-                }
-            }
-            else if (arr[ie] == 0 ||
-                vals.ElementAtOrDefault(ie) <= 0)
-            {
-                arr[ie] = 1;
-            }
-
-            if (i == 0)
-            {
-                observables.Add(0);
-            }
-            else
-            {
-                observables.Add(summointm);
-            }
-            ie++;
-
-            // ie is advanced before the add, so ratio ie+1 is summed. The first ratio never adds
-            // to the running sum.
-            summointm += arr[ie];
-            summointm += ofset;
+            var r = ratio;
+            if (r == 0 || (r < 0 && !IsAllowNegativeOfset))
+                r = 1;
+            summointm += r + ofset;
+            observables.Add(summointm);
         }
-        // The final entry is the total of the stored ratios, each with the offset added.
-        observables.Add(distanceratio.Sum(a => a + ofset));
         return observables;
     }
-    MeshDirection direction;
+    MeshDirection direction = new(Vector3d.ZeroVector, Vector3d.ZeroVector);
     public MeshDirection MeshDirection { get => direction; set => direction = value; }
     bool isrealdistance;
     public bool IsRealDistance { get => isrealdistance; set => isrealdistance = value; }
@@ -163,14 +110,14 @@ public class SplitInfo : AutoSavable, ICloneable
     /// </summary>
     public Vector3d[] SplitChord(Vector3d[] points, double ofsetbas, double ofsetson, Vector3d? meshstart = null, Vector3d? meshend = null)
     {
-        Curve c = new Polyline(points);
+        Curve c = new Curve(points);
         var arrs = GetSummedDistanceratioNormalized((float)(ofsetbas), 1 - (float)ofsetson);
         if (linearProjectOnCurve)
         {
-            return [.. arrs.Select(a => c.PointAt(Vector3d.LineLock(points[0], points[^1], a), true))];
+            return [.. arrs.Select(a => c.ClosestPointTo(Vector3d.Lerp(points[0], points[^1], a)))];
         }
         return
-            [.. arrs.Select(direction.Start.Minus_To).Select(a => c.PointAt(a))];
+            [.. arrs.Select(a => c.PointAtNormalized(a))];
     }
     public void SplitTwoChord(Vector3d[] Chord1Points, Vector3d[] Chord2Points, Curve arc1, Curve arc2,
         double ofsetbas_forchord1, double ofsetbas_forchord2,
@@ -187,20 +134,19 @@ public class SplitInfo : AutoSavable, ICloneable
         if (linearProjectOnCurve)
         {
             chord1points = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord1), 1 - (float)ofsetson_forchord1)
-                .Select(a => Vector3d.LineLock(Chord1Points.First(), Chord1Points.Last(), a)).ToArray();
+                .Select(a => Vector3d.Lerp(Chord1Points.First(), Chord1Points.Last(), a)).ToArray();
             chord2points = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord2), 1 - (float)ofsetson_forchord2)
-                .Select(a => Vector3d.LineLock(Chord2Points.First(), Chord2Points.Last(), a)).ToArray();
+                .Select(a => Vector3d.Lerp(Chord2Points.First(), Chord2Points.Last(), a)).ToArray();
         }
         #endregion
         #region CURVE
         else
         {
-            var arrs11 = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord1), 1 - (float)ofsetson_forchord1)
-                .Select(a => Vector3d.LineLock(Chord1Points.First(), Chord1Points.Last(), a)).ToArray();
-            var arrs22 = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord2), 1 - (float)ofsetson_forchord2)
-                .Select(a => Vector3d.LineLock(Chord2Points.First(), Chord2Points.Last(), a)).ToArray();
-            chord1points = [.. arrs11.Select(direction.Start.Minus_To).Select(a => arc1.PointAt(a))];
-            chord2points = [.. arrs22.Select(direction.Start.Minus_To).Select(a => arc2.PointAt(a))];
+            // The points lie on the chord curves at the fractions of their length.
+            var arrs11 = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord1), 1 - (float)ofsetson_forchord1);
+            var arrs22 = GetSummedDistanceratioNormalized((float)(ofsetbas_forchord2), 1 - (float)ofsetson_forchord2);
+            chord1points = [.. arrs11.Select(a => arc1.PointAtNormalized(a))];
+            chord2points = [.. arrs22.Select(a => arc2.PointAtNormalized(a))];
         }
         #endregion
         // The split offset moves the last point of each chord toward the point before it by

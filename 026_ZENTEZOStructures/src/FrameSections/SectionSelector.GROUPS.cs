@@ -9,5 +9,49 @@ namespace ZENTEZO.Structures.FrameSections
         public void SetDependedElements()
         {
         }
+
+        /// <summary>
+        /// Where a selector is used (a truss's members get their own kinds).
+        /// </summary>
+        public enum context_Type
+        {
+            None,
+            Truss
+        }
+
+        public context_Type Context { get; set; }
+
+        /// <summary>
+        /// A selector of the section for the given use and kind of member.
+        /// </summary>
+        public SectionSelector(SectionDesigner.GeometricSection section, context_Type context, CoreApi.Design.SectionClass.SectionSelectorSectionType type) : this(section)
+        {
+            Context = context;
+            SectionType = type;
+        }
+
+        /// <summary>
+        /// The depth and the flange thickness of the selected section.
+        /// </summary>
+        public double Height => Section?.GetBound().Height ?? 0;
+
+        public double FlangeThickness => Section?.tf ?? 0;
+
+        /// <summary>
+        /// The tilt of the section a reference column gives it (degrees).
+        /// </summary>
+        public float Angle { get; set; }
+
+        public float PlumbAngle { get; set; }
+
+        /// <summary>
+        /// Gives the member this section and placement.
+        /// </summary>
+        public void SetSectionByFlangeThickness(StructureElements.Frames.Frame frame)
+        {
+            frame.SectionSelector = this;
+            frame.Section = Section;
+            frame.RotationAngle = RotationAngle;
+        }
     }
 }

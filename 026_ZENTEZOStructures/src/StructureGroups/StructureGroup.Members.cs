@@ -6,8 +6,18 @@ using ZENTEZO.Structures.StructureElements;
 namespace ZENTEZO.Structures.StructureGroups
 {
     // Members StructureGroup.cs reads and calls that no file declared.
-    public abstract partial class StructureGroup
+    public abstract partial class StructureGroup : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Tells the editors bound to the group that a property changed (an empty name: all of them).
+        /// </summary>
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
         /// <summary>
         /// The analysis settings of the group (name, visibility, mass lumping, member options).
         /// </summary>

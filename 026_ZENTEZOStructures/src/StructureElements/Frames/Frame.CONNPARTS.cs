@@ -20,10 +20,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public Vector3d TailPoint => DrawEnd;
 
-        /// <summary>
-        /// Unit direction of the member's axis.
-        /// </summary>
-        public Vector3d Axis => DirectionX;
 
         /// <summary>
         /// The member's local axes at its start.

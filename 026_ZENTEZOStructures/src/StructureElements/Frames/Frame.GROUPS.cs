@@ -57,6 +57,102 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The points other members can be anchored to: the member's two ends (once each).
         /// </summary>
         public ZENTEZO.Graphics.Vector3d[] FilteredAncorPoints => DrawStart.Equals(DrawEnd) ? new[] { DrawStart } : new[] { DrawStart, DrawEnd };
+
+        ZENTEZO.FiniteElements.FrameAxis axis;
+
+        /// <summary>
+        /// The member's local axes: given by its group (a truss turns them), else from its ends
+        /// and its rotation.
+        /// </summary>
+        public ZENTEZO.FiniteElements.FrameAxis Axis
+        {
+            get => axis ?? new ZENTEZO.FiniteElements.FrameAxis(DrawStart, DrawEnd, RotationAngle, null);
+            set => axis = value;
+        }
+
+        /// <summary>
+        /// The axes follow the reference column of the member's group again (its own axes are
+        /// dropped).
+        /// </summary>
+        public void SetFrameAxisByReferanceColumn()
+        {
+            axis = null;
+        }
+
+        /// <summary>
+        /// The direction the member's shell mesh runs in (a chord of a general truss meshes along x).
+        /// </summary>
+        public FeMesher.ShellMesher.MeshingDirections Meshing_Direction { get; set; }
+
+        /// <summary>
+        /// Set while a group changes the member, so that it is not rebuilt at once.
+        /// </summary>
+        public bool NotUpdate { get; set; }
+
+        /// <summary>
+        /// A tendon that moves with the member.
+        /// </summary>
+        public CopyOperations.IMoveObject TendonReference { get; set; }
+
+        /// <summary>
+        /// Keeps the member's rotation when it is updated.
+        /// </summary>
+        public bool AngleLock { get; set; }
+
+        /// <summary>
+        /// How the member's slope follows its ends.
+        /// </summary>
+        public AutoSlope AutoSlope { get; set; }
+
+        /// <summary>
+        /// Whether the member is split at the members framing into it.
+        /// </summary>
+        public AutoSplitState AutoSplit { get; set; }
+
+        /// <summary>
+        /// Lays the member on its present ends again (its axes follow them unless the angle is
+        /// locked).
+        /// </summary>
+        public void Update()
+        {
+            NotUpdate = false;
+            if (!AngleLock)
+                axis = null;
+            CreateFrame(DrawStart, DrawEnd);
+        }
+
+        public ZENTEZO.Graphics.Vector3d P0() => DrawStart;
+
+        public ZENTEZO.Graphics.Vector3d P1() => DrawEnd;
+
+        /// <summary>
+        /// The height of the member's middle.
+        /// </summary>
+        public double Z() => (DrawStart.z + DrawEnd.z) / 2;
+
+        /// <summary>
+        /// A steel member (a rod of a chord or a scaffold) between the two points; the heights of
+        /// the members it lies on are not needed to place it.
+        /// </summary>
+        public static Frame CreateRod(ZENTEZO.Graphics.Vector3d p1, ZENTEZO.Graphics.Vector3d p2, double? first = null, double? end = null, double? roof = null)
+        {
+            return new SteelBeam(p1, p2, null, null);
+        }
+    }
+
+    /// <summary>
+    /// How a member's slope follows its ends: from its first point, or as a column (plumb).
+    /// </summary>
+    public enum AutoSlope
+    {
+        First,
+        Column
+    }
+
+    public enum AutoSplitState
+    {
+        False,
+        True
     }
 
     public class FrameLocalAxes

@@ -8,7 +8,8 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         Top,
         Bottom,
         Center
-        , Left, Right
+        , Left, Right,
+        Aling13
 
 
     }

@@ -12,20 +12,58 @@ using ZENTEZO.Structures.Alings.PositionConstarints;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    public abstract partial class Truss:StructureGroup,IcontainSplitInfo,IAlingableFrame
+    public partial class Truss:StructureGroup,IcontainSplitInfo,IAlingableFrame
     {
 
 
         #region Abstracs
 
-        protected abstract void SetSlope(double slopeangle);
-        protected internal abstract void CreateTrussPartInner();
-        protected abstract void CreteAndUpdateChord();
-        protected abstract void GetVerticalVisibltity(out bool firsttvisible,out bool lastvisible);
+        #endregion
+
+        #region General truss (chord points and parts)
+
+        /// <summary>
+        /// A truss laid on chord points: the bottom and inner (top) chord follow their points, the
+        /// parts are built between them.
+        /// </summary>
+        protected virtual void CreteAndUpdateChord()
+        {
+            var axis = TrussCurve;
+            var up = TrussUpDirection(axis.StartPoint, axis.EndPoint);
+            TopChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
+            BottomChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
+            CreateTrussPart();
+        }
+
+        protected internal virtual void CreateTrussPartInner()
+        {
+            foreach (var part in Parts ?? new GeneralTrusses.GeneralTrussPart[0])
+            {
+                var array = part.CreateArray(this);
+                if (array != null)
+                    AddParts(array);
+            }
+        }
+
+        protected virtual void GetVerticalVisibltity(out bool firsttvisible, out bool lastvisible)
+        {
+            firsttvisible = true;
+            lastvisible = true;
+        }
+
+        /// <summary>
+        /// A truss on chord points takes its slope from its points.
+        /// </summary>
+        protected virtual void SetSlope(double slopeangle)
+        {
+            this.slopeangle = (float)slopeangle;
+        }
+
         #endregion
 
 
@@ -71,8 +109,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         protected float topradius, bottomradius;
         public bool oldtruss;
 
-        Chord topchord;
-        Chord bottomchord;
+        Chord topchord = new Chord();
+        Chord bottomchord = new Chord();
         internal List<ArrayFrame> parts = new List<ArrayFrame>();
         internal float solyagmurolukmesafesi;
         internal float sagyagmurolukmesafesi;
@@ -130,8 +168,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// </summary>
         public Truss():base()
         {
-            trusscolumn1 = new Column();
-            trusscolumn2 = new Column();
+            trusscolumn1 = new SteelColumn();
+            trusscolumn2 = new SteelColumn();
             material = Materials.FrameSteelMaterial.S235J2G3;
         }
         #endregion
@@ -441,8 +479,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             p2 = StructureBaseExtentions.Round(p2, 3);
             var baseframe1 = new BaseFrame(p1);
             var baseframe2 = new BaseFrame(p2);
-            var axis1 = new Column();
-            var axis2 = new Column();
+            var axis1 = new SteelColumn();
+            var axis2 = new SteelColumn();
             axis1.AutoSlope = AutoSlope.Column;
             axis2.AutoSlope = AutoSlope.Column;
             axis1.Start = p1;
@@ -523,7 +561,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
         protected virtual void UpdateReferencePoints()
         {
-
+            // The reference points follow the reference columns.
+            Start = trusscolumn1.Start;
+            End = trusscolumn2.End;
         }
         /// <summary>
         /// Applies RotationAngle about X to every frame axis. The bool passed to gro is true only
@@ -578,7 +618,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             foreach (var frame in frames)
             {
                 frame.AngleLock = true;
-                frame.AutoSlope = Structures.Columns.Column.AutoSlope.Column;
+                frame.AutoSlope = AutoSlope.Column;
                 frame.Update();
                 frame.SetFrameAxisByReferanceColumn();
             }
@@ -1186,7 +1226,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 column.Angle = 0;
                 column.PlumbAngle = 0;
                 column.OldRotationAngle = column.RotationAngle = 0;
-                column.AutoSlope = Structures.Columns.Column.AutoSlope.First;
+                column.AutoSlope = AutoSlope.First;
                 column.Update();
                 // FaceSlope, Top and Root are cleared after the first Update and picked up by the
                 // second. Moving them above it would let the first update run with the old values.
@@ -1270,7 +1310,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
                 column.PlumbAngle = 0;
                 column.OldRotationAngle = column.RotationAngle = 0;
                 column.Update();
-                column.AutoSlope = Structures.Columns.Column.AutoSlope.First;
+                column.AutoSlope = AutoSlope.First;
                 column.Update();
                 column.CommitPosition();
               
@@ -1563,8 +1603,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// <summary>
         /// Subclasses supply the end points; the base getters always return the default vector.
         /// </summary>
-        public virtual Vector3d StartPoint { get; }
-        public virtual Vector3d EndPoint { get; }
+        public virtual Vector3d StartPoint => Start;
+        public virtual Vector3d EndPoint => End;
 
         /// <summary>
         /// Returns null when either column has a zero Y axis, since the offsets below would

@@ -1,12 +1,38 @@
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameArray;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.StructureGroups.Truses
 {
-    // Members the truss families (rectangle, slope, triangle, trapez) call on Truss.
-    public abstract partial class Truss
+    // Members Truss.2.cs and the truss families call on Truss that no file declared.
+    public partial class Truss : IStructureGroup
     {
+        Vector3d start, end;
+
+        /// <summary>
+        /// The ends of the truss axis, as its reference columns give them (UpdateReferencePoints).
+        /// </summary>
+        public Vector3d Start { get => start; set => start = value; }
+
+        public Vector3d End { get => end; set => end = value; }
+
+        public Column RefrenceColumn1 => trusscolumn1;
+
+        public Column RefrenceColumn2 => trusscolumn2;
+
+        /// <summary>
+        /// The split settings of the diagonals the copies of the truss take over.
+        /// </summary>
+        internal SplitInfo splitinfodata = new SplitInfo();
+
+        /// <summary>
+        /// The upper chord of a truss laid on chord points (TrussManager's templates set its points):
+        /// it is the truss's top chord.
+        /// </summary>
+        public Chord InnerChord { get => TopChord; set => TopChord = value; }
+
         public SplitInfo[] SplitInfos
         {
             get => new[] { SplitInfo };
@@ -14,9 +40,209 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         }
 
         /// <summary>
-        /// The axis of the truss, from its first node to its second.
+        /// False while the truss is being built, so that setters do not rebuild it meanwhile.
         /// </summary>
-        protected TrussAxisLine TrussCurve => new TrussAxisLine(new Vector3d(X1, Y1, Z1), new Vector3d(X2, Y2, Z2));
+        public bool ShoudUpdate { get; set; } = true;
+
+        /// <summary>
+        /// Run after the truss was built, by the view that shows it.
+        /// </summary>
+        public GroupCommand ReloadCommand { get; set; }
+
+        /// <summary>
+        /// Set by a caller to stop the column alignment after its first pass.
+        /// </summary>
+        protected bool operateIsStop;
+
+        /// <summary>
+        /// The array mesh of an IMeshCalculater truss is built only when this is on.
+        /// </summary>
+        protected bool isEnableArrayMesh;
+
+        public Vector3d OrjinalPoint { get; set; }
+
+        public Vector3d OrjinalEndPoint { get; set; }
+
+        /// <summary>
+        /// The node points of the truss's members (its chord and part ends).
+        /// </summary>
+        public Vector3d[] GroupMesh { get; private set; } = new Vector3d[0];
+
+        /// <summary>
+        /// The local axes of the truss: along its axis, in its plane (up) and out of its plane.
+        /// </summary>
+        public ZENTEZO.FiniteElements.FrameAxis Axis => new ZENTEZO.FiniteElements.FrameAxis(Start, End, RotationAngle, null);
+
+        /// <summary>
+        /// The chords laid by rectangle-section chord shapes, and the frames they hold.
+        /// </summary>
+        public TrussFrameList RectangleTopChord { get; } = new TrussFrameList();
+
+        public TrussFrameList RectangleBottomChord { get; } = new TrussFrameList();
+
+        public Frame[] RectangularFrames => RectangleTopChord.Frames.Union(RectangleBottomChord.Frames).ToArray();
+
+
+        /// <summary>
+        /// The direction the chord heights are measured in: up (global Z) square to the axis, or
+        /// global Y for a vertical axis.
+        /// </summary>
+        internal static Vector3d TrussUpDirection(Vector3d start, Vector3d end)
+        {
+            var dir = (end - start).Normalize();
+            var up = Vector3d.ZAxis - dir * dir.Dot(Vector3d.ZAxis);
+            if (up.Length < 1e-9)
+                up = Vector3d.UnitY - dir * dir.Dot(Vector3d.UnitY);
+            return up.Normalize();
+        }
+
+        /// <summary>
+        /// The axis of the truss: from the start of its first reference column to the end of its
+        /// second (both run from the first point to the second when the truss is laid between two
+        /// points).
+        /// </summary>
+        protected TrussAxisLine TrussCurve => new TrussAxisLine(trusscolumn1.Start, trusscolumn2.End);
+
+
+        /// <summary>
+        /// After a point or offset of the truss changed: the reference columns are laid on the new
+        /// axis and the truss is built again (not while it is being built).
+        /// </summary>
+        void properatialign()
+        {
+            if (!ShoudUpdate || TopChord == null || BottomChord == null || (start == end))
+                return;
+            trusscolumn1.Start = start;
+            trusscolumn2.End = end;
+            if (trusscolumn1.End == trusscolumn1.Start) trusscolumn1.End = end;
+            if (trusscolumn2.Start == trusscolumn2.End) trusscolumn2.Start = start;
+            SetDependedElements();
+            UpdateStructureGroups();
+        }
+
+        #region Frames
+
+        public Frame[] GetAllTopChordFrames() => TopChordBeams;
+
+        public Frame[] GetAllBottomChordFrames() => BottomChordBeams;
+
+        Frame[] PartFrames(System.Func<ArrayFrame, bool> kind) => parts.Where(kind).SelectMany(p => p.LastCreatedFrames).ToArray();
+
+        /// <summary>
+        /// The verticals whose chord 1 end is the lower one, and those whose chord 1 end is the
+        /// upper one.
+        /// </summary>
+        public Frame[] PosVerticalFrames => PartFrames(p => p is ArrayDikme).Where(f => f.Start.z <= f.End.z).ToArray();
+
+        public Frame[] NegVerticalFrames => PartFrames(p => p is ArrayDikme).Where(f => f.Start.z > f.End.z).ToArray();
+
+        public Frame[] AllDiagonalFrames => PartFrames(p => !(p is ArrayDikme));
+
+        /// <summary>
+        /// All members of the truss: the chords, then the parts.
+        /// </summary>
+        public Frame[] GetAllFrames() => TopChordBeams.Concat(BottomChordBeams).Concat(PartFrames(p => true)).Distinct().ToArray();
+
+        /// <summary>
+        /// Makes the members from the chords (one per segment between chord points) and from the
+        /// parts (one per pair of segment points) and puts them in the group's element list.
+        /// </summary>
+        protected void UpdateFrames()
+        {
+            var topsection = SectionTopChord?.Section;
+            var bottomsection = SectionBottomChord?.Section;
+            TopChord.LastCreatedFrames = TopChord.CreateSegmentFrames(p => new SteelBeam(p.Item1, p.Item2, topsection, Material));
+            BottomChord.LastCreatedFrames = BottomChord.CreateSegmentFrames(p => new SteelBeam(p.Item1, p.Item2, bottomsection, Material));
+            ElementList.AddElements(TopChord.LastCreatedFrames, TopChordKey);
+            ElementList.AddElements(BottomChord.LastCreatedFrames, BottomChordKey);
+
+            GetVerticalVisibltity(out var firstvisible, out var lastvisible);
+            foreach (var part in parts)
+            {
+                var isvertical = part is ArrayDikme;
+                var section = (isvertical ? SectionVertical : SectionDiagonal)?.Section;
+                var points = part.GetSegmentPoints();
+                var frames = new List<Frame>();
+                for (int i = 0; i + 1 < points.Length; i += 2)
+                {
+                    if (points[i].Distance(points[i + 1]) < 1e-9)
+                        continue;
+                    if (isvertical && ((i == 0 && !firstvisible) || (i + 2 >= points.Length && !lastvisible)))
+                        continue;
+                    frames.Add(new SteelBeam(points[i], points[i + 1], section, Material));
+                }
+                part.LastCreatedFrames = frames.ToArray();
+                ElementList.AddElements(part.LastCreatedFrames, isvertical ? VerticalKey : DiagonalKey);
+            }
+        }
+
+        protected override void UpdateStructureGroupsInner()
+        {
+            base.UpdateStructureGroupsInner();
+            CreateOrUpdateFrames();
+        }
+
+        #endregion
+
+        #region Steps of SetDependedElements
+
+        /// <summary>
+        /// The group's transformation starts at the truss's start point.
+        /// </summary>
+        void setgrouporijin()
+        {
+            OrjinalPoint = StartPoint;
+        }
+
+        /// <summary>
+        /// The members of the truss are turned about their axes by the truss's rotation.
+        /// </summary>
+        void setframe2dauxfactor()
+        {
+            foreach (var frame in GetAllFrames())
+                frame.RotationAngle = RotationAngle;
+        }
+
+        /// <summary>
+        /// The node points of the members, each once.
+        /// </summary>
+        void setmesh()
+        {
+            GroupMesh = GetAllFrames().SelectMany(f => f.Points).Distinct().ToArray();
+        }
+
+        /// <summary>
+        /// The truss's connections are made by the auto-connection command on its structure; a
+        /// truss not yet in a structure has none.
+        /// </summary>
+        void CreateConnections()
+        {
+            if (Structure == null)
+                return;
+            new AutoConnections.Truses.TrussConnectionCreater().CreateDetails(Structure, new object[] { this }, false, false);
+        }
+
+        /// <summary>
+        /// The spacing of the members along the column: a member closer to the reference column
+        /// than the tolerance is laid on the column's line.
+        /// </summary>
+        void colonarasimesafetesiti(double tolerance)
+        {
+            foreach (var frame in GetAllFrames())
+            {
+                if (frame.Start.Distance(trusscolumn1.Start) < tolerance) frame.Start = trusscolumn1.Start;
+                if (frame.End.Distance(trusscolumn2.End) < tolerance) frame.End = trusscolumn2.End;
+            }
+        }
+
+        void IStructureGroup.SetRenderingItem()
+        {
+            CreateEntity();
+        }
+
+        #endregion
+
+        #region Truss families
 
         /// <summary>
         /// The top and bottom chords the families shape.
@@ -64,6 +290,8 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             var axis = TrussCurve;
             TopChord = new Chord(axis.StartPoint, axis.EndPoint);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -80,5 +308,46 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         public Vector3d StartPoint { get; }
 
         public Vector3d EndPoint { get; }
+    }
+
+    /// <summary>
+    /// The frames one chord shape of a truss holds.
+    /// </summary>
+    public class TrussFrameList
+    {
+        public List<Frame> Frames { get; } = new List<Frame>();
+    }
+
+    /// <summary>
+    /// A group that builds its graphics after it was built.
+    /// </summary>
+    public interface IStructureGroup
+    {
+        void SetRenderingItem();
+    }
+
+    /// <summary>
+    /// A group that builds its own mesh of array members.
+    /// </summary>
+    public interface IMeshCalculater
+    {
+        void CreateMesh();
+
+        void CreateNewArrayMesh();
+    }
+
+    /// <summary>
+    /// An action a view hands to a group to run after the group changed.
+    /// </summary>
+    public class GroupCommand
+    {
+        readonly System.Action action;
+
+        public GroupCommand(System.Action action)
+        {
+            this.action = action;
+        }
+
+        public void Execute() => action?.Invoke();
     }
 }

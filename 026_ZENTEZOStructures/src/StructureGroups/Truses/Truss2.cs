@@ -26,7 +26,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     /// collections, their sections, material, slope, support offsets and split settings. Split data
     /// is shared through the chord collection, and alignment is exposed through IAlingableFrame.
     /// </summary>
-    public class Truss2: StructureGroup,IcontainSplitInfo,IAlingableFrame
+    public partial class Truss2: StructureGroup,IcontainSplitInfo,IAlingableFrame
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Truss2()
@@ -657,6 +657,12 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         /// property below goes through here, so chordcollection must be assigned before any of them
         /// is read or written.
         /// </summary>
+        public SplitInfo[] SplitInfos
+        {
+            get => new[] { SplitInfo };
+            set => SplitInfo = value?.FirstOrDefault();
+        }
+
         public SplitInfo SplitInfo
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

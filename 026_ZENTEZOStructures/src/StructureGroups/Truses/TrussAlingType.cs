@@ -5,6 +5,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     /// </summary>
     public enum TrussAlingType
     {
-        In,Middle,Out
+        In,Middle,Out,Top,M1,M2,M3
     }
 }

@@ -5,6 +5,6 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
     /// </summary>
     public enum TrussVerticalDock
     {
-        Top,Bottom
+        Top,Bottom,Left,Right
     }
 }

@@ -481,7 +481,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         private Vector3d GetGlobalNormal()
         {
             var f = GetMainFrame();
-            var globalnormal = f.Axis;
+            Vector3d globalnormal = f.Axis;
             // When the frame axis is close to itself, which a dot product above 0.707 shows, the
             // gusset's third axis is used as the normal instead.
             if (0.707 < Vector3d.Dot(globalnormal, f.Axis))

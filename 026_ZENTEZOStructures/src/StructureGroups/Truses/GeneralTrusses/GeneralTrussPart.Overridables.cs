@@ -9,5 +9,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
     {
         protected abstract ArrayFrame CreateArrayInner(Truss truss);
 
+        protected abstract ArrayFrame CreateArrayInner(Truss2 truss);
+
     }
 }

@@ -81,5 +81,31 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         /// gorulmeyecek index
         /// </summary>
         public int[] NonVisibleIndex { get => nonVisibleIndex; set => nonVisibleIndex = value; }
+
+        /// <summary>
+        /// Same steps as the Truss overload, for Truss2.
+        /// </summary>
+        public ArrayFrame CreateArray(Truss2 truss)
+        {
+            ArrayFrame array = CreateArrayInner(truss);
+            int[] data = nonVisibleIndex;
+            if (array != null && data != null)
+            {
+                ArraySelectGroup group = array.SelectGroups[0];
+                group.SetIndexRange(group.TotalCount, false);
+                foreach (int item in data)
+                {
+                    if (item <= group.TotalCount)
+                    {
+                        group.SetIndex(false, item);
+                    }
+                }
+
+            }
+            return array;
+
+        }
+
+    
     }
 }

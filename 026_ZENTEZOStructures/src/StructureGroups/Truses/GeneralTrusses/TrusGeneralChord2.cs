@@ -1,3 +1,4 @@
+using FeMesher;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
@@ -157,8 +158,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreteAndUpdateChord()
         {
-            TopChord.Chord = AxisRepresentationFrame;
-            BottomChord.Chord = TopChordFrame;
+            // The chords lie on the axis frame and on the top chord frame.
+            TopChord = new Chord(AxisRepresentationFrame.Points);
+            BottomChord = new Chord(TopChordFrame.Points);
         }
 
         /// <summary>

@@ -43,5 +43,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            return null;
+        }
+
+    
     }
 }

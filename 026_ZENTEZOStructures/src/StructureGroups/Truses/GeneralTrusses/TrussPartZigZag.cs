@@ -65,5 +65,12 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             get => true;
             set { }
         }
+
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            return null;
+        }
+
+    
     }
 }

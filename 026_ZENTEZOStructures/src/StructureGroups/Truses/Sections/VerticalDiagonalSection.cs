@@ -1,3 +1,4 @@
+using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.CopyOperations;
@@ -26,5 +27,15 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.Sections
         }
 
         #endregion
+
+        /// <summary>
+        /// Tags the section with the truss context and the Diagonal section type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public VerticalDiagonalSection(GeometricSection section) : base(section, context_Type.Truss, SectionSelectorSectionType.Diagonal)
+        {
+        }
+
+    
     }
 }

@@ -26,4 +26,17 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.TrussInnerShape
 
         public abstract void CreateTrussPart();
     }
+
+    /// <summary>
+    /// Inner shape of verticals and diagonals whose diagonals end on the chords with a beak
+    /// plank: the chord ends are set back by its length.
+    /// </summary>
+    public class TrussVerticalDiagonalInnerShape : TrussInnerShape
+    {
+        public double ChordDiagonalBeakplank { get; set; }
+
+        public override void CreateTrussPart()
+        {
+        }
+    }
 }
