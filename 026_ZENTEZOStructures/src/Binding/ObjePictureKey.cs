@@ -13,6 +13,11 @@ namespace ZENTEZO.Structures.Binding
             this.ImageSoure = ImageSoure;
         }
 
+        /// <summary>
+        /// The truss template the picture shows (TrussManager's preview lists).
+        /// </summary>
+        public StructureGroups.Truses.Truss truss;
+
         private string key;
 
         public string Key
@@ -32,5 +37,7 @@ namespace ZENTEZO.Structures.Binding
 
             set { imageSoure = value; }
         }
+
+        public ImageSource GetPicture() => ImageSoure;
     }
 }

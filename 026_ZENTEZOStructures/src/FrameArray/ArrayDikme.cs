@@ -18,9 +18,32 @@ namespace ZENTEZO.Structures.FrameArray
         public bool VisibleAllMids { get; set; } = true;
 
         /// <summary>
-        /// Returns null whatever the visibility flags are set to.
+        /// A vertical at each division point, from chord 1 to chord 2; the first, the last, the
+        /// centre one (of an even division) and the others each shown by their flag.
         /// </summary>
-        protected override Vector3d[] GetSegmentPointsInner() => null;
+        protected override Vector3d[] GetSegmentPointsInner()
+        {
+            SplitChords(StartOfsetAll, EndOfsetAll, out var locationChord1, out var locationChord2);
+            var points = new System.Collections.Generic.List<Vector3d>();
+            var hidden = new System.Collections.Generic.List<int>();
+            int last = System.Math.Min(locationChord1.Length, locationChord2.Length) - 1;
+            for (int i = 0; i <= last; i++)
+            {
+                bool visible = i == 0 ? VisibleFirst
+                    : i == last ? VisibleLast
+                    : 2 * i == last ? VisibleCenter
+                    : VisibleAllMids;
+                if (!visible)
+                {
+                    hidden.Add(i);
+                    continue;
+                }
+                points.Add(locationChord1[i]);
+                points.Add(locationChord2[i]);
+            }
+            notvisibleelementindex = hidden.ToArray();
+            return points.ToArray();
+        }
     }
 
 }

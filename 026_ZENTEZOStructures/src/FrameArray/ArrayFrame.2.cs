@@ -21,17 +21,17 @@ public abstract partial class ArrayFrame(Chord firschord, Chord seconschord, Spl
     public bool isvisible = true;
     SplitInfo sInfo = SplitInfo;
     public SplitInfo SplitInfo { get => sInfo; set => sInfo = value; }
-    float zentezoStartOfsetAll = 2f;
+    float zentezoStartOfsetAll = 0f;
     public float StartOfsetAll { get => zentezoStartOfsetAll; set => zentezoStartOfsetAll = value; }
-    float zentezoEndOfsetAll = 2f;
+    float zentezoEndOfsetAll = 0f;
     public float EndOfsetAll { get => zentezoEndOfsetAll; set => zentezoEndOfsetAll = value; }
-    float zentezoStartOfset_ForChord1 = 2f;
+    float zentezoStartOfset_ForChord1 = 0f;
     public float StartOfset_ForChord1 { get => zentezoStartOfset_ForChord1; set => zentezoStartOfset_ForChord1 = value; }
-    float zentezoEndOfset_ForChord1 = 2f;
+    float zentezoEndOfset_ForChord1 = 0f;
     public float EndOfset_ForChord1 { get => zentezoEndOfset_ForChord1; set => zentezoEndOfset_ForChord1 = value; }
-    float zentezoStartOfset_ForChord2 = 2f;
+    float zentezoStartOfset_ForChord2 = 0f;
     public float StartOfset_ForChord2 { get => zentezoStartOfset_ForChord2; set => zentezoStartOfset_ForChord2 = value; }
-    float zentezoEndOfset_ForChord2 = 2f;
+    float zentezoEndOfset_ForChord2 = 0f;
     public float EndOfset_ForChord2 { get => zentezoEndOfset_ForChord2; set => zentezoEndOfset_ForChord2 = value; }
     float splitpointofset;
     public float SplitPointOfset { get => splitpointofset; set => splitpointofset = value; }
@@ -47,7 +47,10 @@ public abstract partial class ArrayFrame(Chord firschord, Chord seconschord, Spl
     /// </summary>
     public int[] notvisibleelementindex;
     //Bu result çizim ve analizden sonra isvisible true false yapıldığında analize girmemek için yapılır.
-    public int N => sInfo.N;
+    /// <summary>
+    /// The count of members: one more than the number of divisions (SplitInfo.N = 3 gives 4).
+    /// </summary>
+    public int N => sInfo.N + 1;
     public Vector3d[] GetSegmentPoints()
     {
         return GetSegmentPointsInner();

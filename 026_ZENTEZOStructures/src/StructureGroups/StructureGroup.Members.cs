@@ -78,6 +78,11 @@ namespace ZENTEZO.Structures.StructureGroups
             Selected = false;
         }
 
+        /// <summary>
+        /// A group is made of its elements.
+        /// </summary>
+        public override StructureBaseElement[] Gets => Elements;
+
         public StructureGroup DeepClone()
         {
             return (StructureGroup)Clone();

@@ -89,10 +89,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         internal bool issplitpfsetsidex;
         internal bool isaddaraeleman;
 
-        protected ChordSection sectiontopchord;
-        protected ChordSection sectionbottomchord;
-        protected VerticalDiagonalSection sectionvertical;
-        protected VerticalDiagonalSection sectiondiagonal;
+        // A new truss has section selectors with no section chosen yet.
+        protected ChordSection sectiontopchord = new ChordSection(new FrameSections.SectionSelector());
+        protected ChordSection sectionbottomchord = new ChordSection(new FrameSections.SectionSelector());
+        protected VerticalDiagonalSection sectionvertical = new VerticalDiagonalSection(new FrameSections.SectionSelector());
+        protected VerticalDiagonalSection sectiondiagonal = new VerticalDiagonalSection(new FrameSections.SectionSelector());
         Chord[] OtherChords;
        
 
@@ -116,7 +117,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         internal float sagyagmurolukmesafesi;
         protected TrussAlingType startaling;
         protected TrussAlingType endaling;
-        SplitInfo splitinfo;
+        SplitInfo splitinfo = new SplitInfo() { N = 4 };
         float? gussetplatethickness;
         float verticalofset;
         float ofset2;

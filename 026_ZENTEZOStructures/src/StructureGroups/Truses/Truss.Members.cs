@@ -351,3 +351,47 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         public void Execute() => action?.Invoke();
     }
 }
+
+namespace ZENTEZO.Structures.StructureGroups.Truses
+{
+    /// <summary>
+    /// The base of a truss end: the point it stands on and the axis (reference column) through it.
+    /// </summary>
+    public class BaseFrame
+    {
+        public BaseFrame(Vector3d origin)
+        {
+            Origin = origin;
+        }
+
+        public Vector3d Origin { get; }
+
+        public BaseFrameAxis Axis { get; } = new BaseFrameAxis();
+    }
+
+    public class BaseFrameAxis
+    {
+        public Frame Axis1 { get; set; }
+    }
+
+    public static class TrussAxisExtensions
+    {
+        /// <summary>
+        /// The angles that lay the member's section on the reference column: the member's angle to
+        /// the column (degrees), its plumb angle (the tilt of its section depth off the vertical,
+        /// degrees) and the turn about its axis that brings its section depth onto the column's
+        /// direction (degrees).
+        /// </summary>
+        public static System.Tuple<float, float, float> CalculateRotationAngleAndAlingRorceColumn(this ZENTEZO.FiniteElements.FrameAxis axis, Frame frame, double sectionheight, Column column)
+        {
+            var frameaxis = frame.Axis;
+            var dir = frameaxis.axis1_Forward;
+            var columndir = (column.End - column.Start).Normalize();
+            var angle = (float)(dir.Angle(columndir) * 180 / System.Math.PI);
+            var plumb = (float)(frameaxis.axis2_Up.Angle(Vector3d.ZAxis) * 180 / System.Math.PI);
+            var onplane = columndir - dir * dir.Dot(columndir);
+            var rotation = onplane.Length < 1e-9 ? 0f : (float)(dir.AngleBetween(frameaxis.axis2_Up, onplane) * 180 / System.Math.PI);
+            return System.Tuple.Create(angle, plumb, rotation);
+        }
+    }
+}

@@ -41,7 +41,15 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             ımages800 = new List<Binding.ObjePictureKey>();
             // This runs on first use of TrussManager and renders every template at three sizes, so
             // that first use carries the whole rendering cost.
-            Setctrussimages();
+            try
+            {
+                Setctrussimages();
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+                // The previews are drawn with WPF; where the runtime lacks it (Mono) the lists stay
+                // empty and the templates are still made.
+            }
         }
         /// <summary>
         /// truss image üretici

@@ -139,7 +139,7 @@ namespace ZENTEZO.Structures.Materials
             return ASTM;
         }
     }
-    public class FrameSteelMaterial : FrameMaterial
+    public partial class FrameSteelMaterial : FrameMaterial
     {
         public FrameSteelMaterial(float E, float v, float birimhacimagırlık, float ısıkatsayısı, string Name)
             : base(E, v, birimhacimagırlık, ısıkatsayısı, Name)

@@ -1,5 +1,6 @@
 using FeMesher;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Loads;

@@ -7,8 +7,7 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 {
     /// <summary>
-    /// Truss part whose array builders yield no frame array, so callers must handle a null result
-    /// from either truss type.
+    /// Truss part of the verticals: a vertical at each division point of the truss.
     /// </summary>
     public partial class TrussPartDikme : GeneralTrussPart
     {
@@ -20,7 +19,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ArrayFrame CreateArrayInner(Truss truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayDikme { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
         /// <summary>
@@ -47,7 +48,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ArrayFrame CreateArrayInner(Truss2 truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayDikme { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
     

@@ -33,12 +33,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         }
 
-        /// <summary>
-        /// Returning null makes CreateArray return null for this part.
-        /// </summary>
         protected override ArrayFrame CreateArrayInner(Truss truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazEgik { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
 
@@ -81,7 +80,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         protected override ArrayFrame CreateArrayInner(Truss2 truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazEgik { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
     

@@ -29,12 +29,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         }
 
-        /// <summary>
-        /// Returning null makes CreateArray skip the visibility step and return null.
-        /// </summary>
         protected override ArrayFrame CreateArrayInner(Truss truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazZigzag { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
 
@@ -68,7 +67,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         protected override ArrayFrame CreateArrayInner(Truss2 truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazZigzag { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
     
