@@ -2,9 +2,11 @@ using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Metraj;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace Tests
@@ -31,6 +33,53 @@ namespace Tests
             // The section areas are single precision, so the weight is compared to the gram.
             Assert.Equal(expected, weight, 3);
 
+        }
+    }
+
+    public class IdenticalPartsTests
+    {
+        // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
+        // and first number); an 8 m beam of the same section is another part (PA2).
+        [Fact]
+        public void SameBeamsShareAMarkALongerBeamTakesTheNext()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var a = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel);
+            var b = new SteelBeam(new Vector3d(0, 2, 3), new Vector3d(6, 2, 3), ipe, steel);
+            var c = new SteelBeam(new Vector3d(0, 4, 3), new Vector3d(8, 4, 3), ipe, steel);
+            structure.AddElements(new StructureBaseElement[] { a, b, c });
+
+            new CongruentManager(structure).CalculateAll(0, 100);
+
+            Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.StructureGroups.Truses;
+
+    public class TrussJobTests
+    {
+        // The first template of TrussManager (flat bottom chord, top chord rising from 0.4 m at the
+        // ends to 1 m at mid-span, verticals at the division points) laid on an 8 m span with its
+        // default 4 panels: 1 bottom chord member of 8 m, 2 top chord members of sqrt(4² + 0.6²),
+        // and 5 verticals of 0.4, 0.7, 1.0, 0.7 and 0.4 m.
+        [Fact]
+        public void TemplateTrussLaidBetweenTwoPoints()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8, 0, 0));
+
+            Assert.Equal(new[] { 8.0 }, truss.BottomChordBeams.Select(f => System.Math.Round(f.Length, 4)));
+            var rafter = System.Math.Round(System.Math.Sqrt(16 + 0.36), 4);
+            Assert.Equal(new[] { rafter, rafter }, truss.TopChordBeams.Select(f => System.Math.Round(f.Length, 4)));
+            var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams);
+            Assert.Equal(new[] { 0.4, 0.7, 1.0, 0.7, 0.4 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 4)));
+            Assert.Equal(8, truss.Elements.Length);
         }
     }
 }

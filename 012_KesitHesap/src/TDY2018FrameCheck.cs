@@ -1,32 +1,22 @@
 using BaseDefinitions;
-using BaseDefinitions.FrameDesign;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.StructureElements.Frames;
-using StaBase;
 using System;
 using System.Collections.Generic;
-using STA.Geometric;
 using ZENTEZO.Graphics;
 using Genel;
 using ZENTEZO.FiniteElements.Results;
-using StaSection;
-using StaStructure.Loads;
-using ZENTEZO.Structures.DesignMaps;
-using WizardLanguageTRENG;
-using StaTools.Section.GeometricSection;
 using SectionDesigner;
-using Document;
 using nDocument;
-using FrameCheck;
-using KesitHesap.DesignMap;
-using StaTools;
+using static KesitHesap.DesignMap;
+using static KesitHesap.FrameCheck;
 using StaticFunc;
-using StaticFunc.Section;
+using static StaticFunc.Section;
 namespace KesitHesap
 {
-    internal static class TDY2018FrameCheck
+    internal static partial class TDY2018FrameCheck
     {
         const float nrnLimAlta = 1E+4f;
         const float nrnProAlta = 1E-4f;
@@ -185,7 +175,7 @@ namespace KesitHesap
             return true;
         }
 
-        internal class KolKirBolge
+        internal partial class KolKirBolge
         {
             /// <summary>
             /// Kolon burada düğüm noktasındaki Mpb/Mpc nin MIN degerini bulunacak.
@@ -270,7 +260,7 @@ namespace KesitHesap
             {
             }
 
-            internal class BeamDat
+            internal partial class BeamDat
             {
                 /// <summary>
                 /// Kutu Lsm 7*10+2*6+2*6+2*6=110. Kesit hasarı etkileşiminde Ip, Iv ve 2. Yönder kesit hasarı farklılıkları var. Ip ve Iv de loglama farklı.
@@ -307,21 +297,6 @@ namespace KesitHesap
                     Bitis, KolonUstuKiris, KontrolEdilmedi
                 }
 
-                internal BeamDat(SteelBeam Beam, MapFrame ColumnDesFrm, List<NodeSt> NodeCheck)
-                {
-                    this.Beam = Beam;
-                    // Beam, Beam.RParent and Beam.RParent.RParent are dereferenced without a
-                    // check, so each must be non-null or this line throws.
-                    var dbaseTs = Beam.RParent.RParent.GetBase<TDYBase>("dbasetdb");
-                    // If no TDYBase is found under that key, DosemeTutar keeps its default false.
-                    if (dbaseTs != null)
-                    {
-                        // Only AkilliKutuKesit, AkilliHadde, PinnedAkilliKutuKesit and
-                        // PinnedAkilliHadde set it true; every other design type leaves it false.
-                        DosemeTutar = Beam.Type == FrameDesignType.AkilliKutuKesit || Beam.Type == FrameDesignType.AkilliHadde ||
-                                 Beam.Type == FrameDesignType.PinnedAkilliKutuKesit || Beam.Type == FrameDesignType.PinnedAkilliHadde;
-                    }
-                }
 
                 internal void KuvvHes(Dictionary<SteelBeam, FrameResult[]> BeamRes, List<NodeSt> Nodes, ref Vector3d KolAx1)
                 {

@@ -29,12 +29,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         }
 
-        /// <summary>
-        /// Returning null makes CreateArray skip the visibility step and return null.
-        /// </summary>
         protected override ArrayFrame CreateArrayInner(Truss truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazZigzag { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
 
@@ -65,5 +64,14 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             get => true;
             set { }
         }
+
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazZigzag { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
+        }
+
+    
     }
 }
