@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Media;
 
@@ -64,6 +67,38 @@ namespace ZENTEZO.Editor.General
                     }
                 }
             }
+        }
+
+
+        /// <summary>
+        /// One property of every element as a MultiValueProperty, named by a lambda:
+        /// plates.GetElementObjects(x => x.Thickness).
+        /// </summary>
+        public static MultiValueProperty GetElementObjects<T>(this T[] elements, Expression<Func<T, object>> property)
+        {
+            return new MultiValueProperty(PropertyName(property), elements.Cast<object>().ToArray());
+        }
+
+        /// <summary>
+        /// Writes the value shown by a MultiValueProperty into that property of every element.
+        /// </summary>
+        public static void SetElementObject<T>(this T[] elements, Expression<Func<T, object>> property, MultiValueProperty value)
+        {
+            elements.GetElementObjects(property).Value = value.Value;
+        }
+
+        /// <summary>
+        /// The value a MultiValueProperty holds for its index-th element.
+        /// </summary>
+        public static dynamic GetValueByIndex(this MultiValueProperty property, int index)
+        {
+            return property.getvalues()[index];
+        }
+
+        private static string PropertyName<T>(Expression<Func<T, object>> property)
+        {
+            var body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
+            return ((MemberExpression)body).Member.Name;
         }
 
     }

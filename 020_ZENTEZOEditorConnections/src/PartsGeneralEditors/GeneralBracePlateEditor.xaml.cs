@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using System.Windows.Controls;
@@ -24,10 +25,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // The whole BraceGusset goes to the sub-editor. An empty array or a non-BraceGusset
-            // argument throws.
-            BraceGusset derivedClassPolygon = (BraceGusset)objects[0];
-            editor_gussetplate.SetSource(derivedClassPolygon);
+            editor_gussetplate.SetData(objects.OfType<BraceGusset>().ToArray());
         }
         /// <summary>
         /// Left unassigned, so callers get null.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -29,7 +30,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// </summary>
         public void SetSource (params object[] objects)
         {
-            editor_angle.SetSource (objects);
+            editor_angle.SetData(objects.OfType<PartClipAngle>().ToArray());
         }
       
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
@@ -24,10 +25,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Only the size sub-editor receives the part. The offset text box is not filled from
-            // it.
-            PartPlateFrameEndRectangle derivedClassPolygon = (PartPlateFrameEndRectangle)objects[0];
-            editor_size.SetSource(derivedClassPolygon);
+            editor_size.SetData(objects.OfType<PartPlateFrameEndRectangle>().ToArray());
         }
         /// <summary>
         /// Stays null, as no code sets it.

@@ -3,8 +3,6 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.General;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

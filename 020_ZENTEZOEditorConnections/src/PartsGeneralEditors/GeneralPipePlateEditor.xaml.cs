@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using System.Windows.Controls;
@@ -24,10 +25,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Expects a PipeBracePlate in objects[0]. An empty array or another type throws before
-            // editor_pipeplate receives anything.
-            PipeBracePlate derivedClassPolygon = (PipeBracePlate)objects[0];
-            editor_pipeplate.SetSource(derivedClassPolygon);
+            editor_pipeplate.SetData(objects.OfType<PipeBracePlate>().ToArray());
         }
         /// <summary>
         /// Never assigned in this class, so it always reads null.

@@ -3,7 +3,6 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
-using ZENTEZO.Structures.Enums;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

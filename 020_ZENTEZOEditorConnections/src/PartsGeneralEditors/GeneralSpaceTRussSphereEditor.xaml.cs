@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts;
 
@@ -24,10 +25,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Only objects[0] is used, and it must be a TrussJointSphere or null. Any other type
-            // throws InvalidCastException before the sub-editor is touched.
-            TrussJointSphere derivedClassPolygon = (TrussJointSphere)objects[0];
-            spacetrusseditor.SetSource(derivedClassPolygon);
+            spacetrusseditor.SetData(objects.OfType<TrussJointSphere>().ToArray());
         }
         /// <summary>
         /// Getter-only with no initializer, so the value is always null here.

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using System.Windows.Controls;
@@ -24,10 +25,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Only the first argument is read, and it must be a PartStiffener or null. Anything
-            // else throws InvalidCastException.
-            PartStiffener derivedClassPolygon = (PartStiffener)objects[0];
-            editor_stiffener.SetSource(derivedClassPolygon);
+            editor_stiffener.setdata(objects.OfType<PartStiffener>().ToArray());
         }
         /// <summary>
         /// No assignment exists in this class, so Header is null.

@@ -46,5 +46,77 @@ namespace ZENTEZO.Editor.Connections.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Brace に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_Brace {
+            get {
+                return ResourceManager.GetString("Header_Brace", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Brace Corner Gusset に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_BraceCornerGusset {
+            get {
+                return ResourceManager.GetString("Header_BraceCornerGusset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Column Splice に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_ColumnSplice {
+            get {
+                return ResourceManager.GetString("Header_ColumnSplice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Crane Connection に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_CraneConnection {
+            get {
+                return ResourceManager.GetString("Header_CraneConnection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Truss に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_Truss {
+            get {
+                return ResourceManager.GetString("Header_Truss", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Truss Column Top に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_Truss_ColumnTop {
+            get {
+                return ResourceManager.GetString("Header_Truss_ColumnTop", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Truss Pipe に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_Truss_Pipe {
+            get {
+                return ResourceManager.GetString("Header_Truss_Pipe", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Truss Concrete Column Top に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Header_Truss_stc_ColumnTop {
+            get {
+                return ResourceManager.GetString("Header_Truss_stc_ColumnTop", resourceCulture);
+            }
+        }
     }
 }

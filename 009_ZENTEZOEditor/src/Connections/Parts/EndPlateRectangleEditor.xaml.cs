@@ -63,7 +63,7 @@ namespace ZENTEZO.Editor.Connections.Parts
 
                 // Runs after the loop, so the connection is recalculated and redrawn once, with
                 // every plate already updated.
-                EditorMethods.CalcAndDrawOnlyConnection();
+                EditorServises.RequestRedraw(this, plate);
             }
         }
         #endregion Methods
