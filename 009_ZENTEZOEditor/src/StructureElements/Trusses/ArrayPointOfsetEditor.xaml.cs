@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Windows;
 using System.Windows.Controls;
@@ -20,6 +21,9 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
         /// </summary>
         public void setdata(Truss[] makaslar,string isenableproperty,string ofsetproperty,string isfirstofsetenable)
         {
+            checkbox_enable.DataContext = new MultiValueProperty(isenableproperty, makaslar);
+            textbox_ofset.DataContext = new MultiValueProperty(ofsetproperty, makaslar);
+            checkbox_first.DataContext = new MultiValueProperty(isfirstofsetenable, makaslar);
         }
     }
 }

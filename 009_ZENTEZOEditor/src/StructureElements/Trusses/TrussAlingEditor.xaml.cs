@@ -1,3 +1,5 @@
+using System.Linq;
+using System;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
@@ -27,6 +29,10 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
 			if (truss != null)
 			{
 				Truss = truss;
+				combo.ItemsSource = Enum.GetValues(typeof(TrussAlingType));
+				// A value is shown only when every truss has the same alignment at this end.
+				var alings = truss.Select(x => isstart ? x.StartAling : x.EndAling).Distinct().ToArray();
+				combo.SelectedItem = alings.Length == 1 ? (object)alings[0] : null;
 			}
 		}
 		public ZENTEZO.Structures.StructureGroups.Truses.Truss[] Truss
@@ -35,19 +41,32 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
 			set { _Truss = value; }
 		}
 		/// <summary>
-		/// Reads true whatever is set. The assigned value is kept only in _IsStart.
+		/// True when the editor edits the start alignment, false for the end.
 		/// </summary>
 		public bool IsStart
         {
-            get { return true; }
+            get { return _IsStart; }
             set { _IsStart = value; }
         }
         public MultiValueProperty AlingTypeProperty
 		{
-			get { return null; }
+			get { return Truss == null ? null : new MultiValueProperty(IsStart ? nameof(Structures.StructureGroups.Truses.Truss.StartAling) : nameof(Structures.StructureGroups.Truses.Truss.EndAling), Truss); }
 			set { }
 
 
         }
+
+		private void combo_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (Truss == null || !(combo.SelectedItem is TrussAlingType aling))
+				return;
+			foreach (var truss in Truss)
+			{
+				if (IsStart)
+					truss.StartAling = aling;
+				else
+					truss.EndAling = aling;
+			}
+		}
     }
 }

@@ -16,17 +16,15 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
         }
 
         /// <summary>
-        /// Each array editor gets the trusses plus three Truss property names as plain strings: the
-        /// enable flag, the offset and the first-offset enable flag. The compiler does not check
-        /// these names, so renaming those properties needs matching edits here.
+        /// Each array editor gets the trusses plus three Truss property names: the enable flag, the
+        /// offset and the side flag of one of the two split-point offsets.
         /// </summary>
         public void setdata(Truss[] makaslar)
         {
             if(makaslar!=null)
             {
-                editorarray1.setdata(makaslar, "Upper_Area_Ofset_Enabled", "Upper_Area_Ofset", "First_Upper_Area_Ofset_Enable");
-                editorarray2.setdata(makaslar, "Bottom_Area_Ofset_Enabled", "Bottom_Area_Ofset", "First_Bottom_Area_Ofset_Enable");
-                editorarrayx.setdata(makaslar, "Lateral_Element_Ofset_Enabled", "Lateral_Element_Ofset", "First_Lateral_Element_Ofset_Enable");
+                editorarray1.setdata(makaslar, nameof(Truss.IsSplitOfsetDiagonal), nameof(Truss.SplitPointOfsetDiagonal), nameof(Truss.IsSplitOfsetSide));
+                editorarray2.setdata(makaslar, nameof(Truss.IsSplitOfsetDiagonal2), nameof(Truss.SplitPointOfsetDiagonal2), nameof(Truss.IsSplitOfsetSide2));
             }
         }
       

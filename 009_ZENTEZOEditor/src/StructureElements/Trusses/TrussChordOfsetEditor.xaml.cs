@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,13 +15,12 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             InitializeComponent();
         }
         /// <summary>
-        /// Index 0 and 1 pick which chord offset each child edits. Both children receive the same
-        /// truss array.
+        /// Each box edits one chord offset of every truss in the array.
         /// </summary>
         public void SetData(Truss[] truss)
         {
-            chordofset1.SetData(truss,0);
-            chordofset2.SetData(truss,1);
+            chordofset1.DataContext = new MultiValueProperty(nameof(Truss.ChordOfset1), truss);
+            chordofset2.DataContext = new MultiValueProperty(nameof(Truss.ChordOfset2), truss);
         }
     }
 }

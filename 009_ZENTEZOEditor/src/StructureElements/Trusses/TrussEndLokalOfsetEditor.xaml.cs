@@ -34,8 +34,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             InitializeComponent();
         }
         /// <summary>
-        /// A null argument returns early and clears nothing, so the previous trusses and values
-        /// stay in place.
+        /// Binds the six boxes to the local end offsets of every truss. A null argument returns
+        /// early, so the previous trusses and values stay in place.
         /// </summary>
         public void Setdata(Truss[] trusses)
         {
@@ -44,31 +44,14 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 return;
             }
             this.trusses = trusses;
-
-            // Only the Y and Z local offsets are loaded here. StartDistance1 and EndDistance1 keep
-            // whatever Values they already held.
-            StartDistance2.Values = new List<double>(trusses.Select(x => x.StartFrame.LocalOfset.Y));
-            StartDistance3.Values = new List<double>(trusses.Select(x => x.StartFrame.LocalOfset.Z));
-
-            EndDistance2.Values = new List<double>(trusses.Select(x => x.EndFrame.LocalOfset.Y));
-            EndDistance3.Values = new List<double>(trusses.Select(x => x.EndFrame.LocalOfset.Z));
-
-            // If CheckPlusMinus at tolerance 1e-6 returns false, the displayed value falls back to
-            // 0. All six properties follow this rule.
-            if (!StartDistance1.CheckPlusMinus(1e-6))
-                StartDistance1.Value = 0;
-            if (!StartDistance2.CheckPlusMinus(1e-6))
-                StartDistance2.Value = 0;
-            if (!StartDistance3.CheckPlusMinus(1e-6))
-                StartDistance3.Value = 0;
-
-            if (!EndDistance1.CheckPlusMinus(1e-6))
-                EndDistance1.Value = 0;
-            if (!EndDistance2.CheckPlusMinus(1e-6))
-                EndDistance2.Value = 0;
-            if (!EndDistance3.CheckPlusMinus(1e-6))
-                EndDistance3.Value = 0;
-
+            StartDistance1 = new MultiValueProperty(nameof(Truss.StartD1), trusses);
+            StartDistance2 = new MultiValueProperty(nameof(Truss.StartD2), trusses);
+            StartDistance3 = new MultiValueProperty(nameof(Truss.StartD3), trusses);
+            EndDistance1 = new MultiValueProperty(nameof(Truss.EndD1), trusses);
+            EndDistance2 = new MultiValueProperty(nameof(Truss.EndD2), trusses);
+            EndDistance3 = new MultiValueProperty(nameof(Truss.EndD3), trusses);
+            DataContext = null;
+            DataContext = this;
         }
     }
 }

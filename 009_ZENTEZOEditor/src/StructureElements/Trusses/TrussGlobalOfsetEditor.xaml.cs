@@ -27,8 +27,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             InitializeComponent();
         }
         /// <summary>
-        /// This only stores the array. The six MultiValueProperty members are not filled here, and
-        /// a null argument keeps the earlier array.
+        /// Binds the six boxes to the start and end coordinates of every truss in the array; a null
+        /// argument keeps the earlier array.
         /// </summary>
         public void Setdata(Truss[] trusses)
         {
@@ -37,6 +37,14 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 return;
             }
             this.trusses = trusses;
+            StartX = new MultiValueProperty(nameof(Truss.X1), trusses);
+            StartY = new MultiValueProperty(nameof(Truss.Y1), trusses);
+            StartZ = new MultiValueProperty(nameof(Truss.Z1), trusses);
+            EndX = new MultiValueProperty(nameof(Truss.X2), trusses);
+            EndY = new MultiValueProperty(nameof(Truss.Y2), trusses);
+            EndZ = new MultiValueProperty(nameof(Truss.Z2), trusses);
+            DataContext = null;
+            DataContext = this;
         }
     }
 }

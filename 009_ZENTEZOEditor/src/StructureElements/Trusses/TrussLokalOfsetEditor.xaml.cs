@@ -21,8 +21,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             InitializeComponent();
         }
         /// <summary>
-        /// This stores the array only. Ofset2, Ofset3 and Rotate are left untouched, and null keeps
-        /// the previously stored trusses.
+        /// Binds the boxes to the local offsets and the rotation of every truss in the array; null
+        /// keeps the previously stored trusses.
         /// </summary>
         public void Setdata(Truss[] trusses)
         {
@@ -31,6 +31,11 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 return;
             }
             this.trusses = trusses;
+            Ofset2 = new MultiValueProperty(nameof(Truss.Ofset2), trusses);
+            Ofset3 = new MultiValueProperty(nameof(Truss.Ofset3), trusses);
+            Rotate = new MultiValueProperty(nameof(Truss.RotationAngle), trusses);
+            DataContext = null;
+            DataContext = this;
         }
     }
 }

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Windows;
@@ -15,13 +16,12 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             InitializeComponent();
         }
         /// <summary>
-        /// Index 0 and 1 pick which side offset each child edits. The array is passed on without a
-        /// null check.
+        /// Each box edits one side offset of every truss in the array.
         /// </summary>
         public void SetData(Truss[] truss)
         {
-            sideofset1.SetData(truss, 0);
-            sideofset2.SetData(truss, 1);
+            sideofset1.DataContext = new MultiValueProperty(nameof(Truss.SideOfset1), truss);
+            sideofset2.DataContext = new MultiValueProperty(nameof(Truss.SideOfset2), truss);
         }
     }
 }

@@ -1,3 +1,4 @@
+using ZENTEZO.FiniteElements;
 using ZENTEZO.Editor.StructureElements.Trusses.Sizers;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureGroups;
@@ -24,41 +25,21 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
         {
             if (Truss == null) return;
 
-            // Checkboxes are touched only when every truss has the same TrussType. Among the
-            // types, only Meyilli sets a checkbox.
+            // Checkboxes are touched only when every truss has the same TrussType. Only the sloped
+            // truss sets a checkbox.
             if (Truss.Select(x => x.TrussType).Distinct().Count() == 1)
             {
-                switch (Truss.First().TrussType)
+                if (Truss.First() is TrussSlopeRectangleBase)
                 {
-                    case TrussTypes.Düz:
-                        break;
-                    case TrussTypes.Meyilli:
-                        checkbox_slope.IsChecked = true;
-                        break;
-                    case TrussTypes.Paralel:
-                        break;
-                    case TrussTypes.Dikmeli:
-                        break;
-                    case TrussTypes.KarmaKol:
-                        break;
-                    case TrussTypes.K_ekli:
-                        break;
-                    case TrussTypes.TersK_ekli:
-                        break;
-                    case TrussTypes.Ters_K:
-                        break;
-                    case TrussTypes.Mixxed:
-                        break;
-                    default:
-                        break;
+                    checkbox_slope.IsChecked = true;
                 }
-                // VerticalStart and VerticalEnd are read from the first truss only. They can set
+                // The first and last verticals are read from the first truss only. They can set
                 // the checkboxes to true but never clear them.
-                if (Truss.First().VerticalStart == true)
+                if (Truss.First().IsFirstVerticalVisible == true)
                 {
                     checkbox_firstvertical.IsChecked = true;
                 }
-                if (Truss.First().VerticalEnd == true)
+                if (Truss.First().IsLastVerticalVisible == true)
                 {
                     checkbox_lastvertical.IsChecked = true;
                 }
@@ -70,29 +51,25 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             content.Content = CreateSizer();
 
 
-            combo_arcdir.Setdata(Truss.Select(x => x.ArcDirection).Distinct().ToArray(), ArcDirectionChanged);
-            // SelectedValue is set only when every truss implements IArcTruss_Parametric.
-            // Otherwise the combo keeps its current selection.
-            if (Truss.Any(x => x is IArcTruss_Parametric )&&  Truss.All(x => x.GetType().GetInterface(nameof(IArcTruss_Parametric)) != null))
+            combo_arcdir.ItemsSource = Enum.GetValues(typeof(ArcDirection));
+            // SelectedValue is set only when every truss is a parametric arc truss with the same
+            // direction. Otherwise the combo keeps its current selection.
+            if (Truss.All(x => x.IsArcTruss_Parametric) && Truss.Select(x => x.ArcDirection).Distinct().Count() == 1)
             {
-               
                 combo_arcdir.SelectedValue = Truss.First().ArcDirection;
             }
-
-
         }
 
-        private void ArcDirectionChanged(PropertyCahngedInfo o)
+        private void ArcDirectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (makaslar != null)
+            if (makaslar != null && combo_arcdir.SelectedValue is ArcDirection direction)
             {
                 foreach (var item in makaslar)
                 {
-                    // Only trusses flagged IsArcTruss_Parametric receive the new direction. The
-                    // cast relies on that flag matching the interface.
+                    // Only trusses flagged IsArcTruss_Parametric receive the new direction.
                     if (item.IsArcTruss_Parametric)
                     {
-                        (item as IArcTruss_Parametric).ArcDirection = (Structures.Global.Direction?)combo_arcdir.SelectedValue;
+                        item.ArcDirection = direction;
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Linq;
 using System.Windows;
@@ -19,10 +20,10 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.Sizers
         {
             if (Truss == null) return;
             makaslar = Truss;
-            editbeam.SetSource(Truss);
-            // Tab 1 is shown when the first truss's Sizer is TrapezCurvedBottomSlopeSizer, tab 0
-            // otherwise. An empty array throws from First().
-            sizerTabControl.SelectedIndex = Truss.First().Sizer is TrapezCurvedBottomSlopeSizer ? 1 : 0;
+            // The boxes edit the side, middle and bottom heights of every truss.
+            box_hside.DataContext = new MultiValueProperty("Hside", Truss);
+            box_hmid.DataContext = new MultiValueProperty("Hmid", Truss);
+            box_hbottom.DataContext = new MultiValueProperty("H_Bottom", Truss);
 
         }
     }

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -14,14 +15,15 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.Sizers
             InitializeComponent();
         }
         /// <summary>
-        /// Null returns without touching editbeam or the stored array. Otherwise editbeam gets the
-        /// same array.
+        /// Null returns without touching the boxes or the stored array. Otherwise the boxes edit the
+        /// side and middle heights of every truss.
         /// </summary>
         public void SetSource(Structures.StructureGroups.Truses.Truss[] Truss)
         {
             if (Truss == null) return;
             makaslar = Truss;
-            editbeam.SetSource(Truss);
+            box_hside.DataContext = new MultiValueProperty("Hside", Truss);
+            box_hmid.DataContext = new MultiValueProperty("Hmid", Truss);
 
         }
     }

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,14 +16,15 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.Sizers
             InitializeComponent();
         }
         /// <summary>
-        /// Null keeps the earlier array. Otherwise the array is stored and handed unchanged to
-        /// editbeam.
+        /// Null keeps the earlier array. Otherwise the array is stored and the boxes edit the top and
+        /// bottom chord radii of every truss.
         /// </summary>
         public void SetSource(Truss[] Truss)
         {
             if (Truss == null) return;
             makaslar = Truss;
-            editbeam.SetSource(Truss);
+            box_topradius.DataContext = new MultiValueProperty(nameof(Structures.StructureGroups.Truses.Truss.TopRadius), Truss);
+            box_bottomradius.DataContext = new MultiValueProperty(nameof(Structures.StructureGroups.Truses.Truss.BottomRadius), Truss);
         }
     }
 }
