@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using STA.Data;
 using ZENTEZO.SolidL;
 using ZENTEZO.Serialization;
-using STA.Encryption;
 using static Metraj.KesitDemir;
 using Genel;
 

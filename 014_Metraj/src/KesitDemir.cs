@@ -1,5 +1,4 @@
 using Genel;
-using STA;
 using ZENTEZO.Serialization;
 using System;
 using System.Collections.Generic;
@@ -79,6 +78,11 @@ namespace Metraj
 
         public partial class TekDemirSekil : Savable
         {
+            /// <summary>
+            /// The bar's bend points in order.
+            /// </summary>
+            List<Vec2> _Nodes;
+
             public TekDemirSekil()
             {
                 _Nodes = new List<Vec2>();

@@ -7,26 +7,13 @@ namespace Metraj
     public static partial class MetrajBA
     {
 
-        public class TemKarsBilPoligon : TemKarsBil
-        {
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            public override List<Vec2> Cevre() => new List<Vec2>();
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            public static TemKarsBilPoligon Yeni(Slab radye, List<double> ZOnem = null)
-            {
-                var yeni = new TemKarsBilPoligon();
-
-
-                return yeni;
-            }
-
-        }
-
-
         public class TemKarsBilDikdortgen : TemKarsBil
         {
+            /// <summary>
+            /// Lowest and highest corners of the foundation's box.
+            /// </summary>
+            public Vec3 Min, Max;
+
             /// <summary>
             /// Returns five points, corners counter-clockwise in a Y-up frame, with the first
             /// corner repeated at the end to close the ring, giving four edges.

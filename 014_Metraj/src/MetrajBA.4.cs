@@ -13,6 +13,11 @@ namespace Metraj
         /// </summary>
         public class TemKarsBilPoligon : TemKarsBil
         {
+            /// <summary>
+            /// The slab's plan outline.
+            /// </summary>
+            List<Vec2> cevre;
+
             #region Methods
 
             #region Public
@@ -44,11 +49,12 @@ namespace Metraj
                 yeni.cevre = new List<Vec2>();
                 
                 // Points are copied in the slab's own order, so the polygon's winding follows
-                // Spl3DPoints; an empty point list gives an empty outline.
-                for (int i = 0; i < radye.Spl3DPoints.Count; i++)
+                // its outline; an empty point list gives an empty outline.
+                var Spl3DPoints = radye.Bound.GetPoints();
+                for (int i = 0; i < Spl3DPoints.Length; i++)
                 {
                     // Only X and Y are kept and Z is dropped, giving the plan outline.
-                    yeni.cevre.Add(new Vec2(radye.Spl3DPoints[i].X,radye.Spl3DPoints[i].Y));   
+                    yeni.cevre.Add(new Vec2(Spl3DPoints[i].X,Spl3DPoints[i].Y));   
                 }
 
                 return yeni;
@@ -60,33 +66,6 @@ namespace Metraj
 
         }
 
-        /// <summary>
-        /// Dikdörtgen çevreli temel sınıfı.
-        /// </summary>
-        public class TemKarsBilDikdortgen : MetrajBA.TemKarsBil
-        {
-            #region Methods
-            #region Overrides
-
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public override List<Vec2> Cevre()
-            {
-                return null;
-            }
-
-            #endregion
-
-
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public override string ToString()
-            {
-                return null;
-            }
-
-
-
-            #endregion
-        }
         #endregion
     }
 }

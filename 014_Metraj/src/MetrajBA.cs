@@ -5,15 +5,14 @@ using System.Linq;
 using Genel;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StaProperties;
-using c = ZENTEZO.FiniteElements.Convert;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace Metraj
 {
     public static partial class MetrajBA
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void KatBetonKalipMetraji(Structure yapi, out double BetonHacim, out double KalipYuzey)
+        public static void KatBetonKalipMetraji(Structure yapi, out double BetonHacim, out double KalipYuzey)
         {
             // Running total over every column and beam; each frame adds its own volume.
             BetonHacim = 0;
@@ -22,14 +21,14 @@ namespace Metraj
             // heights.
             List<double> ZAll = new List<double>(1024);
 
-            foreach (var fr in yapi.StructuralElements)
+            foreach (var fr in yapi.Elements)
                 if (fr is Frame f)
-                    if (f.FrameProperties is RcColumn || f.FrameProperties is RcBeam)
+                    if (f is ConcreteColumn || f is ConcreteBeam)
                     {
                         // The BAMetrObj constructor sets this for beams whose start and end differ
                         // in plan, so only those beams go into MCemberSec.
                         bool bl = false;
-                        ZAll.AddRange(c.ConvVec3(f.Nodes).Select(x => x.Z));
+                        ZAll.AddRange(new[] { f.StartPoint.Z, f.EndPoint.Z });
                         BetonHacim += new BAMetrObj(f, ZAll, ref bl).Hacim();
                         // Cleared after each frame so the next element is not sliced at this
                         // frame's heights.
@@ -43,6 +42,11 @@ namespace Metraj
             else
                 KalipYuzey = Cemberler.KalipHesabi(MCemberSec);
         }
+
+        /// <summary>
+        /// Width and depth of the frame's section, as the take-off measures it.
+        /// </summary>
+        internal static Vec2 KesitBoyut(Frame frm) => BAMetrObj.Dim(frm);
 
         private partial class BAMetrObj
         {
@@ -58,15 +62,15 @@ namespace Metraj
             {
                 Eleman = frm;
                 Parcalar = new List<BAParca>();
-                var Sec = frm.FrameProperties;
                 List<Vec2> CevreTanim = new List<Vec2>();
-                Vec2 Cap;
+                // Section width and depth, rounded to the millimetre.
+                Vec2 Cap = Dim(frm);
+                Cap = new Vec2(Math.Round(Cap.X, 3), Math.Round(Cap.Y, 3));
+                Vec2 NokAlt = new Vec2(frm.StartPoint.X, frm.StartPoint.Y), NokUst = new Vec2(frm.EndPoint.X, frm.EndPoint.Y);
                 // Columns become one piece built from the plan outline and the two end nodes.
                 // Beams are sliced by height.
-                if (Sec is RcColumn rc)
+                if (frm is ConcreteColumn)
                 {
-                    Cap = rc.Dim();
-                    Cap = Cap.Collapse(.001);
                     // Closed rectangle centred on the column axis; the first corner repeats to
                     // close it. For a 0.3 x 0.5 section the corners are (-0.15,-0.25),
                     // (-0.15,0.25), (0.15,0.25), (0.15,-0.25).
@@ -75,39 +79,13 @@ namespace Metraj
                     CevreTanim.Add(new Vec2(Cap.X / 2, Cap.Y / 2));
                     CevreTanim.Add(new Vec2(Cap.X / 2, -Cap.Y / 2));
                     CevreTanim.Add(new Vec2(-Cap.X / 2, -Cap.Y / 2));
-                    var CevreGit = CevreTanim.Cyclic().Convert(x => UnsafeMetrVec.ToUnsafe(x));
-
-                    // When both restraint values of the start node equal Vec2.I, this end has no
-                    // plan point (null). The end node below follows the same rule.
-                    Vec2 NokktAlt = Vec2.I == frm.NodeStart[0].DisplacementRestraint(0) && Vec2.I == frm.NodeStart[0].DisplacementRestraint(1) ? null : UnsafeMetrVec.ToUnsafe(frm.NodeStart[0].Point2D());
-                    Vec2 NokktUst = Vec2.I == frm.NodeEnd[0].DisplacementRestraint(0) && Vec2.I == frm.NodeEnd[0].DisplacementRestraint(1) ? null : UnsafeMetrVec.ToUnsafe(frm.NodeEnd[0].Point2D());
-
-                    void Ekle(Vec2 NokAlt, double ZAlt, Vec2 NokUst, double ZUst, BAParca.KalipTip KalTip)
-                    {
-                        // Adds a piece only when both NE checks pass and the two points do not
-                        // compare equal under Metr.EQ.
-                        if (!UnsafeMetrVec.NE(NokAlt, NokUst) || !Metr.NE(ZAlt, ZUst))
-                            return;
-                        if (Metr.EQ(NokAlt, NokUst))
-                            return;
-                        Parcalar.Add(new BAParca(CevreGit, NokAlt, ZAlt, ZUst, KalTip));
-                    }
-                    // Perimeter formwork is counted only when a column design exists and its first
-                    // design has Solve set. Otherwise the piece gets None.
-                    var KalipT = frm.FrameDesign is RcColumnDesign des && des.HasDesigns && des.Designs[0].Solve ? BAParca.KalipTip.Cevre : BAParca.KalipTip.None;
-                    // The first branch uses both node points. The other two branches handle one
-                    // null end by pairing the other end with the first outline point.
-                    if (!Metr.NE(NokktAlt, NokktUst))
-                        Ekle(NokktAlt, frm.NodeStart[0].Z, NokktUst, frm.NodeEnd[0].Z, KalipT);
-                    else if (NokktAlt == null)
-                        Ekle(NokktUst, frm.NodeEnd[0].Z, CevreGit[0], frm.NodeStart[0].Z, KalipT);
-                    else
-                        Ekle(NokktAlt, frm.NodeStart[0].Z, CevreGit[0], frm.NodeEnd[0].Z, KalipT);
+                    // A column of no height adds no piece; its perimeter takes formwork.
+                    double ZAlt = Math.Min(frm.StartPoint.Z, frm.EndPoint.Z), ZUst = Math.Max(frm.StartPoint.Z, frm.EndPoint.Z);
+                    if (ZUst - ZAlt > 1e-3)
+                        Parcalar.Add(new BAParca(CevreTanim, NokAlt, ZAlt, ZUst, BAParca.KalipTip.Cevre));
                 }
-                else if (Sec is RcBeam rb)
+                else if (frm is ConcreteBeam)
                 {
-                    Cap = rb.Dim();
-                    Cap = Cap.Collapse(.001);
                     // The beam outline starts at the start node (x = 0) and runs Cap.X along the
                     // axis, centred across Y. For 0.25 x 0.6 the corners are (0,-0.3),
                     // (0.25,-0.3), (0.25,0.3), (0,0.3).
@@ -116,18 +94,45 @@ namespace Metraj
                     CevreTanim.Add(new Vec2(Cap.X, Cap.Y / 2));
                     CevreTanim.Add(new Vec2(0, Cap.Y / 2));
                     CevreTanim.Add(new Vec2(0, -Cap.Y / 2));
-                    var CevreGit = CevreTanim.Cyclic().Convert(x => UnsafeMetrVec.ToUnsafe(x));
-                    Parcalar = Parcala(new List<List<Vec2>> { CevreGit }, frm.NodeStart[0].Point2D(), frm.NodeStart[0].Z, frm.NodeEnd[0].Point2D(), frm.NodeEnd[0].Z, ZAll);
+                    Parcalar = Parcala(new List<List<Vec2>> { CevreTanim }, NokAlt, frm.StartPoint.Z, NokUst, frm.EndPoint.Z, ZAll);
                     // A beam whose ends differ in plan is reported through EgikVar.
-                    if (!Metr.EQ(frm.NodeStart[0].Point2D(), frm.NodeEnd[0].Point2D()))
+                    if ((NokAlt - NokUst).Length > 1e-3)
                         EgikVar = true;
                 }
+            }
+
+            /// <summary>
+            /// Width and depth of the frame's section.
+            /// </summary>
+            internal static Vec2 Dim(Frame frm)
+            {
+                return frm.Section is RectangleSection r ? new Vec2(r.B, r.H) : new Vec2(frm.Section.Width, frm.Section.Height);
+            }
+
+            /// <summary>
+            /// Concrete volume of the element: each piece's section area times its length.
+            /// </summary>
+            internal double Hacim()
+            {
+                return Parcalar.Sum(p => p.Alan() * p.Boy);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private static List<BAParca> Parcala(List<List<Vec2>> Cevre, Vec2 NokAlt, double ZAlt, Vec2 NokUst, double ZUst, List<double> ZAll)
             {
-                return null;
+                // The axis is cut at every height of ZAll that lies strictly between its ends;
+                // a level beam is one piece.
+                var t = new List<double> { 0, 1 };
+                if (Math.Abs(ZUst - ZAlt) > 1e-3)
+                    t.AddRange(ZAll.Select(z => (z - ZAlt) / (ZUst - ZAlt)).Where(x => x > 1e-6 && x < 1 - 1e-6));
+                t = t.Distinct().OrderBy(x => x).ToList();
+                double plan = (NokUst - NokAlt).Length, dz = ZUst - ZAlt;
+                var res = new List<BAParca>();
+                for (int i = 0; i + 1 < t.Count; i++)
+                    foreach (var cevre in Cevre)
+                        res.Add(new BAParca(cevre, NokAlt + (NokUst - NokAlt) * t[i], ZAlt + dz * t[i], ZAlt + dz * t[i + 1], BAParca.KalipTip.Bottom)
+                        { Boy = Math.Sqrt(plan * plan + dz * dz) * (t[i + 1] - t[i]) });
+                return res;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -141,14 +146,41 @@ namespace Metraj
                 internal KalipTip FormworkType;
                 internal enum KalipTip { None, Cevre, Bottom }
 
-                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                internal BAParca(List<Vec2> CevreTanim, Vec2 TanimNok, double ZAlt, double ZUst, KalipTip KalTip) { }
+                /// <summary>
+                /// The section outline and the point it is placed at; the piece runs Boy along
+                /// its axis (a column piece from BottomZ up to TopZ).
+                /// </summary>
+                internal List<Vec2> Cevre;
+                internal Vec2 TanimNok;
+                internal double Boy;
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                internal Vec2 OrtaNok() { return null; }
+                internal BAParca(List<Vec2> CevreTanim, Vec2 TanimNok, double ZAlt, double ZUst, KalipTip KalTip)
+                {
+                    Cevre = CevreTanim;
+                    this.TanimNok = TanimNok;
+                    BottomZ = ZAlt;
+                    TopZ = ZUst;
+                    Boy = ZUst - ZAlt;
+                    FormworkType = KalTip;
+                }
+
+                /// <summary>
+                /// Area of the closed outline (shoelace formula).
+                /// </summary>
+                internal double Alan()
+                {
+                    double a = 0;
+                    for (int i = 0; i + 1 < Cevre.Count; i++)
+                        a += Cevre[i].X * Cevre[i + 1].Y - Cevre[i + 1].X * Cevre[i].Y;
+                    return Math.Abs(a) / 2;
+                }
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                public override string ToString() { return null; }
+                internal Vec2 OrtaNok() { return TanimNok; }
+
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                public override string ToString() { return $"{FormworkType} {BottomZ}-{TopZ} {Boy}"; }
             }
         }
         public abstract class TemKarsBil
@@ -163,7 +195,15 @@ namespace Metraj
             public double BottomZ;
             public double TopZ;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected TemKarsBil(double ZAlt, double ZUst, TemelOzellik Ozellik, object Fnd) { }
+            protected TemKarsBil(double ZAlt, double ZUst, TemelOzellik Ozellik, object Fnd)
+            {
+                BottomZ = ZAlt;
+                TopZ = ZUst;
+                this.Ozellik = Ozellik;
+                Foundation = Fnd;
+            }
+
+            protected TemKarsBil() { }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual List<Vec2> Cevre() { return null; }
