@@ -1,15 +1,11 @@
 using BaseDefinitions;
 using Genel;
 using KesitHesap.Conn;
-using KesitHesap.DesignMap;
-using STA;
-using STA.Analysis.HighRiseBonusMethodForSeismicForce;
+using static KesitHesap.DesignMap;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.UserSections;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.Loads;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
@@ -17,17 +13,10 @@ using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Floors;
-using ZENTEZO.Structures.StructureElements.Foundations;
 using ZENTEZO.Structures.StructureElements.Frames;
-using StaSection;
-using StaTools.Section.GeometricSection;
 using System;
 using System.Collections.Generic;
-using FrameView = STA.Analysis.HighRisePlusBonusDeformation.FrameView;
-using StaTools;
 using StaticFunc;
-using DesignMapXML;
-using ZENTEZO.FiniteElements.Materials.HostMaterials;
 
 namespace KesitHesap
 {
@@ -35,7 +24,7 @@ namespace KesitHesap
     /// Shared base for the code-specific structure checks; TS500StrucCheck derives from it. It is
     /// abstract, so only a subclass is ever created.
     /// </summary>
-    public abstract class TasarStrucCheck : Savable
+    public abstract partial class TasarStrucCheck : Savable
     {
         /// <summary>
         /// DirectSolver ile bütün olay SÇHTD 2007'deki gibi bir sonuç veriyor.
@@ -69,9 +58,6 @@ namespace KesitHesap
         /// </summary>
         [NonSerialized]
         internal Dictionary<Frame, List<TS648FrameCheck.KirisTutYuzey>> KirYuzTut;
-
-        [NonSerialized]
-        internal Dictionary<DetailBase, SolidWeldConnection.DuzlemSistemi> BoruKutuBirlesKontrol;
 
         [NonSerialized]
         internal Dictionary<FloorKompozit, DosemeKirisleri> DosemeKirisHeps;

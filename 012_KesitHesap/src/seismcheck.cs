@@ -6,17 +6,14 @@ namespace KesitHesap
     using System.Runtime.CompilerServices;
     using ZENTEZO.Serialization;
     using nDocument;
-    using ZENTEZO.Structures.Loads.LoadCases;
-    using ZENTEZO.FiniteElements.Loads.Combinations;
     using ZENTEZO.Structures;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using DesignMap;
-    using MapSpecialCalc;
+    using static DesignMap;
+    using static MapSpecialCalc;
     using CoreApi;
     using ZENTEZO.FiniteElements.Loads.LoadCases;
     using ZENTEZO.Numerics.LinearAlgebra;
     using BaseDefinitions;
-    using STA.Loads;
     using ZENTEZO.FiniteElements;
 
     /// <summary>
@@ -54,6 +51,11 @@ namespace KesitHesap
         public abstract class StructuralResult:Savable
         {
             public SeismicError Errors;
+            /// <summary>
+            /// The report the member checks of the seismic design write into.
+            /// </summary>
+            [NonSerialized]
+            public DocBase Doc;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal virtual void CubukTasarimindanSonra(TDYStrucCheck tdy) { }
