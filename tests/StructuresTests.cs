@@ -60,3 +60,27 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.StructureGroups.BeamGroup;
+
+    public class PurlinJobTests
+    {
+        // A purlin group on two 10 m rafters 6 m apart, split into 5 panels: 6 purlins of 6 m at
+        // 0, 2, 4, 6, 8 and 10 m along the rafters.
+        [Fact]
+        public void PurlinsStandAtTheDivisionPointsOfTheRafters()
+        {
+            var r1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(10, 0, 3), null, null);
+            var r2 = new SteelBeam(new Vector3d(0, 6, 3), new Vector3d(10, 6, 3), null, null);
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(r1, r2);
+
+            var frames = purlin.GetGroupFrames();
+            Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
+            Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
+        }
+    }
+}

@@ -124,8 +124,29 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// <param name="creator">Elemanları oluşturan fonksiyon</param>
         internal StructureElement[] CreateElements(System.Func<Vector3d, Vector3d, int, int, Vector3d, Vector3d, StructureElement[]> creator = null)
         {
-            // This always returns null, and the creator delegate is never invoked.
-            return null;
+            // The members stand at the division points of the main frames (between the first and
+            // the last frame offsets), each from the first main frame to the second; the creator
+            // gets the two ends, the member's index, the count and the two main frames' directions.
+            if (MainFrame1 == null || MainFrame2 == null)
+                return new StructureElement[0];
+            var split = SplitInfo ?? new SplitInfo() { N = 1 };
+            var length = MainFrame1.Length;
+            var start = length == 0 ? 0 : (float)(FisrtFrameOfset / length);
+            var end = length == 0 ? 1 : 1 - (float)(LastFrameOfset / length);
+            var ratios = split.GetSummedDistanceratioNormalized(start, end);
+            var dir1 = MainFrame1.Direction;
+            var dir2 = MainFrame2.Direction;
+            creator ??= (a, b, index, total, d1, d2) => new StructureElement[] { new SteelBeam(a, b, SectionSelector?.Section, Material) };
+            var elements = new System.Collections.Generic.List<StructureElement>();
+            for (int i = 0; i < ratios.Length; i++)
+            {
+                if ((i == 0 && !IsVisibleFirtFrame) || (i == ratios.Length - 1 && !IsVisibleLastFrame))
+                    continue;
+                var a = Vector3d.Lerp(MainFrame1.Start, MainFrame1.End, ratios[i]);
+                var b = Vector3d.Lerp(MainFrame2.Start, MainFrame2.End, ratios[i]);
+                elements.AddRange(creator(a, b, i, ratios.Length, dir1, dir2));
+            }
+            return elements.ToArray();
         }
         /// <summary>
         /// The flag is ignored. Calling this has no effect on the group's state.

@@ -18,6 +18,17 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     // Members the subclasses of FrameGroupBase override (their overrides name them), declared here.
     public abstract partial class FrameGroupBase
     {
-        protected virtual void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4) { }
+        /// <summary>
+        /// Keeps the group's two main frames from its corners: the first from p2 to p4, the second
+        /// through p1 and p3, run the same way as the first.
+        /// </summary>
+        protected virtual void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            var first = Frame.CreateRod(p2, p4);
+            var second = (p3 - p1).Dot(p4 - p2) >= 0 ? Frame.CreateRod(p1, p3) : Frame.CreateRod(p3, p1);
+            MainFrames = new[] { first, second };
+            MainFrame1 = first;
+            MainFrame2 = second;
+        }
     }
 }

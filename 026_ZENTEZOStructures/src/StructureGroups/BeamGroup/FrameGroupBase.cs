@@ -111,7 +111,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public float StartExtend { get; set; } 
         public float EndExtend { get; set; } 
 
-        public SplitInfo SplitInfo { get; set; }
+        public SplitInfo SplitInfo { get; set; } = new SplitInfo() { N = 4 };
         public Frame[] MainFrames { get; set; }
 
         /// <summary>

@@ -103,11 +103,11 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             CreateFrameGroupBase(p3, p1, p2, p4);
         }
         /// <summary>
-        /// Here the corner points are ignored; rebuilding only runs CreateChanges.
+        /// The main frames are laid on the corners, then the group is built (CreateChanges).
         /// </summary>
         protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-
+            base.CreateFrameGroupBase(p1, p2, p3, p4);
             CreateChanges();
         }
         private void SetCreateSheeting(bool value)
@@ -131,7 +131,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected override void UpdateStructureGroupsInner()
         {
-
+            // The members are made again on the main frames.
+            base.UpdateStructureGroupsInner();
+            CreateElements();
         }
       
         /// <summary>
@@ -157,10 +159,13 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected void CreateElements()
         {
+            // Each update starts a new element list; members already made on it stay.
+            if (ElementList.FindGroupList(FrameKey) == null)
+                ElementList.AddElements(CreateElements(null), FrameKey);
         }
         public override Frame[] GetGroupFrames()
         {
-            return null;
+            return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
         private void UpdateSheeting()
         {

@@ -35,7 +35,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected internal override void CreateChanges()
         {
-                 
+            base.CreateChanges();
         }
    
         public void CreatePurlin(params Frame[] beams)
@@ -50,7 +50,7 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         public override Frame[] GetGroupFrames()
         {
-            return null;
+            return ElementList?.GetElements<Frame>(FrameKey) ?? new Frame[0];
         }
         private void UpdateGroupFrames()
         {
@@ -92,12 +92,15 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected override void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
         {
-           
-
+            // The main frames are laid on the corners, then the group is built.
+            base.CreateFrameGroupBase(p1, p2, p3, p4);
+            CreateChanges();
         }
         protected override void UpdateStructureGroupsInner()
         {
-
+            // The members are made again on the main frames.
+            base.UpdateStructureGroupsInner();
+            CreateElements();
         }
         private void SetCreateSheeting(bool value)
         {
@@ -134,7 +137,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
         protected void CreateElements()
         {
-           
+            // Each update starts a new element list; members already made on it stay.
+            if (ElementList.FindGroupList(FrameKey) == null)
+                ElementList.AddElements(CreateElements(null), FrameKey);
         }
         private void UpdateSheeting()
         {

@@ -18,6 +18,5 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
     // Members the subclasses of PurlinGirtBase override (their overrides name them), declared here.
     public abstract partial class PurlinGirtBase
     {
-        protected abstract void CreateFrameGroupBase(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4);
     }
 }
