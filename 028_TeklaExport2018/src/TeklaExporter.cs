@@ -57,6 +57,37 @@ namespace TeklaExport2018
              * TS daki parçalılar asıl hedefimizdir. Bundan dolayı tüm kesimler teklaya dönüşürken denenip denenmediğini bilebilmek için dictionary de tutmaktayız. Boolean cut hariç yapı objesinin içinde denenip denenmediğini belirtmek için var olan bütün methodlar
              * TryIt adıyla çalışmaktadır. Yapı objesi tüm objelerin origin classıdır. Kafada tutulacak amaç TS te hiçbir eksik kalmamak ve PriroRel NXM olarak TS deki fazlalığı whatsappta göndereceğiz. TS bize referans outputu olacak. */
             this.tekladictionary = new Dictionary<object, ModelObject>();
+
+            // The parts first, so that the bolts, welds and cuts find the parts they join; each
+            // bolt group by the side it is turned to; the boolean cuts last, as they take their
+            // cutting parts out of the dictionary.
+            foreach (TalmeBex.PartData part in yapı.elemanlar ?? new List<TalmeBex.PartData>())
+            {
+                switch (part)
+                {
+                    case TalmeBex.BeamData b: this.ExportBeamData(b); break;
+                    case TalmeBex.PlateData p: this.ExportPlate(p); break;
+                    case TalmeBex.ShearWallPart s: this.ExportShearWall(s); break;
+                    case TalmeBex.FloorData f: this.ExportFloor(f); break;
+                }
+            }
+            foreach (TalmeBex.BoltPart bolt in yapı.bolts ?? new List<TalmeBex.BoltPart>())
+            {
+                switch (bolt.RotateType)
+                {
+                    case TalmeBex.RotationEnum.FRONT: this.ExportFrontwardBolt(bolt); break;
+                    case TalmeBex.RotationEnum.TOP: this.ExportTopSideBolt(bolt); break;
+                    case TalmeBex.RotationEnum.BACK: this.ExportLateralBolt(bolt); break;
+                    default: this.ExportBoxBolt(bolt); break;
+                }
+            }
+            foreach (TalmeBex.WeldPart weld in yapı.welds ?? new List<TalmeBex.WeldPart>())
+                this.ExportWeld(weld);
+            foreach (TalmeBex.Fitting fitting in yapı.planecuts ?? new List<TalmeBex.Fitting>())
+                this.ExportFitting(fitting);
+            foreach (TalmeBex.BooleanCutData cut in yapı.booleancuts ?? new List<TalmeBex.BooleanCutData>())
+                this.ExportBooleanCut(cut);
+            this.model.CommitChanges();
         }
         /// <summary>
         /// Does nothing. The connection is opened in Export with new Model().
@@ -66,19 +97,19 @@ namespace TeklaExport2018
         }
 
         /// <summary>
-        /// If RefPlaneNormal is null, the fitting is created with no reference object. Otherwise
-        /// the reference is looked up from RefSectionCenter.
+        /// If Parent is null, the fitting is created with no reference object. Otherwise the
+        /// reference is the fitting's parent part.
         /// </summary>
         void ExportFitting(TalmeBex.Fitting o)
         {
             FittingExport fittingExport = new FittingExport();
-            if (!(o.RefPlaneNormal != null))
+            if (!(o.Parent != null))
             {
                 fittingExport.Create(null, o, this.model, this.tekladictionary);
             }
             else
             {
-                fittingExport.Create(TalmeBex.AuxiliaryMethods.Find(o.RefSectionCenter, true, null), o, this.model, this.tekladictionary);
+                fittingExport.Create(o.Parent, o, this.model, this.tekladictionary);
             }
             this.AddDictionary(o, fittingExport.GetMainPart());
         }
@@ -134,7 +165,7 @@ namespace TeklaExport2018
             ExportBeam exportBeam = new ExportBeam();
             // "L" material beams skip Create, but CallingThing and AddDictionary still run for
             // them. If GetMainPart then returns null, AddDictionary records nothing.
-            if (o.MaterialType != "L")
+            if (o.Material != "L")
             {
                 exportBeam.Create(o, this.model, null, this.tekladictionary);
             }

@@ -9,36 +9,57 @@ namespace Saver
     /// </summary>
     public class BinaryObjectReader : BinaryReader
     {
+        /// <summary>
+        /// The objects read so far, by their save ids.
+        /// </summary>
+        readonly ObjectFinderFromId finder = new ObjectFinderFromId();
+
         public BinaryObjectReader(Stream input) : base(input)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public double? ReadNullableDouble() => null;
+        /// <summary>
+        /// A string as BinaryObjectWriter writes it: a flag, then the text unless it is null.
+        /// </summary>
+        public override string ReadString() => ReadBoolean() ? base.ReadString() : null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Type ReadType() => default(Type);
+        public double? ReadNullableDouble() => ReadBoolean() ? ReadDouble() : (double?)null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Type[] ReadTypeArray() => default(Type[]);
+        public Type ReadType()
+        {
+            string name = ReadString();
+            return name == null ? null : Type.GetType(name, true);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int[] ReadIntArray() => default(int[]);
+        public Type[] ReadTypeArray() => ReadArray(ReadType);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public float[] ReadSingleArray() => default(float[]);
+        public int[] ReadIntArray() => ReadArray(ReadInt32);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool[] ReadBoolArray() => default(bool[]);
+        public float[] ReadSingleArray() => ReadArray(ReadSingle);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public byte[] ReadByteArray() => default(byte[]);
+        public bool[] ReadBoolArray() => ReadArray(ReadBoolean);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public double[] ReadDoubleArray() => default(double[]);
+        public byte[] ReadByteArray() => ReadArray(ReadByte);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public string[] ReadStringArray() => default(string[]);
+        public double[] ReadDoubleArray() => ReadArray(ReadDouble);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string[] ReadStringArray() => ReadArray(ReadString);
+
+        T[] ReadArray<T>(Func<T> read)
+        {
+            ReadArrayInfo(out T[] array);
+            for (int i = 0; i < array.Length; i++) array[i] = read();
+            return array;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ReadArrayInfo<T>(out T[] array)
@@ -61,17 +82,24 @@ namespace Saver
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public T ReadObjectFromId<T>() where T : class => default(T);
+        public T ReadObjectFromId<T>() where T : class
+        {
+            int id = ReadInt32();
+            return id < 0 ? null : finder.GetObjectFromId<T>(id);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public T[] ReadObjectArayFromIds<T>() where T : class => default(T[]);
+        public T[] ReadObjectArayFromIds<T>() where T : class => ReadArray(ReadObjectFromId<T>);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReadObjectsaveId(SaveObjeBase obje)
         {
+            // The object's own id, under which the objects read after it find it.
+            obje.savable_id = ReadInt32();
+            finder.AddObject(obje);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public T ReadEnum<T>() => default(T);
+        public T ReadEnum<T>() => (T)Enum.ToObject(typeof(T), ReadInt32());
     }
 }

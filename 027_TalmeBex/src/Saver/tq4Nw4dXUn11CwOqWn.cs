@@ -21,44 +21,56 @@ namespace Saver
         /// </summary>
         private int currnetsaveid;
 
+        public BinaryObjectWriter(Stream output) : base(output)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(Type value)
         {
-
+            // The type by its assembly-qualified name, so the reader finds it again.
+            Write(value?.AssemblyQualifiedName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(Type[] value)
         {
-
+            if (WriteArrayInfo(value))
+                foreach (Type t in value) Write(t);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Write(string value)
         {
-
+            // A flag first, so that null comes back as null.
+            base.Write(value != null);
+            if (value != null) base.Write(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteNullableDouble(double? value)
         {
-
+            base.Write(value.HasValue);
+            if (value.HasValue) base.Write(value.Value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(float[] singlearray)
         {
-
+            if (WriteArrayInfo(singlearray))
+                foreach (float v in singlearray) base.Write(v);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(bool[] boolarray)
         {
-
+            if (WriteArrayInfo(boolarray))
+                foreach (bool v in boolarray) base.Write(v);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Writebytearray(byte[] boolarray)
         {
-
+            if (WriteArrayInfo(boolarray))
+                base.Write(boolarray);
         }
 
 
@@ -66,19 +78,22 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(double[] doublearray)
         {
-
+            if (WriteArrayInfo(doublearray))
+                foreach (double v in doublearray) base.Write(v);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(string[] stringarray)
         {
-
+            if (WriteArrayInfo(stringarray))
+                foreach (string v in stringarray) Write(v);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(int[] intarray)
         {
-
+            if (WriteArrayInfo(intarray))
+                foreach (int v in intarray) base.Write(v);
         }
 
 
@@ -89,7 +104,12 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool WriteArrayInfo<T>(IEnumerable<T> array)
         {
-            return true;
+            // The element count (0 for no array); true when there are elements to write after it.
+            int count = 0;
+            if (array != null)
+                foreach (T item in array) count++;
+            base.Write(count);
+            return count > 0;
         }
         /// <summary>
         /// Writes a reference to another saved object by its save id, so shared objects are not
@@ -98,7 +118,14 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void writesaveid(SaveObjeBase obje)
         {
-
+            // An object gets its id the first time it is written; -1 stands for no object.
+            if (obje == null)
+            {
+                base.Write(-1);
+                return;
+            }
+            if (obje.savable_id == null) obje.savable_id = ++currnetsaveid;
+            base.Write(obje.savable_id.Value);
         }
         /// <summary>
         /// Array form of writesaveid for fields such as ConnectedElements, Main and Secondary.
@@ -106,12 +133,13 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void writesaveid(SaveObjeBase[] obje)
         {
-
+            if (WriteArrayInfo(obje))
+                foreach (SaveObjeBase o in obje) writesaveid(o);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteEnum(Enum en)
         {
-
+            base.Write(Convert.ToInt32(en));
         }
     }
     /// <summary>
@@ -125,13 +153,13 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ContainId(int id)
         {
-            return true;
+            return bufer != null && bufer.ContainsKey(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void dispose()
         {
-
+            bufer?.Clear();
         }
 
         /// <summary>
@@ -141,16 +169,20 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReplaceObject(SaveObjeBase oldobject, SaveObjeBase newobject)
         {
-
+            RemoveObject(oldobject);
+            newobject.savable_id = oldobject.savable_id;
+            AddObject(newobject);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddObject(SaveObjeBase obje)
         {
-
+            if (bufer == null) bufer = new Dictionary<int, object>();
+            bufer[obje.savable_id.Value] = obje;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveObject(object obje)
         {
+            if (obje is SaveObjeBase s && s.savable_id != null) bufer?.Remove(s.savable_id.Value);
         }
 
         /// <summary>
@@ -159,7 +191,9 @@ namespace Saver
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T GetObjectFromId<T>(int id, bool sendnull = false) where T : class
         {
-            return null;
+            if (bufer != null && bufer.TryGetValue(id, out object o)) return (T)o;
+            if (sendnull) return null;
+            throw new InvalidDataException("No object was read with id " + id + ".");
         }
     }
     /// <summary>

@@ -26,6 +26,10 @@ namespace TalmeBex
         public double BoltSize;
         public string BoltStandard;
         /// <summary>
+        /// "NXM" when the bolts run the other way, from the second part to the first.
+        /// </summary>
+        public string BoltDirection;
+        /// <summary>
         /// Nullable so that no cut length can be stored apart from a length of zero.
         /// </summary>
         public double? CutLenght;
@@ -40,11 +44,13 @@ namespace TalmeBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddBoltDistX(double value)
         {
+            XDistances.Add(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddBoltDistY(double value)
         {
+            YDistances.Add(value);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace TalmeBex
     public class Points3d
     {
         public Points3d() { }
-        public Points3d(double x, double y, double z) { }
+        public Points3d(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X;
         public double Y;
         public double Z;
