@@ -81,17 +81,18 @@ namespace KesitHesap
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal override Tesir Res(ResultFrame.ResultPnt respnt)
 			{
-				return null;
+				// A point without results of this case adds nothing.
+				return respnt.tesir?[LType] is Tesir t ? t * Carpan : new Tesir();
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Tesir Res(Tesir[] AllCases, Frame frm, ref float StrtGpUzak)
 			{
-				return null;
+				return AllCases[LType] * Carpan;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal override double Res(Tesir.Tip NVTM, ResultFrame.ResultPnt respnt)
 			{
-				return 0;
+				return Res(respnt)[(int)NVTM];
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal override double Res(Tesir.Tip NVTM, Tesir[] AllLCase, Frame stafrm, ref float StrtGpUzak)
@@ -125,17 +126,17 @@ namespace KesitHesap
 			{
 				return true;
 			}
-			public override LoadCaseType CaseType => default(LoadCaseType);
-			public override CaseDirection Direction => default(CaseDirection);
-			public override float SelfWeightFactor => 0;
-			public override string Name => null;
-			public override object NesneKars => null;
+			public override LoadCaseType CaseType => LCase.CaseType;
+			public override CaseDirection Direction => LCase.Direction;
+			public override float SelfWeightFactor => SWFactor;
+			public override string Name => LCase?.Name;
+			public override object NesneKars => LCase;
 
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override LCaseHolder Copy()
 			{
-				return null;
+				return (LCaseHolder)MemberwiseClone();
 			}
 			/// <summary>
 			/// Per-frame companion built from a frame and this load case.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BaseDefinitions;
@@ -36,6 +37,11 @@ namespace KesitHesap
 		/// </summary>
 		public const string HesapKontVer = "04 01 2018";
 		public List<MapRest> Restrains;
+		/// <summary>
+		/// The structure the map was built from.
+		/// </summary>
+		[NonSerialized]
+		public Structure Yapi;
 		[NonSerialized]
 		public HashSet<Frame> DesignFrames;
 		[NonSerialized]
@@ -83,10 +89,31 @@ namespace KesitHesap
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DesignMap(Structure Yapi, bool ForSave)
 		{
+			// One design member for each frame that has a section and a material.
+			this.Yapi = Yapi;
+			Frames = new List<MapFrame>();
+			DesignFrames = new HashSet<Frame>();
+			DesFrm2Map = new Dictionary<Frame, List<MapFrame>>();
+			DesignFrames2 = new List<StaFrame>();
+			Floors = new List<MapFloor>();
+			Conns = new Conn.ConnectionGeneral[0];
+			Caprazlar = new List<MapSpecialCalc.MapCapraz>();
+			CokParBasCb = new List<MapSpecialCalc.MapCokParBasCubugu>();
+			AksSistem = new List<MapSpecialCalc.MapAksSistem>();
+			foreach (Frame frm in Yapi.Frames.OfType<Frame>().Where(f => f.Section != null && f.Material != null))
+			{
+				Vector3d yon = frm.End - frm.Start;
+				var mf = new MapFrame(new Vec3(yon.X, yon.Y, yon.Z));
+				mf.Add2End(frm, frm.StartNode, frm.EndNode);
+				Frames.Add(mf);
+				DesignFrames.Add(frm);
+				DesFrm2Map[frm] = new List<MapFrame> { mf };
+				DesignFrames2.Add(new StaFrame(frm));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DesignMap(Structure Yapi, bool CallGetFiniteElementStructure, bool ForSave)
+		public DesignMap(Structure Yapi, bool CallGetFiniteElementStructure, bool ForSave) : this(Yapi, ForSave)
 		{
 		} 
 		#endregion
@@ -196,7 +223,7 @@ namespace KesitHesap
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public List<MapFrame> Karsilik(Frame frm) { return null; }
+		public List<MapFrame> Karsilik(Frame frm) => DesFrm2Map.TryGetValue(frm, out var l) ? l : new List<MapFrame>();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool KarsilikKabul(MapFrame mpfrm, NodeSt[] nodes) { return true; }
@@ -228,13 +255,18 @@ namespace KesitHesap
 
 		#region Quavivel
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string Localize(string tr) { return null; }
+		internal static string Localize(string tr) => tr;
+
+		/// <summary>
+		/// The text in the program's language.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string Localize(string tr, string en) => GnlSet.Quavivel == eQuavivel.TR || en == null ? tr : en;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string Localize(string tr, string en) { return null; }
+		internal static string Localize(string tr, string en, object v) => string.Format(Localize(tr, en), v);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string Localize(string tr, string en, object v) { return null; }
+		internal static string Localize(string tr, string en, params object[] v) => string.Format(Localize(tr, en), v);
 		#endregion
 
 		#region FileLoadHelper
@@ -277,7 +309,7 @@ namespace KesitHesap
 			private TasarimOzelDurum.SkipType[] SaveTasarimAtlaT;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal StaFrame(Frame frm) { }
+			internal StaFrame(Frame frm) { Frame = frm; }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected override void OnSaving() { }
@@ -440,11 +472,18 @@ namespace KesitHesap
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void ShowRes(DocBase dbase)
 			{
+				// The member's checks are run again, writing their details into the document.
+				dbase.AddHeading(2, Name);
+				dbase.Add(Localize("Kesit: {0}, malzeme: {1}, boy: {2:0.###} m", "Section: {0}, material: {1}, length: {2:0.###} m", Frames[0].Frame.Section?.SectionName, Mat?.Name, LTop()));
+				if (output == null) { dbase.Add(DesignOut.Yetersizlik(this)); return; }
+				SeismStrucCheck.FrameDesign(this, dbase);
+				foreach (var s in output.Sonuclar.Sonuclar) dbase.Add(s.ToString());
+				dbase.Add(Localize("Güvenlik katsayısı: {0:0.###}", "Safety factor: {0:0.###}", output.GuvenlikKatsMek) + (output.Yetersiz == DesignOut.FrmYetersizlik.None ? "" : " - " + DesignOut.Yetersizlik(this)));
 			}
 
 			public MapFrame UstMpFrm { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
 
-			public MaterialDesign MatDesTypeUN { [MethodImpl(MethodImplOptions.NoInlining)] get => default(MaterialDesign); }
+			public MaterialDesign MatDesTypeUN { [MethodImpl(MethodImplOptions.NoInlining)] get => Mat is FrameSteelMaterial ? MaterialDesign.Steel : Mat is FrameConcreteMaterial ? MaterialDesign.Concrete : MaterialDesign.Unknown; }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal List<TekilNokta> TekilNoktalar(out double LMapFrm)
@@ -457,7 +496,7 @@ namespace KesitHesap
 			private double[][] AssmLocsOnFrm() { return null; }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal List<ResultPnt> AllResults() { return null; }
+			internal List<ResultPnt> AllResults() => Frames.SelectMany(a => a.LoadRes ?? new List<ResultPnt>()).ToList();
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal List<ResultPnt> AllResults(Frame chckFrm) { return null; }
@@ -475,15 +514,19 @@ namespace KesitHesap
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool LoadRes(bool Load = true) { return true; }
 
-			public DesignOutS outputS { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-			public DesignOutC outputC { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+			public DesignOutS outputS { [MethodImpl(MethodImplOptions.NoInlining)] get => output as DesignOutS; }
+			public DesignOutC outputC { [MethodImpl(MethodImplOptions.NoInlining)] get => output as DesignOutC; }
 
-			public FrameDesignType DesignType { [MethodImpl(MethodImplOptions.NoInlining)] get => default(FrameDesignType); }
+			public FrameDesignType DesignType { [MethodImpl(MethodImplOptions.NoInlining)] get => Frames[0].Frame.DesingTyper?.DesingType ?? FrameDesignType.NoDesign; }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] DyfBasSon() { return null; }
 
-			public Vec2 LCrDesign { [MethodImpl(MethodImplOptions.NoInlining)] get => default(Vec2); }
+			/// <summary>
+			/// The buckling lengths about the member's major (x) and minor (y) axes: the lengths
+			/// the user gave, else the member's length.
+			/// </summary>
+			public Vec2 LCrDesign { [MethodImpl(MethodImplOptions.NoInlining)] get => new Vec2(owrite?.LCrXa > 0 ? owrite.LCrXa : LTop(), owrite?.LCrYa > 0 ? owrite.LCrYa : LTop()); }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Vec2 NCrDesign() { return default(Vec2); }
@@ -509,7 +552,11 @@ namespace KesitHesap
 			public bool YonAyni(Frame f) { return true; }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal MapFrame(Vec3 Dir) { }
+			internal MapFrame(Vec3 Dir)
+			{
+				Frames = new List<Assambly>();
+				OzelDurumlar = new Dictionary<ResultPnt, TasarimOzelDurum>();
+			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public string CheckFrame() { return null; }
@@ -517,26 +564,34 @@ namespace KesitHesap
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Vec2 RSunek() { return default(Vec2); }
 
-			public FrameMaterial Mat { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+			public FrameMaterial Mat { [MethodImpl(MethodImplOptions.NoInlining)] get => Frames[0].Frame.Material; }
 
 			public Vector3d StaticAxis1 { [MethodImpl(MethodImplOptions.NoInlining)] get => default(Vector3d); }
 			public Vector3d StaticAxis2 { [MethodImpl(MethodImplOptions.NoInlining)] get => default(Vector3d); }
 			public Vector3d StaticAxis3 { [MethodImpl(MethodImplOptions.NoInlining)] get => default(Vector3d); }
 
-			public NodeSt StartNode { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-			public NodeSt EndNode { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+			public NodeSt StartNode { [MethodImpl(MethodImplOptions.NoInlining)] get => Frames[0].NodeA; }
+			public NodeSt EndNode { [MethodImpl(MethodImplOptions.NoInlining)] get => Frames[Frames.Count - 1].NodeB; }
 
 			public NodeSt TopNode { [MethodImpl(MethodImplOptions.NoInlining)] get => null;  }
 			public NodeSt BottomNode { [MethodImpl(MethodImplOptions.NoInlining)] get => null;  }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void Add2End(Frame Frame, NodeSt Start, NodeSt End) { }
+			internal void Add2End(Frame Frame, NodeSt Start, NodeSt End) { Frames.Add(new Assambly(this, Frame, Start, End)); }
+
+			/// <summary>
+			/// A new output for the member's checks, steel or concrete by its material; the first
+			/// one is kept in outputFirst.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void GenerateDesVar(bool AfterStaticAnalysis, DesignOut.OptimData odat)
+			{
+				output = Mat is FrameSteelMaterial ? new DesignOutS(this, odat) : (DesignOut)new DesignOutC(this, odat);
+				if (outputFirst == null) outputFirst = output;
+			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void GenerateDesVar(bool AfterStaticAnalysis, DesignOut.OptimData odat) { }
-
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static double LTop(List<Assambly> Frames) { return 0; }
+			internal static double LTop(List<Assambly> Frames) => Frames.Sum(a => a.Length);
 
 			#region Tasarım Katsayıları
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -547,7 +602,7 @@ namespace KesitHesap
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public double LTop() { return 0; }
+			public double LTop() => LTop(Frames);
 
 			public Genel.Vec2 LSerbEleman { [MethodImpl(MethodImplOptions.NoInlining)] get => default(Genel.Vec2); }
 
@@ -561,10 +616,10 @@ namespace KesitHesap
 			#endregion
 			#endregion
 
-			public string Name { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-			public string NameShort { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+			public string Name { [MethodImpl(MethodImplOptions.NoInlining)] get => string.IsNullOrEmpty(Frames[0].Frame.Name) ? "F" + Frames[0].Frame.Id : Frames[0].Frame.Name; }
+			public string NameShort { [MethodImpl(MethodImplOptions.NoInlining)] get => Name; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public override string ToString() { return null; }
+			public override string ToString() => Name;
 
 			#region MapFrame Saving
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -595,18 +650,18 @@ namespace KesitHesap
 			/// </summary>
 			public class DesignOut : Savable, StaticFunc.FuncArayuz.IGuvenlikKatsMek
 			{
-				public bool Tasarlandi { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
-				public DesignOutS ToSteel { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
-				public DesignOutC ToConc { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+				public bool Tasarlandi { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Sonuclar.Count > 0; }
+				public DesignOutS ToSteel { [MethodImpl(MethodImplOptions.NoInlining)] get => this as DesignOutS; }
+				public DesignOutC ToConc { [MethodImpl(MethodImplOptions.NoInlining)] get => this as DesignOutC; }
 				public SonucYonet Sonuclar;
 				[NonSerialized]
 				private FrameCombGen kombgen2;
 				public FrameCombGen KombGen2 { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public RaporTip FrmGerekliRapor() { return default(RaporTip); }
+				public RaporTip FrmGerekliRapor() => Sonuclar.SonucRaporTipleri();
 
 				#region Yeterlilik
-				public FrmYetersizlik Yetersiz { [MethodImpl(MethodImplOptions.NoInlining)] get => default(FrmYetersizlik); [MethodImpl(MethodImplOptions.NoInlining)] set {} }
+				public FrmYetersizlik Yetersiz { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Yetersizlik(); [MethodImpl(MethodImplOptions.NoInlining)] set { Sonuclar.yetersiz = value; } }
 				#endregion
 
 				#region Öneri
@@ -614,11 +669,14 @@ namespace KesitHesap
 				#endregion
 
 				#region Design Factors
-				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => 0;  }
-				public bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+				/// <summary>
+				/// The smallest safety factor of the member's checks; 0 before any check ran.
+				/// </summary>
+				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Sonuclar.Count == 0 ? 0 : Sonuclar.Sonuclar.Min(s => s.GuvenlikKatsMek());  }
+				public bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.KonstriktifUygun; }
 				internal double zdata2;
 				private float guvenlikkatsMek;
-				public SectionContainer SectUse { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+				public SectionContainer SectUse { [MethodImpl(MethodImplOptions.NoInlining)] get => mframe.Frames[0].Frame.SectionContainer; }
 				public CastellatedSection PetekTasarimi { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
 				#endregion
 
@@ -635,7 +693,12 @@ namespace KesitHesap
 				private MapFrame mframe;
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				internal DesignOut(MapFrame mframe, OptimData odat) { }
+				internal DesignOut(MapFrame mframe, OptimData odat)
+				{
+					this.mframe = mframe;
+					OptimizationData = odat;
+					Sonuclar = new SonucYonet();
+				}
 				#endregion
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
@@ -649,7 +712,19 @@ namespace KesitHesap
 					return null;
 				}
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public static string Yetersizlik(MapFrame frm) { return null; }
+				public static string Yetersizlik(MapFrame frm)
+				{
+					var y = frm.output?.Yetersiz ?? FrmYetersizlik.Tasarlanmadi;
+					var l = new List<string>();
+					if (y.HasFlag(FrmYetersizlik.Tasarlanmadi) || y.HasFlag(FrmYetersizlik.StatikNoktaYok)) l.Add(FailureLabels.Tasarlanmadı);
+					if (y.HasFlag(FrmYetersizlik.KesDay)) l.Add(FailureLabels.Kesme);
+					if (y.HasFlag(FrmYetersizlik.EgilDay)) l.Add(FailureLabels.Eğilme);
+					if (y.HasFlag(FrmYetersizlik.BasCekDay)) l.Add(FailureLabels.BasCek);
+					if (y.HasFlag(FrmYetersizlik.EksenelNarinlik)) l.Add(FailureLabels.Narinlik);
+					if (y.HasFlag(FrmYetersizlik.CokEksenliBurkulma)) l.Add(FailureLabels.CokEkBurk);
+					if (y.HasFlag(FrmYetersizlik.KesitTipiYanlis)) l.Add(FailureLabels.Kesit);
+					return string.Join(", ", l);
+				}
 				#endregion
 
 				#region Design Factors
@@ -703,7 +778,7 @@ namespace KesitHesap
 					/// should do the same.
 					/// </summary>
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public virtual float GuvenlikKatsMek() { return 0; }
+					public virtual float GuvenlikKatsMek() { return float.PositiveInfinity; }
 
 					/// <summary>
 					/// Only KonstHatalar, ECCokParBasCb, KirisBasMesnet, TDYCapraz, TDY07Enkesit,
@@ -713,7 +788,7 @@ namespace KesitHesap
 					public virtual bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public bool Yetersiz() { return true; }
+					public bool Yetersiz() => GuvenlikKatsMek() < 1 || !KonstriktifUygun;
 
 					/// <summary>
 					/// Subclasses that override Save also override TypeID. Din120DegisZor,
@@ -725,7 +800,7 @@ namespace KesitHesap
 					internal virtual void Save(BinaryWriter rw) { }
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public override string ToString() { return null; }
+					public override string ToString() => Localize("{0}: güvenlik katsayısı {1:0.###}", "{0}: safety factor {1:0.###}", GetType().Name, GuvenlikKatsMek());
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					protected HesapSonuc() { }
@@ -843,12 +918,22 @@ namespace KesitHesap
 						/// </summary>
 						public const float MinGuvKats = 0.3f;
 						public float GuvenlikKatsayisi;
+						/// <summary>
+						/// Bending resistances and the largest design moments about the major (x)
+						/// and minor (y) axes.
+						/// </summary>
+						public Vec2f MplRd, Med;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						internal EC3Egilme(Vec2f MplRd, Vec2f Med, float GuvenlikKatsayisi) { }
+						internal EC3Egilme(Vec2f MplRd, Vec2f Med, float GuvenlikKatsayisi)
+						{
+							this.MplRd = MplRd;
+							this.Med = Med;
+							this.GuvenlikKatsayisi = GuvenlikKatsayisi;
+						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvenlikKatsayisi;
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -865,7 +950,7 @@ namespace KesitHesap
 						public float InteractionKzz;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GKats;
 
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -884,14 +969,27 @@ namespace KesitHesap
 						/// own. Besides the floats, this byte is the only stored field.
 						/// </summary>
 						private byte ozellik;
-						public bool ElastikDagilim { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
-						public bool En91_1_5Bol5KontrolYapildi { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+						public bool ElastikDagilim { [MethodImpl(MethodImplOptions.NoInlining)] get => (ozellik & 1) != 0; [MethodImpl(MethodImplOptions.NoInlining)] set { ozellik = (byte)(value ? ozellik | 1 : ozellik & ~1); } }
+						public bool En91_1_5Bol5KontrolYapildi { [MethodImpl(MethodImplOptions.NoInlining)] get => (ozellik & 2) != 0; [MethodImpl(MethodImplOptions.NoInlining)] set { ozellik = (byte)(value ? ozellik | 2 : ozellik & ~2); } }
+						/// <summary>
+						/// Plastic shear resistances, the largest design shears and the web
+						/// slenderness hw/tw with its limit.
+						/// </summary>
+						public Vec2f VplRd, Ved, Kriter_hwtw;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						internal EC3KesmePlastik(Vec2f VplRd, Vec2f Ved, Vec2f kriter_hwtw, float ReducedYieldStrengthMult, bool ElastikDagilim, float GuvenlikKatsMek) { }
+						internal EC3KesmePlastik(Vec2f VplRd, Vec2f Ved, Vec2f kriter_hwtw, float ReducedYieldStrengthMult, bool ElastikDagilim, float GuvenlikKatsMek)
+						{
+							this.VplRd = VplRd;
+							this.Ved = Ved;
+							this.Kriter_hwtw = kriter_hwtw;
+							this.ReducedYieldStrengthMult = ReducedYieldStrengthMult;
+							this.ElastikDagilim = ElastikDagilim;
+							this.GuvenlikKatsayisi = GuvenlikKatsMek;
+						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvenlikKatsayisi;
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -944,12 +1042,20 @@ namespace KesitHesap
 						public float NbRd;
 						public float MCr23uniform;
 						public float NRk;
-						public bool Class12Design { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+						/// <summary>
+						/// Relative slenderness and reduction factor χ for flexural buckling about
+						/// the major (x) and minor (y) axes and for torsional buckling (z).
+						/// </summary>
+						public Vec3f Lam, XX;
+						public bool Class12Design { [MethodImpl(MethodImplOptions.NoInlining)] get => sclass == SectionClass.Class1 || sclass == SectionClass.Class2 || sclass == SectionClass.Class2Clause6224; }
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						internal EC3TasOrtak(SectionClass sclass) { }
+						internal EC3TasOrtak(SectionClass sclass) { this.sclass = sclass; }
+						/// <summary>
+						/// The section values are no check of their own.
+						/// </summary>
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => float.PositiveInfinity;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						public Vec2f W2W3(double fy) { return default(Vec2f); }
@@ -1090,7 +1196,7 @@ namespace KesitHesap
 						public float SigBas;
 						public float SigCek;
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvKats;
 
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1541,24 +1647,24 @@ namespace KesitHesap
 					private long FilePosition;
 					private byte ozellik;
 
-					internal bool KonstUygunEk { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+					internal bool KonstUygunEk { [MethodImpl(MethodImplOptions.NoInlining)] get => (ozellik & 1) == 0; [MethodImpl(MethodImplOptions.NoInlining)] set { ozellik = (byte)(value ? ozellik & ~1 : ozellik | 1); } }
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TS648Egilme newTS648Egilme() { return null; }
+					internal HesapSonuc.TS648Egilme newTS648Egilme() => Ekle(new HesapSonuc.TS648Egilme());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.ECCokParBasCb newECCokParBasCb() { return null; }
+					internal HesapSonuc.ECCokParBasCb newECCokParBasCb() => Ekle(new HesapSonuc.ECCokParBasCb());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.KonstHatalar newKonstHatalar() { return null; }
+					internal HesapSonuc.KonstHatalar newKonstHatalar() => Ekle(new HesapSonuc.KonstHatalar());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.IskeleBoru newIskeleBoru() { return null; }
+					internal HesapSonuc.IskeleBoru newIskeleBoru() => Ekle(new HesapSonuc.IskeleBoru());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.EC3Egilme newEC3Egilme(Vec2f MplRd, Vec2f Med, float GuvenlikKatsayisi) { return null; }
+					internal HesapSonuc.EC3Egilme newEC3Egilme(Vec2f MplRd, Vec2f Med, float GuvenlikKatsayisi) => Ekle(new HesapSonuc.EC3Egilme(MplRd, Med, GuvenlikKatsayisi));
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.EC3BurkEgil newEC3BurkEgil() { return null; }
+					internal HesapSonuc.EC3BurkEgil newEC3BurkEgil() => Ekle(new HesapSonuc.EC3BurkEgil());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.EC3KesmePlastik newEC3KesmePlastik(Vec2f VplRd, Vec2 Ved, Vec2 kriter_hwtw, double ReducedYieldStrengthMult, bool ElastikDagilim, double GuvenlikKatsMek) { return null; }
+					internal HesapSonuc.EC3KesmePlastik newEC3KesmePlastik(Vec2f VplRd, Vec2 Ved, Vec2 kriter_hwtw, double ReducedYieldStrengthMult, bool ElastikDagilim, double GuvenlikKatsMek) => Ekle(new HesapSonuc.EC3KesmePlastik(VplRd, new Vec2f((float)Ved.x, (float)Ved.y), new Vec2f((float)kriter_hwtw.x, (float)kriter_hwtw.y), (float)ReducedYieldStrengthMult, ElastikDagilim, (float)GuvenlikKatsMek));
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.EC3TasOrtak newEC3TasOrtak(HesapSonuc.EC3TasOrtak.SectionClass sclass) { return null; }
+					internal HesapSonuc.EC3TasOrtak newEC3TasOrtak(HesapSonuc.EC3TasOrtak.SectionClass sclass) => Ekle(new HesapSonuc.EC3TasOrtak(sclass));
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.Din120DegisZor newDin120DegisZor(float gk, float MinMaxOr, float KuvvetCarp, float Nd, float Md, float SigmNmax, float SigmMmax, float MalzDay) { return null; }
 					/// <summary>
@@ -1571,29 +1677,29 @@ namespace KesitHesap
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.KirisBasMesnet newKirisBasMesnet(double LMax, double Lb, bool Yeterli) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TasarimOrtak newTasarimOrtak() { return null; }
+					internal HesapSonuc.TasarimOrtak newTasarimOrtak() => Ekle(new HesapSonuc.TasarimOrtak());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TS648Ortak newTS648Ortak() { return null; }
+					internal HesapSonuc.TS648Ortak newTS648Ortak() => Ekle(new HesapSonuc.TS648Ortak());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.EgilBurkBasit newEgilBurkBasit() { return null; }
+					internal HesapSonuc.EgilBurkBasit newEgilBurkBasit() => Ekle(new HesapSonuc.EgilBurkBasit());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.BasincDay newBasincDay() { return null; }
+					internal HesapSonuc.BasincDay newBasincDay() => Ekle(new HesapSonuc.BasincDay());
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.BurulKes newBurulKes(double ThoBur, double ThoKes2, double ThoKes3, double KaymaEmn, bool BurluGerIhmal, float ThoEm_ThoBur) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.Diger newDiger() { return null; }
+					internal HesapSonuc.Diger newDiger() => Ekle(new HesapSonuc.Diger());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TDYOrtak newTDYOrtak() { return null; }
+					internal HesapSonuc.TDYOrtak newTDYOrtak() => Ekle(new HesapSonuc.TDYOrtak());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.KrenKiris newKrenKiris() { return null; }
+					internal HesapSonuc.KrenKiris newKrenKiris() => Ekle(new HesapSonuc.KrenKiris());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TDYCapraz newTDYCapraz() { return null; }
+					internal HesapSonuc.TDYCapraz newTDYCapraz() => Ekle(new HesapSonuc.TDYCapraz());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TDY07Enkesit newTDY07Enkesit() { return null; }
+					internal HesapSonuc.TDY07Enkesit newTDY07Enkesit() => Ekle(new HesapSonuc.TDY07Enkesit());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TDY18GucluKol newTDY18GucluKol() { return null; }
+					internal HesapSonuc.TDY18GucluKol newTDY18GucluKol() => Ekle(new HesapSonuc.TDY18GucluKol());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.TDY07GucluKol newTDY07GucluKol() { return null; }
+					internal HesapSonuc.TDY07GucluKol newTDY07GucluKol() => Ekle(new HesapSonuc.TDY07GucluKol());
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.InceCidarKesitOzellik newInceCidarKesitOzellik(double Aeff, double VnEff, double Ieff, double Weff, bool Yon2, bool KonstHata) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1603,103 +1709,136 @@ namespace KesitHesap
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.Sehim newSehim(double MaxSehim, double SehimIzin, bool Konsol, double YerdMax, double Aciklik, bool TekYukleme) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.Kesme newKesme() { return null; }
+					internal HesapSonuc.Kesme newKesme() => Ekle(new HesapSonuc.Kesme());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.Petek newPetek() { return null; }
+					internal HesapSonuc.Petek newPetek() => Ekle(new HesapSonuc.Petek());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.KolEgilBurk newKolEgilBurk() { return null; }
+					internal HesapSonuc.KolEgilBurk newKolEgilBurk() => Ekle(new HesapSonuc.KolEgilBurk());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.Ec3CokParBasCubGrup newEc3CokParBasCubGrup() { return null; }
+					internal HesapSonuc.Ec3CokParBasCubGrup newEc3CokParBasCubGrup() => Ekle(new HesapSonuc.Ec3CokParBasCubGrup());
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TS648Egilme TS648Egilme() { return null; }
+					public HesapSonuc.TS648Egilme TS648Egilme() => Sonuclar.OfType<HesapSonuc.TS648Egilme>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.ECCokParBasCb ECCokParBasCb() { return null; }
+					public HesapSonuc.ECCokParBasCb ECCokParBasCb() => Sonuclar.OfType<HesapSonuc.ECCokParBasCb>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.KonstHatalar KonstHatalar() { return null; }
+					public HesapSonuc.KonstHatalar KonstHatalar() => Sonuclar.OfType<HesapSonuc.KonstHatalar>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.IskeleBoru IskeleBoru() { return null; }
+					public HesapSonuc.IskeleBoru IskeleBoru() => Sonuclar.OfType<HesapSonuc.IskeleBoru>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EC3Egilme EC3Egilme() { return null; }
+					public HesapSonuc.EC3Egilme EC3Egilme() => Sonuclar.OfType<HesapSonuc.EC3Egilme>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EC3BurkEgil EC3BurkEgil() { return null; }
+					public HesapSonuc.EC3BurkEgil EC3BurkEgil() => Sonuclar.OfType<HesapSonuc.EC3BurkEgil>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EC3KesmePlastik EC3KesmePlastik() { return null; }
+					public HesapSonuc.EC3KesmePlastik EC3KesmePlastik() => Sonuclar.OfType<HesapSonuc.EC3KesmePlastik>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.EC3KesmePlastik EC3KesmePlastik(MapFrame frm, FrameCheck.FrameTasarSabit fcmbs, FrameCheck.CalcForSection kesoz, DocBase dbase) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EC3TasOrtak EC3TasOrtak() { return null; }
+					public HesapSonuc.EC3TasOrtak EC3TasOrtak() => Sonuclar.OfType<HesapSonuc.EC3TasOrtak>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.EC3TasOrtak EC3TasOrtak(MapFrame frm, FrameCheck.FrameTasarSabit fcmbs, FrameCheck.CalcForSection kesoz, DocBase dbase) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EC4Komp EC4Komp() { return null; }
+					public HesapSonuc.EC4Komp EC4Komp() => Sonuclar.OfType<HesapSonuc.EC4Komp>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Sehim Sehim() { return null; }
+					public HesapSonuc.Sehim Sehim() => Sonuclar.OfType<HesapSonuc.Sehim>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Kesme Kesme() { return null; }
+					public HesapSonuc.Kesme Kesme() => Sonuclar.OfType<HesapSonuc.Kesme>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.KolEgilBurk KolEgilBurk() { return null; }
+					public HesapSonuc.KolEgilBurk KolEgilBurk() => Sonuclar.OfType<HesapSonuc.KolEgilBurk>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Ec3CokParBasCubGrup Ec3CokParBasCubGrup() { return null; }
+					public HesapSonuc.Ec3CokParBasCubGrup Ec3CokParBasCubGrup() => Sonuclar.OfType<HesapSonuc.Ec3CokParBasCubGrup>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Petek Petek() { return null; }
+					public HesapSonuc.Petek Petek() => Sonuclar.OfType<HesapSonuc.Petek>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.InceCidarKesitOzellik InceCidarKesitOzellik() { return null; }
+					public HesapSonuc.InceCidarKesitOzellik InceCidarKesitOzellik() => Sonuclar.OfType<HesapSonuc.InceCidarKesitOzellik>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.InceCidarKesitOzellik InceCidarKesitOzellik(MapFrame frm, DocBase dbase) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Diger Diger() { return null; }
+					public HesapSonuc.Diger Diger() => Sonuclar.OfType<HesapSonuc.Diger>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					public HesapSonuc.Diger Diger(bool YoksaOlustur) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.InceCidar InceCidar() { return null; }
+					public HesapSonuc.InceCidar InceCidar() => Sonuclar.OfType<HesapSonuc.InceCidar>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TDYOrtak TDYOrtak() { return null; }
+					public HesapSonuc.TDYOrtak TDYOrtak() => Sonuclar.OfType<HesapSonuc.TDYOrtak>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.KrenKiris KrenKiris() { return null; }
+					public HesapSonuc.KrenKiris KrenKiris() => Sonuclar.OfType<HesapSonuc.KrenKiris>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					public HesapSonuc.TDYCapraz TDYCapraz(bool YoksaOlustur) { return null; }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TDYCapraz TDYCapraz() { return null; }
+					public HesapSonuc.TDYCapraz TDYCapraz() => Sonuclar.OfType<HesapSonuc.TDYCapraz>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TDY07Enkesit TDY07Enkesit() { return null; }
+					public HesapSonuc.TDY07Enkesit TDY07Enkesit() => Sonuclar.OfType<HesapSonuc.TDY07Enkesit>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TDY07GucluKol TDY07GucluKol() { return null; }
+					public HesapSonuc.TDY07GucluKol TDY07GucluKol() => Sonuclar.OfType<HesapSonuc.TDY07GucluKol>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.Din120DegisZor Din120DegisZor() { return null; }
+					public HesapSonuc.Din120DegisZor Din120DegisZor() => Sonuclar.OfType<HesapSonuc.Din120DegisZor>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.KesikDay KesikDay() { return null; }
+					public HesapSonuc.KesikDay KesikDay() => Sonuclar.OfType<HesapSonuc.KesikDay>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.KirisBasMesnet KirisBasMesnet() { return null; }
+					public HesapSonuc.KirisBasMesnet KirisBasMesnet() => Sonuclar.OfType<HesapSonuc.KirisBasMesnet>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TasarimOrtak TasarimOrtak() { return null; }
+					public HesapSonuc.TasarimOrtak TasarimOrtak() => Sonuclar.OfType<HesapSonuc.TasarimOrtak>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.TS648Ortak TS648Ortak() { return null; }
+					public HesapSonuc.TS648Ortak TS648Ortak() => Sonuclar.OfType<HesapSonuc.TS648Ortak>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.EgilBurkBasit EgilBurkBasit() { return null; }
+					public HesapSonuc.EgilBurkBasit EgilBurkBasit() => Sonuclar.OfType<HesapSonuc.EgilBurkBasit>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.BasincDay BasincDay() { return null; }
+					public HesapSonuc.BasincDay BasincDay() => Sonuclar.OfType<HesapSonuc.BasincDay>().FirstOrDefault();
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public HesapSonuc.BurulKes BurulKes() { return null; }
+					public HesapSonuc.BurulKes BurulKes() => Sonuclar.OfType<HesapSonuc.BurulKes>().FirstOrDefault();
 
-					internal bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+					internal bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => KonstUygunEk && Sonuclar.All(s => s.KonstriktifUygun); }
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public bool Yetersiz() { return true; }
+					public bool Yetersiz() => Yetersizlik() != FrmYetersizlik.None;
 
+					/// <summary>
+					/// The results are kept in the order the checks ran.
+					/// </summary>
+					T Ekle<T>(T sonuc) where T : HesapSonuc
+					{
+						Sonuclar.Add(sonuc);
+						return sonuc;
+					}
+
+					/// <summary>
+					/// The failures recorded with the results and those of each failing check.
+					/// </summary>
+					internal FrmYetersizlik Yetersizlik()
+					{
+						var y = yetersiz;
+						foreach (var s in Sonuclar.Where(s => s.Yetersiz()))
+							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme ? FrmYetersizlik.EgilDay
+								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? FrmYetersizlik.KesDay : s is HesapSonuc.EC3BurkEgil ? FrmYetersizlik.CokEksenliBurkulma
+								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
+						return y;
+					}
+
+					/// <summary>
+					/// The reports the member's results go into.
+					/// </summary>
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal RaporTip SonucRaporTipleri() { return default(RaporTip); }
+					internal RaporTip SonucRaporTipleri()
+					{
+						var r = RaporTip.ElemanHesapDetay;
+						foreach (var s in Sonuclar)
+							r |= s is HesapSonuc.EC3TasOrtak || s is HesapSonuc.EC3BurkEgil ? RaporTip.BurkEgil : s is HesapSonuc.BasincDay ? RaporTip.BurkBas
+								: s is HesapSonuc.EC3KesmePlastik ? RaporTip.KesmeDayanimi : s is HesapSonuc.EC3Egilme ? RaporTip.BirlesikEg : RaporTip.None;
+						if (Yetersiz()) r |= RaporTip.YetersizElLis;
+						return r;
+					}
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal void DeleteOldDesign() { }
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public override string ToString() { return null; }
+					public override string ToString() => string.Join("; ", Sonuclar);
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal void DosyadanAc() { }
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public SonucYonet() { }
+					public SonucYonet() { Sonuclar = new List<HesapSonuc>(); }
 				}
 				#endregion
 
@@ -1969,9 +2108,19 @@ namespace KesitHesap
 				public bool Ters { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
 				public NodeSt TopNode  { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
 				public NodeSt BottomNode  { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+				/// <summary>
+				/// The nodes the piece runs between.
+				/// </summary>
+				[NonSerialized]
+				internal NodeSt NodeA, NodeB;
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				internal Assambly(MapFrame mpfrm, Frame Frame, NodeSt NodeA, NodeSt NodeB) { }
+				internal Assambly(MapFrame mpfrm, Frame Frame, NodeSt NodeA, NodeSt NodeB)
+				{
+					this.Frame = Frame;
+					this.NodeA = NodeA;
+					this.NodeB = NodeB;
+				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public double[] StartEndNodeDistToStartGP() { return null; }
@@ -1987,7 +2136,7 @@ namespace KesitHesap
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public bool Kapsar(double uzak) { return true; }
-				public double Length { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
+				public double Length { [MethodImpl(MethodImplOptions.NoInlining)] get => Frame.Length; }
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public override string ToString() { return null; }

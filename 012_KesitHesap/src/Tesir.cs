@@ -16,21 +16,24 @@ namespace KesitHesap
 
         public Tesir()
         {
+            kuv = new float[6];
         }
 
         public Tesir(float[] tesir6)
         {
+            kuv = (float[])tesir6.Clone();
         }
 
         public Tesir(double[] tesir6)
         {
+            kuv = System.Array.ConvertAll(tesir6, x => (float)x);
         }
 
         /// <summary>
         /// The three-force form follows the six-force constructor's naming, with V3 and M2 as the
         /// major-axis pair.
         /// </summary>
-        public Tesir(double N, double V3_major, double M2_major)
+        public Tesir(double N, double V3_major, double M2_major) : this(N, 0, V3_major, 0, M2_major, 0)
         {
         }
 
@@ -38,18 +41,20 @@ namespace KesitHesap
         /// The argument order N, V2, V3, T, M2, M3 matches the Tip enum.
         /// </summary>
         public Tesir(double N, double V2_minor, double V3_major, double T, double M2_major, double M3_minor)
+            : this(new[] { N, V2_minor, V3_major, T, M2_major, M3_minor })
         {
         }
 
-        public Tesir(Vector kuv)
+        public Tesir(Vector kuv) : this(kuv, 0)
         {
         }
 
-        public Tesir(Vector kuv, int offset)
+        public Tesir(Vector kuv, int offset) : this()
         {
+            for (int i = 0; i < 6; i++) this.kuv[i] = (float)kuv[offset + i];
         }
 
-        public Tesir(Tesir kuv)
+        public Tesir(Tesir kuv) : this(kuv.kuv)
         {
         }
 
@@ -57,10 +62,11 @@ namespace KesitHesap
         {
             get
             {
-                return 0;
+                return kuv[no];
             }
             set
             {
+                kuv[no] = value;
             }
         }
 
@@ -69,60 +75,66 @@ namespace KesitHesap
         {
             get
             {
-                return 0;
+                return kuv[0];
             }
             set
             {
+                kuv[0] = value;
             }
         }
         public float V2
         {
             get
             {
-                return 0;
+                return kuv[1];
             }
             set
             {
+                kuv[1] = value;
             }
         }
         public float V3
         {
             get
             {
-                return 0;
+                return kuv[2];
             }
             set
             {
+                kuv[2] = value;
             }
         }
         public float T
         {
             get
             {
-                return 0;
+                return kuv[3];
             }
             set
             {
+                kuv[3] = value;
             }
         }
         public float M2
         {
             get
             {
-                return 0;
+                return kuv[4];
             }
             set
             {
+                kuv[4] = value;
             }
         }
         public float M3
         {
             get
             {
-                return 0;
+                return kuv[5];
             }
             set
             {
+                kuv[5] = value;
             }
         }
 
@@ -176,19 +188,21 @@ namespace KesitHesap
 
         public static Tesir operator -(Tesir v)
         {
-            return null;
+            return -1 * v;
         }
 
 
         public static Tesir operator -(Tesir A, Tesir B)
         {
-            return null;
+            return A + -B;
         }
 
 
         public static Tesir operator +(Tesir A, Tesir B)
         {
-            return null;
+            var t = new Tesir();
+            for (int i = 0; i < 6; i++) t.kuv[i] = A.kuv[i] + B.kuv[i];
+            return t;
         }
 
 
@@ -198,12 +212,14 @@ namespace KesitHesap
         /// </summary>
         public static Tesir operator *(double s, Tesir A)
         {
-            return null;
+            var t = new Tesir();
+            for (int i = 0; i < 6; i++) t.kuv[i] = (float)(s * A.kuv[i]);
+            return t;
         }
 
         public static Tesir operator *(Tesir A, double s)
         {
-            return null;
+            return s * A;
         }
 
 
@@ -236,7 +252,7 @@ namespace KesitHesap
 
         public override string ToString()
         {
-            return null;
+            return $"N={N:0.##} V2={V2:0.##} V3={V3:0.##} T={T:0.##} M2={M2:0.##} M3={M3:0.##}";
         }
 
 

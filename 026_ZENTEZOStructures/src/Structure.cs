@@ -884,16 +884,19 @@ namespace ZENTEZO.Structures
         public LoadManager LoadManager 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => p_loadmanager; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set { p_loadmanager = value; } 
         }
+        /// <summary>
+        /// The finite element model of the last analysis, holding its results.
+        /// </summary>
         public FeStructure LastFEyapı 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set; 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
