@@ -14,10 +14,12 @@ namespace KesitHesap
 
         internal CombHolder()
         {
+            Combs = new List<CombEk>();
         }
 
         internal CombHolder(List<CombEk> Combs)
         {
+            this.Combs = Combs;
         }
 
         /// <summary>
@@ -42,11 +44,12 @@ namespace KesitHesap
 
         internal void Add(CombEk newCmb)
         {
+            Combs.Add(newCmb);
         }
 
         internal CombEk Last()
         {
-            return null;
+            return Combs[Combs.Count - 1];
         }
 
         internal void IlkGuvenlikKatsayisiAyarla(int HesapDetaySa)

@@ -22,6 +22,8 @@ namespace KesitHesap
 
         internal CombinationHolder()
         {
+            GER_Celik_EC = new CmbGenPlan(true);
+            GER_Celik_TS = new CmbGenPlan(false);
         }
 
         /// <summary>
@@ -33,11 +35,12 @@ namespace KesitHesap
         }
 
         /// <summary>
-        /// Always returns null, so callers must handle a missing plan.
+        /// The plan of the steel code the settings name: EN 1990 for Eurocode, else YDKT.
         /// </summary>
         internal CmbGenPlan GER_Celik_CurrCode()
         {
-            return null;
+            var kod = BaseDefinitions.MainData.mdata.Code.DesCodeStl;
+            return kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199X || kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199XYeni ? GER_Celik_EC : GER_Celik_TS;
         }
 
     }

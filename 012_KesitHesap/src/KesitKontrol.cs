@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
@@ -62,7 +63,11 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string GenelKontrol()
         {
-            return null;
+            // The members are checked whether or not the analysis gave results for every point;
+            // those without results are marked and the message tells of them.
+            bool tesirVar = StatikTesir();
+            CubukKesitKontrol();
+            return tesirVar ? null : DesignMap.Localize("Bazı elemanlarda analiz sonucu yok: bu elemanlar yalnız kesit değerleriyle tasarlandı.", "Some members have no analysis results: they were designed by their section values only.");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,9 +76,24 @@ namespace KesitHesap
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Reads the forces of every load case at points along each design member, no more than
+        /// NokAra apart; false when the analysis gave no results for some point.
+        /// </summary>
         bool StatikTesir()
         {
-            return true;
+            LCaseRes = new StaticResultOrganiser();
+            bool uyari = false;
+            foreach (var mf in DesignMap.desmap.Frames)
+                foreach (var a in mf.Frames)
+                {
+                    double L = a.Length;
+                    int n = Math.Max(2, (int)Math.Ceiling(L / StaticResultOrganiser.ResultFrame.NokAra));
+                    a.LoadRes = new List<ResultPnt>();
+                    for (int i = 0; i <= n; i++)
+                        a.LoadRes.Add(new ResultPnt(StaticResultOrganiser.ResultFrame.AllLCaseTesir(a.Frame, (double)i / n), L * i / n, a.Frame, ref uyari));
+                }
+            return !uyari;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,13 +124,20 @@ namespace KesitHesap
             [NonSerialized]
             private Dictionary<Frame, Tesir[][]> cubukbassontesir;
 
+            /// <summary>
+            /// The structure's load cases the design uses; a case's index here is its slot in the
+            /// result arrays.
+            /// </summary>
+            [NonSerialized]
+            private List<LoadCase> allcases;
+
 
             public List<LoadCase> AllCases
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return allcases;
                 }
             }
 
@@ -159,7 +186,7 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void AsgnAllCases_Dead_Live()
             {
-
+                allcases = DesignMap.desmap.Yapi.LoadManager?.LoadCases.OfType<LoadCase>().Where(c => c.CaseType != LoadCaseType.NoDesign).ToList() ?? new List<LoadCase>();
             }
 
             public LoadCase Dead
@@ -167,7 +194,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Dead).FirstOrDefault();
                 }
             }
 
@@ -176,7 +203,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Live).FirstOrDefault();
                 }
             }
 
@@ -194,7 +221,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Live);
                 }
             }
 
@@ -203,7 +230,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Snow);
                 }
             }
 
@@ -212,7 +239,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Quake);
                 }
             }
 
@@ -221,7 +248,7 @@ namespace KesitHesap
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Grouped(LoadCaseType.Wind);
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,7 +259,7 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             public List<LoadCase> Grouped(LoadCaseType type)
             {
-                return null;
+                return AllCases.Where(c => c.CaseType == type).ToList();
             }
             /// <summary>
             /// Same as the type-only overload, with an extra CaseDirection argument.
@@ -240,7 +267,7 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             public List<LoadCase> Grouped(LoadCaseType type, CaseDirection yon)
             {
-                return null;
+                return Grouped(type).Where(c => c.Direction == yon).ToList();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -249,6 +276,7 @@ namespace KesitHesap
                 // Created here so that lookups on a fresh organiser find an empty map rather than
                 // a null field.
                 cubukbassontesir = new Dictionary<Frame, Tesir[][]>();
+                AsgnAllCases_Dead_Live();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -382,9 +410,23 @@ namespace KesitHesap
                 /// </summary>
                 internal const double NokAra = 0.3;
                 [MethodImpl(MethodImplOptions.NoInlining)]
+                /// <summary>
+                /// The frame's forces under every design load case at a relative place on it (0
+                /// start, 1 end), from the results of the structure's last analysis; null when the
+                /// analysis gave none for the frame.
+                /// </summary>
                 public static Tesir[] AllLCaseTesir(Frame frame, double RelYerStaFrame)
                 {
-                    return null;
+                    var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start, frame.End);
+                    if (fe == null) return null;
+                    var ret = new List<Tesir>();
+                    foreach (var lcase in TasarYonet.Yonet().KesKont.LCaseRes.AllCases)
+                    {
+                        var kuv = fe.GetResult(lcase).CalculateForceAtRelativeDistance(RelYerStaFrame);
+                        if (kuv == null) return null;
+                        ret.Add(new Tesir(kuv));
+                    }
+                    return ret.ToArray();
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -425,7 +467,10 @@ namespace KesitHesap
                     internal ResultPnt(Tesir[] tesir, double StrtGpUzak, Frame Frame, ref bool TesirUyariVer)
                         : base()
                     {
-
+                        this.tesir = tesir;
+                        this.StrtGpUzak = (float)StrtGpUzak;
+                        this.Frame = Frame;
+                        if (tesir == null) TesirUyariVer = true;
                     }
 
                     /// <summary>
@@ -474,7 +519,7 @@ namespace KesitHesap
                     [MethodImpl(MethodImplOptions.NoInlining)]
                     public override string ToString()
                     {
-                        return null;
+                        return $"{StrtGpUzak:0.###} m";
                     }
                 }
 
@@ -631,9 +676,17 @@ namespace KesitHesap
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Runs the checks of every design member; false when some member fails.
+        /// </summary>
         bool CubukKesitKontrol()
         {
-            return true;
+            foreach (var mf in DesignMap.desmap.Frames)
+            {
+                mf.GenerateDesVar(true, null);
+                SeismStrucCheck.FrameDesign(mf, null);
+            }
+            return DesignMap.desmap.Frames.All(f => !f.output.Sonuclar.Yetersiz());
         }
         #region //Birleşim Kontrolleri
 

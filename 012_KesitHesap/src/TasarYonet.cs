@@ -67,9 +67,9 @@ namespace KesitHesap
         public event AnalizIlerleme AnalizSurec
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { analizSurec += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { analizSurec -= value; }
         }
 
         /// <summary>
@@ -79,18 +79,18 @@ namespace KesitHesap
         public event YuzdeIlerle YuzdeIler
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { yuzdeIler += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { yuzdeIler -= value; }
         }
 
         EkBilgiIlerle ekBilgiIler;
         public event EkBilgiIlerle EkBilgiIler
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { ekBilgiIler += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { ekBilgiIler -= value; }
         }
 
         int SonYuz;
@@ -116,12 +116,18 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal SolvedStrProp(DesignMap dmap)
             {
+                FramesC = dmap.Frames.Count;
+                YapiFramesC = dmap.Yapi.Frames.Count;
+                NodesC = dmap.Yapi.GetStructureNodes()?.Length ?? 0;
             }
 
+            /// <summary>
+            /// The structure still has the members and nodes it had when it was designed.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool DesignUygun(DesignMap dmap)
             {
-                return true;
+                return FramesC == dmap.Frames.Count && YapiFramesC == dmap.Yapi.Frames.Count && NodesC == (dmap.Yapi.GetStructureNodes()?.Length ?? 0);
             }
         }
 
@@ -130,7 +136,7 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TasarYonet Yonet()
         {
-            return default;
+            return ynt ?? (ynt = new TasarYonet());
         }
 
         /// <summary>
@@ -151,7 +157,7 @@ namespace KesitHesap
         /// </summary>
         [NonSerialized]
         CombinationHolder cmb;
-        internal CombinationHolder Cmb { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        internal CombinationHolder Cmb { [MethodImpl(MethodImplOptions.NoInlining)] get { return cmb ?? (cmb = new CombinationHolder()); } }
 
         /// <summary>
         /// Open reader and writer objects are not stored. After a load this field is null until it
@@ -166,6 +172,7 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         TasarYonet()
         {
+            KesKont = new KesitKontrol();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,12 +193,15 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TasarimKomut(Komutlar komut, Structure Yapi = null)
         {
+            // A new design starts from the structure's members; closing drops the design.
+            ynt = null;
+            DesignMap.desmap = komut == Komutlar.YeniTasarim ? new DesignMap(Yapi, false) : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<CombEk> GER_Celik_CurrCodeCombs()
         {
-            return default;
+            return Cmb.GER_Celik_CurrCode().Uret(KesKont.LCaseRes.AllCases);
         }
 
         /// <summary>
@@ -200,7 +210,7 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CombHolder TasarimKomb(bool EC, FrameDesignType destype)
         {
-            return default;
+            return new CombHolder((EC ? Cmb.GER_Celik_EC : Cmb.GER_Celik_TS).Uret(KesKont.LCaseRes.AllCases));
         }
 
         /// <summary>
@@ -209,27 +219,40 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool DesignUygun(DesignMap dmap)
         {
-            return true;
+            return solved != null && solved.DesignUygun(dmap);
         }
 
+        /// <summary>
+        /// Designs the members of the current design map: reads their forces from the last
+        /// analysis and runs the checks of the chosen code on each.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RunDesign()
         {
+            var dmap = DesignMap.desmap;
+            solved = new SolvedStrProp(dmap);
+            AnalizSurecBilgi(DesignMap.Localize("Tasarım: {0} eleman", "Design: {0} members", dmap.Frames.Count));
+            string hata = KesKont.GenelKontrol();
+            if (hata != null) dmap.CozumHatalari.Add(hata);
+            AnalizSurecBilgi(100);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AnalizSurecBilgiEk(string s)
         {
+            ekBilgiIler?.Invoke(s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AnalizSurecBilgi(string s)
         {
+            analizSurec?.Invoke(s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AnalizSurecBilgi(string s, bool degistir)
         {
+            analizSurec?.Invoke(s);
         }
 
         /// <summary>
@@ -238,6 +261,9 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AnalizSurecBilgi(int Yuzde)
         {
+            if (Yuzde == SonYuz) return;
+            SonYuz = Yuzde;
+            yuzdeIler?.Invoke(Yuzde);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
