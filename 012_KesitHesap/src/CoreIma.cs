@@ -1,5 +1,8 @@
+using BaseDefinitions;
 using nDocument;
 using KesitHesap;
+using ZENTEZO.Structures.Materials;
+using static KesitHesap.DesignMap.MapFrame.DesignOut;
 
 namespace CoreApi
 {
@@ -30,6 +33,33 @@ namespace CoreApi
             /// </summary>
             public void PerformCheck(bool TumKontroller)
             {
+                if (Frm.output == null) Frm.GenerateDesVar(true, null);
+                var o = Frm.output;
+                o.Sonuclar.Sonuclar.Clear();
+                o.Yetersiz = FrmYetersizlik.None;
+                if (Frm.Mat is FrameSteelMaterial)
+                {
+                    var kod = MainData.mdata.Code.DesCodeStl;
+                    bool EC = kod == MainData.Codes.DesignCodesStl.EN199X || kod == MainData.Codes.DesignCodesStl.EN199XYeni;
+                    var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(EC, Frm.DesignType).Combs);
+                    var kesoz = new FrameCheck.CalcForSection(Frm);
+                    if (fcmbs.Noktalar.Count == 0) o.Yetersiz |= FrmYetersizlik.StatikNoktaYok;
+                    if (EC)
+                    {
+                        EC3FrameChk.TasarimAnaDegerler(Frm, fcmbs, kesoz, Dbase);
+                        if (TumKontroller)
+                        {
+                            EC3FrameChk.BasCekKontEN(Frm, fcmbs, kesoz, Dbase);
+                            EC3FrameChk.EgilMomTahkik(Frm, fcmbs, kesoz, Dbase);
+                            EC3FrameChk.EgilmeliKesmeTahkik(Frm, fcmbs, kesoz, Dbase);
+                            EC3FrameChk.EksKuvEgilTahkik(Frm, fcmbs, kesoz, Dbase, false);
+                        }
+                    }
+                    else
+                        YDKTAkis.FrameCheck(Frm, fcmbs, kesoz, Dbase);
+                }
+                // A member no check ran on is marked as not designed.
+                if (o.Sonuclar.Sonuclar.Count == 0) o.Yetersiz |= FrmYetersizlik.Tasarlanmadi;
             }
         }
     }

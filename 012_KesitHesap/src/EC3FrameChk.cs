@@ -28,15 +28,21 @@ namespace KesitHesap
     public static partial class EC3FrameChk
     {
         #region callerHelp
-        internal static string TSEN { [MethodImpl(MethodImplOptions.NoInlining)] get => null; }
+        internal static string TSEN { [MethodImpl(MethodImplOptions.NoInlining)] get => Localize("TS EN 1993-1-1", "EN 1993-1-1"); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string Localize(string tr) => null;
+        internal static string Localize(string tr) => tr;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string Localize(string tr, string en) => null;
+        internal static string Localize(string tr, string en) => DesignMap.Localize(tr, en);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string Localize(string tr, string en, object v) => null;
+        internal static string Localize(string tr, string en, object v) => DesignMap.Localize(tr, en, v);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string Localize(string tr, string en, object v, object v0) => null;
+        internal static string Localize(string tr, string en, object v, object v0) => DesignMap.Localize(tr, en, v, v0);
+        internal static string Localize(string tr, string en, params object[] v) => DesignMap.Localize(tr, en, v);
+
+        /// <summary>
+        /// Partial factors of EN 1993-1-1 6.1 (recommended values).
+        /// </summary>
+        internal const double GamM0 = 1.0, GamM1 = 1.0;
         #endregion
 
         /// <summary>
@@ -102,7 +108,8 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static string BuckCurve2String(DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes BuckCurve)
             {
-                return null;
+                string harf(int egri) => egri == 0x1 ? "a0" : egri == 0x2 ? "a" : egri == 0x4 ? "b" : egri == 0x8 ? "c" : egri == 0x10 ? "d" : "?";
+                return "y-y: " + harf((int)BuckCurve & 0x1F) + ", z-z: " + harf(((int)BuckCurve >> 5) & 0x1F);
             }
 
             /// <summary>
@@ -157,9 +164,44 @@ namespace KesitHesap
 
             #region ec1993 buckling helper
             [MethodImpl(MethodImplOptions.NoInlining)]
+            /// <summary>
+            /// The buckling curves of EN 1993-1-1 Table 6.2 about the y-y and z-z axes; an unknown
+            /// section gets curve d and HataliKesit.
+            /// </summary>
             public static DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes BuclingCurve(SectionDesigner.GeometricSection SectUse, EC3FrameChk.ColdForm cfMek, ZENTEZO.Structures.Materials.FrameSteelMaterial mat, ref bool HataliKesit)
             {
-                return default;
+                var wf = (SectUse as ZENTEZO.Structures.FrameSections.SingleSections.IWideFlange)?.GetWideFlange();
+                bool s460 = mat.fy >= 460;
+                int y, z;
+                switch (SectUse.SectionType)
+                {
+                    case Kesittipi.I when wf != null && wf.h / wf.b > 1.2:
+                        if (wf.tf <= 0.04) { y = s460 ? 0x1 : 0x2; z = s460 ? 0x1 : 0x4; }
+                        else { y = s460 ? 0x2 : 0x4; z = s460 ? 0x2 : 0x8; }
+                        break;
+                    case Kesittipi.I when wf != null:
+                        if (wf.tf <= 0.1) { y = s460 ? 0x2 : 0x4; z = s460 ? 0x2 : 0x8; }
+                        else { y = s460 ? 0x8 : 0x10; z = s460 ? 0x8 : 0x10; }
+                        break;
+                    case Kesittipi.Gerilmis_I:
+                        y = 0x4; z = 0x8;
+                        break;
+                    case Kesittipi.Dikdortgen_Kutu:
+                    case Kesittipi.Boru:
+                        y = z = s460 ? 0x1 : 0x2;
+                        break;
+                    case Kesittipi.U:
+                    case Kesittipi.T:
+                    case Kesittipi.Genis_T:
+                    case Kesittipi.L:
+                        y = z = 0x8;
+                        break;
+                    default:
+                        HataliKesit = true;
+                        y = z = 0x10;
+                        break;
+                }
+                return (DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes)(y | z << 5);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static int KesSekilTip(SectionDesigner.GeometricSection BaseSection, out bool BilinmeyenKEsit)
@@ -381,8 +423,16 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void CiktiOlus(MapFrame desfrm, CombEk mCmb, DocBase dbase, int no, FrameTasarSabit.PointCmb Pnt, string CmbName, float f6_66NPart, float f6_66M2Part, float f6_66M3Part, double GuvenlikKatsayisi, bool MekanikDegerler, bool AnaBaslik) { }
         }
+        /// <summary>
+        /// The lateral torsional buckling curve of EN 1993-1-1 Table 6.4.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static char Tablo6_4_lateraltorsionalbucklingcurves(SectionContainer SectUse) { return '\0'; }
+        private static char Tablo6_4_lateraltorsionalbucklingcurves(SectionContainer SectUse)
+        {
+            var wf = (SectUse.BaseSection as ZENTEZO.Structures.FrameSections.SingleSections.IWideFlange)?.GetWideFlange();
+            if (wf == null) return 'd';
+            return SectUse.BaseSection.SectionType == Kesittipi.I ? (wf.h / wf.b <= 2 ? 'a' : 'b') : (wf.h / wf.b <= 2 ? 'c' : 'd');
+        }
         #region eurocode_3_91
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static float Tablo6_6AnaYon(GenTasFonk.CubukBasSonTasarNokta nok, FrameTasarSabit.CombBil cmb) { return 0; }
@@ -424,7 +474,51 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool ClassBelirle(MapFrame desfrm, FrameTasarSabit fcmbs, List<KesitParcalari> kestam, ref float eps, ref float eps2, out DesignOut.HesapSonuc.EC3TasOrtak.SectionClass cls, DocBase dbase, int ClassDrawObjNo) { cls = default; return default; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void TasarimAnaDegerler(MapFrame desfrm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
+        internal static void TasarimAnaDegerler(MapFrame desfrm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase)
+        {
+            var k = kesoz;
+            var ort = desfrm.output.Sonuclar.newEC3TasOrtak(KesitSinifi(k, fcmbs.Hepsi.Any(c => c.T.N < 0)));
+            bool hatali = false;
+            ort.BuckCurve = Funcs.BuclingCurve(k.Kes, null, (FrameSteelMaterial)desfrm.Mat, ref hatali);
+            // Flexural buckling about both axes (6.3.1.3) and torsional buckling of a doubly
+            // symmetric section (EN 1993-1-3 6.2.3), not checked when the section has no torsion
+            // constant.
+            Genel.Vec2 Lcr = desfrm.LCrDesign;
+            double pi2E = Math.PI * Math.PI * CalcForSection.E;
+            ort.NRk = (float)(k.A * k.fy);
+            double Ncry = pi2E * k.Iy / Lcr.x.Pow2(), Ncrz = pi2E * k.Iz / Lcr.y.Pow2();
+            double NcrT = k.It > 0 ? (CalcForSection.G * k.It + pi2E * k.Iw / Lcr.y.Pow2()) / ((k.Iy + k.Iz) / k.A) : double.PositiveInfinity;
+            Funcs.BuclingReduction(ort.BuckCurve, Math.Sqrt(ort.NRk / Ncry), Math.Sqrt(ort.NRk / Ncrz), Math.Sqrt(ort.NRk / NcrT), out var Alfa, out var Phi, out var XX, out bool egrisiz);
+            ort.Lam = new Genel.Vec3f((float)Math.Sqrt(ort.NRk / Ncry), (float)Math.Sqrt(ort.NRk / Ncrz), (float)Math.Sqrt(ort.NRk / NcrT));
+            ort.XX = new Genel.Vec3f((float)XX.x, (float)XX.y, (float)XX.z);
+            ort.NcRd = ort.NtRd = (float)(ort.NRk / GamM0);
+            ort.NbRd = (float)(Math.Min(XX.x, Math.Min(XX.y, XX.z)) * ort.NRk / GamM1);
+            // Lateral torsional buckling (6.3.2.2) with the elastic critical moment of a doubly
+            // symmetric section under uniform moment.
+            double W = ort.Class12Design ? k.Wply : k.Wely;
+            ort.MCr23uniform = k.It > 0 ? (float)(pi2E * k.Iz / Lcr.y.Pow2() * Math.Sqrt(k.Iw / k.Iz + Lcr.y.Pow2() * CalcForSection.G * k.It / (pi2E * k.Iz))) : float.PositiveInfinity;
+            ort.Lam_LT = ort.Lam_LTuniform = (float)Math.Sqrt(W * k.fy / ort.MCr23uniform);
+            Funcs.BuclingReductionLateralTorsional(Tablo6_4_lateraltorsionalbucklingcurves(desfrm.output.SectUse), ort.Lam_LT, out _, out _, out ort.XX_LT);
+            if (hatali) desfrm.output.Yetersiz |= DesignOut.FrmYetersizlik.KesitTipiYanlis;
+            if (dbase == null) return;
+            dbase.Add(Localize("Kesit sınıfı: {0}, burkulma eğrileri: {1}", "Section class: {0}, buckling curves: {1}", ort.sclass, Funcs.BuckCurve2String(ort.BuckCurve)));
+            dbase.Add(Localize("Lcr = {0:0.###} / {1:0.###} m, λ = {2:0.###} / {3:0.###} / {4:0.###}, χ = {5:0.###} / {6:0.###} / {7:0.###}", "Lcr = {0:0.###} / {1:0.###} m, λ = {2:0.###} / {3:0.###} / {4:0.###}, χ = {5:0.###} / {6:0.###} / {7:0.###}", Lcr.x, Lcr.y, ort.Lam.X, ort.Lam.Y, ort.Lam.Z, ort.XX.X, ort.XX.Y, ort.XX.Z));
+            dbase.Add(Localize("Nc,Rd = {0:0.#} kN, Nb,Rd = {1:0.#} kN, λLT = {2:0.###}, χLT = {3:0.###}", "Nc,Rd = {0:0.#} kN, Nb,Rd = {1:0.#} kN, λLT = {2:0.###}, χLT = {3:0.###}", ort.NcRd, ort.NbRd, ort.Lam_LT, ort.XX_LT));
+        }
+
+        /// <summary>
+        /// The section class of EN 1993-1-1 Table 5.2 from the flange outstands and the web of an
+        /// I section, the web taken in compression when the member is compressed, else in
+        /// bending; a section with no plate dimensions is taken as class 3.
+        /// </summary>
+        static DesignOut.HesapSonuc.EC3TasOrtak.SectionClass KesitSinifi(CalcForSection k, bool Basinc)
+        {
+            if (k.tf <= 0 || k.tw <= 0) return DesignOut.HesapSonuc.EC3TasOrtak.SectionClass.Class3;
+            double baslik = (k.b - k.tw - 2 * k.r) / 2 / k.tf / k.eps, govde = (k.h - 2 * k.tf - 2 * k.r) / k.tw / k.eps;
+            double[] g = Basinc ? new[] { 33.0, 38, 42 } : new[] { 72.0, 83, 124 };
+            int sinif = Math.Max(baslik <= 9 ? 1 : baslik <= 10 ? 2 : baslik <= 14 ? 3 : 4, govde <= g[0] ? 1 : govde <= g[1] ? 2 : govde <= g[2] ? 3 : 4);
+            return (DesignOut.HesapSonuc.EC3TasOrtak.SectionClass)(1 << (sinif - 1));
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static byte VplTRd(SectionContainer SectUse, double ThotED, double VplRd_IGovde, double fy, out float VplT_Rd) { VplT_Rd = 0; return 0; }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -438,17 +532,89 @@ namespace KesitHesap
         #endregion
         #region Temel
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void EksKuvEgilTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase, bool GuseKonstCheck) { }
+        internal static void EksKuvEgilTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase, bool GuseKonstCheck)
+        {
+            // Members in bending and axial compression (6.3.3, 6.61 and 6.62) with the
+            // interaction factors of Annex B Table B.1, each combination's Cm from its end moments
+            // (Table B.3).
+            var ort = frm.output.Sonuclar.EC3TasOrtak();
+            var be = frm.output.Sonuclar.newEC3BurkEgil();
+            be.GKats = float.PositiveInfinity;
+            be.XX_LTMOD = ort.XX_LT;
+            double MyRk = (ort.Class12Design ? kesoz.Wply : kesoz.Wely) * kesoz.fy, MzRk = (ort.Class12Design ? kesoz.Wplz : kesoz.Welz) * kesoz.fy;
+            foreach (var cmb in fcmbs.Combs)
+            {
+                var t = fcmbs.Noktalar.Select(n => n.Cmbs.First(c => c.Cmb == cmb).T).ToList();
+                if (t.Count == 0) continue;
+                double NEd = Math.Max(0, -t.Min(x => x.N)), My = t.Max(x => Math.Abs(x.M2)), Mz = t.Max(x => Math.Abs(x.M3));
+                double Cm(Func<Tesir, float> m)
+                {
+                    double m0 = m(t[0]), m1 = m(t[t.Count - 1]), buyuk = Math.Abs(m0) >= Math.Abs(m1) ? m0 : m1, kucuk = buyuk == m0 ? m1 : m0;
+                    return buyuk == 0 ? 1 : Math.Max(0.4, 0.6 + 0.4 * kucuk / buyuk);
+                }
+                double ny = NEd / (ort.XX.X * ort.NRk / GamM1), nz = NEd / (ort.XX.Y * ort.NRk / GamM1);
+                double kyy = Cm(x => x.M2) * (1 + (ort.Class12Design ? Math.Min(ort.Lam.X - 0.2, 0.8) : Math.Min(0.6 * ort.Lam.X, 0.6)) * ny);
+                double kzz = Cm(x => x.M3) * (1 + (ort.Class12Design ? Math.Min(2 * ort.Lam.Y - 0.6, 1.4) : Math.Min(0.6 * ort.Lam.Y, 0.6)) * nz);
+                double kyz = (ort.Class12Design ? 0.6 : 1) * kzz, kzy = 0.8 * kyy;
+                double e61 = ny + kyy * My / (ort.XX_LT * MyRk / GamM1) + kyz * Mz / (MzRk / GamM1);
+                double e62 = nz + kzy * My / (ort.XX_LT * MyRk / GamM1) + kzz * Mz / (MzRk / GamM1);
+                double gk = 1 / Math.Max(e61, e62);
+                if (gk < be.GKats)
+                {
+                    be.GKats = (float)gk;
+                    be.GK_NedNcr = (float)(NEd / ort.NRk);
+                    be.InteractionKyy = (float)kyy; be.InteractionKyz = (float)kyz; be.InteractionKzy = (float)kzy; be.InteractionKzz = (float)kzz;
+                }
+                if (dbase != null)
+                    dbase.Add(Localize("{0}: NEd = {1:0.#} kN, My,Ed = {2:0.#}, Mz,Ed = {3:0.#} kNm, (6.61) = {4:0.###}, (6.62) = {5:0.###}", "{0}: NEd = {1:0.#} kN, My,Ed = {2:0.#}, Mz,Ed = {3:0.#} kNm, (6.61) = {4:0.###}, (6.62) = {5:0.###}", cmb, NEd, My, Mz, e61, e62));
+            }
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void BasCekKontEN(MapFrame desfrm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
+        internal static void BasCekKontEN(MapFrame desfrm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase)
+        {
+            // Compression against the buckling resistance (6.3.1), tension against the plastic
+            // resistance of the section (6.2.3).
+            var ort = desfrm.output.Sonuclar.EC3TasOrtak();
+            var bd = desfrm.output.Sonuclar.newBasincDay();
+            bd.NBas = fcmbs.Hepsi.Select(c => -c.T.N).DefaultIfEmpty(0).Max();
+            bd.NCek = fcmbs.Hepsi.Select(c => c.T.N).DefaultIfEmpty(0).Max();
+            bd.NBas = Math.Max(0, bd.NBas);
+            bd.NCek = Math.Max(0, bd.NCek);
+            bd.SigBas = (float)(bd.NBas / kesoz.A);
+            bd.SigCek = (float)(bd.NCek / kesoz.A);
+            bd.GuvKats = Math.Min(bd.NBas > 0 ? ort.NbRd / bd.NBas : float.PositiveInfinity, bd.NCek > 0 ? ort.NtRd / bd.NCek : float.PositiveInfinity);
+            dbase?.Add(Localize("Basınç {0:0.#} kN / Nb,Rd {1:0.#} kN, çekme {2:0.#} kN / Nt,Rd {3:0.#} kN", "Compression {0:0.#} kN / Nb,Rd {1:0.#} kN, tension {2:0.#} kN / Nt,Rd {3:0.#} kN", bd.NBas, ort.NbRd, bd.NCek, ort.NtRd));
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CokParcaliBasincCub(MapFrame frm, FrameTasarSabit fcmbs, DocBase dbase) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WrappingTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void EgilMomTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
+        internal static void EgilMomTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase)
+        {
+            // The bending resistance of the section about each axis (6.2.5).
+            bool plastik = frm.output.Sonuclar.EC3TasOrtak().Class12Design;
+            var Rd = new Genel.Vec2f((float)((plastik ? kesoz.Wply : kesoz.Wely) * kesoz.fy / GamM0), (float)((plastik ? kesoz.Wplz : kesoz.Welz) * kesoz.fy / GamM0));
+            var Ed = new Genel.Vec2f(fcmbs.Hepsi.Select(c => Math.Abs(c.T.M2)).DefaultIfEmpty(0).Max(), fcmbs.Hepsi.Select(c => Math.Abs(c.T.M3)).DefaultIfEmpty(0).Max());
+            frm.output.Sonuclar.newEC3Egilme(Rd, Ed, Math.Min(Ed.x > 0 ? Rd.x / Ed.x : float.PositiveInfinity, Ed.y > 0 ? Rd.y / Ed.y : float.PositiveInfinity));
+            dbase?.Add(Localize("My,Ed = {0:0.#} / Mc,y,Rd = {1:0.#} kNm, Mz,Ed = {2:0.#} / Mc,z,Rd = {3:0.#} kNm", "My,Ed = {0:0.#} / Mc,y,Rd = {1:0.#} kNm, Mz,Ed = {2:0.#} / Mc,z,Rd = {3:0.#} kNm", Ed.x, Rd.x, Ed.y, Rd.y));
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void EgilmeliKesmeTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
+        internal static void EgilmeliKesmeTahkik(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase)
+        {
+            // The plastic shear resistance (6.2.6), the web slenderness over which shear buckling
+            // has to be checked (6.2.6(6), η = 1) and the yield strength reduction of bending
+            // under a large shear (6.2.8).
+            double fyv = kesoz.fy / Math.Sqrt(3) / GamM0;
+            var Rd = new Genel.Vec2f((float)(kesoz.Avz * fyv), (float)(kesoz.Avy * fyv));
+            var Ed = new Genel.Vec2(fcmbs.Hepsi.Select(c => Math.Abs(c.T.V3)).DefaultIfEmpty(0).Max(), fcmbs.Hepsi.Select(c => Math.Abs(c.T.V2)).DefaultIfEmpty(0).Max());
+            var hwtw = new Genel.Vec2(kesoz.tw > 0 ? (kesoz.h - 2 * kesoz.tf) / kesoz.tw : 0, 72 * kesoz.eps);
+            double oran = Math.Max(Ed.x / Rd.x, Ed.y / Rd.y);
+            double rho = oran > 0.5 ? (2 * oran - 1).Pow2() : 0;
+            var ks = frm.output.Sonuclar.newEC3KesmePlastik(Rd, Ed, hwtw, rho, false, oran > 0 ? 1 / oran : double.PositiveInfinity);
+            ks.En91_1_5Bol5KontrolYapildi = hwtw.x > hwtw.y;
+            dbase?.Add(Localize("Vz,Ed = {0:0.#} / Vpl,z,Rd = {1:0.#} kN, Vy,Ed = {2:0.#} / Vpl,y,Rd = {3:0.#} kN, hw/tw = {4:0.#} (sınır {5:0.#})", "Vz,Ed = {0:0.#} / Vpl,z,Rd = {1:0.#} kN, Vy,Ed = {2:0.#} / Vpl,y,Rd = {3:0.#} kN, hw/tw = {4:0.#} (limit {5:0.#})", Ed.x, Rd.x, Ed.y, Rd.y, hwtw.x, hwtw.y));
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CiftEksenEgilme(MapFrame frm, FrameTasarSabit fcmbs, CalcForSection kesoz, DocBase dbase) { }
         #endregion

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
-using System.Windows.Forms.Integration;
 using static BaseDefinitions.Raporlama;
 using KesitHesap;
 using static KesitHesap.RaporKont;
@@ -369,11 +369,93 @@ namespace KesitHesapForm
 
       private TabPage tabPage5;
 
-      private ElementHost elementHost;
+      /// <summary>
+      /// The WPF host of the form (an ElementHost), kept as object so that the form loads under
+      /// Mono, which has no WPF.
+      /// </summary>
+      private object elementHost;
 
       private Label label5;
 
       private ComboBox comboBox2;
+      #endregion
+
+      #region Constructor
+      /// <summary>
+      /// The outputs of the current design: the reports it allows, ticked for the report, and
+      /// the insufficient members.
+      /// </summary>
+      public FCiktilar()
+      {
+         version = typeof(RaporKont).Assembly.GetName().Version;
+         InitializeComponent();
+         reportTypes = new List<RaporTip>();
+         RaporTip izin = RaporKont.IzinVerilenRapor(DesignMap.desmap.Yapi, out _);
+         foreach (RaporTip tip in Enum.GetValues(typeof(RaporTip)))
+            if (tip != RaporTip.None && izin.HasFlag(tip))
+            {
+               reportTypes.Add(tip);
+               checkedListBox1.Items.Add(RaporKont.RaporStr(tip), true);
+            }
+         insufficientElements = new GenelRapor.YapiYetersizlik().YetersizCubuklar(true).Cast<GenelRapor.YapiYetersizlik.ElemanYetersizlik>().ToList();
+         foreach (var y in insufficientElements) checkedListBox2.Items.Add(y.ToString());
+         warningState = insufficientElements.Count > 0;
+         label1.Text = warningState ? string.Format(cl("{0} yetersiz eleman", "{0} insufficient members"), insufficientElements.Count) : cl("Yetersiz eleman yok", "No insufficient member");
+         RaporOlustur();
+      }
+
+      private void InitializeComponent()
+      {
+         components = new Container();
+         tabControl = new TabControl { Dock = DockStyle.Fill };
+         tabPage1 = new TabPage(cl("Raporlar", "Reports"));
+         tabPage2 = new TabPage(cl("Yetersiz elemanlar", "Insufficient members"));
+         splitContainer = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+         checkedListBox1 = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+         button1 = new Button { Dock = DockStyle.Bottom, Text = cl("Rapor oluştur", "Create report") };
+         button1.Click += (s, e) => RaporOlustur();
+         docView = new DocView { Dock = DockStyle.Fill };
+         splitContainer.Panel1.Controls.Add(checkedListBox1);
+         splitContainer.Panel1.Controls.Add(button1);
+         splitContainer.Panel2.Controls.Add(docView);
+         tabPage1.Controls.Add(splitContainer);
+         checkedListBox2 = new CheckedListBox { Dock = DockStyle.Fill };
+         label1 = new Label { Dock = DockStyle.Top };
+         tabPage2.Controls.Add(checkedListBox2);
+         tabPage2.Controls.Add(label1);
+         tabControl.TabPages.Add(tabPage1);
+         tabControl.TabPages.Add(tabPage2);
+         Controls.Add(tabControl);
+         Text = cl("Çıktılar", "Outputs");
+         Size = new System.Drawing.Size(1100, 900);
+      }
+      #endregion
+
+      #region Report
+      /// <summary>
+      /// The text in the program's language.
+      /// </summary>
+      private static string cl(string tr, string en) => Genel.GnlSet.Quavivel == Genel.eQuavivel.TR ? tr : en;
+
+      /// <summary>
+      /// The report of the ticked types, written by RaporKont and shown in the viewer.
+      /// </summary>
+      public DocBase Rapor { get; private set; }
+
+      private void RaporOlustur()
+      {
+         RaporTip secili = RaporTip.None;
+         foreach (int i in checkedListBox1.CheckedIndices) secili |= reportTypes[i];
+         Rapor = new DocBase();
+         RaporKont.CiktiOlus(Rapor, DesignMap.desmap.Yapi, secili, new List<string>(), true, true, false, null, this, null, new RaporKont.FrameRapor.Isim { ElmIsim = true });
+         docView.RenderDocument(Rapor);
+      }
+
+      protected override void Dispose(bool disposing)
+      {
+         if (disposing) components?.Dispose();
+         base.Dispose(disposing);
+      }
       #endregion
    }
 }

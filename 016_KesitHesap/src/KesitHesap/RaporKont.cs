@@ -2,6 +2,7 @@ using Genel;
 using ZENTEZO.Structures;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using nDocument;
@@ -35,12 +36,16 @@ namespace KesitHesap
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public string GetLabel(MapFrame frm)
                 {
-                    return "";
+                    return GetLabel(frm.Frames[0].Frame);
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public string GetLabel(Frame frm)
                 {
-                    return "";
+                    var l = new List<string>();
+                    if (ElmIsim || !KesIsim && !ID) l.Add(string.IsNullOrEmpty(frm.Name) ? "F" + frm.Id : frm.Name);
+                    if (KesIsim) l.Add(frm.Section?.SectionName);
+                    if (ID) l.Add("#" + frm.Id);
+                    return string.Join(" ", l);
                 }
 
             }
@@ -124,6 +129,20 @@ namespace KesitHesap
             public const string _SehimRaporu = "Sehim hesabı";
             public const string _SehimRaporuEN = "Deflection checks";
 
+            /// <summary>
+            /// A table of one kind of check result: a row for each frame that has it, the frame's
+            /// label first.
+            /// </summary>
+            static void Tablo<T>(DocBase dbase, List<MapFrame> OutDesFrms, Isim ism, Func<MapFrame, T> sonuc, string[] baslik, Func<T, object[]> satir) where T : class
+            {
+                var rows = new List<string[]> { new[] { cl("Eleman", "Member") }.Concat(baslik).ToArray() };
+                foreach (var f in OutDesFrms)
+                    if (sonuc(f) is T s)
+                        rows.Add(new[] { ism.GetLabel(f) }.Concat(satir(s).Select(v => v is float x ? x.ToString("0.###") : v?.ToString())).ToArray());
+                if (rows.Count == 1) dbase.Add(cl("Bu hesabı yapılan eleman yok.", "No member has this check."));
+                else dbase.Add(rows, 1);
+            }
+
             #region cubuklar burkulma hesapları
             /// <summary>
             /// Writes the detailed frame checks for the given design frames.
@@ -131,7 +150,8 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void CubukHesapDetay(List<MapFrame> OutDesFrms, DocBase dbase)
             {
-                return ;
+                dbase.AddHeading(1, cl(_CubukHesapDetay, _CubukHesapDetayEN));
+                foreach (var frm in OutDesFrms) frm.ShowRes(dbase);
             }
 
             #endregion
@@ -198,13 +218,15 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string EC3TasOrtak()
             {
-                return "";
+                return cl(_EC3TasOrtak, _EC3TasOrtakEN);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EC3TasOrtak(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, EC3TasOrtak());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.EC3TasOrtak(), new[] { cl("Sınıf", "Class"), cl("Eğri", "Curve"), "λy", "λz", "χy", "χz", "Nc,Rd", "Nb,Rd", "λLT", "χLT" },
+                    s => new object[] { SectClass(s.sclass), EC3FrameChk.Funcs.BuckCurve2String(s.BuckCurve), s.Lam.X, s.Lam.Y, s.XX.X, s.XX.Y, s.NcRd, s.NbRd, s.Lam_LT, s.XX_LT });
             }
 
             #endregion
@@ -214,13 +236,15 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string EC3BurkEgil()
             {
-                return "";
+                return cl(_EC3BurkEgil, _EC3BurkEgilEN);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EC3BurkEgil(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, EC3BurkEgil());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.EC3BurkEgil(), new[] { "kyy", "kyz", "kzy", "kzz", "NEd/NRk", "χLT", cl("G.K.", "S.F.") },
+                    s => new object[] { s.InteractionKyy, s.InteractionKyz, s.InteractionKzy, s.InteractionKzz, s.GK_NedNcr, s.XX_LTMOD, s.GKats });
             }
 
             #endregion
@@ -230,13 +254,15 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string EC3Egilme()
             {
-                return "";
+                return cl(_EC3Egilme, _EC3EgilmeEN);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EC3Egilme(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, EC3Egilme());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.EC3Egilme(), new[] { "My,Ed", "Mc,y,Rd", "Mz,Ed", "Mc,z,Rd", cl("G.K.", "S.F.") },
+                    s => new object[] { s.Med.x, s.MplRd.x, s.Med.y, s.MplRd.y, s.GuvenlikKatsayisi });
             }
 
             #endregion
@@ -277,12 +303,14 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string EC3KesmePlastik()
             {
-                return "";
+                return cl(_EC3KesmePlastik, _EC3KesmePlastikEN);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EC3KesmePlastik(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, EC3KesmePlastik());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.EC3KesmePlastik(), new[] { "Vz,Ed", "Vpl,z,Rd", "Vy,Ed", "Vpl,y,Rd", "hw/tw", "ρ", cl("G.K.", "S.F.") },
+                    s => new object[] { s.Ved.x, s.VplRd.x, s.Ved.y, s.VplRd.y, s.Kriter_hwtw.x, s.ReducedYieldStrengthMult, s.GuvenlikKatsayisi });
             }
 
             #endregion
@@ -338,13 +366,15 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string BasincDayRap()
             {
-                return "";
+                return cl(_BasincDayRap, _BasincDayRapEN);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void BasincDayRap(List<MapFrame> OutDesFrms, DocBase dbase, RaporKont.FrameRapor.Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, BasincDayRap());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.BasincDay(), new[] { cl("Basınç", "Compression"), cl("Çekme", "Tension"), "σ" + cl("bas", "c"), "σ" + cl("çek", "t"), cl("G.K.", "S.F.") },
+                    s => new object[] { s.NBas, s.NCek, s.SigBas, s.SigCek, s.GuvKats });
             }
 
             #endregion
@@ -540,7 +570,11 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void DesignMapRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                // The design members: their frames, lengths and buckling lengths.
+                dbase.AddHeading(1, RaporStr(RaporTip.DesignMap));
+                var rows = new List<string[]> { new[] { cl("Eleman", "Member"), cl("Kesit", "Section"), "L (m)", "Lcr,y (m)", "Lcr,z (m)" } };
+                rows.AddRange(OutDesFrms.Select(f => new[] { ism.GetLabel(f), f.Frames[0].Frame.Section?.SectionName, f.LTop().ToString("0.###"), f.LCrDesign.x.ToString("0.###"), f.LCrDesign.y.ToString("0.###") }));
+                dbase.Add(rows, 1);
             }
             #endregion
 
@@ -604,7 +638,13 @@ namespace KesitHesap
             public static void GenelBilgiRap(DocBase dbase, Structure Yapi,
                 Version ver, bool IskeleVar)
             {
-                return ;
+                // The program, the design code and the size of the design.
+                var dm = DesignMap.desmap;
+                dbase.AddHeading(1, cl("Genel Bilgiler", "General Information"));
+                dbase.Add(cl("Hesap kontrol sürümü {0}, program {1}", "Check version {0}, program {1}", DesignMap.HesapKontVer, ver));
+                dbase.Add(cl("Çelik yönetmeliği: {0}, deprem yönetmeliği: {1}", "Steel code: {0}, seismic code: {1}", MainData.mdata.Code.DesCodeStl, MainData.mdata.Code.Seismic));
+                dbase.Add(cl("Tasarım elemanı: {0}, yükleme: {1}, kombinasyon: {2}", "Design members: {0}, load cases: {1}, combinations: {2}", dm.Frames.Count, TasarYonet.Yonet().KesKont.LCaseRes?.AllCases.Count ?? 0, TasarYonet.Yonet().GER_Celik_CurrCodeCombs().Count));
+                foreach (string h in dm.CozumHatalari) dbase.Add(h);
             }
             #endregion
 
@@ -627,7 +667,7 @@ namespace KesitHesap
             public static string _YetersizElLisRap
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                get { return null; }
+                get { return cl("Yetersiz eleman listesi", "Insufficient member list"); }
             }
 
             /// <summary>
@@ -639,7 +679,14 @@ namespace KesitHesap
             internal static void YetersizElLisRap(DocBase dbase,
                 bool BaCubukCikti, bool BurkHataMesaj, bool HesabiEksikDetaylariAtla)
             {
-                return ;
+                // The failing members, then the faults of the structure as a whole.
+                dbase.AddHeading(1, _YetersizElLisRap);
+                var yy = new YapiYetersizlik();
+                var liste = yy.YetersizCubuklar(BaCubukCikti).Cast<YapiYetersizlik.ElemanYetersizlik>().Concat(yy.YetersizStaStrcElm()).Concat(yy.YetersizBirlesimler(HesabiEksikDetaylariAtla)).Concat(yy.YetersizYapiGenel()).ToList();
+                if (liste.Count == 0) { dbase.Add(cl("Yetersiz eleman yok.", "No insufficient member.")); return; }
+                var rows = new List<string[]> { new[] { cl("Eleman", "Member"), cl("G.K.", "S.F."), cl("Yetersizlik", "Deficiency") } };
+                rows.AddRange(liste.OrderBy(e => e.Kars).Select(e => new[] { e.MenuName, e.GuvenlikKatsMek.ToString("0.###"), e.YetStr() }));
+                dbase.Add(rows, 1);
             }
 
             #region Yetersizlik detaylı düzenlenmiş class
@@ -654,18 +701,22 @@ namespace KesitHesap
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public List<StaStrcElmYetersizlik> YetersizStaStrcElm()
                 {
-                    return null;
+                    return (DesignMap.desmap.SingFnds ?? new MapSingleFoundation[0]).Select(t => new StaStrcElmYetersizlik(t)).Where(t => t.Yetersiz).ToList();
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public List<BiresYetersizlik> YetersizBirlesimler(bool HesabiEksikDetaylariAtla)
                 {
-                    return null;
+                    return DesignMap.desmap.Conns.Where(c => c.yet != ConnectionGeneral.Yetersiz.None && !BirlesRap.Gosterme(HesabiEksikDetaylariAtla, c)).Select(c => new BiresYetersizlik(c)).ToList();
                 }
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+                /// <summary>
+                /// The failing members; BaCubukCikti takes the concrete ones in too.
+                /// </summary>
                 public List<FrameYetersizlik> YetersizCubuklar(bool BaCubukCikti)
                 {
-                    return null;
+                    return DesignMap.desmap.Frames.Where(f => (BaCubukCikti || f.MatDesTypeUN != MapFrame.MaterialDesign.Concrete) && (f.output?.Yetersiz ?? MapFrame.DesignOut.FrmYetersizlik.Tasarlanmadi) != MapFrame.DesignOut.FrmYetersizlik.None)
+                        .Select(f => new FrameYetersizlik(f)).ToList();
                 }
 
                 // Complementary message about defficiency of checkin
@@ -743,12 +794,12 @@ namespace KesitHesap
                     public double Kars
                     {
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                        get => 0;
+                        get => GuvenlikKatsMek;
                     }
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     public override string ToString()
                     {
-                        return null;
+                        return MenuName + ": " + YetStr();
                     }
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     protected ElemanYetersizlik()
@@ -806,10 +857,11 @@ namespace KesitHesap
 
                     private Frame Frame;
                     private string EkHata;
+                    private MapFrame mfrm;
                     public override string MenuName
                     {
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                        get => null;
+                        get => mfrm?.Name ?? (string.IsNullOrEmpty(Frame.Name) ? "F" + Frame.Id : Frame.Name);
                     }
                     /// <summary>
                     /// Depremsel marks whether the error text comes from the seismic checks.
@@ -817,22 +869,26 @@ namespace KesitHesap
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal FrameYetersizlik(Frame Frame, string Hata, bool Depremsel)
                     {
-                        return;
+                        this.Frame = Frame;
+                        EkHata = Hata;
+                        Yetersiz = true;
                     }
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal FrameYetersizlik(MapFrame frm)
                     {
-                        return;
+                        mfrm = frm;
+                        Frame = frm.Frames[0].Frame;
+                        Yetersiz = (frm.output?.Yetersiz ?? MapFrame.DesignOut.FrmYetersizlik.Tasarlanmadi) != MapFrame.DesignOut.FrmYetersizlik.None;
                     }
                     public override float GuvenlikKatsMek
                     {
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                        get => 0;
+                        get => mfrm?.output?.GuvenlikKatsMek ?? 0;
                     }
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     public override string YetStr()
                     {
-                        return null;
+                        return mfrm != null ? MapFrame.DesignOut.Yetersizlik(mfrm) : EkHata;
                     }
 
                     /// <summary>
@@ -1022,37 +1078,37 @@ namespace KesitHesap
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr)
         {
-            return null;
+            return tr;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr, string en)
         {
-            return null;
+            return DesignMap.Localize(tr, en);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr, string en, object v)
         {
-            return null;
+            return DesignMap.Localize(tr, en, v);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr, string en, object v, object v0)
         {
-            return null;
+            return DesignMap.Localize(tr, en, v, v0);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr, string en, object v, object v0, object v1)
         {
-            return null;
+            return DesignMap.Localize(tr, en, v, v0, v1);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string cl(string tr, string en, object v, object v0, object v1, object v2)
         {
-            return null;
+            return DesignMap.Localize(tr, en, v, v0, v1, v2);
         }
         #endregion.......................................................................................
 
@@ -1106,7 +1162,7 @@ namespace KesitHesap
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string SectClass(MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.SectionClass c)
         {
-            return null;
+            return c == MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.SectionClass.Class2Clause6224 ? "2 (6.2.2.4)" : ((int)c == 1 ? 1 : (int)c == 2 ? 2 : (int)c == 4 ? 3 : 4).ToString();
         }
         #endregion
 
@@ -1135,14 +1191,26 @@ namespace KesitHesap
             // EkListe is assigned before the return, as every out parameter must be, so callers
             // always get a non-null list.
             EkListe = new List<string>();
-            // default(RaporTip) is the enum's zero value.
-            return default(RaporTip);
+            // The general reports and those the designed members' results go into.
+            var r = RaporTip.YetersizElLis | RaporTip.ElemanHesapDetay | RaporTip.DesignMap;
+            foreach (var f in DesignMap.desmap.Frames.Where(f => f.output != null)) r |= f.output.FrmGerekliRapor();
+            return r;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string RaporStr(RaporTip tip)
         {
-            return null;
+            switch (tip)
+            {
+                case RaporTip.YetersizElLis: return GenelRapor._YetersizElLisRap;
+                case RaporTip.ElemanHesapDetay: return cl(FrameRapor._CubukHesapDetay, FrameRapor._CubukHesapDetayEN);
+                case RaporTip.BurkEgil: return FrameRapor.EC3BurkEgil();
+                case RaporTip.BurkBas: return FrameRapor.BasincDayRap();
+                case RaporTip.KesmeDayanimi: return FrameRapor.EC3KesmePlastik();
+                case RaporTip.BirlesikEg: return FrameRapor.EC3Egilme();
+                case RaporTip.DesignMap: return cl("Tasarım elemanları", "Design members");
+                default: return tip.ToString();
+            }
         }
         #endregion
 
@@ -1176,7 +1244,18 @@ namespace KesitHesap
             List<LoadCase> SelectedLCases, Control IlerlemeBilgi,
             List<Frame> YeterliCubukCiktiVer, FrameRapor.Isim ism)
         {
-            return ;
+            // The general report first, then the failing members, then each report the type asks
+            // for, in the order of the types. Adequate members are reported when
+            // YeterliCubukCiktiVer is null or names them.
+            var frms = DesignMap.desmap.Frames.Where(f => YeterliCubukCiktiVer == null || YeterliCubukCiktiVer.Contains(f.Frames[0].Frame)
+                || (f.output?.Yetersiz ?? MapFrame.DesignOut.FrmYetersizlik.Tasarlanmadi) != MapFrame.DesignOut.FrmYetersizlik.None).ToList();
+            IlerBilVer(cl("Genel bilgiler", "General information"), IlerlemeBilgi);
+            GenelRapor.GenelBilgiRap(dbase, Yapi, typeof(RaporKont).Assembly.GetName().Version, false);
+            if (rap.HasFlag(RaporTip.YetersizElLis))
+                GenelRapor.YetersizElLisRap(dbase, BaCubukCikti, BurkHataMesaj, HesabiEksikDetaylariAtla);
+            foreach (RaporTip tip in Enum.GetValues(typeof(RaporTip)))
+                if (tip != RaporTip.None && tip != RaporTip.YetersizElLis && rap.HasFlag(tip))
+                    CiktiOlus(tip.ToString(), EkListe, frms, Yapi, SelectedLCases, dbase, IlerlemeBilgi, ism);
         }
         #endregion
         #region Deprem raporu
@@ -1188,7 +1267,7 @@ namespace KesitHesap
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void IlerBilVer(string bil, Control IlerlemeBilgi)
         {
-            return;
+            if (IlerlemeBilgi != null) IlerlemeBilgi.Text = bil;
         }
         #endregion
 
@@ -1211,7 +1290,17 @@ namespace KesitHesap
             List<LoadCase> SelectedLCases, DocBase dbase, Control IlerlemeBilgi,
             FrameRapor.Isim ism)
         {
-            return ;
+            var tip = (RaporTip)Enum.Parse(typeof(RaporTip), cikti);
+            IlerBilVer(RaporStr(tip), IlerlemeBilgi);
+            switch (tip)
+            {
+                case RaporTip.ElemanHesapDetay: FrameRapor.CubukHesapDetay(OutDesFrms, dbase); break;
+                case RaporTip.BurkEgil: FrameRapor.EC3TasOrtak(OutDesFrms, dbase, ism); FrameRapor.EC3BurkEgil(OutDesFrms, dbase, ism); break;
+                case RaporTip.BurkBas: FrameRapor.BasincDayRap(OutDesFrms, dbase, ism); break;
+                case RaporTip.KesmeDayanimi: FrameRapor.EC3KesmePlastik(OutDesFrms, dbase, ism); break;
+                case RaporTip.BirlesikEg: FrameRapor.EC3Egilme(OutDesFrms, dbase, ism); break;
+                case RaporTip.DesignMap: FrameRapor.DesignMapRap(OutDesFrms, dbase, ism); break;
+            }
         }
 
         #endregion

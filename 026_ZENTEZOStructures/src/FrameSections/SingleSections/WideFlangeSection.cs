@@ -19,6 +19,10 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
+        this.h = h;
+        this.tw = tw;
+        this.tf = tf;
+        this.b = b;
     }
 
     /// <summary>
@@ -90,7 +94,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     WideFlangeSection IWideFlange.GetWideFlange()
     {
-        return null;
+        return this;
     }
 
     public override string ConvertToString()

@@ -61,8 +61,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public float MainDirection { get; set; }
 
-        public string Name { get; set; }
-
         public double NoP { get; set; }
 
 

@@ -17,8 +17,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public int ID { get; set; }
 
-        public string Name { get; set; }
-
         public MovingType PreferJointMoving { get; set; }
 
         public Vector3d SectionCenterVector { get; set; }

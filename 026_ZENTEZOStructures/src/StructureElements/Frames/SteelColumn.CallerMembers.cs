@@ -7,8 +7,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     {
         public FrameSteelMaterial A1Properties { get; set; }
 
-        public string Name { get; set; }
-
         public float RotationAngle { get; set; }
     }
 }
