@@ -33,12 +33,11 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
 
         }
 
-        /// <summary>
-        /// Returning null makes CreateArray return null for this part.
-        /// </summary>
         protected override ArrayFrame CreateArrayInner(Truss truss)
         {
-            return null;
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazEgik { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
         }
 
 
@@ -78,5 +77,14 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
             get => true;
             set { }
         }
+
+        protected override ArrayFrame CreateArrayInner(Truss2 truss)
+        {
+            // The members stand between the bottom chord (chord 1) and the top chord (chord 2) at
+            // the truss\'s division points.
+            return new ArrayCaprazEgik { Chord1 = truss.BottomChord, Chord2 = truss.TopChord, SplitInfo = truss.SplitInfo, GroupKey = Name };
+        }
+
+    
     }
 }
