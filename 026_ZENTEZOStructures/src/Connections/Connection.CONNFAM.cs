@@ -14,12 +14,7 @@ namespace ZENTEZO.Structures.Connections
         /// <summary>
         /// The connection's parts and connectors, which the subclasses fill as they create them.
         /// </summary>
-        protected new ConnectionPartList Parts => new ConnectionPartList(parts, PartConnectors);
-
-        /// <summary>
-        /// The connectors (bolts, anchors, welds) the subclasses create with their parts.
-        /// </summary>
-        protected List<Connectors.Connector> PartConnectors { get; } = new List<Connectors.Connector>();
+        protected new ConnectionPartList Parts => new ConnectionPartList(this);
 
         /// <summary>
         /// The cuts the connection's parts take (column cuts, plate cuts), rebuilt with the parts.
@@ -169,32 +164,26 @@ namespace ZENTEZO.Structures.Connections
     }
 
     /// <summary>
-    /// The part list of a connection seen as one list: parts go to the parts, connectors to the
-    /// connectors.
+    /// The elements of a connection seen as one list: parts go to its parts, connectors to its
+    /// connectors, cuts to its cuts.
     /// </summary>
     public class ConnectionPartList
     {
-        private readonly List<Part> parts;
-        private readonly List<Connectors.Connector> connectors;
+        private readonly DetailBase detail;
 
-        public ConnectionPartList(List<Part> parts, List<Connectors.Connector> connectors)
+        public ConnectionPartList(DetailBase detail)
         {
-            this.parts = parts;
-            this.connectors = connectors;
+            this.detail = detail;
         }
 
         public void Add(ConnectionElement element)
         {
-            if (element is Part part)
-                parts.Add(part);
-            else if (element is Connectors.Connector connector)
-                connectors.Add(connector);
+            detail.AddConnectionElementsInner(element);
         }
 
         public void Clear()
         {
-            parts.Clear();
-            connectors.Clear();
+            detail.ClearAllConnectionElement();
         }
     }
 

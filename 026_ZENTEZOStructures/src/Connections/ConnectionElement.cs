@@ -195,7 +195,7 @@ namespace ZENTEZO.Structures.Connections
             return default(ZENTEZO.Graphics.Vector3f);
         }
 
-        public Structure Structure { get;  } = null;
+        public Structure Structure => ParentConnection?.Structure;
 
 
         /// <summary>
@@ -281,8 +281,7 @@ namespace ZENTEZO.Structures.Connections
 
         public virtual void Create()
         {
-            
-            
+            CreateInner();
         }
         protected virtual void CreateInner()
         {
@@ -290,7 +289,7 @@ namespace ZENTEZO.Structures.Connections
 
         public void Update()
         {
-           
+            UpdateInner();
         }
         private void UpdateGeometricconstaint()
         {

@@ -106,16 +106,13 @@ namespace ZENTEZO.Structures.Connections
         public bool iscycyledetail;
         public bool IsSingleSelectDisable = false;
         /// <summary>
-        /// These three lists are created empty with the object. The Parts, Cuts and Connectors
-        /// properties return null here rather than these lists, so callers must not assume a
-        /// non-null array from the properties.
+        /// The connection's parts, cuts and connectors; Parts, Cuts and Connectors read them.
         /// </summary>
         protected List<Part> parts = new List<Part>();
         List<Cut> cuts = new List<Cut>();
         List<Connector> connector = new List<Connector>();
         /// <summary>
-        /// Starts at ConnectionCreateMode.none; the Looded property getter returns the enum default
-        /// instead of reading this field.
+        /// Starts at ConnectionCreateMode.none.
         /// </summary>
         internal ConnectionCreateMode looded = ConnectionCreateMode.none;
         /// <summary>
@@ -378,7 +375,7 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionElement[] GetAllVisibleElements()
         {
-            return null;
+            return GetAllElements().Where(x => x.IsEnable).ToArray();
         }
 
         /// <summary>
@@ -493,14 +490,13 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddDependedOnConnectionElements(params ConnectionElement[] conels)
         {
+            dependedonconnectionelements.AddRange(conels);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionElement[] GetDependedConnectionElements()
         {
-            // Returns null instead of the dependedonconnectionelements list, so a caller cannot
-            // rely on getting what was added.
-            return null;
+            return dependedonconnectionelements.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -612,28 +608,13 @@ namespace ZENTEZO.Structures.Connections
         /// Gets the drawable items of connection.
         /// </summary>
 
-        public IDrawableObject[] AllDrawableObjects
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                // Null rather than an empty array; enumerate only after a null check.
-                return null;
-            }
-        }
+        public IDrawableObject[] AllDrawableObjects => GetAllElements().OfType<IDrawableObject>().ToArray();
 
         /// <summary>
         /// Gets the visible drawable items of connection.
         /// </summary>
 
-        public IDrawableObject[] VisibleDrawableObjects
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public IDrawableObject[] VisibleDrawableObjects => GetAllVisibleElements().OfType<IDrawableObject>().ToArray();
 
         #region Data-stroge test codes
 
@@ -649,122 +630,30 @@ namespace ZENTEZO.Structures.Connections
         /// <summary>
         /// Get the visible parts.
         /// </summary>
-        public Part[] Parts
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                // Differs from PartsAll by visibility filter per its summary; both return null
-                // here.
-                return null;
-            }
-        }
+        public Part[] Parts => parts.Where(x => x.IsEnable).ToArray();
 
-        internal Part[] PartsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        internal Part[] PartsAll => parts.ToArray();
 
         /// <summary>
         /// Get the visible cuts.
         /// </summary>
-        public Cut[] Cuts
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public Cut[] Cuts => cuts.Where(x => x.IsEnable).ToArray();
 
-        internal Cut[] CutsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        internal Cut[] CutsAll => cuts.ToArray();
 
         /// <summary>
         /// Gets the visible connectors elements.
         /// </summary>
 
-        public Connector[] Connectors
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public Connector[] Connectors => connector.Where(x => x.IsEnable).ToArray();
 
-        internal Connector[] ConnectorsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        internal Connector[] ConnectorsAll => connector.ToArray();
 
-        public WeldBase[] WeldsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public WeldBase[] Welds => Connectors.OfType<WeldBase>().ToArray();
 
-        public WeldBase[] Welds
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public BoltConnector[] Bolts => Connectors.OfType<BoltConnector>().ToArray();
 
-        public BoltConnector[] BoltsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        public BoltConnector[] Bolts
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        public AnchorBolt[] AnchorsAll
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
-
-        public AnchorBolt[] Anchors
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public AnchorBolt[] Anchors => Connectors.OfType<AnchorBolt>().ToArray();
 
         /// <summary>
         /// Gets the connected groups of connection.
@@ -786,9 +675,8 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionElement GetConnectionElementFromIndex(int index)
         {
-            // Returns null for any index, including negative or out-of-range values, rather than
-            // throwing.
-            return null;
+            var all = GetAllElements();
+            return index >= 0 && index < all.Length ? all[index] : null;
         }
 
         /// <summary>
@@ -800,9 +688,7 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetConnectionElementIndex(ConnectionElement element)
         {
-            // Returns 0 for any element, including one not in the connection, although the summary
-            // promises -1 for that case; callers cannot use this value to test membership.
-            return 0;
+            return Array.IndexOf(GetAllElements(), element);
         }
 
         /// <summary>
@@ -813,22 +699,37 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddConnectionElements(params ConnectionElement[] elements)
         {
+            AddConnectionElementsInner(elements);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddConnectionElementsInner(params ConnectionElement[] elements)
         {
+            foreach (var element in elements)
+            {
+                if (element is Part part)
+                {
+                    if (!parts.Contains(part))
+                        parts.Add(part);
+                }
+                else if (element is Cut cut)
+                {
+                    if (!cuts.Contains(cut))
+                        cuts.Add(cut);
+                }
+                else if (element is Connector con)
+                {
+                    if (!connector.Contains(con))
+                        connector.Add(con);
+                }
+                else
+                    continue;
+                element.ParentConnection = this;
+            }
         }
 
         [Browsable(false)]
-        public virtual string ConnectionType
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public virtual string ConnectionType => GetType().Name;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReloadConnection(bool updategraph = false)
@@ -837,17 +738,8 @@ namespace ZENTEZO.Structures.Connections
 
         public ConnectionCreateMode Looded
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return default;
-            }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            protected set
-            {
-                return;
-            }
+            get => looded;
+            protected set => looded = value;
         }
 
         /// <summary>
@@ -916,6 +808,12 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetParts()
         {
+            ClearAllConnectionElement();
+            SetPartsInner();
+            AddConnectionElementsInner(GetAllElements().Concat(GetPropertyElements()).ToArray());
+            // The parts first: the connectors and the cuts are laid out on them.
+            foreach (var element in parts.Cast<ConnectionElement>().Concat(connector).Concat(cuts).ToArray())
+                element.Create();
         }
 
         /// <summary>
@@ -948,37 +846,24 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SetConnectionStructureElements(params StructureElement[] structureelement)
         {
+            conection_structure_element = structureelement.Where(x => x != null).Distinct().ToList();
+            foreach (var element in conection_structure_element)
+                if (!element.StructureElementDetails.Contains(this))
+                    element.AddDetails(this);
         }
 
         /// <summary>
         /// Gets the structure elements of the connection.
         /// </summary>
 
-        public StructureElement[] ConnectionStructureElements
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return null;
-            }
-        }
+        public StructureElement[] ConnectionStructureElements => conection_structure_element?.ToArray() ?? new StructureElement[0];
 
-        public string Key
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                // Null, so the detail has no key string; do not use it as a dictionary key.
-                return null;
-            }
-        }
+        public string Key => ConnectionType + ":" + string.Join(",", ConnectionStructureElements.Select(x => x.IdNum));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            // Returns null instead of a text, so string interpolation of a detail prints empty
-            // text.
-            return null;
+            return ConnectionType;
         }
 
         /// <summary>
@@ -1108,7 +993,16 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual ConnectionElement[] GetPropertyElements()
         {
-            return null;
+            // The properties the connection types below DetailBase and Connection declare.
+            var properties = new List<System.Reflection.PropertyInfo>();
+            for (var type = GetType(); type != typeof(Connection) && type != typeof(DetailBase); type = type.BaseType)
+                properties.AddRange(type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly));
+            return properties
+                .Where(x => x.GetIndexParameters().Length == 0
+                    && (typeof(ConnectionElement).IsAssignableFrom(x.PropertyType) || typeof(IEnumerable<ConnectionElement>).IsAssignableFrom(x.PropertyType)))
+                .Select(x => x.GetValue(this))
+                .SelectMany(x => x is ConnectionElement e ? new[] { e } : (x as IEnumerable<ConnectionElement>) ?? new ConnectionElement[0])
+                .Where(x => x != null).Distinct().ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -72,10 +72,11 @@ namespace ZENTEZO.Structures.Connections
 
 
 
-        private void ClearAllConnectionElement()
+        internal void ClearAllConnectionElement()
         {
-        
-
+            parts.Clear();
+            cuts.Clear();
+            connector.Clear();
         }
 
 

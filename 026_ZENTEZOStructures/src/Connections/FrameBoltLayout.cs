@@ -30,12 +30,12 @@ namespace ZENTEZO.Structures.Connections
             new BoltLayoutPoint { Point = frame.DrawEnd + frame.DirectionY * y + frame.DirectionZ * z, A = grip, Distance = distance };
 
         /// <summary>
-        /// Bolts on both sides of the web at the flange: depth is the bolt row's height from the
-        /// axis, width the flange width; the grip is both thicknesses.
+        /// Bolts on both sides of the web at each flange (the two T-stubs): depth is the distance
+        /// between the flanges' mid planes, width the flange width; the grip is both thicknesses.
         /// </summary>
         public BoltLayoutPoint[] CreateTType(float depth, float width, float t1, float t2)
         {
-            return new[] { at(-width / 4, depth / 2, t1 + t2, width / 2), at(width / 4, depth / 2, t1 + t2, width / 2) };
+            return new[] { 1f, -1f }.SelectMany(z => new[] { -1f, 1f }.Select(y => at(y * width / 4, z * depth / 2, t1 + t2, width / 2))).ToArray();
         }
 
         /// <summary>

@@ -136,7 +136,7 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public SectionBound GetBound()
     {
-        return default;
+        return BaseSection?.GetBound() ?? default;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -42,6 +42,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             // the beam is added to Structure.Frames here.
             Column = column; Beam = beam;
             Base = beam;
+            SetConnectionStructureElements(column, beam);
 
             base.Structure.Frames.Add(beam);
 

@@ -53,6 +53,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         protected override void CreateInner()
         {
+            // A hole made with its connection's base plate unset (a column base) takes the base
+            // plate, and a diameter of twice the radius set.
+            if (BasePlate == null)
+                BasePlate = (ParentConnection as Foundations.ConnectionCFBase)?.BasePlate;
+            if (D == 0)
+                D = 2 * Radius;
         }
 
         public float OfsetX { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static ZENTEZO.Structures.Connections.Utility;
 
@@ -23,6 +24,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
             PartName = name;
             ReferenceFrame = frame;
             ReferenceSide = side;
+        }
+
+        /// <summary>
+        /// True when the member meets the connection's other members with its start (its start
+        /// is the nearer of its ends to them).
+        /// </summary>
+        protected bool IsConnectedAtStart(Frame frame)
+        {
+            var others = ParentConnection?.ConnectionStructureElements.OfType<Frame>().Where(x => x != frame).ToArray() ?? new Frame[0];
+            if (others.Length == 0)
+                return false;
+            return others.Min(x => x.DistanceToAxis(frame.DrawStart)) < others.Min(x => x.DistanceToAxis(frame.DrawEnd));
         }
 
         /// <summary>

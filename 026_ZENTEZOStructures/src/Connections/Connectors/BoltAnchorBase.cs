@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Saving;
@@ -95,7 +96,8 @@ namespace ZENTEZO.Structures.Connections.Connectors
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3d[] Calculate3dBoltPositions()
         {
-        return null;
+            // The pattern's positions in the plane of the two directions, from Position.
+            return BoltsPositions.Select(p => Position + Dir1 * p.x + Dir2 * p.y).ToArray();
         }
         
         public BoltMaterial BoltMaterial

@@ -74,17 +74,17 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 
             var colend = Columns[0].EndNode as ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode;
-            // EndNode must be a RelaNode. xflip gives Location3, yflip Location2, xyflip
-            // Location4, and anything else Location1.
-            if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xflip)
+            // xflip gives Location3, yflip Location2, xyflip Location4, and anything else (a node
+            // that is no RelaNode too) Location1.
+            if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xflip)
             {
                 ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location3;
             }
-            else if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.yflip)
+            else if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.yflip)
             {
                 ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location2;
             }
-            else if (colend.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xyflip)
+            else if (colend?.RelaPositionType == ZENTEZO.Structures.StructureElements.RelaConnections.RelaNode.RelaType.xyflip)
             {
                 ((AnchorFoundBasePlateBox)Anchor).AnchorPosition = AnchorFoundBasePlateBox.TypeAnchorPosition.Location4;
             }

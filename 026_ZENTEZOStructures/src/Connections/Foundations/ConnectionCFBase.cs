@@ -39,7 +39,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
         /// <summary>
         /// Columns and AnchorConcreteElement are assigned before SetConnectionRelations and
-        /// SetPartsInner run, so both calls, and any override of SetPartsInner, already see the new
+        /// SetParts run, so both calls, and any override of SetPartsInner, already see the new
         /// elements.
         /// </summary>
         public void CreateConnection(Frame[] column, IAncharableObject temel)
@@ -47,7 +47,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             this.Columns = column;
             this.AnchorConcreteElement = temel;
             SetConnectionRelations();
-            SetPartsInner();
+            SetParts();
         }
 
 

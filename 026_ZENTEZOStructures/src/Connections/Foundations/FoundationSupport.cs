@@ -200,6 +200,28 @@ namespace ZENTEZO.Structures.Connections.Foundations
     }
 
     /// <summary>
+    /// The foot of a column (its lower end), where the base parts are laid out.
+    /// </summary>
+    public static class ColumnFoot
+    {
+        /// <summary>
+        /// Lays the plate out across the column axis under its foot, below the given depth: its
+        /// top face there, its height along the section's height, its width along the section's
+        /// width, moved by the point from the column axis.
+        /// </summary>
+        public static void Place(PartPlate plate, Frame column, Point at, float height, float width, float depth)
+        {
+            var up = column.DrawStart.Z <= column.DrawEnd.Z ? column.DirectionX : -column.DirectionX;
+            var foot = column.DrawStart.Z <= column.DrawEnd.Z ? column.DrawStart : column.DrawEnd;
+            plate.Normal = -up;
+            plate.MainDirection = column.DirectionZ;
+            plate.TopDirection = column.DirectionY;
+            plate.Position = foot - up * (depth + plate.Thickness / 2) + column.DirectionZ * (at?.X ?? 0) + column.DirectionY * (at?.Y ?? 0);
+            plate.SetPlatePoints(new Vector2d(-height / 2, -width / 2), new Vector2d(height / 2, -width / 2), new Vector2d(height / 2, width / 2), new Vector2d(-height / 2, width / 2));
+        }
+    }
+
+    /// <summary>
     /// Extents of a column's end cut about the column axis.
     /// </summary>
     public class RectOfsetInfo
@@ -242,8 +264,44 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         public int AnchorDiameter { get; set; }
-        public int Rows { get; set; }
-        public int Columns { get; set; }
+
+        /// <summary>
+        /// Anchors along the column section's height (N1) and along its width (N2).
+        /// </summary>
+        public int Rows { get => N1; set => N1 = value; }
+        public int Columns { get => N2; set => N2 = value; }
+
+        /// <summary>
+        /// Distance of the anchors from the column section and from the plate's edges: 1.5 d0,
+        /// d0 the hole, 2 mm wider than the anchor (the bolts' own e1 minimum).
+        /// </summary>
+        public float EdgeDistance => 1.5f * (AnchorDiameter + 2);
+
+        /// <summary>
+        /// Lays the anchors out on the connection's base plate: the outer ones an edge distance
+        /// outside the column section, the others evenly between them.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var connection = ParentConnection as ConnectionCFBase;
+            var column = connection?.Columns?.FirstOrDefault();
+            var plate = connection?.BasePlate;
+            if (column == null || plate == null)
+                return;
+            Plates[0] = plate;
+            var span1 = (float)column.Height + 2 * EdgeDistance;
+            var span2 = (float)column.Width + 2 * EdgeDistance;
+            Distances1 = Rows > 1 ? Enumerable.Repeat(span1 / (Rows - 1), Rows - 1).ToArray() : new float[0];
+            Distances2 = Columns > 1 ? Enumerable.Repeat(span2 / (Columns - 1), Columns - 1).ToArray() : new float[0];
+            Plane1 = new PlaneD(plate.Position, plate.MainDirection);
+            Plane2 = new PlaneD(plate.Position, plate.TopDirection);
+            Position = plate.Position - plate.MainDirection * (Rows > 1 ? span1 / 2 : 0) - plate.TopDirection * (Columns > 1 ? span2 / 2 : 0);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
 
         public TypeAnchorPosition AnchorPosition { get; set; }
 
@@ -337,6 +395,39 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             ParentConnection = connection;
         }
 
+        public PartPlateColumnBase()
+        {
+            Thickness = 20;
+        }
+
+        /// <summary>
+        /// Size of the plate along the column section's height and along its width.
+        /// </summary>
+        public float Height { get; set; }
+        public float Width { get; set; }
+
+        /// <summary>
+        /// Lays the plate out under the foot of its connection's column: as high and as wide as
+        /// the column section plus two edge distances of the anchors on each side (the anchors
+        /// stand one outside the section, the plate's edge one beyond them).
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var connection = ParentConnection as Foundations.ConnectionCFBase;
+            var column = connection?.Columns?.FirstOrDefault();
+            if (column == null)
+                return;
+            var e = (connection.Anchor as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
+            Height = (float)column.Height + 4 * e;
+            Width = (float)column.Width + 4 * e;
+            Foundations.ColumnFoot.Place(this, column, CordinatesWRTColumn, Height, Width, 0);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
+
         /// <summary>
         /// The plate of the part, as its finite-element model takes it.
         /// </summary>
@@ -371,6 +462,32 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         public float Height { get; set; }
         public float Width { get; set; }
+
+        /// <summary>
+        /// Lays the block out under its connection's base plate. A block not sized by its
+        /// connection takes the plate's size rounded up to the next 100, and 0.4 of that width as
+        /// its depth (as the circular column bases size theirs).
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var connection = ParentConnection as Foundations.ConnectionCFBase;
+            var column = connection?.Columns?.FirstOrDefault();
+            var plate = connection?.BasePlate;
+            if (column == null || plate == null)
+                return;
+            if (Height == 0 || Width == 0)
+            {
+                Height = (float)(Math.Ceiling(plate.Height / 100) * 100);
+                Width = (float)(Math.Ceiling(plate.Width / 100) * 100);
+                Thickness = 0.4f * Width;
+            }
+            Foundations.ColumnFoot.Place(this, column, CordinatesWRTColumn, Height, Width, plate.Thickness);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
 
         /// <summary>
         /// The welds of the base plate, and the share of the column force they carry.

@@ -8,8 +8,8 @@ using System.ComponentModel;
 namespace ZENTEZO.Structures.FrameSections.SingleSections;
 
 /// <summary>
-/// Single wide-flange section. The parameterless constructor leaves all dimensions at zero; they
-/// come only through the setters.
+/// Single wide-flange section: height h, web thickness tw, flange thickness tf, flange width b.
+/// The parameterless constructor leaves all dimensions at zero; they come through the setters.
 /// </summary>
 public partial class WideFlangeSection : GeometricSection, IWideFlange
 {
@@ -19,6 +19,10 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
+        this.h = h;
+        this.tw = tw;
+        this.tf = tf;
+        this.b = b;
     }
 
     /// <summary>
@@ -74,7 +78,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public override SectionDesigner.SectionBound GetBound()
     {
-        return default;
+        return new SectionDesigner.SectionBound(-b / 2.0, b / 2.0, -h / 2.0, h / 2.0);
     }
 
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
@@ -114,12 +118,12 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public override float GetMinThicknes()
     {
-        return default;
+        return System.Math.Min(tw, tf);
     }
 
     public override float GetMaxThicknes()
     {
-        return default;
+        return System.Math.Max(tw, tf);
     }
 
     #endregion section dimention staging

@@ -266,10 +266,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			{
 				if (_plateprofile == null)
 				{
-					return 0;
+					return thickness;
 				}
-				// Thickness is the spread of the contour points along Normal, and is 0 without a
-				// profile. Points at normal offsets -5 and +5 give 10.
+				// Thickness is the spread of the contour points along Normal, or the value set
+				// while the outline has none. Points at normal offsets -5 and +5 give 10.
 				var points = _plateprofile.Contour.GetFacePoints(this);
 				var resultmin = float.MaxValue;
 				var resultmax = float.MinValue;
@@ -280,17 +280,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 					resultmin = Math.Min(resultmin, weight);
 				}
 				var dist = resultmax - resultmin;
-				return dist;
+				return dist > 0 ? dist : thickness;
 			}
 			set
 			{
+				thickness = value;
 				if (_plateprofile == null)
 				{
 					return;
 				}
-				// Without a profile the setter does nothing. The outline is offset along the
-				// normal by the full value both ways and by half one way. GetArc builds the new
-				// contour from those three.
+				// Without a profile the value is kept until the outline is set. The outline is
+				// offset along the normal by the full value both ways and by half one way. GetArc
+				// builds the new contour from those three.
 				var points = GetNotChamferedPoints();
 				var stifplnpointstemp3 = new Countour(points);
 				var stifplnpointstemp = stifplnpointstemp3.ExpandFromNormal(value, true);

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static ZENTEZO.Structures.Connections.Utility;
 
@@ -38,6 +39,45 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public void SetDefault()
         {
             SetDefaults();
+        }
+
+        /// <summary>
+        /// The end plate's defaults on its member: 20 thick, as wide as the member's section and
+        /// as long as it is high plus 20 above (TopDifference) and 20 below (BottomDifference).
+        /// </summary>
+        public override void SetDefaults()
+        {
+            base.SetDefaults();
+            if (ReferenceFrame == null)
+                return;
+            Thickness = 20;
+            TopDifference = 20;
+            BottomDifference = 20;
+            Width = (float)ReferenceFrame.Width;
+            Lenght = (float)ReferenceFrame.Height + TopDifference + BottomDifference;
+        }
+
+        /// <summary>
+        /// Lays the named plate out across the end of its member that meets the connection:
+        /// Lenght along the section's height (TopDifference over the top, BottomDifference under
+        /// the bottom), Width across it, its back face on the member's end.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var frame = ReferenceFrame;
+            if (frame == null)
+                return;
+            var atstart = IsConnectedAtStart(frame);
+            Normal = atstart ? -frame.DirectionX : frame.DirectionX;
+            MainDirection = frame.DirectionZ;
+            TopDirection = frame.DirectionY;
+            base.Position = (atstart ? frame.DrawStart : frame.DrawEnd) + Normal * (Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
+            SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using static ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltSlot;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 
@@ -63,71 +64,71 @@ public abstract partial class AnchorBoltLinear : AnchorBolt, ILinearBoltAnchor
 
     public bool IsRoundBoltDistance
     {
-        get { return true; }
-        set { }
+        get { return isroundboltdistance; }
+        set { isroundboltdistance = value; }
     }
 
     public float eDir1Start
     {
-        get { return 0; }
-        set { }
+        get { return edir1start; }
+        set { edir1start = value; }
     }
 
     public float eDir1End
     {
-        get { return 0; }
-        set { }
+        get { return edir1end; }
+        set { edir1end = value; }
     }
 
     public float eDir2Start
     {
-        get { return 0; }
-        set { }
+        get { return edir2start; }
+        set { edir2start = value; }
     }
 
     public float eDir2End
     {
-        get { return 0; }
-        set { }
+        get { return edir2end; }
+        set { edir2end = value; }
     }
 
     public int N1
     {
-        get { return 0; }
-        set { }
+        get { return n1; }
+        set { n1 = value; }
     }
 
     public int N2
     {
-        get { return 0; }
-        set { }
+        get { return n2; }
+        set { n2 = value; }
     }
 
     /// <summary>
     /// Override of the base bolt count, read-only here because it follows from the pattern
-    /// settings.
+    /// settings (the positions left after the deleted ones).
     /// </summary>
     public override int N
     {
-        get { return 0; }
+        get { return BoltsPositions.Length; }
     }
 
     public float[] Distances1
     {
-        get { return null; }
-        set { }
+        get { return distances1; }
+        set { distances1 = value; }
     }
 
     public float[] Distances2
     {
-        get { return null; }
-        set { }
+        get { return distances2; }
+        set { distances2 = value; }
     }
 
     public int[] DeleteBoltIndex
     {
-        get { return null; }
-        set { }
+        get { return deleteboltindex; }
+        set { deleteboltindex = value; }
     }
 
     private Vector2f[] TransformPositions(Vector2f[] positions)
@@ -137,13 +138,19 @@ public abstract partial class AnchorBoltLinear : AnchorBolt, ILinearBoltAnchor
 
     public override Vector2f[] BoltsPositions
     {
-        get { return null; }
+        get
+        {
+            var x = getX();
+            var y = getY();
+            var positions = x.SelectMany(a => y.Select(b => new Vector2f(a, b))).ToArray();
+            return positions.Where((p, i) => deleteboltindex == null || !deleteboltindex.Contains(i)).ToArray();
+        }
     }
 
     public BoltSlot BoltSlot
     {
-        get { return null; }
-        set { }
+        get { return boltslot; }
+        set { boltslot = value; }
     }
 
     /// <summary>
@@ -152,30 +159,42 @@ public abstract partial class AnchorBoltLinear : AnchorBolt, ILinearBoltAnchor
     [Category("BoltConnectorLinearGenel")]
     public StaggeredType StaggeredType
     {
-        get { return default; }
-        set { }
+        get { return staggeredtype; }
+        set { staggeredtype = value; }
     }
 
     public LinearPatternAlingment Dir1Alingment
     {
-        get { return default; }
-        set { }
+        get { return dir1alingment; }
+        set { dir1alingment = value; }
     }
 
     public LinearPatternAlingment Dir2Alingment
     {
-        get { return default; }
-        set { }
+        get { return dir2alingment; }
+        set { dir2alingment = value; }
+    }
+
+    /// <summary>
+    /// Coordinates of n anchors from the first, at the spacings given (a missing spacing repeats
+    /// the last one).
+    /// </summary>
+    private static float[] Coordinates(int n, float[] distances)
+    {
+        var c = new float[System.Math.Max(n, 0)];
+        for (int i = 1; i < c.Length; i++)
+            c[i] = c[i - 1] + (distances == null || distances.Length == 0 ? 0 : distances[System.Math.Min(i - 1, distances.Length - 1)]);
+        return c;
     }
 
     public virtual float[] getX()
     {
-        return null;
+        return Coordinates(n1, distances1);
     }
 
     public virtual float[] getY()
     {
-        return null;
+        return Coordinates(n2, distances2);
     }
 
     /// <summary>

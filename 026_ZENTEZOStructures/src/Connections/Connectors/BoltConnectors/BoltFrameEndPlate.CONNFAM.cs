@@ -30,5 +30,30 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         {
             BeamMidFlangeDistance = distance;
         }
+
+        /// <summary>
+        /// The bolts are laid out at the member's end section; they pass through the end plate,
+        /// so they are taken along the member to the plate's mid plane.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            base.CreateInner();
+            MoveBoltsToPlate();
+        }
+
+        protected override void UpdateInner()
+        {
+            base.UpdateInner();
+            MoveBoltsToPlate();
+        }
+
+        private void MoveBoltsToPlate()
+        {
+            if (Plate1 == null || Frame == null)
+                return;
+            var along = Frame.DirectionX * Frame.DirectionX.Dot(((ConnectionParts.BaseParts.PartPlate)Plate1).Position - Frame.DrawEnd);
+            foreach (var bolt in AllBolts)
+                bolt.Point += along;
+        }
     }
 }

@@ -262,7 +262,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public override ConnectionElement CreateCopy()
         {
-            return new BoltFrameEndPlate { Matrix = Matrix, Frame = Frame, Plate1 = Plate1, };
+            var copy = new BoltFrameEndPlate { Matrix = Matrix, Frame = Frame, Plate1 = Plate1, Point = Point, Direction1 = Direction1, Direction2 = Direction2, };
+            copy.SetDimension(Length, BoltDiameter);
+            return copy;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     // Values the callers of BoltLinear set and read under these names.
     public partial class BoltLinear
     {
-        public List<BoltLinear> AllBolts { get; set; }
+        public List<BoltLinear> AllBolts { get; set; } = new List<BoltLinear>();
 
         public bool CanRotateWithPart { get; set; }
 
@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         public PartPlateFrameEndRectangle Plate { get; set; }
 
-        public BoltSlot SlotOption { get; set; }
+        public BoltSlot SlotOption { get => boltBoundData.BoltSlot; set => boltBoundData.BoltSlot = value; }
 
         public double Type { get; set; }
     }

@@ -1,0 +1,68 @@
+using System.Linq;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class ConnectionsTests
+    {
+        // A portal frame (HEA200 columns, IPE240 beam, in mm): a column base at the left foot and
+        // an end plate where the beam meets the left column, each made by its own CreateConnection.
+        [Fact]
+        public void PortalFrameColumnBaseAndEndPlateHoldTheirPartsBoltsAndCuts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, steel);
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea200, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.Frames.Add(column);
+            structure.Frames.Add(column2);
+
+            // End plate: 20 thick, the beam's width (120) wide and its height plus 20 above and
+            // 20 below (280) long, on the beam's end; two M20 bolts at each flange, a quarter of
+            // the width (30) off the web, half the distance between the flanges' mid planes
+            // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            var plate = Assert.Single(endplate.Parts);
+            Assert.Same(endplate.EndPlate, plate);
+            Assert.Equal("PL20x120x280", endplate.EndPlate.GetSectionString());
+            var bolts = ((BoltFrameEndPlate)Assert.Single(endplate.Bolts)).AllBolts;
+            Assert.Equal(4, bolts.Count);
+            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
+            Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(-10, 30, 3000 - 115.1)) < 1e-3);
+            Assert.Empty(endplate.Cuts);
+
+            // Column base with 2 x 2 M20 anchors: edge distance 1.5 x (20 + 2) = 33; the anchors
+            // stand 33 outside the section (at 95 + 33 = 128 and 100 + 33 = 133), the plate's
+            // edge 33 beyond them (190 + 4 x 33 = 322 by 200 + 4 x 33 = 332); the concrete block
+            // is the plate rounded up to 400 x 400, 0.4 x 400 = 160 deep, with a hole of radius
+            // 150 cut under the base plate.
+            var columnbase = new ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { columnbase.BasePlate, columnbase.concrete }, columnbase.Parts);
+            Assert.Equal((322f, 332f, 20f), (columnbase.BasePlate.Height, columnbase.BasePlate.Width, columnbase.BasePlate.Thickness));
+            Assert.Equal((400f, 400f, 160f), (columnbase.concrete.Height, columnbase.concrete.Width, columnbase.concrete.Thickness));
+            var anchors = Assert.Single(columnbase.Anchors).Calculate3dBoltPositions();
+            Assert.Equal(4, anchors.Length);
+            Assert.All(anchors, a => Assert.Equal((128, 133, -10), (System.Math.Abs(a.X), System.Math.Abs(a.Y), a.Z)));
+            var hole = Assert.IsType<CutBaseConcreteHole>(Assert.Single(columnbase.Cuts));
+            Assert.Same(columnbase.BasePlate, hole.BasePlate);
+            Assert.Equal(300, hole.D);
+        }
+    }
+}
