@@ -1,4 +1,3 @@
-[assembly: global::System.Runtime.Versioning.TargetFramework(".NETFramework,Version=v4.7.2", FrameworkDisplayName = ".NET Framework 4.7.2")]
 namespace Designer
 {
     /// <summary>

@@ -4,19 +4,14 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
 
 
-using ZENTEZO.Structures.Connections.ConnectionParts.Base;
 using Designer.Steel.Connections;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Members;
-using ZENTEZO.Structures.Utilities.Geometry;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Numerics;
-using Designer.Steel.Members;
 
 using ZENTEZO.Structures.Connections.ConnectionParts;
 
-using CoreApi.Report;
 namespace Designer
 {
     /// <summary>

@@ -5,10 +5,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Database;
-using ZENTEZO.Structures.InputOutputProcesses.PostProcessors;
-using ZENTEZO.Structures.InputOutputProcesses.PostProcessors.DesignResults;
-using ZENTEZO.Structures.InputOutputProcesses.PostProcessors.DesignResults.FrameDesign;
 using ZENTEZO.FiniteElements;
 
 using SectionDesigner;

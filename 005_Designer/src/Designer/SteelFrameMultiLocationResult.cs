@@ -1,12 +1,7 @@
-using STA.Settings;
 
 using System.Runtime.CompilerServices;
-using ULang;
 
 using CoreApi.AutoSaving;
-using Designer.SectionMethods;
-using Designer.FrameSectionCalculations;
-using STA.CastellatedBeams;
 
 namespace Designer
 {

@@ -2,12 +2,10 @@ namespace Designer.AiscBases;
 
 using CoreApi.ErrorManagement;
 
-using Designer.DesignOrganizer;
 using Designer.Infos;
 
 using SectionDesigner.Design;
 
-using STA.Algorithms;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 using System.Runtime.CompilerServices;

@@ -3,7 +3,6 @@ namespace Designer.AiscBases;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-using CoreApi.AssignerManagement;
 
 using Designer.SteelSectionResults;
 

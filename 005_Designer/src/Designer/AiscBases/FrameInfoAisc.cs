@@ -1,27 +1,16 @@
 namespace Designer.AiscBases;
 
 using Designer.Calculator.Set;
-using Designer.DesignMethod;
 using Designer.Infos;
 using Designer.SteelSectionResults;
 
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.FiniteElements.Loads.LoadCombinations.User;
 using ZENTEZO.FiniteElements.States;
-using STA.Maths;
-using ZENTEZO.Structures.Loads.Iternal_Utility.Infos;
-using ZENTEZO.Structures.Sections.Basics;
 using ZENTEZO.Structures.StructureElements;
-using ZENTEZO.Structures.StructureElements.Lines.Basics;
-using ZENTEZO.Structures.StructureElements.Members;
-using ZENTEZO.Structures.Sections.Shapes.Sectors;
-using STA.Maths.LowLevel;
 using ZENTEZO.Structures.Materials;
-using STA.BestElements.Buckling;
 
 using System.Runtime.CompilerServices;
-using ZENTEZO.Structures.States.FEState;
 
 /// <summary>
 /// Holds one frame and one load combination for the AISC checks.

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.States;
-using ZENTEZO.Structures.States.FEState;
 
 public class Helper
 {

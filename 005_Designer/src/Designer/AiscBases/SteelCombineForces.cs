@@ -5,8 +5,6 @@ using CoreApi.Design;
 using Designer.Infos;
 using Designer.SteelSectionResults;
 
-using STA.Algorithms;
-using ZENTEZO.Structures.Loads.Iternal_Utility;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,6 @@
-using Donatilar;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
+using ZENTEZO.Structures.DesingCodes;
 
 namespace Designer.Concrete
 {

@@ -1,16 +1,8 @@
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Loads.LoadCombinations;
-using MatrixMN.Structures;
-using MatrixMN.Structures.SolutionStrategies;
-using ZENTEZO.Structures.FiniteElements.Results;
-using STA.Loads;
-using ZENTEZO.Numerics.Matrixes;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCases;
 using System.Runtime;
-using STA.Generals.Analysis;
-using STA.Results;
 using ZENTEZO.Structures.FrameSystems;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 
 namespace Designer.Deflection
 {

@@ -1,18 +1,12 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Analysis;
 using ZENTEZO.Structures;
 using Designer.Steel;
 using static Analitik.Statistik;
 using static Analitik.Statistik.CiTipi;
-using ZENTEZO.Structures.CalculationReport;
 using static Designer.CalculateErrorStatic;
 using static Designer.HelpTypes;
 using static Analitik.Statistik;
 using static Analitik.Statistik.CiTipi;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
-using ZENTEZO.Structures.CalculationReport.Tables;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake;
-using Controls;
 using SectionDesigner;
 using System.Runtime.CompilerServices;
 

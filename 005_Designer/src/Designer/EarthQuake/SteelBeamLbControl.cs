@@ -1,15 +1,9 @@
 using Designer.Steel;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Analysis;
-using ZENTEZO.Structures.CalculationReport.Tables;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 using BinarySaver;
 using static Designer.HelpTypes;
 using ZENTEZO.Structures.FrameSections;
-using ZENTEZO.Structures.SectionMaterials;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake;
 using System.Runtime.CompilerServices;
 
 namespace Designer.EarthQuake

@@ -4,7 +4,6 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using Designer.Infos;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases.EarthquakeTurkey;
 using CoreApi.Design.SectionClass;
 
 namespace Designer.GeneralControls

@@ -3,16 +3,12 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.FrameSections.SingleSections;
-using ZENTEZO.Structures.StructureElements.BuildingElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using Designer.Steel.Eurocode;
 using ZENTEZO.Graphics;
-using STA.Math.ExtensivsAndHelpers;
-using ZENTEZO.FiniteElements.Numeric;
 using CoreApi.Design.SectionClass;
 using System.Runtime.CompilerServices;
 using System.Collections.Concurrent;
-using STA.Other;
 
 namespace Designer.Infos
 {

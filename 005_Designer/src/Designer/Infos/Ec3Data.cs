@@ -1,5 +1,6 @@
 using CoreApi.Design;
 using static CoreApi.Design.SectionClass;
+using CoreApi.Design.SectionClass;
 
 namespace Designer.Infos;
 

@@ -1,12 +1,8 @@
 using System;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.FiniteElements;
 using SectionDesigner;
-using STA.Settings;
 using CoreApi.AutoSaving;
-using STA;
-using STA.Settings.SectionProfileOptions;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using CoreApi.Design;

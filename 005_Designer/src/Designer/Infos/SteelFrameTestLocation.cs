@@ -3,7 +3,6 @@ using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
 using Designer.Steel;
 using Designer.Steel.Eurocode;
-using STA.Other;
 using System.Runtime.CompilerServices;
 
 namespace Designer.Infos

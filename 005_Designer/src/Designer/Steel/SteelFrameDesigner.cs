@@ -2,30 +2,15 @@ using System;
 using Designer;
 using Designer.Steel.SteelSectionResults;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.FiniteElements;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.Matrixes;
-using STA.Loads;
-using STA.Generals;
-using STA.Generals.Analysis;
-using STA.CrossSections;
-using ZENTEZO.Numerics.MathProcess;
-using STA.Loads.LoadFactors;
-using STA.Loads.LoadCombinations;
 
-using STA.Sections;
-using STA.Defines;
-using STA.Results;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Loads.LoadCases;
 using Designer.EarthQuake.Braces;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.Structures.DesingCodes;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.FiniteElements.Results;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 using Designer.Infos;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 namespace Designer.Steel
 {

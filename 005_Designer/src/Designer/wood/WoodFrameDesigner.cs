@@ -1,8 +1,7 @@
-using Designer.Wood.WoodSectionResults;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
-using ZENTEZO.Structures.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.DesingCodes;
 
 namespace Designer.wood
 {

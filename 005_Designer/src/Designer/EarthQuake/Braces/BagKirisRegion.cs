@@ -4,12 +4,7 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.DesingCodes.Bucklinglength;
-using ZENTEZO.Structures.DesingCodes.LibManager;
-using ZENTEZO.Structures.DesingCodes.Steels;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 using ZENTEZO.Structures.FrameSystems;
-using ZENTEZO.Structures.Profiles;
-using ZENTEZO.Structures.Profiles.ProProperties;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -1,48 +1,25 @@
 using System;
 using System.Windows;
-using ZENTEZO.EmirSpc;
-using EmirSoruSpc;
-using StaticCore;
 
 using BaseStructureLocator = ZENTEZO.Structures.BaseStructureLocator;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Blocks;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.FiniteElements.Elements;
-using ZENTEZO.Structures.FEMModel;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.Structures.StressModel;
 using System.Windows.Controls;
-using ZENTEZO.Structures.GraphicModel;
-using ZENTEZO.Structures.GraphicModel.FemModel;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake;
 
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.Settings;
-using ZENTEZO.Structures.Boundaries;
-using SectionDesigner.UI.Drawing.Export.BasicControllers;
 using ZENTEZO.Structures.StructureElements;
-using STD_CONNECTIONS;
-using ZENTEZO.Structures.MemberPacks;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Slabs;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 
-using ZENTEZO.Structures.Enums;
 
-using ZENTEZO.Structures.Concretes;
-using ZENTEZO.Structures.StructureElements.Blocks.Slabs;
-using ZENTEZO.Windows.Views.FiniteElements;
 using Spctrm = ZENTEZO.GraphicsOld.Spectrums;
-using ZENTEZO.Structures.DesingCodes.Actions;
-using ZENTEZO.Structures.FEMModel;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.DesingCodes.Ts;
 
 namespace Designer.EarthQuake.Braces
 {

@@ -4,15 +4,11 @@ using Designer.EarthQuake.Braces.Classifiers;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
-using ZENTEZO.Structures.DesingCodes.LibManager;
 using ZENTEZO.Structures.FrameSystems;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.DesingCodes.Bucklinglength;
 using Drawing;
-using ZENTEZO.Structures.DesingCodes.Steels;
 
 
 

@@ -1,42 +1,20 @@
 using System.Windows;
-using ZENTEZO.EmirSpc;
-using EmirSoruSpc;
-using StaticCore;
 using BaseStructureLocator = ZENTEZO.Structures.BaseStructureLocator;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Blocks;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.FiniteElements.Elements;
-using ZENTEZO.Structures.FEMModel;
-using ZENTEZO.Structures.StructureElements.Sections;
-using ZENTEZO.Structures.StressModel;
 using System.Windows.Controls;
-using ZENTEZO.Structures.GraphicModel;
-using ZENTEZO.Structures.GraphicModel.FemModel;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
-using ZENTEZO.Structures.DesingCodes.Actions;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.FiniteElements.Loads;
-using ZENTEZO.Structures.Settings;
-using ZENTEZO.Structures.Boundaries;
-using ZENTEZO.Structures.Enums;
-using ZENTEZO.Structures.FEMModel;
 
 
-using ZENTEZO.Structures.Boundaries.SupportDependencies;
-using ZENTEZO.Structures.StressModel.InternalForces;
-using ZENTEZO.Structures.FiniteElements.Elements.FrameElements;
 using ZENTEZO.Structures.Grids;
 using Spctrm = ZENTEZO.GraphicsOld.Spectrums;
-using ZENTEZO.Structures.FEM.Loads;
-using ZENTEZO.Tools;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 namespace Designer.EarthQuake.Braces
 {

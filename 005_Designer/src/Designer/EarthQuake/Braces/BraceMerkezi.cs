@@ -1,18 +1,10 @@
-using Donatilar;
-using ZENTEZO.Structures.DesingCodes.Ts.Concrete;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
-using ZENTEZO.Structures.DesingCodes.Ts.Steel3;
-using ZENTEZO.Structures.LoadCases.EarthQuake;
-using ZENTEZO.Structures.LoadCases.EarthQuake.TS2007;
-using ZENTEZO.Structures.LoadCases.EarthQuake.TS2018;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using Designer.EarthQuake.Braces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.Structures.DesingCodes.Ts;
 
 namespace Designer.EarthQuake.Braces
 {

@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Linq;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 using ZENTEZO.Graphics;
 using BinarySaver;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.ConnectionParts;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
-using ZENTEZO.Structures.DesingCodes.LibManager;
-using ZENTEZO.Structures.DesingCodes.Steels;
-using ZENTEZO.Structures.Connections.ConnectionBases.ColumnBeamZone;
 using ZENTEZO.Structures.DesingCodes.Bucklinglength;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
 using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Profiles;
+using ZENTEZO.Structures.DesingCodes.Ts;
 
 namespace Designer.EarthQuake.ColumnBeamZone
 {

@@ -1,10 +1,7 @@
 using BinarySaver;
-using CalculationReportTables;
 using Designer;
 using Designer.Steel;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.CalculationReport;
-using ZENTEZO.Structures.CalculationReport.Tables;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static Designer.CalculateErrorStatic;

@@ -1,16 +1,11 @@
 using BinarySaver;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.CalculationReport;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using CalculationReportTables;
 using Designer;
 using Designer.Steel;
 using static Designer.HelpTypes;
-using ZENTEZO.Structures.CalculationReport.Tables;
 using static Designer.HelpTypes;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake;
 
 namespace Designer.EarthQuake.Enkesit
 {

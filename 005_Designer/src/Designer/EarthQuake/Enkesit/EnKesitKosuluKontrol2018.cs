@@ -1,14 +1,10 @@
 using BinarySaver;
-using CalculationReportTables;
 using Designer;
 using Designer.Steel;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.CalculationReport;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.ColdForm;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA;
 using static Designer.CalculateErrorStatic;
 using static Designer.HelpTypes;
 

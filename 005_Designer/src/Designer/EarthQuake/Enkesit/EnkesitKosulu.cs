@@ -1,11 +1,7 @@
 using BinarySaver;
 using static Designer.HelpTypes;
 using ZENTEZO.Structures.FrameSections;
-using STA;
-using ZENTEZO.Structures.SectionMaterials;
 using ZENTEZO.Structures;
-using STA.PublicEnums;
-using ZENTEZO.Structures.CalculationReport.Tables;
 using System.Runtime.CompilerServices;
 
 namespace Designer.EarthQuake.Enkesit

@@ -2,10 +2,7 @@ using BinarySaver;
 using static Designer.HelpTypes;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.SectionMaterials;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007;
-using ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018;
 using System.Runtime.CompilerServices;
 
 namespace Designer.EarthQuake.Enkesit

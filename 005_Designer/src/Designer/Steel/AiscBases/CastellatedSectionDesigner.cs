@@ -1,4 +1,3 @@
-using Designer.Steel.Results;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace Designer.Steel.AiscBases

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.FiniteElements.States;
+using ZENTEZO.FiniteElements.States;
 
 namespace Designer.Steel.AiscBases;
 

@@ -1,5 +1,6 @@
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
+using ZENTEZO.Structures.DesingCodes;
 
 namespace Designer.Steel.Connections;
 public class ConnectionDesigner : DesignResultContainer

@@ -7,7 +7,6 @@ using Designer.Infos;
 using SectionDesigner.Design;
 
 using ZENTEZO.Graphics;
-using STA.Maths.LowLevel;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Sections;
 

@@ -1,7 +1,5 @@
 namespace Designer.Steel.Eurocode;
 
-using CoreApi.AssignerManagement;
-using CoreApi.CalculationCore;
 
 using Designer.AiscBases;
 

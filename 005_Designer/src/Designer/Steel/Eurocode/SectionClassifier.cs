@@ -7,9 +7,7 @@ using SectionDesigner.Design;
 
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Results;
-using ZENTEZO.Structures.Loads.Iternal_Utility;
 using ZENTEZO.Structures.Materials;
-using ZENTEZO.Structures.States.FEState;
 
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -2,7 +2,6 @@ using SectionDesigner;
 using CoreApi.Design.SectionClass;
 using SectionDesigner.Design;
 using ZENTEZO.Structures.Materials;
-using STA;
 using System.Runtime.CompilerServices;
 using CoreApi.Design;
 

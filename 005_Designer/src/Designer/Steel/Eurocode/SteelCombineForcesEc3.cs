@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 using Designer.Infos;
 using Designer.SteelSectionResults;
-using STA.Algorithms;
 public class SteelCombineForcesEc3
 {
 	/// <summary>

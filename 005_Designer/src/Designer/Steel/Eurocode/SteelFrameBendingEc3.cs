@@ -8,7 +8,6 @@ using Designer.SteelSectionResults;
 using SectionDesigner;
 using SectionDesigner.Design;
 
-using STA.BestElements.Buckling;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -7,7 +7,6 @@ using Designer.SteelSectionResults;
 
 using SectionDesigner;
 
-using STA.Maths.LowLevel;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Sections;
 

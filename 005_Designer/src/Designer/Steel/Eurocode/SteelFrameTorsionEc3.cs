@@ -4,10 +4,6 @@ namespace Designer.Steel.Eurocode;
 using Designer.Infos;
 using Designer.SteelSectionResults;
 
-using STA.Algorithms;
-using STA.Algorithms.Root;
-using STA.Maths.Geometry2d;
-using ZENTEZO.Structures.Loads.InternalUtility;
 using ZENTEZO.Structures.Sections;
 
 using System.Runtime.CompilerServices;

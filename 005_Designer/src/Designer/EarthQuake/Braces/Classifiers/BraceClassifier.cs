@@ -6,8 +6,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 
-using ZENTEZO.Structures.Profiles.ProProperties;
-using ZENTEZO.Structures.DesingCodes.LibManager;
 
 namespace Designer.EarthQuake.Braces.Classifiers
 {

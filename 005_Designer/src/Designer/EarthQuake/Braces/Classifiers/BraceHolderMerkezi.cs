@@ -1,29 +1,10 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures;
-using MatrixMN.Structures;
-using STA.LoadGenerators.Seismics.ResultBases;
-using STA.Defines;
-using STA.AnalysisBases;
-using STA.Geometry;
-using STA.Loads;
-using STA;
-using STA.Generals;
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.Matrixes;
-using ZENTEZO.Numerics.MathProcess;
-using STA.Decleares;
-using STA.CrossSections;
-using STA.Sections;
-using STA.Loads.LoadCombinations;
 using Drawing = System.Drawing;
 using Color = ZENTEZO.Structures.Color;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSystems;
-using ZENTEZO.Structures.StructureElements.Frames.Connections;
-using ZENTEZO.Structures.FiniteElements.Sections;
-using ZENTEZO.Structures.FiniteElements.Sections.ProfileBases;
-using ZENTEZO.Structures.FiniteElements.Sections.SectionGenerator.SlaeedProcess;
-using STA.StructuralProcesses.WindGenerator;
 
 namespace Designer.EarthQuake.Braces.Classifiers
 {

@@ -1,6 +1,5 @@
 namespace Designer.Steel.Connections.Bolts;
 
-using STA.Algorithms;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;

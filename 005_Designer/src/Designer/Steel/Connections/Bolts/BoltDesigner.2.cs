@@ -1,27 +1,14 @@
-using ST4;
-using Designer.Steel.Members;
-using STA;
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.DesingCodes.BoltBases;
-using ZENTEZO.Structures.DesingCodes.NormBases.Lambdas;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
-using ZENTEZO.Structures.Members;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
-using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
-using ZENTEZO.Structures.DesingCodes.NormBases.Gaps;
 using ZENTEZO.Structures.Connections.Connectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.Atachments;
-using ZENTEZO.Structures.FiniteElements.Loads.CrossSection;
-using ZENTEZO.Structures.FiniteElements.Loads;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.Drawings;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.DesingCodes;
 
 namespace Designer.Steel.Connections.Bolts
 {

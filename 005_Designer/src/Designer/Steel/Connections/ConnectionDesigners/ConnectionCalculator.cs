@@ -2,7 +2,6 @@ namespace Designer.Steel.Connections.ConnectionDesigners;
 
 using System.Runtime.CompilerServices;
 
-using CoreApi.AssignerManagement;
 
 using Designer.Steel.Connections.Welds;
 
@@ -13,15 +12,11 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.Connections.BeamColumnMids;
-using ZENTEZO.Structures.Connections.BeamMidConnections.BeamMidConnections;
-using ZENTEZO.Structures.Connections.BeamMidConnections.BeamMidConnections.BeamLinkeBases;
 using ZENTEZO.Structures.Connections.BeamSplices;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Connections.WelderConnections.WeldSplices;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -4,11 +4,9 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CoreApi.AssignerManagement;
 using Designer.Steel.Eurocode;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 /// <summary>

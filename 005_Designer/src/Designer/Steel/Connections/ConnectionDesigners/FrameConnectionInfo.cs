@@ -3,7 +3,6 @@ namespace Designer.Steel.Connections.ConnectionDesigners;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CoreApi.AssignerManagement;
 using Designer.Steel.Connections.Bolts;
 using Designer.Steel.Connections.Welds;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;

@@ -1,5 +1,4 @@
 namespace Designer.Steel.Connections.ConnectionDesigners;
-using CoreApi.AssignerManagement;
 using Designer.Steel.Connections.Bolts;
 using Designer.Steel.Connections.Welds;
 using ZENTEZO.FiniteElements;
@@ -8,7 +7,6 @@ using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.Connectors.WeldConnectors;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;

@@ -4,14 +4,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.FrameUnitVectors;
 using ZENTEZO.Graphics;
-using STA.Mathematics;
-using STA.Limits.Connections;
-using STA.Limits.Connections.Plates;
-using STA.Limits.Connections.Bolts;
-using STA.Limits.Connections.Base;
-using STA.Limits.Base;
 using ZENTEZO.Structures.Materials;
 using System.Runtime.CompilerServices;
 

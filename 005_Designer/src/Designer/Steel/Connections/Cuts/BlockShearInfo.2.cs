@@ -1,15 +1,8 @@
 using ZENTEZO.Graphics;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
-using Designer.Steel.Members;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.BaseStiffeners;
-using ZENTEZO.Structures.DesingCodes.NormBases.Lambdas;
-using ZENTEZO.Structures.DesingCodes.NormBases.Gaps;
-using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
-using ZENTEZO.Structures.Members.PanelZones;
 
 namespace Designer.Steel.Connections.Cuts
 {

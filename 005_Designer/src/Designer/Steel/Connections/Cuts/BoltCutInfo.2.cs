@@ -1,12 +1,9 @@
 using Drawing.Entities;
-using STA;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.DesingCodes.LoadBases;
-using ZENTEZO.Structures.Members;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
 

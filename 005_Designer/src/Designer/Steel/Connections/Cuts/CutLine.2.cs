@@ -4,13 +4,10 @@ using ZENTEZO.Numerics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
-using Designer.Steel.Members;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Members;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.BaseStiffeners;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace Designer.Steel.Connections.Cuts
 {

@@ -4,14 +4,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
-using STA.Mathematics;
-using STA.Limits.Connections;
-using STA.Limits.Connections.Plates;
-using STA.Limits.Connections.Bolts;
-using STA.Limits.Connections.Base;
-using STA.Limits.Base;
-using STA.Limits.Beams;
-using ZENTEZO.Structures.Connections.Fasteners.PartConnectors;
 using System.Runtime.CompilerServices;
 
 namespace Designer.Steel.Connections.Cuts

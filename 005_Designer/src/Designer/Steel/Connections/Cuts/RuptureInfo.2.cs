@@ -1,20 +1,9 @@
-using STA;
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Atachments.Stiffeners;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.BaseStiffeners;
-using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
-using ZENTEZO.Structures.DesingCodes.NormBases.Longitudionals;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
-using ZENTEZO.Structures.Members;
-using ZENTEZO.Structures.Members.PanelZones;
-using Designer.Steel.Members;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
-using ZENTEZO.Structures.Connections.ConnectionParts.Atachments;
 
 namespace Designer.Steel.Connections.Cuts
 {

@@ -6,14 +6,7 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using ZENTEZO.Graphics;
-using STA.Mathematics;
-using STA.Limits.Connections;
-using STA.Limits.Connections.Plates;
-using STA.Limits.Connections.Bolts;
-using STA.Limits.Connections.Base;
-using STA.Limits.Base;
 using System.Runtime.CompilerServices;
-using Designer.Limits.SteelLimits;
 
 namespace Designer.Steel.Connections.Cuts
 {

@@ -1,32 +1,15 @@
-using Drawing.Drawers;
 using Drawing.Entities;
-using Drawing.Visuals.Frames;
-using STA;
-using STA.Geometry;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.DesingCodes;
-using ZENTEZO.Structures.DesingCodes.LoadBases;
-using ZENTEZO.Structures.DesingCodes.NormBases.Forces;
-using ZENTEZO.Structures.DesingCodes.NormBases.Gaps;
-using ZENTEZO.Structures.DesingCodes.NormBases.Lambdas;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
-using ZENTEZO.Structures.Members;
-using ZENTEZO.Structures.Members.PanelZones;
 using ZENTEZO.Structures.Sections;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using ZENTEZO.Structures.Connections.ConnectionParts.Atachments;
 using System.ComponentModel;
-using ZENTEZO.Structures.Drawings;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.BaseStiffeners;
-using ZENTEZO.Structures.Connections.ConnectionParts.Atachments.Stiffeners;
-using ZENTEZO.Structures.DesingCodes.NormBases.HazirlikYontemleris;
 
 namespace Designer.Steel.Connections.Parts
 {

@@ -2,21 +2,15 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using STA;
-using Designer.Steel.Members;
-using ZENTEZO.Structures.Members;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.DesingCodes.NormBases.Strengths;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Graphics;
 using Drawing.Entities;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.FiniteElements.Loads.CrossSection;
-using ZENTEZO.Structures.FiniteElements.Loads;
-using ZENTEZO.Structures.FiniteElements.Loads.LoadCombinations;
-using STA.Readers.Steel_Standards.Connectionlar.Welds;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.DesingCodes;
 
 namespace Designer.Steel.Connections.Welds
 {

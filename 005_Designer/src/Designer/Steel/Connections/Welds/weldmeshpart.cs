@@ -1,8 +1,5 @@
 using Designer.Steel;
-using ZENTEZO.Structures.Connections.Connectors.Welds.WeldRoutes;
-using STA.Mathematics;
 using System.Collections.Generic;
-using STA.Limits.Connections.Welds;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;

@@ -1,31 +1,13 @@
 using ZENTEZO.Graphics;
 
-using STA.Sections.SectionTypes;
-using STA.Sections.SectionElements.ConcreteSections;
-using STA.Sections.SectionElements.CompositeSections;
-using STA.Sections.SectionElements.SteelSections;
-using STA.Sections;
 
-using ZENTEZO.FiniteElements.Structured.Objects;
-using ZENTEZO.FiniteElements.Unstructured.Elements;
-using ZENTEZO.FiniteElements.Structured;
-using ZENTEZO.FiniteElements.Unstructured.Objects;
-using ZENTEZO.FiniteElements.Unstructured;
 
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.Drawing.Styles;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.Objects;
-using ZENTEZO.Structures.Supports;
-using ZENTEZO.Structures.Curves.Simple;
 using ZENTEZO.Structures.Designers.Connection2;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Graphics.Drawing.Styles.Face;
-using ZENTEZO.Graphics.Drawing.Styles.Line;
 using ZENTEZO.Structures.Sections;
-using ZENTEZO.Structures.Structures;
-using ZENTEZO.Structures.Curves;
 
 namespace ZENTEZO.Structures.Designers.Connection2
 {

@@ -1,16 +1,11 @@
 using Designer.Steel.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Members;
-using ZENTEZO.Structures.Utilities.Geometry;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
 
-using Designer.Report;
 
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.LinearAlgebra.Solving;
-using ZENTEZO.Numerics.Helpems;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 

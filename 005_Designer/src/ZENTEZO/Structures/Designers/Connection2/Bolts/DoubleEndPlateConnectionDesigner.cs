@@ -4,15 +4,11 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.Utilities.Geometry;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Designers.Connection2.ComponentModelEC;
 
-using Designer.Report;
 
 using ZENTEZO.Numerics;
-using ZENTEZO.Numerics.LinearAlgebra.Solving;
-using ZENTEZO.Numerics.Helpems;
 namespace ZENTEZO.Structures.Designers.Connection2.Bolts
 {
     /// <summary>

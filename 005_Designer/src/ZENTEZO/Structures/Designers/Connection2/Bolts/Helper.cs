@@ -1,7 +1,5 @@
 using Designer.Steel.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Members;
-using ZENTEZO.Structures.Utilities.Geometry;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 

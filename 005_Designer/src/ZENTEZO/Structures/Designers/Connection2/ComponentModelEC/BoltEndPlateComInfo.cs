@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.Drawing.Styles;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors;
@@ -8,7 +7,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Welds;
 
 namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
 {

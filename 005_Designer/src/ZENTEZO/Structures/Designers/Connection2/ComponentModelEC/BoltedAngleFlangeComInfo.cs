@@ -1,13 +1,11 @@
 using Microsoft.Win32;
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.Drawing.Styles;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Welds;
 
 namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
 {

@@ -4,7 +4,6 @@ using ZENTEZO.Structures.Designers.Connection2.Bolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Connections.Connectors.HolePreps;
 
 namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
 {

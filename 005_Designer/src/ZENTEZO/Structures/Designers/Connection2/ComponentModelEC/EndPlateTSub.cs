@@ -4,10 +4,6 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Designers.Connection2.Bolts;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Models.Enums;
-using ZENTEZO.Structures.LocalMaths;
-using ZENTEZO.Structures.Connections.Connectors.HolePreps;
-using ZENTEZO.Structures.StructureMaker.Connection2.Measures;
 
 namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
 {

@@ -1,10 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Curves.Simple;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Welds;
 
 namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
 {

@@ -1,12 +1,10 @@
 using ZENTEZO.Graphics.Drawing;
-using ZENTEZO.Graphics.Drawing.Styles;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Frames.Welds;
 
 namespace ZENTEZO.Structures.Designers.Connection2.Welds
 {
