@@ -1,7 +1,7 @@
 using Genel;
-using Genel.WpfOglControl;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static Genel.WpfOglControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using System.Collections.Generic;
 using static YapiCizim.CizimOps;
 
@@ -14,6 +14,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutOlcuEkle : ControlBos
         {
+            internal KomutOlcuEkle(IDrawingEditor editor) : base(editor) { }
+
             public override void MouseDown(Vec2 nokta, MouseInfo fare) { }
 
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }
