@@ -1,7 +1,6 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Structures.StructureElements.Frames;
-using Shape = ZENTEZO.Graphics.DocumentModel.Reinforce.Shape;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;

@@ -9,7 +9,6 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
-using Shape = ZENTEZO.Graphics.DocumentModel.Reinforce.Shape;
 using System.Runtime.CompilerServices;
 
 namespace Designer

@@ -1,6 +1,5 @@
 namespace Designer.AiscBases;
 
-using Designer.Calculator.Set;
 using Designer.Infos;
 using Designer.SteelSectionResults;
 

@@ -11,22 +11,22 @@ namespace Designer.EarthQuake
     internal static class SteelBeamLbControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void KirisKontrol2018(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018.TsEarthQuake2018 deprem, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
+        public static void KirisKontrol2018(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2018 deprem, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void KirisKontrol2007(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007.TsEarthQuake2007 deprem, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
+        public static void KirisKontrol2007(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2007 deprem, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TasarimKontrol2018(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2018.TsEarthQuake2018 deprem, Designer.Steel.SteelFrameDesigner[] designers, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
+        public static void TasarimKontrol2018(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2018 deprem, Designer.Steel.SteelFrameDesigner[] designers, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TasarimKontrol2007(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007.TsEarthQuake2007 deprem, Designer.Steel.SteelFrameDesigner[] designers, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
+        public static void TasarimKontrol2007(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2007 deprem, Designer.Steel.SteelFrameDesigner[] designers, ZENTEZO.Structures.StructureElements.Frames.SteelBeam[] kirisler)
         {
         }
 

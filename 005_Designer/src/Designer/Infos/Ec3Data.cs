@@ -1,5 +1,4 @@
 using CoreApi.Design;
-using static CoreApi.Design.SectionClass;
 using CoreApi.Design.SectionClass;
 
 namespace Designer.Infos;

@@ -1,12 +1,10 @@
 using System;
 using System.Windows;
 
-using BaseStructureLocator = ZENTEZO.Structures.BaseStructureLocator;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using System.Windows.Controls;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake;
 
@@ -17,7 +15,6 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Connections;
 
 
-using Spctrm = ZENTEZO.GraphicsOld.Spectrums;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.Ts;
 
@@ -91,7 +88,7 @@ namespace Designer.EarthQuake.Braces
         }
 
 
-        private void CalculateShearTs2007(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007.TsEarthQuake2007 earthQuake)
+        private void CalculateShearTs2007(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2007 earthQuake)
         {
         }
 
@@ -110,7 +107,7 @@ namespace Designer.EarthQuake.Braces
         {
         }
 
-        private void CalculateRotationTs2007(ZENTEZO.Structures.DesingCodes.Ts.EarthQuake.TS2007.TsEarthQuake2007 earthQuake)
+        private void CalculateRotationTs2007(ZENTEZO.Structures.DesingCodes.Ts.TsEarthQuake2007 earthQuake)
         {
         }
 

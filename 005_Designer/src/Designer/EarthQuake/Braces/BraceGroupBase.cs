@@ -1,10 +1,8 @@
 using System.Windows;
-using BaseStructureLocator = ZENTEZO.Structures.BaseStructureLocator;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using System.Windows.Controls;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Graphics;
@@ -13,7 +11,6 @@ using ZENTEZO.Structures;
 
 
 using ZENTEZO.Structures.Grids;
-using Spctrm = ZENTEZO.GraphicsOld.Spectrums;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
 namespace Designer.EarthQuake.Braces

@@ -1,6 +1,5 @@
 using SectionDesigner;
 using ZENTEZO.Structures.Materials;
-using static CoreApi.Design.SectionClass;
 using CoreApi.Design.SectionClass;
 
 namespace Designer.Steel.AiscBases;

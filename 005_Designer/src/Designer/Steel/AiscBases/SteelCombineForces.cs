@@ -1,4 +1,3 @@
-using static Designer.Steel.SteelSectionResults;
 
 namespace Designer.Steel.AiscBases;
 

@@ -1,10 +1,8 @@
 using System.Windows;
-using BaseStructureLocator = ZENTEZO.Structures.BaseStructureLocator;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Connections;
-using System.Windows.Controls;
 using ZENTEZO.Structures.DesingCodes.ResultBases;
 
 using ZENTEZO.Graphics;

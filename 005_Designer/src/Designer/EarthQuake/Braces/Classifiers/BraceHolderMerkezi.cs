@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Numerics;
 using Drawing = System.Drawing;
-using Color = ZENTEZO.Structures.Color;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSystems;
 
