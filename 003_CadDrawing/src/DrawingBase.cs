@@ -16,6 +16,7 @@ using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Grids.GridSystems;
 using ZENTEZO.Structures.Namings;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing
 {

@@ -7,6 +7,7 @@ using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Math;
 using CadDrawing.Drawings;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.CadEntities
 {
@@ -69,7 +70,7 @@ namespace CadDrawing.CadEntities
         /// group must already hold a Table, otherwise the cast throws before the entities are
         /// assigned.
         /// </summary>
-        protected void SetEntities(Drawing.Entities.Entity[] ents)
+        protected void SetEntities(Entity[] ents)
         {
             ((Table)group).Entities = ents;
         }
@@ -81,7 +82,7 @@ namespace CadDrawing.CadEntities
         }
         public virtual void CreateEntity() { }
 
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode) { }
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode) { }
         void ISelectable.DeSelectEntity() { }
         bool ISelectable.Selected { get { return true; } set {  } }
         bool ISelectable.IsManuelSelected { get ; set ; }

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 
@@ -38,7 +39,7 @@ public class CadEntitiesBound
 
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public CadEntitiesBound(Drawing.Entities.Entity ents)
+    public CadEntitiesBound(Entity ents)
     {
     }
 

@@ -5,6 +5,7 @@ using ZENTEZO.Graphics;
 using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.CadEntities;
 

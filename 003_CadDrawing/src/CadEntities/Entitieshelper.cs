@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.CadEntities;
 

@@ -1,6 +1,7 @@
 using Drawing;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
 namespace CadDrawing.CadEntities;
 

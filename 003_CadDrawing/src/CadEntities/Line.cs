@@ -2,6 +2,7 @@ using Drawing;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 
 namespace CadDrawing.CadEntities;
 

@@ -1,6 +1,7 @@
 using CadDrawing.CadEntities;
 using CadDrawing.Drawings;
 using Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingConnectors
 {
@@ -49,7 +50,7 @@ namespace CadDrawing.DrawingConnectors
         }
         private bool isselected;
         private bool ismanuelselected;
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode) { }
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode) { }
         void ISelectable.DeSelectEntity() { }
         bool ISelectable.Selected { get { return true; } set { } }
         bool ISelectable.IsManuelSelected { get; set; }

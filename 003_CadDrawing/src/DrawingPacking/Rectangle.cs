@@ -1,5 +1,6 @@
 using CadDrawing.CadEntities;
 using CadDrawing.DrawingPages;
+using System.Collections.Generic;
 
 namespace CadDrawing.DrawingPacking
 {

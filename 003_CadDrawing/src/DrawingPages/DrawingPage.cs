@@ -19,6 +19,7 @@ using System.Windows.Media.Media3D;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Cad.Model.Tables;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingPages
 {

@@ -6,6 +6,9 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using WW.Cad.Model;
 using WW.Math;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Graphics.Drawing.Entities;
+using System.Collections.Generic;
 
 namespace CadDrawing.DrawingPages
 {
@@ -51,7 +54,7 @@ namespace CadDrawing.DrawingPages
         public abstract void SaveDxf(DxfModel document, double scale);
         public abstract void UpdateDrawingSimple();
         public abstract void UpdateDrawingFull();
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode){ }
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode){ }
         void ISelectable.DeSelectEntity() { }
         private bool isselcted;
         private bool isselectedmanuel;

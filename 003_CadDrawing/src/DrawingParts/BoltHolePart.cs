@@ -6,6 +6,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {

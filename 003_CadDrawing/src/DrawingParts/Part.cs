@@ -15,6 +15,8 @@ using ZENTEZO.Structures.Connections.Connectors.Welds;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {

@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {

@@ -6,6 +6,7 @@ using ZENTEZO.Structures.ConcreteRebar;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {

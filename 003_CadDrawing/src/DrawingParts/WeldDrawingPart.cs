@@ -7,6 +7,7 @@ using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.Namings;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {

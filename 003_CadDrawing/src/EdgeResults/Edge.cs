@@ -3,6 +3,7 @@ using CadDrawing.HiddenLines;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 
 namespace CadDrawing.EdgeResults
@@ -64,7 +65,7 @@ namespace CadDrawing.EdgeResults
         {
             return null;
         }
-        void ISelectable.SelectEntity(Color? color, Color? edgecolor, Drawing.Entities.Mode mode)
+        void ISelectable.SelectEntity(Color? color, Color? edgecolor, Mode mode)
         {
         }
         void ISelectable.DeSelectEntity()

@@ -3,6 +3,8 @@ using System.Linq;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Drawing;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
+using ZENTEZO.Graphics.Drawing.Entities;
 namespace CadDrawing.Tables
 {
     /// <summary>

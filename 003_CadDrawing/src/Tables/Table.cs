@@ -2,6 +2,7 @@ using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.Tables
 {
@@ -9,7 +10,7 @@ namespace CadDrawing.Tables
     /// Base for drawn tables. Subclasses set rows and columns in Precreate and fill cells in
     /// UpdateTableInner.
     /// </summary>
-    public abstract class Table:DrawingPacking.ArrangableElement,Drawing.Entities.IDrawableObject,Drawing.Entities.ISelectable
+    public abstract class Table:DrawingPacking.ArrangableElement,IDrawableObject,ISelectable
     {
         public bool IsEnable;
         DrawingPages.DrawingPage page;
@@ -163,7 +164,7 @@ namespace CadDrawing.Tables
               
             }
         }
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode)
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode)
         {
         }
 
