@@ -92,6 +92,7 @@ namespace CadDrawing
 
         internal override void CreateAutoDimensionsInner()
         {
+            InsertPartDimensions();
         }
     }
 }

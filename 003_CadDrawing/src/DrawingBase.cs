@@ -23,12 +23,7 @@ namespace CadDrawing
     /// <summary>
     /// Bu clas estructur nesnesinden parça çizimle ilgili geometri datalarını temsil eder
     /// </summary>
-    [DynamicVisualization]
-    [STA.Common.SupportGeometryDataSet(typeof(Contextcommand), 1, STA.Common.GraphicsDataType.CutDrawingView | STA.Common.GraphicsDataType.PartDrawingView | STA.Common.GraphicsDataType.PlanDrawingView)]
-    [STA.Common.SupportControlString(typeof(Contextcommand), "dwgviewdirectionx;dwgviewdirectiony;dwgsetting;dwgshorteningprice;dwg3dviewdirection")]
     [Category("Çizim"), DisplayName("Çizim"), TypeConverter(typeof(ExpandableObjectConverter))]
-    [Icon(typeof(DrawingBase), "STA.Structures.Resources.DrawingImages.drawingdraweditor.png")]
-    [STA.Common.Attributes.NotSelectable]
     public abstract class DrawingBase : CadDrawing.DrawingPages.PageElement, Drawing.Entities.IDragableObject
     {
         /// <summary>
@@ -84,27 +79,132 @@ namespace CadDrawing
 
         public DrawingBase()
         {
+            Setting = Settings.SettingManager.GeneralDrawingSetting.CreateCopy();
+            Setting.ParentDrawing = this;
+            PartViewSetting = new Settings.PartViewSetting { ParentDrawing = this, isshowhiddenline = Settings.SettingManager.GeneralPartViewSetting.isshowhiddenline };
+            minumumCutLength = 300;
+            spacebetweencutparts = 200;
+            autocutlengthfactor = 10;
+            Scale = 1;
+            drawingGuid = Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// A drawing of the given structure; the naming source (an assembly, a detail, parts) gives
+        /// the drawing its name.
+        /// </summary>
+        public DrawingBase(ZENTEZO.Structures.Structure structure, object namingsource) : this()
+        {
+            parentStructure = structure;
+            Namingitem = namingsource;
+        }
+
+        /// <summary>
+        /// Model lengths (metres) times this are drawing lengths (millimetres).
+        /// </summary>
+        public const double ModelToMilimeter = 1000;
+
+        /// <summary>
+        /// The view: the direction looked along, the screen's up and right, and the point the view
+        /// is measured from. The constructors of the drawings set them.
+        /// </summary>
+        public Vector3d FrontDirection, UpDirection, RightDirection, PlaneReferencePoint;
+        public object Namingitem;
+        public ZENTEZO.Structures.Structure Structure => ParentStructure;
+        /// <summary>
+        /// Detail views made from this drawing.
+        /// </summary>
+        public List<DrawingBase> ChildPages = new List<DrawingBase>();
+        /// <summary>
+        /// The hidden-line results of the parts, and the parts made from them.
+        /// </summary>
+        protected EdgeResults.PartResult[] parteresult;
+
+        /// <summary>
+        /// The view directions of the drawn parts: for an assembly its main part's axes, the
+        /// reference point the corner of all parts' box.
+        /// </summary>
+        public void CalculateViewDirections(out Vector3d referencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        {
+            var parts = GetDrawingPart();
+            if (Namingitem is DrawingAssembly assembly)
+                assembly.CalculateViewDirections(out referencepoint, out front, out up, out right);
+            else
+            {
+                front = new Vector3d(0, 0, -1);
+                up = new Vector3d(0, 1, 0);
+                right = new Vector3d(1, 0, 0);
+                referencepoint = Vector3d.Zero;
+            }
+            var points = parts.SelectMany(p => p.GetTechDrawingSolid(DrawingSolidOption.TechDrawing) ?? new Solid[0]).SelectMany(s => s.Faces.SelectMany(fc => fc.Bound.Points)).ToArray();
+            if (points.Length > 0)
+            {
+                var view = new ViewInfo { Front = front, Up = up, Right = right, Referencepoint = Vector3d.Zero };
+                var proj = view.ProjectNew(points);
+                referencepoint = view.UnProject(new Vector3d(proj.Min(p => p.x), proj.Min(p => p.y), proj.Min(p => p.z)));
+            }
+        }
+
+        /// <summary>
+        /// Works out the visible and hidden edges of the parts' solids in this drawing's view, makes
+        /// the drawing's parts from them and gives their results.
+        /// </summary>
+        protected void CalculateHiddenLine(IDrawingPart[] parts, bool ismultithread, out EdgeResults.PartResult[] results)
+        {
+            var solids = CreateSolidFronIdraw(ismultithread, parts);
+            var calculator = new HiddenLineCalculator(solids, ViewInfo, true);
+            var groups = calculator.Calculate(ismultithread);
+            CreatePartFromResults(groups, ismultithread, true);
+            results = drawingparts.Select(p => p.HiddenSurfResult).ToArray();
+        }
+
+        /// <summary>
+        /// The results of this drawing's parts inside the bound (view coordinates); the bound of
+        /// all parts comes back in allbound.
+        /// </summary>
+        public EdgeResults.PartResult[] CalculateResult(DrawingBound bound, bool ismultithread, out DrawingBound allbound)
+        {
+            if (!IsCreated)
+                CalculateDrawing(ismultithread);
+            allbound = DrawingBound.CreateFromPoints(drawingparts.SelectMany(p => p.HiddenSurfResult.Edges).SelectMany(e => new[] { e.P1, e.P2 }));
+            return drawingparts.Select(p => p.HiddenSurfResult.Clip(bound)).Where(r => r != null).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CalculateDrawing(bool? ismultithread)
         {
+            // The view, then the parts' visible and hidden lines, the shortening of long parts,
+            // the bound on the page, the dimensions and the marks.
+            ViewInfo = new HiddenLines.ViewInfo { Front = FrontDirection, Up = UpDirection, Right = RightDirection, Referencepoint = PlaneReferencePoint };
+            drawingparts.Clear();
+            CalculateHiddenLineinner(ismultithread ?? false);
+            Calculateshortening();
+            CalculateBound();
+            CreateAutoDimensionsInner();
+            AutoArrangemarks(ismultithread ?? false);
+            IsCreated = true;
+            drawingChanged?.Invoke(this);
         }
 
         [Category("Ek Nesneler"), DisplayName("Ek Nesneler"), TypeConverter(typeof(ExpandableObjectConverter)), Description("Çizimde gösterilecek ek nesnelerdir.")]
         public void AddMarkedObjects(params object[] markedobjects)
         {
+            foreach (var item in markedobjects)
+                markedobjectslist.Add(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveMarkedObjects(params object[] markedobjects)
         {
+            foreach (var item in markedobjects)
+                markedobjectslist.Remove(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsMarked(CadDrawing.DrawingParts.Part markobje)
         {
-            return true;
+            // With no objects chosen every markable part is marked.
+            return markedobjectslist.Count == 0 || markedobjectslist.Contains(markobje.Drawingpart);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,15 +231,15 @@ namespace CadDrawing
             return 0;
         }
 
-        public string Name { get { return null; } set { } }
+        public string Name { get { return name ?? CreateDisplayName(); } set { name = value; } }
 
         [Category("Görünüm"), Description("Bu özellik çizimin gerçek tanımlama özelliğidir. ")]
-        public virtual string DisplayName { get { return name; } }
+        public virtual string DisplayName { get { return Name; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string CreateDisplayName()
         {
-            return null;
+            return Namingitem?.ToString() ?? GetType().Name;
         }
 
         public void ModiyViewInteractive()
@@ -157,7 +257,7 @@ namespace CadDrawing
 
         public Vector3f[] ProjectAndTransformPoint(Vector3f[] po)
         {
-            return null;
+            return po.Select(p => ProjectAndTransformPoint(new Vector3d(p.x, p.y, p.z))).ToArray();
         }
 
         /// <summary>
@@ -217,80 +317,125 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3d CalculateDrawingPlanePosition(Vector2d point)
         {
-            return default(Vector3d);
+            // The model point on the drawing plane under the drawing point.
+            return TransformPointBack(new Vector3d(point.x, point.y, 0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3d CalculateDrawingPlaneNormal(Vector2d point)
         {
-            return default(Vector3d);
+            return FrontDirection;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Part FindPartFromElement(IDrawingPart stpart)
         {
-            return null;
+            return drawingparts.FirstOrDefault(p => p.Drawingpart == stpart);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected HiddenSolid[] CreateSolidFronIdraw(bool ismultithread, IDrawingPart[] draws, bool addgrids = false, int startyüzde = 0, int endyüzde = 20)
         {
-            return null;
+            var solids = new ConcurrentBag<(int, HiddenSolid[])>();
+            if (ismultithread)
+                System.Threading.Tasks.Parallel.For(0, draws.Length, i => solids.Add((i, CreateSolid(draws[i]))));
+            else
+                for (int i = 0; i < draws.Length; i++)
+                    solids.Add((i, CreateSolid(draws[i])));
+            var list = solids.OrderBy(s => s.Item1).SelectMany(s => s.Item2).ToList();
+            if (addgrids)
+            {
+                var grid = CreateGridSolid();
+                if (grid != null)
+                    list.Add(grid);
+            }
+            return list.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private HiddenSolid CreateGridSolid()
         {
-            return null;
+            // The grid lines of the structure, as edges only.
+            var grids = GetGridGeneral();
+            var points = grids?.GetGridLinePoints();
+            if (points == null || points.Length == 0)
+                return null;
+            return new HiddenSolid(points, grids) { IsNotUseForOther = true };
         }
 
         private HiddenSolid[] CreateSolid(IDrawingPart stpart)
         {
-            return null;
+            return CreateSolidInner(stpart).Where(s => s.Faces != null && s.Faces.Length > 0).Select(s =>
+            {
+                // Solids of a group of parts say which part they belong to; the others belong to
+                // the part drawn.
+                if (s.ParentObject == null)
+                    s.ParentObject = stpart;
+                return new HiddenSolid(s, bound) { HiddenLineExceptType = s.HiddenLineExceptType ?? new Type[0], HiddenLineTestType = s.HiddenLineTestType };
+            }).ToArray();
         }
 
         private Solid[] CreateSolidInner(IDrawingPart stpart)
         {
-            return null;
+            return stpart.GetTechDrawingSolid(DrawingSolidOption.TechDrawing) ?? new Solid[0];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void convertResulttographics()
         {
+            foreach (var part in drawingparts)
+                part.CreateEntity();
         }
 
         public override void CalculateBound()
         {
+            // The extent of all parts' lines, in view coordinates and (Transformed) on the drawing.
+            var edges = drawingparts.SelectMany(p => p.HiddenSurfResult.Edges).ToArray();
+            if (edges.Length == 0)
+            {
+                bound = new DrawingBound();
+                return;
+            }
+            var b = DrawingBound.CreateFromPoints(edges.SelectMany(e => new[] { e.P1, e.P2 }));
+            var drawn = edges.SelectMany(e => new[] { TransformPoint(new Vector2d(e.P1.x, e.P1.y)), TransformPoint(new Vector2d(e.P2.x, e.P2.y)) }).ToArray();
+            b.MinXTransformed = drawn.Min(p => p.x); b.MaxXTransformed = drawn.Max(p => p.x);
+            b.MinYTransformed = drawn.Min(p => p.y); b.MaxYTransformed = drawn.Max(p => p.y);
+            bound = b;
+            minx = b.MinXTransformed; maxx = b.MaxXTransformed; miny = b.MinYTransformed; maxy = b.MaxYTransformed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector2d[] TransformPointBack(Vector2d[] source)
         {
-            return null;
+            return source.Select(TransformPointBack).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3f[] TransformPointBack(Vector3f[] source)
         {
-            return null;
+            return source.Select(TransformPointBack).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector2d TransformPointBack(Vector2d source)
         {
-            return source;
+            // Drawing millimetres back to view coordinates, undoing the shortening.
+            return new Vector2d(UnCutX(source.x) / ModelToMilimeter, UnCutY(source.y) / ModelToMilimeter);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3d TransformPointBack(Vector3d source)
         {
-            return source;
+            // A drawing point (its z the depth in millimetres) back to the model point.
+            var v = TransformPointBack(new Vector2d(source.x, source.y));
+            return ViewInfo.UnProject(new Vector3d(v.x, v.y, source.z / ModelToMilimeter));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3f TransformPointBack(Vector3f source)
         {
-            return source;
+            var p = TransformPointBack(new Vector3d(source.x, source.y, source.z));
+            return new Vector3f((float)p.x, (float)p.y, (float)p.z);
         }
 
         /// <summary>
@@ -314,19 +459,122 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3f TransformPoint(Vector3f source, bool usecutview = true)
         {
-            return source;
+            var p = TransformPoint(new Vector3d(source.x, source.y, source.z), usecutview);
+            return new Vector3f((float)p.x, (float)p.y, (float)p.z);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector3d TransformPoint(Vector3d source, bool usecutview = true)
         {
-            return source;
+            // A model point on the drawing: its view coordinates in millimetres, long parts
+            // shortened when usecutview is set; z is the depth.
+            var v = ViewInfo.ProjectNew(source);
+            double x = v.x * ModelToMilimeter, y = v.y * ModelToMilimeter;
+            if (usecutview)
+            {
+                x = CutX(x);
+                y = CutY(y);
+            }
+            return new Vector3d(x, y, v.z * ModelToMilimeter);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector2d TransformPoint(Vector2d source)
         {
-            return source;
+            // A point in view coordinates on the drawing, shortened.
+            return new Vector2d(CutX(source.x * ModelToMilimeter), CutY(source.y * ModelToMilimeter));
+        }
+
+        /// <summary>
+        /// A drawing coordinate with the cut-out ranges of the shortening taken out: the kept
+        /// segments follow each other with the space between cut parts.
+        /// </summary>
+        double CutX(double x) => Cut(CutsX, x);
+
+        /// <summary>
+        /// A line given in view coordinates, on the drawing: the pieces of it in the kept ranges
+        /// of the shortening (the whole line when nothing is shortened).
+        /// </summary>
+        public IEnumerable<(Vector2d, Vector2d)> SplitAtCuts(Vector2d p1, Vector2d p2)
+        {
+            Vector2d a = p1 * ModelToMilimeter, b = p2 * ModelToMilimeter;
+            var ts = new List<double> { 0, 1 };
+            foreach (var (cuts, ca, cb) in new[] { (CutsX, a.x, b.x), (CutsY, a.y, b.y) })
+                if (cuts != null && ca != cb)
+                    foreach (var c in cuts)
+                        foreach (var edge in new[] { c.Start, c.End })
+                        {
+                            double t = (edge - ca) / (cb - ca);
+                            if (t > 0 && t < 1)
+                                ts.Add(t);
+                        }
+            ts.Sort();
+            for (int i = 0; i + 1 < ts.Count; i++)
+            {
+                if (ts[i + 1] - ts[i] < 1e-12)
+                    continue;
+                var mid = Vector2d.Lerp(a, b, (ts[i] + ts[i + 1]) / 2);
+                if (IsCutOut(CutsX, mid.x) || IsCutOut(CutsY, mid.y))
+                    continue;
+                var s = Vector2d.Lerp(a, b, ts[i]);
+                var e = Vector2d.Lerp(a, b, ts[i + 1]);
+                yield return (new Vector2d(CutX(s.x), CutY(s.y)), new Vector2d(CutX(e.x), CutY(e.y)));
+            }
+        }
+
+        static bool IsCutOut(partsegment[] cuts, double c)
+        {
+            if (cuts == null || cuts.Length == 0)
+                return false;
+            for (int i = 1; i < cuts.Length; i++)
+                if (c > cuts[i - 1].End && c < cuts[i].Start)
+                    return true;
+            return false;
+        }
+        double CutY(double y) => Cut(CutsY, y);
+        double UnCutX(double x) => UnCut(CutsX, x);
+        double UnCutY(double y) => UnCut(CutsY, y);
+
+        static double Cut(partsegment[] cuts, double c)
+        {
+            if (cuts == null || cuts.Length == 0)
+                return c;
+            double shift = 0;
+            for (int i = 0; i < cuts.Length; i++)
+            {
+                if (i > 0)
+                {
+                    // A point in a cut-out range goes proportionally into the space left for it.
+                    double gap = cuts[i].spacebetweencutparts, removed = cuts[i].Start - cuts[i - 1].End;
+                    if (c < cuts[i].Start)
+                        return cuts[i - 1].End - shift + (c - cuts[i - 1].End) * gap / removed;
+                    shift += removed - gap;
+                }
+                if (c <= cuts[i].End || i == cuts.Length - 1)
+                    return c - shift;
+            }
+            return c - shift;
+        }
+
+        static double UnCut(partsegment[] cuts, double c)
+        {
+            if (cuts == null || cuts.Length == 0)
+                return c;
+            double shift = 0;
+            for (int i = 0; i < cuts.Length; i++)
+            {
+                if (i > 0)
+                {
+                    double gap = cuts[i].spacebetweencutparts, removed = cuts[i].Start - cuts[i - 1].End;
+                    double gapstart = cuts[i - 1].End - shift;
+                    if (c < gapstart + gap)
+                        return cuts[i - 1].End + (c - gapstart) * removed / gap;
+                    shift += removed - gap;
+                }
+                if (c <= cuts[i].End - shift || i == cuts.Length - 1)
+                    return c + shift;
+            }
+            return c + shift;
         }
 
         public MatrixG DrawingScaleF
@@ -334,16 +582,31 @@ namespace CadDrawing
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(MatrixG);
+                var m = DrawingScale;
+                return new MatrixG
+                {
+                    m00 = (float)m.row0.x, m11 = (float)m.row1.y, m22 = (float)m.row2.z, m33 = 1,
+                    m30 = (float)m.row3.x, m31 = (float)m.row3.y
+                };
             }
         }
 
+        /// <summary>
+        /// Drawing millimetres to page millimetres: the drawing scale, then the drawing's place on
+        /// the page.
+        /// </summary>
         public MatrixDG DrawingScale
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(MatrixDG);
+                return new MatrixDG
+                {
+                    row0 = new Vector4d(Scale, 0, 0, 0),
+                    row1 = new Vector4d(0, Scale, 0, 0),
+                    row2 = new Vector4d(0, 0, Scale, 0),
+                    row3 = new Vector4d(OfsetToPage.x, OfsetToPage.y, 0, 1)
+                };
             }
         }
 
@@ -356,40 +619,106 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void AddGridPart()
         {
+            // The grid lines seen in this view, as a part of their own.
+            var solid = CreateGridSolid();
+            if (solid == null)
+                return;
+            var calculator = new HiddenLineCalculator(new[] { solid }, ViewInfo);
+            foreach (var group in calculator.Calculate(false))
+                drawingparts.Add(new GridPart(group, this));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private GridGeneral GetGridGeneral()
+        private ZENTEZO.Structures.Grids.GridSystem GetGridGeneral()
         {
-            return null;
+            return ParentStructure?.AksSystem;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreatePartFromResults(EdgeResultsGroup[] results, bool ismultithread, bool creatboltholepart)
         {
+            // One drawing part for each model part, of the kind the model part is.
+            foreach (var result in results)
+            {
+                if (result.isadded)
+                    continue;
+                result.isadded = true;
+                Part part;
+                switch (result.ParentObject)
+                {
+                    case ZENTEZO.Structures.StructureElements.Frames.Frame _:
+                        part = new FramePart(result, this);
+                        break;
+                    case ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate _:
+                        part = new PlatePart(result, this);
+                        break;
+                    case ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt _:
+                        part = new AnchorPart(result, this);
+                        break;
+                    case ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector _:
+                        part = new BoltPart(result, this);
+                        break;
+                    case ZENTEZO.Structures.Connections.Connectors.Welds.Weld _:
+                        part = new WeldDrawingPart(result, this);
+                        break;
+                    case ZENTEZO.Structures.ConcreteRebar.RebarBase _:
+                        part = new RebarPart(result, this);
+                        break;
+                    case ZENTEZO.Structures.Connections.ConnectionParts.IContainFrameElement _:
+                        part = new FrameConElementPart(result, this);
+                        break;
+                    default:
+                        part = new PartGeneral(result, this);
+                        break;
+                }
+                drawingparts.Add(part);
+            }
+            if (creatboltholepart)
+                ConvertBoltholeToBoltholeparts();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void ConvertBoltholeToBoltholeparts()
         {
+            // Bolts drawn as holes: each bolt's lines become the hole part of the part it goes
+            // through, grouped by that part.
+            if (Setting.BoltViewOpt != BoltViewOption.AddBoltHole)
+                return;
+            var holes = new List<BoltHolePart>();
+            foreach (var bolt in drawingparts.OfType<BoltPart>().ToArray())
+            {
+                drawingparts.Remove(bolt);
+                var main = drawingparts.Where(p => !(p is BoltPart) && p.PartBound != null && bolt.PartBound != null
+                    && p.PartBound.Left <= bolt.PartBound.Right && bolt.PartBound.Left <= p.PartBound.Right
+                    && p.PartBound.Bottom <= bolt.PartBound.Top && bolt.PartBound.Bottom <= p.PartBound.Top).FirstOrDefault();
+                holes.Add(new BoltHolePart(new EdgeResultsGroup { ParentObject = bolt.Bolt, Results = bolt.HiddenSurfResult.Edges.ToList() }, this) { MainPart = main, HoleParent = bolt.Bolt, HoleEdges = bolt.HiddenSurfResult.Edges });
+            }
+            drawingparts.AddRange(GroupBoltHoleParts(holes));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BoltHolePart[] GroupBoltHoleParts(List<BoltHolePart> boltholeparts)
         {
-            return null;
+            // Holes of one bolt group in one part make one hole part.
+            return boltholeparts.GroupBy(h => (h.MainPart, h.HoleParent)).Select(g =>
+            {
+                var first = g.First();
+                if (g.Count() > 1)
+                    first.HoleEdges = g.SelectMany(h => h.HoleEdges).ToArray();
+                return first;
+            }).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PartBound CalculateAllPartBound(params Type[] excepttype)
         {
-            return null;
+            return PartBound.Combine(drawingparts.Where(p => !excepttype.Contains(p.GetType())).Select(p => p.PartBound).Where(b => b != null).ToArray());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PartBound CalculateAllPartBound(Vector3d v1, Vector3d v2, params Type[] excepttype)
         {
-            return null;
+            return PartBound.Combine(drawingparts.Where(p => !excepttype.Contains(p.GetType())).Select(p => p.calculateBound(v1, v2)).Where(b => b != null).ToArray());
         }
 
         public System.Drawing.Color BorderColor { get { return borderColor; } set { borderColor = value; } }
@@ -397,37 +726,67 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateDrawingFull()
         {
+            CalculateDrawing(ParentPage?.IsCalculateMultithread);
+            CreateEntity();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateDrawingSimple()
         {
+            CalculateBound();
+            CreateEntity();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ClipperBound CreateClipbound()
         {
-            return null;
+            return new ClipperBound { Left = bound.MinXTransformed, Right = bound.MaxXTransformed, Bottom = bound.MinYTransformed, Top = bound.MaxYTransformed };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AutoArrangemarks(bool ismultithread)
         {
+            // A mark for each markable part shown, set above or below the drawing beside the part
+            // so that the marks do not overlap.
+            foreach (var old in CadEntities.OfType<PartMarker>().ToArray())
+                RemoveCadEntities(old);
+            var b = CreateClipbound();
+            double textheight = DefaultValues.textScale * 3.5;
+            var placed = new List<CadEntitiesBound>();
+            foreach (var part in drawingparts.Where(p => p.Ismarkable() && p.IsShowMark && IsMarked(p)))
+            {
+                var mark = new PartMarker(part) { TextHeight = textheight };
+                mark.Create();
+                AddCadEntities(mark);
+                foreach (var location in part.GetAutoMarkLocations(textheight / Scale))
+                {
+                    mark.LeaderPoint = location.PartPoint;
+                    mark.LabelPosition = location.LabelPoint;
+                    var mb = mark.calculatebound();
+                    if (!placed.Any(p => p.Intersect(mb)))
+                        break;
+                }
+                placed.Add(mark.calculatebound());
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void InnerUpdateA()
         {
+            CalculateBound();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void InnerUpdateB()
         {
+            CreateAutoDimensionsInner();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void InnerUpdateC(bool flag)
         {
+            AutoArrangemarks(flag);
+            CreateEntity();
         }
 
         /// <summary>
@@ -459,16 +818,113 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void Calculateshortening()
         {
+            // The long parts (frames) are shortened along the drawing's x where nothing else is.
+            CutsX = null;
+            CutsY = null;
+            var mains = drawingparts.OfType<PartFrameBase>().ToArray();
+            if (mains.Length == 0)
+                return;
+            var shortener = new PartShortener(this) { Mainparts = mains, OtherParts = drawingparts.Where(p => !(p is PartFrameBase) && !(p is GridPart)).ToArray() };
+            shortener.Calculate();
+            CutsX = shortener.Segments;
         }
+
+        /// <summary>
+        /// The view's extent of all parts, in view coordinates.
+        /// </summary>
+        /// <summary>
+        /// The cut of an arrangement or section drawing: its plane (with two vectors in it), the
+        /// depths shown in front of and behind it, and whether it cuts at all.
+        /// </summary>
+        public GridPlaneInfo PlaneInfo;
+        public PlaneD Plane;
+        public Vector3d PlaneVector1, PlaneVector2;
+        public double frontcutdistance = 1.5, backcutdistance = 1.5;
+        public bool IsPlanecut;
+        /// <summary>
+        /// Set when the drawn parts changed and the hidden lines must be worked out again.
+        /// </summary>
+        protected bool isrecalculate;
+        /// <summary>
+        /// Shortening of the drawn parts to those near a plane normal to shorten_dir, within
+        /// shorten_offset.
+        /// </summary>
+        protected bool shorten_object;
+        protected Vector3d shorten_dir;
+        protected double shorten_offset;
+        protected DetailDimType type = DetailDimType.Linear;
+
+        protected void CreatePlaneInfo()
+        {
+            PlaneInfo = new GridPlaneInfo(Plane, PlaneVector1, PlaneVector2, PlaneReferencePoint)
+            {
+                IsCreatePlaneCut = IsPlanecut || type == DetailDimType.Linear,
+                FrontCut = frontcutdistance,
+                BehindCut = backcutdistance
+            };
+        }
+
+        /// <summary>
+        /// The slab the plane cuts: from the front cut depth in front of it to the behind cut depth
+        /// behind it.
+        /// </summary>
+        protected DrawingBound CreateCutInfo(GridPlaneInfo info)
+        {
+            return new DrawingBound { NormalMin = -info.FrontCut, NormalMax = info.BehindCut, Left = double.MinValue, Right = double.MaxValue, Bottom = double.MinValue, Top = double.MaxValue };
+        }
+
+        protected DrawingBound GetCutInfo()
+        {
+            if (PlaneInfo == null)
+                CreatePlaneInfo();
+            return CreateCutInfo(PlaneInfo);
+        }
+
+        /// <summary>
+        /// The main sizes of the drawn parts: frames, plates and the other parts, and the
+        /// positions of the parts connected to the frames.
+        /// </summary>
+        protected void InsertPartDimensions()
+        {
+            foreach (var old in CadEntities.OfType<CadEntities.Dimension>().ToArray())
+                RemoveCadEntities(old);
+            foreach (var part in drawingparts.ToArray())
+            {
+                AutoDimensions.AutoDimenisonBase dimensioner;
+                if (part is PartFrameBase frame)
+                    dimensioner = new AutoDimensions.FrameMainSizeDimensioner(frame);
+                else if (part is PlatePart plate)
+                    dimensioner = new AutoDimensions.PlateMainSizeDimensioner(plate);
+                else if (part is GridPart || part is BoltPart || part is AnchorPart || part is BoltHolePart || part is WeldDrawingPart)
+                    continue;
+                else
+                    dimensioner = new AutoDimensions.GeneralPartMainSizeDimensioner(part);
+                dimensioner.Insert();
+            }
+            foreach (var frame in drawingparts.OfType<FramePart>().ToArray())
+                new AutoDimensions.FrameConnectedElementDimensioner(frame).Insert();
+        }
+
+        public DrawingBound ViewBound =>DrawingBound.CreateFromPoints(drawingparts.SelectMany(p => p.HiddenSurfResult.Edges).SelectMany(e => new[] { e.P1, e.P2 }).DefaultIfEmpty(Vector3d.Zero));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Entity[] CreateDrawingEntities()
         {
-            return null;
+            foreach (var part in drawingparts)
+                part.CreateEntity();
+            return drawingparts.Where(p => p.DrawingEntity != null).Select(p => (Entity)p.DrawingEntity).ToArray();
         }
 
         public override void CreateEntity()
         {
+            drawgrup = new EntityGroup();
+            drawgrup.Entities.AddRange(CreateDrawingEntities());
+            foreach (var item in CadEntities)
+            {
+                item.CreateEntity();
+                if (item.DrawingEntity != null)
+                    drawgrup.Entities.Add(item.DrawingEntity);
+            }
         }
 
         /// <summary>
@@ -519,16 +975,57 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void EndDragging()
         {
+            ParentPage?.UpdatePageDrawing(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveDrawing(Vector2d offset)
         {
+            OfsetToPage += offset;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
         {
+            // The parts' lines, each on its layer (hidden lines on the hidden layer, when shown),
+            // then the dimensions, marks and texts of the drawing.
+            foreach (var part in drawingparts)
+                part.SaveDxf(document, scale);
+            foreach (var item in CadEntities)
+                item.SaveDxf(document, scale);
+        }
+
+        /// <summary>
+        /// A drawing point (millimetres) on the page, times the export scale.
+        /// </summary>
+        public Vector3d ToPage(Vector2d drawingpoint, double scale)
+        {
+            return DrawingScale.Transform(new Vector3d(drawingpoint.x, drawingpoint.y, 0)) * scale;
+        }
+
+        /// <summary>
+        /// Redraws the drawing after a setting changed.
+        /// </summary>
+        public void UpdateDrawingEntityies()
+        {
+            if (IsCreated)
+                InnerUpdateC(false);
+        }
+
+        /// <summary>
+        /// Welds are drawn as parts of their own: the drawing is made again with them.
+        /// </summary>
+        public void AddWelds()
+        {
+            if (IsCreated)
+                UpdateDrawingFull();
+        }
+
+        public void RemoveWelds()
+        {
+            drawingparts.RemoveAll(p => p is WeldDrawingPart);
+            if (IsCreated)
+                UpdateDrawingSimple();
         }
     }
 
@@ -537,8 +1034,13 @@ namespace CadDrawing
         IDrawingPart[] drawingParts;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FloorArrangementDrawing(ZENTEZO.Structures.Structure parentstructure, IDrawingPart[] drawingparts, ViewInfo viewinfo)
+        public FloorArrangementDrawing(ZENTEZO.Structures.Structure parentstructure, IDrawingPart[] drawingparts, ViewInfo viewinfo) : base(parentstructure, null)
         {
+            DrawingParts = drawingparts;
+            FrontDirection = viewinfo.Front;
+            UpDirection = viewinfo.Up;
+            RightDirection = viewinfo.Right;
+            PlaneReferencePoint = viewinfo.Referencepoint;
         }
 
         /// <summary>
@@ -547,18 +1049,31 @@ namespace CadDrawing
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FloorArrangementDrawing(ZENTEZO.Structures.Structure parentstructure,
-                    IDrawingPart[] drawingparts, ViewInfo viewinfo, PlaneD plane, Vector3d planev1, Vector3d planev2, Vector3d refpoint)
+                    IDrawingPart[] drawingparts, ViewInfo viewinfo, PlaneD plane, Vector3d planev1, Vector3d planev2, Vector3d refpoint) : this(parentstructure, drawingparts, viewinfo)
         {
+            Plane = plane;
+            PlaneVector1 = planev1;
+            PlaneVector2 = planev2;
+            PlaneReferencePoint = refpoint;
+            frontcutdistance = viewinfo.Front_level;
+            backcutdistance = viewinfo.Back_level;
+            IsPlanecut = true;
+            CreatePlaneInfo();
+            GenerateCuts();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Calculateshortening()
         {
+            // A floor plan is drawn at full length; only the cut slab is chosen.
+            CutsX = null;
+            CutsY = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GenerateCuts()
         {
+            DrawingParts = ClipHelper.ClipBuildingElements(DrawingParts, PlaneInfo, GetCutInfo());
         }
 
         [Category("Dizayn"), DisplayName("Çizim Parçaları")]
@@ -567,17 +1082,21 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override IDrawingPart[] GetDrawingPart()
         {
-            return null;
+            return DrawingParts;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
         {
+            CalculateHiddenLine(DrawingParts, iscalculatemultithread, out parteresult);
+            AddGridPart();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateAutoDimensionsInner()
         {
+            foreach (var grid in drawingparts.OfType<GridPart>())
+                new AutoDimensions.GridDimensioner(grid).Insert();
         }
     }
 
@@ -594,7 +1113,17 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GridPlaneInfo(PlaneD gridDrawingPlane, Vector3d gridPlanev1, Vector3d gridPlanev2, Vector3d gridDrawingPlaneReferencePoint)
         {
+            Plane = gridDrawingPlane;
+            V1 = gridPlanev1;
+            V2 = gridPlanev2;
+            ReferencePoint = gridDrawingPlaneReferencePoint;
         }
+
+        public PlaneD Plane;
+        public Vector3d V1, V2, ReferencePoint;
+        public double FrontLevel { get => FrontCut; set => FrontCut = value; }
+        public double BackLevel { get => BehindCut; set => BehindCut = value; }
+        public bool IsPlaneCut { get => IsCreatePlaneCut; set => IsCreatePlaneCut = value; }
     }
 
     /// <summary>
@@ -606,15 +1135,19 @@ namespace CadDrawing
         DrawViewType viewType;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PartDrawing(IDrawingPart part, DrawViewType viewtype)
+        public PartDrawing(IDrawingPart part, DrawViewType viewtype) : base(part.Structure, part)
         {
+            this.part = part;
+            viewType = viewtype;
+            CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
+            ViewInfoUser = CreateViewInfo(PlaneReferencePoint, FrontDirection, UpDirection, RightDirection);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override IDrawingPart[] GetDrawingPart()
         {
 
-            return null;
+            return new[] { part };
         }
 
         /// <summary>
@@ -622,22 +1155,33 @@ namespace CadDrawing
         /// are always written, even when no direction is worked out.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CalculateViewDirections(out Vector3d referencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
+        public new void CalculateViewDirections(out Vector3d referencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
         {
-            referencepoint = default(Vector3d);
-            front = default(Vector3d);
-            up = default(Vector3d);
-            right = default(Vector3d);
+            // The part seen across its length: a frame along its y axis, a plate along its normal.
+            var assembly = new DrawingAssembly(new[] { part });
+            assembly.CalculateViewDirections(out referencepoint, out front, out up, out right);
+            switch (viewType)
+            {
+                case DrawViewType.Top:
+                    (front, up) = (up * -1, front);
+                    break;
+                case DrawViewType.Side:
+                case DrawViewType.Right:
+                    (front, right) = (right, front * -1);
+                    break;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
         {
+            CalculateHiddenLine(new[] { part }, iscalculatemultithread, out parteresult);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateAutoDimensionsInner()
         {
+InsertPartDimensions();
         }
 
         [Category("Dizayn"), DisplayName("Çizim Parçası"), Description("Çizim yapılacak parça bilgisi")]
@@ -649,13 +1193,21 @@ namespace CadDrawing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ViewInfo CreateViewInfo(Vector3d referencepoint, Vector3d front, Vector3d up, Vector3d right)
         {
-            return null;
+            return new ViewInfo { Referencepoint = referencepoint, Front = front, Up = up, Right = right };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private MatrixDG CreateViewInfoMatrix(Vector3d referencepoint, Vector3d front, Vector3d up, Vector3d right)
         {
-            return default(MatrixDG);
+            // Model to view coordinates: the rows of the rotation are the view's axes.
+            var rotation = new MatrixDG
+            {
+                row0 = new Vector4d(right.x, up.x, front.x, 0),
+                row1 = new Vector4d(right.y, up.y, front.y, 0),
+                row2 = new Vector4d(right.z, up.z, front.z, 0),
+                row3 = new Vector4d(0, 0, 0, 1)
+            };
+            return MatrixDG.CreateTranslateMatrix(referencepoint * -1) * rotation;
         }
     }
 }

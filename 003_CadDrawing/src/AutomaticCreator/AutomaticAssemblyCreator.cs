@@ -28,6 +28,8 @@ namespace CadDrawing.AutomaticCreator
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AutomaticAssemblyCreator(DrawingAssembly assembly, PartDetailAddingOption partdrawingoption)
         {
+            Assembly = assembly;
+            PartDrawingOption = partdrawingoption;
         }
 
         public DrawingAssembly Assembly { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
@@ -35,6 +37,35 @@ namespace CadDrawing.AutomaticCreator
         /// isaddsubpage defaults to false, so callers that omit it get the main-page behaviour.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Create(DrawingPage page, bool isaddsubpage = false) { }
+        public void Create(DrawingPage page, bool isaddsubpage = false)
+        {
+            // The assembly seen from the front (along its UCS z) and from above, at one scale, on
+            // the page or on a subpage of it; then a drawing of each of its parts the option asks
+            // for, each on a subpage.
+            var target = page;
+            if (isaddsubpage)
+            {
+                target = new DrawingPage(DrawingType.Assembly, Assembly);
+                page.AddSubPages(target);
+            }
+            var views = new[] { new AssemblyDrawing(Assembly, DrawViewType.Back), new AssemblyDrawing(Assembly, DrawViewType.Top) };
+            foreach (var view in views)
+                view.CalculateDrawing(target.IsCalculateMultithread);
+            float scale = AutomaticPageSizer.FindScale(views, target.Size.PageAreaSize);
+            foreach (var view in views)
+            {
+                view.Scale = scale;
+                view.CalculateDrawing(target.IsCalculateMultithread);
+            }
+            target.AddDrawings(views);
+            if (PartDrawingOption == PartDetailAddingOption.None)
+                return;
+            foreach (var part in Assembly.Parts.GroupBy(p => p.Naming?.PartName ?? (object)p).Select(g => g.First()))
+            {
+                if (PartDrawingOption == PartDetailAddingOption.OnlyPlate && !(part is ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate))
+                    continue;
+                new AutomaticPartCreator(part).Create(target, true);
+            }
+        }
     }
 }

@@ -16,13 +16,27 @@ namespace CadDrawing.AutomaticCreator
         private IDrawingPart part;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AutomaticPartCreator(IDrawingPart part) { }
+        public AutomaticPartCreator(IDrawingPart part) { this.part = part; }
 
         public IDrawingPart Part { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// isaddsubpage is optional and false by default.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Create(DrawingPage page, bool isaddsubpage = false) { }
+        public void Create(DrawingPage page, bool isaddsubpage = false)
+        {
+            // The part alone, seen across its length, at the scale that fits the page.
+            var target = page;
+            if (isaddsubpage)
+            {
+                target = new DrawingPage(DrawingType.Part, part);
+                page.AddSubPages(target);
+            }
+            var drawing = new PartDrawing(part, DrawViewType.Back);
+            drawing.CalculateDrawing(target.IsCalculateMultithread);
+            drawing.Scale = AutomaticPageSizer.FindScale(new DrawingBase[] { drawing }, target.Size.PageAreaSize);
+            drawing.CalculateDrawing(target.IsCalculateMultithread);
+            target.AddDrawings(drawing);
+        }
     }
 }

@@ -1,7 +1,6 @@
 using CadDrawing.DrawingPages;
 using Drawing.Entities;
 using ZENTEZO.Structures;
-using static CadDrawing.CopyManuplation;
 using System.Security.Cryptography;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;

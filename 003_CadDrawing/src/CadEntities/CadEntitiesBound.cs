@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
@@ -15,31 +16,36 @@ public class CadEntitiesBound
     public double Top;
     public double Bottom;
 
-    public double Width => 0;
+    public double Width => Right - Left;
 
-    public double Height => 0;
+    public double Height => Top - Bottom;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public CadEntitiesBound()
     {
     }
 
+    public CadEntitiesBound(double left, double right, double bottom, double top)
+    {
+        Left = left; Right = right; Bottom = bottom; Top = top;
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool IntersectLine(Vector2d p1, Vector2d p2)
     {
-        return true;
+        return CadDrawing.HiddenLines.RectangleClipper.CohenSutherlandLineClip(new CadDrawing.HiddenLines.ClipperBound { Left = Left, Right = Right, Bottom = Bottom, Top = Top }, p1, p2, out _, out _);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool Intersect(CadEntitiesBound otherbound)
     {
-        return true;
+        return Left <= otherbound.Right && otherbound.Left <= Right && Bottom <= otherbound.Top && otherbound.Bottom <= Top;
     }
 
 
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public CadEntitiesBound(Entity ents)
+    public CadEntitiesBound(Entity ents) : this(ents.GetVertexBufer() ?? new Vector3f[0])
     {
     }
 
@@ -48,20 +54,27 @@ public class CadEntitiesBound
     /// passes an empty array, not null.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public CadEntitiesBound(params Vector3f[] points)
+    public CadEntitiesBound(params Vector3f[] points) : this(System.Array.ConvertAll(points, p => new Vector2d(p.x, p.y)))
     {
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public CadEntitiesBound(params Vector3d[] points)
+    public CadEntitiesBound(params Vector3d[] points) : this(System.Array.ConvertAll(points, p => new Vector2d(p.x, p.y)))
     {
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public CadEntitiesBound(params Vector2d[] points)
     {
+        if (points.Length == 0)
+            return;
+        Left = points.Min(p => p.x); Right = points.Max(p => p.x);
+        Bottom = points.Min(p => p.y); Top = points.Max(p => p.y);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static CadEntitiesBound Combine(params CadEntitiesBound[] bounds)
     {
-        return null;
+        var b = bounds.Where(x => x != null).ToArray();
+        if (b.Length == 0)
+            return null;
+        return new CadEntitiesBound(b.Min(x => x.Left), b.Max(x => x.Right), b.Min(x => x.Bottom), b.Max(x => x.Top));
     }
 }

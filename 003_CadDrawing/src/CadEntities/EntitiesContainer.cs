@@ -17,7 +17,7 @@ public abstract class EntitiesContainer : ArrangableElement
     public CadEntitiesBase[] CadEntities
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => null;
+        get => cadentitieslist.ToArray();
     }
 
     List<Table> tableslist;
@@ -25,21 +25,53 @@ public abstract class EntitiesContainer : ArrangableElement
     public Table[] Tables
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => null;
+        get => tableslist.ToArray();
     }
+
+    /// <summary>
+    /// The drawing the entities of this container are drawn in; null for a page.
+    /// </summary>
+    public object ParentDrawing => this as DrawingBase;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Addtables(params Table[] ents)
     {
+        foreach (var item in ents)
+            if (item != null && !tableslist.Contains(item))
+                tableslist.Add(item);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
+    public void RemoveTables(params Table[] ents)
+    {
+        foreach (var item in ents)
+            tableslist.Remove(item);
+    }
+
     public void AddCadEntities(params CadEntitiesBase[] ents)
     {
+        foreach (var item in ents)
+        {
+            if (item == null || cadentitieslist.Contains(item))
+                continue;
+            item.ParentContainer = this;
+            cadentitieslist.Add(item);
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void RemoveCadEntities(params CadEntitiesBase[] ents)
     {
+        foreach (var item in ents)
+            if (cadentitieslist.Remove(item))
+                item.ParentContainer = null;
+    }
+
+    /// <summary>
+    /// Takes the entity out of this container.
+    /// </summary>
+    public void Delete(CadEntitiesBase entity)
+    {
+        RemoveCadEntities(entity);
     }
 
 
@@ -51,5 +83,7 @@ public abstract class EntitiesContainer : ArrangableElement
     protected EntitiesContainer()
         : base()
     {
+        cadentitieslist = new List<CadEntitiesBase>();
+        tableslist = new List<Table>();
     }
 }

@@ -10,6 +10,8 @@ public class Text : CadEntitiesBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     static void InitializeGraphics()
     {
+        if (g == null)
+            g = Graphics.FromImage(new Bitmap(1, 1));
     }
 
     /// <summary>
@@ -27,7 +29,16 @@ public class Text : CadEntitiesBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static SizeF CalculateWidthString(Font font, string text, float height)
     {
-        return SizeF.Empty;
+        // The text's width when its height is the given one, in the font's proportions.
+        if (string.IsNullOrEmpty(text))
+            return new SizeF(0, height);
+        lock (lockobje)
+        {
+            InitializeGraphics();
+            var size = g.MeasureString(text, font);
+            var line = g.MeasureString("0", font);
+            return new SizeF(size.Width / line.Height * height, height);
+        }
     }
 
     /// <summary>
@@ -43,9 +54,9 @@ public class Text : CadEntitiesBase
     public string Label
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => null;
+        get => label;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { label = value; }
     }
 
     public Vector2d Position
@@ -59,37 +70,67 @@ public class Text : CadEntitiesBase
     public double Rotation
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => 0;
+        get => rotation;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { rotation = value; }
     }
+    /// <summary>
+    /// The text's height on the paper, in millimetres.
+    /// </summary>
     public double Height
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => 0;
+        get => height;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { height = value; }
     }
 
     public Color Color
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => default;
+        get => color;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { color = value; }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void Create()
     {
+        CreateEntity();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void CreateEntity()
     {
+        double h = height / (ParentDrawing?.Scale ?? 1);
+        group = new ZENTEZO.Graphics.Drawing.Entities.EntityGroup();
+        group.Entities.Add(new Drawing.Entities.TextCadem(label ?? "", new Vector3d(Position.x, Position.y, 0), WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Left,
+            WW.Math.Transformation.rotationAroundZ(rotation), h, new Font("Arial", (float)height, GraphicsUnit.Millimeter)));
+    }
+
+    public override CadEntitiesBound calculatebound()
+    {
+        double h = height / (ParentDrawing?.Scale ?? 1);
+        double w = CalculateWidthString(new Font("Arial", (float)h), label, (float)h).Width;
+        var dir = new Vector2d(System.Math.Cos(rotation), System.Math.Sin(rotation));
+        var up = new Vector2d(-dir.y, dir.x);
+        return new CadEntitiesBound(Position, Position + dir * w, Position + up * h, Position + dir * w + up * h);
+    }
+
+    /// <summary>
+    /// The text on the page (its position a drawing point when it is on a drawing), on the mark
+    /// layer.
+    /// </summary>
+    public override void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
+    {
+        var drawing = ParentDrawing;
+        var at = drawing == null ? new Vector3d(Position.x * scale, Position.y * scale, 0) : drawing.ToPage(Position, scale);
+        document.Entities.Add(new WW.Cad.Model.Entities.DxfText(label ?? "", at, height * scale) { Rotation = rotation, Layer = DxfExport.DxfExportBase.LayerMark });
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Text() : base()
     {
+        height = 3.5;
+        color = Color.Black;
     }
 }

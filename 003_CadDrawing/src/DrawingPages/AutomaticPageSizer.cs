@@ -24,20 +24,48 @@ namespace CadDrawing.DrawingPages
         public void Calculate()
         {
             var pagesize = this.Page.Size.PageAreaSize;
-            // Sector views, 3D sector views, BOM tables and profile lists are left out of the size
-            // measure. Only the other drawings count towards the needed area.
-            var boundsize = this.Page.GetAllDrawing().Where(i=>(!(i is SectorView||i is SectorView3D||i is BOMTable||i is ProfileList))). GetTotalSize();
-            
+            // The drawings and tables of the page count towards the needed area.
+            var drawings = this.Page.PageElements;
+            double width = drawings.Sum(d => d.Width + Page.PagePadding.GetTotalHorizontalOfset());
+            double height = drawings.Length == 0 ? 0 : drawings.Max(d => d.Height + Page.PagePadding.GetTotalVerticalOfset());
+            foreach (var table in Page.Tables)
+            {
+                width = System.Math.Max(width, table.GetWidth() * Tables.Table.TableScale);
+                height += table.GetHeight() * Tables.Table.TableScale;
+            }
+            CalculateMaxHeight();
+            boundwidth = width + Page.PageMargin.GetTotalHorizontalOfset() + Page.Size.rightoffset;
+            boundheight = System.Math.Max(height, maxheight) + Page.PageMargin.GetTotalVerticalOfset() + Page.Size.Bottomoffset;
+            ResizePage();
+        }
+        double boundwidth, boundheight, maxheight;
 
-
+        /// <summary>
+        /// The largest standard scale (1:1, 1:2, 1:5, 1:10 ...) at which the drawings side by side
+        /// fit in the page area: their height within it, their widths together within it.
+        /// </summary>
+        public static float FindScale(DrawingBase[] drawings, ZENTEZO.Graphics.Vector2d pagearea)
+        {
+            int[] denominators = { 1, 2, 5, 10, 15, 20, 25, 50, 75, 100, 200 };
+            foreach (var d in denominators)
+            {
+                double width = drawings.Sum(x => (x.maxx - x.minx) / d) + 30 * drawings.Length;
+                double height = drawings.Max(x => (x.maxy - x.miny) / d) + 60;
+                if (width <= pagearea.x * 0.9 && height <= pagearea.y * 0.6)
+                    return 1f / d;
+            }
+            return 1f / denominators[denominators.Length - 1];
         }
         void CalculateMaxHeight()
         {
-            CadEntities.CadHelpers.GetMaxHeight();
+            // The tallest single drawing.
+            var drawings = Page.PageElements;
+            maxheight = drawings.Length == 0 ? 0 : drawings.Max(d => d.Height);
         }
         void ResizePage()
         {
-            
+            // The smallest sheet up to the largest allowed that holds the page's contents.
+            Page.Size.PageType = PageSize.FindPageType(boundwidth, boundheight, MaxPageSize);
         }
     }
 }

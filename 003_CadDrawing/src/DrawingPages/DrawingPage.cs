@@ -48,11 +48,16 @@ namespace CadDrawing.DrawingPages
         bool isselcted;
         bool isselectedmanuel;
         PageStatus pagestatus;
+        Vector2d origin;
+        /// <summary>
+        /// The number of the page among the pages made together.
+        /// </summary>
+        public int Number = 1;
 
         public DrawingPage(DrawingType pagetype)
         {
-
-
+            this.pagetype = pagetype;
+            InitializePage();
         }
         /// <summary>
         /// Both results start at zero, so a page with no elements, or with only smaller or negative
@@ -114,15 +119,24 @@ namespace CadDrawing.DrawingPages
             return false;
         }
 
-       public DrawingPage(DrawingType pagetype,object namingsource)
+       public DrawingPage(DrawingType pagetype,object namingsource) : this(pagetype)
         {
-
-
-
+            name.NameSource = namingsource;
+            if (namingsource != null)
+                name.Name = namingsource.ToString();
         }
         void InitializePage()
         {
-
+            name = new PageName(this);
+            subpageslist = new List<DrawingPage>();
+            drawings = new List<PageElement>();
+            drawgrup = new EntityGroup();
+            size = new PageSize(PageType.A3) { ParentPage = this };
+            pagemargin = new Ofset(10);
+            PagePadding = new Ofset(5);
+            createtime = DateTime.Now;
+            bordercolor = System.Drawing.Color.Black;
+            pagestatus = PageStatus.Update;
         }
         /// <summary>
         /// The name of this page
@@ -138,7 +152,8 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         protected virtual void previewconstructor()
         {
-
+            InitializePage();
+            name.NameSource = null;
         }
         /// <summary>
         /// Add new pages to the subpages
@@ -196,7 +211,7 @@ namespace CadDrawing.DrawingPages
         /// <returns></returns>
         public object[] GetDrawingPrentObjects()
         {
-            return null;
+            return GetAllDrawing().Select(d => d.Namingitem).Where(o => o != null).Distinct().ToArray();
         }
 
         public override string ToString()
@@ -230,18 +245,27 @@ namespace CadDrawing.DrawingPages
         #region drawingadd events
         internal void OnDrawingPartPreviewAdded(params PageElement[] drawing)
         {
-
+            DrawingChanging?.Invoke(this);
         }
         internal void OnDrawingPartAdded(params PageElement[] drawing)
         {
+            DrawingAddedEvent?.Invoke(this);
         }
         internal void OnDrawingPartPreviewRemoved(params PageElement[] drawing)
         {
-
+            DrawingChanging?.Invoke(this);
         }
         internal void OnDrawingPartRemoved(params PageElement[] drawing)
         {
+            DrawingRemovedEvent?.Invoke(this);
+        }
 
+        /// <summary>
+        /// Tells the page's listeners that its drawings changed.
+        /// </summary>
+        public void FireDrawingChanged()
+        {
+            DrawingChanged?.Invoke(this);
         }
         #endregion
         /// <summary>
@@ -252,7 +276,21 @@ namespace CadDrawing.DrawingPages
         /// <returns></returns>
         public PageElement FindPageElement(Vector2d location, bool Isscreencord)
         {
-
+            // A screen point is first turned into a page point by the attached drawer's scale.
+            if (Isscreencord && attacheddrawer != null && attacheddrawer.Zoom != 0)
+                location = location / attacheddrawer.Zoom;
+            foreach (var item in drawings)
+            {
+                var o = item.Origin;
+                if (location.x >= o.x && location.x <= o.x + item.Width && location.y >= o.y && location.y <= o.y + item.Height)
+                    return item;
+            }
+            foreach (var sub in subpageslist)
+            {
+                var found = sub.FindPageElement(location, false);
+                if (found != null)
+                    return found;
+            }
             return null;
         }
 
@@ -392,17 +430,23 @@ namespace CadDrawing.DrawingPages
 
         public void CreateEntity()
         {
-           
+            Createpage();
+            foreach (var item in drawings)
+            {
+                item.CreateEntity();
+                if (item.DrawingEntity != null)
+                    drawgrup.Entities.Add(item.DrawingEntity);
+            }
         }
 
         void IDragableObject.DraggingEnd(object sender, MouseButtonEventArgs e)
         {
-
+            UpdatePage(false);
         }
 
         void IDragableObject.EntityDragEvent(object Sender, Drawing.DragEventArgs e)
         {
-
+            Origin += new Vector2d(e.Delta.x, e.Delta.y);
         }
 
         /// <summary>
@@ -416,6 +460,14 @@ namespace CadDrawing.DrawingPages
         /// <param name="drawing"></param>
         public void AddDrawings(params PageElement[] drawing)
         {
+            OnDrawingPartPreviewAdded(drawing);
+            foreach (var item in drawing)
+            {
+                if (item == null || drawings.Contains(item))
+                    continue;
+                item.ParentPage = this;
+                drawings.Add(item);
+            }
             OnDrawingPartAdded(drawing);
         }
         /// <summary>
@@ -424,10 +476,13 @@ namespace CadDrawing.DrawingPages
         /// <param name="drawing"></param>
         public void RemoveDrawings(params PageElement[] drawing)
         {
-
+            OnDrawingPartPreviewRemoved(drawing);
+            foreach (var item in drawing)
+                if (drawings.Remove(item))
+                    item.ParentPage = null;
             OnDrawingPartRemoved(drawing);
 
-            
+
         }
 
         /// <summary>
@@ -436,6 +491,8 @@ namespace CadDrawing.DrawingPages
         /// <param name="drawing"></param>
         public void UpdatePageDrawing(PageElement drawing)
         {
+            drawing.CreateEntity();
+            DrawingChanged?.Invoke(this);
         }
         /// <summary>
         /// Gets all EntityDrawingParts in this page
@@ -489,6 +546,12 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         public void Createpage()
         {
+            // The border of the page, inside its margin.
+            drawgrup = new EntityGroup();
+            double w = size.Width, h = size.Height;
+            var border = new[] { new Vector3d(pagemargin.Left, pagemargin.Bottom, 0), new Vector3d(w - pagemargin.Right, pagemargin.Bottom, 0),
+                new Vector3d(w - pagemargin.Right, h - pagemargin.Top, 0), new Vector3d(pagemargin.Left, h - pagemargin.Top, 0), new Vector3d(pagemargin.Left, pagemargin.Bottom, 0) };
+            drawgrup.Entities.Add(new Drawing.Entities.LinedEntities.LinedEntityCad(border) { EntitType = EntityType.polygonline, Color = bordercolor });
         }
 
         /// <summary>
@@ -496,13 +559,19 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         public void UpdatePage(bool autoarrange)
         {
-            
+            foreach (var sub in subpageslist)
+                UpdateSubPage(sub, autoarrange);
+            if (autoarrange)
+                AutoArrangeDrawings(true);
+            CreateEntity();
+            attacheddrawer?.Refresh();
+            DrawingChanged?.Invoke(this);
         }
 
 
         void UpdateSubPage(DrawingPage page, bool autoarrange)
         {
-
+            page.UpdatePage(autoarrange);
         }
 
         /// <summary>
@@ -510,6 +579,8 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         public void AutoDetectpage()
         {
+            AutoArrangeDrawings();
+            FindMostLeft();
         }
         /// <summary>
         /// PArt not completly implemented. Used for finding the pagesize that needed for all subpages and its all drawingsparts
@@ -517,17 +588,44 @@ namespace CadDrawing.DrawingPages
         /// <param name="refreshdrawiing"></param>
         public void AutoArrangeDrawings(bool refreshdrawiing = false)
         {
-            
+            // The drawings and tables are packed on the page inside its margins: tables to the
+            // bottom right, drawings from the top left.
+            if (refreshdrawiing)
+                foreach (var item in drawings.OfType<DrawingBase>())
+                    item.UpdateDrawingFull();
+            double left = pagemargin.Left + PagePadding.Left, bottom = pagemargin.Bottom + PagePadding.Bottom;
+            double right = size.Width - pagemargin.Right - PagePadding.Right, top = size.Height - pagemargin.Top - PagePadding.Top;
+            foreach (var table in Tables)
+            {
+                table.PlaceOnPage(right - table.GetWidth() * Tables.Table.TableScale, bottom);
+                bottom += table.GetHeight() * Tables.Table.TableScale + PagePadding.Bottom;
+            }
+            var rects = drawings.Select(d => new DrawingPacking.Rectangle(0, 0, (int)Math.Ceiling(d.Width) + PagePadding.GetTotalHorizontalOfset(), (int)Math.Ceiling(d.Height) + PagePadding.GetTotalVerticalOfset())).ToArray();
+            var positioner = new DrawingPacking.Positioner(rects, (int)(right - left), (int)(top - bottom));
+            positioner.Calculate();
+            for (int i = 0; i < drawings.Count; i++)
+            {
+                var d = drawings[i];
+                // The packer's y runs down from the top.
+                var place = new Vector2d(left + rects[i].X + PagePadding.Left, top - rects[i].Y - rects[i].Height + PagePadding.Bottom);
+                d.OfsetToPage = place - new Vector2d(d.minx, d.miny) * d.Scale;
+            }
         }
         void FindMostLeft()
         {
-
+            // The drawings are moved left together, to the page's left margin.
+            if (drawings.Count == 0)
+                return;
+            double shift = drawings.Min(d => d.Origin.x) - (pagemargin.Left + PagePadding.Left);
+            foreach (var d in drawings)
+                d.OfsetToPage -= new Vector2d(shift, 0);
         }
         /// <summary>
         /// Selects this page in the drawing
         /// </summary>
         void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode)
         {
+            isselcted = true;
         }
 
         /// <summary>
@@ -535,7 +633,7 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         void ISelectable.DeSelectEntity()
         {
-
+            isselcted = false;
         }
 
 
@@ -549,7 +647,7 @@ namespace CadDrawing.DrawingPages
         {
             get
             {
-                return null;
+                return this;
             }
         }
 public   void SaveDxf()
@@ -557,16 +655,45 @@ public   void SaveDxf()
             SaveDxf("D:\\Test.dxf");
         }
 
+        /// <summary>
+        /// Writes the page, its drawings, tables and subpages as a DXF file in page millimetres,
+        /// with the drawings' layers and line types.
+        /// </summary>
         public void SaveDxf(string filepath)
         {
-            
+            var doc = new DxfModel();
+            doc.LineTypes.AddRange(DxfExport.DxfExportBase.GetLineTypes());
+            doc.Layers.AddRange(DxfExport.DxfExportBase.GetLayers());
+            SaveDxfinner(doc, this, 1);
+            WW.Cad.IO.DxfWriter.Write(filepath, doc);
         }
 
 
         public void SaveDxfinner(DxfModel doc,DrawingPage page,double scale)
         {
-           
+            // The page's border, then what is on it: drawings, tables, texts and lines, then its
+            // subpages placed at their origins.
+            var border = new DxfPolyline2D(true,
+                new Vector2d(page.PageMargin.Left, page.PageMargin.Bottom) * scale, new Vector2d(page.Size.Width - page.PageMargin.Right, page.PageMargin.Bottom) * scale,
+                new Vector2d(page.Size.Width - page.PageMargin.Right, page.Size.Height - page.PageMargin.Top) * scale, new Vector2d(page.PageMargin.Left, page.Size.Height - page.PageMargin.Top) * scale)
+            { Layer = DxfExport.DxfExportBase.LayerMark };
+            doc.Entities.Add(border);
+            foreach (var item in page.PageElements)
+                item.SaveDxf(doc, scale);
+            foreach (var table in page.Tables)
+                table.SaveDxf(doc, scale);
+            foreach (var item in page.CadEntities)
+                item.SaveDxf(doc, scale);
+            foreach (var sub in page.SubPages)
+            {
+                int start = doc.Entities.Count;
+                SaveDxfinner(doc, sub, scale);
+                var shift = new Vector3d(sub.Origin.x, sub.Origin.y, 0) * scale;
+                for (int i = start; i < doc.Entities.Count; i++)
+                    DxfExport.DxfExportBase.TransformDxfEntity(doc.Entities[i], p => p + shift, 1);
+            }
         }
+
 
 
         /// <summary>
@@ -577,7 +704,8 @@ public   void SaveDxf()
 
         void IPageDrawing.ElementChanged()
         {
-           
+            pagestatus = PageStatus.PartModify;
+            DrawingChanged?.Invoke(this);
         }
     }
 }

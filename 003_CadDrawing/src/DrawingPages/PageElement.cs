@@ -23,11 +23,22 @@ namespace CadDrawing.DrawingPages
 
         public double minx; public double miny;
         public double maxx; public double maxy;
-        public Vector2d Origin { get ; }
+        /// <summary>
+        /// The lower left corner of the element on the page, and its size there (millimetres).
+        /// </summary>
+        public Vector2d Origin { get => OfsetToPage + new Vector2d(minx, miny) * Scale; }
         public Vector2d OfsetToPage { get; set ; }
-        public double Width { get; }
-        public double Height { get; }
-        public float Scale { get; set; }
+        public double Width { get => (maxx - minx) * Scale; }
+        public double Height { get => (maxy - miny) * Scale; }
+        /// <summary>
+        /// The largest size the element takes on a page; null until its bound is worked out.
+        /// </summary>
+        public double? MaxWidth => maxx > minx ? Width : (double?)null;
+        public double? MaxHeight => maxy > miny ? Height : (double?)null;
+        /// <summary>
+        /// Page millimetres per drawing millimetre (0.1 for 1:10).
+        /// </summary>
+        public float Scale { get => scale; set => scale = value; }
 
         public DrawingPage ParentPage;
 
@@ -64,8 +75,10 @@ namespace CadDrawing.DrawingPages
         public MoveInfo MoveInfo { get; }
         public abstract void CreateEntity();
 
-        public void Move(CopyOperations.CopyData data)
+        public void Move(CopyData data)
         {
+            var move = data.GetMoveVector(this);
+            OfsetToPage += new Vector2d(move.x, move.y);
         }
         /// <summary>
         /// Updates started from this element are routed to the page that owns it. This is null

@@ -13,6 +13,19 @@ namespace CadDrawing.DrawingPages
         private bool isautosize = true;
         internal PageType pagetype;
         private DrawingPage parentpage;
+        /// <summary>
+        /// The space kept free at the right and bottom of the page (millimetres).
+        /// </summary>
+        internal int rightoffset = 10;
+        internal int Bottomoffset = 10;
+        /// <summary>
+        /// The standard sheet sizes (short side, long side), in millimetres, A0 to A4.
+        /// </summary>
+        static readonly int[][] sheetsizes = { new[] { 841, 1189 }, new[] { 594, 841 }, new[] { 420, 594 }, new[] { 297, 420 }, new[] { 210, 297 } };
+        /// <summary>
+        /// The area inside the free right and bottom spaces (width, height).
+        /// </summary>
+        public ZENTEZO.Graphics.Vector2d PageAreaSize => new ZENTEZO.Graphics.Vector2d(Width - rightoffset, Height - Bottomoffset);
         public PageSize(PageType type)
         {
             pagetype = type;
@@ -92,25 +105,42 @@ namespace CadDrawing.DrawingPages
         #endregion
 
         #region Auto sizeing things
-        int AutoCalculateWidth() 
+        int AutoCalculateWidth()
         {
-            return 594;
+            // The width of the page type's sheet; a custom page keeps its own.
+            return pagetype == PageType.Custom ? width : sheetsizes[(int)pagetype][0];
         }
         int AutoCalculateHeight()
         {
-            return 841;
+            return pagetype == PageType.Custom ? height : sheetsizes[(int)pagetype][1];
         }
         void AutoSize()
         {
-
+            width = AutoCalculateWidth();
+            height = AutoCalculateHeight();
         }
-        public PageType PageType { get =>pagetype; set { pagetype = value; 
+
+        /// <summary>
+        /// The smallest sheet, no larger than maxtype, whose area holds width by height (either way
+        /// round); maxtype itself when none does.
+        /// </summary>
+        public static PageType FindPageType(double width, double height, PageType maxtype)
+        {
+            for (int i = sheetsizes.Length - 1; i >= (int)maxtype; i--)
+            {
+                var s = sheetsizes[i];
+                if ((width <= s[0] && height <= s[1]) || (width <= s[1] && height <= s[0]))
+                    return (PageType)i;
+            }
+            return maxtype;
+        }
+        public PageType PageType { get =>pagetype; set { pagetype = value; AutoSize();
             } 
         }
         #endregion
         public override string ToString()
         {
-            return PageType.Name;
+            return PageType.ToString();
         }
     }
 }

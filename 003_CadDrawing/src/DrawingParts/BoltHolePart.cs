@@ -1,3 +1,4 @@
+using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing;

@@ -8,6 +8,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Namings;
 
 namespace CadDrawing.DrawingParts
 {
@@ -17,6 +18,11 @@ namespace CadDrawing.DrawingParts
         /// Null whenever the main part is not a Frame, because the as cast does not throw.
         /// </summary>
         public override Frame FrameST => this.MainPart as Frame;
+
+        /// <summary>
+        /// The model part this connection element belongs to.
+        /// </summary>
+        public IDrawingPart MainPart => Drawingpart;
 
         /// <summary>
         /// These frame connection parts are never marked.

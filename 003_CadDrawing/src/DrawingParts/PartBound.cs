@@ -1,3 +1,4 @@
+using System.Linq;
 using CadDrawing.EdgeResults;
 using CadDrawing.HiddenLines;
 using ZENTEZO.Graphics;
@@ -17,14 +18,21 @@ namespace CadDrawing.DrawingParts
         public double Top;
         public double Bottom;
         /// <summary>
+        /// The depth range (along the normal of the plane); a bound deeper than it is wide is of a
+        /// part seen end on.
+        /// </summary>
+        public double Near, Far;
+        public Vector2d Min => new Vector2d(Left, Bottom);
+        public Vector2d Max => new Vector2d(Right, Top);
+        public bool Is3d => Far - Near > Right - Left;
+        /// <summary>
         /// Classifies where the part lies relative to this bound, horizontally and vertically. The
         /// overload below does the same for another bound.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FindPosition(Part part, out BoundPositionHorizontal horpos, out BoundPositionVertical verpos)
         {
-            horpos = default(BoundPositionHorizontal);
-            verpos = default(BoundPositionVertical);
+            FindPosition(part.PartBound, out horpos, out verpos);
         }
 
         /// <summary>
@@ -36,18 +44,20 @@ namespace CadDrawing.DrawingParts
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PartBound(Part part, Vector3d origin, Vector3d v1, Vector3d v2)
+        public PartBound(Part part, Vector3d origin, Vector3d v1, Vector3d v2) : this(part.HiddenSurfResult.Edges, origin, v1, v2)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PartBound(EdgeResults.Edge[] results, Vector3d origin, Vector3d v1, Vector3d v2)
+        public PartBound(EdgeResults.Edge[] results, Vector3d origin, Vector3d v1, Vector3d v2) : this(results.SelectMany(e => new[] { e.P1Real, e.P2Real }).ToArray(), origin, v1, v2)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProjectToBound(ref Vector2d projected, ref Vector3d point, ref Vector3d v1, ref Vector3d v2)
         {
+            // The point's coordinates along v1 and v2 (from the origin), in drawing millimetres.
+            projected = new Vector2d(point.Dot(v1), point.Dot(v2)) * DrawingBase.ModelToMilimeter;
         }
 
         /// <summary>
@@ -56,24 +66,43 @@ namespace CadDrawing.DrawingParts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PartBound(Vector3d[] points, Vector3d origin, Vector3d v1, Vector3d v2)
         {
+            Left = Bottom = Near = double.MaxValue;
+            Right = Top = Far = double.MinValue;
+            var normal = Vector3d.Cross(v1, v2);
+            foreach (var p in points)
+            {
+                var d = p - origin;
+                Vector2d pr = default;
+                ProjectToBound(ref pr, ref d, ref v1, ref v2);
+                Left = System.Math.Min(Left, pr.x); Right = System.Math.Max(Right, pr.x);
+                Bottom = System.Math.Min(Bottom, pr.y); Top = System.Math.Max(Top, pr.y);
+                double depth = d.Dot(normal) * DrawingBase.ModelToMilimeter;
+                Near = System.Math.Min(Near, depth); Far = System.Math.Max(Far, depth);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Extend(double extendlength)
         {
+            Left -= extendlength; Right += extendlength; Bottom -= extendlength; Top += extendlength;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CadDrawing.HiddenLines.DrawingBound ToSolidBound(DrawingBase parentdraw)
         {
-            return default(CadDrawing.HiddenLines.DrawingBound);
+            // The bound in the drawing's view coordinates (model units), all depths.
+            var m = DrawingBase.ModelToMilimeter;
+            Vector3d corner(double x, double y) => parentdraw.ViewInfo.UnProject(new Vector3d(x / m, y / m, 0));
+            return new CadDrawing.HiddenLines.DrawingBound(corner(Left, Bottom), corner(Right, Bottom), corner(Right, Top), corner(Left, Top), corner((Left + Right) / 2, (Bottom + Top) / 2), DrawViewType.Front)
+            { Left = Left / m, Right = Right / m, Bottom = Bottom / m, Top = Top / m, NormalMin = double.MinValue, NormalMax = double.MaxValue };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FindPosition(PartBound bound, out BoundPositionHorizontal horpos, out BoundPositionVertical verpos)
         {
-            horpos = default(BoundPositionHorizontal);
-            verpos = default(BoundPositionVertical);
+            // Which side of this bound the other bound's middle is nearer to.
+            horpos = (bound.Left + bound.Right) / 2 < (Left + Right) / 2 ? BoundPositionHorizontal.Left : BoundPositionHorizontal.Right;
+            verpos = (bound.Bottom + bound.Top) / 2 < (Bottom + Top) / 2 ? BoundPositionVertical.Bottom : BoundPositionVertical.Top;
         }
 
         public double Height
@@ -81,7 +110,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(double);
+                return Top - Bottom;
             }
         }
 
@@ -90,7 +119,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(double);
+                return Right - Left;
             }
         }
 
@@ -99,7 +128,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector2d);
+                return new Vector2d(Left, Top);
             }
         }
 
@@ -108,7 +137,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector2d);
+                return new Vector2d(Right, Top);
             }
         }
 
@@ -117,7 +146,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector2d);
+                return new Vector2d(Left, Bottom);
             }
         }
 
@@ -126,7 +155,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector2d);
+                return new Vector2d(Right, Bottom);
             }
         }
 
@@ -138,7 +167,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector3d);
+                return new Vector3d(Left, Top, 0);
             }
         }
 
@@ -147,7 +176,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector3d);
+                return new Vector3d(Right, Top, 0);
             }
         }
 
@@ -156,7 +185,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector3d);
+                return new Vector3d(Left, Bottom, 0);
             }
         }
 
@@ -165,7 +194,7 @@ namespace CadDrawing.DrawingParts
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Vector3d);
+                return new Vector3d(Right, Bottom, 0);
             }
         }
 
@@ -176,7 +205,7 @@ namespace CadDrawing.DrawingParts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static PartBound Combine(params Part[] parts)
         {
-            return default(PartBound);
+            return Combine(parts.Select(p => p.PartBound).Where(b => b != null).ToArray());
         }
 
         /// <summary>
@@ -185,7 +214,13 @@ namespace CadDrawing.DrawingParts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static PartBound Combine(params PartBound[] bounds)
         {
-            return default(PartBound);
+            if (bounds.Length == 0)
+                return null;
+            return new PartBound
+            {
+                Left = bounds.Min(b => b.Left), Right = bounds.Max(b => b.Right), Bottom = bounds.Min(b => b.Bottom), Top = bounds.Max(b => b.Top),
+                Near = bounds.Min(b => b.Near), Far = bounds.Max(b => b.Far)
+            };
         }
 
         /// <summary>
@@ -195,10 +230,7 @@ namespace CadDrawing.DrawingParts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ClipLineForDrawingBound(Vector3d p1, Vector3d p2, out Vector2d res1, out Vector2d res2)
         {
-            res1 = default(Vector2d);
-            res2 = default(Vector2d);
-
-            return default(bool);
+            return RectangleClipper.CohenSutherlandLineClip(new ClipperBound { Left = Left, Right = Right, Bottom = Bottom, Top = Top }, new Vector2d(p1.x, p1.y), new Vector2d(p2.x, p2.y), out res1, out res2);
         }
     }
 }

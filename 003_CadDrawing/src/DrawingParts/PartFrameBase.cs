@@ -14,6 +14,11 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public abstract class PartFrameBase : Part
     {
+        /// <summary>
+        /// The model frame this part draws.
+        /// </summary>
+        public abstract ZENTEZO.Structures.StructureElements.Frames.Frame FrameST { get; }
+
         private float perpenducularaxisofset;
         /// <summary>
         /// Stored as float, while PartBound coordinates are double, so convert when mixing the two.

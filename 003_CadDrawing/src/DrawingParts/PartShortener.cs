@@ -7,9 +7,15 @@ using ZENTEZO.Structures;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Collections.Concurrent;
+using CadDrawing.HiddenLines;
 
 namespace CadDrawing.DrawingParts
 {
+    /// <summary>
+    /// Shortens the long (main) parts of a drawing along its x: the ranges where the other parts
+    /// are, and the main parts' ends, are kept; a free range between them longer than the
+    /// drawing's minimum cut length is cut out and drawn as the space between cut parts.
+    /// </summary>
     public class PartShortener
     {
         Part[] mainparts;
@@ -22,10 +28,22 @@ namespace CadDrawing.DrawingParts
         public Part[] Mainparts { get => mainparts; set => mainparts = value; }
         public Part[] OtherParts { get => otherparts; set => otherparts = value; }
         public DrawingBase MainDrawing { get => maindrawing; set => maindrawing = value; }
+        /// <summary>
+        /// The kept ranges of the drawing's x (drawing millimetres), in order; null when nothing
+        /// is shortened.
+        /// </summary>
+        public partsegment[] Segments;
 
+        /// <summary>
+        /// Shortening is on unless the drawing says not to cut, and worth it only when the drawing
+        /// is more than AutoCutlengthFactor times longer than high.
+        /// </summary>
         bool enableboundclamp()
         {
-            return true;
+            if (MainDrawing.ShorteningType == ShorteingType.Kesme || MainDrawing.ShorteningType == ShorteingType.YKes)
+                return false;
+            var b = MainDrawing.ViewBound;
+            return b.Width > MainDrawing.AutoCutlengthFactor * b.Height;
         }
         /// <summary>
         /// Shortens each main part along X by cutting out the segments that the bound calculator
@@ -33,7 +51,9 @@ namespace CadDrawing.DrawingParts
         /// </summary>
         public void Calculate()
         {
-
+            Segments = null;
+            if (!enableboundclamp())
+                return;
 
             var bounds = MainDrawing.ViewBound;
             BoundCalulator bd = new BoundCalulator(Mainparts, OtherParts, MainDrawing);
@@ -45,50 +65,93 @@ namespace CadDrawing.DrawingParts
             if (segmentstest.Length == 0)
                 return;
 
-            partsegment.CombineSegments(segmentstest,  bounds.MinX, bounds.MaxX);
-
+            segmentstest = partsegment.CombineSegments(segmentstest, bounds.Left * DrawingBase.ModelToMilimeter, bounds.Right * DrawingBase.ModelToMilimeter);
+            // Free ranges shorter than the minimum cut length are kept.
+            var kept = new List<partsegment> { segmentstest[0] };
+            foreach (var item in segmentstest.Skip(1))
+            {
+                var last = kept[kept.Count - 1];
+                if (item.Start - last.End < Math.Max(MainDrawing.MinumumCutLength, MainDrawing.SpaceBetweenCutParts))
+                    kept[kept.Count - 1] = last.Combine(item, last.Start, Math.Max(last.End, item.End));
+                else
+                    kept.Add(item);
+            }
+            if (kept.Count < 2)
+                return;
+            foreach (var item in kept)
+                item.spacebetweencutparts = MainDrawing.SpaceBetweenCutParts;
+            Segments = kept.ToArray();
 
             foreach (var part in this.Mainparts)
             {
                 PartBound p = part.CalculateBondary(bounds);
-                // Only parts whose bound reports Is3d as false are shortened; any other value
-                // skips the part.
+                // A part seen end on is not shortened.
                 if (p.Is3d != false)
                     continue;
-                // Each part starts as one segment covering its whole X span, so a part with no
-                // enclosing segment keeps a single uncut segment.
-                part.PartSegments = new partsegment[] { new partsegment(p.Min.x, p.Max.x) };
-
-                foreach (var item in segmentstest)
-                {
-                    // The test uses strict inequalities, so a segment that only touches or partly
-                    // overlaps the part's ends does not count as enclosing it.
-                    if (item.Start < p.Min.x && item.End > p.Max.x)
-                    {
-                        List<partsegment> list = new List<partsegment>();
-                        list.AddRange(part.PartSegments);
-                        // The start is truncated to an int, so 12.9 becomes 12.
-                        part.PartSegments = Createsegment(p.Min.x, p.Max.x, list, (int)item.Start, out var newsegmenmin);
-                        // Only the first enclosing segment is applied to a part; later matches are
-                        // ignored.
-                        break;
-
-                    }
-                }
-
+                part.PartSegments = Createsegment(p.Min.x, p.Max.x, kept, 0, out var newsegmenmin);
                 ClampBound(p, parts.boundaries, false);
             }
         }
 
+        /// <summary>
+        /// Keeps the part's bound from reaching over the other parts' bounds, when enableclamp is
+        /// set.
+        /// </summary>
         void ClampBound(PartBound bound, PartBound[] boundaries, bool enableclamp)
         {
-         
-
+            if (!enableclamp)
+                return;
+            foreach (var other in boundaries)
+            {
+                if (other.Left > bound.Left && other.Left < bound.Right)
+                    bound.Right = other.Left;
+                if (other.Right < bound.Right && other.Right > bound.Left)
+                    bound.Left = other.Right;
+            }
         }
+        /// <summary>
+        /// The kept segments (from index on) that lie over min..max, cut to it; newmin is where
+        /// the first of them starts.
+        /// </summary>
         partsegment[] Createsegment(double min, double max, List<partsegment> segments, int index, out double newmin)
         {
-            newmin = Math.Max(min, max);
-            return null;
+            var res = segments.Skip(index).Where(s => s.End > min && s.Start < max && Math.Min(max, s.End) > Math.Max(min, s.Start))
+                .Select(s => new partsegment(Math.Max(min, s.Start), Math.Min(max, s.End)) { spacebetweencutparts = s.spacebetweencutparts }).ToArray();
+            newmin = res.Length > 0 ? res[0].Start : Math.Max(min, max);
+            return res;
+        }
+    }
+
+    /// <summary>
+    /// The ranges of the drawing's x that the shortening must keep: around each other part (by
+    /// the space between cut parts) and the ends of the main parts; and the other parts' bounds.
+    /// </summary>
+    public class BoundCalulator
+    {
+        Part[] mainparts, otherparts;
+        DrawingBase drawing;
+        public List<partsegment> relateSegments = new List<partsegment>();
+        public PartBound[] boundaries = new PartBound[0];
+
+        public BoundCalulator(Part[] mainparts, Part[] otherparts, DrawingBase drawing)
+        {
+            this.mainparts = mainparts;
+            this.otherparts = otherparts;
+            this.drawing = drawing;
+        }
+
+        public BoundCalulator CalculateBounds(DrawingBound bounds)
+        {
+            double margin = drawing.SpaceBetweenCutParts / 2.0;
+            boundaries = otherparts.Select(p => p.CalculateBondary(bounds)).ToArray();
+            foreach (var b in boundaries)
+                relateSegments.Add(new partsegment(b.Min.x - margin, b.Max.x + margin));
+            foreach (var p in mainparts.Select(m => m.CalculateBondary(bounds)))
+            {
+                relateSegments.Add(new partsegment(p.Min.x, p.Min.x + Math.Max(margin, 1e-6)));
+                relateSegments.Add(new partsegment(p.Max.x - Math.Max(margin, 1e-6), p.Max.x));
+            }
+            return this;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Collections.Generic;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
 
@@ -18,27 +20,41 @@ namespace CadDrawing.DrawingParts
         public double End;
         public static partsegment[] CombineSegments(partsegment[] segmentstest, double min, double max)
         {
-            return null;
+            // Overlapping segments merged, in order, clamped to min..max.
+            var sorted = segmentstest.OrderBy(s => s.Start).ToList();
+            var res = new List<partsegment>();
+            foreach (var s in sorted)
+            {
+                if (res.Count > 0 && res[res.Count - 1].Intersect(s))
+                    res[res.Count - 1] = res[res.Count - 1].Combine(s, min, max);
+                else if (System.Math.Min(max, s.End) > System.Math.Max(min, s.Start))
+                    res.Add(new partsegment(System.Math.Max(min, s.Start), System.Math.Min(max, s.End)) { spacebetweencutparts = s.spacebetweencutparts, CutLengthMinumum = s.CutLengthMinumum });
+            }
+            return res.ToArray();
         }
 
+        /// <summary>
+        /// How far a coordinate after this segment moves when the range up to boundmin is cut out
+        /// (TranslateDelta), and back (UnTranslateDelta).
+        /// </summary>
         public double UnTranslateDelta(double coord)
         {
-            return 0;
+            return coord > boundmin ? -TranslateDelta(coord) : 0;
         }
         public double TranslateDelta(double coord)
         {
-            return 0;
+            return coord >= Start && boundmin > End ? -(boundmin - End - spacebetweencutparts) : 0;
         }
 
         public partsegment Combine(partsegment other, double min, double max)
         {
-            return null;
+            return new partsegment(System.Math.Max(min, System.Math.Min(Start, other.Start)), System.Math.Min(max, System.Math.Max(End, other.End)))
+            { spacebetweencutparts = spacebetweencutparts, CutLengthMinumum = CutLengthMinumum };
         }
 
         public bool Intersect(partsegment other)
         {
-            
-            return true;
+            return other.Start <= End && Start <= other.End;
         }
 
 

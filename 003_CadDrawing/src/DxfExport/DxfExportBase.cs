@@ -21,17 +21,66 @@ namespace CadDrawing.DxfExport
         public static DxfLayer LayerVisible_Truss, LayerVisible_Purlin, LayerVisible_Column, LayerVisible_Beam, LayerVisible_Brace, LayerVisible_Girt, LayerVisible_Plate, LayerVisible_FramePart, LayerVisible_Bolt, LayerVisible_Anchor;
         public static DxfLayer LayerVisibleModel, LayerHiddenModel, LayerCenterLine, LayerMark, LayerDimension, LayerDimensionText, LayerGrid, LayerBoltHole, LayerRebar;
 
+        /// <summary>
+        /// The layer of a part's visible lines, by the kind of element it is.
+        /// </summary>
         public static DxfLayer SelectVisibleLayer(Part part)
         {
-            return null;
+            switch (part.ParentObject)
+            {
+                case ZENTEZO.Structures.StructureElements.Frames.Column _:
+                case ZENTEZO.Structures.StructureElements.Frames.SteelColumn _:
+                    return LayerVisible_Column;
+                case ZENTEZO.Structures.StructureElements.Frames.Beam _:
+                case ZENTEZO.Structures.StructureElements.Frames.SteelBeam _:
+                    return LayerVisible_Beam;
+                case ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate _:
+                    return LayerVisible_Plate;
+                case ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt _:
+                    return LayerVisible_Anchor;
+                case ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltConnector _:
+                    return LayerVisible_Bolt;
+                case ZENTEZO.Structures.ConcreteRebar.RebarBase _:
+                    return LayerRebar;
+            }
+            if (part is FrameConElementPart)
+                return LayerVisible_FramePart;
+            if (part is BoltHolePart)
+                return LayerBoltHole;
+            if (part is GridPart)
+                return LayerGrid;
+            return LayerVisibleModel;
         }
         public static DxfLayer[] GetVisibleLayers()
         {
-            return null;
+            return [LayerVisibleModel, LayerVisible_Truss, LayerVisible_Purlin, LayerVisible_Column, LayerVisible_Beam, LayerVisible_Brace, LayerVisible_Girt, LayerVisible_Plate, LayerVisible_FramePart, LayerVisible_Bolt, LayerVisible_Anchor, LayerRebar];
         }
         public static DxfLayer[] GetLayers()
         {
-            return null;
+            return [.. GetVisibleLayers(), LayerHiddenModel, LayerCenterLine, LayerMark, LayerDimension, LayerDimensionText, LayerGrid, LayerBoltHole];
+        }
+
+        /// <summary>
+        /// Moves an exported entity's points by the given map; sizes (text heights, radii) are
+        /// multiplied by sizefactor.
+        /// </summary>
+        public static void TransformDxfEntity(DxfEntity entity, System.Func<Vector3d, Vector3d> map, double sizefactor)
+        {
+            switch (entity)
+            {
+                case DxfLine l: l.Start = map(l.Start); l.End = map(l.End); break;
+                case DxfPolyline2D p: p.Vertices = System.Array.ConvertAll(p.Vertices, v => { var m = map(new Vector3d(v.x, v.y, 0)); return new Vector2d(m.x, m.y); }); break;
+                case DxfPolyline p3: foreach (var v in p3.Vertices) v.Position = map(v.Position); break;
+                case DxfText t: t.AlignmentPoint = map(t.AlignmentPoint); t.Height *= sizefactor; break;
+                case DxfCircle c: c.Center = map(c.Center); c.Radius *= sizefactor; break;
+                case DxfArc a: a.Center = map(a.Center); a.Radius *= sizefactor; break;
+                case DxfPoint pt: pt.Center = map(pt.Center); break;
+                case DxfInsert ins: ins.InsertionPoint = map(ins.InsertionPoint); break;
+                case DxfDimension d:
+                    d.ExtensionLine1StartPoint = map(d.ExtensionLine1StartPoint); d.ExtensionLine2StartPoint = map(d.ExtensionLine2StartPoint);
+                    d.DimensionLineLocation = map(d.DimensionLineLocation); d.TextHeight *= sizefactor; d.ArrowSize *= sizefactor;
+                    break;
+            }
         }
         /// <summary>
         /// In each pattern a positive value is a dash, a negative value is a gap and a zero is a

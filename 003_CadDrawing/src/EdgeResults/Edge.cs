@@ -39,31 +39,46 @@ namespace CadDrawing.EdgeResults
         /// </summary>
         public Edge(Vector3d p1, Vector3d p2, Vector3d p1real, Vector3d p2real, LineType tip, PlaneD? plane1, PlaneD? plane2, object parentobject )
         {
-
+            P1 = p1; P2 = p2; P1Real = p1real; P2Real = p2real;
+            linetype = tip;
+            Plane1 = plane1; Plane2 = plane2;
+            ParentObject = parentobject;
         }
+
+        /// <summary>
+        /// End points in view coordinates (x, y on the screen, z the depth) and in the model.
+        /// </summary>
+        public Vector3d P1, P2, P1Real, P2Real;
+        public PlaneD? Plane1, Plane2;
 
         public Edge CreateCopy()
         {
-            return null;
+            return new Edge(P1, P2, P1Real, P2Real, linetype, Plane1, Plane2, ParentObject) { ParentDrawing = ParentDrawing };
         }
 
 
         public double CalculateScreenlength()
         {
-            return 0;
+            return new Vector2d(P2.x - P1.x, P2.y - P1.y).Length;
         }
 
         public Vector2d CalculateScreenNormal()
         {
-            return null;
+            // The screen direction turned a quarter left.
+            var d = new Vector2d(P2.x - P1.x, P2.y - P1.y).Normalize();
+            return new Vector2d(-d.y, d.x);
         }
         public Vector3d CalculateScreenNormal3d()
         {
-            return null;
+            var n = CalculateScreenNormal();
+            return new Vector3d(n.x, n.y, 0);
         }
         public Vector3d CalculateRealNormal3d()
         {
-            return null;
+            // The normal of the edge's faces, or across the edge toward the viewer when it has none.
+            if (Plane1 != null && Plane2 != null)
+                return (Plane1.Value.Normal + Plane2.Value.Normal).Normalize();
+            return (P2Real - P1Real).Normalize();
         }
         void ISelectable.SelectEntity(Color? color, Color? edgecolor, Mode mode)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using CadDrawing.EdgeResults;
 using System.Runtime.CompilerServices;
@@ -17,7 +18,7 @@ namespace CadDrawing.HiddenLines
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EdgeResultsGroup CreateCopy()
         {
-            return null;
+            return new EdgeResultsGroup { ParentObject = ParentObject, Results = Results.Select(e => e.CreateCopy()).ToList(), isadded = isadded };
         }
     }
 }

@@ -33,7 +33,7 @@ namespace CadDrawing.HiddenLines
             EdgeH[] orgEdges = new EdgeH[lineedges.Length / 2];
             for (int i = 0; i < lineedges.Length / 2; i++)
             {
-                orgEdges[i] = new EdgeH(lineedges[2 * i], lineedges[2 * i + 1], parentobject);
+                orgEdges[i] = new EdgeH(lineedges[2 * i], lineedges[2 * i + 1], lineedges[2 * i], lineedges[2 * i + 1], null) { edgeparentmanuel = parentobject };
             }
             Edges = orgEdges;
             this.ParentObject = parentobject;
@@ -48,12 +48,14 @@ namespace CadDrawing.HiddenLines
             var allPlanesFinded = true;
             for (int i = 0; i < solid.Faces.Length; i++)
             {
-                faces[i] = new FaceInfo(solid.Faces[i], solid, bound);
+                faces[i] = new FaceInfo(solid.Faces[i].Triangles.Points, solid.Faces[i], this);
                 if (!faces[i].IsDefaultPlane)
                 {
                     allPlanesFinded = false;
                 }
             }
+            this.ParentObject = solid.ParentObject;
+            origeometry = solid;
             if (!allPlanesFinded)
             {
                 for (int i = 0; i < faces.Length; i++)
@@ -62,8 +64,8 @@ namespace CadDrawing.HiddenLines
                     {
                         // Every default-plane face overwrites both type lists, so the last such
                         // face decides them.
-                        this.HiddenLineTestType = faces[i].SolidFace.ParentType == null?null: [faces[i].SolidFace.ParentType];
-                        this.HiddenLineExceptType = [faces[i].SolidFace.Holder.Type];
+                        this.HiddenLineTestType = faces[i].SolidFace.ParentObject == null?null: [faces[i].SolidFace.ParentObject.GetType()];
+                        this.HiddenLineExceptType = [solid.ParentObject?.GetType()];
                         faces[i].IsActive = false;
                     }
                 }
@@ -87,8 +89,8 @@ namespace CadDrawing.HiddenLines
                     // A face matches when its own Type is the excepted type, or when its Type is
                     // null and its ParentType is that type. Faces with a null ParentType never
                     // match.
-                    var ff = faces.Where(t => (t.SolidFace.ParentType != null && ((t.SolidFace.ParentType == item && t.SolidFace.Type == null)
-                    || (t.SolidFace.Type == item))));
+                    var ff = faces.Where(t => (t.SolidFace.ParentObject != null && ((t.SolidFace.ParentObject.GetType() == item && t.SolidFace.Tag == null)
+                    || (t.SolidFace.Tag?.GetType() == item))));
                     foreach (var ff1 in ff)
                     {
                         ff1.HiddenLineTestFor = HiddenLineTestType;
@@ -98,6 +100,13 @@ namespace CadDrawing.HiddenLines
         }
         void PrepareProjection()
         {
+            // Faces of a solid with no parent of their own belong to the solid's parent.
+            foreach (var face in faces)
+            {
+                face.ParentHiddenSolid = this;
+                if (face.ParentObject == null)
+                    face.ParentObject = ParentObject;
+            }
         }
     }
     public class OnlyEdgeSolid
@@ -105,8 +114,10 @@ namespace CadDrawing.HiddenLines
 
         public OnlyEdgeSolid(object parentobject, Vector3d[] edgepoints)
         {
-
+            ParentObject = parentobject;
+            EdgePoints = edgepoints;
         }
+        public Vector3d[] EdgePoints;
         public object ParentObject;
     }
 

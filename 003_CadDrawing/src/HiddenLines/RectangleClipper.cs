@@ -23,7 +23,12 @@ namespace CadDrawing.HiddenLines
 
         private static byte ComputeOutCode(ClipperBound bound, double x, double y)
         {
-            return 0;
+            byte code = INSIDE;
+            if (x < bound.Left) code |= LEFT;
+            else if (x > bound.Right) code |= RIGHT;
+            if (y < bound.Bottom) code |= BOTTOM;
+            else if (y > bound.Top) code |= TOP;
+            return code;
         }
 
 
@@ -35,10 +40,29 @@ namespace CadDrawing.HiddenLines
         /// </summary>
         public static bool CohenSutherlandLineClip(ClipperBound extents, Vector2d p0, Vector2d p1,out Vector2d res1,out Vector2d res2)
         {
-            res1 = null;
-            res2 = null;
-            return true;
-
+            double x0 = p0.x, y0 = p0.y, x1 = p1.x, y1 = p1.y;
+            byte code0 = ComputeOutCode(extents, x0, y0), code1 = ComputeOutCode(extents, x1, y1);
+            res1 = p0;
+            res2 = p1;
+            while (true)
+            {
+                if ((code0 | code1) == 0)
+                {
+                    res1 = new Vector2d(x0, y0);
+                    res2 = new Vector2d(x1, y1);
+                    return true;
+                }
+                if ((code0 & code1) != 0)
+                    return false;
+                byte outcode = code0 != 0 ? code0 : code1;
+                double x, y;
+                if ((outcode & TOP) != 0) { x = x0 + (x1 - x0) * (extents.Top - y0) / (y1 - y0); y = extents.Top; }
+                else if ((outcode & BOTTOM) != 0) { x = x0 + (x1 - x0) * (extents.Bottom - y0) / (y1 - y0); y = extents.Bottom; }
+                else if ((outcode & RIGHT) != 0) { y = y0 + (y1 - y0) * (extents.Right - x0) / (x1 - x0); x = extents.Right; }
+                else { y = y0 + (y1 - y0) * (extents.Left - x0) / (x1 - x0); x = extents.Left; }
+                if (outcode == code0) { x0 = x; y0 = y; code0 = ComputeOutCode(extents, x0, y0); }
+                else { x1 = x; y1 = y; code1 = ComputeOutCode(extents, x1, y1); }
+            }
         }
     }
 }

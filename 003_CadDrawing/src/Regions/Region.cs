@@ -37,25 +37,51 @@ namespace CadDrawing.Regions
         [MethodImpl(MethodImplOptions.NoInlining|MethodImplOptions.AggressiveInlining)]
         public ControlRegion<T>[] AssingEdges(IEnumerable<T> edges, int maxel, int maxdepth, out IEnumerable<T> testedges)
         {
-            testedges = null;
-            return null;
+            // The objects in this region; a region with more than maxel of them is split in four,
+            // down to maxdepth levels. The objects handed on are the ones given, for the next region.
+            testedges = edges;
+            AssingEdges_gg(edges);
+            if (RegionObjects.Count > maxel && regiondepth < maxdepth && xmax - xmin > 1e-9 && ymax - ymin > 1e-9)
+            {
+                SubRegions = ControlRegionManager<T>.CreateRegion(xmax, xmin, ymax, ymin, 2);
+                foreach (var sub in SubRegions)
+                {
+                    sub.regiondepth = regiondepth + 1;
+                    sub.AssingEdges(RegionObjects, maxel, maxdepth, out _);
+                }
+                RegionObjects = null;
+            }
+            return SubRegions;
         }
         [MethodImpl(MethodImplOptions.NoInlining|MethodImplOptions.AggressiveInlining)]
         public void AssingEdges_gg(IEnumerable<T> edges)
         {
-               
+            RegionObjects = new List<T>();
+            foreach (var edge in edges)
+                if (edge.IsInside(this))
+                    RegionObjects.Add(edge);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ControlRegion<T> FindRegion(double x, double y)
         {
-
-            return null;
+            if (SubRegions == null || SubRegions.Length == 0)
+                return this;
+            foreach (var sub in SubRegions)
+                if (sub.PointIn(x, y))
+                    return sub.FindRegion(x, y);
+            return this;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ControlRegion<T>[] FindRegion(Vector2d p1, Vector2d p2)
         {
-
-            return null;
+            if (!IsSegmentIntersect(p1, p2))
+                return new ControlRegion<T>[0];
+            if (SubRegions == null || SubRegions.Length == 0)
+                return new[] { this };
+            var res = new List<ControlRegion<T>>();
+            foreach (var sub in SubRegions)
+                res.AddRange(sub.FindRegion(p1, p2));
+            return res.ToArray();
         }
         [MethodImpl(MethodImplOptions.NoInlining|MethodImplOptions.AggressiveInlining)]
         public static bool lineSegmentIntersection(double Ax, double Ay,
@@ -63,8 +89,12 @@ namespace CadDrawing.Regions
                                           double Cx, double Cy,
                                           double Dx, double Dy)
         {
-
-            return true;
+            // Segments AB and CD cross or touch.
+            double d1 = (Dx - Cx) * (Ay - Cy) - (Dy - Cy) * (Ax - Cx);
+            double d2 = (Dx - Cx) * (By - Cy) - (Dy - Cy) * (Bx - Cx);
+            double d3 = (Bx - Ax) * (Cy - Ay) - (By - Ay) * (Cx - Ax);
+            double d4 = (Bx - Ax) * (Dy - Ay) - (By - Ay) * (Dx - Ax);
+            return d1 * d2 <= 0 && d3 * d4 <= 0;
         }
     }
     /// <summary>
@@ -77,21 +107,29 @@ namespace CadDrawing.Regions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsSegmentIntersect(Vector2d P1, Vector2d P2)
         {
-        
-            return true;
+            if (PointIn(P1.x, P1.y) || PointIn(P2.x, P2.y))
+                return true;
+            return ControlRegion<HiddenLines.EdgeH>.lineSegmentIntersection(P1.x, P1.y, P2.x, P2.y, xmin, ymin, xmax, ymin)
+                || ControlRegion<HiddenLines.EdgeH>.lineSegmentIntersection(P1.x, P1.y, P2.x, P2.y, xmax, ymin, xmax, ymax)
+                || ControlRegion<HiddenLines.EdgeH>.lineSegmentIntersection(P1.x, P1.y, P2.x, P2.y, xmax, ymax, xmin, ymax)
+                || ControlRegion<HiddenLines.EdgeH>.lineSegmentIntersection(P1.x, P1.y, P2.x, P2.y, xmin, ymax, xmin, ymin);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsTriangleItersect(Vector2d p1, Vector2d p2, Vector2d p3)
         {
-            
-            return true;
+            if (IsSegmentIntersect(p1, p2) || IsSegmentIntersect(p2, p3) || IsSegmentIntersect(p3, p1))
+                return true;
+            // The region lies wholly inside the triangle when its corner does.
+            double d1 = (xmin - p2.x) * (p1.y - p2.y) - (p1.x - p2.x) * (ymin - p2.y);
+            double d2 = (xmin - p3.x) * (p2.y - p3.y) - (p2.x - p3.x) * (ymin - p3.y);
+            double d3 = (xmin - p1.x) * (p3.y - p1.y) - (p3.x - p1.x) * (ymin - p1.y);
+            return (d1 >= 0 && d2 >= 0 && d3 >= 0) || (d1 <= 0 && d2 <= 0 && d3 <= 0);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.AggressiveInlining)]
         public bool PointIn(double x, double y)
         {
-           
-            return true;
+            return x >= xmin && x <= xmax && y >= ymin && y <= ymax;
         }
     }
 }

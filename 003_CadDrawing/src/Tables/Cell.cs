@@ -48,8 +48,8 @@ namespace CadDrawing.Tables
             {
 
                 Value = @"3MW";
-                ValueHorizontalAling = Drawing.Entities.SurfaceEntities.HorizontalAling.Center;
-                ValueVerticalAling = Drawing.Entities.SurfaceEntities.VerticalAling.Down;
+                ValueHorizontalAling = HorizontalAling.Center;
+                ValueVerticalAling = VerticalAling.Bottom;
                 TextHeight = 10;
                 RowSpan = 1;
                 ColumnSpan = 1;
@@ -100,7 +100,7 @@ namespace CadDrawing.Tables
         /// </summary>
         Entity[] DrawImageCell(double x,double endcolumn, double y, double end,EntitiyTexture2d image)
         {
-            var es= GeometryTesselator.Tesselate( new Surface (new Vector3d(x,y,0),new Vector3d(endcolumn,end,0)), false, false, image, 1, 1, 1, 1);
+            var es = new ZENTEZO.Graphics.Drawing.Entities.TextureEntities.TexturedQuad(new Vector3f((float)x, (float)y, 0), new Vector3f((float)endcolumn, (float)y, 0), new Vector3f((float)endcolumn, (float)end, 0), new Vector3f((float)x, (float)end, 0), Color.White, image);
             TextCadem writetext = new TextCadem( WW.Drawing.VerticalAlignmentStyle.Middle, WW.Drawing.HorizontalAlignmentStyle.Left, WW.Math.Transformation.identity);
             Vector3d charecterstart = new Vector3d(0, end + 2, 0);
             foreach (var val in Value.ToString())
@@ -122,7 +122,7 @@ namespace CadDrawing.Tables
 
 
             
-            var e= GeometryTesselator.Tesselate(new Cube(new Vector3d(x, y, 1), new Vector3d(endcolumn, end, 5)));
+            var e = new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(new[] { new Vector3d(x, y, 1), new Vector3d(endcolumn, y, 1), new Vector3d(endcolumn, end, 1), new Vector3d(x, end, 1), new Vector3d(x, y, 1) }) { EntitType = EntityType.polygonline };
 
             Vector3d noe = new Vector3d(0, 0, 0);
             // Left and Right move inward from the edge by the offset. Center ignores the offset.
@@ -134,18 +134,18 @@ namespace CadDrawing.Tables
                 noe.x = (endcolumn) - ValueTextAlingOfset;
 
             // Up is measured down from end, the larger y. Down is measured up from y.
-            if (ValueVerticalAling == VerticalAling.Up)
+            if (ValueVerticalAling == VerticalAling.Top)
                 noe.y = (end) - ValueTextAlingOfset;
             else if (ValueVerticalAling == VerticalAling.Center)
                 noe.y = (end + y) / 2;
-            else if (ValueVerticalAling == VerticalAling.Down)
+            else if (ValueVerticalAling == VerticalAling.Bottom)
                 noe.y = (y) + ValueTextAlingOfset;
 
             Entity en;
 
             // The font height in millimetres equals TextHeight.
             en = new TextCadem(Value.ToString(), noe, WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Center, WW.Math.Transformation.identity, TextHeight, new System.Drawing.Font("Times new roman", TextHeight, GraphicsUnit.Millimeter));
-            en.EntityDescription = new EntityDescription() { IsMultipleSelectable = false };
+            en.IsSelectable = false;
             return new Entity[] { e,en };
         }
     }

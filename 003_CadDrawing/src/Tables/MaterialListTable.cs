@@ -19,6 +19,10 @@ namespace CadDrawing.Tables
         /// </summary>
         List<PartInfo> Parts;
 
+        public MaterialListTable(DrawingPage page) : base(page)
+        {
+        }
+
         /// <summary>
         /// Five rows of 300 and eleven columns.
         /// </summary>
@@ -48,16 +52,14 @@ namespace CadDrawing.Tables
 
         }
         /// <summary>
-        /// Assembly parts are gathered first, then every BeamPart in the database.
+        /// The parts of the assemblies drawn on the page; parts of one mark are one row, counted.
         /// </summary>
         public object [] GetSources()
         {
             List<PartInfo> Parts = new List<PartInfo>();
 
-            var part2 = Page.Project.ActiveServer.GetIdentitiesOfType(typeof(BeamPart)).Select(q => Page.Project.ActiveServer.DataBase.ReadPart(q)).ToList();
-
-            Parts.AddRange(GetAssemblyParts(Page.Project.MainAssemblyStore.Assemblies));
-            Parts.AddRange(part2.SelectMany(jk => GetPartInfos(jk)));
+            Parts.AddRange(GetAssemblyParts(Page.GetAllDrawing().Select(d => d.Namingitem).Where(n => n is DrawingAssembly || n is DetailBase).Distinct().ToArray()));
+            Parts = Parts.GroupBy(p => PartMark(p.Part) ?? (object)p.Part).Select(g => { var first = g.First(); first.Count = g.Sum(p => p.Count); return first; }).ToList();
 
 
             // Sorted by Priority, so bolt sets (6) come last. List.Sort is not stable, so parts of
@@ -92,7 +94,7 @@ namespace CadDrawing.Tables
 
                 foreach (var part in assemb.Parts)
                     copy.Add(GetIDrawingPartInfo(part));
-                var v = copy.Where(q => !(q.Part is BeamPart)).ToArray();
+                var v = copy.ToArray();
                 return v;
         }
         /// <summary>
@@ -102,14 +104,13 @@ namespace CadDrawing.Tables
         {
                 var detail = (ZENTEZO.Structures.Connections.DetailBase)source;
                 List<PartInfo> yyc = new List<PartInfo>();
-                foreach (var part in detail.SecondaryParts)
+                foreach (var part in detail.JointParts)
                 {
                     PartInfo vv = GetIDrawingPartInfo(part);
 
                     yyc.Add(vv);
                 }
-                var vfgh = GetIDrawingPartInfo(detail);
-                yyc.Add(vfgh);
+
             return yyc.ToArray() ;
         }
         /// <summary>
@@ -118,13 +119,7 @@ namespace CadDrawing.Tables
         /// </summary>
         PartInfo[] GetAssemblyStoreParts(ZENTEZO.Structures.Namings.DrawingAssembly assembly)
         {
-            List<PartInfo> Parts = new List<PartInfo>();
-            Parts.AddRange(GetAssemblyParts(Page.Project.MainAssemblyStore.Assemblies));
-            foreach (var part1 in Page.Project.MainAssemblyStore.Parts)
-                Parts.Add(GetIDrawingPartInfo(part1));
-            foreach (var part2 in Page.Project.MainAssemblyStore.SecondariesAsArray)
-                Parts.Add(GetIDrawingPartInfo(part2));
-            return Parts.ToArray();
+            return GetDrawingAssemblyParts(assembly);
         }
 
 
@@ -133,7 +128,7 @@ namespace CadDrawing.Tables
         /// </summary>
         PartInfo FindPartInfo(List<PartInfo> infos, ZENTEZO.Structures.Namings.IDrawingPart drawingpart)
             {
-                var val = infos.Find(k => k.Part.Identity.Name == drawingpart.Identity.Name);
+                var val = infos.Find(k => PartMark(k.Part) == PartMark(drawingpart));
                 if(val==null)
                 throw new Exception("A part in your drawing which is not in database or model enter");
                 return val;
@@ -142,11 +137,28 @@ namespace CadDrawing.Tables
         /// This is the number of collected parts, not the number of rows already filled.
         /// </summary>
         public int CurrentRowCount { get => Parts.Count; }
+
+        PartInfo[] GetAssemblyParts(object[] sources)
+        {
+            return sources.SelectMany(GetPartInfos).ToArray();
+        }
+
+        PartInfo GetIDrawingPartInfo(IDrawingPart part)
+        {
+            return new PartInfo(part) { Count = 1 };
+        }
+
+        static string PartMark(IDrawingPart part)
+        {
+            return part.Naming?.PartName;
+        }
         protected override void UpdateTableInner()
         {
             int count=0;
+            while (rows.Count < Parts.Count)
+                rows.Add(new Row() { Height = 300 });
             foreach (var row in rows)
-                while (count < Parts.Count && CurrentRowCount>cellslist.Count)
+                while (count < Parts.Count && (count + 1) * columns.Count > cellslist.Count)
                 {
                     var item = Parts[count];
                     double? wei = null;
@@ -154,23 +166,23 @@ namespace CadDrawing.Tables
 
 
 
-                    // Column 2 spans three columns. The other cells keep span 0.
-                    AddCell(new Cell[] { new Cell(CurrentRowCount, 0), new Cell(CurrentRowCount, 1), new Cell(CurrentRowCount, 2, 1, 3) ,
-                    new Cell(CurrentRowCount, 3) ,
-                    new Cell(CurrentRowCount, 4) 
+                    // One cell for each column.
+                    AddCell(new Cell[] { new Cell(count, 0), new Cell(count, 1),new Cell(count, 2) ,
+                    new Cell(count, 3) ,
+                    new Cell(count, 4) 
                         
                         ,
-                    new Cell(CurrentRowCount, 5) 
+                    new Cell(count, 5) 
                     ,
-                    new Cell(CurrentRowCount, 6)
+                    new Cell(count, 6)
                     ,
-                    new Cell(CurrentRowCount, 7)
+                    new Cell(count, 7)
                     ,
-                    new Cell(CurrentRowCount, 8)
+                    new Cell(count, 8)
                     ,
-                    new Cell(CurrentRowCount, 9)
+                    new Cell(count, 9)
                     ,
-                    new Cell(CurrentRowCount, 10)
+                    new Cell(count, 10)
                     });
 
 
@@ -180,48 +192,25 @@ namespace CadDrawing.Tables
                     {
                         // Cells are indexed as row × column count + column. This holds only while
                         // each row adds exactly one cell per column, in column order.
-                        this.cellslist[CurrentRowCount * columns.Count + 0].Value = count.ToString();
-                        // The frame prefix is added only in Plan mode with a drawing script. The
-                        // cast throws if MainDrawing is not a DrawingPlan.
-                        if (MainDrawing.Page.DrawingScript != null && ((DrawingPlan)MainDrawing).Mode == Mode.Plan)
-                            if (item.Part is BeamPart)
-                            {
+                        this.cellslist[count * columns.Count + 0].Value = (count + 1).ToString();
 
-                                string framname = "";
-                                var dfrg = Page.DrawingScript.PartFrameNames;
-                                foreach (var framname1 in dfrg.Keys)
-                                    foreach (var vccd in dfrg[framname1])
-                                    {
-                                        // The break leaves only the inner loop, so a later frame
-                                        // whose list also holds the mark replaces the name. The
-                                        // name is followed by a space.
-                                        if (((BeamPart)item.Part).Mark == vccd)
-                                        { framname = framname1 + " "; break; }
 
-                                    }
-                                ((TextCadem)this.cellslist[CurrentRowCount * columns.Count + 0].DrawCell()[0]).Text = count.ToString() + framname;
-
-                            }
-
-                        this.cellslist[CurrentRowCount * columns.Count + 1].Value = item.Part.Mark + " " + item.Part.Identity.Name;
-                        this.cellslist[CurrentRowCount * columns.Count + 2].Value = item.Count;
+                        this.cellslist[count * columns.Count + 1].Value = PartMark(item.Part) + " " + (item.Part.Naming?.ParentAssembly?.Name ?? "");
+                        this.cellslist[count * columns.Count + 2].Value = item.Count.ToString();
                         // The material grade is fixed text for every row.
-                        this.cellslist[CurrentRowCount * columns.Count + 3].Value = "SS400";
+                        this.cellslist[count * columns.Count + 3].Value = "SS400";
                         // ProfileSizeRaad picks which of the profile's two size formats is shown.
-                        this.cellslist[CurrentRowCount * columns.Count + 4].Value = MainDrawing.Page.ProjectParts.ProfileSizeRaad ? item.Part.Profile.Database.RaadFormat : item.Part.Profile.Database.MilimeterFormat;
-                        // Weight cells are filled only in Steel and Frame modes. In other modes
-                        // they are not set here.
-                        if (MainDrawing.Page.Project.OpenedIn == STA.EventTypes.ProjectMode.Steel || MainDrawing.Page.Project.OpenedIn == STA.EventTypes.ProjectMode.Frame)
+                        this.cellslist[count * columns.Count + 4].Value = item.Part.GetProfileName();
                         {
                             // The weight is truncated before it is multiplied by the count. For
                             // example, 12.9 with a count of 3 gives 12 and 36.
-                            this.cellslist[CurrentRowCount * columns.Count + 5].Value = (wei != null ? ((int)wei).ToString() : "");
-                            this.cellslist[CurrentRowCount * columns.Count + 6].Value = wei != null ? ((int)wei * item.Count).ToString() : "";
+                            this.cellslist[count * columns.Count + 5].Value = (wei != null ? ((int)wei).ToString() : "");
+                            this.cellslist[count * columns.Count + 6].Value = wei != null ? ((int)wei * item.Count).ToString() : "";
                         }
-                        this.cellslist[CurrentRowCount * columns.Count + 7].Value = "";
-                        this.cellslist[CurrentRowCount * columns.Count + 8].Value = "";
-                        this.cellslist[CurrentRowCount * columns.Count + 9].Value = "";
-                        this.cellslist[CurrentRowCount * columns.Count + 10].Value = "";
+                        this.cellslist[count * columns.Count + 7].Value = "";
+                        this.cellslist[count * columns.Count + 8].Value = "";
+                        this.cellslist[count * columns.Count + 9].Value = "";
+                        this.cellslist[count * columns.Count + 10].Value = "";
                     }
                     count++;
                 }
@@ -231,51 +220,14 @@ namespace CadDrawing.Tables
 
 
         /// <summary>
-        /// A stored part weight always wins. Otherwise beams and loose bolt sets are calculated,
-        /// and anything else returns null, which shows as an empty cell.
+        /// The part's weight from its model (kilograms): a member's section area times its length,
+        /// a plate's area times its thickness, times the steel's density.
         /// </summary>
         double? CalculateWeight(PartInfo info)
         {
-        
-                        
-                    // For a beam with no weight: area/100 × length/1000 × 7.85. For example, 2000
-                    // and 6000 give 20 × 6 × 7.85 = 942.
-                    double? val =  info.Part.Weight;
-                    if (info.Part is BeamPart && val == null)
-                        return ((((BeamPart)info.Part).Profile.SectionArea) / 100)*(((BeamPart)info.Part).BeamGeometry.Vector.Magnitude/1000)*7.85;
-                
-
-
-
-
-                    else if (info.Part is BoltSetPart && info.Part.MainPartID == null && val == null)
-                    {
-
-                        // Profile data is loaded from the server files on first use and then kept
-                        // on the page.
-                        if (MainDrawing.Page != null && MainDrawing.Page.ProjectParts == null)
-                            MainDrawing.Page.ProjectParts = new ZENTEZO.Structures.Profiles.ProfilesData(Program.ExePath + Program.ServerPath + "/profilecontainer" + Program.SizesFile, Program.ExePath + Program.ServerPath + "/profilecontainer" + Program.ShapesFile, Program.ExePath + Program.ServerPath + "/profilecontainer" + Program.ShapesDirectory);
-
-
-                        var rtvb = ((BoltSetPart)info.Part).BoltsDescription;
-                        var vgh = MainDrawing.Page.ProjectParts.GetDatabaseByShapeName(BoltSizeNames.DPMMShapeName).GetProfileFromDatabase(rtvb.BoltSize.ToString());
-                    // The calculated bolt weight for length plus extended thread is written onto
-                    // the profile object returned by the database.
-                    if (vgh is BoltProfile)
-                        vgh.Weight = ((BoltProfile)vgh).CalculateWeightFmHb((rtvb.Length + rtvb.ExtendThreadLength));
-
-                        
-                      var vdfdfv = MainDrawing.Page.Project.ActiveServer.GetIdentitiesOfType(typeof(Fastener)).Convert(o => MainDrawing.Page.Project.ActiveServer.DataBase.ReadPart(o) as Fastener).GetArray();
-                        // Takes the first fastener with an implemented part sharing the main
-                        // assembly, main part or drawing assembly id. With no such fastener the
-                        // result stays null.
-                        var valll = vdfdfv.Find(q => q.ImplementParts.FirstOrDefault(qwee => qwee.Second.Identity.BelongsToMainAssemblyPartID == info.Part.Identity.BelongsToMainAssemblyPartID || qwee.Second.Identity.BelongsToMainPartID == info.Part.Identity.BelongsToMainPartID || qwee.Second.Identity.BelongsToDrawingAssemblyID == info.Part.Identity.BelongsToDrawingAssemblyID) != null);
-                        if (valll != null)
-                            return valll.LengthRange.Item2 * vgh.Weight;
-
-                    }
-
-
+            double? val =  info.Part.GetWeight();
+            if (val == 0)
+                val = null;
             return val;
         }
     }

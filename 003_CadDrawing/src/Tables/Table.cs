@@ -3,6 +3,7 @@ using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
 using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
 namespace CadDrawing.Tables
 {
@@ -22,7 +23,15 @@ namespace CadDrawing.Tables
         public List<Row> rows;
         public List<Column> columns;
 
-        protected List<Cell> cellslist; 
+        protected List<Cell> cellslist;
+        /// <summary>
+        /// Page millimetres per table unit: a row of 300 is 5 mm high.
+        /// </summary>
+        public const double TableScale = 1 / 60.0;
+        /// <summary>
+        /// The table's lower left corner, in table units from the page's origin.
+        /// </summary>
+        public (int x, int y, int z) TableOrigin;
         protected EntityGroup drawing;
 
         /// <summary>
@@ -65,7 +74,38 @@ namespace CadDrawing.Tables
 
         public void Calculateorigin( )
         {
+            // Where the table is placed by the packer, in table units.
+            if (rectangle != null)
+                TableOrigin = ((int)System.Math.Round(rectangle.X / TableScale), (int)System.Math.Round(rectangle.Y / TableScale), 0);
+        }
 
+        /// <summary>
+        /// Puts the table's lower left corner at the page point (millimetres) and draws it there.
+        /// </summary>
+        public void PlaceOnPage(double x, double y)
+        {
+            rectangle = new DrawingPacking.Rectangle((int)System.Math.Round(x), (int)System.Math.Round(y), (int)System.Math.Ceiling(GetWidth() * TableScale), (int)System.Math.Ceiling(GetHeight() * TableScale));
+            TableOrigin = ((int)System.Math.Round(x / TableScale), (int)System.Math.Round(y / TableScale), 0);
+            UpdateTable();
+        }
+
+        /// <summary>
+        /// The table's lines and texts on the page, on the mark layer.
+        /// </summary>
+        public void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
+        {
+            foreach (var entity in drawing.Entities)
+            {
+                var dxf = entity.CreateDxfObject(document, 1);
+                if (dxf == null)
+                    continue;
+                foreach (var e in dxf)
+                {
+                    DxfExport.DxfExportBase.TransformDxfEntity(e, p => p * (TableScale * scale), TableScale * scale);
+                    e.Layer = DxfExport.DxfExportBase.LayerMark;
+                    document.Entities.Add(e);
+                }
+            }
         }
         
         /// <summary>
@@ -150,13 +190,27 @@ namespace CadDrawing.Tables
         {
             foreach (var item in cells)
                 if (cellslist.Find(k => (k.Row == item.Row && k.Column == item.Column)) == null)
+                {
+                    // A cell without its own text settings gets half its row's height, centred,
+                    // and covers one row and column at least.
+                    item.ParentTable = this;
+                    if (item.TextHeight == 0)
+                    {
+                        item.TextHeight = rows[item.Row].Height / 2;
+                        item.ValueHorizontalAling = HorizontalAling.Center;
+                        item.ValueVerticalAling = VerticalAling.Center;
+                    }
+                    if (item.RowSpan == 0) item.RowSpan = 1;
+                    if (item.ColumnSpan == 0) item.ColumnSpan = 1;
                     cellslist.Add(item);
+                }
                 else
                     throw new System.Exception("This cell already added");
         }
         public void CreateEntity()
         {
-
+            foreach (var e in drawing.Entities)
+                e.attechedcontainers.Clear();
         }
         public EntityGroup DrawingEntity { 
          get {
