@@ -13,7 +13,11 @@ namespace CadDrawing
     {
         X,
         Y,
-        Z
+        Z,
+        ascx,
+        ascy,
+        descx,
+        descy
     }
     public enum DrawViewType
     {
@@ -24,6 +28,9 @@ namespace CadDrawing
         Front,
         Behind,
         ThreeD,
-        Exploted3D
+        Exploted3D,
+        Back,
+        Side,
+        Axon
     }
 }

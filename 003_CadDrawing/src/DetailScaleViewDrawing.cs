@@ -31,6 +31,10 @@ namespace CadDrawing
         }
 
         private DrawingBase bb;
+        /// <summary>
+        /// The region of the main drawing this view enlarges.
+        /// </summary>
+        public DrawingBound DetailBound;
 
         public DrawingBase MainDrawing { get => bb; set => bb = value; }
 

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using CadDrawing.DrawingPages;
+using CadDrawing.CadEntities;
+using CadDrawing.CadEntities.Markers;
 using CadDrawing.DrawingParts;
 using CadDrawing.HiddenLines;
 using CadDrawing.Settings;
@@ -293,7 +295,7 @@ namespace CadDrawing
             var normal = CalculateDrawingPlaneNormal(new Vector2d(po.x, po.y));
 
             PlaneD pp = new PlaneD(drawingplanepos, normal);
-            return (pp.iDistance(po)*0+po);
+            return (pp.Normal * (pp.iDistance(po)*0)+po);
         }
 
         /// <summary>
@@ -357,8 +359,14 @@ namespace CadDrawing
         {
             // The grid lines of the structure, as edges only.
             var grids = GetGridGeneral();
-            var points = grids?.GetGridLinePoints();
-            if (points == null || points.Length == 0)
+            // Each grid line at the foot of the structure and at the top of each story.
+            var levels = new List<double> { 0 };
+            double level = 0;
+            foreach (var story in grids?.Stories ?? new ZENTEZO.Structures.Grids.Story[0])
+                levels.Add(level += story.StoryHeight);
+            var points = (grids?.Grids ?? new ZENTEZO.Structures.Grids.Grid[0]).OfType<ZENTEZO.Structures.Grids.GridLine>()
+                .SelectMany(g => levels.SelectMany(z => new[] { new Vector3d(g.FirstPoint, z), new Vector3d(g.SecontPoint, z) })).ToArray();
+            if (points.Length == 0)
                 return null;
             return new HiddenSolid(points, grids) { IsNotUseForOther = true };
         }
@@ -615,6 +623,11 @@ namespace CadDrawing
         /// view.
         /// </summary>
         public HiddenLines.DrawingBound bound { get { return drawingBound; } set { drawingBound = value; } }
+
+        /// <summary>
+        /// What the drawing is tied to by its connectors (the connectors to other drawings).
+        /// </summary>
+        public object tag;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void AddGridPart()
@@ -912,18 +925,18 @@ namespace CadDrawing
         {
             foreach (var part in drawingparts)
                 part.CreateEntity();
-            return drawingparts.Where(p => p.DrawingEntity != null).Select(p => (Entity)p.DrawingEntity).ToArray();
+            return drawingparts.Where(p => p.DrawingEntity != null).SelectMany(p => p.DrawingEntity.Entities).ToArray();
         }
 
         public override void CreateEntity()
         {
-            drawgrup = new EntityGroup();
-            drawgrup.Entities.AddRange(CreateDrawingEntities());
+            drawgrup = new EntityGroup(CreateDrawingEntities());
             foreach (var item in CadEntities)
             {
                 item.CreateEntity();
                 if (item.DrawingEntity != null)
-                    drawgrup.Entities.Add(item.DrawingEntity);
+                    foreach (var e in item.DrawingEntity.Entities)
+                        drawgrup.AddEntity(e);
             }
         }
 

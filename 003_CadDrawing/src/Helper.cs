@@ -19,6 +19,21 @@ namespace CadDrawing
             return V2T(point.x / currentZ.x , point.y / v2current.y, point.z/(v1current.z)) * V2(v1new, v2new, yv);
 
         }
+        /// <summary>
+        /// A row (x, y, z) times the matrix of the axes v1, v2, v3 as rows: x v1 + y v2 + z v3.
+        /// </summary>
+        static Row V2T(double x, double y, double z) => new Row { x = x, y = y, z = z };
+        static Axes V2(Vector3d v1, Vector3d v2, Vector3d v3) => new Axes { v1 = v1, v2 = v2, v3 = v3 };
+        struct Row
+        {
+            public double x, y, z;
+            public static Vector3d operator *(Row r, Axes a) => a.v1 * r.x + a.v2 * r.y + a.v3 * r.z;
+        }
+        struct Axes
+        {
+            public Vector3d v1, v2, v3;
+        }
+
         public static Vector3d ChangeAxisSystemNormal(Vector3d v1current, Vector3d v2current, Vector3d v1new, Vector3d v2new, Vector3d point)
         {
             var yv = (Vector3d.Cross(v1new, v2new));

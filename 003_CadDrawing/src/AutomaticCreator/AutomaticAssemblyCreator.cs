@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures;

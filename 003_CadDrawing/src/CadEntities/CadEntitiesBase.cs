@@ -71,7 +71,7 @@ namespace CadDrawing.CadEntities
         /// </summary>
         protected void SetEntities(Entity[] ents)
         {
-            ((Table)group).Entities = ents;
+            group.Entities = ents;
         }
         public EntityGroup DrawingEntity { 
             get

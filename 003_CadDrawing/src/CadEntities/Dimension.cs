@@ -294,8 +294,7 @@ public class Dimension : CadEntitiesBase, IDragableObject
             entities.Add(new LinedEntityCad(new Vector3d(a.x, a.y, 0), new Vector3d(b.x, b.y, 0), Color));
         }
         CreateLabelEntities(entities, CalculateLabelPosition(), dimpoints, locpoints);
-        group = new EntityGroup();
-        group.Entities.AddRange(entities);
+        group = new EntityGroup(entities.ToArray());
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -305,7 +304,7 @@ public class Dimension : CadEntitiesBase, IDragableObject
         {
             var at = Drawn(positioner.Locations[i]);
             entities.Add(new TextCadem(positioner.Labels[i], new Vector3d(at.x, at.y, 0), WW.Drawing.VerticalAlignmentStyle.Middle, WW.Drawing.HorizontalAlignmentStyle.Center,
-                WW.Math.Transformation.rotationAroundZ(System.Math.Atan2(workdirection.y, workdirection.x)), TextHeight / (ParentDrawing?.Scale ?? 1), newSystem.Drawing.Font("Arial", TextHeight, System.Drawing.GraphicsUnit.Millimeter)));
+                WW.Math.Transformation.rotationAroundZ(System.Math.Atan2(workdirection.y, workdirection.x)), TextHeight / (ParentDrawing?.Scale ?? 1), new System.Drawing.Font("Arial", TextHeight, System.Drawing.GraphicsUnit.Millimeter)));
         }
     }
 
@@ -333,8 +332,11 @@ public class Dimension : CadEntitiesBase, IDragableObject
     [MethodImpl(MethodImplOptions.NoInlining)]
     void IDragableObject.EntityDragEvent(object Sender, DragEventArgs e)
     {
-        // Dragging moves the dimension line across the points.
-        DimPointOfset += (float)(new Vector3d(e.Delta.x, e.Delta.y, 0)).Dot(ofsetdirection);
+        // Dragging moves the dimension line to the pointer.
+        var drawing = ParentDrawing;
+        var at = drawing == null ? new Vector2d(e.Ray.Origin.x, e.Ray.Origin.y) : drawing.TransformPointBack(new Vector2d(e.Ray.Origin.x, e.Ray.Origin.y)) * DrawingBase.ModelToMilimeter;
+        location = new Vector3d(at.x, at.y, 0);
+        DimPointOfset = 0;
         UpdatePoints();
     }
 

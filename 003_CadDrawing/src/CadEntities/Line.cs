@@ -1,4 +1,6 @@
 using Drawing;
+using Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Runtime.CompilerServices;
 using Color = System.Drawing.Color;
@@ -47,8 +49,7 @@ public class Line : CadEntitiesBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void CreateEntity()
     {
-        group = new ZENTEZO.Graphics.Drawing.Entities.EntityGroup();
-        group.Entities.Add(CreateLinedEntity());
+        group = new EntityGroup(new Entity[] { CreateLinedEntity() });
     }
 
     public override CadEntitiesBound calculatebound()

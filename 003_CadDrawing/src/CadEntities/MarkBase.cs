@@ -59,10 +59,10 @@ namespace CadDrawing.CadEntities
         public override void CreateEntity()
         {
             var corners = FramePoints(out var start);
-            group = new EntityGroup();
-            group.Entities.Add(new LinedEntityCad(System.Array.ConvertAll(new[] { corners[0], corners[1], corners[2], corners[3], corners[0] }, c => new Vector3d(c.x, c.y, 0))) { EntitType = EntityType.polygonline });
-            group.Entities.Add(new LinedEntityCad(new Vector3d(start.x, start.y, 0), new Vector3d(LeaderPoint.x, LeaderPoint.y, 0)));
-            group.Entities.Add(new TextCadem(Label ?? "", new Vector3d(LabelPosition.x, LabelPosition.y, 0), WW.Drawing.VerticalAlignmentStyle.Middle, WW.Drawing.HorizontalAlignmentStyle.Center, WW.Math.Transformation.identity, TextHeight / (ParentDrawing?.Scale ?? 1), new System.Drawing.Font("Arial", (float)TextHeight, System.Drawing.GraphicsUnit.Millimeter)));
+            group = new Drawing.Entities.EntityGroup();
+            group.AddEntity(new LinedEntityCad(System.Array.ConvertAll(new[] { corners[0], corners[1], corners[2], corners[3], corners[0] }, c => new Vector3d(c.x, c.y, 0))) { EntitType = EntityType.polygonline });
+            group.AddEntity(new LinedEntityCad(new Vector3d(start.x, start.y, 0), new Vector3d(LeaderPoint.x, LeaderPoint.y, 0)));
+            group.AddEntity(new Drawing.Entities.TextCadem(Label ?? "", new Vector3d(LabelPosition.x, LabelPosition.y, 0), WW.Drawing.VerticalAlignmentStyle.Middle, WW.Drawing.HorizontalAlignmentStyle.Center, WW.Math.Transformation.identity, TextHeight / (ParentDrawing?.Scale ?? 1), new System.Drawing.Font("Arial", (float)TextHeight, System.Drawing.GraphicsUnit.Millimeter)));
         }
 
         /// <summary>

@@ -102,9 +102,8 @@ public class Text : CadEntitiesBase
     public override void CreateEntity()
     {
         double h = height / (ParentDrawing?.Scale ?? 1);
-        group = new ZENTEZO.Graphics.Drawing.Entities.EntityGroup();
-        group.Entities.Add(new Drawing.Entities.TextCadem(label ?? "", new Vector3d(Position.x, Position.y, 0), WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Left,
-            WW.Math.Transformation.rotationAroundZ(rotation), h, new Font("Arial", (float)height, GraphicsUnit.Millimeter)));
+        group = new Drawing.Entities.EntityGroup(new ZENTEZO.Graphics.Drawing.Entities.Entity[] { new Drawing.Entities.TextCadem(label ?? "", new Vector3d(Position.x, Position.y, 0), WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Left,
+            WW.Math.Transformation.rotationAroundZ(rotation), h, new Font("Arial", (float)height, GraphicsUnit.Millimeter)) });
     }
 
     public override CadEntitiesBound calculatebound()

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Collections.Generic;
 using CadDrawing.CadEntities;
 using CadDrawing.Drawings;
 using Drawing.Entities;

@@ -5,7 +5,9 @@ namespace CadDrawing.DrawingPacking
         TopLeft,
         TopRight,
         BottomLeft,
-        BottomRight
+        BottomRight,
+        Other,
+        Main
     }
     public enum AligmentHorizontal
     {

@@ -72,13 +72,13 @@ namespace CadDrawing.DrawingPages
                 if (item.MaxWidth != null)
                     if (maxwidrth < item.MaxWidth)
                     {
-                        maxwidrth = item.MaxWidth;
+                        maxwidrth = item.MaxWidth.Value;
                       
                     }
                 if (item.MaxHeight != null)
                     if (maxheight < item.MaxHeight)
                     {
-                        maxheight = item.MaxHeight;
+                        maxheight = item.MaxHeight.Value;
                         
                     }
             }
@@ -90,33 +90,8 @@ namespace CadDrawing.DrawingPages
         /// </summary>
         public bool ExistDrawing(IDrawingPart part)
         {
-
-
-            foreach (var item in this.GetAllDrawing())
-            {
-                
-                if (item is IDrawingPart p)
-                { 
-                    if(p!=part&&p.Part.ID==part.Part.ID && p.Part.Name == part.Part.Name)
-                    {
-                        if (part is IGroupable && item is IGroupable)
-                            return true;
-                    }
-                }
-                // A groupable part also counts as present when a sector view already lists it.
-                // This does not apply when the part being checked is itself a sector view paper.
-                if (item is ModelSectorViewPaper sector&&part is IGroupable&&!(part is ModelSectorViewPaper))
-                {
-                    foreach (var item2 in sector.Partslist)
-                    {
-                        // This compares Part references, not IDs, unlike the check above.
-                        if (item2.Part == part.Part)
-                            return true;
-                    }
-                }
-            }
-              
-            return false;
+            // Drawings of one part, or of one assembly, by their naming source.
+            return GetAllDrawing().Any(d => d.Namingitem == part || (d is PartDrawing pd && pd.Part == part));
         }
 
        public DrawingPage(DrawingType pagetype,object namingsource) : this(pagetype)
@@ -131,7 +106,7 @@ namespace CadDrawing.DrawingPages
             subpageslist = new List<DrawingPage>();
             drawings = new List<PageElement>();
             drawgrup = new EntityGroup();
-            size = new PageSize(PageType.A3) { ParentPage = this };
+            size = new PageSize(DrawingPages.PageType.A3) { ParentPage = this };
             pagemargin = new Ofset(10);
             PagePadding = new Ofset(5);
             createtime = DateTime.Now;
@@ -276,9 +251,7 @@ namespace CadDrawing.DrawingPages
         /// <returns></returns>
         public PageElement FindPageElement(Vector2d location, bool Isscreencord)
         {
-            // A screen point is first turned into a page point by the attached drawer's scale.
-            if (Isscreencord && attacheddrawer != null && attacheddrawer.Zoom != 0)
-                location = location / attacheddrawer.Zoom;
+
             foreach (var item in drawings)
             {
                 var o = item.Origin;
@@ -435,7 +408,8 @@ namespace CadDrawing.DrawingPages
             {
                 item.CreateEntity();
                 if (item.DrawingEntity != null)
-                    drawgrup.Entities.Add(item.DrawingEntity);
+                    foreach (var e in item.DrawingEntity.Entities)
+                        drawgrup.AddEntity(e);
             }
         }
 
@@ -446,7 +420,7 @@ namespace CadDrawing.DrawingPages
 
         void IDragableObject.EntityDragEvent(object Sender, Drawing.DragEventArgs e)
         {
-            Origin += new Vector2d(e.Delta.x, e.Delta.y);
+            Origin = new Vector2d(e.Ray.Origin.x, e.Ray.Origin.y);
         }
 
         /// <summary>
@@ -551,7 +525,7 @@ namespace CadDrawing.DrawingPages
             double w = size.Width, h = size.Height;
             var border = new[] { new Vector3d(pagemargin.Left, pagemargin.Bottom, 0), new Vector3d(w - pagemargin.Right, pagemargin.Bottom, 0),
                 new Vector3d(w - pagemargin.Right, h - pagemargin.Top, 0), new Vector3d(pagemargin.Left, h - pagemargin.Top, 0), new Vector3d(pagemargin.Left, pagemargin.Bottom, 0) };
-            drawgrup.Entities.Add(new Drawing.Entities.LinedEntities.LinedEntityCad(border) { EntitType = EntityType.polygonline, Color = bordercolor });
+            drawgrup.AddEntity(new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(border) { EntitType = EntityType.polygonline, Color = bordercolor });
         }
 
         /// <summary>
@@ -564,7 +538,7 @@ namespace CadDrawing.DrawingPages
             if (autoarrange)
                 AutoArrangeDrawings(true);
             CreateEntity();
-            attacheddrawer?.Refresh();
+
             DrawingChanged?.Invoke(this);
         }
 
@@ -597,8 +571,8 @@ namespace CadDrawing.DrawingPages
             double right = size.Width - pagemargin.Right - PagePadding.Right, top = size.Height - pagemargin.Top - PagePadding.Top;
             foreach (var table in Tables)
             {
-                table.PlaceOnPage(right - table.GetWidth() * Tables.Table.TableScale, bottom);
-                bottom += table.GetHeight() * Tables.Table.TableScale + PagePadding.Bottom;
+                table.PlaceOnPage(right - table.GetWidth() * CadDrawing.Tables.Table.TableScale, bottom);
+                bottom += table.GetHeight() * CadDrawing.Tables.Table.TableScale + PagePadding.Bottom;
             }
             var rects = drawings.Select(d => new DrawingPacking.Rectangle(0, 0, (int)Math.Ceiling(d.Width) + PagePadding.GetTotalHorizontalOfset(), (int)Math.Ceiling(d.Height) + PagePadding.GetTotalVerticalOfset())).ToArray();
             var positioner = new DrawingPacking.Positioner(rects, (int)(right - left), (int)(top - bottom));
@@ -701,6 +675,11 @@ public   void SaveDxf()
         /// the flag should be turned off with this new page has been generted
         /// </summary>
         public PageStatus PageStatus { get => pagestatus; set => pagestatus = value; }
+
+        bool SubPageisNull()
+        {
+            return subpageslist == null || subpageslist.Count == 0;
+        }
 
         void IPageDrawing.ElementChanged()
         {

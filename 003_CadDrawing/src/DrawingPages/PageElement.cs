@@ -59,6 +59,10 @@ namespace CadDrawing.DrawingPages
         /// List.Remove drops only the first match and ignores connectors that are not in the list.
         /// </summary>
         public void RemoveConnectors(params DrawingConnectorBase[] connectors) { foreach (var item in connectors) connectorslist.Remove(item); }
+        /// <summary>
+        /// Takes a connector off this element.
+        /// </summary>
+        public void Delete(DrawingConnectorBase connector) { RemoveConnectors(connector); }
 
         public abstract void CalculateBound();
         public abstract void GetPageLocation(out double xmin, out double xmax, out double ymin, out double ymax);

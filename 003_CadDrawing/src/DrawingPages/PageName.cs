@@ -39,7 +39,7 @@ namespace CadDrawing.DrawingPages
             var da = GetAssemblysource();
             if (da!=null)
             {
-                return da.PartList.Count;
+                return da.Parts.Length;
             }
             return null;
         }

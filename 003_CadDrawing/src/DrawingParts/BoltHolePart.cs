@@ -16,6 +16,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class BoltHolePart : Part
     {
+        public BoltHolePart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         Part parentpart;
         internal Edge[] HoleEdges;
         /// <summary>
@@ -70,8 +74,8 @@ namespace CadDrawing.DrawingParts
 
         double CalculateHoleAxis(out Vector2d start, out Vector2d end)
         {
-            end = null;
-            start = null;
+            end = default;
+            start = default;
             return 0;
         }
 

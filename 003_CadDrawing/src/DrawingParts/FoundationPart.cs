@@ -6,6 +6,10 @@ namespace CadDrawing.DrawingParts
 {
     public class FoundationPart : Part
     {
+        public FoundationPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         /// <summary>
         /// Foundations never get a mark label.
         /// </summary>

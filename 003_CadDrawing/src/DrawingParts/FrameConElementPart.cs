@@ -14,6 +14,10 @@ namespace CadDrawing.DrawingParts
 {
     public class FrameConElementPart : PartFrameBase
     {
+        public FrameConElementPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         /// <summary>
         /// Null whenever the main part is not a Frame, because the as cast does not throw.
         /// </summary>

@@ -11,6 +11,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class FramePart : PartFrameBase
     {
+        public FramePart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Ismarkable()
         {

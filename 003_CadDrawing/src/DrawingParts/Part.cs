@@ -115,7 +115,7 @@ namespace CadDrawing.DrawingParts
             // The end points of the part's visible lines.
             return hiddensurfresult.Edges.Where(e => e.linetype == LineType.Visible)
                 .SelectMany(e => new[] { e.P1Real, e.P2Real }).Distinct()
-                .Select(p => new SnapsPoint(p, ParentDrawing.TransformPoint(p))).ToArray();
+                .Select(p => new SnapsPoint(p, ParentDrawing.ProjectPoint(p), ParentDrawing.TransformPoint(p), ParentDrawing)).ToArray();
         }
 
         /// <summary>
@@ -477,8 +477,7 @@ namespace CadDrawing.DrawingParts
         {
             var ents = new List<Entity>();
             CreateEntityInner(ents);
-            group = new EntityGroup();
-            group.Entities.AddRange(ents);
+            group = new EntityGroup(ents.ToArray());
         }
 
         /// <summary>
@@ -518,7 +517,7 @@ namespace CadDrawing.DrawingParts
             isselected = true;
             if (group != null && color != null)
                 foreach (var e in group.Entities)
-                    e.Color = color.Value;
+                    e.SetColor(color.Value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -527,7 +526,7 @@ namespace CadDrawing.DrawingParts
             isselected = false;
             if (group != null)
                 foreach (var e in group.Entities)
-                    e.Color = Color;
+                    e.SetColor(Color);
         }
 
         private bool isselected;

@@ -14,6 +14,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public abstract class PartFrameBase : Part
     {
+        protected PartFrameBase(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         /// <summary>
         /// The model frame this part draws.
         /// </summary>

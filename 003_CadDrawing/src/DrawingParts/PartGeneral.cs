@@ -9,6 +9,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class PartGeneral : Part
     {
+        public PartGeneral(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Ismarkable()
         {

@@ -11,6 +11,10 @@ namespace CadDrawing.DrawingParts
 {
     public class PlatePart : Part
     {
+        public PlatePart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         public PartPlate Plate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,6 +16,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class RebarPart : Part
     {
+        public RebarPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         public RebarBase Rebar
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -17,6 +17,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class WeldDrawingPart : Part
     {
+        public WeldDrawingPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         public WeldPart WeldPart
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

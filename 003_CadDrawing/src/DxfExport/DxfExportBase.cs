@@ -29,10 +29,10 @@ namespace CadDrawing.DxfExport
             switch (part.ParentObject)
             {
                 case ZENTEZO.Structures.StructureElements.Frames.Column _:
-                case ZENTEZO.Structures.StructureElements.Frames.SteelColumn _:
+
                     return LayerVisible_Column;
                 case ZENTEZO.Structures.StructureElements.Frames.Beam _:
-                case ZENTEZO.Structures.StructureElements.Frames.SteelBeam _:
+
                     return LayerVisible_Beam;
                 case ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate _:
                     return LayerVisible_Plate;

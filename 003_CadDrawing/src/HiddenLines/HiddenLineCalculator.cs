@@ -102,7 +102,7 @@ namespace CadDrawing.HiddenLines
             {
                 var key = solid.ParentObject ?? nullkey;
                 if (!groups.TryGetValue(key, out var group))
-                    groups[key] = group = new EdgeResultsGroup { ParentObject = solid.ParentObject, Results = new List<Edge>() };
+                    groups[key] = group = new EdgeResultsGroup { ParentObject = solid.ParentObject,Results = new List<EdgeResults.Edge>() };
                 if (solid.Edges != null)
                 {
                     foreach (var e in solid.Edges)

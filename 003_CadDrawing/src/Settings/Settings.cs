@@ -1,3 +1,4 @@
+using System.Linq;
 #region
 
 using System.Xml.Serialization;
@@ -45,6 +46,24 @@ namespace CadDrawing.Settings
 
         private void UpdateParentDrawing()
         {
+            ParentDrawing?.UpdateDrawingEntityies();
+        }
+
+        /// <summary>
+        /// The boxes of the kept ranges of a shortened drawing (drawing millimetres, shortened;
+        /// as in the model when isuncut is set); null when the drawing is not shortened.
+        /// </summary>
+        public Regions.ControlRegionBase[] CreateTransformedBoxesWithCuts(bool isuncut)
+        {
+            var drawing = ParentDrawing;
+            if (drawing?.CutsX == null || drawing.CutsX.Length == 0 || drawing.bound == null)
+                return null;
+            return drawing.CutsX.Select(c =>
+            {
+                var a = drawing.TransformPoint(new ZENTEZO.Graphics.Vector2d(c.Start / DrawingBase.ModelToMilimeter, 0));
+                var b = drawing.TransformPoint(new ZENTEZO.Graphics.Vector2d(c.End / DrawingBase.ModelToMilimeter, 0));
+                return (Regions.ControlRegionBase)new Regions.ControlRegion<HiddenLines.EdgeH> { xmin = isuncut ? c.Start : a.x, xmax = isuncut ? c.End : b.x, ymin = drawing.bound.MinYTransformed, ymax = drawing.bound.MaxYTransformed };
+            }).ToArray();
         }
 
         private void UpdateViews()

@@ -12,20 +12,20 @@ namespace CadDrawing.Tables
             SetPriority();
         }
         /// <summary>
-        /// Member 1, beam 2, plate 3, rectangle 4, other 5, bolt set 6. Tests run in this order, so
+        /// Member 1, profile part 2, plate 3, other connection part 4, other 5, bolts 6.Tests run in this order, so
         /// a part matching several types gets the first match.
         /// </summary>
         private void SetPriority()
         {
-            if (Part is BoltSetPart)
+            if (Part is ZENTEZO.Structures.Connections.Connectors.Connector)
                 Priority = 6;
-            else if (Part is MemberPart)
+            else if (Part is ZENTEZO.Structures.StructureElements.Frames.Frame)
                 Priority = 1;
-            else if (Part is BeamPart)
+            else if (Part is ZENTEZO.Structures.Connections.ConnectionParts.IContainFrameElement)
                 Priority = 2;
-            else if (Part is PlatePart)
+            else if (Part is ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)
                 Priority = 3;
-            else if (Part is RectanglePart)
+            else if (Part is ZENTEZO.Structures.Connections.ConnectionElement)
                 Priority = 4;
             else
                 Priority = 5;

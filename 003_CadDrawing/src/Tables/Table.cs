@@ -116,22 +116,18 @@ namespace CadDrawing.Tables
 
             isselected = false;
 
-            drawing.Entities.Clear();
+            drawing.Entities = new Entity[0];
             cellslist.Clear();
             UpdateTableInner();
             EntityGroup en = new EntityGroup();
             foreach (var cell in cellslist)
                 foreach (var drawing in cell.DrawCell())
-            en.Entities.Add(drawing);
+            en.AddEntity(drawing);
 
 
-            foreach (var x in drawing.Entities)
-            {
-                if (x.EntityDescription == null)
-                    drawing.Entities.Add(x);
-            }
             // Cell entities are placed after those the subclass added.
-            drawing.Entities.AddRange(en);
+            foreach (var x in en.Entities)
+                drawing.AddEntity(x);
          
             CreateEntity();
 
@@ -197,8 +193,8 @@ namespace CadDrawing.Tables
                     if (item.TextHeight == 0)
                     {
                         item.TextHeight = rows[item.Row].Height / 2;
-                        item.ValueHorizontalAling = HorizontalAling.Center;
-                        item.ValueVerticalAling = VerticalAling.Center;
+                        item.ValueHorizontalAling = ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.HorizontalAling.Center;
+                        item.ValueVerticalAling = ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.VerticalAling.Center;
                     }
                     if (item.RowSpan == 0) item.RowSpan = 1;
                     if (item.ColumnSpan == 0) item.ColumnSpan = 1;
@@ -209,8 +205,10 @@ namespace CadDrawing.Tables
         }
         public void CreateEntity()
         {
-            foreach (var e in drawing.Entities)
-                e.attechedcontainers.Clear();
+            // The cells' entities are the table's drawing; they are shown from the page's group.
+            if (page != null && drawing.Entities.Length > 0)
+                foreach (var e in drawing.Entities)
+                    page.DrawingEntity?.AddEntity(e);
         }
         public EntityGroup DrawingEntity { 
          get {

@@ -53,10 +53,17 @@ namespace Drawing.Entities
         }
 
         /// <summary>
-        /// The getter always returns null and the setter discards its value, whatever the
-        /// constructor stored.
+        /// The group's entities; setting them replaces the array.
         /// </summary>
-        public Entity[] Entities { get => null; set { } }
+        public Entity[] Entities { get => ents ?? new Entity[0]; set { ents = value; } }
+
+        /// <summary>
+        /// Marks the group deleted.
+        /// </summary>
+        public void Delete()
+        {
+            isdelete = true;
+        }
         /// <summary>
         /// Starts true, so a new group counts as needing an update until something clears it.
         /// </summary>

@@ -1,7 +1,7 @@
 using System.Drawing;
 using WW.Cad.Model.Entities;
 using WW.Drawing;
-using WW.Math;
+using Transformation = WW.Math.Transformation;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities.LinedEntities;
 

@@ -30,6 +30,27 @@ public class PartMarker : MarkBase
         var drawingpart = Part?.Drawingpart;
         if (drawingpart == null)
             return Part?.GetMarkLabel();
-        return string.Join(" ", MarkTypes.Select(t => drawingpart.GetMarkInfo(t)).Where(s => !string.IsNullOrEmpty(s)));
+        return string.Join(" ", MarkTypes.Select(t => GetMarkInfo(drawingpart, t)).Where(s => !string.IsNullOrEmpty(s)));
+    }
+
+    /// <summary>
+    /// The part's name, its assembly's name, its profile, material or length (millimetres).
+    /// </summary>
+    static string GetMarkInfo(IDrawingPart part, MarkInfoType type)
+    {
+        switch (type)
+        {
+            case MarkInfoType.PartName:
+                return part.Naming?.PartName;
+            case MarkInfoType.AssemblyName:
+                return part.Naming?.ParentAssembly?.Name ?? part.Naming?.PartName;
+            case MarkInfoType.Profile:
+                return part.GetProfileName();
+            case MarkInfoType.Material:
+                return part.GetMaterial();
+            case MarkInfoType.Length:
+                return part is ZENTEZO.Structures.StructureElements.Frames.Frame frame ? System.Math.Round(frame.Length * DrawingBase.ModelToMilimeter).ToString() : null;
+        }
+        return null;
     }
 }
