@@ -56,7 +56,7 @@ namespace CadDrawing
 
         private void PrepareCut()
         {
-            var parts = new IDrawingPart[] { Detail };
+            var parts = new IDrawingPart[] { Detail.DrawingPart };
 
             var strs = parts;
             var cutinfo = GetCutInfo();
@@ -72,13 +72,13 @@ namespace CadDrawing
         /// </summary>
         public override IDrawingPart[] GetDrawingPart()
         {
-            return new IDrawingPart[] { Detail };
+            return new IDrawingPart[] { Detail.DrawingPart };
         }
 
         internal override void CalculateHiddenLineinner(bool iscalculatemultithread)
         {
           
-            CalculateHiddenLine(new IDrawingPart[] { this.Detail }, iscalculatemultithread,out parteresult);
+            CalculateHiddenLine(new IDrawingPart[] { this.Detail.DrawingPart }, iscalculatemultithread,out parteresult);
         }
 
         internal override void CreateAutoDimensionsInner()

@@ -61,7 +61,12 @@ namespace ZENTEZO.Structures
         /// Density of steel used by the weight take-off, in kg per cubic unit of the model's
         /// area x length (default 7850 kg/m3 for a model in metres).
         /// </summary>
-        public double Density { get; set; } = 7850;
+        public double Density { get; set; } = SteelDensity;
+
+        /// <summary>
+        /// The density of structural steel (kg/m³), the structures' density unless set.
+        /// </summary>
+        public const double SteelDensity = 7850;
 
         /// <summary>
         /// The naming options of the model (listed first by GetAllObjects).

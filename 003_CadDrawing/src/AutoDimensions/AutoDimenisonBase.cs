@@ -12,6 +12,20 @@ namespace CadDrawing.AutoDimensions
         public abstract void Insert();
 
         /// <summary>
+        /// Where the bolts of a hole part are on its drawing (millimetres, not shortened).
+        /// </summary>
+        protected static ZENTEZO.Graphics.Vector3d[] HoleCenters(BoltHolePart holes)
+        {
+            var drawing = holes.ParentDrawing;
+            var positions = holes.HoleParent?.Calculate3dBoltPositions() ?? new ZENTEZO.Graphics.Vector3d[0];
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(positions, p =>
+            {
+                var v = drawing.ViewInfo.ProjectNew(p) * DrawingBase.ModelToMilimeter;
+                return new ZENTEZO.Graphics.Vector3d(v.x, v.y, 0);
+            }));
+        }
+
+        /// <summary>
         /// Adds a chain of dimensions between the points (drawing millimetres) of the part's
         /// drawing, its line placed level distance (paper millimetres, a DefaultValues step) out
         /// from the bound of all parts on the given side.

@@ -12,6 +12,48 @@ namespace ZENTEZO.Structures.Connections
         public Part[] JointParts => parts.ToArray();
 
         /// <summary>
+        /// The connection's parts drawn as one.
+        /// </summary>
+        public Namings.IDrawingPart DrawingPart => new Namings.DrawingPartGroup(parts.Cast<Namings.IDrawingPart>().ToArray());
+
+        /// <summary>
+        /// The connections of the element this one is a part of (a compound element).
+        /// </summary>
+        public DetailBase[] Parents => CompoundParentElement?.StructureElementDetails.Where(d => d != this).ToArray() ?? new DetailBase[0];
+
+        /// <summary>
+        /// The box around the connection's parts.
+        /// </summary>
+        public Graphics.BoundingBox BoundingBox
+        {
+            get
+            {
+                var box = CalculateBoundingBox();
+                if (box != null)
+                    return box.Value;
+                var points = ((Namings.IDrawingPart)DrawingPart).GetTechDrawingSolid(Namings.DrawingSolidOption.TechDrawing)
+                    .Where(s => s.Faces != null).SelectMany(s => s.Faces).SelectMany(f => f.Bound.Points).ToArray();
+                if (points.Length == 0)
+                    return default;
+                return new Graphics.BoundingBox
+                {
+                    Min = new Graphics.Vector3f((float)points.Min(p => p.x), (float)points.Min(p => p.y), (float)points.Min(p => p.z)),
+                    Max = new Graphics.Vector3f((float)points.Max(p => p.x), (float)points.Max(p => p.y), (float)points.Max(p => p.z))
+                };
+            }
+        }
+
+        /// <summary>
+        /// Axis 0, 1 or 2 of the connection's coordinate system: its first member's axes.
+        /// </summary>
+        public Graphics.Vector3d GetUcsAxis(int index)
+        {
+            var main = (Namings.IDrawingPart)ConnectionStructureElements.OfType<StructureElements.Frames.Frame>().FirstOrDefault() ?? parts.FirstOrDefault();
+            var ucs = Namings.DrawingPartGroup.CreateUcs(main);
+            return OrientationSystem.ToVector3d(index == 0 ? ucs.XAxis : index == 1 ? ucs.YAxis : ucs.ZAxis);
+        }
+
+        /// <summary>
         /// The connection's frames that meet another of its frames with their start (end) point.
         /// </summary>
         public List<ConnectionCuts.FrameCheckInfo> GetConnectedMembersStart() => GetConnectedMembers(true);

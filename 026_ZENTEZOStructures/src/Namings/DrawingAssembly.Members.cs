@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ZENTEZO.Structures.Namings
 {
     public partial class DrawingAssembly
@@ -6,5 +7,36 @@ namespace ZENTEZO.Structures.Namings
         /// How many assemblies are the same as this one.
         /// </summary>
         public int Count { get; set; }
+
+        /// <summary>
+        /// The structure the assembly's parts are in.
+        /// </summary>
+        public Structure Structure => Parts?.Select(p => p.Structure).FirstOrDefault(s => s != null);
+
+        /// <summary>
+        /// The assembly's parts drawn as one.
+        /// </summary>
+        public IDrawingPart DrawingPart => new DrawingPartGroup(Parts ?? new IDrawingPart[0]);
+
+        /// <summary>
+        /// The assembly's coordinate system, its main part's; made by UpdateUcsFunction.
+        /// </summary>
+        public OrientationSystem? UcsCoordinateSystem { get; private set; }
+
+        public void UpdateUcsFunction()
+        {
+            UcsCoordinateSystem = DrawingPartGroup.CreateUcs(MainPart ?? Parts?.FirstOrDefault());
+        }
+
+        /// <summary>
+        /// Axis 0, 1 or 2 (x, y, z) of the assembly's coordinate system.
+        /// </summary>
+        public Graphics.Vector3d GetUcsAxis(int index)
+        {
+            if (UcsCoordinateSystem == null)
+                UpdateUcsFunction();
+            var ucs = UcsCoordinateSystem.Value;
+            return OrientationSystem.ToVector3d(index == 0 ? ucs.XAxis : index == 1 ? ucs.YAxis : ucs.ZAxis);
+        }
     }
 }

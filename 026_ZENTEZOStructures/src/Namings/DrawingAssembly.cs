@@ -10,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.CongruentFinders;
 using System.Runtime.CompilerServices;
+using System.Linq;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
@@ -90,7 +91,8 @@ namespace ZENTEZO.Structures.Namings
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DrawingAssembly(IDrawingPart[] parts)
         {
-
+            Parts = parts;
+            setmainpart();
         }
 
         /// <summary>
@@ -99,6 +101,10 @@ namespace ZENTEZO.Structures.Namings
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void setmainpart()
         {
+            // The heaviest member, or the heaviest part when there is no member.
+            var frames = Parts.OfType<Frame>().ToArray();
+            var candidates = frames.Length > 0 ? frames : Parts;
+            MainPart = candidates.OrderByDescending(p => p.GetWeight()).FirstOrDefault();
         }
 
         /// <summary>
@@ -140,12 +146,12 @@ namespace ZENTEZO.Structures.Namings
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CalculateViewDirections(out Vector3d planereferencepoint, out Vector3d front, out Vector3d up, out Vector3d right)
         {
-            // An out parameter must be assigned on every path before the method returns; each of
-            // the four vectors is set here.
-            planereferencepoint = default;
-            front = default;
-            up = default;
-            right = default;
+            // The assembly seen across its main part: along the part's z axis, its x axis to the
+            // right, from its coordinate system's origin.
+            front = GetUcsAxis(2);
+            up = GetUcsAxis(1) * -1;
+            right = GetUcsAxis(0);
+            planereferencepoint = OrientationSystem.ToVector3d(UcsCoordinateSystem.Value.Origin);
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using System.Windows;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Namings
 {
@@ -47,13 +48,30 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetProfileName(this IDrawingPart value)
 		{
-			return default(string);
+			// A member's section name; a plate as PL thickness x width x length (millimetres).
+			switch (value)
+			{
+				case StructureElements.Frames.Frame frame:
+					return frame.Profile?.BaseSection?.SectionName ?? frame.Profile?.ToString();
+				case Connections.ConnectionParts.BaseParts.PartPlate plate:
+					plate.CalculateSize(out float l1, out float l2);
+					return "PL" + System.Math.Round(plate.Thickness * 1000) + "x" + System.Math.Round(System.Math.Min(l1, l2) * 1000) + "x" + System.Math.Round(System.Math.Max(l1, l2) * 1000);
+			}
+			return value?.ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double GetWeight(this IDrawingPart value)
 		{
-			return default(double);
+			// Kilograms, as the element or connection part works it out.
+			switch (value)
+			{
+				case StructureElement element:
+					return element.GetWeight();
+				case ConnectionElement part:
+					return part.GetWeight();
+			}
+			return 0;
 		}
 
 		/// <summary>
@@ -74,7 +92,14 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetMaterial(this IDrawingPart value)
 		{
-			return default(string);
+			switch (value)
+			{
+				case StructureElements.Frames.Frame frame:
+					return frame.FrameMaterial?.Name;
+				case Connections.ConnectionParts.BaseParts.PartPlate plate:
+					return plate.PlateMaterial?.Name;
+			}
+			return null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,7 +141,10 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static StructureElement[] GetConnectedStructureElements(this IDrawingPart value)
 		{
-			return default(StructureElement[]);
+			// The elements of the connections the part is in (the part itself left out).
+			var details = value is StructureElement element ? element.StructureElementDetails
+				: value is ConnectionElement part && part.ParentConnection != null ? new[] { part.ParentConnection } : new DetailBase[0];
+			return details.SelectMany(d => d.ConnectionStructureElements).Where(e => e != value).Distinct().ToArray();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -103,6 +103,7 @@ namespace ZENTEZO.Graphics {
         public Vector3d SafeNormalize(Vector3d fallback) => LengthSquared == 0 ? fallback : Normalize();
 
         public Vector3d Negated() => -this;
+        public Vector3d Mul(double d) => this * d;
         public Vector3d Inverse => -this;
         public Vector3d Revert() => -this;
         public Vector3d Clone() => this;

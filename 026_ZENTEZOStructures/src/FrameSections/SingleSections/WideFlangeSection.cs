@@ -1,5 +1,6 @@
 using CoreApi.Design.SectionClass;
 using SectionDesigner;
+using ZENTEZO.Graphics;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
@@ -19,6 +20,26 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
+        this.h = h;
+        this.d = h;
+        this.tw = tw;
+        this.tf = tf;
+        this.b = b;
+    }
+
+    /// <summary>
+    /// The I outline (12 corners, counter-clockwise, centred on the web), grown by the offset;
+    /// x across the flanges, y along the depth.
+    /// </summary>
+    public override Vector2d[] GetConnectivtyTestBound(double sectionboundofset)
+    {
+        double hb = b / 2 + sectionboundofset, hh = h / 2 + sectionboundofset, hw = tw / 2 + sectionboundofset, ft = tf;
+        return new[]
+        {
+            new Vector2d(-hb, -hh), new Vector2d(hb, -hh), new Vector2d(hb, -hh + ft), new Vector2d(hw, -hh + ft),
+            new Vector2d(hw, hh - ft), new Vector2d(hb, hh - ft), new Vector2d(hb, hh), new Vector2d(-hb, hh),
+            new Vector2d(-hb, hh - ft), new Vector2d(-hw, hh - ft), new Vector2d(-hw, -hh + ft), new Vector2d(-hb, -hh + ft)
+        };
     }
 
     /// <summary>

@@ -19,6 +19,30 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public FrameLocalAxis LocalAxis => new FrameLocalAxis(DirectionX, DirectionY, DirectionZ);
 
         /// <summary>
+        /// The member's solid for drawings: its section's outline (x across the member along
+        /// DirectionY, y along DirectionZ) drawn along it from DrawStart, its length long.
+        /// </summary>
+        internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
+        {
+            var outline = Profile?.SectionModel.Points;
+            if (outline == null || outline.Length < 3)
+                return base.GetTechDrawingSolidInner(drawoption);
+            var points = outline.Select(p => DrawStart + DirectionY * p.x + DirectionZ * p.y).ToArray();
+            var solid = SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length);
+            solid.ParentObject = this;
+            return new[] { solid };
+        }
+
+        /// <summary>
+        /// The member's weight in kilograms: its section's area times its length times the
+        /// structure's steel density.
+        /// </summary>
+        public override double GetWeight()
+        {
+            return (FrameDesign?.CrossSectionArea ?? 0) * Length * (Structure?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
+        }
+
+        /// <summary>
         /// The member's section profile (SectionProfileModel).
         /// </summary>
         public SectionContainer Profile { get => SectionProfileModel; set => SectionProfileModel = value; }

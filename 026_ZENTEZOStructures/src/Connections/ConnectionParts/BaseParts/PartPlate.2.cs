@@ -40,7 +40,18 @@ public partial class PartPlate : Part, IContainModel, IMoveObject
 
     public double GetArea()
     {
-        return 0;
+        // The outline's area (shoelace formula), in square metres.
+        var points = PlatePoints;
+        if (points == null || points.Length < 3)
+            return 0;
+        double area = 0;
+        for (int i = 0; i < points.Length; i++)
+        {
+            var a = points[i];
+            var b = points[(i + 1) % points.Length];
+            area += a.x * b.y - b.x * a.y;
+        }
+        return Math.Abs(area) / 2;
     }
 
     public Vector3d CalculateMassCenter()

@@ -310,7 +310,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		}
 		public override double GetWeight()
 		{
-			return 0;
+			// Area times thickness times the structure's steel density, in kilograms.
+			return GetArea() * Thickness * ((Structure ?? ParentConnection?.Structure)?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
 		}
 		public FrameSteelMaterial PlateMaterial
 		{
