@@ -373,14 +373,31 @@ namespace CadDrawing
 
         private HiddenSolid[] CreateSolid(IDrawingPart stpart)
         {
-            return CreateSolidInner(stpart).Where(s => s.Faces != null && s.Faces.Length > 0).Select(s =>
+            return CreateSolidInner(stpart).Where(s => s != null && s.Faces != null && s.Faces.Length > 0).Select(s =>
             {
+                // Faces that enclose no area (no triangles) are left out.
+                if (!s.Faces.All(IsAreaFace))
+                    s = new Solid(s.Faces.Where(IsAreaFace).ToArray()) { ParentObject = s.ParentObject };
                 // Solids of a group of parts say which part they belong to; the others belong to
                 // the part drawn.
                 if (s.ParentObject == null)
                     s.ParentObject = stpart;
                 return new HiddenSolid(s, bound) { HiddenLineExceptType = s.HiddenLineExceptType ?? new Type[0], HiddenLineTestType = s.HiddenLineTestType };
-            }).ToArray();
+            }).Where(h => h.faces.Length > 0).ToArray();
+        }
+
+        static bool IsAreaFace(SolidFace face)
+        {
+            if (face.Bound?.Points == null || face.Bound.Points.Distinct().Count() < 3)
+                return false;
+            try
+            {
+                return face.Triangles?.Indices?.Length >= 3;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         private Solid[] CreateSolidInner(IDrawingPart stpart)
@@ -976,7 +993,7 @@ namespace CadDrawing
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Drawing.Entities.IDragableObject.DraggingEnd(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        void Drawing.Entities.IDragableObject.DraggingEnd(object sender, System.EventArgs e)
         {
         }
 

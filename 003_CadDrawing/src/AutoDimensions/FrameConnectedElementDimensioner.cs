@@ -1,4 +1,5 @@
 using CadDrawing.DrawingParts;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using System.Runtime.CompilerServices;
@@ -39,7 +40,9 @@ namespace CadDrawing.AutoDimensions
                 points.Add(new Vector3d(System.Math.Max(b.Left, System.Math.Min(b.Right, ob.Left)), b.Bottom, 0));
                 points.Add(new Vector3d(System.Math.Max(b.Left, System.Math.Min(b.Right, ob.Right)), b.Bottom, 0));
             }
-            AddDimension(part, points.ToArray(), DimPosition.Bottom, DefaultValues.subelementsdim);
+            // Parts at the frame's ends only repeat its length.
+            if (points.Select(p => System.Math.Round(p.x)).Distinct().Count() > 2)
+                AddDimension(part, points.ToArray(), DimPosition.Bottom, DefaultValues.subelementsdim);
         }
     }
 }

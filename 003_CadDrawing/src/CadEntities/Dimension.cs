@@ -323,7 +323,7 @@ public class Dimension : CadEntitiesBase, IDragableObject
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    void IDragableObject.DraggingEnd(object sender, MouseButtonEventArgs e)
+    void IDragableObject.DraggingEnd(object sender, System.EventArgs e)
     {
         UpdatePoints();
         CreateEntity();

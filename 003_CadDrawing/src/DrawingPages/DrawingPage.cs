@@ -413,7 +413,7 @@ namespace CadDrawing.DrawingPages
             }
         }
 
-        void IDragableObject.DraggingEnd(object sender, MouseButtonEventArgs e)
+        void IDragableObject.DraggingEnd(object sender, System.EventArgs e)
         {
             UpdatePage(false);
         }

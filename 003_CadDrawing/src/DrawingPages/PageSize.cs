@@ -121,15 +121,15 @@ namespace CadDrawing.DrawingPages
         }
 
         /// <summary>
-        /// The smallest sheet, no larger than maxtype, whose area holds width by height (either way
-        /// round); maxtype itself when none does.
+        /// The smallest sheet, no larger than maxtype, that holds width by height; maxtype itself
+        /// when none does.
         /// </summary>
         public static PageType FindPageType(double width, double height, PageType maxtype)
         {
             for (int i = sheetsizes.Length - 1; i >= (int)maxtype; i--)
             {
                 var s = sheetsizes[i];
-                if ((width <= s[0] && height <= s[1]) || (width <= s[1] && height <= s[0]))
+                if (width <= s[0] && height <= s[1])
                     return (PageType)i;
             }
             return maxtype;

@@ -123,8 +123,8 @@ namespace CadDrawing.DrawingParts
     }
 
     /// <summary>
-    /// The ranges of the drawing's x that the shortening must keep: around each other part (by
-    /// the space between cut parts) and the ends of the main parts; and the other parts' bounds.
+    /// The ranges of the drawing's x that the shortening must keep: around each other part and at
+    /// the ends of the main parts (the minimum cut length); and the other parts' bounds.
     /// </summary>
     public class BoundCalulator
     {
@@ -142,7 +142,7 @@ namespace CadDrawing.DrawingParts
 
         public BoundCalulator CalculateBounds(DrawingBound bounds)
         {
-            double margin = drawing.SpaceBetweenCutParts / 2.0;
+            double margin = drawing.MinumumCutLength;
             boundaries = otherparts.Select(p => p.CalculateBondary(bounds)).ToArray();
             foreach (var b in boundaries)
                 relateSegments.Add(new partsegment(b.Min.x - margin, b.Max.x + margin));

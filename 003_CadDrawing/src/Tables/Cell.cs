@@ -75,10 +75,10 @@ namespace CadDrawing.Tables
         public Entity [] DrawCell()
         {
             var start= ParentTable.rows.Take(Row).Sum(r => r.Height);
-            int end = start + ParentTable.rows[Row].Height*rowspan;
+            int end = start + ParentTable.rows[Row].Height*rowspan + ParentTable.TableOrigin.y;
 
             int startcolumn = ParentTable.columns.Take(Column).Sum(c => c.Width);
-            int endcolumn = startcolumn+ParentTable.columns[Column].Width*columnspan;
+            int endcolumn = startcolumn+ParentTable.columns[Column].Width*columnspan + ParentTable.TableOrigin.x;
 
             int y = start + +ParentTable.TableOrigin.y;
             int x = startcolumn + ParentTable.TableOrigin.x;

@@ -125,7 +125,7 @@ namespace Drawing.Manipulators
             get { return this.gr; }
         }
 
-        void IDragableObject.DraggingEnd(object Sender, System.Windows.Input.MouseButtonEventArgs e)
+        void IDragableObject.DraggingEnd(object Sender, System.EventArgs e)
         {
            
         }

@@ -148,11 +148,28 @@ namespace ZENTEZO.Structures.Connections
         }
         public SolidL.Solid[] GetTechDrawingSolid(DrawingSolidOption drawoption)
         {
-            return null;
+            // As for structure elements: a failure to build the solids gives null, nothing to draw.
+            try
+            {
+                return GetTechDrawingSolidlockable(drawoption);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
         private SolidL.Solid[] GetTechDrawingSolidlockable(DrawingSolidOption boltoption)
         {
-            return null;
+            // The part's solids, each belonging to the part unless the part says otherwise.
+            lock (this)
+            {
+                var solids = GetTechDrawingSolidInner(boltoption, out bool assingautoparentobject);
+                if (assingautoparentobject && solids != null)
+                    foreach (var solid in solids)
+                        if (solid != null && solid.ParentObject == null)
+                            solid.ParentObject = this;
+                return solids;
+            }
         }
         /// <summary>
         /// Overrides must assign the out flag on every path; the base sets it to true and returns

@@ -1,0 +1,65 @@
+using System.IO;
+using System.Linq;
+using CadDrawing.AutomaticCreator;
+using CadDrawing.DrawingPages;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class CadDrawingTests
+    {
+        // The shop drawing of a column with its base plate, saved as DXF: the column's outline
+        // lines, its length dimension and the material list with the parts' weights.
+        [Fact]
+        public void ColumnAssemblyDrawingSavedAsDxfHoldsOutlineAndMaterialList()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            var column = new SteelColumn(new Vector3d(0, 0, 0.01), new Vector3d(0, 0, 3.01), hea, steel);
+            structure.Frames.Add(column);
+            column.Naming.PartName = "C1";
+            var plate = new PartPlate { Position = new Vector3d(0, 0, 0.01), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1) };
+            plate.SetPlatePoints(new Vector2d(-0.2, -0.15), new Vector2d(0.2, -0.15), new Vector2d(0.2, 0.15), new Vector2d(-0.2, 0.15));
+            plate.Thickness = 0.02f;
+            plate.Naming = new NamingOption(plate) { PartName = "P1" };
+            var assembly = new DrawingAssembly(new IDrawingPart[] { column, plate });
+
+            var page = new DrawingPage(DrawingType.Assembly, assembly);
+            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
+            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "C1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
+            var path = Path.GetTempFileName();
+            pages[0].SaveDxf(path);
+            var dxf = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
+            File.Delete(path);
+
+            // Pairs of group code and value; the entities are in the ENTITIES section.
+            var pairs = Enumerable.Range(0, dxf.Length / 2).Select(i => (code: dxf[2 * i], value: dxf[2 * i + 1])).ToArray();
+            int entities = System.Array.FindIndex(pairs, p => p.code == "2" && p.value == "ENTITIES");
+            // The column's lines are on its layer: the two views fit an A3 sheet side by side at
+            // 1:20, so the unshortened view's long edges are 3000 / 20 = 150 mm.
+            var lines = Enumerable.Range(entities, pairs.Length - entities).Where(i => pairs[i].value == "LINE" && pairs[i].code == "0")
+                .Select(i => pairs.Skip(i + 1).TakeWhile(p => p.code != "0").ToDictionary(p => p.code, p => p.value)).ToArray();
+            double Length(System.Collections.Generic.Dictionary<string, string> l) => new Vector2d(double.Parse(l["11"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["10"], System.Globalization.CultureInfo.InvariantCulture),
+                double.Parse(l["21"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["20"], System.Globalization.CultureInfo.InvariantCulture)).Length;
+            Assert.Contains(lines, l => l["8"] == "Column" && System.Math.Abs(Length(l) - 150) < 0.01);
+            Assert.Contains(lines, l => l["8"] == "Plate");
+            // The column is 3000 mm long; the material list has its mark, section and weight:
+            // 0.00538 m2 x 3 m x 7850 kg/m3 = 126.7 kg, written truncated as 126; the plate
+            // 0.4 x 0.3 x 0.02 m x 7850 = 18.84 kg, written 18.
+            var texts = pairs.Where(p => p.code == "1").Select(p => p.value).ToArray();
+            Assert.Contains("3000", texts);
+            Assert.Contains("C1", texts);
+            Assert.Contains("HEA200", texts);
+            Assert.Contains("126", texts);
+            Assert.Contains("18", texts);
+        }
+    }
+}
