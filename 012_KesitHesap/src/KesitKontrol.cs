@@ -3,33 +3,25 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
-using DesignMap;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Shells;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.Structures.StructureElements.Nodes;
 using ZENTEZO.Structures.StructureElements;
 using KesitHesap.Conn;
 using Genel;
-using KesitHesap.ConnModel;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Serialization;
-using STA.SapFiDllCore;
-using STA.StaEngine;
-using STA.Models.SolvePreparation;
-using STA.Models.SectionSeparation;
 using ZENTEZO.Graphics;
+using static KesitHesap.DesignMap;
 using static KesitHesap.KesitKontrol.StaticResultOrganiser.ResultFrame;
 using static KesitHesap.KesitKontrol.StaticResultOrganiser.ResultFrame.TasarimOzelDurum;
-using static GenTasFonk.GenTas;
 using Tesir = ZENTEZO.FiniteElements.Results.FrameResult;
 
 namespace KesitHesap
 {
-    public class KesitKontrol : Savable
+    public partial class KesitKontrol : Savable
     {
         /// <summary>
         /// Not serialized, so this list does not survive a save and load with the rest of
@@ -650,19 +642,6 @@ namespace KesitHesap
         {
         }
 
-        /// <summary>
-        /// There are no parameters to infer T from, so every call must name T explicitly.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static List<AyniTasarimBase> BenzerGruplandir<T>() where T : IConnectionAyniTasar
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        List<AyniTasarimBase> BirlesimGrupOlustur()
-        {
-            return null;
-        }
         #endregion
     }
 }

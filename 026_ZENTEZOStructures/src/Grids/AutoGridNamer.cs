@@ -87,8 +87,8 @@ namespace ZENTEZO.Structures.Grids
                     GridLine grid1 = xgrids[i] as GridLine;
                     GridLine grid2 = xgrids[j] as GridLine;
 
-                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length();
-                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length();
+                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length;
+                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length;
 
                     if (Math.Round(uzunluk1, 6) > Math.Round(uzunluk2, 6))
                     {
@@ -126,8 +126,8 @@ namespace ZENTEZO.Structures.Grids
                     GridLine grid1 = ygrids[i] as GridLine;
                     GridLine grid2 = ygrids[j] as GridLine;
 
-                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length();
-                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length();
+                    double uzunluk1 = (grid1.EndPoint - grid1.StartPoint).Length;
+                    double uzunluk2 = (grid2.EndPoint - grid2.StartPoint).Length;
 
                     if (Math.Round(uzunluk1, 6) > Math.Round(uzunluk2, 6))
                     {
@@ -175,12 +175,12 @@ namespace ZENTEZO.Structures.Grids
         public static void CattegoryGris(GridLine[] grids, out GridLine[] xler , out GridLine[] yler)
         {
             xler = grids
-                    .Where(m => (m.EndPoint.X - m.StartPoint.X).IsZero())
+                    .Where(m => Math.Abs(m.EndPoint.X - m.StartPoint.X) < 1e-9)
                     .OrderBy(m => m.StartPoint.X)
                     .ToArray();
 
             yler = grids
-                   .Where(m => (m.EndPoint.Y - m.StartPoint.Y).IsZero())
+                   .Where(m => Math.Abs(m.EndPoint.Y - m.StartPoint.Y) < 1e-9)
                    .OrderBy(m => m.StartPoint.Y)
                    .ToArray();
 
@@ -222,10 +222,9 @@ namespace ZENTEZO.Structures.Grids
             {
                 if(grid is GridLineX)
                 {
-                    // The index is the count of X lines west of this one minus one, so the
-                    // westmost line gets null. Example with locations 0, 5, 10: the line at 5 gets
-                    // "A", the one at 10 gets "B".
-                    var westxgrids = grids.Where(m => (m as GridLineX).Location < grid.Location).OrderBy(m => (m as GridLineX).Location);
+                    // The index is the count of X lines west of this one, so the westmost line
+                    // gets "A". Example with locations 0, 5, 10: the line at 5 gets "B".
+                    var westxgrids = grids.OfType<GridLineX>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 
@@ -244,7 +243,7 @@ namespace ZENTEZO.Structures.Grids
                 {
                     // The index is the count of Y lines with a greater Location, so the line with
                     // the largest Location gets "A".
-                    var eastygrids = grids.Where(m => (m as GridLineY).Location > grid.Location).OrderBy(m => (m as GridLineY).Location);
+                    var eastygrids = grids.OfType<GridLineY>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
@@ -263,7 +262,7 @@ namespace ZENTEZO.Structures.Grids
 
         /// <summary>
         /// Mirrors getcharname with the sides swapped: the X line with the largest Location gets
-        /// "1", the Y line with the smallest gets null.
+        /// "1", the Y line with the smallest gets "1".
         /// </summary>
         private static string getnumbername(GridLine grid,GridSystem system)
         {
@@ -273,7 +272,7 @@ namespace ZENTEZO.Structures.Grids
             {
                 if (grid is GridLineX)
                 {
-                    var eastygrids = grids.Where(m => (m as GridLineX).Location > grid.Location).OrderBy(m => (m as GridLineX).Location);
+                    var eastygrids = grids.OfType<GridLineX>().Where(m => m.Location > grid.Location).OrderBy(m => m.Location);
 
                     int index = eastygrids.Count();
 
@@ -285,7 +284,7 @@ namespace ZENTEZO.Structures.Grids
                 }
                 else if (grid is GridLineY)
                 {
-                    var westxgrids = grids.Where(m => (m as GridLineY).Location < grid.Location).OrderBy(m => (m as GridLineY).Location);
+                    var westxgrids = grids.OfType<GridLineY>().Where(m => m.Location <= grid.Location).OrderBy(m => m.Location);
 
                     int index = westxgrids.Count() - 1;
 

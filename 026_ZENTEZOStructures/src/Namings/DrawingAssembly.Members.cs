@@ -1,4 +1,5 @@
 using System.Linq;
+
 namespace ZENTEZO.Structures.Namings
 {
     public partial class DrawingAssembly
@@ -37,6 +38,14 @@ namespace ZENTEZO.Structures.Namings
                 UpdateUcsFunction();
             var ucs = UcsCoordinateSystem.Value;
             return OrientationSystem.ToVector3d(index == 0 ? ucs.XAxis : index == 1 ? ucs.YAxis : ucs.ZAxis);
+        }
+
+        /// <summary>
+        /// Sum of the volumes of the assembly's parts.
+        /// </summary>
+        public double GetVolumeAssembly()
+        {
+            return (Parts ?? new IDrawingPart[0]).Sum(d => d.GetVolume());
         }
     }
 }

@@ -1,4 +1,6 @@
+using FeMesher;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Loads;
@@ -157,8 +159,9 @@ namespace ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreteAndUpdateChord()
         {
-            TopChord.Chord = AxisRepresentationFrame;
-            BottomChord.Chord = TopChordFrame;
+            // The chords lie on the axis frame and on the top chord frame.
+            TopChord = new Chord(AxisRepresentationFrame.Points);
+            BottomChord = new Chord(TopChordFrame.Points);
         }
 
         /// <summary>
