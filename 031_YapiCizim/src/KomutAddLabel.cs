@@ -1,7 +1,7 @@
 using Genel;
-using Genel.WpfOglControl;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static Genel.WpfOglControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System.Collections.Generic;
 using static YapiCizim.CizimOps;
@@ -12,6 +12,8 @@ namespace YapiCizim
     {
         private class KomutAddLabel : ControlBos
         {
+            internal KomutAddLabel(IDrawingEditor editor) : base(editor) { }
+
             internal static void EtiketNoktasi(Vec2 nokta, IDrawingEditor editor, ref Vec2[] lt, ref CizimBlok.IYapiElmEnties cbs, ref CizimBlok p) { }
 
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }
