@@ -212,7 +212,7 @@ namespace ZENTEZO.Structures.Connections
             return default(ZENTEZO.Graphics.Vector3f);
         }
 
-        public Structure Structure { get;  } = null;
+        public Structure Structure => ParentConnection?.Structure;
 
 
         /// <summary>
@@ -298,8 +298,7 @@ namespace ZENTEZO.Structures.Connections
 
         public virtual void Create()
         {
-            
-            
+            CreateInner();
         }
         protected virtual void CreateInner()
         {
@@ -307,7 +306,7 @@ namespace ZENTEZO.Structures.Connections
 
         public void Update()
         {
-           
+            UpdateInner();
         }
         private void UpdateGeometricconstaint()
         {

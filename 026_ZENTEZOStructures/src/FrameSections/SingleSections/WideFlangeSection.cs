@@ -9,8 +9,8 @@ using System.ComponentModel;
 namespace ZENTEZO.Structures.FrameSections.SingleSections;
 
 /// <summary>
-/// Single wide-flange section. The parameterless constructor leaves all dimensions at zero; they
-/// come only through the setters.
+/// Single wide-flange section: height h, web thickness tw, flange thickness tf, flange width b.
+/// The parameterless constructor leaves all dimensions at zero; they come through the setters.
 /// </summary>
 public partial class WideFlangeSection : GeometricSection, IWideFlange
 {
@@ -148,12 +148,12 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public override float GetMinThicknes()
     {
-        return default;
+        return System.Math.Min(tw, tf);
     }
 
     public override float GetMaxThicknes()
     {
-        return default;
+        return System.Math.Max(tw, tf);
     }
 
     #endregion section dimention staging
