@@ -7,6 +7,7 @@ using ZENTEZO.Structures.ConcreteRebar;
 using ZENTEZO.Structures.Namings;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {
@@ -16,6 +17,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class WeldDrawingPart : Part
     {
+        public WeldDrawingPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         public WeldPart WeldPart
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
