@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
@@ -27,7 +29,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            editor_section.SetSource(objects);
+            editor_section.SetData(new MultiValueProperty(nameof(FramePartBase.Section), objects.OfType<FramePartBase>().ToArray()));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
@@ -27,7 +28,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            editor_size.SetSource(objects);
+            editor_size.SetData(objects.OfType<GirtPurlinGusset>().ToArray(), objects);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
@@ -28,7 +29,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            editor_splice.SetSource(objects);
+            editor_splice.SetData(objects.OfType<PartShearPlateFullDepth>().ToArray());
         }
 
         /// <summary>

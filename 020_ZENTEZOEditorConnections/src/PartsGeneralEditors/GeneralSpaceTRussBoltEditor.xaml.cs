@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts;
 
@@ -26,10 +27,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Only the first argument is read. An empty array throws IndexOutOfRangeException, and
-            // an object that is not a TrussJointSphereBolt throws InvalidCastException.
-            TrussJointSphereBolt derivedClassPolygon = (TrussJointSphereBolt)objects[0];
-            spacetrusseditor.SetSource(derivedClassPolygon);
+            spacetrusseditor.SetData(objects.OfType<TrussJointSphereBolt>().ToArray());
         }
         /// <summary>
         /// Nothing in this class assigns Header, so it returns null.

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 
@@ -26,10 +27,7 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // Only the first element is read; further arguments are ignored. A wrong type throws
-            // InvalidCastException, and null passes the cast and reaches the sub-editor.
-            SplicePlate derivedClassPolygon = (SplicePlate)objects[0];
-            editor_splice.SetSource(derivedClassPolygon);
+            editor_splice.SetData(objects.OfType<SplicePlate>().ToArray());
         }
         /// <summary>
         /// No code here sets Header, so it stays null.
