@@ -1,7 +1,7 @@
 using Genel;
-using Genel.WpfOglControl;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static Genel.WpfOglControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System.Collections.Generic;
 using static YapiCizim.CizimOps;
@@ -15,6 +15,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutBirlesEkle : ControlBos
         {
+            internal KomutBirlesEkle(IDrawingEditor editor) : base(editor) { }
+
             /// <summary>
             /// Omitting the argument passes false, so a plain Birlestir() call is the same as
             /// Birlestir(false); true must be passed explicitly.
