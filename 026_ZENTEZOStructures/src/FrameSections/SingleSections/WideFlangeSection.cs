@@ -107,7 +107,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     WideFlangeSection IWideFlange.GetWideFlange()
     {
-        return null;
+        return this;
     }
 
     public override string ConvertToString()
