@@ -4,8 +4,22 @@ using ZENTEZO.Structures.Namings;
 namespace ZENTEZO.Structures
 {
     // Members the tools (identical parts, clash check, copies) use.
+    /// <summary>
+    /// The kind of model: the program's own, or one read from a Lantavia scaffold file.
+    /// </summary>
+    public enum STModelManagerType
+    {
+        ZENTEZO,
+        LANTAVIA_V2,
+    }
+
     public partial class Structure
     {
+        /// <summary>
+        /// A model read from a Lantavia file is of that kind.
+        /// </summary>
+        public STModelManagerType ActiveModelType => string.IsNullOrEmpty(LANTAVIAFile) ? STModelManagerType.ZENTEZO : STModelManagerType.LANTAVIA_V2;
+
         /// <summary>
         /// Set while the copier makes elements (in parallel for large copies).
         /// </summary>

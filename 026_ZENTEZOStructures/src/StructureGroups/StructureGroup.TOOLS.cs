@@ -48,6 +48,14 @@ namespace ZENTEZO.Structures.StructureGroups
         }
 
         /// <summary>
+        /// One of the elements is a member of the group.
+        /// </summary>
+        public bool HaveCommonElement(StructureBaseElement[] elements)
+        {
+            return Elements.Any(e => elements.Contains(e));
+        }
+
+        /// <summary>
         /// Every member of the group has been copied.
         /// </summary>
         public bool ElementCopyExist()

@@ -17,25 +17,11 @@ namespace ZENTEZO.Structures.Updaters
             var dets = details.Where(x => x.IsDependent).ToArray();
             if (dets.Length > 0)
             {
-                var dpts = dets.Select(x => x.DependentAssembly.Parent.ID).ToArray();
-                var asberlerdependent = extensions.GetAltKumeler(master.SortedPrimaryAssemblysGlobal);
-                // Keeps only the sub-assembly sets whose main assembly is a parent of a dependent
-                // detail.
-                asberlerdependent = asberlerdependent.Where(x => dpts.Contains(x.Ana.ID)).ToArray();
+                // The details that hang on a dependent detail are updated with it.
+                var asberlerdependent = dets.SelectMany(x => x.DetailConnections).Distinct().ToArray();
                 for (int i = 0; i < asberlerdependent.Length; i++)
                 {
-                    var elements = asberlerdependent[i];
-                    for (int k = 0; k < elements.Alt.Length; k++)
-                    {
-                        var assembly = elements.Alt[k];
-                        var asbser = assembly.OrginalAssemblySeries;
-                        var asserbs = master.GetAllElementsInAssemblySeries(asbser);
-                        for (int l = 0; l < asserbs.Length; l++)
-                        {
-                            var eleman = asserbs[l];
-                            stack.Add(new UpdateStack(new object[] { master.FindConnectionItem(eleman) }));
-                        }
-                    }
+                    stack.Add(new UpdateStack(new object[] { asberlerdependent[i] }));
                 }
             }
             return stack;

@@ -18,14 +18,15 @@ namespace ZENTEZO.Structures.Updaters
             //multitread da sorunlar çıkarıyor
             List<StructureElement> fonstack = new List<StructureElement>(elements);
 
+            var master = fonstack.FirstOrDefault()?.Structure ?? Global.DegiskenlikMerkezi.CurrentContainer.Structure;
             switch (master.ActiveModelType)
             {
                 case STModelManagerType.LANTAVIA_V2:
                     // In this model type only concrete elements are used to look up details and
                     // groups, while the stack itself still holds all given elements.
                     var zentezo4celements = fonstack.Where(Extensions.IsConcreteElement_LANTAVIA).ToArray();
-                    var zentezo4ddetails = finddetailfromElements(zentezo4celements);
-                    var zentezo4cgroups = FindDependencyGroups(zentezo4celements);
+                    var zentezo4ddetails = finddetailfromElements(master, zentezo4celements);
+                    var zentezo4cgroups = FindDependencyGroups(master, zentezo4celements);
 
                     var zentezo4cstack = new UpdateStack(fonstack.OfType<StructureBaseElement>().ToArray());
                     zentezo4cstack.Add(DetailEffectedFinder.FindDetailEffectedObjects(zentezo4ddetails));
@@ -36,8 +37,8 @@ namespace ZENTEZO.Structures.Updaters
 
                     return zentezo4cstack;
                 default:
-                    var elementDetails = finddetailfromElements(fonstack.ToArray());
-                    var elementGroups = FindDependencyGroups(fonstack.ToArray());
+                    var elementDetails = finddetailfromElements(master, fonstack.ToArray());
+                    var elementGroups = FindDependencyGroups(master, fonstack.ToArray());
 
                     var elementStack = new UpdateStack(fonstack.OfType<StructureBaseElement>().ToArray());
                     elementStack.Add(DetailEffectedFinder.FindDetailEffectedObjects(elementDetails));
@@ -50,18 +51,18 @@ namespace ZENTEZO.Structures.Updaters
         /// <summary>
         /// A detail matches when any of its entries points to one of the given elements.
         /// </summary>
-        private static DetailBase[] finddetailfromElements(params StructureElement[] elements)
+        private static DetailBase[] finddetailfromElements(Structure master, params StructureElement[] elements)
         {
             //detaylar tüm elemanlar için arandı
-            var details = master.Details.Where(x => x.Elements.Any(s => elements.Contains(s.Element))).ToArray();
+            var details = master.Details.Where(x => x.structures.Any(s => elements.Contains(s))).ToArray();
             return details;
         }
         /// <summary>
         /// Groups are matched by sharing at least one element with the given set.
         /// </summary>
-        private static StructureGroup[] FindDependencyGroups(params StructureElement[] elements)
+        private static StructureGroup[] FindDependencyGroups(Structure master, params StructureElement[] elements)
         {
-            var groups = master.Groups.Where(x => x.HaveCommonElement(elements)).ToArray();
+            var groups = master.StructureGroups.Where(x => x.HaveCommonElement(elements)).ToArray();
             return groups;
         }
     }

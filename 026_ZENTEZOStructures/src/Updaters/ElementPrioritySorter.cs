@@ -23,7 +23,7 @@ namespace ZENTEZO.Structures.Updaters
 
         /// <summary>
         /// Runs the detail-priority pass at most twice: a second pass only when the first reports
-        /// it needs another loop, then sets priorities and orders members by element_priority
+        /// it needs another loop, then sets priorities and orders members by ElementPriority
         /// ascending.
         /// </summary>
         public StructureBaseElement[] Sort()
@@ -35,7 +35,7 @@ namespace ZENTEZO.Structures.Updaters
             this.SetPriority();            
   
             // OrderBy is stable, so members with equal priority keep their order in Elements.
-            var ordered = this.Elements.OrderBy(item => item.element_priority);                        
+            var ordered = this.Elements.OrderBy(item => item.ElementPriority);                        
             return ordered.ToArray();
         }
         /// <summary>
@@ -51,7 +51,7 @@ namespace ZENTEZO.Structures.Updaters
 
             this.SetPriority();
 
-            var items=this.Elements.GroupBy(x => x.element_priority).OrderBy(x=>x.Key);
+            var items=this.Elements.GroupBy(x => x.ElementPriority).OrderBy(x=>x.Key);
 
             List<StructureBaseElement[]> liste = new List<StructureBaseElement[]>();
 
@@ -76,7 +76,7 @@ namespace ZENTEZO.Structures.Updaters
         private DetailBase[] birleşiminbağımlıolduğubirleşimleribul(DetailBase detail)
         {
             var items = this.Elements.Where(x => x.SortId == detail.SortId).ToArray();
-            var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.Elements.Any(s => items.Contains(s.Element)))
+            var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.structures.Any(s => items.Contains(s)))
                .ToArray();
 
             return bubirleşimebağımldetaylar;
@@ -94,14 +94,14 @@ namespace ZENTEZO.Structures.Updaters
         {
             List<DetailBase> detaylar = new List<DetailBase>();
 
-            var elements = detail.Elements.Select(x => x.Element).ToArray();
+            var elements = detail.structures;
             for (int i = 0; i < elements.Length; i++)
             {
                 var yeleman = elements[i];
                 var klnmıd = yeleman.SortId;
                 var eletems = this.Elements.Where(x => x.SortId == klnmıd).ToArray();
 
-                var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.Elements.Any(s => eletems.Contains(s.Element))).ToArray();
+                var bubirleşimebağımldetaylar = Details.Where(x => x != detail && x.IsDependent && x.structures.Any(s => eletems.Contains(s))).ToArray();
                 for (int j = 0; j < bubirleşimebağımldetaylar.Length; j++)
                 {
                     var jbirleşim = bubirleşimebağımldetaylar[j];
@@ -149,16 +149,17 @@ namespace ZENTEZO.Structures.Updaters
             //bu gruptaki tüm elemaların priority ' lerini ortalama yapıyor
             var secon = this.StElements.Where(x => x.SortId == SecondPriorityID).ToArray();
             // If no StElements carry the second SortId, Average throws on the empty sequence.
-            var middle = secon.Select(m => m.BolPrizma.Middle).ToArray();
-            var avrigepoint = new STPoint(middle.Average(x => x.X), middle.Average(x => x.Y), middle.Average(x => x.Z));
+            var middle = secon.Select(m => m.CenterOfGravity).ToArray();
+            var avrigepoint = new ZENTEZO.Graphics.Vector3d(middle.Average(x => x.X), middle.Average(x => x.Y), middle.Average(x => x.Z));
             for (int i = 0; i < assingelements.Length; i++)
             {
                 var secdat = assingelements[i];
                 // An element whose origin coincides with the average point keeps its old
                 // ElementPriority; the others get their distance to that point, e.g. origin
                 // (3,4,0) to average (0,0,0) gives 5.
-                if (secdat.BplOrgin.Same(avrigepoint)) continue;
-                var dist = secdat.BplOrgin.Distance(avrigepoint);
+                var origin = (secdat as StructureElement)?.MinPoint ?? ZENTEZO.Graphics.Vector3d.Zero;
+                if (origin == avrigepoint) continue;
+                var dist = origin.DistanceTo(avrigepoint);
                 secdat.ElementPriority = dist;
             }
             return false;

@@ -25,27 +25,25 @@ namespace ZENTEZO.Structures.Updaters
             for (int i = 0; i < DetailUsedElements.Length; i++)
             {
                 var element = DetailUsedElements[i];
-                var details = DetailUsedElements[i].Detailes;
+                var details = (DetailUsedElements[i] as StructureElement)?.StructureElementDetails ?? new DetailBase[0];
                 if (details.Length == 0) continue;
                 for (int j = 0; j < details.Length; j++)
                 {
-                    if (details[j].Element == null) continue;
-                    // The cast yields null when the result is not a StructureElement array, and
-                    // Except would then throw.
-                    var elements = details[j].Element.GetCollidedMembers(element) as StructureElement[];
+                    // The elements the detail joins with this one.
+                    var elements = details[j].structures;
                     var detectedelements = elements.Except(new StructureBaseElement[] { element });
 
                     StructureElementUpdater.FullUpdateNotCompoundDetail(detectedelements.OfType<StructureElement>().ToArray());
                     foreach (var item in elements)
                     {
                         stack.SetElements(new StructureElement[] { item });
-                        stack.SetElements(item.CompoundParts.ToArray());
-                        stack.SetElements(item.CompoundPartsRef.ToArray());
+                        stack.SetElements(item.CompoundElement ?? new StructureElement[0]);
                     }
                 }
             }
 
-            var groups = master.Groups.Where(x => x.HaveCommonElement(objects)).ToArray();
+            var master = objects[0].Structure ?? Global.DegiskenlikMerkezi.CurrentContainer.Structure;
+            var groups = master.StructureGroups.Where(x => x.HaveCommonElement(objects)).ToArray();
             StructureGroupUpdater.FullUpdateWithStructureGroups(groups);
             stack.SetGroups(groups);
             return stack;
