@@ -14,6 +14,14 @@ namespace ZENTEZO.Structures.Shapes
     /// </summary>
     public class EdgeSpline : EdgeBase
     {
+        /// <summary>
+        /// The axes worked out for the spline edges, kept until an edge's points change.
+        /// </summary>
+        static class EdgeFrameSaver
+        {
+            internal static readonly Dictionary<EdgeBase, FrameAxis> EdgeAxisCash = new Dictionary<EdgeBase, FrameAxis>();
+        }
+
         internal List<ShapePoint> splinepoints;
 
         public EdgeSpline()
@@ -74,7 +82,8 @@ namespace ZENTEZO.Structures.Shapes
 
         public Vector3d GetDir()
         {
-            return (~(P2.pos - P1.pos)) ?? throw new Exception("Cant calculate line dir");
+            var dir = P2.pos - P1.pos;
+            return dir.Length > 0 ? dir.Normalize() : throw new Exception("Cant calculate line dir");
         }
 
         /// <summary>
@@ -121,10 +130,8 @@ namespace ZENTEZO.Structures.Shapes
                 return EdgeFrameSaver.EdgeAxisCash[this];
             }
 
-            // Tessellation at 0.005 runs before the axis is generated from the curve. EdgeCurve
-            // must already be set.
-            EdgeCurve.Tesselate(0.005);
-            axis2 = FrameGenerator.GetAxis(EdgeCurve);
+            // The axis runs from the first spline point to the last.
+            axis2 = new FrameAxis(P1.pos, P2.pos);
             EdgeFrameSaver.EdgeAxisCash.Add(this, axis2);
 
 
