@@ -19,17 +19,18 @@ namespace ZENTEZO.Structures
         public static ZENTEZO.Structures.Materials.WeldMaterial defaultweldmaterial;
 
         /// <summary>
-        /// Updates materials according to given <see cref="Structure"/>'s code settings.
+        /// Updates materials according to given <see cref="Structure"/>'s code settings (the
+        /// structure's material databases are the program's).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Updatematrials(ZENTEZO.Structures.Structure yapı)
         {
             // Indexes are fixed: group 0 is read as steel and group 2 as concrete. The casts throw
-            // InvalidCastException if the structure's database orders its groups differently, and
+            // InvalidCastException if the database orders its groups differently, and
             // an empty group throws when Materials[0] is read.
-            defaultsteelmaterial = (ZENTEZO.Structures.Materials.FrameSteelMaterial)yapı.DataBase.FrameMaterialDataBase.Groups[0].Materials[0];
-            defaultconcretematerial = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)yapı.DataBase.FrameMaterialDataBase.Groups[2].Materials[0];
-            defaultweldmaterial = yapı.DataBase.WeldMaterialDataBase.Groups[0].Materials[0];
+            defaultsteelmaterial = (ZENTEZO.Structures.Materials.FrameSteelMaterial)ZENTEZO.Structures.DataBases.FrameMaterialDataBase.Groups[0].Materials[0];
+            defaultconcretematerial = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)ZENTEZO.Structures.DataBases.FrameMaterialDataBase.Groups[2].Materials[0];
+            defaultweldmaterial = ZENTEZO.Structures.DataBases.WeldMaterialDataBase.Groups[0].Materials[0];
         }
 
         /// <summary>

@@ -1,30 +1,32 @@
 namespace SectionDesigner
 {
-    // Values the callers of AnalysisSection set and read under these names.
+    // The section values under the short names the catalogue reader uses: area, shear areas,
+    // inertias and moduli about y and z are the section's own; Ix, Wxel and Wxpl (about x) are
+    // kept here.
     public partial class AnalysisSection
     {
-        public long Ax { get; set; }
+        public double Ax { get => Area; set => Area = (float)value; }
 
-        public long Ay { get; set; }
+        public double Ay { get => ShearAreaY; set => ShearAreaY = (float)value; }
 
-        public long Az { get; set; }
+        public double Az { get => ShearAreaZ; set => ShearAreaZ = (float)value; }
 
-        public long Ix { get; set; }
+        public double Ix { get; set; }
 
-        public long Iy { get; set; }
+        public double Iy { get => MomentOfInertiaY; set => MomentOfInertiaY = (float)value; }
 
-        public long Iz { get; set; }
+        public double Iz { get => MomentOfInertiaZ; set => MomentOfInertiaZ = (float)value; }
 
-        public int Wxel { get; set; }
+        public double Wxel { get; set; }
 
-        public int Wxpl { get; set; }
+        public double Wxpl { get; set; }
 
-        public int Wyel { get; set; }
+        public double Wyel { get => ElasticModulusY; set => ElasticModulusY = (float)value; }
 
-        public int Wypl { get; set; }
+        public double Wypl { get => PlasticModulusY; set => PlasticModulusY = (float)value; }
 
-        public int Wzel { get; set; }
+        public double Wzel { get => ElasticModulusZ; set => ElasticModulusZ = (float)value; }
 
-        public int Wzpl { get; set; }
+        public double Wzpl { get => PlasticModulusZ; set => PlasticModulusZ = (float)value; }
     }
 }

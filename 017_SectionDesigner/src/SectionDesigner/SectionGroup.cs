@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace SectionDesigner
 {
     /// <summary>
@@ -53,6 +55,28 @@ namespace SectionDesigner
         public override string ToString()
         {
             return Title;
+        }
+
+        /// <summary>
+        /// The group's name (Name).
+        /// </summary>
+        public string GroupName { get => Name; set => Name = value; }
+
+        /// <summary>
+        /// Puts the section at the end of the group.
+        /// </summary>
+        public void AddSection(AnalysisSection section)
+        {
+            Sections = (Sections ?? new AnalysisSection[0]).Concat(new[] { section }).ToArray();
+        }
+
+        /// <summary>
+        /// Makes the group the parent of each of its sections.
+        /// </summary>
+        public void Update()
+        {
+            foreach (var section in Sections ?? new AnalysisSection[0])
+                section.parentgroup = this;
         }
 
     }

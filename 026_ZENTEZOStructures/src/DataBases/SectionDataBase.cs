@@ -110,10 +110,10 @@ namespace ZENTEZO.Structures.DataBases
                     // A null result for an unhandled type makes section.GroupName throw on the
                     // next line.
                     var section = ArcelorSections.CreateSection(null, values, tip);
-                    var item = GetSectionGroup(section.GroupName);
+                    var item = GetSectionGroup(((ArcelorSection)section).GroupName);
                     if (item == null)
                     {
-                        item = new SectionGroup { GroupName = section.GroupName };
+                        item = new SectionGroup { GroupName = ((ArcelorSection)section).GroupName };
                         sectiondatabase.Add(item);
                     }
                     item.AddSection(section);

@@ -1,0 +1,111 @@
+using SectionDesigner;
+
+namespace ZENTEZO.Structures.DataBases
+{
+    /// <summary>
+    /// A section of the steel maker's catalogue: the values of one catalogue row. The area, the
+    /// inertias about y and z, the torsion and warping constants, the section moduli and the
+    /// shear areas are the section's own values; the rest are kept as read.
+    /// </summary>
+    public abstract class ArcelorSection : AnalysisSection
+    {
+        public string GroupName { get; set; }
+
+        public double H { get; set; }
+
+        public double B { get; set; }
+
+        public double Innerheight { get; set; }
+
+        public double Innerwidth { get; set; }
+
+        public double Thickness { get; set; }
+
+        public double Alt_cascade_r1 { get; set; }
+
+        public double Ust_cascade_r2 { get; set; }
+
+        public double Alt_Inneridth_chamber_w1 { get; set; }
+
+        public double Ust_Inneridth_chamber_w2 { get; set; }
+
+        public double Alt_Thickness_of_chamber { get; set; }
+
+        public double Ust_Thickness_of_chamber { get; set; }
+
+        public new double Area { get => base.Area; set => base.Area = (float)value; }
+
+        public double Shear_Area { get; set; }
+
+        public double Roller_Way_Weight { get; set; }
+
+        public double Surface_Area { get; set; }
+
+        public double Diameter_Zone_Area { get; set; }
+
+        public double IX { get => Ix; set => Ix = value; }
+
+        public double IY { get => Iy; set => Iy = value; }
+
+        public double IZ { get => Iz; set => Iz = value; }
+
+        public double IX_to_A { get; set; }
+
+        public double IY_to_A { get; set; }
+
+        public double IZ_to_A { get; set; }
+
+        public double Iw { get => WarpingConstant; set => WarpingConstant = (float)value; }
+
+        public double It { get => TorsionConstant; set => TorsionConstant = (float)value; }
+
+        public double Wx_el { get => Wxel; set => Wxel = value; }
+
+        public double Wx_pl { get => Wxpl; set => Wxpl = value; }
+
+        public double Wy_el_up { get => Wyel; set => Wyel = value; }
+
+        public double Wy_el_down { get; set; }
+
+        public double Wy_pl { get => Wypl; set => Wypl = value; }
+
+        public double Wz_el_up { get => Wzel; set => Wzel = value; }
+
+        public double Wz_el_down { get; set; }
+
+        public double Wz_pl { get => Wzpl; set => Wzpl = value; }
+
+        public double AvY { get => Ay; set => Ay = value; }
+
+        public double AvZ { get => Az; set => Az = value; }
+    }
+
+    public class ArselorPipe : ArcelorSection { }
+
+    public class ArcelorSquarePipe : ArcelorSection { }
+
+    public class ArcelorRectanglePipe : ArcelorSection { }
+
+    public class ArselorFlange : ArcelorSection { }
+
+    public class ArcelorFlangeTaper : ArcelorSection { }
+
+    public class ArcelorAngle : ArcelorSection { }
+
+    public class ArcelorAngleUneq : ArcelorSection { }
+
+    public class ArcelorChannel : ArcelorSection { }
+
+    public class ArcelorChannelTaper : ArcelorSection { }
+}
+
+namespace ZENTEZO.Structures.DataBases
+{
+    /// <summary>
+    /// The separator of the values in a row of a catalogue text (tab-separated).
+    /// </summary>
+    internal static class TxtSplitter
+    {
+        internal static readonly char[] Txtsplitter = { '\t' };
+    }
+}
