@@ -1,12 +1,12 @@
 using Genel;
 using nDrawing;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System;
 using System.Collections.Generic;
-using Genel.WpfOglControl;
+using static Genel.WpfOglControl;
 using static YapiCizim.CizimOps;
 
 namespace YapiCizim
@@ -17,41 +17,67 @@ namespace YapiCizim
         /// Always gives null here, so every use of the draw styles needs a null check before
         /// reaching layers or styles.
         /// </summary>
-        internal DrawStyles ds { get { return null; } }
+        DrawStyles drawStyles;
+        KullaniciOpsiyon kullOps;
 
-        internal KullaniciOpsiyon KullOps { get { return null; } set { } }
+        internal DrawStyles ds { get { return drawStyles; } }
 
-        internal double OlcekAssmMont { get { return 0; } }
+        internal KullaniciOpsiyon KullOps { get { return kullOps; } set { kullOps = value; } }
 
-        internal double OlcuCizUzak { get { return 0; } }
-
-        internal double OlcuCizUzak2 { get { return 0; } }
-
-        internal double OlcuCizUzak3 { get { return 0; } }
+        internal double OlcekAssmMont { get { return OlcekKesit; } }
 
         /// <summary>
-        /// Both distances come back as 0; C# requires each out value to be assigned before the
-        /// method returns, so the assignments cannot be dropped.
+        /// How far the first, second and third dimension lines stand off what they measure, on
+        /// paper: four, seven and ten text heights.
         /// </summary>
+        internal double OlcuCizUzak { get { return 4 * MinYazYuk; } }
+
+        internal double OlcuCizUzak2 { get { return 7 * MinYazYuk; } }
+
+        internal double OlcuCizUzak3 { get { return 10 * MinYazYuk; } }
+
         internal void OlcuUzakliklari(out double yatay, out double dusey)
         {
-            yatay = 0;
-            dusey = 0;
+            yatay = OlcuCizUzak;
+            dusey = OlcuCizUzak2;
         }
 
         /// <summary>
-        /// Static, so one value is shared by every CizimOps instance; reads always give null, so
-        /// callers must cope with no working set.
+        /// Static, so one value is shared by every CizimOps instance.
         /// </summary>
-        internal static CizimOps WorkingOps { get { return null; } set { } }
+        internal static CizimOps WorkingOps { get { return CizimOpsAlt.WorkingOps as CizimOps; } set { CizimOpsAlt.WorkingOps = value; } }
 
-        internal Vec2 PaftaEbatUse { get { return default(Vec2); } }
+        internal Vec2 PaftaEbatUse { get { return new Vec2(KullOps.PaftaEbatX, KullOps.PaftaEbatY); } }
 
-        public CizimOps() { }
+        /// <summary>
+        /// The options of a new drawing: the user's, from their defaults.
+        /// </summary>
+        public CizimOps()
+        {
+            KullOps = new KullaniciOpsiyon(true);
+            KulOps = KullOps;
+            OlcekEksen = KullOps.OlcekEksen;
+            OlcekKesit = KullOps.OlcekKesit;
+            OlcekPlan = KullOps.OlcekPlan;
+            OlcekGosterBol = KullOps.OpsiyonOlcekGosterBol;
+            MinYazYuk = KullOps.MinimumYaziYuksekAyar;
+            LayerRenkCizKal = KullOps.LayerRenkCizKalin;
+            FontName = "romans";
+        }
 
-        public CizimOzellikForm EditorForm() { return null; }
+        public CizimOzellikForm EditorForm() { return new CizimOzellikForm(this); }
 
-        internal nDrawing.DrawingFormats CizimFormati() { return null; }
+        /// <summary>
+        /// A new drawing's formats, with the layers and styles the drawings use.
+        /// </summary>
+        internal nDrawing.DrawingFormats CizimFormati()
+        {
+            var d = new nDrawing.DrawingFormats();
+            drawStyles = new DrawStyles();
+            drawStyles.GenerateStyles(d, this);
+            drst = drawStyles;
+            return d;
+        }
 
         [Serializable]
         internal partial class KullaniciOpsiyon : CizimOpsAlt.KullaniciOpsiyonAlt
@@ -60,59 +86,109 @@ namespace YapiCizim
 
             private static Vec2 A0Kagit { get { return default(Vec2); } }
 
-            internal static ElemanIsimYaz Ayar_ElmIsim { get { return default(ElemanIsimYaz); } set { } }
+            /// <summary>
+            /// The settings' values, from their first-run defaults (set in the static constructor)
+            /// on; the Ayar_ properties read and change them.
+            /// </summary>
+            static string KayitYer, firstfont, StilAyrac;
+            static int Ilk_ElemanIsmi3DOps;
+            static int Ilk_BulonOpsiyon;
+            static int Ilk_TekCizAlttaKalanCizgiOps;
+            static bool Ilk_YuksekliklerKotGosterimi;
+            static bool Ilk_TersdenBakis;
+            static bool Ilk_GenelYerlesim3DAksIsim;
+            static bool Ilk_GenelYerlesim3DLevhaIsmi;
+            static bool Ilk_DuzEgimLevCiz;
+            static bool Ilk_DuzDikElIsim;
+            static bool Ilk_Detay3Dciz;
+            static bool Ilk_AssmTelPArcAtla;
+            static bool Ilk_AssmTekTekPafta;
+            static bool Ilk_WireFrame;
+            static bool Ilk_AyniKesimliCubukOtomatikSec;
+            static bool Ilk_PlanAssmIsimKullan;
+            static bool Ilk_YuzeyGizle;
+            static bool Ilk_OkOlcusuKullan;
+            static bool Ilk_Opengl15;
+            static int Ilk_CizElemanTip;
+            static bool Ilk_TabloAğırlıkEkle = true;
+            static ElemanIsimYaz Ilk_ElmIsim = ElemanIsimYaz.Isim;
 
-            internal static int Ayar_CizElemanTip { get { return 0; } set { } }
+            /// <summary>
+            /// What is written beside a member in a drawing; the bits combine.
+            /// </summary>
+            [Flags]
+            internal enum ElemanIsimYaz
+            {
+                Yok = 0, Isim = 1, Kesit = 2, PartName = 4, ID = 8
+            }
 
-            internal static int Ayar_ElemanIsmi3DOps { get { return 0; } set { } }
+            internal static ElemanIsimYaz Ayar_ElmIsim { get { return Ilk_ElmIsim; } set { Ilk_ElmIsim = value; } }
 
-            internal static int Ayar_BulonOpsiyon { get { return 0; } set { } }
+            internal static int Ayar_CizElemanTip { get { return Ilk_CizElemanTip; } set { Ilk_CizElemanTip = value; } }
 
-            internal static int Ayar_TekCizAlttaKalanCizgiOps { get { return 0; } set { } }
+            internal static int Ayar_ElemanIsmi3DOps { get { return Ilk_ElemanIsmi3DOps; } set { Ilk_ElemanIsmi3DOps = value; } }
 
-            internal static bool Ayar_Detay3Dciz { get { return true; } set { } }
+            internal static int Ayar_BulonOpsiyon { get { return Ilk_BulonOpsiyon; } set { Ilk_BulonOpsiyon = value; } }
 
-            internal static bool Ayar_AssmTelPArcAtla { get { return true; } set { } }
+            internal static int Ayar_TekCizAlttaKalanCizgiOps { get { return Ilk_TekCizAlttaKalanCizgiOps; } set { Ilk_TekCizAlttaKalanCizgiOps = value; } }
 
-            internal static bool Ayar_AssmTekTekPafta { get { return true; } set { } }
+            internal static bool Ayar_Detay3Dciz { get { return Ilk_Detay3Dciz; } set { Ilk_Detay3Dciz = value; } }
 
-            internal static bool Ayar_WireFrame { get { return true; } set { } }
+            internal static bool Ayar_AssmTelPArcAtla { get { return Ilk_AssmTelPArcAtla; } set { Ilk_AssmTelPArcAtla = value; } }
 
-            internal static bool Ayar_AyniKesimliCubukOtomatikSec { get { return true; } set { } }
+            internal static bool Ayar_AssmTekTekPafta { get { return Ilk_AssmTekTekPafta; } set { Ilk_AssmTekTekPafta = value; } }
 
-            internal static bool Ayar_PlanAssmIsimKullan { get { return true; } set { } }
+            internal static bool Ayar_WireFrame { get { return Ilk_WireFrame; } set { Ilk_WireFrame = value; } }
 
-            internal static bool Ayar_YuzeyGizle { get { return true; } set { } }
+            internal static bool Ayar_AyniKesimliCubukOtomatikSec { get { return Ilk_AyniKesimliCubukOtomatikSec; } set { Ilk_AyniKesimliCubukOtomatikSec = value; } }
 
-            internal static bool Ayar_OkOlcusuKullan { get { return true; } set { } }
+            internal static bool Ayar_PlanAssmIsimKullan { get { return Ilk_PlanAssmIsimKullan; } set { Ilk_PlanAssmIsimKullan = value; } }
 
-            internal static bool Ayar_Opengl15 { get { return true; } set { } }
+            internal static bool Ayar_YuzeyGizle { get { return Ilk_YuzeyGizle; } set { Ilk_YuzeyGizle = value; } }
 
-            internal static bool Ayar_GenelCizimdeLevhaIsmi { get { return true; } set { } }
+            internal static bool Ayar_OkOlcusuKullan { get { return Ilk_OkOlcusuKullan; } set { Ilk_OkOlcusuKullan = value; } }
 
-            internal static bool Ayar_TabloAğırlıkEkle { get { return true; } set { } }
+            internal static bool Ayar_Opengl15 { get { return Ilk_Opengl15; } set { Ilk_Opengl15 = value; } }
 
-            internal static bool Ayar_GenelYerlesim3DAksIsim { get { return true; } set { } }
+            internal static bool Ayar_GenelCizimdeLevhaIsmi { get { return Ilk_GenelYerlesim3DLevhaIsmi; } set { Ilk_GenelYerlesim3DLevhaIsmi = value; } }
 
-            internal static bool Ayar_TersdenBakis { get { return true; } set { } }
+            internal static bool Ayar_TabloAğırlıkEkle { get { return Ilk_TabloAğırlıkEkle; } set { Ilk_TabloAğırlıkEkle = value; } }
 
-            internal static bool Ayar_YuksekliklerKotGosterimi { get { return true; } set { } }
+            internal static bool Ayar_GenelYerlesim3DAksIsim { get { return Ilk_GenelYerlesim3DAksIsim; } set { Ilk_GenelYerlesim3DAksIsim = value; } }
 
-            internal static bool Ayar_DuzEgimLevCiz { get { return true; } set { } }
+            internal static bool Ayar_TersdenBakis { get { return Ilk_TersdenBakis; } set { Ilk_TersdenBakis = value; } }
 
-            internal static bool Ayar_DuzDikElIsim { get { return true; } set { } }
+            internal static bool Ayar_YuksekliklerKotGosterimi { get { return Ilk_YuksekliklerKotGosterimi; } set { Ilk_YuksekliklerKotGosterimi = value; } }
 
-            internal KullaniciOpsiyon(bool varsayilan) { }
+            internal static bool Ayar_DuzEgimLevCiz { get { return Ilk_DuzEgimLevCiz; } set { Ilk_DuzEgimLevCiz = value; } }
+
+            internal static bool Ayar_DuzDikElIsim { get { return Ilk_DuzDikElIsim; } set { Ilk_DuzDikElIsim = value; } }
+
+            internal KullaniciOpsiyon(bool varsayilan)
+            {
+                if (varsayilan) Hazirla();
+            }
 
             internal void Uygula() { }
 
-            private void Hazirla() { }
-
             /// <summary>
-            /// Gives null rather than a copy, so callers must check the result before applying or
-            /// editing it.
+            /// The defaults: the default sheet with the scales and text height it prefers.
             /// </summary>
-            internal KullaniciOpsiyon Kopyala() { return null; }
+            private void Hazirla()
+            {
+                Pafta.PaftaEbat paf = CizimOpsAlt.DefPaf;
+                PaftaIsim = paf.Name;
+                PaftaEbatX = paf.Ebat.X;
+                PaftaEbatY = paf.Ebat.Y;
+                OlcekEksen = paf.PrefOlcekEksen;
+                OlcekKesit = paf.PrefOlcekKesit;
+                OlcekPlan = paf.PrefOlcekPlan;
+                MinimumYaziYuksekAyar = (float)paf.PrefMinYazBoy;
+                OpsiyonOlcekGosterBol = 1;
+                fontname = "romans";
+            }
+
+            internal KullaniciOpsiyon Kopyala() { return (KullaniciOpsiyon)MemberwiseClone(); }
 
             /// <summary>
             /// Runs once per process, before the first KullaniciOpsiyon instance or static member
@@ -165,6 +241,11 @@ namespace YapiCizim
 
             internal Vec2[] BoundBil { get { return (Vec2[])null; } }
 
+            /// <summary>
+            /// Gives the extra lines written in the title block for a structure.
+            /// </summary>
+            internal delegate string[] EkBilgiEkle(Structure str);
+
             internal partial class Bilgi
             {
                 internal Bilgi(Structure pls, double d, double d2, double d3, string prf, string wdt, EkBilgiEkle eke, params string[] EkAciklamalar) { }
@@ -183,12 +264,31 @@ namespace YapiCizim
         internal class DrawStyles : CizimOpsAlt.DrawStylesAlt
         {
             /// <summary>
-            /// Both layer lookups give null for any input, so callers must handle a missing layer
-            /// before drawing with it.
+            /// The layer an object is drawn on; melr draws a member on its own kind's layer, else
+            /// on the second profile layer.
             /// </summary>
-            internal Layer KatmanGetir(object acq, bool melr) { return (Layer) null; }
+            internal Layer KatmanGetir(object acq, bool melr)
+            {
+                switch (acq)
+                {
+                    case ZENTEZO.Structures.StructureElements.Frames.Frame f: return melr ? CubukKatmani(f) : LayPro2;
+                    case ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate _: return LayLevDet;
+                    case ZENTEZO.Structures.Connections.Connectors.Connector _: return LayBir;
+                    case ZENTEZO.Structures.StructureElements.Foundation.IFoundation _: return LayTemel;
+                    default: return LayPro;
+                }
+            }
 
-            internal Layer CubukKatmani(ZENTEZO.Structures.StructureElements.Frames.Frame frm2) { return (Layer)null; }
+            /// <summary>
+            /// Columns on the column layer, truss members on the truss layer, other members on the
+            /// beam layer.
+            /// </summary>
+            internal Layer CubukKatmani(ZENTEZO.Structures.StructureElements.Frames.Frame frm2)
+            {
+                if (Math.Abs(frm2.DirectionX.z) > 0.99) return LayKol;
+                if (frm2.ParentGroup is ZENTEZO.Structures.StructureGroups.Truses.Truss) return LayMakas;
+                return LayKir;
+            }
 
             public DrawStyles() { }
         }
