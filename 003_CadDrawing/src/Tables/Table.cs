@@ -2,6 +2,8 @@ using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities;
 
 namespace CadDrawing.Tables
 {
@@ -9,7 +11,7 @@ namespace CadDrawing.Tables
     /// Base for drawn tables. Subclasses set rows and columns in Precreate and fill cells in
     /// UpdateTableInner.
     /// </summary>
-    public abstract class Table:DrawingPacking.ArrangableElement,Drawing.Entities.IDrawableObject,Drawing.Entities.ISelectable
+    public abstract class Table:DrawingPacking.ArrangableElement,IDrawableObject,ISelectable
     {
         public bool IsEnable;
         DrawingPages.DrawingPage page;
@@ -21,7 +23,15 @@ namespace CadDrawing.Tables
         public List<Row> rows;
         public List<Column> columns;
 
-        protected List<Cell> cellslist; 
+        protected List<Cell> cellslist;
+        /// <summary>
+        /// Page millimetres per table unit: a row of 300 is 5 mm high.
+        /// </summary>
+        public const double TableScale = 1 / 60.0;
+        /// <summary>
+        /// The table's lower left corner, in table units from the page's origin.
+        /// </summary>
+        public (int x, int y, int z) TableOrigin;
         protected EntityGroup drawing;
 
         /// <summary>
@@ -64,7 +74,38 @@ namespace CadDrawing.Tables
 
         public void Calculateorigin( )
         {
+            // Where the table is placed by the packer, in table units.
+            if (rectangle != null)
+                TableOrigin = ((int)System.Math.Round(rectangle.X / TableScale), (int)System.Math.Round(rectangle.Y / TableScale), 0);
+        }
 
+        /// <summary>
+        /// Puts the table's lower left corner at the page point (millimetres) and draws it there.
+        /// </summary>
+        public void PlaceOnPage(double x, double y)
+        {
+            rectangle = new DrawingPacking.Rectangle((int)System.Math.Round(x), (int)System.Math.Round(y), (int)System.Math.Ceiling(GetWidth() * TableScale), (int)System.Math.Ceiling(GetHeight() * TableScale));
+            TableOrigin = ((int)System.Math.Round(x / TableScale), (int)System.Math.Round(y / TableScale), 0);
+            UpdateTable();
+        }
+
+        /// <summary>
+        /// The table's lines and texts on the page, on the mark layer.
+        /// </summary>
+        public void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
+        {
+            foreach (var entity in drawing.Entities)
+            {
+                var dxf = entity.CreateDxfObject(document, 1);
+                if (dxf == null)
+                    continue;
+                foreach (var e in dxf)
+                {
+                    DxfExport.DxfExportBase.TransformDxfEntity(e, p => p * (TableScale * scale), TableScale * scale);
+                    e.Layer = DxfExport.DxfExportBase.LayerMark;
+                    document.Entities.Add(e);
+                }
+            }
         }
         
         /// <summary>
@@ -75,22 +116,18 @@ namespace CadDrawing.Tables
 
             isselected = false;
 
-            drawing.Entities.Clear();
+            drawing.Entities = new Entity[0];
             cellslist.Clear();
             UpdateTableInner();
             EntityGroup en = new EntityGroup();
             foreach (var cell in cellslist)
                 foreach (var drawing in cell.DrawCell())
-            en.Entities.Add(drawing);
+            en.AddEntity(drawing);
 
 
-            foreach (var x in drawing.Entities)
-            {
-                if (x.EntityDescription == null)
-                    drawing.Entities.Add(x);
-            }
             // Cell entities are placed after those the subclass added.
-            drawing.Entities.AddRange(en);
+            foreach (var x in en.Entities)
+                drawing.AddEntity(x);
          
             CreateEntity();
 
@@ -149,13 +186,29 @@ namespace CadDrawing.Tables
         {
             foreach (var item in cells)
                 if (cellslist.Find(k => (k.Row == item.Row && k.Column == item.Column)) == null)
+                {
+                    // A cell without its own text settings gets half its row's height, centred,
+                    // and covers one row and column at least.
+                    item.ParentTable = this;
+                    if (item.TextHeight == 0)
+                    {
+                        item.TextHeight = rows[item.Row].Height / 2;
+                        item.ValueHorizontalAling = ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.HorizontalAling.Center;
+                        item.ValueVerticalAling = ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.VerticalAling.Center;
+                    }
+                    if (item.RowSpan == 0) item.RowSpan = 1;
+                    if (item.ColumnSpan == 0) item.ColumnSpan = 1;
                     cellslist.Add(item);
+                }
                 else
                     throw new System.Exception("This cell already added");
         }
         public void CreateEntity()
         {
-
+            // The cells' entities are the table's drawing; they are shown from the page's group.
+            if (page != null && drawing.Entities.Length > 0)
+                foreach (var e in drawing.Entities)
+                    page.DrawingEntity?.AddEntity(e);
         }
         public EntityGroup DrawingEntity { 
          get {
@@ -163,7 +216,7 @@ namespace CadDrawing.Tables
               
             }
         }
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode)
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode)
         {
         }
 
