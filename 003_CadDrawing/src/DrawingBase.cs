@@ -47,9 +47,9 @@ namespace CadDrawing
         public event DrawingChangedDelegate DrawingChangedEvent
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { drawingChanged += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { drawingChanged -= value; }
         }
 
         public bool IsCreated;
@@ -785,7 +785,10 @@ namespace CadDrawing
             var placed = new List<CadEntitiesBound>();
             foreach (var part in drawingparts.Where(p => p.Ismarkable() && p.IsShowMark && IsMarked(p)))
             {
-                var mark = new PartMarker(part) { TextHeight = textheight };
+                // Bolts, anchors and holes are marked by their count and size.
+                PartMarker mark = part is BoltPart ? new BoltMarker() : part is AnchorPart ? new AnchorMarker() : part is BoltHolePart ? new BoltHoleMarker() : new PartMarker(part);
+                mark.Part = part;
+                mark.TextHeight = textheight;
                 mark.Create();
                 AddCadEntities(mark);
                 foreach (var location in part.GetAutoMarkLocations(textheight / Scale))

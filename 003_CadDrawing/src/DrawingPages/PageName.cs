@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Namings;
 
 namespace CadDrawing.DrawingPages
@@ -45,11 +46,14 @@ namespace CadDrawing.DrawingPages
         }
         private DrawingAssembly FindAssemblySource()
         {
-            return null;
+            // The page's own source, else the assembly of the first of its drawings that has one.
+            return GetAssemblysource() ?? ParentPage?.GetAllDrawing().Select(d => d.Namingitem).OfType<DrawingAssembly>().FirstOrDefault();
         }
         private string GetCountText()
         {
-            return null;
+            // "n x" for an assembly made n times.
+            var da = FindAssemblySource();
+            return da == null ? null : System.Math.Max(1, da.Count) + " x";
         }
         public override string ToString()
         {

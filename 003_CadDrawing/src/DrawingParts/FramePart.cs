@@ -24,7 +24,7 @@ namespace CadDrawing.DrawingParts
         public override ZENTEZO.Structures.StructureElements.Frames.Frame FrameST
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return Drawingpart as ZENTEZO.Structures.StructureElements.Frames.Frame; }
         }
     }
 }

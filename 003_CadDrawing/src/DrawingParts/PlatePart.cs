@@ -18,7 +18,7 @@ namespace CadDrawing.DrawingParts
         public PartPlate Plate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return ParentObject as PartPlate; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -43,9 +43,7 @@ namespace CadDrawing.DrawingParts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CalculatePlateMainDirection(PartPlate plate, out Vector3d v1, out Vector3d v2, out Vector3d normal)
         {
-            v1 = default(Vector3d);
-            v2 = default(Vector3d);
-            normal = default(Vector3d);
+            plate.CalculatePlateMainDirection(out v1, out v2, out normal);
         }
     }
 

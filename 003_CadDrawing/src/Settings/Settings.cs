@@ -22,25 +22,27 @@ namespace CadDrawing.Settings
 
         public bool IsShowHiddenLine
         {
-            get { return true;}
+            get { return isshowhiddenline;}
             set
             {
-                
+                isshowhiddenline = value;
+                UpdateViews();
             }
         }
         public bool IsShowSelfHiddenLine
         {
-            get { return true;}
+            get { return isvisibleselfhiddenline;}
             set {
-
-
+                isvisibleselfhiddenline = value;
+                UpdateViews();
             }
         }
         public bool IsShowCenterLine
         {
-            get { return true; }
+            get { return isshowcenterline; }
             set {
-
+                isshowcenterline = value;
+                UpdateViews();
             }
         }
 
@@ -68,6 +70,17 @@ namespace CadDrawing.Settings
 
         private void UpdateViews()
         {
+            // The drawing's parts take the new settings and are drawn again.
+            if (ParentDrawing == null)
+                return;
+            foreach (var part in ParentDrawing.drawingparts)
+            {
+                part.IsShowHiddenLine = isshowhiddenline;
+                part.IsShowSelfHiddenLine = isvisibleselfhiddenline;
+                if (part is DrawingParts.PartFrameBase frame)
+                    frame.IsShowCenterLine = isshowcenterline;
+            }
+            UpdateParentDrawing();
         }
     }
   

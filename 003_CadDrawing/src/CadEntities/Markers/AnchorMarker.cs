@@ -10,6 +10,10 @@ public class AnchorMarker : PartMarker
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string UpdateMarkLabel()
     {
-        return null;
+        // The number of anchors and their hole diameter in millimetres: "4 Ø24".
+        var anchor = (Part as DrawingParts.AnchorPart)?.Bolt;
+        if (anchor == null)
+            return Part?.GetMarkLabel();
+        return anchor.Calculate3dBoltPositions().Length + " Ø" + System.Math.Round(anchor.CutDiameter * DrawingBase.ModelToMilimeter);
     }
 }

@@ -10,6 +10,10 @@ public class BoltMarker : PartMarker
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string UpdateMarkLabel()
     {
-        return null;
+        // The number of bolts and their size: "4 M20".
+        var bolt = (Part as DrawingParts.BoltPart)?.Bolt;
+        if (bolt == null)
+            return Part?.GetMarkLabel();
+        return bolt.Calculate3dBoltPositions().Length + " " + bolt.BoltSize;
     }
 }

@@ -1,4 +1,5 @@
 using Drawing;
+using ZENTEZO.Structures.Namings;
 using System.Runtime.CompilerServices;
 
 namespace CadDrawing.CadEntities.Markers;
@@ -8,7 +9,8 @@ public class FrameBaseMarker : PartMarker
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string UpdateMarkLabel()
     {
-        return null;
+        // The frame's mark with its profile.
+        return base.UpdateMarkLabel() + " " + (Part?.Drawingpart?.GetProfileName() ?? "");
     }
     /// <summary>
     /// Also overrides the set of mark info types offered for frame bases.
@@ -16,6 +18,6 @@ public class FrameBaseMarker : PartMarker
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override MarkInfoType[] GetAvaibleTypes()
     {
-        return null;
+        return new[] { MarkInfoType.PartName, MarkInfoType.AssemblyName, MarkInfoType.Profile, MarkInfoType.Length, MarkInfoType.Material };
     }
 }
