@@ -19,14 +19,13 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         public void Save(Structure yapı, string path, string filename)
         {
-            // Ids must be assigned before the write, because each container's aspectid is the
-            // index that readstructureresult uses to look up its aspect data again.
+            // Extractdata rebuilds AspectDataContainers from Steelcontainers in the same order, and
+            // the ids are assigned after it, because each container's aspectid is the index in that
+            // list that readstructureresult uses to look up its aspect data again.
+            Extractdata();
             AssingDesignId(yapı);
             writer = new BinaryObjectWriter(path, filename); // main target file
 
-            // Extractdata rebuilds AspectDataContainers from Steelcontainers in the same order, so
-            // each id assigned earlier still matches an index in that list.
-            Extractdata();
             writestructureresult();
             writeAiscFrameResult();
 
@@ -86,7 +85,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         void Extractdata()
         {
-            foreach (var block in StructureObject.Structure.YapıBlocks)
+            foreach (var block in Workspace.Structure.YapıBlocks)
             {
                 // Builds one entry per steel container, so duplicates of the same AspectData stay
                 // as separate entries.
@@ -114,7 +113,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
         {
             #region idindex bu yöntemle sorun yaşama ihtimalin en az
 
-            foreach (var blok in StructureObject.Structure.YapıBlocks)
+            foreach (var blok in Workspace.Structure.YapıBlocks)
             {
                 // The count is written first so the reader knows how many id/value pairs follow
                 // for this block.
@@ -141,7 +140,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
             #region idindex
 
-            foreach (var blok in StructureObject.Structure.YapıBlocks)
+            foreach (var blok in Workspace.Structure.YapıBlocks)
             {
                 // AspectDataContainers must already be filled before opening; an id of -1 or one
                 // outside the list throws here.
@@ -167,7 +166,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         private BuildingBlock findblock(int id)
         {
-            foreach (var block in StructureObject.Structure.YapıBlocks)
+            foreach (var block in Workspace.Structure.YapıBlocks)
             {
                 if (block.Id == id)
                 {
@@ -178,7 +177,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
         }
         private Story findstory(int id)
         {
-            foreach (var block in StructureObject.Structure.YapıBlocks)
+            foreach (var block in Workspace.Structure.YapıBlocks)
             {
                 if (block.BaseStory.Id == id)
                 {
@@ -211,7 +210,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
         void writeAiscFrameResult()
         {
-            IWritetolList(writer, StructureObject.Structure.SteelFrameDesignResults);
+            IWritetolList(writer, Workspace.Structure.SteelFrameDesignResults);
         }
         void readAiscLrdfFrameResult()
         {
@@ -226,7 +225,7 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
         /// </summary>
         void assingaisclrdfresult(SteelFrameResultContainer[] results)
         {
-            foreach (var yapıblok in StructureObject.Structure.YapıBlocks)
+            foreach (var yapıblok in Workspace.Structure.YapıBlocks)
             {
                 foreach (var container in results)
                 {

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
     /// <summary>
     /// yapıyı parçalara bölerek her blok için diyafram oluşturmakta ve yatay rijit düğüm bağı kurmaktadır.
     /// </summary>
-    public class BuildingBlock : BuildingBlockFea
+    public partial class BuildingBlock : BuildingBlockFea
     {
 
         /// <summary>

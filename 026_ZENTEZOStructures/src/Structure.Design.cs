@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures
@@ -7,6 +9,16 @@ namespace ZENTEZO.Structures
     // Members of Structure that the design settings and the design codes use.
     public partial class Structure
     {
+        /// <summary>
+        /// The building blocks the structure is split into, each with its design data.
+        /// </summary>
+        public List<BuildingBlock> YapıBlocks { get; } = new List<BuildingBlock>();
+
+        /// <summary>
+        /// The steel frame results of all blocks.
+        /// </summary>
+        public IEnumerable<SteelFrameResultContainer> SteelFrameDesignResults => YapıBlocks.SelectMany(b => b.Designdata.SteelFrameDesignResults);
+
         /// <summary>
         /// The frames whose design type has any of the given types (a 0 type adds nothing).
         /// </summary>
