@@ -152,8 +152,7 @@ namespace KesitHesap
 		private bool CanContinueMapFrame(Frame f1, Frame f2) { return true; }
 
 		/// <summary>
-		/// A newly constructed DesignMap starts with an empty list here. Its other list fields
-		/// start as null until they are assigned.
+		/// The messages of the design run, such as members left without analysis results.
 		/// </summary>
 		public List<string> CozumHatalari = new List<string>();
 		/// <summary>
