@@ -1,9 +1,10 @@
 using System;
 using Metraj;
+using static GenelKesit.Betonarme;
+using Demir = Metraj.Demir;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Genel;
-using static GenelKesit.Betonarme;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.StructureElements.Frames;
 

@@ -23,9 +23,4 @@ namespace KesitHesap
             Frame ShowF, out float Ag, out float Fcr, out float Pn)
         { Ag = Fcr = Pn = 0; }
     }
-
-    public abstract partial class DemirAtama
-    {
-        public KirisDemirAtama ToKir { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-    }
 }

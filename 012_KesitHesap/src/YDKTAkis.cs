@@ -81,6 +81,7 @@ namespace KesitHesap
     /// </summary>
     public abstract partial class DemirAtama : ZENTEZO.Serialization.Savable
     {
+        public KirisDemirAtama ToKir { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
         public KolonDemirAtama ToKol { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
