@@ -1,3 +1,4 @@
+using CadDrawing.AutomaticPositioner;
 using CadDrawing.EdgeResults;
 using CadDrawing.Snaps;
 using Drawing;
@@ -6,6 +7,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using System.Collections.Generic;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {
@@ -14,6 +16,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class BoltHolePart : Part
     {
+        public BoltHolePart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         Part parentpart;
         internal Edge[] HoleEdges;
         /// <summary>
@@ -68,8 +74,8 @@ namespace CadDrawing.DrawingParts
 
         double CalculateHoleAxis(out Vector2d start, out Vector2d end)
         {
-            end = null;
-            start = null;
+            end = default;
+            start = default;
             return 0;
         }
 

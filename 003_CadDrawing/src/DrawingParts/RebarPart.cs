@@ -6,6 +6,7 @@ using ZENTEZO.Structures.ConcreteRebar;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {
@@ -15,6 +16,10 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public class RebarPart : Part
     {
+        public RebarPart(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
         public RebarBase Rebar
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
