@@ -66,5 +66,32 @@ namespace Tests
                 File.Delete(file);
             }
         }
+
+        static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+
+        // The drawing options dialog shows the options (scale 1/10) and, on OK, changes them; the
+        // plan hint names the axis command and, answered "don't show again", turns itself off.
+        [Fact]
+        public void OptionsAndHintDialogsOpenAndApply()
+        {
+            var ops = new CizimOps();
+            using (var form = ops.EditorForm())
+            {
+                form.Show();
+                var kesit = Alan<System.Windows.Forms.TextBox>(form, "txtOlcekKesit");
+                Assert.Equal("10", kesit.Text);
+                kesit.Text = "20";
+                Alan<System.Windows.Forms.Button>(form, "butOK").PerformClick();
+            }
+            Assert.Equal(0.05, ops.OlcekKesit, 9);
+
+            using (var hint = new FIpucuGoster(FIpucuGoster.Ipucu.PlanCizim, 0))
+            {
+                hint.Show();
+                Assert.Contains("\"AKS ÇİZİM\"", Alan<System.Windows.Forms.Label>(hint, "labPlan").Text);
+                Alan<System.Windows.Forms.Button>(hint, "butTam").PerformClick();
+            }
+            Assert.False(GenelAyar.PlanIpucu);
+        }
     }
 }

@@ -106,12 +106,21 @@ namespace YapiCizim
         private TextBox CizimKotu;
         private Label label13;
 
+        /// <summary>
+        /// The options the form shows and, on OK, changes.
+        /// </summary>
+        CizimOps Ops;
+
         public CizimOzellikForm()
         {
+            InitializeComponent();
         }
 
         public CizimOzellikForm(CizimOps CizOz)
         {
+            Ops = CizOz;
+            InitializeComponent();
+            FormDoldur();
         }
 
         private void CizimOzellikleri_Load(object sender, EventArgs e)
@@ -141,6 +150,21 @@ namespace YapiCizim
 
         private void FormDoldur()
         {
+            // The sheet in mm, the scales as 1/n, the smallest text height in mm.
+            CizimOps.KullaniciOpsiyon k = Ops.KullOps;
+            DisableCmbPafChng = true;
+            txtPafIsim.Text = k.PaftaIsim;
+            cmbPaf.SelectedIndex = Array.FindIndex(Pafta.PaftaEbat.DefaultA, p => p.Name == k.PaftaIsim);
+            DisableCmbPafChng = false;
+            txtPafX.Text = (k.PaftaEbatX * 1000).ToString();
+            txtPafY.Text = (k.PaftaEbatY * 1000).ToString();
+            txtOlcekEksen.Text = Math.Round(1 / k.OlcekEksen).ToString();
+            txtOlcekKesit.Text = Math.Round(1 / k.OlcekKesit).ToString();
+            txtOlcekPlan.Text = Math.Round(1 / k.OlcekPlan).ToString();
+            txtYazYukAbs.Text = (k.MinimumYaziYuksekAyar * 1000).ToString();
+            chkLayerRenkCizKal.Checked = k.LayerRenkCizKalin;
+            GenelCizimdeLevhaIsmi.Checked = CizimOps.KullaniciOpsiyon.Ayar_GenelCizimdeLevhaIsmi;
+            chkOpengl15.Checked = CizimOps.KullaniciOpsiyon.Ayar_Opengl15;
         }
 
         private static Color FromCadCol(int CadCol)
@@ -150,33 +174,113 @@ namespace YapiCizim
 
         private void FormOzAl()
         {
+            CizimOps.KullaniciOpsiyon k = Ops.KullOps;
+            k.PaftaIsim = txtPafIsim.Text;
+            k.PaftaEbatX = double.Parse(txtPafX.Text) / 1000;
+            k.PaftaEbatY = double.Parse(txtPafY.Text) / 1000;
+            Ops.OlcekEksen = k.OlcekEksen = 1 / double.Parse(txtOlcekEksen.Text);
+            Ops.OlcekKesit = k.OlcekKesit = 1 / double.Parse(txtOlcekKesit.Text);
+            Ops.OlcekPlan = k.OlcekPlan = 1 / double.Parse(txtOlcekPlan.Text);
+            Ops.MinYazYuk = k.MinimumYaziYuksekAyar = float.Parse(txtYazYukAbs.Text) / 1000;
+            Ops.LayerRenkCizKal = k.LayerRenkCizKalin = chkLayerRenkCizKal.Checked;
+            CizimOps.KullaniciOpsiyon.Ayar_GenelCizimdeLevhaIsmi = GenelCizimdeLevhaIsmi.Checked;
+            CizimOps.KullaniciOpsiyon.Ayar_Opengl15 = chkOpengl15.Checked;
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) components?.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            // Two tabs: the sheet, scales and texts; the other options. OK, cancel and defaults
+            // under them.
+            components = new Container();
+            tabControl1 = new TabControl { Dock = DockStyle.Fill };
+            tabPage1 = new TabPage("Genel");
+            tabPage2 = new TabPage("Diğer");
+            tabControl1.TabPages.AddRange(new[] { tabPage1, tabPage2 });
+            FlowLayoutPanel genel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+            FlowLayoutPanel diger = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            tabPage1.Controls.Add(genel);
+            tabPage2.Controls.Add(diger);
+            T Satir<T>(string yazi, T c) where T : Control
+            {
+                FlowLayoutPanel s = new FlowLayoutPanel { AutoSize = true };
+                s.Controls.Add(new Label { Text = yazi, Width = 160, TextAlign = ContentAlignment.MiddleLeft });
+                s.Controls.Add(c);
+                genel.Controls.Add(s);
+                return c;
+            }
+            txtPafIsim = Satir("Pafta ismi", new TextBox());
+            cmbPaf = Satir("Pafta", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            cmbPaf.Items.AddRange(Pafta.PaftaEbat.DefaultA.Select(p => (object)p.Name).ToArray());
+            cmbPaf.SelectedIndexChanged += cmbPaf_SelectedIndexChanged;
+            txtPafX = Satir("Pafta genişliği (mm)", new TextBox());
+            txtPafY = Satir("Pafta yüksekliği (mm)", new TextBox());
+            txtOlcekEksen = Satir("Eksen ölçeği 1/", new TextBox());
+            txtOlcekKesit = Satir("Kesit ölçeği 1/", new TextBox());
+            txtOlcekPlan = Satir("Plan ölçeği 1/", new TextBox());
+            txtYazYukAbs = Satir("En küçük yazı (mm)", new TextBox());
+            chkLayerRenkCizKal = new CheckBox { Text = "Katman rengi ve çizgi kalınlığı", AutoSize = true };
+            GenelCizimdeLevhaIsmi = new CheckBox { Text = "Genel çizimde levha ismi", AutoSize = true };
+            chkOpengl15 = new CheckBox { Text = "OpenGL 1.5", AutoSize = true };
+            diger.Controls.AddRange(new Control[] { chkLayerRenkCizKal, GenelCizimdeLevhaIsmi, chkOpengl15 });
+            butOK = new Button { Text = "Tamam", DialogResult = DialogResult.OK };
+            butCanc = new Button { Text = "İptal", DialogResult = DialogResult.Cancel };
+            butSifir = new Button { Text = "Varsayılan" };
+            butOK.Click += butOK_Click;
+            butCanc.Click += butCanc_Click;
+            butSifir.Click += butSifir_Click;
+            FlowLayoutPanel dugmeler = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            dugmeler.Controls.AddRange(new Control[] { butCanc, butOK, butSifir });
+            Controls.Add(tabControl1);
+            Controls.Add(dugmeler);
+            AcceptButton = butOK;
+            CancelButton = butCanc;
+            Text = "Çizim Özellikleri";
+            ClientSize = new Size(420, 360);
+            FormClosing += CizimOzellikForm_FormClosing;
         }
 
         private bool CheckOps()
         {
+            // The sizes, scales and text height are positive numbers.
+            foreach (TextBox t in new[] { txtPafX, txtPafY, txtOlcekEksen, txtOlcekKesit, txtOlcekPlan, txtYazYukAbs })
+                if (!double.TryParse(t.Text, out double v) || v <= 0)
+                {
+                    t.Focus();
+                    return false;
+                }
             return true;
         }
 
         private void butCanc_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
+            Close();
         }
 
 
 
         private void butOK_Click(object sender, EventArgs e)
         {
+            if (!CheckOps())
+            {
+                DialogResult = DialogResult.None;
+                return;
+            }
+            FormOzAl();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void butSifir_Click(object sender, EventArgs e)
         {
+            Ops.KullOps = new CizimOps.KullaniciOpsiyon(true);
+            FormDoldur();
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)
@@ -199,6 +303,8 @@ namespace YapiCizim
 
         private void CizimOzellikForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Closing with wrong values stays open, unless it is a cancel.
+            if (DialogResult == DialogResult.OK && !CheckOps()) e.Cancel = true;
         }
 
 
@@ -220,6 +326,12 @@ namespace YapiCizim
 
         private void cmbPaf_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // A standard sheet gives its size.
+            if (DisableCmbPafChng || cmbPaf.SelectedIndex < 0) return;
+            Pafta.PaftaEbat p = Pafta.PaftaEbat.DefaultA[cmbPaf.SelectedIndex];
+            txtPafIsim.Text = p.Name;
+            txtPafX.Text = (p.Ebat.X * 1000).ToString();
+            txtPafY.Text = (p.Ebat.Y * 1000).ToString();
         }
     }
 
