@@ -4,5 +4,12 @@ namespace ZENTEZO.Structures.Alings
     public partial class FrameAlinger
     {
         public int Tag { get; set; }
+
+        /// <summary>
+        /// The member the alignment is for, and the group that laid it.
+        /// </summary>
+        public StructureElements.Frames.Frame Frame { get; set; }
+
+        public StructureGroups.StructureGroup StructureGroup { get; set; }
     }
 }

@@ -55,3 +55,17 @@ namespace ZENTEZO.Structures.FrameSections
         }
     }
 }
+
+namespace ZENTEZO.Structures.FrameSections
+{
+    public partial class SectionSelector
+    {
+        /// <summary>
+        /// The members that take the selector's section: the main ones and (for a brace) the middle
+        /// ones.
+        /// </summary>
+        public System.Collections.Generic.List<StructureElements.Frames.Frame> Frames1 { get; } = new System.Collections.Generic.List<StructureElements.Frames.Frame>();
+
+        public System.Collections.Generic.List<StructureElements.Frames.Frame> Frames2 { get; } = new System.Collections.Generic.List<StructureElements.Frames.Frame>();
+    }
+}

@@ -83,6 +83,11 @@ namespace ZENTEZO.Structures.StructureGroups
         /// </summary>
         public override StructureBaseElement[] Gets => Elements;
 
+        /// <summary>
+        /// The group's elements.
+        /// </summary>
+        public StructureElement[] GetChildren() => Elements;
+
         public StructureGroup DeepClone()
         {
             return (StructureGroup)Clone();

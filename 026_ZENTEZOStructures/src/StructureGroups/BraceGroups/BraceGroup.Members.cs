@@ -1,6 +1,7 @@
 using System.Linq;
 using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 {
@@ -22,10 +23,55 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         /// </summary>
         public StructureElements.Frames.SteelBeam[] DiagonalFrames => Frames;
 
+        /// <summary>
+        /// The group of the brace's middle members, and whether they are shown.
+        /// </summary>
+        public StructureGroup MidStructureGroup { get; set; }
+
+        public bool IsVisibleMidFrame { get; set; } = true;
+
         public SplitInfo[] SplitInfos
         {
             get => new[] { SplitInfo };
             set => SplitInfo = value?.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The brace's two diagonals, each cut where the given members cross it (at the point of
+        /// the diagonal nearest to each member's middle): the pieces of the first, then of the
+        /// second. The angle limit leaves out members that meet a diagonal at less than it
+        /// (degrees).
+        /// </summary>
+        protected Frame[][] CreateAutoSplits(double maxangle, Frame[] alingframes)
+        {
+            return new[] { MainFrame1, MainFrame2 }.Select(diagonal =>
+            {
+                if (diagonal == null)
+                    return new Frame[0];
+                var dir = diagonal.Direction;
+                var ratios = alingframes
+                    .Where(f => f.Direction.Angle(dir) * 180 / System.Math.PI >= maxangle && 180 - f.Direction.Angle(dir) * 180 / System.Math.PI >= maxangle)
+                    .Select(f => (Graphics.Vector3d.Lerp(f.Start, f.End, 0.5) - diagonal.Start).Dot(dir) / diagonal.Length)
+                    .Where(t => t > 0 && t < 1);
+                return SplitDiagonal(diagonal, ratios);
+            }).ToArray();
+        }
+
+        /// <summary>
+        /// The brace's two diagonals cut into the given numbers of equal pieces.
+        /// </summary>
+        protected Frame[][] CreateAutoSplits(double maxangle, int count1, int count2)
+        {
+            var counts = new[] { count1, count2 };
+            return new[] { MainFrame1, MainFrame2 }.Select((diagonal, i) => diagonal == null ? new Frame[0]
+                : SplitDiagonal(diagonal, Enumerable.Range(1, System.Math.Max(counts[i], 1) - 1).Select(k => (double)k / counts[i]))).ToArray();
+        }
+
+        static Frame[] SplitDiagonal(Frame diagonal, System.Collections.Generic.IEnumerable<double> ratios)
+        {
+            var cuts = new[] { 0.0 }.Concat(ratios.OrderBy(t => t)).Concat(new[] { 1.0 }).ToArray();
+            return Enumerable.Range(0, cuts.Length - 1).Select(i => Frame.CreateRod(
+                Graphics.Vector3d.Lerp(diagonal.Start, diagonal.End, cuts[i]), Graphics.Vector3d.Lerp(diagonal.Start, diagonal.End, cuts[i + 1]))).ToArray();
         }
     }
 

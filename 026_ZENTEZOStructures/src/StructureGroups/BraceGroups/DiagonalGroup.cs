@@ -72,6 +72,63 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         {
             return null;
         }
+
+        /// <summary>
+        /// Every frame gets three constraints: an axis constraint tagged 4 + i, a visible plane
+        /// constraint tagged 6 + i, and a mid-frame plane constraint tagged 8 + i. When there are
+        /// more than two frames, these tag ranges overlap.
+        /// </summary>
+        protected override void Aling(Frame[] frames)
+        {
+            for (int i = 0; i < frames.Length; i++)
+            {
+                var frame = frames[i];
+
+                var constraint = new FrameAlinger();
+                constraint.StructureGroup = this;
+                constraint.Frame = frame;
+                constraint.Tag = 4 + i;
+
+                var constraint1 = new PlaneAlingVisibleConstraint();
+                constraint1.Frame = frame;
+                constraint1.Tag = 6 + i;
+
+                constraint1.IsVisible = true;
+
+                var constraint2 = new PlaneAlingVisibleConstraint();
+                constraint2.Frame = frame;
+                constraint2.Tag = 8 + i;
+
+                constraint2.ParentStructureGroup = this.MidStructureGroup;
+                constraint2.IsVisible = this.IsVisibleMidFrame;
+            }
+
+            StructureGroup MidStructureGroup = this.MidStructureGroup;
+            // MidStructureGroup must hold at least one child, or First throws. Every child must be
+            // a SteelBeam, or the Cast throws.
+            SteelBeam[] midframes = MidStructureGroup.GetChildren().Cast<SteelBeam>().ToArray();
+
+            FrameAlinger midframeaxisconstraint = this.createmidframeaxisconstraint();
+            midframeaxisconstraint.StructureGroup = this;
+            midframeaxisconstraint.Frame = midframes.First();
+            // The single mid-frame axis constraint always has tag 10, whatever the number of
+            // frames.
+            midframeaxisconstraint.Tag = 10;
+
+            PlaneAlingConstraint midframealingconstraint = new PlaneAlingConstraint();
+            midframealingconstraint.Frame = midframes.First();
+            midframealingconstraint.MainStructureGroup = this;
+            // The mid frame is tied to the out-of-plane definition of BracePlaneAling, not to
+            // MidBracePlaneAling.
+            midframealingconstraint.ConstraintDefinition.TargetPlane = this.BracePlaneAling.OutPlaneDefinition();
+
+            this.SectionSelector.Frames1.AddRange(frames);
+            // Main frames go into Frames1 and mid frames go into Frames2, so the selector can give
+            // each set its own section.
+            this.SectionSelector.Frames2.AddRange(midframes);
+        }
+
+    
     }
 
 
