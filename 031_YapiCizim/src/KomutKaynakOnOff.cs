@@ -1,7 +1,7 @@
 using Genel;
-using Genel.WpfOglControl;
-using nDrawing.CadEditor;
-using nDrawing.CadEditor.EditorControl;
+using static Genel.WpfOglControl;
+using static nDrawing.CadEditor;
+using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using System.Collections.Generic;
 using static YapiCizim.CizimOps;
@@ -15,6 +15,8 @@ namespace YapiCizim
         #region CLASSES
         private class KomutKaynakOnOff : ControlBos
         {
+            internal KomutKaynakOnOff(IDrawingEditor editor) : base(editor) { }
+
             public override void MouseMove(Vec2 nokta, CizimBlok blok, float olcek, IDrawingEditor editor) { }
 
             public override void MouseDown(Vec2 nokta, MouseInfo fare) { }

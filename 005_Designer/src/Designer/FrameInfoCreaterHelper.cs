@@ -1,43 +1,14 @@
 using CoreApi.AutoSaving;
-using CoreApi.Database;
-using STA;
-using STA.Datas;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Enums;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
-using STA.Generic;
-using STA.LimitState;
-using STA.LimitState.Results.Safety;
-using STA.Material;
-using STA.Material.Codes.Eurocode.Steel;
-using STA.Mathematical;
 using ZENTEZO.Numerics;
-using STA.Section.SectionsInShape;
-using STA.Section.SectionsInShape.CShapes;
-using STA.Section.SectionsInShape.HShapes;
-using STA.Section.SectionsInShape.LShapes;
-using STA.Section.SectionsInShape.NShapes;
-using STA.Section.SectionsInShape.NShapes.IShaped;
-using STA.Section.SectionsInShape.OSections;
-using STA.Section.SectionsInShape.OSections.Inner;
-using STA.Section.SectionsInShape.SShapes;
-using STA.Section.SectionsInShape.TShapes;
-using STA.Section.SectionsInShape.TShapes.Inner;
-using STA.Securities.SecurityHelpers;
-using STA.Security.Helpers;
-using STA.Sections;
 using ZENTEZO.Structures;
-using ZENTEZO.Structures.DesingCodes.Architecture;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Helpers;
-using ZENTEZO.Structures.StructureElements.Helpers.FrameHelper;
-using ZENTEZO.Structures.StructureElements.Helpers.FrameHelper.FrameGeneralParameter;
 
-using Shape = ZENTEZO.Graphics.DocumentModel.Reinforce.Shape;
 using System.Runtime.CompilerServices;
 
 namespace Designer

@@ -1,5 +1,6 @@
 using CoreApi.Design.SectionClass;
 using SectionDesigner;
+using ZENTEZO.Graphics;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
@@ -8,8 +9,8 @@ using System.ComponentModel;
 namespace ZENTEZO.Structures.FrameSections.SingleSections;
 
 /// <summary>
-/// Single wide-flange section. The parameterless constructor leaves all dimensions at zero; they
-/// come only through the setters.
+/// Single wide-flange section: height h, web thickness tw, flange thickness tf, flange width b.
+/// The parameterless constructor leaves all dimensions at zero; they come through the setters.
 /// </summary>
 public partial class WideFlangeSection : GeometricSection, IWideFlange
 {
@@ -20,9 +21,25 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     public WideFlangeSection(float h, float tw, float tf, float b)
     {
         this.h = h;
+        this.d = h;
         this.tw = tw;
         this.tf = tf;
         this.b = b;
+    }
+
+    /// <summary>
+    /// The I outline (12 corners, counter-clockwise, centred on the web), grown by the offset;
+    /// x across the flanges, y along the depth.
+    /// </summary>
+    public override Vector2d[] GetConnectivtyTestBound(double sectionboundofset)
+    {
+        double hb = b / 2 + sectionboundofset, hh = h / 2 + sectionboundofset, hw = tw / 2 + sectionboundofset, ft = tf;
+        return new[]
+        {
+            new Vector2d(-hb, -hh), new Vector2d(hb, -hh), new Vector2d(hb, -hh + ft), new Vector2d(hw, -hh + ft),
+            new Vector2d(hw, hh - ft), new Vector2d(hb, hh - ft), new Vector2d(hb, hh), new Vector2d(-hb, hh),
+            new Vector2d(-hb, hh - ft), new Vector2d(-hw, hh - ft), new Vector2d(-hw, -hh + ft), new Vector2d(-hb, -hh + ft)
+        };
     }
 
     /// <summary>
@@ -107,7 +124,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     WideFlangeSection IWideFlange.GetWideFlange()
     {
-        return null;
+        return this;
     }
 
     public override string ConvertToString()
@@ -131,12 +148,12 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
 
     public override float GetMinThicknes()
     {
-        return default;
+        return System.Math.Min(tw, tf);
     }
 
     public override float GetMaxThicknes()
     {
-        return default;
+        return System.Math.Max(tw, tf);
     }
 
     #endregion section dimention staging
