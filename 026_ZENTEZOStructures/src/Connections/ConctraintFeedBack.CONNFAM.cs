@@ -42,7 +42,7 @@ namespace ZENTEZO.Structures.Connections
         /// <summary>
         /// Level of the constraint the update came with.
         /// </summary>
-        public int Level { get; set; }
+        public double Level { get; set; }
 
         public bool IsConstraintStrongEqual(int level)
         {

@@ -132,6 +132,21 @@ namespace ZENTEZO.Structures.Connections
             NotifyPropertyChange(propertyname);
         }
 
+        /// <summary>
+        /// Level of the connection's constraint (how strongly its parts follow the frames).
+        /// </summary>
+        public double ConstraintLevel { get; private set; }
+
+        /// <summary>
+        /// Sets the constraint at the given level.
+        /// </summary>
+        protected void SetConstraint(double level, ConctraintFeedBack feedback)
+        {
+            ConstraintLevel = level;
+            if (feedback != null)
+                feedback.Level = level;
+        }
+
         protected void NotifyPropertyChange(string propertyname)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyname));

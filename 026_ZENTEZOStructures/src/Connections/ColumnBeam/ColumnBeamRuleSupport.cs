@@ -37,7 +37,17 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             Connection = connection;
         }
 
+        /// <summary>
+        /// The rule of a connection of one column and several beams.
+        /// </summary>
+        public ConnectionRule(ConnectionColumnToBeamMid2 connection)
+        {
+            MultiConnection = connection;
+        }
+
         public ConnectionColumnToBeamMid Connection { get; }
+
+        public ConnectionColumnToBeamMid2 MultiConnection { get; }
 
         public double EndPlateThickness { get; set; }
         public double EndPlateWidth { get; set; }
@@ -58,6 +68,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public bool IsHaunchBottomWebLine { get; set; }
         public bool IsColumnWebStiffener { get; set; }
         public bool IsBeamStiffenerAdded { get; set; }
+        public double ShearPlateWidth { get; set; }
+        public double ShearPlateHeight { get; set; }
+        public double ShearPlateInset { get; set; }
+        public double ShearPlateThickness { get; set; }
 
         /// <summary>
         /// True when the connection's beam meets the column with its start (its start is nearer
@@ -104,7 +118,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     }
 
     /// <summary>
-    /// Makes the column stiffeners of a connection.
+    /// Makes the column stiffeners of a connection, as its parts.
     /// </summary>
     public class ColumnStiffenerCreator
     {
@@ -130,9 +144,17 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 Thickness = (float)thickness,
                 PlateHeight = height,
             };
-            stiffener.ParentConnection = connection;
+            connection.AddConnectionElementsInner(stiffener);
             Created.Add(stiffener);
             return stiffener;
+        }
+
+        /// <summary>
+        /// A web stiffener of the column at each beam.
+        /// </summary>
+        public PartStiffener[] CreateColumnStiffener(Frame column, IEnumerable<Frame> beams, double thickness, double height)
+        {
+            return (beams ?? new Frame[0]).Select(beam => CreateColumnStiffener(column, beam, thickness, height)).ToArray();
         }
     }
 

@@ -5,5 +5,13 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public ConnectionArt ConnectionArt { get; set; }
 
         public FrameConnector Connector { get; set; }
+
+        public ConnectionRule ConnectionRule { get; set; }
+
+        /// <summary>
+        /// Makes the connection's column stiffeners.
+        /// </summary>
+        public ColumnStiffenerCreator Stiffeners => stiffeners ?? (stiffeners = new ColumnStiffenerCreator(this));
+        private ColumnStiffenerCreator stiffeners;
     }
 }

@@ -10,6 +10,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 
+using Point3D = ZENTEZO.Graphics.Vector3d;
+using Plane = ZENTEZO.Structures.Connections.ColumnBeam.CoordinatePlane;
+using Section = SectionDesigner.GeometricSection;
+
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>

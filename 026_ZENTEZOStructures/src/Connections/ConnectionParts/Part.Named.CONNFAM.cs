@@ -39,6 +39,34 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         }
 
         /// <summary>
+        /// The parts this part is made of (the pin of a flange bolt, ...).
+        /// </summary>
+        public List<Part> SubParts { get; } = new List<Part>();
+
+        /// <summary>
+        /// Makes the part one of this part's parts, in its connection; created at once when
+        /// create is set.
+        /// </summary>
+        public void Add(Part part, bool create)
+        {
+            SubParts.Add(part);
+            part.ParentConnection = ParentConnection;
+            if (create)
+                part.Create();
+        }
+
+        /// <summary>
+        /// Creates the part, and its own parts with it when createsubparts is set.
+        /// </summary>
+        public void Create(bool createsubparts)
+        {
+            Create();
+            if (createsubparts)
+                foreach (var part in SubParts)
+                    part.Create();
+        }
+
+        /// <summary>
         /// Location of the part relative to its member.
         /// </summary>
         public Base.Point3d Location { get; set; }

@@ -14,6 +14,14 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public OrientationSystem Orientation => new OrientationSystem(DrawStart, DirectionX, DirectionY, DirectionZ);
 
         /// <summary>
+        /// The up direction of a wide-flange section on the member (along its height), and the
+        /// direction its haunch hangs in from it (down along the height).
+        /// </summary>
+        public Vector3d WideFlangeUpVec => DirectionZ;
+
+        public Vector3d GetHaunchDir() => -DirectionZ;
+
+        /// <summary>
         /// Distance of the point from the frame's axis, between its start and end.
         /// </summary>
         public double DistanceToAxis(Vector3d point)

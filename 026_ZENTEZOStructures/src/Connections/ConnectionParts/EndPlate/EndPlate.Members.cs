@@ -24,6 +24,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
 
         /// <summary>
+        /// An end plate on the member's start (or end) node, made under a parent plate (the
+        /// pipe's plate).
+        /// </summary>
+        public PartPlateFrameEndRectangle(Frame frame, bool isstartnode, PartPlate parentplate) : base(parentplate)
+        {
+            ElementFrame = frame;
+            IsOnStart = isstartnode;
+            IsOnEnd = !isstartnode;
+        }
+
+        /// <summary>
         /// Height and width of the plate, its parts above and below the member, and left and
         /// right of it.
         /// </summary>

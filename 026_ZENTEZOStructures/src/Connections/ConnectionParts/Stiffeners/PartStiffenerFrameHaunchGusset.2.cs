@@ -76,7 +76,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         /// </summary>
         public override Vector3d GetOfsetDir()
         {
-            return (Dock == StiffenerDock.UpFlange) ? Frame.WideFlangeUpVec.Negative() : Frame.GetHaunchDir();
+            return (Dock == StiffenerDock.UpFlange) ? Frame.WideFlangeUpVec.Negated() : Frame.GetHaunchDir();
         }
 
         public override ConnectionElement CreateCopy()
