@@ -152,13 +152,13 @@ namespace ZENTEZO.Structures.Connections.Foundations
             ZENTEZO.Graphics.Vector3d zAxis = new ZENTEZO.Graphics.Vector3d(0, 0, 1), endpoint = column.EndNode.Position, startpoint = column.StartNode.Position;
             // Angle in degrees between the z axis and the column direction (start minus end), used
             // below to stretch the section depth onto a tilted column.
-            double angle1 = Graphics.Functions.VectorFunctions.Angle180IO(zAxis, startpoint - endpoint);
+            double angle1 = zAxis.Angle(startpoint - endpoint) * 180 / Math.PI;
 
             // Must be nonzero. A column parallel to the z axis gives 0 here, and the divisions
             // below then produce infinite coordinates instead of throwing.
             var sin=Math.Sin(angle1/180d*Math.PI);
             // Point on the column axis at the given distance from the start node.
-            var sec=ZENTEZO.Graphics.Functions.GeometryFunctions.PointOnALine(column.StartNode.Position, column.EndNode.Position, distance);
+            var sec=ZENTEZO.Graphics.Vector3d.LineLock(column.StartNode.Position, column.EndNode.Position, distance);
             // Offsets by levhauzunluk along x: plus for column 0, minus for every other index, so
             // the gussets of the two sides point away from each other. offsetZ lifts the point
             // vertically.
@@ -166,7 +166,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
             // Foot of the perpendicular from the offset point onto the line through sec and the
             // start node.
-            var perpendicularPoint = ZENTEZO.Graphics.Functions.GeometryFunctions.Perpendicular(sec, startpoint, pointes_endnode_distance);
+            var perpendicularPoint = sec + ZENTEZO.Graphics.Vector3d.ProjectAOnB(pointes_endnode_distance - sec, startpoint - sec);
 
             ZENTEZO.Graphics.Vector3d ver1 = sec-pointes_endnode_distance;
 
@@ -176,8 +176,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
             var line4 = pointes_endnode_distance-ver1*1.5;
             // Reaches 5 less than the section's overall height, divided by sin to allow for the
             // tilt. For example, a height of 300 at 90° gives 295, and at 30° it gives 590.
-            var line2 = perpendicularPoint+ver1.Normalized*(column.Section.OverAllHeight()-5)/sin;
-            var line3 = perpendicularPoint - ver1.Normalized * (column.Section.OverAllHeight() - 5)/sin;
+            var line2 = perpendicularPoint+ver1.Normalized*(column.Section.GetBound().Height-5)/sin;
+            var line3 = perpendicularPoint - ver1.Normalized * (column.Section.GetBound().Height - 5)/sin;
 
             // The order matters to whatever traces these points as a path. It runs from line1 to
             // line4, across the section via line3 and line2, to sec, and back the same way.
