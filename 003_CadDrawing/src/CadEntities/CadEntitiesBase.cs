@@ -1,12 +1,12 @@
 using CadDrawing.DrawingPages;
 using Drawing.Entities;
 using ZENTEZO.Structures;
-using static CadDrawing.CopyManuplation;
 using System.Security.Cryptography;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
 using WW.Math;
 using CadDrawing.Drawings;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.CadEntities
 {
@@ -69,9 +69,9 @@ namespace CadDrawing.CadEntities
         /// group must already hold a Table, otherwise the cast throws before the entities are
         /// assigned.
         /// </summary>
-        protected void SetEntities(Drawing.Entities.Entity[] ents)
+        protected void SetEntities(Entity[] ents)
         {
-            ((Table)group).Entities = ents;
+            group.Entities = ents;
         }
         public EntityGroup DrawingEntity { 
             get
@@ -81,7 +81,7 @@ namespace CadDrawing.CadEntities
         }
         public virtual void CreateEntity() { }
 
-        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Drawing.Entities.Mode mode) { }
+        void ISelectable.SelectEntity(System.Drawing.Color? color, System.Drawing.Color? edgecolor, Mode mode) { }
         void ISelectable.DeSelectEntity() { }
         bool ISelectable.Selected { get { return true; } set {  } }
         bool ISelectable.IsManuelSelected { get ; set ; }

@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using WW.Cad.Model.Tables;
+using ZENTEZO.Graphics.Drawing.Entities;
 
 namespace CadDrawing.DrawingParts
 {
@@ -13,6 +14,15 @@ namespace CadDrawing.DrawingParts
     /// </summary>
     public abstract class PartFrameBase : Part
     {
+        protected PartFrameBase(HiddenLines.EdgeResultsGroup result, DrawingBase parentdrawing) : base(result, parentdrawing)
+        {
+        }
+
+        /// <summary>
+        /// The model frame this part draws.
+        /// </summary>
+        public abstract ZENTEZO.Structures.StructureElements.Frames.Frame FrameST { get; }
+
         private float perpenducularaxisofset;
         /// <summary>
         /// Stored as float, while PartBound coordinates are double, so convert when mixing the two.
