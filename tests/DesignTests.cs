@@ -2,6 +2,7 @@ using System.IO;
 using Xunit;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Saving;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
@@ -30,6 +31,26 @@ namespace Tests
             Assert.Equal(2, block.Designdata.Steelcontainers.Count);
             Assert.Same(check.AspectData, block.Designdata.Steelcontainers[1].AspectData);
             Assert.Equal(0.85f, block.Designdata.Steelcontainers[1].Present.Value);
+        }
+    }
+
+    public class EarthquakeEc8Tests
+    {
+        // The seismic state of the EC8 code starts from the reduced spectral acceleration at the
+        // period Ta: with A0 = 0.4, I = 1, TA = 0.1, TB = 0.6 and R = 2 (no analysis yet),
+        // S(0.1) = 1 + 1.5 = 2.5, Ra(0.1) = 1.5 + 0.5 = 2, Sar = 0.4 × 2.5 × 9.81 / 2 = 4.905.
+        [Fact]
+        public void StateStartsFromTheSpectralAccelerationAtTa()
+        {
+            var structure = new Structure(false, true);
+            var group = new CodeGroup();
+            var code = new EarthquakeEc8(structure, group, new TsEarthquakeInfoEc8());
+            group.EartQuakeCode = code;
+
+            var state = ((EarthQuake_FeaState)code.GetState()).DepremState;
+
+            Assert.Equal(4.905, state.StaticX.Sar, 3);
+            Assert.Equal(0.6f, state.DynamicX.Tcx);
         }
     }
 }

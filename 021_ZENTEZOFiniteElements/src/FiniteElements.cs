@@ -284,12 +284,14 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         Gerçek
     }
     /// <summary>
-    /// Yüklemler Force veya Torklardan oluşur.
+    /// Yüklemler Force veya Torklardan oluşur; a seismic case is a quake load in X or Y.
     /// </summary>
     public enum LoadType
     {
         Force,
-        Moment
+        Moment,
+        EarthquakeX,
+        EarthquakeY
     }
 }
 

@@ -64,5 +64,10 @@ namespace ZENTEZO.Structures
         {
             return StructureElements.Any(d => !d.Deleted);
         }
+
+        /// <summary>
+        /// The node stands on the ground: it is restrained or tied to a foundation.
+        /// </summary>
+        public bool IsZeminNode => IsConnectedFoundation();
     }
 }

@@ -32,6 +32,12 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// </summary>
         private static double modaleigenscale = 1e-06;
         public bool solvebuckling;
+
+        /// <summary>
+        /// The structure is solved by a solver of the user's own; its storey results are then not
+        /// collected here.
+        /// </summary>
+        public bool UseCustomSolver;
         public int bilinmeyensayısı;
         public event CallBack CallBackEvent;
         public event ProgressCallBack ProgressCallBackEvent;

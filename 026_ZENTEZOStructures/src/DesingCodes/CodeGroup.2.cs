@@ -47,6 +47,11 @@ namespace ZENTEZO.Structures.DesingCodes
             }
         }
 
+        /// <summary>
+        /// The group's earthquake code, whose settings name the code the group works by.
+        /// </summary>
+        public EartQuakeCodeBase Code => EartQuakeCode;
+
         CodeDesigner bridgecode;
 
         public CodeDesigner BridgeCode

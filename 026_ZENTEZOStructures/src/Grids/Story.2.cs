@@ -28,6 +28,11 @@ namespace ZENTEZO.Structures.Grids
     {
         public float DeltaTBottomStory;
         public float DeltaT;
+
+        /// <summary>
+        /// The storey's level (StoryHeight), as the earthquake codes read it.
+        /// </summary>
+        public float Elevation => StoryHeight;
         StoryType katTipi;
 
         /// <summary>

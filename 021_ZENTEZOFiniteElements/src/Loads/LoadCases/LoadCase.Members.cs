@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.States;
 
 namespace ZENTEZO.FiniteElements.Loads.LoadCases
@@ -20,6 +21,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
             caseno = Interlocked.Increment(ref lastcaseno);
         }
+
+        /// <summary>
+        /// Numbers of the seismic cases a code builds: the spectrum cases in X (named 102_EX) and
+        /// in Y (103_EY), the vertical one, and the accidental eccentricity one.
+        /// </summary>
+        public const int X = 102, Y = 103, Z = 104, Delta = 105;
     }
 
     public abstract partial class LoadCase
@@ -48,6 +55,26 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// Damping ratio of a dynamic case (response spectrum).
         /// </summary>
         protected double Sönümoranı;
+
+        /// <summary>
+        /// The value a code gives the case: the damping ratio of a dynamic case.
+        /// </summary>
+        public float Value { get => (float)Sönümoranı; set => Sönümoranı = value; }
+
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The seismic case type: a quake case in the direction it names.
+        /// </summary>
+        public LoadType LoadType
+        {
+            get => Direction == CaseDirection.Y ? LoadType.EarthquakeY : LoadType.EarthquakeX;
+            set
+            {
+                CaseType = LoadCaseType.Quake;
+                Direction = value == LoadType.EarthquakeY ? CaseDirection.Y : CaseDirection.X;
+            }
+        }
 
         /// <summary>
         /// Limit stiffness the static solver divides the frame axial stiffness by (E·A / limit).

@@ -95,6 +95,21 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         }
 
         /// <summary>
+        /// A named spectrum case, its damping ratio given as the case value.
+        /// </summary>
+        public LoadCaseResponseSpectrum(string name, float Value = 0) : base(name)
+        {
+            this.Value = Value;
+        }
+
+        /// <summary>
+        /// A seismic case by its number (LoadCaseBase.X, Y, Z, Delta).
+        /// </summary>
+        public LoadCaseResponseSpectrum(int number) : base(number.ToString())
+        {
+        }
+
+        /// <summary>
         /// Reads and writes the inherited field Sönümoranı, whose name differs only by letter case.
         /// </summary>
         public double SönümOranı

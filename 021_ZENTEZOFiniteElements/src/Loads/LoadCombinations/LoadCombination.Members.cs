@@ -6,6 +6,21 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
     public partial class LoadCombination
     {
         /// <summary>
+        /// How the combination is used: added as it is, or moved over the structure (one member
+        /// case at a time).
+        /// </summary>
+        public LoadCombinationType Type { get; set; }
+
+        /// <summary>
+        /// Adds the case with the factor a code works out for it, over the relative range start to
+        /// end of the member it acts on.
+        /// </summary>
+        public void CreateAutomatedFactor(LoadCase loadcase, float start, float end, double factor)
+        {
+            AddLoadCases(loadcase, (float)factor);
+        }
+
+        /// <summary>
         /// Combinations solved by the running solver (cleared by StaticSolver.Destroy).
         /// </summary>
         public static List<LoadCombination> CombinationsList = new List<LoadCombination>();
@@ -54,5 +69,14 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
     {
         public string[] Cases__;
         public float[] Scales;
+    }
+}
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
+{
+    public enum LoadCombinationType
+    {
+        Addative,
+        Moveable,
     }
 }

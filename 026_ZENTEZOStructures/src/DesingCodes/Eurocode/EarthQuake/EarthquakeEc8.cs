@@ -20,6 +20,8 @@ using ZENTEZO.FiniteElements;
 
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Numerics;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using Vector3D = ZENTEZO.Graphics.Vector3d;
 
 
 
@@ -360,14 +362,14 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             // These names hide the Rx and Ry properties. The values are the damping ratios ksiX
             // and ksiY, which are stored as the case Value.
             float Rx = (float)Yapı.State.DepremState.DynamicX.ksiX, Ry= (float)Yapı.State.DepremState.DynamicY.ksiY;
-            var loadx = new LoadCase(string.Format("{0}_EX", 102))
+            var loadx = new LoadCaseResponseSpectrum(string.Format("{0}_EX", 102))
             {
                 LoadType = LoadType.EarthquakeX,
                 Description = Info.StructureTypeX.ToString(),
                 Value = Rx,
             };
 
-            var loady = new LoadCase(string.Format("{0}_EY", 103))
+            var loady = new LoadCaseResponseSpectrum(string.Format("{0}_EY", 103))
             {
                 LoadType = LoadType.EarthquakeY,
                 Description = Info.StructureTypeY.ToString(),
@@ -377,11 +379,11 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
 
             // The damping passed in is I/100. Example: I = 1 gives 0.01.
-            var LinearResponseSpectrumModel = new LinearResponseSpectrumModel(solver, loadx, loady, basestory.Eleman, Info.I / 100, SpectrumMethod.CQC3);
+            var spectrumModel = new LinearResponseSpectrumModel(solver, loadx, loady, basestory.Eleman, Info.I / 100, SpectrumMethod.CQC3);
             var anlysg = new FiniteElements.Analysis.AnalysisOptions.ResponseSpectrumAnalysisOptions();
 
 
-            var analysis = LinearResponseSpectrumModel.CreateAnalysis(anlysg);
+            var analysis = spectrumModel.CreateAnalysis(anlysg);
 
 
             var preciseWidth = true;
@@ -474,7 +476,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
                     kesmecollection += (float)kesme;
 
 
-                    if (item.EccentricLevel.TakeAll(c => c == 0).IsStrictlyPositive())
+                    if (item.EccentricLevel.TakeAll(c => c == null).IsStrictlyPositive())
                         item.EccentricLevel = null;
 
                     IEnumerable<LevelData.DerivedCalculationSectionGroup> levdata;
@@ -647,8 +649,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// </summary>
         protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
         {
-            var anylysis = solver.BuildingBlocks[0].Yapı.AnalysisResult[LoadCaseBase.Z];
-            var z = anylysis.PostProcessor.GetDisplacementResult(LoadCaseBase.Z, solver.Header);
+            var anylysis = Yapı.AnalysisResult[LoadCaseBase.Z];
+            var z = anylysis.PostProcessor.GetDisplacementResult(LoadCaseBase.Z, solver);
             var forceRoof = z.GetGlobalForceshear(new ShearForceOptions2()
             {
                 QuadsIncludeFModifier = true,
@@ -816,11 +818,11 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
                 // Single() throws unless the response gives exactly one value.
                 var gd = memory.Single().Vector3D.X * fswch;
-                loadx.CreateAutomatedFactor(new LoadCase(LoadCaseBase.X) { LoadType = LoadType.EarthquakeX }, 0, L,
+                loadx.CreateAutomatedFactor(new LoadCaseResponseSpectrum(LoadCaseBase.X) { LoadType = LoadType.EarthquakeX }, 0, L,
                     gd);
 
                 // The Delta case gets the same base value scaled by ye, for example 0.05 × gd.
-                loadx.CreateAutomatedFactor(new LoadCase(LoadCaseBase.Delta) { LoadType = LoadType.EarthquakeX }, 0, L,
+                loadx.CreateAutomatedFactor(new LoadCaseResponseSpectrum(LoadCaseBase.Delta) { LoadType = LoadType.EarthquakeX }, 0, L,
                     Info.ye * gd);
 
 
@@ -835,10 +837,10 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
                 var ghyd = memory.Single().Vector3D.Y * fswch;
 
-                loady.CreateAutomatedFactor(new LoadCase(LoadCaseBase.Y) { LoadType = LoadType.EarthquakeY }, 0, L,
+                loady.CreateAutomatedFactor(new LoadCaseResponseSpectrum(LoadCaseBase.Y) { LoadType = LoadType.EarthquakeY }, 0, L,
                     ghyd);
 
-                loady.CreateAutomatedFactor(new LoadCase(LoadCaseBase.Delta) { LoadType = LoadType.EarthquakeY }, 0, L,
+                loady.CreateAutomatedFactor(new LoadCaseResponseSpectrum(LoadCaseBase.Delta) { LoadType = LoadType.EarthquakeY }, 0, L,
                     Info.ye * ghyd);
             }
 
