@@ -1,43 +1,64 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using TalmeBex;
 using Tekla.Structures.Model;
+using Beam = Tekla.Structures.Model.Beam;
 using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace Tests
 {
     public class TeklaExportTests
     {
-        // A portal frame with two end-plate connections in the exchange model: written to the
-        // exchange file and read back the same, then put into the (stand-in) Tekla model.
+        // A portal frame (HEA200 columns 3 m, IPE240 beam 6 m, in mm) with an end plate at each
+        // end of the beam: made into the exchange model, written to the exchange file and read
+        // back the same, then put into the (stand-in) Tekla model through ITeklaExport's switches.
         [Fact]
-        public void ExchangeFileRoundTripsAndExportsIntoTheModel()
+        public void PortalFrameGoesThroughTheExchangeFileIntoTheModel()
         {
-            BeamData Uye(string name, BeamType type, double x0, double z0, double x1, double z1) =>
-                new BeamData { Name = name, Profile = type == BeamType.Column ? "HEA200" : "IPE200", Material = "S235", BeamType = type,
-                    PartNumber = new Numbering { Prefix = name, Number = 1 }, Start = new Points3d(x0, 0, z0), End = new Points3d(x1, 0, z1) };
-            PlateData Levha(string name, double x) => new PlateData { Name = name, Profile = "PL20", Material = "S235", IsConnectionElement = true,
-                PlatePoints = new[] { new Points3d(x, -50, 3800), new Points3d(x, 50, 3800), new Points3d(x, 50, 4000), new Points3d(x, -50, 4000) } };
-            var k1 = Uye("K1", BeamType.Column, 0, 0, 0, 4000);
-            var k2 = Uye("K2", BeamType.Column, 6000, 0, 6000, 4000);
-            var b1 = Uye("B1", BeamType.Beam, 0, 4000, 6000, 4000);
-            var p1 = Levha("P1", 100);
-            var p2 = Levha("P2", 5900);
-            var yapi = new Yapı
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120) { SectionName = "IPE240" };
+            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, steel);
+            var right = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea200, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.Frames.Add(left);
+            structure.Frames.Add(right);
+            structure.Frames.Add(beam);
+            foreach (var column in new[] { left, right })
             {
-                Grid = new GridData { LabelX = "A B", CoordinateX = "0 6000", LabelY = "1", CoordinateY = "0" },
-                elemanlar = new List<PartData> { k1, k2, b1, p1, p2 },
-                bolts = new[] { (k1, p1), (k2, p2) }.Select(c => new BoltPart
-                {
-                    ConnectedElements = new PartData[] { c.Item1, c.Item2 }, BoltSize = 20, BoltStandard = "8.8", Bolt = true, Nut1 = true,
-                    RotateType = RotationEnum.FRONT, FirstPosition = c.Item2.PlatePoints[0], SecondPosition = c.Item2.PlatePoints[3],
-                    XDistances = { 100 }, YDistances = { 60 }
-                }).ToList(),
-                welds = new[] { p1, p2 }.Select(p => new WeldPart { Main = new PartData[] { b1 }, Secondary = new PartData[] { p }, SizeAbove = 6, ShopWeld = true }).ToList(),
-                planecuts = new List<TalmeBex.Fitting>(),
-                booleancuts = new List<BooleanCutData>()
-            };
+                var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+                endplate.CreateConnection(column, beam);
+                structure.Connections.Add(endplate);
+            }
+
+            var yapi = new ZENTEZO.Structures.Export.TeklaExport(structure).CreateData();
+            Assert.Equal(new[] { "C1", "C2", "B3" }, yapi.elemanlar.OfType<BeamData>().Select(b => b.Name));
+            var b3 = yapi.elemanlar.OfType<BeamData>().Last();
+            Assert.Equal((BeamType.Beam, "IPE240", "S235", 6000.0, 3000.0), (b3.BeamType, b3.Profile, b3.Material, b3.End.X, b3.End.Z));
+            // Each end plate: 20 thick, 120 wide, 240 + 2 x 20 = 280 long, its back face on the
+            // beam's end (its mid plane 10 beyond it); welded to the beam, which is fitted there.
+            var plates = yapi.elemanlar.OfType<PlateData>().ToList();
+            Assert.Equal(2, plates.Count);
+            Assert.Equal("PL20", plates[0].Profile);
+            Assert.Equal(new[] { -10.0 }, plates[0].PlatePoints.Select(p => p.X).Distinct());
+            Assert.Equal(280, plates[0].PlatePoints.Max(p => p.Z) - plates[0].PlatePoints.Min(p => p.Z), 6);
+            Assert.Equal(120, plates[0].PlatePoints.Max(p => p.Y) - plates[0].PlatePoints.Min(p => p.Y), 6);
+            Assert.All(yapi.welds, w => Assert.Same(b3, w.Main[0]));
+            Assert.Equal(new[] { 0.0, 6000.0 }, yapi.planecuts.Select(c => c.Origin.X).OrderBy(x => x));
+            // Each bolt group ties its column to its plate: 2 x 2 M20, 45 long, rows 2 x 115.1
+            // apart, columns 2 x 30 apart.
+            var bolt = yapi.bolts[0];
+            Assert.Equal(new PartData[] { yapi.elemanlar[0], plates[0] }, bolt.ConnectedElements);
+            Assert.Equal((20.0, 45.0), (bolt.BoltSize, bolt.CutLenght.Value));
+            Assert.Equal(new[] { 0, 230.2 }, bolt.XDistances.Select(d => System.Math.Round(d, 3)));
+            Assert.Equal(new[] { 0, 60.0 }, bolt.YDistances.Select(d => System.Math.Round(d, 3)));
 
             string file = Path.GetTempFileName();
             try
@@ -45,18 +66,12 @@ namespace Tests
                 yapi.Save(file);
                 var okunan = Yapı.ReadFile(file);
 
-                Assert.Equal(new[] { "K1", "K2", "B1", "P1", "P2" }, okunan.elemanlar.Select(p => p.Name));
-                var b = (BeamData)okunan.elemanlar[2];
-                Assert.Equal((BeamType.Beam, "IPE200", "S235", "B1", 1), (b.BeamType, b.Profile, b.Material, b.PartNumber.Prefix, b.PartNumber.Number));
-                Assert.Equal((6000.0, 4000.0), (b.End.X, b.End.Z));
-                Assert.Equal(100, ((PlateData)okunan.elemanlar[3]).PlatePoints[0].X);
-                // The bolts and welds refer to the parts read back, not to copies.
+                Assert.Equal(yapi.elemanlar.Select(p => p.Name), okunan.elemanlar.Select(p => p.Name));
+                // The bolts, welds and fittings refer to the parts read back, not to copies.
                 Assert.Same(okunan.elemanlar[0], okunan.bolts[0].ConnectedElements[0]);
-                Assert.Same(okunan.elemanlar[4], okunan.bolts[1].ConnectedElements[1]);
-                Assert.Equal((20.0, "8.8", true, false, 60.0), (okunan.bolts[0].BoltSize, okunan.bolts[0].BoltStandard, okunan.bolts[0].Nut1, okunan.bolts[0].Nut2, okunan.bolts[0].YDistances[0]));
                 Assert.Same(okunan.elemanlar[2], okunan.welds[1].Main[0]);
-                Assert.Equal("0 6000", okunan.Grid.CoordinateX);
-                Assert.Null(okunan.Grid.LabelZ);
+                Assert.Same(okunan.elemanlar[2], okunan.planecuts[0].Parent);
+                Assert.Equal(230.2, okunan.bolts[0].XDistances[1], 6);
 
                 Model.Clear();
                 new TeklaExport2018.TeklaExporter().Export(okunan);
@@ -65,12 +80,19 @@ namespace Tests
                 Assert.Equal(2, model.OfType<ContourPlate>().Count());
                 Assert.Equal(2, model.OfType<Bolt>().Count());
                 Assert.Equal(2, model.OfType<Weld>().Count());
-                Assert.Equal("K1", model.OfType<Bolt>().First().PartToBoltTo.Name);
+                Assert.Equal("C1", model.OfType<Bolt>().First().PartToBoltTo.Name);
             }
             finally
             {
                 File.Delete(file);
             }
+
+            // Without plates the plates' bolts, welds and fittings stay out too.
+            Model.Clear();
+            TeklaExportBase.ITeklaExport export = new TeklaExport2018.TeklaExporter { IsExportPlate = false };
+            export.SetData(structure);
+            export.Export();
+            Assert.Equal((3, 0, 0), (new Model().Objects.OfType<Beam>().Count(), new Model().Objects.OfType<ContourPlate>().Count(), new Model().Objects.OfType<Bolt>().Count()));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
@@ -15,8 +16,65 @@ namespace TeklaExport2018
     /// that links each source element to the model object made for it, and later exports look
     /// elements up in that dictionary.
     /// </summary>
-    public class TeklaExporter : TeklaExportBase.TeklaExporter
+    public class TeklaExporter : TeklaExportBase.TeklaExporter, ITeklaExport
     {
+        /// <summary>
+        /// The exchange model of the structure given to SetData, which Export puts into Tekla.
+        /// </summary>
+        TalmeBex.Yapı data;
+
+        public bool IsExportBolt { get; set; } = true;
+        public bool IsExportPlate { get; set; } = true;
+        public bool IsExportFrameCut { get; set; } = true;
+        public bool IsModifyExist { get; set; }
+
+        public void SetData(ZENTEZO.Structures.Structure structure)
+        {
+            data = new ZENTEZO.Structures.Export.TeklaExport(structure).CreateData();
+        }
+
+        /// <summary>
+        /// Exports the data set by SetData, without the bolts, plates (with their welds and
+        /// fittings) or cuts that the switches leave out; with IsModifyExist the parts already in
+        /// the model under the same name are taken out first, so that they are made anew.
+        /// </summary>
+        public void Export()
+        {
+            var plakalar = new HashSet<TalmeBex.PartData>(IsExportPlate ? new TalmeBex.PlateData[0] : data.elemanlar.OfType<TalmeBex.PlateData>());
+            var yapi = new TalmeBex.Yapı
+            {
+                Grid = data.Grid,
+                elemanlar = data.elemanlar.Where(p => !plakalar.Contains(p)).ToList(),
+                bolts = IsExportBolt ? data.bolts.Where(b => !b.ConnectedElements.Any(plakalar.Contains)).ToList() : new List<TalmeBex.BoltPart>(),
+                welds = data.welds.Where(w => !w.Main.Concat(w.Secondary).Any(plakalar.Contains)).ToList(),
+                planecuts = IsExportFrameCut ? data.planecuts.Where(c => IsExportPlate).ToList() : new List<TalmeBex.Fitting>(),
+                booleancuts = IsExportFrameCut ? data.booleancuts.Where(c => !plakalar.Contains(c.OperativePart)).ToList() : new List<TalmeBex.BooleanCutData>()
+            };
+            if (IsModifyExist)
+                foreach (Part part in new Model().GetModelObjectSelector().GetAllObjects().OfType<Part>().Where(p => yapi.elemanlar.Any(e => e.Name == p.Name)).ToList())
+                    part.Delete();
+            Export(yapi);
+        }
+
+        /// <summary>
+        /// Brings the members back from the model: each member of the structure whose beam stands
+        /// in the model under its exported name takes the beam's ends.
+        /// </summary>
+        public void Import(ZENTEZO.Structures.Structure yapı)
+        {
+            var export = new ZENTEZO.Structures.Export.TeklaExport(yapı);
+            export.CreateData();
+            var beams = new Model().GetModelObjectSelector().GetAllObjects().OfType<Beam>().ToList();
+            foreach (var kv in export.Parts)
+            {
+                var beam = beams.FirstOrDefault(b => b.Name == kv.Value.Name);
+                if (beam == null || !(kv.Key is ZENTEZO.Structures.StructureElements.Frames.Frame frame)) continue;
+                TalmeBex.Points3d s = ToStaPoint(beam.StartPoint), e = ToStaPoint(beam.EndPoint);
+                frame.Start = new ZENTEZO.Graphics.Vector3d(s.X, s.Y, s.Z);
+                frame.End = new ZENTEZO.Graphics.Vector3d(e.X, e.Y, e.Z);
+            }
+        }
+
         /// <summary>
         /// Set on every call to Export. None of the Export* methods can be used until Export has
         /// run at least once.

@@ -14,7 +14,7 @@ using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using static YapiCizim.Forms.WPFDrawer;
+using YapiCizim.Forms;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.FiniteElements;

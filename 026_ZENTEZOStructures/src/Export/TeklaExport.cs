@@ -18,6 +18,10 @@ using ZENTEZO.Structures.Connections.Connectors;
 using BinaryWriter = System.IO.BinaryWriter;
 using ReaderFile = System.IO.File;
 using System.Text;
+using TalmeBex;
+using BeamData = TalmeBex.BeamData;
+using BoltPart = TalmeBex.BoltPart;
+using WeldPart = TalmeBex.WeldPart;
 
 namespace ZENTEZO.Structures.Export
 {
@@ -31,8 +35,8 @@ namespace ZENTEZO.Structures.Export
         }
         /// <summary>
         /// Builds the exchange package from the current structure: members first, then connection
-        /// parts, bolts, anchors and cuts. Calling it again builds new lists rather than appending
-        /// to old ones.
+        /// parts, bolts, anchors, welds and cuts. Calling it again builds new lists rather than
+        /// appending to old ones.
         /// </summary>
         public TalmeBex.Yapı CreateData()
         {
@@ -41,33 +45,26 @@ namespace ZENTEZO.Structures.Export
 
             #region Kolon ve Kirişler
 
-            zentezo.Kolonlar = new List<PartData>();
-            zentezo.DiğerPartlar = new List<PartData>();
-            zentezo.Kirisler = new List<BeamData>();
+            // Members, plates and cutting parts all go into the one part list of the exchange
+            // model; bolts, welds and cuts refer to them.
+            zentezo.elemanlar = new List<PartData>();
+            zentezo.bolts = new List<BoltPart>();
+            zentezo.welds = new List<WeldPart>();
+            zentezo.planecuts = new List<TalmeBex.Fitting>();
+            zentezo.booleancuts = new List<BooleanCutData>();
+            Parcalar = new Dictionary<object, PartData>();
 
-            // Only Pole and Beam frames are exported here. Null entries and other frame kinds are
-            // skipped.
+            // Only column and beam frames are exported here. Null entries and other frame kinds
+            // are skipped.
             foreach (var item in Structure.Frames)
             {
-                if (item == null) continue;
-                if (item is not StructureElements.Frames.Pole && item is not StructureElements.Frames.Beam) continue;
-                // The first conversion only acts as a gate: a null result drops the frame. Beams
-                // are converted a second time with default arguments before being added.
-                var data = CreateBeamData(item,"", true);
+                // A member listed twice is exported once.
+                if (item == null || Parcalar.ContainsKey(item)) continue;
+                if (item is not StructureElements.Frames.Column && item is not StructureElements.Frames.Beam) continue;
+                // A null conversion (no section, no length) drops the frame.
+                var data = CreateBeamData((Frame)item, "", true);
                 if (data != null)
-                {
-                    // Plan bracing and diagonals go to the other-parts list whatever their frame
-                    // type. The rest are kept only when their element type is Beam, so Kolonlar
-                    // stays empty in this method.
-                    if (item.StructuralType == StructureElements.Frames.StructuralFrameType.PlanBracing ||
-                        item.StructuralType == StructureElements.Frames.StructuralFrameType.Diagonal)
-                        zentezo.DiğerPartlar.Add(data);
-                    else
-                    {
-                        if(item.ElementFrameType == StructureElements.Frames.ElementFrameType.Beam)
-                        zentezo.Kirisler.Add(CreateBeamData(item));
-                    }
-                }
+                    zentezo.elemanlar.Add(data);
             }
 
 
@@ -79,6 +76,55 @@ namespace ZENTEZO.Structures.Export
 
             #endregion Yapı Oluşturuluyor
         }
+
+        /// <summary>
+        /// The exchange part made of each structure element or connection part, so that bolts,
+        /// welds and cuts can refer to it.
+        /// </summary>
+        private Dictionary<object, PartData> Parcalar;
+
+        /// <summary>
+        /// The exchange part made of each structure element and connection part by CreateData.
+        /// </summary>
+        public IReadOnlyDictionary<object, PartData> Parts => Parcalar;
+
+        /// <summary>
+        /// A name not yet given to another part: a repeated name gets "/2", "/3", ...
+        /// </summary>
+        private string BenzersizIsim(string isim)
+        {
+            string ret = isim;
+            for (int i = 2; Parcalar.Values.Any(p => p.Name == ret); i++) ret = isim + "/" + i;
+            return ret;
+        }
+
+        /// <summary>
+        /// A member from its start to its end with its section and material; with kontrol, null
+        /// for a member without a section or length. Columns are numbered "C", the others "B",
+        /// when they have no name of their own (isim, else the member's).
+        /// </summary>
+        private BeamData CreateBeamData(Frame frame, string isim = null, bool kontrol = false)
+        {
+            if (kontrol && (frame.FrameSection == null || frame.Start.DistanceTo(frame.End) <= 0)) return null;
+            bool kolon = frame is StructureElements.Frames.Column;
+            var data = new BeamData
+            {
+                Name = BenzersizIsim(string.IsNullOrEmpty(isim) ? frame.Name ?? (kolon ? "C" : "B") + (Structure.Frames.IndexOf(frame) + 1) : isim),
+                Profile = frame.FrameSection?.SectionName ?? convertteklasection(frame.FrameSection, true),
+                Material = frame.Material?.Name,
+                BeamType = kolon ? TalmeBex.BeamType.Column : TalmeBex.BeamType.Beam,
+                Start = ToPoints3d(frame.Start),
+                End = ToPoints3d(frame.End)
+            };
+            Parcalar[frame] = data;
+            return data;
+        }
+
+        /// <summary>
+        /// The member a connection plate stands on.
+        /// </summary>
+        private static Frame ParentFrame(PartPlate plate) => plate.ReferenceFrame ?? plate.MainStructureElement as Frame;
+
         #region Connection Convert
 
         /// <summary>
@@ -88,15 +134,11 @@ namespace ZENTEZO.Structures.Export
         /// </summary>
         private void ConnectionConvert(TalmeBex.Yapı zentezo)
         {
-            // Plates, contour plates, bolts, anchors and cuts all go into this one list, in the
-            // order they are produced.
-            zentezo.HedefOluştur = new List<PartData>();
-
-            foreach (ConnectionElement connection in Structure.Connections)
+            foreach (DetailBase connection in Structure.Connections)
             {
                 try { 
                 #region Parçalar Oluşturuluyor
-                foreach (var part in connection.ConnectionParts)
+                foreach (var part in connection.Parts)
                 {
                     if (part is PartPlate plate)
                     {
@@ -106,110 +148,25 @@ namespace ZENTEZO.Structures.Export
                             // without reaching the catch.
                             if (plate.IsDeleted) continue;
                             var profile = new PlateData();
-                            profile.SectionType = "PL";
-                            profile.Sectioninfo = plate.SectionName;
-                            profile.x_Loc1 = (decimal)plate.Length;
-                            profile.y_Loc1 = (decimal)plate.Width;
-                            // Dictionary indexers throw KeyNotFoundException for an unmapped
-                            // material, wall type or element type. The catch below then drops only
-                            // this plate.
-                            profile.Malzeme = ZENTEZOTeklaSec.ZENTEZOToTekla[plate.Material];
-                            profile.Position = plate.Position.ToString();
-                            var centerplate = plate.GetCenterRay();
-                            // The reference point is offset from the centre ray by half the plate
-                            // width. For example, a 200 wide plate is offset by 100 along the
-                            // rotated normal.
-                            double uzak = plate.Width / 2f;
-                            // Start from +Z, turn it about Y by the projected XZ angle, scale it
-                            // to the offset, then roll it about the ray direction by the normal
-                            // angle. The two rotations are not interchangeable, so keep this
-                            // order.
-                            Vector3d normal = new Vector3d(0, 0, 1);
-                                normal.RotateAxis(plate.Normal.ProjectedXZ.Angle, Vector3d.YAxis);
-                            normal = normal.Unit() * uzak;
-                            normal.Rotate(plate.Normal.Angle, centerplate.Direction);
-                            var point = centerplate.Location + normal;
-                            profile.Points = ToPoints3d(point);
-                            // Crossing twice with the normal gives a vector that is perpendicular
-                            // to the normal and lies back in the plane of the ray and the normal.
-                            // This is used as the plate's local x direction.
-                            Vector3d cross = centerplate.Direction.Cross(normal);
+                            profile.Profile = "PL" + plate.Thickness;
+                            profile.Material = plate._platematerial?.Name ?? ParentFrame(plate)?.Material?.Name;
+                            profile.IsConnectionElement = true;
+                            // The corners on the plate's mid plane: its outline laid along its
+                            // main and top directions from its position.
+                            profile.PlatePoints = plate.ConvertPoint_2d_to_3d(plate.GetNotChamferedPoints()).Select(p => ToPoints3d(plate.Position + p)).ToArray();
+                            Frame frame = ParentFrame(plate);
+                            profile.Name = BenzersizIsim(plate.Name ?? frame?.Name ?? "PL");
+                            Parcalar[plate] = profile;
+                            zentezo.elemanlar.Add(profile);
 
-                                Vector3d forward = cross.Cross(normal);
-                                profile.xvector = ToPoints3d(forward);
-
-                                profile.thickness = (decimal)plate.Thickness;
-                            profile.WallType = ZENTEZOTeklaSec.WallTypeToTekla[plate.WallType];
-                            profile.ElementType = ZENTEZOTeklaSec.ElementTypes[plate.ElementType];
-                            profile.RefFrameName = GetReferenceNodeName(plate.ParentFrame);
-                            profile.Refname = plate.ParentFrame.Name;
-                                // A parent name carrying "_C_" is cut back to the part before its
-                                // first "_C_". For example, "K12_C_3" becomes "K12", so parts stay
-                                // linked to the base member name.
-                                if (profile.Refname.Contains("_C_"))
-                                    profile.Refname = profile.Refname.Split("_C_")[0];
-
-                            profile.Groups = Structure.GetGroup(plate);
-
-
-                            zentezo.HedefOluştur.Add(profile);
-                        }
-                        catch (Exception e)
-                        {
-
-                        }
-                    }
-                    else if (part is PartContourPlate contourPlate)
-                    {
-                        try
-                        {
-                            if (contourPlate.IsDeleted) continue;
-                            // Only geometric sections carry the outline points used below. Contour
-                            // plates with any other section kind are skipped.
-                            if (contourPlate.Section is not SectionDesigner.GeometricSection geosection) continue;
-                            var profile = new ProfileData();
-                            profile.SectionType = convertteklasection(geosection, false);
-                            if (profile.SectionType != String.Empty)
+                            // The plate is shop-welded to the member it stands on; an end plate
+                            // also fits the member's end at its face.
+                            if (frame != null && Parcalar.TryGetValue(frame, out PartData uye))
                             {
-                                profile.SectionType = "CUSTOM" + profile.SectionType;
+                                zentezo.welds.Add(new WeldPart { Main = new[] { uye }, Secondary = new PartData[] { profile }, ShopWeld = true, SizeAbove = Math.Min(plate.Thickness, frame.FrameSection?.GetMaxThicknes() ?? plate.Thickness) * 0.7 });
+                                if (plate is Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle)
+                                    zentezo.planecuts.Add(new TalmeBex.Fitting { Origin = ToPoints3d(plate.Position - plate.Normal * (plate.Thickness / 2)), AxisX = ToPoints3d(plate.MainDirection), AxisY = ToPoints3d(plate.TopDirection), Parent = uye });
                             }
-                            profile.SectionType = "CFP100x50V200H5";
-                            profile.Sectioninfo = contourPlate.SectionName;
-                            // The outline is copied point by point, and scalex and scaley are the
-                            // bounding-box width and height of that outline. For example, X values
-                            // from -50 to 50 give a scalex of 100. Max and Min throw on an empty
-                            // point list, and the catch then drops the plate.
-                            profile.profilview = geosection.Points.Select(x => new Pointview() { PointX = (decimal)x.X, PointY = (decimal)x.Y }).ToList();
-                            profile.scalex = (decimal)geosection.Points.Max(x => x.X) - (decimal)geosection.Points.Min(x => x.X);
-                            profile.scaley = (decimal)geosection.Points.Max(x => x.Y) - (decimal)geosection.Points.Min(x => x.Y);
-                            profile.Malzeme = ZENTEZOTeklaSec.ZENTEZOToTekla[contourPlate.Material];
-                            profile.Position = contourPlate.Position.ToString();
-                            var centerplate = contourPlate.GetCenterRay();
-                            double uzak = contourPlate.Width / 2f;
-                            Vector3d normal = new Vector3d(0, 0, 1);
-                                normal.RotateAxis(contourPlate.Normal.ProjectedXZ.Angle, Vector3d.YAxis);
-                                normal = normal.Unit() * uzak;
-                                normal.Rotate(contourPlate.Normal.Angle, centerplate.Direction);
-                                var point = centerplate.Location + normal;
-                                profile.Points = ToPoints3d(point);
-
-                                Vector3d cross = centerplate.Direction.Cross(normal);
-
-                                Vector3d forward = cross.Cross(normal);
-                                profile.xvector = ToPoints3d(forward);
-
-
-                            profile.thickness = (decimal)contourPlate.Thickness;
-                            profile.WallType = ZENTEZOTeklaSec.WallTypeToTekla[contourPlate.WallType];
-                            profile.ElementType = ZENTEZOTeklaSec.ElementTypes[contourPlate.ElementType];
-                            profile.RefFrameName = GetReferenceNodeName(contourPlate.ParentFrame);
-                            profile.Refname = contourPlate.ParentFrame.Name;
-                                if (profile.Refname.Contains("_C_"))
-                                    profile.Refname = profile.Refname.Split("_C_")[0];
-
-                            profile.Groups = Structure.GetGroup(contourPlate);
-
-                            zentezo.HedefOluştur.Add(profile);
                         }
                         catch (Exception e)
                         {
@@ -222,15 +179,15 @@ namespace ZENTEZO.Structures.Export
 
                 #region Bolt Cuts Oluşturuluyor
 
-                // Bolts and anchors go through the same CreateBoltData overloads. A null result
-                // means no item is exported.
-                foreach (var cut in connection.ConnectorGroup.Connectors)
+                // Bolts and anchors go through the same CreateBoltData. A null result means no
+                // item is exported.
+                foreach (var cut in connection.Bolts)
                 {
                     try
                     {
-                        var bolt = CreateBoltData(cut);
+                        var bolt = CreateBoltData(cut, connection);
                         if (bolt == null) continue;
-                        zentezo.HedefOluştur.Add(bolt);
+                        zentezo.bolts.Add(bolt);
                     }
                     catch (Exception e)
                     {
@@ -238,13 +195,13 @@ namespace ZENTEZO.Structures.Export
                     }
                 }
                 
-                foreach (var anchorbolt in connection.AnchorGroup.Anchors)
+                foreach (var anchorbolt in connection.Anchors)
                 {
                     try
                     {
-                        var anchor = CreateBoltData(anchorbolt);
+                        var anchor = CreateBoltData(anchorbolt, connection);
                         if (anchor == null) continue;
-                        zentezo.HedefOluştur.Add(anchor);
+                        zentezo.bolts.Add(anchor);
                     }
                     catch (Exception e)
                     {
@@ -252,93 +209,30 @@ namespace ZENTEZO.Structures.Export
                     }
                 }
 
+                // Welds between two parts or members.
+                foreach (var weld in connection.Welds)
+                {
+                    var kaynakli = (weld.ConnectedPart ?? new Part[0]).Where(p => p != null).Select(p => Parcalar.TryGetValue(p, out PartData d) ? d : null).Where(d => d != null).ToArray();
+                    if (kaynakli.Length < 2) continue;
+                    zentezo.welds.Add(new WeldPart { Main = new[] { kaynakli[0] }, Secondary = kaynakli.Skip(1).ToArray(), SizeAbove = weld.a1main, SizeBelow = weld.a2main });
+                }
+
                 #endregion
 
                 #region Cuts Oluşturuluyor
 
-                foreach (var cut in connection.ConnectionCuts)
+                // A cut whose shape stands as a part of the model (a plate or a member) takes
+                // that part out of the element it cuts.
+                foreach (var cut in connection.Cuts)
                 {
                     try
                     {
-                        if (cut is PointCut PointCut)
-                        {
-                            // Bolt-type point cuts are skipped here. Bolts are already exported
-                            // through the connector group above.
-                            if ( PointCut.CutType == CutType.Bolt) continue;
-                            var profile = new ProfileData();
-                            profile.SectionType = "PS0";
-                            // Unlike the plates, this normal is not scaled. It stays at the length
-                            // the two rotations give it.
-                            Vector3d normal = new Vector3d(0, 0, 1);
-                            normal.RotateAxis(PointCut.Cutter.Normal.ProjectedXZ.Angle, Vector3d.YAxis);
-                            normal.Rotate(PointCut.Cutter.Normal.Angle, PointCut.Cutter.RefRay.Direction);
-                            profile.Points = ToPoints3d(PointCut.CenterPoint);
-                            profile.xvector = ToPoints3d(normal);
-                            // The "_CUT" suffix is added before the "_C_" check, so a name that
-                            // contains "_C_" loses the suffix as well.
-                            profile.Refname = PointCut.ParentElement.ParentFrame.Name + "_CUT";
-                                if (profile.Refname.Contains("_C_"))
-                                    profile.Refname = profile.Refname.Split("_C_")[0];
-                            profile.Groups = new List<string>();
-                            zentezo.HedefOluştur.Add(profile);
-                        }
-                        else if (cut is FrameCut frameCut)
-                        {
-                            // Cutters in this connection that act on the cut frame. Frames are
-                            // then kept when the first connection containing them is one of these
-                            // cutters.
-                            var cuttingframes = connection.Cutters.Where(x => x.CuttedFrame == frameCut.Frame).ToArray();
-                            var Cutters = Structure.Frames.Where(x => cuttingframes.Contains(Structure.Connections.FirstOrDefault(y => y.Contains(x)))).ToArray();
-                            // A frame cut with no matching cutting frames produces nothing.
-                            if (Cutters.Length == 0) continue;
-
-                            foreach (var f in Cutters)
-                            {
-                                try
-                                {
-                                    var profile = new ProfileData();
-                                    profile.SectionType = "CUT-ALL-PLANE";
-                                    profile.Sectioninfo = f.Profile.ProfileString();
-                                    Vector3d normal = new Vector3d(0, 0, 1);
-                                    normal.RotateAxis(f.Normal.ProjectedXZ.Angle, Vector3d.YAxis);
-                                    // Both the location and the direction come from the
-                                    // interference ray between the cutter and the cut frame.
-                                    normal.Rotate(f.Normal.Angle, f.InterferenceRayD(frameCut.Frame).Direction);
-                                    profile.Points = ToPoints3d(f.InterferenceRayD(frameCut.Frame).Location);
-                                    profile.xvector = ToPoints3d(normal);
-                                        profile.Refname = frameCut.ParentElement.ParentFrame.Name + "_CUT";
-                                        if (profile.Refname.Contains("_C_"))
-                                            profile.Refname = profile.Refname.Split("_C_")[0];
-                                        profile.Groups = new List<string>();
-                                    zentezo.HedefOluştur.Add(profile);
-                                }
-                                catch (Exception e)
-                                {
-
-                                }
-                            }
-                        }
-                        else if( cut is SurfaceCut surfaceCut)
-                        {
-                            // Only surface cuts on structure plates are exported. If the cut has
-                            // no global points, FirstOrDefault gives the default vector as the
-                            // location.
-                            if(surfaceCut.CuttedElement is SurfaceStructurePlate plate)
-                            {
-                                var profile = new ProfileData();
-                                profile.SectionType = "CUT-ALL-Surface";
-                                Vector3d normal = new Vector3d(0, 0, 1);
-                                normal.RotateAxis(surfaceCut.Cutter.Normal.ProjectedXZ.Angle, Vector3d.YAxis);
-                                normal.Rotate(surfaceCut.Cutter.Normal.Angle, surfaceCut.CuttedElement.ProjectedCenterRay.Direction);
-                                profile.Points = ToPoints3d(surfaceCut.TransformGlobalPoints.FirstOrDefault());
-                                profile.xvector = ToPoints3d(normal);
-                                    profile.Refname = plate.Model.Name + "_CUT";
-                                    if (profile.Refname.Contains("_C_"))
-                                        profile.Refname = profile.Refname.Split("_C_")[0];
-                                    profile.Groups = new List<string>();
-                                zentezo.HedefOluştur.Add(profile);
-                            }
-                        }
+                        // Bolt holes are skipped here. Bolts are already exported above.
+                        if (cut is CutBolts) continue;
+                        var kesen = (cut.ConnectedPart ?? new Part[0]).Where(p => p != null).Select(p => Parcalar.TryGetValue(p, out PartData d) ? d : null).FirstOrDefault(d => d != null);
+                        var kesilen = (cut.ConnectedStructureElement ?? new StructureElements.StructureElement[0]).Where(p => p != null).Select(p => Parcalar.TryGetValue(p, out PartData d) ? d : null).FirstOrDefault(d => d != null);
+                        if (kesen == null || kesilen == null || kesen == kesilen) continue;
+                        zentezo.booleancuts.Add(new BooleanCutData { Father = kesilen, OperativePart = kesen });
                     }
                     catch (Exception e)
                     {
@@ -355,23 +249,56 @@ namespace ZENTEZO.Structures.Export
             }
         }
 
-
-
         /// <summary>
-        /// Narrows each double component to decimal. A NaN or infinite component throws
-        /// OverflowException.
+        /// A bolt group: its bolts as an array from its first bolt along the main direction of
+        /// the plate it passes through (else across its member), with the spacings of its rows
+        /// and columns. It joins the connection's members it does not stand on (first) to its
+        /// plates; null when it joins fewer than two exported parts.
         /// </summary>
-        private Points3d ToPoints3d(Vector3d vector3d)
+        private BoltPart CreateBoltData(BoltAnchorBase cut, DetailBase connection)
         {
-            return new Points3d()
+            var plakalar = (cut.ConnectedPart ?? new Part[0]).Where(p => p != null).ToArray();
+            var uyeler = connection.ConnectionStructureElements.Except(cut.ConnectedStructureElement ?? new StructureElements.StructureElement[0]);
+            var parcalar = uyeler.Cast<object>().Concat(plakalar).Select(p => Parcalar.TryGetValue(p, out PartData d) ? d : null).Where(d => d != null).Distinct().ToArray();
+            if (parcalar.Length < 2) return null;
+
+            var civatalar = cut is BoltLinear bl && bl.AllBolts.Count > 0 ? bl.AllBolts.Cast<BoltConnector>().ToList() : new List<BoltConnector> { cut as BoltConnector };
+            if (civatalar[0] == null) return null;
+            var plaka = plakalar.OfType<PartPlate>().FirstOrDefault();
+            Vector3d x = plaka != null ? plaka.MainDirection : (cut.ConnectedStructureElement?.OfType<Frame>().FirstOrDefault()?.DirectionZ ?? new Vector3d(0, 0, 1));
+            Vector3d y = plaka != null ? plaka.TopDirection : (cut.ConnectedStructureElement?.OfType<Frame>().FirstOrDefault()?.DirectionY ?? new Vector3d(0, 1, 0));
+            // Rows and columns: the distinct positions of the bolts along x and y.
+            List<double> Sirala(Vector3d d) => civatalar.Select(c => Math.Round(Vector3d.Dot(c.Point, d), 3)).Distinct().OrderBy(v => v).ToList();
+            var xs = Sirala(x);
+            var ys = Sirala(y);
+            var ilk = civatalar.OrderBy(c => Vector3d.Dot(c.Point, x)).ThenBy(c => Vector3d.Dot(c.Point, y)).First().Point;
+            var bolt = new BoltPart
             {
-                XPart = (decimal)vector3d.X,
-                YPart = (decimal)vector3d.Y,
-                ZPart = (decimal)vector3d.Z,
+                ConnectedElements = parcalar,
+                RotateType = RotationEnum.FRONT,
+                Bolt = true,
+                Washer1 = true,
+                Nut1 = true,
+                BoltType = BoltTypeEnum.BOLT_TYPE_SITE,
+                BoltSize = civatalar[0].BoltDiameter,
+                BoltStandard = cut is AnchorBolt ? "ANCHOR" : "8.8",
+                CutLenght = civatalar[0].Length,
+                FirstPosition = ToPoints3d(ilk),
+                SecondPosition = ToPoints3d(ilk + x * Math.Max(1, xs[xs.Count - 1] - xs[0]))
             };
+            bolt.AddBoltDistX(0);
+            for (int i = 1; i < xs.Count; i++) bolt.AddBoltDistX(xs[i] - xs[i - 1]);
+            bolt.AddBoltDistY(0);
+            for (int i = 1; i < ys.Count; i++) bolt.AddBoltDistY(ys[i] - ys[i - 1]);
+            return bolt;
         }
 
-        /// <summary>
+
+
+        private Points3d ToPoints3d(Vector3d vector3d)
+        {
+            return new Points3d(vector3d.X, vector3d.Y, vector3d.Z);
+        }
         /// Returns the selected end node, checking Node1 first. With neither end selected, it falls
         /// back to Node2.
         /// </summary>
@@ -397,34 +324,34 @@ namespace ZENTEZO.Structures.Export
             if (section == null) return string.Empty;
             if (useframebound)
             {
-                var frame = section.Model as Frame;
+                var frame = Structure.Frames.OfType<Frame>().FirstOrDefault(f => f.FrameSection == section);
                 if (frame != null)
                 {
-                    if (frame.ElementFrameType == StructureElements.Frames.ElementFrameType.Pole)
+                    if (frame is StructureElements.Frames.Column)
                     {
-                        if (frame.NormalType == StructureElements.Frames.NormalType.IPE)
-                            return sectionname = "I" + ((int)(frame.Profile as IProfile).Hbi);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.I)
-                            return sectionname = "hea" + ((int)(frame.Profile as IProfile).Hbi);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.BOB)
-                            return sectionname = "bob" + ((int)(frame.Profile as IProfile).Hbi);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.TBOB)
-                            return sectionname = "bb" + ((int)(frame.Profile as IProfile).Hbi);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.GBOB)
-                            return sectionname = "GB" + ((int)(frame.Profile as IProfile).Hbi);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.DIR)
-                            return sectionname = "R" + ((int)(frame.Profile as RoundedRectangleProfile).Height);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.IPE)
+                            return sectionname = "I" + ((int)frame.FrameSection.Hbi);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.I)
+                            return sectionname = "hea" + ((int)frame.FrameSection.Hbi);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.BOB)
+                            return sectionname = "bob" + ((int)frame.FrameSection.Hbi);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.TBOB)
+                            return sectionname = "bb" + ((int)frame.FrameSection.Hbi);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.GBOB)
+                            return sectionname = "GB" + ((int)frame.FrameSection.Hbi);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.DIR)
+                            return sectionname = "R" + ((int)frame.FrameSection.Hbi);
 
                     }
                     else
                     {
-                        if (frame.NormalType == StructureElements.Frames.NormalType.IPE)
-                            return sectionname = "I" + (int)(frame.Profile as IProfile).Hbi;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.I)
-                            return sectionname = "hea" + (int)(frame.Profile as IProfile).Hbi;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.BOB)
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.IPE)
+                            return sectionname = "I" + (int)frame.FrameSection.Hbi;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.I)
+                            return sectionname = "hea" + (int)frame.FrameSection.Hbi;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.BOB)
                         {
-                            IProfile tp = (frame.Profile as IProfile);
+                            var tp = frame.FrameSection;
                             // Equal flanges give a total depth of web plus twice the flange. For
                             // example, Hbi 300 and Tfi 15 give "BOB-330". Unequal flanges also
                             // append both flange thicknesses. This branch does not return early,
@@ -434,22 +361,22 @@ namespace ZENTEZO.Structures.Export
                             else
                                 sectionname = "BOB-" + (int)(tp.Hbi + tp.Tfs + tp.Tfi) + "-" + (int)(tp.Tfi) + "-" + (int)(tp.Tfs);
                         }
-                        if (frame.NormalType == StructureElements.Frames.NormalType.TBOB)
-                            return sectionname = "bb" + (int)(frame.Profile as IProfile).Hbi;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.GBOB)
-                            return sectionname = "GB" + (int)(frame.Profile as IProfile).Hbi;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.WF)
-                            return sectionname = "W" + ((int)(frame.Profile as IProfile).Hbi).ToString().Substring(0, 2);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.TW)
-                            return sectionname = "T" + ((int)(frame.Profile as IProfile).Hbi).ToString().Substring(0, 2);
-                        if (frame.NormalType == StructureElements.Frames.NormalType.SHS)
-                            return sectionname = "SHS" + (int)(frame.Profile as CHSProfile).D;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.RHS)
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.TBOB)
+                            return sectionname = "bb" + (int)frame.FrameSection.Hbi;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.GBOB)
+                            return sectionname = "GB" + (int)frame.FrameSection.Hbi;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.WF)
+                            return sectionname = "W" + ((int)frame.FrameSection.Hbi).ToString().Substring(0, 2);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.TW)
+                            return sectionname = "T" + ((int)frame.FrameSection.Hbi).ToString().Substring(0, 2);
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.SHS)
+                            return sectionname = "SHS" + (int)frame.FrameSection.D;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.RHS)
                             return sectionname = "RHS";
-                        if (frame.NormalType == StructureElements.Frames.NormalType.DIR)
-                            return sectionname = "R" + (int)(frame.Profile as RoundedRectangleProfile).Height;
-                        if (frame.NormalType == StructureElements.Frames.NormalType.TeklaProfile)
-                            return sectionname = (frame.Profile as IProfile).Name;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.DIR)
+                            return sectionname = "R" + (int)frame.FrameSection.Hbi;
+                        if (frame.FrameSection.NormalType == StructureElements.Frames.NormalType.TeklaProfile)
+                            return sectionname = frame.FrameSection.SectionName;
                     }
                 }
             }
@@ -457,33 +384,33 @@ namespace ZENTEZO.Structures.Export
             {
                 {
                     if (section.NormalType == NormalType.IPE)
-                        return sectionname = "I" + (int)section.h;
+                        return sectionname = "I" + (int)section.Hbi;
                     if (section.NormalType == NormalType.I)
-                        return sectionname = "hea" + (int)section.h;
+                        return sectionname = "hea" + (int)section.Hbi;
                     if (section.NormalType == NormalType.BOB)
                     {
-                        if (section.tfi == section.tfs)
-                            sectionname = "BOB-" + (int)(section.h + 2 * section.tfi);
+                        if (section.Tfi == section.Tfs)
+                            sectionname = "BOB-" + (int)(section.Hbi + 2 * section.Tfi);
                         else
                         {
-                            IProfile tp = section as IProfile;
+                            var tp = section;
                             sectionname = "BOB-" + (int)(tp.Hbi + tp.Tfs + tp.Tfi) + "-" + (int)(tp.Tfi) + "-" + (int)(tp.Tfs);
                         }
                     }
                     if (section.NormalType == NormalType.TBOB)
-                        return sectionname = "bb" + (int)section.h;
+                        return sectionname = "bb" + (int)section.Hbi;
                     if (section.NormalType == NormalType.GBOB)
-                        return sectionname = "GB" + (int)section.h;
+                        return sectionname = "GB" + (int)section.Hbi;
                     if (section.NormalType == NormalType.WF)
-                        return sectionname = "W" + ((int)section.h).ToString().Substring(0, 2);
+                        return sectionname = "W" + ((int)section.Hbi).ToString().Substring(0, 2);
                     if (section.NormalType == NormalType.TW)
-                        return sectionname = "T" + ((int)section.h).ToString().Substring(0, 2);
+                        return sectionname = "T" + ((int)section.Hbi).ToString().Substring(0, 2);
                     if (section.NormalType == NormalType.SHS)
                         return sectionname = "SHS" + (int)section.D;
                     if (section.NormalType == NormalType.RHS)
                         return sectionname = "RHS";
                     if (section.NormalType == NormalType.DIR)
-                        return sectionname = "R" + (int)(section as ProfilV2).Height;
+                        return sectionname = "R" + (int)section.Hbi;
                 }
             }
             return sectionname;

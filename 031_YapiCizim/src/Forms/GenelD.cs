@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Security.Cryptography;
 using Genel;
@@ -75,6 +76,50 @@ namespace YapiCizim.Forms
         internal void AktifDurumDegistir(int durum) {
             if (durum != LastState) Temizle();
             LastState = durum;
+        }
+
+        /// <summary>
+        /// Clears the cache with the unloaded flag set when the structure is unloading, so no
+        /// draw data outlives its structure.
+        /// </summary>
+        private void UnloadEvent_Unloading(ZENTEZO.Structures.Structure structure)
+        {
+            Clear(true);
+        }
+
+        internal void Changed(ZENTEZO.Structures.Structure str)
+        {
+            LastState = str.currState;
+        }
+
+        /// <summary>
+        /// Whether the structure changed since its data was made; the old data is then dropped.
+        /// </summary>
+        internal bool CheckApplyChanged()
+        {
+            bool degisti = Yapi == null || Yapi.currState != LastState;
+            Guncelle(false);
+            return degisti;
+        }
+
+        internal void Clear4Debug()
+        {
+            Temizle();
+        }
+
+        private void Clear(bool Unloaded)
+        {
+            Temizle();
+            if (Unloaded) Yapi = null;
+        }
+
+        /// <summary>
+        /// Drops the kept data once it holds more than MinElmSa items, so that it can be collected.
+        /// </summary>
+        internal void CheckGC(int MinElmSa)
+        {
+            GbCollChk = new int[] { HazirFrm.Count, HazirFrm2.Count, HazirOther2.Count };
+            if (GbCollChk.Sum() > MinElmSa) Clear(false);
         }
     }
 }
