@@ -1,7 +1,14 @@
 using System.IO;
+using System.Linq;
 using Xunit;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Options;
+using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Saving;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
@@ -51,6 +58,28 @@ namespace Tests
 
             Assert.Equal(4.905, state.StaticX.Sar, 3);
             Assert.Equal(0.6f, state.DynamicX.Tcx);
+        }
+    }
+
+    public class AiscLrfdTests
+    {
+        // The LRFD code's combinations after the analysis: 1.4D and 1.2D + 1.6L (ASCE 7-16,
+        // 2.3.1), then 1.2D + E + L and 0.9D + E (2.3.6) with the vertical seismic type.
+        [Fact]
+        public void GravityCombinationsCarryTheLrfdFactors()
+        {
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live };
+            var model = new FeStructure(new AnalysisOption(), true) { LoadManager = new LoadManager() };
+            model.LoadManager.Add(dead, live);
+            var code = new AiscLrdfDesigner(new Structure(false, true), new CodeGroup());
+
+            var combinations = code.CreateLoadsAfterAnalysis(new Solver(model)).Cast<LoadCombination>().ToArray();
+
+            Assert.Equal(new[] { "1.4D", "1.2D+1.6L", "1.2D+E+L", "0.9D+E" }, combinations.Select(c => c.Name));
+            Assert.Equal(new[] { 1.2f, 1.6f }, combinations[1].LoadCasesScales);
+            Assert.Equal(new LoadCase[] { dead, live }, combinations[1].LoadCases);
+            Assert.Equal(new[] { 0.9f }, combinations[3].LoadCasesScales);
         }
     }
 }

@@ -7,6 +7,22 @@ namespace ZENTEZO.FiniteElements
     public partial class FeStructure
     {
         /// <summary>
+        /// The cases of the model's load manager.
+        /// </summary>
+        public Loads.LoadCases.LoadCaseBase[] LoadCases => LoadManager?.LoadCases ?? new Loads.LoadCases.LoadCaseBase[0];
+
+        /// <summary>
+        /// The cases the analysis starts from: the static ones, then the dynamic (modal and
+        /// spectrum) ones, whose count is InitialDynamicCount.
+        /// </summary>
+        public System.Collections.Generic.List<Loads.LoadCases.LoadCaseBase> Initials =>
+            LoadCases.Where(c => !IsDynamic(c)).Concat(LoadCases.Where(IsDynamic)).ToList();
+
+        public int InitialDynamicCount => LoadCases.Count(IsDynamic);
+
+        private static bool IsDynamic(Loads.LoadCases.LoadCaseBase c) => c is Loads.LoadCases.LoadCaseModal || c is Loads.LoadCases.LoadCaseResponseSpectrum;
+
+        /// <summary>
         /// Assembled mass matrix of the free degrees of freedom.
         /// </summary>
         public SparseMatrix MassMatrix { get; set; }

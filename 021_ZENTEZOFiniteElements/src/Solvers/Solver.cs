@@ -69,7 +69,13 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         public Solver(FeStructure yapı)
         {
+            Results = new SolverResults(yapı);
         }
+
+        /// <summary>
+        /// What the solver solves and leaves its results on.
+        /// </summary>
+        public SolverResults Results { get; }
         public void PreSolve()
         {
         }
@@ -174,5 +180,21 @@ namespace ZENTEZO.FiniteElements.Solvers
         {
             
         }
+    }
+}
+
+namespace ZENTEZO.FiniteElements.Solvers
+{
+    /// <summary>
+    /// The results of a solver: the model it solved.
+    /// </summary>
+    public class SolverResults
+    {
+        public SolverResults(FeStructure model)
+        {
+            Model = model;
+        }
+
+        public FeStructure Model { get; }
     }
 }

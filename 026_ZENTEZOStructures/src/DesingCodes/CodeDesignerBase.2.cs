@@ -34,6 +34,7 @@ namespace ZENTEZO.Structures.DesingCodes
         /// </summary>
         public LoadCaseBase[] CreateLoadsPreAnalysis(Solver solver)
         {
+            STSolver = solver;
             return CreateLoadsPreAnalysisInner(solver);
         }
 
@@ -46,8 +47,14 @@ namespace ZENTEZO.Structures.DesingCodes
 
         public LoadCaseBase[] CreateLoadsAfterAnalysis(Solver solver)
                 {
+            STSolver = solver;
             return CreateLoadsAfterAnalysisInner(solver);
         }
+
+        /// <summary>
+        /// The solver of the analysis the code designs from.
+        /// </summary>
+        public Solver STSolver { get; private set; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual LoadCaseBase[] CreateLoadsPreAnalysisInner(Solver solver)
         {

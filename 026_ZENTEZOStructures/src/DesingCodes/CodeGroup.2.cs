@@ -52,6 +52,8 @@ namespace ZENTEZO.Structures.DesingCodes
         /// </summary>
         public EartQuakeCodeBase Code => EartQuakeCode;
 
+        public SteelCodeBase SteelCodeBase => SteelCode;
+
         CodeDesigner bridgecode;
 
         public CodeDesigner BridgeCode

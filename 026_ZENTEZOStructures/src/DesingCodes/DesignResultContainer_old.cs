@@ -26,6 +26,16 @@ namespace ZENTEZO.Structures.DesingCodes
 
         #region properties
 
+        /// <summary>
+        /// The steel frames the container's results are for.
+        /// </summary>
+        public FrameDesignInfos.SteelFrameResultContainer Group { get; set; }
+
+        /// <summary>
+        /// The combinations the container is designed for.
+        /// </summary>
+        public System.Collections.Generic.List<ZENTEZO.FiniteElements.Loads.LoadCombinations.LoadCombination> DesignInfos { get; } = new System.Collections.Generic.List<ZENTEZO.FiniteElements.Loads.LoadCombinations.LoadCombination>();
+
         public bool IsContainError
         {
             get

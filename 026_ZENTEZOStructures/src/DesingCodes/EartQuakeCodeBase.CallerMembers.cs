@@ -14,5 +14,14 @@ namespace ZENTEZO.Structures.DesingCodes
         /// The code values the code works by (GetEaCodeInfo).
         /// </summary>
         public CodeInfoBase CodeSettings => GetEaCodeInfo();
+
+        public CodeGroup CodeGroup => Group;
+
+        /// <summary>
+        /// The design run by the code's group has used the code (SetCalculated).
+        /// </summary>
+        public bool IsCalculated { get; private set; }
+
+        public void SetCalculated() => IsCalculated = true;
     }
 }

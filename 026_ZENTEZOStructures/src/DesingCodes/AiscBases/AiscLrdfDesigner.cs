@@ -34,7 +34,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         {
             
             
-            return CreateLoadCombination(Structure, solver);
+            return CreateLoadCombination(Yapı, solver);
         }
 
         internal LoadCaseBase[] CreateLoadCombination(Structure yapı,Solver solver)
@@ -76,17 +76,17 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected override DesignResultContainer_old[] GetContainers()
         {
-            var columns = (from temps in Structure.Elements
+            var columns = (from temps in Yapı.Elements
                            where temps is SteelColumn
                            select temps).ToArray();
-            var braces = (from temps in Structure.Elements
-                          where temps is SteelBrace
+            var braces = (from temps in Yapı.Elements
+                          where temps is Frame brace && brace.DesingTyper?.DesingType.HasFlag(FrameDesignType.Çapraz) == true
                           select temps).ToArray();
 
             var containers = new List<DesignResultContainer_old>();
 
             // This combination name must match the one passed at 274.
-            var column_infotop = new DesignAnalysisInformation("LC5 (2.5x(s+rx+eqy))", new Dictionary<string, float>() { { "Rz", 1.3688f }, { "D", 1.4f }, { "S", 1 }, { "E", 1 }, { "rsm", 1 }, { "comb_x_pstatic1", 1 }, { "comb_x_mstatic1", 1 }, { "comb_y_pstatic1", 1}, { "comb_y_mstatic1", 1} }, STSolver, Structure,null,null);
+            var column_infotop = new DesignAnalysisInformation("LC5 (2.5x(s+rx+eqy))", new Dictionary<string, float>() { { "Rz", 1.3688f }, { "D", 1.4f }, { "S", 1 }, { "E", 1 }, { "rsm", 1 }, { "comb_x_pstatic1", 1 }, { "comb_x_mstatic1", 1 }, { "comb_y_pstatic1", 1}, { "comb_y_mstatic1", 1} }, STSolver, Yapı,null,null);
 
             // Keeps the initials except the last InitialDynamicCount entries, e.g. Count 10 with 3
             // dynamic keeps indices 0 to 6.

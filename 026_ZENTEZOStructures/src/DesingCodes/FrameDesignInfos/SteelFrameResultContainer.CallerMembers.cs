@@ -3,8 +3,59 @@ using ZENTEZO.Structures.Materials;
 namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
 {
     // Values the callers of SteelFrameResultContainer set and read under these names.
-    public partial class SteelFrameResultContainer
+    public partial class SteelFrameResultContainer : System.Collections.Generic.IEnumerable<SteelDesignMember>
     {
+        public string Title { get; set; }
+
+        /// <summary>
+        /// The steel frames the container designs.
+        /// </summary>
+        public System.Collections.Generic.List<SteelDesignMember> Members { get; } = new System.Collections.Generic.List<SteelDesignMember>();
+
+        public System.Collections.Generic.IEnumerator<SteelDesignMember> GetEnumerator() => Members.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public bool IsEarthQuake { get; set; }
+
+        public bool IsVirtual { get; set; }
+
+        public System.Collections.Generic.Dictionary<SteelDesignMember, DesignResultList> ResultListDict => System.Linq.Enumerable.ToDictionary(Members, m => m, m => m.Results);
+
+        public System.Collections.Generic.Dictionary<AiscBases.DesignCodePartType, System.Collections.Generic.Dictionary<SteelDesignMember, AiscBases.DesignPart>> DesignCodeParts =>
+            System.Linq.Enumerable.ToDictionary((AiscBases.DesignCodePartType[])System.Enum.GetValues(typeof(AiscBases.DesignCodePartType)), t => t, t => System.Linq.Enumerable.ToDictionary(Members, m => m, m => m.Parts[t]));
+
+        /// <summary>
+        /// The weak-axis stiffness of each member, worked out by the design.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<SteelDesignMember, float> FrameProperties { get; } = new System.Collections.Generic.Dictionary<SteelDesignMember, float>();
+
+        public System.Collections.Generic.Dictionary<SteelDesignMember, System.Collections.Generic.List<float>> BracingLocations { get; } = new System.Collections.Generic.Dictionary<SteelDesignMember, System.Collections.Generic.List<float>>();
+
+        /// <summary>
+        /// The container as the code's design data and as the result container.
+        /// </summary>
+        public SteelFrameResultContainer DesignCodeBase => this;
+
+        public SteelFrameResultContainer ResultContainer => this;
+
+        /// <summary>
+        /// Works out the members' stresses before their design.
+        /// </summary>
+        public void TakeToRam()
+        {
+            foreach (var member in Members)
+                member.CalculateStress();
+        }
+
+        /// <summary>
+        /// Orders each member's results, the governing one first.
+        /// </summary>
+        public void CalculateResultContainers()
+        {
+            foreach (var member in Members)
+                member.Results.NormalizeWith();
+        }
         public bool CollectionChanged { get; set; }
 
         public FrameMaterial UsedFrameMaterial { get; set; }
