@@ -14,13 +14,13 @@ namespace ZENTEZO.Editor.Connections.Bolts
         }
 
         /// <summary>
-        /// Binds both pattern editors to the same array: editor_v edits PatternBolt and editor_h
-        /// edits FlangeBolt.
+        /// Binds both pattern editors to the same array: editor_v edits the angles' bolt rows
+        /// along the leg and editor_h across it.
         /// </summary>
         public void SetData(BoltFrameAngel[] bolt)
         {
-            editor_v.SetSource(c => c.PatternBolt, bolt);
-            editor_h.SetSource(c => c.FlangeBolt, bolt);
+            editor_v.Init(bolt);
+            editor_h.Init(bolt);
         }
     }
 }

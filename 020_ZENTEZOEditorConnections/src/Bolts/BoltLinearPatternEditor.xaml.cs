@@ -9,7 +9,8 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Xml.Serialization;
+using System.Collections;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {
@@ -30,7 +31,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-
+            editor_startofset.LostFocus += writeback;
+            editor_endofset.LostFocus += writeback;
+            editor_distance.LostFocus += writeback;
+            aling_combo.SelectionChanged += (o, a) => writeback(aling_combo, a);
         }
         public Visibility IsEnablePatternType
         {
@@ -102,44 +106,23 @@ namespace ZENTEZO.Editor.Connections.Bolts
             // labels and tags stay unset.
             if (arrdistance == null)
                 return;
-            this.DistancesProperty = new MultiValueProperty( bolts, PropertyType.LINEARDISTANCE);
-            float[] distances = DistancesProperty.GetValue(0).ToArray();
-            StringBuilder sb = new StringBuilder();
+            this.DistancesProperty = new MultiValueProperty(direction == Direction.VERTICAL ? "Distances2" : "Distances1", bolts);
 
-            
-            // When the bolts differ, the shared multi-value text is shown as it is. Otherwise each
-            // distance is written with two decimals and a trailing comma, e.g. 70 and 80 give
-            // "70.00,80.00,". getvalues skips the empty last part.
-            if (DistancesProperty.MultiValue)
-            {
-              
-                this.editor_distance.Text = DistancesProperty.Values[0];
+            // When the bolts differ, nothing is shown. Otherwise each distance is written with two
+            // decimals and a trailing comma, e.g. 70 and 80 give "70.00,80.00,". getvalues skips
+            // the empty last part.
+            isloading = true;
+            var texts = bolts.Select(b => distancetext(getdistances(b))).Distinct().ToArray();
+            this.editor_distance.Text = texts.Length == 1 ? texts[0] : "";
 
-
-            }
-            else
-            {
-                for (int i = 0; i < distances.Length; i++)
-                {
-                    sb.Append(distances[i].ToString("f2"));
-                    sb.Append(",");
-                }
-                this.editor_distance.Text = sb.ToString();
-            }
-
-
-            DistancesProperty.PropertyChangedGeneric += PropertyChangedsingle;
             // Offsets and the distribution type are taken only from the first bolt, even when
             // several are edited.
-            this.editor_startofset.Text = boltbostsLinear[0].EdgeDistanceStart.ToString("f2");
-            this.editor_endofset.Text = boltbostsLinear[0].EdgeDistanceEnd.ToString("f2");
-            this.aling_combo.ItemsSource = boltbostsLinear[0].BoltDistributionDetail.AvailableDistributionType;
-            this.aling_combo.SelectedValue = boltbostsLinear[0].BoltDistributionDetail.SelectedType;
-
-
-
-
-
+            bool vertical = direction == Direction.VERTICAL;
+            this.editor_startofset.Text = (vertical ? boltbostsLinear[0].eDir2Start : boltbostsLinear[0].eDir1Start).ToString("f2");
+            this.editor_endofset.Text = (vertical ? boltbostsLinear[0].eDir2End : boltbostsLinear[0].eDir1End).ToString("f2");
+            this.aling_combo.ItemsSource = Enum.GetValues(typeof(LinearPatternAlingment));
+            this.aling_combo.SelectedValue = vertical ? boltbostsLinear[0].Dir2Alingment : boltbostsLinear[0].Dir1Alingment;
+            isloading = false;
 
             this.IsEnablePatternType = Visibility.Visible;
             this.IsEnableStartOfset = Visibility.Visible;
@@ -150,21 +133,23 @@ namespace ZENTEZO.Editor.Connections.Bolts
             {
                 case Direction.HORIZONTAL:
                     label1.Content = "H_S0";
-                    editor_startofset.Tag = ZENTEZO.Structures.Usermakros.PropertyType.H_STARTOFSET;
+                    editor_startofset.Tag = "eDir1Start";
                     label3.Content = "H_E0";
-                    editor_endofset.Tag = ZENTEZO.Structures.Usermakros.PropertyType.H_ENDOFSET;
+                    editor_endofset.Tag = "eDir1End";
                     label2.Content = "H_D";
-                    editor_distance.Tag = ZENTEZO.Structures.Usermakros.PropertyType.H_DISTANCE;
+                    editor_distance.Tag = "Distances1";
+                    aling_combo.Tag = "Dir1Alingment";
 
 
                     break;
                 case Direction.VERTICAL:
                     label1.Content = "V_S0";
-                    editor_startofset.Tag = ZENTEZO.Structures.Usermakros.PropertyType.V_STARTOFSET;
+                    editor_startofset.Tag = "eDir2Start";
                     label3.Content = "V_E0";
-                    editor_endofset.Tag = ZENTEZO.Structures.Usermakros.PropertyType.V_ENDOFSET;
+                    editor_endofset.Tag = "eDir2End";
                     label2.Content = "V_D";
-                    editor_distance.Tag = ZENTEZO.Structures.Usermakros.PropertyType.V_DISTANCE;
+                    editor_distance.Tag = "Distances2";
+                    aling_combo.Tag = "Dir2Alingment";
 
 
                     break;
@@ -173,6 +158,114 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Shows the bolts in the direction set on the editor (its Direction, set in the XAML).
+        /// </summary>
+        public void Init(ILinearBoltAnchor[] bolts)
+        {
+            SetData(bolts, Direction);
+        }
+
+        public void SetSource(ILinearBoltAnchor bolt)
+        {
+            if (bolt != null)
+                SetData(new[] { bolt }, Direction);
+        }
+
+        /// <summary>
+        /// The bolt group of each owner, read with the selector: editor.SetSource(c => c.Bolt, owners).
+        /// </summary>
+        public void SetSource<T>(Func<T, ILinearBoltAnchor> bolt, params T[] owners)
+        {
+            SetData(owners.Select(bolt).Where(b => b != null).ToArray(), Direction);
+        }
+
+        /// <summary>
+        /// True locks the editor (the bolts' layout in this direction follows another setting).
+        /// </summary>
+        public bool CanNotSetting
+        {
+            get { return !IsEnabled; }
+            set { IsEnabled = !value; }
+        }
+
+        /// <summary>
+        /// When set, the editor shows the bolts given to it as its DataContext.
+        /// </summary>
+        public bool InstallEditors
+        {
+            get { return installeditors; }
+            set
+            {
+                if (installeditors == value)
+                    return;
+                installeditors = value;
+                if (value)
+                    DataContextChanged += (o, e) => SetData((e.NewValue as IEnumerable)?.OfType<ILinearBoltAnchor>().ToArray(), Direction);
+            }
+        }
+        bool installeditors;
+        bool isloading;
+
+        /// <summary>
+        /// Raised after a value typed into the editor has been written to the bolts.
+        /// </summary>
+        public event PropertyChangedDelegate PropertyChangedEvent;
+
+        string distancetext(float[] distances)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var d in distances ?? new float[0])
+            {
+                sb.Append(d.ToString("f2"));
+                sb.Append(",");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Writes the edited box to every bolt (its Tag names the bolt member), rebuilds the bolts
+        /// and tells the listeners.
+        /// </summary>
+        void writeback(object sender, RoutedEventArgs e)
+        {
+            if (isloading || boltbostsLinear == null || boltbostsLinear.Length == 0)
+                return;
+            var box = sender as Control;
+            var member = box?.Tag as string;
+            if (member == null)
+                return;
+            object value;
+            if (member.StartsWith("Distances"))
+            {
+                var distances = getvalues();
+                value = distances;
+                foreach (var b in boltbostsLinear)
+                {
+                    if (member == "Distances1") b.N1 = distances.Length + 1; else b.N2 = distances.Length + 1;
+                }
+            }
+            else if (box == aling_combo)
+                value = aling_combo.SelectedValue;
+            else
+            {
+                float number;
+                if (!float.TryParse(((TextBox)box).Text, out number))
+                    return;
+                value = number;
+            }
+            var property = new MultiValueProperty(member, boltbostsLinear);
+            var info = new PropertyCahngedInfo(property) { PropertyName = member, ParentObjects = boltbostsLinear, OldValue = property.getvalues() };
+            info.setNewvalues(boltbostsLinear.Select(b => value).ToArray(), boltbostsLinear.Length);
+            foreach (var b in boltbostsLinear)
+            {
+                b.GetType().GetProperty(member).SetValue(b, value, null);
+                b.UpdateDistances();
+            }
+            PropertyChangedEvent?.Invoke(info);
+            EditorServises.RequestRedraw(this, boltbostsLinear);
         }
 
         /// <summary>
@@ -250,13 +343,9 @@ namespace ZENTEZO.Editor.Connections.Bolts
             switch (this.Direction)
             {
                 case Direction.HORIZONTAL:
-                    if (boltbostsLinear[0].XDistribution == null)
-                        return null;
-                    return boltbostsLinear[0].XDistribution;
+                    return boltanchor.Distances1;
                 case Direction.VERTICAL:
-                    if (boltbostsLinear[0].YDistribution == null)
-                        return null;
-                    return boltbostsLinear[0].YDistribution;
+                    return boltanchor.Distances2;
 
             }
             return getvalues();

@@ -34,6 +34,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
         }
 
+        public void Init(BoltConnector boltconnector)
+        {
+            SetData(new[] { boltconnector });
+        }
+
 
 
 

@@ -2,7 +2,8 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using System.Windows;
 using System.Windows.Controls;
-using System.Xml.Serialization;
+using System;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {
@@ -25,9 +26,19 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
         }
 
+        /// <summary>
+        /// The combo shows the bolts' stagger (a plain pattern or staggered rows) and writes the
+        /// chosen one to every bolt.
+        /// </summary>
         public void SetData(BoltLinear[] bolts)
         {
+            comboBox1.ItemsSource = Enum.GetValues(typeof(StaggeredType));
+            comboBox1.SetBinding(ComboBox.SelectedItemProperty, this.GetPropertyValue<BoltLinear, StaggeredType>(bolts, b => b.StaggeredType).ToBinding());
+        }
 
+        public void Init(BoltLinear[] bolts)
+        {
+            SetData(bolts);
         }
 
    

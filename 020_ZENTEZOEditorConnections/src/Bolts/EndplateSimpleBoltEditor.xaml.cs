@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -32,7 +34,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterV.CanNotSetting = true;
                         break;
@@ -51,11 +53,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
         {
             // Count or spacing changes in either direction recalculate holes on the parent part of
             // Bolt[0], but only when OldValue is not null.
-            if (info.Property == "COUNTx" || info.Property == "COUNTy" || info.Property == "RAOTUSTX" || info.Property == "RAOTUSTY")
+            if (info.PropertyName == "Distances1" || info.PropertyName == "Distances2")
             {
-                List<PlateConnector> chklastparent = null;
+                // The parts the bolts pass through get their holes again.
                 if (info.OldValue != null)
-                    FramePlateConnector.PathonHoleChange(Bolt[0].ParentPart, Bolt, null, chklastparent, true);
+                    EditorServises.RequestRedraw(this, Bolt[0].ConnectedPart);
             }
         }
 

@@ -1,5 +1,7 @@
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {
@@ -22,7 +24,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterV.CanNotSetting = true;
                         break;

@@ -13,8 +13,8 @@ namespace ZENTEZO.Editor.Connections.Bolts
         }
 
         /// <summary>
-        /// The options are read from the first BoltNutandWasher of the first connector only. With
-        /// no connectors, or none of that type, the checkboxes are left as they are.
+        /// Each box shows one nut or washer option of the connectors (their NutWasherOption), the
+        /// bolt direction and the extended bolt length, and writes a change to every connector.
         /// </summary>
         public void SetData(BoltConnector[] boltconnector)
         {
@@ -23,22 +23,13 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 return;
             }
 
-            BoltNutandWasher[] bolts = boltconnector[0].ListConnector.OfType<BoltNutandWasher>().ToArray();
-            if (bolts.Length == 0)
-            {
-                return;
-            }
-            // Values 1 to 3 check one washer box each. Any other value checks nothing, and boxes
-            // checked earlier are never cleared.
-            switch (bolts[0].NutWasher)
-            {
-                case 1: checkbox_rondelauc.IsChecked = true; break;
-                case 2: checkbox_rondelabas.IsChecked = true; break;
-                case 3: checkbox_rondelaextreme.IsChecked = true; break;
-            }
-            checkbox_extranut.IsChecked = bolts[0].ExtraNut;
-            checkbox_changedir.IsChecked = bolts[0].NutDIR;
-            checkbox_extentbolt.IsChecked = bolts[0].ExtentBolt;
+            var options = boltconnector.Select(b => b.NutWasherOption ?? (b.NutWasherOption = new BoltNutWasherOption())).ToArray();
+            checkbox_rondelauc.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltNutWasherOption, bool>(options, o => o.BoltWasherEnable).ToBinding());
+            checkbox_rondelabas.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltNutWasherOption, bool>(options, o => o.NutWasherEnable).ToBinding());
+            checkbox_rondelaextreme.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltNutWasherOption, bool>(options, o => o.NutExtraWasherEnable).ToBinding());
+            checkbox_extranut.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltNutWasherOption, bool>(options, o => o.ExtraNutEnable).ToBinding());
+            checkbox_changedir.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltConnector, bool>(boltconnector, b => b.IsChangeBoltDirection).ToBinding());
+            checkbox_extentbolt.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltConnector, bool>(boltconnector, b => b.IsExtentBoltLength).ToBinding());
         }
 
     }

@@ -1,5 +1,7 @@
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Bolts
 {
@@ -21,7 +23,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterH.CanNotSetting = true;
                         break;

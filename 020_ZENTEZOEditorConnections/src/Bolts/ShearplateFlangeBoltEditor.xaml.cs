@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -31,7 +33,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterH.CanNotSetting = true;
                         break;
@@ -49,11 +51,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
             // Only the Y count and Y spacing properties trigger hole recalculation. Bolt[0]
             // supplies the parent part, so Bolt must not be empty here. Changes with a null
             // OldValue, as on first load, are skipped.
-            if (info.Property == "COUNTY" || info.Property == "RAOTUSTY")
+            if (info.PropertyName == "Distances2")
             {
-                List<PlateConnector> chknumberparent = null;
+                // The parts the bolts pass through get their holes again.
                 if (info.OldValue != null)
-                    FramePlateConnector.PathonHoleChange(Bolt[0].ParentPart, Bolt, null, chknumberparent, true);
+                    EditorServises.RequestRedraw(this, Bolt[0].ConnectedPart);
             }
         }
     }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -31,7 +33,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterV.CanNotSetting = true;
                         break;
@@ -48,11 +50,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
         {
             // Only the X count and X spacing properties trigger hole recalculation. Changes with a
             // null OldValue are skipped, and Bolt[0] must exist.
-            if (info.Property == "COUNTx" || info.Property == "RAOTUSTX")
+            if (info.PropertyName == "Distances1")
             {
-                List<PlateConnector> chklastparent = null;
+                // The parts the bolts pass through get their holes again.
                 if (info.OldValue != null)
-                    FramePlateConnector.PathonHoleChange(Bolt[0].ParentPart, Bolt, null, chklastparent, true);
+                    EditorServises.RequestRedraw(this, Bolt[0].ConnectedPart);
             }
 
         }

@@ -1,5 +1,7 @@
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -26,7 +28,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 }
                 for (int i = 0; i < value.Length; i++)
                 {
-                    for (int k = 0; k < value[i].STG_Anchors.Count; k++)
+                    if (value[i].StaggeredType != StaggeredType.Pattern)
                     {
                         staggereditor.Visibility = System.Windows.Visibility.Visible;
                         break;
@@ -46,7 +48,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterH.CanNotSetting = true;
                         break;
@@ -74,7 +76,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
             for (int i = 0; i < this.Bolt.Length; i++)
             {
-                for (int k = 0; k < Bolt[i].STG_Anchors.Count; k++)
+                if (Bolt[i].StaggeredType != StaggeredType.Pattern)
                 {
                     staggereditor.Visibility = System.Windows.Visibility.Visible;
                     break;
@@ -86,7 +88,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
         /// </summary>
         private void MultiValueProperty_PropertyChangedEvent(PropertyCahngedInfo info)
         {
-            staggereditor.IsEnabled = !info.NewValue;
+            staggereditor.IsEnabled = !(info.NewValues?[0] as bool? ?? false);
         }
     }
 }

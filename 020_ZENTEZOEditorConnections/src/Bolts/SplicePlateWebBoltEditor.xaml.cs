@@ -1,5 +1,7 @@
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -29,7 +31,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 }
                 for (int i = 0; i < value.Length; i++)
                 {
-                    for (int k = 0; k < value[i].STG_Anchors.Count; k++)
+                    if (value[i].StaggeredType != StaggeredType.Pattern)
                     {
                         staggerededitor.Visibility = System.Windows.Visibility.Visible;
                         break;
@@ -48,7 +50,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                 if (bolt[i].Type != 0)
                 {
 
-                    if (bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGLEFT || bolt[i].Pattern == ConnectionEnums.BoltPattern.ZIGZAGRIGHT)
+                    if (bolt[i].StaggeredType != StaggeredType.Pattern)
                     {
                         editor_patterH.CanNotSetting = true;
                         break;
@@ -73,7 +75,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
             for (int i = 0; i < this.Bolt.Length; i++)
             {
-                for (int k = 0; k < Bolt[i].STG_Anchors.Count; k++)
+                if (Bolt[i].StaggeredType != StaggeredType.Pattern)
                 {
                     staggerededitor.Visibility = System.Windows.Visibility.Visible;
                     break;
@@ -85,7 +87,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
         /// </summary>
         private void MultiValueProperty_PropertyChangedEvent(PropertyCahngedInfo info)
         {
-            staggerededitor.IsEnabled = !info.NewValue;
+            staggerededitor.IsEnabled = !(info.NewValues?[0] as bool? ?? false);
         }
     }
 }

@@ -23,10 +23,10 @@ namespace ZENTEZO.Editor.Connections.Parts
 
         public void SetData(WebPlate[] webplatesleft, WebPlate[] webplatesright)
         {
-            // webplatesleft must hold at least one plate. The Visible value of its first plate
+            // webplatesleft must hold at least one plate. Whether the user keeps its first plate (IsEnableUserOptional)
             // sets both boxes.
-            editor_checkleft.IsChecked = webplatesleft[0].Visible;
-            editor_checkright.IsChecked = webplatesleft[0].Visible;
+            editor_checkleft.IsChecked = webplatesleft[0].IsEnableUserOptional;
+            editor_checkright.IsChecked = webplatesleft[0].IsEnableUserOptional;
         }
     }
 }

@@ -5,6 +5,18 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// </summary>
     public interface ILinearBoltAnchor
     {
+        int N1 { get; set; }
+        int N2 { get; set; }
+        float[] Distances1 { get; set; }
+        float[] Distances2 { get; set; }
+        float eDir1Start { get; set; }
+        float eDir1End { get; set; }
+        float eDir2Start { get; set; }
+        float eDir2End { get; set; }
+        BoltConnectors.LinearPatternAlingment Dir1Alingment { get; set; }
+        BoltConnectors.LinearPatternAlingment Dir2Alingment { get; set; }
+        BoltConnectors.BoltProperties.StaggeredType StaggeredType { get; set; }
+        void UpdateDistances();
     }
 
     /// <summary>
@@ -12,5 +24,8 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// </summary>
     public interface ICircleBoltAnchor
     {
+        float R { get; set; }
+        float StartOfsetStep { get; set; }
+        FrameArray.SplitInfo NRadial { get; set; }
     }
 }
