@@ -1,12 +1,6 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures;
 using Designer.Steel;
-using static Analitik.Statistik;
-using static Analitik.Statistik.CiTipi;
-using static Designer.CalculateErrorStatic;
-using static Designer.HelpTypes;
-using static Analitik.Statistik;
-using static Analitik.Statistik.CiTipi;
 using SectionDesigner;
 using System.Runtime.CompilerServices;
 

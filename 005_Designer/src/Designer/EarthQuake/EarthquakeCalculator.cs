@@ -1,8 +1,5 @@
 using ZENTEZO.Structures.StructureElements.Frames;
-using static Designer.CalculateErrorStatic;
-using static Designer.HelpTypes;
 using BinarySaver;
-using static Analitik.Statistik;
 using ZENTEZO.Structures;
 using Designer.Steel;
 using System.Runtime.CompilerServices;

@@ -1,5 +1,4 @@
 using BinarySaver;
-using static Designer.HelpTypes;
 using System.Runtime.CompilerServices;
 
 namespace Designer.EarthQuake

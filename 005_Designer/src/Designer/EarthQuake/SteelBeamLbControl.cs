@@ -2,7 +2,6 @@ using Designer.Steel;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures;
 using BinarySaver;
-using static Designer.HelpTypes;
 using ZENTEZO.Structures.FrameSections;
 using System.Runtime.CompilerServices;
 

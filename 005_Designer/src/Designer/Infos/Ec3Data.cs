@@ -1,5 +1,6 @@
 using CoreApi.Design;
 using CoreApi.Design.SectionClass;
+using Designer.Steel.Eurocode;
 
 namespace Designer.Infos;
 

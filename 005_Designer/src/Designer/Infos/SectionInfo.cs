@@ -6,6 +6,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using CoreApi.Design;
+using ZENTEZO.FiniteElements;
 
 
 namespace Designer.Infos

@@ -4,8 +4,6 @@ using Designer.Steel;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using static Designer.CalculateErrorStatic;
-using static Designer.HelpTypes;
 using System.Runtime.CompilerServices;
 
 namespace Designer.EarthQuake.Enkesit

@@ -4,8 +4,6 @@ using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using Designer;
 using Designer.Steel;
-using static Designer.HelpTypes;
-using static Designer.HelpTypes;
 
 namespace Designer.EarthQuake.Enkesit
 {

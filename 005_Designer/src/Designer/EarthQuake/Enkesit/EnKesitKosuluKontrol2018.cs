@@ -5,8 +5,6 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.FrameSections.ColdForm;
 using ZENTEZO.Structures.StructureElements.Frames;
-using static Designer.CalculateErrorStatic;
-using static Designer.HelpTypes;
 
 namespace Designer.EarthQuake.Enkesit
 {

@@ -1,5 +1,4 @@
 using BinarySaver;
-using static Designer.HelpTypes;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;

@@ -1,4 +1,6 @@
 
+using Designer.Steel.SteelSectionResults;
+
 namespace Designer.Steel.AiscBases;
 
 /// <summary>
