@@ -31,6 +31,11 @@ namespace Designer
         /// </summary>
         public Frame ParentFrame { get; set; }
 
+        public override bool IsYeterli
+        {
+            get { return true; }
+        }
+
         /// <summary>
         /// The frame argument is not stored, so ParentFrame stays null after this constructor until
         /// a caller sets it.

@@ -8,3 +8,20 @@ namespace ZENTEZO.FiniteElements.Results
     {
     }
 }
+
+namespace ZENTEZO.FiniteElements.Results
+{
+    /// <summary>
+    /// Force results of a frame under one design combination, at its result locations.
+    /// </summary>
+    public class DesignCombinationResult
+    {
+    }
+
+    /// <summary>
+    /// Force results of a frame under one case of a design combination.
+    /// </summary>
+    public class DesignCombinationResultSingle
+    {
+    }
+}

@@ -122,4 +122,11 @@ namespace Designer.Infos
         public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
     }
 
+
+    /// <summary>
+    /// The crane runway values of a section (wheel loads and rail), for the runway checks.
+    /// </summary>
+    internal class CraneRunwayInfo
+    {
+    }
 }

@@ -11,6 +11,7 @@ using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.Structures.DesingCodes;
 using Designer.Infos;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Results;
 
 namespace Designer.Steel
 {

@@ -43,10 +43,35 @@ namespace Designer.EarthQuake.Braces
             return null;
         }
 
+        /// <summary>
+        /// The two columns the group's braces frame into.
+        /// </summary>
+        protected internal abstract void GetTwoColumn(out Column kol1, out Column kol2);
+
+        public abstract bool IsBraceSafe { get; }
+
         protected BraceGroupBase()
         {
         }
 
 
+    }
+
+    /// <summary>
+    /// Holds what a design group finds wrong while it is designed.
+    /// </summary>
+    public abstract class ErrorInfoContainer
+    {
+    }
+
+    /// <summary>
+    /// Which braces a seismic brace classification takes: all, only those with no eccentricity,
+    /// or only the eccentric (distanced) ones.
+    /// </summary>
+    public enum BraceSesimicType
+    {
+        All,
+        NohabitOnly,
+        DistancedOnly,
     }
 }

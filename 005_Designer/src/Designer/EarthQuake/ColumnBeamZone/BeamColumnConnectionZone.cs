@@ -10,6 +10,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.DesingCodes.Bucklinglength;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.DesingCodes.Ts;
+using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 
 namespace Designer.EarthQuake.ColumnBeamZone
 {

@@ -7,6 +7,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using System.Linq.Expressions;
 using Drawing;
+using ZENTEZO.Structures.DesingCodes.EarthQuakeBases;
 namespace Designer.EarthQuake.ColumnBeamZone
 {
     /// <summary>
