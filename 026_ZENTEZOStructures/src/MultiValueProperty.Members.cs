@@ -117,6 +117,66 @@ namespace ZENTEZO.Structures
             }
 
             /// <summary>
+            /// The property's value on every object, as the objects hold it.
+            /// </summary>
+            public object[] Values => GetallParentValues();
+
+            /// <summary>
+            /// The objects hold different values.
+            /// </summary>
+            public bool IsMulti => Values.Distinct().Count() > 1;
+
+            public bool IsMultiValue => IsMulti;
+
+            /// <summary>
+            /// No object is shown.
+            /// </summary>
+            public bool IsEmpty => Count == 0;
+
+            /// <summary>
+            /// The first object's value as the type the caller reads.
+            /// </summary>
+            public T GetValue<T>()
+            {
+                return Count > 0 && getSingleValue(0) is T value ? value : default;
+            }
+
+            /// <summary>
+            /// Writes the value to every object.
+            /// </summary>
+            public void SetValue(object value)
+            {
+                Value = value;
+            }
+
+            /// <summary>
+            /// Raised after a value is written to the objects.
+            /// </summary>
+            public event PropertyChangedDelegate ValueChanged
+            {
+                add { PropertyChangedsingle += value; }
+                remove { PropertyChangedsingle -= value; }
+            }
+
+            /// <summary>
+            /// Text read as the property's type (a number in the current culture, or an enum name).
+            /// </summary>
+            bool TryConvertText(string text, out object value)
+            {
+                value = null;
+                try
+                {
+                    var type = Nullable.GetUnderlyingType(PropertyType) ?? PropertyType;
+                    value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, System.Globalization.CultureInfo.CurrentCulture);
+                    return true;
+                }
+                catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException || e is OverflowException)
+                {
+                    return false;
+                }
+            }
+
+            /// <summary>
             /// Drops this property's own handlers.
             /// </summary>
             public void ClearAllEvent()

@@ -639,6 +639,11 @@ namespace ZENTEZO.Structures
                 set
                 {
 
+                    // Text typed into a box is read as the property's own type first.
+                    if (value is string text && PropertyType != null && PropertyType != typeof(string) && PropertyType != typeof(object))
+                    {
+                        if (!TryConvertText(text, out value)) return;
+                    }
                     // When the input's type differs from the current type, it is converted to the
                     // current type first, so for example an int typed into a double field is
                     // stored as a double.
@@ -728,6 +733,7 @@ namespace ZENTEZO.Structures
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void RaisePropertyChanged_forbinding()
             {
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
 
             }
 
@@ -1005,9 +1011,9 @@ namespace ZENTEZO.Structures
                 for (int i = 0; i < this.Source.Count; i++)
                 {
 
-                    // Every pass reads and writes Source.Owner, so each pass updates the same
-                    // object, and parentobjectstut[i] is overwritten with that owner.
-                    PropertyInfo info = this.Source.Owner.GetType().GetProperty(property);
+                    // Each pass writes the i-th object of the source.
+                    var target = this.Source.objests[i];
+                    PropertyInfo info = target.GetType().GetProperty(property);
                     if (info == null)
                     {
                         continue;
@@ -1015,7 +1021,7 @@ namespace ZENTEZO.Structures
 
                     if (this.IndexedPropertyIndex == null)
                     {
-                        proprtyindex[i] = info.GetValue(this.Source.Owner, null);
+                        proprtyindex[i] = info.GetValue(target, null);
                         var obje = proprtyindex[i];
                         if (obje != null && obje.GetType() == typeof(double))
                         {
@@ -1027,8 +1033,8 @@ namespace ZENTEZO.Structures
                             var rounded = Math.Round((double)obje, 15);
                             if (obje.Equals(rounded))
                             {
-                                info.SetValue(this.Source.Owner, values[i], null);
-                                parentobjectstut[i] = this.Source.Owner;
+                                info.SetValue(target, values[i], null);
+                                parentobjectstut[i] = target;
                                 // OldValue is read again after the write, so it already reflects
                                 // the new value. The event fires once per element.
                                 Usermakros.MultiValueProperty.RaisePropertyChanged(new Usermakros.PropertyCahngedInfo(this) { ParentObjects = parentobjectstut, NewValues = values, OldValue = this.getvalues(), PropertyName = this.PropertyName, ParentObjectForRefresh = this.ParentObjectForRefresh });
@@ -1037,8 +1043,8 @@ namespace ZENTEZO.Structures
                         }
                         else
                         {
-                            info.SetValue(this.Source.Owner, values[i], null);
-                            parentobjectstut[i] = this.Source.Owner;
+                            info.SetValue(target, values[i], null);
+                            parentobjectstut[i] = target;
                             Usermakros.MultiValueProperty.RaisePropertyChanged(new Usermakros.PropertyCahngedInfo(this) { ParentObjects = parentobjectstut, NewValues = values, OldValue = this.getvalues(), PropertyName = this.PropertyName, ParentObjectForRefresh = this.ParentObjectForRefresh });
                         }
 
@@ -1051,7 +1057,7 @@ namespace ZENTEZO.Structures
 
 
 
-                        IList firstobject = ((IList)info.GetValue(this.Source.Owner, null));
+                        IList firstobject = ((IList)info.GetValue(target, null));
 
 
 
@@ -1070,7 +1076,7 @@ namespace ZENTEZO.Structures
                                 if (obje.Equals(rounded))
                                 {
                                     firstobject[(int)IndexedPropertyIndex] = values[i];
-                                    parentobjectstut[i] = this.Source.Owner;
+                                    parentobjectstut[i] = target;
                                     Usermakros.MultiValueProperty.RaisePropertyChanged(new Usermakros.PropertyCahngedInfo(this) { ParentObjects = parentobjectstut, NewValues = values, OldValue = this.getvalues(), PropertyName = this.PropertyName, ParentObjectForRefresh = this.ParentObjectForRefresh });
 
                                 }
@@ -1078,7 +1084,7 @@ namespace ZENTEZO.Structures
                             else
                             {
                                 firstobject[(int)IndexedPropertyIndex] = values[i];
-                                parentobjectstut[i] = this.Source.Owner;
+                                parentobjectstut[i] = target;
                                 Usermakros.MultiValueProperty.RaisePropertyChanged(new Usermakros.PropertyCahngedInfo(this) { ParentObjects = parentobjectstut, NewValues = values, OldValue = this.getvalues(), PropertyName = this.PropertyName, ParentObjectForRefresh = this.ParentObjectForRefresh });
                             }
                         }
@@ -1143,6 +1149,8 @@ namespace ZENTEZO.Structures
 
                 Usermakros.PropertyCahngedInfo info_f = new Usermakros.PropertyCahngedInfo(this) { ParentObjects = parentobjectstut, NewValues = values, OldValue = this.getvalues(), PropertyName = this.PropertyName, ParentObjectForRefresh = this.ParentObjectForRefresh };
                 RaisePropertyChangedfinish(info_f);
+                RaisePropertyChangedSingle(info_f);
+                RaisePropertyChanged_forbinding();
 
 
                 // For these owner types, ParentObject[0] is cast to Frame_ArrayShowProperties, and

@@ -1,6 +1,8 @@
-using ZENTEZO.Structures.Materials;
+﻿using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Usermakros;
 using System;
+using System.Linq;
+using ZENTEZO.Structures.DataBases;
 using System.ComponentModel;
 
 namespace ZENTEZO.Editor.General
@@ -15,15 +17,25 @@ namespace ZENTEZO.Editor.General
             InitializeComponent();
         }
          
+        MultiValueProperty property;
+
         /// <summary>
-        /// Lists every project material by Name. The selected value is the material's Guid, so a
-        /// value bound to this combo must be a Guid.
+        /// Lists the materials of the material database by Name and shows the one the objects
+        /// share; a choice is written to all of them.
         /// </summary>
         public void setdata(MultiValueProperty propertymaterial)
         {
-            combo.ItemsSource = ProjectInformations.MaterialDataManager.Materials;
+            property = null;
+            combo.ItemsSource = FrameMaterialDataBase.Groups?.SelectMany(g => g.Materials).ToArray();
             combo.DisplayMemberPath = "Name";
-            combo.SelectedValuePath = "Guid";
+            combo.SelectedItem = propertymaterial.IsMulti ? null : propertymaterial.GetValue<FrameMaterial>();
+            property = propertymaterial;
+        }
+
+        private void combo_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            if (property != null && combo.SelectedItem != null)
+                property.Value = combo.SelectedItem;
         }
     }
 }

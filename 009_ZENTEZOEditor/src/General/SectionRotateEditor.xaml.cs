@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Usermakros;
+﻿using ZENTEZO.Structures.Usermakros;
 using System;
 using System.Linq;
 using System.Windows;
@@ -20,7 +20,7 @@ namespace ZENTEZO.Editor.General
         /// <summary>
         /// Builds a new image from Section on every read; nothing is cached.
         /// </summary>
-        public ImageSource Image { get { return SectionDesigner.Extensions.GetSectionAsImage(Section, 25); } }
+        public ImageSource Image { get { return Section?.GetSectionImageDock(25, 25, CoreApi.Alingment.FrameVerticalDock.Center, CoreApi.Alingment.FrameHorizontalDock.Center, Dock); } }
 
 
 
@@ -40,22 +40,22 @@ namespace ZENTEZO.Editor.General
 
 
         /// <summary>
-        /// Section is assigned before RotateDock, so RotateDock's setter runs after the data
-        /// context already holds the section.
+        /// Section is assigned before RotateDock, so the dock list is drawn with the section.
         /// </summary>
         public void SetData(MultiValueProperty section, MultiValueProperty rotatedock)
         {
             Section = section;
             RotateDock = rotatedock;
-            // A MultiGeometricsSection contributes its selected template. Any other type that is
-            // not a GeometricSection becomes null through the cast.
-            var usemch = Section.Matches(rotatedock, (a, b) => new RotateData { Dock = (CoreApi.Alingment.FrameRotateDock)b, Section = (a is SectionDesigner.MultiGeometricsSection ? (a as SectionDesigner.MultiGeometricsSection).SelectedGeometricSection : (a as SectionDesigner.GeometricSection)) });
+        }
+
+        public void SetData(MultiValueProperty rotatedock)
+        {
+            RotateDock = rotatedock;
         }
 
         private SectionDesigner.GeometricSection getcurrentsection()
         {
-            // Assumes Section holds a MultiGeometricsSection.
-            return Section.GetValue<SectionDesigner.MultiGeometricsSection>().SelectedGeometricSection;
+            return Section?.GetValue<SectionDesigner.GeometricSection>();
         }
 
 
@@ -83,39 +83,34 @@ namespace ZENTEZO.Editor.General
         {
             set
             {
-                listbox.ItemsSource = CoreApi.Alingment.FrameRotateDock.TopRight.GetValues();
-                listbox.Tag = value;
-                // Writes the first newly selected item back to the property as a nullable dock.
-                listbox.SelectionChanged += (a, b) => { value.SetValue(b.AddedItems.FirstValue() as CoreApi.Alingment.FrameRotateDock?, null); };
+                listbox.Tag = null;
                 handlechnages();
-                // This assignment replaces any earlier OnPropertyChanged callback on the property
-                // rather than adding to it.
-                value.OnPropertyChanged = (Action<PropertyCahngedInfo>)((o) => handlechnages());
+                listbox.SelectedItem = value.IsMulti ? null : listbox.Items.Cast<RotateData>().FirstOrDefault(d => d.Dock == value.GetValue<CoreApi.Alingment.FrameRotateDock>());
+                listbox.Tag = value;
             }
             get
             {
                 return listbox.Tag as MultiValueProperty;
             }
         }
-        private void handlechnages(PropertyCahngedInfo o)
-        { 
-            var dd = UserMackrosExtentions.BreakOrInvokeProperty<MultiValueProperty>(o, Section);
-            if (dd != null)
-            {
-                listbox.ItemsSource = CoreApi.Alingment.FrameRotateDock.TopRight.GetValues();
-               // Clamps the stored index to the last item, e.g. index 7 with 4 items becomes 3.
-               // With an empty list the index is -1 and the selection is left as it was.
-               var index= Math.Min(dd.Index(), listbox.Items.Count - 1);
-                if (index >= 0 && index < listbox.Items.Count)
-                    listbox.SelectedItem = listbox.Items.GetItemAt(index);
-                RotateDock.SetValue(listbox.SelectedItem as CoreApi.Alingment.FrameRotateDock?,o.Sender as MethodProperty);
-            }
 
+        /// <summary>
+        /// Writes the chosen dock to every object.
+        /// </summary>
+        private void listbox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (RotateDock != null && listbox.SelectedItem is RotateData data)
+                RotateDock.Value = data.Dock;
         }
 
+        /// <summary>
+        /// One row per dock, each drawn with the current section.
+        /// </summary>
         private void handlechnages()
         {
-               listbox.ItemsSource = CoreApi.Alingment.FrameRotateDock.TopRight.GetValues();
+            var section = getcurrentsection();
+            listbox.ItemsSource = Enum.GetValues(typeof(CoreApi.Alingment.FrameRotateDock)).Cast<CoreApi.Alingment.FrameRotateDock>()
+                .Select(d => new RotateData { Dock = d, Section = section, Width = 25, Height = 25 }).ToArray();
         }
 
     }

@@ -1,7 +1,9 @@
-using ZENTEZO.Editor.General.Sections;
+﻿using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Usermakros;
 using System.ComponentModel;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements.Frames;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
@@ -21,11 +23,15 @@ namespace ZENTEZO.Editor.General
             InitializeComponent();
         }
         #region DependIncy
+        /// <summary>
+        /// Mirrors the section of every object: the section container of each frame is flipped.
+        /// </summary>
         private void
          Button_Click(object o, RoutedEventArgs s)
         {
-            // Mirrors the section template held by the bound MultiGeometricsSection.
-            SectionProperty.GetValue<SectionDesigner.MultiGeometricsSection>().FrameMirrorHorizontal();
+            foreach (var container in SectionProperty.ParentObject.OfType<Frame>().Select(f => f.SectionProfileModel).Where(c => c != null))
+                container.FlipX = !container.FlipX;
+            EditorServises.RequestRedraw(this, SectionProperty.ParentObject);
         }
 
         public void SetData(MultiValueProperty sectionproperty)
@@ -36,10 +42,8 @@ namespace ZENTEZO.Editor.General
 
         private void handlechnages(PropertyCahngedInfo o)
         {
-            // Reads FrameTemplateName by reflection. The type must expose a public instance
-            // property with that name, or GetProperty returns null. A null name still produces
-            // "Tip: ".
-            var name = typeof(SectionDesigner.MultiGeometricsSection).GetProperty("FrameTemplateName").GetValue(SectionProperty.GetValue<SectionDesigner.MultiGeometricsSection>());
+            // A null section still produces "Tip: ".
+            var name = SectionProperty.IsMulti ? null : SectionProperty.GetValue<SectionDesigner.GeometricSection>()?.Name;
             label.Text = "Tip: " + name;
         }
 
@@ -57,9 +61,11 @@ namespace ZENTEZO.Editor.General
                 // SectionProperty back from it.
                 this.DataContext = value;
                 handlechnages();
-                // The popup button gets the same property explicitly rather than relying on
+                value.ValueChanged += handlechnages;
+                // The popup gets the same property explicitly rather than relying on
                 // inheritance.
                 popupbutton.DataContext = value;
+                editor_advance.SetData(value);
             }
             get
             {
@@ -75,8 +81,7 @@ namespace ZENTEZO.Editor.General
 
         private SectionDesigner.AnalysisSection getsection()
         {
-            // Null when the section is not an AnalysisSection.
-            return SectionProperty.GetValue<SectionDesigner.MultiGeometricsSection>() as SectionDesigner.AnalysisSection;
+            return SectionProperty.GetValue<SectionDesigner.AnalysisSection>();
         }
         #endregion
     }

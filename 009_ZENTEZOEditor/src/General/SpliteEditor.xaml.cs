@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics;
+﻿using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using FrameArray = ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Usermakros;
@@ -33,6 +33,27 @@ namespace ZENTEZO.Editor.General
         }
     }
 
+
+    /// <summary>
+    /// Shows distances as text separated by semicolons, and reads such text back.
+    /// </summary>
+    public class FloatArrayTextConverter : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value is float[] values ? string.Join("; ", values.Select(v => v.ToString(culture))) : string.Empty;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            var parts = ((string)value).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            var values = new float[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
+                if (!float.TryParse(parts[i].Trim(), System.Globalization.NumberStyles.Float, culture, out values[i]))
+                    return Binding.DoNothing;
+            return values;
+        }
+    }
 
     /// <summary>
     /// Interaction logic for SpliteEditor.xaml
@@ -146,25 +167,12 @@ namespace ZENTEZO.Editor.General
         public bool IsShowRealOr { get { return isshowrealosizafi; } set { isshowrealosizafi = value; } }
         public bool IsShowArcOptionPicture { get { return isshowarcoptionpicture; } set { isshowarcoptionpicture = value; } }
         public bool IsShowCaption { get { return isshowcaption; } set { isshowcaption = value; } }
+        /// <summary>
+        /// The split containers are the objects of the property.
+        /// </summary>
         public void SetSource(MultiValueProperty property)
         {
-            // Each SplitInfo field becomes its own property projected from the same source.
-            SplitCountProperty = property.EnumProperty((o, no) => o.SplitInfos.Select(a => a.N).ToArray());
-            var ma = property.FloatProperty((o, no) => o.SplitInfos.Select(a => a.MaxDist).ToArray());
-            var mas = property.BoolProperty((o, no) => o.SplitInfos.Select(a => a.RealPositionRatio).ToArray());
-            MaxDist = ma;
-            // Mode is exposed as int so RadioButtonCheckedConverter can compare it with the button
-            // parameters.
-            Mode = property.EnumProperty((o, no) => o.SplitInfos.Select(a => (int)a.Mode).ToArray());
-            RealDist = mas;
-            // Edits work on a list copy. The write-back replaces SplitInfos with a new array.
-            DistancesProperty = property.Alter(
-                o => o.SplitInfos,
-                (o, no) => o.ToList(),
-                (o, no) =>
-                {
-                    o.SplitInfos = no.ToArray();
-                });
+            SetSource(property.ParentObject.OfType<FrameArray.IcontainSplitInfo>().ToArray(), property.ParentObjectForRefresh);
         }
 
 
@@ -191,25 +199,17 @@ namespace ZENTEZO.Editor.General
         {
             // Flattens every container's splits, e.g. containers holding 2 and 3 splits give 5.
             this.splits = splitinfoscontains.SelectMany(a => a.SplitInfos).ToArray();
-            var ma = splitinfoscontains.FloatProperty((o, no) => o.SplitInfos.Select(a => a.MaxDist).ToArray());
-            var mas = splitinfoscontains.BoolProperty((o, no) => o.SplitInfos.Select(a => a.RealPositionRatio).ToArray());
-              SplitCountProperty = splitinfoscontains.EnumProperty((o, no) => o.SplitInfos.Select(a => a.N).ToArray());
-            MaxDist = ma;
-            Mode = splitinfoscontains.EnumProperty((o, no) => o.SplitInfos.Select(a => (int)a.Mode).ToArray());
-            RealDist = mas;
-            DistancesProperty = splitinfoscontains.Alter(o => o.ToFloatArray(), (o, no) => no,
-            (o, no) =>
-            {
-                // After the distances are applied, only the first IChangable in the refresh list
-                // is notified. A null list or no match means no notification.
-                o.SetFrameDistances(no);
-
-                var p = parentobvjectforrefresh?.FirstOrDefault(a => a is IChangable);
-                if (p != null)
-                    IChangable._AfterChanged_(p);
-            });
-
-
+            if (splits.Length == 0) return;
+            // Each SplitInfo value becomes its own property over all the splits.
+            SplitCountProperty = new MultiValueProperty(nameof(FrameArray.SplitInfo.N), splits);
+            RealDist = new MultiValueProperty(nameof(FrameArray.SplitInfo.IsRealDistance), splits);
+            Mode = new MultiValueProperty(nameof(FrameArray.SplitInfo.LinearProjectOnCurve), splits);
+            DistancesProperty = new MultiValueProperty(nameof(FrameArray.SplitInfo.DistanceRatio), splits) { UserdefaultValue = true };
+            // After a change, the containers (or the given objects) are rebuilt.
+            var refresh = parentobvjectforrefresh ?? splitinfoscontains;
+            foreach (var property in new[] { SplitCountProperty, RealDist, Mode, DistancesProperty })
+                property.ValueChanged += o => EditorServises.RequestRedraw(this, refresh);
+            handlechnages();
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace ZENTEZO.Editor.General
         /// </summary>
         private void distance_onreload(PropertyCahngedInfo o)
         {
-            Undo.IChangable._AfterChanged_(o.Sender);
+            EditorServises.RequestRedraw(this, o.ParentObjects);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace ZENTEZO.Editor.General
         {
             get
             {
-                return DistancesProperty.GetFloatValue();
+                return DistancesProperty.GetValue<float[]>();
             }
             set
             {

@@ -1,4 +1,4 @@
-using CoreApi.Alingment;
+﻿using CoreApi.Alingment;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
 using FeMesher;
@@ -106,20 +106,20 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return false;
+            return flipx;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        set { }
+        set { flipx = value; }
     }
     public bool FlipY
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return false;
+            return flipy;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        set { }
+        set { flipy = value; }
     }
     #endregion
     #region ---> Methodes

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Editors;
+﻿using DevExpress.Xpf.Editors;
 using ZENTEZO.Editor.General.Sections.ColdFormEditors;
 using ZENTEZO.Editor.General.Sections.CompoundSections;
 using ZENTEZO.Editor.General.Sections.SingleSectionEditors;
@@ -18,53 +18,69 @@ namespace ZENTEZO.Editor.General.Sections
     /// <summary>
     /// Interaction logic for AdvanceSectionEditor.xaml
     /// </summary>
+    /// <summary>
+    /// The kinds of section, each with its own page of the editor.
+    /// </summary>
+    [Flags]
+    public enum Section_types
+    {
+        StandardSingle = 1,
+        SingleSpaceTruss = 2,
+        SinglePolygons = 4,
+        SingleImportedSection = 8,
+        Coldformprofile = 16,
+        CompoundSection = 32,
+        Castelletedsection = 64,
+        SinglePolygondanSectionAta = 128
+    }
+
     public partial class AdvanceSectionEditor : UserControl
     {
         /// <summary>
-        /// Reentrancy guard. While set, edit value changes apply no section and
-        /// Editor_PropertyChanged leaves loads alone.
+        /// Reentrancy guard. While set, edit value changes apply no section.
         /// </summary>
         bool gr;
-        private CompoundSectionEditor editor_compoundsecpro;
         /// <summary>
         /// False while UpdateEditorVisibility swaps editors and true after it ends.
         /// </summary>
         private bool isset;
-        private CastelletedSectionEditor editor_castellated;
         /// <summary>
         /// The castellated editor commits on selection change only when this is set.
         /// </summary>
         private bool issetpetek;
-        private bool first;
 
         public AdvanceSectionEditor()
         {
             InitializeComponent();
-            combobox_sectiontips.SelectedIndex = 2;
             // An empty or whitespace query keeps every item. A name matches on a case-insensitive
             // substring of the raw query. Numbers must match exactly after four-decimal formatting
             // with dot turned to comma. For example, Area 12.5 gives "12,5000", which "12.5000" or
             // "12,5000" match but "12,5" does not.
-            autosuggest.AutoSuggestFilter = (object x, string?y) => {
+            autosuggest.AutoSuggestFilter = (object x, string y) => {
                 var searchtext = y.Replace('.', ',').Trim();
-                if(searchtext.IsNullorEmpty()) return true;
+                if(string.IsNullOrWhiteSpace(searchtext)) return true;
+                var container = x as SectionContainerForEditor;
+                var bound = (container?.Section as SectionDesigner.GeometricSection)?.GetBound();
                 var ok = false;
-                ok = ok || (x as SectionContainerForEditor).Section.Name.ToUpper().Contains(y.ToUpper());
-                ok = ok || searchtext== (x as SectionContainerForEditor)?.Area.ToString("F4").Trim().Replace(".", ",");
-                ok = ok || searchtext == (x as SectionContainerForEditor)?.Section.H3.ToString("F4").Trim().Replace(".", ",");
-                ok = ok || searchtext == (x as SectionContainerForEditor)?.Section.B1.ToString("F4").Trim().Replace(".", ",");
-                ok = ok || searchtext == (x as SectionContainerForEditor)?.Section.Ixc.ToString("F4").Trim().Replace(".", ",");
-                ok = ok || searchtext == (x as SectionContainerForEditor)?.Section.Iyc.ToString("F4").Trim().Replace(".", ",");
+                ok = ok || container.Section.Name.ToUpper().Contains(y.ToUpper());
+                ok = ok || searchtext== container?.Area.ToString("F4").Trim().Replace(".", ",");
+                ok = ok || searchtext == bound?.Height.ToString("F4").Trim().Replace(".", ",");
+                ok = ok || searchtext == bound?.Width.ToString("F4").Trim().Replace(".", ",");
+                ok = ok || searchtext == container?.Section.MomentOfInertiaY.ToString("F4").Trim().Replace(".", ",");
+                ok = ok || searchtext == container?.Section.MomentOfInertiaZ.ToString("F4").Trim().Replace(".", ",");
                 return ok;
             };
         }
 
+        /// <summary>
+        /// The properties of a polygon section are worked out again after it is edited.
+        /// </summary>
         private void EditPolygonSection_Click(object o, RoutedEventArgs s)
         {
             // Acts only when the polygon flag bit is set, and edits just the first section.
-            if ((Sectionproperty.Sectiontype & Section_types.SinglePolygondanSectionAta) != 0)
+            if ((Sectiontype & Section_types.SinglePolygondanSectionAta) != 0)
             {
-                Sectionproperty.Sections.Value.Sections.First().EditDone(new MeshCreationData(true));
+                SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(Sectionproperty.GetValue<SectionDesigner.GeometricSection>(), SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);
             }
 
         }
@@ -75,9 +91,28 @@ namespace ZENTEZO.Editor.General.Sections
         public void SetData(MultiValueProperty sectionpropert)
         {
             Sectionproperty = sectionpropert;
+            Sectionproperty_PropertyChanged(null);
         }
 
         public MultiValueProperty Sectionproperty { get; set; }
+
+        /// <summary>
+        /// The kind of the objects' first section.
+        /// </summary>
+        public Section_types Sectiontype
+        {
+            get
+            {
+                switch (Sectionproperty?.GetValue<SectionDesigner.GeometricSection>())
+                {
+                    case ZENTEZO.Structures.FrameSections.ColdForm.ColdFormSection _: return Section_types.Coldformprofile;
+                    case SectionDesigner.GroupSections.SteelGroupSection _: return Section_types.CompoundSection;
+                    case ZENTEZO.Structures.FrameSections.SingleSections.CastellatedSection _: return Section_types.Castelletedsection;
+                    case SectionDesigner.GeneralShapeSection _: return Section_types.SinglePolygons | Section_types.SinglePolygondanSectionAta;
+                    default: return Section_types.StandardSingle;
+                }
+            }
+        }
 
 
         /// <summary>
@@ -93,31 +128,30 @@ namespace ZENTEZO.Editor.General.Sections
             group_coldformsetion.Visibility = Visibility.Collapsed;
             group_compounproperty.Visibility = Visibility.Collapsed;
             group_petek.Visibility = Visibility.Collapsed;
-            if (Sectionproperty.Sectiontype == Section_types.StandardSingle)
+            if (Sectiontype == Section_types.StandardSingle)
             {
 
                 group_singlesections.Visibility = Visibility.Visible;
-                // With no sections, the database editor keeps its previous data.
-                if (Sectionproperty.Sections != null)
-                    editor_databsesection.SetData(Sectionproperty.Sections.Value.Sections);
+                editor_databsesection.SetData(Sectionproperty);
             }
             else
-            if ((Sectionproperty.Sectiontype & (Section_types.SingleSpaceTruss | Section_types.SinglePolygons | Section_types.SingleImportedSection)) != 0)
+            if ((Sectiontype & (Section_types.SingleSpaceTruss | Section_types.SinglePolygons | Section_types.SingleImportedSection)) != 0)
             {
                 group_singlenotdatabase.Visibility = Visibility.Visible;
+                editor_singlenotdatabase.Visibility = Visibility.Visible;
                 editor_singlenotdatabase.SetData(Sectionproperty);
             }
-            else if (Sectionproperty.Sectiontype == Section_types.Coldformprofile)
+            else if (Sectiontype == Section_types.Coldformprofile)
             {
                 group_coldformsetion.Visibility = Visibility.Visible;
                 editor_coldform.SetData(Sectionproperty);
             }
-            else if (Sectionproperty.Sectiontype == Section_types.CompoundSection)
+            else if (Sectiontype == Section_types.CompoundSection)
             {
                 group_compounproperty.Visibility = Visibility.Visible;
                 editor_compoundsecpro.SetData(Sectionproperty);
             }
-            else if (Sectionproperty.Sectiontype == Section_types.Castelletedsection)
+            else if (Sectiontype == Section_types.Castelletedsection)
             {
                 group_petek.Visibility = Visibility.Visible;
                 editor_castellated.SetData(Sectionproperty);
@@ -127,6 +161,10 @@ namespace ZENTEZO.Editor.General.Sections
 
         }
 
+        /// <summary>
+        /// The section picked in the suggest box (or typed there) is given to every object; with
+        /// IsUseRectangleSection off, polygon sections are left as they are.
+        /// </summary>
         private void ApplySelectedSection()
         {
             SectionContainerForEditor o;
@@ -137,59 +175,13 @@ namespace ZENTEZO.Editor.General.Sections
             else o = autosuggest.SelectedItem as SectionContainerForEditor;
 
             if (o == null) return;
-            foreach (var el in Sectionproperty.Sections.Value.Sections)
-            {
-                if (IsUseRectangleSection)
-                {
-                    // Every section in the property is rebuilt as a rectangle from the chosen
-                    // profile's H3 and B1.
-                    el.ReCalculateAsRectangleSection(o.Section.H3, o.Section.B1);
-                }
-                else
-                {
-                    // Polygon sections are left untouched. Others are cleared and marked
-                    // unsynchronized.
-                    if (Sectionproperty.Sectiontype == Section_types.SinglePolygons)
-                        continue;
-                    el.DeleteAll();
-                    el.IsSyncronized = false;
-                    
-                }             
-            }
-        }
-
-        private void ApplyGeometricSections(SectionDesigner.GeometricSection[] o)
-        {
-            for (int i = 0; i < o.Length; i++)
-            {
-                // Any material address above 1500 prompts the user. OK abandons the whole apply,
-                // and Cancel carries on.
-                if (o[i].Material.Addres > 1500)
-                {
-                    if(System.Windows.MessageBox.Show("Seçili elemanlardan profil tipi alındığında başka bir malzeme tanımlanmış! Sadece yarısı alacaksınız!", "", MessageBoxButton.OKCancel)==MessageBoxResult.OK)
-                    {
-                        return;
-                    }
-                }
-            }
-
-            // Only the first geometric section becomes the new property value.
-            var sectino = o[0].GetUnsyncronizedSection();
-            Sectionproperty.Sections =new SingleProperty< DEAnalysisSection>( sectino);            
-
-        }
-
-        private void LoadSectionGroups()
-        {
-        }
-
-        private Type GetEditorType()
-        {
-            return null;
+            if (!IsUseRectangleSection && Sectiontype == Section_types.SinglePolygons)
+                return;
+            Sectionproperty.Value = o.Section;
         }
 
         /// <summary>
-        /// Static, so all editors share it. It is filled once on the first IsSyncronized change and
+        /// Static, so all editors share it. It is filled once, on the first section shown, and
         /// reused after that.
         /// </summary>
         static SectionContainerForEditor[] sectioncache;
@@ -198,29 +190,6 @@ namespace ZENTEZO.Editor.General.Sections
         {
             if (issetpetek)
                 editor_castellated.OkClick();
-        }
-
-        private void Editor_PropertyChanged(PropertyCahngedInfo o)
-        {
-            first = true;
-            // Skipped while gr is set, so loads change only for edits made by the user.
-            if (Sectionproperty.Sloadisedit && !gr)
-            {
-                var se = (SectionType3DViewerDX.SectionViewdiskleICADniKontrolEt.DeprecatedGeometricSection)Sectionproperty.Sections.Value;
-                // The config picks between dropping all loads but preshear and syncing the loads
-                // to the new section.
-                if (SectionEditorConfig.Delete_load_when_changed)
-                {
-                    if (se.Section.Loads.Count > 0)
-                        se.Section.DeleteAllLoadsExceptPreshear();
-                }
-                else se.Section.SyncLoads();
-            }
-        }
-
-        private void ClearSectionProperty()
-        {
-            Sectionproperty = new MultiValueProperty();
         }
 
         private void Autosuggest_QuerySubmitted(object o, AutoSuggestEditQuerySubmittedEventArgs s)
@@ -247,25 +216,16 @@ namespace ZENTEZO.Editor.General.Sections
                 // section.
                 gr = true;
                 autosuggest.EditValue = null;
-                autosuggest.ItemsSource = null;
-                switch (o.EditedProperty)
+                if (sectioncache == null)
                 {
-                    case nameof(MultiValueProperty.IsSyncronized):
-                        if (sectioncache == null)
-                        {
-                            SectionDesigner.AnalysisSectionsCollection sectionsCollection = new SectionDesigner.AnalysisSectionsCollection();
-                            sectionsCollection.ReadFromCache();
-                            autosuggest.ItemsSource = sectioncache = sectionsCollection.Sections.OrderBy((p) => p.Area).Select(p => new SectionContainerForEditor(p, true)).ToArray();
-                            combobox_sectiontips.SelectedItem= combobox_sectiontips.SelectedItem;
-                        }
-                        // Picks the cached profile whose text equals the first section's source.
-                        // If none matches, or a value is null, the edit value is null.
-                        autosuggest.EditValue = sectioncache?.Where(p=>p.Section.ToString()== Sectionproperty.Sections?.Value?.Sections[0]?.sourced.ToString())?.FirstOrDefault();
-                        break;
-                    case nameof(MultiValueProperty.IsRectangularSection):
-                        IsUseRectangleSection = true;
-                break;
+                    sectioncache = ZENTEZO.Structures.DataBases.SectionDataBase.GetAllSections().OrderBy((p) => p.Area).Select(p => new SectionContainerForEditor(p, true)).ToArray();
                 }
+                autosuggest.ItemsSource = sectioncache;
+                texteditor.SetData(Sectionproperty);
+                // Picks the cached profile whose text equals the first section's. If none
+                // matches, the edit value is null.
+                var current = Sectionproperty.GetValue<SectionDesigner.AnalysisSection>();
+                autosuggest.EditValue = sectioncache.FirstOrDefault(p => p.Section.ToString() == current?.ToString());
                 UpdateEditorVisibility();
                 gr = false;
 
@@ -295,7 +255,17 @@ namespace ZENTEZO.Editor.General.Sections
         public SectionContainerForEditor(SectionDesigner.AnalysisSection section, bool createsearchdata = false )
         {
             this.section = section;
+            this.area = section.Area;
         }
+
+        /// <summary>
+        /// The place of the section in its group's sorted list, counted from 1.
+        /// </summary>
+        public int IndiceNumber { get; set; }
+
+        public SectionDesigner.SectionGroup currentgroup;
+
+        public SectionDesigner.AnalysisSection AnalysisSection { get => section; set => section = value; }
         public BitmapSource Image
         {
             get => bitmap;

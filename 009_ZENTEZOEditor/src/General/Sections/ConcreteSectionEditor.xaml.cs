@@ -1,4 +1,4 @@
-using SectionDesigner;
+﻿using SectionDesigner;
 using ZENTEZO.Structures.FrameSections;
 using System.Windows;
 using System.Windows.Controls;
@@ -95,7 +95,7 @@ namespace ZENTEZO.Editor.General.Sections
 
         void Texteditor_PropertyChanged(PropertyCahngedInfo o)
         {
-            this.FireConcreteSectionUpdated();
+            EditorServises.RequestRedraw(this, sectionproperty.ParentObject);
         }
     }
 }

@@ -1,11 +1,11 @@
-using SectionDesigner;
+﻿using SectionDesigner;
 using ZENTEZO.Structures.FrameSections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using DevExpress.Xpf.Editors;
+using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.Usermakros;
 
 namespace ZENTEZO.Editor.General.Sections
@@ -22,9 +22,16 @@ namespace ZENTEZO.Editor.General.Sections
 
         #region Methods
 
+        MultiValueProperty sectionproperty;
+
         /// <summary>
-        /// With a null property nothing is filled or subscribed. setmenu runs first so both lists
-        /// are filled before any handler pushes a value into list_box_sections.
+        /// Guards the lists while they are filled, so that filling writes nothing back.
+        /// </summary>
+        bool isset;
+
+        /// <summary>
+        /// With a null property nothing is filled. The group list holds the database's groups;
+        /// the group and section of the objects' first section are selected.
         /// </summary>
         public void SetData(MultiValueProperty sectionpropert)
         {
@@ -34,24 +41,12 @@ namespace ZENTEZO.Editor.General.Sections
             if (sectionproperty != null)
             {
                 setmenu();
-                // A group change rebuilds both menus and also pushes the value into
-                // list_box_sections. A section change only sets the list value.
-                sectionproperty.Item<PropertyUsermakros<SectionGroup>>().PropertyChanged += DataBaseSectionEditor_PropertyChanged;
-                sectionproperty.Item<PropertyUsermakros<SectionGroup>>().PropertyChanged += list_box_sections.SetValue;
-                
-                sectionproperty.Item<PropertyUsermakros<AnalysisSection>>().PropertyChanged += list_box_sections.SetValue;
-
-                // One-way: SelectedIndex follows SelectedValue through the converter, but picking
-                // an item does not write back through this binding.
-                list_box_sections.SetBinding(ComboBoxEdit.SelectedIndexProperty, new Binding("SelectedValue") { Source = sectionproperty, Mode = BindingMode.OneWay, Converter = new SelctedSectionConverter() });
-
             }
         }
 
         void DataBaseSectionEditor_PropertyChanged(PropertyCahngedInfo o)
         {
             setmenu();
-            this.FireConcreteSectionChanged();
         }
 
         /// <summary>
@@ -60,31 +55,40 @@ namespace ZENTEZO.Editor.General.Sections
         /// </summary>
         public void setmenu()
         {
-
-
-            SectionGroup _SectionGroup;
-            var sectionposibles = GetPosibles(out _SectionGroup);
-            combocategory.Items.Clear();
-            if (sectionposibles != null)
-                combocategory.ItemsSource = sectionposibles;
+            isset = true;
+            var current = sectionproperty.IsMulti ? null : sectionproperty.GetValue<AnalysisSection>();
+            var sectionposibles = SectionDataBase.SectionGroup;
+            combocategory.ItemsSource = sectionposibles;
+            var _SectionGroup = sectionposibles.FirstOrDefault(g => g.Sections != null && current != null && g.Sections.Any(p => p.Name == current.Name));
             if (_SectionGroup != null)
             {
-                combocategory.PopupHeaderWidth = new System.Windows.GridLength(200);
-                combocategory.PopupWidth = 400;
-                combocategory.SetValue(_SectionGroup);
-                SectionDesigner.GeometricSection _section;
-                var sections = this.GetFrameSection(out _section);
-                if (sections != null)
-                {
-
-                    this.list_box_sections.ItemsSource = sections;
-                    this.list_box_sections.SetValue(_section);
-                }
+                combocategory.SelectedItem = _SectionGroup;
+                var sections = this.GetFrameSection(_SectionGroup);
+                this.list_box_sections.ItemsSource = sections;
+                this.list_box_sections.SelectedItem = sections.FirstOrDefault(p => p.AnalysisSection.Name == current.Name);
             }
-
+            isset = false;
         }
 
+        /// <summary>
+        /// A chosen group lists its sections.
+        /// </summary>
+        private void combocategory_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (isset) return;
+            list_box_sections.ItemsSource = GetFrameSection(SelectedSectionGroup);
+        }
 
+        /// <summary>
+        /// A chosen section is given to every object.
+        /// </summary>
+        private void list_box_sections_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (isset || sectionproperty == null) return;
+            var section = GetFrameSection();
+            if (section != null)
+                sectionproperty.Value = section;
+        }
 
         /// <summary>
         /// Returns null for a null group. Children are sorted by name and numbered from 1; unnamed
@@ -97,10 +101,7 @@ namespace ZENTEZO.Editor.General.Sections
 
             List<SectionContainerForEditor> sections = new List<SectionContainerForEditor>();
 
-            var geneells = group.ChildSections.OrderBy(j => j.Name).ToArray();
-
-
-
+            var geneells = (group.Sections ?? new AnalysisSection[0]).OrderBy(j => j.Name).ToArray();
 
             int i = 0;
             foreach (var item in geneells)
@@ -111,16 +112,10 @@ namespace ZENTEZO.Editor.General.Sections
 
                 if (item.Name == null) continue;
 
-
-
-                SectionContainerForEditor _container = new SectionContainerForEditor()
+                SectionContainerForEditor _container = new SectionContainerForEditor(item)
                 {
-
-                    AnalysisSection = item,
                     IndiceNumber = i,
                     currentgroup = group,
-
-
                 };
 
                 sections.Add(_container);
@@ -138,13 +133,9 @@ namespace ZENTEZO.Editor.General.Sections
             }
             set
             {
-                var items = combocategory.ItemsSource as SectionGroup[];
-                var i = items.IndexOf((_f1, _f2) => _f1 == _f2, value);
-                combocategory.SelectedIndex = i;
+                combocategory.SelectedItem = value;
             }
         }
-
-
 
         /// <summary>
         /// Items are matched by IndiceNumber, so a container from an earlier fill selects whichever
@@ -159,31 +150,19 @@ namespace ZENTEZO.Editor.General.Sections
             }
             set
             {
-                int i;
-
                 var ends = list_box_sections.ItemsSource as SectionContainerForEditor[];
-
-                i = ends.IndexOf((_f1, _f2) => _f1.IndiceNumber == _f2.IndiceNumber, value);
-
-                list_box_sections.SelectedIndex = i;
-
+                list_box_sections.SelectedItem = ends?.FirstOrDefault(p => p.IndiceNumber == value?.IndiceNumber);
             }
         }
 
-
-
         /// <summary>
-        /// Returns null when nothing is selected. Otherwise it writes the item's group back into
-        /// the SectionGroup property before returning the section.
+        /// Returns null when nothing is selected.
         /// </summary>
         private AnalysisSection GetFrameSection()
-        {			
-
+        {
             var item = list_box_sections.SelectedItem as SectionContainerForEditor;
 
             if (item == null) return null;
-
-            sectionproperty.Item<PropertyUsermakros<SectionGroup>>().Value = item.currentgroup;
 
             return item.AnalysisSection;
         }

@@ -1,4 +1,5 @@
-using SectionDesigner;
+﻿using SectionDesigner;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -22,15 +23,14 @@ namespace ZENTEZO.Editor.General.Sections
         GeometricSection[] gy;
 
         /// <summary>
-        /// Property_A must be set before this call. Its text is bound one-way to Area, with the
-        /// whole array as the source.
+        /// Property_A's text is bound one-way to the first section's Area.
         /// </summary>
         public void SetData(GeometricSection[] sections)
         {
 
             Sections = sections;
 
-            Property_A.SetBinding(Property_A.TextProperty, new Binding("Area") { Source = sections, Mode = BindingMode.OneWay });
+            Property_A.SetBinding(Property_A.TextProperty, new Binding("Area") { Source = sections.FirstOrDefault(), Mode = BindingMode.OneWay });
 
 
         }
@@ -47,11 +47,6 @@ namespace ZENTEZO.Editor.General.Sections
             {
                 gy = value; 
             }
-        }
-
-        public MultiValueProperty Property_A
-        {
-            get;set;
         }
 
         #endregion Methods

@@ -1,4 +1,5 @@
-using ZENTEZO.Structures.FrameSections;
+﻿using ZENTEZO.Structures.FrameSections;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;
@@ -19,13 +20,22 @@ namespace ZENTEZO.Editor.General.Sections
     
 
         /// <summary>
-        /// Only the first selector is told about the update, and only when UpdateObjects is set.
+        /// The objects that use the selectors are rebuilt, only when UpdateObjects is set.
         /// </summary>
         private void combo_SelectionChanged(object sender, RoutedEventArgs e)
         {
             if (UpdateObjects != null)
-                Selectors[0].SetObjectUpdated(UpdateObjects);
+                EditorServises.RequestRedraw(this, UpdateObjects);
 
+        }
+
+        /// <summary>
+        /// The caption above the editor.
+        /// </summary>
+        public string LabelText
+        {
+            get => label.Content as string;
+            set => label.Content = value;
         }
 
         bool isvis;
@@ -137,9 +147,23 @@ namespace ZENTEZO.Editor.General.Sections
             combo_kesittipi.Items.Clear();
             combo_kesittipi.ItemsSource =Selectors;
 
-            // Passes on the current Section value; a Section set after this call does not reach
-            // secteditor.
-            secteditor.Sectionproperty = sectionproperty;
+            // The section, and the dock it is turned about, of every selector.
+            Section = new MultiValueProperty(nameof(SectionSelector.Section), selectors);
+            Section.ValueChanged += o => combo_SelectionChanged(this, null);
+            RotateDock = new MultiValueProperty(nameof(SectionSelector.RotateDock), selectors);
+            RotateDock.ValueChanged += o => combo_SelectionChanged(this, null);
+            secteditor.SetData(sectionproperty);
+        }
+
+        /// <summary>
+        /// The section selectors of the objects (groups give their own), which are rebuilt after a
+        /// change.
+        /// </summary>
+        public void SetSource(params object[] objects)
+        {
+            var selectors = objects.Select(o => o as SectionSelector ?? (o as Structures.StructureGroups.BeamGroup.FrameGroupBase)?.SectionSelector).Where(o => o != null).ToArray();
+            if (selectors.Length == 0) return;
+            SetData(selectors, objects);
         }
 
        

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using ZENTEZO.Structures.FrameSections;
 using System.Windows.Threading;
 using System.Windows;
@@ -20,23 +20,27 @@ namespace ZENTEZO.Editor.General.Sections
 
         #region Methods
 
+        MultiValueProperty sectionproperty;
+
         /// <summary>
-        /// property must be non-null. Only the SteelSection item is watched, and each call adds one
+        /// property must be non-null. The text follows the objects' section: each call adds one
         /// more handler.
         /// </summary>
         public void SetData(MultiValueProperty property)
         {
             sectionproperty = property;
-            sectionproperty.Item<PropertyUsermakros<ZENTEZO.Structures.FrameSections.SteelSection>>().PropertyChanged += SectionTextEditor_PropertyChanged;
-           
+            sectionproperty.ValueChanged += SectionTextEditor_PropertyChanged;
+            SectionTextEditor_PropertyChanged(null);
         }
 
         /// <summary>
-        /// Forwards a steel section change; the change info is not used.
+        /// Shows the name of the section the objects share (empty when they differ); the change
+        /// info is not used.
         /// </summary>
         void SectionTextEditor_PropertyChanged(PropertyCahngedInfo o)
         {
-            this.FireSteelSectionChanged();
+            Section = sectionproperty.IsMulti ? string.Empty : sectionproperty.GetValue<SectionDesigner.AnalysisSection>()?.Name;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Section)));
         }
 
         #endregion Methods
@@ -44,7 +48,7 @@ namespace ZENTEZO.Editor.General.Sections
         #region Properties
 
         /// <summary>
-        /// A plain auto-property; setting it raises no PropertyChanged.
+        /// The name shown; the change handler raises PropertyChanged after setting it.
         /// </summary>
         public string Section
         {

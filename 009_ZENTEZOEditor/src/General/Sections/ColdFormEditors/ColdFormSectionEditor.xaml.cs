@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Structures.FrameSections.ColdForm;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,47 +15,28 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
             InitializeComponent();
         }
         /// <summary>
-        /// Every call builds a new editor instance, replacing the hosted one; only the first
-        /// matching value property decides which type.
+        /// Every call builds a new editor instance, replacing the hosted one; the kind of the
+        /// objects' first section decides which.
         /// </summary>
         public void SetData(MultiValueProperty sectionproperty)
         {
-            // Expects at least one matching property; only the first one's PassedValue is read.
-            string  name = sectionproperty.FindValueProperties("wSN5gX0IkAUT")[0].PassedValue;
-
-            // Seven keys map to four editors: C, lipped C and epsilon C each have two keys, Z has
-            // one.
-            switch (name)
+            // C, lipped C and epsilon C and Z sections each have their editor.
+            switch (sectionproperty.GetValue<ColdFormSection>())
             {
-                case "OEPIszJN":
-                    var ci = new ColdFormCEditor();
-                    controlcontent.Content = ci;
+                case ChannelColdForm _:
+                    controlcontent.Content = new ColdFormCEditor();
                     break;
-                case "5uOqBI9e3qT":
-                    var ccii = new ColdFormLippedCEditor();
-                    controlcontent.Content = ccii;
+                case LippedChannelColdForm _:
+                case LippedChannelColdForm2 _:
+                    controlcontent.Content = new ColdFormLippedCEditor();
                     break;
-                case "10PQaPBf15lDa0":
-                    var cei = new ColdFormEpsilonCEditor();
-                    controlcontent.Content = cei;
+                case EpsilonChannelColdForm _:
+                    controlcontent.Content = new ColdFormEpsilonCEditor();
                     break;
-                case "glvnCQJPlh9yKfkMu4yx":
-                    var ci1 = new ColdFormCEditor();
-                    controlcontent.Content = ci1;
+                case ZColdForm _:
+                    controlcontent.Content = new ColdFormZEditor();
                     break;
-                case "HOC0n9FJO":
-                    var cii1 = new ColdFormLippedCEditor();
-                    controlcontent.Content = cii1;
-                    break;
-                case "jpM1RZbGIZOp":
-                    var ce1 = new ColdFormEpsilonCEditor();
-                    controlcontent.Content = ce1;
-                    break;
-                case "9ecrdfumVvy":
-                    var ir1 = new ColdFormZEditor();
-                    controlcontent.Content = ir1;
-                    break;
-                // An unmatched name leaves whatever editor an earlier call placed in
+                // An unmatched kind leaves whatever editor an earlier call placed in
                 // controlcontent.
                 default:
                     break;

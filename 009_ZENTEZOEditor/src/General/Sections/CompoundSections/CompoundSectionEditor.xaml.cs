@@ -1,4 +1,5 @@
-using System;
+﻿using System;
+using System.Linq;
 using System.Linq.Expressions;
 using SectionDesigner;
 using ZENTEZO.Structures.FrameSections;
@@ -36,66 +37,54 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
         }
 
         /// <summary>
-        /// property must be non-null. When a CompoundSection item exists, its group goes into the
-        /// first child of panel_grouppart, which must be a ContentControl.
+        /// property must be non-null. The objects' compound section goes into the first child of
+        /// panel_grouppart, which must be a ContentControl, and follows their changes.
         /// </summary>
         public void SetData(MultiValueProperty sectionproperty)
         {
             property = sectionproperty;
-            var item = property.Item<CompoundSection>();
-
-            if (item != null)
-            {
-
-                item.Value.PropertyChanged += Value_PropertyChanged;
-                ((ContentControl)panel_grouppart.Children[0]).Content = item.Value.SectionGroup;
-            }
-
-
+            _oldvalues = null;
+            property.ValueChanged += Value_PropertyChanged;
+            Value_PropertyChanged(null);
         }
 
         private bool CanUpdateGroup(object[] o, Type s)
         {
             if (_oldvalues == null) return true;
 
-            var crossos = _oldvalues.SharesAtLeastOneItemWith(d => d);
+            var crossos = _oldvalues.Intersect(o).Any();
 
 
-            return crossos;
+            return !crossos;
         }
 
         /// <summary>
-        /// With no compound sections, the panel is cleared but the group is still recorded. When
-        /// the check on a recorded group returns true, the panel is left as it is.
+        /// With no compound parts, the panel is cleared but the sections are still recorded. When
+        /// the recorded sections share one with the current ones, the panel is left as it is.
         /// </summary>
         private void Value_PropertyChanged(PropertyCahngedInfo o)
         {
-            var item = property.Item<CompoundSection>();
+            var item = property.GetValue<SectionDesigner.GroupSections.SteelGroupSection>();
+            var values = property.Values;
 
-            if (item.Value.CompoundSections.Values.Count == 0)
+            if (item == null || item.Parts.Length == 0)
             {
 
                 ((ContentControl)panel_grouppart.Children[0]).Content =null;
-                _oldvalues = item.Value.SectionGroup;
+                _oldvalues = values;
                 return;
 
             }
 
 
-            if (_oldvalues != null)
-                if (_oldvalues.SharesAtLeastOneItemWith(d => d) == true)
-                {
-                    return;
-                }
+            if (!CanUpdateGroup(values, null))
+            {
+                return;
+            }
 
-            // Recorded before display, so the next change is checked against this group.
-            _oldvalues = item.Value.SectionGroup;
-            ((ContentControl)panel_grouppart.Children[0]).Content = item.Value.SectionGroup;
-
-
-
-
-
+            // Recorded before display, so the next change is checked against these sections.
+            _oldvalues = values;
+            ((ContentControl)panel_grouppart.Children[0]).Content = item;
         }
     }
 }

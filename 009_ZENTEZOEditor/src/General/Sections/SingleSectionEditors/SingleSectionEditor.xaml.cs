@@ -1,4 +1,4 @@
-using SectionDesigner;
+﻿using SectionDesigner;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;
 
@@ -29,12 +29,12 @@ namespace ZENTEZO.Editor.General.Sections.SingleSectionEditors
         }
 
         /// <summary>
-        /// Only stores the value, which has the same effect as setting Sectionproperty. Nothing is
-        /// bound or subscribed, and null is accepted.
+        /// Stores the value and shows the section's name.
         /// </summary>
         public  void SetData(MultiValueProperty sectionpropert)
         {
             sectionproperty = sectionpropert;
+            texteditor.SetData(sectionpropert);
         }
 
         #endregion Methods
