@@ -1,5 +1,7 @@
-using System;
+﻿using System;
+using System.Linq;
 using System.Text;
+using ZENTEZO.Structures.FrameSections;
 using SectionDesigner;
 using System.Windows;
 using System.Windows.Media;
@@ -16,8 +18,7 @@ namespace ZENTEZO.Editor.General
     public partial class FrameLocalOfsetEditor : UserControl, IComponentConnector
     {
         /// <summary>
-        /// Copied into Section.Editor.BSwitch by setdata, so its value at that moment is what the
-        /// section editor receives.
+        /// False while the combos are filled, so filling them writes nothing back.
         /// </summary>
         bool eventloaded = false;
 
@@ -27,17 +28,11 @@ namespace ZENTEZO.Editor.General
         }
 
         /// <summary>
-        /// Runs on Loaded, after InitializeComponent, so the combo boxes exist. Each combo shows an
-        /// item's Key and stores its Value, and the paths must be set before setcombosorce fills
-        /// the items.
+        /// Runs on Loaded, after InitializeComponent, so the combo boxes exist. The combos list the
+        /// dock values and show the ones the frames share.
         /// </summary>
         void Frame_Loaded(object o, RoutedEventArgs s)
         {
-            
-            comboBox_vertical.DisplayMemberPath = "Key";
-            comboBox_horizontal.DisplayMemberPath = "Key";
-            comboBox_vertical.SelectedValuePath = "Value";
-            comboBox_horizontal.SelectedValuePath = "Value";
             this.setcombosorce();
         }
 
@@ -46,74 +41,60 @@ namespace ZENTEZO.Editor.General
         }
 
         /// <summary>
-        /// Builds one MultiValueProperty per frame member field. Each field is read across all
-        /// FramesValue and tied to an editor control through editorpath, which names the control
-        /// property that holds the value.
+        /// Builds one MultiValueProperty per placement value of the frames' section containers:
+        /// the flips, and the vertical, horizontal and rotation docks.
         /// </summary>
         public void setdata(Frame[] FramesValue, MultiValueProperty Section)
         {
-           
-            MultiValueProperty _flipv2 = new MultiValueProperty("FlipV2", FramesValue, "FlipV2", typeof(CheckBox));
-            _flipv2.Editor = this.checkbox_flipv2;
-            _flipv2.editorpath = "IsChecked";
-          
-            this.FlipV2 = _flipv2;
-            MultiValueProperty _flipv3 = new MultiValueProperty("FlipV3", FramesValue, "FlipV3", typeof(CheckBox));
-            _flipv3.Editor = checkbox_flipv3;
-            _flipv3.editorpath = "IsChecked";
-             
-            this.FlipV3 = _flipv3;
+            var containers = FramesValue.Select(f => f.SectionProfileModel).Where(c => c != null).ToArray();
+            if (containers.Length == 0) return;
 
-            
-            MultiValueProperty _vdock = new MultiValueProperty("VerticalDock", FramesValue, "VerticalDock", typeof(ComboBox));
-            _vdock.Editor = comboBox_vertical;
-            _vdock.editorpath = "SelectedValue";
-            this.VerticalDock = _vdock;
-            MultiValueProperty _hdock = new MultiValueProperty("HorizontalDock", FramesValue, "HorizontalDock", typeof(ComboBox));
-            _hdock.Editor = comboBox_horizontal;
-            _hdock.editorpath = "SelectedValue";
-            this.HorizontalDock = _hdock;
-            MultiValueProperty _rdock = new MultiValueProperty("RotateDock", FramesValue, "RotateDock", typeof(DoubleTextBox));
-            _rdock.Editor = rotateeditor.textbox_rotate;
-            _rdock.editorpath = "Value";
-            this.RotateDock = _rdock;
+            this.FlipV2 = new MultiValueProperty(nameof(SectionContainer.FlipX), containers);
+            checkbox_flipv2.DataContext = FlipV2;
+            this.FlipV3 = new MultiValueProperty(nameof(SectionContainer.FlipY), containers);
+            checkbox_flipv3.DataContext = FlipV3;
 
+            this.VerticalDock = new MultiValueProperty(nameof(SectionContainer.VerticalDock), containers);
+            this.HorizontalDock = new MultiValueProperty(nameof(SectionContainer.HorizontalDock), containers);
+            this.RotateDock = new MultiValueProperty(nameof(SectionContainer.RotateDock), containers);
+            foreach (var property in new[] { FlipV2, FlipV3, VerticalDock, HorizontalDock, RotateDock })
+                property.ValueChanged += Offset_Changed;
 
-
-            // Each offset is a composite property. InnerProperty carries the numeric Value and
-            // InnerProperty2 the Mode. The Mode editor is read from the outer property's Editor,
-            // so the outer property has to be built first.
-            this.VerticalDockOfset = new MultiValueProperty("VerticalDockOfset", FramesValue, "VerticalDockOfset", typeof(VerticalOfset1));
-            this.VerticalDockOfset.InnerProperty = new MultiValueProperty("Value", this.VerticalDockOfset, "Value", typeof(DoubleTextBox));
-            this.VerticalDockOfset.InnerProperty.editorpath = "Value";
-            MultiValueProperty _verticaloffsetmode = new MultiValueProperty("Mode", this.VerticalDockOfset, "Mode", typeof(ComboBox));
-            _verticaloffsetmode.Editor = this.VerticalDockOfset.Editor.Mode;
-            _verticaloffsetmode.editorpath = "SelectedValue";
-            this.VerticalDockOfset.InnerProperty2 = _verticaloffsetmode;
-            this.HorizotalDockOfset = new MultiValueProperty("HorizotalDockOfset", FramesValue, "HorizotalDockOfset", typeof(VerticalOfset1));
-            this.HorizotalDockOfset.InnerProperty = new MultiValueProperty("Value", this.HorizotalDockOfset, "Value", typeof(DoubleTextBox));
-            this.HorizotalDockOfset.InnerProperty.editorpath = "Value";
-            MultiValueProperty _horizotaloffsetmode = new MultiValueProperty("Mode", this.HorizotalDockOfset, "Mode", typeof(ComboBox));
-            _horizotaloffsetmode.Editor = this.HorizotalDockOfset.Editor.Mode;
-            _horizotaloffsetmode.editorpath = "SelectedValue";
-            this.HorizotalDockOfset.InnerProperty2 = _horizotaloffsetmode;
-            this.RotateDockOfset = new MultiValueProperty("RotateDockOfset", FramesValue, "RotateDockOfset", typeof(VerticalOfset1));
-            this.RotateDockOfset.InnerProperty = new MultiValueProperty("Value", this.RotateDockOfset, "Value", typeof(DoubleTextBox));
-            this.RotateDockOfset.InnerProperty.editorpath = "Value";
-            MultiValueProperty _rotateoffsetmode = new MultiValueProperty("Mode", this.RotateDockOfset, "Mode", typeof(ComboBox));
-            this.RotateDockOfset.InnerProperty2 = _rotateoffsetmode;
-            _rotateoffsetmode.Editor = this.RotateDockOfset.Editor.Mode;
-            _rotateoffsetmode.editorpath = "SelectedValue";
-
-
-            // Section is only stored and passed on here. The section image methods read
-            // Section.Value later.
+            // Section is stored and passed on to the rotation editor, which draws the docks on it.
             this.Section = Section;
-            Section.Editor.BSwitch = eventloaded;
+            rotateeditor.SetData(Section, RotateDock);
 
             // Also called from Frame_Loaded, so the combo items are filled whichever of the two
             // runs first.
             setcombosorce();
+        }
+
+        /// <summary>
+        /// Lists the dock values in the two combos and selects the ones the frames share.
+        /// </summary>
+        private void setcombosorce()
+        {
+            eventloaded = false;
+            comboBox_vertical.ItemsSource = Enum.GetValues(typeof(CoreApi.Alingment.FrameVerticalDock));
+            comboBox_horizontal.ItemsSource = Enum.GetValues(typeof(CoreApi.Alingment.FrameHorizontalDock));
+            if (VerticalDock != null)
+            {
+                comboBox_vertical.SelectedItem = VerticalDock.IsMulti ? null : VerticalDock.Values[0];
+                comboBox_horizontal.SelectedItem = HorizontalDock.IsMulti ? null : HorizontalDock.Values[0];
+            }
+            eventloaded = true;
+        }
+
+        /// <summary>
+        /// A dock chosen in a combo is written to every frame.
+        /// </summary>
+        private void setchanged()
+        {
+            if (!eventloaded || VerticalDock == null) return;
+            if (comboBox_vertical.SelectedItem != null)
+                VerticalDock.Value = comboBox_vertical.SelectedItem;
+            if (comboBox_horizontal.SelectedItem != null)
+                HorizontalDock.Value = comboBox_horizontal.SelectedItem;
         }
 
         private void VerticalDoc_PropertyChanged(PropertyCahngedInfo o)
@@ -126,9 +107,6 @@ namespace ZENTEZO.Editor.General
         public MultiValueProperty VerticalDock { get; set; }
         public MultiValueProperty HorizontalDock { get; set; }
         public MultiValueProperty RotateDock { get; set; }
-        public MultiValueProperty VerticalDockOfset { get; set; }
-        public MultiValueProperty HorizotalDockOfset { get; set; }
-        public MultiValueProperty RotateDockOfset { get; set; }
         public MultiValueProperty Section { get; set; }
 
         void Offset_Changed(PropertyCahngedInfo o)
@@ -138,24 +116,11 @@ namespace ZENTEZO.Editor.General
 
         public ImageSource CreateDockSectionImage()
         {
-            // The four factors step down evenly by 1.62/28. That gives about 0.2314, 0.1736,
-            // 0.1157 and 0.0579.
-            double[] set = { 6.48 / 28, 4.86 / 28, 3.24 / 28, 1.62 / 28 };
-            // Section.Value must be a GeometricSection and RotateDock.Value a boxed double. Any
-            // other type, including null, throws on the cast. A null dock value throws on
-            // ToString.
-            return ((SectionDesigner.GeometricSection)Section.Value).DrawSectionProperty(VerticalDock.Value.ToString(), HorizontalDock.Value.ToString(), (double)RotateDock.Value, set);
-            
+            // The first frame's container draws the section at the shared docks.
+            var container = (SectionContainer)VerticalDock.Source.Owner;
+            return container.GetSectionImageDock(100, 100, container.VerticalDock, container.HorizontalDock, container.RotateDock, container.RotationAngle);
+        }
 
-        }
-        private Brush ToObjectBrash(SectionDesigner.GeometricSection o)
-        {
-            // Returns only the first element of the tuple. Section.Value that is not a
-            // GeometricSection is passed as null.
-            return o.GetGeometryForeground(Section.Value as GeometricSection).Item1;
-            
-        }
-      
         /// <summary>
         /// Null input gives null. An empty array throws at o[0]. A single point gives a figure with
         /// no segments. IsClosed adds the edge from the last point back to the first.
@@ -165,12 +130,12 @@ namespace ZENTEZO.Editor.General
             if (o == null)
                 return null;
             PathFigure result = new PathFigure();
-            result.StartPoint = ConvertionOperations.Convert(o[0]);
+            result.StartPoint = new Point(o[0].X, o[0].Y);
             if (o.Length > 1)
             {
                 for (int i = 1; i < o.Length; i++)
                 {
-                    result.Segments.Add(new LineSegment() { Point = ConvertionOperations.Convert(o[i]) } );
+                    result.Segments.Add(new LineSegment() { Point = new Point(o[i].X, o[i].Y) } );
                 }
             }
             result.IsClosed = true;
@@ -189,8 +154,7 @@ namespace ZENTEZO.Editor.General
          
         private void setsectionimage()
         {
-             
-
+            sectionimage.Source = CreateDockSectionImage();
         }
     }
      

@@ -29,7 +29,7 @@ namespace ZENTEZO.Editor.General
         private void
          Button_Click(object o, RoutedEventArgs s)
         {
-            foreach (var container in SectionProperty.ParentObject.OfType<Frame>().Select(f => f.SectionProfileModel).Where(c => c != null))
+            foreach (var container in SectionProperty.ParentObject.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().Select(f => f.SectionProfileModel).Where(c => c != null))
                 container.FlipX = !container.FlipX;
             EditorServises.RequestRedraw(this, SectionProperty.ParentObject);
         }
@@ -43,7 +43,7 @@ namespace ZENTEZO.Editor.General
         private void handlechnages(PropertyCahngedInfo o)
         {
             // A null section still produces "Tip: ".
-            var name = SectionProperty.IsMulti ? null : SectionProperty.GetValue<SectionDesigner.GeometricSection>()?.Name;
+            var name = SectionProperty.IsMulti ? null : SectionProperty.GetValue<SectionDesigner.GeometricSection>()?.SectionName;
             label.Text = "Tip: " + name;
         }
 

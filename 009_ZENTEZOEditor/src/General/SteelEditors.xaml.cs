@@ -1,4 +1,4 @@
-using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
+﻿using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
 using CoreApi;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
@@ -64,8 +64,19 @@ namespace ZENTEZO.Editor.General
         public static readonly DependencyProperty MyPropertyProperty = DependencyProperty.Register(
              "FramesValue",
              typeof(Frame[]),
-             typeof(FrameEndLocalOfsetEditor)
+             typeof(FrameEndLocalOfsetEditor),
+             new PropertyMetadata(null, (d, e) => ((FrameEndLocalOfsetEditor)d).SetData((Frame[])e.NewValue))
          );
+
+        /// <summary>
+        /// The boxes edit how far every frame is cut back at its start and end.
+        /// </summary>
+        void SetData(Frame[] frames)
+        {
+            if (frames == null || frames.Length == 0) return;
+            textbox_start.DataContext = new MultiValueProperty(nameof(Frame.StartPointCut), frames);
+            textbox_end.DataContext = new MultiValueProperty(nameof(Frame.EndPointCut), frames);
+        }
     }
 
     public partial class FrameEndreleaseEditor : UserControl
@@ -84,6 +95,26 @@ namespace ZENTEZO.Editor.General
         {
             get { return (FrameEndRelease[])GetValue(FrameEndreleaseProperty); }
             set { SetValue(FrameEndreleaseProperty, value); }
+        }
+
+        /// <summary>
+        /// One property per direction, whether each end release frees it, shown in the six boxes.
+        /// </summary>
+        void SetData(FrameEndRelease[] releases)
+        {
+            if (releases == null || releases.Length == 0) return;
+            D1 = new MultiValueProperty(nameof(FrameEndRelease.IsSetD1), releases);
+            D2 = new MultiValueProperty(nameof(FrameEndRelease.IsSetD2), releases);
+            D3 = new MultiValueProperty(nameof(FrameEndRelease.IsSetD3), releases);
+            R1 = new MultiValueProperty(nameof(FrameEndRelease.IsSetR1), releases);
+            R2 = new MultiValueProperty(nameof(FrameEndRelease.IsSetR2), releases);
+            R3 = new MultiValueProperty(nameof(FrameEndRelease.IsSetR3), releases);
+            checkBox1.DataContext = D1;
+            checkBox2.DataContext = D2;
+            checkBox3.DataContext = D3;
+            checkBox4.DataContext = R1;
+            checkBox5.DataContext = R2;
+            checkBox6.DataContext = R3;
         }
 
         EndreleaseRatio[] endreleasescustom;
@@ -105,16 +136,15 @@ namespace ZENTEZO.Editor.General
         }
 
         /// <summary>
-        /// This default MultiValueProperty is created once and returned by every editor that has
-        /// not set D1, so changes made to that default object show in all of them. The same holds
-        /// for D2, D3 and R1 to R3.
+        /// D1 is null until the editor is given a property. The same holds for D2, D3 and R1 to
+        /// R3.
         /// </summary>
         public static readonly DependencyProperty D1Property =
-            DependencyProperty.Register("D1", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+            DependencyProperty.Register("D1", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
 
 
         public static readonly DependencyProperty D2Property =
-         DependencyProperty.Register("D2", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+         DependencyProperty.Register("D2", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
 
         public MultiValueProperty D3
         {
@@ -123,7 +153,7 @@ namespace ZENTEZO.Editor.General
         }
 
         public static readonly DependencyProperty D3Property =
-            DependencyProperty.Register("D3", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+            DependencyProperty.Register("D3", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
         /// <summary>
         /// Backed by the field MyProperty, which is registered under the name "R1". Bindings and
         /// styles must use R1.
@@ -141,11 +171,11 @@ namespace ZENTEZO.Editor.General
         }
 
         public static readonly DependencyProperty MyProperty =
-            DependencyProperty.Register("R1", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+            DependencyProperty.Register("R1", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
 
 
         public static readonly DependencyProperty R2Property =
-          DependencyProperty.Register("R2", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+          DependencyProperty.Register("R2", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
 
         public MultiValueProperty R3
         {
@@ -154,7 +184,7 @@ namespace ZENTEZO.Editor.General
         }
 
         public static readonly DependencyProperty R3Property =
-            DependencyProperty.Register("R3", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(new MultiValueProperty()));
+            DependencyProperty.Register("R3", typeof(MultiValueProperty), typeof(FrameEndreleaseEditor), new PropertyMetadata(null));
 
         #region Depepdency Properties
         /// <summary>
@@ -165,7 +195,7 @@ namespace ZENTEZO.Editor.General
             DependencyProperty.Register(nameof(EndReleases),
                 typeof(FrameEndRelease[]),
                 typeof(FrameEndreleaseEditor),
-                new PropertyMetadata(new FrameEndRelease[0]));
+                new PropertyMetadata(new FrameEndRelease[0], (d, e) => ((FrameEndreleaseEditor)d).SetData((FrameEndRelease[])e.NewValue)));
 
         public static readonly DependencyProperty FrameEndreleaseCustomProperty =
          DependencyProperty.Register(nameof(EndReleasesCustom),

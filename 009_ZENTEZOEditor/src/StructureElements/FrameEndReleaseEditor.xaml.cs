@@ -1,4 +1,4 @@
-using ZENTEZO.Editor.General;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Usermakros;
@@ -20,53 +20,31 @@ namespace ZENTEZO.Editor.StructureElements
         }
 
         /// <summary>
-        /// Fills the panel from the selected frames. A null array leaves every control as it was. A
-        /// group is collapsed when the frames differ in that value, so only a value shared by all
-        /// frames is shown.
+        /// Fills the panel from the selected frames. A null array leaves every control as it was.
+        /// The release editors edit the frames' own releases; the automatic checkbox is hidden
+        /// when the frames differ in it.
         /// </summary>
         public void setdata(Frame[] frames)
         {
             if (frames != null)
             {
-                MultiValueProperty startrelease = new MultiValueProperty(frames.Select(i => i.Start_Release));
-                MultiValueProperty endreleas = new MultiValueProperty(frames.Select(i => i.End_Release));
-                MultiValueProperty automatic = new MultiValueProperty(frames.Select(i => i.Automatic_Release));
+                frameEndreleaseEditor1.EndReleases = frames.Select(i => i.Start_Release).ToArray();
+                frameEndreleaseEditor2.EndReleases = frames.Select(i => i.End_Release).ToArray();
 
-                // When start releases differ, only the group is hidden; the editor keeps whatever
-                // Source an earlier call gave it.
-                if (startrelease.IsMulti)
-                    group_start.Visibility = Visibility.Collapsed;
-                else
-                {
-                    frameEndreleaseEditor1.Source = ((FrameEndReleaseProperty)startrelease.Value).Clone();
-                    group_start.Visibility = Visibility.Visible;
-                }
+                var automatic = frames.Select(i => i.Automatic_Release).ToArray();
+                frameEndreleaseEditor1auto.EndReleases = automatic.Select(i => i.Start).ToArray();
+                frameEndreleaseEditor2auto.EndReleases = automatic.Select(i => i.End).ToArray();
 
-                if (endreleas.IsMulti)
-                    group_end.Visibility = Visibility.Collapsed;
-                else
-                {
-                    frameEndreleaseEditor2.Source = ((FrameEndReleaseProperty)endreleas.Value).Clone();
-                    group_end.Visibility = Visibility.Visible;
-                }
-
-                // When the frames differ in their automatic setting, the checkbox is hidden and
-                // the automatic editors keep their earlier sources.
-                if (automatic.IsMulti)
-                    checkbox_opsiyon.Visibility = Visibility.Collapsed;
-                else
-                {
-                    FrameEndRelease_Automatic val = (FrameEndRelease_Automatic)automatic.Value;
-                    checkbox_opsiyon.IsChecked = val.Enabled;
-                    // The automatic editors get the shared object's Start and End directly, not
-                    // Clone() results as the manual editors do.
-                    frameEndreleaseEditor1auto.Source = val.Start;
-                    frameEndreleaseEditor2auto.Source = val.End;
-
-
-                    checkbox_opsiyon.Visibility = Visibility.Visible;
-                }
+                var enabled = new MultiValueProperty(nameof(FrameEndRelease_Automatic.Enabled), automatic);
+                checkbox_opsiyon.DataContext = enabled;
+                checkbox_opsiyon.Visibility = enabled.IsMulti ? Visibility.Collapsed : Visibility.Visible;
+                CheckBox_CheckEvent();
             }
+        }
+
+        private void checkbox_opsiyon_Click(object sender, RoutedEventArgs e)
+        {
+            CheckBox_CheckEvent();
         }
 
         /// <summary>

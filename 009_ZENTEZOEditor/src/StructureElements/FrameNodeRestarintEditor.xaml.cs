@@ -1,4 +1,4 @@
-using ZENTEZO.Editor.General;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
@@ -30,49 +30,33 @@ namespace ZENTEZO.Editor.StructureElements
 
             if (frames != null)
             {
-                MultiValueProperty start = new MultiValueProperty(frames.Select(i => i.Start_Restrain));
-                MultiValueProperty end = new MultiValueProperty(frames.Select(i => i.End_Restrain));
-                MultiValueProperty auto = new MultiValueProperty(frames.Select(i => i.Automatic_Restrain));
+                // The restraint editors edit the frames' own restraints.
+                nodeRestraintEditor1.Restraints = frames.Select(i => i.Start_Restrain).ToArray();
+                nodeRestraintEditor2.Restraints = frames.Select(i => i.End_Restrain).ToArray();
 
-                // When the values differ, the editor is hidden but keeps its previous Source.
-                nodeRestraintEditor1.Visibility = start.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
-
-                if (!start.IsMulti)
-                    nodeRestraintEditor1.Source = ((ObservableFramePoInt)start.Value).Clone();
-
-                nodeRestraintEditor2.Visibility = end.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
-                if (!end.IsMulti)
-                    nodeRestraintEditor2.Source = ((ObservableFramePoInt)end.Value).Clone();
-
-                // The automatic-restraint checkbox binds to the shared object itself through
-                // DataContext, not to a Clone() result.
-                checkbox_autorestaint.Visibility = auto.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
-                if (!auto.IsMulti)
-                    checkbox_autorestaint.DataContext = ((FrameRestraint_Automatic)auto.Value);
+                // The automatic-restraint checkbox edits Enabled of every frame's automatic
+                // restraint; it is hidden when the frames differ.
+                var autos = frames.Select(i => i.Automatic_Restrain).ToArray();
+                var enabled = new MultiValueProperty(nameof(FrameRestraint_Automatic.Enabled), autos);
+                checkbox_autorestaint.Visibility = enabled.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
+                checkbox_autorestaint.DataContext = enabled;
 
             }
         }
 
         /// <summary>
-        /// For shear walls only visibility is updated. Source and DataContext keep whatever an
-        /// earlier call set.
+        /// For shear walls the restraint editors edit the walls' start and end restraints.
         /// </summary>
         public void setdata(ShearWall[] walls)
         {
 
             if (walls != null)
             {
-                MultiValueProperty start = new MultiValueProperty(walls.Select(i => i.Start_Restraints));
-                MultiValueProperty end = new MultiValueProperty(walls.Select(i => i.End_Restraints));
-                MultiValueProperty auto = new MultiValueProperty(walls.Select(i => i.Automatic_Restrain));
+                nodeRestraintEditor1.Restraints = walls.Select(i => i.StartRestraint).ToArray();
+                nodeRestraintEditor2.Restraints = walls.Select(i => i.EndRestraint).ToArray();
 
-                nodeRestraintEditor1.Visibility = start.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
-
-
-                nodeRestraintEditor2.Visibility = end.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
-
-
-                checkbox_autorestaint.Visibility = auto.IsMulti == true ? Visibility.Collapsed : Visibility.Visible;
+                // Walls have no automatic restraint.
+                checkbox_autorestaint.Visibility = Visibility.Collapsed;
 
             }
         }

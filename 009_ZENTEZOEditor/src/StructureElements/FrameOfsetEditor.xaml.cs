@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureElements.Frames;
+﻿using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
@@ -17,17 +17,13 @@ namespace ZENTEZO.Editor.StructureElements
         }
 
         /// <summary>
-        /// Each sub-editor receives the frames one at a time, in array order, and the last call
-        /// uses the final frame. A null array throws, and an empty one makes no calls.
+        /// Each sub-editor receives all the frames.
         /// </summary>
         public void setdata(Frame[] frames,MultiValueProperty section)
         {
-            foreach (var frame in frames)
-            {
-                globalofseteditor.setdata(frame);
-                lokalofseteditor.setdata(frame,section);
-                lokalucofseteditor.setdata(frame, section);
-            }
+            globalofseteditor.FramesValue = frames;
+            lokalofseteditor.setdata(frames,section);
+            lokalucofseteditor.FramesValue = frames;
         }
     }
 }

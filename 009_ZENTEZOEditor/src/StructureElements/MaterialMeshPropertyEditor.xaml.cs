@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Materials;
+﻿using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,14 +28,26 @@ namespace ZENTEZO.Editor.StructureElements
         }
 
         /// <summary>
-        /// Materials whose design type is neither Steel nor Concrete land in neither list; an empty
-        /// array yields two empty lists.
+        /// Materials that are neither steel nor concrete land in neither list; a group with no
+        /// materials is hidden. The boxes edit the materials of each group together.
         /// </summary>
         public void setdata(params FrameMaterial[] materials)
         {
             var samemats = materials.ToList();
-            var celikler = materials.Where(x => x.MateryalDizaynTipi == FEM.MaterialDesignType.Steel).ToList();
-            var betonlar = materials.Where(x => x.MateryalDizaynTipi == FEM.MaterialDesignType.Concrete).ToList();
+            var celikler = materials.OfType<FrameSteelMaterial>().ToArray();
+            var betonlar = materials.OfType<FrameConcreteMaterial>().ToArray();
+            group_celik.Visibility = celikler.Length > 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            group_conrete.Visibility = betonlar.Length > 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            if (celikler.Length > 0)
+            {
+                celik_e.DataContext = new Structures.Usermakros.MultiValueProperty(nameof(FrameMaterial.E), celikler);
+                celik_v.DataContext = new Structures.Usermakros.MultiValueProperty(nameof(FrameMaterial.PoissonRatio), celikler);
+            }
+            if (betonlar.Length > 0)
+            {
+                beton_e.DataContext = new Structures.Usermakros.MultiValueProperty(nameof(FrameMaterial.E), betonlar);
+                beton_v.DataContext = new Structures.Usermakros.MultiValueProperty(nameof(FrameMaterial.PoissonRatio), betonlar);
+            }
         }
     }
 }

@@ -62,7 +62,7 @@ namespace ZENTEZO.Editor.General.Sections
                 var container = x as SectionContainerForEditor;
                 var bound = (container?.Section as SectionDesigner.GeometricSection)?.GetBound();
                 var ok = false;
-                ok = ok || container.Section.Name.ToUpper().Contains(y.ToUpper());
+                ok = ok || container.Section.SectionName.ToUpper().Contains(y.ToUpper());
                 ok = ok || searchtext== container?.Area.ToString("F4").Trim().Replace(".", ",");
                 ok = ok || searchtext == bound?.Height.ToString("F4").Trim().Replace(".", ",");
                 ok = ok || searchtext == bound?.Width.ToString("F4").Trim().Replace(".", ",");

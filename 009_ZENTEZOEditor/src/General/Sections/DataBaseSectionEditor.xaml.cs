@@ -59,13 +59,13 @@ namespace ZENTEZO.Editor.General.Sections
             var current = sectionproperty.IsMulti ? null : sectionproperty.GetValue<AnalysisSection>();
             var sectionposibles = SectionDataBase.SectionGroup;
             combocategory.ItemsSource = sectionposibles;
-            var _SectionGroup = sectionposibles.FirstOrDefault(g => g.Sections != null && current != null && g.Sections.Any(p => p.Name == current.Name));
+            var _SectionGroup = sectionposibles.FirstOrDefault(g => g.Sections != null && current != null && g.Sections.Any(p => p.SectionName == current.SectionName));
             if (_SectionGroup != null)
             {
                 combocategory.SelectedItem = _SectionGroup;
                 var sections = this.GetFrameSection(_SectionGroup);
                 this.list_box_sections.ItemsSource = sections;
-                this.list_box_sections.SelectedItem = sections.FirstOrDefault(p => p.AnalysisSection.Name == current.Name);
+                this.list_box_sections.SelectedItem = sections.FirstOrDefault(p => p.AnalysisSection.SectionName == current.SectionName);
             }
             isset = false;
         }
@@ -101,7 +101,7 @@ namespace ZENTEZO.Editor.General.Sections
 
             List<SectionContainerForEditor> sections = new List<SectionContainerForEditor>();
 
-            var geneells = (group.Sections ?? new AnalysisSection[0]).OrderBy(j => j.Name).ToArray();
+            var geneells = (group.Sections ?? new AnalysisSection[0]).OrderBy(j => j.SectionName).ToArray();
 
             int i = 0;
             foreach (var item in geneells)
@@ -110,7 +110,7 @@ namespace ZENTEZO.Editor.General.Sections
                 // list, not in the result.
                 i++;
 
-                if (item.Name == null) continue;
+                if (item.SectionName == null) continue;
 
                 SectionContainerForEditor _container = new SectionContainerForEditor(item)
                 {

@@ -30,7 +30,7 @@ namespace ZENTEZO.Editor.General.Sections
 
             Sections = sections;
 
-            Property_A.SetBinding(Property_A.TextProperty, new Binding("Area") { Source = sections.FirstOrDefault(), Mode = BindingMode.OneWay });
+            Property_A.SetBinding(TextBlock.TextProperty, new Binding("Area") { Source = sections.FirstOrDefault(), Mode = BindingMode.OneWay });
 
 
         }

@@ -39,7 +39,7 @@ namespace ZENTEZO.Editor.General.Sections
         /// </summary>
         void SectionTextEditor_PropertyChanged(PropertyCahngedInfo o)
         {
-            Section = sectionproperty.IsMulti ? string.Empty : sectionproperty.GetValue<SectionDesigner.AnalysisSection>()?.Name;
+            Section = sectionproperty.IsMulti ? string.Empty : sectionproperty.GetValue<SectionDesigner.AnalysisSection>()?.SectionName;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Section)));
         }
 

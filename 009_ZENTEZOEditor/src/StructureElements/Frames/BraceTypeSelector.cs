@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Usermakros;
+﻿using ZENTEZO.Structures.Usermakros;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -11,7 +11,8 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
         public void SetData(ZENTEZO.Structures.StructureElements.Frames.Frame[] frames) {
             // Binds the selected brace type to BraceType on every frame's DesignParemters at once.
             // PropertyChanged pushes each pick to the model immediately rather than on focus loss.
-            combobox_tipler.SetBinding(Selector.SelectedItemProperty, new MultiValueProperty(frames.Select(p => p.DesignParemters).ToArray(), "BraceType") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            combobox_tipler.ItemsSource = System.Enum.GetValues(typeof(ZENTEZO.Structures.StructureElements.Frames.CrossBraceType));
+            combobox_tipler.SetBinding(Selector.SelectedItemProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("BraceType", frames.Select(p => p.DesignParemters).ToArray()) { UserdefaultValue = true }, UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
         }
     }
 }

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureElements;
+﻿using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Usermakros;
 using System.Linq;
@@ -10,16 +10,21 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
             InitializeComponent();
         }
         public void SetData(StructureElement[] objects) {
-            // True only when no element has a Base. Otherwise every panel keeps its state from the
+            // True only when no element belongs to a group. Otherwise every panel keeps its state from the
             // previous call. An empty array passes this check, and its frame grid is then
             // collapsed.
-            var allframe = objects.Length == objects.Cast<StructureElement>().Count(p => p.Base == null);
+            var allframe = objects.Length == objects.Cast<StructureElement>().Count(p => p.ParentGroup == null);
             if (allframe == false)
                 return;
             var frames = objects.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().ToArray();
             // The binding is set even when the TS500 or AISC branches below hide the selector.
             editor_bracetype.SetData(frames);
             desingtype_combo.IsEnabled = true;
+            // The steel code and the material of every frame.
+            desingtype_combo.ItemsSource = System.Enum.GetValues(typeof(SteelCalculationRule));
+            desingtype_combo.SetBinding(System.Windows.Controls.Primitives.Selector.SelectedItemProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(FrameDesignParemeters.CalculationRule), frames.Select(p => p.DesignParemters).ToArray()) { UserdefaultValue = true } });
+            if (frames.Length > 0)
+                editor_material.setdata(new MultiValueProperty(nameof(ZENTEZO.Structures.StructureElements.Frames.Frame.Material), frames));
             if (frames.Length > 0) {
                 grid_frame.Visibility = System.Windows.Visibility.Visible;
             }
@@ -32,9 +37,10 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
                 editor_mass.IsChecked = null;
                 editor_mass.IsEnabled = false;
                 grid_concretebeam.Visibility = System.Windows.Visibility.Collapsed;
-                // Under TS500_2018 the brace type is hidden and XCross is written directly into
-                // every frame's parameters, not through the binding.
-                if (frames.ByRules(CalculationRuleType.TS500_2018)){
+                // Concrete frames are designed by TS 500 (the program's concrete code): the brace
+                // type is hidden and XCross is written directly into every frame's parameters, not
+                // through the binding.
+                if (frames.All(p => p is ConcreteColumn || p is ConcreteBeam)){
                     label_çapraztipi.Visibility = System.Windows.Visibility.Collapsed;
                     editor_bracetype.Visibility = System.Windows.Visibility.Collapsed;
                     foreach (var item in frames)
@@ -50,8 +56,8 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
                     grid_other.Visibility = System.Windows.Visibility.Collapsed;
                     grid_concretebeam.Visibility = System.Windows.Visibility.Visible;
                     // These bindings cover the whole frames array, not only frames[0].
-                    checkboc_mantarkiriş.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames,"DesignParemters.IsSlab") { UpdateSourceTrigger= System.Windows.Data.UpdateSourceTrigger.PropertyChanged});
-                    checkboc_boşperdebağkiriş.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames,"DesignParemters.IsInternalEmptyCurtainLintel") {UpdateSourceTrigger= System.Windows.Data.UpdateSourceTrigger.PropertyChanged});
+                    checkboc_mantarkiriş.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("IsSlab", frames.Select(p => p.DesignParemters).ToArray()), UpdateSourceTrigger= System.Windows.Data.UpdateSourceTrigger.PropertyChanged});
+                    checkboc_boşperdebağkiriş.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("IsInternalEmptyCurtainLintel", frames.Select(p => p.DesignParemters).ToArray()), UpdateSourceTrigger= System.Windows.Data.UpdateSourceTrigger.PropertyChanged});
                 } else {
                     editor_mass.IsChecked = null;
                     editor_mass.IsEnabled=false;

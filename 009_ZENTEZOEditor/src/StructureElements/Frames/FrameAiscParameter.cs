@@ -1,4 +1,5 @@
-using ZENTEZO.Structures.Usermakros;
+﻿using ZENTEZO.Structures.Usermakros;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.StructureElements.Frames {
@@ -11,9 +12,9 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
         /// PropertyChanged writes every click straight to the model.
         /// </summary>
         public void setdata(ZENTEZO.Structures.StructureElements.Frames.Frame[] frames) {
-            checkbox_autolb2.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_b2") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
-            checkbox_autolb3.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_b3") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
-            checkbox_autoltb.SetBinding(CheckBox.IsCheckedProperty, new MultiValueProperty(frames, "DesignParemters.AISC360_16.AutomaticL_tb") { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            checkbox_autolb2.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("AutomaticL_b2", frames.Select(p => p.DesignParemters.AISC360_16).ToArray()), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            checkbox_autolb3.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("AutomaticL_b3", frames.Select(p => p.DesignParemters.AISC360_16).ToArray()), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            checkbox_autoltb.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty("AutomaticL_tb", frames.Select(p => p.DesignParemters.AISC360_16).ToArray()), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
         }
     }
 }

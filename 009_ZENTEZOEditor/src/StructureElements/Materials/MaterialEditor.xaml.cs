@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Accordion;
+﻿using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Materials;
 using ZENTEZO.Structures;
@@ -31,7 +31,7 @@ namespace ZENTEZO.Editor.StructureElements.Materials
         /// </summary>
         public MaterialEditor()
         {
-
+            InitializeComponent();
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace ZENTEZO.Editor.StructureElements.Materials
         /// </summary>
         public void SetSource(params object[] objects)
         {
-
+            editor.setdata(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<FrameMaterial>(objects)));
         }
 
     }
