@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -104,6 +104,28 @@ namespace Tests
             var frames = purlin.GetGroupFrames();
             Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
             Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
+        }
+    }
+
+    public class EditSelectedObjectsTests
+    {
+        // An editor's box edits one value of all the selected objects: a value typed as text is
+        // read as the property's type and written to every object.
+        [Fact]
+        public void TypedValueIsWrittenToEverySelectedBeam()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var steel = new FrameSteelMaterial("S235");
+            var beams = new[] {
+                new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel),
+                new SteelBeam(new Vector3d(0, 5, 3), new Vector3d(6, 5, 3), ipe, steel) };
+            ZENTEZO.Structures.Usermakros.MultiValueProperty.setasync = false;
+            var cut = new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(Frame.StartPointCut), beams);
+
+            cut.Value = 0.25.ToString(System.Globalization.CultureInfo.CurrentCulture);
+
+            Assert.All(beams, b => Assert.Equal(0.25, b.StartPointCut));
+            Assert.False(cut.IsMulti);
         }
     }
 }
