@@ -6,6 +6,7 @@ using CoreApi.AutoSaving;
 using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using CoreApi.Design;
+using ZENTEZO.FiniteElements;
 
 
 namespace Designer.Infos
@@ -121,4 +122,11 @@ namespace Designer.Infos
         public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
     }
 
+
+    /// <summary>
+    /// The crane runway values of a section (wheel loads and rail), for the runway checks.
+    /// </summary>
+    internal class CraneRunwayInfo
+    {
+    }
 }
