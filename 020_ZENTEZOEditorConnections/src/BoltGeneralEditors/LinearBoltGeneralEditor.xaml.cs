@@ -1,6 +1,6 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using System.Runtime.CompilerServices;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -23,11 +23,21 @@ namespace ZENTEZO.Editor.Connections.BoltGeneralEditors
         public string Header => ConnectionEditorConstant.Bolt_Header;
 
         /// <summary>
-        /// Ignores every argument, so the pattern and bolt editors keep whatever source they
-        /// already had.
+        /// Shows the selected linear bolt groups: their layout options, the pattern in both
+        /// directions, the deleted bolts and the bolt itself.
         /// </summary>
         public void SetSource(params object[] objects)
         {
+            var bolts = objects.OfType<BoltLinear>().ToArray();
+            if (bolts.Length == 0)
+                return;
+            checkbox_roundlength.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltLinear, bool>(bolts, b => b.IsRoundBoltDistance).ToBinding());
+            checkbox_isconstraint.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltLinear, bool>(bolts, b => b.IsConstraintAvaible).ToBinding());
+            checkbox_autogauge.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BoltLinear, bool>(bolts, b => b.IsAutoGaugedistance).ToBinding());
+            editor_pattern1.Init(bolts);
+            editor_pattern2.Init(bolts);
+            editor_delete.DataContext = bolts;
+            editor_boltproperty.SetData(bolts);
         }
     }
 }

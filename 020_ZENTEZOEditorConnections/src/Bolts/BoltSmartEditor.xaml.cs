@@ -5,7 +5,7 @@ using ZENTEZO.Structures.Shapes;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
-using System.Xml.Serialization;
+using System.Linq;
 
 
 namespace ZENTEZO.Editor.Connections.Bolts
@@ -22,7 +22,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
 
 
         /// <summary>
-        /// parentobjects is not used. Slot options and the checkbox are not filled here.
+        /// parentobjects is not used. The checkbox is not filled here.
         /// </summary>
         public void SetData(BoltConnector[] boltconnector, object[] parentobjects=null)
         {
@@ -30,6 +30,8 @@ namespace ZENTEZO.Editor.Connections.Bolts
            
             this.boltproperty_editor.SetData(boltconnector);
             this.bolt_parteditor.SetData(boltconnector);
+            // Linear and radial bolt groups each keep their slot.
+            this.editor_slot.SetData(boltconnector, boltconnector.Select(b => (b as BoltLinear)?.BoltSlot ?? (b as BoltRadial)?.BoltSlot).ToArray());
 
 
         }

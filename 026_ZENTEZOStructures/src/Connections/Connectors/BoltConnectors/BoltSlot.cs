@@ -41,13 +41,18 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public void AddSlotedObject(object slotedobject)
         {
+            if (!slotedobjects.Contains(slotedobject))
+                slotedobjects.Add(slotedobject);
         }
+
+        readonly System.Collections.Generic.List<object> slotedobjects = new System.Collections.Generic.List<object>();
 
         /// <summary>
         /// slot'lu nesneyi çıkartır
         /// </summary>
         public void RemoveSlotedObject(object slotedobject)
         {
+            slotedobjects.Remove(slotedobject);
         }
 
         /// <summary>
@@ -55,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public bool ContainSlot(object slotedobject)
         {
-            return true;
+            return slotedobjects.Contains(slotedobject);
         }
 
         /// <summary>
