@@ -21,6 +21,11 @@ namespace ZENTEZO.Structures
         public STModelManagerType ActiveModelType => string.IsNullOrEmpty(LANTAVIAFile) ? STModelManagerType.ZENTEZO : STModelManagerType.LANTAVIA_V2;
 
         /// <summary>
+        /// The links between the model's objects and the finite-element model made from it.
+        /// </summary>
+        public FeStructures.StructureFeLinkData StructureFeLink { get; set; }
+
+        /// <summary>
         /// Set while the copier makes elements (in parallel for large copies).
         /// </summary>
         public bool IsParalelCreateMode { get; set; }

@@ -17,9 +17,9 @@ namespace ZENTEZO.Structures.Infos
         /// </summary>
         public PartListInfos(Structure yapı, Type filtertype)
         {
-            Part[] pointcontainers = yapı.Assemblies.
-                                            Where(m => filtertype == null?true:m is PartAssembly).
-                                            SelectMany(m => m.SubAssemblies).
+            Part[] pointcontainers = (yapı.GetStructureAllAssemblies() ?? new DrawingAssembly[0]).
+                                            Where(m => filtertype == null?true:filtertype.IsInstanceOfType(m)).
+                                            SelectMany(m => m.Parts).
                                             Select(m => m as Part).
                                             OfType<Part>().
                                             ToArray();

@@ -2,8 +2,7 @@ using ZENTEZO.FiniteElements;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
 {
-    // Copied from FrameGlobalMeshHelper.cs, which stays out of the build (nothing calls its other
-    // classes; written against an API no part holds); 009's SteelEditors uses this class.
+    // Moved out of FrameGlobalMeshHelper.cs, whose other classes stay out of the build.
     public class EndreleaseRatio
     {
         /// <summary>

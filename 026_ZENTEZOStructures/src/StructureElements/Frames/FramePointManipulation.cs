@@ -64,15 +64,21 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         #region private
         private void MoveLocation(CopyData data)
         {
+            // Only the handled end moves; the other end stays where it is.
+            var location = data.TransformVector(GetLocation());
+            if (PointType == FramePoitionType.StartReferencePoint)
+                Frame.CreateFrame(location, Frame.DrawEnd);
+            else
+                Frame.CreateFrame(Frame.DrawStart, location);
         }
 
         private Vector3d GetLocation()
         {
-            // Any point type other than Start is treated as the End point.
-            if (PointType == FramePoitionType.Start)
-                return Frame.Line3d.Start;
+            // Any point type other than the start is treated as the end point.
+            if (PointType == FramePoitionType.StartReferencePoint)
+                return Frame.DrawStart;
             else
-                return Frame.Line3d.End;
+                return Frame.DrawEnd;
         }
         #endregion
     }

@@ -8,7 +8,6 @@ namespace ZENTEZO.Structures.StructureElements.GeneralShapeElements.Predefinesha
     using ZENTEZO.Structures.CopyOperations;
     using ZENTEZO.Structures.StructureElements.SurfaceElements;
     using System.Linq;
-    using static ZENTEZO.Structures.Transforming;
 
     /// <summary>
     /// Cylinder defined by an axis from start to end with radius r and height h, kept both as a 3D
