@@ -43,6 +43,9 @@ namespace Tests
             Dimension length = beam.Entities.OfType<Dimension>().Single();
             Assert.Equal(0.6, length.DefPoint2.X - length.DefPoint1.X, 6);
             Assert.Equal("6000", length.Text);
+            // The beam's group, which the editor's label command finds the beam by.
+            Assert.Equal(0.6, beam.Frames.Single().Eksen[0].Uzaklik(beam.Frames.Single().Eksen[1]), 6);
+            Assert.IsType<SteelBeam>(beam.Frames.Single().YapElm);
             // Part list: 0.00285 m2 x 6 m x 7850 kg/m3 = 134.2 kg; the columns' 2 x 168.9 kg.
             var texts = beam.Entities.OfType<Text>().Select(t => t.text).ToList();
             Assert.Contains("134.2", texts);

@@ -63,6 +63,45 @@ namespace YapiCizim
         public CadGraphics CadGrp => CadGraphics;
 
         /// <summary>
+        /// An editor on the open sheets drawn with Format: the first layer and styles are
+        /// active, nothing is selected and no command runs.
+        /// </summary>
+        internal DrawingEditor(List<Pafta> Paftalar, DrawingFormats Format)
+        {
+            this.Paftalar = Paftalar;
+            this.Format = Format;
+            UndoHelp = new UndoHelper();
+            SeciliGruplar = new Dictionary<CizimBlok, List<Actions.GrupSecGoster>>();
+            MinYaziYuks = Format.TextStyles.Count == 0 ? 0 : Format.TextStyles.Min(t => t.Height);
+            Snap = nDrawing.CadEditor.SelectHelper.SnapTypes.End | nDrawing.CadEditor.SelectHelper.SnapTypes.Mid;
+        }
+
+        /// <summary>
+        /// Starts the command chosen in the menu; its first step waits for the first click.
+        /// </summary>
+        internal void KomutBasla(Komutlar c)
+        {
+            Komut = c;
+            switch (c)
+            {
+                case Komutlar.OlcuEkle: actKom = new KomutOlcuEkle(this); break;
+                case Komutlar.AddLabel: actKom = new KomutAddLabel(this); break;
+                case Komutlar.Birles: actKom = new KomutBirlesEkle(this); break;
+                case Komutlar.KaynakOnOff: actKom = new KomutKaynakOnOff(this); break;
+                case Komutlar.StilKopya: actKom = new nDrawing.CadEditor.EditorControl.ControlStilKopya(this); break;
+                default: actKom = null; break;
+            }
+            if (actKom != null) actKom.Adim = 1;
+            ShowEditorLines();
+        }
+
+        /// <summary>
+        /// The block of the open sheets under a point on the sheet; null when there is none.
+        /// </summary>
+        internal CizimBlok BlokBul(Vec2 NoktaPaftada) =>
+            CizimBlok.BlokFindFirstMatch(NoktaPaftada, Paftalar.SelectMany(p => p.Blocks), b => b.CerPnt.ToArray());
+
+        /// <summary>
         /// How far the outline of a selected group stands off its entities: half the smallest
         /// text height.
         /// </summary>
@@ -103,6 +142,7 @@ namespace YapiCizim
             nDrawing.Layer ent_lay;
             object group;
             Vec2 MousePnt2;
+            Vec2 MousePnt;
             internal ActAddLabel(Vec2 ln0, Vec2 ln1,  Vec2 MousePnt, object YapiElemani, string Label, nDrawing.Layer lay,TextStyle txst, CizimBlok blok , object group=null)
             {
                 this.YapiElemani = YapiElemani;
@@ -111,26 +151,60 @@ namespace YapiCizim
                 this.txst = txst;
                 this.ent_lay = lay;
                 this.group = group;
+                this.MousePnt = MousePnt;
               
                 // The anchor comes from the segment ln0-ln1 and a ray running 1000 units to the
                 // right of the mouse. KayNokOr0 keeps the anchor's distance from ln0.
                 Vec2 KesimNoktasi = Tools2D.CizgiIntr(ln0, ln1, MousePnt, Vec2.Topla(MousePnt, new Vec2(1000, 0)));
+                // A level member never meets the ray: the anchor is then the point of the member
+                // square below the mouse.
+                if (double.IsNaN(KesimNoktasi.X) || double.IsInfinity(KesimNoktasi.X))
+                {
+                    Vec2 yon = (ln1 - ln0).NormalisedVal();
+                    KesimNoktasi = ln0 + yon * Vec2.DotPr(MousePnt - ln0, yon);
+                }
                 this.KayNokOr0 = ln0.Uzaklik(KesimNoktasi);
                 this.MousePnt2 = KesimNoktasi;
             }
 
 
+            /// <summary>
+            /// The label's text and its leader from the text to the member.
+            /// </summary>
+            internal List<Entity> Eklenen = new List<Entity>();
+
             public override bool Do(UndoHelper undo)
             {
+                // The label stands where the mouse was, its leader running to the member's line
+                // level with it.
+                {
+                    Text t = blok.AEC.AddText(MousePnt, Label);
+                    t.TextStyle = txst;
+                    t.Height = txst.Height;
+                    t.Just = Text.Justify.BottomLeft;
+                    t.Layer = ent_lay;
+                    Eklenen.Add(t);
+                    if (MousePnt2 != null && MousePnt.Uzaklik(MousePnt2) > 1e-9)
+                        Eklenen.Add(blok.AEC.AddLine(MousePnt2, MousePnt, ent_lay));
+                }
+                Existing = true;
                 return true;
             }
             public override void UnDo(UndoHelper undo)
             {
+                foreach (Entity e in Eklenen)
+                {
+                    blok.AEC.Entities.Remove(e);
+                    if (e is Text t) blok.AEC.Texts.Remove(t); else blok.AEC.Lines.Remove(e);
+                }
+                Eklenen.Clear();
+                Existing = false;
             }
 
 
             public override void Process<T>(bool MakeUndo, CadGraphics CadGrp, Genel.WpfOglControl glCont, double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<Actions.GrupSecGoster>> SeciliGruplar, UndoHelper uh)
             {
+                glCont?.InvalidateVisual();
             }
         }
 

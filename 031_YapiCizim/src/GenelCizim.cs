@@ -582,10 +582,13 @@ namespace YapiCizim
             {
                 if (mt?.Iptal() == true) return;
                 FrameCizimYN yn = FrameCizimYN.EkleGetir(strHld, fr, false, false, true, 0);
+                int bas = blk.AEC.Entities.Count;
                 if (yn.Yuzeyler.Count == 0)
                     blk.AEC.AddLine(yonet.Mod2PapP(fr.DrawStart), yonet.Mod2PapP(fr.DrawEnd), o.ds.LayElmEksen);
                 else
                     yonet.GorunenKenarlariCiz(yn, blk.AEC, o.ds.KatmanGetir(fr, (Ayar & KesimCizBil.CizimAyar.BAElemanIptal) == 0), cizilen);
+                // The member's group: its axis and the lines drawn of it, for the editor.
+                blk.FrameCizBilEkle(yonet.Mod2PapP(fr.DrawStart), yonet.Mod2PapP(fr.DrawEnd), blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas), fr);
                 foreach (Part p in AddParts(fr)) parcalar.Add(p);
             }
             foreach (Part p in parcalar)

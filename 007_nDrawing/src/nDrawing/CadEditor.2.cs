@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Genel;
 using Microsoft.Win32;
 
@@ -13,16 +14,18 @@ namespace nDrawing {
             /// Prev holds undoable actions and Next holds redoable ones; Prev0 and Next0 expose the
             /// top item of each.
             /// </summary>
-            List<Action> Prev, Next;
-            public Action Prev0 => null;
-            public Action Next0 => null;
-            public List<Action> AllUndoRedo() { return null; }
+            List<Action> Prev = new List<Action>(), Next = new List<Action>();
+            public Action Prev0 => Prev.LastOrDefault();
+            public Action Next0 => Next.LastOrDefault();
+            public List<Action> AllUndoRedo() { return Prev.Concat(Next).ToList(); }
             /// <summary>
             /// add, not process
             /// </summary>
             /// <param name="add"></param>
             public void CalledUndo(Action add) {
                 if (add == null) return;
+                Prev.Add(add);
+                Next.Clear();
             }
             /// <summary>
             /// last undo called already processed
@@ -34,6 +37,10 @@ namespace nDrawing {
                 , double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<Actions.GrupSecGoster>> SeciliGruplar)
                 where T : CizimBlok.IBlocked
             {
+                // The action is done and shown; with MakeUndo it can then be undone.
+                if (act == null || !act.Do(this)) return;
+                act.Process(MakeUndo, CadGrp, glCont, SecCevreOfset, Paftalar, SeciliGruplar, this);
+                if (MakeUndo) CalledUndo(act);
             }
             public UndoHelper() { }
             /// <summary>

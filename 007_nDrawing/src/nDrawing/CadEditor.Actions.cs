@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime;
 using Genel;
 
@@ -46,13 +47,45 @@ namespace nDrawing {
                 /// direction.
                 /// </summary>
                 public ActAddDim(Vec2 OlcuParalel, Vec2 OlcuDik, List<double> SeciliNoktalarIzd, Vec2[] BndDirDik, double CizDikIzd, double OlcuAyakIzd
-                    , Layer DimLay, DimStyle DimStyl, CadEditor.CizimBlok blok) { }
-                public override bool Do(UndoHelper undo) { return true; }
+                    , Layer DimLay, DimStyle DimStyl, CadEditor.CizimBlok blok) {
+                    this.OlcuParalel = OlcuParalel; this.OlcuDik = OlcuDik;
+                    this.SeciliNoktalarIzd = SeciliNoktalarIzd.OrderBy(d => d).ToList();
+                    this.CizDikIzd = CizDikIzd; this.OlcuAyakIzd = OlcuAyakIzd;
+                    this.DimLay = DimLay; this.DimStyl = DimStyl; this.blok = blok;
+                }
+                Vec2 OlcuParalel, OlcuDik;
+                /// <summary>
+                /// The dimensions Do added, one between each two neighbouring points.
+                /// </summary>
+                public List<Dimension> Olculer = new List<Dimension>();
+                /// <summary>
+                /// A chain of dimensions along OlcuParalel between the picked points, their feet
+                /// OlcuAyakIzd and their line CizDikIzd along OlcuDik.
+                /// </summary>
+                public override bool Do(UndoHelper undo) {
+                    if (Olculer.Count == 0)
+                        for (int i = 1; i < SeciliNoktalarIzd.Count; i++)
+                        {
+                            if (SeciliNoktalarIzd[i] - SeciliNoktalarIzd[i - 1] <= 1e-9) continue;
+                            Olculer.Add(new DimAligned
+                            {
+                                LockCalculations = true,
+                                DefPoint1 = OlcuParalel * SeciliNoktalarIzd[i - 1] + OlcuDik * OlcuAyakIzd,
+                                DefPoint2 = OlcuParalel * SeciliNoktalarIzd[i] + OlcuDik * OlcuAyakIzd,
+                                LinePosition = OlcuParalel * SeciliNoktalarIzd[i - 1] + OlcuDik * CizDikIzd,
+                                Style = DimStyl,
+                                Layer = DimLay
+                            });
+                        }
+                    foreach (Dimension d in Olculer) blok.AEC.Dimensions.Add(d);
+                    return Olculer.Count > 0;
+                }
                 /// <summary>
                 /// Reverts what Do applied. Process and UndoHelper.Undo take MakeUndo to tell
                 /// whether a further undo step should be recorded.
                 /// </summary>
                 public override void UnDo(UndoHelper undo) {
+                    foreach (Dimension d in Olculer) blok.AEC.Dimensions.Remove(d);
                 }
                 public override void Process<T>(bool MakeUndo, DrawingBase.CadGraphics CadGrp, WpfOglControl glCont
                     , double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<GrupSecGoster>> SeciliGruplar

@@ -257,7 +257,11 @@ namespace nDrawing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public CizimBlok.FrameCizBil FrameCizBilEkle(Vec2 p0, Vec2 p1, List<Entity> Entities, object Source)
 			{
-				return null;
+				// The member drawn from p0 to p1 with its entities, recorded so that the editor's
+				// commands find it.
+				CizimBlok.FrameCizBil f = new CizimBlok.FrameCizBil(p0, p1, Entities, Source) { Parent = this };
+				(Frames ?? (Frames = new List<CizimBlok.FrameCizBil>())).Add(f);
+				return f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -385,11 +389,12 @@ namespace nDrawing
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					get
 					{
-						return null;
+						return entityList;
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					set
 					{
+						entityList = value ?? new List<Entity>();
 					}
 				}
 
@@ -655,13 +660,19 @@ namespace nDrawing
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					get
 					{
-						return null;
+						return yapElm;
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					set
 					{
+						yapElm = value;
 					}
 				}
+
+				/// <summary>
+				/// The member's axis on the drawing, in the block's coordinates.
+				/// </summary>
+				public Vec2[] Eksen;
 
 				public string TextEnabledLayer
 				{
@@ -758,6 +769,7 @@ namespace nDrawing
 					PozCevreNo = ushort.MaxValue;
 					FrameNameRefNo = ushort.MaxValue;
 					this.YapElm = YapElm;
+					Eksen = new Vec2[] { p0, p1 };
 					// The given entities come first in the list, and later Add calls append behind
 					// them, so stored indexes stay valid only while this prefix is not changed.
 					base.Entities.AddRange(Entities);

@@ -797,6 +797,11 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 protected void FinishCurrent()
                 {
+                    // The command is done (or cancelled): back to no step, and the editor runs
+                    // no command.
+                    Adim = 0;
+                    blok = null;
+                    editor.KomutBitir(false);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -81,6 +81,7 @@ namespace YapiCizim.Forms
 
         internal void MesajVer(string Mesaj)
         {
+            this.TextDuzenUyar.Text = Mesaj;
         }
 
         #region PropertiesManager - EntityDisplayOptions

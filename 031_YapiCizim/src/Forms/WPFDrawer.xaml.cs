@@ -356,6 +356,27 @@ namespace YapiCizim.Forms
         public WPFDrawer()
         {
             InitializeComponent();
+            DrwMenu.MenuDugme += DrwMenu_MenuDugme;
+        }
+
+        /// <summary>
+        /// The drawing editor's command behind each button and list of the drawing menu.
+        /// </summary>
+        static readonly Dictionary<string, DrawingEditor.Komutlar> MenuKomutlari = new Dictionary<string, DrawingEditor.Komutlar>
+        {
+            { "editCIK", DrawingEditor.Komutlar.CikisIptal }, { "editOlcu", DrawingEditor.Komutlar.OlcuEkle },
+            { "stilkopya", DrawingEditor.Komutlar.StilKopya }, { "kaynakOnOff", DrawingEditor.Komutlar.KaynakOnOff },
+            { "AddLabel", DrawingEditor.Komutlar.AddLabel }, { "AddDetail", DrawingEditor.Komutlar.AddDetail },
+            { "AddPart", DrawingEditor.Komutlar.AddPart }, { "butDelete", DrawingEditor.Komutlar.Delete },
+            { "butExplode", DrawingEditor.Komutlar.Explode }, { "ekrOnoffHepsi", DrawingEditor.Komutlar.OnOffAll },
+            { "CmbLayers", DrawingEditor.Komutlar.ActiveLayer }, { "CmbTextstyles", DrawingEditor.Komutlar.ActiveTextStyle },
+            { "CmbDimstyles", DrawingEditor.Komutlar.ActiveDimStyle }
+        };
+
+        private void DrwMenu_MenuDugme(object sender, bool ElemanIslem)
+        {
+            if (MenuKomutlari.TryGetValue((sender as FrameworkElement)?.Name ?? "", out DrawingEditor.Komutlar c))
+                DrwMenu_MenuDugme(c, sender);
         }
 
         private void tmr_Tick(object sender, EventArgs e)
@@ -439,6 +460,9 @@ namespace YapiCizim.Forms
 
         private void glcontrol_MouseDown2(object sender, Genel.WpfOglControl.MouseInfo e, Genel.Vec2 PointIN_Control, Vec3 vec)
         {
+            // On an open sheet the click goes to the editor's running command.
+            editor?.actKom?.MouseDown(new Genel.Vec2(vec.X, vec.Y), e);
+            editor?.ShowEditorLines();
         }
 
         bool FrstRun;
@@ -449,12 +473,30 @@ namespace YapiCizim.Forms
 
         private void glcontrol_MouseMove2(object sender, Genel.WpfOglControl.MouseInfo e, Genel.Vec2 PointIN_Control, Vec3 vec)
         {
+            if (editor?.actKom == null) return;
+            Genel.Vec2 p = new Genel.Vec2(vec.X, vec.Y);
+            editor.MouseMovePnt = p;
+            editor.actKom.MouseMove(p, editor.BlokBul(p), (float)editor.SecCevreOfset, editor);
+            BilgiVer(editor.MouseMesaj);
         }
 
         bool HataMesajVerildi;
 
         private void ChangeEditor(DrawingEditor NewEditor)
         {
+            if (editor != null)
+            {
+                editor.MesajVer -= editor_MesajVer;
+                editor.ChangeStyle -= editor_ChangeStyle;
+                editor.EditBlock -= editor_ChangeEditor;
+            }
+            editor = NewEditor;
+            if (editor == null) return;
+            editor.MesajVer += editor_MesajVer;
+            editor.ChangeStyle += editor_ChangeStyle;
+            editor.EditBlock += editor_ChangeEditor;
+            DrwMenu.FillStyles(editor.Format);
+            DrwMenu.editor_ChangeStyle(editor);
         }
 
         private void editor_ChangeEditor(nDrawing.CadEditor.CizimBlok hedefBlk, bool DuzenlemeBasla)
@@ -463,6 +505,7 @@ namespace YapiCizim.Forms
 
         private void editor_MesajVer(string Mesaj)
         {
+            DrwMenu.MesajVer(Mesaj);
         }
 
         private void SolidHazirla(Genel.Tools3D.GLList CizElm)
@@ -516,6 +559,8 @@ namespace YapiCizim.Forms
 
         private void ShowCad(nDrawing.DrawingFormats f, List<nDrawing.CadEditor.Pafta> paftalar)
         {
+            // The sheets open in the editor.
+            ChangeEditor(new DrawingEditor(paftalar, f));
         }
 
         private void glcontrol_DrawModelEvent(object sender, EventArgs e)
@@ -717,6 +762,7 @@ namespace YapiCizim.Forms
 
         private void editor_ChangeStyle(object sender, EventArgs e)
         {
+            DrwMenu.editor_ChangeStyle(editor);
         }
 
         void KomutBasla(EkranKomut yeni)
@@ -725,10 +771,33 @@ namespace YapiCizim.Forms
 
         private void DrwMenu_MenuDugme(DrawingEditor.Komutlar c, object val)
         {
+            if (editor == null) return;
+            // The lists set the active layer and styles; the exit button ends the command; the
+            // others start theirs.
+            object secili = (val as System.Windows.Controls.ComboBox)?.SelectedItem;
+            switch (c)
+            {
+                case DrawingEditor.Komutlar.ActiveLayer:
+                    if (secili is nDrawing.Layer lay) editor.ActiveLayerNo = editor.Format.Layers.IndexOf(lay);
+                    break;
+                case DrawingEditor.Komutlar.ActiveTextStyle:
+                    if (secili is nDrawing.TextStyle ts) editor.ActiveTextStyleNo = editor.Format.TextStyles.IndexOf(ts);
+                    break;
+                case DrawingEditor.Komutlar.ActiveDimStyle:
+                    if (secili is nDrawing.DimStyle ds) editor.ActiveDimStyleNo = editor.Format.DimStyles.IndexOf(ds);
+                    break;
+                case DrawingEditor.Komutlar.CikisIptal:
+                    editor.KomutBitir(false);
+                    break;
+                default:
+                    editor.KomutBasla(c);
+                    break;
+            }
         }
 
         private void BilgiVer(string bil)
         {
+            AltMenuBilgi?.Invoke(bil);
         }
 
         private void window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
