@@ -32,8 +32,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FoundationSingle(NodeSt node) : base()
         {
-
-
+            // The foundation stands on the node.
+            Node = node;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override bool IsBoltAnchorHoleCutable()
@@ -53,6 +53,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FoundationSingle(Vector3d node) : base()
         {
+            Node = new NodeSt(node);
             CreateFoundationSingle(node);
         }
         #endregion
