@@ -295,6 +295,14 @@ namespace ZENTEZO.Structures.Connections
         /// </summary>
         public virtual bool IsEnable { get; set; } = true;
 
+        /// <summary>
+        /// Leaves the element out of its connection.
+        /// </summary>
+        public void Disconnect()
+        {
+            IsEnable = false;
+        }
+
 
         public virtual void Create()
         {

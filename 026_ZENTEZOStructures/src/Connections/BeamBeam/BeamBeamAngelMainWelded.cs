@@ -1,3 +1,4 @@
+using static ZENTEZO.Structures.Connections.Utility;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using System.Runtime.CompilerServices;
@@ -47,7 +48,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             // Web thickness of Profile1. It places the angles half a web thickness in from the
             // profile's half width.
-            var s = Profile1.Web.Web.To<float>();
+            var s = (float)Profile1.Webthinckness;
 
             //Angels
 
@@ -73,7 +74,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
             // Must come after the angles are built. Only RightAngle is given to the bolts. Length
             // is 60% of Profile1's height, so 400 gives 240.
-            BoltWeb = new BoltFrameAngel("BB-BoltWeb", Base) { Gage=80,Length=Profile1.Height*0.6f,Angel1 = RightAngle};parts.Add(BoltWeb);
+            BoltWeb = new BoltFrameAngel("BB-BoltWeb", Base) { Gage=80,Length=(float)(Profile1.Height*0.6f),Angel1 = RightAngle};Parts.Add(BoltWeb);
             
 
         }
@@ -83,11 +84,11 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             // An angle is disconnected when Profile2's flange on its side is wider than WPerHP.
             // Nothing here reconnects it.
-            if (Profile2.Flange1.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
+            if (Profile2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
             {
                 LeftAngle.Disconnected = true;
             }
-            if (Profile2.Flange2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
+            if (Profile2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
             {
                 RightAngle.Disconnected = true;
             }

@@ -1,3 +1,4 @@
+using static ZENTEZO.Structures.Connections.Utility;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -48,7 +49,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             // Web thickness of Profile1. It places the angles half a web thickness in from the
             // profile's half width.
-            var s = Profile1.Web.Web.To<float>();
+            var s = (float)Profile1.Webthinckness;
 
             //Angels
 
@@ -85,11 +86,11 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             // An angle is disconnected when Profile2's flange on its side is wider than WPerHP.
             // Nothing here reconnects it, so an angle that is already disconnected stays that way.
-            if (Profile2.Flange1.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
+            if (Profile2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
             {
                 LeftAngle.Disconnected = true;
             }
-            if (Profile2.Flange2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
+            if (Profile2.Width>(this as BeamBeamConnection).GeneralConstraints1.WPerHP)
             {
                 RightAngle.Disconnected = true;
             }

@@ -54,7 +54,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             {
                 return;
             }
-            base.CreateConnection();
+            Base = MainBeam;
+            base.CreateConnection(MainBeam, SubBeam);
         }
 
         public Frame  SubBeam

@@ -55,8 +55,21 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             {
                 return;
             }
-            base.CreateConnection();
+            Base = MainBeam;
+            base.CreateConnection(MainBeam, SubBeam1, SubBeam2);
         }
+
+        /// <summary>
+        /// The main beam (Frame1) and the first secondary beam (Frame2), and their sections'
+        /// sizes.
+        /// </summary>
+        public Frame Frame1 => MainBeam;
+
+        public Frame Frame2 => SubBeam1;
+
+        public FrameProfileDetails Profile1 => new FrameProfileDetails(MainBeam?.Section);
+
+        public FrameProfileDetails Profile2 => new FrameProfileDetails(SubBeam1?.Section);
 
         public SteelBeam SubBeam1
         {

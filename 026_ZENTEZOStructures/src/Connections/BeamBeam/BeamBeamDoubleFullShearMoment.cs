@@ -1,3 +1,4 @@
+using static ZENTEZO.Structures.Connections.Utility;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -32,7 +33,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             ReferanceSide r2 = ReferanceSide.web2_H1;
 
             //Plate
-            float length = (float)Frame2.Length - Profile1.End.Depth - 15;
+            float length = (float)(Frame2.Length - Profile1.Depth - 15);
             float lengthOfset = (float)(Profile1.Depth - 5);
             // Profile2's height minus 2.1 times its depth. Height 400 and Depth 20 give 358.
             float height = (float)(Profile2.Height - 2.1 * (Profile2.Depth));
@@ -63,7 +64,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             PlateTop.Weld11.SetDefault(); PlateTop.Weld21.SetDefault(); PlateTop.Weld41.SetDefault(); PlateTop.Weld43R.SetDefault(); PlateTop.Weld43L.SetDefault();
 
             //Bolt
-            Bolt = new BoltFrameShearPlateFull("BB-Bolt", Base, ShearPlate1.Width * 0.5f, ShearPlate1, ShearPlate2) { RotationAngle = (float)(System.Math.PI / 2), VerticalGageLimit = (s - 90 + 50), VerticalGage = 50, AutoMaker = Connectors.BoltAutoMakers.BoltAutoMaker.spliceplatefullBeamMid }; parts.Add(Bolt);
+            Bolt = new BoltFrameShearPlateFull("BB-Bolt", Base, ShearPlate1.Width * 0.5f, ShearPlate1, ShearPlate2) { RotationAngle = (float)(System.Math.PI / 2), VerticalGageLimit = (s - 90 + 50), VerticalGage = 50 }; Parts.Add(Bolt);
             // Positions depend on the values set in the initializer, so they are computed only
             // after it.
             Bolt.CalculateXY();

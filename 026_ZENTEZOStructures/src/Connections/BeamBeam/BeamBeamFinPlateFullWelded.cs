@@ -1,3 +1,4 @@
+using static ZENTEZO.Structures.Connections.Utility;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;

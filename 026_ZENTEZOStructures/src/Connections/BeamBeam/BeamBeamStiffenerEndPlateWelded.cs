@@ -1,3 +1,4 @@
+using static ZENTEZO.Structures.Connections.Utility;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
@@ -28,7 +29,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             EndPlate.Weld21.SetDefault();EndPlate.Weld41.SetDefault();
 
             // Reads EndPlate.NewPlane, so the cut must be created after the end plate.
-            Cut = new CutFrameElementPlane("BB-Cut",Frame2,EndPlate.NewPlane); parts.Add(Cut);
+            Cut = new CutFrameElementPlane(Frame2, EndPlate, true); Parts.Add(Cut);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,6 +19,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
 
         public ReferanceSide ReferenceSide { get; set; }
 
+        /// <summary>
+        /// Plane the part is laid on, when it is not the face of its reference side.
+        /// </summary>
+        public Graphics.PlaneD? NewPlane { get; set; }
+
         protected void SetNamed(string name, Frame frame, ReferanceSide side)
         {
             PartName = name;
@@ -95,5 +100,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         public PartWeldSetting Weld41 => weldsetting(41);
         public PartWeldSetting Weld42 => weldsetting(42);
         public PartWeldSetting Weld43 => weldsetting(43);
+
+        /// <summary>
+        /// The welds of edge 4 on face 3 at its right and left ends.
+        /// </summary>
+        public PartWeldSetting Weld43R => weldsetting(431);
+        public PartWeldSetting Weld43L => weldsetting(432);
     }
 }

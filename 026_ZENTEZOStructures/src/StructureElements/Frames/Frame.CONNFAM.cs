@@ -52,6 +52,28 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Connections.Foundations.Point EndPointOnColumn => new Connections.Foundations.Point(0, 0, Length);
 
         /// <summary>
+        /// Plane of a face of the member's section, through the member's start, facing out: the
+        /// top (H1) and bottom (H2) of its height, the mid plane (H3), the sides of its width (W1
+        /// on DirectionY, W2), and the two faces of its web (web1 on DirectionY, web2).
+        /// </summary>
+        public PlaneD GetPlaneFromSide(Utility.ReferanceSide side)
+        {
+            var tw = this.GetWebHalfThickness();
+            switch (side)
+            {
+                case Utility.ReferanceSide.H1: return new PlaneD(DrawStart + DirectionZ * (Height / 2), DirectionZ);
+                case Utility.ReferanceSide.H2: return new PlaneD(DrawStart - DirectionZ * (Height / 2), -DirectionZ);
+                case Utility.ReferanceSide.W1: return new PlaneD(DrawStart + DirectionY * (Width / 2), DirectionY);
+                case Utility.ReferanceSide.W2: return new PlaneD(DrawStart - DirectionY * (Width / 2), -DirectionY);
+                case Utility.ReferanceSide.web1_H1:
+                case Utility.ReferanceSide.web1_H2: return new PlaneD(DrawStart + DirectionY * tw, DirectionY);
+                case Utility.ReferanceSide.web2_H1:
+                case Utility.ReferanceSide.web2_H2: return new PlaneD(DrawStart - DirectionY * tw, -DirectionY);
+                default: return new PlaneD(DrawStart, DirectionZ);
+            }
+        }
+
+        /// <summary>
         /// The frame's Y axis (across it, DirectionY).
         /// </summary>
         public Vector3d YAxis => DirectionY;
@@ -398,6 +420,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double Tickness => Tf;
 
         public double Webthinckness => Tw;
+
+        /// <summary>
+        /// Flange thickness, as the beam-to-beam connections name it.
+        /// </summary>
+        public double Depth => Tf;
 
         public double Rootradius => (section as FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0;
 

@@ -537,23 +537,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			var plap = GetNotChamferedPoints();
 			// An empty outline yields no solids.
 			if (plap == null || plap.Length==0) return solids.ToArray();
-			var midpoint = default(Vector3f);
-			// Faces sit half a thickness either side of the vertex average along Normal.
-			var point2 = ConvertPoint_2d_to_3d(plap.Aggregate((t1, t2) => t1 + t2) / plap.Length);
-			midpoint = (Vector3f)point2;
-			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null)); 
-			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
-			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint + Normal * Thickness / 2, Normal, null, null, null));
-			solids.Add(CreateFromPlanePoints(GetNotChamferedPoints(), null, midpoint - Normal * Thickness / 2, -Normal, null, null, null));
-			var point3d = GetCircle(7);
-			// Uses every second point of GetCircle(7), scaled by 0.15, as cylinder centres around
-			// MassCenter. The cylinders are twice the thickness long and start one thickness
-			// below, so they pass through the plate.
-			var tessarr = point3d.Take(point3d.Length-1).Where((t, x) => x % 2 == 0)
-			    .Select(t => ConvertPoint_2d_to_3d(t) * .15f).Select(t => CreateCylinder(0.05f, Thickness * 2, Normal, t + MassCenter - Normal * Thickness))
-			    .ToArray();
-			solids.AddRange(tessarr);
-
+			// The outline (plate-axis points about Position, the mid plane) moved from the bottom
+			// face through the thickness along Normal: both faces and a side face per edge.
+			var bottom = plap.Select(t => Bottomposition + ConvertPoint_2d_to_3d(t)).ToArray();
+			var isclose = bottom.Length > 1 && bottom[0].DistanceTo(bottom[bottom.Length - 1]) < 1e-9;
+			solids.Add(Solid.CreateExtrudeSolid(bottom, Normal, Thickness, isclose));
 			foreach (var item in solids)
 			{
 				if (item.EdgeCount == 0) continue;

@@ -43,13 +43,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
         public float H { get; set; }
 
 
-        protected override void CreateInner()
-        {
-        }
-
-        protected override void UpdateInner()
-        {
-        }
 
         public Frame Frame { get; set; }
         public Frame MainFrame { get; set; }

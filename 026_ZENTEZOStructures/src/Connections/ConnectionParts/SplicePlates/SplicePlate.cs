@@ -39,13 +39,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates
         internal Vector3d position { get; set; }
 
 
-        protected override void CreateInner()
-        {
-        }
-
-        protected override void UpdateInner()
-        {
-        }
 
         /// <summary>
         /// Gets or sets a top mode of plate

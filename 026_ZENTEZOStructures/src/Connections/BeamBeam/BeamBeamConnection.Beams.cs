@@ -1,0 +1,33 @@
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace ZENTEZO.Structures.Connections.BeamBeam
+{
+    // The beams and their sections under the names the beam-to-beam types use.
+    public partial class BeamBeamConnection
+    {
+        /// <summary>
+        /// The main beam (Frame1) and the secondary beam (Frame2), and their sections' sizes.
+        /// </summary>
+        public Frame Frame1 => MainBeam;
+
+        public Frame Frame2 => SubBeam;
+
+        public FrameProfileDetails Profile1 => new FrameProfileDetails(MainBeam?.Section);
+
+        public FrameProfileDetails Profile2 => new FrameProfileDetails(SubBeam?.Section);
+
+        /// <summary>
+        /// Limits the connection's parts are checked against.
+        /// </summary>
+        public BeamBeamConstraints GeneralConstraints1 { get; } = new BeamBeamConstraints();
+    }
+
+    /// <summary>
+    /// Limits of a beam-to-beam connection: WPerHP, the widest flange of the secondary beam an
+    /// angle is kept for (none until set).
+    /// </summary>
+    public class BeamBeamConstraints
+    {
+        public double WPerHP { get; set; } = double.MaxValue;
+    }
+}

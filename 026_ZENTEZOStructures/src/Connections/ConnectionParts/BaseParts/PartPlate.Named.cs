@@ -1,0 +1,29 @@
+using ZENTEZO.Graphics;
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
+{
+    // Named plates laid on a face of their member.
+    public partial class PartPlate
+    {
+        /// <summary>
+        /// Lays the plate on the face of its member given by NewPlane (else by its reference
+        /// side), its back face on that face: length along the member, starting lengthofset in
+        /// from the member's connected end, height across it, its middle heightofset off the
+        /// member's axis.
+        /// </summary>
+        protected void LayOnMemberFace(double length, double height, double lengthofset, double heightofset)
+        {
+            var frame = ReferenceFrame;
+            if (frame == null)
+                return;
+            var plane = NewPlane ?? frame.GetPlaneFromSide(ReferenceSide);
+            var atstart = IsConnectedAtStart(frame);
+            var end = atstart ? frame.DrawStart : frame.DrawEnd;
+            MainDirection = atstart ? frame.DirectionX : -frame.DirectionX;
+            Normal = plane.Normal.Normalize();
+            TopDirection = Normal.Cross(MainDirection).Normalize();
+            Position = plane.ClosestPointTo(end) + Normal * (Thickness / 2) + MainDirection * (lengthofset + length / 2) + TopDirection * heightofset;
+            SetPlatePoints(new Vector2d(-length / 2, -height / 2), new Vector2d(length / 2, -height / 2), new Vector2d(length / 2, height / 2), new Vector2d(-length / 2, height / 2));
+        }
+    }
+}
