@@ -19,6 +19,17 @@ namespace ZENTEZO.Structures.FrameArray
         public SplitProperties Properties { get; set; }
 
         /// <summary>
+        /// Distances along the member at which it is split (the splices' stations).
+        /// </summary>
+        public List<double> Stations { get; } = new List<double>();
+
+        public void Add(double station)
+        {
+            Stations.Add(station);
+            N = Stations.Count + 1;
+        }
+
+        /// <summary>
         /// The web ends of a column the split runs between, for the way the column's node is
         /// flipped: from the bottom of the web to its top, the other way round when the node is
         /// flipped about X.

@@ -1,3 +1,4 @@
+using Vector2 = System.Numerics.Vector2;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;

@@ -1,3 +1,4 @@
+using Vector2 = System.Numerics.Vector2;
 using ZENTEZO.Numerics;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.Connections.BeamSplices;
@@ -36,9 +37,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             // The inner plates exist only when EndPlateCreate is set. The End plate uses SB
             // material; the Start plate uses MB.
             var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
-            endplate1Matrix.Position = BeamSpliceGussetPosition.End;
+            endplate1Matrix.SplicePosition = BeamSpliceGussetPosition.End;
             var endplate2Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material };
-            endplate2Matrix.Position = BeamSpliceGussetPosition.Start;
+            endplate2Matrix.SplicePosition = BeamSpliceGussetPosition.Start;
 
             endplate1.Parts.Add(endplate1Matrix);
             endplate2.Parts.Add(endplate2Matrix);

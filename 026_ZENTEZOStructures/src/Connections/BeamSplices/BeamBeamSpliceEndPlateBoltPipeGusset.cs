@@ -1,3 +1,4 @@
+using Vector2 = System.Numerics.Vector2;
 using ZENTEZO.Numerics;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures.Connections.BeamSplices;
@@ -34,6 +35,16 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         public FrameArray.SplitInfo GussetSplit { get; set; }
         public float StartOfsetStep { get; set; }
 
+        /// <summary>
+        /// Outline of the gussets welded to the pipe plates, and their border offsets (the
+        /// second gusset's at its lower end).
+        /// </summary>
+        public ConnectionParts.BraceGussets.GussetCurveDescription gussetCurveSim1 { get; set; } = new ConnectionParts.BraceGussets.GussetCurveDescription();
+
+        public float BrdrPrtOfsetGusset { get; set; }
+
+        public float BrdrPrtOfsetGusset2 { get; set; }
+
         internal override void previewpropertycopy()
         {
 
@@ -55,9 +66,9 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             var endplate2 = new PartPlateFrameEndRadial();
             // The end plate diameter is 1.1 × the hull diameter, so 200 gives 220.
             var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material, Diameter = BaseProfileSB.HullDiameter * 1.1f };
-            endplate1Matrix.Position = BeamSpliceGussetPosition.End;
+            endplate1Matrix.SplicePosition = BeamSpliceGussetPosition.End;
             var endplate2Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileMB.Material, Diameter = BaseProfileMB.HullDiameter * 1.1f };
-            endplate2Matrix.Position = BeamSpliceGussetPosition.Start;
+            endplate2Matrix.SplicePosition = BeamSpliceGussetPosition.Start;
 
             endplate1.Parts.Add(endplate1Matrix);
             endplate2.Parts.Add(endplate2Matrix);

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     /// Base for joints between two frames, Beam1 and Beam2. Subclasses build their parts in
     /// SetPartsInner.
     /// </summary>
-    public abstract class BeamSpliceBase:Connection
+    public abstract partial class BeamSpliceBase:Connection
     {
 
 
@@ -62,6 +62,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             // beam.
             if (!beam1.ConnectionContains(this)) beam1.AddConnection(this);
             if (!beam2.ConnectionContains(this)) beam2.AddConnection(this);
+            Beam1 = beam1;
+            Beam2 = beam2;
+            ConnectionFrame = new[] { beam1, beam2 };
+            base.CreateConnection(beam1, beam2);
 
         }
 

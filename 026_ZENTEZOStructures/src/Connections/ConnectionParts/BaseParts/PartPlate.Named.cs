@@ -6,6 +6,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
     public partial class PartPlate
     {
         /// <summary>
+        /// The plate's material (a steel material; others are not kept).
+        /// </summary>
+        public Materials.FrameMaterial Material
+        {
+            get => PlateMaterial;
+            set => PlateMaterial = value as Materials.FrameSteelMaterial;
+        }
+
+        /// <summary>
         /// Lays the plate on the face of its member given by NewPlane (else by its reference
         /// side), its back face on that face: length along the member, starting lengthofset in
         /// from the member's connected end, height across it, its middle heightofset off the

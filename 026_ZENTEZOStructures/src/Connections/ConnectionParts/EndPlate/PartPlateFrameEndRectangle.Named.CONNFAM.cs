@@ -107,3 +107,41 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public bool IsfullWeld { get; set; }
     }
 }
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
+{
+    // End plates of the beam splices.
+    public partial class PartPlateFrameEndRectangle
+    {
+        /// <summary>
+        /// Distance of the bolt holes from the plate's side.
+        /// </summary>
+        public double HoleDistance { get; set; }
+    }
+
+    public partial class PartPlateFrameEndRadial
+    {
+        /// <summary>
+        /// The end of the splice the plate is on, its diameter (Width, the same), and the
+        /// distance of its bolt holes from its edge.
+        /// </summary>
+        public BeamSplices.BeamSpliceGussetPosition SplicePosition { get; set; }
+
+        public float Diameter { get; set; }
+
+        public float Width => Diameter;
+
+        public double HoleDistance { get; set; }
+
+        /// <summary>
+        /// Takes the sizes the user gave the other plate (the one this plate replaces).
+        /// </summary>
+        public void SetToOtherDetail(PartPlateFrameEndRadial other)
+        {
+            Thickness = other.Thickness;
+            PlateMaterial = other.PlateMaterial;
+            Diameter = other.Diameter;
+            HoleDistance = other.HoleDistance;
+        }
+    }
+}
