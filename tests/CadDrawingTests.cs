@@ -26,7 +26,9 @@ namespace Tests
             var column = new SteelColumn(new Vector3d(0, 0, 0.01), new Vector3d(0, 0, 3.01), hea, steel);
             structure.Frames.Add(column);
             column.Naming.PartName = "C1";
-            var plate = new PartPlate { Position = new Vector3d(0, 0, 0.01), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1) };
+            // The base plate (20 thick) under the column: its mid plane at 0, its top face at the
+            // column's foot (0.01).
+            var plate = new PartPlate { Position = new Vector3d(0, 0, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1) };
             plate.SetPlatePoints(new Vector2d(-0.2, -0.15), new Vector2d(0.2, -0.15), new Vector2d(0.2, 0.15), new Vector2d(-0.2, 0.15));
             plate.Thickness = 0.02f;
             plate.Naming = new NamingOption(plate) { PartName = "P1" };

@@ -44,6 +44,13 @@ namespace Tests
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
             Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(-10, 30, 3000 - 115.1)) < 1e-3);
             Assert.Empty(endplate.Cuts);
+            // Its drawing solid is its outline through its thickness, on the column side of the
+            // beam's end: x from -20 to 0, y from -60 to 60, z from 3000 - 140 to 3000 + 140.
+            var solid = Assert.Single(endplate.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()));
+            Assert.Equal(6, solid.Faces.Length);
+            var corners = solid.Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((-20d, -60d, 2860d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Min(p => p.Y), 6), System.Math.Round(corners.Min(p => p.Z), 6)));
+            Assert.Equal((0d, 60d, 3140d), (System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Max(p => p.Y), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
 
             // Column base with 2 x 2 M20 anchors: edge distance 1.5 x (20 + 2) = 33; the anchors
             // stand 33 outside the section (at 95 + 33 = 128 and 100 + 33 = 133), the plate's

@@ -62,7 +62,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// Localizable(true) only marks the property for designer localisation of its presentation; the
     /// stored float is unaffected.
     /// </summary>
-    [Localizable(true)] public float b { get => (float)FlangeWidth; set => FlangeWidth = value; }
+    [Localizable(true)] public float b { get; set; }
 
     [Localizable(true)] public float d { get; set; }
 
@@ -85,7 +85,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     [ReadOnly(true), Localizable(true)] public float Ss { get; set; }
 
-    // The base section's flange width, flange and web thickness are these sizes.
+    // The base section's flange and web thickness are these sizes.
     [Localizable(true)] public float tf { get => (float)tfs; set => tfs = value; }
 
     [Localizable(true)] public float tw { get => (float)WebThickness; set => WebThickness = value; }
