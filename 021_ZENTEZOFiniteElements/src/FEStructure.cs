@@ -25,10 +25,22 @@ namespace ZENTEZO.FiniteElements
     public partial class FeStructure : AutoSavable
     {       
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal FeStructure() { }
+        internal FeStructure() : this(new AnalysisOption(), false) { }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FeStructure(AnalysisOption analysisoption, bool mainstructure){}
+        public FeStructure(AnalysisOption analysisoption, bool mainstructure)
+        {
+            nodlar = new List<NodeFE>();
+            elements = new List<FiniteElement>();
+            shapes = new List<Shape>();
+            grouplist = new List<FiniteElementGroup>();
+            multielementgroup = new List<MultiElementGroup>();
+            groupelements = new List<FiniteElement>();
+            constarints = new List<Constraint>();
+            AnalysisOption = analysisoption;
+            MainStructure = mainstructure;
+            LoadManager = new LoadManager();
+        }
 
         /// <summary>
         /// Analiz tipi bilgisi

@@ -12,6 +12,12 @@ namespace ZENTEZO.FiniteElements
         public SparseMatrix MassMatrix { get; set; }
 
         /// <summary>
+        /// Which loads, with which factors, give the masses of the modal analysis (beside the
+        /// elements' own masses).
+        /// </summary>
+        public ZENTEZO.FiniteElements.Loads.LoadCases.Modals.MassSource MassSource { get; set; }
+
+        /// <summary>
         /// Factor the mass matrix was built with (unit conversion); results multiply it back.
         /// </summary>
         public double MassMatrixScaleFactor { get; set; } = 1;

@@ -137,17 +137,21 @@ namespace ZENTEZO.FiniteElements
 		/// <param name="loadcase">The static loadcase.</param>
 		/// <returns>The load vector.</returns>
 
-		public Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
+		public virtual Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
 		{
 
-			// Always returns a zero vector of six entries per node.
+			// Elements that carry no loads of their own give a zero vector of six entries per node.
 			return new Vector(this.NodeCount * 6);
 
 		}
 
 		public void CalculateLoadGlobalAndInsertGlobalLoad(LoadCaseStatic loadcase, double[] globaloads, LoadAddType? loadtype = null)
 		{
-
+			// The element's load vector added at its degrees of freedom (a restrained one, -1, takes nothing).
+			var load = CalculateLoadGlobal(loadcase);
+			var index = GetDisplacementIndex();
+			for (int i = 0; i < index.Length; i++)
+				if (index[i] >= 0) globaloads[index[i]] += load[i];
 		}
 
 		/// <summary>

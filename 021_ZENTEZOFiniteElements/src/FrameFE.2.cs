@@ -71,19 +71,19 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void CacheResult(LoadCase loadcase)
         {
-
+            sonuctut[loadcase] = new FrameResultStatic(this, loadcase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveResult(LoadCase loadcase)
         {
-
+            sonuctut.Remove(loadcase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ClearResults()
         {
-
+            sonuctut.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -95,13 +95,14 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal double GetAxialForce(LoadCase loadcase)
         {
-            return (double)default;
+            // Tension positive: the force the element's second node pulls it with along axis 1.
+            return GetEndForcesLocal(loadcase)[6];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal double GetCombinationAxialForce(LoadCombination combination)
         {
-            return (double)default;
+            return GetAxialForce(combination);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -146,13 +147,19 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Matrix GetTransformationMatrix()
         {
-            return (Matrix)default;
+            // Global to local for the twelve end values: the local axes (rows) on each block of three.
+            var r = LocalAxes();
+            var t = new Matrix(12);
+            for (int b = 0; b < 12; b += 3)
+                for (int i = 0; i < 3; i++)
+                    for (int j = 0; j < 3; j++) t[b + i, b + j] = r[i, j];
+            return t;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Matrix GetRotationMatrix()
         {
-            return (Matrix)default;
+            return LocalAxes();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

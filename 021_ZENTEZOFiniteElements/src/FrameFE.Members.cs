@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using MathNet.Numerics.LinearAlgebra;
@@ -68,18 +69,17 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
-        /// Local axes of a member from start to end: axis 1 along the member; for a vertical member
-        /// axis 2 is -Y (or +Y when it points down), else axis 2 lies in the vertical plane of the
-        /// member; axis 3 completes the right-handed set.
+        /// Local axes of a member from start to end: axis 1 along the member; axis 3 is the
+        /// section's depth direction, global Z turned square to the member (global X for a
+        /// vertical member); axis 2 = axis 3 x axis 1, so that bending about axis 2 is about the
+        /// section's major axis (M2, with I2) as the design checks read it.
         /// </summary>
         internal static void CalculateLocalAxes(Vector3d start, Vector3d end, out Vector3d x, out Vector3d y, out Vector3d z)
         {
             x = (end - start).Normalize();
-            if (x.X == 0 && x.Y == 0)
-                y = new Vector3d(0, -x.Z, 0);
-            else
-                y = new Vector3d(-x.X * x.Z, -x.Y * x.Z, x.X * x.X + x.Y * x.Y).Normalize();
-            z = x.Cross(y);
+            var up = Math.Abs(x.Z) > 0.999999 ? new Vector3d(1, 0, 0) : new Vector3d(0, 0, 1);
+            z = (up - x * up.Dot(x)).Normalize();
+            y = z.Cross(x);
         }
 
         /// <summary>

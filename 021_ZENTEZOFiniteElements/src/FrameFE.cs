@@ -87,6 +87,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Update()
         {
+            length = Length;
         }
 
 		#endregion Overrided Functions
@@ -573,7 +574,15 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
         {
-            return null;
+            // The weight per length (unit weight x area) over the whole element, downwards.
+            return new YayılıLoadsFrame(pattern, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.Automatic)
+            {
+                LoadValue1 = Malzeme.BirimHacimAgırlık * Section.A * Section.WeightScaler * scale,
+                LoadValue2 = Malzeme.BirimHacimAgırlık * Section.A * Section.WeightScaler * scale,
+                DistType = LoadDistanceType.Relatif,
+                LoadDistance1 = 0,
+                LoadDistance2 = 1,
+            };
         }
 
 		#endregion Loads
@@ -596,7 +605,7 @@ namespace ZENTEZO.FiniteElements
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int[] GetDisplacementIndex()
 		{
-			return null;
+			return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(node1.index, node2.index));
 		}
 
 		/// <summary>
@@ -630,13 +639,14 @@ namespace ZENTEZO.FiniteElements
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
         {
-            return null;
+            return ConvertStifnessLocalToGlobal(GetStiffnesMatrixLocal(loadcase, framebendingscale));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
         {
-            return null;
+            var t = GetTransformationMatrix();
+            return t.Transpose() * localmatrix * t;
         }
 
 		/// <summary>
@@ -645,7 +655,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetMassMatrix()
         {
-            return null;
+            return ConvertStifnessLocalToGlobal(GetMassMatrixLocal(true));
         }
 
         /// <summary>
@@ -654,7 +664,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
         {
-            return null;
+            return ConvertStifnessLocalToGlobal(GetGeometricMatrisLocal(loadcase, compressionscale));
         }
 
         /// <summary>
@@ -663,7 +673,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Matrix GetGeometricMatris(double bucklingforce, LoadCase loadcaseforstate)
         {
-            return null;
+            return ConvertStifnessLocalToGlobal(GetGeometricMatrisLocal(bucklingforce, loadcaseforstate));
         }
 
         /// <summary>
@@ -687,25 +697,63 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1f)
         {
-            return null;
+            GetCondensedLocal(loadcase, bendingsale, null, out var k, out _);
+            return k;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Matrix GetMassMatrixLocal(bool Isyayılıkütle)
         {
-            return null;
+            // Mass per length from the unit weight; distributed (consistent) or lumped at the ends.
+            double m = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Section.A * Section.WeightScaler, L = Length;
+            var mass = new Matrix(12);
+            if (!Isyayılıkütle)
+            {
+                foreach (var i in new[] { 0, 1, 2, 6, 7, 8 }) mass[i, i] = m * L / 2;
+                return mass;
+            }
+            void put(int[] dofs, double[,] values, double factor)
+            {
+                for (int i = 0; i < dofs.Length; i++)
+                    for (int j = 0; j < dofs.Length; j++) mass[dofs[i], dofs[j]] += values[i, j] * factor;
+            }
+            var axial = new double[,] { { 2, 1 }, { 1, 2 } };
+            put(new[] { 0, 6 }, axial, m * L / 6);
+            put(new[] { 3, 9 }, axial, m * L / 6 * (Section.I2 + Section.I3) / Section.A);
+            double[,] bend(int sign)
+            {
+                double a = 22 * L * sign, b = 13 * L * sign;
+                return new double[,] { { 156, a, 54, -b }, { a, 4 * L * L, b, -3 * L * L }, { 54, b, 156, -a }, { -b, -3 * L * L, -a, 4 * L * L } };
+            }
+            put(new[] { 1, 5, 7, 11 }, bend(1), m * L / 420);
+            put(new[] { 2, 4, 8, 10 }, bend(-1), m * L / 420);
+            return mass;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Matrix GetGeometricMatrisLocal(LoadCase loadcase, double normalforcescale = 1)
         {
-            return null;
+            return GetGeometricMatrisLocal(GetAxialForce(loadcase) * normalforcescale, loadcase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Matrix GetGeometricMatrisLocal(double T, LoadCase loadcaseforstate)
         {
-            return null;
+            // Geometric stiffness of the axial force T (tension positive) for the transverse displacements.
+            double L = Length;
+            var kg = new Matrix(12);
+            double[,] block(int sign)
+            {
+                double a = 3 * L * sign;
+                return new double[,] { { 36, a, -36, a }, { a, 4 * L * L, -a, -L * L }, { -36, -a, 36, -a }, { a, -L * L, -a, 4 * L * L } };
+            }
+            foreach (var (dofs, sign) in new[] { (new[] { 1, 5, 7, 11 }, 1), (new[] { 2, 4, 8, 10 }, -1) })
+            {
+                var values = block(sign);
+                for (int i = 0; i < 4; i++)
+                    for (int j = 0; j < 4; j++) kg[dofs[i], dofs[j]] = values[i, j] * T / (30 * L);
+            }
+            return kg;
         }
 
         /// <summary>
@@ -723,7 +771,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetBucklingForce(LoadCase loadcase, FrameStateStiffnes statestifnes)
         {
-            return 0;
+            return GetAxialForce(loadcase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -741,7 +789,11 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Matrix CreateGlobalToLocalMatrix6x6()
         {
-            return null;
+            var r = LocalAxes();
+            var t = new Matrix(6);
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++) t[i, j] = t[i + 3, j + 3] = r[i, j];
+            return t;
         }
 
         #endregion GetMatrix
@@ -812,23 +864,10 @@ namespace ZENTEZO.FiniteElements
             }
             else
             {
-                Vector vector = new Vector(12);
-
-                // Node1's equation numbers fill the vector first, then Node2's. The two nodes
-                // together must not list more than 12 numbers, the size of the vector.
-                int i = 0;
-                foreach (int v in node1.index)
-                {
-                    vector[i] = loadcase.GetDisplacment()[v];
-                    i++;
-                }
-                foreach (int v in node2.index)
-                {
-                    vector[i] = loadcase.GetDisplacment()[v];
-                    i++;
-                }
-
-                return vector;
+                // Node1's six displacements, then Node2's (global; a restrained one, -1, is 0), turned
+                // into the element's local axes.
+                var vector = loadcase.GetDisplacment(GetDisplacementIndex());
+                return GetTransformationMatrix() * vector;
             }
         }
 
@@ -848,9 +887,14 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameResult GetResult(LoadCase loadcase, float bendingscale = 1, bool iscalculateforce = true)
         {
-            FrameResult strs = new Results.FrameResultStatic(this, loadcase);
-
-            return strs;
+            // One result per case, kept until the element's results are cleared; a response spectrum
+            // case gives its envelope of the modes.
+            if (!sonuctut.TryGetValue(loadcase, out var result))
+            {
+                result = loadcase is LoadCaseResponseSpectrum spectrum ? (FrameResult)new FrameResultResponceSpectrum(this, spectrum) : new Results.FrameResultStatic(this, loadcase);
+                sonuctut[loadcase] = result;
+            }
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -865,13 +909,24 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Matrix CreateGlobalToLocalMatrix()
         {
-            return null;
+            return GetTransformationMatrix();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Matrix CreateNodeToGraphicPointMatrix(Vector3d? Startofset, Vector3d? Endofset)
         {
-            return null;
+            // Node forces to the forces at the offset end points: each end's moments take the arm of its offset.
+            var t = new Matrix(12);
+            for (int i = 0; i < 12; i++) t[i, i] = 1;
+            foreach (var (offset, start) in new[] { (Startofset, 0), (Endofset, 6) })
+            {
+                if (offset == null) continue;
+                var o = offset.Value;
+                t[start + 3, start + 1] = -o.Z; t[start + 3, start + 2] = o.Y;
+                t[start + 4, start + 0] = o.Z; t[start + 4, start + 2] = -o.X;
+                t[start + 5, start + 0] = -o.Y; t[start + 5, start + 1] = o.X;
+            }
+            return t;
         }
 
         #endregion Methods

@@ -73,6 +73,11 @@ namespace ZENTEZO.FiniteElements
         /// Radians in one degree.
         /// </summary>
         public const double Radian = Math.PI / 180.0;
+
+        /// <summary>
+        /// Gravitational acceleration (m/s²), turning weights into masses.
+        /// </summary>
+        public const double Gravity = 9.81;
     }
 
     /// <summary>

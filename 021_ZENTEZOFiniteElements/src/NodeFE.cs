@@ -53,12 +53,13 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeFE(Vector3d position)
         {
+            Position = position;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeFE CreateCopy()
         {
-            return null;
+            return new NodeFE(Position) { Restraint = Restraint?.CreateCopy(), PhsicalNodeId = PhsicalNodeId, BlockId = BlockId, DiyaframId = DiyaframId };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,39 +85,52 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<NodeLoad> GetNodeLoadsFromCases(LoadCase loadcase)
         {
-            return null;
+            return loadsdict != null && loadsdict.TryGetValue(loadcase, out var loads) ? loads : new List<NodeLoad>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeLoad[] GetAllLoads()
         {
-            return null;
+            return loadsdict == null ? new NodeLoad[0] : loadsdict.Values.SelectMany(x => x).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsLoadExist()
         {
-            return true;
+            return loadsdict != null && loadsdict.Values.Any(x => x.Count > 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddLoadsInternal(params NodeLoad[] loads)
         {
+            if (loadsdict == null) loadsdict = new Dictionary<LoadCase, List<NodeLoad>>();
+            foreach (var load in loads)
+            {
+                if (!loadsdict.TryGetValue(load.LoadPattern, out var list))
+                    loadsdict[load.LoadPattern] = list = new List<NodeLoad>();
+                list.Add(load);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddLoad(params NodeLoad[] loads)
         {
+            AddLoadsInternal(loads);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddLoad(NodeLoad load)
         {
+            AddLoadsInternal(load);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveLoad(params NodeLoad[] loads)
         {
+            if (loadsdict == null) return;
+            foreach (var load in loads)
+                if (loadsdict.TryGetValue(load.LoadPattern, out var list))
+                    list.Remove(load);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,13 +147,18 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector GetDisplacement(LoadCase loadcase)
         {
-            return null;
+            // Displacements of the node's six degrees of freedom; a restrained one (-1) stays 0.
+            var all = loadcase.GetDisplacment();
+            var disp = new Vector(6);
+            for (int i = 0; i < 6; i++)
+                if (index[i] >= 0) disp[i] = all[index[i]];
+            return disp;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector GetDisplacement(LoadCombination loadcase)
         {
-            return null!;
+            return GetDisplacement((LoadCase)loadcase);
         }
 
         public FiniteElement[] ConnectedElement
@@ -147,7 +166,7 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return ConnectedElemenets?.OfType<FiniteElement>().ToArray() ?? new FiniteElement[0];
             }
         }
 
@@ -192,7 +211,19 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double[] GetReactionForces(LoadCase loadcase, bool eliminatefoundation = false)
         {
-            return null;
+            // The forces the node's elements take from it (global axes) less the loads put on it.
+            var reactions = new double[6];
+            foreach (var frame in ConnectedElement.OfType<FrameFE>())
+            {
+                var forces = frame.GetEndForcesGlobal(loadcase);
+                int start = frame.Node1 == this ? 0 : 6;
+                for (int i = 0; i < 6; i++) reactions[i] += forces[start + i];
+            }
+            var applied = new double[6];
+            foreach (var load in GetNodeLoadsFromCases(loadcase).OfType<NodePointLoad>())
+                load.AddTo(applied, new[] { 0, 1, 2, 3, 4, 5 });
+            for (int i = 0; i < 6; i++) reactions[i] -= applied[i];
+            return reactions;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,7 +255,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null!;
+            return "Node " + NodeId + " " + Position;
         }
     }
 }

@@ -20,24 +20,27 @@ namespace ZENTEZO.FiniteElements.Results
 		/// </summary>
 		[NonSerialized]
 		public float bendingscale;
-		public FrameFE Frame { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] protected set { } }
+		public FrameFE Frame { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
 		/// <summary>
 		/// Framein ilk arabağlandığı grup
 		/// </summary>
-		public FrameGroup FrameGroup { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] protected set { } }
+		public FrameGroup FrameGroup { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
 
 		/// <summary>
 		/// Start noktasındaki deplasman(global eksendeki koordinatlar)
 		/// </summary>
-		public Vector StartEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+		public Vector StartEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get; protected internal set; }
 		/// <summary>
 		/// End noktasındaki deplasman (global eksendeki koordinatlar)
 		/// </summary>
-		public Vector EndEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+		public Vector EndEndDisp { [MethodImpl(MethodImplOptions.NoInlining)] get; protected internal set; }
 
-		public Vector StartEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+		/// <summary>
+		/// End forces (local axes) the start and end nodes put on the frame.
+		/// </summary>
+		public Vector StartEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get; protected set; }
 
-		public Vector EndEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+		public Vector EndEndForce { [MethodImpl(MethodImplOptions.NoInlining)] get; protected set; }
 
 		/// <summary>
 		/// Array form of the single-point conversion below. Each displacement is paired with the

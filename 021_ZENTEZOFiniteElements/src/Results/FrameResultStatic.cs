@@ -15,6 +15,13 @@ namespace ZENTEZO.FiniteElements.Results
 			: base(null, element as FrameFE)
 		{
 			this.LoadCase = loadcase;
+			var forces = new Vector(Frame.GetEndForcesLocal(loadcase));
+			StartEndForce = new Vector(6);
+			EndEndForce = new Vector(6);
+			System.Array.Copy(forces.Data, 0, StartEndForce.Data, 0, 6);
+			System.Array.Copy(forces.Data, 6, EndEndForce.Data, 0, 6);
+			StartEndDisp = Frame.Node1.GetDisplacement(loadcase);
+			EndEndDisp = Frame.Node2.GetDisplacement(loadcase);
 		}
 
 		/// <summary>
@@ -23,17 +30,20 @@ namespace ZENTEZO.FiniteElements.Results
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CopyNodeResults(FrameResult target)
 		{
+			target.StartEndDisp = target.Frame.Node1 == Frame.Node1 ? StartEndDisp : target.StartEndDisp;
+			target.EndEndDisp = target.Frame.Node2 == Frame.Node2 ? EndEndDisp : target.EndEndDisp;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Vector CalculateForceAtRelativeDistance(double relativedistance)
 		{
-			return null;
+			return Frame.GetInternalForces(LoadCase, relativedistance * Frame.Length);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void CalculateForceAtRelativeDistance(double relativedistance, Vector res)
 		{
+			CalculateForceAtRelativeDistance(relativedistance).CopyTo(res, 0);
 		}
 
 		public override Vector CalculateForceAtDistance(double LenghtFromStart)
@@ -62,7 +72,16 @@ namespace ZENTEZO.FiniteElements.Results
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Vector CalculteDisplacementAtRelativeDistance(double relativedistance, DisplacementType type)
 		{
-			return null;
+			// Local displacements along the frame; relative to the frame ends, the chord between the
+			// displaced ends is taken off.
+			var disp = Frame.GetLocalDisplacementAt(LoadCase, relativedistance * Frame.Length);
+			if (type == DisplacementType.RelativeToFrameEnds)
+			{
+			    var start = Frame.GetLocalDisplacementAt(LoadCase, 0);
+			    var end = Frame.GetLocalDisplacementAt(LoadCase, Frame.Length);
+			    for (int i = 0; i < 3; i++) disp[i] -= start[i] + (end[i] - start[i]) * relativedistance;
+			}
+			return disp;
 		}
 
 		public override Vector CalculteDisplacementAtDistance(double LenghtFromStart, DisplacementType type)

@@ -19,7 +19,9 @@ namespace ZENTEZO.FiniteElements.Solvers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ResultEigen(EigenResult res,int size)
         {
-
+            e = res.EigenValues;
+            eigenvectors = res.EigenVectors;
+            res.CalculateData(out w, out T, out f);
         }
 
         /// <summary>
@@ -28,6 +30,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         public int Result { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createdata() {
+
         }
     }
 }

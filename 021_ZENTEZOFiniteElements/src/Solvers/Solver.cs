@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -40,6 +43,9 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// clears it.
         /// </summary>
         public static bool Hata { get; set; }
+        private readonly FeStructure yapı;
+        private SparseMatrix StiffnessMatrix;
+        private int? zeropivotnode;
         private void ControlCancel()
         {
             
@@ -63,18 +69,74 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         public Solver(FeStructure yapı)
         {
+            this.yapı = yapı;
         }
         public void PreSolve()
         {
+            // Mesh and numbering, the elements' automatic loads (self weight) made anew, then one
+            // equation for each free degree of freedom of the nodes the elements use.
+            yapı.PrepeareStructure();
+            yapı.CreateNodeConnectedElements();
+            var elements = yapı.GetElementsAll();
+            foreach (var element in elements)
+            {
+                element.PrepeareElement();
+                if (element is FrameFE frame)
+                {
+                    frame.ClearResults();
+                    frame.Loadlist.RemoveAll(l => l.LoadAddType == LoadAddType.Automatic && l.LoadPattern != null && (l.LoadPattern.AutomaticSelfWeight.ValueX | l.LoadPattern.AutomaticSelfWeight.ValueY | l.LoadPattern.AutomaticSelfWeight.ValueZ));
+                }
+            }
+            foreach (var loadcase in yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>())
+                loadcase.CreateAutomaticLoad(yapı);
+            var freedoms = new List<FreedomType>();
+            foreach (var node in yapı.Nodes)
+            {
+                node.index = new[] { -1, -1, -1, -1, -1, -1 };
+                if (node.ConnectedElemenets == null || node.ConnectedElemenets.Count == 0) continue;
+                var restraint = node.Restraint?.ToBoolArray() ?? new bool[6];
+                for (int i = 0; i < 6; i++)
+                {
+                    if (restraint[i]) continue;
+                    node.index[i] = freedoms.Count;
+                    freedoms.Add((FreedomType)i);
+                }
+            }
+            yapı.FreedomInfo = freedoms.ToArray();
+            bilinmeyensayısı = yapı.bilinmeyensayısı = freedoms.Count;
+            StiffnessMatrix = null;
         }
         public void CreateSolverAndStifness()
         {
-            
+            if (StiffnessMatrix != null) return;
+            LoadCase.LoadCaseList.Clear();
+            LoadCase.LoadCasesDisplacement.Clear();
+            PreSolve();
+            RaiseCallBack("Rijitlik matrisi");
+            StiffnessMatrix = SetStifnessMatrix();
+            StaticSolver = new StaticSolver(this, yapı, bilinmeyensayısı)
+            {
+                PardisoSolver = new Pardiso(MatrixType.ComplexSymmetric, StiffnessMatrix, null)
+            };
         }
         public void DetectBucklingLength()
         {
             
         }
+        /// <summary>
+        /// The structure being solved.
+        /// </summary>
+        public FeStructure Structure => yapı;
+
+        /// <summary>
+        /// Stiffness matrix of the free degrees of freedom (built by CreateSolverAndStifness).
+        /// </summary>
+        public SparseMatrix GetStiffnessMatrix()
+        {
+            CreateSolverAndStifness();
+            return StiffnessMatrix;
+        }
+
         public void SolveNonlinear(LoadCase[] cases)
         {
         }
@@ -87,7 +149,9 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// </summary>
         public void SolveLinearStatic(LoadCase[] cases, out int? zeropivotnodenumber)
         {
-            zeropivotnodenumber = null;
+            CreateSolverAndStifness();
+            zeropivotnodenumber = zeropivotnode;
+            StaticSolver.SolveLinearStatic(cases);
         }
         private void testlinkerror(out double displacementerror, out double rotationerror)
         {
@@ -96,18 +160,42 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         public void SolveModal(LoadCaseModal[] modalcases)
         {
-            
+            CreateSolverAndStifness();
+            setmass(modalcases);
+            foreach (var modalcase in modalcases)
+            {
+                RaiseCallBack("Mod: " + modalcase.Name);
+                if (yapı.AnalysisOption.ModalMethod == ModalSolver.Eigen)
+                    SolveModaleigen(modalcase);
+                else
+                    modalcase.Results = SolveRitzModal(modalcase);
+                if (IsMassYeterli(modalcase, modalcase.Results, out double masstotalx, out double masstotaly, out double masstotalz))
+                    ModalCaseResult.CalculateMassRatio(yapı, modalcase.Results, masstotalx, masstotaly, masstotalz, bilinmeyensayısı, yapı.FreedomInfo, yapı.MassMatrix, yapı.MassMatrixScaleFactor);
+            }
         }
         private void setmass(LoadCaseModal[] modalcases)
         {
-            
+            // The masses of the elements and of the mass source's loads, in one matrix of the free degrees
+            // of freedom.
+            yapı.MassSource?.CalculateAndCreateMassAddedLoadCase(yapı);
+            yapı.MassMatrix = SetMassMatrix2(true);
         }
         private bool isnodetutulu(NodeFE node, int controltip)
         {
-            return true;
+            // Whether the node's degree of freedom of the given type is restrained (or unused).
+            return node.index == null || node.index[controltip] < 0;
         }
         private void SolveModaleigen(LoadCaseModal modalcase)
         {
+            var eigen = SolveGeneralized(StiffnessMatrix, yapı.MassMatrix);
+            var result = new ResultEigen(eigen, bilinmeyensayısı);
+            var modes = new ModalCaseResult[result.e.Length];
+            for (int i = 0; i < modes.Length; i++)
+            {
+                modes[i] = new ModalCaseResult { Name = modalcase.Name + " " + (i + 1) };
+                writemoderesults(result, modes[i], i);
+            }
+            modalcase.Results = modes;
         }
         /// <summary>
         /// Outputs the total modal mass along X, Y and Z; the result states whether the mass is
@@ -115,10 +203,18 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// </summary>
         private bool IsMassYeterli(LoadCaseModal modalload, ModalCaseResult[] cases, out double masstotalx, out double masstotaly, out double masstotalz)
         {
-            masstotalx = 0;
-            masstotaly = 0;
-            masstotalz = 0;
-            return true;
+            // Total mass moving with a unit ground displacement in X, Y and Z (rᵀ M r).
+            var m = yapı.MassMatrix;
+            double total(FreedomType dir)
+            {
+                var r = yapı.FreedomInfo.Select(f => f == dir ? 1.0 : 0).ToArray();
+                var mr = m * r;
+                return r.Zip(mr, (a, b) => a * b).Sum() * yapı.MassMatrixScaleFactor;
+            }
+            masstotalx = total(FreedomType.Dx);
+            masstotaly = total(FreedomType.Dy);
+            masstotalz = total(FreedomType.Dz);
+            return masstotalx > 0 && masstotaly > 0 && masstotalz > 0 && cases != null && cases.Length > 0;
         }
         /// <summary>
         /// Chooses which nodes contribute mass: all of them, only the normal ones, or only the
@@ -127,27 +223,65 @@ namespace ZENTEZO.FiniteElements.Solvers
         public enum masscreationmode { All, OnlyNormal, OnlyMassless }
         private ModalCaseResult[] SolveRitzModal(LoadCaseModal modalcase)
         {
-            return null;
+            return new RitzSolver().SolveRitz(this, yapı, modalcase, StiffnessMatrix, StaticSolver);
         }
-        private void writemoderesults(ResultEigen eigenresult, EigenResult result, int index)
+        private void writemoderesults(ResultEigen eigenresult, ModalCaseResult result, int index)
         {
-            
+            result.Eigenvalue = eigenresult.e[index];
+            result.AngularFrequency = eigenresult.w[index];
+            result.Frequency = eigenresult.f[index];
+            result.Period = eigenresult.T[index];
+            result.e_vectors = eigenresult.eigenvectors[index];
         }
         public void SolveBuckling(LoadCaseBuckling[] buckcases)
         {
-            
+            // The static cases of the combinations first (for the axial forces), then the eigen problem.
+            CreateSolverAndStifness();
+            var unsolved = buckcases.SelectMany(b => b.Combination.LoadCases).Where(c => c.GetDisplacment() == null).Distinct().ToArray();
+            StaticSolver.SolveLinearStatic(unsolved);
+            LinearBucklingsolver.SolveBuckling(yapı, StiffnessMatrix, buckcases);
         }
         private SparseMatrix SetBucklingMatrix(LoadCombination loadcase)
         {
-            return null;
+            return Assemble(yapı.GetElementsAll(), bilinmeyensayısı, e => e.GetGeometricMatris(loadcase));
         }
         private SparseMatrix SetMassMatrix2(bool usezmass)
         {
-            return null;
+            // Element masses (distributed) and the node masses of the mass source (lumped).
+            var rows = NewRows(bilinmeyensayısı);
+            foreach (var element in yapı.GetElementsAll())
+                InsertMatrix(element.GetMassMatrix(), rows, element.GetDisplacementIndex());
+            foreach (var node in yapı.Nodes)
+                for (int i = 0; i < 6; i++)
+                {
+                    if (isnodetutulu(node, i) || node.Mass[i] == 0 || (!usezmass && i == (int)FreedomType.Dz)) continue;
+                    rows[node.index[i]].TryGetValue(node.index[i], out double v);
+                    rows[node.index[i]][node.index[i]] = v + node.Mass[i];
+                }
+            return ToSparse(rows);
         }
         private SparseMatrix SetStifnessMatrix()
         {
-            return null;
+            var rows = NewRows(bilinmeyensayısı);
+            foreach (var element in yapı.GetElementsAll())
+                InsertMatrix(element.GetStiffnesMatrix(null, 1), rows, element.GetDisplacementIndex());
+            for (int i = 0; i < bilinmeyensayısı; i++)
+                if (!rows[i].ContainsKey(i)) rows[i][i] = 0;
+            var matrix = ToSparse(rows);
+            SetSpringStifness(matrix);
+            // A degree of freedom nothing stiffens is held (its node is reported as the zero pivot).
+            zeropivotnode = null;
+            foreach (var node in yapı.Nodes)
+                for (int i = 0; i < 6; i++)
+                {
+                    if (isnodetutulu(node, i)) continue;
+                    int d = node.index[i];
+                    int k = Array.IndexOf(matrix.indices, d, matrix.pointerB[d], matrix.pointerE[d] - matrix.pointerB[d]);
+                    if (matrix.matdata[k] != 0) continue;
+                    matrix.matdata[k] = 1;
+                    zeropivotnode = zeropivotnode ?? node.NodeId;
+                }
+            return matrix;
         }
         /// <summary>
         /// Adds an element matrix into the global sparse matrix using the element's
@@ -155,18 +289,49 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// </summary>
         private void InsertMatrix(Matrix matrix, SparseMatrix globalmatrix, int[] kod)
         {
+            // Added at the entries the sparse pattern already holds (an element of the same nodes).
+            for (int i = 0; i < kod.Length; i++)
+            {
+                int row = kod[i];
+                if (row < 0) continue;
+                for (int j = 0; j < kod.Length; j++)
+                {
+                    if (kod[j] < 0 || matrix[i, j] == 0) continue;
+                    int k = Array.IndexOf(globalmatrix.indices, kod[j], globalmatrix.pointerB[row], globalmatrix.pointerE[row] - globalmatrix.pointerB[row]);
+                    if (k >= 0) globalmatrix.matdata[k] += matrix[i, j];
+                }
+            }
         }
         private void SetSpringStifness(SparseMatrix matrix)
         {
-            
+            // The nodes' rotational springs about X and Y, on the diagonal.
+            foreach (var node in yapı.Nodes)
+                foreach (var (dof, spring) in new[] { (FreedomType.Rx, node.XRotationSpring), (FreedomType.Ry, node.YRotationSpring) })
+                {
+                    if (spring == 0 || isnodetutulu(node, (int)dof)) continue;
+                    var m = new Matrix(1);
+                    m[0, 0] = spring;
+                    InsertMatrix(m, matrix, new[] { node.index[(int)dof] });
+                }
         }
-        private double[][] SetForceMatrix(LoadCaseStatic[] cases, FiniteElement[] elements)
+        internal double[][] SetForceMatrix(LoadCaseStatic[] cases, FiniteElement[] elements)
         {
-            return null;
+            // One load vector per case: the elements' loads and the node loads.
+            var result = new double[cases.Length][];
+            for (int i = 0; i < cases.Length; i++)
+            {
+                result[i] = new double[bilinmeyensayısı];
+                cases[i].CalculateLoadVector(yapı, elements, result[i]);
+                foreach (var node in yapı.Nodes)
+                    node.CalculateLoadVector(yapı, cases[i], result[i]);
+            }
+            return result;
         }
         public void EndSolver()
         {
-            
+            StaticSolver?.Destroy();
+            StaticSolver = null;
+            StiffnessMatrix = null;
         }
     }
 }

@@ -38,6 +38,19 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         public void SolveLinearStatic(LoadCase[] staticcases, bool assingresultloadcasedisp = false, MassSource masssource = null)
         {
+            // Each static case solved in turn (combinations are read from their cases' results); the
+            // displacements go to the case and, one column per case, to the structure.
+            var solved = staticcases.Where(c => !(c is LoadCombination)).ToArray();
+            foreach (var loadcase in solved)
+                SolveLinearStaticInner(loadcase, assingresultloadcasedisp, masssource);
+            var all = LoadCase.LoadCaseList;
+            Structure.DisplacementVector = new double[DispNumber, all.Count];
+            for (int j = 0; j < all.Count; j++)
+            {
+                all[j].CalculatedCombinationNumber = j + 1;
+                var disp = all[j].GetDisplacment();
+                for (int i = 0; i < DispNumber; i++) Structure.DisplacementVector[i, j] = disp[i];
+            }
         }
         private void SolveLinearStaticInner(LoadCase staticcases, bool assingresultloadcasedisp = false, MassSource masssource = null)
         {
@@ -48,6 +61,20 @@ namespace ZENTEZO.FiniteElements.Solvers
                 // were modified.
                 PardisoSolver = new Pardiso(MatrixType.ComplexSymmetric, UpdateStiffnesMatrixForFrameLimit(staticcases), null);
             }
+            MainSolver.RaiseCallBack("Statik: " + staticcases.Name);
+            var loads = new double[DispNumber];
+            if (staticcases is AccelerationLoad acceleration)
+                acceleration.CalculateLoadVector(Structure, masssource, Structure.Nodes, null, loads);
+            else if (staticcases is LoadCaseStatic loadcase)
+                loads = MainSolver.SetForceMatrix(new[] { loadcase }, Structure.GetElementsAll())[0];
+            else
+                staticcases.CalculateLoadVector(Structure, Structure.GetElementsAll(), loads);
+            var displacement = new double[DispNumber];
+            PardisoSolver.Solve(loads, displacement);
+            staticcases.SetDisplacement(displacement);
+            LoadCase.LoadCasesDisplacement[staticcases] = displacement;
+            LoadCase.CurrenLoadCaseDisplacement = displacement;
+            if (!LoadCase.LoadCaseList.Contains(staticcases)) LoadCase.LoadCaseList.Add(staticcases);
         }
 
         /// <summary>
@@ -183,7 +210,7 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         private SparseMatrix UpdateStiffnesMatrixForFrameLimit(LoadCase loadcase)
         {
-            return null;
+            return MainSolver.RebuildStiffnessMatrix();
         }
        
         /// <summary>

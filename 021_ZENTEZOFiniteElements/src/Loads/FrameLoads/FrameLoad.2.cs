@@ -43,6 +43,15 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         internal abstract void CalculateLoadLocal(FrameFE frame, Vector res);
 
         /// <summary>
+        /// The load on the element as one piece in its local axes (FrameFE.GetLoadPieces); null
+        /// for a load that gives none.
+        /// </summary>
+        internal virtual FrameLoadPiece GetLocalPiece(FrameFE frame)
+        {
+            return null;
+        }
+
+        /// <summary>
         /// As above, for the state of the given case; by default the state does not change the load.
         /// </summary>
         public virtual void CalculateLoadLocal(FrameFE frame, LoadCaseBase stateparent, Vector res)

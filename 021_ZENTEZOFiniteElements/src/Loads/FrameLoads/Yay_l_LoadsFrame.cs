@@ -1,3 +1,4 @@
+using System;
 using ZENTEZO.FiniteElements.Groups;
 using CoreApi;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -29,7 +30,8 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         public YayılıLoadsFrame(LoadCaseStatic pattern, LoadType tip, YayılıLoadDirection direction, LoadAddType addtype)
             :base(pattern, addtype)
         {
-
+            LoadType = tip;
+            Direction = direction;
         }
 
         public float LoadDistance1 { get; set; }
@@ -62,30 +64,90 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
         internal override ZENTEZO.Numerics.LinearAlgebra.Vector CalculateLoadsOnPoint(FrameFE frame, double DistanceFromStartpoint)
         {
-            return null;
+            // Intensity (local, per length) at the distance; zero outside the loaded part.
+            var piece = GetLocalPiece(frame);
+            var q = DistanceFromStartpoint < piece.Start || DistanceFromStartpoint > piece.End ? new double[6] : piece.At(DistanceFromStartpoint);
+            return new ZENTEZO.Numerics.LinearAlgebra.Vector(q);
         }
 
         internal override double[] GetCriticalRelativeDistance(double relativeadım)
         {
-            return null;
+            return DistType == LoadDistanceType.Relatif ? new double[] { LoadDistance1, LoadDistance2 } : new double[0];
         }
 
         /// <summary>
-        /// A global load is routed whole to a single axis slot picked by Direction; the other two
-        /// slots of each end get zero.
+        /// A global load split onto the element's local axes: the direction (X, Y, Z; Gravity is
+        /// -Z) seen in local axes; a projected load is given per length of the element projected
+        /// square to its direction.
         /// </summary>
         internal void SplitGlobalLoadToLocalLoad(FrameFE frame, double load1, double load2, out double axis1value1, out double axis2value1, out double axis3value1, out double axis1value2, out double axis2value2, out double axis3value2)
         {
-            // Example: Direction Y with load1 = 5 and load2 = 8 gives axis2value1 = 5 and
-            // axis2value2 = 8, and every other output is 0.
-            axis1value1 = this.Direction == YayılıLoadDirection.X ? load1 : 0;
-            axis2value1 = this.Direction == YayılıLoadDirection.Y ? load1 : 0;
-            axis3value1 = this.Direction == YayılıLoadDirection.Z ? load1 : 0;
-            axis1value2 = this.Direction == YayılıLoadDirection.X ? load2 : 0;
-            axis2value2 = this.Direction == YayılıLoadDirection.Y ? load2 : 0;
-            axis3value2 = this.Direction == YayılıLoadDirection.Z ? load2 : 0;
+            var d = GlobalDirection(Direction);
+            var axes = frame.LocalAxes();
+            var local = new double[3];
+            for (int i = 0; i < 3; i++) local[i] = axes[i, 0] * d.X + axes[i, 1] * d.Y + axes[i, 2] * d.Z;
+            double scale = 1;
+            if (Direction == YayılıLoadDirection.XProjected || Direction == YayılıLoadDirection.YProjected || Direction == YayılıLoadDirection.ZProjected || Direction == YayılıLoadDirection.GravityProjected)
+                scale = Math.Sqrt(Math.Max(0, 1 - local[0] * local[0]));
+            axis1value1 = load1 * local[0] * scale;
+            axis2value1 = load1 * local[1] * scale;
+            axis3value1 = load1 * local[2] * scale;
+            axis1value2 = load2 * local[0] * scale;
+            axis2value2 = load2 * local[1] * scale;
+            axis3value2 = load2 * local[2] * scale;
+        }
 
+        internal static ZENTEZO.Graphics.Vector3d GlobalDirection(YayılıLoadDirection direction)
+        {
+            switch (direction)
+            {
+                case YayılıLoadDirection.X:
+                case YayılıLoadDirection.XProjected: return new ZENTEZO.Graphics.Vector3d(1, 0, 0);
+                case YayılıLoadDirection.Y:
+                case YayılıLoadDirection.YProjected: return new ZENTEZO.Graphics.Vector3d(0, 1, 0);
+                case YayılıLoadDirection.Z:
+                case YayılıLoadDirection.ZProjected: return new ZENTEZO.Graphics.Vector3d(0, 0, 1);
+                default: return new ZENTEZO.Graphics.Vector3d(0, 0, -1);
+            }
+        }
 
+        /// <summary>
+        /// Start and end of the loaded part, in real distances from the element's first node.
+        /// </summary>
+        void GetDistances(FrameFE frame, out double start, out double end)
+        {
+            double L = frame.Length, scale = DistType == LoadDistanceType.Relatif ? L : 1;
+            start = Math.Max(0, Math.Min(LoadDistance1, LoadDistance2) * scale);
+            end = Math.Min(L, Math.Max(LoadDistance1, LoadDistance2) * scale);
+        }
+
+        /// <summary>
+        /// The load as a local piece of one component (axis 0-2; a moment load takes the moment
+        /// component about that axis).
+        /// </summary>
+        FrameLoadPiece CreatePiece(FrameFE frame, int axis, double value1, double value2)
+        {
+            GetDistances(frame, out double start, out double end);
+            var piece = new FrameLoadPiece { Start = start, End = end };
+            int c = axis + (LoadType == LoadType.Moment ? 3 : 0);
+            piece.Q1[c] = value1;
+            piece.Q2[c] = value2;
+            return piece;
+        }
+
+        internal override FrameLoadPiece GetLocalPiece(FrameFE frame)
+        {
+            var piece = CreatePiece(frame, 0, 0, 0);
+            int m = LoadType == LoadType.Moment ? 3 : 0;
+            if (CoordinateSystem == GlobalStructureLocal.Local)
+            {
+                int axis = Direction == YayılıLoadDirection.Local1 ? 0 : Direction == YayılıLoadDirection.Local2 ? 1 : 2;
+                piece.Q1[axis + m] = LoadValue1;
+                piece.Q2[axis + m] = LoadValue2;
+                return piece;
+            }
+            SplitGlobalLoadToLocalLoad(frame, LoadValue1, LoadValue2, out piece.Q1[m], out piece.Q1[m + 1], out piece.Q1[m + 2], out piece.Q2[m], out piece.Q2[m + 1], out piece.Q2[m + 2]);
+            return piece;
         }
         private ZENTEZO.Numerics.LinearAlgebra.Vector CalculateLoadsOnPointAxis1(FrameFE frame, double DistanceFromStartpoint, double load1, double load2)
         {
@@ -116,6 +178,22 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
         internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale = 1)
         {
+            // The part of the load over the element, which runs from framestartrel to frameendrel of the
+            // main frame, given on the element in real distances.
+            double rel(float d) => DistType == LoadDistanceType.Relatif ? d : d / mainframelength;
+            double a = rel(LoadDistance1), b = rel(LoadDistance2);
+            if (b < a) { var t = a; a = b; b = t; }
+            double start = Math.Max(a, framestartrel), end = Math.Min(b, frameendrel);
+            if (end <= start) return;
+            double value(double r) => b > a ? LoadValue1 + (LoadValue2 - LoadValue1) * (r - a) / (b - a) : LoadValue1;
+            frameel.AddLoad(new YayılıLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
+            {
+                DistType = LoadDistanceType.Gerçek,
+                LoadDistance1 = (float)((start - framestartrel) * mainframelength),
+                LoadDistance2 = (float)((end - framestartrel) * mainframelength),
+                LoadValue1 = value(start) * scale,
+                LoadValue2 = value(end) * scale,
+            });
         }
 
         internal override void SplitLoadToFrames(FrameGroup framegrup)
@@ -132,16 +210,21 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         /// </summary>
         internal override void CalculateLoadLocal(FrameFE frame, ZENTEZO.Numerics.LinearAlgebra.Vector res)
         {
-            // Global loads are first split per axis; otherwise LoadValue1 and LoadValue2 are
-            // passed unchanged to all three local-axis routines.
+            // Global loads are first split per axis; a local load goes to the routine of its axis.
             if (this.CoordinateSystem == GlobalStructureLocal.Global)
             {
                 CalculateGlobalaxis(frame, res, this.LoadValue1, this.LoadValue2);
             }
-            else
+            else if (Direction == YayılıLoadDirection.Local1)
             {
                 CalculateLocalAxis1(frame, res, this.LoadValue1, this.LoadValue2);
+            }
+            else if (Direction == YayılıLoadDirection.Local2)
+            {
                 CalculateLocalAxis2(frame, res, this.LoadValue1, this.LoadValue2);
+            }
+            else
+            {
                 CalculateLocalAxis3(frame, res, this.LoadValue1, this.LoadValue2);
             }
 
@@ -170,17 +253,17 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
         private void CalculateLocalAxis1(FrameFE frame, ZENTEZO.Numerics.LinearAlgebra.Vector loads, double loadvalue1, double loadvalue2)
         {
-
+            frame.AddFixedEndForces(CreatePiece(frame, 0, loadvalue1, loadvalue2), loads);
         }
 
         private void CalculateLocalAxis2(FrameFE frame, ZENTEZO.Numerics.LinearAlgebra.Vector loads, double loadvalue1, double loadvalue2)
         {
-
+            frame.AddFixedEndForces(CreatePiece(frame, 1, loadvalue1, loadvalue2), loads);
         }
 
         private void CalculateLocalAxis3(FrameFE frame, ZENTEZO.Numerics.LinearAlgebra.Vector loads, double loadvalue1, double loadvalue2)
         {
-
+            frame.AddFixedEndForces(CreatePiece(frame, 2, loadvalue1, loadvalue2), loads);
         }
 
         /// <summary>
@@ -235,12 +318,19 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
         public override Load CreateCopy(double scale)
         {
-            return null;
+            return new YayılıLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
+            {
+                DistType = DistType,
+                LoadDistance1 = LoadDistance1,
+                LoadDistance2 = LoadDistance2,
+                LoadValue1 = LoadValue1 * scale,
+                LoadValue2 = LoadValue2 * scale,
+            };
         }
 
         public override string ToString()
         {
-            return null;
+            return LoadType + " " + Direction + " " + LoadValue1 + " - " + LoadValue2 + " (" + LoadDistance1 + " - " + LoadDistance2 + " " + DistType + ")";
         }
 
     }

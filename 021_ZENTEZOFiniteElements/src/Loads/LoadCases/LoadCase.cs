@@ -27,7 +27,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// <param name="disp"></param>
         public void SetDisplacement(double[] disp)
         {
-
+            displacement = disp;
         }
 
 
@@ -95,17 +95,22 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
    
         /// <summary>
-        /// The base returns null, so a case that does not override this yields no vector.
+        /// The displacements of the case at the given degrees of freedom (0 at a restrained one,
+        /// -1).
         /// </summary>
         public virtual Vector GetDisplacment(int[] displacementindex)
         {
-            return null;
+            var disp = new Vector(displacementindex.Length);
+            GetDisplacment(displacementindex, disp);
+            return disp;
         }
 
 
         public virtual void GetDisplacment(int[] displacementindex, Vector disp)
         {
-
+            var all = GetDisplacment();
+            for (int i = 0; i < displacementindex.Length; i++)
+                disp[i] = displacementindex[i] < 0 ? 0 : all[displacementindex[i]];
         }
 
 
@@ -119,7 +124,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// <param name="disp"></param>
         public virtual void GetDisplacment(FiniteElement element,int[] displacementindex, Vector disp,bool usestagedanalysis=true,int dispstartindex=0)
         {
-            
+            var all = GetDisplacment();
+            var index = displacementindex ?? element.GetDisplacementIndex();
+            for (int i = 0; i < index.Length; i++)
+                disp[dispstartindex + i] = index[i] < 0 ? 0 : all[index[i]];
         }
 
         /// <summary>
@@ -128,9 +136,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// <returns></returns>
         public virtual double[] GetDisplacment()
         {
-            // The base returns null, so callers must handle a missing displacement vector.
-            return null;
+            // Null until the case is solved.
+            return displacement;
         }
+
+        [System.NonSerialized]
+        double[] displacement;
 
 
 

@@ -115,15 +115,33 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCombinations
 
         public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
         {
+            base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
         }
         
         public override double[] GetDisplacment()
         {
-            return null;
+            // The members' displacements times their scales: added (LinearAdd), added as absolute values
+            // (AbsoluteValueAdd) or as the root of the sum of squares; null while a member is unsolved.
+            double[] result = null;
+            for (int i = 0; i < caselist.Count; i++)
+            {
+                var disp = caselist[i].GetDisplacment();
+                if (disp == null) return null;
+                if (result == null) result = new double[disp.Length];
+                for (int j = 0; j < disp.Length; j++)
+                {
+                    var v = Scales[i] * disp[j];
+                    result[j] += Code == CombinationCodes.LinearAdd ? v : Code == CombinationCodes.AbsoluteValueAdd ? Math.Abs(v) : v * v;
+                }
+            }
+            if (result != null && Code == CombinationCodes.SquareRootOfSumOfSquares)
+                for (int j = 0; j < result.Length; j++) result[j] = Math.Sqrt(result[j]);
+            return result;
         }
 
         public override void GetDisplacment(int[] displacementindex, Vector disp)
         {
+            base.GetDisplacment(displacementindex, disp);
         }
     }
 }

@@ -51,12 +51,12 @@ namespace ZENTEZO.FiniteElements.Loads.NodeLoads
         }
 
         /// <summary>
-        /// Leaves globalload unchanged.
+        /// Adds the six components into the global load vector at the node's degrees of freedom (a
+        /// restrained one, -1, takes nothing).
         /// </summary>
         internal override void CalculateLoadGlobalAndInsertGlobal(object parantobject, double[] globalload)
         {
-          
-
+            AddTo(globalload, ((NodeFE)parantobject).index);
         }
 
        
@@ -79,6 +79,13 @@ namespace ZENTEZO.FiniteElements.Loads.NodeLoads
             newload.Mz = this.Mz * scale;
 
             return newload;
+        }
+
+        internal void AddTo(double[] vector, int[] index)
+        {
+            var values = new[] { Fx, Fy, Fz, Mx, My, Mz };
+            for (int i = 0; i < 6; i++)
+                if (index[i] >= 0) vector[index[i]] += values[i];
         }
     }
 
