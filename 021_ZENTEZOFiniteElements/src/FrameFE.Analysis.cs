@@ -222,6 +222,15 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
+        /// Puts on the element the part of a member's load that falls on it, the element running
+        /// from startrel to endrel (relative) of the member.
+        /// </summary>
+        public void AddLoadOfMember(FrameLoad load, double memberlength, double startrel, double endrel)
+        {
+            load.SplitLoadToFrames(this, memberlength, startrel, endrel, 1);
+        }
+
+        /// <summary>
         /// End forces of the element for the case (local, 12): the forces its nodes put on it.
         /// </summary>
         public double[] GetEndForcesLocal(LoadCase loadcase)

@@ -1,6 +1,8 @@
 using ZENTEZO.FiniteElements.SectionCuts;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.FiniteElements.Options;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections;
@@ -181,7 +183,15 @@ namespace ZENTEZO.Structures
         
         public Structure(bool CreateLoodsAks = true, bool innerstructure = false)
 		{
-
+			// The model's load cases; a new model starts with the dead (self weight made automatically)
+			// and live cases unless asked not to.
+			p_loadmanager = new LoadManager();
+			if (CreateLoodsAks)
+			{
+			    var dead = new LoadCaseStatic("DEAD") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+			    dead.AutomaticSelfWeight.ValueZ = true;
+			    p_loadmanager.Add(dead, new LoadCaseStatic("LIVE") { CaseType = LoadCaseType.Live, ExternalCase = false });
+			}
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -931,14 +941,13 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FeStructure GetFiniteElementStructure(bool applyautosplit, bool isdeleexternalcase = true, bool connectsurfacemesh = true)
 		{
-
-			FeStructure result;
-			result = this.LastFEyapı;
+			// A new finite-element model of the structure, kept as the last one for the results.
+			FeStructure result = new FeStructureCreater(this).CreateFeStructure(isdeleexternalcase, connectsurfacemesh);
+			this.LastFEyapı = result;
 			// The buckling flag is refreshed on every call, so the returned model always reflects
 			// the current IsSolveBuckling value.
 			result.IsSolveBuckling = this.IsSolveBuckling;
 			return result;
-
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1029,12 +1038,12 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnalysisOption CreateFeAnalysisOption()
 		{
-
+			// The analysis settings of the model's design parameters (the modal solver).
 			AnalysisOption result;
 			result = new AnalysisOption();
-
+			if (DesingLoadParameter != null)
+			    result.ModalMethod = DesingLoadParameter.ModalMethod;
 			return result;
-
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads;
@@ -23,8 +25,13 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Calculate(StructureElement[] allelements, DetailBase[] alldetails)
         {
-
-
+            // Members whose automatic supports are on get them: columns at their foot, beams at an end
+            // that stands on nothing.
+            var bases = alldetails?.OfType<ConnectionCFBase>().ToArray() ?? new ConnectionCFBase[0];
+            var auto = allelements.OfType<Frame>().Where(f => f.Automatic_Restrain != null && f.Automatic_Restrain.Enabled).ToArray();
+            assingautocolumnrestraint(auto.OfType<Column>().ToArray(), bases);
+            assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column)).ToArray(), allelements, bases);
+            assingautobeamrestraint(auto.OfType<Beam>().Where(b => IsFreeEnd(b.Start, b, allelements) || IsFreeEnd(b.End, b, allelements)).ToArray());
         }
 
         /// <summary>
@@ -33,14 +40,27 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void assingautocolumnrestraint(Column[] columns, ConnectionCFBase[] baseconnection)
         {
-          
+            // A column standing on a base connection is fixed at its foot, any other one pinned (with its
+            // turning about its own axis held).
+            foreach (var column in columns.Where(c => c.IsAutoSetBaseRestraint))
+            {
+                bool fixedbase = baseconnection.Any(b => b.Columns != null && b.Columns.Contains(column));
+                var restraint = new NodeRestraint(true, true, true, fixedbase, fixedbase, true);
+                if (column.Start.Z <= column.End.Z) column.Start_Restrain = restraint;
+                else column.End_Restrain = restraint;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void assingautobeamrestraint(Beam[] beams)
         {
-          
-          
+            // A beam end that stands on nothing is held in its three directions (a pin).
+            foreach (var beam in beams)
+            {
+                var elements = beam.Structure?.Elements.ToArray() ?? new StructureElement[0];
+                if (IsFreeEnd(beam.Start, beam, elements)) beam.Start_Restrain = new NodeRestraint(true, true, true, false, false, false);
+                if (IsFreeEnd(beam.End, beam, elements)) beam.End_Restrain = new NodeRestraint(true, true, true, false, false, false);
+            }
         }
 
 
@@ -50,8 +70,16 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void assingautocolumnrestraint_workshop(ColumnShapeFrameBase[] columns, StructureElement[] allelements, ConnectionCFBase[] baseconnection)
         {
-
-       
+            // Column-like members (workshop parts) are supported at a foot no other member reaches.
+            foreach (var column in columns.Where(c => c.IsAutoSetBaseRestraint))
+            {
+                var foot = column.Start.Z <= column.End.Z ? column.Start : column.End;
+                if (!IsFreeEnd(foot, column, allelements)) continue;
+                bool fixedbase = baseconnection.Any(b => b.Columns != null && b.Columns.Contains(column));
+                var restraint = new NodeRestraint(true, true, true, fixedbase, fixedbase, true);
+                if (column.Start.Z <= column.End.Z) column.Start_Restrain = restraint;
+                else column.End_Restrain = restraint;
+            }
         }
 
 
@@ -69,6 +97,21 @@ namespace ZENTEZO.Structures.FeStructures
         private static void AssingShearWallAutoRestraint(ShearWall2PH[] walls)
         {
 
+        }
+
+        /// <summary>
+        /// No other member has an end, or runs, at the point.
+        /// </summary>
+        static bool IsFreeEnd(Vector3d point, Frame frame, StructureElement[] allelements)
+        {
+            foreach (var other in allelements.OfType<Frame>())
+            {
+                if (other == frame) continue;
+                var axis = other.End - other.Start;
+                double t = (point - other.Start).Dot(axis) / axis.Dot(axis);
+                if (t >= -1e-9 && t <= 1 + 1e-9 && (other.Start + axis * t - point).Length < 1e-6) return false;
+            }
+            return true;
         }
 
         /// <summary>

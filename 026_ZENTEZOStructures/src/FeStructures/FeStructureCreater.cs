@@ -8,8 +8,13 @@ using ZENTEZO.Structures.Loads;
 using ZENTEZO.Structures.Loads.SurfaceLoad;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.Grids;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.FeStructures
@@ -22,12 +27,19 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FeStructureCreater(Structure structure)
         {
-
+            Structure = structure;
         }
         /// <summary>
         /// Building model the finite element structure is created from.
         /// </summary>
         public Structure Structure { get; set; }
+
+        /// <summary>
+        /// Places closer than this are one node.
+        /// </summary>
+        const double tolerance = 1e-6;
+
+        readonly Dictionary<(long, long, long), NodeFE> nodes = new Dictionary<(long, long, long), NodeFE>();
 
         /// <summary>
         /// connectsurface defaults to true; the first flag controls removal of external cases and
@@ -36,17 +48,114 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FeStructure CreateFeStructure(bool isdeleteextarnalcaseandautoload, bool connectsurface = true)
         {
-           
-
-
-            // Returns null, so callers must check before using the FE structure.
-            return null;
+            // The model's load cases, the supports worked out where the members ask for them, a
+            // node at each member end (with the end's supports), the members split at the nodes
+            // lying on them into frame elements that carry their loads, and the mass source.
+            var loadmanager = Structure.LoadManager;
+            if (isdeleteextarnalcaseandautoload)
+                loadmanager.ClearExtarnalCaseAndAutoLoads();
+            var yapı = new FeStructure(Structure.CreateFeAnalysisOption(), true)
+            {
+                LoadManager = loadmanager,
+                MassSource = new MassSource(1, 1, 1, true, true, true),
+            };
+            var elements = Structure.Elements.ToArray();
+            AutoRestraint.Calculate(elements, Structure.Details);
+            sortelements(elements);
+            var frames = elements.OfType<Frame>().Where(f => f.SectionProfileModel != null && f.Material != null && f.Length > tolerance).ToArray();
+            foreach (var frame in frames)
+            {
+                Restrain(GetNode(frame.Start, frame), frame.Start_Restrain);
+                Restrain(GetNode(frame.End, frame), frame.End_Restrain);
+            }
+            foreach (var frame in frames)
+                AddFrame(yapı, frame);
+            yapı.AddNode(nodes.Values.ToArray());
+            foreach (var node in elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct())
+            {
+                var fenode = FindNode(node.NodeLocation);
+                if (fenode == null) continue;
+                fenode.PhsicalNodeId = node.NodeFeId;
+                foreach (var load in Structure.GetLoadsOfObject(node).OfType<NodeLoad>())
+                    fenode.AddLoad(load);
+            }
+            return yapı;
         }
 
+        (long, long, long) Key(Vector3d p)
+        {
+            return ((long)Math.Round(p.X / tolerance), (long)Math.Round(p.Y / tolerance), (long)Math.Round(p.Z / tolerance));
+        }
+
+        NodeFE FindNode(Vector3d position)
+        {
+            return nodes.TryGetValue(Key(position), out var node) ? node : null;
+        }
+
+        NodeFE GetNode(Vector3d position, IPhysicalElement owner)
+        {
+            var node = FindNode(position);
+            if (node == null)
+                nodes[Key(position)] = node = new NodeFE(position, owner);
+            return node;
+        }
+
+        /// <summary>
+        /// Adds the end's supports to the node's (a direction held by either is held).
+        /// </summary>
+        static void Restrain(NodeFE node, NodeRestraint restraint)
+        {
+            if (restraint == null || restraint.IsFree) return;
+            var held = restraint.ToBoolArray();
+            if (node.Restraint != null)
+                held = held.Zip(node.Restraint.ToBoolArray(), (a, b) => a || b).ToArray();
+            node.Restraint = new NodeRestraint(held);
+        }
+
+        /// <summary>
+        /// The member as frame elements between its end nodes and the nodes lying on it, with its
+        /// releases at its two ends and its loads split over the elements.
+        /// </summary>
+        void AddFrame(FeStructure yapı, Frame frame)
+        {
+            var section = frame.SectionProfileModel;
+            section.CreateFeSection();
+            if (frame.Material.Fematerial == null)
+                frame.Material.CreateFeMaterial();
+            double length = frame.Length;
+            var axis = frame.DirectionX;
+            var points = nodes.Values
+                .Select(n => (node: n, t: (n.Position - frame.Start).Dot(axis) / length))
+                .Where(p => p.t > tolerance && p.t < 1 - tolerance && (frame.Start + axis * (p.t * length) - p.node.Position).Length < tolerance)
+                .OrderBy(p => p.t)
+                .ToList();
+            points.Insert(0, (FindNode(frame.Start), 0));
+            points.Add((FindNode(frame.End), 1));
+            var loads = Structure.GetLoadsOfObject(frame).OfType<FrameLoad>().ToArray();
+            for (int i = 0; i + 1 < points.Count; i++)
+            {
+                var element = new FrameFE(frame, points[i].node, points[i + 1].node, section.FeSection, frame.Material.Fematerial, FrameAxis.XZ)
+                {
+                    PhysicalElement = frame,
+                    StartEndRelese = i == 0 ? frame.Start_Release : null,
+                    EndEndRelese = i + 2 == points.Count ? frame.End_Release : null,
+                };
+                foreach (var load in loads)
+                    element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);
+                yapı.AddFiniteElements(element);
+            }
+        }
+
+        /// <summary>
+        /// Orders the elements as they are numbered in the model: columns first, then the other
+        /// members, then the rest.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void sortelements(StructureElement[] elements)
         {
-          
+            int rank(StructureElement e) => e is ColumnShapeFrameBase ? 0 : e is Frame ? 1 : 2;
+            var sorted = elements.OrderBy(rank).ToArray();
+            Array.Copy(sorted, elements, elements.Length);
         }
 
     }

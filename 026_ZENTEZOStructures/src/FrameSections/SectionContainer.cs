@@ -762,6 +762,21 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void CreateFeSection()
     {
+        // The section values the frame elements take: I2 about the major axis (MomentOfInertiaY, bending
+        // in the 1-3 plane), I3 about the minor axis, I1 the torsion constant; As2 and As3 the shear
+        // areas along the local 2 (section Y) and 3 (section Z) axes.
+        var s = BaseSection;
+        FeSection = new FrameSectionFE
+        {
+            Name = s.SectionName,
+            A = s.Area,
+            I2 = s.MomentOfInertiaY,
+            I3 = s.MomentOfInertiaZ,
+            I1 = s.TorsionConstant,
+            IT = s.TorsionConstant,
+            As2 = s.ShearAreaY,
+            As3 = s.ShearAreaZ,
+        };
     }
     #endregion
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

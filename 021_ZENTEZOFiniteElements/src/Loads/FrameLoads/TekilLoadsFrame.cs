@@ -7,6 +7,7 @@ using ZENTEZO.FiniteElements.Results;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Groups;
+using ZENTEZO.Graphics;
 
 namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 {
@@ -32,6 +33,8 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
     public TekilLoadsFrame(LoadCaseStatic pattern, LoadType tip, FramePointLoadDirection direction, LoadAddType addtype) : base(pattern, addtype)
     {
+        LoadType = tip;
+        Direction = direction;
     }
 
     #region Poroperty
@@ -79,11 +82,12 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
     internal void SplitGlobalLoadToLocalLoad(FrameFE frame, double load, out double axis1value, out double axis2value, out double axis3value)
     {
-      axis1value = 0;
-      axis2value = 0;
-      axis3value = 0;
-
-
+        // The global direction (X, Y, Z; Gravity is -Z) seen in the element's local axes.
+        var d = Direction == FramePointLoadDirection.X ? new Vector3d(1, 0, 0) : Direction == FramePointLoadDirection.Y ? new Vector3d(0, 1, 0) : Direction == FramePointLoadDirection.Z ? new Vector3d(0, 0, 1) : new Vector3d(0, 0, -1);
+        var axes = frame.LocalAxes();
+        axis1value = load * (axes[0, 0] * d.X + axes[0, 1] * d.Y + axes[0, 2] * d.Z);
+        axis2value = load * (axes[1, 0] * d.X + axes[1, 1] * d.Y + axes[1, 2] * d.Z);
+        axis3value = load * (axes[2, 0] * d.X + axes[2, 1] * d.Y + axes[2, 2] * d.Z);
     }
 
     #endregion
@@ -92,7 +96,17 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
     internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale = 1)
     {
-
+        // The load goes to the element it stands on (the later one at a shared node, the last one at
+        // the member end), at its real distance on the element.
+        double at = DistType == LoadDistanceType.Relatif ? LoadDistance : LoadDistance / mainframelength;
+        if (at < framestartrel || at > frameendrel || (at == frameendrel && frameendrel < 1)) return;
+        frameel.AddLoad(new TekilLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
+        {
+            DistType = LoadDistanceType.Gerçek,
+            LoadDistance = (float)((at - framestartrel) * mainframelength),
+            LoadValue = LoadValue * scale,
+            SplitResults = SplitResults,
+        });
     }
 
     /// <summary>
@@ -185,9 +199,24 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
       }
     }
 
+    /// <summary>
+    /// The load at its place on the element, in local axes (a moment load as moments).
+    /// </summary>
+    internal override FrameLoadPiece GetLocalPiece(FrameFE frame)
+    {
+      double at = DistType == LoadDistanceType.Relatif ? LoadDistance * frame.Length : LoadDistance;
+      var piece = new FrameLoadPiece { Start = at, End = at, Point = true };
+      int m = LoadType == LoadType.Moment ? 3 : 0;
+      if (Direction == FramePointLoadDirection.Local1 || Direction == FramePointLoadDirection.Local2 || Direction == FramePointLoadDirection.Local3)
+        piece.Q1[m + (int)Direction - (int)FramePointLoadDirection.Local1] = LoadValue;
+      else
+        SplitGlobalLoadToLocalLoad(frame, LoadValue, out piece.Q1[m], out piece.Q1[m + 1], out piece.Q1[m + 2]);
+      return piece;
+    }
+
     internal override void CalculateLoadLocal(FrameFE frame, Vector res)
     {
-
+        frame.AddFixedEndForces(GetLocalPiece(frame), res);
     }
 
     /// <summary>
@@ -288,13 +317,18 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
     public override Load CreateCopy(double scale)
     {
-      return null;
+        return new TekilLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
+        {
+            DistType = DistType,
+            LoadDistance = LoadDistance,
+            LoadValue = LoadValue * scale,
+            SplitResults = SplitResults,
+        };
     }
 
     public override string ToString()
     {
-      return null;
-
+        return LoadType + " " + Direction + " " + LoadValue + " (" + LoadDistance + " " + DistType + ")";
     }
     #endregion
   }
