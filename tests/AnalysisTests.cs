@@ -55,5 +55,62 @@ namespace Tests
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 6);
             Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
         }
+
+        // Cantilever column 4 m high (drawn as four members), fixed at its foot: its first mode
+        // bends about the minor axis with ω = 3.516 / L² · √(E I / m), m = ρ A the mass per length.
+        [Fact]
+        public void CantileverFirstMode()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, true, true, true);
+            structure.AddElements(columns);
+            var modal = new LoadCaseModal { Name = "MODAL" };
+
+            new Solver(structure.GetFiniteElementStructure()).SolveModal(new[] { modal });
+
+            double m = 77000 / 9.81 * Area, I = 1.42e-6;
+            double expected = 3.516 / (4 * 4) * Math.Sqrt(E * I / m);
+            Assert.Equal(1, modal.Results[0].AngularFrequency / expected, 3);
+        }
+
+        // A two-storey, one-bay frame (6 m wide, storeys 3.5 m) fixed at its feet, with a dead
+        // load of 20 kN/m on its beams as mass: over all its modes the mass participation ratios
+        // of each direction add up to 1.
+        static Structure TwoStoreyFrame(out LoadCaseStatic dead)
+        {
+            var structure = new Structure(false, true);
+            dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            for (int storey = 0; storey < 2; storey++)
+            {
+                double z0 = 3.5 * storey, z1 = z0 + 3.5;
+                foreach (double x in new[] { 0.0, 6 })
+                {
+                    var column = new SteelColumn(new Vector3d(x, 0, z0), new Vector3d(x, 0, z1), Ipe(), Steel());
+                    if (storey == 0) column.Start_Restrain = Held(true, true, true, true, true, true);
+                    structure.AddElements(column);
+                }
+                var beam = new SteelBeam(new Vector3d(0, 0, z1), new Vector3d(6, 0, z1), Ipe(), Steel());
+                structure.AddElements(beam);
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 20000, LoadValue2 = 20000, LoadDistance2 = 1 });
+            }
+            return structure;
+        }
+
+        [Fact]
+        public void TwoStoreyFrameModalMassRatiosAddUpToOne()
+        {
+            var structure = TwoStoreyFrame(out _);
+            var fe = structure.GetFiniteElementStructure();
+            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var modal = new LoadCaseModal { Name = "MODAL" };
+
+            new Solver(fe).SolveModal(new[] { modal });
+
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioX), 9);
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioY), 9);
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioZ), 9);
+        }
     }
 }

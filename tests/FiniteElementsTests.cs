@@ -19,20 +19,20 @@ namespace Tests
         static readonly FreedomType[] XThenY = { FreedomType.Dx, FreedomType.Dy };
 
         [Fact]
-        public void ModalMassRatioSumsSquaredParticipationPerDirection()
+        public void ModalMassRatioIsEffectiveMassOverTotalMass()
         {
-            // φ = [0.5, 0.5]: Mφ = [2.5, 5]; X gets (0.5·2.5)² = 1.5625, Y gets (0.5·5)² = 6.25.
+            // φ = [0.5, 0.5]: Mφ = [2.5, 5], φᵀMφ = 3.75; the effective masses are 2.5² / 3.75 in X
+            // and 5² / 3.75 in Y, over the totals rᵀMr = 4 and 9: 0.41667 and 0.74074.
             var mode = new ModalCaseResult { e_vectors = new[] { 0.5, 0.5 } };
-            ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 1, 1, 1, 2, XThenY, TwoDofMass());
-            Assert.Equal(1.5625, mode.MassRatioX, 12);
-            Assert.Equal(6.25, mode.MassRatioY, 12);
+            ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 4, 9, 1, 2, XThenY, TwoDofMass());
+            Assert.Equal(6.25 / 3.75 / 4, mode.MassRatioX, 12);
+            Assert.Equal(25 / 3.75 / 9, mode.MassRatioY, 12);
             Assert.Equal(0, mode.MassRatioZ);
 
-            // The scale enters Mφ and the square again: scale 2 gives (0.5·5)²·2 = 12.5 and
-            // (0.5·10)²·2 = 50, and a second run starts from zero again.
-            ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 1, 1, 1, 2, XThenY, TwoDofMass(), 2);
-            Assert.Equal(12.5, mode.MassRatioX, 12);
-            Assert.Equal(50, mode.MassRatioY, 12);
+            // A mass matrix built with scale 2 doubles the effective masses and the totals alike.
+            ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 8, 18, 1, 2, XThenY, TwoDofMass(), 2);
+            Assert.Equal(6.25 / 3.75 / 4, mode.MassRatioX, 12);
+            Assert.Equal(25 / 3.75 / 9, mode.MassRatioY, 12);
         }
 
         [Fact]

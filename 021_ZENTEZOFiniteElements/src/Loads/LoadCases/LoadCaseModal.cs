@@ -78,6 +78,11 @@ public void RestoreFromDisk()
             else throw new UserException("modaterisi yok:" + diskgecici);
         }
 
+        /// <summary>
+        /// Name of the modal case (the base case's setter refuses a name).
+        /// </summary>
+        public override string Name { get; set; }
+
         public double GerekliKütleKatılımOranı
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -115,56 +115,41 @@ get { return _MassRatioY; } }
         private double _MassRatioZ;
         public double MassRatioZ { [MethodImpl(MethodImplOptions.NoInlining)]
 get { return _MassRatioZ; } }
+        void setratios(double[] l, double phimphi, double scale, double totalmassx, double totalmassy, double totalmassz)
+        {
+            _MassRatioX = phimphi == 0 ? 0 : scale * l[0] * l[0] / phimphi / totalmassx;
+            _MassRatioY = phimphi == 0 ? 0 : scale * l[1] * l[1] / phimphi / totalmassy;
+            _MassRatioZ = phimphi == 0 ? 0 : scale * l[2] * l[2] / phimphi / totalmassz;
+            actualmass = scale * phimphi;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
 public static void CalculateMassRatio(FeStructure yapı, int blockid, ModalCaseResult[] results, double totalmassx, double totalmassy, double totalmassz, double[] massarray, double massmatrixscale = 1)
         {
-            // A zero scale throws Exception, any zero total throws UserException, and a null
-            // massarray returns with the ratios left as they were. The totals are only checked, so
-            // the ratios are raw sums, not fractions.
+            // A zero scale throws Exception, any zero total throws UserException, and a null massarray
+            // returns with the ratios left as they were. With the node masses m of the block, each
+            // direction's ratio is (Σ φ·m)² / (Σ φ²·m) · scale / total mass of that direction.
             if (massmatrixscale == 0) throw new Exception("massmatrixscale bu şekilde sıfır hesaba katılamaz");
             if (totalmassx == 0 || totalmassy == 0 || totalmassz == 0) { throw new UserException(); }
             if (massarray == null) return;
             foreach (var mod1 in results)
             {
                 mod1.Normalize(massarray);
-
-                mod1._MassRatioX =0;
-                mod1._MassRatioY = 0;
-                mod1._MassRatioZ = 0;
-                mod1.actualmass = 0;
-
-                int _b = 0;
-                foreach(var nd in yapı.Nodes)
+                var l = new double[3];
+                double phimphi = 0;
+                foreach (var nd in yapı.Nodes)
                 {
-                    // Only nodes of the given block count. DisplacementIndex[0], [1] and [2] are
-                    // read as the X, Y and Z DOFs.
                     if (nd.BlockId != blockid) continue;
-                    var i = nd.index[0] + _b;
-                    var mass = nd.Mass[(int)FreedomType.Dx];
-                    var nodemass = mass;
-                    var distx = mod1.e_vectors[i];
-                    var r = distx * mass;
-
-                    i = nd.index[1] + _b;
-                    mass = nd.Mass[(int)FreedomType.Dy];
-                    nodemass += mass;
-                    var disty = mod1.e_vectors[i];
-                    var r2 = disty * mass;
-
-                    i = nd.index[2] + _b;
-                    mass = nd.Mass[(int)FreedomType.Dz];
-                    nodemass += mass;
-                    var distz = mod1.e_vectors[i];
-                    var r3 = distz * mass;
-                
-                    // Each node adds (φ·m)²·scale; φ = 0.1, m = 20 and scale 1 add 4. actualmass
-                    // adds the node's X+Y+Z mass times scale, whatever the mode shape.
-                    mod1._MassRatioX += r * r * massmatrixscale;
-                    mod1._MassRatioY += r2 * r2 * massmatrixscale;
-                    mod1._MassRatioZ += r3 * r3 * massmatrixscale;
-                    mod1.actualmass += nodemass*massmatrixscale;
+                    for (int d = 0; d < 3; d++)
+                    {
+                        var i = nd.index[d];
+                        if (i < 0) continue;
+                        var phi = mod1.e_vectors[i];
+                        l[d] += phi * nd.Mass[d];
+                        phimphi += phi * phi * nd.Mass[d];
+                    }
                 }
-
+                mod1.setratios(l, phimphi, massmatrixscale, totalmassx, totalmassy, totalmassz);
             }
         }
         /// <summary>
@@ -174,53 +159,23 @@ public static void CalculateMassRatio(FeStructure yapı, int blockid, ModalCaseR
 public static void CalculateMassRatio(FeStructure yapı, ModalCaseResult[] results, double totalmassx, double totalmassy, double totalmassz, int dispcount, FreedomType[] freedominfo, SparseMatrix massmatrix, double massmatrixscale = 1)
         {
             if (totalmassx == 0 || totalmassy == 0 || totalmassz == 0) { throw new UserException(); }
-
-
+            // Effective modal mass of each direction over the direction's total mass: with r the unit
+            // ground displacement of the direction, (φᵀ M r)² / (φᵀ M φ) · scale / total. Over all modes
+            // the ratios of a direction add up to 1.
             foreach (var mod1 in results)
             {
-
                 // e_vectors and freedominfo need at least dispcount entries.
-                var fc1 = new Vector(dispcount, mod1.e_vectors);
-
-                var m1 = massmatrix * fc1;
-                // Scale enters M·φ here, so r = φ·(Mφ)·scale, and r² is then multiplied by scale
-                // again. The ratio therefore grows as scale cubed: φ = 0.1 and (Mφ) = 20 add 4 at
-                // scale 1 and 32 at scale 2.
-                var fcum1tm = m1 * massmatrixscale;
-
-                mod1._MassRatioX = 0;
-                mod1._MassRatioY = 0;
-                mod1._MassRatioZ = 0;
-                mod1.actualmass = 0;
-
+                var m1 = massmatrix * new Vector(dispcount, mod1.e_vectors);
+                var l = new double[3];
+                double phimphi = 0;
                 for (int i = 0; i < dispcount; i++)
                 {
+                    phimphi += mod1.e_vectors[i] * m1[i];
                     var dim = freedominfo[i];
-                    var distx = mod1.e_vectors[i];
-
-                    if (dim == FreedomType.Dx)
-                    {
-                        var mggx = fcum1tm[i];
-                        var r = distx * mggx;
-                        mod1._MassRatioX = mod1.MassRatioX + r * r * massmatrixscale;
-                    }
-                    else if (dim == FreedomType.Dy)
-                    {
-                        var mggy = fcum1tm[i];
-                        var r = distx * mggy;
-                        mod1._MassRatioY = mod1.MassRatioY + r * r * massmatrixscale;
-                    }
-                    else if (dim == FreedomType.Dz)
-                    {
-                        var mggz = fcum1tm[i];
-                        var r = distx * mggz;
-                        mod1._MassRatioZ = mod1.MassRatioZ + r * r * massmatrixscale;
-                    }
-
-                    // Every DOF counts, rotations included, as φ·(Mφ)·scale², so actualmass ends
-                    // as scale²·φᵀMφ.
-                    mod1.actualmass = distx * fcum1tm[i] * massmatrixscale + mod1.actualmass;
+                    if (dim == FreedomType.Dx || dim == FreedomType.Dy || dim == FreedomType.Dz)
+                        l[(int)dim] += m1[i];
                 }
+                mod1.setratios(l, phimphi, massmatrixscale, totalmassx, totalmassy, totalmassz);
             }
         }
 
@@ -398,6 +353,12 @@ public static void CalculateMassRatio(FeStructure yapı, ModalCaseResult[] resul
         [MethodImpl(MethodImplOptions.NoInlining)]
 private void Normalize(double[] accelload)
         {
+            // Scaled to Σ m·φ² = 1 over the degrees of freedom that carry mass.
+            double sum = 0;
+            for (int i = 0; i < e_vectors.Length && i < accelload.Length; i++) sum += accelload[i] * e_vectors[i] * e_vectors[i];
+            if (sum <= 0) return;
+            var scale = 1 / Math.Sqrt(sum);
+            for (int i = 0; i < e_vectors.Length; i++) e_vectors[i] *= scale;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using CoreApi.AutoSaving;
 using ZENTEZO.FiniteElements.Options;
 using ZENTEZO.MKL;
@@ -19,6 +20,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
     /// </summary>
     public MassSource(double deadsale, double livescale, double snowscale, bool usex, bool usey, bool usez)
     {
+        DeadloadScaler = deadsale;
+        LiveLoadScaler = livescale;
+        SnowLoadScaler = snowscale;
+        UseXMass = usex;
+        UseYMass = usey;
+        UseZMass = usez;
     }
 
     /// <summary>
@@ -26,12 +33,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
     /// </summary>
     public double GetMass(int dipsindex)
     {
-      return 0;
+        return Mass == null ? 0 : Mass[dipsindex];
     }
 
     public double GetMass(NodeFE node, int nodemassindex)
     {
-      return 0;
+        return isaddmass(node) ? node.Mass[nodemassindex] : 0;
     }
 
     /// <summary>
@@ -39,10 +46,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
     /// </summary>
     public void CalculateTotalMass(NodeFE[] nodes, out double massx, out double massy, out double massz, int? blockid)
     {
-      massx = 0;
-      massy = 0;
-      massz = 0;
-
+        massx = 0;
+        massy = 0;
+        massz = 0;
+        foreach (var node in nodes)
+        {
+            if (blockid != null && node.BlockId != blockid) continue;
+            massx += GetMass(node, (int)FreedomType.Dx);
+            massy += GetMass(node, (int)FreedomType.Dy);
+            massz += GetMass(node, (int)FreedomType.Dz);
+        }
     }
 
     /// <summary>
@@ -52,8 +65,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
     /// <returns></returns>
     public SparseMatrix CreateMassMatrix()
     {
-      // Returns null, so callers must not assume a matrix is built.
-      return null;
+        // The masses of the free degrees of freedom on the diagonal.
+        int n = Mass?.Length ?? 0;
+        var matrix = new SparseMatrix { matdata = (double[])(Mass ?? new double[0]).Clone(), indices = new int[n], pointerB = new int[n], pointerE = new int[n] };
+        for (int i = 0; i < n; i++)
+        {
+            matrix.indices[i] = i;
+            matrix.pointerB[i] = i;
+            matrix.pointerE[i] = i + 1;
+        }
+        return matrix;
     }
 
     /// <summary>
@@ -62,18 +83,21 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
     /// <param name="node"></param>
     public bool isaddmass(NodeFE node)
     {
-      // Every node is taken as carrying mass.
-      return true;
+        // Nodes between the bottom and top heights (when given) carry mass.
+        return (BottomHeight == null || node.Z >= BottomHeight - 1e-9) && (TopHeight == null || node.Z <= TopHeight + 1e-9);
     }
 
     public double[] GetMassScaler(LoadCaseStatic[] loadcases)
     {
-      return null;
+        return loadcases.Select(GetKutleKatılım).ToArray();
     }
 
     protected double GetKutleKatılım(LoadCaseStatic loadcase)
     {
-      return 0;
+        // The case's own share of its mass times the factor of its kind (dead, live, snow); other kinds
+        // give no mass.
+        double scaler = loadcase.CaseType == LoadCaseType.Dead ? DeadloadScaler : loadcase.CaseType == LoadCaseType.Live ? LiveLoadScaler : loadcase.CaseType == LoadCaseType.Snow ? SnowLoadScaler : 0;
+        return scaler * loadcase.KütlekatılımOranı;
     }
   }
 }
