@@ -5,6 +5,7 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
@@ -71,7 +72,7 @@ namespace Tests
 
             double m = 77000 / 9.81 * Area, I = 1.42e-6;
             double expected = 3.516 / (4 * 4) * Math.Sqrt(E * I / m);
-            Assert.Equal(1, modal.Results[0].AngularFrequency / expected, 3);
+            Assert.Equal(expected, modal.Results[0].AngularFrequency, expected * 1e-3);
         }
 
         // A two-storey, one-bay frame (6 m wide, storeys 3.5 m) fixed at its feet, with a dead
@@ -111,6 +112,30 @@ namespace Tests
             Assert.Equal(1, modal.Results.Sum(r => r.MassRatioX), 9);
             Assert.Equal(1, modal.Results.Sum(r => r.MassRatioY), 9);
             Assert.Equal(1, modal.Results.Sum(r => r.MassRatioZ), 9);
+        }
+
+        // Pinned column 4 m high (four members) under 100 kN at its head: the first buckling
+        // factor is the Euler load π² E I / L² (minor axis) over the load.
+        [Fact]
+        public void PinnedColumnFirstBucklingFactor()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, false, false, true);
+            columns[3].End_Restrain = Held(true, true, false, false, false, false);
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var combination = new LoadCombination("P");
+            combination.AddLoadCases(dead, 1);
+            var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
+
+            new Solver(structure.GetFiniteElementStructure()).SolveBuckling(new[] { buckling });
+
+            double expected = Math.PI * Math.PI * E * 1.42e-6 / (4 * 4) / 100000;
+            // Four members give the Euler load to 0.1%.
+            Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 1e-3);
         }
     }
 }

@@ -95,8 +95,8 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal double GetAxialForce(LoadCase loadcase)
         {
-            // Tension positive: the force the element's second node pulls it with along axis 1.
-            return GetEndForcesLocal(loadcase)[6];
+            // Tension positive, at the middle of the element (loads at its ends stay out of it).
+            return GetInternalForces(loadcase, Length / 2)[0];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

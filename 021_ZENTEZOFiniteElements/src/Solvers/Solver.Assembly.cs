@@ -73,7 +73,10 @@ namespace ZENTEZO.FiniteElements.Solvers
         {
             var rows = NewRows(count);
             foreach (var element in elements)
-                InsertMatrix(elementmatrix(element), rows, element.GetDisplacementIndex());
+            {
+                var matrix = elementmatrix(element);
+                if (matrix != null) InsertMatrix(matrix, rows, element.GetDisplacementIndex());
+            }
             return ToSparse(rows);
         }
 

@@ -22,15 +22,16 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public override Vector GetDisplacment(int[] displacementindex)
         {
-            return null;
+            return base.GetDisplacment(displacementindex);
         }
 
         public override double[] GetDisplacment()
         {
-            return null;
+            return e_vectors;
         }
         public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
         {
+            base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
         }
         /// <summary>
         /// Displays as its Name, so lists show the case name.
