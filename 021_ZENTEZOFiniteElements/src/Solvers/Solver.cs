@@ -35,6 +35,12 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// </summary>
         private static double modaleigenscale = 1e-06;
         public bool solvebuckling;
+
+        /// <summary>
+        /// The structure is solved by a solver of the user's own; its storey results are then not
+        /// collected here.
+        /// </summary>
+        public bool UseCustomSolver;
         public int bilinmeyensayısı;
         public event CallBack CallBackEvent;
         public event ProgressCallBack ProgressCallBackEvent;
@@ -70,7 +76,13 @@ namespace ZENTEZO.FiniteElements.Solvers
         public Solver(FeStructure yapı)
         {
             this.yapı = yapı;
+            Results = new SolverResults(yapı);
         }
+
+        /// <summary>
+        /// What the solver solves and leaves its results on.
+        /// </summary>
+        public SolverResults Results { get; }
         public void PreSolve()
         {
             // Mesh and numbering, the elements' automatic loads (self weight) made anew, then one
@@ -333,5 +345,21 @@ namespace ZENTEZO.FiniteElements.Solvers
             StaticSolver = null;
             StiffnessMatrix = null;
         }
+    }
+}
+
+namespace ZENTEZO.FiniteElements.Solvers
+{
+    /// <summary>
+    /// The results of a solver: the model it solved.
+    /// </summary>
+    public class SolverResults
+    {
+        public SolverResults(FeStructure model)
+        {
+            Model = model;
+        }
+
+        public FeStructure Model { get; }
     }
 }

@@ -47,6 +47,13 @@ namespace ZENTEZO.Structures.DesingCodes
             }
         }
 
+        /// <summary>
+        /// The group's earthquake code, whose settings name the code the group works by.
+        /// </summary>
+        public EartQuakeCodeBase Code => EartQuakeCode;
+
+        public SteelCodeBase SteelCodeBase => SteelCode;
+
         CodeDesigner bridgecode;
 
         public CodeDesigner BridgeCode
