@@ -66,3 +66,46 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.AutoConnections;
+
+    public class AutoConnectionTests
+    {
+        // Column bases made automatically on a portal frame (HEA200 columns, in mm) whose left
+        // column is spliced at 3000: only the two feet at ground level get a base, the upper
+        // piece of the left column none. Each base is ConnectionCF1 with its default 5 x 4 M20
+        // anchors: edge distance 1.5 x (20 + 2) = 33, the outer anchors 95 + 33 = 128 and
+        // 100 + 33 = 133 off the column axis, the plate 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332,
+        // 20 thick; with its concrete block and the hole cut under the plate.
+        [Fact]
+        public void ColumnBasesStandUnderTheFeetOfThePortalFrame()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, steel);
+            var upper = new SteelColumn(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 6000), hea200, steel);
+            var right = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 6000), hea200, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 6000), new Vector3d(6000, 0, 6000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var frames = new Frame[] { left, upper, right, beam };
+            foreach (var frame in frames)
+                structure.Frames.Add(frame);
+
+            new FoundationConnectionCreater().CreateDetails(structure, frames, true, false);
+
+            var bases = structure.Connections.Cast<ConnectionCF1>().ToArray();
+            Assert.Equal(new Frame[] { left, right }, bases.Select(b => b.Columns.Single()));
+            Assert.All(bases, b =>
+            {
+                Assert.Equal((322f, 332f, 20f), (b.BasePlate.Height, b.BasePlate.Width, b.BasePlate.Thickness));
+                Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { b.BasePlate, b.concrete }, b.Parts);
+                var anchors = Assert.Single(b.Anchors).Calculate3dBoltPositions().Select(a => a - b.Columns[0].StartPoint).ToArray();
+                Assert.Equal(20, anchors.Length);
+                Assert.Equal((128, 133), (anchors.Max(a => System.Math.Abs(a.X)), anchors.Max(a => System.Math.Abs(a.Y))));
+                Assert.IsType<CutBaseConcreteHole>(Assert.Single(b.Cuts));
+            });
+        }
+    }
+}

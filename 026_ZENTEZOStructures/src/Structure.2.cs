@@ -516,8 +516,13 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void AddDetails(params DetailBase[] connection)
         {
-
-
+            foreach (var detail in connection)
+            {
+                if (Connections.Contains(detail))
+                    continue;
+                detail.Structure = this;
+                Connections.Add(detail);
+            }
         }
 
         #endregion

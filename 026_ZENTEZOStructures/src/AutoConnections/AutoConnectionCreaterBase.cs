@@ -1,6 +1,7 @@
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FemModels;
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 namespace ZENTEZO.Structures.AutoConnections
 {
@@ -26,14 +27,36 @@ namespace ZENTEZO.Structures.AutoConnections
         }
         private void CreateDetailsforaction(Structure yapı, object[] objects, bool addstructure, bool addgraphics)
         {
-
+            Structure = yapı;
+            Details = RemoveEmtyConnection(CreateDetailsInner(objects));
+            if (addstructure)
+                yapı.AddDetails(Details);
+            if (addgraphics)
+                foreach (var detail in Details)
+                    detail.CreateEntity();
         }
+
+        /// <summary>
+        /// The model the details are being created in; the connections are built in it.
+        /// </summary>
+        protected Structure Structure { get; private set; }
+
+        /// <summary>
+        /// The details the last CreateDetails made.
+        /// </summary>
+        public DetailBase[] Details { get; private set; } = new DetailBase[0];
+
+        /// <summary>
+        /// Makes this creater's connections among the given objects (each creater takes the kinds
+        /// of objects it connects and passes over the rest).
+        /// </summary>
+        protected abstract DetailBase[] CreateDetailsInner(object[] objects);
 
         public abstract ConnectionTypeLinker[] GetConnectionTips();
 
         private DetailBase[] RemoveEmtyConnection(DetailBase[] details)
         {
-            return null;
+            return (details ?? new DetailBase[0]).Where(x => x != null && !(x is EmptyConnection) && (x.JointParts.Length > 0 || x.Connectors.Any())).ToArray();
         }
     }
 
@@ -42,19 +65,24 @@ namespace ZENTEZO.Structures.AutoConnections
         public AutoConnectionCreaterBase[] creaters;
 
         public AutoConnectionManager(Structure yapı)
+            : this(yapı.Elements.Cast<object>().Concat(yapı.Groups).ToArray())
         {
-
         }
 
         public AutoConnectionManager(object[] elements)
         {
-
+            creaters = new AutoConnectionCreaterBase[]
+            {
+                new FoundationConnectionCreater(), new ColumnConnectionCreater(), new ColumnToBeamAutoConnect(), new BraceConnectionCreater(),
+                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(),
+            };
+            set(elements);
         }
 
 
         void set(object[] elements)
         {
-
+            this.elements = elements ?? new object[0];
         }
 
         object[] elements;
@@ -62,11 +90,11 @@ namespace ZENTEZO.Structures.AutoConnections
         {
             get
             {
-                return null;
+                return elements;
             }
             set
             {
-
+                set(value);
             }
         }
         public async Task CreateAutoConnectionsAsync(Structure yapı, bool addundoredo)
@@ -77,6 +105,8 @@ namespace ZENTEZO.Structures.AutoConnections
         }
         public void CreateAutoConnections(Structure yapı, bool addundoredo)
         {
+            foreach (var creater in creaters)
+                creater.CreateDetails(yapı, elements, true, false);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.AutoConnections
@@ -53,8 +54,13 @@ namespace ZENTEZO.Structures.AutoConnections
         public Frame[] SubFrames { get; set; }
 
         /// <summary>
+        /// The model the joints are made in.
+        /// </summary>
+        public Structure Structure { get; set; }
+
+        /// <summary>
         /// Returns null rather than an empty array when SubFrames is null. Otherwise it makes one
-        /// single connection per sub frame, then at most one double.
+        /// single connection per sub frame where it ends alone, else one double on the first two.
         /// </summary>
         public Connection[] CreateConnection()
         {
@@ -63,7 +69,7 @@ namespace ZENTEZO.Structures.AutoConnections
             {
                 return null;
             }
-            foreach (Frame item in this.SubFrames)
+            foreach (Frame item in this.SubFrames.Length >= 2 && this.ConnectionDoubleType != null ? new Frame[0] : this.SubFrames)
             {
                 Connection conn = this.createsingle(item);
                 if (conn != null)
@@ -71,8 +77,8 @@ namespace ZENTEZO.Structures.AutoConnections
                     connections.Add(conn);
                 }
             }
-            // With three sub frames this gives three singles plus one double on the first two
-            // frames. The third frame is not part of the double.
+            // With three sub frames this gives one double on the first two frames. The third
+            // frame is not part of it.
             if (this.ConnectionDoubleType != null && this.SubFrames.Length >= 2)
             {
                 Connection doubleConn = this.createdouble();
@@ -92,7 +98,12 @@ namespace ZENTEZO.Structures.AutoConnections
             {
                 return null;
             }
-            Connection conn = this.ConnectionType.Create(this, subframe, 1);
+            if (!(this.ConnectionType.Connection is BeamBeamConnection conn))
+            {
+                return null;
+            }
+            conn.Structure = this.Structure;
+            conn.CreateConnection(this.MainFrame, subframe);
             return conn;
         }
 
@@ -105,7 +116,12 @@ namespace ZENTEZO.Structures.AutoConnections
                 frames[0],
                 frames[1]
             };
-            Connection conn = this.ConnectionDoubleType.Create(this, conndrames, 1);
+            if (!(this.ConnectionDoubleType.Connection is BeamBeamDoubleConnection conn))
+            {
+                return null;
+            }
+            conn.Structure = this.Structure;
+            conn.CreateConnection(this.MainFrame, conndrames[0] as SteelBeam, conndrames[1] as SteelBeam);
             return conn;
         }
     }

@@ -1,12 +1,14 @@
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.AutoConnections
 {
     /// <summary>
-    /// Registers the column-to-beam connection type. Creating details returns null, so it
-    /// contributes no details.
+    /// Joins each steel beam end that stands on a steel column with the column-to-beam type.
     /// </summary>
     public partial class ColumnToBeamAutoConnect : AutoConnectionCreaterBase
     {
@@ -17,18 +19,9 @@ namespace ZENTEZO.Structures.AutoConnections
         }
         void createtips()
         {
-            tipkolonkiriş = new ConnectionTypeLinker
-            {
-                Key = "a01",
-                Name = "Kolon-Kiriş Birleşimi",
-                ElementType = ConnectionElementType.Sabit| ConnectionElementType.Mafsallı | ConnectionElementType.TorpilKarsiAyak,
-                ConnectionType = new Connections.BeamBeam.BeamBeamConnectionType(),
-                FaceType = FaceType.Train,
-            };
-            // Table data is built from CTD and filled right after the linker exists. Moving this
-            // ahead of the linker setup changes what the table can see.
-            ConnectionTipTableData = new Connections.ConnectionTipTableData(CTD);
-            ConnectionTipTableData.FillOrClear(true);
+            tipkolonkiriş = new ConnectionTypeLinker(typeof(ConnectionColumnToBeam1),
+                new[] { typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam2), typeof(ConnectionColumnToBeam3), typeof(ConnectionColumnToBeamShear), typeof(ConnectionColumnToBeamHaunch), typeof(ConnectionColumnToBeamHaunchWelded2) },
+                "Kolon-Kiriş Birleşimi");
         }
 
         public override string Caption => "Kolon Kiriş Birleşimi Otomatik Bağlantı Üretme";
@@ -42,9 +35,26 @@ namespace ZENTEZO.Structures.AutoConnections
                 tipkolonkiriş
             }.RemoveNull();
         }
+
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
-            return null; 
+            var columns = objects.OfType<SteelColumn>().ToArray();
+            return objects.OfType<SteelBeam>()
+                .SelectMany(beam => new[] { beam.StartPoint, beam.EndPoint }
+                    .Select(end => columns.FirstOrDefault(column => IsOnAxis(column, end)))
+                    .Where(column => column != null)
+                    .Select(column => CreateConnection(column, beam)))
+                .ToArray();
+        }
+
+        DetailBase CreateConnection(SteelColumn column, SteelBeam beam)
+        {
+            var connection = tipkolonkiriş.Connection as ConnectionColumnToBeamMid;
+            if (connection == null)
+                return null;
+            connection.Structure = Structure;
+            connection.CreateConnection(column, beam);
+            return connection;
         }
     }
 }

@@ -1,7 +1,6 @@
-using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.BeamBeam;
+using ZENTEZO.Structures.Connections.PurlinConnections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using System.Linq;
@@ -13,7 +12,7 @@ namespace ZENTEZO.Structures.AutoConnections
     /// Describes one purlin joint: a main frame with one or two sub frames, plus the linkers for
     /// single and double joints.
     /// </summary>
-    public partial class PurlinGirtConnectionInfo
+    public class PurlinGirtConnectionInfo
     {
         ConnectionTypeLinker ctk;
         ConnectionTypeLinker ctl;
@@ -51,38 +50,35 @@ namespace ZENTEZO.Structures.AutoConnections
         public Frame SubFrame2 { get => SubFrames[1]; }
         public Frame[] SubFrames { get; set; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        Mode FindInnerOuter(Frame subframe)
-        {
-            return default;
-        }
+        /// <summary>
+        /// The model the joint is made in.
+        /// </summary>
+        public Structure Structure { get; set; }
+
+        /// <summary>
+        /// One sub frame makes a single joint, two make a double joint.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Connection[] CreateConnection()
         {
-            // Always builds both kinds, so it needs two sub frames. The single joint uses
-            // SubFrame1 only.
-            return new Connection[] {CreateConnectionsingle()[0], CreateConnectionDouble()[0] };
+            return SubFrames.Length > 1 ? CreateConnectionDouble() : CreateConnectionsingle();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Connection[] CreateConnectionsingle()
         {
-            Connection info = new HingedConnection(MainFrame,SubFrame1)
-            { 
-                Focus =true,
-                ConnectionType = ConnectionType,
-            };
+            if (!(ConnectionType?.Connection is PurlinConnectionBase info))
+                return new Connection[0];
+            info.Structure = Structure;
+            info.CreateConnection(MainFrame, SubFrame1);
             return new Connection[] { info };
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Connection[] CreateConnectionDouble()
         {
-            Frame[] frames = new Frame[] { MainFrame,SubFrame1,SubFrame2};
-            Connection info = new HingedMultiPanedConnection(frames)
-            {
-                Nodes = SubFrames.Select(x => x.FindMatchedNode(MainFrame, ZENTEZO.Structures.Models.Types.MatchType.Single)).ToArray().RemoveNull(),
-                Focus = true,
-                ConnectionType = ConnectionDoubleType,
-            };
+            if (!(ConnectionDoubleType?.Connection is PurlinDoubleConnectionBase info))
+                return new Connection[0];
+            info.Structure = Structure;
+            info.CreateConnection(MainFrame, SubFrame1, SubFrame2);
             return new Connection[] { info };
 
         }

@@ -34,9 +34,8 @@ namespace ZENTEZO.Structures.Connections
         }
         public string Definition
         {
-            // Always null, even though the constructor stores a definition.
-            get { return null; }
-            set { }
+            get { return definition; }
+            set { definition = value; }
         }
         /// <summary>
         /// Each read creates a new instance, so two reads never return the same object.
@@ -57,8 +56,7 @@ namespace ZENTEZO.Structures.Connections
         {
             get
             {
-                // Always true, whatever types are set.
-                return true;
+                return contype == null || typeof(EmptyConnection).IsAssignableFrom(contype);
             }
         }
         public DetailBase CreateNewNullConnection()
@@ -68,16 +66,14 @@ namespace ZENTEZO.Structures.Connections
         }
         public Type ConnectionType
         {
-            // Always null; read contype for the default type.
-            get { return null; }
-            set { }
+            get { return contype; }
+            set { contype = value; }
         }
 
         public Type[] ConnectionTypes
         {
-            // Always null; the stored array is not returned.
-            get { return null; }
-            set { }
+            get { return types; }
+            set { types = value; }
         }
         /// <summary>
         /// Custom library load etme işleminde eski değişkene atamalımız gerek
@@ -87,8 +83,7 @@ namespace ZENTEZO.Structures.Connections
         /// <returns></returns>
         public ConnectionTypeLinker CreateCopy(object newparentobject)
         {
-            // Returns null, so callers must not chain on the result.
-            return null;
+            return new ConnectionTypeLinker(contype, types, definition);
         }
     }
 }

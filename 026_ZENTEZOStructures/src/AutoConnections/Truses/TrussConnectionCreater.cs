@@ -1,5 +1,6 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Truses;
 using ZENTEZO.Structures.StructureGroups.Truses.GeneralTrusses;
@@ -20,67 +21,156 @@ namespace ZENTEZO.Structures.AutoConnections.Truses
 
         public TrussConnectionCreater()
         {
+            createdefaultautoconnection();
         }
 
-        public override string Caption => null;
+        public override string Caption => "Kafes Kiriş Bağlantıları Otomatik Oluşturma";
 
-        public bool IsCreteInnerConnectionForSide { get => true;  set { } }
+        /// <summary>
+        /// When set, the joints at the truss's ends take the inner type, else the side type.
+        /// </summary>
+        public bool IsCreteInnerConnectionForSide { get => iscreateinnerconnectionforside; set => iscreateinnerconnectionforside = value; }
 
         public override ConnectionTypeLinker[] GetConnectionTips()
         {
-            return null;
+            return new[] { cuc, cud, cue, cuf }.RemoveNull();
         }
 
+        protected override DetailBase[] CreateDetailsInner(object[] objects)
+        {
+            Truss[] trus = objects.OfType<Truss>().ToArray();
+            // Each truss produces its own list of details, and the lists are flattened into one
+            // array; then the trusses are joined to the columns they rest on.
+            return trus.SelectMany(CreateConnection).Concat(CreateColumnConnections(trus)).ToArray();
+        }
 
+        /// <summary>
+        /// One gusset joint at each point where members end on a chord; the joints at the ends
+        /// of the truss take the side type.
+        /// </summary>
+        DetailBase[] CreateConnection(Truss trus)
+        {
+            var chords = trus.TopChordBeams.Concat(trus.BottomChordBeams).ToArray();
+            var ends = chords.SelectMany(c => new[] { c.StartPoint, c.EndPoint }).Where(p => chords.Count(c => IsOnAxis(c, p)) == 1 || IsTrussEnd(trus, p)).ToArray();
+            return FindJoints(trus.GetAllFrames().Except(chords), chords, IsOnAxis).Select(j =>
+            {
+                var linker = ends.Any(p => p.DistanceTo(j.point) < Tolerance) && !IsCreteInnerConnectionForSide ? SideConType : InnerConType;
+                if (!(linker?.Connection is Connections.Brace.ConnectionBraceBase connection))
+                    return null;
+                connection.Structure = Structure;
+                connection.CreateConnection(j.main, j.subs);
+                return (DetailBase)connection;
+            }).ToArray();
+        }
 
+        bool IsTrussEnd(Truss trus, Vector3d point)
+        {
+            var bottom = trus.BottomChordBeams;
+            return bottom.Length > 0 && (point.DistanceTo(bottom.First().StartPoint) < Tolerance || point.DistanceTo(bottom.Last().EndPoint) < Tolerance);
+        }
+
+        /// <summary>
+        /// A truss whose bottom chord ends on a steel column's top rests on it: one truss there
+        /// takes the single top type, two take the double type.
+        /// </summary>
+        DetailBase[] CreateColumnConnections(Truss[] trusses)
+        {
+            var list = new List<DetailBase>();
+            foreach (var column in Structure?.Elements.OfType<SteelColumn>() ?? new SteelColumn[0])
+            {
+                var seats = trusses.Select(t => Seat(t, column.EndPoint)).Where(x => x != null).ToArray();
+                if (seats.Length == 1 && TopConnectionSingle?.Connection is Connection single)
+                {
+                    single.Structure = Structure;
+                    switch (single)
+                    {
+                        case TrussColumnTopConnection top: top.CreateConnection(new[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray()); break;
+                        case TrussColumnTopConnectionPipe pipe: pipe.CreateConnection(new[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray()); break;
+                        default: continue;
+                    }
+                    list.Add(single);
+                }
+                else if (seats.Length == 2 && TopConnectionDouble?.Connection is TrussColumnTwoTopConnectionBase two)
+                {
+                    two.Structure = Structure;
+                    two.CreateConnection(new Column[] { column }, seats[0][0], seats[0][1], seats[0].Skip(2).ToArray(), seats[1][0], seats[1][1], seats[1].Skip(2).ToArray());
+                    list.Add(two);
+                }
+            }
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// The top chord, the bottom chord and the members of the truss at the end of its bottom
+        /// chord that lies at the point; null where no end does.
+        /// </summary>
+        Frame[] Seat(Truss truss, Vector3d point)
+        {
+            var bottom = truss.BottomChordBeams.FirstOrDefault(b => b.StartPoint.DistanceTo(point) < Tolerance || b.EndPoint.DistanceTo(point) < Tolerance);
+            if (bottom == null)
+                return null;
+            var top = truss.TopChordBeams.OrderBy(t => Math.Min(t.StartPoint.DistanceTo(point), t.EndPoint.DistanceTo(point))).FirstOrDefault();
+            var members = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams)
+                .Where(f => f.StartPoint.DistanceTo(point) < Tolerance || f.EndPoint.DistanceTo(point) < Tolerance);
+            return new[] { top, bottom }.Concat(members).ToArray();
+        }
 
         void createdefaultautoconnection()
         {
+            var gussets = new[] { typeof(TrussConnection), typeof(TrussConnectionTwoPlate), typeof(TrussConnectionPipe), typeof(TrussConnectionBoltedTwoSide) };
+            cuc = new ConnectionTypeLinker(typeof(TrussConnection), gussets, "Kafes İç Bağlantı");
+            cud = new ConnectionTypeLinker(typeof(TrussConnection), gussets, "Kafes Uç Bağlantı");
+            cue = new ConnectionTypeLinker(typeof(TrussColumnTopConnection), new[] { typeof(TrussColumnTopConnection), typeof(TrussColumnTopConnectionPipe) }, "Kolon Üstü Tek Kafes");
+            cuf = new ConnectionTypeLinker(typeof(TrussColumnTwoTopConnection), new[] { typeof(TrussColumnTwoTopConnection), typeof(TrussColumnTwoTopConnection2), typeof(TrussColumnTwoTopConnectionPipe) }, "Kolon Üstü Çift Kafes");
         }
         
         public ConnectionTypeLinker InnerConType
         {
             get
             {
-                return null;
+                return cuc;
             }
             set
             {
+                cuc = value;
             }
         }
         public ConnectionTypeLinker SideConType
         {
             get
             {
-                return null;
+                return cud;
             }
             set
             {
+                cud = value;
             }
         }
         public ConnectionTypeLinker TopConnectionSingle
         {
             get
             {
-                return null;
+                return cue;
             }
             set
             {
+                cue = value;
             }
         }
         public ConnectionTypeLinker TopConnectionDouble
         {
             get
             {
-                return null;
+                return cuf;
             }
             set
             {
+                cuf = value;
             }
         }
 
-        public TwoTrussMode BottomMode { get => default(TwoTrussMode); set { } }
-        public TwoTrussMode TopMode { get => default(TwoTrussMode); set { } }
+        public TwoTrussMode BottomMode { get => bottommode; set => bottommode = value; }
+        public TwoTrussMode TopMode { get => topmode; set => topmode = value; }
     }
 
    
