@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Editor.Connections.Parts;
 /// <summary>
@@ -65,7 +66,7 @@ public partial class ClipAngleEditor : UserControl
         {
             // A null value throws here; checking the box also enables editor_ofsettype_top through
             // its IsChecked binding.
-            editor_topofsetfix.IsChecked = value.Value.Value<bool>();
+            editor_topofsetfix.IsChecked = value.Value as bool?;
         }
     }
     public MultiValueProperty OfsetBottom
@@ -78,24 +79,20 @@ public partial class ClipAngleEditor : UserControl
         set
         {
             // A null value throws here; checking the box also enables editor_ofsettype_bottom.
-            editor_bottomofsetfix.IsChecked = value.Value.Value<bool>();
+            editor_bottomofsetfix.IsChecked = value.Value as bool?;
         }
     }
 
     /// <summary>
-    /// Section, L and Material pass straight to child editors; this control keeps no copy.
+    /// Section and Material pass straight to child editors; L is kept here.
     /// </summary>
     public MultiValueProperty Section
     {
-        set { editor_section.Section = value; }
-        get { return editor_section.Section; }
+        set { editor_section.SetData(value); }
+        get { return editor_section.SectionProperty; }
     }
-    public MultiValueProperty L
-    {
-        get { return editor_partsizemode.L; }
-        set { editor_partsizemode.L = value; }
-    }
-
-    public MultiValueProperty Material { set { editor_material.SetMaterialValue(value); } get { return editor_material.GetMaterialValue(); } }
+    public MultiValueProperty L { get; set; }
+    MultiValueProperty material;
+    public MultiValueProperty Material { set { material = value; editor_material.setdata(value); } get { return material; } }
 
 }

@@ -28,7 +28,8 @@ namespace ZENTEZO.Editor.Connections.Parts
             if (parts == null)
                 return;
 
-            checkbox.SetData(parts.GetElementObjects(x => x.PartSizeMode.IsAutoSize));
+            // The parts take their size from their bolts (auto size).
+            checkbox.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<Part, bool>(parts, x => x.IsPartSizableFromBolt).ToBinding());
         }
     }
 }

@@ -1,6 +1,10 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Usermakros;
+using System;
+using System.Linq;
 using System.Windows;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Structures.Materials;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.Connections.Parts
@@ -24,20 +28,39 @@ namespace ZENTEZO.Editor.Connections.Parts
         /// <summary>
         /// Thickness, material and chamfer are loaded once. The two checkboxes are bound instead,
         /// so they follow the MultiValueProperty bindings. checkbox_enableconstaint is bound to
-        /// EnableChamfer.
+        /// the stiffeners' constraint, checkbox_visible to whether the user keeps them.
         /// </summary>
         public void setdata(PartStiffener[] stiffeners)
         {
             this.stiffeners = stiffeners;
 
-            editor_thisckness.Thickness = this.GetPropertyValue<PartStiffener, double>(stiffeners, a => a.Profile.Thickness);
-            editor_material.Value = this.GetPropertyValue<PartStiffener, double>(stiffeners, a => a.Profile.Material);
-            editor_chamfer.SetData(stiffeners);
-            checkbox_enableconstaint.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartStiffener, bool>(stiffeners, a => a.EnableChamfer).ToBinding());
-            checkbox_visible.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartStiffener, bool>(stiffeners, a => a.Visible).ToBinding());
+            Thickness = this.GetPropertyValue<PartStiffener, float>(stiffeners, a => a.Thickness);
+            Material = this.GetPropertyValue<PartStiffener, FrameSteelMaterial>(stiffeners, a => a.PlateMaterial);
+            editor_chamfer.SetData(stiffeners, "C1");
+            checkbox_enableconstaint.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartStiffener, bool>(stiffeners, a => a.IsConstraintAvaible).ToBinding());
+            checkbox_visible.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartStiffener, bool>(stiffeners, a => a.IsEnableUserOptional).ToBinding());
         }
 
-        public MultiValueProperty Material { get => editor_material.Value; set => editor_material.Value = value;  }
-        public MultiValueProperty Thickness { get => editor_thisckness.Thickness; set => editor_thisckness.Thickness = value; }
+        public void SetData(PartStiffener stiffener)
+        {
+            setdata(new[] { stiffener });
+        }
+
+        public void SetSource(PartStiffener stiffener)
+        {
+            setdata(new[] { stiffener });
+        }
+
+        /// <summary>
+        /// The stiffener of each connection, read with the selector: editor.SetSource(c => c.Stiffener, connections).
+        /// </summary>
+        public void SetSource<T>(Func<T, PartStiffener> stiffener, params T[] connections)
+        {
+            setdata(connections.Select(stiffener).ToArray());
+        }
+
+        MultiValueProperty material, thickness;
+        public MultiValueProperty Material { get => material; set { material = value; editor_material.setdata(value); } }
+        public MultiValueProperty Thickness { get => thickness; set { thickness = value; editor_thisckness.SetBinding(ThicknessEditor.ThicknessProperty, value.ToBinding()); } }
     }
 }

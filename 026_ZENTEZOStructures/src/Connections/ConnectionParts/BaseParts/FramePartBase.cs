@@ -31,8 +31,9 @@ public abstract partial class FramePartBase : Part, IContainModel, IContainFrame
 
     public Frame PartFrame
     {
-        get => null; set
+        get => partframe; set
         {
+            partframe = value;
         }
     }
 
@@ -52,12 +53,12 @@ public abstract partial class FramePartBase : Part, IContainModel, IContainFrame
 
     private FrameRotateDock rotatedock;
 
-    public FrameRotateDock RotateDock { get => default; set { } }
+    public FrameRotateDock RotateDock { get => rotatedock; set => rotatedock = value; }
 
     private FrameSteelMaterial material;
 
 
-    public FrameSteelMaterial Material { get => null; set { } }
+    public FrameSteelMaterial Material { get => material; set => material = value; }
 
 
     //method
