@@ -1,0 +1,141 @@
+using System;
+using System.Linq;
+using Xunit;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Results;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class AnalysisTests
+    {
+        // IPE 200 of S235 (SI units: m, N); the material's unit weight 0.77 is 77 kN/m³ in the FE
+        // material (CreateFeMaterial), i.e. 7849 kg/m³.
+        const double E = 2.1e11, Iy = 1.943e-5, Area = 0.00285;
+
+        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
+
+        static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
+        {
+            Area = (float)Area, MomentOfInertiaY = (float)Iy, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f,
+        };
+
+        static NodeRestraint Held(bool dx, bool dy, bool dz, bool rx, bool ry, bool rz) => new NodeRestraint(dx, dy, dz, rx, ry, rz);
+
+        // Simply supported beam, 6 m, under a uniform gravity load w = 10 kN/m: midspan moment
+        // wL²/8 = 45 kN·m (sagging, about the major axis 2) and deflection 5wL⁴/384EI.
+        [Fact]
+        public void SimplySupportedBeamUnderUniformLoad()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel())
+            {
+                Start_Restrain = Held(true, true, true, true, false, false),
+                End_Restrain = Held(false, true, true, false, false, false),
+            };
+            structure.AddElements(new StructureBaseElement[] { beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            var result = structure.LastFEyapı.FindFrame(beam.Start, beam.End).GetResult(dead);
+            Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 6);
+            Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
+        }
+
+        // Cantilever column 4 m high (drawn as four members), fixed at its foot: its first mode
+        // bends about the minor axis with ω = 3.516 / L² · √(E I / m), m = ρ A the mass per length.
+        [Fact]
+        public void CantileverFirstMode()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, true, true, true);
+            structure.AddElements(columns);
+            var modal = new LoadCaseModal { Name = "MODAL" };
+
+            new Solver(structure.GetFiniteElementStructure()).SolveModal(new[] { modal });
+
+            double m = 77000 / 9.81 * Area, I = 1.42e-6;
+            double expected = 3.516 / (4 * 4) * Math.Sqrt(E * I / m);
+            Assert.Equal(expected, modal.Results[0].AngularFrequency, expected * 1e-3);
+        }
+
+        // A two-storey, one-bay frame (6 m wide, storeys 3.5 m) fixed at its feet, with a dead
+        // load of 20 kN/m on its beams as mass: over all its modes the mass participation ratios
+        // of each direction add up to 1.
+        static Structure TwoStoreyFrame(out LoadCaseStatic dead)
+        {
+            var structure = new Structure(false, true);
+            dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            for (int storey = 0; storey < 2; storey++)
+            {
+                double z0 = 3.5 * storey, z1 = z0 + 3.5;
+                foreach (double x in new[] { 0.0, 6 })
+                {
+                    var column = new SteelColumn(new Vector3d(x, 0, z0), new Vector3d(x, 0, z1), Ipe(), Steel());
+                    if (storey == 0) column.Start_Restrain = Held(true, true, true, true, true, true);
+                    structure.AddElements(column);
+                }
+                var beam = new SteelBeam(new Vector3d(0, 0, z1), new Vector3d(6, 0, z1), Ipe(), Steel());
+                structure.AddElements(beam);
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 20000, LoadValue2 = 20000, LoadDistance2 = 1 });
+            }
+            return structure;
+        }
+
+        [Fact]
+        public void TwoStoreyFrameModalMassRatiosAddUpToOne()
+        {
+            var structure = TwoStoreyFrame(out _);
+            var fe = structure.GetFiniteElementStructure();
+            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var modal = new LoadCaseModal { Name = "MODAL" };
+
+            new Solver(fe).SolveModal(new[] { modal });
+
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioX), 9);
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioY), 9);
+            Assert.Equal(1, modal.Results.Sum(r => r.MassRatioZ), 9);
+        }
+
+        // Pinned column 4 m high (four members) under 100 kN at its head: the first buckling
+        // factor is the Euler load π² E I / L² (minor axis) over the load.
+        [Fact]
+        public void PinnedColumnFirstBucklingFactor()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, false, false, true);
+            columns[3].End_Restrain = Held(true, true, false, false, false, false);
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var combination = new LoadCombination("P");
+            combination.AddLoadCases(dead, 1);
+            var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
+
+            new Solver(structure.GetFiniteElementStructure()).SolveBuckling(new[] { buckling });
+
+            double expected = Math.PI * Math.PI * E * 1.42e-6 / (4 * 4) / 100000;
+            // Four members give the Euler load to 0.1%.
+            Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 1e-3);
+        }
+    }
+}
