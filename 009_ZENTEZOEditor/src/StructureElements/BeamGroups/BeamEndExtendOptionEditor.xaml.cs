@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
@@ -29,15 +29,25 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             this.framegroups = framegroups;
             this.isstart = isstart;
     
-            var op = (int)framegroups[0].GetValue((isstart ? FrameGroupBase.StartExtendOptionProperty : FrameGroupBase.EndExtendOptionProperty));
+            var op = (int)(isstart ? framegroups[0].StartExtendOption : framegroups[0].EndExtendOption);
 
             combo.SelectedIndex = op;
-            this.EndOfset = new MultiValueProperty(isstart ? FrameGroupBase.StartExtendOptionProperty : FrameGroupBase.EndExtendOptionProperty, framegroups);
-            this.Option = new MultiValueProperty(isstart ? FrameGroupBase.StartExtendLengthProperty : FrameGroupBase.EndExtendLengthProperty, framegroups);
+            this.EndOfset = new MultiValueProperty(isstart ? nameof(FrameGroupBase.StartExtendOption) : nameof(FrameGroupBase.EndExtendOption), framegroups);
+            this.Option = new MultiValueProperty(isstart ? nameof(FrameGroupBase.StartExtend) : nameof(FrameGroupBase.EndExtend), framegroups);
+            textbox_length.DataContext = this.Option;
 
         }
 
         public MultiValueProperty Option { get; set; }
+
+        /// <summary>
+        /// The option chosen in the combo is written to every group.
+        /// </summary>
+        private void combo_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (EndOfset != null && combo.SelectedIndex >= 0)
+                EndOfset.Value = (BeamGroupExtendOption)combo.SelectedIndex;
+        }
         public MultiValueProperty EndOfset { get; set; }
         /// <summary>
         /// Only stores the flag. Set it before FrameGroups, because the setter there reads it to
@@ -60,10 +70,11 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
                 framegroups = value;
                 // For a mixed selection the combo box shows the highest option index found among
                 // the groups.
-                var op = framegroups.Max(t => (int)t.GetValue(isstart ? FrameGroupBase.StartExtendOptionProperty : FrameGroupBase.EndExtendOptionProperty));
+                var op = framegroups.Max(t => (int)(isstart ? t.StartExtendOption : t.EndExtendOption));
                 this.combo.SelectedIndex = op;
-                this.EndOfset = new MultiValueProperty(isstart ? FrameGroupBase.StartExtendOptionProperty : FrameGroupBase.EndExtendOptionProperty, framegroups);
-                this.Option = new MultiValueProperty(isstart ? FrameGroupBase.StartExtendLengthProperty : FrameGroupBase.EndExtendLengthProperty, framegroups);
+                this.EndOfset = new MultiValueProperty(isstart ? nameof(FrameGroupBase.StartExtendOption) : nameof(FrameGroupBase.EndExtendOption), framegroups);
+                this.Option = new MultiValueProperty(isstart ? nameof(FrameGroupBase.StartExtend) : nameof(FrameGroupBase.EndExtend), framegroups);
+            textbox_length.DataContext = this.Option;
             }
            
         }

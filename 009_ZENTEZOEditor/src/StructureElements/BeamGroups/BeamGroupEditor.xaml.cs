@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Structures.Usermakros;
 using System;
 using System.Linq;
 using System.Windows;
@@ -27,25 +28,25 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            var beamgroups = objects.Select((t, g) => t as BeamGroup).ToArray();
+            var beamgroups = objects.OfType<BeamGroup>().ToArray();
             // Two groups mean the selection mixes beams whose end levels differ with beams whose
             // end levels match. In that case both sheeting checkboxes are disabled.
-            if (beamgroups.GroupBy(x => x.vertex.FrameEnd.Level != x.vertex.FrameStart.Level).Count() == 2)
+            if (beamgroups.GroupBy(x => x.Frames.Any(f => f.DrawStart.z != f.DrawEnd.z)).Count() == 2)
             { this.chechkbox_forcesurface.IsEnabled = false;checkbox_createsheeting.IsEnabled = false; }
-            this.editor_section.SetSource(beamgroups.Select((t) => t.vertex.Section.SectionDesign).ToArray());
+            this.editor_section.SetSource(beamgroups);
             this.editor_aralık.SetData(beamgroups);
             this.editor_ofset.SetData(beamgroups);
 
-            this.editor_mainaling.FrameGroups = beamgroups;
-            this.editor_sheetingsec.FrameGroups = (beamgroups);
+            this.editor_mainaling.SetData(new MultiValueProperty(nameof(BeamGroup.PlaneOutMainAling), beamgroups));
+            this.editor_sheetingsec.SetData(beamgroups.SelectMany(b => b.CreatedSheetings ?? new System.Collections.Generic.List<Structures.StructureElements.StructureElement>()).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
 
-            this.editor_design.SetDesignData(beamgroups);
+            this.editor_design.SetData(beamgroups, new MultiValueProperty(nameof(BeamGroup.Material), beamgroups));
 
-            this.editor_planeout.SetData(beamgroups);
+            this.editor_planeout.SetData(new MultiValueProperty(nameof(BeamGroup.PlaneOutAling), beamgroups), new MultiValueProperty(nameof(BeamGroup.PlaneOutOfset), beamgroups));
             // Checked only when every group has a suface.
-            this.checkbox_createsheeting.IsChecked = beamgroups.All(k => k.suface != null);
+            this.checkbox_createsheeting.DataContext = new MultiValueProperty(nameof(BeamGroup.IsCreateSheeting), beamgroups);
             // Reflects the first group only. With no groups it becomes null.
-            this.chechkbox_forcesurface.IsChecked = beamgroups.Select(t => (bool?)t.vertex.ForceToSheetingSupport.Value).FirstOrDefault();
+            this.chechkbox_forcesurface.DataContext = new MultiValueProperty(nameof(BeamGroup.IsForceAlingment), beamgroups);
         }
 
         public string Header { get { return "Kiriş Grup Denetleyici"; } }

@@ -1,3 +1,4 @@
+﻿using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
@@ -22,13 +23,16 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
 
             // Read and written through the cDistance2 dependency property of each group.
-            this.SecondDistance = new MultiValueProperty(t => t.GetValue(BeamGroup.cDistance2Property), (t, s) => t.SetValue(BeamGroup.cDistance2Property, s), framegroups);   
+            var repeats = framegroups.Select(t => t.GroupFrameRepeat ?? (t.GroupFrameRepeat = new FrameRepeat(0, 0, 0, 0))).ToArray();
+            this.SecondDistance = new MultiValueProperty(nameof(FrameRepeat.Distance2), repeats);
+            textbox_second.DataContext = this.SecondDistance;   
                
            
 
             // The test passes whenever the first entry is not null. If it is null, FirstDistance
             // keeps its earlier value.
-            if (framegroups[0] is BeamGroup bm) this.FirstDistance = new MultiValueProperty(t => ((BeamGroup)t).CDistanceYValue,(t,s)=>((BeamGroup)t).CDistanceYValue=s, framegroups);
+            this.FirstDistance = new MultiValueProperty(nameof(FrameRepeat.Distance1), repeats);
+            textbox_first.DataContext = this.FirstDistance;
 
             
       
@@ -36,7 +40,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
 
             // The first group alone decides whether the first/last visibility editor is filled or
             // disabled.
-            if (framegroups[0].SectionReference != null)
+            if (framegroups[0].SectionSelector != null)
             this.editor_firstlastvisible.SetData(framegroups);
             else
                 editor_firstlastvisible.IsEnabled= false;

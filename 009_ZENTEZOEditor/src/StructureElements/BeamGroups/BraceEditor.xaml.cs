@@ -1,4 +1,4 @@
-using ZENTEZO.Editor.General;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using System.Linq;
 using System.Windows;
@@ -23,19 +23,19 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
             // Objects that are not BraceGroup become null, and the vertex accesses below then
             // throw.
-            braces = objects.Select(t => t as BraceGroup).ToArray();
-            editor_sectionselector.SetSource(braces.Select(t => t.vertex.Section.SectionDesign).ToArray());
-            editor_bracetype.SetData(braces);
+            braces = objects.OfType<BraceGroup>().ToArray();
+            editor_sectionselector.SetSource(braces);
+            editor_bracetype.Setdata(braces);
             editor_planeofset.SetData(braces);
             editor_planeoutofset.SetData(braces);
             editor_split.SetData(braces);
             // Both alignment editors receive the same selection.
-            editor_framealingment.FrameGroups = braces;
-            editor_framealingment_ortadikme.FrameGroups = braces;
-            editor_design.SetDesignData(braces);
+            editor_framealingment.SetData(braces);
+            editor_framealingment_ortadikme.SetData(braces, true);
+            editor_design.SetData(braces, new Structures.Usermakros.MultiValueProperty(nameof(BraceGroup.Material), braces));
             // This second section editor works on the section reached through SecondSecionToTop,
             // not the main section.
-            editor_sectiontop.SetSource(braces.Select(t => t.vertex.SecondSecionToTop.Section.SectionDesign).ToArray());
+            editor_sectiontop.SetSource(braces.Select(t => (t as DiagonalGroup)?.MidFrameSectionSelector ?? (t as BraceGroupX)?.MidFrameSectionSelector).Where(s => s != null).ToArray());
         }
 
         public string Header => "Kesme (veya Destek) Eleman Denetleýicisi";

@@ -1,4 +1,4 @@
-using System.Windows;
+﻿using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Usermakros;
@@ -18,10 +18,9 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
             // The resources are keyed by the dependency property objects themselves, so the
             // bindings can look them up by property.
-            this.Resources[FrameGroupSize.IsFirstVisibleProperty] = new MultiValueProperty(FrameGroupSize.IsFirstVisibleProperty, framegroups);
-            this.Resources[FrameGroupSize.IfLastVisibleProperty] = new MultiValueProperty(FrameGroupSize.IfLastVisibleProperty, framegroups);
+            checkbox_first.DataContext = new MultiValueProperty(nameof(FrameGroupBase.IsVisibleFirtFrame), framegroups);
+            checkbox_last.DataContext = new MultiValueProperty(nameof(FrameGroupBase.IsVisibleLastFrame), framegroups);
             // The bindings then resolve against this control.
-            this.DataContext = this;
         }
     }
 }

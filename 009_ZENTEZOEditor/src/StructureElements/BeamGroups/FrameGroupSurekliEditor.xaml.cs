@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Usermakros;
+﻿using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
@@ -19,7 +19,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
             // Replaces the DataContext on every call with one property that covers IsContinuous
             // for all objects.
-            this.DataContext =  new MultiValueProperty(FrameGroupBase.IsContinuousProperty, objects);
+            this.DataContext =  new MultiValueProperty(nameof(FrameGroupBase.IsContinuous), objects);
         }
     }
 }

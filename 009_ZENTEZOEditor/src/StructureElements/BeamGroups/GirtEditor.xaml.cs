@@ -1,3 +1,5 @@
+﻿using ZENTEZO.Structures.Usermakros;
+using System.Linq;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.Sections;
@@ -26,24 +28,28 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         public void SetSource(params object[] objects)
         {
            // Cast throws if any selected object is not a Girt.
-           beamgroups = objects.Cast<Girt>().ToArray();
+           beamgroups = objects.OfType<Girt>().ToArray();
+            checkbox_creategergi.DataContext = new MultiValueProperty(nameof(Girt.IsCreateRod), beamgroups);
+            checkbox_createsheeting.DataContext = new MultiValueProperty(nameof(Girt.IsCreateSheeting), beamgroups);
+            checkbox_forcealign.DataContext = new MultiValueProperty(nameof(Girt.UseGeneralAlignment), beamgroups);
             editor_section.LabelText = "Section";
             editor_sectiontop.LabelText = "Top Section";
             editor_section.SetSource(beamgroups);
-            editor_sectiontop.SetSource(beamgroups);
+            editor_sectiontop.SetSource(beamgroups.Select(b => b.TopSectionSelector).ToArray());
             editor_aralık.SetData(beamgroups);
-            sureklieditör.SetData(beamgroups);
+            sureklieditör.Setdata(beamgroups);
             editor_ofset.SetData(beamgroups);
-            editor_mainaling.SetData(beamgroups, false);
-            editor_planeout.SetData(beamgroups);
-            // The rod editors take the selection as a Structure array.
-            editor_rod.SetData(beamgroups.Cast<Structure>().ToArray());
+            editor_mainaling.SetData(new MultiValueProperty(nameof(Girt.PlaneOutMainAling), beamgroups));
+            editor_planeout.SetData(new MultiValueProperty(nameof(Girt.PlaneOutAling), beamgroups), new MultiValueProperty(nameof(Girt.PlaneOutOfset), beamgroups));
+            // The rod editors edit the rods between the girts.
+            var rods = beamgroups.Select(b => b.RodPropertyBase).Where(r => r != null).ToArray();
+            editor_rod.setdata(rods);
             seceditor_rod.LabelText = "Rod Section";
-            seceditor_rod.SetSource(beamgroups.Cast<Structure>().ToArray());
-            editor_sheetingsec.SetData(beamgroups);
-            editor_design.SetData(beamgroups,Girt.RollProperty);
-            // Checked state comes from UserMacros.CheckIsValueTrue over every selected girt.
-            checkbox_visibletopchord.IsChecked = Structures.Usermakros.UserMacros.CheckIsValueTrue(beamgroups, StructureGroup.IsTopChordProperty);
+            seceditor_rod.SetSource(rods.Select(r => r.SectionSelector).ToArray());
+            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            editor_design.SetData(beamgroups, new MultiValueProperty(nameof(Girt.Material), beamgroups));
+            // Checked when every selected girt has a top chord.
+            checkbox_visibletopchord.IsChecked = beamgroups.All(b => b.IsContainTopSectionSelector);
             StructuralDesignMainWindow.AddStructuralObjects(beamgroups);
         }
         public string Header => "Girt";
@@ -60,7 +66,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
             foreach(var item in beamgroups)
             {
-                item.IsTopChord = checkbox_visibletopchord.IsChecked.GetValueOrDefault();
+                item.IsContainTopSectionSelector = checkbox_visibletopchord.IsChecked.GetValueOrDefault();
             }
         }
     }

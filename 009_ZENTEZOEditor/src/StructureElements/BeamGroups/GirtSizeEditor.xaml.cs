@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Grid;
+﻿using DevExpress.Xpf.Grid;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Structures.Sections;
@@ -17,7 +17,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             InitializeComponent();
             // Starts as false and is never given the girts; SetData binds only the distance
             // editor.
-            editor_firstlastvisible.Value = false;
+            editor_firstlastvisible.IsEnabled = false;
         }
         public void SetData(FrameGroupBase[] framegroups)
         {
@@ -28,7 +28,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         /// Both properties read and write the distance editor's d1 and d2 directly; nothing is
         /// stored here.
         /// </summary>
-        public MultiValueProperty FirstValueProperty { get => editor_distances.d1; set => editor_distances.d1 = value; }
-        public MultiValueProperty SecondValueProperty { get => editor_distances.d2; set => editor_distances.d2 = value; }
+        public MultiValueProperty FirstValueProperty { get => editor_distances.SplitCountProperty; set => editor_distances.SplitCountProperty = value; }
+        public MultiValueProperty SecondValueProperty { get => editor_distances.DistancesProperty; set => editor_distances.DistancesProperty = value; }
     }
 }

@@ -1,6 +1,7 @@
-using ZENTEZO.Structures.StructureGroups;
+﻿using ZENTEZO.Structures.StructureGroups;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.Usermakros;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -13,21 +14,21 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             InitializeComponent();
         }
         /// <summary>
-        /// The caller chooses which property the material editor edits; each panel passes its own
-        /// RollProperty.
+        /// The caller chooses which property the material editor edits; each panel passes its
+        /// groups' material.
         /// </summary>
         public void SetData(StructureGroup[] groups, MultiValueProperty materialproperty)
         {
-            editor_material.SetData(groups, materialproperty);
-            // Each checkbox shows what UserMacros.CheckIsValueTrue reports for that property
-            // across all groups.
-            checkbox_analizdışı.IsChecked = UserMacros.CheckIsValueTrue(groups, StructureGroup.IsExcludedFromAnalysisProperty);
-            checkbox_summass.IsChecked = UserMacros.CheckIsValueTrue(groups, Structure3D.AddMassToCombineProperty);
-            checkbox_blockaraeleman.IsChecked = UserMacros.CheckIsValueTrue(groups, StructureGroup.IsSpecialRestraintProperty);
-            checkbox_onlycekme.IsChecked=UserMacros.CheckIsValueTrue(groups, StructureGroup.IsOnlyTensionProperty);
-            // Only Tension is hidden when the cast yields at least one frame group, and is shown
-            // only when it yields none.
-            var framegroups = FrameGroupBase.CastTo(groups);
+            editor_material.Visibility = materialproperty == null ? Visibility.Collapsed : Visibility.Visible;
+            if (materialproperty != null)
+                editor_material.setdata(materialproperty);
+            // Each checkbox edits its analysis option of every group.
+            checkbox_analizdışı.DataContext = new MultiValueProperty(nameof(StructureGroup.IsNonAnalysisElement), groups);
+            checkbox_summass.DataContext = new MultiValueProperty(nameof(StructureGroup.IsLumpMass), groups);
+            checkbox_blockaraeleman.DataContext = new MultiValueProperty(nameof(StructureGroup.BlockAraEleman), groups);
+            // Only Tension is hidden when the groups hold at least one frame group, and is shown
+            // only when they hold none.
+            var framegroups = groups.OfType<FrameGroupBase>().ToArray();
             if(framegroups.Length > 0)
             {
                 label_sadececekme.Visibility = Visibility.Collapsed;

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Grid;
+﻿using DevExpress.Xpf.Grid;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.Sections;
 using ZENTEZO.Structures.Sections;
@@ -24,15 +24,15 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         public void SetData(FrameGroupBase[] framegroups)
         {
             editor_distances.SetSource(framegroups);
-            editor_firstlastvisible.SetSource(framegroups);
+            editor_firstlastvisible.SetData(framegroups);
            
         }
         /// <summary>
         /// Both properties read and write the distance editor's d1 and d2 directly; nothing is
         /// stored here.
         /// </summary>
-        public MultiValueProperty FirstValueProperty { get => editor_distances.d1; set => editor_distances.d1 = value; }
-        public MultiValueProperty SecondValueProperty { get => editor_distances.d2; set => editor_distances.d2 = value; }
+        public MultiValueProperty FirstValueProperty { get => editor_distances.SplitCountProperty; set => editor_distances.SplitCountProperty = value; }
+        public MultiValueProperty SecondValueProperty { get => editor_distances.DistancesProperty; set => editor_distances.DistancesProperty = value; }
 
 
     }

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Accordion;
+﻿using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
 using ZENTEZO.Structures;
@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using SectionDesigner;
 
 namespace ZENTEZO.Editor.StructureElements.Trusses
 {
@@ -40,7 +41,13 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
         {
             if (makaslar == null) return;
             Makaslar = makaslar;
-            ParentRefresgObjects = parentrefreshobjects;           
+            ParentRefresgObjects = parentrefreshobjects;
+            // The sections of the chords, verticals and diagonals of every truss.
+            editor_topchord.SetData(makaslar.Select(x => x.SectionTopChord).ToArray(), makaslar);
+            editor_bottomchord.SetData(makaslar.Select(x => x.SectionBottomChord).ToArray(), makaslar);
+            editor_vertical.SetData(makaslar.Select(x => x.SectionVertical).ToArray(), makaslar);
+            editor_diagonal.SetData(makaslar.Select(x => x.SectionDiagonal).ToArray(), makaslar);
+            combo.ItemsSource = comboitems;
         }
 
         object[] GetParentRefreshObject()
@@ -59,16 +66,20 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             if (comb.SelectedIndex != 0)
             {
 
-                // This passes one flag per truss, true when its SectionType orders before
-                // SectionTypes.User. The callback returns aq as it is when invoked, not as it is
-                // now.
-                selector.Setdata(Makaslar.Select(x=>x.SectionType<SectionTypes.User).ToArray(), (index, sectype) => GetParentRefreshObject());
+                // The selector lists the section kinds a chord end can take.
+                selector.ItemsSource = Enum.GetNames(typeof(SectionTypes));
                 selector.SelectionChanged += Selector_SelectionChanged;               
             }
             else
             {
                 selector.SelectionChanged -= Selector_SelectionChanged;
             }
+        }
+
+        void Selector_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            Selector_SelectionChanged(selector.SelectedItem as string);
+            EditorServises.RequestRedraw(this, GetParentRefreshObject());
         }
 
         void Selector_SelectionChanged(string sectype)
@@ -95,11 +106,11 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             }
             else if (selectoridx == 2)
             {
-                // With "Ust" this filters on EndFrame connections and sets the top chord. Any
-                // other text filters on StartFrame connections and sets the bottom chord. Trusses
+                // With "Ust" this filters on the end column's connections and sets the top chord. Any
+                // other text filters on the start column's connections and sets the bottom chord. Trusses
                 // without connections on that frame stay unchanged and are left out of aq.
-                if (sectype == "Ust") makas = makas.Where(x => x.EndFrame.Connections.Count != 0).ToArray();
-                else makas = makas.Where(x => x.StartFrame.Connections.Count != 0).ToArray();
+                if (sectype == "Ust") makas = makas.Where(x => x.Column2?.ConnectedElements.Length > 0).ToArray();
+                else makas = makas.Where(x => x.Column1?.ConnectedElements.Length > 0).ToArray();
                 foreach (var item in makas)
                 {
                     if (sectype == "Ust")
@@ -116,8 +127,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             }
             else if (selectoridx == 3)
             {
-                if (sectype == "Ust") makas = makas.Where(x => x.EndFrame.Connections.Count != 0).ToArray();
-                else makas = makas.Where(x => x.StartFrame.Connections.Count != 0).ToArray();
+                if (sectype == "Ust") makas = makas.Where(x => x.Column2?.ConnectedElements.Length > 0).ToArray();
+                else makas = makas.Where(x => x.Column1?.ConnectedElements.Length > 0).ToArray();
                 foreach (var item in makas)
                 {
                     if (sectype == "Ust")
@@ -134,8 +145,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
             }
             else if (selectoridx == 4)
             {
-                if (sectype == "Ust") makas = makas.Where(x => x.StartFrame.Connections.Count != 0).ToArray();
-                else makas = makas.Where(x => x.StartFrame.Connections.Count != 0).ToArray();
+                if (sectype == "Ust") makas = makas.Where(x => x.Column1?.ConnectedElements.Length > 0).ToArray();
+                else makas = makas.Where(x => x.Column1?.ConnectedElements.Length > 0).ToArray();
                 foreach (var item in makas)
                 {
                     if (sectype == "Ust")
@@ -151,10 +162,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 data = makas.ToList();
             }
 
-            // Order is the distinct sections, then all start frames, then all end frames, keeping
-            // only INotifyPropertyChanged items. For example, two trusses sharing one section give
-            // 1 + 2 + 2 = 5 entries when all implement the interface.
-            aq = data.Select(x => x.Section).Distinct().OfType<INotifyPropertyChanged>().Concat(data.Select(x => x.StartFrame).Concat(data.Select(x => x.EndFrame)).OfType<INotifyPropertyChanged>()).ToArray();
+            // The changed trusses and their start and end columns are refreshed.
+            aq = data.Cast<object>().Concat(data.Select(x => x.Column1)).Concat(data.Select(x => x.Column2)).Where(x => x != null).ToArray();
         }
     }
 }

@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Editor.StructureElements.Trusses.Sizers;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureGroups;

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Accordion;
+﻿using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
 using ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors;
@@ -41,16 +41,21 @@ namespace ZENTEZO.Editor.StructureElements.Trusses
                 }
                 // Every child editor gets the same array instance, so all panels act on the same
                 // Truss objects.
-                editor_arrayframepointofset.SetSource(makaslar);
-                editor_generaltruss.Setdata(makaslar);
+                editor_arrayframepointofset.setdata(makaslar);
+                // The general truss page is shown only when every truss is a general truss.
+                var generals = makaslar.OfType<Structures.StructureGroups.Truses.GeneralTrusses.GeneralTruss>().ToArray();
+                editor_generaltruss.Visibility = generals.Length == makaslar.Length ? Visibility.Visible : Visibility.Collapsed;
+                if (generals.Length == makaslar.Length)
+                    editor_generaltruss.setdata(generals);
                 editor_size.SetSource(makaslar);
                 globalofset_editor.Setdata(makaslar);
                 editor_topchordofset.SetData(makaslar);
                 editor_sideofset.SetData(makaslar);
                 editor_planeout.Setdata(makaslar);
-                editor_mainaling.SetData(makaslar);
+                editor_endofset.Setdata(makaslar);
+                editor_mainaling.SetData(makaslar, true);
                 editor_sections.Setdata(makaslar);
-                editor_design.Setdata(makaslar);
+                editor_design.SetData(makaslar, new Structures.Usermakros.MultiValueProperty(nameof(Truss.Material), makaslar));
             }
         }
 

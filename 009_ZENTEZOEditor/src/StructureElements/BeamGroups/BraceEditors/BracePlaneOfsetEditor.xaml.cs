@@ -1,4 +1,4 @@
-using ZENTEZO.Editor.General;
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using ZENTEZO.Structures.Usermakros;
@@ -21,16 +21,18 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors
         public void SetData(BraceGroup[] braces)
         {
             bracesobjects = braces;
+            // The in-plane offsets of the brace ends, for every brace.
+            box_h1.DataContext = new MultiValueProperty(nameof(BraceGroup.HorizontalOfset1), braces);
+            box_h2.DataContext = new MultiValueProperty(nameof(BraceGroup.HorizontalOfset2), braces);
+            box_h3.DataContext = new MultiValueProperty(nameof(BraceGroup.HorizontalOfset3), braces);
+            box_h4.DataContext = new MultiValueProperty(nameof(BraceGroup.HorizontalOfset4), braces);
         }
         /// <summary>
         /// Copies each brace's MidOfsets into its PlaneOfsetPropertyMiddle.
         /// </summary>
         private void editor_PropertyValueChanged(PropertyCahngedInfo o)
         {
-            foreach(var item in bracesobjects)
-            {
-                item.PlaneOfsetPropertyMiddle=item.MidOfsets;
-            }
+            EditorServises.RequestRedraw(this, bracesobjects);
         }
 
         public float[] MidOfsets { get => null; set { } }

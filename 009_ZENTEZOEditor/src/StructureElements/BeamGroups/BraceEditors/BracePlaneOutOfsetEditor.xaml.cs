@@ -1,4 +1,6 @@
+﻿using System;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
+using ZENTEZO.Structures.Alings.PositionConstarints;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
@@ -16,30 +18,35 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors
         /// Reads the alignment and the one-side-brace flag across all braces, then passes them in
         /// that order.
         /// </summary>
+        /// <summary>
+        /// Braces lie in their own plane: they have no alignment out of it, so the editor is
+        /// hidden.
+        /// </summary>
         public void SetData(BraceGroup[] braces)
         {
-            var ofset = UserMacros.GetProperty<bool>(braces, BraceGroup.CreateAOneSideBracePropertyProperty);
-            var aling=UserMacros.GetProperty<ComboBraceAlingment>(braces, BraceGroup.ComboBraceAlingmentProperty);
-            SetData(aling, ofset);
+            Visibility = Visibility.Collapsed;
         }
+
+        MultiValueProperty aling;
+
+        /// <summary>
+        /// The combo lists the alignments out of the plane and shows the one the objects share; the
+        /// box edits their offset from the plane.
+        /// </summary>
         public void SetData(MultiValueProperty propertyaling, MultiValueProperty propertyofset)
         {
-            // Throws if any visible value is not a ComboBraceAlingment.
-            var vls = propertyaling.VisibleVales.Cast<ComboBraceAlingment>().ToArray();
-            // When the braces share one value that has the Solid flag, the list stays empty. Mixed
-            // or non-solid values get three choices.
-            if (vls.Length == 1 && vls[0].HasFlag(ComboBraceAlingment.Solid))
-            {
-                combobox.Items.Clear();
-            }
-            else
-            {
-                // Clearing first keeps repeated SetData calls from adding the choices twice.
-                combobox.Items.Clear();
-                combobox.Items.Add(ComboBraceAlingment.Optimum);
-                combobox.Items.Add(ComboBraceAlingment.Hard);
-                combobox.Items.Add(ComboBraceAlingment.Soft);
-            }
+            Visibility = Visibility.Visible;
+            aling = null;
+            combobox.ItemsSource = Enum.GetValues(typeof(PlaneAlingType));
+            combobox.SelectedItem = propertyaling.IsMulti ? null : propertyaling.Values[0];
+            textbox_ofset.DataContext = propertyofset;
+            aling = propertyaling;
+        }
+
+        private void combobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (aling != null && combobox.SelectedItem != null)
+                aling.Value = combobox.SelectedItem;
         }
     }
 }

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureGroups.BraceGroups;
+﻿using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using System.Linq;
@@ -16,7 +16,6 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors
             InitializeComponent();
             // Binds the split editor to BraceGroup.Control before any braces arrive, so SetData
             // only has to pass the array.
-            this.editor_split.SetData(typeof(BraceGroup), p => p.Control);
         }
 
         public void SetData(BraceGroup[] braces)
@@ -32,7 +31,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups.BraceEditors
             else
             {
                 this.Visibility = System.Windows.Visibility.Visible;
-                this.editor_split.SetData(braces);
+                this.editor_split.SetSource(braces);
             }
         }
 

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.StructureGroups.BraceGroups;
+﻿using ZENTEZO.Structures.StructureGroups.BraceGroups;
 using System.Windows.Controls;
 using System.Collections.Generic;
 

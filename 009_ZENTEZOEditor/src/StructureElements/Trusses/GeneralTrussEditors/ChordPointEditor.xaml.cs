@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Editor.General;
@@ -7,6 +7,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
     using ZENTEZO.Structures.Usermakros;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
+    using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
 
@@ -42,9 +43,9 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 
         private void OnPropertyChanged(PropertyCahngedInfo o)
         {
-            // Only a change to Pozisyon is pushed back to the chords. Other parameter changes are
+            // Only a change to a point's place is pushed back to the chords. Other parameter changes are
             // ignored here.
-            if (o.ParameterName == nameof(TrusChordPoint.Pozisyon))
+            if (o.PropertyName == nameof(TrusChordPoint.LengthRatio) || o.PropertyName == nameof(TrusChordPoint.Height))
             {
                 // Chords is null until SetData runs, so changes made before that go nowhere.
                 if (this.Chords != null)
@@ -53,7 +54,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
                     {
                         // Every selected chord gets its value from the same edited points, so all
                         // of them end up with matching positions.
-                        item.ChordPoints = this.ChordPoints.DeepClone(); 
+                        item.ChordPoints = this.ChordPoints.Select(p => p.CreateCopy()).ToArray(); 
                     }
                 }
             }

@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Structures.Sections;
@@ -30,10 +30,10 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
             // Every binding is OneWay, so the boxes follow the parts, but clicking one never
             // writes back to them.
             this.checkbox_visible.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.Visible)), Mode = BindingMode.OneWay  });
-            this.checkbox_changedireiction.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.ReverseDirectionLooking)), Mode = BindingMode.OneWay });
-            this.checkbox_changedireictionmid.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.ReverseDirectionEnds)), Mode = BindingMode.OneWay });
-            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.CreateFirstSpan)), Mode = BindingMode.OneWay });
-            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.CreateLastSpan)), Mode = BindingMode.OneWay });
+            this.checkbox_changedireiction.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.ChangeDirection)), Mode = BindingMode.OneWay });
+            this.checkbox_changedireictionmid.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.ChangeDirectionMid)), Mode = BindingMode.OneWay });
+            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.FirstVisible)), Mode = BindingMode.OneWay });
+            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartEgik.LastVisible)), Mode = BindingMode.OneWay });
             // The parts array must be non-empty, because HideIndexEditor.SetData reads parts[0].
             this.hideindexeditor.SetData(parts,trusses);
         }

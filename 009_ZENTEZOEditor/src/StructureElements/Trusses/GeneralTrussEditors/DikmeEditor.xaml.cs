@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Structures.Sections;
@@ -30,8 +30,8 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
             // Every binding is OneWay, so the boxes follow the parts, but clicking one never
             // writes back to them.
             this.checkbox_visible.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartDikme.Visible)), Mode = BindingMode.OneWay });
-            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartDikme.CreateFirstSpan)), Mode = BindingMode.OneWay });
-            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartDikme.CreateLastSpan)), Mode = BindingMode.OneWay });
+            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartDikme.FirstVisible)), Mode = BindingMode.OneWay });
+            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartDikme.LastVisible)), Mode = BindingMode.OneWay });
             // The parts array must be non-empty, because HideIndexEditor.SetData reads parts[0].
             this.hideindexeditor.SetData(parts, trusses);
         }

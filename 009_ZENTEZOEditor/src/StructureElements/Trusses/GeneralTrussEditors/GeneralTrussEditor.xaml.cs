@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using ZENTEZO.Editor.General;
     using ZENTEZO.Structures.Sections;
@@ -22,7 +22,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 
             this.InitializeComponent();
         }
-        TrusGeneralChord[] Generaltruss;
+        GeneralTruss[] Generaltruss;
         object[] controlparentobjects;
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
         public void setdata(TrusGeneralChord[] truses)
         {
             this.DataContext = truses[0];
-            this.Generaltruss = truses[0].GeneralTruss;
+            this.Generaltruss = truses;
         }
 
         /// <summary>
@@ -60,20 +60,20 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
             if (o != null && o.Length == 1)
             {
                 this.DataContext = o[0];
-                // Both group boxes get their height from the chord's SectionHeight. The converter
-                // is needed because HeightProperty is a double.
-                this.group_topchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay, Converter = new IntToDoubleConverter() });
-                this.group_bottomchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay, Converter = new IntToDoubleConverter() });
-                // The chord editors get the chord's GeneralTruss, while the part editors below get
-                // s instead.
-                this.editor_topchord.SetData(o[0].TopChords, o[0].GeneralTruss);
-                this.editor_bottomchord.SetData(o[0].BottomChords, o[0].GeneralTruss);
+                // Both group boxes get their height from the chord's SectionHeight; the binding
+                // turns the float into the double HeightProperty holds.
+                this.group_topchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay });
+                this.group_bottomchord.SetBinding(HeightProperty, new Binding() { Source = o[0], Path = new PropertyPath(nameof(TrusGeneralChord.SectionHeight)), Mode = BindingMode.OneWay });
+                // The chord editors get the truss itself, while the part editors below get s
+                // instead.
+                this.editor_topchord.SetData(new[] { o[0].generaltopchord }, o);
+                this.editor_bottomchord.SetData(new[] { o[0].generalbottomchord }, o);
                 // Each part editor passes its array on to a HideIndexEditor, which reads element
                 // 0, so each array must be non-empty.
-                this.editor_dikme.setdata(o[0].Dikmeler, s);
-                this.editor_diagonal.setdata(o[0].Diagonals, s);
-                this.editor_xbrace.setdata(o[0].Capraz, s);
-                this.editor_zigzag.setdata(o[0].ZigZags, s);
+                this.editor_dikme.setdata(new[] { o[0].Dikme }, s);
+                this.editor_diagonal.setdata(new[] { o[0].Diagonal }, s);
+                this.editor_xbrace.setdata(new[] { o[0].Capraz }, s);
+                this.editor_zigzag.setdata(new[] { o[0].Zigzag }, s);
             }
         }
 

@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Editor.General;
@@ -42,7 +42,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
         {
             // Only a HideIndex change is pushed to the parts. Other parameter changes are ignored
             // here.
-            if (o.ParameterName == nameof(HideIndexInfo.HideIndex))
+            if (o.PropertyName == nameof(GeneralTrussPart.HideIndex))
             {
                 // Parts is null until SetData runs, so changes made before that go nowhere.
                 if(this.Parts!=null)
@@ -51,7 +51,7 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
                     {
                         // Every part gets its value from the same edited indices, so all of them
                         // end up hiding the same positions.
-                        item.HideIndex = this.HideIndex.DeepClone();
+                        item.HideIndex = (int[])this.HideIndex.Clone();
                     }
                 }
             }

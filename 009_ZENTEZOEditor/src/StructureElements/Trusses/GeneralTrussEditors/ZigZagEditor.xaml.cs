@@ -1,4 +1,4 @@
-namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
+﻿namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
 {
     using DevExpress.Xpf.Grid;
     using ZENTEZO.Structures.Sections;
@@ -30,9 +30,9 @@ namespace ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors
             // Every binding is OneWay, so the boxes follow the parts, but clicking one never
             // writes back to them.
             this.checkbox_visible.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.Visible)), Mode = BindingMode.OneWay });
-            this.checkbox_changedireiction.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.ReverseDirectionLooking)), Mode = BindingMode.OneWay });
-            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.CreateFirstSpan)), Mode = BindingMode.OneWay });
-            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.CreateLastSpan)), Mode = BindingMode.OneWay });
+            this.checkbox_changedireiction.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.ChangeDirection)), Mode = BindingMode.OneWay });
+            this.checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.FirstVisible)), Mode = BindingMode.OneWay });
+            this.checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, new Binding() { Source = parts, Path = new System.Windows.PropertyPath(nameof(TrussPartZigZag.LastVisible)), Mode = BindingMode.OneWay });
             // The parts array must be non-empty, because HideIndexEditor.SetData reads parts[0].
             this.hideindexeditor.SetData(parts, trusses);
         }
