@@ -76,6 +76,8 @@ namespace YapiCizim
             drawStyles = new DrawStyles();
             drawStyles.GenerateStyles(d, this);
             drst = drawStyles;
+            // These are the options the drawing is now drawn with.
+            WorkingOps = this;
             return d;
         }
 

@@ -17,6 +17,13 @@ namespace YapiCizim
     internal delegate void MesajVerDlgt(string Mesaj);
     internal delegate void BlokEditDelegate(CizimBlok hedefBlk, bool DuzenlemeBasla);
 
+    /// <summary>
+    /// What a member's mark on the drawing is made of; the drawing menu's boxes add 1, 2, 4 and
+    /// 8.
+    /// </summary>
+    [Flags]
+    internal enum MarkInclude { None = 0, Mark = 1, Section = 2, PartName = 4, ID = 8 }
+
     internal partial class DrawingEditor : nDrawing.CadEditor.EditorControl.IDrawingEditor
     {
         /// <summary>
@@ -29,7 +36,41 @@ namespace YapiCizim
         public event BlokEditDelegate EditBlock;
 
         SelectHelper Isrt;
-        Forms.StrctDataHolder strHld;
+        internal Forms.StrctDataHolder strHld;
+        /// <summary>
+        /// The options the open sheets were drawn with; the commands that draw more use them.
+        /// </summary>
+        internal CizimOps Ops;
+        /// <summary>
+        /// The join command's options (from the drawing menu): the scale of the connection details
+        /// against the sections', and whether their welds and part lists are drawn.
+        /// </summary>
+        internal double BirlesBuyutOran = 1;
+        internal bool DuzKaynakBirles = true, DuzMetrajBirles = true;
+        /// <summary>
+        /// The detail command's options, and what the format and part commands name the members
+        /// by.
+        /// </summary>
+        internal double DetayBuyutOran = 1;
+        internal bool DetayKaynakHesapla = true, DetayMetrajHesapla = true;
+        internal MarkInclude FormatMarkInclude, PartMarkInclude;
+
+        /// <summary>
+        /// The option sets of the running command, which the drawing menu shows: the first
+        /// variable's first tag names the set ("v_f" format, "v_p" part, "v_d" detail, "v_b"
+        /// join).
+        /// </summary>
+        internal KomutDegiskenleri propertiesManager = new KomutDegiskenleri();
+
+        internal class KomutDegiskenleri
+        {
+            internal List<KomutDegisken> Variables = new List<KomutDegisken>();
+        }
+
+        internal class KomutDegisken
+        {
+            internal object[] TagData;
+        }
         DrawingMenu DrwMenu;
         internal UndoHelper UndoHelp;
         byte disposestate;
@@ -92,6 +133,9 @@ namespace YapiCizim
                 default: actKom = null; break;
             }
             if (actKom != null) actKom.Adim = 1;
+            propertiesManager.Variables.Clear();
+            string set = c == Komutlar.Format ? "v_f" : c == Komutlar.AddPart ? "v_p" : c == Komutlar.AddDetail ? "v_d" : c == Komutlar.Birles ? "v_b" : null;
+            if (set != null) propertiesManager.Variables.Add(new KomutDegisken { TagData = new object[] { set } });
             ShowEditorLines();
         }
 

@@ -475,7 +475,7 @@ namespace YapiCizim
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef)
+        internal static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef, double BuyutOran = 1)
         {
             // The members of the target (a member, a group, a connection, a list of members; all
             // of the structure without one), seen along Look: a member or a connection at the
@@ -501,7 +501,7 @@ namespace YapiCizim
                     frames.AddRange(strHld.Yapi.Frames.OfType<Frame>());
                     break;
             }
-            double olcek = CizHedef is Frame || CizHedef is DetailBase ? o.OlcekKesit : o.OlcekEksen;
+            double olcek = (CizHedef is Frame || CizHedef is DetailBase ? o.OlcekKesit : o.OlcekEksen) * BuyutOran;
             GenelCizimYonet yonet = new GenelCizimYonet(Look, Up) { Origin = frames.Count > 0 ? frames[0].DrawStart : Vector3d.Zero };
             yonet.SetPaper(olcek);
             CizimBlok blk = new CizimBlok(format) { Olcek = olcek, IcerikTanitici = CizHedef?.ToString() };

@@ -996,17 +996,24 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public override bool Do(UndoHelper undo)
                 {
+                    // The block goes into its container block, else onto the sheet.
+                    if (ContainerBlock != null) ContainerBlock.AltBloklar.Add(NewBlock);
+                    else paf.Blocks.Add(NewBlock);
+                    NewBlock.Pafta = (ITanimNok)ContainerBlock ?? paf;
                     return true;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public override void UnDo(UndoHelper undo)
                 {
+                    if (ContainerBlock != null) ContainerBlock.AltBloklar.Remove(NewBlock);
+                    else paf.Blocks.Remove(NewBlock);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public override void Process<T>(bool MakeUndo, DrawingBase.CadGraphics CadGrp, Genel.WpfOglControl glCont, double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<GrupSecGoster>> SeciliGruplar, UndoHelper uh)
                 {
+                    glCont?.InvalidateVisual();
                 }
             }
             public class ActAddGrup : UndoHelper.Action

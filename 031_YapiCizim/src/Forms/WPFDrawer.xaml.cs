@@ -559,8 +559,8 @@ namespace YapiCizim.Forms
 
         private void ShowCad(nDrawing.DrawingFormats f, List<nDrawing.CadEditor.Pafta> paftalar)
         {
-            // The sheets open in the editor.
-            ChangeEditor(new DrawingEditor(paftalar, f));
+            // The sheets open in the editor, with the structure and the options they were drawn of.
+            ChangeEditor(new DrawingEditor(paftalar, f) { strHld = str, Ops = CizimOps.WorkingOps });
         }
 
         private void glcontrol_DrawModelEvent(object sender, EventArgs e)
@@ -791,6 +791,7 @@ namespace YapiCizim.Forms
                     break;
                 default:
                     editor.KomutBasla(c);
+                    DrwMenu.ShowOpt(editor, c);
                     break;
             }
         }
