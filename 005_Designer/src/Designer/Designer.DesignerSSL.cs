@@ -49,6 +49,17 @@ namespace Designer.Steel.Connections.Bolts
             Safe_t,
             Safe_v,
             Safe;
+
+        /// <summary>
+        /// The bolt's nominal strengths by the 2016 code: Rnt = 0.75 Fub Ab in tension, and
+        /// Rnv = Fnv Ab Nc over its shear planes, Fnv = 0.450 Fub with the thread in a shear plane
+        /// and 0.563 Fub without.
+        /// </summary>
+        public BoltResult(BoltAnalysisInfo info) : this()
+        {
+            Rnt = (float)(0.75 * info.fub * info.Ab);
+            Rnv = (float)((info.DişKaymaDüzlemiİçinde ? 0.450 : 0.563) * info.fub * info.Ab * info.nsp);
+        }
     }
 }
 namespace Designer.Steel.Connections.Cuts
@@ -316,5 +327,25 @@ namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
     {
         FullPenetrationButtWelds = 0,
         Filledwelds = 1
+    }
+}
+namespace Designer.Steel.Connections
+{
+    /// <summary>
+    /// Direction of the member's axial force on a connection: Pozitive pulls, Negative pushes.
+    /// </summary>
+    public enum AxialDir
+    {
+        Pozitive,
+        Negative
+    }
+
+    /// <summary>
+    /// What a combination does to the connected member's axis.
+    /// </summary>
+    public enum MemberEffect
+    {
+        Tension,
+        Compression
     }
 }

@@ -16,6 +16,11 @@ public class BoltAnalysisInfo
 {
 	internal BoltConnector Bolt;
 	/// <summary>
+	/// Whether the member pulls (Pozitive) or pushes (Negative) on the connection under the
+	/// combination being designed.
+	/// </summary>
+	public AxialDir AxialDir;
+	/// <summary>
 	/// These are defaults only; the constructor always replaces fub and nsp with the bolt's values.
 	/// </summary>
 	public double fub = 800000;
@@ -39,6 +44,7 @@ public class BoltAnalysisInfo
 		fub = bolt.BoltType.FUB;
 		nsp = Bolt.ShearingPlates;
 		d = Bolt.Diameter;
+		Ab = System.Math.PI * d * d / 4;
 		DişKaymaDüzlemiİçinde = Bolt.IsThreadinPlate;
 		calculate_baglıelemanlar();
 	}
@@ -57,13 +63,14 @@ public class BoltAnalysisInfo
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void calculate_generalsurf(GenericBoltSurface surf)
 	{
-		var Bc = Bolt.Geometric.Element.BoundingBox;
-		var direction = Bolt.Geometric.Element.Normal;
-		var newbcsur = Bc.Cross(direction.Normalized());
+		var positions = Bolt.Calculate3dBoltPositions();
+		var Bc = Vector3d.Maximal(positions) - Vector3d.Minimal(positions);
+		var direction = Bolt.CalculateNormal();
+		var newbcsur = Bc.Cross(direction.Normalized);
 		var newbcred = newbcsur;
-		var bm = new BoundingMinMax(new Vector2d(-Bolt.EffectiveDiameter / 2, -Bolt.EffectiveDiameter / 2), new Vector2d(newbcred.X + Bolt.EffectiveDiameter / 2, newbcred.Y + Bolt.EffectiveDiameter / 2));
-		var bm2 = new BoundingMinMax(new Vector2d(-Bolt.Diameter / 2, -Bolt.Diameter / 2), new Vector2d(newbcred.X + Bolt.Diameter / 2, newbcred.Y + Bolt.Diameter / 2));
-		var area = surf.SurfaceType == GenericBoltSurface.EGenericBoltSurfaceType.Shear ? bm2.Width * bm2.Height : bm.Width * bm.Height;
+		var bm = new BoundingBox2d([new Vector2d(-Bolt.EffectiveDiameter / 2, -Bolt.EffectiveDiameter / 2), new Vector2d(newbcred.X + Bolt.EffectiveDiameter / 2, newbcred.Y + Bolt.EffectiveDiameter / 2)]);
+		var bm2 = new BoundingBox2d([new Vector2d(-Bolt.Diameter / 2, -Bolt.Diameter / 2), new Vector2d(newbcred.X + Bolt.Diameter / 2, newbcred.Y + Bolt.Diameter / 2)]);
+		var area = surf.SurfaceType == GenericBoltSurface.EGenericBoltSurfaceType.Shear ? bm2.width * bm2.height : bm.width * bm.height;
 		surf.Rx = area;
 		surf.Ry = area;
 		surf.Rxy = area;
@@ -79,4 +86,16 @@ public class BoltAnalysisInfo
 	{
         totalshear = 0;
     }
+}
+
+/// <summary>
+/// Ultimate strength of a bolt by its type, in kN/m²: preloaded bolts are grade 10.9, the others
+/// grade 8.8.
+/// </summary>
+public static class BoltTypeStrength
+{
+	extension(ZENTEZO.Structures.Connections.Bolts.BoltType type)
+	{
+		public double FUB => type is ZENTEZO.Structures.Connections.Bolts.BoltType.ÖngermeliUygun or ZENTEZO.Structures.Connections.Bolts.BoltType.ÖngermeliKaba ? 1000000 : 800000;
+	}
 }

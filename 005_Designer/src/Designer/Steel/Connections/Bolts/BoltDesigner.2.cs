@@ -35,6 +35,14 @@ namespace Designer.Steel.Connections.Bolts
             Bolt = bolt;
         }
         /// <summary>
+        /// Tasarımı yapılan cıvata
+        /// </summary>
+        public BoltConnector Bolt { get; }
+        /// <summary>
+        /// Her kombinasyonun sonucu, hesap sırasıyla
+        /// </summary>
+        public List<BoltResult> Results { get; private set; }
+        /// <summary>
         /// Yük kombinasyonu
         /// </summary>
         public LoadCombination Kombination { get; set; }
@@ -44,7 +52,7 @@ namespace Designer.Steel.Connections.Bolts
         [MethodImpl(NoInlining)]
         public void Calculate(LoadCombination combination, double[] forces)
         {
-            var analiz = new BoltAnalysisInfo();
+            var analiz = new BoltAnalysisInfo(Bolt);
             // Tension maps to Pozitive; any other MemberEffect maps to Negative.
             analiz.AxialDir = combination.MemberEffect == MemberEffect.Tension ? AxialDir.Pozitive : AxialDir.Negative;
             BoltResult result = default;
@@ -63,14 +71,14 @@ namespace Designer.Steel.Connections.Bolts
         {
             // EN 1993-1-8:2005 and any code not listed go to Eurocode 3. AISC 360-16 LRFD and ASD
             // both go to the AISC method, so they share one routine.
-            switch (info.Bolt.Projeler.Options.YonetmelikTuru)
+            switch (info.Bolt.Structure?.DesignCodeGroup?.SteelCode?.DesignType)
             {
                 // C# matches cases regardless of order, so default listed first still only catches
                 // codes not named below.
                 default: CalculateShear_ec3(info, forces, ref result); break;
-                case YonetmelikTipi.EN1993_1_8_2005: CalculateShear_ec3(info, forces, ref result); break;
-                case YonetmelikTipi.AISC_360_16_LRFD: CalculateShear_aisc(info, forces, ref result); break;
-                case YonetmelikTipi.AISC_360_16_ASD: CalculateShear_aisc(info, forces, ref result); break;
+                case CodeDesignerType.EuroCode3: CalculateShear_ec3(info, forces, ref result); break;
+                case CodeDesignerType.LrfdAisc: CalculateShear_aisc(info, forces, ref result); break;
+                case CodeDesignerType.ASD: CalculateShear_aisc(info, forces, ref result); break;
             }
         }
         /// <summary>

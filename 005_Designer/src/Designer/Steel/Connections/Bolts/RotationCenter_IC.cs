@@ -93,4 +93,9 @@ public partial class RotationCenter_IC
 		}
 		return Math.Sqrt(sumx * sumx + sumy * sumy) / Math.Sqrt(2) + Math.Sqrt((1 - sumx / xy.Length) * (1 - sumx / xy.Length) + (1 - sumy / xy.Length) * (1 - sumy / xy.Length)) / Math.Sqrt((2 - 1.41 * 1.41) + (1 - 1.41 * 1.41)) - 1;
 	}
+
+	/// <summary>
+	/// Whether the array holds the position already.
+	/// </summary>
+	private static bool array_includes(Vector2d[] array, Vector2d item) => Array.IndexOf(array, item) >= 0;
 }

@@ -15,6 +15,12 @@ namespace Designer.Steel.Connections.Welds
         public double Fu_min;
 
         /// <summary>
+        /// Whether the member pulls (Pozitive) or pushes (Negative) on the welds under the
+        /// combination being designed.
+        /// </summary>
+        public AxialDir AxialDir;
+
+        /// <summary>
         /// Bas ve ucundan kırpmada kullanılan modeller
         /// </summary>
         internal weldmeshpart[] MeshParts;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using static System.Runtime.CompilerServices.MethodImplOptions;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
@@ -46,11 +47,23 @@ namespace Designer.Steel.Connections.Welds
         [MethodImpl(NoInlining)]
         private void InitializeWithPlate(WeldBase[] welds, PartPlate plate)
         {
+            Initialize(welds);
+            Plate = plate;
         }
         [MethodImpl(NoInlining)]
         private void Initialize(WeldBase[] welds)
         {
+            Welds = welds;
         }
+        /// <summary>
+        /// Tasarımı yapılan kaynaklar ve bağlandıkları levha
+        /// </summary>
+        public WeldBase[] Welds { get; private set; }
+        public PartPlate Plate { get; private set; }
+        /// <summary>
+        /// Her kombinasyonun sonucu, hesap sırasıyla
+        /// </summary>
+        public List<WeldResult> Results { get; private set; }
         /// <summary>
         /// Yük kombinasyonu
         /// </summary>
@@ -63,14 +76,15 @@ namespace Designer.Steel.Connections.Welds
         {
             // A fresh WeldAnalysisInfo per call, so nothing carries over from an earlier
             // combination; the Kombination property is not read here.
-            var analsiz = new WeldAnalysisInfo();
+            var parts = Welds.SelectMany(w => w.WeldParts).ToArray();
+            var analsiz = Plate == null ? new WeldAnalysisInfo(parts) : new WeldAnalysisInfo(parts, Plate);
             // Tension gives AxialDir.Pozitive; every other MemberEffect, not only compression,
             // gives Negative.
             analsiz.AxialDir = combination.MemberEffect == MemberEffect.Tension ? AxialDir.Pozitive : AxialDir.Negative;
             WeldResult result = default;
             // result starts as default and is filled only through the ref argument, so what
             // CalculateWelds assigns is what gets stored.
-            CalculateWelds(analsiz.Welds, analsiz, forces, ref result);
+            CalculateWelds(Welds, analsiz, forces, ref result);
   		 // The list is created on the first call, and each call appends one entry, so repeated
   		 // calls add up rather than replace.
   		 if (Results == null) Results = new List<WeldResult>();
