@@ -31,23 +31,12 @@ namespace Designer
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void Calculate(Structure yapı)
         {
-            // A direct cast throws InvalidCastException if CodeDesigner is some other type. A null
-            // designer passes through and is handled by the null test below.
-            CodeDesigner desinger = ((CodeDesigner)(yapı.CodeDesigner));
-            // UDFCodes designers get no calculation at all; `is` is false for null, so a null
-            // designer continues.
-            if (desinger is UDFCodes)
+            // The steel code of the structure's code group. Only the YDKT code is run from here;
+            // the other steel codes run through CalculateSteel.
+            CodeDesigner desinger = yapı.DesignCodeGroup?.SteelCode;
+            if (desinger is ZENTEZO.Structures.DesingCodes.Ts.TsSteelYDKT ydkt)
             {
-                return;
-            }
-
-            // This method runs nothing for steel codes; only the YDKT code path is run from here.
-            if (yapı.Header.DesignCode.IsSteel)
-            {
-            }
-            else if (desinger != null && desinger.CodeName.Equals(STA.Generic.CheckingString.YDKTName))
-            {
-                Calculate_lrdf_YDKT(desinger);
+                Calculate_lrdf_YDKT(ydkt);
             }
         }
 
@@ -298,7 +287,7 @@ namespace Designer
                 // sections.
                 if (IsCalculateConnection)
                 {
-                    calculateconnection(designer);
+                    calculateconnection(ec3designer);
                 }
 
 
@@ -311,7 +300,7 @@ namespace Designer
 
         /// <summary>
         /// Runs four configuration stages (FirstRun to FourthRun), each with repeated frame then
-        /// beam passes. Without IsCalculateConnection none of this runs, and designer.Calculate()
+        /// beam passes. Without IsCalculateConnection none of this runs, and designer.RunDesign()
         /// is used instead.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -385,7 +374,7 @@ namespace Designer
 
 
                 // An extra pass with no configuration change. If all beams already pass, the flag
-                // is cleared, so the end of the method runs designer.Calculate() instead of
+                // is cleared, so the end of the method runs designer.RunDesign() instead of
                 // connection design.
                 if (designer.Frames.AllChecksOk == false)
                 {
@@ -522,7 +511,7 @@ namespace Designer
 
             else
             {
-                designer.Calculate();
+                designer.RunDesign();
             }
         }
 
@@ -578,7 +567,7 @@ namespace Designer
                     // If both ends are hinged, the girder check is short-circuited, so a missing
                     // girder is tolerated only then. Otherwise a null girder throws here.
                     if ((item.PrimaryMemberStartHingly && item.PrimaryMemberEndHingly) ||
-                        item.DesignPrimerGirderForConnection.Check(STA.Generic.SteelSectionResults.PartialComboName_Ec3_Control) == false)
+                        item.DesignPrimerGirderForConnection.Check(SteelFrameDesigner.PartialComboName_Ec3_Control) == false)
                     {
                         item.Calculate();
                         // A full connection calculation marks beam control to run after connection

@@ -8,6 +8,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements;
 
 using SectionDesigner;
+using SectionDesigner.GroupSections;
 
 using CoreApi.Design;
 using CoreApi.AutoSaving;
@@ -69,30 +70,21 @@ namespace Designer
         /// </summary>
         public void Create(Frame fr)
         {
-            if (fr.SectionInfo != null)
+            if (fr.SectionContainer != null)
             {
                 FrameMaterial mat = fr.Material;
                 if (mat == null)
-                    mat = (FrameMaterial)fr.ParentList.Project.MaterialList["Steel"];
+                    mat = fr.Structure.GetAllMeterials().First(m => m.Name == "Steel");
 
-                // Only this branch looks up the section by the frame's section name. The other two
-                // branches reuse this.GeometricSection, so that must already be set or setdata
-                // will fail on it.
-                this.setdata(fr, mat, fr.ParentList.Project.SectionList.SectionList[fr.FrameSection.Name] as SectionDesigner.GeometricSection);
-            }
-            else if (fr.InitialSectionPropertyAssignments.Count > 0)
-            {
-                FrameMaterial mat = fr.Material;
-                if (mat == null)
-                    mat = (FrameMaterial)fr.ParentList.Project.MaterialList["Steel"];
-
-                this.setdata(fr,mat , this.GeometricSection);
+                // Only this branch takes the frame's own section. The other branch reuses
+                // this.GeometricSection, so that must already be set or setdata will fail on it.
+                this.setdata(fr, mat, fr.Section);
             }
             else
             {
                 FrameMaterial mat = fr.Material;
                 if (mat == null)
-                    mat = (FrameMaterial)fr.ParentList.Project.MaterialList["Steel"];
+                    mat = fr.Structure.GetAllMeterials().First(m => m.Name == "Steel");
 
                 this.setdata(fr,mat, this.GeometricSection);
             }
@@ -105,15 +97,17 @@ namespace Designer
 
         void setdata(Frame frame, FrameMaterial malzeme, GeometricSection geosection)
         {
-            this.mascenterx = geosection.MassCenter.X;
-            this.mascentery = geosection.MassCenter.Y;
+            var properties = geosection.GetSectionProperties();
+            this.mascenterx = (float)properties.X;
+            this.mascentery = (float)properties.Y;
+            SectionBound bBox = geosection.GetBound();
 
             // Extreme-fibre distances are measured from the mass centre. They are signed, so edges
             // below or left of the centre come out negative.
-            WelB2 = geosection.BoundingBox.Left - mascenterx;
-            WelT2 = geosection.BoundingBox.Top - mascentery;
-            WelL3 = geosection.BoundingBox.Right - mascenterx;
-            WelR3 = geosection.BoundingBox.Bottom - mascentery;
+            WelB2 = bBox.Xmin - mascenterx;
+            WelT2 = bBox.Ymin - mascentery;
+            WelL3 = bBox.Xmax - mascenterx;
+            WelR3 = bBox.Ymax - mascentery;
 
             // Cw is a percentage that blends the two principal values. With cw 0, i2 is I22 and i3
             // is I33. With cw 100 they swap. It must be set before setdata runs, because it is
@@ -131,11 +125,12 @@ namespace Designer
             this.I3 = geosection.I22;
             this.Wp2 = geosection.Z33;
             this.Wp3 = geosection.Z22;
-            BoundingBox bBox = geosection.BoundingBox;
-            this.We2 = Math.Min(geosection.I33 / Math.Abs(bBox.Left), geosection.I33 / Math.Abs(bBox.Right));
-            this.We3 = Math.Min(geosection.I22 / Math.Abs(bBox.Top), geosection.I22 / Math.Abs(bBox.Bottom));
+            this.We2 = Math.Min(geosection.I33 / Math.Abs(bBox.Xmin), geosection.I33 / Math.Abs(bBox.Xmax));
+            this.We3 = Math.Min(geosection.I22 / Math.Abs(bBox.Ymin), geosection.I22 / Math.Abs(bBox.Ymax));
 
-            this.fematerial = new MaterialFE(malzeme);
+            if (malzeme.Fematerial == null)
+                malzeme.CreateFeMaterial();
+            this.fematerial = malzeme.Fematerial;
             // A clone is stored so that design changes never alter the project's shared section
             // object. The bounding box and inertias above come from the passed section, not from
             // this copy.
@@ -156,17 +151,17 @@ namespace Designer
             bool param = finder.TryCreateCheck(frame, out CastellatedSectionInfo info);
             // The castellated distance is only worked out when the finder succeeds and the section
             // is compound. Otherwise CompoundElement_a_dist keeps its earlier value.
-            if ((param) && (this.GeometricSection is CompoundSection))
+            if ((param) && (this.GeometricSection is SteelGroupSection))
             {
-                foreach (SectionDesigner.GeometricSection geoSec in (this.GeometricSection as CompoundSection).SectionList.SectionCollection)
+                foreach (SectionDesigner.GeometricSection geoSec in (this.GeometricSection as SteelGroupSection).Parts.Select(p => p.Section))
                 {
-                    float ymax = geoSec.BoundingBox.Bottom;
-                    float ymin = geoSec.BoundingBox.Top;
+                    float ymax = geoSec.GetBound().Ymax;
+                    float ymin = geoSec.GetBound().Ymin;
                     
                     // Shifts the sub-section's own I22 to the parallel axis, using half its height
                     // plus the y mass centre as the lever arm. Example: height 200, mascentery 0
                     // and Area 10 give I22 + 10·100².
-                    float IpYTotal = geoSec.I22 + geoSec.Area * ((ymax - ymin) / 2 + mascentery) * ((ymax - ymin) / 2 + mascentery);
+                    float IpYTotal = (float)geoSec.I22 + geoSec.Area * ((ymax - ymin) / 2 + mascentery) * ((ymax - ymin) / 2 + mascentery);
                     
                     // Takes the smaller root of a² + WelT2·a + IpYTotal = 0. A negative
                     // discriminant gives NaN. Each pass of the loop overwrites the result, so only

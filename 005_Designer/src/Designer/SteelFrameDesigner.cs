@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Numerics;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
@@ -36,12 +37,94 @@ namespace Designer
             get { return true; }
         }
 
-        /// <summary>
-        /// The frame argument is not stored, so ParentFrame stays null after this constructor until
-        /// a caller sets it.
-        /// </summary>
         public SteelFrameDesigner(Frame frame)
         {
+            ParentFrame = frame;
+        }
+
+        /// <summary>
+        /// The part of the names of the combinations that Eurocode 3 checks its members under.
+        /// </summary>
+        public const string PartialComboName_Ec3_Control = "Ec3";
+
+        /// <summary>
+        /// The code designer the frame is designed by.
+        /// </summary>
+        public CodeDesignerBase Code { get; set; }
+
+        /// <summary>
+        /// The member check, and the point checks at its right end and its centre.
+        /// </summary>
+        public SteelFrameCheck SteelFrameDesignAiscResult { get; } = new SteelFrameCheck();
+        public SteelFrameCheck SteelFrameDesign_RightResult { get; } = new SteelFrameCheck();
+        public SteelFrameCheck SteelFrameDesign_CenterResult { get; } = new SteelFrameCheck();
+
+        public EnumSectionDesignType SectionDesignType { get; set; }
+
+        public SteelFrameDesignProperties Properties { get; } = new SteelFrameDesignProperties();
+
+        /// <summary>
+        /// The combinations the frame is designed under, read by LoadCalculator.
+        /// </summary>
+        public LoadCombination[] Combinations { get; private set; }
+
+        public int MemberId => ParentFrame.IdNum;
+
+        public bool Check() => SteelFrameDesignAiscResult.Check();
+
+        /// <summary>
+        /// The check under the combinations whose name holds the given part; a frame with no such
+        /// combination passes.
+        /// </summary>
+        public bool Check(string partialcomboname) => Combinations == null || !Combinations.Any(c => c.Name != null && c.Name.Contains(partialcomboname)) || Check();
+
+        public void LoadCalculator()
+        {
+            Combinations = Code.GetDesignCombinations() ?? new LoadCombination[0];
+        }
+
+        /// <summary>
+        /// Designs the frame by its code (Eurocode 3, or AISC by LRFD or ASD) under its
+        /// combinations, and takes the safety ratio into the member check.
+        /// </summary>
+        public void Calculate()
+        {
+            if (Combinations == null)
+                LoadCalculator();
+            var deprem = Code.Group?.EartQuakeCode;
+            var codetype = Code.DesignType == CodeDesignerType.ASD ? AiscCodeType.Asd : AiscCodeType.Lrfd;
+            if (Code.DesignType == CodeDesignerType.EuroCode3)
+                Calculate_ec3(Code, codetype, deprem, Combinations);
+            else
+                Calculate_Aisc(Code, codetype, deprem, Combinations);
+            UpdateSafeFactor();
+            SteelFrameDesignAiscResult.SafeFactor = SafeFactor;
+        }
+
+        /// <summary>
+        /// Designs the frame with the braces that hold it.
+        /// </summary>
+        public void CalculateWithCircularBracing() => Calculate();
+
+        /// <summary>
+        /// The beam passes choose the buckling models of the next Calculate: the beam held by its
+        /// diaphragm, the moment gradient factor, then either the effective area or Rankine's
+        /// buckling of its compressed parts.
+        /// </summary>
+        public void CalculateDiaphragmReplated() => Properties.DiaphragmBraced = true;
+
+        public void CalculateCBReplated() => Properties.UseMomentGradient = true;
+
+        public void CalculateAecReplated()
+        {
+            Properties.UseEffectiveArea = true;
+            Properties.UseRankineBuckling = false;
+        }
+
+        public void CalculateConcentricRankineReplated()
+        {
+            Properties.UseEffectiveArea = false;
+            Properties.UseRankineBuckling = true;
         }
 
         /// <summary>
@@ -128,9 +211,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.PMM GetBad_Petek_pmm(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
 
@@ -139,9 +222,9 @@ namespace Designer
         /// </summary>     
         public SteelSectionResults.SingleDesignResult GetBad_Petek_webbuckling(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -149,9 +232,9 @@ namespace Designer
         /// </summary>     
         public SteelSectionResults.SingleDesignResult GetBad_Petek_VerticalShear(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -160,9 +243,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.SingleDesignResult GetBad_Petek_Horizontal_Shear(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -171,9 +254,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Shear GetBad_ShearResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -182,9 +265,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Tension GetBad_TensionResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -193,9 +276,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Torsion GetBad_TorsionResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -204,9 +287,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.PMM GetBad_PMMResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -215,9 +298,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.BendingAisc GetBad_BendingResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>                 
@@ -226,9 +309,9 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Compression GetBad_CompressionResult(out LoadCombination combo)
         {
-            // Both the returned result and the combination are always null.
+            // The combination is always null and the result is the empty (default) one.
             combo = null;
-            return null;
+            return default;
         }
 
         /// <summary>

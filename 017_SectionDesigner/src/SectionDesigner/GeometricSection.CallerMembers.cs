@@ -64,5 +64,18 @@ namespace SectionDesigner
         public double tfi { get; set; }
 
         public double tfs { get; set; }
+
+        /// <summary>
+        /// The web thickness.
+        /// </summary>
+        public double tw => WebThickness;
+
+        /// <summary>
+        /// The compactness values of a rolled profile that the earthquake section conditions
+        /// read beside its half height (CMZd) and half width (CaMN).
+        /// </summary>
+        public float CMZd { get; set; }
+
+        public float CaMN { get; set; }
     }
 }

@@ -11,6 +11,24 @@ public abstract partial class DesignResultContainer : AutoSavable
 {
     public int ElementDesignNo;
 
+    protected DesignResultContainer()
+    {
+    }
+
+    /// <summary>
+    /// A container of the results of the given designed object (a frame, a wall, or the rebar
+    /// group of one).
+    /// </summary>
+    protected DesignResultContainer(object designedobject)
+    {
+        DesignedObject = designedobject;
+    }
+
+    /// <summary>
+    /// The object whose design results this container holds.
+    /// </summary>
+    public object DesignedObject { get; }
+
     public List<string> Errors = new List<string>();
 
     public float SafeFactor;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
@@ -76,7 +77,7 @@ namespace Designer.Infos
         {
             var Mler = new double[] { frameloacalforces[1 + 1], frameloacalforces[1 + 5], frameloacalforces[1 + 7], frameloacalforces[1 + 11] };
             // The largest absolute value of the four moments becomes momentkolu.
-            momentkolu = Mler.MaxAbsNumber();
+            momentkolu = Mler.Max(m => Math.Abs(m));
             if (momentkolu == 0)
             {
                 momentkolu = 1;

@@ -47,15 +47,12 @@ namespace Designer.Infos
 
         public void Create(Frame fr)
         {
-            // The frame and its SectionInfo must be non-null; the frame's local-buckling option is
-            // used when it has calculation arguments.
-            Initialize(fr, fr.Material, fr.SectionInfo.GeometricSection);
+            // The frame must be non-null.
+            Initialize(fr, fr.Material, fr.Section);
         }
         
         public void Create(FrameMaterial malzeme, GeometricSection geosection)
         {
-            // With no frame, the elastic moduli are always computed with
-            // DesignOption.NoDesignOption.
             Initialize(null, malzeme, geosection);
         }
         void Initialize(Frame frame, FrameMaterial material, GeometricSection section)
@@ -67,26 +64,19 @@ namespace Designer.Infos
             if (geometricsection != null)
             {
                 // SideOption.Right always fills the axis-2 values and SideOption.Left the axis-3
-                // values.
-                i2 = geometricsection.Section.EtaleletYaricapi((int)SideOption.Right);
-                i3 = geometricsection.Section.EtaleletYaricapi((int)SideOption.Left);
-                A = geometricsection.Section.KesitAlani;
-                Av2 = geometricsection.Section.CesitAlani((int)SideOption.Right);
-                Av3 = geometricsection.Section.CesitAlani((int)SideOption.Left);
-                I1 = geometricsection.Section.CTor;
-                I2 = geometricsection.Section.EtaleletMoment((int)SideOption.Right);
-                I3 = geometricsection.Section.EtaleletMoment((int)SideOption.Left);
-                if (frame != null && frame.TECalculationArguments != null)
-                {
-                    We2 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Right, frame.TECalculationArguments.LocalBucklingCalculationOption);
-                    We3 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Left, frame.TECalculationArguments.LocalBucklingCalculationOption);
-                }
-                else
-                {
-                    We2 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Right, DesignOption.NoDesignOption);
-                    We3 = geometricsection.Section.DirekEtaleletMoment((int)SideOption.Left, DesignOption.NoDesignOption);
-                }
-                Cw = geometricsection.Section.CW;
+                // values: axis 2 is the section's y axis, axis 3 its x axis.
+                var properties = geometricsection.GetSectionProperties();
+                i2 = properties.GetInertiaRadius(SideOption.Right);
+                i3 = properties.GetInertiaRadius(SideOption.Left);
+                A = properties.A;
+                Av2 = properties.ShearAreaLocalY;
+                Av3 = properties.ShearAreaLocalX;
+                I1 = properties.J;
+                I2 = properties.Iy;
+                I3 = properties.Ix;
+                // The elastic moduli, each moment of inertia over the farthest fibre from its axis.
+                We2 = properties.Iy / Math.Max(Math.Abs(properties.ezmin), Math.Abs(properties.ezmax));
+                We3 = properties.Ix / Math.Max(Math.Abs(properties.eymin), Math.Abs(properties.eymax));
             }
         }
         /// <summary>
@@ -120,6 +110,16 @@ namespace Designer.Infos
         public double We3 { get => We3_p; set => We3_p = value; }
 
         public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
+
+        /// <summary>
+        /// The frame's local forces at the section, as last given.
+        /// </summary>
+        public double[] Forces { get; private set; }
+
+        public void UpdateForceis(double[] frameloacalforces)
+        {
+            Forces = frameloacalforces;
+        }
     }
 
 

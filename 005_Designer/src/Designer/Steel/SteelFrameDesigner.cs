@@ -45,6 +45,11 @@ namespace Designer.Steel
         public Frame ParentFrame { get; set; }
 
         /// <summary>
+        /// The frame the designer was made for.
+        /// </summary>
+        private Frame frame => (Frame)DesignedObject;
+
+        /// <summary>
         /// Always zero as written.
         /// </summary>
         public double Pu => 0;
@@ -97,10 +102,10 @@ namespace Designer.Steel
             var_blm_sn_algoritmasi var = new var_blm_sn_algoritmasi();
             // The coefficients are copied to a new array on each call, so the calculation cannot
             // change the combination's own list.
-            var.Calculate(dcr, pumax, shuressinfolist, combo.Coefficients.ToArray(), TensionEqualityLimit);
+            var.Calculate(dcr, pumax, shuressinfolist, combo.LoadCasesScales, TensionEqualityLimit);
             // Runs after Calculate with the same result and inputs, which suggests it relies on
             // state that call sets on the same instance.
-            var.CalculateCombinationResults(dcr, shuressinfolist, combo.Coefficients.ToArray(), pumax, TensionEqualityLimit, Ayrintilar);
+            var.CalculateCombinationResults(dcr, shuressinfolist, combo.LoadCasesScales, pumax, TensionEqualityLimit, Ayrintilar);
         }
 
         double[] GetNegative_1(Frame brace)

@@ -3,6 +3,7 @@ using Designer;
 using Designer.Steel;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 

@@ -36,11 +36,11 @@ namespace Designer.EarthQuake.Enkesit
             if (frame.Section is ColdFormSection cfs)
                 return ColdFormKosulu(frame, cfs);
 
-            // Same dispatch as the 2007 rules: standard profiles get the half dimensions, and
-            // built-up profiles get the full dimensions with the area times 100 (Ag 8 gives 800).
-            return (SteelSection)frame.Section.sectionmodal.Metarial == SteelSection.Steel_StandardProfil
-                ? StandartProfilKosulu(frame, section.CMZd, section.ht / 2, section.CaMN, section.bt / 2, Ca)
-                : YapmaProfilKosulu(frame, Ca, section.bt, section.tf, section.ht, section.tw, section.Ag * 100);
+            // Same dispatch as the 2007 rules: standard (rolled) profiles get the half dimensions,
+            // and built-up (group) profiles get the full dimensions with the area times 100 (Ag 8 gives 800).
+            return frame.Section is not SectionDesigner.GroupSections.SteelGroupSection
+                ? StandartProfilKosulu(frame, section.CMZd, (float)section.ht / 2, section.CaMN, (float)section.bt / 2, Ca)
+                : YapmaProfilKosulu(frame, Ca, (float)section.bt, (float)section.tf, (float)section.ht, (float)section.tw, section.Ag * 100);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ public static class SectionClassifierEc3
     public static SectionClassEc3 CalculateEc3SectionType(GeometricSection GeometricSection, FrameMaterial material, double? Ned = null)
     {
 
-        return null;
+        return default;
     }
 
 
@@ -32,6 +32,6 @@ public static class SectionClassifierEc3
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static SectionClassEc3 CalculateEc3SubSectionType(double ϵ, Ec3_ctpair c, double tw, double α, double bf_1)
     {
-        return null;
+        return default;
     }
 }

@@ -1,4 +1,6 @@
+using System.Linq;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Sections;
@@ -13,23 +15,24 @@ namespace ZENTEZO.Structures.Designers.Connection2.ComponentModelEC
         {
             // The `as` cast yields null for a non-I section, and the next use of iSection then
             // throws NullReferenceException.
-            Section_IShape iSection = frame.Section as Section_IShape;
-            // Both ends are lifted by 1000 in local Z before being mapped onto the working axis.
-            var leftendlocation = frame.Lines[0].GetLeftEndLocal() + new Vector3d(0, 0, 1000);
-            var rigthendlocation = frame.Lines[0].GetRightEndLocal() + new Vector3d(0, 0, 1000);
+            WideFlangeSection iSection = frame.Section as WideFlangeSection;
+            // Both ends are lifted by 1000 in Z before being mapped onto the working axis.
+            var leftendlocation = frame.DrawStart + new Vector3d(0, 0, 1000);
+            var rigthendlocation = frame.DrawEnd + new Vector3d(0, 0, 1000);
 
-            var profile = iSection.Profile;
+            // The outline of the section, its width along X and its height along Y.
+            var profile = iSection.GetConnectivtyTestBound(0);
 
             var s = workdir.CalculateLocation1(leftendlocation);
             var t = workdir.CalculateLocation2(rigthendlocation);
 
-            // bottom takes the Maximum and top the Minimum of the same combined coordinate Y +
-            // s*Z, so bottom is never less than top. The sign of s decides how much Z tilts the
-            // measure.
-            bottom =profile.Maximum(profile.Location.Y+s * profile.Location.Z);
+            // bottom takes the Maximum and top the Minimum of the same combined coordinate
+            // width + s*height, so bottom is never less than top. The sign of s decides how much
+            // the height tilts the measure.
+            bottom = profile.Max(p => p.X + s * p.Y);
 
 
-             top= profile.Minimum(profile.Location.Y+s * profile.Location.Z);
+             top = profile.Min(p => p.X + s * p.Y);
         }
 
 
