@@ -252,9 +252,9 @@ namespace Designer.Steel
 
         public bool IsContainKrenInfo()
         {
-            // Both the brace and its group must be set for this to report true.
-            if (this.frame.EarthquakeBrace == null) return false;
-            if (this.frame.EarthquakeBrace.Group == null) return false;
+            // The frame must be a brace of a brace group for this to report true.
+            if (this.frame.ParentGroup == null) return false;
+            if (this.frame.ParentGroup is not ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroup) return false;
             return true;
         }
 

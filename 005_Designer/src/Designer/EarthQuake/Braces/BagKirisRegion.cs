@@ -25,6 +25,21 @@ namespace Designer.EarthQuake.Braces
 
  
 
+		/// <summary>
+		/// The ends of the link beam region.
+		/// </summary>
+		public Vector3d start;
+		public Vector3d end;
+
+		/// <summary>
+		/// The distance between the points, and the line from the first to the second.
+		/// </summary>
+		private static double Distance(out RayD line, Vector3d from, Vector3d to)
+		{
+			line = RayD.FromPoints(from, to);
+			return from.DistanceTo(to);
+		}
+
 		public string BerkitmeAralıkString {
 			get { return null;  
 			}}
@@ -52,13 +67,13 @@ namespace Designer.EarthQuake.Braces
 
                 // When the frame's start is farther from this region's start, its end becomes the
                 // origin and the region's end is the alignment target.
-                if (frame.StartVector.DistanceToXZ(start)> frame.EndVector.DistanceToXZ(start)) {
-                    start0 = frame.End.ToVector3d();
+                if (frame.Start.DistanceToXZ(start)> frame.End.DistanceToXZ(start)) {
+                    start0 = frame.End;
                     align = this.end;
                 }
                 else
                 {
-                    start0 = ((Frame)frame).Start.ToVector3d();
+                    start0 = ((Frame)frame).Start;
                     align = this.start;
                 }
 

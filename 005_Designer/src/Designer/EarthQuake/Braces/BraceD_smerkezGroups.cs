@@ -261,6 +261,11 @@ namespace Designer.EarthQuake.Braces
         {
         }
 
+        public BraceDısmerkezGroups(System.Collections.Generic.IEnumerable<SteelBeam> braces)
+        {
+            this.braces.AddRange(braces);
+        }
+
         private bool MatchesFirstResult(ElementHDefRes result)
         {
             return true;

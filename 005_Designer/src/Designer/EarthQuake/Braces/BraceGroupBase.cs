@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Models;
@@ -52,6 +53,32 @@ namespace Designer.EarthQuake.Braces
 
         protected BraceGroupBase()
         {
+        }
+
+        /// <summary>
+        /// The braces of the group.
+        /// </summary>
+        public List<SteelBeam> braces { get; } = new List<SteelBeam>();
+
+        /// <summary>
+        /// The structure the group belongs to.
+        /// </summary>
+        public Structure StructureSystem { get; set; }
+
+        /// <summary>
+        /// The parts of the group's bay, by their place.
+        /// </summary>
+        public Dictionary<Tags.Tags, object> BraceObjects { get; } = new Dictionary<Tags.Tags, object>();
+
+        public object GetBraceObject(Tags.Tags tag) => BraceObjects.TryGetValue(tag, out var value) ? value : null;
+
+        /// <summary>
+        /// Whether a rise stands at the place.
+        /// </summary>
+        public bool TryGetRiseBrace(Tags.Tags tag, out Rise rise)
+        {
+            rise = GetBraceObject(tag) as Rise;
+            return rise != null;
         }
 
 

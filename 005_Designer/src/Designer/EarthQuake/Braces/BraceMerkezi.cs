@@ -15,6 +15,38 @@ namespace Designer.EarthQuake.Braces
     public class BraceMerkezi : BraceGroupBase
     {
         /// <summary>
+        /// The brace, its bay and the earthquake code it is designed by.
+        /// </summary>
+        public BraceInfo Brace { get; set; } = new BraceInfo();
+
+        public BraceFrame Frame => Brace.Frame;
+
+        /// <summary>
+        /// The section values of the brace profile, null without a profile.
+        /// </summary>
+        public BraceProfile Profile { get; set; }
+
+        /// <summary>
+        /// The brace's length as designed.
+        /// </summary>
+        public double Boyut { get; set; }
+
+        /// <summary>
+        /// The steel code check of the brace, after Calculate.
+        /// </summary>
+        public Steel3Code Steel3Code { get; set; }
+
+        /// <summary>
+        /// The larger of the two drifts, after Calculate.
+        /// </summary>
+        public float MaxD { get; set; }
+
+        /// <summary>
+        /// The bay has a single (king) brace, whose drift limits are tighter.
+        /// </summary>
+        public bool HasOneBraceKral { get; set; }
+
+        /// <summary>
         /// BraceMerkezi hesabı
         /// </summary>
         public void Calculate()
@@ -45,7 +77,7 @@ namespace Designer.EarthQuake.Braces
                 lM = Brace.Length
             };
             steelDesigner.Olcums.A = this.Profile.A;
-            steelDesigner.Olcums.eksen = ACIDesign.Structure.Base.TsComps.Enums.Axis.bi_X;
+            steelDesigner.Olcums.eksen = Axis.bi_X;
             steelDesigner.Olcums.Iw = this.Profile.Iw;
             steelDesigner.Olcums.J = this.Profile.J;
             // The plastic modulus about Y is used as Sw, while the elastic moduli fill every
@@ -68,10 +100,10 @@ namespace Designer.EarthQuake.Braces
 
             // Any code other than the 2007 or 2018 ones gets the section check only, with no drift
             // limits applied.
-            switch (Brace.BaseSettings.EarthQuakeCode)
+            switch (Brace.BaseSettings.StandartType)
             {
 
-                case EarthQuakeCodes.TBDY2007:
+                case ZENTEZO.Structures.DesingCodes.DepremStandart.TDY2007:
                     // The cast assumes the base settings object matches the selected code; a
                     // mismatch throws InvalidCastException.
                     TsEarthQuake2007 ts2007 = (TsEarthQuake2007)Brace.BaseSettings;
@@ -79,7 +111,7 @@ namespace Designer.EarthQuake.Braces
                     Calculate2007(ts2007);
 
                     break;
-                case EarthQuakeCodes.TBDY2018:
+                case ZENTEZO.Structures.DesingCodes.DepremStandart.TBDY2018:
                     TsEarthQuake2018 ts2018 = (TsEarthQuake2018)Brace.BaseSettings;
 
                     Calculate2018(ts2018);

@@ -20,13 +20,13 @@ namespace Designer.EarthQuake.Braces.Classifiers
 		{
 
 
-            dışmerkexcaprazlar = calculatedışmerkez(yapı);
-            merkezicapraz = calculatemerkezi(yapı);
+            var dışmerkez = dışmerkexcaprazlar = calculatedışmerkez(yapı);
+            var merkezi = merkezicapraz = calculatemerkezi(yapı);
 
             otherbraces = yapı.AllBeams.Where(p => p.d2)
                 .Where(p =>
-            dışmerkexcaprazlar.Where(p => p != null).All(m => m.braces.All(k => k != p)) &&
-            merkezicapraz.Where(p => p != null).All(m => m.braces.All(k => k != p))).ToArray();
+            dışmerkez.Where(p => p != null).All(m => m.braces.All(k => k != p)) &&
+            merkezi.Where(p => p != null).All(m => m.braces.All(k => k != p))).ToArray();
 
         }
 
@@ -42,7 +42,7 @@ namespace Designer.EarthQuake.Braces.Classifiers
 		public static BraceDısmerkezGroups[] calculatedışmerkez(Structure yapı)
 		{
 
-            var storey = yapı.Tasarimci.Deprem.storeys.Where(p => p.zstart >= 0 && p.zend > 0).ToArray();
+            var storey = yapı.SeismicStoreys.Where(p => p.zstart >= 0 && p.zend > 0).ToArray();
             var orderlyList = yapı.AllBeams
                          .Where(p => p.d2)
                          .Where(p => p.beamPlusColumnConnections.Count == 2
@@ -170,7 +170,7 @@ namespace Designer.EarthQuake.Braces.Classifiers
         /// </summary>
         public static BraceMerkezi[] calculatemerkezi(Structure yapı, BraceSesimicType bracetype = default)
         {
-            var storey = yapı.Tasarimci.Deprem.storeys.Where(p => p.zstart >= 0 && p.zend > 0).ToArray();
+            var storey = yapı.SeismicStoreys.Where(p => p.zstart >= 0 && p.zend > 0).ToArray();
 
 
 
@@ -277,21 +277,21 @@ namespace Designer.EarthQuake.Braces.Classifiers
 
 
 
-                            var beamdirectionmin = minbeam.StartVector.DistanceToXZ(beam.StartVector) > minbeam.EndVector.DistanceToXZ(beam.EndVector)
+                            var beamdirectionmin = minbeam.Start.DistanceToXZ(beam.Start) > minbeam.End.DistanceToXZ(beam.End)
                                 ? minbeam.NextNode(col1).ToVector3d()
                                 : minbeam.NextNode(col2).ToVector3d();
 
                             {
 
 
-                                var beamdirectionmax = maxbeam.StartVector.DistanceToXZ(beam.StartVector) > maxbeam.EndVector.DistanceToXZ(beam.EndVector)
+                                var beamdirectionmax = maxbeam.Start.DistanceToXZ(beam.Start) > maxbeam.End.DistanceToXZ(beam.End)
                                 ? maxbeam.NextNode(col1).ToVector3d()
                                 : maxbeam.NextNode(col2).ToVector3d();
 
 
                                 {
 
-                                    var point1 = beamdirectionmin.IntersectionOfTwoLines(beamdirectionmax, beam.StartVector, beam.EndVector);
+                                    var point1 = beamdirectionmin.IntersectionOfTwoLines(beamdirectionmax, beam.Start, beam.End);
 
 
 
@@ -329,8 +329,8 @@ namespace Designer.EarthQuake.Braces.Classifiers
                         }
                         {
 
-                            var loc0 = beam.Start.ToVector3d();
-                            var loc1 = beam.End.ToVector3d();
+                            var loc0 = beam.Start;
+                            var loc1 = beam.End;
 
                             // The ray starts at the upper end of the brace.
                             if (loc0.Z < loc1.Z)
@@ -384,7 +384,7 @@ namespace Designer.EarthQuake.Braces.Classifiers
 			{
 				yapı.AllBeams.Remove(item);
 			}
-			return storeylocationwitcktr.ToArray();
+			return storeylocationwitcktr.Select(p => p.CreateBrace()).ToArray();
 
 
 

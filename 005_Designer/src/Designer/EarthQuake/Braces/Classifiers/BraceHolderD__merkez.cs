@@ -47,7 +47,7 @@ namespace Designer.EarthQuake.Braces.Classifiers
 
                 // Throws NullReferenceException when no connected beam is colinear with the
                 // column.
-                if (dirbeam.StartVector.DistanceToXZ(beam.StartVector) > dirbeam.EndVector.DistanceToXZ(beam.StartVector))
+                if (dirbeam.Start.DistanceToXZ(beam.Start) > dirbeam.End.DistanceToXZ(beam.Start))
                     leftcol.Add(item);
                 else
                     rightcol.Add(item);
@@ -95,18 +95,17 @@ namespace Designer.EarthQuake.Braces.Classifiers
 
 
 
-            var loc = a.Start.ToVector3d();
+            var loc = a.Start;
             // Uses the end opposite the ray's start height.
             if (first.lineString.Start.z == a.Start.Z)
-                loc = a.End.ToVector3d();
+                loc = a.End;
 
 
 
-            var checkloc = loc == a.Start ? a.End.ToVector3d() : a.Start.ToVector3d();
+            var checkloc = loc == a.Start ? a.End : a.Start;
 
 
 
-            var orderly = a.SuCapacity_orderly ;
 
       
 

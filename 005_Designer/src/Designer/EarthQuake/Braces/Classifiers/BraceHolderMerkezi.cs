@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Numerics;
+using ZENTEZO.Graphics;
 using Drawing = System.Drawing;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSystems;
@@ -14,13 +15,48 @@ namespace Designer.EarthQuake.Braces.Classifiers
     class BraceHolderMerkezi
     {
         /// <summary>
+        /// A holder of the braces of one storey: its column base level, its number and the brace
+        /// kinds it takes.
+        /// </summary>
+        public BraceHolderMerkezi(double z, int storeynumber, BraceSesimicType bracetype)
+        {
+            Z = z;
+            StoreyNumber = storeynumber;
+            BraceType = bracetype;
+            braces = new List<SteelBeam>();
+        }
+
+        public double Z { get; }
+        public int StoreyNumber { get; }
+        public BraceSesimicType BraceType { get; }
+
+        /// <summary>
+        /// The rays of the storey's braces: along each brace from its upper end, from its upper
+        /// end towards its anchor, across the bay at the anchors, and between the anchors.
+        /// </summary>
+        public List<RayD> TopBeamRays { get; } = new List<RayD>();
+        public List<RayD> TopBeamRaysAsMain { get; } = new List<RayD>();
+        public List<RayD> AsVertical { get; } = new List<RayD>();
+        public List<RayD> AnotherBeamRays { get; } = new List<RayD>();
+
+        /// <summary>
+        /// The rays at each brace's anchors.
+        /// </summary>
+        public Dictionary<SteelBeam, RayD[]> AnchorRays { get; } = new Dictionary<SteelBeam, RayD[]>();
+
+        public void Add(SteelBeam brace, RayD[] anchorrays)
+        {
+            braces.Add(brace);
+            AnchorRays[brace] = anchorrays;
+        }
+
+        /// <summary>
         /// Starts false and is not changed by any code in this class.
         /// </summary>
         public bool isdelete = false;
 
         /// <summary>
-        /// Not created here; it must be assigned before the first call that adds a brace, or the
-        /// add will throw.
+        /// Created by the constructor.
         /// </summary>
         public List<SteelBeam> braces;
 
