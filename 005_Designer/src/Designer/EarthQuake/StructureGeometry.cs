@@ -288,6 +288,11 @@ namespace Designer.EarthQuake
             public NodeSt NextNode(Frame other) => other.Nodes.Contains(frame.StartNode) ? frame.EndNode : frame.StartNode;
 
             /// <summary>
+            /// The frame's node away from the zone's node.
+            /// </summary>
+            public NodeSt NextNode(ColumnBeamZone.BeamColumnConnectionZone zone) => frame.StartNode == zone.Node ? frame.EndNode : frame.StartNode;
+
+            /// <summary>
             /// The frame's connections to the columns at its start (Sol) and its end (Sag).
             /// </summary>
             public List<BeamConnection> beamPlusColumnConnections =>

@@ -35,6 +35,12 @@ namespace Designer.EarthQuake.Braces
         public double GetMaxMfinal() => Max(f => Math.Max(Math.Abs(f[4]), Math.Abs(f[5])));
 
         /// <summary>
+        /// The largest shear at the relative distance (0 the start, 1 the end), of either axis.
+        /// </summary>
+        public double GetMaxAbsV(double relativedistance) =>
+            results.Select(r => r.CalculateForceAtRelativeDistance(relativedistance)).Select(f => Math.Max(Math.Abs(f[1]), Math.Abs(f[2]))).DefaultIfEmpty(0).Max();
+
+        /// <summary>
         /// The largest axial force.
         /// </summary>
         public double GetMaxAbsNm() => Max(f => Math.Abs(f[0]));

@@ -575,6 +575,7 @@ namespace Designer.EarthQuake.ColumnBeamZone
 
 
 
+            // The member can buckle when some part of it is left unbraced.
             state.tip =
                 KLDesing.CalculateLocalisPercent(100,
                KLType.BucklingPossible,
@@ -585,7 +586,7 @@ namespace Designer.EarthQuake.ColumnBeamZone
                dirhaddeflection,
                jj,
                KLBracingType.Bracing,
-               100, start.DistanceTo(end), segmentCount);
+               100, start.DistanceTo(end), segmentCount) > 0 ? KLType.BucklingPossible : KLType.BucklingPrevented;
 
 
             if (frame == null)
