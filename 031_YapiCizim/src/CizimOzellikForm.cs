@@ -105,6 +105,7 @@ namespace YapiCizim
         private CheckBox Copy2WW;
         private TextBox CizimKotu;
         private Label label13;
+        private DrawingCtl drawCizKal;
 
         /// <summary>
         /// The options the form shows and, on OK, changes.
@@ -125,7 +126,61 @@ namespace YapiCizim
 
         private void CizimOzellikleri_Load(object sender, EventArgs e)
         {
+            CizgiTipGoster(drawCizKal);
         }
+
+        /// <summary>
+        /// Fills drawCizKal with one sample of every standard line type so the user can compare
+        /// them side by side.
+        /// </summary>
+        private void CizgiTipGoster(DrawingCtl drawCizKal)
+        {
+            var lay = new Layer(new Layers());
+
+            // A fresh collection and layer are used, so the preview never adds to any real
+            // drawing.
+            AllEntityCollections d = new AllEntityCollections(new DrawingFormats());
+
+            // The entity index is recorded before adding, so only the entities created here are
+            // drawn on the control.
+            int Basi = d.Entities.Count;
+
+            float x = 0;
+            // Each sample is an open L shape: a 5-unit stroke to the right, then a 3-unit drop at
+            // its right end.
+            const float y = 0, w = 5, h = 3;
+
+            foreach (Linetype lt in StandartLineTypes)
+            {
+                // The line type is set on each line, so the sample shows that type whatever the
+                // layer holds.
+                foreach (Line l in new[] { d.AddLine(x, y, x + w, y), d.AddLine(x + w, y, x + w, y - h) })
+                {
+                    l.Layer = lay;
+                    l.Linetype = lt;
+                }
+
+                // The step is twice the sample width, leaving a 5-unit gap. Sample n starts at x =
+                // 10n (0, 10, 20, ...).
+                x += 2 * w;
+            }
+
+            // The samples fitted to the control (a unit no smaller than 0.01 pixel), y upwards,
+            // with half a sample's height of margin.
+            drawCizKal.Visible = true;
+            drawCizKal.Cls();
+            if (drawCizKal.g == null) return;
+            float olc = Math.Max(0.01f, Math.Min(drawCizKal.Width / x, drawCizKal.Height / (2 * h)));
+            drawCizKal.g.Clear(Color.White);
+            foreach (Line l in d.Entities.Skip(Basi).OfType<Line>())
+                drawCizKal.g.DrawLine(l.DrawPen, (float)l.X1 * olc, (float)(h / 2 - l.Y1) * olc, (float)l.X2 * olc, (float)(h / 2 - l.Y2) * olc);
+            drawCizKal.Refresh();
+        }
+
+        /// <summary>
+        /// The line types the drawings draw with a pen of their own.
+        /// </summary>
+        static readonly Linetype[] StandartLineTypes = { Linetype.PenSolid, Linetype.PenDash, Linetype.PenDot, Linetype.PenDashDot, Linetype.PenDashDotDot, Linetype.LineCENTER, Linetype.LineHIDDEN };
 
 
 
@@ -227,7 +282,10 @@ namespace YapiCizim
             chkLayerRenkCizKal = new CheckBox { Text = "Katman rengi ve çizgi kalınlığı", AutoSize = true };
             GenelCizimdeLevhaIsmi = new CheckBox { Text = "Genel çizimde levha ismi", AutoSize = true };
             chkOpengl15 = new CheckBox { Text = "OpenGL 1.5", AutoSize = true };
-            diger.Controls.AddRange(new Control[] { chkLayerRenkCizKal, GenelCizimdeLevhaIsmi, chkOpengl15 });
+            // The line types' samples.
+            drawCizKal = new DrawingCtl { Width = 380, Height = 60, Anchor = AnchorStyles.Left | AnchorStyles.Top };
+            drawCizKal.MouseDown += drawCizKal_MouseDown;
+            diger.Controls.AddRange(new Control[] { chkLayerRenkCizKal, GenelCizimdeLevhaIsmi, chkOpengl15, drawCizKal });
             butOK = new Button { Text = "Tamam", DialogResult = DialogResult.OK };
             butCanc = new Button { Text = "İptal", DialogResult = DialogResult.Cancel };
             butSifir = new Button { Text = "Varsayılan" };
@@ -243,6 +301,7 @@ namespace YapiCizim
             Text = "Çizim Özellikleri";
             ClientSize = new Size(420, 360);
             FormClosing += CizimOzellikForm_FormClosing;
+            Load += CizimOzellikleri_Load;
         }
 
         private bool CheckOps()
