@@ -40,6 +40,11 @@ namespace ZENTEZO.Structures
             protected EventHandlerList listEventDelegate = new EventHandlerList();
 
             /// <summary>
+            /// The context of the thread the property was made on.
+            /// </summary>
+            readonly System.Threading.SynchronizationContext createdcontext = System.Threading.SynchronizationContext.Current;
+
+            /// <summary>
             /// Every handler added to the static events is also kept here, in the order it was
             /// added; removal takes out one matching entry.
             /// </summary>
@@ -758,7 +763,12 @@ namespace ZENTEZO.Structures
                 Delegate onehandler = listEventDelegate[propertychangedsinglekey];
                 if (onehandler != null)
                 {
-                    onehandler.DynamicInvoke(info);
+                    // A write made on a worker thread reports back on the thread the property was
+                    // made on (an editor's), so that its handlers may touch their controls.
+                    if (createdcontext != null && System.Threading.SynchronizationContext.Current != createdcontext)
+                        createdcontext.Send(o => onehandler.DynamicInvoke(info), null);
+                    else
+                        onehandler.DynamicInvoke(info);
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]

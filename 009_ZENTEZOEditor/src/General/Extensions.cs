@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -85,6 +85,29 @@ namespace ZENTEZO.Editor.General
         public static void SetElementObject<T>(this T[] elements, Expression<Func<T, object>> property, MultiValueProperty value)
         {
             elements.GetElementObjects(property).Value = value.Value;
+        }
+
+        /// <summary>
+        /// Lists the values of the property's enum in the combo and shows the one the objects
+        /// share; a choice is written to all of them. The combo keeps the property in its Tag.
+        /// </summary>
+        public static void BindEnum(this System.Windows.Controls.Primitives.Selector combo, MultiValueProperty property)
+        {
+            combo.Tag = null;
+            combo.SelectionChanged -= OnEnumSelected;
+            var values = property.Values;
+            if (values.Length == 0 || values[0] == null) return;
+            combo.ItemsSource = Enum.GetValues(values[0].GetType());
+            combo.SelectedItem = property.IsMulti ? null : values[0];
+            combo.Tag = property;
+            combo.SelectionChanged += OnEnumSelected;
+        }
+
+        static void OnEnumSelected(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            var combo = (System.Windows.Controls.Primitives.Selector)sender;
+            if (combo.Tag is MultiValueProperty property && combo.SelectedItem != null)
+                property.Value = combo.SelectedItem;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+﻿using System.Linq;
 using ZENTEZO.Editor.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.Usermakros;
@@ -42,44 +43,26 @@ namespace ZENTEZO.Editor.StructureElements.Floors
         {
             if (objects == null)
             { floors = null; return; }
-            floors = new ZENTEZO.Structures.StructureElements.Floors.FloorKompozit[objects.Length];
-            for (int i = 0; i < objects.Length; i++)
-            {
-                // A direct cast, not 'as': an object of another type throws InvalidCastException
-                // here instead of leaving a null slot.
-                floors[i] = (ZENTEZO.Structures.StructureElements.Floors.FloorKompozit)objects[i];
-            }
+                        floors = objects.OfType<ZENTEZO.Structures.StructureElements.Floors.FloorKompozit>().ToArray();
             if (floors != null)
             {
-                checkbox_autodeadload.IsChecked = floors[0].AutoDeadLoad;
+                checkbox_autodeadload.DataContext = new MultiValueProperty(nameof(FloorKompozit.UseAutomaticDeadLoad), floors);
                 this.editor_load.setdata(floors);
                 // Hands the Section property to the deck editor, which subscribes to its
                 // PropertyChanged and binds its grids from the value.
+                Section = new MultiValueProperty(nameof(FloorKompozit.Section), floors);
                 this.editor_decksection.SetData(Section);
             }
 
         }
 
-        /// <summary>
-        /// Reads and writes MultiProperty directly; it has no storage of its own.
-        /// </summary>
-        public MultiValueProperty HProperty
-        {
-            set
-            {
-                MultiProperty = value;
-            }
-            get
-            {
-                return MultiProperty;
-            }
-        }
+        public MultiValueProperty HProperty { get; set; }
 
-        public MultiValueProperty Section { get; set; } = new MultiValueProperty("FLOORsection", "FLOOR Section Selector", AktarPanelCategoryNames.Onc);
+        public MultiValueProperty Section { get; set; }
 
-        public MultiValueProperty Dir { get; set; } = new MultiValueProperty("FLOORdir", "Fori Direction", AktarPanelCategoryNames.Statik);
+        public MultiValueProperty Dir { get; set; }
 
-        public string Header { get { return Localizator.GetString(LocalizationCategory.Edit, "Surface element"); } }
+        public string Header { get { return "Surface element"; } }
     }
 
     [EditorType(typeof(ZENTEZO.Structures.StructureElements.Floors.FloorConcrete), typeof(ZENTEZO.Structures.StructureElements.Foundation.MatSlab))]
@@ -101,14 +84,14 @@ namespace ZENTEZO.Editor.StructureElements.Floors
         public void SetSource(params object[] objects)
         {
             selectobjects = objects;
-            this.loadeditor.setdata(objects);
+            this.loadeditor.setdata(objects.OfType<SurfaceElement>().ToArray());
 
 
 
 
         }
 
-        public string Header { get { return Localizator.GetString(LocalizationCategory.Edit, "Surface element"); } }
+        public string Header { get { return "Surface element"; } }
     }
 
     public partial class DeckSectionEditor : UserControl
@@ -118,9 +101,11 @@ namespace ZENTEZO.Editor.StructureElements.Floors
             InitializeComponent();
         }
 
+        MultiValueProperty sectionpropert;
+
         /// <summary>
-        /// Each assignment subscribes OnSectionValueChanged. The grids and material editor are
-        /// rebound only when the value is a DeckPlateSection; a null or other value leaves the
+        /// Each assignment subscribes OnSectionValueChanged. The grid and material editor are
+        /// rebound only when the value is a deck section; a null or other value leaves the
         /// earlier bindings in place.
         /// </summary>
         public MultiValueProperty Sectionproperty
@@ -130,19 +115,8 @@ namespace ZENTEZO.Editor.StructureElements.Floors
                 sectionpropert = value;
                 if (value != null)
                 {
-                    value.PropertyChanged += OnSectionValueChanged;
-                    var val = value.Value as DeckPlateSection;
-                    if (val != null)
-                    {
-                        // DirAngle reads this face back from the grid's DataContext.
-                        grid_floatdeckplate.DataContext = val.Floatdeckface;
-                        grid_deckplate.DataContext = val;
-                        editor_material.Setobject = val.Material;
-                        // Runs after both data contexts and the material are set, so the view
-                        // draws the new section.
-                        RefreshDeckView();
-                    }
-
+                    value.ValueChanged += OnSectionValueChanged;
+                    OnSectionValueChanged(null);
                 }
             }
 
@@ -152,31 +126,20 @@ namespace ZENTEZO.Editor.StructureElements.Floors
             }
         }
 
+        /// <summary>
+        /// The grid shows the deck section the floors share; the material editor edits its steel.
+        /// </summary>
+        void OnSectionValueChanged(PropertyCahngedInfo o)
+        {
+            var sections = sectionpropert.Values.OfType<DeckSection>().Distinct().ToArray();
+            if (sections.Length == 0) return;
+            grid_deckplate.DataContext = sections.Length == 1 ? sections[0] : null;
+            editor_material.setdata(new MultiValueProperty(nameof(DeckSection.SteelMaterial), sections));
+        }
+
         public void SetData(MultiValueProperty sectionpropert)
         {
             Sectionproperty = sectionpropert;
-        }
-
-        /// <summary>
-        /// Returns 0 while no deck face is bound. Otherwise the result is -Angle, and a further 90
-        /// is subtracted when Isvertical. Example: Angle 30 gives -30, or -120 when vertical.
-        /// </summary>
-        public double DirAngle
-        {
-            get
-            {
-                if (grid_floatdeckplate.DataContext == null)
-                    return 0;
-                var val = grid_floatdeckplate.DataContext as FloatingDeckface;
-                var angle = val.Angle;
-                var need = -angle + 90;
-                if (val.Isvertical)
-                {
-                    need -= 90;
-                }
-                need -= 90;
-                return need;
-            }
         }
     }
 
@@ -193,10 +156,10 @@ namespace ZENTEZO.Editor.StructureElements.Floors
         public void SetSource(params object[] objects)
         {
             selectobjects = objects;
-            this.loadeditor.setdata(objects);
+            this.loadeditor.setdata(objects.OfType<SurfaceElement>().ToArray());
         }
 
-        public string Header { get { return Localizator.GetString(LocalizationCategory.Edit, "Surface element"); } }
+        public string Header { get { return "Surface element"; } }
     }
 
     [EditorType(typeof(ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate))]
@@ -219,22 +182,10 @@ namespace ZENTEZO.Editor.StructureElements.Floors
             {
                 floors[i] = (ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate)objects[i];
             }
-            if (floors != null)
-            {
-                // The first plate's type alone chooses the combo entry. SteelPlate types other
-                // than cover and manhole leave the current selection as it was.
-                var firstFloor = floors[0] as ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate;
-                if (firstFloor is SteelPlateCover)
-                {
-                    combo_levhatürü.SelectedValue = "Kaplama Levha";
-                }
-                else if (firstFloor is SteelPlateManhole)
-                {
-                    combo_levhatürü.SelectedValue = "Mazgal Levhası";
-                }
-            }
+            // The plate's kind is not kept on the plate, so the combo keeps its selection.
         }
-        public string Header { get { return Localizator.GetString(LocalizationCategory.Edit, "Surface element"); } }
+
+        public string Header { get { return "Surface element"; } }
     }
 
     public partial class SurfaceElementLoadEditor : UserControl
@@ -251,39 +202,21 @@ namespace ZENTEZO.Editor.StructureElements.Floors
         }
 
         /// <summary>
-        /// Null or empty input does nothing. Only the first element is bound and subscribed, and
-        /// each call adds another subscription.
+        /// Null or empty input does nothing. The boxes edit the snow and wind load flags of every
+        /// element.
         /// </summary>
         public void setdata(SurfaceElement[] elements)
         {
             if (elements == null || elements.Length == 0)
                 return;
 
-            this.check_snowload.DataContext = elements[0];
-            this.check_windload.DataContext = elements[0];
-
-            elements[0].PropertyChanged += OnElementPropertyChanged;
-        }
-
-        /// <summary>
-        /// Reacts only to the snow and wind flags. The checkbox state is recomputed through the
-        /// load commands rather than read from the event.
-        /// </summary>
-        private void OnElementPropertyChanged(PropertyCahngedInfo o)
-        {
-            if (o.PropertyName == paramname.issnowload)
-            {
-                check_snowload.IsChecked = ZENTEZO.Structures.Settings.Comands.CommandLoad.CommandSnowLoad.issnowload(o.Element as SteelPlate);
-            }
-            if (o.PropertyName == paramname.iswindload)
-            {
-                check_windload.IsChecked = ZENTEZO.Structures.Settings.Comands.CommandLoad.CommandWindLoad.iswindload(o.Element as SteelPlate);
-            }
+            this.check_snowload.DataContext = new MultiValueProperty(nameof(SurfaceElement.IsSnowLoad), elements);
+            this.check_windload.DataContext = new MultiValueProperty(nameof(SurfaceElement.IsWindLoad), elements);
         }
 
         public bool DisableDeadLoad
         {
-            get { return true; }
+            get { return (bool)GetValue(DisableDeadLoadProperty); }
             set { SetValue(DisableDeadLoadProperty, value); }
         }
     }

@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Structures.FrameSections;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Frames;
@@ -24,25 +25,31 @@ public partial class ContinuousFoundationEditor : UserControl, IEditorControl
     public ContinuousFoundationEditor()
     {
         InitializeComponent();
-        // Each of these only refreshes the header and offset labels. UpdateSelection reads none of
-        // HorizontalDock, HorizontalOfset or FootingType.
-        this.StartD1.ValueChanged += (e => { this.UpdateSelection(); });
-        this.EndD1.ValueChanged += (e => { this.UpdateSelection(); });
-        this.HorizontalDock.ValueChanged += (e => { this.UpdateSelection(); });
-
-        this.HorizontalOfset.ValueChanged += (e => { this.UpdateSelection(); });
-        this.FootingType.ValueChanged += (e => { this.UpdateSelection(); });
-
     }
     public void SetSource(params object[] objects)
     {
-
-        // Cast throws InvalidCastException if any selected object is not a FoundationContinuous.
         // The array is built before UpdateSelection because the header reads its length.
-        this.foundations = objects.Cast<FoundationContinuous>().ToArray();
+        this.foundations = objects.OfType<FoundationContinuous>().ToArray();
+        if (this.foundations.Length == 0) return;
+        // The start and end offsets are the cuts at the foundation beam's ends; the dock is that
+        // of its section.
+        this.StartD1 = new MultiValueProperty(nameof(FoundationContinuous.StartPointCut), foundations);
+        this.EndD1 = new MultiValueProperty(nameof(FoundationContinuous.EndPointCut), foundations);
+        this.FootingType = new MultiValueProperty(nameof(FoundationContinuous.FootingType), foundations);
+        this.HorizontalDock = new MultiValueProperty(nameof(SectionContainer.HorizontalDock), foundations.Select(f => f.SectionProfileModel).Where(c => c != null).ToArray());
+        // Each of these only refreshes the header and offset labels.
+        this.StartD1.ValueChanged += (e => { this.UpdateSelection(); });
+        this.EndD1.ValueChanged += (e => { this.UpdateSelection(); });
+        comboBox1.BindEnum(FootingType);
+        if (!HorizontalDock.IsEmpty)
+            comboBox_hizalama.BindEnum(HorizontalDock);
         this.UpdateSelection();
         // The size editor gets this same array instance, not a copy.
         editor_size.SetSource(this.foundations);
+        editor_position.setdata(this.foundations);
+        editor_curve.SetData(this.foundations);
+        material_editor.setdata(new MultiValueProperty(nameof(FoundationContinuous.Material), foundations));
+        editor_design.SetData(this.foundations);
     }
     /// <summary>
     /// Both labels show "-" when either offset is empty. Otherwise each label shows "-" only for
@@ -52,7 +59,7 @@ public partial class ContinuousFoundationEditor : UserControl, IEditorControl
     {
         groupBox3.Header = $"Selected Nodes ({this.foundations.Length})";
         {
-            if (this.StartD1.IsEmpty || this.EndD1.IsEmpty)
+            if (this.StartD1 == null || this.StartD1.IsEmpty || this.EndD1.IsEmpty)
             {
                 label11.Content = "Start Ofset: -";
                 label12.Content = "End Ofset: -";
@@ -79,10 +86,9 @@ public partial class ContinuousFoundationEditor : UserControl, IEditorControl
             }
         }
     }
-    public MultiValueProperty StartD1 { get; set; } = new(0);
-    public MultiValueProperty EndD1 { get; set; } = new(0);
-    public MultiValueProperty FootingType { get; set; } = new(ZENTEZO.Structures.StructureElements.Foundation.FootingType.Perpendicular);
-    public MultiValueProperty HorizontalDock { get; set; } = new(FrameHorizontal75.First); 
-    public MultiValueProperty HorizontalOfset { get; set; } = new(0);
+    public MultiValueProperty StartD1 { get; set; }
+    public MultiValueProperty EndD1 { get; set; }
+    public MultiValueProperty FootingType { get; set; }
+    public MultiValueProperty HorizontalDock { get; set; }
     public string Header => "Foundation Properties";
 }

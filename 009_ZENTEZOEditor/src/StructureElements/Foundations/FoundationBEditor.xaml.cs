@@ -1,3 +1,5 @@
+﻿using System.Linq;
+using System;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureElements.Foundation;
@@ -15,50 +17,59 @@ public partial class FoundationBEditor : UserControl
     public FoundationBEditor()
     {
         InitializeComponent();
-        this.OffsetX.ValueChanged += bxChanged;
-        this.OffsetY.ValueChanged += byChanged;
-        this.OffsetXTarget.ValueChanged += (e => { this.UpdateSelection(); });
-        this.OffsetYTarget.ValueChanged += (e => { this.UpdateSelection(); });
     }
     public void SetSource(params object[] objects)
     {
+        var foundations = objects.OfType<FoundationSingle>().ToArray();
+        if (foundations.Length == 0) return;
+        // The bottom sizes of the footings and the top sizes they follow.
+        this.OffsetX = new MultiValueProperty(nameof(FoundationSingle.Bx), foundations);
+        this.OffsetY = new MultiValueProperty(nameof(FoundationSingle.By), foundations);
+        this.OffsetXTarget = new MultiValueProperty(nameof(FoundationSingle.BxT), foundations);
+        this.OffsetYTarget = new MultiValueProperty(nameof(FoundationSingle.ByT), foundations);
+        this.OffsetX.ValueChanged += bxChanged;
+        this.OffsetY.ValueChanged += byChanged;
         this.UpdateSelection();
     }
-
-
-    public MultiValueProperty OffsetX { get; set; } = new(0);
-    public MultiValueProperty OffsetY { get; set; } = new(0);
-    public MultiValueProperty OffsetXTarget { get; set; } = new(0);
-    public MultiValueProperty OffsetYTarget { get; set; } = new(0);
-
+    /// <summary>
+    /// The boxes show the four sizes.
+    /// </summary>
+    void UpdateSelection()
+    {
+        box_x.DataContext = OffsetX;
+        box_y.DataContext = OffsetY;
+        box_xt.DataContext = OffsetXTarget;
+        box_yt.DataContext = OffsetYTarget;
+    }
+    public MultiValueProperty OffsetX { get; set; }
+    public MultiValueProperty OffsetY { get; set; }
+    public MultiValueProperty OffsetXTarget { get; set; }
+    public MultiValueProperty OffsetYTarget { get; set; }
     /// <summary>
     /// With auto-size checked, OffsetY follows OffsetX in the ratio of the two targets. For
     /// example, X=120 with targets 100 and 80 gives Y = 120/100*80 = 96.
     /// </summary>
     void bxChanged(PropertyCahngedInfo o)
     {
-        if (o.IsChanged is false)
-        {
-            return;
-        }
         // IsChecked is a nullable bool, so an indeterminate box counts as off.
         if (this.checkbıx_enableautosize.IsChecked == true)
         {
             // A zero OffsetXTarget divides by zero in double arithmetic, which gives Infinity or
-            // NaN, not an exception.
-            this.OffsetY.Value = (double)this.OffsetX.Value / (double)this.OffsetXTarget.Value * (double)this.OffsetYTarget.Value;
+            // NaN, not an exception. Only a changed size is written, so the two sizes do not set
+            // each other again.
+            var y = Convert.ToDouble(this.OffsetX.Values[0]) / Convert.ToDouble(this.OffsetXTarget.Values[0]) * Convert.ToDouble(this.OffsetYTarget.Values[0]);
+            if (Math.Abs(Convert.ToDouble(this.OffsetY.Values[0]) - y) > 1e-6)
+                this.OffsetY.Value = y;
         }
     }
     void byChanged(PropertyCahngedInfo o)
     {
-        if (o.IsChanged is false)
-        {
-            return;
-        }
         if (this.checkbıx_enableautosize.IsChecked == true)
         {
             // Mirror of bxChanged: X = Y / YTarget * XTarget.
-            this.OffsetX.Value = (double)this.OffsetY.Value / (double)this.OffsetYTarget.Value * (double)this.OffsetXTarget.Value;
+            var x = Convert.ToDouble(this.OffsetY.Values[0]) / Convert.ToDouble(this.OffsetYTarget.Values[0]) * Convert.ToDouble(this.OffsetXTarget.Values[0]);
+            if (Math.Abs(Convert.ToDouble(this.OffsetX.Values[0]) - x) > 1e-6)
+                this.OffsetX.Value = x;
         }
     }
 }

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Accordion;
+﻿using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.Usermakros;
@@ -16,20 +16,18 @@ public partial class SingleFoundationEditor : UserControl, IEditorControl
     public MultiValueProperty Material { get; set; }
     public SingleFoundationEditor()
     {
-        // Must run before the next line because steelMaterialEditor1 exists only after
-        // InitializeComponent.
         InitializeComponent();
-        this.Material = this.steelMaterialEditor1.SelectedItem;
     }
     public void SetSource(params object[] objects)
     {
-        // Cast throws InvalidCastException if any object is not a FoundationReinforced.
-        var foundations = objects.Cast<FoundationReinforced>().ToArray();
+        var foundations = objects.OfType<FoundationSingle>().ToArray();
+        if (foundations.Length == 0) return;
         this.editor_h.SetSource(foundations);
         this.editor_b.SetSource(foundations);
         this.editor_ofset.SetSource(foundations);
-        // The material editor gets the uncast objects, unlike the three editors above.
-        this.steelMaterialEditor1.SetSource(objects);
+        // The material editor edits the footings' material.
+        this.Material = new MultiValueProperty(nameof(FoundationSingle.Material), foundations);
+        this.steelMaterialEditor1.setdata(this.Material);
     }
 
 }

@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Grids;
+﻿using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
@@ -21,9 +21,8 @@ namespace ZENTEZO.Editor.StructureElements.Grids
         public void SetData(GridLine[] grids)
         {
             _grids = grids;
-            // The cast relies on GridLine deriving from StructureElement; array covariance keeps
-            // the same grid objects, not copies.
-            this.DataContext = new MultiValueProperty((StructureElement[])grids);
+            // The box edits the name of every grid line.
+            this.DataContext = new MultiValueProperty(nameof(GridLine.GridName), grids);
         }
     }
 

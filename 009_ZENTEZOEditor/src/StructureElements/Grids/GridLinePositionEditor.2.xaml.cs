@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Grids;
+﻿using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
@@ -25,9 +25,11 @@ namespace ZENTEZO.Editor.StructureElements.Grids
         public void SetData(GridLine[] grids)
         {
             _grids = grids;
-            // The cast holds because GridLine derives from StructureElement; the array reference
-            // is reused, not copied.
-            this.DataContext = new MultiValueProperty((StructureElement[])grids);
+            // The boxes edit the end points of every grid line.
+            box_x1.DataContext = new MultiValueProperty(nameof(GridLine.X1), grids);
+            box_y1.DataContext = new MultiValueProperty(nameof(GridLine.Y1), grids);
+            box_x2.DataContext = new MultiValueProperty(nameof(GridLine.X2), grids);
+            box_y2.DataContext = new MultiValueProperty(nameof(GridLine.Y2), grids);
         }
 
 

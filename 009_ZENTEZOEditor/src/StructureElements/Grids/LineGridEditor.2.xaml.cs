@@ -1,3 +1,4 @@
+﻿using System.Linq;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.StructureElements.Loads;
@@ -17,9 +18,9 @@ namespace ZENTEZO.Editor.StructureElements.Grids
         }
         public void SetSource(params object[] objects)
         {
-            // This cast succeeds only if the array was built as GridLine[]; separate params
-            // arguments produce an object[] and throw InvalidCastException.
-            var _grids = (GridLine[])objects;
+            var _grids = objects.OfType<GridLine>().ToArray();
+            editor_name.SetData(_grids);
+            editor_position.SetData(_grids);
             this.DataContext = objects;
             explorer.ExpandAll();
         }

@@ -1,3 +1,4 @@
+﻿using System.Linq;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Grids;
@@ -16,15 +17,13 @@ namespace ZENTEZO.Editor.StructureElements.Grids
         }
         public void SetSource(params object[] objects)
         {
-            // Succeeds only for an array built as Story[]; separate params arguments yield an
-            // object[] and the cast throws.
-            var _story = (Story[])objects;
+            var _story = objects.OfType<Story>().ToArray();
             this.DataContext = objects;
             explorer.ExpandAll();
 
-            // The explorer gets a MultiValueProperty over the stories instead of the raw array it
-            // inherits from the control.
-            explorer.DataContext = new MultiValueProperty(_story);
+            // The boxes edit the label and height of every story.
+            box_label.DataContext = new MultiValueProperty(nameof(Story.StoryLabel), _story);
+            box_height.DataContext = new MultiValueProperty(nameof(Story.StoryHeight), _story);
         }
         public string Header { get; }
     }

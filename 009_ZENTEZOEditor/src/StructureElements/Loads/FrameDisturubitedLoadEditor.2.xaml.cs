@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Usermakros;
@@ -30,38 +31,24 @@ namespace ZENTEZO.Editor.StructureElements.Loads
             InitializeComponent();
 
             this.Load = load;
-            // Wrapping the single load in an array lets it go through MultiValueProperty, which
-            // takes a set of elements.
+
+            // A one-item array lets the single load go through MultiValueProperty, which works on
+            // a set of loads.
             var loads = new YayılıLoadsFrame[] { load };
+            D1Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadDistance1), loads);
+            box_d1value.DataContext = D1Value;
+            D2Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadDistance2), loads);
+            box_d2value.DataContext = D2Value;
+            P1Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadValue1), loads);
+            box_p1value.DataContext = P1Value;
+            P2Value = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadValue2), loads);
+            box_p2value.DataContext = P2Value;
+            DirectionValue = new MultiValueProperty(nameof(YayılıLoadsFrame.Direction), loads);
+            LoadTypeValue = new MultiValueProperty(nameof(YayılıLoadsFrame.LoadType), loads);
 
-            void prophandler(PropertyCahngedInfo s)
-            {
-                if (s.Name == "BasicLoadType")
-                {
-                    // The load type can be changed only while the load case's basic load type is
-                    // Normal; the cast throws if the load case is not a LoadCaseStatic.
-                    editor_loadtype.IsEnabled = ((LoadCaseStatic)Load.LoadCase).BasicLoadType == Enums.BasicLoadTypeEnum.Normal;
-                }
-            }
-            // Dispatcher.Invoke runs the handler on the control's own thread, as WPF controls may
-            // only be touched from the thread that created them.
-            Load.LoadCase.PropertyChangedEvent += (o) => Dispatcher.Invoke(prophandler, o);
-
-            editor_loadtype.ItemsSource = Enum.GetValues(typeof(Enums.LoadTypeEnum));
-            editor_loaddirection.ItemsSource = Enum.GetValues(typeof(Enums.LoadDirection));
-
-            // Distances and magnitudes use the editor's structure unit; Direction and LoadType are
-            // enum values, so they get no unit.
-            D1Value = new MultiValueProperty(loads, new PropertyInfo("D1"), StructureEditor.EditorStructureUnit);
-            D2Value = new MultiValueProperty(loads, new PropertyInfo("D2"), StructureEditor.EditorStructureUnit);
-            P1Value = new MultiValueProperty(loads, new PropertyInfo("P1"), StructureEditor.EditorStructureUnit);
-            P2Value = new MultiValueProperty(loads, new PropertyInfo("P2"), StructureEditor.EditorStructureUnit);
-            DirectionValue = new MultiValueProperty(loads, new PropertyInfo("Direction"), null);
-            LoadTypeValue = new MultiValueProperty(loads, new PropertyInfo("LoadType"), null);
-
-            editor_loaddirection.DataContext = DirectionValue;
-            editor_loadtype.DataContext = LoadTypeValue;
-
+            editor_loaddirection.BindEnum(DirectionValue);
+            editor_loadtype.BindEnum(LoadTypeValue);
+            combo_disttype.BindEnum(new MultiValueProperty(nameof(YayılıLoadsFrame.DistType), loads));
         }
 
         void SetPropValue()

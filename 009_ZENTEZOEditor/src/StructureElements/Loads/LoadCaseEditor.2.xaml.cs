@@ -1,3 +1,4 @@
+﻿using System.Linq;
 using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -29,10 +30,9 @@ namespace ZENTEZO.Editor.StructureElements.Loads
 
         public void SetSource(params object[] objects)
         {
-
-        
-
-
+            var cases = objects.OfType<LoadCaseStatic>().ToArray();
+            if (cases.Length > 0)
+                editor_property.setdata(cases);
         }
     }
 }

@@ -1,3 +1,5 @@
+﻿using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System;
 using System.Windows;
@@ -15,11 +17,11 @@ namespace ZENTEZO.Editor.StructureElements.Loads
             InitializeComponent();
         }
 
-        public void setdata(LoadCaseStatic loadcase)
+        public void setdata(params LoadCaseStatic[] loadcase)
         {
-            // Lists every BasicLoadTypeEnum value in the type combo, sorted by underlying value.
-            combo_tip.ItemsSource = Enum.GetValues(typeof(Enums.BasicLoadTypeEnum));
-
+            // Lists every kind of load case in the type combo and shows the cases' own kind.
+            combo_tip.BindEnum(new MultiValueProperty(nameof(LoadCaseStatic.CaseType), loadcase));
+            box_name.DataContext = new MultiValueProperty(nameof(LoadCaseStatic.Name), loadcase);
         }
     }
 }

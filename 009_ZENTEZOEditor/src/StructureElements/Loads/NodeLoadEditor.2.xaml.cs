@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements.Loads.NodeLoads;
+﻿using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Graphics;
 using System.Windows;
 using System.Windows.Controls;
@@ -20,9 +20,8 @@ namespace ZENTEZO.Editor.StructureElements.Loads
         {
             InitializeComponent();
 
-            // The location is formatted in the editor's length unit, so the label follows the unit
-            // set on StructureEditor.
-            label_location.Content = "Location: " + location.ToFormatedString(StructureEditor.EditorStructureUnit.Length);
+            Location = location;
+            label_location.Content = "Location: " + location.ToString();
         }
     }
 }

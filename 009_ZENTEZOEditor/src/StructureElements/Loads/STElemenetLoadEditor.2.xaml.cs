@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements.Loads;
+﻿using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
@@ -22,48 +22,19 @@ namespace ZENTEZO.Editor.StructureElements.Loads
         public void SetData(StructureElement[] elements)
         {
             // An empty selection leaves the panel as it was; otherwise only the first element is
-            // shown.
+            // shown, with one editor per load applied to it.
             if (elements.Length == 0)
                 return;
+            Elements = elements;
             var obj = elements[0];
-
-            List<Vector3d> points = new();
-
-            // StringLoads calls this once per load, and each load gets its own editor in
-            // editor_loads; the cast throws for loads that are not FrameLoadBase.
-            void callback(StructureLoad input, int level)
+            textblock.Text = obj.GetType().Name;
+            editor_loads.Items.Clear();
+            foreach (var load in obj.AppliedLoads)
             {
-                var editor = StructureLoadEditor.GetLoadEditorByLoadType(input.GetType(), (FrameLoadBase)input);
-                ItemsControl items = editor.Control;
-                editor_loads.Items.Add(items);
-            }
-
-            points.Clear();
-
-            if (obj is BeamObject beam)
-            {
-                textblock.Text = "Beam";
-                // A beam adds the end point of each sub-element; columns and bracing add only
-                // their own end point.
-                beam.SubElements.ForEach(item => points.Add(item.Points.Item2));
-                // CompressLoads runs before StringLoads, so the listed loads are those left after
-                // compressing.
-                beam.CompressLoads();
-                beam.StringLoads(callback);
-            }
-
-            else if (obj is ColumnObject column)
-            {
-                textblock.Text = "Column"; points.Add(column.Points.Item2);
-                column.CompressLoads();
-                column.StringLoads(callback);
-
-            }
-            else if (obj is BracingObject bracing)
-            {
-                textblock.Text = "Bracing"; points.Add(bracing.Points.Item2);
-                bracing.CompressLoads();
-                bracing.StringLoads(callback);
+                if (load is TekilLoadsFrame single)
+                    editor_loads.Items.Add(new SingleLoadEditor(single));
+                else if (load is YayılıLoadsFrame distributed)
+                    editor_loads.Items.Add(new FrameDisturubitedLoadEditor(distributed));
             }
         }
 

@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Editor.General;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.Usermakros;
@@ -29,8 +30,6 @@ namespace ZENTEZO.Editor.StructureElements.Loads
         }
         public SingleLoadEditor(TekilLoadsFrame load)
         {
-
-
             InitializeComponent();
 
             this.Load = load;
@@ -38,33 +37,16 @@ namespace ZENTEZO.Editor.StructureElements.Loads
             // A one-item array lets the single load go through MultiValueProperty, which works on
             // a set of loads.
             var loads = new TekilLoadsFrame[] { load };
+            DValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadDistance), loads);
+            box_dvalue.DataContext = DValue;
+            PValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadValue), loads);
+            box_pvalue.DataContext = PValue;
+            DirectionValue = new MultiValueProperty(nameof(TekilLoadsFrame.Direction), loads);
+            LoadTypeValue = new MultiValueProperty(nameof(TekilLoadsFrame.LoadType), loads);
 
-            void prophandler(PropertyCahngedInfo s)
-            {
-                if (s.Name == "BasicLoadType")
-                {
-                    // The load type stays editable only for a Normal basic load type; the cast
-                    // throws unless the load case is a LoadCaseStatic.
-                    editor_loadtype.IsEnabled = ((LoadCaseStatic)Load.LoadCase).BasicLoadType == Enums.BasicLoadTypeEnum.Normal;
-                }
-            }
-            // The handler is marshalled through Dispatcher.Invoke because only the control's own
-            // thread may change editor_loadtype.
-            Load.LoadCase.PropertyChangedEvent += (o) => Dispatcher.Invoke(prophandler, o);
-
-
-            // D and P values use the editor's structure unit, while the enum-valued Direction and
-            // LoadType take none.
-            DValue = new MultiValueProperty(loads, new PropertyInfo("D1"), StructureEditor.EditorStructureUnit);
-            D2Value = new MultiValueProperty(loads, new PropertyInfo("D2"), StructureEditor.EditorStructureUnit);
-            PValue = new MultiValueProperty(loads, new PropertyInfo("P1"), StructureEditor.EditorStructureUnit);
-            P2Value = new MultiValueProperty(loads, new PropertyInfo("P2"), StructureEditor.EditorStructureUnit);
-            DirectionValue = new MultiValueProperty(loads, new PropertyInfo("Direction"), null);
-            LoadTypeValue = new MultiValueProperty(loads, new PropertyInfo("LoadType"), null);
-
-
-            editor_loaddirection.DataContext = DirectionValue;
-            editor_loadtype.DataContext = LoadTypeValue;
+            editor_loaddirection.BindEnum(DirectionValue);
+            editor_loadtype.BindEnum(LoadTypeValue);
+            combo_disttype.BindEnum(new MultiValueProperty(nameof(TekilLoadsFrame.DistType), loads));
         }
     }
 }

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Accordion;
+﻿using DevExpress.Xpf.Accordion;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.Usermakros;
@@ -29,9 +29,9 @@ namespace ZENTEZO.Editor.StructureElements.Walls
 
             // OfType skips objects that are not doors, so a mixed selection is judged on its doors
             // alone.
-            MultiValueProperty width= new MultiValueProperty(objects.OfType<Door>().Select(i => i.Width));
+            var widths = objects.OfType<Door>().Select(i => (i.P2 - i.P1).Length).Distinct().ToArray();
 
-            if (width.IsMulti)
+            if (widths.Length > 1)
                 editor_size.Visibility = Visibility.Collapsed;
             else
             {

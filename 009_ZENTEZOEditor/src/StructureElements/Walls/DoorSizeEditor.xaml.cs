@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,6 +16,7 @@ namespace ZENTEZO.Editor.StructureElements.Walls
         /// </summary>
         public void SetData(Door[] walls)
         {
+            box_h.DataContext = new MultiValueProperty(nameof(Door.H), walls);
         }
     }
 }

@@ -1,3 +1,4 @@
+﻿using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.StructureElements.Foundations;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.StructureElements.Walls;
@@ -17,15 +18,17 @@ namespace ZENTEZO.Editor.StructureElements.Walls
 			InitializeComponent();
 		}
 		/// <summary>
-		/// A null array hides the same-height editor and keeps the previous location source.
-		/// Otherwise the location editor gets every wall's location in selection order.
+		/// A null array hides the same-height editor and keeps the previous locations. Otherwise
+		/// the box edits whether every wall has one height, and the list shows each wall's ends
+		/// in selection order.
 		/// </summary>
 		public void SetData(Wall2PH[] walls)
 		{
 			editor_sameheight.Visibility = walls == null ? Visibility.Collapsed : Visibility.Visible;
 			if (walls != null)
 			{
-				editoloc.Source = walls.Select(x => x.location).ToArray();
+				editor_sameheight.DataContext = new MultiValueProperty(nameof(Wall2PH.IsEqualHeight), walls);
+				editoloc.ItemsSource = walls.Select(x => x.P1 + " - " + x.P2).ToArray();
 			}
 		}
 		/// <summary>
@@ -36,7 +39,8 @@ namespace ZENTEZO.Editor.StructureElements.Walls
 			editor_sameheight.Visibility = walls == null ? Visibility.Collapsed : Visibility.Visible;
 			if (walls != null)
 			{
-				editoloc.Source = walls.Select(x => x.location).ToArray();
+				editor_sameheight.DataContext = new MultiValueProperty(nameof(ShearWall2PH.IsEqualHeight), walls);
+				editoloc.ItemsSource = walls.Select(x => x.P1 + " - " + x.P2).ToArray();
 			}
 		}
 	}
