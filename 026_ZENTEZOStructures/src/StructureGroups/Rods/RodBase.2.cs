@@ -1,4 +1,5 @@
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements;
@@ -29,6 +30,99 @@ public abstract partial class RodBase : StructureGroup
     {
 
     }
+
+    public RodBase(Frame[] frames)
+       : base()
+    {
+
+        this.mainframes = frames;
+        this.rodspantype = RodSpanType.OneSpan;
+    }
+
+    internal override void CreateSampleElement()
+    {
+        CreateRod(RodBase.CreateSampleElements());
+    }
+
+    /// <summary>
+    /// Two 6 m purlins 1.5 m apart, 3 m above the ground: the frames a sample rod group spans.
+    /// </summary>
+    static Frame[] CreateSampleElements()
+    {
+        return new Frame[]
+        {
+            new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), null, null),
+            new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), null, null),
+        };
+    }
+
+    /// <summary>
+    /// Lays the group's rods between the two frames.
+    /// </summary>
+    public void CreateRod(Frame[] frames)
+    {
+        this.mainframes = frames;
+        UpdateStructureGroups();
+    }
+
+    public Vector3d CalculateDir()
+    {
+        this.GetDirections(out Vector3d dir1, out Vector3d dir2);
+        return dir1;
+    }
+
+    /// <summary>
+    /// The direction from the first main frame to the second (across which the rods run) and
+    /// the direction of the main frames.
+    /// </summary>
+    internal void GetDirections(out Vector3d dir1, out Vector3d dir2)
+    {
+        var fr1 = this.mainframes[0];
+        var fr2 = this.mainframes[this.mainframes.Length - 1];
+        dir1 = ((fr2.StartPoint + fr2.EndPoint) / 2 - (fr1.StartPoint + fr1.EndPoint) / 2).Normalize();
+        dir2 = fr1.Direction;
+    }
+
+    /// <summary>
+    /// The copy is built only when every main frame has a copy in this pass; if any is
+    /// missing, nothing is registered and null is returned. rodspantype is not carried over, so
+    /// it takes the OneSpan default from the constructor.
+    /// </summary>
+    protected StructureGroup CreateCopy(CopyData data, Func<Frame[], RodBase> create)
+    {
+        StructureElement[] newframes = this.mainframes.Select(x => x.CopiedElement).ToArray();
+        if (newframes.Count(x => x == null) == 0)
+        {
+            RodBase newgroup = create(newframes.Cast<Frame>().ToArray());
+            newgroup.roddistance = roddistance; newgroup.material = material; newgroup.rodextend = rodextend; newgroup.sectionselector = sectionselector; newgroup.ischengenormal = ischengenormal;
+
+            data.SetNewGroup(newgroup);
+            return newgroup;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Unlike CreateCopy, this copies material, mainframes and sectionselector rather than
+    /// sharing references.
+    /// </summary>
+    public override StructureGroup CreateCopyProperties()
+    {
+        RodBase newconcretegroup = (RodBase)Activator.CreateInstance(GetType());
+        newconcretegroup.roddistance = this.roddistance;
+        newconcretegroup.material = (FrameSteelMaterial)this.material?.Clone();
+        newconcretegroup.mainframes = (Frame[])this.mainframes?.Clone();
+        newconcretegroup.rodextend = this.rodextend;
+        newconcretegroup.sectionselector = (SectionSelector)this.sectionselector?.Clone();
+        newconcretegroup.ischengenormal = this.ischengenormal;
+
+        return newconcretegroup;
+    }
+
+    /// <summary>
+    /// The move tool of the group moves the frames the rods span.
+    /// </summary>
+    public override MoveInfo MoveInfo => new MoveInfo(this, this.mainframes);
 
 
     protected override void UpdateStructureGroupsInner()
@@ -147,6 +241,70 @@ public partial class RodGroup : RodBase
 
     }
 
+    public RodGroup(Frame[] frames)
+       : base(frames)
+    {
+    }
+
+    public override StructureGroup CreateCopy(CopyData data) => CreateCopy(data, frames => new RodGroup(frames));
+
+    public Frame[] RodFrames => this.GetRodFrames();
+
+    /// <summary>
+    /// For TwoSpan groups, the rods are left to the other group where a joint of this group
+    /// holds exactly two rod groups whose first directions point the same way (positive dot
+    /// product).
+    /// </summary>
+    Frame[] GetRodFrames()
+    {
+        var list = this.DrawingElements.OfType<Frame>().ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            foreach (DetailBase joint in this.GetConnections())
+            {
+                RodGroup[] array = joint.ConnectionStructureElements.Select(x => x.ParentGroup).OfType<RodGroup>().Distinct().ToArray();
+                if(array.Length==2 && array[0] is RodGroup r1 && array[1] is RodGroup r2)
+                {
+                    // The dot product's return flag is ignored, so result is read even when the
+                    // call reports failure.
+                    r1.CalculateDir().Dot(r2.CalculateDir(),out double result);
+                    if(result>0 && this == r2)
+                    {
+                        list.Clear();
+                    }
+                }
+               
+            }
+        }
+
+
+        return list.ToArray();
+    }
+
+    /// <summary>
+    /// For TwoSpan, frames judged first-vertical are appended again, so they appear twice in the
+    /// returned array.
+    /// </summary>
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
 
     public float TopEdgeOfset
     {
@@ -234,6 +392,54 @@ public partial class RodGroupSimple : RodBase
     {
 
     }
+
+    public RodGroupSimple(Frame[] frames)
+        : base(frames)
+    {
+    }
+
+    public Frame[] RodFrames => this.GetRodFrames();
+
+    Frame[] GetRodFrames()
+    {
+
+
+        var beams = this.DrawingElements.ToList();
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical((Frame)x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.Cast<Frame>().ToArray();
+    }
+
+    Frame[] GetMainFrames()
+    {
+        var beams = this.mainframes.ToList();
+
+
+        if (this.rodspantype == RodSpanType.TwoSpan)
+        {
+            var l = beams.Where(x => ZENTEZOStructureObjectFinder.IsFirstFrameVertical(x)).ToList();
+
+            foreach (Frame fr in l)
+            {
+                beams.Add(fr);
+            }
+
+        }
+
+        return beams.ToArray();
+    }
+
+    public override StructureGroup CreateCopy(CopyData data) => CreateCopy(data, frames => new RodGroupSimple(frames));
 
 
 
