@@ -34,9 +34,9 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var endplatesource2 = connecions.Select(o => o.EndPlate2).ToArray();
             endplateeditor2.SetSource(endplatesource2);
 
-            // Only Bolt1 is given to the bolt editors; no Bolt2 is passed from here.
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt1).ToArray());
-            boltedit.SetSource(connecions.Select(o => o.Bolt1).ToArray());
+            // The connection has one bolt group, through both end plates.
+            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
         }
         public string Header => ConnectionEditorConstant.Double_EndplateConnection;
 

@@ -31,8 +31,8 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             editor_endplate.SetSource(endplatesource);
             // The same array of Bolt objects goes to both the property editor and the layout
             // editor, so both edit the same bolts.
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
-            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            bolt_property_editor.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
+            boltedit.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
         }
         public string Header => ConnectionEditorConstant.WeakBearIntegratedEndplateConnection;
 

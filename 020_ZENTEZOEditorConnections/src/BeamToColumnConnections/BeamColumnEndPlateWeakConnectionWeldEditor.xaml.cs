@@ -29,8 +29,9 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             explorer.DataContext = connecions[0];
             var endplatesource = connecions.Select(o => o.EndPlate).ToArray();
             editor_endplate.SetSource(endplatesource);
-            // Only the bolt property editor is fed here; this panel has no bolt layout sub-editor.
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            // Only the bolt property editor is fed here, with the bolts attached to the end plates;
+            // this panel has no bolt layout sub-editor.
+            bolt_property_editor.SetSource(connecions.SelectMany(o => o.EndPlate.Bolts).ToArray());
         }
         public string Header => ConnectionEditorConstant.WeakWeldedEndplateConnection;
 

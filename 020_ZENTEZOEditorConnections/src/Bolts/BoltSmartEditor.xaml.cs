@@ -41,6 +41,11 @@ namespace ZENTEZO.Editor.Connections.Bolts
             SetData(new[] { boltconnector });
         }
 
+        public void SetSource(params BoltConnector[] boltconnector)
+        {
+            SetData(boltconnector);
+        }
+
 
 
 

@@ -61,5 +61,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
             }
         }
 
+
+        public void SetSource(params BoltLinear[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

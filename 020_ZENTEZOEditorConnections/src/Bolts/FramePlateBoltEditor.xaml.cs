@@ -35,5 +35,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
             editor_patterH.Init(bolt);
             editor_patterV.Init(bolt);
         }
+
+        public void SetSource(params BoltFramePlate[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

@@ -33,5 +33,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
             editor_patterH.Init(bolt);
             editor_patterV.Init(bolt);
         }
+
+        public void SetSource(params BoltLinear[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

@@ -58,5 +58,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
                     EditorServises.RequestRedraw(this, Bolt[0].ConnectedPart);
             }
         }
+
+        public void SetSource(params BoltFrameShearPlate[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

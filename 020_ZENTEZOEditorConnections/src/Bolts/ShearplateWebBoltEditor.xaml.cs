@@ -58,5 +58,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
             }
 
         }
+
+        public void SetSource(params BoltFrameShearPlate[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

@@ -90,5 +90,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
         {
             staggereditor.IsEnabled = !(info.NewValues?[0] as bool? ?? false);
         }
+
+        public void SetSource(params BoltFrameSplicePlate[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

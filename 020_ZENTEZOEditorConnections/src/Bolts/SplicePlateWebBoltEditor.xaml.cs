@@ -89,5 +89,10 @@ namespace ZENTEZO.Editor.Connections.Bolts
         {
             staggerededitor.IsEnabled = !(info.NewValues?[0] as bool? ?? false);
         }
+
+        public void SetSource(params BoltFrameSplicePlate[] bolt)
+        {
+            SetData(bolt);
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                 var checkbox = sender as CheckBox;
                 foreach (var pl in plate)
                 {
-                    pl.EndPlatePart.PartSizeMode.IsAutoSize = (bool)checkbox.IsChecked;
+                    pl.IsPartSizableFromBolt = (bool)checkbox.IsChecked;
                 }
 
                 // Runs after the loop, so the connection is recalculated and redrawn once, with
@@ -83,19 +83,18 @@ namespace ZENTEZO.Editor.Connections.Parts
                 return;
             }
 
-            // The material editor gets the Material objects, while the Material property below
-            // works on MaterialName.
-            editör_material.SetData(plate.GetElementObjects(x => x.EndPlatePart.Material));
-            autosizeeditor.SetData(plate.Select(itt => itt.EndPlatePart).ToArray());
+            // The material editor gets the plates' material objects, as the Material property below.
+            editör_material.setdata(plate.GetElementObjects(x => x.PlateMaterial));
+            autosizeeditor.SetData(plate);
 
-            plate[0].EndPlatePart.PartSizeMode.PropertyChanged += PropertyCahnged;
             // The offset-type editors are filled only for a single plate. For several plates, the
             // update-constraint and fixed-edge checkboxes are disabled instead.
             if (plate.Length == 1)
             {
 
-                ofsettype1.SetData(plate[0].EndPlatePart.PartOfsetTypeRouet);
-                ofsettype2.SetData(plate[0].EndPlatePart.PartOfsetTypeFlanec);
+                // The plate keeps one end offset mode for its web and flange sides.
+                ofsettype1.SetData(plate, "OfsetMode");
+                ofsettype2.SetData(plate, "OfsetMode");
                 return;
             }
             else
@@ -107,6 +106,16 @@ namespace ZENTEZO.Editor.Connections.Parts
                 left_fixed.IsEnabled = false;
                 right_fixed.IsEnabled = false;
             }
+        }
+
+        public void SetSource(PartPlateFrameEndRectangle[] plate)
+        {
+            SetData(plate);
+        }
+
+        public void SetSource(PartPlateFrameEndRectangle plate)
+        {
+            SetData(new[] { plate });
         }
 
         #endregion Functions
@@ -159,7 +168,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.Bl);
+                return plate.GetElementObjects(x => x.Bleft);
             }
             set
             {
@@ -167,7 +176,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].Bl = value.GetValueByIndex(i);
+                    plate[i].Bleft = value.GetValueByIndex(i);
                 }
             }
         }
@@ -177,7 +186,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.Br);
+                return plate.GetElementObjects(x => x.BRight);
             }
             set
             {
@@ -185,7 +194,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].Br = value.GetValueByIndex(i);
+                    plate[i].BRight = value.GetValueByIndex(i);
                 }
             }
         }
@@ -195,7 +204,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.Ht);
+                return plate.GetElementObjects(x => x.HTop);
             }
             set
             {
@@ -203,7 +212,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].Ht = value.GetValueByIndex(i);
+                    plate[i].HTop = value.GetValueByIndex(i);
                 }
             }
         }
@@ -213,7 +222,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.Hb);
+                return plate.GetElementObjects(x => x.HBottom);
             }
             set
             {
@@ -221,13 +230,12 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].Hb = value.GetValueByIndex(i);
+                    plate[i].HBottom = value.GetValueByIndex(i);
                 }
             }
         }
         /// <summary>
-        /// Writes the material by name. Use this one rather than the Material object shown in the
-        /// material editor.
+        /// The plates' material, the one the material editor shows.
         /// </summary>
         public MultiValueProperty Material
         {
@@ -235,7 +243,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.EndPlatePart.MaterialName);
+                return plate.GetElementObjects(x => x.PlateMaterial);
             }
             set
             {
@@ -243,7 +251,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].EndPlatePart.MaterialName = value.GetValueByIndex(i);
+                    plate[i].PlateMaterial = value.GetValueByIndex(i);
                 }
             }
         }
@@ -254,7 +262,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (plate == null)
                     return null;
-                return plate.GetElementObjects(x => x.EndPlatePart.Thickness);
+                return plate.GetElementObjects(x => x.Thickness);
             }
             set
             {
@@ -262,7 +270,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < plate.Length; i++)
                 {
-                    plate[i].EndPlatePart.Thickness = value.GetValueByIndex(i);
+                    plate[i].Thickness = value.GetValueByIndex(i);
                 }
             }
         }

@@ -28,5 +28,13 @@ namespace ZENTEZO.Editor.Connections.Parts
             editor_checkleft.IsChecked = webplatesleft[0].IsEnableUserOptional;
             editor_checkright.IsChecked = webplatesleft[0].IsEnableUserOptional;
         }
+
+        /// <summary>
+        /// One web plate shown on both sides.
+        /// </summary>
+        public void SetSource(params WebPlate[] webplates)
+        {
+            SetData(webplates, webplates);
+        }
     }
 }
