@@ -70,6 +70,29 @@ namespace Tests
             }
         }
 
+        // Truss drawings: of three trusses (two alike spanning 8 m, one spanning 10 m) the two
+        // alike are drawn once, their part list counting the 8 m bottom chord twice.
+        [Fact]
+        public void AlikeTrussesAreDrawnOnceWithTheirCount()
+        {
+            var structure = new Structure(false, true);
+            foreach (double y in new[] { 0.0, 6.0, 12.0 })
+            {
+                var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+                truss.CreateTruss(new Vector3d(0, y, 4), new Vector3d(y == 12 ? 10 : 8, y, 4));
+                structure.Groups.Add(truss);
+                structure.Frames.AddRange(truss.GetAllFrames());
+            }
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+
+            var blocks = GenelCizim.MakCapCizHepsi(true, data, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
+
+            Assert.Equal(2, blocks.Count);
+            var texts = blocks.Single(b => b.Name.EndsWith("(2 ADET)")).Entities.OfType<Text>().Select(t => t.text).ToList();
+            Assert.Equal("2", texts[texts.IndexOf("8000") - 2]);
+        }
+
         static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         // The drawing options dialog shows the options (scale 1/10) and, on OK, changes them; the

@@ -415,12 +415,13 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet GenelCizimYap(Object YapiElm, int Tip, Vector3d Look, Vector3d Up, StrctDataHolder strHld,
 
-            out DrawingFormats format, CizimOps o, string FirmaIsim, Object CizHedef = null)
+            out DrawingFormats format, CizimOps o, string FirmaIsim, Object CizHedef = null, int KopyaSa = 1)
         {
             // One drawing of YapiElm on its own sheet: its view, a title under it and its part
-            // list; CizHedef, when given, is the drawing formats to draw with.
+            // list for KopyaSa copies; CizHedef, when given, is the drawing formats to draw with.
             format = CizHedef as DrawingFormats ?? o.CizimFormati();
             CizimBlok blk = GenelYerlesim3D(Look, Up, strHld, format, o, null, YapiElm);
+            ((ElemanAltMetraj)blk.Metraj).KopyaSa = KopyaSa;
             string konu;
             switch (Tip)
             {
@@ -444,7 +445,7 @@ namespace YapiCizim
                     konu = YapiElm is StructureGroup ? "MAKAS - ÇAPRAZ" : "GENEL";
                     break;
             }
-            blk.Name = konu + " " + (YapiElm is StructureGroup || YapiElm is DetailBase ? YapiElm.ToString() : Metraj.MetrajYonet.PozIsim(YapiElm));
+            blk.Name = konu + " " + (YapiElm is StructureGroup || YapiElm is DetailBase ? YapiElm.ToString() : Metraj.MetrajYonet.PozIsim(YapiElm)) + (KopyaSa > 1 ? " (" + KopyaSa + " ADET)" : "");
             Vec2[] bnd = blk.CalcBounds();
             double h = o.ds.txtOnemli.Height;
             Text t = blk.AEC.AddText(new Vec2(bnd[0].X, bnd[0].Y - o.OlcuCizUzak2 - h), blk.Name);
@@ -621,15 +622,23 @@ namespace YapiCizim
         internal static PaftaYonet MakCapCizHepsi(Boolean Makas, StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
             // Each truss (Makas) or brace group square to its plane, with its members' names and
-            // part list.
+            // part list; alike trusses are drawn once, with their count.
             format = o.CizimFormati();
             PaftaYonet ret = null;
-            foreach (StructureGroup g in strHld.Yapi.Groups.Where(g => Makas ? g is Truss : g is BraceGroup))
+            List<(StructureGroup, int)> gruplar;
+            if (Makas)
+            {
+                MakasCizim.FarkliMakas(strHld.Yapi, false, out _, out List<MakasCizim.MakasCaprazKarsiBil> farkliMak, out _, null);
+                gruplar = farkliMak.Select(f => ((StructureGroup)f.Trusses[0], f.Trusses.Count)).ToList();
+            }
+            else
+                gruplar = strHld.Yapi.Groups.OfType<BraceGroup>().Select(b => ((StructureGroup)b, 1)).ToList();
+            foreach ((StructureGroup g, int adet) in gruplar)
             {
                 Frame[] frames = strHld.Yapi.Frames.OfType<Frame>().Where(fr => fr.ParentGroup == g).ToArray();
                 if (frames.Length == 0) continue;
                 Kamera cam = new Kamera(frames);
-                PaftaYonet p = GenelCizimYap(g, (int)WPFDrawer.EkranKomut.PlanToplu, cam.LookDir, cam.UpDir, strHld, out _, o, FirmaIsim, format);
+                PaftaYonet p = GenelCizimYap(g, (int)WPFDrawer.EkranKomut.PlanToplu, cam.LookDir, cam.UpDir, strHld, out _, o, FirmaIsim, format, adet);
                 if (ret == null) ret = p;
                 else ret.Ekle(p, true);
             }

@@ -49,8 +49,8 @@ namespace YapiCizim
             farkliMak = new List<MakasCaprazKarsiBil>();
             farkliUzyAsk = new List<UzayAsikCizBil>();
             makascapraz = new List<Object>();
-            double di = 100.0 / str.Trusses.Count;
-            foreach (var makas in str.Trusses)
+            double di = 100.0 / str.Groups.OfType<Truss>().Count();
+            foreach (var makas in str.Groups.OfType<Truss>())
             {
                 if (mt != null)
                     mt.DegerPlus = di;
@@ -60,7 +60,7 @@ namespace YapiCizim
                 MakasCaprazKarsiBil bil = new MakasCaprazKarsiBil(grup);
                 // A truss is kept only when AyniIseEkle reports false and MakasCizim is set.
                 // Otherwise it adds nothing to either list.
-                if (!bil.AyniIseEkle(bil) && bil.MakasCizim)
+                if (!farkliMak.Any(f => f.AyniIseEkle(bil)) && bil.MakasCizim)
                 {
                     // makascapraz takes every kept truss, while farkliMak takes its info object
                     // only once. Contains uses Equals, which this class does not override, so a
@@ -80,7 +80,7 @@ namespace YapiCizim
             // the arka and düz flags through its out parameters.
             foreach (var frm in str.Frames)
             {
-                if (Structure.AngleUzayAski(frm, out bool arka, out bool düz))
+                if (AngleUzayAski(str, frm, out bool arka, out bool düz))
                 {
                     bool ayni = false;
                     // A frame already held by a group is skipped, so the full rescan below runs
@@ -103,7 +103,7 @@ namespace YapiCizim
                         List<Frame> ekl = new List<Frame>();
                         foreach (Frame frm2 in str.Frames)
                         {
-                            if (Structure.AngleUzayAski(frm2, out bool a, out bool d))
+                            if (AngleUzayAski(str, frm2, out bool a, out bool d))
                             {
                                 // Hangers with neither flag set are left out of the group.
                                 if (!a && !d)
@@ -121,6 +121,28 @@ namespace YapiCizim
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Whether the member is the angle of a purlin connection (an angle purlin hanger): arka
+        /// when it is one of back-to-back angles (a double angle connection), düz when it is a
+        /// single angle.
+        /// </summary>
+        internal static bool AngleUzayAski(Structure str, StructureElement frm, out bool arka, out bool düz)
+        {
+            arka = str.Connections.OfType<PurlinConnectionDoubleAngle>().Any(c => c.AngleFrameI == frm);
+            düz = str.Connections.OfType<PurlinConnectionAngle>().Any(c => c.AngleFrame == frm);
+            return arka || düz;
+        }
+
+        /// <summary>
+        /// The width (X) and height (Y) of a plate: the extents of its outline.
+        /// </summary>
+        internal static Vector2d PlakaEbat(PartPlate plate)
+        {
+            Vector2d[] c = plate.GetNotChamferedPoints() ?? new Vector2d[0];
+            if (c.Length == 0) return new Vector2d(0, 0);
+            return new Vector2d(c.Max(v => v.X) - c.Min(v => v.X), c.Max(v => v.Y) - c.Min(v => v.Y));
         }
 
         #region Planda Çizimlerle İlgilenen Classlar ve Fonksiyonlar
@@ -221,16 +243,55 @@ namespace YapiCizim
             internal List<Truss> Trusses;
             internal List<BraceGroup> Braces;
             bool BilinmKrit;
-            internal bool MakasCizim { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+            /// <summary>
+            /// A truss with members is drawn as a truss; a brace group takes the brace drawing.
+            /// </summary>
+            internal bool MakasCizim { [MethodImpl(MethodImplOptions.NoInlining)] get { return Trusses != null && !BilinmKrit; } }
 
+            /// <summary>
+            /// The group (a truss or a brace group) and what tells it from others: its members'
+            /// sections and places, measured from its first member's start, and its connection
+            /// plates.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal MakasCaprazKarsiBil(object Grup)
             {
+                StructureElement[] elemanlar;
+                DetailBase[] baglantilar;
+                if (Grup is Truss t)
+                {
+                    Trusses = new List<Truss> { t };
+                    elemanlar = t.GetAllFrames();
+                    baglantilar = t.GetConnections();
+                }
+                else
+                {
+                    BraceGroup b = (BraceGroup)Grup;
+                    Braces = new List<BraceGroup> { b };
+                    elemanlar = b.Frames;
+                    baglantilar = b.GetConnections();
+                }
+                List<FrameCalcInfo> hesfrm = elemanlar.OfType<Frame>().Select(f => new FrameCalcInfo(f)).ToList();
+                // A group with no members has nothing to compare by.
+                BilinmKrit = hesfrm.Count == 0;
+                Vector3d refpnt = BilinmKrit ? Vector3d.Zero : hesfrm[0].Frame.Start;
+                krt = new List<Kars> { new Kars(refpnt, elemanlar, baglantilar, hesfrm, ref BilinmKrit) };
             }
 
+            /// <summary>
+            /// When b is alike this one (and not this one), its trusses or brace groups join this
+            /// one's, to be drawn as its copies, and true is returned.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool AyniIseEkle(MakasCaprazKarsiBil b)
             {
+                if (b == this || BilinmKrit || b.BilinmKrit || (Trusses == null) != (b.Trusses == null) || krt.Count != b.krt.Count)
+                    return false;
+                for (int i = 0; i < krt.Count; i++)
+                    if (!krt[i].Ayni(b.krt[i]))
+                        return false;
+                if (Trusses != null) Trusses.AddRange(b.Trusses);
+                else Braces.AddRange(b.Braces);
                 return true;
             }
 
@@ -285,18 +346,17 @@ namespace YapiCizim
                     Levha = new List<List<double>>();
                     foreach (DetailBase detailBase in GrupConnection)
                     {
-                        if (detailBase is SimpleConnection)
+                        if (detailBase is DetailBase s)
                         {
-                            SimpleConnection s = ((SimpleConnection)detailBase);
 
-                            foreach (PartPlate plate in s.PartSelector(PartTypes.Plate))
+                            foreach (PartPlate plate in s.JointParts.OfType<PartPlate>())
                             {
 
                                 // Each size is rounded to 3 decimals so tiny differences do not
                                 // split types. For example, 12.0004 and 11.9996 both become 12.
                                 List<double> ltle = new List<double> {Math.Round(plate.Thickness,3),
-                                                                                   Math.Round(plate.Width,3),
-                                                                                   Math.Round(plate.Height,3)};
+                                                                                   Math.Round(PlakaEbat(plate).X,3),
+                                                                                   Math.Round(PlakaEbat(plate).Y,3)};
                                 // Sorting drops orientation, so a 10 x 200 x 300 plate and a 300 x
                                 // 10 x 200 plate both give [10, 200, 300]. After this it is no
                                 // longer known which value was the thickness.
@@ -314,6 +374,15 @@ namespace YapiCizim
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal bool Ayni(Kars b)
                 {
+                    // The same members in the same order, and the same plates.
+                    if (frames.Count != b.frames.Count || Levha.Count != b.Levha.Count)
+                        return false;
+                    for (int i = 0; i < frames.Count; i++)
+                        if (!frames[i].Ayni(b.frames[i]))
+                            return false;
+                    for (int i = 0; i < Levha.Count; i++)
+                        if (Levha[i].Count != b.Levha[i].Count || Levha[i].Where((v, j) => Math.Abs(v - b.Levha[i][j]) > MeasurementTolerance).Any())
+                            return false;
                     return true;
                 }
 
@@ -344,8 +413,8 @@ namespace YapiCizim
                     {
                         frm = f.Frame;
                         Vector3d iDist = refpnt - frm.Start;
-                        AxIzdI = Vector3d.Dot(frm.AxisX, iDist);
-                        AxIzdJ = Vector3d.Dot(frm.AxisX, (refpnt - frm.End));
+                        AxIzdI = Vector3d.Dot(frm.DirectionX, iDist);
+                        AxIzdJ = Vector3d.Dot(frm.DirectionX, (refpnt - frm.End));
 
 
 
@@ -353,14 +422,17 @@ namespace YapiCizim
                         // These are the same two offsets taken along AxisY. A frame shifted
                         // sideways within its plane differs here even when its AxisX offsets
                         // match.
-                        BasUz2 = Vector3d.Dot(frm.AxisY, iDist);
-                        SonUz2 = Vector3d.Dot(frm.AxisY, (refpnt - frm.End));
+                        BasUz2 = Vector3d.Dot(frm.DirectionY, iDist);
+                        SonUz2 = Vector3d.Dot(frm.DirectionY, (refpnt - frm.End));
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
                     internal bool Ayni(FrameKars b)
                     {
-                        return true;
+                        // The same section, with both ends at the same offsets.
+                        return frm.Section?.SectionName == b.frm.Section?.SectionName
+                            && Math.Abs(AxIzdI - b.AxIzdI) < MeasurementTolerance && Math.Abs(AxIzdJ - b.AxIzdJ) < MeasurementTolerance
+                            && Math.Abs(BasUz2 - b.BasUz2) < MeasurementTolerance && Math.Abs(SonUz2 - b.SonUz2) < MeasurementTolerance;
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -421,7 +493,7 @@ namespace YapiCizim
 
 
                 object makas = MakCapKarBil.Trusses != null ? (object)((List<Truss>)MakCapKarBil.Trusses).First() : ((List<BraceGroup>)MakCapKarBil.Braces).First();
-                Frame[] frames = MakCapKarBil.Trusses != null ? ((Truss)makas).AllFrames
+                Frame[] frames = MakCapKarBil.Trusses != null ? ((Truss)makas).GetAllFrames()
                 : ((BraceGroup)makas).Frames.ToArray();
 
                 //makasların bulunduğu düzlemin oryantasyonunu bulur
@@ -481,13 +553,12 @@ namespace YapiCizim
                 // Plates come from the connections of Trusses[0]. For each simple connection, the
                 // contours of the beams listed in GustF are collected first and passed to every
                 // plate of that connection.
-                foreach (DetailBase detailBase in MakCapKarBil.Trusses[0].Connections)
+                foreach (DetailBase detailBase in MakCapKarBil.Trusses[0].GetConnections())
                 {
-                    if (detailBase is SimpleConnection)
+                    if (detailBase is DetailBase s)
                     {
-                        SimpleConnection s = ((SimpleConnection)detailBase);
                         List<List<Vec2>> AlanUst = new List<List<Vec2>>();
-                        StructureElement[] arrf = s.GustF;
+                        StructureElement[] arrf = s.ConnectionStructureElements;
                         foreach (var cbk in Beams)
                         {
                             // IndexOf needs GustF to be non-null. Beams not listed in it add no
@@ -495,7 +566,7 @@ namespace YapiCizim
                             if (Array.IndexOf(arrf, cbk.frame) != -1)
                                 AlanUst.Add(cbk.CizimKontur());
                         }
-                        foreach (PartPlate plate in s.PartSelector(PartTypes.Plate))
+                        foreach (PartPlate plate in s.JointParts.OfType<PartPlate>())
                         {
                             MakasLevhBil levha = new MakasLevhBil(plate, this, AlanUst, OlE);
 
@@ -525,7 +596,7 @@ namespace YapiCizim
                 this.StartEntMak = StartEntMak;
 
                 object makas = MakCapKarBil.Trusses != null ? (object)((List<Truss>)MakCapKarBil.Trusses).Last() : ((List<BraceGroup>)MakCapKarBil.Braces).Last();
-                Frame[] frames = MakCapKarBil.Trusses != null ? ((Truss)makas).AllFrames
+                Frame[] frames = MakCapKarBil.Trusses != null ? ((Truss)makas).GetAllFrames()
                 : ((BraceGroup)makas).Frames.ToArray();
 
                 //makasların bulunduğu düzlemin oryantasyonunu bulur
@@ -576,19 +647,18 @@ namespace YapiCizim
                 //Levha çizim bilgilerini oluştururu
                 SeparatePlates = new List<MakasLevhBil>();
 
-                foreach (DetailBase detailBase in MakCapKarBil.Trusses[0].Connections)
+                foreach (DetailBase detailBase in MakCapKarBil.Trusses[0].GetConnections())
                 {
-                    if (detailBase is SimpleConnection)
+                    if (detailBase is DetailBase s)
                     {
-                        SimpleConnection s = ((SimpleConnection)detailBase);
                         List<List<Vec2>> AlanUst = new List<List<Vec2>>();
-                        StructureElement[] arrf = s.GustF;
+                        StructureElement[] arrf = s.ConnectionStructureElements;
                         foreach (var cbk in Beams)
                         {
                             if (Array.IndexOf(arrf, cbk.frame) != -1)
                                 AlanUst.Add(cbk.CizimKontur());
                         }
-                        foreach (PartPlate plate in s.PartSelector(PartTypes.Plate))
+                        foreach (PartPlate plate in s.JointParts.OfType<PartPlate>())
                         {
                             MakasLevhBil levha = new MakasLevhBil(plate, this, AlanUst, OlE);
 
