@@ -6,6 +6,18 @@ namespace ZENTEZO.Structures.Connections.Connectors
     public partial class AnchorFoundBasePlate
     {
         /// <summary>
+        /// Takes the other anchor group's sizing values (column flange thickness, smallest
+        /// column and edge sizes, circle radius).
+        /// </summary>
+        public void SetData(AnchorFoundBasePlate other)
+        {
+            ColumnFlangeThickness = other.ColumnFlangeThickness;
+            ColumnMinSize = other.ColumnMinSize;
+            CycleRadius = other.CycleRadius;
+            EdgeMinSize = other.EdgeMinSize;
+        }
+
+        /// <summary>
         /// The plates the anchors go through (slot 0: the base plate).
         /// </summary>
         public PartPlate[] Plates { get; } = new PartPlate[1];

@@ -18,39 +18,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 {
     public partial class TrussColumnTopConnectionPipe
     {
+        /// <summary>
+        /// Sample: the truss end bearing on a column's top (see TrussSample).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateSampleConnection()
         {
-            var c = new TrussColumnTopConnection2();
-
-            var g1 = new SteelLibrary.Gusset(275, 8, 0);
-            var g2 = new SteelLibrary.Gusset(150, 15, 270);
-            // Four frames are built. j steps down by 50 to give tags T175P, T125P, T75P, T25P, and
-            // 150*i-225 gives -225, -75, 75, 225, spaced 150 apart about zero.
-            for (int i = 0, j = 175; i < 4; i++,j-= 50)
-            {
-                Frame frm = null;
-                frm = new StructureElements.Frames.Frame(250, 370, 12, 150 * i-225, 0) { TagValue = $"T{j}P"};
-                c.Frames.Add(frm);
-            }
-
-            var structre = new Structure();
-            foreach (var item in c.Frames)
-            {
-                // The lowercase prefix gives tags such as "t-T175P", unlike the "T-" used in the
-                // concrete-column sample.
-                item.TagValue = "t-"+item.TagValue;
-                // All frames' joints and members share one structure, so they are solved as one
-                // model.
-                structre.Joints.AddRange(item.Joints);
-                structre.Members.AddRange(item.Members);
-                // BreakAll is set on every frame before the frames are passed to SetCheckedFrames.
-                item.ConnectionBreakType = ConnectionBreakType.BreakAll;
-            }
-
-            // The frames are registered as checked before the solve runs.
-            this.SetCheckedFrames(c.Frames.ToArray());
-            var stres = structre.Solve_MPC_Response();
+            var sample = new TrussSample(0, 1);
+            CreateConnection(new[] { sample.Column }, sample.Top, sample.Bottom, new[] { sample.Diagonal });
         }
 
     }

@@ -30,7 +30,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(SteelColumn[] column, Frame top, Frame bottom, Frame[] subframes)
         {
-
+            Column = column;
+            TopFrame = top;
+            BottomFrame = bottom;
+            SubFrames = subframes;
+            CreateConnection(column.Concat(new[] { top, bottom }).Concat(subframes).ToArray());
         }
 
         #endregion

@@ -101,36 +101,16 @@ namespace ZENTEZO.Structures.Connections.Truses
             return null;
         }
 
+        /// <summary>
+        /// Sample: the ends of two trusses, from either side, bearing on one column's top (see
+        /// TrussSample).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateSampleConnection()
         {
-            var c = new TrussColumnTopConnection2();
-
-            var g1 = new SteelLibrary.Gusset(275, 8, 0);
-            var g2 = new SteelLibrary.Gusset(150, 15, 270);
-            // Four frames are built. j runs 175, 125, 75, 25 for the tags, and 150*i-225 gives
-            // -225, -75, 75, 225: four values 150 apart and symmetric about zero.
-            for (int i = 0, j = 175; i < 4; i++,j-= 50)
-            {
-                var frm = new StructureElements.Frames.Frame(250, 370, 12, 150 * i-225, 0) { TagValue = $"T{j}P"};
-                c.Frames.Add(frm);
-            }
-
-            var structre = new Structure();
-            foreach (var item in c.Frames)
-            {
-                // The prefix gives tags such as "T-T175P".
-                item.TagValue = "T-"+item.TagValue;
-                // Every frame's joints and members go into one structure, so the solve sees all
-                // four frames together.
-                structre.Joints.AddRange(item.Joints);
-                structre.Members.AddRange(item.Members);
-                item.ConnectionBreakType = ConnectionBreakType.BreakAll;
-            }
-
-            // The frames are registered as checked before the structure is solved.
-            this.SetCheckedFrames(c.Frames.ToArray());
-            var stres = structre.Solve_MPC_Response();
+            var side1 = new TrussSample(0, -1);
+            var side2 = new TrussSample(0, 1);
+            CreateConnection(new Column[] { side1.Column }, side1.Top, side1.Bottom, new[] { side1.Diagonal }, side2.Top, side2.Bottom, new[] { side2.Diagonal });
         }
     }
 }
