@@ -7,6 +7,16 @@ namespace ZENTEZO.Structures.Connections
     public partial class ConctraintFeedBack
     {
         /// <summary>
+        /// The connection elements registered against the members they act on, by name.
+        /// </summary>
+        public List<(object Element, StructureElements.Frames.Frame Frame, string Name)> Relations { get; } = new List<(object, StructureElements.Frames.Frame, string)>();
+
+        public void Add(object element, StructureElements.Frames.Frame frame, string name)
+        {
+            Relations.Add((element, frame, name));
+        }
+
+        /// <summary>
         /// What the update does to the connection's elements, which property sent it, and the
         /// value it carries (the mirror axis of a mirror).
         /// </summary>

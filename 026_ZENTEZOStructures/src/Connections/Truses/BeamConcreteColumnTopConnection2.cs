@@ -50,16 +50,15 @@ namespace ZENTEZO.Structures.Connections.Truses
 		public override void SetPartsInner()
 		{
 			// The plate is remapped through a frame that keeps X and maps local Y to -Z.
-			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new Frame(new Point3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,0,-1)));
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value,this.PlateThikness.Value,this.Color).LocalToAbsolute(new PlacementFrame(new Vector3d(0,0,0),new Vector3d(1,0,0),new Vector3d(0,0,-1)));
 			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
 
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value,true);
 			// BottomFrame.Tag must be a Frame. The cut spans the plate tolerance along Y.
-			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame.Position, this.BottomFrame.Position.Translate(this.BottomFrame.Position.YAxis * (((Frame)this.BottomFrame.Tag).PlateTolerans.Value)));
-			// The anchor settings are fixed here and are not taken from the connection's
-			// parameters.
-			this.Anchor=new AnchorFoundBasePlate(this.TrussBottomPlate, 3.5, 0.3, 1.33, 500, 500, 400, 400, 100);
+			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * this.BottomFrame.PlateTolerans.Value));
+			// The anchors hold the bottom plate to the column.
+			this.Anchor=new AnchorFoundBasePlate(this.Column, this.TrussBottomPlate);
 
 
 			// Offset by the negated plate thickness. The cut must exist before SetConstraint,

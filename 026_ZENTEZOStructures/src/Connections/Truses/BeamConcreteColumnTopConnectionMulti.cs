@@ -57,9 +57,9 @@ namespace ZENTEZO.Structures.Connections.Truses
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
 		
 			// The cut spans the first bottom frame's plate tolerance along its Y axis.
-			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame[0].Position, this.BottomFrame[0].Position.Translate(this.BottomFrame[0].YAxis * (this.BottomFrame[0].PlateTolerans.Value)));
+			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame[0]), new PlacementFrame(this.BottomFrame[0]).Translate(this.BottomFrame[0].YAxis * (this.BottomFrame[0].PlateTolerans.Value)));
 
-			this.Anchor=new AnchorFoundBasePlate(this.TrussBottomPlate, 3.5, 0.3, 1.33, 500, 500, 400, 400, 100);
+			this.Anchor=new AnchorFoundBasePlate(this.Column, this.TrussBottomPlate);
 
 			// Must be created before SetConstraint, which writes its frame and tooltip.
 			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);

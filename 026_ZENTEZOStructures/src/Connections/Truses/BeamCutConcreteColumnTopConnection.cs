@@ -48,14 +48,14 @@ namespace ZENTEZO.Structures.Connections.Truses
 		{
 			// Built without axis remapping. Its rotation comes from the column's BetaAngle in
 			// SetConstraint.
-			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column.Position, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value,this.Color);
-			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame.Position, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
+			this.ColumnTopPlate = new PartPlateFrameEndRectangle(this.Column, this.PlateWidth.Value, this.PlateLength.Value, this.PlateThikness.Value,this.Color);
+			this.TrussBottomPlate = new TrussBottomPlate(this.BottomFrame, this.BottomPlateWidth.Value, this.BottomPlateThk.Value, this.Color, false);
 			this.TrussBottomPlate.AckPlatedirectionMax();
 			this.TrussBottomPlate.SetPlateLengthofset(this.BottomPlateLength.Value, false);
 			// The cut spans the bottom frame's plate tolerance along its Y axis.
-			this.TrussBottomPlate.SetBeforCutframe(this.BottomFrame.Position, this.BottomFrame.Position.Translate(this.BottomFrame.YAxis * (BottomFrame.PlateTolerans.Value)));
-			// Fixed anchor settings, the same as the other column-top joints.
-			this.Anchor=new AnchorFoundBasePlate(TrussBottomPlate,3.5, 0.3, 1.33,500,500,400,400,100);
+			this.TrussBottomPlate.SetBeforCutframe(new PlacementFrame(this.BottomFrame), new PlacementFrame(this.BottomFrame).Translate(this.BottomFrame.YAxis * (BottomFrame.PlateTolerans.Value)));
+			// The anchors hold the bottom plate to the column, as in the other column-top joints.
+			this.Anchor=new AnchorFoundBasePlate(this.Column, this.TrussBottomPlate);
 
 			CreateCut();
 			// SetConstraint reads ColumnCut and ColumnTopPlate, so both must be set before this
@@ -72,17 +72,23 @@ namespace ZENTEZO.Structures.Connections.Truses
 			
 		}
 
+		/// <summary>
+		/// The column's cut under its top plate.
+		/// </summary>
+		public CutFrame ColumnCut { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void CreateCut()
 		{
+			this.ColumnCut = new CutFrame(this.Column, this.ColumnTopPlate, -this.PlateThikness.Value, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void SetConstraint(ConctraintFeedBack feedback)
 		{
-			this.ColumnCut.Frame = this.Column.Position;
+			this.ColumnCut.Frame = this.Column;
 			this.ColumnCut.ToolityTextAdd($"<font color='Yellow'>Frame Cut</font>", CutFrame.ResultTextMeassage.CutStatus);
-			feedback.Add(ColumnCut, this.Column.Position, nameof(Column));
+			feedback.Add(ColumnCut, this.Column, nameof(Column));
 
 			// The top plate follows the column's rotation. This needs ColumnTopPlate to be built
 			// first.

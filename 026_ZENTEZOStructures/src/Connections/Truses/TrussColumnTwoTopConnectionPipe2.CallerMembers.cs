@@ -1,5 +1,3 @@
-using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
-
 namespace ZENTEZO.Structures.Connections.Truses
 {
     // Values the callers of TrussColumnTwoTopConnectionPipe2 set and read under these names.
@@ -19,19 +17,5 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         private TrussHeadFrame headframe1;
         private TrussHeadFrame headframe2;
-
-        /// <summary>
-        /// The colour the connection's plates are made in.
-        /// </summary>
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Gray;
-
-        /// <summary>
-        /// Width, thickness and length of the bottom plates under the truss.
-        /// </summary>
-        public PlateValue BottomPlateWidth { get; } = new PlateValue();
-
-        public PlateValue BottomPlateThk { get; } = new PlateValue();
-
-        public PlateValue BottomPlateLength { get; } = new PlateValue();
     }
 }

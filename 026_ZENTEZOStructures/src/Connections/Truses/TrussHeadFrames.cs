@@ -18,6 +18,13 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
         /// <summary>
+        /// A placement of the X and Y axes given (Z square to both).
+        /// </summary>
+        public PlacementFrame(Vector3d origin, Vector3d xaxis, Vector3d yaxis) : this(origin, xaxis, yaxis, xaxis.Cross(yaxis))
+        {
+        }
+
+        /// <summary>
         /// The placement at a member's start, in the member's axes.
         /// </summary>
         public PlacementFrame(Frame frame) : this(frame.DrawStart, frame.DirectionX, frame.DirectionY, frame.DirectionZ)

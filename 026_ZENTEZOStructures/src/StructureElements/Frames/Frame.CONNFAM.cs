@@ -74,6 +74,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
+        /// The member's turn about its axis (degrees), which the plates on its end follow.
+        /// </summary>
+        public double BetaAngle => Rotation;
+
+        /// <summary>
         /// The frame's Y axis (across it, DirectionY).
         /// </summary>
         public Vector3d YAxis => DirectionY;

@@ -20,6 +20,54 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
 
         /// <summary>
+        /// A plate of the sizes on the end of the member (a column's top plate), in the colour.
+        /// </summary>
+        public PartPlateFrameEndRectangle(Frame frame, double width, double length, double thickness, System.Drawing.Color color)
+        {
+            ReferenceFrame = frame;
+            Width = (float)width;
+            Lenght = (float)length;
+            Thickness = (float)thickness;
+            PlateColor = color;
+        }
+
+        public System.Drawing.Color PlateColor { get; set; }
+
+        /// <summary>
+        /// Axes the plate is turned into, given in its own axes (X main direction, Y top
+        /// direction, Z normal), and its turn about its normal (degrees): both applied after the
+        /// plate is laid out.
+        /// </summary>
+        public Truses.PlacementFrame LocalAxes { get; set; }
+
+        public double BetaAngle { get; set; }
+
+        public PartPlateFrameEndRectangle LocalToAbsolute(Truses.PlacementFrame axes)
+        {
+            LocalAxes = axes;
+            return this;
+        }
+
+        private void TurnToLocalAxes()
+        {
+            Vector3d m = MainDirection, t = TopDirection, n = Normal;
+            if (LocalAxes != null)
+            {
+                Vector3d global(Vector3d v) => m * v.X + t * v.Y + n * v.Z;
+                MainDirection = global(LocalAxes.XAxis);
+                TopDirection = global(LocalAxes.YAxis);
+                Normal = global(LocalAxes.ZAxis);
+                m = MainDirection; t = TopDirection;
+            }
+            if (BetaAngle != 0)
+            {
+                var a = BetaAngle * System.Math.PI / 180;
+                MainDirection = m * System.Math.Cos(a) + t * System.Math.Sin(a);
+                TopDirection = t * System.Math.Cos(a) - m * System.Math.Sin(a);
+            }
+        }
+
+        /// <summary>
         /// Length and width of the plate.
         /// </summary>
         public float Lenght { get; set; }
@@ -72,6 +120,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             MainDirection = frame.DirectionZ;
             TopDirection = frame.DirectionY;
             base.Position = (atstart ? frame.DrawStart : frame.DrawEnd) + Normal * (Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
+            TurnToLocalAxes();
             SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
         }
 
@@ -92,9 +141,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     public partial class TrussBottomPlate
     {
         /// <summary>
+        /// A bottom plate of the width and thickness along the member, in the colour.
+        /// </summary>
+        public TrussBottomPlate(Frame frame, double width, double thickness, System.Drawing.Color color, bool centered)
+            : this(new Truses.TrussHeadFrame(frame), width, thickness, color, centered, null)
+        {
+        }
+
+        /// <summary>
         /// A bottom plate made under the name on the member, against the other member, referenced
         /// to the side of its section.
         /// </summary>
+
         public TrussBottomPlate(string name, Frame frame, Frame otherframe, ReferanceSide side) : this()
         {
             SetNamed(name, frame, side);

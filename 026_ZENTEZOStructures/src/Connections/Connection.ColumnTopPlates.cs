@@ -1,0 +1,47 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
+
+namespace ZENTEZO.Structures.Connections
+{
+    // Sizes of the plates the column-top connections put on a column and under a truss.
+    public abstract partial class Connection
+    {
+        /// <summary>
+        /// Width, length and thickness of the plate on the column's top.
+        /// </summary>
+        public PlateValue PlateWidth { get; } = new PlateValue();
+
+        public PlateValue PlateLength { get; } = new PlateValue();
+
+        public PlateValue PlateThikness { get; } = new PlateValue();
+
+        /// <summary>
+        /// Width, thickness and length of the bottom plates under the truss.
+        /// </summary>
+        public PlateValue BottomPlateWidth { get; } = new PlateValue();
+
+        public PlateValue BottomPlateThk { get; } = new PlateValue();
+
+        public PlateValue BottomPlateLength { get; } = new PlateValue();
+
+        /// <summary>
+        /// The colour the connection's plates are made in.
+        /// </summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Gray;
+
+        /// <summary>
+        /// Sizes of a sample connection, in order: the members' plate tolerance at three places,
+        /// the top plate's thickness, width and length, and the bottom plate's thickness, length
+        /// and width (further sizes, and the sample's structure, are not taken).
+        /// </summary>
+        protected void SetSampleParameters(params object[] values)
+        {
+            double at(int i) => i < values.Length && values[i] != null ? System.Convert.ToDouble(values[i]) : 0;
+            PlateThikness.Value = at(3);
+            PlateWidth.Value = at(4);
+            PlateLength.Value = at(5);
+            BottomPlateThk.Value = at(6);
+            BottomPlateLength.Value = at(7);
+            BottomPlateWidth.Value = at(8);
+        }
+    }
+}
