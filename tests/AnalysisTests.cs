@@ -28,6 +28,8 @@ namespace Tests
         static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
         {
             Area = (float)Area, MomentOfInertiaY = (float)Iy, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f,
+            // No shear areas: no shear deformation, as in the hand results (Bernoulli beams).
+            ShearAreaY = 0, ShearAreaZ = 0,
         };
 
         static NodeRestraint Held(bool dx, bool dy, bool dz, bool rx, bool ry, bool rz) => new NodeRestraint(dx, dy, dz, rx, ry, rz);

@@ -3,15 +3,19 @@ namespace SectionDesigner
     // Values the callers of GeometricSection set and read under these names.
     public partial class GeometricSection
     {
-        public double A { get; set; }
+        /// <summary>
+        /// The section values under the names the design's SectionInfo reads: axis 22 is the
+        /// section's x axis (MomentOfInertiaZ), axis 33 its y axis, 11 the torsion.
+        /// </summary>
+        public double A { get => Area; set => Area = (float)value; }
 
-        public double Ag { get; set; }
+        public double Ag => GrossArea;
 
-        public double Anet { get; set; }
+        public double Anet => Area;
 
-        public double Av2 { get; set; }
+        public double Av2 => ShearAreaY;
 
-        public double Av3 { get; set; }
+        public double Av3 => ShearAreaZ;
 
         public double Depth { get; set; }
 
@@ -23,23 +27,23 @@ namespace SectionDesigner
 
         public double Height { get; set; }
 
-        public double I11 { get; set; }
+        public double I11 => TorsionConstant;
 
-        public double I22 { get; set; }
+        public double I22 => MomentOfInertiaZ;
 
-        public double I33 { get; set; }
+        public double I33 => MomentOfInertiaY;
 
         public bool IsCircular { get; set; }
 
         public bool IsRectangular { get; set; }
 
-        public double MaxX { get; set; }
+        public double MaxX => GetBound().Xmax;
 
-        public float MaxY { get; set; }
+        public float MaxY => GetBound().Ymax;
 
-        public double MinX { get; set; }
+        public double MinX => GetBound().Xmin;
 
-        public float MinY { get; set; }
+        public float MinY => GetBound().Ymin;
 
         public double WebHeight { get; set; }
 
@@ -51,9 +55,9 @@ namespace SectionDesigner
 
         public double Z { get; set; }
 
-        public double Z22 { get; set; }
+        public double Z22 => PlasticModulusZ;
 
-        public double Z33 { get; set; }
+        public double Z33 => PlasticModulusY;
 
         public double bt { get; set; }
 

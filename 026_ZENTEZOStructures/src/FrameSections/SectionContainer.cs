@@ -622,7 +622,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.WeightScaler;
         }
     }
     public float Av2
@@ -630,7 +630,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.ShearAreaY;
         }
     }
 
@@ -639,7 +639,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.ShearAreaZ;
         }
     }
     public float AL
@@ -647,7 +647,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.LocalBucklingArea;
         }
     }
     public float Cw
@@ -656,7 +656,7 @@ public partial class SectionContainer : AutoSavable
         get
         {
 
-            return 0;
+            return BaseSection.WarpingConstant;
         }
     }
     public float It
@@ -665,7 +665,7 @@ public partial class SectionContainer : AutoSavable
         get
         {
 
-            return 0;
+            return BaseSection.TorsionConstant;
         }
     }
     public float I2
@@ -673,7 +673,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.MomentOfInertiaY;
         }
     }
     public float I3
@@ -681,7 +681,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.MomentOfInertiaZ;
         }
     }
 
@@ -690,7 +690,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.ProductOfInertia;
         }
     }
 
@@ -699,7 +699,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.RadiusOfGyrationY;
         }
     }
 
@@ -708,7 +708,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.RadiusOfGyrationZ;
         }
     }
 
@@ -717,7 +717,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.ElasticModulusY;
         }
     }
 
@@ -726,7 +726,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.ElasticModulusZ;
         }
     }
 
@@ -735,7 +735,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.PlasticModulusY;
         }
     }
 
@@ -744,7 +744,7 @@ public partial class SectionContainer : AutoSavable
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            return 0;
+            return BaseSection.PlasticModulusZ;
         }
     }
 
@@ -782,7 +782,7 @@ public partial class SectionContainer : AutoSavable
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override string ToString()
     {
-        return null;
+        return BaseSection?.SectionName;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

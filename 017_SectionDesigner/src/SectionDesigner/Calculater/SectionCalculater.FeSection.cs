@@ -77,16 +77,17 @@ namespace SectionDesigner.Calculater
         internal static SectionProperties CalculatePolygonProperties(List<Vector2d[]> outlines, List<Vector2d[]> holes)
         {
             var result = new SectionProperties();
-            double a = 0, sx = 0, sy = 0, ixx = 0, iyy = 0;
+            double a = 0, sx = 0, sy = 0, ixx = 0, iyy = 0, ixy = 0;
             foreach (var poly in outlines.Select(p => (p, 1.0)).Concat(holes.Select(p => (p, -1.0))))
             {
-                PolygonIntegrals(poly.Item1, out double pa, out double psx, out double psy, out double pixx, out double piyy);
+                PolygonIntegrals(poly.Item1, out double pa, out double psx, out double psy, out double pixx, out double piyy, out double pixy);
                 double sign = poly.Item2 * Math.Sign(pa);
                 a += sign * pa;
                 sx += sign * psx;
                 sy += sign * psy;
                 ixx += sign * pixx;
                 iyy += sign * piyy;
+                ixy += sign * pixy;
             }
             if (a <= 0)
                 return result;
@@ -100,12 +101,19 @@ namespace SectionDesigner.Calculater
             result.Y = yc;
             result.Ix = ixx - a * yc * yc;
             result.Iy = iyy - a * xc * xc;
+            result.Ixy = ixy - a * xc * yc;
+            double mid = (result.Ix + result.Iy) / 2, r = Math.Sqrt(Math.Pow((result.Ix - result.Iy) / 2, 2) + result.Ixy * result.Ixy);
+            result.I1 = mid + r;
+            result.I2 = mid - r;
+            result.PrincipalAngle = Math.Atan2(-2 * result.Ixy, result.Ix - result.Iy) / 2;
             result.eymin = yc - ymin;
             result.eymax = ymax - yc;
             result.ezmin = xc - xmin;
             result.ezmax = xmax - xc;
             result.ShearAreaLocalY = ShearArea(outlines, holes, result.Ix, yc, ymin, ymax, false);
             result.ShearAreaLocalX = ShearArea(outlines, holes, result.Iy, xc, xmin, xmax, true);
+            result.Wplx = PlasticModulus(outlines, holes, ymin, ymax, false);
+            result.Wply = PlasticModulus(outlines, holes, xmin, xmax, true);
             result.J = a * a * a * a / (4 * Math.PI * Math.PI * (result.Ix + result.Iy));
             return result;
         }
@@ -121,12 +129,12 @@ namespace SectionDesigner.Calculater
         }
 
         /// <summary>
-        /// Area, first moments (about x: ∫y, about y: ∫x) and second moments (∫y², ∫x²) about the
-        /// origin of a closed polygon; negative for a clockwise polygon.
+        /// Area, first moments (about x: ∫y, about y: ∫x), second moments (∫y², ∫x²) and product
+        /// (∫xy) about the origin of a closed polygon; negative for a clockwise polygon.
         /// </summary>
-        private static void PolygonIntegrals(Vector2d[] p, out double a, out double sx, out double sy, out double ixx, out double iyy)
+        private static void PolygonIntegrals(Vector2d[] p, out double a, out double sx, out double sy, out double ixx, out double iyy, out double ixy)
         {
-            a = sx = sy = ixx = iyy = 0;
+            a = sx = sy = ixx = iyy = ixy = 0;
             for (int i = 0; i < p.Length; i++)
             {
                 Vector2d p0 = p[i], p1 = p[(i + 1) % p.Length];
@@ -136,7 +144,44 @@ namespace SectionDesigner.Calculater
                 sy += (p0.X + p1.X) * c / 6;
                 ixx += (p0.Y * p0.Y + p0.Y * p1.Y + p1.Y * p1.Y) * c / 12;
                 iyy += (p0.X * p0.X + p0.X * p1.X + p1.X * p1.X) * c / 12;
+                ixy += (p0.X * p1.Y + 2 * p0.X * p0.Y + 2 * p1.X * p1.Y + p1.X * p0.Y) * c / 24;
             }
+        }
+
+        /// <summary>
+        /// Plastic modulus for bending across the strips (about x, or about y when alongx): the
+        /// first moment of each half about the axis that halves the area, ∫ |t - t0| b(t) dt.
+        /// </summary>
+        private static double PlasticModulus(List<Vector2d[]> outlines, List<Vector2d[]> holes, double min, double max, bool alongx)
+        {
+            double h = (max - min) / shearstrips;
+            if (h <= 0)
+                return 0;
+            var b = new double[shearstrips];
+            for (int i = 0; i < shearstrips; i++)
+            {
+                double t = min + (i + 0.5) * h;
+                b[i] = outlines.Sum(p => ChordLength(p, t, alongx)) - holes.Sum(p => ChordLength(p, t, alongx));
+            }
+            double half = b.Sum() * h / 2, below = 0, t0 = max;
+            for (int i = 0; i < shearstrips; i++)
+            {
+                if (below + b[i] * h >= half && b[i] > 0)
+                {
+                    t0 = min + i * h + (half - below) / b[i];
+                    break;
+                }
+                below += b[i] * h;
+            }
+            double w = 0;
+            for (int i = 0; i < shearstrips; i++)
+            {
+                double lo = min + i * h, hi = lo + h;
+                // The strip split at t0: each part's area times its mid distance from t0.
+                double a1 = Math.Max(0, Math.Min(hi, t0) - lo), a2 = Math.Max(0, hi - Math.Max(lo, t0));
+                w += b[i] * (a1 * (t0 - (lo + Math.Min(hi, t0)) / 2) + a2 * ((Math.Max(lo, t0) + hi) / 2 - t0));
+            }
+            return w;
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using SectionDesigner.Design;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
@@ -16,22 +18,41 @@ namespace SectionDesigner.Calculater
             return CalculateShapeProperties(data, çarpan);
         }
         /// <summary>
-        /// C# requires every out parameter to be assigned before returning. Both shear areas are
-        /// set to 0 first, and callers see 0 unless later code writes them.
+        /// The shear areas for shear along x and along y of the shape scaled by çarpan.
         /// </summary>
         private static void calculate_sheararea(GeometricSection section, ShapeSectionGraphicsData data, double çarpan, out double Areavx, out double Areavy)
         {
-            Areavx = 0;
-            Areavy = 0;
+            var p = CalculateShapeProperties(data, çarpan);
+            Areavx = p.ShearAreaLocalX;
+            Areavy = p.ShearAreaLocalY;
         }
         private static SectionPolygon createcalculationpolygon(Vector2d[] points, double çarpan)
         {
-            return null;
+            return new SectionPolygon(points.Select(v => v * çarpan).ToArray());
         }
 
+        /// <summary>
+        /// Works out the section's values (in the result metric) and puts them in the section's
+        /// own values: Y-named ones about the section's y axis, Z-named ones about its x axis, as
+        /// GeometricSection.UpdateSectionMeshanicalProperty pairs them.
+        /// </summary>
         public static SectionProperties CalculateAndAssing(GeometricSection section,CalculateMetric current,CalculateMetric result)
         {
-            return null;
+            var p = CalculateProperties(section, current, result);
+            section.Area = p.A;
+            section.MomentOfInertiaY = (float)p.Iy;
+            section.MomentOfInertiaZ = (float)p.Ix;
+            section.ElasticModulusY = (float)(p.Iy / System.Math.Max(p.ezmax, p.ezmin));
+            section.ElasticModulusZ = (float)(p.Ix / System.Math.Max(p.eymax, p.eymin));
+            section.RadiusOfGyrationY = p.GetInertiaRadius(CoreApi.Design.SideOption.Right);
+            section.RadiusOfGyrationZ = p.GetInertiaRadius(CoreApi.Design.SideOption.Left);
+            section.PlasticModulusY = (float)p.Wply;
+            section.PlasticModulusZ = (float)p.Wplx;
+            section.ShearAreaY = (float)p.ShearAreaLocalY;
+            section.ShearAreaZ = (float)p.ShearAreaLocalX;
+            section.ProductOfInertia = (float)p.Ixy;
+            section.TorsionConstant = (float)p.J;
+            return p;
         }
     }
 
@@ -39,26 +60,33 @@ namespace SectionDesigner.Calculater
     {
         public SectionPolygon(Vector2d[] points)
         {
+            Points = points;
         }
 
-        public Vector2d[] Points { get => null; set { } }
+        Vector2d[] points;
+        public Vector2d[] Points { get => points; set { points = value; ResetProperties(); } }
         public virtual void Calculate()
         {
+            props = SectionCalculater.CalculatePolygonProperties(new List<Vector2d[]> { points }, new List<Vector2d[]>());
         }
         protected void ResetProperties()
         {
+            props = null;
         }
 
         SectionProperties props;
+        /// <summary>
+        /// The polygon's values, worked out on first reading after its points are set.
+        /// </summary>
         public SectionProperties Properties
         {
-            get { return null; }
-            set { }
+            get { if (props == null) Calculate(); return props; }
+            set { props = value; }
         }
 
         public static SectionProperties Calculate(SectionPolygon[] Polygon, SectionPolygon[] HolePolygon)
         {
-            return null;
+            return SectionCalculater.CalculatePolygonProperties(Polygon.Select(p => p.Points).ToList(), (HolePolygon ?? new SectionPolygon[0]).Select(p => p.Points).ToList());
         }
         /// <summary>
         /// This always returns true, so a check on it never excludes a polygon.

@@ -24,6 +24,22 @@ namespace SectionDesigner.Calculater
         public double J;
 
         /// <summary>
+        /// Product of inertia about the centroidal axes.
+        /// </summary>
+        public double Ixy;
+
+        /// <summary>
+        /// Principal second moments (I1 the larger), and the angle (radians) from the x axis to the
+        /// axis of I1.
+        /// </summary>
+        public double I1, I2, PrincipalAngle;
+
+        /// <summary>
+        /// Plastic moduli for bending about the x and y axes.
+        /// </summary>
+        public double Wplx, Wply;
+
+        /// <summary>
         /// Shear area for shear along x.
         /// </summary>
         public double ShearAreaLocalX;

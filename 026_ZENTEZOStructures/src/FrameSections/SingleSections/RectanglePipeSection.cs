@@ -50,14 +50,19 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float r1 { get; set; }
         public float r2 { get; set; }
 
+        /// <summary>
+        /// The B x H outline with the hole inside the wall t, centred on the origin; the corner
+        /// radii are left out.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            var hole = RegionData.CreatePolygonEdges(RectangleSection.Rectangle(B - 2 * t, H - 2 * t), 0);
+            return new ShapeSectionGraphicsData(new RegionData(RegionData.CreatePolygonEdges(RectangleSection.Rectangle(B, H), 0), new[] { hole }));
         }
 
         public override SectionBound GetBound()
         {
-            return default;
+            return new SectionBound(-B / 2.0, B / 2.0, -H / 2.0, H / 2.0);
         }
 
      
@@ -84,6 +89,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override void UpdateSectionMeshanicalProperty()
         {
+            base.UpdateSectionMeshanicalProperty();
         }
 
         public override void AssingManuelSectionProperty()

@@ -28,6 +28,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             B = b;
             H = h;
+            UpdateSectionMeshanicalProperty();
         }
         public override SectionFeMeshInfo[] GetFeMeshInfos()
         {
@@ -48,14 +49,26 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             return "Rectangle " + B + "x" + H;
         }
 
+        /// <summary>
+        /// B wide and H high, centred on the origin.
+        /// </summary>
         public override SectionBound GetBound()
         {
-            return default;
+            return new SectionBound(-B / 2.0, B / 2.0, -H / 2.0, H / 2.0);
         }
 
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(Rectangle(B, H), 0));
+        }
+
+        /// <summary>
+        /// The closed outline (five points, counter-clockwise) of a b x h rectangle centred on the
+        /// origin.
+        /// </summary>
+        internal static Vector2d[] Rectangle(double b, double h)
+        {
+            return new[] { new Vector2d(-b / 2, -h / 2), new Vector2d(b / 2, -h / 2), new Vector2d(b / 2, h / 2), new Vector2d(-b / 2, h / 2), new Vector2d(-b / 2, -h / 2) };
         }
 
         public override string SectionName { get; set; }

@@ -25,6 +25,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
         this.tw = tw;
         this.tf = tf;
         this.b = b;
+        UpdateSectionMeshanicalProperty();
     }
 
     /// <summary>
@@ -103,8 +104,8 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     }
 
     /// <summary>
-    /// The I outline (flanges b x tf, web tw), centred on the origin; the root radii are left
-    /// out.
+    /// The I outline (flanges b x tf, web tw), centred on the origin and closed on its first
+    /// point; the root radii are left out.
     /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
     {
@@ -114,6 +115,7 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
             new ZENTEZO.Graphics.Vector2d(-x, -y), new ZENTEZO.Graphics.Vector2d(x, -y), new ZENTEZO.Graphics.Vector2d(x, -f), new ZENTEZO.Graphics.Vector2d(w, -f),
             new ZENTEZO.Graphics.Vector2d(w, f), new ZENTEZO.Graphics.Vector2d(x, f), new ZENTEZO.Graphics.Vector2d(x, y), new ZENTEZO.Graphics.Vector2d(-x, y),
             new ZENTEZO.Graphics.Vector2d(-x, f), new ZENTEZO.Graphics.Vector2d(-w, f), new ZENTEZO.Graphics.Vector2d(-w, -f), new ZENTEZO.Graphics.Vector2d(-x, -f),
+            new ZENTEZO.Graphics.Vector2d(-x, -y),
         }, 0));
     }
 

@@ -250,7 +250,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
             var Section = new GeneralShapeSection(new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
             {
-                new Vector2d(-B / 2, 0), new Vector2d(B / 2, 0), new Vector2d(B / 2, H), new Vector2d(-B / 2, H)
+                new Vector2d(-B / 2, 0), new Vector2d(B / 2, 0), new Vector2d(B / 2, H), new Vector2d(-B / 2, H), new Vector2d(-B / 2, 0)
             }, 0)));
             return Section;
         }

@@ -1,0 +1,67 @@
+using System;
+using SectionDesigner.Calculater;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+
+namespace Tests
+{
+    public class SectionPropertiesTests
+    {
+        // A 100 wide, 200 high rectangle (mm): A = bh = 20000, I about x = bh³/12 = 66.67e6,
+        // about y = hb³/12 = 16.67e6, shear area 5/6 A; worked out again in cm: Wpl about x
+        // = bh²/4 = 1000 cm³, about y = hb²/4 = 500 cm³.
+        [Fact]
+        public void RectangleFromItsDimensions()
+        {
+            var section = new RectangleSection(100, 200);
+
+            Assert.Equal(20000, section.A, 0.1);
+            Assert.Equal(200.0 * 100 * 100 * 100 / 12, section.I33, 10.0);
+            Assert.Equal(100.0 * 200 * 200 * 200 / 12, section.I22, 10.0);
+            Assert.Equal(20000 * 5 / 6.0, section.Av2, 5.0);
+
+            var cm = SectionCalculater.CalculateAndAssing(section, CalculateMetric.mm, CalculateMetric.cm);
+            Assert.Equal(200.0, section.Area, 1e-3);
+            Assert.Equal(1000.0, section.PlasticModulusZ, 0.01);
+            Assert.Equal(500.0, section.PlasticModulusY, 0.01);
+            Assert.Equal(0, cm.Ixy, 1e-6);
+        }
+
+        // I 200 high, flanges 100 x 10, web 10 thick: A = 2·1000 + 180·10 = 3800,
+        // Ix = (100·200³ − 90·180³)/12 = 22 926 667, Iy = 2·10·100³/12 + 180·10³/12 = 1 681 667,
+        // Wpl x = 2·1000·95 + 2·900·45 = 271 000, Wpl y = 2·10·100²/4 + 180·10²/4 = 54 500,
+        // elastic modulus about x = Ix / 100.
+        [Fact]
+        public void WideFlangeFromItsDimensions()
+        {
+            var section = new WideFlangeSection(200, 10, 10, 100);
+            Assert.Equal(3800.0, section.Area, 0.1);
+            Assert.Equal(22926667.0, section.MomentOfInertiaZ, 10.0);
+            Assert.Equal(1681667.0, section.MomentOfInertiaY, 10.0);
+            Assert.Equal(229266.7, section.ElasticModulusZ, 0.5);
+
+            var p = SectionCalculater.CalculateAndAssing(section, CalculateMetric.mm, CalculateMetric.mm);
+            Assert.Equal(271000, p.Wplx, 0.5);
+            Assert.Equal(54500, p.Wply, 0.5);
+            Assert.Equal(271000, section.Z22, 0.5);
+        }
+
+        // An L 100 x 100 x 10 from its outline: A = 1900, centroid 54500/1900 = 28.684 from each
+        // back, Ix = Iy = 3 363 333 − 1900·28.684² = 1 800 044, Ixy = 497 500 − 1900·28.684² = −1 065 789;
+        // principal values Ix ∓ Ixy at 45°.
+        [Fact]
+        public void AngleOutlineHasItsProductAndPrincipalAxes()
+        {
+            var angle = new SectionPolygon(new[] { new Vector2d(0, 0), new Vector2d(100, 0), new Vector2d(100, 10), new Vector2d(10, 10), new Vector2d(10, 100), new Vector2d(0, 100) });
+            var p = angle.Properties;
+            Assert.Equal(1900.0, p.A, 1e-3);
+            Assert.Equal(28.684, p.X, 1e-3);
+            Assert.Equal(1800044, p.Ix, 0.5);
+            Assert.Equal(-1065789, p.Ixy, 0.5);
+            Assert.Equal(1800044 + 1065789, p.I1, 1.0);
+            Assert.Equal(1800044 - 1065789, p.I2, 1.0);
+            Assert.Equal(Math.PI / 4, p.PrincipalAngle, 1e-6);
+        }
+    }
+}
