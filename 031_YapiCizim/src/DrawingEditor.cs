@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using ZENTEZO.Structures.StructureElements.Frames;
 using YapiCizim.Forms;
 using static ZENTEZO.Structures.Connections.Connectors.Welds.Weld;
 
@@ -61,6 +62,18 @@ namespace YapiCizim
         /// join).
         /// </summary>
         internal KomutDegiskenleri propertiesManager = new KomutDegiskenleri();
+
+        /// <summary>
+        /// The weld marks on the sheets, by block, member and end (0 start, 1 end).
+        /// </summary>
+        internal Dictionary<(CizimBlok, Frame, int), ActAddkayak> KaynakIsaretleri = new Dictionary<(CizimBlok, Frame, int), ActAddkayak>();
+
+        /// <summary>
+        /// The member's connections, the one whose other members come nearest to the end uc first.
+        /// </summary>
+        internal List<DetailBase> UcBaglantilari(Frame fr, ZENTEZO.Graphics.Vector3d uc) =>
+            strHld.Yapi.Connections.Where(c => c.ConnectionStructureElements.Contains(fr))
+                .OrderBy(c => c.ConnectionStructureElements.OfType<Frame>().Where(o => o != fr).Select(o => Math.Min(o.DrawStart.DistanceTo(uc), o.DrawEnd.DistanceTo(uc))).DefaultIfEmpty(0).Min()).ToList();
 
         internal class KomutDegiskenleri
         {
@@ -174,6 +187,154 @@ namespace YapiCizim
         /// <summary>
         /// Eleman yaz Aksiyon
         /// </summary>
+        #region ActAddkayak
+        /// <summary>
+        /// Kaynak Ekle Aksiyon
+        /// </summary>
+        internal class ActAddkayak : UndoHelper.Action
+        {
+            internal ZENTEZO.Structures.Connections.Connectors.Welds.Weld weld;
+            string weldLabel;
+            double weldNodeOffset;
+            CizimBlok blok;
+            TextStyle txst;
+            nDrawing.Layer ent_lay, lay;
+            /// <summary>
+            /// The weld's end on the sheet that the mark points at, the turn of the mark's bend,
+            /// and the end the tie runs to.
+            /// </summary>
+            Vec2 Dirsek, MousePnt2;
+            double Rot;
+            Vec2 Lim0, Lim1;
+
+            internal ActAddkayak(Vec2 Lim0, Vec2 Lim1, Vec2 MousePnt, string weldLabel, nDrawing.Layer lay, TextStyle txst, ZENTEZO.Structures.Connections.Connectors.Welds.Weld weld, CizimBlok blok, List<CizimBlok.MoveStickBil> MoveStick)
+            {
+                this.blok = blok;
+                this.txst = txst;
+                this.ent_lay = lay;
+
+                this.weld = weld; this.lay = lay; this.txst = txst; this.weldLabel = weldLabel;
+                this.Lim0 = Lim0; this.Lim1 = Lim1;
+
+
+                Vec2 Lim00;
+                // The weld end nearer the mouse is labelled, and a tie goes to Lim0.
+                // weldNodeOffset is the mouse's distance from that end.
+                if (Lim0.Uzaklik(MousePnt) <= Lim1.Uzaklik(MousePnt))//0 noktaya daha yakınsa 0:a kaynak yaz
+                {
+                    Lim00 = Lim0;
+                    this.Dirsek = Lim0;
+                    this.Rot = weld.DirsekRotation;
+                    this.MousePnt2 = Lim00;
+                    this.weldNodeOffset = Lim0.Uzaklik(MousePnt);
+                }
+                else
+                {
+                    Lim00 = Lim1;
+                    this.Dirsek = Lim1;
+                    // The End side turns the bend by half a turn. C# % keeps the sign of the left
+                    // operand, so 3π/2 gives π/2, while a value below -π stays negative.
+                    this.Rot = (weld.DirsekRotation + Math.PI) % (Math.PI * 2);
+                    this.MousePnt2 = Lim00;
+                    this.weldNodeOffset = this.MousePnt2.Uzaklik(MousePnt);
+                }
+            }
+
+            /// <summary>
+            /// Divides the mouse's shortest distance to the line by the line's length, so 50 from a
+            /// 200-long line gives 0.25. When the ends coincide, the division gives Infinity or NaN
+            /// rather than an exception.
+            /// </summary>
+            internal static double IsaterOranSec(Vec2 Lim0, Vec2 Lim1, Vec2 MousePnt)
+            {
+                Vec2 ab = Lim1 - Lim0;
+                double t = Math.Max(0, Math.Min(1, Vec2.DotPr(MousePnt - Lim0, ab) / Vec2.DotPr(ab, ab)));
+                double En2Kısa = (Lim0 + ab * t).Uzaklik(MousePnt);
+
+                return En2Kısa / Lim0.Uzaklik(Lim1);
+            }
+            internal static void IsaretYerSec(ref Vec2 IsaretYer, Vec2 Lim0, Vec2 Lim1, double KayNokOr0, CizimBlok blok, nDrawing.TextStyle txst, double Wd, double Hg, bool KaynakDirsek)
+            {
+                // The text height, multiplied by YaziDuzEl only when YaziYukHer is set.
+                Properties.Settings Settings = Properties.Settings.Default;
+                double a = txst.Height * (Settings.YaziYukHer ? Settings.YaziDuzEl : 1);
+
+                // 2 * Wd * 1.15 * 2 is 4.6 Wd, so Wd 10 leaves 46 between the end point and the
+                // mark. The gap goes forward when KaynakDirsek is true and backward otherwise.
+                double hgoffsetsabit = 2 * Wd * 1.15 * 2; //0 nokta ile kaynak arasinada bosluk
+
+                bool KYaz0sa0 = KaynakDirsek;
+
+                double dxx = KYaz0sa0 ? hgoffsetsabit : -hgoffsetsabit;
+
+                // y is -0.57 Hg raised by YaziDuzkaynakalt percent of a, so Hg 20, a 5 and 40 give
+                // -11.4 + 2 = -9.4. The point is then turned by Dondur with the line's length and
+                // its angle from Lim0 to Lim1.
+                Vec2 yer = new Vec2(KayNokOr0 + dxx, -Hg * 0.57 + a * Settings.YaziDuzkaynakalt / 100);
+                double aci = Lim0.Aci(Lim1), cos = Math.Cos(aci), sin = Math.Sin(aci);
+                IsaretYer = Lim0 + new Vec2(yer.X * cos - yer.Y * sin, yer.X * sin + yer.Y * cos);
+            }
+
+
+            /// <summary>
+            /// The mark's tie from the weld's end and its label.
+            /// </summary>
+            internal List<Entity> Eklenen = new List<Entity>();
+
+            public override bool Do(UndoHelper undo)
+            {
+                // The label stands along the member as far from the weld's end as the pick was;
+                // the tie runs from the end to it.
+                bool basta = Dirsek == Lim0;
+                Vec2 yer = default;
+                IsaretYerSec(ref yer, basta ? Lim0 : Lim1, basta ? Lim1 : Lim0, weldNodeOffset, blok, txst, txst.Height, txst.Height, true);
+                Text t = blok.AEC.AddText(yer, weldLabel);
+                t.TextStyle = txst;
+                t.Height = txst.Height;
+                t.Just = Text.Justify.BottomLeft;
+                t.Layer = ent_lay;
+                Eklenen.Add(t);
+                Eklenen.Add(blok.AEC.AddLine(MousePnt2, yer, ent_lay));
+                return true;
+            }
+            public override void UnDo(UndoHelper undo)
+            {
+                foreach (Entity e in Eklenen)
+                {
+                    blok.AEC.Entities.Remove(e);
+                    if (e is Text t) blok.AEC.Texts.Remove(t); else blok.AEC.Lines.Remove(e);
+                }
+                Eklenen.Clear();
+            }
+
+
+            public override void Process<T>(bool MakeUndo, CadGraphics CadGrp, Genel.WpfOglControl glCont, double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<Actions.GrupSecGoster>> SeciliGruplar, UndoHelper uh)
+            {
+                glCont?.InvalidateVisual();
+            }
+
+            /// <summary>
+            /// Takes a weld mark off the sheet (the weld command on a mark already there); undone,
+            /// the mark is back.
+            /// </summary>
+            internal class Kaldir : UndoHelper.Action
+            {
+                readonly ActAddkayak isaret;
+                internal Kaldir(ActAddkayak isaret) { this.isaret = isaret; }
+                public override bool Do(UndoHelper undo) { isaret.UnDo(undo); return true; }
+                public override void UnDo(UndoHelper undo) => isaret.Do(undo);
+                public override void Process<T>(bool MakeUndo, CadGraphics CadGrp, Genel.WpfOglControl glCont, double SecCevreOfset, List<T> Paftalar, Dictionary<CizimBlok, List<Actions.GrupSecGoster>> SeciliGruplar, UndoHelper uh)
+                {
+                    glCont?.InvalidateVisual();
+                }
+            }
+        }
+
+
+
+        #endregion
+
+
         internal class ActAddLabel : UndoHelper.Action
         {
             internal object YapiElemani;

@@ -46,10 +46,7 @@ namespace YapiCizim
                 if (fr == null || ed.strHld?.Yapi == null || ed.Ops == null) return;
                 Vec2 t = CizimBlok.Koordinat_Deg_Bl_Pf(Tik, blok);
                 ZENTEZO.Graphics.Vector3d uc = t.Uzaklik(Secilen.Eksen[0]) <= t.Uzaklik(Secilen.Eksen[1]) ? fr.DrawStart : fr.DrawEnd;
-                // The member's connections, the one whose other members come nearest to the end
-                // first.
-                var baglantilar = ed.strHld.Yapi.Connections.Where(c => c.ConnectionStructureElements.Contains(fr))
-                    .OrderBy(c => c.ConnectionStructureElements.OfType<Frame>().Where(o => o != fr).Select(o => Math.Min(o.DrawStart.DistanceTo(uc), o.DrawEnd.DistanceTo(uc))).DefaultIfEmpty(0).Min()).ToList();
+                List<DetailBase> baglantilar = ed.UcBaglantilari(fr, uc);
                 if (!tumu && baglantilar.Count > 1) baglantilar.RemoveRange(1, baglantilar.Count - 1);
                 Vec2 yer = Yer;
                 foreach (DetailBase con in baglantilar)

@@ -28,5 +28,40 @@ namespace YapiCizim.Properties
             }
         }
 
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool YaziYukHer {
+            get {
+                return ((bool)(this[nameof(YaziYukHer)]));
+            }
+            set {
+                this[nameof(YaziYukHer)] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public double YaziDuzEl {
+            get {
+                return ((double)(this[nameof(YaziDuzEl)]));
+            }
+            set {
+                this[nameof(YaziDuzEl)] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public double YaziDuzkaynakalt {
+            get {
+                return ((double)(this[nameof(YaziDuzkaynakalt)]));
+            }
+            set {
+                this[nameof(YaziDuzkaynakalt)] = value;
+            }
+        }
     }
 }
