@@ -129,3 +129,108 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Errors;
+    using ZENTEZO.Structures.Grids;
+    using ZENTEZO.Structures.StructureGroups.Truses;
+
+    public class StructureRootTests
+    {
+        // Four 3 m columns at the corners of 6 x 5, two beams on them and an 8-member truss along
+        // the other side: 14 elements, numbered 1 to 15 (the truss takes 7 as a group); a column
+        // meets the beam at its top node. Removing that column takes it out of the beam's
+        // connections and gives up its id.
+        [Fact]
+        public void ElementsAndGroupsAreAddedConnectedAndRemoved()
+        {
+            var structure = new Structure(false, true);
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var steel = new FrameSteelMaterial("S235");
+            var columns = new[] { (0, 0), (6, 0), (0, 5), (6, 5) }
+                .Select(p => new SteelColumn(new Vector3d(p.Item1, p.Item2, 0), new Vector3d(p.Item1, p.Item2, 3), ipe, steel)).ToArray();
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel);
+            var beam2 = new SteelBeam(new Vector3d(0, 5, 3), new Vector3d(6, 5, 3), ipe, steel);
+            structure.AddElements(columns.Concat<StructureBaseElement>(new[] { beam, beam2 }).ToArray());
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 3), new Vector3d(0, 5, 3));
+            structure.AddElements(truss);
+
+            Assert.Equal(14, structure.Elements.Count);
+            Assert.Equal(Enumerable.Range(1, 15), structure.Elements.Select(e => e.IdNum).Append(truss.IdNum).OrderBy(i => i));
+            Assert.Contains(columns[0], beam.GetConnectedElementsAll());
+            Assert.Same(columns[0].EndNode, beam.StartNode);
+
+            structure.RemoveElements(columns[0]);
+
+            Assert.Equal(13, structure.Elements.Count);
+            Assert.DoesNotContain(columns[0], beam.GetConnectedElementsAll());
+            Assert.DoesNotContain(columns[0], beam.StartNode.StructureElements);
+            Assert.Equal(-1, columns[0].IdNum);
+        }
+
+        // A new structure has its axes, base story and the G and Q load cases. Three axes added
+        // out of order are sorted and named A, B, C from west to east; two stories are sorted by
+        // level. The error check finds the member of zero length (which it deletes) and the one
+        // without a section.
+        [Fact]
+        public void NewStructureDefaultsGridsAndErrorCheck()
+        {
+            var structure = new Structure();
+            Assert.Equal(new[] { "G", "Q" }, structure.LoadManager.LoadCases.Select(c => c.Name));
+            Assert.Single(structure.AksSystem.Stories);
+
+            var grids = structure.AksSystem;
+            grids.ClearAll();
+            var axes = new[] { 10.0, 0, 5 }.Select(x => new GridLineX(new Vector2d(x, 0), new Vector2d(x, 8), null)).ToArray();
+            grids.AddGrids(axes);
+            grids.AddStories(new Story(6f), new Story(3f));
+            Assert.Equal(new[] { "A", "B", "C" }, grids.Grids.Select(g => g.Label));
+            Assert.Equal(new[] { 0.0, 5, 10 }, grids.Axes.Select(g => g.Location));
+            Assert.Equal(new[] { 3f, 6f }, grids.Stories.Select(s => s.StoryHeight));
+
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var zero = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(0, 0, 3), ipe, null);
+            var nosection = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(5, 0, 3), null, null);
+            structure.AddElements(new StructureBaseElement[] { zero, nosection });
+            var manager = new ErrorManager();
+            manager.Calculate(structure);
+            Assert.Equal(new object[] { zero, nosection }, manager.Errors.Select(e => e.ParentObject));
+
+            manager.SolveAll();
+
+            Assert.Equal(new StructureElement[] { nosection }, structure.Elements);
+            Assert.Same(nosection, Assert.Single(manager.Errors).ParentObject);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.ColumnBeam;
+    using ZENTEZO.Structures.Updaters;
+
+    public class UpdaterTests
+    {
+        // Dependency update: the end plate joining an IPE240 beam to its column is laid out again
+        // when the beam becomes an IPE300 (150 wide): 20 thick, 300 + 2 x 20 = 340 long.
+        [Fact]
+        public void ChangedBeamUpdatesItsEndPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(endplate);
+
+            beam.Section = new WideFlangeSection(300, 7.1f, 10.7f, 150);
+            Updater.UpdateObjectTree(beam);
+
+            Assert.Equal("PL20x150x340", endplate.EndPlate.GetSectionString());
+        }
+    }
+}

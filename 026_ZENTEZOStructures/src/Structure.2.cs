@@ -61,10 +61,12 @@ namespace ZENTEZO.Structures
         {
             add
             {
+                addedNewMaterial += value;
             }
 
             remove
             {
+                addedNewMaterial -= value;
             }
         }
         private AddedNewMaterialDelegate removedMaterial;
@@ -72,14 +74,16 @@ namespace ZENTEZO.Structures
         {
             add
             {
+                removedMaterial += value;
             }
 
             remove
             {
+                removedMaterial -= value;
             }
         }
 
-        public List<MaterialBase> materials;
+        public List<MaterialBase> materials = new List<MaterialBase>();
 
         /// <summary>
         /// Set to false again in the internal constructor, so a new structure never starts in this
@@ -174,14 +178,14 @@ namespace ZENTEZO.Structures
         internal List<StructureGroup> structuregroups;
 
         #region Shapes
-        private List<ShapeBase> shapes;
+        private List<ShapeBase> shapes = new List<ShapeBase>();
         #endregion
 
         internal List<SelectionGroup> selectiongroups;
 
-        public List<UserMacroBase> usermacros;
+        public List<UserMacroBase> usermacros = new List<UserMacroBase>();
         private List<DetailBase> connections;
-        public List<ConnectionElement> connectionelements;
+        public List<ConnectionElement> connectionelements = new List<ConnectionElement>();
 
         /// <summary>
         /// Backing field for the LoadManager property. The other load managers below are separate
@@ -227,17 +231,17 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public void SetİskeleDefault()
         {
-
-
-
+            // A scaffold project: its automatic loads go and it takes its own load cases.
+            IsLANTAVIAISKELE = true;
+            ClearAutomaticLoad();
+            LoadManager.ClearLoadCases();
+            SetDefaultLoads();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public FrameMaterial[] GetAllMeterials()
         {
-
-
-            return null;
+            return materials.OfType<FrameMaterial>().ToArray();
         }
 
 
@@ -245,7 +249,11 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public string GetNewMaterialName()
         {
-            return null;
+            // The first of Material1, Material2, ... that no material of the structure has.
+            int i = 1;
+            while (ExistMaterialName("Material" + i))
+                i++;
+            return "Material" + i;
         }
 
         /// <summary>
@@ -254,18 +262,18 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public bool ExistMaterialName(MaterialBase material)
         {
-
-
-            return true;
-
+            // Another material of the structure already has its name.
+            return materials.Any(m => m != material && MaterialName(m) == MaterialName(material));
         }
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public bool ExistMaterialName(string materialname)
         {
+            return materials.Any(m => MaterialName(m) == materialname);
+        }
 
-
-            return true;
-
+        static string MaterialName(MaterialBase material)
+        {
+            return (material as FrameMaterial)?.Name ?? (material as WeldMaterial)?.Name ?? material.ToString();
         }
 
 
@@ -279,6 +287,13 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public void RemoveMetarial(params MaterialBase[] material)
         {
+            foreach (var item in material)
+            {
+                if (structureElements.Any(e => e.Material == item))
+                    continue;
+                if (materials.Remove(item))
+                    removedMaterial?.Invoke(item);
+            }
         }
 
         #endregion
@@ -287,7 +302,9 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public void ClearAutomaticLoad()
         {
-
+            // The automatic (snow, wind, self weight) and external cases go with their loads.
+            LoadManager?.ClearExtarnalCaseAndAutoLoads();
+            AutomaticLoadLoadmanager = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
@@ -368,6 +385,11 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         void SetDefaultLoadCases()
         {
+            // G: the dead load with the self weight of the members (downwards); Q: the live load.
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            var live = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live };
+            LoadManager.AddLoadCase(dead, live);
         }
 
         #endregion
@@ -449,10 +471,46 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void UpdateConnectionsForElements(params StructureElement[] addedelements)
         {
+            // A member's ends take the model's node at that point (or a new one), and the
+            // elements meeting at a node become connected to each other.
+            var nodes = GetStructureNodes().ToList();
+            foreach (var element in addedelements)
+            {
+                if (element is StructureElements.Frames.Frame frame)
+                {
+                    frame.StartNode = FindOrAddNode(nodes, frame.DrawStart, frame.StartNode);
+                    frame.EndNode = FindOrAddNode(nodes, frame.DrawEnd, frame.EndNode);
+                }
+                if (element.Nodes == null) continue;
+                foreach (var node in element.Nodes)
+                {
+                    if (!node.IsOnElement(element))
+                        node.AddStructureElement(element);
+                    foreach (var other in node.StructureElements.Where(o => o != element))
+                    {
+                        if (!element.GetConnectedElementsAll().Contains(other))
+                            element.AddConnectedElements(other);
+                        if (!other.GetConnectedElementsAll().Contains(element))
+                            other.AddConnectedElements(element);
+                    }
+                }
+            }
+        }
 
+        /// <summary>
+        /// Distance within which two member ends share a node.
+        /// </summary>
+        internal const double NodeTolerance = 1e-6;
 
-
-
+        static NodeSt FindOrAddNode(List<NodeSt> nodes, ZENTEZO.Graphics.Vector3d point, NodeSt current)
+        {
+            var node = nodes.FirstOrDefault(n => n.NodeLocation.DistanceTo(point) <= NodeTolerance);
+            if (node == null)
+            {
+                node = current != null && current.NodeLocation.DistanceTo(point) <= NodeTolerance ? current : new NodeSt(point);
+                nodes.Add(node);
+            }
+            return node;
         }
 
 
@@ -462,10 +520,54 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void AddStructureGroups(params ZENTEZO.Structures.StructureGroups.StructureGroup[] structuregrups)
         {
+            var added = structuregrups.Where(g => g != null && !structureGroups.Contains(g)).ToArray();
+            if (added.Length == 0) return;
+            foreach (var group in added)
+            {
+                group.Structure = this;
+                structureGroups.Add(group);
+                if (group.IdNum <= 0)
+                    group.IdNum = FindFreeElementId();
+            }
+            // The members of a group are elements of the model too.
+            foreach (var group in added.Where(g => g.ElementList != null))
+                group.AssingParent();
+            AddStructureElements(added.SelectMany(g => g.ElementList == null ? new StructureElement[0] : g.Elements).ToArray());
+            AddStructureGroupinternal(added);
+        }
 
+        /// <summary>
+        /// After a group is rebuilt: the members it no longer has leave the model and its new
+        /// members join it.
+        /// </summary>
+        internal void UpdateGroupElements(ZENTEZO.Structures.StructureGroups.StructureGroup group)
+        {
+            if (!structureGroups.Contains(group) || group.ElementList == null) return;
+            var members = group.Elements;
+            RemoveStructureElements(structureElements.Where(e => e.ParentGroup == group && !members.Contains(e)).ToArray());
+            AddStructureElements(members);
+        }
 
-
-
+        /// <summary>
+        /// Puts the elements in the model: each takes the structure, an id, its nodes and
+        /// connections, and its loads.
+        /// </summary>
+        internal void AddStructureElements(params StructureElement[] elements)
+        {
+            var added = elements.Where(e => e != null && !structureElements.Contains(e)).Distinct().ToArray();
+            if (added.Length == 0) return;
+            foreach (var element in added)
+            {
+                element.Structure = this;
+                structureElements.Add(element);
+                if (element.IdNum <= 0)
+                    element.IdNum = FindFreeElementId();
+            }
+            UpdateConnectionsForElements(added);
+            foreach (var element in added)
+                element.CreateLoads();
+            ChangeStructureState();
+            AddStructureElementinternal(added);
         }
         #endregion
 
@@ -481,11 +583,11 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void AddConnectionElements(params ConnectionElement[] elements)
         {
-
-
-
-
-            return;
+            foreach (var item in elements)
+            {
+                if (item != null && !connectionelements.Contains(item))
+                    connectionelements.Add(item);
+            }
         }
 
 
@@ -497,9 +599,9 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void FixConnections(params ConnectionElement[] elements)
         {
-
-
-
+            // Parts whose connection has left the model are dropped; the given ones are kept.
+            connectionelements.RemoveAll(c => c.ParentConnection != null && !Connections.Contains(c.ParentConnection));
+            AddConnectionElements(elements.Where(c => c.ParentConnection == null || Connections.Contains(c.ParentConnection)).ToArray());
         }
 
 
@@ -516,8 +618,24 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void AddDetails(params DetailBase[] connection)
         {
-
-
+            var added = connection.Where(d => d != null && !Connections.Contains(d)).ToArray();
+            if (added.Length == 0) return;
+            foreach (var detail in added)
+            {
+                detail.Structure = this;
+                Connections.Add(detail);
+                if (detail.IdNum <= 0)
+                    detail.IdNum = FindFreeConnectionId();
+                // The elements it joins know their detail.
+                foreach (var element in detail.structures)
+                {
+                    if (!element.StructureElementDetails.Contains(detail))
+                        element.AddDetails(detail);
+                }
+            }
+            AddConnectionElements(added.SelectMany(d => d.ConnectionElements).ToArray());
+            ChangeStructureState();
+            AddConnectioninternal(added);
         }
 
         #endregion
@@ -533,10 +651,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void DeleteIds(StructureBaseElement[] elements)
         {
-
-
-
-
+            foreach (var item in elements)
+                item.IdNum = -1;
         }
 
 
@@ -552,16 +668,14 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         int FindFreeElementId()
         {
-
-
-            return 0;
+            // One more than the largest id of the elements and groups.
+            var used = structureElements.Select(e => e.IdNum).Concat(structureGroups.Select(g => g.IdNum));
+            return used.DefaultIfEmpty(0).Max() + 1;
         }
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         int FindFreeConnectionId()
         {
-
-
-            return 0;
+            return Connections.Select(d => d.IdNum).DefaultIfEmpty(0).Max() + 1;
         }
 
         #endregion
@@ -569,25 +683,48 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void RemoveStructureElements(params StructureElement[] structureelements)
         {
-
-
-
+            var removed = structureelements.Where(e => e != null && structureElements.Contains(e)).ToArray();
+            if (removed.Length == 0) return;
+            // The details on the elements go with them.
+            RemoveDetails(removed.SelectMany(e => e.StructureElementDetails).Distinct().ToArray());
+            foreach (var element in removed)
+            {
+                // Its nodes and the elements it was connected to forget it.
+                foreach (var other in element.GetConnectedElementsAll())
+                    other.RemoveConnectedElements(element);
+                element.ClearConnectedElements();
+                foreach (var node in element.Nodes ?? new NodeSt[0])
+                    node.RemoveStructureElement(element);
+                element.DeleteConnectivityInfo();
+            }
+            DeleteIds(removed);
+            ChangeStructureState();
+            RemoveStructureElementinner(removed);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void RemoveStructureGroups(params ZENTEZO.Structures.StructureGroups.StructureGroup[] structuregroups)
         {
-
-
-
+            var removed = structuregroups.Where(g => g != null && structureGroups.Contains(g)).ToArray();
+            if (removed.Length == 0) return;
+            RemoveStructureElements(removed.SelectMany(g => g.ElementList == null ? new StructureElement[0] : g.Elements).ToArray());
+            DeleteIds(removed);
+            RemoveStructureGroupsinner(removed);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void RemoveDetails(params DetailBase[] connection)
         {
-
-
-
+            var removed = connection.Where(d => d != null && Connections.Contains(d)).ToArray();
+            if (removed.Length == 0) return;
+            foreach (var detail in removed)
+            {
+                foreach (var element in detail.structures)
+                    element.RemoveConnection(detail);
+                connectionelements.RemoveAll(c => detail.ConnectionElements.Contains(c));
+            }
+            DeleteIds(removed);
+            RemoveConnectionsinner(removed);
         }
         #endregion
 
@@ -612,21 +749,16 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         internal void UpdateZViewOption()
         {
-
-
+            foreach (var node in GetStructureNodes())
+                UpdateNodeZView(node);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         void UpdateNodeZView(NodeSt node)
         {
-
-
-
-
-
-
-
+            // The node's story and its height in the building, from the story levels.
+            assing_story(node);
         }
 
         #endregion

@@ -35,13 +35,18 @@ namespace ZENTEZO.Structures
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SaveGeneralSettings()
 		{
-			
+			// The section settings of the structure in use become the program's general ones,
+			// which the next structures start from.
+			if (CurrentUIStructure?.SectionFilter != null)
+				GeneralSectionFilter.SetSettingOtherFilter(CurrentUIStructure.SectionFilter);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadSectionsSettings()
 		{
-			
+			var filter = new SectionFilter();
+			filter.SetSettingOtherFilter(GeneralSectionFilter);
+			this.SectionFilter = filter;
 		}
         static Structure()
         {
@@ -114,9 +119,9 @@ namespace ZENTEZO.Structures
         public bool IsRequireNaming 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => IsRequireNaming_private = value;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => IsRequireNaming_private; 
         }
         public bool IsSolveBuckling 
         {
@@ -129,9 +134,9 @@ namespace ZENTEZO.Structures
         public bool IsAnalysed 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => isanalysed = value;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => isanalysed; 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,14 +179,33 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSectionMechanicalproperties(int? startyüzde = null, int? endyüzde = null)
 		{
-
+			// Each section used by the members is worked out once, in the model's own unit.
+			var sections = this.structureElements.OfType<StructureElements.Frames.Frame>().Select(f => f.Section)
+				.Where(s => s != null).Distinct().ToArray();
+			foreach (GeometricSection section in sections)
+			{
+				SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(section, SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);
+			}
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         
         public Structure(bool CreateLoodsAks = true, bool innerstructure = false)
 		{
-
+			this.structureid = Guid.NewGuid().ToString();
+			this.LoadManager = new LoadManager();
+			this.MainLoadmanager = this.LoadManager;
+			// A model of the program gets its axes, its base story and its load cases; an inner
+			// (scratch) structure of a copy or a sample stays empty and is never the current one.
+			if (CreateLoodsAks)
+			{
+				this.createaks();
+				this.SetDefaultLoads();
+			}
+			if (!innerstructure)
+			{
+				this.createfirst();
+			}
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -243,16 +267,11 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddElements(StructureBaseElement[] elements, bool addgraphic = true)
 		{
-			// Elements and groups join the model and take it as their structure; one already in
-			// the model is not added twice.
-			foreach (StructureBaseElement item in elements)
-			{
-				item.Structure = this;
-				if (item is StructureElement element && !this.structureElements.Contains(element))
-					this.structureElements.Add(element);
-				else if (item is StructureGroup group && !this.structureGroups.Contains(group))
-					this.structureGroups.Add(group);
-			}
+			// Elements, groups and details join the model, each in its list; one already in the
+			// model is not added twice.
+			this.AddStructureElements(elements.OfType<StructureElement>().ToArray());
+			this.AddStructureGroups(elements.OfType<StructureGroup>().ToArray());
+			this.AddDetails(elements.OfType<DetailBase>().ToArray());
 		}
 
         string projectname;
@@ -268,27 +287,49 @@ namespace ZENTEZO.Structures
         public NamingSortOption NamingOption 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => p_namingoption; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set => p_namingoption = value; 
         }
 
+        /// <summary>
+        /// The default axes (1 along Y through the origin, A along X through it) and the base
+        /// story at level 0.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createaks()
 		{
-
+			this.AksSystem.AddGrids(new GridLineX(new Graphics.Vector2d(0, 0), new Graphics.Vector2d(0, DefaultGridLength), "1"),
+				new GridLineY(new Graphics.Vector2d(0, 0), new Graphics.Vector2d(DefaultGridLength, 0), "A"));
+			this.AksSystem.AddStories(new Story(0f));
 		}
 
+        /// <summary>
+        /// Length of the default axes.
+        /// </summary>
+        const double DefaultGridLength = 10;
+
+        /// <summary>
+        /// The first (user's) structure: it takes the default materials and the section settings,
+        /// and becomes the structure the program shows.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createfirst()
 		{
-
+			DefaultMaterials.Updatematrials(this);
+			this.AddMaterial(DefaultMaterials.defaultsteelmaterial);
+			this.AddMaterial(DefaultMaterials.defaultconcretematerial);
+			this.LoadSectionsSettings();
+			Structure.CurrentUIStructure = this;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetDefaultLoads()
 		{
-
+			if (this.IsLANTAVIAISKELE)
+				this.SetİskeleLoad();
+			else
+				this.SetDefaultLoadCases();
 		}
 
         public bool IsZentezo4SteelProject 
@@ -300,9 +341,9 @@ namespace ZENTEZO.Structures
         public int StructureState 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => p_state; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal set { } 
+            internal set => p_state = value; 
         }
 
         public string LANTAVIAFile 
@@ -316,7 +357,11 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ChangeStructureState()
 		{
-
+			// Each change of the model is a new state: its analysis and design are out of date.
+			this.p_state++;
+			this.isanalysed = false;
+			this.IsAnalysisRequired = true;
+			this.IsTasarımYapıldı = false;
 		}
 
         public string StructureId 
@@ -342,9 +387,9 @@ namespace ZENTEZO.Structures
         public SectionFilter SectionFilter 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => p_sectionfilter; 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { } 
+            set => p_sectionfilter = value; 
         }
 
         public GridSystem AksSystem 
@@ -503,10 +548,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeSt[] GetStructureNodes()
 		{
-			
-			
-			return null;
-
+			// The nodes of the model's elements, each once.
+			return this.structureElements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Distinct().ToArray();
 		}
 
         public ShapeBase[] Shapes 
@@ -733,7 +776,7 @@ namespace ZENTEZO.Structures
 				{
 					return;
 				}
-				this.RemoveStructureElementinner(new StructureElement[]
+				this.RemoveStructureElements(new StructureElement[]
 				{
 					element.As<StructureElement>()
 				});
@@ -749,10 +792,14 @@ namespace ZENTEZO.Structures
 					{
 						return;
 					}
-					this.RemoveConnectionsinner(new DetailBase[]
+					this.RemoveDetails(new DetailBase[]
 					{
 						element.As<DetailBase>()
 					});
+				}
+				else if (element is StructureGroup group)
+				{
+					this.RemoveStructureGroups(group);
 				}
 			}
 		}
@@ -781,8 +828,9 @@ namespace ZENTEZO.Structures
 			bool flag5 = list.Count > 0;
 			if (flag5)
 			{
-				this.RemoveStructureElementinner(list.ToArray());
+				this.RemoveStructureElements(list.ToArray());
 			}
+			this.RemoveStructureGroups(elements.OfType<StructureGroup>().ToArray());
 			List<DetailBase> list2 = new List<DetailBase>();
 			foreach (object obj3 in elements)
 			{
@@ -805,7 +853,7 @@ namespace ZENTEZO.Structures
 			bool flag4 = list2.Count > 0;
 			if (flag4)
 			{
-				this.RemoveConnectionsinner(list2.ToArray());
+				this.RemoveDetails(list2.ToArray());
 			}
 		}
 

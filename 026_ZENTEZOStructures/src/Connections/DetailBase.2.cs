@@ -788,16 +788,22 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateConnection()
         {
+            UpdateConnectionInner();
         }
 
+        /// <summary>
+        /// The parts are laid out again on the members as they are now.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateConnectionInner()
         {
+            SetParts();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateForUpdater()
         {
+            UpdateConnection();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.Errors.ErrorFinder;
 using ZENTEZO.Structures.Errors.Solveaction;
 using System.Reflection;
@@ -31,7 +32,16 @@ namespace ZENTEZO.Structures.Errors
 
             // Only this assembly is scanned; a finder defined in another assembly is never picked
             // up.
-            var items = typeof(ErrorManager).Assembly.GetTypes();
+            Type[] items;
+            try
+            {
+                items = typeof(ErrorManager).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                // Types whose base classes cannot be loaded here (the WPF ones) are skipped.
+                items = e.Types.Where(t => t != null).ToArray();
+            }
 
             var type = typeof(ErrorFinderBase);
             //Gruplandırma iteminin bağlı olduğu tüm finder typelerı listeliyor
@@ -58,7 +68,7 @@ namespace ZENTEZO.Structures.Errors
         {
             get
             {
-                return null;
+                return errorwarnings?.OfType<Error>().ToArray() ?? new Error[0];
             }
         }
 
@@ -67,21 +77,41 @@ namespace ZENTEZO.Structures.Errors
         {
             get
             {
-                return null;
+                return errorwarnings?.OfType<Warning>().ToArray() ?? new Warning[0];
             }
         }
 
         public static ErrorManager Currentmanager;
         public bool issuceedfemodel;
 
-        public Structure Yapı { get { return null; } set { } }
+        public Structure Yapı { get; set; }
 
+        /// <summary>
+        /// Runs every finder on the structure and keeps what they report.
+        /// </summary>
         public void Calculate(Structure yapı)
         {
+            Yapı = yapı;
+            Currentmanager = this;
+            errorwarnings = new List<ErrorWarnigBase>();
+            foreach (var finder in finders)
+            {
+                finder.Yapı = yapı;
+                errorwarnings.AddRange(finder.Analysis() ?? new ErrorWarnigBase[0]);
+            }
+            foreach (var item in errorwarnings.Where(e => e.SolveAction != null && e.SolveAction.Yapı == null))
+                item.SolveAction.Yapı = yapı;
         }
 
+        /// <summary>
+        /// Mends every error and warning that offers a solution, then checks the structure again.
+        /// </summary>
         public void SolveAll()
         {
+            if (errorwarnings == null) return;
+            foreach (var item in errorwarnings.Where(e => e.SolveAction != null).ToArray())
+                item.Solve();
+            Calculate(Yapı);
         }
     }
 }

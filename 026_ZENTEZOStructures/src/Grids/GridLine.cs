@@ -171,7 +171,11 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public override bool IsSame(Grid grid)
         {
-            return default(bool);
+            // The same kind of axis between the same two points (in either direction).
+            if (!(grid is GridLine line) || line.GetType() != GetType())
+                return false;
+            return (line.FirstPoint - FirstPoint).Length < 1e-6 && (line.SecontPoint - SecontPoint).Length < 1e-6
+                || (line.FirstPoint - SecontPoint).Length < 1e-6 && (line.SecontPoint - FirstPoint).Length < 1e-6;
         }
     }
 }

@@ -51,7 +51,16 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public BoundingBoxD CalculateBound()
         {
-            return default(BoundingBoxD);
+            // The ends of the grids, and each story level over the origin.
+            BoundingBoxD region = BoundingBoxD.CaughtAll;
+            foreach (var grid in Grids)
+            {
+                region += (grid.Start.X, grid.Start.Y, grid.Start.Z);
+                region += (grid.End.X, grid.End.Y, grid.End.Z);
+            }
+            foreach (var story in Stories)
+                region += (0, 0, story.StoryHeight);
+            return region;
         }
         /// <summary>
         /// Otomatik çapraz bulma ayarlar etkinse aksları bulur
@@ -67,6 +76,8 @@ namespace ZENTEZO.Structures.Grids
 
         public void ClearAll()
         {
+            RemoveStory(Stories);
+            RemoveAks(Grids);
         }
         /// <summary>
         /// İki akslar aynımı
@@ -75,7 +86,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public bool ContainSameGrids(Grid controlgrid)
         {
-            return default(bool);
+            return Grids.Any(g => g != controlgrid && g.IsSame(controlgrid));
         }
         /// <summary>
         /// Aynı aksları buılur
@@ -83,7 +94,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public Grid[] FindSameGrids()
         {
-            return default(Grid[]);
+            return Grids.Where(ContainSameGrids).ToArray();
         }
         private void findbound(GridLine[] grids, out double minx, out double miny, out double maxx,
                                                                                   out double maxy)
@@ -112,10 +123,19 @@ namespace ZENTEZO.Structures.Grids
             foreach (var item in aks)
                 item.GridSytem = this;
             Grids = Grids.Concat(aks.Except(Grids)).ToArray();
-            FireChangedEvent();
+            UpdateGridSystem();
         }
+        /// <summary>
+        /// Sorts the axes (X axes, then Y axes, each by its place; other grids after them) and the
+        /// stories, names the axes that are named automatically, and tells the listeners.
+        /// </summary>
         public void UpdateGridSystem()
         {
+            Grids = Grids.OrderBy(g => g is GridLineX ? 0 : g is GridLineY ? 1 : 2)
+                .ThenBy(g => g is GridLine line ? line.Location : 0).ToArray();
+            sortstories();
+            AutoNamingGrids();
+            FireChangedEvent();
         }
         
         /// <summary>
@@ -126,21 +146,22 @@ namespace ZENTEZO.Structures.Grids
             Grids = Grids.Except(aks).ToArray();
             foreach (var item in aks)
                 item.GridSytem = null;
-            FireChangedEvent();
+            UpdateGridSystem();
         }
 
         /// <summary>
         /// Outside this assembly the story array can be read but not replaced, because the setter
         /// is internal.
         /// </summary>
-        public Story[] Stories { get; internal set; }
+        public Story[] Stories { get; internal set; } = new Story[0];
         /// <summary>
         /// Ana kat sistemini verir
         /// </summary>
         /// <returns></returns>
         public Story[] GetMainStory()
         {
-            return default(Story[]);
+            // The building's floors: stories made only for drawings are left out.
+            return Stories.Where(s => !s.IsDrawingStory).ToArray();
         }
         /// <summary>
         /// Bloğun hangi katlarda bulunduğunu verir
@@ -149,7 +170,8 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public int GetStoryCount(BuildingBlock block)
         {
-            return default(int);
+            // The stories from the block's base story up.
+            return Stories.Count(s => block.BaseStory == null || s.StoryHeight >= block.BaseStory.StoryHeight);
         }
         /// <summary>
         /// Yeni katlar Ekler
@@ -157,6 +179,15 @@ namespace ZENTEZO.Structures.Grids
         /// <param name="katlar"></param>
         public void AddStories(params Story[] katlar)
         {
+            // A story at the level of one already in the system is not added again.
+            foreach (var story in katlar)
+            {
+                if (Stories.Contains(story) || IsContainSameStory(story))
+                    continue;
+                story.GridSytem = this;
+                Stories = Stories.Concat(new[] { story }).ToArray();
+            }
+            UpdateGridSystem();
         }
         /// <summary>
         /// İki kat seviyesi aynı mı
@@ -165,7 +196,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public bool IsContainSameStory(Story newstory)
         {
-            return default(bool);
+            return Stories.Any(s => s != newstory && s.IsSame(newstory));
         }
         /// <summary>
         /// Eklnen katmadğımızı bulmak için kullanilan metot
@@ -176,14 +207,22 @@ namespace ZENTEZO.Structures.Grids
         public bool IsContainSameStory(Story parentstory,float storyheight)
         {
             // This overload takes the level as a float next to a parent story, while the other
-            // overload compares a whole Story.
-            return default(bool);
+            // overload compares a whole Story: the new story would stand storyheight above it.
+            return IsContainSameStory(new Story(parentstory.StoryHeight + storyheight));
         }
         /// <summary>
         /// Katları sıralar
         /// </summary>
         private void sortstories()
         {
+            // Lowest first, each numbered by its place; the structure's levels follow them.
+            Stories = Stories.OrderBy(s => s.StoryHeight).ToArray();
+            for (int i = 0; i < Stories.Length; i++)
+                Stories[i].id = i;
+            if (Structure != null)
+            {
+                Structure.gridlevel = Stories.Select(s => new Level { Name = s.DisplayName, Fenokstu = s.Id, BaseHeight = s.StoryHeight }).ToList();
+            }
         }
         /// <summary>
         /// Verilen katları siler
@@ -191,6 +230,10 @@ namespace ZENTEZO.Structures.Grids
         /// <param name="katlar"></param>
         public void RemoveStory(params Story[] katlar)
         {
+            Stories = Stories.Except(katlar).ToArray();
+            foreach (var story in katlar)
+                story.GridSytem = null;
+            UpdateGridSystem();
         }
         /// <summary>
         /// OnGridChage çağıtır
@@ -204,6 +247,8 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public void AutoNamingGrids()
         {
+            foreach (var grid in Axes.Where(g => g.IsAutoname))
+                AutoGridNamer.SetAutoGridName(grid, this);
         }
     }
 }

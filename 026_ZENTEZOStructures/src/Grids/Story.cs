@@ -5,6 +5,7 @@ using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures;
 using System;
+using System.Linq;
 using ZENTEZO.Graphics;
 namespace ZENTEZO.Structures.Grids
 {
@@ -92,7 +93,7 @@ namespace ZENTEZO.Structures.Grids
         /// <summary>
         /// Ekranda görülen isim
         /// </summary>
-        public string DisplayName { get; }
+        public string DisplayName => string.IsNullOrEmpty(StoryLabel) ? Language.GetTrans("Story") + " " + Id : StoryLabel;
         /// <summary>
         /// Verilen nodes[] dizisindeki noktalar arasından kattaki ile en yakın olanı bulur
         /// </summary>
@@ -103,7 +104,7 @@ namespace ZENTEZO.Structures.Grids
         /// <summary>
         /// and Unique ID to identify the object form the others 
         /// </summary>
-        public int Id { get; }
+        public int Id => id;
         /// <summary>
         /// Katın tutacu
         /// </summary>
@@ -117,7 +118,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public bool IsSame(Story other)
         {
-            return default(bool);
+            return other != null && Math.Abs(other.StoryHeight - StoryHeight) < 1e-4f;
         }
         /// <summary>
         /// Kattaki node lari bulur
@@ -125,7 +126,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public NodeSt[] GetStoryNodes()
         {
-            return default(NodeSt[]);
+            return (GridSytem?.Structure?.GetStructureNodes() ?? new NodeSt[0]).Where(n => containselement(n)).ToArray();
         }
         /// <summary>
         /// With params, callers can pass single nodes or a whole array. A call with no arguments
@@ -143,7 +144,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public override string ToString()
         {
-            return default(string);
+            return DisplayName + " (" + StoryHeight + ")";
         }
         /// <summary>
         /// Verilen Node kat üzerindemi
@@ -152,7 +153,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public bool containselement(Object element)
         {
-            return default(bool);
+            return element is NodeSt node && Math.Abs(node.NodeLocation.Z - StoryHeight) < 1e-4;
         }
 
         public bool IsDrawingStory { get; set; }

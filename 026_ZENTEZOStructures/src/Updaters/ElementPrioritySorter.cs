@@ -63,11 +63,45 @@ namespace ZENTEZO.Structures.Updaters
             return liste.ToArray();
         }
 
+        /// <summary>
+        /// Sorts the objects by kind, then gives each dependent detail a depth one above the
+        /// details it hangs on; requireloop is set while a depth still changed in the pass.
+        /// </summary>
         private void assingdetailelementpriority(ref bool requireloop)
         {
+            if (StElements == null)
+            {
+                StElements = Elements.OfType<StructureElement>().ToArray();
+                Details = Elements.OfType<DetailBase>().ToArray();
+                Groups = Elements.OfType<StructureGroup>().ToArray();
+                ConcreteBeams = StElements.OfType<ConcreteBeam>().ToArray();
+                ConcreteColumn = StElements.OfType<ConcreteColumn>().ToArray();
+                ClearSortId();
+                setorderfor_detailstructureaddedorder();
+            }
+            requireloop = false;
+            foreach (var detail in Details.Where(d => d.IsDependent))
+            {
+                var before = birleşiminbağımlıolduğubirleşimleribul(detail).Where(d => d.ElementPriority >= detail.ElementPriority).ToArray();
+                if (before.Length == 0) continue;
+                detail.ElementPriority = before.Max(d => d.ElementPriority) + 1;
+                requireloop = true;
+            }
         }
+        /// <summary>
+        /// Members first (concrete columns before the beams that sit on them), then the details
+        /// by their depth, then the groups.
+        /// </summary>
         private void SetPriority()
         {
+            foreach (var item in StElements)
+                item.ElementPriority = ConcreteBeams.Contains(item) ? 1 : 0;
+            double detailstart = 2;
+            foreach (var item in Details)
+                item.ElementPriority += detailstart;
+            double groupstart = Details.Select(d => d.ElementPriority + 1).DefaultIfEmpty(detailstart).Max();
+            foreach (var item in Groups)
+                item.ElementPriority = groupstart;
         }
         /// <summary>
         /// Finds dependent details, other than this one, that touch any member sharing this
@@ -115,8 +149,17 @@ namespace ZENTEZO.Structures.Updaters
             return detaylar.ToArray();
         }
 
+        /// <summary>
+        /// The members of one detail share its sort id, so that they are updated together.
+        /// </summary>
         private void setorderfor_detailstructureaddedorder()
         {
+            foreach (var detail in Details)
+            {
+                var members = detail.structures.Where(e => StElements.Contains(e)).ToArray();
+                foreach (var item in members.Skip(1))
+                    item.SortId = members[0].SortId;
+            }
         }
         /// <summary>
         /// Merges the first element's SortId group into the second's, unless StElements already
@@ -166,6 +209,12 @@ namespace ZENTEZO.Structures.Updaters
         }
         private void ClearSortId()
         {
+            for (int i = 0; i < Elements.Length; i++)
+            {
+                Elements[i].SortId = i;
+                Elements[i].Order = false;
+                Elements[i].ElementPriority = 0;
+            }
         }
     }
 }

@@ -25,12 +25,17 @@ namespace ZENTEZO.Structures.Updaters
         #endregion
 
         #region props__get
-        public StructureElement[] Elements { get; }
-        public StructureGroup[] Groups { get; }
-        public DetailBase[] Details { get; }
-        public ShapeBase[] Shapes { get; }
+        public StructureElement[] Elements { get; private set; }
+        public StructureGroup[] Groups { get; private set; }
+        public DetailBase[] Details { get; private set; }
+        public ShapeBase[] Shapes { get; private set; }
+        /// <summary>
+        /// Brings the arrays up to the hash sets when something was added since the last time.
+        /// </summary>
         private void contropupdate()
         {
+            if (!isrequireupdate) return;
+            updatearray();
         }
         #endregion
 
@@ -54,6 +59,7 @@ namespace ZENTEZO.Structures.Updaters
             }
             // The flag is set even when nothing new was added.
             isrequireupdate = true;
+            contropupdate();
         }
         /// <summary>
         /// note! all base modelar update required field changed
@@ -73,6 +79,7 @@ namespace ZENTEZO.Structures.Updaters
 
             }
             isrequireupdate = true;
+            contropupdate();
         }
         /// <summary>
         /// note! all base modelar update required field changed
@@ -90,6 +97,7 @@ namespace ZENTEZO.Structures.Updaters
                 Groupshash.Add(item);
             }
             isrequireupdate = true;
+            contropupdate();
         }
         #endregion
 
@@ -108,6 +116,11 @@ namespace ZENTEZO.Structures.Updaters
         }
         private void updatearray()
         {
+            Elements = Elementshash.ToArray();
+            Groups = Groupshash.ToArray();
+            Details = Detailshash.ToArray();
+            Shapes = Shapeshash.ToArray();
+            isrequireupdate = false;
         }
         /// <summary>
         /// Sorts the objects by type into elements, groups and details; other types are dropped and
@@ -164,26 +177,41 @@ namespace ZENTEZO.Structures.Updaters
         #endregion
 
         #region props
-        public int Count => 0;
+        public int Count => Elementshash.Count + Groupshash.Count + Detailshash.Count + Shapeshash.Count;
         #endregion
 
         #region methos
         public IDrawingPart[] GetAllIdrawing()
         {
-            return null;
+            return GetAll().OfType<IDrawingPart>().ToArray();
         }
+        /// <summary>
+        /// Elements, then groups, then details, then shapes.
+        /// </summary>
         public object[] GetAll()
         {
-            return null;
+            return Elements.Cast<object>().Concat(Groups).Concat(Details).Concat(Shapes).ToArray();
         }
         #endregion
 
         #region internal
         internal void Add(UpdateStack info)
         {
+            if (info == null) return;
+            SetElements(info.Elements);
+            SetGroups(info.Groups);
+            SetDetails(info.Details);
+            Shapeshash.UnionWith(info.Shapes);
+            updatearray();
         }
         internal void Remove(UpdateStack info)
         {
+            if (info == null) return;
+            Elementshash.ExceptWith(info.Elements);
+            Groupshash.ExceptWith(info.Groups);
+            Detailshash.ExceptWith(info.Details);
+            Shapeshash.ExceptWith(info.Shapes);
+            updatearray();
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -19,11 +20,18 @@ namespace ZENTEZO.Structures.Errors.ErrorFinder
         /// </summary>
         public override ErrorWarnigBase[] Analysis()
         {
-            return null;
+            resultsall = new List<ErrorWarnigBase>();
+            nanvalueplate();
+            return resultsall.ToArray();
         }
 
+        /// <summary>
+        /// Connections whose members have left the model are deleted.
+        /// </summary>
         void nanvalueplate()
         {
+            foreach (var item in Yapı.Connections.Where(d => d.structures.Length == 0 || d.structures.Any(e => !Yapı.Elements.Contains(e))).ToArray())
+                resultsall.Add(new Error(item, Language.GetTrans("Connection member is not in the model")) { SolveAction = new Errors.Solveaction.DeleteSolveAction { Yapı = Yapı, DeleteObjects = new object[] { item } } });
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -15,11 +16,18 @@ namespace ZENTEZO.Structures.Errors.ErrorFinder
 
         public override ErrorWarnigBase[] Analysis()
         {
-            return null;
+            resultsall = new List<ErrorWarnigBase>();
+            zeroboycontrol();
+            return resultsall.ToArray();
         }
 
+        /// <summary>
+        /// Groups left with no member are deleted.
+        /// </summary>
         void zeroboycontrol()
         {
+            foreach (var item in Yapı.StructureGroups.Where(g => g.ElementList == null || g.Elements.Length == 0))
+                resultsall.Add(new Warning(item, Language.GetTrans("Group has no element")) { SolveAction = new Solveaction.DeleteSolveAction { Yapı = Yapı, DeleteObjects = new object[] { item } } });
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
@@ -18,11 +19,15 @@ namespace ZENTEZO.Structures.Errors.ErrorFinder
 
         public override ErrorWarnigBase[] Analysis()
         {
-            return null;
+            resultsall = new List<ErrorWarnigBase>();
+            controlnullelements();
+            return resultsall.ToArray();
         }
 
         void controlnullelements()
         {
+            if (Yapı.Elements.Any(e => e == null))
+                resultsall.Add(new Error(Yapı, Language.GetTrans("Structure has empty elements")) { SolveAction = new DeleteSolveAction { Yapı = Yapı, DeleteObjects = new object[] { null } } });
         }
     }
 }

@@ -17,10 +17,23 @@ namespace ZENTEZO.Structures.Errors.Solveaction
             set;
         }
 
+        /// <summary>
+        /// Takes the objects out of the structure; a null entry stands for the empty places of
+        /// the structure's element list.
+        /// </summary>
         public override void Solve()
         {
-           
-            
+            foreach (var item in DeleteObjects ?? new object[0])
+            {
+                if (item == null)
+                    Yapı.Elements.RemoveAll(e => e == null);
+                else if (item is StructureBaseElement element)
+                    Yapı.RemoveElements(element);
+                else if (item is Grids.Grid grid)
+                    Yapı.AksSystem.RemoveAks(grid);
+                else if (item is Grids.Story story)
+                    Yapı.AksSystem.RemoveStory(story);
+            }
         }
     }
 }

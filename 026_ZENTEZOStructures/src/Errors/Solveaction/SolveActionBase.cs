@@ -9,6 +9,7 @@ namespace ZENTEZO.Structures.Errors.Solveaction
     {
         public SolveActionBase(Structure yapı)
         {
+            Yapı = yapı;
         }
 
         protected SolveActionBase()
@@ -20,14 +21,6 @@ namespace ZENTEZO.Structures.Errors.Solveaction
         {
         }
 
-        public Structure Yapı
-        {
-            get
-            {
-                return null;
-            }
-
-            set { }
-        }
+        public Structure Yapı { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Materials;
 
@@ -57,9 +59,30 @@ namespace ZENTEZO.Structures.DataBases
             return true;
         }
 
+        /// <summary>
+        /// The standard grades: structural steel of EN 10025 (group 0) and ASTM (group 1), and
+        /// concrete classes of TS 500 (group 2); E in N/mm², unit weight in kN/m³.
+        /// </summary>
         [AutoLoadedCommand]
         internal static void LoadDataBase()
         {
+            if (framematerialgroups != null) return;
+            var en = new FrameMaterialGroup { Code = "EN 10025", Materials = new FrameMaterial[] {
+                Steel("S235", 235, 360), Steel("S275", 275, 430), Steel("S355", 355, 510) } };
+            var astm = new FrameMaterialGroup { Code = "ASTM", Materials = new FrameMaterial[] {
+                Steel("A36", 250, 400), Steel("A572 Gr50", 345, 450) } };
+            // Ec = 3250 √fck + 14000 (TS 500).
+            var ts500 = new FrameMaterialGroup { Code = "TS 500", Materials = new[] { 20, 25, 30, 35, 40 }
+                .Select(fck => (FrameMaterial)new FrameConcreteMaterial((float)(3250 * Math.Sqrt(fck) + 14000), 0.2f, 25, 1e-5f, "C" + fck)).ToArray() };
+            framematerialgroups = new[] { en, astm, ts500 };
+            foreach (var group in framematerialgroups)
+                foreach (var material in group.Materials)
+                    material.DataBase = group;
+        }
+
+        static FrameMaterial Steel(string name, float fy, float fu)
+        {
+            return new FrameSteelMaterial(210000, 0.3f, 78.5f, 1.2e-5f, name) { fy = fy, fu = fu };
         }
 
         public static FrameMaterialGroup[] Groups

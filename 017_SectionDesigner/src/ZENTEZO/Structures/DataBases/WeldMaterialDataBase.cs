@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.DataBases
@@ -13,8 +14,14 @@ namespace ZENTEZO.Structures.DataBases
         {
             LoadDataBase();
         }
+        /// <summary>
+        /// The filler metals of EN ISO 2560 (group 0), named by their strength class.
+        /// </summary>
         internal static void LoadDataBase()
         {
+            var group = new WeldMaterialGroup { Code = "EN ISO 2560" };
+            group.Materials = new[] { "E35", "E38", "E42", "E46", "E50" }.Select(n => new WeldMaterial(n) { DataBase = group }).ToArray();
+            db = new[] { group };
         }
 
         public static WeldMaterialGroup[] Groups
