@@ -170,7 +170,7 @@ namespace Tests
             Assert.Equal(-1, columns[0].IdNum);
         }
 
-        // A new structure has its axes, base story and the G and Q load cases. Three axes added
+        // A new structure has its axes, base story and the DEAD and LIVE load cases. Three axes added
         // out of order are sorted and named A, B, C from west to east; two stories are sorted by
         // level. The error check finds the member of zero length (which it deletes) and the one
         // without a section.
@@ -178,7 +178,7 @@ namespace Tests
         public void NewStructureDefaultsGridsAndErrorCheck()
         {
             var structure = new Structure();
-            Assert.Equal(new[] { "G", "Q" }, structure.LoadManager.LoadCases.Select(c => c.Name));
+            Assert.Equal(new[] { "DEAD", "LIVE" }, structure.LoadManager.LoadCases.Select(c => c.Name));
             Assert.Single(structure.AksSystem.Stories);
 
             var grids = structure.AksSystem;

@@ -385,10 +385,10 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         void SetDefaultLoadCases()
         {
-            // G: the dead load with the self weight of the members (downwards); Q: the live load.
-            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("G") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, SelfWeightFactor = 1 };
+            // The dead load with the self weight of the members (downwards), and the live load.
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("DEAD") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
-            var live = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("Q") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live };
+            var live = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("LIVE") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false };
             LoadManager.AddLoadCase(dead, live);
         }
 

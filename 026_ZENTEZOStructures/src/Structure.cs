@@ -1,6 +1,8 @@
 using ZENTEZO.FiniteElements.SectionCuts;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.FiniteElements.Options;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.Structures.Connections;
@@ -979,14 +981,13 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FeStructure GetFiniteElementStructure(bool applyautosplit, bool isdeleexternalcase = true, bool connectsurfacemesh = true)
 		{
-
-			FeStructure result;
-			result = this.LastFEyapı;
+			// A new finite-element model of the structure, kept as the last one for the results.
+			FeStructure result = new FeStructureCreater(this).CreateFeStructure(isdeleexternalcase, connectsurfacemesh);
+			this.LastFEyapı = result;
 			// The buckling flag is refreshed on every call, so the returned model always reflects
 			// the current IsSolveBuckling value.
 			result.IsSolveBuckling = this.IsSolveBuckling;
 			return result;
-
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1077,12 +1078,12 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnalysisOption CreateFeAnalysisOption()
 		{
-
+			// The analysis settings of the model's design parameters (the modal solver).
 			AnalysisOption result;
 			result = new AnalysisOption();
-
+			if (DesingLoadParameter != null)
+			    result.ModalMethod = DesingLoadParameter.ModalMethod;
 			return result;
-
 		}
 	}
 }

@@ -85,9 +85,10 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     [ReadOnly(true), Localizable(true)] public float Ss { get; set; }
 
-    [Localizable(true)] public float tf { get; set; }
+    // The base section's flange and web thickness are these sizes.
+    [Localizable(true)] public float tf { get => (float)tfs; set => tfs = value; }
 
-    [Localizable(true)] public float tw { get; set; }
+    [Localizable(true)] public float tw { get => (float)WebThickness; set => WebThickness = value; }
 
     [Localizable(true)] public float fs { get; set; }
 
