@@ -72,11 +72,11 @@ namespace ZENTEZO.Structures.Updaters
                     // Only elements are passed on; groups found so far are not traced further.
                     UpdateStack st = FindStructureNotLoopWithUpdateRequiredObjects(
                         stack.Elements.OfType<StructureBaseElement>().ToArray());
-                    if (st.Elements.Length > 0 || st.Groups.Length > 0)
-                    {
-                        stack.Add(st);
+                    // Another pass only when this one found objects not yet in the stack.
+                    int count = stack.Count;
+                    stack.Add(st);
+                    if (stack.Count > count)
                         continue;
-                    }
                 }
                 break;
             }
