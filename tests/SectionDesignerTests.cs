@@ -2,6 +2,7 @@ using System;
 using SectionDesigner.Calculater;
 using Xunit;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace Tests
@@ -62,6 +63,19 @@ namespace Tests
             Assert.Equal(1800044 + 1065789, p.I1, 1.0);
             Assert.Equal(1800044 - 1065789, p.I2, 1.0);
             Assert.Equal(Math.PI / 4, p.PrincipalAngle, 1e-6);
+        }
+
+        // IPE 300 from the section catalogue has its table values: A 53.81 cm², Iy 8356 cm⁴,
+        // Iz 603.8 cm⁴, Wpl,y 628.4 cm³, It 20.12 cm⁴ (in mm).
+        [Fact]
+        public void CatalogueGivesTheTableValuesOfIpe300()
+        {
+            var ipe = SectionDataBase.Getsection<ArcelorSection>("Flange", "IPE300");
+            Assert.Equal(5381, ipe.Area, 1.0);
+            Assert.Equal(8356e4, ipe.MomentOfInertiaY, 1e4);
+            Assert.Equal(603.8e4, ipe.MomentOfInertiaZ, 1e3);
+            Assert.Equal(628.4e3, ipe.PlasticModulusY, 1e2);
+            Assert.Equal(20.12e4, ipe.TorsionConstant, 1e2);
         }
     }
 }
