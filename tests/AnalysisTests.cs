@@ -8,6 +8,7 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -136,6 +137,30 @@ namespace Tests
             double expected = Math.PI * Math.PI * E * 1.42e-6 / (4 * 4) / 100000;
             // Four members give the Euler load to 0.1%.
             Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 1e-3);
+        }
+
+        // The two-storey frame under a ground acceleration of 1 m/s² along X held for 2 s, without
+        // damping: solved on the whole structure (Newmark) and on all its modes, the top storey
+        // moves the same at every step.
+        [Fact]
+        public void TwoStoreyFrameTimeHistoryDirectAndModalAgree()
+        {
+            var structure = TwoStoreyFrame(out _);
+            var fe = structure.GetFiniteElementStructure();
+            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var record = new TimeHistoryFunction { times = new[] { 0f, 2f }, Acceleration = new[] { 1.0, 1.0 }, Direction = AccelerationDir.X };
+            var direct = new LoadCaseTimeHistory { Name = "TH", Function = record, DampingRatio = 0 };
+            var modal = new LoadCaseTimeHistory { Name = "THM", Function = record, DampingRatio = 0, ModalCase = new LoadCaseModal { Name = "MODAL" } };
+
+            new Solver(fe).SolveTimeHistory(new[] { direct, modal });
+
+            var top = fe.FindNode(new Vector3d(6, 0, 7));
+            Assert.Equal(201, direct.Results.Length);
+            var directx = direct.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
+            var modalx = modal.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
+            Assert.True(directx.Max(Math.Abs) > 1e-4);
+            for (int i = 0; i < directx.Length; i++)
+                Assert.Equal(directx[i], modalx[i], 9);
         }
     }
 }

@@ -253,6 +253,29 @@ namespace ZENTEZO.FiniteElements.Solvers
             StaticSolver.SolveLinearStatic(unsolved);
             LinearBucklingsolver.SolveBuckling(yapı, StiffnessMatrix, buckcases);
         }
+        /// <summary>
+        /// Time histories of ground motions: on the whole structure (Newmark, Rayleigh damping) or
+        /// on the modes of the case's modal case; one result for each time step.
+        /// </summary>
+        public void SolveTimeHistory(LoadCaseTimeHistory[] cases)
+        {
+            CreateSolverAndStifness();
+            setmass(null);
+            foreach (var history in cases)
+            {
+                RaiseCallBack("Zaman tanım alanı: " + history.Name);
+                double[][] steps;
+                if (history.ModalCase != null)
+                {
+                    if (history.ModalCase.Results == null) SolveModal(new[] { history.ModalCase });
+                    steps = new TimeHistoryModalSolver(yapı, StiffnessMatrix, yapı.MassMatrix, history.ModalCase) { Function = history.Function, Damping = history.DampingRatio, TimeStep = history.TimeStep }.Solve();
+                }
+                else
+                    steps = new TimeHistoryDirectSolver(yapı, StiffnessMatrix, yapı.MassMatrix, history).Solve(history.Function, dt: history.TimeStep);
+                history.Results = steps.Select((d, i) => new TimeHistoryResult(d) { Name = history.Name + " " + (i * history.TimeStep).ToString("0.###") }).ToArray();
+            }
+        }
+
         private SparseMatrix SetBucklingMatrix(LoadCombination loadcase)
         {
             return Assemble(yapı.GetElementsAll(), bilinmeyensayısı, e => e.GetGeometricMatris(loadcase));

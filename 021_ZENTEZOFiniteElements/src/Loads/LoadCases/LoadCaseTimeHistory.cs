@@ -32,5 +32,21 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// One result for each time step.
         /// </summary>
         public TimeHistoryResult[] Results { get; set; }
+
+        public override string Name { get; set; }
+
+        /// <summary>
+        /// The ground motion (acceleration record and its direction).
+        /// </summary>
+        public Solvers.TimeHistory.TimeHistoryFunction Function { get; set; }
+
+        public float TimeStep { get; set; } = 0.01f;
+
+        public double DampingRatio { get; set; } = 0.05;
+
+        /// <summary>
+        /// With a modal case the motion is solved on its modes, else on the whole structure.
+        /// </summary>
+        public LoadCaseModal ModalCase { get; set; }
     }
 }

@@ -16,6 +16,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public TimeHistoryResult(double[] displacement)
         {
+            Displacementvector = displacement;
         }
 
         /// <summary>
@@ -24,11 +25,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public override string Groupname { get { return "History"; } }
 
         /// <summary>
-        /// Always returns null for the indexed request.
+        /// The step's displacements at the given degrees of freedom.
         /// </summary>
         public override Numerics.LinearAlgebra.Vector GetDisplacment(int[] displacementindex)
         {
-            return null;
+            return base.GetDisplacment(displacementindex);
         }
 
         public override double[] GetDisplacment()

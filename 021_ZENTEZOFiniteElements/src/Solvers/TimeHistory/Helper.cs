@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using System.Collections.Concurrent;
 using ZENTEZO.MKL;
@@ -15,7 +16,8 @@ namespace ZENTEZO.FiniteElements.Solvers.TimeHistory
         /// </summary>
         public static double[] MakeDaigonalMatrix(SparseMatrix matrix, LoadCaseModal modalresult)
         {
-            return null;
+            // φᵀ K φ of each mode (ω² for modes with φᵀ M φ = 1).
+            return modalresult.Results.Select(r => r.e_vectors.Zip(matrix * r.e_vectors, (a, b) => a * b).Sum()).ToArray();
         }
         /// <summary>
         /// Reorders values from largest to smallest according to the modal ordering.
