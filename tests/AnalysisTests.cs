@@ -162,5 +162,33 @@ namespace Tests
             for (int i = 0; i < directx.Length; i++)
                 Assert.Equal(directx[i], modalx[i], 9);
         }
+
+        // The two-storey frame under a flat spectrum of 2 m/s² along X: the base shear of the
+        // dominant mode (the reactions, from the element stiffness) is its effective mass times the
+        // spectral value, the effective mass being its mass ratio times the mass that moves along
+        // X: the beams, 156/420 of the ground storey's columns, the upper columns, and the beam loads.
+        [Fact]
+        public void TwoStoreyFrameResponseSpectrum()
+        {
+            var structure = TwoStoreyFrame(out _);
+            var fe = structure.GetFiniteElementStructure();
+            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var modal = new LoadCaseModal { Name = "MODAL" };
+            var spectrum = new LoadCaseResponseSpectrum(modal, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.SRSS, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            double m = 77000 / 9.81 * Area;
+            double total = 2 * m * 6 + 2 * 156 / 420.0 * m * 3.5 + 2 * m * 3.5 + 2 * 20000 * 6 / 9.81;
+            var dominant = modal.Results.OrderByDescending(r => r.MassRatioX).First();
+            var shear = new[] { 0.0, 6 }.Sum(x => fe.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(spectrum.SignLoad)[0]);
+            Assert.Equal(dominant.MassRatioX * total * 2, Math.Abs(shear), 3);
+
+            // The column's peak forces are the modes' combined (SRSS), with the dominant mode's signs.
+            var column = fe.FindFrame(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3.5));
+            var peak = column.GetResult(spectrum).CalculateForceAtRelativeDistance(0);
+            var modes = spectrum.ModeResponses.Select(r => column.GetResult(r).CalculateForceAtRelativeDistance(0)[4]).ToArray();
+            Assert.Equal(Math.Sqrt(modes.Sum(v => v * v)), Math.Abs(peak[4]), 6);
+        }
     }
 }

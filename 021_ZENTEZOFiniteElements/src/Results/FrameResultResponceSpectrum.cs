@@ -10,63 +10,63 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.FiniteElements.Results
 {
     /// <summary>
-    /// Response-spectrum frame result. Each force component is the larger absolute value of two
-    /// static results, so the forces it returns are never negative.
+    /// Response-spectrum frame result: each force and displacement component is the combination
+    /// (CQC, SRSS...) of the frame's results under the spectrum's modal responses; a peak, never
+    /// negative, unless the sign of the dominant mode's result is given to it
+    /// (BirinciModİşaretiniUygula).
     /// </summary>
     public class FrameResultResponceSpectrum : FrameResult
     {
         private FrameResult[] frameresults;
         private FrameResult displacementresult;
         private FrameResult MainSingResult;
+        private readonly LoadCaseResponseSpectrum spectrum;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal FrameResultResponceSpectrum(FrameFE frame, LoadCaseResponseSpectrum loadcase)
+            : base(null, frame)
         {
-            // Slot 0 must hold the control load case and slot 1 the first single mode's control
-            // case. Every force method reads them in that order.
-            frameresults = new FrameResultStatic[2];
-            frameresults[0] = frame.FrameResultStatic(loadcase.SignLoad);
-            frameresults[1] = frame.FrameResultStatic(loadcase.CalculateSingleMode(1).SignLoad);
-            // Static result of the first single mode itself, kept apart from the two compared
-            // results.
-            MainSingResult = frame.FrameResultStatic(loadcase.CalculateSingleMode(1));
-            // Displacements use this static result and not the absolute-value envelope applied to
-            // forces.
-            displacementresult = frame.FrameResultStatic(loadcase.eşdeğerdepremload);
+            spectrum = loadcase;
+            // One static result per modal response; the dominant mode's gives the signs.
+            frameresults = loadcase.ModeResponses.Select(m => (FrameResult)frame.FrameResultStatic(m)).ToArray();
+            MainSingResult = loadcase.SignLoad == null ? null : frame.FrameResultStatic(loadcase.SignLoad);
+            displacementresult = MainSingResult;
             CalculateResult();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalculateResult()
         {
+            // The end forces and displacements, combined.
+            StartEndForce = Combine(frameresults.Select(r => r.StartEndForce).ToArray(), MainSingResult?.StartEndForce);
+            EndEndForce = Combine(frameresults.Select(r => r.EndEndForce).ToArray(), MainSingResult?.EndEndForce);
+            StartEndDisp = Combine(frameresults.Select(r => r.StartEndDisp).ToArray(), MainSingResult?.StartEndDisp);
+            EndEndDisp = Combine(frameresults.Select(r => r.EndEndDisp).ToArray(), MainSingResult?.EndEndDisp);
+        }
+
+        /// <summary>
+        /// The modes' values combined component by component, with the control's signs when asked.
+        /// </summary>
+        private Vector Combine(Vector[] values, Vector control)
+        {
+            var result = new double[values[0].Count];
+            spectrum.Combine(values.Select(v => v.Data).ToArray(), spectrum.GetCqckatsayı(), null, result, 0);
+            var vector = new Vector(result);
+            if (control != null && spectrum.BirinciModİşaretiniUygula)
+                Isaretayarla(control, vector);
+            return vector;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector CalculateForceAtRelativeDistance(double relativedistance)
         {
-            // Fixed at 12 components. Both static vectors must have at least 12 entries or the
-            // indexing below fails.
-            Vector result = new Vector() { Length = 12 };
-            FrameResultStatic ctrlstatic = frameresults[0] as FrameResultStatic;
-            FrameResultStatic singstatic = frameresults[1] as FrameResultStatic;
-            Vector ctrlv = ctrlstatic.CalculateForceAtRelativeDistance(relativedistance);
-            Vector singv = singstatic.CalculateForceAtRelativeDistance(relativedistance);
-
-            // Runs on both vectors before the absolute values are taken.
-            Isaretayarla(ctrlv, singv);
-
-            for (int i = 0; i < result.Length; i++)
-            {
-                // For example, control -3.0 and single mode 2.0 give 3.0. The sign of the larger
-                // value is not kept.
-                result[i] = Math.Max(Math.Abs(ctrlv[i]), Math.Abs(singv[i]));
-            }
-            return result;
+            return Combine(frameresults.Select(r => r.CalculateForceAtRelativeDistance(relativedistance)).ToArray(), MainSingResult?.CalculateForceAtRelativeDistance(relativedistance));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CalculateForceAtRelativeDistance(double relativedistance, Numerics.LinearAlgebra.Vector res)
         {
+            CalculateForceAtRelativeDistance(relativedistance).CopyTo(res, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector CalculteDisplacementAtRelativeDistance(double relativedistance, DisplacementType type)
         {
-            return displacementresult.CalculteDisplacementAtRelativeDistance(relativedistance, type);
+            return Combine(frameresults.Select(r => r.CalculteDisplacementAtRelativeDistance(relativedistance, type)).ToArray(), displacementresult?.CalculteDisplacementAtRelativeDistance(relativedistance, type));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,77 +90,40 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector[] CalculateDisplacementsAtMultiPoint(int bölümsaysı, out double[] relativedistances, DisplacementType type)
         {
-            return displacementresult.CalculateDisplacementsAtMultiPoint(bölümsaysı, out relativedistances, type);
+            relativedistances = Enumerable.Range(0, bölümsaysı).Select(i => bölümsaysı == 1 ? 0 : (double)i / (bölümsaysı - 1)).ToArray();
+            return relativedistances.Select(d => CalculteDisplacementAtRelativeDistance(d, type)).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector[] CalculateForcesMultiPoint(double relativeadım, out double[] relativedistances)
         {
-            double[] ctrlrelativedistances;
-            // Both results are sampled with the same step. The loop below expects the single-mode
-            // result to have at least as many points as the control result.
-            Vector[] ctrlvectors = (frameresults[0] as FrameResultStatic).CalculateForcesMultiPoint(relativeadım, out ctrlrelativedistances);
-
-            double[] singrelativedistances;
-            Vector[] singvectors = (frameresults[1] as FrameResultStatic).CalculateForcesMultiPoint(relativeadım, out singrelativedistances);
-            Isaretayarla(ctrlvectors, singvectors);
-
-            // The number of points follows the control result.
-            Vector[] result = new Vector[ctrlrelativedistances.Length];
-
-            for (int i = 0; i < result.Length; i++)
-            {
-                int count = 12;
-                Vector reslocal = new Vector(count);
-                for (int j = 0; j < count; j++)
-                {
-                    reslocal[j] = Math.Max(Math.Abs(ctrlvectors[i][j]), Math.Abs(singvectors[i][j]));
-                }
-
-                result[i] = reslocal;
-            }
-            // The distances returned are the control result's.
-            relativedistances = ctrlrelativedistances;
-
-            return result;
+            // A step of 0.25 gives 5 points: 0, 0.25, 0.5, 0.75 and 1.
+            int count = relativeadım <= 0 ? 1 : (int)Math.Floor(1 / relativeadım) + 1;
+            relativedistances = Enumerable.Range(0, count).Select(i => count == 1 ? 0 : (double)i / (count - 1)).ToArray();
+            return CalculateForcesMultiPoint(relativedistances);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector[] CalculateForcesMultiPoint(double[] relativedistances)
         {
-            // Both results are sampled at the same given distances, so the points match index by
-            // index.
-            Vector[] ctrlvectors = (frameresults[0] as FrameResultStatic).CalculateForcesMultiPoint(relativedistances);
-            Vector[] singvectors = (frameresults[1] as FrameResultStatic).CalculateForcesMultiPoint(relativedistances);
-            Isaretayarla(ctrlvectors, singvectors);
-
-            Vector[] result = new Vector[ctrlvectors.Length];
-
-            for (int i = 0; i < result.Length; i++)
-            {
-                int count = 12;
-                Vector reslocal = new Vector(count);
-                for (int j = 0; j < count; j++)
-                {
-                    var first = ctrlvectors[i][j];
-                    var second = singvectors[i][j];
-                    reslocal[j] = Math.Max(Math.Abs(first), Math.Abs(second));
-                }
-
-                result[i] = reslocal;
-            }
-            return result;
+            return relativedistances.Select(CalculateForceAtRelativeDistance).ToArray();
         }
 
+        /// <summary>
+        /// Each value keeps its size and takes the sign of its control value (zero counts as
+        /// positive).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Isaretayarla(Vector controldata, Vector singdata)
         {
+            singdata.SignAdjust(controldata, singdata.Count, 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Isaretayarla(Vector[] controldata, Vector[] singdata)
         {
+            for (int i = 0; i < singdata.Length; i++) Isaretayarla(controldata[i], singdata[i]);
         }
     }
 }

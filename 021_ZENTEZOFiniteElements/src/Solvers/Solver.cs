@@ -276,6 +276,23 @@ namespace ZENTEZO.FiniteElements.Solvers
             }
         }
 
+        /// <summary>
+        /// Response spectrum cases: their modal cases solved when they are not yet, then the
+        /// modes' responses to the spectrum combined.
+        /// </summary>
+        public void SolveResponseSpectrum(LoadCaseResponseSpectrum[] cases)
+        {
+            CreateSolverAndStifness();
+            var modals = cases.Select(c => c.ModalCase).Where(m => m != null && m.Results == null).Distinct().ToArray();
+            if (modals.Length > 0) SolveModal(modals);
+            setmass(null);
+            foreach (var spectrum in cases)
+            {
+                RaiseCallBack("Spektrum: " + spectrum.Name);
+                spectrum.CalculateLoadVector(yapı, yapı.GetElementsAll(), null, null);
+            }
+        }
+
         private SparseMatrix SetBucklingMatrix(LoadCombination loadcase)
         {
             return Assemble(yapı.GetElementsAll(), bilinmeyensayısı, e => e.GetGeometricMatris(loadcase));

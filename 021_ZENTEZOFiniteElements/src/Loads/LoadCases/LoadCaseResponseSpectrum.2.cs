@@ -14,6 +14,33 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public LoadCase SignLoad;
 
         /// <summary>
+        /// The design spectrum: spectral acceleration (m/s²) at each period (s), read between them
+        /// straight and beyond them at the end values.
+        /// </summary>
+        public double[] SpectrumPeriods { get; set; }
+
+        public double[] SpectrumAccelerations { get; set; }
+
+        public double GetSpectralAcceleration(double period)
+        {
+            int last = SpectrumPeriods.Length - 1;
+            if (period <= SpectrumPeriods[0]) return SpectrumAccelerations[0];
+            if (period >= SpectrumPeriods[last]) return SpectrumAccelerations[last];
+            int i = 1;
+            while (SpectrumPeriods[i] < period) i++;
+            double t = (period - SpectrumPeriods[i - 1]) / (SpectrumPeriods[i] - SpectrumPeriods[i - 1]);
+            return SpectrumAccelerations[i - 1] + (SpectrumAccelerations[i] - SpectrumAccelerations[i - 1]) * t;
+        }
+
+        /// <summary>
+        /// The responses of the modes to the spectrum (CalculateLoadVector); the sign load is the
+        /// dominant one.
+        /// </summary>
+        public LoadCase[] ModeResponses { get; private set; }
+
+        double[] modeomegas;
+
+        /// <summary>
         /// refrence to modal analys case
         /// </summary>
         LoadCaseModal modalcase;
@@ -90,7 +117,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         {
             // Damping defaults to 0.05 and is stored in the inherited Sönümoranı field.
             modalcase = loadcasemodal;
+            ModalCase = loadcasemodal;
             Direction = direction;
+            SpectrumDirection = (SpectrumDirection)(int)direction;
             Sönümoranı = sönümoranı;
         }
 
@@ -154,48 +183,28 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// </summary>
         public void Combine(double[][] values, double[][] cqcfactors, double[] buffer, double[] results, int resultstartindex)
         {
-            switch (CombinationType)
+            // Each component of the modes' values (values[mode][component]) combined: CQC with the modes'
+            // correlation factors, ABS as the sum of the sizes, SRSS (and RMS) as the root of the sum of
+            // squares.
+            int count = values[0].Length;
+            for (int i = 0; i < count; i++)
             {
-                case ModeCombinationType.CQC:
-                    {
-                        for (int i = 0; i < 12; i++)
-                        {
-                            var hassum = values[0][i] * values[0][i];
-                            for (int j = 1; j < values.Length; j++)
-                            {
-                                var temp = 0;
-                                var localvalue = values[j][i] * values[j][i];
-                                hassum += cqcfactors[temp][j - 1] * localvalue;
-                                for (int s = j + 1; s < values.Length; s++) hassum += cqcfactors[temp++][s - 1] * (values[j][i] * values[s][i]);
-                            }
-                            results[resultstartindex + i] = Math.Sqrt(Math.Abs(hassum));
-                        }
-                    }
-                    break;
-                case ModeCombinationType.RMS:
-                    {
+                double sum = 0;
+                switch (CombinationType)
+                {
+                    case ModeCombinationType.CQC:
+                        for (int a = 0; a < values.Length; a++)
+                            for (int b = 0; b < values.Length; b++)
+                                sum += cqcfactors[a][b] * values[a][i] * values[b][i];
+                        results[resultstartindex + i] = Math.Sqrt(Math.Abs(sum));
                         break;
-                    }
-                case ModeCombinationType.ABS:
-
-                    break;
-                case ModeCombinationType.SRSS:
-                default:
-                    {
-
-
-                        // SRSS per component: if two modes give 3 and 4 at component i, the result
-                        // is 5.
-                        for (int i = 0; i < 12; i++)
-                        {
-                            var hassum = 0.0;
-
-                            for (int j = 0; j < values.Length; j++) hassum += values[j][i] * values[j][i];
-                            results[resultstartindex + i] = Math.Sqrt(Math.Abs(hassum));
-                        }
-                    }
-                    break;
-
+                    case ModeCombinationType.ABS:
+                        results[resultstartindex + i] = values.Sum(v => Math.Abs(v[i]));
+                        break;
+                    default:
+                        results[resultstartindex + i] = Math.Sqrt(values.Sum(v => v[i] * v[i]));
+                        break;
+                }
             }
         }
 
@@ -214,6 +223,35 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public override void CalculateLoadVector(FeStructure yapı, FiniteElement[] elements, LoadCaseBase stateparent, double[] finalresults)
         {
+            // The response of each mode (up to MassEffectiveMode, all when 0) to the spectrum in the case's
+            // direction: u = Γ Sa(T) / ω² · φ, Γ = φᵀ M r / φᵀ M φ; the peak displacements are the modes'
+            // combined, with the signs of the dominant mode (the largest effective mass).
+            var modal = ModalCase ?? modalcase;
+            if (modal?.Results == null) { ClearResults(); return; }
+            var M = yapı.MassMatrix;
+            var mr = M * yapı.FreedomInfo.Select(f => (int)f == (int)SpectrumDirection ? 1.0 : 0).ToArray();
+            var modes = MassEffectiveMode > 0 ? modal.Results.Take(MassEffectiveMode).ToArray() : modal.Results;
+            var responses = new LoadCase[modes.Length];
+            modeomegas = modes.Select(m => m.AngularFrequency).ToArray();
+            double dominant = -1;
+            for (int j = 0; j < modes.Length; j++)
+            {
+                var phi = modes[j].e_vectors;
+                double l = phi.Zip(mr, (a, b) => a * b).Sum(), m = phi.Zip(M * phi, (a, b) => a * b).Sum();
+                double gamma = l / m, w = modes[j].AngularFrequency;
+                var response = (ModalCaseResult)modes[j].CreateCopy();
+                response.Name = Name + " " + modes[j].Name;
+                response.e_vectors = phi.Select(x => x * gamma * GetSpectralAcceleration(modes[j].Period) / (w * w)).ToArray();
+                responses[j] = response;
+                if (l * l / m > dominant) { dominant = l * l / m; SignLoad = response; }
+            }
+            ModeResponses = responses;
+            var combined = new double[yapı.bilinmeyensayısı];
+            Combine(responses.Select(r => r.GetDisplacment()).ToArray(), GetCqckatsayı(), null, combined, 0);
+            if (BirinciModİşaretiniUygula)
+                Isaretayarla(new Numerics.LinearAlgebra.Vector(SignLoad.GetDisplacment()), new Numerics.LinearAlgebra.Vector { Data = combined }, combined.Length);
+            SetDisplacement(combined);
+            if (finalresults != null) Array.Copy(combined, finalresults, Math.Min(combined.Length, finalresults.Length));
         }
 
 
@@ -222,6 +260,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         public void ClearResults()
         {
+            ModeResponses = null;
+            SignLoad = null;
+            SetDisplacement(null);
         }
 
         /// <summary>
@@ -230,19 +271,20 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// </summary>
         public double[][] GetCqckatsayı()
         {
-            var result = new double[modalcase.Results.Length][];
-            for (int i = 0; i < modalcase.Results.Length; i++)
+            // CQC correlation of each pair of modes with the case's damping ratio ξ (r = ωj / ωi):
+            // ρ = 8ξ² (1 + r) r^1.5 / ((1 - r²)² + 4ξ² r (1 + r)²); 1 for a mode with itself.
+            int n = modeomegas?.Length ?? 0;
+            double ksi = SönümOranı;
+            var result = new double[n][];
+            for (int i = 0; i < n; i++)
             {
-                result[i] = new double[modalcase.Results.Length];
-                for (int j = 0; j < modalcase.Results.Length; j++)
+                result[i] = new double[n];
+                for (int j = 0; j < n; j++)
                 {
-                    if (i == j) continue;
-
-                    result[i][j] = 1;
-
+                    double r = modeomegas[j] / modeomegas[i];
+                    result[i][j] = i == j ? 1 : 8 * ksi * ksi * (1 + r) * Math.Pow(r, 1.5) / ((1 - r * r) * (1 - r * r) + 4 * ksi * ksi * r * (1 + r) * (1 + r));
                 }
             }
-
             return result;
         }
 

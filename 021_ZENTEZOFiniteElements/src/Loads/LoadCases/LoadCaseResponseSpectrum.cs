@@ -72,87 +72,20 @@ public LoadCaseResponseSpectrum(double[,] Roij, LoadCaseModal modalcase, bool bi
         [MethodImpl(MethodImplOptions.NoInlining)]
 public override Numerics.LinearAlgebra.Vector GetDisplacment(int[] displacementindex)
         {
-            // Writes a console line on every call.
-            Console.WriteLine("responsespectrumda displacment hesap unutma" + Groupname);
-            // Loads must be set. An empty array gives an empty result.
-            var n = Loads.Length;
-            var veri = new Numerics.LinearAlgebra.Vector[n];
-            for (int i = 0; i < n; i++)
-            {
-                var PureSpecPeakResponse = Loads[i].GetDisplacment(displacementindex);
-                veri[i] = PureSpecPeakResponse;
-            }
-            var C = new Vector(n);
-            for (int i = 0; i < n; i++)
-            {
-                PureSpecPeakResponse PureSpec = new PureSpecPeakResponse(Loads[i], this);
-
-                var CxV = PureSpec.GetModCombinationCoefficent();
-                C[i] = CxV.Item1;
-            }
-
-            //with mass matrix : SPEKTRAL ANALİZ FORMULASYONU 
-
-            var f = new Vector(n, 0);
-            // The result has one entry per load, not per DOF: f[i] = C[i]·Σj veri[j][i]. With C =
-            // [0.5, 2], veri[0] starting [1, 3] and veri[1] starting [2, 4], f = [1.5, 14].
-            for (int i = 0; i < n; i++)
-                for (int j = 0; j < n; j++)
-                {
-                    f[i] = f[i] + C[i] * veri[j][i];
-                }
-
-
-            return f;
+            // The combined peak displacements (CalculateLoadVector) at the given degrees of freedom.
+            return base.GetDisplacment(displacementindex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis=true, int dispstartindex=0)
         {
-            var n = Loads.Length;
-
-            // dispstartindex is not passed on, so each load writes into the same disp vector at
-            // its own default start, in load order.
-            for (int i = 0; i < n; i++)
-            {
-                Loads[i].GetDisplacment(element, displacementindex, disp, usestagedanalysis);
-            }
+            base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 public override double[] GetDisplacment()
         {
-            Console.WriteLine("responsespectrumda displacment hesap unutma " + Groupname);
-
-            var n = Loads.Length;
-            var veri = new Numerics.LinearAlgebra.Vector[n];
-
-            for (int i = 0; i < n; i++)
-            {
-                var PureSpecPeakResponse = Loads[i].GetDisplacment();
-                veri[i] = Vector.Copy(new Vector(PureSpecPeakResponse));
-            }
-
-            var C = new Vector(n);
-            for (int i = 0; i < n; i++)
-            {
-                PureSpecPeakResponse PureSpec = new PureSpecPeakResponse(Loads[i], this);
-
-                var CxV = PureSpec.GetModCombinationCoefficent();
-                C[i] = CxV.Item1;
-            }
-
-            //with mass matrix : SPEKTRAL ANALİZ FORMULASYONU 
-
-            var f = new double[n * 6];
-            // f is sized n·6, but this loop fills only the first n entries, using the same rule as
-            // the Vector overload.
-            for (int i = 0; i < n; i++)
-                for (int j = 0; j < n; j++)
-                {
-                    f[i] = f[i] + C[i] * veri[j][i];
-                }
-            return f;
+            return base.GetDisplacment();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -63,23 +63,14 @@ private void Normalize()
         [MethodImpl(MethodImplOptions.NoInlining)]
 public override Vector GetDisplacment(int[] displacementindex)
         {
-            // Returns the whole mode shape, whatever displacementindex holds.
-            return new Vector(e_vectors.Length, e_vectors);
+            // The mode shape at the given degrees of freedom (0 at a restrained one, -1).
+            return base.GetDisplacment(displacementindex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex=0)
         {
-            // With displacementindex null, the element's global DOF numbers index e_vectors.
-            // Otherwise displacementindex[j] replaces them and must follow the element's DOF
-            // order. disp needs dispstartindex plus the element's DOF count entries.
-            var elementindex = element.GetDisplacementIndex();
-            for (int j = 0; j < elementindex.Length; j++)
-            {
-                var i = elementindex[j];
-                var dofindex = displacementindex == null ? i : displacementindex[j];
-                disp[dispstartindex + j] = e_vectors[dofindex];
-            }
+            base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
         }
 
         /// <summary>
