@@ -190,5 +190,28 @@ namespace Tests
             var modes = spectrum.ModeResponses.Select(r => column.GetResult(r).CalculateForceAtRelativeDistance(0)[4]).ToArray();
             Assert.Equal(Math.Sqrt(modes.Sum(v => v * v)), Math.Abs(peak[4]), 6);
         }
+
+        // Cantilever column 4 m high (four members) carrying 100 kN and pushed 1 kN along X at its
+        // head, solved with its second-order (P-delta) effect: the head moves the beam-column
+        // deflection H (tan kL - kL) / (P k), k = √(P / E I) (major axis).
+        [Fact]
+        public void CantileverColumnSecondOrderDeflection()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, true, true, true);
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 1000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveNonlinear(new LoadCase[] { dead });
+
+            double k = Math.Sqrt(100000 / (E * Iy));
+            double expected = 1000 * (Math.Tan(4 * k) - 4 * k) / (100000 * k);
+            Assert.Equal(expected, fe.FindNode(new Vector3d(0, 0, 4)).GetDisplacement(dead)[0], expected * 1e-3);
+        }
     }
 }

@@ -891,7 +891,13 @@ namespace ZENTEZO.FiniteElements
             // case gives its envelope of the modes.
             if (!sonuctut.TryGetValue(loadcase, out var result))
             {
-                result = loadcase is LoadCaseResponseSpectrum spectrum ? (FrameResult)new FrameResultResponceSpectrum(this, spectrum) : new Results.FrameResultStatic(this, loadcase);
+                // A combination other than a plain sum combines its cases' forces.
+    if (loadcase is LoadCaseResponseSpectrum spectrum)
+        result = new FrameResultResponceSpectrum(this, spectrum);
+    else if (loadcase is LoadCombination combination && (combination.Code != CombinationCodes.LinearAdd || System.Linq.Enumerable.Any(combination.LoadCases, c => c is LoadCaseResponseSpectrum)))
+        result = new FrameComboResult(this, combination);
+    else
+        result = new Results.FrameResultStatic(this, loadcase);
                 sonuctut[loadcase] = result;
             }
             return result;

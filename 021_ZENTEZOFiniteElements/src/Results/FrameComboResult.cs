@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements;
 using System;
 using System.Runtime.CompilerServices;
@@ -14,6 +15,7 @@ namespace ZENTEZO.FiniteElements.Results
     public partial class FrameComboResult : FrameResult
     {
         FrameResult[] results;
+        readonly LoadCombination combination;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal FrameComboResult(FrameFE frame, LoadCombination combination)
@@ -21,12 +23,12 @@ namespace ZENTEZO.FiniteElements.Results
         {
             // One slot per used load case; the index here lines up with scalefactors[i + 1] in the
             // scaled overloads below.
+            this.combination = combination;
             results = new FrameResult[combination.LoadCases.Length];
             for (int i = 0; i < combination.LoadCases.Length; i++)
             {
-                // Looks up the frame's own result for that load case, so every case in the
-                // combination must already have a result on this frame.
-                results[i] = frame.sonuctut[combination.LoadCases[i]];
+                // The frame's own result for that load case (made and kept when it has none).
+                results[i] = frame.GetResult(combination.LoadCases[i]);
             }
             createresult();
         }
@@ -34,6 +36,32 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createresult()
         {
+            // The forces of the cases at the frame's stations combined by the combination's rule (scaled
+            // and added, added as sizes, or the root of the sum of squares), kept as curves along the frame.
+            var distances = CreateRelativeDistancesForForces(0.1);
+            var scales = combination.LoadCasesScales;
+            var values = new double[6][];
+            for (int c = 0; c < 6; c++) values[c] = new double[distances.Length];
+            for (int i = 0; i < results.Length; i++)
+                for (int d = 0; d < distances.Length; d++)
+                {
+                    var force = results[i].CalculateForceAtRelativeDistance(distances[d]);
+                    for (int c = 0; c < 6; c++)
+                    {
+                        var v = scales[i] * force[c];
+                        values[c][d] += combination.Code == CombinationCodes.LinearAdd ? v : combination.Code == CombinationCodes.AbsoluteValueAdd ? Math.Abs(v) : v * v;
+                    }
+                }
+            if (combination.Code == CombinationCodes.SquareRootOfSumOfSquares)
+                foreach (var row in values)
+                    for (int d = 0; d < row.Length; d++) row[d] = Math.Sqrt(row[d]);
+            WorkingResultFx = new ResultCurve(distances, values[0]);
+            WorkingResultFY = new ResultCurve(distances, values[1]);
+            WorkingResultFz = new ResultCurve(distances, values[2]);
+            WorkingResultMx = new ResultCurve(distances, values[3]);
+            WorkingResultMy = new ResultCurve(distances, values[4]);
+            WorkingResultMz = new ResultCurve(distances, values[5]);
+            Owner = new FrameDeflection { Lenght = Frame.Length };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,7 +196,11 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal double[] CreateRelativeDistancesForForces(double yayılıloadmeshadım)
         {
-            return null;
+            // Stations a step apart along the frame, with the ends and the starts and ends of its loads.
+            int count = (int)Math.Round(1 / yayılıloadmeshadım);
+            var stations = Enumerable.Range(0, count + 1).Select(i => (double)i / count);
+            var loads = combination.LoadCases.SelectMany(c => Frame.GetLoadPieces(c)).SelectMany(p => new[] { p.Start, p.End }).Select(x => x / Frame.Length);
+            return stations.Concat(loads).Where(x => x >= 0 && x <= 1).Distinct().OrderBy(x => x).ToArray();
         }
 
         /// <summary>

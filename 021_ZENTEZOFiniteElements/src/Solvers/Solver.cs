@@ -151,6 +151,47 @@ namespace ZENTEZO.FiniteElements.Solvers
 
         public void SolveNonlinear(LoadCase[] cases)
         {
+            // Each static case with its second-order effects: the stiffness of every frame taken with the
+            // geometric stiffness of its present axial force, and tension-only frames (and those limited in
+            // compression in the case) left out while compressed, until the displacements settle.
+            CreateSolverAndStifness();
+            var elements = yapı.GetElementsAll();
+            foreach (var loadcase in cases.OfType<LoadCaseStatic>())
+            {
+                RaiseCallBack("Nonlineer: " + loadcase.Name);
+                var load = SetForceMatrix(new[] { loadcase }, elements)[0];
+                var displacement = new double[bilinmeyensayısı];
+                Pardiso tangent = null;
+                var solver = new NonlinearIterativeSolver
+                {
+                    updatestiffness = (u, s) =>
+                    {
+                        loadcase.SetDisplacement((double[])u.Clone());
+                        var rows = NewRows(bilinmeyensayısı);
+                        foreach (var element in elements)
+                        {
+                            var k = element.GetStiffnesMatrix(null, 1);
+                            if (element is FrameFE frame)
+                            {
+                                double axial = frame.GetAxialForce(loadcase);
+                                if (axial < 0 && (frame.OnlyTension || frame.CompressionLimitedCases.Contains(loadcase))) continue;
+                                k = k + frame.GetGeometricMatris(axial, loadcase);
+                            }
+                            InsertMatrix(k, rows, element.GetDisplacementIndex());
+                        }
+                        for (int i = 0; i < bilinmeyensayısı; i++)
+                            if (!rows[i].TryGetValue(i, out double d) || d == 0) rows[i][i] = 1;
+                        var matrix = ToSparse(rows);
+                        SetSpringStifness(matrix);
+                        tangent = new Pardiso(MatrixType.ComplexSymmetric, matrix, null);
+                    },
+                    SolveEquation = (rhs, s, result) => tangent.Solve(rhs, result),
+                };
+                if (!solver.Solve(displacement, load, new double[bilinmeyensayısı], new double[bilinmeyensayısı], out _, out double residual))
+                    throw new UserException("Nonlineer çözüm yakınsamadı: " + loadcase.Name + " (" + residual + ")");
+                loadcase.SetDisplacement(displacement);
+                if (!LoadCase.LoadCaseList.Contains(loadcase)) LoadCase.LoadCaseList.Add(loadcase);
+            }
         }
         public void SolveStagedConstructions()
         {

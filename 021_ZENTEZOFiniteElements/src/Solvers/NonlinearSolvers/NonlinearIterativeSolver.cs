@@ -87,6 +87,11 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
     {
 
         public double tolerance = 1e-6;
+
+        /// <summary>
+        /// Most iterations before the solution is given up.
+        /// </summary>
+        public int MaxIteration = 100;
         public Action<double[], NonlinearIterativeSolver> updatestiffness;
         public Action<double[], NonlinearIterativeSolver, double[]> SolveEquation;
         /// <summary>
@@ -94,16 +99,33 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
         /// </summary>
         public bool Solve(double[] globaldisplacement, double[] deltaload, double[] newton_forces, double[] newton_deltadisp, out int newtoniteration, out double residual, double maxerrorkat = 500)
         {
-
+            // Repeated until the displacements settle: the stiffness of the present displacements
+            // (updatestiffness), then the displacements it gives under the load (SolveEquation);
+            // residual is the change over the new displacements' size. A residual growing past
+            // maxerrorkat, or no settling within MaxIteration, fails.
             newtoniteration = -1;
             residual = 0;
-
-            return true;
+            for (int iteration = 1; iteration <= MaxIteration; iteration++)
+            {
+                newtoniteration = iteration;
+                updatestiffness(globaldisplacement, this);
+                SolveEquation(deltaload, this, newton_deltadisp);
+                findmaxindex(newton_deltadisp, out double size, out _);
+                for (int i = 0; i < newton_forces.Length; i++) newton_forces[i] = newton_deltadisp[i] - globaldisplacement[i];
+                findmaxindex(newton_forces, out double change, out _);
+                residual = size == 0 ? 0 : change / size;
+                Array.Copy(newton_deltadisp, globaldisplacement, globaldisplacement.Length);
+                if (residual < tolerance) return true;
+                if (residual > maxerrorkat) return false;
+            }
+            return false;
         }
         private void findmaxindex(double[] seri, out double absvalue, out int maxindex)
         {
             absvalue = 0;
             maxindex = 0;
+            for (int i = 0; i < seri.Length; i++)
+                if (Math.Abs(seri[i]) > absvalue) { absvalue = Math.Abs(seri[i]); maxindex = i; }
         }
     }
 
