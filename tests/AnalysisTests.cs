@@ -5,6 +5,7 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Solvers;
@@ -212,6 +213,35 @@ namespace Tests
             double k = Math.Sqrt(100000 / (E * Iy));
             double expected = 1000 * (Math.Tan(4 * k) - 4 * k) / (100000 * k);
             Assert.Equal(expected, fe.FindNode(new Vector3d(0, 0, 4)).GetDisplacement(dead)[0], expected * 1e-3);
+        }
+
+        // Staged construction: a 3 m column carrying 100 kN is built first, then a beam from its
+        // head to a pinned support. The head has sunk PL/EA by then, so the beam takes no force.
+        [Fact]
+        public void BeamBuiltAfterTheColumnShortenedTakesNoForce()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, true, false, false) };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var columnfe = fe.FindFrame(column.Start, column.End);
+            var beamfe = fe.FindFrame(beam.Start, beam.End);
+            var staged = new StagedConstructionLoad(dead, new[]
+            {
+                new ConstructionsGroup { Name = "1", FiniteElements = new FiniteElement[] { columnfe }, LoadTip = loadtype.Other },
+                new ConstructionsGroup { Name = "2", FiniteElements = new FiniteElement[] { beamfe }, LoadTip = loadtype.Other },
+            });
+            fe.LoadManager.Add(staged);
+
+            new Solver(fe).SolveStagedConstructions();
+
+            Assert.Equal(-100000 * 3 / (E * Area), fe.FindNode(column.End).GetDisplacement(staged)[2], 9);
+            Assert.Equal(0, beamfe.GetResult(staged).CalculateForceAtRelativeDistance(0)[4], 6);
+            Assert.Equal(-100000, columnfe.GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
         }
     }
 }

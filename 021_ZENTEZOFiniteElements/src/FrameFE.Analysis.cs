@@ -106,7 +106,8 @@ namespace ZENTEZO.FiniteElements
                     pieces.AddRange(GetLoadPieces(cases[i], scale * scales[i]));
                 return pieces;
             }
-            foreach (var load in Loadlist.Where(l => l.LoadPattern == loadcase))
+            var source = loadcase.LoadsOf(this);
+            foreach (var load in Loadlist.Where(l => source != null && l.LoadPattern == source))
             {
                 var piece = load.GetLocalPiece(this);
                 if (piece != null) pieces.Add(piece.Scale(scale));

@@ -866,7 +866,8 @@ namespace ZENTEZO.FiniteElements
             {
                 // Node1's six displacements, then Node2's (global; a restrained one, -1, is 0), turned
                 // into the element's local axes.
-                var vector = loadcase.GetDisplacment(GetDisplacementIndex());
+                var vector = new Vector(12);
+                loadcase.GetDisplacment(this, GetDisplacementIndex(), vector, usestagedanalysis);
                 return GetTransformationMatrix() * vector;
             }
         }

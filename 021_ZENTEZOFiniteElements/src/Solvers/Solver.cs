@@ -16,6 +16,7 @@ using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.FiniteElements.Solvers.NonlinearSolvers;
+using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
 using ZENTEZO.FiniteElements.Solvers;
 #pragma warning disable IDE1006
 namespace ZENTEZO.FiniteElements.Solvers
@@ -195,7 +196,14 @@ namespace ZENTEZO.FiniteElements.Solvers
         }
         public void SolveStagedConstructions()
         {
-            
+            // The staged cases of the model, each stage on the elements built by then.
+            CreateSolverAndStifness();
+            foreach (var staged in yapı.LoadManager.LoadCases.OfType<StagedConstructionLoad>())
+            {
+                RaiseCallBack("Aşamalı yapım: " + staged.Name);
+                new StagedConstructionSolver(staged, yapı).Solve();
+                if (!LoadCase.LoadCaseList.Contains(staged)) LoadCase.LoadCaseList.Add(staged);
+            }
         }
         /// <summary>
         /// The zero-pivot node number is null when no zero pivot is reported.

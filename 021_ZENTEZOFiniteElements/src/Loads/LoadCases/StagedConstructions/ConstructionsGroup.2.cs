@@ -53,81 +53,30 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
 
 
         /// <summary>
-        /// Returns null when the relevant case has no displacement yet. Otherwise the result has
-        /// six entries per model node, in node order.
+        /// Null while the stages are unsolved.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override Numerics.LinearAlgebra.Vector GetDisplacment(int[] displacementindex)
         {
-            var crg = GetRelevantCase();
-            var disp = crg.GetDisplacment();
-            if (disp == null)
-                return null;
-
-
-            // Six degrees of freedom per node: UX, UY, UZ, RX, RY, RZ. For example, 10 nodes give
-            // 60 entries.
-            var res = new Vector(ParentLoad.Model.NodesDic.Count * 6);
-
-            // Called with the caller's index map; the overload below uses the model's own map
-            // instead.
-            Eleman_displacemnt_kontrol(LoadElements, crg, disp, displacementindex);
-
-            return res;
+            // The displacements of the structure at the end of this stage.
+            return base.GetDisplacment(displacementindex);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override double[] GetDisplacment()
         {
-            var crg = GetRelevantCase();
-
-            var disp = crg.GetDisplacment();
-            if (disp == null)
-                return null;
-
-
-            // The model's map from node index to the first slot of that node's six degrees of
-            // freedom.
-            var displacementindex = ParentLoad.Model.DisplacmentIndex;
-
-
-            var res = new double[ParentLoad.Model.NodesDic.Count * 6];
-
-            Eleman_displacemnt_kontrol(LoadElements, crg, disp, displacementindex);
-
-            return res;
+            return base.GetDisplacment();
         }
 
         /// <summary>
-        /// Overwrites the six slots of each node of the element with StartDisplacement, but only
-        /// when the element's group is in Groups. Other entries of disp are left as they are.
+        /// The element's displacements at this stage, less those its nodes had when it was built.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void GetDisplacment(FiniteElement element, int[] displacementindex, Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
         {
-            // Looked up before the null check, so an element whose ObjectId is not in the
-            // dictionary throws even when disp is null.
-            var id = ParentLoad.Model.ObjectIdToFeNodeIdentity[element.ID];
-            if (disp == null)
-                return;
-
-            foreach (var eln in element.Nodes)
-            {
-                var index = ParentLoad.Model.NodesIndexDic[eln];
-
-                // A value of -1 marks a node with no degrees of freedom in the vector.
-                if (index != -1 && Groups.Contains(id.GroupIndex))
-                {
-                    // The slot is the node's start index minus dispstartindex. For example, a
-                    // start of 42 with an offset of 36 writes slots 6 through 11, so disp may hold
-                    // only part of the full vector.
-                    disp[displacementindex[index] - dispstartindex] = StartDisplacement[displacementindex[index] - dispstartindex];
-                    disp[displacementindex[index] - dispstartindex + 1] = StartDisplacement[displacementindex[index] - dispstartindex + 1];
-                    disp[displacementindex[index] - dispstartindex + 2] = StartDisplacement[displacementindex[index] - dispstartindex + 2];
-                    disp[displacementindex[index] - dispstartindex + 3] = StartDisplacement[displacementindex[index] - dispstartindex + 3];
-                    disp[displacementindex[index] - dispstartindex + 4] = StartDisplacement[displacementindex[index] - dispstartindex + 4];
-                    disp[displacementindex[index] - dispstartindex + 5] = StartDisplacement[displacementindex[index] - dispstartindex + 5];
-                }
-            }
+            // An element sees what its nodes moved from the stage it was built in to this one.
+            base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
+            if (usestagedanalysis && ParentLoad?.StageTotals != null)
+                ParentLoad.TakeOffBefore(element, displacementindex ?? element.GetDisplacementIndex(), disp, dispstartindex);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

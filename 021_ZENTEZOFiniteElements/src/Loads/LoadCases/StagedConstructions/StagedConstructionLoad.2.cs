@@ -97,13 +97,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void GetDisplacment(FiniteElement element, int[] displacementindex, Numerics.LinearAlgebra.Vector disp, bool usestagedanalysis = true, int dispstartindex = 0)
         {
-            //düzeltme yüklerini uygula
-            if (usestagedanalysis && DeflectionStageIndex != null)
-            {
-                var id = Model.ObjectIdToFeNodeIdentity[element.ID];
-                AşamaDüzeltmeYap(disp, id.Elementstage, displacementindex, dispstartindex);
-            }
+            // An element built at a later stage moves only by what came after it was built.
             base.GetDisplacment(element, displacementindex, disp, usestagedanalysis, dispstartindex);
+            if (usestagedanalysis && StageTotals != null)
+                TakeOffBefore(element, displacementindex ?? element.GetDisplacementIndex(), disp, dispstartindex);
         }
 
 

@@ -23,6 +23,10 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     /// <param name="groups">Group lardır dikkat edilmesi gereken konu group load caseler main load case ile aynı nodları kullanacaklardır</param>
     public StagedConstructionLoad(LoadCaseStatic mainload, ConstructionsGroup[] groups)
     {
+        MainLoad = mainload;
+        Groups = groups;
+        Name = mainload?.Name;
+        foreach (var group in groups) group.ParentLoad = this;
     }
 
     /// <summary>
@@ -42,11 +46,11 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
     }
 
     /// <summary>
-    /// Returns null, so callers that take the stage results must handle a null array.
+    /// One result per stage: the construction groups.
     /// </summary>
     public override LoadCase[] GetMultiResults()
     {
-      return null;
+        return Groups;
     }
 
   }

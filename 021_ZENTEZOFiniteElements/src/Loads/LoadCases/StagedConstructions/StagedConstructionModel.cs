@@ -75,3 +75,46 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
         }
     }
 }
+
+namespace ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions
+{
+    public partial class StagedConstructionLoad
+    {
+        /// <summary>
+        /// Displacements of the structure at the end of each stage, and the stage each element is
+        /// built in (StagedConstructionSolver).
+        /// </summary>
+        internal double[][] StageTotals;
+        internal Dictionary<FiniteElement, int> ElementStages = new Dictionary<FiniteElement, int>();
+
+        /// <summary>
+        /// Takes off the displacements the element's nodes had before the element's stage.
+        /// </summary>
+        internal void TakeOffBefore(FiniteElement element, int[] displacementindex, Vector disp, int dispstartindex)
+        {
+            if (!ElementStages.TryGetValue(element, out int stage) || stage == 0) return;
+            var before = StageTotals[stage - 1];
+            for (int i = 0; i < displacementindex.Length; i++)
+                if (displacementindex[i] >= 0) disp[dispstartindex + i] -= before[displacementindex[i]];
+        }
+
+        /// <summary>
+        /// The element's loads are those of the main case.
+        /// </summary>
+        internal override LoadCase LoadsOf(FiniteElement element)
+        {
+            return MainLoad;
+        }
+    }
+
+    public partial class ConstructionsGroup
+    {
+        /// <summary>
+        /// The main case's loads of an element built by this stage (none of a later one).
+        /// </summary>
+        internal override LoadCase LoadsOf(FiniteElement element)
+        {
+            return ParentLoad.ElementStages.TryGetValue(element, out int stage) && stage <= System.Array.IndexOf(ParentLoad.Groups, this) ? ParentLoad.MainLoad : null;
+        }
+    }
+}
