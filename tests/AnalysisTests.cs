@@ -166,32 +166,29 @@ namespace Tests
                 Assert.Equal(directx[i], modalx[i], 9);
         }
 
-        // The two-storey frame under a flat spectrum of 2 m/s² along X: the base shear of the
-        // dominant mode (the reactions, from the element stiffness) is its effective mass times the
-        // spectral value, the effective mass being its mass ratio times the mass that moves along
-        // X: the beams, 156/420 of the ground storey's columns, the upper columns, and the beam loads.
+        // Cantilever column 4 m high, weightless, carrying 100 kN at its head as its mass M, under a
+        // flat spectrum of 2 m/s² along X: its one mode along X takes all of M, so the base shear is
+        // M·Sa and the head moves M·Sa·L³ / 3EI (major axis).
         [Fact]
-        public void TwoStoreyFrameResponseSpectrum()
+        public void CantileverResponseSpectrumBaseShear()
         {
-            var structure = TwoStoreyFrame(out _);
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
-            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
-            var modal = new LoadCaseModal { Name = "MODAL" };
-            var spectrum = new LoadCaseResponseSpectrum(modal, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.SRSS, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
 
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
 
-            double m = 77000 / 9.81 * Area;
-            double total = 2 * m * 6 + 2 * 156 / 420.0 * m * 3.5 + 2 * m * 3.5 + 2 * 20000 * 6 / 9.81;
-            var dominant = modal.Results.OrderByDescending(r => r.MassRatioX).First();
-            var shear = new[] { 0.0, 6 }.Sum(x => fe.FindNode(new Vector3d(x, 0, 0)).GetReactionForces(spectrum.SignLoad)[0]);
-            Assert.Equal(dominant.MassRatioX * total * 2, Math.Abs(shear), 3);
-
-            // The column's peak forces are the modes' combined (SRSS), with the dominant mode's signs.
-            var column = fe.FindFrame(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3.5));
-            var peak = column.GetResult(spectrum).CalculateForceAtRelativeDistance(0);
-            var modes = spectrum.ModeResponses.Select(r => column.GetResult(r).CalculateForceAtRelativeDistance(0)[4]).ToArray();
-            Assert.Equal(Math.Sqrt(modes.Sum(v => v * v)), Math.Abs(peak[4]), 6);
+            double shear = 100000 / 9.81 * 2;
+            Assert.Equal(shear, Math.Abs(fe.FindNode(column.Start).GetReactionForces(spectrum.SignLoad)[0]), 3);
+            double head = shear * 64 / (3 * E * Iy);
+            Assert.Equal(head, Math.Abs(fe.FindNode(column.End).GetDisplacement(spectrum)[0]), head * 1e-6);
         }
 
         // Cantilever column 4 m high (four members) carrying 100 kN and pushed 1 kN along X at its

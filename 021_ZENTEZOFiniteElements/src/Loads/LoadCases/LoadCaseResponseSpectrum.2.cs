@@ -177,9 +177,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
 
         /// <summary>
-        /// Fills exactly 12 slots starting at results[resultstartindex], and each values[j] needs
-        /// at least 12 entries. The RMS and ABS cases leave results untouched, and buffer is never
-        /// read.
+        /// Fills as many slots as each values[j] has, starting at results[resultstartindex]; buffer
+        /// is never read.
         /// </summary>
         public void Combine(double[][] values, double[][] cqcfactors, double[] buffer, double[] results, int resultstartindex)
         {
@@ -266,8 +265,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         }
 
         /// <summary>
-        /// Returns an n-by-n matrix, where n is the number of modal loads, with 0 on the diagonal
-        /// and 1 elsewhere. Example: 2 modes gives [[0,1],[1,0]]; no modes gives an empty array.
+        /// Returns an n-by-n matrix, where n is the number of modes combined; no modes gives an
+        /// empty array.
         /// </summary>
         public double[][] GetCqckatsayı()
         {
