@@ -5,9 +5,11 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCases.StagedConstructions;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -138,6 +140,107 @@ namespace Tests
             double expected = Math.PI * Math.PI * E * 1.42e-6 / (4 * 4) / 100000;
             // Four members give the Euler load to 0.1%.
             Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 1e-3);
+        }
+
+        // The two-storey frame under a ground acceleration of 1 m/s² along X held for 2 s, without
+        // damping: solved on the whole structure (Newmark) and on all its modes, the top storey
+        // moves the same at every step.
+        [Fact]
+        public void TwoStoreyFrameTimeHistoryDirectAndModalAgree()
+        {
+            var structure = TwoStoreyFrame(out _);
+            var fe = structure.GetFiniteElementStructure();
+            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var record = new TimeHistoryFunction { times = new[] { 0f, 2f }, Acceleration = new[] { 1.0, 1.0 }, Direction = AccelerationDir.X };
+            var direct = new LoadCaseTimeHistory { Name = "TH", Function = record, DampingRatio = 0 };
+            var modal = new LoadCaseTimeHistory { Name = "THM", Function = record, DampingRatio = 0, ModalCase = new LoadCaseModal { Name = "MODAL" } };
+
+            new Solver(fe).SolveTimeHistory(new[] { direct, modal });
+
+            var top = fe.FindNode(new Vector3d(6, 0, 7));
+            Assert.Equal(201, direct.Results.Length);
+            var directx = direct.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
+            var modalx = modal.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
+            Assert.True(directx.Max(Math.Abs) > 1e-4);
+            for (int i = 0; i < directx.Length; i++)
+                Assert.Equal(directx[i], modalx[i], 9);
+        }
+
+        // Cantilever column 4 m high, weightless, carrying 100 kN at its head as its mass M, under a
+        // flat spectrum of 2 m/s² along X: its one mode along X takes all of M, so the base shear is
+        // M·Sa and the head moves M·Sa·L³ / 3EI (major axis).
+        [Fact]
+        public void CantileverResponseSpectrumBaseShear()
+        {
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
+
+            new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
+
+            double shear = 100000 / 9.81 * 2;
+            Assert.Equal(shear, Math.Abs(fe.FindNode(column.Start).GetReactionForces(spectrum.SignLoad)[0]), 3);
+            double head = shear * 64 / (3 * E * Iy);
+            Assert.Equal(head, Math.Abs(fe.FindNode(column.End).GetDisplacement(spectrum)[0]), head * 1e-6);
+        }
+
+        // Cantilever column 4 m high (four members) carrying 100 kN and pushed 1 kN along X at its
+        // head, solved with its second-order (P-delta) effect: the head moves the beam-column
+        // deflection H (tan kL - kL) / (P k), k = √(P / E I) (major axis).
+        [Fact]
+        public void CantileverColumnSecondOrderDeflection()
+        {
+            var structure = new Structure(false, true);
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            columns[0].Start_Restrain = Held(true, true, true, true, true, true);
+            structure.AddElements(columns);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            columns[3].AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 1000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveNonlinear(new LoadCase[] { dead });
+
+            double k = Math.Sqrt(100000 / (E * Iy));
+            double expected = 1000 * (Math.Tan(4 * k) - 4 * k) / (100000 * k);
+            Assert.Equal(expected, fe.FindNode(new Vector3d(0, 0, 4)).GetDisplacement(dead)[0], expected * 1e-3);
+        }
+
+        // Staged construction: a 3 m column carrying 100 kN is built first, then a beam from its
+        // head to a pinned support. The head has sunk PL/EA by then, so the beam takes no force.
+        [Fact]
+        public void BeamBuiltAfterTheColumnShortenedTakesNoForce()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, true, false, false) };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+            var columnfe = fe.FindFrame(column.Start, column.End);
+            var beamfe = fe.FindFrame(beam.Start, beam.End);
+            var staged = new StagedConstructionLoad(dead, new[]
+            {
+                new ConstructionsGroup { Name = "1", FiniteElements = new FiniteElement[] { columnfe }, LoadTip = loadtype.Other },
+                new ConstructionsGroup { Name = "2", FiniteElements = new FiniteElement[] { beamfe }, LoadTip = loadtype.Other },
+            });
+            fe.LoadManager.Add(staged);
+
+            new Solver(fe).SolveStagedConstructions();
+
+            Assert.Equal(-100000 * 3 / (E * Area), fe.FindNode(column.End).GetDisplacement(staged)[2], 9);
+            Assert.Equal(0, beamfe.GetResult(staged).CalculateForceAtRelativeDistance(0)[4], 6);
+            Assert.Equal(-100000, columnfe.GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
         }
     }
 }
