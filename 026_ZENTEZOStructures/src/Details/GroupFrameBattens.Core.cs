@@ -8,45 +8,9 @@ namespace ZENTEZO.Structures.Details
     public partial class GroupFrameBattens
     {
         /// <summary>
-        /// The two frames the battens join.
+        /// The second frame the battens join (the first is the detail's ParentElement).
         /// </summary>
-        public StructureElement ParentElement { get; set; }
         public StructureElement ParentElement2 { get; set; }
-
-        /// <summary>
-        /// Messages of details that could not be made.
-        /// </summary>
-        public List<string> Errors { get; } = new List<string>();
-
-        readonly Dictionary<string, object> properties = new Dictionary<string, object>();
-
-        void WriteErrorLine(string message)
-        {
-            Errors.Add(message);
-        }
-
-        /// <summary>
-        /// The detail's stored value under the name, or the default while none is stored.
-        /// </summary>
-        T GetPropertyValue<T>(string name, T defaultvalue)
-        {
-            return properties.TryGetValue(name, out var value) && value is T t ? t : defaultvalue;
-        }
-
-        void SetPropertyValue<T>(string name, T value)
-        {
-            properties[name] = value;
-        }
-
-        bool GetPropertyBool(string name, bool defaultvalue)
-        {
-            return GetPropertyValue(name, defaultvalue);
-        }
-
-        void SetPropertyBool(string name, bool value)
-        {
-            SetPropertyValue(name, value);
-        }
     }
 
     /// <summary>

@@ -21,5 +21,26 @@ namespace ZENTEZO.Structures.StructureElements
         /// The parts, cuts and connectors of the element's connections.
         /// </summary>
         public ConnectionElement[] Connections => StructureElementDetails.SelectMany(x => x.ConnectionElements).ToArray();
+
+        /// <summary>
+        /// The connections and details made on the element; one added is registered on it.
+        /// </summary>
+        public ElementDetails ConnectionElements => new ElementDetails(this);
+    }
+
+    public class ElementDetails
+    {
+        readonly StructureElement element;
+
+        public ElementDetails(StructureElement element)
+        {
+            this.element = element;
+        }
+
+        public void Add(DetailBase detail)
+        {
+            if (!element.StructureElementDetails.Contains(detail))
+                element.AddDetails(detail);
+        }
     }
 }
