@@ -12,6 +12,11 @@ namespace SectionDesigner
     public static class SectionBuilder
     {
         /// <summary>
+        /// Starts tracing a section outline at (x, y).
+        /// </summary>
+        public static SectionTrace StartSection(double x, double y) => new SectionTrace(x, y);
+
+        /// <summary>
         /// The bound of the region's sampled outline, with the area centre of the region (outline
         /// less holes) as mass centre. A 100 x 200 rectangle from (0,0) gives left 0, right 100,
         /// bottom 0, top 200 and mass centre (50,100).
