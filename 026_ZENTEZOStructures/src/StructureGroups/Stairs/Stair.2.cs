@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using System;
@@ -48,6 +49,8 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         internal bool ischangedirout;
 
+        private Vector3d p1, p2;
+
         #endregion
 
 
@@ -60,7 +63,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         public Stair(Vector3d p1,Vector3d p2,float h)
         {
-
+            CreateStair(p1, p2, h);
         }
 
 
@@ -168,32 +171,74 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         #region Methods
 
 
+        /// <summary>
+        /// The flight climbs from p1 to p2 raised by h: two main profiles Witdh apart, one step
+        /// between them at each rise of about StepHeight (the rises are equal, the top one ends on
+        /// the upper landing), and the landings L1 before the flight and L2 after it.
+        /// </summary>
         public void CreateStair(Vector3d p1, Vector3d p2, float h)
         {
+            this.p1 = p1;
+            this.p2 = p2;
+            this.h = h;
+            UpdateStructureGroups();
         }
-
-
-
-
 
         protected override void UpdateStructureGroupsInner()
         {
-
+            base.UpdateStructureGroupsInner();
+            UpdateSteps();
+            UpdateLandings();
         }
 
+        /// <summary>
+        /// The flight's plan direction and the half-width vector to its left side.
+        /// </summary>
+        private void GetAxes(out Vector3d dir, out Vector3d side)
+        {
+            dir = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Normalize();
+            side = new Vector3d(0, 0, 1).Cross(dir).Normalize() * (witdh / 2);
+        }
 
+        private static SteelBeam CreateBeam(Vector3d start, Vector3d end, SectionSelector selector)
+        {
+            return new SteelBeam(start, end, selector?.Section, null);
+        }
+
+        /// <summary>
+        /// The steps are laid in plan from FirstStepOfset after the flight's foot to LastStepOfset
+        /// before its head, at equal rises: with h = 3 and StepHeight 0.16 there are 19 rises and
+        /// 18 steps.
+        /// </summary>
         private void UpdateSteps()
         {
+            GetAxes(out Vector3d dir, out Vector3d side);
+            var top = p2 + new Vector3d(0, 0, h);
+            ElementList.AddElements(new StructureElement[] { CreateBeam(p1 + side, top + side, sectionselector), CreateBeam(p1 - side, top - side, sectionselector) }, mainkey);
 
+            int rises = Math.Max(1, (int)Math.Round(h / stepheight));
+            double run = new Vector3d(p2.X - p1.X, p2.Y - p1.Y, 0).Length - firststepofset - laststepofset;
+            var steps = new StructureElement[rises - 1];
+            for (int i = 1; i < rises; i++)
+            {
+                var p = p1 + dir * (firststepofset + run * i / rises) + new Vector3d(0, 0, h * i / rises);
+                steps[i - 1] = CreateBeam(p + side, p - side, basamaksectionselector);
+            }
+            ElementList.AddElements(steps, basamakkey);
         }
 
-
-
-
-
+        /// <summary>
+        /// Each landing is two side beams along the flight's direction: L1 long before its foot,
+        /// L2 long after its head at the top.
+        /// </summary>
         private void UpdateLandings()
         {
-
+            GetAxes(out Vector3d dir, out Vector3d side);
+            var top = p2 + new Vector3d(0, 0, h);
+            if (L1Visible && l1 > 0)
+                ElementList.AddElements(new StructureElement[] { CreateBeam(p1 - dir * l1 + side, p1 + side, sectionselector), CreateBeam(p1 - dir * l1 - side, p1 - side, sectionselector) }, sahanlıkfirst);
+            if (L2Visible && l2 > 0)
+                ElementList.AddElements(new StructureElement[] { CreateBeam(top + side, top + dir * l2 + side, sectionselector), CreateBeam(top - side, top + dir * l2 - side, sectionselector) }, sahanlıkend);
         }
 
         private void CopySection(Frame source, Frame target, PlaneD plane)
@@ -217,7 +262,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 
         public override void Move(ZENTEZO.Structures.CopyOperations.CopyData data)
         {
-
+            CreateStair(data.Matrix.Transform(p1), data.Matrix.Transform(p2), h);
         }
 
         public override Structures.MoveInfo MoveInfo
