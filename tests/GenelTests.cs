@@ -30,6 +30,7 @@ namespace Tests
         [InlineData("2+3*4", 14)]
         [InlineData("(2+3)*4-1,5", 18.5)]
         [InlineData("2^3-3*-2", 14)]
+        [InlineData(" 3 + 4 * (1 + 1) ", 11)]
         public void CalculatorWorksOutExpressions(string denklem, double sonuc)
         {
             Assert.Equal(sonuc, HesapMak.YaziHesaplayici.Hesapla(denklem), 10);
@@ -40,6 +41,7 @@ namespace Tests
         {
             Assert.Throws<Exception>(() => HesapMak.YaziHesaplayici.Hesapla("2+*3"));
             Assert.Throws<Exception>(() => HesapMak.YaziHesaplayici.Hesapla("2+x"));
+            Assert.Throws<Exception>(() => HesapMak.YaziHesaplayici.Hesapla("(2+3"));
         }
 
         [Fact]

@@ -202,6 +202,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ColumnInFullTensionCarriesItsBarsAtYield()
+        {
+            // 0.4 × 0.4 column, 4Ø20 in the corners 0.05 in: under N = −As·fyd every bar yields in
+            // tension, the concrete carries nothing and, the bars being symmetric, M = 0.
+            double fcd = 20000, fyd = 365000;
+            var kesit = new List<Vec2> { new Vec2(0, 0), new Vec2(0.4, 0), new Vec2(0.4, 0.4), new Vec2(0, 0.4) };
+            var bars = new[] { new Vec2(0.05, 0.05), new Vec2(0.35, 0.05), new Vec2(0.35, 0.35), new Vec2(0.05, 0.35) };
+            double As = 4 * Betonarme.FiD[20];
+
+            Vec4 r = Betonarme.KesitKap(kesit, bars, Enumerable.Repeat(As / 4, 4).ToArray(), Betonarme.CelikModel2D(fyd / 2e8, 0.1, fyd), 0.0035, fcd, -As * fyd, new Vec2(0, 1));
+
+            Assert.Equal(-As * fyd, r.Y, 1);
+            Assert.Equal(0, r.X, 3);
+        }
+
+        [Fact]
         public void DocumentIsLaidOutOnPagesAndShownInDocView()
         {
             DocBase doc = new DocBase();

@@ -236,6 +236,7 @@ namespace Genel
         {
             this.dialogbil = DialogBil;            
             InitializeComponent();
+            Text = dialogbil.Baslik;
 
             // A timer interval above 1 is used as the bar width in pixels; the designer default of
             // 10 gives a 10 pixel bar, while the Yuzde case later sets the interval to 1 for the
@@ -266,12 +267,19 @@ namespace Genel
                     GetCutRegion();
                     break;
                 case DialogTip.Yazi:                    
+                    // Wide enough for the message and for the buttons' even spacing below.
+                    Width = Math.Max(GetWidth(dialogbil.Uyari), butOK.Width * 3 + 4 * texting.Left + (Width - ClientSize.Width));
                     texting.Text = dialogbil.Uyari;
                     textSon.Text = dialogbil.Uyari;
                     this.progressBar1.Visible = false;
                     textBox1.Visible = true;
                     textBox1.Text = dialogbil.Yazi;
                     textBox1.SelectAll();
+                    // The text box stands under the message and the buttons under it.
+                    textBox1.Location = new Point(texting.Left, texting.Bottom + 6);
+                    textBox1.Width = ClientSize.Width - 2 * texting.Left;
+                    butOK.Top = butCanc.Top = textBox1.Bottom + 8;
+                    ClientSize = new Size(ClientSize.Width, butOK.Bottom + 8);
                     butOK.Left = (Width - (butOK.Width * ((dialogbil.BoxButtons == MessageBoxButtons.OKCancel) || (dialogbil.BoxButtons == MessageBoxButtons.YesNo) ? 3 : 2))) /
                         ((dialogbil.BoxButtons == MessageBoxButtons.OKCancel) || (dialogbil.BoxButtons == MessageBoxButtons.YesNo) ? 4 : 3);
                     butCanc.Left = butOK.Left * 2 + butOK.Width;
@@ -279,6 +287,10 @@ namespace Genel
                 case DialogTip.Liste:
                     this.AutoSize = true;
                     listUse.Visible = true;
+                    // The message's parts ("S1|S2|S3") are the rows; the list takes the buttons'
+                    // place.
+                    listUse.Items.AddRange(dialogbil.Uyari.Split('|'));
+                    listUse.Top = butOK.Top;
                     listUse.SelectedIndex = -1;
                     // The list shows at most 20 rows; beyond that it scrolls. With 5 items and
                     // ItemHeight 17 the list is 5 * 19 = 95 pixels tall.

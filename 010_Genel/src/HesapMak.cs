@@ -59,6 +59,127 @@ namespace Genel
         public ToolStripMenuItem MenuBirimCev;
         private ToolStripMenuItem menuSonOnda;
 
+        /// <summary>
+        /// How many SI units (m, N, kg, rad, Pa, J) one unit of each list of B_ is, in the order
+        /// of Boyutlar.
+        /// </summary>
+        private static readonly string[][] Birimler = { B_Uzunluk, B_Kuvvet, B_Kutle, B_Aci, B_Basinc, B_Enerji };
+        private static readonly double[][] Carpanlar =
+        {
+            new[] { 0.001, 0.01, 1, 0.0254, 0.3048 },
+            new[] { 1, 1000, 9806.65, 9.80665, 4448.2216, 4.4482216 },
+            new[] { 1, 1000, 0.45359237 },
+            new[] { Math.PI / 180, 1 },
+            new[] { 1, 1, 1000, 1e7, 9806.65, 98066.5, 1e6, 1e9, 6894.757, 6894757, 6894.757, 47.880259 },
+            new[] { 1, 1, 1e-7, 1.3558179 },
+        };
+
+        private void AciMenuYaz()
+        {
+            ButDerRad.Text = YaziHesaplayici.AngInRad ? "Açı: radyan" : "Açı: derece";
+            SonucMenuText = "Ondalık ayracı: " + SonucOndaAyr;
+            menuSonOnda.Text = SonucMenuText;
+        }
+
+        /// <summary>
+        /// Enter works out the line and writes it with its result (or its error) in the output;
+        /// the up and down arrows go back and forth through the lines worked out before.
+        /// </summary>
+        private void txtIn_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                string denklem = txtIn.Text;
+                if (denklem.Trim().Length == 0) return;
+                Gecmis.Add(denklem);
+                LastCalled = Gecmis.Count;
+                try
+                {
+                    SonSonuc = YaziHesaplayici.Hesapla(denklem);
+                    rchOut.AppendText(denklem + " = " + SonSonuc.ToString(CultureInfo.InvariantCulture).Replace(".", SonucOndaAyr) + "\n");
+                    txtIn.Clear();
+                }
+                catch (Exception ex)
+                {
+                    rchOut.AppendText(denklem + " : " + ex.Message + "\n");
+                }
+            }
+            else if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && Gecmis.Count > 0)
+            {
+                LastCalled = Math.Max(0, Math.Min(Gecmis.Count - 1, LastCalled + (e.KeyCode == Keys.Up ? -1 : 1)));
+                txtIn.Text = Gecmis[LastCalled];
+                txtIn.SelectionStart = txtIn.Text.Length;
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void ButDerRad_Click(object sender, EventArgs e)
+        {
+            YaziHesaplayici.AngInRad = !YaziHesaplayici.AngInRad;
+            AciMenuYaz();
+        }
+
+        private void menuSonOnda_Click(object sender, EventArgs e)
+        {
+            SonucOndaAyr = SonucOndaAyr == "." ? "," : ".";
+            AciMenuYaz();
+        }
+
+        private void MenuBirimCev_Click(object sender, EventArgs e)
+        {
+            groupBox2.Visible = MenuBirimCev.Checked;
+            ClientSize = new System.Drawing.Size(groupBox2.Visible ? 538 : 312, ClientSize.Height);
+        }
+
+        private void CombBoyut_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            combBirim.Items.Clear();
+            combBirim.Items.AddRange(Birimler[CombBoyut.SelectedIndex]);
+            combBirim.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Lists the value in txtBrmCev (an expression too), given in the chosen unit, in every
+        /// unit of its kind.
+        /// </summary>
+        private void BirimCevir()
+        {
+            lstBrmCev.Items.Clear();
+            if (CombBoyut.SelectedIndex < 0 || combBirim.SelectedIndex < 0) return;
+            double deger;
+            try { deger = YaziHesaplayici.Hesapla(txtBrmCev.Text); }
+            catch (Exception) { return; }
+            var carpan = Carpanlar[CombBoyut.SelectedIndex];
+            double si = deger * carpan[combBirim.SelectedIndex];
+            for (int i = 0; i < carpan.Length; i++)
+                lstBrmCev.Items.Add((si / carpan[i]).ToString("G10", CultureInfo.InvariantCulture) + " " + Birimler[CombBoyut.SelectedIndex][i]);
+        }
+
+        /// <summary>
+        /// A double-clicked value goes to the clipboard, or to the end of the input line.
+        /// </summary>
+        private void lstBrmCev_DoubleClick(object sender, EventArgs e)
+        {
+            if (lstBrmCev.SelectedItem == null) return;
+            string deger = lstBrmCev.SelectedItem.ToString().Split(' ')[0];
+            if (radBr2Pano.Checked)
+                Clipboard.SetText(deger);
+            else
+                txtIn.AppendText(deger);
+        }
+
+        private void MenuYarGen_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("Denklemi yazıp Enter'a basın: + - * / ^ ve parantez kullanılabilir, ondalık ayracı nokta ya da virgül olabilir. Yukarı ve aşağı oklar önceki denklemleri getirir.", Text);
+        }
+
+        private void MenuWinHes_Click(object sender, EventArgs e)
+        {
+            try { System.Diagnostics.Process.Start("calc.exe"); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, Text); }
+        }
+
         public static partial class YaziHesaplayici
         {
             /// <summary>
@@ -196,6 +317,13 @@ namespace Genel
 
                 while (next != '\0')
                 {
+                    // Spaces between tokens are skipped: "3 + 4" reads as "3+4".
+                    if (next == ' ')
+                    {
+                        BoslukAtla(denk);
+                        next = (char)SonrakiKarakter(denk);
+                        continue;
+                    }
                     // A '-' is a sign only at the start or after a non-number token: in "3-2" it
                     // is subtraction, in "3*-2" it starts the number -2.
                     if ((next >= '0' && next <= '9') || next == '.' || next == ',' ||
@@ -265,8 +393,8 @@ namespace Genel
                         default:
                             if (next == '(')
                             {
-                                // Finds the matching ')' by counting depth. If the brackets never
-                                // balance, the rest of the formula is taken as the inner text.
+                                // Finds the matching ')' by counting depth; brackets that never
+                                // balance are an error.
                                 int parantezSay = 1;
                                 int pos = currentPosition;
                                 while (pos < denk.Length && parantezSay > 0)
@@ -275,10 +403,12 @@ namespace Genel
                                     if (denk[pos] == ')') parantezSay--;
                                     pos++;
                                 }
+                                if (parantezSay != 0)
+                                    throw new Exception("Parantez kapanmamış");
 
                                 // For "(2+3)" the inner length excludes the closing ')', giving
-                                // "2+3"; unbalanced input has no ')' to drop.
-                                int uzunluk = parantezSay == 0 ? pos - currentPosition - 1 : pos - currentPosition;
+                                // "2+3".
+                                int uzunluk = pos - currentPosition - 1;
                                 char[] parantezIc = new ArraySegment<char>(denk, currentPosition, uzunluk).ToArray();
                                 currentPosition = pos;
 

@@ -50,15 +50,16 @@ namespace GenelKesit
         }
 
         /// <summary>
-        /// Section forces for the neutral axis at TEYer with the top fibre at EpsCMAX: the concrete
-        /// (block, triangle or model) and the bars (their curve). Compression is positive; the
-        /// moment is about the section's centroid. Returns (M, N).
+        /// Section forces for the strain EpsUst at the top fibre, falling by egr a unit of depth:
+        /// the concrete above the neutral axis (block, triangle or model) and the bars (their
+        /// curve). Compression is positive; the moment is about the section's centroid. Returns
+        /// (M, N).
         /// </summary>
         static Vec2 KesitKuvvet(KesitMekBil k, IList<double> DonatiYer, IList<double> DonatiAlan, IList<Vec2> CelikModel,
-            double EpsCMAX, double fcd, IList<Vec2> BetonModel, bool UcgenGer, double TEYer)
+            double EpsCMAX, double fcd, IList<Vec2> BetonModel, bool UcgenGer, double EpsUst, double egr)
         {
-            double c = k.UstNok - TEYer;
-            double egr = c > 0 ? EpsCMAX / c : 0;
+            double c = EpsUst <= 0 ? 0 : egr > 0 ? EpsUst / egr : 1e9 * Math.Max(k.KesitYuk, 1e-9);
+            double TEYer = k.UstNok - c;
             Vec2 beton = c <= 0 ? new Vec2(0, k.UstNok)
                 : BetonModel != null ? k.BetonBlokKuvvetAgMerModel(TEYer, egr, BetonModel)
                 : UcgenGer ? k.BetonBlokKuvvetAgMerElastik(TEYer, egr, fcd / EpsCMAX)
@@ -66,7 +67,7 @@ namespace GenelKesit
             double N = beton.X, M = beton.X * (beton.Y - k.KesitAgMer);
             for (int i = 0; i < DonatiYer.Count; i++)
             {
-                double eps = egr * (DonatiYer[i] - TEYer);
+                double eps = EpsUst - egr * (k.UstNok - DonatiYer[i]);
                 double F = ModelGerilme(CelikModel, eps) * DonatiAlan[i];
                 N += F;
                 M += F * (DonatiYer[i] - k.KesitAgMer);
@@ -75,26 +76,45 @@ namespace GenelKesit
         }
 
         /// <summary>
-        /// The neutral axis at which the section carries the axial force KesitN (compression
-        /// positive) with the top fibre at EpsCMAX, by halving the interval; (M, N, curvature,
-        /// neutral axis level). When KesitN is more than the section can carry, the deepest
-        /// neutral axis tried is given.
+        /// The strain plane at which the section carries the axial force KesitN (compression
+        /// positive), by halving the interval; (M, N, curvature, neutral axis level). The planes
+        /// run from the whole section stretched to the steel's last strain, turning about the
+        /// lowest bar at that strain until the top fibre reaches EpsCMAX, then about the top
+        /// fibre with the neutral axis going down. Past the section's capacity the last plane is
+        /// given.
         /// </summary>
         static Vec4 TarafsizEksenBul(KesitMekBil k, IList<double> DonatiYer, IList<double> DonatiAlan, IList<Vec2> CelikModel,
             double EpsCMAX, double fcd, IList<Vec2> BetonModel, bool UcgenGer, double KesitN)
         {
             double h = Math.Max(k.KesitYuk, 1e-9);
-            double ust = k.UstNok - 1e-9 * h, alt = k.AltNok - 20 * h;
+            double epsSu = CelikModel != null && CelikModel.Count > 0 ? CelikModel.Max(v => Math.Abs(v.X)) : 0.01;
+            double d = k.UstNok - (DonatiYer.Count > 0 ? DonatiYer.Min() : k.AltNok);
+            double c0 = EpsCMAX * d / (EpsCMAX + epsSu);
+            void Duzlem(double t, out double EpsUst, out double egr)
+            {
+                if (t <= 0)
+                {
+                    EpsUst = -epsSu + (1 + t) * (EpsCMAX + epsSu);
+                    egr = (EpsUst + epsSu) / Math.Max(d, 1e-9 * h);
+                }
+                else
+                {
+                    EpsUst = EpsCMAX;
+                    egr = EpsCMAX / (c0 + t * (21 * h - c0));
+                }
+            }
+            double alt = -1, ust = 1;
             for (int i = 0; i < 200; i++)
             {
                 double m = (ust + alt) / 2;
-                double N = KesitKuvvet(k, DonatiYer, DonatiAlan, CelikModel, EpsCMAX, fcd, BetonModel, UcgenGer, m).Y;
-                // A lower neutral axis compresses more of the section.
-                if (N > KesitN) alt = m; else ust = m;
+                Duzlem(m, out double e, out double g);
+                double N = KesitKuvvet(k, DonatiYer, DonatiAlan, CelikModel, EpsCMAX, fcd, BetonModel, UcgenGer, e, g).Y;
+                // A plane further along compresses more of the section.
+                if (N > KesitN) ust = m; else alt = m;
             }
-            double te = (ust + alt) / 2;
-            Vec2 MN = KesitKuvvet(k, DonatiYer, DonatiAlan, CelikModel, EpsCMAX, fcd, BetonModel, UcgenGer, te);
-            return new Vec4(MN.X, MN.Y, EpsCMAX / (k.UstNok - te), te);
+            Duzlem((ust + alt) / 2, out double eu, out double egrilik);
+            Vec2 MN = KesitKuvvet(k, DonatiYer, DonatiAlan, CelikModel, EpsCMAX, fcd, BetonModel, UcgenGer, eu, egrilik);
+            return new Vec4(MN.X, MN.Y, egrilik, k.UstNok - (egrilik > 0 ? eu / egrilik : 0));
         }
 
         /// <summary>

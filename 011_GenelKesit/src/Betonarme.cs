@@ -436,8 +436,8 @@ namespace GenelKesit
             double TEYer, IList<Vec2> CelikModel, double EpsCu, double fcd, bool BetonElastik, out double Egrilik, out double NTop, out double MTop)
         {
             // Forces with the neutral axis at TEYer and the top fibre at EpsCu.
-            Vec2 MN = KesitKuvvet(kmekbil, DonatiYer, DonatiAlan, CelikModel, EpsCu, fcd, null, BetonElastik, TEYer);
             Egrilik = EpsCu / (kmekbil.UstNok - TEYer);
+            Vec2 MN = KesitKuvvet(kmekbil, DonatiYer, DonatiAlan, CelikModel, EpsCu, fcd, null, BetonElastik, EpsCu, Egrilik);
             NTop = MN.Y;
             MTop = MN.X;
         }
@@ -451,8 +451,8 @@ namespace GenelKesit
             else
             {
                 double eps = mlz.BetonModel.Max(v => v.X);
-                Vec2 MN = KesitKuvvet(kmekbil, DonatiYer, DonatiAlan, mlz.CelikModel, eps, 0, mlz.BetonModel, false, TEYer);
                 Egrilik = eps / (kmekbil.UstNok - TEYer);
+                Vec2 MN = KesitKuvvet(kmekbil, DonatiYer, DonatiAlan, mlz.CelikModel, eps, 0, mlz.BetonModel, false, eps, Egrilik);
                 NTop = MN.Y;
                 MTop = MN.X;
             }
