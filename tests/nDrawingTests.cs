@@ -218,6 +218,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DocumentIsWrittenAsCsvAndAddsUp()
+        {
+            DocBase doc = new DocBase();
+            doc.AddHeading(1, "Kesit");
+            doc.Add("Kontrol yapıldı");
+            doc.Add(new List<string[]> { new[] { "A", "Ix" }, new[] { "0.15", "0.003125" } }, 1);
+            string file = Path.GetTempFileName();
+            try
+            {
+                Assert.True(doc.GenerateExcelCSVDoc(file, new[] { ";" }, false, false));
+                Assert.Equal(new[] { "Kesit", "Kontrol yapıldı", "A;Ix", "0.15;0.003125" }, File.ReadAllLines(file));
+            }
+            finally { File.Delete(file); }
+            Assert.Equal(6, (doc + doc).Count);
+            Assert.Equal(9, (3 * doc).Count);
+        }
+
+        [Fact]
         public void DocumentIsLaidOutOnPagesAndShownInDocView()
         {
             DocBase doc = new DocBase();

@@ -2,6 +2,7 @@
 using Genel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -564,10 +565,34 @@ namespace nDocument
 
         private void OpenGeneratedFile(string fileName, bool open)
         {
+            if (open) System.Diagnostics.Process.Start(fileName);
         }
 
+        /// <summary>
+        /// Headings as h1..h6 by their number, texts as paragraphs, tables with one cell a
+        /// value; objects without text (drawings) are left out, as in the other exports.
+        /// </summary>
         public void GenerateHTMLDoc(string FileName, bool Open)
         {
+            string E(string t) => System.Net.WebUtility.HtmlEncode(t ?? "");
+            var html = new System.Text.StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + E(Title) + "</title></head><body>\n");
+            foreach (DocObject o in Objs)
+            {
+                if (o.o is Heading h)
+                    html.AppendLine($"<h{Math.Max(1, Math.Min(6, (int)h.HeadNo))}>{E(h.Name)}</h{Math.Max(1, Math.Min(6, (int)h.HeadNo))}>");
+                else if (o.o is Table t)
+                {
+                    html.AppendLine("<table border=\"1\">");
+                    foreach (string[] row in t.Hepsi())
+                        html.AppendLine("<tr><td>" + string.Join("</td><td>", Array.ConvertAll(row, E)) + "</td></tr>");
+                    html.AppendLine("</table>");
+                }
+                else if (o.o is string text)
+                    html.AppendLine("<p>" + E(text) + "</p>");
+            }
+            html.AppendLine("</body></html>");
+            System.IO.File.WriteAllText(FileName, html.ToString());
+            OpenGeneratedFile(FileName, Open);
         }
         #endregion
         #region Rtf
@@ -606,9 +631,31 @@ namespace nDocument
         }
         #endregion
         #region Csv
+        /// <summary>
+        /// One line a heading or text, one line a table row with its cells split by the first
+        /// separator; false when the file can't be written.
+        /// </summary>
         public bool GenerateExcelCSVDoc(string FileName, string[] seperators, bool Open, bool ErrorMsgBox)
         {
-             return true;
+            string ayirac = seperators != null && seperators.Length > 0 ? seperators[0] : ";";
+            var satirlar = new List<string>();
+            foreach (DocObject o in Objs)
+            {
+                if (o.o is Heading h) satirlar.Add(h.Name);
+                else if (o.o is Table t) foreach (string[] row in t.Hepsi()) satirlar.Add(string.Join(ayirac, row));
+                else if (o.o is string text) satirlar.Add(text);
+            }
+            try
+            {
+                System.IO.File.WriteAllLines(FileName, satirlar);
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
+            {
+                if (ErrorMsgBox) MessageBox.Show(e.Message);
+                return false;
+            }
+            OpenGeneratedFile(FileName, Open);
+            return true;
         }
         #endregion
         #region Doc
@@ -625,19 +672,32 @@ namespace nDocument
         #region NumberOfSatirs
  
         #region operator overlays
+        /// <summary>
+        /// A new document with the objects of the first, then of the second.
+        /// </summary>
         public static DocBase operator +(DocBase Dokuman1, DocBase Dokuman2)
         {
-            return null;
+            DocBase d = new DocBase { Page = Dokuman1.Page, Title = Dokuman1.Title };
+            foreach (DocObject o in Dokuman1.Objs.Concat(Dokuman2.Objs).ToList())
+                d.AddObj(o);
+            return d;
         }
 
+        /// <summary>
+        /// A new document with the objects of the document Sayi times over.
+        /// </summary>
         public static DocBase operator *(DocBase Dokuman, int Sayi)
         {
-            return null;
+            DocBase d = new DocBase { Page = Dokuman.Page, Title = Dokuman.Title };
+            for (int i = 0; i < Sayi; i++)
+                foreach (DocObject o in Dokuman.Objs.ToList())
+                    d.AddObj(o);
+            return d;
         }
 
         public static DocBase operator *(int Sayi, DocBase Dokuman)
         {
-            return null;
+            return Dokuman * Sayi;
         }
 
         public int Count => Objs.Count;

@@ -1229,6 +1229,7 @@ namespace nDrawing
             CodAndVa[16]="2";
             CodAndVa[17]="TABLES";
             int VerCurNum=18;
+            dxfHandle=0x100;
             if(Layers.Count>0)
             {
                 SaveDXF_2k_v1_Create_LAYER(CodAndVa,ref VerCurNum,Layers.ToNamesList(),true);
@@ -1502,8 +1503,14 @@ namespace nDrawing
                 CodAndVal[VerCurNum++]="AC1015";
             }
         }
+        /// <summary>
+        /// The next entity handle of the DXF being written: each entity gets its own, above the
+        /// fixed handles of the tables and blocks.
+        /// </summary>
+        int dxfHandle;
         void AppendCommon(List<string> CodAndVa,Entity Entity1,Block block,ref int VerCurNum)
         {
+            Entity1.Handle=dxfHandle++;
             CodAndVa[VerCurNum++]="5";CodAndVa[VerCurNum++]=Convert.ToString(Entity1.Handle+1,16).ToUpper();
             CodAndVa[VerCurNum++]="8";CodAndVa[VerCurNum++]=Entity1.LayerName;
             CodAndVa[VerCurNum++]="6";CodAndVa[VerCurNum++]=LineTypeProp.DXFLineTypeName(Entity1.Linetype);
@@ -1585,9 +1592,9 @@ namespace nDrawing
             CodAndVa[VerCurNum++]="50";CodAndVa[VerCurNum++]="0";
             CodAndVa[VerCurNum++]="1";CodAndVa[VerCurNum++]=txt.text;
             CodAndVa[VerCurNum++]="7";CodAndVa[VerCurNum++]="Standart";
-            CodAndVa[VerCurNum++]="10";CodAndVa[VerCurNum++]=FormatDouble(txt.X);
-            CodAndVa[VerCurNum++]="20";CodAndVa[VerCurNum++]=FormatDouble(-txt.Y);
-            CodAndVa[VerCurNum++]="30";CodAndVa[VerCurNum++]="0";
+            CodAndVa[VerCurNum++]="11";CodAndVa[VerCurNum++]=FormatDouble(txt.X);
+            CodAndVa[VerCurNum++]="21";CodAndVa[VerCurNum++]=FormatDouble(-txt.Y);
+            CodAndVa[VerCurNum++]="31";CodAndVa[VerCurNum++]="0";
         }
         void AppendDimension(List<string> CodAndVa,Dimension dim,Block block,ref int VerCurNum)
         {
