@@ -381,6 +381,12 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         void SetİskeleLoad()
         {
+            // A scaffold carries its own weight, the service load on its decks and the wind.
+            var dead = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("DEAD") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            var service = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("SERVICE") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Live, ExternalCase = false };
+            var wind = new ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseStatic("WIND") { CaseType = ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Wind, ExternalCase = false };
+            LoadManager.AddLoadCase(dead, service, wind);
         }
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         void SetDefaultLoadCases()

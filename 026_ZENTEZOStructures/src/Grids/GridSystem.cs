@@ -31,8 +31,16 @@ namespace ZENTEZO.Structures.Grids
         /// built.
         /// </summary>
         public Structure Structure { get; set; }
+        /// <summary>
+        /// Each story's height over the story below it (DeltaT) and over the lowest story.
+        /// </summary>
         public void updatestorydeltat()
         {
+            for (int i = 0; i < Stories.Length; i++)
+            {
+                Stories[i].DeltaT = i == 0 ? 0 : Stories[i].StoryHeight - Stories[i - 1].StoryHeight;
+                Stories[i].DeltaTBottomStory = Stories[i].StoryHeight - Stories[0].StoryHeight;
+            }
         }
         /// <summary>
         /// Eklenen grid leri tutan dizin
@@ -219,6 +227,7 @@ namespace ZENTEZO.Structures.Grids
             Stories = Stories.OrderBy(s => s.StoryHeight).ToArray();
             for (int i = 0; i < Stories.Length; i++)
                 Stories[i].id = i;
+            updatestorydeltat();
             if (Structure != null)
             {
                 Structure.gridlevel = Stories.Select(s => new Level { Name = s.DisplayName, Fenokstu = s.Id, BaseHeight = s.StoryHeight }).ToList();

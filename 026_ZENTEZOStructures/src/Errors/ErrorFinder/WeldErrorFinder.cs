@@ -1,5 +1,7 @@
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Structures.Errors.ErrorFinder
 {
@@ -12,15 +14,30 @@ namespace ZENTEZO.Structures.Errors.ErrorFinder
 
         public override ErrorWarnigBase[] Analysis()
         {
-            return null;
+            resultsall = new List<ErrorWarnigBase>();
+            zeroweldcontrol();
+            sameelementwelderror();
+            return resultsall.ToArray();
         }
 
+        Weld[] welds => Yapı.connectionelements.OfType<Weld>().ToArray();
+
+        /// <summary>
+        /// Welds with no throat on either side.
+        /// </summary>
         void zeroweldcontrol()
         {
+            foreach (var item in welds.Where(w => !(w.a1main > 0) && !(w.a2main > 0)))
+                resultsall.Add(new Error(item, Language.GetTrans("Weld has no thickness")));
         }
 
+        /// <summary>
+        /// Welds that join a part to itself.
+        /// </summary>
         void sameelementwelderror()
         {
+            foreach (var item in welds.Where(w => w.MainPart != null && w.MainPart == w.WeldedPart))
+                resultsall.Add(new Error(item, Language.GetTrans("Weld joins a part to itself")));
         }
     }
 }
