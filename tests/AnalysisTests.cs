@@ -142,45 +142,47 @@ namespace Tests
             Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 1e-3);
         }
 
-        // The two-storey frame under a ground acceleration of 1 m/s² along X held for 2 s, without
-        // damping: solved on the whole structure (Newmark) and on all its modes, the top storey
-        // moves the same at every step.
-        [Fact]
-        public void TwoStoreyFrameTimeHistoryDirectAndModalAgree()
+        // Cantilever column 4 m high, weightless, carrying 100 kN at its head as its mass M: along X
+        // one mass on the spring k = 3EI/L³ (major axis).
+        static FeStructure WeightlessCantilever(out SteelColumn column)
         {
-            var structure = TwoStoreyFrame(out _);
-            var fe = structure.GetFiniteElementStructure();
-            fe.AnalysisOption.ModalMethod = ModalSolver.Eigen;
+            var structure = new Structure(false, true);
+            var material = Steel();
+            material.BirimHacimAgırlık = 0;
+            column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            return structure.GetFiniteElementStructure();
+        }
+
+        // The cantilever under a ground acceleration a = 1 m/s² along X, held from t = 0, without
+        // damping: its head swings up to 2 a / ω² = 2 a M / k, solved on the whole structure
+        // (Newmark) and on its modes.
+        [Fact]
+        public void CantileverTimeHistoryPeak()
+        {
+            var fe = WeightlessCantilever(out var column);
             var record = new TimeHistoryFunction { times = new[] { 0f, 2f }, Acceleration = new[] { 1.0, 1.0 }, Direction = AccelerationDir.X };
             var direct = new LoadCaseTimeHistory { Name = "TH", Function = record, DampingRatio = 0 };
             var modal = new LoadCaseTimeHistory { Name = "THM", Function = record, DampingRatio = 0, ModalCase = new LoadCaseModal { Name = "MODAL" } };
 
             new Solver(fe).SolveTimeHistory(new[] { direct, modal });
 
-            var top = fe.FindNode(new Vector3d(6, 0, 7));
+            double peak = 2 * 100000 / 9.81 / (3 * E * Iy / 64);
+            var head = fe.FindNode(column.End);
             Assert.Equal(201, direct.Results.Length);
-            var directx = direct.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
-            var modalx = modal.Results.Select(r => top.GetDisplacement(r)[0]).ToArray();
-            Assert.True(directx.Max(Math.Abs) > 1e-4);
-            for (int i = 0; i < directx.Length; i++)
-                Assert.Equal(directx[i], modalx[i], 9);
+            Assert.Equal(peak, direct.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
+            Assert.Equal(peak, modal.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
         }
 
-        // Cantilever column 4 m high, weightless, carrying 100 kN at its head as its mass M, under a
-        // flat spectrum of 2 m/s² along X: its one mode along X takes all of M, so the base shear is
-        // M·Sa and the head moves M·Sa·L³ / 3EI (major axis).
+        // The cantilever under a flat spectrum of 2 m/s² along X: its one mode along X takes all of
+        // M, so the base shear is M·Sa and the head moves M·Sa·L³ / 3EI.
         [Fact]
         public void CantileverResponseSpectrumBaseShear()
         {
-            var structure = new Structure(false, true);
-            var material = Steel();
-            material.BirimHacimAgırlık = 0;
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
-            structure.AddElements(column);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
-            var fe = structure.GetFiniteElementStructure();
+            var fe = WeightlessCantilever(out var column);
             var spectrum = new LoadCaseResponseSpectrum(new LoadCaseModal { Name = "MODAL" }, CaseDirection.X) { Name = "EX", CombinationType = ModeCombinationType.CQC, SpectrumPeriods = new[] { 0.0, 10 }, SpectrumAccelerations = new[] { 2.0, 2 } };
 
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
