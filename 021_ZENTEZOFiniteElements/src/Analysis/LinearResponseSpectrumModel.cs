@@ -43,7 +43,7 @@ namespace ZENTEZO.FiniteElements.Solvers
 
     /// <summary>
     /// The analysis of a response spectrum model: its cases get the model's damping
-    /// (Generate), then the solver solves the modal cases they rest on (InvokeWith).
+    /// (Generate), then the solver solves them, with the modal cases they rest on (InvokeWith).
     /// </summary>
     public class ResponseSpectrumAnalysis
     {
@@ -73,9 +73,7 @@ namespace ZENTEZO.FiniteElements.Solvers
 
         public void InvokeWith(Solver solver)
         {
-            var modals = AnalysisPackage.OfType<LoadCaseResponseSpectrum>().Select(c => c.ModalCase).Where(m => m != null).Distinct().ToArray();
-            if (modals.Length > 0)
-                solver.SolveModal(modals);
+            solver.SolveResponseSpectrum(AnalysisPackage.OfType<LoadCaseResponseSpectrum>().ToArray());
         }
     }
 }
