@@ -678,11 +678,17 @@ namespace Genel
 
             int TotalError = 0;
 
-            System.Windows.Forms.Timer tmrClose = new System.Windows.Forms.Timer();
+            Thread mainwrk = new Thread( InstallPackages );
+
+            // Disposed with the form; once the packages are installed it puts them in place.
+            System.Windows.Forms.Timer tmrClose = new System.Windows.Forms.Timer( components );
 
             tmrClose.Interval = 1000;
             tmrClose.Tick += ( ( sender2, e2 ) =>
              {
+                 if( mainwrk.IsAlive )
+                     return;
+
                  if( TotalError > 0 )
                  {
                      txtInfo.Lines = txtInfo.Lines.Add( "All updates complete, " + TotalError.ToString() + " error occured \r\n" );
@@ -760,8 +766,8 @@ namespace Genel
 
             var wrks = new List<Thread>();
 
-            Thread mainwrk = new Thread( InstallPackages );
             mainwrk.Start();
+            tmrClose.Start();
 
             for( int i = 0; i < Packages.Length; i++ )
             {
@@ -1198,6 +1204,7 @@ namespace Genel
             this.Controls.Add(this.butNo);
             this.Controls.Add(this.butYes);
             this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.labUyar);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
