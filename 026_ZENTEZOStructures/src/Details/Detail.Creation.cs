@@ -4,22 +4,32 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.Details
 {
-    // What a detail's CreateDetail goes through: the element it is made on, the steps that lay
+    // What a detail's CreateDetail goes through: the elements it is made on, the steps that lay
     // its parts out, its stored settings and the messages of details that could not be made.
     public partial class Detail
     {
-        /// <summary>
-        /// The connection the detail is registered as on its element (the detail itself).
-        /// </summary>
-        public Detail DetailConnection => this;
+        DetailLink link;
+        StructureElement parentelement, parentelement2;
 
         /// <summary>
-        /// The element the detail is made on; setting it registers the detail on the element.
+        /// The detail as its elements register it.
+        /// </summary>
+        public DetailLink DetailConnection => link ?? (link = new DetailLink(this));
+
+        /// <summary>
+        /// The element the detail is made on, and the second one of a detail between two
+        /// elements; setting one registers the detail on them.
         /// </summary>
         public StructureElement ParentElement
         {
-            get => ConnectionStructureElements.FirstOrDefault();
-            set => SetConnectionStructureElements(value);
+            get => parentelement;
+            set { parentelement = value; SetConnectionStructureElements(parentelement, parentelement2); }
+        }
+
+        public StructureElement ParentElement2
+        {
+            get => parentelement2;
+            set { parentelement2 = value; SetConnectionStructureElements(parentelement, parentelement2); }
         }
 
         /// <summary>
@@ -36,7 +46,7 @@ namespace ZENTEZO.Structures.Details
         }
 
         /// <summary>
-        /// Updates the detail on its element after it is made.
+        /// Updates the detail on its elements after it is made.
         /// </summary>
         public void IConnectionUpdate()
         {
@@ -77,5 +87,52 @@ namespace ZENTEZO.Structures.Details
         {
             SetPropertyValue(name, value);
         }
+
+        /// <summary>
+        /// The detail's elements of each kind of setting: its frame-end plates, its other
+        /// (wall) plates and its frame-end cuts.
+        /// </summary>
+        protected Connections.ConnectionElement[] GetFrameEndProperty()
+        {
+            return GetAllElements().OfType<Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle>().ToArray();
+        }
+
+        protected Connections.ConnectionElement[] GetPlatePropertyWall()
+        {
+            return GetAllElements().OfType<Connections.ConnectionParts.BaseParts.PartPlate>().Where(x => !(x is Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle)).ToArray();
+        }
+
+        protected Connections.ConnectionElement[] GetCutPropertyFrameEnd()
+        {
+            return GetAllElements().OfType<Connections.ConnectionCuts.CutFrameEndGeneral>().ToArray();
+        }
+    }
+
+    /// <summary>
+    /// A detail as the elements it is made on register it: its elements, and the details
+    /// registered on its (first) element.
+    /// </summary>
+    public class DetailLink
+    {
+        public DetailLink(Detail detail)
+        {
+            Detail = detail;
+        }
+
+        public Detail Detail { get; }
+
+        public StructureElement ParentElement
+        {
+            get => Detail.ParentElement;
+            set => Detail.ParentElement = value;
+        }
+
+        public StructureElement ParentElement2
+        {
+            get => Detail.ParentElement2;
+            set => Detail.ParentElement2 = value;
+        }
+
+        public ElementDetails ConnectionElements => new ElementDetails(ParentElement);
     }
 }

@@ -259,12 +259,12 @@ namespace ZENTEZO.Structures.Details
 
             // IntersectsTestLifted takes Spatial vectors, so the two end nodes are converted once
             // before the loop.
-            var line = new ZENTEZO.Graphics.Vector3d[]{pt1, pt2 }.Select(x=>new Spatial.Spatial.Vector3(x.X, x.Y, x.Z)).ToArray();
+            var line = new ZENTEZO.Graphics.Vector3d[]{pt1, pt2 }.Select(x=>new Vector3d(x.X, x.Y, x.Z)).ToArray();
 
             foreach (var item in lstKesme)
             {
-                if (b1) b1 = default(IntersectionHelper).IntersectsTestLifted(new Spatial.Spatial.Vector3(item.Ax, item.Ay, item.Az), new Spatial.Spatial.Vector3(item.Bx, item.By, item.Bz), line);
-                if (b2) b2 = default(IntersectionHelper).IntersectsTestLifted(new Spatial.Spatial.Vector3(item.Ax, item.Ay, item.Az), new Spatial.Spatial.Vector3(item.Bx, item.By, item.Bz), line);
+                if (b1) b1 = default(IntersectionHelper).IntersectsTestLifted(new Vector3d(item.Ax, item.Ay, item.Az), new Vector3d(item.Bx, item.By, item.Bz), line);
+                if (b2) b2 = default(IntersectionHelper).IntersectsTestLifted(new Vector3d(item.Ax, item.Ay, item.Az), new Vector3d(item.Bx, item.By, item.Bz), line);
                 // A flag is only recomputed while it is still true, so once both are false no
                 // later cut can change them and the loop can stop.
                 if (b1 == false && b2 == false)
@@ -280,9 +280,9 @@ namespace ZENTEZO.Structures.Details
             }
             if (b2)//2. uçta kesmeler varsa 2 uca uygulanır
             {
-                // The float cast applies to the difference only. Example: FrameLength 6.0 and
+                // The difference is cast to float. Example: FrameLength 6.0 and
                 // FrameEnds.EndDistance 0.250 give 6.0 - 0.245 = 5.755.
-                this.EndDistance = this.ParentFrame.FrameLength - (float)(FrameEnds.EndDistance - 0.005);// gepp modelde 0.005 eksiltmek gerekiyor.
+                this.EndDistance = (float)(this.ParentFrame.FrameLength - (FrameEnds.EndDistance - 0.005));// gepp modelde 0.005 eksiltmek gerekiyor.
             }
             return bound1;
         }

@@ -5,14 +5,6 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.Details
 {
-    public partial class GroupFrameBattens
-    {
-        /// <summary>
-        /// The second frame the battens join (the first is the detail's ParentElement).
-        /// </summary>
-        public StructureElement ParentElement2 { get; set; }
-    }
-
     /// <summary>
     /// A batten plate: a rectangular plate of the given width and height, with its weld.
     /// </summary>

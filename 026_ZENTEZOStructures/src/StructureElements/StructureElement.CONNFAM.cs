@@ -39,8 +39,13 @@ namespace ZENTEZO.Structures.StructureElements
 
         public void Add(DetailBase detail)
         {
-            if (!element.StructureElementDetails.Contains(detail))
+            if (element != null && !element.StructureElementDetails.Contains(detail))
                 element.AddDetails(detail);
+        }
+
+        public void Add(Details.DetailLink link)
+        {
+            Add(link.Detail);
         }
     }
 }

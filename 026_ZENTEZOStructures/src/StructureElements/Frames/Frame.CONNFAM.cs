@@ -79,6 +79,19 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public double BetaAngle => Rotation;
 
         /// <summary>
+        /// The nodes of the frame's axis that plates along it are laid between (its two ends).
+        /// </summary>
+        public Vector3d[] GroundPlateBaseNodes => new[] { DrawStart, DrawEnd };
+
+        /// <summary>
+        /// The frame as a frame that is split (a SplittableFrameBase when it is one).
+        /// </summary>
+        public Frame GetSplittableFrame()
+        {
+            return this;
+        }
+
+        /// <summary>
         /// The frame's Y axis (across it, DirectionY).
         /// </summary>
         public Vector3d YAxis => DirectionY;
