@@ -142,12 +142,12 @@ namespace ZENTEZO.Structures.Details
                 // All front plates share midpoints[0] and all back plates share midpoints[1].
                 foreach (var item in FrameBattens.EndPlates.FrontPlates)
                 {
-                    var pl = new Graphics.Entities.Plate();
-                    pl.Position = midpoints[0].Position;
+                    var pl = new BattenPlate();
+                    pl.Position = midpoints[0];
                     var dist = ParentFrame1.Distance(ParentFrame2);
                     // The height is at least the gap between the frames. Example: gap 0.3 and
                     // plate height 0.25 give 0.3.
-                    pl.Height = dist.Max(item.Height);
+                    pl.Height = (float)Math.Max(dist, item.Height);
                     pl.Thickness = item.Thickness;
                     pl.plateweldTickness = this.WeldThickness;
                     pl.Width = item.Width;
@@ -155,10 +155,10 @@ namespace ZENTEZO.Structures.Details
                 }
                 foreach (var item in FrameBattens.EndPlates.BackPlates)
                 {
-                    var pl = new Graphics.Entities.Plate();
-                    pl.Position = midpoints[1].Position;
+                    var pl = new BattenPlate();
+                    pl.Position = midpoints[1];
                     var dist = ParentFrame1.Distance(ParentFrame2);
-                    pl.Height = dist.Max(item.Height);
+                    pl.Height = (float)Math.Max(dist, item.Height);
                     pl.Thickness = item.Thickness;
                     pl.plateweldTickness = this.WeldThickness;
                     pl.Width = item.Width;
@@ -169,10 +169,10 @@ namespace ZENTEZO.Structures.Details
             {
                 foreach (var item in FrameBattens.EndPlates.FrontPlates)
                 {
-                    var pl = new Graphics.Entities.Plate();
-                    pl.Position = midpoints[0].Position;
+                    var pl = new BattenPlate();
+                    pl.Position = midpoints[0];
                     var dist = ParentFrame1.Distance(ParentFrame2);
-                    pl.Height = dist.Max(item.Height);
+                    pl.Height = (float)Math.Max(dist, item.Height);
                     pl.Thickness = item.Thickness;
                     pl.plateweldTickness = this.WeldThickness;
                     pl.Width = item.Width;
@@ -184,8 +184,8 @@ namespace ZENTEZO.Structures.Details
             {
                 item.MeshRotateY(90);
                 // Unlike the battens, there is no extra shift along the frame axis.
-                item.Offset(new float3(PlateDistance, PlateDistance, 0));
-                item.RotateToCordinate(default, ParentFrame1.CoordinateSystem(default));
+                item.Offset(new Vector3d(PlateDistance, PlateDistance, 0));
+                item.RotateToCordinate(ParentFrame1.DirectionX, ParentFrame1.DirectionY);
             }
         }
  
@@ -235,7 +235,7 @@ namespace ZENTEZO.Structures.Details
         private Vector3d[] splittwopoints(Frame fr, Vector3d p1, Vector3d p2, float distance)
         {
             var unitvector = fr.FrameXAxis.Normalize();
-            var dist1 = (p1.To(p2)).Length();
+            var dist1 = (p1.To(p2)).Length;
             var dist2 = dist1 - distance;
             var multiple1 = distance / dist1;
             var multiple2 = dist2 / dist1;
@@ -247,8 +247,9 @@ namespace ZENTEZO.Structures.Details
             var pt11 = p1.Add(direc1);
 
 
+            // dist1 * multiple2 is the length less distance, so pt22 lies distance short of p2.
             var direc2 = unitvector.Multiply(dist1 * multiple2);
-            var pt22 = p2.Add(direc2);
+            var pt22 = p1.Add(direc2);
 
             return new Graphics.Vector3d[] { pt11, pt22 }; ;
         }

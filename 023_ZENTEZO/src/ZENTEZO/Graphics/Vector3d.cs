@@ -84,6 +84,16 @@ namespace ZENTEZO.Graphics {
         public double Lenght => Length;
         public double GetLength() => Length;
 
+        /// <summary>
+        /// The vector itself, as the callers that take a point as a vector write it.
+        /// </summary>
+        public Vector3d ToVerctor3d() => this;
+
+        /// <summary>
+        /// True when the vector lies on the X axis or on the Y axis (its other two components are 0).
+        /// </summary>
+        public bool IsOrthagonalXorY => z == 0 && (x == 0 || y == 0);
+
         public Vector3d Normalize() {
             double l = Length;
             return new Vector3d(x / l, y / l, z / l);

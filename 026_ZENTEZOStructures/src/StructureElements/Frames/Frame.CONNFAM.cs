@@ -84,6 +84,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Vector3d[] GroundPlateBaseNodes => new[] { DrawStart, DrawEnd };
 
         /// <summary>
+        /// The frame's X axis (along it, DirectionX).
+        /// </summary>
+        public Vector3d FrameXAxis => DirectionX;
+
+        /// <summary>
         /// The frame as a frame that is split (a SplittableFrameBase when it is one).
         /// </summary>
         public Frame GetSplittableFrame()
