@@ -1,5 +1,4 @@
 using System.Linq;
-using Designer.Steel.Connections.ConnectionDesigners;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -43,11 +42,13 @@ namespace Designer
 
         public bool PrimaryMemberEndHingly => PrimaryMember?.End_Release?.R3 == 0;
 
+        /// <summary>
+        /// ConnectionCalculator, which designs the detail, is left out of the build (see
+        /// Designer.csproj): until it is in, a detail's design stops here.
+        /// </summary>
         public void Calculate()
         {
-            ConnectionCalculator.CalculateConnection(Detail, Code.GetDesignCombinations());
-            if (Check())
-                Pre_Designer = Detail.DesignResult;
+            throw new System.NotSupportedException("Connection design (ConnectionCalculator) is not in the build yet.");
         }
 
         public bool Check() => Detail.DesignResult != null && Detail.DesignResult.IsYeterli;
