@@ -1,6 +1,10 @@
 using System.IO;
 using System.Linq;
+using Designer;
 using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -10,6 +14,11 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Saving;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
@@ -80,6 +89,49 @@ namespace Tests
             Assert.Equal(new[] { 1.2f, 1.6f }, combinations[1].LoadCasesScales);
             Assert.Equal(new LoadCase[] { dead, live }, combinations[1].LoadCases);
             Assert.Equal(new[] { 0.9f }, combinations[3].LoadCasesScales);
+        }
+    }
+
+    public class Ec3DesignTests
+    {
+        // A pinned column 4 m high, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5 mm; no
+        // roots) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
+        // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 = 2724.8 mm², Iz = 2 × 8.5 × 100³ / 12
+        // + 183 × 5.6³ / 12 = 1.419345e6 mm⁴, iz = 22.8232 mm; λ1 = π √(210000 / 235) = 93.913,
+        // λ̄z = 4000 / 22.8232 / 93.913 = 1.86619; curve b (α 0.34): Φ = 2.52459, χ = 0.236696;
+        // N_b,Rd = 0.236696 × 2724.8 × 235 / 1.35 = 112269 N, N_Ed = 67500 N: ratio 0.6012.
+        [Fact]
+        public void PinnedColumnRatioIsItsMinorAxisBuckling()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            var group = new CodeGroup();
+            var code = new Ec3Designer(structure, group);
+            group.SteelCode = code;
+            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+
+            new Calculator(false).CalculateSteel(structure, code);
+
+            var designer = code.Frames.Single();
+            Assert.Equal(0.6012, designer.SafeFactor, 3);
+            designer.GetBad_CompressionResult(out var governing);
+            Assert.Same(ultimate, governing);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Numerics;
@@ -34,7 +35,7 @@ namespace Designer
 
         public override bool IsYeterli
         {
-            get { return true; }
+            get { return SteelFrameDesignAiscResult.Check(); }
         }
 
         public SteelFrameDesigner(Frame frame)
@@ -152,14 +153,79 @@ namespace Designer
         /// </summary>
         public void Calculate_ec3(CodeDesignerBase codebase, AiscCodeType codetype, EartQuakeCodeBase deprem, params LoadCombination[] combinations)
         {
-            
+            // The frame is checked at its ends, its quarter points and its middle, under each
+            // combination.
+            var totalresults = new List<SteelFrameMultiLocationResult>();
+            ResultCombinations = (combinations ?? new LoadCombination[0]).Where(IsUygun).ToArray();
+            designcombo_ec3(totalresults, ResultCombinations, null, new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }, codetype);
+            Results = totalresults;
         }
 
+        /// <summary>
+        /// The member checks of Eurocode 3 at each control point (relative to the length) under the
+        /// forces of the last analysis there. The buckling lengths are the member's length; the
+        /// compression flange is unbraced over it unless a diaphragm holds the member.
+        /// </summary>
         private void designcombo_ec3(List<SteelFrameMultiLocationResult> totalresults, LoadCombination[] combos, SectionInfo[] sectioninfos, float[] controlpoints, AiscCodeType codetype)
         {
-            
+            var section = new Infos.SectionInfo();
+            section.Create(ParentFrame);
+            var pieces = codebase_pieces();
+            float length = (float)ParentFrame.Length, ltb = Properties.DiaphragmBraced ? 0 : length;
+            foreach (var combo in combos)
+            {
+                var result = new SteelFrameMultiLocationResult { PointResults = new SteelFramePointResult[controlpoints.Length] };
+                for (int i = 0; i < controlpoints.Length; i++)
+                {
+                    double x = controlpoints[i] * length;
+                    var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
+                    var analysis = new Infos.AnalysisInfo { Forces = piece.fe.GetInternalForces(combo, Math.Min(x - piece.start, piece.fe.Length)).Data };
+                    var point = new Infos.SteelFrameTestLocation(controlpoints[i], section, analysis, length, length, length, ltb, ltb, length);
+                    var res = new SteelFramePointResult { Location = controlpoints[i] };
+                    Steel.Eurocode.SteelFrameCompressionEc3.Calculate(point, ref res.Compression);
+                    Steel.Eurocode.SteelFrameTensionEc3.Calculate(point, ref res.Tension);
+                    Steel.Eurocode.SteelFrameBendingEc3.Calculate(point, ref res.Bending);
+                    Steel.Eurocode.SteelFrameShearEc3.Calculate(point, ref res.Shear);
+                    Steel.Eurocode.SteelFrameTorsionEc3.Calculate(point, ref res.Torsion);
+                    Steel.Eurocode.SteelCombineForcesEc3.Calculate(point, ref res.Bending, ref res.Compression, ref res.Tension, ref res.Pmm);
+                    result.PointResults[i] = res;
+                }
+                totalresults.Add(result);
+            }
+        }
 
-            
+        /// <summary>
+        /// The finite elements of the frame in the structure's last analysis model, each with its
+        /// distance from the frame's start, in order.
+        /// </summary>
+        private (FrameFE fe, double start)[] codebase_pieces()
+        {
+            return Code.Yapı.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == ParentFrame)
+                .Select(f => (fe: f, start: (f.Nodes[0].Position - ParentFrame.Start).Length)).OrderBy(pc => pc.start).ToArray();
+        }
+
+        /// <summary>
+        /// The results of the last design, one per combination of ResultCombinations.
+        /// </summary>
+        public List<SteelFrameMultiLocationResult> Results { get; private set; } = new List<SteelFrameMultiLocationResult>();
+
+        public LoadCombination[] ResultCombinations { get; private set; } = new LoadCombination[0];
+
+        /// <summary>
+        /// The point result that governs the given check, with its combination.
+        /// </summary>
+        private SteelFramePointResult GetBad(SteelFrameInfoType infotype, out LoadCombination combo)
+        {
+            combo = null;
+            SteelFramePointResult bad = null;
+            for (int i = 0; i < Results.Count; i++)
+                foreach (var point in Results[i].PointResults)
+                    if (bad == null || point.GetSafeFactor(infotype) > bad.GetSafeFactor(infotype))
+                    {
+                        bad = point;
+                        combo = ResultCombinations[i];
+                    }
+            return bad;
         }
 
 
@@ -173,7 +239,8 @@ namespace Designer
 
 
         private void UpdateSafeFactor()
-        {            
+        {
+            SafeFactor = Results.Count == 0 ? 0 : Results.Max(r => r.GetSafeFactor());
         }
 
 
@@ -186,6 +253,11 @@ namespace Designer
             // at index i pairs with the safe factor at index i.
             safefactors = new float[50];
             locations = new float[50];
+            for (int i = 0; Results.Count > 0 && i < Math.Min(50, Results[0].PointResults.Length); i++)
+            {
+                locations[i] = Results[0].PointResults[i].Location;
+                safefactors[i] = Results.Max(r => r.PointResults[i].GetSafeFactor(infotype));
+            }
         }
 
 
@@ -198,10 +270,9 @@ namespace Designer
         /// <param name="caspointres"></param>
         public void GetBad_LocationResult(out SteelFramePointResult pointres, out CastelletedBeamPointResult caspointres, out LoadCombination combo)
         {
-            // All three outputs are always null here, so each must be checked before use.
-            pointres = null;
+            // Castellated results are not worked out, so caspointres stays null.
+            pointres = GetBad(SteelFrameInfoType.ALL, out combo);
             caspointres = null;
-            combo = null;
         }
 
 
@@ -254,9 +325,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Shear GetBad_ShearResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.Shear, out combo);
+            return bad == null ? default : bad.Shear;
         }
 
         /// <summary>
@@ -265,9 +335,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Tension GetBad_TensionResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.Tension, out combo);
+            return bad == null ? default : bad.Tension;
         }
 
         /// <summary>
@@ -276,9 +345,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Torsion GetBad_TorsionResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.Torsion, out combo);
+            return bad == null ? default : bad.Torsion;
         }
 
         /// <summary>
@@ -287,9 +355,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.PMM GetBad_PMMResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.PMM, out combo);
+            return bad == null ? default : bad.Pmm;
         }
 
         /// <summary>
@@ -298,9 +365,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.BendingAisc GetBad_BendingResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.Bending, out combo);
+            return bad == null ? default : bad.Bending;
         }
 
         /// <summary>                 
@@ -309,9 +375,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.Compression GetBad_CompressionResult(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBad(SteelFrameInfoType.Compression, out combo);
+            return bad == null ? default : bad.Compression;
         }
 
         /// <summary>
@@ -319,8 +384,7 @@ namespace Designer
         /// </summary>        
         public float GetSafeFactor(SteelFrameInfoType infotype)
         {
-            // Always 0 for every infotype.
-            return 0;
+            return Results.Count == 0 ? 0 : Results.Max(r => r.PointResults.Max(pt => pt.GetSafeFactor(infotype)));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 using CoreApi.AutoSaving;
@@ -26,7 +27,7 @@ namespace Designer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return 0;
+            return PointResults == null || PointResults.Length == 0 ? 0 : PointResults.Max(p => p.GetSafeFactor());
         }
     }
 
@@ -43,13 +44,26 @@ namespace Designer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor(SteelFrameInfoType infotype)
         {
-            return 0;
+            switch (infotype)
+            {
+                case SteelFrameInfoType.Shear: return Shear.Safe;
+                case SteelFrameInfoType.Tension: return Tension.Safe;
+                case SteelFrameInfoType.Compression: return Compression.Safe;
+                case SteelFrameInfoType.Bending: return Bending.Safe;
+                case SteelFrameInfoType.Torsion: return Torsion.Safe;
+                case SteelFrameInfoType.PMM: return Pmm.Safe;
+                case SteelFrameInfoType.ALL: return GetSafeFactor();
+                default: return 0;
+            }
         }
 
+        /// <summary>
+        /// The ratio of the check that governs at the point.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return 0;
+            return new[] { Shear.Safe, Tension.Safe, Compression.Safe, Bending.Safe, Torsion.Safe, Pmm.Safe }.Max();
         }
 
     }

@@ -7,6 +7,7 @@ using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using CoreApi.Design;
 using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 
 namespace Designer.Infos
@@ -63,28 +64,47 @@ namespace Designer.Infos
             // replaced.
             if (geometricsection != null)
             {
-                // SideOption.Right always fills the axis-2 values and SideOption.Left the axis-3
-                // values: axis 2 is the section's y axis, axis 3 its x axis.
+                // Axis 2 is the section's x axis (its major axis, I33 of the section, about which
+                // the analysis' M2 bends it) and axis 3 its y axis; Av3 is the area along y (the web
+                // of an I section), which carries V3.
                 var properties = geometricsection.GetSectionProperties();
-                i2 = properties.GetInertiaRadius(SideOption.Right);
-                i3 = properties.GetInertiaRadius(SideOption.Left);
+                i2 = properties.GetInertiaRadius(SideOption.Left);
+                i3 = properties.GetInertiaRadius(SideOption.Right);
                 A = properties.A;
-                Av2 = properties.ShearAreaLocalY;
-                Av3 = properties.ShearAreaLocalX;
+                Av2 = properties.ShearAreaLocalX;
+                Av3 = properties.ShearAreaLocalY;
                 I1 = properties.J;
-                I2 = properties.Iy;
-                I3 = properties.Ix;
+                I2 = properties.Ix;
+                I3 = properties.Iy;
                 // The elastic moduli, each moment of inertia over the farthest fibre from its axis.
-                We2 = properties.Iy / Math.Max(Math.Abs(properties.ezmin), Math.Abs(properties.ezmax));
-                We3 = properties.Ix / Math.Max(Math.Abs(properties.eymin), Math.Abs(properties.eymax));
+                We2 = properties.Ix / Math.Max(Math.Abs(properties.eymin), Math.Abs(properties.eymax));
+                We3 = properties.Iy / Math.Max(Math.Abs(properties.ezmin), Math.Abs(properties.ezmax));
+                Wp2 = properties.Wplx;
+                Wp3 = properties.Wply;
+                // The warping constant of an I section: Iz (h - tf)² / 4, Iz about its minor axis.
+                if (geometricsection is IWideFlange iwide)
+                {
+                    var wide = iwide.GetWideFlange();
+                    Cw = Iminor * (wide.h - wide.tf) * (wide.h - wide.tf) / 4;
+                }
+            }
+            // The steel's strengths in N/m², as E of the analysis (the material's MPa times 1e6),
+            // at the section's thickest plate.
+            if (malzeme is FrameSteelMaterial && geometricsection != null)
+            {
+                double t = geometricsection.GetMaxThicknes();
+                Fy = malzeme.GetSteelAkmaGerilmesi(t) * 1e6;
+                Fu = malzeme.GetSteelÇekmeGerilmesi(t) * 1e6;
+                E_bol_Fy = malzeme.E * 1e6 / Fy;
+                E_bol_Fy_Karekök = Math.Sqrt(E_bol_Fy);
             }
         }
         /// <summary>
-        /// Right returns i2; every other side, not only Left, returns i3.
+        /// Side2 returns i2; every other side returns i3.
         /// </summary>
         public double GetAtaletYarıçapı(SideOption side)
         {
-            if (side == SideOption.Right)
+            if (side == SideOption.Side2)
                 return i2;
             return i3;
         }
@@ -110,6 +130,11 @@ namespace Designer.Infos
         public double We3 { get => We3_p; set => We3_p = value; }
 
         public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
+
+        /// <summary>
+        /// The moment of inertia about the section's minor axis.
+        /// </summary>
+        public double Iminor => Math.Min(I2, I3);
 
         /// <summary>
         /// The frame's local forces at the section, as last given.

@@ -33,16 +33,28 @@ namespace Designer.Infos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelFrameTestLocation(float location, SectionInfo secinf, AnalysisInfo analysisinf, float length, float bucklength2, float bucklength3, float Ltbtop, float Ltbbottom, float Ltorsion)
         {
-            
-
-                      
+            Location = location;
+            SectionInfo = secinf;
+            AnalysisInfo = analysisinf;
+            Length = length;
+            Lbuck_side2 = bucklength2;
+            Lbuck_side3 = bucklength3;
+            LTb_Top = Ltbtop;
+            LTb_Bottom = Ltbbottom;
+            this.Ltorsion = Ltorsion;
+            IsOnlyTension = analysisinf.Forces[0] > 0;
+            fill_eurocode();
         }
 
 
+        /// <summary>
+        /// The section's class under the axial force at the location and its buckling curves.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fill_eurocode()
         {
-           
+            SectionClassEc3 = SectionClassifierEc3.CalculateEc3SectionType(SectionInfo.GeometricSection, SectionInfo.Malzeme, AnalysisInfo.Forces[0]);
+            SectionInfo.GeometricSection.GetEcBucklingCurve(SectionInfo.Malzeme as FrameSteelMaterial, out BuckCurve2, out BuckCurve3);
         }
 
 

@@ -19,36 +19,16 @@ namespace Designer.SteelSectionResults
         private float mu2;
         private float mu3;
         private float pu;
-        public float Mn2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mn3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Pn { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mu2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mu3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Pu { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe_N { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe_M2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe_M3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
+        public float Mn2 { [MethodImpl(MethodImplOptions.NoInlining)] get => mn2; [MethodImpl(MethodImplOptions.NoInlining)] set => mn2 = value; }
+        public float Mn3 { [MethodImpl(MethodImplOptions.NoInlining)] get => mn3; [MethodImpl(MethodImplOptions.NoInlining)] set => mn3 = value; }
+        public float Pn { [MethodImpl(MethodImplOptions.NoInlining)] get => pn; [MethodImpl(MethodImplOptions.NoInlining)] set => pn = value; }
+        public float Mu2 { [MethodImpl(MethodImplOptions.NoInlining)] get => mu2; [MethodImpl(MethodImplOptions.NoInlining)] set => mu2 = value; }
+        public float Mu3 { [MethodImpl(MethodImplOptions.NoInlining)] get => mu3; [MethodImpl(MethodImplOptions.NoInlining)] set => mu3 = value; }
+        public float Pu { [MethodImpl(MethodImplOptions.NoInlining)] get => pu; [MethodImpl(MethodImplOptions.NoInlining)] set => pu = value; }
+        public float Safe_N { [MethodImpl(MethodImplOptions.NoInlining)] get => safeN; [MethodImpl(MethodImplOptions.NoInlining)] set => safeN = value; }
+        public float Safe_M2 { [MethodImpl(MethodImplOptions.NoInlining)] get => safeM2; [MethodImpl(MethodImplOptions.NoInlining)] set => safeM2 = value; }
+        public float Safe_M3 { [MethodImpl(MethodImplOptions.NoInlining)] get => safeM3; [MethodImpl(MethodImplOptions.NoInlining)] set => safeM3 = value; }
+        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => safe; [MethodImpl(MethodImplOptions.NoInlining)] set => safe = value; }
         /// <summary>
         /// This is stored as a byte, so it holds only values from 0 to 255.
         /// </summary>
@@ -63,8 +43,7 @@ namespace Designer.SteelSectionResults
         /// <summary>
         /// The pass flag is read-only and has no setter.
         /// </summary>
-        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => 
-                true;}
+        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => Safe < 1; }
     }
 
     /// <summary>
@@ -84,29 +63,14 @@ namespace Designer.SteelSectionResults
         private float mn3;
         private BendingResultType m3Type;
         private float safe;
-        public float Mu2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mu3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mn2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public BendingResultType M2Type { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                default(BendingResultType); [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Mn3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public BendingResultType M3Type { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                default(BendingResultType); [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => 
-                true;}
+        public float Mu2 { [MethodImpl(MethodImplOptions.NoInlining)] get => mu2; [MethodImpl(MethodImplOptions.NoInlining)] set => mu2 = value; }
+        public float Mu3 { [MethodImpl(MethodImplOptions.NoInlining)] get => mu3; [MethodImpl(MethodImplOptions.NoInlining)] set => mu3 = value; }
+        public float Mn2 { [MethodImpl(MethodImplOptions.NoInlining)] get => mn2; [MethodImpl(MethodImplOptions.NoInlining)] set => mn2 = value; }
+        public BendingResultType M2Type { [MethodImpl(MethodImplOptions.NoInlining)] get => m2Type; [MethodImpl(MethodImplOptions.NoInlining)] set => m2Type = value; }
+        public float Mn3 { [MethodImpl(MethodImplOptions.NoInlining)] get => mn3; [MethodImpl(MethodImplOptions.NoInlining)] set => mn3 = value; }
+        public BendingResultType M3Type { [MethodImpl(MethodImplOptions.NoInlining)] get => m3Type; [MethodImpl(MethodImplOptions.NoInlining)] set => m3Type = value; }
+        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => safe; [MethodImpl(MethodImplOptions.NoInlining)] set => safe = value; }
+        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => Safe < 1; }
 
     }
 
@@ -126,26 +90,13 @@ namespace Designer.SteelSectionResults
         private float pn;
         private float pnCapacity;
         private float safe;
-        public float LBuck2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float LBuck3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float N { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Pn { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float PnCapacity { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => 
-                true;}
+        public float LBuck2 { [MethodImpl(MethodImplOptions.NoInlining)] get => lBuck2; [MethodImpl(MethodImplOptions.NoInlining)] set => lBuck2 = value; }
+        public float LBuck3 { [MethodImpl(MethodImplOptions.NoInlining)] get => lBuck3; [MethodImpl(MethodImplOptions.NoInlining)] set => lBuck3 = value; }
+        public float N { [MethodImpl(MethodImplOptions.NoInlining)] get => n; [MethodImpl(MethodImplOptions.NoInlining)] set => n = value; }
+        public float Pn { [MethodImpl(MethodImplOptions.NoInlining)] get => pn; [MethodImpl(MethodImplOptions.NoInlining)] set => pn = value; }
+        public float PnCapacity { [MethodImpl(MethodImplOptions.NoInlining)] get => pnCapacity; [MethodImpl(MethodImplOptions.NoInlining)] set => pnCapacity = value; }
+        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => safe; [MethodImpl(MethodImplOptions.NoInlining)] set => safe = value; }
+        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => Safe < 1; }
 
     }
 
@@ -157,17 +108,10 @@ namespace Designer.SteelSectionResults
         private float vu;
         private float vn;
         private float safe;
-        public float Vu { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Vn { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => 
-                true;}
+        public float Vu { [MethodImpl(MethodImplOptions.NoInlining)] get => vu; [MethodImpl(MethodImplOptions.NoInlining)] set => vu = value; }
+        public float Vn { [MethodImpl(MethodImplOptions.NoInlining)] get => vn; [MethodImpl(MethodImplOptions.NoInlining)] set => vn = value; }
+        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => safe; [MethodImpl(MethodImplOptions.NoInlining)] set => safe = value; }
+        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => Safe < 1; }
 
     }
 
@@ -182,31 +126,17 @@ namespace Designer.SteelSectionResults
         private float vn3;
         private float safe2;
         private float safe3;
-        public float Vu2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Vu3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Vn2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Vn3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe2 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
-        public float Safe3 { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; [MethodImpl(MethodImplOptions.NoInlining)] set
-            { } }
+        public float Vu2 { [MethodImpl(MethodImplOptions.NoInlining)] get => vu2; [MethodImpl(MethodImplOptions.NoInlining)] set => vu2 = value; }
+        public float Vu3 { [MethodImpl(MethodImplOptions.NoInlining)] get => vu3; [MethodImpl(MethodImplOptions.NoInlining)] set => vu3 = value; }
+        public float Vn2 { [MethodImpl(MethodImplOptions.NoInlining)] get => vn2; [MethodImpl(MethodImplOptions.NoInlining)] set => vn2 = value; }
+        public float Vn3 { [MethodImpl(MethodImplOptions.NoInlining)] get => vn3; [MethodImpl(MethodImplOptions.NoInlining)] set => vn3 = value; }
+        public float Safe2 { [MethodImpl(MethodImplOptions.NoInlining)] get => safe2; [MethodImpl(MethodImplOptions.NoInlining)] set => safe2 = value; }
+        public float Safe3 { [MethodImpl(MethodImplOptions.NoInlining)] get => safe3; [MethodImpl(MethodImplOptions.NoInlining)] set => safe3 = value; }
         /// <summary>
         /// This overall ratio has no setter, so the per-axis values are the ones that get set.
         /// </summary>
-        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get =>
-                0; }
-        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => 
-                true;}
+        public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => System.Math.Max(safe2, safe3); }
+        public bool IsYeterli { [MethodImpl(MethodImplOptions.NoInlining)] get => Safe < 1; }
 
     }
 }

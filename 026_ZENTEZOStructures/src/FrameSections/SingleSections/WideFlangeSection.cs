@@ -175,17 +175,37 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
         return default;
     }
 
+    /// <summary>
+    /// The compressed parts of EN 1993-1-1 Table 5.2: the flange outstands (c = (b - tw) / 2 - r)
+    /// and the web between the flanges and their roots.
+    /// </summary>
     public override SectionDesigner.Design.Ec3_ctpair[] GetEc3_ctpairs()
     {
-        return null;
+        return new[]
+        {
+            new SectionDesigner.Design.Ec3_ctpair((b - tw) / 2 - r1, tf, SectionDesigner.Design.Ec3pairthicknesstype.Side),
+            new SectionDesigner.Design.Ec3_ctpair(h - 2 * tf - 2 * r1, tw, SectionDesigner.Design.Ec3pairthicknesstype.Inner),
+        };
     }
 
     /// <summary>
-    /// Chained assignment gives both axes the same value and satisfies the out rule in one
-    /// statement.
+    /// The buckling curves of a rolled I section (EN 1993-1-1, Table 6.2) about its major (2) and
+    /// minor (3) axes: a and b for h/b above 1.2 and tf up to 40 mm, b and c up to 100 mm; b and c
+    /// for stockier sections up to 100 mm, d above.
     /// </summary>
     public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve2, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve3)
     {
-        BuckCurve2 = BuckCurve3 = default;
+        if (h / b > 1.2 && tf <= 0.04)
+        {
+            BuckCurve2 = BucklingCurveEc.A;
+            BuckCurve3 = BucklingCurveEc.B;
+        }
+        else if (tf <= 0.1)
+        {
+            BuckCurve2 = BucklingCurveEc.B;
+            BuckCurve3 = BucklingCurveEc.ci;
+        }
+        else
+            BuckCurve2 = BuckCurve3 = BucklingCurveEc.D;
     }
 }

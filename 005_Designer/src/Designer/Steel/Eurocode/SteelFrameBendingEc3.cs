@@ -11,6 +11,7 @@ using SectionDesigner.Design;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 using System.Runtime.CompilerServices;
 
@@ -39,6 +40,19 @@ public class SteelFrameBendingEc3
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void Calculate(SteelFrameTestLocation TestPoint, ref BendingAisc bending)
 	{
+		// The bending resistance of the section about each axis (EN 1993-1-1, 6.2.5): the plastic
+		// modulus for classes 1 and 2, the elastic one for classes 3 and 4; about the major axis
+		// reduced by lateral torsional buckling (6.3.2).
+		var sec = TestPoint.SectionInfo;
+		bool plastic = TestPoint.SectionClassEc3 == SectionClassEc3.Class1 || TestPoint.SectionClassEc3 == SectionClassEc3.Class2;
+		double w2 = plastic ? sec.Wp2 : sec.We2, w3 = plastic ? sec.Wp3 : sec.We3;
+		double gama0 = ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues.gama0;
+		var f = TestPoint.AnalysisInfo.Forces;
+		bending.Mu2 = (float)System.Math.Abs(f[4]);
+		bending.Mu3 = (float)System.Math.Abs(f[5]);
+		bending.Mn2 = (float)(System.Math.Min(w2 * sec.Fy / gama0, Calculate_LTBFactor(TestPoint, w2, sec.Fy) * w2 * sec.Fy / ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues.gama1));
+		bending.Mn3 = (float)(w3 * sec.Fy / gama0);
+		bending.Safe = System.Math.Max(bending.Mu2 / bending.Mn2, bending.Mu3 / bending.Mn3);
 	}
 
 	/// <summary>
@@ -48,36 +62,63 @@ public class SteelFrameBendingEc3
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static double Calculate_LTBFactor(SteelFrameTestLocation TestPoint, double wy, double fy)
 	{
-		return 0;
+		// Rolled I sections by 6.3.2.3, the others by the general case 6.3.2.2.
+		return TestPoint.SectionInfo.GeometricSection is WideFlangeSection ? Calculate_LTBFactor_hadde(TestPoint, wy, fy) : Calculate_LTBFactor_general(TestPoint, wy, fy);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static double Calculate_LTBFactor_hadde(SteelFrameTestLocation TestPoint, double wy, double fy)
 	{
-		return 0;
+		// χLT of rolled sections (6.3.2.3): λ̄LT,0 = 0.4, β = 0.75, and χLT ≤ 1 / λ̄LT².
+		double mcr = get_mcr(TestPoint);
+		if (double.IsInfinity(mcr))
+			return 1;
+		double l = System.Math.Sqrt(wy * fy / mcr);
+		if (l <= 0.4)
+			return 1;
+		double fi = 0.5 * (1 + get_alpha_lt2(TestPoint) * (l - 0.4) + 0.75 * l * l);
+		return System.Math.Min(System.Math.Min(1, 1 / (l * l)), 1 / (fi + System.Math.Sqrt(fi * fi - 0.75 * l * l)));
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static double get_alpha_lt2(SteelFrameTestLocation testpoint)
 	{
-		return 0;
+		// Table 6.5 (rolled I): curve b for h/b ≤ 2, c above.
+		var w = testpoint.SectionInfo.GeometricSection as WideFlangeSection;
+		return w != null && w.h / w.b <= 2 ? 0.34 : 0.49;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static double Calculate_LTBFactor_general(SteelFrameTestLocation TestPoint, double wy, double fy)
 	{
-		return 0;
+		double mcr = get_mcr(TestPoint);
+		if (double.IsInfinity(mcr))
+			return 1;
+		return Functions.Calculate_BucklingReductionFactor(System.Math.Sqrt(wy * fy / mcr), get_alpha_lt(TestPoint));
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static double get_alpha_lt(SteelFrameTestLocation testpoint)
 	{
-		return 0;
+		// Table 6.4: rolled I sections curve a (h/b ≤ 2) or b, other sections curve d.
+		var w = testpoint.SectionInfo.GeometricSection as WideFlangeSection;
+		if (w == null)
+			return 0.76;
+		return w.h / w.b <= 2 ? 0.21 : 0.34;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static double get_mcr(SteelFrameTestLocation testpoint)
 	{
-		return 0;
+		// The elastic critical moment of a doubly symmetric section under uniform moment (C1 = 1)
+		// over the longer of its unbraced top and bottom flange lengths; a braced member never
+		// buckles laterally.
+		var sec = testpoint.SectionInfo;
+		double l = System.Math.Max(testpoint.LTb_Top, testpoint.LTb_Bottom);
+		if (l <= 0)
+			return double.PositiveInfinity;
+		double e = sec.E_bol_Fy * sec.Fy, g = sec.Malzeme.G * 1e6, iz = sec.Iminor;
+		double euler = System.Math.PI * System.Math.PI * e * iz / (l * l);
+		return euler * System.Math.Sqrt(sec.Cw / iz + g * sec.I1 / euler);
 	}
 }

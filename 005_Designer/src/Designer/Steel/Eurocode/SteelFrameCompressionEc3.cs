@@ -1,6 +1,7 @@
 namespace Designer.Steel.Eurocode;
 
 
+using System;
 using Designer.Infos;
 using Designer.SteelSectionResults;
 
@@ -9,6 +10,7 @@ using CoreApi.ErrorManagement;
 using CoreApi.Design.SectionClass;
 
 using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 
 
 /// <summary>
@@ -24,11 +26,25 @@ public class SteelFrameCompressionEc3
 {
 	/// <summary>
 	/// Compression goes by ref, so it must be assigned before the call.
+	/// The flexural buckling resistance N_b,Rd = χ A fy / γM1 (EN 1993-1-1, 6.3.1) about each axis
+	/// with its own buckling length and curve; Pn is the smaller, PnCapacity the cross-section
+	/// resistance A fy / γM0 (6.2.4). A tensile force gives no compression demand.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void Calculate(SteelFrameTestLocation TestPoint,
 		ref Compression compression)
 	{
+		var sec = TestPoint.SectionInfo;
+		var values = Ec3ScalerValues.CurrentValues;
+		compression.LBuck2 = TestPoint.Lbuck_side2;
+		compression.LBuck3 = TestPoint.Lbuck_side3;
+		compression.N = (float)Math.Max(0, -TestPoint.AnalysisInfo.Forces[0]);
+		double npl = sec.A * sec.Fy;
+		double nb(double length, double i, BucklingCurveEc curve) =>
+			length <= 0 ? npl / values.gama1 : Functions.Calculate_BucklingReductionFactor(length / i / (Math.PI * Math.Sqrt(sec.E_bol_Fy)), getalpha(curve)) * npl / values.gama1;
+		compression.Pn = (float)Math.Min(nb(TestPoint.Lbuck_side2, sec.i2, TestPoint.BuckCurve2), nb(TestPoint.Lbuck_side3, sec.i3, TestPoint.BuckCurve3));
+		compression.PnCapacity = (float)(npl / values.gama0);
+		compression.Safe = compression.N / compression.Pn;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,9 +53,19 @@ public class SteelFrameCompressionEc3
 		return 0;
 	}
 
+	/// <summary>
+	/// The imperfection factor α of a buckling curve (EN 1993-1-1, Table 6.1): a0, a, b, c, d.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static double getalpha(BucklingCurveEc curve)
 	{
-		return 0;
+		switch (curve)
+		{
+			case BucklingCurveEc.Zero: return 0.13;
+			case BucklingCurveEc.A: return 0.21;
+			case BucklingCurveEc.B: return 0.34;
+			case BucklingCurveEc.ci: return 0.49;
+			default: return 0.76;
+		}
 	}
 }

@@ -23,7 +23,18 @@ using System.Runtime.CompilerServices;
 public class SteelFrameTensionEc3
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
+	/// <summary>
+	/// The tension resistance (EN 1993-1-1, 6.2.3): the smaller of the plastic A fy / γM0 and the
+	/// ultimate 0.9 Anet fu / γM2 of the net section (the gross one when no holes are given).
+	/// </summary>
 	public static void Calculate(SteelFrameTestLocation TestPoint, ref Tension res)
     {
+		var sec = TestPoint.SectionInfo;
+		var values = ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues;
+		double anet = sec.Anet > 0 ? sec.Anet : sec.A;
+		res.N = (float)System.Math.Max(0, TestPoint.AnalysisInfo.Forces[0]);
+		res.T = res.N;
+		res.T_Kırılma = (float)System.Math.Min(sec.A * sec.Fy / values.gama0, 0.9 * anet * sec.Fu / values.gama2);
+		res.Safe = res.T / res.T_Kırılma;
 	}
 }

@@ -37,7 +37,7 @@ public partial class Ec3Designer : SteelCodeBase
     /// <inheritdoc/>
     public override CodeDesignerType DesignType
     {
-        get { return default; }
+        get { return CodeDesignerType.EuroCode3; }
     }
 
     #endregion
