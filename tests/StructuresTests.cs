@@ -127,6 +127,24 @@ namespace Tests
         }
     }
 
+    public class CraneJobTests
+    {
+        // A crane on two runway lines of two 6 m beams each, 10 m apart at 6 m height: one crane
+        // along each line, from (0,y,6) to (12,y,6).
+        [Fact]
+        public void CraneRunsAlongEachRunwayLine()
+        {
+            Frame[] Line(double y) => new Frame[] {
+                new SteelBeam(new Vector3d(0, y, 6), new Vector3d(6, y, 6), null, null),
+                new SteelBeam(new Vector3d(6, y, 6), new Vector3d(12, y, 6), null, null) };
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(Line(0), Line(10));
+
+            var cranes = macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>();
+            Assert.Equal(new[] { new Vector3d(0, 0, 6), new Vector3d(0, 10, 6) }, cranes.Select(c => c.Bas));
+            Assert.Equal(new[] { new Vector3d(12, 0, 6), new Vector3d(12, 10, 6) }, cranes.Select(c => c.Son));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

@@ -11,6 +11,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
+using System.Linq;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
@@ -23,33 +24,30 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
         }
 
-        /// <summary>
-        /// The frame arrays are passed on but not kept, so GetleftFrames and GetRightFrames still
-        /// return null afterwards.
-        /// </summary>
         public CraneMacroGeneral(Frame[] frameleft, Frame[] frameright)
         {
             CreateCraneMacro(frameleft, frameright);
         }
 
-        /// <summary>
-        /// Always null, whatever frames were passed in.
-        /// </summary>
         public override Frame[] GetleftFrames()
         {
-            return null;
+            return BeamLeft;
         }
 
         public override Frame[] GetRightFrames()
         {
-            return null;
+            return BeamRight;
         }
 
         /// <summary>
-        /// Reads neither array, so null or empty frame lists are accepted without error.
+        /// The crane runs on the two runway beam lines given, left and right: one crane along
+        /// each line, from its first beam's start to its last beam's end.
         /// </summary>
         public void CreateCraneMacro(Frame[] frameleft, Frame[] frameright)
         {
+            BeamLeft = frameleft;
+            BeamRight = frameright;
+            UpdateStructureGroups();
         }
 
         protected internal override void SetDependedElements()
@@ -58,10 +56,21 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
 
         protected override void UpdateStructureGroupsInner()
         {
+            base.UpdateStructureGroupsInner();
+            if (BeamLeft == null || BeamLeft.Length == 0 || BeamRight == null || BeamRight.Length == 0)
+                return;
+            ElementList.AddElements(new StructureElement[] {
+                new Crane(BeamLeft.First().StartPoint, BeamLeft.Last().EndPoint),
+                new Crane(BeamRight.First().StartPoint, BeamRight.Last().EndPoint) }, cranekey);
         }
 
+        /// <summary>
+        /// Sample: runways of 6 m at 6 m height, 10 m apart.
+        /// </summary>
         internal override void CreateSampleElement()
         {
+            CreateCraneMacro(new Frame[] { new SteelBeam(new Vector3d(0, 0, 6), new Vector3d(6, 0, 6), null, null) },
+                             new Frame[] { new SteelBeam(new Vector3d(0, 10, 6), new Vector3d(6, 10, 6), null, null) });
         }
     }
 }
