@@ -456,9 +456,19 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public DetailBase[] GetDetails(bool addcompounddetails = true)
         {
-
-
-            return null;
+            // The model's details, and with addcompounddetails the sub details inside them.
+            if (!addcompounddetails) return Connections.ToArray();
+            var result = new List<DetailBase>();
+            var stack = new Stack<DetailBase>(Connections);
+            while (stack.Count > 0)
+            {
+                var detail = stack.Pop();
+                if (result.Contains(detail)) continue;
+                result.Add(detail);
+                foreach (var sub in detail.ConnectionSubElements)
+                    stack.Push(sub);
+            }
+            return result.ToArray();
         }
 
         #region Connection Options

@@ -474,31 +474,22 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureElement[] GetStructuralElement(StElementType elementtype = StElementType.All)
 		{
-			
-
-			return null;
-
-
+			// The elements in the model's list.
+			return this.structureElements.ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureElement[] GetStructuralElementAll(StElementType elementtype = StElementType.All)
 		{
-			
-
-			return null;
-
-
+			// The elements and the parts that make up compound ones.
+			return this.structureElements.Concat(this.structureElements.SelectMany(e => e.CompoundElement ?? new StructureElement[0])).Distinct().ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StructureElement[] GetStructuralElementAllForAnalysis(StElementType elementtype = StElementType.All)
 		{
-			
-
-			return null;
-
-
+			// All elements but those their group keeps out of the analysis.
+			return this.GetStructuralElementAll(elementtype).Where(e => !e.IsGroupAutoNonAnalysis).ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -542,9 +533,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeSt[] GetStructureNodesOnlyConnected()
 		{
-
-			return null;
-
+			// The nodes where two or more elements meet.
+			return this.GetStructureNodes().Where(n => n.StructureElements.Length > 1).ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

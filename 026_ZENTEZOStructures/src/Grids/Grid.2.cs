@@ -115,7 +115,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public virtual object GetParentUpdateObject()
         {
-            return default;
+            return GridSytem?.Structure;
         }
 
 

@@ -39,7 +39,7 @@ namespace ZENTEZO.Structures.Grids
         public Vector2d SecontPoint { get; set; }
         public string GetObjectStringInfo(bool issimple)
         {
-            return default(string);
+            return issimple ? Label : Label + " (" + FirstPoint.X + ", " + FirstPoint.Y + ") - (" + SecontPoint.X + ", " + SecontPoint.Y + ")";
         }
         /// <summary>
         /// Aksın konumu
@@ -60,6 +60,10 @@ namespace ZENTEZO.Structures.Grids
         /// <param name="bound2"></param>
         public void SetBound(Grid bound1, Grid bound2, bool RaiseUpdate = true)
         {
+            BoundGrid1 = bound1;
+            BoundGrid2 = bound2;
+            if (RaiseUpdate)
+                GridSytem?.UpdateGridSystem();
         }
         /// <summary>
         /// These can be set directly or through SetBound. When RaiseUpdate is left out in that
@@ -87,7 +91,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public double FindAngle(GridLine grid)
         {
-            return default(double);
+            return FindAngle(grid.Direction);
         }
         /// <summary>
         /// Başka bir vektor ile dir arasındaki açıyı bulur
@@ -96,7 +100,9 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public double FindAngle(Vector2d dir)
         {
-            return default(double);
+            // In radians, 0 to pi.
+            double cos = Vector2d.Dot(Direction, dir) / dir.Length;
+            return Math.Acos(Math.Max(-1, Math.Min(1, cos)));
         }
         /// <summary>
         /// The result is nullable, so callers must check HasValue before reading the point.
@@ -132,8 +138,14 @@ namespace ZENTEZO.Structures.Grids
             double t = Vector2d.Dot(p - FirstPoint, Direction);
             return t > -1e-6 && t < length + 1e-6 && Math.Abs(Vector2d.Dot(p - FirstPoint, Normal)) < 1e-6;
         }
+        /// <summary>
+        /// Both ends go where the transformation takes them, in the plan.
+        /// </summary>
         public override void Move(CopyData data)
         {
+            var first = data.TransformVector(new Vector3d(FirstPoint.X, FirstPoint.Y, 0));
+            var second = data.TransformVector(new Vector3d(SecontPoint.X, SecontPoint.Y, 0));
+            SetPosition(new Vector2d(first.X, first.Y), new Vector2d(second.X, second.Y));
         }
         public override object[] MoveWithElements(CopyData data, double gridofset, bool isaddundoredo)
         {
@@ -163,7 +175,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public override Grid CreateCopyProperties()
         {
-            return default(Grid);
+            return CreateCopy(new CopyData { Transform = MatrixDG.CreateTranslateMatrix(Vector3d.Zero) });
         }
         /// <summary>
         /// This overrides the Grid equality test, so code comparing through a Grid reference gets

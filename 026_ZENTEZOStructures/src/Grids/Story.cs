@@ -5,6 +5,7 @@ using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 namespace ZENTEZO.Structures.Grids
@@ -99,7 +100,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public NodeSt GetMinDistStoryNodes(NodeSt[] nodes)
         {
-            return default(NodeSt);
+            return nodes.OrderBy(n => Math.Abs(n.NodeLocation.Z - StoryHeight)).FirstOrDefault();
         }
         /// <summary>
         /// and Unique ID to identify the object form the others 
@@ -126,7 +127,9 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public NodeSt[] GetStoryNodes()
         {
-            return (GridSytem?.Structure?.GetStructureNodes() ?? new NodeSt[0]).Where(n => containselement(n)).ToArray();
+            // The model's nodes at its level and the nodes given to it.
+            return (GridSytem?.Structure?.GetStructureNodes() ?? new NodeSt[0]).Where(n => containselement(n))
+                .Concat(storynodes ?? new List<NodeSt>()).Distinct().ToArray();
         }
         /// <summary>
         /// With params, callers can pass single nodes or a whole array. A call with no arguments
@@ -134,9 +137,12 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public void AddNodes(params NodeSt[] nodes)
         {
+            storynodes ??= new List<NodeSt>();
+            storynodes.AddRange(nodes.Except(storynodes));
         }
         public void RemoveNodes(params NodeSt[] nodes)
         {
+            storynodes?.RemoveAll(n => nodes.Contains(n));
         }
         /// <summary>
         /// This overrides object.ToString, so string formatting and default list displays show this
@@ -158,11 +164,22 @@ namespace ZENTEZO.Structures.Grids
 
         public bool IsDrawingStory { get; set; }
         #region IMoveObject 
+        /// <summary>
+        /// The story goes to the level the transformation moves it to.
+        /// </summary>
         public void Move(CopyData data)
         {
+            StoryHeight = (float)data.TransformVector(new Vector3d(0, 0, StoryHeight)).Z;
         }
+        /// <summary>
+        /// The story and the elements standing on it move together.
+        /// </summary>
         public void MoveWithStory(CopyData data)
         {
+            var elements = FindElements();
+            Move(data);
+            foreach (var item in elements)
+                item.Move(data);
         }
         /// <summary>
         /// This is an explicit interface implementation: Mode can be read only through an
@@ -175,11 +192,14 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public virtual object GetParentUpdateObject()
         {
-            return default(object);
+            return GridSytem?.Structure;
         }
+        /// <summary>
+        /// The elements with a node on this story.
+        /// </summary>
         private IMoveObject[] FindElements()
         {
-            return default(IMoveObject[]);
+            return GetStoryNodes().SelectMany(n => n.StructureElements).Distinct().OfType<IMoveObject>().ToArray();
         }
         #endregion
         /// <summary>
@@ -210,7 +230,7 @@ namespace ZENTEZO.Structures.Grids
         /// <returns></returns>
         public virtual Story CreateCopyProperties()
         {
-            return default(Story);
+            return new Story(StoryHeight, IsDrawingStory) { StoryLabel = StoryLabel, KatTipi = KatTipi };
         }
         #region IStringInfoObject
         /// <summary>
@@ -218,7 +238,7 @@ namespace ZENTEZO.Structures.Grids
         /// </summary>
         public string GetObjectStringInfo(bool issimple)
         {
-            return default(string);
+            return issimple ? DisplayName : ToString();
         }
         #endregion
     }
