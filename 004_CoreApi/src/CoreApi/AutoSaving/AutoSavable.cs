@@ -105,7 +105,18 @@ namespace CoreApi.AutoSaving
                     }
                     foreach (var type in types)
                     {
-                        foreach (var method in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        MethodInfo[] methods;
+                        try
+                        {
+                            methods = type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                        }
+                        catch (TypeLoadException)
+                        {
+                            // A type this runtime cannot lay out (a window class under Mono) holds
+                            // no command that can run here.
+                            continue;
+                        }
+                        foreach (var method in methods)
                         {
                             bool attributed;
                             try
