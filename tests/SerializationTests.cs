@@ -10,11 +10,19 @@ namespace Tests
     {
         public class Node : Savable { }
 
+        public enum Kind { Beam, Column }
+
         public class Frame : Savable
         {
             public Node Start;
             public Node End;
             public Frame Next;
+            public string Name;
+            public double Length;
+            public Kind Kind;
+            public ZENTEZO.Graphics.Vector3d Direction;
+            public List<double> Stations;
+            public Dictionary<string, Node> Named;
         }
 
         public class Group : Savable
@@ -36,8 +44,8 @@ namespace Tests
         public void SaverOpensGraphWithSharedObjectOnceAndNullKept()
         {
             var shared = new Node();
-            var first = new Frame { Start = shared, End = null };
-            var second = new Frame { Start = new Node(), End = shared, Next = first };
+            var first = new Frame { Start = shared, End = null, Name = "B1", Length = 6.5, Kind = Kind.Column, Direction = new ZENTEZO.Graphics.Vector3d(0, 0, 1), Stations = new List<double> { 0, 3.25 } };
+            var second = new Frame { Start = new Node(), End = shared, Next = first, Named = new Dictionary<string, Node> { { "end", shared } } };
 
             var opened = SaveAndOpen(first, second);
 
@@ -51,6 +59,13 @@ namespace Tests
             Assert.NotSame(second2.Start, second2.End);
             Assert.Same(first2, second2.Next);
             Assert.Equal(2, opened.OfType<Node>().Count());
+            Assert.Equal("B1", first2.Name);
+            Assert.Equal(6.5, first2.Length);
+            Assert.Equal(Kind.Column, first2.Kind);
+            Assert.Equal(1, first2.Direction.Z);
+            Assert.Equal(new[] { 0, 3.25 }, first2.Stations);
+            Assert.Null(second2.Name);
+            Assert.Same(second2.End, second2.Named["end"]);
         }
 
         [Fact]

@@ -178,26 +178,8 @@ namespace ZENTEZO.Serialization
             var childeclass = fieldmanager.GetFiledValueTypeChilde(type, obje);
             for (int i = 0; i < childeclass.Length; i++)
             {
-                Test.ObjectSaveClassChildeData MyObjectCAlled = null;
-
-                var item1 = childeclass[i].Value;
-
-                if (item1 == null)
-                    continue;
-                // The record built here is never added to ChildeData.
-                if (item1.GetType().IsArray)
-                {
-                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataArray() { };
-                }
-                else if (item1.GetType().IsGenericType && item1.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
-                {
-                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataList() { };
-                }
-                else if (!item1.GetType().IsValueType)
-                {
-                    MyObjectCAlled = new Test.ObjectSaveClassChildeDataStruct() { };
-                }
-                else { throw new Exception(); }
+                // One entry per field, null ones included, so OpenGraph meets them by position.
+                data.ChildeData.Add(CreateChildeData(childeclass[i].Value, helper, new HashSet<object>()));
             }
             if (data.ChildeData.Count == 0)
                 data.ChildeData = null;
@@ -270,6 +252,104 @@ namespace ZENTEZO.Serialization
                 data.DataBaseObjeData = null;
 
             obje.SaveData = data;
+        }
+
+        /// <summary>
+        /// The record of one value: numbers, strings, enums and types stand as they are, a Savable
+        /// as the row of its save id (so it is saved once, as its own record), arrays, lists,
+        /// dictionaries and other objects as records of their items. An object met again inside
+        /// itself is written as null.
+        /// </summary>
+        static object CreateChildeData(object value, WriterInfo helper, HashSet<object> path)
+        {
+            if (value == null || value is Delegate)
+                return null;
+            if (value is Savable savable)
+                return new Test.ObjectDatabaseRows(new[] { helper.GetSaveId(savable) });
+            var tip = value.GetType();
+            if (tip.IsPrimitive || tip.IsEnum || value is string || value is decimal || value is DateTime || value is Type)
+                return value;
+            if (!tip.IsValueType && !path.Add(value))
+                return null;
+            Test.ObjectSaveClassChildeData ret;
+            if (value is Array array)
+            {
+                ret = new Test.ObjectSaveClassChildeDataArray() { type = tip.GetElementType(), lengths = Enumerable.Range(0, array.Rank).Select(q => array.GetLength(q)).ToArray() };
+                ret.items = array.Cast<object>().Select(q => CreateChildeData(q, helper, path)).ToArray();
+            }
+            else if (value is System.Collections.IDictionary dictionary)
+            {
+                var items = new List<object>();
+                foreach (System.Collections.DictionaryEntry item in dictionary)
+                {
+                    items.Add(CreateChildeData(item.Key, helper, path));
+                    items.Add(CreateChildeData(item.Value, helper, path));
+                }
+                ret = new Test.ObjectSaveClassChildeDataList() { type = tip, items = items.ToArray() };
+            }
+            else if (value is System.Collections.IList list)
+            {
+                ret = new Test.ObjectSaveClassChildeDataList() { type = tip, items = list.Cast<object>().Select(q => CreateChildeData(q, helper, path)).ToArray() };
+            }
+            else
+            {
+                ret = new Test.ObjectSaveClassChildeDataStruct() { type = tip, items = ValueFields(tip).Select(q => CreateChildeData(q.GetValue(value), helper, path)).ToArray() };
+            }
+            path.Remove(value);
+            return ret;
+        }
+
+        /// <summary>
+        /// Builds back the value CreateChildeData recorded.
+        /// </summary>
+        static object OpenChildeData(object data, ReaderInfo info)
+        {
+            if (data is Test.ObjectDatabaseRows row)
+                return info.GetObjectFromId(row.ids[0]);
+            if (!(data is Test.ObjectSaveClassChildeData childe))
+                return data;
+            if (childe is Test.ObjectSaveClassChildeDataArray arraydata)
+            {
+                var array = Array.CreateInstance(childe.type, arraydata.lengths);
+                var index = new int[array.Rank];
+                for (int i = 0; i < childe.items.Length; i++)
+                {
+                    // Row-major: the last index runs fastest, as the array enumerates.
+                    for (int r = array.Rank - 1, rest = i; r >= 0; rest /= arraydata.lengths[r], r--)
+                        index[r] = rest % arraydata.lengths[r];
+                    array.SetValue(OpenChildeData(childe.items[i], info), index);
+                }
+                return array;
+            }
+            if (childe is Test.ObjectSaveClassChildeDataList)
+            {
+                var list = Activator.CreateInstance(childe.type, true);
+                for (int i = 0; i < childe.items.Length; i++)
+                {
+                    if (list is System.Collections.IDictionary dictionary)
+                        dictionary.Add(OpenChildeData(childe.items[i], info), OpenChildeData(childe.items[++i], info));
+                    else
+                        ((System.Collections.IList)list).Add(OpenChildeData(childe.items[i], info));
+                }
+                return list;
+            }
+            var obje = FormatterServices.GetUninitializedObject(childe.type);
+            var fields = ValueFields(childe.type);
+            for (int i = 0; i < fields.Length; i++)
+                fields[i].SetValue(obje, OpenChildeData(childe.items[i], info));
+            return obje;
+        }
+
+        /// <summary>
+        /// The instance fields a value is saved with, base classes' included, in a fixed order;
+        /// NonSerialized fields and delegates are left out.
+        /// </summary>
+        static FieldInfo[] ValueFields(Type type)
+        {
+            var list = new List<FieldInfo>();
+            for (var t = type; t != null && t != typeof(object) && t != typeof(System.ValueType); t = t.BaseType)
+                list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(q => !q.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(q.FieldType)));
+            return list.ToArray();
         }
         #endregion
 
@@ -359,24 +439,7 @@ namespace ZENTEZO.Serialization
                 var childefields = fieldmanager.GetFiledValueTypeChilde(tip, obje);
                 for (int i2 = 0; i2 < childefields.Length; i2++)
                 {
-                    var f = childefields[i2].Value;
-
-
-                    if (f == null)
-                        continue;
-                    if (f.GetType().IsArray)
-                    {
-
-                    }
-                    else if (f.GetType().IsGenericType && f.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
-                    {
-
-                    }
-                    else if (!f.GetType().IsValueType)
-                    {
-
-                    }
-                    else { throw new Exception(); }
+                    childefields[i2].SetValue(OpenChildeData(data.ChildeData?[i2], info));
                 }
                 var structsfiled = fieldmanager.GetFiledValueTypeStructs(tip, obje);
                 for (int i2 = 0; i2 < structsfiled.Length; i2++)

@@ -26,7 +26,8 @@ namespace ZENTEZO.Serialization.Test
                 {
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (!f.IsNotSerialized)
+                        // Events and other delegates are not data of the object.
+                        if (!f.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(f.FieldType))
                             list.Add(new FieldInfoData(f, databasewriters));
                     }
                 }
@@ -57,18 +58,21 @@ namespace ZENTEZO.Serialization.Test
             return GetFields(type).Where(q => HoldsSavable(q)).Select(q => new ObjectFieldValue(q, obje)).ToArray();
         }
         /// <summary>
-        /// Class fields that hold no Savable.
+        /// The value fields: numbers, strings, enums, structs and classes that hold no Savable
+        /// directly (what GetFiledValueTypeStructs and GetFiledTypeDataBaseObje take is left out).
         /// </summary>
         public ObjectFieldValue[] GetFiledValueTypeChilde(Type type, Savable obje)
         {
-            return GetFields(type).Where(q => q.valuetip == ValueType.Parent && !HoldsSavable(q)).Select(q => new ObjectFieldValue(q, obje)).ToArray();
+            return GetFields(type).Where(q => !HoldsSavable(q) && q.valuetip != ValueType.DataBaseObjectt && !IsSavableStruct(q)).Select(q => new ObjectFieldValue(q, obje)).ToArray();
         }
+
+        static bool IsSavableStruct(FieldInfoData q) => q.valuetip == ValueType.StructSavable && typeof(ISavableStructold).IsAssignableFrom(Nullable.GetUnderlyingType(q.FieldInfo.FieldType) ?? q.FieldInfo.FieldType);
         /// <summary>
         /// Struct fields whose struct is an ISavableStructold, plain or nullable.
         /// </summary>
         public ObjectFieldValue[] GetFiledValueTypeStructs(Type type, Savable obje)
         {
-            return GetFields(type).Where(q => q.valuetip == ValueType.StructSavable && typeof(ISavableStructold).IsAssignableFrom(Nullable.GetUnderlyingType(q.FieldInfo.FieldType) ?? q.FieldInfo.FieldType)).Select(q => new ObjectFieldValue(q, obje)).ToArray();
+            return GetFields(type).Where(q => IsSavableStruct(q)).Select(q => new ObjectFieldValue(q, obje)).ToArray();
         }
         /// <summary>
         /// Database object fields; Removeit is the field's position among them.

@@ -15,7 +15,7 @@ namespace ZENTEZO.Serialization.Test
         public int TypeDataId;
         public ObjectModifierInfoData Serializemodifier;
         public ObjectSaveValueData valuetypedata;
-        public List<ObjectSaveClassChildeData> ChildeData = new List<ObjectSaveClassChildeData>();
+        public List<object> ChildeData = new List<object>();
         public ObjectSaveStructs ObjectStructData;
         public Dictionary<int, string> DataBaseObjeData;
 
@@ -46,12 +46,33 @@ namespace ZENTEZO.Serialization.Test
         }
     }
 
+    /// <summary>
+    /// The saved value of one value field, or of one item or field inside it. The value itself
+    /// stands in ChildeData when it is a number, string or enum; a Savable inside a value stands
+    /// as an ObjectDatabaseRows of its save id; the rest as one of these records.
+    /// </summary>
     [Serializable]
-    public class ObjectSaveClassChildeData { }
+    public class ObjectSaveClassChildeData
+    {
+        public Type type;
+        public object[] items;
+    }
+    /// <summary>
+    /// An array: type is its element type, items its elements in row-major order.
+    /// </summary>
     [Serializable]
-    public class ObjectSaveClassChildeDataArray : ObjectSaveClassChildeData { }
+    public class ObjectSaveClassChildeDataArray : ObjectSaveClassChildeData
+    {
+        public int[] lengths;
+    }
+    /// <summary>
+    /// A list (its items) or a dictionary (key and value, pair after pair).
+    /// </summary>
     [Serializable]
     public class ObjectSaveClassChildeDataList : ObjectSaveClassChildeData { }
+    /// <summary>
+    /// A struct or class that is no Savable: items are its fields' values, in field order.
+    /// </summary>
     [Serializable]
     public class ObjectSaveClassChildeDataStruct : ObjectSaveClassChildeData { }
 
