@@ -512,6 +512,9 @@ namespace ZENTEZO.Serialization
                 }
             }
 
+            // Every object is made and filled in: each one now runs its own start-up.
+            foreach (var obje in datalist)
+                obje.ObjectCreated();
             return datalist.ToArray();
         }
         #endregion

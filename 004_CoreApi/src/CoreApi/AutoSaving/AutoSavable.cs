@@ -9,8 +9,9 @@ namespace CoreApi.AutoSaving
     /// <summary>
     /// Base of the objects that are saved with the model. Child objects saved with this one are
     /// kept in AutoSaves; values kept by name (GetAsFloat/SetValueFloat) are kept in Attributes.
+    /// The model is saved and opened through ZENTEZO.Serialization's Saver, field by field.
     /// </summary>
-    public abstract class AutoSavable : ICloneable
+    public abstract class AutoSavable : ZENTEZO.Serialization.Savable, ICloneable
     {
         protected AutoSavable()
             : this(AutoSaving.IsActive)
@@ -38,7 +39,7 @@ namespace CoreApi.AutoSaving
         /// <summary>
         /// Runs when the object has been made and added to the model.
         /// </summary>
-        protected virtual void ObjectCreated()
+        protected override void ObjectCreated()
         {
         }
 
