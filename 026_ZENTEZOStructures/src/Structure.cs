@@ -246,17 +246,16 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDrawingPart[] GetAllDrawingPart()
 		{
-
-			return null;
-
+			return this.GetProjectParts();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDrawingPart[] GetStructureAllPart(bool isassemblied, bool addboltanchor = false)
 		{
-
-			return null;
-
+			// The project's parts, with addboltanchor also the bolts and anchors of its details.
+			var parts = this.GetProjectParts();
+			if (!addboltanchor) return parts;
+			return parts.Concat(this.Connections.SelectMany(d => d.JointConnectors).OfType<ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase>().OfType<IDrawingPart>()).ToArray();
 		}
 
         
