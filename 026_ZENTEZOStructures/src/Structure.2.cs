@@ -310,10 +310,12 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private bool ControlnamingCore(bool clearall)
         {
-
-
+            // The parts are marked again when the model changed since the last marking, or when
+            // all marks are to be given anew.
+            if (!clearall && !IsRequireNaming) return true;
+            new CongruentFinders.CongruentManager(this).CalculateAll(0, 100);
+            IsRequireNaming = false;
             return true;
-
         }
 
         #endregion

@@ -173,9 +173,7 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Controlnaming()
 		{
-			
-			return true;
-
+			return this.ControlnamingCore(false);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -361,6 +359,7 @@ namespace ZENTEZO.Structures
 			// Each change of the model is a new state: its analysis and design are out of date.
 			this.p_state++;
 			this.isanalysed = false;
+			this.IsRequireNaming = true;
 			this.IsAnalysisRequired = true;
 			this.IsTasarımYapıldı = false;
 		}
