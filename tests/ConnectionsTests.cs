@@ -114,5 +114,26 @@ namespace Tests
                 Assert.IsType<CutBaseConcreteHole>(Assert.Single(b.Cuts));
             });
         }
+
+        // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail
+        // lays 4 plates 0.5 high and 0.5 wide (its batten distance, 0.5) and 2 plates 0.35 high
+        // and 0.1 + 0.015 = 0.115 wide, 0.015 thick, all past the chords' middle; the inner
+        // plates copy them at the chords' back end, each at least as high as the gap (0.4).
+        [Fact]
+        public void InnerPlatesOfALacedMemberTakeTheBattensSizesAndTheGap()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var chord1 = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), section, steel);
+            var chord2 = new SteelBeam(new Vector3d(0, 0.4, 0), new Vector3d(6, 0.4, 0), section, steel);
+            new ZENTEZO.Structures.Details.GroupFrameBattens().CreateDetail(chord1, chord2);
+            var inner = new ZENTEZO.Structures.Details.GroupFrameInnerPlateDetail();
+            inner.CreateDetail(chord1, chord2);
+
+            var sizes = inner.BaseParts.Select(p => (System.Math.Round(p.Height, 4), p.Thickness, System.Math.Round(p.Width, 4))).ToArray();
+            Assert.Equal(4, sizes.Count(x => x == (0.5, 0.015f, 0.5)));
+            Assert.Equal(2, sizes.Count(x => x == (0.4, 0.015f, 0.115)));
+            Assert.Equal(6, sizes.Length);
+        }
     }
 }
