@@ -96,6 +96,16 @@ namespace ZENTEZO.Structures.Connections.Truses
 
 
 
+        /// <summary>
+        /// Sample: the truss end bearing on a column's top (see TrussSample).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void CreateSampleConnection()
+        {
+            var sample = new TrussSample(0, 1);
+            CreateConnection(new[] { sample.Column }, sample.Top, sample.Bottom, new[] { sample.Diagonal });
+        }
+
         public override string ConnectionType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
