@@ -18,5 +18,8 @@ namespace DevExpress.Xpf.Core
     /// <summary>Raised while records are dragged over a tree view.</summary>
     public class DragRecordOverEventArgs : EventArgs
     {
+        /// <summary>What the drop will do; None refuses it.</summary>
+        public DragDropEffects Effects { get; set; }
+        public bool Handled { get; set; }
     }
 }

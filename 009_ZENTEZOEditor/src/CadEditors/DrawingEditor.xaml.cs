@@ -3,6 +3,7 @@ using CadDrawing.DrawingParts;
 using CadDrawing.Settings;
 using ZENTEZO.Editor.General;
 using System.Linq;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -21,12 +22,13 @@ namespace ZENTEZO.Editor.CadEditors
         public string Header => "Çizim";
 
         /// <summary>
-        /// OfType filters the mixed selection, so objects of any other type are ignored. Either
-        /// array may be empty.
+        /// The selected drawings' settings reach the settings panel; objects of any other type
+        /// are ignored.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            editor_drawsetting.SetData(objects.OfType<DrawingSetting>().ToArray(), objects.OfType<PartViewSetting>().ToArray());
+            var drawings = objects.OfType<CadDrawing.DrawingBase>().ToArray();
+            editor_drawsetting.SetData(drawings.Select(d => d.Setting).ToArray(), drawings.Select(d => d.PartViewSetting).ToArray());
         }
     }
     public partial class DrawingSettingEditor : UserControl
@@ -38,70 +40,19 @@ namespace ZENTEZO.Editor.CadEditors
 
         public void SetData(DrawingSetting[] drawingsetting, PartViewSetting[] Setting)
         {
-            // All() returns true on an empty array, so with no DrawingSetting selected every box
-            // starts checked. Otherwise a box is checked only when every selected setting has the
-            // flag. A mixed selection shows plain unchecked, not the indeterminate state.
-            this.checkbox_showhiddenline.IsChecked = drawingsetting.All(e => e.ShowHiddenLines);
-            this.checkbox_shofselfhiddenline.IsChecked = drawingsetting.All(e => e.ShowSelfHiddenLines);
-            this.check_showcenterline.IsChecked = drawingsetting.All(e => e.ShowCenterLines);
-            this.check_showweld.IsChecked = drawingsetting.All(e => e.ShowWelds);
-            this.check_mark_frame.IsChecked = drawingsetting.All(e => e.ShowFrameMarks);
-            this.check_mark_bolt.IsChecked = drawingsetting.All(e => e.ShowBoltMarks);
-            this.check_mark_part.IsChecked = drawingsetting.All(e => e.ShowPartMarks);
-            this.check_mark_weld.IsChecked = drawingsetting.All(e => e.ShowWeldMarks);
-            // The first four boxes read their state from the DrawingSetting objects but write to
-            // the PartViewSetting objects captured here. GetValueOrDefault turns a null IsChecked
-            // into false.
-            this.checkbox_showhiddenline.Checked += (o, s) =>
-            {
-                foreach (var item in Setting)
-                {
-                    item.ShowHiddenLines = this.checkbox_showhiddenline.IsChecked.GetValueOrDefault();
-                }
-            };
-            this.checkbox_shofselfhiddenline.Checked += (o, s) =>
-            {
-                foreach (var item in Setting)
-                {
-                    item.ShowSelfHiddenLines = this.checkbox_shofselfhiddenline.IsChecked.GetValueOrDefault();
-                }
-            };
-            this.check_showcenterline.Checked += (o, s) =>
-            {
-                foreach (var item in Setting)
-                {
-                    item.ShowCenterLines = this.check_showcenterline.IsChecked.GetValueOrDefault();
-                }
-            };
-            this.check_showweld.Checked += (o, s) =>
-            {
-                foreach (var item in Setting)
-                {
-                    item.ShowWelds = this.check_showweld.IsChecked.GetValueOrDefault();
-                }
-            };
-            // The mark boxes write back to the same DrawingSetting objects they were read from. A
-            // null IsChecked counts as false.
-            this.check_mark_frame.Checked += (o, s) =>
-            {
-                foreach (var marker in drawingsetting)
-                    marker.ShowFrameMarks = this.check_mark_frame.IsChecked == true;
-            };
-            this.check_mark_bolt.Checked += (o, s) =>
-            {
-                foreach (var marker in drawingsetting)
-                    marker.ShowBoltMarks = this.check_mark_bolt.IsChecked == true;
-            };
-            this.check_mark_part.Checked += (o, s) =>
-            {
-                foreach (var marker in drawingsetting)
-                    marker.ShowPartMarks = this.check_mark_part.IsChecked == true;
-            };
-            this.check_mark_weld.Checked += (o, s) =>
-            {
-                foreach (var marker in drawingsetting)
-                    marker.ShowWeldMarks = this.check_mark_weld.IsChecked == true;
-            };
+            // The hidden line and centre line boxes edit the drawings' part view settings, the
+            // weld and mark boxes their drawing settings; each box shows and writes its property
+            // on every selected drawing.
+            if (drawingsetting.Length == 0 || Setting.Length == 0)
+                return;
+            this.checkbox_showhiddenline.DataContext = new MultiValueProperty(nameof(PartViewSetting.IsShowHiddenLine), Setting);
+            this.checkbox_shofselfhiddenline.DataContext = new MultiValueProperty(nameof(PartViewSetting.IsShowSelfHiddenLine), Setting);
+            this.check_showcenterline.DataContext = new MultiValueProperty(nameof(PartViewSetting.IsShowCenterLine), Setting);
+            this.check_showweld.DataContext = new MultiValueProperty(nameof(DrawingSetting.IsShowWeld), drawingsetting);
+            this.check_mark_frame.DataContext = new MultiValueProperty(nameof(DrawingSetting.IsShowFrameMark), drawingsetting);
+            this.check_mark_bolt.DataContext = new MultiValueProperty(nameof(DrawingSetting.IsShowBoltmark), drawingsetting);
+            this.check_mark_part.DataContext = new MultiValueProperty(nameof(DrawingSetting.IsShowPartMark), drawingsetting);
+            this.check_mark_weld.DataContext = new MultiValueProperty(nameof(DrawingSetting.IsShowWeldMark), drawingsetting);
         }
     }
 }

@@ -43,16 +43,43 @@ namespace ZENTEZO.Editor.CadEditors
         }
         public void setdata(MarkBase[] marks)
         {
-
+            // The target tree lists what the marks show, in order (as the first mark shows it);
+            // the source tree the other kinds of information they can show.
+            this.marks = marks;
+            var shown = marks.Length == 0 ? new List<MarkInfoType>() : marks[0].MarkTypes;
+            target = shown.Select(t => new marktaginfo(t)).ToList();
+            treeviewtarget.ItemsSource = target;
+            treeviewsource.ItemsSource = marks.Length == 0 ? new List<marktaginfo>()
+                : marks[0].GetAvaibleTypes().Except(shown).Select(t => new marktaginfo(t)).ToList();
         }
+        private MarkBase[] marks = new MarkBase[0];
         private void MarkSetting_Loaded(object o, RoutedEventArgs s)
         {
+            treeviewtarget.Drop -= Records_Dropped;
+            treeviewtarget.Drop += Records_Dropped;
+            treeviewsource.Drop -= Records_Dropped;
+            treeviewsource.Drop += Records_Dropped;
+        }
 
+        /// <summary>
+        /// After a record moved between the trees, every mark shows the target's list and its
+        /// label is made again.
+        /// </summary>
+        private void Records_Dropped(object o, DragEventArgs s)
+        {
+            foreach (var mark in marks)
+            {
+                mark.MarkTypes = target.Select(t => t.MarkType).ToList();
+                mark.Create();
+            }
+            marks.FirstOrDefault()?.ParentDrawing?.UpdateDrawingEntityies();
         }
 
         private void treeviewtarget_DragRecordOver(object o, DevExpress.Xpf.Core.DragRecordOverEventArgs s)
         {
-
+            // Only the mark information records are taken.
+            s.Effects = treeviewsource.SelectedItem is marktaginfo || treeviewtarget.SelectedItem is marktaginfo ? DragDropEffects.Move : DragDropEffects.None;
+            s.Handled = true;
         }
     }
     public class marktaginfo
@@ -68,21 +95,19 @@ namespace ZENTEZO.Editor.CadEditors
         }
         public MarkInfoType MarkType
         {
-            get => default;
-            set
-            {
-            }
+            get => ma;
+            set => ma = value;
         }
         public string Name
         {
             get
             {
-                return null;
+                return ma.ToString();
             }
         }
         public override string ToString()
         {
-            return default;
+            return Name;
         }
     }
 }

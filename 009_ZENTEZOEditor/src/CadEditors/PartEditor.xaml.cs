@@ -2,6 +2,7 @@ using CadDrawing.CadEntities.Markers;
 using CadDrawing.DrawingParts;
 using ZENTEZO.Editor.General;
 using System.Linq;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -37,35 +38,14 @@ namespace ZENTEZO.Editor.CadEditors
 
         public void SetData(Part[] parts)
         {
-
-            // All() is true for an empty array, so an empty selection starts fully checked. A box
-            // is checked only when every part has the flag set.
-            this.checkbox_showhiddenline.IsChecked = parts.All(e => e.ShowHiddenLines);
-            this.checkbox_shofselfhiddenline.IsChecked = parts.All(e => e.ShowSelfHiddenLines);
-            this.check_showcenterline.IsChecked = parts.All(e => e.ShowCenterLines);
-            // Each handler writes to every part in the array captured at this call.
-            // GetValueOrDefault maps a null IsChecked to false.
-            this.checkbox_showhiddenline.Checked += (o, s) =>
-            {
-                foreach (var item in parts)
-                {
-                    item.ShowHiddenLines = this.checkbox_showhiddenline.IsChecked.GetValueOrDefault();
-                }
-            };
-            this.checkbox_shofselfhiddenline.Checked += (o, s) =>
-            {
-                foreach (var item in parts)
-                {
-                    item.ShowSelfHiddenLines = this.checkbox_shofselfhiddenline.IsChecked.GetValueOrDefault();
-                }
-            };
-            this.check_showcenterline.Checked += (o, s) =>
-            {
-                foreach (var item in parts)
-                {
-                    item.ShowCenterLines = this.check_showcenterline.IsChecked.GetValueOrDefault();
-                }
-            };
+            // Each box shows and writes its property on every selected part; the centre line
+            // belongs to the frame parts only.
+            if (parts.Length == 0)
+                return;
+            this.checkbox_showhiddenline.DataContext = new MultiValueProperty(nameof(Part.IsShowHiddenLine), parts);
+            this.checkbox_shofselfhiddenline.DataContext = new MultiValueProperty(nameof(Part.IsShowSelfHiddenLine), parts);
+            var frames = parts.OfType<PartFrameBase>().ToArray();
+            this.check_showcenterline.DataContext = frames.Length == 0 ? null : new MultiValueProperty(nameof(PartFrameBase.IsShowCenterLine), frames);
         }
     }
 }

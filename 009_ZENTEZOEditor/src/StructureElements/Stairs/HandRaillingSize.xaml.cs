@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureGroups.Stairs;
 using ZENTEZO.Structures.Usermakros;
 
@@ -19,7 +20,7 @@ namespace ZENTEZO.Editor.StructureElements.Stairs
 
 		public void setdata(HandRailling[] handraillings)
 		{
-
+			alingcombo.BindEnum(new MultiValueProperty(nameof(HandRailling.Align), handraillings));
 		}
 
 		private void FillCombo()

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureGroups.Stairs;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Loads;
@@ -23,6 +24,8 @@ namespace ZENTEZO.Editor.StructureElements.Stairs
         HandRailling2[] lasthandral = null;
         public void setdata(HandRailling2[] handraillings)
         {
+            lasthandral = handraillings;
+            alingcombo.BindEnum(new MultiValueProperty(nameof(HandRailling2.Align), handraillings));
         }
     }
 
