@@ -1,4 +1,5 @@
-﻿using ZENTEZO.Graphics;
+﻿using System.Collections.Generic;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using FrameArray = ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.Usermakros;
@@ -193,6 +194,19 @@ namespace ZENTEZO.Editor.General
                     radiogroup.Margin = new Thickness(90, 40, 90, 0);
             }
             picturegrid.Visibility = (isshowrealosizafi || isshowarcoptionpicture) ? Visibility.Visible : Visibility.Hidden;
+        }
+
+        /// <summary>
+        /// The given splits of the objects, which are made again after a change.
+        /// </summary>
+        public void SetSource(IEnumerable<FrameArray.SplitInfo> splits, object[] parentobjects)
+        {
+            SetSource(new FrameArray.IcontainSplitInfo[] { new SplitList { SplitInfos = splits.Where(s => s != null).ToArray() } }, parentobjects);
+        }
+
+        class SplitList : FrameArray.IcontainSplitInfo
+        {
+            public FrameArray.SplitInfo[] SplitInfos { get; set; }
         }
 
         public void SetSource(FrameArray.IcontainSplitInfo[] splitinfoscontains, object[] parentobvjectforrefresh = null)

@@ -5,6 +5,9 @@ using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureGroups.BeamGroup;
 using System.ComponentModel;
 using System.Windows;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Editor.StructureElements.Stairs;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.StructureElements.BeamGroups
@@ -19,25 +22,29 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
 
         private void sectionSelector_PropertyChanged(object sender, RoutedEventArgs e)
         {
-
+            // With the truss points snapped automatically, the inner split is not edited.
+            editor_spliteinner.IsEnabled = editor_autotrusssplit.IsChecked != true;
         }
         public void SetSource(params object[] objects)
         {
-            // Cast throws if any selected object is not a SpacePurlin.
-            var beamgroups = objects.Cast<SpacePurlin>().ToArray();
-            // All five section selectors receive the same array.
+            var beamgroups = objects.OfType<SpacePurlin>().ToArray();
+            if (beamgroups.Length == 0)
+                return;
+            // Each section editor edits its own members' section.
             editor_section.SetSource(beamgroups);
-            editor_section_altbaşlık.SetSource(beamgroups);
-            editor_section_topbrace.SetSource(beamgroups);
-            editor_section_bottombrace.SetSource(beamgroups);
-            editor_section_topdikme.SetSource(beamgroups);
+            HandRaillingEditor.SetSections(editor_section_altbaşlık, beamgroups, b => b.BottomFrameSectionSelector);
+            HandRaillingEditor.SetSections(editor_section_topbrace, beamgroups, b => b.TopDiagonalSectionSelector);
+            HandRaillingEditor.SetSections(editor_section_bottombrace, beamgroups, b => b.BottomDiagonalSectionSelector);
+            HandRaillingEditor.SetSections(editor_section_topdikme, beamgroups, b => b.TopDikmeSectionSelector);
+            editor_spliteinner.SetSource(beamgroups.Select(b => b.InnerSplitInfo), beamgroups);
+            editor_autotrusssplit.DataContext = new MultiValueProperty(nameof(SpacePurlin.AutoSnapTrussPoints), beamgroups);
+            sectionSelector_PropertyChanged(this, null);
+            checkbox_createsheeting.DataContext = new MultiValueProperty(nameof(SpacePurlin.IsCreateSheeting), beamgroups);
             editor_aralık.SetData(beamgroups);
             editor_ofset.SetData(beamgroups);
-            // The SpacePurlin overload is chosen by the array's static type.
             editor_spacepurlinsize.SetData(beamgroups);
-            editor_sheetingsec.SetData(beamgroups);
-            // The material editor is bound to SpacePurlin.RollProperty.
-            editor_design.SetData(beamgroups,SpacePurlin.RollProperty);
+            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            editor_design.SetData(beamgroups, new MultiValueProperty(nameof(SpacePurlin.Material), beamgroups));
         }
         public string Header => "Space Purlin";
     }

@@ -29,9 +29,5 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
         {
             
         }
-        public void SetData(TrussPurlin[] purlins)
-        {
-            
-        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.Design;
 using System.Windows;
 using System.Windows.Controls;
@@ -20,6 +21,8 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
 
         public void SetData(params ScaffoldFlans[] objects)
         {
+            ScaffoldSizeEditor.SetSplits(this, splitvertical, splitlength, checkbox_nonuniform, objects, objects.Select(o => o.VerticalSplit), objects.Select(o => o.LengthSplit));
+            checkbox_yöndeğiştir.DataContext = new MultiValueProperty(nameof(ScaffoldFlans.Yondeğiştir), objects);
         }
 
         private void Editor1_Changed(PropertyCahngedInfo o)

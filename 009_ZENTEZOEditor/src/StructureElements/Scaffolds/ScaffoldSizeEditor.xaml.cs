@@ -1,5 +1,8 @@
+using System.Linq;
 using System.ComponentModel.Design;
+using System.Collections.Generic;
 using System.Windows;
+using ZENTEZO.Structures.FrameArray;
 using System.Windows.Controls;
 using System.Security.Cryptography;
 using ZENTEZO.Editor.General;
@@ -17,42 +20,30 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
         public void SetData(params ScaffoldsH_Eski[] objects)
         {
-            // vertical_0 and vertical_1 are both bound to Editor1, while vertical_2 has its own
-            // editor.
-            EditorService.SetPropertyValue(splitvertical.Editor1, objects, splitvertical.Editor1.math1, nameof(ScaffoldsH_Eski.vertical_0), nameof(ScaffoldsH_Eski.vertical_1));
-            EditorService.SetPropertyValue(splitvertical.Editor2, objects, splitvertical.Editor2.math1, nameof(ScaffoldsH_Eski.vertical_2));
-            // The length split is bound only while nonuniform is checked. An indeterminate null
-            // state matches neither branch, so splitlength keeps its previous visibility.
-            if (this.checkbox_nonuniform.IsChecked == true)
-            {
-                EditorService.SetPropertyValue(splitlength.Editor1, objects, splitlength.Editor1.math1, nameof(ScaffoldsH_Eski.length_normal), nameof(ScaffoldsH_Eski.length_last));
-                splitlength.Visibility = Visibility.Visible;
-            }
-            else if (this.checkbox_nonuniform.IsChecked == false)
-            {
-                splitlength.Visibility = Visibility.Hidden;
-            }
-            // The brace flag is bound whatever the nonuniform state is.
-            EditorService.SetPropertyValue(checkbox_dikmecaprazhiza, objects, nameof(ScaffoldsH_Eski.editor_brace_dikmedahil));
+            SetSplits(this, splitvertical, splitlength, checkbox_nonuniform, objects, objects.Select(o => o.VerticalSplit), objects.Select(o => o.LengthSplit));
+            checkbox_yöndeğiştir.DataContext = new MultiValueProperty(nameof(ScaffoldsH_Eski.Yondeğiştir), objects);
         }
 
         public void SetData(params ScaffoldH[] objects)
         {
-            // nameof only yields the member name as a string, so these ScaffoldsH_Eski names bind
-            // on ScaffoldH only while ScaffoldH has members with the same names.
-            EditorService.SetPropertyValue(splitvertical.Editor1, objects, splitvertical.Editor1.math1, nameof(ScaffoldsH_Eski.vertical_0), nameof(ScaffoldsH_Eski.vertical_1));
-            EditorService.SetPropertyValue(splitvertical.Editor2, objects, splitvertical.Editor2.math1, nameof(ScaffoldsH_Eski.vertical_2));
-            if (this.checkbox_nonuniform.IsChecked == true)
-            {
-                EditorService.SetPropertyValue(splitlength.Editor1, objects, splitlength.Editor1.math1, nameof(ScaffoldsH_Eski.length_normal), nameof(ScaffoldsH_Eski.length_last));
-                splitlength.Visibility = Visibility.Visible;
-            }
-            else if (this.checkbox_nonuniform.IsChecked == false)
-            {
-                splitlength.Visibility = Visibility.Hidden;
-            }
-            // Unlike the older overload, the brace flag here uses ScaffoldH's own property name.
-            EditorService.SetPropertyValue(checkbox_dikmecaprazhiza, objects, nameof(ScaffoldH.dikme_brace_included));
+            SetSplits(this, splitvertical, splitlength, checkbox_nonuniform, objects, objects.Select(o => o.VerticalSplit), objects.Select(o => o.LengthSplit));
+            checkbox_yöndeğiştir.DataContext = new MultiValueProperty(nameof(ScaffoldH.Yondeğiştir), objects);
+            // The verticals' braces lined up with the columns' offsets.
+            checkbox_dikmecaprazhiza.DataContext = new MultiValueProperty(nameof(ScaffoldH.IsBraceOfsetSameWithColumn), objects);
+        }
+
+        /// <summary>
+        /// The vertical split and, while the distances are not uniform, the length split of the
+        /// scaffolds; the scaffolds are made again after a change.
+        /// </summary>
+        internal static void SetSplits(FrameworkElement editor, SpliteEditor splitvertical, SpliteEditor splitlength, CheckBox checkbox_nonuniform, object[] scaffolds, IEnumerable<SplitInfo> verticals, IEnumerable<SplitInfo> lengths)
+        {
+            splitvertical.SetSource(verticals, scaffolds);
+            splitlength.SetSource(lengths, scaffolds);
+            var nonuniform = new MultiValueProperty(nameof(ScaffoldBase.IsNonUniformDistance), scaffolds);
+            checkbox_nonuniform.DataContext = nonuniform;
+            splitlength.Visibility = Equals(nonuniform.Value, true) ? Visibility.Visible : Visibility.Hidden;
+            nonuniform.ValueChanged += o => editor.Dispatcher.Invoke(() => splitlength.Visibility = Equals(nonuniform.Value, true) ? Visibility.Visible : Visibility.Hidden);
         }
 
         private void Editor1_Changed(PropertyCahngedInfo o)

@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
@@ -22,6 +24,11 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
         public void SetSource(params object[] objects)
         {
+            var scaffolds = objects.OfType<ScaffoldFlans>().ToArray();
+            if (scaffolds.Length == 0)
+                return;
+            editor_size.SetData(scaffolds);
+            ScaffoldsHEditornew.SetScaffoldBases(this, scaffolds, editor_design, editor_wind, editor_brace, editor_truss, editor_trusssection, editor_kalas, editor_stairsize);
         }
 
         /// <summary>

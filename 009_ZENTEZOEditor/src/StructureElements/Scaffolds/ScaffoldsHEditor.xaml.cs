@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures.StructureGroups.Scaffolds;
@@ -21,6 +23,17 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
         public void SetSource(params object[] objects)
         {
+            // The older scaffolds (ScaffoldsH_Eski).
+            var scaffolds = objects.OfType<ScaffoldsH_Eski>().ToArray();
+            if (scaffolds.Length == 0)
+                return;
+            editor_design.SetData(scaffolds);
+            editor_wind.SetData(scaffolds);
+            editor_size.SetData(scaffolds);
+            editor_brace.Setdata(scaffolds);
+            editor_truss.SetData(scaffolds);
+            editor_kalas.SetData(scaffolds);
+            ScaffoldsHEditornew.SetScaffolds(this, scaffolds);
         }
 
         public string Header => null;

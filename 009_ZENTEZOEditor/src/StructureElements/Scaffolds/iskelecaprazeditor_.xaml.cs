@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
@@ -20,18 +21,17 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
 
         /// <summary>
-        /// Both overloads clear the two check boxes for every selection, whatever scaffolds are
-        /// passed.
+        /// Whether the scaffolds have braces, and single ones.
         /// </summary>
         public void Setdata(ScaffoldBase[] iskeleler)
         {
-            checkbox_tekli.IsChecked = false;
-            checkbox_createbrace.IsChecked = false;
+            checkbox_tekli.DataContext = new MultiValueProperty(nameof(ScaffoldBase.IsCreateSingleBrace), iskeleler);
+            checkbox_createbrace.DataContext = new MultiValueProperty(nameof(ScaffoldBase.IsCreateBrace), iskeleler);
         }
         public void Setdata(ScaffoldsH_Eski[] iskeleler)
         {
-            checkbox_tekli.IsChecked = false;
-            checkbox_createbrace.IsChecked = false;
+            checkbox_tekli.DataContext = new MultiValueProperty(nameof(ScaffoldsH_Eski.IsCreateSingleBrace), iskeleler);
+            checkbox_createbrace.DataContext = new MultiValueProperty(nameof(ScaffoldsH_Eski.IsCreateBrace), iskeleler);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Loads;
@@ -25,11 +26,11 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         /// </summary>
         public void SetData(params ScaffoldBase[] objects)
         {
-
+            combobox_loadtypes.BindEnum(new MultiValueProperty(nameof(ScaffoldBase.LoadType), objects));
         }
         public void SetData(params ScaffoldsH_Eski[] objects)
         {
-
+            combobox_loadtypes.BindEnum(new MultiValueProperty(nameof(ScaffoldsH_Eski.LoadType), objects));
         }
     }
 

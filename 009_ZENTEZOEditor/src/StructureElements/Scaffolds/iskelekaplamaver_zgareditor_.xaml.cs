@@ -1,3 +1,5 @@
+using System.Linq;
+using ZENTEZO.Editor.General;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
@@ -17,20 +19,15 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
 
         /// <summary>
-        /// Reads only the first scaffold. An empty call throws IndexOutOfRangeException, and a null
-        /// array throws NullReferenceException.
+        /// The surface type of every scaffold.
         /// </summary>
         public void SetData(params ScaffoldBase[] objects)
         {
-            ScaffoldBase scaffoldBase = objects[0];
+            combo_kaplamatürü.BindEnum(new MultiValueProperty(nameof(ScaffoldBase.SurfaceType), objects));
         }
-        /// <summary>
-        /// Same rule as the ScaffoldBase overload: at least one element is required and only
-        /// objects[0] is read.
-        /// </summary>
         public void SetData(params ScaffoldsH_Eski[] objects)
         {
-            ScaffoldsH_Eski scaffoldBase = objects[0];
+            combo_kaplamatürü.BindEnum(new MultiValueProperty(nameof(ScaffoldsH_Eski.SurfaceType), objects));
        }
 
         private void Scaffold_PropertyChanged(PropertyCahngedInfo o)

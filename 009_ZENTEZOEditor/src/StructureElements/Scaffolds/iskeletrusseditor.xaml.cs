@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using System.ComponentModel.Design;
 using System.Linq;
 using System.Windows;
@@ -19,9 +20,11 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
 
         public void SetData(params ScaffoldBase[] objects)
         {
-            // OfType drops null truss_upper values and any truss that is not a GeneralTruss, so
-            // those scaffolds are left out of the truss editor.
-            editor_truss.SetData(objects.Select(d => d.truss_upper).OfType<GeneralTruss>().ToArray());
+            // The scaffolds' back guard truss, made when checkbox_createtruss is on.
+            checkbox_createtruss.DataContext = new MultiValueProperty(nameof(ScaffoldBase.IsCreateArkaKorkulukTruss), objects);
+            var trusses = objects.Select(d => d.propertytruss).ToArray();
+            if (trusses.All(t => t != null))
+                editor_truss.setdata(trusses, objects);
 
             // Only an explicit true shows the editor; unchecked and the indeterminate null state
             // both hide it. Hidden keeps the layout space, unlike Collapsed.
@@ -37,11 +40,9 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
 
         public void SetData(params ScaffoldsH_Eski[] objects)
         {
-            editor_truss.SetData(objects.Select(d => d.gerber).OfType<GeneralTruss>().ToArray());
-            // Count and distance are bound to gerber_count and gebre_distance on every selected
-            // object.
-            EditorService.SetPropertyValue(editor_truss.editor_count, objects, editor_truss.editor_count.math1, nameof(ScaffoldsH_Eski.gerber_count));
-            EditorService.SetPropertyValue(editor_truss.editor_distance, objects, editor_truss.editor_distance.math1, nameof(ScaffoldsH_Eski.gebre_distance));
+            // The older scaffolds hold no truss object, only whether it is made.
+            checkbox_createtruss.DataContext = new MultiValueProperty(nameof(ScaffoldsH_Eski.IsCreateTruss), objects);
+            editor_truss.Visibility = Visibility.Hidden;
         }
     }
 }

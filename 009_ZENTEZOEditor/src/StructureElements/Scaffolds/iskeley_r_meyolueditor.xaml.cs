@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Usermakros;
 using System.ComponentModel.Design;
 using System.Linq;
 using System.Windows;
@@ -19,19 +20,21 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
         }
 
         /// <summary>
-        /// Both overloads feed the same beam group editor; the compile-time array type picks the
-        /// overload.
+        /// The walkway planks and the beam group that carries them.
         /// </summary>
         public void SetData(params ScaffoldBase[] objects)
         {
-            // Select(x => x) changes nothing, but OfType still drops null entries before they
-            // reach the editor.
-            editor_beamgroup.Setdata(objects.Select(x => x).OfType<ScaffoldBase>().ToArray());
+            checkbox_enablewood.DataContext = new MultiValueProperty(nameof(ScaffoldBase.IsCreateWoodKalas), objects);
+            var beamgroups = objects.Select(x => x.propertybeamgroup).ToArray();
+            if (beamgroups.All(b => b != null))
+                editor_beamgroup.SetData(beamgroups, objects);
         }
 
         public void SetData(params ScaffoldsH_Eski[] objects)
         {
-            editor_beamgroup.Setdata(objects.Select(x => x).OfType<ScaffoldsH_Eski>().ToArray());
+            // The older scaffolds hold no beam group of their own.
+            checkbox_enablewood.DataContext = new MultiValueProperty(nameof(ScaffoldsH_Eski.IsCreateWoodKalas), objects);
+            editor_beamgroup.Visibility = Visibility.Collapsed;
         }
     }
 }
