@@ -145,6 +145,28 @@ namespace Tests
         }
     }
 
+    public class HandRailingJobTests
+    {
+        // A railing 1.1 m high on an L of two floor beams, (0,0)-(4,0) then (4,0)-(4,3), posts at
+        // most 2 m apart: posts at (0,0), (2,0), (4,0), (4,1.5) and (4,3), the corner post once;
+        // a top chord at 1.1 m and a mid chord at 0.55 m along each beam.
+        [Fact]
+        public void RailingPostsAndChordsFollowTheFrames()
+        {
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling2 { H = 1.1f, MaxDistance = 2 };
+            railing.CreateHandRailling(new Frame[] {
+                new SteelBeam(new Vector3d(4, 0, 0), new Vector3d(4, 3, 0), null, null),
+                new SteelBeam(new Vector3d(4, 0, 0), new Vector3d(0, 0, 0), null, null) }, new Vector3d(0, 0, 0));
+
+            var posts = railing.GetVerticals();
+            Assert.Equal(new[] { new Vector3d(0, 0, 0), new Vector3d(2, 0, 0), new Vector3d(4, 0, 0), new Vector3d(4, 1.5, 0), new Vector3d(4, 3, 0) }, posts.Select(f => f.StartPoint));
+            Assert.All(posts, f => Assert.Equal(1.1, f.Length, 6));
+            var chords = railing.ElementList.GetAll<Frame>().Except(posts).ToArray();
+            Assert.Equal(new[] { 4.0, 3.0, 4.0, 3.0 }, chords.Select(f => System.Math.Round(f.Length, 6)));
+            Assert.Equal(new[] { 1.1, 1.1, 0.55, 0.55 }, chords.Select(f => System.Math.Round(f.StartPoint.Z, 6)));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

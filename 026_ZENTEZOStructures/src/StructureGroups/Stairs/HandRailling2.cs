@@ -4,6 +4,7 @@ using ZENTEZO.Structures.Alings;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
@@ -138,7 +139,7 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// <param name="frames">Массив стропил</param>
 		/// <param name="startpoint">Начальная точка</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public HandRailling2(Frame[] frames, Vector3d startpoint) { }
+		public HandRailling2(Frame[] frames, Vector3d startpoint) { CreateHandRailling(frames, startpoint); }
 
 		public FrameSteelMaterial Material
 		{
@@ -150,7 +151,12 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// Init sample element
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal override void CreateSampleElement() { }
+		internal override void CreateSampleElement()
+		{
+			h = 1.1f;
+			maxdistance = 1.5f;
+			CreateHandRailling(new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null), new SteelBeam(new Vector3d(4, 0, 0), new Vector3d(4, 3, 0), null, null) }, new Vector3d());
+		}
 
 		/// <summary>
 		/// Menu group type
@@ -169,7 +175,12 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// </summary>
 		/// <param name="startpoint">Точка начала построения</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CreateFromStartPoint(Vector3d startpoint) { }
+		private void CreateFromStartPoint(Vector3d startpoint)
+		{
+			startframe = FindStartFrame(mainframes, startpoint);
+			startframefirst = (startframe.StartPoint - startpoint).Length <= (startframe.EndPoint - startpoint).Length;
+			UpdateStructureGroups();
+		}
 
 		/// <summary>
 		/// Stores and returns the array reference, not a copy.
@@ -264,7 +275,11 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// <param name="frames"></param>
 		/// <param name="startpoint"></param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void CreateHandRailling(Frame[] frames, Vector3d startpoint) { }
+		public void CreateHandRailling(Frame[] frames, Vector3d startpoint)
+		{
+			mainframes = frames;
+			CreateFromStartPoint(startpoint);
+		}
 
 		/// <summary>
 		/// Create Handrailling in 2d
@@ -273,22 +288,66 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// <param name="startframe"></param>
 		/// <param name="startframeisstart"></param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void CreateHandRailling(Frame[] frames, Frame startframe, bool startframeisstart) { }
+		public void CreateHandRailling(Frame[] frames, Frame startframe, bool startframeisstart)
+		{
+			mainframes = frames;
+			this.startframe = startframe;
+			startframefirst = startframeisstart;
+			UpdateStructureGroups();
+		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected override void UpdateStructureGroupsInner() { }
+		protected override void UpdateStructureGroupsInner()
+		{
+			base.UpdateStructureGroupsInner();
+			RebuildRailing();
+		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void RebuildRailing() { }
+		private void RebuildRailing()
+		{
+			if (mainframes == null || mainframes.Length == 0 || startframe == null)
+				return;
+			lastsegments = CreateSegments();
+			CreateVerticals(lastsegments);
+			CreateChords(lastsegments);
+			if (iscreatetekmelik)
+				CreateKickPlates();
+		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public Frame[] GetVerticals() { return null; }
+		public Frame[] GetVerticals() { return ElementList?.GetElements<Frame>(keycolumns) ?? new Frame[0]; }
 
 		/// <summary>
 		/// </summary>
 		/// <param name="segs"></param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CreateVerticals(RailingSegmentInfo[] segs) { }
+		private void CreateVerticals(RailingSegmentInfo[] segs)
+		{
+			// Posts H high (from VerticalBottomOfset) along each segment, from VerticalStartOfset
+			// after its entry to VerticalEndOfset before its exit, at most MaxDistance apart; a
+			// post on the joint of two segments stands once.
+			var up = new Vector3d(0, 0, 1);
+			var posts = new List<StructureElement>();
+			var points = new List<Vector3d>();
+			foreach (var seg in segs)
+			{
+				var dir = (seg.P2 - seg.P1).Normalize();
+				var a = seg.P1 + dir * verticalstartofset;
+				var b = seg.P2 - dir * verticalendofset;
+				double length = (b - a).Length;
+				int n = maxdistance > 0 ? Math.Max(1, (int)Math.Ceiling(length / maxdistance - 1e-9)) : 1;
+				for (int i = 0; i <= n; i++)
+				{
+					var p = a + (b - a) * ((double)i / n);
+					if (points.Exists(q => (q - p).Length < 1e-6))
+						continue;
+					points.Add(p);
+					posts.Add(new SteelBeam(p + up * verticalbottomofset, p + up * h, sectionselector?.Section, material));
+				}
+			}
+			ElementList.AddElements(posts.ToArray(), keycolumns);
+		}
 
 		public HandRailingAling Align
 		{
@@ -361,7 +420,14 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CreateKickPlates() { }
+		private void CreateKickPlates()
+		{
+			// A kick plate along each segment, its centre Tekmelik_H / 2 above the floor.
+			var plates = new List<StructureElement>();
+			foreach (var seg in lastsegments)
+				plates.AddRange(CreateKickPlateBeams(seg, istekmeliktersyön));
+			ElementList.AddElements(plates.ToArray(), keytekmelik);
+		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CreateOuterClosures() { }
@@ -376,7 +442,13 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		/// The reverse flag is chosen per call, separately from istekmeliktersyön.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private SteelBeam[] CreateKickPlateBeams(RailingSegmentInfo segment, bool reverse) { return null; }
+		private SteelBeam[] CreateKickPlateBeams(RailingSegmentInfo segment, bool reverse)
+		{
+			var lift = new Vector3d(0, 0, tekmelik_h / 2);
+			var a = segment.P1 + lift;
+			var b = segment.P2 + lift;
+			return new[] { reverse ? new SteelBeam(b, a, sectionselectortekmelik?.Section, material) : new SteelBeam(a, b, sectionselectortekmelik?.Section, material) };
+		}
 
 		/// <summary>
 		/// Builds into the caller's frames list instead of returning a new one, so the caller owns
@@ -386,7 +458,23 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		private void CreateRadiusFrames(Frame first, Frame second, SectionDesigner.GeometricSection section, List<Frame> frames, float radius) { }
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CreateChords(RailingSegmentInfo[] segments) { }
+		private void CreateChords(RailingSegmentInfo[] segments)
+		{
+			// The top chord at H and the mid chord at H / 2 along each segment, the railing's ends
+			// drawn in by StartOfset and EndOfset.
+			var top = new List<StructureElement>();
+			var mid = new List<StructureElement>();
+			for (int i = 0; i < segments.Length; i++)
+			{
+				var dir = (segments[i].P2 - segments[i].P1).Normalize();
+				var a = segments[i].P1 + (i == 0 ? dir * startofset : new Vector3d());
+				var b = segments[i].P2 - (i == segments.Length - 1 ? dir * endofset : new Vector3d());
+				top.Add(new SteelBeam(a + new Vector3d(0, 0, h), b + new Vector3d(0, 0, h), sectionselectortopchord?.Section, material));
+				mid.Add(new SteelBeam(a + new Vector3d(0, 0, h / 2), b + new Vector3d(0, 0, h / 2), sectionselectormidchord?.Section, material));
+			}
+			ElementList.AddElements(top.ToArray(), topbeamskey);
+			ElementList.AddElements(mid.ToArray(), segmentbeamkesy);
+		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private Curves3dBase GetSegmentCurve(RailingSegmentInfo segment, Frame frame) { return null; }
@@ -399,10 +487,39 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		private Frame[] CreateChordFrames(RailingSegmentInfo[] segments, SectionSelector selector, float height, bool isstart, bool isend, bool istop, out Frame[][] segmentframes) { segmentframes = null; return null; }
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private RailingSegmentInfo[] CreateSegments() { return null; }
+		private RailingSegmentInfo[] CreateSegments()
+		{
+			// The main frames in railing order: the start frame entered at its start (or end),
+			// then each next frame the one touching the previous exit, entered there.
+			var rest = new List<Frame>(mainframes);
+			rest.Remove(startframe);
+			var segs = new List<RailingSegmentInfo> { new RailingSegmentInfo(startframe, startframefirst ? startframe.StartPoint : startframe.EndPoint) };
+			while (rest.Count > 0)
+			{
+				var exit = segs[segs.Count - 1].P2;
+				var next = FindStartFrame(rest.ToArray(), exit);
+				rest.Remove(next);
+				segs.Add(new RailingSegmentInfo(next, exit));
+			}
+			return segs.ToArray();
+		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private Frame FindStartFrame(Frame[] frames, Vector3d startpoint) { return null; }
+		private Frame FindStartFrame(Frame[] frames, Vector3d startpoint)
+		{
+			Frame found = null;
+			double best = double.MaxValue;
+			foreach (var frame in frames)
+			{
+				double d = Math.Min((frame.StartPoint - startpoint).Length, (frame.EndPoint - startpoint).Length);
+				if (d < best)
+				{
+					best = d;
+					found = frame;
+				}
+			}
+			return found;
+		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override void CreateChanges() { }
