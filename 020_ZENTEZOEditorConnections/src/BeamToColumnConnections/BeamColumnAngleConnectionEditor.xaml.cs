@@ -32,11 +32,13 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             // Bindings in the accordion show the first selected connection only, while the
             // sub-editors below receive the whole selection.
             explorer.DataContext = connecions[0];
-            angel_editor.SetSource(connecions);
-            // The main-bolt editor and the bolt property editor are both given the MainBolt of
-            // each connection, in selection order.
-            editor_mainbolt.SetSource(connecions.Select(o => o.MainBolt).ToArray());
-            angle_bolt_property_editor.SetSource(connecions.Select(o => o.MainBolt).ToArray());
+            editor_partvisiblty.setda(connecions, nameof(ConnectionAngel.IsvisibleAngel1), nameof(ConnectionAngel.IsvisibleAngel2));
+            angel_editor.SetData(connecions.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray());
+            // The main-bolt editor and the bolt property editor are both given the column-side
+            // bolts of each connection, in selection order; the sub editor the beam web bolts.
+            editor_mainbolt.SetData(connecions.SelectMany(o => new[] { o.BoltLeft, o.BoltRight }).ToArray());
+            editor_subbolt.SetData(connecions.Select(o => o.BoltWeb).ToArray());
+            angle_bolt_property_editor.SetSource(connecions.SelectMany(o => new[] { o.BoltLeft, o.BoltRight, o.BoltWeb }).ToArray());
 
         }
         public string Header => ConnectionEditorConstant.Angle_Header;

@@ -28,14 +28,14 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             explorer.DataContext = connecions[0];
             // Each web angle gets its own ClipAngleEditor, built from the extension helpers on the
             // connection array.
-            angel_editor.SetSource(connecions.AngleWeb1());
-            angel_editor2.SetSource(connecions.AngleWeb2());
-            angle_bolt_editor_main.SetSource(connecions.Select(o => o.MainBolt).ToArray());
-            angle_bolt_editor_web1.SetSource(connecions.bolt_web1_array());
-            angle_bolt_editor_web2.SetSource(connecions.bolt_web2_array());
+            angel_editor.SetData(connecions.SelectMany(o => new[] { o.angel1left, o.angel1right }).ToArray());
+            angel_editor2.SetData(connecions.SelectMany(o => new[] { o.angel2left, o.angel2right }).ToArray());
+            angle_bolt_editor_main.SetData(connecions.SelectMany(o => new[] { o.bolt_gövde_ana1, o.bolt_gövde_ana2 }).ToArray());
+            angle_bolt_editor_web1.SetData(connecions.Select(o => o.bolt_gövde1).ToArray());
+            angle_bolt_editor_web2.SetData(connecions.Select(o => o.bolt_gövde2).ToArray());
             // The shared bolt property editor is given only the web1 bolts, while each web bolt
             // row has its own sub-editor.
-            angle_bolt_property_editor.SetSource(connecions.bolt_web1_array());
+            angle_bolt_property_editor.SetSource(connecions.Select(o => o.bolt_gövde1).ToArray());
         }
         public string Header => ConnectionEditorConstant.Angle_Header;
     }

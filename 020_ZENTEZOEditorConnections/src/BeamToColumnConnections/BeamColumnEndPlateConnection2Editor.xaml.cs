@@ -29,24 +29,24 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var endplatesource = connecions.Select(o => o.EndPlate).ToArray();
             editor_endplate.SetSource(endplatesource);
 
-            var topgussetsources = connecions.Select(o => o.BottomGusset).ToArray();
-            var bottomgussetsources = connecions.Select(o => o.TopGusset).ToArray();
+            var topgussetsources = connecions.Select(o => o.GussetBottom).ToArray();
+            var bottomgussetsources = connecions.Select(o => o.GussetTop).ToArray();
             // Stiffeners from all selected connections are flattened into one list per side, top
             // and bottom.
-            var stiffenersourcestop = connecions.SelectMany(o => o.StiffenerTop).ToArray();
-            var stiffenersourceBottom = connecions.SelectMany(o => o.StiffenerBottom).ToArray();
+            var stiffenersourcestop = connecions.SelectMany(o => new[] { o.StiffnerTopLeft, o.StiffnerTopRight }).ToArray();
+            var stiffenersourceBottom = connecions.SelectMany(o => new[] { o.StiffnerBottomLeft, o.StiffnerBottomRight }).ToArray();
 
-            editor_gussetbottom.SetSource(topgussetsources);
-            editor_gussettop.SetSource(bottomgussetsources);
+            editor_gussetbottom.SetData(topgussetsources, connecions);
+            editor_gussettop.SetData(bottomgussetsources, connecions);
 
-            editor_webplate.SetSource(connecions[0].WebPlate);
-            editor_stiffener_size_top.SetSource(stiffenersourcestop);
-            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom);
-            editor_webplate.SetSource(connecions[0].WebPlate);
-            // The property and extended-layout bolt editors receive the same Bolt of each
-            // connection, in selection order.
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
-            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            editor_stiffener_size_top.SetSource(stiffenersourcestop[0]);
+            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom[0]);
+            editor_webplate.SetData(new[] { connecions[0].WebPlateLeft }, new[] { connecions[0].WebPlateRight });
+            // The property editor receives the four bolt rows of each connection, the
+            // extended-layout editor each row in its place.
+            bolt_property_editor.SetSource(connecions.SelectMany(o => new[] { o.BoltEndPlateTop, o.BoltEndPlateTopCenter, o.BoltEndPlateBottom, o.BoltEndPlateBottomCenter }).ToArray());
+            boltedit.SetData(connecions.Select(o => o.BoltEndPlateTop).ToArray(), connecions.Select(o => o.BoltEndPlateTopCenter).ToArray(),
+                connecions.Select(o => o.BoltEndPlateBottom).ToArray(), connecions.Select(o => o.BoltEndPlateBottomCenter).ToArray());
 
         }
         public string Header => ConnectionEditorConstant.BearIntegratedEndplateConnection;

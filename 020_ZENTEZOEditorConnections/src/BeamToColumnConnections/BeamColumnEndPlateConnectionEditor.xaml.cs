@@ -33,12 +33,12 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
 
             // The stiffener and web plate editors get the first connection's parts only, while the
             // end plate and bolt editors get the whole selection.
-            editor_stiffener_size_top.SetSource(connecions.First().StiffenerTop);
-            editor_stiffener_size_bottom.SetSource(connecions.First().StiffenerBottom);
-            editor_webplate.SetSource(connecions.First().WebPlate);
+            editor_stiffener_size_top.SetSource(connecions.First().StiffnerTopleft);
+            editor_stiffener_size_bottom.SetSource(connecions.First().StiffnerBottomleft);
+            editor_webplate.SetData(new[] { connecions.First().WebPlateLeft }, new[] { connecions.First().WebPlateRight });
 
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
-            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            bolt_property_editor.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
+            boltedit.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
         }
         public string Header => ConnectionEditorConstant.BearIntegratedEndplateConnection;
 

@@ -27,21 +27,22 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
         {
             connecions = objects.OfType<ConnectionShear>().ToArray();
             explorer.DataContext = connecions[0];
-            var webplatesource = connecions.Select(o => o.WebShearPlate).ToArray();
-            var flangeplatesource = connecions.Select(o => o.FlangeShearPlate).ToArray();
+            // The web plates are the left and right shear plates, the flange plates the top and
+            // bottom ones.
+            var webplatesource = connecions.SelectMany(o => new[] { o.LeftShear, o.RightShear }).ToArray();
+            var flangeplatesource = connecions.SelectMany(o => new[] { o.TopShear, o.BottomShear }).ToArray();
 
-            web_shear_Editor.SetSource(webplatesource);
-            flange_shear_ditor.SetSource(flangeplatesource);
+            web_shear_Editor.SetData(webplatesource);
+            flange_shear_ditor.SetData(flangeplatesource);
 
             // The stiffener and web plate editors get the first connection's parts only.
-            editor_stiffener_size_top.SetSource(connecions.First().StiffenerTop);
-            editor_stiffener_size_bottom.SetSource(connecions.First().StiffenerBottom);
-            editor_webplate_size.SetSource(connecions.First().WebPlate);
+            editor_stiffener_size_top.SetSource(connecions.First().StiffnerTopleft);
+            editor_stiffener_size_bottom.SetSource(connecions.First().StiffnerBottomleft);
+            editor_webplate_size.SetData(new[] { connecions.First().WebPlateLeft }, new[] { connecions.First().WebPlateRight });
 
-            // Bolts are read from the web and flange shear plates rather than from the connection
-            // itself, and each bolt group gets its own pair of editors.
-            var web_bolts = webplatesource.Select(o => o.Bolt).ToArray();
-            var flange_bolts = flangeplatesource.Select(o => o.Bolt).ToArray();
+            // Each bolt group gets its own pair of editors.
+            var web_bolts = connecions.Select(o => o.BoltWeb).ToArray();
+            var flange_bolts = connecions.SelectMany(o => new[] { o.BoltTop, o.BoltBottom }).ToArray();
             flange_bolt_property_editor.SetSource(flange_bolts);
             flange_bolt_editor.SetSource(flange_bolts);
             web_bolt_property_editor.SetSource(web_bolts);

@@ -28,22 +28,20 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             connecions = objects.OfType<ConnectionWeldedGusset>().ToArray();
             explorer.DataContext = connecions[0];
 
-            var topgussetsources = connecions.Select(o => o.BottomGusset).ToArray();
-            var bottomgussetsources = connecions.Select(o => o.TopGusset).ToArray();
-            // The stiffener collections of every selected connection are merged into one array.
-            // For example, two connections with two top stiffeners each give four.
-            var stiffenersourcestop = connecions.SelectMany(o => o.StiffenerTop).ToArray();
-            var stiffenersourceBottom = connecions.SelectMany(o => o.StiffenerBottom).ToArray();
+            var topgussetsources = connecions.Select(o => o.GussetBottom).ToArray();
+            var bottomgussetsources = connecions.Select(o => o.GussetTop).ToArray();
+            // The stiffeners of every selected connection are merged into one array.
+            var stiffenersourcestop = connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray();
+            var stiffenersourceBottom = connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray();
 
-            editor_gussetbottom.SetSource(topgussetsources);
-            editor_gussettop.SetSource(bottomgussetsources);
+            editor_gussetbottom.SetData(topgussetsources, connecions);
+            editor_gussettop.SetData(bottomgussetsources, connecions);
 
             // Only the first connection's web plate is edited; the other selected connections are
             // not passed to this editor.
-            editor_webplate.SetSource(connecions[0].WebPlate);
-            editor_stiffener_size_top.SetSource(stiffenersourcestop);
-            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom);
-            editor_webplate.SetSource(connecions[0].WebPlate);
+            editor_stiffener_size_top.SetSource(stiffenersourcestop[0]);
+            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom[0]);
+            editor_webplate.SetData(new[] { connecions[0].WebPlateLeft }, new[] { connecions[0].WebPlateRight });
 
         }
         public string Header => ConnectionEditorConstant.Welded_Gusset_Plate_Header;
