@@ -39,8 +39,8 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             editor_gussetbottom.SetData(topgussetsources, connecions);
             editor_gussettop.SetData(bottomgussetsources, connecions);
 
-            editor_stiffener_size_top.SetSource(stiffenersourcestop[0]);
-            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom[0]);
+            editor_stiffener_size_top.setdata(stiffenersourcestop);
+            editor_stiffener_size_bottom.setdata(stiffenersourceBottom);
             editor_webplate.SetData(new[] { connecions[0].WebPlateLeft }, new[] { connecions[0].WebPlateRight });
             // The property editor receives the four bolt rows of each connection, the
             // extended-layout editor each row in its place.

@@ -31,10 +31,10 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var endplatesource = connecions.Select(o => o.EndPlate).ToArray();
             editor_endplate.SetSource(endplatesource);
 
-            // The stiffener and web plate editors get the first connection's parts only, while the
-            // end plate and bolt editors get the whole selection.
-            editor_stiffener_size_top.SetSource(connecions.First().StiffnerTopleft);
-            editor_stiffener_size_bottom.SetSource(connecions.First().StiffnerBottomleft);
+            // The web plate editor gets the first connection's plates only, the other editors the
+            // whole selection.
+            editor_stiffener_size_top.setdata(connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray());
+            editor_stiffener_size_bottom.setdata(connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray());
             editor_webplate.SetData(new[] { connecions.First().WebPlateLeft }, new[] { connecions.First().WebPlateRight });
 
             bolt_property_editor.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());

@@ -35,9 +35,10 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             web_shear_Editor.SetData(webplatesource);
             flange_shear_ditor.SetData(flangeplatesource);
 
-            // The stiffener and web plate editors get the first connection's parts only.
-            editor_stiffener_size_top.SetSource(connecions.First().StiffnerTopleft);
-            editor_stiffener_size_bottom.SetSource(connecions.First().StiffnerBottomleft);
+            // The stiffener editors get the stiffeners of every connection, the web plate editor the
+            // first connection's plates.
+            editor_stiffener_size_top.setdata(connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray());
+            editor_stiffener_size_bottom.setdata(connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray());
             editor_webplate_size.SetData(new[] { connecions.First().WebPlateLeft }, new[] { connecions.First().WebPlateRight });
 
             // Each bolt group gets its own pair of editors.

@@ -39,8 +39,8 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
 
             // Only the first connection's web plate is edited; the other selected connections are
             // not passed to this editor.
-            editor_stiffener_size_top.SetSource(stiffenersourcestop[0]);
-            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom[0]);
+            editor_stiffener_size_top.setdata(stiffenersourcestop);
+            editor_stiffener_size_bottom.setdata(stiffenersourceBottom);
             editor_webplate.SetData(new[] { connecions[0].WebPlateLeft }, new[] { connecions[0].WebPlateRight });
 
         }

@@ -1,3 +1,5 @@
+using ZENTEZO.Editor.Connections.Parts.Gussets;
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Truses;
 using System.Windows;
@@ -22,43 +24,28 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            foreach (object o in objects)
+            // Two-top connections of both kinds share the editor; each kind fills it from its own members.
+            var cons = objects.OfType<TrussColumnTwoTopConnection2>().ToArray();
+            if (cons.Length > 0)
             {
-                if(o is TrussColumnTwoTopConnection2[])
-                {
-                    // Only the first connection is shown. The array must not be empty.
-                    TrussColumnTwoTopConnection2 connection = ((TrussColumnTwoTopConnection2[])o)[0];
-
-                   
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-                   
-                    // Gusset goes to the Gusset 1 section and Gusset2 goes to the Gusset 2
-                    // section.
-                    editor_platebrace.SetData(connection.Gusset);
-                    editor_platebrace2.SetData(connection.Gusset2);
-
-                    checkbox_creategusset1.IsChecked = connection.CreateGusset;
-                    checkbox_creategusset2.IsChecked = connection.CreateGusset2;
-
-                    // The space value is shown as its ToString text.
-                    textbox_space.Text = connection.SpaceBeamAndCOlumn.ToString();
-                    
-
-                }
-                if (o is TrussColumnTwoTopConnectionPipe2[])
-                {
-                    // The pipe variant does not set the checkboxes, so they keep their earlier
-                    // state.
-                    TrussColumnTwoTopConnectionPipe2 connection = ((TrussColumnTwoTopConnectionPipe2[])o)[0];
-
-
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-
-                    editor_platebrace.SetData(connection.Gusset);
-                    editor_platebrace2.SetData(connection.Gusset2);
-
-                    textbox_space.Text = connection.SpaceBeamAndCOlumn.ToString();
-                }
+                editor_plate.SetSource(cons.Select(o => o.ColumnTopPlate).ToArray());
+                textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoTopConnection2, float>(cons, o => o.TwoPlateOfset).ToBinding());
+                textbox_space.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoTopConnection2, float>(cons, o => o.AraMesafe).ToBinding());
+                editor_platebrace.SetData(cons.Select(o => o.BracePlate1).ToArray());
+                editor_platebrace2.SetData(cons.Select(o => o.BracePlate2).ToArray());
+                checkbox_creategusset1.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoTopConnection2, bool>(cons, o => o.IsVisibleFrontGusset).ToBinding());
+                checkbox_creategusset2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoTopConnection2, bool>(cons, o => o.IsVisibleBackGusset).ToBinding());
+            }
+            var pipes = objects.OfType<TrussColumnTwoTopConnectionPipe2>().ToArray();
+            if (pipes.Length > 0)
+            {
+                editor_plate.SetSource(pipes.Select(o => o.ColumnTopPlate).ToArray());
+                textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoTopConnectionPipe2, float>(pipes, o => o.TwoPlateOfset).ToBinding());
+                textbox_space.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoTopConnectionPipe2, float>(pipes, o => o.AraMesafe).ToBinding());
+                editor_platebrace.SetData(pipes.Select(o => o.BracePlate1).ToArray());
+                editor_platebrace2.SetData(pipes.Select(o => o.BracePlate2).ToArray());
+                checkbox_creategusset1.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoTopConnectionPipe2, bool>(pipes, o => o.IsVisibleFrontGusset).ToBinding());
+                checkbox_creategusset2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoTopConnectionPipe2, bool>(pipes, o => o.IsVisibleBackGusset).ToBinding());
             }
         }
 

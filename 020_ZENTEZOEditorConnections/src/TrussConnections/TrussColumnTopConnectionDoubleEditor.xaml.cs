@@ -1,3 +1,5 @@
+using ZENTEZO.Editor.Connections.Parts.Gussets;
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Truses;
@@ -19,26 +21,16 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 
         public void SetSource(params object[] objects)
         {
-            foreach (object o in objects)
-            {
-                if (o is TrussColumnTwoTopConnection[])
-                {
-                    // Only the first connection is shown. The array must not be empty.
-                    TrussColumnTwoTopConnection connection = ((TrussColumnTwoTopConnection[])o)[0];
-
-                   
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-                    // PlateBrace and RectangleGussets need at least two entries each. Index 0
-                    // fills the first or front editor, and index 1 fills the second or back one.
-                    editor_platebrace.SetData(connection.PlateBrace[0].EndPlateBrace);
-                    editor_platebrace2.SetData(connection.PlateBrace[1].EndPlateBrace);
-                    editor_columngussetfront.SetData(connection.RectangleGussets[0].Gusset);
-                    editor_columngussetback.SetData(connection.RectangleGussets[1].Gusset);
-
-                }
-                
-
-            }
+            var cons = objects.OfType<TrussColumnTwoTopConnection>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_plate.SetSource(cons.Select(o => o.ColumnTopPlate).ToArray());
+            textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoTopConnection, float>(cons, o => o.TwoPlateOfset).ToBinding());
+            // The first brace plate fills the first editor, the second the other.
+            editor_platebrace.SetData(cons.Select(o => o.BracePlate1).ToArray());
+            editor_platebrace2.SetData(cons.Select(o => o.BracePlate2).ToArray());
+            editor_columngussetfront.SetData(cons.Select(o => o.GussetFront).ToArray(), cons);
+            editor_columngussetback.SetData(cons.Select(o => o.GussetBack).ToArray(), cons);
         }
 
         public string Header { get { return "Three plate connection construction for top chord truss to a column"; } }

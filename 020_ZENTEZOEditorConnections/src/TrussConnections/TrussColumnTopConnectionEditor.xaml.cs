@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
@@ -22,13 +23,22 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Ignores its arguments, so nothing here feeds the plate, gusset or bolt editors declared
-        /// in the XAML.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
-
+            var cons = objects.OfType<TrussColumnTopConnection>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_plate.SetSource(cons.Select(o => o.ColumnTopPlate).ToArray());
+            textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTopConnection, float>(cons, o => o.TwoPlateOfset).ToBinding());
+            editor_platebrace.SetData(cons.Select(o => o.BracePlate).ToArray());
+            // The side gussets are made when the user keeps them.
+            chackbox_sidegussetcreate.SetBinding(System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty,
+                this.GetPropertyValue<ZENTEZO.Structures.Connections.ConnectionElement, bool>(cons.SelectMany(o => new ZENTEZO.Structures.Connections.ConnectionElement[] { o.GussetSide1, o.GussetSide2 }).ToArray(), o => o.IsEnableUserOptional).ToBinding());
+            editor_columngussetfront.SetData(cons.Select(o => o.GussetFront).ToArray(), cons);
+            editor_columngussetback.SetData(cons.Select(o => o.GussetBack).ToArray(), cons);
+            var bolts = cons.Select(o => o.BoltBottomPlate).ToArray();
+            editor_boltproperties.SetSource(bolts);
+            editor_boltposition.SetData(bolts);
         }
 
         /// <summary>

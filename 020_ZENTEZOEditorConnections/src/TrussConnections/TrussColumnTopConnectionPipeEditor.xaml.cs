@@ -1,3 +1,5 @@
+using ZENTEZO.Editor.Connections.Parts.Gussets;
+using System.Linq;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Truses;
 using System.Windows;
@@ -18,40 +20,20 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 
         public void SetSource(params object[] objects)
         {
-            foreach (object o in objects)
-            {
-                if (o is TrussColumnTopConnectionPipe[])
-                {
-                    // Only the first connection is shown. The array must not be empty.
-                    TrussColumnTopConnectionPipe connection = ((TrussColumnTopConnectionPipe[])o)[0];
-
-                   
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-                    // CreateGusset sets only the checkbox. The side gusset editor is not filled
-                    // here.
-                    chackbox_sidegussetcreate.IsChecked = connection.CreateGusset;
-
-                    editor_boltproperties.SetData(connection.Bolt);
-                    // An explicit cast, so it throws InvalidCastException if the group's Bolts is
-                    // not a BoltEndPlate.
-                    editor_boltposition.SetData((BoltEndPlate)connection.EndplateColumn.Endplate.BoltsContainors.Group.Bolts);
-
-                }
-                if (o is TrussColumnTopConnectionPipe2[])
-                {
-                    // The second variant does not set the side gusset checkbox, so it keeps its
-                    // earlier state.
-                    TrussColumnTopConnectionPipe2 connection = ((TrussColumnTopConnectionPipe2[])o)[0];
-
-
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-
-                    editor_boltproperties.SetData(connection.Bolt);
-                    editor_boltposition.SetData((BoltEndPlate)connection.EndplateColumn.Endplate.BoltsContainors.Group.Bolts);
-
-                }
-
-            }
+            var cons = objects.OfType<TrussColumnTopConnectionPipe>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_plate.SetSource(cons.Select(o => o.ColumnTopPlate).ToArray());
+            textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTopConnectionPipe, float>(cons, o => o.TwoPlateOfset).ToBinding());
+            editor_platebrace.SetData(cons.Select(o => o.BracePlate).ToArray());
+            // The side gussets are made when the user keeps them.
+            chackbox_sidegussetcreate.SetBinding(System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty,
+                this.GetPropertyValue<ZENTEZO.Structures.Connections.ConnectionElement, bool>(cons.SelectMany(o => new ZENTEZO.Structures.Connections.ConnectionElement[] { o.GussetSide1, o.GussetSide2 }).ToArray(), o => o.IsEnableUserOptional).ToBinding());
+            editor_columngussetfront.SetData(cons.Select(o => o.GussetFront).ToArray(), cons);
+            editor_columngussetback.SetData(cons.Select(o => o.GussetBack).ToArray(), cons);
+            var bolts = cons.Select(o => o.BoltBottomPlate).ToArray();
+            editor_boltproperties.SetSource(bolts);
+            editor_boltposition.SetData(bolts);
         }
 
         public string Header { get { return "Plate on side of column truss top only 1 in column"; } }

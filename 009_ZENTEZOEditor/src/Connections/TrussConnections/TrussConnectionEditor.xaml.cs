@@ -20,11 +20,9 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 			if (objects.Length == 0)
 				throw new Exception("object is null");
 			// One gusset plate per selected connection, in selection order.
-			if (objects is TrussConnection[])
-			{
-				var cons = objects as TrussConnection[];
-				plate_editor.SetSource(cons.Select(x => x.GussetPlate).ToArray());
-			}
+			var cons = objects.OfType<TrussConnection>().ToArray();
+			if (cons.Length > 0)
+				plate_editor.SetData(cons.Select(x => x.BracePlate).ToArray());
 
 
 		}

@@ -19,12 +19,10 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 			// An empty selection throws; a null array fails earlier on Length.
 			if (objects.Length == 0)
 				throw new Exception("object is null");
-			if (objects is TrussConnectionPipe[])
-			{
-				var cons = objects as TrussConnectionPipe[];
-				// Gusset plates are passed in selection order, one per connection.
-				plate_editor.SetSource(cons.Select(x => x.GussetPlate).ToArray());
-			}
+			var cons = objects.OfType<TrussConnectionPipe>().ToArray();
+			// Gusset plates are passed in selection order, one per connection.
+			if (cons.Length > 0)
+				plate_editor.SetData(cons.Select(x => x.BracePlate).ToArray());
 
 
 		}

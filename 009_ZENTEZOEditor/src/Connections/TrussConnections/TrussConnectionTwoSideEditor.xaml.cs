@@ -19,13 +19,11 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
 			// An empty selection throws; a null array fails earlier on Length.
 			if (objects.Length == 0)
 				throw new Exception("object is null");
-			if (objects is TrussConnectionTwoSide[])
-			{
-				var cons = objects as TrussConnectionTwoSide[];
-				// Feeds the two-sided gusset editor declared in the XAML, one plate per
-				// connection.
-				plate_editor.SetSource(cons.Select(x => x.GussetPlate).ToArray());
-			}
+			var cons = objects.OfType<TrussConnectionTwoSide>().ToArray();
+			// Feeds the two-sided gusset editor declared in the XAML, one plate per
+			// connection.
+			if (cons.Length > 0)
+				plate_editor.SetData(cons.Select(x => x.BracePlate).ToArray());
 
 
 		}

@@ -22,15 +22,18 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
         {
             InitializeComponent();
         }
-        public void SetData(ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset[] gussets)
+        public void SetData(params BraceGusset[] gussets)
         {
             // Null or empty input leaves the stored gussets and combo as they were.
             if (gussets == null || gussets.Length == 0)
                 return;
             gusset = gussets;
-            // Shows the first gusset's shape; the enum value is used directly as the combo index.
-            Shapecombo.SelectedIndex = (int)gussets[0].P19phasedAllDirection;
+            // Shows the gussets' shape; a choice in the combo is written to all of them.
+            GussetShapeProperty = gussets.GetElementObjects(x => x.GussetShape);
+            this.editor_outaling.SetData(gussets);
             this.editor_size.SetData(gussets);
+            check_changedir.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BraceGusset, bool>(gussets, a => a.IsRotatePlate).ToBinding());
+            check_changeoutofdir.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BraceGusset, bool>(gussets, a => a.IsChangeDirOutofPlaneOfset).ToBinding());
         }
         public DLG.MultiValueProperty GussetShapeProperty
         {
@@ -38,13 +41,9 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
           get => bw;
             set
             {
-                // value must not be null, since ValueProperty is read right away.
+                // value must not be null, since its values are read right away.
                 bw = value;
-            
-                if (bw.ValueProperty == -1)
-                    return;
-
-                Shapecombo.SelectedIndex = bw.ValueProperty;
+                Shapecombo.BindEnum(bw);
 
             }
         }

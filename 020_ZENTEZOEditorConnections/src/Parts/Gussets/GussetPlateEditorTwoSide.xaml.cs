@@ -31,42 +31,18 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
             // The alignment editor is filled first, then the shape combo and size editor.
             editor_outaling.SetData(gussets);
             gusset = gussets;
-            // Only the first gusset's shape is shown, even when the others differ.
-            Shapecombo.SelectedIndex = (int)gussets[0].P19phasedAllDirection;
+            // Shows the gussets' shape; a choice in the combo is written to all of them.
+            GussetShapeProperty = gussets.GetElementObjects(x => x.GussetShape);
             this.editor_size.SetData(gussets);
         }
         public DLG.MultiValueProperty GussetShapeProperty
         {
-          get
-            {
-
-                // The value is captured before the fallback below, so -1 still reaches the caller.
-                bv = DLG.MultiValueProperty.GetBindingMultiValueProperty(Shapecombo, ComboBox.SelectedIndexProperty, 25);
-
-                if (bv.ValueProperty == -1)
-                {
-                    // This sets SelectedValue, not SelectedIndex, so the item picked is the one
-                    // whose value equals 1.
-                    Shapecombo.SelectedValue = 1;
-                }
-                return bv;
-            }
+            get => bv;
             set
             {
                 bv = value;
-            
-                // A value of -1 is kept in bv but does not move the combo.
-                if (bv.ValueProperty == -1)
-                    return;
-
-                if (Shapecombo.SelectedIndex != bv.ValueProperty)
-                    Shapecombo.SelectedIndex = bv.ValueProperty;
-
+                Shapecombo.BindEnum(bv);
             }
         }
-      
-
-       
-
     }
 }
