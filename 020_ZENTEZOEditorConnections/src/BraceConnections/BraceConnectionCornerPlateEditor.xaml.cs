@@ -1,8 +1,8 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts.Gussets;
-using ZENTEZO.Editor.Connections.Converters;
 using ZENTEZO.Geometries;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -21,12 +21,12 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Ignores its arguments; the corner gusset editor in the XAML gets no source from this
-        /// class.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
+            // The brace plate of each selected connection, in selection order.
+            var cons = objects.OfType<BraceCornerConnectionPlate>().ToArray();
+            if (cons.Length > 0)
+                editor_cornerbracesize.SetData(cons.Select(o => o.BracePlate).ToArray());
         }
 
         /// <summary>

@@ -41,8 +41,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             // Only objects[0] is edited; any further selected objects are ignored.
             BraceConnectionEnd connection = (BraceConnectionEnd)objects[0];
 
-            plate_editor.SetSource(connection.gusset);
-            explorer.SelectedItem = plate_editor.plate_explorer;
+            plate_editor.SetData(connection.BracePlate);
         }
 
         public string Header
@@ -50,8 +49,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             get
             {
 
-                // Null when no translation is current.
-                return GetCurrentTranslation()?.NAME_CONN_GUSSET;
+                return Properties.Resources.Header_Brace;
             }
 
         }

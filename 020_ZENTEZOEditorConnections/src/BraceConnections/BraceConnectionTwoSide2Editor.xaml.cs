@@ -1,8 +1,8 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts.Gussets;
-using ZENTEZO.Editor.Connections.Converters;
 using ZENTEZO.Geometries;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -21,11 +21,12 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Ignores its arguments; the two-side gusset editor gets no source from this class.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
+            // The brace plate of each selected connection, in selection order.
+            var cons = objects.OfType<BraceConnectionTwoSide2>().ToArray();
+            if (cons.Length > 0)
+                plate_editor.SetData(cons.Select(o => o.BracePlate).ToArray());
         }
 
         /// <summary>

@@ -35,8 +35,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
 
             BraceConnectionTwoSide connection = (BraceConnectionTwoSide)objects[0];
 
-            plate_editor.SetSource(connection.gusset);
-            explorer.SelectedItem = plate_editor.plate_explorer;
+            plate_editor.SetData(new[] { connection.BracePlate });
         }
 
         public string Header
@@ -44,8 +43,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             get
             {
 
-                // Null when no translation is current.
-                return GetCurrentTranslation()?.NAME_CONN_GUSSET;
+                return Properties.Resources.Header_Brace;
             }
 
         }

@@ -26,12 +26,11 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
            
         }
         /// <summary>
-        /// Needs exactly two gussets; any other count returns without changing the combo or the
-        /// stored gussets.
+        /// An empty selection returns without changing the combo or the stored gussets.
         /// </summary>
         public void SetData(params BraceGusset [] gussets)
         {
-            if (gussets.Length != 2)
+            if (gussets == null || gussets.Length == 0)
                 return;
 
             gusset = gussets;
