@@ -16,6 +16,7 @@ using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 using ZENTEZO.FiniteElements.Solvers.TimeHistory;
 using ZENTEZO.FiniteElements.Solvers.NonlinearSolvers;
+using ZENTEZO.FiniteElements.Solvers.StagedConstruction;
 using ZENTEZO.FiniteElements.Solvers;
 #pragma warning disable IDE1006
 namespace ZENTEZO.FiniteElements.Solvers
@@ -151,10 +152,58 @@ namespace ZENTEZO.FiniteElements.Solvers
 
         public void SolveNonlinear(LoadCase[] cases)
         {
+            // Each static case with its second-order effects: the stiffness of every frame taken with the
+            // geometric stiffness of its present axial force, and tension-only frames (and those limited in
+            // compression in the case) left out while compressed, until the displacements settle.
+            CreateSolverAndStifness();
+            var elements = yapı.GetElementsAll();
+            foreach (var loadcase in cases.OfType<LoadCaseStatic>())
+            {
+                RaiseCallBack("Nonlineer: " + loadcase.Name);
+                var load = SetForceMatrix(new[] { loadcase }, elements)[0];
+                var displacement = new double[bilinmeyensayısı];
+                Pardiso tangent = null;
+                var solver = new NonlinearIterativeSolver
+                {
+                    updatestiffness = (u, s) =>
+                    {
+                        loadcase.SetDisplacement((double[])u.Clone());
+                        var rows = NewRows(bilinmeyensayısı);
+                        foreach (var element in elements)
+                        {
+                            var k = element.GetStiffnesMatrix(null, 1);
+                            if (element is FrameFE frame)
+                            {
+                                double axial = frame.GetAxialForce(loadcase);
+                                if (axial < 0 && (frame.OnlyTension || frame.CompressionLimitedCases.Contains(loadcase))) continue;
+                                k = k + frame.GetGeometricMatris(axial, loadcase);
+                            }
+                            InsertMatrix(k, rows, element.GetDisplacementIndex());
+                        }
+                        for (int i = 0; i < bilinmeyensayısı; i++)
+                            if (!rows[i].TryGetValue(i, out double d) || d == 0) rows[i][i] = 1;
+                        var matrix = ToSparse(rows);
+                        SetSpringStifness(matrix);
+                        tangent = new Pardiso(MatrixType.ComplexSymmetric, matrix, null);
+                    },
+                    SolveEquation = (rhs, s, result) => tangent.Solve(rhs, result),
+                };
+                if (!solver.Solve(displacement, load, new double[bilinmeyensayısı], new double[bilinmeyensayısı], out _, out double residual))
+                    throw new UserException("Nonlineer çözüm yakınsamadı: " + loadcase.Name + " (" + residual + ")");
+                loadcase.SetDisplacement(displacement);
+                if (!LoadCase.LoadCaseList.Contains(loadcase)) LoadCase.LoadCaseList.Add(loadcase);
+            }
         }
         public void SolveStagedConstructions()
         {
-            
+            // The staged cases of the model, each stage on the elements built by then.
+            CreateSolverAndStifness();
+            foreach (var staged in yapı.LoadManager.LoadCases.OfType<StagedConstructionLoad>())
+            {
+                RaiseCallBack("Aşamalı yapım: " + staged.Name);
+                new StagedConstructionSolver(staged, yapı).Solve();
+                if (!LoadCase.LoadCaseList.Contains(staged)) LoadCase.LoadCaseList.Add(staged);
+            }
         }
         /// <summary>
         /// The zero-pivot node number is null when no zero pivot is reported.
@@ -253,6 +302,46 @@ namespace ZENTEZO.FiniteElements.Solvers
             StaticSolver.SolveLinearStatic(unsolved);
             LinearBucklingsolver.SolveBuckling(yapı, StiffnessMatrix, buckcases);
         }
+        /// <summary>
+        /// Time histories of ground motions: on the whole structure (Newmark, Rayleigh damping) or
+        /// on the modes of the case's modal case; one result for each time step.
+        /// </summary>
+        public void SolveTimeHistory(LoadCaseTimeHistory[] cases)
+        {
+            CreateSolverAndStifness();
+            setmass(null);
+            foreach (var history in cases)
+            {
+                RaiseCallBack("Zaman tanım alanı: " + history.Name);
+                double[][] steps;
+                if (history.ModalCase != null)
+                {
+                    if (history.ModalCase.Results == null) SolveModal(new[] { history.ModalCase });
+                    steps = new TimeHistoryModalSolver(yapı, StiffnessMatrix, yapı.MassMatrix, history.ModalCase) { Function = history.Function, Damping = history.DampingRatio, TimeStep = history.TimeStep }.Solve();
+                }
+                else
+                    steps = new TimeHistoryDirectSolver(yapı, StiffnessMatrix, yapı.MassMatrix, history).Solve(history.Function, dt: history.TimeStep);
+                history.Results = steps.Select((d, i) => new TimeHistoryResult(d) { Name = history.Name + " " + (i * history.TimeStep).ToString("0.###") }).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Response spectrum cases: their modal cases solved when they are not yet, then the
+        /// modes' responses to the spectrum combined.
+        /// </summary>
+        public void SolveResponseSpectrum(LoadCaseResponseSpectrum[] cases)
+        {
+            CreateSolverAndStifness();
+            var modals = cases.Select(c => c.ModalCase).Where(m => m != null && m.Results == null).Distinct().ToArray();
+            if (modals.Length > 0) SolveModal(modals);
+            setmass(null);
+            foreach (var spectrum in cases)
+            {
+                RaiseCallBack("Spektrum: " + spectrum.Name);
+                spectrum.CalculateLoadVector(yapı, yapı.GetElementsAll(), null, null);
+            }
+        }
+
         private SparseMatrix SetBucklingMatrix(LoadCombination loadcase)
         {
             return Assemble(yapı.GetElementsAll(), bilinmeyensayısı, e => e.GetGeometricMatris(loadcase));
