@@ -28,21 +28,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         // EditorControl
         public void SetSource(params object[] objects)
         {
-
             explorer.SelectedItem = null;
-
-            // Empty or foreign selections return with nothing selected in the accordion.
-            if (!(objects.FirstOrDefault() is PurlinConnectionAngleBasePlate))
+            var connections = objects.OfType<PurlinConnectionAngleBasePlate>().ToArray();
+            if (connections.Length == 0)
                 return;
-
-            // Only connections[0] is used, and it is the same object as objects[0].
-            PurlinConnectionAngleBasePlate[] connections = objects.OfType<PurlinConnectionAngleBasePlate>().ToArray();
-
-            // The bolt is taken from the connection itself, not from a purlin part.
-            subframe1_bolt_property_editor.SetSource(connections[0].bolt);
-            // Same bolt as above; this editor shows its pattern.
-            editor_boltpattern.SetSource(connections[0].bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
+            angel_editor.SetData(connections.SelectMany(o => new[] { o.angel }).ToArray());
+            angelbaseplate_editor.SetData(connections.Select(o => o.BasePlate).ToArray());
+            var bolts = connections.SelectMany(o => new[] { o.Bolt }).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
         }
         
@@ -51,8 +45,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
             get
             {
 
-                // Null when no translation is current.
-                return GetCurrentTranslation()?.NAME_CONN_PURLINANGLE;
+                return "Element property";
             }
 
         }

@@ -30,25 +30,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         // EditorControl
         public void SetSource(params object[] objects)
         {
-
-            // Cleared first, so a rejected selection leaves no item selected in the accordion.
             explorer.SelectedItem = null;
-
-            // A null objects array makes FirstOrDefault throw; an empty one returns here.
-            if (!(objects.FirstOrDefault() is PurlinConnectionAngleBolt))
+            var connections = objects.OfType<PurlinConnectionAngleBolt>().ToArray();
+            if (connections.Length == 0)
                 return;
-
-            PurlinConnectionAngleBolt[] connections = objects.OfType<PurlinConnectionAngleBolt>().ToArray();
-
-            // Requires purlinend and its purlinpart, since the angle frame and bolt both come from
-            // that part.
-            angel_editor.SetSource(connections[0].purlinend.purlinpart.angleframe);
-            subframe1_bolt_property_editor.SetSource(connections[0].purlinend.purlinpart.bolt);
-            // Both bolt editors get the same bolt: one for its general properties, one for its
-            // pattern.
-            editor_boltpattern.SetSource(connections[0].purlinend.purlinpart.bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
-            // Expands every group after the angle item is selected.
+            angel_editor.SetData(connections.SelectMany(o => new[] { o.angel, o.angel2 }).ToArray());
+            chechkbox_cretedouble.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PurlinConnectionAngleBolt, bool>(connections, o => o.IsTwoSideAngle).ToBinding());
+            var bolts = connections.SelectMany(o => new[] { o.Bolt }).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
         }
 

@@ -26,23 +26,16 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         public void SetSource(params object[] objects)
         {
             explorer.SelectedItem = null;
-
-            // Only the first object is tested; further selected connections are never edited.
-            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleAngleBolt))
+            var connections = objects.OfType<PurlinConnectionDoubleAngleBolt>().ToArray();
+            if (connections.Length == 0)
                 return;
-
-
-            PurlinConnectionDoubleAngleBolt[] connection = objects.OfType<PurlinConnectionDoubleAngleBolt>().ToArray();
-
-            // Parts are read through purlinend.part here, not purlinend.purlinpart as in the
-            // single-angle editor.
-            angel_editor.SetSource(connection[0].purlinend.part.angleframe);
-            subframe1_bolt_property_editor.SetSource(connection[0].purlinend.part.bolt);
-            // Same bolt as the line above, edited as a pattern.
-            editor_boltpattern.SetSource(connection[0].purlinend.part.bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
+            angel_editor.SetData(connections.SelectMany(o => new[] { o.angel2 }).ToArray());
+            chechkbox_cretedouble.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PurlinConnectionDoubleAngleBolt, bool>(connections, o => o.IsTwoSideAngle).ToBinding());
+            var bolts = connections.SelectMany(o => new[] { o.BoltSub1, o.BoltSub2 }).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
-            }
+        }
         public string Header
         {
             get

@@ -23,24 +23,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         public void SetSource(params object[] objects)
         {
             explorer.SelectedItem = null;
-
-            // Only the first object is tested; an empty array returns here.
-            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleAngleBasePlate))
+            var connections = objects.OfType<PurlinConnectionDoubleAngleBasePlate>().ToArray();
+            if (connections.Length == 0)
                 return;
-
-
-            PurlinConnectionDoubleAngleBasePlate[] connection = objects.OfType<PurlinConnectionDoubleAngleBasePlate>().ToArray();
-
-            // All four editors read from purlinend.part, which must be set.
-            angel_editor.SetSource(connection[0].purlinend.part.angleframe);
-            angelbaseplate_editor.SetSource(connection[0].purlinend.part.baseplateframe);
-            subframe1_bolt_property_editor.SetSource(connection[0].purlinend.part.bolt);
-            // Same bolt as the line above, shown as a pattern.
-            editor_boltpattern.SetSource(connection[0].purlinend.part.bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
-            // Expands every group after the angle item is selected.
+            angelbaseplate_editor.SetData(connections.Select(o => o.BasePlate).ToArray());
+            var bolts = connections.SelectMany(o => new[] { o.BoltSub1, o.BoltSub2 }).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
-            }
+        }
         public string Header
         {
             get

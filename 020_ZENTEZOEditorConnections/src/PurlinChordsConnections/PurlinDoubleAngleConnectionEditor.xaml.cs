@@ -27,24 +27,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
         // EditorControl
         public void SetSource(params object[] objects)
         {
-
-            // Cleared first, so a rejected selection leaves nothing selected.
             explorer.SelectedItem = null;
-
-            // A null first entry or an empty array fails this test and returns.
-            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleAngle))
+            var connections = objects.OfType<PurlinConnectionDoubleAngle>().ToArray();
+            if (connections.Length == 0)
                 return;
-
-
-            PurlinConnectionDoubleAngle[] connection = objects.OfType<PurlinConnectionDoubleAngle>().ToArray();
-
-            // The angle frame is read straight from purlinend, while the bolt comes from the
-            // connection.
-            angel_editor.SetSource(connection[0].purlinend.angleframe);
-            subframe1_bolt_property_editor.SetSource(connection[0].bolt);
-            // Same bolt as the line above, edited as a pattern.
-            editor_boltpattern.SetSource(connection[0].bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
+            angel_editor.SetData(connections.SelectMany(o => new[] { o.angel2 }).ToArray());
+            chechkbox_cretedouble.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PurlinConnectionDoubleAngle, bool>(connections, o => o.IsTwoSideAngle).ToBinding());
+            var bolts = connections.SelectMany(o => new[] { o.BoltSub1, o.BoltSub2 }).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
         }
         public string Header
