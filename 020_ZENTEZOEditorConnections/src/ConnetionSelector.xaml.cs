@@ -2,6 +2,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections
 {
@@ -19,6 +20,7 @@ namespace ZENTEZO.Editor.Connections
         public ConnetionSelector()
         {
             InitializeComponent();
+            combo.SelectionChanged += combo_SelectionChanged;
             // Loaded can fire more than once, and each time the selection is rebuilt from the
             // stored links.
             Loaded += UserControl_Loaded;
@@ -65,21 +67,16 @@ namespace ZENTEZO.Editor.Connections
             combo.SelectedIndex = -1;
 
 
-            MultiValueProperty[] properties = new MultiValueProperty[links.Length];
+            // The combo lists the connection types the first linker allows; the linkers' current
+            // types are joined into one property, so a choice is written to all of them.
+            combo.ItemsSource = links[0].ConnectionTypes;
+            ContipProperty = links.GetElementObjects(x => x.ConnectionType);
+        }
 
-
-            for (int i = 0; i < links.Length; i++)
-            {
-                ConnectionTypeLinker link = links[i];
-                ConnectionType value = link.type;
-                // Each linker's type goes in at the same index as its linker.
-                properties[i] = value;
-
-            }
-            ContipProperty = Parser.Join(properties);
-
-
-
+        private void combo_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (property != null && combo.SelectedItem != null && !Equals(property.Value, combo.SelectedItem))
+                property.Value = combo.SelectedItem;
         }
 
         /// <summary>
@@ -95,7 +92,7 @@ namespace ZENTEZO.Editor.Connections
                 if (property != null)
                 {
 
-                    combo.SelectedValue = property.Value;
+                    combo.SelectedItem = property.Value;
                      
                 }
             }

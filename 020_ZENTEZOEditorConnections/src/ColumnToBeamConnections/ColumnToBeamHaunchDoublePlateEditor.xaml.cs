@@ -32,12 +32,16 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
 
             connecions = conns.ToArray();
 
-            // Bolt size, end plate and bolt pattern are all edited across every selected
+            // Bolt properties, end plate and bolt pattern are all edited across every selected
             // connection at once.
-            bolt_property_editor.SetSource(l => l.boltsize, conns.ToArray());
+            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            bolt_property_editor.SetSource(bolts);
 
-            endplateeditor.SetSource(c => c.endplate, conns.ToArray());
-            boltedit.SetData(conns.Select(l => l.bolts).ToArray());
+            endplateeditor.SetSource(conns.Select(c => c.EndPlate).ToArray());
+            boltedit.SetData(bolts);
+            // The two gusset boxes show whether the top and bottom gussets are made.
+            check_solguse.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<ConnectionColumnToBeamHaunchDoublePlate, bool>(connecions, l => l.IsVisibleTopGusset).ToBinding());
+            check_sağguse.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<ConnectionColumnToBeamHaunchDoublePlate, bool>(connecions, l => l.IsVisibleBottomGusset).ToBinding());
 
 
         }

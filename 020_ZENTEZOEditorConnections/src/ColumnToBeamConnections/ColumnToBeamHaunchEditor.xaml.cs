@@ -30,11 +30,17 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
                 objects.Where(l => l is ConnectionColumnToBeamHaunch).Cast<ConnectionColumnToBeamHaunch>().ToList();
             connecions = conns.ToArray();
 
-            // Bolt properties here come from webplatebolts, not a boltsize member.
-            bolt_property_editor.SetSource(l => l.webplatebolts, conns.ToArray());
+            // Bolt properties, end plate and bolt pattern are all edited across every selected
+            // connection at once.
+            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            bolt_property_editor.SetSource(bolts);
 
-            endplateeditor.SetSource(c => c.endplate, conns.ToArray());
-            boltedit.SetData(conns.Select(l => l.bolts).ToArray());
+            endplateeditor.SetSource(conns.Select(c => c.EndPlate).ToArray());
+            boltedit.SetData(bolts);
+            // The two gusset boxes show whether the top and bottom gussets are made.
+            check_solguse.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<ConnectionColumnToBeamHaunch, bool>(connecions, l => l.IsVisibleTopGusset).ToBinding());
+            check_sağguse.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<ConnectionColumnToBeamHaunch, bool>(connecions, l => l.IsVisibleBottomGusset).ToBinding());
+            checkbox_boltframealing.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<ConnectionColumnToBeamHaunch, bool>(connecions, l => l.IsAlingBoltToFrame).ToBinding());
 
 
         }

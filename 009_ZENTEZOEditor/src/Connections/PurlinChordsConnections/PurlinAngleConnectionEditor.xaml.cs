@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.PurlinConnections;
-using ZENTEZO.Structures.Enums;
 using ZENTEZO.Structures.Sections;
 
 namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
@@ -25,19 +24,16 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
             // An empty selection throws; a null array fails earlier on Length.
             if (objects.Length == 0)
                 throw new Exception("object is null");
-            if (objects is PurlinConnectionAngle[])
-            {
-                connecions = objects as PurlinConnectionAngle[];
-
-                // Both editors get deferred queries over the stored array, so AngleConnection and
-                // Bolt are re-read on every enumeration.
-                angel_editor.SetSource(connecions.Select(x => x.AngleConnection));
-                editor_boltpattern.SetSource(connecions.Select(x => x.Bolt));
-            }
-
-
+            connecions = objects.OfType<PurlinConnectionAngle>().ToArray();
+            if (connecions.Length == 0)
+                return;
+            // The angles and bolts of every selected connection, in selection order.
+            angel_editor.SetData(connecions.SelectMany(x => new[] { x.angel, x.angel2 }).ToArray());
+            chechkbox_cretedouble.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PurlinConnectionAngle, bool>(connecions, x => x.IsTwoSideAngle).ToBinding());
+            var bolts = connecions.Select(x => x.Bolt).ToArray();
+            subframe1_bolt_property_editor.SetSource(bolts);
+            editor_boltpattern.SetData(bolts);
         }
-
 
         public string Header
         {
