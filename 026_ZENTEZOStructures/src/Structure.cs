@@ -173,9 +173,7 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Controlnaming()
 		{
-			
-			return true;
-
+			return this.ControlnamingCore(false);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,17 +244,16 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDrawingPart[] GetAllDrawingPart()
 		{
-
-			return null;
-
+			return this.GetProjectParts();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDrawingPart[] GetStructureAllPart(bool isassemblied, bool addboltanchor = false)
 		{
-
-			return null;
-
+			// The project's parts, with addboltanchor also the bolts and anchors of its details.
+			var parts = this.GetProjectParts();
+			if (!addboltanchor) return parts;
+			return parts.Concat(this.Connections.SelectMany(d => d.JointConnectors).OfType<ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase>().OfType<IDrawingPart>()).ToArray();
 		}
 
         
@@ -362,6 +359,7 @@ namespace ZENTEZO.Structures
 			// Each change of the model is a new state: its analysis and design are out of date.
 			this.p_state++;
 			this.isanalysed = false;
+			this.IsRequireNaming = true;
 			this.IsAnalysisRequired = true;
 			this.IsTasarımYapıldı = false;
 		}
