@@ -31,14 +31,14 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var endplatesource = connecions.Select(o => o.EndPlate).ToArray();
             editor_endplate.SetSource(endplatesource);
 
-            // The stiffener and web plate editors get the first connection's parts only, while the
-            // end plate and bolt editors get the whole selection.
-            editor_stiffener_size_top.SetSource(connecions.First().StiffenerTop);
-            editor_stiffener_size_bottom.SetSource(connecions.First().StiffenerBottom);
-            editor_webplate.SetSource(connecions.First().WebPlate);
+            // The web plate editor gets the first connection's plates only, the other editors the
+            // whole selection.
+            editor_stiffener_size_top.setdata(connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray());
+            editor_stiffener_size_bottom.setdata(connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray());
+            editor_webplate.SetData(new[] { connecions.First().WebPlateLeft }, new[] { connecions.First().WebPlateRight });
 
-            bolt_property_editor.SetSource(connecions.Select(o => o.Bolt).ToArray());
-            boltedit.SetSource(connecions.Select(o => o.Bolt).ToArray());
+            bolt_property_editor.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
+            boltedit.SetSource(connecions.Select(o => o.BoltEndPlate).ToArray());
         }
         public string Header => ConnectionEditorConstant.BearIntegratedEndplateConnection;
 
