@@ -27,15 +27,11 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             List<ConnectionColumnToBeam2> conns =
                 objects.Where(l => l is ConnectionColumnToBeam2).Cast<ConnectionColumnToBeam2>().ToList();
 
-            bolt_property_editor.SetSource(l => l.boltsize, conns.ToArray());
-
-            endplateeditor.SetSource(c => c.endplate, conns.ToArray());
-            boltedit.SetData(conns.Select(l => l.bolts).ToArray());
-
-
-            // Two stiffener editors bind the start and end stiffeners separately.
-            editor_stiffener_size.SetSource(c => c.start_stiffener, conns.ToArray());
-            editor_stiffener_size2.SetSource(c => c.end_stiffener, conns.ToArray());
+            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            bolt_property_editor.SetSource(bolts);
+            // The end plate on the column is the one the editor shows.
+            endplateeditor.SetSource(conns.Select(c => c.ColumnEndPlate).ToArray());
+            boltedit.SetData(bolts);
 
         }
 
@@ -58,14 +54,11 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             List<ConnectionColumnToBeam1> conns =
                 objects.Where(l => l is ConnectionColumnToBeam1).Cast<ConnectionColumnToBeam1>().ToList();
 
-            bolt_property_editor.SetSource(l => l.boltsize, conns.ToArray());
-
-            endplateeditor.SetSource(c => c.endplate, conns.ToArray());
-            boltedit.SetData(conns.Select(l => l.bolts).ToArray());
-            
-
-            editor_stiffener_size.SetSource(c => c.start_stiffener, conns.ToArray());
-            editor_stiffener_size2.SetSource(c => c.end_stiffener, conns.ToArray());
+            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            bolt_property_editor.SetSource(bolts);
+            endplateeditor.SetSource(conns.Select(c => c.EndPlate).ToArray());
+            boltedit.SetData(bolts);
         }
+        public string Header => "Column To Beam Connection";
     }
 }
