@@ -1,8 +1,11 @@
 using System.IO;
 using System.Linq;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -13,18 +16,26 @@ namespace Tests
 {
     public class ModelSavingTests
     {
-        // A column and a beam on one HEA200 section and one S235 material, saved to a file and
-        // opened again: the ends, the section's name and area and the material's name come back,
-        // and both members still share the one section and the one material.
+        // A column and a beam on one HEA200 section and one S235 material, joined by an end plate
+        // (as in ConnectionsTests: 20 thick, the beam's width 200 wide, its height 190 plus 2 x 20
+        // long, so PL20x200x230; four bolts 2 x 10 + 25 = 45 long) and one load case, saved
+        // to a file and opened again: the ends, the section's name and area, the material's name,
+        // the plate, bolts and load case come back, and both members still share the one section
+        // and the one material.
         [Fact]
         public void StructureSavedToFileOpensWithItsValuesAndSharedSectionAndMaterial()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), hea, steel);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), hea, steel);
-            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, steel);
+            // The end plate adds the beam to the model, as in ConnectionsTests.
+            structure.AddElements(new StructureBaseElement[] { column });
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.Connections.Add(endplate);
+            structure.LoadManager.Add(new LoadCaseStatic("G"));
 
             var path = Path.GetTempFileName();
             using (var file = File.Create(path))
@@ -34,15 +45,20 @@ namespace Tests
                 opened = new Serializer().Open<Structure>(file);
             File.Delete(path);
 
-            Assert.Equal(2, opened.Frames.Count);
             var column2 = opened.Frames.OfType<SteelColumn>().Single();
             var beam2 = opened.Frames.OfType<SteelBeam>().Single();
-            Assert.Equal(new Vector3d(6, 0, 3), beam2.DrawEnd);
+            Assert.Equal(new Vector3d(6000, 0, 3000), beam2.DrawEnd);
             Assert.Equal("HEA200", beam2.Section.SectionName);
-            Assert.Equal(0.00538f, beam2.Section.Area);
+            Assert.Equal(5380, beam2.Section.Area);
             Assert.Equal("S235", beam2.FrameMaterial.Name);
             Assert.Same(column2.Section, beam2.Section);
             Assert.Same(column2.FrameMaterial, beam2.FrameMaterial);
+            var endplate2 = Assert.IsType<ConnectionColumnToBeam1>(Assert.Single(opened.Connections));
+            Assert.Equal("PL20x200x230", endplate2.EndPlate.GetSectionString());
+            var bolts = ((BoltFrameEndPlate)Assert.Single(endplate2.Bolts)).AllBolts;
+            Assert.Equal(4, bolts.Count);
+            Assert.All(bolts, b => Assert.Equal(45, b.Length));
+            Assert.Equal("G", Assert.Single(opened.LoadManager.LoadCases).Name);
         }
     }
 }

@@ -30,6 +30,7 @@ namespace Tests
             public Node[] Nodes;
             public List<Node> List;
             public Node[] One;
+            public List<Node> Empty;
         }
 
         static Savable[] SaveAndOpen(params Savable[] roots)
@@ -69,11 +70,11 @@ namespace Tests
         }
 
         [Fact]
-        public void SaverKeepsArraysAndListsOfReferencesOneElementToo()
+        public void SaverKeepsArraysAndListsOfReferencesOneElementAndEmptyToo()
         {
             var a = new Node();
             var b = new Node();
-            var group = new Group { Nodes = new[] { a, b }, List = new List<Node> { b, a, b }, One = new[] { b } };
+            var group = new Group { Nodes = new[] { a, b }, List = new List<Node> { b, a, b }, One = new[] { b }, Empty = new List<Node>() };
 
             var opened = SaveAndOpen(group);
 
@@ -82,6 +83,7 @@ namespace Tests
             Assert.Equal(2, group2.Nodes.Length);
             Assert.Equal(new[] { group2.Nodes[1], group2.Nodes[0], group2.Nodes[1] }, group2.List);
             Assert.Same(group2.Nodes[1], Assert.Single(group2.One));
+            Assert.Empty(group2.Empty);
         }
 
         [Fact]

@@ -114,12 +114,11 @@ namespace ZENTEZO.Serialization
             return GetObjectFromId(index) as T;
         }
         /// <summary>
-        /// Indexes datas directly, so an id of -1 (a null reference at save time) or any id past
-        /// the end throws.
+        /// An id of -1 (a null reference at save time) gives null.
         /// </summary>
         public object GetObjectFromId(int index)
         {
-            return datas[index].data as Savable;
+            return index < 0 ? null : datas[index].data as Savable;
         }
         public object[] GetObjectArrayFromIds(int[] index)
         {

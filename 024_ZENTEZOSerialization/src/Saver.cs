@@ -129,44 +129,18 @@ namespace ZENTEZO.Serialization
             {
                 var item1 = dıger[i].Value;
 
-                // One row per field: empty means null, one id means a single reference, and
-                // several ids mean a collection.
-                List<int> myarray = new List<int>();
-                Action<object> add = (q) =>
+                // One row per field: null for a null field, else the save ids of the object or of
+                // the collection's items (-1 for a null item); OpenGraph tells a single reference
+                // from a collection by the field's type.
+                if (item1 == null)
                 {
-                    if (q != null)
-                    {
-                        // IsSubclassOf excludes the exact Savable type and non-Savable elements,
-                        // so those items leave no id in the row.
-                        if (q.GetType().IsSubclassOf(typeof(Savable)))
-                        {
-                            myarray.Add(helper.GetSaveId(q as Savable));
-                        }
-                    }
-                };
-                if (item1 != null)
-                {
-                    if (item1.GetType().IsArray)
-                    {
-                        foreach (var item in item1 as Array)
-                        {
-                            add(item);
-                        }
-                    }
-                    else if (item1.GetType().IsGenericType && item1.GetType().GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
-                    {
-                        foreach (var item in item1 as System.Collections.IList)
-                        {
-                            add(item);
-                        }
-                    }
-                    else add(item1);
-                    // A single-element collection gives one id too; OpenGraph tells the two apart
-                    // by the field's type.
-                    valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(myarray.ToArray()));
-
+                    valuetypedata.valuetypedatas.Add(null);
+                    continue;
                 }
-                else { valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(myarray.ToArray())); }
+                var items = item1 is System.Collections.IList list ? list.Cast<object>() : new[] { item1 };
+                // An item of the exact Savable type or no Savable leaves no id in the row.
+                var ids = items.Where(q => q == null || q.GetType().IsSubclassOf(typeof(Savable))).Select(q => helper.GetSaveId(q as Savable));
+                valuetypedata.valuetypedatas.Add(new Test.ObjectDatabaseRows(ids.ToArray()));
             }
             // Records with no reference fields store null.
             if (valuetypedata.valuetypedatas.Count == 0)
@@ -403,27 +377,17 @@ namespace ZENTEZO.Serialization
                     // Rows are matched by position, so the field order must be the same as at save
                     // time.
                     var ob = data.valuetypedata.valuetypedatas.ToArray()[i2];
-                    if (ob.ids.Length == 0)
+                    if (ob == null)
                         f.SetValue(null);
-                    else if (ob.ids.Length == 1 && typeof(Savable).IsAssignableFrom(f.FieldType))
-                    {
-                        f.SetValue(info.GetObjectFromId(ob.ids[0]));
-                    }
-                    else
-                    {
-                        if (f.FieldType.IsArray)
-                        {
-                            var q = info.GetObjectArrayFromIds(ob.ids, f.FieldType.GetElementType());
-                            f.SetValue(q);
-                        }
-                        else if (f.FieldType.IsGenericType && f.FieldType.GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
-                        {
-                            var q = info.GetObjectListFromIds(ob.ids, f.FieldType);
-                            f.SetValue(q);
-                        }
-                        else { throw new Exception(); }
-                    }
+                    else if (typeof(Savable).IsAssignableFrom(f.FieldType))
+                        f.SetValue(ob.ids.Length == 0 ? null : info.GetObjectFromId(ob.ids[0]));
+                    else if (f.FieldType.IsArray)
+                        f.SetValue(info.GetObjectArrayFromIds(ob.ids, f.FieldType.GetElementType()));
+                    else if (f.FieldType.IsGenericType && f.FieldType.GetInterfaces().Any(q => q == typeof(System.Collections.IList)))
+                        f.SetValue(info.GetObjectListFromIds(ob.ids, f.FieldType));
+                    else throw new Exception();
                 }
+
 
                 var dbfiled = fieldmanager.GetFiledTypeDataBaseObje(tip);
 
