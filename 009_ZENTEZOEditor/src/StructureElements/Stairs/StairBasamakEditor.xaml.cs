@@ -22,7 +22,7 @@ namespace ZENTEZO.Editor.StructureElements.Stairs
         /// </summary>
         public void Setdata(Stair[] stairs)
         {
-
+            HandRaillingEditor.SetSections(editor_section, stairs, s => s.BasamakSectionSelector);
         }
     }
 

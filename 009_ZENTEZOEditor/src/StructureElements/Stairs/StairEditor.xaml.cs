@@ -3,6 +3,7 @@ using ZENTEZO.Structures.StructureGroups.Stairs;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using System;
+using System.Linq;
 using System.Windows.Controls;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.StructureElements.BeamGroups;
@@ -27,6 +28,17 @@ namespace ZENTEZO.Editor.StructureElements.Stairs
         /// </summary>
         public void SetSource(params Object[] objects)
         {
+            // Each panel shows and edits its value on every selected stair.
+            var stairs = objects.OfType<Stair>().ToArray();
+            if (stairs.Length == 0)
+                return;
+            editor_size.Setdata(stairs, stairs);
+            HandRaillingEditor.SetSections(editor_section, stairs, s => s.SectionSelector);
+            editor_step.Setdata(stairs);
+            if (stairs.All(s => s.TopRestraint != null))
+                editor_nodetop.Restraints = stairs.Select(s => s.TopRestraint).ToArray();
+            if (stairs.All(s => s.BottomRestraint != null))
+                editor_nodebottom.Restraints = stairs.Select(s => s.BottomRestraint).ToArray();
         }
 
         public string Header
