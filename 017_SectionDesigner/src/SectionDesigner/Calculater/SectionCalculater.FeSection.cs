@@ -110,10 +110,11 @@ namespace SectionDesigner.Calculater
             result.eymax = ymax - yc;
             result.ezmin = xc - xmin;
             result.ezmax = xmax - xc;
-            result.ShearAreaLocalY = ShearArea(outlines, holes, result.Ix, yc, ymin, ymax, false);
-            result.ShearAreaLocalX = ShearArea(outlines, holes, result.Iy, xc, xmin, xmax, true);
-            result.Wplx = PlasticModulus(outlines, holes, ymin, ymax, false);
-            result.Wply = PlasticModulus(outlines, holes, xmin, xmax, true);
+            double[] by = StripWidths(outlines, holes, ymin, ymax, false), bx = StripWidths(outlines, holes, xmin, xmax, true);
+            result.ShearAreaLocalY = ShearArea(by, result.Ix, yc, ymin, ymax);
+            result.ShearAreaLocalX = ShearArea(bx, result.Iy, xc, xmin, xmax);
+            result.Wplx = PlasticModulus(by, ymin, ymax);
+            result.Wply = PlasticModulus(bx, xmin, xmax);
             result.J = a * a * a * a / (4 * Math.PI * Math.PI * (result.Ix + result.Iy));
             return result;
         }
@@ -149,20 +150,30 @@ namespace SectionDesigner.Calculater
         }
 
         /// <summary>
-        /// Plastic modulus for bending across the strips (about x, or about y when alongx): the
-        /// first moment of each half about the axis that halves the area, ∫ |t - t0| b(t) dt.
+        /// The width b of the section at the middle of each of the strips that split min..max
+        /// (across y, or across x when alongx).
         /// </summary>
-        private static double PlasticModulus(List<Vector2d[]> outlines, List<Vector2d[]> holes, double min, double max, bool alongx)
+        private static double[] StripWidths(List<Vector2d[]> outlines, List<Vector2d[]> holes, double min, double max, bool alongx)
         {
             double h = (max - min) / shearstrips;
-            if (h <= 0)
-                return 0;
             var b = new double[shearstrips];
             for (int i = 0; i < shearstrips; i++)
             {
                 double t = min + (i + 0.5) * h;
                 b[i] = outlines.Sum(p => ChordLength(p, t, alongx)) - holes.Sum(p => ChordLength(p, t, alongx));
             }
+            return b;
+        }
+
+        /// <summary>
+        /// Plastic modulus for bending across the strips of widths b over min..max: the first
+        /// moment of each half about the axis that halves the area, ∫ |t - t0| b(t) dt.
+        /// </summary>
+        private static double PlasticModulus(double[] b, double min, double max)
+        {
+            double h = (max - min) / shearstrips;
+            if (h <= 0)
+                return 0;
             double half = b.Sum() * h / 2, below = 0, t0 = max;
             for (int i = 0; i < shearstrips; i++)
             {
@@ -185,21 +196,14 @@ namespace SectionDesigner.Calculater
         }
 
         /// <summary>
-        /// Shear area for shear across the strips: I² / ∫ Q(t)² / b(t) dt, t running from min to
-        /// max (y, or x when alongx), b the width of the section at t and Q the first moment about
-        /// the centroid (at c) of the part beyond t.
+        /// Shear area for shear across the strips of widths b: I² / ∫ Q(t)² / b(t) dt, t running
+        /// from min to max and Q the first moment about the centroid (at c) of the part beyond t.
         /// </summary>
-        private static double ShearArea(List<Vector2d[]> outlines, List<Vector2d[]> holes, double inertia, double c, double min, double max, bool alongx)
+        private static double ShearArea(double[] b, double inertia, double c, double min, double max)
         {
             double h = (max - min) / shearstrips;
             if (h <= 0 || inertia <= 0)
                 return 0;
-            var b = new double[shearstrips];
-            for (int i = 0; i < shearstrips; i++)
-            {
-                double t = min + (i + 0.5) * h;
-                b[i] = outlines.Sum(p => ChordLength(p, t, alongx)) - holes.Sum(p => ChordLength(p, t, alongx));
-            }
             double q = 0, integral = 0;
             for (int i = shearstrips - 1; i >= 0; i--)
             {
