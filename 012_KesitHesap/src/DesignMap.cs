@@ -1176,9 +1176,13 @@ namespace KesitHesap
 					public class EgilBurkBasit : HesapSonuc
 					{
 						public float GuvKats;
+						/// <summary>
+						/// The design moment strengths about the major (x) and minor (y) axes.
+						/// </summary>
+						public Vec2f Mc;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvKats;
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -1215,19 +1219,31 @@ namespace KesitHesap
 						private byte ozellik;
 						public bool BurluGerIhmalAny {
 							[MethodImpl(MethodImplOptions.NoInlining)]
-							get => true;
+							get => (ozellik & 1) != 0;
 							[MethodImpl(MethodImplOptions.NoInlining)]
-							set { }
+							set { ozellik = (byte)(value ? ozellik | 1 : ozellik & ~1); }
 						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						internal BurulKes(float ThoBur, float ThoKes2, float ThoKes3, float KaymaEmn, bool BurluGerIhmal, float ThoEm_ThoBur) { }
+						internal BurulKes(float ThoBur, float ThoKes2, float ThoKes3, float KaymaEmn, bool BurluGerIhmal, float ThoEm_ThoBur)
+						{
+							this.ThoBur = ThoBur;
+							this.ThoKes2 = ThoKes2;
+							this.ThoKes3 = ThoKes3;
+							this.KaymaEmn = KaymaEmn;
+							this.BurluGerIhmalAny = BurluGerIhmal;
+							this.ThoEm_ThoBur = ThoEm_ThoBur;
+						}
+
+						/// <summary>
+						/// The shear stress the strength is compared with: torsion's and the
+						/// larger of the two shears'.
+						/// </summary>
+						[MethodImpl(MethodImplOptions.NoInlining)]
+						public float ThoKiyas() => ThoBur + Math.Max(ThoKes2, ThoKes3);
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public float ThoKiyas() { return 0; }
-
-						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => BurluGerIhmalAny || ThoKiyas() == 0 ? float.PositiveInfinity : KaymaEmn / ThoKiyas();
 
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1518,10 +1534,13 @@ namespace KesitHesap
 						public float ThoV3;
 						public float GKBirl;
 						public float GKTho;
-						public bool KesmeBurkYetersiz { [MethodImpl(MethodImplOptions.NoInlining)] get => true; [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+						public bool KesmeBurkYetersiz { [MethodImpl(MethodImplOptions.NoInlining)] get => kesmeburkhata != 0; [MethodImpl(MethodImplOptions.NoInlining)] set { kesmeburkhata = (byte)(value ? 1 : 0); } }
 
+						/// <summary>
+						/// The smaller of the shear and the combined stress safety factors.
+						/// </summary>
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => Math.Min(GKTho, GKBirl);
 
 						public override bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
 
@@ -1684,7 +1703,7 @@ namespace KesitHesap
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.BasincDay newBasincDay() => Ekle(new HesapSonuc.BasincDay());
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					internal HesapSonuc.BurulKes newBurulKes(double ThoBur, double ThoKes2, double ThoKes3, double KaymaEmn, bool BurluGerIhmal, float ThoEm_ThoBur) { return null; }
+					internal HesapSonuc.BurulKes newBurulKes(double ThoBur, double ThoKes2, double ThoKes3, double KaymaEmn, bool BurluGerIhmal, float ThoEm_ThoBur) => Ekle(new HesapSonuc.BurulKes((float)ThoBur, (float)ThoKes2, (float)ThoKes3, (float)KaymaEmn, BurluGerIhmal, ThoEm_ThoBur));
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal HesapSonuc.Diger newDiger() => Ekle(new HesapSonuc.Diger());
 					[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1807,7 +1826,7 @@ namespace KesitHesap
 					{
 						var y = yetersiz;
 						foreach (var s in Sonuclar.Where(s => s.Yetersiz()))
-							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme ? FrmYetersizlik.EgilDay
+							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit ? FrmYetersizlik.EgilDay
 								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? FrmYetersizlik.KesDay : s is HesapSonuc.EC3BurkEgil ? FrmYetersizlik.CokEksenliBurkulma
 								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
 						return y;

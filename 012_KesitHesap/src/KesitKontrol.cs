@@ -424,7 +424,10 @@ namespace KesitHesap
                     {
                         var kuv = fe.GetResult(lcase).CalculateForceAtRelativeDistance(RelYerStaFrame);
                         if (kuv == null) return null;
-                        ret.Add(new Tesir(kuv));
+                        // The FE model works in N and m, the checks in kN and m.
+                        var t = new KesitHesap.Tesir(kuv);
+                        for (int i = 0; i < 6; i++) t[i] /= 1000;
+                        ret.Add(t);
                     }
                     return ret.ToArray();
                 }
