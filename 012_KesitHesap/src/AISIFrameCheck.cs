@@ -22,6 +22,36 @@ namespace KesitHesap
     {
         internal static float MomGuvKats = 1.0f;
 
+        /// <summary>
+        /// Frame design types this check accepts: beams, columns, braces, purlins and girts.
+        /// </summary>
+        internal static FrameDesignType[] DesignAccept = new FrameDesignType[]
+        {
+                FrameDesignType.AnaKiriş,
+                FrameDesignType.AraKiriş,
+                FrameDesignType.SteelColumn,
+                FrameDesignType.Çapraz,
+                FrameDesignType.Aşık,
+                FrameDesignType.Kuşak
+        };
+
+        /// <summary>
+        /// The parts and the centred outline points of the member's cold-formed section, of the
+        /// sheet thickness the section holds.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InceCidarKesitOzellik(DesignMap.MapFrame desfrm, DocBase dbase)
+        {
+            desfrm.IncCidClds = new List<CldFrmParca>();
+            desfrm.KesitCevir = false;
+
+            // Sec must be a ColdFormSection; otherwise the cast gives null and reading its points
+            // throws.
+            var cfSec = desfrm.Frames[0].Frame.Section as ColdFormSection;
+            desfrm.IncCidKsitNokt = CldFrmParca.KesitNokta(cfSec, desfrm.KesitCevir);
+            desfrm.IncCidClds = CldFrmParca.Kesit(cfSec, cfSec.Thickness, desfrm.KesitCevir);
+        }
+
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,6 +131,36 @@ namespace KesitHesap
                 this.FlangeDistance = (EgrilikAci);
                 this.RequiredInertia = (EgrilikAci * R * OuterCornerRadius);
             }
+            /// <summary>
+            /// Moves the section's outline points to Z = 0 and shifts them so the centre of their
+            /// bounding box sits at the origin. This is not the area centroid. Example: x from 0
+            /// to 10 and y from 0 to 20 give centre (5,10), so node (0,0) becomes (-5,-10). No
+            /// points give an empty array.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static Vec3f[] KesitNokta(ColdFormSection cfSec, bool KesitCevir)
+            {
+                Vec3f[] pts = (cfSec.SectionDatas ?? new ColdFormPointData[0]).Select(p => new Vec3f(p.X, p.Y, 0.0f)).ToArray();
+                if (pts.Length == 0) return pts;
+
+                Vec3f min = new Vec3f(double.MaxValue);
+                Vec3f max = new Vec3f(double.MinValue);
+                for (int i = 0; i < pts.Length; i++)
+                {
+                    min = Vec3f.Min(min, pts[i]);
+                    max = Vec3f.Max(max, pts[i]);
+                }
+                Vec3f avr = new Vec3f((min + max) / 2.0);
+                // Keeps the shift in the section plane so Z stays 0 for every point.
+                avr.Z = 0;
+
+                for (int i = 0; i < pts.Length; i++)
+                {
+                    pts[i] -= avr;
+                }
+                return pts;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static List<CldFrmParca> Kesit(ColdFormSection cfSec, float t, bool KesitCevir)
             {

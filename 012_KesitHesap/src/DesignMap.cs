@@ -450,6 +450,15 @@ namespace KesitHesap
 		{
 			public OverWrites owrite;
 			public List<Assambly> Frames;
+			/// <summary>
+			/// The parts and outline points of a cold-formed section (AISIFrameCheck), and whether
+			/// the section is taken turned over.
+			/// </summary>
+			[NonSerialized]
+			internal List<AISIFrameCheck.CldFrmParca> IncCidClds;
+			[NonSerialized]
+			internal Vec3f[] IncCidKsitNokt;
+			internal bool KesitCevir;
 			[NonSerialized]
 			internal Dictionary<ResultPnt, TasarimOzelDurum> OzelDurumlar;
 			public long SaveStrt;

@@ -302,6 +302,18 @@ namespace KesitHesap
 
             private static float tKapl = 4e-05f, BLimit = 0.03f;
 
+            /// <summary>
+            /// The profile of the frame's section, compressed in the given direction; its gross
+            /// area is the area its drawn outline encloses.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal ColdForm(SectionContainer sec, BasincYonleri BasincYonu, float BasincCizgisiOrtayaUzaklik, ZENTEZO.Structures.StructureElements.Frames.Frame Frame, DocBase dbase)
+            {
+                var sp = sec.SectionModel.Points;
+                AburutKesit = (float)Math.Abs(Enumerable.Range(0, sp.Length).Sum(i => sp[i].X * sp[(i + 1) % sp.Length].Y - sp[(i + 1) % sp.Length].X * sp[i].Y) / 2);
+                Profiller = new List<Profile>();
+            }
+
             internal enum BasincYonleri { ToptanBasinc, Sag, Sol, Ust, Alt };
 
             [MethodImpl(MethodImplOptions.NoInlining)]

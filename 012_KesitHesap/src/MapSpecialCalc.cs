@@ -32,6 +32,34 @@ namespace KesitHesap
         public partial class MapCokParBasCubugu : Savable
         {
             /// <summary>
+            /// Collects the analysis nodes of the first main frame that are also nodes of the
+            /// chords of the truss that owns the frame. The result is empty when none of them lie
+            /// on a chord, or the frame belongs to no truss or has no analysis yet. The HashSet
+            /// drops any node listed twice.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal HashSet<NodeFE> LinkedTrussGrupNodes()
+            {
+                // Only the first frame is used.
+                var Cubuk = MainFrames[0];
+                var nds = new HashSet<NodeFE>();
+                var fe = Cubuk.Structure?.LastFEyapı;
+                if (!(Cubuk.ParentGroup is ZENTEZO.Structures.StructureGroups.Truses.Truss trss) || fe == null) return nds;
+                IEnumerable<NodeFE> FeNodes(Frame f) => fe.GetElementsAll().OfType<FrameFE>().Where(e => e.PhysicalElement == f).SelectMany(e => e.Nodes);
+                var chrdnds = new HashSet<NodeFE>(trss.GetAllChordBeams().SelectMany(FeNodes));
+                // Keeps only the nodes that appear in both sets, in the order the frame's nodes
+                // are visited.
+                foreach (var nd in FeNodes(Cubuk))
+                {
+                    if (chrdnds.Contains(nd))
+                    {
+                        nds.Add(nd);
+                    }
+                }
+                return nds;
+            }
+
+            /// <summary>
             /// The chord groups and MainFrames are marked NonSerialized, so they are not in the
             /// stored data. After a load they stay null until they are set again, and code that
             /// reads them before that fails.

@@ -5,6 +5,7 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Graphics;
 using Genel;
 using ZENTEZO.FiniteElements.Results;
@@ -267,6 +268,17 @@ namespace KesitHesap
                 /// 1 değer(?) IP değeri döndürürken ikinci hesaplanan değer Iv'yi döndürüyor.
                 /// </summary>
                 internal SteelBeam Beam;
+
+                /// <summary>
+                /// The beam at a column; the slab holds it when both its ends are nodes of a floor
+                /// of the structure.
+                /// </summary>
+                internal BeamDat(SteelBeam Beam, MapFrame ColumnDesFrm, List<NodeSt> NodeCheck)
+                {
+                    this.Beam = Beam;
+                    DosemeTutar = Beam.Structure?.Elements.OfType<ZENTEZO.Structures.StructureElements.Floors.Floor>()
+                        .Any(f => f.Nodes != null && f.Nodes.Contains(Beam.StartNode) && f.Nodes.Contains(Beam.EndNode)) ?? false;
+                }
                 /// <summary>
                 /// Boyuna donatı betonarme üç yükleme durumu için elde edilen ve kiriş boyunca eksenden uzaklaştıkça doğrusal olarak azalan kiriş eksenel kuvvetinden hesaplanmış TERS ÇEKME KUVVETİ olarak alınabilir.
                 /// </summary>

@@ -157,6 +157,36 @@ namespace KesitHesap
         }
 
         /// <summary>
+        /// The bending strengths of an AISC bending result and the kind of each, for the report.
+        /// All four outputs are out parameters and each must be assigned before any return.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OrtakCiktiEgiDayan(
+            Designer.SteelSectionResults.BendingAisc Show,
+            Frame ShowF, out string M2Type, out string M3Type, out float Mn2, out float Mn3)
+        {
+            M2Type = Show.M2Type.ToString();
+            M3Type = Show.M3Type.ToString();
+            Mn2 = Show.Mn2;
+            Mn3 = Show.Mn3;
+        }
+
+        /// <summary>
+        /// The gross area, the critical stress Fcr = Pn / Ag and the strength Pn of an AISC
+        /// compression result (8.2), for the report. Ag, Fcr and Pn are float out parameters and
+        /// must be assigned on every return path.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OrtakCiktiKarakteristikEksBas8_2(
+            Designer.SteelSectionResults.Compression Show,
+            Frame ShowF, out float Ag, out float Fcr, out float Pn)
+        {
+            Ag = ShowF.Section.Area;
+            Pn = Show.Pn;
+            Fcr = Ag > 0 ? Pn / Ag : 0;
+        }
+
+        /// <summary>
         /// Torsion (H3.3): the St. Venant shear stress T t / J of the thickest plate and the shear
         /// stresses of the forces, against φT 0.6 Fy; torsion is neglected where its stress is no
         /// more than a fifth of the strength. Only members under torsion get the check.
