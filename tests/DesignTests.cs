@@ -134,4 +134,50 @@ namespace Tests
             Assert.Same(ultimate, governing);
         }
     }
+    public class AiscMemberDesignTests
+    {
+        // A simply supported beam 4 m long, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5
+        // mm; no roots) of S235, under D = 10 kN and L = 15 kN at midspan, designed by AISC LRFD
+        // through the Calculator. The beam passes hold it by its diaphragm (Lb = 0), flanges
+        // compact (bf / 2tf = 5.88 ≤ 0.38 √(E / Fy) = 11.36): Mn = Mp = Fy Zx, Zx = 100 × 8.5 ×
+        // 191.5 + 5.6 × 183² / 4 = 209659.6 mm³, φb Mn = 0.9 × 235 × 209659.6 = 44.343 kNm (F2.1);
+        // 1.2D + 1.6L = 36 kN gives Mu = 36 × 4 / 4 = 36 kNm: ratio 0.8119.
+        [Fact]
+        public void BracedBeamRatioIsItsPlasticMoment()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 15000, LoadDistance = 0.5f });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            var ultimate = new LoadCombination("1.2D+1.6L");
+            ultimate.AddLoadCases(dead, 1.2f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(gravity, ultimate);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            code.CreateLoadsAfterAnalysis(solver);
+
+            new Calculator(true).Calculate(structure);
+
+            var designer = code.Beams.Single();
+            Assert.Equal(0.8119, designer.SafeFactor, 3);
+            designer.GetBad_BendingResult(out var governing);
+            Assert.Same(ultimate, governing);
+        }
+    }
 }

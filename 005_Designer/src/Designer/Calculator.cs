@@ -31,12 +31,13 @@ namespace Designer
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void Calculate(Structure yapı)
         {
-            // The steel code of the structure's code group. Only the YDKT code is run from here;
-            // the other steel codes run through CalculateSteel.
+            // The steel code of the structure's code group. The codes of the AISC formulas (AISC
+            // LRFD and ASD, the Turkish YDKT and GKT) are run from here; Eurocode 3 runs through
+            // CalculateSteel.
             CodeDesigner desinger = yapı.DesignCodeGroup?.SteelCode;
-            if (desinger is ZENTEZO.Structures.DesingCodes.Ts.TsSteelYDKT ydkt)
+            if (desinger is CodeDesignerBase code && (code.DesignType == CodeDesignerType.LrfdAisc || code.DesignType == CodeDesignerType.ASD))
             {
-                Calculate_lrdf_YDKT(ydkt);
+                Calculate_lrdf_YDKT(code);
             }
         }
 

@@ -71,7 +71,12 @@ namespace Designer
 
         public int MemberId => ParentFrame.IdNum;
 
-        public bool Check() => SteelFrameDesignAiscResult.Check();
+        /// <summary>
+        /// The member passes its check once it has been designed.
+        /// </summary>
+        public bool Check() => calculated && SteelFrameDesignAiscResult.Check();
+
+        private bool calculated;
 
         /// <summary>
         /// The check under the combinations whose name holds the given part; a frame with no such
@@ -100,6 +105,7 @@ namespace Designer
                 Calculate_Aisc(Code, codetype, deprem, Combinations);
             UpdateSafeFactor();
             SteelFrameDesignAiscResult.SafeFactor = SafeFactor;
+            calculated = true;
         }
 
         /// <summary>
@@ -134,16 +140,60 @@ namespace Designer
         /// </summary>
         public void Calculate_Aisc(CodeDesignerBase codebase, AiscCodeType codetype, EartQuakeCodeBase deprem, params LoadCombination[] combinations)
         {
-           
+            // The frame is checked at its ends, its quarter points and its middle, under each
+            // combination.
+            var totalresults = new List<SteelFrameMultiLocationResult>();
+            ResultCombinations = (combinations ?? new LoadCombination[0]).Where(IsUygun).ToArray();
+            designcombo_aisc(totalresults, ResultCombinations, null, new float[] { 0, 0.25f, 0.5f, 0.75f, 1 }, codetype);
+            Results = totalresults;
         }
 
-
-
+        /// <summary>
+        /// The member checks of AISC 360-16 at each control point under the forces of the last
+        /// analysis there, with the code's resistance (LRFD) or safety (ASD) factors. The moment
+        /// gradient factor Cb (F1-1) comes from the moments at the quarter points, when the beam
+        /// passes ask for it; else it is 1.
+        /// </summary>
         private void designcombo_aisc(List<SteelFrameMultiLocationResult> totalresults, LoadCombination[] combos, SectionInfo[] sectioninfos, float[] controlpoints, AiscCodeType codetype)
         {
-            
+            var values = (Code as AiscLrdfDesigner)?.ScalarValues ?? (Code as ZENTEZO.Structures.DesingCodes.Ts.TsSteelGKT)?.ScalarValues;
+            if (values == null)
+            {
+                values = new AiscScalerValues();
+                if (codetype == AiscCodeType.Asd)
+                    values.FillDefaultAsd();
+                else
+                    values.FillDefaultLrdf();
+            }
+            foreach (var combo in combos)
+            {
+                var points = GetTestLocations(combo, controlpoints);
+                double cb = Properties.UseMomentGradient ? MomentGradientFactor(combo) : 1;
+                var result = new SteelFrameMultiLocationResult { PointResults = new SteelFramePointResult[points.Length] };
+                for (int i = 0; i < points.Length; i++)
+                {
+                    var point = points[i];
+                    var res = new SteelFramePointResult { Location = controlpoints[i] };
+                    Steel.AiscBases.SteelFrameCompressionAisc.Calculate(point, values, ref res.Compression);
+                    Steel.AiscBases.SteelFrameTensionAisc.Calculate(point, values, ref res.Tension);
+                    Steel.AiscBases.SteelFrameBendingAisc.Calculate(point, values, cb, ref res.Bending);
+                    Steel.AiscBases.SteelFrameShearAisc.Calculate(point, values, ref res.Shear);
+                    AiscBases.SteelCombineForces.Calculate(point, ref res.Bending, ref res.Compression, ref res.Tension, ref res.Pmm);
+                    result.PointResults[i] = res;
+                }
+                totalresults.Add(result);
+            }
+        }
 
-
+        /// <summary>
+        /// Cb = 12.5 Mmax / (2.5 Mmax + 3 MA + 4 MB + 3 MC) (AISC 360-16, F1-1) of the major-axis
+        /// moments at the quarter points of the member and the largest of its moments there.
+        /// </summary>
+        private double MomentGradientFactor(LoadCombination combo)
+        {
+            var m = GetTestLocations(combo, new float[] { 0, 0.125f, 0.25f, 0.375f, 0.5f, 0.625f, 0.75f, 0.875f, 1 }).Select(p => Math.Abs(p.AnalysisInfo.Forces[4])).ToArray();
+            double max = m.Max();
+            return max == 0 ? 1 : 12.5 * max / (2.5 * max + 3 * m[2] + 4 * m[4] + 3 * m[6]);
         }
 
 
@@ -163,24 +213,17 @@ namespace Designer
 
         /// <summary>
         /// The member checks of Eurocode 3 at each control point (relative to the length) under the
-        /// forces of the last analysis there. The buckling lengths are the member's length; the
-        /// compression flange is unbraced over it unless a diaphragm holds the member.
+        /// forces of the last analysis there.
         /// </summary>
         private void designcombo_ec3(List<SteelFrameMultiLocationResult> totalresults, LoadCombination[] combos, SectionInfo[] sectioninfos, float[] controlpoints, AiscCodeType codetype)
         {
-            var section = new Infos.SectionInfo();
-            section.Create(ParentFrame);
-            var pieces = codebase_pieces();
-            float length = (float)ParentFrame.Length, ltb = Properties.DiaphragmBraced ? 0 : length;
             foreach (var combo in combos)
             {
-                var result = new SteelFrameMultiLocationResult { PointResults = new SteelFramePointResult[controlpoints.Length] };
-                for (int i = 0; i < controlpoints.Length; i++)
+                var points = GetTestLocations(combo, controlpoints);
+                var result = new SteelFrameMultiLocationResult { PointResults = new SteelFramePointResult[points.Length] };
+                for (int i = 0; i < points.Length; i++)
                 {
-                    double x = controlpoints[i] * length;
-                    var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
-                    var analysis = new Infos.AnalysisInfo { Forces = piece.fe.GetInternalForces(combo, Math.Min(x - piece.start, piece.fe.Length)).Data };
-                    var point = new Infos.SteelFrameTestLocation(controlpoints[i], section, analysis, length, length, length, ltb, ltb, length);
+                    var point = points[i];
                     var res = new SteelFramePointResult { Location = controlpoints[i] };
                     Steel.Eurocode.SteelFrameCompressionEc3.Calculate(point, ref res.Compression);
                     Steel.Eurocode.SteelFrameTensionEc3.Calculate(point, ref res.Tension);
@@ -192,6 +235,26 @@ namespace Designer
                 }
                 totalresults.Add(result);
             }
+        }
+
+        /// <summary>
+        /// The frame's test locations at the control points (relative to its length) under the
+        /// combination. The buckling lengths are the member's length; the compression flange is
+        /// unbraced over it unless a diaphragm holds the member.
+        /// </summary>
+        private Infos.SteelFrameTestLocation[] GetTestLocations(LoadCombination combo, float[] controlpoints)
+        {
+            var section = new Infos.SectionInfo();
+            section.Create(ParentFrame);
+            var pieces = codebase_pieces();
+            float length = (float)ParentFrame.Length, ltb = Properties.DiaphragmBraced ? 0 : length;
+            return controlpoints.Select(c =>
+            {
+                double x = c * length;
+                var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
+                var analysis = new Infos.AnalysisInfo { Forces = piece.fe.GetInternalForces(combo, Math.Min(x - piece.start, piece.fe.Length)).Data };
+                return new Infos.SteelFrameTestLocation(c, section, analysis, length, length, length, ltb, ltb, length);
+            }).ToArray();
         }
 
         /// <summary>

@@ -17,15 +17,15 @@ using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 namespace ZENTEZO.Structures.DesingCodes.AiscBases
 {
     /// <summary>
-    /// AISC allowable stress design; the constructor ignores the structure and group, and the
-    /// overrides return null.
+    /// AISC allowable strength design: its members are checked by 005's frame designers with the
+    /// safety factors Ω.
     /// </summary>
     public class AiscAsdDesigner : SteelCodeBase
     {
 
 
 
-        public AiscAsdDesigner(Structure yapı, CodeGroup group)
+        public AiscAsdDesigner(Structure yapı, CodeGroup group) : base(yapı, group)
         {
         }
         /// <summary>
@@ -82,11 +82,11 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
 
         /// <summary>
-        /// Null, not an empty array, is returned when no design combinations exist.
+        /// The structure's combinations meant for design.
         /// </summary>
         public override LoadCombination[] GetDesignCombinations()
         {
-            return null;
+            return base.GetDesignCombinations();
         }
 
     }

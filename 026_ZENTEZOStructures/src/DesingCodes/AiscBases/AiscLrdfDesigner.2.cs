@@ -16,7 +16,10 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases {
 	{
 		public AiscScalerValues ScalarValues;
 		internal LoadCaseBase[] CreateLoadsAfterAnalysis(Structure structure, Solver solver) => null;
-		protected override LoadCombination[] GetDesignCombinations_inner() => null;
+		/// <summary>
+		/// The structure's combinations meant for design.
+		/// </summary>
+		protected override LoadCombination[] GetDesignCombinations_inner() => base.GetDesignCombinations();
 		public override void SetPreAnalysisParameters() { }
 	}
 

@@ -19,6 +19,8 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         internal AiscLrdfDesigner() { }
         public AiscLrdfDesigner(Structure yapı, CodeGroup group):base(yapı,group)
         {
+            ScalarValues = new AiscScalerValues();
+            ScalarValues.FillDefaultLrdf();
         }
 
         /// <summary>
@@ -159,7 +161,7 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
            
         }
 
-        public override LoadCombination[] GetDesignCombinations() => null;
+        public override LoadCombination[] GetDesignCombinations() => GetDesignCombinations_inner();
     }
 
 

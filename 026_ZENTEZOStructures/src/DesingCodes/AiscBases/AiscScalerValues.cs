@@ -10,17 +10,47 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
     public class AiscScalerValues : AutoSavable
     {
         /// <summary>
-        /// Currently leaves every value unchanged.
+        /// The resistance factors φ of AISC 360-16: tension yielding 0.90 and rupture 0.75 (D2),
+        /// compression 0.90 (E1), flexure 0.90 (F1), shear 0.90 (G1), shear rupture 0.75 (J4.2),
+        /// torsion 0.90 (H3), block shear 0.75 (J4.3).
         /// </summary>
         public void FillDefaultLrdf()
         {
-
+            IsAsd = false;
+            Fill(0.9f, 0.75f, 0.9f, 0.9f, 0.9f, 0.75f, 0.9f, 0.75f);
         }
 
+        /// <summary>
+        /// The safety factors Ω of AISC 360-16 for the same limit states.
+        /// </summary>
         public void FillDefaultAsd()
         {
-
+            IsAsd = true;
+            Fill(1.67f, 2f, 1.67f, 1.67f, 1.67f, 2f, 1.67f, 2f);
         }
+
+        private void Fill(float tensionyield, float tensionfracture, float compression, float bending, float shear, float shearfracture, float torsion, float blockshear)
+        {
+            CapacityLimit = 1;
+            TensionYield = tensionyield;
+            TensionFracture = tensionfracture;
+            Compression = compression;
+            Bending = bending;
+            Shear = shear;
+            ShearFracture = shearfracture;
+            Torsion = torsion;
+            BlockShear = blockshear;
+        }
+
+        /// <summary>
+        /// The factors are safety factors Ω (allowable strength design), else resistance factors φ.
+        /// </summary>
+        public bool IsAsd { get; set; }
+
+        /// <summary>
+        /// The design (φ Rn) or allowable (Rn / Ω) strength of a nominal strength under a factor.
+        /// </summary>
+        public double Available(double nominal, float factor) => IsAsd ? nominal / factor : nominal * factor;
 
         public float ImperfectionValue { get; set; } = 0;
         /// <summary>

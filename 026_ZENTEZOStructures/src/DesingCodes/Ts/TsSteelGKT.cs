@@ -32,9 +32,12 @@ public partial class TsSteelGKT : SteelCodeBase
         get { return default; }
     }
 
+    /// <summary>
+    /// Design by safety factors: the allowable strength design of the AISC formulas.
+    /// </summary>
     public override CodeDesignerType DesignType
     {
-        get { return default; }
+        get { return CodeDesignerType.ASD; }
     }
 
     #endregion
@@ -44,6 +47,8 @@ public partial class TsSteelGKT : SteelCodeBase
     /// </summary>
     public TsSteelGKT(Structure yapı, CodeGroup group) : base(yapı, group, false)
     {
+        ScalarValues = new AiscBases.AiscScalerValues();
+        ScalarValues.FillDefaultAsd();
 
     }
 

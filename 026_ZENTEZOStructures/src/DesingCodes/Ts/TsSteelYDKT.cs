@@ -25,8 +25,10 @@ public partial class TsSteelYDKT : SteelCodeBase
     /// <inheritdoc/>
     public override SteelStandart SteelStandartType => default;
 
-    /// <inheritdoc/>
-    public override CodeDesignerType DesignType => default;
+    /// <summary>
+    /// Design by load and resistance factors: the LRFD formulas of AISC.
+    /// </summary>
+    public override CodeDesignerType DesignType => CodeDesignerType.LrfdAisc;
 
     #endregion
 
