@@ -20,6 +20,7 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Saving;
+using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
 namespace Tests
@@ -179,5 +180,39 @@ namespace Tests
             designer.GetBad_BendingResult(out var governing);
             Assert.Same(ultimate, governing);
         }
+
+        // A pinned column 4 m high, the same IPE 200 of S235, under D = 50 kN at its head, designed
+        // by the Turkish GKT (allowable strength, Ωc = 1.67). Minor axis: iz = 22.8232 mm,
+        // Lc / r = 175.26 > 4.71 √(E / Fy) = 140.8, so Fe = π² 210000 / 175.26² = 67.48 MPa and
+        // Fcr = 0.877 Fe = 59.18 MPa (E3); Pn / Ωc = 59.18 × 2724.8 / 1.67 = 96.56 kN: ratio 0.5178.
+        [Fact]
+        public void GktColumnRatioIsItsElasticBuckling()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var service = new LoadCombination("D");
+            service.AddLoadCases(dead, 1);
+            var half = new LoadCombination("0.6D");
+            half.AddLoadCases(dead, 0.6f);
+            structure.LoadManager.AddLoadCombination(service, half);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new TsSteelGKT(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.Equal(0.5178, code.Frames.Single().SafeFactor, 3);
+        }
+
     }
 }
