@@ -17,6 +17,7 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static KesitHesap.DesignMap.MapFrame.DesignOut.HesapSonuc;
+using MapFrameSonuclar = KesitHesap.DesignMap.MapFrame.DesignOut.SonucYonet;
 
 namespace Tests
 {
@@ -75,54 +76,83 @@ namespace Tests
         }
 
         // An IPE 200 beam of S235, simply supported over 6 m under G = 2 kN/m, and an IPE 200
-        // column pinned at both ends, 4 m, under G = 50 kN, solved and designed to the Turkish
-        // steel code's YDKT (E = 200000 MPa) under 1.4G. Beam: Mu = 1.4 · 2 · 6² / 8 = 12.6 kNm,
-        // Vu = 8.4 kN; Cb = 12.5 / (2.5 + 3 · 0.75 + 4 + 3 · 0.75) = 1.136; rts = √(√(Iz Cw) / Sx)
-        // = 2.646 cm, Lr = 4.31 m < Lb = 6 m, so Fcr = Cb π² E / (Lb/rts)² √(1 + 0.078 J/(Sx ho)
-        // (Lb/rts)²) = 127.3 MPa, φMn = 0.9 Fcr Sx = 22.27 kNm (19.60 kNm with Cb = 1), safety
-        // 1.767; h/tw = 28.4 ≤ 2.24 √(E/Fy) gives φVn = 0.6 Fy d tw = 157.9 kN, safety 18.8.
-        // Column: Lc/iz = 400 / 2.235 = 178.9, Fe = 61.64 MPa, Fy/Fe > 2.25 so Fcr = 0.877 Fe,
-        // φPn = 0.9 Fcr A = 138.7 kN against 70 kN, safety 1.981.
+        // column pinned at both ends, 4 m, under G = 50 kN, solved and designed.
+        static void BeamAndColumnDesigned(MainData.Codes.DesignCodesStl kod)
+        {
+            MainData.mdata.Code.DesCodeStl = kod;
+            var yapi = new Structure(false, true);
+            WideFlangeSection ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
+            {
+                r1 = 0.012f, SectionName = "IPE200", Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.424e-6f, TorsionConstant = 6.98e-8f, WarpingConstant = 1.299e-8f,
+                PlasticModulusY = 2.206e-4f, PlasticModulusZ = 4.461e-5f, ElasticModulusY = 1.943e-4f, ElasticModulusZ = 2.847e-5f, ShearAreaY = 0, ShearAreaZ = 0,
+            };
+            FrameSteelMaterial s235() => new FrameSteelMaterial("S235") { fy = 235, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe(), s235())
+            {
+                Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            var column = new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 4), ipe(), s235())
+            {
+                Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            yapi.AddElements(new StructureBaseElement[] { beam, column });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            new Solver(yapi.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+
+            TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+            TasarYonet.Yonet().RunDesign();
+        }
+
+        static MapFrameSonuclar Sonuc(string ad) => DesignMap.desmap.Frames.Single(f => f.Name == ad).output.Sonuclar;
+
+        // The Turkish steel code's YDKT (E = 200000 MPa) under 1.4G. Beam: Mu = 1.4 · 2 · 6² / 8 =
+        // 12.6 kNm, Vu = 8.4 kN; Cb = 12.5 / (2.5 + 3 · 0.75 + 4 + 3 · 0.75) = 1.136; rts =
+        // √(√(Iz Cw) / Sx) = 2.646 cm, Lr = 4.31 m < Lb = 6 m, so Fcr = Cb π² E / (Lb/rts)² √(1 +
+        // 0.078 J/(Sx ho) (Lb/rts)²) = 127.3 MPa, φMn = 0.9 Fcr Sx = 22.27 kNm (19.60 kNm with Cb =
+        // 1), safety 1.767; h/tw = 28.4 ≤ 2.24 √(E/Fy) gives φVn = 0.6 Fy d tw = 157.9 kN, safety
+        // 18.8. Column: Lc/iz = 400 / 2.235 = 178.9, Fe = 61.64 MPa, Fy/Fe > 2.25 so Fcr = 0.877
+        // Fe, φPn = 0.9 Fcr A = 138.7 kN against 70 kN, safety 1.981.
         [Fact]
         public void SteelBeamAndColumnAreDesignedToYdkt()
         {
             var kod = MainData.mdata.Code.DesCodeStl;
-            MainData.mdata.Code.DesCodeStl = MainData.Codes.DesignCodesStl.YDKT;
             try
             {
-                var yapi = new Structure(false, true);
-                WideFlangeSection ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
-                {
-                    r1 = 0.012f, SectionName = "IPE200", Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.424e-6f, TorsionConstant = 6.98e-8f, WarpingConstant = 1.299e-8f,
-                    PlasticModulusY = 2.206e-4f, PlasticModulusZ = 4.461e-5f, ElasticModulusY = 1.943e-4f, ElasticModulusZ = 2.847e-5f, ShearAreaY = 0, ShearAreaZ = 0,
-                };
-                FrameSteelMaterial s235() => new FrameSteelMaterial("S235") { fy = 235, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
-                var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe(), s235())
-                {
-                    Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
-                };
-                var column = new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 4), ipe(), s235())
-                {
-                    Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
-                };
-                yapi.AddElements(new StructureBaseElement[] { beam, column });
-                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-                yapi.LoadManager.Add(dead);
-                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
-                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
-                new Solver(yapi.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
-
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                TasarYonet.Yonet().RunDesign();
-
-                var b = DesignMap.desmap.Frames.Single(f => f.Name == "B1").output.Sonuclar;
+                BeamAndColumnDesigned(MainData.Codes.DesignCodesStl.YDKT);
+                var b = Sonuc("B1");
                 Assert.Equal(19.60, b.EgilBurkBasit().Mc.X, 2);
                 Assert.Equal(1.767, b.EgilBurkBasit().GuvKats, 3);
                 Assert.Equal(18.8, b.Kesme().GKTho, 2);
-                var c = DesignMap.desmap.Frames.Single(f => f.Name == "C1").output.Sonuclar;
+                var c = Sonuc("C1");
                 Assert.Equal(70, c.BasincDay().NBas, 2);
                 Assert.Equal(1.981, c.BasincDay().GuvKats, 3);
                 Assert.Equal(1.981, c.EgilBurkBasit().GuvKats, 3);
+            }
+            finally
+            {
+                MainData.mdata.Code.DesCodeStl = kod;
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
+        // TS 648 allowable stresses under G (E = 2.1e6 kg/cm²). Column: λ = 178.9 > Cc = √(2 π² E
+        // / σa) = 132.8, σbem = π² E / (2.5 λ²) = 25.89 MPa against 50 / 28.5 = 17.54 MPa, safety
+        // 1.476. Beam, Cb = 1 (the largest moment inside the span): 840000 Cb / (s d / Fb) = 0.4 E ·
+        // 10 · 0.85 / (600 · 20) = 59.5 MPa is more than the compression flange's 1.2e7 Cb / λT²
+        // (λT = 227.8), so σB = 59.5 MPa against 9 kNm / 194.3 cm³ = 46.32 MPa, safety 1.285.
+        [Fact]
+        public void SteelBeamAndColumnAreCheckedToTs648()
+        {
+            var kod = MainData.mdata.Code.DesCodeStl;
+            try
+            {
+                BeamAndColumnDesigned(MainData.Codes.DesignCodesStl.TS648Esk);
+                Assert.Equal(46.32, Sonuc("B1").TS648Egilme().SigD / 1000, 2);
+                Assert.Equal(1.285, Sonuc("B1").TS648Egilme().GuvenlikKatsMek(), 3);
+                Assert.Equal(1.476, Sonuc("C1").BasincDay().GuvKats, 3);
             }
             finally
             {

@@ -13,10 +13,16 @@ namespace KesitHesap
     internal class CmbGenPlan
     {
         readonly bool EC;
+        /// <summary>
+        /// The service combinations of an allowable stress code (TS 648): G + Q (H) and with wind
+        /// or earthquake (HZ), all factors 1.
+        /// </summary>
+        readonly bool Emniyet;
 
-        internal CmbGenPlan(bool EC)
+        internal CmbGenPlan(bool EC, bool Emniyet = false)
         {
             this.EC = EC;
+            this.Emniyet = Emniyet;
         }
 
         static bool Kalici(LoadCase c) => c.CaseType == LoadCaseType.Dead || c.CaseType == LoadCaseType.SelfWeight || c.CaseType == LoadCaseType.Soil;
@@ -66,6 +72,16 @@ namespace KesitHesap
                         cmb.AddRange(Q.Select(o => ((IEnumerable<LoadCase>)Tek(o), Psi2(o.CaseType))));
                         Ekle("G" + (isaret > 0 ? "+" : "-") + e.Name, cmb.ToArray());
                     }
+            }
+            else if (Emniyet)
+            {
+                var QH = Q.Where(c => c.CaseType != LoadCaseType.Wind).ToList();
+                Ekle("G+Q", (G, 1f), (QH, 1f));
+                foreach (var w in Q.Where(c => c.CaseType == LoadCaseType.Wind))
+                    Ekle("G+Q+" + w.Name, (G, 1f), (QH, 1f), (Tek(w), 1f));
+                foreach (var e in E)
+                    foreach (var isaret in new[] { 1f, -1f })
+                        Ekle("G+Q" + (isaret > 0 ? "+" : "-") + e.Name, (G, 1f), (QH, 1f), (Tek(e), isaret));
             }
             else
             {

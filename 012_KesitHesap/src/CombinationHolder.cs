@@ -23,7 +23,8 @@ namespace KesitHesap
         internal CombinationHolder()
         {
             GER_Celik_EC = new CmbGenPlan(true);
-            GER_Celik_TS = new CmbGenPlan(false);
+            YdktPlan = new CmbGenPlan(false);
+            GER_Celik_TS = new CmbGenPlan(false, true);
         }
 
         /// <summary>
@@ -35,12 +36,14 @@ namespace KesitHesap
         }
 
         /// <summary>
-        /// The plan of the steel code the settings name: EN 1990 for Eurocode, else YDKT.
+        /// The plan of the steel code the settings name: EN 1990 for Eurocode, the service
+        /// combinations for TS 648, else YDKT.
         /// </summary>
         internal CmbGenPlan GER_Celik_CurrCode()
         {
             var kod = BaseDefinitions.MainData.mdata.Code.DesCodeStl;
-            return kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199X || kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199XYeni ? GER_Celik_EC : GER_Celik_TS;
+            return kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199X || kod == BaseDefinitions.MainData.Codes.DesignCodesStl.EN199XYeni ? GER_Celik_EC
+                : kod == BaseDefinitions.MainData.Codes.DesignCodesStl.TS648Esk ? GER_Celik_TS : YdktPlan;
         }
 
     }

@@ -55,6 +55,8 @@ namespace CoreApi
                             EC3FrameChk.EksKuvEgilTahkik(Frm, fcmbs, kesoz, Dbase, false);
                         }
                     }
+                    else if (kod == MainData.Codes.DesignCodesStl.TS648Esk)
+                        TS648FrameCheck.FrameCheck(Frm, fcmbs, kesoz, Dbase);
                     else
                         YDKTAkis.FrameCheck(Frm, fcmbs, kesoz, Dbase);
                 }

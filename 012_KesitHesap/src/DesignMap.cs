@@ -853,12 +853,15 @@ namespace KesitHesap
 					#region TS648Genel
 					public class TS648Egilme : HesapSonuc
 					{
+						/// <summary>
+						/// The largest bending stress and its ratio to the allowable bending stress.
+						/// </summary>
 						public float SigD;
 						public float M_EdSig_B;
 						internal float GuvenKatsGerilme;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvenKatsGerilme;
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -1835,7 +1838,7 @@ namespace KesitHesap
 					{
 						var y = yetersiz;
 						foreach (var s in Sonuclar.Where(s => s.Yetersiz()))
-							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit ? FrmYetersizlik.EgilDay
+							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit || s is HesapSonuc.TS648Egilme ? FrmYetersizlik.EgilDay
 								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? FrmYetersizlik.KesDay : s is HesapSonuc.EC3BurkEgil ? FrmYetersizlik.CokEksenliBurkulma
 								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
 						return y;

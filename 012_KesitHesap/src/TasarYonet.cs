@@ -210,7 +210,7 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CombHolder TasarimKomb(bool EC, FrameDesignType destype)
         {
-            return new CombHolder((EC ? Cmb.GER_Celik_EC : Cmb.GER_Celik_TS).Uret(KesKont.LCaseRes.AllCases));
+            return new CombHolder((EC ? Cmb.GER_Celik_EC : Cmb.GER_Celik_CurrCode()).Uret(KesKont.LCaseRes.AllCases));
         }
 
         /// <summary>
