@@ -40,15 +40,18 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
         {
-            return null;
+            return CreateLoadCombination(Yapı);
         }
 
         /// <summary>
-        /// Returns null rather than an empty array, so callers must null-check before iterating.
+        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, then D + 0.7E and
+        /// 0.6D + 0.7E, of the structure's cases.
         /// </summary>
         internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
         {
-            return null;
+            var cases = yapı.LoadManager.LoadCases;
+            return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0),
+                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f) };
         }
 
 

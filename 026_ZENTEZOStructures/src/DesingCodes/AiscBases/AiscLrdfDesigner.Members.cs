@@ -113,22 +113,26 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
         /// </summary>
         public static LoadCaseBase[] CreateLoadcases_gravity(LoadCaseBase[] loadcases, LoadCaseCombinationFactor[] combs)
         {
-            var cases = loadcases.OfType<LoadCase>().Where(c => !(c is LoadCombination)).ToArray();
-            LoadCombination Combine(string name, float dead, float live, float quake)
-            {
-                var combination = new LoadCombination(name);
-                foreach (var c in cases)
-                {
-                    var factor = c.CaseType == LoadCaseType.Dead ? dead : c.CaseType == LoadCaseType.Live ? live : c.CaseType == LoadCaseType.Quake ? quake : 0;
-                    if (factor != 0)
-                        combination.AddLoadCases(c, factor);
-                }
-                return combination;
-            }
-            var result = new List<LoadCaseBase> { Combine("1.4D", 1.4f, 0, 0), Combine("1.2D+1.6L", 1.2f, 1.6f, 0) };
+            var result = new List<LoadCaseBase> { Combine(loadcases, "1.4D", 1.4f, 0, 0), Combine(loadcases, "1.2D+1.6L", 1.2f, 1.6f, 0) };
             foreach (var comb in combs ?? new LoadCaseCombinationFactor[0])
-                result.Add(Combine(comb.Name, comb.Dead, comb.Live, comb.FactorDic.Values.DefaultIfEmpty(0).Max()));
+                result.Add(Combine(loadcases, comb.Name, comb.Dead, comb.Live, comb.FactorDic.Values.DefaultIfEmpty(0).Max()));
             return result.ToArray();
+        }
+
+        /// <summary>
+        /// A combination of the dead, live and seismic cases among the given ones (combinations
+        /// left out), each with the factor of its type.
+        /// </summary>
+        public static LoadCombination Combine(IEnumerable<LoadCaseBase> loadcases, string name, float dead, float live, float quake)
+        {
+            var combination = new LoadCombination(name);
+            foreach (var c in loadcases.OfType<LoadCase>().Where(c => !(c is LoadCombination)))
+            {
+                var factor = c.CaseType == LoadCaseType.Dead ? dead : c.CaseType == LoadCaseType.Live ? live : c.CaseType == LoadCaseType.Quake ? quake : 0;
+                if (factor != 0)
+                    combination.AddLoadCases(c, factor);
+            }
+            return combination;
         }
     }
 

@@ -26,7 +26,8 @@ public class SectionClassifier : AutoSavable
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static SectionClassEc3 CalculateClass(GeometricSection GeometricSection, FrameMaterial material)
 	{
-		return default;
+		// The class in bending alone (no axial force).
+		return SectionClassifierEc3.CalculateEc3SectionType(GeometricSection, material);
 	}
 
 	[Browsable(false)]
