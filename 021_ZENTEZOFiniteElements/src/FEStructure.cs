@@ -57,7 +57,7 @@ namespace ZENTEZO.FiniteElements
         /// <summary>
         /// Model içideki teorik şekiller
         /// </summary>
-        public Shape[] Shapes { [MethodImpl(MethodImplOptions.NoInlining)] get => elements.OfType<Shape>().ToArray(); }
+        public Shape[] Shapes { [MethodImpl(MethodImplOptions.NoInlining)] get => shapes.ToArray(); }
 
         /// <summary>
         /// Sonlu eleman sisteminde oluşan bütün  elemanlar

@@ -57,7 +57,7 @@ namespace ZENTEZO.FiniteElements.Shapes
         public override void AddLoad(params Load[] loads)
         {
             // The section thickness becomes the multiplier for every uniform inlayer.
-            var scale = (this.PhysicalElement as ISectionElement).Section;
+            var scale = (this.PhysicalElement as ISectionElement)?.Section;
             this.Loads.AddRange(loads);
 
             foreach (var item in loads)

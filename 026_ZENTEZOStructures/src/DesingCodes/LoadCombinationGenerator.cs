@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 
@@ -20,9 +23,22 @@ namespace ZENTEZO.Structures.DesingCodes
         /// <returns></returns>
         public static LoadCombination[] CreateCombination(bool addsametype,params combodata[] datas) 
         {
-            // This currently returns null for every input, and addsametype is ignored, so callers
-            // must handle a null result.
-            return null;
+            // Every combination takes one alternative of each data (a load group with one sign
+            // and one scale); a data with no loads adds nothing.
+            var combinations = new List<List<KeyValuePair<LoadCase, float>>> { new List<KeyValuePair<LoadCase, float>>() };
+            foreach (var data in datas)
+            {
+                var options = data.GetOptions(addsametype).ToArray();
+                if (options.Length == 0) continue;
+                combinations = combinations.SelectMany(c => options.Select(o => c.Concat(o).ToList())).ToList();
+            }
+            return combinations.Where(c => c.Count > 0).Select(c =>
+            {
+                var combination = new LoadCombination(string.Join("+", c.Select(f => f.Value.ToString("0.###", CultureInfo.InvariantCulture) + f.Key.Name)).Replace("+-", "-"));
+                foreach (var f in c)
+                    combination.AddLoadCases(f.Key, f.Value);
+                return combination;
+            }).ToArray();
         }
 
         /// <summary>
@@ -32,58 +48,47 @@ namespace ZENTEZO.Structures.DesingCodes
         /// <returns></returns>
         public static LoadCombination[] CreateCombination(params combodata[] datas)
         {
-            // This also returns null regardless of how many datas are given, including none.
-            return null;
+            switch (datas.Length)
+            {
+                case 1: return createcombination(datas[0]);
+                case 2: return createcombination(datas[0], datas[1]);
+                case 3: return createcombination(datas[0], datas[1], datas[2]);
+                case 4: return createcombination(datas[0], datas[1], datas[2], datas[3]);
+                case 5: return createcombination(datas[0], datas[1], datas[2], datas[3], datas[4]);
+                case 6: return createcombination(datas[0], datas[1], datas[2], datas[3], datas[4], datas[5]);
+                default: return CreateCombination(false, datas);
+            }
         }
 
         /// <summary>
-        /// These private overloads take one to six combodata arguments, which suggests at most six
-        /// groups are combined. Each currently returns null and none is called from the shown code.
+        /// The load cases of the structure of the given type (combinations left out), each in a
+        /// group of its own (alternatives) or all in one group (same type, added together).
         /// </summary>
-        private static LoadCombination[] createcombination(combodata data1)
+        public static IEnumerable<LoadCase>[] GetCases(Structure yapı, LoadCaseType type, bool eachalone)
         {
-            return null;
+            var cases = yapı.LoadManager.LoadCases.OfType<LoadCase>().Where(c => !(c is LoadCombination) && c.CaseType == type).ToArray();
+            return eachalone ? cases.Select(c => (IEnumerable<LoadCase>)new[] { c }).ToArray() : new IEnumerable<LoadCase>[] { cases };
         }
 
         /// <summary>
-        /// This returns null and neither argument is read.
+        /// The combinations of several rows, each row a set of datas, without repeating a name.
         /// </summary>
-        private static LoadCombination[] createcombination(combodata data1, combodata data2)
+        public static LoadCombination[] CreateCombinations(params combodata[][] rows)
         {
-            return null;
+            return rows.SelectMany(r => CreateCombination(true, r)).GroupBy(c => c.Name).Select(g => g.First()).ToArray();
         }
 
-        /// <summary>
-        /// This returns null for any three inputs.
-        /// </summary>
-        private static LoadCombination[] createcombination(combodata data1, combodata data2,combodata data3)
-        {
-            return null;
-        }
+        private static LoadCombination[] createcombination(combodata data1) => CreateCombination(false, new[] { data1 });
 
-        /// <summary>
-        /// This returns null for any four inputs.
-        /// </summary>
-        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4)
-        {
-            return null;
-        }
+        private static LoadCombination[] createcombination(combodata data1, combodata data2) => CreateCombination(false, new[] { data1, data2 });
 
-        /// <summary>
-        /// This returns null for any five inputs.
-        /// </summary>
-        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4, combodata data5)
-        {
-            return null;
-        }
+        private static LoadCombination[] createcombination(combodata data1, combodata data2,combodata data3) => CreateCombination(false, new[] { data1, data2, data3 });
 
-        /// <summary>
-        /// This six-argument form is the largest overload and also returns null.
-        /// </summary>
-        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4, combodata data5, combodata data6)
-        {
-            return null;
-        }
+        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4) => CreateCombination(false, new[] { data1, data2, data3, data4 });
+
+        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4, combodata data5) => CreateCombination(false, new[] { data1, data2, data3, data4, data5 });
+
+        private static LoadCombination[] createcombination(combodata data1, combodata data2, combodata data3, combodata data4, combodata data5, combodata data6) => CreateCombination(false, new[] { data1, data2, data3, data4, data5, data6 });
     }
 
     /// <summary>
@@ -105,6 +110,9 @@ namespace ZENTEZO.Structures.DesingCodes
         /// <param name="loads"></param>
         public combodata(float scale,bool isposneg,params IEnumerable<LoadCase>[] loads) 
         {
+            Scale = new[] { scale };
+            Signs = new float[] { isposneg ? 1 : -1 };
+            Loads = loads;
         }
 
         /// <summary>
@@ -114,7 +122,9 @@ namespace ZENTEZO.Structures.DesingCodes
         /// <param name="loads"></param>
         public combodata(float scale,params IEnumerable<LoadCase>[] loads)
         {
-
+            Scale = new[] { scale };
+            Signs = new float[] { 1, -1 };
+            Loads = loads;
         }
 
         /// <summary>
@@ -124,7 +134,31 @@ namespace ZENTEZO.Structures.DesingCodes
         /// <param name="loads"></param>
         public combodata(float[] scale,params IEnumerable<LoadCase>[] loads)
         {
+            Scale = scale;
+            Signs = new float[] { 1 };
+            Loads = loads;
+        }
 
+        /// <summary>
+        /// Yük grupları: her grup bir alternatif, grubun içindekiler aynı tipteki yükler.
+        /// </summary>
+        public IEnumerable<LoadCase>[] Loads;
+
+        /// <summary>
+        /// Eklenecek işaretler (+1, -1).
+        /// </summary>
+        public float[] Signs;
+
+        /// <summary>
+        /// The alternatives of the data: each load group with each sign and scale; a group adds
+        /// its first case, or all its cases when addsametype.
+        /// </summary>
+        internal IEnumerable<KeyValuePair<LoadCase, float>[]> GetOptions(bool addsametype)
+        {
+            foreach (var group in Loads.Where(g => g != null && g.Any()))
+                foreach (var sign in Signs)
+                    foreach (var scale in Scale)
+                        yield return (addsametype ? group : group.Take(1)).Select(c => new KeyValuePair<LoadCase, float>(c, sign * scale)).ToArray();
         }
     }
 }

@@ -28,12 +28,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         /// </summary>
         private void CreateOrUpdateAutomatikLoad_SelfWeight(FeStructure yapı, float selfweightfactor)
         {
-            foreach (var element in yapı.GetElementsAll())
-            {
-                var load = element.CreateSelfWeightLoad(this, selfweightfactor);
-                if (load != null)
-                    element.AddLoad(load);
-            }
+            new AutomaticLoads.AutomaticSelfWeightLoad(selfweightfactor).CreateAutomaticLoad(yapı, this);
         }
     }
 

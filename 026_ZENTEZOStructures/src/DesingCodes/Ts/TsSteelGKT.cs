@@ -1,4 +1,5 @@
 using System;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -49,21 +50,38 @@ public partial class TsSteelGKT : SteelCodeBase
 
 
     /// <summary>
-    /// Returning null means no extra load cases are created after analysis; callers must handle
-    /// null.
+    /// The combinations of the code, made from the structure's load cases after the analysis.
     /// </summary>
     protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
     {
-        return null;
+        return CreateLoadCombination(Yapı);
     }
 
 
     /// <summary>
-    /// Returns null, so callers get no combinations from here.
+    /// GKT (allowable strength) load combinations of the Turkish steel code (ÇYTHYE 2016, 5.3.2):
+    /// G; G+Q; G+S; G+0.75Q+0.75S; G+0.6W; G+0.75Q+0.75(0.6W)+0.75S; 0.6G+0.6W; with the
+    /// earthquake G±0.7E; G+0.75Q+0.75(0.7E)+0.75S; 0.6G±0.7E. Cases of one type are added
+    /// together, wind cases (one a direction) and earthquake cases are alternatives.
     /// </summary>
     internal static LoadCase[] CreateLoadCombination(Structure yapı)
     {
-        return null;
+        var G = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Dead, false);
+        var Q = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Live, false);
+        var S = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Snow, false);
+        var W = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Wind, true);
+        var E = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Quake, true);
+        return LoadCombinationGenerator.CreateCombinations(
+            new[] { new combodata(1, true, G) },
+            new[] { new combodata(1, true, G), new combodata(1, true, Q) },
+            new[] { new combodata(1, true, G), new combodata(1, true, S) },
+            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S) },
+            new[] { new combodata(1, true, G), new combodata(0.6f, true, W) },
+            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.45f, true, W) },
+            new[] { new combodata(0.6f, true, G), new combodata(0.6f, true, W) },
+            new[] { new combodata(1, true, G), new combodata(0.7f, E) },
+            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.525f, E) },
+            new[] { new combodata(0.6f, true, G), new combodata(0.7f, E) });
     }
 
     protected override DesignResultContainer_old[] GetContainers()

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
@@ -16,11 +18,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return pk;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                pk = value;
             }
         }
         /// <summary>
@@ -31,11 +34,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isBirikimUygula;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                isBirikimUygula = value;
             }
         }
         public SnowHalfLoadDirection HalfLoadDirection
@@ -43,11 +47,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return default;
+                return halfLoadDirection;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                halfLoadDirection = value;
             }
         }
 
@@ -58,7 +63,9 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected SurfaceShape[] FindSurfacesContainSnow(SurfaceShape[] surfaces)
         {
-            return null;
+            // Found by the slope (a roof, not a wall, under 90 degrees) or, without automatic
+            // detection, by the surface's own flag.
+            return surfaces.Where(s => s.AutomaticDetectionSnow ? CalculateSlopeAngle(s) < 89.9 : s.ContainSnowLoad).ToArray();
         }
 
         float pk;
@@ -69,7 +76,9 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double CalculateSlopeAngle(SurfaceShape a)
         {
-            return 0;
+            // The angle of the surface to the horizontal, in degrees (0 to 90), from its normal.
+            var normal = a.BestFitPlane.Normal.Normalize();
+            return Math.Acos(Math.Min(1, Math.Abs(normal.Dot(Vector3d.UnitZVector)))) * 180 / Math.PI;
         }
 
         /// <summary>
@@ -101,7 +110,15 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected SnowDriftInfo FindDriftInfo(SurfaceShape surface, SnowDriftInfo[] infos)
         {
-            return null;
+            return infos?.FirstOrDefault(i => i.Surface1 == surface);
+        }
+
+        /// <summary>
+        /// The surfaces of the structure that take snow.
+        /// </summary>
+        protected SurfaceShape[] GetSnowSurfaces(FiniteElements.FeStructure yapı)
+        {
+            return FindSurfacesContainSnow(yapı.Shapes.OfType<SurfaceShape>().ToArray());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

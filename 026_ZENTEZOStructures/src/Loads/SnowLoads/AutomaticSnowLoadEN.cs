@@ -21,6 +21,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AutomaticSnowLoadEN(float pk0) : base()
         {
+            Pk = pk0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -32,11 +33,19 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CreateAutomaticLoad(FeStructure yapı, LoadCaseStatic pattern)
         {
+            foreach (var surface in GetSnowSurfaces(yapı))
+                ApplySnowLoad(surface, pattern, null);
         }
 
+        /// <summary>
+        /// s = μ1 Ce Ct sk (EN 1991-1-3, 5.2(3)a) on the plan projection of the surface.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplySnowLoad(SurfaceShape a, LoadCaseStatic b, SnowDriftInfo c)
         {
+            var s = CalculateShapeCoefficient(CalculateSlopeAngle(a)) * Ce * Ct * Pk;
+            if (s > 0)
+                a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(b, (float)s, LoadAddType.Automatic, YayılıLoadDirection.GravityProjected));
         }
 
         /// <summary>
@@ -47,11 +56,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return ce;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                ce = value;
             }
         }
 
@@ -66,11 +76,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return ct;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                ct = value;
             }
         }
 
@@ -80,7 +91,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double CalculateShapeCoefficient(double a)
         {
-            return 0;
+            return calculate_ui(a);
         }
 
         /// <summary>
@@ -90,25 +101,31 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public double calculate_ui(double açı)
         {
+            // EN 1991-1-3, Table 5.2: μ1 = 0.8 up to 30 degrees, 0.8 (60 - α) / 30 up to 60, then 0.
+            if (açı <= 30) return 0.8;
+            if (açı < 60) return 0.8 * (60 - açı) / 30;
             return 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public double calculate_u2(double açı)
         {
+            // EN 1991-1-3, Table 5.2: μ2 = 0.8 + 0.8 α / 30 up to 30 degrees, 1.6 up to 60.
+            if (açı <= 30) return 0.8 + 0.8 * açı / 30;
+            if (açı < 60) return 1.6;
             return 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return "EN 1991-1-3 sk=" + Pk;
         }
 
         /// <summary>
         /// Backing fields for Ce and Ct. There are no Is or alpha factors here, unlike ASCE.
         /// </summary>
-        float ce;
-        float ct;
+        float ce = 1;
+        float ct = 1;
     }
 }

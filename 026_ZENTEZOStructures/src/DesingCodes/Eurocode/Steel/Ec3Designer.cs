@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -75,21 +77,36 @@ public partial class Ec3Designer : SteelCodeBase
     /// <inheritdoc/>
     protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
     {
-        // Callers must accept a null array of load cases.
-        return null;
-
+        return CreateLoadCombination(Yapı, solver, false);
     }
 
     /// <summary>
     /// EC3 kurallarına göre Çeklik Sınıfına göre ve Elemanın bağlantılarına göre maksimum yük değerlerini hesaplayacak ve Bu değerlere göre Tasarım kombinasyonları oluşturacak
     /// </summary>
+    /// <remarks>
+    /// EN 1990 6.10 with Table A1.2(B): 1.35G; 1.35G + 1.5 (leading variable) + 1.5ψ0 (the
+    /// others), ψ0 = 0.7 (imposed), 0.5 (snow), 0.6 (wind) from Table A1.1; 1.0G + 1.5W; and the
+    /// seismic situation 6.12b: G + ψ2Q ± E, ψ2 = 0.3. No imperfection case is made here.
+    /// </remarks>
     public LoadCaseBase[] CreateLoadCombination(Structure yapı, Solver solver, bool createimperfectionload)
     {
-        // Null is returned whatever createimperfectionload is, so no imperfection loads are
-        // produced.
-        return null;
-
-
+        var G = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Dead, false);
+        var Q = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Live, false);
+        var S = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Snow, false);
+        var W = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Wind, true);
+        var E = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Quake, true);
+        combodata g = new combodata(1.35f, true, G);
+        var rows = new List<combodata[]> { new[] { g } };
+        // Each variable action that the structure has leads once.
+        if (Q.Any(c => c.Any())) rows.Add(new[] { g, new combodata(1.5f, true, Q), new combodata(1.5f * 0.5f, true, S), new combodata(1.5f * 0.6f, true, W) });
+        if (S.Any(c => c.Any())) rows.Add(new[] { g, new combodata(1.5f, true, S), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.6f, true, W) });
+        if (W.Length > 0)
+        {
+            rows.Add(new[] { g, new combodata(1.5f, true, W), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.5f, true, S) });
+            rows.Add(new[] { new combodata(1, true, G), new combodata(1.5f, true, W) });
+        }
+        if (E.Length > 0) rows.Add(new[] { new combodata(1, true, G), new combodata(0.3f, true, Q), new combodata(1, E) });
+        return LoadCombinationGenerator.CreateCombinations(rows.ToArray());
     }
 
     internal override LoadCombination[] CreateEarthQuakeCombination(float Dx, float Dy)
