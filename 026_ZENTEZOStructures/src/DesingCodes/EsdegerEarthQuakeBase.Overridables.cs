@@ -6,27 +6,26 @@ using ZENTEZO.Structures.Loads;
 
 namespace ZENTEZO.Structures.DesingCodes
 {
-    // Members the subclasses of EsdegerEarthQuakeBase override (their overrides name them), declared here.
+    // Members of EartQuakeCodeBase that every equivalent-force code gives itself.
     public abstract partial class EsdegerEarthQuakeBase
     {
-        public abstract CodeInfoBase GetEaCodeInfo();
+        public abstract override CodeInfoBase GetEaCodeInfo();
 
-        public abstract double Calculate_Sar(bool xdirection, double T, double? userR = null);
+        public abstract override double Calculate_Sar(bool xdirection, double T, double? userR = null);
 
-        public abstract double Calculate_SarBodrum(bool xdirection, double T);
+        public abstract override double Calculate_SarBodrum(bool xdirection, double T);
 
-        public abstract double Calculate_Sarvertical(double T);
+        public abstract override double Calculate_Sarvertical(double T);
 
-        public abstract double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme);
+        public abstract override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme);
 
-        public abstract double Column_ShearWallRatio();
+        public abstract override double Column_ShearWallRatio();
 
-        public abstract double? GetDepremAltKotuYüksekliği();
+        public abstract override double? GetDepremAltKotuYüksekliği();
 
-        public abstract FeaState GetState();
+        public abstract override FeaState GetState();
 
-        public abstract float GetMassEksantiriste();
+        public abstract override float GetMassEksantiriste();
 
-        public virtual LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates) { newstates = default; return default; }
     }
 }

@@ -74,13 +74,12 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             return null;
         }
         /// <summary>
-        /// Only R is assigned a value from the type; D is always left null. KısmiÇerçeveli gives 7,
-        /// while ÇerçeveliYapı, PerdeliYapı and every other type, including any value added later,
-        /// give 8.
+        /// R and D of the type (TBDY 2018, Table 4.1): KısmiÇerçeveli gives R 7, the others R 8;
+        /// D is 3 for frames and 2.5 for the others.
         /// </summary>
         public static void CalculateValuesFromBuildingType(Ea2018BuildType type, out float? R, out float? D)
         {
-            D = default;
+            D = type == Ea2018BuildType.ÇerçeveliYapı ? 3 : 2.5f;
             R = default;
             switch (type)
             {
@@ -118,22 +117,20 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// mafsallı analizde öteleme sınırı yüzde 50 artırılabilir maddesi
         /// </summary>
         public bool ÖtelemeSınırYüzde50Arttır { get => true; set { } }
-        /// <summary>
-        /// Reads always give the enum default whatever was assigned, so GetSystemTypes fed from
-        /// this value sees only that default.
-        /// </summary>
         public Ea2018BuildType BuildingTypeX
         {
-            get => default;
+            get => buildtype_x;
             set
             {
+                buildtype_x = value;
             }
         }
         public Ea2018BuildType BuildingTypeY
         {
-            get => default;
+            get => buildtype_y;
             set
             {
+                buildtype_y = value;
             }
 
         }
@@ -194,7 +191,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// bina önem katsayısı
         /// </summary>
-        public float I { get => 0; set { } }
+        public float I { get; set; } = 1;
         public float n { get => 0; set { } }
         public float eksantiriste { get { return 0; } set { } }
         public float ye { get => 0; set { } }
@@ -205,8 +202,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         public float Boylam { get => 0; set { } }
         public float Ss { get => 0; set { } }
         public float S1 { get => 0; set { } }
-        public float Sds { get => 0; set { } }
-        public float Sd1 { get => 0; set { } }
+        public float Sds { get; set; }
+        public float Sd1 { get; set; }
 
         public bool IsOnlyTensionBrace => true;
         public float Sds1 { get => 0; set { } }
@@ -225,23 +222,26 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         public float DepremZeminGerilmeArttırım { get => 0; set { } }
 
         /// <summary>
-        /// All three overloads return 0 for any period and direction; a caller dividing by the
-        /// result would divide by zero.
+        /// Deprem yükü azaltma katsayısı Ra(T) (TBDY 2018, 4.2.2), with the R given and the D of
+        /// the direction's building type.
         /// </summary>
         public double calculate_Ra(double T, double Ruser, bool xdirection)
         {
-
-            return 0;
+            CalculateValuesFromBuildingType(xdirection ? BuildingTypeX : BuildingTypeY, out _, out var D);
+            return calculate_Ra(T, xdirection, D.Value, Ruser / I);
         }
         public double calculate_Ra(double T, bool xdirection)
         {
-
-
-            return 0;
+            CalculateValuesFromBuildingType(xdirection ? BuildingTypeX : BuildingTypeY, out var R, out _);
+            return calculate_Ra(T, R.Value, xdirection);
         }
+        /// <summary>
+        /// Ra = R/I above TB, and D + (R/I - D) T/TB up to TB (TB = SD1/SDS).
+        /// </summary>
         public double calculate_Ra(double T, bool xdirection, double Duser, double R_böl_I)
         {
-            return 0;
+            double TB = Sd1 / Sds;
+            return T > TB ? R_böl_I : Duser + (R_böl_I - Duser) * T / TB;
         }
 
     }

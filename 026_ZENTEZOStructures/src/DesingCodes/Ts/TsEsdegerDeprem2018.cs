@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
@@ -26,7 +28,7 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override CodeInfos.CodeInfoBase GetEaCodeInfo()
     {
-        return null;
+        return Info;
     }
 
     /// <inheritdoc/>
@@ -40,12 +42,18 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// </summary>
     public override DepremStandart StandartType => DepremStandart.TBDY2018;
 
-    public override double Rx => 4;
+    public override double Rx => GetR(Info.BuildingTypeX);
 
     /// <summary>
     /// Y Yönündeki Taşıyıcı Sistem Davranış Katsayısı Tanımlar ve Hesaplar
     /// </summary>
-    public override double Ry => 4;
+    public override double Ry => GetR(Info.BuildingTypeY);
+
+    static double GetR(Ea2018BuildType type)
+    {
+        TsEarthquakeInfo2018.CalculateValuesFromBuildingType(type, out var R, out _);
+        return R.Value;
+    }
 
 
     #region TDY2018-2019 Methods
@@ -55,23 +63,48 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// </summary>
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block, double? modexkullan = null, double? modeykullan = null)
     {
-        // NaN outputs make any unchecked use of these loads show up as NaN, not as zero load;
-        // modexkullan and modeykullan are not read.
-        vtex = double.NaN;
-        vtey = double.NaN;
-        vtex_notmin = double.NaN;
-        vtey_notmin = double.NaN;
-        tepeFx = double.NaN;
-        tepeFy = double.NaN;
+        // TBDY 2018, 4.7: the storey masses above the base (members lumped at their ends and
+        // the node masses), the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g and the extra top
+        // force ΔFN = 0.0075 N Vt.
+        var fe = Yapı.GetFiniteElementStructure();
+        var masses = new SortedDictionary<double, double>();
+        void add(ZENTEZO.FiniteElements.NodeFE node, double m)
+        {
+            var z = Math.Round(node.Position.Z, 3);
+            masses[z] = (masses.TryGetValue(z, out var v) ? v : 0) + m;
+        }
+        foreach (var frame in fe.GetElementsAll().OfType<ZENTEZO.FiniteElements.FrameFE>())
+        {
+            var m = frame.GetMassMatrixLocal(false)[0, 0];
+            add(frame.Node1, m);
+            add(frame.Node2, m);
+        }
+        foreach (var node in fe.Nodes)
+            add(node, node.Mass[0]);
+        var basez = masses.Keys.First() + bodrumkatıyüksekliği;
+        var levels = masses.Where(l => l.Key > basez + 0.001).ToArray();
+        double mt = levels.Sum(l => l.Value), HN = levels.Last().Key - basez;
+        double minimum = 0.04 * mt * Info.I * Info.Sds * ZENTEZO.FiniteElements.Calculate.Gravity;
+        vtex_notmin = mt * Calculate_Sar(true, controlperiot(modexkullan ?? EmpiricalPeriod(HN), HN));
+        vtey_notmin = mt * Calculate_Sar(false, controlperiot(modeykullan ?? EmpiricalPeriod(HN), HN));
+        vtex = Math.Max(vtex_notmin, minimum);
+        vtey = Math.Max(vtey_notmin, minimum);
+        tepeFx = 0.0075 * levels.Length * vtex;
+        tepeFy = 0.0075 * levels.Length * vtey;
+    }
+
+    /// <summary>
+    /// Ampirik periyot T = Ct HN^(3/4) (TBDY 2018, 4.7.3.4): Ct 0.08 for steel frames, else 0.07.
+    /// </summary>
+    private double EmpiricalPeriod(double yükseklik)
+    {
+        return (Info.BuildingTypeX == Ea2018BuildType.ÇerçeveliYapı ? 0.08 : 0.07) * Math.Pow(yükseklik, 0.75);
     }
 
     private double controlperiot(double periyot, double yükseklik)
     {
-        // Periods above 0.25 throw, so only short-period input is accepted.
-        if (periyot <= 0.25)
-            return 0;
-        else
-            throw new Exception("Tanımlanmayan durum");
+        // The period taken is at most 1.4 times the empirical one.
+        return Math.Min(periyot, 1.4 * EmpiricalPeriod(yükseklik));
     }
 
     /// <inheritdoc/>
@@ -107,10 +140,10 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// </summary>
     public double Calculate_Sar(bool xdirection, TDY2018Spectrum spectrum, double T, double? userR = null)
     {
-        // A user R takes precedence; otherwise Rx or Ry is picked by direction, both 4 here. The
-        // result is 0 whatever R is.
+        // A user R takes precedence; otherwise Rx or Ry is picked by direction. SaR = Sae g / Ra
+        // (TBDY 2018, 4.7.1), in m/s².
         double R = userR.HasValue ? userR.Value : (xdirection ? Rx : Ry);
-        return 0;
+        return spectrum.Sae(T) * ZENTEZO.FiniteElements.Calculate.Gravity / Info.calculate_Ra(T, R, xdirection);
     }
 
     /// <inheritdoc/>

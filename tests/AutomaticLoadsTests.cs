@@ -1,0 +1,100 @@
+using System.Linq;
+using Xunit;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Loads.ShellLoads;
+using ZENTEZO.FiniteElements.Options;
+using ZENTEZO.FiniteElements.Shapes;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
+using ZENTEZO.Structures.DesingCodes.Ts;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Loads.SnowLoads;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class AutomaticLoadsTests
+    {
+        // A portal frame, columns 4 m, beam 6 m, all of A = 0.00285 m² at 77 kN/m³: the mass
+        // above the base is (4/2 + 4/2 + 6) × 22.370 kg/m = 223.70 kg at 4 m. TBDY 2018 with
+        // SDS 1.0, SD1 0.4 (TA 0.08, TB 0.4 s), a steel moment frame (R 8, D 3), I 1:
+        // T1 = 0.08 × 4^0.75 = 0.22627 s, Sae = SDS, Ra = 3 + 5 × 0.22627 / 0.4 = 5.82843,
+        // SaR = 9.81 / 5.82843 = 1.68313 m/s², Vt = 376.52 N (> 0.04 mt I SDS g = 87.78 N),
+        // ΔFN = 0.0075 × 1 × Vt = 2.8239 N.
+        [Fact]
+        public void PortalFrameBaseShearByTheEquivalentLateralForce()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
+            WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
+            foreach (double x in new[] { 0.0, 6 })
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), steel) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), steel));
+            var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
+            var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out var vtey, out var notmin, out _, out var tepeFx, out _, 0, null);
+
+            Assert.Equal(376.52, vtex, 2);
+            Assert.Equal(vtex, vtey, 6);
+            Assert.Equal(vtex, notmin, 6);
+            Assert.Equal(2.8239, tepeFx, 3);
+        }
+
+        // EN 1990 6.10 with ψ0 0.7 (imposed) and 0.6 (wind): each variable action leads once,
+        // the wind cases (one a direction) are alternatives, and 1.0G + 1.5W for uplift.
+        [Fact]
+        public void Ec3CombinationsCarryTheEn1990Factors()
+        {
+            var structure = new Structure(false, true);
+            var g = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead };
+            var q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live };
+            var wx = new LoadCaseStatic("WX") { CaseType = LoadCaseType.Wind };
+            var wy = new LoadCaseStatic("WY") { CaseType = LoadCaseType.Wind };
+            structure.LoadManager.Add(g, q, wx, wy);
+
+            var combinations = new Ec3Designer(structure, new CodeGroup()).CreateLoadCombination(structure, null, false).Cast<LoadCombination>().ToArray();
+
+            Assert.Equal(new[] { "1.35G", "1.35G+1.5Q+0.9WX", "1.35G+1.5Q+0.9WY", "1.35G+1.5WX+1.05Q", "1.35G+1.5WY+1.05Q", "1G+1.5WX", "1G+1.5WY" }, combinations.Select(c => c.Name));
+            Assert.Equal(new LoadCase[] { g, wy, q }, combinations[4].LoadCases);
+            Assert.Equal(new[] { 1.35f, 1.5f, 1.05f }, combinations[4].LoadCasesScales);
+        }
+
+        // The earthquake of the Turkish GKT set acts both ways: G ± 0.7E.
+        [Fact]
+        public void GeneratorAddsBothSignsOfAnEarthquake()
+        {
+            var g = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead };
+            var e = new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake };
+
+            var combinations = LoadCombinationGenerator.CreateCombination(new combodata(1, true, new[] { g }), new combodata(0.7f, new[] { e }));
+
+            Assert.Equal(new[] { "1G+0.7EX", "1G-0.7EX" }, combinations.Select(c => c.Name));
+            Assert.Equal(-0.7f, combinations[1].LoadCasesScales[1]);
+        }
+
+        // TS 498: a 45° roof takes m = 1 - (45 - 30) / 40 = 0.625 of Pk0 = 0.75 kN/m², 0.46875
+        // on its plan; a wall takes no snow. EN 1991-1-3: μ1(45°) = 0.8 × 15 / 30 = 0.4.
+        [Fact]
+        public void SnowOnTheRoofByItsSlope()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            var roof = new SurfaceShape(new[] { new Vector3d(0, 0, 4), new Vector3d(4, 0, 8), new Vector3d(4, 6, 8), new Vector3d(0, 6, 4) }, null);
+            var wall = new SurfaceShape(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 6, 0), new Vector3d(0, 6, 4), new Vector3d(0, 0, 4) }, null);
+            model.AddShapes(roof, wall);
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow };
+
+            new AutomaticSnowLoadTS498(0.75f).CreateAutomaticLoad(model, snow);
+
+            Assert.Equal(0.46875f, ((SurfaceLoad)roof.Loads.Single()).Load, 5);
+            Assert.Empty(wall.Loads);
+            Assert.Equal(0.4, new AutomaticSnowLoadEN(1).calculate_ui(45), 6);
+        }
+    }
+}
