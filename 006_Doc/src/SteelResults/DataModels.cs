@@ -3,32 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.ConnectionModels;
 using ZENTEZO.Structures.StructureElements;
-using STA.Containers;
+using ZENTEZO.Structures.StructureElements.Frames;
 using Designer;
 using Designer.SteelSectionResults;
+using SteelSectionResults = Designer.SteelSectionResults;
 using ZENTEZO.Structures;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
-using Designer.Core.SectionDesigners;
-using ZENTEZO.Editor.ViewModels;
-using ZENTEZO.Structures.StructureElements.RCColumn;
-using STA.TributaryArea;
-using ZENTEZO.Structures.StructureElements.Foundation.Footings;
-using ZENTEZO.Structures.StructureElements.RCShearWall;
-using STA.SoilContainer;
 using ZENTEZO.Structures.StructureElements.Foundation;
-using ZENTEZO.Structures.LoadConditionContainer;
-using STA.Reinforcement;
-using STA.Reinforcement.Database;
-using Designer.Utilities;
 using System.Windows;
-using STA.Reinforcement.DetailsTable;
 using System.Windows.Resources;
-using STA.Paths;
 using System.Drawing;
-using STA.Product;
 
 namespace Doc.SteelResults
 {
@@ -88,45 +74,56 @@ namespace Doc.SteelResults
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelFrameResultData(SteelFrameDesigner designer, SteelFramePointResult Pointres, CastelletedBeamPointResult Castellatedpointres,LoadCombination kombo)
         {
-
+            this.designer = designer;
+            createfromsinglepoint(Pointres, Castellatedpointres, kombo);
         }
+        /// <summary>
+        /// SingleLocation reports every check at the point that governs the member; BadResults
+        /// reports each check where it governs, with its own combination.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SteelFrameResultData(SteelFrameDesigner designer,ResultType restype)
         {
-
+            this.designer = designer;
+            if (restype == ResultType.SingleLocation)
+            {
+                designer.GetBad_LocationResult(out var pointres, out var caspointres, out var combo);
+                createfromsinglepoint(pointres, caspointres, combo);
+                return;
+            }
+            LoadCombination combo_;
+            _kesme = designer.GetBad_ShearResult(out combo_); _kesme_yuklemeduru = combo_;
+            _pmm = designer.GetBad_PMMResult(out combo_); _pmm_yuklemeduru = combo_;
+            _eğilme = designer.GetBad_BendingResult(out combo_); _eğilme_yuklemeduru = combo_;
+            _basınç = designer.GetBad_CompressionResult(out combo_); _basınç_yuklemeduru = combo_;
+            _combination = _pmm_yuklemeduru;
+            if (designer.IsContainPetekInfo())
+            {
+                _petek_pmm = designer.GetBad_Petek_pmm(out combo_); _petek_pmm_yuklemeduru = combo_;
+                _petek_webbuckling = designer.GetBad_Petek_webbuckling(out combo_); _petek_webbuckling_yuklemeduru = combo_;
+                _petek_verticalShear = designer.GetBad_Petek_VerticalShear(out combo_); _petek_verticalshear_yuklemeduru = combo_;
+                _petek_horizontalshear = designer.GetBad_Petek_Horizontal_Shear(out combo_); _petek_horizontalshear_yuklemeduru = combo_;
+            }
+            setforces();
         }
+
+        private SteelFrameDesigner designer;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void createfromsinglepoint(SteelFramePointResult pointres, CastelletedBeamPointResult caspointres, LoadCombination combo)
         {
-            // The designer is reached through the solution summary's parent. If that parent is not
-            // a SteelFrameDesigner the cast yields null, and the non-castellated branch then fails
-            // on its stability lookups.
-            var designer = pointres.SteelSolution.SolutionSummary.Parent as SteelFrameDesigner;
-            _sectInfo = pointres.SectionInfos;
-
-          
-
-
-            // With no castellated result the load case of each check is looked up per combination
-            // and solution in the designer's stability tables. With one, every check simply
-            // carries the given combination.
+            // Every check at the point carries the point's combination.
             if (caspointres == null)
             {
                 _kesme = pointres.Shear;
-                _pmm = pointres.PMM;
+                _pmm = pointres.Pmm;
                 _eğilme = pointres.Bending;
                 _basınç = pointres.Compression;
 
-                // Each lookup indexes first by combination and then by solution, so both must
-                // already be present in the stability tables or the indexer will not return a
-                // case.
-                _kesme_yuklemeduru = designer.stability.Shear_Cases[combo][pointres.SteelSolution];
-                _pmm_yuklemeduru = designer.stability.DesignCases[combo][pointres.SteelSolution];
-                // The bending case is read through .Case, unlike the shear, PMM and compression
-                // tables, which map straight to a load case.
-                _eğilme_yuklemeduru = designer.stability.LTB_Cases[combo][pointres.SteelSolution].Case; 
-                _basınç_yuklemeduru = designer.stability.Comp_Cases[combo][pointres.SteelSolution]; 
+                _kesme_yuklemeduru = combo;
+                _pmm_yuklemeduru = combo;
+                _eğilme_yuklemeduru = combo;
+                _basınç_yuklemeduru = combo;
 
                 _combination = combo;
 
@@ -139,25 +136,23 @@ namespace Doc.SteelResults
                 _basınç_yuklemeduru = combo;
                 _combination = combo;
 
-                // In the castellated branch the shear, PMM, bending and compression results all
-                // come from the castellated result. The point result is still needed afterwards
-                // for its section info and owner name.
-                _kesme = caspointres.Shear;
-                _pmm = caspointres.PMM;
+                // In the castellated branch the PMM, bending and compression results come from the
+                // castellated result, and the shear is its vertical shear.
+                _kesme = new SteelSectionResults.Shear { Vu2 = caspointres.ShearVertical.Vu, Vn2 = caspointres.ShearVertical.Vn, Safe2 = caspointres.ShearVertical.Safe };
+                _pmm = caspointres.Pmm;
                 _eğilme = caspointres.Bending;
                 _basınç = caspointres.Compression;
 
-                _petek_webbuckling = caspointres.Petek_Webbuckling;
+                _petek_webbuckling = caspointres.WebPostBukling;
 
                 _petek_pmm_yuklemeduru = combo;
                 _petek_webbuckling_yuklemeduru = combo;
-                _petek_horizontalshear = caspointres.Horizantal_shear;
+                _petek_horizontalshear = caspointres.ShearHorizontal;
                 _petek_horizontalshear_yuklemeduru = combo;
-                _petek_verticalShear = caspointres.Vertical_shear;
+                _petek_verticalShear = caspointres.ShearVertical;
                 _petek_verticalshear_yuklemeduru = combo;
-                // The Vierendeel PMM is kept apart from the ordinary PMM, and both are reported
-                // with the same combination.
-                _petek_pmm = caspointres.Vierendeel_pmm;
+                // The Vierendeel PMM is reported beside the ordinary PMM, with the same combination.
+                _petek_pmm = caspointres.Pmm;
 
                 // These captions are set only for castellated beams. For other members they stay
                 // null unless a caption property is assigned later.
@@ -171,6 +166,14 @@ namespace Doc.SteelResults
 
 
 
+            setforces();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void setforces()
+        {
+            _sectInfo = new SectionInfo();
+            _sectInfo.Create(designer.ParentFrame);
             // All seven force values come from the shear result's critical force, so the reported
             // N, M2, M3, T, V2, V3 and location belong to the governing shear point, not to the
             // PMM or bending check. Each is rounded to two decimals before the cast to float, so
@@ -183,7 +186,7 @@ namespace Doc.SteelResults
             _v3 = (float)Math.Round(_kesme.CriticalForce.v3, 2);
             _location = (float)Math.Round(_kesme.CriticalForce.P, 2);
             // This assigns through the property rather than the field; both store the same value.
-            ElementName = StringHelper.GetElementName(pointres.SteelSolution.Owner);
+            ElementName = StringHelper.GetElementName(designer.ParentFrame);
 
             updatetext();
 
@@ -249,64 +252,21 @@ namespace Doc.SteelResults
 
             List<SteelFrameResultData> datas = new List<SteelFrameResultData>();
 
-            // Steel elements that have a Beam among their owners are put first, then every other
-            // steel element is appended. Union already removes duplicates, so each element is
-            // listed once, with beams leading the report.
-            var baseElements = yapı.StructureComplete().Where(item => item.Owner.Any(i => i is Beam) && item.SteelSections.Count > 0).ToList();
+            // The steel members designed by the structure's steel code: the beams first, then
+            // every other (columns and braces). A member not designed yet has no results and
+            // produces no row.
+            var code = yapı.DesignCodeGroup?.SteelCode;
+            if (code == null)
+                return datas.ToArray();
 
-            var lst = baseElements.Union(yapı.StructureComplete()).Distinct().Where(item => item.SteelSections.Count > 0).ToList();
-
-            foreach (var item in lst)
+            foreach (var designer in code.Beams.Concat(code.Frames))
             {
-                // The designer is taken from the first steel section. Elements whose designer is
-                // not a SteelFrameDesigner are skipped and produce no row.
-                var designer = item.SteelSections[0].Value.SolutionSummary.Parent as SteelFrameDesigner;
-
-              
-
-                if (designer == null)
+                if (designer.Results.Count == 0)
                 {
                     continue;
                 }
 
-
-                SteelSectionResult selectedsol;
-
-
-                // Any ResultType other than customized falls back to the selected solution.
-                switch (rtype)
-                {
-                    case ResultType.normal:
-                        selectedsol = item.SteelSections.Selectedsolution;
-                        break;
-                    case ResultType.customized:
-                        selectedsol = item.SteelSections.CustomizedSolution;
-                        break;
-                    default:
-                        selectedsol = item.SteelSections.Selectedsolution;
-                        break;
-                }
-
-                // The type tests run in this order because a point result may also derive from
-                // SteelFrameSectionResultBase. Checking the base type first would send point
-                // results to the empty-data branch.
-                if (selectedsol is SteelFramePointResult)
-                {
-                    var solres = (SteelFramePointResult)selectedsol;
-                    datas.Add(new SteelFrameResultData(designer, solres, null, null));
-                }
-                else if (selectedsol is CastelletedBeamPointResult)
-                {
-                    var solres = (CastelletedBeamPointResult)selectedsol;
-                    datas.Add(new SteelFrameResultData(designer, null, solres, null));
-                }
-                else if (selectedsol is SteelFrameSectionResultBase)
-                {
-                    // Section-level results produce a row with no point or castellated data. A
-                    // selected solution of any other type, including null, adds nothing.
-                    datas.Add(new SteelFrameResultData(designer, null,null, null));
-                }
-
+                datas.Add(new SteelFrameResultData(designer, rtype));
             }
 
             return datas.ToArray();
@@ -375,12 +335,12 @@ namespace Doc.SteelResults
         public static string GetElementName(StructureElement element)
         {
             // Any element that is neither a beam nor a column is reported as "Diagonal".
-            if(element.Type == ElementType.beam)
+            if(element is Beam)
             {
                 return "Beam";
 
             }
-            else if (element.Type == ElementType.column)
+            else if (element is Column)
             {
                 return "Column";
             }
@@ -418,9 +378,8 @@ namespace Doc.ReportData
         {
             var lst = new List<ConnectionData>();
    
-          // Only selected details that report IsValid are included. The filter is copied to a list
-          // before iterating.
-          foreach(var item in yapı.Details.SelectedOnlyElements.Where(i => i.IsValid).ToList())
+          // Only selected details are included. The filter is copied to a list before iterating.
+          foreach(var item in yapı.Details.Where(i => i.Selected).ToList())
             {
                 lst.Add(new ConnectionData(item));
             }
@@ -499,7 +458,7 @@ namespace Doc.ReportData
 
             // Only FoundationSingle footings are listed. Other foundation types in the collection
             // are dropped by OfType.
-            foreach(var item in yapı.FootingElements.AllFoundations().SelectAll().OfType<FoundationSingle>())
+            foreach(var item in yapı.Elements.OfType<FoundationSingle>())
             {
                 list.Add(new SingleFoundationData(item));
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 namespace Doc.Tables
@@ -16,25 +17,36 @@ namespace Doc.Tables
         private double ry;
         private double rz;
         
-        public string Load { get =>default; set => loadName = value; }
-        public double Fx { get =>0; set => fx = value; }
-        public double Fy { get =>0; set => fy = value; }
-        public double Fz {get =>0; set => fz = value; }
-        public double Rx { get =>0; set => rx = value; }
-        public double Ry { get =>0; set => ry = value; }
-        public double Rz { get =>0; set => rz = value; }
+        public string Load { get => loadName; set => loadName = value; }
+        public double Fx { get => fx; set => fx = value; }
+        public double Fy { get => fy; set => fy = value; }
+        public double Fz {get => fz; set => fz = value; }
+        public double Rx { get => rx; set => rx = value; }
+        public double Ry { get => ry; set => ry = value; }
+        public double Rz { get => rz; set => rz = value; }
 
         /// <summary>
-        /// load must not be null, because its Nodeloads array is read here.
+        /// The case's support reactions summed over the restrained nodes of the analysed model
+        /// (global axes).
         /// </summary>
         public LoadcaseReactions(FeStructure yapı, LoadCase load)
         {
            
             Loadcase = load;
-            // Load holds the number of node loads as text, not the case name.
-            Load = load.Nodeloads.Length.ToString();
-            
-
+            Load = load.Name;
+            var total = new double[6];
+            foreach (var node in yapı.Nodes.Where(n => n.Restraint != null && !n.Restraint.IsFree))
+            {
+                var reaction = node.GetReactionForces(load);
+                for (int i = 0; i < 6; i++)
+                    total[i] += reaction[i];
+            }
+            Fx = total[0];
+            Fy = total[1];
+            Fz = total[2];
+            Rx = total[3];
+            Ry = total[4];
+            Rz = total[5];
         }
 
       

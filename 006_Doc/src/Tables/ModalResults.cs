@@ -17,29 +17,27 @@ namespace Doc.Tables
         private float massZ;
         
 
-        /// <summary>
-        /// Eigenvalue is never set here, so its field keeps the float default of 0.
-        /// </summary>
         public ModalResults(LoadCaseModal modalcase, ModalCaseResult result, int no)
         {
             LoadName = modalcase.Name;
-            Frequency = result.Frequency;
-            T = result.Period;
+            Frequency = (float)result.Frequency;
+            T = (float)result.Period;
+            Eigenvalue = (float)result.Eigenvalue;
             No = no;
             // Multiplying by 100 turns a ratio into a percentage, so 0.25 becomes 25.
-            MassX = result.Tx * 100;
-            MassY =result.Ty * 100;
-            MassZ = result.Tz * 100;
+            MassX = (float)(result.MassRatioX * 100);
+            MassY = (float)(result.MassRatioY * 100);
+            MassZ = (float)(result.MassRatioZ * 100);
 
         }
-        public string LoadName { get => default; set => loadName= value; }
+        public string LoadName { get => loadName; set => loadName= value; }
      
-        public int No { get => 0; set => no = value; }
-        public float T { get => 0; set => period = value; }
-        public float Frequency { get => 0; set => frequency = value; }
-        public float Eigenvalue { get => 0; set => eigenvalue = value; }
-        public float MassX { get => 0; set => massX = value; }
-        public float MassY { get => 0; set => massY = value; }
-        public float MassZ { get => 0; set => massZ = value; }
+        public int No { get => no; set => no = value; }
+        public float T { get => period; set => period = value; }
+        public float Frequency { get => frequency; set => frequency = value; }
+        public float Eigenvalue { get => eigenvalue; set => eigenvalue = value; }
+        public float MassX { get => massX; set => massX = value; }
+        public float MassY { get => massY; set => massY = value; }
+        public float MassZ { get => massZ; set => massZ = value; }
     }
 }

@@ -133,6 +133,10 @@ namespace Designer.SteelSectionResults
         public float Safe2 { [MethodImpl(MethodImplOptions.NoInlining)] get => safe2; [MethodImpl(MethodImplOptions.NoInlining)] set => safe2 = value; }
         public float Safe3 { [MethodImpl(MethodImplOptions.NoInlining)] get => safe3; [MethodImpl(MethodImplOptions.NoInlining)] set => safe3 = value; }
         /// <summary>
+        /// The section forces at the point where the shear was checked.
+        /// </summary>
+        public SectionForces CriticalForce;
+        /// <summary>
         /// This overall ratio has no setter, so the per-axis values are the ones that get set.
         /// </summary>
         public float Safe { [MethodImpl(MethodImplOptions.NoInlining)] get => System.Math.Max(safe2, safe3); }

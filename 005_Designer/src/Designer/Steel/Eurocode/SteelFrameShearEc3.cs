@@ -33,5 +33,6 @@ public class SteelFrameShearEc3
 		shear.Vn3 = (float)(sec.Av3 * k);
 		shear.Safe2 = shear.Vu2 == 0 ? 0 : shear.Vu2 / shear.Vn2;
 		shear.Safe3 = shear.Vu3 == 0 ? 0 : shear.Vu3 / shear.Vn3;
+		shear.CriticalForce = new SectionForces(f, TestPoint.Location);
 	}
 }
