@@ -19,9 +19,12 @@ namespace Doc
            
         }
 
+        /// <summary>
+        /// Shows the report in the window's preview.
+        /// </summary>
         public void OpenReport(XtraReport report)
         {
-            
+            reportviewer.DocumentSource = report;
         }
     }
 }

@@ -11,8 +11,8 @@ namespace Doc
         public anarapor(ZENTEZO.Structures.Structure yapı)
         {
             InitializeComponent();
-           
-            
+            xrLabel1.Text = yapı.ProjectName;
+            xrLabel2.Text = yapı.Firmaİsmi;
         }
         void setimage(ZENTEZO.Structures.Structure yapı)
         {

@@ -224,6 +224,14 @@ namespace DevExpress.XtraReports.UI
 
     public class XRPageInfo : XRControl
     {
+        /// <summary>The text, with {0} for the page number and {1} for the page count.</summary>
+        public string TextFormatString { get; set; }
+    }
+
+    /// <summary>A control that prints another report in its place.</summary>
+    public class XRSubreport : XRControl
+    {
+        public XtraReport ReportSource { get; set; }
     }
 
     public class XRTableOfContents : XRControl

@@ -188,6 +188,8 @@ namespace Doc.ReportCreators
 			tabledetail.StylePriority.UseBorders = false;
 
 			tabledetail.StylePriority.UseFont = false;
+			// Each cell shows its column's property of the record, in the column's format.
+			tabledetail.Tag = System.Array.ConvertAll(properties, p => "[" + p.Propertyname + (p.Format == null ? "" : "!" + p.Format) + "]");
 			tabledetail.BeforePrint += tableDetail_BeforePrint;
 
 			tabledetailband.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[]
@@ -282,6 +284,8 @@ namespace Doc.ReportCreators
 			tabledetail.StylePriority.UseBorders = false;
 
 			tabledetail.StylePriority.UseFont = false;
+			// Each cell shows its column's property of the record, in the column's format.
+			tabledetail.Tag = System.Array.ConvertAll(properties, p => "[" + p.Propertyname + (p.Format == null ? "" : "!" + p.Format) + "]");
 			tabledetail.BeforePrint += tableDetail_BeforePrint;
 
 			tabledetailband.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
@@ -321,7 +325,7 @@ namespace Doc.ReportCreators
 
 		ColumnInfo fininfos(ColumnInfo[] datas, string text)
 		{
-			return null;
+			return System.Array.Find(datas, d => d.Propertyname == text);
 		}
 
 		void CreateDetail(XtraReport report)
@@ -436,8 +440,8 @@ namespace Doc.ReportCreators
 		}
 
 		/// <summary>
-		/// Cells are added only when Tag holds a string array. The cell texts are copied from Tag
-		/// as they stand.
+		/// Cells are added only when Tag holds a string array. The cell texts are copied from Tag:
+		/// each names its field of the record being printed ("[Property!format]").
 		/// </summary>
 		private void tableDetail_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{

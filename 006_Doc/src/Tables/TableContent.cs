@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using System.Windows;
 using ZENTEZO.Structures;
 namespace Doc.Tables
@@ -15,44 +18,57 @@ namespace Doc.Tables
         private bool _showGöreliKatÖteleme;
         private bool _showİkinciMertebeGösterge;
 
-        public Structure Yapı { get => default; }
+        public Structure Yapı { get => Structure.CurrentUIStructure; }
 
 
+        /// <summary>
+        /// Every table is shown until a Show flag is cleared.
+        /// </summary>
         public TableContent()
         {
-          
-
-
-
+            _showbaseReaction = _showmodalResult = _showA1Düzensizlik = _showB2Düzensizlik = _showGöreliKatÖteleme = _showİkinciMertebeGösterge = true;
         }
         /// <summary>
         /// Each Show flag enables one table in the generated list.
         /// </summary>
-        public bool ShowBaseReaction { get => true; set => _showbaseReaction = value; }
-        public bool ShowModalResult { get=>true; set => _showmodalResult = value; }
-        public bool ShowA1Düzensizlik { get=>true; set => _showA1Düzensizlik = value; }
-        public bool ShowB2Düzensizlik { get => true; set => _showB2Düzensizlik = value; }
-        public bool ShowGöreliKatÖteleme { get => true; set => _showGöreliKatÖteleme = value; }
-        public bool ShowİkinciMertebeGösterge { get => true; set => _showİkinciMertebeGösterge = value; }
+        public bool ShowBaseReaction { get => _showbaseReaction; set => _showbaseReaction = value; }
+        public bool ShowModalResult { get=> _showmodalResult; set => _showmodalResult = value; }
+        public bool ShowA1Düzensizlik { get=> _showA1Düzensizlik; set => _showA1Düzensizlik = value; }
+        public bool ShowB2Düzensizlik { get => _showB2Düzensizlik; set => _showB2Düzensizlik = value; }
+        public bool ShowGöreliKatÖteleme { get => _showGöreliKatÖteleme; set => _showGöreliKatÖteleme = value; }
+        public bool ShowİkinciMertebeGösterge { get => _showİkinciMertebeGösterge; set => _showİkinciMertebeGösterge = value; }
 
+        /// <summary>
+        /// The tables of the structure's last analysis: the earthquake tables, then the analysis
+        /// and design tables.
+        /// </summary>
         public TableInfo[] CreateData()
         {
-            return null;
+            var infos = new List<TableInfo>();
+            create_earthquaketable(infos);
+            createanalysisanddesigtable(infos);
+            return infos.ToArray();
         }
         /// <summary>
         /// Adds the earthquake tables to the list it is given, so callers own the list.
         /// </summary>
         void create_earthquaketable(List<TableInfo> infos)
         {
-
-
-
+            var fe = Yapı?.LastFEyapı;
+            if (fe == null || !ShowModalResult)
+                return;
+            // One row per mode of each modal case, numbered from 1.
+            foreach (var modal in fe.LoadCases.OfType<LoadCaseModal>().Where(m => m.Results != null))
+                infos.Add(new TableInfo("Modal results: " + modal.Name, modal.Results.Select((r, i) => (object)new ModalResults(modal, r, i + 1)).ToArray()));
         }
         void createanalysisanddesigtable(List<TableInfo> infos)
         {
-           
-
-
+            var fe = Yapı?.LastFEyapı;
+            if (fe == null || !ShowBaseReaction)
+                return;
+            // The support reactions of each load case and combination.
+            var cases = fe.LoadCases.OfType<LoadCase>().Where(c => c is LoadCaseStatic || c is LoadCombination);
+            infos.Add(new TableInfo("Base reactions", cases.Select(c => (object)new LoadcaseReactions(fe, c)).ToArray()));
         }
     }
 }

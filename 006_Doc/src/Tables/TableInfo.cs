@@ -20,7 +20,7 @@ namespace Doc.Tables
         }
         public override string ToString()
         {
-            return null;
+            return Header;
 
         }
         public string Header;

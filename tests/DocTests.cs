@@ -1,0 +1,70 @@
+using System.Linq;
+using Designer;
+using DevExpress.XtraReports.UI;
+using Doc;
+using Doc.SteelResults;
+using Doc.Tables;
+using Xunit;
+using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
+using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
+
+namespace Tests
+{
+    public class ReportTests
+    {
+        // The steel report of a pinned IPE 200 column of S235, 4 m, under 50 kN at its head,
+        // designed by EC3 under 1.35G (the design test's column): one row, a column, whose
+        // compression ratio is N_Ed / N_b,Rd = 67500 / 112269 = 0.6012 under 1.35G; the section
+        // forces are those of the first point, the foot, under 1.35G (no shear anywhere): N = -67500.
+        // The reactions of G hold the load: Fz = 50000.
+        [Fact]
+        public void SteelReportRowsAreTheMembersDesignResults()
+        {
+            var structure = new Structure(false, true);
+            Structure.CurrentUIStructure = structure;
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
+            var model = structure.GetFiniteElementStructure();
+            new Solver(model).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new Ec3Designer(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            new Calculator(false).CalculateSteel(structure, code);
+
+            var table = ReportManager.Create_steel_full(structure).Bands.OfType<DetailReportBand>().Single();
+            var row = (SteelFrameResultData)Assert.Single((object[])table.DataSource);
+            Assert.Equal("Column", row.ElementName);
+            Assert.Equal(0.6012, row.Compression.Safe, 3);
+            Assert.Same(ultimate, row.Combination_compression);
+            Assert.Equal(-67500, row.N, 0);
+            Assert.Equal(50000, new LoadcaseReactions(model, dead).Fz, 0);
+        }
+    }
+}
