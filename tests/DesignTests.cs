@@ -20,6 +20,7 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Saving;
+using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
 namespace Tests
@@ -133,5 +134,85 @@ namespace Tests
             designer.GetBad_CompressionResult(out var governing);
             Assert.Same(ultimate, governing);
         }
+    }
+    public class AiscMemberDesignTests
+    {
+        // A simply supported beam 4 m long, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5
+        // mm; no roots) of S235, under D = 10 kN and L = 15 kN at midspan, designed by AISC LRFD
+        // through the Calculator. The beam passes hold it by its diaphragm (Lb = 0), flanges
+        // compact (bf / 2tf = 5.88 ≤ 0.38 √(E / Fy) = 11.36): Mn = Mp = Fy Zx, Zx = 100 × 8.5 ×
+        // 191.5 + 5.6 × 183² / 4 = 209659.6 mm³, φb Mn = 0.9 × 235 × 209659.6 = 44.343 kNm (F2.1);
+        // 1.2D + 1.6L = 36 kN gives Mu = 36 × 4 / 4 = 36 kNm: ratio 0.8119.
+        [Fact]
+        public void BracedBeamRatioIsItsPlasticMoment()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 15000, LoadDistance = 0.5f });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            var ultimate = new LoadCombination("1.2D+1.6L");
+            ultimate.AddLoadCases(dead, 1.2f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(gravity, ultimate);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            code.CreateLoadsAfterAnalysis(solver);
+
+            new Calculator(true).Calculate(structure);
+
+            var designer = code.Beams.Single();
+            Assert.Equal(0.8119, designer.SafeFactor, 3);
+            designer.GetBad_BendingResult(out var governing);
+            Assert.Same(ultimate, governing);
+        }
+
+        // A pinned column 4 m high, the same IPE 200 of S235, under D = 50 kN at its head, designed
+        // by the Turkish GKT (allowable strength, Ωc = 1.67). Minor axis: iz = 22.8232 mm,
+        // Lc / r = 175.26 > 4.71 √(E / Fy) = 140.8, so Fe = π² 210000 / 175.26² = 67.48 MPa and
+        // Fcr = 0.877 Fe = 59.18 MPa (E3); Pn / Ωc = 59.18 × 2724.8 / 1.67 = 96.56 kN: ratio 0.5178.
+        [Fact]
+        public void GktColumnRatioIsItsElasticBuckling()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var service = new LoadCombination("D");
+            service.AddLoadCases(dead, 1);
+            var half = new LoadCombination("0.6D");
+            half.AddLoadCases(dead, 0.6f);
+            structure.LoadManager.AddLoadCombination(service, half);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new TsSteelGKT(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.Equal(0.5178, code.Frames.Single().SafeFactor, 3);
+        }
+
     }
 }
