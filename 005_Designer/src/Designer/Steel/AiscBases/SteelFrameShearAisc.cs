@@ -28,5 +28,6 @@ public class SteelFrameShearAisc
 		shear.Vn3 = (float)values.Available(0.6 * sec.Fy * (w == null ? sec.Av3 : w.h * w.tw) * cv1, factor);
 		shear.Safe2 = shear.Vu2 == 0 ? 0 : shear.Vu2 / shear.Vn2;
 		shear.Safe3 = shear.Vu3 == 0 ? 0 : shear.Vu3 / shear.Vn3;
+		shear.CriticalForce = new SectionForces(f, TestPoint.Location);
 	}
 }
