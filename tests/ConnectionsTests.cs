@@ -28,6 +28,7 @@ namespace Tests
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
             structure.Frames.Add(column);
             structure.Frames.Add(column2);
+            structure.Frames.Add(beam);
 
             // End plate: 20 thick, the beam's width (120) wide and its height plus 20 above and
             // 20 below (280) long, on the beam's end; two M20 bolts at each flange, a quarter of
@@ -35,6 +36,7 @@ namespace Tests
             // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
+            Assert.Equal(3, structure.Frames.Count);
             var plate = Assert.Single(endplate.Parts);
             Assert.Same(endplate.EndPlate, plate);
             Assert.Equal("PL20x120x280", endplate.EndPlate.GetSectionString());

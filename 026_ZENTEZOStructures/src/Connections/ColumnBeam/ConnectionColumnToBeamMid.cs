@@ -38,13 +38,11 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(Frame column,Frame beam)
         {
-            // Frames are assigned before SetParts, because the parts read Beam and Column. Only
-            // the beam is added to Structure.Frames here.
+            // Frames are assigned before SetParts, because the parts read Beam and Column. Both
+            // frames already stand in the model (the sample and the auto-connection add them).
             Column = column; Beam = beam;
             Base = beam;
             SetConnectionStructureElements(column, beam);
-
-            base.Structure.Frames.Add(beam);
 
             SetParts();
             SetDefaults();
