@@ -139,3 +139,32 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class HaunchConnectionTests
+    {
+        // A beam (IPE240, in mm) framing into the side of a column (HEA200) 500 under its top:
+        // the double plate haunch lays the column's top plate (the column's section 190 + 20 +
+        // 20 = 230 long, its width 200, 20 thick), the beam's end plate and the plate it is
+        // bolted to (each 240 + 20 + 20 = 280 long, 120 wide, 20 thick) and the two pairs of
+        // haunch gussets.
+        [Fact]
+        public void DoublePlateHaunchLaysItsPlatesAndGussets()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.Frames.Add(column);
+            structure.Frames.Add(beam);
+            var joint = new ConnectionColumnToBeamHaunchDoublePlate { Structure = structure };
+            joint.CreateConnection(column, beam);
+            var plates = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle>().Select(p => p.GetSectionString());
+            Assert.Equal(new[] { "PL20x200x230", "PL20x120x280", "PL20x120x280" }, plates);
+            Assert.Equal(new[] { joint.TopPlate, joint.EndPlate, joint.EndPlate2 }, joint.Parts.Take(3));
+            Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangle>().Count());
+            Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangleBottom>().Count());
+        }
+    }
+}

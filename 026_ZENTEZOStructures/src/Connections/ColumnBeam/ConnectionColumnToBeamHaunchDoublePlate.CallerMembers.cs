@@ -1,8 +1,28 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     // Values the callers of ConnectionColumnToBeamHaunchDoublePlate set and read under these names.
     public partial class ConnectionColumnToBeamHaunchDoublePlate
     {
         public StiffenersOption StiffenerOrintaion { get; set; }
+
+        /// <summary>
+        /// The beam's end plate, the plate on the column's flange it is bolted to, and their
+        /// bolts; the beam is cut back by both plates.
+        /// </summary>
+        private void createEndPlate()
+        {
+            EndPlate = new PartPlateFrameEndRectangle("HDP.EndPlate", Beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(EndPlate);
+            EndPlate.SetDefault();
+            EndPlate2 = new PartPlateFrameEndRectangle("HDP.EndPlate2", Beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(EndPlate2);
+            EndPlate2.SetDefault();
+            MainFrame.EndCutOfset = EndPlate.Thickness + EndPlate2.Thickness;
+            BoltEndPlate = new BoltPlatePlate(EndPlate, EndPlate2);
+            AddConnectionElementsInner(BoltEndPlate);
+        }
     }
 }

@@ -11,6 +11,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
@@ -58,6 +59,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             createstiffener();
             createTopPlateEndPlate();
+            (GussetTriangle_Top, GussetTriangleBottomPlate_Top, GussetTriangle, GussetTriangleBottomPlate) = CreateHaunchGussets();
             createEndPlate();
             CreateTopHaunch();
             CreateBottomHaunch();
@@ -78,12 +80,12 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             // The ray runs from the end node along basesegementvec, with its sense taken from the
             // bolt line direction.
-            RayD r12 = new RayD(MainFrame.EndNode.ToPointD(), basesegementvec.ToVector3d(), BoltlocaionDirection.IsPositive());
+            RayD r12 = new RayD(MainFrame.EndNode.ToPointD(), basesegementvec.ToVector3d() * BoltlocaionDirection.IsPositive());
 
 
             // This is a corner of the last section's bounding box. X side follows the frame
             // direction, Y side follows the beam arrangement, and mz = 1 picks the Z side.
-            var flangpoint = MainFrame.Namings.Last().Sections.First().GetBoundingBox().Point(sx: MainFrame.Direction == Direction.Positive ? 1 : 0,
+            var flangpoint = MainFrame.SectionCorner(sx: MainFrame.Direction == Direction.Positive ? 1 : 0,
                 sy: Arrangement == BeamOrintaion.Bottom ? 0 : 1, mz: 1);
 
 
@@ -95,7 +97,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             // p1 is moved by the gusset's horizontal size, one way or the other by bolt line
             // direction.
-            if (BoltlocaionDirection.Invert == boltline4direction.Positive)
+            if (BoltlocaionDirection.Inverse() == boltline4direction.Positive)
                 p1 = p1 + basesegementvec * GussetTriangle.H2_Horizontal;
             else
                 p1 = p1 + basesegementvec * (GussetTriangle.H2_Horizontal) * -1;
@@ -104,35 +106,35 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             var mz = p1.ToVector3d().Z;
             var py = p1.ToVector3d().Y;
 
-            var vec1 = (GussetTriangle.WorkingLint + 5);
+            var vec1 = new Vector3d(GussetTriangle.WorkingLint + 5, 0, 0);
             vec1.Z = flangpoint.Z;
-            var vec2 = (GussetTriangle.WorkingLint + 5);
+            var vec2 = new Vector3d(GussetTriangle.WorkingLint + 5, 0, 0);
             vec2.Z = mz;
             // Both vectors differ only in Z, so this picks GussetTriangle when |mz| is less than
             // the flange corner |Z|. Otherwise GussetTriangleBottomPlate is configured instead.
-            if (vec2.Length() < vec1.Length())
+            if (vec2.Length < vec1.Length)
             {
-                GussetTriangle.Material = BeamProfile.Material;
+                GussetTriangle.Material = MaterialTopPlate;
                 GussetTriangle.Direction = MainFrame.Direction;
                 GussetTriangle.Offset = new Vector2d(GussetTriangle.CoverOffset, GussetTriangle.CoverOffset);
 
-                GussetTriangle.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, vec2));
-                GussetTriangle.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, vec1));
+                GussetTriangle.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, new Vector2d(vec2.X, vec2.Z)));
+                GussetTriangle.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, new Vector2d(vec1.X, vec1.Z)));
 
-                GussetTriangle.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1);
+                GussetTriangle.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1).vec;
                 // The gusset not configured here takes the position of the one that was.
                 GussetTriangleBottomPlate.Position = GussetTriangle.Position;
             }
             else
             {
-                GussetTriangleBottomPlate.Material = BeamProfile.Material;
+                GussetTriangleBottomPlate.Material = MaterialTopPlate;
                 GussetTriangleBottomPlate.Direction = MainFrame.Direction;
                 GussetTriangleBottomPlate.Offset = new Vector2d(GussetTriangle.CoverOffset, GussetTriangle.CoverOffset);
 
-                GussetTriangleBottomPlate.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, vec2));
-                GussetTriangleBottomPlate.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, vec1));
+                GussetTriangleBottomPlate.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, new Vector2d(vec2.X, vec2.Z)));
+                GussetTriangleBottomPlate.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, new Vector2d(vec1.X, vec1.Z)));
 
-                GussetTriangleBottomPlate.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1);
+                GussetTriangleBottomPlate.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1).vec;
 
                 GussetTriangle.Position = GussetTriangleBottomPlate.Position;
             }
@@ -191,58 +193,55 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             var ksf1 = GussetTriangle.Dimension[0].XY[0].y + GussetTriangle.CoverOffset;
 
             var distoflanche = MathExtend.isok(MathExtend.Equal(ksf, ksf1), () => STring.SameGussetH,
-                () => $"{ksf}_" + $"{ksf1}");
+                () => $"{ksf}_" + $"{ksf1}") ? ksf : ksf1;
 
             // The flange distance changes sign for a positive inverted bolt line.
-            if (BoltlocaionDirection.Invert == boltline4direction.Positive)
+            if (BoltlocaionDirection.Inverse() == boltline4direction.Positive)
                 distoflanche *= -1;
 
             var worklint = GussetTriangle_Top.Working_Length - distoflanche;
 
             var totallenght_flange = Cuhorizentalline.vec;
             // Only IPE beams add FlangeGap in Y.
-            if (Beam.FrameType == FrameType.IPE)
+            if (Beam.Section is WideFlangeSection)
                 totallenght_flange = totallenght_flange + new Vector3d(0, FlangeGap, 0);
             // The length is shortened by worklint + 2. For example, flange Y 600 with worklint 300
             // gives 298.
             var totalenglange_creation = totallenght_flange + new Vector3d(0, -(worklint + 2), 0);
-            var profiletype = Beam.BeamProfile.ProfileType;
-            var sectionSize = ProfileCatalog.SectionSize(profiletype);
-            var beammodeltype = Beam.BeamProfile.FrameModelType;
-            var height = sectionSize.Heights;
+            var sectionSize = Beam.Section;
+            var height = Beam.Height;
             var y4 = height / 2;
             var mp = MainFrame.ModelingLine.DecreaseByEnd(MainFrame.EndCutOfset).PointEnd;
 
 
-            // Polyline profiles use Z_Location and half the height. Other profiles use
-            // ProfileProposal.max of half height, HW + 88 and 50.
-            var p3 = (mp + (beammodeltype == FrameModelType.PolyLine ? new PointD(sectionSize.Z_Location, y4, 0) : new PointD(0, ProfileProposal.max(y4, sectionSize.HW + 88, 50), 0)))
-                * MainFrame.Direction;
+            // The larger of half the height, the web's height (between the flanges) + 88 and 50.
+            var p3 = (mp + new PointD(0, HaunchGeometry.max(y4, height - 2 * sectionSize.tf + 88, 50), 0))
+                * MainFrame.Direction.ToInt();
             // StartOfset is measured from the start or from the far end, depending on the inverted
             // bolt line direction.
             var sp = MainFrame.ModelingLine.DecreaseByStart(
-                BoltlocaionDirection.Invert == boltline4direction.Positive ? CCBP.StartOfset : (MainFrame.Length() - CCBP.StartOfset)).PointStart;
-            var end = sp + MainFrame.Direction * totalenglange_creation;
+                BoltlocaionDirection.Inverse() == boltline4direction.Positive ? CCBP.StartOfset : (MainFrame.Length() - CCBP.StartOfset)).PointStart;
+            var end = sp + MainFrame.Direction.ToInt() * totalenglange_creation;
             var modellineflangvec = new LineD(sp, end);
 
-            var ograde = new RayD(mp, of1 ? new Vector3d(0, 0, 1) : new Vector3d(0, 0, -1));
+            var ograde = new RayD(mp, of1 > 0 ? new Vector3d(0, 0, 1) : new Vector3d(0, 0, -1));
             var rayD = modellineflangvec.getray;
             // The baseline is moved back by worklint - 50 along its own direction before meeting
             // the vertical ray.
             var newbaseline1 = new RayD(rayD.Origin - ipos * rayD.Direction * (worklint - 50), rayD.Direction);
-            var po1 = ograde.Intersection(newbaseline1);
+            var po1 = ograde.Intersection2(newbaseline1);
 
-            if (po1 == null)
+            if (po1.PointD == null)
                 intersecterrormessage();
 
-            GussetTriangle_Top.Material = BeamProfile.Material;
+            GussetTriangle_Top.Material = MaterialTopPlate;
             var p2 = p3.ToVector3d();
             var ydir = Math.Abs(p2.Y) * BoltlocaionDirection.IsPositive();
             var plweldline = new RayD(new PointD(p2.X, ydir, MainFrame.ModelingLine.PointStart.Z), Vector3d.ZAxis);
 
             // The first edge of face 4 of the top plate that meets the weld line sets operk. Later
             // edges are ignored.
-            var tp = TopPlate.Faces[4];
+            var tp = TopPlate.GetTechDrawingSolid(new Namings.DrawingSolidOption()).First().Faces[4].Bound.Points;
             PointD operk = null;
 
             tp.Forteach((a, b) =>
@@ -260,7 +259,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             // Vertical distance minus half the coping hole, both corner values and, when positive,
             // the top plate thickness. For example, 500 - 20 - 50 - 50 - 15 = 365.
             var height_geusset = Math.Abs(operk.Z - plweldline.Origin.Z) - CCBP.CopingHoleRPartDimesion.X / 2
-                - HActualCorner_BeamColumn_Haunch - IActualCorner_BeamColumn_Haunch - (of1 ? TopPlate.Thickness : 0);
+                - HActualCorner_BeamColumn_Haunch - IActualCorner_BeamColumn_Haunch - (of1 > 0 ? TopPlate.Thickness : 0);
 
             // A negative height stops the build with an exception.
             if (height_geusset < 0)
@@ -270,14 +269,14 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             // The height is the distance to the baseline hit, less the top plate H offset.
             GussetTriangle_Top.Height = Math.Abs(po1.T) - CCBP.H_Offset_TopPlate;
             GussetTriangle_Top.Offset = new Vector2d(GussetTriangle_Top.CoverOffset, GussetTriangle_Top.CoverOffset);
-            GussetTriangleBottomPlate_Top.Material = BeamProfile.Material;
+            GussetTriangleBottomPlate_Top.Material = MaterialTopPlate;
 
             GussetTriangleBottomPlate_Top.Height = GussetTriangle_Top.Height;
             GussetTriangleBottomPlate_Top.BaseLine = GussetTriangle_Top.BaseLine;
             GussetTriangleBottomPlate_Top.Offset = new Vector2d(GussetTriangle_Top.CoverOffset, GussetTriangle_Top.CoverOffset);
 
             // This branch runs when adding vz1 lengthens the flange vector by less than 1.
-            if ((totallenght_flange + vz1).ToVector3d().Length() < totallenght_flange.Length() + 1)
+            if ((totallenght_flange + vz1).ToVector3d().Length < totallenght_flange.Length + 1)
             {
                 var mpz = Cturave.PointStart.Z;
                 var inx = (totallenght_flange + vz1).X;
@@ -290,7 +289,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangle_Top.Reverse = false;
                 GussetTriangle_Top.ReferanceLine = Line2d.BuildLine(inx, mpz, -new Vector2d(vu.X, vu.Z));
                 // Both profile branches use 0.5, so vi = vu.Y - 1.5 × beam thickness.
-                var vi = vu.Y - (Beam.Material.Thickness * (Beam.FrameType != ZENTEZO.Structures.FrameType.UPE ? 0.5 : 0.5) + Beam.Material.Thickness);
+                var vi = vu.Y - (Beam.Section.tw * (!(Beam.Section is ChannelSection) ? 0.5 : 0.5) + Beam.Section.tw);
                 var mpy = MainFrame.EndNode.Y + MainFrame.Direction.ToInt() * vi;
                 GussetTriangle_Top.IntersectionLine = Line2dI.BuildLine(mpy, mpz, new Vector2d(0, vu.Z));
                 GussetTriangleBottomPlate_Top.ReferanceLine = GussetTriangle_Top.ReferanceLine;
@@ -311,21 +310,21 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 var mpy = totallenght_flange.Y + MainFrame.EndNode.Y;
                 var mpx = collinepos * GussetTriangle_Top.WorkingLint + 5 + MainFrame.EndNode.X;
                 var ax = new RayD(new PointD(mpx, mpy, mpz), new Vector3d(0, 1, 0));
-                var bx = new RayD(new PointD((ph[0].X * MainFrame.Direction + MainFrame.EndNode.X), ph[0].Y + MainFrame.EndNode.Y, 0), new Vector3d(0, 0, 1));
+                var bx = new RayD(new PointD((ph[0].X * MainFrame.Direction.ToInt() + MainFrame.EndNode.X), ph[0].Y + MainFrame.EndNode.Y, 0), new Vector3d(0, 0, 1));
                 // Half the column depth, less the haunch X and the nut height. For example, depth
                 // 300, X 60 and nut 20 give 70.
-                var distdif = Column.Depath / 2 - Math.Abs(ph[0].X) - CCBP.NuteDim.Height;
+                var distdif = Column.Height / 2 - Math.Abs(ph[0].X) - CCBP.NuteDim.Height;
                 var polde = ax.ToRayD().nearlypoint(bx.ToRayD());
                 var peg = polde.ToVector3d();
                 GussetTriangle_Top.BaseLine = new Vector3d(distdif, GussetTriangle_Top.WorkingLint + 5, 0); ;
                 GussetTriangle_Top.Height = Math.Abs(Cuhorizentalline.PointStart.Y - totallenght_flange.Y - MainFrame.EndNode.Y) - IActualCorner_BeamColumn_Haunch;
-                GussetTriangle_Top.Material = BeamProfile.Material;
+                GussetTriangle_Top.Material = MaterialTopPlate;
 
 
                 // This sets the bottom gusset's reference line; CreateBottomHaunch runs
                 // afterwards.
-                GussetTriangle.ReferanceLine = new Line2d(peg.X + (of1 ? Beam.Material.Thickness : 0),
-                    mpz, Vector2d.ToLength(1, new Vector2d((of1 ? -1 : 1) * GussetTriangle_Top.WorkingLint, 1)));
+                GussetTriangle.ReferanceLine = new Line2d(peg.X + (of1 > 0 ? Beam.Section.tw : 0),
+                    mpz, Vector2d.ToLength(1, new Vector2d((of1 > 0 ? -1 : 1) * GussetTriangle_Top.WorkingLint, 1)));
 
                 GussetTriangle_Top.IntersectionLine = Line2dI.BuildLine(Cuhorizentalline.PointStart.Y, mpz, new Vector2d(0, 2));
                 GussetTriangleBottomPlate_Top.ReferanceLine = GussetTriangle_Top.ReferanceLine;
@@ -345,7 +344,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         void createstiffener()
         {
             // All column stiffeners are hidden for this joint. A null stiffener list is skipped.
-            Column.Stiffeners?.ToList().ForEach(x => x.IsActualVisibleByConnector = false);
+            Stiffeners.Created.ForEach(x => x.IsActualVisibleByConnector = false);
         }
         #endregion
         #endregion

@@ -4,5 +4,12 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     public partial class ConnectionColumnToBeamHaunchWelded
     {
         public StiffenersOption StiffenerOrintaion { get; set; }
+
+        /// <summary>
+        /// Height and width of the top haunch's gusset plate.
+        /// </summary>
+        public double Height_PlateGusset_Top { get; set; }
+
+        public double Width_Of_PlateGusset_Top { get; set; }
     }
 }

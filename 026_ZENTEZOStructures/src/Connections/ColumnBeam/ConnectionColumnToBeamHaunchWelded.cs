@@ -9,6 +9,7 @@ using ZENTEZO.Structures.Models;
 using ZENTEZO.Structures.StructureElements;
 using System;
 using System.Linq;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 
 namespace ZENTEZO.Structures.Connections.ColumnBeam
@@ -54,6 +55,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             createstiffener();
             createTopPlateEndPlate();
+            (GussetTriangle_Top, GussetTriangleBottomPlate_Top, GussetTriangle, GussetTriangleBottomPlate) = CreateHaunchGussets();
 
 
             CreateTopHaunch();
@@ -74,10 +76,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             PointD p1 = null;
 
 
-            RayD r12 = new RayD(MainFrame.EndNode.ToPointD(), basesegementvec.ToVector3d(), BoltlocaionDirection.IsPositive());
+            RayD r12 = new RayD(MainFrame.EndNode.ToPointD(), basesegementvec.ToVector3d() * BoltlocaionDirection.IsPositive());
 
 
-            var flangpoint = MainFrame.Namings.Last().Sections.First().GetBoundingBox().Point(sx: MainFrame.Direction == Direction.Positive ? 1 : 0,
+            var flangpoint = MainFrame.SectionCorner(sx: MainFrame.Direction == Direction.Positive ? 1 : 0,
                 sy: Arrangement == BeamOrintaion.Bottom ? 0 : 1, mz: 1);
 
 
@@ -85,7 +87,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             p1 = intersect == null ? MainFrame.EndNode.ToPointD() : intersect;
 
-            if (BoltlocaionDirection.Invert == boltline4direction.Positive)
+            if (BoltlocaionDirection.Inverse() == boltline4direction.Positive)
                 p1 = p1 + basesegementvec * GussetTriangle.H2_Horizontal;
             else
                 p1 = p1 + basesegementvec * (GussetTriangle.H2_Horizontal) * -1;
@@ -94,34 +96,34 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             var mz = p1.ToVector3d().Z;
             var py = p1.ToVector3d().Y;
 
-            var vec1 = (GussetTriangle.WorkingLint + 5);
+            var vec1 = new Vector3d(GussetTriangle.WorkingLint + 5, 0, 0);
             vec1.Z = flangpoint.Z;
-            var vec2 = (GussetTriangle.WorkingLint + 5);
+            var vec2 = new Vector3d(GussetTriangle.WorkingLint + 5, 0, 0);
             vec2.Z = mz;
             // Both vectors differ only in Z, so GussetTriangle is chosen when |mz| is less than
             // the flange corner |Z|.
-            if (vec2.Length() < vec1.Length())
+            if (vec2.Length < vec1.Length)
             {
-                GussetTriangle.Material = BeamProfile.Material;
+                GussetTriangle.Material = MaterialTopPlate;
                 GussetTriangle.Direction = MainFrame.Direction;
                 GussetTriangle.Offset = new Vector2d(GussetTriangle.CoverOffset, GussetTriangle.CoverOffset);
 
-                GussetTriangle.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, vec2));
-                GussetTriangle.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, vec1));
+                GussetTriangle.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, new Vector2d(vec2.X, vec2.Z)));
+                GussetTriangle.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, new Vector2d(vec1.X, vec1.Z)));
 
-                GussetTriangle.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1);
+                GussetTriangle.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1).vec;
                 GussetTriangleBottomPlate.Position = GussetTriangle.Position;
             }
             else
             {
-                GussetTriangleBottomPlate.Material = BeamProfile.Material;
+                GussetTriangleBottomPlate.Material = MaterialTopPlate;
                 GussetTriangleBottomPlate.Direction = MainFrame.Direction;
                 GussetTriangleBottomPlate.Offset = new Vector2d(GussetTriangle.CoverOffset, GussetTriangle.CoverOffset);
 
-                GussetTriangleBottomPlate.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, vec2));
-                GussetTriangleBottomPlate.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, vec1));
+                GussetTriangleBottomPlate.ReferanceLine = Line2dI.BuildLine(p1.X, mz, Vector2d.ToLength(1, new Vector2d(vec2.X, vec2.Z)));
+                GussetTriangleBottomPlate.IntersectionLine = Line2dI.BuildLine(flangpoint.X, mz, Vector2d.ToLength(1, new Vector2d(vec1.X, vec1.Z)));
 
-                GussetTriangleBottomPlate.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1);
+                GussetTriangleBottomPlate.BaseLine = Line2dI.BuildLine(p1.X, py, new Vector2d(GussetTriangle.WorkingLint + 5, 0) * -1).vec;
 
                 GussetTriangle.Position = GussetTriangleBottomPlate.Position;
             }
@@ -158,7 +160,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             var col4pos = BoltlocaionDirection.IsPositive();
             var collinepos = BoltlocaionDirection.IsPositive();
             // The sign here comes from BoltlocaionDirection.Invert, not from col4pos.
-            var startpoint = MainFrame.EndNode.ToPointD() + basesegementvec * GussetTriangle_Top.BaseLine.Z * BoltlocaionDirection.Invert.IsPositive() * MainFrame.Direction.ToInt();
+            var startpoint = MainFrame.EndNode.ToPointD() + basesegementvec * GussetTriangle_Top.BaseLine.Z * BoltlocaionDirection.Inverse().IsPositive() * MainFrame.Direction.ToInt();
             LineD newlnegusseth;
             var refline1 = GussetTriangle_Top.ReferanceLine;
             newlnegusseth = new LineD(startpoint.ToPointD(),
@@ -181,9 +183,9 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             var ksf1 = GussetTriangle.Dimension[0].XY[0].y + GussetTriangle.CoverOffset;
 
             var distoflanche = MathExtend.isok(MathExtend.Equal(ksf, ksf1), () => STring.SameGussetH,
-                () => $"{ksf}_" + $"{ksf1}");
+                () => $"{ksf}_" + $"{ksf1}") ? ksf : ksf1;
 
-            if (BoltlocaionDirection.Invert == boltline4direction.Positive)
+            if (BoltlocaionDirection.Inverse() == boltline4direction.Positive)
                 distoflanche *= -1;
 
             // worklint is the working length less the signed flange distance.
@@ -191,48 +193,44 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             var totallenght_flange = Cuhorizentalline.vec;
 
-            if (Beam.FrameType == FrameType.IPE)
+            if (Beam.Section is WideFlangeSection)
                 totallenght_flange = totallenght_flange + new Vector3d(0, FlangeGap, 0);
             // The length is shortened by worklint + 2. For example, flange Y 600 with worklint 300
             // gives 298.
             var totalenglange_creation = totallenght_flange + new Vector3d(0, -(worklint + 2), 0);
-            var profiletype = Beam.BeamProfile.ProfileType;
-            var sectionSize = ProfileCatalog.SectionSize(profiletype);
-            var beammodeltype = Beam.BeamProfile.FrameModelType;
-            var height = sectionSize.Heights;
+            var sectionSize = Beam.Section;
+            var height = Beam.Height;
             var y4 = height / 2;
             var mp = MainFrame.ModelingLine.DecreaseByEnd(MainFrame.EndCutOfset).PointEnd;
 
 
-            // Polyline profiles use Z_Location and half the height. Other profiles use
-            // ProfileProposal.max of half height, HW + 88 and 50.
-            var p3 = (mp + (beammodeltype == FrameModelType.PolyLine ? new PointD(sectionSize.Z_Location, y4, 0) : new PointD(0, ProfileProposal.max(y4, sectionSize.HW + 88, 50), 0)))
-                * MainFrame.Direction;
+            // The larger of half the height, the web's height (between the flanges) + 88 and 50.
+            var p3 = (mp + new PointD(0, HaunchGeometry.max(y4, height - 2 * sectionSize.tf + 88, 50), 0))
+                * MainFrame.Direction.ToInt();
             var sp = MainFrame.ModelingLine.DecreaseByStart(
-                BoltlocaionDirection.Invert == boltline4direction.Positive ? CCBP.StartOfset : (MainFrame.Length() - CCBP.StartOfset)).PointStart;
-            var end = sp + MainFrame.Direction * totalenglange_creation;
+                BoltlocaionDirection.Inverse() == boltline4direction.Positive ? CCBP.StartOfset : (MainFrame.Length() - CCBP.StartOfset)).PointStart;
+            var end = sp + MainFrame.Direction.ToInt() * totalenglange_creation;
             var modellineflangvec = new LineD(sp, end);
 
-            var ograde = new RayD(mp, of1 ? new Vector3d(0, 0, 1) : new Vector3d(0, 0, -1));
+            var ograde = new RayD(mp, of1 > 0 ? new Vector3d(0, 0, 1) : new Vector3d(0, 0, -1));
             var rayD = modellineflangvec.getray;
             // The baseline is moved back by worklint - 50 before meeting the vertical ray from mp.
             var newbaseline1 = new RayD(rayD.Origin - ipos * rayD.Direction * (worklint - 50), rayD.Direction);
-            var po1 = ograde.Intersection(newbaseline1);
+            var po1 = ograde.Intersection2(newbaseline1);
 
-            if (po1 == null)
+            if (po1.PointD == null)
                 intersecterrormessage();
 
             GussetTriangle_Top.UsePointDForBase = true;
-            GussetTriangle_Top.Material = BeamProfile.Material;
+            GussetTriangle_Top.Material = MaterialTopPlate;
             // The cover plate width is the X gap between the column plane hit and the first cover
             // hit, both found from the end node side.
             if (create_cov_line)
             {
-                var p4 = new PointD(Beam.BeamProfile.GetbBoundingBox().Max.X, ph[0].Y);
+                var p4 = new PointD(MainFrame.SectionCorner(1, 1, 1).X, ph[0].Y);
                 var ray = new RayD(p4, new Vector3d(-1, 0, 0));
-                var newplane = new PlaneD(Column.ModelingLine.GetPlane.PointOnPlane, Column.ModelingLine.Normal.ToVector3d()).ToPlaneD();
-                var p5 = ray.Intersection(newplane);
-                var p6 = MainFrame.Structure.GetFirstCover.RayIntersect(new RayD(MainFrame.EndNode, new Vector3d(1, 0, 0) * -1));
+                var p5 = Flange.ModelingLine.Intersection(ray);
+                var p6 = MainFrame.ModelingLine.Intersection(new RayD(MainFrame.EndNode, new Vector3d(1, 0, 0) * -1));
                 var p7 = p5.PointD.X - p6.PointD.X;
                 Width_Of_PlateGusset_Top = p7;
 
@@ -245,14 +243,14 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             Height_PlateGusset_Top = Math.Abs(po1.T) - CCBP.H_Offset_TopPlate;
             // BaseLine X is the haunch X, plus half the column depth by beam orientation unless a
             // cover line is built.
-            GussetTriangle_Top.BaseLine = new Vector3d(ph[0].X + (create_cov_line ? 0 : Beam.BeamProfile.Orintation * Column.Depath / 2),
+            GussetTriangle_Top.BaseLine = new Vector3d(ph[0].X + (create_cov_line ? 0 : MainFrame.Direction.ToInt() * Column.Height / 2),
                 (GussetTriangle_Top.WorkingLint + 5), 0);
 
 
             // The height is the distance to the baseline hit, less the top plate H offset.
             GussetTriangle_Top.Height = Math.Abs(po1.T) - CCBP.H_Offset_TopPlate;
             GussetTriangle_Top.Offset = new Vector2d(GussetTriangle_Top.CoverOffset, GussetTriangle_Top.CoverOffset);
-            GussetTriangleBottomPlate_Top.Material = BeamProfile.Material;
+            GussetTriangleBottomPlate_Top.Material = MaterialTopPlate;
 
 
             GussetTriangleBottomPlate_Top.Height = GussetTriangle_Top.Height;
@@ -260,7 +258,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             GussetTriangleBottomPlate_Top.Offset = new Vector2d(GussetTriangle_Top.CoverOffset, GussetTriangle_Top.CoverOffset);
 
             // This branch runs when adding vz1 lengthens the flange vector by less than 1.
-            if ((totallenght_flange + vz1).ToVector3d().Length() < totallenght_flange.Length() + 1)
+            if ((totallenght_flange + vz1).ToVector3d().Length < totallenght_flange.Length + 1)
             {
                 var mpz = Cturave.PointStart.Z;
                 var inx = (totallenght_flange + vz1).X;
@@ -274,8 +272,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                         GussetTriangle_Top.Height;
                     // Width is |vu| less beam thickness by orientation, plus half the coping hole
                     // for non-UPE beams.
-                    Width_Of_PlateGusset_Top = vu.Length()
-                        - Beam.Material.Thickness * Beam.BeamProfile.Orintation + (Beam.FrameType != ZENTEZO.Structures.FrameType.UPE ? Math.Abs(CCBP.CopingHoleRPartDimesion.X) / 2 : 0);
+                    Width_Of_PlateGusset_Top = vu.Length
+                        - Beam.Section.tw * MainFrame.Direction.ToInt() + (!(Beam.Section is ChannelSection) ? Math.Abs(CCBP.CopingHoleRPartDimesion.X) / 2 : 0);
                 }
 
                 var wi = new Vector3d(ph[0].X, ph[0].Y, 0) - new Vector3d(vu.X, vu.Y, 0);
@@ -283,7 +281,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangle_Top.Reverse = false;
                 GussetTriangle_Top.ReferanceLine = Line2d.BuildLine(inx, mpz, -new Vector2d(vu.X, vu.Z));
                 // Both profile branches use 0.5, so vi = vu.Y - 1.5 × beam thickness.
-                var vi = vu.Y - (Beam.Material.Thickness * (Beam.FrameType != ZENTEZO.Structures.FrameType.UPE ? 0.5 : 0.5) + Beam.Material.Thickness);
+                var vi = vu.Y - (Beam.Section.tw * (!(Beam.Section is ChannelSection) ? 0.5 : 0.5) + Beam.Section.tw);
                 var mpy = MainFrame.EndNode.Y + MainFrame.Direction.ToInt() * vi;
                 GussetTriangle_Top.IntersectionLine = Line2dI.BuildLine(mpy, mpz, new Vector2d(0, vu.Z));
                 GussetTriangleBottomPlate_Top.ReferanceLine = GussetTriangle_Top.ReferanceLine;
@@ -302,10 +300,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 var mpy = totallenght_flange.Y + MainFrame.EndNode.Y + 0; ;
                 var mpx = collinepos * GussetTriangle_Top.WorkingLint + 5 + MainFrame.EndNode.X;
                 LineD ax = new LineD(new PointD(mpx, mpy, mpz), new Vector3d(0, 1, 0));
-                LineD bx = new LineD(new PointD(ph[0].X * MainFrame.Direction, ph[0].Y + 0 + MainFrame.EndNode.Y, 0), new Vector3d(0, 0, 1));
+                LineD bx = new LineD(new PointD(ph[0].X * MainFrame.Direction.ToInt(), ph[0].Y + 0 + MainFrame.EndNode.Y, 0), new Vector3d(0, 0, 1));
                 // Half the column depth, less the haunch X and the nut height. For example, depth
                 // 300, X 60 and nut 20 give 70.
-                var distdif = Column.Depath / 2 - Math.Abs(ph[0].X) - CCBP.NuteDim.Height;
+                var distdif = Column.Height / 2 - Math.Abs(ph[0].X) - CCBP.NuteDim.Height;
                 var polde = ax.ToRayD().nearlypoint(bx.ToRayD());
                 var peg = polde.ToVector3d();
 
@@ -325,16 +323,16 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                     // Width runs from mpx to the column start X, plus half the coping hole for
                     // non-UPE beams.
                     Width_Of_PlateGusset_Top = mpx
-                        - Column.ModelingLine.PointStart.X + (Beam.FrameType != ZENTEZO.Structures.FrameType.UPE ? Math.Abs(CCBP.CopingHoleRPartDimesion.X) / 2 : 0);
+                        - Flange.ModelingLine.PointStart.X + (!(Beam.Section is ChannelSection) ? Math.Abs(CCBP.CopingHoleRPartDimesion.X) / 2 : 0);
                 }
 
-                GussetTriangle_Top.Material = BeamProfile.Material;
+                GussetTriangle_Top.Material = MaterialTopPlate;
 
 
                 // This sets the bottom gusset's reference line; CreateBottomHaunch runs
                 // afterwards.
-                GussetTriangle.ReferanceLine = new Line2d(peg.X + (of1 ? Beam.Material.Thickness : 0),
-                    mpz, Vector2d.ToLength(1, new Vector2d((of1 ? -1 : 1) * GussetTriangle_Top.WorkingLint, 1)));
+                GussetTriangle.ReferanceLine = new Line2d(peg.X + (of1 > 0 ? Beam.Section.tw : 0),
+                    mpz, Vector2d.ToLength(1, new Vector2d((of1 > 0 ? -1 : 1) * GussetTriangle_Top.WorkingLint, 1)));
 
                 GussetTriangle_Top.IntersectionLine = Line2dI.BuildLine(Cuhorizentalline.PointStart.Y, mpz, new Vector2d(0, 2));
                 GussetTriangleBottomPlate_Top.ReferanceLine = GussetTriangle_Top.ReferanceLine;
@@ -353,7 +351,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         void createstiffener()
         {
             // All column stiffeners are hidden for this joint. A null stiffener list is skipped.
-            Column.Stiffeners?.ToList().ForEach(x => x.IsActualVisibleByConnector = false);
+            Stiffeners.Created.ForEach(x => x.IsActualVisibleByConnector = false);
         }
         #endregion
         #endregion

@@ -13,11 +13,36 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// Material of the gusset.
         /// </summary>
         public ColumnBeam.Material Material { get; set; } = new ColumnBeam.Material();
+
+        /// <summary>
+        /// The haunch gusset in the joint's plane: the line along the beam it starts from, the
+        /// flange line it ends on, its height, the way the beam runs, and its cover offset.
+        /// </summary>
+        public ColumnBeam.Line2d ReferanceLine { get; set; }
+
+        public ColumnBeam.Line2d IntersectionLine { get; set; }
+
+        public double Height { get; set; }
+
+        public ColumnBeam.ConnectionColumnToBeamMid.Direction Direction { get; set; }
+
+        public double CoverOffset { get; set; }
     }
 
     // Members the haunch connections use on their triangular gussets.
     public partial class PartGussetTriangle
     {
+        /// <summary>
+        /// The gusset's horizontal size: its working length along the beam.
+        /// </summary>
+        public double H2_Horizontal => Working_Length;
+
+        /// <summary>
+        /// The gusset's outline in its plane: the top of its vertical edge, its foot, the end of
+        /// its working length.
+        /// </summary>
+        public GussetOutline[] Dimension => new[] { new GussetOutline(new Graphics.Vector2d(0, Height), new Graphics.Vector2d(0, 0), new Graphics.Vector2d(Working_Length, 0)) };
+
         public PartGussetTriangle()
         {
         }
@@ -68,5 +93,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             IsAtStart = isatstart;
             IsTop = istop;
         }
+    }
+
+    /// <summary>
+    /// Corners of a gusset's outline.
+    /// </summary>
+    public class GussetOutline
+    {
+        public GussetOutline(params Graphics.Vector2d[] xy)
+        {
+            XY = xy;
+        }
+
+        public Graphics.Vector2d[] XY { get; }
     }
 }

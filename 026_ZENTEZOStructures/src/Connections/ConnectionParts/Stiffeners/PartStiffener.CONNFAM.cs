@@ -25,6 +25,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         /// Size of the stiffener plate.
         /// </summary>
         public StiffenerPlateSize Plate { get; } = new StiffenerPlateSize();
+
+        /// <summary>
+        /// Whether the connection shows the stiffener (the haunch joints hide the column's).
+        /// </summary>
+        public bool IsActualVisibleByConnector { get; set; } = true;
     }
 
     /// <summary>

@@ -1,0 +1,136 @@
+using System.Drawing;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+
+namespace ZENTEZO.Structures.Connections.ColumnBeam
+{
+    // What the haunched joints (double end plate, welded) read of the beam, the column and their
+    // plates.
+    public abstract partial class ConnectionColumnToBeamMid
+    {
+        /// <summary>
+        /// Way the beam runs at the joint: Positive when its end node meets the column.
+        /// </summary>
+        public enum Direction
+        {
+            Positive = 1,
+            Negative = -1,
+        }
+
+        protected readonly object insync = new object();
+
+        /// <summary>
+        /// The beam seen from the joint: its axis, the end at the column and its way.
+        /// </summary>
+        public HaunchFrame MainFrame
+        {
+            get
+            {
+                if (Beam == null || Column == null)
+                    return null;
+                if (mainframe?.Frame != Beam)
+                {
+                    var endatcolumn = Column.DistanceToAxis(Beam.DrawEnd) < Column.DistanceToAxis(Beam.DrawStart);
+                    // Its line ends at the column; Negative when that is the beam's start.
+                    mainframe = endatcolumn ? new HaunchFrame(Beam, new LineD(Beam.DrawStart.ToPointD(), Beam.DrawEnd.ToPointD()), true)
+                        : new HaunchFrame(Beam, new LineD(Beam.DrawEnd.ToPointD(), Beam.DrawStart.ToPointD()), false);
+                }
+                return mainframe;
+            }
+        }
+        private HaunchFrame mainframe;
+
+        /// <summary>
+        /// The column's flange the beam meets: the column's axis moved half its height towards
+        /// the beam.
+        /// </summary>
+        public HaunchFrame Flange
+        {
+            get
+            {
+                var toward = MainFrame.EndNode.ToVector3d() - Column.DrawStart;
+                var shift = (toward - Column.DirectionX * toward.Dot(Column.DirectionX)).Normalize() * (Column.Height / 2);
+                return new HaunchFrame(Column, new LineD((Column.DrawStart + shift).ToPointD(), (Column.DrawEnd + shift).ToPointD()), true);
+            }
+        }
+
+        /// <summary>
+        /// Unit vector along the beam, from the column into the beam.
+        /// </summary>
+        public Vector3d basesegementvec => -MainFrame.ModelingLine.vec.Normalize();
+
+        /// <summary>
+        /// Up: a flange line that is not vertical grows by less than 1 when it is added.
+        /// </summary>
+        protected static readonly Vector3d vz1 = new Vector3d(0, 0, 1);
+
+        public boltline4direction BoltlocaionDirection { get; set; }
+        public BeamOrintaion Arrangement { get; set; }
+        public ColumnBeamHaunchParameters CCBP { get; set; } = new ColumnBeamHaunchParameters();
+        public ColumnHaunchInfo ColumnHaunch { get; set; }
+        public bool ApplyLateralTorsionalBuckling { get; set; }
+
+        public Material Material { get; set; }
+        public Material MaterialTopPlate { get; set; }
+        public Material MaterialEndPlate { get; set; }
+        public Material MaterialSplicePlatesWeb { get; set; }
+        public Material MaterialSplicePlatesFlange { get; set; }
+
+        /// <summary>
+        /// The plate on the column's top that the beam sits on: as wide and long as the column's
+        /// section, as thick as the end plate.
+        /// </summary>
+        public PartPlateFrameEndRectangle TopPlate { get; set; }
+
+        protected void createTopPlateEndPlate()
+        {
+            TopPlate = new PartPlateFrameEndRectangle("TopPlate", Column, Utility.ReferanceSide.H1);
+            AddConnectionElementsInner(TopPlate);
+            TopPlate.SetDefault();
+            TopPlate.Create();
+        }
+
+        /// <summary>
+        /// The corners of the gusset's triangle in the joint's plane, from the beam's end: at its
+        /// foot, along its working length, up its height.
+        /// </summary>
+        protected System.Collections.Generic.List<PointD> GetPosHaunch(ConnectionParts.Gussets.PartGussetTriangle gusset)
+        {
+            return new System.Collections.Generic.List<PointD>
+            {
+                new PointD(gusset.Offset.X, gusset.Offset.Y),
+                new PointD(gusset.Working_Length, gusset.Offset.Y),
+                new PointD(gusset.Offset.X, gusset.Height),
+            };
+        }
+
+        /// <summary>
+        /// The haunch's gussets (top pair, bottom pair) at the column's end the beam meets: each
+        /// as long and as high as the beam is deep, with the joint's cover offset.
+        /// </summary>
+        protected (PartGussetTriangle, PartGussetTriangleBottom, PartGussetTriangle, PartGussetTriangleBottom) CreateHaunchGussets()
+        {
+            var atstart = (MainFrame.EndNode - Column.DrawStart.ToPointD()).Length < (MainFrame.EndNode - Column.DrawEnd.ToPointD()).Length;
+            // In the joint's plane the gussets start along the beam and end on the column's face.
+            var end = MainFrame.EndNode;
+            Line2d along = new Line2d(end.Y, end.Z, new Vector2d(1, 0)), up = new Line2d(end.Y, end.Z, new Vector2d(0, 1));
+            PartGussetTriangle triangle(bool top) => new PartGussetTriangle(this, atstart, top)
+            {
+                Working_Length = Beam.Height,
+                WorkingLint = Beam.Height,
+                Height = Beam.Height,
+                CoverOffset = CoverOffset,
+                ReferanceLine = along,
+                IntersectionLine = up,
+            };
+            PartGussetTriangleBottom bottom(bool top) => new PartGussetTriangleBottom(this, atstart, top) { Height = Beam.Height, CoverOffset = CoverOffset, ReferanceLine = along, IntersectionLine = up };
+            return (triangle(true), bottom(true), triangle(false), bottom(false));
+        }
+
+        protected void intersecterrormessage()
+        {
+            throw new System.InvalidOperationException("The haunch's lines do not meet");
+        }
+    }
+}
