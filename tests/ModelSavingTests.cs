@@ -30,8 +30,7 @@ namespace Tests
             var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel);
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, steel);
-            // The end plate adds the beam to the model, as in ConnectionsTests.
-            structure.AddElements(new StructureBaseElement[] { column });
+            structure.AddElements(new StructureBaseElement[] { column, beam });
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             structure.Connections.Add(endplate);
