@@ -13,6 +13,7 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Loads.SnowLoads;
+using ZENTEZO.Structures.Loads.WindLoads;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -95,6 +96,24 @@ namespace Tests
             Assert.Equal(0.46875f, ((SurfaceLoad)roof.Loads.Single()).Load, 5);
             Assert.Empty(wall.Loads);
             Assert.Equal(0.4, new AutomaticSnowLoadEN(1).calculate_ui(45), 6);
+        }
+
+        // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and
+        // 0.8 above, (48 × 0.5 + 24 × 0.8) / 72 = 0.6 on average; the windward wall takes
+        // 0.8 × 0.6 = 0.48 and the leeward -0.4 × 0.6 = -0.24, both acting along +X (the walls'
+        // local 3).
+        [Fact]
+        public void WindOnTheWallsByTheHeightZones()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            SurfaceShape Wall(double x) => new SurfaceShape(new[] { new Vector3d(x, 0, 0), new Vector3d(x, 6, 0), new Vector3d(x, 6, 12), new Vector3d(x, 0, 12) }, null);
+            SurfaceShape windward = Wall(0), leeward = Wall(6);
+            model.AddShapes(windward, leeward);
+
+            new AutomaticWindLoadTS498(0).CreateAutomaticLoad(model, new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind });
+
+            Assert.Equal(0.48f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
+            Assert.Equal(0.24f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Shapes;
@@ -13,12 +15,17 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AutomaticWindLoad(double angle) : base()
         {
+            windAngle = angle;
         }
 
+        /// <summary>
+        /// The horizontal direction the wind blows to, at WindAngle degrees from X.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Graphics.Vector3d CalculateWindDirection()
         {
-            return default;
+            var a = WindAngle * Math.PI / 180;
+            return new Graphics.Vector3d(Math.Cos(a), Math.Sin(a), 0);
         }
 
         /// <summary>
@@ -30,11 +37,12 @@ namespace ZENTEZO.Structures.Loads.WindLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return windAngle;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                windAngle = value;
             }
         }
 
@@ -45,13 +53,26 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected Graphics.Vector3d[] FindSurfacesContainWind(SurfaceShape[] surfaces)
         {
-            return null;
+            // The outward normal of each surface: its plane's normal turned away from the middle
+            // of all the surfaces.
+            var middle = FindMainDirection(surfaces.SelectMany(s => s.BoundPoints).ToArray());
+            return surfaces.Select(s =>
+            {
+                var normal = s.BestFitPlane.Normal.Normalize();
+                var center = FindMainDirection(s.BoundPoints);
+                return (center - middle).Dot(normal) < 0 ? normal * -1 : normal;
+            }).ToArray();
         }
 
+        /// <summary>
+        /// The middle (mean) of the points.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Graphics.Vector3d FindMainDirection(Graphics.Vector3d[] a)
         {
-            return default;
+            var sum = new Graphics.Vector3d(0, 0, 0);
+            foreach (var p in a) sum += p;
+            return sum * (1.0 / a.Length);
         }
 
         double windAngle = 0;
