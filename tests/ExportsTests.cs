@@ -1,7 +1,18 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using SharpGLTF.Schema2;
+using Xbim.Ifc;
+using Xbim.Ifc2x3.GeometricModelResource;
+using Xbim.Ifc2x3.ProfileResource;
+using Xbim.Ifc2x3.SharedBldgElements;
+using Xbim.Ifc2x3.SharedComponentElements;
 using Xunit;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Export.Gltf;
+using ZENTEZO.Structures.Tools.BimExport;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
@@ -51,6 +62,74 @@ namespace Tests
             Assert.Equal(new[] { "0", "6" }, new[] { frame["JointI"], frame["JointJ"] }.Select(j => tables["JOINT COORDINATES"].Single(r => r["Joint"] == j)["XorR"]).OrderBy(x => x));
             Assert.Equal(("G", "Gravity", "10000", "10000"), (load["LoadPat"], load["Dir"], load["FOverLA"], load["FOverLB"]));
             Assert.Equal("DEAD", tables["LOAD PATTERN DEFINITIONS"].Single()["DesignType"]);
+        }
+
+        // The portal frame of the connection test (mm): HEA200 columns 3000 high, a 6000 IPE240
+        // beam and its end plate (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four
+        // M20 bolts 45 long, written to IFC in metres, read back and imported.
+        [Fact]
+        public void PortalFrameIsWrittenToIfcAndImportedBack()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, steel);
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea200, steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120) { SectionName = "IPE240" }, steel);
+            structure.Frames.Add(column);
+            structure.Frames.Add(column2);
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            var file = Path.GetTempFileName();
+            new BimExporter(structure).WriteBim(file, new StructureElement[] { column, column2, beam }, endplate.Parts.Concat<ConnectionElement>(endplate.Bolts).ToArray());
+
+            Assert.Contains("FILE_SCHEMA(('IFC2X3'));", File.ReadAllText(file));
+            var ifc = IfcStore.Open(file);
+            Assert.Equal(2, ifc.Instances.OfType<IfcColumn>().Count());
+            var ipe = (IfcIShapeProfileDef)Assert.Single(ifc.Instances.OfType<IfcBeam>()).Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Single().SweptArea;
+            Assert.Equal(("IPE240", 0.24, 0.12), (ipe.ProfileName, ipe.OverallDepth, ipe.OverallWidth));
+            var plate = Assert.Single(ifc.Instances.OfType<IfcPlate>());
+            var faces = plate.Representation.Representations.Single().Items.OfType<IfcFacetedBrep>().Single().Outer.CfsFaces;
+            Assert.Equal(6, faces.Count);
+            var corners = faces.SelectMany(f => f.Bounds.Single().Bound.Polygon).Distinct().ToArray();
+            Assert.Equal(8, corners.Length);
+            Assert.Equal((-0.02, 2.86, 3.14), (Math.Round(corners.Min(p => p.X), 9), Math.Round(corners.Min(p => p.Z), 9), Math.Round(corners.Max(p => p.Z), 9)));
+            var bolts = ifc.Instances.OfType<IfcMechanicalFastener>().ToArray();
+            Assert.Equal(4, bolts.Length);
+            Assert.All(bolts, b => Assert.Equal((0.02, 0.045), (b.NominalDiameter.Value, Math.Round(b.NominalLength.Value, 9))));
+            Assert.Contains(bolts, b => new Vector3d(b.ObjectPlacement.RelativePlacement.Location.X, b.ObjectPlacement.RelativePlacement.Location.Y, b.ObjectPlacement.RelativePlacement.Location.Z).DistanceTo(new Vector3d(-0.01, 0.03, 2.8849)) < 1e-6);
+
+            var frames = new BimImporter(file).getElements().Cast<Frame>().ToArray();
+            Assert.Equal(2, frames.OfType<SteelColumn>().Count());
+            var back = Assert.Single(frames.OfType<SteelBeam>());
+            Assert.True(back.StartPoint.DistanceTo(new Vector3d(0, 0, 3000)) < 1e-6 && back.EndPoint.DistanceTo(new Vector3d(6000, 0, 3000)) < 1e-6);
+            var section = (WideFlangeSection)back.Section;
+            Assert.Equal(("IPE240", 240f, 120f, 6.2f, 9.8f), (section.SectionName, section.h, section.b, section.tw, section.tf));
+        }
+
+        // The 6000 long IPE240 beam at 3000 high (mm), its solid's triangles as a surface, written to
+        // glTF: the I outline (12 corners) along the beam, 12 sides of 2 triangles and 2 ends of
+        // 12 - 2 = 10, 44 triangles; turned z-up to glTF's y-up, it spans x 0 to 6000, y 3000 +- 120
+        // and z -(+-60).
+        [Fact]
+        public void BeamIsWrittenToGltfAsItsMesh()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
+            var faces = beam.GetTechDrawingSolid(ZENTEZO.Structures.Namings.DrawingSolidOption.DefaultOption).Single().Faces.Select(f => f.Triangles).ToArray();
+            var corners = faces.SelectMany(t => t.Points).Select(p => new Vector3f((float)p.X, (float)p.Y, (float)p.Z)).ToArray();
+            var offsets = faces.Select(t => t.Points.Length).ToArray();
+            var triangles = faces.SelectMany((t, i) => t.Indices.Select(k => k + offsets.Take(i).Sum())).ToArray();
+            var surface = new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(corners, triangles, null);
+            new GLtfExporter().Write(file, new ZENTEZO.Graphics.Drawing.Entities.Entity[] { surface });
+
+            var model = ModelRoot.Load(file);
+            var node = Assert.Single(model.DefaultScene.VisualChildren);
+            var primitive = Assert.Single(node.Mesh.Primitives);
+            Assert.Equal(44, primitive.GetTriangleIndices().Count());
+            var points = primitive.GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, node.WorldMatrix)).ToArray();
+            double[] span(Func<System.Numerics.Vector3, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
+            Assert.Equal(new[] { 0d, 6000, 2880, 3120, -60, 60 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
         }
 
         static Dictionary<string, List<Dictionary<string, string>>> Tables(string text)

@@ -9,6 +9,14 @@ namespace ZENTEZO.Structures.Tools.BimExport
     using ZENTEZO.Structures.Connections;
     using ZENTEZO.Structures.StructureElements.Floors;
     using System.Windows.Media.Media3D;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Xbim.Ifc2x3.GeometricModelResource;
+    using Xbim.Ifc2x3.MeasureResource;
+    using Xbim.Ifc2x3.ProfileResource;
+    using Xbim.Ifc2x3.SharedBldgElements;
+    using ZENTEZO.Structures.FrameSections.SingleSections;
+    using ZENTEZO.Structures.StructureElements.Frames;
 
     public class BimModelAlıcı
     {
@@ -22,8 +30,28 @@ namespace ZENTEZO.Structures.Tools.BimExport
         /// Helperdan gelen verileri bim modeline uygun hale getirmek için kullanılır
         /// </summary>
         public static StructureElement[] GetElements(IfcStore model)
-        { 
-            return default;
+        {
+            scale = GetScale(model);
+            var elements = new List<StructureElement>();
+            foreach (var product in model.Instances.OfType<IfcElement>().Where(p => p is IfcBeam || p is IfcColumn || p is IfcMember))
+            {
+                if (product.Representation == null || !getdata(product.Representation, out var p1, out var p2, out var dir))
+                    continue;
+                var profile = product.Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Select(e => e.SweptArea).OfType<IfcIShapeProfileDef>().FirstOrDefault();
+                var section = profile == null ? null : new WideFlangeSection((float)(profile.OverallDepth * scale), (float)(profile.WebThickness * scale), (float)(profile.FlangeThickness * scale), (float)(profile.OverallWidth * scale)) { SectionName = profile.ProfileName };
+                elements.Add(product is IfcColumn ? new SteelColumn(p1, p2, section, null) : new SteelBeam(p1, p2, section, null));
+            }
+            return elements.ToArray();
+        }
+
+        /// <summary>
+        /// Model units (mm) per unit of the file's length unit: 1 for a file in millimetres, else
+        /// 1000 (metres, IFC's default).
+        /// </summary>
+        internal static double GetScale(IfcStore model)
+        {
+            var unit = model.Instances.OfType<IfcSIUnit>().FirstOrDefault(u => u.UnitType == IfcUnitEnum.LENGTHUNIT);
+            return unit?.Prefix == IfcSIPrefix.MILLI ? 1 : 1000;
         }
 
 
@@ -31,8 +59,17 @@ namespace ZENTEZO.Structures.Tools.BimExport
         ///  Bim modelindeki product representation a göre strutural element üretir
         /// </summary>
         private static bool getdata(IfcProductRepresentation prep, out ZENTEZO.Graphics.Vector3d p1, out ZENTEZO.Graphics.Vector3d p2, out ZENTEZO.Graphics.Vector3d dir)
-        { 
+        {
             p1 = p2 = dir = default;
+            var axis = prep.Representations.Where(r => r.RepresentationIdentifier == "Axis").SelectMany(r => r.Items).OfType<IfcPolyline>().FirstOrDefault();
+            if (axis == null || axis.Points.Count < 2)
+                return false;
+            ZENTEZO.Graphics.Vector3d point(IfcCartesianPoint p) => new ZENTEZO.Graphics.Vector3d(p.X * scale, p.Y * scale, p.Z * scale);
+            p1 = point(axis.Points[0]);
+            p2 = point(axis.Points[axis.Points.Count - 1]);
+            // The direction across the flanges where the body is an extruded profile, else the axis's.
+            var refdir = prep.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().FirstOrDefault()?.Position?.RefDirection;
+            dir = refdir != null ? new ZENTEZO.Graphics.Vector3d(refdir.X, refdir.Y, refdir.Z) : (p2 - p1).Normalize();
             return true;
         }
     }
