@@ -17,15 +17,15 @@ using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 namespace ZENTEZO.Structures.DesingCodes.AiscBases
 {
     /// <summary>
-    /// AISC allowable stress design; the constructor ignores the structure and group, and the
-    /// overrides return null.
+    /// AISC allowable strength design: its members are checked by 005's frame designers with the
+    /// safety factors Ω.
     /// </summary>
     public class AiscAsdDesigner : SteelCodeBase
     {
 
 
 
-        public AiscAsdDesigner(Structure yapı, CodeGroup group)
+        public AiscAsdDesigner(Structure yapı, CodeGroup group) : base(yapı, group)
         {
         }
         /// <summary>
@@ -40,15 +40,18 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
         protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
         {
-            return null;
+            return CreateLoadCombination(Yapı);
         }
 
         /// <summary>
-        /// Returns null rather than an empty array, so callers must null-check before iterating.
+        /// The ASD combinations of ASCE 7-16 (2.4.1 and 2.4.5): D, D + L, then D + 0.7E and
+        /// 0.6D + 0.7E, of the structure's cases.
         /// </summary>
         internal static LoadCaseBase[] CreateLoadCombination(Structure yapı)
         {
-            return null;
+            var cases = yapı.LoadManager.LoadCases;
+            return new LoadCaseBase[] { LoadHelper.Combine(cases, "D", 1, 0, 0), LoadHelper.Combine(cases, "D+L", 1, 1, 0),
+                LoadHelper.Combine(cases, "D+0.7E", 1, 0, 0.7f), LoadHelper.Combine(cases, "0.6D+0.7E", 0.6f, 0, 0.7f) };
         }
 
 
@@ -82,11 +85,11 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
 
 
         /// <summary>
-        /// Null, not an empty array, is returned when no design combinations exist.
+        /// The structure's combinations meant for design.
         /// </summary>
         public override LoadCombination[] GetDesignCombinations()
         {
-            return null;
+            return base.GetDesignCombinations();
         }
 
     }
