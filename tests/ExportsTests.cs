@@ -13,6 +13,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Export.Gltf;
 using ZENTEZO.Structures.Tools.BimExport;
+using ZENTEZO.Structures.ZENTEZOImport.FeResults;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
@@ -130,6 +131,26 @@ namespace Tests
             var points = primitive.GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, node.WorldMatrix)).ToArray();
             double[] span(Func<System.Numerics.Vector3, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
             Assert.Equal(new[] { 0d, 6000, 2880, 3120, -60, 60 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
+        }
+
+        // A building file's general settings in the newer layout: a first record of 59 values
+        // (each value its own index, ".25" after the real ones, written with a dot) and a second
+        // of 31; and node records of a result file (three 4-byte floats each) written and read.
+        [Fact]
+        public void BuildingFileSettingsAndResultRecordsAreRead()
+        {
+            var ints = new[] { 1, 2, 12, 13, 17, 18, 20, 21, 22, 25, 26, 27, 29, 30, 31, 32, 33, 35, 38, 40, 43 };
+            var text = string.Join(",", Enumerable.Range(0, 59).Select(i => ints.Contains(i) ? i.ToString() : i + ".25")) + "\n\n" + string.Join(",", Enumerable.Repeat("0", 31)) + "\n";
+            var info = ZENTEZO.Structures.ZENTEZOImport.BuildInfo.ReadInfo(new StreamReader(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(text))), out var isv14);
+            Assert.True(isv14);
+            Assert.Equal((1, 2, 3.25f, 17, 23.25f, 58.25f), (info.KAT, info.KOL, info.CDEP, info.LX, info.GZEM, info.SeismicSDı4));
+            Assert.Equal((29, 0, -1), (info.KirDonGerOran, info.PDELTA, info.AutoSoilEffect));
+
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.ZENTEZOImport.LantaViaHelper.WriteTypes(new[] { new KoorGlobal { X = 1, Y = 2, Z = 3 }, new KoorGlobal { X = 4, Y = 5, Z = 6 } }, new BinaryWriter(stream));
+            Assert.Equal(24, stream.Length);
+            var nodes = ZENTEZO.Structures.ZENTEZOImport.LantaViaHelper.ReadStructArray<KoorGlobal>(stream.ToArray());
+            Assert.Equal((4f, 5f, 6f), (nodes[1].X, nodes[1].Y, nodes[1].Z));
         }
 
         static Dictionary<string, List<Dictionary<string, string>>> Tables(string text)

@@ -117,66 +117,64 @@ namespace ZENTEZO.Structures.ZENTEZOImport
             {
                 info.KAT         = int.Parse(array[1]);
                 info.KOL         = int.Parse(array[2]);
-                // The dot is swapped for a comma and the text is parsed with the current culture.
-                // The value reads correctly only where the comma is the decimal separator. The
-                // same holds for every float parsed this way below.
-                info.CDEP        = float.Parse(array[3].Replace('.', ','));
-                info.YTIPI       = float.Parse(array[4].Replace('.', ','));
-                info.YTIPIy      = float.Parse(array[5].Replace('.', ','));
-                info.YAKA        = float.Parse(array[6].Replace('.', ','));
-                info.APLKOT      = float.Parse(array[7].Replace('.', ','));
-                info.ThermC      = float.Parse(array[8].Replace('.', ','));
-                info.ProMax      = float.Parse(array[9].Replace('.', ','));
-                info.KrKat       = float.Parse(array[10].Replace('.', ','));
-                info.DEPMINDIN   = float.Parse(array[11].Replace('.', ','));
+                // Decimals are read with a dot or a comma, whatever the machine's culture.
+                info.CDEP        = Converter.ConvertFloat(array[3]);
+                info.YTIPI       = Converter.ConvertFloat(array[4]);
+                info.YTIPIy      = Converter.ConvertFloat(array[5]);
+                info.YAKA        = Converter.ConvertFloat(array[6]);
+                info.APLKOT      = Converter.ConvertFloat(array[7]);
+                info.ThermC      = Converter.ConvertFloat(array[8]);
+                info.ProMax      = Converter.ConvertFloat(array[9]);
+                info.KrKat       = Converter.ConvertFloat(array[10]);
+                info.DEPMINDIN   = Converter.ConvertFloat(array[11]);
                 info.ZEMKAT      = int.Parse(array[12]);
                 info.USTKAT      = int.Parse(array[13]);
-                info.YS_SS       = float.Parse(array[14].Replace('.', ','));
-                info.H0          = float.Parse(array[15].Replace('.', ','));
-                info.H0y         = float.Parse(array[16].Replace('.', ','));
+                info.YS_SS       = Converter.ConvertFloat(array[14]);
+                info.H0          = Converter.ConvertFloat(array[15]);
+                info.H0y         = Converter.ConvertFloat(array[16]);
                 info.LX          = int.Parse(array[17]);
                 info.LY          = int.Parse(array[18]);
-                info.LKops1      = float.Parse(array[19].Replace('.', ','));
+                info.LKops1      = Converter.ConvertFloat(array[19]);
                 info.LIMDO       = int.Parse(array[20]);
                 info.LIMKI       = int.Parse(array[21]);
                 info.LIMKO       = int.Parse(array[22]);
         
-                info.GZEM         = float.Parse(array[23].Replace('.', ','));
-                info.GucData      = float.Parse(array[24].Replace('.', ','));
+                info.GZEM         = Converter.ConvertFloat(array[23]);
+                info.GucData      = Converter.ConvertFloat(array[24]);
                 info.CaxSa        = int.Parse(array[25]);
                 info.PdCatKes     = int.Parse(array[26]);
                 info.Matersa      = int.Parse(array[27]);
-                info.SeqConstC    = float.Parse(array[28].Replace('.', ','));
+                info.SeqConstC    = Converter.ConvertFloat(array[28]);
                 info.KirDonGerOran= int.Parse(array[29]);
                 info.GBpre        = int.Parse(array[30]);
                 info.GEpre        = int.Parse(array[31]);
                 info.ExtLoadDef   = int.Parse(array[32]);
                 info.Fea3DAnaliz  = int.Parse(array[33]);
-                info.Fea3DMeshGen = float.Parse(array[34].Replace('.', ','));
+                info.Fea3DMeshGen = Converter.ConvertFloat(array[34]);
                 info.SpcScale     = int.Parse(array[35]);
-                info.DEPEKSPRG    = float.Parse(array[36].Replace('.', ','));
-                info.CDEPa        = float.Parse(array[37].Replace('.', ','));
+                info.DEPEKSPRG    = Converter.ConvertFloat(array[36]);
+                info.CDEPa        = Converter.ConvertFloat(array[37]);
                 info.R_konu       = int.Parse(array[38]);
-                info.PA7          = float.Parse(array[39].Replace('.', ','));
+                info.PA7          = Converter.ConvertFloat(array[39]);
                 info.Mdeprem      = int.Parse(array[40]);
-                info.Düşeymodaldeprem = float.Parse(array[41].Replace('.', ','));
-                info.PA9          = float.Parse(array[42].Replace('.', ','));
+                info.Düşeymodaldeprem = Converter.ConvertFloat(array[41]);
+                info.PA9          = Converter.ConvertFloat(array[42]);
                 info.KTEMOPS      = int.Parse(array[43]);
-                info.SeismicD     = float.Parse(array[44].Replace('.', ','));
-                info.SeismicSDs   = float.Parse(array[45].Replace('.', ','));
-                info.SeismicDD    = float.Parse(array[46].Replace('.', ','));
-                info.SeismicSD1   = float.Parse(array[47].Replace('.', ','));
-                info.SeismicSs    = float.Parse(array[48].Replace('.', ','));
-                info.SeismicS1    = float.Parse(array[49].Replace('.', ','));
-                info.I            = float.Parse(array[50].Replace('.', ','));
-                info.Enlem        = float.Parse(array[51].Replace('.', ','));
-                info.Boylam       = float.Parse(array[52].Replace('.', ','));
-                info.SeismicSDs3  = float.Parse(array[53].Replace('.', ','));
-                info.SeismicSDs1  = float.Parse(array[54].Replace('.', ','));
-                info.SeismicSDs4  = float.Parse(array[55].Replace('.', ','));
-                info.SeismicSDı3  = float.Parse(array[56].Replace('.', ','));
-                info.SeismicSDı1  = float.Parse(array[57].Replace('.', ','));
-                info.SeismicSDı4  = float.Parse(array[58].Replace('.', ','));
+                info.SeismicD     = Converter.ConvertFloat(array[44]);
+                info.SeismicSDs   = Converter.ConvertFloat(array[45]);
+                info.SeismicDD    = Converter.ConvertFloat(array[46]);
+                info.SeismicSD1   = Converter.ConvertFloat(array[47]);
+                info.SeismicSs    = Converter.ConvertFloat(array[48]);
+                info.SeismicS1    = Converter.ConvertFloat(array[49]);
+                info.I            = Converter.ConvertFloat(array[50]);
+                info.Enlem        = Converter.ConvertFloat(array[51]);
+                info.Boylam       = Converter.ConvertFloat(array[52]);
+                info.SeismicSDs3  = Converter.ConvertFloat(array[53]);
+                info.SeismicSDs1  = Converter.ConvertFloat(array[54]);
+                info.SeismicSDs4  = Converter.ConvertFloat(array[55]);
+                info.SeismicSDı3  = Converter.ConvertFloat(array[56]);
+                info.SeismicSDı1  = Converter.ConvertFloat(array[57]);
+                info.SeismicSDı4  = Converter.ConvertFloat(array[58]);
                 // A ratio above 1000 switches P-delta on. The older layout applies the same
                 // threshold to field 59.
                 if (info.KirDonGerOran > 1000) info.PDELTA = 1; else info.PDELTA = 0;
@@ -199,31 +197,30 @@ namespace ZENTEZO.Structures.ZENTEZOImport
             // least 62 fields, up to index 61.
             info.KAT          = Convert.ToInt16(array[9]);
             info.KOL          = Convert.ToInt16(array[10]);
-            info.CDEP         = float.Parse(array[11].Replace('.', ','));
-            info.YTIPI        = float.Parse(array[26].Replace('.', ','));
-            // Only the first token before a space or comma is kept, with no dot swap. For example,
-            // "3,5" gives 3.
-            info.YTIPIy       = (float)Convert.ToDouble(array[27].Split(" ,".ToArray(), StringSplitOptions.RemoveEmptyEntries)[0].Trim());
-            info.YAKA         = float.Parse(array[12].Replace('.', ','));
-            info.APLKOT       = float.Parse(array[13].Replace('.', ','));
-            info.ThermC       = float.Parse(array[14].Replace('.', ','));
-            info.ProMax       = float.Parse(array[15].Replace('.', ','));
-            info.KrKat        = float.Parse(array[16].Replace('.', ','));
-            info.DEPMINDIN    = float.Parse(array[17].Replace('.', ','));
+            info.CDEP         = Converter.ConvertFloat(array[11]);
+            info.YTIPI        = Converter.ConvertFloat(array[26]);
+            // Only the first token before a space or comma is kept. For example, "3,5" gives 3.
+            info.YTIPIy       = Converter.ConvertFloat(array[27].Split(" ,".ToArray(), StringSplitOptions.RemoveEmptyEntries)[0]);
+            info.YAKA         = Converter.ConvertFloat(array[12]);
+            info.APLKOT       = Converter.ConvertFloat(array[13]);
+            info.ThermC       = Converter.ConvertFloat(array[14]);
+            info.ProMax       = Converter.ConvertFloat(array[15]);
+            info.KrKat        = Converter.ConvertFloat(array[16]);
+            info.DEPMINDIN    = Converter.ConvertFloat(array[17]);
             info.ZEMKAT       = Convert.ToInt16(array[18]);
             info.USTKAT       = Convert.ToInt16(array[19]);
-            info.YS_SS        = float.Parse(array[20].Replace('.', ','));
-            info.H0           = float.Parse(array[43].Replace('.', ','));
-            info.H0y          = float.Parse(array[44].Replace('.', ','));
+            info.YS_SS        = Converter.ConvertFloat(array[20]);
+            info.H0           = Converter.ConvertFloat(array[43]);
+            info.H0y          = Converter.ConvertFloat(array[44]);
             info.LX           = Convert.ToInt16(array[47]);
             info.LY           = Convert.ToInt16(array[48]);
             info.LIMDO        = Convert.ToInt16(array[49]);
             info.LIMKI        = Convert.ToInt16(array[50]);
             info.LIMKO        = Convert.ToInt16(array[51]);
             // The value is divided by 0.0012972228543448168, so a stored 1 becomes about 770.88.
-            info.GZEM         = (float)(Convert.ToDouble(array[56].Replace('.', ',')) *(1.0 / 0.0012972228543448168));
-            info.DEPEKSPRG    = float.Parse(array[57].Replace('.', ','));
-            info.GucData      = float.Parse(array[58].Replace('.', ','));
+            info.GZEM         = (float)(Converter.ConvertFloat(array[56]) *(1.0 / 0.0012972228543448168));
+            info.DEPEKSPRG    = Converter.ConvertFloat(array[57]);
+            info.GucData      = Converter.ConvertFloat(array[58]);
             info.PDELTA       = int.Parse(array[59]) > 1000 ? 1 : 0;
             info.Matersa      = Convert.ToInt16(array[60]);
             info.CaxSa        = Convert.ToInt16(array[61]);

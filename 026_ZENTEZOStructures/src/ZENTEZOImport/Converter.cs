@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.ZENTEZOImport
@@ -6,10 +7,11 @@ namespace ZENTEZO.Structures.ZENTEZOImport
     public class Converter
     {
         /// <summary>
-        /// Parses a text value into a float.
+        /// Parses a text value into a float, its decimal separator a dot or a comma whatever the
+        /// machine's culture.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static float ConvertFloat(string str)
-        { return default; }
+        { return float.Parse(str.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture); }
     }
 }

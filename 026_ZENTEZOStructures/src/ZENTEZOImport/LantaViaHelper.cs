@@ -4,6 +4,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace ZENTEZO.Structures.ZENTEZOImport
 {
@@ -36,7 +37,24 @@ namespace ZENTEZO.Structures.ZENTEZOImport
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteTypes<T>(T[] objeler, BinaryWriter writer)
-        { }
+        {
+            var size = Marshal.SizeOf(typeof(T));
+            var bytes = new byte[size];
+            var ptr = Marshal.AllocHGlobal(size);
+            try
+            {
+                foreach (var item in objeler)
+                {
+                    Marshal.StructureToPtr(item, ptr, false);
+                    Marshal.Copy(ptr, bytes, 0, size);
+                    writer.Write(bytes);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(ptr);
+            }
+        }
 
         /// <summary>
         /// T must be a struct so the bytes can be mapped onto its memory layout. The data length
@@ -44,10 +62,33 @@ namespace ZENTEZO.Structures.ZENTEZOImport
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T[] ReadStructArray<T>(byte[] data) where T : struct
-        { return default; }
+        {
+            var size = Marshal.SizeOf(typeof(T));
+            var result = new T[data.Length / size];
+            var record = new byte[size];
+            for (int i = 0; i < result.Length; i++)
+            {
+                System.Array.Copy(data, i * size, record, 0, size);
+                result[i] = ReadUsingMarshalSafe<T>(record);
+            }
+            return result;
+        }
 
+        /// <summary>
+        /// The struct laid over the bytes, pinned while they are read.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static T ReadUsingMarshalSafe<T>(byte[] data) where T : struct
-        { return default; }
+        {
+            var handle = GCHandle.Alloc(data, GCHandleType.Pinned);
+            try
+            {
+                return (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(T));
+            }
+            finally
+            {
+                handle.Free();
+            }
+        }
     }
 }
