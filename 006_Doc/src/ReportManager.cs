@@ -48,7 +48,7 @@ namespace Doc
         {
             return createsteelreport("Steel frame design", SteelFrameResultData.CreateDatas(yapı, ResultType.BadResults),
                 new[] { "Section", "PMM ratio", "PMM comb.", "Shear ratio", "Shear comb.", "Bending ratio", "Bending comb.", "Compression ratio", "Compression comb." },
-                new[] { new ColumnInfo("KesitBilgi.GeometricSection.Name"), new ColumnInfo("PMM.Safe", "{0:0.000}"), new ColumnInfo("Combination_pmm.Name"), new ColumnInfo("Shear.Safe", "{0:0.000}"), new ColumnInfo("Combination_shear.Name"),
+                new[] { new ColumnInfo("KesitBilgi.GeometricSection.SectionName"), new ColumnInfo("PMM.Safe", "{0:0.000}"), new ColumnInfo("Combination_pmm.Name"), new ColumnInfo("Shear.Safe", "{0:0.000}"), new ColumnInfo("Combination_shear.Name"),
                     new ColumnInfo("Bending.Safe", "{0:0.000}"), new ColumnInfo("Combination_bending.Name"), new ColumnInfo("Compression.Safe", "{0:0.000}"), new ColumnInfo("Combination_compression.Name") });
         }
         /// <summary>
@@ -58,7 +58,7 @@ namespace Doc
         {
             return createsteelreport("Steel frame details", SteelFrameResultData.CreateDatas(yapı, ResultType.SingleLocation),
                 new[] { "Section", "Combination", "Location", "N", "V2", "V3", "T", "M2", "M3", "PMM ratio", "Shear ratio", "Bending ratio", "Compression ratio" },
-                new[] { new ColumnInfo("KesitBilgi.GeometricSection.Name"), new ColumnInfo("CombinationSinglePoint.Name"), new ColumnInfo("Location", "{0:0.00}"), new ColumnInfo("N", "{0:0.00}"), new ColumnInfo("V2", "{0:0.00}"), new ColumnInfo("V3", "{0:0.00}"), new ColumnInfo("T", "{0:0.00}"),
+                new[] { new ColumnInfo("KesitBilgi.GeometricSection.SectionName"), new ColumnInfo("CombinationSinglePoint.Name"), new ColumnInfo("Location", "{0:0.00}"), new ColumnInfo("N", "{0:0.00}"), new ColumnInfo("V2", "{0:0.00}"), new ColumnInfo("V3", "{0:0.00}"), new ColumnInfo("T", "{0:0.00}"),
                     new ColumnInfo("M2", "{0:0.00}"), new ColumnInfo("M3", "{0:0.00}"), new ColumnInfo("PMM.Safe", "{0:0.000}"), new ColumnInfo("Shear.Safe", "{0:0.000}"), new ColumnInfo("Bending.Safe", "{0:0.000}"), new ColumnInfo("Compression.Safe", "{0:0.000}") });
         }
 
@@ -70,7 +70,7 @@ namespace Doc
         {
             return createsteelreport("Castellated beam design", SteelFrameResultData.CreateDatas(yapı, ResultType.BadResults),
                 new[] { "Section", "Vierendeel ratio", "Vierendeel comb.", "Web buckling ratio", "Web buckling comb.", "Vertical shear ratio", "Vertical shear comb.", "Horizontal shear ratio", "Horizontal shear comb." },
-                new[] { new ColumnInfo("KesitBilgi.GeometricSection.Name"), new ColumnInfo("Petek_vierendeel.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_vierendeel.Name"), new ColumnInfo("Petek_webbuckling.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_webbuckling.Name"),
+                new[] { new ColumnInfo("KesitBilgi.GeometricSection.SectionName"), new ColumnInfo("Petek_vierendeel.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_vierendeel.Name"), new ColumnInfo("Petek_webbuckling.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_webbuckling.Name"),
                     new ColumnInfo("Petek_vertical_shear.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_verticalshear.Name"), new ColumnInfo("Petek_Horizontal_shear.Safe", "{0:0.000}"), new ColumnInfo("Combination_petek_horizontalshear.Name") });
         }
         /// <summary>
@@ -80,7 +80,7 @@ namespace Doc
         {
             return createsteelreport("Axial force and bending (PMM)", SteelFrameResultData.CreateDatas(yapı, ResultType.BadResults),
                 new[] { "Section", "Combination", "Pu", "Mu2", "Mu3", "Pn", "Mn2", "Mn3", "Ratio" },
-                new[] { new ColumnInfo("KesitBilgi.GeometricSection.Name"), new ColumnInfo("Combination_pmm.Name"), new ColumnInfo("PMM.Pu", "{0:0.00}"), new ColumnInfo("PMM.Mu2", "{0:0.00}"), new ColumnInfo("PMM.Mu3", "{0:0.00}"),
+                new[] { new ColumnInfo("KesitBilgi.GeometricSection.SectionName"), new ColumnInfo("Combination_pmm.Name"), new ColumnInfo("PMM.Pu", "{0:0.00}"), new ColumnInfo("PMM.Mu2", "{0:0.00}"), new ColumnInfo("PMM.Mu3", "{0:0.00}"),
                     new ColumnInfo("PMM.Pn", "{0:0.00}"), new ColumnInfo("PMM.Mn2", "{0:0.00}"), new ColumnInfo("PMM.Mn3", "{0:0.00}"), new ColumnInfo("PMM.Safe", "{0:0.000}") });
         }
       
@@ -91,7 +91,7 @@ namespace Doc
         {
             return createsteelreport("Shear", SteelFrameResultData.CreateDatas(yapı, ResultType.BadResults),
                 new[] { "Section", "Combination", "Vu2", "Vn2", "Ratio 2", "Vu3", "Vn3", "Ratio 3" },
-                new[] { new ColumnInfo("KesitBilgi.GeometricSection.Name"), new ColumnInfo("Combination_shear.Name"), new ColumnInfo("Shear.Vu2", "{0:0.00}"), new ColumnInfo("Shear.Vn2", "{0:0.00}"), new ColumnInfo("Shear.Safe2", "{0:0.000}"),
+                new[] { new ColumnInfo("KesitBilgi.GeometricSection.SectionName"), new ColumnInfo("Combination_shear.Name"), new ColumnInfo("Shear.Vu2", "{0:0.00}"), new ColumnInfo("Shear.Vn2", "{0:0.00}"), new ColumnInfo("Shear.Safe2", "{0:0.000}"),
                     new ColumnInfo("Shear.Vu3", "{0:0.00}"), new ColumnInfo("Shear.Vn3", "{0:0.00}"), new ColumnInfo("Shear.Safe3", "{0:0.000}") });
         }
 
