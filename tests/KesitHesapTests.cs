@@ -160,5 +160,36 @@ namespace Tests
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
             }
         }
+
+        // The seismic section limits of the column (√(E/Fy) = 29.17, Nd = 70 kN, h/tw = 159 / 5.6 =
+        // 28.39). TBDY 2018 Table 9.3, high ductility: Ca = 70 / (0.9 · 235 · 28.5 / 10) = 0.1161 >
+        // 0.114, so the web limit is 0.88 √(E/Fy) (2.68 - Ca) = 65.82 (≥ 1.57 √(E/Fy)); the flange
+        // limit 0.30 √(E/Fy) = 8.752. TDY 2007 Table 4.3: Nd/Ny = 0.1045 ≤ 0.125 gives 3.14
+        // √(Es/Fy) (1 - 1.54 Nd/Ny) = 76.86.
+        [Fact]
+        public void SeismicSectionLimitsOfTheColumn()
+        {
+            var kod = MainData.mdata.Code.DesCodeStl;
+            var deprem = MainData.mdata.Code.Seismic;
+            try
+            {
+                MainData.mdata.Code.Seismic = MainData.Codes.SeismicCodes.TDY2018;
+                BeamAndColumnDesigned(MainData.Codes.DesignCodesStl.YDKT);
+                var en = Sonuc("C1").TDY07Enkesit();
+                Assert.Equal(28.39, en.NarinOr2, 2);
+                Assert.Equal(65.82, en.Sinir2, 2);
+                Assert.Equal(8.752, en.Sinir1, 3);
+                Assert.True(en.KonstriktifUygun);
+                MainData.mdata.Code.Seismic = MainData.Codes.SeismicCodes.TDY2007;
+                BeamAndColumnDesigned(MainData.Codes.DesignCodesStl.YDKT);
+                Assert.Equal(76.86, Sonuc("C1").TDY07Enkesit().Sinir2, 2);
+            }
+            finally
+            {
+                MainData.mdata.Code.DesCodeStl = kod;
+                MainData.mdata.Code.Seismic = deprem;
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
     }
 }

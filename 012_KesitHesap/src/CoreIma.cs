@@ -42,6 +42,7 @@ namespace CoreApi
                     var kod = MainData.mdata.Code.DesCodeStl;
                     bool EC = kod == MainData.Codes.DesignCodesStl.EN199X || kod == MainData.Codes.DesignCodesStl.EN199XYeni;
                     var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(EC, Frm.DesignType).Combs);
+                    o.LastCombs = fcmbs;
                     var kesoz = new FrameCheck.CalcForSection(Frm);
                     if (fcmbs.Noktalar.Count == 0) o.Yetersiz |= FrmYetersizlik.StatikNoktaYok;
                     if (EC)

@@ -1373,11 +1373,17 @@ namespace KesitHesap
 						public float NarinOr2;
 						public float Sinir2;
 
-						public bool BilinmeyenKesit { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
-						public bool Sinir2Var { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+						/// <summary>
+						/// No limit was set: the section is of a kind the tables do not hold.
+						/// </summary>
+						public bool BilinmeyenKesit { [MethodImpl(MethodImplOptions.NoInlining)] get => Sinir1 == 0 && Sinir2 == 0; }
+						public bool Sinir2Var { [MethodImpl(MethodImplOptions.NoInlining)] get => Sinir2 > 0; }
+						/// <summary>
+						/// The slenderness limits are no strength check of their own.
+						/// </summary>
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
-						public override bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+						public override float GuvenlikKatsMek() => float.PositiveInfinity;
+						public override bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => BilinmeyenKesit || NarinOr1 <= Sinir1 && (!Sinir2Var || NarinOr2 <= Sinir2); }
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -1840,7 +1846,7 @@ namespace KesitHesap
 						foreach (var s in Sonuclar.Where(s => s.Yetersiz()))
 							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit || s is HesapSonuc.TS648Egilme ? FrmYetersizlik.EgilDay
 								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? FrmYetersizlik.KesDay : s is HesapSonuc.EC3BurkEgil ? FrmYetersizlik.CokEksenliBurkulma
-								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
+								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.TDY07Enkesit ? FrmYetersizlik.DepremselTasarim : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
 						return y;
 					}
 

@@ -684,12 +684,11 @@ namespace KesitHesap
         /// </summary>
         bool CubukKesitKontrol()
         {
-            foreach (var mf in DesignMap.desmap.Frames)
-            {
-                mf.GenerateDesVar(true, null);
-                SeismStrucCheck.FrameDesign(mf, null);
-            }
-            return DesignMap.desmap.Frames.All(f => !f.output.Sonuclar.Yetersiz());
+            // The seismic check of the code the settings name runs the member checks and its own.
+            var ynt = TasarYonet.Yonet();
+            var kod = BaseDefinitions.MainData.mdata.Code.Seismic;
+            ynt.SeismResults = kod == BaseDefinitions.MainData.Codes.SeismicCodes.TDY2007 || kod == BaseDefinitions.MainData.Codes.SeismicCodes.TDY2018 ? new TDYStrucCheck() : (SeismStrucCheck)new NoSeismCheck();
+            return ynt.SeismResults.RunDesign(DesignMap.desmap.Frames, null, null, true);
         }
         #region //Birleşim Kontrolleri
 

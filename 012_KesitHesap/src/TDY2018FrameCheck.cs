@@ -30,7 +30,21 @@ namespace KesitHesap
         /// </summary>
         internal static void TDY18MemCheck(MapFrame desfrm, DocBase dbase)
         {
-            return;
+            // The width-to-thickness limits of TBDY 2018 Table 9.3 for the member's section.
+            var fcmbs = desfrm.output.LastCombs;
+            if (fcmbs == null || !(desfrm.Mat is ZENTEZO.Structures.Materials.FrameSteelMaterial)) return;
+            EC3FrameChk.fyEps(desfrm.Frames[0].Frame, out float fy, out _);
+            float nrnProRjt = nrnProAlta, nrnLimRjt = nrnLimAlta, nrnProAck = nrnProAlta, nrnLimAck = nrnLimAlta;
+            var NmaxCa = new Vec2f();
+            byte kod = KesitNarinlikLimitHesap(desfrm.Frames[0].Frame.Section, YuksekSunek(desfrm), desfrm, fcmbs, (float)(YDKTAkis.E / 1000 / fy), ref nrnProRjt, ref nrnLimRjt, ref nrnProAck, ref nrnLimAck, ref NmaxCa);
+            var en = desfrm.output.Sonuclar.newTDY07Enkesit();
+            if (kod == TdyC.NarinlikHesap.ND_118YOK) return;
+            en.NarinOr1 = nrnProAck;
+            en.Sinir1 = nrnLimAck;
+            en.NarinOr2 = nrnProRjt;
+            en.Sinir2 = nrnLimRjt;
+            dbase?.Add(Localize("TBDY 2018 Tablo 9.3: başlık {0:0.##} (sınır {1:0.##}), gövde {2:0.##} (sınır {3:0.##}), Ca = {4:0.###}", "TBDY 2018 Table 9.3: flange {0:0.##} (limit {1:0.##}), web {2:0.##} (limit {3:0.##}), Ca = {4:0.###}", nrnProAck, nrnLimAck, nrnProRjt, nrnLimRjt, NmaxCa.y)
+                + (KesitNarinlikLimitUygun(nrnProRjt, nrnLimRjt, nrnProAck, nrnLimAck) ? "" : Localize(" - uygun değil", " - not met")));
         }
         /// <summary>
         /// Burası her sınıf için ayrı yazılabilir
@@ -58,7 +72,9 @@ namespace KesitHesap
         /// </summary>
         static byte KesitNarinlikLimitHesap(GeometricSection kes, bool YukSun, MapFrame desfrm, FrameTasarSabit fcmbs, float E_Fy, ref float nrnProRjt, ref float nrnLimRjt, ref float nrnProAck, ref float nrnLimAck, ref Vec2f NmaxCa)
         {
-            return TdyC.NarinlikHesap.ND_118YOK;
+            var wf = (kes as ZENTEZO.Structures.FrameSections.SingleSections.IWideFlange)?.GetWideFlange();
+            if (wf == null) return TdyC.NarinlikHesap.ND_118YOK;
+            return ICNarin(wf.b, wf.tf, wf.h - 2 * wf.tf - 2 * wf.r1, wf.tw, E_Fy, desfrm, fcmbs, YukSun, ref nrnProRjt, ref nrnLimRjt, ref nrnProAck, ref nrnLimAck, ref NmaxCa);
         }
         static bool BirlNarinKolKir(FrameDesignType desType)
         {
@@ -71,17 +87,32 @@ namespace KesitHesap
         /// <summary>
         /// Same ref contract as KesitNarinlikLimitHesap: the limits and NmaxCa are written back
         /// into the caller's variables.
+        /// I section: the flange outstand b/2tf (unstiffened, Ack) against 0.30 √(E/Fy) for high
+        /// and 0.38 √(E/Fy) for moderate ductility, the web h/tw (stiffened, Rjt) against the
+        /// limit of Ca = Nd / (φc Fy A), φc = 0.9: Ca ≤ 0.114 gives 2.57 √(E/Fy) (1 - 1.04 Ca),
+        /// resp. 3.96 √(E/Fy) (1 - 3.04 Ca), else 0.88 √(E/Fy) (2.68 - Ca), resp. 1.29 √(E/Fy)
+        /// (2.12 - Ca), at least 1.57 √(E/Fy). NmaxCa gets the largest compression and its Ca.
         /// </summary>
         static byte ICNarin(float b, float tf, float h, float tw, float E_Fy, MapFrame desfrm, FrameTasarSabit fcmbs, bool YukSun, ref float nrnProRjt, ref float nrnLimRjt, ref float nrnProAck, ref float nrnLimAck, ref Vec2f NmaxCa)
         {
-            return TdyC.NarinlikHesap.ND_118YOK;
+            float k = (float)Math.Sqrt(E_Fy), A = desfrm.Frames[0].Frame.Section.Area;
+            EC3FrameChk.fyEps(desfrm.Frames[0].Frame, out float fy, out _);
+            float Nmax = Math.Max(0, fcmbs.Hepsi.Select(c => -c.T.N).DefaultIfEmpty(0).Max());
+            float Ca = Nmax / (0.9f * fy * 1000 * A);
+            NmaxCa = new Vec2f(Nmax, Ca);
+            nrnProAck = b / 2 / tf;
+            nrnLimAck = (YukSun ? 0.30f : 0.38f) * k;
+            nrnProRjt = h / tw;
+            nrnLimRjt = Ca <= 0.114f ? (YukSun ? 2.57f * k * (1 - 1.04f * Ca) : 3.96f * k * (1 - 3.04f * Ca))
+                : Math.Max(1.57f * k, YukSun ? 0.88f * k * (2.68f - Ca) : 1.29f * k * (2.12f - Ca));
+            return TdyC.NarinlikHesap.IKesit;
         }
         /// <summary>
         /// Kolon için kesit limitlerinin uygunluğu kolon&amp;kiriş=
         /// </summary>
         static bool KesitNarinlikLimitUygun(float nrnProRjt, float nrnLimRjt, float nrnProAck, float nrnLimAck)
         {
-            return true;
+            return nrnProRjt <= nrnLimRjt && nrnProAck <= nrnLimAck;
         }
 
         /// <summary>
@@ -110,26 +141,20 @@ namespace KesitHesap
             return 0;
         }
 
-        internal static string Localize(string tr)
-        {
-            return null;
-        }
-        internal static string Localize(string tr, string en)
-        {
-            return null;
-        }
-        internal static string Localize(string tr, string en, object v)
-        {
-            return null;
-        }
-        internal static string Localize(string tr, string en, object v, object v0)
-        {
-            return null;
-        }
+        internal static string Localize(string tr) => DesignMap.Localize(tr);
+        internal static string Localize(string tr, string en) => DesignMap.Localize(tr, en);
+        internal static string Localize(string tr, string en, object v) => DesignMap.Localize(tr, en, v);
+        internal static string Localize(string tr, string en, object v, object v0) => DesignMap.Localize(tr, en, v, v0);
+        internal static string Localize(string tr, string en, params object[] v) => DesignMap.Localize(tr, en, v);
 
+        /// <summary>
+        /// The member is designed for high ductility when the settings ask a ductile design in
+        /// either direction; without seismic settings their default, a ductile design, holds.
+        /// </summary>
         internal static bool YuksekSunek(MapFrame frame)
         {
-            return true;
+            var s = MainData.mdata.OptSeismic;
+            return s == null || s.TDY_DuctileDesignX || s.TDY_DuctileDesignY;
         }
         internal static bool YuksekSunek(Frame frame)
         {

@@ -11,6 +11,10 @@ namespace KesitHesap
         internal static class NarinlikHesap
         {
             internal const byte ND_118YOK = 0;
+            /// <summary>
+            /// Checked as an I section: flanges and web.
+            /// </summary>
+            internal const byte IKesit = 1;
         }
 
         /// <summary>

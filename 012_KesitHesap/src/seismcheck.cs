@@ -26,10 +26,18 @@ namespace KesitHesap
 
         public TDYStrucCheck ToTDY { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
 
+        /// <summary>
+        /// Runs the member checks of each design frame; false when some member fails.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual bool RunDesign(List<MapFrame> designframes, List<MapFoundation> designfound, MapFrame.DesignOut.OptimData odat, bool ReGenerateDesVar)
         {
-            return true;
+            foreach (var mf in designframes)
+            {
+                if (ReGenerateDesVar || mf.output == null) mf.GenerateDesVar(true, odat);
+                FrameDesign(mf, Result?.Doc);
+            }
+            return designframes.All(f => !f.output.Sonuclar.Yetersiz());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void FrameDesign(MapFrame mapfrm)
@@ -266,7 +274,7 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override bool RunDesign(List<MapFrame> designframes, List<MapFoundation> designfound, MapFrame.DesignOut.OptimData odat, bool ReGenerateDesVar)
         {
-            return true;
+            return base.RunDesign(designframes, designfound, odat, ReGenerateDesVar);
         }
     }
 }
