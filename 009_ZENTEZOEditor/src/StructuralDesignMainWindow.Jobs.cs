@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using CadDrawing.AutomaticCreator;
+using CadDrawing.DrawingPages;
+using Designer;
+using Calculator = Designer.Calculator;
+using Microsoft.Win32;
+using ZENTEZO.Editor.Connections;
+using ZENTEZO.Editor.General.ObjectCreater;
+using ZENTEZO.Editor.StructureElements;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.Serialization;
+using ZENTEZO.SolidL.STL;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.AutoConnections;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.CongruentFinders;
+using ZENTEZO.Structures.CopyOperations;
+using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
+using ZENTEZO.Structures.DesingCodes.Ts;
+using ZENTEZO.Structures.Errors;
+using ZENTEZO.Structures.Export;
+using ZENTEZO.Structures.FeStructures;
+using ZENTEZO.Structures.Metraj;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.Structures.StructureElements;
+using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.StructureGroups.BeamGroup;
+using ZENTEZO.Structures.StructureGroups.Truses;
+using ZENTEZO.Structures.Tools;
+using ZENTEZO.Structures.Tools.BimExport;
+using ZENTEZO.Structures.Tools.CadConverters;
+using ZENTEZO.Structures.Tools.CopyOperations;
+using ZENTEZO.Structures.UndoRedo;
+using ZENTEZO.Structures.ZENTEZOImport;
+using Frame = ZENTEZO.Structures.StructureElements.Frames.Frame;
+
+namespace ZENTEZO.Editor
+{
+    /// <summary>
+    /// The menu: each item calls the entry of one of the program's jobs on the model or on the
+    /// selected objects, and the view takes the model again afterwards.
+    /// </summary>
+    public partial class StructuralDesignMainWindow
+    {
+        void CreateMenu()
+        {
+            AddMenu("File",
+                ("New", () => SetStructure(new Structure())),
+                ("Open...", () => Open("Model|*.zen", file => { using (var stream = File.OpenRead(file)) SetStructure(new Serializer().Open<Structure>(stream)); })),
+                ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })));
+            AddMenu("Edit",
+                ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
+                ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
+                ("Copy...", () => new Copyer(structure, Selected.OfType<StructureElement>().ToArray(), Selected.OfType<StructureGroup>().ToArray(), Selected.OfType<DetailBase>().ToArray(), new Structures.Grids.Grid[0], new Structures.Grids.Story[0], new Structures.Shapes.ShapeBase[0], Translation()).CreateCopy()),
+                ("Copy properties of the first to the others", () => ElementpropertyCopier.Copyproperty(Selected.First(), Selected.Skip(1).ToArray(), true)),
+                ("Smart copy of the selected connections", () => new ConnectionIntelligentCopy(Selected.OfType<DetailBase>().ToArray()).Calculate(structure)),
+                ("Update the selected and what depends on them", () => Structures.Updaters.Updater.UpdateObjectTree(Selected)));
+            AddMenu("Create",
+                ("Section...", () => new SectionCreater().ShowDialog()),
+                ("Group section...", () => new GroupSectionCreater().ShowDialog()),
+                ("Castellated section...", () => new CastellatedSectionCreater().ShowDialog()),
+                ("Deck section...", () => new DeckSectionCreater().ShowDialog()),
+                ("Crane rail...", () => new CraneRailCreater().ShowDialog()),
+                ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
+                ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Selected.OfType<Frame>().ToArray()))));
+            AddMenu("Connections",
+                ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
+                ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)));
+            AddMenu("Tools",
+                ("Numbering", () => NamerManagerAssembly.NameStructure(structure, true)),
+                ("Identical parts", () => new CongruentManager(structure).CalculateAll(0, 100)),
+                ("Clash check", () => { var clash = new ClashCheckManager(structure); clash.Run(); ShowList("Clashes", clash.Results); }),
+                ("CAD lines to grids", () => new ConverterManager(structure).ConvertGrids(Selected, true)),
+                ("CAD lines to beams", () => new ConverterManager(structure).ConvertBeams(Selected, true, default)),
+                ("CAD lines to columns", () => new ConverterManager(structure).ConvertColumn(Selected, true, default)),
+                ("Find errors", () => { var errors = new ErrorManager(); errors.Calculate(structure); ShowList("Errors", errors.Errors.Cast<object>().Concat(errors.Warnings)); }),
+                ("Solve errors", () => ErrorManager.Currentmanager.SolveAll()),
+                ("Section properties", () => structure.UpdateSectionMechanicalproperties()));
+            AddMenu("Analysis",
+                ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
+                ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
+                ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
+                ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
+                ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
+                ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
+                ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
+                ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
+                ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())));
+            AddMenu("Design",
+                ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
+                ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
+                ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
+                ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
+                ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
+            AddMenu("Drawings",
+                ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))));
+            AddMenu("Take-off",
+                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType())),
+                ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
+            AddMenu("Export",
+                ("Tekla exchange file...", () => Save("Tekla|*.tbex", file => new Structures.Export.TeklaExport(structure).CreateData().Save(file))),
+                ("Tekla model", () => new TeklaExport2018.TeklaExporter().Export(new Structures.Export.TeklaExport(structure).CreateData())),
+                ("IFC...", () => Save("IFC|*.ifc", file => new BimExporter(structure).WriteBim(file, structure.Elements.ToArray(), structure.Details.OfType<ConnectionElement>().ToArray()))),
+                ("glTF...", () => Save("glTF|*.gltf", file => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.ToArray()))),
+                ("SAP2000...", () => new SapExport(structure).Export()),
+                ("STL...", () => Save("STL|*.stl", file => Stl(file))),
+                ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));
+            AddMenu("Help",
+                ("Calculator", () => new Genel.HesapMak().Show()),
+                ("Updates", () => new Window { Title = "Updates", Content = new updatelibrary.UpdateControl() }.Show()),
+                ("Licence lock", () => new KilitKontrol.FKilitBilgisi().ShowDialog()),
+                ("Student licence", () => new KilitKontrol.FOgrenEditor().ShowDialog()));
+        }
+
+        void AddMenu(string header, params (string header, Action job)[] items)
+        {
+            var menuitem = new MenuItem { Header = header };
+            foreach (var (itemheader, job) in items)
+            {
+                var item = new MenuItem { Header = itemheader };
+                item.Click += (s, e) => { job(); UpdateView(); };
+                menuitem.Items.Add(item);
+            }
+            menu.Items.Add(menuitem);
+        }
+
+        void Open(string filter, Action<string> job)
+        {
+            var dialog = new OpenFileDialog { Filter = filter };
+            if (dialog.ShowDialog() == true) job(dialog.FileName);
+        }
+
+        void Save(string filter, Action<string> job)
+        {
+            var dialog = new SaveFileDialog { Filter = filter };
+            if (dialog.ShowDialog() == true) job(dialog.FileName);
+        }
+
+        void ShowList(string header, System.Collections.IEnumerable items)
+        {
+            ShowInPanel(header, new ListBox { ItemsSource = items });
+        }
+
+        T[] Cases<T>() where T : LoadCaseBase => structure.LoadManager.LoadCases.OfType<T>().ToArray();
+
+        /// <summary>
+        /// The translation of a copy, asked as "x y z".
+        /// </summary>
+        Graphics.MatrixDG Translation()
+        {
+            var xyz = Genel.DialogBox.InputBox("x y z", "Copy", "0 0 0").Split(' ').Select(double.Parse).ToArray();
+            return Graphics.MatrixDG.CreateTranslateMatrix(new Graphics.Vector3d(xyz[0], xyz[1], xyz[2]));
+        }
+
+        /// <summary>
+        /// Analyses the model for its load cases and designs its steel members by the code the
+        /// function makes, in the structure's code group.
+        /// </summary>
+        void Design(Func<Structure, CodeGroup, CodeDesigner> code)
+        {
+            var group = structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
+            var designer = code(structure, group);
+            group.SteelCode = (SteelCodeBase)designer;
+            group.EartQuakeCode = new Ec8_1(structure, group, new Structures.DesingCodes.Eurocode.EarthQuake.TsEarthquakeInfoEc8());
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
+            new Calculator(false).CalculateSteel(structure, designer);
+            new Calculator(false).Calculate(structure);
+            ShowList("Design", designer.Frames.Concat(designer.Beams));
+        }
+
+        void ShopDrawing(string file)
+        {
+            var assembly = new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray());
+            var page = new DrawingPage(DrawingType.Assembly, assembly);
+            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
+            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
+            for (int i = 0; i < pages.Length; i++)
+                pages[i].SaveDxf(i == 0 ? file : Path.ChangeExtension(file, (i + 1) + ".dxf"));
+        }
+
+        void Stl(string file)
+        {
+            var doc = new STLDocument { Name = Path.GetFileNameWithoutExtension(file) };
+            foreach (var element in structure.Elements)
+                foreach (var solid in element.GetTechDrawingSolid(new DrawingSolidOption()) ?? new SolidL.Solid[0])
+                    solid.WriteToStl(doc, 1f);
+            doc.SaveAsText(file);
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Drawing;
+using ZENTEZO.Editor.General;
+using ZENTEZO.Graphics.Drawing.Entities;
+using ZENTEZO.Structures;
+using ZENTEZO.Structures.StructureGroups;
+using ZENTEZO.Structures.Updaters;
+
+namespace ZENTEZO.Editor
+{
+    /// <summary>
+    /// The program's main window: the model (a Structure, the current container of the documents),
+    /// its objects in the 3D view and in a list to select them from, the editor of the selected
+    /// objects beside them, and a menu of the program's jobs.
+    /// </summary>
+    public partial class StructuralDesignMainWindow : Window
+    {
+        static StructuralDesignMainWindow current;
+
+        /// <summary>
+        /// The objects given to AddStructuralObjects since the last UpdateStructuralObjects.
+        /// </summary>
+        static readonly List<StructureBaseElement> structuralobjects = new List<StructureBaseElement>();
+
+        readonly WPFDraw draw = new WPFDraw();
+        readonly ObservableCollection<object> modelobjects = new ObservableCollection<object>();
+        Structure structure;
+
+        public StructuralDesignMainWindow()
+        {
+            InitializeComponent();
+            current = this;
+            WPF.DrawVtk = draw;
+            modellist.ItemsSource = modelobjects;
+            CreateMenu();
+            SetStructure(new Structure());
+        }
+
+        /// <summary>
+        /// Makes the structure the one the program shows and the documents' current container.
+        /// </summary>
+        void SetStructure(Structure structure)
+        {
+            this.structure = structure;
+            Structure.CurrentUIStructure = structure;
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure = structure;
+            modelobjects.Clear();
+            UpdateView();
+        }
+
+        /// <summary>
+        /// The view and the list take the model's members, groups and connections as they are now.
+        /// </summary>
+        void UpdateView()
+        {
+            var objects = structure.Elements.Cast<object>().Concat(structure.StructureGroups).Concat(structure.Details).ToArray();
+            foreach (var o in modelobjects.Except(objects).ToArray())
+                modelobjects.Remove(o);
+            foreach (var o in objects.Except(modelobjects).ToArray())
+                modelobjects.Add(o);
+            draw.DrawnEntities.Clear();
+            draw.DrawElements(objects.OfType<IDrawableObject>());
+        }
+
+        object[] Selected => modellist.SelectedItems.Cast<object>().ToArray();
+
+        private void modellist_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, Selected);
+            ShowInPanel(header, content);
+        }
+
+        void ShowInPanel(string header, object content)
+        {
+            editorpanel.Header = header;
+            editorpanel.Content = content;
+        }
+
+        /// <summary>
+        /// Adds the objects to the model (once each) and the view, and keeps them for the next
+        /// UpdateStructuralObjects.
+        /// </summary>
+        public static void AddStructuralObjects(params StructureBaseElement[] objects)
+        {
+            Global.DegiskenlikMerkezi.CurrentContainer.Structure?.AddElements(objects);
+            foreach (var o in objects)
+                if (!structuralobjects.Contains(o))
+                    structuralobjects.Add(o);
+            current?.UpdateView();
+        }
+
+        /// <summary>
+        /// Rebuilds the kept groups from their parameters, updates them and what depends on them,
+        /// and shows the model again.
+        /// </summary>
+        public static void UpdateStructuralObjects()
+        {
+            var objects = structuralobjects.ToArray();
+            structuralobjects.Clear();
+            foreach (var group in objects.OfType<StructureGroup>())
+                group.UpdateStructureGroups();
+            Updater.UpdateObjectTree(objects.Cast<object>().ToArray());
+            current?.UpdateView();
+        }
+    }
+}
