@@ -8,6 +8,9 @@ using CadDrawing.DrawingPages;
 using Designer;
 using Calculator = Designer.Calculator;
 using Microsoft.Win32;
+using nDrawing;
+using YapiCizim;
+using YapiCizim.Forms;
 using ZENTEZO.Editor.Connections;
 using ZENTEZO.Editor.General.ObjectCreater;
 using ZENTEZO.Editor.StructureElements;
@@ -18,6 +21,8 @@ using ZENTEZO.SolidL.STL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.DataBases;
+using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
@@ -69,10 +74,18 @@ namespace ZENTEZO.Editor
                 ("Deck section...", () => new DeckSectionCreater().ShowDialog()),
                 ("Crane rail...", () => new CraneRailCreater().ShowDialog()),
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
-                ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Selected.OfType<Frame>().ToArray()))));
+                ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
+                ("Rods on the selected frames", () => AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames))));
+            AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",
                 ("Auto connection types", () => { var selector = new ConnetionSelector(); selector.SetData(new AutoConnectionManager(structure).creaters.SelectMany(c => c.GetConnectionTips()).ToArray()); ShowInPanel("Auto connections", selector); }),
-                ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)));
+                ("Create auto connections", () => new AutoConnectionManager(Selected.Length > 0 ? Selected : structure.Elements.ToArray<object>()).CreateAutoConnections(structure, true)),
+                ("Support plate detail on the selected frame", () => AddDetail<FrameSupportPlateDetail>(d => d.CreateDetail(Frames[0]))),
+                ("Shear studs on the selected frame", () => AddDetail<ShearStudsDetail>(d => d.CreateDetail(Frames[0]))),
+                ("Radial top plate on the selected column", () => AddDetail<ColumnTopPlateRadialDetail>(d => d.CreateDetail(Frames.OfType<SteelColumn>().First()))),
+                ("Battens between the two selected frames", () => AddDetail<GroupFrameBattens>(d => d.CreateDetail(Frames[0], Frames[1]))),
+                ("Inner plates between the two selected frames", () => AddDetail<GroupFrameInnerPlateDetail>(d => d.CreateDetail(Frames[0], Frames[1]))),
+                ("Rod detail on the selected frame and rod", () => AddDetail<PurlinRodDetail>(d => d.CreateDetail(Frames[0], Frames[1]))));
             AddMenu("Tools",
                 ("Numbering", () => NamerManagerAssembly.NameStructure(structure, true)),
                 ("Identical parts", () => new CongruentManager(structure).CalculateAll(0, 100)),
@@ -82,7 +95,8 @@ namespace ZENTEZO.Editor
                 ("CAD lines to columns", () => new ConverterManager(structure).ConvertColumn(Selected, true, default)),
                 ("Find errors", () => { var errors = new ErrorManager(); errors.Calculate(structure); ShowList("Errors", errors.Errors.Cast<object>().Concat(errors.Warnings)); }),
                 ("Solve errors", () => ErrorManager.Currentmanager.SolveAll()),
-                ("Section properties", () => structure.UpdateSectionMechanicalproperties()));
+                ("Section properties", () => structure.UpdateSectionMechanicalproperties()),
+                ("Section catalogue", () => ShowList("Sections", SectionDataBase.GetAllSections())));
             AddMenu("Analysis",
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
@@ -100,7 +114,17 @@ namespace ZENTEZO.Editor
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
                 ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
-                ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))));
+                ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
+                ("Older drawings: members...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.CubukCizHepsi(data, out format, drawingoptions, "")))),
+                ("Older drawings: connections...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.BirlesCizHepsi(data, out format, drawingoptions, "")))),
+                ("Older drawings: foundations...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.TemelCizHepsi(structure, out format, drawingoptions, "")))),
+                ("Older drawings: scaffolds...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.IskeleCizHepsi(data, out format, drawingoptions, "")))),
+                ("Older drawings: trusses...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(true, data, out format, drawingoptions, "")))),
+                ("Older drawings: braces...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(false, data, out format, drawingoptions, "")))),
+                ("Older drawings options...", () => new CizimOzellikForm(drawingoptions).ShowDialog()),
+                ("Older drawing editor", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", true, 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
+                ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
+                ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
                 ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType())),
                 ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
@@ -118,6 +142,15 @@ namespace ZENTEZO.Editor
                 ("Licence lock", () => new KilitKontrol.FKilitBilgisi().ShowDialog()),
                 ("Student licence", () => new KilitKontrol.FOgrenEditor().ShowDialog()));
         }
+
+        Frame[] Frames => Selected.OfType<Frame>().ToArray();
+
+        readonly CizimOps drawingoptions = new CizimOps();
+
+        /// <summary>
+        /// The drawing last opened from a DXF file.
+        /// </summary>
+        DrawingBase dxf = new DrawingBase();
 
         void AddMenu(string header, params (string header, Action job)[] items)
         {
@@ -160,19 +193,52 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// Analyses the model for its load cases and designs its steel members by the code the
-        /// function makes, in the structure's code group.
+        /// Analyses the model for its static load cases, makes the code's combinations and designs
+        /// the steel members by the code the function makes, in the structure's code group.
         /// </summary>
-        void Design(Func<Structure, CodeGroup, CodeDesigner> code)
+        void Design(Func<Structure, CodeGroup, CodeDesignerBase> code)
         {
             var group = structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
             var designer = code(structure, group);
             group.SteelCode = (SteelCodeBase)designer;
             group.EartQuakeCode = new Ec8_1(structure, group, new Structures.DesingCodes.Eurocode.EarthQuake.TsEarthquakeInfoEc8());
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
+            designer.CreateLoadsAfterAnalysis(solver);
             new Calculator(false).CalculateSteel(structure, designer);
             new Calculator(false).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
+        }
+
+        void AddDetail<T>(Action<T> create) where T : DetailBase, new()
+        {
+            var detail = new T();
+            create(detail);
+            AddStructuralObjects(detail);
+        }
+
+        /// <summary>
+        /// A copy of the truss template laid between the two selected columns.
+        /// </summary>
+        void AddTruss(Truss template)
+        {
+            var columns = Selected.OfType<Column>().ToArray();
+            var truss = (Truss)template.CreateCopyProperties();
+            truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
+            AddStructuralObjects(truss);
+        }
+
+        delegate nDrawing.CadEditor.Pafta.PaftaYonet OlderDrawer(StrctDataHolder data, out DrawingFormats format);
+
+        /// <summary>
+        /// The older line's drawings of the model, their sheets side by side in one DXF file.
+        /// </summary>
+        void OlderDrawing(string file, OlderDrawer draw)
+        {
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+            var sheets = draw(data, out var format).Paftalar();
+            GenelCizim.Pafta.PaftaKaydet(format, sheets, file, 0);
         }
 
         void ShopDrawing(string file)

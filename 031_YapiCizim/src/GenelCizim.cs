@@ -40,6 +40,7 @@ using ProjObjBase = nDrawing.DrawingGeneratorTools.BackLineFinder.ProjObjBase;
 
 // The drawing jobs are internal; the tests call them as the drawing window does.
 [assembly: InternalsVisibleTo("Tests")]
+[assembly: InternalsVisibleTo("ZENTEZO.Editor.General")]
 
 namespace YapiCizim
 {
