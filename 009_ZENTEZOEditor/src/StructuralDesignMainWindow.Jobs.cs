@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using CadDrawing.AutomaticCreator;
 using CadDrawing.DrawingPages;
 using Designer;
+using Doc;
 using Calculator = Designer.Calculator;
 using Microsoft.Win32;
 using nDrawing;
@@ -128,6 +129,17 @@ namespace ZENTEZO.Editor
             AddMenu("Take-off",
                 ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType())),
                 ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
+            AddMenu("Reports",
+                ("Steel design", () => Report(ReportManager.Create_steel_full)),
+                ("Steel members in detail", () => Report(ReportManager.Create_steel_elementdetail)),
+                ("Castellated members", () => Report(ReportManager.Create_steel_petek)),
+                ("Axial and bending checks", () => Report(ReportManager.Create_steel_pmm)),
+                ("Shear checks", () => Report(ReportManager.Create_steel_shear)),
+                ("Earthquake", () => Report(ReportManager.Createdepremreport)),
+                ("Plates", () => Report(ReportManager.CreatePlateListReport)),
+                ("Footings", () => Report(ReportManager.CreateSingleFoundReport)),
+                ("Connections", () => Report(ReportManager.CreateDetailReport)),
+                ("General", () => Report(s => ReportManager.CreateGeneralReport(s, new ReportOption()))));
             AddMenu("Export",
                 ("Tekla exchange file...", () => Save("Tekla|*.tbex", file => new Structures.Export.TeklaExport(structure).CreateData().Save(file))),
                 ("Tekla model", () => new TeklaExport2018.TeklaExporter().Export(new Structures.Export.TeklaExport(structure).CreateData())),
@@ -208,6 +220,13 @@ namespace ZENTEZO.Editor
             new Calculator(false).CalculateSteel(structure, designer);
             new Calculator(false).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
+        }
+
+        void Report(Func<Structure, DevExpress.XtraReports.UI.XtraReport> create)
+        {
+            var viewer = new ReportViewerWindow();
+            viewer.OpenReport(create(structure));
+            viewer.Show();
         }
 
         void AddDetail<T>(Action<T> create) where T : DetailBase, new()
