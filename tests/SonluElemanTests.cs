@@ -49,6 +49,53 @@ namespace Tests
             Assert.Null(x);
         }
 
+        [Fact]
+        public void CantileverIsSolvedByRunAnalAgainstBeamFormulas()
+        {
+            // Horizontal cantilever along X, fixed at x = 0: E = 2e8, I3 = 8e-5 (vertical bending), L = 3.
+            var f = new FEModel();
+            var mat = f.AddMaterial("S", 2e8, 0.3);
+            var frm = f.AddFrame(0, 0, 0, 3, 0, 0, f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, mat));
+            frm.J1.Rest = Restraint.RestFixed;
+            var tekil = f.FindLoadCase("P", AddNew: true);
+            var yayili = f.FindLoadCase("W", AddNew: true);
+            frm.J2.AddLoad(-10, tekil, Restraint.UZ);
+            frm.AddLoad(-4, -4, 0, 1, yayili, Frame.Load.Direction.GlobalZ);
+            var comb = new AnalLinear("P+2W");
+            comb.LCases[tekil] = 1;
+            comb.LCases[yayili] = 2;
+            f.AnalCases.Add(comb);
+
+            Assert.True(f.RunAnal());
+            var p = f.Solver2.FindResult(tekil);
+            Assert.Equal(-10 * 27 / (3 * 2e8 * 8e-5), p.JntDisp(frm.J2)[2], 9);   // PL³/3EI
+            Assert.Equal(10 * 9 / (2 * 2e8 * 8e-5), p.JntDisp(frm.J2)[4], 9);     // PL²/2EI about Y
+            Assert.Equal(10, p.JntReact(frm.J1)[2], 6);                            // vertical reaction P
+            Assert.Equal(-30, p.JntReact(frm.J1)[4], 6);                           // fixed-end moment PL
+            Assert.Equal(-4 * 81 / (8 * 2e8 * 8e-5), f.Solver2.FindResult(yayili).JntDisp(frm.J2)[2], 9); // wL⁴/8EI
+            Assert.Equal(-0.005625 - 2 * 0.00253125, f.Solver2.FindResult(comb.FirstLCase).JntDisp(frm.J2)[2], 9);
+        }
+
+        [Fact]
+        public void ModalPeriodsOfAColumnWithATopMassFollowTheCantileverStiffness()
+        {
+            // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.
+            var f = new FEModel();
+            var mat = f.AddMaterial("S", 2e8, 0.3);
+            var kol = f.AddFrame(0, 0, 0, 0, 0, 4, f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, mat));
+            kol.J1.Rest = Restraint.RestFixed;
+            kol.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
+            var modal = new AnalDinamik("Modal", f) { MaxModeNum = 2 };
+            f.AnalCases.Add(modal);
+
+            Assert.True(f.RunAnal());
+            // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
+            Assert.Equal(2 * System.Math.PI * System.Math.Sqrt(10 * 64 / (3 * 2e8 * 2e-5)), modal.Periyot(0), 9);
+            Assert.Equal(2 * System.Math.PI * System.Math.Sqrt(10 * 64 / (3 * 2e8 * 8e-5)), modal.Periyot(1), 9);
+            Assert.Equal(10, modal.PeriyotBil[0].Fn[1], 9);   // all the mass takes part along Y in mode 1
+            Assert.Equal(new[] { 1.0, 1.0, 0.0 }, modal.rnTop.Select(x => System.Math.Round(x, 9)));
+        }
+
         private static DesignNM2M3 RectangleDesign(params double[] bars)
         {
             var beton = new MaterialCON("C25", 3e7, 0.2);

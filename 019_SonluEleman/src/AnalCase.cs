@@ -598,7 +598,7 @@ namespace SonluEleman
         /// <returns></returns>
         public double Periyot(int ModNo)
         {
-            return 0;
+            return PeriyotBil[ModNo].Period;
         }
         /// <summary>
         /// ModNo'ya ait frekans
@@ -607,7 +607,7 @@ namespace SonluEleman
         /// <returns></returns>
         public double Frekans(int ModNo)
         {
-            return 0;
+            return PeriyotBil[ModNo].Frequency;
         }
         /// <summary>
         /// Belirtilen serbestlik, mod ve deprem yönü için değer
@@ -803,13 +803,17 @@ namespace SonluEleman
             this.EsdegerDepYukuBul = CopyFrom.EsdegerDepYukuBul;
             this.KutlesizSerbTumModBul = CopyFrom.KutlesizSerbTumModBul;
         }
-        /// <summary>
-        /// Spect, SpektrumCarpani and Yon are accepted but not stored by this constructor.
-        /// </summary>
+        /// <summary>Spektrum, spektral ivmeyi veren çarpanı ve deprem doğrultusu (UX, UY ya da UZ).</summary>
+        public Spectrum Spect;
+        public double SpektrumCarpani = 1;
+        public Restraint Yon = Restraint.UX;
         public AnalDeprem(string Name, AnalDinamik DinAnal, Spectrum Spect, double SpektrumCarpani, Restraint Yon)
         {
             this.Name = Name;
             this.DinAnal = DinAnal;
+            this.Spect = Spect;
+            this.SpektrumCarpani = SpektrumCarpani;
+            this.Yon = Yon;
         }
 
         internal override void Reset()

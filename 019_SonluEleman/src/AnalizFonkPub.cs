@@ -108,8 +108,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-
-                    return 0;
+                    return _rows.Length;
                 }
             }
 
@@ -157,21 +156,24 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public UpperSparseMatrix(int SerbAll)
             {
-
+                _rows = new Dictionary<int, double>[SerbAll];
+                for (int i = 0; i < SerbAll; i++)
+                    _rows[i] = new Dictionary<int, double>();
+                MatrixNo = NextMatrixNo++;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public UpperSparseMatrix(double[] Diagonel)
+            public UpperSparseMatrix(double[] Diagonel) : this(Diagonel.Length)
             {
-
+                for (int i = 0; i < Diagonel.Length; i++)
+                    if (Diagonel[i] != 0)
+                        _rows[i][i] = Diagonel[i];
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public UpperSparseMatrix Clone()
             {
-
-                return null;
-
+                return Clone(1);
             }
 
 
@@ -179,9 +181,11 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public UpperSparseMatrix Clone(double carp)
             {
-
-                return null;
-
+                var c = new UpperSparseMatrix(SerbAll);
+                for (int i = 0; i < SerbAll; i++)
+                    foreach (var e in _rows[i])
+                        c._rows[i][e.Key] = e.Value * carp;
+                return c;
             }
 
 
@@ -235,9 +239,15 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static double[] operator *(AnalizFonkPub.UpperSparseMatrix matrix, double[] Vector)
             {
-
-                return null;
-
+                var r = new double[Vector.Length];
+                for (int i = 0; i < matrix.SerbAll; i++)
+                    foreach (var e in matrix._rows[i])
+                    {
+                        r[i] += e.Value * Vector[e.Key];
+                        if (e.Key != i)
+                            r[e.Key] += e.Value * Vector[i];
+                    }
+                return r;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,15 +303,12 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return 0;
+                    return GetAt(row, col);
                 }
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 set
                 {
-
-
-
-
+                    SetAt(row, col, value);
                 }
             }
 
@@ -309,18 +316,18 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public double GetAt(int row, int col)
             {
-
-                return 0;
-
-
-
+                // Yalnız üst üçgen tutulur: alt üçgen simetriğinden okunur.
+                if (row > col)
+                    (row, col) = (col, row);
+                return _rows[row].TryGetValue(col, out double v) ? v : 0;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void SetAt(int row, int col, double value)
             {
-
-
+                if (row > col)
+                    (row, col) = (col, row);
+                SetAtWithoutCheckUpperMatrix(row, col, value);
             }
 
 
@@ -333,10 +340,10 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void SetAtWithoutCheckUpperMatrix(int row, int col, double value)
             {
-
-
-
-
+                if (value == 0)
+                    _rows[row].Remove(col);
+                else
+                    _rows[row][col] = value;
             }
 
 
@@ -478,10 +485,7 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal double[] GetDiagonal()
             {
-
-                return null;
-
-
+                return Enumerable.Range(0, SerbAll).Select(i => GetAt(i, i)).ToArray();
             }
 
 
@@ -527,20 +531,13 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool SolveVector(Vector load, out Vector result, FEModel model = null)
             {
-                result = null;
-
-
-                return true;
+                return new IntelMathLibrary(this, false, model).SolveEq(load, true, out result);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool SolveArray(double[] load, out double[] result, FEModel model = null)
             {
-                result = null;
-
-
-                return true;
-
+                return new IntelMathLibrary(this, false, model).SolveEq(load, true, out result) == 0;
             }
 
 
@@ -574,10 +571,7 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool SolveArrays(List<double[]> loads, out List<double[]> results, FEModel model = null)
             {
-                results = null;
-
-                return true;
-
+                return new IntelMathLibrary(this, false, model).SolveEq(loads, true, out results) == 0;
             }
 
             /// <summary>

@@ -11,6 +11,18 @@ namespace SonluEleman
         /// <summary>Aynı modelde özdeğer çözümlerinin aynı anda yürümemesi için kilit.</summary>
         internal readonly object EigLocker = new object();
 
+        /// <summary>Modelin düğümleri.</summary>
+        public List<Joint> Joints = new List<Joint>();
+
+        /// <summary>Modelin malzemeleri.</summary>
+        public List<Material> Materials = new List<Material>();
+
+        /// <summary>Yük durumları.</summary>
+        public List<LoadCase> LoadCases = new List<LoadCase>();
+
+        /// <summary>Çözülecek analizler, eklendikleri sırayla.</summary>
+        public List<AnalCase> AnalCases = new List<AnalCase>();
+
         /// <summary>Modelin çubukları.</summary>
         public List<IFrame> Frames = new List<IFrame>();
 

@@ -107,11 +107,13 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0.0;
+                return minimumdistancebetweenjoints;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                minimumdistancebetweenjoints = value;
+                mindistsqr = value * value;
             }
         }
 
@@ -150,21 +152,28 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FEModel()
         {
+            ModelName = DefNameModel++;
+            Results = new ReadRes(this);
+            Edit = new EditModel(this);
+            CurModel = this;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FEModel(bool SaveResultsDisabled)
+        public FEModel(bool SaveResultsDisabled) : this()
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FEModel(object GraphicProperties)
+        public FEModel(object GraphicProperties) : this()
         {
+            this.GraphicProperties = GraphicProperties;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi)
+        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi) : this()
         {
+            TopSuper = EnUstYapi;
+            Options = BirUstYapi.Options;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,19 +189,36 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RunAnal(bool LoadCaseResultsAfterAnalysis)
         {
-            return true;
+            // Tanımlı analizler sırayla çözülür; hata Results.RunExcept'e yazılır.
+            Results = new ReadRes(this);
+            Running = true;
+            try
+            {
+                Solver2 = new FESolver2(this, AutoFile: false, LoadCaseResultsAfterAnalysis ? FESolver2.SolveOpt.None : FESolver2.SolveOpt.DoNotSaveS2k);
+            }
+            catch (Exception ex)
+            {
+                Results.RunExcept = ex;
+            }
+            finally
+            {
+                Running = false;
+            }
+            return Results.Basarili;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RunAnal()
         {
-            return true;
+            return RunAnal(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FESolver2 RunAnal2(Stream stream, FESolver2.SolveOpt opt = FESolver2.SolveOpt.None)
         {
-            return null;
+            Results = new ReadRes(this);
+            Solver2 = new FESolver2(this, stream, opt);
+            return Solver2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -268,31 +294,31 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string cl(string tr, string en)
         {
-            return null;
+            return GnlSet.Quavivel == eQuavivel.TR ? tr : en;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string cl(string tr, string en, object v)
         {
-            return null;
+            return string.Format(cl(tr, en), v);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string cl(string tr, string en, object v, object v0)
         {
-            return null;
+            return string.Format(cl(tr, en), v, v0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Frame[] FrameLin()
         {
-            return null;
+            return Frames.OfType<Frame>().Where(x => x is not SonluEleman.FrameNonlin).ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameNonlin[] FrameNonlin()
         {
-            return null;
+            return Frames.OfType<FrameNonlin>().ToArray();
         }
 
         internal string WorkDir
@@ -351,7 +377,13 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Joint AddJoint(Vec3 Loc, bool CheckPrev)
         {
-            return null;
+            // CheckPrev ile aynı yerdeki düğüm yeniden kullanılır.
+            Joint j = CheckPrev ? FindJoint(Loc) : null;
+            if (j != null)
+                return j;
+            j = new Joint(Loc) { Name = (DefNameJoint++).ToString() };
+            Joints.Add(j);
+            return j;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -365,7 +397,7 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Joint FindJoint(string Name)
         {
-            return null;
+            return Joints.Find(x => x.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -385,7 +417,8 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Joint FindJoint(double X, double Y, double Z, double tol)
         {
-            return null;
+            double tolsqr = Math.Max(tol * tol, 1e-18);
+            return Joints.Find(j => (j.X - X) * (j.X - X) + (j.Y - Y) * (j.Y - Y) + (j.Z - Z) * (j.Z - Z) <= tolsqr);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -466,7 +499,9 @@ namespace SonluEleman
             {
                 throw new Exception(cl("Noktalar aynı lütfen geometrinin hatalı girilmemiş olduğundan emin olunuz. X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z, "Joints are Same with  X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z));
             }
-            return null;
+            var frame = new Frame((DefNameFrame++).ToString(), J1, J2, Section);
+            Frames.Add(frame);
+            return frame;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -520,7 +555,7 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IFrame FindFrame(string Name)
         {
-            return null;
+            return Frames.Find(x => x.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -625,7 +660,9 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MaterialCON AddMaterial(string Name, double E, double v)
         {
-            return null;
+            var mat = new MaterialCON(Name, E, v) { Model = this };
+            Materials.Add(mat);
+            return mat;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -643,7 +680,7 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Material FindMat(string Name)
         {
-            return null;
+            return Materials.Find(x => x.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -741,13 +778,16 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AnalCase FindAnalCase(string Name)
         {
-            return null;
+            return AnalCases.Find(x => x.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LoadCase FindLoadCase(string Name, bool AddNew = false)
         {
-            return null;
+            LoadCase lc = LoadCases.Find(x => x.Name == Name);
+            if (lc == null && AddNew)
+                LoadCases.Add(lc = new LoadCase(Name));
+            return lc;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -759,7 +799,7 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return FileName ?? "FEModel" + ModelName;
         }
     }
 }

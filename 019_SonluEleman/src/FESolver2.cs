@@ -48,7 +48,7 @@ namespace SonluEleman
     }
     public class LCaseRes : IFilePosition, INamed
     {
-      public virtual double[] DispMatState { get { return null; } }
+      public virtual double[] DispMatState { get { return DispMat; } }
       public SolveX StepOf;
       public double[] DispMat;
 
@@ -94,27 +94,54 @@ namespace SonluEleman
       public override void UnloadResults()
       {
       }
+      /// <summary>Düğümün global eksenlerdeki 6 yer değiştirmesi (UX..RZ); tutulu serbestlikler sıfırdır.</summary>
       public double[] JntDisp(Joint jnt)
       {
-        return null;
+        var d = new double[6];
+        var disp = DispMatState;
+        if (jnt.SerbNo != null && disp != null)
+          for (int i = 0; i < 6; i++)
+            if (jnt.SerbNo[i] >= 0)
+              d[i] = disp[jnt.SerbNo[i]];
+        return d;
       }
+      /// <summary>
+      /// Düğümün tutulu serbestliklerindeki mesnet tepkileri: bağlı çubukların uç kuvvetleri
+      /// toplamından düğüm yükleri çıkarılır; serbest doğrultularda sıfırdır.
+      /// </summary>
       public double[] JntReact(Joint jnt)
       {
-        return null;
+        var r = new double[6];
+        foreach (var frm in StepOf.Model.Frames.OfType<Frame>())
+        {
+          int uc = frm.J1 == jnt ? 0 : frm.J2 == jnt ? 1 : -1;
+          if (uc < 0)
+            continue;
+          var fg = SolveX.Transpose12(frm.DonMat, StepOf.EndForces(frm, this));
+          for (int i = 0; i < 6; i++)
+            r[i] += fg[6 * uc + i];
+        }
+        foreach (var ld in jnt.Loads)
+          if (ld.LCase == LCase)
+            r[Joint.Rest2No(ld.Dir)] -= ld.Value;
+        for (int i = 0; i < 6; i++)
+          if (jnt.SerbNo == null || jnt.SerbNo[i] >= 0)
+            r[i] = 0;
+        return r;
       }
 
       public override string ToString()
       {
-        return null;
+        return Name;
       }
-      public string Name { get { return null; } set { } }
+      public string Name { get { return LCase?.Name; } set { } }
     }
     public class AnalysisChain
     {
       List<INamed> FinishedCase;
       public List<Command> Chain()
       {
-        return null;
+        return FinishedChain;
       }
       List<Command> FinishedChain;
       bool LoadPreResultDisabled;
@@ -124,13 +151,39 @@ namespace SonluEleman
 
         FinishedCase = new List<INamed>();
         FinishedChain = new List<Command>();
+        // Doğrusal analizi olmayan yük durumları kendi başlarına çözülür.
+        var linear = f.AnalCases.OfType<AnalLinear>().ToList();
+        var free = f.LoadCases.Where(lc => !linear.Any(a => a.LCases.ContainsKey(lc))).ToArray();
+        if (free.Length > 0)
+          AddCommand(FinishedChain, new Command(free));
+        Command modal = null;
+        foreach (var acase in f.AnalCases)
+          switch (acase)
+          {
+            case AnalLinear alin:
+              AddCommand(FinishedChain, new Command(typeof(SolveLinear), alin, alin.LCases.Keys.ToArray()));
+              break;
+            case AnalDinamik adin:
+              AddCommand(FinishedChain, modal = new Command(adin));
+              break;
+            case AnalDeprem adep:
+              // Spektrum analizi modlara dayanır: modal analiz yoksa kendi modal analizi eklenir.
+              if (modal == null)
+                AddCommand(FinishedChain, modal = new Command(new AnalDinamik(adep.Name + " Modal", f)));
+              AddCommand(FinishedChain, new Command(adep) { PreSolve = modal });
+              break;
+          }
       }
       private void AddCommand(List<Command> chain, Command command)
       {
+        if (FinishedCase.Contains(command.AnalDefined as INamed ?? command))
+          return;
+        FinishedCase.Add(command.AnalDefined as INamed ?? command);
+        chain.Add(command);
       }
       public override string ToString()
       {
-        return null;
+        return string.Join(" > ", FinishedChain);
       }
       public class Command : INamed
       {
@@ -180,10 +233,10 @@ namespace SonluEleman
         public AnalCase AnalDefined;
         public override string ToString()
         {
-          return null;
+          return Name;
         }
 
-        public string Name { get { return null; } set { } }
+        public string Name { get { return AnalDefined?.Name ?? string.Join(", ", LCases.Select(x => x.Name)); } set { } }
       }
 
       public class StructureState
@@ -210,30 +263,121 @@ namespace SonluEleman
     internal FESolver2(FEModel f, bool AutoFile = false, FESolver2.SolveOpt opt = FESolver2.SolveOpt.None)
     {
       this.f = f;
+      SolveModel(f, null, opt);
     }
 
     internal FESolver2(FEModel f, System.IO.Stream stream, FESolver2.SolveOpt opt = FESolver2.SolveOpt.None)
     {
       this.f = f;
+      SolveModel(f, stream, opt);
     }
 
     public static string ResultFileName(FEModel f)
     {
-      return null;
+      return Path.ChangeExtension(f.FileName ?? Path.Combine(Path.GetTempPath(), f.ToString()), ".fers");
     }
+    /// <summary>Çözüm zinciri: her analiz bir komut, çözümü Command.Solved'da.</summary>
+    AnalysisChain chain;
     private void SolveModel(FEModel model, System.IO.Stream stream, FESolver2.SolveOpt opt = FESolver2.SolveOpt.None)
     {
+      Stream = stream;
+      FEModel.CurModel = model;
+      NumberFreedoms(model);
+      chain = BuildChain();
+      if (opt.HasFlag(SolveOpt.DoNotSolve))
+        return;
+      foreach (var cmd in chain.Chain())
+      {
+        var pre = cmd.PreSolve?.Solved;
+        var state = new AnalysisChain.StructureState(model);
+        switch (cmd.AnalDefined)
+        {
+          case AnalDinamik adin:
+            var dyn = new SolveDynamic(model, pre, state, adin);
+            cmd.Solved = dyn;
+            dyn.Solve(this);
+            break;
+          case AnalDeprem adep:
+            var rs = new SolveResponseSpect(model, pre, state, adep);
+            cmd.Solved = rs;
+            rs.Solve(this);
+            break;
+          default:
+            var lin = new SolveLinear(model, pre, state) { LoadCases = cmd.LCases, ALin = cmd.AnalDefined as AnalLinear };
+            cmd.Solved = lin;
+            lin.Solve(this);
+            break;
+        }
+      }
+      if (stream != null)
+        GenerateStream();
+    }
+    /// <summary>
+    /// Serbestlik numaraları: çubuğa bağlı her düğümün tutulmayan doğrultuları sırayla
+    /// SerbNo'yu, tutulanlar RestSerbNo'yu alır; bağlı olmayan düğümler analize girmez.
+    /// </summary>
+    private static void NumberFreedoms(FEModel model)
+    {
+      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()));
+      int serb = 0, rest = 0;
+      foreach (var j in model.Joints)
+      {
+        j.SerbNo = Enumerable.Repeat(-1, 6).ToArray();
+        j.RestSerbNo = Enumerable.Repeat(-1, 6).ToArray();
+        if (!bagli.Contains(j))
+          continue;
+        for (int i = 0; i < 6; i++)
+          if (((int)j.Rest & (1 << i)) != 0)
+            j.RestSerbNo[i] = rest++;
+          else
+            j.SerbNo[i] = serb++;
+      }
+      int frmNo = 0;
+      foreach (var frm in model.Frames)
+        frm.PreAnal(frmNo, frmNo++);
+      model.Results.SetFreedomCounts(serb, serb, serb, 0, 0, model);
+      model.Results.RestSerbSa = rest;
     }
     private FESolver2.AnalysisChain BuildChain()
     {
-      return null;
+      return new AnalysisChain(f, false);
     }
+    /// <summary>Her biri bir öncekinin sonucundan devam eden komut dizileri.</summary>
     public List<AnalysisChain.Command>[] ContinuedCommands()
     {
-      return null;
+      var lists = new List<List<AnalysisChain.Command>>();
+      foreach (var cmd in chain.Chain())
+      {
+        var list = lists.Find(l => l.Contains(cmd.PreSolve));
+        if (list == null)
+          lists.Add(list = new List<AnalysisChain.Command>());
+        list.Add(cmd);
+      }
+      return lists.ToArray();
     }
+    /// <summary>Yük durumunun (ya da analizin ilk yük durumunun) çözüm sonucu; yoksa null.</summary>
+    public LCaseRes FindResult(LoadCase lcase)
+    {
+      return chain.Chain().Select(c => c.Solved?.FindResult(lcase)).FirstOrDefault(r => r != null);
+    }
+    /// <summary>Analizin çözümü; çözülmemişse null.</summary>
+    public SolveX FindSolve(AnalCase acase)
+    {
+      return chain.Chain().Find(c => c.AnalDefined == acase)?.Solved;
+    }
+    /// <summary>Her sonucun yer değiştirmelerini akışa yazar (LoadFromStream'in okuduğu biçim).</summary>
     public void GenerateStream()
     {
+      var bw = new BinaryWriter(Stream);
+      foreach (var res in chain.Chain().Where(c => c.Solved != null).SelectMany(c => c.Solved.Results))
+      {
+        res.FilePosition = Stream.Position;
+        bw.Write(res.DispMat.Length);
+        foreach (var d in res.DispMat)
+          bw.Write(d);
+        bw.Write("-1.".ToCharArray());
+      }
+      bw.Flush();
     }
 
     private void UnloadAll()
@@ -244,23 +388,23 @@ namespace SonluEleman
     }
     internal AnalizFonkPub.UpperSparseMatrix LinearStiffness(double factor = 0d)
     {
-      return null;
+      return GlobalStiffLinearPart ??= new SolveLinear(f, null, null).BuildStiffness(this, null);
     }
     internal static string Localize(string tr, string en)
     {
-      return null;
+      return FEModel.cl(tr, en);
     }
     internal static string Localize(string tr, string en, object arg0)
     {
-      return null;
+      return FEModel.cl(tr, en, arg0);
     }
     internal static string Localize(string tr, string en, object arg0, object arg1)
     {
-      return null;
+      return FEModel.cl(tr, en, arg0, arg1);
     }
     internal static string Localize(string tr, string en, object arg0, object arg1, object arg2)
     {
-      return null;
+      return string.Format(FEModel.cl(tr, en), arg0, arg1, arg2);
     }
 
     public abstract partial class SolveStepped : SolveX
@@ -502,6 +646,9 @@ namespace SonluEleman
       public virtual string Name { get { return null; } set { } }
       protected SolveX(FEModel f, SolveX PreSolve, AnalysisChain.StructureState laststate)
       {
+        Model = f;
+        this.PreSolve = PreSolve;
+        LastState = laststate;
       }
       protected Genel.Arayuz.MultiIPlan PlanOlus(int FrmSa)
       {
@@ -518,23 +665,220 @@ namespace SonluEleman
       internal void ResetState()
       {
       }
+      /// <summary>
+      /// Yerel eksenlerdeki eleman matrislerini (KUst toplamı) DonMat ile global eksene çevirip
+      /// düğümlerin serbestlik numaralarına göre sistem matrisinin üst üçgenine ekler.
+      /// </summary>
       protected static void UstElmMat2SisMat(AnalizFonkPub.UpperSparseMatrix rij, Joint[] Jnts, double[,] DonMat, params double[][,] KUst)
       {
+        int n = 6 * Jnts.Length;
+        var kl = new double[n, n];
+        foreach (var k in KUst)
+          for (int i = 0; i < n; i++)
+            for (int j = 0; j < n; j++)
+              kl[i, j] += k[i, j];
+        var t = Donusum(DonMat, Jnts.Length);
+        var kg = new double[n, n];
+        for (int i = 0; i < n; i++)
+          for (int j = 0; j < n; j++)
+            for (int a = 0; a < n; a++)
+              if (t[a, i] != 0)
+                for (int b = 0; b < n; b++)
+                  kg[i, j] += t[a, i] * kl[a, b] * t[b, j];
+        for (int i = 0; i < n; i++)
+        {
+          int si = Jnts[i / 6].SerbNo[i % 6];
+          if (si < 0)
+            continue;
+          for (int j = 0; j < n; j++)
+          {
+            int sj = Jnts[j / 6].SerbNo[j % 6];
+            if (sj >= si && kg[i, j] != 0)
+              rij[si, sj] += kg[i, j];
+          }
+        }
+      }
+      /// <summary>Her düğüm için DonMat'ı (3x3) yer değiştirme ve dönmeye iki kez dizen dönüşüm matrisi.</summary>
+      internal static double[,] Donusum(double[,] DonMat, int JntSa)
+      {
+        var t = new double[6 * JntSa, 6 * JntSa];
+        for (int b = 0; b < 2 * JntSa; b++)
+          for (int i = 0; i < 3; i++)
+            for (int j = 0; j < 3; j++)
+              t[3 * b + i, 3 * b + j] = DonMat[i, j];
+        return t;
+      }
+      static double[] Carp(double[,] a, double[] v)
+      {
+        var r = new double[v.Length];
+        for (int i = 0; i < v.Length; i++)
+          for (int j = 0; j < v.Length; j++)
+            r[i] += a[i, j] * v[j];
+        return r;
+      }
+      /// <summary>Yerel eksenlerdeki 12'li vektörü global eksenlere çevirir (Tᵀ v).</summary>
+      internal static double[] Transpose12(double[,] DonMat, double[] v)
+      {
+        var g = new double[12];
+        for (int b = 0; b < 4; b++)
+          for (int i = 0; i < 3; i++)
+            for (int j = 0; j < 3; j++)
+              g[3 * b + i] += DonMat[j, i] * v[3 * b + j];
+        return g;
+      }
+      /// <summary>
+      /// Çubuğun yerel rijitlik matrisi (u1 v1 w1 θ1 θ2 θ3, uç 2 aynı sırayla): eksenel EA,
+      /// burulma GI1, 1-2 düzleminde EI3, 1-3 düzleminde EI2; uç mafsalları (MafI, MafJ) yoğuşturulur.
+      /// </summary>
+      internal static double[,] LocalStiffness(Frame frm)
+      {
+        double L = frm.L, E = frm.Section.Material.E, G = frm.Section.Material.G;
+        var k = new double[12, 12];
+        void Ekle(int a, int b, double v) { k[a, b] += v; if (a != b) k[b, a] += v; }
+        double ea = E * frm.Section.Area() / L, gj = G * frm.Section.I1() / L;
+        Ekle(0, 0, ea); Ekle(6, 6, ea); Ekle(0, 6, -ea);
+        Ekle(3, 3, gj); Ekle(9, 9, gj); Ekle(3, 9, -gj);
+        // v-θ3 düzlemi (I3) ve w-θ2 düzlemi (I2, dönme işareti ters).
+        foreach (var (v1, t1, v2, t2, ei, sg) in new[] { (1, 5, 7, 11, E * frm.Section.I3(), 1.0), (2, 4, 8, 10, E * frm.Section.I2(), -1.0) })
+        {
+          double a = 12 * ei / (L * L * L), b = sg * 6 * ei / (L * L), c = 4 * ei / L, d = 2 * ei / L;
+          Ekle(v1, v1, a); Ekle(v2, v2, a); Ekle(v1, v2, -a);
+          Ekle(v1, t1, b); Ekle(v1, t2, b); Ekle(v2, t1, -b); Ekle(v2, t2, -b);
+          Ekle(t1, t1, c); Ekle(t2, t2, c); Ekle(t1, t2, d);
+        }
+        return k;
+      }
+      /// <summary>Uç mafsalının yerel serbestlik sırası; mafsal yoksa -1.</summary>
+      static int MafNo(Frame.CubYon maf) => maf >= Frame.CubYon.F11_N ? maf - Frame.CubYon.F11_N : -1;
+      /// <summary>Mafsallı serbestlikleri rijitlik matrisinden ve eşdeğer yük vektöründen yoğuşturur.</summary>
+      internal static void Yogustur(Frame frm, double[,] k, double[] p)
+      {
+        foreach (var r in new[] { MafNo(frm.MafI), MafNo(frm.MafJ) is int j && j >= 0 ? j + 6 : -1 })
+        {
+          if (r < 0 || k[r, r] == 0)
+            continue;
+          double krr = k[r, r];
+          var kr = Enumerable.Range(0, 12).Select(i => k[i, r]).ToArray();
+          for (int i = 0; i < 12; i++)
+          {
+            for (int c = 0; c < 12; c++)
+              k[i, c] -= kr[i] * kr[c] / krr;
+            if (p != null)
+              p[i] -= kr[i] * p[r] / krr;
+          }
+          if (p != null)
+            p[r] = 0;
+        }
+      }
+      /// <summary>
+      /// Çubuk yüklerinin yerel eşdeğer düğüm yükleri: yayılı yük (P1'den P2'ye doğrusal) Hermite
+      /// şekil fonksiyonlarıyla Gauss integrasyonundan, tekil yük (RelYer1 = RelYer2) şekil
+      /// fonksiyonlarının o noktadaki değerinden.
+      /// </summary>
+      internal static double[] LocalLoads(Frame frm, LoadCase lcase)
+      {
+        var p = new double[12];
+        double L = frm.L;
+        double[] gx = { -Math.Sqrt(0.6), 0, Math.Sqrt(0.6) }, gw = { 5 / 9d, 8 / 9d, 5 / 9d };
+        foreach (var ld in frm.Loads.Where(x => x.LCase == lcase))
+        {
+          // Yükün yerel bileşenleri: kuvvet (0-2) ya da moment (3-5).
+          var q = new double[6];
+          int d = (int)ld.Dir;
+          if (d <= 2)
+            q[d] = 1;
+          else if (d <= 5)
+            for (int i = 0; i < 3; i++)
+              q[i] = frm.DonMat[i, d - 3];
+          else
+            q[d - 3] = 1;
+          bool tekil = ld.RelYer1 == ld.RelYer2;
+          int nok = tekil ? 1 : 3;
+          for (int g = 0; g < nok; g++)
+          {
+            double r = tekil ? 0 : gx[g];
+            double xi = tekil ? ld.RelYer1 : (ld.RelYer1 + ld.RelYer2) / 2 + r * (ld.RelYer2 - ld.RelYer1) / 2;
+            double w = tekil ? 1 : gw[g] * (ld.RelYer2 - ld.RelYer1) * L / 2;
+            double deg = tekil ? ld.P1 : ld.P1 + (ld.P2 - ld.P1) * (xi - ld.RelYer1) / (ld.RelYer2 - ld.RelYer1);
+            double[] lin = { 1 - xi, xi };
+            double[] h = { 1 - 3 * xi * xi + 2 * xi * xi * xi, L * (xi - 2 * xi * xi + xi * xi * xi), 3 * xi * xi - 2 * xi * xi * xi, L * (xi * xi * xi - xi * xi) };
+            double[] dh = { (-6 * xi + 6 * xi * xi) / L, 1 - 4 * xi + 3 * xi * xi, (6 * xi - 6 * xi * xi) / L, 3 * xi * xi - 2 * xi };
+            double f = deg * w;
+            for (int e = 0; e < 2; e++)
+            {
+              p[6 * e] += f * q[0] * lin[e];
+              p[6 * e + 3] += f * q[3] * lin[e];
+            }
+            // v (2. eksen) ve θ3; w (3. eksen) ve θ2 = -dw/dx. Yayılı moment m3 = dv/dx işi, m2 = -dw/dx işi.
+            int[] vd = { 1, 5, 7, 11 }, wd = { 2, 4, 8, 10 };
+            double[] ws = { 1, -1, 1, -1 };
+            for (int i = 0; i < 4; i++)
+            {
+              p[vd[i]] += f * (q[1] * h[i] + q[5] * dh[i]);
+              p[wd[i]] += f * ws[i] * (q[2] * h[i] - q[4] * dh[i]);
+            }
+          }
+        }
+        return p;
+      }
+      /// <summary>Çubuğun yerel uç kuvvetleri: k·T·u eksi eşdeğer düğüm yükleri.</summary>
+      internal double[] EndForces(Frame frm, LCaseRes res)
+      {
+        var k = LocalStiffness(frm);
+        var p = LocalLoads(frm, res.LCase);
+        Yogustur(frm, k, p);
+        var ug = res.JntDisp(frm.J1).Concat(res.JntDisp(frm.J2)).ToArray();
+        var ul = Carp(Donusum(frm.DonMat, 2), ug);
+        var f = Carp(k, ul);
+        for (int i = 0; i < 12; i++)
+          f[i] -= p[i];
+        return f;
       }
       internal AnalizFonkPub.UpperSparseMatrix BuildStiffness(FESolver2 solver, Dictionary<FrameNonlin, FrameNonlin.RigidityCond> lastStiff)
       {
-        return null;
+        var rij = new AnalizFonkPub.UpperSparseMatrix(Model.Results.SerbSaSparse);
+        foreach (var frm in Model.Frames.OfType<Frame>())
+        {
+          var k = LocalStiffness(frm);
+          Yogustur(frm, k, null);
+          UstElmMat2SisMat(rij, frm.AllJoints(), frm.DonMat, k);
+        }
+        return rij;
       }
       internal List<double[]> BuildLoads(FESolver2 solver, Dictionary<FrameNonlin, FrameNonlin.RigidityCond> lastStiff, IList<LCaseRes> loadMatrix)
       {
-        return null;
+        var loads = new List<double[]>();
+        foreach (var res in loadMatrix)
+        {
+          var yuk = new double[Model.Results.SerbSaSparse];
+          foreach (var j in Model.Joints)
+            foreach (var ld in j.Loads.Where(x => x.LCase == res.LCase))
+              if (j.SerbNo[Joint.Rest2No(ld.Dir)] >= 0)
+                yuk[j.SerbNo[Joint.Rest2No(ld.Dir)]] += ld.Value;
+          foreach (var frm in Model.Frames.OfType<Frame>())
+          {
+            var p = LocalLoads(frm, res.LCase);
+            Yogustur(frm, LocalStiffness(frm), p);
+            var pg = Transpose12(frm.DonMat, p);
+            AddJointPair(frm.J1, frm.J2, pg.Take(6).ToArray(), pg.Skip(6).ToArray(), yuk);
+          }
+          loads.Add(yuk);
+        }
+        return loads;
       }
       private void AddJointPair(Joint first, Joint second, double[] firstValues, double[] secondValues, double[] target)
       {
+        for (int i = 0; i < 6; i++)
+        {
+          if (first.SerbNo[i] >= 0)
+            target[first.SerbNo[i]] += firstValues[i];
+          if (second.SerbNo[i] >= 0)
+            target[second.SerbNo[i]] += secondValues[i];
+        }
       }
       internal LCaseRes FindResult(LoadCase lcase)
       {
-        return null;
+        return Results?.Find(x => x.LCase == lcase);
       }
       static SolveX()
       {
@@ -544,20 +888,39 @@ namespace SonluEleman
     public partial class SolveLinear : SolveX
     {
       internal List<LCaseRes> LCaseSolve;
-      LoadCase[] LoadCases;
+      internal LoadCase[] LoadCases;
+      /// <summary>Yük durumlarını çarpanlarıyla birleştiren doğrusal analiz; düz yük durumlarında null.</summary>
+      internal AnalLinear ALin;
       internal AnalizFonkPub.UpperSparseMatrix KiLinear;
-      public override List<LCaseRes> Results { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      public override string Name { get { return null; } }
-      private void Solve(FESolver2 solver)
+      public override List<LCaseRes> Results { get { return LCaseSolve; } }
+      public override AnalCase Analysed { get { return ALin; } }
+      public override string Name { get { return ALin?.Name ?? string.Join(", ", LoadCases.Select(x => x.Name)); } }
+      internal void Solve(FESolver2 solver)
       {
+        KiLinear = solver.GlobalStiffLinearPart ??= BuildStiffness(solver, null);
+        SolveCases(solver);
       }
       public override string ToString()
       {
-        return null;
+        return Name;
       }
       private void SolveCases(FESolver2 solver)
       {
+        LCaseSolve = LoadCases.Select(lc => new LCaseRes(lc, this)).ToList();
+        var loads = BuildLoads(solver, null, LCaseSolve);
+        if (!KiLinear.SolveArrays(loads, out var disp, Model))
+          throw new HataMsg(FEModel.cl("Sistem kararsız: rijitlik matrisi çözülemedi.", "Unstable structure: the stiffness matrix could not be solved."));
+        for (int i = 0; i < LCaseSolve.Count; i++)
+          LCaseSolve[i].DispMat = disp[i];
+        // Doğrusal analizin sonucu, yük durumlarının çarpanlarıyla toplamıdır.
+        if (ALin != null)
+        {
+          var top = new LCaseRes(ALin.FirstLCase, this) { DispMat = new double[KiLinear.SerbAll] };
+          foreach (var res in LCaseSolve.ToList())
+            for (int i = 0; i < top.DispMat.Length; i++)
+              top.DispMat[i] += ALin.LCases[res.LCase] * res.DispMat[i];
+          LCaseSolve.Add(top);
+        }
       }
     }
     public partial class SolveResponseSpect : SolveX
@@ -566,19 +929,49 @@ namespace SonluEleman
       LCaseRes topl;
       double[] UcKuvAll;
       double[] FrcAll;
-      public override List<LCaseRes> Results { get { return null; } }
-      public override string Name { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      private void Solve(FESolver2 solver)
+      public override List<LCaseRes> Results { get { return topl == null ? null : new List<LCaseRes> { topl }; } }
+      public override string Name { get { return ADep.Name; } }
+      public override AnalCase Analysed { get { return ADep; } }
+      /// <summary>Modal analizin modları (önceki çözüm).</summary>
+      List<SolveDynamic.Mode> Modes => ((SolveDynamic)PreSolve).Found;
+      /// <summary>
+      /// Her modun spektrum yer değiştirmesi Γn·Sa(Tn)/ωn²·φn (Γn deprem doğrultusunda katılım
+      /// çarpanı) ve modların birleşimi (CQC ya da SRSS).
+      /// </summary>
+      internal void Solve(FESolver2 solver)
       {
+        ADep.DinAnal ??= ((SolveDynamic)PreSolve).Adin;
+        UcKuvAll = Modes.Select(m => ADep.SpektrumCarpani * ADep.Spect.Value(m.Period) / m.Eigen * m.rn[Joint.Rest2No(ADep.Yon)]).ToArray();
+        topl = new LCaseRes(ADep.FirstLCase, this) { DispMat = CombinedResponse(solver) };
       }
+      /// <summary>Modların yer değiştirmelerinin birleşimi.</summary>
       internal double[] CombinedResponse(FESolver2 solver)
       {
-        return null;
+        return Birlestir(Modes.Select((m, i) => m.DispMat.Select(x => x * UcKuvAll[i]).ToArray()).ToList());
       }
+      /// <summary>Çubuğun yerel uç kuvvetlerinin modlardan birleşimi.</summary>
       internal double[] FrameResponse(IFrame frame)
       {
-        return null;
+        return FrcAll = Birlestir(Modes.Select((m, i) => EndForces((Frame)frame, m).Select(x => x * UcKuvAll[i]).ToArray()).ToList());
+      }
+      /// <summary>
+      /// Mod katkılarının birleşimi: AnalDinamik.CQCComb ise %5 sönümle CQC, değilse SRSS.
+      /// </summary>
+      double[] Birlestir(List<double[]> katki)
+      {
+        const double z = 0.05;
+        var r = new double[katki[0].Length];
+        for (int i = 0; i < katki.Count; i++)
+          for (int j = 0; j < katki.Count; j++)
+          {
+            if (i != j && !ADep.DinAnal.CQCComb)
+              continue;
+            double b = Math.Sqrt(Modes[j].Eigen / Modes[i].Eigen);
+            double ro = 8 * z * z * (1 + b) * Math.Pow(b, 1.5) / ((1 - b * b) * (1 - b * b) + 4 * z * z * b * (1 + b) * (1 + b));
+            for (int k = 0; k < r.Length; k++)
+              r[k] += ro * katki[i][k] * katki[j][k];
+          }
+        return r.Select(Math.Sqrt).ToArray();
       }
       internal override void Explode(FESolver2 solver)
       {
@@ -598,29 +991,112 @@ namespace SonluEleman
       internal AnalDinamik Adin;
       internal double[] YapiKutle;
       internal AnalizFonkPub.UpperSparseMatrix SisRijMat;
-      public override string Name { get { return null; } set { } }
-      public override List<LCaseRes> Results { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      private void Solve(FESolver2 solver)
+      public override string Name { get { return Adin.Name; } set { } }
+      public override List<LCaseRes> Results { get { return Found?.Cast<LCaseRes>().ToList(); } }
+      public override AnalCase Analysed { get { return Adin; } }
+      internal void Solve(FESolver2 solver)
       {
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+        SisRijMat = solver.GlobalStiffLinearPart ??= BuildStiffness(solver, null);
+        YapiKutle = MassVector(Model);
+        SolveModes(SisRijMat, YapiKutle, Model, this);
+        SolveTime = watch.ElapsedMilliseconds;
+      }
+      /// <summary>
+      /// Serbestliklerin toplanmış kütlesi: düğüm kütleleri (Joint.Kutle) ve çubukların
+      /// kütlesinin yarısı her ucun ötelenme serbestliklerine.
+      /// </summary>
+      internal static double[] MassVector(FEModel model)
+      {
+        foreach (var j in model.Joints)
+          j.KutleHes = (double[])j.Kutle?.Clone() ?? new double[6];
+        byte uyeKutle = 1;
+        foreach (var frm in model.Frames)
+          frm.KutleAta(ref uyeKutle);
+        var m = new double[model.Results.SerbSaSparse];
+        foreach (var j in model.Joints)
+          for (int i = 0; i < 6; i++)
+            if (j.SerbNo[i] >= 0)
+              m[j.SerbNo[i]] += j.KutleHes[i];
+        return m;
       }
       internal static void SolveModes(AnalizFonkPub.UpperSparseMatrix stiffness, double[] mass, FEModel model, SolveDynamic dynamic)
       {
+        var adin = dynamic.Adin;
+        dynamic.Found = FindModes(stiffness, mass, model, dynamic, adin.MaxModeNum > 0 ? adin.MaxModeNum : int.MaxValue);
+        adin.PeriyotBil = dynamic.Found.ToArray();
+        adin.PeriyotSa = dynamic.Found.Count;
+        adin.KutleMat = mass;
+        adin.DinamikSerb = mass.Count(x => x > 0);
+        adin.TopKutSerb = TotalMass(mass, model);
+        adin.rnTop = dynamic.ModeMassTotal();
+        adin.Solved = true;
       }
+      /// <summary>X, Y ve Z doğrultularındaki toplam kütle.</summary>
+      static double[] TotalMass(double[] mass, FEModel model)
+      {
+        var top = new double[3];
+        foreach (var j in model.Joints)
+          for (int d = 0; d < 3; d++)
+            if (j.SerbNo[d] >= 0)
+              top[d] += mass[j.SerbNo[d]];
+        return top;
+      }
+      /// <summary>Bulunan modların X, Y, Z doğrultularındaki etkin kütle oranlarının toplamı.</summary>
       public double[] ModeMassTotal()
       {
-        return null;
+        var top = TotalMass(YapiKutle, Model);
+        return Enumerable.Range(0, 3).Select(d => top[d] > 0 ? Found.Sum(m => m.Fn[d]) / top[d] : 0).ToArray();
       }
       private static void Orthogonalize(Genel.MatrixOper.Vector mode, double[] mass, List<Genel.MatrixOper.Vector> found)
       {
       }
+      /// <summary>
+      /// K φ = ω² M φ: kütlesiz serbestlikler rijitlikten yoğuşturulur (Guyan), kalan problem
+      /// M^-1/2 K M^-1/2 simetrik özdeğer çözümüyle çözülür; modlar kütleye göre birimlenir.
+      /// </summary>
       internal static List<Mode> FindModes(AnalizFonkPub.UpperSparseMatrix stiffness, double[] mass, FEModel model, SolveX solve, int maxModes = int.MaxValue, int maxIterations = int.MaxValue)
       {
-        return null;
+        var M = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build;
+        int n = mass.Length;
+        int[] mi = Enumerable.Range(0, n).Where(i => mass[i] > 0).ToArray(), si = Enumerable.Range(0, n).Where(i => mass[i] <= 0).ToArray();
+        var k = M.Dense(n, n, (i, j) => stiffness[i, j]);
+        var kmm = M.Dense(mi.Length, mi.Length, (i, j) => k[mi[i], mi[j]]);
+        var ksm = M.Dense(si.Length, mi.Length, (i, j) => k[si[i], mi[j]]);
+        var kss = M.Dense(si.Length, si.Length, (i, j) => k[si[i], si[j]]);
+        MathNet.Numerics.LinearAlgebra.Matrix<double> donus = null;
+        if (si.Length > 0)
+        {
+          donus = -kss.Solve(ksm);
+          kmm += ksm.TransposeThisAndMultiply(donus);
+        }
+        var ters = mi.Select(i => 1 / Math.Sqrt(mass[i])).ToArray();
+        var a = M.Dense(mi.Length, mi.Length, (i, j) => kmm[i, j] * ters[i] * ters[j]);
+        var evd = a.Evd(MathNet.Numerics.LinearAlgebra.Symmetricity.Symmetric);
+        var modes = new List<Mode>();
+        var order = Enumerable.Range(0, mi.Length).OrderBy(i => evd.EigenValues[i].Real).Take(maxModes);
+        foreach (int c in order)
+        {
+          var phim = MathNet.Numerics.LinearAlgebra.Vector<double>.Build.Dense(mi.Length, i => evd.EigenVectors[i, c] * ters[i]);
+          var phi = new double[n];
+          for (int i = 0; i < mi.Length; i++)
+            phi[mi[i]] = phim[i];
+          if (donus != null)
+          {
+            var phis = donus * phim;
+            for (int i = 0; i < si.Length; i++)
+              phi[si[i]] = phis[i];
+          }
+          var mode = new Mode(new LoadCase(solve.Name + " " + (modes.Count + 1)), solve) { DispMat = phi };
+          mode.SetEigen(evd.EigenValues[c].Real);
+          mode.CalcParticipation(mass, null, model);
+          modes.Add(mode);
+        }
+        return modes;
       }
       public override string ToString()
       {
-        return null;
+        return Name;
       }
       public partial class Mode : LCaseRes
       {
@@ -631,17 +1107,32 @@ namespace SonluEleman
         public double[] rn;
         internal void SetEigen(double eigen)
         {
+          Eigen = eigen;
+          Frequency = Math.Sqrt(eigen) / (2 * Math.PI);
+          Period = 1 / Frequency;
         }
         public override string ToString()
         {
-          return null;
+          return LCase.Name + ": T = " + Period.ToStandardized() + " s";
         }
+        /// <summary>
+        /// Katılım çarpanları rn (X, Y, Z; kütleye göre birim modda φᵀ M r) ve etkin kütleler
+        /// Fn = rn². influence verilirse X yerine o etki vektörü kullanılır.
+        /// </summary>
         internal void CalcParticipation(double[] mass, double[] influence, FEModel model)
         {
+          rn = new double[3];
+          foreach (var j in model.Joints)
+            for (int d = 0; d < 3; d++)
+              if (j.SerbNo[d] >= 0)
+                rn[d] += DispMat[j.SerbNo[d]] * mass[j.SerbNo[d]];
+          if (influence != null)
+            rn[0] = DispMat.Select((x, i) => x * mass[i] * influence[i]).Sum();
+          Fn = rn.Select(x => x * x).ToArray();
         }
         internal Genel.MatrixOper.Vector ToVector()
         {
-          return null;
+          return new Genel.MatrixOper.Vector(DispMat);
         }
       }
       public partial class PerformMode : Mode

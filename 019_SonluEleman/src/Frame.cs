@@ -77,16 +77,17 @@ public class Frame : IFrame
 
     /// <summary>
     /// Yerel eksenleri (Dir1-3) ve onların global doğrultu kosinüslerini (satırlar 1, 2, 3) DonMat'a yazar. Düşey
-    /// çubukta 2. eksen global X, diğerlerinde 3. eksen düşey düzlemdedir; RotationInRad 2 ve 3
-    /// eksenlerini 1. eksen etrafında döndürür.
+    /// çubukta 2. eksen global X, diğerlerinde 2. eksen yukarı bakan düşey düzlemdedir (kirişin
+    /// V2 ve M3'ü düşey yükten); 3. eksen 1 x 2'dir. RotationInRad 2 ve 3 eksenlerini 1. eksen
+    /// etrafında döndürür.
     /// </summary>
     public void CalcTrans()
     {
         CalcVecs();
         var e1 = (J2 - J1) / L;
         var dusey = Math.Abs(e1.Z) > 1 - 1e-9;
-        var e2 = dusey ? Vec3.VecX : Vec3.Cross(Vec3.VecZ, e1).NormalisedVal();
-        var e3 = Vec3.Cross(e1, e2);
+        var e3 = dusey ? Vec3.Cross(e1, Vec3.VecX) : Vec3.Cross(e1, Vec3.VecZ).NormalisedVal();
+        var e2 = Vec3.Cross(e3, e1);
         double c = Math.Cos(RotationInRad), s = Math.Sin(RotationInRad);
         var r2 = e2 * c + e3 * s;
         var r3 = e3 * c - e2 * s;
@@ -122,9 +123,14 @@ public class Frame : IFrame
 
     public Joint[] AllJoints() => new[] { J1, J2 };
 
-    /// <summary>Çubuğun kütlesi analiz sırasında düğümlere dağıtılır; burada bir şey yapılmaz.</summary>
+    /// <summary>Çubuğun kütlesi (BirimKutle·A·L) yarı yarıya uç düğümlerin ötelenmelerine eklenir.</summary>
     public void KutleAta(ref byte UseMembMass)
     {
+        if (UseMembMass == 0 || Section?.Material == null)
+            return;
+        double m = Section.Material.BirimKutle * Section.Area() * (J2 - J1).Length / 2;
+        J1.AddCalcMass(new[] { m, m, m });
+        J2.AddCalcMass(new[] { m, m, m });
     }
 
     public virtual void Reset(FEModel fem)

@@ -326,8 +326,8 @@ namespace SonluEleman
 
         public double G
         {
-            get => 0;
-            set { }
+            get => CalcG(E, v);
+            set => v = CalcV(E, value);
         }
 
         #endregion 3. başlık: Özellikler
@@ -336,13 +336,13 @@ namespace SonluEleman
         // G modül
         public static double CalcG(double E,double v)
         {
-            return 0;
+            return E/(2*(1+v));
         }
 
         // Poisson oranı hesapla
         public static double CalcV(double E,double G)
         {
-            return 0;
+            return E/(2*G)-1;
         }
 
         // Düzlem gerilme elastiklik matrisi

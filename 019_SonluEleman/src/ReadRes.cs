@@ -48,7 +48,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return true;
+                    return RunExcept == null;
                 }
             }
 
@@ -62,6 +62,12 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void SetFreedomCounts(int allCount, int sparseCount, int squareCount, int firstMassFreedom, int subSystemCount, FEModel model)
             {
+                SerbSaAll = allCount;
+                SerbSaSparse = sparseCount;
+                SerbSaKare = squareCount;
+                IlkKutSerb = firstMassFreedom;
+                SerbSaSubSys = subSystemCount;
+                MyMod = model;
             }
 
             [Serializable]

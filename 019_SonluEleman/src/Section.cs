@@ -19,14 +19,10 @@ namespace SonluEleman
         #endregion 2. başlık: Alanlar
         #region 3. başlık: Özellikler
 
-        /// <summary>
-        /// The property has no backing store here, so the name given to the constructor of a
-        /// derived section is not kept by this class.
-        /// </summary>
         public string Name
         {
-            get => null;
-            set { }
+            get => et;
+            set => et = value;
         }
 
         #endregion 3. başlık: Özellikler

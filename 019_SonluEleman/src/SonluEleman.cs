@@ -152,13 +152,17 @@ public partial class Joint : IReset, IOptimJoint, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal Load(double Value, LoadCase LCase, Restraint Dir)
 		{
+			this.Value = Value;
+			this.LCase = LCase;
+			this.Dir = Dir;
+			User = 1;
 		}
 
 		//Düðüm noktasýna uygulanan yüküm adý + Deðeri.Mesela Kiþi Yükü = 75
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string ToString()
 		{
-			return null;
+			return LCase + " = " + Value;
 		}
 	}
 	[Serializable]
@@ -281,11 +285,12 @@ public partial class Joint : IReset, IOptimJoint, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return name;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			name = value;
 		}
 	}
 
@@ -294,11 +299,12 @@ public partial class Joint : IReset, IOptimJoint, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return connectedJoints ??= new List<IOptimJoint>();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			connectedJoints = value;
 		}
 	}
 
@@ -307,11 +313,12 @@ public partial class Joint : IReset, IOptimJoint, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return 0;
+			return analNo;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			analNo = value;
 		}
 	}
 
@@ -319,21 +326,25 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static Vec3 Rest2Vec(Restraint r)
 	{
-		return default(Vec3);
+		int no = Rest2No(r) % 3;
+		return no == 0 ? Vec3.VecX : no == 1 ? Vec3.VecY : Vec3.VecZ;
 	}
 
-	//Enum ise no
+	//Enum ise no: UX=0 ... RZ=5
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static int Rest2No(Restraint restraint)
 	{
-		return 0;
+		for (int i = 0; i < 6; i++)
+			if ((int)restraint == 1 << i)
+				return i;
+		return -1;
 	}
 
 	//Bana no ver
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static Restraint Rest2No(int no)
 	{
-		return default(Restraint);
+		return (Restraint)(1 << no);
 	}
 
 
@@ -368,24 +379,35 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal void AddMass(double[] a)
 	{
+		Kutle ??= new double[6];
+		for (int i = 0; i < a.Length; i++)
+			Kutle[i] += a[i];
 	}
 
 	//Kütleler hesaplanýrken kullanýlýyor
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal void AddCalcMass(double[] a)
 	{
+		KutleHes ??= new double[6];
+		for (int i = 0; i < a.Length; i++)
+			KutleHes[i] += a[i];
 	}
 
 
 	//Düðüm noktalarýn koordinatý
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal Joint(Vec3 P)
+	internal Joint(Vec3 P) : this(P.X, P.Y, P.Z)
 	{
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal Joint(double X, double Y, double Z)
 	{
+		this.X = X;
+		this.Y = Y;
+		this.Z = Z;
+		Loads = new List<Load>();
+		Springs = new List<Spring>();
 	}
 
 	//Serbestlik derecesinin analize no atamasý
@@ -399,14 +421,14 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static Vec3 operator +(Joint a, Joint b)
 	{
-		return default(Vec3);
+		return new Vec3(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
 	}
 
 	//Mesafeleri çýkarma
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static Vec3 operator -(Joint a, Joint b)
 	{
-		return default(Vec3);
+		return new Vec3(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -430,7 +452,9 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Load AddLoad(double Value, LoadCase LCase, Restraint Dir)
 	{
-		return default(Load);
+		var load = new Load(Value, LCase, Dir);
+		Loads.Add(load);
+		return load;
 	}
 
 	//Shell Global Axes Stresses
@@ -444,14 +468,14 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override string ToString()
 	{
-		return null;
+		return Name;
 	}
 
 	//Serbestlik derecesini adlandýrma
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static string YonToString(Restraint Yon)
 	{
-		return null;
+		return Yon.ToString();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
