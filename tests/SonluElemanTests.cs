@@ -77,6 +77,34 @@ namespace Tests
         }
 
         [Fact]
+        public void HingedBeamWrittenAsS2kIsReadBackAndSolvedTheSame()
+        {
+            // Cantilever 0-3 carrying at its tip a span 3-6 hinged there (M3 released) on a roller at 6;
+            // P = 20 at mid-span puts P/2 on the cantilever tip: δ = (P/2)L³/3EI.
+            var f = new FEModel();
+            var mat = f.AddMaterial("S", 2e8, 0.3);
+            var sec = f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, mat);
+            var konsol = f.AddFrame(0, 0, 0, 3, 0, 0, sec);
+            var aciklik = f.AddFrame(3, 0, 0, 6, 0, 0, sec);
+            konsol.J1.Rest = Restraint.RestFixed;
+            aciklik.J2.Rest = Restraint.UZ;
+            aciklik.MafI = Frame.CubYon.M13_M3_KRS;
+            aciklik.AddLoad(-20, -20, 0.5, 0.5, f.FindLoadCase("P", AddNew: true), Frame.Load.Direction.GlobalZ);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kafes.s2k");
+            Assert.True(f.SaveS2k(path));
+
+            var oku = new FEModel().ReadS2k(path);
+            Assert.True(oku.Success, oku.Warnings.FirstOrDefault()?.Warn);
+            var g = oku.MODEL;
+            Assert.Equal(3, g.Joints.Count);
+            Assert.Equal(Frame.CubYon.M13_M3_KRS, g.FindFrame(aciklik.Name).MafI);
+            Assert.True(g.RunAnal());
+            var res = g.Solver2.FindResult(g.FindLoadCase("P"));
+            Assert.Equal(-10 * 27 / (3 * 2e8 * 8e-5), res.JntDisp(g.FindJoint(3, 0, 0))[2], 9);
+            Assert.Equal(10, res.JntReact(g.FindJoint(6, 0, 0))[2], 6);
+        }
+
+        [Fact]
         public void ModalPeriodsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.

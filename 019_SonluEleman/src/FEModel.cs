@@ -270,25 +270,27 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SaveS2k(Form Owner, string PreferredDir = "")
         {
-            return true;
+            using (var dlg = new SaveFileDialog { Filter = "SAP2000 (*.s2k)|*.s2k", InitialDirectory = PreferredDir == "" ? S2KResults.LastFileDir : PreferredDir, FileName = Path.GetFileName(FileName ?? "") })
+                return dlg.ShowDialog(Owner) == DialogResult.OK && SaveS2k(dlg.FileName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SaveS2k(string FileName)
         {
-            return true;
+            return S2KResults.SaveFile(FileName, this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static S2KResults ReadS2k(Form Owner = null, S2KResults.Options opt = S2KResults.Options.None)
         {
-            return null;
+            using (var dlg = new OpenFileDialog { Filter = "SAP2000 (*.s2k)|*.s2k", InitialDirectory = S2KResults.LastFileDir })
+                return dlg.ShowDialog(Owner) == DialogResult.OK ? new S2KResults(dlg.FileName, null, opt) : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public S2KResults ReadS2k(string FileName)
         {
-            return null;
+            return new S2KResults(FileName, this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

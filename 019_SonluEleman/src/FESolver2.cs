@@ -757,17 +757,15 @@ namespace SonluEleman
         {
           if (r < 0 || k[r, r] == 0)
             continue;
-          double krr = k[r, r];
+          double krr = k[r, r], pr = p?[r] ?? 0;
           var kr = Enumerable.Range(0, 12).Select(i => k[i, r]).ToArray();
           for (int i = 0; i < 12; i++)
           {
             for (int c = 0; c < 12; c++)
               k[i, c] -= kr[i] * kr[c] / krr;
             if (p != null)
-              p[i] -= kr[i] * p[r] / krr;
+              p[i] -= kr[i] * pr / krr;
           }
-          if (p != null)
-            p[r] = 0;
         }
       }
       /// <summary>

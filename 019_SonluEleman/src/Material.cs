@@ -295,7 +295,7 @@ namespace SonluEleman
 
         public string Name
         {
-            get => null; set { }
+            get => es; set => es = value;
         }
 
         /// <summary>
