@@ -13,6 +13,7 @@ using nDrawing;
 using YapiCizim;
 using YapiCizim.Forms;
 using ZENTEZO.Editor.Connections;
+using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.ObjectCreater;
 using ZENTEZO.Editor.StructureElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -101,6 +102,8 @@ namespace ZENTEZO.Editor
             AddMenu("Analysis",
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
+                ("Earthquake parameters (TBDY 2018)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo); ShowInPanel(header, content); }),
+                ("Equivalent earthquake loads (TBDY 2018)", () => { new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, 0, null); ShowList("Base shears", new[] { vx, vy }); }),
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
@@ -158,6 +161,8 @@ namespace ZENTEZO.Editor
         Frame[] Frames => Selected.OfType<Frame>().ToArray();
 
         readonly CizimOps drawingoptions = new CizimOps();
+
+        readonly TsEarthquakeInfo2018 earthquakeinfo = new TsEarthquakeInfo2018();
 
         /// <summary>
         /// The drawing last opened from a DXF file.
