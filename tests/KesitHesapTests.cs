@@ -130,6 +130,19 @@ namespace Tests
                 Assert.Equal(70, c.BasincDay().NBas, 2);
                 Assert.Equal(1.981, c.BasincDay().GuvKats, 3);
                 Assert.Equal(1.981, c.EgilBurkBasit().GuvKats, 3);
+
+                // The design-output form shows the interaction and shear tables.
+                using (var form = new FCiktilar())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var rtf = Path.GetTempFileName();
+                    form.Rapor.GenerateRTFDoc(rtf, false);
+                    string text = File.ReadAllText(rtf);
+                    File.Delete(rtf);
+                    Assert.Contains("19.597", text);
+                    Assert.Contains("18.8", text);
+                }
             }
             finally
             {

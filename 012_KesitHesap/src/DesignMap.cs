@@ -1859,7 +1859,9 @@ namespace KesitHesap
 						var r = RaporTip.ElemanHesapDetay;
 						foreach (var s in Sonuclar)
 							r |= s is HesapSonuc.EC3TasOrtak || s is HesapSonuc.EC3BurkEgil ? RaporTip.BurkEgil : s is HesapSonuc.BasincDay ? RaporTip.BurkBas
-								: s is HesapSonuc.EC3KesmePlastik ? RaporTip.KesmeDayanimi : s is HesapSonuc.EC3Egilme ? RaporTip.BirlesikEg : RaporTip.None;
+								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? RaporTip.KesmeDayanimi
+								: s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit || s is HesapSonuc.TS648Egilme ? RaporTip.BirlesikEg
+								: s is HesapSonuc.BurulKes ? RaporTip.BasitBurulma : s is HesapSonuc.TDY07Enkesit ? RaporTip.ElemanDepremRapor : RaporTip.None;
 						if (Yetersiz()) r |= RaporTip.YetersizElLis;
 						return r;
 					}

@@ -206,7 +206,11 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void BirlesikEgRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                // TS648: the largest bending stress, its ratio to the allowable bending stress and
+                // the safety of the combined stresses.
+                dbase.AddHeading(1, cl("Birleşik Eğilme (TS 648)", "Combined bending (TS 648)"));
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.TS648Egilme(), new[] { "σb (kN/m²)", "σb/σB", cl("G.K.", "S.F.") },
+                    s => new object[] { s.SigD, s.M_EdSig_B, s.GuvenlikKatsMek() });
             }
 
             #endregion
@@ -335,13 +339,19 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string EgilBurkBasit()
             {
-                return "";
+                return cl(_EgilBurkBasit, _EgilBurkBasitEN);
             }
 
+            /// <summary>
+            /// The design moment strengths and the safety of the axial force and bending
+            /// interaction of each member.
+            /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EgilBurkBasit(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, EgilBurkBasit());
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.EgilBurkBasit(), new[] { "φMnx (kNm)", "φMny (kNm)", cl("G.K.", "S.F.") },
+                    s => new object[] { s.Mc.X, s.Mc.Y, s.GuvKats });
             }
 
             #endregion
@@ -561,7 +571,9 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void KesmeKuvvetiRap(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, cl(_KesmeKuvvetiRap, _KesmeKuvvetiRapEN));
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.Kesme(), new[] { "τ3 (kN/m²)", "τ2 (kN/m²)", cl("G.K.", "S.F.") },
+                    s => new object[] { s.ThoV3, s.ThoV2, s.GuvenlikKatsMek() });
             }
 
             #endregion
@@ -582,7 +594,10 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void DepremYonRapor(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                // The seismic width-to-thickness limits of the sections.
+                dbase.AddHeading(1, cl("Eleman Deprem Hesapları", "Member seismic checks"));
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.TDY07Enkesit(), new[] { cl("Başlık", "Flange"), cl("Sınır", "Limit"), cl("Gövde", "Web"), cl("Sınır", "Limit"), cl("Uygun", "Met") },
+                    s => new object[] { s.NarinOr1, s.Sinir1, s.NarinOr2, s.Sinir2, s.KonstriktifUygun ? cl("Evet", "Yes") : cl("Hayır", "No") });
             }
             #endregion
 
@@ -591,7 +606,9 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void BasitBurulma(List<MapFrame> OutDesFrms, DocBase dbase, Isim ism)
             {
-                return ;
+                dbase.AddHeading(1, cl("Basit Burulma", "Torsion"));
+                Tablo(dbase, OutDesFrms, ism, f => f.output?.Sonuclar.BurulKes(), new[] { "τT (kN/m²)", "τ (kN/m²)", cl("Sınır", "Limit"), cl("G.K.", "S.F.") },
+                    s => new object[] { s.ThoBur, s.ThoKiyas(), s.KaymaEmn, s.GuvenlikKatsMek() });
             }
             #endregion
 
@@ -1291,14 +1308,25 @@ namespace KesitHesap
             FrameRapor.Isim ism)
         {
             var tip = (RaporTip)Enum.Parse(typeof(RaporTip), cikti);
+            bool Var(Func<MapFrame.DesignOut.SonucYonet, object> sonuc) => OutDesFrms.Any(f => f.output != null && sonuc(f.output.Sonuclar) != null);
             IlerBilVer(RaporStr(tip), IlerlemeBilgi);
             switch (tip)
             {
                 case RaporTip.ElemanHesapDetay: FrameRapor.CubukHesapDetay(OutDesFrms, dbase); break;
                 case RaporTip.BurkEgil: FrameRapor.EC3TasOrtak(OutDesFrms, dbase, ism); FrameRapor.EC3BurkEgil(OutDesFrms, dbase, ism); break;
                 case RaporTip.BurkBas: FrameRapor.BasincDayRap(OutDesFrms, dbase, ism); break;
-                case RaporTip.KesmeDayanimi: FrameRapor.EC3KesmePlastik(OutDesFrms, dbase, ism); break;
-                case RaporTip.BirlesikEg: FrameRapor.EC3Egilme(OutDesFrms, dbase, ism); break;
+                // Each code's tables, where some member has its results.
+                case RaporTip.KesmeDayanimi:
+                    if (Var(f => f.EC3KesmePlastik())) FrameRapor.EC3KesmePlastik(OutDesFrms, dbase, ism);
+                    if (Var(f => f.Kesme())) FrameRapor.KesmeKuvvetiRap(OutDesFrms, dbase, ism);
+                    break;
+                case RaporTip.BirlesikEg:
+                    if (Var(f => f.EC3Egilme())) FrameRapor.EC3Egilme(OutDesFrms, dbase, ism);
+                    if (Var(f => f.EgilBurkBasit())) FrameRapor.EgilBurkBasit(OutDesFrms, dbase, ism);
+                    if (Var(f => f.TS648Egilme())) FrameRapor.BirlesikEgRap(OutDesFrms, dbase, ism);
+                    break;
+                case RaporTip.BasitBurulma: FrameRapor.BasitBurulma(OutDesFrms, dbase, ism); break;
+                case RaporTip.ElemanDepremRapor: FrameRapor.DepremYonRapor(OutDesFrms, dbase, ism); break;
                 case RaporTip.DesignMap: FrameRapor.DesignMapRap(OutDesFrms, dbase, ism); break;
             }
         }
