@@ -14,6 +14,11 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Loads.SnowLoads;
 using ZENTEZO.Structures.Loads.WindLoads;
+using ZENTEZO.Structures.Loads.TemperatureLoads;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
+using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -22,30 +27,65 @@ namespace Tests
 {
     public class AutomaticLoadsTests
     {
-        // A portal frame, columns 4 m, beam 6 m, all of A = 0.00285 m² at 77 kN/m³: the mass
-        // above the base is (4/2 + 4/2 + 6) × 22.370 kg/m = 223.70 kg at 4 m. TBDY 2018 with
-        // SDS 1.0, SD1 0.4 (TA 0.08, TB 0.4 s), a steel moment frame (R 8, D 3), I 1:
-        // T1 = 0.08 × 4^0.75 = 0.22627 s, Sae = SDS, Ra = 3 + 5 × 0.22627 / 0.4 = 5.82843,
-        // SaR = 9.81 / 5.82843 = 1.68313 m/s², Vt = 376.52 N (> 0.04 mt I SDS g = 87.78 N),
-        // ΔFN = 0.0075 × 1 × Vt = 2.8239 N.
+        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f, IsıKatsayı = 1.2e-5f };
+
+        static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
+
+        // A portal frame, columns 4 m, beam 6 m, all of A = 0.00285 m² at 77 kN/m³ (22.370 kg/m),
+        // 10 kN/m of dead load on the beam: the mass at 4 m is 10 m × 22.370 + 60000 / 9.81 =
+        // 6339.91 kg. TBDY 2018 with SDS 1.0, SD1 0.4 (TA 0.08, TB 0.4 s), a steel moment frame
+        // (R 8, D 3), I 1: T1 = 0.08 × 4^0.75 = 0.22627 s, Sae = SDS, Ra = 3 + 5 × 0.22627 / 0.4
+        // = 5.82843, SaR = 9.81 / 5.82843 = 1.68313 m/s², Vt = 10670.9 N (> 0.04 mt I SDS g),
+        // ΔFN = 0.0075 × 1 × Vt = 80.03 N; the one storey takes all of Vt, half on each beam end.
         [Fact]
         public void PortalFrameBaseShearByTheEquivalentLateralForce()
         {
             var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
-            WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
             foreach (double x in new[] { 0.0, 6 })
-                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), steel) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
-            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), steel));
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+            var beam = new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), Steel());
+            structure.AddElements(beam);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
             var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
             var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = info };
 
             code.CreateSeismicLoads(out var vtex, out var vtey, out var notmin, out _, out var tepeFx, out _, 0, null);
 
-            Assert.Equal(376.52, vtex, 2);
+            Assert.Equal(10670.9, vtex, 1);
             Assert.Equal(vtex, vtey, 6);
             Assert.Equal(vtex, notmin, 6);
-            Assert.Equal(2.8239, tepeFx, 3);
+            Assert.Equal(80.03, tepeFx, 2);
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            var loads = new[] { beam.StartNode, beam.EndNode }.SelectMany(n => structure.GetLoadsOfObject(n)).OfType<NodePointLoad>().Where(l => l.LoadPattern == ex).ToArray();
+            Assert.Equal(new[] { vtex / 2, vtex / 2 }, loads.Select(l => l.Fx), new DoubleComparer(3));
+        }
+
+        class DoubleComparer : System.Collections.Generic.IEqualityComparer<double>
+        {
+            readonly double tolerance;
+            public DoubleComparer(int digits) { tolerance = System.Math.Pow(10, -digits); }
+            public bool Equals(double a, double b) => System.Math.Abs(a - b) < tolerance;
+            public int GetHashCode(double a) => 0;
+        }
+
+        // A bar 4 m long held at both ends and heated 20 °C as the automatic load of its case:
+        // N = -E A α ΔT = -2.1e11 × 0.00285 × 1.2e-5 × 20 = -143640 N.
+        [Fact]
+        public void HeldBarHeatedIsCompressed()
+        {
+            var structure = new Structure(false, true);
+            var held = new NodeRestraint(true, true, true, true, true, true);
+            var bar = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), Ipe(), Steel()) { Start_Restrain = held, End_Restrain = held };
+            structure.AddElements(bar);
+            var heat = new LoadCaseStatic("T") { CaseType = LoadCaseType.Temperature, ExternalCase = false, AutomaticLoad = new AutoLoadTemperature { DeltaTemperature = 20 } };
+            structure.LoadManager.Add(heat);
+
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { heat }, out _);
+
+            var result = structure.LastFEyapı.FindFrame(bar.Start, bar.End).GetResult(heat);
+            Assert.Equal(-143640, result.CalculateForceAtRelativeDistance(0.5)[0], 0);
         }
 
         // EN 1990 6.10 with ψ0 0.7 (imposed) and 0.6 (wind): each variable action leads once,

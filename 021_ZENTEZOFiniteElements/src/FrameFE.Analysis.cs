@@ -92,6 +92,29 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
+        /// The fixed-end forces of the case's temperature loads (they act on no piece of the
+        /// element); a combination adds those of its cases times their scales.
+        /// </summary>
+        void AddTemperatureForces(LoadCase loadcase, Vector fef, double scale)
+        {
+            if (loadcase is LoadCombination combination)
+            {
+                var scales = combination.LoadCasesScales;
+                var cases = combination.LoadCases;
+                for (int i = 0; i < cases.Length; i++)
+                    AddTemperatureForces(cases[i], fef, scale * scales[i]);
+                return;
+            }
+            var source = loadcase.LoadsOf(this);
+            foreach (var load in Loadlist.OfType<TemperatureLoad>().Where(l => source != null && l.LoadPattern == source))
+            {
+                var forces = new Vector(12);
+                load.CalculateLoadLocal(this, source, forces);
+                for (int i = 0; i < 12; i++) fef[i] += forces[i] * scale;
+            }
+        }
+
+        /// <summary>
         /// The loads of the case on the element as local pieces; a combination gives the pieces of
         /// its cases times their scales.
         /// </summary>
@@ -125,8 +148,11 @@ namespace ZENTEZO.FiniteElements
             k = CreateLocalStiffness(bendingscale);
             fef = new Vector(12);
             if (loadsof != null)
+            {
                 foreach (var piece in GetLoadPieces(loadsof))
                     AddFixedEndForces(piece, fef);
+                AddTemperatureForces(loadsof, fef, 1);
+            }
             var released = new List<int>();
             var springs = new List<double>();
             for (int end = 0; end < 2; end++)

@@ -97,9 +97,11 @@ namespace ZENTEZO.FiniteElements.Solvers
                 if (element is FrameFE frame)
                 {
                     frame.ClearResults();
-                    frame.Loadlist.RemoveAll(l => l.LoadAddType == LoadAddType.Automatic && l.LoadPattern != null && (l.LoadPattern.AutomaticSelfWeight.ValueX | l.LoadPattern.AutomaticSelfWeight.ValueY | l.LoadPattern.AutomaticSelfWeight.ValueZ));
+                    frame.Loadlist.RemoveAll(l => l.LoadAddType == LoadAddType.Automatic && l.LoadPattern != null && (l.LoadPattern.AutomaticSelfWeight.ValueX | l.LoadPattern.AutomaticSelfWeight.ValueY | l.LoadPattern.AutomaticSelfWeight.ValueZ | l.LoadPattern.AutomaticLoad != null));
                 }
             }
+            foreach (var shape in yapı.Shapes)
+                shape.ClearAutomaticAssignment();
             foreach (var loadcase in yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>())
                 loadcase.CreateAutomaticLoad(yapı);
             var freedoms = new List<FreedomType>();

@@ -22,7 +22,7 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CalculateLoadLocal(FrameFE frame, LoadCaseBase stateparent, Vector res)
         {
-
+            CalculateLoadLocal(frame, res);
         }
     }
 }

@@ -47,7 +47,10 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
 
     internal override void CalculateLoadLocal(FrameFE frame, Vector res)
     {
-
+      // A uniform change ΔT held at both ends: N = E A α ΔT pressing on the element's ends.
+      double n = frame.Malzeme.E * frame.Section.A * frame.Malzeme.IsıKatsayı * DeltaTemperature;
+      res[0] += n;
+      res[6] -= n;
     }
 
     internal override Vector CalculateLoadsOnPoint(FrameFE frame, double RelativeDistanceFromStartpoint)

@@ -13,6 +13,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
         protected internal override void CreateAutomaticLoad(FeStructure yapı)
         {
+            base.CreateAutomaticLoad(yapı);
         }
     }
 }

@@ -23,6 +23,12 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         public List<FrameLoadGroup> AutomaticLoads { get; } = new List<FrameLoadGroup>();
 
         /// <summary>
+        /// The automatic load (snow, wind, temperature) the case makes on the structure each time
+        /// it is solved (CreateAutomaticLoad).
+        /// </summary>
+        public AutomaticLoads.AutomaticLoad AutomaticLoad { get; set; }
+
+        /// <summary>
         /// Makes the self-weight load of every element of the structure for this case, scaled by
         /// the factor, and adds it to the element.
         /// </summary>

@@ -113,6 +113,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         CreateOrUpdateAutomatikLoad_SelfWeight(yapı, SelfWeightFactor);
 
       }
+      AutomaticLoad?.CreateAutomaticLoad(yapı, this);
     }
 
     /// <summary>

@@ -17,6 +17,8 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         { }
 
         protected internal override void CreateAutomaticLoad(FeStructure yapı)
-        { }
+        {
+            base.CreateAutomaticLoad(yapı);
+        }
     }
 }

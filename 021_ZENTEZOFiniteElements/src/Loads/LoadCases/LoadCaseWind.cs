@@ -14,7 +14,9 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
         }
 
         protected internal override void CreateAutomaticLoad(FeStructure yapı)
-        { }
+        {
+            base.CreateAutomaticLoad(yapı);
+        }
 
         public float WindAngle { get; set; }
 

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
@@ -64,26 +68,23 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block, double? modexkullan = null, double? modeykullan = null)
     {
         // TBDY 2018, 4.7: the storey masses above the base (members lumped at their ends and
-        // the node masses), the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g and the extra top
-        // force ΔFN = 0.0075 N Vt.
+        // the masses of the mass source's load cases), the base shear Vt = mt SaR(T1) >=
+        // 0.04 mt I SDS g, the extra top force ΔFN = 0.0075 N Vt and the storey forces
+        // Fi = (Vt - ΔFN) mi Hi / Σ mj Hj, put on the storeys' nodes by their masses as the EX and
+        // EY cases.
         var fe = Yapı.GetFiniteElementStructure();
-        var masses = new SortedDictionary<double, double>();
-        void add(ZENTEZO.FiniteElements.NodeFE node, double m)
-        {
-            var z = Math.Round(node.Position.Z, 3);
-            masses[z] = (masses.TryGetValue(z, out var v) ? v : 0) + m;
-        }
+        fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
+        var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
         foreach (var frame in fe.GetElementsAll().OfType<ZENTEZO.FiniteElements.FrameFE>())
         {
             var m = frame.GetMassMatrixLocal(false)[0, 0];
-            add(frame.Node1, m);
-            add(frame.Node2, m);
+            nodemass[frame.Node1] += m;
+            nodemass[frame.Node2] += m;
         }
-        foreach (var node in fe.Nodes)
-            add(node, node.Mass[0]);
-        var basez = masses.Keys.First() + bodrumkatıyüksekliği;
-        var levels = masses.Where(l => l.Key > basez + 0.001).ToArray();
-        double mt = levels.Sum(l => l.Value), HN = levels.Last().Key - basez;
+        var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
+        var basez = levels[0].Key + bodrumkatıyüksekliği;
+        levels = levels.Where(l => l.Key > basez + 0.001).ToArray();
+        double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
         double minimum = 0.04 * mt * Info.I * Info.Sds * ZENTEZO.FiniteElements.Calculate.Gravity;
         vtex_notmin = mt * Calculate_Sar(true, controlperiot(modexkullan ?? EmpiricalPeriod(HN), HN));
         vtey_notmin = mt * Calculate_Sar(false, controlperiot(modeykullan ?? EmpiricalPeriod(HN), HN));
@@ -91,6 +92,29 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
+        double sum = levels.Sum(l => l.Sum(n => n.Value) * (l.Key - basez));
+        var joints = Yapı.Elements.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
+        foreach (var (name, vt, tepe, x) in new[] { ("EX", vtex, tepeFx, true), ("EY", vtey, tepeFy, false) })
+        {
+            var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
+            if (pattern == null)
+                Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false });
+            foreach (var joint in joints)
+                foreach (var load in Yapı.GetLoadsOfObject(joint).Where(l => l.LoadPattern == pattern && l.LoadAddType == LoadAddType.Automatic))
+                    Yapı.Loads.RemoveLoad(load);
+            for (int i = 0; i < levels.Length; i++)
+            {
+                double storymass = levels[i].Sum(n => n.Value);
+                double Fi = (vt - tepe) * storymass * (levels[i].Key - basez) / sum + (i == levels.Length - 1 ? tepe : 0);
+                foreach (var node in levels[i].Where(n => n.Value > 0))
+                {
+                    var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
+                    if (joint == null) continue;
+                    var F = Fi * node.Value / storymass;
+                    Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = x ? F : 0, Fy = x ? 0 : F });
+                }
+            }
+        }
     }
 
     /// <summary>

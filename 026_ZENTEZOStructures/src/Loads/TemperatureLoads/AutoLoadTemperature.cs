@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 
@@ -22,23 +23,27 @@ namespace ZENTEZO.Structures.Loads.TemperatureLoads
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return deltaTemperature;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                deltaTemperature = value;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CreateAutomaticLoad(FiniteElements.FeStructure yapı, LoadCaseStatic pattern)
         {
+            // Every frame of the structure takes the change.
+            foreach (var frame in yapı.GetElementsAll().OfType<FiniteElements.FrameFE>())
+                frame.AddLoad(new FiniteElements.Loads.FrameLoads.TemperatureLoad(pattern, FiniteElements.Loads.LoadAddType.Automatic) { DeltaTemperature = DeltaTemperature });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return "ΔT=" + DeltaTemperature;
         }
 
         float deltaTemperature;

@@ -80,7 +80,7 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases.Modals
 
         /// <param name="model"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void CalculateAndCreateMassAddedLoadCase(FeStructure model)
+        public void CalculateAndCreateMassAddedLoadCase(FeStructure model)
         {
             // The weight of the loads of the mass cases (their vertical nodal loads, the automatic self
             // weight left out, the elements carrying their own mass) as node masses, times the cases'
