@@ -14,6 +14,11 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         protected static string DikmeKey = "Dikme";
 
         /// <summary>
+        /// Element-list key of the brace's diagonal members.
+        /// </summary>
+        protected static string BraceFramesKey = "BraceFrames";
+
+        /// <summary>
         /// The group's frames as one set, by element-list key.
         /// </summary>
         public BraceFrameSet FrameGroup => new BraceFrameSet(ElementList);

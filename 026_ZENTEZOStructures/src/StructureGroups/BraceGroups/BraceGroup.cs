@@ -49,6 +49,7 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
         public BraceGroup( Vector3d p1,  Vector3d p2,Vector3d p3,Vector3d p4)
         {
+            SetDefaults();
         }
         public BraceShapeType BraceShapeType
         { get;
@@ -62,15 +63,28 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         public BraceGroup(Frame frame1, Frame frame2)
             
         {
-           
+            SetDefaults();
         }
 
-        public BraceGroup(Frame frame1, Frame frame2, Frame[] splitalingframes)
+        /// <summary>
+        /// The brace between the two frames, its diagonals to be cut where the given frames cross
+        /// them.
+        /// </summary>
+        public BraceGroup(Frame frame1, Frame frame2, Frame[] splitalingframes) : this(frame1, frame2)
         {
-           
+            SplitInfo = new SplitInfo() { SplitFrames = splitalingframes };
         }
+
+        /// <summary>
+        /// The corners of the braced panel, in loop order: the two bottom corners (first frame,
+        /// then second) and the two top corners (second frame, then first).
+        /// </summary>
+        private Vector3d[] corners;
+
         public void CreateBrace( Vector3d p1,  Vector3d p2, Vector3d p3, Vector3d p4)
         {
+            corners = new[] { p1, p2, p3, p4 };
+            UpdateStructureGroups();
         }
         public float BottomLineOfset
         {
@@ -84,8 +98,53 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
             set;
 
         }
+        /// <summary>
+        /// The brace between two frames (two columns, or two rafters): the panel's corners are the
+        /// frames' ends, the lower end first while IsMakeBottomPointFirst is set.
+        /// </summary>
         public void CreateBrace(Frame frame1, Frame frame2)
         {
+            MainFrame1 = frame1;
+            MainFrame2 = frame2;
+            GetEnds(frame1, out Vector3d bottom1, out Vector3d top1);
+            GetEnds(frame2, out Vector3d bottom2, out Vector3d top2);
+            CreateBrace(bottom1, bottom2, top2, top1);
+        }
+
+        void GetEnds(Frame frame, out Vector3d first, out Vector3d last)
+        {
+            first = frame.StartPoint;
+            last = frame.EndPoint;
+            if (IsMakeBottomPointFirst && first.Z > last.Z)
+            {
+                first = frame.EndPoint;
+                last = frame.StartPoint;
+            }
+        }
+
+        /// <summary>
+        /// The corners the members are laid on: the bottom corners raised by BottomLineOfset and
+        /// the top corners lowered by TopLineOfset, each along its side of the panel.
+        /// </summary>
+        protected Vector3d[] Corners
+        {
+            get
+            {
+                if (corners == null)
+                    return null;
+                Vector3d p1 = corners[0], p2 = corners[1], p3 = corners[2], p4 = corners[3];
+                var side1 = (p4 - p1).Normalize();
+                var side2 = (p3 - p2).Normalize();
+                return new[] { p1 + side1 * BottomLineOfset, p2 + side2 * BottomLineOfset, p3 - side2 * TopLineOfset, p4 - side1 * TopLineOfset };
+            }
+        }
+
+        /// <summary>
+        /// A member of the brace from a to b, of the brace's section and material.
+        /// </summary>
+        protected SteelBeam CreateBraceFrame(Vector3d a, Vector3d b)
+        {
+            return new SteelBeam(a, b, SectionSelector?.Section, Material);
         }
 
 
@@ -144,8 +203,23 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         public PlaneAlingType BracePlaneAling
         { get; set; }
 
+        /// <summary>
+        /// Lays the brace's members on its corners again, replacing the ones laid before.
+        /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
+            if (corners == null)
+                return;
+            var frames = CreateBraceFrames(out SteelBeam[] diagonalbeams);
+            var list = ElementList ??= new GroupElementList(this);
+            var posts = frames.Except(diagonalbeams).ToArray();
+            foreach (var (key, elements) in new[] { (BraceFramesKey, diagonalbeams), (DikmeKey, posts) })
+            {
+                if (list.FindGroupList(key) == null)
+                    list.AddElements(elements, key);
+                else
+                    list.ReplaceElements(elements, key);
+            }
         }
 
         public SplitInfo SplitInfo { get; set; }
@@ -224,9 +298,14 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         
         public bool IsChangeDirection { get; set; }
 
+        /// <summary>
+        /// The normal of the braced panel.
+        /// </summary>
         public Vector3d GetPlaneDirection()
         {
-            return default(Vector3d);
+            if (corners == null)
+                return default(Vector3d);
+            return (corners[1] - corners[0]).Cross(corners[3] - corners[0]).Normalize();
         }
 
         public float VerticalOfset1 { get; set; }

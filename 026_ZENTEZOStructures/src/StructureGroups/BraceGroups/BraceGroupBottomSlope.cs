@@ -33,10 +33,15 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
 
 
+        /// <summary>
+        /// Two members sloping down from the top corners to the middle of the bottom side.
+        /// </summary>
         internal override SteelBeam[] CreateBraceFrames(out SteelBeam[] diagonalbeams)
         {
-            diagonalbeams = null;
-            return null;
+            var c = Corners;
+            var bottom = (c[0] + c[1]) / 2;
+            diagonalbeams = new[] { CreateBraceFrame(c[3], bottom), CreateBraceFrame(c[2], bottom) };
+            return diagonalbeams;
         }
 
     }

@@ -29,10 +29,15 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
           
         }
 
+        /// <summary>
+        /// Two members sloping up from the bottom corners to the middle of the top side.
+        /// </summary>
         internal override SteelBeam[] CreateBraceFrames(out SteelBeam[] diagonalbeams)
         {
-            diagonalbeams = null;
-            return null;
+            var c = Corners;
+            var top = (c[2] + c[3]) / 2;
+            diagonalbeams = new[] { CreateBraceFrame(c[0], top), CreateBraceFrame(c[1], top) };
+            return diagonalbeams;
         }
     }
 }

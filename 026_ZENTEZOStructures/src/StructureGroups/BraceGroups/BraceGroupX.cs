@@ -59,10 +59,15 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
 
 
+        /// <summary>
+        /// The two diagonals of the panel, crossing: first bottom corner to the opposite top
+        /// corner, second bottom corner to the other.
+        /// </summary>
         internal  override SteelBeam[] CreateBraceFrames(out SteelBeam[] diagonalbeams)
         {
-            diagonalbeams = null;
-            return null;
+            var c = Corners;
+            diagonalbeams = new[] { CreateBraceFrame(c[0], c[2]), CreateBraceFrame(c[1], c[3]) };
+            return diagonalbeams;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -48,10 +48,15 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
 
 
+        /// <summary>
+        /// One diagonal across the panel, from the first bottom corner to the opposite top corner,
+        /// or from the second bottom corner when IsChangeDirection is set.
+        /// </summary>
         internal override SteelBeam[] CreateBraceFrames(out SteelBeam[] diagonalbeams)
         {
-            diagonalbeams = null;
-            return null;
+            var c = Corners;
+            diagonalbeams = new[] { IsChangeDirection ? CreateBraceFrame(c[1], c[3]) : CreateBraceFrame(c[0], c[2]) };
+            return diagonalbeams;
         }
 
 
