@@ -107,6 +107,28 @@ namespace Tests
         }
     }
 
+    public class BraceJobTests
+    {
+        // An X brace between two 6 m columns 6 m apart, laid again with the bottom line 0.5 m up
+        // and the top line 1 m down: the two diagonals cross from (0,0,0.5) to (6,0,5) and from
+        // (6,0,0.5) to (0,0,5), each sqrt(6² + 4.5²) = 7.5 long, and replace the first two.
+        [Fact]
+        public void XBraceDiagonalsCrossThePanelBetweenItsLines()
+        {
+            var c1 = new SteelColumn(new Vector3d(0, 0, 0), 6f);
+            var c2 = new SteelColumn(new Vector3d(6, 0, 0), 6f);
+            var brace = new ZENTEZO.Structures.StructureGroups.BraceGroups.BraceGroupX(c1, c2);
+            brace.BottomLineOfset = 0.5f;
+            brace.TopLineOfset = 1;
+            brace.CreateBrace(c1, c2);
+
+            var frames = brace.Frames;
+            Assert.Equal(new[] { new Vector3d(0, 0, 0.5), new Vector3d(6, 0, 0.5) }, frames.Select(f => f.StartPoint));
+            Assert.Equal(new[] { new Vector3d(6, 0, 5), new Vector3d(0, 0, 5) }, frames.Select(f => f.EndPoint));
+            Assert.All(frames, f => Assert.Equal(7.5, f.Length, 6));
+        }
+    }
+
     public class StairJobTests
     {
         // A stair climbing 3 m over the 5 m from (0,0,0) to (4,3,0), with the defaults (1.3 m wide,

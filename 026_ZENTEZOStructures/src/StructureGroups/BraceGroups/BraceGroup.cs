@@ -204,22 +204,17 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         { get; set; }
 
         /// <summary>
-        /// Lays the brace's members on its corners again, replacing the ones laid before.
+        /// Lays the brace's members on its corners again, in a new element list (as the base
+        /// does), in place of the ones laid before.
         /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
             if (corners == null)
                 return;
             var frames = CreateBraceFrames(out SteelBeam[] diagonalbeams);
-            var list = ElementList ??= new GroupElementList(this);
-            var posts = frames.Except(diagonalbeams).ToArray();
-            foreach (var (key, elements) in new[] { (BraceFramesKey, diagonalbeams), (DikmeKey, posts) })
-            {
-                if (list.FindGroupList(key) == null)
-                    list.AddElements(elements, key);
-                else
-                    list.ReplaceElements(elements, key);
-            }
+            base.UpdateStructureGroupsInner();
+            ElementList.AddElements(diagonalbeams, BraceFramesKey);
+            ElementList.AddElements(frames.Except(diagonalbeams).ToArray(), DikmeKey);
         }
 
         public SplitInfo SplitInfo { get; set; }

@@ -15,16 +15,12 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         public StructureElement[] DrawingElements => ElementList?.GetAll() ?? new StructureElement[0];
 
         /// <summary>
-        /// Replaces the group's rods.
+        /// Replaces the group's rods: a new element list holds them, as the base rebuild does.
         /// </summary>
         protected void SetDrawingElements(IEnumerable<StructureElement> elements)
         {
-            var rods = elements.ToArray();
-            var list = ElementList ??= new GroupElementList(this);
-            if (list.FindGroupList(RodBeamsKey) == null)
-                list.AddElements(rods, RodBeamsKey);
-            else
-                list.ReplaceElements(rods, RodBeamsKey);
+            ElementList = new GroupElementList(this);
+            ElementList.AddElements(elements.ToArray(), RodBeamsKey);
         }
 
         /// <summary>
