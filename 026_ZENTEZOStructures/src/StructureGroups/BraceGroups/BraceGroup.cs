@@ -162,13 +162,42 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
        
        
         
+        /// <summary>
+        /// A brace of the same kind with the same settings (section, material, offsets, options),
+        /// not yet laid.
+        /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var g = (BraceGroup)Activator.CreateInstance(GetType());
+            g.SectionSelector = (SectionSelector)SectionSelector?.Clone();
+            g.Material = Material;
+            g.BraceShapeType = BraceShapeType;
+            g.BottomLineOfset = BottomLineOfset;
+            g.TopLineOfset = TopLineOfset;
+            g.OnlyTension = OnlyTension;
+            g.IsChangeDirection = IsChangeDirection;
+            g.IsMakeBottomPointFirst = IsMakeBottomPointFirst;
+            g.PlateThickness = PlateThickness;
+            g.SplitOption = SplitOption;
+            g.BraceFrameAling = BraceFrameAling;
+            g.MidBraceFrameAling = MidBraceFrameAling;
+            g.BracePlaneAling = BracePlaneAling;
+            return g;
         }
 
+        /// <summary>
+        /// The brace laid again between the copies of its two frames; none while either frame has
+        /// no copy in this pass.
+        /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
+            if (MainFrame1?.CopiedElement is Frame frame1 && MainFrame2?.CopiedElement is Frame frame2)
+            {
+                var g = (BraceGroup)CreateCopyProperties();
+                g.CreateBrace(frame1, frame2);
+                data.SetNewGroup(g);
+                return g;
+            }
             return null;
         }
 
@@ -176,9 +205,12 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         public override void Move(CopyData data)
         {
         }
+        /// <summary>
+        /// The move tool of the brace moves the two frames it is laid between.
+        /// </summary>
         public override   MoveInfo MoveInfo
         {
-            get { return null; }
+            get { return new MoveInfo(this, new[] { MainFrame1, MainFrame2 }); }
         }
 
       

@@ -132,7 +132,11 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var g = (BraceGroupX)base.CreateCopyProperties();
+            g.MidBracePlaneAling = MidBracePlaneAling;
+            g.IsVisibleMidFrame = IsVisibleMidFrame;
+            g.MidFrameSectionSelector = (SectionSelector)MidFrameSectionSelector?.Clone();
+            return g;
         }
     }
 }

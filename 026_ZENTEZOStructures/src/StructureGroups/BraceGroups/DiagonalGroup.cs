@@ -75,7 +75,11 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
 
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var g = (DiagonalGroup)base.CreateCopyProperties();
+            g.MidBracePlaneAling = MidBracePlaneAling;
+            g.IsVisibleMidFrame = IsVisibleMidFrame;
+            g.MidFrameSectionSelector = (SectionSelector)MidFrameSectionSelector?.Clone();
+            return g;
         }
 
         /// <summary>
