@@ -122,6 +122,17 @@ namespace Tests
             Assert.Equal(2 * System.Math.PI * System.Math.Sqrt(10 * 64 / (3 * 2e8 * 8e-5)), modal.Periyot(1), 9);
             Assert.Equal(10, modal.PeriyotBil[0].Fn[1], 9);   // all the mass takes part along Y in mode 1
             Assert.Equal(new[] { 1.0, 1.0, 0.0 }, modal.rnTop.Select(x => System.Math.Round(x, 9)));
+
+            // The results form lists both modes and shows the one selected.
+            using (var form = new FItmeAnalSonuc(f))
+            {
+                form.Show();
+                var modlar = (ListBox)form.Controls.Find("lstModal", true)[0];
+                Assert.Equal(2, modlar.Items.Count);
+                modlar.SelectedIndex = 1;
+                Application.DoEvents();
+                form.Close();
+            }
         }
 
         private static DesignNM2M3 RectangleDesign(params double[] bars)
@@ -164,6 +175,11 @@ namespace Tests
                 Application.DoEvents();
                 Assert.True(form.Visible);
                 Assert.Contains(form.Controls.Cast<Control>(), c => c.Name == "panL");
+                // The N-M cut at 0°: 6 levels on each side; the lowest level reaches M2 = 300·sin 15°.
+                var liste = (ListView)form.Controls.Find("listView1", true)[0];
+                Assert.Equal(12, liste.Items.Count);
+                Assert.Equal(-2000, double.Parse(liste.Items[0].SubItems[1].Text), 3);
+                Assert.Equal(300 * System.Math.Sin(System.Math.PI / 12), double.Parse(liste.Items[0].SubItems[2].Text), 3);
                 form.Close();
             }
         }

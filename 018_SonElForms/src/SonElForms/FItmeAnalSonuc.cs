@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Genel;
 using OpenTK.Graphics.OpenGL;
@@ -30,30 +32,91 @@ namespace SonElForms
         private System.Windows.Forms.Button butGrpSif;
         private System.Windows.Forms.Button butAnimResim;
 
+        /// <summary>Sonuçları gösterilen model.</summary>
+        private FEModel Model;
+        /// <summary>Gösterilen yer değiştirme durumu: seçili mod ya da itme adımı.</summary>
+        private FESolver2.LCaseRes Gosterilen;
+        /// <summary>Yer değiştirme çarpanı (txtDispCarp) ve animasyonun evresi.</summary>
+        private double DispCarp = 1, Evre = 1;
+        /// <summary>Animasyonda kaydedilen resim sayısı.</summary>
+        private int ResimNo = -1, AnimAdim;
+
         public FItmeAnalSonuc(FEModel f)
         {
             InitializeComponent();
+            Model = f;
+            DoubleBuffered = true;
+            Paint += (s, e) => Ciz(e.Graphics);
+            foreach (var apush in f.AnalCases.OfType<AnalPush>())
+                listPushAnal.Items.Add(apush);
+            foreach (var adin in f.AnalCases.OfType<AnalDinamik>().Where(a => a.PeriyotBil != null))
+                lstModal.Items.AddRange(adin.PeriyotBil);
         }
         /// <summary>
         /// Uses the supplied display settings instead of the model's own.
         /// </summary>
-        public FItmeAnalSonuc(FEModel f, GraphicProperties Graphic)
+        public FItmeAnalSonuc(FEModel f, GraphicProperties Graphic) : this(f)
         {
-            InitializeComponent();
             this.Graphic = Graphic;
+        }
+
+        /// <summary>
+        /// Modeli sol paneller dışındaki alana çizer: çubuklar gri, seçili durumun şekil değiştirmiş
+        /// hali (DispCarp ve animasyon evresiyle çarpılmış) kırmızı, istenirse mesnetler.
+        /// </summary>
+        private void Ciz(System.Drawing.Graphics g)
+        {
+            var cubuklar = Model.Frames.Where(x => x.J1 != null && x.J2 != null).ToList();
+            if (cubuklar.Count == 0)
+                return;
+            // Eğik izdüşüm: X sağa, Z yukarı, Y derinliğe.
+            System.Drawing.PointF Iz(Vec3 p) => new System.Drawing.PointF((float)(p.X + 0.5 * p.Y), (float)(-p.Z - 0.3 * p.Y));
+            Vec3 Yer(Joint j)
+            {
+                var d = Gosterilen?.JntDisp(j) ?? new double[6];
+                return new Vec3(j.X + d[0] * DispCarp * Evre, j.Y + d[1] * DispCarp * Evre, j.Z + d[2] * DispCarp * Evre);
+            }
+            var noktalar = Model.Joints.SelectMany(j => new[] { Iz((Vec3)j), Iz(Yer(j)) }).ToList();
+            float x0 = noktalar.Min(p => p.X), x1 = noktalar.Max(p => p.X), y0 = noktalar.Min(p => p.Y), y1 = noktalar.Max(p => p.Y);
+            var alan = new System.Drawing.RectangleF(panel1.Width + 20, 20, ClientSize.Width - panel1.Width - 40, ClientSize.Height - 40);
+            float olcek = Math.Min(alan.Width / Math.Max(x1 - x0, 1e-6f), alan.Height / Math.Max(y1 - y0, 1e-6f));
+            System.Drawing.PointF Ekran(System.Drawing.PointF p) => new System.Drawing.PointF(alan.X + (p.X - x0) * olcek, alan.Y + (p.Y - y0) * olcek);
+            g.Clear(BackColor);
+            foreach (var f in cubuklar)
+            {
+                g.DrawLine(System.Drawing.Pens.Gray, Ekran(Iz((Vec3)f.J1)), Ekran(Iz((Vec3)f.J2)));
+                if (Gosterilen != null)
+                    g.DrawLine(System.Drawing.Pens.Red, Ekran(Iz(Yer(f.J1))), Ekran(Iz(Yer(f.J2))));
+            }
+            if (chkMest.Checked)
+                foreach (var j in Model.Joints.Where(j => j.Rest != Restraint.None))
+                {
+                    var p = Ekran(Iz((Vec3)j));
+                    g.FillPolygon(System.Drawing.Brushes.Blue, new[] { p, new System.Drawing.PointF(p.X - 6, p.Y + 10), new System.Drawing.PointF(p.X + 6, p.Y + 10) });
+                }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butAnim_Click(object sender, EventArgs e)
         {
-
+            timer1.Enabled = !timer1.Enabled;
+            if (!timer1.Enabled)
+            {
+                Evre = 1;
+                Invalidate();
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butAnimResim_Click(object sender, EventArgs e)
         {
-
+            // Bir animasyon turunun kareleri geçici klasöre resim olarak kaydedilir.
+            ResimKaydet = Path.Combine(Path.GetTempPath(), "FItmeAnalSonuc");
+            Directory.CreateDirectory(ResimKaydet);
+            ResimNo = 0;
+            timer1.Enabled = true;
         }
         private void chkSD_CheckedChanged(object sender, EventArgs e)
         {
+            Invalidate();
         }
 
         /// <summary>
@@ -63,40 +126,75 @@ namespace SonElForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chkMest_CheckedChanged(object sender, EventArgs e)
         {
+            Invalidate();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void combPushAdim_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            Gosterilen = combPushAdim.SelectedItem as FESolver2.LCaseRes;
+            Invalidate();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lstModal_SelectedIndexChanged(object sender, EventArgs e)
         {
-            
+            Gosterilen = lstModal.SelectedItem as FESolver2.LCaseRes;
+            Invalidate();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void listPushAnal_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            // Seçili itme analizinin adımları.
+            combPushAdim.Items.Clear();
+            if (listPushAnal.SelectedItem is AnalPush apush && Model.Solver2?.FindSolve(apush) is FESolver2.SolvePush push && push.Steps != null)
+                combPushAdim.Items.AddRange(push.Steps.ToArray());
+            if (combPushAdim.Items.Count > 0)
+                combPushAdim.SelectedIndex = combPushAdim.Items.Count - 1;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void timer1_Tick(object sender, EventArgs e)
         {
-            
+            // Evre sinüs biçiminde -1 ile 1 arasında gider gelir; 20 adım bir tur.
+            Evre = Math.Cos(2 * Math.PI * (++AnimAdim % 20) / 20);
+            Invalidate();
+            if (ResimNo >= 0)
+            {
+                using (var bmp = new System.Drawing.Bitmap(ClientSize.Width, ClientSize.Height))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(bmp))
+                        Ciz(g);
+                    bmp.Save(Path.Combine(ResimKaydet, "Anim" + ResimNo + ".png"), ImageFormat.Png);
+                }
+                if (++ResimNo == 20)
+                {
+                    ResimNo = -1;
+                    timer1.Enabled = false;
+                }
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FItmeAnalonSuc_FormClosing(object sender, FormClosingEventArgs e)
         {
-            
+            timer1.Enabled = false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtDispCarp_TextChanged(object sender, EventArgs e)
         {
+            if (double.TryParse(txtDispCarp.Text, out double carp))
+            {
+                DispCarp = carp;
+                Invalidate();
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butGrpSif_Click(object sender, EventArgs e)
         {
-            
+            // Grafik başa döner: seçim, çarpan ve animasyon sıfırlanır.
+            timer1.Enabled = false;
+            Gosterilen = null;
+            Evre = 1;
+            lstModal.ClearSelected();
+            txtDispCarp.Text = "1";
+            Invalidate();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,7 +28,16 @@ namespace SonElForms
         /// <summary>
         /// Based Shear Force in kN
         /// </summary>
-        internal SonluEleman.DesignBase DesignInfo { set { } }
+        internal SonluEleman.DesignBase DesignInfo { set { Des = value; RefreshDrawing(); } }
+        /// <summary>Kapasitesi gösterilen tasarım, atanmış plastik mafsallar ve itme analizi.</summary>
+        private SonluEleman.DesignBase Des;
+        private List<SonluEleman.FramePlasHinge> Mafsallar;
+        private SonluEleman.AnalPush APush;
+        /// <summary>Kesit çizimi mi (butKesCiz) kapasite eğrisi mi gösteriliyor.</summary>
+        private bool KesitGoster;
+        /// <summary>Çizilen kesit noktaları (şekil koordinatında: X moment, Y normal kuvvet) ve her birinin kat (dilim) numarası.</summary>
+        private List<Vec2> Egri = new List<Vec2>();
+        private List<int> EgriKat = new List<int>();
         /// <summary>
         /// MomentCarpan
         /// </summary>
@@ -106,9 +116,9 @@ namespace SonElForms
         public int POINTSIZE
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return 0; }
+            get { return PointSize; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { PointSize = value; panL.Invalidate(); }
         }
         /// <summary>
         /// Figure terbih edici
@@ -116,25 +126,110 @@ namespace SonElForms
         public FKapasite(SonluEleman.DesignBase DesInf, List<SonluEleman.FramePlasHinge> plaskes, SonluEleman.AnalPush APush)
         {
             InitializeComponent();
+            Des = DesInf;
+            Mafsallar = plaskes ?? new List<SonluEleman.FramePlasHinge>();
+            this.APush = APush;
+            PointSize = 10;
+            MCarp = 1;
+            listView1.Columns.Add("Kat");
+            listView1.Columns.Add("N");
+            listView1.Columns.Add("M");
+            panL.Paint += (s, e) => Ciz(e.Graphics);
+            typeof(Panel).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(panL, true);
         }
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void FKapasite_Load(object sender, EventArgs e) { }
+		private void FKapasite_Load(object sender, EventArgs e) {
+            lstAtaMaf.Items.AddRange(Mafsallar.ToArray());
+            if (APush != null)
+                Text += " - " + APush.Name;
+            RefreshDrawing();
+            Loading = false;
+        }
         
 
         /// <summary>
         /// Plastik sınır uzunlukları yeniden ayarlanır.
         /// </summary>
-        internal void RefreshDrawing() { }
+        internal void RefreshDrawing() {
+            RecalculateLimitSize();
+            UpdateView(true);
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void UpdateView(bool value) { }
+        private void UpdateView(bool value) {
+            // Kapasite yüzeyinin Cizim2DAci doğrultusundaki N-M kesiti (ya da N=0 eğrisi) listeye yazılır.
+            Egri.Clear();
+            EgriKat.Clear();
+            var nok = chkEgrilik.Checked ? Des?.Kap.SekilAkmaNok : Des?.Kap.KapaAkmaNokParam;
+            if (nok != null)
+            {
+                if (!double.TryParse(txtMBuyut.Text, out MCarp) || MCarp <= 0)
+                    MCarp = 1;
+                int satir = nok.GetLength(0), sutun = nok.GetLength(1);
+                if (chkKapEgSif.Checked)
+                {
+                    // N'si sıfıra en yakın dilimin M2-M3 eğrisi.
+                    int j = Enumerable.Range(0, satir).OrderBy(i => Math.Abs(nok[i, 0].X)).First();
+                    for (int k = 0; k < sutun; k++)
+                    {
+                        var f = ToFigureCoords(nok[j, k]);
+                        Egri.Add(new Vec2(f.X, f.Y));
+                        EgriKat.Add(j);
+                    }
+                }
+                else
+                    foreach (double aci in new[] { Cizim2DAci, Cizim2DAci + Math.PI })
+                        for (int a = 0; a < satir; a++)
+                        {
+                            // Pozitif yön alttan üste, negatif yön üstten alta: kapalı eğri.
+                            int j = aci == Cizim2DAci ? a : satir - 1 - a;
+                            var u = new Vec2(Math.Cos(aci), Math.Sin(aci));
+                            for (int k = 0; k < sutun; k++)
+                            {
+                                Vec2 p = new Vec2(nok[j, k].Y, nok[j, k].Z), q = new Vec2(nok[j, (k + 1) % sutun].Y, nok[j, (k + 1) % sutun].Z), pq = q - p;
+                                double pay = u.X * p.Y - u.Y * p.X, payda = u.X * pq.Y - u.Y * pq.X;
+                                if (payda == 0)
+                                    continue;
+                                double t = -pay / payda;
+                                var m = p + pq * t;
+                                if (t < 0 || t > 1 || m.X * u.X + m.Y * u.Y < 0)
+                                    continue;
+                                var f = ToFigureCoords(new Vec3(nok[j, k].X + (nok[j, (k + 1) % sutun].X - nok[j, k].X) * t, m.X, m.Y));
+                                Egri.Add(new Vec2(Math.Sign(u.X * Math.Cos(Cizim2DAci) + u.Y * Math.Sin(Cizim2DAci)) * Math.Sqrt(f.X * f.X + f.Y * f.Y), f.Z));
+                                EgriKat.Add(j);
+                                break;
+                            }
+                        }
+            }
+            listView1.BeginUpdate();
+            listView1.Items.Clear();
+            for (int i = 0; i < Egri.Count; i++)
+            {
+                // N-M kesitinde (N, M), N=0 eğrisinde (M2, M3).
+                var b = chkKapEgSif.Checked ? ToBodyCoords(new Vec3(Egri[i].X, Egri[i].Y, 0)) : ToBodyCoords(new Vec3(Egri[i].X, 0, Egri[i].Y));
+                listView1.Items.Add(new ListViewItem(new[] { EgriKat[i].ToString(), (chkKapEgSif.Checked ? b.Y : b.X).ToString("0.###"), (chkKapEgSif.Checked ? b.Z : b.Y).ToString("0.###") }));
+            }
+            listView1.EndUpdate();
+            if (value)
+                panL.Invalidate();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void trackBar1_Scroll(object sender, EventArgs e) { }
+        private void trackBar1_Scroll(object sender, EventArgs e) {
+            Cizim2DAci = trackBar1.Value * Math.PI / 180;
+            LAbAci.Text = "Açı = " + trackBar1.Value + "°";
+            UpdateView(true);
+        }
         /// <summary>
         /// Yatay kuvvete karşı sınır duruma gelmiş boyut tekrardan bulunur
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RecalculateLimitSize() { }
+        private void RecalculateLimitSize() {
+            // Akma noktalarının en büyük M2 ve M3'ü (plastik momentler) etiketlere yazılır.
+            if (Des?.Kap.KapaAkmaNokParam == null)
+                return;
+            labMPx.Text = "Mpx = " + Des.Kap.Max[0].Y.ToString("0.###");
+            LabMpY.Text = "Mpy = " + Des.Kap.Max[0].Z.ToString("0.###");
+        }
         /// <summary>
         /// Cismin kendi koordinatından Şekilin koordianatına gider
         /// </summary>
@@ -143,7 +238,8 @@ namespace SonElForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Vec3 ToFigureCoords(Vec3 pt)
         {
-            return new Vec3();
+            // Cisim (N, M2, M3) -> şekil (M2, M3, N): momentler MCarp ile büyütülür, hepsi CadCarp ile.
+            return new Vec3(pt.Y * MCarp, pt.Z * MCarp, pt.X) * CadCarp;
         }
         /// <summary>
         /// Şekilin koordianat sisteminden Cismin kendi koordinatına gider yerini bulur
@@ -154,7 +250,7 @@ namespace SonElForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Vec3 ToBodyCoords(Vec3 pt)
         {
-            return new Vec3();
+            return new Vec3(pt.Z, pt.X / MCarp, pt.Y / MCarp) / CadCarp;
         }
 
         #region Güncel
@@ -162,21 +258,39 @@ namespace SonElForms
         private void buticipIndir_Click(object sender, EventArgs e) { }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void butHesap_Click(object sender, EventArgs e) { }
+        private void butHesap_Click(object sender, EventArgs e) {
+            RefreshDrawing();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void chkKatCiz_CheckedChanged(object sender, EventArgs e) { }
+        private void chkKatCiz_CheckedChanged(object sender, EventArgs e) {
+            panL.Invalidate();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void butCik_Click(object sender, EventArgs e) { }
+        private void butCik_Click(object sender, EventArgs e) {
+            Close();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void chkKapEgSif_CheckedChanged(object sender, EventArgs e) { }
+        private void chkKapEgSif_CheckedChanged(object sender, EventArgs e) {
+            UpdateView(true);
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Splitter_Moved(object sender, SplitterEventArgs e) { }
+        private void Splitter_Moved(object sender, SplitterEventArgs e) {
+            panL.Invalidate();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void lstAtaMaf_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void lstAtaMaf_SelectedIndexChanged(object sender, EventArgs e) {
+            // Seçili mafsalın tasarım kesitinin kapasitesi gösterilir.
+            if (lstAtaMaf.SelectedItem is SonluEleman.FramePlasHinge maf && maf.TasKst != null)
+                DesignInfo = maf.TasKst;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void FKapasite_FormClosed(object sender, FormClosedEventArgs e) { }
+        private void FKapasite_FormClosed(object sender, FormClosedEventArgs e) {
+            Formclosed = true;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void chkEgrilik_CheckedChanged(object sender, EventArgs e) { }
+        private void chkEgrilik_CheckedChanged(object sender, EventArgs e) {
+            UpdateView(true);
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butCelMod_Click(object sender, EventArgs e) { }
         
@@ -184,34 +298,85 @@ namespace SonElForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butEgrHes_Click(object sender, EventArgs e)
         {
-
+            // Kapasite yüzeyi akma noktalarından yeniden kurulur.
+            (Des as SonluEleman.DesignNM2M3)?.KapasiteEgriHesap();
+            RefreshDrawing();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void butKesCiz_Click(object sender, EventArgs e) { }
+        private void butKesCiz_Click(object sender, EventArgs e) {
+            KesitGoster = !KesitGoster;
+            panL.Invalidate();
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtPSize_TextChanged(object sender, EventArgs e)
         {
-
+            if (int.TryParse(txtPSize.Text, out int boy) && boy > 0)
+                POINTSIZE = boy;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butMafBil_Click(object sender, EventArgs e)
         {
-
+            if (lstAtaMaf.SelectedItem is SonluEleman.FramePlasHinge maf)
+                MessageBox.Show(this, maf + "\n" + maf.HingeType + ", " + maf.Frame + " @ " + maf.RelatifYer.ToString("0.###") + "\n" + maf.Location(), butMafBil.Text);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chkNorGos_CheckedChanged(object sender, EventArgs e)
         {
-
+            panL.Invalidate();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void panL_MouseDown(object sender, MouseEventArgs e)
         {
-
+            // Tıklanan yere en yakın eğri noktası listede seçilir.
+            if (Egri.Count == 0 || !Olcek(out var ekran))
+                return;
+            int en = Enumerable.Range(0, Egri.Count).OrderBy(i => { var p = ekran(Egri[i]); return (p.X - e.X) * (p.X - e.X) + (p.Y - e.Y) * (p.Y - e.Y); }).First();
+            listView1.SelectedIndices.Clear();
+            listView1.SelectedIndices.Add(en);
+            listView1.EnsureVisible(en);
         }
+        /// <summary>Eğri noktalarından panL'ye dönüşüm (kenarlarda 30 piksel pay, N yukarı).</summary>
+        private bool Olcek(out Func<Vec2, PointF> ekran)
+        {
+            ekran = null;
+            var noktalar = KesitGoster ? Des?.DsgnSect?.Cevre()?.ToList() : Egri;
+            if (noktalar == null || noktalar.Count == 0)
+                return false;
+            double x0 = noktalar.Min(p => p.X), x1 = noktalar.Max(p => p.X), y0 = noktalar.Min(p => p.Y), y1 = noktalar.Max(p => p.Y);
+            x0 = Math.Min(x0, 0); y0 = Math.Min(y0, 0); x1 = Math.Max(x1, 0); y1 = Math.Max(y1, 0);
+            double olcek = Math.Min((panL.Width - 60) / Math.Max(x1 - x0, 1e-12), (panL.Height - 60) / Math.Max(y1 - y0, 1e-12));
+            ekran = p => new PointF((float)(30 + (p.X - x0) * olcek), (float)(panL.Height - 30 - (p.Y - y0) * olcek));
+            return true;
+        }
+
+        /// <summary>
+        /// panL'ye N-M kesiti (ya da N=0 eğrisi, ya da kesitin çevresi) eksenleriyle çizilir; Kat
+        /// Çiz ile noktalar dilim numaralarıyla gösterilir.
+        /// </summary>
+        private void Ciz(Graphics g)
+        {
+            g.Clear(panL.BackColor);
+            if (!Olcek(out var ekran))
+                return;
+            var o = ekran(new Vec2(0, 0));
+            g.DrawLine(Pens.Gray, 0, o.Y, panL.Width, o.Y);
+            g.DrawLine(Pens.Gray, o.X, 0, o.X, panL.Height);
+            var cizgi = (KesitGoster ? Des.DsgnSect.Cevre().ToList() : Egri).Select(ekran).ToArray();
+            if (cizgi.Length > 1)
+                g.DrawPolygon(KesitGoster ? Pens.Black : Pens.Blue, cizgi);
+            if (!KesitGoster && chkKatCiz.Checked)
+                using (var yazi = new Font(Font.FontFamily, PointSize))
+                    for (int i = 0; i < cizgi.Length; i++)
+                    {
+                        g.FillEllipse(Brushes.Red, cizgi[i].X - 2, cizgi[i].Y - 2, 4, 4);
+                        g.DrawString(EgriKat[i].ToString(), yazi, Brushes.Black, cizgi[i]);
+                    }
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
