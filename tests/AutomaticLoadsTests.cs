@@ -31,6 +31,19 @@ namespace Tests
 
         static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
 
+        static Structure Portal(out SteelBeam beam)
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            foreach (double x in new[] { 0.0, 6 })
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+            beam = new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), Steel());
+            structure.AddElements(beam);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            return structure;
+        }
+
         // A portal frame, columns 4 m, beam 6 m, all of A = 0.00285 m² at 77 kN/m³ (22.370 kg/m),
         // 10 kN/m of dead load on the beam: the mass at 4 m is 10 m × 22.370 + 60000 / 9.81 =
         // 6339.91 kg. TBDY 2018 with SDS 1.0, SD1 0.4 (TA 0.08, TB 0.4 s), a steel moment frame
@@ -40,14 +53,7 @@ namespace Tests
         [Fact]
         public void PortalFrameBaseShearByTheEquivalentLateralForce()
         {
-            var structure = new Structure(false, true);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            foreach (double x in new[] { 0.0, 6 })
-                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
-            var beam = new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), Steel());
-            structure.AddElements(beam);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            var structure = Portal(out var beam);
             var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
             var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = info };
 
@@ -60,6 +66,20 @@ namespace Tests
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
             var loads = new[] { beam.StartNode, beam.EndNode }.SelectMany(n => structure.GetLoadsOfObject(n)).OfType<NodePointLoad>().Where(l => l.LoadPattern == ex).ToArray();
             Assert.Equal(new[] { vtex / 2, vtex / 2 }, loads.Select(l => l.Fx), new DoubleComparer(3));
+        }
+
+        // The same portal by TDY 2007: A0 0.4, I 1, TA 0.15, TB 0.4 s, a steel moment frame (R 5):
+        // T1 = 0.22627 s on the plateau, A = 0.4 × 2.5 = 1.0, Ra = R, Sar = 9.81 / 5 = 1.962 m/s²,
+        // Vt = 6339.91 × 1.962 = 12438.9 N.
+        [Fact]
+        public void PortalFrameBaseShearByTdy2007()
+        {
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+            var code = new TsEsdegerDeprem2007 { Yapı = Portal(out _), Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+
+            Assert.Equal(12438.9, vtex, 1);
         }
 
         class DoubleComparer : System.Collections.Generic.IEqualityComparer<double>

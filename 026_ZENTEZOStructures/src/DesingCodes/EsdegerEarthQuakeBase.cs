@@ -1,3 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
+using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Loads;
 
 namespace ZENTEZO.Structures.DesingCodes
@@ -13,6 +21,57 @@ namespace ZENTEZO.Structures.DesingCodes
 
       internal EsdegerEarthQuakeBase()
       {
+      }
+
+      /// <summary>
+      /// The storeys above the base (the lowest node plus the basement height), lowest first,
+      /// each with its nodes' masses: the members lumped at their ends and the masses of the
+      /// mass source's load cases.
+      /// </summary>
+      protected IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(double bodrumkatıyüksekliği, out double basez)
+      {
+          var fe = Yapı.GetFiniteElementStructure();
+          fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
+          var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
+          foreach (var frame in fe.GetElementsAll().OfType<FrameFE>())
+          {
+              var m = frame.GetMassMatrixLocal(false)[0, 0];
+              nodemass[frame.Node1] += m;
+              nodemass[frame.Node2] += m;
+          }
+          var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
+          var bottom = levels[0].Key + bodrumkatıyüksekliği;
+          basez = bottom;
+          return levels.Where(l => l.Key > bottom + 0.001).ToArray();
+      }
+
+      /// <summary>
+      /// Eşdeğer deprem yükleri: Fi = (Vt - ΔFN) mi Hi / Σ mj Hj, ΔFN added at the top, each
+      /// put on the storey's nodes by their masses as automatic node loads of the earthquake
+      /// case of the name (made when missing); the case's earlier automatic loads go.
+      /// </summary>
+      protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection)
+      {
+          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
+          var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
+          if (pattern == null)
+              Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false });
+          foreach (var joint in joints)
+              foreach (var load in Yapı.GetLoadsOfObject(joint).Where(l => l.LoadPattern == pattern && l.LoadAddType == LoadAddType.Automatic))
+                  Yapı.Loads.RemoveLoad(load);
+          double sum = levels.Sum(l => l.Sum(n => n.Value) * (l.Key - basez));
+          for (int i = 0; i < levels.Length; i++)
+          {
+              double storeymass = levels[i].Sum(n => n.Value);
+              double Fi = (vt - tepe) * storeymass * (levels[i].Key - basez) / sum + (i == levels.Length - 1 ? tepe : 0);
+              foreach (var node in levels[i].Where(n => n.Value > 0))
+              {
+                  var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
+                  if (joint == null) continue;
+                  var F = Fi * node.Value / storeymass;
+                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? F : 0, Fy = xdirection ? 0 : F });
+              }
+          }
       }
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 
@@ -26,8 +27,13 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override CodeInfos.CodeInfoBase GetEaCodeInfo()
     {
-        return null;
+        return Info;
     }
+
+    /// <summary>
+    /// The code values the loads are worked out by.
+    /// </summary>
+    public TsEarthquakeInfo2007 Info;
 
     /// <inheritdoc/>
     public override ZENTEZO.FiniteElements.States.FeaState GetState()
@@ -40,12 +46,12 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// </summary>
     public override DepremStandart StandartType => DepremStandart.TDY2007;
 
-    public override double Rx => 4;
+    public override double Rx => Info.GetRvalue(Info.StructureTypeX);
 
     /// <summary>
     /// Y Yönündeki Taşıyıcı Sistem Davranış Katsayısı Tanımlar ve Hesaplar
     /// </summary>
-    public override double Ry => 4;
+    public override double Ry => Info.GetRvalue(Info.StructureTypeY);
 
     #region TDY2007-2007 Methods
 
@@ -54,24 +60,28 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// </summary>
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block)
     {
-        // Every output is NaN, so a caller that forgets to check gets NaN through any arithmetic
-        // instead of a plausible zero load.
-        vtex = double.NaN;
-        vtey = double.NaN;
-        vtex_notmin = double.NaN;
-        vtey_notmin = double.NaN;
-        tepeFx = double.NaN;
-        tepeFy = double.NaN;
+        // TDY 2007, 2.7: Vt = W A(T1) / Ra(T1) >= 0.10 A0 I W of the storey masses, the extra top
+        // force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
+        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+        double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
+        double T1 = controlperiot(0.08 * Math.Pow(HN, 0.75), HN);
+        double minimum = 0.10 * Info.A0 * Info.I * mt * ZENTEZO.FiniteElements.Calculate.Gravity;
+        vtex_notmin = mt * Calculate_Sar(true, T1);
+        vtey_notmin = mt * Calculate_Sar(false, T1);
+        vtex = Math.Max(vtex_notmin, minimum);
+        vtey = Math.Max(vtey_notmin, minimum);
+        tepeFx = 0.0075 * levels.Length * vtex;
+        tepeFy = 0.0075 * levels.Length * vtey;
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false);
     }
 
+    /// <summary>
+    /// The period taken is at most 1.4 times the empirical one, T1A = 0.08 HN^(3/4) (steel frames).
+    /// </summary>
     private double controlperiot(double periyot, double yükseklik)
     {
-        // Periods up to and including 0.25 return 0; any longer period throws, so callers must
-        // keep T within that range or catch the exception.
-        if (periyot <= 0.25)
-            return 0;
-        else
-            throw new Exception("Tanımlanmayan durum");
+        return Math.Min(periyot, 1.4 * 0.08 * Math.Pow(yükseklik, 0.75));
     }
 
     /// <inheritdoc/>
@@ -88,8 +98,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
     {
-        // Spectral acceleration is always 0 here, so any load scaled by it is also 0.
-        return 0;
+        // Sar = A(T) g / Ra(T) (TDY 2007, 2.4), with the user's R or that of the direction.
+        return Info.calculate_Ra(T, xdirection, userR ?? (xdirection ? Rx : Ry));
     }
     /// <inheritdoc/>
     public override double Calculate_SarBodrum(bool xdirection, double T)

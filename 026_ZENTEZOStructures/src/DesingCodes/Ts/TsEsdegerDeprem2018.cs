@@ -1,10 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.Loads;
-using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Loads.NodeLoads;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 /// <summary>
@@ -67,23 +62,9 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// </summary>
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block, double? modexkullan = null, double? modeykullan = null)
     {
-        // TBDY 2018, 4.7: the storey masses above the base (members lumped at their ends and
-        // the masses of the mass source's load cases), the base shear Vt = mt SaR(T1) >=
-        // 0.04 mt I SDS g, the extra top force ΔFN = 0.0075 N Vt and the storey forces
-        // Fi = (Vt - ΔFN) mi Hi / Σ mj Hj, put on the storeys' nodes by their masses as the EX and
-        // EY cases.
-        var fe = Yapı.GetFiniteElementStructure();
-        fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
-        var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
-        foreach (var frame in fe.GetElementsAll().OfType<ZENTEZO.FiniteElements.FrameFE>())
-        {
-            var m = frame.GetMassMatrixLocal(false)[0, 0];
-            nodemass[frame.Node1] += m;
-            nodemass[frame.Node2] += m;
-        }
-        var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
-        var basez = levels[0].Key + bodrumkatıyüksekliği;
-        levels = levels.Where(l => l.Key > basez + 0.001).ToArray();
+        // TBDY 2018, 4.7: the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g of the storey masses,
+        // the extra top force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
+        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
         double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
         double minimum = 0.04 * mt * Info.I * Info.Sds * ZENTEZO.FiniteElements.Calculate.Gravity;
         vtex_notmin = mt * Calculate_Sar(true, controlperiot(modexkullan ?? EmpiricalPeriod(HN), HN));
@@ -92,29 +73,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
-        double sum = levels.Sum(l => l.Sum(n => n.Value) * (l.Key - basez));
-        var joints = Yapı.Elements.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
-        foreach (var (name, vt, tepe, x) in new[] { ("EX", vtex, tepeFx, true), ("EY", vtey, tepeFy, false) })
-        {
-            var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
-            if (pattern == null)
-                Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false });
-            foreach (var joint in joints)
-                foreach (var load in Yapı.GetLoadsOfObject(joint).Where(l => l.LoadPattern == pattern && l.LoadAddType == LoadAddType.Automatic))
-                    Yapı.Loads.RemoveLoad(load);
-            for (int i = 0; i < levels.Length; i++)
-            {
-                double storymass = levels[i].Sum(n => n.Value);
-                double Fi = (vt - tepe) * storymass * (levels[i].Key - basez) / sum + (i == levels.Length - 1 ? tepe : 0);
-                foreach (var node in levels[i].Where(n => n.Value > 0))
-                {
-                    var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
-                    if (joint == null) continue;
-                    var F = Fi * node.Value / storymass;
-                    Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = x ? F : 0, Fy = x ? 0 : F });
-                }
-            }
-        }
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false);
     }
 
     /// <summary>
