@@ -215,4 +215,28 @@ namespace Tests
         }
 
     }
+
+    public class BoltGroupDesignTests
+    {
+        // Six M20 8.8 bolts (2 x 3: 80 apart across, 70 apart along) under 60 kN along the rows,
+        // 150 mm off the group's centre (M = 9 kN·m), thread in the shear plane, EC3 elastic
+        // method: Σr² = 6 x 40² + 4 x 70² = 29200 mm²; a corner bolt takes 60000 / 6 = 10000 N
+        // along and 9e6 x 40 / 29200 = 12328.8 N more, 9e6 x 70 / 29200 = 21575.3 N across:
+        // √(22328.8² + 21575.3²) = 31049.5 N. Fv,Rd = 0.6 x 800 x As / 1.25 with
+        // As = π/4 (20 - 0.9382 x 2.5)² = 244.79 mm²: 94000.9 N, ratio 0.3303.
+        [Fact]
+        public void MostStressedBoltOfAnEccentricallyLoadedGroup()
+        {
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate { N1 = 2, N2 = 3, Distances1 = [80], Distances2 = [70], BoltDiameter = 20, IsThreadinPlate = true };
+            var designer = new Designer.Steel.Connections.Bolts.BoltDesigner(bolts);
+
+            designer.Calculate(new LoadCombination("1.35G"), [0, 60000, 0, 0, 0, 9000]);
+
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(31049.5, result.Shear, 0.5);
+            Assert.Equal(94000.9, result.Rnv, 0.5);
+            Assert.Equal(0.3303, result.Safe, 1e-4);
+            Assert.True(designer.IsYeterli);
+        }
+    }
 }

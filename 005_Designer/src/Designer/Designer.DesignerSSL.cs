@@ -53,12 +53,12 @@ namespace Designer.Steel.Connections.Bolts
         /// <summary>
         /// The bolt's nominal strengths by the 2016 code: Rnt = 0.75 Fub Ab in tension, and
         /// Rnv = Fnv Ab Nc over its shear planes, Fnv = 0.450 Fub with the thread in a shear plane
-        /// and 0.563 Fub without.
+        /// and 0.563 Fub without; in N, from Fub in N/mm² (fub is kept in kN/m²) and Ab in mm².
         /// </summary>
         public BoltResult(BoltAnalysisInfo info) : this()
         {
-            Rnt = (float)(0.75 * info.fub * info.Ab);
-            Rnv = (float)((info.DişKaymaDüzlemiİçinde ? 0.450 : 0.563) * info.fub * info.Ab * info.nsp);
+            Rnt = (float)(0.75 * info.fub / 1000 * info.Ab);
+            Rnv = (float)((info.DişKaymaDüzlemiİçinde ? 0.450 : 0.563) * info.fub / 1000 * info.Ab * info.nsp);
         }
     }
 }

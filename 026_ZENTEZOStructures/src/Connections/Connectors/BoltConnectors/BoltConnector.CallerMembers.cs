@@ -5,12 +5,18 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
     {
         public double As { get; set; }
 
-        public double Diameter { get; set; }
+        /// <summary>
+        /// The bolts' diameter (mm): the one the connector lays its bolts out with.
+        /// </summary>
+        public double Diameter { get => BoltDiameter; set => BoltDiameter = (float)value; }
 
         public double EffectiveDiameter { get; set; }
 
         public bool IsThreadinPlate { get; set; }
 
-        public int ShearingPlates { get; set; }
+        /// <summary>
+        /// Shear planes each bolt crosses: one where it joins two plates.
+        /// </summary>
+        public int ShearingPlates { get; set; } = 1;
     }
 }

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
     public class WeldPart
     {
         /// <summary>
-        /// These backing fields are not read by the a1 and a2 properties below.
+        /// The throats (mm) of the weld's two sides, behind a1 and a2.
         /// </summary>
         internal float a1Value;
         internal float a2Value;
@@ -30,6 +30,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
 
         public WeldPart(Weld parentweld,WeldConnectionSurface weldsurface, RegionEdgeBase parentedge)
         {
+            WeldSurface = weldsurface;
         }
 
         /// <summary>
@@ -39,27 +40,26 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         {
             return true;
         }
-        /// <summary>
-        /// Reads always give zero, and values set here are not kept.
-        /// </summary>
         public float a1
         {
             get
             {
-                return 0;
+                return a1Value;
             }
             set
             {
+                a1Value = value;
             }
         }
         public float a2
         {
             get
             {
-                return 0;
+                return a2Value;
             }
             set
             {
+                a2Value = value;
             }
         }
         public float W1

@@ -7,6 +7,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 /// <summary>
@@ -46,7 +47,20 @@ public class BoltAnalysisInfo
 		d = Bolt.Diameter;
 		Ab = System.Math.PI * d * d / 4;
 		DişKaymaDüzlemiİçinde = Bolt.IsThreadinPlate;
+		A_dişdibi = Bolt.As > 0 ? Bolt.As : StressArea(d);
 		calculate_baglıelemanlar();
+		calculate_gepometric_properties();
+	}
+
+	/// <summary>
+	/// Tensile stress area of an ISO metric coarse thread (ISO 898-1): As = π/4 (d - 0.9382 p)²,
+	/// with the coarse pitch p of the diameter d (mm).
+	/// </summary>
+	public static double StressArea(double d)
+	{
+		double p = d <= 8 ? 1.25 : d <= 10 ? 1.5 : d <= 12 ? 1.75 : d <= 16 ? 2 : d <= 22 ? 2.5 : d <= 27 ? 3 : d <= 33 ? 3.5 : d <= 39 ? 4 : 4.5;
+		var ds = d - 0.9382 * p;
+		return System.Math.PI * ds * ds / 4;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -76,15 +90,44 @@ public class BoltAnalysisInfo
 		surf.Rxy = area;
 	}
 
+	/// <summary>
+	/// Elastic method: the bolts' distances rx, ry (mm, in the group's plane) from the centre of
+	/// the group and rxy from it, the group's area n Ab and its second moments over the bolts
+	/// (Σ ry², Σ rx², polar Σ r²), each bolt counted with unit area.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void calculate_gepometric_properties()
 	{
+		var positions = Bolt.BoltsPositions ?? [];
+		int n = positions.Length;
+		double cx = n == 0 ? 0 : positions.Sum(p => (double)p.x) / n, cy = n == 0 ? 0 : positions.Sum(p => (double)p.y) / n;
+		rx = positions.Select(p => p.x - cx).ToArray();
+		ry = positions.Select(p => p.y - cy).ToArray();
+		rxy = rx.Zip(ry, (x, y) => System.Math.Sqrt(x * x + y * y)).ToArray();
+		A_group = n * Ab;
+		Ix = ry.Sum(y => y * y);
+		Iy = rx.Sum(x => x * x);
+		Iz = Ix + Iy;
 	}
 
+	/// <summary>
+	/// The largest bolt shear (N) of the group by the elastic method. forces are at the centre of
+	/// the group along its axes (1, 2 in its plane, 3 along the bolts): { F1, F2, F3 (N), M1, M2,
+	/// M3 (N·m, as the analysis gives them) }. The shears F1, F2 are shared equally; the torsion M3
+	/// gives each bolt M3 r / Σ r², at right angles to r.
+	/// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void CalculateForce(double[] forces, out double totalshear)
 	{
         totalshear = 0;
+		int n = rx.Length;
+		if (n == 0) return;
+		double f1 = forces[0] / n, f2 = forces[1] / n, t = Iz > 0 ? forces[5] * 1000 / Iz : 0;
+		for (int i = 0; i < n; i++)
+		{
+			double v1 = f1 - t * ry[i], v2 = f2 + t * rx[i];
+			totalshear = System.Math.Max(totalshear, System.Math.Sqrt(v1 * v1 + v2 * v2));
+		}
     }
 }
 

@@ -87,23 +87,45 @@ namespace Designer.Steel.Connections.Bolts
         [MethodImpl(NoInlining)]
         public static void CalculateShear_ec3(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
         {
-            // result is replaced by a new BoltResult built from info, so any value passed in by
-            // ref is discarded.
+            // EN 1993-1-8 Table 3.4, γM2 = 1.25, fub in N/mm² (fub is kept in kN/m²): through the
+            // thread the stress area As and αv = 0.6, 0.5 for grade 10.9; through the shank the
+            // gross area and αv = 0.6. Fv,Rd per shear plane; Ft,Rd = 0.9 fub As / γM2.
             result = new BoltResult(info);
+            const double gammaM2 = 1.25;
+            double fub = info.fub / 1000;
+            double av = info.DişKaymaDüzlemiİçinde && fub > 900 ? 0.5 : 0.6;
+            result.Rnv = (float)(av * fub * (info.DişKaymaDüzlemiİçinde ? info.A_dişdibi : info.Ab) * info.nsp / gammaM2);
+            result.Rnt = (float)(0.9 * fub * info.A_dişdibi / gammaM2);
+            SetShear(info, forces, ref result);
+        }
+
+        /// <summary>
+        /// The most stressed bolt's shear against the design shear resistance Rnv.
+        /// </summary>
+        private static void SetShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
+        {
+            info.CalculateForce(forces, out var shear);
+            result.Shear = (float)shear;
+            result.Safe_v = result.Rnv > 0 ? (float)(shear / result.Rnv) : 0;
+            result.Safe = System.Math.Max(result.Safe_v, result.Safe_t);
         }
         /// <summary>
         /// AISC standardına göre Kesme dayanımı hesaplanır.
         /// </summary>
         [MethodImpl(NoInlining)]
         public static void CalculateShear_aisc(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
-         {
-            // As in the Eurocode branch, the incoming result is overwritten with one built from
-            // info.
+        {
+            // AISC 360-16 J3.6: the nominal strengths Rn of the result, φ = 0.75 (LRFD) or
+            // Ω = 2.00 (ASD).
             result = new BoltResult(info);
+            double factor = info.Bolt.Structure?.DesignCodeGroup?.SteelCode?.DesignType == CodeDesignerType.ASD ? 1 / 2.0 : 0.75;
+            result.Rnv = (float)(result.Rnv * factor);
+            result.Rnt = (float)(result.Rnt * factor);
+            SetShear(info, forces, ref result);
         }
         /// <summary>
-        /// Returns true for every instance, independent of Results.
+        /// Every combination's bolt ratio is at most 1.
         /// </summary>
-        public override bool IsYeterli { [MethodImpl(NoInlining)] get => true; }
+        public override bool IsYeterli { [MethodImpl(NoInlining)] get => Results == null || Results.TrueForAll(r => r.Safe <= 1); }
     }
 }

@@ -90,21 +90,61 @@ namespace Designer.Steel.Connections.Welds
   		 if (Results == null) Results = new List<WeldResult>();
   		 Results.Add(result);
         }
+        /// <summary>
+        /// Welds with no line give an empty result; the others are checked as one group.
+        /// </summary>
         [MethodImpl(NoInlining)]
         private static void CalculateWelds(WeldBase[] welds, WeldAnalysisInfo info, double[] forces, ref WeldResult result)
         {
+            result = default;
+            if (welds == null || welds.Length == 0 || info.A <= 0)
+                return;
+            CalculateWeldGroup(welds, info, forces, ref result);
         }
-        [MethodImpl(NoInlining)]
-        private static void CalculateStress(WeldAnalysisInfo info, double[] forces, ref WeldResult result)
-        {
-        }
+        /// <summary>
+        /// The governing stresses of the group, and the ratio of the control stress to the weld's
+        /// design strength Rnw (N/mm², from the weakest steel joined, fu): EN 1993-1-8 4.5.3.2
+        /// fu / (βw γM2), with βw of Table 4.1 and γM2 = 1.25, σ⊥ also against 0.9 fu / γM2; AISC
+        /// 360-16 J2.4 with a matching electrode (FEXX = fu) φ 0.60 FEXX, φ = 0.75 (LRFD), 1/Ω = 1/2
+        /// (ASD).
+        /// </summary>
         [MethodImpl(NoInlining)]
         private static void CalculateWeldGroup(WeldBase[] welds, WeldAnalysisInfo info, double[] forces, ref WeldResult result)
         {
+            var code = welds[0].Structure?.DesignCodeGroup?.SteelCode?.DesignType;
+            info.Method = code is CodeDesignerType.LrfdAisc or CodeDesignerType.ASD ? weldstressmethod.Aisc : weldstressmethod.Ec3;
+            CalculateStress(info, forces, ref result);
+            double fu = info.Fu_min;
+            if (fu <= 0)
+                return;
+            if (info.Method == weldstressmethod.Ec3)
+            {
+                const double gammaM2 = 1.25;
+                double betaw = fu <= 360 ? 0.8 : fu <= 430 ? 0.85 : fu <= 510 ? 0.9 : 1.0;
+                result.Rnw = (float)(fu / (betaw * gammaM2));
+                result.Safe = (float)System.Math.Max(result.MaxStress / result.Rnw, result.Sigma / (0.9 * fu / gammaM2));
+            }
+            else
+            {
+                result.Rnw = (float)((code == CodeDesignerType.ASD ? 0.5 : 0.75) * 0.60 * fu);
+                result.Safe = result.MaxStress / result.Rnw;
+            }
         }
         /// <summary>
-        /// Returns true for every instance and does not look at Results.
+        /// The stresses of the group's most stressed piece.
         /// </summary>
-        public override bool IsYeterli { [MethodImpl(NoInlining)] get => true; }
+        [MethodImpl(NoInlining)]
+        private static void CalculateStress(WeldAnalysisInfo info, double[] forces, ref WeldResult result)
+        {
+            info.CalculateForce(forces, info.Method, out var sigma, out var par, out var dik, out var control, out _);
+            result.Sigma = (float)sigma;
+            result.Shear_par = (float)par;
+            result.Shear_dik = (float)dik;
+            result.MaxStress = (float)control;
+        }
+        /// <summary>
+        /// Every combination's weld ratio is at most 1.
+        /// </summary>
+        public override bool IsYeterli { [MethodImpl(NoInlining)] get => Results == null || Results.TrueForAll(r => r.Safe <= 1); }
     }
 }

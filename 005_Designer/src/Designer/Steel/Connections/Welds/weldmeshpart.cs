@@ -42,22 +42,66 @@ namespace Designer.Steel.Connections.Welds
 
 
 
+        /// <summary>
+        /// Piece's middle and unit direction in the group's plane (mm, from the origin).
+        /// </summary>
+        public Vector2d Center;
+
+        public Vector2d Direction;
+
+        /// <summary>
+        /// Cuts the weld line of the part (its surface's points, taken in order and put in the
+        /// plane of v1, v2 from origin) into straight pieces of at most meshlength (m; the
+        /// connection's parts are in mm), each with the part's throat a and the long-joint
+        /// reduction of its line.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateParts(List<weldmeshpart> meshpartslist, WeldPart part, Vector3d origin, Vector3d v1, Vector3d v2)
         {
-           
+            var points = part?.WeldSurface?.Points;
+            if (points == null) return;
+            float a = part.a1 > 0 ? part.a1 : part.WeldSurface.Thickness;
+            for (int i = 0; i + 1 < points.Length; i++)
+            {
+                kaynakboyu_sınırla(points[i], points[i + 1], a, out var scaler);
+                var p1 = new Vector2d((points[i] - origin).Dot(v1), (points[i] - origin).Dot(v2));
+                var p2 = new Vector2d((points[i + 1] - origin).Dot(v1), (points[i + 1] - origin).Dot(v2));
+                int n = System.Math.Max(1, (int)System.Math.Ceiling((p2 - p1).Length / (meshlength * 1000)));
+                for (int k = 0; k < n; k++)
+                    meshpartslist.Add(new weldmeshpart(p1 + (p2 - p1) * ((double)k / n), p1 + (p2 - p1) * ((double)(k + 1) / n), a, scaler));
+            }
         }
 
+        /// <summary>
+        /// Long welded joints, EN 1993-1-8 4.11: over 150 a the weld's resistance is reduced by
+        /// βLw = 1.2 - 0.2 Lj / (150 a), at most 1.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void kaynakboyu_sınırla(Vector3d p1, Vector3d p2, float a, out float lenghscaler)
         {
             lenghscaler = 1;
+            var l = (p2 - p1).Length;
+            if (a > 0 && l > 150 * a)
+                lenghscaler = (float)System.Math.Min(1, 1.2 - 0.2 * l / (150 * a));
         }
 
+        /// <summary>
+        /// A straight piece from p1 to p2 with the throat a: its length, its throat area a L (the
+        /// long-joint scaler reduces its resistance), and its middle's distances from the axes (rx from X, ry from Y) and from
+        /// the origin.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public weldmeshpart(Vector2d p1, Vector2d p2, float a, float scaler = 1)
         {
-           
+            this.a = a;
+            Scaler = scaler;
+            length = (float)(p2 - p1).Length;
+            Area = a * length;
+            Center = (p1 + p2) * 0.5;
+            Direction = length > 0 ? (p2 - p1) * (1 / (double)length) : new Vector2d(1, 0);
+            rx = (float)System.Math.Abs(Center.Y);
+            ry = (float)System.Math.Abs(Center.X);
+            rxy = (float)Center.Length;
         }
 
     }
