@@ -9,7 +9,6 @@ using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
-using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -76,7 +75,7 @@ namespace Tests
         }
 
         // An IPE 200 beam of S235, simply supported over 6 m under G = 2 kN/m, and an IPE 200
-        // column pinned at both ends, 4 m, under G = 50 kN, solved and designed.
+        // column pinned at both ends, 4 m, under G = 50 kN, solved for the design and designed.
         static void BeamAndColumnDesigned(MainData.Codes.DesignCodesStl kod)
         {
             MainData.mdata.Code.DesCodeStl = kod;
@@ -100,9 +99,9 @@ namespace Tests
             yapi.LoadManager.Add(dead);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 2000, LoadValue2 = 2000, LoadDistance2 = 1 });
             column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
-            new Solver(yapi.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
 
             TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+            Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
             TasarYonet.Yonet().RunDesign();
         }
 

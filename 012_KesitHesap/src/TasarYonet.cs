@@ -14,6 +14,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Runtime.CompilerServices;
 
@@ -272,10 +273,22 @@ namespace KesitHesap
         }
 
         #region Analiz Dikkat
+        /// <summary>
+        /// Solves the structure's static load cases that the design reads, with the given solver
+        /// or one made for feyapi; false, with the reason among the design's errors, when the
+        /// structure is unstable (a zero pivot).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RunForceAnal(Solver solver, FeStructure feyapi)
         {
-            return default;
+            var dmap = DesignMap.desmap;
+            var cases = dmap.Yapi.LoadManager.LoadCases.OfType<LoadCaseStatic>().Where(c => c.CaseType != LoadCaseType.NoDesign).ToArray<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase>();
+            AnalizSurecBilgi(DesignMap.Localize("Analiz: {0} yükleme", "Analysis: {0} load cases", cases.Length));
+            (solver ?? new Solver(feyapi)).SolveLinearStatic(cases, out int? sifirPivot);
+            AnalizSurecBilgi(100);
+            if (sifirPivot == null) return true;
+            dmap.CozumHatalari.Add(DesignMap.Localize("Yapı kararsız: {0} numaralı düğümde sıfır pivot", "The structure is unstable: zero pivot at node {0}", sifirPivot));
+            return false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
