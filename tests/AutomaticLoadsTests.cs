@@ -127,17 +127,22 @@ namespace Tests
             Assert.Equal(new[] { 1.35f, 1.5f, 1.05f }, combinations[4].LoadCasesScales);
         }
 
-        // The earthquake of the Turkish GKT set acts both ways: G ± 0.7E.
+        // The Turkish YDKT set (ÇYTHYE 2016, 5.3.1) of a structure with dead, live and one
+        // earthquake case: the earthquake acts both ways, and the rows led by snow or wind,
+        // which the structure does not have, are left out.
         [Fact]
-        public void GeneratorAddsBothSignsOfAnEarthquake()
+        public void YdktCombinationsOfDeadLiveAndEarthquake()
         {
+            var structure = new Structure(false, true);
             var g = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead };
+            var q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live };
             var e = new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake };
+            structure.LoadManager.Add(g, q, e);
 
-            var combinations = LoadCombinationGenerator.CreateCombination(new combodata(1, true, new[] { g }), new combodata(0.7f, new[] { e }));
+            var combinations = new TsSteelYDKT(structure, new CodeGroup()).CreateLoadsAfterAnalysis(new Solver(new FeStructure(new AnalysisOption(), true))).Cast<LoadCombination>().ToArray();
 
-            Assert.Equal(new[] { "1G+0.7EX", "1G-0.7EX" }, combinations.Select(c => c.Name));
-            Assert.Equal(-0.7f, combinations[1].LoadCasesScales[1]);
+            Assert.Equal(new[] { "1.4G", "1.2G+1.6Q", "1.2G+1Q+1EX", "1.2G+1Q-1EX", "0.9G+1EX", "0.9G-1EX" }, combinations.Select(c => c.Name));
+            Assert.Equal(new[] { 1.2f, 1, -1 }, combinations[3].LoadCasesScales);
         }
 
         // TS 498: a 45° roof takes m = 1 - (45 - 30) / 40 = 0.625 of Pk0 = 0.75 kN/m², 0.46875

@@ -75,7 +75,15 @@ namespace ZENTEZO.Structures.DesingCodes
         /// </summary>
         public static LoadCombination[] CreateCombinations(params combodata[][] rows)
         {
-            return rows.SelectMany(r => CreateCombination(true, r)).GroupBy(c => c.Name).Select(g => g.First()).ToArray();
+            return rows.Where(r => r != null).SelectMany(r => CreateCombination(true, r)).GroupBy(c => c.Name).Select(g => g.First()).ToArray();
+        }
+
+        /// <summary>
+        /// A row led by the given action: none (null) when the structure has no case of it.
+        /// </summary>
+        public static combodata[] Lead(IEnumerable<LoadCase>[] leading, params combodata[] datas)
+        {
+            return leading.Any(g => g.Any()) ? datas : null;
         }
 
         private static LoadCombination[] createcombination(combodata data1) => CreateCombination(false, new[] { data1 });

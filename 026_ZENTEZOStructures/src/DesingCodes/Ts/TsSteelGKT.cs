@@ -79,14 +79,14 @@ public partial class TsSteelGKT : SteelCodeBase
         return LoadCombinationGenerator.CreateCombinations(
             new[] { new combodata(1, true, G) },
             new[] { new combodata(1, true, G), new combodata(1, true, Q) },
-            new[] { new combodata(1, true, G), new combodata(1, true, S) },
+            LoadCombinationGenerator.Lead(S, new combodata(1, true, G), new combodata(1, true, S)),
             new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S) },
-            new[] { new combodata(1, true, G), new combodata(0.6f, true, W) },
-            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.45f, true, W) },
-            new[] { new combodata(0.6f, true, G), new combodata(0.6f, true, W) },
-            new[] { new combodata(1, true, G), new combodata(0.7f, E) },
-            new[] { new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.525f, E) },
-            new[] { new combodata(0.6f, true, G), new combodata(0.7f, E) });
+            LoadCombinationGenerator.Lead(W, new combodata(1, true, G), new combodata(0.6f, true, W)),
+            LoadCombinationGenerator.Lead(W, new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.45f, true, W)),
+            LoadCombinationGenerator.Lead(W, new combodata(0.6f, true, G), new combodata(0.6f, true, W)),
+            LoadCombinationGenerator.Lead(E, new combodata(1, true, G), new combodata(0.7f, E)),
+            LoadCombinationGenerator.Lead(E, new combodata(1, true, G), new combodata(0.75f, true, Q), new combodata(0.75f, true, S), new combodata(0.525f, E)),
+            LoadCombinationGenerator.Lead(E, new combodata(0.6f, true, G), new combodata(0.7f, E)));
     }
 
     protected override DesignResultContainer_old[] GetContainers()

@@ -1,4 +1,5 @@
 using System;
+using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
@@ -56,12 +57,31 @@ public partial class TsSteelYDKT : SteelCodeBase
     /// <inheritdoc/>
     protected override LoadCaseBase[] CreateLoadsAfterAnalysisInner(Solver solver)
     {
-        // Null result means no post-analysis load cases.
-        return null;
+        return CreateLoadCombination(Yapı, solver);
     }
+
+    /// <summary>
+    /// YDKT (load and resistance factor) combinations of the Turkish steel code (ÇYTHYE 2016,
+    /// 5.3.1): 1.4G; 1.2G+1.6Q+0.5S; 1.2G+1.6S+(Q or 0.8W); 1.2G+1.6W+Q+0.5S; 1.2G+Q+0.2S±E;
+    /// 0.9G+1.6W; 0.9G±E. Cases of one type are added together, wind and earthquake cases are
+    /// alternatives.
+    /// </summary>
     internal LoadCaseBase[] CreateLoadCombination(Structure yapı, Solver solver)
     {
-        return null;
+        var G = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Dead, false);
+        var Q = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Live, false);
+        var S = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Snow, false);
+        var W = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Wind, true);
+        var E = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Quake, true);
+        return LoadCombinationGenerator.CreateCombinations(
+            new[] { new combodata(1.4f, true, G) },
+            new[] { new combodata(1.2f, true, G), new combodata(1.6f, true, Q), new combodata(0.5f, true, S) },
+            LoadCombinationGenerator.Lead(S, new combodata(1.2f, true, G), new combodata(1.6f, true, S), new combodata(1, true, Q)),
+            LoadCombinationGenerator.Lead(S, new combodata(1.2f, true, G), new combodata(1.6f, true, S), new combodata(0.8f, true, W)),
+            LoadCombinationGenerator.Lead(W, new combodata(1.2f, true, G), new combodata(1.6f, true, W), new combodata(1, true, Q), new combodata(0.5f, true, S)),
+            LoadCombinationGenerator.Lead(E, new combodata(1.2f, true, G), new combodata(1, true, Q), new combodata(0.2f, true, S), new combodata(1, E)),
+            LoadCombinationGenerator.Lead(W, new combodata(0.9f, true, G), new combodata(1.6f, true, W)),
+            LoadCombinationGenerator.Lead(E, new combodata(0.9f, true, G), new combodata(1, E)));
     }
 
     /// <summary>

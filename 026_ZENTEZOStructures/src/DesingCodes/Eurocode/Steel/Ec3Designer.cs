@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -96,17 +95,14 @@ public partial class Ec3Designer : SteelCodeBase
         var W = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Wind, true);
         var E = LoadCombinationGenerator.GetCases(yapı, LoadCaseType.Quake, true);
         combodata g = new combodata(1.35f, true, G);
-        var rows = new List<combodata[]> { new[] { g } };
         // Each variable action that the structure has leads once.
-        if (Q.Any(c => c.Any())) rows.Add(new[] { g, new combodata(1.5f, true, Q), new combodata(1.5f * 0.5f, true, S), new combodata(1.5f * 0.6f, true, W) });
-        if (S.Any(c => c.Any())) rows.Add(new[] { g, new combodata(1.5f, true, S), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.6f, true, W) });
-        if (W.Length > 0)
-        {
-            rows.Add(new[] { g, new combodata(1.5f, true, W), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.5f, true, S) });
-            rows.Add(new[] { new combodata(1, true, G), new combodata(1.5f, true, W) });
-        }
-        if (E.Length > 0) rows.Add(new[] { new combodata(1, true, G), new combodata(0.3f, true, Q), new combodata(1, E) });
-        return LoadCombinationGenerator.CreateCombinations(rows.ToArray());
+        return LoadCombinationGenerator.CreateCombinations(
+            new[] { g },
+            LoadCombinationGenerator.Lead(Q, g, new combodata(1.5f, true, Q), new combodata(1.5f * 0.5f, true, S), new combodata(1.5f * 0.6f, true, W)),
+            LoadCombinationGenerator.Lead(S, g, new combodata(1.5f, true, S), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.6f, true, W)),
+            LoadCombinationGenerator.Lead(W, g, new combodata(1.5f, true, W), new combodata(1.5f * 0.7f, true, Q), new combodata(1.5f * 0.5f, true, S)),
+            LoadCombinationGenerator.Lead(W, new combodata(1, true, G), new combodata(1.5f, true, W)),
+            LoadCombinationGenerator.Lead(E, new combodata(1, true, G), new combodata(0.3f, true, Q), new combodata(1, E)));
     }
 
     internal override LoadCombination[] CreateEarthQuakeCombination(float Dx, float Dy)
