@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ModalPeriodsOfAColumnWithATopMassFollowTheCantileverStiffness()
+        public void ModalAndSpectrumResultsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.
             var f = new FEModel();
@@ -115,6 +115,9 @@ namespace Tests
             kol.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
             var modal = new AnalDinamik("Modal", f) { MaxModeNum = 2 };
             f.AnalCases.Add(modal);
+            // A flat spectrum Sa = 5 along Y: only mode 1 takes part, so the top moves Sa/ω₁².
+            var rs = new AnalDeprem("RS", modal, new AnalDeprem.Spectrum("Sabit", new List<Vec2> { new Vec2(0, 1), new Vec2(10, 1) }), 5, Restraint.UY);
+            f.AnalCases.Add(rs);
 
             Assert.True(f.RunAnal());
             // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
@@ -122,6 +125,7 @@ namespace Tests
             Assert.Equal(2 * System.Math.PI * System.Math.Sqrt(10 * 64 / (3 * 2e8 * 8e-5)), modal.Periyot(1), 9);
             Assert.Equal(10, modal.PeriyotBil[0].Fn[1], 9);   // all the mass takes part along Y in mode 1
             Assert.Equal(new[] { 1.0, 1.0, 0.0 }, modal.rnTop.Select(x => System.Math.Round(x, 9)));
+            Assert.Equal(5 * 10 * 64 / (3 * 2e8 * 2e-5), f.Solver2.FindResult(rs.FirstLCase).JntDisp(kol.J2)[1], 9);
 
             // The results form lists both modes and shows the one selected.
             using (var form = new FItmeAnalSonuc(f))

@@ -156,7 +156,6 @@ namespace SonluEleman
         var free = f.LoadCases.Where(lc => !linear.Any(a => a.LCases.ContainsKey(lc))).ToArray();
         if (free.Length > 0)
           AddCommand(FinishedChain, new Command(free));
-        Command modal = null;
         foreach (var acase in f.AnalCases)
           switch (acase)
           {
@@ -164,12 +163,14 @@ namespace SonluEleman
               AddCommand(FinishedChain, new Command(typeof(SolveLinear), alin, alin.LCases.Keys.ToArray()));
               break;
             case AnalDinamik adin:
-              AddCommand(FinishedChain, modal = new Command(adin));
+              AddCommand(FinishedChain, new Command(adin));
               break;
             case AnalDeprem adep:
-              // Spektrum analizi modlara dayanır: modal analiz yoksa kendi modal analizi eklenir.
+              // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
+              adep.DinAnal ??= new AnalDinamik(adep.Name + " Modal", f);
+              var modal = FinishedChain.Find(c => c.AnalDefined == adep.DinAnal);
               if (modal == null)
-                AddCommand(FinishedChain, modal = new Command(new AnalDinamik(adep.Name + " Modal", f)));
+                AddCommand(FinishedChain, modal = new Command(adep.DinAnal));
               AddCommand(FinishedChain, new Command(adep) { PreSolve = modal });
               break;
           }
@@ -938,7 +939,6 @@ namespace SonluEleman
       /// </summary>
       internal void Solve(FESolver2 solver)
       {
-        ADep.DinAnal ??= ((SolveDynamic)PreSolve).Adin;
         UcKuvAll = Modes.Select(m => ADep.SpektrumCarpani * ADep.Spect.Value(m.Period) / m.Eigen * m.rn[Joint.Rest2No(ADep.Yon)]).ToArray();
         topl = new LCaseRes(ADep.FirstLCase, this) { DispMat = CombinedResponse(solver) };
       }
