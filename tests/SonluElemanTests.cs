@@ -74,6 +74,16 @@ namespace Tests
             Assert.Equal(-30, p.JntReact(frm.J1)[4], 6);                           // fixed-end moment PL
             Assert.Equal(-4 * 81 / (8 * 2e8 * 8e-5), f.Solver2.FindResult(yayili).JntDisp(frm.J2)[2], 9); // wL⁴/8EI
             Assert.Equal(-0.005625 - 2 * 0.00253125, f.Solver2.FindResult(comb.FirstLCase).JntDisp(frm.J2)[2], 9);
+
+            // The same model as an OpenSees input: fixed node 1, the beam with A E G J Iy Iz, the tip
+            // load, and the vertical load along the beam's local y axis.
+            string tcl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "konsol.tcl");
+            FEModel.OpenSeesData.PrepareAndSave(f, tcl);
+            var satir = System.IO.File.ReadAllLines(tcl);
+            Assert.Contains("fix 1 1 1 1 1 1 1", satir);
+            Assert.Contains(satir, x => x.StartsWith("element elasticBeamColumn 1 1 2 0.01 200000000 ") && x.EndsWith(" 1E-05 2E-05 8E-05 1"));
+            Assert.Contains("load 2 0 0 -10 0 0 0", satir);
+            Assert.Contains("eleLoad -ele 1 -type -beamUniform -4 0 0", satir);
         }
 
         [Fact]

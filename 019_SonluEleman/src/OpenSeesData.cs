@@ -62,7 +62,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return Model.Frames.SelectMany(x => x.AllJoints()).Distinct().ToList();
                 }
             }
 
@@ -71,14 +71,14 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return 0;
+                    return id;
                 }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public string FileDir()
             {
-                return null;
+                return Path.GetDirectoryName(Path.GetFullPath(TCLFile));
             }
 
             public string DspReaFile
@@ -97,22 +97,96 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private OpenSeesData(FEModel m)
             {
+                Model = m;
+                id = idCnt++;
+                tagJNT = new List<Joint>();
+                tagMT = new List<Material>();
+                tagOTR = new List<INamed>();
+                Frames = new List<FrameInfo>();
+                Results = new List<ResRead>();
+                Uyarilar = new Dictionary<uint, string>();
+            }
+
+            /// <summary>Modelin OpenSees (Tcl) girdi dosyasını TCLFile'a yazar.</summary>
+            public static OpenSeesData PrepareAndSave(FEModel m, string TCLFile)
+            {
+                var data = new OpenSeesData(m) { TCLFile = TCLFile };
+                data.GenerateModel(true);
+                return data;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Dictionary<string, List<string>> GenerateSaveFiles(string TCLFilePath)
             {
-                return null;
+                // Düğümler, mesnetler, kütleler, elastik çubuklar (her birinin geomTransf'ı 3. yerel
+                // ekseni vecxz alır), her yük durumu bir Plain yük deseni, ardından doğrusal statik çözüm
+                // ve düğüm yer değiştirmelerinin kaydı.
+                var sat = new List<string> { "wipe", "model BasicBuilder -ndm 3 -ndf 6" };
+                foreach (var j in AllJoints)
+                {
+                    string n = s(j, tagJNT, true);
+                    sat.Add("node " + n + " " + s(j.X) + " " + s(j.Y) + " " + s(j.Z));
+                    if (((int)j.Rest & 63) != 0)
+                        sat.Add("fix " + n + string.Concat(Enumerable.Range(0, 6).Select(i => ((int)j.Rest & (1 << i)) != 0 ? " 1" : " 0")));
+                    if (j.Kutle != null)
+                        sat.Add("mass " + n + string.Concat(j.Kutle.Select(x => " " + s(x))));
+                }
+                var cubuklar = Model.Frames.OfType<Frame>().ToList();
+                for (int i = 0; i < cubuklar.Count; i++)
+                {
+                    var f = cubuklar[i];
+                    f.CalcTrans();
+                    ElasInfo(f, f.Section, out string A, out string E, out string G, out string J, out string Iy, out string Iz);
+                    sat.Add("geomTransf Linear " + (i + 1) + " " + s(f.Dir3.X) + " " + s(f.Dir3.Y) + " " + s(f.Dir3.Z));
+                    sat.Add("element elasticBeamColumn " + (i + 1) + " " + s(f.J1, tagJNT, false) + " " + s(f.J2, tagJNT, false) + " " + string.Join(" ", A, E, G, J, Iy, Iz) + " " + (i + 1));
+                }
+                int desen = 0;
+                foreach (var lc in Model.LoadCases)
+                {
+                    sat.Add("pattern Plain " + ++desen + " Linear {");
+                    foreach (var j in AllJoints)
+                        foreach (var ld in j.Loads.Where(x => x.LCase == lc))
+                            AddJointLoad(s(j, tagJNT, false), ld.Dir, ld.Value, j, sat);
+                    for (int i = 0; i < cubuklar.Count; i++)
+                        foreach (var ld in cubuklar[i].Loads.Where(x => x.LCase == lc))
+                        {
+                            // Yükün yerel 1-2-3 bileşenleri (OpenSees x, y, z).
+                            var y = new double[3];
+                            int d = (int)ld.Dir;
+                            if (d > 5)
+                                continue;
+                            for (int k = 0; k < 3; k++)
+                                y[k] = d <= 2 ? (k == d ? 1 : 0) : cubuklar[i].DonMat[k, d - 3];
+                            if (ld.RelYer1 == ld.RelYer2)
+                                sat.Add("eleLoad -ele " + (i + 1) + " -type -beamPoint " + s(ld.P1 * y[1]) + " " + s(ld.P1 * y[2]) + " " + s(ld.RelYer1) + " " + s(ld.P1 * y[0]));
+                            else if (ld.RelYer1 == 0 && ld.RelYer2 == 1 && ld.P1 == ld.P2)
+                                sat.Add("eleLoad -ele " + (i + 1) + " -type -beamUniform " + s(ld.P1 * y[1]) + " " + s(ld.P1 * y[2]) + " " + s(ld.P1 * y[0]));
+                            else
+                                UyarEkl(1, FEModel.cl("Kısmi ya da değişken çubuk yükü yazılmadı: ", "Partial or varying frame load not written: ") + cubuklar[i]);
+                        }
+                    sat.Add("}");
+                }
+                sat.AddRange(new[] { "constraints Plain", "numberer RCM", "system BandGeneral", "test NormDispIncr 1.0e-8 10", "algorithm Linear", "integrator LoadControl 1.0", "analysis Static" });
+                sat.Add("recorder Node -file " + Path.GetFileNameWithoutExtension(TCLFilePath) + ".disp -time -node" + string.Concat(tagJNT.Select(j => " " + s(j, tagJNT, false))) + " -dof 1 2 3 4 5 6 disp");
+                sat.Add("analyze 1");
+                return new Dictionary<string, List<string>> { { TCLFilePath, sat } };
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void SetFeProp4NewRun()
             {
+                tagJNT.Clear();
+                tagMT.Clear();
+                Analysed = false;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void GenerateModel(bool SaveDisk)
             {
+                SetFeProp4NewRun();
+                foreach (var dosya in GenerateSaveFiles(TCLFile))
+                    if (SaveDisk)
+                        SaveList(dosya.Key, dosya.Value);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,6 +198,7 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static void SaveList(string FileName, IList<string> satirlar)
             {
+                File.WriteAllLines(FileName, satirlar);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,6 +229,7 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void UyarEkl(uint flag, string Mesaj)
             {
+                Uyarilar[flag] = Uyarilar.TryGetValue(flag, out string eski) ? eski + "\n" + Mesaj : Mesaj;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -207,6 +283,8 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void AddJointLoad(string jnm, Restraint Dir, double Value, Joint jnt, List<string> SatLoads)
             {
+                int no = Joint.Rest2No(Dir);
+                SatLoads.Add("load " + jnm + string.Concat(Enumerable.Range(0, 6).Select(i => " " + s(i == no ? Value : 0))));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -284,12 +362,13 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static void ElasInfo(IFrame FrameSonEl, FrameSection sec, out string A, out string E, out string G, out string J, out string Iy, out string Iz)
             {
-                A = null;
-                E = null;
-                G = null;
-                J = null;
-                Iy = null;
-                Iz = null;
+                // OpenSees y ve z eksenleri yerel 2 ve 3 eksenleridir: Iy = I2, Iz = I3.
+                A = s(sec.Area());
+                E = s(sec.Material.E);
+                G = s(sec.Material.G);
+                J = s(sec.I1());
+                Iy = s(sec.I2());
+                Iz = s(sec.I3());
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,13 +379,20 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static string s(double v)
             {
-                return null;
+                return v.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static string s<T>(T v, List<T> k, bool Add) where T : INamed
             {
-                return null;
+                // Nesnenin listedeki sırası (1'den) etiketidir; Add ile yoksa eklenir.
+                int i = k.IndexOf(v);
+                if (i < 0 && Add)
+                {
+                    k.Add(v);
+                    i = k.Count - 1;
+                }
+                return (i + 1).ToString();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
