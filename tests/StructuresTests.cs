@@ -107,6 +107,23 @@ namespace Tests
         }
     }
 
+    public class GirtJobTests
+    {
+        // A girt group on two 6 m columns 6 m apart, split into 3 panels: 4 girts of 6 m at
+        // heights 0, 2, 4 and 6 m.
+        [Fact]
+        public void GirtsStandAtTheDivisionPointsOfTheColumns()
+        {
+            var girt = new Girt();
+            girt.SplitInfo.N = 3;
+            girt.CreateGirt(new SteelColumn(new Vector3d(0, 0, 0), 6f), new SteelColumn(new Vector3d(6, 0, 0), 6f));
+
+            var frames = girt.GetGroupFrames();
+            Assert.Equal(new[] { 0.0, 2, 4, 6 }, frames.Select(f => System.Math.Round(f.Start.z, 6)));
+            Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
+        }
+    }
+
     public class BraceJobTests
     {
         // An X brace between two 6 m columns 6 m apart, laid again with the bottom line 0.5 m up

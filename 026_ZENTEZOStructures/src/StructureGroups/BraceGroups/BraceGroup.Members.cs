@@ -49,7 +49,7 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         /// </summary>
         protected Frame[][] CreateAutoSplits(double maxangle, Frame[] alingframes)
         {
-            return new[] { MainFrame1, MainFrame2 }.Select(diagonal =>
+            return TwoDiagonals.Select(diagonal =>
             {
                 if (diagonal == null)
                     return new Frame[0];
@@ -68,8 +68,20 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         protected Frame[][] CreateAutoSplits(double maxangle, int count1, int count2)
         {
             var counts = new[] { count1, count2 };
-            return new[] { MainFrame1, MainFrame2 }.Select((diagonal, i) => diagonal == null ? new Frame[0]
+            return TwoDiagonals.Select((diagonal, i) => diagonal == null ? new Frame[0]
                 : SplitDiagonal(diagonal, Enumerable.Range(1, System.Math.Max(counts[i], 1) - 1).Select(k => (double)k / counts[i]))).ToArray();
+        }
+
+        /// <summary>
+        /// The brace's first two diagonal members (null where the brace has fewer).
+        /// </summary>
+        Frame[] TwoDiagonals
+        {
+            get
+            {
+                var diagonals = ElementList?.GetElements<Frame>(BraceFramesKey) ?? new Frame[0];
+                return new[] { diagonals.ElementAtOrDefault(0), diagonals.ElementAtOrDefault(1) };
+            }
         }
 
         static Frame[] SplitDiagonal(Frame diagonal, System.Collections.Generic.IEnumerable<double> ratios)
