@@ -72,6 +72,8 @@ namespace Tests
             Assert.Equal(10 * 9 / (2 * 2e8 * 8e-5), p.JntDisp(frm.J2)[4], 9);     // PL²/2EI about Y
             Assert.Equal(10, p.JntReact(frm.J1)[2], 6);                            // vertical reaction P
             Assert.Equal(-30, p.JntReact(frm.J1)[4], 6);                           // fixed-end moment PL
+            Assert.Equal(-15, frm.CalcReact(tekil, Frame.CubYon.M13_M3_KRS, 0.5), 6);   // M3 = -P(L - x), hogging
+            Assert.Equal(-4 * 9 / 8.0, frm.CalcReact(yayili, Frame.CubYon.M13_M3_KRS, 0.5), 6); // -w(L - x)²/2
             Assert.Equal(-4 * 81 / (8 * 2e8 * 8e-5), f.Solver2.FindResult(yayili).JntDisp(frm.J2)[2], 9); // wL⁴/8EI
             Assert.Equal(-0.005625 - 2 * 0.00253125, f.Solver2.FindResult(comb.FirstLCase).JntDisp(frm.J2)[2], 9);
 

@@ -501,7 +501,7 @@ namespace SonluEleman
             {
                 throw new Exception(cl("Noktalar aynı lütfen geometrinin hatalı girilmemiş olduğundan emin olunuz. X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z, "Joints are Same with  X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z));
             }
-            var frame = new Frame((DefNameFrame++).ToString(), J1, J2, Section);
+            var frame = new Frame((DefNameFrame++).ToString(), J1, J2, Section) { Model = this };
             Frames.Add(frame);
             return frame;
         }

@@ -107,10 +107,51 @@ public class Frame : IFrame
     /// </summary>
     public virtual bool CalcGlobStiffAndLoadMat(IList<LoadCase> LoadCases, double NIkinciMer) => false;
 
+    /// <summary>Çubuğun bulunduğu model (sonuçları okumak için).</summary>
+    internal FEModel Model;
+
     /// <summary>
-    /// İç kuvvet analiz sonuçlarından okunur; sonuç yokken sıfırdır.
+    /// YerIRel göreli yerindeki iç kuvvet, yerel eksenlerde kesitin pozitif yüzüne etkiyen kuvvet:
+    /// N çekmede pozitif; M3 kirişte alt lif çekmedeyken pozitif. I ucu kuvvetleriyle o yere kadar
+    /// olan çubuk yüklerinin dengesinden bulunur; sonuç yokken sıfırdır.
     /// </summary>
-    public virtual double CalcReact(LoadCase LCase, CubYon T, double YerIRel) => 0;
+    public virtual double CalcReact(LoadCase LCase, CubYon T, double YerIRel)
+    {
+        var res = Model?.Solver2?.FindResult(LCase);
+        if (res == null || T < CubYon.F11_N)
+            return 0;
+        var f = res.StepOf.EndForces(this, res);
+        double x = YerIRel * L;
+        var F = new double[6];
+        for (int i = 0; i < 6; i++)
+            F[i] = -f[i];
+        F[4] -= x * f[2];
+        F[5] += x * f[1];
+        foreach (var ld in Loads.Where(l => l.LCase == LCase && (int)l.Dir <= 5))
+        {
+            int d = (int)ld.Dir;
+            var q = new double[3];
+            for (int k = 0; k < 3; k++)
+                q[k] = d <= 2 ? (k == d ? 1 : 0) : DonMat[k, d - 3];
+            double a = ld.RelYer1 * L, b = Math.Min(ld.RelYer2 * L, x);
+            if (a > x)
+                continue;
+            // Tekil yük ya da yayılı yükün x'e kadarki parçası (iki noktalı Gauss, doğrusal yükte tam).
+            var parca = ld.RelYer1 == ld.RelYer2 ? new[] { (a, ld.P1) } : new[] { -1 / Math.Sqrt(3), 1 / Math.Sqrt(3) }.Select(r =>
+            {
+                double p = (a + b) / 2 + r * (b - a) / 2;
+                return (p, (ld.P1 + (ld.P2 - ld.P1) * (p / L - ld.RelYer1) / (ld.RelYer2 - ld.RelYer1)) * (b - a) / 2);
+            }).ToArray();
+            foreach (var (p, P) in parca)
+            {
+                for (int k = 0; k < 3; k++)
+                    F[k] -= P * q[k];
+                F[4] += (p - x) * P * q[2];
+                F[5] -= (p - x) * P * q[1];
+            }
+        }
+        return F[T - CubYon.F11_N];
+    }
 
     public Load AddLoad(double P1, double P2, double RelYer1, double RelYer2, LoadCase LCase, Load.Direction Dir)
     {
