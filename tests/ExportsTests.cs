@@ -108,27 +108,22 @@ namespace Tests
             Assert.Equal(("IPE240", 240f, 120f, 6.2f, 9.8f), (section.SectionName, section.h, section.b, section.tw, section.tf));
         }
 
-        // The 6000 long IPE240 beam at 3000 high (mm), its solid's triangles as a surface, written to
-        // glTF: the I outline (12 corners) along the beam, 12 sides of 2 triangles and 2 ends of
-        // 12 - 2 = 10, 44 triangles; turned z-up to glTF's y-up, it spans x 0 to 6000, y 3000 +- 120
-        // and z -(+-60).
+        // The 6000 long IPE240 beam at 3000 high (mm) written to glTF as the model draws it: a mesh
+        // for each face of its solid, the I outline (12 corners) along the beam, 12 sides of 2
+        // triangles and 2 ends of 12 - 2 = 10, 44 triangles; turned z-up to glTF's y-up, it spans
+        // x 0 to 6000, y 3000 +- 120 and z -(+-60).
         [Fact]
         public void BeamIsWrittenToGltfAsItsMesh()
         {
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
             var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
-            var faces = beam.GetTechDrawingSolid(ZENTEZO.Structures.Namings.DrawingSolidOption.DefaultOption).Single().Faces.Select(f => f.Triangles).ToArray();
-            var corners = faces.SelectMany(t => t.Points).Select(p => new Vector3f((float)p.X, (float)p.Y, (float)p.Z)).ToArray();
-            var offsets = faces.Select(t => t.Points.Length).ToArray();
-            var triangles = faces.SelectMany((t, i) => t.Indices.Select(k => k + offsets.Take(i).Sum())).ToArray();
-            var surface = new ZENTEZO.Graphics.Drawing.Entities.SurfaceEntities.SurfaceEntity(corners, triangles, null);
-            new GLtfExporter().Write(file, new ZENTEZO.Graphics.Drawing.Entities.Entity[] { surface });
+            new GLtfExporter().Write(file, new ZENTEZO.Graphics.Drawing.Entities.IDrawableObject[] { beam });
 
             var model = ModelRoot.Load(file);
-            var node = Assert.Single(model.DefaultScene.VisualChildren);
-            var primitive = Assert.Single(node.Mesh.Primitives);
-            Assert.Equal(44, primitive.GetTriangleIndices().Count());
-            var points = primitive.GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, node.WorldMatrix)).ToArray();
+            var nodes = model.DefaultScene.VisualChildren.ToArray();
+            Assert.Equal(14, nodes.Length);
+            Assert.Equal(44, nodes.Sum(n => n.Mesh.Primitives.Single().GetTriangleIndices().Count()));
+            var points = nodes.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
             double[] span(Func<System.Numerics.Vector3, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
             Assert.Equal(new[] { 0d, 6000, 2880, 3120, -60, 60 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
         }

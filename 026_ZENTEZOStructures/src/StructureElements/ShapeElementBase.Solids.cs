@@ -1,6 +1,7 @@
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
+using ZENTEZO.SolidL.Curves;
 
 namespace ZENTEZO.Structures.StructureElements
 {
@@ -8,11 +9,11 @@ namespace ZENTEZO.Structures.StructureElements
     public abstract partial class ShapeElementBase
     {
         /// <summary>
-        /// The solid's polygon faces as B-rep faces.
+        /// The solid's polygon faces as B-rep faces, each side of a face's bound a straight edge.
         /// </summary>
         internal static SolidBrep ToBrep(Solid solid)
         {
-            return new SolidBrep(solid.Faces.Select(f => new SolidFaceBrep(new CurveBrep(f.Bound.Points.Concat(f.Bound.Points.Take(1)).ToArray()))).ToArray());
+            return new SolidBrep(solid.Faces.Select(f => new SolidFaceBrep(f.Bound.Points.Select((p, i) => (Curves3dBase)new CurveBrep(p, f.Bound.Points[(i + 1) % f.Bound.Points.Length])).ToArray())).ToArray());
         }
 
         protected static SolidFace PolygonFace(SolidFaceBrep face)

@@ -93,9 +93,12 @@ public class SurfaceEntity : Entity
     {
     }
 
+    /// <summary>
+    /// The triangles, three indices each into Points; null when the points are plain triangles.
+    /// </summary>
     public override int[] GetTriangleIndex()
     {
-        return null;
+        return IndexTriangle;
     }
 
     public SurfaceEntity() : base()
@@ -352,6 +355,8 @@ public class SurfaceEntity : Entity
 
     public void SetIndex(int[] TrianGLeIndex, int[] EdgeIndex)
     {
+        IndexTriangle = TrianGLeIndex;
+        IndexEdge = EdgeIndex;
     }
 
     public override void ApplyTransform(MatrixG TransformMatrix)
@@ -364,10 +369,25 @@ public class SurfaceEntity : Entity
 
     public void AddSurfeceEntity(bool createboundingsphere, params SurfaceEntity[] entitiy)
     {
+        AddSurfeceEntity(entitiy);
     }
 
+    /// <summary>
+    /// Merges the entities' points, normals and triangles into this entity's, each entity's
+    /// indices moved past the points before it.
+    /// </summary>
     public void AddSurfeceEntity(params SurfaceEntity[] entitiy)
     {
+        var all = new[] { this }.Concat(entitiy).Where(x => x?.Vertexs != null).ToArray();
+        var offsets = new int[all.Length];
+        for (int i = 1; i < all.Length; i++)
+            offsets[i] = offsets[i - 1] + all[i - 1].Vertexs.Length;
+        // Plain triangles (no indices) are indexed in order, so that all can share one index list.
+        int[] Triangles(SurfaceEntity x) => x.IndexTriangle ?? Enumerable.Range(0, x.Vertexs.Length).ToArray();
+        var triangles = all.SelectMany((x, i) => Triangles(x).Select(k => k + offsets[i])).ToArray();
+        var normals = all.All(x => x.VertexNormal?.Length == x.Vertexs.Length) ? all.SelectMany(x => x.VertexNormal).ToArray() : null;
+        IndexTriangle = triangles;
+        SetBufer(all.SelectMany(x => x.Vertexs).ToArray(), normals);
     }
 
     public void SetEdgeOptions(EdgeAddOptions edgeaddoptions)
@@ -440,13 +460,25 @@ public class SurfaceEntity : Entity
         IndexTriangle == null ? new TriangleData[0] :
         Selector.CreateArray(IndexTriangle.Length / 3, i => new TriangleData { i1 = IndexTriangle[3 * i], i2 = IndexTriangle[3 * i + 1], i3 = IndexTriangle[3 * i + 2] });
 
-    // Plain stand-ins for calls into the protection tool (random names no file defines).
+    /// <summary>
+    /// The surface of a solid: the triangles of all its faces, every corner carrying its face's
+    /// normal; faceedgetag, when given, tags the entity.
+    /// </summary>
     void SURFCC0jb(Solid solid, object faceedgetag = null)
     {
+        AddSurfeceEntity(solid.Faces.Select(x => new SurfaceEntity(x)).ToArray());
+        if (faceedgetag != null)
+            EntityTag = faceedgetag;
     }
 
+    /// <summary>
+    /// The surface of a face: its bound less its holes, triangulated in its plane.
+    /// </summary>
     void SURFCC0jb(SolidFace solid)
     {
+        var triangles = solid.Triangles;
+        IndexTriangle = triangles.Indices;
+        SetBufer(triangles.Points.Select(p => (Vector3f)p).ToArray(), triangles.Normals.Select(n => (Vector3f)n).ToArray());
     }
 
     /// <summary>

@@ -76,13 +76,14 @@ namespace ZENTEZO.Structures.Export.Gltf
                 accessor.SetVertexData(model.UseBufferView(bytes, 0, null, 0, BufferMode.ARRAY_BUFFER), 0, values.Length, DimensionType.VEC3, EncodingType.FLOAT, false);
                 return accessor;
             }
-            var vertices = ent.GetVertexBufer();
+            // Indexed triangles index the entity's points; plain ones are its vertex buffer three by three.
+            var triangles = ent.GetTriangleIndex();
+            var vertices = triangles != null ? ent.Points : ent.GetVertexBufer();
+            triangles ??= Enumerable.Range(0, vertices.Length).ToArray();
             builder.SetVertexAccessor("POSITION", vectors(vertices));
             var normals = ent.GetNormalBufer();
             if (normals?.Length == vertices.Length)
                 builder.SetVertexAccessor("NORMAL", vectors(normals));
-            // Without indices the vertices are taken three by three as triangles.
-            var triangles = ent.GetTriangleIndex() ?? Enumerable.Range(0, vertices.Length).ToArray();
             var indices = new byte[triangles.Length * 4];
             System.Buffer.BlockCopy(triangles, 0, indices, 0, indices.Length);
             var index = model.CreateAccessor();

@@ -24,13 +24,28 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         internal override SolidL.Solid[] GetTechDrawingSolidInner(Namings.DrawingSolidOption drawoption)
         {
+            var solid = CreateSectionSolid();
+            return solid == null ? base.GetTechDrawingSolidInner(drawoption) : new[] { solid };
+        }
+
+        /// <summary>
+        /// The member's B-rep (its view and the export of its mesh): the faces of its section solid.
+        /// </summary>
+        internal override SolidL.SolidBrep[] GetBrepSolidInner(Namings.DrawingSolidOption drawoption)
+        {
+            var solid = CreateSectionSolid();
+            return solid == null ? base.GetBrepSolidInner(drawoption) : new[] { ShapeElementBase.ToBrep(solid) };
+        }
+
+        SolidL.Solid CreateSectionSolid()
+        {
             var outline = Profile?.SectionModel.Points;
             if (outline == null || outline.Length < 3)
-                return base.GetTechDrawingSolidInner(drawoption);
+                return null;
             var points = outline.Select(p => DrawStart + DirectionY * p.x + DirectionZ * p.y).ToArray();
             var solid = SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length);
             solid.ParentObject = this;
-            return new[] { solid };
+            return solid;
         }
 
         /// <summary>
