@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts;
@@ -63,27 +62,10 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// </summary>
     public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block, double? modexkullan = null, double? modeykullan = null)
     {
-        // TBDY 2018, 4.7: the storey masses above the base (members lumped at their ends and
-        // the node masses), the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g and the extra top
-        // force ΔFN = 0.0075 N Vt.
-        var fe = Yapı.GetFiniteElementStructure();
-        var masses = new SortedDictionary<double, double>();
-        void add(ZENTEZO.FiniteElements.NodeFE node, double m)
-        {
-            var z = Math.Round(node.Position.Z, 3);
-            masses[z] = (masses.TryGetValue(z, out var v) ? v : 0) + m;
-        }
-        foreach (var frame in fe.GetElementsAll().OfType<ZENTEZO.FiniteElements.FrameFE>())
-        {
-            var m = frame.GetMassMatrixLocal(false)[0, 0];
-            add(frame.Node1, m);
-            add(frame.Node2, m);
-        }
-        foreach (var node in fe.Nodes)
-            add(node, node.Mass[0]);
-        var basez = masses.Keys.First() + bodrumkatıyüksekliği;
-        var levels = masses.Where(l => l.Key > basez + 0.001).ToArray();
-        double mt = levels.Sum(l => l.Value), HN = levels.Last().Key - basez;
+        // TBDY 2018, 4.7: the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g of the storey masses,
+        // the extra top force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
+        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+        double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
         double minimum = 0.04 * mt * Info.I * Info.Sds * ZENTEZO.FiniteElements.Calculate.Gravity;
         vtex_notmin = mt * Calculate_Sar(true, controlperiot(modexkullan ?? EmpiricalPeriod(HN), HN));
         vtey_notmin = mt * Calculate_Sar(false, controlperiot(modeykullan ?? EmpiricalPeriod(HN), HN));
@@ -91,6 +73,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false);
     }
 
     /// <summary>
