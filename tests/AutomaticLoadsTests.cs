@@ -82,6 +82,23 @@ namespace Tests
             Assert.Equal(12438.9, vtex, 1);
         }
 
+        // The TBDY 2018 response spectrum cases (SDS 1.0, SD1 0.4, R 8, D 3, I 1) tabulate
+        // SaR(T): at T = 0, Sae = 0.4 SDS and Ra = D, 0.4 × 9.81 / 3 = 1.308 m/s²; at T = 1 s,
+        // Sae = SD1 / T = 0.4 and Ra = R, 0.4 × 9.81 / 8 = 0.4905 m/s².
+        [Fact]
+        public void ResponseSpectrumCasesTabulateTheReducedSpectrum()
+        {
+            var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
+            var code = new TsEarthQuake2018(new Structure(false, true), new CodeGroup(), info);
+
+            var cases = code.CreateResponseSpectrumLoads(null, out _);
+
+            var ex = (LoadCaseResponseSpectrum)cases[1];
+            Assert.Same(cases[0], ex.ModalCase);
+            Assert.Equal(1.308, ex.GetSpectralAcceleration(0), 6);
+            Assert.Equal(0.4905, ex.GetSpectralAcceleration(1.0), 6);
+        }
+
         class DoubleComparer : System.Collections.Generic.IEqualityComparer<double>
         {
             readonly double tolerance;

@@ -63,7 +63,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         private LoadCaseModal CreateModalLoadCase()
         {
-            return default;
+            return new LoadCaseModal { Name = "MODAL" };
         }
 
         private float GetFrameFactor(ZENTEZO.Structures.StructureElements.Frames.Frame frame, float value, CerceveTıpı cerceveTipi, CaprazTıpı caprazTipi)

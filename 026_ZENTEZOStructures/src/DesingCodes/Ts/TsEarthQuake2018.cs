@@ -5,6 +5,7 @@ using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.FiniteElements.States;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
@@ -26,6 +27,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public TsEarthQuake2018(Structure yapı, CodeGroup group, TsEarthquakeInfo2018 info) : base(yapı, group, info)
         {
+            Info = info;
         }
 
         /// <summary>
@@ -36,8 +38,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         public override SpectrumBase GetSpectrum()
         {
-            // Returns null, so code that reads spectrum values must check for null first.
-            return default;
+            return new TDY2018Spectrum(this);
         }
 
         public override SpectrumBase GetVerticalSpectrum()
@@ -60,8 +61,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         public override CodeInfoBase GetEaCodeInfo()
         {
-            // Returns null, so callers must check the result for null.
-            return default;
+            return Info;
         }
 
         internal override float GetStatic_ATorsion_EksantirsteScale()
@@ -123,20 +123,40 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         public double MomentY { get => default; set => _ = value; }
 
-        /// <summary>
-        /// Both R values read 0, so dividing by them yields infinity or NaN.
-        /// </summary>
         public override DepremStandart StandartType => DepremStandart.TBDY2018;
 
-        public override double Rx => default;
+        /// <summary>
+        /// R of the direction's building type (TBDY 2018, Table 4.1).
+        /// </summary>
+        public override double Rx => GetR(Info.BuildingTypeX);
 
-        public override double Ry => default;
+        public override double Ry => GetR(Info.BuildingTypeY);
 
+        static double GetR(Ea2018BuildType type)
+        {
+            TsEarthquakeInfo2018.CalculateValuesFromBuildingType(type, out var R, out _);
+            return R.Value;
+        }
+
+        /// <summary>
+        /// The modal case and the EX and EY response spectrum cases (CQC) of the reduced design
+        /// spectrum SaR(T) (TBDY 2018, 4.8), tabulated every 0.02 s to 10 s with the corners TA and
+        /// TB; the code gives no states.
+        /// </summary>
         public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
         {
-            // The out array is set to null, so callers must check it before use.
-            newstates = default;
-            return default;
+            newstates = null;
+            var modal = CreateModalLoadCase();
+            var spectrum = new TDY2018Spectrum(this);
+            var periods = Enumerable.Range(0, 501).Select(i => i * 0.02).Concat(new[] { spectrum.TA, spectrum.TB }).Distinct().OrderBy(t => t).ToArray();
+            LoadCaseResponseSpectrum create(string name, CaseDirection direction, bool x) => new LoadCaseResponseSpectrum(modal, direction)
+            {
+                Name = name,
+                CombinationType = ModeCombinationType.CQC,
+                SpectrumPeriods = periods,
+                SpectrumAccelerations = periods.Select(t => Calculate_Sar(x, spectrum, t)).ToArray(),
+            };
+            return new LoadCaseBase[] { modal, create("EX", CaseDirection.X, true), create("EY", CaseDirection.Y, false) };
         }
 
         private void setmafsallısisteminfo()
@@ -169,8 +189,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <returns></returns>
         public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
         {
-            // Returns 0 for any direction, period or userR.
-            return default;
+            return Calculate_Sar(xdirection, new TDY2018Spectrum(this), T, userR);
         }
 
         /// <summary>
@@ -182,8 +201,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <returns></returns>
         public double Calculate_Sar(bool xdirection, TDY2018Spectrum spectrum, double T, double? userR = null)
         {
-            // Returns 0 even when a spectrum is passed in.
-            return default;
+            // SaR = Sae g / Ra (TBDY 2018, 4.8), the user's R or that of the direction.
+            return spectrum.Sae(T) * ZENTEZO.FiniteElements.Calculate.Gravity / Info.calculate_Ra(T, userR ?? (xdirection ? Rx : Ry), xdirection);
         }
 
         public override double Calculate_Sarvertical(double T)
@@ -212,8 +231,9 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <returns></returns>
         public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
         {
-            // Returns 0 for every pair of shears, so a result multiplied by this scale becomes 0.
-            return default;
+            // TBDY 2018, 4.8.4.1: the modal base shear is raised to at least 0.80 of the
+            // equivalent one.
+            return modalkesme < 0.8 * blokeşdeğerkesme ? 0.8 * blokeşdeğerkesme / modalkesme : 1;
         }
 
         protected override void CalculateInner()

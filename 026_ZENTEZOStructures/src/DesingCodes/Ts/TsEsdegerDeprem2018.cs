@@ -133,8 +133,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
     {
-        // Returning 0 means multiplying modal shear by this factor gives zero.
-        double scaler = 0;
+        // TBDY 2018, 4.8.4.1: the modal base shear is raised to at least 0.80 of the equivalent.
+        double scaler = modalkesme < 0.8 * blokeşdeğerkesme ? 0.8 * blokeşdeğerkesme / modalkesme : 1;
         return scaler;
     }
 
