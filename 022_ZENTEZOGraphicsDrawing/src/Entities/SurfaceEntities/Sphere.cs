@@ -10,6 +10,7 @@ public class Sphere : SurfaceEntity
     public Sphere(float r, Vector3f origin, Color color, int mcount = 3)
     {
         Update(r, origin, mcount);
+        ColorEntity = color;
     }
 
     /// <summary>

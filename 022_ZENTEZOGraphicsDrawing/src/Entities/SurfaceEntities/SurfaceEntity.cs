@@ -20,8 +20,8 @@ public class SurfaceEntity : Entity
 
     public Color ColorEntity
     {
-        get { return default; }
-        set { }
+        get { return colorentity; }
+        set { colorentity = value; }
     }
 
     public Color ColorEdge;
@@ -404,7 +404,7 @@ public class SurfaceEntity : Entity
 
     public override Color GetColor()
     {
-        return default;
+        return colorentity;
     }
 
     public override Color GetEdgeColor()
@@ -414,6 +414,7 @@ public class SurfaceEntity : Entity
 
     public override void SetColor(Color renk)
     {
+        colorentity = renk;
     }
 
     public override void SetEdgeColor(Color renk)

@@ -12,6 +12,7 @@ public class Torus : SurfaceEntity
     public Torus(float r, float innerr, Vector3f origin, Vector3f normal, Color color)
     {
         Update(r, innerr, origin, normal);
+        ColorEntity = color;
     }
 
     public void Update(float r, float innerr, Vector3f origin, Vector3f normal)
