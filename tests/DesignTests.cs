@@ -239,4 +239,47 @@ namespace Tests
             Assert.True(designer.IsYeterli);
         }
     }
+
+    public class Ts500BeamDesignTests
+    {
+        // A simply supported concrete beam 6 m long, 300 x 500 mm, C25 (Ec = 3250 √25 + 14000),
+        // bars' axis 50 mm from the face (d = 450 mm), S420 from the rebar database, under
+        // G = 40 kN and Q = 27.5 kN at midspan: 1.4G + 1.6Q = 100 kN, Md = 100 x 6 / 4 = 150 kNm.
+        // fcd = 16.667, fyd = 365.22 N/mm²; 0.85 fcd b = 4.25e6 N/m, a = 0.45 - √(0.45² - 2 x
+        // 150000 / 4.25e6) = 0.086803 m, As = 4.25e6 a / fyd = 1010.1 mm² (> 0.8 fctd / fyd b d =
+        // 345 mm²); ρb = 0.85 x 0.85 x fcd / fyd x 0.003 / (0.003 + fyd / Es) = 0.020496, ρmax =
+        // 0.85 ρb = 0.017422: As,max = 2351.9 mm², ratio 0.4295.
+        [Fact]
+        public void MidspanBottomBarsOfASimplySupportedBeam()
+        {
+            var structure = new Structure(false, true);
+            var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), new RectangleSection(0.3f, 0.5f), concrete)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            beam.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(beam) { PasPayı = 0.05f };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
+            var ultimate = new LoadCombination("1.4G+1.6Q");
+            ultimate.AddLoadCases(dead, 1.4f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(ultimate);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            var code = new TsConcrete(structure, new CodeGroup());
+
+            code.RunDesign();
+
+            var governing = beam.Informations.OfType<ConcreteBeamResultTs>().OrderBy(r => r.RequiredAsBottom).Last();
+            Assert.Equal(150000, governing.MdBottom, 1);
+            Assert.Equal(1010.1, governing.RequiredAsBottom * 1e6, 0.1);
+            Assert.Equal(0, governing.RequiredAsTop);
+            Assert.Equal(0.4295, governing.PureCapacityRatio, 1e-4);
+        }
+    }
 }

@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.DesingCodes
 
         public void RunDesign(LoadCombination combination)
         {
-            
+            CalculateInner(combination);
         }
 
 

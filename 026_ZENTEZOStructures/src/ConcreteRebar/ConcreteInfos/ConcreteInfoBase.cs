@@ -38,7 +38,10 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         public List<RebarBase> rebarslist;
 
         public IRebarParent Parent { get => null; set { } }
-        public float PasPayı { get => 0; set { } }
+        /// <summary>
+        /// Distance (m) from the concrete's face to the longitudinal bars' axis.
+        /// </summary>
+        public float PasPayı { get => pasayı; set => pasayı = value; }
         public RebarBase[] Rebars { get { return null; } }
 
         public Entity[] CreateEntity()

@@ -6,7 +6,7 @@ using System.Linq;
 namespace ZENTEZO.Structures.DesingCodes.Ts;
 
 /// <summary>
-/// Concrete designer; its load creation and calculation steps return nothing and do no work.
+/// Concrete designer by TS 500; it creates no loads of its own.
 /// </summary>
 public partial class TsConcrete : CodeDesignerBase
 {
@@ -25,10 +25,6 @@ public partial class TsConcrete : CodeDesignerBase
     public static LoadCaseBase[] CreateLoadCombination(Structure yapı)
     {
         return null;
-    }
-
-    protected override void CalculateInner()
-    {
     }
 
     /// <summary>

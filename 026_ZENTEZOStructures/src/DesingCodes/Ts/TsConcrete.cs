@@ -10,6 +10,7 @@ using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
@@ -20,20 +21,39 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
     {
 
         /// <summary>
-        /// Returns null, so code that loops over the containers must check for null first.
+        /// The concrete beams' containers of the last design.
         /// </summary>
+        private DesignResultContainer_old[] containers = new DesignResultContainer_old[0];
+
         protected override DesignResultContainer_old[] GetContainers()
         {
-            return default;
+            return containers;
         }
 
         /// <summary>
-        /// Returns null rather than an empty array, so callers must check for null before counting
-        /// combinations.
+        /// The combinations the code designs for (GetDesignCombinations_inner).
         /// </summary>
         public override LoadCombination[] GetDesignCombinations()
         {
-            return default;
+            return GetDesignCombinations_inner();
+        }
+
+        /// <summary>
+        /// Designs every concrete beam of the structure by TS 500 under the design combinations:
+        /// each gets three parts along its length (ends and middle of each checked), made anew.
+        /// </summary>
+        protected override void CalculateInner()
+        {
+            var combinations = GetDesignCombinations();
+            containers = Yapı.Elements.OfType<StructureElements.Frames.Frame>().Where(f => f is Beam && f.Material is Materials.FrameConcreteMaterial).Select(beam =>
+            {
+                beam.Informations.RemoveAll(r => r is ConcreteBeamResultTs);
+                for (int i = 0; i < 3; i++)
+                    beam.Informations.Add(new ConcreteBeamResultTs(beam) { StartPoint = i / 3f, EndPoint = (i + 1) / 3f });
+                var container = new ConcreteBeamContainerTs(beam);
+                container.Calculate(combinations);
+                return (DesignResultContainer_old)container;
+            }).ToArray();
         }
     }
 }

@@ -10,10 +10,17 @@ namespace ZENTEZO.Structures.DataBases
         static RebarMaterial[] rebars;
 
 
+        /// <summary>
+        /// The reinforcing steel grades of TS 708 (S220, S420, S500): fyk and Es in N/mm².
+        /// </summary>
         [AutoLoadedCommand]
         internal static void LoadDataBase()
         {
-
+            if (rebars != null) return;
+            s220 = new RebarMaterial { Name = "S220", fyk = 220, E = 200000 };
+            s420 = new RebarMaterial { Name = "S420", fyk = 420, E = 200000 };
+            s500 = new RebarMaterial { Name = "S500", fyk = 500, E = 200000 };
+            rebars = new[] { s220, s420, s500 };
         }
 
         /// <summary>

@@ -14,6 +14,12 @@ namespace ZENTEZO.Structures.Materials
         {
         }
 
+        /// <summary>
+        /// Characteristic compressive strength (N/mm²) of the class, from its modulus by TS 500's
+        /// Ec = 3250 √fck + 14000, the relation the classes are made by.
+        /// </summary>
+        public double fck => System.Math.Pow((E - 14000) / 3250.0, 2);
+
         public override double GetSteelAkmaGerilmesi(double thicknes)
         {
             return 0;
