@@ -146,6 +146,30 @@ namespace Tests
         }
     }
 
+    public class RodJobTests
+    {
+        // A rod group on two 6 m beams 1.5 m apart (0.2 m deep), RodDistance 0.5 and RodExtend 0.1:
+        // the rod lines lie midway between the beams, one through the middle of their end points
+        // (6, 0.75, 3) and one through the middle of their start points (0, 0.75, 3). Each rod
+        // starts 0.5 + 0.1 + 0.2 = 0.8 back from its middle point and ends 0.5 - 0.1 = 0.4 past it
+        // (towards the other end), so the rods run 6.8 -> 5.6 and 0.8 -> -0.4 along x, 1.2 long.
+        [Fact]
+        public void RodsRunThroughTheMiddlesOfTheBeamEnds()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var b1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null);
+            var b2 = new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), ipe, null);
+            var rods = new ZENTEZO.Structures.StructureGroups.Rods.RodGroup { RodDistance = 0.5f, RodExtend = 0.1f };
+            rods.CreateRod(new Frame[] { b1, b2 });
+
+            var frames = rods.RodFrames;
+            Assert.Equal(new[] { 6.8, 5.6, 0.8, -0.4 }, frames.SelectMany(f => new[] { f.StartPoint.X, f.EndPoint.X }).Select(x => System.Math.Round(x, 5)));
+            Assert.All(frames, f => Assert.Equal(0.75, f.StartPoint.Y, 6));
+            Assert.All(frames, f => Assert.Equal(0.75, f.EndPoint.Y, 6));
+            Assert.All(frames, f => Assert.Equal(1.2, f.Length, 5));
+        }
+    }
+
     public class StairJobTests
     {
         // A stair climbing 3 m over the 5 m from (0,0,0) to (4,3,0), with the defaults (1.3 m wide,

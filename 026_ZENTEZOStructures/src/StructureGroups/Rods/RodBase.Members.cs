@@ -29,15 +29,17 @@ namespace ZENTEZO.Structures.StructureGroups.Rods
         public StructureElement[] DependedElements { get; set; }
 
         /// <summary>
-        /// The rods of the group between two frames: mode 1 crosses them (a to d, b to c), mode 2
-        /// is the single rod from a to b along the top, c and d giving its end directions.
+        /// The rods of the group. Mode 1 lays two rods, a to c and b to d: the group's two rod
+        /// lines (p1start to p1end and p2start to p2end from calculatepointsandnormalfromtwoframe,
+        /// or each main frame from its EndPoint to its OtherPoint in RodGroupSimple). Mode 2 is the
+        /// top rod from a to b, its ends moved RodDistance along the directions c and d.
         /// </summary>
         protected Frame[] createrodsinner(Vector3d a, Vector3d b, int mode, Vector3d c, Vector3d d)
         {
             var section = SectionSelector?.Section;
             if (mode == 2)
-                return new Frame[] { new SteelBeam(a, b, section, Material) };
-            return new Frame[] { new SteelBeam(a, d, section, Material), new SteelBeam(b, c, section, Material) };
+                return new Frame[] { new SteelBeam(a + c * RodDistance, b + d * RodDistance, section, Material) };
+            return new Frame[] { new SteelBeam(a, c, section, Material), new SteelBeam(b, d, section, Material) };
         }
     }
 
