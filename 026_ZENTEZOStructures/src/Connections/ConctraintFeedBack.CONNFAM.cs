@@ -71,6 +71,16 @@ namespace ZENTEZO.Structures.Connections
             list.Add(new KeyValuePair<string, string>(key, message));
         }
 
+        /// <summary>
+        /// A problem of the connection's bolted parts that belongs to no one property.
+        /// </summary>
+        public void AddGeneralBoltRelatedException(string message)
+        {
+            GeneralErrors.Add(message);
+        }
+
+        public List<string> GeneralErrors { get; } = new List<string>();
+
         public bool HasError(DetailBase detail)
         {
             return Errors.ContainsKey(detail);

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
     /// <summary>
     ///çift kirişli aynı şiddetli boldlanmış yapı alanının sol yada sağ çekmesi durumudur 
     /// </summary>
-    public class ConnectionHaunchCornerTopBoltedTwoSide : ConnectionDoubleBeamColumnBase
+    public partial class ConnectionHaunchCornerTopBoltedTwoSide : ConnectionDoubleBeamColumnBase
     {
 
 

@@ -49,6 +49,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public float Bleft { get; set; }
 
         public float BRight { get; set; }
+
+        /// <summary>
+        /// How the plate is held where two beams meet a column.
+        /// </summary>
+        public DoubleBeamColumn.EndPlateConstraints Constraints { get; } = new DoubleBeamColumn.EndPlateConstraints();
     }
 
     public partial class PartPlateFrameEndRadial

@@ -60,6 +60,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// A haunch gusset of the connection, at the start or the end of the column, at the top or
         /// the bottom of the beam.
         /// </summary>
+        /// <summary>
+        /// A haunch gusset under the beam, where it meets the column.
+        /// </summary>
+        public PartGussetTriangle(StructureElements.Frames.Frame beam, StructureElements.Frames.Frame column) : base(beam, false)
+        {
+            Kesilen = column;
+        }
+
         public PartGussetTriangle(DetailBase connection, bool isatstart, bool istop)
         {
             ParentConnection = connection;
@@ -87,6 +95,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// A haunch gusset of the connection, at the start or the end of the column, at the top or
         /// the bottom of the beam.
         /// </summary>
+        /// <summary>
+        /// A haunch gusset under the beam, where it meets the column.
+        /// </summary>
+        public PartGussetTriangleBottom(StructureElements.Frames.Frame beam, StructureElements.Frames.Frame column) : base(beam, false)
+        {
+            Kesilen = column;
+        }
+
         public PartGussetTriangleBottom(DetailBase connection, bool isatstart, bool istop)
         {
             ParentConnection = connection;

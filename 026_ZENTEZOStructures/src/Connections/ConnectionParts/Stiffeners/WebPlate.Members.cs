@@ -13,6 +13,27 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         float _platesize;
 
         /// <summary>
+        /// A plate on the column's web where the beam meets it.
+        /// </summary>
+        public WebPlate(StructureElements.Frames.Frame column, StructureElements.Frames.Frame beam) : this(column, beam, new WebPlateDock())
+        {
+        }
+
+        /// <summary>
+        /// The column's stiffeners at the beam's top and bottom flanges, made by CreateStiffeners.
+        /// </summary>
+        public System.Collections.Generic.List<PartStiffener> Stiffeners { get; } = new System.Collections.Generic.List<PartStiffener>();
+
+        public void CreateStiffeners()
+        {
+            Stiffeners.Clear();
+            var beam = _plateframe;
+            var end = Frame.DistanceToAxis(beam.DrawStart) < Frame.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
+            foreach (var side in new[] { 1, -1 })
+                Stiffeners.Add(new PartStiffener(Frame, end + beam.DirectionZ * (side * beam.Height / 2), StiffenerDock.UpFlange));
+        }
+
+        /// <summary>
         /// A new plate sits on the web with no offsets.
         /// </summary>
         void DefaultSetup()
