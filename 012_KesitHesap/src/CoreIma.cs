@@ -42,6 +42,7 @@ namespace CoreApi
                     var kod = MainData.mdata.Code.DesCodeStl;
                     bool EC = kod == MainData.Codes.DesignCodesStl.EN199X || kod == MainData.Codes.DesignCodesStl.EN199XYeni;
                     var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(EC, Frm.DesignType).Combs);
+                    o.LastCombs = fcmbs;
                     var kesoz = new FrameCheck.CalcForSection(Frm);
                     if (fcmbs.Noktalar.Count == 0) o.Yetersiz |= FrmYetersizlik.StatikNoktaYok;
                     if (EC)
@@ -55,6 +56,8 @@ namespace CoreApi
                             EC3FrameChk.EksKuvEgilTahkik(Frm, fcmbs, kesoz, Dbase, false);
                         }
                     }
+                    else if (kod == MainData.Codes.DesignCodesStl.TS648Esk)
+                        TS648FrameCheck.FrameCheck(Frm, fcmbs, kesoz, Dbase);
                     else
                         YDKTAkis.FrameCheck(Frm, fcmbs, kesoz, Dbase);
                 }

@@ -450,6 +450,15 @@ namespace KesitHesap
 		{
 			public OverWrites owrite;
 			public List<Assambly> Frames;
+			/// <summary>
+			/// The parts and outline points of a cold-formed section (AISIFrameCheck), and whether
+			/// the section is taken turned over.
+			/// </summary>
+			[NonSerialized]
+			internal List<AISIFrameCheck.CldFrmParca> IncCidClds;
+			[NonSerialized]
+			internal Vec3f[] IncCidKsitNokt;
+			internal bool KesitCevir;
 			[NonSerialized]
 			internal Dictionary<ResultPnt, TasarimOzelDurum> OzelDurumlar;
 			public long SaveStrt;
@@ -844,12 +853,15 @@ namespace KesitHesap
 					#region TS648Genel
 					public class TS648Egilme : HesapSonuc
 					{
+						/// <summary>
+						/// The largest bending stress and its ratio to the allowable bending stress.
+						/// </summary>
 						public float SigD;
 						public float M_EdSig_B;
 						internal float GuvenKatsGerilme;
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
+						public override float GuvenlikKatsMek() => GuvenKatsGerilme;
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -1361,11 +1373,17 @@ namespace KesitHesap
 						public float NarinOr2;
 						public float Sinir2;
 
-						public bool BilinmeyenKesit { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
-						public bool Sinir2Var { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+						/// <summary>
+						/// No limit was set: the section is of a kind the tables do not hold.
+						/// </summary>
+						public bool BilinmeyenKesit { [MethodImpl(MethodImplOptions.NoInlining)] get => Sinir1 == 0 && Sinir2 == 0; }
+						public bool Sinir2Var { [MethodImpl(MethodImplOptions.NoInlining)] get => Sinir2 > 0; }
+						/// <summary>
+						/// The slenderness limits are no strength check of their own.
+						/// </summary>
 						[MethodImpl(MethodImplOptions.NoInlining)]
-						public override float GuvenlikKatsMek() { return 0; }
-						public override bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => true; }
+						public override float GuvenlikKatsMek() => float.PositiveInfinity;
+						public override bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => BilinmeyenKesit || NarinOr1 <= Sinir1 && (!Sinir2Var || NarinOr2 <= Sinir2); }
 						protected override byte TypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => 0; }
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						internal override void Save(BinaryWriter rw) { }
@@ -1826,9 +1844,9 @@ namespace KesitHesap
 					{
 						var y = yetersiz;
 						foreach (var s in Sonuclar.Where(s => s.Yetersiz()))
-							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit ? FrmYetersizlik.EgilDay
+							y |= s is HesapSonuc.BasincDay ? FrmYetersizlik.BasCekDay : s is HesapSonuc.EC3Egilme || s is HesapSonuc.EgilBurkBasit || s is HesapSonuc.TS648Egilme ? FrmYetersizlik.EgilDay
 								: s is HesapSonuc.EC3KesmePlastik || s is HesapSonuc.Kesme ? FrmYetersizlik.KesDay : s is HesapSonuc.EC3BurkEgil ? FrmYetersizlik.CokEksenliBurkulma
-								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
+								: s is HesapSonuc.Sehim ? FrmYetersizlik.SehimFazla : s is HesapSonuc.TDY07Enkesit ? FrmYetersizlik.DepremselTasarim : s is HesapSonuc.BurulKes ? FrmYetersizlik.BasitBurulma : FrmYetersizlik.DetayDuzeni;
 						return y;
 					}
 
