@@ -281,5 +281,39 @@ namespace Tests
             Assert.Equal(0, governing.RequiredAsTop);
             Assert.Equal(0.4295, governing.PureCapacityRatio, 1e-4);
         }
+
+        // A concrete column 400 x 400 mm, 3 m, C25, S420, under G = 1500 kN and Q = 562.5 kN at
+        // its head: 1.4G + 1.6Q = 3000 kN, no moment. 0.85 fcd Ac = 0.85 x 16.667 x 160000 =
+        // 2266.7 kN; the bars carry the rest at fyd = 365.22 N/mm²: As = 733333 / 365.22 =
+        // 2007.9 mm² (> 1 % Ac = 1600 mm²), ratio 2007.9 / (4 % Ac = 6400 mm²) = 0.3137.
+        [Fact]
+        public void AxiallyLoadedColumnBars()
+        {
+            var structure = new Structure(false, true);
+            var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new RectangleSection(0.4f, 0.4f), concrete)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            column.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(column) { PasPayı = 0.05f };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1500000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 562500, LoadDistance = 1 });
+            var ultimate = new LoadCombination("1.4G+1.6Q");
+            ultimate.AddLoadCases(dead, 1.4f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(ultimate);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+
+            new TsConcrete(structure, new CodeGroup()).RunDesign();
+
+            var result = Assert.Single(column.Informations.OfType<ConcreteColumnResultTs>());
+            Assert.Equal(2007.9, result.RequiredAs * 1e6, 0.5);
+            Assert.Equal(0.3137, result.CapacityRatio, 1e-4);
+        }
     }
 }

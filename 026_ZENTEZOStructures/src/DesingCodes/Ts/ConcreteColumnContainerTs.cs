@@ -5,6 +5,10 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System.Security.Cryptography;
 using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using System.Linq;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
@@ -18,26 +22,28 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         }
 
         /// <summary>
-        /// Takes no action, so passing null or an empty combination array has no effect.
+        /// Each part of the column (its TS 500 results) is designed under every combination.
         /// </summary>
         public override void Calculate(LoadCombination[] combinations)
         {
+            Results = _frame.Informations.OfType<ConcreteColumnResultTs>().ToArray();
+            foreach (var r in Results)
+                r.Calculate(combinations);
         }
 
         public override FrameResultBase[] GetResults()
         {
-            // Returns null, so callers that loop over the results must check for null first.
-            return default;
+            return Results;
         }
 
         /// <summary>
-        /// Both out arrays come back null, so a caller reading locations or capacity ratios must
-        /// check for null.
+        /// The parts' start points, then their end points, and each part's capacity ratio.
         /// </summary>
         public override void GetDesignInfos(out float[] locations, out float[] capacityratios)
         {
-            locations = default;
-            capacityratios = default;
+            var results = Results.Cast<ConcreteColumnResultTs>().ToArray();
+            locations = results.Select(r => r.StartPoint).Concat(results.Select(r => r.EndPoint)).ToArray();
+            capacityratios = results.Select(r => r.CapacityRatio).ToArray();
         }
     }
 
@@ -47,25 +53,89 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         {
         }
 
-        /// <summary>
-        /// Returns null, so no section data is available from this result.
-        /// </summary>
-        public override SectionInfo SectionInfo => default;
+        public override SectionInfo SectionInfo
+        {
+            get
+            {
+                var info = new SectionInfo();
+                info.Create(_frame, StartPoint, true);
+                return info;
+            }
+        }
 
         /// <summary>
-        /// Takes no action for any combination, including null.
+        /// The bars (m², all faces together, half at each of the two faces across the bending)
+        /// the part needs, and their ratio to the most TS 500 allows (4 % of the section).
+        /// </summary>
+        public double RequiredAs { get; private set; }
+
+        public float CapacityRatio { get; private set; }
+
+        /// <summary>
+        /// The axial force (compression positive, N) and the major (M2) and minor (M3) moments
+        /// (N·m) at the part's start, middle and end under the combination; each axis is designed
+        /// on its own.
         /// </summary>
         protected override void CalculateInner(LoadCombination combination)
         {
-        }
-
-        private void calculatesafefactor()
-        {
+            var pieces = _frame.Structure.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == _frame)
+                .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start).Length)).OrderBy(pc => pc.start).ToArray();
+            double length = _frame.Length;
+            foreach (var c in new[] { StartPoint, (StartPoint + EndPoint) / 2, EndPoint })
+            {
+                double x = c * length;
+                var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
+                var f = piece.fe.GetInternalForces(combination, System.Math.Min(x - piece.start, piece.fe.Length)).Data;
+                calculatesafefactor(-f[0], f[4], f[5]);
+            }
         }
 
         /// <summary>
-        /// Returns null rather than an empty array.
+        /// TS 500 7.4: the smallest symmetric bars (at least 1 % of the section) whose N-M
+        /// capacity at Nd reaches Md about each axis: concrete block 0.85 fcd k1 c wide b, bars at
+        /// d' from each face stressed by εcu = 0.003 (at most fyd); found by halving.
         /// </summary>
+        private void calculatesafefactor(double nd, double m2, double m3)
+        {
+            var section = _frame.Section as RectangleSection;
+            var concrete = _frame.Material as FrameConcreteMaterial;
+            if (section == null || concrete == null) return;
+            var info = (_frame as ConcreteColumn)?.ConcreRebarInfo;
+            var rebar = DataBases.RebarMaterialDataBase.s420;
+            double fck = concrete.fck, fyk = info?.Material != null ? info.Material.fy : rebar.fyk, es = info?.Material != null ? info.Material.E : rebar.E;
+            double fcd = fck / 1.5 * 1e6, fyd = fyk / 1.15 * 1e6, cover = info?.PasPayı ?? 0;
+            double ac = section.B * section.H, asmin = 0.01 * ac, asmax = 0.04 * ac;
+            double k1 = System.Math.Max(0.70, System.Math.Min(0.85, 0.85 - 0.006 * (fck - 25)));
+            double moment(double b, double h, double As)
+            {
+                double stress(double c, double y) => System.Math.Max(-fyd, System.Math.Min(fyd, 0.003 * (c - y) / c * es * 1e6));
+                double force(double c) => 0.85 * fcd * b * System.Math.Min(k1 * c, h) + As / 2 * (stress(c, cover) + stress(c, h - cover));
+                double lo = 1e-9, hi = 1e3 * h;
+                if (force(hi) < nd || force(lo) > nd) return -1;
+                for (int i = 0; i < 100; i++)
+                {
+                    double mid = (lo + hi) / 2;
+                    if (force(mid) < nd) lo = mid; else hi = mid;
+                }
+                double cn = (lo + hi) / 2, a = System.Math.Min(k1 * cn, h);
+                return 0.85 * fcd * b * a * (h - a) / 2 + As / 2 * (stress(cn, cover) - stress(cn, h - cover)) * (h / 2 - cover);
+            }
+            double required(double b, double h, double md)
+            {
+                if (moment(b, h, asmin) >= System.Math.Abs(md)) return asmin;
+                double lo = asmin, hi = 10 * asmax;
+                if (moment(b, h, hi) < System.Math.Abs(md)) return hi;
+                for (int i = 0; i < 100; i++)
+                {
+                    double mid = (lo + hi) / 2;
+                    if (moment(b, h, mid) < System.Math.Abs(md)) lo = mid; else hi = mid;
+                }
+                return hi;
+            }
+            RequiredAs = System.Math.Max(RequiredAs, System.Math.Max(required(section.B, section.H, m2), required(section.H, section.B, m3)));
+            CapacityRatio = (float)(RequiredAs / asmax);
+        }
+
         public override DesignResultPart[] DesignParts => default;
     }
 

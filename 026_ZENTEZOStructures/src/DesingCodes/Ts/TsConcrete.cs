@@ -39,13 +39,15 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         }
 
         /// <summary>
-        /// Designs every concrete beam of the structure by TS 500 under the design combinations:
-        /// each gets three parts along its length (ends and middle of each checked), made anew.
+        /// Designs every concrete beam and column of the structure by TS 500 under the design
+        /// combinations: a beam gets three parts along its length, a column one (the ends and
+        /// middle of each checked), made anew.
         /// </summary>
         protected override void CalculateInner()
         {
             var combinations = GetDesignCombinations();
-            containers = Yapı.Elements.OfType<StructureElements.Frames.Frame>().Where(f => f is Beam && f.Material is Materials.FrameConcreteMaterial).Select(beam =>
+            var frames = Yapı.Elements.OfType<StructureElements.Frames.Frame>().Where(f => f.Material is Materials.FrameConcreteMaterial).ToArray();
+            containers = frames.Where(f => f is Beam).Select(beam =>
             {
                 beam.Informations.RemoveAll(r => r is ConcreteBeamResultTs);
                 for (int i = 0; i < 3; i++)
@@ -53,7 +55,14 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
                 var container = new ConcreteBeamContainerTs(beam);
                 container.Calculate(combinations);
                 return (DesignResultContainer_old)container;
-            }).ToArray();
+            }).Concat(frames.Where(f => f is Column).Select(column =>
+            {
+                column.Informations.RemoveAll(r => r is ConcreteColumnResultTs);
+                column.Informations.Add(new ConcreteColumnResultTs(column) { StartPoint = 0, EndPoint = 1 });
+                var container = new ConcreteColumnContainerTs(column);
+                container.Calculate(combinations);
+                return (DesignResultContainer_old)container;
+            })).ToArray();
         }
     }
 }
