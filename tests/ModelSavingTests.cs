@@ -5,6 +5,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Serialization;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -58,6 +59,27 @@ namespace Tests
             Assert.Equal(4, bolts.Count);
             Assert.All(bolts, b => Assert.Equal(45, b.Length));
             Assert.Equal("G", Assert.Single(opened.LoadManager.LoadCases).Name);
+        }
+
+        // A cut element saved and opened: its values come back (bound offset 10, angle 30, the
+        // cut option), while the main elements, which CutMain marks ExcludeFromAutoSaveV, are
+        // not written and open empty.
+        [Fact]
+        public void CutElementOpensWithoutTheMembersExcludedFromSaving()
+        {
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, new FrameSteelMaterial("S235"));
+            var cut = new CutMain(beam, 10, PlaneCutOptionMulti.partialrayparallel) { IntersectAngle = 30 };
+
+            var stream = new MemoryStream();
+            new Serializer().Save(stream, cut);
+            stream.Position = 0;
+            var opened = new Serializer().Open<CutMain>(stream);
+
+            Assert.Equal(10, opened.BoundOfset);
+            Assert.Equal(30, opened.IntersectAngle);
+            Assert.Equal(PlaneCutOptionMulti.partialrayparallel, opened.ElementPlaneCutOption);
+            Assert.Null(opened.MainElement);
         }
     }
 }

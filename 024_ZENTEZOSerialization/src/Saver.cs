@@ -316,13 +316,13 @@ namespace ZENTEZO.Serialization
 
         /// <summary>
         /// The instance fields a value is saved with, base classes' included, in a fixed order;
-        /// NonSerialized fields and delegates are left out.
+        /// the fields IsSaved leaves out are not written.
         /// </summary>
         static FieldInfo[] ValueFields(Type type)
         {
             var list = new List<FieldInfo>();
             for (var t = type; t != null && t != typeof(object) && t != typeof(System.ValueType); t = t.BaseType)
-                list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(q => !q.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(q.FieldType)));
+                list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(Test.ObjectFieldFinderManager.IsSaved));
             return list.ToArray();
         }
         #endregion

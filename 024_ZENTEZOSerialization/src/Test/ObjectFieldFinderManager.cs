@@ -26,8 +26,7 @@ namespace ZENTEZO.Serialization.Test
                 {
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        // Events and other delegates are not data of the object.
-                        if (!f.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(f.FieldType))
+                        if (IsSaved(f))
                             list.Add(new FieldInfoData(f, databasewriters));
                     }
                 }
@@ -35,6 +34,22 @@ namespace ZENTEZO.Serialization.Test
                 typefields.Add(type, fields);
             }
             return fields;
+        }
+
+        /// <summary>
+        /// A field is saved unless it is NonSerialized, a delegate (events are not data of the
+        /// object), or marked MemberNotSaved or ExcludeFromAutoSaveV, itself or the auto property
+        /// it backs. Those attributes are CoreApi's, which builds on this part: they are known by
+        /// name.
+        /// </summary>
+        internal static bool IsSaved(FieldInfo f)
+        {
+            if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType))
+                return false;
+            MemberInfo member = f;
+            if (f.Name.StartsWith("<") && f.Name.EndsWith(">k__BackingField"))
+                member = f.DeclaringType.GetProperty(f.Name.Substring(1, f.Name.Length - 17), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) ?? member;
+            return !member.GetCustomAttributes(false).Any(a => a.GetType().Name == "MemberNotSavedAttribute" || a.GetType().Name == "ExcludeFromAutoSaveVAttribute");
         }
 
         static bool IsSavable(Type tip) => typeof(Savable).IsAssignableFrom(tip);
