@@ -29,6 +29,7 @@ using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
+using ZENTEZO.Structures.DesingCodes.Saving;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.Export;
@@ -61,7 +62,9 @@ namespace ZENTEZO.Editor
             AddMenu("File",
                 ("New", () => SetStructure(new Structure())),
                 ("Open...", () => Open("Model|*.zen", file => { using (var stream = File.OpenRead(file)) SetStructure(new Serializer().Open<Structure>(stream)); })),
-                ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })));
+                ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })),
+                ("Open design results...", () => Open("Design results|*.design", file => new DesignSaver().Open(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
+                ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))));
             AddMenu("Edit",
                 ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
                 ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
