@@ -16,7 +16,9 @@ using ZENTEZO.Editor.Connections;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.General.ObjectCreater;
 using ZENTEZO.Editor.StructureElements;
+using ZENTEZO.FiniteElements.Loads.AutomaticLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
+using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Serialization;
 using ZENTEZO.SolidL.STL;
@@ -33,6 +35,9 @@ using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.Errors;
 using ZENTEZO.Structures.Export;
 using ZENTEZO.Structures.FeStructures;
+using ZENTEZO.Structures.Loads.SnowLoads;
+using ZENTEZO.Structures.Loads.TemperatureLoads;
+using ZENTEZO.Structures.Loads.WindLoads;
 using ZENTEZO.Structures.Metraj;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
@@ -104,13 +109,26 @@ namespace ZENTEZO.Editor
                 ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
                 ("Earthquake parameters (TBDY 2018)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo); ShowInPanel(header, content); }),
                 ("Equivalent earthquake loads (TBDY 2018)", () => { new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, 0, null); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
+                ("Earthquake parameters (TDY 2007)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo2007); ShowInPanel(header, content); }),
+                ("Equivalent earthquake loads (TDY 2007)", () => { new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, 0, null); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Temperature load case...", () => AddAutomaticCase("T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = Ask("Temperature change (°C)") })),
+                ("Snow load case (TS 498)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(Ask("Pk0 (kN/m²)")))),
+                ("Snow load case (EN 1991-1-3)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadEN(Ask("sk (kN/m²)")))),
+                ("Wind load case (TS 498)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadTS498(Ask("Wind angle from X (°)")))),
+                ("Load combinations (EC3)", () => Combinations(new Ec3Designer(structure, Group))),
+                ("Load combinations (AISC LRFD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, Group))),
+                ("Load combinations (AISC ASD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
+                ("Load combinations (Turkish YDKT)", () => Combinations(new TsSteelYDKT(structure, Group))),
+                ("Load combinations (Turkish GKT)", () => Combinations(new TsSteelGKT(structure, Group))),
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
                 ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
-                ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())));
+                ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())),
+                ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })));
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
@@ -165,6 +183,10 @@ namespace ZENTEZO.Editor
 
         readonly TsEarthquakeInfo2018 earthquakeinfo = new TsEarthquakeInfo2018();
 
+        readonly TsEarthquakeInfo2007 earthquakeinfo2007 = new TsEarthquakeInfo2007();
+
+        CodeGroup Group => structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
+
         /// <summary>
         /// The drawing last opened from a DXF file.
         /// </summary>
@@ -201,6 +223,24 @@ namespace ZENTEZO.Editor
 
         T[] Cases<T>() where T : LoadCaseBase => structure.LoadManager.LoadCases.OfType<T>().ToArray();
 
+        float Ask(string prompt) => float.Parse(Genel.DialogBox.InputBox(prompt, "Load"));
+
+        /// <summary>
+        /// A static load case of the type whose load is made by the automatic load when it is solved.
+        /// </summary>
+        void AddAutomaticCase(string name, LoadCaseType type, AutomaticLoad load)
+        {
+            structure.LoadManager.Add(new LoadCaseStatic(name) { CaseType = type, ExternalCase = false, AutomaticLoad = load });
+        }
+
+        /// <summary>
+        /// The code's combinations of the structure's load cases, added to the structure.
+        /// </summary>
+        void Combinations(CodeDesignerBase code)
+        {
+            structure.LoadManager.AddLoadCombination(code.CreateLoadsAfterAnalysis(new Solver(structure.GetFiniteElementStructure())).OfType<LoadCombination>().ToArray());
+        }
+
         /// <summary>
         /// The translation of a copy, asked as "x y z".
         /// </summary>
@@ -216,7 +256,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         void Design(Func<Structure, CodeGroup, CodeDesignerBase> code)
         {
-            var group = structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
+            var group = Group;
             var designer = code(structure, group);
             group.SteelCode = (SteelCodeBase)designer;
             group.EartQuakeCode = new Ec8_1(structure, group, new Structures.DesingCodes.Eurocode.EarthQuake.TsEarthquakeInfoEc8());
