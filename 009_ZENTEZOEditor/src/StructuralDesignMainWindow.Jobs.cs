@@ -132,8 +132,10 @@ namespace ZENTEZO.Editor
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
+                ("AISC ASD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscAsdDesigner(s, g))),
                 ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
+                ("TS 500 concrete", () => { new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _); (Group.ConcreteCode = new TsConcrete(structure, Group)).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
                 ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
