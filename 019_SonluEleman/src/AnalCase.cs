@@ -636,14 +636,15 @@ namespace SonluEleman
         /// <returns></returns>
         public double ToplKut(int Yon)
         {
-            return 0;
+            return TopKutSerb[Yon];
         }
         /// <summary>
         /// Sistemin tamamının belirlenmiş yönde toplam kütlesi
         /// </summary>
         public double ToplKut(Vec3 Yon)
         {
-            return 0;
+            var birim = Yon / Yon.Length;
+            return birim.X * birim.X * TopKutSerb[0] + birim.Y * birim.Y * TopKutSerb[1] + birim.Z * birim.Z * TopKutSerb[2];
         }
 
 

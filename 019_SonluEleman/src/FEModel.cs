@@ -177,12 +177,12 @@ namespace SonluEleman
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi, params Joint[] OrtakNoktalar)
+        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi, params Joint[] OrtakNoktalar) : this(EnUstYapi, BirUstYapi)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi, params int[] OrtakNoktalar)
+        public FEModel(FEModel EnUstYapi, FEModel BirUstYapi, params int[] OrtakNoktalar) : this(EnUstYapi, BirUstYapi)
         {
         }
 
