@@ -130,6 +130,11 @@ namespace Tests
             // A flat spectrum Sa = 5 along Y: only mode 1 takes part, so the top moves Sa/ω₁².
             var rs = new AnalDeprem("RS", modal, new AnalDeprem.Spectrum("Sabit", new List<Vec2> { new Vec2(0, 1), new Vec2(10, 1) }), 5, Restraint.UY);
             f.AnalCases.Add(rs);
+            // A ground acceleration step of 1 along Y: the top moves -(1 - cos ωt)/ω², reaching -2/ω² at T/2.
+            double w2 = 3 * 2e8 * 2e-5 / 64 / 10, yarimT = System.Math.PI / System.Math.Sqrt(w2);
+            var th = new AnalTimeHistNonlin("TH", new AnalTimeHistNonlin.NonLinLineer(), new Vec2(0, 0), yarimT / 100);
+            th.Serbestlikler.Add(new AnalTimeHistBase.RunFreedom(1, new AnalTimeHistBase.Function("Basamak", new List<Vec2> { new Vec2(0, 1), new Vec2(2 * yarimT, 1) })));
+            f.AnalCases.Add(th);
 
             Assert.True(f.RunAnal());
             // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
@@ -138,6 +143,8 @@ namespace Tests
             Assert.Equal(10, modal.PeriyotBil[0].Fn[1], 9);   // all the mass takes part along Y in mode 1
             Assert.Equal(new[] { 1.0, 1.0, 0.0 }, modal.rnTop.Select(x => System.Math.Round(x, 9)));
             Assert.Equal(5 * 10 * 64 / (3 * 2e8 * 2e-5), f.Solver2.FindResult(rs.FirstLCase).JntDisp(kol.J2)[1], 9);
+            var adimlar = ((FESolver2.SolveTH)f.Solver2.FindSolve(th)).Steps;
+            Assert.Equal(-2 / w2, adimlar[99].JntDisp(kol.J2)[1], 3);
 
             // The results form lists both modes and shows the one selected.
             using (var form = new FItmeAnalSonuc(f))

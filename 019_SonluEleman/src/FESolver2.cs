@@ -165,6 +165,9 @@ namespace SonluEleman
             case AnalDinamik adin:
               AddCommand(FinishedChain, new Command(adin));
               break;
+            case AnalTimeHistNonlin athist:
+              AddCommand(FinishedChain, new Command(athist, null));
+              break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
               adep.DinAnal ??= new AnalDinamik(adep.Name + " Modal", f);
@@ -298,6 +301,11 @@ namespace SonluEleman
             cmd.Solved = dyn;
             dyn.Solve(this);
             break;
+          case AnalTimeHistNonlin athist:
+            var th = new SolveTH(model, pre, state, athist);
+            cmd.Solved = th;
+            th.Solve(this);
+            break;
           case AnalDeprem adep:
             var rs = new SolveResponseSpect(model, pre, state, adep);
             cmd.Solved = rs;
@@ -420,8 +428,8 @@ namespace SonluEleman
       public virtual Genel.Vec3 ControlDir { get { return default; } }
       public virtual Joint ControlJoint { get { return null; } }
       protected virtual bool OneDirection { get { return true; } }
-      public override List<LCaseRes> Results { get { return null; } }
-      protected StepResult PreStep { get { return null; } }
+      public override List<LCaseRes> Results { get { return Steps?.Cast<LCaseRes>().ToList(); } }
+      protected StepResult PreStep { get { return Steps?.LastOrDefault(); } }
       internal bool Iterate(ref AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary mathLib, out Genel.MatrixOper.Vector residual, out double error, out int iterations, ref AnalizFonkPub.UpperSparseMatrix stiffness, SolveTH.THMatrixBase thMatrix, Genel.MatrixOper.Vector loads, Genel.MatrixOper.Vector disp, int stepNo, double lambda, LCaseRes stepRes)
       {
         residual = null;
@@ -460,7 +468,7 @@ namespace SonluEleman
         public int IterateCnt;
         public int UserStepNo;
         public int StepNo;
-        public override double[] DispMatState { get { return null; } }
+        public override double[] DispMatState { get { return DispMatTotal ?? DispMat; } }
         internal override void Explode(FESolver2 FeSolver)
         {
         }
@@ -473,7 +481,7 @@ namespace SonluEleman
         }
         public override string ToString()
         {
-          return null;
+          return LCase.Name;
         }
       }
     }
@@ -504,18 +512,82 @@ namespace SonluEleman
       public override Genel.Vec3 ControlDir { get { return default; } }
       public override Joint ControlJoint { get { return null; } }
       protected override bool OneDirection { get { return true; } }
-      public override string Name { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      private void Solve(FESolver2 solver)
+      public override string Name { get { return ATHist.Name; } }
+      public override AnalCase Analysed { get { return ATHist; } }
+      internal void Solve(FESolver2 solver)
       {
+        Steps = new List<StepResult>();
+        Basarili = SolveSteps(solver);
       }
+      /// <summary>
+      /// Doğrusal rijitlikle zaman adımlı çözüm (Newmark, ortalama ivme: γ = 1/2, β = 1/4):
+      /// yer hareketi p(t) = -M·r·ag(t), r her RunFreedom'un doğrultusundaki (SerbNo: 0 X, 1 Y,
+      /// 2 Z) ötelenmelerde 1; sönüm Rayleigh C = a·M + b·K (SonumKutRij). Sükûnetten başlar
+      /// (IntType ne olursa olsun bu yöntemle);
+      /// her adımın yer değiştirmeleri Steps'e yazılır.
+      /// </summary>
       private bool SolveSteps(FESolver2 solver)
       {
+        var k = solver.GlobalStiffLinearPart ??= BuildStiffness(solver, null);
+        var m = SolveDynamic.MassVector(Model);
+        int n = m.Length;
+        double dt = ATHist.dt, a = ATHist.SonumKutRij.X, b = ATHist.SonumKutRij.Y;
+        double a1 = 4 / (dt * dt), a2 = 4 / dt, a4 = 2 / dt;
+        // Etkin rijitlik K + (2/dt)·C + (4/dt²)·M.
+        var keff = k.Clone(1 + a4 * b);
+        for (int i = 0; i < n; i++)
+          keff[i, i] += (a1 + a4 * a) * m[i];
+        var cozucu = new AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary(keff, false, Model);
+        var yon = ATHist.Serbestlikler.Select(rf => Model.Joints.Where(j => j.SerbNo[rf.SerbNo] >= 0).Select(j => j.SerbNo[rf.SerbNo]).ToArray()).ToList();
+        double sure = ATHist.Serbestlikler.Max(rf => rf.Func.Noktalar.Last().X);
+        double[] u = new double[n], v = new double[n], acc = new double[n];
+        var damp = DampingMatrix();
+        double[] Yuk(double t)
+        {
+          var p = new double[n];
+          for (int r = 0; r < yon.Count; r++)
+          {
+            double ag = ATHist.Serbestlikler[r].Carpan * ATHist.Serbestlikler[r].Func.Value(t);
+            foreach (int i in yon[r])
+              p[i] -= m[i] * ag;
+          }
+          return p;
+        }
+        // Sükûnette başlangıç ivmesi M·a = p(0).
+        var p0 = Yuk(0);
+        for (int i = 0; i < n; i++)
+          acc[i] = m[i] > 0 ? p0[i] / m[i] : 0;
+        for (int adim = 1; adim * dt <= sure + 1e-12; adim++)
+        {
+          double t = adim * dt;
+          var p = Yuk(t);
+          // p̂ = p + M(a1·u + a2·v + a) + C((2/dt)·u + v)
+          var mt = Enumerable.Range(0, n).Select(i => a1 * u[i] + a2 * v[i] + acc[i]).ToArray();
+          var ct = damp * Enumerable.Range(0, n).Select(i => a4 * u[i] + v[i]).ToArray();
+          for (int i = 0; i < n; i++)
+            p[i] += m[i] * mt[i] + ct[i];
+          if (cozucu.SolveEq(p, false, out double[] un) != 0)
+            return false;
+          for (int i = 0; i < n; i++)
+          {
+            double an = a1 * (un[i] - u[i]) - a2 * v[i] - acc[i];
+            v[i] += dt / 2 * (acc[i] + an);
+            (u[i], acc[i]) = (un[i], an);
+          }
+          Steps.Add(new StepResult(new LoadCase(Name + " t=" + t.ToStandardized()), this) { DispMat = (double[])u.Clone(), StepTime = t, StepNo = adim, UserStepNo = adim });
+        }
+        cozucu.Dispose();
         return true;
       }
+      /// <summary>Rayleigh sönüm matrisi a·M + b·K.</summary>
       private AnalizFonkPub.UpperSparseMatrix DampingMatrix()
       {
-        return null;
+        var c = Model.Solver2?.GlobalStiffLinearPart ?? BuildStiffness(null, null);
+        c = c.Clone(ATHist.SonumKutRij.Y);
+        var m = SolveDynamic.MassVector(Model);
+        for (int i = 0; i < m.Length; i++)
+          c[i, i] += ATHist.SonumKutRij.X * m[i];
+        return c;
       }
       internal void Reset()
       {
