@@ -79,7 +79,7 @@ namespace Tests
 
             // The same model as an OpenSees input: fixed node 1, the beam with A E G J Iy Iz, the tip
             // load, and the vertical load along the beam's local y axis.
-            string tcl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "konsol.tcl");
+            string tcl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".tcl");
             FEModel.OpenSeesData.PrepareAndSave(f, tcl);
             var satir = System.IO.File.ReadAllLines(tcl);
             Assert.Contains("fix 1 1 1 1 1 1 1", satir);
@@ -102,7 +102,7 @@ namespace Tests
             aciklik.J2.Rest = Restraint.UZ;
             aciklik.MafI = Frame.CubYon.M13_M3_KRS;
             aciklik.AddLoad(-20, -20, 0.5, 0.5, f.FindLoadCase("P", AddNew: true), Frame.Load.Direction.GlobalZ);
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kafes.s2k");
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".s2k");
             Assert.True(f.SaveS2k(path));
 
             var oku = new FEModel().ReadS2k(path);
