@@ -32,7 +32,7 @@ namespace Tests
             plate.SetPlatePoints(new Vector2d(-0.2, -0.15), new Vector2d(0.2, -0.15), new Vector2d(0.2, 0.15), new Vector2d(-0.2, 0.15));
             plate.Thickness = 0.02f;
             plate.Naming = new NamingOption(plate) { PartName = "P1" };
-            var assembly = new DrawingAssembly(new IDrawingPart[] { column, plate });
+            var assembly = new DrawingAssembly(new IDrawingPart[] { column, plate }) { Name = "A1" };
 
             var page = new DrawingPage(DrawingType.Assembly, assembly);
             new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
@@ -53,12 +53,13 @@ namespace Tests
                 double.Parse(l["21"], System.Globalization.CultureInfo.InvariantCulture) - double.Parse(l["20"], System.Globalization.CultureInfo.InvariantCulture)).Length;
             Assert.Contains(lines, l => l["8"] == "Column" && System.Math.Abs(Length(l) - 150) < 0.01);
             Assert.Contains(lines, l => l["8"] == "Plate");
-            // The column is 3000 mm long; the material list has its mark, section and weight:
+            // The column is 3000 mm long; the material list has its mark with the assembly's, its
+            // section and weight:
             // 0.00538 m2 x 3 m x 7850 kg/m3 = 126.7 kg, written truncated as 126; the plate
             // 0.4 x 0.3 x 0.02 m x 7850 = 18.84 kg, written 18.
             var texts = pairs.Where(p => p.code == "1").Select(p => p.value).ToArray();
             Assert.Contains("3000", texts);
-            Assert.Contains("C1", texts);
+            Assert.Contains("C1 A1", texts);
             Assert.Contains("HEA200", texts);
             Assert.Contains("126", texts);
             Assert.Contains("18", texts);

@@ -55,6 +55,28 @@ namespace Tests
 
             Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
         }
+
+        // Numbering (the main window's Tools > Numbering): each beam is an assembly of its own;
+        // the two identical ones share one assembly mark (2 of them), the longer beam has another.
+        [Fact]
+        public void NumberingGivesIdenticalAssembliesOneMark()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var a = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel);
+            var b = new SteelBeam(new Vector3d(0, 2, 3), new Vector3d(6, 2, 3), ipe, steel);
+            var c = new SteelBeam(new Vector3d(0, 4, 3), new Vector3d(8, 4, 3), ipe, steel);
+            structure.AddElements(new StructureBaseElement[] { a, b, c });
+
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+
+            Assert.Equal(a.Naming.AssemblyName, b.Naming.AssemblyName);
+            Assert.NotEqual(a.Naming.AssemblyName, c.Naming.AssemblyName);
+            Assert.Equal(new[] { "TA1", "TA2" }, structure.GetStructureAllAssembliesOnlyDifferent().Select(m => m.Name).OrderBy(n => n));
+            Assert.Equal(new[] { 2, 2, 1 }, new[] { a, b, c }.Select(f => f.Naming.AssemblyCount));
+            Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
+        }
     }
 }
 

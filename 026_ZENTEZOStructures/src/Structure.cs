@@ -211,9 +211,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DrawingAssembly[] GetStructureAllAssembliesOnlyDifferent()
 		{
-			
-			return null;
-
+			// One assembly of each mark.
+			return this.GetStructureAllAssemblies().GroupBy(a => a.IsNullName() ? (object)a : a.Name).Select(g => g.First()).ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,17 +227,16 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DrawingAssembly[] GetStructureAllAssemblies()
 		{
-		
-			return null;
-
+			// The assemblies the numbering made of the project's parts.
+			return this.GetProjectParts().Select(p => p.Naming?.ParentAssembly).Where(a => a != null && !a.IsDeleted).Distinct().ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDrawingPart[] GetStructureAllPartsOnlyDifferent(bool isassemblied)
 		{
-			
-			return null;
-
+			// One part of each group of identical parts (the group's first, which the others name
+			// as their same part).
+			return this.GetStructureAllPart(isassemblied).Where(p => p.Naming?.SamePart == null || p.Naming.SamePart == p).ToArray();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

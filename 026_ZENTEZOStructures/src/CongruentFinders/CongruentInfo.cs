@@ -42,8 +42,13 @@ namespace ZENTEZO.Structures.CongruentFinders
                 return part.IsShapeCongruent((ConnectionElement)other.ParentElement, new ShapeCongruentOption());
             if (ParentElement is DrawingAssembly assembly)
             {
-                var parts = ((DrawingAssembly)other.ParentElement).Parts;
-                return assembly.Parts.Length == parts.Length && assembly.Parts.Zip(parts, (a, b) => a.CongruentInfoTag != null && a.CongruentInfoTag.IsEqual(b.CongruentInfoTag)).All(yy => yy);
+                // The same number of parts, each matched by an identical part of the other.
+                var parts = ((DrawingAssembly)other.ParentElement).Parts.ToList();
+                return assembly.Parts.Length == parts.Count && assembly.Parts.All(a =>
+                {
+                    var match = parts.FirstOrDefault(b => a.CongruentInfoTag != null && a.CongruentInfoTag.IsEqual(b.CongruentInfoTag));
+                    return match != null && parts.Remove(match);
+                });
             }
             return false;
         }

@@ -31,6 +31,15 @@ namespace ZENTEZO.Structures.CongruentFinders
         }
 
         /// <summary>
+        /// Makes the comparison data of the structure's assemblies (after their parts have been
+        /// compared), for FindCongruentelements(DrawingAssembly).
+        /// </summary>
+        public void CalculateAssemblies()
+        {
+            solidsassemblies = createinfos(Yapı.GetStructureAllAssemblies(), 0, 100);
+        }
+
+        /// <summary>
         /// Reports the share of the work done, scaled into the range startyüzde..endyüzde.
         /// </summary>
         private static void process(int say, int total, int startyüzde, int endyüzde)

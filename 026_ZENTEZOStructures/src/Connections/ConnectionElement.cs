@@ -137,7 +137,7 @@ namespace ZENTEZO.Structures.Connections
         }
         public IPageDrawing[] AttechedDrawingPages { get;  }
         public CongruentInfo CongruentInfoTag { get; set; } = null;
-        public NamingOption Naming { get; set; } = null;
+        public NamingOption Naming { get; set; } = new NamingOption();
 
         public void AddConnectors(params Connector[] connectors)
         {

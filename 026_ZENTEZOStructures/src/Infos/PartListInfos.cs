@@ -23,10 +23,12 @@ namespace ZENTEZO.Structures.Infos
                                             Select(m => m as Part).
                                             OfType<Part>().
                                             ToArray();
+            // One row a part mark, with the count of identical parts.
+            parts = pointcontainers.GroupBy(m => m.Naming?.PartName ?? (object)m).Select(g => new DrawingPartInfo(g.First())).ToArray();
         }
 
         /// <summary>
-        /// Stays null until assigned.
+        /// The parts of the structure's assemblies, one of each mark.
         /// </summary>
         public DrawingPartInfo[] Parts
         {

@@ -45,7 +45,27 @@ namespace ZENTEZO.Structures.Namings
         /// </summary>
         public double GetVolumeAssembly()
         {
-            return (Parts ?? new IDrawingPart[0]).Sum(d => d.GetVolume());
+            // Summed from the smallest, so that assemblies of the same parts in another order
+            // give the same total.
+            return (Parts ?? new IDrawingPart[0]).Select(d => d.GetVolume()).OrderBy(v => v).Sum();
+        }
+
+        /// <summary>
+        /// Set by Delete, when the assembly has no parts left.
+        /// </summary>
+        public bool IsDeleted { get; private set; }
+
+        /// <summary>
+        /// A part leaving the assembly leaves its group of identical parts too: it is compared
+        /// and named again at the next numbering.
+        /// </summary>
+        private void RemoveFromCongruentGroup(IDrawingPart part)
+        {
+            part.CongruentInfoTag = null;
+            part.Naming.SamePart = null;
+            part.Naming.SameAssembly = null;
+            if (part.Naming.ParentAssembly == this)
+                part.Naming.ParentAssembly = null;
         }
     }
 }

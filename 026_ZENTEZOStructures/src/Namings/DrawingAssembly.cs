@@ -23,77 +23,9 @@ namespace ZENTEZO.Structures.Namings
     public partial class DrawingAssembly : AutoSavable
     {
         #region Properties
-        /// <summary>
-        /// Name auto determined
-        /// twu set in Naming management.GetAssemblyName
-        /// </summary>
-        public string Name { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-
-
-        /// <summary>
-        /// Name auto determined
-        /// twu set in Naming management.GetAssemblyName
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public override string ToString()
-        {
-            return null;
-        }
-
-        /// <summary>
-        /// get number of duplicate
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public int FindPartCount(IDrawingPart part)
-        {
-            return 0;
-        }
-        /// <summary>
-        /// The part is passed by its IDrawingPart interface, so any drawing part type can be
-        /// removed from the assembly.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveElement(IDrawingPart part)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveDeletedObject()
-        {
-
-        }
-
-        /// <summary>
-        /// delete selected assemplies in TreeHelper element tag
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Delete()
-        {
-        }
-
-        /// <summary>
-        /// This holds the result of the congruence search, so the assembly can be compared with
-        /// assemblies that have the same parts.
-        /// </summary>
-        public CongruentInfo CongruentInfoTag { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         #endregion
 
         #region Methodes
-        /// <summary>
-        /// Internal, so outside this assembly a DrawingAssembly can only be built from a parts
-        /// array.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DrawingAssembly()
-        {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public DrawingAssembly(IDrawingPart[] parts)
-        {
-            Parts = parts;
-            setmainpart();
-        }
 
         /// <summary>
         /// Private, so the main part can only be chosen from inside this class.
@@ -107,32 +39,6 @@ namespace ZENTEZO.Structures.Namings
             MainPart = candidates.OrderByDescending(p => p.GetWeight()).FirstOrDefault();
         }
 
-        /// <summary>
-        /// contains same element * (* is count)
-        /// </summary>
-        /// <param name="sameassbly"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AssingInfos(DrawingAssembly sameassbly, int count)
-        {
-        }
-
-        /// <summary>
-        /// Get all parts
-        /// </summary>
-        public IDrawingPart[] Parts { [MethodImpl(MethodImplOptions.NoInlining)]get; }
-
-        /// <summary>
-        /// Get all parts
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public IDrawingPart[] GetPartsWithWelds()
-        {
-            return null;
-        }
-        /// <summary>
-        /// MainPart name must be Mp
-        /// </summary>
-        public IDrawingPart MainPart { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
 
         /// <summary>
         /// This used to view an object in 2d 
@@ -207,15 +113,6 @@ namespace ZENTEZO.Structures.Namings
         private IContainFrameElement getmaxlengthframe(IContainFrameElement[] frames)
         {
             return null;
-        }
-        /// <summary>
-        /// Tells whether the assembly still needs a name; the name is filled in later by naming
-        /// management.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool IsNullName()
-        {
-            return true;
         }
         #endregion
 

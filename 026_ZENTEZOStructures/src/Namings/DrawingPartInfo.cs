@@ -17,6 +17,7 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DrawingPartInfo(IDrawingPart part)
 		{
+			px = part;
 		}
 
 		/// <summary>
@@ -27,11 +28,12 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(IDrawingPart);
+                return px;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				px = value;
 			}
 		}
 
@@ -40,7 +42,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(string);
+                return px.Naming?.PartName;
 			}
 		}
 
@@ -49,7 +51,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(string);
+                return px.GetMaterial();
 			}
 		}
 
@@ -60,7 +62,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return Sizes()[0];
 			}
 		}
 
@@ -69,7 +71,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return Sizes()[1];
 			}
 		}
 
@@ -78,7 +80,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return Sizes()[2];
 			}
 		}
 
@@ -87,7 +89,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(string);
+                return px.GetProfileName();
 			}
 		}
 
@@ -96,7 +98,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(int);
+                return System.Math.Max(px.Naming?.Count ?? 1, 1);
 			}
 		}
 
@@ -105,7 +107,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return px.GetWeight();
 			}
 		}
 
@@ -118,7 +120,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return Ağırlık * Count;
 			}
 		}
 
@@ -127,7 +129,7 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return px is StructureElement element ? element.GetSurfaceArea() : px is ConnectionElement part ? part.GetSurfaceArea() : 0;
 			}
 		}
 
@@ -136,8 +138,25 @@ namespace ZENTEZO.Structures.Namings
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                return default(double);
+                return YüzeyAlanı * Count;
 			}
+		}
+
+		/// <summary>
+		/// Length, width and thickness: a member's length and its section's width and height; a
+		/// plate's longer and shorter side and its thickness.
+		/// </summary>
+		private double[] Sizes()
+		{
+			switch (px)
+			{
+				case StructureElements.Frames.Frame frame:
+					return new[] { frame.Length, frame.Profile?.Width ?? 0, frame.Profile?.Height ?? 0 };
+				case Connections.ConnectionParts.BaseParts.PartPlate plate:
+					plate.CalculateSize(out float l1, out float l2);
+					return new double[] { System.Math.Max(l1, l2), System.Math.Min(l1, l2), plate.Thickness };
+			}
+			return new double[3];
 		}
 	}
 }

@@ -10,6 +10,7 @@ using ZENTEZO.Structures.StructureElements;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Linq;
+using System.Collections.Generic;
 
 namespace ZENTEZO.Structures.Namings
 {
@@ -27,7 +28,17 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DrawingAssembly[] FindPartusedAssemblies(this IDrawingPart value)
 		{
-			return default(DrawingAssembly[]);
+			// The assemblies that hold the part or a part identical to it.
+			return (value.Structure?.GetStructureAllAssemblies() ?? new DrawingAssembly[0])
+				.Where(a => a.FindPartCount(value) > 0).ToArray();
+		}
+
+		/// <summary>
+		/// A member or part taken out of the model.
+		/// </summary>
+		public static bool IsDeleted(this IDrawingPart value)
+		{
+			return value is StructureElement element ? element.IsDeleted : value is ConnectionElement part && part.isdelete;
 		}
 
 		/// <summary>
@@ -36,7 +47,11 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static IDrawingPart[] GetConnectedIdrawingParts(this IDrawingPart value)
 		{
-			return default(IDrawingPart[]);
+			// The parts welded to it by the welds of the structure's connections.
+			return (value.Structure?.Connections ?? new List<DetailBase>()).SelectMany(d => d.JointConnectors).OfType<Weld>()
+				.Where(w => w.MainPart == value || w.WeldedPart == value)
+				.Select(w => (w.MainPart == value ? w.WeldedPart : w.MainPart) as IDrawingPart)
+				.Where(p => p != null && p != value).Distinct().ToArray();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,7 +197,7 @@ namespace ZENTEZO.Structures.Namings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int CalculateCount(this IDrawingPart value, DrawingAssembly assembly)
 		{
-			return 0;
+			return assembly.FindPartCount(value);
 		}
 
 		/// <summary>
