@@ -74,6 +74,16 @@ namespace Tests
             Assert.Equal(-30, p.JntReact(frm.J1)[4], 6);                           // fixed-end moment PL
             Assert.Equal(-4 * 81 / (8 * 2e8 * 8e-5), f.Solver2.FindResult(yayili).JntDisp(frm.J2)[2], 9); // wL⁴/8EI
             Assert.Equal(-0.005625 - 2 * 0.00253125, f.Solver2.FindResult(comb.FirstLCase).JntDisp(frm.J2)[2], 9);
+
+            // The same model as an OpenSees input: fixed node 1, the beam with A E G J Iy Iz, the tip
+            // load, and the vertical load along the beam's local y axis.
+            string tcl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "konsol.tcl");
+            FEModel.OpenSeesData.PrepareAndSave(f, tcl);
+            var satir = System.IO.File.ReadAllLines(tcl);
+            Assert.Contains("fix 1 1 1 1 1 1 1", satir);
+            Assert.Contains(satir, x => x.StartsWith("element elasticBeamColumn 1 1 2 0.01 200000000 ") && x.EndsWith(" 1E-05 2E-05 8E-05 1"));
+            Assert.Contains("load 2 0 0 -10 0 0 0", satir);
+            Assert.Contains("eleLoad -ele 1 -type -beamUniform -4 0 0", satir);
         }
 
         [Fact]
@@ -105,7 +115,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ModalPeriodsOfAColumnWithATopMassFollowTheCantileverStiffness()
+        public void ModalAndSpectrumResultsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.
             var f = new FEModel();
@@ -115,6 +125,9 @@ namespace Tests
             kol.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
             var modal = new AnalDinamik("Modal", f) { MaxModeNum = 2 };
             f.AnalCases.Add(modal);
+            // A flat spectrum Sa = 5 along Y: only mode 1 takes part, so the top moves Sa/ω₁².
+            var rs = new AnalDeprem("RS", modal, new AnalDeprem.Spectrum("Sabit", new List<Vec2> { new Vec2(0, 1), new Vec2(10, 1) }), 5, Restraint.UY);
+            f.AnalCases.Add(rs);
 
             Assert.True(f.RunAnal());
             // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
@@ -122,6 +135,7 @@ namespace Tests
             Assert.Equal(2 * System.Math.PI * System.Math.Sqrt(10 * 64 / (3 * 2e8 * 8e-5)), modal.Periyot(1), 9);
             Assert.Equal(10, modal.PeriyotBil[0].Fn[1], 9);   // all the mass takes part along Y in mode 1
             Assert.Equal(new[] { 1.0, 1.0, 0.0 }, modal.rnTop.Select(x => System.Math.Round(x, 9)));
+            Assert.Equal(5 * 10 * 64 / (3 * 2e8 * 2e-5), f.Solver2.FindResult(rs.FirstLCase).JntDisp(kol.J2)[1], 9);
 
             // The results form lists both modes and shows the one selected.
             using (var form = new FItmeAnalSonuc(f))
