@@ -58,6 +58,7 @@ namespace Tests
 
         // Numbering (the main window's Tools > Numbering): each beam is an assembly of its own;
         // the two identical ones share one assembly mark (2 of them), the longer beam has another.
+        // Assemblies are numbered along Y ascending (the default order): y = 0 first, y = 4 last.
         [Fact]
         public void NumberingGivesIdenticalAssembliesOneMark()
         {
@@ -71,9 +72,8 @@ namespace Tests
 
             ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
 
-            Assert.Equal(a.Naming.AssemblyName, b.Naming.AssemblyName);
-            Assert.NotEqual(a.Naming.AssemblyName, c.Naming.AssemblyName);
-            Assert.Equal(new[] { "TA1", "TA2" }, structure.GetStructureAllAssembliesOnlyDifferent().Select(m => m.Name).OrderBy(n => n));
+            Assert.Equal(new[] { "TA1", "TA1", "TA2" }, new[] { a, b, c }.Select(f => f.Naming.AssemblyName));
+            Assert.Equal(2, structure.GetStructureAllAssembliesOnlyDifferent().Length);
             Assert.Equal(new[] { 2, 2, 1 }, new[] { a, b, c }.Select(f => f.Naming.AssemblyCount));
             Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
         }

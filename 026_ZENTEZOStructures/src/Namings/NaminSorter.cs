@@ -55,13 +55,13 @@ namespace ZENTEZO.Structures.Namings
 
             for (int i = 0; i < 3; i++)
             {
-                // A true flag makes the smaller coordinate compare greater, so an ascending sort
-                // puts larger coordinates first. Floats are compared without tolerance.
+                // An ascending axis puts the smaller coordinate first. Floats are compared
+                // without tolerance.
                 if (compare1[i] < compare2[i]) 
-                    return ascent[i] ? 1 : -1;
+                    return ascent[i] ? -1 : 1;
 
                 if (compare1[i] > compare2[i]) 
-                    return ascent[i] ? -1 : 1;
+                    return ascent[i] ? 1 : -1;
             }
 
             // Equal on all three axes: bounding box IDs decide, ascending with AllReverse and
