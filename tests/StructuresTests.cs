@@ -55,6 +55,28 @@ namespace Tests
 
             Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
         }
+
+        // Numbering (the main window's Tools > Numbering): each beam is an assembly of its own;
+        // the two identical ones share one assembly mark (2 of them), the longer beam has another.
+        // Assemblies are numbered along Y ascending (the default order): y = 0 first, y = 4 last.
+        [Fact]
+        public void NumberingGivesIdenticalAssembliesOneMark()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var a = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel);
+            var b = new SteelBeam(new Vector3d(0, 2, 3), new Vector3d(6, 2, 3), ipe, steel);
+            var c = new SteelBeam(new Vector3d(0, 4, 3), new Vector3d(8, 4, 3), ipe, steel);
+            structure.AddElements(new StructureBaseElement[] { a, b, c });
+
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+
+            Assert.Equal(new[] { "TA1", "TA1", "TA2" }, new[] { a, b, c }.Select(f => f.Naming.AssemblyName));
+            Assert.Equal(2, structure.GetStructureAllAssembliesOnlyDifferent().Length);
+            Assert.Equal(new[] { 2, 2, 1 }, new[] { a, b, c }.Select(f => f.Naming.AssemblyCount));
+            Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
+        }
     }
 }
 
@@ -143,6 +165,30 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(0, 0, 0.5), new Vector3d(6, 0, 0.5) }, frames.Select(f => f.StartPoint));
             Assert.Equal(new[] { new Vector3d(6, 0, 5), new Vector3d(0, 0, 5) }, frames.Select(f => f.EndPoint));
             Assert.All(frames, f => Assert.Equal(7.5, f.Length, 6));
+        }
+    }
+
+    public class RodJobTests
+    {
+        // A rod group on two 6 m beams 1.5 m apart (0.2 m deep), RodDistance 0.5 and RodExtend 0.1:
+        // the rod lines lie midway between the beams, one through the middle of their end points
+        // (6, 0.75, 3) and one through the middle of their start points (0, 0.75, 3). Each rod
+        // starts 0.5 + 0.1 + 0.2 = 0.8 back from its middle point and ends 0.5 - 0.1 = 0.4 past it
+        // (towards the other end), so the rods run 6.8 -> 5.6 and 0.8 -> -0.4 along x, 1.2 long.
+        [Fact]
+        public void RodsRunThroughTheMiddlesOfTheBeamEnds()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var b1 = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null);
+            var b2 = new SteelBeam(new Vector3d(0, 1.5, 3), new Vector3d(6, 1.5, 3), ipe, null);
+            var rods = new ZENTEZO.Structures.StructureGroups.Rods.RodGroup { RodDistance = 0.5f, RodExtend = 0.1f };
+            rods.CreateRod(new Frame[] { b1, b2 });
+
+            var frames = rods.RodFrames;
+            Assert.Equal(new[] { 6.8, 5.6, 0.8, -0.4 }, frames.SelectMany(f => new[] { f.StartPoint.X, f.EndPoint.X }).Select(x => System.Math.Round(x, 5)));
+            Assert.All(frames, f => Assert.Equal(0.75, f.StartPoint.Y, 6));
+            Assert.All(frames, f => Assert.Equal(0.75, f.EndPoint.Y, 6));
+            Assert.All(frames, f => Assert.Equal(1.2, f.Length, 5));
         }
     }
 

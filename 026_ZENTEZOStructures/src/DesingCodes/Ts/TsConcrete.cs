@@ -10,6 +10,7 @@ using ZENTEZO.FiniteElements.States;
 using ZENTEZO.Structures.StructureElements.Walls;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
@@ -20,20 +21,48 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
     {
 
         /// <summary>
-        /// Returns null, so code that loops over the containers must check for null first.
+        /// The concrete beams' containers of the last design.
         /// </summary>
+        private DesignResultContainer_old[] containers = new DesignResultContainer_old[0];
+
         protected override DesignResultContainer_old[] GetContainers()
         {
-            return default;
+            return containers;
         }
 
         /// <summary>
-        /// Returns null rather than an empty array, so callers must check for null before counting
-        /// combinations.
+        /// The combinations the code designs for (GetDesignCombinations_inner).
         /// </summary>
         public override LoadCombination[] GetDesignCombinations()
         {
-            return default;
+            return GetDesignCombinations_inner();
+        }
+
+        /// <summary>
+        /// Designs every concrete beam and column of the structure by TS 500 under the design
+        /// combinations: a beam gets three parts along its length, a column one (the ends and
+        /// middle of each checked), made anew.
+        /// </summary>
+        protected override void CalculateInner()
+        {
+            var combinations = GetDesignCombinations();
+            var frames = Yapı.Elements.OfType<StructureElements.Frames.Frame>().Where(f => f.Material is Materials.FrameConcreteMaterial).ToArray();
+            containers = frames.Where(f => f is Beam).Select(beam =>
+            {
+                beam.Informations.RemoveAll(r => r is ConcreteBeamResultTs);
+                for (int i = 0; i < 3; i++)
+                    beam.Informations.Add(new ConcreteBeamResultTs(beam) { StartPoint = i / 3f, EndPoint = (i + 1) / 3f });
+                var container = new ConcreteBeamContainerTs(beam);
+                container.Calculate(combinations);
+                return (DesignResultContainer_old)container;
+            }).Concat(frames.Where(f => f is Column).Select(column =>
+            {
+                column.Informations.RemoveAll(r => r is ConcreteColumnResultTs);
+                column.Informations.Add(new ConcreteColumnResultTs(column) { StartPoint = 0, EndPoint = 1 });
+                var container = new ConcreteColumnContainerTs(column);
+                container.Calculate(combinations);
+                return (DesignResultContainer_old)container;
+            })).ToArray();
         }
     }
 }
