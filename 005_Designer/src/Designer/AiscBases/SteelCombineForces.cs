@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 public class SteelCombineForces
 {
 	/// <summary>
-	/// As in the Eurocode version, the bending, compression, tension and PMM results all go by ref.
+	/// The forces and ratios are those of the Eurocode version; the results all go by ref.
 	/// Axial force with bending about both axes (AISC 360-16, H1.1): Pr / Pc + 8/9 (Mrx / Mcx +
 	/// Mry / Mcy) when Pr / Pc ≥ 0.2 (H1-1a), else Pr / 2Pc + (Mrx / Mcx + Mry / Mcy) (H1-1b), the
 	/// axial strength in compression the buckling one.
@@ -21,16 +21,7 @@ public class SteelCombineForces
 	public static void Calculate(SteelFrameTestLocation TestPoint, ref BendingAisc bendtest,
 		ref Compression comptest, ref Tension tensiontest, ref PMM pmm)
 	{
-		bool compressed = comptest.N > 0;
-		pmm.Pu = compressed ? comptest.N : tensiontest.N;
-		pmm.Pn = compressed ? comptest.Pn : tensiontest.T_Kırılma;
-		pmm.Mu2 = bendtest.Mu2;
-		pmm.Mu3 = bendtest.Mu3;
-		pmm.Mn2 = bendtest.Mn2;
-		pmm.Mn3 = bendtest.Mn3;
-		pmm.Safe_N = pmm.Pu / pmm.Pn;
-		pmm.Safe_M2 = pmm.Mu2 / pmm.Mn2;
-		pmm.Safe_M3 = pmm.Mu3 / pmm.Mn3;
+		Steel.Eurocode.SteelCombineForcesEc3.Calculate(TestPoint, ref bendtest, ref comptest, ref tensiontest, ref pmm);
 		bool large = pmm.Safe_N >= 0.2f;
 		pmm.Safe = large ? pmm.Safe_N + 8f / 9f * (pmm.Safe_M2 + pmm.Safe_M3) : pmm.Safe_N / 2 + pmm.Safe_M2 + pmm.Safe_M3;
 		pmm.PmmFormuleIndex = (byte)(large ? 1 : 2);
