@@ -46,6 +46,9 @@ namespace Tests
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
             Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(-10, 30, 3000 - 115.1)) < 1e-3);
             Assert.Empty(endplate.Cuts);
+            // Its weld (Weld21) is the shop weld of the plate to the beam.
+            var weld = (ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(endplate.Welds);
+            Assert.Equal((beam, plate), (weld.MainPart as Frame, weld.WeldedPart as ZENTEZO.Structures.Connections.ConnectionParts.Part));
             // Its drawing solid is its outline through its thickness, on the column side of the
             // beam's end: x from -20 to 0, y from -60 to 60, z from 3000 - 140 to 3000 + 140.
             var solid = Assert.Single(endplate.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()));
@@ -156,8 +159,7 @@ namespace Tests
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            structure.Frames.Add(column);
-            structure.Frames.Add(beam);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ConnectionColumnToBeamHaunchDoublePlate { Structure = structure };
             joint.CreateConnection(column, beam);
             var plates = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle>().Select(p => p.GetSectionString());
@@ -165,6 +167,24 @@ namespace Tests
             Assert.Equal(new[] { joint.TopPlate, joint.EndPlate, joint.EndPlate2 }, joint.Parts.Take(3));
             Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangle>().Count());
             Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangleBottom>().Count());
+
+            // The end plates are bolted by the default 2 x 2 M20 grid, the edge distance
+            // 1.5 x (20 + 2) = 33 in from the 120 x 280 plate's edges (54 and 214 apart); the grip
+            // 20 + 20 + 25 gives the 65 long bolt.
+            var bolts = joint.BoltEndPlate.AllBolts;
+            Assert.Equal(4, bolts.Count);
+            Assert.All(bolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
+            var spans = new[] { 0, 1, 2 }.Select(i => System.Math.Round(bolts.Max(b => b.Point[i]) - bolts.Min(b => b.Point[i]), 6)).OrderBy(x => x);
+            Assert.Equal(new[] { 0, 54.0, 214.0 }, spans);
+
+            // Shop welds join the column's plates to the column and the beam's to the beam, so
+            // numbering makes two assemblies: the column with its top plate and the plate the beam
+            // is bolted to, and the beam with its end plate and the four gussets.
+            structure.AddElements(new StructureBaseElement[] { joint });
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+            Assert.Equal(3, column.Naming.ParentAssembly.Parts.Length);
+            Assert.Equal(6, beam.Naming.ParentAssembly.Parts.Length);
+            Assert.Contains(joint.EndPlate2, column.Naming.ParentAssembly.Parts);
         }
     }
 }

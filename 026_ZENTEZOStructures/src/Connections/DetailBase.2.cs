@@ -817,6 +817,7 @@ namespace ZENTEZO.Structures.Connections
             ClearAllConnectionElement();
             SetPartsInner();
             AddConnectionElementsInner(GetAllElements().Concat(GetPropertyElements()).ToArray());
+            AddConnectionElementsInner(parts.Select(x => x.CreateSettingWeld()).Where(x => x != null).ToArray());
             // The parts first: the connectors and the cuts are laid out on them.
             foreach (var element in parts.Cast<ConnectionElement>().Concat(connector).Concat(cuts).ToArray())
                 element.Create();

@@ -36,12 +36,18 @@ namespace ZENTEZO.Structures.Connections
         public double Throath { get; set; }
 
         /// <summary>
-        /// Back to a weld without set sizes.
+        /// True once the weld is laid (the part is welded to its member).
+        /// </summary>
+        public bool IsSet { get; private set; }
+
+        /// <summary>
+        /// Lays the weld with its default sizes (none set: sized when designed).
         /// </summary>
         public void SetDefault()
         {
             Size = 0;
             Throath = 0;
+            IsSet = true;
         }
     }
 }

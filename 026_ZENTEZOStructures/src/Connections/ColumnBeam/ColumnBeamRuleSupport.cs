@@ -159,24 +159,38 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
     }
 
     /// <summary>
-    /// Welds the parts of a connection to each other.
+    /// Welds the parts of a connection to each other and to its members; the welds are the
+    /// connection's connectors.
     /// </summary>
     public class ConnectionWelder
     {
+        private readonly DetailBase connection;
+
+        public ConnectionWelder(DetailBase connection)
+        {
+            this.connection = connection;
+        }
+
         /// <summary>
         /// The welds made so far.
         /// </summary>
         public List<Weld> Welds { get; } = new List<Weld>();
 
         /// <summary>
-        /// Welds each welded part to each part of the first group (not to itself), of the given
-        /// type and size, at the given gap.
+        /// Welds each welded part to each part or member of the first group (not to itself, and a
+        /// pair once), of the given type and size, at the given gap.
         /// </summary>
-        public void Weld(WeldType type, double size, double gap, Part[] to, params Part[] welded)
+        public void Weld(WeldType type, double size, double gap, IContainModel[] to, params IContainModel[] welded)
         {
-            foreach (var part in welded)
+            foreach (var part in welded.Where(x => x != null))
                 foreach (var main in to.Where(x => x != null && x != part))
-                    Welds.Add(new Weld(main as IContainModel, part as IContainModel) { WeldType1 = type, FilletSizeValue = size });
+                {
+                    if (connection.Welds.OfType<Weld>().Any(w => (w.MainPart == main && w.WeldedPart == part) || (w.MainPart == part && w.WeldedPart == main)))
+                        continue;
+                    var weld = new Weld(main, part) { WeldType1 = type, FilletSizeValue = size };
+                    Welds.Add(weld);
+                    connection.AddConnectionElementsInner(weld);
+                }
         }
     }
 

@@ -90,9 +90,9 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate.Material.Mirror(FrameArt.Section);
             }
 
-            // The weld set is the end plate plus both bottom gussets. The gussets are repeated as
+            // The weld set is the beam, the end plate and both bottom gussets. The gussets are repeated as
             // the attached parts, with the same parameters as the top haunch.
-            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
+            var weldEndPlateTo = new Models.IContainModel[] { Beam, EndPlate, GussetTriangle, GussetTriangleBottomPlate };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle, GussetTriangleBottomPlate);
@@ -130,7 +130,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate_Top.Material.Mirror(FrameArt.Section);
             }
 
-            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
+            var weldEndPlateTo = new Models.IContainModel[] { Beam, EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle_Top, GussetTriangleBottomPlate_Top);

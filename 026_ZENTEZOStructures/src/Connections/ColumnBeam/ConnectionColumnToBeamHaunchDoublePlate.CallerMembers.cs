@@ -1,3 +1,4 @@
+using WeldType = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
@@ -23,6 +24,17 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             MainFrame.EndCutOfset = EndPlate.Thickness + EndPlate2.Thickness;
             BoltEndPlate = new BoltPlatePlate(EndPlate, EndPlate2);
             AddConnectionElementsInner(BoltEndPlate);
+        }
+
+        /// <summary>
+        /// Shop welds: the top plate and the plate the beam is bolted to on the column, the end
+        /// plate on the beam, the gussets on the beam and its end plate.
+        /// </summary>
+        private void weldparts()
+        {
+            Welder.Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, TopPlate, EndPlate2);
+            Welder.Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { Beam }, EndPlate);
+            Welder.Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { Beam, EndPlate }, GussetTriangle_Top, GussetTriangleBottomPlate_Top, GussetTriangle, GussetTriangleBottomPlate);
         }
     }
 }

@@ -64,6 +64,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             CreateTopHaunch();
             CreateBottomHaunch();
             sethaunchvisible();
+            weldparts();
 
         }
 

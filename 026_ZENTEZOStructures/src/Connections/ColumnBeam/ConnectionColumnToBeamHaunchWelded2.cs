@@ -99,10 +99,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate.Material.Mirror(FrameArt.Section);
             }
 
-            // The weld set holds the end plate and both bottom gussets. The gussets are passed
+            // The weld set holds the beam, the end plate and both bottom gussets. The gussets are passed
             // again as the parts the weld attaches, with the same weld parameters the top haunch
             // uses.
-            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle, GussetTriangleBottomPlate };
+            var weldEndPlateTo = new Models.IContainModel[] { Beam, EndPlate, GussetTriangle, GussetTriangleBottomPlate };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle, GussetTriangleBottomPlate);
@@ -139,7 +139,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 GussetTriangleBottomPlate_Top.Material.Mirror(FrameArt.Section);
             }
 
-            var weldEndPlateTo = new Part[] { EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
+            var weldEndPlateTo = new Models.IContainModel[] { Beam, EndPlate, GussetTriangle_Top, GussetTriangleBottomPlate_Top };
 
             Welder.Weld(WeldType.Butt, 0.050, 0.00, weldEndPlateTo,
                                GussetTriangle_Top, GussetTriangleBottomPlate_Top);

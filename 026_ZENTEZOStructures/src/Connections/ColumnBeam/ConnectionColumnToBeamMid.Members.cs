@@ -16,7 +16,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public ColumnStiffenerCreator Stiffeners => stiffeners ?? (stiffeners = new ColumnStiffenerCreator(this));
         private ColumnStiffenerCreator stiffeners;
 
-        public ConnectionWelder Welder { get; } = new ConnectionWelder();
+        public ConnectionWelder Welder => welder ?? (welder = new ConnectionWelder(this));
+        private ConnectionWelder welder;
 
         /// <summary>
         /// The frame whose section the connection's parts are made for (the beam), and whether

@@ -102,6 +102,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         public PartWeldSetting Weld43 => weldsetting(43);
 
         /// <summary>
+        /// The part welded to the member it is made on, when one of its welds is laid; else null.
+        /// </summary>
+        internal Connectors.Welds.Weld CreateSettingWeld()
+        {
+            if (ReferenceFrame == null || !(this is Models.IContainModel part) || !weldsettings.Values.Any(w => w.IsSet))
+                return null;
+            return new Connectors.Welds.Weld(ReferenceFrame, part) { FilletSizeValue = weldsettings.Values.Max(w => w.Size) };
+        }
+
+        /// <summary>
         /// The welds of edge 4 on face 3 at its right and left ends.
         /// </summary>
         public PartWeldSetting Weld43R => weldsetting(431);

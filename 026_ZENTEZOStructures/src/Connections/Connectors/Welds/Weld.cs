@@ -106,9 +106,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         #region Properties
 
         /// <summary>
-        /// Both parts must be Part instances, or the cast throws InvalidCastException.
+        /// A member welded (not a part) stands as null.
         /// </summary>
-        public override Part[] ConnectedPart => new Part[] { (Part)MainPart, (Part)WeldedPart };
+        public override Part[] ConnectedPart => new Part[] { MainPart as Part, WeldedPart as Part };
         /// <summary>
         /// Only the first main structure element of each part is reported.
         /// </summary>
