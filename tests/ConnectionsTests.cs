@@ -56,6 +56,9 @@ namespace Tests
             var corners = solid.Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((-20d, -60d, 2860d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Min(p => p.Y), 6), System.Math.Round(corners.Min(p => p.Z), 6)));
             Assert.Equal((0d, 60d, 3140d), (System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Max(p => p.Y), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            // Its B-rep (drawn and exported) has the same six faces.
+            var brep = new ZENTEZO.SolidL.Solid(Assert.Single(endplate.EndPlate.GetBrepSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())));
+            Assert.Equal(corners.OrderBy(p => p.X).ThenBy(p => p.Y).ThenBy(p => p.Z), brep.Faces.SelectMany(f => f.Bound.Points).OrderBy(p => p.X).ThenBy(p => p.Y).ThenBy(p => p.Z));
 
             // Column base with 2 x 2 M20 anchors: edge distance 1.5 x (20 + 2) = 33; the anchors
             // stand 33 outside the section (at 95 + 33 = 128 and 100 + 33 = 133), the plate's

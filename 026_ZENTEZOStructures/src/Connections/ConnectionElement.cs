@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.Windows.Media;
@@ -183,25 +184,36 @@ namespace ZENTEZO.Structures.Connections
         }
         public SolidL.SolidBrep[] GetBrepSolid(DrawingSolidOption drawoption)
         {
-            return null;
+            // As GetTechDrawingSolid: a failure to build the solids gives null, nothing to draw.
+            try
+            {
+                return GetBrepSolidlockable(drawoption);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
         private SolidL.SolidBrep[] GetBrepSolidlockable(DrawingSolidOption boltoption)
         {
-            return null;
+            lock (this)
+            {
+                return GetBrepSolidInner(boltoption, out bool assingautoparentobject);
+            }
         }
         protected SolidL.SolidBrep[] GetBrepSolidCut()
         {
-            return null;
+            return GetBrepSolid(new DrawingSolidOption());
         }
         /// <summary>
-        /// Overrides must assign the out flag on every path; the base sets it to true and returns
-        /// null.
+        /// Overrides must assign the out flag on every path; the base gives the faces of the
+        /// element's drawing solids.
         /// </summary>
         protected virtual SolidL.SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
         {
 
             assingautoparentobject = true;
-            return null;
+            return GetTechDrawingSolid(option)?.Where(x => x != null).Select(StructureElements.ShapeElementBase.ToBrep).ToArray();
         }
         public Connector[] DrawingPartConnectors { get;  }
         /// <summary>

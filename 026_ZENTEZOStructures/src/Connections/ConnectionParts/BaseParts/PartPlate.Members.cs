@@ -321,14 +321,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
             return new Solid(SolidFace.CreatePolygonFaceForceNormal(face3d, normal));
         }
 
-        SolidBrep CreateBrepFromPlanePoints(Vector2d[] points, object holes, object chamfers, object tag, Vector3d normal, Vector3d othernormal, Vector3d origin, double ofset)
-        {
-            var face3d = points.Select(t => origin + normal * ofset + ConvertPoint_2d_to_3d(t)).ToArray();
-            if (face3d.Length > 0)
-                face3d = face3d.Concat(new[] { face3d[0] }).ToArray();
-            return new SolidBrep(new SolidFaceBrep(new CurveBrep(face3d)));
-        }
-
         /// <summary>
         /// A cylinder of the given radius and length whose axis starts at basepoint along axis.
         /// </summary>

@@ -607,25 +607,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		}
 		protected override SolidBrep[] GetBrepSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
 		{
-			assingautoparentobject = true;
-			var solids = new List<SolidBrep>();
-			var platenotchamferedpoints = GetNotChamferedPoints();
-			// The upper face uses -Normal and the lower face uses Normal. Each face is offset half
-			// a thickness along its own normal.
-			var plateuppernormal = -Normal;
-			var platelowernormal = Normal;
-			var midpoint = default(Vector3f);
-			var plateuppernormalf = (Vector3f)plateuppernormal;
-			var platelowernormalf = (Vector3f)platelowernormal;
-			if (option != null)
-			{
-				midpoint = (Vector3f)(((Vector3d)Normal).Unitize() * Thickness / 2 + MidPlanePosition);
-			
-				solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
-				solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
-
-			
-			}
+			// The faces of the plate's drawing solid: its outline through its thickness.
+			var solids = new List<SolidBrep>(base.GetBrepSolidInner(option, out assingautoparentobject) ?? new SolidBrep[0]);
 			if (option != null && option.AddBoltHole)
 			{
 				var point3d = GetCircle(7);
@@ -635,8 +618,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 				solids.AddRange(tessarr);
 			}
 
-			solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, plateuppernormal, platelowernormal, midpoint + plateuppernormalf * Thickness / 2, 0));
-			solids.Add(CreateBrepFromPlanePoints(platenotchamferedpoints, null, null, null, platelowernormal, plateuppernormal, midpoint + platelowernormalf * Thickness / 2, 0));
 			// Every solid with edges ends with Tag equal to the vertex count.
 			for (int i = 0; i < GetNotChamferedPoints().Length; i++)
 			{
