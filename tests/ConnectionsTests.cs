@@ -191,3 +191,34 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.Brace;
+    using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+
+    public class BraceConnectionTests
+    {
+        // A brace end on a column: the main plate and then the socket are placed above and below
+        // the gusset pair, so each gusset stands last on the socket (the first of its plates),
+        // which takes the turning form; one bolt group for the one brace.
+        [Fact]
+        public void BraceEndGussetsStandOnTheSocket()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 3000), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
+            structure.AddElements(new StructureBaseElement[] { column, brace });
+            var joint = new BraceConnectionEnd { Structure = structure };
+            joint.CreateConnection(column, brace);
+
+            var socket = joint.Parts.OfType<Plate>().Single();
+            var gussets = socket.Parts.Cast<BraceGusset>().ToArray();
+            Assert.Equal(2, gussets.Length);
+            Assert.All(gussets, g => Assert.Equal(new[] { socket, joint.PartPlate }, g.Plates));
+            Assert.True(socket.Is2DRotionForm);
+            Assert.Single(joint.BoltsSubFrame);
+        }
+    }
+}

@@ -74,6 +74,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
                 return;
             if (!Parts.Contains(element))
                 Parts.Add(element);
+            // A gusset stands on the plate it was placed on last: the first of its plates.
+            if (element is BraceGussets.BraceGusset gusset)
+            {
+                gusset.Plates.Remove(this);
+                gusset.Plates.Insert(0, this);
+            }
             if (!(element is PartPlate p))
                 return;
             p.MainDirection = MainDirection;

@@ -132,7 +132,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         public float BrdrPrtOfsetXMin { get; set; }
 
         /// <summary>
-        /// The plates and bolts that belong to the gusset.
+        /// The plates the gusset stands on (the one it was placed on last first), and its bolts.
         /// </summary>
         public System.Collections.Generic.List<PartPlate> Plates { get; private set; } = new System.Collections.Generic.List<PartPlate>();
 

@@ -182,6 +182,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         protected override void CreateInner()
         {
+            // A gusset on no chord is a template gusset: its outline is its curve's points.
+            if (Chord1 == null)
+            {
+                SetPlatePoints((GussetCurveDescription?.Points ?? new List<System.Numerics.Vector2>()).Select(p => new Vector2d(p.X, p.Y)).ToArray());
+                return;
+            }
             /*
                 EdgeOfsetInneri assign kısmına denk gelirse bazı değerleri
                 otomatik oluşturuyoruz her zaman.
