@@ -43,12 +43,20 @@ namespace Designer
         public bool PrimaryMemberEndHingly => PrimaryMember?.End_Release?.R3 == 0;
 
         /// <summary>
-        /// ConnectionCalculator, which designs the detail, is left out of the build (see
-        /// Designer.csproj): until it is in, a detail's design stops here.
+        /// Designs the detail under the code's design combinations: each connector starts as not
+        /// designed, ConnectionCalculator designs those its members' forces reach, and the detail's
+        /// design is kept to fall back on when it passes.
         /// </summary>
         public void Calculate()
         {
-            throw new System.NotSupportedException("Connection design (ConnectionCalculator) is not in the build yet.");
+            foreach (var element in Detail.Elements)
+            {
+                element.Calculator = new Steel.Connections.DefaultConnectionElementDesigner(element.Connector);
+                element.DesignReport = null;
+            }
+            Steel.Connections.ConnectionDesigners.ConnectionCalculator.CalculateConnection(Detail, Code.GetDesignCombinations() ?? []);
+            if (Check())
+                Pre_Designer = Detail.DesignResult;
         }
 
         public bool Check() => Detail.DesignResult != null && Detail.DesignResult.IsYeterli;

@@ -16,6 +16,15 @@ namespace ZENTEZO.FiniteElements.Results
     /// </summary>
     public class DesignCombinationResult
     {
+        public DesignCombinationResult(FrameFE[] elements)
+        {
+            Elements = elements;
+        }
+
+        /// <summary>
+        /// The analysis pieces of the frame(s), from which the forces under a combination are read.
+        /// </summary>
+        public FrameFE[] Elements { get; }
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
     /// Base for types where one main beam takes two secondary beams. The main beam may be any
     /// Frame, but both secondary beams must be SteelBeam.
     /// </summary>
-    public abstract class BeamBeamDoubleConnection : Connection
+    public abstract partial class BeamBeamDoubleConnection : Connection
     {
         public BeamBeamDoubleConnection():base()
         {

@@ -19,7 +19,7 @@ namespace Designer.Steel.Connections
     /// Designer for steel connection elements. Adequacy is reported through the IsYeterli override
     /// of DesignResultContainer.
     /// </summary>
-    public class DefaultConnectionElementDesigner : DesignResultContainer
+    public class DefaultConnectionElementDesigner : DesignResultContainer, ZENTEZO.Structures.Connections.IConnectorCalculator
     {
         internal DefaultConnectionElementDesigner()
         {
@@ -28,6 +28,11 @@ namespace Designer.Steel.Connections
         public DefaultConnectionElementDesigner(ConnectionElement conel)
         {
         }
+
+        /// <summary>
+        /// The connector's report is this design.
+        /// </summary>
+        public DesignResultContainer Check() => this;
 
         /// <summary>
         /// Always true, so a connection element routed through this designer is never flagged as

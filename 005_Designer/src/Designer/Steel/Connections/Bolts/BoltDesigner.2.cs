@@ -15,7 +15,7 @@ namespace Designer.Steel.Connections.Bolts
     /// <summary>
     /// Cıvata hesaplarını yapar.
     /// </summary>
-    public class BoltDesigner : DesignResultContainer
+    public class BoltDesigner : DesignResultContainer, ZENTEZO.Structures.Connections.IConnectorCalculator
     {
         /// <summary>
         /// Cıvata tasarımı yapan nesneyi oluşturur.
@@ -123,6 +123,11 @@ namespace Designer.Steel.Connections.Bolts
             result.Rnt = (float)(result.Rnt * factor);
             SetShear(info, forces, ref result);
         }
+        /// <summary>
+        /// The connector's report is this design.
+        /// </summary>
+        public DesignResultContainer Check() => this;
+
         /// <summary>
         /// Every combination's bolt ratio is at most 1.
         /// </summary>

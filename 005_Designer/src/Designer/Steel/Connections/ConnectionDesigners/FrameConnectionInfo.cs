@@ -17,16 +17,18 @@ using ZENTEZO.Structures.StructureElements.Frames;
 /// </summary>
 public class FrameConnectionInfo
 {
-    List<FrameForceInfo> forcesinfos;
+    List<FrameForceInfo> forcesinfos = new();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void AddForceInfo(Frame subframe, params Frame[] mains)
     {
+        AddForceInfo(new FrameForceInfo(subframe, mains));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void AddForceInfo(FrameForceInfo forceinfo)
     {
+        forcesinfos.Add(forceinfo);
     }
 
     /// <summary>
@@ -56,6 +58,7 @@ public class FrameConnectionInfo
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void CreateBoltDesignData(IDrawingPart part1, IDrawingPart part2)
     {
+        CreateConnectorDesignData(part1, part2);
     }
 
     /// <summary>

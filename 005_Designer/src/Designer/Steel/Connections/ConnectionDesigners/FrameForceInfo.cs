@@ -7,6 +7,7 @@ using ZENTEZO.FiniteElements.Results;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -33,26 +34,168 @@ public partial class FrameForceInfo
 
     DesignCombinationResultSingle[] ComboResultSingle;
 
+    /// <summary>
+    /// The parts and members the frame meets at the connection (nulls dropped).
+    /// </summary>
+    IDrawingPart[] Mains;
+
+    /// <summary>
+    /// The bolt groups and welds whose design takes this frame's forces.
+    /// </summary>
+    readonly System.Collections.Generic.List<BoltDesigner> bolts = new();
+    readonly System.Collections.Generic.List<WeldDesigner> welds = new();
+
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public FrameForceInfo(Frame frame, params StructureElement[] mains)
+    public FrameForceInfo(Frame frame, params IDrawingPart[] mains)
     {
+        Frame = frame;
+        Mains = (mains ?? []).Where(m => m != null).ToArray();
+        calculate();
     }
 
+    /// <summary>
+    /// Finds the end of the frame at the connection, its analysis piece there and the links
+    /// that join that node to the connection.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void calculate()
     {
+        DirectConnect_Frame = [];
+        DirectConnect_Frame_isstart = [];
+        LinksFe = [];
+        linkresults = [];
+        linkisstartconnected = [];
+        if (Frame == null)
+            return;
+        IsStartConnected = detect_nodeconnection();
+        isendnodeconnected = !IsStartConnected;
+        var pieces = Frame.FEResult.Elements;
+        if (pieces.Length == 0)
+            return;
+        DirectConnect_Frame = [IsStartConnected ? pieces[0] : pieces[pieces.Length - 1]];
+        DirectConnect_Frame_isstart = [IsStartConnected];
+        detectlink();
     }
 
+    /// <summary>
+    /// The links of the analysis model at the frame's connected node.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private bool detectlink()
     {
-        return true;
+        var piece = DirectConnect_Frame[0];
+        var node = IsStartConnected ? piece.Nodes[0] : piece.Nodes[piece.Nodes.Length - 1];
+        LinksFe = (Frame.Structure?.LastFEyapı?.GetElementsAll() ?? []).OfType<LinkFE>().Where(l => l.Node1 == node || l.Node2 == node).ToArray();
+        linkisstartconnected = LinksFe.Select(l => l.Node1 == node).ToArray();
+        linkresults = LinksFe.Select(l => new LinkResults(l)).ToArray();
+        return LinksFe.Length > 0;
     }
 
+    /// <summary>
+    /// The connection is at the frame's start when the members it meets there lie nearer to its
+    /// start than to its end (the parts' positions when it meets no member).
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private bool detect_nodeconnection()
     {
-        return true;
+        var frames = Mains.OfType<Frame>().Where(f => f != Frame).ToArray();
+        double distance(ZENTEZO.Graphics.Vector3d p) => frames.Length > 0
+            ? frames.Sum(f => SegmentDistance(p, f.Start, f.End))
+            : Mains.OfType<ConnectionElement>().Sum(c => (c.PartPosition - p).Length);
+        return distance(Frame.Start) <= distance(Frame.End);
+    }
+
+    static double SegmentDistance(ZENTEZO.Graphics.Vector3d p, ZENTEZO.Graphics.Vector3d a, ZENTEZO.Graphics.Vector3d b)
+    {
+        var ab = b - a;
+        double t = ab.Length < 1e-12 ? 0 : System.Math.Max(0, System.Math.Min(1, (p - a).Dot(ab) / ab.Dot(ab)));
+        return (a + ab * t - p).Length;
+    }
+
+    /// <summary>
+    /// The connections that may hold a connector between the two: the parts' own connections and
+    /// the members' details.
+    /// </summary>
+    static DetailBase[] Details(params IDrawingPart[] parts) => parts.SelectMany(p => p is ConnectionElement c ? [c.ParentConnection] : p is StructureElement e ? e.StructureElementDetails : []).Where(d => d != null).Distinct().ToArray();
+
+    /// <summary>
+    /// Each bolt group joining the two parts is designed under this frame's forces, unless
+    /// another frame's forces design it already.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void ConnectorTarget(IDrawingPart part1, IDrawingPart part2, PartPlate solidweldaxisplate)
+    {
+        foreach (var element in Details(part1, part2).SelectMany(d => d.Elements).Where(e => e.Connector is BoltConnector && e.Connector.Joins(part1, part2)))
+        {
+            if (element.Calculator is BoltDesigner)
+                continue;
+            var designer = new BoltDesigner((BoltConnector)element.Connector);
+            element.Calculator = designer;
+            bolts.Add(designer);
+        }
+    }
+
+    /// <summary>
+    /// Each weld joining the two parts is designed under this frame's forces, in the plane of the
+    /// axis plate when one is given.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void WeldTarget(IDrawingPart part1, IDrawingPart part2, PartPlate solidweldaxisplate)
+    {
+        foreach (var element in Details(part1, part2).SelectMany(d => d.Elements).Where(e => e.Connector is WeldBase && e.Connector.Joins(part1, part2)))
+        {
+            if (element.Calculator is WeldDesigner)
+                continue;
+            var designer = solidweldaxisplate == null ? new WeldDesigner(element.WeldTargets) : new WeldDesigner(element.WeldTargets, solidweldaxisplate);
+            element.Calculator = designer;
+            welds.Add(designer);
+        }
+    }
+
+    /// <summary>
+    /// The frame's end forces (local: N, V2, V3, T, M2, M3; N and N·m) reach the connectors as
+    /// the forces of a group lying across the frame's axis: { V2, V3, N, M2, M3, T }.
+    /// </summary>
+    private double[] design(LoadCombination loadkombo, double[] f)
+    {
+        double[] forces = [f[1], f[2], f[0], f[4], f[5], f[3]];
+        foreach (var bolt in bolts)
+            bolt.Calculate(loadkombo, forces);
+        foreach (var weld in welds)
+            weld.Calculate(loadkombo, forces);
+        return forces;
+    }
+
+    /// <summary>
+    /// The forces at the frame's connected end of its analysis piece.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private double[] calculate_forces_framefe(LoadCombination loadkombo)
+    {
+        if (DirectConnect_Frame.Length == 0)
+            return null;
+        var piece = DirectConnect_Frame[0];
+        return design(loadkombo, piece.GetInternalForces(loadkombo, DirectConnect_Frame_isstart[0] ? 0 : piece.Length).Data);
+    }
+
+    /// <summary>
+    /// The forces the links carry from the frame's node into the connection, each taken at its
+    /// end on that node; the frame's own end forces while a link has no results.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private double[] calculate_forces_link(LoadCombination loadkombo)
+    {
+        var results = linkresults.Select(r => r.CalculateLocalForces(loadkombo)).ToArray();
+        if (results.Any(r => r == null))
+            return calculate_forces_framefe(loadkombo);
+        var f = new double[6];
+        for (int i = 0; i < results.Length; i++)
+        {
+            int offset = linkisstartconnected[i] || results[i].Data.Length < 12 ? 0 : 6;
+            for (int j = 0; j < 6; j++)
+                f[j] += results[i].Data[offset + j];
+        }
+        return design(loadkombo, f);
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ namespace Designer.Steel.Connections.Welds
     /// <summary>
     /// Belirli bir türde kaynak kontrollerini yapar.
     /// </summary>
-    public class WeldDesigner : DesignResultContainer
+    public class WeldDesigner : DesignResultContainer, ZENTEZO.Structures.Connections.IConnectorCalculator
     {
         /// <summary>
         /// Kaynak tasarımı yapan nesneyi oluşturur.
@@ -142,6 +142,11 @@ namespace Designer.Steel.Connections.Welds
             result.Shear_dik = (float)dik;
             result.MaxStress = (float)control;
         }
+        /// <summary>
+        /// The connector's report is this design.
+        /// </summary>
+        public DesignResultContainer Check() => this;
+
         /// <summary>
         /// Every combination's weld ratio is at most 1.
         /// </summary>
