@@ -240,6 +240,38 @@ namespace Tests
         }
     }
 
+    public class WeldGroupDesignTests
+    {
+        // A plate 200 x 100 x 10 standing on a 10 mm S235 base plate (fu 360), welded along its
+        // 200 mm foot by 5 mm fillets on both faces, under 60 kN along the weld, 100 kN pulling
+        // off the base and 0.1 kN·m about the weld line, EC3 directional method: A = 2 x 200 x 5
+        // = 2000 mm², lines at ±5 mm, Ix = 2000 x 5² = 50000 mm⁴; the more loaded line takes
+        // n = 100000 / 2000 + 1e5 x 5 / 50000 = 60 and τ∥ = 60000 / 2000 = 30 N/mm²:
+        // σ⊥ = τ⊥ = 60 / √2, √(σ⊥² + 3 (τ⊥² + τ∥²)) = √9900 = 99.499 N/mm² against
+        // fu / (βw γM2) = 360 / (0.8 x 1.25) = 360: ratio 0.27639. Legs 5 √2 = 7.071 mm.
+        [Fact]
+        public void FilletsAtTheFootOfAStandingPlate()
+        {
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var basePlate = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1), Thickness = 10, PlateMaterial = steel };
+            basePlate.SetPlatePoints(new Vector2d(-150, -150), new Vector2d(150, -150), new Vector2d(150, 150), new Vector2d(-150, 150));
+            var standing = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, 5), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 0, 1), Normal = new Vector3d(0, 1, 0), Thickness = 10, PlateMaterial = steel };
+            standing.SetPlatePoints(new Vector2d(-100, 0), new Vector2d(100, 0), new Vector2d(100, 100), new Vector2d(-100, 100));
+            var weld = new ZENTEZO.Structures.Connections.Connectors.Welds.Weld(basePlate, standing) { FilletSizeValue = 5 };
+
+            weld.Setup();
+            var designer = new Designer.Steel.Connections.Welds.WeldDesigner([weld], basePlate);
+            designer.Calculate(new LoadCombination("1.35G"), [60000, 0, 100000, 100, 0, 0]);
+
+            var part = Assert.Single(weld.WeldParts);
+            Assert.Equal(7.071, part.W1, 3);
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(99.499, result.MaxStress, 2);
+            Assert.Equal(360, result.Rnw, 3);
+            Assert.Equal(0.27639, result.Safe, 4);
+        }
+    }
+
     public class Ts500BeamDesignTests
     {
         // A simply supported concrete beam 6 m long, 300 x 500 mm, C25 (Ec = 3250 √25 + 14000),

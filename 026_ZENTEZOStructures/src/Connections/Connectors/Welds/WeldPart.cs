@@ -28,8 +28,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         public WeldPartCreateType WeldCreateType;
 
 
+        private readonly Weld parentweld;
+
         public WeldPart(Weld parentweld,WeldConnectionSurface weldsurface, RegionEdgeBase parentedge)
         {
+            this.parentweld = parentweld;
             WeldSurface = weldsurface;
         }
 
@@ -62,18 +65,22 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
                 a2Value = value;
             }
         }
+        /// <summary>
+        /// The leg lengths (mm) of the two sides: a fillet's leg is √2 times its throat (equal
+        /// legs); a butt weld's size is its throat.
+        /// </summary>
         public float W1
         {
             get
             {
-                return 0;
+                return parentweld?.WeldType1 == WeldType.Butt ? a1 : a1 * (float)System.Math.Sqrt(2);
             }
         }
         public float W2
         {
             get
             {
-                return 0;
+                return parentweld?.WeldType2 == WeldType.Butt ? a2 : a2 * (float)System.Math.Sqrt(2);
             }
         }
 

@@ -52,8 +52,10 @@ namespace Designer.Steel.Connections.Welds
         /// <summary>
         /// Cuts the weld line of the part (its surface's points, taken in order and put in the
         /// plane of v1, v2 from origin) into straight pieces of at most meshlength (m; the
-        /// connection's parts are in mm), each with the part's throat a and the long-joint
-        /// reduction of its line.
+        /// connection's parts are in mm), each with its throat and the long-joint reduction of its
+        /// line. A part welded on both sides (a2 > 0) gives a line on each face of the welded plate
+        /// (half its thickness either side), with a1 and a2; else one line with a1 (the plate's
+        /// thickness when no throat is given).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateParts(List<weldmeshpart> meshpartslist, WeldPart part, Vector3d origin, Vector3d v1, Vector3d v2)
@@ -61,14 +63,22 @@ namespace Designer.Steel.Connections.Welds
             var points = part?.WeldSurface?.Points;
             if (points == null) return;
             float a = part.a1 > 0 ? part.a1 : part.WeldSurface.Thickness;
+            var sides = part.a2 > 0 ? new[] { (a, part.WeldSurface.Thickness / 2.0), (part.a2, -part.WeldSurface.Thickness / 2.0) } : new[] { (a, 0.0) };
             for (int i = 0; i + 1 < points.Length; i++)
             {
-                kaynakboyu_sınırla(points[i], points[i + 1], a, out var scaler);
                 var p1 = new Vector2d((points[i] - origin).Dot(v1), (points[i] - origin).Dot(v2));
                 var p2 = new Vector2d((points[i + 1] - origin).Dot(v1), (points[i + 1] - origin).Dot(v2));
-                int n = System.Math.Max(1, (int)System.Math.Ceiling((p2 - p1).Length / (meshlength * 1000)));
-                for (int k = 0; k < n; k++)
-                    meshpartslist.Add(new weldmeshpart(p1 + (p2 - p1) * ((double)k / n), p1 + (p2 - p1) * ((double)(k + 1) / n), a, scaler));
+                var length = (p2 - p1).Length;
+                var across = length > 0 ? new Vector2d(-(p2 - p1).Y / length, (p2 - p1).X / length) : new Vector2d(0, 0);
+                int n = System.Math.Max(1, (int)System.Math.Ceiling(length / (meshlength * 1000)));
+                foreach (var (throat, offset) in sides)
+                {
+                    kaynakboyu_sınırla(points[i], points[i + 1], throat, out var scaler);
+                    var q1 = p1 + across * offset;
+                    var q2 = p2 + across * offset;
+                    for (int k = 0; k < n; k++)
+                        meshpartslist.Add(new weldmeshpart(q1 + (q2 - q1) * ((double)k / n), q1 + (q2 - q1) * ((double)(k + 1) / n), throat, scaler));
+                }
             }
         }
 
