@@ -158,6 +158,44 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void PortalPushoverYieldsItsHingesUpToTheSwayMechanism()
+        {
+            // Fixed-base portal, h = 4, span 6, equal EI (axial stiffness large): under H at the top
+            // the base moments are 1.2H and the top moments 0.8H (k = Ib·h / (Ic·L) = 2/3). With
+            // Mp = 100 at every member end the bases yield at H = 100/1.2; the pinned-base portal
+            // then takes H·h/2 at each top, so the tops yield at H = 4Mp/h = 100: a sway mechanism.
+            var f = new FEModel();
+            var sec = f.AddFrameSec("G", 1, 1e-4, 1e-4, 1e-4, f.AddMaterial("S", 2e8, 0.3));
+            var kolonlar = new[] { f.AddFrame(0, 0, 0, 0, 0, 4, sec), f.AddFrame(6, 0, 0, 6, 0, 4, sec) };
+            var kiris = f.AddFrame(0, 0, 4, 6, 0, 4, sec);
+            var mp = new DesignM3T(sec, null);
+            mp.Kap[0].M3 = 100;
+            mp.Kap[1].M3 = -100;
+            f.Edit.AssignPlasHngToEmptyFrames(f.Frames.OfType<Frame>().SelectMany(c => new[] { 0.0, 1.0 }.Select(r => new FramePlasHinge(c, r, mp, FramePlasHinge.HingeTypes.M3))).ToArray());
+            var sabit = f.FindLoadCase("G", AddNew: true);
+            var yatay = f.FindLoadCase("H", AddNew: true);
+            foreach (var k in kolonlar)
+            {
+                k.J1.Rest = Restraint.RestFixed;
+                k.J2.AddLoad(-50, sabit, Restraint.UZ);   // axial only: no moments
+            }
+            kiris.J1.AddLoad(1, yatay, Restraint.UX);
+            var push = new AnalPush("Push", sabit, yatay, kiris.J2, new Vec3(1, 0, 0));
+            f.AnalCases.Add(push);
+
+            Assert.True(f.RunAnal());
+            var egri = push.YerdKuv();
+            Assert.Equal(5, egri.Count);                    // gravity, two bases, two tops
+            Assert.Equal(0, egri[0].Y, 9);
+            Assert.Equal(100 / 1.2, egri[1].Y, 2);
+            Assert.Equal(100, egri[4].Y, 3);
+            var cozum = (FESolver2.SolvePush)f.Solver2.FindSolve(push);
+            Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
+            Assert.Equal(4, ((AnalPush.PushStepInfo)cozum.Steps[4].Tag).HingeSolv.Count(h => h.Active == 1));
+            Assert.Equal(Frame.CubYon.YOK, kolonlar[0].MafI);   // the member releases are restored
+        }
+
         private static DesignNM2M3 RectangleDesign(params double[] bars)
         {
             var beton = new MaterialCON("C25", 3e7, 0.2);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Genel;
 using nDrawing;
 using Arayuz = Genel.Arayuz;
@@ -33,7 +34,10 @@ namespace SonluEleman
             /// <param name="ModelHingeSa"></param>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public PushStepInfo(AnalPush APush, int ModelHingeSa)
-            { }
+            {
+                this.APush = APush;
+                HingeSolv = new HingeReac[ModelHingeSa];
+            }
             /// <summary>
             /// Result recorded for one hinge at one push step; it is a value type, so elements of
             /// HingeSolv are copied on read and must be written back through the array index.
@@ -52,11 +56,11 @@ namespace SonluEleman
                 public double SekilDeg;
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 public override string ToString()
-                { return null; }
+                { return $"{(Active == 1 ? "Akmış" : "Elastik")} {SekilDeg}"; }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string ToString()
-            { return null; }
+            { return $"{LCaseSolved}: {YukArtKats}"; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void SonrakiDepremHazirla(AnalDeprem deprem, double katsayi, double oran)
             { }
@@ -66,7 +70,7 @@ namespace SonluEleman
         public ILoadOut LCIncrmntFirst
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return LCIncrmnt.Keys.FirstOrDefault(); }
         }
         internal bool GecersizAnalizOncesi
         {
@@ -138,14 +142,41 @@ namespace SonluEleman
         public AnalPush(string Name,
         INamed LCConst_OR_PushPrev, INamed LAIncrmnt, Joint ControlJoint, Vec3 ControlDir)
         {
+            this.Name = Name;
+            ContinueFrom = LCConst_OR_PushPrev;
+            ADepIncrmnt = LAIncrmnt as AnalDeprem;
+            LCIncrmnt = new Dictionary<ILoadOut, float>();
+            if (LAIncrmnt is ILoadOut artim)
+                LCIncrmnt[artim] = 1;
+            this.ControlJoint = ControlJoint;
+            CONTROLDIR = ControlDir;
         }
+        /// <summary>Son çözümü (FESolver2 yazar).</summary>
+        internal FESolver2.SolvePush Solved;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal override void Reset()
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Arayuz.List2<Vec2> YerdKuv()
-        { return null; }
+        {
+            // Kapasite eğrisi: kontrol düğümünün kontrol doğrultusundaki yer değiştirmesi ve taban
+            // kesme kuvveti (toplam yük katsayısı çarpı artım yükünün kontrol doğrultusundaki toplamı).
+            var egri = new Arayuz.List2<Vec2>();
+            if (Solved?.Steps == null)
+                return egri;
+            var lc = LCIncrmntFirst?.LoadOUT;
+            var yon = new[] { CONTROLDIR.X, CONTROLDIR.Y, CONTROLDIR.Z };
+            double P = MyMod.Joints.SelectMany(j => j.Loads).Where(l => l.LCase == lc && Joint.Rest2No(l.Dir) < 3).Sum(l => l.Value * yon[Joint.Rest2No(l.Dir)]);
+            double lambda = 0;
+            foreach (var adim in Solved.Steps)
+            {
+                lambda += (adim.Tag as PushStepInfo)?.YukArtKats ?? 0;
+                var d = adim.JntDisp(ControlJoint);
+                egri.Add(new Vec2(d[0] * CONTROLDIR.X + d[1] * CONTROLDIR.Y + d[2] * CONTROLDIR.Z, lambda * P));
+            }
+            return egri;
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Arayuz.List2<Vec2>[] YerdKuvN()
         {
@@ -189,6 +220,6 @@ namespace SonluEleman
             get
             { return null; }
         }
-        public FEModel MyMod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return null; } }
+        public FEModel MyMod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Solved?.Model; } }
     }
 }

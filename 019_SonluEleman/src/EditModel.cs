@@ -20,6 +20,7 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal EditModel(FEModel fe)
             {
+                fem = fe;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,11 +38,17 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void AssignPlasHngToEmptyFrames(params FramePlasHinge[] hngs)
             {
+                // Mafsalı olmayan çubuklara verilen mafsallar modele eklenir; mafsalı olan çubuğunkiler atlanır.
+                var dolu = new HashSet<Frame>(fem.PlasHinges.Select(h => h.Frame));
+                fem.PlasHinges.AddRange(hngs.Where(h => !dolu.Contains(h.Frame)));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void AssignPlasHngToEmptyFrames(DesignNM2M3 TasKst, FramePlasHinge.HingeTypes HingeType, params double[] RelLocs)
             {
+                // Tasarım kesitiyle aynı kesitteki çubuklara, verilen göreli yerlerde mafsal.
+                AssignPlasHngToEmptyFrames(fem.Frames.OfType<Frame>().Where(f => f.Section == TasKst.DsgnSect)
+                    .SelectMany(f => RelLocs.Select(r => new FramePlasHinge(f, r, TasKst, HingeType))).ToArray());
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,6 +26,9 @@ namespace SonluEleman
         /// <summary>Modelin çubukları.</summary>
         public List<IFrame> Frames = new List<IFrame>();
 
+        /// <summary>İtme analizinde akabilecek plastik mafsallar (EditModel.AssignPlasHngToEmptyFrames).</summary>
+        public List<FramePlasHinge> PlasHinges = new List<FramePlasHinge>();
+
         /// <summary>Modelin kabuk elemanları, isimleriyle.</summary>
         public Dictionary<string, Shell> Shells = new Dictionary<string, Shell>();
 

@@ -58,10 +58,11 @@ namespace SonluEleman
       {
         get
         {
-          return null;
+          return cb;
         }
         set
         {
+          cb = value;
         }
       }
       internal LCaseRes(LoadCase LCase, SolveX StepOf)
@@ -167,6 +168,9 @@ namespace SonluEleman
               break;
             case AnalTimeHistNonlin athist:
               AddCommand(FinishedChain, new Command(athist, null));
+              break;
+            case AnalPush apush:
+              AddCommand(FinishedChain, new Command(apush));
               break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
@@ -305,6 +309,11 @@ namespace SonluEleman
             var th = new SolveTH(model, pre, state, athist);
             cmd.Solved = th;
             th.Solve(this);
+            break;
+          case AnalPush apush:
+            var push = new SolvePush(model, pre, state, apush);
+            cmd.Solved = push;
+            push.Solve(this);
             break;
           case AnalDeprem adep:
             var rs = new SolveResponseSpect(model, pre, state, adep);
@@ -488,18 +497,145 @@ namespace SonluEleman
     public partial class SolvePush : SolveStepped
     {
       public AnalPush APush;
-      public override AnalStepped AnalStep { get { return null; } }
-      public override string Name { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      public override Genel.Vec3 ControlDir { get { return default; } }
-      public override Joint ControlJoint { get { return null; } }
+      public override AnalStepped AnalStep { get { return APush; } }
+      public override string Name { get { return APush.Name; } }
+      public override AnalCase Analysed { get { return APush; } }
+      public override Genel.Vec3 ControlDir { get { return APush.CONTROLDIR; } }
+      public override Joint ControlJoint { get { return APush.ControlJoint; } }
       protected override bool OneDirection { get { return true; } }
+      /// <summary>
+      /// Ardışık plastik mafsal yöntemiyle itme: sabit yük (ContinueFrom yük durumu) doğrusal
+      /// çözülür; sonra her adımda o anki rijitlikle artım yükü çözülür, mafsalların kuvvet
+      /// artımlarından ilk akan mafsal ve yük katsayısı (PlastikMafsalBul) bulunur, sonuçlar o
+      /// katsayıyla eklenir ve mafsallı uç serbest bırakılır. Mekanizma (rijitlik çözülemez ya da
+      /// birim yükte yer değiştirme ResultInstableDisp'i aşar), akacak mafsal kalmaması, MaxAdim,
+      /// YukArtimKatsayisiLimiti ya da kontrol düğümünün OS_ItmeAnaliziHedef'e ulaşması itmeyi
+      /// bitirir. Çubuk uç serbestlikleri analizden sonra eski hallerine döner.
+      /// </summary>
       internal void Solve(FESolver2 solver)
       {
+        APush.Solved = this;
+        Steps = new List<StepResult>();
+        var mafsallar = Model.PlasHinges.Where(h => h.TasKst != null).ToList();
+        APush.ModelHingeSa = mafsallar.Count;
+        var uclar = Model.Frames.OfType<Frame>().ToDictionary(f => f, f => (f.MafI, f.MafJ));
+        var kuvvet = new Genel.Vec3[mafsallar.Count];
+        var akti = new bool[mafsallar.Count];
+        var toplam = new double[Model.Results.SerbSaSparse];
+        try
+        {
+          if (APush.ContinueFrom is LoadCase sabit)
+          {
+            var k0 = BuildStiffness(solver, null);
+            var r0 = AdimSonucu(sabit, 0, 0, toplam, mafsallar, akti);
+            if (!k0.SolveArrays(BuildLoads(solver, null, new[] { r0 }), out var u0, Model))
+              throw new HataMsg(FEModel.cl("Sistem kararsız: rijitlik matrisi çözülemedi.", "Unstable structure: the stiffness matrix could not be solved."));
+            r0.DispMat = u0[0];
+            r0.DispMatTotal = (double[])u0[0].Clone();
+            u0[0].CopyTo(toplam, 0);
+            for (int i = 0; i < mafsallar.Count; i++)
+              kuvvet[i] = mafsallar[i].Kuvvet(r0);
+            AdimAdi(r0);
+          }
+          Basarili = true;
+          double lambda = 0;
+          var artimLc = APush.LCIncrmntFirst.LoadOUT;
+          int maxAdim = APush.MaxAdim > 0 ? APush.MaxAdim : mafsallar.Count + 1;
+          for (int adim = 1; adim <= maxAdim; adim++)
+          {
+            var artim = AdimSonucu(artimLc, adim, 0, null, mafsallar, akti);
+            if (!BuildStiffness(solver, null).SolveArrays(BuildLoads(solver, null, new[] { artim }), out var du, Model) || du[0].Any(d => Math.Abs(d) > ResultInstableDisp))
+            {
+              Result = FEModel.cl("Mekanizma oluştu", "Mechanism formed");
+              Steps.Remove(artim);
+              break;
+            }
+            artim.DispMat = du[0];
+            var dF = mafsallar.Select(h => h.Kuvvet(artim)).ToArray();
+            var mafsal = PlastikMafsalBul(mafsallar, akti, kuvvet, dF, out double oran);
+            if (APush.YukArtimKatsayisiLimiti > 0 && lambda + oran > APush.YukArtimKatsayisiLimiti)
+              (oran, mafsal) = (APush.YukArtimKatsayisiLimiti - lambda, -1);
+            double kontrol = KontrolYerd(toplam), dKontrol = KontrolYerd(du[0]);
+            if (APush.OS_ItmeAnaliziHedef > 0 && dKontrol != 0 && kontrol + oran * dKontrol > APush.OS_ItmeAnaliziHedef)
+              (oran, mafsal) = ((APush.OS_ItmeAnaliziHedef - kontrol) / dKontrol, -1);
+            if (double.IsInfinity(oran))
+            {
+              Result = FEModel.cl("Akacak mafsal kalmadı", "No hinge left to yield");
+              Steps.Remove(artim);
+              break;
+            }
+            PushAdimCoz(artim, oran, du[0], toplam, kuvvet, dF);
+            lambda += oran;
+            if (mafsal < 0)
+              break;
+            akti[mafsal] = true;
+            ((AnalPush.PushStepInfo)artim.Tag).HingeSolv[mafsal].Active = 1;
+            if (!mafsallar[mafsal].Serbestle())
+            {
+              Result = FEModel.cl("Ara yerdeki mafsal serbest bırakılamaz", "A hinge inside a member cannot be released");
+              break;
+            }
+          }
+        }
+        finally
+        {
+          foreach (var u in uclar)
+            (u.Key.MafI, u.Key.MafJ) = u.Value;
+        }
+      }
+      /// <summary>Adımın sonucu ve itme bilgisi (Tag); akmış mafsallar işaretli.</summary>
+      StepResult AdimSonucu(LoadCase lc, int adim, double oran, double[] toplam, List<FramePlasHinge> mafsallar, bool[] akti)
+      {
+        var step = new StepResult(lc, this) { StepNo = adim, UserStepNo = adim };
+        var bilgi = new AnalPush.PushStepInfo(APush, mafsallar.Count) { LCaseSolved = lc, YukArtKats = oran };
+        for (int i = 0; i < mafsallar.Count; i++)
+          bilgi.HingeSolv[i].Active = (byte)(akti[i] ? 1 : 0);
+        step.Tag = bilgi;
+        Steps.Add(step);
+        return step;
+      }
+      /// <summary>Kontrol düğümünün kontrol doğrultusundaki yer değiştirmesi.</summary>
+      double KontrolYerd(double[] disp)
+      {
+        var d = new LCaseRes(null, this) { DispMat = disp }.JntDisp(APush.ControlJoint);
+        return d[0] * ControlDir.X + d[1] * ControlDir.Y + d[2] * ControlDir.Z;
+      }
+      /// <summary>
+      /// Akmamış mafsallardan, kuvvetleri F + oran·dF ile en küçük oranda akmaya ulaşanı; yoksa -1
+      /// ve sonsuz oran.
+      /// </summary>
+      internal static int PlastikMafsalBul(List<FramePlasHinge> mafsallar, bool[] akti, Genel.Vec3[] F, Genel.Vec3[] dF, out double oran)
+      {
+        oran = double.PositiveInfinity;
+        int bulunan = -1;
+        for (int i = 0; i < mafsallar.Count; i++)
+        {
+          double o = akti[i] ? double.PositiveInfinity : mafsallar[i].AkmaOrani(F[i], dF[i]);
+          if (o < oran)
+            (oran, bulunan) = (o, i);
+        }
+        return bulunan;
+      }
+      /// <summary>Artımın oranla çarpılıp toplam yer değiştirmeye ve mafsal kuvvetlerine eklenmesi.</summary>
+      void PushAdimCoz(StepResult artim, double oran, double[] du, double[] toplam, Genel.Vec3[] F, Genel.Vec3[] dF)
+      {
+        artim.DispMat = du.Select(d => d * oran).ToArray();
+        for (int i = 0; i < toplam.Length; i++)
+          toplam[i] += artim.DispMat[i];
+        artim.DispMatTotal = (double[])toplam.Clone();
+        for (int i = 0; i < F.Length; i++)
+          F[i] = F[i] + dF[i] * oran;
+        ((AnalPush.PushStepInfo)artim.Tag).YukArtKats = oran;
+        AdimAdi(artim);
+      }
+      /// <summary>Kuvvetleri bulunan adım itmenin adıyla ve adım numarasıyla kendi yük durumunu alır.</summary>
+      void AdimAdi(StepResult step)
+      {
+        step.LCase = ((AnalPush.PushStepInfo)step.Tag).LCaseTotal = new LoadCase(APush.Name + " " + step.StepNo);
       }
       public override string ToString()
       {
-        return null;
+        return Name;
       }
     }
     public partial class SolveTH : SolveStepped

@@ -118,8 +118,15 @@ public class Frame : IFrame
     public virtual double CalcReact(LoadCase LCase, CubYon T, double YerIRel)
     {
         var res = Model?.Solver2?.FindResult(LCase);
-        if (res == null || T < CubYon.F11_N)
+        return res == null ? 0 : CalcReact(res, T, YerIRel);
+    }
+
+    /// <summary>Verilen çözüm sonucundan YerIRel yerindeki iç kuvvet (yükler sonucun yük durumundan).</summary>
+    internal double CalcReact(FESolver2.LCaseRes res, CubYon T, double YerIRel)
+    {
+        if (T < CubYon.F11_N)
             return 0;
+        var LCase = res.LCase;
         var f = res.StepOf.EndForces(this, res);
         double x = YerIRel * L;
         var F = new double[6];

@@ -4,7 +4,7 @@ namespace SonluEleman;
 /// Yük durumu: düğüm ve çubuk yüklerinin bağlandığı, analiz sonuçlarının okunduğu isimli küme.
 /// </summary>
 [Serializable]
-public class LoadCase : INamed
+public class LoadCase : INamed, ILoadOut
 {
     /// <summary>Yük durumunun türü.</summary>
     public enum LcType { Dead, Earthquake }
@@ -16,6 +16,12 @@ public class LoadCase : INamed
     public string Name { get; set; }
 
     public LoadCase(string Name) => this.Name = Name;
+
+    /// <summary>Yük durumu kendi giriş ve çıkışıdır (itme analizinin artım yükü gibi).</summary>
+    public LoadCase LoadIN => this;
+    public LoadCase LoadOUT => this;
+    public bool Ayni(ILoadOut diger) => diger == this;
+    public ulong[] ID => Genel.HashCalc.HashComb(this);
 
     public override string ToString() => Name;
 }
