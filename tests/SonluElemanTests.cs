@@ -241,6 +241,13 @@ namespace Tests
                 Assert.Equal(12, liste.Items.Count);
                 Assert.Equal(-2000, double.Parse(liste.Items[0].SubItems[1].Text), 3);
                 Assert.Equal(300 * System.Math.Sin(System.Math.PI / 12), double.Parse(liste.Items[0].SubItems[2].Text), 3);
+                // Cracked section: yield curvatures of M / (0.35·E·I3) give EIeff = 0.35·EI about axis 3.
+                double ei = simetrik.DsgnSect.Material.E * simetrik.DsgnSect.I3();
+                foreach (var i in Enumerable.Range(0, 6))
+                    foreach (var k in Enumerable.Range(0, 8))
+                        simetrik.Kap.SekilAkmaNok[i, k] = simetrik.Kap.KapaAkmaNokParam[i, k] / (0.35 * ei);
+                ((Button)form.Controls.Find("butCatKes", true)[0]).PerformClick();
+                Assert.Equal("EIeff/EI (3) = 0.35", form.Controls.Find("labYon3", true)[0].Text);
                 form.Close();
             }
         }

@@ -35,6 +35,10 @@ namespace SonElForms
         private SonluEleman.AnalPush APush;
         /// <summary>Kesit çizimi mi (butKesCiz) kapasite eğrisi mi gösteriliyor.</summary>
         private bool KesitGoster;
+        /// <summary>Donatı çeliğinin gerilme-şekil değiştirme modeli mi (butCelMod) gösteriliyor.</summary>
+        private bool CelikGoster;
+        /// <summary>Çizilen noktalar: kesitin çevresi, çeliğin modeli ya da kapasite eğrisi.</summary>
+        private List<Vec2> Cizilen => KesitGoster ? Des?.DsgnSect?.Cevre()?.ToList() : CelikGoster ? Des?.DonatiMalz?.CelikModeld() : Egri;
         /// <summary>Çizilen kesit noktaları (şekil koordinatında: X moment, Y normal kuvvet) ve her birinin kat (dilim) numarası.</summary>
         private List<Vec2> Egri = new List<Vec2>();
         private List<int> EgriKat = new List<int>();
@@ -292,7 +296,12 @@ namespace SonElForms
             UpdateView(true);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void butCelMod_Click(object sender, EventArgs e) { }
+        private void butCelMod_Click(object sender, EventArgs e)
+        {
+            CelikGoster = !CelikGoster;
+            KesitGoster = false;
+            panL.Invalidate();
+        }
         
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -306,6 +315,7 @@ namespace SonElForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butKesCiz_Click(object sender, EventArgs e) {
             KesitGoster = !KesitGoster;
+            CelikGoster = false;
             panL.Invalidate();
         }
 
@@ -343,13 +353,16 @@ namespace SonElForms
         private bool Olcek(out Func<Vec2, PointF> ekran)
         {
             ekran = null;
-            var noktalar = KesitGoster ? Des?.DsgnSect?.Cevre()?.ToList() : Egri;
+            var noktalar = Cizilen;
             if (noktalar == null || noktalar.Count == 0)
                 return false;
             double x0 = noktalar.Min(p => p.X), x1 = noktalar.Max(p => p.X), y0 = noktalar.Min(p => p.Y), y1 = noktalar.Max(p => p.Y);
             x0 = Math.Min(x0, 0); y0 = Math.Min(y0, 0); x1 = Math.Max(x1, 0); y1 = Math.Max(y1, 0);
-            double olcek = Math.Min((panL.Width - 60) / Math.Max(x1 - x0, 1e-12), (panL.Height - 60) / Math.Max(y1 - y0, 1e-12));
-            ekran = p => new PointF((float)(30 + (p.X - x0) * olcek), (float)(panL.Height - 30 - (p.Y - y0) * olcek));
+            double olcekX = (panL.Width - 60) / Math.Max(x1 - x0, 1e-12), olcekY = (panL.Height - 60) / Math.Max(y1 - y0, 1e-12);
+            // Çelik modelinde ε ve σ ayrı ölçeklenir; kesit ve kapasite eğrisi eşit ölçekli.
+            if (!CelikGoster)
+                olcekX = olcekY = Math.Min(olcekX, olcekY);
+            ekran = p => new PointF((float)(30 + (p.X - x0) * olcekX), (float)(panL.Height - 30 - (p.Y - y0) * olcekY));
             return true;
         }
 
@@ -365,10 +378,12 @@ namespace SonElForms
             var o = ekran(new Vec2(0, 0));
             g.DrawLine(Pens.Gray, 0, o.Y, panL.Width, o.Y);
             g.DrawLine(Pens.Gray, o.X, 0, o.X, panL.Height);
-            var cizgi = (KesitGoster ? Des.DsgnSect.Cevre().ToList() : Egri).Select(ekran).ToArray();
-            if (cizgi.Length > 1)
+            var cizgi = Cizilen.Select(ekran).ToArray();
+            if (cizgi.Length > 1 && CelikGoster)
+                g.DrawLines(Pens.Red, cizgi);
+            else if (cizgi.Length > 1)
                 g.DrawPolygon(KesitGoster ? Pens.Black : Pens.Blue, cizgi);
-            if (!KesitGoster && chkKatCiz.Checked)
+            if (!KesitGoster && !CelikGoster && chkKatCiz.Checked)
                 using (var yazi = new Font(Font.FontFamily, PointSize))
                     for (int i = 0; i < cizgi.Length; i++)
                     {
@@ -390,9 +405,22 @@ namespace SonElForms
 
         }
 
+        /// <summary>
+        /// Çatlamış kesit: N'si sıfıra en yakın dilimde en büyük M2 ve M3'ün akma noktasındaki
+        /// etkin rijitlik M/φ (SekilAkmaNok'taki eğrilikle), brüt E·I'ya oranı labYon2/labYon3'e yazılır.
+        /// </summary>
         private void butCatKes_Click(object sender, EventArgs e)
         {
-
+            var kap = Des?.Kap.KapaAkmaNokParam;
+            var sek = Des?.Kap.SekilAkmaNok;
+            if (kap == null || sek == null || Des.DsgnSect?.Material == null)
+                return;
+            int j = Enumerable.Range(0, kap.GetLength(0)).OrderBy(i => Math.Abs(kap[i, 0].X)).First();
+            var noktalar = Enumerable.Range(0, kap.GetLength(1)).ToList();
+            int k2 = noktalar.OrderBy(k => -Math.Abs(kap[j, k].Y)).First(), k3 = noktalar.OrderBy(k => -Math.Abs(kap[j, k].Z)).First();
+            double E = Des.DsgnSect.Material.E;
+            labYon2.Text = "EIeff/EI (2) = " + (kap[j, k2].Y / sek[j, k2].Y / (E * Des.DsgnSect.I2())).ToString("0.###");
+            labYon3.Text = "EIeff/EI (3) = " + (kap[j, k3].Z / sek[j, k3].Z / (E * Des.DsgnSect.I3())).ToString("0.###");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
