@@ -240,6 +240,53 @@ namespace Tests
         }
     }
 
+    public class ConnectionDesignTests
+    {
+        // A portal frame in mm (HEA200 columns 3 m, fixed feet; IPE240 beam 6 m) under D = 50 kN
+        // and L = 50 kN at midspan, its beam on the left column by an end plate with four M20 8.8
+        // bolts, designed by AISC LRFD: by symmetry each end of the beam takes half the load,
+        // 1.2D + 1.6L = 140 kN gives 70 kN, 17.5 kN a bolt; threads out of the shear plane,
+        // φ Fnv Ab = 0.75 x 0.563 x 800 x π 20² / 4 = 106123.0 N (J3.6): ratio 0.16490.
+        [Fact]
+        public void EndPlateBoltsTakeHalfTheBeamLoad()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var fixedFoot = new NodeRestraint(true, true, true, true, true, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, column2, beam });
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 0.5f });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            var ultimate = new LoadCombination("1.2D+1.6L");
+            ultimate.AddLoadCases(dead, 1.2f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(gravity, ultimate);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(endplate);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+
+            code.ConnectionDetails.Single().Calculate();
+
+            var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
+            Assert.Equal(2, report.Results.Count);
+            Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
+            Assert.Equal(0.16490, report.SafeFactor, 4);
+            Assert.Equal(0.16490, endplate.DesignResult.SafeFactor, 4);
+            Assert.True(endplate.DesignResult.IsYeterli);
+        }
+    }
+
     public class WeldGroupDesignTests
     {
         // A plate 200 x 100 x 10 standing on a 10 mm S235 base plate (fu 360), welded along its

@@ -193,12 +193,13 @@ namespace ZENTEZO.Structures.Connections.Connectors
         public List<string> ErrorReport { get; } = new List<string>();
 
         /// <summary>
-        /// The parts and members the connector joins: a weld's two sides, else its connected parts,
-        /// each with the member it belongs to.
+        /// The parts and members the connector joins: a weld's two sides, else its connected parts
+        /// and members; each part with the member it belongs to.
         /// </summary>
         public IDrawingPart[] JoinedItems()
         {
-            IEnumerable<IDrawingPart> items = this is Weld weld ? new[] { weld.MainPart as IDrawingPart, weld.WeldedPart as IDrawingPart } : (ConnectedPart ?? new ConnectionParts.Part[0]);
+            IEnumerable<IDrawingPart> items = this is Weld weld ? new[] { weld.MainPart as IDrawingPart, weld.WeldedPart as IDrawingPart }
+                : (ConnectedPart ?? new ConnectionParts.Part[0]).Cast<IDrawingPart>().Concat(this is BoltConnectors.BoltPlatePlateCircle { Plates: null } ? new StructureElement[0] : ConnectedStructureElement ?? new StructureElement[0]);
             items = items.Where(i => i != null).ToArray();
             return items.Concat(items.OfType<ConnectionElement>().Select(p => (IDrawingPart)p.GetStructureElementParent())).Where(i => i != null).Distinct().ToArray();
         }

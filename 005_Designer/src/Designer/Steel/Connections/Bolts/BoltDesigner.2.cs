@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -62,6 +63,7 @@ namespace Designer.Steel.Connections.Bolts
             // The list is created on the first call, and every combination appends one result.
             if (Results == null) Results = new List<BoltResult>();
             Results.Add(result);
+            SafeFactor = Results.Max(r => r.Safe);
         }
         /// <summary>
         /// Kesmeyi hesaplar

@@ -89,6 +89,7 @@ namespace Designer.Steel.Connections.Welds
   		 // calls add up rather than replace.
   		 if (Results == null) Results = new List<WeldResult>();
   		 Results.Add(result);
+  		 SafeFactor = Results.Max(r => r.Safe);
         }
         /// <summary>
         /// Welds with no line give an empty result; the others are checked as one group.
