@@ -16,6 +16,8 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.ShearWalls;
+using ZENTEZO.Structures.StructureElements.Sheetings;
 
 namespace Tests
 {
@@ -244,5 +246,32 @@ namespace Tests
             Assert.Equal(0, beamfe.GetResult(staged).CalculateForceAtRelativeDistance(0)[4], 6);
             Assert.Equal(-100000, columnfe.GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
         }
-    }
+    
+        // A concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0, 25 kN/m³),
+        // held on its base edge, under its own weight: along its height the top sinks γH²/2E;
+        // across it (gravity turned to Y) it bends as a cantilever under q = γ t per metre,
+        // qH⁴/8EI + qH²/2κGA at the top.
+        [Fact]
+        public void ConcreteWallUnderItsOwnWeight()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
+            structure.AddElements(wall);
+            var down = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            var across = new LoadCaseStatic("GY") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1, GravityDirection = new Vector3d(0, 1, 0) };
+            down.AutomaticSelfWeight.ValueZ = across.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(down, across);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { down, across }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            const double Ec = 3e10, gamma = 25000, H = 4, t = 0.2;
+            var top = fe.FindNode(new Vector3d(1, 0, H));
+            Assert.Equal(-gamma * H * H / (2 * Ec), top.GetDisplacement(down)[2], 10);
+            double q = gamma * t, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
+            Assert.Equal(bending + shear, top.GetDisplacement(across)[1], (bending + shear) * 0.01);
+        }
+}
 }

@@ -13,8 +13,8 @@ using ZENTEZO.Numerics.LinearAlgebra;
 namespace ZENTEZO.FiniteElements;
 
 /// <summary>
-/// Four-node shell element. It follows the three-node element, with 20-slot local matrices and a
-/// 10-value force block per node.
+/// Four-node shell element: a flat membrane and plate (FEModels.Shell4) in its own axes, six
+/// degrees of freedom a node.
 /// </summary>
 public partial class Shell4FE : ShellFE
 {
@@ -37,6 +37,7 @@ public partial class Shell4FE : ShellFE
         Node4 = n4;
         this.Kesit = kesit;
         Malzeme = malzeme;
+        Axis = new ShellAxis(n1.Position, n2.Position, n4.Position);
     }
     public Shell4FE(IPhysicalElement fizikseleleman, NodeFE n1, NodeFE n2, NodeFE n3, NodeFE n4,
         ShellSection kesit, MaterialFE malzeme, ShellAxis axis)
@@ -48,6 +49,7 @@ public partial class Shell4FE : ShellFE
         Node4 = n4;
         this.Kesit = kesit;
         Malzeme = malzeme;
+        Axis = axis ?? new ShellAxis(n1.Position, n2.Position, n4.Position);
     }
 
     /// <summary>
@@ -67,42 +69,18 @@ public partial class Shell4FE : ShellFE
     }
 
     /// <summary>
-    /// The layout is three values per node in Node1 to Node4 order (slots 0-11), then the local
-    /// orientation in slots 12-14. disp must hold at least 15 entries.
+    /// Six values per node (its displacements and rotations in global axes), in node order.
     /// </summary>
     public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
     {
-     
-        var indexex1 = loadcase.GetDofIndex(Node1, usestagedanalysis);
-        var indexex2 = loadcase.GetDofIndex(Node2, usestagedanalysis);
-        var indexex3 = loadcase.GetDofIndex(Node3, usestagedanalysis);
-        var indexex4 = loadcase.GetDofIndex(Node4, usestagedanalysis);
-
-        disp[00] = this.Nokta1Dizi[indexex1[0]] ;
-        disp[01] = this.Nokta1Dizi[indexex1[1]] ;
-        disp[02] = this.Nokta1Dizi[indexex1[2]] ;
-
-        disp[03] = this.Nokta2Dizi[indexex2[0]] ;
-        disp[04] = this.Nokta2Dizi[indexex2[1]] ;
-        disp[05] = this.Nokta2Dizi[indexex2[2]] ;
-
-        disp[06] = this.Nokta3Dizi[indexex3[0]] ;
-        disp[07] = this.Nokta3Dizi[indexex3[1]] ;
-        disp[08] = this.Nokta3Dizi[indexex3[2]] ;
-
-        disp[09] = this.Nokta4Dizi[indexex4[0]] ;
-        disp[10] = this.Nokta4Dizi[indexex4[1]] ;
-        disp[11] = this.Nokta4Dizi[indexex4[2]] ;
-
-        disp[12] = this.LocalOrientation.x;
-        disp[13] = this.LocalOrientation.y;
-        disp[14] = this.LocalOrientation.z;
+        for (int i = 0; i < 4; i++)
+            disp.Add(Nodes[i].GetDisplacement(loadcase), i * 6);
     }
 
     public override int[] GetDisplacementIndex()
     {
-     
-        return null;
+        // The six degrees of freedom of each node give its rows in the global system.
+        return Nodes.SelectMany(n => n.index).ToArray();
     }
 
     /// <summary>
@@ -122,28 +100,17 @@ public partial class Shell4FE : ShellFE
 
 
     /// <summary>
-    /// The consistent-mass split is 1/4 on the diagonal and 1/8 coupling between slots 0-10 and
-    /// 1-11. With NonStructuralRho = 7850 and PlateA = 0.2: row = 0.2, diagonal = 0.05, coupling =
-    /// 0.025.
+    /// Lumped mass: a quarter of the shell's mass (unit weight / g x thickness x area) on the
+    /// three translations of each node.
     /// </summary>
     public override Matrix GetMassMatrix()
     {
-        var area = this.Kesit.h_membrane;
-        var row = Malzeme.BirimHacimAgırlık / 7850 * this.Kesit.h_membrane; // t/m3 unit of mass or force
-
-        var sm = new Matrix(20, 20);
-
-        sm[0, 0] = row / 4;
-        sm[1, 1] = row / 4;
-        sm[10, 10] = row / 4;
-
-        sm[0, 10] = row / 8;
-        sm[10, 0] = row / 8;
-
-        sm[1, 11] = row / 8;
-        sm[11, 1] = row / 8;
-
-        return this.ConvertStifnessLocalToGlobal(sm); ;
+        var m = new Matrix(24, 24);
+        double quarter = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Kesit.h_membrane * Area / 4;
+        for (int i = 0; i < 4; i++)
+            for (int k = 0; k < 3; k++)
+                m[6 * i + k, 6 * i + k] = quarter;
+        return m;
     }
 
     public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
@@ -154,30 +121,13 @@ public partial class Shell4FE : ShellFE
     }
 
     /// <summary>
-    /// Stiffness is half of the three-node value, Et * PlateA / 2. For Et = 200000 and PlateA = 0.2
-    /// that is 20,000. Only slots 0, 1, 10 and 11 are filled.
+    /// The stiffness in the shell's axes, the corners given from the first node along axes 1
+    /// and 2; the bending scale acts on the plate.
     /// </summary>
     public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1f)
     {
-        var axial = new Matrix(20, 20, "axial"); // membrane
-
-        var db = Malzeme.E * this.Kesit.h_membrane / 2;
-        var dbs = Malzeme.E * this.Kesit.h_membrane / 2;
-        var bendingstiffness = new Matrix(20, 20, "bend");
-        bendingstiffness[00, 00] = dbs;
-        bendingstiffness[00, 10] = -dbs;
-
-        bendingstiffness[01, 01] = db;
-        bendingstiffness[01, 11] = -db;
-
-        bendingstiffness[10, 10] = dbs;
-
-        bendingstiffness[11, 11] = db;
-
-        // The membrane matrix is all zero, so the bending scale acts on the whole local matrix.
-        var gr = bendingstiffness * bendingsale;
-        var localmatrix = axial + gr;
-        return localmatrix;
+        var p = Nodes.Select(n => new Vector3d((n.Position - Node1.Position).Dot(Axis.axis1), (n.Position - Node1.Position).Dot(Axis.axis2), 0)).ToArray();
+        return FEModels.Shell4.GetStifnessMatrixLocal(ref p[0], ref p[1], ref p[2], ref p[3], Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, 1, 1, bendingsale);
     }
 
     public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
@@ -187,62 +137,55 @@ public partial class Shell4FE : ShellFE
 
     }
 
-    [Obsolete("Getresult kullan daha optimize bunu kullanma.")]
+    /// <summary>
+    /// End forces of the shell in its own axes, six a node (forces N, moments N·m, in node order):
+    /// its local stiffness times its local displacements, less its loads' share.
+    /// </summary>
     public override Vector CalculateForces(LoadCase loadcase)
     {
-        var result = new Vector(this.GetDisplacementIndex().Length); // Element includes 4 nodes. //normalde lasif siniflar vektorle degil ayri tutulmali
-        this.GetDisplacement(loadcase, result);
-
-        // The local matrix keeps the recovered forces in element axes.
-        var km = this.GetStiffnesMatrixLocal(loadcase);
-        var forces = km *result;
-
-        var scale = 1.0 / this.Kesit.h_membrane;
-
-        var n1 = new Vector(10, "P");
-        var n2 = new Vector(10, "P");
-        var n3 = new Vector(10, "P");
-        var n4 = new Vector(10, "P");
-        
-
-        // The node blocks are 10 values wide and start at offsets 0, 10, 20 and 30. Values are
-        // sign-flipped and divided by PlateA, so PlateA = 0 gives infinities.
-        n1.Data = forces.Data.Skip(00).Take(10).Select(x => -x * scale).ToArray();
-        n2.Data = forces.Data.Skip(10).Take(10).Select(x => -x * scale).ToArray();
-        n3.Data = forces.Data.Skip(20).Take(10).Select(x => -x * scale).ToArray();
-        n4.Data = forces.Data.Skip(30).Take(10).Select(x => -x * scale).ToArray();
-
-        // The output is sized NodeCount * OrderLength and split into 4 equal parts, in node order.
-        var vec = new Vector(this.NodeCount * forces.OrderLength, "V4");
-
-        var par = vec.Split(4);
-        n1.CopyTo(par[0], 0);
-        n2.CopyTo(par[1], 0);
-        n3.CopyTo(par[2], 0);
-        n4.CopyTo(par[3], 0);
-
-        return vec;
+        var t = Axis.T_Global_to_Local(4);
+        var forces = GetStiffnesMatrixLocal(loadcase) * (t * GetDisplacement(loadcase));
+        if (loadcase is LoadCaseStatic statics)
+        {
+            var load = t * CalculateLoadGlobal(statics);
+            for (int i = 0; i < 24; i++) forces[i] -= load[i];
+        }
+        return ElementVectorR = forces;
     }
 
     /// <summary>
-    /// Load magnitude is PlateA * NonStructuralRho / 7850 * scale, applied in global axes.
+    /// The shell's loads of the case as node forces in global axes: each body force (per unit
+    /// area) shared equally by the four nodes.
+    /// </summary>
+    public override Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
+    {
+        var load = new Vector(24);
+        foreach (var body in SomeLoads?.OfType<LoadBodyForce>().Where(l => l.LoadPattern == loadcase) ?? Enumerable.Empty<LoadBodyForce>())
+        {
+            var f = body.Csys == Csys.Global ? body.Vector : Axis.axis1 * body.Vector.x + Axis.axis2 * body.Vector.y + Axis.axis3 * body.Vector.z;
+            for (int i = 0; i < 4; i++)
+            {
+                load[6 * i] += f.x * Area / 4;
+                load[6 * i + 1] += f.y * Area / 4;
+                load[6 * i + 2] += f.z * Area / 4;
+            }
+        }
+        return load;
+    }
+
+    /// <summary>
+    /// The weight per unit area (unit weight x thickness x scale) along the case's gravity
+    /// direction, in global axes.
     /// </summary>
     public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
     {
-        var g = pattern.GravityDirection;
-        var gx = this.Node1.Position[0];
-        var gy = this.Node2.Position[0];
-        var gz = this.Node3.Position[0];
-
-
-        var forcevector = (this.Kesit.h_membrane) *
-                          (this.Malzeme.BirimHacimAgırlık / 7850) *
-                          new Vector3d(gx, gy, gz) * scale;
-
-
-        var bf = new LoadBodyForce()
-            { Element = this, Vector = forcevector, Csys = Csys.Global };
-
-        return bf;
+        return new LoadBodyForce
+        {
+            Element = this,
+            LoadPattern = pattern,
+            LoadAddType = LoadAddType.Automatic,
+            Vector = pattern.GravityDirection * (Kesit.h_membrane * Malzeme.BirimHacimAgırlık * scale),
+            Csys = Csys.Global,
+        };
     }
 }

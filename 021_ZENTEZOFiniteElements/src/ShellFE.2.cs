@@ -58,20 +58,20 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default;
+                return hBending;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { hBending = value; }
         }
         public double h_membrane
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default;
+                return hMembrane;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { hMembrane = value; }
         }
         /// <summary>
         /// Public field, so it is written and serialized directly, with no setter to react to
@@ -97,10 +97,10 @@ namespace ZENTEZO.FiniteElements
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default;
+                return name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { name = value; }
         }
         #endregion
         #region methods
@@ -123,6 +123,8 @@ namespace ZENTEZO.FiniteElements
             // Post-increment gives each section the counter's current value and then advances it,
             // so two sections built in turn get consecutive ids, for example 5 and 6.
             _activeid = ActiveObjectCounter++;
+            hMembrane = hBending = h;
+            name = isim;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellSection(double hmenbrane, double hbending, string isim)
@@ -130,12 +132,15 @@ namespace ZENTEZO.FiniteElements
             // Takes the same id step as the single-thickness constructor, so both ways of building
             // a section draw from one sequence.
             _activeid = ActiveObjectCounter++;
+            hMembrane = hmenbrane;
+            hBending = hbending;
+            name = isim;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellSection CreateCopy()
         {
-            return default;
+            return new ShellSection(hMembrane, hBending, name) { EğilmeRijitliğiİhmal = EğilmeRijitliğiİhmal, LocalAxisXDir = LocalAxisXDir, TransferShellLoadsToFrames = TransferShellLoadsToFrames };
         }
         #endregion
     }

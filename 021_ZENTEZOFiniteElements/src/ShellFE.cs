@@ -193,10 +193,10 @@ namespace ZENTEZO.FiniteElements
             {
                 List<Load> loadlist = SomeLoads.Cast<Load>().ToList();
                 
-                // If any new load has the same case as an existing one, the old surface load is
-                // removed and only the first new load is kept.
-                if(loads.Any(load =>
-                loadlist.Any(load1 => (load1 as ShellLoad).LoadPattern == (load as ShellLoad).LoadPattern)))
+                // If any new surface load has the same case as an existing one, the old surface
+                // load is removed and only the first new load is kept.
+                if(loads.OfType<ShellLoad>().Any(load =>
+                loadlist.OfType<ShellLoad>().Any(load1 => load1.LoadPattern == load.LoadPattern)))
                 {
                     var oldcase = loads.FirstOrDefault(x => {
                         return ((Load)x).LoadPattern==loads[0].LoadPattern;

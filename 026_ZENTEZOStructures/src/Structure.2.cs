@@ -500,7 +500,8 @@ namespace ZENTEZO.Structures
                     frame.EndNode = FindOrAddNode(nodes, frame.DrawEnd, frame.EndNode);
                 }
                 if (element.Nodes == null) continue;
-                foreach (var node in element.Nodes)
+                // A shape's edges have no nodes until they are meshed.
+                foreach (var node in element.Nodes.Where(n => n != null))
                 {
                     if (!node.IsOnElement(element))
                         node.AddStructureElement(element);

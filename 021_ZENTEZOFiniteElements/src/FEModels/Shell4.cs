@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
@@ -17,13 +18,154 @@ namespace ZENTEZO.FiniteElements.FEModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Matrix GetStifnessMatrix(ref Vector3d p1, ref Vector3d p2, ref Vector3d p3, ref Vector3d p4, double v, double E, double hmembran, double hbending, ShellAxis axis, double planeinscale, double planeinshearscale, double platebendingscale)
         {
-            return null;
+            // The corners in the shell's axes (origin at the first), the matrix there, turned to
+            // global axes.
+            var origin = p1;
+            Vector3d local(Vector3d p) => new Vector3d((p - origin).Dot(axis.axis1), (p - origin).Dot(axis.axis2), 0);
+            Vector3d l1 = local(p1), l2 = local(p2), l3 = local(p3), l4 = local(p4);
+            var k = GetStifnessMatrixLocal(ref l1, ref l2, ref l3, ref l4, v, E, hmembran, hbending, planeinscale, planeinshearscale, platebendingscale);
+            var t = axis.T_Global_to_Local(4);
+            return Matrix.Transpose(t) * k * t;
         }
 
+        /// <summary>
+        /// Flat shell of four nodes whose corners are given in its own axes (x, y; counter-clockwise),
+        /// six degrees of freedom a node (u, v, w, θx, θy, θz): the plane-stress membrane with the
+        /// two incompatible modes condensed out (Wilson, Taylor), the Mindlin plate with its bending
+        /// integrated at 2 x 2 points and its transverse shear at the centre, and a small stiffness
+        /// on the drilling rotation θz. The scales multiply the membrane's normal and shear terms
+        /// and the plate.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Matrix GetStifnessMatrixLocal(ref Vector3d p1, ref Vector3d p2, ref Vector3d p3, ref Vector3d p4, double v, double E, double hmembran, double hbending, double planeinscale, double planeinshearscale, double platebendingscale)
         {
-            return null;
+            double[] x = { p1.x, p2.x, p3.x, p4.x }, y = { p1.y, p2.y, p3.y, p4.y };
+            double[] xi = { -1, 1, 1, -1 }, eta = { -1, -1, 1, 1 };
+            double g = 1 / Math.Sqrt(3);
+            double c = E / (1 - v * v);
+            double[,] dm = { { c * planeinscale, c * v * planeinscale, 0 }, { c * v * planeinscale, c * planeinscale, 0 }, { 0, 0, c * (1 - v) / 2 * planeinshearscale } };
+            double db = hbending * hbending * hbending / 12 * platebendingscale;
+            double ds = Plate3.kaymafaktörü * E / (2 * (1 + v)) * hbending * platebendingscale;
+            var k = new Matrix(24, 24);
+            var kcc = new double[8, 8];
+            var kci = new double[8, 4];
+            var kii = new double[4, 4];
+            // Jacobian at a point: derivatives of the shape functions in x, y, and its determinant.
+            double jacobian(double r, double s, double[] n, double[] dx, double[] dy)
+            {
+                double j11 = 0, j12 = 0, j21 = 0, j22 = 0;
+                var dr = new double[4];
+                var ds_ = new double[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    n[i] = (1 + xi[i] * r) * (1 + eta[i] * s) / 4;
+                    dr[i] = xi[i] * (1 + eta[i] * s) / 4;
+                    ds_[i] = eta[i] * (1 + xi[i] * r) / 4;
+                    j11 += dr[i] * x[i]; j12 += dr[i] * y[i];
+                    j21 += ds_[i] * x[i]; j22 += ds_[i] * y[i];
+                }
+                double det = j11 * j22 - j12 * j21;
+                for (int i = 0; i < 4; i++)
+                {
+                    dx[i] = (j22 * dr[i] - j12 * ds_[i]) / det;
+                    dy[i] = (-j21 * dr[i] + j11 * ds_[i]) / det;
+                }
+                return det;
+            }
+            double[] nn = new double[4], ndx = new double[4], ndy = new double[4];
+            // The centre: its shape functions and derivatives (transverse shear) and its Jacobian
+            // (the incompatible modes 1 - ξ², 1 - η²).
+            double[] n0 = new double[4], cx = new double[4], cy = new double[4];
+            double det0 = jacobian(0, 0, n0, cx, cy);
+            double i11 = 0, i12 = 0, i21 = 0, i22 = 0;
+            for (int i = 0; i < 4; i++) { i11 += xi[i] / 4 * x[i]; i12 += xi[i] / 4 * y[i]; i21 += eta[i] / 4 * x[i]; i22 += eta[i] / 4 * y[i]; }
+            foreach (double r in new[] { -g, g })
+                foreach (double s in new[] { -g, g })
+                {
+                    double det = jacobian(r, s, nn, ndx, ndy);
+                    // Membrane: εx, εy, γxy of u1, v1, ... u4, v4 and of the four incompatible amplitudes.
+                    var b = new double[3, 8];
+                    for (int i = 0; i < 4; i++)
+                    {
+                        b[0, 2 * i] = ndx[i]; b[1, 2 * i + 1] = ndy[i];
+                        b[2, 2 * i] = ndy[i]; b[2, 2 * i + 1] = ndx[i];
+                    }
+                    double[] dp = { -2 * r, 0, 0, -2 * s };  // dP1/dξ, dP1/dη, dP2/dξ, dP2/dη
+                    var bi = new double[3, 4];
+                    for (int m = 0; m < 2; m++)
+                    {
+                        double dpr = dp[2 * m], dps = dp[2 * m + 1];
+                        double px = (i22 * dpr - i12 * dps) / det0 * det0 / det;
+                        double py = (-i21 * dpr + i11 * dps) / det0 * det0 / det;
+                        bi[0, 2 * m] = px; bi[1, 2 * m + 1] = py;
+                        bi[2, 2 * m] = py; bi[2, 2 * m + 1] = px;
+                    }
+                    double w = det * hmembran;
+                    addbtdb(kcc, b, b, dm, w);
+                    addbtdb(kci, b, bi, dm, w);
+                    addbtdb(kii, bi, bi, dm, w);
+                    // Plate bending: κx = ∂θy/∂x, κy = -∂θx/∂y, κxy = ∂θy/∂y - ∂θx/∂x.
+                    var bb = new double[3, 12];
+                    for (int i = 0; i < 4; i++)
+                    {
+                        bb[0, 3 * i + 2] = ndx[i];
+                        bb[1, 3 * i + 1] = -ndy[i];
+                        bb[2, 3 * i + 1] = -ndx[i]; bb[2, 3 * i + 2] = ndy[i];
+                    }
+                    var kb = new double[12, 12];
+                    addbtdb(kb, bb, bb, new double[,] { { c, c * v, 0 }, { c * v, c, 0 }, { 0, 0, c * (1 - v) / 2 } }, det * db);
+                    addplate(k, kb);
+                }
+            // Transverse shear at the centre: γxz = ∂w/∂x + θy, γyz = ∂w/∂y - θx.
+            var bs = new double[2, 12];
+            for (int i = 0; i < 4; i++)
+            {
+                bs[0, 3 * i] = cx[i]; bs[0, 3 * i + 2] = n0[i];
+                bs[1, 3 * i] = cy[i]; bs[1, 3 * i + 1] = -n0[i];
+            }
+            var ks = new double[12, 12];
+            addbtdb(ks, bs, bs, new double[,] { { ds, 0 }, { 0, ds } }, 4 * det0);
+            addplate(k, ks);
+            // Membrane with the incompatible modes condensed out: Kcc - Kci Kii⁻¹ Kic.
+            var kiiinv = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfArray(kii).Inverse();
+            for (int i = 0; i < 8; i++)
+                for (int j = 0; j < 8; j++)
+                {
+                    double sum = kcc[i, j];
+                    for (int a = 0; a < 4; a++)
+                        for (int bq = 0; bq < 4; bq++) sum -= kci[i, a] * kiiinv[a, bq] * kci[j, bq];
+                    k[6 * (i / 2) + i % 2, 6 * (j / 2) + j % 2] += sum;
+                }
+            // Drilling rotations: a stiffness small beside the membrane's, so that θz is not free.
+            double drill = 1e-5 * E * hmembran * 4 * det0;
+            for (int i = 0; i < 4; i++) k[6 * i + 5, 6 * i + 5] += drill;
+            return k;
+        }
+
+        /// <summary>
+        /// Adds w Bᵀ D B2 to the matrix.
+        /// </summary>
+        static void addbtdb(double[,] k, double[,] b, double[,] b2, double[,] d, double w)
+        {
+            int n = d.GetLength(0);
+            for (int i = 0; i < k.GetLength(0); i++)
+                for (int j = 0; j < k.GetLength(1); j++)
+                {
+                    double sum = 0;
+                    for (int p = 0; p < n; p++)
+                        for (int q = 0; q < n; q++) sum += b[p, i] * d[p, q] * b2[q, j];
+                    k[i, j] += sum * w;
+                }
+        }
+
+        /// <summary>
+        /// Adds a plate matrix (w, θx, θy a node) at its places among the six of each node.
+        /// </summary>
+        static void addplate(Matrix k, double[,] plate)
+        {
+            for (int i = 0; i < 12; i++)
+                for (int j = 0; j < 12; j++)
+                    k[6 * (i / 3) + 2 + i % 3, 6 * (j / 3) + 2 + j % 3] += plate[i, j];
         }
 
         /// <summary>

@@ -99,6 +99,8 @@ namespace ZENTEZO.FiniteElements.Solvers
                     frame.ClearResults();
                     frame.Loadlist.RemoveAll(l => l.LoadAddType == LoadAddType.Automatic && l.LoadPattern != null && (l.LoadPattern.AutomaticSelfWeight.ValueX | l.LoadPattern.AutomaticSelfWeight.ValueY | l.LoadPattern.AutomaticSelfWeight.ValueZ | l.LoadPattern.AutomaticLoad != null));
                 }
+                else if (element is ShellFE shell && shell.SomeLoads != null)
+                    shell.SomeLoads = shell.SomeLoads.Where(l => l.LoadAddType != LoadAddType.Automatic).ToArray();
             }
             foreach (var shape in yapı.Shapes)
                 shape.ClearAutomaticAssignment();

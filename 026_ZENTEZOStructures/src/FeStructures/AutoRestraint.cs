@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -32,6 +33,7 @@ namespace ZENTEZO.Structures.FeStructures
             assingautocolumnrestraint(auto.OfType<Column>().ToArray(), bases);
             assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column)).ToArray(), allelements, bases);
             assingautobeamrestraint(auto.OfType<Beam>().Where(b => IsFreeEnd(b.Start, b, allelements) || IsFreeEnd(b.End, b, allelements)).ToArray());
+            AssingShearWallAutoRestraint(allelements.OfType<ShearWall2PH>().ToArray());
         }
 
         /// <summary>
@@ -96,7 +98,18 @@ namespace ZENTEZO.Structures.FeStructures
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void AssingShearWallAutoRestraint(ShearWall2PH[] walls)
         {
-
+            // A wall whose base support is automatic is held on its lowest edge (a foundation
+            // constraint, made anew each time).
+            foreach (var wall in walls.Where(w => w.IsAutoSetBaseRestraint && w.Wires.Count > 0))
+            {
+                wall.Constraints.RemoveAll(k => k.ConstraintType == ConstraintsType.Foundation);
+                var edges = wall.Wires[0].edges;
+                if (edges.Count == 0) continue;
+                double zmin = edges.Min(e => Math.Min(e.StartLocation.z, e.EndLocation.z));
+                var edge = edges.FirstOrDefault(e => Math.Abs(e.StartLocation.z - zmin) < 1e-6 && Math.Abs(e.EndLocation.z - zmin) < 1e-6);
+                if (edge == null) continue;
+                wall.Constraints.Add(new EdgeConstraint(new NodeSt(edge.StartLocation), new NodeSt(edge.EndLocation)) { ConstraintType = ConstraintsType.Foundation });
+            }
         }
 
         /// <summary>

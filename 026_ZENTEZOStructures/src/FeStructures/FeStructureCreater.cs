@@ -39,6 +39,11 @@ namespace ZENTEZO.Structures.FeStructures
         /// </summary>
         const double tolerance = 1e-6;
 
+        /// <summary>
+        /// Longest side of the shell elements a wall is meshed into.
+        /// </summary>
+        const double meshlength = 0.5;
+
         readonly Dictionary<(long, long, long), NodeFE> nodes = new Dictionary<(long, long, long), NodeFE>();
 
         /// <summary>
@@ -49,8 +54,9 @@ namespace ZENTEZO.Structures.FeStructures
         public FeStructure CreateFeStructure(bool isdeleteextarnalcaseandautoload, bool connectsurface = true)
         {
             // The model's load cases, the supports worked out where the members ask for them, a
-            // node at each member end (with the end's supports), the members split at the nodes
-            // lying on them into frame elements that carry their loads, and the mass source.
+            // node at each member end (with the end's supports), the walls meshed into shells, the
+            // members split at the nodes lying on them into frame elements that carry their loads,
+            // and the mass source.
             var loadmanager = Structure.LoadManager;
             if (isdeleteextarnalcaseandautoload)
                 loadmanager.ClearExtarnalCaseAndAutoLoads();
@@ -68,6 +74,8 @@ namespace ZENTEZO.Structures.FeStructures
                 Restrain(GetNode(frame.Start, frame), frame.Start_Restrain);
                 Restrain(GetNode(frame.End, frame), frame.End_Restrain);
             }
+            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count == 1 && w.Wires[0].GetPoints().Length == 4))
+                AddWall(yapı, wall, (FeSurfaceElement)wall);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
             yapı.AddNode(nodes.Values.ToArray());
@@ -144,6 +152,43 @@ namespace ZENTEZO.Structures.FeStructures
                     element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);
                 yapı.AddFiniteElements(element);
             }
+        }
+
+        /// <summary>
+        /// A wall of four corners (and no holes) as a grid of four-node shells whose sides are no
+        /// longer than meshlength; its nodes are the structure's nodes, so that members along its
+        /// edges and ends at its grid points join it. The nodes on an edge the wall is held on
+        /// (its constraints) are fixed.
+        /// </summary>
+        void AddWall(FeStructure yapı, ShearWall wall, FeSurfaceElement surface)
+        {
+            if (surface.FeThickness <= 0) return;
+            if (wall.Material.Fematerial == null)
+                wall.Material.CreateFeMaterial();
+            var c = wall.Wires[0].GetPoints();
+            int n = (int)Math.Ceiling(Math.Max((c[1] - c[0]).Length, (c[2] - c[3]).Length) / meshlength);
+            int m = (int)Math.Ceiling(Math.Max((c[3] - c[0]).Length, (c[2] - c[1]).Length) / meshlength);
+            var grid = new NodeFE[n + 1, m + 1];
+            for (int i = 0; i <= n; i++)
+                for (int j = 0; j <= m; j++)
+                {
+                    double s = (double)i / n, t = (double)j / m;
+                    grid[i, j] = GetNode(c[0] * ((1 - s) * (1 - t)) + c[1] * (s * (1 - t)) + c[2] * (s * t) + c[3] * ((1 - s) * t), wall);
+                }
+            foreach (var constraint in surface.Constraints.Where(k => !k.isdeleted && k.ConstraintType == ConstraintsType.Foundation))
+            {
+                Vector3d a = constraint.Nodes[0].NodeLocation, b = constraint.Nodes[1].NodeLocation;
+                foreach (var node in grid)
+                {
+                    double t = (node.Position - a).Dot(b - a) / (b - a).Dot(b - a);
+                    if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - node.Position).Length < tolerance)
+                        Restrain(node, new NodeRestraint(true, true, true, true, true, true));
+                }
+            }
+            var section = new ShellSection(surface.FeThickness, wall.Name);
+            for (int i = 0; i < n; i++)
+                for (int j = 0; j < m; j++)
+                    yapı.AddFiniteElements(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
         }
 
         /// <summary>
