@@ -135,6 +135,10 @@ namespace Tests
             var th = new AnalTimeHistNonlin("TH", new AnalTimeHistNonlin.NonLinLineer(), new Vec2(0, 0), yarimT / 100);
             th.Serbestlikler.Add(new AnalTimeHistBase.RunFreedom(1, new AnalTimeHistBase.Function("Basamak", new List<Vec2> { new Vec2(0, 1), new Vec2(2 * yarimT, 1) })));
             f.AnalCases.Add(th);
+            // The same by HHT-α (α = -0.05): its numerical damping is negligible at dt = T/200.
+            var hht = new AnalTimeHistNonlin("HHT", new AnalTimeHistNonlin.NonLinLineer(), new Vec2(0, 0), yarimT / 100) { IntType = AnalTimeHistNonlin.IntegrationTypes.HiblerHughesTaylor };
+            hht.Serbestlikler.AddRange(th.Serbestlikler);
+            f.AnalCases.Add(hht);
 
             Assert.True(f.RunAnal());
             // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
@@ -145,6 +149,7 @@ namespace Tests
             Assert.Equal(5 * 10 * 64 / (3 * 2e8 * 2e-5), f.Solver2.FindResult(rs.FirstLCase).JntDisp(kol.J2)[1], 9);
             var adimlar = ((FESolver2.SolveTH)f.Solver2.FindSolve(th)).Steps;
             Assert.Equal(-2 / w2, adimlar[99].JntDisp(kol.J2)[1], 3);
+            Assert.Equal(-2 / w2, ((FESolver2.SolveTH)f.Solver2.FindSolve(hht)).Steps[99].JntDisp(kol.J2)[1], 3);
 
             // The results form lists both modes and shows the one selected.
             using (var form = new FItmeAnalSonuc(f))

@@ -656,11 +656,13 @@ namespace SonluEleman
         Basarili = SolveSteps(solver);
       }
       /// <summary>
-      /// Doğrusal rijitlikle zaman adımlı çözüm (Newmark, ortalama ivme: γ = 1/2, β = 1/4):
-      /// yer hareketi p(t) = -M·r·ag(t), r her RunFreedom'un doğrultusundaki (SerbNo: 0 X, 1 Y,
-      /// 2 Z) ötelenmelerde 1; sönüm Rayleigh C = a·M + b·K (SonumKutRij). Sükûnetten başlar
-      /// (IntType ne olursa olsun bu yöntemle);
-      /// her adımın yer değiştirmeleri Steps'e yazılır.
+      /// Doğrusal rijitlikle zaman adımlı çözüm, Newmark ailesinden: IntType HiblerHughesTaylor ise
+      /// HHT-α (α = -HHTAlpha, γ = 1/2 - α, β = (1 - α)²/4), değilse ortalama ivme (α = 0, γ = 1/2,
+      /// β = 1/4; Houbolt ve merkezi fark için bu yapıda tümleyici yok). Yer hareketi
+      /// p(t) = -M·r·ag(t), r her RunFreedom'un doğrultusundaki (SerbNo: 0 X, 1 Y, 2 Z) ötelenmelerde
+      /// 1; sönüm Rayleigh C = a·M + b·K (SonumKutRij). Sükûnetten başlar; her adımın yer
+      /// değiştirmeleri Steps'e yazılır. Denge (α ağırlıklı):
+      /// M·aₙ₊₁ + (1+α)(C·vₙ₊₁ + K·uₙ₊₁) - α(C·vₙ + K·uₙ) = (1+α)pₙ₊₁ - α·pₙ.
       /// </summary>
       private bool SolveSteps(FESolver2 solver)
       {
@@ -668,11 +670,13 @@ namespace SonluEleman
         var m = SolveDynamic.MassVector(Model);
         int n = m.Length;
         double dt = ATHist.dt, a = ATHist.SonumKutRij.X, b = ATHist.SonumKutRij.Y;
-        double a1 = 4 / (dt * dt), a2 = 4 / dt, a4 = 2 / dt;
-        // Etkin rijitlik K + (2/dt)·C + (4/dt²)·M.
-        var keff = k.Clone(1 + a4 * b);
+        double al = ATHist.IntType == AnalTimeHistNonlin.IntegrationTypes.HiblerHughesTaylor ? -ATHist.HHTAlpha : 0;
+        double g = 0.5 - al, be = (1 - al) * (1 - al) / 4;
+        double a0 = 1 / (be * dt * dt), a1 = g / (be * dt), a2 = 1 / (be * dt), a3 = 1 / (2 * be) - 1, a4 = g / be - 1, a5 = dt * (g / (2 * be) - 1);
+        // Etkin rijitlik (1+α)K + (1+α)a1·C + a0·M.
+        var keff = k.Clone((1 + al) * (1 + a1 * b));
         for (int i = 0; i < n; i++)
-          keff[i, i] += (a1 + a4 * a) * m[i];
+          keff[i, i] += (a0 + (1 + al) * a1 * a) * m[i];
         var cozucu = new AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary(keff, false, Model);
         var yon = ATHist.Serbestlikler.Select(rf => Model.Joints.Where(j => j.SerbNo[rf.SerbNo] >= 0).Select(j => j.SerbNo[rf.SerbNo]).ToArray()).ToList();
         double sure = ATHist.Serbestlikler.Max(rf => rf.Func.Noktalar.Last().X);
@@ -690,26 +694,26 @@ namespace SonluEleman
           return p;
         }
         // Sükûnette başlangıç ivmesi M·a = p(0).
-        var p0 = Yuk(0);
+        var pOnce = Yuk(0);
         for (int i = 0; i < n; i++)
-          acc[i] = m[i] > 0 ? p0[i] / m[i] : 0;
+          acc[i] = m[i] > 0 ? pOnce[i] / m[i] : 0;
         for (int adim = 1; adim * dt <= sure + 1e-12; adim++)
         {
           double t = adim * dt;
           var p = Yuk(t);
-          // p̂ = p + M(a1·u + a2·v + a) + C((2/dt)·u + v)
-          var mt = Enumerable.Range(0, n).Select(i => a1 * u[i] + a2 * v[i] + acc[i]).ToArray();
-          var ct = damp * Enumerable.Range(0, n).Select(i => a4 * u[i] + v[i]).ToArray();
-          for (int i = 0; i < n; i++)
-            p[i] += m[i] * mt[i] + ct[i];
-          if (cozucu.SolveEq(p, false, out double[] un) != 0)
+          // Δu için sağ taraf: (1+α)pₙ₊₁ - α·pₙ + M(a2·v + a3·a) + C((1+α)(a4·v + a5·a) + α·v) - K·u
+          var ct = damp * Enumerable.Range(0, n).Select(i => (1 + al) * (a4 * v[i] + a5 * acc[i]) + al * v[i]).ToArray();
+          var ku = k * u;
+          var sag = Enumerable.Range(0, n).Select(i => (1 + al) * p[i] - al * pOnce[i] + m[i] * (a2 * v[i] + a3 * acc[i]) + ct[i] - ku[i]).ToArray();
+          if (cozucu.SolveEq(sag, false, out double[] du) != 0)
             return false;
           for (int i = 0; i < n; i++)
           {
-            double an = a1 * (un[i] - u[i]) - a2 * v[i] - acc[i];
-            v[i] += dt / 2 * (acc[i] + an);
-            (u[i], acc[i]) = (un[i], an);
+            double an = a0 * du[i] - a2 * v[i] - a3 * acc[i];
+            v[i] = a1 * du[i] - a4 * v[i] - a5 * acc[i];
+            (u[i], acc[i]) = (u[i] + du[i], an);
           }
+          pOnce = p;
           Steps.Add(new StepResult(new LoadCase(Name + " t=" + t.ToStandardized()), this) { DispMat = (double[])u.Clone(), StepTime = t, StepNo = adim, UserStepNo = adim });
         }
         cozucu.Dispose();
