@@ -117,6 +117,29 @@ namespace Tests
         }
 
         [Fact]
+        public void SpringsAddTheirStiffnessToTheFrames()
+        {
+            // Column of height 4 (3EI/L³ = 3·2e8·8e-5/64 = 750 along X) with a spring of 250 to the
+            // ground at its top, and a free joint hung from the top by a spring of 100 along Z.
+            var f = new FEModel();
+            var kol = f.AddFrame(0, 0, 0, 0, 0, 4, f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, f.AddMaterial("S", 2e8, 0.3)));
+            kol.J1.Rest = Restraint.RestFixed;
+            f.AddSpring(kol.J2, new double[] { 250, 0, 0, 0, 0, 0 });
+            var asili = f.AddJoint(0, 0, 3, false);
+            asili.Rest = Restraint.RestFixed & ~Restraint.UZ;
+            f.AddSpring(kol.J2, asili, 0, 0, 100);
+            var lc = f.FindLoadCase("P", AddNew: true);
+            kol.J2.AddLoad(10, lc, Restraint.UX);
+            asili.AddLoad(-5, lc, Restraint.UZ);
+
+            Assert.True(f.RunAnal());
+            var res = f.Solver2.FindResult(lc);
+            Assert.Equal(10 / (750 + 250.0), res.JntDisp(kol.J2)[0], 9);
+            // The hung joint drops by the spring's stretch plus the column's shortening 5L/EA.
+            Assert.Equal(-5 / 100.0 - 5 * 4 / (2e8 * 0.01), res.JntDisp(asili)[2], 9);
+        }
+
+        [Fact]
         public void ModalAndSpectrumResultsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.

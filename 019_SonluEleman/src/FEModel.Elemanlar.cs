@@ -29,6 +29,9 @@ namespace SonluEleman
         /// <summary>İtme analizinde akabilecek plastik mafsallar (EditModel.AssignPlasHngToEmptyFrames).</summary>
         public List<FramePlasHinge> PlasHinges = new List<FramePlasHinge>();
 
+        /// <summary>İki düğümü bağlayan yaylar (düğümden zemine yaylar Joint.Springs'te).</summary>
+        public List<Spring2Jnt> Springs2Jnt = new List<Spring2Jnt>();
+
         /// <summary>Modelin kabuk elemanları, isimleriyle.</summary>
         public Dictionary<string, Shell> Shells = new Dictionary<string, Shell>();
 

@@ -545,13 +545,17 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Spring AddSpring(Joint J, double[] YaySbt)
         {
-            return null;
+            var spr = new Spring(J, YaySbt) { Name = "Y" + J.Name + "_" + (J.Springs.Count + 1) };
+            J.Springs.Add(spr);
+            return spr;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Spring2Jnt AddSpring(Joint Jnt1, Joint Jnt2, double kx, double ky, double kz)
         {
-            return null;
+            var spr = new Spring2Jnt(Jnt1, Jnt2, new[] { kx, ky, kz }) { Name = "Y" + (Springs2Jnt.Count + 1) };
+            Springs2Jnt.Add(spr);
+            return spr;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -336,7 +336,7 @@ namespace SonluEleman
     /// </summary>
     private static void NumberFreedoms(FEModel model)
     {
-      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()));
+      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()).Concat(model.Springs2Jnt.SelectMany(x => x.AllJoints())));
       int serb = 0, rest = 0;
       foreach (var j in model.Joints)
       {
@@ -1053,6 +1053,19 @@ namespace SonluEleman
           var k = LocalStiffness(frm);
           Yogustur(frm, k, null);
           UstElmMat2SisMat(rij, frm.AllJoints(), frm.DonMat, k);
+        }
+        // Yaylar global eksenlerde: düğümden zemine 6x6, iki düğüm arasında ötelenmelerde.
+        var birim = new double[3, 3] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } };
+        foreach (var j in Model.Joints.Where(x => x.SerbNo != null))
+          foreach (var spr in j.Springs)
+            UstElmMat2SisMat(rij, spr.AllJoints(), birim, spr.StiffnessMatrix());
+        foreach (var spr in Model.Springs2Jnt)
+        {
+          var k = new double[12, 12];
+          for (int a = 0; a < 3; a++)
+            for (int b = 0; b < 3; b++)
+              (k[a, b], k[a, b + 6], k[a + 6, b], k[a + 6, b + 6]) = (spr.KII[a, b], spr.KIJ[a, b], spr.KIJ[b, a], spr.KJJ[a, b]);
+          UstElmMat2SisMat(rij, spr.AllJoints(), birim, k);
         }
         return rij;
       }

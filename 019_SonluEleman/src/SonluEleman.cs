@@ -440,7 +440,9 @@ public partial class Joint : IReset, IOptimJoint, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Spring AddLinearSpr(double YaySbt, int SerbNo, FEModel MyMod)
 	{
-		return null;
+		var k = new double[6];
+		k[SerbNo] = YaySbt;
+		return MyMod.AddSpring(this, k);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -45,10 +45,11 @@ namespace SonluEleman
 		{
 			get
 			{
-				return null;
+				return name;
 			}
 			set
 			{
+				name = value;
 			}
 		}
 
@@ -63,6 +64,9 @@ namespace SonluEleman
 
 		public Spring(Joint Jnt, double[] YaySbt)
 		{
+			this.Jnt = Jnt;
+			this.YaySbt = YaySbt;
+			Active = 1;
 		}
 
 		/// <summary>
@@ -79,21 +83,28 @@ namespace SonluEleman
 
 		internal void SetStiffness(double[] values)
 		{
+			YaySbt = values;
 		}
 
 		public double MaxVal()
 		{
-			return default(double);
+			return YaySbt.Max();
 		}
 
+		/// <summary>Düğümün global 6 serbestliğindeki yay rijitliği: FoundStiff, yoksa YaySbt köşegeni.</summary>
 		internal double[,] StiffnessMatrix()
 		{
-			return default(double[,]);
+			if (FoundStiff != null)
+				return FoundStiff;
+			var k = new double[6, 6];
+			for (int i = 0; i < YaySbt.Length && i < 6; i++)
+				k[i, i] = YaySbt[i];
+			return k;
 		}
 
 		public override string ToString()
 		{
-			return default(string);
+			return Name ?? "Yay " + Jnt;
 		}
 
 		public void Reset(FEModel fem)
@@ -102,7 +113,7 @@ namespace SonluEleman
 
 		public Joint[] AllJoints()
 		{
-			return default(Joint[]);
+			return new[] { Jnt };
 		}
 	}
 }
