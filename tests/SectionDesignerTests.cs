@@ -24,8 +24,8 @@ namespace Tests
 
             var cm = SectionCalculater.CalculateAndAssing(section, CalculateMetric.mm, CalculateMetric.cm);
             Assert.Equal(200.0, section.Area, 1e-3);
-            Assert.Equal(1000.0, section.PlasticModulusZ, 0.01);
-            Assert.Equal(500.0, section.PlasticModulusY, 0.01);
+            Assert.Equal(1000.0, section.PlasticModulusY, 0.01);
+            Assert.Equal(500.0, section.PlasticModulusZ, 0.01);
             Assert.Equal(0, cm.Ixy, 1e-6);
         }
 
@@ -38,9 +38,9 @@ namespace Tests
         {
             var section = new WideFlangeSection(200, 10, 10, 100);
             Assert.Equal(3800.0, section.Area, 0.1);
-            Assert.Equal(22926667.0, section.MomentOfInertiaZ, 10.0);
-            Assert.Equal(1681667.0, section.MomentOfInertiaY, 10.0);
-            Assert.Equal(229266.7, section.ElasticModulusZ, 0.5);
+            Assert.Equal(22926667.0, section.MomentOfInertiaY, 10.0);
+            Assert.Equal(1681667.0, section.MomentOfInertiaZ, 10.0);
+            Assert.Equal(229266.7, section.ElasticModulusY, 0.5);
 
             var p = SectionCalculater.CalculateAndAssing(section, CalculateMetric.mm, CalculateMetric.mm);
             Assert.Equal(271000, p.Wplx, 0.5);
@@ -76,6 +76,27 @@ namespace Tests
             Assert.Equal(603.8e4, ipe.MomentOfInertiaZ, 1e3);
             Assert.Equal(628.4e3, ipe.PlasticModulusY, 1e2);
             Assert.Equal(20.12e4, ipe.TorsionConstant, 1e2);
+
+            // UPN 200: A 32.2 cm², Iy 1910 cm⁴, Iz 148 cm⁴, Wpl,y 228 cm³; L 100 x 10: A 19.2 cm²,
+            // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴.
+            var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200");
+            Assert.Equal((32.2, 1910.0, 148.0, 228.0), (Math.Round(upn.Area / 100, 1), Math.Round(upn.Iy / 1e5) * 10, Math.Round(upn.Iz / 1e4), Math.Round(upn.Wypl / 1e3)));
+            var angle = SectionDataBase.Getsection<ArcelorSection>("Angle", "L100X10");
+            Assert.Equal((19.2, 177.0, 177.0), (Math.Round(angle.Area / 100, 1), Math.Round(angle.Iy / 1e4), Math.Round(angle.Iz / 1e4)));
+            var pipe = SectionDataBase.Getsection<ArcelorSection>("Pipe", "CHS114.3X5");
+            Assert.Equal((17.2, 257.0), (Math.Round(pipe.Area / 100, 1), Math.Round(pipe.Iy / 1e4)));
+        }
+
+        // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
+        // so its least pitch is max(2.5·22, 40) = 55; its ISO 4032 nut is 18 high, its ISO 7089
+        // washers 3 thick (read through WasherBase).
+        [Fact]
+        public void BoltConnectorTakesItsBoltNutAndWashersFromTheDatabase()
+        {
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate { BoltSize = "M20" };
+            Assert.Equal(new[] { "M12", "M14", "M16", "M20", "M22", "M24", "M27", "M30", "M36" }, bolts.BoltAssembly.BoltSizeNames);
+            Assert.Equal((20f, 22f, 55f), (bolts.Bolt.Diameter, bolts.CutDiameter, bolts.Get_pmin()));
+            Assert.Equal((18f, 3f, "8.8"), (bolts.Nut1.Height, bolts.WasherBolt.Thickness, bolts.BoltAssembly.BoltMaterials[5].Name));
         }
     }
 }

@@ -5,7 +5,8 @@ namespace SectionDesigner
     {
         /// <summary>
         /// The section values under the names the design's SectionInfo reads: axis 22 is the
-        /// section's x axis (MomentOfInertiaZ), axis 33 its y axis, 11 the torsion.
+        /// section's x axis (MomentOfInertiaY, the tables' y axis), axis 33 its y axis
+        /// (MomentOfInertiaZ), 11 the torsion; Av3 is the area for shear along y (ShearAreaZ).
         /// </summary>
         public double A { get => Area; set => Area = (float)value; }
 
@@ -29,9 +30,9 @@ namespace SectionDesigner
 
         public double I11 => TorsionConstant;
 
-        public double I22 => MomentOfInertiaZ;
+        public double I22 => MomentOfInertiaY;
 
-        public double I33 => MomentOfInertiaY;
+        public double I33 => MomentOfInertiaZ;
 
         public bool IsCircular { get; set; }
 
@@ -55,9 +56,9 @@ namespace SectionDesigner
 
         public double Z { get; set; }
 
-        public double Z22 => PlasticModulusZ;
+        public double Z22 => PlasticModulusY;
 
-        public double Z33 => PlasticModulusY;
+        public double Z33 => PlasticModulusZ;
 
         public double bt { get; set; }
 

@@ -64,16 +64,49 @@ namespace ZENTEZO.Structures.DataBases
 
 
         /// <summary>
-        /// Only the name and group are filled for a pipe; every other property is left at its
-        /// default and later replaced with the large placeholder in
-        /// calculate_nullvalues_aftercreating.
+        /// Same column layout as CreateSquarePipe (H and B the outside diameter), stored under the
+        /// Pipe group name.
         /// </summary>
         private static AnalysisSection CreatePipe(string[] captions, string[] values)
         {
             var sec = new ArselorPipe
             {
                 GroupName = ArcelorSectionType.Pipe.ToString(),
-                SectionName = values[0]
+                SectionName = values[0],
+                H = double.Parse(values[2]),
+                B = double.Parse(values[3]),
+                Innerheight = double.Parse(values[4]),
+                Innerwidth = double.Parse(values[5]),
+                Thickness = double.Parse(values[6]),
+                Alt_cascade_r1 = double.Parse(values[7]),
+                Ust_cascade_r2 = double.Parse(values[8]),
+                Alt_Inneridth_chamber_w1 = double.Parse(values[10]),
+                Ust_Inneridth_chamber_w2 = double.Parse(values[11]),
+                Alt_Thickness_of_chamber = double.Parse(values[12]),
+                Ust_Thickness_of_chamber = double.Parse(values[13]),
+                Area = double.Parse(values[14]),
+                Shear_Area = double.Parse(values[15]),
+                Roller_Way_Weight = double.Parse(values[16]),
+                Surface_Area = double.Parse(values[17]),
+                Diameter_Zone_Area = double.Parse(values[18]),
+                IX = double.Parse(values[21]),
+                IY = double.Parse(values[22]),
+                IZ = double.Parse(values[23]),
+                IX_to_A = double.Parse(values[24]),
+                IY_to_A = double.Parse(values[25]),
+                IZ_to_A = double.Parse(values[26]),
+                Iw = double.Parse(values[19]),
+                It = double.Parse(values[20]),
+                Wx_el = double.Parse(values[27]),
+                Wx_pl = double.Parse(values[28]),
+                Wy_el_up = double.Parse(values[29]),
+                Wy_el_down = double.Parse(values[30]),
+                Wy_pl = double.Parse(values[31]),
+                Wz_el_up = double.Parse(values[32]),
+                Wz_el_down = double.Parse(values[33]),
+                Wz_pl = double.Parse(values[34]),
+                AvY = double.Parse(values[35]),
+                AvZ = double.Parse(values[36])
             };
             calculate_nullvalues_aftercreating(sec);
             return sec;

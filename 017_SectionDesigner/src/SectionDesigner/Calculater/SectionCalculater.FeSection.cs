@@ -20,8 +20,8 @@ namespace SectionDesigner.Calculater
 
         /// <summary>
         /// The finite-element section of the shape: area, inertias about the centroidal x axis
-        /// (11) and y axis (22), elastic moduli to the farthest fibre, radii of gyration, shear
-        /// areas for shear along y (AV2) and along x (AV3) and the torsion constant, from
+        /// (22, the major axis of an I) and y axis (11), elastic moduli to the farthest fibre, radii
+        /// of gyration, shear areas for shear along x (AV2) and along y (AV3) and the torsion constant, from
         /// CalculateShapeProperties. The FE values take them as I3 = I11, I2 = I22, I1 = IT,
         /// As2 = AV2, As3 = AV3. The material and settings are not needed for the geometric values.
         /// </summary>
@@ -33,14 +33,14 @@ namespace SectionDesigner.Calculater
                 return section;
 
             section.A = p.A;
-            section.I11 = p.Ix;
-            section.I22 = p.Iy;
-            section.Z11 = p.Ix / Math.Max(p.eymax, p.eymin);
-            section.Z22 = p.Iy / Math.Max(p.ezmax, p.ezmin);
-            section.R11 = Math.Sqrt(p.Ix / p.A);
-            section.R22 = Math.Sqrt(p.Iy / p.A);
-            section.AV2 = p.ShearAreaLocalY;
-            section.AV3 = p.ShearAreaLocalX;
+            section.I11 = p.Iy;
+            section.I22 = p.Ix;
+            section.Z11 = p.Iy / Math.Max(p.ezmax, p.ezmin);
+            section.Z22 = p.Ix / Math.Max(p.eymax, p.eymin);
+            section.R11 = Math.Sqrt(p.Iy / p.A);
+            section.R22 = Math.Sqrt(p.Ix / p.A);
+            section.AV2 = p.ShearAreaLocalX;
+            section.AV3 = p.ShearAreaLocalY;
             section.IT = p.J;
 
             section.I3 = section.I11;

@@ -33,23 +33,24 @@ namespace SectionDesigner.Calculater
 
         /// <summary>
         /// Works out the section's values (in the result metric) and puts them in the section's
-        /// own values: Y-named ones about the section's y axis, Z-named ones about its x axis, as
-        /// GeometricSection.UpdateSectionMeshanicalProperty pairs them.
+        /// own values as the tables name them: Y-named ones about the section's x axis (the major
+        /// axis of an I, h along y), Z-named ones about its y axis; ShearAreaZ is the area for shear
+        /// along y (the web), ShearAreaY along x (the flanges).
         /// </summary>
         public static SectionProperties CalculateAndAssing(GeometricSection section,CalculateMetric current,CalculateMetric result)
         {
             var p = CalculateProperties(section, current, result);
             section.Area = p.A;
-            section.MomentOfInertiaY = (float)p.Iy;
-            section.MomentOfInertiaZ = (float)p.Ix;
-            section.ElasticModulusY = (float)(p.Iy / System.Math.Max(p.ezmax, p.ezmin));
-            section.ElasticModulusZ = (float)(p.Ix / System.Math.Max(p.eymax, p.eymin));
-            section.RadiusOfGyrationY = p.GetInertiaRadius(CoreApi.Design.SideOption.Right);
-            section.RadiusOfGyrationZ = p.GetInertiaRadius(CoreApi.Design.SideOption.Left);
-            section.PlasticModulusY = (float)p.Wply;
-            section.PlasticModulusZ = (float)p.Wplx;
-            section.ShearAreaY = (float)p.ShearAreaLocalY;
-            section.ShearAreaZ = (float)p.ShearAreaLocalX;
+            section.MomentOfInertiaY = (float)p.Ix;
+            section.MomentOfInertiaZ = (float)p.Iy;
+            section.ElasticModulusY = (float)(p.Ix / System.Math.Max(p.eymax, p.eymin));
+            section.ElasticModulusZ = (float)(p.Iy / System.Math.Max(p.ezmax, p.ezmin));
+            section.RadiusOfGyrationY = p.GetInertiaRadius(CoreApi.Design.SideOption.Left);
+            section.RadiusOfGyrationZ = p.GetInertiaRadius(CoreApi.Design.SideOption.Right);
+            section.PlasticModulusY = (float)p.Wplx;
+            section.PlasticModulusZ = (float)p.Wply;
+            section.ShearAreaY = (float)p.ShearAreaLocalX;
+            section.ShearAreaZ = (float)p.ShearAreaLocalY;
             section.ProductOfInertia = (float)p.Ixy;
             section.TorsionConstant = (float)p.J;
             return p;

@@ -1,3 +1,4 @@
+using System.Linq;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.DataBases;
@@ -16,9 +17,16 @@ namespace ZENTEZO.Structures.DataBases
             AutoSavable.AutoSaveAndLoad.LoadAllAttributedMethods();
             LoadDataBase();
         }
+        /// <summary>
+        /// One assembly for each bolt group, with its nuts and washers and the bolt grades.
+        /// </summary>
         [AutoLoadedCommand]
         internal static void LoadDataBase()
         {
+            if (materiasls != null) return;
+            materiasls = BoltDataBase.Groups.Select(g => new BoltAssembly { Name = g.Code, BoltDataBase = g, Nut1DataBase = g.Nut1DataBase, Nut2DataBase = g.Nut2DataBase,
+                BoltWasherDataBase = g.BoltWasherDataBase, NutWasherDataBase1 = g.NutWasherDataBase, NutWasherDataBase2 = g.Nut2WasherDataBase,
+                BoltMaterials = BoltMaterialDataBase.Groups[0].Materials }).ToArray();
         }
 
         public static BoltAssembly[] Assemlies

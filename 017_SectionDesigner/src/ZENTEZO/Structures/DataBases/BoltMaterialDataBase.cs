@@ -1,3 +1,4 @@
+using System.Linq;
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.Connections.Bolts;
 using ZENTEZO.Structures.Materials;
@@ -15,9 +16,16 @@ namespace ZENTEZO.Structures.DataBases
             AutoSavable.AutoSaveAndLoad.LoadAllAttributedMethods();
             LoadDataBase();
         }
+        /// <summary>
+        /// The property classes of ISO 898-1.
+        /// </summary>
         [AutoLoadedCommand]
         internal static void LoadDataBase()
         {
+            if (materialsgroup != null) return;
+            var group = new BoltMaterialGroup { Code = "ISO 898-1" };
+            group.Materials = new[] { "4.6", "4.8", "5.6", "5.8", "6.8", "8.8", "10.9" }.Select(n => new BoltMaterial(n) { Standard = group.Code, DataBase = group }).ToArray();
+            materialsgroup = new[] { group };
         }
 
         public static BoltMaterialGroup[] Groups

@@ -95,12 +95,13 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         #region Objects
 
-        public Bolt Bolt { get { return null; } }
-        public Nut Nut1 { get { return null; } }
-        public Nut Nut2 { get { return null; } }
-        public WasherBase WasherBolt { get { return null; } }
-        public WasherBase WasherNut1 { get { return null; } }
-        public WasherBase WasherNut2 { get { return null; } }
+        // The bolt, nuts and washers of the connector's size in its assembly.
+        public Bolt Bolt { get { return BoltAssembly?.GetBolt(BoltSize); } }
+        public Nut Nut1 { get { return BoltAssembly?.GetNut1(BoltSize); } }
+        public Nut Nut2 { get { return BoltAssembly?.GetNut2(BoltSize); } }
+        public WasherBase WasherBolt { get { return BoltAssembly?.GetWasherBolt(BoltSize); } }
+        public WasherBase WasherNut1 { get { return BoltAssembly?.GetWasherNut1(BoltSize); } }
+        public WasherBase WasherNut2 { get { return BoltAssembly?.GetWasherNut2(BoltSize); } }
         #endregion
         #region props
         public override float CutDiameter => (float)Bolt.CutDiameter;

@@ -5,8 +5,8 @@ namespace ZENTEZO.Structures.Connections.Bolts
     {
         /// <summary>
         /// The standard assembly new bolt connectors start with (BoltConnector's constructor reads it
-        /// through the type: `BoltAssembly = BoltAssembly.Standart`).
+        /// through the type: `BoltAssembly = BoltAssembly.Standart`): the database's first.
         /// </summary>
-        public static BoltAssembly Standart { get; set; } = new BoltAssembly();
+        public static BoltAssembly Standart => DataBases.BoltAssemblyDataBase.Assemlies[0];
     }
 }

@@ -49,7 +49,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
             }
         }
 
-        public float Thickness
+        public override float Thickness
         {
             get
             {

@@ -41,7 +41,7 @@ namespace ZENTEZO.Structures.Connections.Bolts
             }
         }
 
-        public float Thickness
+        public override float Thickness
         {
             get
             {

@@ -3,6 +3,6 @@ namespace ZENTEZO.Structures.Connections.Bolts
     // Values the callers of WasherBase set and read under these names.
     public partial class WasherBase
     {
-        public float Thickness { get; set; }
+        public virtual float Thickness { get; set; }
     }
 }
