@@ -117,6 +117,29 @@ namespace Tests
         }
 
         [Fact]
+        public void SpringsAddTheirStiffnessToTheFrames()
+        {
+            // Column of height 4 (3EI/L³ = 3·2e8·8e-5/64 = 750 along X) with a spring of 250 to the
+            // ground at its top, and a free joint hung from the top by a spring of 100 along Z.
+            var f = new FEModel();
+            var kol = f.AddFrame(0, 0, 0, 0, 0, 4, f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, f.AddMaterial("S", 2e8, 0.3)));
+            kol.J1.Rest = Restraint.RestFixed;
+            f.AddSpring(kol.J2, new double[] { 250, 0, 0, 0, 0, 0 });
+            var asili = f.AddJoint(0, 0, 3, false);
+            asili.Rest = Restraint.RestFixed & ~Restraint.UZ;
+            f.AddSpring(kol.J2, asili, 0, 0, 100);
+            var lc = f.FindLoadCase("P", AddNew: true);
+            kol.J2.AddLoad(10, lc, Restraint.UX);
+            asili.AddLoad(-5, lc, Restraint.UZ);
+
+            Assert.True(f.RunAnal());
+            var res = f.Solver2.FindResult(lc);
+            Assert.Equal(10 / (750 + 250.0), res.JntDisp(kol.J2)[0], 9);
+            // The hung joint drops by the spring's stretch plus the column's shortening 5L/EA.
+            Assert.Equal(-5 / 100.0 - 5 * 4 / (2e8 * 0.01), res.JntDisp(asili)[2], 9);
+        }
+
+        [Fact]
         public void ModalAndSpectrumResultsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.
@@ -135,6 +158,10 @@ namespace Tests
             var th = new AnalTimeHistNonlin("TH", new AnalTimeHistNonlin.NonLinLineer(), new Vec2(0, 0), yarimT / 100);
             th.Serbestlikler.Add(new AnalTimeHistBase.RunFreedom(1, new AnalTimeHistBase.Function("Basamak", new List<Vec2> { new Vec2(0, 1), new Vec2(2 * yarimT, 1) })));
             f.AnalCases.Add(th);
+            // The same by HHT-α (α = -0.05): its numerical damping is negligible at dt = T/200.
+            var hht = new AnalTimeHistNonlin("HHT", new AnalTimeHistNonlin.NonLinLineer(), new Vec2(0, 0), yarimT / 100) { IntType = AnalTimeHistNonlin.IntegrationTypes.HiblerHughesTaylor };
+            hht.Serbestlikler.AddRange(th.Serbestlikler);
+            f.AnalCases.Add(hht);
 
             Assert.True(f.RunAnal());
             // Weak axis (I2, sway along Y) first, then the strong axis (I3, along X).
@@ -145,6 +172,7 @@ namespace Tests
             Assert.Equal(5 * 10 * 64 / (3 * 2e8 * 2e-5), f.Solver2.FindResult(rs.FirstLCase).JntDisp(kol.J2)[1], 9);
             var adimlar = ((FESolver2.SolveTH)f.Solver2.FindSolve(th)).Steps;
             Assert.Equal(-2 / w2, adimlar[99].JntDisp(kol.J2)[1], 3);
+            Assert.Equal(-2 / w2, ((FESolver2.SolveTH)f.Solver2.FindSolve(hht)).Steps[99].JntDisp(kol.J2)[1], 3);
 
             // The results form lists both modes and shows the one selected.
             using (var form = new FItmeAnalSonuc(f))
@@ -156,6 +184,44 @@ namespace Tests
                 Application.DoEvents();
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void PortalPushoverYieldsItsHingesUpToTheSwayMechanism()
+        {
+            // Fixed-base portal, h = 4, span 6, equal EI (axial stiffness large): under H at the top
+            // the base moments are 1.2H and the top moments 0.8H (k = Ib·h / (Ic·L) = 2/3). With
+            // Mp = 100 at every member end the bases yield at H = 100/1.2; the pinned-base portal
+            // then takes H·h/2 at each top, so the tops yield at H = 4Mp/h = 100: a sway mechanism.
+            var f = new FEModel();
+            var sec = f.AddFrameSec("G", 1, 1e-4, 1e-4, 1e-4, f.AddMaterial("S", 2e8, 0.3));
+            var kolonlar = new[] { f.AddFrame(0, 0, 0, 0, 0, 4, sec), f.AddFrame(6, 0, 0, 6, 0, 4, sec) };
+            var kiris = f.AddFrame(0, 0, 4, 6, 0, 4, sec);
+            var mp = new DesignM3T(sec, null);
+            mp.Kap[0].M3 = 100;
+            mp.Kap[1].M3 = -100;
+            f.Edit.AssignPlasHngToEmptyFrames(f.Frames.OfType<Frame>().SelectMany(c => new[] { 0.0, 1.0 }.Select(r => new FramePlasHinge(c, r, mp, FramePlasHinge.HingeTypes.M3))).ToArray());
+            var sabit = f.FindLoadCase("G", AddNew: true);
+            var yatay = f.FindLoadCase("H", AddNew: true);
+            foreach (var k in kolonlar)
+            {
+                k.J1.Rest = Restraint.RestFixed;
+                k.J2.AddLoad(-50, sabit, Restraint.UZ);   // axial only: no moments
+            }
+            kiris.J1.AddLoad(1, yatay, Restraint.UX);
+            var push = new AnalPush("Push", sabit, yatay, kiris.J2, new Vec3(1, 0, 0));
+            f.AnalCases.Add(push);
+
+            Assert.True(f.RunAnal());
+            var egri = push.YerdKuv();
+            Assert.Equal(5, egri.Count);                    // gravity, two bases, two tops
+            Assert.Equal(0, egri[0].Y, 9);
+            Assert.Equal(100 / 1.2, egri[1].Y, 2);
+            Assert.Equal(100, egri[4].Y, 3);
+            var cozum = (FESolver2.SolvePush)f.Solver2.FindSolve(push);
+            Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
+            Assert.Equal(4, ((AnalPush.PushStepInfo)cozum.Steps[4].Tag).HingeSolv.Count(h => h.Active == 1));
+            Assert.Equal(Frame.CubYon.YOK, kolonlar[0].MafI);   // the member releases are restored
         }
 
         private static DesignNM2M3 RectangleDesign(params double[] bars)
@@ -203,6 +269,13 @@ namespace Tests
                 Assert.Equal(12, liste.Items.Count);
                 Assert.Equal(-2000, double.Parse(liste.Items[0].SubItems[1].Text), 3);
                 Assert.Equal(300 * System.Math.Sin(System.Math.PI / 12), double.Parse(liste.Items[0].SubItems[2].Text), 3);
+                // Cracked section: yield curvatures of M / (0.35·E·I3) give EIeff = 0.35·EI about axis 3.
+                double ei = simetrik.DsgnSect.Material.E * simetrik.DsgnSect.I3();
+                foreach (var i in Enumerable.Range(0, 6))
+                    foreach (var k in Enumerable.Range(0, 8))
+                        simetrik.Kap.SekilAkmaNok[i, k] = simetrik.Kap.KapaAkmaNokParam[i, k] / (0.35 * ei);
+                ((Button)form.Controls.Find("butCatKes", true)[0]).PerformClick();
+                Assert.Equal("EIeff/EI (3) = 0.35", form.Controls.Find("labYon3", true)[0].Text);
                 form.Close();
             }
         }

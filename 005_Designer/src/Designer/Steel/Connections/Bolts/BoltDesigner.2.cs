@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -15,7 +16,7 @@ namespace Designer.Steel.Connections.Bolts
     /// <summary>
     /// Cıvata hesaplarını yapar.
     /// </summary>
-    public class BoltDesigner : DesignResultContainer
+    public class BoltDesigner : DesignResultContainer, ZENTEZO.Structures.Connections.IConnectorCalculator
     {
         /// <summary>
         /// Cıvata tasarımı yapan nesneyi oluşturur.
@@ -62,6 +63,7 @@ namespace Designer.Steel.Connections.Bolts
             // The list is created on the first call, and every combination appends one result.
             if (Results == null) Results = new List<BoltResult>();
             Results.Add(result);
+            SafeFactor = Results.Max(r => r.Safe);
         }
         /// <summary>
         /// Kesmeyi hesaplar
@@ -123,6 +125,11 @@ namespace Designer.Steel.Connections.Bolts
             result.Rnt = (float)(result.Rnt * factor);
             SetShear(info, forces, ref result);
         }
+        /// <summary>
+        /// The connector's report is this design.
+        /// </summary>
+        public DesignResultContainer Check() => this;
+
         /// <summary>
         /// Every combination's bolt ratio is at most 1.
         /// </summary>
