@@ -35,20 +35,6 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         }
 
         /// <summary>
-        /// The main part's surface the weld is laid on.
-        /// </summary>
-        public WeldConnectionSurface MainContactSurface { get; private set; }
-
-        /// <summary>
-        /// Lays the weld on its parts: finds the main part's surface it touches.
-        /// </summary>
-        public new void Set()
-        {
-            FindSectionInfoAndSurface(out WeldSectionInfo sectioninfo, out WeldConnectionSurface surface);
-            MainContactSurface = surface;
-        }
-
-        /// <summary>
         /// The first section the weld can be set up on, and the main part's surface it touches.
         /// </summary>
         void FindSectionInfoAndSurface(out WeldSectionInfo sectioninfo, out WeldConnectionSurface maincotactsurface)
