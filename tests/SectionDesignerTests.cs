@@ -3,6 +3,8 @@ using SectionDesigner.Calculater;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.DataBases;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.FrameSections.GroupSections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace Tests
@@ -46,6 +48,22 @@ namespace Tests
             Assert.Equal(271000, p.Wplx, 0.5);
             Assert.Equal(54500, p.Wply, 0.5);
             Assert.Equal(271000, section.Z22, 0.5);
+        }
+
+        // An I built of three plates: web 10 x 200, flanges 200 x 10 docked on its ends (centres
+        // at ±105): A = 6000, Iy = 10·200³/12 + 2(200·10³/12 + 2000·105²) = 50 800 000,
+        // Iz = 200·10³/12 + 2·10·200³/12 = 13 350 000, Wpl,y = 2·2000·105 + 2·1000·50 = 520 000.
+        [Fact]
+        public void BuiltUpSectionFromItsParts()
+        {
+            var top = new GroupSectionPart(new RectangleSection(200, 10)) { DockY = PartsDockY.Bottom, TranslateY = 100 };
+            var bottom = new GroupSectionPart(new RectangleSection(200, 10)) { DockY = PartsDockY.Top, TranslateY = -100 };
+            var section = new GeneralSteelGroupSection(new GroupSectionPart(new RectangleSection(10, 200)), top, bottom);
+            Assert.Equal(6000, section.Area, 0.1);
+            Assert.Equal(50800000, section.MomentOfInertiaY, 10.0);
+            Assert.Equal(13350000, section.MomentOfInertiaZ, 10.0);
+            Assert.Equal(520000, section.PlasticModulusY, 1.0);
+            Assert.Equal(220, section.GetBound().Height, 1e-6);
         }
 
         // An L 100 x 100 x 10 from its outline: A = 1900, centroid 54500/1900 = 28.684 from each

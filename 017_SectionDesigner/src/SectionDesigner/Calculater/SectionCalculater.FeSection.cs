@@ -113,8 +113,8 @@ namespace SectionDesigner.Calculater
             double[] by = StripWidths(outlines, holes, ymin, ymax, false), bx = StripWidths(outlines, holes, xmin, xmax, true);
             result.ShearAreaLocalY = ShearArea(by, result.Ix, yc, ymin, ymax);
             result.ShearAreaLocalX = ShearArea(bx, result.Iy, xc, xmin, xmax);
-            result.Wplx = PlasticModulus(by, ymin, ymax);
-            result.Wply = PlasticModulus(bx, xmin, xmax);
+            result.Wplx = PlasticModulus(outlines, holes, ymin, ymax, false);
+            result.Wply = PlasticModulus(outlines, holes, xmin, xmax, true);
             result.J = a * a * a * a / (4 * Math.PI * Math.PI * (result.Ix + result.Iy));
             return result;
         }
@@ -166,33 +166,45 @@ namespace SectionDesigner.Calculater
         }
 
         /// <summary>
-        /// Plastic modulus for bending across the strips of widths b over min..max: the first
-        /// moment of each half about the axis that halves the area, ∫ |t - t0| b(t) dt.
+        /// Plastic modulus for bending about the axis (y = t0, or x = t0 when alongx) that halves
+        /// the area: the first moments of the two halves about it, each half the outlines less the
+        /// holes cut by the axis.
         /// </summary>
-        private static double PlasticModulus(double[] b, double min, double max)
+        private static double PlasticModulus(List<Vector2d[]> outlines, List<Vector2d[]> holes, double min, double max, bool alongx)
         {
-            double h = (max - min) / shearstrips;
-            if (h <= 0)
+            double Side(double t0, bool above, bool moment) =>
+                outlines.Sum(p => ClippedIntegral(p, t0, alongx, above, moment)) - holes.Sum(p => ClippedIntegral(p, t0, alongx, above, moment));
+            double half = (Side(min, true, false)) / 2, lo = min, hi = max;
+            for (int i = 0; i < 60; i++)
+            {
+                double mid = (lo + hi) / 2;
+                if (Side(mid, true, false) > half) lo = mid;
+                else hi = mid;
+            }
+            double t = (lo + hi) / 2;
+            return Side(t, true, true) + Side(t, false, true);
+        }
+
+        /// <summary>
+        /// Area (or first moment about the line, when moment) of the part of the polygon on one
+        /// side of the line at t0 (Sutherland–Hodgman clip against the half-plane).
+        /// </summary>
+        private static double ClippedIntegral(Vector2d[] p, double t0, bool alongx, bool above, bool moment)
+        {
+            double C(Vector2d v) => alongx ? v.X : v.Y;
+            bool Inside(Vector2d v) => above ? C(v) >= t0 : C(v) <= t0;
+            var clipped = new List<Vector2d>();
+            for (int i = 0; i < p.Length; i++)
+            {
+                Vector2d s = p[i], e = p[(i + 1) % p.Length];
+                if (Inside(s)) clipped.Add(s);
+                if (Inside(s) != Inside(e))
+                    clipped.Add(s + (e - s) * ((t0 - C(s)) / (C(e) - C(s))));
+            }
+            if (clipped.Count < 3)
                 return 0;
-            double half = b.Sum() * h / 2, below = 0, t0 = max;
-            for (int i = 0; i < shearstrips; i++)
-            {
-                if (below + b[i] * h >= half && b[i] > 0)
-                {
-                    t0 = min + i * h + (half - below) / b[i];
-                    break;
-                }
-                below += b[i] * h;
-            }
-            double w = 0;
-            for (int i = 0; i < shearstrips; i++)
-            {
-                double lo = min + i * h, hi = lo + h;
-                // The strip split at t0: each part's area times its mid distance from t0.
-                double a1 = Math.Max(0, Math.Min(hi, t0) - lo), a2 = Math.Max(0, hi - Math.Max(lo, t0));
-                w += b[i] * (a1 * (t0 - (lo + Math.Min(hi, t0)) / 2) + a2 * ((Math.Max(lo, t0) + hi) / 2 - t0));
-            }
-            return w;
+            PolygonIntegrals(clipped.ToArray(), out double a, out double sx, out double sy, out _, out _, out _);
+            return Math.Abs(moment ? (alongx ? sy : sx) - t0 * a : a);
         }
 
         /// <summary>

@@ -18,39 +18,75 @@ namespace SectionDesigner.GroupSections
         private bool _flipy = false;
         private PartsDockX _dockx;
         private PartsDockY _docky;
+        private Vector2d _translate;
         public GroupSectionPart(GeometricSection section)
         {
+            _section = section;
         }
 
-        public GeometricSection Section { get => null; set { } }
+        public GeometricSection Section { get => _section; set => _section = value; }
         public GeometricSection GeometricSection { get => Section; set => Section = value; }
-        public double TranslateX { get => 0; set { } }
-        public double TranslateY { get => 0; set { } }
-        public Vector2d Translate { get => default; set { } }
-        public float RotationAngle { get => 0; set { } }
-        public bool FlipX { get => true; set { } }
-        public bool FlipY { get => true; set { } }
-        public PartsDockX DockX { get => default; set { } }
-        public PartsDockY DockY { get => default; set { } }
+        public double TranslateX { get => _translate.X; set => _translate = new Vector2d(value, _translate.Y); }
+        public double TranslateY { get => _translate.Y; set => _translate = new Vector2d(_translate.X, value); }
+        public Vector2d Translate { get => _translate; set => _translate = value; }
+        /// <summary>
+        /// Degrees, anticlockwise.
+        /// </summary>
+        public float RotationAngle { get => _rotationangle; set => _rotationangle = value; }
+        public bool FlipX { get => _flipx; set => _flipx = value; }
+        public bool FlipY { get => _flipy; set => _flipy = value; }
+        public PartsDockX DockX { get => _dockx; set => _dockx = value; }
+        public PartsDockY DockY { get => _docky; set => _docky = value; }
+
+        /// <summary>
+        /// The part's outline in the group: its section's outline mirrored (FlipX about its
+        /// horizontal middle, FlipY about its vertical middle), turned about its origin, docked
+        /// by its bound and moved by Translate.
+        /// </summary>
         public ShapeSectionGraphicsData GetSectionGraphicsData(SectionPolygonPointsType type)
         {
-            return null;
+            var data = _section.GetSectionShapeData(type).CreateCopy();
+            if (_flipx) data.FlipCenterX();
+            if (_flipy) data.FlipCenterY();
+            if (_rotationangle != 0) data.Transform(MatrixDG.RotationZ(_rotationangle * Math.PI / 180));
+            data.Translate(CalculateDockOfset(data.GetBound()) + _translate);
+            return data;
         }
+
         public Vector2d CalculateDockOfset()
         {
-            return default;
+            return CalculateDockOfset(true);
         }
+
+        /// <summary>
+        /// The move that puts the part's bound (turned or not) on its docks: Left/Right put its
+        /// left/right side, Bottom/Top its bottom/top on the group's origin line.
+        /// </summary>
         public Vector2d CalculateDockOfset(bool userotation)
         {
-            return default;
+            var data = _section.GetSectionShapeData(SectionPolygonPointsType.LowQuality).CreateCopy();
+            if (userotation && _rotationangle != 0) data.Transform(MatrixDG.RotationZ(_rotationangle * Math.PI / 180));
+            return CalculateDockOfset(data.GetBound());
         }
+
+        Vector2d CalculateDockOfset(SectionBound b)
+        {
+            double x = _dockx == PartsDockX.Left ? -b.Xmin : _dockx == PartsDockX.Right ? -b.Xmax : 0;
+            double y = _docky == PartsDockY.Bottom ? -b.Ymin : _docky == PartsDockY.Top ? -b.Ymax : 0;
+            return new Vector2d(x, y);
+        }
+
+        /// <summary>
+        /// The turn and the move of the part (without its flips and dock).
+        /// </summary>
         public MatrixDG CalculateTransformMatrix()
         {
-            return default;
+            return MatrixDG.RotationZ(_rotationangle * Math.PI / 180) * MatrixDG.CreateTranslateMatrix(new Vector3d(_translate.X, _translate.Y, 0));
         }
+
         public GroupSectionPart CreateCopy()
         {
-            return null;
+            return new GroupSectionPart(_section) { _translate = _translate, _rotationangle = _rotationangle, _flipx = _flipx, _flipy = _flipy, _dockx = _dockx, _docky = _docky, Angle = Angle };
         }
     }
     /// <summary>
@@ -62,8 +98,8 @@ namespace SectionDesigner.GroupSections
         public List<GroupSectionPart> parts = new List<GroupSectionPart>();
         public GroupSectionPart[] Parts
         {
-            get { return null; }
-            internal set { }
+            get { return parts.ToArray(); }
+            internal set { parts = new List<GroupSectionPart>(value); }
         }
         #endregion
         #region Dominance
@@ -78,8 +114,8 @@ namespace SectionDesigner.GroupSections
         [System.Runtime.CompilerServices.IndexerName("IndexedSectionProperty")]
         public GeometricSection this[int Index]
         {
-            get { return null; }
-            set { }
+            get { return parts[Index].Section; }
+            set { parts[Index].Section = value; }
         }
         #endregion
 
@@ -111,22 +147,39 @@ namespace SectionDesigner.GroupSections
         public virtual void SetGussetPlateThickness(float thickness)
         {
         }
+        /// <summary>
+        /// Works out the group's bound and values from its parts' outlines.
+        /// </summary>
         public override void UpdateSection()
         {
+            if (parts.Count == 0) return;
+            Bound = GetSectionShapeData(SectionPolygonPointsType.HighQuality).GetBound();
+            Calculater.SectionCalculater.CalculateAndAssing(this, Calculater.CalculateMetric.mm, Calculater.CalculateMetric.mm);
         }
         public override SectionBound GetBound()
         {
             return Bound;
         }
         #region Calculation
+        /// <summary>
+        /// The parts' outlines where the parts lie.
+        /// </summary>
         protected ShapeSectionGraphicsData getinnershapedatanotcentered(SectionPolygonPointsType type)
         {
-            return null;
+            var datas = new ShapeSectionGraphicsData[parts.Count];
+            for (int i = 0; i < parts.Count; i++)
+                datas[i] = parts[i].GetSectionGraphicsData(type);
+            return new ShapeSectionGraphicsData(datas);
         }
 
+        /// <summary>
+        /// The parts' outlines with the middle of their bound on the origin.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            var data = getinnershapedatanotcentered(type);
+            data.Translate(CalculateBoundOfset(data.GetBound()));
+            return data;
         }
         #endregion
         #region Modeling
@@ -156,7 +209,12 @@ namespace SectionDesigner.GroupSections
         #region methods
         private Vector2d CalculateBoundOfset()
         {
-            return default;
+            return CalculateBoundOfset(getinnershapedatanotcentered(SectionPolygonPointsType.LowQuality).GetBound());
+        }
+
+        private static Vector2d CalculateBoundOfset(SectionBound b)
+        {
+            return new Vector2d(-(b.Xmin + b.Xmax) / 2, -(b.Ymin + b.Ymax) / 2);
         }
         #endregion
     }

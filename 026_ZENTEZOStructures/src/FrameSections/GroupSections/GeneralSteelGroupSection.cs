@@ -11,6 +11,8 @@ public class GeneralSteelGroupSection : SteelGroupSection
         // Only an explicit null array is rejected; calling with no arguments passes an empty
         // array.
         if (parts is null) throw new ArgumentNullException(nameof(parts));
+        this.parts.AddRange(parts);
+        UpdateSection();
     }
 
     #region Method
