@@ -9,6 +9,7 @@ using ZENTEZO.FiniteElements.Shapes;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -31,14 +32,15 @@ namespace Tests
 
         static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
 
-        static Structure Portal(out SteelBeam beam)
+        static Structure Portal(out SteelBeam beam, Structure structure = null, double y = 0)
         {
-            var structure = new Structure(false, true);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
+            var dead = structure?.LoadManager.LoadCases.OfType<LoadCaseStatic>().First(c => c.Name == "G");
+            structure ??= new Structure(false, true);
+            if (dead == null)
+                structure.LoadManager.Add(dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false });
             foreach (double x in new[] { 0.0, 6 })
-                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
-            beam = new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), Ipe(), Steel());
+                structure.AddElements(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+            beam = new SteelBeam(new Vector3d(0, y, 4), new Vector3d(6, y, 4), Ipe(), Steel());
             structure.AddElements(beam);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
             return structure;
@@ -80,6 +82,60 @@ namespace Tests
             code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
 
             Assert.Equal(12438.9, vtex, 1);
+        }
+
+        // EN 1998-1 on two portals 5 m apart (2 × 6339.91 kg at 4 m), A0 0.4, I 1, TB 0.6 s, q 4,
+        // a moment frame: T1 = 0.085 × 4^0.75 = 0.24042 s on the plateau, Sd = 0.4 × 2.5 × 9.81
+        // / 4 = 2.4525 m/s², λ = 1 (one storey), Fb = 12679.82 × 2.4525 = 31097.3 N (> 0.2 ag m).
+        // With the accidental eccentricity 0.05 × 5 m the far frame's two nodes take
+        // Fb (1/4 + 0.25 × 1/4 × 2.5 / 6.25) = 0.275 Fb each, the near ones 0.225 Fb.
+        [Fact]
+        public void Ec8LateralForceWithAccidentalEccentricity()
+        {
+            var structure = Portal(out var near);
+            Portal(out var far, structure, 5);
+            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment };
+            var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+
+            Assert.Equal(31097.3, vtex, 1);
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            double Fx(SteelBeam beam) => structure.GetLoadsOfObject(beam.StartNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx;
+            Assert.Equal(0.275 * vtex, Fx(far), 3);
+            Assert.Equal(0.225 * vtex, Fx(near), 3);
+        }
+
+        // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
+        // + 22.370 × 2 = 10238.42 kg at the top. TDY 2007 (as above, R 5): Vt = 1.962 m = 20087.8
+        // N at the top, Δ = Vt L³ / 3EI = 0.105026 m; δ = R Δ = 0.525132 m against 0.02 × 4;
+        // θ = Δ W / (V h) = 0.105026 × (9.81 / 1.962) / 4 = 0.131283; one column: ηb = 1.
+        [Fact]
+        public void StoreyDriftChecksOfTheEquivalentCase()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            var section = Ipe();
+            section.MomentOfInertiaZ = section.MomentOfInertiaY;
+            section.ShearAreaY = section.ShearAreaZ = 0;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+            var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { ex }, out _);
+
+            code.ControlStoryDrifts(ex, true);
+
+            Assert.Equal(20087.8, vtex, 1);
+            var drift = structure.EarthQuakeData.StoryDrifts.Single();
+            Assert.Equal(0.525132, drift.DeltaDisp, 5);
+            Assert.Equal(0.08, drift.MaxLimit, 6);
+            Assert.Equal(0.131283, drift.Theta, 5);
+            Assert.Equal(1, structure.EarthQuakeData.StoryTorsions.Single().Ratio, 6);
         }
 
         // The TBDY 2018 response spectrum cases (SDS 1.0, SD1 0.4, R 8, D 3, I 1) tabulate

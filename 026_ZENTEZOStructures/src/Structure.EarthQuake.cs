@@ -83,6 +83,14 @@ namespace ZENTEZO.Structures
     {
         public List<EarthQuakeAnalysisData> AnlysisिDataX;
         public List<EarthQuakeAnalysisData> AnlysisिDataY;
+
+        /// <summary>
+        /// The storey checks of the last checked earthquake cases (EsdegerEarthQuakeBase.ControlStoryDrifts):
+        /// drifts and second-order index, torsional (A1) and soft-storey (B2) irregularities.
+        /// </summary>
+        public List<DesingCodes.ResultBases.EarthQuake.StoryHDefRes> StoryDrifts = new List<DesingCodes.ResultBases.EarthQuake.StoryHDefRes>();
+        public List<DesingCodes.ResultBases.EarthQuake.StoryTorsionRes> StoryTorsions = new List<DesingCodes.ResultBases.EarthQuake.StoryTorsionRes>();
+        public List<DesingCodes.ResultBases.EarthQuake.StoryYumusakRes> StorySoftness = new List<DesingCodes.ResultBases.EarthQuake.StoryYumusakRes>();
     }
 
     /// <summary>

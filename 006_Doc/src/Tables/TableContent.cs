@@ -54,6 +54,14 @@ namespace Doc.Tables
         /// </summary>
         void create_earthquaketable(List<TableInfo> infos)
         {
+            // The storey checks of the last checked earthquake cases.
+            var data = Yapı?.EarthQuakeData;
+            if (data != null && ShowA1Düzensizlik && data.StoryTorsions.Count > 0)
+                infos.Add(new TableInfo("A1 torsional irregularity", data.StoryTorsions.ToArray<object>()));
+            if (data != null && ShowB2Düzensizlik && data.StorySoftness.Count > 0)
+                infos.Add(new TableInfo("B2 soft storey", data.StorySoftness.ToArray<object>()));
+            if (data != null && (ShowGöreliKatÖteleme || ShowİkinciMertebeGösterge) && data.StoryDrifts.Count > 0)
+                infos.Add(new TableInfo("Storey drifts and second-order index", data.StoryDrifts.ToArray<object>()));
             var fe = Yapı?.LastFEyapı;
             if (fe == null || !ShowModalResult)
                 return;

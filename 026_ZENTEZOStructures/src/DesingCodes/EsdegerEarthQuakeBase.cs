@@ -30,7 +30,11 @@ namespace ZENTEZO.Structures.DesingCodes
       /// </summary>
       protected IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(double bodrumkatıyüksekliği, out double basez)
       {
-          var fe = Yapı.GetFiniteElementStructure();
+          return GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out basez);
+      }
+
+      IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez)
+      {
           fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
           var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
           foreach (var frame in fe.GetElementsAll().OfType<FrameFE>())
@@ -48,9 +52,12 @@ namespace ZENTEZO.Structures.DesingCodes
       /// <summary>
       /// Eşdeğer deprem yükleri: Fi = (Vt - ΔFN) mi Hi / Σ mj Hj, ΔFN added at the top, each
       /// put on the storey's nodes by their masses as automatic node loads of the earthquake
-      /// case of the name (made when missing); the case's earlier automatic loads go.
+      /// case of the name (made when missing); the case's earlier automatic loads go. With an
+      /// accidental eccentricity ratio e, Fi acts e·L off the storey's centre of mass (L the
+      /// storey's width across the action): the nodes take Fi·e·L·mn·dn / Σ mk·dk² more, dn their
+      /// distance across the action from the centre.
       /// </summary>
-      protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection)
+      protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection, double eccentricity = 0)
       {
           var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
           var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
@@ -64,11 +71,17 @@ namespace ZENTEZO.Structures.DesingCodes
           {
               double storeymass = levels[i].Sum(n => n.Value);
               double Fi = (vt - tepe) * storeymass * (levels[i].Key - basez) / sum + (i == levels.Length - 1 ? tepe : 0);
+              double across(NodeFE n) => xdirection ? n.Position.Y : n.Position.X;
+              var centre = levels[i].Sum(n => n.Value * across(n.Key)) / storeymass;
+              var width = levels[i].Max(n => across(n.Key)) - levels[i].Min(n => across(n.Key));
+              var polar = levels[i].Sum(n => n.Value * Math.Pow(across(n.Key) - centre, 2));
               foreach (var node in levels[i].Where(n => n.Value > 0))
               {
                   var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
                   if (joint == null) continue;
                   var F = Fi * node.Value / storeymass;
+                  if (eccentricity != 0 && polar > 0)
+                      F += Fi * eccentricity * width * node.Value * (across(node.Key) - centre) / polar;
                   Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? F : 0, Fy = xdirection ? 0 : F });
               }
           }

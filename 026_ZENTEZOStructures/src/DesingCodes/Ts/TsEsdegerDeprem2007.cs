@@ -77,6 +77,17 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     }
 
     /// <summary>
+    /// TDY 2007, 2.10: δi = R Δi, (δi)max / hi <= 0.02; θi = (Δi)ort Σwj / (Vi hi) <= 0.12.
+    /// </summary>
+    protected override void GetStoryCheckLimits(bool xdirection, out double driftscale, out double driftlimit, out double thetascale, out double thetalimit)
+    {
+        driftscale = xdirection ? Rx : Ry;
+        driftlimit = 0.02;
+        thetascale = 1;
+        thetalimit = 0.12;
+    }
+
+    /// <summary>
     /// The period taken is at most 1.4 times the empirical one, T1A = 0.08 HN^(3/4) (steel frames).
     /// </summary>
     private double controlperiot(double periyot, double yükseklik)

@@ -53,7 +53,12 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// </summary>
         public static double CubicWoodEQFormulaFactor(EarthquakeEc8 code)
         {
-            return code.Info.StructureTypeX == StructureType.yndüğümnoktalımoment ? 0.085 : 0.05;
+            return CubicWoodEQFormulaFactor(code.Info.StructureTypeX);
+        }
+
+        public static double CubicWoodEQFormulaFactor(StructureType type)
+        {
+            return type == StructureType.yndüğümnoktalımoment ? 0.085 : 0.05;
         }
     }
 

@@ -171,6 +171,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
             info.structuretypex = Info.StructureTypeX;
             info.structuretypey = Info.StructureTypeY;
+            info.Rx = Info.Rx;
+            info.Ry = Info.Ry;
             info.Tb = Info.Tb;
             info.Ta = Info.Ta;
             info.I = Info.I;

@@ -26,10 +26,9 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
     public partial class EsdegerDepremEc8 : EsdegerEarthQuakeBase
     {
         /// <summary>
-        /// Info is never assigned in the shown code. Members that read it need it set by some other
-        /// path.
+        /// The code values the loads are worked out by.
         /// </summary>
-        TsEarthquakeInfoEc8 Info;
+        public TsEarthquakeInfoEc8 Info;
         public override double? GetDepremAltKotuYüksekliği()
         {
             var bodrumlu = Info.BodrumKatVarmı;
@@ -58,6 +57,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
             info.structuretypex = Info.StructureTypeX;
             info.structuretypey = Info.StructureTypeY;
+            info.Rx = Info.Rx;
+            info.Ry = Info.Ry;
             info.Tb = Info.Tb;
             info.Ta = Info.Ta;
             info.I = Info.I;
@@ -174,22 +175,40 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         }
 
         /// <summary>
-        /// Only copies base shears and summed top forces out of the state. The basement height and
-        /// block parameters are not used.
+        /// EN 1998-1, 4.3.3.2: T1 = Ct H^(3/4), Fb = Sd(T1) m λ with Sd(T1) >= 0.2 ag (3.2.2.5(4),
+        /// ag = A0 I g) and λ = 0.85 where T1 <= 2 TC over more than two storeys; Fi = Fb zi mi /
+        /// Σ zj mj as the EX and EY cases, acting at the accidental eccentricity ye of the storey's
+        /// width (4.3.2); no extra top force.
         /// </summary>
         public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, DepremDataBlocks block)
         {
-            vtex = Yapı.State.DepremState.StaticInfo.BSr1;
-            vtey = Yapı.State.DepremState.StaticY.BSr1;
-            vtex_notmin = Yapı.State.DepremState.DynamicX.minspektrumgore;
-            vtey_notmin = Yapı.State.DepremState.DynamicY.minspektrumgore;
-            tepeFx = Yapı.State.DepremState.MasterX.LevelCombinations.Sum(c => c.FXInclinedBy0);
-            tepeFy = Yapı.State.DepremState.MasterY.LevelCombinations.Sum(c => c.FYInclinedBy0);
-
-
-
+            var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+            double m = levels.Sum(l => l.Sum(n => n.Value)), H = levels.Last().Key - basez;
+            double T1 = CalculationModifiers.CubicWoodEQFormulaFactor(Info.StructureTypeX) * Math.Pow(H, 0.75);
+            double lambda = T1 <= 2 * Info.Tb && levels.Length > 2 ? 0.85 : 1;
+            double minimum = 0.2 * Info.A0 * Info.I * ZENTEZO.FiniteElements.Calculate.Gravity * m * lambda;
+            vtex_notmin = Calculate_Sar(true, T1, Info.Rx) * m * lambda;
+            vtey_notmin = Calculate_Sar(false, T1, Info.Ry) * m * lambda;
+            vtex = Math.Max(vtex_notmin, minimum);
+            vtey = Math.Max(vtey_notmin, minimum);
+            tepeFx = tepeFy = 0;
+            CreateStoreyLoads(levels, basez, "EX", vtex, 0, true, Info.ye);
+            CreateStoreyLoads(levels, basez, "EY", vtey, 0, false, Info.ye);
         }
 
+
+        /// <summary>
+        /// EN 1998-1: dr = q de (4.3.4); dr ν <= 0.005 h, 0.0075 h with ductile non-structural
+        /// elements (ÖtelemeSınırYüzde50Arttır), ν = 0.5 (4.4.3.2); θ = Ptot dr / (Vtot h) <= 0.10
+        /// (4.4.2.2).
+        /// </summary>
+        protected override void GetStoryCheckLimits(bool xdirection, out double driftscale, out double driftlimit, out double thetascale, out double thetalimit)
+        {
+            var info = (TsEarthquakeInfoEc8)GetEaCodeInfo();
+            driftscale = thetascale = info.calculate_Ra(0, xdirection, xdirection ? info.Rx : info.Ry);
+            driftlimit = (Info.ÖtelemeSınırYüzde50Arttır ? 0.0075 : 0.005) / 0.5;
+            thetalimit = 0.10;
+        }
 
         private double GetPeriodRatioFactor(double a, double b)
         {
