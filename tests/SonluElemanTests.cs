@@ -140,6 +140,36 @@ namespace Tests
         }
 
         [Fact]
+        public void TriangularShellStripPassesTheMembraneAndBendingPatchTests()
+        {
+            // Strip 2 x 1, h = 0.1, ν = 0, of two triangles, fixed along x = 0. Uniform tension P
+            // stretches it PL/(E·b·h); end moments M bend it at a constant curvature M/EI,
+            // I = b·h³/12: the tip turns ML/EI and drops ML²/2EI.
+            var f = new FEModel();
+            var kabuk = new ShellSect("K", f.AddMaterial("C", 3e7, 0), 0.1);
+            f.AddShell(0, 0, 0, 2, 0, 0, 2, 1, 0, kabuk);
+            f.AddShell(0, 0, 0, 2, 1, 0, 0, 1, 0, kabuk);
+            f.FindJoint(0, 0, 0).Rest = f.FindJoint(0, 1, 0).Rest = Restraint.RestFixed;
+            var uc = new[] { f.FindJoint(2, 0, 0), f.FindJoint(2, 1, 0) };
+            var cekme = f.FindLoadCase("P", AddNew: true);
+            var moment = f.FindLoadCase("M", AddNew: true);
+            foreach (var j in uc)
+            {
+                j.AddLoad(50, cekme, Restraint.UX);
+                j.AddLoad(0.5, moment, Restraint.RY);
+            }
+
+            Assert.True(f.RunAnal());
+            double ei = 3e7 * 0.1 * 0.1 * 0.1 / 12;
+            foreach (var j in uc)
+            {
+                Assert.Equal(100 * 2 / (3e7 * 0.1), f.Solver2.FindResult(cekme).JntDisp(j)[0], 9);
+                Assert.Equal(1 * 2 / ei, f.Solver2.FindResult(moment).JntDisp(j)[4], 9);
+                Assert.Equal(-1 * 4 / (2 * ei), f.Solver2.FindResult(moment).JntDisp(j)[2], 9);
+            }
+        }
+
+        [Fact]
         public void ModalAndSpectrumResultsOfAColumnWithATopMassFollowTheCantileverStiffness()
         {
             // Massless column of height 4 with a mass of 10 at its top: ω² = 3EI/(mL³) in each direction.

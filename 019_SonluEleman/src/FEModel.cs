@@ -573,7 +573,9 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Shell3 AddShell(Joint J0, Joint J1, Joint J2, ShellSect Section)
         {
-            return null;
+            var shell = new Shell3("S" + ++DefNameShell, Section, J0, J1, J2);
+            Shells[shell.Name] = shell;
+            return shell;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -336,7 +336,7 @@ namespace SonluEleman
     /// </summary>
     private static void NumberFreedoms(FEModel model)
     {
-      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()).Concat(model.Springs2Jnt.SelectMany(x => x.AllJoints())));
+      var bagli = new HashSet<Joint>(model.Objects.SelectMany(x => x.AllJoints()).Concat(model.Springs2Jnt.SelectMany(x => x.AllJoints())));
       int serb = 0, rest = 0;
       foreach (var j in model.Joints)
       {
@@ -1054,6 +1054,11 @@ namespace SonluEleman
           Yogustur(frm, k, null);
           UstElmMat2SisMat(rij, frm.AllJoints(), frm.DonMat, k);
         }
+        foreach (var shell in Model.Shells.Values.OfType<Shell3>())
+        {
+          shell.CalcStiff();
+          UstElmMat2SisMat(rij, shell.AllJoints(), shell.DonMat, shell.Kijkl);
+        }
         // Yaylar global eksenlerde: düğümden zemine 6x6, iki düğüm arasında ötelenmelerde.
         var birim = new double[3, 3] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } };
         foreach (var j in Model.Joints.Where(x => x.SerbNo != null))
@@ -1234,7 +1239,7 @@ namespace SonluEleman
         foreach (var j in model.Joints)
           j.KutleHes = (double[])j.Kutle?.Clone() ?? new double[6];
         byte uyeKutle = 1;
-        foreach (var frm in model.Frames)
+        foreach (var frm in model.Objects)
           frm.KutleAta(ref uyeKutle);
         var m = new double[model.Results.SerbSaSparse];
         foreach (var j in model.Joints)

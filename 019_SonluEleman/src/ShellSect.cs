@@ -62,7 +62,9 @@ namespace SonluEleman
         {
             get
             {
-                return null;
+                // Düzlem gerilme: E/(1-ν²)·[1 ν 0; ν 1 0; 0 0 (1-ν)/2].
+                double E = Material.E, v = Material.v, c = E / (1 - v * v);
+                return _dbplanestr = new double[3, 3] { { c, c * v, 0 }, { c * v, c, 0 }, { 0, 0, c * (1 - v) / 2 } };
             }
         }
 

@@ -559,7 +559,7 @@ public abstract partial class Shell : IReset, IJointed, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return 0.0;
+			return _alan;
 		}
 	}
 
@@ -568,13 +568,17 @@ public abstract partial class Shell : IReset, IJointed, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return name;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			name = value;
 		}
 	}
+
+	/// <summary>Yerel eksenlerin global doğrultu kosinüsleri (satırlar DIR1, DIR2, DIR3); CalcVecs kurar.</summary>
+	internal double[,] DonMat;
 
 	//3 tane vektör DIR1 DIR2 DIR3
 	public Vec3 DIR1
@@ -582,7 +586,7 @@ public abstract partial class Shell : IReset, IJointed, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return default(Vec3);
+			return new Vec3(DonMat[0, 0], DonMat[0, 1], DonMat[0, 2]);
 		}
 	}
 
@@ -591,7 +595,7 @@ public abstract partial class Shell : IReset, IJointed, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return default(Vec3);
+			return new Vec3(DonMat[1, 0], DonMat[1, 1], DonMat[1, 2]);
 		}
 	}
 
@@ -600,7 +604,7 @@ public abstract partial class Shell : IReset, IJointed, INamed
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return default(Vec3);
+			return new Vec3(DonMat[2, 0], DonMat[2, 1], DonMat[2, 2]);
 		}
 	}
 
@@ -620,7 +624,7 @@ public abstract partial class Shell : IReset, IJointed, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public double CalcVolume()
 	{
-		return 0.0;
+		return CalcArea() * Section.h;
 	}
 
 	//Rijitlik matrisini hesapla
@@ -696,10 +700,28 @@ public partial class Shell3 : Shell
 		protected double x3;
 		protected double y3;
 		protected double Alan2;
+		/// <summary>Elemanın ait olduğu kabuk.</summary>
+		protected Shell3 Plaka;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected TriangleShell(Shell3 a)
 		{
+			// Düğümlerin yerel düzlemdeki koordinatları: 0 başlangıçta, 1 yerel x ekseninde.
+			Plaka = a;
+			Vec3 p0 = (Vec3)a.Joints[0], d1 = (Vec3)a.Joints[1] - p0, d2 = (Vec3)a.Joints[2] - p0;
+			x2 = Vec3.DotPr(d1, a.DIR1);
+			y2 = Vec3.DotPr(d1, a.DIR2);
+			x3 = Vec3.DotPr(d2, a.DIR1);
+			y3 = Vec3.DotPr(d2, a.DIR2);
+			Alan2 = x2 * y3 - x3 * y2;
+		}
+
+		/// <summary>Eleman matrisinin 18x18 kabuk matrisine Sub2Main sırasıyla eklenmesi.</summary>
+		protected static void Dagit(double[,] k, int[] sub2Main, double[,] a)
+		{
+			for (int i = 0; i < sub2Main.Length; i++)
+				for (int j = 0; j < sub2Main.Length; j++)
+					a[sub2Main[i], sub2Main[j]] += k[i, j];
 		}
 	}
 	//Ana plakanýn baðýmsýz x-y koordinatlarý dk joint'ten oluþuyordu.
@@ -755,31 +777,56 @@ public partial class Shell3 : Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double[,] B(ref double ξ, ref double η)
 		{
-			return null;
+			// Eğrilikler (βx,x; βy,y; βx,y + βy,x) = B·U, U = (w, θx, θy) her düğümde (Batoz 1982).
+			double[] hxk = HDerivative1(ref ξ, ref η), hyk = HDerivative2(ref ξ, ref η), hxe = HDerivative3(ref ξ, ref η), hye = HDerivative4(ref ξ, ref η);
+			var b = new double[3, 9];
+			for (int i = 0; i < 9; i++)
+			{
+				b[0, i] = (y31 * hxk[i] + y12 * hxe[i]) / Alan2;
+				b[1, i] = (-x31 * hyk[i] - x12 * hye[i]) / Alan2;
+				b[2, i] = (-x31 * hxk[i] - x12 * hxe[i] + y31 * hyk[i] + y12 * hye[i]) / Alan2;
+			}
+			return b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double[] HDerivative1(ref double a, ref double b)
 		{
-			return null;
+			// Hx'in ξ (a) türevi; b = η.
+			double c = 1 - 2 * a;
+			return new[] { p6 * c + (p5 - p6) * b, q6 * c - (q5 + q6) * b, -4 + 6 * (a + b) + r6 * c - b * (r5 + r6),
+				-p6 * c + b * (p4 + p6), q6 * c - b * (q6 - q4), -2 + 6 * a + r6 * c + b * (r4 - r6),
+				-b * (p5 + p4), b * (q4 - q5), -b * (r5 - r4) };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double[] HDerivative2(ref double a, ref double b)
 		{
-			return null;
+			// Hy'nin ξ (a) türevi; b = η.
+			double c = 1 - 2 * a;
+			return new[] { t6 * c + b * (t5 - t6), 1 + r6 * c - b * (r5 + r6), -q6 * c + b * (q5 + q6),
+				-t6 * c + b * (t4 + t6), -1 + r6 * c + b * (r4 - r6), -q6 * c - b * (q4 - q6),
+				-b * (t5 + t4), b * (r4 - r5), -b * (q4 - q5) };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double[] HDerivative3(ref double a, ref double b)
 		{
-			return null;
+			// Hx'in η (b) türevi; a = ξ.
+			double c = 1 - 2 * b;
+			return new[] { -p5 * c - a * (p6 - p5), q5 * c - a * (q5 + q6), -4 + 6 * (a + b) + r5 * c - a * (r5 + r6),
+				a * (p4 + p6), a * (q4 - q6), -a * (r6 - r4),
+				p5 * c - a * (p4 + p5), q5 * c + a * (q4 - q5), -2 + 6 * b + r5 * c + a * (r4 - r5) };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double[] HDerivative4(ref double a, ref double b)
 		{
-			return null;
+			// Hy'nin η (b) türevi; a = ξ.
+			double c = 1 - 2 * b;
+			return new[] { -t5 * c - a * (t6 - t5), 1 + r5 * c - a * (r5 + r6), -q5 * c + a * (q5 + q6),
+				a * (t4 + t6), a * (r4 - r6), -a * (q4 - q6),
+				t5 * c - a * (t4 + t5), -1 + r5 * c + a * (r4 - r5), -q5 * c - a * (q4 - q5) };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -833,6 +880,21 @@ public partial class Shell3 : Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void AddStiffness(double[,] a)
 		{
+			// K = A·Σ wᵢ·BᵀDB kenar ortası üç noktada, D = E·h³/12(1-ν²)·[1 ν 0; ν 1 0; 0 0 (1-ν)/2].
+			var d = Plaka.Section.DbPlaneStr;
+			double h = Plaka.Section.h, dk = h * h * h / 12;
+			KMat = new double[9, 9];
+			foreach (var g in gss3)
+			{
+				double ξ = g.X, η = g.Y;
+				var b = B(ref ξ, ref η);
+				for (int r = 0; r < 9; r++)
+					for (int c = 0; c < 9; c++)
+						for (int m = 0; m < 3; m++)
+							for (int n = 0; n < 3; n++)
+								KMat[r, c] += Alan2 / 2 * g.Z * dk * b[m, r] * d[m, n] * b[n, c];
+			}
+			Dagit(KMat, Sub2Main, a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -879,6 +941,31 @@ public partial class Shell3 : Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void AddStiffness(double[,] a)
 		{
+			// Sabit şekil değiştirmeli üçgen: K = h·A·BᵀDB, düğümlerin yerel u, v ötelenmelerinde.
+			var d = Plaka.Section.DbPlaneStr;
+			double[] by = { y2 - y3, y3, -y2 }, bx = { x3 - x2, -x3, x2 };
+			var b = new double[3, 6];
+			for (int n = 0; n < 3; n++)
+			{
+				b[0, 2 * n] = b[2, 2 * n + 1] = by[n] / Alan2;
+				b[1, 2 * n + 1] = b[2, 2 * n] = bx[n] / Alan2;
+			}
+			KMat = new double[9, 9];
+			for (int r = 0; r < 6; r++)
+				for (int c = 0; c < 6; c++)
+					for (int m = 0; m < 3; m++)
+						for (int n = 0; n < 3; n++)
+							KMat[r, c] += Plaka.Section.h * Alan2 / 2 * b[m, r] * d[m, n] * b[n, c];
+			var k6 = new double[6, 6];
+			for (int r = 0; r < 6; r++)
+				for (int c = 0; c < 6; c++)
+					k6[r, c] = KMat[r, c];
+			Dagit(k6, Sub2Main, a);
+			// Düzlem içi dönmeye (SerbRot) rijitliği yok; tekil matrisi önlemek için eğilme
+			// dönmelerinin köşegen ortalamasının binde biri kadar küçük bir yay.
+			double yay = 1e-3 * Enumerable.Range(0, 3).Average(n => (a[6 * n + 3, 6 * n + 3] + a[6 * n + 4, 6 * n + 4]) / 2);
+			foreach (int r in SerbRot)
+				a[r, r] += yay;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -912,36 +999,56 @@ public partial class Shell3 : Shell
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public Shell3(string Name, ShellSect Section, Joint j0, Joint j1, Joint j2)
 	{
+		this.Name = Name;
+		this.Section = Section;
+		Joints = new[] { j0, j1, j2 };
+		CalcVecs();
 	}
 
 	//Kütleleri Ata
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void KutleAta(ref byte UseMembMass)
 	{
+		// Kütle (BirimKutle·h·A) üç düğümün ötelenmelerine eşit bölünür.
+		if (UseMembMass == 0 || Section?.Material == null)
+			return;
+		double m = Section.Material.BirimKutle * Section.h * CalcArea() / 3;
+		foreach (var j in Joints)
+			j.AddCalcMass(new[] { m, m, m });
 	}
 
 	//x-y-z yi bulma
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void CalcVecs()
 	{
+		// DIR1 0->1 kenarı, DIR3 düzlemin normali (0->1 x 0->2), DIR2 = DIR3 x DIR1.
+		Vec3 p0 = (Vec3)Joints[0], d1 = ((Vec3)Joints[1] - p0).NormalisedVal(), n = Vec3.Cross(d1, (Vec3)Joints[2] - p0).NormalisedVal(), d2 = Vec3.Cross(n, d1);
+		DonMat = new double[3, 3] { { d1.X, d1.Y, d1.Z }, { d2.X, d2.Y, d2.Z }, { n.X, n.Y, n.Z } };
+		_alan = CalcArea();
 	}
 
 	//Alan Hesabý
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override double CalcArea()
 	{
-		return 0.0;
+		return Vec3.Cross((Vec3)Joints[1] - (Vec3)Joints[0], (Vec3)Joints[2] - (Vec3)Joints[0]).Length / 2;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal override void CalcTransform()
 	{
+		CalcVecs();
+		DonMat6X6 = new double[6, 6];
+		for (int b = 0; b < 2; b++)
+			for (int i = 0; i < 3; i++)
+				for (int j = 0; j < 3; j++)
+					DonMat6X6[3 * b + i, 3 * b + j] = DonMat[i, j];
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override Joint[] AllJoints()
 	{
-		return null;
+		return Joints;
 	}
 
 	//Stiffness matrix Hesabý
@@ -949,13 +1056,24 @@ public partial class Shell3 : Shell
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool CalcStiff()
 	{
+		// Yerel 18x18 rijitlik: DKT plak (w, θx, θy) ve CST zar (u, v); KijklOverWrite verilmişse o.
+		CalcTransform();
+		if (KijklOverWrite != null)
+		{
+			Kijkl = KijklOverWrite;
+			return true;
+		}
+		Kijkl = new double[18, 18];
+		new DKTPlate(this).AddStiffness(Kijkl);
+		CST = new CSTMembran(this);
+		CST.AddStiffness(Kijkl);
 		return true;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override string ToString()
 	{
-		return null;
+		return Name;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
