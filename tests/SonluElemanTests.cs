@@ -139,16 +139,24 @@ namespace Tests
             Assert.Equal(-5 / 100.0 - 5 * 4 / (2e8 * 0.01), res.JntDisp(asili)[2], 9);
         }
 
-        [Fact]
-        public void TriangularShellStripPassesTheMembraneAndBendingPatchTests()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ShellStripPassesTheMembraneAndBendingPatchTests(bool dortgen)
         {
-            // Strip 2 x 1, h = 0.1, ν = 0, of two triangles, fixed along x = 0. Uniform tension P
-            // stretches it PL/(E·b·h); end moments M bend it at a constant curvature M/EI,
-            // I = b·h³/12: the tip turns ML/EI and drops ML²/2EI.
+            // Strip 2 x 1, h = 0.1, ν = 0, of two triangles (DKT + CST) or one quadrilateral
+            // (Mindlin + isoparametric), fixed along x = 0. Uniform tension P stretches it
+            // PL/(E·b·h); end moments M bend it at a constant curvature M/EI, I = b·h³/12: the
+            // tip turns ML/EI and drops ML²/2EI.
             var f = new FEModel();
             var kabuk = new ShellSect("K", f.AddMaterial("C", 3e7, 0), 0.1);
-            f.AddShell(0, 0, 0, 2, 0, 0, 2, 1, 0, kabuk);
-            f.AddShell(0, 0, 0, 2, 1, 0, 0, 1, 0, kabuk);
+            if (dortgen)
+                f.AddShell(new Vec3(0, 0, 0), new Vec3(2, 0, 0), new Vec3(2, 1, 0), new Vec3(0, 1, 0), kabuk);
+            else
+            {
+                f.AddShell(0, 0, 0, 2, 0, 0, 2, 1, 0, kabuk);
+                f.AddShell(0, 0, 0, 2, 1, 0, 0, 1, 0, kabuk);
+            }
             f.FindJoint(0, 0, 0).Rest = f.FindJoint(0, 1, 0).Rest = Restraint.RestFixed;
             var uc = new[] { f.FindJoint(2, 0, 0), f.FindJoint(2, 1, 0) };
             var cekme = f.FindLoadCase("P", AddNew: true);

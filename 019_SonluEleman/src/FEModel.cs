@@ -626,7 +626,9 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Shell4 AddShell(Joint J0, Joint J1, Joint J2, Joint J3, ShellSect Section)
         {
-            return null;
+        	var shell = new Shell4("S" + ++DefNameShell, Section, J0, J1, J2, J3);
+        	Shells[shell.Name] = shell;
+        	return shell;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1054,7 +1054,7 @@ namespace SonluEleman
           Yogustur(frm, k, null);
           UstElmMat2SisMat(rij, frm.AllJoints(), frm.DonMat, k);
         }
-        foreach (var shell in Model.Shells.Values.OfType<Shell3>())
+        foreach (var shell in Model.Shells.Values.Where(x => x is Shell3 || x is Shell4))
         {
           shell.CalcStiff();
           UstElmMat2SisMat(rij, shell.AllJoints(), shell.DonMat, shell.Kijkl);
