@@ -83,6 +83,7 @@ namespace CadDrawing
 
         internal override void CreateAutoDimensionsInner()
         {
+            InsertPartDimensions();
         }
         HiddenLines.ViewInfo GetDefaultViewInfo(Vector3d e,Vector3d g,Vector3d o,Vector3d t)
         {

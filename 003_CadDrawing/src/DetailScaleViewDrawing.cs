@@ -59,16 +59,36 @@ namespace CadDrawing
             {
                 {
                     List<Vector3d> vc = new List<Vector3d>();
-                    vc.Add(DetailBound.p1);
-                    vc.Add(DetailBound.p2);
-                    vc.Add(DetailBound.p3);
-                    vc.Add(DetailBound.p4);
+                    // The corners are model points: the main drawing clips in its view coordinates.
+                    vc.Add(orgg.ViewInfo.ProjectNew(DetailBound.p1));
+                    vc.Add(orgg.ViewInfo.ProjectNew(DetailBound.p2));
+                    vc.Add(orgg.ViewInfo.ProjectNew(DetailBound.p3));
+                    vc.Add(orgg.ViewInfo.ProjectNew(DetailBound.p4));
                     value = HiddenLines.DrawingBound.CreateFromPoints(vc);
                 }
                 // The main drawing computes its result inside this extended bound.
                 value.Extend(0.25);
                 HiddenLines.DrawingBound pnt = null;
                 parteresult = orgg.CalculateResult(value, iscalculatemultithread, out pnt);
+                // The main drawing's parts in the region, moved to this view's reference point.
+                var shift = orgg.ViewInfo.ProjectNew(PlaneReferencePoint);
+                foreach (var result in parteresult)
+                {
+                    var main = orgg.drawingparts.FirstOrDefault(p => p.HiddenSurfResult.ParentObject == result.ParentObject);
+                    if (main == null)
+                        continue;
+                    foreach (var e in result.Edges)
+                    {
+                        e.P1 -= shift;
+                        e.P2 -= shift;
+                        e.ParentDrawing = this;
+                    }
+                    result.ParentDrawing = this;
+                    var part = main.CreateCopy(this);
+                    part.HiddenSurfResult = result;
+                    part.Create();
+                    drawingparts.Add(part);
+                }
             }
 
         }
@@ -96,6 +116,15 @@ namespace CadDrawing
 
         internal override void CreateAutoDimensionsInner()
         {
+        }
+
+        /// <summary>
+        /// A detail is drawn at full length.
+        /// </summary>
+        protected override void Calculateshortening()
+        {
+            CutsX = null;
+            CutsY = null;
         }
     }
 }

@@ -958,6 +958,12 @@ namespace CadDrawing
                     foreach (var e in item.DrawingEntity.Entities)
                         drawgrup.AddEntity(e);
             }
+            foreach (var connector in Connectors.Where(c => c.ParentDrawing == this))
+            {
+                connector.CreateEntity();
+                foreach (var e in connector.DrawingEntity?.Entities ?? new Entity[0])
+                    drawgrup.AddEntity(e);
+            }
         }
 
         /// <summary>
@@ -1026,6 +1032,8 @@ namespace CadDrawing
                 part.SaveDxf(document, scale);
             foreach (var item in CadEntities)
                 item.SaveDxf(document, scale);
+            foreach (var connector in Connectors.Where(c => c.ParentDrawing == this))
+                connector.SaveDxf(document, scale);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime;
 using ZENTEZO.Structures.Namings;
 
@@ -16,6 +17,22 @@ namespace CadDrawing.AutomaticCreator
     public class AutomaticMultiSectionFromDrawing
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Create(DrawingBase drawing) { }
+        public void Create(DrawingBase drawing)
+        {
+            // A section across each frame and plate of the drawing (one for parts of one mark),
+            // in a row to the right of the drawing on its page; none where a section already cuts;
+            // then the sections are named in order.
+            var made = drawing.Connectors.Where(c => c.ParentDrawing == drawing).Select(c => c.TargetDrawing).OfType<SectionViewDrawing>().ToList();
+            var position = new ZENTEZO.Graphics.Vector2d(drawing.Origin.x + drawing.Width + 10, drawing.Origin.y);
+            foreach (var part in drawing.drawingparts.Where(p => p is PartFrameBase || p is PlatePart).GroupBy(p => p.Drawingpart?.Naming?.PartName ?? (object)p).Select(g => g.First()).ToArray())
+            {
+                var section = new AutomaticSectionCreator(part).Insert(position, true, made.ToArray());
+                if (section == null)
+                    continue;
+                made.Add(section);
+                position = new ZENTEZO.Graphics.Vector2d(section.Origin.x + section.Width + 10, position.y);
+            }
+            DrawingConnectors.NamingManager.AutoSetNames(drawing);
+        }
     }
 }

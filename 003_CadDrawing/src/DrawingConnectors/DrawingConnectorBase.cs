@@ -46,9 +46,44 @@ namespace CadDrawing.DrawingConnectors
         protected EntityGroup drawing;
         public EntityGroup DrawingEntity { get => drawing; }
         public virtual void CreateEntity() { }
+        /// <summary>
+        /// The connector's name on both drawings (A, B ...), given by NamingManager.
+        /// </summary>
+        public string Label;
+        /// <summary>
+        /// What CreateEntity drew on the parent drawing (drawing millimetres): lines, and texts with
+        /// their height.
+        /// </summary>
+        protected List<(ZENTEZO.Graphics.Vector2d, ZENTEZO.Graphics.Vector2d)> lines = new List<(ZENTEZO.Graphics.Vector2d, ZENTEZO.Graphics.Vector2d)>();
+        protected List<(string, ZENTEZO.Graphics.Vector2d, double)> texts = new List<(string, ZENTEZO.Graphics.Vector2d, double)>();
+
+        /// <summary>
+        /// The entity group of the lines and texts drawn.
+        /// </summary>
+        protected void CreateGroup()
+        {
+            var ents = lines.Select(l => (Entity)new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(new ZENTEZO.Graphics.Vector3d(l.Item1.x, l.Item1.y, 0), new ZENTEZO.Graphics.Vector3d(l.Item2.x, l.Item2.y, 0), System.Drawing.Color.Black))
+                .Concat(texts.Select(t => (Entity)new TextCadem(t.Item1, new ZENTEZO.Graphics.Vector3d(t.Item2.x, t.Item2.y, 0), WW.Drawing.VerticalAlignmentStyle.Baseline, WW.Drawing.HorizontalAlignmentStyle.Left,
+                    WW.Math.Transformation.rotationAroundZ(0), t.Item3, new System.Drawing.Font("Arial", (float)t.Item3, System.Drawing.GraphicsUnit.Millimeter))));
+            drawing = new EntityGroup(ents.ToArray());
+        }
+
+        /// <summary>
+        /// The lines and texts on the page, on the mark layer.
+        /// </summary>
+        public void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
+        {
+            CreateEntity();
+            foreach (var (a, b) in lines)
+                document.Entities.Add(new WW.Cad.Model.Entities.DxfLine(parentdrawing.ToPage(a, scale), parentdrawing.ToPage(b, scale)) { Layer = DxfExport.DxfExportBase.LayerMark });
+            foreach (var (text, at, height) in texts)
+                document.Entities.Add(new WW.Cad.Model.Entities.DxfText(text, parentdrawing.ToPage(at, scale), height * parentdrawing.Scale * scale) { Layer = DxfExport.DxfExportBase.LayerMark });
+        }
+
         public CadEntitiesBound calculatebound()
         {
-            return new CadEntitiesBound(0, 0, 0, 0);
+            var points = lines.SelectMany(l => new[] { l.Item1, l.Item2 }).Concat(texts.Select(t => t.Item2)).ToArray();
+            return points.Length == 0 ? new CadEntitiesBound(0, 0, 0, 0) : new CadEntitiesBound(points);
         }
         private bool isselected;
         private bool ismanuelselected;

@@ -1,3 +1,4 @@
+using System.Linq;
 using CadDrawing.DrawingPages;
 
 namespace CadDrawing.DrawingConnectors
@@ -20,10 +21,21 @@ namespace CadDrawing.DrawingConnectors
                 AutoSetNames(cons);
             }
         }
-        private static DrawingConnectorBase[] GetConnectors(PageElement element) { return null; }
+        /// <summary>
+        /// The connectors from the element to its section and detail views.
+        /// </summary>
+        private static DrawingConnectorBase[] GetConnectors(PageElement element) { return element.Connectors.Where(c => c.ParentDrawing == element).ToArray(); }
+        /// <summary>
+        /// Letters in order (A, B ... Z, then AA, AB ...), and each connector drawn again with its
+        /// name.
+        /// </summary>
         public static void AutoSetNames(DrawingConnectorBase[] connectors)
         {
-
+            for (int i = 0; i < connectors.Length; i++)
+            {
+                connectors[i].Label = (i >= 26 ? ((char)('A' + i / 26 - 1)).ToString() : "") + (char)('A' + i % 26);
+                connectors[i].CreateEntity();
+            }
         }
     }
 }

@@ -594,15 +594,16 @@ namespace CadDrawing.DrawingParts
         public bool IsWelded(Part partother)
         {
             var other = partother.Drawingpart;
-            return Drawingpart != null && other != null && Drawingpart.DrawingPartConnectors.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Any(w => w.ConnectedPart.Contains(other as ZENTEZO.Structures.Connections.ConnectionParts.Part) || w.MainPart == other || w.WeldedPart == other);
+            return Drawingpart != null && other != null && (Drawingpart.DrawingPartConnectors ?? new ZENTEZO.Structures.Connections.Connectors.Connector[0]).OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Any(w => w.ConnectedPart.Contains(other as ZENTEZO.Structures.Connections.ConnectionParts.Part) || w.MainPart == other || w.WeldedPart == other);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsBolted(Part partother)
         {
             var other = partother.Drawingpart;
-            return Drawingpart != null && other != null && Drawingpart.DrawingPartConnectors.Except(Drawingpart.DrawingPartConnectors.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>())
-                .Any(c => other.DrawingPartConnectors.Contains(c));
+            var connectors = Drawingpart?.DrawingPartConnectors ?? new ZENTEZO.Structures.Connections.Connectors.Connector[0];
+            return Drawingpart != null && other != null && connectors.Except(connectors.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>())
+                .Any(c => (other.DrawingPartConnectors ?? new ZENTEZO.Structures.Connections.Connectors.Connector[0]).Contains(c));
         }
     }
 }

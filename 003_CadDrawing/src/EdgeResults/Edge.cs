@@ -3,6 +3,7 @@ using CadDrawing.HiddenLines;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
 using System.Drawing;
+using System.Linq;
 using ZENTEZO.Graphics.Drawing.Entities;
 
 
@@ -87,12 +88,25 @@ namespace CadDrawing.EdgeResults
         {
         }
         object ISelectable.SelectedTag { get { return null; } }
+        /// <summary>
+        /// The edge as a line of the part's drawing (drawing millimetres, shortened, moved with the
+        /// part), in the part's colour when visible, grey when hidden, on the part's layer.
+        /// </summary>
         public void CreateEntity(Part parentpart)
         {
-
+            var drawing = parentpart?.ParentDrawing ?? ParentDrawing;
+            var shift = parentpart?.DrawingTranslete ?? new Vector2d(0, 0);
+            var a = drawing.TransformPoint(new Vector2d(P1.x, P1.y)) + shift;
+            var b = drawing.TransformPoint(new Vector2d(P2.x, P2.y)) + shift;
+            var line = new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LinedEntityCad(new Vector3d(a.x, a.y, 0), new Vector3d(b.x, b.y, 0),
+                linetype == LineType.Visible ? parentpart?.Color ?? Color.Black : Color.LightGray);
+            if (parentpart != null)
+                line.Layer = linetype == LineType.Visible ? DxfExport.DxfExportBase.SelectVisibleLayer(parentpart) : DxfExport.DxfExportBase.LayerHiddenModel;
+            entgroup = new Drawing.Entities.EntityGroup(new Entity[] { line });
         }
         public void CreateEntity()
         {
+            CreateEntity(ParentDrawing?.drawingparts.FirstOrDefault(p => p.HiddenSurfResult.Edges.Contains(this)));
         }
 
     }

@@ -55,9 +55,16 @@ this.ParentObject = solidresult.ParentObject;
             {
                 if (!bound.ClipLine(e.P1, e.P2, out var r1, out var r2))
                     continue;
+                // The model points move with the drawn ends, at the same fraction of the edge.
+                var d = new Vector2d(e.P2.x - e.P1.x, e.P2.y - e.P1.y);
+                double len2 = Vector2d.Dot(d, d);
+                double T(Vector2d r) => len2 == 0 ? 0 : Vector2d.Dot(r - new Vector2d(e.P1.x, e.P1.y), d) / len2;
+                double t1 = T(r1), t2 = len2 == 0 ? 1 : T(r2);
                 var c = e.CreateCopy();
-                c.P1 = new Vector3d(r1.x, r1.y, e.P1.z);
-                c.P2 = new Vector3d(r2.x, r2.y, e.P2.z);
+                c.P1 = e.P1 + (e.P2 - e.P1) * t1;
+                c.P2 = e.P1 + (e.P2 - e.P1) * t2;
+                c.P1Real = e.P1Real + (e.P2Real - e.P1Real) * t1;
+                c.P2Real = e.P1Real + (e.P2Real - e.P1Real) * t2;
                 clipped.Add(c);
             }
             if (clipped.Count == 0)
