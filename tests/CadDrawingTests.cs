@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
+using CadDrawing;
 using CadDrawing.AutomaticCreator;
+using CadDrawing.DrawingParts;
 using CadDrawing.DrawingPages;
 using Xunit;
 using ZENTEZO.Graphics;
@@ -15,10 +17,8 @@ namespace Tests
 {
     public class CadDrawingTests
     {
-        // The shop drawing of a column with its base plate, saved as DXF: the column's outline
-        // lines, its length dimension and the material list with the parts' weights.
-        [Fact]
-        public void ColumnAssemblyDrawingSavedAsDxfHoldsOutlineAndMaterialList()
+        // A 3 m HEA200 column standing on a 400 x 300 x 20 base plate.
+        static DrawingAssembly ColumnWithBasePlate()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
@@ -32,8 +32,15 @@ namespace Tests
             plate.SetPlatePoints(new Vector2d(-0.2, -0.15), new Vector2d(0.2, -0.15), new Vector2d(0.2, 0.15), new Vector2d(-0.2, 0.15));
             plate.Thickness = 0.02f;
             plate.Naming = new NamingOption(plate) { PartName = "P1" };
-            var assembly = new DrawingAssembly(new IDrawingPart[] { column, plate }) { Name = "A1" };
+            return new DrawingAssembly(new IDrawingPart[] { column, plate }) { Name = "A1" };
+        }
 
+        // The shop drawing of a column with its base plate, saved as DXF: the column's outline
+        // lines, its length dimension and the material list with the parts' weights.
+        [Fact]
+        public void ColumnAssemblyDrawingSavedAsDxfHoldsOutlineAndMaterialList()
+        {
+            var assembly = ColumnWithBasePlate();
             var page = new DrawingPage(DrawingType.Assembly, assembly);
             new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
             var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, "C1").CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
@@ -63,6 +70,39 @@ namespace Tests
             Assert.Contains("HEA200", texts);
             Assert.Contains("126", texts);
             Assert.Contains("18", texts);
+        }
+
+        // Sections and a detail of the column's assembly drawing: the section across the column
+        // is the HEA200 outline (12 sides, h = 190 by b = 200), named A-A and marked A on the
+        // drawing; the connection detail of the base plate, enlarged to 1:5, holds the plate seen
+        // edge on (20 by 300) and the column's foot.
+        [Fact]
+        public void SectionsAndDetailOfAssemblyDrawing()
+        {
+            var assembly = ColumnWithBasePlate();
+            var page = new DrawingPage(DrawingType.Assembly, assembly);
+            new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
+            var main = page.GetAllDrawing()[0];
+            new AutomaticMultiSectionFromDrawing().Create(main);
+            var section = page.PageElements.OfType<SectionViewDrawing>().First();
+            var outline = section.drawingparts.OfType<FramePart>().Single();
+            Assert.Equal("A-A", section.DisplayName);
+            Assert.Equal(12, outline.HiddenSurfResult.Edges.Length);
+            Assert.Equal(190, outline.PartBound.Right - outline.PartBound.Left, 3);
+            Assert.Equal(200, outline.PartBound.Top - outline.PartBound.Bottom, 3);
+
+            new AutomaticConnectionDetailCreator(main.drawingparts.OfType<PlatePart>().Single()).Insert(new Vector2d(20, 20));
+            var detail = page.PageElements.OfType<DetailScaleViewDrawing>().Single();
+            var plate = detail.drawingparts.OfType<PlatePart>().Single().PartBound;
+            Assert.Equal(0.2f, detail.Scale);
+            Assert.Equal(20, plate.Right - plate.Left, 3);
+            Assert.Equal(300, plate.Top - plate.Bottom, 3);
+            Assert.Contains(detail.drawingparts, p => p is FramePart);
+            var path = Path.GetTempFileName();
+            page.SaveDxf(path);
+            var texts = File.ReadAllLines(path).Select(l => l.Trim()).ToArray();
+            File.Delete(path);
+            Assert.Equal(2, Enumerable.Range(0, texts.Length - 1).Count(i => texts[i] == "1" && texts[i + 1] == "A"));
         }
     }
 }
