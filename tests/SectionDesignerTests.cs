@@ -94,6 +94,10 @@ namespace Tests
             Assert.Equal(603.8e4, ipe.MomentOfInertiaZ, 1e3);
             Assert.Equal(628.4e3, ipe.PlasticModulusY, 1e2);
             Assert.Equal(20.12e4, ipe.TorsionConstant, 1e2);
+            // A member takes it as its section (as the section selector gives it): its outline is
+            // the 300 x 150 I with 10.7 flanges.
+            var beam = new ZENTEZO.Structures.StructureElements.Frames.SteelBeam(new Vector3d(0, 0, 0), new Vector3d(10000, 0, 0), ipe, new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235"));
+            Assert.Equal((300f, 150f, 10.7f), (beam.Section.GetBound().Height, beam.Section.GetBound().Width, ((IWideFlange)beam.Section).GetWideFlange().tf));
 
             // UPN 200: A 32.2 cm², Iy 1910 cm⁴, Iz 148 cm⁴, Wpl,y 228 cm³; L 100 x 10: A 19.2 cm²,
             // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴.

@@ -179,9 +179,10 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSectionMechanicalproperties(int? startyüzde = null, int? endyüzde = null)
 		{
-			// Each section used by the members is worked out once, in the model's own unit.
+			// Each section used by the members is worked out once, in the model's own unit; the
+			// catalogue's sections keep their table values.
 			var sections = this.structureElements.OfType<StructureElements.Frames.Frame>().Select(f => f.Section)
-				.Where(s => s != null).Distinct().ToArray();
+				.Where(s => s != null && !(s is DataBases.ArcelorSection)).Distinct().ToArray();
 			foreach (GeometricSection section in sections)
 			{
 				SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(section, SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);

@@ -1,14 +1,30 @@
 using SectionDesigner;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace ZENTEZO.Structures.DataBases
 {
     /// <summary>
     /// A section of the steel maker's catalogue: the values of one catalogue row. The area, the
     /// inertias about y and z, the torsion and warping constants, the section moduli and the
-    /// shear areas are the section's own values; the rest are kept as read.
+    /// shear areas are the section's own values; the rest are kept as read. Its outline is the
+    /// single section of its kind with the row's dimensions, so a member can take it.
     /// </summary>
-    public abstract class ArcelorSection : AnalysisSection
+    public abstract class ArcelorSection : GeometricSection
     {
+        GeometricSection shape;
+
+        /// <summary>
+        /// The single section of the row's kind and dimensions (made once).
+        /// </summary>
+        public GeometricSection Shape => shape ?? (shape = CreateShape());
+
+        protected abstract GeometricSection CreateShape();
+
+        public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
+        {
+            return Shape.GetSectionShapeData(type);
+        }
+
         public string GroupName { get; set; }
 
         public double H { get; set; }
@@ -80,23 +96,42 @@ namespace ZENTEZO.Structures.DataBases
         public double AvZ { get => Az; set => Az = value; }
     }
 
-    public class ArselorPipe : ArcelorSection { }
+    // The tables give the flanges' thickness in the chamber thickness columns and the tube's
+    // outside diameter as H.
+    public class ArselorPipe : ArcelorSection
+    {
+        protected override GeometricSection CreateShape() => new CirclePipeSection((float)H / 2, (float)Thickness);
+    }
 
-    public class ArcelorSquarePipe : ArcelorSection { }
+    public class ArcelorSquarePipe : ArcelorSection
+    {
+        protected override GeometricSection CreateShape() => new RectanglePipeSection((float)B, (float)H, (float)Thickness, (float)Alt_cascade_r1, (float)Ust_cascade_r2);
+    }
 
-    public class ArcelorRectanglePipe : ArcelorSection { }
+    public class ArcelorRectanglePipe : ArcelorSquarePipe { }
 
-    public class ArselorFlange : ArcelorSection { }
+    public class ArselorFlange : ArcelorSection, IWideFlange
+    {
+        protected override GeometricSection CreateShape() => new WideFlangeSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
 
-    public class ArcelorFlangeTaper : ArcelorSection { }
+        public WideFlangeSection GetWideFlange() => (WideFlangeSection)Shape;
+    }
 
-    public class ArcelorAngle : ArcelorSection { }
+    public class ArcelorFlangeTaper : ArselorFlange { }
 
-    public class ArcelorAngleUneq : ArcelorSection { }
+    public class ArcelorAngle : ArcelorSection
+    {
+        protected override GeometricSection CreateShape() => new AnglesSection((float)B, (float)H, (float)Thickness);
+    }
 
-    public class ArcelorChannel : ArcelorSection { }
+    public class ArcelorAngleUneq : ArcelorAngle { }
 
-    public class ArcelorChannelTaper : ArcelorSection { }
+    public class ArcelorChannel : ArcelorSection
+    {
+        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B);
+    }
+
+    public class ArcelorChannelTaper : ArcelorChannel { }
 }
 
 namespace ZENTEZO.Structures.DataBases
