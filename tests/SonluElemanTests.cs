@@ -137,6 +137,19 @@ namespace Tests
             Assert.Equal(10 / (750 + 250.0), res.JntDisp(kol.J2)[0], 9);
             // The hung joint drops by the spring's stretch plus the column's shortening 5L/EA.
             Assert.Equal(-5 / 100.0 - 5 * 4 / (2e8 * 0.01), res.JntDisp(asili)[2], 9);
+
+            // A 2 x 1 mat on a Winkler soil of 1000 under 100 spread evenly settles q/k = 50/1000.
+            var g = new FEModel();
+            var temel = g.AddShell(new Vec3(0, 0, 0), new Vec3(2, 0, 0), new Vec3(2, 1, 0), new Vec3(0, 1, 0), new ShellSect("T", g.AddMaterial("C", 3e7, 0.2), 0.5));
+            g.Edit.AssignSoilSpring(temel, 1000);
+            var q = g.FindLoadCase("Q", AddNew: true);
+            foreach (var j in temel.Joints)
+            {
+                j.Rest = Restraint.UX | Restraint.UY | Restraint.RZ;
+                j.AddLoad(-25, q, Restraint.UZ);
+            }
+            Assert.True(g.RunAnal());
+            Assert.All(temel.Joints, j => Assert.Equal(-0.05, g.Solver2.FindResult(q).JntDisp(j)[2], 9));
         }
 
         [Theory]

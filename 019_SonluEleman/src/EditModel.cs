@@ -121,11 +121,28 @@ namespace SonluEleman
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void AssignSoilSpring(IList<Shell> Shells, double YatakKats)
             {
+            	foreach (var shell in Shells)
+            	    AssignSoilSpring(shell, YatakKats);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void AssignSoilSpring(Shell shell, double YatakKats)
             {
+            	// Winkler zemini düğümlere toplanır: her düğüme kabuğun normali doğrultusunda
+            	// YatakKats·A/düğüm sayısı rijitliğinde bir zemin yayı.
+            	shell.CalcVecs();
+            	var j = shell.AllJoints();
+            	double k = YatakKats * shell.CalcArea() / j.Length;
+            	var n = new[] { shell.DIR3.X, shell.DIR3.Y, shell.DIR3.Z };
+            	foreach (var jnt in j)
+            	{
+            	    var spr = fem.AddSpring(jnt, new double[6]);
+            	    spr.Type = Spring.WorkType.ZemYay;
+            	    spr.FoundStiff = new double[6, 6];
+            	    for (int a = 0; a < 3; a++)
+            	        for (int b = 0; b < 3; b++)
+            	            spr.FoundStiff[a, b] = k * n[a] * n[b];
+            	}
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
