@@ -188,6 +188,10 @@ namespace Tests
                 Assert.Equal(1 * 2 / ei, f.Solver2.FindResult(moment).JntDisp(j)[4], 9);
                 Assert.Equal(-1 * 4 / (2 * ei), f.Solver2.FindResult(moment).JntDisp(j)[2], 9);
             }
+            // Forces per width at the joints of the first shell (its axis 1 along X): N11 = P/b, M11 = M/b.
+            var ilk = f.Shells.Values.First();
+            Assert.All(ilk.CalcStress(cekme, Shell.Gerilme.N11), n => Assert.Equal(100, n, 6));
+            Assert.All(ilk.CalcStress(moment, Shell.Gerilme.M11), m => Assert.Equal(1, m, 6));
         }
 
         [Fact]

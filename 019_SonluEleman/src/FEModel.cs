@@ -539,7 +539,9 @@ namespace SonluEleman
             {
                 throw new Exception(cl("Noktalar aynı lütfen geometrinin hatalı girilmemiş olduğundan emin olunuz. X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z, "Joints are Same with  X=" + J1.X + ", Y=" + J2.Y + ", Z=" + J1.Z));
             }
-            return null;
+            var frame = new FrameNonlin((DefNameFrame++).ToString(), J1, J2, Section) { Model = this };
+            Frames.Add(frame);
+            return frame;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -752,7 +754,8 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameSection FindFrameSec(string Name)
         {
-            return null;
+        	// Kesitler çubuklarında tutulur.
+        	return Frames.OfType<Frame>().Select(f => f.Section).FirstOrDefault(x => x?.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -764,25 +767,26 @@ namespace SonluEleman
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameSection FindFrameSec(double b, double h, Material m)
         {
-            return null;
+        	return Frames.OfType<Frame>().Select(f => f.Section).OfType<SectRect>().FirstOrDefault(x => x.b == (float)b && x.h == (float)h && x.Material == m);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellSect AddShellSec(string Name, double h)
         {
-            return null;
+        	// Malzemesi verilmeyen kabuk kesiti modelin ilk malzemesini alır.
+        	return AddShellSec(Name, h, Materials.FirstOrDefault());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellSect AddShellSec(string Name, double h, Material Material)
         {
-            return null;
+        	return new ShellSect(Name, Material, h);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellSect FindShellSec(string Name)
         {
-            return null;
+        	return Shells.Values.Select(x => x.Section).FirstOrDefault(x => x?.Name == Name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

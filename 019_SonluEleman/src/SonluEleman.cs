@@ -650,13 +650,31 @@ public abstract partial class Shell : IReset, IJointed, INamed
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public double[] CalcStress(LoadCase LCase, Gerilme Gerilme)
 	{
-		return null;
+		// Düğümlerdeki kesit kuvveti (N11..Q32, yerel eksenlerde, birim genişlikte); sonuç yoksa null.
+		var res = FEModel.CurModel?.Solver2?.FindResult(LCase);
+		int no = Gerilme - Gerilme.N11;
+		if (res == null || AllJoints() == null || no < 0 || no > 7)
+			return null;
+		CalcVecs();
+		var yerel = AllJoints().Select(j =>
+		{
+			double[] d = res.JntDisp(j), r = new double[6];
+			for (int b = 0; b < 2; b++)
+				for (int i = 0; i < 3; i++)
+					for (int k = 0; k < 3; k++)
+						r[3 * b + i] += DonMat[i, k] * d[3 * b + k];
+			return r;
+		}).ToArray();
+		return Kuvvetler(yerel)?.Select(k => k[no]).ToArray();
 	}
+
+	/// <summary>Düğümlerin yerel yer değiştirmelerinden düğüm başına (N11, N22, N12, M11, M22, M12, Q31, Q32).</summary>
+	internal virtual double[][] Kuvvetler(double[][] yerel) => null;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public double CalcStress(int No, LoadCase LCase, Gerilme Gerilme, int Type)
 	{
-		return 0.0;
+		return CalcStress(LCase, Gerilme)?[No] ?? 0;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -900,7 +918,22 @@ public partial class Shell3 : Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal double[] CalcForces(double[] a, double[] b, double[] c, Shell3 d)
 		{
-			return null;
+			// Düğümlerde (alan koordinatları (0,0), (1,0), (0,1)) M = h³/12·D·B·U, düğüm başına üçer.
+			var u = new[] { a, b, c }.SelectMany(x => new[] { x[2], x[3], x[4] }).ToArray();
+			var dd = d.Section.DbPlaneStr;
+			double dk = d.Section.h * d.Section.h * d.Section.h / 12;
+			var m = new double[9];
+			double[][] nok = { new double[] { 0, 0 }, new double[] { 1, 0 }, new double[] { 0, 1 } };
+			for (int n = 0; n < 3; n++)
+			{
+				double ξ = nok[n][0], η = nok[n][1];
+				var bm = B(ref ξ, ref η);
+				for (int r = 0; r < 3; r++)
+					for (int q = 0; q < 3; q++)
+						for (int t = 0; t < 9; t++)
+							m[3 * n + r] += dk * dd[r, q] * bm[q, t] * u[t];
+			}
+			return m;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -939,10 +972,9 @@ public partial class Shell3 : Shell
 		private static int[] SerbRot;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void AddStiffness(double[,] a)
+		/// <summary>Şekil değiştirme matrisi (εx, εy, γxy) = B·(u, v) düğümlerde.</summary>
+		double[,] Bm()
 		{
-			// Sabit şekil değiştirmeli üçgen: K = h·A·BᵀDB, düğümlerin yerel u, v ötelenmelerinde.
-			var d = Plaka.Section.DbPlaneStr;
 			double[] by = { y2 - y3, y3, -y2 }, bx = { x3 - x2, -x3, x2 };
 			var b = new double[3, 6];
 			for (int n = 0; n < 3; n++)
@@ -950,6 +982,14 @@ public partial class Shell3 : Shell
 				b[0, 2 * n] = b[2, 2 * n + 1] = by[n] / Alan2;
 				b[1, 2 * n + 1] = b[2, 2 * n] = bx[n] / Alan2;
 			}
+			return b;
+		}
+
+		internal void AddStiffness(double[,] a)
+		{
+			// Sabit şekil değiştirmeli üçgen: K = h·A·BᵀDB, düğümlerin yerel u, v ötelenmelerinde.
+			var d = Plaka.Section.DbPlaneStr;
+			var b = Bm();
 			KMat = new double[9, 9];
 			for (int r = 0; r < 6; r++)
 				for (int c = 0; c < 6; c++)
@@ -971,7 +1011,16 @@ public partial class Shell3 : Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal double[] CalcForces(double[] a, double[] b, double[] c, Shell3 d)
 		{
-			return null;
+			// Sabit zar kuvvetleri N = h·D·B·u.
+			var u = new[] { a, b, c }.SelectMany(x => new[] { x[0], x[1] }).ToArray();
+			var bm = Bm();
+			var dd = d.Section.DbPlaneStr;
+			var n = new double[3];
+			for (int r = 0; r < 3; r++)
+				for (int q = 0; q < 3; q++)
+					for (int t = 0; t < 6; t++)
+						n[r] += d.Section.h * dd[r, q] * bm[q, t] * u[t];
+			return n;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1076,10 +1125,21 @@ public partial class Shell3 : Shell
 		return Name;
 	}
 
+	internal override double[][] Kuvvetler(double[][] yerel) => CalcForces(yerel[0], yerel[1], yerel[2], new double[3][]);
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal double[][] CalcForces(double[] a, double[] b, double[] c, double[][] d)
 	{
-		return null;
+		// Düğüm başına N11, N22, N12 (CST, sabit), M11, M22, M12 (DKT), Q31, Q32 (DKT'de yok: 0).
+		var zar = new CSTMembran(this).CalcForces(a, b, c, this);
+		var plak = new DKTPlate(this).CalcForces(a, b, c, this);
+		for (int n = 0; n < 3; n++)
+		{
+			d[n] = new double[8];
+			Array.Copy(zar, 0, d[n], 0, 3);
+			Array.Copy(plak, 3 * n, d[n], 3, 3);
+		}
+		return d;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
