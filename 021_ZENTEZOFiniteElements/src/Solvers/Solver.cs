@@ -158,12 +158,15 @@ namespace ZENTEZO.FiniteElements.Solvers
         {
             // Each static case with its second-order effects: the stiffness of every frame taken with the
             // geometric stiffness of its present axial force, and tension-only frames (and those limited in
-            // compression in the case) left out while compressed, until the displacements settle.
+            // compression in the case) left out while compressed, until the displacements settle. The
+            // elements' containers write their matrices into the values of the linear stiffness's pattern.
             CreateSolverAndStifness();
             var elements = yapı.GetElementsAll();
+            var containers = NonlinearElementContainer.CreateContainer(elements, false);
             foreach (var loadcase in cases.OfType<LoadCaseStatic>())
             {
                 RaiseCallBack("Nonlineer: " + loadcase.Name);
+                foreach (var container in containers) container.CreateData(StiffnessMatrix, loadcase);
                 var load = SetForceMatrix(new[] { loadcase }, elements)[0];
                 var displacement = new double[bilinmeyensayısı];
                 Pardiso tangent = null;
@@ -172,23 +175,7 @@ namespace ZENTEZO.FiniteElements.Solvers
                     updatestiffness = (u, s) =>
                     {
                         loadcase.SetDisplacement((double[])u.Clone());
-                        var rows = NewRows(bilinmeyensayısı);
-                        foreach (var element in elements)
-                        {
-                            var k = element.GetStiffnesMatrix(null, 1);
-                            if (element is FrameFE frame)
-                            {
-                                double axial = frame.GetAxialForce(loadcase);
-                                if (axial < 0 && (frame.OnlyTension || frame.CompressionLimitedCases.Contains(loadcase))) continue;
-                                k = k + frame.GetGeometricMatris(axial, loadcase);
-                            }
-                            InsertMatrix(k, rows, element.GetDisplacementIndex());
-                        }
-                        for (int i = 0; i < bilinmeyensayısı; i++)
-                            if (!rows[i].TryGetValue(i, out double d) || d == 0) rows[i][i] = 1;
-                        var matrix = ToSparse(rows);
-                        SetSpringStifness(matrix);
-                        tangent = new Pardiso(MatrixType.ComplexSymmetric, matrix, null);
+                        tangent = new Pardiso(MatrixType.ComplexSymmetric, UpdateNonlinearMatrix(containers, loadcase), null);
                     },
                     SolveEquation = (rhs, s, result) => tangent.Solve(rhs, result),
                 };
@@ -197,6 +184,34 @@ namespace ZENTEZO.FiniteElements.Solvers
                 loadcase.SetDisplacement(displacement);
                 if (!LoadCase.LoadCaseList.Contains(loadcase)) LoadCase.LoadCaseList.Add(loadcase);
             }
+        }
+
+        /// <summary>
+        /// The stiffness matrix of the elements' present state (on the linear stiffness's pattern),
+        /// with the springs; a degree of freedom left with nothing is held.
+        /// </summary>
+        unsafe SparseMatrix UpdateNonlinearMatrix(NonlinearElementContainer[] containers, LoadCase loadcase)
+        {
+            var matrix = new SparseMatrix
+            {
+                pointerB = StiffnessMatrix.pointerB,
+                pointerE = StiffnessMatrix.pointerE,
+                indices = StiffnessMatrix.indices,
+                matdata = new double[StiffnessMatrix.matdata.Length],
+            };
+            fixed (double* data = matrix.matdata)
+                foreach (var container in containers)
+                {
+                    container.UpdateElementMatrix(loadcase);
+                    container.UpdateGlobalMatrix(loadcase, data);
+                }
+            for (int i = 0; i < bilinmeyensayısı; i++)
+            {
+                int k = Array.IndexOf(matrix.indices, i, matrix.pointerB[i], matrix.pointerE[i] - matrix.pointerB[i]);
+                if (matrix.matdata[k] == 0) matrix.matdata[k] = 1;
+            }
+            SetSpringStifness(matrix);
+            return matrix;
         }
         public void SolveStagedConstructions()
         {

@@ -7,9 +7,23 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
     public partial class GeneralContainer : NonlinearElementContainer
     {
 
+        /// <summary>
+        /// The element's matrix in the state of the case: usetension leaves out a tension-only
+        /// frame in compression, usecompression one limited in compression in the case.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateElementMatrix(LoadCase load, bool usetension, bool usecompression)
         {
+            if (!(Element is FrameFE frame)) return;
+            double axial = frame.GetAxialForce(load);
+            if (axial < 0 && ((usetension && frame.OnlyTension) || (usecompression && frame.CompressionLimitedCases.Contains(load))))
+            {
+                current = null;
+                return;
+            }
+            var geometric = Flatten(frame.GetGeometricMatris(axial, load));
+            current = new double[stiffness.Length];
+            for (int i = 0; i < current.Length; i++) current[i] = stiffness[i] + geometric[i];
         }
     }
 }

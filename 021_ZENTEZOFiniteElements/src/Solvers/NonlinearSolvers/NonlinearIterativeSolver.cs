@@ -7,6 +7,8 @@ using ZENTEZO.Numerics.LinearAlgebra;
 using ZENTEZO.MKL;
 using ZENTEZO.MKL.Pardiso;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
 {
@@ -28,11 +30,21 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
         internal int[] elementmatrixindex;
         public NonlinearElementContainer(FiniteElement element)
         {
+            Element = element;
         }
 
+        /// <summary>
+        /// The element whose matrix the container keeps.
+        /// </summary>
+        public FiniteElement Element { get; }
+
+        /// <summary>
+        /// One container for each element (all of them are written as general elements; the
+        /// frames' second-order terms come from their own axial forces also with floor P-delta).
+        /// </summary>
         public static NonlinearElementContainer[] CreateContainer(FiniteElement[] feall, bool isfloorpdelta)
         {
-            return null;
+            return feall.Select(e => (NonlinearElementContainer)new GeneralContainer(e)).ToArray();
         }
         /// <summary>
         /// Writes the element's current matrix into the global sparse values.
@@ -61,6 +73,28 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
         /// </summary>
         internal void CreateData(SparseMatrix globalmatrix, LoadCase startload)
         {
+            // Each entry (i, j) of the element matrix between two free degrees of freedom, and its
+            // place among the global matrix's values.
+            ElementIndex = Element.GetDisplacementIndex();
+            var sparse = new List<int>();
+            var local = new List<int>();
+            int n = ElementIndex.Length;
+            for (int i = 0; i < n; i++)
+            {
+                int row = ElementIndex[i];
+                if (row < 0) continue;
+                for (int j = 0; j < n; j++)
+                {
+                    if (ElementIndex[j] < 0) continue;
+                    int k = Array.IndexOf(globalmatrix.indices, ElementIndex[j], globalmatrix.pointerB[row], globalmatrix.pointerE[row] - globalmatrix.pointerB[row]);
+                    if (k < 0) continue;
+                    sparse.Add(k);
+                    local.Add(i * n + j);
+                }
+            }
+            SparsedataIndex = sparse.ToArray();
+            elementmatrixindex = local.ToArray();
+            CreateInitialData(startload);
         }
         /// <summary>
         /// Writes the scaled element data straight into the global value array using the
@@ -68,14 +102,19 @@ namespace ZENTEZO.FiniteElements.Solvers.NonlinearSolvers
         /// </summary>
         protected unsafe void InsertGlobalMatrix(double* globaldata, double[] elementmatrixdata, double scaler)
         {
-           
+            for (int p = 0; p < SparsedataIndex.Length; p++)
+                globaldata[SparsedataIndex[p]] += elementmatrixdata[elementmatrixindex[p]] * scaler;
         }
         /// <summary>
         /// Combines three element matrices with separate scale factors in a single pass.
         /// </summary>
         protected unsafe void InsertGlobalMatrix(double* globaldata, double[] elementmatrixdata1, double[] elementmatrixdata2, double[] elementmatrixdata3, double scaler1, double scaler2, double scaler3)
         {
-
+            for (int p = 0; p < SparsedataIndex.Length; p++)
+            {
+                int e = elementmatrixindex[p];
+                globaldata[SparsedataIndex[p]] += elementmatrixdata1[e] * scaler1 + elementmatrixdata2[e] * scaler2 + elementmatrixdata3[e] * scaler3;
+            }
         }
     }
 
