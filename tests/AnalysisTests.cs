@@ -248,9 +248,9 @@ namespace Tests
         }
     
         // A concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0, 25 kN/m³),
-        // held on its base edge, under its own weight: along its height the top sinks γH²/2E;
-        // across it (gravity turned to Y) it bends as a cantilever under q = γ t per metre,
-        // qH⁴/8EI + qH²/2κGA at the top.
+        // held on its base edge, under its own weight: along its height the top sinks γH²/2E and
+        // the base carries the weight; across it (gravity turned to Y) it bends as a cantilever
+        // under q = γ t per metre, qH⁴/8EI + qH²/2κGA at the top.
         [Fact]
         public void ConcreteWallUnderItsOwnWeight()
         {
@@ -270,6 +270,7 @@ namespace Tests
             const double Ec = 3e10, gamma = 25000, H = 4, t = 0.2;
             var top = fe.FindNode(new Vector3d(1, 0, H));
             Assert.Equal(-gamma * H * H / (2 * Ec), top.GetDisplacement(down)[2], 10);
+            Assert.Equal(gamma * t * 1 * H, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(down)[2]), 2);
             double q = gamma * t, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
             Assert.Equal(bending + shear, top.GetDisplacement(across)[1], (bending + shear) * 0.01);
         }

@@ -219,6 +219,12 @@ namespace ZENTEZO.FiniteElements
                 int start = frame.Node1 == this ? 0 : 6;
                 for (int i = 0; i < 6; i++) reactions[i] += forces[start + i];
             }
+            foreach (var shell in ConnectedElement.OfType<Shell4FE>())
+            {
+                var forces = shell.GetEndForcesGlobal(loadcase);
+                int start = Array.IndexOf(shell.Nodes, this) * 6;
+                for (int i = 0; i < 6; i++) reactions[i] += forces[start + i];
+            }
             var applied = new double[6];
             foreach (var load in GetNodeLoadsFromCases(loadcase).OfType<NodePointLoad>())
                 load.AddTo(applied, new[] { 0, 1, 2, 3, 4, 5 });

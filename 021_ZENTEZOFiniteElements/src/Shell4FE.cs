@@ -154,6 +154,15 @@ public partial class Shell4FE : ShellFE
     }
 
     /// <summary>
+    /// The end forces of <see cref="CalculateForces"/> in global axes: what the shell takes from
+    /// each of its nodes.
+    /// </summary>
+    public Vector GetEndForcesGlobal(LoadCase loadcase)
+    {
+        return Matrix.Transpose(Axis.T_Global_to_Local(4)) * CalculateForces(loadcase);
+    }
+
+    /// <summary>
     /// The shell's loads of the case as node forces in global axes: each body force (per unit
     /// area) shared equally by the four nodes.
     /// </summary>
