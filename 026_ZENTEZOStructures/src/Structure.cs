@@ -536,8 +536,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeSt[] GetStructureNodes()
 		{
-			// The nodes of the model's elements, each once.
-			return this.structureElements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Distinct().ToArray();
+			// The nodes of the model's elements, each once (a shape's edges have none until meshed).
+			return this.structureElements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Where(n => n != null).Distinct().ToArray();
 		}
 
         public ShapeBase[] Shapes 

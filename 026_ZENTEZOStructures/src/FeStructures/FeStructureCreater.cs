@@ -156,9 +156,9 @@ namespace ZENTEZO.Structures.FeStructures
 
         /// <summary>
         /// A wall of four corners (and no holes) as a grid of four-node shells whose sides are no
-        /// longer than meshlength; its nodes are the structure's nodes, so that members along its
-        /// edges and ends at its grid points join it. The nodes on an edge the wall is held on
-        /// (its constraints) are fixed.
+        /// longer than meshlength, with grid lines through the member ends on it; its nodes are
+        /// the structure's nodes, so that members along its edges and ending on it join it. The
+        /// nodes on an edge the wall is held on (its constraints) are fixed.
         /// </summary>
         void AddWall(FeStructure yapı, ShearWall wall, FeSurfaceElement surface)
         {
@@ -166,13 +166,39 @@ namespace ZENTEZO.Structures.FeStructures
             if (wall.Material.Fematerial == null)
                 wall.Material.CreateFeMaterial();
             var c = wall.Wires[0].GetPoints();
-            int n = (int)Math.Ceiling(Math.Max((c[1] - c[0]).Length, (c[2] - c[3]).Length) / meshlength);
-            int m = (int)Math.Ceiling(Math.Max((c[3] - c[0]).Length, (c[2] - c[1]).Length) / meshlength);
+            // Grid lines along the sides (parameters s from corner 0 to 1, t from 0 to 3) through
+            // the nodes already on the wall (member ends), each space then cut to meshlength.
+            Vector3d u = c[1] - c[0], v = c[3] - c[0], normal = u.Cross(v).Normalize();
+            double uu = u.Dot(u), uv = u.Dot(v), vv = v.Dot(v), det = uu * vv - uv * uv;
+            var ss = new List<double> { 0, 1 };
+            var ts = new List<double> { 0, 1 };
+            foreach (var p in nodes.Values.Select(x => x.Position - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance))
+            {
+                double s0 = (p.Dot(u) * vv - p.Dot(v) * uv) / det, t0 = (p.Dot(v) * uu - p.Dot(u) * uv) / det;
+                if (s0 < -tolerance || s0 > 1 + tolerance || t0 < -tolerance || t0 > 1 + tolerance) continue;
+                ss.Add(s0);
+                ts.Add(t0);
+            }
+            double[] lines(List<double> values, double length)
+            {
+                var sorted = values.Select(x => Math.Min(1, Math.Max(0, x))).OrderBy(x => x).ToList();
+                var result = new List<double> { 0 };
+                foreach (var x in sorted.Where(x => x - result.Last() > tolerance))
+                {
+                    double start = result.Last();
+                    int pieces = (int)Math.Ceiling((x - start) * length / meshlength - tolerance);
+                    for (int k = 1; k <= pieces; k++) result.Add(start + (x - start) * k / pieces);
+                }
+                return result.ToArray();
+            }
+            var sgrid = lines(ss, Math.Max(u.Length, (c[2] - c[3]).Length));
+            var tgrid = lines(ts, Math.Max(v.Length, (c[2] - c[1]).Length));
+            int n = sgrid.Length - 1, m = tgrid.Length - 1;
             var grid = new NodeFE[n + 1, m + 1];
             for (int i = 0; i <= n; i++)
                 for (int j = 0; j <= m; j++)
                 {
-                    double s = (double)i / n, t = (double)j / m;
+                    double s = sgrid[i], t = tgrid[j];
                     grid[i, j] = GetNode(c[0] * ((1 - s) * (1 - t)) + c[1] * (s * (1 - t)) + c[2] * (s * t) + c[3] * ((1 - s) * t), wall);
                 }
             foreach (var constraint in surface.Constraints.Where(k => !k.isdeleted && k.ConstraintType == ConstraintsType.Foundation))
