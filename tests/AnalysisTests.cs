@@ -18,6 +18,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.StructureElements.Sheetings;
+using ZENTEZO.Structures.Loads.SurfaceLoad;
 
 namespace Tests
 {
@@ -248,20 +249,21 @@ namespace Tests
         }
     
         // A concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0, 25 kN/m³),
-        // held on its base edge, under its own weight: along its height the top sinks γH²/2E and
-        // the base carries the weight; across it (gravity turned to Y) it bends as a cantilever
-        // under q = γ t per metre, qH⁴/8EI + qH²/2κGA at the top.
+        // held on its base edge: under its own weight its top sinks γH²/2E and its base carries
+        // the weight; under a pressure p = 5 kN/m² on its face it bends as a cantilever under
+        // q = p per metre, qH⁴/8EI + qH²/2κGA at the top, along its normal (-Y).
         [Fact]
-        public void ConcreteWallUnderItsOwnWeight()
+        public void ConcreteWallUnderItsWeightAndAPressure()
         {
             var structure = new Structure(false, true);
             var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
             wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
             structure.AddElements(wall);
             var down = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
-            var across = new LoadCaseStatic("GY") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1, GravityDirection = new Vector3d(0, 1, 0) };
-            down.AutomaticSelfWeight.ValueZ = across.AutomaticSelfWeight.ValueZ = true;
+            var across = new LoadCaseStatic("P") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            down.AutomaticSelfWeight.ValueZ = true;
             structure.LoadManager.Add(down, across);
+            wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4, AltYük = 5000, ÜstYük = 5000, SurfaceNormal = true });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { down, across }, out int? zeropivot);
@@ -271,8 +273,8 @@ namespace Tests
             var top = fe.FindNode(new Vector3d(1, 0, H));
             Assert.Equal(-gamma * H * H / (2 * Ec), top.GetDisplacement(down)[2], 10);
             Assert.Equal(gamma * t * 1 * H, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(down)[2]), 2);
-            double q = gamma * t, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
-            Assert.Equal(bending + shear, top.GetDisplacement(across)[1], (bending + shear) * 0.01);
+            double q = 5000, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
+            Assert.Equal(-(bending + shear), top.GetDisplacement(across)[1], (bending + shear) * 0.01);
         }
 }
 }

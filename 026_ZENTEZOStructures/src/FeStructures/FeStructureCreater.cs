@@ -1,4 +1,5 @@
 using ZENTEZO.FiniteElements;
+using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
@@ -158,7 +159,8 @@ namespace ZENTEZO.Structures.FeStructures
         /// A wall of four corners (and no holes) as a grid of four-node shells whose sides are no
         /// longer than meshlength, with grid lines through the member ends on it; its nodes are
         /// the structure's nodes, so that members along its edges and ending on it join it. The
-        /// nodes on an edge the wall is held on (its constraints) are fixed.
+        /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
+        /// on its shells.
         /// </summary>
         void AddWall(FeStructure yapı, ShearWall wall, FeSurfaceElement surface)
         {
@@ -212,9 +214,18 @@ namespace ZENTEZO.Structures.FeStructures
                 }
             }
             var section = new ShellSection(surface.FeThickness, wall.Name);
+            var shells = new List<ShellFE>();
             for (int i = 0; i < n; i++)
                 for (int j = 0; j < m; j++)
-                    yapı.AddFiniteElements(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
+                    shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
+            yapı.AddFiniteElements(shells.ToArray());
+            // The wall's own loads onto its shells.
+            var group = new ShellUserGroup(wall, shells.ToArray(), wall.Material.Fematerial);
+            foreach (var load in wall.Loads.Loadst)
+            {
+                load.AssingLoadBeforeMesh(wall);
+                load.AssingLoadAfterMesh(wall, group);
+            }
         }
 
         /// <summary>

@@ -11,7 +11,8 @@ namespace ZENTEZO.Structures.Loads
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StLoad(LoadCaseStatic loadcase, LoadAddType loadtype)
         {
-
+            StaticCase = loadcase;
+            LoadType = loadtype;
         }
 
         protected StLoad()

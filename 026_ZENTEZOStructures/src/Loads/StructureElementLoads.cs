@@ -14,13 +14,13 @@ namespace ZENTEZO.Structures.Loads
     public partial class StructureElementLoads : AutoSavable
     {
         /// <summary>
-        /// Always returns null.
+        /// The element's finite-element loads.
         /// </summary>
-        public Load[] Loads { get { return null; } }
+        public Load[] Loads { get { return loads.ToArray(); } }
         /// <summary>
-        /// Always returns null, the same as Loads.
+        /// The element's model loads (StLoad), put on its finite elements when it is meshed.
         /// </summary>
-        public StLoad[] Loadst { get { return null; } }
+        public StLoad[] Loadst { get { return loads_st.ToArray(); } }
 
         /// <summary>
         /// Reads both load lists and then removes them through the matching RemoveLoads overloads.
@@ -38,25 +38,26 @@ namespace ZENTEZO.Structures.Loads
 
         public void AddLoads(params Load[] loads)
         {
-
+            this.loads.AddRange(loads.Except(this.loads));
         }
 
         public void RemoveLoads(params Load[] loads)
         {
-
+            this.loads.RemoveAll(loads.Contains);
         }
         public void AddLoads(params StLoad[] loads)
         {
-
+            loads_st.AddRange(loads.Except(loads_st));
         }
 
         public void RemoveLoads(params StLoad[] loads)
         {
-
+            loads_st.RemoveAll(loads.Contains);
         }
         public void ClearAutoLoads()
         {
-
+            loads.RemoveAll(l => l.LoadAddType == LoadAddType.Automatic);
+            loads_st.RemoveAll(l => l.LoadType == LoadAddType.Automatic);
         }
 
         /// <summary>
@@ -65,15 +66,19 @@ namespace ZENTEZO.Structures.Loads
         /// </summary>
         public void RemoveLoads(LoadCase loadcase, Type loadtype)
         {
-
+            loads.RemoveAll(l => l.LoadPattern == loadcase && loadtype.IsInstanceOfType(l));
+            loads_st.RemoveAll(l => l.LoadCase == loadcase && loadtype.IsInstanceOfType(l));
         }
         
         /// <summary>
-        /// Always returns null, so callers must not assume a copy exists.
+        /// A new store holding the same loads.
         /// </summary>
         public StructureElementLoads CreateCopy()
         {
-            return null;
+            var copy = new StructureElementLoads();
+            copy.loads.AddRange(loads);
+            copy.loads_st.AddRange(loads_st);
+            return copy;
         }
     }
 }

@@ -5,11 +5,17 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.Models.ModelGeometry;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Models;
-using System.Numerics;
+using System.Linq;
+using ZENTEZO.FiniteElements.Loads;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Loads.SurfaceLoad
 {
+    /// <summary>
+    /// Pressure on a wall, varying in a straight line from AltYük at the level AltKot to ÜstYük at
+    /// ÜstKot (N/m², levels in m), nothing outside them; it acts along the wall's normal with
+    /// SurfaceNormal, against it otherwise.
+    /// </summary>
     public class ShearWallPressureLoad : StLoad
     {
 
@@ -29,7 +35,21 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void AssingLoadAfterMesh(StructureElement element, ShellUserGroup shellgroup)
         {
-
+            // Each shell takes the pressure at the level of its centre, per unit of its area.
+            foreach (var shell in shellgroup.GroupElements.OfType<ShellFE>())
+            {
+                double z = shell.Nodes.Average(n => n.Position.z);
+                if (z < AltKot - 1e-9 || z > ÜstKot + 1e-9) continue;
+                double p = ÜstKot == AltKot ? AltYük : AltYük + (ÜstYük - AltYük) * (z - AltKot) / (ÜstKot - AltKot);
+                shell.AddLoad(new LoadBodyForce
+                {
+                    Element = shell,
+                    LoadPattern = StaticCase,
+                    LoadAddType = LoadType,
+                    Vector = shell.Axis.axis3 * (SurfaceNormal ? p : -p),
+                    Csys = Csys.Global,
+                });
+            }
         }
     }
 }
