@@ -200,6 +200,22 @@ namespace Tests
             Assert.Equal(new[] { 1.35f, 1.5f, 1.05f }, combinations[4].LoadCasesScales);
         }
 
+        // EN 1993-1-1, 5.3.2 on the portal (h 4 m, two columns): φ = 1/200 × 1 × √(0.5 × 1.5)
+        // = 0.0043301; the beam's 60 kN of dead load rests 30 kN on each column head, which takes
+        // 30000 φ = 129.904 N along +X in the "G EHF+X" case, combined with G's own factor.
+        [Fact]
+        public void Ec3SwayImperfectionAsEquivalentHorizontalForces()
+        {
+            var structure = Portal(out var beam);
+
+            var combinations = new Ec3Designer(structure, new CodeGroup()).CreateLoadCombination(structure, null, true).Cast<LoadCombination>().ToArray();
+
+            var ehf = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "G EHF+X");
+            Assert.Equal(129.904, structure.GetLoadsOfObject(beam.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ehf).Fx, 3);
+            Assert.Equal(new[] { 1.35f, 1.35f }, combinations.Single(c => c.Name == "1.35G+1.35G EHF+X").LoadCasesScales);
+            Assert.Equal(4, combinations.Length);
+        }
+
         // The Turkish YDKT set (ÇYTHYE 2016, 5.3.1) of a structure with dead, live and one
         // earthquake case: the earthquake acts both ways, and the rows led by snow or wind,
         // which the structure does not have, are left out.

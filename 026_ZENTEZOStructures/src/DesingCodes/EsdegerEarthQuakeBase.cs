@@ -62,7 +62,7 @@ namespace ZENTEZO.Structures.DesingCodes
           var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
           var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
           if (pattern == null)
-              Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false });
+              Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false, Direction = xdirection ? CaseDirection.X : CaseDirection.Y });
           foreach (var joint in joints)
               foreach (var load in Yapı.GetLoadsOfObject(joint).Where(l => l.LoadPattern == pattern && l.LoadAddType == LoadAddType.Automatic))
                   Yapı.Loads.RemoveLoad(load);
