@@ -181,6 +181,43 @@ namespace Tests
             Assert.Same(ultimate, governing);
         }
 
+        // A pinned column 2 m high, welded I 400 x 200 (tw 4, tf 12 mm, no roots) of S235, under
+        // D = 500 kN at its head, designed by AISC LRFD: A = 6304 mm², iz = 50.382 mm, Lc / r =
+        // 39.696, Fe = π² E / 39.696² = 1315.28 MPa, Fcr = 0.658^(235 / Fe) 235 = 218.067 MPa (E3).
+        // The web h / tw = 376 / 4 = 94 > 1.49 √(E / Fy) √(Fy / Fcr) = 46.24 is slender (E7):
+        // Fel = (1.31 x 44.54 / 94)² 235 = 90.548 MPa, be = 376 (1 - 0.18 √(Fel / Fcr)) √(Fel / Fcr)
+        // = 214.185 mm, Ae = 6304 - (376 - 214.185) 4 = 5656.74 mm²; the flanges (8.33 < 16.74)
+        // are not. φc Pn = 0.9 x 218.067 x 5656.74 = 1110.19 kN, 1.4D = 700 kN: ratio 0.63052.
+        [Fact]
+        public void SlenderWebColumnRatioIsItsEffectiveArea()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 2), new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 500000, LoadDistance = 1 });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            structure.LoadManager.AddLoadCombination(gravity);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            code.CreateLoadsAfterAnalysis(solver);
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.Equal(0.63052, code.Frames.Single().SafeFactor, 4);
+        }
+
         // A pinned column 4 m high, the same IPE 200 of S235, under D = 50 kN at its head, designed
         // by the Turkish GKT (allowable strength, Ωc = 1.67). Minor axis: iz = 22.8232 mm,
         // Lc / r = 175.26 > 4.71 √(E / Fy) = 140.8, so Fe = π² 210000 / 175.26² = 67.48 MPa and
