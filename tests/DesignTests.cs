@@ -275,13 +275,33 @@ namespace Tests
             Assert.Equal(0.3303, result.Safe, 1e-4);
             Assert.True(designer.IsYeterli);
         }
+
+        // Four M20 8.8 bolts (2 x 2: 80 apart across, 70 along) under 100 kN pulling, 2 kN·m about
+        // the axis across (M1) and 40 kN of shear, thread in the shear plane, EC3: the most
+        // pulled bolt takes 100000 / 4 + 2e6 x 35 / (4 x 35²) = 39285.7 N against
+        // Ft,Rd = 0.9 x 800 x 244.794 / 1.25 = 141001.3 N (0.27862), each bolt 10000 N of shear
+        // against 94000.9 N (0.10638): 0.10638 + 0.27862 / 1.4 = 0.30539 (Table 3.4).
+        [Fact]
+        public void PulledBoltsCombineTensionAndShear()
+        {
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate { N1 = 2, N2 = 2, Distances1 = [80], Distances2 = [70], BoltDiameter = 20, IsThreadinPlate = true };
+            var designer = new Designer.Steel.Connections.Bolts.BoltDesigner(bolts);
+
+            designer.Calculate(new LoadCombination("1.35G"), [0, 40000, 100000, 2000, 0, 0]);
+
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(39285.7, result.Tension, 0.5);
+            Assert.Equal(141001.3, result.Rnt, 0.5);
+            Assert.Equal(0.30539, result.Safe, 4);
+        }
     }
 
     public class ConnectionDesignTests
     {
-        // A portal frame in mm (HEA200 columns 3 m, fixed feet; IPE240 beam 6 m) under D = 50 kN
-        // and L = 50 kN at midspan, its beam on the left column by an end plate with four M20 8.8
-        // bolts, designed by AISC LRFD: by symmetry each end of the beam takes half the load,
+        // A portal frame in mm (HEA200 columns 3 m, fixed feet; IPE240 beam 6 m hinged at both
+        // ends, so its ends carry no moment and, the load being symmetric, no axial force) under
+        // D = 50 kN and L = 50 kN at midspan, its beam on the left column by an end plate with four
+        // M20 8.8 bolts, designed by AISC LRFD: by symmetry each end of the beam takes half the load,
         // 1.2D + 1.6L = 140 kN gives 70 kN, 17.5 kN a bolt; threads out of the shear plane,
         // φ Fnv Ab = 0.75 x 0.563 x 800 x π 20² / 4 = 106123.0 N (J3.6): ratio 0.16490.
         [Fact]
@@ -292,7 +312,11 @@ namespace Tests
             var fixedFoot = new NodeRestraint(true, true, true, true, true, true);
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
             var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)
+            {
+                Start_Release = new ZENTEZO.FiniteElements.FrameEndRelease { R2 = 0, R3 = 0 },
+                End_Release = new ZENTEZO.FiniteElements.FrameEndRelease { R2 = 0, R3 = 0 },
+            };
             structure.AddElements(new StructureBaseElement[] { column, column2, beam });
             var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };

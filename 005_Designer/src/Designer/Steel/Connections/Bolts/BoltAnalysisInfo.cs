@@ -129,6 +129,21 @@ public class BoltAnalysisInfo
 			totalshear = System.Math.Max(totalshear, System.Math.Sqrt(v1 * v1 + v2 * v2));
 		}
     }
+
+	/// <summary>
+	/// The largest bolt tension (N) of the group by the elastic method (no prying): F3, pulling
+	/// the joined plates apart, shared equally, and the moments about the group's axes,
+	/// M1 y / Σ y² - M2 x / Σ x² (forces as in CalculateForce).
+	/// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+	public void CalculateTension(double[] forces, out double tension)
+	{
+		tension = 0;
+		int n = rx.Length;
+		double m1 = forces[3] * 1000, m2 = forces[4] * 1000;
+		for (int i = 0; i < n; i++)
+			tension = System.Math.Max(tension, forces[2] / n + (Ix > 0 ? m1 * ry[i] / Ix : 0) - (Iy > 0 ? m2 * rx[i] / Iy : 0));
+	}
 }
 
 /// <summary>

@@ -57,8 +57,8 @@ namespace Designer.Steel.Connections.Bolts
             // Tension maps to Pozitive; any other MemberEffect maps to Negative.
             analiz.AxialDir = combination.MemberEffect == MemberEffect.Tension ? AxialDir.Pozitive : AxialDir.Negative;
             BoltResult result = default;
-            // Shear is the only check run per combination. Its outcome arrives only through the
-            // ref result.
+            // Shear and tension (with their interaction) are checked per combination. The outcome
+            // arrives only through the ref result.
             CalculateShear(analiz, forces, ref result);
             // The list is created on the first call, and every combination appends one result.
             if (Results == null) Results = new List<BoltResult>();
@@ -98,18 +98,26 @@ namespace Designer.Steel.Connections.Bolts
             double av = info.DişKaymaDüzlemiİçinde && fub > 900 ? 0.5 : 0.6;
             result.Rnv = (float)(av * fub * (info.DişKaymaDüzlemiİçinde ? info.A_dişdibi : info.Ab) * info.nsp / gammaM2);
             result.Rnt = (float)(0.9 * fub * info.A_dişdibi / gammaM2);
-            SetShear(info, forces, ref result);
+            SetShear(info, forces, ref result, true);
         }
 
         /// <summary>
-        /// The most stressed bolt's shear against the design shear resistance Rnv.
+        /// The most stressed bolt's shear against the design shear resistance Rnv and the most
+        /// pulled bolt's tension against Rnt, with their interaction: EN 1993-1-8 Table 3.4
+        /// Fv / Fv,Rd + Ft / (1.4 Ft,Rd) ≤ 1; AISC 360-16 J3.7 the tension strength reduced by the
+        /// shear to F'nt = 1.3 Fnt - Fnt frv / (φ Fnv) ≤ Fnt.
         /// </summary>
-        private static void SetShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result)
+        private static void SetShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3)
         {
             info.CalculateForce(forces, out var shear);
+            info.CalculateTension(forces, out var tension);
             result.Shear = (float)shear;
+            result.Tension = (float)tension;
             result.Safe_v = result.Rnv > 0 ? (float)(shear / result.Rnv) : 0;
-            result.Safe = System.Math.Max(result.Safe_v, result.Safe_t);
+            result.Safe_t = result.Rnt > 0 ? (float)(tension / result.Rnt) : 0;
+            double reduced = System.Math.Min(1, 1.3 - result.Safe_v);
+            double combined = ec3 ? result.Safe_v + result.Safe_t / 1.4 : result.Safe_t == 0 ? 0 : reduced > 0 ? result.Safe_t / reduced : double.PositiveInfinity;
+            result.Safe = (float)System.Math.Max(System.Math.Max(result.Safe_v, result.Safe_t), combined);
         }
         /// <summary>
         /// AISC standardına göre Kesme dayanımı hesaplanır.
@@ -123,7 +131,7 @@ namespace Designer.Steel.Connections.Bolts
             double factor = info.Bolt.Structure?.DesignCodeGroup?.SteelCode?.DesignType == CodeDesignerType.ASD ? 1 / 2.0 : 0.75;
             result.Rnv = (float)(result.Rnv * factor);
             result.Rnt = (float)(result.Rnt * factor);
-            SetShear(info, forces, ref result);
+            SetShear(info, forces, ref result, false);
         }
         /// <summary>
         /// The connector's report is this design.
