@@ -66,6 +66,19 @@ namespace Tests
             Assert.Equal(220, section.GetBound().Height, 1e-6);
         }
 
+        // Cold-formed lipped channel 200 x 70 x 20 x 2 with sharp bends: web 2 x 200, flanges
+        // 68 x 2 at y = ±99, lips 2 x 18 at y = ±89: A = 400 + 272 + 72 = 744,
+        // Iy = 2·200³/12 + 2(68·2³/12 + 136·99²) + 2(2·18³/12 + 36·89²) = 4 571 552.
+        [Fact]
+        public void ColdFormedLippedChannelFromItsDimensions()
+        {
+            var section = new ZENTEZO.Structures.FrameSections.ColdForm.LippedChannelColdForm { H = 200, Büst = 70, Balt = 70, C = 20, Thickness = 2 };
+            section.UpdateSection();
+            Assert.Equal(744, section.Area, 0.01);
+            Assert.Equal(4571552, section.MomentOfInertiaY, 2.0);
+            Assert.Equal((70f, 200f), (section.GetBound().Width, section.GetBound().Height));
+        }
+
         // An L 100 x 100 x 10 from its outline: A = 1900, centroid 54500/1900 = 28.684 from each
         // back, Ix = Iy = 3 363 333 − 1900·28.684² = 1 800 044, Ixy = 497 500 − 1900·28.684² = −1 065 789;
         // principal values Ix ∓ Ixy at 45°.

@@ -30,8 +30,13 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         public float R { get; set; }
 
         /// <summary>
-        /// Adds nothing of its own: it forwards to the base update, so B, H and R do not change the
-        /// result here.
+        /// The outer corner on the origin: the H leg along y, the B leg along x.
+        /// </summary>
+        protected override ColdFormPointData[] CreatePoints() =>
+            new[] { new ColdFormPointData(Thickness / 2, H, 0), new ColdFormPointData(Thickness / 2, Thickness / 2, R), new ColdFormPointData(B, Thickness / 2, 0) };
+
+        /// <summary>
+        /// The base update lays the centre line from B, H and R and works out the values.
         /// </summary>
         public override void UpdateSection()
         {

@@ -36,6 +36,8 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         [CategoryAttribute("Section"), DisplayName("SectionName"), ObjectifengProperty(newEffectObjectifeng.None, newSpecificationCommandObjectifeng.None, newSpecificationTargetObjectifeng.None)]
         public override string SectionName { get; set; }
 
+        protected override ColdFormPointData[] CreatePoints() => ChannelPoints(H, Balt, Büst, 0, 0, R);
+
         public override void UpdateSection()
         {
             base.UpdateSection();

@@ -7,19 +7,25 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         private float tl;
         private float tm;
 
+        /// <summary>
+        /// A point of the profile's centre line (x, y) and the inner radius r of its bend.
+        /// </summary>
         public ColdFormPointData(float x, float y, float r)
         {
-
+            tk = x;
+            tl = y;
+            tm = r;
         }
 
         public float X
         {
             get
             {
-                return 0;
+                return tk;
             }
             set
             {
+                tk = value;
             }
         }
 
@@ -27,10 +33,11 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         {
             get
             {
-                return 0;
+                return tl;
             }
             set
             {
+                tl = value;
             }
         }
 
@@ -38,18 +45,17 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         {
             get
             {
-                return 0;
+                return tm;
             }
             set
             {
+                tm = value;
             }
         }
 
         public ColdFormPointData CreateCopy()
         {
-          
-
-            return null;
+            return new ColdFormPointData(tk, tl, tm) { SegmentOrder = SegmentOrder, DesignIndex = DesignIndex };
         }
     }
 }

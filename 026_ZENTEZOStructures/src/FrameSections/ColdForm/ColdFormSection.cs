@@ -17,27 +17,74 @@ using System.Xml.Linq;
 namespace ZENTEZO.Structures.FrameSections.ColdForm
 {
     /// <summary>
-    /// Base for all cold-formed shapes. Both thickness queries return 0 regardless of the Thickness
-    /// property.
+    /// Base for all cold-formed shapes: a plate of one thickness along a centre line with rounded
+    /// bends.
     /// </summary>
     public abstract partial class ColdFormSection : GeometricSection
     {
        
-        public ColdFormPointData[] SectionDatas { get; }
+        /// <summary>
+        /// The points of the profile's centre line in route order, with their bends' inner radii.
+        /// </summary>
+        public ColdFormPointData[] SectionDatas { get; private set; }
+
+        /// <summary>
+        /// Takes the centre line (numbering the points along it) and works out the section's values
+        /// from the outline it gives with the thickness.
+        /// </summary>
         public void SetSectionData(ColdFormPointData[] secdatas)
         {
-           
+            SectionDatas = secdatas;
+            for (int i = 0; i < secdatas.Length; i++)
+            {
+                secdatas[i].SegmentOrder = i;
+                secdatas[i].DesignIndex = i;
+            }
+            if (secdatas.Length > 1 && Thickness > 0)
+                SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(this, SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);
+        }
 
+        /// <summary>
+        /// The centre line of the shape from its dimensions; null for a shape given by its points.
+        /// </summary>
+        protected virtual ColdFormPointData[] CreatePoints()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The centre line of a channel of depth h (outer dimensions): bottom and top flanges bb
+        /// and bt wide with lips cb and ct deep (0 for none), bends of inner radius r, the web's
+        /// back on x = 0.
+        /// </summary>
+        protected ColdFormPointData[] ChannelPoints(float h, float bb, float bt, float cb, float ct, float r)
+        {
+            float t = Thickness, y = h / 2 - t / 2;
+            var points = new List<ColdFormPointData>();
+            if (cb > 0) points.Add(new ColdFormPointData(bb - t / 2, -h / 2 + cb, 0));
+            points.Add(new ColdFormPointData(cb > 0 ? bb - t / 2 : bb, -y, r));
+            points.Add(new ColdFormPointData(t / 2, -y, r));
+            points.Add(new ColdFormPointData(t / 2, y, r));
+            points.Add(new ColdFormPointData(ct > 0 ? bt - t / 2 : bt, y, r));
+            if (ct > 0) points.Add(new ColdFormPointData(bt - t / 2, h / 2 - ct, 0));
+            return points.ToArray();
+        }
+
+        public override void UpdateSection()
+        {
+            var points = CreatePoints();
+            if (points != null)
+                SetSectionData(points);
         }
 
         public override float GetMinThicknes()
         {
-            return 0;
+            return Thickness;
         }
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return Thickness;
         }
 
         #region Calculate Points
@@ -112,7 +159,7 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
 
         public override SectionBound GetBound()
         {
-            return new SectionBound();
+            return GetSectionShapeData(SectionPolygonPointsType.WithCornerRadius).GetBound();
         }
 
         #endregion
@@ -120,10 +167,51 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         #region Calculate ShapeSectionGraphicsData
 
         
+        /// <summary>
+        /// The plate of the given thickness along the centre line: each bend rounded to its inner
+        /// radius plus half the thickness, the line offset half the thickness to each side (mitred
+        /// at sharp corners) and closed.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            // The shape was read from a new, empty mesh (a mesh type no part holds): the empty shape.
-            return new ShapeSectionGraphicsData(new RegionData[0]);
+            if (SectionDatas == null || SectionDatas.Length < 2)
+                return new ShapeSectionGraphicsData(new RegionData[0]);
+            var datas = SectionDatas.OrderBy(p => p.SegmentOrder).ToArray();
+            var pts = datas.Select(p => new Vector2d(p.X, p.Y)).ToArray();
+            var line = new List<Vector2d> { pts[0] };
+            for (int i = 1; i < pts.Length - 1; i++)
+            {
+                double r = datas[i].R + Thickness / 2.0;
+                Vector2d u = (pts[i - 1] - pts[i]).Normalize(), v = (pts[i + 1] - pts[i]).Normalize();
+                double th = Math.Acos(Math.Max(-1, Math.Min(1, Vector2d.Dot(u, v))));
+                if (datas[i].R <= 0 || th > Math.PI - 1e-9)
+                {
+                    line.Add(pts[i]);
+                    continue;
+                }
+                double d = r / Math.Tan(th / 2);
+                Vector2d c = pts[i] + (u + v).Normalize() * (r / Math.Sin(th / 2)), t1 = pts[i] + u * d, t2 = pts[i] + v * d;
+                double a1 = Math.Atan2(t1.Y - c.Y, t1.X - c.X), da = Math.Atan2(t2.Y - c.Y, t2.X - c.X) - a1;
+                da -= 2 * Math.PI * Math.Round(da / (2 * Math.PI));
+                for (int k = 0; k <= 8; k++)
+                    line.Add(c + new Vector2d(Math.Cos(a1 + da * k / 8), Math.Sin(a1 + da * k / 8)) * r);
+            }
+            line.Add(pts[pts.Length - 1]);
+            var left = new List<Vector2d>();
+            var right = new List<Vector2d>();
+            for (int i = 0; i < line.Count; i++)
+            {
+                Vector2d d0 = (line[Math.Max(i, 1)] - line[Math.Max(i, 1) - 1]).Normalize();
+                Vector2d d1 = i < line.Count - 1 ? (line[i + 1] - line[i]).Normalize() : d0;
+                Vector2d n0 = new Vector2d(-d0.Y, d0.X), n = (n0 + new Vector2d(-d1.Y, d1.X)).Normalize();
+                double w = Thickness / 2.0 / Math.Max(1e-6, Vector2d.Dot(n, n0));
+                left.Add(line[i] + n * w);
+                right.Add(line[i] - n * w);
+            }
+            right.Reverse();
+            var outline = left.Concat(right).ToList();
+            outline.Add(outline[0]);
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(outline.ToArray(), Thickness));
         }
 
         #endregion

@@ -33,6 +33,8 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         public float H { get; set; }
         public float R { get; set; }
 
+        protected override ColdFormPointData[] CreatePoints() => ChannelPoints(H, Balt, Büst, C, C, R);
+
         public override void UpdateSection()
         {
             

@@ -30,6 +30,25 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         public float H { get; set; }
         public float R { get; set; }
 
+        /// <summary>
+        /// The web's centre on x = 0, the bottom flange to -x and the top one to +x, each B wide
+        /// over the web's outer face and lipped C deep toward the web's middle.
+        /// </summary>
+        protected override ColdFormPointData[] CreatePoints()
+        {
+            float t = Thickness, y = H / 2 - t / 2, x = C > 0 ? B - t : B - t / 2;
+            var points = new System.Collections.Generic.List<ColdFormPointData>
+            {
+                new ColdFormPointData(-x, -y, R), new ColdFormPointData(0, -y, R), new ColdFormPointData(0, y, R), new ColdFormPointData(x, y, R)
+            };
+            if (C > 0)
+            {
+                points.Insert(0, new ColdFormPointData(-x, -H / 2 + C, 0));
+                points.Add(new ColdFormPointData(x, H / 2 - C, 0));
+            }
+            return points.ToArray();
+        }
+
         public override void UpdateSection()
         {
 
