@@ -181,6 +181,47 @@ namespace Tests
             Assert.Same(ultimate, governing);
         }
 
+        // A simply supported girder 20 m long, welded I 800 x 200 (tw 4, tf 12 mm) of S235, held
+        // by its diaphragm, under D = 20 kN and L = 22.5 kN at midspan, AISC LRFD: its web hc / tw
+        // = 776 / 4 = 194 > 5.70 √(E / Fy) = 170.39 is slender (F5): aw = 776 x 4 / (200 x 12) =
+        // 1.2933, Rpg = 1 - aw / (1200 + 300 aw) (194 - 170.39) = 0.98077; Sx = 900.953e6 / 400 =
+        // 2.25238e6 mm³, φ Mn = 0.9 x 0.98077 x 235 x Sx = 467.22 kNm; 1.2D + 1.6L = 60 kN,
+        // Mu = 60 x 20 / 4 = 300 kNm: ratio 0.64210 (shear 30 kN against φ Vn = 77.7 kN).
+        [Fact]
+        public void SlenderWebGirderRatioIsItsReducedMoment()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 22500, LoadDistance = 0.5f });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            var ultimate = new LoadCombination("1.2D+1.6L");
+            ultimate.AddLoadCases(dead, 1.2f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(gravity, ultimate);
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            code.CreateLoadsAfterAnalysis(solver);
+
+            new Calculator(true).Calculate(structure);
+
+            Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
+        }
+
         // A pinned column 2 m high, welded I 400 x 200 (tw 4, tf 12 mm, no roots) of S235, under
         // D = 500 kN at its head, designed by AISC LRFD: A = 6304 mm², iz = 50.382 mm, Lc / r =
         // 39.696, Fe = π² E / 39.696² = 1315.28 MPa, Fcr = 0.658^(235 / Fe) 235 = 218.067 MPa (E3).

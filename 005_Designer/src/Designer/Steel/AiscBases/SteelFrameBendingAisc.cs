@@ -12,7 +12,9 @@ public class SteelFrameBendingAisc
 	/// The flexural strength (AISC 360-16, chapter F) about each axis: yielding Mp = Fy Zx, and of
 	/// I sections about the major axis lateral-torsional buckling over the longer unbraced flange
 	/// length with the moment gradient factor Cb (F2.2) and compression flange local buckling
-	/// (F3.2); about the minor axis Fy Zy ≤ 1.6 Fy Sy with flange local buckling (F6).
+	/// (F3.2); about the minor axis Fy Zy ≤ 1.6 Fy Sy with flange local buckling (F6). A web
+	/// beyond λpw = 3.76 √(E / Fy) limits the major-axis strength: a noncompact web (F4) to
+	/// Rpc Fy Sx, a slender one beyond λrw = 5.70 √(E / Fy) (F5) scales it by Rpg (F5-6).
 	/// </summary>
 	public static void Calculate(SteelFrameTestLocation TestPoint, AiscScalerValues values, double cb, ref BendingAisc bending)
 	{
@@ -43,6 +45,7 @@ public class SteelFrameBendingAisc
 				mn3 = Math.Min(mn3, flb3);
 				type3 = BendingResultType.FLB;
 			}
+			mn2 = Math.Min(mn2, WebLimit(sec, w, mn2));
 		}
 		bending.Mu2 = (float)Math.Abs(f[4]);
 		bending.Mu3 = (float)Math.Abs(f[5]);
@@ -51,6 +54,27 @@ public class SteelFrameBendingAisc
 		bending.M2Type = type2;
 		bending.M3Type = type3;
 		bending.Safe = Math.Max(bending.Mu2 / bending.Mn2, bending.Mu3 / bending.Mn3);
+	}
+
+	/// <summary>
+	/// The major-axis strength a noncompact or slender web allows (hc = h - 2tf): F4.1 the web
+	/// plastification factor Rpc = Mp / Myc - (Mp / Myc - 1) (λ - λpw) / (λrw - λpw) times
+	/// Myc = Fy Sx; F5 the bending strength reduction Rpg = 1 - aw / (1200 + 300 aw) (hc / tw -
+	/// 5.70 √(E / Fy)) ≤ 1, aw = hc tw / (bf tf) ≤ 10, on the strength mn found without it.
+	/// </summary>
+	private static double WebLimit(SectionInfo sec, WideFlangeSection w, double mn)
+	{
+		double lambda = (w.h - 2 * w.tf) / w.tw, lpw = 3.76 * sec.E_bol_Fy_Karekök, lrw = 5.70 * sec.E_bol_Fy_Karekök;
+		if (lambda <= lpw)
+			return mn;
+		double myc = sec.Fy * sec.We2;
+		if (lambda <= lrw)
+		{
+			double mpmyc = Math.Min(sec.Fy * sec.Wp2, 1.6 * myc) / myc;
+			return (mpmyc - (mpmyc - 1) * (lambda - lpw) / (lrw - lpw)) * myc;
+		}
+		double aw = Math.Min(10, (w.h - 2 * w.tf) * w.tw / (w.b * w.tf));
+		return Math.Min(1, 1 - aw / (1200 + 300 * aw) * (lambda - lrw)) * Math.Min(mn, myc);
 	}
 
 	/// <summary>
