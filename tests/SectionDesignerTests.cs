@@ -113,13 +113,15 @@ namespace Tests
             Assert.Equal((300f, 150f, 10.7f), (beam.Section.GetBound().Height, beam.Section.GetBound().Width, ((IWideFlange)beam.Section).GetWideFlange().tf));
 
             // UPN 200: A 32.2 cm², Iy 1910 cm⁴, Iz 148 cm⁴, Wpl,y 228 cm³; L 100 x 10: A 19.2 cm²,
-            // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴.
+            // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴; IPN 200: A 33.4 cm², Iy 2140 cm⁴.
             var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200");
             Assert.Equal((32.2, 1910.0, 148.0, 228.0), (Math.Round(upn.Area / 100, 1), Math.Round(upn.Iy / 1e5) * 10, Math.Round(upn.Iz / 1e4), Math.Round(upn.Wypl / 1e3)));
             var angle = SectionDataBase.Getsection<ArcelorSection>("Angle", "L100X10");
             Assert.Equal((19.2, 177.0, 177.0), (Math.Round(angle.Area / 100, 1), Math.Round(angle.Iy / 1e4), Math.Round(angle.Iz / 1e4)));
             var pipe = SectionDataBase.Getsection<ArcelorSection>("Pipe", "CHS114.3X5");
             Assert.Equal((17.2, 257.0), (Math.Round(pipe.Area / 100, 1), Math.Round(pipe.Iy / 1e4)));
+            var ipn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Flange", "IPN200");
+            Assert.Equal((33.4, 2140.0), (Math.Round(ipn.Area / 100, 1), Math.Round(ipn.Iy / 1e5) * 10));
         }
 
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
