@@ -266,6 +266,11 @@ namespace Tests
             kiris.J1.AddLoad(1, yatay, Restraint.UX);
             var push = new AnalPush("Push", sabit, yatay, kiris.J2, new Vec3(1, 0, 0));
             f.AnalCases.Add(push);
+            // The same pushed by the first sway mode (M·φ with equal masses at the top joints).
+            kiris.J1.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
+            kiris.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
+            var modal = new AnalPush("Modal", sabit, new AnalDeprem("Mod", new AnalDinamik("Modlar", f) { MaxModeNum = 3 }), kiris.J2, new Vec3(1, 0, 0));
+            f.AnalCases.Add(modal);
 
             Assert.True(f.RunAnal());
             var egri = push.YerdKuv();
@@ -277,6 +282,7 @@ namespace Tests
             Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
             Assert.Equal(4, ((AnalPush.PushStepInfo)cozum.Steps[4].Tag).HingeSolv.Count(h => h.Active == 1));
             Assert.Equal(Frame.CubYon.YOK, kolonlar[0].MafI);   // the member releases are restored
+            Assert.Equal(100, modal.YerdKuv().Last().Y, 3);
         }
 
         private static DesignNM2M3 RectangleDesign(params double[] bars)

@@ -161,14 +161,12 @@ namespace SonluEleman
         public Arayuz.List2<Vec2> YerdKuv()
         {
             // Kapasite eğrisi: kontrol düğümünün kontrol doğrultusundaki yer değiştirmesi ve taban
-            // kesme kuvveti (toplam yük katsayısı çarpı artım yükünün kontrol doğrultusundaki toplamı).
+            // kesme kuvveti (toplam yük katsayısı çarpı artım yükünün kontrol doğrultusundaki toplamı;
+            // mesnetlere doğrudan gelen yükler sayılmaz).
             var egri = new Arayuz.List2<Vec2>();
             if (Solved?.Steps == null)
                 return egri;
-            var lc = LCIncrmntFirst?.LoadOUT;
-            var yon = new[] { CONTROLDIR.X, CONTROLDIR.Y, CONTROLDIR.Z };
-            double P = MyMod.Joints.SelectMany(j => j.Loads).Where(l => l.LCase == lc && Joint.Rest2No(l.Dir) < 3).Sum(l => l.Value * yon[Joint.Rest2No(l.Dir)]);
-            double lambda = 0;
+            double P = Solved.TabanKesme, lambda = 0;
             foreach (var adim in Solved.Steps)
             {
                 lambda += (adim.Tag as PushStepInfo)?.YukArtKats ?? 0;

@@ -170,7 +170,11 @@ namespace SonluEleman
               AddCommand(FinishedChain, new Command(athist, null));
               break;
             case AnalPush apush:
-              AddCommand(FinishedChain, new Command(apush));
+              // Artım yükü bir deprem analizinin modundan alınıyorsa önce o modal analiz çözülür.
+              var pushModal = apush.ADepIncrmnt == null ? null : FinishedChain.Find(c => c.AnalDefined == apush.ADepIncrmnt.DinAnal);
+              if (apush.ADepIncrmnt != null && pushModal == null)
+                AddCommand(FinishedChain, pushModal = new Command(apush.ADepIncrmnt.DinAnal));
+              AddCommand(FinishedChain, new Command(apush) { PreSolve = pushModal });
               break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
@@ -539,12 +543,16 @@ namespace SonluEleman
           }
           Basarili = true;
           double lambda = 0;
-          var artimLc = APush.LCIncrmntFirst.LoadOUT;
+          var artimLc = APush.LCIncrmntFirst?.LoadOUT ?? APush.ADepIncrmnt.FirstLCase;
+          var modYuk = APush.ADepIncrmnt != null ? ModalYuk() : null;
           int maxAdim = APush.MaxAdim > 0 ? APush.MaxAdim : mafsallar.Count + 1;
           for (int adim = 1; adim <= maxAdim; adim++)
           {
             var artim = AdimSonucu(artimLc, adim, 0, null, mafsallar, akti);
-            if (!BuildStiffness(solver, null).SolveArrays(BuildLoads(solver, null, new[] { artim }), out var du, Model) || du[0].Any(d => Math.Abs(d) > ResultInstableDisp))
+            var yuk = modYuk != null ? new List<double[]> { modYuk } : BuildLoads(solver, null, new[] { artim });
+            if (adim == 1)
+              TabanKesme = Model.Joints.Where(j => j.SerbNo != null).Sum(j => Enumerable.Range(0, 3).Sum(d => j.SerbNo[d] >= 0 ? yuk[0][j.SerbNo[d]] * (d == 0 ? ControlDir.X : d == 1 ? ControlDir.Y : ControlDir.Z) : 0));
+            if (!BuildStiffness(solver, null).SolveArrays(yuk, out var du, Model) || du[0].Any(d => Math.Abs(d) > ResultInstableDisp))
             {
               Result = FEModel.cl("Mekanizma oluştu", "Mechanism formed");
               Steps.Remove(artim);
@@ -582,6 +590,19 @@ namespace SonluEleman
           foreach (var u in uclar)
             (u.Key.MafI, u.Key.MafJ) = u.Value;
         }
+      }
+      /// <summary>Birim yük katsayısında artım yükünün kontrol doğrultusundaki toplamı (taban kesme kuvveti).</summary>
+      public double TabanKesme;
+      /// <summary>
+      /// Modal artım yükü M·φ: deprem analizinin modal analizinde kontrol doğrultusunda katılımı en
+      /// büyük mod, katılımı pozitif olacak işaretle.
+      /// </summary>
+      double[] ModalYuk()
+      {
+        var dyn = (SolveDynamic)PreSolve;
+        int d = APush.CONTROLDIRi;
+        var mod = dyn.Found.OrderByDescending(m => Math.Abs(m.rn[d])).First();
+        return mod.DispMat.Select((f, i) => Math.Sign(mod.rn[d]) * dyn.YapiKutle[i] * f).ToArray();
       }
       /// <summary>Adımın sonucu ve itme bilgisi (Tag); akmış mafsallar işaretli.</summary>
       StepResult AdimSonucu(LoadCase lc, int adim, double oran, double[] toplam, List<FramePlasHinge> mafsallar, bool[] akti)
