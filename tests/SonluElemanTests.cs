@@ -92,7 +92,7 @@ namespace Tests
         public void HingedBeamWrittenAsS2kIsReadBackAndSolvedTheSame()
         {
             // Cantilever 0-3 carrying at its tip a span 3-6 hinged there (M3 released) on a roller at 6;
-            // P = 20 at mid-span puts P/2 on the cantilever tip: δ = (P/2)L³/3EI.
+            // P = 20 at mid-span puts P/2 on the cantilever tip: δ = (P/2)L³/3EI, halved by the spring.
             var f = new FEModel();
             var mat = f.AddMaterial("S", 2e8, 0.3);
             var sec = f.AddFrameSec("G", 0.01, 1e-5, 2e-5, 8e-5, mat);
@@ -102,17 +102,23 @@ namespace Tests
             aciklik.J2.Rest = Restraint.UZ;
             aciklik.MafI = Frame.CubYon.M13_M3_KRS;
             aciklik.AddLoad(-20, -20, 0.5, 0.5, f.FindLoadCase("P", AddNew: true), Frame.Load.Direction.GlobalZ);
+            // A spring of 3EI/L³ under the tip halves its drop; a held slab rides along in the file.
+            f.AddSpring(konsol.J2, new[] { 0, 0, 3 * 2e8 * 8e-5 / 27, 0, 0, 0 });
+            var doseme = f.AddShell(new Vec3(0, 5, 0), new Vec3(1, 5, 0), new Vec3(1, 6, 0), new Vec3(0, 6, 0), new ShellSect("D", mat, 0.2));
+            foreach (var j in doseme.Joints)
+                j.Rest = Restraint.RestFixed;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".s2k");
             Assert.True(f.SaveS2k(path));
 
             var oku = new FEModel().ReadS2k(path);
             Assert.True(oku.Success, oku.Warnings.FirstOrDefault()?.Warn);
             var g = oku.MODEL;
-            Assert.Equal(3, g.Joints.Count);
+            Assert.Equal(7, g.Joints.Count);
+            Assert.Equal(0.2, ((Shell4)g.Shells[doseme.Name]).Section.h, 9);
             Assert.Equal(Frame.CubYon.M13_M3_KRS, g.FindFrame(aciklik.Name).MafI);
             Assert.True(g.RunAnal());
             var res = g.Solver2.FindResult(g.FindLoadCase("P"));
-            Assert.Equal(-10 * 27 / (3 * 2e8 * 8e-5), res.JntDisp(g.FindJoint(3, 0, 0))[2], 9);
+            Assert.Equal(-10 * 27 / (6 * 2e8 * 8e-5), res.JntDisp(g.FindJoint(3, 0, 0))[2], 9);
             Assert.Equal(10, res.JntReact(g.FindJoint(6, 0, 0))[2], 6);
         }
 

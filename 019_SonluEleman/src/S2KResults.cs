@@ -176,6 +176,18 @@ namespace SonluEleman
                                 frm.MafJ = Frame.CubYon.F11_N + i;
                         }
                     }
+                    var kabuk = Tablo("AREA SECTION PROPERTIES").ToDictionary(x => ExtrctValues("Section", x), x => new ShellSect(ExtrctValues("Section", x), m.FindMat(ExtrctValues("Material", x)), D("Thickness", x)), StringComparer.OrdinalIgnoreCase);
+                    var alanKesit = Tablo("AREA SECTION ASSIGNMENTS").ToDictionary(x => ExtrctValues("Area", x), x => ExtrctValues("Section", x));
+                    foreach (var sat in Tablo("CONNECTIVITY - AREA"))
+                    {
+                        var j = Enumerable.Range(1, (int)D("NumJoints", sat)).Select(i => m.FindJoint(ExtrctValues("Joint" + i, sat))).ToArray();
+                        var sec = alanKesit.TryGetValue(ExtrctValues("Area", sat), out var ad) ? kabuk[ad] : null;
+                        Shell sh = j.Length == 3 ? m.AddShell(j[0], j[1], j[2], sec) : m.AddShell(j[0], j[1], j[2], j[3], sec);
+                        m.Shells.Remove(sh.Name);
+                        m.Shells[sh.Name = ExtrctValues("Area", sat)] = sh;
+                    }
+                    foreach (var sat in Tablo("JOINT SPRING ASSIGNMENTS 1 - UNCOUPLED"))
+                        m.AddSpring(m.FindJoint(ExtrctValues("Joint", sat)), serb.Select(x => D(x, sat)).ToArray());
                     if ((res.Option & Options.SkipLoad) == 0)
                     {
                         foreach (var sat in Tablo("LOAD PATTERN DEFINITIONS"))
@@ -292,6 +304,29 @@ namespace SonluEleman
                         else
                             fd.Add(ortak.Concat(new object[] { "RelDistA", ld.RelYer1, "RelDistB", ld.RelYer2, f + "OverLA", ld.P1, f + "OverLB", ld.P2 }).ToArray());
                     }
+                }
+                // Kabuklar (ince kabuk) ve düğüm yayları (global eksenlerde köşegen; eğik zemin yaylarının
+                // eksenler arası terimleri bu tabloya girmez).
+                var asp = T("AREA SECTION PROPERTIES");
+                foreach (var sec in model.Shells.Values.Select(x => x.Section).Distinct())
+                    asp.Add("Section", sec.Name, "Material", sec.Material?.Name, "MatAngle", 0.0, "AreaType", "Shell", "Type", "Shell-Thin", "DrillDOF", "Yes", "Thickness", sec.h, "BendThick", sec.h);
+                var ac = T("CONNECTIVITY - AREA");
+                var asa = T("AREA SECTION ASSIGNMENTS");
+                foreach (var sh in model.Shells.Values)
+                {
+                    var row = new List<object> { "Area", sh.Name, "NumJoints", sh.AllJoints().Length };
+                    for (int i = 0; i < sh.AllJoints().Length; i++)
+                        row.AddRange(new object[] { "Joint" + (i + 1), sh.AllJoints()[i].Name });
+                    ac.Add(row.ToArray());
+                    asa.Add("Area", sh.Name, "Section", sh.Section.Name, "MatProp", "Default");
+                }
+                var jsp = T("JOINT SPRING ASSIGNMENTS 1 - UNCOUPLED");
+                foreach (var j in model.Joints.Where(x => x.Springs.Count > 0))
+                {
+                    var row = new List<object> { "Joint", j.Name, "CoordSys", "GLOBAL" };
+                    for (int i = 0; i < 6; i++)
+                        row.AddRange(new object[] { "U1U2U3R1R2R3".Substring(2 * i, 2), j.Springs.Sum(x => x.StiffnessMatrix()[i, i]) });
+                    jsp.Add(row.ToArray());
                 }
                 var lp = T("LOAD PATTERN DEFINITIONS");
                 foreach (var lc in model.LoadCases)
