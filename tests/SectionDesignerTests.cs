@@ -69,6 +69,7 @@ namespace Tests
         // Cold-formed lipped channel 200 x 70 x 20 x 2 with sharp bends: web 2 x 200, flanges
         // 68 x 2 at y = ±99, lips 2 x 18 at y = ±89: A = 400 + 272 + 72 = 744,
         // Iy = 2·200³/12 + 2(68·2³/12 + 136·99²) + 2(2·18³/12 + 36·89²) = 4 571 552.
+        // Its centre line is 198 + 2·68 + 2·19 = 372 long: It = 372·2³/3 = 992.
         [Fact]
         public void ColdFormedLippedChannelFromItsDimensions()
         {
@@ -76,6 +77,7 @@ namespace Tests
             section.UpdateSection();
             Assert.Equal(744, section.Area, 0.01);
             Assert.Equal(4571552, section.MomentOfInertiaY, 2.0);
+            Assert.Equal(992, section.TorsionConstant, 0.01);
             Assert.Equal((70f, 200f), (section.GetBound().Width, section.GetBound().Height));
         }
 

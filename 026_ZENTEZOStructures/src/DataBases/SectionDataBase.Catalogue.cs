@@ -8,16 +8,26 @@ namespace ZENTEZO.Structures.DataBases
     {
         /// <summary>
         /// Reads the catalogue of each section type from its text (SectionDataBase/&lt;type&gt;.txt
-        /// beside the program, one section a row); a type without a text has no sections.
+        /// beside the program, one section a row, numbers with a decimal point whatever the
+        /// user's culture); a type without a text has no sections.
         /// </summary>
         private static void loadcoldforms()
         {
             var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SectionDataBase");
-            foreach (ArcelorSectionType tip in Enum.GetValues(typeof(ArcelorSectionType)))
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
             {
-                var file = Path.Combine(folder, tip + ".txt");
-                if (File.Exists(file))
-                    readgeneral(File.ReadAllText(file), tip);
+                foreach (ArcelorSectionType tip in Enum.GetValues(typeof(ArcelorSectionType)))
+                {
+                    var file = Path.Combine(folder, tip + ".txt");
+                    if (File.Exists(file))
+                        readgeneral(File.ReadAllText(file), tip);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -30,18 +30,25 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
 
         /// <summary>
         /// Takes the centre line (numbering the points along it) and works out the section's values
-        /// from the outline it gives with the thickness.
+        /// from the outline it gives with the thickness; the torsion constant of the open thin plate
+        /// is its length times t³ / 3.
         /// </summary>
         public void SetSectionData(ColdFormPointData[] secdatas)
         {
             SectionDatas = secdatas;
+            double length = 0;
             for (int i = 0; i < secdatas.Length; i++)
             {
                 secdatas[i].SegmentOrder = i;
                 secdatas[i].DesignIndex = i;
+                if (i > 0)
+                    length += Math.Sqrt(Math.Pow(secdatas[i].X - secdatas[i - 1].X, 2) + Math.Pow(secdatas[i].Y - secdatas[i - 1].Y, 2));
             }
             if (secdatas.Length > 1 && Thickness > 0)
+            {
                 SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(this, SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);
+                TorsionConstant = (float)(length * Math.Pow(Thickness, 3) / 3);
+            }
         }
 
         /// <summary>
