@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.SolidL;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Namings;
+using System.Linq;
 
 namespace CadDrawing
 {
@@ -22,11 +23,12 @@ namespace CadDrawing
         {
             this.Detail = assembly;
             this.AssemblyViewType = viewtype;
+            MainAssembly = new DrawingAssembly(new[] { assembly[0] });
             // The axes of the first part are read below, so its coordinate system is built first
             // when it is missing.
-            if(Detail[0].UcsCoordinateSystem == null)
+            if(MainAssembly.UcsCoordinateSystem == null)
             {
-                Detail[0].UpdateUcsFunction();
+                MainAssembly.UpdateUcsFunction();
             }
             // Mirrors the assembly drawing: the reference point comes from
             // CalculateViewDirections, and for the Back, Side and Top views the directions come
@@ -35,21 +37,21 @@ namespace CadDrawing
             {
                 case DrawViewType.Back:
                     CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
-                    FrontDirection = Detail[0].GetUcsAxis(2);
-                    UpDirection = Detail[0].GetUcsAxis(1).Mul(-1);
-                    RightDirection = Detail[0].GetUcsAxis(0);
+                    FrontDirection = MainAssembly.GetUcsAxis(2);
+                    UpDirection = MainAssembly.GetUcsAxis(1).Mul(-1);
+                    RightDirection = MainAssembly.GetUcsAxis(0);
                     break;
                 case DrawViewType.Side:
                     CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
-                    FrontDirection = Detail[0].GetUcsAxis(0);
-                    UpDirection = Detail[0].GetUcsAxis(1).Mul(-1);
-                    RightDirection = Detail[0].GetUcsAxis(2);
+                    FrontDirection = MainAssembly.GetUcsAxis(0);
+                    UpDirection = MainAssembly.GetUcsAxis(1).Mul(-1);
+                    RightDirection = MainAssembly.GetUcsAxis(2);
                     break;
                 case DrawViewType.Top:
                     CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
-                    FrontDirection = Detail[0].GetUcsAxis(1);
-                    UpDirection = Detail[0].GetUcsAxis(2);
-                    RightDirection = Detail[0].GetUcsAxis(0);
+                    FrontDirection = MainAssembly.GetUcsAxis(1);
+                    UpDirection = MainAssembly.GetUcsAxis(2);
+                    RightDirection = MainAssembly.GetUcsAxis(0);
                     break;
                 case DrawViewType.Axon:
                     CalculateViewDirections(out PlaneReferencePoint, out FrontDirection, out UpDirection, out RightDirection);
@@ -81,6 +83,22 @@ namespace CadDrawing
 
         public IDrawingPart[] Detail { get => ax; set => ax = value; }
 
+        /// <summary>
+        /// The first part as an assembly, whose coordinate system gives the views' axes.
+        /// </summary>
+        DrawingAssembly MainAssembly;
+
+        /// <summary>
+        /// The points of the part's highest level face (the upper plane of a foundation); null when
+        /// the part has no level face.
+        /// </summary>
+        static Vector3d[] UpPlanePoints(IDrawingPart part)
+        {
+            var faces = (part.GetTechDrawingSolid(DrawingSolidOption.TechDrawing) ?? new Solid[0]).SelectMany(s => s.Faces ?? new SolidFace[0])
+                .Select(f => f.Bound.Points).Where(p => p.Length > 2 && p.Max(v => v.z) - p.Min(v => v.z) < 1e-6).ToArray();
+            return faces.OrderByDescending(p => p[0].z).FirstOrDefault();
+        }
+
         private IDrawingPart[] ax;
         private DrawViewType ay;
 
@@ -99,15 +117,14 @@ namespace CadDrawing
         {
             if (Detail.Length == 1)
             {
-                IDrawingPart ds3 = Detail[0].Design;
-                if (ds3 is FlatBottomFoundationConstruction ss)
+                IDrawingPart ds3 = Detail[0];
+                if (ds3 is ZENTEZO.Structures.StructureElements.Foundation.IFoundation && UpPlanePoints(ds3) is Vector3d[] get3)
                 {
-                    IDrawingPart get3 = ss.UpPlane;
-                    double left = get3.Data.BoundingBoxPoints.X.Min;
-                    double bottom = get3.Data.BoundingBoxPoints.Y.Min;
-                    double top = get3.Data.BoundingBoxPoints.Y.Max;
-                    double right2 = get3.Data.BoundingBoxPoints.X.Max;
-                    double front2 = get3.Data.BoundingBoxPoints.Z.Min;
+                    double left = get3.Min(p => p.x);
+                    double bottom = get3.Min(p => p.y);
+                    double top = get3.Max(p => p.y);
+                    double right2 = get3.Max(p => p.x);
+                    double front2 = get3.Min(p => p.z);
                     planereferencepoint = new Vector3d((left + right2) / 2, (top + bottom) / 2, front2);
                     front = new Vector3d(0, 0, -1);
                     up = new Vector3d(0, 1, 0);
@@ -120,7 +137,7 @@ namespace CadDrawing
                 // Reached whenever the foundation branch did not return. It uses the whole
                 // structure's part and a fixed view vector, so the result does not depend on
                 // Detail.
-                CalculateViewDirections(Structure.DrawingPart, new Vector3d(0.9468959645987897, 0.12666365028053004, -0.2968408443999524), out planereferencepoint, out front, out right, out up);
+                CalculateViewDirections(new DrawingPartGroup(Structure.Elements.OfType<IDrawingPart>().ToArray()), new Vector3d(0.9468959645987897, 0.12666365028053004, -0.2968408443999524), out planereferencepoint, out front, out right, out up);
                 return;
             }
         }
@@ -152,6 +169,7 @@ namespace CadDrawing
 
         internal override void CreateAutoDimensionsInner()
         {
+            InsertPartDimensions();
         }
         /// <summary>
         /// Uses the stored "viewInfo" default when one exists. Otherwise it looks along -Z with +Y

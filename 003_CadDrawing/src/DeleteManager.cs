@@ -29,7 +29,7 @@ namespace CadDrawing
                     DrawingManager.CurrentDrawingManager.DeletePage(dd);
                     // Unsubscribing is required because a static event keeps every subscribed
                     // drawing reachable.
-                    ZENTEZO.SolidL.Events.StaStructurePropertyChanged -= dd.StaStructurePropertyChanged;
+                    StaStructureEvents.StaStructurePropertyChanged -= dd.StaStructurePropertyChanged;
                 }
                 if (v is DrawingPage d)
                 {
@@ -37,7 +37,7 @@ namespace CadDrawing
                     DrawingManager.CurrentDrawingManager.DeletePage(d);
                     foreach (var drawing in d.Drawings)
                     {
-                        ZENTEZO.SolidL.Events.StaStructurePropertyChanged -= drawing.StaStructurePropertyChanged;
+                        StaStructureEvents.StaStructurePropertyChanged -= drawing.StaStructurePropertyChanged;
                         Access_To_DesignSpace.RemoveDrawingsEvent(drawing);
                         // Holds the object whose dimension-list link belongs to this drawing. It
                         // stays null for drawing types not listed below and for a concrete beam

@@ -21,6 +21,7 @@ namespace CadDrawing
             // Registers as a child page of the main drawing. Deletion later uses MainDrawing as
             // this view's dimension-list source.
             MainDrawing.ChildPages.Add(this);
+            Parent = maindrawing;
             DetailBound = bound;
             FrontDirection = maindrawing.FrontDirection;
             UpDirection = maindrawing.UpDirection;

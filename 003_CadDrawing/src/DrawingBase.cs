@@ -89,7 +89,23 @@ namespace CadDrawing
             autocutlengthfactor = 10;
             Scale = 1;
             drawingGuid = Guid.NewGuid();
+            StaStructureEvents.StaStructurePropertyChanged += StaStructurePropertyChanged;
         }
+
+        /// <summary>
+        /// A change of a part this drawing shows, or of the drawing's own parts list, marks the
+        /// drawing for working out again.
+        /// </summary>
+        public void StaStructurePropertyChanged(object sender, string propertyname, object value)
+        {
+            if (sender == this || (sender is IDrawingPart part && (GetDrawingPart()?.Contains(part) ?? false)))
+                isrecalculate = true;
+        }
+
+        /// <summary>
+        /// The drawing this one is a child page (a detail) of.
+        /// </summary>
+        public DrawingBase Parent;
 
         /// <summary>
         /// A drawing of the given structure; the naming source (an assembly, a detail, parts) gives
@@ -145,6 +161,21 @@ namespace CadDrawing
                 var proj = view.ProjectNew(points);
                 referencepoint = view.UnProject(new Vector3d(proj.Min(p => p.x), proj.Min(p => p.y), proj.Min(p => p.z)));
             }
+        }
+
+        /// <summary>
+        /// A view of the part along the given direction, the model's Z (else Y) up on it; the
+        /// reference point the corner of the part's box in that view.
+        /// </summary>
+        protected void CalculateViewDirections(IDrawingPart part, Vector3d viewvector, out Vector3d referencepoint, out Vector3d front, out Vector3d right, out Vector3d up)
+        {
+            front = viewvector.Normalize();
+            var vertical = System.Math.Abs(front.z) > 0.999 ? new Vector3d(0, 1, 0) : new Vector3d(0, 0, 1);
+            up = (vertical - front * vertical.Dot(front)).Normalize();
+            right = Vector3d.Cross(front, up).Normalize();
+            var view = new ViewInfo { Front = front, Up = up, Right = right, Referencepoint = Vector3d.Zero };
+            var points = (part.GetTechDrawingSolid(DrawingSolidOption.TechDrawing) ?? new Solid[0]).Where(s => s.Faces != null).SelectMany(s => s.Faces.SelectMany(fc => fc.Bound.Points)).Select(view.ProjectNew).ToArray();
+            referencepoint = points.Length == 0 ? Vector3d.Zero : view.UnProject(new Vector3d(points.Min(p => p.x), points.Min(p => p.y), points.Min(p => p.z)));
         }
 
         /// <summary>

@@ -52,6 +52,14 @@ namespace CadDrawing
                 this.pageslist.Remove(page);
             }
         }
+        /// <summary>
+        /// Takes each drawing off the page it is on.
+        /// </summary>
+        public void DeletePage(params DrawingBase[] drawings)
+        {
+            foreach (var drawing in drawings)
+                drawing.ParentPage?.RemoveDrawings(drawing);
+        }
         private List<DrawingPage> pageslist = new List<DrawingPage>();
 
 

@@ -429,6 +429,11 @@ namespace CadDrawing.DrawingPages
         public PageElement[] PageElements { get => drawings.ToArray(); }
 
         /// <summary>
+        /// The drawings on this page (not its tables or texts).
+        /// </summary>
+        public DrawingBase[] Drawings => drawings.OfType<DrawingBase>().ToArray();
+
+        /// <summary>
         /// Add a pageelement(drawing) to this page
         /// </summary>
         /// <param name="drawing"></param>
@@ -441,6 +446,8 @@ namespace CadDrawing.DrawingPages
                     continue;
                 item.ParentPage = this;
                 drawings.Add(item);
+                if (item is DrawingBase added)
+                    Access_To_DesignSpace.AddDrawingsEvent(added);
             }
             OnDrawingPartAdded(drawing);
         }
