@@ -142,6 +142,8 @@ namespace ZENTEZO.Editor
                 ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
+                ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
+                ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
                 ("Older drawings: members...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.CubukCizHepsi(data, out format, drawingoptions, "")))),
                 ("Older drawings: connections...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.BirlesCizHepsi(data, out format, drawingoptions, "")))),
                 ("Older drawings: foundations...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.TemelCizHepsi(structure, out format, drawingoptions, "")))),
@@ -311,12 +313,40 @@ namespace ZENTEZO.Editor
             GenelCizim.Pafta.PaftaKaydet(format, sheets, file, 0);
         }
 
-        void ShopDrawing(string file)
+        /// <summary>
+        /// The assembly drawing of the selected parts; with sections, each view's sections and a
+        /// connection detail of each plate.
+        /// </summary>
+        void ShopDrawing(string file, bool sections = false)
         {
             var assembly = new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray());
             var page = new DrawingPage(DrawingType.Assembly, assembly);
             new AutomaticAssemblyCreator(assembly, PartDetailAddingOption.None).Create(page);
-            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, TableType.Assembly, DrawingType.Assembly);
+            if (sections)
+                foreach (var view in page.GetAllDrawing())
+                {
+                    new AutomaticMultiSectionFromDrawing().Create(view);
+                    foreach (var plate in view.drawingparts.OfType<CadDrawing.DrawingParts.PlatePart>().ToArray())
+                        new AutomaticConnectionDetailCreator(plate).Insert(new ZENTEZO.Graphics.Vector2d(0, 0));
+                }
+            SavePages(file, page, TableType.Assembly, DrawingType.Assembly);
+        }
+
+        void ConnectionDrawing(string file)
+        {
+            var detail = Selected.OfType<DetailBase>().First();
+            var page = new DrawingPage(DrawingType.Connection, detail);
+            new AutomaticDetailDrawingCreator(detail).Create(page);
+            SavePages(file, page, TableType.Connection, DrawingType.Connection);
+        }
+
+        /// <summary>
+        /// The page laid out on sheets with its material list, the first sheet in the file, the
+        /// others beside it numbered.
+        /// </summary>
+        void SavePages(string file, DrawingPage page, TableType table, DrawingType type)
+        {
+            var pages = new AutomaticMultiPageCreator(new PageSize(PageType.A3), new[] { page }, Path.GetFileNameWithoutExtension(file)).CreateMultidrawingPages(TableMode.Table, table, type);
             for (int i = 0; i < pages.Length; i++)
                 pages[i].SaveDxf(i == 0 ? file : Path.ChangeExtension(file, (i + 1) + ".dxf"));
         }
