@@ -179,9 +179,10 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSectionMechanicalproperties(int? startyüzde = null, int? endyüzde = null)
 		{
-			// Each section used by the members is worked out once, in the model's own unit.
+			// Each section used by the members is worked out once, in the model's own unit; the
+			// catalogue's sections keep their table values.
 			var sections = this.structureElements.OfType<StructureElements.Frames.Frame>().Select(f => f.Section)
-				.Where(s => s != null).Distinct().ToArray();
+				.Where(s => s != null && !(s is DataBases.ArcelorSection)).Distinct().ToArray();
 			foreach (GeometricSection section in sections)
 			{
 				SectionDesigner.Calculater.SectionCalculater.CalculateAndAssing(section, SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.mm);
@@ -536,8 +537,8 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeSt[] GetStructureNodes()
 		{
-			// The nodes of the model's elements, each once.
-			return this.structureElements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Distinct().ToArray();
+			// The nodes of the model's elements, each once (a shape's edges have none until meshed).
+			return this.structureElements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Where(n => n != null).Distinct().ToArray();
 		}
 
         public ShapeBase[] Shapes 
