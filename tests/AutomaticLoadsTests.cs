@@ -13,6 +13,7 @@ using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Loads.SnowLoads;
 using ZENTEZO.Structures.Loads.WindLoads;
 using ZENTEZO.Structures.Loads.TemperatureLoads;
@@ -153,6 +154,24 @@ namespace Tests
             Assert.Same(cases[0], ex.ModalCase);
             Assert.Equal(1.308, ex.GetSpectralAcceleration(0), 6);
             Assert.Equal(0.4905, ex.GetSpectralAcceleration(1.0), 6);
+        }
+
+        // The EC8 response spectrum cases of the portal (storeys at 0 and 4 m; A0 0.4, I 1, TA 0.1,
+        // TB 0.6 s, q 4) tabulate Sar(T): at T = 0, A = 0.4 and Ra = 1.5, 0.4 × 9.81 / 1.5 =
+        // 2.616 m/s²; at T = 1 s, A = 0.4 × 2.5 × 0.6^0.8 = 0.66454 and Ra = q, 1.62978 m/s².
+        [Fact]
+        public void Ec8ResponseSpectrumCasesTabulateTheReducedSpectrum()
+        {
+            var structure = Portal(out _);
+            structure.AksSystem.AddStories(new Story(4f));
+            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, BodrumKatVarmı = false };
+
+            var cases = new EarthquakeEc8(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _);
+
+            var ex = (LoadCaseResponseSpectrum)cases[0];
+            Assert.NotNull(ex.ModalCase);
+            Assert.Equal(2.616, ex.GetSpectralAcceleration(0), 6);
+            Assert.Equal(1.62978, ex.GetSpectralAcceleration(1.0), 5);
         }
 
         class DoubleComparer : System.Collections.Generic.IEqualityComparer<double>

@@ -363,19 +363,27 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
             // These names hide the Rx and Ry properties. The values are the damping ratios ksiX
             // and ksiY, which are stored as the case Value.
+            // The cases rest on one modal case and tabulate Sar(T) of the code values (every
+            // 0.02 s up to 10 s, with TA and TB).
             float Rx = (float)Yapı.State.DepremState.DynamicX.ksiX, Ry= (float)Yapı.State.DepremState.DynamicY.ksiY;
+            var modal = new LoadCaseModal { Name = "MODAL" };
+            var periods = Enumerable.Range(0, 501).Select(i => i * 0.02).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
             var loadx = new LoadCaseResponseSpectrum(string.Format("{0}_EX", 102))
             {
                 LoadType = LoadType.EarthquakeX,
                 Description = Info.StructureTypeX.ToString(),
                 Value = Rx,
+                ModalCase = modal, Direction = CaseDirection.X, SpectrumDirection = SpectrumDirection.X,
+                SpectrumPeriods = periods, SpectrumAccelerations = periods.Select(t => Calculate_Sar(true, t, Info.Rx)).ToArray(),
             };
 
             var loady = new LoadCaseResponseSpectrum(string.Format("{0}_EY", 103))
             {
                 LoadType = LoadType.EarthquakeY,
                 Description = Info.StructureTypeY.ToString(),
-                Value = Ry
+                Value = Ry,
+                ModalCase = modal, Direction = CaseDirection.Y, SpectrumDirection = SpectrumDirection.Y,
+                SpectrumPeriods = periods, SpectrumAccelerations = periods.Select(t => Calculate_Sar(false, t, Info.Ry)).ToArray(),
             };
 
 
