@@ -134,6 +134,43 @@ namespace Tests
             designer.GetBad_CompressionResult(out var governing);
             Assert.Same(ultimate, governing);
         }
+
+        // A pinned 2 m column, I 400 x 200 (tw 4, tf 12 mm, no roots) of S235 under 400 kN, EC3
+        // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
+        // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -
+        // (1 - ρ) 376 x 4 = 5587.99 mm² (the flanges' 98 / 12 are not); λ̄z = 2000 / 50.3824 /
+        // 93.913 √(5587.99 / 6304) = 0.39797, curve b (an I section of h / b > 1.2, tf ≤ 40 mm
+        // about z-z): χ = 0.92688, N_b,Rd = χ Aeff 235 / 1.35 = 901598 N against 540000 N: ratio
+        // 0.59894.
+        [Fact]
+        public void SlenderWebColumnBucklesWithItsEffectiveArea()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 2), new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), steel)
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 400000, LoadDistance = 1 });
+            var ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            var group = new CodeGroup();
+            var code = new Ec3Designer(structure, group);
+            group.SteelCode = code;
+            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+
+            new Calculator(false).CalculateSteel(structure, code);
+
+            Assert.Equal(0.59894, code.Frames.Single().SafeFactor, 4);
+        }
     }
     public class AiscMemberDesignTests
     {

@@ -28,7 +28,8 @@ public class SteelFrameCompressionEc3
 	/// Compression goes by ref, so it must be assigned before the call.
 	/// The flexural buckling resistance N_b,Rd = χ A fy / γM1 (EN 1993-1-1, 6.3.1) about each axis
 	/// with its own buckling length and curve; Pn is the smaller, PnCapacity the cross-section
-	/// resistance A fy / γM0 (6.2.4). A tensile force gives no compression demand.
+	/// resistance A fy / γM0 (6.2.4). A class 4 section takes its effective area Aeff in both, and
+	/// λ̄ = L / i / λ1 √(Aeff / A). A tensile force gives no compression demand.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void Calculate(SteelFrameTestLocation TestPoint,
@@ -39,12 +40,32 @@ public class SteelFrameCompressionEc3
 		compression.LBuck2 = TestPoint.Lbuck_side2;
 		compression.LBuck3 = TestPoint.Lbuck_side3;
 		compression.N = (float)Math.Max(0, -TestPoint.AnalysisInfo.Forces[0]);
-		double npl = sec.A * sec.Fy;
+		double aeff = EffectiveArea(sec), npl = aeff * sec.Fy;
 		double nb(double length, double i, BucklingCurveEc curve) =>
-			length <= 0 ? npl / values.gama1 : Functions.Calculate_BucklingReductionFactor(length / i / (Math.PI * Math.Sqrt(sec.E_bol_Fy)), getalpha(curve)) * npl / values.gama1;
+			length <= 0 ? npl / values.gama1 : Functions.Calculate_BucklingReductionFactor(length / i / (Math.PI * Math.Sqrt(sec.E_bol_Fy)) * Math.Sqrt(aeff / sec.A), getalpha(curve)) * npl / values.gama1;
 		compression.Pn = (float)Math.Min(nb(TestPoint.Lbuck_side2, sec.i2, TestPoint.BuckCurve2), nb(TestPoint.Lbuck_side3, sec.i3, TestPoint.BuckCurve3));
 		compression.PnCapacity = (float)(npl / values.gama0);
 		compression.Safe = compression.N / compression.Pn;
+	}
+
+	/// <summary>
+	/// The effective area of an I section in uniform compression (EN 1993-1-5, 4.4, ψ = 1): each
+	/// flange outstand c = (b - tw) / 2 (kσ = 0.43) and the web c = h - 2tf (kσ = 4) keeps ρ c of
+	/// its width, λ̄p = c / t / (28.4 ε √kσ), ρ = (λ̄p - 0.188) / λ̄p² beyond 0.748 for an
+	/// outstand and (λ̄p - 0.22) / λ̄p² beyond 0.673 for an internal element. Other sections keep
+	/// their gross area.
+	/// </summary>
+	public static double EffectiveArea(SectionInfo sec)
+	{
+		if (sec.GeometricSection is not ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection w)
+			return sec.A;
+		double epsilon = Math.Sqrt(235e6 / sec.Fy);
+		double lost(double c, double t, double ksigma, double limit, double k)
+		{
+			double lambdap = c / t / (28.4 * epsilon * Math.Sqrt(ksigma));
+			return lambdap <= limit ? 0 : (1 - Math.Min(1, (lambdap - k) / (lambdap * lambdap))) * c * t;
+		}
+		return sec.A - 4 * lost((w.b - w.tw) / 2, w.tf, 0.43, 0.748, 0.188) - lost(w.h - 2 * w.tf, w.tw, 4, 0.673, 0.22);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
