@@ -50,22 +50,23 @@ public class SteelFrameCompressionEc3
 
 	/// <summary>
 	/// The effective area of an I section in uniform compression (EN 1993-1-5, 4.4, ψ = 1): each
-	/// flange outstand c = (b - tw) / 2 (kσ = 0.43) and the web c = h - 2tf (kσ = 4) keeps ρ c of
-	/// its width, λ̄p = c / t / (28.4 ε √kσ), ρ = (λ̄p - 0.188) / λ̄p² beyond 0.748 for an
-	/// outstand and (λ̄p - 0.22) / λ̄p² beyond 0.673 for an internal element. Other sections keep
-	/// their gross area.
+	/// class 4 element (EN 1993-1-1 Table 5.2: an outstand beyond 14 ε, an internal part beyond
+	/// 42 ε) of the flange outstands c = (b - tw) / 2 (kσ = 0.43) and the web c = h - 2tf
+	/// (kσ = 4) keeps ρ c of its width, λ̄p = c / t / (28.4 ε √kσ), ρ = (λ̄p - 0.188) / λ̄p²
+	/// beyond 0.748 for an outstand and (λ̄p - 0.22) / λ̄p² beyond 0.673 for an internal part.
+	/// Other sections keep their gross area.
 	/// </summary>
 	public static double EffectiveArea(SectionInfo sec)
 	{
 		if (sec.GeometricSection is not ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection w)
 			return sec.A;
 		double epsilon = Math.Sqrt(235e6 / sec.Fy);
-		double lost(double c, double t, double ksigma, double limit, double k)
+		double lost(double c, double t, double class3, double ksigma, double limit, double k)
 		{
 			double lambdap = c / t / (28.4 * epsilon * Math.Sqrt(ksigma));
-			return lambdap <= limit ? 0 : (1 - Math.Min(1, (lambdap - k) / (lambdap * lambdap))) * c * t;
+			return c / t <= class3 * epsilon || lambdap <= limit ? 0 : (1 - Math.Min(1, (lambdap - k) / (lambdap * lambdap))) * c * t;
 		}
-		return sec.A - 4 * lost((w.b - w.tw) / 2, w.tf, 0.43, 0.748, 0.188) - lost(w.h - 2 * w.tf, w.tw, 4, 0.673, 0.22);
+		return sec.A - 4 * lost((w.b - w.tw) / 2, w.tf, 14, 0.43, 0.748, 0.188) - lost(w.h - 2 * w.tf, w.tw, 42, 4, 0.673, 0.22);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
