@@ -32,6 +32,23 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
         public float DyBoğum { get; set; }
         public float Dy { get; set; }
 
+        /// <summary>
+        /// A lipped channel (B wide, lips C) whose web folds in by Dx over its middle Dy, flat
+        /// over the middle DyBoğum of that (a sigma profile); bends of inner radius R.
+        /// </summary>
+        protected override ColdFormPointData[] CreatePoints()
+        {
+            var points = new System.Collections.Generic.List<ColdFormPointData>(ChannelPoints(H, B, B, C, C, R));
+            if (Dx > 0 && Dy > 0)
+            {
+                float x = Thickness / 2;
+                int i = points.FindIndex(p => p.X == x);
+                points.InsertRange(i + 1, new[] { new ColdFormPointData(x, -Dy / 2, R), new ColdFormPointData(x + Dx, -DyBoğum / 2, R),
+                    new ColdFormPointData(x + Dx, DyBoğum / 2, R), new ColdFormPointData(x, Dy / 2, R) });
+            }
+            return points.ToArray();
+        }
+
         public override void UpdateSection()
         {
             base.UpdateSection();
