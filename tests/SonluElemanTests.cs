@@ -277,6 +277,10 @@ namespace Tests
             kiris.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
             var modal = new AnalPush("Modal", sabit, new AnalDeprem("Mod", new AnalDinamik("Modlar", f) { MaxModeNum = 3 }), kiris.J2, new Vec3(1, 0, 0));
             f.AnalCases.Add(modal);
+            // Stopped at H = 90 (bases yielded) and continued from there: the continuation ends at 100.
+            var ilk = new AnalPush("Ilk", sabit, yatay, kiris.J2, new Vec3(1, 0, 0)) { YukArtimKatsayisiLimiti = 90 };
+            var devam = new AnalPush("Devam", ilk, yatay, kiris.J2, new Vec3(1, 0, 0));
+            f.AnalCases.Add(devam);
 
             Assert.True(f.RunAnal());
             var egri = push.YerdKuv();
@@ -289,6 +293,9 @@ namespace Tests
             Assert.Equal(4, ((AnalPush.PushStepInfo)cozum.Steps[4].Tag).HingeSolv.Count(h => h.Active == 1));
             Assert.Equal(Frame.CubYon.YOK, kolonlar[0].MafI);   // the member releases are restored
             Assert.Equal(100, modal.YerdKuv().Last().Y, 3);
+            Assert.Equal(90, ilk.YerdKuv().Last().Y, 6);
+            Assert.Equal(90, devam.YerdKuv().First().Y, 6);
+            Assert.Equal(100, devam.YerdKuv().Last().Y, 3);
         }
 
         private static DesignNM2M3 RectangleDesign(params double[] bars)

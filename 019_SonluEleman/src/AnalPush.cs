@@ -171,7 +171,7 @@ namespace SonluEleman
             {
                 lambda += (adim.Tag as PushStepInfo)?.YukArtKats ?? 0;
                 var d = adim.JntDisp(ControlJoint);
-                egri.Add(new Vec2(d[0] * CONTROLDIR.X + d[1] * CONTROLDIR.Y + d[2] * CONTROLDIR.Z, lambda * P));
+                egri.Add(new Vec2(d[0] * CONTROLDIR.X + d[1] * CONTROLDIR.Y + d[2] * CONTROLDIR.Z, Solved.TabanBaslangic + lambda * P));
             }
             return egri;
         }

@@ -170,11 +170,7 @@ namespace SonluEleman
               AddCommand(FinishedChain, new Command(athist, null));
               break;
             case AnalPush apush:
-              // Artım yükü bir deprem analizinin modundan alınıyorsa önce o modal analiz çözülür.
-              var pushModal = apush.ADepIncrmnt == null ? null : FinishedChain.Find(c => c.AnalDefined == apush.ADepIncrmnt.DinAnal);
-              if (apush.ADepIncrmnt != null && pushModal == null)
-                AddCommand(FinishedChain, pushModal = new Command(apush.ADepIncrmnt.DinAnal));
-              AddCommand(FinishedChain, new Command(apush) { PreSolve = pushModal });
+              PushEkle(apush);
               break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
@@ -185,6 +181,19 @@ namespace SonluEleman
               AddCommand(FinishedChain, new Command(adep) { PreSolve = modal });
               break;
           }
+      }
+      /// <summary>
+      /// İtme komutu: devam ettiği itme önce eklenir; artım yükü bir deprem analizinin modundan
+      /// alınıyorsa önce o modal analiz (PreSolve).
+      /// </summary>
+      private void PushEkle(AnalPush apush)
+      {
+        if (apush.ContinueFrom is AnalPush once)
+          PushEkle(once);
+        var pushModal = apush.ADepIncrmnt == null ? null : FinishedChain.Find(c => c.AnalDefined == apush.ADepIncrmnt.DinAnal);
+        if (apush.ADepIncrmnt != null && pushModal == null)
+          AddCommand(FinishedChain, pushModal = new Command(apush.ADepIncrmnt.DinAnal));
+        AddCommand(FinishedChain, new Command(apush) { PreSolve = pushModal });
       }
       private void AddCommand(List<Command> chain, Command command)
       {
@@ -541,6 +550,20 @@ namespace SonluEleman
               kuvvet[i] = mafsallar[i].Kuvvet(r0);
             AdimAdi(r0);
           }
+          else if (APush.ContinueFrom is AnalPush once && solver.FindSolve(once) is SolvePush onceki && onceki.SonKuvvet != null)
+          {
+            // Önceki itmenin son durumundan: yer değiştirmeler, mafsal kuvvetleri, akmış (serbest) mafsallar.
+            onceki.SonToplam.CopyTo(toplam, 0);
+            onceki.SonKuvvet.CopyTo(kuvvet, 0);
+            onceki.SonAkti.CopyTo(akti, 0);
+            for (int i = 0; i < akti.Length; i++)
+              if (akti[i])
+                mafsallar[i].Serbestle();
+            TabanBaslangic = onceki.TabanBaslangic + onceki.Steps.Sum(x => ((AnalPush.PushStepInfo)x.Tag).YukArtKats) * onceki.TabanKesme;
+            var r0 = AdimSonucu(onceki.Steps.Last().LCase, 0, 0, toplam, mafsallar, akti);
+            (r0.DispMat, r0.DispMatTotal) = (new double[toplam.Length], (double[])toplam.Clone());
+            AdimAdi(r0);
+          }
           Basarili = true;
           double lambda = 0;
           var artimLc = APush.LCIncrmntFirst?.LoadOUT ?? APush.ADepIncrmnt.FirstLCase;
@@ -587,10 +610,17 @@ namespace SonluEleman
         }
         finally
         {
+          (SonToplam, SonKuvvet, SonAkti) = (toplam, kuvvet, akti);
           foreach (var u in uclar)
             (u.Key.MafI, u.Key.MafJ) = u.Value;
         }
       }
+      /// <summary>İtmenin son durumu: toplam yer değiştirmeler, mafsal kuvvetleri, akmış mafsallar (devam eden itme için).</summary>
+      internal double[] SonToplam;
+      internal Genel.Vec3[] SonKuvvet;
+      internal bool[] SonAkti;
+      /// <summary>Önceki itmeden devam ediliyorsa onun sonundaki taban kesme kuvveti.</summary>
+      public double TabanBaslangic;
       /// <summary>Birim yük katsayısında artım yükünün kontrol doğrultusundaki toplamı (taban kesme kuvveti).</summary>
       public double TabanKesme;
       /// <summary>
