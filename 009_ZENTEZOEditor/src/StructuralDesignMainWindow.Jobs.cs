@@ -144,6 +144,7 @@ namespace ZENTEZO.Editor
                 ("Shop drawing of the selected parts...", () => Save("DXF|*.dxf", file => ShopDrawing(file))),
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
+                ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
                 ("Older drawings: members...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.CubukCizHepsi(data, out format, drawingoptions, "")))),
                 ("Older drawings: connections...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.BirlesCizHepsi(data, out format, drawingoptions, "")))),
                 ("Older drawings: foundations...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.TemelCizHepsi(structure, out format, drawingoptions, "")))),
