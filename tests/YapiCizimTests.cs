@@ -93,6 +93,40 @@ namespace Tests
             Assert.Equal("2", texts[texts.IndexOf("8000") - 2]);
         }
 
+        // Connection drawings: the end plate where an IPE240 beam meets an HEA200 column (in mm),
+        // its plate welded to the beam with a 5 mm fillet. The weld's mark points at the middle of
+        // the plate (all its corners stand as far from the beam's axis), stands 3 text heights up
+        // and right of it, with a 6 text heights long reference line, the fillet's triangle under
+        // its middle and "a5".
+        [Fact]
+        public void ConnectionDrawingMarksItsWelds()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.Frames.Add(column);
+            structure.Frames.Add(beam);
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            if (!structure.Connections.Contains(endplate)) structure.Connections.Add(endplate);
+            var weld = new ZENTEZO.Structures.Connections.Connectors.Welds.Weld(beam, endplate.EndPlate) { WeldType1 = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.FilletWeld, FilletSizeValue = 5 };
+            endplate.AddConnectionElements(weld);
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+
+            var block = GenelCizim.BirlesCizHepsi(data, out DrawingFormats format, new CizimOps(), "Firma").Paftalar().Single().Blocks.Single();
+
+            double h = format.TextStyles["Kucuk"].Height;
+            var plate = block.Entities.Where(e => e.Layer?.Name == "LevhaDetay").OfType<Line>().ToList();
+            var middle = new Vec2((plate.Min(l => System.Math.Min(l.X1, l.X2)) + plate.Max(l => System.Math.Max(l.X1, l.X2))) / 2, (plate.Min(l => System.Math.Min(l.Y1, l.Y2)) + plate.Max(l => System.Math.Max(l.Y1, l.Y2))) / 2);
+            var marks = block.Entities.Where(e => e.Layer?.Name == "Kaynak").ToList();
+            Assert.Contains(marks.OfType<Line>(), l => System.Math.Abs(l.X1 - middle.X - 3 * h) < 1e-6 && System.Math.Abs(l.Y1 - middle.Y - 3 * h) < 1e-6 && System.Math.Abs(l.X2 - middle.X) < 1e-6 && System.Math.Abs(l.Y2 - middle.Y) < 1e-6);
+            Assert.Contains(marks.OfType<Line>(), l => System.Math.Abs(l.X1 - middle.X - 3 * h) < 1e-6 && System.Math.Abs(l.X2 - middle.X - 9 * h) < 1e-6 && System.Math.Abs(l.Y2 - middle.Y - 3 * h) < 1e-6);
+            Assert.Contains(Assert.Single(marks.OfType<PoliLine>()).ToPoints(), p => p.Uzaklik(middle + new Vec2(6 * h, 2 * h)) < 1e-6);
+            Assert.Equal("a5", Assert.Single(marks.OfType<Text>()).text);
+        }
+
         static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         // The drawing options dialog shows the options (scale 1/10) and, on OK, changes them; the

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Point = System.Drawing.Point;
@@ -127,7 +128,7 @@ namespace YapiCizim
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void KaynakGoster(Vec2 IsaretNok, Vec2 KaynakNok, bool WeldAllAround, bool SoldanSaga, Weld weldType, bool DisableSymetric, AllEntityCollections d, CizimOps o)
         {
-
+            KaynakGoster(IsaretNok, new List<Vec2[]> { new[] { KaynakNok } }, WeldAllAround, SoldanSaga, weldType, DisableSymetric, d, o);
         }
 		/// <summary>
 		/// This overload takes a list of point arrays in place of the single weld point taken by
@@ -136,12 +137,57 @@ namespace YapiCizim
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void KaynakGoster(Vec2 IsaretNok, List<Vec2[]> KayBasSonAgMer, bool WeldAllAround, bool SoldanSaga, Weld weldType, bool DisableSymetric, AllEntityCollections d, CizimOps o)
         {
-
+            // The weld symbol (ISO 2553) on the weld layer: an arrow from the mark to each weld
+            // (to the last point of each list, its middle), a reference line of 6 text heights
+            // running on from the mark, the weld's symbol under it at its middle (a fillet's
+            // triangle, a butt's two uprights, a single bevel's V), mirrored over it when the weld
+            // is on both sides and not DisableSymetric, "a" and the size under the line's left end, and a
+            // circle at the mark when the weld goes all around.
+            double h = o.ds.txtKucuk.Height;
+            Layer lay = o.ds.LayWeld;
+            foreach (Vec2[] kay in KayBasSonAgMer)
+            {
+                Vec2 uc = kay[kay.Length - 1];
+                d.AddLine(IsaretNok, uc).Layer = lay;
+                Vec2 yon = (IsaretNok - uc).NormalisedVal(), dik = new Vec2(-yon.Y, yon.X);
+                d.AddLine(uc, uc + (yon + dik * 0.3) * h).Layer = lay;
+                d.AddLine(uc, uc + (yon - dik * 0.3) * h).Layer = lay;
+            }
+            double s = SoldanSaga ? 1 : -1;
+            Vec2 son = IsaretNok + new Vec2(6 * h * s, 0), mer = IsaretNok + new Vec2(3 * h * s, 0);
+            d.AddLine(IsaretNok, son).Layer = lay;
+            bool ikiTaraf = !DisableSymetric && weldType.a2main > 0;
+            foreach (double y in ikiTaraf ? new[] { -h, h } : new[] { -h })
+                switch (weldType.WeldType1)
+                {
+                    case WeldType.Butt:
+                        d.AddLine(mer + new Vec2(-h / 4, 0), mer + new Vec2(-h / 4, y)).Layer = lay;
+                        d.AddLine(mer + new Vec2(h / 4, 0), mer + new Vec2(h / 4, y)).Layer = lay;
+                        break;
+                    case WeldType.Single:
+                        d.AddLine(mer, mer + new Vec2(-h / 2, y)).Layer = lay;
+                        d.AddLine(mer, mer + new Vec2(h / 2, y)).Layer = lay;
+                        break;
+                    default:
+                        d.PoliLines.Add(new[] { mer, mer + new Vec2(0, y), mer + new Vec2(h, 0) }, true).Layer = lay;
+                        break;
+                }
+            double a = weldType.FilletSizeValue > 0 ? weldType.FilletSizeValue : weldType.a1main;
+            Text t = d.AddText(new Vec2(Math.Min(IsaretNok.X, son.X) + h / 4, IsaretNok.Y - h), "a" + Math.Round(a, 1));
+            t.TextStyle = o.ds.txtKucuk;
+            t.Height = (float)h;
+            t.Just = Text.Justify.BottomLeft;
+            t.Layer = lay;
+            if (WeldAllAround)
+                d.Circles.Add(IsaretNok, h / 3).Layer = lay;
         }
+		/// <summary>
+		/// Two welds have the same mark when their kind and size are the same.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool KaynakTipAyni(Weld weld1, Weld weld2)
         {
-            return true;
+            return weld1.WeldType1 == weld2.WeldType1 && weld1.FilletSizeValue == weld2.FilletSizeValue && weld1.a1main == weld2.a1main && weld1.a2main == weld2.a2main;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

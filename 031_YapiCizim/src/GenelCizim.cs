@@ -477,12 +477,13 @@ namespace YapiCizim
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef, double BuyutOran = 1)
+        internal static CizimBlok GenelYerlesim3D(Vector3d Look, Vector3d Up, StrctDataHolder strHld, DrawingFormats format, CizimOps o, Genel.MTProgress.Bilgi mt, Object CizHedef, double BuyutOran = 1, bool KaynakCiz = true)
         {
             // The members of the target (a member, a group, a connection, a list of members; all
             // of the structure without one), seen along Look: a member or a connection at the
             // section scale, more at the axis scale, with the overall dimensions, the members'
-            // names when there are several, and the parts counted into the block's part list.
+            // names when there are several, and the parts counted into the block's part list; a
+            // connection's welds marked when KaynakCiz.
             List<Frame> frames = new List<Frame>();
             switch (CizHedef)
             {
@@ -522,6 +523,8 @@ namespace YapiCizim
                     if (p is PartPlate plt)
                         yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), new HashSet<string>());
                 }
+            if (CizHedef is DetailBase kaynakli && KaynakCiz)
+                KaynakIsaretleriCiz(kaynakli, yonet, blk, o);
             blk.Metraj = em;
 
             double h = o.ds.txtKucuk.Height;
@@ -551,6 +554,55 @@ namespace YapiCizim
             return blk;
         }
         #endregion
+
+        /// <summary>
+        /// The marks of a connection's welds, each up and to the right of the point it shows;
+        /// alike welds at one point get one mark.
+        /// </summary>
+        private static void KaynakIsaretleriCiz(DetailBase con, GenelCizimYonet yonet, CizimBlok blk, CizimOps o)
+        {
+            double h = o.ds.txtKucuk.Height;
+            List<(Vec2 nok, Weld w)> cizilen = new List<(Vec2, Weld)>();
+            foreach (Weld w in con.Welds.OfType<Weld>())
+            {
+                Vector3d? yer = KaynakYeri(w);
+                if (yer == null) continue;
+                Vec2 nok = yonet.Mod2PapP(yer.Value);
+                if (cizilen.Any(c => c.nok.Uzaklik(nok) < h && Functions.KaynakTipAyni(c.w, w))) continue;
+                cizilen.Add((nok, w));
+                Functions.KaynakGoster(nok + new Vec2(3 * h, 3 * h), nok, false, true, w, false, blk.AEC, o);
+            }
+        }
+
+        /// <summary>
+        /// Where a weld is: the middle of the welded part's corners that come nearest to what it
+        /// is welded to (a member's axis, or the middle of the other part's corners); null when
+        /// the welded part has no solid.
+        /// </summary>
+        internal static Vector3d? KaynakYeri(Weld w)
+        {
+            Vector3d[] Koseler(ZENTEZO.Structures.Models.IContainModel m) => m is ConnectionElement ce
+                ? (ce.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()) ?? new ZENTEZO.SolidL.Solid[0]).SelectMany(sl => sl.Faces).SelectMany(f => f.Bound.Points).ToArray()
+                : new Vector3d[0];
+            Vector3d[] kose = Koseler(w.WeldedPart);
+            if (kose.Length == 0) return null;
+            Func<Vector3d, double> uzak;
+            if (w.MainPart is Frame fr)
+            {
+                Vector3d x = (fr.DrawEnd - fr.DrawStart).Normalize();
+                uzak = p => (p - fr.DrawStart - x * Vector3d.Dot(p - fr.DrawStart, x)).Length;
+            }
+            else
+            {
+                Vector3d[] ana = Koseler(w.MainPart);
+                if (ana.Length == 0) return null;
+                Vector3d orta = ana.Aggregate((a, b) => a + b) / ana.Length;
+                uzak = p => p.DistanceTo(orta);
+            }
+            double enYakin = kose.Min(uzak);
+            Vector3d[] yakin = kose.Where(p => uzak(p) < enYakin + 1e-6 * (1 + enYakin)).ToArray();
+            return yakin.Aggregate((a, b) => a + b) / yakin.Length;
+        }
 
         #region Multi
 

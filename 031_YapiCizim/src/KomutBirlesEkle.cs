@@ -51,7 +51,7 @@ namespace YapiCizim
                 Vec2 yer = Yer;
                 foreach (DetailBase con in baglantilar)
                 {
-                    CizimBlok det = GenelCizim.GenelYerlesim3D(fr.DirectionY, fr.DirectionZ, ed.strHld, ed.Format, ed.Ops, null, con, ed.BirlesBuyutOran);
+                    CizimBlok det = GenelCizim.GenelYerlesim3D(fr.DirectionY, fr.DirectionZ, ed.strHld, ed.Format, ed.Ops, null, con, ed.BirlesBuyutOran, ed.DuzKaynakBirles);
                     det.Name = "BİRLEŞİM " + con;
                     if (!ed.DuzMetrajBirles) det.Metraj = null;
                     Vec2[] bnd = det.CalcBounds();

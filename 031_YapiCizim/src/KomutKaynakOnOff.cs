@@ -3,6 +3,7 @@ using static Genel.WpfOglControl;
 using static nDrawing.CadEditor;
 using static nDrawing.CadEditor.EditorControl;
 using ZENTEZO.Structures.Connections.ConnectionParts;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Connections;
@@ -62,7 +63,7 @@ namespace YapiCizim
                     return;
                 }
                 blok = p;
-                ActAddkayak isaret = new ActAddkayak(lt[uc], lt[1 - uc], t, "a" + w.a1main, editor.Format.Layers[editor.ActiveLayerNo], editor.Format.TextStyles[editor.ActiveTextStyleNo], w, p, null);
+                ActAddkayak isaret = new ActAddkayak(lt[uc], lt[1 - uc], t, "a" + Math.Round(w.FilletSizeValue > 0 ? w.FilletSizeValue : w.a1main, 1), editor.Format.Layers[editor.ActiveLayerNo], editor.Format.TextStyles[editor.ActiveTextStyleNo], w, p, null);
                 ed.KaynakIsaretleri[anahtar] = isaret;
                 editor.Undo(isaret, true);
             }
