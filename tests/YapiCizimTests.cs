@@ -71,7 +71,8 @@ namespace Tests
         }
 
         // Truss drawings: of three trusses (two alike spanning 8 m, one spanning 10 m) the two
-        // alike are drawn once, their part list counting the 8 m bottom chord twice.
+        // alike are drawn once, their part list counting the 8 m bottom chord twice, their bottom
+        // chord's panels dimensioned.
         [Fact]
         public void AlikeTrussesAreDrawnOnceWithTheirCount()
         {
@@ -91,6 +92,12 @@ namespace Tests
             Assert.Equal(2, blocks.Count);
             var texts = blocks.Single(b => b.Name.EndsWith("(2 ADET)")).Entities.OfType<Text>().Select(t => t.text).ToList();
             Assert.Equal("2", texts[texts.IndexOf("8000") - 2]);
+            // The bottom chord's nodes (the verticals' feet at 0, 2, 4, 6 and 8 m) dimensioned
+            // in a chain under the overall length.
+            var chain = blocks.Single(b => b.Name.EndsWith("(2 ADET)")).Entities.OfType<Dimension>().Where(d => d.Text == "2000").ToList();
+            Assert.Equal(4, chain.Count);
+            Assert.Equal(chain[0].LinePosition.Y, chain[3].LinePosition.Y, 9);
+            Assert.True(chain[0].LinePosition.Y < blocks.Single(b => b.Name.EndsWith("(2 ADET)")).Entities.OfType<Dimension>().Except(chain).Min(d => d.LinePosition.Y));
         }
 
         // Connection drawings: the end plate where an IPE240 beam meets an HEA200 column (in mm),

@@ -360,7 +360,7 @@ namespace YapiCizim
         /// A dimension from p0 to p1 with its line through yer, on the dimension layer, showing
         /// the model length in mm at the drawing's scale; its text is not laid out on screen here.
         /// </summary>
-        private static void OlcuEkle(AllEntityCollections aec, Vec2 p0, Vec2 p1, Vec2 yer, double Olcek, CizimOps o)
+        internal static void OlcuEkle(AllEntityCollections aec, Vec2 p0, Vec2 p1, Vec2 yer, double Olcek, CizimOps o)
         {
             Dimension d = new DimAligned { LockCalculations = true, DefPoint1 = p0, DefPoint2 = p1, LinePosition = yer };
             d.Style = o.ds.dimDet;
@@ -422,6 +422,8 @@ namespace YapiCizim
             // list for KopyaSa copies; CizHedef, when given, is the drawing formats to draw with.
             format = CizHedef as DrawingFormats ?? o.CizimFormati();
             CizimBlok blk = GenelYerlesim3D(Look, Up, strHld, format, o, null, YapiElm);
+            if (YapiElm is Truss makas)
+                MakasCizim.MakasDetayCiz(makas, blk, o);
             ((ElemanAltMetraj)blk.Metraj).KopyaSa = KopyaSa;
             string konu;
             switch (Tip)

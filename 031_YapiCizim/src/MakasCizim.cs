@@ -702,31 +702,59 @@ namespace YapiCizim
             internal bool AltBaslik;
             internal List<bool> FrmCizimVisible;
             internal List<double> FrmCizimLine;
+            /// <summary>
+            /// The scale the member is drawn at.
+            /// </summary>
+            double OlE;
             #region Constructors
+            /// <summary>
+            /// The member's outline on the sheet: its axis moved half its section's height to each
+            /// side.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal List<Vec2> CizimKontur()
             {
-
-                return null;
-
-
+                Vec2 a = new Vec2(FrmCizimLine[0], FrmCizimLine[1]), b = new Vec2(FrmCizimLine[2], FrmCizimLine[3]);
+                Vec2 yon = (b - a).NormalisedVal(), dik = new Vec2(-yon.Y, yon.X) * ((frame.Section?.Height ?? 0) / 2 * OlE);
+                return new List<Vec2> { a + dik, b + dik, b - dik, a - dik };
             }
 
+            /// <summary>
+            /// A member of the truss trss, drawn at the scale OlE; the chords' dimensions stand
+            /// OlcuUzak outside them.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal MakasCbkBil(Frame beam, Truss trss, Kamera cam, double OlE)
             {
+                frame = beam;
+                this.OlE = OlE;
+                UstBaslik = trss.GetAllTopChordFrames().Contains(beam);
+                AltBaslik = trss.GetAllBottomChordFrames().Contains(beam);
+                OlcuUzak = (beam.Section?.Height ?? 0) * OlE;
+                AxisNoI = AxisNoJ = -1;
             }
 
+            /// <summary>
+            /// The member's axis on the sheet (start X, Y, end X, Y), seen by the camera.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void CizYerBelirle(Kamera cam)
             {
+                Vec2 a = cam.Model2PaperP(frame.DrawStart) * OlE, b = cam.Model2PaperP(frame.DrawEnd) * OlE;
+                FrmCizimLine = new List<double> { a.X, a.Y, b.X, b.Y };
+                FrmCizimVisible = new List<bool> { true };
             }
 
+            /// <summary>
+            /// The members whose axes meet this one's start (AxisNoI) and end (AxisNoJ): the index
+            /// of the first other member with an end there, -1 when none.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void EksenKesisimBul(List<MakasCbkBil> cbkbil)
             {
-
-
+                int Bul(Vector3d uc) => cbkbil.FindIndex(c => c != this && (c.frame.DrawStart.DistanceTo(uc) < MeasurementTolerance || c.frame.DrawEnd.DistanceTo(uc) < MeasurementTolerance));
+                AxisNoI = Bul(frame.DrawStart);
+                AxisNoJ = Bul(frame.DrawEnd);
             }
             #endregion
         }
@@ -738,21 +766,51 @@ namespace YapiCizim
         {
             internal List<MakasCbkBil> Frames;
             internal int PositionNo;
+            /// <summary>
+            /// The plates drawn under this one's mark, and where each stands on the sheet.
+            /// </summary>
+            internal List<PartPlate> Levhalar;
+            internal List<Vec2> Yerler;
+            /// <summary>
+            /// Thickness, width and height, sorted.
+            /// </summary>
+            List<double> ebat;
+
+            /// <summary>
+            /// A node plate of the drawn truss: the members whose outlines (AlanUst) it lies on,
+            /// and its place on the sheet; it takes the next mark.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal MakasLevhBil(PartPlate plate, MakCapCizBil makciz, List<List<Vec2>> AlanUst, double OlE)
             {
+                Vector2d e = PlakaEbat(plate);
+                ebat = new List<double> { Math.Round(plate.Thickness, 3), Math.Round(e.X, 3), Math.Round(e.Y, 3) };
+                ebat.Sort();
+                Frames = makciz.Beams.Where(b => AlanUst.Any(k => k.SequenceEqual(b.CizimKontur()))).ToList();
+                Levhalar = new List<PartPlate> { plate };
+                Yerler = new List<Vec2> { makciz.Camera.Model2PaperP(plate.Position) * OlE };
+                PositionNo = makciz.SeparatePlates.Count + 1;
             }
 
+            /// <summary>
+            /// Whether a plate of the same sizes is drawn already; this plate then goes under its
+            /// mark.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool CizimVar(List<MakasLevhBil> levbil)
             {
+                MakasLevhBil ayni = levbil.FirstOrDefault(l => l.ebat.Zip(ebat, (a, b) => Math.Abs(a - b) <= MeasurementTolerance).All(x => x));
+                if (ayni == null) return false;
+                ayni.Levhalar.AddRange(Levhalar);
+                ayni.Yerler.AddRange(Yerler);
+                PositionNo = ayni.PositionNo;
                 return true;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override string ToString()
             {
-                return null;
+                return "L" + PositionNo + " PL" + ebat[0] + "x" + ebat[1] + "x" + ebat[2];
             }
         }
 
@@ -785,10 +843,63 @@ namespace YapiCizim
         {
         }
 
+        /// <summary>
+        /// The nodes along the members of frms picked by OnemSiraSira (in its order; all when
+        /// null) on the sheet (unscaled), in order from each one's start: its ends and the ends of
+        /// the other members of frms that lie on it.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<Vec2>[] TrussFrameNodePoints(IList<Frame> frms, List<int> OnemSiraSira, Kamera cam)
         {
-            return null;
+            IEnumerable<Frame> secilen = OnemSiraSira == null ? frms : OnemSiraSira.Select(i => frms[i]);
+            return secilen.Select(f =>
+            {
+                Vector3d x = (f.DrawEnd - f.DrawStart).Normalize();
+                double boy = f.DrawStart.DistanceTo(f.DrawEnd);
+                return frms.SelectMany(d => new[] { d.DrawStart, d.DrawEnd })
+                    .Select(p => (p, t: Vector3d.Dot(p - f.DrawStart, x)))
+                    .Where(n => n.t > -MeasurementTolerance && n.t < boy + MeasurementTolerance && (n.p - f.DrawStart - x * n.t).Length < MeasurementTolerance)
+                    .OrderBy(n => n.t).Select(n => cam.Model2PaperP(n.p))
+                    .Aggregate(new List<Vec2>(), (l, p) => { if (l.Count == 0 || l[l.Count - 1].Uzaklik(p) > MeasurementTolerance) l.Add(p); return l; });
+            }).ToArray();
+        }
+
+        /// <summary>
+        /// On a truss's drawing (the block its members are drawn in, with their groups): the chain
+        /// of the bottom chord's nodes dimensioned under it, and each node plate's mark (alike
+        /// plates one mark) by it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void MakasDetayCiz(Truss makas, CizimBlok blk, CizimOps o)
+        {
+            MakCapCizBil bil = new MakCapCizBil(new MakasCaprazKarsiBil(makas), blk.Olcek, blk.AEC.Entities.Count);
+            // The camera's sheet against the block's: the members' drawn axes.
+            CizimBlok.FrameCizBil ilk = blk.Frames.FirstOrDefault(f => bil.Beams.Any(b => b.frame == f.YapElm));
+            if (ilk == null) return;
+            MakasCbkBil ilkCbk = bil.Beams.First(b => b.frame == ilk.YapElm);
+            Vec2 kay = ilk.Eksen[0] - new Vec2(ilkCbk.FrmCizimLine[0], ilkCbk.FrmCizimLine[1]);
+
+            List<Frame> uyeler = bil.Beams.Select(b => b.frame).ToList();
+            List<int> alt = bil.Beams.Select((b, i) => b.AltBaslik ? i : -1).Where(i => i >= 0).ToList();
+            List<Vec2> dugum = TrussFrameNodePoints(uyeler, alt, bil.Camera).SelectMany(l => l).Select(p => p * blk.Olcek + kay)
+                .OrderBy(p => p.X).Aggregate(new List<Vec2>(), (l, p) => { if (l.Count == 0 || l[l.Count - 1].Uzaklik(p) > MeasurementTolerance * blk.Olcek) l.Add(p); return l; });
+            if (dugum.Count > 1)
+            {
+                double y = blk.AEC.Entities.OfType<Dimension>().Select(d => d.LinePosition.Y).Append(blk.CalcBounds()[0].Y).Min() - o.OlcuCizUzak;
+                for (int i = 1; i < dugum.Count; i++)
+                    GenelCizim.OlcuEkle(blk.AEC, dugum[i - 1], dugum[i], new Vec2(dugum[i - 1].X, y), blk.Olcek, o);
+            }
+
+            double h = o.ds.txtKucuk.Height;
+            foreach (MakasLevhBil lev in bil.SeparatePlates)
+                foreach (Vec2 yer in lev.Yerler)
+                {
+                    Text t = blk.AEC.AddText(yer + kay + new Vec2(h, h), "L" + lev.PositionNo);
+                    t.Height = (float)h;
+                    t.TextStyle = o.ds.txtKucuk;
+                    t.Just = Text.Justify.BottomLeft;
+                    t.Layer = o.ds.LayTxt;
+                }
         }
 
         /// <summary>
