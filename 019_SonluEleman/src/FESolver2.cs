@@ -58,10 +58,11 @@ namespace SonluEleman
       {
         get
         {
-          return null;
+          return cb;
         }
         set
         {
+          cb = value;
         }
       }
       internal LCaseRes(LoadCase LCase, SolveX StepOf)
@@ -167,6 +168,9 @@ namespace SonluEleman
               break;
             case AnalTimeHistNonlin athist:
               AddCommand(FinishedChain, new Command(athist, null));
+              break;
+            case AnalPush apush:
+              AddCommand(FinishedChain, new Command(apush));
               break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
@@ -306,6 +310,11 @@ namespace SonluEleman
             cmd.Solved = th;
             th.Solve(this);
             break;
+          case AnalPush apush:
+            var push = new SolvePush(model, pre, state, apush);
+            cmd.Solved = push;
+            push.Solve(this);
+            break;
           case AnalDeprem adep:
             var rs = new SolveResponseSpect(model, pre, state, adep);
             cmd.Solved = rs;
@@ -327,7 +336,7 @@ namespace SonluEleman
     /// </summary>
     private static void NumberFreedoms(FEModel model)
     {
-      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()));
+      var bagli = new HashSet<Joint>(model.Frames.SelectMany(x => x.AllJoints()).Concat(model.Springs2Jnt.SelectMany(x => x.AllJoints())));
       int serb = 0, rest = 0;
       foreach (var j in model.Joints)
       {
@@ -488,18 +497,145 @@ namespace SonluEleman
     public partial class SolvePush : SolveStepped
     {
       public AnalPush APush;
-      public override AnalStepped AnalStep { get { return null; } }
-      public override string Name { get { return null; } }
-      public override AnalCase Analysed { get { return null; } }
-      public override Genel.Vec3 ControlDir { get { return default; } }
-      public override Joint ControlJoint { get { return null; } }
+      public override AnalStepped AnalStep { get { return APush; } }
+      public override string Name { get { return APush.Name; } }
+      public override AnalCase Analysed { get { return APush; } }
+      public override Genel.Vec3 ControlDir { get { return APush.CONTROLDIR; } }
+      public override Joint ControlJoint { get { return APush.ControlJoint; } }
       protected override bool OneDirection { get { return true; } }
+      /// <summary>
+      /// Ardışık plastik mafsal yöntemiyle itme: sabit yük (ContinueFrom yük durumu) doğrusal
+      /// çözülür; sonra her adımda o anki rijitlikle artım yükü çözülür, mafsalların kuvvet
+      /// artımlarından ilk akan mafsal ve yük katsayısı (PlastikMafsalBul) bulunur, sonuçlar o
+      /// katsayıyla eklenir ve mafsallı uç serbest bırakılır. Mekanizma (rijitlik çözülemez ya da
+      /// birim yükte yer değiştirme ResultInstableDisp'i aşar), akacak mafsal kalmaması, MaxAdim,
+      /// YukArtimKatsayisiLimiti ya da kontrol düğümünün OS_ItmeAnaliziHedef'e ulaşması itmeyi
+      /// bitirir. Çubuk uç serbestlikleri analizden sonra eski hallerine döner.
+      /// </summary>
       internal void Solve(FESolver2 solver)
       {
+        APush.Solved = this;
+        Steps = new List<StepResult>();
+        var mafsallar = Model.PlasHinges.Where(h => h.TasKst != null).ToList();
+        APush.ModelHingeSa = mafsallar.Count;
+        var uclar = Model.Frames.OfType<Frame>().ToDictionary(f => f, f => (f.MafI, f.MafJ));
+        var kuvvet = new Genel.Vec3[mafsallar.Count];
+        var akti = new bool[mafsallar.Count];
+        var toplam = new double[Model.Results.SerbSaSparse];
+        try
+        {
+          if (APush.ContinueFrom is LoadCase sabit)
+          {
+            var k0 = BuildStiffness(solver, null);
+            var r0 = AdimSonucu(sabit, 0, 0, toplam, mafsallar, akti);
+            if (!k0.SolveArrays(BuildLoads(solver, null, new[] { r0 }), out var u0, Model))
+              throw new HataMsg(FEModel.cl("Sistem kararsız: rijitlik matrisi çözülemedi.", "Unstable structure: the stiffness matrix could not be solved."));
+            r0.DispMat = u0[0];
+            r0.DispMatTotal = (double[])u0[0].Clone();
+            u0[0].CopyTo(toplam, 0);
+            for (int i = 0; i < mafsallar.Count; i++)
+              kuvvet[i] = mafsallar[i].Kuvvet(r0);
+            AdimAdi(r0);
+          }
+          Basarili = true;
+          double lambda = 0;
+          var artimLc = APush.LCIncrmntFirst.LoadOUT;
+          int maxAdim = APush.MaxAdim > 0 ? APush.MaxAdim : mafsallar.Count + 1;
+          for (int adim = 1; adim <= maxAdim; adim++)
+          {
+            var artim = AdimSonucu(artimLc, adim, 0, null, mafsallar, akti);
+            if (!BuildStiffness(solver, null).SolveArrays(BuildLoads(solver, null, new[] { artim }), out var du, Model) || du[0].Any(d => Math.Abs(d) > ResultInstableDisp))
+            {
+              Result = FEModel.cl("Mekanizma oluştu", "Mechanism formed");
+              Steps.Remove(artim);
+              break;
+            }
+            artim.DispMat = du[0];
+            var dF = mafsallar.Select(h => h.Kuvvet(artim)).ToArray();
+            var mafsal = PlastikMafsalBul(mafsallar, akti, kuvvet, dF, out double oran);
+            if (APush.YukArtimKatsayisiLimiti > 0 && lambda + oran > APush.YukArtimKatsayisiLimiti)
+              (oran, mafsal) = (APush.YukArtimKatsayisiLimiti - lambda, -1);
+            double kontrol = KontrolYerd(toplam), dKontrol = KontrolYerd(du[0]);
+            if (APush.OS_ItmeAnaliziHedef > 0 && dKontrol != 0 && kontrol + oran * dKontrol > APush.OS_ItmeAnaliziHedef)
+              (oran, mafsal) = ((APush.OS_ItmeAnaliziHedef - kontrol) / dKontrol, -1);
+            if (double.IsInfinity(oran))
+            {
+              Result = FEModel.cl("Akacak mafsal kalmadı", "No hinge left to yield");
+              Steps.Remove(artim);
+              break;
+            }
+            PushAdimCoz(artim, oran, du[0], toplam, kuvvet, dF);
+            lambda += oran;
+            if (mafsal < 0)
+              break;
+            akti[mafsal] = true;
+            ((AnalPush.PushStepInfo)artim.Tag).HingeSolv[mafsal].Active = 1;
+            if (!mafsallar[mafsal].Serbestle())
+            {
+              Result = FEModel.cl("Ara yerdeki mafsal serbest bırakılamaz", "A hinge inside a member cannot be released");
+              break;
+            }
+          }
+        }
+        finally
+        {
+          foreach (var u in uclar)
+            (u.Key.MafI, u.Key.MafJ) = u.Value;
+        }
+      }
+      /// <summary>Adımın sonucu ve itme bilgisi (Tag); akmış mafsallar işaretli.</summary>
+      StepResult AdimSonucu(LoadCase lc, int adim, double oran, double[] toplam, List<FramePlasHinge> mafsallar, bool[] akti)
+      {
+        var step = new StepResult(lc, this) { StepNo = adim, UserStepNo = adim };
+        var bilgi = new AnalPush.PushStepInfo(APush, mafsallar.Count) { LCaseSolved = lc, YukArtKats = oran };
+        for (int i = 0; i < mafsallar.Count; i++)
+          bilgi.HingeSolv[i].Active = (byte)(akti[i] ? 1 : 0);
+        step.Tag = bilgi;
+        Steps.Add(step);
+        return step;
+      }
+      /// <summary>Kontrol düğümünün kontrol doğrultusundaki yer değiştirmesi.</summary>
+      double KontrolYerd(double[] disp)
+      {
+        var d = new LCaseRes(null, this) { DispMat = disp }.JntDisp(APush.ControlJoint);
+        return d[0] * ControlDir.X + d[1] * ControlDir.Y + d[2] * ControlDir.Z;
+      }
+      /// <summary>
+      /// Akmamış mafsallardan, kuvvetleri F + oran·dF ile en küçük oranda akmaya ulaşanı; yoksa -1
+      /// ve sonsuz oran.
+      /// </summary>
+      internal static int PlastikMafsalBul(List<FramePlasHinge> mafsallar, bool[] akti, Genel.Vec3[] F, Genel.Vec3[] dF, out double oran)
+      {
+        oran = double.PositiveInfinity;
+        int bulunan = -1;
+        for (int i = 0; i < mafsallar.Count; i++)
+        {
+          double o = akti[i] ? double.PositiveInfinity : mafsallar[i].AkmaOrani(F[i], dF[i]);
+          if (o < oran)
+            (oran, bulunan) = (o, i);
+        }
+        return bulunan;
+      }
+      /// <summary>Artımın oranla çarpılıp toplam yer değiştirmeye ve mafsal kuvvetlerine eklenmesi.</summary>
+      void PushAdimCoz(StepResult artim, double oran, double[] du, double[] toplam, Genel.Vec3[] F, Genel.Vec3[] dF)
+      {
+        artim.DispMat = du.Select(d => d * oran).ToArray();
+        for (int i = 0; i < toplam.Length; i++)
+          toplam[i] += artim.DispMat[i];
+        artim.DispMatTotal = (double[])toplam.Clone();
+        for (int i = 0; i < F.Length; i++)
+          F[i] = F[i] + dF[i] * oran;
+        ((AnalPush.PushStepInfo)artim.Tag).YukArtKats = oran;
+        AdimAdi(artim);
+      }
+      /// <summary>Kuvvetleri bulunan adım itmenin adıyla ve adım numarasıyla kendi yük durumunu alır.</summary>
+      void AdimAdi(StepResult step)
+      {
+        step.LCase = ((AnalPush.PushStepInfo)step.Tag).LCaseTotal = new LoadCase(APush.Name + " " + step.StepNo);
       }
       public override string ToString()
       {
-        return null;
+        return Name;
       }
     }
     public partial class SolveTH : SolveStepped
@@ -520,11 +656,13 @@ namespace SonluEleman
         Basarili = SolveSteps(solver);
       }
       /// <summary>
-      /// Doğrusal rijitlikle zaman adımlı çözüm (Newmark, ortalama ivme: γ = 1/2, β = 1/4):
-      /// yer hareketi p(t) = -M·r·ag(t), r her RunFreedom'un doğrultusundaki (SerbNo: 0 X, 1 Y,
-      /// 2 Z) ötelenmelerde 1; sönüm Rayleigh C = a·M + b·K (SonumKutRij). Sükûnetten başlar
-      /// (IntType ne olursa olsun bu yöntemle);
-      /// her adımın yer değiştirmeleri Steps'e yazılır.
+      /// Doğrusal rijitlikle zaman adımlı çözüm, Newmark ailesinden: IntType HiblerHughesTaylor ise
+      /// HHT-α (α = -HHTAlpha, γ = 1/2 - α, β = (1 - α)²/4), değilse ortalama ivme (α = 0, γ = 1/2,
+      /// β = 1/4; Houbolt ve merkezi fark için bu yapıda tümleyici yok). Yer hareketi
+      /// p(t) = -M·r·ag(t), r her RunFreedom'un doğrultusundaki (SerbNo: 0 X, 1 Y, 2 Z) ötelenmelerde
+      /// 1; sönüm Rayleigh C = a·M + b·K (SonumKutRij). Sükûnetten başlar; her adımın yer
+      /// değiştirmeleri Steps'e yazılır. Denge (α ağırlıklı):
+      /// M·aₙ₊₁ + (1+α)(C·vₙ₊₁ + K·uₙ₊₁) - α(C·vₙ + K·uₙ) = (1+α)pₙ₊₁ - α·pₙ.
       /// </summary>
       private bool SolveSteps(FESolver2 solver)
       {
@@ -532,11 +670,13 @@ namespace SonluEleman
         var m = SolveDynamic.MassVector(Model);
         int n = m.Length;
         double dt = ATHist.dt, a = ATHist.SonumKutRij.X, b = ATHist.SonumKutRij.Y;
-        double a1 = 4 / (dt * dt), a2 = 4 / dt, a4 = 2 / dt;
-        // Etkin rijitlik K + (2/dt)·C + (4/dt²)·M.
-        var keff = k.Clone(1 + a4 * b);
+        double al = ATHist.IntType == AnalTimeHistNonlin.IntegrationTypes.HiblerHughesTaylor ? -ATHist.HHTAlpha : 0;
+        double g = 0.5 - al, be = (1 - al) * (1 - al) / 4;
+        double a0 = 1 / (be * dt * dt), a1 = g / (be * dt), a2 = 1 / (be * dt), a3 = 1 / (2 * be) - 1, a4 = g / be - 1, a5 = dt * (g / (2 * be) - 1);
+        // Etkin rijitlik (1+α)K + (1+α)a1·C + a0·M.
+        var keff = k.Clone((1 + al) * (1 + a1 * b));
         for (int i = 0; i < n; i++)
-          keff[i, i] += (a1 + a4 * a) * m[i];
+          keff[i, i] += (a0 + (1 + al) * a1 * a) * m[i];
         var cozucu = new AnalizFonkPub.UpperSparseMatrix.IntelMathLibrary(keff, false, Model);
         var yon = ATHist.Serbestlikler.Select(rf => Model.Joints.Where(j => j.SerbNo[rf.SerbNo] >= 0).Select(j => j.SerbNo[rf.SerbNo]).ToArray()).ToList();
         double sure = ATHist.Serbestlikler.Max(rf => rf.Func.Noktalar.Last().X);
@@ -554,26 +694,26 @@ namespace SonluEleman
           return p;
         }
         // Sükûnette başlangıç ivmesi M·a = p(0).
-        var p0 = Yuk(0);
+        var pOnce = Yuk(0);
         for (int i = 0; i < n; i++)
-          acc[i] = m[i] > 0 ? p0[i] / m[i] : 0;
+          acc[i] = m[i] > 0 ? pOnce[i] / m[i] : 0;
         for (int adim = 1; adim * dt <= sure + 1e-12; adim++)
         {
           double t = adim * dt;
           var p = Yuk(t);
-          // p̂ = p + M(a1·u + a2·v + a) + C((2/dt)·u + v)
-          var mt = Enumerable.Range(0, n).Select(i => a1 * u[i] + a2 * v[i] + acc[i]).ToArray();
-          var ct = damp * Enumerable.Range(0, n).Select(i => a4 * u[i] + v[i]).ToArray();
-          for (int i = 0; i < n; i++)
-            p[i] += m[i] * mt[i] + ct[i];
-          if (cozucu.SolveEq(p, false, out double[] un) != 0)
+          // Δu için sağ taraf: (1+α)pₙ₊₁ - α·pₙ + M(a2·v + a3·a) + C((1+α)(a4·v + a5·a) + α·v) - K·u
+          var ct = damp * Enumerable.Range(0, n).Select(i => (1 + al) * (a4 * v[i] + a5 * acc[i]) + al * v[i]).ToArray();
+          var ku = k * u;
+          var sag = Enumerable.Range(0, n).Select(i => (1 + al) * p[i] - al * pOnce[i] + m[i] * (a2 * v[i] + a3 * acc[i]) + ct[i] - ku[i]).ToArray();
+          if (cozucu.SolveEq(sag, false, out double[] du) != 0)
             return false;
           for (int i = 0; i < n; i++)
           {
-            double an = a1 * (un[i] - u[i]) - a2 * v[i] - acc[i];
-            v[i] += dt / 2 * (acc[i] + an);
-            (u[i], acc[i]) = (un[i], an);
+            double an = a0 * du[i] - a2 * v[i] - a3 * acc[i];
+            v[i] = a1 * du[i] - a4 * v[i] - a5 * acc[i];
+            (u[i], acc[i]) = (u[i] + du[i], an);
           }
+          pOnce = p;
           Steps.Add(new StepResult(new LoadCase(Name + " t=" + t.ToStandardized()), this) { DispMat = (double[])u.Clone(), StepTime = t, StepNo = adim, UserStepNo = adim });
         }
         cozucu.Dispose();
@@ -913,6 +1053,19 @@ namespace SonluEleman
           var k = LocalStiffness(frm);
           Yogustur(frm, k, null);
           UstElmMat2SisMat(rij, frm.AllJoints(), frm.DonMat, k);
+        }
+        // Yaylar global eksenlerde: düğümden zemine 6x6, iki düğüm arasında ötelenmelerde.
+        var birim = new double[3, 3] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } };
+        foreach (var j in Model.Joints.Where(x => x.SerbNo != null))
+          foreach (var spr in j.Springs)
+            UstElmMat2SisMat(rij, spr.AllJoints(), birim, spr.StiffnessMatrix());
+        foreach (var spr in Model.Springs2Jnt)
+        {
+          var k = new double[12, 12];
+          for (int a = 0; a < 3; a++)
+            for (int b = 0; b < 3; b++)
+              (k[a, b], k[a, b + 6], k[a + 6, b], k[a + 6, b + 6]) = (spr.KII[a, b], spr.KIJ[a, b], spr.KIJ[b, a], spr.KJJ[a, b]);
+          UstElmMat2SisMat(rij, spr.AllJoints(), birim, k);
         }
         return rij;
       }
