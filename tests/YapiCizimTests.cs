@@ -117,8 +117,10 @@ namespace Tests
             var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             if (!structure.Connections.Contains(endplate)) structure.Connections.Add(endplate);
-            var weld = new ZENTEZO.Structures.Connections.Connectors.Welds.Weld(beam, endplate.EndPlate) { WeldType1 = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.FilletWeld, FilletSizeValue = 5 };
-            endplate.AddConnectionElements(weld);
+            // The connection's own shop weld of the plate to the beam, sized 5.
+            var weld = (ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(endplate.Welds);
+            weld.WeldType1 = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.FilletWeld;
+            weld.FilletSizeValue = 5;
             var data = new StrctDataHolder();
             data.YapiYukle(structure);
 
