@@ -30,6 +30,7 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
+using ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake;
 using ZENTEZO.Structures.DesingCodes.Eurocode.Steel;
 using ZENTEZO.Structures.DesingCodes.Saving;
 using ZENTEZO.Structures.DesingCodes.Ts;
@@ -115,11 +116,17 @@ namespace ZENTEZO.Editor
                 ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Earthquake parameters (TDY 2007)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo2007); ShowInPanel(header, content); }),
                 ("Equivalent earthquake loads (TDY 2007)", () => { new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, 0, null); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Storey drift checks (TDY 2007)", () => StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 })),
+                ("Earthquake parameters (EC8)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfoEc8); ShowInPanel(header, content); }),
+                ("Equivalent earthquake loads (EC8)", () => { new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, 0, null); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Response spectrum cases (EC8)", () => structure.LoadManager.Add(new EarthquakeEc8(structure, Group, earthquakeinfoEc8).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
+                ("Storey drift checks (EC8)", () => StoryDrifts(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 })),
                 ("Temperature load case...", () => AddAutomaticCase("T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = Ask("Temperature change (°C)") })),
                 ("Snow load case (TS 498)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(Ask("Pk0 (kN/m²)")))),
                 ("Snow load case (EN 1991-1-3)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadEN(Ask("sk (kN/m²)")))),
                 ("Wind load case (TS 498)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadTS498(Ask("Wind angle from X (°)")))),
                 ("Load combinations (EC3)", () => Combinations(new Ec3Designer(structure, Group))),
+                ("Load combinations (EC3, with sway imperfections)", () => structure.LoadManager.AddLoadCombination(new Ec3Designer(structure, Group).CreateLoadCombination(structure, null, true).OfType<LoadCombination>().ToArray())),
                 ("Load combinations (AISC LRFD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, Group))),
                 ("Load combinations (AISC ASD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscAsdDesigner(structure, Group))),
                 ("Load combinations (Turkish YDKT)", () => Combinations(new TsSteelYDKT(structure, Group))),
@@ -192,6 +199,8 @@ namespace ZENTEZO.Editor
 
         readonly TsEarthquakeInfo2007 earthquakeinfo2007 = new TsEarthquakeInfo2007();
 
+        readonly TsEarthquakeInfoEc8 earthquakeinfoEc8 = new TsEarthquakeInfoEc8();
+
         CodeGroup Group => structure.DesignCodeGroup ?? (structure.DesignCodeGroup = new CodeGroup());
 
         /// <summary>
@@ -249,6 +258,18 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
+        /// first; the Earthquake report shows them.
+        /// </summary>
+        void StoryDrifts(EsdegerEarthQuakeBase code)
+        {
+            var cases = Cases<LoadCaseStatic>().Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
+            foreach (var earthquake in cases)
+                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX");
+        }
+
+        /// <summary>
         /// The translation of a copy, asked as "x y z".
         /// </summary>
         Graphics.MatrixDG Translation()
@@ -266,12 +287,12 @@ namespace ZENTEZO.Editor
             var group = Group;
             var designer = code(structure, group);
             group.SteelCode = (SteelCodeBase)designer;
-            group.EartQuakeCode = new Ec8_1(structure, group, new Structures.DesingCodes.Eurocode.EarthQuake.TsEarthquakeInfoEc8());
+            group.EartQuakeCode = new Ec8_1(structure, group, earthquakeinfoEc8);
             var solver = new Solver(structure.GetFiniteElementStructure());
             solver.SolveLinearStatic(Cases<LoadCaseStatic>(), out _);
             designer.CreateLoadsAfterAnalysis(solver);
-            new Calculator(false).CalculateSteel(structure, designer);
-            new Calculator(false).Calculate(structure);
+            new Calculator(true).CalculateSteel(structure, designer);
+            new Calculator(true).Calculate(structure);
             ShowList("Design", designer.Frames.Concat(designer.Beams));
         }
 
