@@ -662,10 +662,28 @@ namespace nDocument
                 #region Lib
         private void InitWordApplication(ref Microsoft.Office.Interop.Word.Application application)
         {
+            if (application == null) application = new Microsoft.Office.Interop.Word.Application();
+            application.Visible = true;
         }
         #endregion
+        /// <summary>
+        /// The document in a new Word document: headings and texts a paragraph each, table rows
+        /// a paragraph with their cells split by tabs, as in the RTF export.
+        /// </summary>
         public void GenerateDoc()
         {
+            Microsoft.Office.Interop.Word.Application application = null;
+            InitWordApplication(ref application);
+            Microsoft.Office.Interop.Word.Range content = application.Documents.Add().Content;
+            foreach (DocObject o in Objs)
+            {
+                var paragraphs = o.o is Heading h ? new[] { h.Name } : o.o is Table t ? t.Hepsi().Select(row => string.Join("\t", row)) : o.o is string text ? new[] { text } : new string[0];
+                foreach (string paragraph in paragraphs)
+                {
+                    content.InsertAfter(paragraph);
+                    content.InsertParagraphAfter();
+                }
+            }
         }
         #endregion
         #endregion
