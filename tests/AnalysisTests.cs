@@ -249,9 +249,10 @@ namespace Tests
         }
     
         // A concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0, 25 kN/m³),
-        // held on its base edge: under its own weight its top sinks γH²/2E and its base carries
-        // the weight; under a pressure p = 5 kN/m² on its face it bends as a cantilever under
-        // q = p per metre, qH⁴/8EI + qH²/2κGA at the top, along its normal (-Y).
+        // held on its base edge: under its own weight and w = 10 kN/m on its top its top sinks
+        // γH²/2E + wH/Et and its base carries both; under a pressure p = 5 kN/m² on its face it
+        // bends as a cantilever under q = p per metre, qH⁴/8EI + qH²/2κGA at the top, along its
+        // normal (-Y).
         [Fact]
         public void ConcreteWallUnderItsWeightAndAPressure()
         {
@@ -263,6 +264,7 @@ namespace Tests
             var across = new LoadCaseStatic("P") { CaseType = LoadCaseType.Live, ExternalCase = false };
             down.AutomaticSelfWeight.ValueZ = true;
             structure.LoadManager.Add(down, across);
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = down, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
             wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4, AltYük = 5000, ÜstYük = 5000, SurfaceNormal = true });
 
             var fe = structure.GetFiniteElementStructure();
@@ -271,8 +273,8 @@ namespace Tests
             Assert.Null(zeropivot);
             const double Ec = 3e10, gamma = 25000, H = 4, t = 0.2;
             var top = fe.FindNode(new Vector3d(1, 0, H));
-            Assert.Equal(-gamma * H * H / (2 * Ec), top.GetDisplacement(down)[2], 10);
-            Assert.Equal(gamma * t * 1 * H, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(down)[2]), 2);
+            Assert.Equal(-gamma * H * H / (2 * Ec) - 10000 * H / (Ec * t), top.GetDisplacement(down)[2], 10);
+            Assert.Equal(gamma * t * 1 * H + 10000, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(down)[2]), 2);
             double q = 5000, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
             Assert.Equal(-(bending + shear), top.GetDisplacement(across)[1], (bending + shear) * 0.01);
         }

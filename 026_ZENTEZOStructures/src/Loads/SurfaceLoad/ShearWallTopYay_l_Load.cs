@@ -5,6 +5,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.SolidL.Curves;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
+using System;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Loads.SurfaceLoad
@@ -28,27 +29,46 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateMesh(ShearWall2PH wall, double meshlength, out Vector3d[] pos, out double[] qler, out double[] qassing)
         {
-
-            // Every out array is set to null, so callers must check for null before indexing.
-            pos = null;
-            qler = null;
-            qassing = null;
-
-
+            CreateMesh(wall, Math.Max(1, (int)Math.Ceiling(Math.Abs(Distance2 - Distance1) / meshlength)), out pos, out qler, out qassing);
         }
 
         /// <summary>
-        /// Split-count overload; all out arrays come back null here as well.
+        /// The loaded part of the top edge cut into equal pieces: the points, the intensity at
+        /// each, and the force each takes (its share of the trapezoids on either side).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateMesh(ShearWall2PH wall, int splitcount, out Vector3d[] pos, out double[] qler, out double[] qassing)
         {
+            ShearWallTopSingleLoad.TopEdge(wall, out var start, out var direction);
+            double piece = (Distance2 - Distance1) / splitcount;
+            pos = new Vector3d[splitcount + 1];
+            qler = new double[splitcount + 1];
+            qassing = new double[splitcount + 1];
+            for (int i = 0; i <= splitcount; i++)
+            {
+                pos[i] = start + direction * (Distance1 + piece * i);
+                qler[i] = LoadValue1 + (LoadValue2 - LoadValue1) * i / (double)splitcount;
+            }
+            for (int i = 0; i < splitcount; i++)
+            {
+                qassing[i] += Math.Abs(piece) * (2 * qler[i] + qler[i + 1]) / 6;
+                qassing[i + 1] += Math.Abs(piece) * (qler[i] + 2 * qler[i + 1]) / 6;
+            }
+        }
 
-            pos = null;
-            qler = null;
-            qassing = null;
-
-
+        /// <summary>
+        /// The load as point forces (pieces of 0.1 m) on the top edge of the meshed wall; a
+        /// projected direction acts as its global one (the top edge is level).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void AssingLoadAfterMesh(Structures.StructureElements.StructureElement element, ZENTEZO.FiniteElements.Groups.ShellUserGroup shellgroup)
+        {
+            if (!(element is ShearWall2PH wall)) return;
+            CreateMesh(wall, 0.1, out var pos, out _, out var qassing);
+            int index = (int)Direction;
+            var direction = ShearWallTopSingleLoad.DirectionVector(index >= 8 ? index - 4 : index % 4, shellgroup);
+            for (int i = 0; i < pos.Length; i++)
+                ShearWallTopSingleLoad.AddTopForce(shellgroup, pos[i], direction * qassing[i], StaticCase, LoadType);
         }
 
         /// <summary>
