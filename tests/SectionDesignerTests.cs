@@ -66,6 +66,19 @@ namespace Tests
             Assert.Equal(220, section.GetBound().Height, 1e-6);
         }
 
+        // Cold-formed lipped channel 200 x 70 x 20 x 2 with sharp bends: web 2 x 200, flanges
+        // 68 x 2 at y = ±99, lips 2 x 18 at y = ±89: A = 400 + 272 + 72 = 744,
+        // Iy = 2·200³/12 + 2(68·2³/12 + 136·99²) + 2(2·18³/12 + 36·89²) = 4 571 552.
+        [Fact]
+        public void ColdFormedLippedChannelFromItsDimensions()
+        {
+            var section = new ZENTEZO.Structures.FrameSections.ColdForm.LippedChannelColdForm { H = 200, Büst = 70, Balt = 70, C = 20, Thickness = 2 };
+            section.UpdateSection();
+            Assert.Equal(744, section.Area, 0.01);
+            Assert.Equal(4571552, section.MomentOfInertiaY, 2.0);
+            Assert.Equal((70f, 200f), (section.GetBound().Width, section.GetBound().Height));
+        }
+
         // An L 100 x 100 x 10 from its outline: A = 1900, centroid 54500/1900 = 28.684 from each
         // back, Ix = Iy = 3 363 333 − 1900·28.684² = 1 800 044, Ixy = 497 500 − 1900·28.684² = −1 065 789;
         // principal values Ix ∓ Ixy at 45°.
@@ -100,13 +113,15 @@ namespace Tests
             Assert.Equal((300f, 150f, 10.7f), (beam.Section.GetBound().Height, beam.Section.GetBound().Width, ((IWideFlange)beam.Section).GetWideFlange().tf));
 
             // UPN 200: A 32.2 cm², Iy 1910 cm⁴, Iz 148 cm⁴, Wpl,y 228 cm³; L 100 x 10: A 19.2 cm²,
-            // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴.
+            // Iy = Iz 177 cm⁴; CHS 114.3 x 5: A 17.2 cm², I 257 cm⁴; IPN 200: A 33.4 cm², Iy 2140 cm⁴.
             var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200");
             Assert.Equal((32.2, 1910.0, 148.0, 228.0), (Math.Round(upn.Area / 100, 1), Math.Round(upn.Iy / 1e5) * 10, Math.Round(upn.Iz / 1e4), Math.Round(upn.Wypl / 1e3)));
             var angle = SectionDataBase.Getsection<ArcelorSection>("Angle", "L100X10");
             Assert.Equal((19.2, 177.0, 177.0), (Math.Round(angle.Area / 100, 1), Math.Round(angle.Iy / 1e4), Math.Round(angle.Iz / 1e4)));
             var pipe = SectionDataBase.Getsection<ArcelorSection>("Pipe", "CHS114.3X5");
             Assert.Equal((17.2, 257.0), (Math.Round(pipe.Area / 100, 1), Math.Round(pipe.Iy / 1e4)));
+            var ipn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Flange", "IPN200");
+            Assert.Equal((33.4, 2140.0), (Math.Round(ipn.Area / 100, 1), Math.Round(ipn.Iy / 1e5) * 10));
         }
 
         // A new bolt connector takes the ISO 4014 assembly: an M20 bolt has the 22 mm normal hole,
