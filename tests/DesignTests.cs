@@ -20,6 +20,7 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.DesingCodes.Saving;
+using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using ZENTEZO.Structures.DesingCodes.Ts;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 
@@ -28,17 +29,24 @@ namespace Tests
     public class DesignSaverTests
     {
         // Design results saved for a block and opened again: the block gets the check back, with
-        // its checked part and its present value.
+        // its checked part and its present value, and its steel frame results with their frames.
         [Fact]
         public void BlockCheckOpensWithItsSavedValue()
         {
             var structure = new Structure(false, true);
             Structure.CurrentUIStructure = structure;
-            var block = new BuildingBlock();
+            var block = new BuildingBlock { Id = 3 };
             structure.YapıBlocks.Add(block);
             var check = new AllDesignInfoContainer(new DesignResultPart());
             check.Present.Value = 0.85f;
             block.Designdata.Steelcontainers.Add(check);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { beam });
+            var result = new SteelFrameResultContainer(beam) { Title = "LRFD", IsEarthQuake = true, capacityshareratios = new[] { 0.4f, 0.6f } };
+            result.Members.Add(new SteelDesignMember(beam));
+            result.id_frames.Add(3);
+            result.BlokCodeCheck.Members.Add(new BlockCodeCheckMember { Member = beam });
+            block.Designdata.SteelFrameDesignResults.Add(result);
             var dir = Path.Combine(Path.GetTempPath(), "designsaver");
             Directory.CreateDirectory(dir);
 
@@ -48,6 +56,13 @@ namespace Tests
             Assert.Equal(2, block.Designdata.Steelcontainers.Count);
             Assert.Same(check.AspectData, block.Designdata.Steelcontainers[1].AspectData);
             Assert.Equal(0.85f, block.Designdata.Steelcontainers[1].Present.Value);
+            var opened = block.Designdata.SteelFrameDesignResults[1];
+            Assert.Equal(("LRFD", true, false), (opened.Title, opened.IsEarthQuake, opened.IsVirtual));
+            Assert.Same(beam, opened.ParentFrame);
+            Assert.Same(beam, opened.Members.Single().Frame);
+            Assert.Equal(beam.Id, opened.BlokCodeCheck.Members.Single().Memberid);
+            Assert.Equal(new[] { 0.4f, 0.6f }, opened.capacityshareratios);
+            Assert.Null(opened.capacityaveragesofratios);
         }
     }
 

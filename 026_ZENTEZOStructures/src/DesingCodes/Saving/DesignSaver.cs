@@ -5,6 +5,7 @@ using ZENTEZO.FiniteElements.Loads.LoadCombinations;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.StructureElements.Frames;
 using static CoreApi.BinarySaving.BinaryObjectWriter;
 using static CoreApi.BinarySaving.BinaryObjectReader;
 
@@ -208,14 +209,64 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
 
 
+        /// <summary>
+        /// Each container is written field by field under its key: its frames are written as their
+        /// ids, which readAiscLrdfFrameResult looks up in the opened structure again.
+        /// </summary>
         void writeAiscFrameResult()
         {
-            IWritetolList(writer, Workspace.Structure.SteelFrameDesignResults);
+            var results = Workspace.Structure.SteelFrameDesignResults.ToArray();
+            writer.Write("NoOfSteelFrameResult", results.Length, 0);
+            foreach (var container in results)
+            {
+                writer.Write("Title", container.Title, 0);
+                writer.Write("IsEarthQuake", container.IsEarthQuake, 0);
+                writer.Write("IsVirtual", container.IsVirtual, 0);
+                writer.Write("frameid", container.ParentFrame?.Id ?? -1, 0);
+                writer.Write("NoOfMembers", container.Members.Count, 0);
+                foreach (var member in container.Members)
+                {
+                    writer.Write("memberid", member.Frame.Id, 0);
+                    writer.Write("AnalysisType", member.AnalysisType, 0);
+                }
+                writer.Write("id_frames", container.id_frames.ToArray(), 0);
+                writer.Write("blokcodecheck", container.BlokCodeCheck.Members.Select(m => m.Member.Id).ToArray(), 0);
+                writer.Write("capacityaveragesofratios", container.capacityaveragesofratios, 0);
+                writer.Write("capacityshareratios", container.capacityshareratios, 0);
+            }
         }
         void readAiscLrdfFrameResult()
         {
-            // The read results are kept only in a local variable and are not passed on here.
-            var results = IReadtoList(reader, new SteelFrameResultContainer());
+            var results = new SteelFrameResultContainer[reader.ReadInto<int>("NoOfSteelFrameResult", 0)];
+            for (int i = 0; i < results.Length; i++)
+            {
+                var container = results[i] = new SteelFrameResultContainer();
+                container.Group = container;
+                container.Title = reader.ReadInto<string>("Title", 0);
+                container.IsEarthQuake = reader.ReadInto<bool>("IsEarthQuake", 0);
+                container.IsVirtual = reader.ReadInto<bool>("IsVirtual", 0);
+                container.ParentFrame = findframe(reader.ReadInto<int>("frameid", 0));
+                var noofmembers = reader.ReadInto<int>("NoOfMembers", 0);
+                for (int j = 0; j < noofmembers; j++)
+                {
+                    var member = new SteelDesignMember(findframe(reader.ReadInto<int>("memberid", 0)));
+                    member.AnalysisType = reader.ReadInto<string>("AnalysisType", 0);
+                    container.Members.Add(member);
+                }
+                container.id_frames.AddRange(reader.ReadInto<int[]>("id_frames", 0));
+                foreach (var id in reader.ReadInto<int[]>("blokcodecheck", 0))
+                {
+                    container.BlokCodeCheck.Members.Add(new BlockCodeCheckMember { Memberid = id, Member = findframe(id) });
+                }
+                container.capacityaveragesofratios = reader.ReadInto<float[]>("capacityaveragesofratios", 0);
+                container.capacityshareratios = reader.ReadInto<float[]>("capacityshareratios", 0);
+            }
+            assingaisclrdfresult(results);
+        }
+
+        private Frame findframe(int id)
+        {
+            return Workspace.Structure.Elements.OfType<Frame>().FirstOrDefault(f => f.Id == id);
         }
 
 
