@@ -88,6 +88,10 @@ namespace ZENTEZO.Serialization
     {
         Test.ObjectSaveData[] datas;
         internal DataBaseObjeWriter[] databasewriters;
+        /// <summary>
+        /// The object each value record was opened as, so a record met again gives the same object.
+        /// </summary>
+        internal System.Runtime.CompilerServices.ConditionalWeakTable<Test.ObjectSaveClassChildeData, object> opened = new System.Runtime.CompilerServices.ConditionalWeakTable<Test.ObjectSaveClassChildeData, object>();
         public ReaderInfo(Test.ObjectSaveData[] datas, DataBaseObjeWriter[] databasewriters)
         {
             this.datas = datas;
@@ -180,6 +184,11 @@ namespace ZENTEZO.Serialization
         List<Savable> savablestack = new List<Savable>();
         List<Savable> notsavesavable = new List<Savable>();
         internal DataBaseObjeWriter[] databasewriters;
+        /// <summary>
+        /// The record of each object that is no Savable, so an object shared by several fields is
+        /// written once and opened as one object.
+        /// </summary>
+        internal System.Runtime.CompilerServices.ConditionalWeakTable<object, Test.ObjectSaveClassChildeData> records = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Test.ObjectSaveClassChildeData>();
 
         /// <summary>
         /// Null maps to -1. A new object gets the next id, and its SaveData is cleared so it is

@@ -153,7 +153,7 @@ namespace ZENTEZO.Serialization
             for (int i = 0; i < childeclass.Length; i++)
             {
                 // One entry per field, null ones included, so OpenGraph meets them by position.
-                data.ChildeData.Add(CreateChildeData(childeclass[i].Value, helper, new HashSet<object>()));
+                data.ChildeData.Add(CreateChildeData(childeclass[i].Value, helper));
             }
             if (data.ChildeData.Count == 0)
                 data.ChildeData = null;
@@ -230,11 +230,12 @@ namespace ZENTEZO.Serialization
 
         /// <summary>
         /// The record of one value: numbers, strings, enums and types stand as they are, a Savable
-        /// as the row of its save id (so it is saved once, as its own record), arrays, lists,
-        /// dictionaries and other objects as records of their items. An object met again inside
-        /// itself is written as null.
+        /// as the row of its save id (so it is saved once, as its own record), arrays, lists, sets,
+        /// dictionaries and other objects as records of their items. An object that is no Savable
+        /// has one record however often it is met (inside itself too), which BinaryFormatter
+        /// writes once.
         /// </summary>
-        static object CreateChildeData(object value, WriterInfo helper, HashSet<object> path)
+        static object CreateChildeData(object value, WriterInfo helper)
         {
             if (value == null || value is Delegate)
                 return null;
@@ -243,34 +244,40 @@ namespace ZENTEZO.Serialization
             var tip = value.GetType();
             if (tip.IsPrimitive || tip.IsEnum || value is string || value is decimal || value is DateTime || value is Type)
                 return value;
-            if (!tip.IsValueType && !path.Add(value))
-                return null;
+            if (helper.records.TryGetValue(value, out var record))
+                return record;
             Test.ObjectSaveClassChildeData ret;
             if (value is Array array)
-            {
                 ret = new Test.ObjectSaveClassChildeDataArray() { type = tip.GetElementType(), lengths = Enumerable.Range(0, array.Rank).Select(q => array.GetLength(q)).ToArray() };
-                ret.items = array.Cast<object>().Select(q => CreateChildeData(q, helper, path)).ToArray();
-            }
-            else if (value is System.Collections.IDictionary dictionary)
+            else if (value is System.Collections.IDictionary || value is System.Collections.IList || IsSet(tip))
+                ret = new Test.ObjectSaveClassChildeDataList() { type = tip };
+            else
+                ret = new Test.ObjectSaveClassChildeDataStruct() { type = tip };
+            if (!tip.IsValueType)
+                helper.records.Add(value, ret);
+            if (value is System.Collections.IDictionary dictionary)
             {
                 var items = new List<object>();
                 foreach (System.Collections.DictionaryEntry item in dictionary)
                 {
-                    items.Add(CreateChildeData(item.Key, helper, path));
-                    items.Add(CreateChildeData(item.Value, helper, path));
+                    items.Add(CreateChildeData(item.Key, helper));
+                    items.Add(CreateChildeData(item.Value, helper));
                 }
-                ret = new Test.ObjectSaveClassChildeDataList() { type = tip, items = items.ToArray() };
+                ret.items = items.ToArray();
             }
-            else if (value is System.Collections.IList list)
-            {
-                ret = new Test.ObjectSaveClassChildeDataList() { type = tip, items = list.Cast<object>().Select(q => CreateChildeData(q, helper, path)).ToArray() };
-            }
+            else if (ret is Test.ObjectSaveClassChildeDataStruct)
+                ret.items = ValueFields(tip).Select(q => CreateChildeData(q.GetValue(value), helper)).ToArray();
             else
-            {
-                ret = new Test.ObjectSaveClassChildeDataStruct() { type = tip, items = ValueFields(tip).Select(q => CreateChildeData(q.GetValue(value), helper, path)).ToArray() };
-            }
-            path.Remove(value);
+                ret.items = ((System.Collections.IEnumerable)value).Cast<object>().Select(q => CreateChildeData(q, helper)).ToArray();
             return ret;
+        }
+
+        /// <summary>
+        /// A HashSet or SortedSet: saved as its items and opened by adding them again.
+        /// </summary>
+        static bool IsSet(Type tip)
+        {
+            return tip.GetInterfaces().Any(q => q.IsGenericType && q.GetGenericTypeDefinition() == typeof(ISet<>));
         }
 
         /// <summary>
@@ -282,9 +289,12 @@ namespace ZENTEZO.Serialization
                 return info.GetObjectFromId(row.ids[0]);
             if (!(data is Test.ObjectSaveClassChildeData childe))
                 return data;
+            if (info.opened.TryGetValue(childe, out var known))
+                return known;
             if (childe is Test.ObjectSaveClassChildeDataArray arraydata)
             {
                 var array = Array.CreateInstance(childe.type, arraydata.lengths);
+                info.opened.Add(childe, array);
                 var index = new int[array.Rank];
                 for (int i = 0; i < childe.items.Length; i++)
                 {
@@ -298,16 +308,22 @@ namespace ZENTEZO.Serialization
             if (childe is Test.ObjectSaveClassChildeDataList)
             {
                 var list = Activator.CreateInstance(childe.type, true);
+                info.opened.Add(childe, list);
                 for (int i = 0; i < childe.items.Length; i++)
                 {
                     if (list is System.Collections.IDictionary dictionary)
                         dictionary.Add(OpenChildeData(childe.items[i], info), OpenChildeData(childe.items[++i], info));
+                    else if (list is System.Collections.IList items)
+                        items.Add(OpenChildeData(childe.items[i], info));
                     else
-                        ((System.Collections.IList)list).Add(OpenChildeData(childe.items[i], info));
+                        childe.type.GetMethod("Add").Invoke(list, new[] { OpenChildeData(childe.items[i], info) });
                 }
                 return list;
             }
             var obje = FormatterServices.GetUninitializedObject(childe.type);
+            // A boxed struct is filled in place; it is not shared, so it is not kept.
+            if (!childe.type.IsValueType)
+                info.opened.Add(childe, obje);
             var fields = ValueFields(childe.type);
             for (int i = 0; i < fields.Length; i++)
                 fields[i].SetValue(obje, OpenChildeData(childe.items[i], info));
