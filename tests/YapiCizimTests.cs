@@ -134,6 +134,30 @@ namespace Tests
             Assert.Equal("a5", Assert.Single(marks.OfType<Text>()).text);
         }
 
+        // Foundation plan of two 2 x 1.5 m footings under the columns of a 6 m portal, at 1/20:
+        // each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart.
+        [Fact]
+        public void FoundationPlanDrawsEachFootingAtScale()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            foreach (double x in new[] { 0.0, 6.0 })
+            {
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), hea, new FrameSteelMaterial("S235")));
+                var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, 0, 0));
+                footing.ShapeX.BT = 2;
+                footing.ShapeY.BT = 1.5f;
+                structure.Elements.Add(footing);
+            }
+
+            var block = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().Single().Blocks.Single();
+
+            var outlines = block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel").Select(p => p.ToPoints()).ToList();
+            Assert.Equal(2, outlines.Count);
+            Assert.All(outlines, o => Assert.Equal((0.1, 0.075), (System.Math.Round(o.Max(p => p.X) - o.Min(p => p.X), 6), System.Math.Round(o.Max(p => p.Y) - o.Min(p => p.Y), 6))));
+            Assert.Equal(0.3, System.Math.Abs(outlines[1].Average(p => p.X) - outlines[0].Average(p => p.X)), 6);
+        }
+
         static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         // The drawing options dialog shows the options (scale 1/10) and, on OK, changes them; the
