@@ -156,6 +156,7 @@ namespace ZENTEZO.Editor
                 ("Older drawings: connections...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.BirlesCizHepsi(data, out format, drawingoptions, "")))),
                 ("Older drawings: foundations...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.TemelCizHepsi(structure, out format, drawingoptions, "")))),
                 ("Older drawings: scaffolds...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.IskeleCizHepsi(data, out format, drawingoptions, "")))),
+                ("Older drawings: assemblies with their plate details...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.AssmVeDetayCiz(data, null, out format, drawingoptions, "", false)))),
                 ("Older drawings: trusses...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(true, data, out format, drawingoptions, "")))),
                 ("Older drawings: braces...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(false, data, out format, drawingoptions, "")))),
                 ("Older drawings options...", () => new CizimOzellikForm(drawingoptions).ShowDialog()),
