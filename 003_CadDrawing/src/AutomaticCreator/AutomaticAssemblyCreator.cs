@@ -50,15 +50,7 @@ namespace CadDrawing.AutomaticCreator
                 page.AddSubPages(target);
             }
             var views = new[] { new AssemblyDrawing(Assembly, DrawViewType.Back), new AssemblyDrawing(Assembly, DrawViewType.Top) };
-            foreach (var view in views)
-                view.CalculateDrawing(target.IsCalculateMultithread);
-            float scale = AutomaticPageSizer.FindScale(views, target.Size.PageAreaSize);
-            foreach (var view in views)
-            {
-                view.Scale = scale;
-                view.CalculateDrawing(target.IsCalculateMultithread);
-            }
-            target.AddDrawings(views);
+            AutomaticPageSizer.FitToPage(target, views);
             if (PartDrawingOption == PartDetailAddingOption.None)
                 return;
             foreach (var part in Assembly.Parts.GroupBy(p => p.Naming?.PartName ?? (object)p).Select(g => g.First()))

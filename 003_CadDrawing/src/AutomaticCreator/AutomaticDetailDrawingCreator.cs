@@ -34,15 +34,7 @@ namespace CadDrawing.AutomaticCreator
                 page.AddSubPages(target);
             }
             var views = new[] { new ConnectionDrawing(detail, DrawViewType.Back), new ConnectionDrawing(detail, DrawViewType.Top), new ConnectionDrawing(detail, DrawViewType.Side) };
-            foreach (var view in views)
-                view.CalculateDrawing(target.IsCalculateMultithread);
-            float scale = AutomaticPageSizer.FindScale(views, target.Size.PageAreaSize);
-            foreach (var view in views)
-            {
-                view.Scale = scale;
-                view.CalculateDrawing(target.IsCalculateMultithread);
-            }
-            target.AddDrawings(views);
+            AutomaticPageSizer.FitToPage(target, views);
         }
     }
 }

@@ -32,11 +32,7 @@ namespace CadDrawing.AutomaticCreator
                 target = new DrawingPage(DrawingType.Part, part);
                 page.AddSubPages(target);
             }
-            var drawing = new PartDrawing(part, DrawViewType.Back);
-            drawing.CalculateDrawing(target.IsCalculateMultithread);
-            drawing.Scale = AutomaticPageSizer.FindScale(new DrawingBase[] { drawing }, target.Size.PageAreaSize);
-            drawing.CalculateDrawing(target.IsCalculateMultithread);
-            target.AddDrawings(drawing);
+            AutomaticPageSizer.FitToPage(target, new PartDrawing(part, DrawViewType.Back));
         }
     }
 }

@@ -41,6 +41,23 @@ namespace CadDrawing.DrawingPages
         double boundwidth, boundheight, maxheight;
 
         /// <summary>
+        /// The views drawn at the largest standard scale at which they fit the page together, and
+        /// put on it.
+        /// </summary>
+        public static void FitToPage(DrawingPage target, params DrawingBase[] views)
+        {
+            foreach (var view in views)
+                view.CalculateDrawing(target.IsCalculateMultithread);
+            float scale = FindScale(views, target.Size.PageAreaSize);
+            foreach (var view in views)
+            {
+                view.Scale = scale;
+                view.CalculateDrawing(target.IsCalculateMultithread);
+            }
+            target.AddDrawings(views);
+        }
+
+        /// <summary>
         /// The largest standard scale (1:1, 1:2, 1:5, 1:10 ...) at which the drawings side by side
         /// fit in the page area: their height within it, their widths together within it.
         /// </summary>
