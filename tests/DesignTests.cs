@@ -119,32 +119,10 @@ namespace Tests
         [Fact]
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
             var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
-                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
-            };
-            structure.AddElements(column);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
-            var ultimate = new LoadCombination("1.35G");
-            ultimate.AddLoadCases(dead, 1.35f);
-            var service = new LoadCombination("G");
-            service.AddLoadCases(dead, 1);
-            structure.LoadManager.AddLoadCombination(ultimate, service);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
-            var group = new CodeGroup();
-            var code = new Ec3Designer(structure, group);
-            group.SteelCode = code;
-            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+            var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
 
-            new Calculator(false).CalculateSteel(structure, code);
-
-            var designer = code.Frames.Single();
+            var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
             Assert.Equal(0.6012, designer.SafeFactor, 3);
             designer.GetBad_CompressionResult(out var governing);
             Assert.Same(ultimate, governing);
@@ -160,31 +138,9 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnBucklesWithItsEffectiveArea()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 2), new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
-                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
-            };
-            structure.AddElements(column);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 400000, LoadDistance = 1 });
-            var ultimate = new LoadCombination("1.35G");
-            ultimate.AddLoadCases(dead, 1.35f);
-            var service = new LoadCombination("G");
-            service.AddLoadCases(dead, 1);
-            structure.LoadManager.AddLoadCombination(ultimate, service);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
-            var group = new CodeGroup();
-            var code = new Ec3Designer(structure, group);
-            group.SteelCode = code;
-            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 400000, "G", out var dead);
 
-            new Calculator(false).CalculateSteel(structure, code);
-
-            Assert.Equal(0.59894, code.Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.59894, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
     }
     public class AiscMemberDesignTests
@@ -198,35 +154,9 @@ namespace Tests
         [Fact]
         public void BracedBeamRatioIsItsPlasticMoment()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
-                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
-            };
-            structure.AddElements(beam);
-            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
-            structure.LoadManager.Add(dead, live);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 15000, LoadDistance = 0.5f });
-            var gravity = new LoadCombination("1.4D");
-            gravity.AddLoadCases(dead, 1.4f);
-            var ultimate = new LoadCombination("1.2D+1.6L");
-            ultimate.AddLoadCases(dead, 1.2f);
-            ultimate.AddLoadCases(live, 1.6f);
-            structure.LoadManager.AddLoadCombination(gravity, ultimate);
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
-            structure.DesignCodeGroup = new CodeGroup();
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
-            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
-            code.CreateLoadsAfterAnalysis(solver);
+            var structure = MemberModels.SimpleBeam(4, new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), 10000, 15000, out var dead, out var live, out var ultimate);
 
-            new Calculator(true).Calculate(structure);
-
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             var designer = code.Beams.Single();
             Assert.Equal(0.8119, designer.SafeFactor, 3);
             designer.GetBad_BendingResult(out var governing);
@@ -242,35 +172,9 @@ namespace Tests
         [Fact]
         public void SlenderWebGirderRatioIsItsReducedMoment()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
-                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
-            };
-            structure.AddElements(beam);
-            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            var live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
-            structure.LoadManager.Add(dead, live);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
-            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 22500, LoadDistance = 0.5f });
-            var gravity = new LoadCombination("1.4D");
-            gravity.AddLoadCases(dead, 1.4f);
-            var ultimate = new LoadCombination("1.2D+1.6L");
-            ultimate.AddLoadCases(dead, 1.2f);
-            ultimate.AddLoadCases(live, 1.6f);
-            structure.LoadManager.AddLoadCombination(gravity, ultimate);
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead, live }, out _);
-            structure.DesignCodeGroup = new CodeGroup();
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
-            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
-            code.CreateLoadsAfterAnalysis(solver);
+            var structure = MemberModels.SimpleBeam(20, new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), 20000, 22500, out var dead, out var live, out _);
 
-            new Calculator(true).Calculate(structure);
-
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
         }
 
@@ -284,31 +188,12 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnRatioIsItsEffectiveArea()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 2), new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
-                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
-            };
-            structure.AddElements(column);
-            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 500000, LoadDistance = 1 });
+            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 500000, "D", out var dead);
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
-            var solver = new Solver(structure.GetFiniteElementStructure());
-            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
-            structure.DesignCodeGroup = new CodeGroup();
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
-            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
-            code.CreateLoadsAfterAnalysis(solver);
 
-            new Calculator(true).Calculate(structure);
-
-            Assert.Equal(0.63052, code.Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.63052, MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).Frames.Single().SafeFactor, 4);
         }
 
         // A pinned column 4 m high, the same IPE 200 of S235, under D = 50 kN at its head, designed
@@ -318,32 +203,104 @@ namespace Tests
         [Fact]
         public void GktColumnRatioIsItsElasticBuckling()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), steel)
-            {
-                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
-                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
-            };
-            structure.AddElements(column);
-            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 50000, LoadDistance = 1 });
+            var structure = MemberModels.PinnedColumn(4, new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), 50000, "D", out var dead);
             var service = new LoadCombination("D");
             service.AddLoadCases(dead, 1);
             var half = new LoadCombination("0.6D");
             half.AddLoadCases(dead, 0.6f);
             structure.LoadManager.AddLoadCombination(service, half);
-            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
-            structure.DesignCodeGroup = new CodeGroup();
-            var code = new TsSteelGKT(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
 
-            new Calculator(true).Calculate(structure);
+            var code = MemberModels.DesignedBy(structure, (s, g) => new TsSteelGKT(s, g), dead);
 
             Assert.Equal(0.5178, code.Frames.Single().SafeFactor, 3);
         }
 
+    }
+
+    /// <summary>
+    /// The one-member models of the member design tests, of S235: a pinned column loaded at its
+    /// head and a simply supported beam loaded at midspan; and their analysis and design.
+    /// </summary>
+    static class MemberModels
+    {
+        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+
+        internal static Structure PinnedColumn(float height, WideFlangeSection section, float load, string casename, out LoadCaseStatic dead)
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, height), section, Steel())
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
+                End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+            };
+            structure.AddElements(column);
+            dead = new LoadCaseStatic(casename) { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = load, LoadDistance = 1 });
+            return structure;
+        }
+
+        /// <summary>
+        /// The beam with D and L at midspan and the combinations 1.4D and 1.2D+1.6L.
+        /// </summary>
+        internal static Structure SimpleBeam(float span, WideFlangeSection section, float deadload, float liveload, out LoadCaseStatic dead, out LoadCaseStatic live, out LoadCombination ultimate)
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(span, 0, 0), section, Steel())
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            live = new LoadCaseStatic("L") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(dead, live);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = deadload, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = liveload, LoadDistance = 0.5f });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            ultimate = new LoadCombination("1.2D+1.6L");
+            ultimate.AddLoadCases(dead, 1.2f);
+            ultimate.AddLoadCases(live, 1.6f);
+            structure.LoadManager.AddLoadCombination(gravity, ultimate);
+            return structure;
+        }
+
+        /// <summary>
+        /// The static cases solved and the model designed by the code through the Calculator with
+        /// its connections, as the window's design does.
+        /// </summary>
+        internal static T DesignedBy<T>(Structure structure, System.Func<Structure, CodeGroup, T> create, params LoadCase[] cases) where T : SteelCodeBase
+        {
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(cases, out _);
+            structure.DesignCodeGroup = new CodeGroup();
+            var code = create(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+            structure.DesignCodeGroup.EartQuakeCode = new Ec8_1(structure, structure.DesignCodeGroup, new TsEarthquakeInfoEc8());
+            code.CreateLoadsAfterAnalysis(solver);
+            new Calculator(true).Calculate(structure);
+            return code;
+        }
+
+        /// <summary>
+        /// The model under 1.35G and G, solved and designed by EC3.
+        /// </summary>
+        internal static Ec3Designer Ec3Designed(Structure structure, LoadCaseStatic dead, out LoadCombination ultimate)
+        {
+            ultimate = new LoadCombination("1.35G");
+            ultimate.AddLoadCases(dead, 1.35f);
+            var service = new LoadCombination("G");
+            service.AddLoadCases(dead, 1);
+            structure.LoadManager.AddLoadCombination(ultimate, service);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            var group = new CodeGroup();
+            var code = new Ec3Designer(structure, group);
+            group.SteelCode = code;
+            group.EartQuakeCode = new Ec8_1(structure, group, new TsEarthquakeInfoEc8());
+            new Calculator(false).CalculateSteel(structure, code);
+            return code;
+        }
     }
 
     public class BoltGroupDesignTests
