@@ -1054,6 +1054,22 @@ namespace CadDrawing
             OfsetToPage += offset;
         }
 
+        /// <summary>
+        /// Puts this view (a section or detail of the main drawing) on the main drawing's page,
+        /// its lower left corner at the position, and joins the two by the connector, named with
+        /// the main drawing's other views, when one is given.
+        /// </summary>
+        internal void PlaceBeside(DrawingBase main, Vector2d position, DrawingConnectors.DrawingConnectorBase connector)
+        {
+            OfsetToPage = position - new Vector2d(minx, miny) * Scale;
+            main.ParentPage?.AddDrawings(this);
+            if (connector == null)
+                return;
+            main.AddConnectors(connector);
+            DrawingConnectors.NamingManager.AutoSetNames(main);
+            AddConnectors(connector);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SaveDxf(WW.Cad.Model.DxfModel document, double scale)
         {

@@ -60,16 +60,8 @@ namespace CadDrawing.AutomaticCreator
             var page = main.ParentPage?.Size?.PageAreaSize ?? new Vector2d(400, 277);
             detail.Scale = System.Math.Max(main.Scale, AutomaticPageSizer.FindScale(new DrawingBase[] { detail }, page / 2));
             detail.CalculateDrawing(main.ParentPage?.IsCalculateMultithread);
-            detail.OfsetToPage = newdrawingposition - new Vector2d(detail.minx, detail.miny) * detail.Scale;
-            main.ParentPage?.AddDrawings(detail);
             detail.AddCadEntities(new CadEntities.DetailView(detail));
-            if (addconnectors)
-            {
-                var connector = new DrawingConnectors.DetailConnectors(main, detail);
-                main.AddConnectors(connector);
-                DrawingConnectors.NamingManager.AutoSetNames(main);
-                detail.AddConnectors(connector);
-            }
+            detail.PlaceBeside(main, newdrawingposition, addconnectors ? new DrawingConnectors.DetailConnectors(main, detail) : null);
             return detail;
         }
     }

@@ -53,15 +53,7 @@ namespace CadDrawing.AutomaticCreator
                 return null;
             var section = new SectionViewDrawing(main, bound);
             section.CalculateDrawing(main.ParentPage?.IsCalculateMultithread);
-            section.OfsetToPage = newdrawingposition - new Vector2d(section.minx, section.miny) * section.Scale;
-            main.ParentPage?.AddDrawings(section);
-            if (addconnectors)
-            {
-                var connector = new DrawingConnectors.SectionViewConnectors(main, section);
-                main.AddConnectors(connector);
-                DrawingConnectors.NamingManager.AutoSetNames(main);
-                section.AddConnectors(connector);
-            }
+            section.PlaceBeside(main, newdrawingposition, addconnectors ? new DrawingConnectors.SectionViewConnectors(main, section) : null);
             return section;
         }
         /// <summary>
