@@ -396,6 +396,46 @@ namespace Tests
             Assert.Equal(0.16490, endplate.DesignResult.SafeFactor, 4);
             Assert.True(endplate.DesignResult.IsYeterli);
         }
+
+        // A cantilever in mm, IPE240-like (240 x 120, tw 6.2, tf 9.8, no roots) 2 m long from the
+        // head of a fixed HEA200-like column, its end plate welded all round by 4 mm fillets, under
+        // 1.4 x 10 kN at its tip, AISC LRFD: the weld is the beam's outline (12 lines, 947.6 mm,
+        // A = 3790.4 mm², Ix = 34.0959e6 mm⁴ about the horizontal axis) at the beam's end, its
+        // centre on the node, under V = 14 kN and M = 28 kN·m in the weld's plane: at the outer
+        // flange lines √((14000 / A)² + (28e6 x 120 / Ix)²) = 98.6147 N/mm² against φ 0.60 FEXX =
+        // 0.75 x 0.6 x 360 = 162 (J2.4): ratio 0.60873.
+        [Fact]
+        public void CantileverEndPlateWeldTakesTheEndMoment()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            structure.LoadManager.AddLoadCombination(gravity);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead }, out _);
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(endplate);
+            var element = endplate.Elements.Single(e => e.Connector is ZENTEZO.Structures.Connections.Connectors.Welds.Weld w && w.MainPart == beam);
+            var weld = (ZENTEZO.Structures.Connections.Connectors.Welds.Weld)element.Connector;
+            weld.FilletSizeValue = 4;
+            weld.Setup();
+            structure.DesignCodeGroup = new CodeGroup();
+            structure.DesignCodeGroup.SteelCode = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+
+            structure.DesignCodeGroup.SteelCode.ConnectionDetails.Single().Calculate();
+
+            Assert.Equal(12, weld.WeldParts.Length);
+            var report = Assert.IsType<Designer.Steel.Connections.Welds.WeldDesigner>(element.DesignReport);
+            Assert.Equal(98.6147, Assert.Single(report.Results).MaxStress, 3);
+            Assert.Equal(0.60873, report.SafeFactor, 4);
+        }
     }
 
     public class WeldGroupDesignTests

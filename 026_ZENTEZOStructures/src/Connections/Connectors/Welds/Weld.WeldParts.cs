@@ -3,6 +3,7 @@ using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.Connectors.Welds
 {
@@ -10,31 +11,104 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
     public partial class Weld
     {
         /// <summary>
-        /// Sets the weld up from its parts: its pieces are the edges of the welded plate that lie
-        /// on a face of the main plate, each a fillet of the weld's throat on both sides of the
-        /// welded plate (one side when the weld is a butt weld). Parts that are not plates give
-        /// no pieces.
+        /// Sets the weld up from its parts: its pieces are the edges of the welded part that lie
+        /// on a face of the main part, each a fillet of the weld's throat. A welded plate gives
+        /// its outline's edges, welded on both sides of the plate (one side when the weld is a
+        /// butt weld); a welded member gives the edges of its section at the end standing on the
+        /// main part, each welded on the outer side. A main plate's faces are its two sides, a
+        /// main member's the faces along its section's edges. When the welded part lies on no face
+        /// of the main part, the two are taken the other way round.
         /// </summary>
         public new void Set()
         {
+            var parts = Pieces(WeldedPart, MainPart);
+            defaultweldsedgepart = (parts.Length > 0 ? parts : Pieces(MainPart, WeldedPart)).ToArray();
+        }
+
+        WeldPart[] Pieces(IContainModel welded, IContainModel main)
+        {
             var parts = new List<WeldPart>();
-            if (WeldedPart is PartPlate welded && MainPart is PartPlate main && welded.PlatePoints is Vector2d[] outline && outline.Length > 1)
+            var faces = Faces(main);
+            if (faces.Length == 0)
+                return new WeldPart[0];
+            float a = (float)(FilletSizeValue > 0 ? FilletSizeValue : a1main);
+            double tolerance = pointonplanedgittolerance * 1000;
+            foreach (var edge in Edges(welded, out var twosided, out var thickness))
             {
-                float a = (float)(FilletSizeValue > 0 ? FilletSizeValue : a1main);
-                var normal = main.Normal.Normalized;
-                var faces = new[] { main.Position + normal * (main.Thickness / 2.0), main.Position - normal * (main.Thickness / 2.0) };
-                var points = outline.Select(p => welded.Position + welded.ConvertPoint_2d_to_3d(p)).ToArray();
-                for (int i = 0; i < points.Length; i++)
-                {
-                    var p1 = points[i];
-                    var p2 = points[(i + 1) % points.Length];
-                    if (!faces.Any(f => System.Math.Abs((p1 - f).Dot(normal)) < pointonplanedgittolerance * 1000 && System.Math.Abs((p2 - f).Dot(normal)) < pointonplanedgittolerance * 1000))
-                        continue;
-                    var surface = new WeldConnectionSurface(new[] { p1, p2 }, normal, welded.Thickness, false, i);
-                    parts.Add(new WeldPart(this, surface, null) { a1 = a, a2 = WeldType1 == WeldType.Butt ? 0 : a });
-                }
+                var face = faces.FirstOrDefault(f => f.Item2(edge[0], tolerance) && f.Item2(edge[1], tolerance));
+                if (face == null)
+                    continue;
+                var surface = new WeldConnectionSurface(edge, face.Item1, thickness, false, parts.Count);
+                parts.Add(new WeldPart(this, surface, null) { a1 = a, a2 = twosided && WeldType1 != WeldType.Butt ? a : 0 });
             }
-            defaultweldsedgepart = parts.ToArray();
+            return parts.ToArray();
+        }
+
+        /// <summary>
+        /// The edges a part can be welded along: a plate's outline; a member's section outline at
+        /// its two ends.
+        /// </summary>
+        static IEnumerable<Vector3d[]> Edges(IContainModel part, out bool twosided, out float thickness)
+        {
+            twosided = part is PartPlate;
+            thickness = 0;
+            if (part is PartPlate plate && plate.PlatePoints is Vector2d[] outline && outline.Length > 1)
+            {
+                thickness = plate.Thickness;
+                var points = outline.Select(p => plate.Position + plate.ConvertPoint_2d_to_3d(p)).ToArray();
+                return Enumerable.Range(0, points.Length).Select(i => new[] { points[i], points[(i + 1) % points.Length] }).ToArray();
+            }
+            if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
+            {
+                thickness = frame.Section.GetMinThicknes();
+                return new[] { frame.DrawStart, frame.DrawStart + frame.DirectionX * frame.Length }.SelectMany(end => outlines.SelectMany(o =>
+                    Enumerable.Range(0, o.Length - 1).Select(i => new[] { end + o[i], end + o[i + 1] }))).Where(e => (e[1] - e[0]).Length > 1e-9).ToArray();
+            }
+            return new Vector3d[0][];
+        }
+
+        /// <summary>
+        /// The edges of the member's section about its axis (each its points), as its solid lays
+        /// them (width along DirectionY, depth along DirectionZ, centred on the section's bounds).
+        /// </summary>
+        static Vector3d[][] SectionOutlines(Frame frame)
+        {
+            var data = frame.Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.WeldGeometry);
+            if (data == null)
+                return null;
+            var bound = data.GetBound();
+            double cx = (bound.Xmin + bound.Xmax) / 2, cy = (bound.Ymin + bound.Ymax) / 2;
+            return data.PathEdges.Select(edge => edge.GetPoints().Select(p => frame.DirectionY * (p.X - cx) + frame.DirectionZ * (p.Y - cy)).ToArray()).ToArray();
+        }
+
+        /// <summary>
+        /// The faces of the part, each its normal and the test of a point lying on it: a plate's
+        /// two sides; a member's faces along each edge of its section, between its ends.
+        /// </summary>
+        static System.Tuple<Vector3d, System.Func<Vector3d, double, bool>>[] Faces(IContainModel part)
+        {
+            if (part is PartPlate plate)
+            {
+                var normal = plate.Normal.Normalized;
+                return new[] { 1.0, -1.0 }.Select(s => System.Tuple.Create(normal, (System.Func<Vector3d, double, bool>)((p, tol) => System.Math.Abs((p - plate.Position - normal * (s * plate.Thickness / 2.0)).Dot(normal)) < tol))).ToArray();
+            }
+            if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
+            {
+                var axis = frame.DirectionX;
+                return outlines.SelectMany(o => Enumerable.Range(0, o.Length - 1).Where(i => (o[i + 1] - o[i]).Length > 1e-9).Select(i =>
+                {
+                    var a = frame.DrawStart + o[i];
+                    var e = o[i + 1] - o[i];
+                    var normal = e.Cross(axis).Normalized;
+                    return System.Tuple.Create(normal, (System.Func<Vector3d, double, bool>)((p, tol) =>
+                    {
+                        var d = p - a;
+                        double t = d.Dot(e) / e.Dot(e), s = d.Dot(axis);
+                        return System.Math.Abs(d.Dot(normal)) < tol && t > -tol / e.Length && t < 1 + tol / e.Length && s > -tol && s < frame.Length + tol;
+                    }));
+                })).ToArray();
+            }
+            return new System.Tuple<Vector3d, System.Func<Vector3d, double, bool>>[0];
         }
     }
 }

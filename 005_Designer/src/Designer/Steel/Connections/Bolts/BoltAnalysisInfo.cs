@@ -91,14 +91,29 @@ public class BoltAnalysisInfo
 	}
 
 	/// <summary>
+	/// The group's plane in the model when its bolts are laid out: its centre, its axes 1 and 2
+	/// (axis 1 along the connector's second direction) and axis 3 along the bolts. Else the
+	/// group is known by its grid alone and InSpace is false.
+	/// </summary>
+	public bool InSpace;
+	public Vector3d Centre, Axis1, Axis2, Axis3;
+
+	/// <summary>
 	/// Elastic method: the bolts' distances rx, ry (mm, in the group's plane) from the centre of
 	/// the group and rxy from it, the group's area n Ab and its second moments over the bolts
-	/// (Σ ry², Σ rx², polar Σ r²), each bolt counted with unit area.
+	/// (Σ ry², Σ rx², polar Σ r²), each bolt counted with unit area. Laid-out bolts are taken
+	/// where they stand, in the group's plane; else the connector's grid positions.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void calculate_gepometric_properties()
 	{
 		var positions = Bolt.BoltsPositions ?? [];
+		if (Bolt is BoltLinear linear && linear.AllBolts?.Count > 0 && SpaceAxes(linear))
+		{
+			var points = linear.AllBolts.Select(b => b.Point).ToArray();
+			Centre = points.Aggregate(new Vector3d(0, 0, 0), (a, b) => a + b) * (1.0 / points.Length);
+			positions = points.Select(p => new ZENTEZO.Graphics.Vector2f((float)(p - Centre).Dot(Axis1), (float)(p - Centre).Dot(Axis2))).ToArray();
+		}
 		int n = positions.Length;
 		double cx = n == 0 ? 0 : positions.Sum(p => (double)p.x) / n, cy = n == 0 ? 0 : positions.Sum(p => (double)p.y) / n;
 		rx = positions.Select(p => p.x - cx).ToArray();
@@ -108,6 +123,29 @@ public class BoltAnalysisInfo
 		Ix = ry.Sum(y => y * y);
 		Iy = rx.Sum(x => x * x);
 		Iz = Ix + Iy;
+	}
+
+	/// <summary>
+	/// Axis 3 along the bolts (the connector's first direction), axis 1 its second direction put
+	/// square to it, axis 2 = axis 3 x axis 1.
+	/// </summary>
+	bool SpaceAxes(BoltLinear linear)
+	{
+		var d1 = linear.Direction1 ?? linear.AllBolts[0].Direction1;
+		var d2 = linear.Direction2 ?? linear.AllBolts[0].Direction2;
+		if (d1 == null || d2 == null)
+			return false;
+		Axis3 = new Vector3d(d1.X, d1.Y, d1.Z);
+		var second = new Vector3d(d2.X, d2.Y, d2.Z);
+		if (Axis3.Length < 1e-12)
+			return false;
+		Axis3 = Axis3.Normalized;
+		second = second - Axis3 * second.Dot(Axis3);
+		if (second.Length < 1e-9)
+			return false;
+		Axis1 = second.Normalized;
+		Axis2 = Axis3.Cross(Axis1);
+		return InSpace = true;
 	}
 
 	/// <summary>

@@ -66,6 +66,20 @@ namespace Designer.Steel.Connections.Bolts
             SafeFactor = Results.Max(r => r.Safe);
         }
         /// <summary>
+        /// The group's centre and axes in the model (1, 2 in its plane, 3 along the bolts), as
+        /// Calculate takes the forces; false when its bolts are not laid out.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public bool GetAxes(out Vector3d centre, out Vector3d axis1, out Vector3d axis2, out Vector3d axis3)
+        {
+            var info = new BoltAnalysisInfo(Bolt);
+            centre = info.Centre;
+            axis1 = info.Axis1;
+            axis2 = info.Axis2;
+            axis3 = info.Axis3;
+            return info.InSpace;
+        }
+        /// <summary>
         /// Kesmeyi hesaplar
         /// </summary>
         [MethodImpl(NoInlining)]

@@ -167,6 +167,33 @@ public partial class FrameForceInfo
     }
 
     /// <summary>
+    /// The frame's end forces at its node, as the frame puts them on the connection (the
+    /// internal forces, N and T pulling and the shears and moments of the part before the cut on
+    /// the part after it, turned round at the frame's start), moved to each connector's centre
+    /// and taken along its own axes; a connector whose place is not known takes them as lying
+    /// across the frame's axis. Moments are in N·mm in the model (mm), N·m to the designers.
+    /// </summary>
+    private double[] design(LoadCombination loadkombo, double[] f, FrameFE piece, bool isstart)
+    {
+        double s = isstart ? -1 : 1;
+        var global = piece.ConvertDisplacementLocalToGlobal(new ZENTEZO.Numerics.LinearAlgebra.Vector(-s * f[0], s * f[1], s * f[2], -s * f[3], s * f[4], s * f[5], 0, 0, 0, 0, 0, 0)).Data;
+        var force = new ZENTEZO.Graphics.Vector3d(global[0], global[1], global[2]);
+        var moment = new ZENTEZO.Graphics.Vector3d(global[3], global[4], global[5]);
+        var at = isstart ? piece.Nodes[0].Position : piece.Nodes[piece.Nodes.Length - 1].Position;
+        double[] across = [f[1], f[2], f[0], f[4], f[5], f[3]];
+        double[] inaxes(ZENTEZO.Graphics.Vector3d centre, ZENTEZO.Graphics.Vector3d a1, ZENTEZO.Graphics.Vector3d a2, ZENTEZO.Graphics.Vector3d a3)
+        {
+            var m = moment + (at - centre).Cross(force);
+            return [force.Dot(a1), force.Dot(a2), force.Dot(a3), m.Dot(a1) / 1000, m.Dot(a2) / 1000, m.Dot(a3) / 1000];
+        }
+        foreach (var bolt in bolts)
+            bolt.Calculate(loadkombo, bolt.GetAxes(out var c, out var a1, out var a2, out var a3) ? inaxes(c, a1, a2, a3) : across);
+        foreach (var weld in welds)
+            weld.Calculate(loadkombo, weld.GetAxes(out var c, out var a1, out var a2, out var a3) ? inaxes(c, a1, a2, a3) : across);
+        return across;
+    }
+
+    /// <summary>
     /// The forces at the frame's connected end of its analysis piece.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -175,7 +202,7 @@ public partial class FrameForceInfo
         if (DirectConnect_Frame.Length == 0)
             return null;
         var piece = DirectConnect_Frame[0];
-        return design(loadkombo, piece.GetInternalForces(loadkombo, DirectConnect_Frame_isstart[0] ? 0 : piece.Length).Data);
+        return design(loadkombo, piece.GetInternalForces(loadkombo, DirectConnect_Frame_isstart[0] ? 0 : piece.Length).Data, piece, DirectConnect_Frame_isstart[0]);
     }
 
     /// <summary>

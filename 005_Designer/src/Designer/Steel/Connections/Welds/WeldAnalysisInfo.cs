@@ -128,9 +128,24 @@ namespace Designer.Steel.Connections.Welds
             v2 = normal.Cross(v1);
         }
 
+        /// <summary>
+        /// The group's plane in the model: the origin its pieces are measured from, its axes 1, 2
+        /// and the normal (axis 3).
+        /// </summary>
+        public Vector3d Origin, Axis1, Axis2, Axis3;
+
+        /// <summary>
+        /// Centre of the group in the model.
+        /// </summary>
+        public Vector3d Centre => Origin + Axis1 * Center.X + Axis2 * Center.Y;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void create(WeldPart[] weldpart, Vector3d origin, Vector3d v1, Vector3d v2, Vector3d normal)
         {
+            Origin = origin;
+            Axis1 = v1;
+            Axis2 = v2;
+            Axis3 = normal;
             var parts = new List<weldmeshpart>();
             foreach (var part in weldpart)
                 weldmeshpart.CreateParts(parts, part, origin, v1, v2);

@@ -76,8 +76,7 @@ namespace Designer.Steel.Connections.Welds
         {
             // A fresh WeldAnalysisInfo per call, so nothing carries over from an earlier
             // combination; the Kombination property is not read here.
-            var parts = Welds.SelectMany(w => w.WeldParts).ToArray();
-            var analsiz = Plate == null ? new WeldAnalysisInfo(parts) : new WeldAnalysisInfo(parts, Plate);
+            var analsiz = Analysis();
             // Tension gives AxialDir.Pozitive; every other MemberEffect, not only compression,
             // gives Negative.
             analsiz.AxialDir = combination.MemberEffect == MemberEffect.Tension ? AxialDir.Pozitive : AxialDir.Negative;
@@ -90,6 +89,36 @@ namespace Designer.Steel.Connections.Welds
   		 if (Results == null) Results = new List<WeldResult>();
   		 Results.Add(result);
   		 SafeFactor = Results.Max(r => r.Safe);
+        }
+        /// <summary>
+        /// The group of the welds' pieces, in the plane of the plate when one is given (its steel
+        /// then the weakest joined), else of the pieces themselves, with the weakest steel of the
+        /// parts the welds join.
+        /// </summary>
+        WeldAnalysisInfo Analysis()
+        {
+            var parts = Welds.SelectMany(w => w.WeldParts).ToArray();
+            if (Plate != null)
+                return new WeldAnalysisInfo(parts, Plate);
+            var info = new WeldAnalysisInfo(parts);
+            info.Fu_min = Welds.OfType<Weld>().SelectMany(w => new[] { w.MainPart, w.WeldedPart })
+                .Select(p => p is PartPlate plate ? plate.PlateMaterial : (p as ZENTEZO.Structures.StructureElements.Frames.Frame)?.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial)
+                .Where(m => m != null && m.fu > 0).Select(m => (double)m.fu).DefaultIfEmpty(0).Min();
+            return info;
+        }
+        /// <summary>
+        /// The group's centre and axes in the model (1, 2 in its plane, 3 normal to it), as
+        /// Calculate takes the forces; false when the welds have no piece.
+        /// </summary>
+        [MethodImpl(NoInlining)]
+        public bool GetAxes(out Vector3d centre, out Vector3d axis1, out Vector3d axis2, out Vector3d axis3)
+        {
+            var info = Analysis();
+            centre = info.Centre;
+            axis1 = info.Axis1;
+            axis2 = info.Axis2;
+            axis3 = info.Axis3;
+            return info.A > 0;
         }
         /// <summary>
         /// Welds with no line give an empty result; the others are checked as one group.
