@@ -173,6 +173,55 @@ namespace Tests
             }
         }
 
+        // A concrete column 400 x 400 mm, 3 m, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), under
+        // G = 1500 kN and Q = 562.5 kN at its head: TS 500's 1.4G + 1.6Q = 3000 kN, no moment. The
+        // concrete carries 0.85 fcd Ac = 2266.7 kN, the bars the rest: As = 733.3 kN / fyd =
+        // 2007.9 mm² (> 1 % Ac = 1600 mm²), safety 4 % Ac / As = 6400 / 2007.9 = 3.187.
+        [Fact]
+        public void ConcreteColumnBarsByTs500()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+                var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
+                {
+                    Name = "K1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+                };
+                kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 0.05f };
+                yapi.AddElements(kolon);
+                var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+                yapi.LoadManager.Add(G, Q);
+                kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1500000, LoadDistance = 1 });
+                kolon.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 562500, LoadDistance = 1 });
+
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var o = DesignMap.desmap.Frames.Single().output;
+                Assert.Equal(2007.9, o.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
+                Assert.Equal(3.187, o.GuvenlikKatsMek, 3);
+                Assert.Equal(DesignMap.MapFrame.DesignOut.FrmYetersizlik.None, o.Yetersiz);
+                using (var form = new FCiktilar())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var rtf = Path.GetTempFileName();
+                    form.Rapor.GenerateRTFDoc(rtf, false);
+                    string text = File.ReadAllText(rtf);
+                    File.Delete(rtf);
+                    Assert.Contains("1.4G+1.6Q", text);
+                    Assert.Contains("2007.9", text);
+                }
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
         // The seismic section limits of the column (√(E/Fy) = 29.17, Nd = 70 kN, h/tw = 159 / 5.6 =
         // 28.39). TBDY 2018 Table 9.3, high ductility: Ca = 70 / (0.9 · 235 · 28.5 / 10) = 0.1161 >
         // 0.114, so the web limit is 0.88 √(E/Fy) (2.68 - Ca) = 65.82 (≥ 1.57 √(E/Fy)); the flange

@@ -7,8 +7,8 @@ namespace KesitHesap
 {
     /// <summary>
     /// How the combinations of one kind of check are generated from the structure's load cases:
-    /// under EN 1990 (6.10 and 6.12b, Table A1.1 and A1.2(B)) or the Turkish load and resistance
-    /// factor rules of the steel code (YDKT).
+    /// under EN 1990 (6.10 and 6.12b, Table A1.1 and A1.2(B)), the Turkish load and resistance
+    /// factor rules of the steel code (YDKT) or those of TS 500 6.2.6 for concrete.
     /// </summary>
     internal class CmbGenPlan
     {
@@ -18,11 +18,16 @@ namespace KesitHesap
         /// or earthquake (HZ), all factors 1.
         /// </summary>
         readonly bool Emniyet;
+        /// <summary>
+        /// TS 500 6.2.6: 1.4G + 1.6Q, 1.0G + 1.3Q + 1.3W, 0.9G + 1.3W, G + Q ± E and 0.9G ± E.
+        /// </summary>
+        readonly bool Betonarme;
 
-        internal CmbGenPlan(bool EC, bool Emniyet = false)
+        internal CmbGenPlan(bool EC, bool Emniyet = false, bool Betonarme = false)
         {
             this.EC = EC;
             this.Emniyet = Emniyet;
+            this.Betonarme = Betonarme;
         }
 
         static bool Kalici(LoadCase c) => c.CaseType == LoadCaseType.Dead || c.CaseType == LoadCaseType.SelfWeight || c.CaseType == LoadCaseType.Soil;
@@ -71,6 +76,23 @@ namespace KesitHesap
                         var cmb = new List<(IEnumerable<LoadCase>, float)> { (G, 1f), (Tek(e), isaret) };
                         cmb.AddRange(Q.Select(o => ((IEnumerable<LoadCase>)Tek(o), Psi2(o.CaseType))));
                         Ekle("G" + (isaret > 0 ? "+" : "-") + e.Name, cmb.ToArray());
+                    }
+            }
+            else if (Betonarme)
+            {
+                var QH = Q.Where(c => c.CaseType != LoadCaseType.Wind).ToList();
+                Ekle("1.4G+1.6Q", (G, 1.4f), (QH, 1.6f));
+                foreach (var w in Q.Where(c => c.CaseType == LoadCaseType.Wind))
+                {
+                    Ekle("G+1.3Q+1.3" + w.Name, (G, 1f), (QH, 1.3f), (Tek(w), 1.3f));
+                    Ekle("0.9G+1.3" + w.Name, (G, 0.9f), (Tek(w), 1.3f));
+                }
+                foreach (var e in E)
+                    foreach (var isaret in new[] { 1f, -1f })
+                    {
+                        string ad = (isaret > 0 ? "+" : "-") + e.Name;
+                        Ekle("G+Q" + ad, (G, 1f), (QH, 1f), (Tek(e), isaret));
+                        Ekle("0.9G" + ad, (G, 0.9f), (Tek(e), isaret));
                     }
             }
             else if (Emniyet)

@@ -25,6 +25,7 @@ namespace KesitHesap
             GER_Celik_EC = new CmbGenPlan(true);
             YdktPlan = new CmbGenPlan(false);
             GER_Celik_TS = new CmbGenPlan(false, true);
+            BaPlan = new CmbGenPlan(false, false, true);
         }
 
         /// <summary>

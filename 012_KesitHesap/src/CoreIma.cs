@@ -2,6 +2,7 @@ using BaseDefinitions;
 using nDocument;
 using KesitHesap;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Frames;
 using static KesitHesap.DesignMap.MapFrame.DesignOut;
 
 namespace CoreApi
@@ -12,7 +13,8 @@ namespace CoreApi
     public static class CoreIma
     {
         /// <summary>
-        /// The checks of one design member under the steel code the settings name.
+        /// The checks of one design member: a steel one under the steel code the settings name, a
+        /// concrete column under TS 500.
         /// </summary>
         public class FrameDesign
         {
@@ -37,7 +39,15 @@ namespace CoreApi
                 var o = Frm.output;
                 o.Sonuclar.Sonuclar.Clear();
                 o.Yetersiz = FrmYetersizlik.None;
-                if (Frm.Mat is FrameSteelMaterial)
+                if (o.ToConc != null) o.ToConc.demata = null;
+                if (Frm.Mat is FrameConcreteMaterial && Frm.Frames[0].Frame is Column)
+                {
+                    var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(false, FrameDesignType.ConcreteColumn).Combs);
+                    o.LastCombs = fcmbs;
+                    if (fcmbs.Noktalar.Count == 0) o.Yetersiz |= FrmYetersizlik.StatikNoktaYok;
+                    TS500StrucCheck.KolonKontrol(Frm, fcmbs, Dbase);
+                }
+                else if (Frm.Mat is FrameSteelMaterial)
                 {
                     var kod = MainData.mdata.Code.DesCodeStl;
                     bool EC = kod == MainData.Codes.DesignCodesStl.EN199X || kod == MainData.Codes.DesignCodesStl.EN199XYeni;
@@ -62,7 +72,7 @@ namespace CoreApi
                         YDKTAkis.FrameCheck(Frm, fcmbs, kesoz, Dbase);
                 }
                 // A member no check ran on is marked as not designed.
-                if (o.Sonuclar.Sonuclar.Count == 0) o.Yetersiz |= FrmYetersizlik.Tasarlanmadi;
+                if (!o.Tasarlandi) o.Yetersiz |= FrmYetersizlik.Tasarlanmadi;
             }
         }
     }

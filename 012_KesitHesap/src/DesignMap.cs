@@ -658,7 +658,7 @@ namespace KesitHesap
 			/// </summary>
 			public class DesignOut : Savable, StaticFunc.FuncArayuz.IGuvenlikKatsMek
 			{
-				public bool Tasarlandi { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Sonuclar.Count > 0; }
+				public bool Tasarlandi { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Sonuclar.Count > 0 || ToConc?.demata != null; }
 				public DesignOutS ToSteel { [MethodImpl(MethodImplOptions.NoInlining)] get => this as DesignOutS; }
 				public DesignOutC ToConc { [MethodImpl(MethodImplOptions.NoInlining)] get => this as DesignOutC; }
 				public SonucYonet Sonuclar;
@@ -678,9 +678,10 @@ namespace KesitHesap
 
 				#region Design Factors
 				/// <summary>
-				/// The smallest safety factor of the member's checks; 0 before any check ran.
+				/// The smallest safety factor of the member's checks and of a concrete column's
+				/// bars; 0 before any check ran.
 				/// </summary>
-				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.Sonuclar.Count == 0 ? 0 : Sonuclar.Sonuclar.Min(s => s.GuvenlikKatsMek());  }
+				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => !Tasarlandi ? 0 : Sonuclar.Sonuclar.Select(s => s.GuvenlikKatsMek()).Concat(new[] { ToConc?.demata?.ToKol?.GuvenKats ?? float.PositiveInfinity }).Min(); }
 				public bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.KonstriktifUygun; }
 				internal double zdata2;
 				private float guvenlikkatsMek;

@@ -206,12 +206,14 @@ namespace KesitHesap
         }
 
         /// <summary>
-        /// Yapılacak olan Hesap'a göre kombinasyon işlemleri
+        /// Yapılacak olan Hesap'a göre kombinasyon işlemleri: concrete members take the TS 500
+        /// combinations, steel ones those of their code.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CombHolder TasarimKomb(bool EC, FrameDesignType destype)
         {
-            return new CombHolder((EC ? Cmb.GER_Celik_EC : Cmb.GER_Celik_CurrCode()).Uret(KesKont.LCaseRes.AllCases));
+            bool ba = (destype & (FrameDesignType.ConcreteColumn | FrameDesignType.ConcreteBeam)) != 0;
+            return new CombHolder((ba ? Cmb.BaPlan : EC ? Cmb.GER_Celik_EC : Cmb.GER_Celik_CurrCode()).Uret(KesKont.LCaseRes.AllCases));
         }
 
         /// <summary>

@@ -346,11 +346,11 @@ namespace KesitHesap
     /// </summary>
     public abstract partial class DemirAtama : ZENTEZO.Serialization.Savable
     {
-        public KirisDemirAtama ToKir { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-        public KolonDemirAtama ToKol { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        public KirisDemirAtama ToKir { [MethodImpl(MethodImplOptions.NoInlining)] get { return this as KirisDemirAtama; } }
+        public KolonDemirAtama ToKol { [MethodImpl(MethodImplOptions.NoInlining)] get { return this as KolonDemirAtama; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler() { return default(DesignMap.MapFrame.DesignOut.FrmYetersizlik); }
+        public DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler() { return Yetersizlikler(null); }
 
         /// <summary>
         /// Only this overload is virtual. The parameterless Yetersizlikler cannot be overridden, so
@@ -374,12 +374,28 @@ namespace KesitHesap
         public float GuvenKatsSadeceMukv;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public KolonDemirAtama(List<Vec2> DonatiYer, List<double> DonatiAlan, double GuvenKats, double GuvenKatsSadeceMukv) { }
+        public KolonDemirAtama(List<Vec2> DonatiYer, List<double> DonatiAlan, double GuvenKats, double GuvenKatsSadeceMukv)
+        {
+            this.DonatiAlan = DonatiAlan.Select(a => (float)a).ToArray();
+            this.GuvenKats = (float)GuvenKats;
+            this.GuvenKatsSadeceMukv = (float)GuvenKatsSadeceMukv;
+        }
 
+        /// <summary>
+        /// The diameter of a round bar of each bar's area, in whole mm.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int[] DonatiCapMM() { return null; }
+        public int[] DonatiCapMM() { return DonatiAlan.Select(a => (int)Math.Round(GenelKesit.Betonarme.FiTersMM(a))).ToArray(); }
 
+        /// <summary>
+        /// The bars the column needs are more than the most the code allows.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla) { return default(DesignMap.MapFrame.DesignOut.FrmYetersizlik); }
+        public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla)
+        {
+            if (GuvenKats >= 1) return DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
+            acikla?.Add(DesignMap.Localize("Gereken boyuna donatı en çok donatıyı aşıyor", "The longitudinal bars needed exceed the maximum"));
+            return DesignMap.MapFrame.DesignOut.FrmYetersizlik.DemirAlanYet;
+        }
     }
 }

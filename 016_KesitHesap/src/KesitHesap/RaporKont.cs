@@ -585,7 +585,7 @@ namespace KesitHesap
                 // The design members: their frames, lengths and buckling lengths.
                 dbase.AddHeading(1, RaporStr(RaporTip.DesignMap));
                 var rows = new List<string[]> { new[] { cl("Eleman", "Member"), cl("Kesit", "Section"), "L (m)", "Lcr,y (m)", "Lcr,z (m)" } };
-                rows.AddRange(OutDesFrms.Select(f => new[] { ism.GetLabel(f), f.Frames[0].Frame.Section?.SectionName, f.LTop().ToString("0.###"), f.LCrDesign.x.ToString("0.###"), f.LCrDesign.y.ToString("0.###") }));
+                rows.AddRange(OutDesFrms.Select(f => new[] { ism.GetLabel(f), f.Frames[0].Frame.Section?.SectionName ?? "", f.LTop().ToString("0.###"), f.LCrDesign.x.ToString("0.###"), f.LCrDesign.y.ToString("0.###") }));
                 dbase.Add(rows, 1);
             }
             #endregion
