@@ -43,7 +43,10 @@ namespace Tests
             var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), new FrameSteelMaterial("S235"));
             structure.AddElements(new StructureBaseElement[] { beam });
             var result = new SteelFrameResultContainer(beam) { Title = "LRFD", IsEarthQuake = true, capacityshareratios = new[] { 0.4f, 0.6f } };
-            result.Members.Add(new SteelDesignMember(beam));
+            var member = new SteelDesignMember(beam);
+            member.Parts[DesignCodePartType.FlexuralDesigner].Ratio = 0.7f;
+            member.Results.Add(new SteelCombineForces { SafeFactor = 0.7f });
+            result.Members.Add(member);
             result.id_frames.Add(3);
             result.BlokCodeCheck.Members.Add(new BlockCodeCheckMember { Member = beam });
             block.Designdata.SteelFrameDesignResults.Add(result);
@@ -60,9 +63,37 @@ namespace Tests
             Assert.Equal(("LRFD", true, false), (opened.Title, opened.IsEarthQuake, opened.IsVirtual));
             Assert.Same(beam, opened.ParentFrame);
             Assert.Same(beam, opened.Members.Single().Frame);
+            Assert.Equal(0.7f, opened.Members.Single().Parts[DesignCodePartType.FlexuralDesigner].Ratio);
+            Assert.Equal(0f, opened.Members.Single().Parts[DesignCodePartType.TensionDesigner].Ratio);
+            Assert.Equal(0.7f, opened.Members.Single().Results.Single().SafeFactor);
             Assert.Equal(beam.Id, opened.BlokCodeCheck.Members.Single().Memberid);
             Assert.Equal(new[] { 0.4f, 0.6f }, opened.capacityshareratios);
             Assert.Null(opened.capacityaveragesofratios);
+
+            // Opened into another model (other block ids, no such frame): nothing is added.
+            var other = new Structure(false, true);
+            Structure.CurrentUIStructure = other;
+            other.YapıBlocks.Add(new BuildingBlock { Id = 4 });
+            new DesignSaver().Open(other, dir, "model.design");
+            Assert.Empty(other.YapıBlocks[0].Designdata.Steelcontainers);
+            Assert.Empty(other.SteelFrameDesignResults);
+        }
+
+        // The LRFD design of a column keeps its result container, with the column, in each block
+        // of the structure, in place of an earlier run's.
+        [Fact]
+        public void LrfdDesignKeepsItsResultsInTheBlocks()
+        {
+            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 500000, "D", out var dead);
+            var block = new BuildingBlock { Id = 2 };
+            structure.YapıBlocks.Add(block);
+
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
+            code.RunDesign();
+
+            var result = block.Designdata.SteelFrameDesignResults.Single();
+            Assert.Same(structure.Elements.OfType<SteelColumn>().Single(), result.Members.Single().Frame);
+            Assert.Equal(new[] { 2 }, result.id_frames);
         }
     }
 

@@ -47,7 +47,7 @@ namespace Tests
         {
             var shared = new Node();
             var first = new Frame { Start = shared, End = null, Name = "B1", Length = 6.5, Kind = Kind.Column, Direction = new ZENTEZO.Graphics.Vector3d(0, 0, 1), Stations = new List<double> { 0, 3.25 } };
-            var second = new Frame { Start = new Node(), End = shared, Next = first, Named = new Dictionary<string, Node> { { "end", shared } }, Stations = first.Stations, Ends = new HashSet<Node> { shared } };
+            var second = new Frame { Start = new Node(), End = shared, Next = first, Named = new Dictionary<string, Node>(System.StringComparer.OrdinalIgnoreCase) { { "end", shared } }, Stations = first.Stations, Ends = new HashSet<Node> { shared } };
 
             var opened = SaveAndOpen(first, second);
 
@@ -67,7 +67,8 @@ namespace Tests
             Assert.Equal(1, first2.Direction.Z);
             Assert.Equal(new[] { 0, 3.25 }, first2.Stations);
             Assert.Null(second2.Name);
-            Assert.Same(second2.End, second2.Named["end"]);
+            // The dictionary opens with its comparer: the key is found in capitals too.
+            Assert.Same(second2.End, second2.Named["END"]);
             Assert.Same(first2.Stations, second2.Stations);
             Assert.True(second2.Ends.Contains(second2.End));
         }

@@ -255,6 +255,8 @@ namespace ZENTEZO.Serialization
                 ret = new Test.ObjectSaveClassChildeDataStruct() { type = tip };
             if (!tip.IsValueType)
                 helper.records.Add(value, ret);
+            if (ret is Test.ObjectSaveClassChildeDataList listdata && !(value is System.Collections.IList))
+                listdata.comparer = CreateChildeData(tip.GetProperty("Comparer")?.GetValue(value), helper);
             if (value is System.Collections.IDictionary dictionary)
             {
                 var items = new List<object>();
@@ -273,7 +275,8 @@ namespace ZENTEZO.Serialization
         }
 
         /// <summary>
-        /// A HashSet or SortedSet: saved as its items and opened by adding them again.
+        /// A HashSet or SortedSet: saved as its items and its comparer, and opened with the comparer
+        /// by adding them again.
         /// </summary>
         static bool IsSet(Type tip)
         {
@@ -307,7 +310,8 @@ namespace ZENTEZO.Serialization
             }
             if (childe is Test.ObjectSaveClassChildeDataList)
             {
-                var list = Activator.CreateInstance(childe.type, true);
+                var comparer = OpenChildeData(((Test.ObjectSaveClassChildeDataList)childe).comparer, info);
+                var list = comparer == null ? Activator.CreateInstance(childe.type, true) : Activator.CreateInstance(childe.type, comparer);
                 info.opened.Add(childe, list);
                 for (int i = 0; i < childe.items.Length; i++)
                 {

@@ -66,10 +66,14 @@ namespace ZENTEZO.Serialization.Test
         public int[] lengths;
     }
     /// <summary>
-    /// A list (its items) or a dictionary (key and value, pair after pair).
+    /// A list (its items) or a dictionary (key and value, pair after pair); comparer is the record
+    /// of a set's or dictionary's comparer, which it is opened with.
     /// </summary>
     [Serializable]
-    public class ObjectSaveClassChildeDataList : ObjectSaveClassChildeData { }
+    public class ObjectSaveClassChildeDataList : ObjectSaveClassChildeData
+    {
+        public object comparer;
+    }
     /// <summary>
     /// A struct or class that is no Savable: items are its fields' values, in field order.
     /// </summary>

@@ -58,6 +58,14 @@ namespace ZENTEZO.Structures.DesingCodes.AiscBases
             foreach (var frame in columns.Concat(braces).OfType<Frame>())
                 container.Members.Add(new SteelDesignMember(frame));
             container.DesignInfos.Add(info.Combination);
+            // The container is kept by every block of the structure (its members are the
+            // structure's), in place of the one an earlier run of the design made.
+            foreach (var block in Yapı.YapıBlocks)
+            {
+                block.Designdata.SteelFrameDesignResults.RemoveAll(c => c.Title == title);
+                block.Designdata.SteelFrameDesignResults.Add(container);
+                container.id_frames.Add(block.Id);
+            }
             return container;
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using CoreApi.BinarySaving;
 using ZENTEZO.FiniteElements.Loads.LoadCombinations;
+using ZENTEZO.Structures.DesingCodes.AiscBases;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using ZENTEZO.Structures.Grids;
@@ -114,8 +115,11 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
         {
             #region idindex bu yöntemle sorun yaşama ihtimalin en az
 
+            // The blocks are written with their ids, so a file opens into the blocks of that id.
+            writer.Write(Workspace.Structure.YapıBlocks.Count);
             foreach (var blok in Workspace.Structure.YapıBlocks)
             {
+                writer.Write(blok.Id);
                 // The count is written first so the reader knows how many id/value pairs follow
                 // for this block.
                 writer.Write(blok.Designdata.Steelcontainers.Count());
@@ -141,22 +145,25 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
 
             #region idindex
 
-            foreach (var blok in Workspace.Structure.YapıBlocks)
+            for (int b = reader.ReadInt32(); b > 0; b--)
             {
-                // AspectDataContainers must already be filled before opening; an id of -1 or one
-                // outside the list throws here.
-                var containers = blok.Designdata.AspectDataContainers;
+                // A block the model does not hold, or a checked part its block does not hold (a
+                // file opened into another model), is read past.
+                var blok = findblock(reader.ReadInt32());
+                var containers = blok?.Designdata.AspectDataContainers;
                 var count = reader.ReadInt32();
                 for (int i = 0; i < count; i++)
                 {
                     var aspectid = reader.ReadInt32();
-                    var aspectdata = containers[aspectid];
+                    var present = reader.ReadFloat();
+                    if (containers == null || aspectid < 0 || aspectid >= containers.Count)
+                        continue;
 
                     // New containers are appended, so opening into a block that already holds
                     // containers keeps the old ones as well.
-                    var container = new AllDesignInfoContainer(aspectdata);
+                    var container = new AllDesignInfoContainer(containers[aspectid]);
                     blok.Designdata.Steelcontainers.Add(container);
-                    container.Present.Value = reader.ReadFloat();
+                    container.Present.Value = present;
 
                 }
             }
@@ -228,6 +235,10 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
                 {
                     writer.Write("memberid", member.Frame.Id, 0);
                     writer.Write("AnalysisType", member.AnalysisType, 0);
+                    // The ratio of each design part in DesignCodePartType's order, then the
+                    // safety factors of the member's results.
+                    writer.Write("parts", parttypes.Select(t => member.Parts[t].Ratio).ToArray(), 0);
+                    writer.Write("results", member.Results.Select(r => r.SafeFactor).ToArray(), 0);
                 }
                 writer.Write("id_frames", container.id_frames.ToArray(), 0);
                 writer.Write("blokcodecheck", container.BlokCodeCheck.Members.Select(m => m.Member.Id).ToArray(), 0);
@@ -249,20 +260,31 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
                 var noofmembers = reader.ReadInto<int>("NoOfMembers", 0);
                 for (int j = 0; j < noofmembers; j++)
                 {
-                    var member = new SteelDesignMember(findframe(reader.ReadInto<int>("memberid", 0)));
+                    var frame = findframe(reader.ReadInto<int>("memberid", 0));
+                    var member = new SteelDesignMember(frame);
                     member.AnalysisType = reader.ReadInto<string>("AnalysisType", 0);
-                    container.Members.Add(member);
+                    var ratios = reader.ReadInto<float[]>("parts", 0);
+                    for (int k = 0; k < ratios.Length; k++)
+                        member.Parts[parttypes[k]].Ratio = ratios[k];
+                    member.Results.AddRange(reader.ReadInto<float[]>("results", 0).Select(f => new SteelCombineForces { SafeFactor = f }));
+                    // A frame the model does not hold (a file opened into another model) loses
+                    // its results.
+                    if (frame != null)
+                        container.Members.Add(member);
                 }
                 container.id_frames.AddRange(reader.ReadInto<int[]>("id_frames", 0));
                 foreach (var id in reader.ReadInto<int[]>("blokcodecheck", 0))
                 {
-                    container.BlokCodeCheck.Members.Add(new BlockCodeCheckMember { Memberid = id, Member = findframe(id) });
+                    if (findframe(id) is Frame frame)
+                        container.BlokCodeCheck.Members.Add(new BlockCodeCheckMember { Memberid = id, Member = frame });
                 }
                 container.capacityaveragesofratios = reader.ReadInto<float[]>("capacityaveragesofratios", 0);
                 container.capacityshareratios = reader.ReadInto<float[]>("capacityshareratios", 0);
             }
             assingaisclrdfresult(results);
         }
+
+        static readonly DesignCodePartType[] parttypes = (DesignCodePartType[])Enum.GetValues(typeof(DesignCodePartType));
 
         private Frame findframe(int id)
         {
