@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using SectionDesigner.Calculater;
 using Xunit;
 using ZENTEZO.Graphics;
@@ -64,6 +65,26 @@ namespace Tests
             Assert.Equal(13350000, section.MomentOfInertiaZ, 10.0);
             Assert.Equal(520000, section.PlasticModulusY, 1.0);
             Assert.Equal(220, section.GetBound().Height, 1e-6);
+        }
+
+        // Four L 100 x 10 (sharp corners) with their heels on the corners of a 300 x 300 square,
+        // legs inwards: A = 4·1900 = 7600; about either axis an angle gives, from its heel line
+        // 150 away, 3 363 333 − 300·54 500 + 150²·1900 = 29 763 333, so I = 119 053 333.
+        [Fact]
+        public void FourAnglesFromTheirParts()
+        {
+            var section = new SteelGroupSectionFourAngels(new AnglesSection(100, 100, 10), 150, 150);
+            Assert.Equal((7600.0, 300f, 300f), (Math.Round(section.Area), section.GetBound().Width, section.GetBound().Height));
+            Assert.Equal(119053333, section.MomentOfInertiaY, 5.0);
+            Assert.Equal(119053333, section.MomentOfInertiaZ, 5.0);
+        }
+
+        // The section selector lists a group by size: the numbers in the names compare as numbers.
+        [Fact]
+        public void SelectorOrdersSectionNamesBySize()
+        {
+            var names = new[] { "IPE 100", "L 100x10", "IPE 80", "L 100x8", "HEA 120" };
+            Assert.Equal(new[] { "HEA 120", "IPE 80", "IPE 100", "L 100x8", "L 100x10" }, names.OrderBy(n => n, SectionDesigner.SectionGroup.NameBySize));
         }
 
         // Cold-formed lipped channel 200 x 70 x 20 x 2 with sharp bends: web 2 x 200, flanges

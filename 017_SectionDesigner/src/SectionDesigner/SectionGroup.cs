@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace SectionDesigner
 {
@@ -69,6 +71,23 @@ namespace SectionDesigner
         {
             Sections = (Sections ?? new AnalysisSection[0]).Concat(new[] { section }).ToArray();
         }
+
+        /// <summary>
+        /// Orders section names by size: the numbers in the names are compared as numbers, the
+        /// rest as text, so IPE 80 comes before IPE 100 and L 100x8 before L 100x10.
+        /// </summary>
+        public static readonly IComparer<string> NameBySize = Comparer<string>.Create((a, b) =>
+        {
+            var x = Regex.Split(a ?? "", @"(\d+(?:\.\d+)?)");
+            var y = Regex.Split(b ?? "", @"(\d+(?:\.\d+)?)");
+            for (int i = 0; i < x.Length && i < y.Length; i++)
+            {
+                int c = i % 2 == 1 ? double.Parse(x[i], System.Globalization.CultureInfo.InvariantCulture).CompareTo(double.Parse(y[i], System.Globalization.CultureInfo.InvariantCulture))
+                                   : string.CompareOrdinal(x[i], y[i]);
+                if (c != 0) return c;
+            }
+            return x.Length.CompareTo(y.Length);
+        });
 
         /// <summary>
         /// Makes the group the parent of each of its sections.

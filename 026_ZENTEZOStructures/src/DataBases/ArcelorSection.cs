@@ -20,6 +20,11 @@ namespace ZENTEZO.Structures.DataBases
 
         protected abstract GeometricSection CreateShape();
 
+        /// <summary>
+        /// A new section of the row's shape, apart from the catalogue's own.
+        /// </summary>
+        public GeometricSection CreateShapeCopy() => CreateShape();
+
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
         {
             return Shape.GetSectionShapeData(type);
@@ -121,7 +126,7 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArcelorAngle : ArcelorSection
     {
-        protected override GeometricSection CreateShape() => new AnglesSection((float)B, (float)H, (float)Thickness);
+        protected override GeometricSection CreateShape() => new AnglesSection((float)B, (float)H, (float)Thickness) { r1 = (float)Alt_cascade_r1, SectionName = SectionName };
     }
 
     public class ArcelorAngleUneq : ArcelorAngle { }

@@ -91,7 +91,7 @@ namespace ZENTEZO.Editor.General.Sections
         }
 
         /// <summary>
-        /// Returns null for a null group. Children are sorted by name and numbered from 1; unnamed
+        /// Returns null for a null group. Children are sorted by name (its numbers by size) and numbered from 1; unnamed
         /// ones are skipped but still use a number. For example, names B, A and null sort as null,
         /// A, B, so A gets 2 and B gets 3.
         /// </summary>
@@ -101,7 +101,7 @@ namespace ZENTEZO.Editor.General.Sections
 
             List<SectionContainerForEditor> sections = new List<SectionContainerForEditor>();
 
-            var geneells = (group.Sections ?? new AnalysisSection[0]).OrderBy(j => j.SectionName).ToArray();
+            var geneells = (group.Sections ?? new AnalysisSection[0]).OrderBy(j => j.SectionName, SectionGroup.NameBySize).ToArray();
 
             int i = 0;
             foreach (var item in geneells)

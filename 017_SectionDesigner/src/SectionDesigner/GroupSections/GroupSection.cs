@@ -43,7 +43,7 @@ namespace SectionDesigner.GroupSections
         /// horizontal middle, FlipY about its vertical middle), turned about its origin, docked
         /// by its bound and moved by Translate.
         /// </summary>
-        public ShapeSectionGraphicsData GetSectionGraphicsData(SectionPolygonPointsType type)
+        public virtual ShapeSectionGraphicsData GetSectionGraphicsData(SectionPolygonPointsType type)
         {
             var data = _section.GetSectionShapeData(type).CreateCopy();
             if (_flipx) data.FlipCenterX();

@@ -14,5 +14,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     public abstract partial class SteelGroupSection
     {
         public virtual DetailBase[] CreateDetails(Frame[] frames) { return default; }
+        public virtual DetailBase[] CreateDetails(Frame mainframe, Frame[] frames) { return CreateDetails(frames); }
     }
 }

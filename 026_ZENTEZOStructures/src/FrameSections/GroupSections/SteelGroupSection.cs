@@ -44,6 +44,26 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
 
 
+        /// <summary>
+        /// The sections the group is made of (the ones its editor chooses), set by CreateParts.
+        /// </summary>
+        public GeometricSection[] Sections { get; set; }
+
+        /// <summary>
+        /// The gusset plate between the parts (mm).
+        /// </summary>
+        public float GussetPlateThickness { get; set; }
+
+        /// <summary>
+        /// The parts are laid out again from the group's sections and sizes, then the group's
+        /// outline and values are worked out from them.
+        /// </summary>
+        public override void UpdateSection()
+        {
+            CreateParts();
+            base.UpdateSection();
+        }
+
         public override SectionDesigner.AnalysisSection CreateCopy()
         {
             return base.CreateCopy();

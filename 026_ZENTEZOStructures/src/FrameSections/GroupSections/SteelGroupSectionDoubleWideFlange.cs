@@ -3,9 +3,12 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.DataBases;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -23,7 +26,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Sections = new SE[1];
             Sections[0] = WideFlange;
             DetailSetting = new GroupBattenSetting();
-            parts = new ME[2];
+            parts = new List<GroupSectionPart>(new ME[2]);
 
             UpdateSection();
         }
@@ -40,7 +43,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
 
             this.Sections = new SE[1] { this.WideFlange };
-            parts = new ME[2];
+            parts = new List<GroupSectionPart>(new ME[2]);
             parts[0] = new ME(WideFlange, new Vector3(0, 0, 0));
             // Moved left by the flange width plus AraMesafe, which leaves a clear gap of
             // AraMesafe. For example, width 200 and gap 10 put it at x = -210.
@@ -56,8 +59,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public GroupBattenSetting DetailSetting { get; set; }
         public override DetailBase[] CreateDetails(Frame[] frames)
         {
-            var detail0 = new Connections.GropBattenBetween2Section();
-            detail0.for_group_Initialiaze(frames);
+            var detail0 = new GroupFrameBattens();
+            detail0.CreateDetail(frames[0], frames[1]);
 
             return new DetailBase[] { detail0 };
         }

@@ -4,9 +4,12 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.DataBases;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -27,7 +30,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Sections = new SE[1];
             Sections[0] = Angel;
             DetailSetting = new GroupBattenSetting();
-            parts = new ME[4];
+            parts = new List<GroupSectionPart>(new ME[4]);
             UpdateSection();
         }
         public SteelGroupSectionFourAngels(AnglesSection angel, float aramesafe, float aramesafey)
@@ -46,7 +49,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             // Y is reset to X on every rebuild, so the layout is always square and a separate Y
             // given to the constructor does not survive.
             AraMesafeY = 1 *AraMesafeX;
-            parts = new ME[4];
+            parts = new List<GroupSectionPart>(new ME[4]);
             parts[0] = new ME(Angel, new Vector3(-AraMesafeX, -AraMesafeY, 0));
             parts[1] = new ME(Angel, new Vector3(AraMesafeX, -AraMesafeY, 0), new Vector3(0, 0, -(float)Math.PI / 2));
             parts[2] = new ME(Angel, new Vector3(AraMesafeX, AraMesafeY, 0), new Vector3(0, 0, -(float)Math.PI));

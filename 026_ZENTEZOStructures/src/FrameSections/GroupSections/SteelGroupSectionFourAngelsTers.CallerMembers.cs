@@ -1,8 +1,10 @@
+using ZENTEZO.Structures.Details;
+
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     // Values the callers of SteelGroupSectionFourAngelsTers set and read under these names.
     public partial class SteelGroupSectionFourAngelsTers
     {
-        public int GussetPlateThickness { get; set; }
+        public GroupBattenSetting DetailSetting { get; set; }
     }
 }

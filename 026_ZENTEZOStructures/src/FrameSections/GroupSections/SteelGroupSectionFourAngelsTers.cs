@@ -4,9 +4,12 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.DataBases;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -27,7 +30,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Sections = new SE[1];
             Sections[0] = Angel;
             DetailSetting = new GroupBattenSetting();
-            parts = new ME[4];
+            parts = new List<GroupSectionPart>(new ME[4]);
             UpdateSection();
         }
         public SteelGroupSectionFourAngelsTers(AnglesSection angel, float aramesafe, float aramesafey)
@@ -43,7 +46,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
 
             this.Sections = new SE[1] { this.Angel };
-            parts = new ME[4];
+            parts = new List<GroupSectionPart>(new ME[4]);
             // The half turn about Y is applied to all four parts, so every angle stays turned the
             // same way relative to its corner.
             parts[0] = new ME(Angel, new Vector3(-AraMesafeX, -AraMesafeY, 0),new Vector3(0,(float)Math.PI,0));

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;
 using ZENTEZO.Graphics;
@@ -98,15 +100,28 @@ public partial class AnglesSection : GeometricSection
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override SectionBound GetBound()
     {
-        return default;
+        return base.GetBound();
     }
     #endregion
 
     #region ---> Graphics
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    /// <summary>
+    /// The L with its heel on the origin, the b leg along x and the h leg along y, both t thick;
+    /// the root radius r1 rounds the inside corner.
+    /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
     {
-        return null;
+        var points = new List<ZENTEZO.Graphics.Vector2d> { new(0, 0), new(b, 0), new(b, t) };
+        for (int i = 0; i <= (r1 > 0 ? 8 : 0); i++)
+        {
+            double angle = -Math.PI / 2 - i * Math.PI / 16;
+            points.Add(new(t + r1 + r1 * Math.Cos(angle), t + r1 + r1 * Math.Sin(angle)));
+        }
+        points.Add(new(t, h));
+        points.Add(new(0, h));
+        points.Add(new(0, 0));
+        return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(points.ToArray(), 0));
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -166,16 +181,7 @@ public partial class AnglesSection : GeometricSection
     #endregion
 
     #region ---> Manifesto
-    public override string SectionName
-    {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        get
-        {
-            return null;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        set { }
-    }
+    public override string SectionName { get; set; }
     #endregion
     #region ---> AiscSectionClass method
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

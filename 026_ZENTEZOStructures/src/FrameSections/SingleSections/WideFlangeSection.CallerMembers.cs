@@ -9,6 +9,11 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public double FlangeWidth { get => b; set => b = (float)value; }
 
         /// <summary>
+        /// The section's whole width, its flange width (b).
+        /// </summary>
+        public float TotalWidth => b;
+
+        /// <summary>
         /// The web thickness (tw), which the castellated beams size their holes from.
         /// </summary>
         public float Thickness { get => tw; set => tw = value; }

@@ -1,0 +1,38 @@
+using ZENTEZO.Structures.DataBases;
+
+namespace ZENTEZO.Structures.FrameSections.SingleSections
+{
+    /// <summary>
+    /// The section tables the group sections take their default parts from.
+    /// </summary>
+    public static class ASectionProperty
+    {
+        public static SectionDataBaseType SteelCode => DataBaseManager.CurrentDataBase.SectionType;
+    }
+
+    /// <summary>
+    /// The index-th row of the catalogue's equal angles, as an angle of its own (copy) or the
+    /// catalogue's shape; the catalogue loaded is the one of the tables in use.
+    /// </summary>
+    public static class AnglesSectionStd
+    {
+        public static AnglesSection AngleSectionL(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<AnglesSection>("Angle", index, copy);
+    }
+
+    /// <summary>
+    /// The index-th row of the catalogue's I sections (IPE, HEA, HEB).
+    /// </summary>
+    public static class WideFlangeSectionStd
+    {
+        public static WideFlangeSection WideFlangeSectionD(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<WideFlangeSection>("Flange", index, copy);
+    }
+
+    static class SectionStd
+    {
+        public static T Get<T>(string group, int index, bool copy) where T : SectionDesigner.GeometricSection
+        {
+            var row = SectionDataBase.Getsection<ArcelorSection>(group, index);
+            return (T)(copy ? row.CreateShapeCopy() : row.Shape);
+        }
+    }
+}
