@@ -278,5 +278,58 @@ namespace Tests
             double q = 5000, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
             Assert.Equal(-(bending + shear), top.GetDisplacement(across)[1], (bending + shear) * 0.01);
         }
+
+        // A 2 m beam under w = 10 kN/m whose start lies on the face of a 3 m column fixed at its
+        // foot (e = 0.1 m from its axis): a link joins the beam to the column's head, and by
+        // statics the foot carries W = wL and W (e + L/2), the link W at both ends and the moments
+        // W (e + L/2) at the column and W L/2 at the beam.
+        [Fact]
+        public void BeamOnAColumnFaceIsLinkedToItsAxis()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0.1, 0, 3), new Vector3d(2.1, 0, 3), Ipe(), Steel());
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            const double W = 20000, a = 0.1 + 1;
+            var link = fe.GetElementsAll().OfType<LinkFE>().Single();
+            Assert.Same(link, column.EndNode.Links.Single().LinkFe);
+            var foot = fe.FindNode(column.Start).GetReactionForces(dead);
+            Assert.Equal(W, foot[2], 3);
+            Assert.Equal(W * a, Math.Abs(foot[4]), 3);
+            var forces = new LinkResults(link).CalculateLocalForces(dead);
+            Assert.Equal(W, Math.Abs(forces[2]), 3);
+            Assert.Equal(W * a, Math.Abs(forces[4]), 3);
+            Assert.Equal(W * 1, Math.Abs(forces[10]), 3);
+            Assert.Equal(-W * 1, fe.FindFrame(beam.Start, beam.End).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
+        }
+
+        // The window's shear wall between two 3 m columns 4 m apart (the sample 0.3 m section of
+        // the default concrete, 25 kN/m³, held on its base): under its own weight its base carries
+        // γ t L H.
+        [Fact]
+        public void ShearWallBetweenTwoColumnsCarriesItsWeight()
+        {
+            var structure = new Structure(false, true);
+            var columns = new[] { 0, 4 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), Ipe(), new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f })).ToArray();
+            var wall = ShearWall2PH.CreateBetweenColumns(columns[0], columns[1]);
+            structure.AddElements(new StructureBaseElement[] { columns[0], columns[1], wall });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
 }
 }

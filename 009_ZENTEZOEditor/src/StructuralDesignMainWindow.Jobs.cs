@@ -86,6 +86,7 @@ namespace ZENTEZO.Editor
                 ("Crane rail...", () => new CraneRailCreater().ShowDialog()),
                 ("Purlin optimisation...", () => new PurlinOptimizationWindow().ShowDialog()),
                 ("Girt between the two selected columns", () => AddStructuralObjects(new Girt(Frames))),
+                ("Shear wall between the two selected columns", () => AddStructuralObjects(Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(Frames[0], Frames[1]))),
                 ("Rods on the selected frames", () => AddStructuralObjects(new Structures.StructureGroups.Rods.RodGroup(Frames))));
             AddMenu("Trusses", TrussManager.GetTruss().Select(template => (template.GroupName + " between the two selected columns", (Action)(() => AddTruss(template)))).ToArray());
             AddMenu("Connections",

@@ -85,14 +85,12 @@ namespace ZENTEZO.FiniteElements
         }
         public override int[] GetDisplacementIndex()
         {
-            int[] mypos = new int[]{ this.Node1.NodeId * 6, this.Node1.NodeId * 6 + 1, (this.Node1.NodeId) * 6 + 2, (this.Node1.NodeId) * 6 + 3, (this.Node1.NodeId) * 6 + 4, (this.Node1.NodeId) * 6 + 5,
-                                     this.Node2.NodeId * 6, this.Node2.NodeId * 6 + 1, (this.Node2.NodeId) * 6 + 2, (this.Node2.NodeId) * 6 + 3, (this.Node2.NodeId) * 6 + 4, (this.Node2.NodeId) * 6 + 5};
-            return mypos;
+            // The degree-of-freedom numbers the solver gave Node1's and Node2's six directions.
+            return Node1.index.Concat(Node2.index).ToArray();
         }
         public override void GetDisplacement(LoadCase loadcase, Vector disp, bool usestagedanalysis = true)
         {
-            Node1.GetDisplacement(loadcase, disp,usestagedanalysis);
-            Node2.GetDisplacement(loadcase, disp,usestagedanalysis, 6);
+            loadcase.GetDisplacment(this, GetDisplacementIndex(), disp, usestagedanalysis);
         }
         public LinkResults GetResults()
         {
@@ -101,14 +99,11 @@ namespace ZENTEZO.FiniteElements
         }
         public override Vector GetLocalDisplacement(LoadCase loadcase, bool usestagedanalysis = true)
         {
-            FiniteElements.Results.LinkResults.CreateResults(loadcase, new[] { this },usestagedanalysis);
-            var y = new Vector(this.Nodes[0].GetDisplacement(loadcase));
-            y.AddRangeTo(this.Nodes[1].GetDisplacement(loadcase));
-            return y;
+            return GetFrame().GetLocalDisplacement(loadcase, usestagedanalysis);
         }
         public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1)
         {
-            return GetStiffnesMatrix(loadcase, 1);
+            return GetFrame().GetGeometricMatris(loadcase, compressionscale);
         }
         public override Matrix GetMassMatrix()
         {
@@ -117,152 +112,11 @@ namespace ZENTEZO.FiniteElements
         }
         public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
         {
-            var matritx = GetStiffnesMatrixLocal(loadcase, framebendingscale);
-            var globalMatrix = ConvertStifnessLocalToGlobal(matritx);
-            if(penaltvalue == null)
-            {
-                Release.Set();
-            }
-
-            return globalMatrix;
+            return GetFrame().GetStiffnesMatrix(loadcase, 1);
         }
         public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1)
         {
-            var k = new Matrix(12);
-            if(this.penaltvalue != null)
-            {
-                k[0] = penaltvalue.Value;
-                k[7] = -penaltvalue.Value;
-                k[6] = -penaltvalue.Value;
-                k[1] = penaltvalue.Value;
-                return k;
-            }
-            var l = Convert.ToSingle(this.Getlength());
-            if (l == 0) return k;
-            var E = mat.E;
-            var axis = this.CalculateAxis();
-            var G = mat.G;
-            var A = sec.A;
-            var arrAy = sec.Arrangeaxisy(axis);
-            sec.SrArrangeaxisyekseni = -1;
-            var arrA = sec.Arrangeaxisz(axis);
-            sec.SrArrangeaxisyekseni = -1;
-            if (!double.TryParse(this.Release.PI.StartF, out double sop) || sop == 0)
-            {
-                k[0] = E * A / l;
-                k[6] = -k[0];
-            }
-            if (!double.TryParse(this.Release.VI.StartF, out _))
-            {
-                k[1] = 12 * E * arrAy.I3 / (l * l * l);
-                k[5] = 6 * E * arrAy.I3 / (l * l);
-                k[7] = -k[1];
-                k[11] = k[5];
-                k[13] = k[6] = -k[5];
-                k[17] = k[7] = -k[1];
-            }
-            if (!double.TryParse(this.Release.LI.StartF, out _))
-            {
-                k[2] = 12 * E * arrA.I2 / (l * l * l);
-                k[4] = -6 * E * arrA.I2 / (l * l);
-                k[8] = -k[2];
-                k[10] = -k[4];
-                k[12] = k[4];
-                k[16] = k[8];
-            }
-
-            if (!double.TryParse(this.Release.MI.StartF, out _))
-            {
-                k[3] = G * arrA.I1 / l;
-
-                k[14] = -k[3];
-            }
-            if (!double.TryParse(this.Release.VJ.StartF, out _))
-            {
-                k[5] = 4 * E * arrAy.I3 / l;
-                k[11] = 2 * E * arrAy.I3 / l;
-            }
-            if (!double.TryParse(this.Release.LJ.StartF, out _))
-            {
-
-                k[4] = 4 * E * arrA.I2 / l;
-                k[10] = 2 * E * arrA.I2 / l;
-            }
-            if (!double.TryParse(this.Release.PJ.StartF, out double Js) || Js == 0)
-            {
-                k[6] = -E * A / l;
-                k[0] = E * A / l;
-            }
-            if (!double.TryParse(this.Release.MJ.StartF, out _))
-            {
-                k[9] = G * arrA.I1 / l;
-                k[15] = -k[9];
-                k[3] = G * arrA.I1 / l;
-                k[14] = -k[3];
-            }
-            if (!double.TryParse(this.Release.VJ.StartF, out _))
-            {
-                k[1] = 12 * E * arrAy.I3 / (l * l * l);
-                k[5] = 6 * E * arrAy.I3 / (l * l);
-                k[7] = -k[1];
-                k[11] = k[5];
-                k[13] = k[6] = -k[5];
-                k[17] = k[7] = -k[1];
-            }
-            if (!double.TryParse(this.Release.LJ.StartF, out _))
-            {
-                k[2] = 12 * E * arrA.I2 / (l * l * l);
-                k[4] = -6 * E * arrA.I2 / (l * l);
-                k[8] = -k[2];
-                k[10] = -k[4];
-                k[12] = k[4];
-                k[16] = k[8];
-            }
-            if (!double.TryParse(this.Release.MJ.StartF, out _))
-            {
-                k[9] = G * arrA.I1 / l;
-                k[15] = -k[9];
-            }
-
-            if (!double.TryParse(this.Release.VR.StartF, out _))
-            {
-                k[5] = 4 * E * arrAy.I3 / l + 2 * E * arrAy.I3 / l;
-                k[11] = 2 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
-            }
-            if (!double.TryParse(this.Release.LR.StartF, out _))
-            {
-
-                k[4] = 2 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
-                k[10] = 4 * E * arrA.I2 / l + 2 * E * arrA.I2 / l;
-            }
-            if (!double.TryParse(this.Release.VJ.StartF, out _))
-            {
-                k[5] = 2 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
-                k[11] = 4 * E * arrAy.I3 / l + 2 * E * arrAy.I3 / l;
-            }
-            if (!double.TryParse(this.Release.LJ.StartF, out _))
-            {
-
-                k[4] = 2 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
-                k[10] = 4 * E * arrA.I2 / l + 2 * E * arrA.I2 / l;
-            }
-            if (!double.TryParse(this.Release.VR.StartF, out _))
-            {
-                k[5] = 4 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
-                k[11] = 4 * E * arrAy.I3 / l + 4 * E * arrAy.I3 / l;
-            }
-            if (!double.TryParse(this.Release.LR.StartF, out _))
-            {
-
-                k[4] = 4 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
-                k[10] = 4 * E * arrA.I2 / l + 4 * E * arrA.I2 / l;
-            }
-            k[7] = -PassValue(k[1] * l, 0);
-            k[18] = -PassValue(-k[1] * l, 0);
-            k[8] = k[2] * l;
-            k[18] = PassValue(-k[2] * l, 0);
-            k[7] = PassValue(-k[1] * l, 0);
-            return k;
+            return GetFrame().GetStiffnesMatrixLocal(loadcase, 1);
         }
         public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
         {

@@ -50,10 +50,37 @@ namespace ZENTEZO.FiniteElements
         #endregion
         #region GetMatrix
 
+        /// <summary>
+        /// How many times stiffer than the stiffest frame at its nodes the link is.
+        /// </summary>
+        const double rigidity = 1e4;
+
+        /// <summary>
+        /// The link as a frame element between its nodes: the section and material of the
+        /// stiffest frame meeting it (its own when none), the section rigidity times stiffer, so
+        /// that it carries the forces from Node1 to Node2 as a rigid arm, released at Node2 as
+        /// its Release frees.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameFE GetFrame()
         {
-            return null;
+            var stiffest = Nodes.SelectMany(n => n.ConnectedElemenets?.OfType<FrameFE>() ?? Enumerable.Empty<FrameFE>())
+                .OrderByDescending(f => f.Malzeme.E * Math.Max(f.Section.A, Math.Max(f.Section.I2, f.Section.I3))).FirstOrDefault();
+            var section = stiffest?.Section ?? sec;
+            var rigid = new FrameSectionFE
+            {
+                Name = section.Name,
+                A = section.A * rigidity,
+                I1 = section.I1 * rigidity,
+                I2 = section.I2 * rigidity,
+                I3 = section.I3 * rigidity,
+                As2 = section.As2 * rigidity,
+                As3 = section.As3 * rigidity,
+            };
+            return new FrameFE(null, Node1, Node2, rigid, stiffest?.Malzeme ?? mat, FrameAxis.XZ)
+            {
+                EndEndRelese = IsLinkRelease ? Release.GetRelease() : null,
+            };
         }
 
         #endregion GetMatrix

@@ -13,27 +13,28 @@ namespace ZENTEZO.FiniteElements.Results
     {
         private Matrix LokalMatrix;
 
+        private readonly LinkFE link;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LinkResults(LinkFE link)
         {
+            this.link = link;
             LokalMatrix = link.LocalMatrix;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void calculate()
-        {
-        }
-
+        /// <summary>
+        /// The forces its two nodes put on the link (local axes; Node1's six, then Node2's).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector CalculateLocalForces(LoadCombination combination)
         {
-            return null;
+            return CalculateLocalForces((LoadCase)combination);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Vector CalculateLocalForces(LoadCase load)
         {
-            return null;
+            return new Vector(link.GetFrame().GetEndForcesLocal(load));
         }
     }
 }

@@ -1,4 +1,7 @@
 using FeMesher;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
@@ -74,10 +77,26 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         /// <summary>
         /// Both frames share one same-node tolerance; points closer than it count as one node.
+        /// A link for each end of frame2 that lies inside mainframe (within half its section's
+        /// larger side of its axis) off its axis and off its nodes: from the nearest point of
+        /// mainframe's axis to the end.
         /// </summary>
         internal static NodeLinker[] ConnectTwoFrame(Frame mainframe, Frame frame2, double ToleranceSameNode)
         {
-            return null;
+            var linkers = new List<NodeLinker>();
+            Vector3d axis = mainframe.End - mainframe.Start;
+            double reach = Math.Max(mainframe.Height, mainframe.Width) / 2 + ElementConnectorManager.ClashCheckTolerance;
+            foreach (var end in new[] { frame2.Start, frame2.End })
+            {
+                if (mainframe.Joints.Any(n => n != null && n.NodeLocation.DistanceTo(end) <= Structure.NodeTolerance))
+                    continue;
+                double t = Math.Max(0, Math.Min(1, (end - mainframe.Start).Dot(axis) / axis.Dot(axis)));
+                Vector3d point = mainframe.Start + axis * t;
+                double distance = point.DistanceTo(end);
+                if (distance > Structure.NodeTolerance && distance <= reach)
+                    linkers.Add(new NodeLinker(mainframe, frame2, point, end, ToleranceSameNode));
+            }
+            return linkers.ToArray();
         }
 
         internal static NodeLinker ConnectTwoFrameinnerparametric(Frame mainframe, Frame frame2, Vector3d pos, double ToleranceSameNode)

@@ -1,4 +1,5 @@
 using ZENTEZO.Numerics;
+using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
@@ -37,6 +38,19 @@ namespace ZENTEZO.Structures.ElementConnectors
         public static void ConnectAllStructure(Structure yapı, ForceConnectElementInfoBase[] constaints
             = null, bool connectsurface = true, bool autoclearfeconnectdata = true)
         {
+            // Each member's ends that lie inside another member off its axis are linked to that
+            // axis, then the constraints' own links are made.
+            var frames = yapı.Elements.OfType<Frame>().Where(f => f.Length > 0).ToArray();
+            lock (lockobje)
+            {
+                if (autoclearfeconnectdata)
+                    DisconnectStructure(frames);
+                foreach (var main in frames)
+                    foreach (var other in frames.Where(f => f != main))
+                        CreateNodelink(ConnectorFrame.ConnectTwoFrame(main, other, SameNodeTolerance));
+                if (constaints != null)
+                    CreateNodelink(ForceConnect(constaints));
+            }
         }
 
         static void ConnectAllStructure_inner(Structure yapı, StructureElement[] all, ForceConnectElementInfoBase[] constaints = null, bool connectsurface = true)
@@ -85,6 +99,8 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         static void CreateNodelink(params NodeLinker[] linkers)
         {
+            foreach (var linker in linkers)
+                linker.CreateLink();
         }
 
         public static void ClearUnnecasseryNodesAndLink(StructureElement[] elementall)
@@ -103,7 +119,7 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         static NodeLinker[] ForceConnect(ForceConnectElementInfoBase[] Constaraints)
         {
-            return null;
+            return Constaraints.Where(c => c.Connected()).SelectMany(c => c.CreateLinkers(SameNodeTolerance) ?? new NodeLinker[0]).ToArray();
         }
 
         internal static NodeLinker[] ConnectElementInner(StructureElement element, params StructureElement[] controlelements)
@@ -117,6 +133,8 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// </summary>
         public static void DisconnectStructure(StructureElement[] elements)
         {
+            foreach (var link in elements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Where(n => n != null).SelectMany(n => n.Links).ToArray())
+                link.Delete();
         }
 
         public static void DisconnectStructure(ElementConnectivityInfoNew[] elemanlar)

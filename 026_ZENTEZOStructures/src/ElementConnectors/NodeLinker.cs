@@ -3,6 +3,7 @@ using ZENTEZO.FiniteElements.Elements;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
 
 namespace ZENTEZO.Structures.ElementConnectors
 {
@@ -15,6 +16,11 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// </summary>
         public NodeLinker(Frame mainframe,Frame otherframe,Vector3d point1,Vector3d point2,double samenotolerance)
         {
+            MainFrame = mainframe;
+            OtherFrame = otherframe;
+            Point1 = point1;
+            Point2 = point2;
+            ToleranceSameNode = samenotolerance;
         }
 
         /// <summary>
@@ -47,6 +53,12 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         public NodeLink Nodelink { get; private set; }
 
+        /// <summary>
+        /// The linked points: Point1 on the main frame, Point2 on the other frame.
+        /// </summary>
+        public Vector3d Point1 { get; private set; }
+        public Vector3d Point2 { get; private set; }
+
 
 
 
@@ -55,17 +67,17 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// </summary>
         public double GetDistanceSquare()
         {
-            return 0;
+            return (Point2 - Point1).Dot(Point2 - Point1);
         }
 
         public double GetDistance()
         {
-            return 0;
+            return (Point2 - Point1).Length;
         }
 
         public Vector3d GetDir()
         {
-            return default(Vector3d);
+            return (Point2 - Point1).Normalize();
         }
 
 
@@ -84,13 +96,24 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         void DeleteNodelink()
         {
+            Nodelink?.Delete();
+            Nodelink = null;
         }
 
         /// <summary>
-        /// Builds Nodelink, which has a private setter, so only this class replaces it.
+        /// Builds Nodelink, which has a private setter, so only this class replaces it: a link
+        /// from the main frame's node at Point1 (a new node when the frame has none there) to the
+        /// other frame's node at Point2.
         /// </summary>
         public void CreateLink()
         {
+            DeleteNodelink();
+            if (MainFrame == null || OtherFrame == null)
+                return;
+            NodeSt node(Frame frame, Vector3d point) => frame.Joints.FirstOrDefault(n => n != null && n.NodeLocation.DistanceTo(point) <= ToleranceSameNode) ?? new NodeSt(point);
+            Nodelink = NodeLink.CreateNodelinkIfNot(node(MainFrame, Point1), node(OtherFrame, Point2));
+            Nodelink.isused = true;
+            Nodelink.isconstraint = IsConstarint;
         }
 
 

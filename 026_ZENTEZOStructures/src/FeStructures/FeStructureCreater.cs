@@ -13,6 +13,7 @@ using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.Grids;
+using ZENTEZO.Structures.ElementConnectors;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,6 +69,7 @@ namespace ZENTEZO.Structures.FeStructures
             };
             var elements = Structure.Elements.ToArray();
             AutoRestraint.Calculate(elements, Structure.Details);
+            ElementConnectorManager.ConnectAllStructure(Structure, null, connectsurface);
             sortelements(elements);
             var frames = elements.OfType<Frame>().Where(f => f.SectionProfileModel != null && f.Material != null && f.Length > tolerance).ToArray();
             foreach (var frame in frames)
@@ -75,10 +77,21 @@ namespace ZENTEZO.Structures.FeStructures
                 Restrain(GetNode(frame.Start, frame), frame.Start_Restrain);
                 Restrain(GetNode(frame.End, frame), frame.End_Restrain);
             }
+            var links = frames.SelectMany(f => f.Joints).Where(n => n != null).SelectMany(n => n.Links).Distinct().ToArray();
+            foreach (var link in links)
+            {
+                GetNode(link.Node1.NodeLocation, null);
+                GetNode(link.Node2.NodeLocation, null);
+            }
             foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count == 1 && w.Wires[0].GetPoints().Length == 4))
                 AddWall(yapı, wall, (FeSurfaceElement)wall);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
+            foreach (var link in links)
+            {
+                link.LinkFe = new LinkFE { Node1 = FindNode(link.Node1.NodeLocation), Node2 = FindNode(link.Node2.NodeLocation), Release = link.Release };
+                yapı.AddFiniteElements(link.LinkFe);
+            }
             yapı.AddNode(nodes.Values.ToArray());
             foreach (var node in elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct())
             {

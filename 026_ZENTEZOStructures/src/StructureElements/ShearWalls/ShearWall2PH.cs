@@ -74,6 +74,18 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
             this.CreateSurfaceBoundaryInner(p1, p2, (h1 + h2) / 2);
         }
 
+        /// <summary>
+        /// A wall of the sample section and the default concrete from the foot of one column to
+        /// the foot of the other, as high as each column.
+        /// </summary>
+        public static ShearWall2PH CreateBetweenColumns(Frames.Frame column1, Frames.Frame column2)
+        {
+            var wall = new ShearWall2PH { Material = DefaultMaterials.defaultconcretematerial };
+            wall.CreateSampleElement();
+            wall.CreateWall2PH(column1.Start, column2.Start, (float)column1.Length, (float)column2.Length);
+            return wall;
+        }
+
         public float Radius { get; set; }
 
         internal override void GetCurve_eskisil(out Curve BaseCurve, out Curve topcurve, bool isgraphicpoint = true)
