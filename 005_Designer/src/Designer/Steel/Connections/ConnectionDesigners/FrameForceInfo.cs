@@ -153,33 +153,13 @@ public partial class FrameForceInfo
     }
 
     /// <summary>
-    /// The frame's end forces (local: N, V2, V3, T, M2, M3; N and N·m) reach the connectors as
-    /// the forces of a group lying across the frame's axis: { V2, V3, N, M2, M3, T }.
+    /// The forces at the frame's connected node reach each bolt group and weld moved to its own
+    /// centre and taken along its own axes (force N, moment N·mm in the model, in mm; N·m to the
+    /// designers). A connector whose place is not known takes the frame's end forces (local: N,
+    /// V2, V3, T, M2, M3) as a group lying across the frame's axis: { V2, V3, N, M2, M3, T }.
     /// </summary>
-    private double[] design(LoadCombination loadkombo, double[] f)
+    private double[] design(LoadCombination loadkombo, double[] f, ZENTEZO.Graphics.Vector3d at, ZENTEZO.Graphics.Vector3d force, ZENTEZO.Graphics.Vector3d moment)
     {
-        double[] forces = [f[1], f[2], f[0], f[4], f[5], f[3]];
-        foreach (var bolt in bolts)
-            bolt.Calculate(loadkombo, forces);
-        foreach (var weld in welds)
-            weld.Calculate(loadkombo, forces);
-        return forces;
-    }
-
-    /// <summary>
-    /// The frame's end forces at its node, as the frame puts them on the connection (the
-    /// internal forces, N and T pulling and the shears and moments of the part before the cut on
-    /// the part after it, turned round at the frame's start), moved to each connector's centre
-    /// and taken along its own axes; a connector whose place is not known takes them as lying
-    /// across the frame's axis. Moments are in N·mm in the model (mm), N·m to the designers.
-    /// </summary>
-    private double[] design(LoadCombination loadkombo, double[] f, FrameFE piece, bool isstart)
-    {
-        double s = isstart ? -1 : 1;
-        var global = piece.ConvertDisplacementLocalToGlobal(new ZENTEZO.Numerics.LinearAlgebra.Vector(-s * f[0], s * f[1], s * f[2], -s * f[3], s * f[4], s * f[5], 0, 0, 0, 0, 0, 0)).Data;
-        var force = new ZENTEZO.Graphics.Vector3d(global[0], global[1], global[2]);
-        var moment = new ZENTEZO.Graphics.Vector3d(global[3], global[4], global[5]);
-        var at = isstart ? piece.Nodes[0].Position : piece.Nodes[piece.Nodes.Length - 1].Position;
         double[] across = [f[1], f[2], f[0], f[4], f[5], f[3]];
         double[] inaxes(ZENTEZO.Graphics.Vector3d centre, ZENTEZO.Graphics.Vector3d a1, ZENTEZO.Graphics.Vector3d a2, ZENTEZO.Graphics.Vector3d a3)
         {
@@ -194,7 +174,20 @@ public partial class FrameForceInfo
     }
 
     /// <summary>
-    /// The forces at the frame's connected end of its analysis piece.
+    /// Six local end values of an element (a force and a moment) in global axes.
+    /// </summary>
+    static void ToGlobal(FrameFE piece, double[] local, out ZENTEZO.Graphics.Vector3d force, out ZENTEZO.Graphics.Vector3d moment)
+    {
+        var g = piece.ConvertDisplacementLocalToGlobal(new ZENTEZO.Numerics.LinearAlgebra.Vector(local[0], local[1], local[2], local[3], local[4], local[5], 0, 0, 0, 0, 0, 0)).Data;
+        force = new ZENTEZO.Graphics.Vector3d(g[0], g[1], g[2]);
+        moment = new ZENTEZO.Graphics.Vector3d(g[3], g[4], g[5]);
+    }
+
+    /// <summary>
+    /// The forces at the frame's connected end of its analysis piece, as the frame puts them on
+    /// the connection: the internal forces (N and T of the part after the cut on the part before
+    /// it, the shears and moments of the part before on the part after) turned round at the
+    /// frame's start.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private double[] calculate_forces_framefe(LoadCombination loadkombo)
@@ -202,27 +195,36 @@ public partial class FrameForceInfo
         if (DirectConnect_Frame.Length == 0)
             return null;
         var piece = DirectConnect_Frame[0];
-        return design(loadkombo, piece.GetInternalForces(loadkombo, DirectConnect_Frame_isstart[0] ? 0 : piece.Length).Data, piece, DirectConnect_Frame_isstart[0]);
+        bool isstart = DirectConnect_Frame_isstart[0];
+        var f = piece.GetInternalForces(loadkombo, isstart ? 0 : piece.Length).Data;
+        double s = isstart ? -1 : 1;
+        ToGlobal(piece, [-s * f[0], s * f[1], s * f[2], -s * f[3], s * f[4], s * f[5]], out var force, out var moment);
+        return design(loadkombo, f, isstart ? piece.Nodes[0].Position : piece.Nodes[piece.Nodes.Length - 1].Position, force, moment);
     }
 
     /// <summary>
-    /// The forces the links carry from the frame's node into the connection, each taken at its
-    /// end on that node; the frame's own end forces while a link has no results.
+    /// The forces the links carry from the frame's node into the connection: what the node puts
+    /// on each link at its end there, summed in global axes; the frame's own end forces while a
+    /// link has no results.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private double[] calculate_forces_link(LoadCombination loadkombo)
     {
         var results = linkresults.Select(r => r.CalculateLocalForces(loadkombo)).ToArray();
-        if (results.Any(r => r == null))
+        if (results.Any(r => r == null) || DirectConnect_Frame.Length == 0)
             return calculate_forces_framefe(loadkombo);
-        var f = new double[6];
+        var force = new ZENTEZO.Graphics.Vector3d(0, 0, 0);
+        var moment = new ZENTEZO.Graphics.Vector3d(0, 0, 0);
         for (int i = 0; i < results.Length; i++)
         {
             int offset = linkisstartconnected[i] || results[i].Data.Length < 12 ? 0 : 6;
-            for (int j = 0; j < 6; j++)
-                f[j] += results[i].Data[offset + j];
+            ToGlobal(LinksFe[i].GetFrame(), results[i].Data.Skip(offset).Take(6).ToArray(), out var f, out var m);
+            force += f;
+            moment += m;
         }
-        return design(loadkombo, f);
+        var piece = DirectConnect_Frame[0];
+        var node = linkisstartconnected[0] ? LinksFe[0].Node1 : LinksFe[0].Node2;
+        return design(loadkombo, piece.GetInternalForces(loadkombo, DirectConnect_Frame_isstart[0] ? 0 : piece.Length).Data, node.Position, force, moment);
     }
 
     /// <summary>
