@@ -11,6 +11,8 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using Xunit;
 
 namespace Tests
@@ -80,6 +82,28 @@ namespace Tests
             Assert.Equal(30, opened.IntersectAngle);
             Assert.Equal(PlaneCutOptionMulti.partialrayparallel, opened.ElementPlaneCutOption);
             Assert.Null(opened.MainElement);
+        }
+
+        // The part savers write materials and blocks as text and read them back: two steels and a
+        // concrete with their names and strengths (each reader takes its own type's records), and
+        // the blocks with their ids.
+        [Fact]
+        public void PartSaversReadBackTheMaterialsAndBlocksTheyWrote()
+        {
+            var stream = new MemoryStream();
+            FrameMaterialSaving.SaveMaterials(new FrameMaterial[] { new FrameSteelMaterial("S235") { fy = 235 }, new FrameConcreteMaterial { Name = "C30" }, new FrameSteelMaterial("S355") { fy = 355, fu = 470 } }, stream);
+            var text = System.Text.Encoding.UTF8.GetString(stream.ToArray());
+
+            var materials = FrameMaterialSaving.ReadMaterials(new[] { text, text, text });
+
+            Assert.Equal(new[] { "S235", "S355", "C30" }, materials.Select(m => m.Name));
+            Assert.Equal(new[] { 235f, 355f }, materials.OfType<FrameSteelMaterial>().Select(m => m.fy));
+            Assert.Equal(470f, materials.OfType<FrameSteelMaterial>().Last().fu);
+
+            stream = new MemoryStream();
+            BlockSaver.SaveBlocks(null, null, new[] { new BuildingBlock { Id = 1 }, new BuildingBlock { Id = 2 } }, stream);
+            var blocks = BlockSaver.ReadBlocks(null, new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()) }, out _);
+            Assert.Equal(new[] { 1, 2 }, blocks.Select(b => b.Id));
         }
     }
 }

@@ -2,6 +2,18 @@ namespace ZENTEZO.Structures.Details
 {
     public partial class GroupBattenSetting : CoreApi.Settings.Setting
     {
+        public GroupBattenSetting()
+        {
+        }
+
+        /// <summary>
+        /// The setting as SettingsSaver saved it.
+        /// </summary>
+        public GroupBattenSetting(Saving.SaveGroupInfos info)
+        {
+            info?.SetTo(this);
+        }
+
         public float Distance { get; set; } 
 
         public float WeldThicknes { get; set; }

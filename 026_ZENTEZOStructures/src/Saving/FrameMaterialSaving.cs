@@ -31,11 +31,11 @@ namespace ZENTEZO.Structures.Saving
             var bstream = new BufferedStream(stream);
             StreamWriter sw = new StreamWriter(bstream);
 
-            WriteWoodMaterial(wood);
+            stringbuilder.Append(WriteWoodMaterial(wood));
 
-            WriteSteelMaterial(steel);
+            stringbuilder.Append(WriteSteelMaterial(steel));
 
-            WriteConcreteMaterial(concrete);
+            stringbuilder.Append(WriteConcreteMaterial(concrete));
 
             sw.Write(stringbuilder);
 
@@ -46,17 +46,16 @@ namespace ZENTEZO.Structures.Saving
         public static void WriteStructureMaterils(Structure yapı, System.IO.Stream stream)
         {
 
-            SaveMaterials(DataBase.StuctMaterials.OfType<FrameMaterial>().ToArray(), stream);
+            SaveMaterials(yapı.materials.OfType<FrameMaterial>().ToArray(), stream);
 
         }
 
         /// <summary>
-        /// Sections are located by an offset taken from the length of the material header text,
-        /// then read as three consecutive entries: wood, steel, concrete.
+        /// The last three entries are read as wood, steel, concrete.
         /// </summary>
         public static FrameMaterial[] ReadMaterials(string[] arrayinfos)
         {
-            var x = SavingInfos.F_I_Materials_W.Length - 2;
+            var x = arrayinfos.Length - 3;
 
 
             var materials = ReadWoodMaterial(new[] { arrayinfos[x] }).ToList<FrameMaterial>();
@@ -68,8 +67,8 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Each existing slot is replaced by the loaded material with the same UniqueIndex, falling
-        /// back to UniqueName; a slot with no match becomes null. Materials that match no slot are
+        /// Each existing slot of the structure's materials is replaced by the loaded material of the
+        /// same type and name; a slot with no match becomes null. Materials that match no slot are
         /// not added.
         /// </summary>
         public static void ReadStructureMaterils(Structure yapı, string[] arrayinfos)
@@ -77,11 +76,11 @@ namespace ZENTEZO.Structures.Saving
             List<FrameMaterial> materials = ReadMaterials(arrayinfos).ToList();
 
 
-            var oldioff = new List<Material>(DataBase.StuctMaterials);
+            var oldioff = new List<MaterialBase>(yapı.materials);
 
             for (int i = 0; i < oldioff.Count; i++)
             {
-                DataBase.StuctMaterials[i] = materials.FirstOrDefault(find => find.UniqueIndex == oldioff[i].UniqueIndex) ?? materials.FirstOrDefault(find => find.UniqueName == oldioff[i].UniqueName);
+                yapı.materials[i] = materials.FirstOrDefault(find => find.GetType() == oldioff[i].GetType() && find.Name == (oldioff[i] as FrameMaterial)?.Name);
             }
 
 
@@ -96,7 +95,7 @@ namespace ZENTEZO.Structures.Saving
         /// GetSwapDatas is chained: each call receives the previous result, and the last result
         /// carries every material.
         /// </summary>
-        private static  void WriteWoodMaterial(FrameWoodMaterial[] materials)
+        private static  string WriteWoodMaterial(FrameWoodMaterial[] materials)
         {
 
             SaveGroupInfos info = null;
@@ -108,27 +107,28 @@ namespace ZENTEZO.Structures.Saving
 
 
             var group = new Group<FrameWoodMaterial>(SavingInfos.F_I_WoodMaterial_F, SavingInfos.G_I_Disc, info);
-            group.ToString();
+            return group.ToString();
             
         }
 
         /// <summary>
-        /// One material is built per input string; an empty array yields an empty result.
+        /// One material is built per record found in the input strings; an empty array yields an
+        /// empty result.
         /// </summary>
         private static  FrameWoodMaterial[] ReadWoodMaterial(string[] arrayinfos)
         {
-            var x = arrayinfos.Length;
-            var materials = new FrameWoodMaterial[x];
+            var infos = arrayinfos.SelectMany(a => a.SearchGroupInfo<FrameWoodMaterial>(null, null, null)).ToArray();
+            var materials = new FrameWoodMaterial[infos.Length];
 
-            for (int i = 0; i < x; i++)
+            for (int i = 0; i < infos.Length; i++)
             {
-                materials[i] = new FrameWoodMaterial(arrayinfos[i].SearchGroupInfo<FrameWoodMaterial>(null, null, null) as SaveGroupInfos);
+                materials[i] = new FrameWoodMaterial(infos[i]);
             }
 
             return materials;
         }
 
-        private static  void WriteSteelMaterial(FrameSteelMaterial[] materials)
+        private static  string WriteSteelMaterial(FrameSteelMaterial[] materials)
         {
             SaveGroupInfos info = null;
             for (int i = 0; i < materials.Length; i++)
@@ -139,24 +139,24 @@ namespace ZENTEZO.Structures.Saving
 
 
             var group = new Group<FrameSteelMaterial>(SavingInfos.F_I_SteelMaterial_F, SavingInfos.G_I_Disc, info);
-            group.ToString();
+            return group.ToString();
         }
 
         private static FrameSteelMaterial[] ReadSteelMaterial(string[] arrayinfos)
         {
-            var x = arrayinfos.Length;
-            var materials = new FrameSteelMaterial[x];
+            var infos = arrayinfos.SelectMany(a => a.SearchGroupInfo<FrameSteelMaterial>(null, null, null)).ToArray();
+            var materials = new FrameSteelMaterial[infos.Length];
 
-            for (int i = 0; i < x; i++)
+            for (int i = 0; i < infos.Length; i++)
             {
-                materials[i] = new FrameSteelMaterial(arrayinfos[i].SearchGroupInfo<FrameSteelMaterial>(null, null, null) as SaveGroupInfos);
+                materials[i] = new FrameSteelMaterial(infos[i]);
             }
 
             return materials;
         }
 
 
-        private static void WriteConcreteMaterial(FrameConcreteMaterial[] materials)
+        private static string WriteConcreteMaterial(FrameConcreteMaterial[] materials)
         {
 
             SaveGroupInfos info = null;
@@ -168,17 +168,17 @@ namespace ZENTEZO.Structures.Saving
 
 
             var group = new Group<FrameConcreteMaterial>(SavingInfos.F_I_ConcreteMaterial_F, SavingInfos.G_I_Disc, info);
-            group.ToString();
+            return group.ToString();
         }
 
         private static FrameConcreteMaterial[] ReadConcreteMaterial(string[] arrayinfos)
         {
-            var x = arrayinfos.Length;
-            var materials = new FrameConcreteMaterial[x];
+            var infos = arrayinfos.SelectMany(a => a.SearchGroupInfo<FrameConcreteMaterial>(null, null, null)).ToArray();
+            var materials = new FrameConcreteMaterial[infos.Length];
 
-            for (int i = 0; i < x; i++)
+            for (int i = 0; i < infos.Length; i++)
             {
-                materials[i] = new FrameConcreteMaterial(arrayinfos[i].SearchGroupInfo<FrameConcreteMaterial>(null, null, null) as SaveGroupInfos);
+                materials[i] = new FrameConcreteMaterial(infos[i]);
             }
 
             return materials;

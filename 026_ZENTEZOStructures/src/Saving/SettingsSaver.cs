@@ -24,7 +24,7 @@ namespace ZENTEZO.Structures.Saving
 
 
             var battenset = settings.OfType<GroupBattenSetting>().ToArray();
-            WriteBattenSettings(battenset);
+            stringbuilder.Append(WriteBattenSettings(battenset));
 
             sw.Write(stringbuilder);
 
@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.Saving
         }
 
 
-        private static void WriteBattenSettings(GroupBattenSetting[] sections)
+        private static string WriteBattenSettings(GroupBattenSetting[] sections)
         {
 
             SaveGroupInfos info = null;
@@ -57,7 +57,7 @@ namespace ZENTEZO.Structures.Saving
 
 
             var group = new Group<GroupBattenSetting>(SavingInfos.F_I_BattenSettings_W, SavingInfos.G_I_Disc, info);
-            group.ToString();
+            return group.ToString();
         }
 
         /// <summary>

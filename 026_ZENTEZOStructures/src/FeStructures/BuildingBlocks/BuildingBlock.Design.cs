@@ -6,6 +6,18 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
     // Members of BuildingBlock that the design codes and the design saver use.
     public partial class BuildingBlock
     {
+        public BuildingBlock()
+        {
+        }
+
+        /// <summary>
+        /// The block as BlockSaver saved it.
+        /// </summary>
+        public BuildingBlock(Saving.SaveGroupInfos info)
+        {
+            info?.SetTo(this);
+        }
+
         /// <summary>
         /// The block's number among the structure's blocks (Structure.YapıBlocks).
         /// </summary>

@@ -9,6 +9,11 @@ namespace ZENTEZO.Structures.Materials
         {
         }
 
+        public FrameConcreteMaterial(ZENTEZO.Structures.Saving.SaveGroupInfos info)
+        {
+            info?.SetTo(this);
+        }
+
         public FrameConcreteMaterial(float E, float v, float birimhacimagırlık, float ısıkatsayısı, string Name)
             : base(E, v, birimhacimagırlık, ısıkatsayısı, Name)
         {

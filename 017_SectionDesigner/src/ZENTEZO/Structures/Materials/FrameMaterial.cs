@@ -163,6 +163,14 @@ namespace ZENTEZO.Structures.Materials
         {
         }
 
+        /// <summary>
+        /// The material as FrameMaterialSaving saved it.
+        /// </summary>
+        public FrameSteelMaterial(ZENTEZO.Structures.Saving.SaveGroupInfos info)
+        {
+            info?.SetTo(this);
+        }
+
         public FrameSteelMaterial(string name)
         {
             Name = name;
@@ -270,6 +278,11 @@ namespace ZENTEZO.Structures.Materials
 
         public FrameWoodMaterial()
         {
+        }
+
+        public FrameWoodMaterial(ZENTEZO.Structures.Saving.SaveGroupInfos info)
+        {
+            info?.SetTo(this);
         }
 
         /// <summary>
