@@ -173,37 +173,54 @@ namespace Tests
             }
         }
 
-        // A concrete column 400 x 400 mm, 3 m, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), under
-        // G = 1500 kN and Q = 562.5 kN at its head: TS 500's 1.4G + 1.6Q = 3000 kN, no moment. The
+        // TS 500's 1.4G + 1.6Q, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), bars' axis 50 mm
+        // in. Column 400 x 400 mm, 3 m, G = 1500 kN and Q = 562.5 kN at its head: Nd = 3000 kN; the
         // concrete carries 0.85 fcd Ac = 2266.7 kN, the bars the rest: As = 733.3 kN / fyd =
-        // 2007.9 mm² (> 1 % Ac = 1600 mm²), safety 4 % Ac / As = 6400 / 2007.9 = 3.187.
+        // 2007.9 mm² (> 1 % Ac), safety 4 % Ac / As = 6400 / 2007.9 = 3.187. Beam 300 x 500 mm
+        // simply supported over 6 m, G = 40 kN and Q = 27.5 kN at midspan: Md = 100 · 6 / 4 = 150
+        // kNm, a = 0.45 - √(0.45² - 2 · 150 / (0.85 fcd b)) = 0.0868 m, As = 0.85 fcd b a / fyd =
+        // 1010.1 mm²; ρb = 0.85 · 0.85 fcd / fyd · 0.003 / (0.003 + fyd / Es) = 0.020496, As,max =
+        // 0.85 ρb b d = 2351.9 mm², safety 2.328.
         [Fact]
-        public void ConcreteColumnBarsByTs500()
+        public void ConcreteColumnAndBeamBarsByTs500()
         {
             try
             {
                 var yapi = new Structure(false, true);
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-                var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
+                var kolon = new ConcreteColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
                 {
                     Name = "K1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
                 };
                 kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 0.05f };
-                yapi.AddElements(kolon);
+                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new RectangleSection(0.3f, 0.5f), beton)
+                {
+                    Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+                };
+                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 0.05f };
+                yapi.AddElements(new StructureBaseElement[] { kolon, kiris });
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
                 yapi.LoadManager.Add(G, Q);
-                kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1500000, LoadDistance = 1 });
-                kolon.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 562500, LoadDistance = 1 });
+                TekilLoadsFrame yuk(LoadCaseStatic c, float P, float yer) => new TekilLoadsFrame(c, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = yer };
+                kolon.AddLoad(yuk(G, 1500000, 1));
+                kolon.AddLoad(yuk(Q, 562500, 1));
+                kiris.AddLoad(yuk(G, 40000, 0.5f));
+                kiris.AddLoad(yuk(Q, 27500, 0.5f));
 
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
                 Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
                 TasarYonet.Yonet().RunDesign();
 
-                var o = DesignMap.desmap.Frames.Single().output;
-                Assert.Equal(2007.9, o.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
-                Assert.Equal(3.187, o.GuvenlikKatsMek, 3);
-                Assert.Equal(DesignMap.MapFrame.DesignOut.FrmYetersizlik.None, o.Yetersiz);
+                var k = DesignMap.desmap.Frames.Single(f => f.Name == "K1").output;
+                Assert.Equal(2007.9, k.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
+                Assert.Equal(3.187, k.GuvenlikKatsMek, 3);
+                var b = DesignMap.desmap.Frames.Single(f => f.Name == "B1").output;
+                var orta = b.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
+                Assert.Equal(150, orta.MAlt, 2);
+                Assert.Equal(1010.1, orta.AlanAlt * 1e6, 0.1);
+                Assert.Equal(2.328, b.GuvenlikKatsMek, 3);
+                Assert.Equal(DesignMap.MapFrame.DesignOut.FrmYetersizlik.None, k.Yetersiz | b.Yetersiz);
                 using (var form = new FCiktilar())
                 {
                     form.Show();
@@ -214,6 +231,7 @@ namespace Tests
                     File.Delete(rtf);
                     Assert.Contains("1.4G+1.6Q", text);
                     Assert.Contains("2007.9", text);
+                    Assert.Contains("1010.1", text);
                 }
             }
             finally

@@ -14,7 +14,7 @@ namespace CoreApi
     {
         /// <summary>
         /// The checks of one design member: a steel one under the steel code the settings name, a
-        /// concrete column under TS 500.
+        /// concrete column or beam under TS 500.
         /// </summary>
         public class FrameDesign
         {
@@ -40,12 +40,14 @@ namespace CoreApi
                 o.Sonuclar.Sonuclar.Clear();
                 o.Yetersiz = FrmYetersizlik.None;
                 if (o.ToConc != null) o.ToConc.demata = null;
-                if (Frm.Mat is FrameConcreteMaterial && Frm.Frames[0].Frame is Column)
+                if (Frm.Mat is FrameConcreteMaterial)
                 {
-                    var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(false, FrameDesignType.ConcreteColumn).Combs);
+                    bool kolon = Frm.Frames[0].Frame is Column;
+                    var fcmbs = new FrameCheck.FrameTasarSabit(Frm, TasarYonet.Yonet().TasarimKomb(false, kolon ? FrameDesignType.ConcreteColumn : FrameDesignType.ConcreteBeam).Combs);
                     o.LastCombs = fcmbs;
                     if (fcmbs.Noktalar.Count == 0) o.Yetersiz |= FrmYetersizlik.StatikNoktaYok;
-                    TS500StrucCheck.KolonKontrol(Frm, fcmbs, Dbase);
+                    if (kolon) TS500StrucCheck.KolonKontrol(Frm, fcmbs, Dbase);
+                    else TS500StrucCheck.KirisKontrol(Frm, Dbase);
                 }
                 else if (Frm.Mat is FrameSteelMaterial)
                 {

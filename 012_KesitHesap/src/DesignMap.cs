@@ -678,10 +678,10 @@ namespace KesitHesap
 
 				#region Design Factors
 				/// <summary>
-				/// The smallest safety factor of the member's checks and of a concrete column's
+				/// The smallest safety factor of the member's checks and of a concrete member's
 				/// bars; 0 before any check ran.
 				/// </summary>
-				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => !Tasarlandi ? 0 : Sonuclar.Sonuclar.Select(s => s.GuvenlikKatsMek()).Concat(new[] { ToConc?.demata?.ToKol?.GuvenKats ?? float.PositiveInfinity }).Min(); }
+				public float GuvenlikKatsMek { [MethodImpl(MethodImplOptions.NoInlining)] get => !Tasarlandi ? 0 : Sonuclar.Sonuclar.Select(s => s.GuvenlikKatsMek()).Concat(new[] { ToConc?.demata?.ToKol?.GuvenKats ?? ToConc?.demata?.ToKir?.GuvenKats ?? float.PositiveInfinity }).Min(); }
 				public bool KonstriktifUygun { [MethodImpl(MethodImplOptions.NoInlining)] get => Sonuclar.KonstriktifUygun; }
 				internal double zdata2;
 				private float guvenlikkatsMek;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Metraj;
 using static GenelKesit.Betonarme;
 using Demir = Metraj.Demir;
@@ -52,12 +53,54 @@ namespace KesitHesap
         private List<double> SaveDuzKesit;
         private List<double> SaveTersKes;
 
+        /// <summary>
+        /// The TS 500 bars a rectangular beam needs at each of its design points, under the
+        /// combinations of its last check (desfrm.output.LastCombs), in kN and m: fcd = fck /
+        /// 1.5, fyd = fyk / 1.15 (S420 unless the beam's rebar info names its steel), the bars'
+        /// axis at the cover from the faces; the bars themselves are not laid out here.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal KirisDemirAtama(
             IList<Vec2> KolonBirlesBolge, TS500TemelCheck.NoktaSonuc[] FrmYerAbs, double MaxDemUz, List<Demir> DemirKullanDuz, List<Demir> DemirKullanEtriye,
-            DesignMap.MapFrame desfrm, bool TersKiris, bool KolonSeridiMomentiIhmal, double kZemin, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { }
+            DesignMap.MapFrame desfrm, bool TersKiris, bool KolonSeridiMomentiIhmal, double kZemin, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil)
+        {
+            terskiris = TersKiris;
+            var frame = desfrm.Frames[0].Frame;
+            var kes = (ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection)frame.Section;
+            var beton = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)desfrm.Mat;
+            var info = (frame as ConcreteBeam)?.ConcreRebarInfo;
+            var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
+            double fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
+            double fcd = beton.fck / 1.5 * 1000, fyd = fyk / 1.15 * 1000, fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000, c = info?.PasPayı ?? 0;
+            KirBrutYuks = kes.H;
+            KirFaydYuks = kes.H - c;
+            FaydaliAlan = kes.B * KirFaydYuks;
+            RhoDenge = DikdortgenKesitDengeliDonatiOrani(0.003, fyd / Es, fcd, fyd);
+            MinPursTS500 = 0.8 * fctd / fyd;
+            var duz = new KesitMekBil(new List<Vec2> { new Vec2(0, 0), new Vec2(kes.B, 0), new Vec2(kes.B, kes.H), new Vec2(0, kes.H) });
+            var ters = duz.Reverse();
+            var fcmbs = desfrm.output.LastCombs;
+            NokTasar = fcmbs.Noktalar.Select(n =>
+            {
+                var nt = new NoktaTasar(n.Pnt.StrtGpUzak);
+                nt.AsignComb(n.Cmbs.Select(cb => cb.T).ToList());
+                nt.DemirGerekAlanBelirle(MinPursTS500, duz, c, ters, c - kes.H, fcd, fyd);
+                return nt;
+            }).ToArray();
+        }
 
-        public bool TersKiris { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+        /// <summary>
+        /// The most tension bars TS 500 7.3 lets the beam have: ρ ≤ 0.85 ρb and ρ ≤ 0.02.
+        /// </summary>
+        public double AlanMaxCekme => Math.Min(0.02, 0.85 * RhoDenge) * FaydaliAlan;
+
+        /// <summary>
+        /// The most bars allowed over the most any point needs, top or bottom; 0 where the
+        /// concrete can't carry the moment with tension bars alone.
+        /// </summary>
+        public float GuvenKats => (float)(AlanMaxCekme / NokTasar.Select(n => Math.Max(n.AlanAlt, n.AlanUst)).DefaultIfEmpty(0).Max());
+
+        public bool TersKiris { [MethodImpl(MethodImplOptions.NoInlining)] get { return terskiris; } }
 
         public BaseDefinitions.MainData.DesignCodeData.BetonarmeMalzemeBilgisi Malzeme
         { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
@@ -121,8 +164,16 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<KesitDemiri> DemirHepsi() { return null; }
 
+        /// <summary>
+        /// Some point needs more tension bars than TS 500 7.3 allows.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla) { return default(DesignMap.MapFrame.DesignOut.FrmYetersizlik); }
+        public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla)
+        {
+            if (GuvenKats >= 1) return DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
+            acikla?.Add(DesignMap.Localize("Gereken çekme donatısı en çok donatıyı aşıyor", "The tension bars needed exceed the maximum"));
+            return DesignMap.MapFrame.DesignOut.FrmYetersizlik.CekmeDonMaxAlanOran;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool AralikYetersiz(AcikDemir acik, int SolOrSag, int UstOrtaAlt) { return true; }
@@ -342,21 +393,48 @@ namespace KesitHesap
             public override string ToString() { return null; }
         }
 
+        /// <summary>
+        /// A design point of the beam (DemNok from its start): the combinations that give the
+        /// largest moments stretching its top and its bottom, those moments (kNm) and the bars
+        /// (m²) they need.
+        /// </summary>
         public class NoktaTasar : Savable
         {
             public int BATasarCmbUst;
             public int BATasarCmbAlt;
             public double DemNok;
+            public double MUst, MAlt, AlanUst, AlanAlt;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal NoktaTasar(double DemNok) { }
+            internal NoktaTasar(double DemNok) { this.DemNok = DemNok; }
 
+            /// <summary>
+            /// The bars under MAlt and MUst (Betonarme.DemirAlanGerekli: the compressed block
+            /// 0.85 fcd against bars at fyd), at least MinPursTS500 b d where a moment stretches
+            /// that face (TS 500 7.3); DemirAlanHatali where the block can't carry it.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void DemirGerekAlanBelirle(double MinPursTS500, KesitMekBil DuzKesit, double DuzKesAltDonYer,
-                KesitMekBil TersKes, double TersKesUstDonYer, double Fcd, double Fyd) { }
+                KesitMekBil TersKes, double TersKesUstDonYer, double Fcd, double Fyd)
+            {
+                double Alan(KesitMekBil k, double yer, double m) => m <= 0 ? 0 : Math.Max(DemirAlanGerekli(k, yer, m, Fcd, Fyd), MinPursTS500 * k.Genislik(yer) * (k.USTNOK - yer));
+                AlanAlt = Alan(DuzKesit, DuzKesAltDonYer, MAlt);
+                AlanUst = Alan(TersKes, TersKesUstDonYer, MUst);
+            }
 
+            /// <summary>
+            /// The combinations' forces at the point, in the order of the combinations: M2
+            /// positive stretches the bottom.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void AsignComb(List<CombEk> OutComb, Frame Temel) { }
+            internal void AsignComb(List<Tesir> OutComb)
+            {
+                for (int i = 0; i < OutComb.Count; i++)
+                {
+                    if (OutComb[i].M2 > MAlt) { MAlt = OutComb[i].M2; BATasarCmbAlt = i; }
+                    if (-OutComb[i].M2 > MUst) { MUst = -OutComb[i].M2; BATasarCmbUst = i; }
+                }
+            }
         }
     } // DemirAtama
 }

@@ -82,6 +82,24 @@ namespace KesitHesap
             if (yonetici != null) dbase?.Add(yonetici);
             dbase?.Add(Localize("As = {0:0.#} mm² (ρ = {1:0.###} %), en az {2:0.#} mm², en çok {3:0.#} mm²", "As = {0:0.#} mm² (ρ = {1:0.###} %), min {2:0.#} mm², max {3:0.#} mm²", AsGerek * 1e6, AsGerek / Ac * 100, AsMin * 1e6, AsMax * 1e6));
         }
+        /// <summary>
+        /// TS 500 check of a rectangular concrete beam: the bars it needs at each design point
+        /// (KirisDemirAtama) against the most 7.3 allows.
+        /// </summary>
+        internal static void KirisKontrol(MapFrame desfrm, DocBase dbase)
+        {
+            var o = desfrm.output;
+            if (!(desfrm.Frames[0].Frame.Section is RectangleSection) || !(desfrm.Mat is FrameConcreteMaterial)) { o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.KesitTipiYanlis; return; }
+            var dem = new KirisDemirAtama(null, null, 0, null, null, desfrm, false, false, 0, null);
+            desfrm.outputC.demata = dem;
+            o.Yetersiz |= dem.Yetersizlikler(null);
+            dbase?.Add(Localize("TS 500: h = {0:0} mm, d = {1:0} mm, ρb = {2:0.#####}, ρmin = {3:0.#####}, en çok As = {4:0.#} mm²", "TS 500: h = {0:0} mm, d = {1:0} mm, ρb = {2:0.#####}, ρmin = {3:0.#####}, max As = {4:0.#} mm²", dem.KirBrutYuks * 1000, dem.KirFaydYuks * 1000, dem.RhoDenge, dem.MinPursTS500, dem.AlanMaxCekme * 1e6));
+            var combs = o.LastCombs.Combs;
+            foreach (var n in dem.NokTasar.Where(n => n.MAlt > 0 || n.MUst > 0))
+                dbase?.Add(Localize("{0:0.###} m: alt {1:0.##} kNm ({2}) As = {3:0.#} mm², üst {4:0.##} kNm ({5}) As = {6:0.#} mm²", "{0:0.###} m: bottom {1:0.##} kNm ({2}) As = {3:0.#} mm², top {4:0.##} kNm ({5}) As = {6:0.#} mm²",
+                    n.DemNok, n.MAlt, combs[n.BATasarCmbAlt], n.AlanAlt * 1e6, n.MUst, combs[n.BATasarCmbUst], n.AlanUst * 1e6));
+        }
+
         public SolveRes Results;
         public class SolveRes : Savable
         {
