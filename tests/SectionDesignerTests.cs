@@ -67,6 +67,20 @@ namespace Tests
             Assert.Equal(220, section.GetBound().Height, 1e-6);
         }
 
+        // A channel 200 x 75 with an 8.5 web and 11.5 flanges (sharp corners): A = 2·75·11.5 +
+        // 177·8.5 = 3229.5, Iy = 75·200³/12 − 66.5·177³/12 = 19 270 167; the catalogue's UPN 200
+        // and CHS 114.3 x 5 have their outlines (200 x 75, and 114.3 across).
+        [Fact]
+        public void ChannelsAndPipesHaveTheirOutlines()
+        {
+            var channel = new ChannelSection(200, 8.5f, 11.5f, 75);
+            Assert.Equal(3229.5, channel.Area, 0.1);
+            Assert.Equal(19270167, channel.MomentOfInertiaY, 5.0);
+            var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200");
+            var chs = SectionDataBase.Getsection<ArcelorSection>("Pipe", "CHS114.3X5");
+            Assert.Equal((200f, 75f, 114.3f), (upn.GetBound().Height, upn.GetBound().Width, chs.GetBound().Width));
+        }
+
         // Four L 100 x 10 (sharp corners) with their heels on the corners of a 300 x 300 square,
         // legs inwards: A = 4·1900 = 7600; about either axis an angle gives, from its heel line
         // 150 away, 3 363 333 − 300·54 500 + 150²·1900 = 29 763 333, so I = 119 053 333.

@@ -44,6 +44,7 @@ public partial class AnglesSection : GeometricSection
         this.b = b;
         this.h = h;
         this.t = t;
+        UpdateSectionMeshanicalProperty();
     }
     #endregion
     #region Members

@@ -5,16 +5,21 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     {
         public int AngleZ { get; set; }
 
-        public float B { get; set; }
+        /// <summary>
+        /// The flange width (b).
+        /// </summary>
+        public float B { get => b; set => b = value; }
 
-        public double FlangeThickness { get; set; }
+        /// <summary>
+        /// The flange thickness (tf).
+        /// </summary>
+        public double FlangeThickness { get => tf; set => tf = (float)value; }
 
-        public float MaxY { get; set; }
+        /// <summary>
+        /// The web thickness (tw).
+        /// </summary>
+        public float Thickness { get => tw; set => tw = value; }
 
-        public float MinY { get; set; }
-
-        public float Thickness { get; set; }
-
-        public double webthickness { get; set; }
+        public double webthickness { get => tw; set => tw = (float)value; }
     }
 }

@@ -25,6 +25,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             this.tf = tf;
             this.tw = tw;
             this.b = b;
+            UpdateSectionMeshanicalProperty();
         }
 
         public float emin { get; set; }
@@ -46,12 +47,21 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return default;
+            return base.GetBound();
         }
 
+        /// <summary>
+        /// The [ with the back of its web on x = 0 and its mid-height on y = 0, the flanges b wide
+        /// and tf thick, the web tw thick.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            double y = h / 2.0, f = y - tf;
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
+            {
+                new Vector2d(0, -y), new Vector2d(b, -y), new Vector2d(b, -f), new Vector2d(tw, -f), new Vector2d(tw, f),
+                new Vector2d(b, f), new Vector2d(b, y), new Vector2d(0, y), new Vector2d(0, -y),
+            }, 0));
         }
 
         public override SectionFeMeshInfo[] GetFeMeshInfos()

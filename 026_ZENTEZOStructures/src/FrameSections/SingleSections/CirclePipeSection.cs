@@ -23,17 +23,23 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             this.R = R;
             this.t = t;
+            UpdateSectionMeshanicalProperty();
         }
 
+        /// <summary>
+        /// The ring of outer radius R and wall t about the origin.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
-
+            var hole = RegionData.CreatePolygonEdges(CircleSection.Circle(R - t), 0);
+            return new ShapeSectionGraphicsData(new RegionData(RegionData.CreatePolygonEdges(CircleSection.Circle(R), 0), new[] { hole }));
         }
+        /// <summary>
+        /// The inside of the pipe (radius R - t).
+        /// </summary>
         public ShapeSectionGraphicsData GetSectionShapeDatainner(SectionPolygonPointsType type)
         {
-            return null;
-
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(CircleSection.Circle(R - t), 0));
         }
 
         public float R { get; set; }
@@ -62,7 +68,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return default;
+            return new SectionBound(-R, R, -R, R);
         }
 
         public override void UpdateSectionMeshanicalProperty()
@@ -71,6 +77,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             // evaluate, so the update returns early.
             if (R == 0)
                 return;
+            base.UpdateSectionMeshanicalProperty();
         }
 
         public override void AssingManuelSectionProperty() { }

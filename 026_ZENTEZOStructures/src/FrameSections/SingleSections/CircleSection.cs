@@ -2,7 +2,7 @@ using UnitConversionLib;
 using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
-using System.Security.Permissions;
+using System;
 using ZENTEZO.Structures.Materials;
 using CoreApi.Design.SectionClass;
 
@@ -25,11 +25,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             : base()
         {
             this.R = R;
+            UpdateSectionMeshanicalProperty();
         }
 
+        /// <summary>
+        /// The disc of radius R about the origin.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(Circle(R), 0));
         }
 
         public float R { get; set; }
@@ -43,7 +47,18 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override void UpdateSectionMeshanicalProperty()
         {
-            
+            if (R > 0) base.UpdateSectionMeshanicalProperty();
+        }
+
+        /// <summary>
+        /// A circle of radius r about the origin as a closed polygon of 64 sides.
+        /// </summary>
+        internal static Vector2d[] Circle(double r)
+        {
+            var points = new Vector2d[65];
+            for (int i = 0; i <= 64; i++)
+                points[i] = new Vector2d(r * Math.Cos(i * Math.PI / 32), r * Math.Sin(i * Math.PI / 32));
+            return points;
         }
 
         public override void AssingManuelSectionProperty()
@@ -58,7 +73,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override SectionBound GetBound()
         {
-            return default;
+            return new SectionBound(-R, R, -R, R);
         }
 
        

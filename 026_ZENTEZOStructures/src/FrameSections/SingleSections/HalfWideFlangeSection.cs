@@ -33,14 +33,18 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float H { get; set; }
 
         //Overrided methods.
+        /// <summary>
+        /// The T cut from the parent I: its top flange and its web down to H in all.
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            return null;
+            var f = ParentWideFlange;
+            return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(TSection.Outline(f.b, f.tf, f.tw, H), 0));
         }
 
         public override SectionBound GetBound()
         {
-            return default;
+            return new SectionBound(-ParentWideFlange.b / 2.0, ParentWideFlange.b / 2.0, -H / 2.0, H / 2.0);
         }
 
         public override void AssingManuelSectionProperty()
@@ -59,7 +63,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return System.Math.Max(ParentWideFlange.tf, ParentWideFlange.tw);
         }
 
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)

@@ -2,6 +2,7 @@ using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections;
@@ -18,6 +19,11 @@ public class TSection : GeometricSection
 
     public TSection(float h, float tw, float tf, float b)
     {
+        H = h;
+        this.tw = tw;
+        this.tf = tf;
+        B = b;
+        UpdateSectionMeshanicalProperty();
     }
 
     public float H { get; set; }
@@ -42,13 +48,27 @@ public class TSection : GeometricSection
 
     #region shap info staging
 
+    /// <summary>
+    /// The T: its flange B wide and tf thick on top, its web tw thick below, H high in all,
+    /// about the middle of its bound.
+    /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
     {
-        return null;
+        return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(Outline(B, tf, tw, H), 0));
+    }
+
+    /// <summary>
+    /// A T b wide with a flange tf thick on top and a web tw thick, h high in all, centred on
+    /// the middle of its bound.
+    /// </summary>
+    internal static Vector2d[] Outline(double b, double tf, double tw, double h)
+    {
+        double x = b / 2, y = h / 2, w = tw / 2, f = y - tf;
+        return new[] { new Vector2d(-w, -y), new Vector2d(w, -y), new Vector2d(w, f), new Vector2d(x, f), new Vector2d(x, y), new Vector2d(-x, y), new Vector2d(-x, f), new Vector2d(-w, f), new Vector2d(-w, -y) };
     }
 
     public override SectionDesigner.SectionBound GetBound()
-    {return default;}
+    {return new SectionDesigner.SectionBound(-B / 2.0, B / 2.0, -H / 2.0, H / 2.0);}
 
     #endregion shap info staging
 
@@ -60,10 +80,10 @@ public class TSection : GeometricSection
     #region section dimention staging
 
     public override float GetMinThicknes()
-    {return default;}
+    {return System.Math.Min(tf, tw);}
 
     public override float GetMaxThicknes()
-    {return default;}
+    {return System.Math.Max(tf, tw);}
 
     #endregion section dimention staging
 
