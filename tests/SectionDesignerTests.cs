@@ -114,6 +114,12 @@ namespace Tests
             Assert.Equal(4571552, section.MomentOfInertiaY, 2.0);
             Assert.Equal(992, section.TorsionConstant, 0.01);
             Assert.Equal((70f, 200f), (section.GetBound().Width, section.GetBound().Height));
+
+            // The cold-form editor gives a size to a copy: 100 more web is 200 more area.
+            var copy = (ZENTEZO.Structures.FrameSections.ColdForm.LippedChannelColdForm)section.CreateCopy();
+            copy.H = 300;
+            copy.UpdateSection();
+            Assert.Equal((944f, 744f), ((float)Math.Round(copy.Area, 2), (float)Math.Round(section.Area, 2)));
         }
 
         // An L 100 x 100 x 10 from its outline: A = 1900, centroid 54500/1900 = 28.684 from each

@@ -238,12 +238,13 @@ namespace ZENTEZO.Structures.FrameSections.ColdForm
 
         
         /// <summary>
-        /// Callers get null here and must not dereference the copy.
+        /// A section of the same kind and sizes, its outline and values worked out again.
         /// </summary>
         public override AnalysisSection CreateCopy()
         {
-          
-            return null;
+            var copy = (ColdFormSection)MemberwiseClone();
+            copy.UpdateSection();
+            return copy;
         }
 
         #endregion

@@ -11,8 +11,8 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
     public partial class ColdFormCEditor : UserControl
     {
         /// <summary>
-        /// ColdFormSectionEditor creates this editor for two of its keys; the section property
-        /// reaches it through inherited DataContext, not through SetData.
+        /// ColdFormSectionEditor creates this editor for its kind of section and hands it the
+        /// section property through SetData, which lists the section's sizes.
         /// </summary>
         public ColdFormCEditor()
         {
@@ -20,7 +20,7 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
         }
         public void SetData(MultiValueProperty sectionproperty)
         {
-             
+            ColdFormSectionEditor.ShowDimensions(panel, sectionproperty, "H", "Büst", "Balt", "R", "Thickness");
         }
     }
 }

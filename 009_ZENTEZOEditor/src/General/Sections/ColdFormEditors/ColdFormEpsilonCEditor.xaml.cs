@@ -12,8 +12,8 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
     public partial class ColdFormEpsilonCEditor : UserControl
     {
         /// <summary>
-        /// ColdFormSectionEditor creates this editor for two of its keys; the section property
-        /// reaches it through the inherited DataContext rather than through SetData.
+        /// ColdFormSectionEditor creates this editor for its kind of section and hands it the
+        /// section property through SetData, which lists the section's sizes.
         /// </summary>
         public ColdFormEpsilonCEditor()
         {
@@ -21,7 +21,7 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
         }
         public void SetData(MultiValueProperty sectionproperty)
         {
-             
+            ColdFormSectionEditor.ShowDimensions(panel, sectionproperty, "H", "B", "C", "R", "Dx", "Dy", "DyBoğum", "Thickness");
         }
     }
 }

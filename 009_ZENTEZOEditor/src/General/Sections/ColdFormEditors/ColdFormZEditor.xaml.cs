@@ -11,8 +11,8 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
     public partial class ColdFormZEditor : UserControl
     {
         /// <summary>
-        /// ColdFormSectionEditor creates this editor for one key only; the section property reaches
-        /// it through inherited DataContext, not through SetData.
+        /// ColdFormSectionEditor creates this editor for its kind of section and hands it the
+        /// section property through SetData, which lists the section's sizes.
         /// </summary>
         public ColdFormZEditor()
         {
@@ -20,7 +20,7 @@ namespace ZENTEZO.Editor.General.Sections.ColdFormEditors
         }
         public void SetData(MultiValueProperty sectionproperty)
         {
-
+            ColdFormSectionEditor.ShowDimensions(panel, sectionproperty, "H", "B", "C", "R", "Thickness");
         }
     }
 }
