@@ -141,8 +141,8 @@ namespace Tests
 
     public class Ec3DesignTests
     {
-        // A pinned column 4 m high, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5 mm; no
-        // roots) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
+        // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm; its plates' values,
+        // the 12 mm roots only making it rolled) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
         // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 = 2724.8 mm², Iz = 2 × 8.5 × 100³ / 12
         // + 183 × 5.6³ / 12 = 1.419345e6 mm⁴, iz = 22.8232 mm; λ1 = π √(210000 / 235) = 93.913,
         // λ̄z = 4000 / 22.8232 / 93.913 = 1.86619; curve b (α 0.34): Φ = 2.52459, χ = 0.236696;
@@ -150,7 +150,7 @@ namespace Tests
         [Fact]
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
             var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
@@ -163,15 +163,15 @@ namespace Tests
         // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
         // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -
         // (1 - ρ) 376 x 4 = 5587.99 mm² (the flanges' 98 / 12 are not); λ̄z = 2000 / 50.3824 /
-        // 93.913 √(5587.99 / 6304) = 0.39797, curve b (an I section of h / b > 1.2, tf ≤ 40 mm
-        // about z-z): χ = 0.92688, N_b,Rd = χ Aeff 235 / 1.35 = 901598 N against 540000 N: ratio
-        // 0.59894.
+        // 93.913 √(5587.99 / 6304) = 0.39797, curve c (a welded I section, tf ≤ 40 mm, about
+        // z-z; Table 6.2): Φ = 0.62769, χ = 0.89840, N_b,Rd = χ Aeff 235 / 1.35 = 873891 N against
+        // 540000 N: ratio 0.61793.
         [Fact]
         public void SlenderWebColumnBucklesWithItsEffectiveArea()
         {
             var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 400000, "G", out var dead);
 
-            Assert.Equal(0.59894, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
     }
     public class AiscMemberDesignTests

@@ -189,18 +189,26 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     }
 
     /// <summary>
-    /// The buckling curves of a rolled I section (EN 1993-1-1, Table 6.2) about its major (2) and
-    /// minor (3) axes: a and b for h/b above 1.2 and tf up to 40 mm, b and c up to 100 mm; b and c
-    /// for stockier sections up to 100 mm, d above.
+    /// The buckling curves of an I section (EN 1993-1-1, Table 6.2) about its major (2) and minor
+    /// (3) axes. Rolled (a catalogue section, with root radii): a and b for h/b above 1.2 and tf
+    /// up to 40 mm, b and c up to 100 mm; b and c for stockier sections up to 100 mm, d above.
+    /// Welded (no roots): b and c for tf up to 40 mm, c and d above. The sizes are in mm, or in m
+    /// when the depth is under 10.
     /// </summary>
     public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve2, out CoreApi.Design.SectionClass.BucklingCurveEc BuckCurve3)
     {
-        if (h / b > 1.2 && tf <= 0.04)
+        double t = h < 10 ? tf * 1000 : tf;
+        if (r1 <= 0)
+        {
+            BuckCurve2 = t <= 40 ? BucklingCurveEc.B : BucklingCurveEc.ci;
+            BuckCurve3 = t <= 40 ? BucklingCurveEc.ci : BucklingCurveEc.D;
+        }
+        else if (h / b > 1.2 && t <= 40)
         {
             BuckCurve2 = BucklingCurveEc.A;
             BuckCurve3 = BucklingCurveEc.B;
         }
-        else if (tf <= 0.1)
+        else if (t <= 100)
         {
             BuckCurve2 = BucklingCurveEc.B;
             BuckCurve3 = BucklingCurveEc.ci;
