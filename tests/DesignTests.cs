@@ -209,6 +209,22 @@ namespace Tests
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
         }
 
+        // A simply supported girder 10 m long, welded I 600 x 200 (tw 4, tf 12 mm) of S235, held by
+        // its diaphragm, under D = L = 40 kN at midspan, AISC LRFD: its web hc / tw = 576 / 4 =
+        // 144 lies between λpw = 3.76 √(E / Fy) = 112.40 and λrw = 170.39, noncompact (F4):
+        // Sx = 478.651e6 / 300 = 1.595505e6 mm³, Zx = 1.742976e6 mm³, Mp / Myc = Zx / Sx =
+        // 1.09243, Rpc = 1.09243 - 0.09243 (144 - 112.40) / (170.39 - 112.40) = 1.04206 (F4-9b),
+        // φ Mn = 0.9 x 1.04206 x 235 x Sx = 351.644 kNm (F4-1); Mu = 112 x 10 / 4 = 280 kNm:
+        // ratio 0.79626.
+        [Fact]
+        public void NoncompactWebGirderRatioIsItsPlastifiedMoment()
+        {
+            var structure = MemberModels.SimpleBeam(10, new WideFlangeSection(0.6f, 0.004f, 0.012f, 0.2f), 40000, 40000, out var dead, out var live, out _);
+
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
+            Assert.Equal(0.79626, code.Beams.Single().SafeFactor, 4);
+        }
+
         // A pinned column 2 m high, welded I 400 x 200 (tw 4, tf 12 mm, no roots) of S235, under
         // D = 500 kN at its head, designed by AISC LRFD: A = 6304 mm², iz = 50.382 mm, Lc / r =
         // 39.696, Fe = π² E / 39.696² = 1315.28 MPa, Fcr = 0.658^(235 / Fe) 235 = 218.067 MPa (E3).
