@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using DevExpress.Xpf.Accordion;
 using ZENTEZO.Structures.Updaters;
 
 namespace ZENTEZO.Editor.General
@@ -15,6 +17,33 @@ namespace ZENTEZO.Editor.General
         public static void RequestRedraw(object sender, params object[] objects)
         {
             Updater.UpdateObjectTree(objects.Where(o => o != null).ToArray());
+        }
+    }
+
+    /// <summary>
+    /// The explorer of a connection editor: the selected connections listed under one item.
+    /// </summary>
+    public static class ZENTEZOUtil
+    {
+        public static void ClearContent(ref AccordionControl explorer)
+        {
+            explorer.Items.Clear();
+        }
+
+        /// <summary>
+        /// The objects of the selection that are of the type (or derive from it), in selection order.
+        /// </summary>
+        public static object[] GetAllObjects(object[] objects, Type type)
+        {
+            return objects.Where(type.IsInstanceOfType).ToArray();
+        }
+
+        public static void AddContentToExplorer(ref AccordionControl explorer, string header, out AccordionItem item, object[] objects)
+        {
+            item = new AccordionItem { Header = header, IsExpanded = true };
+            foreach (var o in objects)
+                item.Items.Add(new AccordionItem { Header = NameFinder.GetObjectName(o) ?? o.GetType().Name });
+            explorer.Items.Add(item);
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
@@ -9,6 +10,7 @@ namespace ZENTEZO.Editor.Connections.Detailseditor
     /// <summary>
     /// StiffenerDetailEditor.xaml etkileşim mantığı
     /// </summary>
+    [EditorType(typeof(FrameStiffenerDetail))]
     public partial class StiffenerDetailEditor : UserControl, IEditorControl
     {
         public StiffenerDetailEditor()
@@ -25,13 +27,23 @@ namespace ZENTEZO.Editor.Connections.Detailseditor
             if (objects.Length == 1)
             {
                 // The 'as' cast yields null for any other type, and the next lines dereference
-                // detail, so a non-StiffenerDetail throws.
-                StiffenerDetail detail = objects[0] as StiffenerDetail;
+                // detail, so a non-FrameStiffenerDetail throws.
+                FrameStiffenerDetail detail = objects[0] as FrameStiffenerDetail;
                 DataContext = detail;
-                // The stiffener editor gets only a setter callback, so edits write straight to
-                // this detail's Thickness.
-                editor_stiffeners.SetData(d => detail.Thickness = d);
-                editor_partvisiblty.SetData(detail.Visibities, detail);
+                var details = new[] { detail };
+                textbox_startfullofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<FrameStiffenerDetail, float>(details, o => o.StartDistance).ToBinding());
+                textbox_endfullofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<FrameStiffenerDetail, float>(details, o => o.EndDistance).ToBinding());
+                textbox_startofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<FrameStiffenerDetail, float>(details, o => o.StartOfset).ToBinding());
+                textbox_endofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<FrameStiffenerDetail, float>(details, o => o.EndOfset).ToBinding());
+                checkbox_createfirst.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<FrameStiffenerDetail, bool>(details, o => o.IsCreatetFirst).ToBinding());
+                checkbox_createlast.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<FrameStiffenerDetail, bool>(details, o => o.IsCreatetLast).ToBinding());
+                // The stiffener editor gets the detail's stiffeners, the visibility editor its two
+                // sides, the split editor the split of its frame.
+                editor_stiffeners.setdata(detail.Stiffeners);
+                editor_partvisiblty.setda(objects, nameof(detail.IsLeftVisible), nameof(detail.IsRightVisible));
+                if (detail.ParentFrame != null && detail.SplitInfo != null)
+                    editor_split.SetSource(new[] { detail.SplitInfo }, objects);
+                editor_weld.SetData(detail.Welds.OfType<Structures.Connections.Connectors.Welds.Weld>().ToArray());
             }
         }
 

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Core;
+using ZENTEZO.Editor.General;
 
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
@@ -21,28 +21,17 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// The first part drives the section editor and the displayed values. parts must be
-        /// non-empty, or First throws.
+        /// Each field edits that value of every selected part.
         /// </summary>
         public void SetData(GirtFramePart[] parts)
         {
-
-            var first = parts.First();
-
-            section_editor.Part = first;
-
-            var data = new { rotate = first.RotateParameter, 
-                L=first.Size.ALength,
-                active = first.Length.AutoMode
-                };
-            this.DataContext = data;
-
-
+            var section = parts.GetElementObjects(p => p.Section);
+            section_editor.SetData(section);
+            editor_material.setdata(parts.GetElementObjects(p => p.Material));
             // The rotate editor receives every selected part.
-            rotateeditor.SetData(parts);
-            
-          
-
+            rotateeditor.SetData(section, parts.GetElementObjects(p => p.RotateDock));
+            checkbox_autolength.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<GirtFramePart, bool>(parts, p => p.IsAutoSetLength).ToBinding());
+            textbox_length.SetBinding(TextBox.TextProperty, this.GetPropertyValue<GirtFramePart, float>(parts, p => p.L).ToBinding());
         }
     }
 }

@@ -1,6 +1,8 @@
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 using System;
 using System.Linq;
 using System.Windows;
@@ -20,19 +22,7 @@ namespace ZENTEZO.Editor.Connections.Parts
 
 
         bool isshownenablemenu=true;
-        public bool IsShownEnablemenu
-
-        {
-            get
-            {
-                return true;
-
-            }
-            set
-            {
-
-            }
-        }
+        public bool IsShownEnablemenu { get => isshownenablemenu; set => isshownenablemenu = value; }
 
         /// <summary>
         /// One collected value set per editable field, rebuilt on every SetData call.
@@ -51,53 +41,15 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// Loaded can fire more than once and after SetData. When it does, it replaces the
-        /// thickness editor's DataContext that SetData assigned. Only the first gusset feeds these
-        /// bindings.
+        /// The options may be set after SetData: on loading, the create box and the picture follow
+        /// them.
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-
-
-
-            this.DataContext = found_gusset;
-            // Create MultiBinding
-            MultiBinding b = new MultiBinding();
-
-
-
-            // A null or empty selection stops here, after DataContext has already been set.
-            if (found_gusset == null || !found_gusset.Any()) return;
-
-            // B, H, C1 and C2 are added only when non-null, so the converter gets between four and
-            // eight values. The last four are always MinThickness, MaxThickness, Fy and Fu, in
-            // that order.
-            if (found_gusset[0].B != null)
-                b.Bindings.Add(new Binding("B") { Source = found_gusset[0] });
-
-            if (found_gusset[0].H != null)
-                b.Bindings.Add(new Binding("H") { Source = found_gusset[0] });
-
-            if (found_gusset[0].C1 != null)
-                b.Bindings.Add(new Binding("C1") { Source = found_gusset[0] });
-            if (found_gusset[0].C2 != null)
-                b.Bindings.Add(new Binding("C2") { Source = found_gusset[0] });
-
-            b.Bindings.Add(new Binding("MinThickness") { Source = found_gusset[0] });
-            b.Bindings.Add(new Binding("MaxThickness") { Source = found_gusset[0] });
-
-            b.Bindings.Add(new Binding("Fy") { Source = found_gusset[0] });
-            b.Bindings.Add(new Binding("Fu") { Source = found_gusset[0] });
-
-            b.Converter = new ListToStringConverter_Gusset();
-
-
-            this.editor_thisckness.DataContext = b;
-
-
-
-
-
+            if (!IsShownEnablemenu)
+                this.checkbox_oluştur.Visibility = Visibility.Collapsed;
+            if (PictureVisibilty == Visibility.Collapsed)
+                this.grid_picture.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -108,22 +60,22 @@ namespace ZENTEZO.Editor.Connections.Parts
         public void SetData(GirtPurlinGusset[] found_gusset, object[] parentobject = null)
         {
             this.found_gusset = found_gusset;
-            property_b = found_gusset.Select(x => x.B).ToArray();
-            property_h = found_gusset.Select(x => x.H).ToArray();
-            property_c1 = found_gusset.Select(x => x.C1).ToArray();
-            property_c2 = found_gusset.Select(x => x.C2).ToArray();
+            property_b = this.GetPropertyValue<GirtPurlinGusset, float>(found_gusset, x => x.B);
+            property_h = this.GetPropertyValue<GirtPurlinGusset, float>(found_gusset, x => x.H);
+            property_c1 = this.GetPropertyValue<GirtPurlinGusset, ChamferBase>(found_gusset, x => x.InnerCornerChamfer);
+            property_c2 = this.GetPropertyValue<GirtPurlinGusset, ChamferBase>(found_gusset, x => x.OuterCornerChamfer);
 
-            property_thickness = found_gusset.Select(x => x.Thickness).ToArray();
-            property_material = found_gusset.Select(x => x.Material).ToArray();
+            property_thickness = this.GetPropertyValue<GirtPurlinGusset, float>(found_gusset, x => x.Thickness);
+            property_material = this.GetPropertyValue<GirtPurlinGusset, FrameMaterial>(found_gusset, x => x.Material);
 
-            property_b.AddParentObject(parentobject);
-            property_h.AddParentObject(parentobject);
+            property_b.ParentObjectForRefresh = parentobject;
+            property_h.ParentObjectForRefresh = parentobject;
 
-            property_c1.AddParentObject(parentobject);
-            property_c2.AddParentObject(parentobject);
-            property_thickness.AddParentObject(parentobject);
+            property_c1.ParentObjectForRefresh = parentobject;
+            property_c2.ParentObjectForRefresh = parentobject;
+            property_thickness.ParentObjectForRefresh = parentobject;
 
-            property_material.AddParentObject(parentobject);
+            property_material.ParentObjectForRefresh = parentobject;
 
 
 
@@ -133,39 +85,15 @@ namespace ZENTEZO.Editor.Connections.Parts
 
 
             // The material editor gets the collected materials before any text binding is made.
-            editor_material.SetData(property_material);
+            editor_material.setdata(property_material);
 
 
 
-            // A binding with no Path and an explicit Source ties Text to the collected object
-            // itself, whatever the editor's DataContext is.
-            Binding binding_b = new Binding();
-            binding_b.Source = property_b;
-
-            this.editor_B.SetBinding(TextBox.TextProperty, binding_b);
-
-
-            Binding binding_h = new Binding();
-            binding_h.Source = property_h;
-
-            this.editor_H.SetBinding(TextBox.TextProperty, binding_h);
-
-
-
-
-            Binding binding_c1 = new Binding();
-            binding_c1.Source = property_c1;
-
-            this.editor_C1.SetBinding(TextBox.TextProperty, binding_c1);
-
-
-            Binding binding_c2 = new Binding();
-            binding_c2.Source = property_c2;
-
-            this.editor_C2.SetBinding(TextBox.TextProperty, binding_c2);
-
-
-
+            this.editor_B.SetBinding(TextBox.TextProperty, property_b.ToBinding());
+            this.editor_H.SetBinding(TextBox.TextProperty, property_h.ToBinding());
+            this.editor_C1.SetData(found_gusset, nameof(GirtPurlinGusset.InnerCornerChamfer));
+            this.editor_C2.SetData(found_gusset, nameof(GirtPurlinGusset.OuterCornerChamfer));
+            this.editor_thisckness.SetBinding(General.ThicknessEditor.ThicknessProperty, property_thickness.ToBinding());
 
             // The thickness editor works from DataContext, unlike the text fields, which bind
             // through Source.

@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Core;
+using ZENTEZO.Editor.General;
 
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
@@ -36,25 +36,12 @@ namespace ZENTEZO.Editor.Connections.Parts
                 
             }
 
-            // The first plate alone supplies the displayed values. plates must be non-empty, or
-            // First throws.
-            editor_material.Part = plates.First();
-
-            this.DataContext = new
-            {
-                thickness=plates.First().Size.Thickness,
-                H=plates.First().Size.H,
-                B=plates.First().Size.B,
-                autoscaling = plates.First().AutoSize,
-                Bottomofset = plates.First().BottomOfsetY,
-                AutoPosition = plates.First().BoltsAutoPosition,
-                AutoShear=plates.First().BoltsShear,
-                
-
-
-
-            };
-
+            // Each field edits that value of every selected plate.
+            editor_material.setdata(plates.GetElementObjects(p => p.PlateMaterial));
+            editor_thickness.SetBinding(ThicknessEditor.ThicknessProperty, this.GetPropertyValue<ShearPlateAsık, float>(plates, p => p.Thickness).ToBinding());
+            textbox_h.SetBinding(TextBox.TextProperty, this.GetPropertyValue<ShearPlateAsık, float>(plates, p => p.H).ToBinding());
+            textbox_l.SetBinding(TextBox.TextProperty, this.GetPropertyValue<ShearPlateAsık, float>(plates, p => p.L).ToBinding());
+            textbox_bottomofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<ShearPlateAsık, float>(plates, p => p.LBottomOfset).ToBinding());
         }
 
       

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Parts
 {
@@ -20,20 +21,18 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// Only a change to Bt or Bb refreshes the size-mode editor, because that editor is fed
-        /// from those two values and the first plate's size mode.
+        /// Only a change to the top or bottom offset (Bt, Bb) refreshes the size-mode editor of the plates.
         /// </summary>
         private void MultiValueProperty_PropertyChangedEvent(PropertyCahngedInfo info)
         {
-            if (info.Name == "Bt" || info.Name == "Bb")
+            if (info.Property?.PropertyName == "BTopOfset" || info.Property?.PropertyName == "BBottomOfset")
             {
                 // This field stays null until InitializeComponent has run, so changes raised
                 // before then are skipped.
                 if (editor_partsizemode != null)
                 {
-                    // SetData must first be given a non-empty array. plate[0] throws on a null or
-                    // empty array, and First() throws if Bt or Bb is null or empty.
-                    editor_partsizemode.setdata(plate[0].PartSizeMode, Bt.First(), Bb.First());
+                    // SetData must first be given the plates.
+                    editor_partsizemode.SetData(plate);
                 }
             }
 
@@ -48,6 +47,23 @@ namespace ZENTEZO.Editor.Connections.Parts
         public void SetData(SplicePlate[] plate)
         {
             this.plate = plate;
+            // Each field edits that value of every selected plate; the top and bottom widths are
+            // the plates' top and bottom offsets.
+            Material = plate.GetElementObjects(p => p.PlateMaterial);
+            editor_material.setdata(Material);
+            Thickness = this.GetPropertyValue<SplicePlate, float>(plate, p => p.Thickness);
+            editor_thickness.SetBinding(ThicknessEditor.ThicknessProperty, Thickness.ToBinding());
+            B = this.GetPropertyValue<SplicePlate, float>(plate, p => p.B);
+            editor_b.SetBinding(TextBox.TextProperty, B.ToBinding());
+            H = this.GetPropertyValue<SplicePlate, float>(plate, p => p.HLeftAndRight);
+            editor_h.SetBinding(TextBox.TextProperty, H.ToBinding());
+            Bt = this.GetPropertyValue<SplicePlate, float>(plate, p => p.BTopOfset);
+            editor_bt.SetBinding(TextBox.TextProperty, Bt.ToBinding());
+            Bb = this.GetPropertyValue<SplicePlate, float>(plate, p => p.BBottomOfset);
+            editor_bb.SetBinding(TextBox.TextProperty, Bb.ToBinding());
+            checkbox_topofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsTopOfsetFix).ToBinding());
+            checkbox_bottomofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<SplicePlate, bool>(plate, p => p.IsBottomOfsetFix).ToBinding());
+            editor_partsizemode.SetData(plate);
 
 
 

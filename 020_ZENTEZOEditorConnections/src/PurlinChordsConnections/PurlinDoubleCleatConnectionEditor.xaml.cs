@@ -15,6 +15,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
     /// <summary>
     /// Interaction logic for PurlinDoubleCleatConnectionEditor.xaml
     /// </summary>
+    [EditorType(typeof(PurlinConnectionDoubleCleatPlate), typeof(PurlinConnectionDoubleCleatPlateBolt))]
     public partial class PurlinDoubleCleatConnectionEditor : UserControl, IEditorControl
     {
 
@@ -30,20 +31,15 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
             // Cleared before the type check, so a rejected selection leaves nothing selected.
             explorer.SelectedItem = null;
 
-            // Only the first object is tested; further selected connections are never edited.
-            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleCleat))
+            // The double cleat connections of the selection, with or without bolts.
+            PurlinDoubleConnectionBase[] connection = objects.OfType<PurlinDoubleConnectionBase>().Where(c => c is PurlinConnectionDoubleCleatPlate || c is PurlinConnectionDoubleCleatPlateBolt).ToArray();
+            if (connection.Length == 0)
                 return;
 
+            // The cleats are the connections' cleat parts, the bolts their bolt connectors.
+            cleat_editor.SetData(connection.SelectMany(c => c.Parts.OfType<Structures.Connections.ConnectionParts.Others.Cleat>()).ToArray());
+            subframe1_bolt_property_editor.SetData(connection.SelectMany(c => c.Bolts).ToArray(), connection);
 
-            PurlinConnectionDoubleCleat[] connection = objects.OfType<PurlinConnectionDoubleCleat>().ToArray();
-
-            // The cleat frame comes from purlinend.part, but the bolt comes from the connection
-            // itself.
-            cleat_editor.SetSource(connection[0].purlinend.part.cleatframe);
-            // This panel has no pattern editor, so only the general bolt properties are shown.
-            subframe1_bolt_property_editor.SetSource(connection[0].bolt);
-
-            explorer.SelectedItem = cleat_editor.spear_explorer;
             explorer.ExpandAllItems();
         }
         public string Header

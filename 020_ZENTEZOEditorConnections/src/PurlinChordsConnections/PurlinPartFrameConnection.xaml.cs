@@ -38,16 +38,14 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 
             PurlinConnectionFramePart[] connections = objects.OfType<PurlinConnectionFramePart>().ToArray();
 
-            // Both bolt editors get the connection's own bolt.
-            this.editor_boltproperty.SetSource(connections[0].bolt);
-            this.editor_boltpattern.SetSource(connections[0].bolt);
+            // Both bolt editors get the connections' bolts, the part editor their frame parts.
+            var bolts = connections.Select(c => c.Bolt).Where(b => b != null).ToArray();
+            this.editor_boltproperty.SetData(bolts, connections);
+            this.editor_boltpattern.SetData(bolts);
+            this.editor_partframe.SetData(connections.Select(c => c.PartFrame).Where(p => p != null).ToArray());
 
-            // Requires purlinend and its purlinpart to be set.
-            this.editor_partframe.SetSource(connections[0].purlinend.purlinpart.partframe);
 
-
-            // The frame item is selected, then every group is expanded.
-            explorer.SelectedItem = editor_partframe.plate_explorer;
+            // Every group is expanded.
             explorer.ExpandAllItems();
         }
 

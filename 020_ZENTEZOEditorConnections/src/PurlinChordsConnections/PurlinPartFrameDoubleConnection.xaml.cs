@@ -38,16 +38,14 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
 
             PurlinConnectionDoubleFramePart[] connections = objects.OfType<PurlinConnectionDoubleFramePart>().ToArray();
 
-            // Requires at least one entry in subpurlins; the bolt of the first one is edited.
-            this.editor_boltproperty.SetSource(connections[0].subpurlins[0].bolt);
-            this.editor_boltpattern.SetSource(connections[0].subpurlins[0].bolt);
+            // Both bolt editors get the connections' bolts, the part editor their frame parts.
+            var bolts = connections.SelectMany(c => new[] { c.Bolt1, c.Bolt2 }).Where(b => b != null).ToArray();
+            this.editor_boltproperty.SetData(bolts, connections);
+            this.editor_boltpattern.SetData(bolts);
+            this.editor_partframe.SetData(connections.Select(c => c.PartFrame).Where(p => p != null).ToArray());
 
-            // The frame comes from purlinend.purlinpart, not from the sub-purlin.
-            this.editor_partframe.SetSource(connections[0].purlinend.purlinpart.partframe);
 
-         
-            // The frame item is selected, then every group is expanded.
-            explorer.SelectedItem = editor_partframe.plate_explorer;
+            // Every group is expanded.
             explorer.ExpandAllItems();
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.Connections.WeldedConnections
 {
+    [EditorType(typeof(CutWeldConnection))]
     public partial class EndCutWeldConnectionEditor : UserControl, IEditorControl
     {
         public EndCutWeldConnectionEditor()
@@ -16,14 +17,17 @@ namespace ZENTEZO.Editor.Connections.WeldedConnections
         {
             foreach (object o in objects)
             {
-                if (o is GeneralWeldConnection[])
+                if (o is CutWeldConnection connecion)
                 {
-                    // Only the first connection fills the editors. An empty array throws, and each
-                    // endplate must have at least one stiffener.
-                    GeneralWeldConnection connecion = ((GeneralWeldConnection[])o)[0];
-                    editor_stiffener_size.SetData(connecion.Endplate1.EndPlateStiffners[0].Stiffener);
-                    editor_stiffener_size2.SetData(connecion.Endplate2.EndPlateStiffners[0].Stiffener);
-                    editor_webplate_size.SetData(connecion.Webplate);
+                    // The connection's stiffeners fill the two stiffener editors in order, its
+                    // web plates the web plate editor, its weld the weld editor.
+                    var stiffeners = connecion.Stiffeners;
+                    if (stiffeners.Length > 0)
+                        editor_stiffener_size.SetData(stiffeners[0]);
+                    if (stiffeners.Length > 1)
+                        editor_stiffener_size2.SetData(stiffeners[1]);
+                    editor_webplate_size.SetData(new[] { connecion.WebPlateLeft }, new[] { connecion.WebPlateRight });
+                    editor_weld.Welds = new[] { connecion.Weld };
                 }
                 // The weld array is handled separately from the connection array, and either may
                 // be missing.

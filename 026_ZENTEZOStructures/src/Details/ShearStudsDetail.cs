@@ -17,26 +17,26 @@ using Vector3 = ZENTEZO.Graphics.Vector3d;
 namespace ZENTEZO.Structures.Details
 {
 	/// <summary>
-	/// Places shear studs along one frame member. Every numeric property below reads back as zero
-	/// whatever was assigned, so offsets, spacing and stud sizes all start at zero.
+	/// Places shear studs along one frame member. The offsets, spacing and stud sizes are kept by
+	/// the detail and start at zero.
 	/// </summary>
 	public class ShearStudsDetail : Detail
 	{
 		#region --Properties
 		/// <summary>
-		/// The getter returns null even after a set, so code reading the frame here must handle
-		/// null.
+		/// The frame the detail stands on, null before the detail is made.
 		/// </summary>
 		public Frame ParentFrame
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.DetailConnection?.ParentElement as Frame;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.DetailConnection.ParentElement = value;
 			}
 		}
 		public float StartOfset
@@ -44,11 +44,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(StartOfset), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(StartOfset), value);
 			}
 		}
 		public float EndOfset
@@ -56,11 +57,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(EndOfset), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(EndOfset), value);
 			}
 		}
 		public float Distance
@@ -68,11 +70,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(Distance), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(Distance), value);
 			}
 		}
 		public float StartOfsetSide
@@ -80,11 +83,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(StartOfsetSide), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(StartOfsetSide), value);
 			}
 		}
 		public float EndOfsetSide
@@ -92,26 +96,28 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(EndOfsetSide), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(EndOfsetSide), value);
 			}
 		}
 		/// <summary>
-		/// Reads back as 0, so guard any division by this count.
+		/// Starts at 0, so guard any division by this count.
 		/// </summary>
 		public int SplitCountSide
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(SplitCountSide), 0);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(SplitCountSide), value);
 			}
 		}
 		public float Studh
@@ -119,11 +125,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(Studh), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(Studh), value);
 			}
 		}
 		public float Studtvida
@@ -131,11 +138,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(Studtvida), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(Studtvida), value);
 			}
 		}
 		public float StudD
@@ -143,11 +151,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(StudD), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(StudD), value);
 			}
 		}
 		public float StudDvida
@@ -155,11 +164,12 @@ namespace ZENTEZO.Structures.Details
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return GetPropertyValue(nameof(StudDvida), 0f);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				SetPropertyValue(nameof(StudDvida), value);
 			}
 		}
 		#endregion

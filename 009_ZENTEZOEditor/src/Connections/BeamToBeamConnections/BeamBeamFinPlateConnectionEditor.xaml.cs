@@ -35,6 +35,12 @@ public partial class BeamBeamFinPlateConnectionEditor : System.Windows.Controls.
         // exactly this array.
         connecions = ZENTEZOUtil.GetAllObjects(objects, typeof(BeamBeamFinPlate)).Cast<BeamBeamFinPlate>().ToArray();
         ZENTEZOUtil.AddContentToExplorer(ref ac, "Connections", out item, connecions);
+        if (connecions.Length == 0) return;
+
+        checkbox_alınlevha.SetBinding(System.Windows.Controls.CheckBox.IsCheckedProperty, this.GetPropertyValue<BeamBeamFinPlate, bool>(connecions, c => c.IsEnableEndPlate).ToBinding());
+        finplateeditor.SetData(connecions.Select(c => c.ShearPlate).ToArray());
+        bolt_property_editor.SetData(connecions.Select(c => c.BoltWeb).ToArray(), connecions);
+        boltedit.SetData(connecions.Select(c => c.BoltWeb).ToArray());
 
     }
 

@@ -23,7 +23,9 @@ namespace ZENTEZO.Editor.Connections.Parts
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-         
+            if (InvertPosition == null) return;
+            InvertPosition.Value = editor_position.IsChecked == true;
+            EditorServises.RequestRedraw(this, angle);
         }
 
         #endregion
@@ -37,13 +39,12 @@ namespace ZENTEZO.Editor.Connections.Parts
         {
             this.angle = angle;
             //Material
-            editor_material.ItemsSource =
-                 AppData.ParameterAllSections.Sections.Concrete.ToArray().ToList();
+            editor_material.setdata(new[] { angle }.GetElementObjects(a => a.Material));
             //Section
-            this.editor_section.SetData(
-                 new MultiValueProperty[] { angle.SectionAdr });
+            this.editor_section.SetData(new[] { angle }.GetElementObjects(a => a.Section));
             //Position
-            editor_position.DataContext = angle.InvertPositionPropertyAdress;
+            editor_position.DataContext = new[] { angle }.GetElementObjects(a => a.InvertPosition);
+            editor_position.IsChecked = angle.InvertPosition;
 
 
         }

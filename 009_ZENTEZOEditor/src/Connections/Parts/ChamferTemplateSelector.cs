@@ -1,29 +1,24 @@
 using System.Windows;
 using System.Windows.Controls;
 namespace ZENTEZO.Editor.Connections.Parts;
-using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 
 public class ChamferTemplateSelector : DataTemplateSelector
 {
     public override DataTemplate SelectTemplate(object item, DependencyObject container)
     {
 
-        // Throws InvalidCastException if item does not implement IPartPlateOrAngleChamferable.
-        var frameelementchamber = (IPartPlateOrAngleChamferable)item;
-
-
-        var dtattributes = frameelementchamber.Chamfer.Value;
+        // The item is a corner's chamfer; anything else shows no chamfer.
+        var dtattributes = item as ChamferBase;
 
 
         var templatename = "NoChamber";
 
-        // Linear is checked first, so it wins when both flags are set; with neither, NoChamber is
-        // used.
-        if (dtattributes.Linear)
+        if (dtattributes is ChamferLinear)
         {
             templatename = "LinearChamber";
         }
-        else if (dtattributes.Round)
+        else if (dtattributes is ChamferRadius || dtattributes is ChamferRadiusInverse)
         {
             templatename = "RoundChamber";
         }

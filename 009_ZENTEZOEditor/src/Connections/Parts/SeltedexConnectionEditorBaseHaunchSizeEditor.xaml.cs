@@ -35,10 +35,10 @@ namespace ZENTEZO.Editor.Connections.Parts
         {
             if (gussets == null)
                 return;
-            editor_c1.SetData(gussets.GetElementObjects(x => x.C1));
-            editor_c2.SetData(gussets.GetElementObjects(x => x.C2));
-            editor_c3.SetData(gussets.GetElementObjects(x => x.C3));
-            editör_material.SetData(gussets.GetElementObjects(itt => itt.Material));
+            editor_c1.SetData(gussets, nameof(PartGussetTriangle.C1));
+            editor_c2.SetData(gussets, nameof(PartGussetTriangle.C2));
+            editor_c3.SetData(gussets, nameof(PartGussetTriangle.C3));
+            editör_material.setdata(gussets.GetElementObjects(itt => itt.PlateMaterial));
         }
 
         

@@ -55,11 +55,11 @@ namespace ZENTEZO.Editor.Connections.Parts
                 return;
             }
 
-            editor_material.SetData(found_gusset.GetElementObjects(x => x.Material));
-            editor_thisckness.SetData(found_gusset.GetElementObjects(x => x.Thickness));
+            editor_material.setdata(found_gusset.GetElementObjects(x => x.PlateMaterial));
+            editor_thisckness.SetBinding(ThicknessEditor.ThicknessProperty, found_gusset.GetElementObjects(x => x.Thickness).ToBinding());
 
-            editor_C1.SetData(found_gusset.GetElementObjects(x=>x.C1));
-            editor_C2.SetData(found_gusset.GetElementObjects(x => x.C2));
+            editor_C1.SetData(found_gusset, "C1");
+            editor_C2.SetData(found_gusset, "C2");
         }
 
         #endregion Functions
@@ -77,7 +77,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (found_gusset == null)
                     return null;
-                return found_gusset.GetElementObjects(x => x.Bk);
+                return found_gusset.GetElementObjects(x => x.Bk1);
             }
             set
             {
@@ -85,10 +85,13 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < found_gusset.Length; i++)
                 {
-                    found_gusset[i].Bk = value.GetValueByIndex(i);
+                    found_gusset[i].Bk1 = value.GetValueByIndex(i);
                 }
             }
         }
+        /// <summary>
+        /// The stiffener sets its own width; the editor shows it.
+        /// </summary>
         public MultiValueProperty SectionWidth
         {
             get
@@ -96,15 +99,6 @@ namespace ZENTEZO.Editor.Connections.Parts
                 if (found_gusset == null)
                     return null;
                 return found_gusset.GetElementObjects(x => x.B);
-            }
-            set
-            {
-                if (found_gusset == null)
-                    return;
-                for (int i = 0; i < found_gusset.Length; i++)
-                {
-                    found_gusset[i].B = value.GetValueByIndex(i);
-                }
             }
         }
 
@@ -129,7 +123,7 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// Works on MaterialName, while the material editor in SetData is fed the Material objects.
+        /// The plate material of every stiffener.
         /// </summary>
         public MultiValueProperty Material
         {
@@ -137,7 +131,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (found_gusset == null)
                     return null;
-                return found_gusset.GetElementObjects(x => x.MaterialName);
+                return found_gusset.GetElementObjects(x => x.PlateMaterial);
             }
             set
             {
@@ -145,7 +139,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < found_gusset.Length; i++)
                 {
-                    found_gusset[i].MaterialName = value.GetValueByIndex(i);
+                    found_gusset[i].PlateMaterial = value.GetValueByIndex(i);
                 }
             }
         }

@@ -59,11 +59,11 @@ namespace ZENTEZO.Editor.Connections.Parts
                 return;
             }
 
-            editor_material.SetData(found_gusset.GetElementObjects(x => x.Material));
-            editor_thisckness.SetData(found_gusset.GetElementObjects(x => x.Thickness));
+            editor_material.setdata(found_gusset.GetElementObjects(x => x.PlateMaterial));
+            editor_thisckness.SetBinding(ThicknessEditor.ThicknessProperty, found_gusset.GetElementObjects(x => x.Thickness).ToBinding());
 
-            editor_C1.SetData(found_gusset.GetElementObjects(x => x.C1));
-            editor_C2.SetData(found_gusset.GetElementObjects(x => x.C2));
+            editor_C1.SetData(found_gusset, "ChamferIn");
+            editor_C2.SetData(found_gusset, "ChamferOut");
         }
 
         #endregion Functions
@@ -114,7 +114,7 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// Works on MaterialName, while the material editor in SetData is fed the Material objects.
+        /// The plate material of every stiffener.
         /// </summary>
         public MultiValueProperty Material
         {
@@ -122,7 +122,7 @@ namespace ZENTEZO.Editor.Connections.Parts
             {
                 if (found_gusset == null)
                     return null;
-                return found_gusset.GetElementObjects(x => x.MaterialName);
+                return found_gusset.GetElementObjects(x => x.PlateMaterial);
             }
             set
             {
@@ -130,7 +130,7 @@ namespace ZENTEZO.Editor.Connections.Parts
                     return;
                 for (int i = 0; i < found_gusset.Length; i++)
                 {
-                    found_gusset[i].MaterialName = value.GetValueByIndex(i);
+                    found_gusset[i].PlateMaterial = value.GetValueByIndex(i);
                 }
             }
         }

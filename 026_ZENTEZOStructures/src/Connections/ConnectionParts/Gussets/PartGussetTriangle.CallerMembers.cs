@@ -5,6 +5,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
     // Values the callers of PartGussetTriangle set and read under these names.
     public partial class PartGussetTriangle
     {
+        /// <summary>
+        /// The cuts of the gusset's three corners, as the haunch editor sets them.
+        /// </summary>
+        public PlatesBase.CornersChamfer.ChamferBase C1 { get; set; }
+        public PlatesBase.CornersChamfer.ChamferBase C2 { get; set; }
+        public PlatesBase.CornersChamfer.ChamferBase C3 { get; set; }
+
         public Vector3d BaseLine { get; set; }
 
         public System.Windows.Media.Color Color { get => color is System.Windows.Media.Color c ? c : default; set => color = value; }
