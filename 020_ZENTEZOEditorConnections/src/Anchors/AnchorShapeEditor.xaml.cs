@@ -5,7 +5,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Shapes;
+using System.Windows.Controls.Primitives;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Anchors
 {
@@ -18,7 +19,6 @@ namespace ZENTEZO.Editor.Connections.Anchors
         private AnchorBolt[] Anchors;
         private AnchorShapeBase[] shapes;
         private object[] ParentObjects;
-        private MultiValueProperty setproinner;
         #endregion
         #region Ctor 
         public AnchorShapeEditor()
@@ -43,137 +43,72 @@ namespace ZENTEZO.Editor.Connections.Anchors
         }
 
         /// <summary>
-        /// Only selections where every shape is straight get any button; otherwise all the buttons
-        /// keep their previous visibility.
+        /// The button of the selected shapes' kind is checked and its fields edit every selected
+        /// shape; the buttons of the other kinds are hidden. No part holds a straight anchor, so
+        /// its button stays hidden.
         /// </summary>
         private void SetMode()
         {
-            // Several of these checks can be true together because of inheritance. Each one that
-            // holds checks its own button, so the last matching group stays selected and visible.
-            if (this.shapes.All(p => p is AnchorStraightShapeBase))
+            var all = this.shapes.Where(p => p != null).ToArray();
+            if (all.Length == 0)
+                return;
+            this.editor_L.DataContext = all.GetElementObjects(p => p.L);
+            this.editor_Ltop.DataContext = all.GetElementObjects(p => p.LTop);
+            this.checkBox.SetBinding(ToggleButton.IsCheckedProperty, this.GetPropertyValue<AnchorShapeBase, bool>(all, p => p.IsAutoTopLength).ToBinding());
+            this.textbox_autotoplength.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeBase, float>(all, p => p.MinBoltOfsetLength).ToBinding());
+            this.button_anchordüz.Visibility = Visibility.Hidden;
+
+            var plate = all.OfType<AnchorShapeFlootBolt>().ToArray();
+            this.button_anchorsade.Visibility = plate.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
+            if (plate.Length == all.Length)
             {
-                var src = this.shapes.Cast<AnchorStraightShapeBase>().ToArray();
-                
-                if (this.shapes.All(p => p is FlangePlateAnchorSade))
-                {
-                    this.button_anchorsade.Visibility = Visibility.Visible;
-                    this.button_anchorsade.IsChecked = true;
-                    this.button_anchorsade_Click(null, null);
-
-                    // These grids get the raw ProAutoSize arrays rather than a MultiValueProperty,
-                    // and their text boxes have no bindings.
-                    this.grid_editor_tip1.DataContext = src.Cast<FlangePlateAnchorSade>().Select(p => p.ProAutoSize).ToArray();
-                    this.grid_editor_tip2.DataContext = src.Cast<FlangePlateAnchorSade>().Select(p => p.ProAutoSize).ToArray();
-                    this.grid_editor_tip3.DataContext = src.Cast<FlangePlateAnchorSade>().Select(p => p.ProAutoSize).ToArray();
-                }
-                else
-                {
-                    this.button_anchorsade.Visibility = Visibility.Hidden;
-                }
-                if (this.shapes.All(p => p is AnchorDüz_ShapeBase))
-                {
-                    this.button_anchordüz.Visibility = Visibility.Visible;
-                    this.button_anchordüz.IsChecked = true;
-                    this.button_anchordüz_Click(null, null);
-
-                    var mult = this.shapes.Cast<AnchorDüz_ShapeBase>().ToArray();
-
-                    // The grid binds {Binding Value}, so the wrapper is what spreads one edited
-                    // length to every selected shape.
-                    var setpro = new MultiValueProperty(mult, this,
-                        p=>p.SectiontLength,
-                        (p,v)=>p.SectiontLength=(double)v);
-
-                    this.grid_düz.DataContext = setpro;
-                }
-                else
-                {
-                    this.button_anchordüz.Visibility = Visibility.Hidden;
-                }
-                if (this.shapes.All(p => p is AnchorL_ShapeBase))
-                {
-                    this.button_L.Visibility = Visibility.Visible;
-                    this.button_L.IsChecked = true;
-                    this.button_L_Click(null, null);
-
-                    {
-                        var setpro = new MultiValueProperty(this.shapes.Cast<AnchorL_ShapeBase>().ToArray(), this, p => p.L,
-                           (p, v) => p.L = (double)v);
-                        this.editor_L.DataContext = setpro;
-                    }
-                    {
-                        var setpro = new MultiValueProperty(this.shapes.Cast<AnchorL_ShapeBase>().ToArray(), this, p => p.Ltop,
-                          (p, v) => p.Ltop = (double)v);
-                        this.editor_Ltop.DataContext = setpro;
-                        // Only the Ltop wrapper is kept; setpro_PropertyChangedsingle works on
-                        // this field alone.
-                        this.setproinner = setpro;
-                    }
-                }
-                else
-                {
-                    this.button_L.Visibility = Visibility.Hidden;
-                }
-                if (this.shapes.All(p => p is AnchorRadius_ShapeBase))
-                {
-                    this.button_Lround.Visibility = Visibility.Visible;
-                    this.button_Lround.IsChecked = true;
-                    this.button_Lround_Click(null, null);
-
-                    {
-                        var setpro = new MultiValueProperty(this.shapes.Cast<AnchorRadius_ShapeBase>().ToArray(), this, p => p.Radius,
-                          (p, v) => p.Radius = (double)v);
-                        this.editor_radiusradius.DataContext = setpro;
-                    }
-                    {
-                        var setpro = new MultiValueProperty(this.shapes.Cast<AnchorRadius_ShapeBase>().ToArray(), this, p => p.Width,
-                          (p, v) => p.Width = (double)v);
-                        this.editor_radiuswidth.DataContext = setpro;
-
-                    }
-                    {
-                        var setpro = new MultiValueProperty(this.shapes.Cast<AnchorRadius_ShapeBase>().ToArray(), this, p => p.Height,
-                          (p, v) => p.Height = (double)v);
-                        this.editor_radiusheight.DataContext = setpro;
-                    }
-
-                }
-                else
-                {
-                    this.button_Lround.Visibility = Visibility.Hidden;
-                }
+                this.button_anchorsade.IsChecked = true;
+                this.button_anchorsade_Click(null, null);
+                this.editor_altlevhadist.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeFlootBolt, float>(plate, p => p.e).ToBinding());
+                this.editor_bottomplateD.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeFlootBolt, float>(plate, p => p.BottomPlateD).ToBinding());
+                this.editor_bottomplateT.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeFlootBolt, float>(plate, p => p.BottomPlateT).ToBinding());
             }
-
+            var l = all.OfType<AnchorShapeL>().ToArray();
+            this.button_L.Visibility = l.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
+            if (l.Length == all.Length)
+            {
+                this.button_L.IsChecked = true;
+                this.button_L_Click(null, null);
+                this.editor_Lradius.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeL, float>(l, p => p.a).ToBinding());
+                this.editor_Lwidth.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeL, float>(l, p => p.b).ToBinding());
+            }
+            var radius = all.OfType<AnchorShapeRadius>().ToArray();
+            this.button_Lround.Visibility = radius.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
+            if (radius.Length == all.Length)
+            {
+                this.button_Lround.IsChecked = true;
+                this.button_Lround_Click(null, null);
+                this.editor_radiusradius.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeRadius, float>(radius, p => p.a).ToBinding());
+                this.editor_radiuswidth.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeRadius, float>(radius, p => p.b).ToBinding());
+                this.editor_radiusheight.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeRadius, float>(radius, p => p.c).ToBinding());
+            }
         }
 
         /// <summary>
-        /// The checks run in a fixed order, so the Straight button wins over the others. The Plain
-        /// button maps to AnchorStrarightSade_Shape, not to FlangePlateAnchorSade. Null is returned
-        /// when nothing is checked.
+        /// The shape kind of the checked button; null when nothing is checked.
         /// </summary>
         public System.Type GetShapeType()
         {
-            // IsChecked.Value throws if a button is in the indeterminate state.
-            if (this.button_anchordüz.IsChecked.Value)
+            if (this.button_anchorsade.IsChecked == true)
             {
-                return typeof(AnchorDüz_ShapeBase);
+                return typeof(AnchorShapeFlootBolt);
             }
-            else if (this.button_anchorsade.IsChecked.Value)
+            else if (this.button_L.IsChecked == true)
             {
-                return typeof(AnchorStrarightSade_Shape);
+                return typeof(AnchorShapeL);
             }
-            else if (this.button_L.IsChecked.Value)
+            else if (this.button_Lround.IsChecked == true)
             {
-                return typeof(AnchorL_ShapeBase);
-            }
-            else if (this.button_Lround.IsChecked.Value)
-            {
-                return typeof(AnchorRadius_ShapeBase);
+                return typeof(AnchorShapeRadius);
             }
             else
                 return null;
         }
-
         private void button_anchordüz_Click(object sender, RoutedEventArgs e)
         {
             this.grid_düz.Visibility = Visibility.Visible;
@@ -186,6 +121,8 @@ namespace ZENTEZO.Editor.Connections.Anchors
             this.grid_düz.Visibility = Visibility.Collapsed;
             this.grid_L.Visibility = Visibility.Visible;
             this.grid_Lround.Visibility = Visibility.Collapsed;
+            this.grid_editor_tip1.Visibility = Visibility.Collapsed;
+            this.grid_editor_tip2.Visibility = Visibility.Visible;
         }
 
         private void button_Lround_Click(object sender, RoutedEventArgs e)
@@ -196,24 +133,15 @@ namespace ZENTEZO.Editor.Connections.Anchors
         }
 
         /// <summary>
-        /// The handler rolls back the last Ltop change and applies the new value again through the
-        /// wrapper, so every shape receives it. Changes to any other property are ignored.
+        /// The plate anchor shows the lengths with its bottom plate fields.
         /// </summary>
-        private void setpro_PropertyChangedsingle(PropertyCahngedInfo info)
-        {
-            switch (info.PropertyName)
-            {
-                case nameof(this.setproinner.Value):
-                    this.setproinner.Undo();
-                    this.setproinner.ChangeValue(info.NewValue);
-                    break;
-                default:
-                    break;
-            }
-        }
-
         private void button_anchorsade_Click(object sender, RoutedEventArgs e)
         {
+            this.grid_düz.Visibility = Visibility.Collapsed;
+            this.grid_L.Visibility = Visibility.Visible;
+            this.grid_Lround.Visibility = Visibility.Collapsed;
+            this.grid_editor_tip1.Visibility = Visibility.Visible;
+            this.grid_editor_tip2.Visibility = Visibility.Collapsed;
         }
         #endregion
     }

@@ -2,16 +2,12 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Eng = ZENTEZO.Global.Calculations;
-using DLG = ZENTEZO.Structures.Usermakros;
-using ZENTEZO.Global;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ZENTEZO.Structures.Connections.ConnectionParts.BasePlates;
 
 namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
 {
@@ -34,41 +30,23 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
                 return;
 
 
-            editor_material.SetCurrentMaterials(Global.DatabaseManager.Materials);
-            // Every plate that is not a BeamBasePlate writes its chamfers into editor_C1, so with
-            // several plates the last one wins.
-            foreach (var cplate in found_gusset)
-            {
-                if (cplate is BeamBasePlate)
-                {
-
-                }
-                else
-                {
-                    editor_C1.SetData(cplate.cham_num, cplate.cham_num2);
-                }
-            }
+            // Each field edits that value of every selected gusset; C1 is the outer corner, C2
+            // the inner one.
+            editor_thisckness.SetBinding(ThicknessEditor.ThicknessProperty, this.GetPropertyValue<PartGussetPlateFrame, float>(found_gusset, p => p.Thickness).ToBinding());
+            editor_material.setdata(found_gusset.GetElementObjects(p => p.PlateMaterial));
+            editor_B.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartGussetPlateFrame, float>(found_gusset, p => p.B).ToBinding());
+            editor_H.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartGussetPlateFrame, float>(found_gusset, p => p.H).ToBinding());
+            text_kaçıklık.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartGussetPlateFrame, float>(found_gusset, p => p.NormalOfset).ToBinding());
+            editor_C1.SetData(found_gusset, nameof(PartGussetPlateFrame.ChamferOut));
+            editor_C2.SetData(found_gusset, nameof(PartGussetPlateFrame.ChamferIn));
         }
 
         public string Header => "Levha Özellikleri";
         public void SetSource(params object[] objects)
         {
-            var genparts = objects.Select(L => L as PartPlate).ToArray();
-            if (genparts != null && genparts.Length > 0 && genparts.All(n => n != null) && genparts.Distinct().Count() == 1)
-            {
-                var plates = genparts.Select(L => L.Plate).Distinct().ToArray();
-                var parts = genparts.Select(L => L.Part).Distinct().ToArray();
-                // The cast throws InvalidCastException if a selected plate is not a
-                // PartGussetPlateFrame.
-                this.SetData(plates.Select(L=> (PartGussetPlateFrame)L).ToArray(), parts);
-            }
-            else
-            {
-                // An empty array makes SetData return at once and leaves the displayed values
-                // unchanged.
-                this.SetData(new PartGussetPlateFrame[0]);
-            }
-
+            // An empty selection makes SetData return at once and leaves the displayed values
+            // unchanged.
+            this.SetData(objects.OfType<PartGussetPlateFrame>().ToArray(), objects);
         }
     }
 }

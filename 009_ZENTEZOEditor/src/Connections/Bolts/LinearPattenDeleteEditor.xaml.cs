@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using ZENTEZO.General;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
@@ -45,9 +44,9 @@ namespace ZENTEZO.Editor.Connections.Bolts
         {
             // Shows only the first object's indices. With no objects, or an empty index list, it
             // shows an empty string.
-            get => linearobjects == null || linearobjects.Length == 0 || linearobjects[0].DeleteIndex.Length == 0
+            get => linearobjects == null || linearobjects.Length == 0 || linearobjects[0].DeleteBoltIndex.Length == 0
                 ? ""
-                : string.Join(",", linearobjects[0].DeleteIndex);
+                : string.Join(",", linearobjects[0].DeleteBoltIndex);
             set
             {
                 // Text entered before SetData is discarded.
@@ -62,7 +61,7 @@ namespace ZENTEZO.Editor.Connections.Bolts
                     .ToArray();
                 // Every object gets the same array instance.
                 foreach (ILinearBoltAnchor bolt in linearobjects)
-                    bolt.DeleteIndex = indexes;
+                    bolt.DeleteBoltIndex = indexes;
             }
         }
 

@@ -1,5 +1,3 @@
-using ZENTEZO.Editor.Connections.GeneralEditors;
-using ZENTEZO.Structures.Connections.FramePrts;
 using ZENTEZO.Structures.Connections.PurlinConnections;
 using System.Linq;
 using System.Windows.Controls;
@@ -33,13 +31,12 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
                 return;
 
             // 1. Shear Editor
-            angel_editor.SetData(connecions);
+            angel_editor.SetData(connecions.Select(x => x.ShearPlate).ToArray());
 
             // 2. Bolt
-            subframe1_bolt_property_editor.SetData(connecions.Select(x => x.BoltPattern).ToArray());
-            // The bolt-pattern editor gets the Plate of the first connection only. At least one
-            // connection is required.
-            editor_boltpattern.SetData(connecions[0].Plate);
+            var bolts = connecions.Select(x => x.Bolt).ToArray();
+            subframe1_bolt_property_editor.SetData(bolts, connecions);
+            editor_boltpattern.SetData(bolts);
         }
 
         public string Header => "Pullin Shear Connection";

@@ -16,6 +16,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
         BoltConnectors.LinearPatternAlingment Dir1Alingment { get; set; }
         BoltConnectors.LinearPatternAlingment Dir2Alingment { get; set; }
         BoltConnectors.BoltProperties.StaggeredType StaggeredType { get; set; }
+        int[] DeleteBoltIndex { get; set; }
         void UpdateDistances();
     }
 
