@@ -24,8 +24,8 @@ namespace Tests
 {
     public class ReportTests
     {
-        // The steel report of a pinned IPE 200 column of S235, 4 m, under 50 kN at its head,
-        // designed by EC3 under 1.35G (the design test's column): one row, a column, whose
+        // The steel report of a pinned IPE 200 column (rolled, 12 mm roots) of S235, 4 m, under 50
+        // kN at its head, designed by EC3 under 1.35G (the design test's column): one row, a column, whose
         // compression ratio is N_Ed / N_b,Rd = 67500 / 112269 = 0.6012 under 1.35G; the section
         // forces are those of the first point, the foot, under 1.35G (no shear anywhere): N = -67500.
         // The reactions of G hold the load: Fz = 50000.
@@ -35,7 +35,7 @@ namespace Tests
             var structure = new Structure(false, true);
             Structure.CurrentUIStructure = structure;
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, steel)
             {
                 Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
