@@ -186,5 +186,24 @@ namespace Tests
             }
             Assert.False(GenelAyar.PlanIpucu);
         }
+
+        // A capacity text "N=12.5 kN" lists the capacity 12.5 (demand 10, and a second check at
+        // 15): picked beside the left end of the value's outline (x 2 to 6), the editor's caret
+        // goes where "12.5" starts (index 2); the largest ratio is 15/12.5 = 1.2, the first over
+        // 1 the second check.
+        [Fact]
+        public void CaretGoesToThePickedValueOfACapacityText()
+        {
+            var cap = new HedefCap { val = new[] { 12.5, 12.5 }, crary = new[] { 10.0, 15.0 }, cret = new[] { "#1", "#2" }, cretayr = new[] { "N", "V" } };
+            var blok = new CadEditor.CizimBlok.HedefCapacity(null, cap, CadEditor.CizimBlok.ListelenenTip.Hepsi);
+            var grp = new CadEditor.CizimBlok.YaziileTag { Parent = blok, HedefCapacity = cap, Text = "N=12.5 kN" };
+            grp.OlcuNums.Add(new CadEditor.CizimBlok.CizimCevre { yaz = new OlcuVar { Value = 12.5, Hizalama = OlcuVar.OlcuYaz.Sol }, Cevre = new[] { new Vec2(2, 0), new Vec2(6, 1) } });
+            var edit = new DrawingEditor.SelectHelper(blok) { Target = grp };
+
+            Assert.True(edit.StartEdit(new Vec2(2.5, 0.5), 0.1));
+            Assert.Equal(2, edit.GrupInd);
+            Assert.Equal(1.2, cap.GetCapMaxRatio(out _, out int olmayan), 9);
+            Assert.Equal(1, olmayan);
+        }
     }
 }

@@ -80,6 +80,15 @@ namespace Genel
             return Math.Abs(d) <= Tol;
         }
 
+        /// <summary>
+        /// The number written into Bicim in place of "[deg]", e.g. 12.5 with "[deg] kN" gives
+        /// "12.5 kN".
+        /// </summary>
+        public static string ToString2(this double d, string Bicim)
+        {
+            return Bicim.Replace("[deg]", d.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
         public static bool IsZero(this float d, double Tol)
         {
             return Math.Abs(d) <= Tol;

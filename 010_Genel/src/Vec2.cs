@@ -244,6 +244,20 @@ public struct Vec2
 	{
 		return a + b;
 	}
+	/// <summary>
+	/// This plus v scaled by Olcek.
+	/// </summary>
+	public Vec2 Topla(Vec2 v, double Olcek) => this + v * Olcek;
+	/// <summary>
+	/// The point v measured from this one (this plus v), and the point v turned a quarter to
+	/// the right measured from this one.
+	/// </summary>
+	public Vec2 Top(Vec2 v) => this + v;
+	public Vec2 Sag(Vec2 v) => this + v.Cw90();
+	/// <summary>
+	/// The vector scaled by s.
+	/// </summary>
+	public Vec2 Olcekle(double s) => this * s;
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static Vec2 Fark(Vec2 a, Vec2 b)
 	{

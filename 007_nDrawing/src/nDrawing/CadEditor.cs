@@ -611,7 +611,7 @@ namespace nDrawing
 					Vec2 ter;
 					Vec2 vec = (ter = DisYon.Cw90());
 					Vec2 NesneDir = TanimNok - Name.Position;
-					NesneDir = NesneDir.Aci(Text.TextBoundsAlign(Name.Position, Name.Height, true, Name.TextMode, Name.Width, Name.Justification, Name.Font, Name.text, Name.RotationInRad).CloseBounds(1u, 1u, 1u)).Dik(Name.RotationInRad);
+					NesneDir = NesneDir.Aci(nDrawing.Text.TextBoundsAlign(Name.Position, Name.Height, true, Name.TextMode, Name.Width, Name.Justification, Name.Font, Name.text, Name.RotationInRad).CloseBounds(1u, 1u, 1u)).Dik(Name.RotationInRad);
 					double NesneUzak = NesneDir * DisYon;
 					double NesneUzak2 = NesneDir.ZYon * vec;
 					// The sign of NesneUzak2 picks the side, and the length is 27 inches = 685.8
@@ -739,7 +739,7 @@ namespace nDrawing
 							}
 							return FrameNameCevre.PointSample().ToArray();
 						}
-						return Text.TextBoundsAlign(Yazi.Position, Yazi.Height, true, Yazi.TextMode, Yazi.Width, Yazi.Justification, Yazi.Font, Yazi.text, Yazi.RotationInRad).CloseBounds(1u, 1u, 1u);
+						return nDrawing.Text.TextBoundsAlign(Yazi.Position, Yazi.Height, true, Yazi.TextMode, Yazi.Width, Yazi.Justification, Yazi.Font, Yazi.text, Yazi.RotationInRad).CloseBounds(1u, 1u, 1u);
 					}
 				}
 

@@ -71,6 +71,13 @@ namespace nDrawing
                     set;
                 }
 
+                /// <summary>
+                /// The upper right corner of the text, and its on/off mark (see Grup).
+                /// </summary>
+                Vec2 SagUstNok { get; }
+                OnOfVar OnOfHatYazYukDeg { get; }
+                bool? OnOfHatYaz { get; }
+
 
                 /// <summary>
                 /// Entities the editor may hide temporarily while the group is being edited.
@@ -126,6 +133,16 @@ namespace nDrawing
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public MoveStickBil(int FromEnt, AllEntityCollections AEC)
                 {
+                }
+
+                /// <summary>
+                /// Takes the entity it refers to and its scale and screen mark from B.
+                /// </summary>
+                public void CopyFrom(MoveStickBil B)
+                {
+                    RefElm = B.RefElm;
+                    OzelOlcek = B.OzelOlcek;
+                    EkranIsaret = B.EkranIsaret;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,6 +8,11 @@ namespace nDrawing
     /// </summary>
     public interface ITanimNok
     {
+        /// <summary>
+        /// The definition point, and the place on the sheets it is measured from.
+        /// </summary>
+        Vec2 TanimNok { get; }
+        Vec2 Loc { get; }
     }
 
     public partial class CadEditor

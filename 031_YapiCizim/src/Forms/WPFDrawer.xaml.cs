@@ -476,6 +476,7 @@ namespace YapiCizim.Forms
             if (editor?.actKom == null) return;
             Genel.Vec2 p = new Genel.Vec2(vec.X, vec.Y);
             editor.MouseMovePnt = p;
+            KesitHesabindaCizim.pix5 = editor.SecCevreOfset;
             editor.actKom.MouseMove(p, editor.BlokBul(p), (float)editor.SecCevreOfset, editor);
             BilgiVer(editor.MouseMesaj);
         }
