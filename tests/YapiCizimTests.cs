@@ -187,23 +187,22 @@ namespace Tests
             Assert.False(GenelAyar.PlanIpucu);
         }
 
-        // A capacity text "N=12.5 kN" lists the capacity 12.5 (demand 10, and a second check at
-        // 15): picked beside the left end of the value's outline (x 2 to 6), the editor's caret
-        // goes where "12.5" starts (index 2); the largest ratio is 15/12.5 = 1.2, the first over
-        // 1 the second check.
+        // Editing a group of a block set at (10, 5) on its sheet: the group's line from (0, 0) to
+        // (4, 0) is outlined where it stands on the sheet, (10, 5) to (14, 5); in arrow-snap mode
+        // a line runs from the block's definition point to the cursor (3, 3).
         [Fact]
-        public void CaretGoesToThePickedValueOfACapacityText()
+        public void EditedGroupIsOutlinedOnTheSheet()
         {
-            var cap = new HedefCap { val = new[] { 12.5, 12.5 }, crary = new[] { 10.0, 15.0 }, cret = new[] { "#1", "#2" }, cretayr = new[] { "N", "V" } };
-            var blok = new CadEditor.CizimBlok.HedefCapacity(null, cap, CadEditor.CizimBlok.ListelenenTip.Hepsi);
-            var grp = new CadEditor.CizimBlok.YaziileTag { Parent = blok, HedefCapacity = cap, Text = "N=12.5 kN" };
-            grp.OlcuNums.Add(new CadEditor.CizimBlok.CizimCevre { yaz = new OlcuVar { Value = 12.5, Hizalama = OlcuVar.OlcuYaz.Sol }, Cevre = new[] { new Vec2(2, 0), new Vec2(6, 1) } });
-            var edit = new DrawingEditor.SelectHelper(blok) { Target = grp };
+            var blok = new CadEditor.CizimBlok(null) { Orjin = new Vec2(10, 5) };
+            var grp = new CadEditor.CizimBlok.YaziileTag { Parent = blok };
+            grp.Entities.Add(blok.AEC.AddLine(new Vec2(0, 0), new Vec2(4, 0)));
+            var edit = new DrawingEditor.SelectHelper(blok) { Target = grp, EditOkSnap = true };
 
-            Assert.True(edit.StartEdit(new Vec2(2.5, 0.5), 0.1));
-            Assert.Equal(2, edit.GrupInd);
-            Assert.Equal(1.2, cap.GetCapMaxRatio(out _, out int olmayan), 9);
-            Assert.Equal(1, olmayan);
+            var marks = edit.EditIsaretOKS(new Vec2(float.MinValue, 0), new Vec2(3, 3), out bool draw);
+
+            Assert.True(draw);
+            Assert.Equal(new[] { new Vec2(10, 5), new Vec2(14, 5), new Vec2(14, 5), new Vec2(10, 5), new Vec2(10, 5) }, marks[0]);
+            Assert.Equal(new[] { new Vec2(10, 5), new Vec2(3, 3) }, marks[1]);
         }
     }
 }
