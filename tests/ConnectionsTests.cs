@@ -189,6 +189,33 @@ namespace Tests
             Assert.Equal(6, beam.Naming.ParentAssembly.Parts.Length);
             Assert.Contains(joint.EndPlate2, column.Naming.ParentAssembly.Parts);
         }
+
+        // The single plate haunch (and its welded sibling) made by CreateConnection, as the
+        // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
+        // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);
+        // the bolted one has the 2 x 2 bolt grid through it.
+        [Fact]
+        public void HaunchMakesTheRulesEndPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeamHaunch { Structure = structure };
+            joint.CreateConnection(column, beam);
+            Assert.Equal("PL10x190x240", joint.EndPlate.GetSectionString());
+            Assert.Contains(joint.EndPlate, joint.Parts);
+            Assert.Equal(4, joint.BoltEndPlate.AllBolts.Count);
+            var corners = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((-10d, 0d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
+            Assert.Equal((2880d, 3120d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+
+            var welded = new ConnectionColumnToBeamHaunchWelded2 { Structure = structure };
+            welded.CreateConnection(column, beam);
+            Assert.Equal("PL10x190x240", welded.EndPlate.GetSectionString());
+            Assert.Empty(welded.Bolts);
+        }
     }
 }
 

@@ -62,7 +62,10 @@ namespace SectionDesigner
 
         public double bt { get; set; }
 
-        public double h { get; set; }
+        /// <summary>
+        /// The section's depth: the height of its outline.
+        /// </summary>
+        public double h => GetBound().Height;
 
         public double ht { get; set; }
 

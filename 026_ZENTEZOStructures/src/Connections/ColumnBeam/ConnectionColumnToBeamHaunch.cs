@@ -51,9 +51,16 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
           
 
-            // Stiffener first, then top haunch, then bottom haunch. The two haunches use separate
-            // gusset properties, so neither overwrites the other.
+            // CreateConnection lays the parts out before it sets the defaults, and the parts read
+            // the rule.
+            if (ConnectionRule == null)
+                SetDefaults();
+
+            // Stiffener first, then the end plate the gussets are welded to, then top haunch, then
+            // bottom haunch. The two haunches use separate gusset properties, so neither
+            // overwrites the other.
             createstiffener();
+            createEndPlate();
             CreateTopHaunch();
             CreateBottomHaunch();
 
@@ -63,6 +70,19 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public PartPlateFrameEndRectangle EndPlate { get; set; } = null;
         //bolt
         public BoltFrameEndPlate BoltEndPlate { get; set; } = null;
+
+        /// <summary>
+        /// The beam's end plate, bolted to the column.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void createEndPlate()
+        {
+            EndPlate = CreateRuleEndPlate("CBH.EndPlate");
+            if (EndPlate == null)
+                return;
+            BoltEndPlate = new BoltFrameEndPlate("CBH.BoltEndPlate", Beam, EndPlate);
+            AddConnectionElementsInner(BoltEndPlate);
+        }
 
         //TriAngular Top Plate 1
         public PartGussetTriangle GussetTriangle { get; set; } = null;

@@ -62,9 +62,16 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             
 
-            // Order is stiffener, then top haunch, then bottom haunch. Each haunch fills its own
-            // pair of gusset properties, so neither step overwrites the other's parts.
+            // CreateConnection lays the parts out before it sets the defaults, and the parts read
+            // the rule.
+            if (ConnectionRule == null)
+                SetDefaults();
+
+            // Order is stiffener, then the end plate the gussets are welded to, then top haunch,
+            // then bottom haunch. Each haunch fills its own pair of gusset properties, so neither
+            // step overwrites the other's parts.
             createstiffener();
+            EndPlate = CreateRuleEndPlate("CBHW.EndPlate");
             CreateTopHaunch();
             CreateBottomHaunch();
             

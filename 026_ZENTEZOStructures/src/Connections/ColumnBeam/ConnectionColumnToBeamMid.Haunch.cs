@@ -92,6 +92,23 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         }
 
         /// <summary>
+        /// The beam's end plate of the rule's thickness, width and height, welded to the beam;
+        /// none when the rule adds no beam end plate.
+        /// </summary>
+        protected PartPlateFrameEndRectangle CreateRuleEndPlate(string name)
+        {
+            if (!ConnectionRule.IsBeamEndPlateAdded)
+                return null;
+            var plate = new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(plate);
+            plate.SetDefault(); plate.Weld21.SetDefault();
+            plate.Thickness = (float)ConnectionRule.EndPlateThickness;
+            plate.Width = (float)ConnectionRule.EndPlateWidth;
+            plate.Lenght = (float)ConnectionRule.EndPlateHeight;
+            return plate;
+        }
+
+        /// <summary>
         /// The corners of the gusset's triangle in the joint's plane, from the beam's end: at its
         /// foot, along its working length, up its height.
         /// </summary>
