@@ -228,14 +228,16 @@ namespace Tests
     {
         // A brace end on a column: the main plate and then the socket are placed above and below
         // the gusset pair, so each gusset stands last on the socket (the first of its plates),
-        // which takes the turning form; one bolt group for the one brace.
+        // which takes the turning form; one bolt group for the one brace. The plates lie in the
+        // column's axes (its axis (0, 0, 1) along them, its z axis (1, 0, 0) their normal) at the
+        // brace's end on the column, (0, 0, 1000).
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var brace = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 3000), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
+            var brace = new SteelBeam(new Vector3d(0, 0, 1000), new Vector3d(3000, 0, 3000), new WideFlangeSection(100, 4.1f, 5.7f, 55), steel);
             structure.AddElements(new StructureBaseElement[] { column, brace });
             var joint = new BraceConnectionEnd { Structure = structure };
             joint.CreateConnection(column, brace);
@@ -246,6 +248,7 @@ namespace Tests
             Assert.All(gussets, g => Assert.Equal(new[] { socket, joint.PartPlate }, g.Plates));
             Assert.True(socket.Is2DRotionForm);
             Assert.Single(joint.BoltsSubFrame);
+            Assert.All(gussets.Concat(new[] { joint.PartPlate, socket }), g => Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(1, 0, 0)), (g.Position, g.MainDirection, g.Normal)));
         }
     }
 }

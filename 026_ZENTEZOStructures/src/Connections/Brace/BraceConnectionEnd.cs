@@ -34,6 +34,11 @@ namespace ZENTEZO.Structures.Connections.Brace
         public override void SetPartsInner()
         {
             var plate = new PartPlate();
+            // The main plate lies in the main frame's axes, at the brace's end on the main frame.
+            var main = mainFrame[0];
+            var brace = SubFrame[0];
+            plate.Orientation = main.Orientation;
+            plate.Position = main.DistanceToAxis(brace.DrawEnd) < main.DistanceToAxis(brace.DrawStart) ? brace.DrawEnd : brace.DrawStart;
 
             var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
             {
@@ -76,6 +81,7 @@ namespace ZENTEZO.Structures.Connections.Brace
             // The 2D rotation setup below takes the socket's last part as a BraceGusset and uses
             // SubFrame[0]. SubFrame must therefore hold at least one frame.
             socket.Name = "socket1";
+            socket.Orientation = plate.Orientation;
             socket.PlaceAbove(bracegusset);
             socket.PlaceBelow(bracegusset2);
           
