@@ -77,6 +77,27 @@ namespace Tests
             Assert.Equal(new[] { 2, 2, 1 }, new[] { a, b, c }.Select(f => f.Naming.AssemblyCount));
             Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
         }
+
+        // Columns put in the model's Frames (as the sample connections do), which have no nodes
+        // yet: numbering places each at its mid point (0, 0, 1.5) and gives the two identical
+        // columns one assembly mark.
+        [Fact]
+        public void NumberingColumnsAddedToFrames()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f);
+            var a = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), hea, steel);
+            var b = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), hea, steel);
+            structure.Frames.Add(a);
+            structure.Frames.Add(b);
+
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+
+            Assert.Equal(new ZENTEZO.Graphics.Vector3f(0, 0, 1.5f), a.GetNamingPosition());
+            Assert.Equal(a.Naming.AssemblyName, b.Naming.AssemblyName);
+            Assert.NotNull(a.Naming.AssemblyName);
+        }
     }
 }
 

@@ -63,11 +63,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public SectionContainer Profile { get => SectionProfileModel; set => SectionProfileModel = value; }
 
         /// <summary>
-        /// Start and end node (StartNode, EndNode).
+        /// Start and end node (StartNode, EndNode); a member that has no node there yet (added to
+        /// the model's Frames, whose nodes AddElements makes) gives a node at its end.
         /// </summary>
-        public NodeSt SN { get => StartNode; set => StartNode = value; }
+        public NodeSt SN { get => StartNode ?? new NodeSt(DrawStart); set => StartNode = value; }
 
-        public NodeSt EN { get => EndNode; set => EndNode = value; }
+        public NodeSt EN { get => EndNode ?? new NodeSt(DrawEnd); set => EndNode = value; }
 
         /// <summary>
         /// The elements joined to the member at its nodes.
