@@ -391,6 +391,35 @@ namespace Tests
             Assert.Equal(141001.3, result.Rnt, 0.5);
             Assert.Equal(0.30539, result.Safe, 4);
         }
+
+        // Two lapped S235 plates 100 x 200 x 10 (fu 360) joined by two M20 8.8 bolts laid on the
+        // first (across the middle, 33 mm = 1.5 d0 from the ends along the 200 mm side: 134 apart),
+        // under 100 kN along the bolts' line, thread in the shear plane, EC3: each bolt takes
+        // 50000 N. Bearing (Table 3.4, d0 = 22): either bolt is an end bolt one way, αd = 33 / 66 =
+        // 0.5 (< fub / fu = 2.22); e2 = 50, k1 = min(2.8 x 50 / 22 - 1.7, 2.5) = 2.5:
+        // Fb,Rd = 2.5 x 0.5 x 360 x 20 x 10 / 1.25 = 72000 N, ratio 0.69444, above the bolts'
+        // shear 50000 / 94000.9 = 0.53191.
+        [Fact]
+        public void BoltsNearThePlateEndBearOnIt()
+        {
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate(double z)
+            {
+                var p = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, z), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1), Thickness = 10, PlateMaterial = steel };
+                p.SetPlatePoints(new Vector2d(0, 0), new Vector2d(100, 0), new Vector2d(100, 200), new Vector2d(0, 200));
+                return p;
+            }
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate(plate(0), plate(10)) { N1 = 1, N2 = 2, IsThreadinPlate = true };
+            bolts.Update();
+            var designer = new Designer.Steel.Connections.Bolts.BoltDesigner(bolts);
+
+            designer.Calculate(new LoadCombination("1.35G"), [0, 100000, 0, 0, 0, 0]);
+
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(0.53191, result.Safe_v, 4);
+            Assert.Equal(72000, result.Rnv_ezilme, 1);
+            Assert.Equal(0.69444, result.Safe, 4);
+        }
     }
 
     public class ConnectionDesignTests

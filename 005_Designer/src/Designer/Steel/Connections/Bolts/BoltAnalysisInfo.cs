@@ -2,6 +2,7 @@ namespace Designer.Steel.Connections.Bolts;
 
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Namings;
@@ -48,8 +49,8 @@ public class BoltAnalysisInfo
 		Ab = System.Math.PI * d * d / 4;
 		DişKaymaDüzlemiİçinde = Bolt.IsThreadinPlate;
 		A_dişdibi = Bolt.As > 0 ? Bolt.As : StressArea(d);
-		calculate_baglıelemanlar();
 		calculate_gepometric_properties();
+		calculate_baglıelemanlar();
 	}
 
 	/// <summary>
@@ -63,9 +64,36 @@ public class BoltAnalysisInfo
 		return System.Math.PI * ds * ds / 4;
 	}
 
+	/// <summary>
+	/// A plate the bolts pass through: its thickness, its steel's fu (N/mm²) and its outline in
+	/// the group's plane, about the group's centre.
+	/// </summary>
+	public struct Ply
+	{
+		public double t, fu;
+		public Vector2d[] Outline;
+	}
+
+	/// <summary>
+	/// The joined plates of a group laid out in the model, each with its outline; the hole d0
+	/// (that of the bolt of the group's diameter, d + 2 when the database has none).
+	/// </summary>
+	public Ply[] Plies = [];
+	public double d0;
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void calculate_baglıelemanlar()
 	{
+		d0 = Bolt.BoltAssembly?.GetBolt("M" + d)?.CutDiameter ?? d + 2;
+		if (!InSpace)
+			return;
+		double cx = rx.Length == 0 ? 0 : positionscentre.x, cy = rx.Length == 0 ? 0 : positionscentre.y;
+		Plies = (Bolt.ConnectedPart ?? []).OfType<PartPlate>().Where(p => p.PlatePoints?.Length > 2 && p.PlateMaterial?.fu > 0).Select(p => new Ply
+		{
+			t = p.Thickness,
+			fu = p.PlateMaterial.fu,
+			Outline = p.PlatePoints.Select(q => p.Position + p.ConvertPoint_2d_to_3d(q) - Centre).Select(q => new Vector2d(q.Dot(Axis1) - cx, q.Dot(Axis2) - cy)).ToArray(),
+		}).ToArray();
 	}
 
 	/// <summary>
@@ -97,6 +125,7 @@ public class BoltAnalysisInfo
 	/// </summary>
 	public bool InSpace;
 	public Vector3d Centre, Axis1, Axis2, Axis3;
+	Vector2d positionscentre;
 
 	/// <summary>
 	/// Elastic method: the bolts' distances rx, ry (mm, in the group's plane) from the centre of
@@ -116,6 +145,7 @@ public class BoltAnalysisInfo
 		}
 		int n = positions.Length;
 		double cx = n == 0 ? 0 : positions.Sum(p => (double)p.x) / n, cy = n == 0 ? 0 : positions.Sum(p => (double)p.y) / n;
+		positionscentre = new Vector2d(cx, cy);
 		rx = positions.Select(p => p.x - cx).ToArray();
 		ry = positions.Select(p => p.y - cy).ToArray();
 		rxy = rx.Zip(ry, (x, y) => System.Math.Sqrt(x * x + y * y)).ToArray();
@@ -158,15 +188,67 @@ public class BoltAnalysisInfo
     public void CalculateForce(double[] forces, out double totalshear)
 	{
         totalshear = 0;
-		int n = rx.Length;
-		if (n == 0) return;
-		double f1 = forces[0] / n, f2 = forces[1] / n, t = Iz > 0 ? forces[5] * 1000 / Iz : 0;
-		for (int i = 0; i < n; i++)
-		{
-			double v1 = f1 - t * ry[i], v2 = f2 + t * rx[i];
-			totalshear = System.Math.Max(totalshear, System.Math.Sqrt(v1 * v1 + v2 * v2));
-		}
+		for (int i = 0; i < rx.Length; i++)
+			totalshear = System.Math.Max(totalshear, BoltShear(forces, i).Length);
     }
+
+	/// <summary>
+	/// The shear of bolt i (N, along the group's axes 1 and 2) by the elastic method.
+	/// </summary>
+	public Vector2d BoltShear(double[] forces, int i)
+	{
+		int n = rx.Length;
+		double t = Iz > 0 ? forces[5] * 1000 / Iz : 0;
+		return new Vector2d(forces[0] / n - t * ry[i], forces[1] / n + t * rx[i]);
+	}
+
+	/// <summary>
+	/// Distances from bolt i along the direction u in the group's plane (mm): to the edge of the
+	/// ply's outline (e), and to the centre of the next bolt on its line (p, one standing within
+	/// d0 across; infinity when none); and across u, to the nearer edge (e2) and the nearest
+	/// bolt of another line (p2), with whether bolts stand on both sides across (inner).
+	/// </summary>
+	public void Distances(Ply ply, int i, Vector2d u, out double e, out double p, out double e2, out double p2, out bool inner)
+	{
+		var at = new Vector2d(rx[i], ry[i]);
+		var w = new Vector2d(-u.Y, u.X);
+		e = Ray(ply.Outline, at, u);
+		e2 = System.Math.Min(Ray(ply.Outline, at, w), Ray(ply.Outline, at, w * -1));
+		p = p2 = double.PositiveInfinity;
+		bool left = false, right = false;
+		for (int j = 0; j < rx.Length; j++)
+		{
+			var r = new Vector2d(rx[j] - at.X, ry[j] - at.Y);
+			double along = Vector2d.Dot(r, u), across = Vector2d.Dot(r, w);
+			if (j == i) continue;
+			if (System.Math.Abs(across) < d0 && along > 0) p = System.Math.Min(p, along);
+			if (System.Math.Abs(across) >= d0) p2 = System.Math.Min(p2, System.Math.Abs(across));
+			left |= across <= -d0;
+			right |= across >= d0;
+		}
+		inner = left && right;
+	}
+
+	/// <summary>
+	/// Distance from a point along a direction to the first edge of a closed outline it crosses
+	/// (infinity when it crosses none).
+	/// </summary>
+	static double Ray(Vector2d[] outline, Vector2d from, Vector2d dir)
+	{
+		double best = double.PositiveInfinity;
+		for (int k = 0; k < outline.Length; k++)
+		{
+			var a = outline[k];
+			var b = outline[(k + 1) % outline.Length];
+			var ab = b - a;
+			double den = dir.X * ab.Y - dir.Y * ab.X;
+			if (System.Math.Abs(den) < 1e-12) continue;
+			var ap = a - from;
+			double t = (ap.X * ab.Y - ap.Y * ab.X) / den, s = (ap.X * dir.Y - ap.Y * dir.X) / den;
+			if (t > 0 && s >= -1e-9 && s <= 1 + 1e-9) best = System.Math.Min(best, t);
+		}
+		return best;
+	}
 
 	/// <summary>
 	/// The largest bolt tension (N) of the group by the elastic method (no prying): F3, pulling

@@ -121,7 +121,7 @@ namespace Designer.Steel.Connections.Bolts
         /// Fv / Fv,Rd + Ft / (1.4 Ft,Rd) ≤ 1; AISC 360-16 J3.7 the tension strength reduced by the
         /// shear to F'nt = 1.3 Fnt - Fnt frv / (φ Fnv) ≤ Fnt.
         /// </summary>
-        private static void SetShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3)
+        private static void SetShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3, double factor = 1)
         {
             info.CalculateForce(forces, out var shear);
             info.CalculateTension(forces, out var tension);
@@ -132,6 +132,55 @@ namespace Designer.Steel.Connections.Bolts
             double reduced = System.Math.Min(1, 1.3 - result.Safe_v);
             double combined = ec3 ? result.Safe_v + result.Safe_t / 1.4 : result.Safe_t == 0 ? 0 : reduced > 0 ? result.Safe_t / reduced : double.PositiveInfinity;
             result.Safe = (float)System.Math.Max(System.Math.Max(result.Safe_v, result.Safe_t), combined);
+            SetBearing(info, forces, ref result, ec3, factor);
+        }
+
+        /// <summary>
+        /// Bearing of each bolt on the plates it passes through, under its own shear: EN 1993-1-8
+        /// Table 3.4 Fb,Rd = k1 αb fu d t / γM2 (αb = min(αd, fub / fu, 1), αd = e1 / 3d0 for an
+        /// end bolt, p1 / 3d0 - 1/4 for an inner one; k1 = min(2.8 e2 / d0 - 1.7, 1.4 p2 / d0 -
+        /// 1.7, 2.5) at an edge, min(1.4 p2 / d0 - 1.7, 2.5) inside); AISC 360-16 J3.10 Rn =
+        /// 1.2 lc t Fu ≤ 2.4 d t Fu (lc the clear distance to the edge or the next hole). The bolt
+        /// bears on one plate one way and on the other the other way, so each plate is taken both
+        /// ways. The most loaded bolt's resistances are kept (bearing, and tear-out by AISC).
+        /// </summary>
+        private static void SetBearing(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3, double factor)
+        {
+            double d = info.d, d0 = info.d0, fub = info.fub / 1000, worst = 0;
+            for (int i = 0; i < info.rx.Length; i++)
+            {
+                var v = info.BoltShear(forces, i);
+                if (v.Length < 1e-9)
+                    continue;
+                var u = v * (1 / v.Length);
+                double bearing = double.PositiveInfinity, tearout = double.PositiveInfinity;
+                foreach (var ply in info.Plies)
+                    foreach (var dir in new[] { u, u * -1 })
+                    {
+                        info.Distances(ply, i, dir, out var e, out var p, out var e2, out var p2, out var inner);
+                        bool end = !(p < e);
+                        if (ec3)
+                        {
+                            double ad = end ? e / (3 * d0) : p / (3 * d0) - 0.25;
+                            double k1 = System.Math.Min(2.5, 1.4 * p2 / d0 - 1.7);
+                            if (!inner)
+                                k1 = System.Math.Min(k1, 2.8 * e2 / d0 - 1.7);
+                            bearing = System.Math.Min(bearing, k1 * System.Math.Min(System.Math.Min(ad, fub / ply.fu), 1) * ply.fu * d * ply.t / 1.25);
+                        }
+                        else
+                        {
+                            bearing = System.Math.Min(bearing, factor * 2.4 * d * ply.t * ply.fu);
+                            tearout = System.Math.Min(tearout, factor * 1.2 * (end ? e - d0 / 2 : p - d0) * ply.t * ply.fu);
+                        }
+                    }
+                double ratio = v.Length / System.Math.Min(bearing, tearout);
+                if (double.IsInfinity(bearing) || ratio <= worst)
+                    continue;
+                worst = ratio;
+                result.Rnv_ezilme = (float)bearing;
+                result.Rnv_kırılma = (float)(ec3 ? bearing : tearout);
+            }
+            result.Safe = (float)System.Math.Max(result.Safe, worst);
         }
         /// <summary>
         /// AISC standardına göre Kesme dayanımı hesaplanır.
@@ -145,7 +194,7 @@ namespace Designer.Steel.Connections.Bolts
             double factor = info.Bolt.Structure?.DesignCodeGroup?.SteelCode?.DesignType == CodeDesignerType.ASD ? 1 / 2.0 : 0.75;
             result.Rnv = (float)(result.Rnv * factor);
             result.Rnt = (float)(result.Rnt * factor);
-            SetShear(info, forces, ref result, false);
+            SetShear(info, forces, ref result, false, factor);
         }
         /// <summary>
         /// The connector's report is this design.
