@@ -6,6 +6,7 @@ using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Metraj;
+using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
@@ -39,7 +40,8 @@ namespace Tests
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
-        // and first number); an 8 m beam of the same section is another part (PA2).
+        // and first number); an 8 m beam of the same section is another part (PA2). Marks follow
+        // the naming order (Y ascending), not the order the beams were added in.
         [Fact]
         public void SameBeamsShareAMarkALongerBeamTakesTheNext()
         {
@@ -49,7 +51,7 @@ namespace Tests
             var a = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel);
             var b = new SteelBeam(new Vector3d(0, 2, 3), new Vector3d(6, 2, 3), ipe, steel);
             var c = new SteelBeam(new Vector3d(0, 4, 3), new Vector3d(8, 4, 3), ipe, steel);
-            structure.AddElements(new StructureBaseElement[] { a, b, c });
+            structure.AddElements(new StructureBaseElement[] { c, b, a });
 
             new CongruentManager(structure).CalculateAll(0, 100);
 
@@ -76,6 +78,34 @@ namespace Tests
             Assert.Equal(2, structure.GetStructureAllAssembliesOnlyDifferent().Length);
             Assert.Equal(new[] { 2, 2, 1 }, new[] { a, b, c }.Select(f => f.Naming.AssemblyCount));
             Assert.Equal(new[] { "PA1", "PA1", "PA2" }, new[] { a, b, c }.Select(f => f.Naming.GetName()));
+        }
+
+        // Assemblies are identical by their parts and where the parts stand: two 6 m beams with
+        // a 1 m stub across them 0.5 m from their start are one; the same beam and stub 3 m from
+        // its start (its middle) is another, though its parts are the same.
+        [Fact]
+        public void AssemblyWithItsStubElsewhereIsAnother()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            DrawingAssembly BeamWithStub(double y, double x)
+            {
+                var beam = new SteelBeam(new Vector3d(0, y, 3), new Vector3d(6, y, 3), ipe, steel);
+                var stub = new SteelBeam(new Vector3d(x, y, 3.2), new Vector3d(x, y + 1, 3.2), ipe, steel);
+                structure.AddElements(new StructureBaseElement[] { beam, stub });
+                new CongruentInfoPart(beam);
+                new CongruentInfoPart(stub);
+                var assembly = new DrawingAssembly(beam, new IDrawingPart[] { beam, stub });
+                new CongruentInfoAssembly(assembly);
+                return assembly;
+            }
+            var first = BeamWithStub(0, 0.5);
+            var second = BeamWithStub(4, 0.5);
+            var third = BeamWithStub(8, 3);
+
+            Assert.True(first.CongruentInfoTag.IsEqual(second.CongruentInfoTag));
+            Assert.False(first.CongruentInfoTag.IsEqual(third.CongruentInfoTag));
         }
     }
 }

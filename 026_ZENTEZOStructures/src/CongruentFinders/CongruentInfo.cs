@@ -30,7 +30,8 @@ namespace ZENTEZO.Structures.CongruentFinders
 
         /// <summary>
         /// Whether the two parts (or assemblies) are the same shape: same kind, and congruent by
-        /// their own test (a member: same section, material and length).
+        /// their own test (a member: same section, material and length; an assembly: the same
+        /// parts at the same distances from its main part).
         /// </summary>
         public bool IsEqual(CongruentInfo other)
         {
@@ -42,11 +43,17 @@ namespace ZENTEZO.Structures.CongruentFinders
                 return part.IsShapeCongruent((ConnectionElement)other.ParentElement, new ShapeCongruentOption());
             if (ParentElement is DrawingAssembly assembly)
             {
-                // The same number of parts, each matched by an identical part of the other.
-                var parts = ((DrawingAssembly)other.ParentElement).Parts.ToList();
+                // The same number of parts, each matched by an identical part of the other that
+                // stands as far from the main part's centre.
+                var otherassembly = (DrawingAssembly)other.ParentElement;
+                var parts = otherassembly.Parts.ToList();
+                var centre = (assembly.MainPart ?? assembly.Parts.FirstOrDefault())?.GetMassCenterPoint() ?? new Vector3d();
+                var othercentre = (otherassembly.MainPart ?? parts.FirstOrDefault())?.GetMassCenterPoint() ?? new Vector3d();
                 return assembly.Parts.Length == parts.Count && assembly.Parts.All(a =>
                 {
-                    var match = parts.FirstOrDefault(b => a.CongruentInfoTag != null && a.CongruentInfoTag.IsEqual(b.CongruentInfoTag));
+                    var distance = a.GetMassCenterPoint().DistanceTo(centre);
+                    var match = parts.FirstOrDefault(b => a.CongruentInfoTag != null && a.CongruentInfoTag.IsEqual(b.CongruentInfoTag)
+                                                          && Math.Abs(b.GetMassCenterPoint().DistanceTo(othercentre) - distance) < 1e-3);
                     return match != null && parts.Remove(match);
                 });
             }

@@ -36,7 +36,9 @@ namespace ZENTEZO.Structures.CongruentFinders
             // assembly info arrays keep whatever an earlier run left in them.
             if (!ZENTEZO.Settings.ProgramSetting.CalculateCongurent) return;
             ClearAll();
-            partsall = Yapı.GetProjectParts();
+            // The parts in the structure's naming order: a group's main part is its first in that
+            // order, and new marks are numbered along it.
+            partsall = Yapı.GetProjectParts().OrderBy(p => p, new NaminSorter(Yapı.NamingOption ?? new NamingSortOption())).ToArray();
 
 
             solidspart = createinfos(partsall, startyüzde, endyüzde);
@@ -94,7 +96,7 @@ namespace ZENTEZO.Structures.CongruentFinders
         }
 
         /// <summary>
-        /// The main part of a congruent group is the one that comes first in the project.
+        /// The main part of a congruent group is the one that comes first in the naming order.
         /// </summary>
         private IDrawingPart selectmainpart(IDrawingPart testpart, IDrawingPart[] sameparts)
         {
