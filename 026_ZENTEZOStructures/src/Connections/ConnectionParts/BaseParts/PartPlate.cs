@@ -684,11 +684,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
 		public override Vector3f GetNamingPosition()
 		{
-			// Needs a profile. Names are placed at the average of the main-direction contour
-			// points.
+			// Names are placed at the average of the main-direction contour points, in model
+			// axes; a plate with no profile (a gusset that lays no points) at its position.
+			if (this._plateprofile == null)
+				return (Vector3f)Position;
 			var platedrawingpoints2d = this._plateprofile.Contour.GetContourMainDir(this).Points;
 			var midpoint = platedrawingpoints2d.Aggregate((t1, t2) => t1 + t2) / platedrawingpoints2d.Length;
-			return (Vector3f)ConvertPoint_2d_to_3d(midpoint);
+			return (Vector3f)(Position + ConvertPoint_2d_to_3d(midpoint));
 		}
 	}
 }
