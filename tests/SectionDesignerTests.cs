@@ -91,6 +91,14 @@ namespace Tests
             Assert.Equal((7600.0, 300f, 300f), (Math.Round(section.Area), section.GetBound().Width, section.GetBound().Height));
             Assert.Equal(119053333, section.MomentOfInertiaY, 5.0);
             Assert.Equal(119053333, section.MomentOfInertiaZ, 5.0);
+
+            // A copy (as a member's design takes it) laid out again with its heels 100 from the
+            // axes: 3 363 333 − 200·54 500 + 100²·1900 = 11 463 333 an angle; the group keeps its own.
+            var copy = (SteelGroupSectionFourAngels)section.CreateCopy();
+            copy.AraMesafeX = 100;
+            copy.UpdateSection();
+            Assert.Equal(45853333, copy.MomentOfInertiaY, 5.0);
+            Assert.Equal(119053333, section.MomentOfInertiaY, 5.0);
         }
 
         // The section selector lists a group by size: the numbers in the names compare as numbers.

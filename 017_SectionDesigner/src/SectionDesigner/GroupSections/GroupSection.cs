@@ -84,7 +84,7 @@ namespace SectionDesigner.GroupSections
             return MatrixDG.RotationZ(_rotationangle * Math.PI / 180) * MatrixDG.CreateTranslateMatrix(new Vector3d(_translate.X, _translate.Y, 0));
         }
 
-        public GroupSectionPart CreateCopy()
+        public virtual GroupSectionPart CreateCopy()
         {
             return new GroupSectionPart(_section) { _translate = _translate, _rotationangle = _rotationangle, _flipx = _flipx, _flipy = _flipy, _dockx = _dockx, _docky = _docky, Angle = Angle };
         }
@@ -130,9 +130,14 @@ namespace SectionDesigner.GroupSections
         public SteelGroupSection()
         {
         }
+        /// <summary>
+        /// A group of the same kind and sizes with copies of its parts.
+        /// </summary>
         public override AnalysisSection CreateCopy()
         {
-            return null;
+            var copy = (SteelGroupSection)MemberwiseClone();
+            copy.parts = parts.ConvertAll(p => p?.CreateCopy());
+            return copy;
         }
         /// <summary>
         /// The base version does nothing. A subclass that does not override it adds no parts here.

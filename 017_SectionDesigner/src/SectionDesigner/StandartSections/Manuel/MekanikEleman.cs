@@ -28,6 +28,11 @@ namespace SectionDesigner.StandartSections.Manuel
 
         public Vector3 Rotation { get; }
 
+        public override GroupSectionPart CreateCopy()
+        {
+            return new MekanikEleman(Section, Position, Rotation);
+        }
+
         /// <summary>
         /// The section's outline mirrored, turned about its origin and moved to its position.
         /// </summary>
