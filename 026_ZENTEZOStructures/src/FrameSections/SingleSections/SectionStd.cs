@@ -29,9 +29,13 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
     static class SectionStd
     {
+        /// <summary>
+        /// An index past the end of the table takes its last (largest) row.
+        /// </summary>
         public static T Get<T>(string group, int index, bool copy) where T : SectionDesigner.GeometricSection
         {
-            var row = SectionDataBase.Getsection<ArcelorSection>(group, index);
+            var rows = SectionDataBase.GetSectionGroup(group).Sections;
+            var row = (ArcelorSection)rows[System.Math.Min(index, rows.Length - 1)];
             return (T)(copy ? row.CreateShapeCopy() : row.Shape);
         }
     }

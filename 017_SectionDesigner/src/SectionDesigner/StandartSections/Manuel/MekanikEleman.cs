@@ -7,8 +7,9 @@ namespace SectionDesigner.StandartSections.Manuel
 {
     /// <summary>
     /// A section laid in a group section: the group's plane is x-y (z runs along the member), the
-    /// section's own origin goes to the position's x and y, the rotation's z angle turns it
-    /// clockwise, and a half turn about x or y mirrors it (y or x) before it is turned.
+    /// section's own origin goes to the position's x and y; as in a roll-pitch-yaw turn, the
+    /// rotation's z angle turns it clockwise first, then a half turn about x or y mirrors it (y or
+    /// x) about its origin.
     /// </summary>
     public class MekanikEleman : GroupSectionPart
     {
@@ -34,14 +35,14 @@ namespace SectionDesigner.StandartSections.Manuel
         }
 
         /// <summary>
-        /// The section's outline mirrored, turned about its origin and moved to its position.
+        /// The section's outline turned and mirrored about its origin and moved to its position.
         /// </summary>
         public override ShapeSectionGraphicsData GetSectionGraphicsData(ModelingInfo.SectionPolygonPointsType type)
         {
             var data = Section.GetSectionShapeData(type).CreateCopy();
+            data.Transform(MatrixDG.RotationZ(RotationAngle * Math.PI / 180));
             if (Math.Cos(Rotation.X) < -0.5) data.FlipCenterX(0);
             if (Math.Cos(Rotation.Y) < -0.5) data.FlipCenterY(0);
-            data.Transform(MatrixDG.RotationZ(RotationAngle * Math.PI / 180));
             data.Translate(Translate);
             return data;
         }
