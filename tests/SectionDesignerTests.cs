@@ -99,6 +99,13 @@ namespace Tests
             copy.UpdateSection();
             Assert.Equal(45853333, copy.MomentOfInertiaY, 5.0);
             Assert.Equal(119053333, section.MomentOfInertiaY, 5.0);
+
+            // Reversed: each angle turned, then mirrored, so its x leg points outwards:
+            // 3 363 333 + 300·54 500 + 150²·1900 = 62 463 333 an angle about the vertical axis.
+            var reversed = new SteelGroupSectionFourAngelsTers(new AnglesSection(100, 100, 10), 150, 150);
+            Assert.Equal(249853333, reversed.MomentOfInertiaZ, 5.0);
+            Assert.Equal(119053333, reversed.MomentOfInertiaY, 5.0);
+            Assert.Equal(500f, reversed.GetBound().Width);
         }
 
         // The section selector lists a group by size: the numbers in the names compare as numbers.
