@@ -398,7 +398,9 @@ namespace Tests
         // 50000 N. Bearing (Table 3.4, d0 = 22): either bolt is an end bolt one way, αd = 33 / 66 =
         // 0.5 (< fub / fu = 2.22); e2 = 50, k1 = min(2.8 x 50 / 22 - 1.7, 2.5) = 2.5:
         // Fb,Rd = 2.5 x 0.5 x 360 x 20 x 10 / 1.25 = 72000 N, ratio 0.69444, above the bolts'
-        // shear 50000 / 94000.9 = 0.53191.
+        // shear 50000 / 94000.9 = 0.53191. Block shear (3.10.2), one bolt line: sheared along it
+        // from the far bolt to the end (167 - 1.5 x 22 = 134 net), pulled across to the side
+        // (50 - 11 = 39): 360 x 390 / 1.25 + 235 x 1340 / √3 = 294127.6 N.
         [Fact]
         public void BoltsNearThePlateEndBearOnIt()
         {
@@ -418,6 +420,7 @@ namespace Tests
             var result = Assert.Single(designer.Results);
             Assert.Equal(0.53191, result.Safe_v, 4);
             Assert.Equal(72000, result.Rnv_ezilme, 1);
+            Assert.Equal(294127.6, result.BlockShear, 0.5);
             Assert.Equal(0.69444, result.Safe, 4);
         }
     }

@@ -38,6 +38,7 @@ namespace Designer.Steel.Connections.Bolts
         /// Cıvataların levhayı delmesi        (Rn=2.4*di*t*Fu)
         /// Cıvataların levhada oblong olması(yırtılması) 1. durum       (Rn=1.2*Lc*t*Fu)
         /// Cıvataların levhayı yırtarak çıkması 2. durum            (Rn=0.6*Lct*t*Fu)
+        /// Blok kesme: the design resistance of the block the group may tear out (BlockShear)
         /// </summary>
         public float Shear,
             Tension,
@@ -46,6 +47,7 @@ namespace Designer.Steel.Connections.Bolts
             Rnv_ezilme,
             Rnv_kırılma,
             Punching,
+            BlockShear,
             Safe_t,
             Safe_v,
             Safe;

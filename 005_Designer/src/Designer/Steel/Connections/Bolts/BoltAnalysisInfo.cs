@@ -70,6 +70,7 @@ public class BoltAnalysisInfo
 	/// </summary>
 	public struct Ply
 	{
+		public PartPlate Plate;
 		public double t, fu;
 		public Vector2d[] Outline;
 	}
@@ -90,6 +91,7 @@ public class BoltAnalysisInfo
 		double cx = rx.Length == 0 ? 0 : positionscentre.x, cy = rx.Length == 0 ? 0 : positionscentre.y;
 		Plies = (Bolt.ConnectedPart ?? []).OfType<PartPlate>().Where(p => p.PlatePoints?.Length > 2 && p.PlateMaterial?.fu > 0).Select(p => new Ply
 		{
+			Plate = p,
 			t = p.Thickness,
 			fu = p.PlateMaterial.fu,
 			Outline = p.PlatePoints.Select(q => p.Position + p.ConvertPoint_2d_to_3d(q) - Centre).Select(q => new Vector2d(q.Dot(Axis1) - cx, q.Dot(Axis2) - cy)).ToArray(),
@@ -212,8 +214,8 @@ public class BoltAnalysisInfo
 	{
 		var at = new Vector2d(rx[i], ry[i]);
 		var w = new Vector2d(-u.Y, u.X);
-		e = Ray(ply.Outline, at, u);
-		e2 = System.Math.Min(Ray(ply.Outline, at, w), Ray(ply.Outline, at, w * -1));
+		e = Ray(ply, at, u);
+		e2 = System.Math.Min(Ray(ply, at, w), Ray(ply, at, w * -1));
 		p = p2 = double.PositiveInfinity;
 		bool left = false, right = false;
 		for (int j = 0; j < rx.Length; j++)
@@ -230,11 +232,12 @@ public class BoltAnalysisInfo
 	}
 
 	/// <summary>
-	/// Distance from a point along a direction to the first edge of a closed outline it crosses
-	/// (infinity when it crosses none).
+	/// Distance from a point along a direction (in the group's plane, about its centre) to the
+	/// first edge of the ply's outline it crosses (infinity when it crosses none).
 	/// </summary>
-	static double Ray(Vector2d[] outline, Vector2d from, Vector2d dir)
+	public double Ray(Ply ply, Vector2d from, Vector2d dir)
 	{
+		var outline = ply.Outline;
 		double best = double.PositiveInfinity;
 		for (int k = 0; k < outline.Length; k++)
 		{

@@ -181,6 +181,32 @@ namespace Designer.Steel.Connections.Bolts
                 result.Rnv_kırılma = (float)(ec3 ? bearing : tearout);
             }
             result.Safe = (float)System.Math.Max(result.Safe, worst);
+            SetBlockShear(info, forces, ref result, ec3, factor);
+        }
+
+        /// <summary>
+        /// The group's shear in its plane against the block of least resistance it may tear out
+        /// of each plate it passes through, pushed either way (BlockShearFinder); the governing
+        /// block's resistance is kept.
+        /// </summary>
+        private static void SetBlockShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3, double factor)
+        {
+            var shear = new Vector2d(forces[0], forces[1]);
+            if (shear.Length < 1e-9 || info.Bolt is not BoltLinear linear)
+                return;
+            double worst = 0;
+            foreach (var ply in info.Plies)
+                foreach (var side in new[] { 1.0, -1.0 })
+                {
+                    var dir = (info.Axis1 * shear.X + info.Axis2 * shear.Y) * (side / shear.Length);
+                    var block = Cuts.BlockShearFinder.FindMinBlockShearInfo(linear, ply.Plate, dir);
+                    double rn = block.Resistance(ply.Plate.PlateMaterial.fy, ply.fu, ec3, factor);
+                    if (rn <= 0 || shear.Length / rn <= worst)
+                        continue;
+                    worst = shear.Length / rn;
+                    result.BlockShear = (float)rn;
+                }
+            result.Safe = (float)System.Math.Max(result.Safe, worst);
         }
         /// <summary>
         /// AISC standardına göre Kesme dayanımı hesaplanır.

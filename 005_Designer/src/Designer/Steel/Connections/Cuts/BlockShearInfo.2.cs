@@ -7,30 +7,36 @@ using ZENTEZO.Structures;
 namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
-    /// Kesme blok göçmesi bilgisi.
+    /// Kesme blok göçmesi bilgisi: the block a bolt group may tear out of a plate, its gross and
+    /// net areas in shear (along the force) and its net area in tension (across it), mm².
     /// </summary>
     public struct BlockShearInfo
     {
+        public double Agv, Anv, Ant;
+
         /// <summary>
-        /// Blok kesme alanını hesaplar.
+        /// The block's design resistance (N) with the plate's fy, fu (N/mm²): EN 1993-1-8 3.10.2
+        /// Veff,1,Rd = fu Ant / γM2 + fy Anv / (√3 γM0), γM0 = 1.0, γM2 = 1.25; AISC 360-16 J4.3
+        /// Rn = 0.60 Fu Anv + Ubs Fu Ant ≤ 0.60 Fy Agv + Ubs Fu Ant (Ubs = 1) times φ (or 1/Ω).
+        /// </summary>
+        public double Resistance(double fy, double fu, bool ec3, double factor)
+        {
+            return ec3 ? fu * Ant / 1.25 + fy * Anv / System.Math.Sqrt(3) : factor * (System.Math.Min(0.6 * fu * Anv, 0.6 * fy * Agv) + fu * Ant);
+        }
+        /// <summary>
+        /// Blok kesme alanını hesaplar: the net area in shear.
         /// </summary>
         [MethodImpl(NoInlining)]
         public double CalculateShearBlockArea_Aisc()
         {
-            // Anv is the net shear area under the AISC rule. The Ec3 method below keeps the
-            // Eurocode 3 rule separate.
-            double Anv = 0;
             return Anv;
         }
         /// <summary>
-        /// Blok kesme alanını hesaplar.
+        /// Blok kesme alanını hesaplar: the net area in shear.
         /// </summary>
         [MethodImpl(NoInlining)]
         public double CalculateShearBlockArea_Ec3()
         {
-            // Net shear area under Eurocode 3. Choose this or the AISC variant by the project's
-            // design code, as BoltDesigner does for bolt shear.
-            double Anv = 0;
             return Anv;
         }
     }
