@@ -160,6 +160,26 @@ namespace Tests
             Assert.Equal(0.3, System.Math.Abs(outlines[1].Average(p => p.X) - outlines[0].Average(p => p.X)), 6);
         }
 
+        // Setting-out plan of footings at (0, 0), (6, 0) and (6, 5): beside the plan's overall
+        // dimensions, their middles are dimensioned 6000 apart across the plan and 5000 up it.
+        [Fact]
+        public void FoundationSettingOutDimensionsTheFootingsMiddles()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            foreach ((double x, double y) in new[] { (0.0, 0.0), (6.0, 0.0), (6.0, 5.0) })
+            {
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4), hea, new FrameSteelMaterial("S235")));
+                structure.Elements.Add(new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, y, 0)));
+            }
+
+            var block = GenelCizim.TemelAplikasyon(structure, out _, new CizimOps(), "Firma").Paftalar().Single().Blocks.Single();
+
+            var dims = block.Entities.OfType<Dimension>().Select(d => d.Text).ToList();
+            Assert.Contains("6000", dims);
+            Assert.Contains("5000", dims);
+        }
+
         static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         // The drawing options dialog shows the options (scale 1/10) and, on OK, changes them; the

@@ -153,8 +153,20 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet TemelAplikasyon(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // The foundation plan with the footings' middles set out: their places across the plan
+            // dimensioned in a chain under it, and up the plan in a chain left of it.
+            format = o.CizimFormati();
+            CizimBlok blk = TemelPlani(str, format, o, out _, out List<Vec2> orta);
+            Vec2[] bnd = blk.CalcBounds();
+            List<double> Sirali(Func<Vec2, double> f) => orta.Select(f).OrderBy(v => v).Aggregate(new List<double>(), (l, v) => { if (l.Count == 0 || v - l[l.Count - 1] > MakasCizim.MeasurementTolerance * blk.Olcek) l.Add(v); return l; });
+            List<double> xs = Sirali(p => p.X), ys = Sirali(p => p.Y);
+            for (int i = 1; i < xs.Count; i++)
+                OlcuEkle(blk.AEC, new Vec2(xs[i - 1], bnd[0].Y), new Vec2(xs[i], bnd[0].Y), new Vec2(xs[i - 1], bnd[0].Y - o.OlcuCizUzak), blk.Olcek, o);
+            for (int i = 1; i < ys.Count; i++)
+                OlcuEkle(blk.AEC, new Vec2(bnd[0].X, ys[i - 1]), new Vec2(bnd[0].X, ys[i]), new Vec2(bnd[0].X - o.OlcuCizUzak, ys[i - 1]), blk.Olcek, o);
+            blk.Name = "TEMEL APLİKASYON PLANI";
+            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(str, 0, "TEMEL APLİKASYON PLANI", "APL", FirmaIsim), null);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet TemelCizHepsi(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
@@ -162,14 +174,30 @@ namespace YapiCizim
             // The foundation plan, seen from above: each single foundation's outline with its name,
             // the columns standing on the foundations, and the plan's overall dimensions.
             format = o.CizimFormati();
+            CizimBlok blk = TemelPlani(str, format, o, out List<FoundationSingle> temeller, out _);
+            ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = str };
+            foreach (FoundationSingle t in temeller) em.AddMetrEski(t);
+            blk.Name = "TEMEL PLANI";
+            Vec2[] bnd = blk.CalcBounds();
+            em.DetailNameTablo(bnd[1].X, bnd[0].Y - o.OlcuCizUzak3, blk.AEC, o.ds.LayMetFrm, o.ds.txtKucuk);
+            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(str, 0, "TEMEL PLANI", "TEMEL", FirmaIsim), null);
+        }
+
+        /// <summary>
+        /// The foundation plan seen from above: each single foundation (temeller) outlined with
+        /// its name at its middle (orta, on the sheet), and the columns standing on them.
+        /// </summary>
+        static CizimBlok TemelPlani(Structure str, DrawingFormats format, CizimOps o, out List<FoundationSingle> temeller, out List<Vec2> orta)
+        {
             StrctDataHolder strHld = new StrctDataHolder();
             strHld.YapiYukle(str);
-            List<FoundationSingle> temeller = str.Elements.OfType<FoundationSingle>().ToList();
-            List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && temeller.Any(t => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - t.Z) < 1e-3)).ToList();
+            List<FoundationSingle> hepsi = temeller = str.Elements.OfType<FoundationSingle>().ToList();
+            List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && hepsi.Any(t => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - t.Z) < 1e-3)).ToList();
             CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar);
             GenelCizimYonet yonet = new GenelCizimYonet(-Vector3d.ZAxis, Vector3d.YAxis) { Origin = kolonlar.Count > 0 ? kolonlar[0].DrawStart : Vector3d.Zero };
             yonet.SetPaper(blk.Olcek);
-            ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = str };
+            orta = new List<Vec2>();
             foreach (FoundationSingle t in temeller)
             {
                 double bx = t.ShapeX.BT / 2, by = t.ShapeY.BT / 2;
@@ -180,13 +208,9 @@ namespace YapiCizim
                 yazi.TextStyle = o.ds.txtKucuk;
                 yazi.Just = Text.Justify.BottomLeft;
                 yazi.Layer = o.ds.LayTxt;
-                em.AddMetrEski(t);
+                orta.Add(yonet.Mod2PapP(new Vector3d(t.X, t.Y, t.Z)));
             }
-            blk.Name = "TEMEL PLANI";
-            Vec2[] bnd = blk.CalcBounds();
-            em.DetailNameTablo(bnd[1].X, bnd[0].Y - o.OlcuCizUzak3, blk.AEC, o.ds.LayMetFrm, o.ds.txtKucuk);
-            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
-                YapiBilgiAl(str, 0, "TEMEL PLANI", "TEMEL", FirmaIsim), null);
+            return blk;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool NoAssmType(IDrawingPart item)

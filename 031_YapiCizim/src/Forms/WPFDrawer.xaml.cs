@@ -429,6 +429,12 @@ namespace YapiCizim.Forms
 
         public void ChangeStructure(ZENTEZO.Structures.Structure str, string FirmaIsim, bool TamSur, int hnmx)
         {
+            // The structure the drawings are made of, and the firm named on their sheets.
+            this.str = new StrctDataHolder();
+            this.str.YapiYukle(str);
+            this.FirmaIsim = FirmaIsim;
+            this.TamSur = TamSur;
+            HNMax = hnmx;
         }
 
         private void Reset()
@@ -718,6 +724,23 @@ namespace YapiCizim.Forms
         /// </summary>
         private void Ribbon_Click(object sender, ActiproRibbon.Controls.ExecuteRoutedEventArgs e)
         {
+            // The drawings of the whole structure that the button names, opened in the editor.
+            if (str == null) return;
+            CizimOps o = CizimOps.WorkingOps ?? new CizimOps();
+            nDrawing.DrawingFormats f;
+            nDrawing.CadEditor.Pafta.PaftaYonet p;
+            switch ((sender as FrameworkElement)?.Name)
+            {
+                case "SingleToplu": p = GenelCizim.CubukCizHepsi(str, out f, o, FirmaIsim); break;
+                case "BirlesToplu": p = GenelCizim.BirlesCizHepsi(str, out f, o, FirmaIsim); break;
+                case "TemelToplu": p = GenelCizim.TemelCizHepsi(str.Yapi, out f, o, FirmaIsim); break;
+                case "TemelAplk": p = GenelCizim.TemelAplikasyon(str.Yapi, out f, o, FirmaIsim); break;
+                case "MakasToplu": p = GenelCizim.MakCapCizHepsi(true, str, out f, o, FirmaIsim); break;
+                case "CaprazToplu": p = GenelCizim.MakCapCizHepsi(false, str, out f, o, FirmaIsim); break;
+                case "IskeleToplu": p = GenelCizim.IskeleCizHepsi(str, out f, o, FirmaIsim); break;
+                default: return;
+            }
+            if (p != null) ShowCad(f, p.Paftalar());
         }
 
         private void TopluCiz_Click(object sender)
