@@ -180,7 +180,9 @@ namespace Tests
         // simply supported over 6 m, G = 40 kN and Q = 27.5 kN at midspan: Md = 100 · 6 / 4 = 150
         // kNm, a = 0.45 - √(0.45² - 2 · 150 / (0.85 fcd b)) = 0.0868 m, As = 0.85 fcd b a / fyd =
         // 1010.1 mm²; ρb = 0.85 · 0.85 fcd / fyd · 0.003 / (0.003 + fyd / Es) = 0.020496, As,max =
-        // 0.85 ρb b d = 2351.9 mm², safety 2.328.
+        // 0.85 ρb b d = 2351.9 mm², safety 2.328. Its shear Vd = 50 kN is under Vcr = 0.65 fctd b d
+        // = 102.4 kN (fctd = 0.35 √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd /
+        // fywd b = 287.5 mm²/m.
         [Fact]
         public void ConcreteColumnAndBeamBarsByTs500()
         {
@@ -220,6 +222,9 @@ namespace Tests
                 Assert.Equal(150, orta.MAlt, 2);
                 Assert.Equal(1010.1, orta.AlanAlt * 1e6, 0.1);
                 Assert.Equal(2.328, b.GuvenlikKatsMek, 3);
+                var mesnet = b.ToConc.demata.ToKir.NokTasar.First();
+                Assert.Equal(50, mesnet.Vd, 2);
+                Assert.Equal(287.5, mesnet.AswS * 1e6, 1);
                 Assert.Equal(DesignMap.MapFrame.DesignOut.FrmYetersizlik.None, k.Yetersiz | b.Yetersiz);
                 using (var form = new FCiktilar())
                 {

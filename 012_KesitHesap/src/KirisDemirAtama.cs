@@ -65,13 +65,8 @@ namespace KesitHesap
             DesignMap.MapFrame desfrm, bool TersKiris, bool KolonSeridiMomentiIhmal, double kZemin, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil)
         {
             terskiris = TersKiris;
-            var frame = desfrm.Frames[0].Frame;
-            var kes = (ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection)frame.Section;
-            var beton = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)desfrm.Mat;
-            var info = (frame as ConcreteBeam)?.ConcreRebarInfo;
-            var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
-            double fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
-            double fcd = beton.fck / 1.5 * 1000, fyd = fyk / 1.15 * 1000, fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000, c = info?.PasPayı ?? 0;
+            var kes = (ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection)desfrm.Frames[0].Frame.Section;
+            Dayanimlar(desfrm, out double fcd, out double fyd, out double fctd, out double Es, out double c);
             KirBrutYuks = kes.H;
             KirFaydYuks = kes.H - c;
             FaydaliAlan = kes.B * KirFaydYuks;
@@ -87,6 +82,24 @@ namespace KesitHesap
                 nt.DemirGerekAlanBelirle(MinPursTS500, duz, c, ters, c - kes.H, fcd, fyd);
                 return nt;
             }).ToArray();
+            EtriyeKontrol(tasbil, desfrm, DemirKullanEtriye);
+        }
+
+        /// <summary>
+        /// The beam's design strengths in kN/m² (fcd = fck / 1.5, fyd = fyk / 1.15, fctd = 0.35
+        /// √fck / 1.5; the bars S420 unless its rebar info names their steel), Es and the bars'
+        /// cover to their axis.
+        /// </summary>
+        static void Dayanimlar(DesignMap.MapFrame desfrm, out double fcd, out double fyd, out double fctd, out double Es, out double c)
+        {
+            var beton = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)desfrm.Mat;
+            var info = (desfrm.Frames[0].Frame as ConcreteBeam)?.ConcreRebarInfo;
+            var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
+            fyd = (info?.Material != null ? info.Material.fy : rebar.fyk) / 1.15 * 1000;
+            Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
+            fcd = beton.fck / 1.5 * 1000;
+            fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000;
+            c = info?.PasPayı ?? 0;
         }
 
         /// <summary>
@@ -95,10 +108,12 @@ namespace KesitHesap
         public double AlanMaxCekme => Math.Min(0.02, 0.85 * RhoDenge) * FaydaliAlan;
 
         /// <summary>
-        /// The most bars allowed over the most any point needs, top or bottom; 0 where the
-        /// concrete can't carry the moment with tension bars alone.
+        /// The most bars allowed over the most any point needs, top or bottom (0 where the
+        /// concrete can't carry the moment with tension bars alone), or VrMax over the largest
+        /// shear, whichever is less.
         /// </summary>
-        public float GuvenKats => (float)(AlanMaxCekme / NokTasar.Select(n => Math.Max(n.AlanAlt, n.AlanUst)).DefaultIfEmpty(0).Max());
+        public float GuvenKats => (float)Math.Min(AlanMaxCekme / NokTasar.Select(n => Math.Max(n.AlanAlt, n.AlanUst)).DefaultIfEmpty(0).Max(),
+            VrMax / NokTasar.Select(n => n.Vd).DefaultIfEmpty(0).Max());
 
         public bool TersKiris { [MethodImpl(MethodImplOptions.NoInlining)] get { return terskiris; } }
 
@@ -125,12 +140,33 @@ namespace KesitHesap
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EtriyeKontrol(
-            BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil, DesignMap.MapFrame desfrm, List<Demir> DemirKullanEtriye) { }
+            BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil, DesignMap.MapFrame desfrm, List<Demir> DemirKullanEtriye)
+        {
+            // The stirrups are of the bars' steel.
+            Dayanimlar(desfrm, out double fcd, out double fyd, out double fctd, out _, out _);
+            EtriyeTasarimi(tasbil, desfrm, DemirKullanEtriye, 0.003, fcd, fctd, fyd, null, true, desfrm.output.LastCombs.Combs);
+        }
 
+        /// <summary>
+        /// TS 500 8.1: the shear Vd of each design point against Vmax = 0.22 fcd bw d (VrMax); the
+        /// stirrups (Asw/s, m²/m) carry Vd - 0.8 Vcr where Vd exceeds Vcr = 0.65 fctd bw d, at
+        /// least 0.3 fctd / fywd bw.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void EtriyeTasarimi(
             BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil, DesignMap.MapFrame desfrm, List<Demir> DemirKullanEtriye,
-            double EpsCU, double Fcd, double Fctd, double Fywd, Vec2[] PeklesmeliModel, bool Tasarim, List<CombEk> OutComb) { }
+            double EpsCU, double Fcd, double Fctd, double Fywd, Vec2[] PeklesmeliModel, bool Tasarim, List<CombEk> OutComb)
+        {
+            double d = KirFaydYuks, bw = FaydaliAlan / d, Vcr = 0.65 * Fctd * bw * d;
+            VrMax = 0.22 * Fcd * bw * d;
+            foreach (var n in NokTasar)
+                n.AswS = Math.Max(0.3 * Fctd / Fywd * bw, n.Vd > Vcr ? (n.Vd - 0.8 * Vcr) / (Fywd * d) : 0);
+        }
+
+        /// <summary>
+        /// The most shear the beam's section may carry (TS 500 8.1.5).
+        /// </summary>
+        public double VrMax;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DemirGerekAlanBelirle(KesitMekBil DuzKesit, KesitMekBil TersKes, double DuzKesAltDonYer, double TersKesUstDonYer, double Fcd, double Fyd) { }
@@ -170,9 +206,18 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla)
         {
-            if (GuvenKats >= 1) return DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
-            acikla?.Add(DesignMap.Localize("Gereken çekme donatısı en çok donatıyı aşıyor", "The tension bars needed exceed the maximum"));
-            return DesignMap.MapFrame.DesignOut.FrmYetersizlik.CekmeDonMaxAlanOran;
+            var y = DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
+            if (NokTasar.Any(n => Math.Max(n.AlanAlt, n.AlanUst) > AlanMaxCekme))
+            {
+                acikla?.Add(DesignMap.Localize("Gereken çekme donatısı en çok donatıyı aşıyor", "The tension bars needed exceed the maximum"));
+                y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.CekmeDonMaxAlanOran;
+            }
+            if (NokTasar.Any(n => n.Vd > VrMax))
+            {
+                acikla?.Add(DesignMap.Localize("Kesme kuvveti en çok kesme dayanımını aşıyor", "The shear exceeds the section's most"));
+                y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.VrMaxGecildi;
+            }
+            return y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -404,6 +449,10 @@ namespace KesitHesap
             public int BATasarCmbAlt;
             public double DemNok;
             public double MUst, MAlt, AlanUst, AlanAlt;
+            /// <summary>
+            /// The largest shear at the point (kN) and the stirrups it needs (Asw/s, m²/m).
+            /// </summary>
+            public double Vd, AswS;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal NoktaTasar(double DemNok) { this.DemNok = DemNok; }
@@ -424,7 +473,7 @@ namespace KesitHesap
 
             /// <summary>
             /// The combinations' forces at the point, in the order of the combinations: M2
-            /// positive stretches the bottom.
+            /// positive stretches the bottom; V3 goes with M2.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void AsignComb(List<Tesir> OutComb)
@@ -433,6 +482,7 @@ namespace KesitHesap
                 {
                     if (OutComb[i].M2 > MAlt) { MAlt = OutComb[i].M2; BATasarCmbAlt = i; }
                     if (-OutComb[i].M2 > MUst) { MUst = -OutComb[i].M2; BATasarCmbUst = i; }
+                    Vd = Math.Max(Vd, Math.Abs(OutComb[i].V3));
                 }
             }
         }

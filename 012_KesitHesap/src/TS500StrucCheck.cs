@@ -83,8 +83,8 @@ namespace KesitHesap
             dbase?.Add(Localize("As = {0:0.#} mm² (ρ = {1:0.###} %), en az {2:0.#} mm², en çok {3:0.#} mm²", "As = {0:0.#} mm² (ρ = {1:0.###} %), min {2:0.#} mm², max {3:0.#} mm²", AsGerek * 1e6, AsGerek / Ac * 100, AsMin * 1e6, AsMax * 1e6));
         }
         /// <summary>
-        /// TS 500 check of a rectangular concrete beam: the bars it needs at each design point
-        /// (KirisDemirAtama) against the most 7.3 allows.
+        /// TS 500 check of a rectangular concrete beam: the bars and stirrups it needs at each
+        /// design point (KirisDemirAtama) against the most 7.3 and 8.1.5 allow.
         /// </summary>
         internal static void KirisKontrol(MapFrame desfrm, DocBase dbase)
         {
@@ -95,9 +95,10 @@ namespace KesitHesap
             o.Yetersiz |= dem.Yetersizlikler(null);
             dbase?.Add(Localize("TS 500: h = {0:0} mm, d = {1:0} mm, ρb = {2:0.#####}, ρmin = {3:0.#####}, en çok As = {4:0.#} mm²", "TS 500: h = {0:0} mm, d = {1:0} mm, ρb = {2:0.#####}, ρmin = {3:0.#####}, max As = {4:0.#} mm²", dem.KirBrutYuks * 1000, dem.KirFaydYuks * 1000, dem.RhoDenge, dem.MinPursTS500, dem.AlanMaxCekme * 1e6));
             var combs = o.LastCombs.Combs;
-            foreach (var n in dem.NokTasar.Where(n => n.MAlt > 0 || n.MUst > 0))
-                dbase?.Add(Localize("{0:0.###} m: alt {1:0.##} kNm ({2}) As = {3:0.#} mm², üst {4:0.##} kNm ({5}) As = {6:0.#} mm²", "{0:0.###} m: bottom {1:0.##} kNm ({2}) As = {3:0.#} mm², top {4:0.##} kNm ({5}) As = {6:0.#} mm²",
-                    n.DemNok, n.MAlt, combs[n.BATasarCmbAlt], n.AlanAlt * 1e6, n.MUst, combs[n.BATasarCmbUst], n.AlanUst * 1e6));
+            foreach (var n in dem.NokTasar)
+                dbase?.Add(Localize("{0:0.###} m: alt {1:0.##} kNm ({2}) As = {3:0.#} mm², üst {4:0.##} kNm ({5}) As = {6:0.#} mm², Vd = {7:0.##} kN, Asw/s = {8:0.#} mm²/m", "{0:0.###} m: bottom {1:0.##} kNm ({2}) As = {3:0.#} mm², top {4:0.##} kNm ({5}) As = {6:0.#} mm², Vd = {7:0.##} kN, Asw/s = {8:0.#} mm²/m",
+                    n.DemNok, n.MAlt, combs[n.BATasarCmbAlt], n.AlanAlt * 1e6, n.MUst, combs[n.BATasarCmbUst], n.AlanUst * 1e6, n.Vd, n.AswS * 1e6));
+            dbase?.Add(Localize("Vmax = 0.22 fcd bw d = {0:0.#} kN", "Vmax = 0.22 fcd bw d = {0:0.#} kN", dem.VrMax));
         }
 
         public SolveRes Results;
