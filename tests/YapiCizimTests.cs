@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Genel;
@@ -178,6 +179,30 @@ namespace Tests
             var dims = block.Entities.OfType<Dimension>().Select(d => d.Text).ToList();
             Assert.Contains("6000", dims);
             Assert.Contains("5000", dims);
+        }
+
+        // Views of a portal frame (HEA200 columns 4 m at x 0 and 6, the IPE200 beam on them): the
+        // plan cut at +4 holds the beam alone, the elevation along grid line A through the frame
+        // its three members.
+        [Fact]
+        public void PlanAndAxisViewsHoldTheMembersWithinTheirCut()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" }, steel));
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+            var plan = GenelCizim.PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, 4), new Vec3(0, 0, 1)));
+            plan.Aciklama = "PLAN +4.00";
+            var aks = GenelCizim.AksCiz(new ZENTEZO.Structures.Grids.GridLine(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
+
+            var blocks = GenelCizim.BakisToplu(new List<GenelCizim.GenelCizimYonet> { plan, aks }, data, out _, "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
+
+            Assert.IsType<SteelBeam>(blocks.Single(b => b.Name == "PLAN +4.00").Frames.Single().YapElm);
+            Assert.Equal(3, blocks.Single(b => b.Name == "AKS A").Frames.Count);
         }
 
         static T Alan<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);

@@ -55,13 +55,36 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static GenelCizimYonet AksCiz(Object frmORgrd)
         {
-            return default;
+            // The elevation along a grid line or a member: seen level and square to it, cut at it.
+            Vector3d p0, yon;
+            string isim;
+            if (frmORgrd is GridLine g)
+            {
+                p0 = new Vector3d(g.FirstPoint.X, g.FirstPoint.Y, 0);
+                yon = new Vector3d(g.Direction.X, g.Direction.Y, 0);
+                isim = "AKS " + g.GridName;
+            }
+            else
+            {
+                Frame f = (Frame)frmORgrd;
+                p0 = f.DrawStart;
+                yon = f.DirectionX;
+                isim = Metraj.MetrajYonet.PozIsim(f);
+            }
+            Vector3d look = yon.Cross(Vector3d.ZAxis).Normalize();
+            return new GenelCizimYonet(look, Vector3d.ZAxis) { LookKesim = look.Dot(p0), Origin = p0, Aciklama = isim };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static GenelCizimYonet PlanCiz(Frame frm0, Frame frm1, Vector3d Look)
         {
-            return default;
+            // The plan through two members: along the first, cut deep enough to hold the second.
+            GenelCizimYonet y = PlanCiz(Look, frm0.DirectionX.Cross(Look), Look.Dot(frm0.DrawStart));
+            double d = Look.Dot(frm1.DrawStart) - y.LookKesim;
+            y.KesimDerinIleri = Math.Max(y.KesimDerinIleri, d + GenelCizimYonet.DefaultKesimDerin);
+            y.KesimDerinGeri = Math.Max(y.KesimDerinGeri, -d + GenelCizimYonet.DefaultKesimDerin);
+            y.Origin = frm0.DrawStart;
+            return y;
         }
 
         /// <summary>
@@ -71,19 +94,26 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static GenelCizimYonet PlanCiz(Vector3d LookDir, Vector3d UpDir, double LookKesimYonet)
         {
-            return default;
+            return new GenelCizimYonet(LookDir, UpDir) { LookKesim = LookKesimYonet, PlanCizimi = true };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static GenelCizimYonet PlanCiz(Vector3d Look, Vector3d Up, Plane pln)
         {
-            return default;
+            // Cut at the plane, its point at the paper's origin.
+            Vector3d p = new Vector3d(pln.Position.X, pln.Position.Y, pln.Position.Z);
+            GenelCizimYonet y = PlanCiz(Look, Up, Look.Dot(p));
+            y.Origin = p;
+            return y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static GenelCizimYonet PlanCiz(Frame frm, Vector3d Look, Plane pln)
         {
-            return default;
+            // The member along the paper's X, from its start.
+            GenelCizimYonet y = PlanCiz(Look, frm.DirectionX.Cross(Look), pln);
+            y.Origin = frm.DrawStart;
+            return y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -635,8 +665,23 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet BakisToplu(List<GenelCizimYonet> TopluSecim, StrctDataHolder strHld, out DrawingFormats format, string FirmaIsim)
         {
-            format = default;
-            return default;
+            // Each view (a plan, an axis elevation) with the members lying within its cut, seen
+            // along it with the overall dimensions, names and part list, titled with the view.
+            CizimOps o = CizimOps.WorkingOps ?? new CizimOps();
+            format = o.CizimFormati();
+            List<CizimBlok> bloklar = new List<CizimBlok>();
+            foreach (GenelCizimYonet y in TopluSecim)
+            {
+                bool Icinde(Vector3d p) => y.LookDir.Dot(p) >= y.IzdKesGeri() - MakasCizim.MeasurementTolerance && y.LookDir.Dot(p) <= y.IzdKesIleri() + MakasCizim.MeasurementTolerance;
+                List<Frame> kesik = strHld.Yapi.Frames.OfType<Frame>().Where(fr => Icinde(fr.DrawStart) && Icinde(fr.DrawEnd)).ToList();
+                if (kesik.Count == 0) continue;
+                CizimBlok blk = GenelYerlesim3D(y.LookDir, y.UpDir, strHld, format, o, null, kesik);
+                blk.Name = y.Aciklama;
+                bloklar.Add(blk);
+            }
+            if (bloklar.Count == 0) return null;
+            return new PaftaYonet(bloklar, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+                YapiBilgiAl(strHld.Yapi, 0, "GÖRÜNÜŞLER", "GRN", FirmaIsim), null);
         }
 
         /// <summary>
@@ -2936,6 +2981,7 @@ namespace YapiCizim
             }
 
             internal Vector3d LookDir => look;
+            internal Vector3d UpDir => up;
 
             /// <summary>
             /// Draws the edges of the object's surfaces that face the viewer, on paper; a line drawn

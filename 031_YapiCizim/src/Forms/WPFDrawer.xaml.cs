@@ -3,6 +3,7 @@ using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
@@ -738,6 +739,15 @@ namespace YapiCizim.Forms
                 case "MakasToplu": p = GenelCizim.MakCapCizHepsi(true, str, out f, o, FirmaIsim); break;
                 case "CaprazToplu": p = GenelCizim.MakCapCizHepsi(false, str, out f, o, FirmaIsim); break;
                 case "IskeleToplu": p = GenelCizim.IskeleCizHepsi(str, out f, o, FirmaIsim); break;
+                case "PlanToplu":
+                    p = GenelCizim.BakisToplu(str.Yapi.AksSystem.Stories.Select(k =>
+                    {
+                        GenelCizim.GenelCizimYonet y = GenelCizim.PlanCiz(-ZENTEZO.Graphics.Vector3d.ZAxis, ZENTEZO.Graphics.Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, k.Elevation), new Vec3(0, 0, 1)));
+                        y.Aciklama = "PLAN +" + k.Elevation.ToString("0.00");
+                        return y;
+                    }).ToList(), str, out f, FirmaIsim);
+                    break;
+                case "AksToplu": p = GenelCizim.BakisToplu(str.Yapi.AksSystem.Axes.Select(GenelCizim.AksCiz).ToList(), str, out f, FirmaIsim); break;
                 default: return;
             }
             if (p != null) ShowCad(f, p.Paftalar());
