@@ -84,6 +84,46 @@ namespace Tests
             Assert.Null(opened.MainElement);
         }
 
+        // A shed saved and opened as the main window does: two 4 m HEA200 columns 6 m apart with
+        // 6 m rafters on them, the first truss template across the far ends, purlins in 3 panels
+        // on the rafters (4 of 6 m, 2 m apart) and automatic column bases. The 16 members (2 + 2
+        // + the truss's 8 + 4 purlins), both groups and both bases (plate and concrete block,
+        // the default 5 x 4 = 20 anchors) come back.
+        [Fact]
+        public void ShedWithTrussPurlinsAndColumnBasesOpensAsSaved()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+            var columns = new[] { 0, 6000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea200, steel)).ToArray();
+            var r1 = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(0, 6000, 4000), hea200, steel);
+            var r2 = new SteelBeam(new Vector3d(6000, 0, 4000), new Vector3d(6000, 6000, 4000), hea200, steel);
+            structure.AddElements(columns.Concat<StructureBaseElement>(new[] { r1, r2 }).ToArray());
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 6000, 4000), new Vector3d(6000, 6000, 4000));
+            var purlin = new ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin();
+            purlin.SplitInfo.N = 3;
+            purlin.CreatePurlin(r1, r2);
+            structure.AddElements(truss);
+            structure.AddElements(purlin);
+            new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater().CreateDetails(structure, columns, true, false);
+
+            var stream = new MemoryStream();
+            new Serializer().Save(stream, structure);
+            stream.Position = 0;
+            var opened = new Serializer().Open<Structure>(stream);
+
+            Assert.Equal(16, opened.Elements.Count);
+            Assert.Equal(4, opened.Frames.OfType<Frame>().Count(f => f.Section?.SectionName == "HEA200"));
+            var truss2 = opened.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.Truses.Truss>().Single();
+            Assert.Equal(6000, truss2.BottomChordBeams.Single().Length, 3);
+            var purlin2 = opened.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.BeamGroup.Purlin>().Single();
+            Assert.Equal(new[] { 0.0, 2000, 4000, 6000 }, purlin2.GetGroupFrames().Select(f => System.Math.Round(f.Start.y, 3)));
+            var bases = opened.Connections.Cast<ZENTEZO.Structures.Connections.Foundations.ConnectionCF1>().ToArray();
+            Assert.Equal(2, bases.Length);
+            Assert.All(bases, b => Assert.Equal((2, 20), (b.Parts.Length, b.Anchors.Single().Calculate3dBoltPositions().Length)));
+        }
+
         // The part savers write materials and blocks as text and read them back: two steels and a
         // concrete with their names and strengths (each reader takes its own type's records), and
         // the blocks with their ids.
