@@ -124,9 +124,10 @@ namespace Tests
             Assert.All(bases, b => Assert.Equal((2, 20), (b.Parts.Length, b.Anchors.Single().Calculate3dBoltPositions().Length)));
         }
 
-        // The part savers write materials and blocks as text and read them back: two steels and a
-        // concrete with their names and strengths (each reader takes its own type's records), and
-        // the blocks with their ids.
+        // The part savers write materials, blocks and settings as text and read them back: two
+        // steels and a concrete with their names and strengths (each reader takes its own type's
+        // records), the blocks with their ids, a batten setting with its values (read from the
+        // third entry of the file's data, where the settings saver reads).
         [Fact]
         public void PartSaversReadBackTheMaterialsAndBlocksTheyWrote()
         {
@@ -144,6 +145,11 @@ namespace Tests
             BlockSaver.SaveBlocks(null, null, new[] { new BuildingBlock { Id = 1 }, new BuildingBlock { Id = 2 } }, stream);
             var blocks = BlockSaver.ReadBlocks(null, new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()) }, out _);
             Assert.Equal(new[] { 1, 2 }, blocks.Select(b => b.Id));
+
+            stream = new MemoryStream();
+            SettingsSaver.SaveSettings(new CoreApi.Settings.Setting[] { new ZENTEZO.Structures.Details.GroupBattenSetting { Distance = 500, PlateThickness = 10, IsMaxWeld = false } }, stream);
+            var setting = (ZENTEZO.Structures.Details.GroupBattenSetting)SettingsSaver.ReadSettings(new[] { "", "", System.Text.Encoding.UTF8.GetString(stream.ToArray()) }).Single();
+            Assert.Equal((500f, 10f, false), (setting.Distance, setting.PlateThickness, setting.IsMaxWeld));
         }
     }
 }
