@@ -331,5 +331,29 @@ namespace Tests
             Assert.Null(zeropivot);
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
+
+        // The concrete wall of above (ν = 0, weightless) as a cantilever under w = 10 kN/m on its
+        // top: it buckles across its plane at the Euler load of a strut fixed at its foot,
+        // w_cr = π² E t³ / 12 / (2H)² per metre.
+        [Fact]
+        public void WallFirstBucklingFactor()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
+            structure.AddElements(wall);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
+            var combination = new LoadCombination("P");
+            combination.AddLoadCases(dead, 1);
+            var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
+
+            new Solver(structure.GetFiniteElementStructure()).SolveBuckling(new[] { buckling });
+
+            double expected = Math.PI * Math.PI * 3e10 * 0.008 / 12 / (8 * 8) / 10000;
+            // Eight shells up the wall give it to 1%.
+            Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 0.01);
+        }
 }
 }

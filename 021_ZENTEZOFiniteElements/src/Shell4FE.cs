@@ -92,10 +92,35 @@ public partial class Shell4FE : ShellFE
 
     public override int NodeCount => 4;
 
+    /// <summary>
+    /// Geometric stiffness of the membrane forces the case gives the shell (at its centre).
+    /// </summary>
     public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1.0)
     {
-        return null;
-       
+        var f = GetForcesLocal(loadcase);
+        var p = LocalCorners();
+        return ConvertStifnessLocalToGlobal(FEModels.Shell4.GetGeometricMatrixLocal(ref p[0], ref p[1], ref p[2], ref p[3], f[0, 0] * compressionscale, f[1, 0] * compressionscale, f[2, 0] * compressionscale));
+    }
+
+    /// <summary>
+    /// The shell's forces per width at its centre for the case: N11, N22, N12, M11, M22, M12,
+    /// Q13, Q23 (8 x 1).
+    /// </summary>
+    public Matrix GetForcesLocal(LoadCase loadcase)
+    {
+        var local = Axis.T_Global_to_Local(4) * GetDisplacement(loadcase);
+        var d = new Matrix(24, 1);
+        for (int i = 0; i < 24; i++) d[i, 0] = local[i];
+        var p = LocalCorners();
+        return FEModels.Shell4.GetForces(ref p[0], ref p[1], ref p[2], ref p[3], Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, FEModels.Plate3.kaymafaktörü, d, 1, 1, 1);
+    }
+
+    /// <summary>
+    /// The corners in the shell's axes 1 and 2 from the first node.
+    /// </summary>
+    Vector3d[] LocalCorners()
+    {
+        return Nodes.Select(n => new Vector3d((n.Position - Node1.Position).Dot(Axis.axis1), (n.Position - Node1.Position).Dot(Axis.axis2), 0)).ToArray();
     }
 
 
@@ -126,7 +151,7 @@ public partial class Shell4FE : ShellFE
     /// </summary>
     public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1f)
     {
-        var p = Nodes.Select(n => new Vector3d((n.Position - Node1.Position).Dot(Axis.axis1), (n.Position - Node1.Position).Dot(Axis.axis2), 0)).ToArray();
+        var p = LocalCorners();
         return FEModels.Shell4.GetStifnessMatrixLocal(ref p[0], ref p[1], ref p[2], ref p[3], Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, 1, 1, bendingsale);
     }
 

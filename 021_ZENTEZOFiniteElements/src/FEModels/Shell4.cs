@@ -50,28 +50,7 @@ namespace ZENTEZO.FiniteElements.FEModels
             var kcc = new double[8, 8];
             var kci = new double[8, 4];
             var kii = new double[4, 4];
-            // Jacobian at a point: derivatives of the shape functions in x, y, and its determinant.
-            double jacobian(double r, double s, double[] n, double[] dx, double[] dy)
-            {
-                double j11 = 0, j12 = 0, j21 = 0, j22 = 0;
-                var dr = new double[4];
-                var ds_ = new double[4];
-                for (int i = 0; i < 4; i++)
-                {
-                    n[i] = (1 + xi[i] * r) * (1 + eta[i] * s) / 4;
-                    dr[i] = xi[i] * (1 + eta[i] * s) / 4;
-                    ds_[i] = eta[i] * (1 + xi[i] * r) / 4;
-                    j11 += dr[i] * x[i]; j12 += dr[i] * y[i];
-                    j21 += ds_[i] * x[i]; j22 += ds_[i] * y[i];
-                }
-                double det = j11 * j22 - j12 * j21;
-                for (int i = 0; i < 4; i++)
-                {
-                    dx[i] = (j22 * dr[i] - j12 * ds_[i]) / det;
-                    dy[i] = (-j21 * dr[i] + j11 * ds_[i]) / det;
-                }
-                return det;
-            }
+            double jacobian(double r, double s, double[] n, double[] dx, double[] dy) => Jacobian(x, y, r, s, n, dx, dy);
             double[] nn = new double[4], ndx = new double[4], ndy = new double[4];
             // The centre: its shape functions and derivatives (transverse shear) and its Jacobian
             // (the incompatible modes 1 - ξ², 1 - η²).
@@ -143,6 +122,53 @@ namespace ZENTEZO.FiniteElements.FEModels
         }
 
         /// <summary>
+        /// The shape functions, their derivatives in x, y at (r, s) and the Jacobian's determinant.
+        /// </summary>
+        static double Jacobian(double[] x, double[] y, double r, double s, double[] n, double[] dx, double[] dy)
+        {
+            double[] xi = { -1, 1, 1, -1 }, eta = { -1, -1, 1, 1 };
+            double j11 = 0, j12 = 0, j21 = 0, j22 = 0;
+            var dr = new double[4];
+            var ds_ = new double[4];
+            for (int i = 0; i < 4; i++)
+            {
+                n[i] = (1 + xi[i] * r) * (1 + eta[i] * s) / 4;
+                dr[i] = xi[i] * (1 + eta[i] * s) / 4;
+                ds_[i] = eta[i] * (1 + xi[i] * r) / 4;
+                j11 += dr[i] * x[i]; j12 += dr[i] * y[i];
+                j21 += ds_[i] * x[i]; j22 += ds_[i] * y[i];
+            }
+            double det = j11 * j22 - j12 * j21;
+            for (int i = 0; i < 4; i++)
+            {
+                dx[i] = (j22 * dr[i] - j12 * ds_[i]) / det;
+                dy[i] = (-j21 * dr[i] + j11 * ds_[i]) / det;
+            }
+            return det;
+        }
+
+        /// <summary>
+        /// Geometric stiffness (local, 24 x 24) of the membrane forces per width N11, N22, N12
+        /// (tension positive) for the displacements w across the shell: ∫ ∇Nᵀ [N] ∇N dA.
+        /// </summary>
+        public static Matrix GetGeometricMatrixLocal(ref Vector3d p1, ref Vector3d p2, ref Vector3d p3, ref Vector3d p4, double n11, double n22, double n12)
+        {
+            double[] x = { p1.x, p2.x, p3.x, p4.x }, y = { p1.y, p2.y, p3.y, p4.y };
+            double g = 1 / Math.Sqrt(3);
+            double[] n = new double[4], dx = new double[4], dy = new double[4];
+            var kg = new Matrix(24, 24);
+            foreach (double r in new[] { -g, g })
+                foreach (double s in new[] { -g, g })
+                {
+                    double det = Jacobian(x, y, r, s, n, dx, dy);
+                    for (int i = 0; i < 4; i++)
+                        for (int j = 0; j < 4; j++)
+                            kg[6 * i + 2, 6 * j + 2] += det * (dx[i] * (n11 * dx[j] + n12 * dy[j]) + dy[i] * (n12 * dx[j] + n22 * dy[j]));
+                }
+            return kg;
+        }
+
+        /// <summary>
         /// Adds w Bᵀ D B2 to the matrix.
         /// </summary>
         static void addbtdb(double[,] k, double[,] b, double[,] b2, double[,] d, double w)
@@ -175,7 +201,31 @@ namespace ZENTEZO.FiniteElements.FEModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Matrix GetForces(ref Vector3d p1, ref Vector3d p2, ref Vector3d p3, ref Vector3d p4, double v, double E, double hmembrane, double hbending, double kayma_factorü, Matrix d, double planeinscale, double planeinshearscale, double platebendingscale)
         {
-            return null;
+            // At the centre (where the incompatible modes take no strain), from the local
+            // displacements d (24 x 1): N11, N22, N12, M11, M22, M12, Q13, Q23 per width.
+            double[] x = { p1.x, p2.x, p3.x, p4.x }, y = { p1.y, p2.y, p3.y, p4.y };
+            double[] n = new double[4], dx = new double[4], dy = new double[4];
+            Jacobian(x, y, 0, 0, n, dx, dy);
+            double ex = 0, ey = 0, gxy = 0, kx = 0, ky = 0, kxy = 0, gxz = 0, gyz = 0;
+            for (int i = 0; i < 4; i++)
+            {
+                double u = d[6 * i, 0], w = d[6 * i + 1, 0], wz = d[6 * i + 2, 0], tx = d[6 * i + 3, 0], ty = d[6 * i + 4, 0];
+                ex += dx[i] * u; ey += dy[i] * w; gxy += dy[i] * u + dx[i] * w;
+                kx += dx[i] * ty; ky -= dy[i] * tx; kxy += dy[i] * ty - dx[i] * tx;
+                gxz += dx[i] * wz + n[i] * ty; gyz += dy[i] * wz - n[i] * tx;
+            }
+            double c = E / (1 - v * v), db = hbending * hbending * hbending / 12 * platebendingscale;
+            double ds = kayma_factorü * E / (2 * (1 + v)) * hbending * platebendingscale;
+            var f = new Matrix(8, 1);
+            f[0, 0] = hmembrane * c * planeinscale * (ex + v * ey);
+            f[1, 0] = hmembrane * c * planeinscale * (ey + v * ex);
+            f[2, 0] = hmembrane * c * (1 - v) / 2 * planeinshearscale * gxy;
+            f[3, 0] = db * c * (kx + v * ky);
+            f[4, 0] = db * c * (ky + v * kx);
+            f[5, 0] = db * c * (1 - v) / 2 * kxy;
+            f[6, 0] = ds * gxz;
+            f[7, 0] = ds * gyz;
+            return f;
         }
 
         /// <summary>
