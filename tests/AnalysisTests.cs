@@ -332,19 +332,26 @@ namespace Tests
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
-        // The concrete wall of above (ν = 0, weightless) as a cantilever under w = 10 kN/m on its
-        // top: it buckles across its plane at the Euler load of a strut fixed at its foot,
-        // w_cr = π² E t³ / 12 / (2H)² per metre.
+        // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)
+        // held on its base, carrying w on its top; EI = E t³ / 12 per metre across its plane.
+        static ShearWall2PH CantileverWall(Structure structure, LoadCaseStatic dead, double w)
+        {
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
+            structure.AddElements(wall);
+            structure.LoadManager.Add(dead);
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = (float)w, LoadValue2 = (float)w, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
+            return wall;
+        }
+
+        // The wall under w = 10 kN/m buckles across its plane at the Euler load of a strut fixed
+        // at its foot, w_cr = π² EI / (2H)².
         [Fact]
         public void WallFirstBucklingFactor()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
-            structure.AddElements(wall);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
+            CantileverWall(structure, dead, 10000);
             var combination = new LoadCombination("P");
             combination.AddLoadCases(dead, 1);
             var buckling = new LoadCaseBuckling { Name = "B", Combination = combination };
@@ -354,6 +361,24 @@ namespace Tests
             double expected = Math.PI * Math.PI * 3e10 * 0.008 / 12 / (8 * 8) / 10000;
             // Eight shells up the wall give it to 1%.
             Assert.Equal(expected, buckling.Results[0].Eigenvalue, expected * 0.01);
+        }
+
+        // The wall under P = 1000 kN/m and H = 1 kN/m across its plane on its top, solved with its
+        // second-order effect: its top moves H (tan kL - kL) / (P k), k = √(P / EI).
+        [Fact]
+        public void WallSecondOrderDeflection()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var wall = CantileverWall(structure, dead, 1e6);
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 1000, LoadValue2 = 1000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Y });
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveNonlinear(new LoadCase[] { dead });
+
+            double k = Math.Sqrt(1e6 / (3e10 * 0.008 / 12));
+            double expected = 1000 * (Math.Tan(4 * k) - 4 * k) / (1e6 * k);
+            Assert.Equal(expected, fe.FindNode(new Vector3d(1, 0, 4)).GetDisplacement(dead)[1], expected * 0.02);
         }
 }
 }

@@ -26,7 +26,8 @@ namespace ZENTEZO.FiniteElements.Solvers
 
         /// <summary>
         /// Adds an element matrix into the rows at the element's degree-of-freedom numbers (-1:
-        /// restrained, left out).
+        /// restrained, left out); each pair of its free degrees of freedom takes a place, also
+        /// where its value is zero (a geometric stiffness written later on the pattern needs it).
         /// </summary>
         internal static void InsertMatrix(Matrix matrix, Dictionary<int, double>[] rows, int[] kod)
         {
@@ -36,7 +37,7 @@ namespace ZENTEZO.FiniteElements.Solvers
                 var row = rows[kod[i]];
                 for (int j = 0; j < kod.Length; j++)
                 {
-                    if (kod[j] < 0 || matrix[i, j] == 0) continue;
+                    if (kod[j] < 0) continue;
                     row.TryGetValue(kod[j], out double v);
                     row[kod[j]] = v + matrix[i, j];
                 }
