@@ -186,5 +186,23 @@ namespace Tests
             }
             Assert.False(GenelAyar.PlanIpucu);
         }
+
+        // Editing a group of a block set at (10, 5) on its sheet: the group's line from (0, 0) to
+        // (4, 0) is outlined where it stands on the sheet, (10, 5) to (14, 5); in arrow-snap mode
+        // a line runs from the block's definition point to the cursor (3, 3).
+        [Fact]
+        public void EditedGroupIsOutlinedOnTheSheet()
+        {
+            var blok = new CadEditor.CizimBlok(null) { Orjin = new Vec2(10, 5) };
+            var grp = new CadEditor.CizimBlok.YaziileTag { Parent = blok };
+            grp.Entities.Add(blok.AEC.AddLine(new Vec2(0, 0), new Vec2(4, 0)));
+            var edit = new DrawingEditor.SelectHelper(blok) { Target = grp, EditOkSnap = true };
+
+            var marks = edit.EditIsaretOKS(new Vec2(float.MinValue, 0), new Vec2(3, 3), out bool draw);
+
+            Assert.True(draw);
+            Assert.Equal(new[] { new Vec2(10, 5), new Vec2(14, 5), new Vec2(14, 5), new Vec2(10, 5), new Vec2(10, 5) }, marks[0]);
+            Assert.Equal(new[] { new Vec2(10, 5), new Vec2(3, 3) }, marks[1]);
+        }
     }
 }
