@@ -726,7 +726,8 @@ namespace KesitHesap
 					var y = frm.output?.Yetersiz ?? FrmYetersizlik.Tasarlanmadi;
 					var l = new List<string>();
 					if (y.HasFlag(FrmYetersizlik.Tasarlanmadi) || y.HasFlag(FrmYetersizlik.StatikNoktaYok)) l.Add(FailureLabels.Tasarlanmadı);
-					if (y.HasFlag(FrmYetersizlik.KesDay)) l.Add(FailureLabels.Kesme);
+					if (y.HasFlag(FrmYetersizlik.KesDay) || y.HasFlag(FrmYetersizlik.VrMaxGecildi)) l.Add(FailureLabels.Kesme);
+					if (y.HasFlag(FrmYetersizlik.DemirAlanYet) || y.HasFlag(FrmYetersizlik.CekmeDonMaxAlanOran)) l.Add(FailureLabels.Donatı);
 					if (y.HasFlag(FrmYetersizlik.EgilDay)) l.Add(FailureLabels.Eğilme);
 					if (y.HasFlag(FrmYetersizlik.BasCekDay)) l.Add(FailureLabels.BasCek);
 					if (y.HasFlag(FrmYetersizlik.EksenelNarinlik)) l.Add(FailureLabels.Narinlik);
