@@ -173,6 +173,34 @@ namespace Tests
 
             Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
+
+        // A simply supported girder 20 m long, welded I 800 x 200 (tw 4, tf 12 mm) of S235, held by
+        // a diaphragm (designed again once held), under G = 30 kN at midspan, EC3 under 1.35G (an unloaded stub column
+        // beside it, as the EC3 design runs over the columns): its web c / t = 776 / 4 = 194 >
+        // 124 ε is class 4 in bending (ψ = -1, kσ = 23.9, EN 1993-1-5 4.4): λ̄p = 194 / (28.4
+        // √23.9) = 1.39728, ρ = (λ̄p - 0.11) / λ̄p² = 0.65933 of bc = 388 keeps 255.821 (102.329
+        // at the flange), a hole of 132.179 mm; the neutral axis drops to 384.259 mm from the
+        // tension face, Ieff = 872.863e6 mm⁴, Weff = Ieff / 415.741 = 2.099535e6 mm³;
+        // 1.35 x 30 x 20 / 4 = 202.5 kNm against Weff fy / γM1 = 493.391 / 1.35 kNm: ratio 0.55407.
+        [Fact]
+        public void SlenderWebGirderBendsWithItsEffectiveModulus()
+        {
+            var section = new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f);
+            var structure = MemberModels.PinnedColumn(1, section, 0, "G", out var dead);
+            var beam = new SteelBeam(new Vector3d(5, 0, 0), new Vector3d(25, 0, 0), section, new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 0.5f });
+
+            var code = MemberModels.Ec3Designed(structure, dead, out _);
+            code.Beams.Single().CalculateDiaphragmReplated();
+            new Calculator(false).CalculateSteel(structure, code);
+
+            Assert.Equal(0.55407, code.Beams.Single().SafeFactor, 4);
+        }
     }
     public class AiscMemberDesignTests
     {

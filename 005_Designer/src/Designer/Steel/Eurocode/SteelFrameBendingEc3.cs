@@ -13,6 +13,7 @@ using ZENTEZO.Structures.Sections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 /// <summary>
@@ -46,6 +47,8 @@ public class SteelFrameBendingEc3
 		var sec = TestPoint.SectionInfo;
 		bool plastic = TestPoint.SectionClassEc3 == SectionClassEc3.Class1 || TestPoint.SectionClassEc3 == SectionClassEc3.Class2;
 		double w2 = plastic ? sec.Wp2 : sec.We2, w3 = plastic ? sec.Wp3 : sec.We3;
+		if (TestPoint.SectionClassEc3 == SectionClassEc3.Class4 && sec.GeometricSection is WideFlangeSection w)
+			w2 = EffectiveModulus(sec, w);
 		double gama0 = ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues.gama0;
 		var f = TestPoint.AnalysisInfo.Forces;
 		bending.Mu2 = (float)System.Math.Abs(f[4]);
@@ -53,6 +56,37 @@ public class SteelFrameBendingEc3
 		bending.Mn2 = (float)(System.Math.Min(w2 * sec.Fy / gama0, Calculate_LTBFactor(TestPoint, w2, sec.Fy) * w2 * sec.Fy / ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues.gama1));
 		bending.Mn3 = (float)(w3 * sec.Fy / gama0);
 		bending.Safe = System.Math.Max(bending.Mu2 / bending.Mn2, bending.Mu3 / bending.Mn3);
+	}
+
+	/// <summary>
+	/// The effective elastic modulus Weff,y of a class 4 I section bent about its major axis (EN
+	/// 1993-1-5, 4.4), from its plates (b x tf flanges, hw x tw web): the compression flange's
+	/// outstands keep ρ c (kσ = 0.43, ρ = (λ̄p - 0.188) / λ̄p² beyond 0.748); with that flange the
+	/// neutral axis gives the web's ψ, kσ (Table 4.1: 7.81 - 6.29ψ + 9.78ψ² to ψ = -1, 23.9 at
+	/// -1, 5.98 (1 - ψ)² below) and ρ = (λ̄p - 0.055 (3 + ψ)) / λ̄p² beyond 0.5 + √(0.085 -
+	/// 0.055ψ), λ̄p = c / t / (28.4 ε √kσ); of its compressed depth bc = c / (1 - ψ) the
+	/// effective ρ bc stays, 0.4 of it at the flange and 0.6 at the neutral axis. Weff is Ieff
+	/// over the farther fibre from the effective section's neutral axis.
+	/// </summary>
+	internal static double EffectiveModulus(SectionInfo sec, WideFlangeSection w)
+	{
+		double epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h, b = w.b, tw = w.tw, tf = w.tf, hw = h - 2 * tf, c = (b - tw) / 2;
+		double rho(double ct, double ksigma, double limit, double k)
+		{
+			double lambdap = ct / (28.4 * epsilon * System.Math.Sqrt(ksigma));
+			return lambdap <= limit ? 1 : System.Math.Min(1, (lambdap - k) / (lambdap * lambdap));
+		}
+		// Rectangles (area, centroid from the tension face, own I); a lost strip is a negative one.
+		var parts = new System.Collections.Generic.List<(double a, double y, double i)> { (b * tf, tf / 2, b * tf * tf * tf / 12), (b * tf, h - tf / 2, b * tf * tf * tf / 12), (tw * hw, h / 2, tw * hw * hw * hw / 12) };
+		double lostflange = 2 * (1 - rho(c / tf, 0.43, 0.748, 0.188)) * c * tf;
+		parts.Add((-lostflange, h - tf / 2, -lostflange * tf * tf / 12));
+		double axis() => parts.Sum(p => p.a * p.y) / parts.Sum(p => p.a);
+		double e = axis(), psi = (tf - e) / (h - tf - e);
+		double ksigma = psi > -1 ? 7.81 - 6.29 * psi + 9.78 * psi * psi : psi == -1 ? 23.9 : 5.98 * (1 - psi) * (1 - psi);
+		double bc = hw / (1 - psi), beff = rho(hw / tw, ksigma, 0.5 + System.Math.Sqrt(0.085 - 0.055 * psi), 0.055 * (3 + psi)) * bc, hole = bc - beff;
+		parts.Add((-tw * hole, h - tf - 0.4 * beff - hole / 2, -tw * hole * hole * hole / 12));
+		e = axis();
+		return parts.Sum(p => p.i + p.a * (p.y - e) * (p.y - e)) / System.Math.Max(e, h - e);
 	}
 
 	/// <summary>
