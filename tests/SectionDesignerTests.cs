@@ -76,6 +76,9 @@ namespace Tests
             var channel = new ChannelSection(200, 8.5f, 11.5f, 75);
             Assert.Equal(3229.5, channel.Area, 0.1);
             Assert.Equal(19270167, channel.MomentOfInertiaY, 5.0);
+            // What a connection reads of any section: its height and width, flange and web.
+            SectionDesigner.GeometricSection any = channel;
+            Assert.Equal((200.0, 75.0, 75.0, 8.5), (any.Height, any.Width, any.FlangeWidth, any.WebThickness));
             var upn = SectionDataBase.Getsection<ArcelorSection>("Tapper_Channel", "UPN200");
             var chs = SectionDataBase.Getsection<ArcelorSection>("Pipe", "CHS114.3X5");
             Assert.Equal((200f, 75f, 114.3f), (upn.GetBound().Height, upn.GetBound().Width, chs.GetBound().Width));

@@ -18,15 +18,26 @@ namespace SectionDesigner
 
         public double Av3 => ShearAreaZ;
 
-        public double Depth { get; set; }
+        /// <summary>
+        /// The section's depth: its Height unless set.
+        /// </summary>
+        public double Depth { get => depth ?? Height; set => depth = value; }
 
-        public double FlangeWidth { get; set; }
+        /// <summary>
+        /// A section with flanges gives its own flange width.
+        /// </summary>
+        public virtual double FlangeWidth { get; set; }
 
         public double GeneralWebHeight { get; set; }
 
         public double H1 { get; set; }
 
-        public double Height { get; set; }
+        /// <summary>
+        /// The height of the section's outline (its bound) unless set.
+        /// </summary>
+        public double Height { get => height ?? GetBound().Height; set => height = value; }
+
+        private double? depth, height, width;
 
         public double I11 => TorsionConstant;
 
@@ -50,7 +61,10 @@ namespace SectionDesigner
 
         public double WebThickness { get; set; }
 
-        public double Width { get; set; }
+        /// <summary>
+        /// The width of the section's outline (its bound) unless set.
+        /// </summary>
+        public double Width { get => width ?? GetBound().Width; set => width = value; }
 
         public double Y { get; set; }
 

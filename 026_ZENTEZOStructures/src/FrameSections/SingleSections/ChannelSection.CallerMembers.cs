@@ -10,6 +10,8 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// </summary>
         public float B { get => b; set => b = value; }
 
+        public override double FlangeWidth { get => b; set => b = (float)value; }
+
         /// <summary>
         /// The flange thickness (tf).
         /// </summary>

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// <summary>
         /// The flange width (b).
         /// </summary>
-        public double FlangeWidth { get => b; set => b = (float)value; }
+        public override double FlangeWidth { get => b; set => b = (float)value; }
 
         /// <summary>
         /// The section's whole width, its flange width (b).
