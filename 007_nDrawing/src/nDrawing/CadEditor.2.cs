@@ -42,6 +42,29 @@ namespace nDrawing {
                 act.Process(MakeUndo, CadGrp, glCont, SecCevreOfset, Paftalar, SeciliGruplar, this);
                 if (MakeUndo) CalledUndo(act);
             }
+            /// <summary>
+            /// Undoes the last action done, which can then be redone (Yinele); false when there is
+            /// none.
+            /// </summary>
+            public bool GeriAl() {
+                Action a = Prev0;
+                if (a == null) return false;
+                Prev.RemoveAt(Prev.Count - 1);
+                a.UnDo(this);
+                Next.Add(a);
+                return true;
+            }
+            /// <summary>
+            /// Does again the last action undone; false when there is none.
+            /// </summary>
+            public bool Yinele() {
+                Action a = Next0;
+                if (a == null) return false;
+                Next.RemoveAt(Next.Count - 1);
+                a.Do(this);
+                Prev.Add(a);
+                return true;
+            }
             public UndoHelper() { }
             /// <summary>
             /// Things we can 'undo and redo' with you...

@@ -725,12 +725,24 @@ namespace YapiCizim.Forms
         /// </summary>
         private void Ribbon_Click(object sender, ActiproRibbon.Controls.ExecuteRoutedEventArgs e)
         {
-            // The drawings of the whole structure that the button names, opened in the editor.
-            if (str == null) return;
+            // Undo and redo of the editor's commands, the drawing options; then the drawings of the
+            // whole structure that the button names, opened in the editor.
+            string ad = (sender as FrameworkElement)?.Name;
             CizimOps o = CizimOps.WorkingOps ?? new CizimOps();
+            if (ad == "DuzenUndo" || ad == "DuzenRedo")
+            {
+                if (ad == "DuzenUndo" ? editor?.UndoHelp.GeriAl() == true : editor?.UndoHelp.Yinele() == true) editor.ShowEditorLines();
+                return;
+            }
+            if (ad == "butSetting")
+            {
+                using (CizimOzellikForm ayar = new CizimOzellikForm(o)) ayar.ShowDialog();
+                return;
+            }
+            if (str == null) return;
             nDrawing.DrawingFormats f;
             nDrawing.CadEditor.Pafta.PaftaYonet p;
-            switch ((sender as FrameworkElement)?.Name)
+            switch (ad)
             {
                 case "SingleToplu": p = GenelCizim.CubukCizHepsi(str, out f, o, FirmaIsim); break;
                 case "BirlesToplu": p = GenelCizim.BirlesCizHepsi(str, out f, o, FirmaIsim); break;
