@@ -277,6 +277,12 @@ namespace Tests
             Assert.Equal(gamma * t * 1 * H + 10000, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(down)[2]), 2);
             double q = 5000, bending = q * Math.Pow(H, 4) / (8 * Ec * t * t * t / 12), shear = q * H * H / (2 * 5 / 6.0 * Ec / 2 * t);
             Assert.Equal(-(bending + shear), top.GetDisplacement(across)[1], (bending + shear) * 0.01);
+            // At the centre of a foot shell, 0.25 m up: N22 = -(w + γ t (H - 0.25)), and the
+            // moment M22 of the pressure as it is put on the nodes (p · 0.5 m each, half at the top)
+            // per metre: Σ F (z - 0.25) = 2500 (0.25 + 0.75 + ... + 3.25) + 1250 · 3.75.
+            var foot = fe.GetElementsAll().OfType<Shell4FE>().First(s => s.Nodes.Min(n => n.Position.z) == 0).GetResults();
+            Assert.Equal(-(10000 + gamma * t * 3.75), foot.CalculateForces(down)[1], 1);
+            Assert.Equal(2500 * 12.25 + 1250 * 3.75, Math.Abs(foot.CalculateForces(across)[4]), 1);
         }
 
         // A 2 m beam under w = 10 kN/m whose start lies on the face of a 3 m column fixed at its

@@ -137,7 +137,7 @@ namespace ZENTEZO.FiniteElements
 
         public ShellResult GetResults()
         {
-            return null;
+            return this is Shell3FE ? new Shell3Result(this) : (ShellResult)new Shell4Result(this);
         }
         public ShellFE()
         {

@@ -26,10 +26,15 @@ namespace ZENTEZO.FiniteElements.Results
             return null;
         }
 
+        /// <summary>
+        /// The shell the results are of.
+        /// </summary>
+        protected ShellFE Shell;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShellResult(ShellFE shell)
         {
-
+            Shell = shell;
         }
     }
 
