@@ -123,6 +123,28 @@ namespace Tests
             });
         }
 
+        // Numbering the bases of three identical HEA200 columns 6000 apart (in mm): the two
+        // 322 x 332 x 20 base plates are one part and share a mark wherever they stand; the third,
+        // made 25 thick, is another.
+        [Fact]
+        public void IdenticalBasePlatesShareAMarkAThickerOneTakesAnother()
+        {
+            var structure = new Structure(false, true);
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var columns = new[] { 0, 6000, 12000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), hea200, new FrameSteelMaterial("S235"))).ToArray();
+            foreach (var column in columns)
+                structure.Frames.Add(column);
+            new FoundationConnectionCreater().CreateDetails(structure, columns, true, false);
+            var plates = structure.Connections.Cast<ConnectionCF1>().Select(b => b.BasePlate).ToArray();
+            plates[2].Thickness = 25;
+
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+
+            var marks = plates.Select(p => p.Naming.GetName()).ToArray();
+            Assert.Equal(marks[0], marks[1]);
+            Assert.NotEqual(marks[0], marks[2]);
+        }
+
         // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail
         // lays 4 plates 0.5 high and 0.5 wide (its batten distance, 0.5) and 2 plates 0.35 high
         // and 0.1 + 0.015 = 0.115 wide, 0.015 thick, all past the chords' middle; the inner

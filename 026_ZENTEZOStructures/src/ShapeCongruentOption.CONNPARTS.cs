@@ -3,8 +3,8 @@ namespace ZENTEZO.Structures
     public partial class ShapeCongruentOption
     {
         /// <summary>
-        /// How strictly shapes are compared: below Size only position and thickness are compared,
-        /// Perimeter compares the outline too (PartPlate.IsShapeCongruent).
+        /// How strictly shapes are compared: Size compares thickness, below Size position too,
+        /// Perimeter the outline too (PartPlate.IsShapeCongruent).
         /// </summary>
         int level;
 

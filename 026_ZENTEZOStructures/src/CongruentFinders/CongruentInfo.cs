@@ -30,7 +30,8 @@ namespace ZENTEZO.Structures.CongruentFinders
 
         /// <summary>
         /// Whether the two parts (or assemblies) are the same shape: same kind, and congruent by
-        /// their own test (a member: same section, material and length; an assembly: the same
+        /// their own test (a member: same section, material and length; a part: the same shape
+        /// wherever it stands, a plate the same thickness and outline; an assembly: the same
         /// parts at the same distances from its main part).
         /// </summary>
         public bool IsEqual(CongruentInfo other)
@@ -40,7 +41,7 @@ namespace ZENTEZO.Structures.CongruentFinders
             if (ParentElement is StructureBaseElement element)
                 return element.IsShapeCongruent((StructureBaseElement)other.ParentElement, new ShapeCongruentOption());
             if (ParentElement is ConnectionElement part)
-                return part.IsShapeCongruent((ConnectionElement)other.ParentElement, new ShapeCongruentOption());
+                return part.IsShapeCongruent((ConnectionElement)other.ParentElement, ShapeCongruentOption.Perimeter);
             if (ParentElement is DrawingAssembly assembly)
             {
                 // The same number of parts, each matched by an identical part of the other that

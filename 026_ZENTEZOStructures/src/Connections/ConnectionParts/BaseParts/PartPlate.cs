@@ -640,18 +640,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		}
 		public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
 		{
-			// Modes below Size compare position within 0.5 and thickness within MinimumTolerance.
-			// Other must be a PartPlate.
-			if (mode < ShapeCongruentOption.Size)
-			{
-				if (!this.PartPosition.IsSame(other.PartPosition, 0.5f)) return false;
-				if (Math.Abs(this.Thickness - other.As<PartPlate>().Thickness) > MinimumTolerance) return false;
-			}
+			// Modes below Size compare position within 0.5 too; every mode compares thickness
+			// within MinimumTolerance. Other must be a PartPlate.
+			if (mode < ShapeCongruentOption.Size && !this.PartPosition.IsSame(other.PartPosition, 0.5f)) return false;
+			if (Math.Abs(this.Thickness - other.As<PartPlate>().Thickness) > MinimumTolerance) return false;
 			if (mode == ShapeCongruentOption.Perimeter)
 			{
-				// Perimeter matches only when this outline equals the other's points negated, in
-				// the same order.
-				if (!this.PlatePoints.SequenceEqual(other.As<PartPlate>().PlatePoints.Select(t => -t))) return false;
+				// Perimeter matches when this outline equals the other's points, as they stand or
+				// negated (the plate turned half round), in the same order.
+				var mine = PlatePoints ?? new Vector2d[0];
+				var points = other.As<PartPlate>().PlatePoints ?? new Vector2d[0];
+				bool Same(int sign) => mine.Length == points.Length && mine.Zip(points, (a, b) => a.DistanceTo(b * sign) <= MinimumTolerance).All(t => t);
+				if (!Same(1) && !Same(-1)) return false;
 			}
 			return true;
 		}
