@@ -97,6 +97,29 @@ namespace Tests
         }
     }
 
+    public class BuildingBlockTests
+    {
+        // A two-storey one-bay frame (storeys at 3 and 6 m) on a tie beam at 0: the tie beam lies
+        // wholly on the lowest level (the foundation block), the two columns and the beam of each
+        // storey make its block: 3 blocks of 1, 3 and 3 elements; with a 3 m basement the first
+        // storey's block is the basement's.
+        [Fact]
+        public void TwoStoreyFrameSplitsIntoFoundationAndStoreyBlocksThatKeepTheDesign()
+        {
+            var structure = MemberModels.TwoStoreyFrame(out var dead);
+
+            var blocks = new BuildingBlockCalculator(structure, 3).Calculate();
+            Assert.Equal(new[] { 1, 3, 3 }, blocks.Select(b => b.Elements.Count));
+            Assert.Equal(new[] { true, false, false }, blocks.Select(b => b.IsTemelBlock));
+            Assert.Equal(new[] { false, true, false }, blocks.Select(b => b.IsBodrumKat));
+            Assert.Equal(new[] { 0, 3, 6.0 }, blocks.Select(b => b.Zmax));
+
+            MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
+            Assert.Equal(new[] { 0, 1, 2 }, structure.YapıBlocks.Select(b => b.Id));
+            Assert.Equal(4, structure.YapıBlocks[2].Designdata.SteelFrameDesignResults.Single().Members.Count);
+        }
+    }
+
     public class EarthquakeEc8Tests
     {
         // The seismic state of the EC8 code starts from the reduced spectral acceleration at the
@@ -284,6 +307,33 @@ namespace Tests
             dead = new LoadCaseStatic(casename) { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = load, LoadDistance = 1 });
+            return structure;
+        }
+
+        /// <summary>
+        /// A one-bay frame of two 3 m storeys, 6 m wide, on a tie beam, fixed at its base, with
+        /// 100 kN of D at the middle of each storey beam.
+        /// </summary>
+        internal static Structure TwoStoreyFrame(out LoadCaseStatic dead)
+        {
+            var structure = new Structure(false, true);
+            var section = new WideFlangeSection(0.3f, 0.007f, 0.011f, 0.15f);
+            dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), section, Steel()));
+            for (int storey = 0; storey < 2; storey++)
+            {
+                foreach (var x in new[] { 0, 6 })
+                {
+                    var column = new SteelColumn(new Vector3d(x, 0, 3 * storey), new Vector3d(x, 0, 3 * storey + 3), section, Steel());
+                    if (storey == 0)
+                        column.Start_Restrain = new NodeRestraint(true, true, true, true, true, true);
+                    structure.AddElements(column);
+                }
+                var beam = new SteelBeam(new Vector3d(0, 0, 3 * storey + 3), new Vector3d(6, 0, 3 * storey + 3), section, Steel());
+                structure.AddElements(beam);
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
+            }
             return structure;
         }
 

@@ -14,13 +14,12 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
-        /// The three flags are read-only and independent, so a block may report more than one at
-        /// once.
+        /// The kind of the block: the foundation, a basement storey or a podium.
         /// </summary>
-        public bool IsBodrumKat { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; }  }
-        public bool IsTemelBlock { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+        public bool IsBodrumKat { get; set; }
+        public bool IsTemelBlock { get; set; }
 
-        public bool IsPodium { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+        public bool IsPodium { get; set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()

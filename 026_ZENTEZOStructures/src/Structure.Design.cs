@@ -15,6 +15,16 @@ namespace ZENTEZO.Structures
         public List<BuildingBlock> YapıBlocks { get; } = new List<BuildingBlock>();
 
         /// <summary>
+        /// Splits the structure into its building blocks (foundation, basement and storeys) when
+        /// it holds none yet; blocks made before keep their design data.
+        /// </summary>
+        public void CalculateBlocks()
+        {
+            if (YapıBlocks.Count == 0)
+                YapıBlocks.AddRange(new BuildingBlockCalculator(this, null).Calculate());
+        }
+
+        /// <summary>
         /// The steel frame results of all blocks.
         /// </summary>
         public IEnumerable<SteelFrameResultContainer> SteelFrameDesignResults => YapıBlocks.SelectMany(b => b.Designdata.SteelFrameDesignResults);

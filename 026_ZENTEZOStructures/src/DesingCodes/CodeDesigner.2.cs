@@ -31,6 +31,8 @@ namespace ZENTEZO.Structures.DesingCodes
         public void RunDesign()
         {
             (this as CodeDesignerBase).Yapı.Results.DetailedAnalysisResults = new FiniteElements.LimitStates.DetailLimitStates();
+            // The design results are kept by the structure's blocks.
+            (this as CodeDesignerBase).Yapı.CalculateBlocks();
             CalculateInner();
 
         }

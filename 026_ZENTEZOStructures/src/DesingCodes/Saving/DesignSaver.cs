@@ -67,6 +67,8 @@ namespace ZENTEZO.Structures.DesingCodes.Saving
         public void Open(Structure yapı, string path, string filename)
         {
             reader = new BinaryObjectReader(path, filename);
+            // A model built in the program gets its blocks, which the results open into.
+            Workspace.Structure.CalculateBlocks();
 
 
 

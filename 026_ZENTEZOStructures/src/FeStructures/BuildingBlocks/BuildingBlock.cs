@@ -1,6 +1,9 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Windows.Media;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 {
@@ -10,29 +13,45 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
     public partial class BuildingBlock : BuildingBlockFea
     {
 
+        readonly List<NodeSt> nodes = new List<NodeSt>();
+
         /// <summary>
-        /// Always 0.
+        /// The elements assigned to the block (BuildingBlockCalculator).
         /// </summary>
-        public double Height { get { return 0; } }
+        public List<StructureElement> Elements { get; } = new List<StructureElement>();
+
         /// <summary>
-        /// Always 0, the same as Height.
+        /// The lowest and highest levels of the block's nodes (CalculateZminZmaxFromNodes).
         /// </summary>
-        public double Towerheight { get { return 0; } }
+        public double Zmin { get; private set; }
+        public double Zmax { get; private set; }
+
         /// <summary>
-        /// Always 0, regardless of AddNode or RemoveNode calls.
+        /// The block's height, from its lowest to its highest node.
         /// </summary>
-        public int NodeCount { get { return 0; } }
+        public double Height { get { return Zmax - Zmin; } }
+        /// <summary>
+        /// The level of the block's top.
+        /// </summary>
+        public double Towerheight { get { return Zmax; } }
+        public int NodeCount { get { return nodes.Count; } }
 
         public void AddNode(NodeSt node)
         {
+            if (!nodes.Contains(node))
+                nodes.Add(node);
         }
 
         public void RemoveNode(NodeSt node)
         {
+            nodes.Remove(node);
         }
 
         public void CalculateZminZmaxFromNodes()
         {
+            if (nodes.Count == 0) return;
+            Zmin = nodes.Min(n => n.NodeLocation.Z);
+            Zmax = nodes.Max(n => n.NodeLocation.Z);
         }
 
         internal BuildingBlock CalculateRelativeZmin()
@@ -114,9 +133,7 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 
         public override string ToString()
         {
-            // Returns null, so string concatenation prints nothing and interpolation prints an
-            // empty segment.
-            return null;
+            return "Block " + Id + " (" + Zmin + " - " + Zmax + ")";
         }
     }
 }

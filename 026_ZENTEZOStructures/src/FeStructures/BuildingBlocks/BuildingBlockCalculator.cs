@@ -8,6 +8,7 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements.States;
 using System.Runtime.CompilerServices;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 {
@@ -21,13 +22,33 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         /// </summary>
         public double? BodrumKatYüksekliği;
 
+        readonly Structure yapı;
+
+        /// <summary>
+        /// The levels of the structure's nodes, lowest first (insertvalue).
+        /// </summary>
+        readonly List<double> levels = new List<double>();
+
+        /// <summary>
+        /// The elements not yet given to a block.
+        /// </summary>
+        readonly HashSet<StructureElement> free = new HashSet<StructureElement>();
+
+        const double tolerance = 0.001;
+
+        /// <summary>
+        /// The level of the basement's top: the lowest level plus the basement height.
+        /// </summary>
+        double bodrumkotu => levels.Count == 0 ? 0 : levels[0] + (BodrumKatYüksekliği ?? 0);
+
         /// <summary>
         /// A null basement height leaves the basement height criterion unset.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BuildingBlockCalculator(Structure yapı, double? bodrumkatıyüksekliği)
         {
-            
+            this.yapı = yapı;
+            BodrumKatYüksekliği = bodrumkatıyüksekliği;
         }
 
         /// <summary>
@@ -36,8 +57,17 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void insertvalue(List<double> coords, double value)
         {
-            
+            int i = coords.FindIndex(c => c > value - tolerance);
+            if (i < 0)
+                coords.Add(value);
+            else if (coords[i] > value + tolerance)
+                coords.Insert(i, value);
         }
+
+        /// <summary>
+        /// The highest level of the element's nodes.
+        /// </summary>
+        static double topof(StructureElement element) => element.Nodes.Max(n => n.NodeLocation.Z);
 
         /// <summary>
         /// Temel grubunu ayır bodrum seviyesi en yüksek noktadan aşağıdakiler temel
@@ -45,18 +75,29 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BuildingBlock assingtemelblock(StructureElement[] allelements)
         {
-         
+            // The elements that lie wholly on the lowest level (footings, tie beams).
+            var block = new BuildingBlock { IsTemelBlock = true };
+            foreach (var element in allelements.Where(e => topof(e) < levels[0] + tolerance))
+                assing_block_to_element(element, block);
             // Null here means no foundation block is produced.
-            return null;
+            return block.Elements.Count == 0 ? null : block;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BuildingBlock[] assingbodrum(StructureElement[] allelements)
         {
-           
-
-            // Returns null rather than an empty array, so callers need a null check.
-            return null;
+            // One block for each level above the lowest up to the basement's top, holding the
+            // elements whose top is at that level.
+            var blocks = new List<BuildingBlock>();
+            foreach (var level in levels.Where(l => l > levels[0] + tolerance && l < bodrumkotu + tolerance))
+            {
+                var block = new BuildingBlock { IsBodrumKat = true };
+                foreach (var element in allelements.Where(e => free.Contains(e) && topof(e) < level + tolerance))
+                    assing_block_to_element(element, block);
+                if (block.Elements.Count > 0)
+                    blocks.Add(block);
+            }
+            return blocks.ToArray();
         }
 
         /// <summary>
@@ -65,9 +106,17 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Story[] getstory(NodeSt[] nodlar, out Story katnew)
         {
+            // The structure's stories above the basement, and a new story for each level of the
+            // nodes above the highest of them (katnew is the last one made, else null).
             katnew = null;
-            return null;
-
+            var stories = (yapı.AksSystem?.GetMainStory() ?? new Story[0]).Where(k => k.StoryHeight > bodrumkotu + tolerance)
+                .OrderBy(k => k.StoryHeight).ToList();
+            foreach (var z in nodlar.Select(n => n.NodeLocation.Z).Where(z => z > bodrumkotu + tolerance).Distinct().OrderBy(z => z))
+            {
+                if (stories.Count == 0 || z > stories[stories.Count - 1].StoryHeight + tolerance)
+                    stories.Add(katnew = new Story((float)z));
+            }
+            return stories.ToArray();
         }
 
         /// <summary>
@@ -86,8 +135,8 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void clearblocks(StructureElement[] elementsall)
         {
-          
-            
+            free.Clear();
+            free.UnionWith(elementsall);
         }
 
         /// <summary>
@@ -96,8 +145,24 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BuildingBlock[] Calculate()
         {
+            var elements = yapı.Elements.Where(e => e.Nodes != null && e.Nodes.Length > 0).ToArray();
+            var nodes = elements.SelectMany(e => e.Nodes).Distinct().ToArray();
+            levels.Clear();
+            foreach (var node in nodes)
+                insertvalue(levels, node.NodeLocation.Z);
+            clearblocks(elements);
+            var blocks = new List<BuildingBlock>();
+            if (levels.Count == 0)
+                return blocks.ToArray();
 
-            return null;
+            var temel = assingtemelblock(elements);
+            if (temel != null)
+                blocks.Add(temel);
+            blocks.AddRange(assingbodrum(elements));
+            foreach (var kat in getstory(nodes, out _))
+                blocks.AddRange(CreateGroups(blocks.Count, kat));
+            calculatefinalinfos(blocks.ToArray());
+            return blocks.ToArray();
         }
 
 
@@ -109,7 +174,13 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         void calculatefinalinfos(BuildingBlock[] blocks)
         {
-          
+            var stories = yapı.AksSystem?.GetMainStory() ?? new Story[0];
+            for (int i = 0; i < blocks.Length; i++)
+            {
+                blocks[i].Id = i;
+                blocks[i].CalculateZminZmaxFromNodes();
+                blocks[i].BaseStory ??= stories.Where(k => k.StoryHeight < blocks[i].Zmin + tolerance).OrderBy(k => k.StoryHeight).LastOrDefault();
+            }
         }
 
         #region Diyafram Infos
@@ -148,10 +219,11 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BuildingBlock[] CreateGroups(int blokassingno, Story kat)
         {
-
-
-            // Returns null, so no groups are produced from this call.
-            return null;
+            // The storey's block: the elements whose top is at or below the storey's level.
+            var block = new BuildingBlock { Id = blokassingno };
+            foreach (var element in free.Where(e => topof(e) < kat.StoryHeight + tolerance).ToArray())
+                assing_block_to_element(element, block);
+            return block.Elements.Count == 0 ? new BuildingBlock[0] : new[] { block };
         }
         /// <summary>
         /// Bodrum kat için node çağırılan metod
@@ -166,11 +238,14 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool assing_block_to_element(StructureElement element, Story kat, int assingno)
+        private bool assing_block_to_element(StructureElement element, BuildingBlock block)
         {
-         
-
-            // Returns true for every element, storey and number.
+            // An element goes to one block only.
+            if (!free.Remove(element))
+                return false;
+            block.Elements.Add(element);
+            foreach (var node in element.Nodes)
+                block.AddNode(node);
             return true;
         }
 
