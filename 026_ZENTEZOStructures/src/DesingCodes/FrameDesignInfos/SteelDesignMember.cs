@@ -106,7 +106,11 @@ namespace ZENTEZO.Structures.DesingCodes.FrameDesignInfos
             foreach (var combination in combinations)
                 foreach (var location in member.LocationDescretized)
                 {
-                    combination.FactorDict[new ResultCalcGenItem { Member = member, Location = location }] = 1;
+                    // The members are gathered in parallel (AiscLrdfDesigner.Calculatesteel) into
+                    // the combination's one dictionary.
+                    var factors = combination.FactorDict;
+                    lock (factors)
+                        factors[new ResultCalcGenItem { Member = member, Location = location }] = 1;
                     yield return new SteelCombineForces();
                 }
         }
