@@ -22,10 +22,11 @@ namespace ZENTEZO.Editor.General
         {
             get
             {
-                return 0;
+                return (float)GetValue(ThicknessProperty);
             }
             set
             {
+                SetValue(ThicknessProperty, value);
             }
         }
 

@@ -23,6 +23,8 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
         public void SetData(Structures.Connections.Connectors.AnchorBolts.AnchorBolt[] anchors)
         {
+            editor_option.SetData(anchors);
+            editor_anchorshape.SetData(anchors);
         }
     }
 }
