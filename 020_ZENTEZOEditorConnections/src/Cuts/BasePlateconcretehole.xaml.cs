@@ -19,6 +19,10 @@ namespace ZENTEZO.Editor.Connections.Cuts
         /// </summary>
         public void SetData(CutBaseConcreteHole[] holes)
         {
+            editor_ofsetx.SetBinding(TextBox.TextProperty, this.GetPropertyValue<CutBaseConcreteHole, float>(holes, h => h.OfsetX).ToBinding());
+            editor_ofsety.SetBinding(TextBox.TextProperty, this.GetPropertyValue<CutBaseConcreteHole, float>(holes, h => h.OfsetY).ToBinding());
+            editor_d.SetBinding(TextBox.TextProperty, this.GetPropertyValue<CutBaseConcreteHole, float>(holes, h => h.D).ToBinding());
+            holeenable.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<CutBaseConcreteHole, bool>(holes, h => h.IsEnable).ToBinding());
         }
     }
 }

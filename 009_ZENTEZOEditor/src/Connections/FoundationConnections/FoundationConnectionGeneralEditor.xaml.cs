@@ -1,4 +1,7 @@
+using System.Linq;
 using System.Windows;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Media3D;
@@ -24,12 +27,23 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
         }
         public string Header => MultilanguageEditor.editor_languagestring.FoundationConnectionGeneralEditor_Name;
         /// <summary>
-        /// The passed objects are not read here, so the concrete plate, shear key and hole editors
-        /// in this panel get no data from this call.
+        /// The concrete plate, shear key and hole editors get those parts of every selected
+        /// column base; the shear key and hole groups show only when the bases have them.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-           
+            var cons = objects.OfType<ConnectionCFBase>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_concreteplate.SetData(cons.Select(c => c.concrete).Where(p => p != null).ToArray());
+            var shearframes = cons.SelectMany(c => c.GetAllElements().OfType<FoundationShearFrame>()).ToArray();
+            group_kaymaprofili.Visibility = shearframes.Length > 0 ? Visibility.Visible : Visibility.Collapsed;
+            if (shearframes.Length > 0)
+                editor_shearframe.SetData(shearframes);
+            var holes = cons.SelectMany(c => c.GetAllElements().OfType<CutBaseConcreteHole>()).ToArray();
+            accord_hole.Visibility = holes.Length > 0 ? Visibility.Visible : Visibility.Collapsed;
+            if (holes.Length > 0)
+                editor_cuthole.SetData(holes);
         }
     }
     
