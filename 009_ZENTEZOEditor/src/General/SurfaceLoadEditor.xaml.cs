@@ -1,6 +1,7 @@
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using ZENTEZO.Structures.Usermakros;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.General
@@ -29,6 +30,21 @@ namespace ZENTEZO.Editor.General
         /// </summary>
         public void SetData(SurfaceElement[] sheetings, object[] parentobjects)
         {
+            // Each box turns that load on or off on every surface.
+            checkbox_wind.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.IsWindLoad), parentobjects));
+            checkbox_snow.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.IsSnowLoad), parentobjects));
+            ApplyX.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.iswindx), parentobjects));
+            ApplyNegativeX.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.iswindeksix), parentobjects));
+            ApplyY.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.iswindy), parentobjects));
+            ApplyNegativeY.SetBinding(CheckBox.IsCheckedProperty, Property(sheetings, nameof(SurfaceElement.iswindeksiy), parentobjects));
+            // The dead load the surfaces carry, one value or none when they differ.
+            var deadloads = sheetings.Select(s => s.DeadLoad).Distinct().ToArray();
+            label_birimağırlık.Content = deadloads.Length == 1 ? deadloads[0].ToString() : "";
+        }
+
+        static System.Windows.Data.Binding Property(SurfaceElement[] sheetings, string name, object[] parentobjects)
+        {
+            return new System.Windows.Data.Binding("Value") { Source = new MultiValueProperty(name, sheetings) { UserdefaultValue = true, ParentObjectForRefresh = parentobjects }, Mode = System.Windows.Data.BindingMode.TwoWay };
         }
 
         void Container_PropertyChanged(PropertyCahngedInfo o)

@@ -584,23 +584,24 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         #region loading
 
         /// <summary>
-        /// These load settings ignore assigned values; every getter returns a constant.
+        /// The surface's load settings, as its editor sets them: snow and wind on, wind from each
+        /// side on, no loads until given.
         /// </summary>
-        public bool IsSnowLoad { get { return true; } set { } }
-        public bool IsWindLoad { get { return true; } set { } }
+        public bool IsSnowLoad { get; set; } = true;
+        public bool IsWindLoad { get; set; } = true;
 
-        public virtual float DeadLoad { get { return 0; } set { } }
-        public float LiveLoad { get { return 0; } set { } }
+        public virtual float DeadLoad { get; set; }
+        public float LiveLoad { get; set; }
 
-        public bool iswindx { get { return true; } set { } }
-        public bool iswindeksix { get { return true; } set { } }
-        public bool iswindy { get { return true; } set { } }
-        public bool iswindeksiy { get { return true; } set { } }
+        public bool iswindx { get; set; } = true;
+        public bool iswindeksix { get; set; } = true;
+        public bool iswindy { get; set; } = true;
+        public bool iswindeksiy { get; set; } = true;
 
-        public float windx { get { return 0; } set { } }
-        public float windeksix { get { return 0; } set { } }
-        public float windy { get { return 0; } set { } }
-        public float windeksiy { get { return 0; } set { } }
+        public float windx { get; set; }
+        public float windeksix { get; set; }
+        public float windy { get; set; }
+        public float windeksiy { get; set; }
         #endregion
 
         #region otherconnections
