@@ -10,6 +10,7 @@ using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 
 namespace ZENTEZO.Editor.Connections.FoundationConnections
 {
@@ -22,15 +23,6 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
         public BasePlateGussetEditor()
         {
             InitializeComponent();
-           editor_gussetlong.EditorGussetActivation((o, x) =>
-            {
-                // Only the first connection's MainVisible is written, even when several are
-                // selected. A null or empty selection does nothing.
-                if (currentConnections == null || currentConnections.Length == 0) return;
-                currentConnections[0].BasePlateGussetStiffener.MainVisible =checkboc_mainvisible.IsChecked==true;
-                EditorServises.RequestRedraw(this, connections);
-
-            }, "<!@=LASHTR*ATSF!PL1");
         }
         /// <summary>
         /// Setting this property runs SetData; reading it returns the array last passed in.
@@ -43,8 +35,8 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
             // An empty array clears the child editor with null instead of indexing [0].
             if (connections.Length > 0)
             {
-                editor_gussetlong.SetData(connections.Select((sa) => sa.BasePlateGussetStiffener).ToArray());
-                checkboc_mainvisible.IsChecked = connections[0].BasePlateGussetStiffener.MainVisible == true;
+                editor_gussetlong.SetData(connections.SelectMany(c => c.GetAllElements().OfType<PartFoundationStiffnerUzun>()).ToArray());
+                checkboc_mainvisible.IsChecked = connections[0].MainGussetVisible;
             }
             else editor_gussetlong.SetData(null);
         }
@@ -54,7 +46,7 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
             // Mirrors the gusset callback. IsChecked == true treats an indeterminate checkbox as
             // false.
             if (currentConnections == null || currentConnections.Length == 0) return;
-            currentConnections[0].BasePlateGussetStiffener.MainVisible = checkboc_mainvisible.IsChecked == true;
+            currentConnections[0].MainGussetVisible = checkboc_mainvisible.IsChecked == true;
             EditorServises.RequestRedraw(this, connections);
 
         }
