@@ -10,6 +10,9 @@ using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Editor.Connections.FoundationConnections
 {
@@ -25,62 +28,25 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
             InitializeComponent();
         }
         /// <summary>
-        /// Stores the array in connecions and initializes each connection before registering the
-        /// anchor pattern callbacks. Those callbacks read the field when they fire, so they follow
-        /// the latest call.
+        /// Each editor gets its part of every selected pipe column base: base and concrete
+        /// plates, shear key, anchors and the column to base plate weld.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            foreach (var obj in objects)
-            {
-                if (obj is ConnectionCFCircle[] connArray)
-                {
-                    (connecions = connArray).ToList().ForEach((asda) => asda.Initialize());
-                    // Options 1 and 2 set SimpleBolt.Radial to false on every stored connection,
-                    // and options 3 and 4 set it to true. Each then requests a redraw.
-                    editor_anchorpattern.CallBackOption((ops, xcv) =>
-                    {
-                        connecions.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = false);
-                        EditorServises.RequestRedraw(this, connecions);
-                    });
-                    editor_anchorpattern.CallBackOption2((ops, xcv) =>
-                    {
-                        connecions.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = false);
-                        EditorServises.RequestRedraw(this, connecions);
-                    });
-                    editor_anchorpattern.CallBackOption3((ops, xcv) =>
-                    {
-                        connecions.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = true);
-                        EditorServises.RequestRedraw(this, connecions);
-                    });
-                    editor_anchorpattern.CallBackOption4((ops, xcv) =>
-                    {
-                        connecions.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = true);
-                        EditorServises.RequestRedraw(this, connecions);
-                    });
-
-
-                }
-            }
-
-            foreach (var obj in objects)
-            {
-                if(obj is ConnectionCFCircle[] connArray)
-                {
-                    editor_baseplate.SetData(connArray.Select((cf) => cf.EndPlate).ToArray());
-                    editor_concreteplate.SetData(connArray.Select((cf) => cf.BaseConcretePlate).ToArray());
-                    // The shear key editor is fed from TopShearAircraft, not from FoundationShear
-                    // as in the rectangular base plate editors.
-                    editor_shearframe.SetData(connArray.Select((cf) => cf.TopShearAircraft).ToArray());
-                    editor_anchorsize.SetData(connArray.Select((cf) => cf.AnchorSize).ToArray());
-                    editor_anchorpattern.SetData(connArray.Select((cf) => cf.PatternBolt).ToArray());
-                    editor_anchorshape.SetData(connArray.Select((cf) => cf.AnchorShape).ToArray());
-                    // Only the column to base plate weld is editable in this panel.
-                    editor_weld_kolonendplate.SetData(connArray.Select((cf) => cf.WeldKolonBase).ToArray());
-                }
-            }
-         
+            connecions = objects.OfType<ConnectionCFCircle>().ToArray();
+            if (connecions.Length == 0)
+                return;
+            editor_baseplate.SetData(connecions.Select(c => c.BasePlate).Where(p => p != null).ToArray(), objects);
+            editor_concreteplate.SetData(connecions.Select(c => c.concrete).Where(p => p != null).ToArray());
+            editor_shearframe.SetData(connecions.SelectMany(c => c.GetAllElements().OfType<FoundationShearFrame>()).ToArray());
+            var anchors = connecions.Select(c => c.Anchor).Where(p => p != null).ToArray();
+            editor_anchorsize.SetData(anchors, objects);
+            editor_anchorshape.SetData(anchors, objects);
+            editor_anchorpattern.SetData(anchors, objects);
+            // Only the column to base plate weld is editable in this panel.
+            editor_weld_kolonendplate.SetData(connecions.SelectMany(c => c.Welds).OfType<Weld>().Where(w => w.MainPart is PartPlateColumnBaseRadial || w.WeldedPart is PartPlateColumnBaseRadial).ToArray());
         }
+
         public string Header => MultilanguageEditor.editor_languagestring.FoundationConnectionPipeEditor_Name;
     }
 
