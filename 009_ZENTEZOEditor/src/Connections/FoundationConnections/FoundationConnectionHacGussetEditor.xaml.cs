@@ -11,6 +11,10 @@ using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Models;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 
 namespace ZENTEZO.Editor.Connections.FoundationConnections
 {
@@ -18,6 +22,7 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
     /// Interaction logic for FoundationConnectionHacGussetEditor.xaml
     /// </summary>
    
+    [EditorType(typeof(ConnectionCFHac))]
     public partial class FoundationConnectionHacGussetEditor : UserControl,IEditorControl
     {
         
@@ -25,66 +30,34 @@ namespace ZENTEZO.Editor.Connections.FoundationConnections
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// Each editor gets its part of every selected cross-gusset pipe column base: base and
+        /// concrete plates, gussets, anchors, and the welds of the column, the gussets and the
+        /// base plate to one another. The gussets have no split of their own.
+        /// </summary>
         public void SetSource(params object[] objects)
         {
-           
+            var cons = objects.OfType<ConnectionCFHac>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_baseplate.SetData(cons.Select(c => c.BasePlate).Where(p => p != null).ToArray(), objects);
+            editor_concreteplate.SetData(cons.Select(c => c.concrete).Where(p => p != null).ToArray());
+            editor_gussetsplit.Visibility = Visibility.Collapsed;
+            editor_gusset.SetData(cons.SelectMany(c => c.GussetPlates ?? new PartGussetRectangleForPipe[0]).ToArray(), objects);
+            var anchors = cons.Select(c => c.Anchor).Where(p => p != null).ToArray();
+            editor_anchorsize.SetData(anchors, objects);
+            editor_anchorshape.SetData(anchors, objects);
+            editor_anchorpattern.SetData(anchors, objects);
 
-            // Initialize runs on every connection before the anchor pattern callbacks are
-            // registered and before any editor is filled.
-            foreach (var obj in objects)
-            {
-                if(obj is ConnectionCFHacGusset[] connArray)
-                {
-                    connArray.ToList().ForEach((asda)=>asda.Initialize());
-					// These lambdas capture the local connArray, so each set of callbacks acts on
-					// the array it was registered with. Options 1 and 2 clear SimpleBolt.Radial,
-					// options 3 and 4 set it, and each then requests a redraw.
-					editor_anchorpattern.CallBackOption((ops, xcv) =>
-					{
-						connArray.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = false);
-						EditorServises.RequestRedraw(this, connArray);
-					});
-					editor_anchorpattern.CallBackOption2((ops, xcv) =>
-					{
-						connArray.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = false);
-						EditorServises.RequestRedraw(this, connArray);
-					});
-					editor_anchorpattern.CallBackOption3((ops, xcv) =>
-					{
-						connArray.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = true);
-						EditorServises.RequestRedraw(this, connArray);
-					});
-					editor_anchorpattern.CallBackOption4((ops, xcv) =>
-					{
-						connArray.ToList().ForEach((c) => c.Base.SimpleBolt.Radial = true);
-						EditorServises.RequestRedraw(this, connArray);
-					});
-				}
-			}
-
-            foreach (var obj in objects)
-            {
-                if(obj is ConnectionCFHacGusset[] connArray)
-                {
-                    editor_baseplate.SetData(connArray.Select((cf) => cf.EndPlate).ToArray());
-                    editor_concreteplate.SetData(connArray.Select((cf) => cf.BaseConcretePlate).ToArray());
-                    editor_gusset.SetData(connArray.Select((cf) => cf.Gusset).ToArray());
-                    // Reads Gusset.Split from each connection, so every Gusset must be non-null by
-                    // this point.
-                    editor_gussetsplit.SetData(connArray.Select((x)=>x.Gusset.Split).ToArray());
-                    editor_anchorsize.SetData(connArray.Select((cf) => cf.AnchorSize).ToArray());
-                    editor_anchorpattern.SetData(connArray.Select((cf) => cf.PatternBolt).ToArray());
-                    editor_anchorshape.SetData(connArray.Select((cf) => cf.AnchorShape).ToArray());
-                    // There are three separate welds: column to base plate, base plate to gusset,
-                    // and gusset to column.
-                    editor_weld_kolonendplate.SetData(connArray.Select((cf) => cf.WeldKolonBase).ToArray());
-                    editor_weld_guseendplate.SetData(connArray.Select((cf) => cf.WeldBaseGusse).ToArray());
-                    editor_weld_gusecolumn.SetData(connArray.Select((cf) => cf.WeldGusseColumn).ToArray());
-                }
-            }
-         
+            // There are three separate welds: column to base plate, base plate to gusset, and
+            // gusset to column.
+            var welds = cons.SelectMany(c => ((DetailBase)c).Welds).OfType<Weld>().ToArray();
+            bool isgusset(IContainModel p) => p is PartGussetRectangleForPipe;
+            bool isbase(IContainModel p) => p is PartPlateColumnBaseRadial;
+            editor_weld_kolonendplate.SetData(welds.Where(w => (isbase(w.MainPart) || isbase(w.WeldedPart)) && !isgusset(w.MainPart) && !isgusset(w.WeldedPart)).ToArray());
+            editor_weld_guseendplate.SetData(welds.Where(w => (isbase(w.MainPart) || isbase(w.WeldedPart)) && (isgusset(w.MainPart) || isgusset(w.WeldedPart))).ToArray());
+            editor_weld_gusecolumn.SetData(welds.Where(w => !isbase(w.MainPart) && !isbase(w.WeldedPart) && (isgusset(w.MainPart) || isgusset(w.WeldedPart))).ToArray());
         }
-
         public string Header => MultilanguageEditor.editor_languagestring.FoundationConnectionHacGussetEditor_Name;
     }
 
