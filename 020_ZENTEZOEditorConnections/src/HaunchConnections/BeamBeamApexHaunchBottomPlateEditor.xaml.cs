@@ -1,8 +1,11 @@
+using System.Linq;
 using System.Windows.Controls;
+using ZENTEZO.Structures.Connections.BeamSplices;
 using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {
+    [EditorType(typeof(BeamHaunchBottomPlate))]
     public partial class BeamBeamApexHaunchBottomPlateEditor : UserControl, IEditorControl
     {
         #region variables
@@ -22,24 +25,22 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // The cast throws if objects[0] is missing or of another type.
-            BeamBeamApexHaunchBottomPlate derivedClassPolygon = (BeamBeamApexHaunchBottomPlate)objects[0];
-            editor_endplate.SetSource(derivedClassPolygon.End_Plate);
-            editor_hounchsize.SetSource(derivedClassPolygon.Haunch_Size);
-            editor_stiffener_size.SetSource(derivedClassPolygon.Stiffener_InnerTriple);
-            // The bolt layout editor takes the whole end plate, not the bolt.
-            bolt_editor.SetSource(derivedClassPolygon.End_Plate);
-            // Reads End_Plate.Bolt, so a null End_Plate throws NullReferenceException here. By
-            // then the earlier sub-editors have already been given their parts.
-            bolt_property_editor.SetSource(derivedClassPolygon.End_Plate.Bolt);
+            // Each editor gets its parts of every selected haunch: both end plates, the gussets
+            // above and below, the stiffeners and the top and bottom bolts.
+            var cons = objects.OfType<BeamHaunchBottomPlate>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_endplate.SetData(cons.SelectMany(c => new[] { c.EndPlate1, c.EndPlate2 }).Where(p => p != null).ToArray());
+            editor_hounchsize.SetData(cons.SelectMany(c => new[] { c.GussetTriangle1, c.GussetTriangle2 }).Where(p => p != null).ToArray(),
+                cons.SelectMany(c => new[] { c.GussetTriangleBottomPlate1, c.GussetTriangleBottomPlate2 }).Where(p => p != null).ToArray());
+            editor_stiffener_size.setdata(cons.SelectMany(c => c.Stiffeners).ToArray());
+            var top = cons.Select(c => c.BoltTop).Where(p => p != null).ToArray();
+            var bottom = cons.Select(c => c.BoltBottom).Where(p => p != null).ToArray();
+            bolt_editor.SetData(top, bottom);
+            bolt_property_editor.SetData(top.Concat(bottom).ToArray(), objects);
         }
-        /// <summary>
-        /// Unassigned, so always null.
-        /// </summary>
-        public string Header
-        {
-            get;
-        }
+
+        public string Header => "Apex Haunch With Bottom Plate";
         #endregion
     }
 }
