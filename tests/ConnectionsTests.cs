@@ -195,7 +195,7 @@ namespace Tests
         // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);
         // the bolted one has the 2 x 2 bolt grid through it.
         [Fact]
-        public void HaunchMakesTheRulesEndPlate()
+        public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
@@ -215,6 +215,11 @@ namespace Tests
             welded.CreateConnection(column, beam);
             Assert.Equal("PL10x190x240", welded.EndPlate.GetSectionString());
             Assert.Empty(welded.Bolts);
+
+            // The joint with the column end plate makes its column web stiffener from its rule too.
+            var second = new ConnectionColumnToBeam2 { Structure = structure };
+            second.CreateConnection(column, beam);
+            Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(Assert.Single(second.Parts));
         }
     }
 }

@@ -46,7 +46,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-        
+            // CreateConnection lays the parts out before it sets the defaults, and the stiffener
+            // reads the rule.
+            if (ConnectionRule == null)
+                SetDefaults();
 
             createstiffener();
         }
