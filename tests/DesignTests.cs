@@ -141,8 +141,8 @@ namespace Tests
 
     public class Ec3DesignTests
     {
-        // A pinned column 4 m high, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5 mm; no
-        // roots) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
+        // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm; its plates' values,
+        // the 12 mm roots only making it rolled) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
         // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 = 2724.8 mm², Iz = 2 × 8.5 × 100³ / 12
         // + 183 × 5.6³ / 12 = 1.419345e6 mm⁴, iz = 22.8232 mm; λ1 = π √(210000 / 235) = 93.913,
         // λ̄z = 4000 / 22.8232 / 93.913 = 1.86619; curve b (α 0.34): Φ = 2.52459, χ = 0.236696;
@@ -150,7 +150,7 @@ namespace Tests
         [Fact]
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
             var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
@@ -163,15 +163,15 @@ namespace Tests
         // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
         // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -
         // (1 - ρ) 376 x 4 = 5587.99 mm² (the flanges' 98 / 12 are not); λ̄z = 2000 / 50.3824 /
-        // 93.913 √(5587.99 / 6304) = 0.39797, curve b (an I section of h / b > 1.2, tf ≤ 40 mm
-        // about z-z): χ = 0.92688, N_b,Rd = χ Aeff 235 / 1.35 = 901598 N against 540000 N: ratio
-        // 0.59894.
+        // 93.913 √(5587.99 / 6304) = 0.39797, curve c (a welded I section, tf ≤ 40 mm, about
+        // z-z; Table 6.2): Φ = 0.62769, χ = 0.89840, N_b,Rd = χ Aeff 235 / 1.35 = 873891 N against
+        // 540000 N: ratio 0.61793.
         [Fact]
         public void SlenderWebColumnBucklesWithItsEffectiveArea()
         {
             var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 400000, "G", out var dead);
 
-            Assert.Equal(0.59894, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
     }
     public class AiscMemberDesignTests
@@ -207,6 +207,22 @@ namespace Tests
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
+        }
+
+        // A simply supported girder 10 m long, welded I 600 x 200 (tw 4, tf 12 mm) of S235, held by
+        // its diaphragm, under D = L = 40 kN at midspan, AISC LRFD: its web hc / tw = 576 / 4 =
+        // 144 lies between λpw = 3.76 √(E / Fy) = 112.40 and λrw = 170.39, noncompact (F4):
+        // Sx = 478.651e6 / 300 = 1.595505e6 mm³, Zx = 1.742976e6 mm³, Mp / Myc = Zx / Sx =
+        // 1.09243, Rpc = 1.09243 - 0.09243 (144 - 112.40) / (170.39 - 112.40) = 1.04206 (F4-9b),
+        // φ Mn = 0.9 x 1.04206 x 235 x Sx = 351.644 kNm (F4-1); Mu = 112 x 10 / 4 = 280 kNm:
+        // ratio 0.79626.
+        [Fact]
+        public void NoncompactWebGirderRatioIsItsPlastifiedMoment()
+        {
+            var structure = MemberModels.SimpleBeam(10, new WideFlangeSection(0.6f, 0.004f, 0.012f, 0.2f), 40000, 40000, out var dead, out var live, out _);
+
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
+            Assert.Equal(0.79626, code.Beams.Single().SafeFactor, 4);
         }
 
         // A pinned column 2 m high, welded I 400 x 200 (tw 4, tf 12 mm, no roots) of S235, under
@@ -374,6 +390,35 @@ namespace Tests
             Assert.Equal(39285.7, result.Tension, 0.5);
             Assert.Equal(141001.3, result.Rnt, 0.5);
             Assert.Equal(0.30539, result.Safe, 4);
+        }
+
+        // Two lapped S235 plates 100 x 200 x 10 (fu 360) joined by two M20 8.8 bolts laid on the
+        // first (across the middle, 33 mm = 1.5 d0 from the ends along the 200 mm side: 134 apart),
+        // under 100 kN along the bolts' line, thread in the shear plane, EC3: each bolt takes
+        // 50000 N. Bearing (Table 3.4, d0 = 22): either bolt is an end bolt one way, αd = 33 / 66 =
+        // 0.5 (< fub / fu = 2.22); e2 = 50, k1 = min(2.8 x 50 / 22 - 1.7, 2.5) = 2.5:
+        // Fb,Rd = 2.5 x 0.5 x 360 x 20 x 10 / 1.25 = 72000 N, ratio 0.69444, above the bolts'
+        // shear 50000 / 94000.9 = 0.53191.
+        [Fact]
+        public void BoltsNearThePlateEndBearOnIt()
+        {
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate(double z)
+            {
+                var p = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, z), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1), Thickness = 10, PlateMaterial = steel };
+                p.SetPlatePoints(new Vector2d(0, 0), new Vector2d(100, 0), new Vector2d(100, 200), new Vector2d(0, 200));
+                return p;
+            }
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate(plate(0), plate(10)) { N1 = 1, N2 = 2, IsThreadinPlate = true };
+            bolts.Update();
+            var designer = new Designer.Steel.Connections.Bolts.BoltDesigner(bolts);
+
+            designer.Calculate(new LoadCombination("1.35G"), [0, 100000, 0, 0, 0, 0]);
+
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(0.53191, result.Safe_v, 4);
+            Assert.Equal(72000, result.Rnv_ezilme, 1);
+            Assert.Equal(0.69444, result.Safe, 4);
         }
     }
 
