@@ -35,6 +35,8 @@ namespace Designer
             // LRFD and ASD, the Turkish YDKT and GKT) are run from here; Eurocode 3 runs through
             // CalculateSteel.
             CodeDesigner desinger = yapı.DesignCodeGroup?.SteelCode;
+            // The design results are kept by the structure's blocks.
+            yapı.CalculateBlocks();
             if (desinger is CodeDesignerBase code && (code.DesignType == CodeDesignerType.LrfdAisc || code.DesignType == CodeDesignerType.ASD))
             {
                 Calculate_lrdf_YDKT(code);
@@ -47,6 +49,7 @@ namespace Designer
             // `as` gives null for any designer other than Ec3Designer, and then the whole method
             // does nothing.
             var ec3designer = designer as ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3Designer;
+            yapı.CalculateBlocks();
             if (ec3designer != null)
             {
 

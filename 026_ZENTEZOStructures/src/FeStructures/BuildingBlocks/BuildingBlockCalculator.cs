@@ -67,7 +67,7 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         /// <summary>
         /// The highest level of the element's nodes.
         /// </summary>
-        static double topof(StructureElement element) => element.Nodes.Max(n => n.NodeLocation.Z);
+        static double topof(StructureElement element) => element.Nodes.Where(n => n != null).Max(n => n.NodeLocation.Z);
 
         /// <summary>
         /// Temel grubunu ayır bodrum seviyesi en yüksek noktadan aşağıdakiler temel
@@ -145,8 +145,8 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BuildingBlock[] Calculate()
         {
-            var elements = yapı.Elements.Where(e => e.Nodes != null && e.Nodes.Length > 0).ToArray();
-            var nodes = elements.SelectMany(e => e.Nodes).Distinct().ToArray();
+            var elements = yapı.Elements.Where(e => e.Nodes?.Any(n => n != null) == true).ToArray();
+            var nodes = elements.SelectMany(e => e.Nodes).Where(n => n != null).Distinct().ToArray();
             levels.Clear();
             foreach (var node in nodes)
                 insertvalue(levels, node.NodeLocation.Z);
@@ -244,7 +244,7 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
             if (!free.Remove(element))
                 return false;
             block.Elements.Add(element);
-            foreach (var node in element.Nodes)
+            foreach (var node in element.Nodes.Where(n => n != null))
                 block.AddNode(node);
             return true;
         }
