@@ -164,6 +164,18 @@ namespace Tests
 
     public class Ec3DesignTests
     {
+        // A welded I 524 x 200 (tw 5, tf 12 mm) of S235 in bending alone: its web c / t = 500 / 5 =
+        // 100 lies between 83 ε and 124 ε (ψ = -1) of Table 5.2, class 3; its flanges (97.5 / 12 = 8.1
+        // ≤ 9 ε) are class 1.
+        [Fact]
+        public void WebInBendingBetweenItsClass2And3LimitsIsClass3()
+        {
+            var section = new WideFlangeSection(0.524f, 0.005f, 0.012f, 0.2f);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+
+            Assert.Equal(Designer.Steel.Eurocode.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(section, steel));
+        }
+
         // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm; its plates' values,
         // the 12 mm roots only making it rolled) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
         // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 = 2724.8 mm², Iz = 2 × 8.5 × 100³ / 12

@@ -54,14 +54,15 @@ public static class SectionClassifierEc3
     /// <summary>
     /// The class of one part by its c/t (Table 5.2): an outstand flange in compression 9ϵ, 10ϵ,
     /// 14ϵ; an inner part with the compressed part α by the limits of the plastic stress
-    /// distribution, and for class 3 by ψ = 2α - 1 of the elastic one.
+    /// distribution, and for class 3 by the ψ of the elastic one with the same axial stress and its
+    /// compressed edge at yield, ψ = 4α - 3 (-1 in bending alone, 1 in compression alone).
     /// </summary>
     private static SectionClassEc3 CalculateEc3SubSectionType(double ϵ, Ec3_ctpair c, double tw, double α, double bf_1)
     {
         double ct = bf_1 / tw;
         if (c.PairType == Ec3pairthicknesstype.Side)
             return ct <= 9 * ϵ ? SectionClassEc3.Class1 : ct <= 10 * ϵ ? SectionClassEc3.Class2 : ct <= 14 * ϵ ? SectionClassEc3.Class3 : SectionClassEc3.Class4;
-        double ψ = 2 * α - 1;
+        double ψ = 4 * α - 3;
         if (ct <= (α > 0.5 ? 396 * ϵ / (13 * α - 1) : 36 * ϵ / α))
             return SectionClassEc3.Class1;
         if (ct <= (α > 0.5 ? 456 * ϵ / (13 * α - 1) : 41.5 * ϵ / α))
