@@ -65,6 +65,42 @@ namespace Tests
             Assert.Equal("DEAD", tables["LOAD PATTERN DEFINITIONS"].Single()["DesignType"]);
         }
 
+        // The same portal (Mp = 50 kN·m at every member end) read by the older FE kernel from its
+        // SAP2000 text, as the menu's pushover does: the gravity load given at absolute distances
+        // spans the whole beam, and the push along X ends in the sway mechanism, H = 4Mp/h.
+        [Fact]
+        public void PortalFrameSap2000TextIsPushedInTheOlderKernel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f };
+            var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
+            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
+            var right = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), left.Section, steel) { Start_Restrain = fixedfoot };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.24f, 0.0062f, 0.0098f, 0.12f) { SectionName = "IPE240" }, steel);
+            structure.AddElements(new StructureBaseElement[] { left, right, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var quake = new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            structure.LoadManager.Add(quake);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+            beam.AddLoad(new YayılıLoadsFrame(quake, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 1, LoadValue2 = 1, LoadDistance2 = 1 });
+            var file = Path.GetTempFileName();
+            using (var writer = new StreamWriter(file))
+                new SapExport(structure).Exportiç(false, writer);
+            var model = new SonluEleman.FEModel().ReadS2k(file).MODEL;
+            var frames = model.Frames.OfType<SonluEleman.Frame>().ToArray();
+            var mp = new SonluEleman.DesignM3T(null, null);
+            (mp.Kap[0].M3, mp.Kap[1].M3) = (50000, -50000);
+            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, mp, SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
+            var push = new SonluEleman.AnalPush("Push", model.FindLoadCase("G"), model.FindLoadCase("EX"), model.FindJoint(6, 0, 3), new Genel.Vec3(1, 0, 0));
+            model.AnalCases.Add(push);
+
+            var g = frames.SelectMany(f => f.Loads).Single(l => l.LCase.Name == "G");
+            Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
+            Assert.True(model.RunAnal());
+            Assert.Equal(4 * 50000 / 3.0, push.YerdKuv().Last().Y, 3);
+        }
+
         // The portal frame of the connection test (mm): HEA200 columns 3000 high, a 6000 IPE240
         // beam and its end plate (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four
         // M20 bolts 45 long, written to IFC in metres, read back and imported.

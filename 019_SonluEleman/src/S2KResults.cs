@@ -208,19 +208,25 @@ namespace SonluEleman
                             int no = "123XYZ".IndexOf(char.ToUpperInvariant(dir[0]));
                             return string.Equals(ExtrctValues("Type", sat), "Moment", SC) ? Frame.Load.Direction.MomentLocal1 + no : (Frame.Load.Direction)no;
                         }
+                        // Yükün yeri: göreli, ya da DistType AbsDist ise çubuk boyuna bölünen uzaklık.
+                        double Yer(string alan, string[] sat)
+                        {
+                            var frm = m.FindFrame(ExtrctValues("Frame", sat));
+                            return string.Equals(ExtrctValues("DistType", sat), "AbsDist", SC) ? D("AbsDist" + alan, sat) / (frm.J2 - frm.J1).Length : D("RelDist" + alan, sat);
+                        }
                         foreach (var sat in Tablo("FRAME LOADS - DISTRIBUTED"))
                         {
                             bool mom = string.Equals(ExtrctValues("Type", sat), "Moment", SC);
                             double carp = 1;
                             var dir = Yon(sat, ref carp);
-                            m.FindFrame(ExtrctValues("Frame", sat)).AddLoad(carp * D(mom ? "MOverLA" : "FOverLA", sat), carp * D(mom ? "MOverLB" : "FOverLB", sat), D("RelDistA", sat), D("RelDistB", sat), m.FindLoadCase(ExtrctValues("LoadPat", sat)), dir);
+                            m.FindFrame(ExtrctValues("Frame", sat)).AddLoad(carp * D(mom ? "MOverLA" : "FOverLA", sat), carp * D(mom ? "MOverLB" : "FOverLB", sat), Yer("A", sat), Yer("B", sat), m.FindLoadCase(ExtrctValues("LoadPat", sat)), dir);
                         }
                         foreach (var sat in Tablo("FRAME LOADS - POINT"))
                         {
                             double carp = 1;
                             var dir = Yon(sat, ref carp);
                             double p = carp * D(string.Equals(ExtrctValues("Type", sat), "Moment", SC) ? "Moment" : "Force", sat);
-                            m.FindFrame(ExtrctValues("Frame", sat)).AddLoad(p, p, D("RelDist", sat), D("RelDist", sat), m.FindLoadCase(ExtrctValues("LoadPat", sat)), dir);
+                            m.FindFrame(ExtrctValues("Frame", sat)).AddLoad(p, p, Yer("", sat), Yer("", sat), m.FindLoadCase(ExtrctValues("LoadPat", sat)), dir);
                         }
                         foreach (var sat in Tablo("LOAD CASE DEFINITIONS"))
                         {
