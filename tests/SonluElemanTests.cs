@@ -293,6 +293,11 @@ namespace Tests
             Assert.Equal(4, ((AnalPush.PushStepInfo)cozum.Steps[4].Tag).HingeSolv.Count(h => h.Active == 1));
             Assert.Equal(Frame.CubYon.YOK, kolonlar[0].MafI);   // the member releases are restored
             Assert.Equal(100, modal.YerdKuv().Last().Y, 3);
+            // In spectral terms (unit-mass mode, the top joints alike): Γ = √20, M* = 20, Γ·φ = 1.
+            var adrs = Assert.Single(modal.YerdIvmeSdSaN());
+            Assert.Equal(modal.YerdKuv().Last().X, adrs.Last().X, 6);
+            Assert.Equal(100 / 20.0, adrs.Last().Y, 3);
+            Assert.Empty(push.YerdIvmeSdSaN());
             Assert.Equal(90, ilk.YerdKuv().Last().Y, 6);
             Assert.Equal(90, devam.YerdKuv().First().Y, 6);
             Assert.Equal(100, devam.YerdKuv().Last().Y, 3);

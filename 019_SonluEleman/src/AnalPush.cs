@@ -183,7 +183,18 @@ namespace SonluEleman
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Arayuz.List2<Vec2>[] YerdIvmeSdSaN()
         {
-            return null;
+            // Modal itmenin kapasite eğrisi spektral koordinatlarda: itilen modun (kütleye göre
+            // birim) kontrol doğrultusundaki katılım çarpanı Γ = rn ve etkin kütlesi M* = Fn ile
+            // Sa = V / M*, Sd = u / (Γ·φ), φ kontrol düğümünde. Statik yükle itmede eğri yok.
+            var mod = Solved?.Mod;
+            if (mod == null)
+                return new Arayuz.List2<Vec2>[0];
+            int d = CONTROLDIRi;
+            double gf = mod.rn[d] * mod.DispMat[ControlJoint.SerbNo[d]];
+            var egri = new Arayuz.List2<Vec2>();
+            foreach (var p in YerdKuv())
+                egri.Add(new Vec2(p.X / gf, p.Y / mod.Fn[d]));
+            return new[] { egri };
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int HerAdimdaBulunanMinModSayisi()

@@ -623,6 +623,8 @@ namespace SonluEleman
       public double TabanBaslangic;
       /// <summary>Birim yük katsayısında artım yükünün kontrol doğrultusundaki toplamı (taban kesme kuvveti).</summary>
       public double TabanKesme;
+      /// <summary>Modal itmede itilen mod (ModalYuk); statik yükle itmede null.</summary>
+      internal SolveDynamic.Mode Mod;
       /// <summary>
       /// Modal artım yükü M·φ: deprem analizinin modal analizinde kontrol doğrultusunda katılımı en
       /// büyük mod, katılımı pozitif olacak işaretle.
@@ -631,7 +633,7 @@ namespace SonluEleman
       {
         var dyn = (SolveDynamic)PreSolve;
         int d = APush.CONTROLDIRi;
-        var mod = dyn.Found.OrderByDescending(m => Math.Abs(m.rn[d])).First();
+        var mod = Mod = dyn.Found.OrderByDescending(m => Math.Abs(m.rn[d])).First();
         return mod.DispMat.Select((f, i) => Math.Sign(mod.rn[d]) * dyn.YapiKutle[i] * f).ToArray();
       }
       /// <summary>Adımın sonucu ve itme bilgisi (Tag); akmış mafsallar işaretli.</summary>
