@@ -79,21 +79,31 @@ namespace Tests
             Assert.Empty(other.SteelFrameDesignResults);
         }
 
-        // The LRFD design of a column keeps its result container, with the column, in each block
-        // of the structure, in place of an earlier run's.
+        // The LRFD design of a column keeps its result container, with the column, in each of the
+        // structure's two blocks, in place of an earlier run's; the structure holds it once, so a
+        // save and open gives each block one more container, not one per block.
         [Fact]
         public void LrfdDesignKeepsItsResultsInTheBlocks()
         {
             var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 500000, "D", out var dead);
             var block = new BuildingBlock { Id = 2 };
             structure.YapıBlocks.Add(block);
+            structure.YapıBlocks.Add(new BuildingBlock { Id = 3 });
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
             code.RunDesign();
 
             var result = block.Designdata.SteelFrameDesignResults.Single();
             Assert.Same(structure.Elements.OfType<SteelColumn>().Single(), result.Members.Single().Frame);
-            Assert.Equal(new[] { 2 }, result.id_frames);
+            Assert.Equal(new[] { 2, 3 }, result.id_frames);
+            Assert.Same(result, structure.SteelFrameDesignResults.Single());
+
+            var dir = Path.Combine(Path.GetTempPath(), "designsaver");
+            Directory.CreateDirectory(dir);
+            Structure.CurrentUIStructure = structure;
+            new DesignSaver().Save(structure, dir, "blocks.design");
+            new DesignSaver().Open(structure, dir, "blocks.design");
+            Assert.Equal(new[] { 2, 2 }, structure.YapıBlocks.Select(b => b.Designdata.SteelFrameDesignResults.Count));
         }
     }
 

@@ -25,9 +25,9 @@ namespace ZENTEZO.Structures
         }
 
         /// <summary>
-        /// The steel frame results of all blocks.
+        /// The steel frame results of all blocks, each once (a container is kept by every block it spans).
         /// </summary>
-        public IEnumerable<SteelFrameResultContainer> SteelFrameDesignResults => YapıBlocks.SelectMany(b => b.Designdata.SteelFrameDesignResults);
+        public IEnumerable<SteelFrameResultContainer> SteelFrameDesignResults => YapıBlocks.SelectMany(b => b.Designdata.SteelFrameDesignResults).Distinct();
 
         /// <summary>
         /// The frames whose design type has any of the given types (a 0 type adds nothing).
