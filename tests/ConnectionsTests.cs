@@ -123,6 +123,35 @@ namespace Tests
             });
         }
 
+        // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The
+        // circular base is the column's end cut widened by the anchor's margin and thickness (0
+        // by default): 190 x 200, its concrete rounded up to 200 x 200, 0.4 x 200 = 80 deep. The
+        // cross base takes a tenth of the cut's width (20) as h and w: 20 + 0.5 + 10 + 20 = 50.5
+        // by 20 + 2 x (6.5 + 6) = 45, concrete 100 x 100 x 40, with its two side plates.
+        [Fact]
+        public void PipeColumnBasesAreSizedFromTheColumnEndCut()
+        {
+            ConnectionCFCircleBase Create(System.Type type)
+            {
+                var structure = new Structure(false, true);
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+                structure.Frames.Add(column);
+                var creater = new FoundationConnectionCreater();
+                creater.ConnectionTypeFoundation.contype = type;
+                creater.CreateDetails(structure, new Frame[] { column }, true, false);
+                return (ConnectionCFCircleBase)structure.Connections.Single();
+            }
+            var circle = Create(typeof(ConnectionCFCircle));
+            Assert.Equal((190f, 200f), (circle.BasePlate.Height, circle.BasePlate.Width));
+            Assert.Equal((200f, 200f, 80f), (circle.concrete.Height, circle.concrete.Width, circle.concrete.Thickness));
+            Assert.Single(circle.ColumnEndCuts);
+            var hac = Create(typeof(ConnectionCFHac));
+            Assert.Equal((50.5f, 45f), (hac.BasePlate.Height, hac.BasePlate.Width));
+            Assert.Equal((100f, 100f, 40f), (hac.concrete.Height, hac.concrete.Width, hac.concrete.Thickness));
+            Assert.Equal(2, ((ConnectionCFHac)hac).SidePlates.Length);
+            Assert.Equal(4, hac.Parts.Count());
+        }
+
         // Numbering the bases of three identical HEA200 columns 6000 apart (in mm): the two
         // 322 x 332 x 20 base plates are one part and share a mark wherever they stand; the third,
         // made 25 thick, is another.

@@ -17,9 +17,9 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 			this.CreateOffsetedColumns();
 
+			// One end cut, from the pipe plate, as the pipe base (ConnectionCFHac) makes it.
+			this.CreateColumnCut(new ConnectionParts.EndPlate.PartPlatePipeGeneral());
 
-			// ColumnEndCuts must already hold at least one cut, because Max below throws on an
-			// empty sequence.
 			RectOfsetInfo[] tt = ColumnEndCuts.Select((x) => x.GetRectProperties()).ToArray();
 
 

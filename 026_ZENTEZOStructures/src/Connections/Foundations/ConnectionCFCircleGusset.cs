@@ -35,13 +35,9 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
 
-        /// <summary>
-        /// Returns null rather than an empty array, so callers must check for null before listing
-        /// property elements.
-        /// </summary>
         public override ConnectionElement[] GetPropertyElements()
         {
-            return null;
+            return base.GetPropertyElements();
         }
 
 

@@ -343,11 +343,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
             // xflip mirrors about Y and yflip about X. Other flip types keep the default axis,
             // which skips the mirror.
             tMirrorAxis m = default(tMirrorAxis);
-            if ((Columns[0].EndNode as RelaNode).RelaPositionType == RelaNode.RelaType.xflip)
+            if ((Columns[0].EndNode as RelaNode)?.RelaPositionType == RelaNode.RelaType.xflip)
             {
                 m = tMirrorAxis.Y;
             }
-            else if ((Columns[0].EndNode as RelaNode).RelaPositionType == RelaNode.RelaType.yflip)
+            else if ((Columns[0].EndNode as RelaNode)?.RelaPositionType == RelaNode.RelaType.yflip)
             {
                 m = tMirrorAxis.X;
             }
@@ -443,7 +443,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             {
                 // GussetSplit must be set, as SetDefaults does. First throws if every tune is
                 // BottomWeb.
-                var tunes = new[] { GussetSplit.TunesForFrame(((RelaNode)this.SingleColumn.EndNode).RelaPositionType).First(x => x != TunesForFrame.BottomWeb)
+                var tunes = new[] { GussetSplit.TunesForFrame((this.SingleColumn.EndNode as RelaNode)?.RelaPositionType ?? RelaNode.RelaType.none).First(x => x != TunesForFrame.BottomWeb)
                         ,TunesForFrame.TopWeb};
                 var datinday = this.SingleColumn.EndSectionInfo.GetInfo().GetMiddlePoint(tunes[0], tunes[1]);
                 var feqd = this.SingleColumn.EndPointOnColumn.GetTranslatedPoint(datinday);
