@@ -71,6 +71,32 @@ namespace Tests
             }
         }
 
+        // The structure's part list saved from the drawer: one line a mark, the two same columns
+        // counted together. 0.00538 m2 x 4 m x 7850 kg/m3 = 168.9 kg a column, 337.9 for two;
+        // the beam 0.00285 x 6 x 7850 = 134.2 kg; total 472.1.
+        [Fact]
+        public void StructurePartListIsSavedOneLineAMark()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" };
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
+            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel));
+            string file = Path.GetTempFileName();
+            try
+            {
+                WPFDrawer.ListeKaydet(file, false, "Firma", false, 0, structure);
+                Assert.Equal(new[] { "Firma", "POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)", "HEA200\t2\tHEA200\t4000\t337.9", "IPE200\t1\tIPE200\t6000\t134.2", "TOPLAM\t\t\t\t472.1" },
+                    File.ReadAllLines(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // Truss drawings: of three trusses (two alike spanning 8 m, one spanning 10 m) the two
         // alike are drawn once, their part list counting the 8 m bottom chord twice, their bottom
         // chord's panels dimensioned.

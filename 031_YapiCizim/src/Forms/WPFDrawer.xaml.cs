@@ -182,13 +182,7 @@ namespace YapiCizim.Forms
         {
             internal bool Saved;
             internal List<PaftaHolderBase> PaftaHolder;
-            internal System.Collections.Generic.IList<nDrawing.CadEditor.Pafta> Paftalar
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            internal System.Collections.Generic.IList<nDrawing.CadEditor.Pafta> Paftalar => PaftaHolder.Select(h => ((PaftaHolder)h).pafta).ToList();
             protected DrawingHolderBase() { }
         }
 
@@ -201,66 +195,37 @@ namespace YapiCizim.Forms
         {
             private string name;
             internal string InitialName;
+            readonly nDrawing.DrawingFormats format;
           
-            public string Name { get => null; set { } }
+            public string Name { get => name; set => name = value; }
 
-            public string PaftaDuzenVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            // A drawing opens all its sheets in the editor and saves them all; a sheet row saves itself.
+            public string PaftaDuzenVis => "Visible";
 
-            public string SaveVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string SaveVis => "Collapsed";
 
-            public string SaveAllVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string SaveAllVis => "Visible";
 
-            public System.Collections.ObjectModel.ObservableCollection<PaftaHolder> MenuItems
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public System.Collections.ObjectModel.ObservableCollection<PaftaHolder> MenuItems { get; }
             private bool _secili;
 
             internal DrawingHolder(string Name, nDrawing.DrawingFormats f, nDrawing.CadEditor.Pafta.PaftaYonet pafYon)
             {
+                name = InitialName = Name;
+                format = f;
+                _secili = true;
+                MenuItems = new System.Collections.ObjectModel.ObservableCollection<PaftaHolder>(pafYon.Paftalar().Select(p => new PaftaHolder(p)));
+                PaftaHolder = MenuItems.Cast<PaftaHolderBase>().ToList();
             }
 
-            public bool Secili { get => true; set { } }
-            internal nDrawing.DrawingFormats Format
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public bool Secili { get => _secili; set => _secili = value; }
+            internal nDrawing.DrawingFormats Format => format;
 
             /// <summary>
             /// Returns the holder itself, so the row buttons can carry it in Tag and the click
             /// handlers can find the clicked entry.
             /// </summary>
-            public WPFDrawer.DrawingHolder Kendi
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public WPFDrawer.DrawingHolder Kendi => this;
         }
 
         
@@ -300,50 +265,23 @@ namespace YapiCizim.Forms
         private class PaftaHolder : WPFDrawer.PaftaHolderBase
         {
             private bool _secili;
-            public string Name
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            internal readonly nDrawing.CadEditor.Pafta pafta;
+            public string Name => pafta.Name;
 
-            public string PaftaDuzenVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string PaftaDuzenVis => "Visible";
 
-            public string SaveVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string SaveVis => "Visible";
 
-            public string SaveAllVis
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string SaveAllVis => "Collapsed";
 
             internal PaftaHolder(nDrawing.CadEditor.Pafta pafta)
             {
+                this.pafta = pafta;
+                _secili = true;
             }
 
-            public bool Secili { get => true; set { } }
-            public WPFDrawer.PaftaHolder Kendi
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public bool Secili { get => _secili; set => _secili = value; }
+            public WPFDrawer.PaftaHolder Kendi => this;
         }
 
         /// <summary>
@@ -558,7 +496,8 @@ namespace YapiCizim.Forms
 
         private DrawingHolder AddToList(DrawingHolder dHolder)
         {
-            return null;
+            trvCizimListesi.Items.Add(dHolder);
+            return dHolder;
         }
 
         private void ShowCad(object show)
@@ -734,6 +673,16 @@ namespace YapiCizim.Forms
                 if (ad == "DuzenUndo" ? editor?.UndoHelp.GeriAl() == true : editor?.UndoHelp.Yinele() == true) editor.ShowEditorLines();
                 return;
             }
+            if (ad == "DrawingList")
+            {
+                trvCizimListesi.Visibility = trvCizimListesi.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
+                return;
+            }
+            if (ad == "DuzenBasla")
+            {
+                Duzenle(trvCizimListesi.SelectedItem);
+                return;
+            }
             if (ad == "butSetting")
             {
                 using (CizimOzellikForm ayar = new CizimOzellikForm(o)) ayar.ShowDialog();
@@ -762,7 +711,7 @@ namespace YapiCizim.Forms
                 case "AksToplu": p = GenelCizim.BakisToplu(str.Yapi.AksSystem.Axes.Select(GenelCizim.AksCiz).ToList(), str, out f, FirmaIsim); break;
                 default: return;
             }
-            if (p != null) ShowCad(f, p.Paftalar());
+            if (p != null) ShowCad(f, AddToList(new DrawingHolder((sender as ActiproRibbon.Controls.Button)?.Label ?? ad, f, p)).Paftalar.ToList());
         }
 
         private void TopluCiz_Click(object sender)
@@ -779,10 +728,23 @@ namespace YapiCizim.Forms
 
         private void Savelist_Click(object sender, RoutedEventArgs e)
         {
+            // A sheet row saves its sheet, a drawing row all its sheets side by side, as DXF; with
+            // all the sheets of a drawing the part list of the structure is saved too.
+            object tag = (sender as FrameworkElement)?.Tag;
+            DrawingHolder d = tag as DrawingHolder ?? Sahibi(tag as PaftaHolder);
+            if (d == null) return;
+            SaveFileDialog dlg = new SaveFileDialog { Filter = "DXF|*.dxf", FileName = tag is PaftaHolder ph ? ph.Name : d.Name };
+            if (dlg.ShowDialog() != true) return;
+            GenelCizim.Pafta.PaftaKaydet(d.Format, tag is PaftaHolder p ? new[] { p.pafta } : d.Paftalar, dlg.FileName, 0);
+            d.Saved = true;
+            if (tag is DrawingHolder) GenerateStructureLists(System.IO.Path.ChangeExtension(dlg.FileName, ".txt"));
         }
 
-        private void GenerateStructureLists()
+        private DrawingHolder Sahibi(PaftaHolder p) => trvCizimListesi.Items.OfType<DrawingHolder>().FirstOrDefault(d => d.PaftaHolder.Contains(p));
+
+        private void GenerateStructureLists(string DosyaIsim)
         {
+            if (str?.Yapi != null) ListeKaydet(DosyaIsim, false, FirmaIsim, TamSur, HNMax, str.Yapi);
         }
 
         /// <summary>
@@ -791,7 +753,17 @@ namespace YapiCizim.Forms
         /// </summary>
         internal static void ListeKaydet(object islem, bool AyriDosya, string FirmaIsim, bool TamSur, int HNMax, ZENTEZO.Structures.Structure str)
         {
-            return;
+            // The part list of the structure's steel members into the file islem names: one line a
+            // mark with its count, profile, length in mm and weight in kg, and the total.
+            StringBuilder sb = new StringBuilder().AppendLine(FirmaIsim).AppendLine("POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)");
+            double toplam = 0;
+            foreach (var g in str.GetSteelFrames().Select(s => Metraj.MetrajYonet.TabloPoz3_15.Satir(s.frame, str.Density)).GroupBy(s => (s.Poz, s.Profil, s.Boy)).OrderBy(g => g.Key.Poz))
+            {
+                double agirlik = g.Sum(s => s.Agirlik);
+                if (!double.IsNaN(agirlik)) toplam += agirlik;
+                sb.AppendLine(string.Join("\t", g.Key.Poz, g.Count(), g.Key.Profil, g.Key.Boy, double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0")));
+            }
+            System.IO.File.WriteAllText((string)islem, sb.AppendLine("TOPLAM\t\t\t\t" + toplam.ToString("0.0")).ToString(), Encoding.UTF8);
         }
 
         private void DeleteGLData()
@@ -804,6 +776,16 @@ namespace YapiCizim.Forms
 
         private void editMenu_Click(object sender, RoutedEventArgs e)
         {
+            Duzenle((sender as FrameworkElement)?.Tag);
+        }
+
+        /// <summary>
+        /// Opens a drawing's sheets, or one sheet, of the list in the editor.
+        /// </summary>
+        private void Duzenle(object satir)
+        {
+            if (satir is DrawingHolder d) ShowCad(d.Format, d.Paftalar.ToList());
+            else if (satir is PaftaHolder p) ShowCad(Sahibi(p).Format, new List<nDrawing.CadEditor.Pafta> { p.pafta });
         }
 
         private void editor_ChangeStyle(object sender, EventArgs e)
