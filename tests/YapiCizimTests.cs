@@ -71,7 +71,7 @@ namespace Tests
             }
         }
 
-        // The structure's part list saved from the drawer: one line a mark, the two same columns
+        // The structure's part list the drawer saves (WPFDrawer.ListeKaydet): one line a mark, the two same columns
         // counted together. 0.00538 m2 x 4 m x 7850 kg/m3 = 168.9 kg a column, 337.9 for two;
         // the beam 0.00285 x 6 x 7850 = 134.2 kg; total 472.1.
         [Fact]
@@ -87,7 +87,7 @@ namespace Tests
             string file = Path.GetTempFileName();
             try
             {
-                WPFDrawer.ListeKaydet(file, false, "Firma", false, 0, structure);
+                Metraj.MetrajYonet.ListeKaydet(file, "Firma", structure);
                 Assert.Equal(new[] { "Firma", "POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)", "HEA200\t2\tHEA200\t4000\t337.9", "IPE200\t1\tIPE200\t6000\t134.2", "TOPLAM\t\t\t\t472.1" },
                     File.ReadAllLines(file));
             }

@@ -29,6 +29,24 @@ namespace Metraj
         }
 
         /// <summary>
+        /// Saves the structure's part list as text (WPFDrawer.ListeKaydet).
+        /// </summary>
+        internal static void ListeKaydet(string DosyaIsim, string FirmaIsim, ZENTEZO.Structures.Structure str)
+        {
+            // The part list of the structure's steel members into DosyaIsim: one line a
+            // mark with its count, profile, length in mm and weight in kg, and the total.
+            System.Text.StringBuilder sb = new System.Text.StringBuilder().AppendLine(FirmaIsim).AppendLine("POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)");
+            double toplam = 0;
+            foreach (var g in str.GetSteelFrames().Select(s => TabloPoz3_15.Satir(s.frame, str.Density)).GroupBy(s => (s.Poz, s.Profil, s.Boy)).OrderBy(g => g.Key.Poz))
+            {
+                double agirlik = g.Sum(s => s.Agirlik);
+                if (!double.IsNaN(agirlik)) toplam += agirlik;
+                sb.AppendLine(string.Join("\t", g.Key.Poz, g.Count(), g.Key.Profil, g.Key.Boy, double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0")));
+            }
+            System.IO.File.WriteAllText(DosyaIsim, sb.AppendLine("TOPLAM\t\t\t\t" + toplam.ToString("0.0")).ToString(), System.Text.Encoding.UTF8);
+        }
+
+        /// <summary>
         /// The part table: one row per mark (POZ) with its count, profile, length and weight, and
         /// a total row; counts are multiplied by the copies drawn (KopyaSa).
         /// </summary>

@@ -753,17 +753,7 @@ namespace YapiCizim.Forms
         /// </summary>
         internal static void ListeKaydet(object islem, bool AyriDosya, string FirmaIsim, bool TamSur, int HNMax, ZENTEZO.Structures.Structure str)
         {
-            // The part list of the structure's steel members into the file islem names: one line a
-            // mark with its count, profile, length in mm and weight in kg, and the total.
-            StringBuilder sb = new StringBuilder().AppendLine(FirmaIsim).AppendLine("POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)");
-            double toplam = 0;
-            foreach (var g in str.GetSteelFrames().Select(s => Metraj.MetrajYonet.TabloPoz3_15.Satir(s.frame, str.Density)).GroupBy(s => (s.Poz, s.Profil, s.Boy)).OrderBy(g => g.Key.Poz))
-            {
-                double agirlik = g.Sum(s => s.Agirlik);
-                if (!double.IsNaN(agirlik)) toplam += agirlik;
-                sb.AppendLine(string.Join("\t", g.Key.Poz, g.Count(), g.Key.Profil, g.Key.Boy, double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0")));
-            }
-            System.IO.File.WriteAllText((string)islem, sb.AppendLine("TOPLAM\t\t\t\t" + toplam.ToString("0.0")).ToString(), Encoding.UTF8);
+            Metraj.MetrajYonet.ListeKaydet((string)islem, FirmaIsim, str);
         }
 
         private void DeleteGLData()
