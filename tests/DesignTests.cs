@@ -220,8 +220,7 @@ namespace Tests
         }
 
         // A simply supported girder 20 m long, welded I 800 x 200 (tw 4, tf 12 mm) of S235, held by
-        // a diaphragm (designed again once held), under G = 30 kN at midspan, EC3 under 1.35G (an unloaded stub column
-        // beside it, as the EC3 design runs over the columns): its web c / t = 776 / 4 = 194 >
+        // a diaphragm, under G = 30 kN at midspan, EC3 under 1.35G: its web c / t = 776 / 4 = 194 >
         // 124 ε is class 4 in bending (ψ = -1, kσ = 23.9, EN 1993-1-5 4.4): λ̄p = 194 / (28.4
         // √23.9) = 1.39728, ρ = (λ̄p - 0.11) / λ̄p² = 0.65933 of bc = 388 keeps 255.821 (102.329
         // at the flange), a hole of 132.179 mm; the neutral axis drops to 384.259 mm from the
@@ -230,21 +229,18 @@ namespace Tests
         [Fact]
         public void SlenderWebGirderBendsWithItsEffectiveModulus()
         {
-            var section = new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f);
-            var structure = MemberModels.PinnedColumn(1, section, 0, "G", out var dead);
-            var beam = new SteelBeam(new Vector3d(5, 0, 0), new Vector3d(25, 0, 0), section, new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
             {
                 Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
                 End_Restrain = new NodeRestraint(false, true, true, false, false, false),
             };
             structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 0.5f });
 
-            var code = MemberModels.Ec3Designed(structure, dead, out _);
-            code.Beams.Single().CalculateDiaphragmReplated();
-            new Calculator(false).CalculateSteel(structure, code);
-
-            Assert.Equal(0.55407, code.Beams.Single().SafeFactor, 4);
+            Assert.Equal(0.55407, MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().SafeFactor, 4);
         }
     }
     public class AiscMemberDesignTests

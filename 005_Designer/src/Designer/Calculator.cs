@@ -68,13 +68,8 @@ namespace Designer
                 ec3designer.Scale3Application = 1;
                 ec3designer.PrimaryBeamConstant = 0.11f;
 
-                // Calculate_ec3 recalculates every frame, beam and connection, not just item. This
-                // runs the full design once per frame, and not at all when there are no frames.
-                foreach (SteelFrameDesigner item in ec3designer.Frames)
-                {
-                    Calculate_ec3(ec3designer);
-
-                }
+                // Calculate_ec3 designs every column, brace, beam and connection in one pass.
+                Calculate_ec3(ec3designer);
 
 
 
@@ -533,6 +528,8 @@ namespace Designer
             // Frames are calculated before beams; the connection step below reads the beam
             // results.
             designer.Frames.CalculateWithCircularBracing();
+            // As in the AISC passes, the beams are held by their diaphragm.
+            designer.Beams.ForEach(cv => cv.CalculateDiaphragmReplated());
             designer.Beams.Calculate();
 
 
