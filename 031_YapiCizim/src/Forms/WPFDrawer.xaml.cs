@@ -146,32 +146,31 @@ namespace YapiCizim.Forms
 
             internal EkranKesitCiz(GenelCizim.GenelCizimYonet yonet, Genel.IglControl glc, object source, bool plan, bool Checked)
             {
+                this.yonet = yonet;
+                this.glc = glc;
+                grd = source as ZENTEZO.Structures.Grids.GridLine;
+                frm = source as ZENTEZO.Structures.StructureElements.Frames.Frame;
+                stry = source as ZENTEZO.Structures.Grids.Story;
+                yonet.PlanCizimi = plan;
+                _checked = Checked;
             }
 
             internal static System.Collections.Generic.List<GenelCizim.GenelCizimYonet>
                 Hepsi(System.Windows.Controls.ItemCollection Hepsi, double? KesimDerinGeri, double? KesimDerinIleri, double? IzdusumTolerans, bool TersBak)
             {
-                return null;
+                // The checked rows' views, with the cut depths and tolerance given.
+                return Hepsi.OfType<EkranKesitCiz>().Where(k => k.Checked).Select(k =>
+                {
+                    k.yonet.KesimDerinGeri = KesimDerinGeri ?? k.yonet.KesimDerinGeri;
+                    k.yonet.KesimDerinIleri = KesimDerinIleri ?? k.yonet.KesimDerinIleri;
+                    k.yonet.IzdusumTolerans = IzdusumTolerans ?? k.yonet.IzdusumTolerans;
+                    return k.yonet;
+                }).ToList();
             }
 
-            public bool Checked
-            {
-                get
-                {
-                    return true;
-                }
-                set
-                {
-                }
-            }
+            public bool Checked { get => _checked; set => _checked = value; }
 
-            public string MenuIsim
-            {
-                get
-                {
-                    return null;
-                }
-            }
+            public string MenuIsim => yonet.Aciklama;
         }
 
         /// <summary>
@@ -716,10 +715,16 @@ namespace YapiCizim.Forms
 
         private void TopluCiz_Click(object sender)
         {
+            // The views checked in the options' list, with its cut depths, drawn on sheets.
+            if (str == null) return;
+            nDrawing.CadEditor.Pafta.PaftaYonet p = GenelCizim.BakisToplu(EkranKesitCiz.Hepsi(GenerateOpt.ListSecItems, GenerateOpt.KesimDerinlikGeri,
+                GenerateOpt.KesimDerinlikIleri, GenerateOpt.KesimIzdTol, false), str, out nDrawing.DrawingFormats f, FirmaIsim);
+            if (p != null) ShowCad(f, AddToList(new DrawingHolder((sender as ContentControl)?.Content as string, f, p)).Paftalar.ToList());
         }
 
         private void butOK_Click(object sender, RoutedEventArgs e)
         {
+            TopluCiz_Click(sender);
         }
 
         internal static void DwgVerDusur()
