@@ -16,12 +16,8 @@ namespace Tests
 {
     public class YapiCizimTests
     {
-        // Member drawings of a portal frame (two HEA200 columns 4 m, an IPE200 beam 6 m): the two
-        // same columns are drawn once, each member on its own sheet at 1/10 with its length
-        // dimensioned and its part list; the beam's sheet saved as DXF reads back with its lines
-        // and texts.
-        [Fact]
-        public void MemberDrawingsOfAPortalFrameGoOnSheetsAndIntoDxf()
+        // A portal frame 6 m wide and 4 m high: two HEA 200 columns and an IPE 200 beam of S235.
+        static Structure PortalFrame()
         {
             var structure = new Structure(false, true) { ProjectName = "Depo" };
             var steel = new FrameSteelMaterial("S235");
@@ -30,6 +26,17 @@ namespace Tests
             structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
             structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
             structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel));
+            return structure;
+        }
+
+        // Member drawings of a portal frame (two HEA200 columns 4 m, an IPE200 beam 6 m): the two
+        // same columns are drawn once, each member on its own sheet at 1/10 with its length
+        // dimensioned and its part list; the beam's sheet saved as DXF reads back with its lines
+        // and texts.
+        [Fact]
+        public void MemberDrawingsOfAPortalFrameGoOnSheetsAndIntoDxf()
+        {
+            var structure = PortalFrame();
             var data = new StrctDataHolder();
             data.YapiYukle(structure);
 
@@ -77,13 +84,7 @@ namespace Tests
         [Fact]
         public void StructurePartListIsSavedOneLineAMark()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" };
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel));
+            var structure = PortalFrame();
             string file = Path.GetTempFileName();
             try
             {
