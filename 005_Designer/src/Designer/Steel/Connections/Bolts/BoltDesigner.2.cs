@@ -133,6 +133,7 @@ namespace Designer.Steel.Connections.Bolts
             double combined = ec3 ? result.Safe_v + result.Safe_t / 1.4 : result.Safe_t == 0 ? 0 : reduced > 0 ? result.Safe_t / reduced : double.PositiveInfinity;
             result.Safe = (float)System.Math.Max(System.Math.Max(result.Safe_v, result.Safe_t), combined);
             SetBearing(info, forces, ref result, ec3, factor);
+            SetBlockShear(info, forces, ref result, ec3, factor);
         }
 
         /// <summary>
@@ -181,7 +182,6 @@ namespace Designer.Steel.Connections.Bolts
                 result.Rnv_kırılma = (float)(ec3 ? bearing : tearout);
             }
             result.Safe = (float)System.Math.Max(result.Safe, worst);
-            SetBlockShear(info, forces, ref result, ec3, factor);
         }
 
         /// <summary>
