@@ -174,9 +174,13 @@ namespace Tests
         }
 
         // TS 500's 1.4G + 1.6Q, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), bars' axis 50 mm
-        // in. Column 400 x 400 mm, 3 m, G = 1500 kN and Q = 562.5 kN at its head: Nd = 3000 kN; the
-        // concrete carries 0.85 fcd Ac = 2266.7 kN, the bars the rest: As = 733.3 kN / fyd =
-        // 2007.9 mm² (> 1 % Ac), safety 4 % Ac / As = 6400 / 2007.9 = 3.187. Beam 300 x 500 mm
+        // in. Column 400 x 400 mm, 3 m, held at both ends, G = 1500 kN and Q = 562.5 kN at its
+        // head: Nd = 3000 kN, no end moments, so Md = Nd (15 + 0.03 · 400) mm = 81 kNm and M1/M2 =
+        // 1; ℓk/i = 3 / 0.12 = 25 > 34 - 12 = 22, slender: EI = 0.4 · 30250 MPa · 0.4⁴/12 / (1 +
+        // 2100/3000) = 15184.3 kNm², Nk = π² EI / 9 = 16651.5 kN, β = 1 / (1 - 1.3 · 3000 / Nk) =
+        // 1.3058, Md = 105.77 kNm about either axis. Bars As/2 at 50 mm and 350 mm, the block 0.85
+        // fcd over 0.85 x, εcu = 0.003: Nd and Md meet at x = 0.4324 m (the far bars at 114.3
+        // MPa) with As = 3825.3 mm², safety 6400 / 3825.3 = 1.673. No shear: the least stirrups 0.3 fctd / fywd b = 383.3 mm²/m. Beam 300 x 500 mm
         // simply supported over 6 m, G = 40 kN and Q = 27.5 kN at midspan: Md = 100 · 6 / 4 = 150
         // kNm, a = 0.45 - √(0.45² - 2 · 150 / (0.85 fcd b)) = 0.0868 m, As = 0.85 fcd b a / fyd =
         // 1010.1 mm²; ρb = 0.85 · 0.85 fcd / fyd · 0.003 / (0.003 + fyd / Es) = 0.020496, As,max =
@@ -215,8 +219,10 @@ namespace Tests
                 TasarYonet.Yonet().RunDesign();
 
                 var k = DesignMap.desmap.Frames.Single(f => f.Name == "K1").output;
-                Assert.Equal(2007.9, k.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
-                Assert.Equal(3.187, k.GuvenlikKatsMek, 3);
+                Assert.Equal(1.3058, k.ToConc.demata.ToKol.Beta2, 4);
+                Assert.Equal(3825.3, k.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
+                Assert.Equal(1.673, k.GuvenlikKatsMek, 3);
+                Assert.Equal(383.3, k.ToConc.demata.ToKol.AswS3 * 1e6, 0.1);
                 var b = DesignMap.desmap.Frames.Single(f => f.Name == "B1").output;
                 var orta = b.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
                 Assert.Equal(150, orta.MAlt, 2);
@@ -235,7 +241,7 @@ namespace Tests
                     string text = File.ReadAllText(rtf);
                     File.Delete(rtf);
                     Assert.Contains("1.4G+1.6Q", text);
-                    Assert.Contains("2007.9", text);
+                    Assert.Contains("3825.3", text);
                     Assert.Contains("1010.1", text);
                 }
             }

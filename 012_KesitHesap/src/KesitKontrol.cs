@@ -686,6 +686,8 @@ namespace KesitHesap
         {
             // The seismic check of the code the settings name runs the member checks and its own.
             var ynt = TasarYonet.Yonet();
+            // The TS 500 results of the structure as a whole, gathered by its concrete members.
+            ynt.TasarResults = new TS500StrucCheck { Results = new TS500StrucCheck.SolveRes() };
             var kod = BaseDefinitions.MainData.mdata.Code.Seismic;
             ynt.SeismResults = kod == BaseDefinitions.MainData.Codes.SeismicCodes.TDY2007 || kod == BaseDefinitions.MainData.Codes.SeismicCodes.TDY2018 ? new TDYStrucCheck() : (SeismStrucCheck)new NoSeismCheck();
             return ynt.SeismResults.RunDesign(DesignMap.desmap.Frames, null, null, true);

@@ -29,7 +29,11 @@ namespace KesitHesap
         /// whose N-M capacity at Nd (Betonarme.KesitKap: block 0.85 fcd, εcu = 0.003, bars at
         /// fyd) reaches Md about each axis on its own; at least 1 % and at most 4 % of the section
         /// (7.4.2). fcd = fck / 1.5 and fyd = fyk / 1.15, the bars S420 unless the column's rebar
-        /// info names their steel.
+        /// info names their steel. Md about each axis is at least Nd (15 mm + 0.03 h) and, in a
+        /// slender column, its larger end moment magnified (7.6, Moment); the stirrups carry the
+        /// shear about each axis (8.1: Vcr = 0.65 fctd bw d (1 + γ Nd / Ac), γ = 0.07 under
+        /// compression and -0.3 under tension, Nd / Ac in MPa; Asw/s for Vd - 0.8 Vcr, at least
+        /// 0.3 fctd / fywd bw; Vd at most 0.22 fcd bw d).
         /// </summary>
         internal static void KolonKontrol(MapFrame desfrm, FrameCheck.FrameTasarSabit fcmbs, DocBase dbase)
         {
@@ -65,22 +69,69 @@ namespace KesitHesap
                 }
                 return ust;
             }
-            double AsMukv = 0;
-            string yonetici = null;
-            foreach (var cb in fcmbs.Hepsi)
+            double Ec = beton.E * 1000, fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000, AsMukv = 0, Beta2 = 1, Beta3 = 1;
+            bool kararsiz = false;
+            var Lk = desfrm.LCrDesign;
+            // Stirrups for the shear about one axis (bw across it, d along it) at one point.
+            double Etriye(double Vd, double Nd, double bw, double d, ref double VdMax)
             {
-                double Nd = -cb.T.N, As = Math.Max(Gerekli(Nd, cb.T.M2, new Vec2(0, 1)), Gerekli(Nd, cb.T.M3, new Vec2(1, 0)));
-                if (As <= AsMukv && yonetici != null) continue;
-                AsMukv = As;
-                yonetici = Localize("{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", "{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", cb.Cmb, cb.Pnt, Nd, cb.T.M2, cb.T.M3);
+                VdMax = Math.Max(VdMax, Math.Abs(Vd));
+                double Vcr = 0.65 * fctd * bw * d * (1 + (Nd > 0 ? 0.07 : -0.3) * Nd / Ac / 1000);
+                return Math.Max(0.3 * fctd / fyd * bw, Math.Abs(Vd) > Vcr ? (Math.Abs(Vd) - 0.8 * Vcr) / (fyd * d) : 0);
             }
-            double AsGerek = Math.Max(AsMukv, AsMin);
-            var dem = new KolonDemirAtama(yer, Enumerable.Repeat(AsGerek / 4, 4).ToList(), AsMax / AsGerek, AsMukv > 0 ? AsMax / AsMukv : double.PositiveInfinity);
+            double Vd2 = 0, Vd3 = 0, AswS2 = 0, AswS3 = 0;
+            string yonetici = null;
+            foreach (var cmb in fcmbs.Combs)
+            {
+                var t = fcmbs.Noktalar.Select(n => n.Cmbs.First(c => c.Cmb == cmb)).ToList();
+                foreach (var cb in t)
+                {
+                    double Nd = -cb.T.N, Rm = Nd > 0 ? Math.Max(0, -cmb.Cases.Where(c => c.CaseType == LoadCaseType.Dead).Sum(c => c.Res(cb.Pnt).N) / Nd) : 0;
+                    double M2 = Moment(cb.T.M2, t[0].T.M2, t[t.Count - 1].T.M2, Nd, Rm, Lk.x, H, B, Ec, ref Beta2, ref kararsiz);
+                    double M3 = Moment(cb.T.M3, t[0].T.M3, t[t.Count - 1].T.M3, Nd, Rm, Lk.y, B, H, Ec, ref Beta3, ref kararsiz);
+                    AswS3 = Math.Max(AswS3, Etriye(cb.T.V3, Nd, B, H - c, ref Vd3));
+                    AswS2 = Math.Max(AswS2, Etriye(cb.T.V2, Nd, H, B - c, ref Vd2));
+                    double As = Math.Max(Gerekli(Nd, M2, new Vec2(0, 1)), Gerekli(Nd, M3, new Vec2(1, 0)));
+                    if (As <= AsMukv && yonetici != null) continue;
+                    AsMukv = As;
+                    yonetici = Localize("{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", "{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", cb.Cmb, cb.Pnt, Nd, M2, M3);
+                }
+            }
+            if (Math.Max(Lk.x / (0.3 * H), Lk.y / (0.3 * B)) > 100 || kararsiz) o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik;
+            if (kararsiz && TasarYonet.Yonet().TasarResults?.ToTS500 is TS500StrucCheck ts) ts.Results.Errors |= ErrorTS500.Nd_Nk_TS500_7_27_045;
+            double AsGerek = Math.Max(AsMukv, AsMin), VrMax3 = 0.22 * fcd * B * (H - c), VrMax2 = 0.22 * fcd * H * (B - c);
+            var dem = new KolonDemirAtama(yer, Enumerable.Repeat(AsGerek / 4, 4).ToList(), Math.Min(AsMax / AsGerek, Math.Min(VrMax3 / Vd3, VrMax2 / Vd2)), AsMukv > 0 ? AsMax / AsMukv : double.PositiveInfinity)
+            {
+                Beta2 = (float)Beta2, Beta3 = (float)Beta3, Vd2 = (float)Vd2, Vd3 = (float)Vd3, AswS2 = (float)AswS2, AswS3 = (float)AswS3, VrMax2 = (float)VrMax2, VrMax3 = (float)VrMax3,
+            };
             desfrm.outputC.demata = dem;
             o.Yetersiz |= dem.Yetersizlikler(null);
             dbase?.Add(Localize("TS 500: {0:0} x {1:0} mm, {2}, fcd = {3:0.##} MPa, fyd = {4:0.##} MPa", "TS 500: {0:0} x {1:0} mm, {2}, fcd = {3:0.##} MPa, fyd = {4:0.##} MPa", B * 1000, H * 1000, beton.Name, fcd / 1000, fyd / 1000));
+            dbase?.Add(Localize("ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", "ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", Lk.x / (0.3 * H), Lk.y / (0.3 * B), Beta2, Beta3));
             if (yonetici != null) dbase?.Add(yonetici);
             dbase?.Add(Localize("As = {0:0.#} mm² (ρ = {1:0.###} %), en az {2:0.#} mm², en çok {3:0.#} mm²", "As = {0:0.#} mm² (ρ = {1:0.###} %), min {2:0.#} mm², max {3:0.#} mm²", AsGerek * 1e6, AsGerek / Ac * 100, AsMin * 1e6, AsMax * 1e6));
+            dbase?.Add(Localize("V3 = {0:0.##} / {1:0.#} kN, Asw/s = {2:0.#} mm²/m; V2 = {3:0.##} / {4:0.#} kN, Asw/s = {5:0.#} mm²/m", "V3 = {0:0.##} / {1:0.#} kN, Asw/s = {2:0.#} mm²/m; V2 = {3:0.##} / {4:0.#} kN, Asw/s = {5:0.#} mm²/m", Vd3, VrMax3, AswS3 * 1e6, Vd2, VrMax2, AswS2 * 1e6));
+        }
+
+        /// <summary>
+        /// TS 500 7.6: the design moment of a column at a point (Mp there, Ma and Mb at its ends)
+        /// about one axis, h the depth that way and b the width, lk its buckling length, in kN and
+        /// m: the larger end moment M2 at least Nd (15 mm + 0.03 h); where lk / i (i = 0.3 h)
+        /// exceeds 34 - 12 M1/M2 (M1/M2 positive in single curvature, 1 where the least
+        /// eccentricity governs), M2 times β = Cm / (1 - 1.3 Nd / Nk) ≥ 1, Cm = 0.6 + 0.4 M1/M2 ≥
+        /// 0.4, Nk = π² EI / lk², EI = 0.4 Ec Ic / (1 + Rm), Rm the share of Nd from permanent
+        /// loads. β keeps the largest magnifier; kararsiz is set where 1.3 Nd reaches Nk.
+        /// </summary>
+        static double Moment(double Mp, double Ma, double Mb, double Nd, double Rm, double lk, double h, double b, double Ec, ref double beta, ref bool kararsiz)
+        {
+            double M1 = Math.Abs(Ma) < Math.Abs(Mb) ? Ma : Mb, M2 = Math.Abs(Ma) < Math.Abs(Mb) ? Mb : Ma;
+            double emin = Math.Max(0, Nd) * (0.015 + 0.03 * h), r = Math.Abs(M2) <= emin ? 1 : M1 / M2, M = Math.Max(Math.Abs(M2), emin);
+            if (Nd <= 0 || lk / (0.3 * h) <= 34 - 12 * r) return Math.Max(Math.Abs(Mp), M);
+            double Nk = Math.PI * Math.PI * 0.4 * Ec * b * h * h * h / 12 / (1 + Rm) / (lk * lk);
+            if (1.3 * Nd >= Nk) { kararsiz = true; return double.PositiveInfinity; }
+            double B = Math.Max(1, Math.Max(0.4, 0.6 + 0.4 * r) / (1 - 1.3 * Nd / Nk));
+            beta = Math.Max(beta, B);
+            return Math.Max(Math.Abs(Mp), B * M);
         }
         /// <summary>
         /// TS 500 check of a rectangular concrete beam: the bars and stirrups it needs at each
@@ -118,7 +169,7 @@ namespace KesitHesap
         {
             None=0,
             /// <summary>
-            /// TS-500/7.27.045 md kenarları arasındaki en fazla mesafe 8md’yi veya misli plastik dönme mafsalı için aşılayacak yükler altında tepki istemde %10’u değilse nkdiğer hallerde de istemin %20’sini aşıyorsa kolon karmaşık yapı.
+            /// Some column's 1.3 Nd reaches its buckling load Nk (TS 500 7.6): it is unstable.
             /// </summary>
             Nd_Nk_TS500_7_27_045 = 1 << 0
         }

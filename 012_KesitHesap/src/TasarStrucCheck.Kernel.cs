@@ -32,7 +32,7 @@ namespace KesitHesap
         /// Gerçekten sıçramalı bir değişim 5300 vs 1013054 Joint değeri için görülüyor.
         /// </summary>
         public TemelFESistem TemelFE { get { return null; } }
-        public TS500StrucCheck ToTS500 { get { return null; } }
+        public TS500StrucCheck ToTS500 { get { return this as TS500StrucCheck; } }
         /// <summary>
         /// Protected, so only derived checks can call this constructor.
         /// </summary>

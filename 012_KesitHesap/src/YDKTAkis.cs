@@ -372,6 +372,12 @@ namespace KesitHesap
         public float[] DonatiAlan;
         public float GuvenKats;
         public float GuvenKatsSadeceMukv;
+        /// <summary>
+        /// The largest moment magnifiers of TS 500 7.6 about the M2 and M3 axes (1 where the
+        /// column is not slender), the largest shears V2 and V3 (kN), the stirrups they need
+        /// (Asw/s, m²/m) and the most shear the section carries each way (kN).
+        /// </summary>
+        public float Beta2 = 1, Beta3 = 1, Vd2, Vd3, AswS2, AswS3, VrMax2, VrMax3;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KolonDemirAtama(List<Vec2> DonatiYer, List<double> DonatiAlan, double GuvenKats, double GuvenKatsSadeceMukv)
@@ -388,14 +394,24 @@ namespace KesitHesap
         public int[] DonatiCapMM() { return DonatiAlan.Select(a => (int)Math.Round(GenelKesit.Betonarme.FiTersMM(a))).ToArray(); }
 
         /// <summary>
-        /// The bars the column needs are more than the most the code allows.
+        /// The bars the column needs are more than the most the code allows, or a shear more than
+        /// the section carries.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override DesignMap.MapFrame.DesignOut.FrmYetersizlik Yetersizlikler(List<string> acikla)
         {
-            if (GuvenKats >= 1) return DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
-            acikla?.Add(DesignMap.Localize("Gereken boyuna donatı en çok donatıyı aşıyor", "The longitudinal bars needed exceed the maximum"));
-            return DesignMap.MapFrame.DesignOut.FrmYetersizlik.DemirAlanYet;
+            var y = DesignMap.MapFrame.DesignOut.FrmYetersizlik.None;
+            if (GuvenKatsSadeceMukv < 1)
+            {
+                acikla?.Add(DesignMap.Localize("Gereken boyuna donatı en çok donatıyı aşıyor", "The longitudinal bars needed exceed the maximum"));
+                y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.DemirAlanYet;
+            }
+            if (Vd2 > VrMax2 || Vd3 > VrMax3)
+            {
+                acikla?.Add(DesignMap.Localize("Kesme kuvveti en çok kesme dayanımını aşıyor", "The shear exceeds the section's most"));
+                y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.VrMaxGecildi;
+            }
+            return y;
         }
     }
 }
