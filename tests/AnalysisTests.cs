@@ -317,6 +317,36 @@ namespace Tests
             Assert.Equal(-W * 1, fe.FindFrame(beam.Start, beam.End).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
         }
 
+        // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
+        // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
+        // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that
+        // turn gives.
+        [Fact]
+        public void ColumnOnASingleFootingOnSoilSprings()
+        {
+            var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
+            structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel());
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
+            footing.ShapeX.BT = footing.ShapeY.BT = 2;
+            footing.h1 = 0.5f;
+            structure.AddElements(new StructureBaseElement[] { column, footing });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            double k = 2e7, turn = 10000 * 3 / (k * 16 / 12.0);
+            var foot = fe.FindNode(column.Start).GetDisplacement(dead);
+            Assert.Equal(-100000 / (k * 4), foot[2], 9);
+            Assert.Equal(turn, foot[4], 9);
+            Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(column.End).GetDisplacement(dead)[0], 9);
+        }
+
         // The window's shear wall between two 3 m columns 4 m apart (the sample 0.3 m section of
         // the default concrete, 25 kN/m³, held on its base): under its own weight its base carries
         // γ t L H.

@@ -17,12 +17,14 @@ namespace ZENTEZO.FiniteElements
 
         }
 
-        public Spring[] Springs
+        private readonly System.Collections.Generic.List<Spring> springs = new System.Collections.Generic.List<Spring>();
+
+        public virtual Spring[] Springs
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return springs.ToArray();
             }
         }
 
@@ -38,10 +40,13 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         public virtual void AddSprings(params Spring[] springs)
         {
+            this.springs.AddRange(springs);
         }
 
         public virtual void RemoveSprings(params Spring[] springs)
         {
+            foreach (var spring in springs)
+                this.springs.Remove(spring);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

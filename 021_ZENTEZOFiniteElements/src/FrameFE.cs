@@ -539,6 +539,8 @@ namespace ZENTEZO.FiniteElements
 
 		#region Springs
 
+        public override Spring[] Springs => _Lrayllist.ToArray();
+
 		/// <summary>
 		/// Only FrameSpring instances are kept; other spring types are ignored both here and in
 		/// RemoveSprings.

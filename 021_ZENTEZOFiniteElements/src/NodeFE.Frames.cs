@@ -69,25 +69,3 @@ namespace ZENTEZO.FiniteElements
         }
     }
 }
-
-namespace ZENTEZO.FiniteElements
-{
-    using ZENTEZO.Numerics.LinearAlgebra;
-
-    public partial class NodeFE
-    {
-        /// <summary>
-        /// Stiffness the node takes in each degree of freedom from a spring of unit size spread on
-        /// it: a very small value (1e-6) in all six, so that scaling by the tributary area keeps it
-        /// small. dofindex gets the node's degree-of-freedom indices.
-        /// </summary>
-        public Vector VerySmall6XNodeStiffness(out int[] dofindex)
-        {
-            dofindex = this.index;
-            var stiffness = new Vector(6);
-            for (int i = 0; i < 6; i++)
-                stiffness[i] = 1e-6;
-            return stiffness;
-        }
-    }
-}

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
+using ZENTEZO.FiniteElements.Springs;
 
 namespace ZENTEZO.FiniteElements
 {
@@ -31,6 +32,24 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         public double XRotationSpring;
         public double YRotationSpring;
+
+        readonly List<Spring> springs = new List<Spring>();
+
+        /// <summary>
+        /// Springs given on the node (NodeSpring: a support on springs).
+        /// </summary>
+        public Spring[] Springs => springs.ToArray();
+
+        public void AddSprings(params Spring[] springs)
+        {
+            this.springs.AddRange(springs);
+        }
+
+        public void RemoveSprings(params Spring[] springs)
+        {
+            foreach (var spring in springs)
+                this.springs.Remove(spring);
+        }
 
         /// <summary>
         /// Makes the node ready for a new calculation: its list of connected elements starts empty.

@@ -136,7 +136,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsContainSpring()
         {
-            return true;
+            return springs.Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

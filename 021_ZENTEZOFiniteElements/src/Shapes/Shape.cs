@@ -59,6 +59,8 @@ namespace ZENTEZO.FiniteElements.Shapes
 
          
         #region Yay
+        public override Spring[] Springs => backinglayer.Concat(linearlayer).Concat(nodelayer).ToArray();
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void AddSprings(params Spring[] springs)
         {

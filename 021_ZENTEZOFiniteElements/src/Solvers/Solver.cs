@@ -433,6 +433,20 @@ namespace ZENTEZO.FiniteElements.Solvers
                     m[0, 0] = spring;
                     InsertMatrix(m, matrix, new[] { node.index[(int)dof] });
                 }
+            // The springs given on the elements and nodes, each on the diagonal of its degrees of
+            // freedom.
+            foreach (var (owner, springs) in yapı.GetElementsAll().Select(e => ((object)e, e.Springs)).Concat(yapı.Nodes.Select(n => ((object)n, n.Springs))))
+                foreach (var spring in springs)
+                {
+                    var k = spring.CalculateSpringStiffNess(out int[] index, owner);
+                    for (int i = 0; i < index.Length; i++)
+                    {
+                        if (index[i] < 0 || k[i] == 0) continue;
+                        var m = new Matrix(1);
+                        m[0, 0] = k[i];
+                        InsertMatrix(m, matrix, new[] { index[i] });
+                    }
+                }
         }
         internal double[][] SetForceMatrix(LoadCaseStatic[] cases, FiniteElement[] elements)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 using System.Runtime.CompilerServices;
@@ -10,61 +11,22 @@ namespace ZENTEZO.FiniteElements.Springs
     /// </summary>
     public partial class FrameSpring : Spring
     {
+        /// <summary>
+        /// The spring's stiffness per length (Direction, in global axes) lumped at the frame's two
+        /// nodes, half its length each; the index holds the nodes' degrees of freedom.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector CalculateSpringStiffNess(out int[] index, object parentelement)
         {
             var element = parentelement as FrameFE;
             if (element == null) throw new ElementGeometryException();
             var yönler = this.Direction.GetDirections();
-            int baslangıcsayısı = 0;
-            int bitissayisi = 0;
-            // Finds the first and last of the six directions that are non-zero; both stay 0 when
-            // every direction is zero.
-            for (int i = 0; i < 6; i++)
-            {
-                if (yönler[i] != 0)
-                {
-                    baslangıcsayısı = i; break;
-                }
-            }
-            for (int i = 5; i >= 0; i--)
-            {
-                if (yönler[i] != 0)
-                {
-                    bitissayisi = i; break;
-                }
-            }
             var l = element.Length;
-
-
-
-            int[] konumyön = element.Node1.index;
-            int[] konumson = element.Node2.index;
-
-            double[]  kartezyenler=  new double[konumyön.Length];
-            for (int i = 0; i < konumyön.Length; i++)
-            {
-                // A spring direction is only allowed where the start and end nodes use the same
-                // DOF layout.
-                if (konumyön[i] != konumson[i] && yönler[i]!=0)
-                {
-                    throw new ElementGeometryException(this,"Yayın yönü çubuğunuzun yönüyle uyuşmuyor");
-
-                }
-                if (yönler[i] != 0)
-                {
-                    // Gives 1 for any non-zero component, so only the presence of a direction
-                    // counts, not its size.
-                    kartezyenler[i] = yönler[i] / yönler[i];
-                }
-            }
-
-
-            // Example: directions active from 1 to 3 give an index array of length 3.
-            index = new int[bitissayisi - baslangıcsayısı + 1];
-            var localindex = element.GetDisplacementIndex();
-
-            return null;
+            var k = new Vector(12);
+            for (int i = 0; i < 6; i++)
+                k[i] = k[i + 6] = yönler[i] * l / 2;
+            index = element.Node1.index.Concat(element.Node2.index).ToArray();
+            return k;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Numerics.LinearAlgebra;
 
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements.Springs
@@ -45,36 +46,28 @@ namespace ZENTEZO.FiniteElements.Springs
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Vector CalculateSpringStiffNess_shell3(Shell3FE shel)
         {
-            var nodes = shel.Nodes;
-
-            int[] index0 = null;
-            int[] index1 = null;
-            int[] index2 = null;
-
-            // Each node takes an equal share of the area. Example: an area of 6 gives 2 per node.
-            Vector k = nodes[0].VerySmall6XNodeStiffness(out index0) * (shel.Area / 3) + nodes[1].VerySmall6XNodeStiffness(out index1) * (shel.Area / 3) +
-            nodes[2].VerySmall6XNodeStiffness(out index2) * (shel.Area / 3);
-            // Six entries per node. Slot 0 of each node is set to -1, and the other five come from
-            // that node's index.
-            index = new int[] { -1, index0[1], index0[2], index0[3], index0[4], index0[5], -1, index1[1], index1[2], index1[3], index1[4], index1[5], -1, index2[1], index2[2], index2[3], index2[4], index2[5] };
-            return k;
+            return CalculateSpringStiffNess_nodes(shel.Nodes, shel.Area);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Vector CalculateSpringStiffNess_shell4(Shell4FE shel)
         {
+            return CalculateSpringStiffNess_nodes(shel.Nodes, shel.Area);
+        }
 
-            var nodes = shel.Nodes;
-
-            int[] index0 = null;
-            int[] index1 = null;
-            int[] index2 = null;
-            int[] index3 = null;
-            // Each node takes a quarter of the area. Example: an area of 8 gives 2 per node.
-            Vector k1 = nodes[0].VerySmall6XNodeStiffness(out index0) * (shel.Area / 4) + nodes[1].VerySmall6XNodeStiffness(out index1) * (shel.Area / 4) +
-            nodes[2].VerySmall6XNodeStiffness(out index2) * (shel.Area / 4) + nodes[3].VerySmall6XNodeStiffness(out index3) * (shel.Area / 4);
-            index = new int[] { -1, index0[1], index0[2], index0[3], index0[4], index0[5], -1, index1[1], index1[2], index1[3], index1[4], index1[5], -1, index2[1], index2[2], index2[3], index2[4], index2[5], -1, index3[1], index3[2], index3[3], index3[4], index3[5] };
-            return k1;
+        /// <summary>
+        /// Each node takes an equal share of the area (an area of 8 gives 2 to each of four nodes)
+        /// times the stiffness per unit area in the spring's directions; six entries per node.
+        /// </summary>
+        Vector CalculateSpringStiffNess_nodes(NodeFE[] nodes, double area)
+        {
+            var yönler = this.Direction.GetDirections();
+            var k = new Vector(6 * nodes.Length);
+            for (int n = 0; n < nodes.Length; n++)
+                for (int i = 0; i < 6; i++)
+                    k[6 * n + i] = yönler[i] * UnitAreaSpringStiffNess * area / nodes.Length;
+            index = nodes.SelectMany(x => x.index).ToArray();
+            return k;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,6 +14,9 @@ using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Structures.StructureElements.ShearWalls;
 using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.ElementConnectors;
+using ZENTEZO.Structures.DesingCodes.CodeInfos;
+using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.FiniteElements.Springs;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -77,6 +80,9 @@ namespace ZENTEZO.Structures.FeStructures
                 Restrain(GetNode(frame.Start, frame), frame.Start_Restrain);
                 Restrain(GetNode(frame.End, frame), frame.End_Restrain);
             }
+            var soil = Structure.DesignCodeGroup?.FoundationInfo ?? new TsFoundationInfo();
+            foreach (var footing in elements.OfType<FoundationSingle>().Where(f => f.Node != null && f.Bx > 0 && f.By > 0))
+                AddFootingSprings(footing, soil.YatakKatsayısıKnm * 1000);
             var links = frames.SelectMany(f => f.Joints).Where(n => n != null).SelectMany(n => n.Links).Distinct().ToArray();
             foreach (var link in links)
             {
@@ -132,6 +138,26 @@ namespace ZENTEZO.Structures.FeStructures
             if (node.Restraint != null)
                 held = held.Zip(node.Restraint.ToBoolArray(), (a, b) => a || b).ToArray();
             node.Restraint = new NodeRestraint(held);
+        }
+
+        /// <summary>
+        /// A single footing rests on the soil as a rigid block on springs, k the subgrade modulus
+        /// (N/m³) over its plan Bx by By: the member end standing on its axis, between its base
+        /// and its top, takes k A vertically and k I about X and Y, and is held from sliding and
+        /// twisting.
+        /// </summary>
+        void AddFootingSprings(FoundationSingle footing, double k)
+        {
+            var node = nodes.Values.FirstOrDefault(n => Math.Abs(n.X - footing.X) < tolerance && Math.Abs(n.Y - footing.Y) < tolerance
+                && n.Z > footing.Z - tolerance && n.Z < footing.Z + footing.H + tolerance);
+            if (node == null) return;
+            double bx = footing.Bx, by = footing.By;
+            var spring = new NodeSpring();
+            spring.Direction.Dz = k * bx * by;
+            spring.Direction.Rx = k * bx * by * by * by / 12;
+            spring.Direction.Ry = k * by * bx * bx * bx / 12;
+            node.AddSprings(spring);
+            Restrain(node, new NodeRestraint(true, true, false, false, false, true));
         }
 
         /// <summary>
