@@ -173,20 +173,21 @@ namespace Tests
             }
         }
 
-        // TS 500's 1.4G + 1.6Q, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), bars' axis 50 mm
-        // in. Column 400 x 400 mm, 3 m, held at both ends, G = 1500 kN and Q = 562.5 kN at its
-        // head: Nd = 3000 kN, no end moments, so Md = Nd (15 + 0.03 · 400) mm = 81 kNm and M1/M2 =
-        // 1; ℓk/i = 3 / 0.12 = 25 > 34 - 12 = 22, slender: EI = 0.4 · 30250 MPa · 0.4⁴/12 / (1 +
-        // 2100/3000) = 15184.3 kNm², Nk = π² EI / 9 = 16651.5 kN, β = 1 / (1 - 1.3 · 3000 / Nk) =
-        // 1.3058, Md = 105.77 kNm about either axis. Bars As/2 at 50 mm and 350 mm, the block 0.85
-        // fcd over 0.85 x, εcu = 0.003: Nd and Md meet at x = 0.4324 m (the far bars at 114.3
-        // MPa) with As = 3825.3 mm², safety 6400 / 3825.3 = 1.673. No shear: the least stirrups 0.3 fctd / fywd b = 383.3 mm²/m. Beam 300 x 500 mm
-        // simply supported over 6 m, G = 40 kN and Q = 27.5 kN at midspan: Md = 100 · 6 / 4 = 150
-        // kNm, a = 0.45 - √(0.45² - 2 · 150 / (0.85 fcd b)) = 0.0868 m, As = 0.85 fcd b a / fyd =
-        // 1010.1 mm²; ρb = 0.85 · 0.85 fcd / fyd · 0.003 / (0.003 + fyd / Es) = 0.020496, As,max =
-        // 0.85 ρb b d = 2351.9 mm², safety 2.328. Its shear Vd = 50 kN is under Vcr = 0.65 fctd b d
-        // = 102.4 kN (fctd = 0.35 √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd /
-        // fywd b = 287.5 mm²/m.
+        // TS 500's 1.4G + 1.6Q, C25 (fcd = 16.667 MPa), S420 (fyd = 365.22 MPa), bars' axis 50 mm in.
+        // Column 400 x 400 mm, 3 m, held at both ends, G = 1500 kN and Q = 562.5 kN at its head: Nd =
+        // 3000 kN, no end moments, so Md = Nd (15 + 0.03 · 400) mm = 81 kNm and M1/M2 = 1; ℓk/i = 3 /
+        // 0.12 = 25 > 34 - 12 = 22, slender: EI = 0.4 · 30250 MPa · 0.4⁴/12 / (1 + 2100/3000) =
+        // 15184.3 kNm², Nk = π² EI / 9 = 16651.5 kN, β = 1 / (1 - 1.3 · 3000 / Nk) = 1.3058, Md =
+        // 105.77 kNm about either axis. Bars As/2 at 50 mm and 350 mm, the block 0.85 fcd over 0.85 x,
+        // εcu = 0.003: Nd and Md meet at x = 0.4324 m (the far bars at 114.3 MPa) with As = 3825.3
+        // mm², safety 6400 / 3825.3 = 1.673. No shear: the least stirrups 0.3 fctd / fywd b = 383.3
+        // mm²/m. Beam 300 x 500 mm simply supported over 6 m, G = 40 kN and Q = 27.5 kN at midspan: Md
+        // = 100 · 6 / 4 = 150 kNm, a = 0.45 - √(0.45² - 2 · 150 / (0.85 fcd b)) = 0.0868 m, As = 0.85
+        // fcd b a / fyd = 1010.1 mm²; ρb = 0.85 · 0.85 fcd / fyd · 0.003 / (0.003 + fyd / Es) =
+        // 0.020496, As,max = 0.85 ρb b d = 2351.9 mm², safety 2.328; of the diameters 12 to 32 mm,
+        // 9Ø12 and 4Ø18 give the least area over it (1017.9 mm²), the fewer bars laid (48.7 mm apart),
+        // and 2Ø12 on top. Its shear Vd = 50 kN is under Vcr = 0.65 fctd b d = 102.4 kN (fctd = 0.35
+        // √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd / fywd b = 287.5 mm²/m.
         [Fact]
         public void ConcreteColumnAndBeamBarsByTs500()
         {
@@ -227,6 +228,8 @@ namespace Tests
                 var orta = b.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
                 Assert.Equal(150, orta.MAlt, 2);
                 Assert.Equal(1010.1, orta.AlanAlt * 1e6, 0.1);
+                Assert.Equal("4Ø18", b.ToConc.demata.ToKir.DemirDuzD.Single().ToString());
+                Assert.Equal("2Ø12", b.ToConc.demata.ToKir.DemirDuzT.Single().ToString());
                 Assert.Equal(2.328, b.GuvenlikKatsMek, 3);
                 var mesnet = b.ToConc.demata.ToKir.NokTasar.First();
                 Assert.Equal(50, mesnet.Vd, 2);

@@ -57,7 +57,8 @@ namespace KesitHesap
         /// The TS 500 bars a rectangular beam needs at each of its design points, under the
         /// combinations of its last check (desfrm.output.LastCombs), in kN and m: fcd = fck /
         /// 1.5, fyd = fyk / 1.15 (S420 unless the beam's rebar info names its steel), the bars'
-        /// axis at the cover from the faces; the bars themselves are not laid out here.
+        /// axis at the cover from the faces; then the bars laid out for them (DemirCapAdetBelirle)
+        /// under the beam rules of the design settings where tasbil is null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal KirisDemirAtama(
@@ -83,7 +84,13 @@ namespace KesitHesap
                 return nt;
             }).ToArray();
             EtriyeKontrol(tasbil, desfrm, DemirKullanEtriye);
+            DemirCapAdetBelirle(DemirKullanDuz ?? BoyunaCaplar, DemirKullanEtriye, tasbil ?? BaseDefinitions.MainData.mdata.OptDesign.BetonarmeKirisTasarimBilgi, kZemin, FrmYerAbs, null, c, fcd, fyd);
         }
+
+        /// <summary>
+        /// The diameters (mm) of the ribbed bars laid out where the beam names none.
+        /// </summary>
+        internal static readonly List<Demir> BoyunaCaplar = Demir.Arr(12, 14, 16, 18, 20, 22, 25, 28, 32);
 
         /// <summary>
         /// The beam's design strengths in kN/m² (fcd = fck / 1.5, fyd = fyk / 1.15, fctd = 0.35
@@ -174,10 +181,80 @@ namespace KesitHesap
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetBars(Demir dem) { }
 
+        /// <summary>
+        /// Lays the bars out from the areas the design points need (m², along the beam in m):
+        /// straight bottom bars over the whole length for the most any point needs, straight top
+        /// bars for the share of the most top bars that runs on over the span
+        /// (MesUstDonAcikDevamEtOr), at least two of each; extra top bars over each run of points
+        /// that needs more, anchored lb = 0.12 fyd / fctd Ø (at least Lb1DemCap Ø) beyond it (TS
+        /// 500 9.1); web bars on both faces of a deep beam (GovdeDonatiMinAlan). Each takes the
+        /// diameter of DemirKullanOrj that gives the least area (KesitDemiri.DemirBul), a larger
+        /// one where the bars of a face don't fit across the beam at the least spacing.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DemirCapAdetBelirle(List<Demir> DemirKullanOrj, List<Demir> DemirKullanEtriye,
             BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil,
-            double kZemin, TS500TemelCheck.NoktaSonuc[] FrmYerAbs, List<CombEk> OutComb, double PasPayi, double Fcd, double Fyd) { }
+            double kZemin, TS500TemelCheck.NoktaSonuc[] FrmYerAbs, List<CombEk> OutComb, double PasPayi, double Fcd, double Fyd)
+        {
+            double L = NokTasar.Length == 0 ? 0 : NokTasar[NokTasar.Length - 1].DemNok, fctd = 0.35 * Math.Sqrt(Fcd * 1.5 / 1000) / 1.5 * 1000;
+            // The bars of a face must lie at least MinBoyDemirAra1 and MinBoyDemirAra2Cap
+            // diameters apart across the width between the bars' axes at the cover.
+            double b = FaydaliAlan / KirFaydYuks;
+            bool Sigmaz(IEnumerable<KesitDemiri> yuz)
+            {
+                var d = yuz.Where(k => k.Demir != null).ToList();
+                int n = d.Sum(k => k.DemirSa);
+                if (n < 2) return false;
+                double cap = d.Max(k => k.Demir.DemCapM);
+                return (b - 2 * PasPayi) / (n - 1) - cap < Math.Max(tasbil.MinBoyDemirAra1, tasbil.MinBoyDemirAra2Cap * cap);
+            }
+            void Ata(KesitDemiri d, double alan, int MinAd, IEnumerable<KesitDemiri> yuz)
+            {
+                var caplar = DemirKullanOrj;
+                while (d.DemirAta(alan, caplar, MinAd) && yuz != null && Sigmaz(yuz.Concat(new[] { d })) && caplar.Any(c => c.DemCap > d.Demir.DemCap))
+                    caplar = caplar.Where(c => c.DemCap > d.Demir.DemCap).ToList();
+            }
+            KesitDemiri Boy(KesitDemiri.Tipler tip, double alan, int MinAd, IEnumerable<KesitDemiri> yuz)
+            {
+                var d = new KesitDemiri(tip, null, 0, L, 0, L);
+                Ata(d, alan, MinAd, yuz);
+                return d;
+            }
+            var alt = Boy(KesitDemiri.Tipler.DuzD, NokTasar.Select(n => n.AlanAlt).DefaultIfEmpty(0).Max(), 2, new KesitDemiri[0]);
+            var ust = Boy(KesitDemiri.Tipler.DuzT, tasbil.MesUstDonAcikDevamEtOr * NokTasar.Select(n => n.AlanUst).DefaultIfEmpty(0).Max(), 2, new KesitDemiri[0]);
+            DemirDuzD = new List<KesitDemiri> { alt };
+            DemirDuzT = new List<KesitDemiri> { ust };
+            DemirUstIlave = new List<KesitDemiri>();
+            double mevcut = ust.MevcutAlan();
+            for (int i = 0; i < NokTasar.Length; i++)
+            {
+                if (NokTasar[i].AlanUst <= mevcut) continue;
+                int j = i;
+                while (j + 1 < NokTasar.Length && NokTasar[j + 1].AlanUst > mevcut) j++;
+                var ek = new KesitDemiri(KesitDemiri.Tipler.UstIlave, null, 0, 0, NokTasar[i].DemNok, NokTasar[j].DemNok);
+                Ata(ek, NokTasar.Skip(i).Take(j - i + 1).Max(n => n.AlanUst) - mevcut, 1, DemirDuzT);
+                double lb = ek.Demir == null ? 0 : Math.Max(tasbil.Lb1DemCap, 0.12 * Fyd / fctd) * ek.Demir.DemCapM;
+                ek.BasBitFiz = new Vec2(Math.Max(0, ek.BasBitCalis.X - lb), Math.Min(L, ek.BasBitCalis.Y + lb));
+                DemirUstIlave.Add(ek);
+                i = j;
+            }
+            DemirGovde = new List<KesitDemiri>();
+            int govdeSa = tasbil.GovdeDonatiMinSayiIkiYuzToplam(KirBrutYuks);
+            if (govdeSa > 0) DemirGovde.Add(Boy(KesitDemiri.Tipler.Govde, tasbil.GovdeDonatiMinAlan(KirBrutYuks, FaydaliAlan, L, 0), govdeSa, null));
+            DemirMontD = new List<KesitDemiri>();
+            DemirMontT = new List<KesitDemiri>();
+            DemirPilD = new List<KesitDemiri>();
+            DemirPilT = new List<KesitDemiri>();
+            DemirAltIlave = new List<KesitDemiri>();
+            DemirTemelDagitma = new List<KesitDemiri>();
+            DemirAmpartman = new List<KesitDemiri>();
+            DemirAraligiAz = Sigmaz(DemirDuzD) || Sigmaz(DemirDuzT.Concat(DemirUstIlave));
+        }
+
+        /// <summary>
+        /// The bars of a face don't fit across the beam at the least spacing.
+        /// </summary>
+        public bool DemirAraligiAz;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DuzMonGovDemAta(List<Vec4> DemBitBas, double KirBas, double KirBit,
@@ -198,7 +275,8 @@ namespace KesitHesap
         public UstOrtAlt MevDemirUstOrtaAlt(double TasarimNoktasiYeri, AcikDemir ToleransAyar, bool SifirSayiliDemirYolla) { return null; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<KesitDemiri> DemirHepsi() { return null; }
+        public List<KesitDemiri> DemirHepsi() => new[] { DemirDuzD, DemirDuzT, DemirMontD, DemirMontT, DemirGovde, DemirPilD, DemirPilT, DemirUstIlave, DemirAltIlave, DemirTemelDagitma, DemirAmpartman }
+            .Where(l => l != null).SelectMany(l => l).ToList();
 
         /// <summary>
         /// Some point needs more tension bars than TS 500 7.3 allows.
@@ -216,6 +294,11 @@ namespace KesitHesap
             {
                 acikla?.Add(DesignMap.Localize("Kesme kuvveti en çok kesme dayanımını aşıyor", "The shear exceeds the section's most"));
                 y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.VrMaxGecildi;
+            }
+            if (DemirAraligiAz)
+            {
+                acikla?.Add(DesignMap.Localize("Donatılar kiriş genişliğine sığmıyor", "The bars don't fit across the beam"));
+                y |= DesignMap.MapFrame.DesignOut.FrmYetersizlik.DemirAralikAz;
             }
             return y;
         }
@@ -331,50 +414,97 @@ namespace KesitHesap
             /// </summary>
             public byte DemirSa;
 
-            public DemirKisitlari DemirKisit { [MethodImpl(MethodImplOptions.NoInlining)]get {return DemirKisitlari.None;} }
+            public Demir Demir;
+            /// <summary>
+            /// Where the bars start and end along the beam (m from its start), and where they are
+            /// needed.
+            /// </summary>
+            public Vec2 BasBitFiz, BasBitCalis;
+
+            /// <summary>
+            /// Straight and erection bars stand at least two, at the corners; web bars in pairs,
+            /// one on each face.
+            /// </summary>
+            public DemirKisitlari DemirKisit { [MethodImpl(MethodImplOptions.NoInlining)]get { return Tip == Tipler.Govde ? DemirKisitlari.MinTwo | DemirKisitlari.Double
+                : Tip == Tipler.DuzD || Tip == Tipler.DuzT || Tip == Tipler.MontajD || Tip == Tipler.MontajT ? DemirKisitlari.MinTwo : DemirKisitlari.None; } }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal KesitDemiri(Tipler Tip, Demir Demir, double BasBitFizX, double BasBitFizY, double BasBitCalisX, double BasBitCalisY) { }
+            internal KesitDemiri(Tipler Tip, Demir Demir, double BasBitFizX, double BasBitFizY, double BasBitCalisX, double BasBitCalisY)
+                : this(Tip, Demir, new Vec2(BasBitFizX, BasBitFizY), new Vec2(BasBitCalisX, BasBitCalisY)) { }
 
             /// <summary>
             /// Same inputs as the four-double constructor, with each X/Y pair packed into a Vec2.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal KesitDemiri(Tipler Tip, Demir Demir, Vec2 BasBitFiz, Vec2 BasBitCalis) { }
+            internal KesitDemiri(Tipler Tip, Demir Demir, Vec2 BasBitFiz, Vec2 BasBitCalis)
+            {
+                this.Tip = Tip;
+                this.Demir = Demir;
+                this.BasBitFiz = BasBitFiz;
+                this.BasBitCalis = BasBitCalis;
+            }
 
+            /// <summary>
+            /// How many bars of Demir give GerekliAlan (m²); Demir.Area is in mm².
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int DemirSayisi(double GerekliAlan, Demir Demir) { return 0; }
+            internal static int DemirSayisi(double GerekliAlan, Demir Demir) { return (int)Math.Min(int.MaxValue, Math.Max(0, Math.Ceiling(GerekliAlan * 1e6 / Demir.Area - 1e-9))); }
 
             /// <summary>
             /// Because overloads take both List&lt;Demir&gt; and Demir, a call with a literal null
             /// second argument is ambiguous. Cast the null to choose one.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal bool DemirAta(double GerekliAlan, List<Demir> DemirKullan, int MinAd) { return true; }
+            internal bool DemirAta(double GerekliAlan, List<Demir> DemirKullan, int MinAd)
+            {
+                DemirBul(GerekliAlan, DemirKullan, MinAd, out Demir d, out int n);
+                Demir = d;
+                DemirSa = (byte)n;
+                return d != null;
+            }
 
+            /// <summary>
+            /// The diameter of DemirKullan whose bars give GerekliAlan with the least area, at
+            /// least MinAd of them (two where DemirKisit says so, an even count for bars in
+            /// pairs), the fewer bars where two diameters give the same; none where no diameter
+            /// does it with 255 bars.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void DemirBul(double GerekliAlan, List<Demir> DemirKullan, int MinAd, out Demir DemirOut, out int DemirSaOut)
             {
                 DemirOut = null; DemirSaOut = 0;
+                if (DemirKisit.HasFlag(DemirKisitlari.MinTwo)) MinAd = Math.Max(MinAd, 2);
+                foreach (var d in DemirKullan)
+                {
+                    int n = Math.Max(MinAd, DemirSayisi(GerekliAlan, d));
+                    if (DemirKisit.HasFlag(DemirKisitlari.Double) && n % 2 == 1) n++;
+                    if (n > byte.MaxValue) continue;
+                    double fark = n * d.Area - DemirSaOut * (DemirOut?.Area ?? 0);
+                    // Demir.Area is rounded to 0.001 mm².
+                    if (DemirOut == null || fark < -0.01 || fark <= 0.01 && n < DemirSaOut) { DemirOut = d; DemirSaOut = n; }
+                }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal bool DemirAta(double GerekliAlan, Demir DemirKullan, int MinAd) { return true; }
+            internal bool DemirAta(double GerekliAlan, Demir DemirKullan, int MinAd) { return DemirAta(GerekliAlan, new List<Demir> { DemirKullan }, MinAd); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void DemirAta(KesitDemiri kopya) { }
+            internal void DemirAta(KesitDemiri kopya) { Demir = kopya.Demir; DemirSa = kopya.DemirSa; }
 
+            /// <summary>
+            /// The bars' area, m².
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal double MevcutAlan() { return 0; }
+            internal double MevcutAlan() { return Demir == null ? 0 : DemirSa * Demir.Area * 1e-6; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public KesitDemir2 DemirCizim(KirisDemirAtama kir, out Vec2 TemStaRef, out byte IlkSonAcikDemKir, out int PilyeIlkKirNokNo)
             { TemStaRef = default(Vec2); IlkSonAcikDemKir = 0; PilyeIlkKirNokNo = 0; return null; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public override string ToString() { return null; }
+            public override string ToString() { return DemirSa + (Demir?.ToString() ?? ""); }
 
-            public string MenuName { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } }
+            public string MenuName { [MethodImpl(MethodImplOptions.NoInlining)]get { return Tip + " " + this; } }
         }
 
         public class AcikDemir : Savable

@@ -150,6 +150,8 @@ namespace KesitHesap
                 dbase?.Add(Localize("{0:0.###} m: alt {1:0.##} kNm ({2}) As = {3:0.#} mm², üst {4:0.##} kNm ({5}) As = {6:0.#} mm², Vd = {7:0.##} kN, Asw/s = {8:0.#} mm²/m", "{0:0.###} m: bottom {1:0.##} kNm ({2}) As = {3:0.#} mm², top {4:0.##} kNm ({5}) As = {6:0.#} mm², Vd = {7:0.##} kN, Asw/s = {8:0.#} mm²/m",
                     n.DemNok, n.MAlt, combs[n.BATasarCmbAlt], n.AlanAlt * 1e6, n.MUst, combs[n.BATasarCmbUst], n.AlanUst * 1e6, n.Vd, n.AswS * 1e6));
             dbase?.Add(Localize("Vmax = 0.22 fcd bw d = {0:0.#} kN", "Vmax = 0.22 fcd bw d = {0:0.#} kN", dem.VrMax));
+            dbase?.Add(Localize("Donatı: alt {0}, üst {1}{2}{3}", "Bars: bottom {0}, top {1}{2}{3}", dem.DemirDuzD[0], dem.DemirDuzT[0],
+                string.Concat(dem.DemirUstIlave.Select(k => string.Format(" + {0} ({1:0.###} - {2:0.###} m)", k, k.BasBitFiz.X, k.BasBitFiz.Y))), string.Concat(dem.DemirGovde.Select(k => ", " + k.MenuName))));
         }
 
         public SolveRes Results;

@@ -913,9 +913,9 @@ namespace BaseDefinitions
             public BetonarmeKirisTasarimBilgisi BetonarmeKirisTasarimBilgi
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return null; }
+                get { return kirisTasarimBilgi ?? (kirisTasarimBilgi = new BetonarmeKirisTasarimBilgisi()); }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                set { kirisTasarimBilgi = value; }
             }
 
             /// <summary>
@@ -1092,9 +1092,9 @@ namespace BaseDefinitions
                 public bool LbEkKullan
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return true; }
+                    get { return lbEkKullan; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { lbEkKullan = value; }
                 }
 
                 /// <summary>
@@ -1103,17 +1103,17 @@ namespace BaseDefinitions
                 public bool PilyeKullan
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return true; }
+                    get { return pilyeKullan; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { pilyeKullan = value; }
                 }
 
                 public double PilyeAcisiTemelDERECE
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return PilyeAcisiTemelRadyan * 180 / Math.PI; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { PilyeAcisiTemelRadyan = value * Math.PI / 180; }
                 }
 
                 /// <summary>
@@ -1122,9 +1122,9 @@ namespace BaseDefinitions
                 public double PilyeKolonAraMin1Uzak
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return pilyeKolonAraMin1Uzak; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { pilyeKolonAraMin1Uzak = value; }
                 }
 
                 /// <summary>
@@ -1133,9 +1133,9 @@ namespace BaseDefinitions
                 public double PilyeKolonAraMin2AcikOran
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return pilyeKolonAraMin2AcikOran; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { pilyeKolonAraMin2AcikOran = value; }
                 }
 
                 /// <summary>
@@ -1144,9 +1144,9 @@ namespace BaseDefinitions
                 public double PilyeKolonAraMin3YuksOran
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return pilyeKolonAraMin3YuksOran; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { pilyeKolonAraMin3YuksOran = value; }
                 }
 
                 /// <summary>
@@ -1155,9 +1155,9 @@ namespace BaseDefinitions
                 public double PilyeMinAcikKismi
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return pilyeMinAcikKismi; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { pilyeMinAcikKismi = value; }
                 }
 
                 #endregion
@@ -1165,9 +1165,9 @@ namespace BaseDefinitions
                 public double RhoMinCekmeFctdFyd
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return rhoMinCekmeFctdFyd; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { rhoMinCekmeFctdFyd = value; }
                 }
 
                 #region KirişDonatıBilgisi
@@ -1177,9 +1177,9 @@ namespace BaseDefinitions
                 public double MinBoyDemirAra1
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return minBoyDemirAra1; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { minBoyDemirAra1 = value; }
                 }
 
                 /// <summary>
@@ -1188,9 +1188,9 @@ namespace BaseDefinitions
                 public double MinBoyDemirAra2Cap
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return minBoyDemirAra2Cap; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { minBoyDemirAra2Cap = value; }
                 }
 
                 /// <summary>
@@ -1199,9 +1199,9 @@ namespace BaseDefinitions
                 public double AltUstDonatiFarkiDengDonOrani
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return altUstDonatiFarkiDengDonOrani; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { altUstDonatiFarkiDengDonOrani = value; }
                 }
 
                 /// <summary>
@@ -1210,9 +1210,9 @@ namespace BaseDefinitions
                 public double CekmeDonatisiMaxOrani
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return cekmeDonatisiMaxOrani; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { cekmeDonatisiMaxOrani = value; }
                 }
                 #endregion
 
@@ -1223,9 +1223,9 @@ namespace BaseDefinitions
                 public double GovdeDonYerlesimYuks
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return govdeDonYerlesimYuks; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { govdeDonYerlesimYuks = value; }
                 }
 
                 /// <summary>
@@ -1234,17 +1234,17 @@ namespace BaseDefinitions
                 public double GovdeDonYerlesimAra
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return govdeDonYerlesimAra; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { govdeDonYerlesimAra = value; }
                 }
 
                 public double GovdeDonOran
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return govdeDonOran; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { govdeDonOran = value; }
                 }
 
                 /// <summary>
@@ -1253,9 +1253,9 @@ namespace BaseDefinitions
                 public double MaxKirYuksYuksSerbAc
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return maxKirYuksYuksSerbAc; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { maxKirYuksYuksSerbAc = value; }
                 }
 
                 /// <summary>
@@ -1264,9 +1264,9 @@ namespace BaseDefinitions
                 public double GovdeDonYuksSerbAcMesUyAlan
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return govdeDonYuksSerbAcMesUyAlan; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { govdeDonYuksSerbAcMesUyAlan = value; }
                 }
 
                 /// <summary>
@@ -1275,9 +1275,9 @@ namespace BaseDefinitions
                 public double MinMesBasDonCekdonOran
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return minMesBasDonCekdonOran; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { minMesBasDonCekdonOran = value; }
                 }
 
                 /// <summary>
@@ -1286,9 +1286,9 @@ namespace BaseDefinitions
                 public double MesUstDonAcikDevamEtOr
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return mesUstDonAcikDevamEtOr; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { mesUstDonAcikDevamEtOr = value; }
                 }
 
                 /// <summary>
@@ -1297,9 +1297,9 @@ namespace BaseDefinitions
                 public double EtriyeKirSarBolKirOr
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return etriyeKirSarBolKirOr; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { etriyeKirSarBolKirOr = value; }
                 }
 
                 /// <summary>
@@ -1308,9 +1308,9 @@ namespace BaseDefinitions
                 public double EtriyeKirSarBolEtrAra1Hkir
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return etriyeKirSarBolEtrAra1Hkir; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { etriyeKirSarBolEtrAra1Hkir = value; }
                 }
 
                 /// <summary>
@@ -1319,9 +1319,9 @@ namespace BaseDefinitions
                 public double EtriyeKirSarBolEtrAra2BoyDonCap
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return etriyeKirSarBolEtrAra2BoyDonCap; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { etriyeKirSarBolEtrAra2BoyDonCap = value; }
                 }
 
                 /// <summary>
@@ -1330,9 +1330,9 @@ namespace BaseDefinitions
                 public double EtriyeKirSarBolEtrAra3Min
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return etriyeKirSarBolEtrAra3Min; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { etriyeKirSarBolEtrAra3Min = value; }
                 }
 
                 /// <summary>
@@ -1341,9 +1341,9 @@ namespace BaseDefinitions
                 public double LbAcikDemirUzatmaLTemizOran
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return lbAcikDemirUzatmaLTemizOran; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { lbAcikDemirUzatmaLTemizOran = value; }
                 }
 
                 /// <summary>
@@ -1352,9 +1352,9 @@ namespace BaseDefinitions
                 public double Lb1DemCap
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return lb1DemCap; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { lb1DemCap = value; }
                 }
                 #endregion
 
@@ -1389,7 +1389,7 @@ namespace BaseDefinitions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double MesUstDonAcikDevamEtYakAlan(double SolMesCekmeDonAl, double SagMesCekmeDonAl)
                 {
-                    return 0;
+                    return MesUstDonAcikDevamEtOr * Math.Max(SolMesCekmeDonAl, SagMesCekmeDonAl);
                 }
 
                 /// <summary>
@@ -1402,7 +1402,7 @@ namespace BaseDefinitions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double GovdeDonatiMinAlan(double KirYuks, double KirFaydaliAlan, double MinTemizAciklik, double MaxMesTopDemAl)
                 {
-                    return 0;
+                    return KirYuks > GovdeDonYerlesimYuks ? GovdeDonOran * KirFaydaliAlan : 0;
                 }
 
                 /// <param name="KirYuks"></param>
@@ -1410,7 +1410,9 @@ namespace BaseDefinitions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public int GovdeDonatiMinSayiIkiYuzToplam( double KirYuks)
                 {
-                    return 0;
+                    // On each face, no more than GovdeDonYerlesimAra apart between the top and
+                    // bottom bars.
+                    return KirYuks > GovdeDonYerlesimYuks ? 2 * ((int)Math.Ceiling(KirYuks / GovdeDonYerlesimAra) - 1) : 0;
                 }
 
                 /// <param name="KirFaydYuks"></param>
@@ -1419,13 +1421,35 @@ namespace BaseDefinitions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double EtriyeSarBolMaxAra(double KirFaydYuks, double BoyunaDemirCapMetre)
                 {
-                    return 0;
+                    return Math.Min(Math.Min(EtriyeKirSarBolEtrAra1Hkir * KirFaydYuks, EtriyeKirSarBolEtrAra2BoyDonCap * BoyunaDemirCapMetre), EtriyeKirSarBolEtrAra3Min);
                 }
                 #endregion
 
+                /// <summary>
+                /// The TS 500 rules: tension bars ρ ≥ 0.8 fctd / fyd, ρ ≤ 0.02 and ρ - ρ' ≤ 0.85 ρb;
+                /// bars at least 25 mm and one diameter apart; a quarter of a support's top bars
+                /// run on over the span; webs deeper than 600 mm with bars of 0.001 bw d on both
+                /// faces, at most 300 mm apart; bars anchored at least 20 diameters; stirrups in
+                /// the confined zones (2 h from the supports) at most h / 4, 8 bar diameters and
+                /// 150 mm apart.
+                /// </summary>
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public BetonarmeKirisTasarimBilgisi()
                 {
+                    rhoMinCekmeFctdFyd = 0.8;
+                    cekmeDonatisiMaxOrani = 0.02;
+                    altUstDonatiFarkiDengDonOrani = 0.85;
+                    minBoyDemirAra1 = 0.025;
+                    minBoyDemirAra2Cap = 1;
+                    mesUstDonAcikDevamEtOr = 0.25;
+                    govdeDonYerlesimYuks = 0.6;
+                    govdeDonYerlesimAra = 0.3;
+                    govdeDonOran = 0.001;
+                    lb1DemCap = 20;
+                    etriyeKirSarBolKirOr = 2;
+                    etriyeKirSarBolEtrAra1Hkir = 0.25;
+                    etriyeKirSarBolEtrAra2BoyDonCap = 8;
+                    etriyeKirSarBolEtrAra3Min = 0.15;
                 }
 
                 /// <summary>
