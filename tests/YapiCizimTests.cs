@@ -80,22 +80,48 @@ namespace Tests
 
         // The structure's part list the drawer saves (WPFDrawer.ListeKaydet): one line a mark, the two same columns
         // counted together. 0.00538 m2 x 4 m x 7850 kg/m3 = 168.9 kg a column, 337.9 for two;
-        // the beam 0.00285 x 6 x 7850 = 134.2 kg; total 472.1.
+        // the beam 0.00285 x 6 x 7850 = 134.2 kg; total 472.1. Saved apart (the portal has no
+        // connections, so their file lists nothing) by a version that is not full, allowed one
+        // mark: the columns alone.
         [Fact]
         public void StructurePartListIsSavedOneLineAMark()
         {
             var structure = PortalFrame();
-            string file = Path.GetTempFileName();
+            string file = Path.GetTempFileName(), birlesim = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_BIRLESIM" + Path.GetExtension(file));
             try
             {
-                Metraj.MetrajYonet.ListeKaydet(file, "Firma", structure);
+                Metraj.MetrajYonet.ListeKaydet(file, false, "Firma", true, 0, structure);
                 Assert.Equal(new[] { "Firma", "POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)", "HEA200\t2\tHEA200\t4000\t337.9", "IPE200\t1\tIPE200\t6000\t134.2", "TOPLAM\t\t\t\t472.1" },
                     File.ReadAllLines(file));
+                Metraj.MetrajYonet.ListeKaydet(file, true, "Firma", false, 1, structure);
+                Assert.Equal(new[] { "Firma", "POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)", "HEA200\t2\tHEA200\t4000\t337.9", "TOPLAM\t\t\t\t337.9" },
+                    File.ReadAllLines(file));
+                Assert.Equal(new[] { "Firma", "POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)", "TOPLAM\t\t\t\t0.0" }, File.ReadAllLines(birlesim));
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(birlesim);
             }
+        }
+
+        // The drawer's Kolonlar (EkranKomut.KolonHepsi, 9) offers the portal's two HEA200
+        // columns, both chosen, and draws them once as two; its Çubuk (CubTek, 1) offers all three
+        // members, none chosen.
+        [Fact]
+        public void DrawerCommandsOfferWhatTheyDrawAndDrawTheChosen()
+        {
+            var structure = PortalFrame();
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+
+            var kolonlar = GenelCizim.SecimListesi(9, structure);
+
+            Assert.Equal(2, kolonlar.Count);
+            Assert.All(kolonlar, k => Assert.True(k.Secili && k.Kaynak is SteelColumn));
+            Assert.Equal(3, GenelCizim.SecimListesi(1, structure).Count(k => !k.Secili));
+            var blocks = GenelCizim.SeciliCiz(9, null, kolonlar.Select(k => (Frame)k.Kaynak).ToList(), data, out _, new CizimOps(), "Firma", false).Paftalar().SelectMany(p => p.Blocks).ToList();
+            Assert.Equal("KOLON HEA200 (2 ADET)", Assert.Single(blocks).Name);
         }
 
         // Truss drawings: of three trusses (two alike spanning 8 m, one spanning 10 m) the two

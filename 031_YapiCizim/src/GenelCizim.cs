@@ -274,14 +274,7 @@ namespace YapiCizim
             // its sizes.
             format = o.CizimFormati();
             IEnumerable<Frame> secili = Secili == null || Secili.Length == 0 ? strHld.Yapi.GetSteelFrames().Select(s => s.frame) : Secili.OfType<Frame>();
-            List<CubukCizInfo> farkli = new List<CubukCizInfo>();
-            foreach (Frame fr in secili)
-            {
-                CubukCizInfo cinf = new CubukCizInfo(fr, 0, strHld);
-                CubukCizInfo ayni = farkli.Find(c => c.Karsilastir.Ayni(cinf.Karsilastir));
-                if (ayni != null) ayni.Benzer.Add(cinf);
-                else farkli.Add(cinf);
-            }
+            List<CubukCizInfo> farkli = CubukCizInfo.Farkli(secili, strHld);
             PaftaYonet ret = null;
             void Ekle(PaftaYonet p)
             {
@@ -328,14 +321,7 @@ namespace YapiCizim
             // The steel members, those that are the same drawn once: each seen from its side with
             // its web up, on sheets.
             format = o.CizimFormati();
-            List<CubukCizInfo> farkli = new List<CubukCizInfo>();
-            foreach (Frame fr in strHld.Yapi.GetSteelFrames().Select(s => s.frame))
-            {
-                CubukCizInfo cinf = new CubukCizInfo(fr, 0, strHld);
-                CubukCizInfo ayni = farkli.Find(c => c.Karsilastir.Ayni(cinf.Karsilastir));
-                if (ayni != null) ayni.Benzer.Add(cinf);
-                else farkli.Add(cinf);
-            }
+            List<CubukCizInfo> farkli = CubukCizInfo.Farkli(strHld.Yapi.GetSteelFrames().Select(s => s.frame), strHld);
             DrawingFormats fmt = format;
             List<CizimBlok> bloklar = farkli.Select(c => CubukCiz(c, strHld, c.Frame.DirectionY, c.Frame.DirectionZ, fmt, o, FirmaIsim, null)).ToList();
             return new PaftaYonet(bloklar, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
@@ -685,6 +671,62 @@ namespace YapiCizim
         }
 
         /// <summary>
+        /// What the drawer's command Tip (WPFDrawer.EkranKomut) lets the user choose from, each
+        /// with its view and whether it starts chosen: the stories' plans and the grid lines'
+        /// elevations (a plane, DuzlemToplu), the steel members seen along them (SteelSecili) or
+        /// drawn one by one (CubTek, AssmTek), the columns (KolonHepsi, all chosen).
+        /// </summary>
+        internal static List<(object Kaynak, GenelCizimYonet Yonet, bool Secili)> SecimListesi(int Tip, Structure str)
+        {
+            var ret = new List<(object, GenelCizimYonet, bool)>();
+            if (Tip == (int)WPFDrawer.EkranKomut.PlanToplu || Tip == (int)WPFDrawer.EkranKomut.DuzlemToplu)
+                foreach (Story k in str.AksSystem.Stories)
+                {
+                    GenelCizimYonet y = PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Plane(new Vec3(0, 0, k.Elevation), new Vec3(0, 0, 1)));
+                    y.Aciklama = "PLAN +" + k.Elevation.ToString("0.00");
+                    ret.Add((k, y, Tip == (int)WPFDrawer.EkranKomut.PlanToplu));
+                }
+            if (Tip == (int)WPFDrawer.EkranKomut.AksToplu || Tip == (int)WPFDrawer.EkranKomut.DuzlemToplu)
+                ret.AddRange(str.AksSystem.Axes.Select(g => ((object)g, AksCiz(g), Tip == (int)WPFDrawer.EkranKomut.AksToplu)));
+            if (Tip == (int)WPFDrawer.EkranKomut.SteelSecili || Tip == (int)WPFDrawer.EkranKomut.CubTek || Tip == (int)WPFDrawer.EkranKomut.AssmTek || Tip == (int)WPFDrawer.EkranKomut.KolonHepsi)
+                foreach (Frame fr in str.GetSteelFrames().Select(s => s.frame))
+                    if (Tip != (int)WPFDrawer.EkranKomut.KolonHepsi || Math.Abs(fr.DirectionX.z) > 0.99)
+                        ret.Add((fr, AksCiz(fr), Tip == (int)WPFDrawer.EkranKomut.KolonHepsi));
+            return ret;
+        }
+
+        /// <summary>
+        /// The drawings of what was chosen for the command Tip: the members' (CubTek) or
+        /// columns' (KolonHepsi) drawings, alike ones once with their count; the members'
+        /// assemblies with their plates (AssmTek); the whole structure seen from a corner
+        /// (Genel3D); else the views chosen, each with the members within its cut.
+        /// </summary>
+        internal static PaftaYonet SeciliCiz(int Tip, List<GenelCizimYonet> Yonetler, List<Frame> Cubuklar, StrctDataHolder strHld, out DrawingFormats format, CizimOps o, string FirmaIsim, bool UcBoyutGorCiz)
+        {
+            switch (Tip)
+            {
+                case (int)WPFDrawer.EkranKomut.AssmTek:
+                    format = o.CizimFormati();
+                    return Cubuklar.Count == 0 ? null : AssmVeDetayCiz(strHld, Cubuklar.ToArray(), out format, o, FirmaIsim, UcBoyutGorCiz);
+                case (int)WPFDrawer.EkranKomut.Genel3D:
+                    return GenelCizimYap(null, Tip, new Vector3d(1, 1, -1), Vector3d.ZAxis, strHld, out format, o, FirmaIsim);
+                case (int)WPFDrawer.EkranKomut.CubTek:
+                case (int)WPFDrawer.EkranKomut.KolonHepsi:
+                    format = o.CizimFormati();
+                    PaftaYonet ret = null;
+                    foreach (CubukCizInfo c in CubukCizInfo.Farkli(Cubuklar, strHld))
+                    {
+                        PaftaYonet p = GenelCizimYap(c.Frame, Tip, c.Frame.DirectionY, c.Frame.DirectionZ, strHld, out _, o, FirmaIsim, format, c.KopyaSa);
+                        if (ret == null) ret = p;
+                        else ret.Ekle(p, true);
+                    }
+                    return ret;
+                default:
+                    return BakisToplu(Yonetler, strHld, out format, FirmaIsim);
+            }
+        }
+
+        /// <summary>
         /// LimitFrames and KotEkle default to null, so seven arguments are enough to bind to this
         /// overload. The other BakisCizTeknik overload has no optional parameters.
         /// </summary>
@@ -826,6 +868,22 @@ namespace YapiCizim
                         nesneler[plt] = lev.AllPoints3D;
                     }
                 Karsilastir = new KarsBil(f, nesneler);
+            }
+
+            /// <summary>
+            /// The members, alike ones gathered under the first of them (its Benzer).
+            /// </summary>
+            internal static List<CubukCizInfo> Farkli(IEnumerable<Frame> Cubuklar, StrctDataHolder strHld)
+            {
+                List<CubukCizInfo> farkli = new List<CubukCizInfo>();
+                foreach (Frame fr in Cubuklar)
+                {
+                    CubukCizInfo cinf = new CubukCizInfo(fr, 0, strHld);
+                    CubukCizInfo ayni = farkli.Find(c => c.Karsilastir.Ayni(cinf.Karsilastir));
+                    if (ayni != null) ayni.Benzer.Add(cinf);
+                    else farkli.Add(cinf);
+                }
+                return farkli;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,21 +29,34 @@ namespace Metraj
         }
 
         /// <summary>
-        /// Saves the structure's part list as text (WPFDrawer.ListeKaydet).
+        /// Saves the structure's part list as text (WPFDrawer.ListeKaydet): its steel members, then
+        /// its connections' parts and bolts; with AyriDosya the connections' in a file of their own
+        /// beside DosyaIsim (its name ending "_BIRLESIM"). A version that is not full (TamSur
+        /// false) lists HNMax marks at most.
         /// </summary>
-        internal static void ListeKaydet(string DosyaIsim, string FirmaIsim, ZENTEZO.Structures.Structure str)
+        internal static void ListeKaydet(string DosyaIsim, bool AyriDosya, string FirmaIsim, bool TamSur, int HNMax, ZENTEZO.Structures.Structure str)
         {
-            // The part list of the structure's steel members into DosyaIsim: one line a
-            // mark with its count, profile, length in mm and weight in kg, and the total.
-            System.Text.StringBuilder sb = new System.Text.StringBuilder().AppendLine(FirmaIsim).AppendLine("POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)");
-            double toplam = 0;
-            foreach (var g in str.GetSteelFrames().Select(s => TabloPoz3_15.Satir(s.frame, str.Density)).GroupBy(s => (s.Poz, s.Profil, s.Boy)).OrderBy(g => g.Key.Poz))
+            List<object> cubuklar = str.GetSteelFrames().Select(s => (object)s.frame).ToList();
+            List<object> parcalar = str.Connections.SelectMany(c => c.JointParts.Cast<object>().Concat(c.Bolts)).Distinct().ToList();
+            if (AyriDosya)
+                Yaz(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(DosyaIsim)), System.IO.Path.GetFileNameWithoutExtension(DosyaIsim) + "_BIRLESIM" + System.IO.Path.GetExtension(DosyaIsim)), parcalar);
+            Yaz(DosyaIsim, AyriDosya ? cubuklar : cubuklar.Concat(parcalar));
+
+            // One line a mark with its count (a bolt group's bolts), profile, length in mm and
+            // weight in kg, and the total.
+            void Yaz(string dosya, IEnumerable<object> elemanlar)
             {
-                double agirlik = g.Sum(s => s.Agirlik);
-                if (!double.IsNaN(agirlik)) toplam += agirlik;
-                sb.AppendLine(string.Join("\t", g.Key.Poz, g.Count(), g.Key.Profil, g.Key.Boy, double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0")));
+                System.Text.StringBuilder sb = new System.Text.StringBuilder().AppendLine(FirmaIsim).AppendLine("POZ\tADET\tPROFİL\tBOY (mm)\tAĞIRLIK (kg)");
+                double toplam = 0;
+                foreach (var g in elemanlar.Select(e => (Satir: TabloPoz3_15.Satir(e, str.Density), Adet: (e as BoltConnector)?.BoltsPositions?.Length ?? 1))
+                    .GroupBy(s => (s.Satir.Poz, s.Satir.Profil, s.Satir.Boy)).OrderBy(g => g.Key.Poz).Take(TamSur ? int.MaxValue : HNMax))
+                {
+                    double agirlik = g.Sum(s => s.Satir.Agirlik * s.Adet);
+                    if (!double.IsNaN(agirlik)) toplam += agirlik;
+                    sb.AppendLine(string.Join("\t", g.Key.Poz, g.Sum(s => s.Adet), g.Key.Profil, g.Key.Boy, double.IsNaN(agirlik) ? "-" : agirlik.ToString("0.0")));
+                }
+                System.IO.File.WriteAllText(dosya, sb.AppendLine("TOPLAM\t\t\t\t" + toplam.ToString("0.0")).ToString(), System.Text.Encoding.UTF8);
             }
-            System.IO.File.WriteAllText(DosyaIsim, sb.AppendLine("TOPLAM\t\t\t\t" + toplam.ToString("0.0")).ToString(), System.Text.Encoding.UTF8);
         }
 
         /// <summary>

@@ -170,6 +170,8 @@ namespace YapiCizim.Forms
 
             public bool Checked { get => _checked; set => _checked = value; }
 
+            internal object Kaynak => (object)grd ?? (object)frm ?? stry;
+
             public string MenuIsim => yonet.Aciklama;
         }
 
@@ -359,6 +361,9 @@ namespace YapiCizim.Forms
 
         private void KesitIslem(EkranKesitCiz ekle)
         {
+            // A row to choose from, once for each thing it draws.
+            if (!GenerateOpt.ListSecItems.OfType<EkranKesitCiz>().Any(k => k.Kaynak == ekle.Kaynak && k.MenuIsim == ekle.MenuIsim))
+                GenerateOpt.ListSecItems.Add(ekle);
         }
 
         private void BeforeDrawStart()
@@ -377,21 +382,27 @@ namespace YapiCizim.Forms
 
         private void Reset()
         {
+            // No command running, nothing to choose, no drawings listed or open.
+            Genelkomut = ButOKKomut = EkranKomut.Yok;
+            GenerateOpt.ListSecItems.Clear();
+            trvCizimListesi.Items.Clear();
+            ChangeEditor(null);
+            LabYardim.Text = "";
         }
 
         public ActiproRibbon.Controls.Tab AllMenu()
         {
-            return null;
+            return MenuAll;
         }
 
         public System.Windows.Controls.ContentControl AllContent()
         {
-            return null;
+            return ContentAll;
         }
 
         public ActiproRibbon.Ribbon AllRibbon()
         {
-            return null;
+            return AnaRibbon;
         }
 
         private void glcontrol_HandleDestroyed(object sender, EventArgs e)
@@ -475,6 +486,14 @@ namespace YapiCizim.Forms
 
         internal void CizimHazirla(Genel.Tools3D.GLList CizElm, params object[] ekBilgi)
         {
+            // The running command's drawings of the members given (or of its views chosen), on
+            // sheets listed and opened in the editor. The 3D view's picking (CizElm) is not
+            // rebuilt: the members come in ekBilgi.
+            if (str == null) return;
+            List<ZENTEZO.Structures.StructureElements.Frames.Frame> cubuklar = ekBilgi.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().ToList();
+            nDrawing.CadEditor.Pafta.PaftaYonet p = GenelCizim.SeciliCiz((int)Genelkomut, EkranKesitCiz.Hepsi(GenerateOpt.ListSecItems, GenerateOpt.KesimDerinlikGeri,
+                GenerateOpt.KesimDerinlikIleri, GenerateOpt.KesimIzdTol, false), cubuklar, str, out nDrawing.DrawingFormats f, CizimOps.WorkingOps ?? new CizimOps(), FirmaIsim, GenerateOpt.Ekle3DGor);
+            if (p != null) ShowCad(f, AddToList(new DrawingHolder(LabYardim.Tag as string ?? Genelkomut.ToString(), f, p)).Paftalar.ToList());
         }
 
         /// <summary>
@@ -482,8 +501,15 @@ namespace YapiCizim.Forms
         /// </summary>
         private GenelCizim.GenelCizimYonet CatiPlani(out double ust, out double alt)
         {
-            ust = alt = 0;
-            return null;
+            // The roof plan: seen from above, cut at the upper level, deep enough to hold what
+            // stands down to the lower level.
+            ust = GenerateOpt.CatiUst;
+            alt = GenerateOpt.CatiAlt;
+            GenelCizim.GenelCizimYonet y = GenelCizim.PlanCiz(-ZENTEZO.Graphics.Vector3d.ZAxis, ZENTEZO.Graphics.Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, Math.Max(ust, alt)), new Vec3(0, 0, 1)));
+            y.KesimDerinGeri = 0;
+            y.KesimDerinIleri = Math.Abs(ust - alt);
+            y.Aciklama = "ÇATI PLANI";
+            return y;
         }
 
         private class ShowSolid
@@ -648,12 +674,14 @@ namespace YapiCizim.Forms
 
         private bool DuzenlemeAcik
         {
+            // Whether sheets are open in the editor; closing it closes them.
             get
             {
-                return true;
+                return editor != null;
             }
             set
             {
+                if (!value) ChangeEditor(null);
             }
         }
 
@@ -687,6 +715,22 @@ namespace YapiCizim.Forms
                 using (CizimOzellikForm ayar = new CizimOzellikForm(o)) ayar.ShowDialog();
                 return;
             }
+            if (ad == "DwgVer")
+            {
+                DwgVerDusur();
+                return;
+            }
+            if (ad == "ResetMetraj")
+            {
+                Reset();
+                return;
+            }
+            if (Secimli.TryGetValue(ad ?? "", out EkranKomut komut))
+            {
+                LabYardim.Tag = (sender as ActiproRibbon.Controls.Button)?.Label;
+                KomutBasla(komut);
+                return;
+            }
             if (str == null) return;
             nDrawing.DrawingFormats f;
             nDrawing.CadEditor.Pafta.PaftaYonet p;
@@ -699,19 +743,21 @@ namespace YapiCizim.Forms
                 case "MakasToplu": p = GenelCizim.MakCapCizHepsi(true, str, out f, o, FirmaIsim); break;
                 case "CaprazToplu": p = GenelCizim.MakCapCizHepsi(false, str, out f, o, FirmaIsim); break;
                 case "IskeleToplu": p = GenelCizim.IskeleCizHepsi(str, out f, o, FirmaIsim); break;
-                case "PlanToplu":
-                    p = GenelCizim.BakisToplu(str.Yapi.AksSystem.Stories.Select(k =>
-                    {
-                        GenelCizim.GenelCizimYonet y = GenelCizim.PlanCiz(-ZENTEZO.Graphics.Vector3d.ZAxis, ZENTEZO.Graphics.Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, k.Elevation), new Vec3(0, 0, 1)));
-                        y.Aciklama = "PLAN +" + k.Elevation.ToString("0.00");
-                        return y;
-                    }).ToList(), str, out f, FirmaIsim);
-                    break;
-                case "AksToplu": p = GenelCizim.BakisToplu(str.Yapi.AksSystem.Axes.Select(GenelCizim.AksCiz).ToList(), str, out f, FirmaIsim); break;
+                case "PlanToplu": p = GenelCizim.BakisToplu(GenelCizim.SecimListesi((int)EkranKomut.PlanToplu, str.Yapi).Select(k => k.Yonet).ToList(), str, out f, FirmaIsim); break;
+                case "AksToplu": p = GenelCizim.BakisToplu(GenelCizim.SecimListesi((int)EkranKomut.AksToplu, str.Yapi).Select(k => k.Yonet).ToList(), str, out f, FirmaIsim); break;
                 default: return;
             }
             if (p != null) ShowCad(f, AddToList(new DrawingHolder((sender as ActiproRibbon.Controls.Button)?.Label ?? ad, f, p)).Paftalar.ToList());
         }
+
+        /// <summary>
+        /// The ribbon buttons whose drawings are chosen from a list first, and their commands.
+        /// </summary>
+        static readonly Dictionary<string, EkranKomut> Secimli = new Dictionary<string, EkranKomut>
+        {
+            { "Yapi3D", EkranKomut.Genel3D }, { "SelectSingle", EkranKomut.SteelSecili }, { "KolHeps", EkranKomut.KolonHepsi },
+            { "DuzlemSec", EkranKomut.DuzlemToplu }, { "CubukTek", EkranKomut.CubTek }, { "AssmTek", EkranKomut.AssmTek }
+        };
 
         private void TopluCiz_Click(object sender)
         {
@@ -724,11 +770,21 @@ namespace YapiCizim.Forms
 
         private void butOK_Click(object sender, RoutedEventArgs e)
         {
-            TopluCiz_Click(sender);
+            // The command's drawings of the members chosen, or of the views chosen (with the roof
+            // plan when asked for).
+            if (ButOKKomut == EkranKomut.CubTek || ButOKKomut == EkranKomut.AssmTek || ButOKKomut == EkranKomut.KolonHepsi)
+                CizimHazirla(null, GenerateOpt.ListSecItems.OfType<EkranKesitCiz>().Where(k => k.Checked && k.frm != null).Select(k => (object)k.frm).ToArray());
+            else
+            {
+                if (GenerateOpt.CatiCiz) KesitIslem(new EkranKesitCiz(CatiPlani(out _, out _), null, null, true, true));
+                TopluCiz_Click(sender);
+            }
         }
 
         internal static void DwgVerDusur()
         {
+            // Sheets saved from now on are written as DXF R12, which older CAD programs read.
+            nDrawing.DrawingBase.DXFSaveVer = nDrawing.SupportedDxfSave.DXF12;
         }
 
         private void Savelist_Click(object sender, RoutedEventArgs e)
@@ -758,7 +814,7 @@ namespace YapiCizim.Forms
         /// </summary>
         internal static void ListeKaydet(object islem, bool AyriDosya, string FirmaIsim, bool TamSur, int HNMax, ZENTEZO.Structures.Structure str)
         {
-            Metraj.MetrajYonet.ListeKaydet((string)islem, FirmaIsim, str);
+            Metraj.MetrajYonet.ListeKaydet((string)islem, AyriDosya, FirmaIsim, TamSur, HNMax, str);
         }
 
         private void DeleteGLData()
@@ -790,6 +846,15 @@ namespace YapiCizim.Forms
 
         void KomutBasla(EkranKomut yeni)
         {
+            // The command the Tamam button completes, and the rows to choose its drawings from;
+            // the structure in 3D has nothing to choose and is drawn at once.
+            Genelkomut = ButOKKomut = yeni;
+            GenerateOpt.ListSecItems.Clear();
+            if (str == null) return;
+            foreach ((object kaynak, GenelCizim.GenelCizimYonet yonet, bool secili) in GenelCizim.SecimListesi((int)yeni, str.Yapi))
+                KesitIslem(new EkranKesitCiz(yonet, null, kaynak, yonet.PlanCizimi, secili));
+            if (yeni == EkranKomut.Genel3D) CizimHazirla(null);
+            else LabYardim.Text = "Çizilecekleri seçip Tamam'a basın.";
         }
 
         private void DrwMenu_MenuDugme(DrawingEditor.Komutlar c, object val)
