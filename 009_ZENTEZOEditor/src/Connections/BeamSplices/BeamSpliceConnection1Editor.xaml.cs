@@ -31,34 +31,24 @@ namespace ZENTEZO.Editor.Connections.BeamSplices
 
             AccordionControl ac = explorer;
             ZENTEZOUtil.ClearContent(ref ac);
+            AccordionItem item;
 
             connecions = ZENTEZOUtil.GetAllObjects(objects, typeof(BeamSplice1)).Cast<BeamSplice1>().ToArray();
+            ZENTEZOUtil.AddContentToExplorer(ref ac, "Connections", out item, connecions);
+            if (connecions.Length == 0) return;
 
-            // Sections come only from the selected beams, never from the connections themselves,
-            // and beams without a section are dropped.
-            object[] parentobjects = objects.Where(param => param is BaseBeam).ToArray();
+            // The top and bottom plates lie on the flanges, the right and left ones on the web;
+            // each nested editor edits those plates (and their bolts) of every selected splice.
+            var flangebolts = connecions.SelectMany(c => new[] { c.BoltTop1, c.BoltTop2, c.BoltBottom1, c.BoltBottom2 }).Where(b => b != null).ToArray();
+            var webbolts = connecions.SelectMany(c => new[] { c.BoltWeb1, c.BoltWeb2 }).Where(b => b != null).ToArray();
+            this.web_bolt_editor.SetData(webbolts);
+            this.flange_bolt_editor.SetData(flangebolts);
 
+            this.web_bolt_property_editor.SetData(webbolts, connecions);
+            this.flange_bolt_property_editor.SetData(flangebolts, connecions);
 
-            object[] sections = parentobjects.Cast<BaseBeam>().Select(param => param?.SectionAdr).Where(param => param != null).ToArray();
-
-            // With no selected beam that has a section, no nested editor is given data in this
-            // call.
-            if (sections.Length > 0)
-            {
-                this.web_bolt_editor.SetData(sections, connecions.Select(param => param.Web_BoltPerpendicular).ToArray());
-                this.flange_bolt_editor.SetData(sections, connecions.Select(param => param.Flange_BoltPerpendicular).ToArray());
-
-                this.web_bolt_property_editor.SetData(connecions.Cast<IBoltElementMany>().Select(param => param.Web_BoltPropertyAdr).ToArray());
-                this.flange_bolt_property_editor.SetData(connecions.Cast<IBoltElementMany>().Select(param => param.Flange_BoltPropertyAdr).ToArray());
-
-                // Cast throws if any selected splice does not derive from BaseFrameElement, and
-                // the same holds for IBoltElementMany above.
-                this.splide_web_editor.SetData(connecions.Cast<BaseFrameElement>().Select(param => param.TopLeftPropertyAdress).ToArray());
-                this.splice_flange_editor.SetData(connecions.Cast<BaseFrameElement>().Select(param => param.TopRightPropertyAdress).ToArray());
-
-
-
-            }
+            this.splide_web_editor.SetData(connecions.SelectMany(c => new[] { c.PlateRight, c.PlateLeft }).Where(p => p != null).ToArray());
+            this.splice_flange_editor.SetData(connecions.SelectMany(c => new[] { c.PlateTop, c.PlateBottom }).Where(p => p != null).ToArray());
 
         }
 

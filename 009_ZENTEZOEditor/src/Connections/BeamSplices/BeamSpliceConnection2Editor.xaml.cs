@@ -31,26 +31,16 @@ namespace ZENTEZO.Editor.Connections.BeamSplices
 
             AccordionControl ac = explorer;
             ZENTEZOUtil.ClearContent(ref ac);
+            AccordionItem item;
 
             connecions = ZENTEZOUtil.GetAllObjects(objects, typeof(BeamSplice2)).Cast<BeamSplice2>().ToArray();
+            ZENTEZOUtil.AddContentToExplorer(ref ac, "Connections", out item, connecions);
+            if (connecions.Length == 0) return;
 
-            object[] parentobjects = objects.Where(param => param is BaseBeam).ToArray();
-
-
-            object[] sections = parentobjects.Cast<BaseBeam>().Select(param => param?.SectionAdr).Where(param => param != null).ToArray();
-
-            // The plate editors are filled only when at least one selected beam has a section;
-            // otherwise they get nothing from this call.
-            if (sections.Length > 0)
-            {
-
-                // Both arrays follow the order of connecions, one plate property per selected
-                // splice.
-                this.splide_web_editor.SetData(connecions.Cast<BaseFrameElement>().Select(param => param.WebPropertyAdress).ToArray());
-                this.splice_flange_editor.SetData(connecions.Cast<BaseFrameElement>().Select(param => param.FlangePropertyAdress).ToArray());
-            }
-
-          
+            // Both arrays follow the order of connecions: the right and left plates of each
+            // splice lie on the web, the top and bottom ones on the flanges.
+            this.splide_web_editor.SetData(connecions.SelectMany(c => new[] { c.PlateRight, c.PlateLeft }).Where(p => p != null).ToArray());
+            this.splice_flange_editor.SetData(connecions.SelectMany(c => new[] { c.PlateTop, c.PlateBottom }).Where(p => p != null).ToArray());
         }
 
         public string Header => "Beam Splice-2 Connection";

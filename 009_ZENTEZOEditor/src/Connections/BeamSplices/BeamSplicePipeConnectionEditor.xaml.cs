@@ -8,12 +8,15 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Welds;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Editor.Connections.BeamSplices
 {
     /// <summary>
     /// Interaction logic for BeamSplicePipeConnectionEditor.xaml
     /// </summary>
+    [EditorType(new System.Type[] { typeof(BeamBeamSpliceEndPlateBoltPipe) })]
     public partial class BeamSplicePipeConnectionEditor : System.Windows.Controls.UserControl, IEditorControl
     {
         public BeamSplicePipeConnectionEditor()
@@ -22,34 +25,28 @@ namespace ZENTEZO.Editor.Connections.BeamSplices
         }
 
         /// <summary>
-        /// Any beam splice in the selection is taken and other objects are ignored. Each Cast below
-        /// throws if a splice lacks that interface or base class.
+        /// The pipe splices in the selection are taken and other objects are ignored; each nested
+        /// editor gets those parts of every selected splice.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-
-            // The id is reset both before and after the nested editors are filled, so it is null
-            // when this method returns.
-            ParameterEditorsHelper.CurrentConnectionId = null;
-            var conns = objects.Where(param => param is BaseConnectionBeamSplice).Cast<BaseConnectionBeamSplice>().ToArray();
-            this.editor_boltpattern.SetData(conns.Cast<IVisiblePropertyAndBolts>().Select(param => param.BoltPropertyAdr).ToArray());
-
-            this.editor_radialendplate.SetData(conns.Cast<IRadial>().Select(param => param.TopLeftPropertyAdress).ToArray());
-
-            // The explorer is emptied and gets no entries for pipe splices.
             AccordionControl ac = explorer;
             ZENTEZOUtil.ClearContent(ref ac);
+            AccordionItem item;
 
-            this.editor_boltpattern.SetData(conns.Cast<IVisiblePropertyAndBolts>().Select(param => param.BoltPropertyAdr).ToArray());
-            this.editor_boltproperty.SetData(conns.Cast<IBoltElementMany>().Select(param => param.BoltPropertyAdr).ToArray());
-            this.editor_weldbeamplate.SetData(conns.Cast<BaseWeldElementMany>().Select(param => param.BeamPlateWeldPropertyAdr).ToArray());
-            this.editor_weldbeamplate2.SetData(conns.Cast<BaseWeldElementMany>().Select(param => param.Beam2PlateWeldPropertyAdr).ToArray());
+            var conns = objects.OfType<BeamBeamSpliceEndPlateBoltPipe>().ToArray();
+            ZENTEZOUtil.AddContentToExplorer(ref ac, "Connections", out item, conns);
+            if (conns.Length == 0) return;
 
-             ParameterEditorsHelper.CurrentConnectionId = null;
+            this.editor_radialendplate.SetData(conns.SelectMany(c => new[] { c.EndPlate1, c.EndPlate2 }).Where(p => p != null).ToArray(), objects);
 
-            // Header is a fixed non-null string, so this always leaves the explorer disabled.
-            ac.IsEnabled = this.Header == null;
-
+            var bolts = conns.SelectMany(c => c.Bolts).OfType<BoltRadial>().ToArray();
+            this.editor_boltpattern.SetData(bolts, objects);
+            this.editor_boltproperty.SetData(bolts, objects);
+            // The weld of each beam's end plate: the first editor the first end plate's, the
+            // second the second's.
+            this.editor_weldbeamplate.SetData(conns.SelectMany(c => c.Welds.OfType<Weld>().Where(w => w.MainPart == c.EndPlate1 || w.WeldedPart == c.EndPlate1)).ToArray());
+            this.editor_weldbeamplate2.SetData(conns.SelectMany(c => c.Welds.OfType<Weld>().Where(w => w.MainPart == c.EndPlate2 || w.WeldedPart == c.EndPlate2)).ToArray());
         }
 
         public string Header => "Beam Splice (Pipe) Shear_Plate";

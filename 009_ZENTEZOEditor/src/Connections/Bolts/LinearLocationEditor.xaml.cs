@@ -28,20 +28,19 @@ namespace ZENTEZO.Editor.Connections.Bolts
         #region Public Methods
         public void SetData(params object[] objects)
         {
-            // Every object must implement ILinearBoltAnchor or Cast throws. Only anchor-type bolts
-            // are kept, so the result can be empty.
+            // Only linear anchor bolts are kept, so the result can be empty.
             ILinearBoltAnchor[] bolts = 
-                objects.Cast<ILinearBoltAnchor>().Where(p=>p.BoltType == BoltType.Bult_Anchor)
+                objects.OfType<AnchorBoltLinear>().Cast<ILinearBoltAnchor>()
                 .ToArray();
 
-            editor_pattern1.SetData(bolts, Direction.X);
-            editor_pattern2.SetData(bolts, Direction.Y);
+            editor_pattern1.SetData(bolts, Direction.HORIZONTAL);
+            editor_pattern2.SetData(bolts, Direction.VERTICAL);
             editor_delete.SetData(bolts);
 
             // This runs after the pattern editors are bound, so these alignments replace the
             // values just loaded from the first bolt: Up for Y, Left for X.
-            editor_pattern2.aling_combo.SelectedValue = CoreResources.GetPropertyCombo_AlingUp.LanguageDc.Value;
-            editor_pattern1.aling_combo.SelectedValue = CoreResources.GetPropertyCombo_AlingLeft.LanguageDc.Value;
+            editor_pattern2.aling_combo.SelectedValue = LinearPatternAlingment.Up;
+            editor_pattern1.aling_combo.SelectedValue = LinearPatternAlingment.Left;
         } 
         #endregion
 

@@ -22,26 +22,27 @@ namespace ZENTEZO.Editor.Connections.ColumnSplices
         }
 
         /// <summary>
-        /// Acts only when the first argument is a ColumnSplice1 array; anything else, null or empty
-        /// leaves the child editors and the stored selection as they were.
+        /// Each nested editor gets those plates and bolts of every selected column splice: the top
+        /// and bottom plates (and bolts) lie on the flanges, the right and left ones on the web.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            if (objects?.Length > 0 && objects[0] is ColumnSplice1[] columnsplices)
-            {
-                connecions = columnsplices;
-                // Every array below is built in selection order, so position i refers to the same
-                // splice in each child editor.
-                var connectors = from x in columnsplices select x.Bolts;
-                flange_bolt_editor.SetData(from x in columnsplices select x.FlangeSplicePlate,connectors.ToArray());
-                web_bolt_editor.SetData(from x in columnsplices select x.WebSplicePlate, connectors.ToArray());
-                splice_flange_editor.SetData(    from x in columnsplices select x.FlangeSplicePlate);
-                flange_bolt_property_editor.SetData(connectors.ToArray());
-                web_bolt_property_editor.SetData((from x in columnsplices select x.WebSplicePlate.BoltsConnector).ToArray());
-                splide_web_editor.SetData(from x in columnsplices select x.WebSplicePlate);
+            AccordionControl ac = explorer;
+            ZENTEZOUtil.ClearContent(ref ac);
+            AccordionItem item;
 
-            }
+            connecions = ZENTEZOUtil.GetAllObjects(objects, typeof(ColumnSplice1)).Cast<ColumnSplice1>().ToArray();
+            ZENTEZOUtil.AddContentToExplorer(ref ac, "Connections", out item, connecions);
+            if (connecions.Length == 0) return;
 
+            var flangebolts = connecions.SelectMany(c => new[] { c.BoltTop1, c.BoltTop2, c.BoltBottom1, c.BoltBottom2 }).Where(b => b != null).ToArray();
+            var webbolts = connecions.SelectMany(c => new[] { c.BoltWeb1, c.BoltWeb2 }).Where(b => b != null).ToArray();
+            flange_bolt_editor.SetData(flangebolts);
+            web_bolt_editor.SetData(webbolts);
+            flange_bolt_property_editor.SetData(flangebolts, connecions);
+            web_bolt_property_editor.SetData(webbolts, connecions);
+            splice_flange_editor.SetData(connecions.SelectMany(c => new[] { c.PlateTop, c.PlateBottom }).Where(p => p != null).ToArray());
+            splide_web_editor.SetData(connecions.SelectMany(c => new[] { c.PlateRight, c.PlateLeft }).Where(p => p != null).ToArray());
         }
 
         public string Header => "تنظیمات نصب پیچ های پرشی اتصال";
