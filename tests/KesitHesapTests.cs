@@ -187,7 +187,9 @@ namespace Tests
         // 0.020496, As,max = 0.85 ρb b d = 2351.9 mm², safety 2.328; of the diameters 12 to 32 mm,
         // 9Ø12 and 4Ø18 give the least area over it (1017.9 mm²), the fewer bars laid (48.7 mm apart),
         // and 2Ø12 on top. Its shear Vd = 50 kN is under Vcr = 0.65 fctd b d = 102.4 kN (fctd = 0.35
-        // √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd / fywd b = 287.5 mm²/m.
+        // √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd / fywd b = 287.5 mm²/m; two
+        // legs of Ø8 (100.5 mm²) may stand 350 mm apart, so 2 h = 1 m from each end at most min(h / 4,
+        // 8 · 12 mm, 150 mm) = 96 mm, 9 cm, and in the span d / 2 = 225 mm, 22 cm.
         [Fact]
         public void ConcreteColumnAndBeamBarsByTs500()
         {
@@ -234,6 +236,7 @@ namespace Tests
                 var mesnet = b.ToConc.demata.ToKir.NokTasar.First();
                 Assert.Equal(50, mesnet.Vd, 2);
                 Assert.Equal(287.5, mesnet.AswS * 1e6, 1);
+                Assert.Equal("Ø8/9/22", b.ToConc.demata.ToKir.Acikliklar.Single().EtriyeBil.Name);
                 Assert.Equal(DesignMap.MapFrame.DesignOut.FrmYetersizlik.None, k.Yetersiz | b.Yetersiz);
                 using (var form = new FCiktilar())
                 {

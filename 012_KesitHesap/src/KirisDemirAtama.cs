@@ -93,6 +93,13 @@ namespace KesitHesap
         internal static readonly List<Demir> BoyunaCaplar = Demir.Arr(12, 14, 16, 18, 20, 22, 25, 28, 32);
 
         /// <summary>
+        /// The stirrup diameters (mm) where the beam names none, and the least spacing (m) that
+        /// takes a thicker stirrup.
+        /// </summary>
+        internal static readonly List<Demir> EtriyeCaplar = Demir.Arr(8, 10, 12);
+        const double EnAzEtriyeAralik = 0.05;
+
+        /// <summary>
         /// The beam's design strengths in kN/m² (fcd = fck / 1.5, fyd = fyk / 1.15, fctd = 0.35
         /// √fck / 1.5; the bars S420 unless its rebar info names their steel), Es and the bars'
         /// cover to their axis.
@@ -248,6 +255,28 @@ namespace KesitHesap
             DemirAltIlave = new List<KesitDemiri>();
             DemirTemelDagitma = new List<KesitDemiri>();
             DemirAmpartman = new List<KesitDemiri>();
+            // The stirrups of the span: two legs of the thinnest bar of DemirKullanEtriye that
+            // keeps the confined zones' spacing at EnAzEtriyeAralik or more, for the most Asw/s
+            // in each part; spacings in whole cm.
+            var acik = new AcikDemir(0, L, 0, 0, 0, 0, NokTasar, false, default(Vec2));
+            var boy = DemirDuzD.Concat(DemirDuzT).Where(k => k.Demir != null).Select(k => k.Demir).OrderBy(d => d.DemCap).FirstOrDefault();
+            if (boy != null)
+            {
+                var etr = new EtriyeBilgisi(acik.LTemiz, KirBrutYuks, boy, tasbil);
+                double z = Math.Min(etr.SarBolUz, L / 2), sar = etr.SarilmaAralik, ara = Math.Min(etr.AciklikAralik, KirFaydYuks / 2);
+                double AswUc = NokTasar.Where(n => n.DemNok <= z || n.DemNok >= L - z).Select(n => n.AswS).DefaultIfEmpty(0).Max();
+                double AswOrta = NokTasar.Where(n => n.DemNok > z && n.DemNok < L - z).Select(n => n.AswS).DefaultIfEmpty(0).Max();
+                foreach (var d in (DemirKullanEtriye ?? EtriyeCaplar).OrderBy(d => d.DemCap))
+                {
+                    etr.Demir = d;
+                    double Ab = 2 * d.Area * 1e-6;
+                    etr.SarilmaAralik = Math.Floor(Math.Min(sar, AswUc > 0 ? Ab / AswUc : sar) * 100 + 1e-9) / 100;
+                    etr.AciklikAralik = Math.Floor(Math.Min(ara, AswOrta > 0 ? Ab / AswOrta : ara) * 100 + 1e-9) / 100;
+                    if (etr.SarilmaAralik >= EnAzEtriyeAralik) break;
+                }
+                etr.Uygula(acik);
+            }
+            Acikliklar = new List<AcikDemir> { acik };
             DemirAraligiAz = Sigmaz(DemirDuzD) || Sigmaz(DemirDuzT.Concat(DemirUstIlave));
         }
 
@@ -340,35 +369,69 @@ namespace KesitHesap
 
             public bool EtriyeTasarimiBaskaKiriste { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
 
+            /// <summary>
+            /// The stirrups' bar (two legs).
+            /// </summary>
+            public Demir Demir;
+
+            /// <summary>
+            /// The confined zones at the span's ends (SarilBolHes) and the most spacing there
+            /// (tasbil.EtriyeSarBolMaxAra, EnKucukDemir the thinnest longitudinal bar); in the span
+            /// at most half the depth (TS 500 8.1.5).
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public EtriyeBilgisi(double TemizAc, double KirYuks, Demir EnKucukDemir, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { }
+            public EtriyeBilgisi(double TemizAc, double KirYuks, Demir EnKucukDemir, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil)
+                : this(SarilBolHes(TemizAc, KirYuks, tasbil), EnKucukDemir)
+            {
+                SarilmaAralik = tasbil.EtriyeSarBolMaxAra(KirYuks, EnKucukDemir.DemCapM);
+                AciklikAralik = KirYuks / 2;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private EtriyeBilgisi(double SarBolUz, Demir EnKucukDemir) { }
+            private EtriyeBilgisi(double SarBolUz, Demir EnKucukDemir) { this.SarBolUz = SarBolUz; }
 
+            /// <summary>
+            /// EtriyeKirSarBolKirOr times the depth from each end; TUMKIRISSARILMA where the two
+            /// zones meet over the clear span.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private static double SarilBolHes(double TemizAc, double KirYuks, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil) { return 0; }
+            private static double SarilBolHes(double TemizAc, double KirYuks, BaseDefinitions.MainData.DesignCodeData.BetonarmeKirisTasarimBilgisi tasbil)
+            {
+                double uz = tasbil.EtriyeKirSarBolKirOr * KirYuks;
+                return 2 * uz >= TemizAc ? TUMKIRISSARILMA : uz;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public KesitDemir2 DemirCizim(KirisDemirAtama demata, AcikDemir acik, double paspay, out double kayd, out List<Vec2> cizAcik) { kayd = 0; cizAcik = null; return null; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public int[] AcikSarilEtrSayi(AcikDemir acik) { return null; }
+            /// <summary>
+            /// The stirrups in the left confined zone, the span between and the right zone.
+            /// </summary>
+            public int[] AcikSarilEtrSayi(AcikDemir acik)
+            {
+                double z = Math.Min(SarBolUz, acik.LTemiz / 2);
+                int n = (int)Math.Ceiling(z / SarilmaAralik - 1e-9);
+                return new[] { n, (int)Math.Ceiling((acik.LTemiz - 2 * z) / AciklikAralik - 1e-9), n };
+            }
 
+            /// <summary>
+            /// The bar and the spacings in cm, confined zone then span: Ø8/9/22.
+            /// </summary>
             public string Name
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return null;
+                    return string.Format("{0}/{1:0.#}/{2:0.#}", Demir, SarilmaAralik * 100, AciklikAralik * 100);
                 }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public override string ToString() { return null; }
+            public override string ToString() { return Name; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void Uygula(AcikDemir acik) { }
+            internal void Uygula(AcikDemir acik) { acik.EtriyeBil = this; }
         }
 
         public class KesitDemiri : Savable
@@ -535,14 +598,24 @@ namespace KesitHesap
             private List<KesitDemiri> SaveSag1;
             private List<KesitDemiri> SaveSag2;
 
-            public bool KolSol { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
-            public bool KolSag { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
+            public bool KolSol { [MethodImpl(MethodImplOptions.NoInlining)]get { return LSolKol > 0; } }
+            public bool KolSag { [MethodImpl(MethodImplOptions.NoInlining)]get { return LSagKol > 0; } }
             internal bool EtriyeTasarimYapma { [MethodImpl(MethodImplOptions.NoInlining)]get { return true; } }
 
-            public double Uzun { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } }
+            public double Uzun { [MethodImpl(MethodImplOptions.NoInlining)]get { return LSolKol + LTemiz + LSagKol; } }
 
+            /// <summary>
+            /// The span from Bas to Bit along the beam, LSolKol and LSagKol of it inside the
+            /// columns at its ends.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal AcikDemir(double Bas, double Bit, double LSolKol, double LSagKol, double LbAcik, double LUzatMin, NoktaTasar[] NokTasar, bool KolonSeridiMomentiIhmal, Vec2 PilyeKirNok) { }
+            internal AcikDemir(double Bas, double Bit, double LSolKol, double LSagKol, double LbAcik, double LUzatMin, NoktaTasar[] NokTasar, bool KolonSeridiMomentiIhmal, Vec2 PilyeKirNok)
+            {
+                this.LSolKol = LSolKol;
+                this.LSagKol = LSagKol;
+                LTemiz = Bit - Bas - LSolKol - LSagKol;
+                LUzat = Math.Max(LUzatMin, LbAcik);
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected override void OnSaving() { }

@@ -152,6 +152,8 @@ namespace KesitHesap
             dbase?.Add(Localize("Vmax = 0.22 fcd bw d = {0:0.#} kN", "Vmax = 0.22 fcd bw d = {0:0.#} kN", dem.VrMax));
             dbase?.Add(Localize("Donatı: alt {0}, üst {1}{2}{3}", "Bars: bottom {0}, top {1}{2}{3}", dem.DemirDuzD[0], dem.DemirDuzT[0],
                 string.Concat(dem.DemirUstIlave.Select(k => string.Format(" + {0} ({1:0.###} - {2:0.###} m)", k, k.BasBitFiz.X, k.BasBitFiz.Y))), string.Concat(dem.DemirGovde.Select(k => ", " + k.MenuName))));
+            var etr = dem.Acikliklar[0].EtriyeBil;
+            if (etr != null) dbase?.Add(Localize("Etriye {0}: uçlarda {1:0.###} m boyunca", "Stirrups {0}: over {1:0.###} m at the ends", etr, Math.Min(etr.SarBolUz, dem.Acikliklar[0].LTemiz / 2)));
         }
 
         public SolveRes Results;
