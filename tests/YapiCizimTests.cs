@@ -190,8 +190,9 @@ namespace Tests
             Assert.Equal("a5", Assert.Single(marks.OfType<Text>()).text);
         }
 
-        // Foundation plan of two 2 x 1.5 m footings under the columns of a 6 m portal, at 1/20:
-        // each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart.
+        // Foundation plan of two 2 x 1.5 m footings 0.5 m deep under the columns of a 6 m portal,
+        // at 1/20: each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart; the
+        // two alike footings detailed once, their base 2000 x 1500, their section 2000 by 500.
         [Fact]
         public void FoundationPlanDrawsEachFootingAtScale()
         {
@@ -203,15 +204,19 @@ namespace Tests
                 var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, 0, 0));
                 footing.ShapeX.BT = 2;
                 footing.ShapeY.BT = 1.5f;
+                footing.h1 = 0.5f;
                 structure.Elements.Add(footing);
             }
 
-            var block = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().Single().Blocks.Single();
+            var blocks = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
+            var block = blocks.Single(b => b.Name == "TEMEL PLANI");
 
             var outlines = block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel").Select(p => p.ToPoints()).ToList();
             Assert.Equal(2, outlines.Count);
             Assert.All(outlines, o => Assert.Equal((0.1, 0.075), (System.Math.Round(o.Max(p => p.X) - o.Min(p => p.X), 6), System.Math.Round(o.Max(p => p.Y) - o.Min(p => p.Y), 6))));
             Assert.Equal(0.3, System.Math.Abs(outlines[1].Average(p => p.X) - outlines[0].Average(p => p.X)), 6);
+            var detail = Assert.Single(blocks, b => b.Name.EndsWith("(2 ADET)"));
+            Assert.Equal(new[] { "1500", "2000", "2000", "500" }, detail.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
         }
 
         // Setting-out plan of footings at (0, 0), (6, 0) and (6, 5): beside the plan's overall

@@ -210,7 +210,17 @@ namespace YapiCizim
             blk.Name = "TEMEL PLANI";
             Vec2[] bnd = blk.CalcBounds();
             em.DetailNameTablo(bnd[1].X, bnd[0].Y - o.OlcuCizUzak3, blk.AEC, o.ds.LayMetFrm, o.ds.txtKucuk);
-            return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
+            // Then each footing once, with the count of those alike: its plan and section.
+            List<CizimBlok> bloklar = new List<CizimBlok> { blk };
+            TemelCizim.TekTemGrp(str, null, false, blk.AEC, o, out List<FoundationSingle> tems, out List<FoundationSingle> benzer, out List<List<int>> grup, out bool[] ankrajAtla, null);
+            for (int i = 0; i < benzer.Count; i++)
+            {
+                List<string> isimler = grup[i].Select(k => Metraj.MetrajYonet.PozIsim(tems[k])).Distinct().ToList();
+                CizimBlok det = new CizimBlok(format) { Olcek = o.OlcekKesit, Name = "TEMEL " + isimler[0] + (grup[i].Count > 1 ? " (" + grup[i].Count + " ADET)" : "") };
+                TemelCizim.TekTekTemCiz(benzer[i], isimler, det.AEC, o, o.OlcekKesit, true, ankrajAtla[i], str);
+                bloklar.Add(det);
+            }
+            return new PaftaYonet(bloklar, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
                 YapiBilgiAl(str, 0, "TEMEL PLANI", "TEMEL", FirmaIsim), null);
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Genel;
 using static Genel.MTProgress;
@@ -26,9 +27,44 @@ namespace YapiCizim
 			AllEntityCollections d, CizimOps o, out List<FoundationSingle> tems, out List<FoundationSingle> temsBenzer,
 			out List<List<int>> grup, out bool[] AnkrajAcilimAtla, Bilgi mt)
 		{
-			// Each of the four out parameters must be assigned before return, or the method will
-			// not compile.
-			tems = null; temsBenzer = null; grup = null; AnkrajAcilimAtla = null;
+			// The single footings among members (all the structure's without them); alike ones
+			// (the same widths and heights, to the mm) in one group (grup, their places in tems)
+			// under its first (temsBenzer); a group's anchors are skipped where no anchored base
+			// stands on it.
+			tems = (members ?? str.Elements).OfType<FoundationSingle>().ToList();
+			temsBenzer = new List<FoundationSingle>();
+			grup = new List<List<int>>();
+			List<string> anahtar = new List<string>();
+			for (int i = 0; i < tems.Count; i++)
+			{
+				FoundationSingle t = tems[i];
+				string k = string.Join(";", new[] { t.ShapeX, t.ShapeY }.SelectMany(b => new[] { b.BT, b.BB, b.P1, b.T1, b.P2 }).Select(v => System.Math.Round(v * 1000)));
+				int no = anahtar.IndexOf(k);
+				if (no < 0)
+				{
+					anahtar.Add(k);
+					temsBenzer.Add(t);
+					grup.Add(new List<int>());
+					no = grup.Count - 1;
+				}
+				grup[no].Add(i);
+			}
+			AnkrajAcilimAtla = temsBenzer.Select(t => !Ankrajlar(t, str).Any()).ToArray();
+		}
+
+		/// <summary>
+		/// The anchors of the column bases on the columns standing on the footing: a vertical member
+		/// whose foot is on the footing's top, within its base.
+		/// </summary>
+		static IEnumerable<AnchorBolt> Ankrajlar(FoundationSingle tem, Structure str)
+		{
+			bool Ustunde(Frame f)
+			{
+				Vector3d alt = f.DrawStart.z < f.DrawEnd.z ? f.DrawStart : f.DrawEnd;
+				return System.Math.Abs(f.DirectionX.z) > 0.99 && System.Math.Abs(alt.z - tem.Z) < 1e-3
+					&& System.Math.Abs(alt.x - tem.X) <= tem.ShapeX.BT / 2 && System.Math.Abs(alt.y - tem.Y) <= tem.ShapeY.BT / 2;
+			}
+			return str.Connections.Where(c => (c.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().Any(Ustunde)).SelectMany(c => c.Anchors);
 		}
 
 		/// <summary>
@@ -103,7 +139,41 @@ namespace YapiCizim
 		internal static PoliLine TekTekTemCiz(FoundationSingle tektem, List<string> GrupTemIsim, AllEntityCollections d,
 			CizimOps o, double Olcek, bool KesitAcilimi, bool AnkrajAcilimAtla, Structure str)
 		{
-			return null;
+			// The footing's plan, its middle at (0, 0): its base, its top step inside, its anchors'
+			// holes unless AnkrajAcilimAtla, its widths dimensioned under and left of it and the
+			// names of the footings alike over it; with KesitAcilimi its section across X beside
+			// the plan, with its base width and height. Gives the base's outline.
+			double bx = tektem.ShapeX.BT / 2 * Olcek, by = tektem.ShapeY.BT / 2 * Olcek;
+			PoliLine Kutu(double x0, double y0, double x1, double y1, Layer lay)
+			{
+				PoliLine k = d.PoliLines.Add(true, new Vec2(x0, y0), new Vec2(x1, y0), new Vec2(x1, y1), new Vec2(x0, y1));
+				k.Layer = lay;
+				return k;
+			}
+			PoliLine cevre = Kutu(-bx, -by, bx, by, o.ds.LayTemel);
+			if (tektem.ShapeX.BB > 0 && tektem.ShapeY.BB > 0)
+				Kutu(-tektem.ShapeX.BB / 2 * Olcek, -tektem.ShapeY.BB / 2 * Olcek, tektem.ShapeX.BB / 2 * Olcek, tektem.ShapeY.BB / 2 * Olcek, o.ds.LayTemel);
+			if (!AnkrajAcilimAtla)
+				foreach (AnchorBolt a in Ankrajlar(tektem, str))
+					foreach (Vector3d p in a.Calculate3dBoltPositions())
+						d.Circles.Add(new Vec2((p.x - tektem.X) * Olcek, (p.y - tektem.Y) * Olcek), a.CutDiameter / 2 * Olcek).Layer = o.ds.LayBir;
+			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(-bx, -by - o.OlcuCizUzak), Olcek, o);
+			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(-bx, by), new Vec2(-bx - o.OlcuCizUzak, -by), Olcek, o);
+			Text yazi = d.AddText(new Vec2(-bx, by + o.ds.txtKucuk.Height / 2), string.Join(", ", GrupTemIsim));
+			yazi.Height = o.ds.txtKucuk.Height;
+			yazi.TextStyle = o.ds.txtKucuk;
+			yazi.Just = Text.Justify.BottomLeft;
+			yazi.Layer = o.ds.LayTxt;
+			if (!KesitAcilimi || tektem.H <= 0) return cevre;
+			// The section: the base step P1 high, the slope T1 up to the top step BB wide
+			// (the base's width without one), P2 high.
+			FoundationSingleShape s = tektem.ShapeX;
+			double x0 = 2 * bx + 3 * o.OlcuCizUzak, hb = s.BT / 2, ht = s.BB > 0 ? s.BB / 2 : hb;
+			Vec2 K(double x, double y) => new Vec2(x0 + x * Olcek, -by + y * Olcek);
+			d.PoliLines.Add(true, K(-hb, 0), K(hb, 0), K(hb, s.P1), K(ht, s.P1 + s.T1), K(ht, tektem.H), K(-ht, tektem.H), K(-ht, s.P1 + s.T1), K(-hb, s.P1)).Layer = o.ds.LayTemel;
+			GenelCizim.OlcuEkle(d, K(-hb, 0), K(hb, 0), K(-hb, 0) - new Vec2(0, o.OlcuCizUzak), Olcek, o);
+			GenelCizim.OlcuEkle(d, K(hb, 0), K(hb, tektem.H), K(hb, 0) + new Vec2(o.OlcuCizUzak, 0), Olcek, o);
+			return cevre;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
