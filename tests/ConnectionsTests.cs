@@ -174,6 +174,40 @@ namespace Tests
             Assert.NotEqual(marks[0], marks[2]);
         }
 
+        // Three end plates of one outline (PL20x120x280, an IPE240 beam on an HEA200 column, in
+        // mm): the two with their M20 bolts laid along the section, 115.1 off the axis (as in the
+        // portal frame above) and 30 off the web, in 22 holes (20 + the 2 hole offset), are one
+        // part and share a mark; the third, its bolts laid on the fixed layout, (240 - 15) / 2 =
+        // 112.5 off the axis, is another.
+        [Fact]
+        public void EndPlatesWithOtherHolesTakeAnotherMark()
+        {
+            var structure = new Structure(false, true);
+            var plates = new[] { 0, 10000, 20000 }.Select(x =>
+            {
+                var column = new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+                var beam = new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+                structure.Frames.Add(column);
+                structure.Frames.Add(beam);
+                var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+                endplate.CreateConnection(column, beam);
+                structure.Connections.Add(endplate);
+                return endplate.EndPlate;
+            }).ToArray();
+            var bolts = (BoltFrameEndPlate)plates[2].ParentConnection.Bolts.Single();
+            bolts.IsAlingBoltFrame = false;
+            bolts.Update();
+
+            ZENTEZO.Structures.Namings.NamerManagerAssembly.NameStructure(structure, true);
+
+            Assert.Equal(4, plates[0].GetHoles().Length);
+            Assert.All(plates[0].GetHoles(), h => Assert.Equal((115.1, 30, 22), (System.Math.Round(System.Math.Abs(h.Centre.x), 3), System.Math.Abs(h.Centre.y), h.Diameter)));
+            Assert.All(plates[2].GetHoles(), h => Assert.Equal(112.5, System.Math.Abs(h.Centre.x)));
+            var marks = plates.Select(p => p.Naming.GetName()).ToArray();
+            Assert.Equal(marks[0], marks[1]);
+            Assert.NotEqual(marks[0], marks[2]);
+        }
+
         // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail
         // lays 4 plates 0.5 high and 0.5 wide (its batten distance, 0.5) and 2 plates 0.35 high
         // and 0.1 + 0.015 = 0.115 wide, 0.015 thick, all past the chords' middle; the inner

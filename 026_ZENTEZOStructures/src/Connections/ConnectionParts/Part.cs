@@ -166,6 +166,59 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
             RefreshDraw();
         }
 
+        /// <summary>
+        /// A part on a member section is the same shape as another when their members are (same
+        /// kind, section, material and length); every part also needs the same holes.
+        /// </summary>
+        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
+        {
+            var frame = (this as IContainFrameElement)?.Frame;
+            if (frame != null && !(other is IContainFrameElement o && o.Frame != null && frame.IsShapeCongruent(o.Frame, mode)))
+                return false;
+            return other is Part part && HasSameHoles(part, 1);
+        }
+
+        /// <summary>
+        /// The part's own axes that its holes are measured in: a member part's member axes.
+        /// </summary>
+        protected virtual LocalAxes PartAxes => (this as IContainFrameElement)?.Frame?.ToGlobalAxes;
+
+        /// <summary>
+        /// The holes of the bolts and anchors of the part's connection that go through the part:
+        /// each hole's centre in the part's axes and its diameter. Laid-out bolts are taken where
+        /// they stand, each hole its bolt's diameter plus the hole offset; else the connector's
+        /// grid positions with its hole diameter.
+        /// </summary>
+        public (Vector3d Centre, float Diameter)[] GetHoles()
+        {
+            var axes = PartAxes;
+            if (axes == null || ParentConnection == null)
+                return new (Vector3d, float)[0];
+            return ParentConnection.Connectors.OfType<Connectors.BoltAnchorBase>().Where(b => b.ConnectedPart?.Contains(this) == true)
+                .SelectMany(b => b is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts.Select(bolt => (bolt.Point, bolt.BoltDiameter + bolt.HoleOfset))
+                    : b.BoltsPositions == null ? new (Vector3d, float)[0] : b.Calculate3dBoltPositions().Select(p => (p, b.CutDiameter)))
+                .Select(h => (new Vector3d(Vector3d.Dot(h.Item1 - axes.Origin, axes.X), Vector3d.Dot(h.Item1 - axes.Origin, axes.Y), Vector3d.Dot(h.Item1 - axes.Origin, axes.Z)), h.Item2)).ToArray();
+        }
+
+        /// <summary>
+        /// Whether each hole of the part stands where one of the other's does (within 0.5), with
+        /// the same diameter; sign -1 for the other turned half round in its plane (x and y
+        /// negated).
+        /// </summary>
+        public bool HasSameHoles(Part other, int sign)
+        {
+            var holes = GetHoles();
+            var others = other.GetHoles().ToList();
+            return holes.Length == others.Count && holes.All(h =>
+            {
+                var at = new Vector3d(h.Centre.x * sign, h.Centre.y * sign, h.Centre.z);
+                var i = others.FindIndex(o => System.Math.Abs(o.Diameter - h.Diameter) < 1e-3 && o.Centre.DistanceTo(at) <= 0.5);
+                if (i < 0) return false;
+                others.RemoveAt(i);
+                return true;
+            });
+        }
+
         #endregion
 
         #endregion
@@ -298,17 +351,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
         private Graphics.Vector3d FindCenterGeneral()
         {
             return default;
-        }
-
-        /// <summary>
-        ///  Проверяет является ли форма детали конгруентной с формой другого элемента
-        /// </summary>
-        /// <param name="other">Другой элемент</param>
-        /// <param name="mode">Режим анализа</param>
-        /// <returns>Является ли форма детали конгруентной с формой другого элемента</returns>
-        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-        {
-            return true;
         }
 
         public override ConnectionElement CreateCopy()

@@ -135,6 +135,18 @@ namespace ZENTEZO.Structures.Connections.Connectors
 
         }
         /// <summary>
+        /// Two bolt or anchor groups are the same shape when they are of one kind, with the same
+        /// hole diameter and their patterns' positions alike (within 0.5), in the same order.
+        /// </summary>
+        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
+        {
+            if (!(other is BoltAnchorBase group) || group.GetType() != GetType() || System.Math.Abs(group.CutDiameter - CutDiameter) > 1e-3)
+                return false;
+            var mine = BoltsPositions ?? new Vector2f[0];
+            var points = group.BoltsPositions ?? new Vector2f[0];
+            return mine.Length == points.Length && mine.Zip(points, (a, b) => (a - b).Length <= 0.5f).All(t => t);
+        }
+        /// <summary>
         /// Empty hooks for derived anchors to override.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

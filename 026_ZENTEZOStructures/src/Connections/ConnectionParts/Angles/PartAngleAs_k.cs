@@ -110,17 +110,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
 
         }
 
-        /// <summary>
-        ///  Проверяет является ли форма детали конгруентной с формой другого элемента
-        /// </summary>
-        /// <param name="other">Другой элемент</param>
-        /// <param name="mode">Режим анализа</param>
-        /// <returns>Является ли форма детали конгруентной с формой другого элемента</returns>
-        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
-
         public override ConnectionElement CreateCopy()
         {
             return null;

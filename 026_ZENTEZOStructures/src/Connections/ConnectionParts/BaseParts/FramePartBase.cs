@@ -127,18 +127,7 @@ public abstract partial class FramePartBase : Part, IContainModel, IContainFrame
     /// Explicit implementation, reachable only through an IContainFrameElement reference, not
     /// through the class.
     /// </summary>
-    Frame IContainFrameElement.Frame => null;
-
-
-    public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-    {
-
-
-
-
-        return true;
-
-    }
+    Frame IContainFrameElement.Frame => PartFrame;
 
     public override bool IsSame(ConnectionElement other, CopyData copydata)
     {

@@ -638,6 +638,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// PlateModel stays out of the build (written against an API no part holds).
 			return null;
 		}
+		/// <summary>
+		/// A plate's holes are measured from its mid plane position along its main and top
+		/// directions and its normal.
+		/// </summary>
+		protected override LocalAxes PartAxes => new LocalAxes(MidPlanePosition, MainDirection, TopDirection, Normal);
 		public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
 		{
 			// Modes below Size compare position within 0.5 too; every mode compares thickness
@@ -650,7 +655,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 				// negated (the plate turned half round), in the same order.
 				var mine = PlatePoints ?? new Vector2d[0];
 				var points = other.As<PartPlate>().PlatePoints ?? new Vector2d[0];
-				bool Same(int sign) => mine.Length == points.Length && mine.Zip(points, (a, b) => a.DistanceTo(b * sign) <= MinimumTolerance).All(t => t);
+				// The holes must stand alike with the outline, as it stands or turned.
+				bool Same(int sign) => mine.Length == points.Length && mine.Zip(points, (a, b) => a.DistanceTo(b * sign) <= MinimumTolerance).All(t => t) && HasSameHoles(other.As<PartPlate>(), sign);
 				if (!Same(1) && !Same(-1)) return false;
 			}
 			return true;

@@ -187,11 +187,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             return partFrame.GetModel();
         }
 
-        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
-
         public override bool IsSame(ConnectionElement other, CopyData copydata)
         {
             return true;

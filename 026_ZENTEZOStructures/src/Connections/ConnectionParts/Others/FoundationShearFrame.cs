@@ -46,14 +46,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         public float OfsetX { get; protected set; }
         public float OfsetY { get; protected set; }
 
-        /// <summary>
-        /// Every comparison reports the shapes as congruent, whatever the other element or mode.
-        /// </summary>
-        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-        {
-            return true;
-        }
-
         protected override void Setup(Frame partframe)
         {
             

@@ -46,11 +46,6 @@ public abstract partial class AnchorBolt : BoltAnchorBase
         return null;
     }
 
-    public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
-    {
-        return true;
-    }
-
     public AnchorShapeBase Shape
     {
         get { return null; }

@@ -34,8 +34,12 @@ public abstract partial class BoltConnector : BoltAnchorBase
     /// </summary>
     protected abstract void createwbolts();
 
+    /// <summary>
+    /// Two bolt groups are the same shape when their patterns are (BoltAnchorBase) and their
+    /// bolts are of one size and length.
+    /// </summary>
     public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
     {
-        return true;
+        return base.IsShapeCongruent(other, mode) && other is BoltConnector bolts && bolts.BoltSize == BoltSize && System.Math.Abs(bolts.Length - Length) < 1e-3;
     }
 }

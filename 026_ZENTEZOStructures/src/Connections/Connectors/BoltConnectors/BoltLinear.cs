@@ -47,6 +47,18 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             update();
         }
 
+        /// <summary>
+        /// Laid-out bolts (AllBolts) are the same when there are as many, each of the other's
+        /// diameter and length in turn; else the pattern is compared (BoltConnector).
+        /// </summary>
+        public override bool IsShapeCongruent(ConnectionElement other, ShapeCongruentOption mode)
+        {
+            if (!(AllBolts?.Count > 0))
+                return base.IsShapeCongruent(other, mode);
+            return other is BoltLinear bolts && bolts.GetType() == GetType() && bolts.AllBolts?.Count == AllBolts.Count
+                && AllBolts.Zip(bolts.AllBolts, (a, b) => a.BoltDiameter == b.BoltDiameter && System.Math.Abs(a.Length - b.Length) < 1e-3).All(t => t);
+        }
+
         #region Properties
         public override Vector2f[] BoltsPositions
         {
