@@ -25,6 +25,9 @@ using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Namings;
+using ZENTEZO.SolidL.STL;
+using SectionDesigner;
 
 namespace Tests
 {
@@ -101,20 +104,27 @@ namespace Tests
             Assert.Equal(4 * 50000 / 3.0, push.YerdKuv().Last().Y, 3);
         }
 
-        // The portal frame of the connection test (mm): HEA200 columns 3000 high, a 6000 IPE240
-        // beam and its end plate (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four
-        // M20 bolts 45 long, written to IFC in metres, read back and imported.
-        [Fact]
-        public void PortalFrameIsWrittenToIfcAndImportedBack()
+        // A portal frame (mm): HEA200 columns 3000 high at x = 0 and 6000 (depth along x), a 6000
+        // long IPE240 beam on top; the second column may be of another section.
+        static (Structure, SteelColumn, SteelColumn, SteelBeam) Portal(GeometricSection column2section = null)
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var hea200 = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea200, steel);
-            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), hea200, steel);
+            var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), column2section ?? hea200, steel);
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120) { SectionName = "IPE240" }, steel);
-            structure.Frames.Add(column);
-            structure.Frames.Add(column2);
+            structure.AddElements(new StructureBaseElement[] { column, column2, beam });
+            return (structure, column, column2, beam);
+        }
+
+        // The portal with a 200x200x10 box second column, and at the first the end plate of the
+        // beam (PL20x120x280, x from -20 to 0, z from 2860 to 3140) with four M20 bolts 45 long,
+        // written to IFC in metres, read back and imported.
+        [Fact]
+        public void PortalFrameIsWrittenToIfcAndImportedBack()
+        {
+            var (structure, column, column2, beam) = Portal(new RectanglePipeSection(200, 200, 10, 0, 0) { SectionName = "SHS200x10" });
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
             var file = Path.GetTempFileName();
@@ -122,8 +132,12 @@ namespace Tests
 
             Assert.Contains("FILE_SCHEMA(('IFC2X3'));", File.ReadAllText(file));
             var ifc = IfcStore.Open(file);
-            Assert.Equal(2, ifc.Instances.OfType<IfcColumn>().Count());
-            var ipe = (IfcIShapeProfileDef)Assert.Single(ifc.Instances.OfType<IfcBeam>()).Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Single().SweptArea;
+            IfcProfileDef profile(Xbim.Ifc2x3.ProductExtension.IfcElement e) => e.Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Single().SweptArea;
+            var columns = ifc.Instances.OfType<IfcColumn>().ToArray();
+            Assert.Equal(2, columns.Length);
+            var box = Assert.Single(columns.Select(profile).OfType<IfcRectangleHollowProfileDef>());
+            Assert.Equal((0.2, 0.2, 0.01), (box.XDim, box.YDim, box.WallThickness));
+            var ipe = (IfcIShapeProfileDef)profile(Assert.Single(ifc.Instances.OfType<IfcBeam>()));
             Assert.Equal(("IPE240", 0.24, 0.12), (ipe.ProfileName, ipe.OverallDepth, ipe.OverallWidth));
             var plate = Assert.Single(ifc.Instances.OfType<IfcPlate>());
             var faces = plate.Representation.Representations.Single().Items.OfType<IfcFacetedBrep>().Single().Outer.CfsFaces;
@@ -137,31 +151,56 @@ namespace Tests
             Assert.Contains(bolts, b => new Vector3d(b.ObjectPlacement.RelativePlacement.Location.X, b.ObjectPlacement.RelativePlacement.Location.Y, b.ObjectPlacement.RelativePlacement.Location.Z).DistanceTo(new Vector3d(-0.01, 0.03, 2.8849)) < 1e-6);
 
             var frames = new BimImporter(file).getElements().Cast<Frame>().ToArray();
-            Assert.Equal(2, frames.OfType<SteelColumn>().Count());
+            var shs = (RectanglePipeSection)frames.OfType<SteelColumn>().Single(c => c.StartPoint.DistanceTo(new Vector3d(6000, 0, 0)) < 1e-6).Section;
+            Assert.Equal(("SHS200x10", 200f, 200f, 10f), (shs.SectionName, shs.B, shs.H, shs.t));
+            Assert.IsType<WideFlangeSection>(frames.OfType<SteelColumn>().Single(c => c.StartPoint.DistanceTo(new Vector3d()) < 1e-6).Section);
             var back = Assert.Single(frames.OfType<SteelBeam>());
             Assert.True(back.StartPoint.DistanceTo(new Vector3d(0, 0, 3000)) < 1e-6 && back.EndPoint.DistanceTo(new Vector3d(6000, 0, 3000)) < 1e-6);
             var section = (WideFlangeSection)back.Section;
             Assert.Equal(("IPE240", 240f, 120f, 6.2f, 9.8f), (section.SectionName, section.h, section.b, section.tw, section.tf));
         }
 
-        // The 6000 long IPE240 beam at 3000 high (mm) written to glTF as the model draws it: a mesh
-        // for each face of its solid, the I outline (12 corners) along the beam, 12 sides of 2
-        // triangles and 2 ends of 12 - 2 = 10, 44 triangles; turned z-up to glTF's y-up, it spans
-        // x 0 to 6000, y 3000 +- 120 and z -(+-60).
+        // The portal written to glTF as the model draws it: a mesh for each face of each member's
+        // solid, the I outline (12 corners) along the member, 12 sides of 2 triangles and 2 ends of
+        // 12 - 2 = 10, 44 triangles a member, in steel blue (70, 130, 180). Turned z-up to glTF's
+        // y-up, it spans x -95 to 6095 (the columns' depth along x), y 0 to 3000 + 120 and z -(+-100)
+        // (the columns' flanges).
         [Fact]
-        public void BeamIsWrittenToGltfAsItsMesh()
+        public void PortalFrameIsWrittenToGltfAsItsMeshes()
         {
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            var (structure, _, _, _) = Portal();
             var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
-            new GLtfExporter().Write(file, new ZENTEZO.Graphics.Drawing.Entities.IDrawableObject[] { beam });
+            new GLtfExporter().Write(file, structure.Elements.ToArray());
 
             var model = ModelRoot.Load(file);
             var nodes = model.DefaultScene.VisualChildren.ToArray();
-            Assert.Equal(14, nodes.Length);
-            Assert.Equal(44, nodes.Sum(n => n.Mesh.Primitives.Single().GetTriangleIndices().Count()));
+            Assert.Equal(3 * 14, nodes.Length);
+            Assert.Equal(3 * 44, nodes.Sum(n => n.Mesh.Primitives.Single().GetTriangleIndices().Count()));
+            Assert.All(nodes, n => Assert.Equal(new System.Numerics.Vector4(70, 130, 180, 255) / 255f, n.Mesh.Primitives.Single().Material.FindChannel("BaseColor").Value.Color));
             var points = nodes.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
             double[] span(Func<System.Numerics.Vector3, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
-            Assert.Equal(new[] { 0d, 6000, 2880, 3120, -60, 60 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
+            Assert.Equal(new[] { -95d, 6095, 0, 3120, -100, 100 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
+        }
+
+        // The portal written to STL as the menu does (each member's solid, in mm) and read back:
+        // 44 triangles a member (as in glTF), spanning x -95 to 6095, y -100 to 100, z 0 to 3120.
+        [Fact]
+        public void PortalFrameIsWrittenToStlAndReadBack()
+        {
+            var (structure, _, _, _) = Portal();
+            var doc = new STLDocument { Name = "portal" };
+            foreach (var element in structure.Elements)
+                foreach (var solid in element.GetTechDrawingSolid(new DrawingSolidOption()))
+                    solid.WriteToStl(doc, 1f);
+            var file = Path.GetTempFileName();
+            doc.SaveAsText(file);
+
+            var back = STLDocument.Open(file);
+            Assert.Equal(("portal", 3 * 44), (back.Name, back.Facets.Count));
+            Assert.All(back.Facets, f => Assert.Equal(3, f.Vertices.Count));
+            var points = back.Facets.SelectMany(f => f.Vertices).ToArray();
+            double[] span(Func<ZENTEZO.SolidL.STL.Vertex, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
+            Assert.Equal(new[] { -95d, 6095, -100, 100, 0, 3120 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
         }
 
         // A building file's general settings in the newer layout: a first record of 59 values

@@ -355,13 +355,88 @@ namespace Xbim.Ifc2x3.ProfileResource
         public string ProfileName { get => Get<string>(1); set => Set(1, value); }
     }
 
-    public class IfcIShapeProfileDef : IfcProfileDef
+    /// <summary>A profile of named dimensions, placed in the plane by Position.</summary>
+    public abstract class IfcParameterizedProfileDef : IfcProfileDef
+    {
+        protected IfcParameterizedProfileDef(int count) : base(count) { }
+
+        public IfcAxis2Placement2D Position { get => Get<IfcAxis2Placement2D>(2); set => Set(2, value); }
+    }
+
+    public class IfcIShapeProfileDef : IfcParameterizedProfileDef
     {
         public IfcIShapeProfileDef() : base(8) { }
 
-        public IfcAxis2Placement2D Position { get => Get<IfcAxis2Placement2D>(2); set => Set(2, value); }
         public double OverallWidth { get => Get<double>(3); set => Set(3, value); }
         public double OverallDepth { get => Get<double>(4); set => Set(4, value); }
+        public double WebThickness { get => Get<double>(5); set => Set(5, value); }
+        public double FlangeThickness { get => Get<double>(6); set => Set(6, value); }
+    }
+
+    public class IfcRectangleProfileDef : IfcParameterizedProfileDef
+    {
+        public IfcRectangleProfileDef() : this(5) { }
+
+        protected IfcRectangleProfileDef(int count) : base(count) { }
+
+        public double XDim { get => Get<double>(3); set => Set(3, value); }
+        public double YDim { get => Get<double>(4); set => Set(4, value); }
+    }
+
+    public class IfcRectangleHollowProfileDef : IfcRectangleProfileDef
+    {
+        public IfcRectangleHollowProfileDef() : base(8) { }
+
+        public double WallThickness { get => Get<double>(5); set => Set(5, value); }
+        public double? InnerFilletRadius { get => Get<double?>(6); set => Set(6, value); }
+        public double? OuterFilletRadius { get => Get<double?>(7); set => Set(7, value); }
+    }
+
+    public class IfcCircleProfileDef : IfcParameterizedProfileDef
+    {
+        public IfcCircleProfileDef() : this(4) { }
+
+        protected IfcCircleProfileDef(int count) : base(count) { }
+
+        public double Radius { get => Get<double>(3); set => Set(3, value); }
+    }
+
+    public class IfcCircleHollowProfileDef : IfcCircleProfileDef
+    {
+        public IfcCircleHollowProfileDef() : base(5) { }
+
+        public double WallThickness { get => Get<double>(4); set => Set(4, value); }
+    }
+
+    /// <summary>A channel: the web on the negative x side, the flanges towards positive x.</summary>
+    public class IfcUShapeProfileDef : IfcParameterizedProfileDef
+    {
+        public IfcUShapeProfileDef() : base(11) { }
+
+        public double Depth { get => Get<double>(3); set => Set(3, value); }
+        public double FlangeWidth { get => Get<double>(4); set => Set(4, value); }
+        public double WebThickness { get => Get<double>(5); set => Set(5, value); }
+        public double FlangeThickness { get => Get<double>(6); set => Set(6, value); }
+    }
+
+    /// <summary>An angle: one leg along the negative x side, the other along the negative y side.</summary>
+    public class IfcLShapeProfileDef : IfcParameterizedProfileDef
+    {
+        public IfcLShapeProfileDef() : base(11) { }
+
+        public double Depth { get => Get<double>(3); set => Set(3, value); }
+        public double? Width { get => Get<double?>(4); set => Set(4, value); }
+        public double Thickness { get => Get<double>(5); set => Set(5, value); }
+        public double? FilletRadius { get => Get<double?>(6); set => Set(6, value); }
+    }
+
+    /// <summary>A T: the flange on the positive y side.</summary>
+    public class IfcTShapeProfileDef : IfcParameterizedProfileDef
+    {
+        public IfcTShapeProfileDef() : base(13) { }
+
+        public double Depth { get => Get<double>(3); set => Set(3, value); }
+        public double FlangeWidth { get => Get<double>(4); set => Set(4, value); }
         public double WebThickness { get => Get<double>(5); set => Set(5, value); }
         public double FlangeThickness { get => Get<double>(6); set => Set(6, value); }
     }

@@ -107,14 +107,24 @@ public class Facet : IEnumerable<Vertex>
     }
 
     #region Static methods
+    /// <summary>
+    /// The text facet from its "facet normal" line to "endfacet"; null at "endsolid" or the end.
+    /// </summary>
     public static Facet Read(StreamReader reader)
     {
-        return null;
+        var normal = Normal.Read(reader);
+        if (normal == null)
+            return null;
+        reader.ReadLine();
+        var verts = new[] { Vertex.Read(reader), Vertex.Read(reader), Vertex.Read(reader) };
+        reader.ReadLine();
+        reader.ReadLine();
+        return new Facet(normal, verts, 0);
     }
 
     public static Facet Read(BinaryReader reader)
     {
-        return null;
+        return new Facet(Normal.Read(reader), new[] { Vertex.Read(reader), Vertex.Read(reader), Vertex.Read(reader) }, reader.ReadUInt16());
     }
     #endregion
 }

@@ -32,14 +32,16 @@ public class Normal : Vertex
 
     #region Static methods
 
+    /// <summary>The normal of a "facet normal x y z" line.</summary>
     public static Normal Read(StreamReader reader)
     {
-        return null;
+        var v = Vertex.Read(reader);
+        return v == null ? null : FromVertex(v);
     }
 
     public static Normal Read(BinaryReader reader)
     {
-        return null;
+        return FromVertex(Vertex.Read(reader));
     }
 
     /// <summary>

@@ -69,31 +69,72 @@ public class STLDocument : IEnumerable<Facet>
     }
 
     /// <summary>
-    /// Checks whether the stream holds text STL, so a caller can choose the text or binary reader.
+    /// Checks whether the stream holds text STL, so a caller can choose the text or binary reader:
+    /// a binary file is 84 bytes and 50 a facet of the count it gives; the stream is left where it was.
     /// </summary>
-    public static bool IsText(Stream f) => true;
+    public static bool IsText(Stream f) => !IsBinary(f);
 
-    public static bool IsBinary(Stream f) => true;
+    public static bool IsBinary(Stream f)
+    {
+        if (f.Length < 84) return false;
+        var start = f.Position;
+        var bytes = new byte[84];
+        f.Position = 0;
+        f.Read(bytes, 0, 84);
+        f.Position = start;
+        return f.Length == 84 + 50L * BitConverter.ToUInt32(bytes, 80);
+    }
 
 #pragma warning disable 1591
-    public static STLDocument Read(Stream f) => null;
-    public static STLDocument Read(StreamReader r) => null;
-    public static STLDocument Read(string fpath) => null;
+    public static STLDocument Read(Stream f) => IsText(f) ? Read(new StreamReader(f)) : Read(new BinaryReader(f));
 
-    public static STLDocument Open(string fpath) => null;
-    public static STLDocument Read(BinaryReader r) => null;
+    /// <summary>"solid name", the facets, "endsolid name".</summary>
+    public static STLDocument Read(StreamReader r)
+    {
+        var first = r.ReadLine()?.Trim() ?? "";
+        var doc = new STLDocument { Name = first.StartsWith("solid") ? first.Substring(5).Trim() : "" };
+        for (var facet = Facet.Read(r); facet != null; facet = Facet.Read(r))
+            doc.Facets.Add(facet);
+        return doc;
+    }
+
+    public static STLDocument Read(string fpath)
+    {
+        using (var stream = File.OpenRead(fpath))
+            return Read(stream);
+    }
+
+    public static STLDocument Open(string fpath) => Read(fpath);
+
+    public static STLDocument Read(BinaryReader r)
+    {
+        var doc = new STLDocument { Name = System.Text.Encoding.ASCII.GetString(r.ReadBytes(80)).TrimEnd('\0') };
+        for (uint i = 0, count = r.ReadUInt32(); i < count; i++)
+            doc.Facets.Add(Facet.Read(r));
+        return doc;
+    }
 #pragma warning restore 1591
 
     /// <summary>
     /// Reads a document from input, writes it to output in text form, and returns the document that
     /// was read.
     /// </summary>
-    public static STLDocument CopyAsText(Stream input, Stream output) => null;
+    public static STLDocument CopyAsText(Stream input, Stream output)
+    {
+        var doc = Read(input);
+        doc.WriteText(output);
+        return doc;
+    }
 
     /// <summary>
     /// Same as CopyAsText, but writes output in binary form.
     /// </summary>
-    public static STLDocument CopyAsBinary(Stream input, Stream output) => null;
+    public static STLDocument CopyAsBinary(Stream input, Stream output)
+    {
+        var doc = Read(input);
+        doc.WriteBinary(output);
+        return doc;
+    }
 
 #pragma warning disable
     public override string? ToString() => "solid " + Name + " (" + Facets.Count + " facets)";

@@ -49,6 +49,21 @@ public class Vertex : IEquatable<Vertex>
 
     public bool Equals(Vertex other) => other != null && X == other.X && Y == other.Y && Z == other.Z;
 
-    public static Vertex Read(StreamReader r) => null;
-    public static Vertex Read(BinaryReader r) => null;
+    /// <summary>
+    /// The last three numbers of the next line that holds any ("vertex x y z", "facet normal x y
+    /// z"); null at "endsolid" or the end of the text.
+    /// </summary>
+    public static Vertex Read(StreamReader r)
+    {
+        string line;
+        do line = r.ReadLine()?.Trim();
+        while (line?.Length == 0);
+        if (line == null || line.StartsWith("endsolid"))
+            return null;
+        var words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+        var v = words.Skip(words.Length - 3).Select(t => float.Parse(t, NumberStyles.Float, CultureInfo.InvariantCulture)).ToArray();
+        return new Vertex(v[0], v[1], v[2]);
+    }
+
+    public static Vertex Read(BinaryReader r) => new Vertex(r.ReadSingle(), r.ReadSingle(), r.ReadSingle());
 }

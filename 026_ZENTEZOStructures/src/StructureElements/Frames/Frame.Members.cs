@@ -37,6 +37,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             return solid == null ? base.GetBrepSolidInner(drawoption) : new[] { ShapeElementBase.ToBrep(solid) };
         }
 
+        /// <summary>
+        /// The member's drawing, its faces in the colour of its material.
+        /// </summary>
+        public override void CreateEntity()
+        {
+            base.CreateEntity();
+            foreach (var entity in DrawingEntity.Entities)
+                entity.SetColor(ColorMaterial);
+        }
+
         SolidL.Solid CreateSectionSolid()
         {
             var outline = Profile?.SectionModel.Points;

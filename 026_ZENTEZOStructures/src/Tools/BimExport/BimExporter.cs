@@ -27,6 +27,7 @@ namespace ZENTEZO.Structures.Tools.BimExport
     using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
     using ZENTEZO.Structures.Connections.Connectors;
     using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+    using SectionDesigner;
     using ZENTEZO.Structures.FrameSections.SingleSections;
     using ZENTEZO.Structures.Namings;
     using ZENTEZO.Structures.StructureElements.Frames;
@@ -135,8 +136,8 @@ namespace ZENTEZO.Structures.Tools.BimExport
             return products.ToArray();
         }
         /// <summary>
-        /// A frame's axis as a polyline, and its body as its profile extruded along the axis for
-        /// I sections; the body of any other part as a faceted brep of its solids' faces.
+        /// A frame's axis as a polyline, and its body as its profile extruded along the axis where
+        /// IFC has a profile of its section's kind; the body of any other part as a faceted brep of its solids' faces.
         /// </summary>
         private IfcProductDefinitionShape createshape(object item)
         {
@@ -152,22 +153,16 @@ namespace ZENTEZO.Structures.Tools.BimExport
                     r.RepresentationType = "Curve3D";
                     r.Items.Add(model.Instances.New<IfcPolyline>(l => l.Points.AddRange(new[] { createCartesianPoint(frame.StartPoint), createCartesianPoint(frame.EndPoint) })));
                 }));
-                if (frame.Section is IWideFlange wide)
+                var profile = createprofile(frame.Section);
+                if (profile != null)
                 {
-                    var section = wide.GetWideFlange();
                     body.RepresentationType = "SweptSolid";
                     body.Items.Add(model.Instances.New<IfcExtrudedAreaSolid>(e =>
                     {
-                        e.SweptArea = model.Instances.New<IfcIShapeProfileDef>(p =>
-                        {
-                            p.ProfileName = frame.Section.SectionName;
-                            p.Position = model.Instances.New<IfcAxis2Placement2D>(a => a.Location = createCartesianPoint(0, 0));
-                            p.OverallWidth = section.b / metre_to_mm;
-                            p.OverallDepth = section.h / metre_to_mm;
-                            p.WebThickness = section.tw / metre_to_mm;
-                            p.FlangeThickness = section.tf / metre_to_mm;
-                        });
-                        // The profile's x runs across the flanges (the frame's y), its depth along the frame's z.
+                        profile.ProfileName = frame.Section.SectionName;
+                        profile.Position = model.Instances.New<IfcAxis2Placement2D>(a => a.Location = createCartesianPoint(0, 0));
+                        e.SweptArea = profile;
+                        // The profile's x runs across the section (the frame's y), its depth along the frame's z.
                         e.Position = model.Instances.New<IfcAxis2Placement3D>(a => { a.Location = createCartesianPoint(frame.StartPoint); a.Axis = createDirecton(frame.DirectionX); a.RefDirection = createDirecton(frame.DirectionY); });
                         e.ExtrudedDirection = createDirecton(Vector3d.ZAxis);
                         e.Depth = frame.StartPoint.DistanceTo(frame.EndPoint) / metre_to_mm;
@@ -188,6 +183,36 @@ namespace ZENTEZO.Structures.Tools.BimExport
                 }))))));
             shape.Representations.Add(body);
             return shape;
+        }
+        /// <summary>
+        /// The IFC profile of an I, box, pipe, channel, angle, T, rectangle or round section, in
+        /// metres, centred like the member's body on the middle of its bound; null for any other.
+        /// </summary>
+        private IfcParameterizedProfileDef createprofile(GeometricSection section)
+        {
+            double m(double mm) => mm / metre_to_mm;
+            double? r(double mm) => mm > 0 ? m(mm) : (double?)null;
+            switch (section)
+            {
+                case IWideFlange wide:
+                    var i = wide.GetWideFlange();
+                    return model.Instances.New<IfcIShapeProfileDef>(p => { p.OverallWidth = m(i.b); p.OverallDepth = m(i.h); p.WebThickness = m(i.tw); p.FlangeThickness = m(i.tf); });
+                case RectanglePipeSection box:
+                    return model.Instances.New<IfcRectangleHollowProfileDef>(p => { p.XDim = m(box.B); p.YDim = m(box.H); p.WallThickness = m(box.t); p.InnerFilletRadius = r(box.r2); p.OuterFilletRadius = r(box.r1); });
+                case RectangleSection rectangle:
+                    return model.Instances.New<IfcRectangleProfileDef>(p => { p.XDim = m(rectangle.B); p.YDim = m(rectangle.H); });
+                case CirclePipeSection pipe:
+                    return model.Instances.New<IfcCircleHollowProfileDef>(p => { p.Radius = m(pipe.R); p.WallThickness = m(pipe.t); });
+                case CircleSection circle:
+                    return model.Instances.New<IfcCircleProfileDef>(p => p.Radius = m(circle.R));
+                case ChannelSection channel:
+                    return model.Instances.New<IfcUShapeProfileDef>(p => { p.Depth = m(channel.h); p.FlangeWidth = m(channel.b); p.WebThickness = m(channel.tw); p.FlangeThickness = m(channel.tf); });
+                case AnglesSection angle:
+                    return model.Instances.New<IfcLShapeProfileDef>(p => { p.Depth = m(angle.h); p.Width = m(angle.b); p.Thickness = m(angle.t); p.FilletRadius = r(angle.r1); });
+                case TSection t:
+                    return model.Instances.New<IfcTShapeProfileDef>(p => { p.Depth = m(t.H); p.FlangeWidth = m(t.B); p.WebThickness = m(t.tw); p.FlangeThickness = m(t.tf); });
+            }
+            return null;
         }
         /// <summary>
         /// The point of the list at loc, made and added when the list has none there, so that

@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Tools.BimExport
             FileName = filename;
         }
         /// <summary>
-        /// The frames of the IFC file: its beams, columns and members on their axes, with their I
+        /// The frames of the IFC file: its beams, columns and members on their axes, with their
         /// profiles, in model units.
         /// </summary>
         public StructureElement[] getElements()

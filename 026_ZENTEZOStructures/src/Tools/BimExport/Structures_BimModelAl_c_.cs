@@ -15,6 +15,7 @@ namespace ZENTEZO.Structures.Tools.BimExport
     using Xbim.Ifc2x3.MeasureResource;
     using Xbim.Ifc2x3.ProfileResource;
     using Xbim.Ifc2x3.SharedBldgElements;
+    using SectionDesigner;
     using ZENTEZO.Structures.FrameSections.SingleSections;
     using ZENTEZO.Structures.StructureElements.Frames;
 
@@ -37,11 +38,42 @@ namespace ZENTEZO.Structures.Tools.BimExport
             {
                 if (product.Representation == null || !getdata(product.Representation, out var p1, out var p2, out var dir))
                     continue;
-                var profile = product.Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Select(e => e.SweptArea).OfType<IfcIShapeProfileDef>().FirstOrDefault();
-                var section = profile == null ? null : new WideFlangeSection((float)(profile.OverallDepth * scale), (float)(profile.WebThickness * scale), (float)(profile.FlangeThickness * scale), (float)(profile.OverallWidth * scale)) { SectionName = profile.ProfileName };
+                var profile = product.Representation.Representations.SelectMany(r => r.Items).OfType<IfcExtrudedAreaSolid>().Select(e => e.SweptArea).FirstOrDefault();
+                var section = getsection(profile);
+                if (section != null)
+                    section.SectionName = profile.ProfileName;
                 elements.Add(product is IfcColumn ? new SteelColumn(p1, p2, section, null) : new SteelBeam(p1, p2, section, null));
             }
             return elements.ToArray();
+        }
+
+        /// <summary>
+        /// The section of an IFC profile (I, rectangular or round, hollow or not, U, L, T) in model
+        /// units; null for a profile of another kind.
+        /// </summary>
+        private static GeometricSection getsection(IfcProfileDef profile)
+        {
+            float mm(double value) => (float)(value * scale);
+            switch (profile)
+            {
+                case IfcIShapeProfileDef i:
+                    return new WideFlangeSection(mm(i.OverallDepth), mm(i.WebThickness), mm(i.FlangeThickness), mm(i.OverallWidth));
+                case IfcRectangleHollowProfileDef box:
+                    return new RectanglePipeSection(mm(box.XDim), mm(box.YDim), mm(box.WallThickness), mm(box.OuterFilletRadius ?? 0), mm(box.InnerFilletRadius ?? 0));
+                case IfcRectangleProfileDef rectangle:
+                    return new RectangleSection(mm(rectangle.XDim), mm(rectangle.YDim));
+                case IfcCircleHollowProfileDef pipe:
+                    return new CirclePipeSection(mm(pipe.Radius), mm(pipe.WallThickness));
+                case IfcCircleProfileDef circle:
+                    return new CircleSection(mm(circle.Radius));
+                case IfcUShapeProfileDef channel:
+                    return new ChannelSection(mm(channel.Depth), mm(channel.WebThickness), mm(channel.FlangeThickness), mm(channel.FlangeWidth));
+                case IfcLShapeProfileDef angle:
+                    return new AnglesSection(mm(angle.Width ?? angle.Depth), mm(angle.Depth), mm(angle.Thickness)) { r1 = mm(angle.FilletRadius ?? 0) };
+                case IfcTShapeProfileDef t:
+                    return new TSection(mm(t.Depth), mm(t.WebThickness), mm(t.FlangeThickness), mm(t.FlangeWidth));
+            }
+            return null;
         }
 
         /// <summary>
