@@ -368,6 +368,27 @@ namespace Tests
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
+        // A concrete wall 4 m long, 3 m high and 0.2 m thick (25 kN/m³) held on its base, with a
+        // 1 m x 1 m window: under its own weight its base carries γ t (4 · 3 - 1 · 1).
+        [Fact]
+        public void WallWithAWindowCarriesItsWeight()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3, 3);
+            wall.CreateWall(wall.Wires[0], new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(1.5, 0, 1), new Vector3d(2.5, 0, 1), new Vector3d(2.5, 0, 2), new Vector3d(1.5, 0, 2)));
+            structure.AddElements(wall);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(25000 * 0.2 * 11, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
+
         // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)
         // held on its base, carrying w on its top; EI = E t³ / 12 per metre across its plane.
         static ShearWall2PH CantileverWall(Structure structure, LoadCaseStatic dead, double w)

@@ -89,7 +89,7 @@ namespace ZENTEZO.Structures.FeStructures
                 GetNode(link.Node1.NodeLocation, null);
                 GetNode(link.Node2.NodeLocation, null);
             }
-            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count == 1 && w.Wires[0].GetPoints().Length == 4))
+            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length == 4))
                 AddWall(yapı, wall, (FeSurfaceElement)wall);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
@@ -195,8 +195,9 @@ namespace ZENTEZO.Structures.FeStructures
         }
 
         /// <summary>
-        /// A wall of four corners (and no holes) as a grid of four-node shells whose sides are no
-        /// longer than meshlength, with grid lines through the member ends on it; its nodes are
+        /// A wall of four corners as a grid of four-node shells whose sides are no longer than
+        /// meshlength, with grid lines through the member ends on it and the corners of its holes,
+        /// less the shells whose centres lie in a hole; its nodes are
         /// the structure's nodes, so that members along its edges and ending on it join it. The
         /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
         /// on its shells.
@@ -211,15 +212,22 @@ namespace ZENTEZO.Structures.FeStructures
             // the nodes already on the wall (member ends), each space then cut to meshlength.
             Vector3d u = c[1] - c[0], v = c[3] - c[0], normal = u.Cross(v).Normalize();
             double uu = u.Dot(u), uv = u.Dot(v), vv = v.Dot(v), det = uu * vv - uv * uv;
+            (double s, double t) parameters(Vector3d p) => ((p.Dot(u) * vv - p.Dot(v) * uv) / det, (p.Dot(v) * uu - p.Dot(u) * uv) / det);
+            var holes = wall.Wires.Skip(1).Select(h => h.GetPoints().Select(p => parameters(p - c[0])).ToArray()).ToArray();
             var ss = new List<double> { 0, 1 };
             var ts = new List<double> { 0, 1 };
-            foreach (var p in nodes.Values.Select(x => x.Position - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance))
+            foreach (var (s0, t0) in nodes.Values.Select(x => x.Position - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance).Select(parameters).Concat(holes.SelectMany(h => h)))
             {
-                double s0 = (p.Dot(u) * vv - p.Dot(v) * uv) / det, t0 = (p.Dot(v) * uu - p.Dot(u) * uv) / det;
                 if (s0 < -tolerance || s0 > 1 + tolerance || t0 < -tolerance || t0 > 1 + tolerance) continue;
                 ss.Add(s0);
                 ts.Add(t0);
             }
+            // Whether a point (s, t) lies inside a hole's outline (crossings of a ray along s).
+            bool inhole((double s, double t) q) => holes.Any(h => Enumerable.Range(0, h.Length).Count(k =>
+            {
+                var (a, b) = (h[k], h[(k + 1) % h.Length]);
+                return (a.t > q.t) != (b.t > q.t) && q.s < a.s + (q.t - a.t) * (b.s - a.s) / (b.t - a.t);
+            }) % 2 == 1);
             double[] lines(List<double> values, double length)
             {
                 var sorted = values.Select(x => Math.Min(1, Math.Max(0, x))).OrderBy(x => x).ToList();
@@ -235,17 +243,20 @@ namespace ZENTEZO.Structures.FeStructures
             var sgrid = lines(ss, Math.Max(u.Length, (c[2] - c[3]).Length));
             var tgrid = lines(ts, Math.Max(v.Length, (c[2] - c[1]).Length));
             int n = sgrid.Length - 1, m = tgrid.Length - 1;
+            var cells = Enumerable.Range(0, n).SelectMany(i => Enumerable.Range(0, m).Select(j => (i, j)))
+                .Where(x => !inhole(((sgrid[x.i] + sgrid[x.i + 1]) / 2, (tgrid[x.j] + tgrid[x.j + 1]) / 2))).ToArray();
             var grid = new NodeFE[n + 1, m + 1];
-            for (int i = 0; i <= n; i++)
-                for (int j = 0; j <= m; j++)
-                {
-                    double s = sgrid[i], t = tgrid[j];
-                    grid[i, j] = GetNode(c[0] * ((1 - s) * (1 - t)) + c[1] * (s * (1 - t)) + c[2] * (s * t) + c[3] * ((1 - s) * t), wall);
-                }
+            foreach (var (i0, j0) in cells)
+                for (int i = i0; i <= i0 + 1; i++)
+                    for (int j = j0; j <= j0 + 1; j++)
+                    {
+                        double s = sgrid[i], t = tgrid[j];
+                        grid[i, j] = grid[i, j] ?? GetNode(c[0] * ((1 - s) * (1 - t)) + c[1] * (s * (1 - t)) + c[2] * (s * t) + c[3] * ((1 - s) * t), wall);
+                    }
             foreach (var constraint in surface.Constraints.Where(k => !k.isdeleted && k.ConstraintType == ConstraintsType.Foundation))
             {
                 Vector3d a = constraint.Nodes[0].NodeLocation, b = constraint.Nodes[1].NodeLocation;
-                foreach (var node in grid)
+                foreach (var node in grid.Cast<NodeFE>().Where(x => x != null))
                 {
                     double t = (node.Position - a).Dot(b - a) / (b - a).Dot(b - a);
                     if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - node.Position).Length < tolerance)
@@ -254,9 +265,8 @@ namespace ZENTEZO.Structures.FeStructures
             }
             var section = new ShellSection(surface.FeThickness, wall.Name);
             var shells = new List<ShellFE>();
-            for (int i = 0; i < n; i++)
-                for (int j = 0; j < m; j++)
-                    shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
+            foreach (var (i, j) in cells)
+                shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
             yapı.AddFiniteElements(shells.ToArray());
             // The wall's own loads onto its shells.
             var group = new ShellUserGroup(wall, shells.ToArray(), wall.Material.Fematerial);
