@@ -347,6 +347,28 @@ namespace Tests
             Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(column.End).GetDisplacement(dead)[0], 9);
         }
 
+        // A 4 m x 4 m mat slab 0.5 m thick (25 kN/m³) on soil of subgrade modulus k = 20000 kN/m³:
+        // under its own weight it sinks evenly γ t / k, and the soil carries γ t A.
+        [Fact]
+        public void MatSlabOnSoilSinksEvenlyUnderItsWeight()
+        {
+            var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
+            structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 0.5f, Material = new FrameConcreteMaterial(30000, 0.2f, 0.25f, 1e-5f, "C30") };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new Vector3d(4, 4, 0), new Vector3d(0, 4, 0)));
+            structure.AddElements(slab);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.All(fe.Nodes, n => Assert.Equal(-25000 * 0.5 / 2e7, n.GetDisplacement(dead)[2], 9));
+            Assert.Equal(25000 * 0.5 * 16, fe.Nodes.Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
+
         // The window's shear wall between two 3 m columns 4 m apart (the sample 0.3 m section of
         // the default concrete, 25 kN/m³, held on its base): under its own weight its base carries
         // γ t L H.

@@ -17,6 +17,7 @@ using ZENTEZO.Structures.ElementConnectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.FiniteElements.Springs;
+using ZENTEZO.Structures.Materials;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,7 +91,9 @@ namespace ZENTEZO.Structures.FeStructures
                 GetNode(link.Node2.NodeLocation, null);
             }
             foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length == 4))
-                AddWall(yapı, wall, (FeSurfaceElement)wall);
+                AddWall(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
+            foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length == 4))
+                AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
             foreach (var link in links)
@@ -202,18 +205,17 @@ namespace ZENTEZO.Structures.FeStructures
         /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
         /// on its shells.
         /// </summary>
-        void AddWall(FeStructure yapı, ShearWall wall, FeSurfaceElement surface)
+        ShellFE[] AddWall(FeStructure yapı, StructureElement wall, FeSurfaceElement surface, FrameConcreteMaterial material, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
         {
-            if (surface.FeThickness <= 0) return;
-            if (wall.Material.Fematerial == null)
-                wall.Material.CreateFeMaterial();
-            var c = wall.Wires[0].GetPoints();
+            if (surface.FeThickness <= 0) return new ShellFE[0];
+            if (material.Fematerial == null)
+                material.CreateFeMaterial();
             // Grid lines along the sides (parameters s from corner 0 to 1, t from 0 to 3) through
             // the nodes already on the wall (member ends), each space then cut to meshlength.
             Vector3d u = c[1] - c[0], v = c[3] - c[0], normal = u.Cross(v).Normalize();
             double uu = u.Dot(u), uv = u.Dot(v), vv = v.Dot(v), det = uu * vv - uv * uv;
             (double s, double t) parameters(Vector3d p) => ((p.Dot(u) * vv - p.Dot(v) * uv) / det, (p.Dot(v) * uu - p.Dot(u) * uv) / det);
-            var holes = wall.Wires.Skip(1).Select(h => h.GetPoints().Select(p => parameters(p - c[0])).ToArray()).ToArray();
+            var holes = (holewires ?? new StructureElements.SurfaceElements.Wire[0]).Select(h => h.GetPoints().Select(p => parameters(p - c[0])).ToArray()).ToArray();
             var ss = new List<double> { 0, 1 };
             var ts = new List<double> { 0, 1 };
             foreach (var (s0, t0) in nodes.Values.Select(x => x.Position - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance).Select(parameters).Concat(holes.SelectMany(h => h)))
@@ -266,14 +268,38 @@ namespace ZENTEZO.Structures.FeStructures
             var section = new ShellSection(surface.FeThickness, wall.Name);
             var shells = new List<ShellFE>();
             foreach (var (i, j) in cells)
-                shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, wall.Material.Fematerial));
+                shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, material.Fematerial));
             yapı.AddFiniteElements(shells.ToArray());
             // The wall's own loads onto its shells.
-            var group = new ShellUserGroup(wall, shells.ToArray(), wall.Material.Fematerial);
+            var group = new ShellUserGroup(wall, shells.ToArray(), material.Fematerial);
             foreach (var load in wall.Loads.Loadst)
             {
                 load.AssingLoadBeforeMesh(wall);
                 load.AssingLoadAfterMesh(wall, group);
+            }
+            return shells.ToArray();
+        }
+
+        /// <summary>
+        /// A mat slab meshed as a wall is, on the soil: its shells on a surface spring of the
+        /// subgrade modulus k (N/m³) along its normal, its nodes held as its node constraints say
+        /// (from sliding and twisting when it has none).
+        /// </summary>
+        void AddMatSlab(FeStructure yapı, MatSlab slab, double k)
+        {
+            var shells = AddWall(yapı, slab, slab, slab.Material, slab.Bound.GetPoints(), slab.Holes);
+            var normal = slab.Bound.CalculatePlane().Normal.Normalize();
+            var spring = new FoundationSurfaceSpring { UnitAreaSpringStiffNess = (float)k };
+            spring.Direction.Dx = Math.Abs(normal.X);
+            spring.Direction.Dy = Math.Abs(normal.Y);
+            spring.Direction.Dz = Math.Abs(normal.Z);
+            var held = slab.NodeConstraints == null ? new NodeRestraint(true, true, false, false, false, true)
+                : new NodeRestraint(slab.NodeConstraints.Translations.Concat(slab.NodeConstraints.Rotations).ToArray());
+            foreach (var shell in shells)
+            {
+                shell.AddSprings(spring);
+                foreach (var node in shell.Nodes)
+                    Restrain(node, held);
             }
         }
 

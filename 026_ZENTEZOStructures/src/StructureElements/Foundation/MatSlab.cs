@@ -40,6 +40,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         #region Ctor
         public void CreateMatSlab(Wire bound, params Wire[] holes)
         {
+            Bound = bound;
+            Holes = holes;
         }
         public override void CreateIsolatedFoundationFeModel()
         {
@@ -145,12 +147,12 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             return 0;
         }
         #endregion
-        public override float FeThickness { get; }
+        public override float FeThickness => Thickness;
         public override ElementType ElementType => ElementType.ShellElementLinear;
         Structures.StructureElements.StructureElement FeSurfaceElement.StructureElement => this as StructureElement;
         SolidFaceBrep FeSurfaceElement.TestFace => null;
         SolidFaceBrep FeSurfaceElement.CenterFace => null;
-        MaterialFE FeSurfaceElement.Material { get; }
+        MaterialFE FeSurfaceElement.Material => Material?.Fematerial;
         NodeSt[] FeSurfaceElement.MeshNewNodes { get; set; }
         public FrameConcreteMaterial Material { get; set; }
         public object FoundationBarInfo { get; set; }

@@ -308,7 +308,7 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         #region constraint
 
         public SurfaceEdgeConnectivityModel[] LastEdgeModels { get; set; }
-        public List<EdgeConstraint> Constraints { get { return null; } }
+        public List<EdgeConstraint> Constraints { get; } = new List<EdgeConstraint>();
         #endregion
 
 
