@@ -532,12 +532,65 @@ namespace Tests
         [Fact]
         public void EndPlateBoltsTakeHalfTheBeamLoad()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var endplate = EndPlatePortal(0, out var structure, out _);
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+
+            code.ConnectionDetails.Single().Calculate();
+
+            var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
+            Assert.Equal(2, report.Results.Count);
+            Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
+            Assert.Equal(0.16490, report.SafeFactor, 4);
+            Assert.Equal(0.16490, endplate.DesignResult.SafeFactor, 4);
+            Assert.True(endplate.DesignResult.IsYeterli);
+        }
+
+        // The same frame with its beam between the columns' faces (95 mm off their axes), so the
+        // analysis joins each end to its column by a link, and the end plate (280 x 120 x 20, its
+        // four bolts 60 apart across and 230.2 along, d0 = 22) of S235: the link brings the 70 kN
+        // to the bolts, 17500 N a bolt. The top bolts stand 140 - 115.1 = 24.9 mm from the plate's
+        // top edge: tear-out φ 1.2 lc t Fu = 0.75 x 1.2 x (24.9 - 11) x 20 x 360 = 90072 N (J3.10),
+        // ratio 0.19429. The plate under 70 kN along its length (J4.1, J4.2): pulled across two
+        // holes, Ag = 2400, An = (120 - 44) 20 = 1520 mm², min(0.9 x 235 Ag, 0.75 x 360 An) =
+        // 410400 N (0.17057); sheared along two holes, Agv = 5600, Anv = 4720 mm²,
+        // min(0.6 x 235 Agv, 0.75 x 0.6 x 360 Anv) = 764640 N.
+        [Fact]
+        public void EndPlateOnAColumnFaceTakesTheLinkForces()
+        {
+            var endplate = EndPlatePortal(95, out var structure, out var steel);
+            endplate.EndPlate.PlateMaterial = steel;
+            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
+            structure.DesignCodeGroup.SteelCode = code;
+
+            code.ConnectionDetails.Single().Calculate();
+
+            Assert.Equal(2, structure.LastFEyapı.GetElementsAll().OfType<LinkFE>().Count());
+            var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
+            Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
+            Assert.Equal(90072, report.Results.Last().Rnv_kırılma, 0);
+            Assert.Equal(0.19429, report.SafeFactor, 4);
+            var plate = Assert.Single(endplate.PartReports.OfType<Designer.Steel.Connections.Parts.PlateDesigner>());
+            Assert.Same(endplate.EndPlate, plate.Plate);
+            Assert.Equal(410400, plate.Results.Last().Rt, 0);
+            Assert.Equal(764640, plate.Results.Last().Rv, 0);
+            Assert.Equal(0.17057, plate.SafeFactor, 4);
+            Assert.Equal(0.19429, endplate.DesignResult.SafeFactor, 4);
+        }
+
+        /// <summary>
+        /// A portal frame in mm (HEA200-like columns 3 m, fixed feet; IPE240-like beam hinged at
+        /// both ends, from face to face mm off the columns' axes) under D = 50 kN and L = 50 kN at
+        /// midspan, analysed; its beam on the left column by an end plate.
+        /// </summary>
+        static ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 EndPlatePortal(double face, out Structure structure, out FrameSteelMaterial steel)
+        {
+            structure = new Structure(false, true);
+            steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
             var fixedFoot = new NodeRestraint(true, true, true, true, true, true);
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
             var column2 = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel) { Start_Restrain = fixedFoot };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)
+            var beam = new SteelBeam(new Vector3d(face, 0, 3000), new Vector3d(6000 - face, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel)
             {
                 Start_Release = new ZENTEZO.FiniteElements.FrameEndRelease { R2 = 0, R3 = 0 },
                 End_Release = new ZENTEZO.FiniteElements.FrameEndRelease { R2 = 0, R3 = 0 },
@@ -559,17 +612,7 @@ namespace Tests
             endplate.CreateConnection(column, beam);
             structure.AddElements(endplate);
             structure.DesignCodeGroup = new CodeGroup();
-            var code = new AiscLrdfDesigner(structure, structure.DesignCodeGroup);
-            structure.DesignCodeGroup.SteelCode = code;
-
-            code.ConnectionDetails.Single().Calculate();
-
-            var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
-            Assert.Equal(2, report.Results.Count);
-            Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
-            Assert.Equal(0.16490, report.SafeFactor, 4);
-            Assert.Equal(0.16490, endplate.DesignResult.SafeFactor, 4);
-            Assert.True(endplate.DesignResult.IsYeterli);
+            return endplate;
         }
 
         // A cantilever in mm, IPE240-like (240 x 120, tw 6.2, tf 9.8, no roots) 2 m long from the

@@ -43,8 +43,8 @@ namespace Designer
         public bool PrimaryMemberEndHingly => PrimaryMember?.End_Release?.R3 == 0;
 
         /// <summary>
-        /// Designs the detail under the code's design combinations: each connector starts as not
-        /// designed, ConnectionCalculator designs those its members' forces reach, and the detail's
+        /// Designs the detail under the code's design combinations: each connector (and part) starts
+        /// as not designed, ConnectionCalculator designs those its members' forces reach, and the detail's
         /// design is kept to fall back on when it passes.
         /// </summary>
         public void Calculate()
@@ -54,6 +54,7 @@ namespace Designer
                 element.Calculator = new Steel.Connections.DefaultConnectionElementDesigner(element.Connector);
                 element.DesignReport = null;
             }
+            Detail.PartReports.Clear();
             Steel.Connections.ConnectionDesigners.ConnectionCalculator.CalculateConnection(Detail, Code.GetDesignCombinations() ?? []);
             if (Check())
                 Pre_Designer = Detail.DesignResult;

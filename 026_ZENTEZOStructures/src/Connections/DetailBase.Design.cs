@@ -49,12 +49,17 @@ namespace ZENTEZO.Structures.Connections
         public DesignCombinationResult FEResult => new DesignCombinationResult(ConnectionStructureElements.OfType<Frame>().SelectMany(f => f.FEResult.Elements).ToArray());
 
         /// <summary>
-        /// The detail's design is made again from its elements' reports: it passes when each of
-        /// them passes, and its ratio is the largest of theirs.
+        /// The designs of the detail's parts (its plates under the bolt groups through them).
+        /// </summary>
+        public List<DesignResultContainer> PartReports { get; } = new List<DesignResultContainer>();
+
+        /// <summary>
+        /// The detail's design is made again from its elements' and parts' reports: it passes
+        /// when each of them passes, and its ratio is the largest of theirs.
         /// </summary>
         public void FormulasMustBeChange()
         {
-            DesignResult = new DetailDesignResult(this, Elements.Select(e => e.DesignReport).Where(r => r != null).ToArray());
+            DesignResult = new DetailDesignResult(this, Elements.Select(e => e.DesignReport).Where(r => r != null).Concat(PartReports).ToArray());
         }
 
         /// <summary>

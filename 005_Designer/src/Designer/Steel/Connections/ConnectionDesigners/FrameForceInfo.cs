@@ -43,6 +43,7 @@ public partial class FrameForceInfo
     /// The bolt groups and welds whose design takes this frame's forces.
     /// </summary>
     readonly System.Collections.Generic.List<BoltDesigner> bolts = new();
+    readonly System.Collections.Generic.Dictionary<BoltDesigner, Parts.PlateDesigner[]> plates = new();
     readonly System.Collections.Generic.List<WeldDesigner> welds = new();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,19 +121,28 @@ public partial class FrameForceInfo
 
     /// <summary>
     /// Each bolt group joining the two parts is designed under this frame's forces, unless
-    /// another frame's forces design it already.
+    /// another frame's forces design it already, and so are the plates it passes through (one
+    /// plate designer a plate in the detail, whatever groups pass through it).
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void ConnectorTarget(IDrawingPart part1, IDrawingPart part2, PartPlate solidweldaxisplate)
     {
-        foreach (var element in Details(part1, part2).SelectMany(d => d.Elements).Where(e => e.Connector is BoltConnector && e.Connector.Joins(part1, part2)))
-        {
-            if (element.Calculator is BoltDesigner)
-                continue;
-            var designer = new BoltDesigner((BoltConnector)element.Connector);
-            element.Calculator = designer;
-            bolts.Add(designer);
-        }
+        foreach (var detail in Details(part1, part2))
+            foreach (var element in detail.Elements.Where(e => e.Connector is BoltConnector && e.Connector.Joins(part1, part2)))
+            {
+                if (element.Calculator is BoltDesigner)
+                    continue;
+                var designer = new BoltDesigner((BoltConnector)element.Connector);
+                element.Calculator = designer;
+                bolts.Add(designer);
+                plates[designer] = new BoltAnalysisInfo(designer.Bolt).Plies.Select(p => detail.PartReports.OfType<Parts.PlateDesigner>().FirstOrDefault(d => d.Plate == p.Plate) ?? Add(detail, new Parts.PlateDesigner(p.Plate))).ToArray();
+            }
+    }
+
+    static Parts.PlateDesigner Add(DetailBase detail, Parts.PlateDesigner designer)
+    {
+        detail.PartReports.Add(designer);
+        return designer;
     }
 
     /// <summary>
@@ -157,6 +167,7 @@ public partial class FrameForceInfo
     /// centre and taken along its own axes (force N, moment N·mm in the model, in mm; N·m to the
     /// designers). A connector whose place is not known takes the frame's end forces (local: N,
     /// V2, V3, T, M2, M3) as a group lying across the frame's axis: { V2, V3, N, M2, M3, T }.
+    /// The plates a group passes through take the force in their plane.
     /// </summary>
     private double[] design(LoadCombination loadkombo, double[] f, ZENTEZO.Graphics.Vector3d at, ZENTEZO.Graphics.Vector3d force, ZENTEZO.Graphics.Vector3d moment)
     {
@@ -167,7 +178,11 @@ public partial class FrameForceInfo
             return [force.Dot(a1), force.Dot(a2), force.Dot(a3), m.Dot(a1) / 1000, m.Dot(a2) / 1000, m.Dot(a3) / 1000];
         }
         foreach (var bolt in bolts)
+        {
             bolt.Calculate(loadkombo, bolt.GetAxes(out var c, out var a1, out var a2, out var a3) ? inaxes(c, a1, a2, a3) : across);
+            foreach (var plate in plates[bolt])
+                plate.Calculate(loadkombo, force, (BoltLinear)bolt.Bolt);
+        }
         foreach (var weld in welds)
             weld.Calculate(loadkombo, weld.GetAxes(out var c, out var a1, out var a2, out var a3) ? inaxes(c, a1, a2, a3) : across);
         return across;

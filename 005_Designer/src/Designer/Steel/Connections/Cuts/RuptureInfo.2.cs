@@ -8,19 +8,20 @@ using static System.Runtime.CompilerServices.MethodImplOptions;
 namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
-    /// Rupture data for a cut. This is a struct, so copies never share state.
+    /// Rupture data for a cut across a plate: its gross area Ag and its net area An (the holes
+    /// on the cut taken off), mm². This is a struct, so copies never share state.
     /// </summary>
     public struct RuptureInfo
     {
+        public double Ag, An;
+
         /// <summary>
-        /// Lini kesimi üzerindeki alanı verir
+        /// Lini kesimi üzerindeki alanı verir: the net area on the cut.
         /// </summary>
         [MethodImpl(NoInlining)]
         public float CalculateArea()
         {
-            // The area is returned as a float, while the cut-line areas Ant and Agv are double.
-            float area = 0;
-            return area;
+            return (float)An;
         }
     }
 }
