@@ -257,6 +257,37 @@ namespace Tests
             }
         }
 
+        // A C25 column 200 x 200 mm, 5 m, held at both ends, under G = 200 kN: ℓk/i = 5 / 0.06 = 83.3
+        // (≤ 100), Rm = 1, EI = 0.4 · 30250 MPa · 0.2⁴/12 / 2 = 806.7 kNm², Nk = π² EI / 25 = 318.5 kN;
+        // under 1.4G, 1.3 Nd = 364 kN reaches Nk: the column buckles and the structure is marked.
+        [Fact]
+        public void SlenderConcreteColumnBucklesByTs500()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+                var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5), new RectangleSection(0.2f, 0.2f), beton)
+                {
+                    Name = "K1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
+                };
+                yapi.AddElements(new StructureBaseElement[] { kolon });
+                var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(G);
+                kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 200000, LoadDistance = 1 });
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                Assert.True(DesignMap.desmap.Frames.Single().output.Yetersiz.HasFlag(DesignMap.MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik));
+                Assert.Equal(TS500StrucCheck.ErrorTS500.Nd_Nk_TS500_7_27_045, TasarYonet.Yonet().TasarResults.ToTS500.Results.Errors);
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
         // The seismic section limits of the column (√(E/Fy) = 29.17, Nd = 70 kN, h/tw = 159 / 5.6 =
         // 28.39). TBDY 2018 Table 9.3, high ductility: Ca = 70 / (0.9 · 235 · 28.5 / 10) = 0.1161 >
         // 0.114, so the web limit is 0.88 √(E/Fy) (2.68 - Ca) = 65.82 (≥ 1.57 √(E/Fy)); the flange

@@ -237,6 +237,8 @@ namespace KesitHesap
             AnalizSurecBilgi(DesignMap.Localize("Tasarım: {0} eleman", "Design: {0} members", dmap.Frames.Count));
             string hata = KesKont.GenelKontrol();
             if (hata != null) dmap.CozumHatalari.Add(hata);
+            if (TasarResults?.ToTS500 is TS500StrucCheck ts && (ts.Results.Errors & TS500StrucCheck.ErrorTS500.Nd_Nk_TS500_7_27_045) != 0)
+                dmap.CozumHatalari.Add(DesignMap.Localize("TS 500 7.6: bazı kolonlarda 1.3 Nd, Nk burkulma yüküne ulaşıyor", "TS 500 7.6: in some columns 1.3 Nd reaches the buckling load Nk"));
             AnalizSurecBilgi(100);
         }
 
