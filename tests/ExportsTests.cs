@@ -68,6 +68,33 @@ namespace Tests
             Assert.Equal("DEAD", tables["LOAD PATTERN DEFINITIONS"].Single()["DesignType"]);
         }
 
+        // A 0.3 m concrete wall between two columns 6 m apart and 3 m high (m): its shells are
+        // written as areas of four joints in the wall's plane, 6 x 3 = 18 m² in all, of one 0.3 m
+        // thick shell section.
+        [Fact]
+        public void WallIsWrittenAsSap2000Areas()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f };
+            var columns = new[] { 0, 6 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f), steel)).ToArray();
+            structure.AddElements(new StructureBaseElement[] { columns[0], columns[1], ZENTEZO.Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(columns[0], columns[1]) });
+
+            var text = new MemoryStream();
+            using (var writer = new StreamWriter(text))
+                new SapExport(structure).Exportiç(false, writer);
+            var tables = Tables(System.Text.Encoding.UTF8.GetString(text.ToArray()));
+
+            var section = tables["AREA SECTION PROPERTIES"].Single();
+            Assert.Equal(("Shell", 0.3), (section["AreaType"], Math.Round(double.Parse(section["Thickness"], System.Globalization.CultureInfo.InvariantCulture), 6)));
+            var areas = tables["CONNECTIVITY - AREA"];
+            Assert.Equal(areas.Count, tables["AREA SECTION ASSIGNMENTS"].Count(a => a["Section"] == section["Section"]));
+            double c(string joint, string axis) => double.Parse(tables["JOINT COORDINATES"].Single(j => j["Joint"] == joint)[axis], System.Globalization.CultureInfo.InvariantCulture);
+            Assert.All(areas, a => Assert.Equal("4", a["NumJoints"]));
+            Assert.All(areas.SelectMany(a => Enumerable.Range(1, 4).Select(k => a["Joint" + k])), j => Assert.Equal(0, c(j, "Y")));
+            // Each quadrilateral's area from its corners in the x-z plane (the shoelace formula).
+            Assert.Equal(18, areas.Sum(a => Math.Abs(Enumerable.Range(1, 4).Sum(k => c(a["Joint" + k], "XorR") * c(a["Joint" + (k % 4 + 1)], "Z") - c(a["Joint" + (k % 4 + 1)], "XorR") * c(a["Joint" + k], "Z"))) / 2), 6);
+        }
+
         // The same portal (Mp = 50 kN·m at every member end) read by the older FE kernel from its
         // SAP2000 text, as the menu's pushover does: the gravity load given at absolute distances
         // spans the whole beam, and the push along X ends in the sway mechanism, H = 4Mp/h.

@@ -26,6 +26,7 @@ namespace ZENTEZO.Structures.Export
         private FeStructure fe;
         private NodeFE[] nodes;
         private FrameFE[] frames;
+        private ShellFE[] shells;
         private Dictionary<MaterialFE, string> malzemeler;
         private Dictionary<string, FrameSectionFE> sections;
         private Dictionary<string, GeometricSection> geosections;
@@ -56,13 +57,14 @@ namespace ZENTEZO.Structures.Export
             fe = yapı.GetFiniteElementStructure();
             nodes = fe.Nodes;
             frames = fe.Elements.OfType<FrameFE>().ToArray();
+            shells = fe.Elements.OfType<ShellFE>().ToArray();
             malzemeler = new Dictionary<MaterialFE, string>();
             var naming = new List<string>();
-            foreach (var frame in frames)
-                if (frame.Malzeme != null && !malzemeler.ContainsKey(frame.Malzeme))
+            foreach (var element in frames.Concat<FiniteElement>(shells))
+                if (element.Malzeme != null && !malzemeler.ContainsKey(element.Malzeme))
                 {
-                    addnaming(naming, frame.Malzeme);
-                    malzemeler[frame.Malzeme] = naming[naming.Count - 1];
+                    addnaming(naming, element.Malzeme);
+                    malzemeler[element.Malzeme] = naming[naming.Count - 1];
                 }
             sections = new Dictionary<string, FrameSectionFE>();
             foreach (var frame in frames)
@@ -103,12 +105,27 @@ namespace ZENTEZO.Structures.Export
         }
 
         /// <summary>
-        /// The shell elements of the model are not written: the table holds frames only.
+        /// The shell elements (walls) as areas of three or four joints, after their sections.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writeshell(StreamWriter builder)
         {
+            if (shells.Length == 0) return;
+            writeshellsection(builder);
+            builder.WriteLine("TABLE:  \"CONNECTIVITY - AREA\"");
+            for (int i = 0; i < shells.Length; i++)
+            {
+                var row = new List<object> { "Area", i + 1, "NumJoints", shells[i].Nodes.Length };
+                for (int k = 0; k < shells[i].Nodes.Length; k++)
+                    row.AddRange(new object[] { "Joint" + (k + 1), NodeNo(shells[i].Nodes[k]) });
+                writeseries(builder, row.ToArray());
+            }
+            builder.WriteLine("TABLE:  \"AREA SECTION ASSIGNMENTS\"");
+            for (int i = 0; i < shells.Length; i++)
+                writeseries(builder, "Area", i + 1, "Section", ShellSectionName(shells[i].Kesit), "MatProp", "Default");
         }
+
+        private string ShellSectionName(ShellSection sec) => sec?.isim ?? "ASEC" + sec?.GetHashCode();
         /// <summary>
         /// Each frame with its joints, its section and its end releases (a released end
         /// force or moment is "Yes").
@@ -242,9 +259,16 @@ namespace ZENTEZO.Structures.Export
             }
         }
 
+        /// <summary>
+        /// Each shell section once: thick shells (the plate takes its shear), with the membrane
+        /// and bending thicknesses.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writeshellsection(StreamWriter builder)
         {
+            builder.WriteLine("TABLE:  \"AREA SECTION PROPERTIES\"");
+            foreach (var shell in shells.Where(s => s.Kesit != null).GroupBy(s => ShellSectionName(s.Kesit)).Select(g => g.First()))
+                writeseries(builder, "Section", ShellSectionName(shell.Kesit), "Material", shell.Malzeme == null ? "None" : malzemeler[shell.Malzeme], "AreaType", "Shell", "Type", "Shell-Thick", "Thickness", shell.Kesit.h_membrane, "BendThick", shell.Kesit.h_Bending);
         }
         /// <summary>
         /// Row values for an FE section table; a null result means no row.
@@ -266,6 +290,11 @@ namespace ZENTEZO.Structures.Export
                 case WideFlangeSection w: return new object[] { "t3", w.h, "t2", w.b, "tf", w.tf, "tw", w.tw, "t2b", w.b, "tfb", w.tf };
                 case RectanglePipeSection b: return new object[] { "t3", b.H, "t2", b.B, "tf", b.t, "tw", b.t };
                 case RectangleSection r: return new object[] { "t3", r.H, "t2", r.B };
+                case CirclePipeSection p: return new object[] { "t3", p.D, "tw", p.t };
+                case CircleSection c: return new object[] { "t3", 2 * c.R };
+                case ChannelSection u: return new object[] { "t3", u.h, "t2", u.b, "tf", u.tf, "tw", u.tw };
+                case AnglesSection l: return new object[] { "t3", l.h, "t2", l.b, "tf", l.t, "tw", l.t };
+                case TSection t: return new object[] { "t3", t.H, "t2", t.B, "tf", t.tf, "tw", t.tw };
                 default: return null;
             }
         }
