@@ -124,10 +124,11 @@ namespace Tests
             Assert.All(bases, b => Assert.Equal((2, 20), (b.Parts.Length, b.Anchors.Single().Calculate3dBoltPositions().Length)));
         }
 
-        // The part savers write materials, blocks and settings as text and read them back: two
-        // steels and a concrete with their names and strengths (each reader takes its own type's
-        // records), the blocks with their ids, a batten setting with its values (read from the
-        // third entry of the file's data, where the settings saver reads).
+        // The part savers write materials, blocks, settings, the naming option, selection groups
+        // and user parameters as text and read them back: two steels and a concrete with their
+        // names and strengths (each reader takes its own type's records), the blocks with their
+        // ids, a batten setting with its values (read from the third entry of the file's data,
+        // where the settings saver reads).
         [Fact]
         public void PartSaversReadBackTheMaterialsAndBlocksTheyWrote()
         {
@@ -150,6 +151,21 @@ namespace Tests
             SettingsSaver.SaveSettings(new CoreApi.Settings.Setting[] { new ZENTEZO.Structures.Details.GroupBattenSetting { Distance = 500, PlateThickness = 10, IsMaxWeld = false } }, stream);
             var setting = (ZENTEZO.Structures.Details.GroupBattenSetting)SettingsSaver.ReadSettings(new[] { "", "", System.Text.Encoding.UTF8.GetString(stream.ToArray()) }).Single();
             Assert.Equal((500f, 10f, false), (setting.Distance, setting.PlateThickness, setting.IsMaxWeld));
+
+            // The structure's naming order (Z first, descending), its named selection group and a
+            // story 3000 high, each read back where its reader looks (the naming option fifth from
+            // the end, the groups fourth from the end, the user parameters the third entry).
+            var structure = new Structure(false, true) { NamingOption = new ZENTEZO.Structures.Namings.NamingSortOption { Direction1 = ZENTEZO.Structures.Namings.NamingDirection.Z, Dir1Ascending = false } };
+            structure.AddSelectionGroup(new ZENTEZO.Structures.Tools.SelectionGroup("Roof"));
+            string Write(System.Action<Stream> write) { var s = new MemoryStream(); write(s); return System.Text.Encoding.UTF8.GetString(s.ToArray()); }
+            var datas = new[] { Write(s => NamingOptionSaving.WriteNamingOption(structure, s)), Write(s => SelectingGroupingSaver.WriteSelectingGroup(structure, s)),
+                Write(s => UserParameterSaver.WriteParameters(new ZENTEZO.Structures.Usermakros.UserMacroContainer[] { new ZENTEZO.Structures.Grids.Story(3000) }, s)), "", "" };
+            var opened = new Structure(false, true);
+            NamingOptionSaving.ReadNamingOption(opened, datas);
+            SelectingGroupingSaver.ReadSelectingGroup(opened, datas);
+            Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
+            Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
+            Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
         }
     }
 }

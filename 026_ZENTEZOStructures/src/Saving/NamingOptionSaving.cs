@@ -1,4 +1,5 @@
 using System.IO;
+using ZENTEZO.Structures.Namings;
 
 namespace ZENTEZO.Structures.Saving
 {
@@ -7,7 +8,7 @@ namespace ZENTEZO.Structures.Saving
 
 
         /// <summary>
-        /// Writes the naming option in its ToString form. Closing the writer also closes the
+        /// Writes the naming option as its saved data. Closing the writer also closes the
         /// wrapped stream.
         /// </summary>
         public static void WriteNamingOption(Structure yapı, Stream stream)
@@ -18,9 +19,9 @@ namespace ZENTEZO.Structures.Saving
            var bstream = new BufferedStream(stream);
            StreamWriter sw = new StreamWriter(bstream);
 
-            var rebar = yapı.StructureOption.NamingOption;
+            var rebar = yapı.NamingOption;
             
-            sw.Write(rebar.ToString() );
+            sw.Write(rebar.GetSwapDatas(null).ToString() );
        
 
 
@@ -34,8 +35,8 @@ namespace ZENTEZO.Structures.Saving
         /// </summary>
         public static void ReadNamingOption(Structure yapı, string[] datas)
         {
-            NamingBehaviourOption record = datas[datas.Length - 5].SearchClassInfo<NamingBehaviourOption>( );
-            yapı.StructureOption.NamingOption  = record;
+            NamingSortOption record = datas[datas.Length - 5].SearchClassInfo<NamingSortOption>( );
+            yapı.NamingOption  = record;
         }
 
 

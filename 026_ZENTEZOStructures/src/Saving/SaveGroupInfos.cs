@@ -77,6 +77,17 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
+        /// A new object of the record's type (through its parameterless constructor, public or
+        /// not) with the saved values.
+        /// </summary>
+        public object CreateObject()
+        {
+            var obje = Activator.CreateInstance(Type, true);
+            SetTo(obje);
+            return obje;
+        }
+
+        /// <summary>
         /// One line: the record mark, the type, then name=value pairs, tab-separated (tabs, line
         /// ends and backslashes in values escaped).
         /// </summary>
@@ -162,6 +173,12 @@ namespace ZENTEZO.Structures.Saving
             }
             return chain;
         }
+
+        /// <summary>
+        /// The first object of type T in the text, with its saved values; none when the text holds
+        /// no T.
+        /// </summary>
+        public static T SearchClassInfo<T>(this string data) => (T)data.SearchGroupInfo<T>(null, null, null).FirstOrDefault()?.CreateObject();
     }
 
     /// <summary>
@@ -179,6 +196,9 @@ namespace ZENTEZO.Structures.Saving
         public const string F_I_WoodMaterial_F = "WOODMATERIALS";
         public const string F_I_SteelMaterial_F = "STEELMATERIALS";
         public const string F_I_ConcreteMaterial_F = "CONCRETEMATERIALS";
+        public const string F_I_SelectingGroup_F = "SELECTIONGROUPS";
+        public const string F_I_surface_F = "SURFACES";
+        public const string G_I_surface_W = "SURFACE";
         public const string G_I_Body = "BODY";
         public const string G_I_Disc = "DISC";
     }

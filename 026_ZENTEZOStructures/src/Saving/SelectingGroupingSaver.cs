@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using ZENTEZO.Structures.Tools;
 
 namespace ZENTEZO.Structures.Saving
 {
@@ -10,12 +12,12 @@ namespace ZENTEZO.Structures.Saving
         public static void WriteSelectingGroup(Structure yapı, Stream stream)
         {
             SaveGroupInfos item = null;
-            var groups = yapı.GroupManager.ToNamedArray();
+            var groups = yapı.Selectiongroups.Where(g => !string.IsNullOrEmpty(g.Name)).ToArray();
             foreach (var itm in groups)
             {
                 item =   itm.GetSwapDatas (item) as SaveGroupInfos;
             }
-            var group = new Group<SelectingGroup>(SavingInfos.F_I_SelectingGroup_F, SavingInfos.G_I_Disc, item);
+            var group = new Group<SelectionGroup>(SavingInfos.F_I_SelectingGroup_F, SavingInfos.G_I_Disc, item);
 
 
             var bstream = new BufferedStream(stream);
@@ -32,12 +34,12 @@ namespace ZENTEZO.Structures.Saving
         public static void ReadSelectingGroup(Structure yapı, string[] arrayinfos)
         {
            
-            var sgroup = arrayinfos[arrayinfos.Length - 4].SearchGroupInfo<SelectingGroup>(SavingInfos.F_I_SelectingGroup_F , null, null);
-            yapı.GroupManager.Clear();
+            var sgroup = arrayinfos[arrayinfos.Length - 4].SearchGroupInfo<SelectionGroup>(SavingInfos.F_I_SelectingGroup_F , null, null);
+            yapı.RemoveSelectiongrroup(yapı.Selectiongroups);
             for (int i = 0; i < sgroup.Length; i++)
             {
-                var item = new SelectingGroup(sgroup[i] as SaveGroupInfos);
-                yapı.GroupManager.AddGroup(item);
+                var item = (SelectionGroup)sgroup[i].CreateObject();
+                yapı.AddSelectionGroup(item);
             }
 
 

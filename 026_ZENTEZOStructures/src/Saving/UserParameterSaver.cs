@@ -1,5 +1,6 @@
 using ZENTEZO.Structures.Usermakros;
 using System.IO;
+using System.Linq;
 
 
 namespace ZENTEZO.Structures.Saving
@@ -21,11 +22,11 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Looks up user macro data in entry 2; the result is not kept.
+        /// The containers saved in entry 2, each with its saved values.
         /// </summary>
-        public static void ReadParameters(string[] datas)
+        public static UserMacroContainer[] ReadParameters(string[] datas)
         {
-            datas[2].SearchGroupInfo<UserMacroContainer>(SavingInfos.F_I_UserMacro_W, null, null ) ;
+            return datas[2].SearchGroupInfo<UserMacroContainer>(SavingInfos.F_I_UserMacro_W, null, null ).Select(info => (UserMacroContainer)info.CreateObject()).ToArray();
         }
     }
 }

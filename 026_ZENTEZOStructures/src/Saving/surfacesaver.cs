@@ -31,14 +31,15 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// Surfaces are read from the third entry from the end. The result array has one slot per
-        /// found group, but the slots are left null.
+        /// Surfaces are read from the third entry from the end, one a saved record.
         /// </summary>
         public static SurfaceBase[] ReadSurfaces(string[] datas)
         {
-            var sssss = datas[datas.Length - 3].SearchGroupInfo<SurfaceBase>(SavingInfos.F_I_surface_F, null, null) as SaveGroupInfos[];
+            var sssss = datas[datas.Length - 3].SearchGroupInfo<SurfaceBase>(SavingInfos.F_I_surface_F, null, null);
 
             var surfaces = new SurfaceBase[sssss.Length  ];
+            for (int i = 0; i < sssss.Length; i++)
+                surfaces[i] = (SurfaceBase)sssss[i].CreateObject();
 
             return surfaces;
         }
