@@ -190,6 +190,9 @@ namespace Tests
         // √25 / 1.5 = 1.1667 MPa): the least stirrups, Asw/s = 0.3 fctd / fywd b = 287.5 mm²/m; two
         // legs of Ø8 (100.5 mm²) may stand 350 mm apart, so 2 h = 1 m from each end at most min(h / 4,
         // 8 · 12 mm, 150 mm) = 96 mm, 9 cm, and in the span d / 2 = 225 mm, 22 cm.
+        // A circular column Ø500, 3 m, under G = 500 kN: ℓk/i = 3 / 0.125 = 24 > 22, EI = 0.4 · 30250
+        // MPa · π 0.5⁴/64 / 2 = 18561 kNm², β = 1 / (1 - 1.3 · 700 / 20355) = 1.0468 on Nd · 30 mm =
+        // 21 kNm, which the concrete carries alone: the least bars, 1 % of π 0.25² = 1963.5 mm².
         [Fact]
         public void ConcreteColumnAndBeamBarsByTs500()
         {
@@ -207,13 +210,19 @@ namespace Tests
                     Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
                 };
                 kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 0.05f };
-                yapi.AddElements(new StructureBaseElement[] { kolon, kiris });
+                var daire = new ConcreteColumn(new Vector3d(20, 0, 0), new Vector3d(20, 0, 3), new CircleSection(0.25f), beton)
+                {
+                    Name = "K2", Start_Restrain = kolon.Start_Restrain, End_Restrain = kolon.End_Restrain,
+                };
+                daire.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(daire) { PasPayı = 0.05f };
+                yapi.AddElements(new StructureBaseElement[] { kolon, kiris, daire });
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
                 yapi.LoadManager.Add(G, Q);
                 TekilLoadsFrame yuk(LoadCaseStatic c, float P, float yer) => new TekilLoadsFrame(c, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = yer };
                 kolon.AddLoad(yuk(G, 1500000, 1));
                 kolon.AddLoad(yuk(Q, 562500, 1));
+                daire.AddLoad(yuk(G, 500000, 1));
                 kiris.AddLoad(yuk(G, 40000, 0.5f));
                 kiris.AddLoad(yuk(Q, 27500, 0.5f));
 
@@ -226,6 +235,9 @@ namespace Tests
                 Assert.Equal(3825.3, k.ToConc.demata.ToKol.DonatiAlan.Sum() * 1e6, 0.5);
                 Assert.Equal(1.673, k.GuvenlikKatsMek, 3);
                 Assert.Equal(383.3, k.ToConc.demata.ToKol.AswS3 * 1e6, 0.1);
+                var k2 = DesignMap.desmap.Frames.Single(f => f.Name == "K2").output.ToConc.demata.ToKol;
+                Assert.Equal(1.0468, k2.Beta2, 4);
+                Assert.Equal(1963.5, k2.DonatiAlan.Sum() * 1e6, 0.1);
                 var b = DesignMap.desmap.Frames.Single(f => f.Name == "B1").output;
                 var orta = b.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
                 Assert.Equal(150, orta.MAlt, 2);

@@ -33,28 +33,38 @@ namespace KesitHesap
         /// slender column, its larger end moment magnified (7.6, Moment); the stirrups carry the
         /// shear about each axis (8.1: Vcr = 0.65 fctd bw d (1 + γ Nd / Ac), γ = 0.07 under
         /// compression and -0.3 under tension, Nd / Ac in MPa; Asw/s for Vd - 0.8 Vcr, at least
-        /// 0.3 fctd / fywd bw; Vd at most 0.22 fcd bw d).
+        /// 0.3 fctd / fywd bw; Vd at most 0.22 fcd bw d). A circular column (D) takes six bars
+        /// (7.4.1) evenly round it at the cover for the resultant moment, i = 0.25 D, and bw = D,
+        /// d = 0.8 D in shear.
         /// </summary>
         internal static void KolonKontrol(MapFrame desfrm, FrameCheck.FrameTasarSabit fcmbs, DocBase dbase)
         {
             var frame = desfrm.Frames[0].Frame;
             var kes = frame.Section as RectangleSection;
+            var daire = frame.Section as CircleSection;
             var beton = desfrm.Mat as FrameConcreteMaterial;
             var o = desfrm.output;
-            if (kes == null || beton == null) { o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.KesitTipiYanlis; return; }
+            if (kes == null && daire == null || beton == null) { o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.KesitTipiYanlis; return; }
             var info = (frame as ConcreteColumn)?.ConcreRebarInfo;
             var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
             double fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
-            double fcd = beton.fck / 1.5 * 1000, fyd = fyk / 1.15 * 1000, c = info?.PasPayı ?? 0, B = kes.B, H = kes.H;
-            double Ac = B * H, AsMin = 0.01 * Ac, AsMax = 0.04 * Ac;
-            var kesit = new List<Vec2> { new Vec2(0, 0), new Vec2(B, 0), new Vec2(B, H), new Vec2(0, H) };
-            var yer = new List<Vec2> { new Vec2(c, c), new Vec2(B - c, c), new Vec2(B - c, H - c), new Vec2(c, H - c) };
+            double fcd = beton.fck / 1.5 * 1000, fyd = fyk / 1.15 * 1000, c = info?.PasPayı ?? 0, B = kes?.B ?? 2 * daire.R, H = kes?.H ?? 2 * daire.R, R = H / 2;
+            double Ac = kes != null ? B * H : Math.PI * R * R, AsMin = 0.01 * Ac, AsMax = 0.04 * Ac;
+            var kesit = kes != null ? new List<Vec2> { new Vec2(0, 0), new Vec2(B, 0), new Vec2(B, H), new Vec2(0, H) }
+                : Enumerable.Range(0, 64).Select(i => new Vec2(R + R * Math.Cos(i * Math.PI / 32), R + R * Math.Sin(i * Math.PI / 32))).ToList();
+            var yer = kes != null ? new List<Vec2> { new Vec2(c, c), new Vec2(B - c, c), new Vec2(B - c, H - c), new Vec2(c, H - c) }
+                : Enumerable.Range(0, 6).Select(i => new Vec2(R + (R - c) * Math.Cos(i * Math.PI / 3), R + (R - c) * Math.Sin(i * Math.PI / 3))).ToList();
+            int n = yer.Count;
+            // The radius of gyration, second moment and shear width and depth about each axis.
+            double i2 = kes != null ? 0.3 * H : 0.25 * H, i3 = kes != null ? 0.3 * B : 0.25 * H;
+            double I2 = kes != null ? B * H * H * H / 12 : Math.PI * Math.Pow(H, 4) / 64, I3 = kes != null ? H * B * B * B / 12 : I2;
+            double bw3 = B, d3 = kes != null ? H - c : 0.8 * H, bw2 = H, d2 = kes != null ? B - c : 0.8 * H;
             var celik = Betonarme.CelikModel2D(fyd / Es, 0.1, fyd);
             // The moment the bars As carry with the section at Nd, compressed towards yon; -1
             // where no strain plane carries Nd.
             double Kap(double As, double Nd, Vec2 yon)
             {
-                var r = Betonarme.KesitKap(kesit, yer, Enumerable.Repeat(As / 4, 4).ToList(), celik, 0.003, fcd, Nd, yon);
+                var r = Betonarme.KesitKap(kesit, yer, Enumerable.Repeat(As / n, n).ToList(), celik, 0.003, fcd, Nd, yon);
                 return Math.Abs(r.Y - Nd) > 1e-6 * (Math.Abs(Nd) + fcd * Ac) ? -1 : Math.Abs(r.X);
             }
             double Gerekli(double Nd, double Md, Vec2 yon)
@@ -87,27 +97,27 @@ namespace KesitHesap
                 foreach (var cb in t)
                 {
                     double Nd = -cb.T.N, Rm = Nd > 0 ? Math.Max(0, -cmb.Cases.Where(c => c.CaseType == LoadCaseType.Dead).Sum(c => c.Res(cb.Pnt).N) / Nd) : 0;
-                    double M2 = Moment(cb.T.M2, t[0].T.M2, t[t.Count - 1].T.M2, Nd, Rm, Lk.x, H, B, Ec, ref Beta2, ref kararsiz);
-                    double M3 = Moment(cb.T.M3, t[0].T.M3, t[t.Count - 1].T.M3, Nd, Rm, Lk.y, B, H, Ec, ref Beta3, ref kararsiz);
-                    AswS3 = Math.Max(AswS3, Etriye(cb.T.V3, Nd, B, H - c, ref Vd3));
-                    AswS2 = Math.Max(AswS2, Etriye(cb.T.V2, Nd, H, B - c, ref Vd2));
-                    double As = Math.Max(Gerekli(Nd, M2, new Vec2(0, 1)), Gerekli(Nd, M3, new Vec2(1, 0)));
+                    double M2 = Moment(cb.T.M2, t[0].T.M2, t[t.Count - 1].T.M2, Nd, Rm, Lk.x, H, i2, I2, Ec, ref Beta2, ref kararsiz);
+                    double M3 = Moment(cb.T.M3, t[0].T.M3, t[t.Count - 1].T.M3, Nd, Rm, Lk.y, B, i3, I3, Ec, ref Beta3, ref kararsiz);
+                    AswS3 = Math.Max(AswS3, Etriye(cb.T.V3, Nd, bw3, d3, ref Vd3));
+                    AswS2 = Math.Max(AswS2, Etriye(cb.T.V2, Nd, bw2, d2, ref Vd2));
+                    double As = kes != null ? Math.Max(Gerekli(Nd, M2, new Vec2(0, 1)), Gerekli(Nd, M3, new Vec2(1, 0))) : Gerekli(Nd, Math.Sqrt(M2 * M2 + M3 * M3), new Vec2(0, 1));
                     if (As <= AsMukv && yonetici != null) continue;
                     AsMukv = As;
                     yonetici = Localize("{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", "{0}, {1}: Nd = {2:0.#} kN, M2 = {3:0.##} kNm, M3 = {4:0.##} kNm", cb.Cmb, cb.Pnt, Nd, M2, M3);
                 }
             }
-            if (Math.Max(Lk.x / (0.3 * H), Lk.y / (0.3 * B)) > 100 || kararsiz) o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik;
+            if (Math.Max(Lk.x / i2, Lk.y / i3) > 100 || kararsiz) o.Yetersiz |= MapFrame.DesignOut.FrmYetersizlik.EksenelNarinlik;
             if (kararsiz && TasarYonet.Yonet().TasarResults?.ToTS500 is TS500StrucCheck ts) ts.Results.Errors |= ErrorTS500.Nd_Nk_TS500_7_27_045;
-            double AsGerek = Math.Max(AsMukv, AsMin), VrMax3 = 0.22 * fcd * B * (H - c), VrMax2 = 0.22 * fcd * H * (B - c);
-            var dem = new KolonDemirAtama(yer, Enumerable.Repeat(AsGerek / 4, 4).ToList(), Math.Min(AsMax / AsGerek, Math.Min(VrMax3 / Vd3, VrMax2 / Vd2)), AsMukv > 0 ? AsMax / AsMukv : double.PositiveInfinity)
+            double AsGerek = Math.Max(AsMukv, AsMin), VrMax3 = 0.22 * fcd * bw3 * d3, VrMax2 = 0.22 * fcd * bw2 * d2;
+            var dem = new KolonDemirAtama(yer, Enumerable.Repeat(AsGerek / n, n).ToList(), Math.Min(AsMax / AsGerek, Math.Min(VrMax3 / Vd3, VrMax2 / Vd2)), AsMukv > 0 ? AsMax / AsMukv : double.PositiveInfinity)
             {
                 Beta2 = (float)Beta2, Beta3 = (float)Beta3, Vd2 = (float)Vd2, Vd3 = (float)Vd3, AswS2 = (float)AswS2, AswS3 = (float)AswS3, VrMax2 = (float)VrMax2, VrMax3 = (float)VrMax3,
             };
             desfrm.outputC.demata = dem;
             o.Yetersiz |= dem.Yetersizlikler(null);
-            dbase?.Add(Localize("TS 500: {0:0} x {1:0} mm, {2}, fcd = {3:0.##} MPa, fyd = {4:0.##} MPa", "TS 500: {0:0} x {1:0} mm, {2}, fcd = {3:0.##} MPa, fyd = {4:0.##} MPa", B * 1000, H * 1000, beton.Name, fcd / 1000, fyd / 1000));
-            dbase?.Add(Localize("ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", "ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", Lk.x / (0.3 * H), Lk.y / (0.3 * B), Beta2, Beta3));
+            dbase?.Add(Localize("TS 500: {0} mm, {1}, fcd = {2:0.##} MPa, fyd = {3:0.##} MPa", "TS 500: {0} mm, {1}, fcd = {2:0.##} MPa, fyd = {3:0.##} MPa", kes != null ? string.Format("{0:0} x {1:0}", B * 1000, H * 1000) : string.Format("Ø{0:0}", H * 1000), beton.Name, fcd / 1000, fyd / 1000));
+            dbase?.Add(Localize("ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", "ℓk/i = {0:0.#} / {1:0.#}, β = {2:0.###} / {3:0.###}", Lk.x / i2, Lk.y / i3, Beta2, Beta3));
             if (yonetici != null) dbase?.Add(yonetici);
             dbase?.Add(Localize("As = {0:0.#} mm² (ρ = {1:0.###} %), en az {2:0.#} mm², en çok {3:0.#} mm²", "As = {0:0.#} mm² (ρ = {1:0.###} %), min {2:0.#} mm², max {3:0.#} mm²", AsGerek * 1e6, AsGerek / Ac * 100, AsMin * 1e6, AsMax * 1e6));
             dbase?.Add(Localize("V3 = {0:0.##} / {1:0.#} kN, Asw/s = {2:0.#} mm²/m; V2 = {3:0.##} / {4:0.#} kN, Asw/s = {5:0.#} mm²/m", "V3 = {0:0.##} / {1:0.#} kN, Asw/s = {2:0.#} mm²/m; V2 = {3:0.##} / {4:0.#} kN, Asw/s = {5:0.#} mm²/m", Vd3, VrMax3, AswS3 * 1e6, Vd2, VrMax2, AswS2 * 1e6));
@@ -115,19 +125,20 @@ namespace KesitHesap
 
         /// <summary>
         /// TS 500 7.6: the design moment of a column at a point (Mp there, Ma and Mb at its ends)
-        /// about one axis, h the depth that way and b the width, lk its buckling length, in kN and
-        /// m: the larger end moment M2 at least Nd (15 mm + 0.03 h); where lk / i (i = 0.3 h)
-        /// exceeds 34 - 12 M1/M2 (M1/M2 positive in single curvature, 1 where the least
-        /// eccentricity governs), M2 times β = Cm / (1 - 1.3 Nd / Nk) ≥ 1, Cm = 0.6 + 0.4 M1/M2 ≥
-        /// 0.4, Nk = π² EI / lk², EI = 0.4 Ec Ic / (1 + Rm), Rm the share of Nd from permanent
-        /// loads. β keeps the largest magnifier; kararsiz is set where 1.3 Nd reaches Nk.
+        /// about one axis, h the depth that way, i and Ic the section's radius of gyration and
+        /// second moment, lk its buckling length, in kN and m: the larger end moment M2 at least
+        /// Nd (15 mm + 0.03 h); where lk / i exceeds 34 - 12 M1/M2 (M1/M2 positive in single
+        /// curvature, 1 where the least eccentricity governs), M2 times β = Cm / (1 - 1.3 Nd / Nk)
+        /// ≥ 1, Cm = 0.6 + 0.4 M1/M2 ≥ 0.4, Nk = π² EI / lk², EI = 0.4 Ec Ic / (1 + Rm), Rm the
+        /// share of Nd from permanent loads. β keeps the largest magnifier; kararsiz is set where
+        /// 1.3 Nd reaches Nk.
         /// </summary>
-        static double Moment(double Mp, double Ma, double Mb, double Nd, double Rm, double lk, double h, double b, double Ec, ref double beta, ref bool kararsiz)
+        static double Moment(double Mp, double Ma, double Mb, double Nd, double Rm, double lk, double h, double i, double Ic, double Ec, ref double beta, ref bool kararsiz)
         {
             double M1 = Math.Abs(Ma) < Math.Abs(Mb) ? Ma : Mb, M2 = Math.Abs(Ma) < Math.Abs(Mb) ? Mb : Ma;
             double emin = Math.Max(0, Nd) * (0.015 + 0.03 * h), r = Math.Abs(M2) <= emin ? 1 : M1 / M2, M = Math.Max(Math.Abs(M2), emin);
-            if (Nd <= 0 || lk / (0.3 * h) <= 34 - 12 * r) return Math.Max(Math.Abs(Mp), M);
-            double Nk = Math.PI * Math.PI * 0.4 * Ec * b * h * h * h / 12 / (1 + Rm) / (lk * lk);
+            if (Nd <= 0 || lk / i <= 34 - 12 * r) return Math.Max(Math.Abs(Mp), M);
+            double Nk = Math.PI * Math.PI * 0.4 * Ec * Ic / (1 + Rm) / (lk * lk);
             if (1.3 * Nd >= Nk) { kararsiz = true; return double.PositiveInfinity; }
             double B = Math.Max(1, Math.Max(0.4, 0.6 + 0.4 * r) / (1 - 1.3 * Nd / Nk));
             beta = Math.Max(beta, B);
