@@ -519,7 +519,36 @@ namespace Tests
             Assert.Equal(294127.6, result.BlockShear, 0.5);
             Assert.Equal(0.69444, result.Safe, 4);
         }
+        // A 100 x 200 x 10 S235 plate lapped on the web of an S235 beam (I 240 x 120, tw 6.2,
+        // tf 9.8) at its end, the plate's two M20 8.8 bolts (thread in the shear plane, d0 22)
+        // 50 mm from the beam's end and 67 mm above and below its axis, under 60 kN along the
+        // beam, EC3: each bolt takes 30000 N (0.31915 of 94000.9). The web bears it toward the
+        // end: αd = 50 / 66, k1 = 2.5 (the flanges leave it no edge across), Fb,Rd = 2.5 x
+        // 0.75758 x 360 x 20 x 6.2 / 1.25 = 67636.4 N (the plate, 10 mm, 109090.9 N): 0.44355.
+        // The web's block to the end (3.10.2): 360 x (134 - 22) 6.2 / 1.25 + 235 x 2 (50 - 11)
+        // 6.2 / √3 = 265600.9 N.
+        [Fact]
+        public void BoltsNearAMemberEndBearOnItsWeb()
+        {
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 0), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 8.1, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 0, 1), Normal = new Vector3d(0, 1, 0), Thickness = 10, PlateMaterial = steel };
+            plate.SetPlatePoints(new Vector2d(0, -100), new Vector2d(100, -100), new Vector2d(100, 100), new Vector2d(0, 100));
+            plate.Frames.Add(beam);
+            var bolts = new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltPlatePlate(plate) { N1 = 1, N2 = 2, IsThreadinPlate = true };
+            bolts.Update();
+            var designer = new Designer.Steel.Connections.Bolts.BoltDesigner(bolts);
+
+            designer.Calculate(new LoadCombination("1.35G"), [60000, 0, 0, 0, 0, 0]);
+
+            var result = Assert.Single(designer.Results);
+            Assert.Equal(0.3191, result.Safe_v, 4);
+            Assert.Equal(67636.4, result.Rnv_ezilme, 0);
+            Assert.Equal(265600.9, result.BlockShear, 0);
+            Assert.Equal(0.4435, result.Safe, 4);
+        }
     }
+
 
     public class ConnectionDesignTests
     {

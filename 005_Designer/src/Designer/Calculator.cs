@@ -74,7 +74,7 @@ namespace Designer
 
 
 
-                while (designer.Frames.AllChecksOk == false)
+                while (designer.Frames.AllChecksOk == false || ec3designer.Beams.AllChecksOk == false)
                 {
                     if (say > ea.MaxIteration)
                     {
@@ -85,10 +85,10 @@ namespace Designer
                     // the new sections.
                     ea.Strengthen(ec3designer);
 
-                    foreach (SteelFrameDesigner item in ec3designer.Frames)
+                    foreach (SteelFrameDesigner item in ec3designer.Frames.Concat(ec3designer.Beams))
                     {
-                        // The full design is rerun only while some frame still fails its result
-                        // check.
+                        // The full design is rerun only while some frame or beam still fails its
+                        // result check.
                         if (!item.SteelFrameDesignAiscResult.Check())
                         {
                             Calculate_ec3(ec3designer);
@@ -130,10 +130,11 @@ namespace Designer
                             Calculate_ec3(ec3designer);
 
                         }
-                        // This loop has no iteration cap; it ends only when Frames.i1 becomes
-                        // empty.
-                        while (ec3designer.Frames.i1.Count > 0)
+                        // This loop has no iteration cap; it ends when Frames.i1 and Beams.i1
+                        // become empty, or when none of them can take a heavier section.
+                        while (ec3designer.Frames.i1.Count > 0 || ec3designer.Beams.i1.Count > 0)
                         {
+                            bool stronger;
                             // Rounds 1 to 5 mark the i1 frames as yss and strengthen them in 3D.
                             // From round 6 on, plane mode is switched on and the Mx and My loads
                             // are set up before each strengthening.
@@ -141,7 +142,7 @@ namespace Designer
                             {
 
                                 ec3designer.Frames.i1.ForEach(cv => { cv.SectionDesignType = EnumSectionDesignType.yss; });
-                                ea.Stronghten3Dimensional(ec3designer);
+                                stronger = ea.Stronghten3Dimensional(ec3designer);
                             }
                             else
                             {
@@ -151,8 +152,8 @@ namespace Designer
                                     ea.BeamPlaneModeBothAxisLoad = false;
                                     ea.BeamPlaneModeMxLoads(ec3designer);
                                     ea.BeamPlaneModeMyLoads(ec3designer);
-                                    ea.Stronghten3Dimensional(ec3designer);
                                 }
+                                stronger = ea.Stronghten3Dimensional(ec3designer);
 
 
 
@@ -160,7 +161,9 @@ namespace Designer
                             }
 
 
-                            foreach (SteelFrameDesigner item in ec3designer.Frames.i1)
+                            if (!stronger)
+                                break;
+                            foreach (SteelFrameDesigner item in ec3designer.Frames.i1.Concat(ec3designer.Beams.i1))
                             {
                                 Calculate_ec3(ec3designer);
 

@@ -69,8 +69,9 @@ namespace Designer
             return group?.Sections.OfType<GeometricSection>().Where(x => x.Area > section.Area).OrderBy(x => x.Area).FirstOrDefault();
         }
 
-        private void Strengthen(IEnumerable<SteelFrameDesigner> designers, EnumSectionDesignType type)
+        private bool Strengthen(IEnumerable<SteelFrameDesigner> designers, EnumSectionDesignType type)
         {
+            bool stronger = false;
             foreach (var item in designers.ToList())
             {
                 var next = NextHeavierSection(item.ParentFrame.Section);
@@ -80,8 +81,10 @@ namespace Designer
                     OldSections[item] = item.ParentFrame.Section;
                 item.ParentFrame.Section = next;
                 item.SectionDesignType = type;
+                stronger = true;
             }
             Iteration++;
+            return stronger;
         }
 
         /// <summary>
@@ -93,11 +96,12 @@ namespace Designer
         }
 
         /// <summary>
-        /// The members that still fail in 3D take their next heavier section.
+        /// The members that still fail in 3D take their next heavier section; false when none
+        /// has a heavier one.
         /// </summary>
-        public void Stronghten3Dimensional(Ec3Designer designer)
+        public bool Stronghten3Dimensional(Ec3Designer designer)
         {
-            Strengthen(designer.Frames.i1.Concat(designer.Beams.i1), EnumSectionDesignType.yss);
+            return Strengthen(designer.Frames.i1.Concat(designer.Beams.i1), EnumSectionDesignType.yss);
         }
 
         /// <summary>

@@ -65,19 +65,21 @@ public class BoltAnalysisInfo
 	}
 
 	/// <summary>
-	/// A plate the bolts pass through: its thickness, its steel's fu (N/mm²) and its outline in
-	/// the group's plane, about the group's centre.
+	/// A plate the bolts pass through (a part, or a member's flange or web: Plate null): its
+	/// thickness, its steel's fy, fu (N/mm²) and its outline in the group's plane, about the
+	/// group's centre.
 	/// </summary>
 	public struct Ply
 	{
 		public PartPlate Plate;
-		public double t, fu;
+		public IDrawingPart Part;
+		public double t, fy, fu;
 		public Vector2d[] Outline;
 	}
 
 	/// <summary>
-	/// The joined plates of a group laid out in the model, each with its outline; the hole d0
-	/// (that of the bolt of the group's diameter, d + 2 when the database has none).
+	/// The joined plates and members of a group laid out in the model, each with its outline; the
+	/// hole d0 (that of the bolt of the group's diameter, d + 2 when the database has none).
 	/// </summary>
 	public Ply[] Plies = [];
 	public double d0;
@@ -89,13 +91,58 @@ public class BoltAnalysisInfo
 		if (!InSpace)
 			return;
 		double cx = rx.Length == 0 ? 0 : positionscentre.x, cy = rx.Length == 0 ? 0 : positionscentre.y;
+		Vector2d inplane(Vector3d q) => new Vector2d((q - Centre).Dot(Axis1) - cx, (q - Centre).Dot(Axis2) - cy);
 		Plies = (Bolt.ConnectedPart ?? []).OfType<PartPlate>().Where(p => p.PlatePoints?.Length > 2 && p.PlateMaterial?.fu > 0).Select(p => new Ply
 		{
 			Plate = p,
+			Part = p,
 			t = p.Thickness,
+			fy = p.PlateMaterial.fy,
 			fu = p.PlateMaterial.fu,
-			Outline = p.PlatePoints.Select(q => p.Position + p.ConvertPoint_2d_to_3d(q) - Centre).Select(q => new Vector2d(q.Dot(Axis1) - cx, q.Dot(Axis2) - cy)).ToArray(),
-		}).ToArray();
+			Outline = p.PlatePoints.Select(q => inplane(p.Position + p.ConvertPoint_2d_to_3d(q))).ToArray(),
+		}).Concat(MemberPlies(inplane)).ToArray();
+	}
+
+	/// <summary>
+	/// The I-section members of the group, of its connection and of its plates whose flange (bolts along the
+	/// section's depth, within the flange's width) or web (bolts across it, between the flanges)
+	/// all its bolts pass through, within the member's length: the flange's outline is its strip
+	/// between the member's ends and tips; the web has no free edge across (the flanges hold it),
+	/// its strip is taken a kilometre wide.
+	/// </summary>
+	System.Collections.Generic.IEnumerable<Ply> MemberPlies(System.Func<Vector3d, Vector2d> inplane)
+	{
+		var points = (Bolt as BoltLinear)?.AllBolts?.Select(b => b.Point).ToArray() ?? [];
+		var members = (Bolt.ConnectedStructureElement ?? []).Concat(Bolt.ParentConnection?.ConnectionStructureElements ?? []).Concat((Bolt.ConnectedPart ?? []).OfType<PartPlate>().SelectMany(p => p.Frames));
+		foreach (var frame in members.OfType<ZENTEZO.Structures.StructureElements.Frames.Frame>().Distinct())
+		{
+			var section = frame.Section;
+			if (points.Length == 0 || section == null || !(section.FlangeWidth > 0 && section.tfs > 0) || frame.FrameMaterial is not ZENTEZO.Structures.Materials.FrameSteelMaterial { fu: > 0 } steel)
+				continue;
+			Vector3d x = frame.DirectionX, y = frame.DirectionY, z = frame.DirectionZ;
+			double length = frame.Length, half = section.GetBound().Height / 2 - section.tfs;
+			var local = points.Select(p => p - frame.DrawStart).Select(p => (x: p.Dot(x), y: p.Dot(y), z: p.Dot(z))).ToArray();
+			if (local.Any(p => p.x < 0 || p.x > length))
+				continue;
+			Vector3d across;
+			double t, width;
+			if (System.Math.Abs(Axis3.Dot(z)) > 0.99 && local.All(p => System.Math.Abs(p.y) < section.FlangeWidth / 2))
+				(across, t, width) = (y, section.tfs, section.FlangeWidth / 2);
+			else if (System.Math.Abs(Axis3.Dot(y)) > 0.99 && local.All(p => System.Math.Abs(p.z) < half))
+				(across, t, width) = (z, section.WebThickness, 1e6);
+			else
+				continue;
+			var start = frame.DrawStart;
+			var end = start + x * length;
+			yield return new Ply
+			{
+				Part = frame,
+				t = t,
+				fy = steel.fy,
+				fu = steel.fu,
+				Outline = [inplane(start - across * width), inplane(end - across * width), inplane(end + across * width), inplane(start + across * width)],
+			};
+		}
 	}
 
 	/// <summary>

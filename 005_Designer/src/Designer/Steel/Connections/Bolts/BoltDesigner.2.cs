@@ -186,7 +186,7 @@ namespace Designer.Steel.Connections.Bolts
 
         /// <summary>
         /// The group's shear in its plane against the block of least resistance it may tear out
-        /// of each plate it passes through, pushed either way (BlockShearFinder); the governing
+        /// of each plate (or member's flange or web) it passes through, pushed either way (BlockShearFinder); the governing
         /// block's resistance is kept.
         /// </summary>
         private static void SetBlockShear(BoltAnalysisInfo info, double[] forces, ref BoltResult result, bool ec3, double factor)
@@ -199,8 +199,8 @@ namespace Designer.Steel.Connections.Bolts
                 foreach (var side in new[] { 1.0, -1.0 })
                 {
                     var dir = (info.Axis1 * shear.X + info.Axis2 * shear.Y) * (side / shear.Length);
-                    var block = Cuts.BlockShearFinder.FindMinBlockShearInfo(linear, ply.Plate, dir);
-                    double rn = block.Resistance(ply.Plate.PlateMaterial.fy, ply.fu, ec3, factor);
+                    var block = Cuts.BlockShearFinder.FindMinBlockShearInfo(linear, ply.Part, dir);
+                    double rn = block.Resistance(ply.fy, ply.fu, ec3, factor);
                     if (rn <= 0 || shear.Length / rn <= worst)
                         continue;
                     worst = shear.Length / rn;

@@ -135,7 +135,7 @@ public partial class FrameForceInfo
                 var designer = new BoltDesigner((BoltConnector)element.Connector);
                 element.Calculator = designer;
                 bolts.Add(designer);
-                plates[designer] = new BoltAnalysisInfo(designer.Bolt).Plies.Select(p => detail.PartReports.OfType<Parts.PlateDesigner>().FirstOrDefault(d => d.Plate == p.Plate) ?? Add(detail, new Parts.PlateDesigner(p.Plate))).ToArray();
+                plates[designer] = new BoltAnalysisInfo(designer.Bolt).Plies.Where(p => p.Plate != null).Select(p => detail.PartReports.OfType<Parts.PlateDesigner>().FirstOrDefault(d => d.Plate == p.Plate) ?? Add(detail, new Parts.PlateDesigner(p.Plate))).ToArray();
             }
     }
 

@@ -34,10 +34,10 @@ namespace Designer.Steel.Connections.Cuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static BlockShearInfo FindMinBlockShearInfo(BoltLinear bolt, IDrawingPart part, Vector3d testdir)
         {
-            var plate = part as PartPlate;
+            var ply = new Bolts.BoltAnalysisInfo(bolt).Plies.FirstOrDefault(p => p.Part == part);
             var code = bolt.Structure?.DesignCodeGroup?.SteelCode?.DesignType;
             bool ec3 = code is not (ZENTEZO.Structures.DesingCodes.CodeDesignerType.LrfdAisc or ZENTEZO.Structures.DesingCodes.CodeDesignerType.ASD);
-            return (CalculateBolt(bolt, part, testdir) ?? []).OrderBy(b => b.Resistance(plate.PlateMaterial.fy, plate.PlateMaterial.fu, ec3, 1)).FirstOrDefault();
+            return (CalculateBolt(bolt, part, testdir) ?? []).OrderBy(b => b.Resistance(ply.fy, ply.fu, ec3, 1)).FirstOrDefault();
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Designer.Steel.Connections.Cuts
         public static BlockShearInfo[] CalculateBolt(BoltLinear bolt, IDrawingPart part, Vector3d testdir)
         {
             var info = new Bolts.BoltAnalysisInfo(bolt);
-            var ply = info.Plies.Where(p => p.Plate == part).Select(p => (Bolts.BoltAnalysisInfo.Ply?)p).FirstOrDefault();
+            var ply = info.Plies.Where(p => p.Part == part).Select(p => (Bolts.BoltAnalysisInfo.Ply?)p).FirstOrDefault();
             if (ply == null || info.rx.Length == 0)
                 return [];
             var u = new Vector2d(testdir.Dot(info.Axis1), testdir.Dot(info.Axis2));
