@@ -8,6 +8,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.SteelConcreteConnections;
 using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Connections.Connectors;
 
 namespace ZENTEZO.Editor.Connections.SteelBeamsConcreteConnections
 {
@@ -35,18 +36,17 @@ namespace ZENTEZO.Editor.Connections.SteelBeamsConcreteConnections
             if (!(objects.FirstOrDefault() is SteelBeamConcreteConnection1))
                 return;
 
-            SteelBeamConcreteConnection1[] connections = objects.OfType<SteelBeamConcreteConnection1>().ToArray();
+            connecions = objects.OfType<SteelBeamConcreteConnection1>().ToArray();
 
-            // Further selected connections are ignored, and every editor edits connections[0].
-            this.editor_anchorpattern.SetSource(connections[0].anchor.Anchorpattern);
-            this.editor_anchorshape.SetSource(connections[0].anchor.Anchorshape);
-            this.editor_anchorsize.SetSource(connections[0].anchor.Anchorsize);
-            endplateeditor.SetSource(connections[0].endPlate);
-            // baseplate goes to the concrete-side end plate editor, and endPlate to the other.
-            endplateconcreteeditor.SetSource(connections[0].baseplate);
+            // Every editor edits that part of each selected connection: the anchors holding the
+            // plate on the concrete element, the beam's end plate and the plate on the concrete.
+            var anchors = connecions.Select(c => c.Anchor).Where(a => a != null).ToArray();
+            this.editor_anchorpattern.SetData(anchors.Cast<ILinearBoltAnchor>().ToArray());
+            this.editor_anchorshape.SetData(anchors, objects);
+            this.editor_anchorsize.SetData(anchors, objects);
+            endplateeditor.SetData(connecions.Select(c => c.EndPlate).Where(p => p != null).ToArray());
+            endplateconcreteeditor.SetData(connecions.Select(c => c.EndPlateConcrete).Where(p => p != null).ToArray());
 
-            // The steel-side end plate item is selected, then every group is expanded.
-            explorer.SelectedItem = endplateeditor.spear_explorer;
             explorer.ExpandAllItems();
         }
 
@@ -68,8 +68,7 @@ namespace ZENTEZO.Editor.Connections.SteelBeamsConcreteConnections
             get
             {
 
-                // Null when no translation is current.
-                return GetCurrentTranslation()?.NAME_CONN_ENDPLATE;
+                return "connextions section";
             }
 
         }

@@ -7,6 +7,8 @@ using ZENTEZO.Geometries;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Connections.Connectors;
+using System.Linq;
 
 namespace ZENTEZO.Editor.Connections.TrussConnections
 {
@@ -24,35 +26,35 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
         }
 
         /// <summary>
-        /// SetSource ignores its arguments; the child editors are filled only when Anchor is set.
+        /// Each editor gets that part of every selected connection: the column top plate (and the
+        /// distance between the two plates), the brace gusset and the anchors.
         /// </summary>
         public void SetSource(params object[] objects)
         {
+            var cons = objects.OfType<TrussConcreteColumnTopConnection>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_plate.SetData(cons.Select(c => c.ColumnTopPlate).Where(p => p != null).ToArray());
+            textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussConcreteColumnTopConnection, float>(cons, c => c.TwoPlateOfset).ToBinding());
+            editor_platebrace.SetData(cons.Select(c => c.BracePlate).Where(p => p != null).ToArray());
+            var anchors = cons.Select(c => c.Anchor).Where(a => a != null).ToArray();
+            editor_anchorsize.SetData(anchors, objects);
+            editor_anchorshape.SetData(anchors, objects);
+            editor_anchorpattern.SetData(anchors.Cast<ILinearBoltAnchor>().ToArray());
         }
 
+        /// <summary>
+        /// The property whose objects the editor shows: setting it edits the connections among
+        /// its parent objects.
+        /// </summary>
         public MultiValueProperty Anchor
         {
             get => Property;
 
             set
             {
-                // Assign this first, because the lists below read it back through the Anchor
-                // getter. The value must be non-null.
                 Property = value;
-
-                editor_platebrace.Source = Property.GetProperties("Fa", "MARK");
-                editor_plate.Source = Property.GetProperties("Ft", "MARK");
-
-                // Lists only connections whose Beam.Anchor is an Anchor. Since `is` is false for
-                // null, connections without an anchor drop out.
-                editor_anchorsize.Source = Anchor.GetSpecificParameterList((obj) =>
-                    obj is TrussConcreteColumnTopConnection && ((TrussConcreteColumnTopConnection)obj).Beam.Anchor is ZENTEZO.Structures.Connections.Anchors.Anchor);
-                // Shape and pattern use the same filter: connections whose anchor has
-                // AnchorInformation. Objects of other types are skipped before the cast.
-                editor_anchorshape.Source = Anchor.GetSpecificParameterList((obj) =>
-                    obj is TrussConcreteColumnTopConnection && ((TrussConcreteColumnTopConnection)obj).Beam.Anchor.AnchorInformation != null);
-                editor_anchorpattern.Source = Anchor.GetSpecificParameterList((obj) =>
-                    obj is TrussConcreteColumnTopConnection && ((TrussConcreteColumnTopConnection)obj).Beam.Anchor.AnchorInformation != null);
+                SetSource(value?.ParentObject ?? new object[0]);
             }
         }
 
