@@ -174,6 +174,25 @@ namespace Tests
             Assert.NotEqual(marks[0], marks[2]);
         }
 
+        // Shear studs on a 6000 long IPE240-like beam (in mm, 120 wide): 300 from each end every
+        // 600 gives (6000 - 600) / 600 + 1 = 10 rows; 30 in from each flange edge with one space
+        // across gives two studs a row, at -30 and +30 from the axis; all on the top face, 3000 +
+        // 240 / 2 = 3120.
+        [Fact]
+        public void ShearStudsStandInRowsOnTheTopFlange()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            var detail = new ZENTEZO.Structures.Details.ShearStudsDetail { StartOfset = 300, EndOfset = 300, Distance = 600, StartOfsetSide = 30, EndOfsetSide = 30, SplitCountSide = 1, Studh = 100, StudD = 19 };
+            detail.CreateDetail(beam);
+
+            var studs = detail.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Others.ShearStud>().ToArray();
+            Assert.Equal(20, studs.Length);
+            Assert.All(studs, s => Assert.Equal(3120, s.FramePosition.z, 6));
+            Assert.Equal(new[] { 300.0, 900, 1500, 2100, 2700, 3300, 3900, 4500, 5100, 5700 }, studs.Select(s => System.Math.Round(s.FramePosition.x, 6)).Distinct().OrderBy(x => x));
+            Assert.Equal(new[] { -30.0, 30 }, studs.Select(s => System.Math.Round(s.FramePosition.y, 6)).Distinct().OrderBy(y => y));
+            Assert.All(studs, s => Assert.Equal(100, s.h));
+        }
+
         // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail
         // lays 4 plates 0.5 high and 0.5 wide (its batten distance, 0.5) and 2 plates 0.35 high
         // and 0.1 + 0.015 = 0.115 wide, 0.015 thick, all past the chords' middle; the inner

@@ -10,6 +10,7 @@ using System.Drawing.Design;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using UnitConversionLib;
+using System.Linq;
 using Vector2 = ZENTEZO.Graphics.Vector2d;
 using Vector3 = ZENTEZO.Graphics.Vector3d;
 
@@ -187,56 +188,111 @@ namespace ZENTEZO.Structures.Details
 		#endregion
 
 		#region --Methods	
+		/// <summary>
+		/// Lays the studs on the frame's top flange and registers the detail on the frame.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CreateDetail( Frame frame)
 		{
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void SetPartsInner()
-		{
-
+			if (frame == null)
+			{
+				this.WriteErrorLine("Parent frame not found");
+				return;
+			}
+			using (var tran = ITransaction.Begin("Create shear studs"))
+			{
+				ParentFrame = frame;
+				this.CalculationExecute(true);
+				this.Execute();
+				this.SetPartsInner();
+				this.CreateChanges();
+				this.ParentFrame.ConnectionElements.Add(this.DetailConnection);
+				this.IConnectionUpdate();
+				tran.Commit();
+			}
 		}
 
 		/// <summary>
-		/// Returns null rather than an empty array, so null-check before iterating stud positions.
+		/// One stud at each point of the layout.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void SetPartsInner()
+		{
+			var points = ParentFrame == null ? null : GetPoints();
+			if (points == null)
+				return;
+			foreach (var point in points)
+			{
+				var stud = new ShearStud(ParentFrame, point) { MainFrame = ParentFrame };
+				setstud(stud);
+				AddConnectionElements(stud);
+			}
+		}
+
+		/// <summary>
+		/// The studs' points on the frame's top face: along the frame from StartOfset to EndOfset
+		/// before its end, every Distance, and across the flange from StartOfsetSide to
+		/// EndOfsetSide before its other edge, in SplitCountSide spaces (one stud in the middle
+		/// when the count is 0). A curved frame puts them on its arc.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Vector3[] GetPoints()
 		{
-			return null;
+			return ParentFrame.ArcRadius > 0 && ParentFrame.ArcDir != ZENTEZO.FiniteElements.Groups.ArcDirection.No ? GetPointsarc() : GetPointslinear();
 		}
 
 		/// <summary>
-		/// Returns null, like GetPoints.
+		/// The points of a straight frame lifted by the rise of its arc: the arc of ArcRadius
+		/// through both ends, bent up (vertical) or sideways (horizontal).
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Vector3[] GetPointsarc()
 		{
-			return null;
+			var frame = ParentFrame;
+			double r = frame.ArcRadius, half = frame.Length / 2;
+			if (r < half)
+				return GetPointslinear();
+			var bend = frame.ArcDir == ZENTEZO.FiniteElements.Groups.ArcDirection.Vertical ? frame.DirectionZ : frame.DirectionY;
+			return GetPointslinear().Select(p =>
+			{
+				double x = (p - frame.DrawStart).Dot(frame.DirectionX) - half;
+				return p + bend * (System.Math.Sqrt(r * r - x * x) - System.Math.Sqrt(r * r - half * half));
+			}).ToArray();
 		}
 
-		/// <summary>
-		/// Returns null, like GetPoints.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Vector3[] GetPointslinear()
 		{
-			return null;
+			var frame = ParentFrame;
+			double span = frame.Length - StartOfset - EndOfset;
+			if (span < 0)
+				return new Vector3[0];
+			int rows = Distance > 0 ? (int)System.Math.Floor(span / Distance + 1e-9) + 1 : 1;
+			float width = findsidewidth();
+			var sides = SplitCountSide > 0
+				? Enumerable.Range(0, SplitCountSide + 1).Select(i => -frame.Width / 2 + StartOfsetSide + i * width / SplitCountSide).ToArray()
+				: new[] { -frame.Width / 2 + StartOfsetSide + width / 2 };
+			var top = frame.DrawStart + frame.DirectionZ * (frame.Height / 2);
+			return Enumerable.Range(0, rows).SelectMany(i => sides.Select(y => top + frame.DirectionX * (StartOfset + i * Distance) + frame.DirectionY * y)).ToArray();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void setstud(ShearStud stud)
 		{
+			stud.h = Studh;
+			stud.tvida = Studtvida;
+			stud.d = StudD;
+			stud.dvida = StudDvida;
 		}
 
 		/// <summary>
-		/// Returns 0 whatever the detail's state.
+		/// The width across the flange the studs stand in: the frame's width less both side
+		/// offsets.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private float findsidewidth()
 		{
-			return 0;
+			return (float)(ParentFrame.Width - StartOfsetSide - EndOfsetSide);
 		}
 
 		/// <summary>

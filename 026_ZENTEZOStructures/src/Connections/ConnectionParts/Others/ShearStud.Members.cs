@@ -14,6 +14,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         public Frame MainFrame { get; set; }
 
         /// <summary>
+        /// The stud's length and shank diameter, and its head's thickness and diameter.
+        /// </summary>
+        public float h, d, tvida, dvida;
+
+        /// <summary>
         /// The stud is drawn when it has both its members.
         /// </summary>
         bool HasEntity => ParentFrame != null && MainFrame != null;

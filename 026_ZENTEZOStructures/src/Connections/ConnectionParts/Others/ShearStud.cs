@@ -23,7 +23,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         }
         public ShearStud(Frame frame,Vector3d frameposition)
         {
-
+            ParentFrame = frame;
+            FramePosition = frameposition;
         }
 
         public Frame ParentFrame { get; set; }
