@@ -13,12 +13,22 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
         public FrameCurveEditor() {
             InitializeComponent();
         }
+        /// <summary>
+        /// The combo edits the direction the selected frames are bent in (none, vertical or
+        /// horizontal).
+        /// </summary>
         public void SetData(ZENTEZO.Structures.StructureElements.Frames.Frame[] frames) {
+            ignoreevent = true;
+            combo_arcdirection.ItemsSource = System.Enum.GetValues(typeof(ZENTEZO.FiniteElements.Groups.ArcDirection));
+            combo_arcdirection.SetBinding(ComboBox.SelectedItemProperty, new System.Windows.Data.Binding(nameof(ZENTEZO.Structures.Usermakros.MultiValueProperty.Value)) { Source = new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(ZENTEZO.Structures.StructureElements.Frames.Frame.ArcDir), frames), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
+            ignoreevent = false;
         }
+        /// <summary>
+        /// True while the direction can't be chosen (its panel is disabled).
+        /// </summary>
         public bool IsDisableArcDirection {
-            get => true;
-            set {
-            }
+            get => !grid_arc.IsEnabled;
+            set => grid_arc.IsEnabled = !value;
         }
 
         private void F_ViewDesignParameterChanged(ZENTEZO.Structures.Usermakros.PropertyCahngedInfo o) {

@@ -20,10 +20,14 @@ namespace ZENTEZO.Editor.StructureElements.Walls
         }
 
         /// <summary>
-        /// Registered for ShearWall2PH through EditorType. The objects passed in are not read.
+        /// Registered for ShearWall2PH through EditorType: the size and restraint editors edit the
+        /// selected walls.
         /// </summary>
         public void SetSource(params object[] objects)
         {
+            var walls = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<Structures.StructureElements.ShearWalls.ShearWall2PH>(objects));
+            editor_size.SetData(walls);
+            editor_restraint.setdata(walls);
         }
 
         /// <summary>

@@ -19,10 +19,11 @@ namespace ZENTEZO.Editor.StructureElements.Walls
         }
 
         /// <summary>
-        /// Registered for Wall2PH through EditorType. The selection passed in is not used.
+        /// Registered for Wall2PH through EditorType: the size editor edits the selected walls.
         /// </summary>
         public void SetSource(params object[] objects)
         {
+            editor_size.SetData(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<Wall2PH>(objects)));
         }
 
         /// <summary>
