@@ -17,8 +17,13 @@ namespace ZENTEZO.Editor.Connections.Parts
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The combo edits the named offset mode (EndPartOfsetMode) of every given part.
+        /// </summary>
         public void SetData(object[] paretobjects, string partofsetproperty)
         {
+            combobox.ItemsSource = System.Enum.GetValues(typeof(ZENTEZO.Structures.Connections.ConnectionParts.EndPartOfsetMode));
+            combobox.SetBinding(ComboBox.SelectedItemProperty, new System.Windows.Data.Binding(nameof(ZENTEZO.Structures.Usermakros.MultiValueProperty.Value)) { Source = new ZENTEZO.Structures.Usermakros.MultiValueProperty(partofsetproperty, paretobjects), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
         }
     }
 }

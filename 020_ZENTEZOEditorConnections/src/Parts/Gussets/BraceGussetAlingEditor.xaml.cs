@@ -29,7 +29,9 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
         /// </summary>
         public void SetData(ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets.BraceGusset[] bracegussetplates)
         {
-           
+            // The combo edits the side of the brace plane every gusset is docked to.
+            combo_selector.ItemsSource = System.Enum.GetValues(typeof(BracePlanePosition));
+            combo_selector.SetBinding(ComboBox.SelectedItemProperty, new System.Windows.Data.Binding(nameof(DLG.MultiValueProperty.Value)) { Source = new DLG.MultiValueProperty(nameof(BraceGusset.OutOfPlaneDock), bracegussetplates), UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
         }
     }
 }
