@@ -22,6 +22,11 @@ namespace ZENTEZO.Editor.StructureElements.Rods
 
 		public void SetSource(params object[] objects)
 		{
+			var rods = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<RodGroup>(objects));
+			editor_size.setdata(rods);
+			editor_rodofset.SetData(rods);
+			seceditor.LabelText = "Rod Section";
+			seceditor.SetSource(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(rods, r => r.SectionSelector)));
 		}
 		public string Header => null;
 	}
