@@ -17,6 +17,7 @@ using ZENTEZO.Structures.ZENTEZOImport.FeResults;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -97,7 +98,8 @@ namespace Tests
 
         // The same portal (Mp = 50 kN·m at every member end) read by the older FE kernel from its
         // SAP2000 text, as the menu's pushover does: the gravity load given at absolute distances
-        // spans the whole beam, and the push along X ends in the sway mechanism, H = 4Mp/h.
+        // spans the whole beam, and the push along X by a joint load at the top (as the
+        // earthquake cases load the joints) ends in the sway mechanism, H = 4Mp/h.
         [Fact]
         public void PortalFrameSap2000TextIsPushedInTheOlderKernel()
         {
@@ -113,7 +115,7 @@ namespace Tests
             structure.LoadManager.Add(dead);
             structure.LoadManager.Add(quake);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
-            beam.AddLoad(new YayılıLoadsFrame(quake, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 1, LoadValue2 = 1, LoadDistance2 = 1 });
+            structure.Loads.AddLoad(beam.EndNode, new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
             var file = Path.GetTempFileName();
             using (var writer = new StreamWriter(file))
                 new SapExport(structure).Exportiç(false, writer);
@@ -127,6 +129,7 @@ namespace Tests
 
             var g = frames.SelectMany(f => f.Loads).Single(l => l.LCase.Name == "G");
             Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
+            Assert.Equal(1.0, model.FindJoint(6, 0, 3).Loads.Single(l => l.LCase.Name == "EX").Value);
             Assert.True(model.RunAnal());
             Assert.Equal(4 * 50000 / 3.0, push.YerdKuv().Last().Y, 3);
         }

@@ -1,6 +1,7 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.FeStructures;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
 using ZENTEZO.Structures.StructureElements.Frames;
 using SectionDesigner;
 using System.Collections.Generic;
@@ -311,10 +312,14 @@ namespace ZENTEZO.Structures.Export
                 if (r != null && r.Any(x => x))
                     writeseries(builder, "Joint", i + 1, "U1", Yes(r[0]), "U2", Yes(r[1]), "U3", Yes(r[2]), "R1", Yes(r[3]), "R2", Yes(r[4]), "R3", Yes(r[5]));
             }
+            builder.WriteLine("TABLE:  \"JOINT ADDED MASS ASSIGNMENTS\"");
+            for (int i = 0; i < nodes.Length; i++)
+                if (nodes[i].Mass.Any(m => m != 0))
+                    writeseries(builder, "Joint", i + 1, "CoordSys", "GLOBAL", "Mass1", nodes[i].Mass[0], "Mass2", nodes[i].Mass[1], "Mass3", nodes[i].Mass[2], "MMI1", nodes[i].Mass[3], "MMI2", nodes[i].Mass[4], "MMI3", nodes[i].Mass[5]);
         }
         /// <summary>
-        /// The static load cases as load patterns, and the point and distributed loads of the
-        /// frames in each.
+        /// The static load cases as load patterns, and the joint loads and the point and
+        /// distributed loads of the frames in each.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void writeloadcase(StreamWriter builder)
@@ -323,6 +328,11 @@ namespace ZENTEZO.Structures.Export
             builder.WriteLine("TABLE:  \"LOAD PATTERN DEFINITIONS\"");
             foreach (var cas in cases)
                 writeseries(builder, "LoadPat", cas.Name, "DesignType", Getdesigtype(cas), "SelfWtMult", cas.AutomaticSelfWeight.ValueZ ? 1 : 0);
+            builder.WriteLine("TABLE:  \"JOINT LOADS - FORCE\"");
+            foreach (var cas in cases)
+                for (int i = 0; i < nodes.Length; i++)
+                    foreach (var load in nodes[i].GetNodeLoadsFromCases(cas).OfType<NodePointLoad>())
+                        writeseries(builder, "Joint", i + 1, "LoadPat", cas.Name, "CoordSys", "GLOBAL", "F1", load.Fx, "F2", load.Fy, "F3", load.Fz, "M1", load.Mx, "M2", load.My, "M3", load.Mz);
             builder.WriteLine("TABLE:  \"FRAME LOADS - POINT\"");
             foreach (var cas in cases)
                 for (int i = 0; i < frames.Length; i++)
