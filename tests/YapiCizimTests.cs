@@ -120,6 +120,10 @@ namespace Tests
             Assert.Equal(2, kolonlar.Count);
             Assert.All(kolonlar, k => Assert.True(k.Secili && k.Kaynak is SteelColumn));
             Assert.Equal(3, GenelCizim.SecimListesi(1, structure).Count(k => !k.Secili));
+            // Its Düzlem Seç (DuzlemToplu, 15): the stories' plans and the grid lines.
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(4f));
+            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
+            Assert.Equal(new[] { "PLAN +4.00", "AKS A" }, GenelCizim.SecimListesi(15, structure).Select(k => k.Yonet.Aciklama));
             var blocks = GenelCizim.SeciliCiz(9, null, kolonlar.Select(k => (Frame)k.Kaynak).ToList(), data, out _, new CizimOps(), "Firma", false).Paftalar().SelectMany(p => p.Blocks).ToList();
             Assert.Equal("KOLON HEA200 (2 ADET)", Assert.Single(blocks).Name);
         }
@@ -191,8 +195,10 @@ namespace Tests
         }
 
         // Foundation plan of two 2 x 1.5 m footings 0.5 m deep under the columns of a 6 m portal,
-        // at 1/20: each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart; the
-        // two alike footings detailed once, their base 2000 x 1500, their section 2000 by 500.
+        // at 1/20: each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart, the
+        // grid line A (along X through the origin) across both middles and named at both
+        // ends; the two alike footings detailed once, their base 2000 x 1500, their section 2000
+        // by 500.
         [Fact]
         public void FoundationPlanDrawsEachFootingAtScale()
         {
@@ -207,6 +213,7 @@ namespace Tests
                 footing.h1 = 0.5f;
                 structure.Elements.Add(footing);
             }
+            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
 
             var blocks = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
             var block = blocks.Single(b => b.Name == "TEMEL PLANI");
@@ -215,6 +222,10 @@ namespace Tests
             Assert.Equal(2, outlines.Count);
             Assert.All(outlines, o => Assert.Equal((0.1, 0.075), (System.Math.Round(o.Max(p => p.X) - o.Min(p => p.X), 6), System.Math.Round(o.Max(p => p.Y) - o.Min(p => p.Y), 6))));
             Assert.Equal(0.3, System.Math.Abs(outlines[1].Average(p => p.X) - outlines[0].Average(p => p.X)), 6);
+            var axisA = block.Entities.OfType<Line>().Where(l => l.Layer?.Name == "EksenPlan").Single(l => l.Y1 == l.Y2);
+            Assert.Equal(outlines[0].Average(p => p.Y), axisA.Y1, 6);
+            Assert.True(System.Math.Min(axisA.X1, axisA.X2) < outlines.Min(o => o.Min(p => p.X)) && System.Math.Max(axisA.X1, axisA.X2) > outlines.Max(o => o.Max(p => p.X)));
+            Assert.Equal(2, block.Entities.OfType<Text>().Count(t => t.text == "A"));
             var detail = Assert.Single(blocks, b => b.Name.EndsWith("(2 ADET)"));
             Assert.Equal(new[] { "1500", "2000", "2000", "500" }, detail.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
         }

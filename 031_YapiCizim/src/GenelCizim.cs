@@ -250,6 +250,14 @@ namespace YapiCizim
                 yazi.Layer = o.ds.LayTxt;
                 orta.Add(yonet.Mod2PapP(new Vector3d(t.X, t.Y, t.Z)));
             }
+            // The grid lines across the plan: drawn with the model's origin at the paper's, then
+            // moved to where the plan has it.
+            Vec2 kaydir = yonet.Mod2PapP(Vector3d.Zero);
+            Vec2[] bnd = blk.CalcBounds();
+            int bas = blk.AEC.Entities.Count;
+            TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek, new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir, new Vec2(bnd[0].X, bnd[1].Y) - kaydir, new Vec2(bnd[1].X, bnd[0].Y) - kaydir }, out _, out _);
+            foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
+                e.Move(kaydir.X, kaydir.Y);
             return blk;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -219,8 +219,31 @@ namespace YapiCizim
 		internal static List<Vec2[]> AksCiz(Structure str, AllEntityCollections d, CizimOps o, double Olcek,
 			List<Vec2> GenisCevre, out List<Text[]> AksIsim, out List<Line> AksCizLn)
 		{
-			// Both out lists must be assigned before the return value is produced.
-			AksIsim = null; AksCizLn = null; return null;
+			// Each grid line of the structure across the box of GenisCevre's points (the model's
+			// origin at the paper's, Olcek to it), reaching OlcuCizUzak3 beyond it, its name in a
+			// circle at each end. Gives each line's ends.
+			AksIsim = new List<Text[]>();
+			AksCizLn = new List<Line>();
+			List<Vec2[]> uclar = new List<Vec2[]>();
+			double r = o.ds.txtOrta.Height;
+			foreach (ZENTEZO.Structures.Grids.GridLine g in str.AksSystem.Axes)
+			{
+				Vec2 p0 = new Vec2(g.FirstPoint.X, g.FirstPoint.Y) * Olcek, yon = new Vec2(g.Direction.X, g.Direction.Y);
+				Vec2 a = p0 + yon * (GenisCevre.Min(p => (p - p0) % yon) - o.OlcuCizUzak3), b = p0 + yon * (GenisCevre.Max(p => (p - p0) % yon) + o.OlcuCizUzak3);
+				AksCizLn.Add(d.AddLine(a, b, o.ds.LayAksCizgi));
+				AksIsim.Add(new[] { a - yon * r, b + yon * r }.Select(m =>
+				{
+					d.Circles.Add(m, r).Layer = o.ds.LayAksCizgi;
+					Text t = d.AddText(m, g.GridName);
+					t.Height = o.ds.txtOrta.Height;
+					t.TextStyle = o.ds.txtOrta;
+					t.Layer = o.ds.LayTxt;
+					t.MoveByJustfy(Text.MoveJustfy.MiddleMiddle, 1);
+					return t;
+				}).ToArray());
+				uclar.Add(new[] { a, b });
+			}
+			return uclar;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
