@@ -347,8 +347,35 @@ namespace Tests
             Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(column.End).GetDisplacement(dead)[0], 9);
         }
 
+        // A concrete balcony slab 2 m out and 1 m wide, 0.2 m thick (E = 30000 MPa, ν = 0,
+        // 25 kN/m³), held on its inner edge: under its own weight q = γ t its tip sinks
+        // qL⁴/8EI + qL²/2κGA per metre.
+        [Fact]
+        public void BalconySlabUnderItsWeight()
+        {
+            var structure = new Structure(false, true);
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3), new Vector3d(2, 0, 3), new Vector3d(2, 1, 3), new Vector3d(0, 1, 3)))
+            {
+                Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"),
+                Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 0.2f },
+            };
+            slab.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, 0, 3)), new NodeSt(new Vector3d(0, 1, 3))));
+            structure.AddElements(slab);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            double q = 5000, w = q * 16 / (8 * 3e10 * 0.008 / 12) + q * 4 / (2 * 5 / 6.0 * 1.5e10 * 0.2);
+            Assert.Equal(-w, fe.FindNode(new Vector3d(2, 0, 3)).GetDisplacement(dead)[2], w * 1e-6);
+        }
+
         // A 4 m x 4 m mat slab 0.5 m thick (25 kN/m³) on soil of subgrade modulus k = 20000 kN/m³:
-        // under its own weight it sinks evenly γ t / k, and the soil carries γ t A.
+        // under its own weight it sinks evenly γ t / k, and the soil carries γ t A, γ t under
+        // each shell.
         [Fact]
         public void MatSlabOnSoilSinksEvenlyUnderItsWeight()
         {
@@ -367,6 +394,7 @@ namespace Tests
             Assert.Null(zeropivot);
             Assert.All(fe.Nodes, n => Assert.Equal(-25000 * 0.5 / 2e7, n.GetDisplacement(dead)[2], 9));
             Assert.Equal(25000 * 0.5 * 16, fe.Nodes.Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+            Assert.All(fe.GetElementsAll().OfType<ShellFE>(), s => Assert.Equal(25000 * 0.5, s.CalculateZeminGerilmesi(dead, dead)[0], 3));
         }
 
         // The window's shear wall between two 3 m columns 4 m apart (the sample 0.3 m section of

@@ -123,14 +123,25 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
-        /// Soil stress under the shell: the vertical reactions of its nodes for the case and for the
-        /// self-weight case over the shell area; gives the total, the number of cases summed, and
-        /// the two shares.
+        /// Soil stress under the shell: the vertical forces of its own springs (the soil under it)
+        /// for the case and for the self-weight case over the shell area; gives the total, the
+        /// number of cases summed, and the two shares.
         /// </summary>
         public Vector CalculateZeminGerilmesi(LoadCase loadcase, LoadCase selfweight)
         {
             var area = Area;
-            double q(LoadCase c) => Nodes.Sum(n => n.GetReactionForces(c)?[2] ?? 0) / area;
+            double q(LoadCase c)
+            {
+                var all = c.GetDisplacment();
+                double force = 0;
+                foreach (var spring in Springs)
+                {
+                    var k = spring.CalculateSpringStiffNess(out int[] index, this);
+                    for (int i = 2; i < index.Length; i += 6)
+                        if (index[i] >= 0) force -= k[i] * all[index[i]];
+                }
+                return force / area;
+            }
             var qcase = q(loadcase);
             var qself = selfweight == loadcase ? 0 : q(selfweight);
             return new Vector(qcase + qself, selfweight == loadcase ? 1 : 2, qcase, qself);

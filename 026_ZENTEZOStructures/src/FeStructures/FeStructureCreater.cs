@@ -16,6 +16,7 @@ using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.ElementConnectors;
 using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.FiniteElements.Springs;
 using ZENTEZO.Structures.Materials;
 using System;
@@ -91,7 +92,9 @@ namespace ZENTEZO.Structures.FeStructures
                 GetNode(link.Node2.NodeLocation, null);
             }
             foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length == 4))
-                AddWall(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
+                AddSurface(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
+            foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length == 4))
+                AddSurface(yapı, floor, floor, floor.Material, floor.Bound.GetPoints(), floor.Holes);
             foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length == 4))
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
@@ -198,14 +201,14 @@ namespace ZENTEZO.Structures.FeStructures
         }
 
         /// <summary>
-        /// A wall of four corners as a grid of four-node shells whose sides are no longer than
+        /// A wall (or a slab) of four corners as a grid of four-node shells whose sides are no longer than
         /// meshlength, with grid lines through the member ends on it and the corners of its holes,
         /// less the shells whose centres lie in a hole; its nodes are
         /// the structure's nodes, so that members along its edges and ending on it join it. The
         /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
         /// on its shells.
         /// </summary>
-        ShellFE[] AddWall(FeStructure yapı, StructureElement wall, FeSurfaceElement surface, FrameConcreteMaterial material, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
+        ShellFE[] AddSurface(FeStructure yapı, StructureElement wall, FeSurfaceElement surface, FrameConcreteMaterial material, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
         {
             if (surface.FeThickness <= 0) return new ShellFE[0];
             if (material.Fematerial == null)
@@ -287,7 +290,7 @@ namespace ZENTEZO.Structures.FeStructures
         /// </summary>
         void AddMatSlab(FeStructure yapı, MatSlab slab, double k)
         {
-            var shells = AddWall(yapı, slab, slab, slab.Material, slab.Bound.GetPoints(), slab.Holes);
+            var shells = AddSurface(yapı, slab, slab, slab.Material, slab.Bound.GetPoints(), slab.Holes);
             var normal = slab.Bound.CalculatePlane().Normal.Normalize();
             var spring = new FoundationSurfaceSpring { UnitAreaSpringStiffNess = (float)k };
             spring.Direction.Dx = Math.Abs(normal.X);

@@ -194,6 +194,8 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void CreateFloorDüz(Wire bound, params Wire[] delikler)
 	{
+		Bound = bound;
+		Holes = delikler;
 	}
 
 	internal FloorSection section;
@@ -202,22 +204,22 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return section;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set { }
+		set { section = value; }
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override float GetFloorFullHeight()
 	{
-		return 0;
+		return section?.GetFullFloorHeight() ?? 0;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override float GetFloorConcreteHeight()
 	{
-		return 0;
+		return section?.TConcrete ?? 0;
 	}
 
 	private FrameConcreteMaterial material;
@@ -226,10 +228,10 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return material;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set { }
+		set { material = value; }
 	}
 
 	internal FloorConcrete üsttabla;
@@ -396,7 +398,7 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return 0;
+			return GetFloorConcreteHeight();
 		}
 	}
 	/// <summary>
@@ -409,7 +411,7 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return material?.Fematerial;
 		}
 	}
 	MaterialBase FeSurfaceElement.MaterialYapı
@@ -417,7 +419,7 @@ public class FloorConcrete : Floor, FeSurfaceElement, IRebarParent, IAncharableO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return null;
+			return material;
 		}
 	}
 
