@@ -96,15 +96,18 @@ namespace Tests
             Assert.Equal(18, areas.Sum(a => Math.Abs(Enumerable.Range(1, 4).Sum(k => c(a["Joint" + k], "XorR") * c(a["Joint" + (k % 4 + 1)], "Z") - c(a["Joint" + (k % 4 + 1)], "XorR") * c(a["Joint" + k], "Z"))) / 2), 6);
         }
 
-        // The same portal (Mp = 50 kN·m at every member end) read by the older FE kernel from its
-        // SAP2000 text, as the menu's pushover does: the gravity load given at absolute distances
-        // spans the whole beam, and the push along X by a joint load at the top (as the
-        // earthquake cases load the joints) ends in the sway mechanism, H = 4Mp/h.
+        // The same portal read by the older FE kernel from its SAP2000 text, as the menu's pushover
+        // does: the gravity load given at absolute distances spans the whole beam, and the push
+        // along X by a joint load at the top (as the earthquake cases load the joints) ends in the
+        // sway mechanism with hinges at the column feet and the beam ends, H = 2(Mpc + Mpb)/h,
+        // Mp = Z·fy (fy 235 MPa) of the sharp-cornered I: Z = b tf (h - tf) + tw (h - 2tf)²/4,
+        // HEA200 0.2·0.01·0.18 + 0.0065·0.17²/4 = 4.069625e-4 m³, IPE240 0.12·0.0098·0.2302 +
+        // 0.0062·0.2204²/4 = 3.46008248e-4 m³: H = 2·7.52970748e-4·235e6/3 = 117965.42 N.
         [Fact]
         public void PortalFrameSap2000TextIsPushedInTheOlderKernel()
         {
             var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f };
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235 };
             var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
             var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
             var right = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), left.Section, steel) { Start_Restrain = fixedfoot };
@@ -116,14 +119,20 @@ namespace Tests
             structure.LoadManager.Add(quake);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
             structure.Loads.AddLoad(beam.EndNode, new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
+            structure.UpdateSectionMechanicalproperties();
             var file = Path.GetTempFileName();
             using (var writer = new StreamWriter(file))
                 new SapExport(structure).Exportiç(false, writer);
-            var model = new SonluEleman.FEModel().ReadS2k(file).MODEL;
+            var s2k = new SonluEleman.FEModel().ReadS2k(file);
+            var model = s2k.MODEL;
             var frames = model.Frames.OfType<SonluEleman.Frame>().ToArray();
-            var mp = new SonluEleman.DesignM3T(null, null);
-            (mp.Kap[0].M3, mp.Kap[1].M3) = (50000, -50000);
-            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, mp, SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
+            SonluEleman.DesignM3T Mp(SonluEleman.FrameSection section)
+            {
+                var mp = new SonluEleman.DesignM3T(section, null);
+                (mp.Kap[0].M3, mp.Kap[1].M3) = (s2k.PlasticMoment(section), -s2k.PlasticMoment(section));
+                return mp;
+            }
+            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, Mp(f.Section), SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
             var push = new SonluEleman.AnalPush("Push", model.FindLoadCase("G"), model.FindLoadCase("EX"), model.FindJoint(6, 0, 3), new Genel.Vec3(1, 0, 0));
             model.AnalCases.Add(push);
 
@@ -131,7 +140,7 @@ namespace Tests
             Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
             Assert.Equal(1.0, model.FindJoint(6, 0, 3).Loads.Single(l => l.LCase.Name == "EX").Value);
             Assert.True(model.RunAnal());
-            Assert.Equal(4 * 50000 / 3.0, push.YerdKuv().Last().Y, 3);
+            Assert.Equal(117965.42, push.YerdKuv().Last().Y, 0.5);
         }
 
         // A portal frame (mm): HEA200 columns 3000 high at x = 0 and 6000 (depth along x), a 6000

@@ -140,7 +140,7 @@ namespace ZENTEZO.Editor
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
                 ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
-                ("Older FE kernel: pushover of the model...", () => OlderPushover(Ask("Plastic moment of the member ends (N·m)"))));
+                ("Older FE kernel: pushover of the model...", () => OlderPushover()));
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
@@ -276,18 +276,21 @@ namespace ZENTEZO.Editor
         /// <summary>
         /// The model in the older FE kernel (through its SAP2000 text), pushed along X at its
         /// highest joint by its first earthquake load case over its first other case, every member
-        /// end yielding in M3 at ±mp; the results form shows the capacity curve and the hinges.
+        /// end yielding in M3 at ±Mp = Z33·Fy of its section (members without one get no hinges);
+        /// the results form shows the capacity curve and the hinges.
         /// </summary>
-        void OlderPushover(double mp)
+        void OlderPushover()
         {
+            structure.UpdateSectionMechanicalproperties();
             var file = Path.Combine(Path.GetTempPath(), "Pushover.s2k");
             using (var writer = new StreamWriter(file))
                 new SapExport(structure).Exportiç(false, writer);
-            var model = new SonluEleman.FEModel().ReadS2k(file).MODEL;
-            var frames = model.Frames.OfType<SonluEleman.Frame>().ToArray();
+            var s2k = new SonluEleman.FEModel().ReadS2k(file);
+            var model = s2k.MODEL;
+            var frames = model.Frames.OfType<SonluEleman.Frame>().Where(f => f.Section != null && s2k.PlasticMoment(f.Section) > 0).ToArray();
             var capacity = frames.Select(f => f.Section).Distinct().ToDictionary(s => s, s => new SonluEleman.DesignM3T(s, null));
-            foreach (var design in capacity.Values)
-                (design.Kap[0].M3, design.Kap[1].M3) = (mp, -mp);
+            foreach (var design in capacity)
+                (design.Value.Kap[0].M3, design.Value.Kap[1].M3) = (s2k.PlasticMoment(design.Key), -s2k.PlasticMoment(design.Key));
             model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
             var earthquake = model.LoadCases.First(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake);
             model.AnalCases.Add(new SonluEleman.AnalPush("Push", model.LoadCases.First(c => c != earthquake), earthquake, model.Joints.OrderBy(j => j.Z).Last(), new Genel.Vec3(1, 0, 0)));

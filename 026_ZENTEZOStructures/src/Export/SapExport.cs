@@ -14,6 +14,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Materials;
 
 namespace ZENTEZO.Structures.Export
 {
@@ -228,6 +229,10 @@ namespace ZENTEZO.Structures.Export
             builder.WriteLine("TABLE:  \"MATERIAL PROPERTIES 02 - BASIC MECHANICAL PROPERTIES\"");
             foreach (var m in malzemeler)
                 writeseries(builder, "Material", m.Value, "UnitWeight", m.Key.BirimHacimAgırlık, "E1", m.Key.E, "G12", m.Key.G, "U12", m.Key.v, "A1", m.Key.IsıKatsayı);
+            builder.WriteLine("TABLE:  \"MATERIAL PROPERTIES 03A - STEEL DATA\"");
+            foreach (var steel in yapı.Frames.OfType<Frame>().Select(f => f.Material).OfType<FrameSteelMaterial>().Distinct())
+                if (steel.Fematerial != null && malzemeler.TryGetValue(steel.Fematerial, out var name))
+                    writeseries(builder, "Material", name, "Fy", steel.fy * 1e6, "Fu", steel.fu * 1e6);
         }
         /// <summary>
         /// The material's name, or a numbered one when it has none or another material has it.
@@ -254,6 +259,8 @@ namespace ZENTEZO.Structures.Export
                 geosections.TryGetValue(sec.Key, out var geo);
                 var row = new List<object> { "SectionName", sec.Key, "Material", frame.Malzeme == null ? "None" : malzemeler[frame.Malzeme], "Shape", getsectiontip(geo, general) };
                 row.AddRange(writefesection(sec.Value));
+                if (geo != null)
+                    row.AddRange(new object[] { "Z33", geo.PlasticModulusY, "Z22", geo.PlasticModulusZ });
                 if (!general && geo != null)
                     row.AddRange(writesectionshape(geo, sec.Value) ?? new object[0]);
                 writeseries(builder, row.ToArray());
