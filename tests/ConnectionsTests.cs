@@ -221,6 +221,10 @@ namespace Tests
             Assert.Equal(new[] { joint.TopPlate, joint.EndPlate, joint.EndPlate2 }, joint.Parts.Take(3));
             Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangle>().Count());
             Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartGussetTriangleBottom>().Count());
+            // The top gussets reach the column's flange line, half its depth (95) from the beam's
+            // end on the column's axis, less the 50 corner clearance: 45; the bottom ones are as
+            // high as the beam is deep (240).
+            Assert.Equal((45d, 45d, 240d), (joint.GussetTriangle_Top.Height, joint.GussetTriangleBottomPlate_Top.Height, joint.GussetTriangle.Height));
 
             // The end plates are bolted by the default 2 x 2 M20 grid, the edge distance
             // 1.5 x (20 + 2) = 33 in from the 120 x 280 plate's edges (54 and 214 apart); the grip
@@ -267,10 +271,25 @@ namespace Tests
             Assert.Equal("PL10x190x240", welded.EndPlate.GetSectionString());
             Assert.Empty(welded.Bolts);
 
-            // The joint with the column end plate makes its column web stiffener from its rule too.
+            // The joint with the column end plate makes its column web stiffener from its rule too,
+            // and, its fresh rule giving no plate sizes, the beam's and the column's plates of the
+            // end plate's defaults (20 thick, the beam's width 120, its height 240 + 2 x 20), the
+            // beam's plate bolted by the 2 x 2 grid; the column's plate welded to the column.
             var second = new ConnectionColumnToBeam2 { Structure = structure };
             second.CreateConnection(column, beam);
-            Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(Assert.Single(second.Parts));
+            Assert.IsType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>(second.Parts[0]);
+            Assert.Equal(new[] { "PL20x120x280", "PL20x120x280" }, new[] { second.BeamBottomPlate, second.ColumnEndPlate }.Select(p => p.GetSectionString()));
+            Assert.Equal(4, second.BoltEndPlate.AllBolts.Count);
+            Assert.Contains(second.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == second.ColumnEndPlate);
+
+            // The welded end plate joint: its plate of the same defaults, welded to the beam and to
+            // the column, and no bolts.
+            var third = new ConnectionColumnToBeam3 { Structure = structure };
+            third.CreateConnection(column, beam);
+            Assert.Same(third.EndPlate, Assert.Single(third.Parts));
+            Assert.Equal("PL20x120x280", third.EndPlate.GetSectionString());
+            Assert.Empty(third.Bolts);
+            Assert.Equal(new object[] { beam, column }, third.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.MainPart).OrderBy(m => m == column));
         }
     }
 }

@@ -15,8 +15,8 @@ using WeldType = ZENTEZO.Structures.Connections.Connectors.Welds.WeldType;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
-    /// Column-to-beam joint with column end plate, beam bottom plate and bolts. Its parts step adds
-    /// only the column web stiffener.
+    /// Column-to-beam joint with column end plate, beam bottom plate and bolts, and the column web
+    /// stiffener.
     /// </summary>
     public partial class ConnectionColumnToBeam2 : ConnectionColumnToBeamMid
     {
@@ -52,6 +52,34 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 SetDefaults();
 
             createstiffener();
+            createEndPlates();
+        }
+
+        /// <summary>
+        /// The beam's plate, welded to the beam's end, and the column's plate it is bolted
+        /// against, welded to the column; each of its own thickness in the rule, both of the
+        /// rule's width and height where the rule gives them, else of the end plate's defaults
+        /// on the beam.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void createEndPlates()
+        {
+            PartPlateFrameEndRectangle plate(string name, double thickness)
+            {
+                var p = new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2);
+                AddConnectionElementsInner(p);
+                p.SetDefault();
+                if (thickness > 0) p.Thickness = (float)thickness;
+                if (ConnectionRule.EndPlateWidth > 0) p.Width = (float)ConnectionRule.EndPlateWidth;
+                if (ConnectionRule.EndPlateHeight > 0) p.Lenght = (float)ConnectionRule.EndPlateHeight;
+                return p;
+            }
+            BeamBottomPlate = plate("CB2.BeamBottomPlate", ConnectionRule.BeamEndPlateThickness);
+            BeamBottomPlate.Weld21.SetDefault();
+            ColumnEndPlate = plate("CB2.ColumnEndPlate", ConnectionRule.ColumnEndPlateThickness);
+            Welder.Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, ColumnEndPlate);
+            BoltEndPlate = new BoltFrameEndPlate("CB2.BoltEndPlate", Beam, BeamBottomPlate);
+            AddConnectionElementsInner(BoltEndPlate);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void createstiffener()

@@ -8,7 +8,7 @@ using ZENTEZO.Structures.Connections.ColumnBeam;
 namespace ZENTEZO.Structures.Connections.ColumnBeam
 {
     /// <summary>
-    /// Column-to-beam end plate joint; its parts step adds no parts.
+    /// Column-to-beam end plate joint, the plate welded to the beam and to the column.
     /// </summary>
     public partial class ConnectionColumnToBeam3 : ConnectionColumnToBeamMid
     {
@@ -35,8 +35,12 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-         
-           
+            // The end plate of its defaults on the beam's end, welded to the beam and, having no
+            // bolts, to the column.
+            EndPlate = new PartPlateFrameEndRectangle("CB3.EndPlate", Beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(EndPlate);
+            EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+            Welder.Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, EndPlate);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

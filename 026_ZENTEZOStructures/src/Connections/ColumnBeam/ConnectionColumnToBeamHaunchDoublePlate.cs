@@ -56,6 +56,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             if (MainFrame == null)
                 return;
+            // CreateConnection lays the parts out before it sets the defaults, and the parts read
+            // them.
+            if (MaterialTopPlate == null)
+                SetDefaults();
 
             createstiffener();
             createTopPlateEndPlate();
@@ -242,7 +246,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             // The first edge of face 4 of the top plate that meets the weld line sets operk. Later
             // edges are ignored.
-            var tp = TopPlate.GetTechDrawingSolid(new Namings.DrawingSolidOption()).First().Faces[4].Bound.Points;
+            var tp = TopPlate.GetTechDrawingSolid(new Namings.DrawingSolidOption()).First().Faces[4].Bound.Points.Select(p => ToJoint(p)).ToList();
             PointD operk = null;
 
             tp.Forteach((a, b) =>

@@ -52,6 +52,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             if (MainFrame == null)
                 return;
+            // CreateConnection lays the parts out before it sets the defaults, and the parts read
+            // them.
+            if (MaterialTopPlate == null)
+                SetDefaults();
 
             createstiffener();
             createTopPlateEndPlate();

@@ -21,7 +21,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         protected readonly object insync = new object();
 
         /// <summary>
-        /// The beam seen from the joint: its axis, the end at the column and its way.
+        /// The beam seen from the joint, in the joint's axes: its axis, the end at the column and
+        /// its way.
         /// </summary>
         public HaunchFrame MainFrame
         {
@@ -32,26 +33,41 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 if (mainframe?.Frame != Beam)
                 {
                     var endatcolumn = Column.DistanceToAxis(Beam.DrawEnd) < Column.DistanceToAxis(Beam.DrawStart);
+                    Vector3d atcolumn = endatcolumn ? Beam.DrawEnd : Beam.DrawStart, far = endatcolumn ? Beam.DrawStart : Beam.DrawEnd;
+                    var level = far - atcolumn;
+                    level.Z = 0;
+                    jointy = level.Normalize();
                     // Its line ends at the column; Negative when that is the beam's start.
-                    mainframe = endatcolumn ? new HaunchFrame(Beam, new LineD(Beam.DrawStart.ToPointD(), Beam.DrawEnd.ToPointD()), true)
-                        : new HaunchFrame(Beam, new LineD(Beam.DrawEnd.ToPointD(), Beam.DrawStart.ToPointD()), false);
+                    mainframe = new HaunchFrame(Beam, new LineD(ToJoint(far).ToPointD(), ToJoint(atcolumn).ToPointD()), endatcolumn) { Axes = ToJointAxes };
                 }
                 return mainframe;
             }
         }
         private HaunchFrame mainframe;
+        private Vector3d jointy;
 
         /// <summary>
-        /// The column's flange the beam meets: the column's axis moved half its height towards
-        /// the beam.
+        /// A point in the joint's axes, in which the haunch lays its lines (a Line2d (u, v) is
+        /// (0, u, v)): Y level along the beam from the column into the beam, Z up, X across, from
+        /// the column's foot.
+        /// </summary>
+        public Vector3d ToJoint(Vector3d point) => ToJointAxes(point - Column.DrawStart);
+
+        /// <summary>
+        /// A direction in the joint's axes.
+        /// </summary>
+        public Vector3d ToJointAxes(Vector3d v) => new Vector3d(v.Dot(jointy.Cross(vz1)), v.Dot(jointy), v.Dot(vz1));
+
+        /// <summary>
+        /// The column's flange the beam meets, in the joint's axes: the column's axis moved half
+        /// its height towards the beam.
         /// </summary>
         public HaunchFrame Flange
         {
             get
             {
-                var toward = MainFrame.EndNode.ToVector3d() - Column.DrawStart;
-                var shift = (toward - Column.DirectionX * toward.Dot(Column.DirectionX)).Normalize() * (Column.Height / 2);
-                return new HaunchFrame(Column, new LineD((Column.DrawStart + shift).ToPointD(), (Column.DrawEnd + shift).ToPointD()), true);
+                var shift = new Vector3d(0, Column.Height / 2, 0);
+                return new HaunchFrame(Column, new LineD((ToJoint(Column.DrawStart) + shift).ToPointD(), (ToJoint(Column.DrawEnd) + shift).ToPointD()), true) { Axes = ToJointAxes };
             }
         }
 
@@ -130,8 +146,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             var atstart = (MainFrame.EndNode - Column.DrawStart.ToPointD()).Length < (MainFrame.EndNode - Column.DrawEnd.ToPointD()).Length;
             // In the joint's plane the gussets start along the beam and end on the column's face.
+            // The flange line starts where it meets the beam's axis.
             var end = MainFrame.EndNode;
-            Line2d along = new Line2d(end.Y, end.Z, new Vector2d(1, 0)), up = new Line2d(end.Y, end.Z, new Vector2d(0, 1));
+            var atflange = Flange.ModelingLine.Intersection2(MainFrame.ModelingLine).PointD ?? end;
+            Line2d along = new Line2d(end.Y, end.Z, new Vector2d(1, 0)), up = new Line2d(atflange.Y, end.Z, new Vector2d(0, 1));
             PartGussetTriangle triangle(bool top) => new PartGussetTriangle(this, atstart, top)
             {
                 Working_Length = Beam.Height,

@@ -157,8 +157,13 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public Vector3d SectionCorner(int sx, int sy, int mz)
         {
             var end = EndNode.ToVector3d() - ModelingLine.vec.Normalize() * (sx == 1 ? 0 : EndCutOfset);
-            return end + Frame.DirectionY * (Frame.Width * (sy - 0.5)) + Frame.DirectionZ * (Frame.Height * (mz - 0.5));
+            return end + Axes(Frame.DirectionY) * (Frame.Width * (sy - 0.5)) + Axes(Frame.DirectionZ) * (Frame.Height * (mz - 0.5));
         }
+
+        /// <summary>
+        /// Turns the frame's directions into the axes its line is given in.
+        /// </summary>
+        public Func<Vector3d, Vector3d> Axes { get; set; } = v => v;
     }
 
     /// <summary>
