@@ -124,8 +124,8 @@ namespace Tests
             Assert.All(bases, b => Assert.Equal((2, 20), (b.Parts.Length, b.Anchors.Single().Calculate3dBoltPositions().Length)));
         }
 
-        // The part savers write materials, blocks, settings, the naming option, selection groups
-        // and user parameters as text and read them back: two steels and a concrete with their
+        // The part savers write materials, blocks, settings, the naming option, selection groups,
+        // user parameters and shapes as text and read them back: two steels and a concrete with their
         // names and strengths (each reader takes its own type's records), the blocks with their
         // ids, a batten setting with its values (read from the third entry of the file's data,
         // where the settings saver reads).
@@ -166,6 +166,8 @@ namespace Tests
             Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
             Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
             Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
+            var shapes = ShapeSaver.ReadShapes(new[] { Write(s => ShapeSaver.SaveShapes(new ZENTEZO.Structures.Shapes.ShapeBase[] { new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3)) }, null, null, s)) });
+            Assert.IsType<ZENTEZO.Structures.Shapes.ShapePoint>(Assert.Single(shapes));
         }
     }
 }

@@ -53,6 +53,11 @@ namespace ZENTEZO.Structures.Saving
                         yield return f;
         }
 
+        /// <summary>
+        /// The records of the objects, one a line.
+        /// </summary>
+        public static string GetDatas(IEnumerable<object> objects) => string.Join(Environment.NewLine, objects.Select(o => Create(o, null)));
+
         public static SaveGroupInfos Create(object obje, SaveGroupInfos previous)
         {
             var info = new SaveGroupInfos { Previous = previous, Type = obje.GetType() };
@@ -199,6 +204,10 @@ namespace ZENTEZO.Structures.Saving
         public const string F_I_SelectingGroup_F = "SELECTIONGROUPS";
         public const string F_I_surface_F = "SURFACES";
         public const string G_I_surface_W = "SURFACE";
+        public const string F_I_Shape_F = "SHAPES";
+        public const string G_I_Shape_W = "SHAPE";
+        public const string F_I_predefineshape_W = "PREDEFINESHAPES";
+        public const string F_I_edge_W = "EDGES";
         public const string G_I_Body = "BODY";
         public const string G_I_Disc = "DISC";
     }

@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.Saving
             var preshapes = new ShapeBase[s.Length];
             for (int i = 0; i < s.Length; i++)
             {
-                preshapes[i] = new ShapeBase(s[i] as SaveGroupInfos);
+                preshapes[i] = (ShapeBase)s[i].CreateObject();
             }
 
 
@@ -55,13 +55,13 @@ namespace ZENTEZO.Structures.Saving
         /// <summary>
         /// Predefined shape data sits between two identical marker lines.
         /// </summary>
-        private static void Writepredefineshapes(predefineshapebase[] preshapes)
+        private static void Writepredefineshapes(predefineshapebase[] preshapes, Stream stream)
         {
             var bstream = new BufferedStream(stream);
             StreamWriter sw = new StreamWriter(bstream);
             sw.WriteLine(SavingInfos.F_I_predefineshape_W);
             if (preshapes != null)
-                sw.WriteLine(predefineshapebase.GetDatas(preshapes));
+                sw.WriteLine(SaveGroupInfos.GetDatas(preshapes));
             sw.WriteLine(SavingInfos.F_I_predefineshape_W);
             sw.Close();
 
@@ -75,14 +75,14 @@ namespace ZENTEZO.Structures.Saving
         /// <summary>
         /// Edge data sits between two identical marker lines.
         /// </summary>
-        private static void Writeedges(Edge[] edges)
+        private static void Writeedges(Edge[] edges, Stream stream)
 
         {
             var bstream = new BufferedStream(stream);
             StreamWriter sw = new StreamWriter(bstream);
             sw.WriteLine(SavingInfos.F_I_edge_W);
             if (edges != null)
-                sw.WriteLine(Edge.GetDatas(edges));
+                sw.WriteLine(SaveGroupInfos.GetDatas(edges));
             sw.WriteLine(SavingInfos.F_I_edge_W);
             sw.Close();
         }
