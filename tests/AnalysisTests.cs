@@ -320,13 +320,14 @@ namespace Tests
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that
-        // turn gives.
+        // turn gives (its automatic support is the footing).
         [Fact]
         public void ColumnOnASingleFootingOnSoilSprings()
         {
             var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
             structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel());
+            column.Automatic_Restrain.Enabled = true;
             var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
             footing.ShapeX.BT = footing.ShapeY.BT = 2;
             footing.h1 = 0.5f;

@@ -15,6 +15,8 @@ using ZENTEZO.Structures.Grids;
 using ZENTEZO.Structures.Connections.Foundations;
 using SectionDesigner;
 
+using ZENTEZO.Structures.StructureElements.Foundation;
+
 namespace ZENTEZO.Structures.FeStructures
 {
     public class AutoRestraint
@@ -30,8 +32,15 @@ namespace ZENTEZO.Structures.FeStructures
             // that stands on nothing.
             var bases = alldetails?.OfType<ConnectionCFBase>().ToArray() ?? new ConnectionCFBase[0];
             var auto = allelements.OfType<Frame>().Where(f => f.Automatic_Restrain != null && f.Automatic_Restrain.Enabled).ToArray();
-            assingautocolumnrestraint(auto.OfType<Column>().ToArray(), bases);
-            assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column)).ToArray(), allelements, bases);
+            // A column standing on a single footing rests on the soil springs of the footing.
+            var footings = allelements.OfType<FoundationSingle>().ToArray();
+            bool onfooting(Frame f)
+            {
+                var foot = f.Start.Z <= f.End.Z ? f.Start : f.End;
+                return footings.Any(t => Math.Abs(foot.X - t.X) < 1e-6 && Math.Abs(foot.Y - t.Y) < 1e-6 && foot.Z > t.Z - 1e-6 && foot.Z < t.Z + t.H + 1e-6);
+            }
+            assingautocolumnrestraint(auto.OfType<Column>().Where(c => !onfooting(c)).ToArray(), bases);
+            assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column) && !onfooting(c)).ToArray(), allelements, bases);
             assingautobeamrestraint(auto.OfType<Beam>().Where(b => IsFreeEnd(b.Start, b, allelements) || IsFreeEnd(b.End, b, allelements)).ToArray());
             AssingShearWallAutoRestraint(allelements.OfType<ShearWall2PH>().ToArray());
         }
