@@ -242,7 +242,34 @@ namespace Tests
 
             Assert.Equal(0.55407, MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().SafeFactor, 4);
         }
+        // A simply supported beam 4 m long, welded I 300 x 300 (tw 8, tf 8 mm) of S235, under
+        // G = 20 kN across at midspan (global Y, about its minor axis), EC3 under 1.35G: its
+        // flanges c / t = 146 / 8 = 18.25 > 14 ε make it class 4; bent about z each flange's
+        // compressed outstand (ψ = 0, kσ = 0.57, EN 1993-1-5 Table 4.2) has λ̄p = 18.25 / (28.4
+        // √0.57) = 0.85115, ρ = (λ̄p - 0.188) / λ̄p² = 0.91537, so a 12.355 mm tip is lost: the
+        // axis moves 4.1359 mm to the tension side, Ieff = 31.8029e6 mm⁴ over 150 - 4.1359 mm,
+        // Weff,z = 218.031e3 mm³ (Wel,z = 240.081e3); Mz = 1.35 x 20 x 4 / 4 = 27 kNm against
+        // Weff fy / γM0 = 51.237 kNm: 0.52696.
+        [Fact]
+        public void SlenderFlangeBeamBendsAboutItsMinorAxisWithItsEffectiveModulus()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.3f, 0.008f, 0.008f, 0.3f), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+
+            var bending = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().GetBad_BendingResult(out _);
+            Assert.Equal(51237.3, bending.Mn3, 0);
+            Assert.Equal(0.52696, bending.Safe, 4);
+        }
     }
+
     public class AiscMemberDesignTests
     {
         // A simply supported beam 4 m long, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5

@@ -48,7 +48,10 @@ public class SteelFrameBendingEc3
 		bool plastic = TestPoint.SectionClassEc3 == SectionClassEc3.Class1 || TestPoint.SectionClassEc3 == SectionClassEc3.Class2;
 		double w2 = plastic ? sec.Wp2 : sec.We2, w3 = plastic ? sec.Wp3 : sec.We3;
 		if (TestPoint.SectionClassEc3 == SectionClassEc3.Class4 && sec.GeometricSection is WideFlangeSection w)
+		{
 			w2 = EffectiveModulus(sec, w);
+			w3 = EffectiveModulusMinor(sec, w);
+		}
 		double gama0 = ZENTEZO.Structures.DesingCodes.Eurocode.Steel.Ec3ScalerValues.CurrentValues.gama0;
 		var f = TestPoint.AnalysisInfo.Forces;
 		bending.Mu2 = (float)System.Math.Abs(f[4]);
@@ -87,6 +90,25 @@ public class SteelFrameBendingEc3
 		parts.Add((-tw * hole, h - tf - 0.4 * beff - hole / 2, -tw * hole * hole * hole / 12));
 		e = axis();
 		return parts.Sum(p => p.i + p.a * (p.y - e) * (p.y - e)) / System.Math.Max(e, h - e);
+	}
+
+	/// <summary>
+	/// The effective elastic modulus Weff,z of a class 4 I section bent about its minor axis (EN
+	/// 1993-1-5, 4.4), from its plates: on each flange the compressed outstand, its stress from 0
+	/// at the web to the most at its tip (ψ = 0, kσ = 0.57, Table 4.2), keeps ρ c from the web
+	/// (ρ = (λ̄p - 0.188) / λ̄p² beyond 0.748); Weff is Ieff over the farther fibre of the
+	/// effective section from its neutral axis.
+	/// </summary>
+	internal static double EffectiveModulusMinor(SectionInfo sec, WideFlangeSection w)
+	{
+		double epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h, b = w.b, tw = w.tw, tf = w.tf, hw = h - 2 * tf, c = (b - tw) / 2;
+		double lambdap = c / tf / (28.4 * epsilon * System.Math.Sqrt(0.57));
+		double lost = (lambdap <= 0.748 ? 0 : 1 - System.Math.Min(1, (lambdap - 0.188) / (lambdap * lambdap))) * c;
+		// Gross plates about the web's axis, and the two lost tips on the compressed side (y < 0).
+		double a = 2 * b * tf + hw * tw, i = 2 * tf * b * b * b / 12 + hw * tw * tw * tw / 12, alost = 2 * lost * tf, y = -(b / 2 - lost / 2);
+		double e = -alost * y / (a - alost);
+		double ieff = i + a * e * e - alost * (lost * lost / 12 + (y - e) * (y - e));
+		return ieff / System.Math.Max(b / 2 - lost + e, b / 2 - e);
 	}
 
 	/// <summary>
