@@ -27,7 +27,8 @@ public class SteelFrameCompressionEc3
 	/// <summary>
 	/// Compression goes by ref, so it must be assigned before the call.
 	/// The flexural buckling resistance N_b,Rd = χ A fy / γM1 (EN 1993-1-1, 6.3.1) about each axis
-	/// with its own buckling length and curve; Pn is the smaller, PnCapacity the cross-section
+	/// with its own buckling length and curve, and in torsion (6.3.1.4); Pn is the smallest,
+	/// PnCapacity the cross-section
 	/// resistance A fy / γM0 (6.2.4). A class 4 section takes its effective area Aeff in both, and
 	/// λ̄ = L / i / λ1 √(Aeff / A). A tensile force gives no compression demand.
 	/// </summary>
@@ -43,7 +44,7 @@ public class SteelFrameCompressionEc3
 		double aeff = EffectiveArea(sec), npl = aeff * sec.Fy;
 		double nb(double length, double i, BucklingCurveEc curve) =>
 			length <= 0 ? npl / values.gama1 : Functions.Calculate_BucklingReductionFactor(length / i / (Math.PI * Math.Sqrt(sec.E_bol_Fy)) * Math.Sqrt(aeff / sec.A), getalpha(curve)) * npl / values.gama1;
-		compression.Pn = (float)Math.Min(nb(TestPoint.Lbuck_side2, sec.i2, TestPoint.BuckCurve2), nb(TestPoint.Lbuck_side3, sec.i3, TestPoint.BuckCurve3));
+		compression.Pn = (float)Math.Min(Math.Min(nb(TestPoint.Lbuck_side2, sec.i2, TestPoint.BuckCurve2), nb(TestPoint.Lbuck_side3, sec.i3, TestPoint.BuckCurve3)), Calculate_eğilmeli_burulma_capacity(TestPoint));
 		compression.PnCapacity = (float)(npl / values.gama0);
 		compression.Safe = compression.N / compression.Pn;
 	}
@@ -69,10 +70,23 @@ public class SteelFrameCompressionEc3
 		return sec.A - 4 * lost((w.b - w.tw) / 2, w.tf, 14, 0.43, 0.748, 0.188) - lost(w.h - 2 * w.tf, w.tw, 42, 4, 0.673, 0.22);
 	}
 
+	/// <summary>
+	/// The torsional buckling resistance (EN 1993-1-1, 6.3.1.4) of an I section, its shear centre
+	/// on its centroid: Ncr,T = (G It + π² E Iw / LT²) / (i2² + i3²) over its torsional buckling
+	/// length LT, λ̄T = √(Aeff fy / Ncr,T) on the curve of its minor axis, N_b,Rd = χ Aeff fy /
+	/// γM1; none (infinite) for other sections or without a torsional length.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static double Calculate_eğilmeli_burulma_capacity(SteelFrameTestLocation TestPoint)
 	{
-		return 0;
+		var sec = TestPoint.SectionInfo;
+		double lt = TestPoint.Ltorsion;
+		if (lt <= 0 || sec.GeometricSection is not ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)
+			return double.PositiveInfinity;
+		double e = sec.E_bol_Fy * sec.Fy, g = sec.Malzeme.G * 1e6, aeff = EffectiveArea(sec);
+		double ncr = (g * sec.I1 + Math.PI * Math.PI * e * sec.Cw / (lt * lt)) / (sec.i2 * sec.i2 + sec.i3 * sec.i3);
+		var curve = sec.i2 <= sec.i3 ? TestPoint.BuckCurve2 : TestPoint.BuckCurve3;
+		return Functions.Calculate_BucklingReductionFactor(Math.Sqrt(aeff * sec.Fy / ncr), getalpha(curve)) * aeff * sec.Fy / Ec3ScalerValues.CurrentValues.gama1;
 	}
 
 	/// <summary>
