@@ -111,6 +111,21 @@ namespace Tests
             Assert.Equal(500f, reversed.GetBound().Width);
         }
 
+        // Two channels 100 x 50, web 5, flanges 10 (sharp corners), back to back 10 apart: one has
+        // A = 1000 + 400 = 1400, I about x = (50·100³ − 45·80³)/12 = 2 246 667, and about its back
+        // 2·10·50³/3 + 80·5³/3 = 836 667 with a first moment of 26 000; its back 5 from the
+        // axis gives 836 667 + 2·5·26 000 + 25·1400 = 1 131 667, so A = 2800,
+        // Iy = 4 493 333 and Iz = 2 263 333 for the pair.
+        [Fact]
+        public void DoubleChannelFromItsParts()
+        {
+            var section = new SteelGroupSectionDoubleChannel(new ChannelSection(100, 5, 10, 50), 10);
+            section.SetGussetPlateThickness(10);
+            Assert.Equal((2800.0, 110f, 100f), (Math.Round(section.Area), section.GetBound().Width, section.GetBound().Height));
+            Assert.Equal(4493333, section.MomentOfInertiaY, 5.0);
+            Assert.Equal(2263333, section.MomentOfInertiaZ, 5.0);
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -133,7 +133,7 @@ namespace ZENTEZO.Structures.DataBases
 
     public class ArcelorChannel : ArcelorSection
     {
-        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B);
+        protected override GeometricSection CreateShape() => new ChannelSection((float)H, (float)Thickness, (float)Alt_Thickness_of_chamber, (float)B) { SectionName = SectionName };
     }
 
     public class ArcelorChannelTaper : ArcelorChannel { }

@@ -4,9 +4,12 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ZENTEZO.Structures.DataBases;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -25,7 +28,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             AraMesafe = 10;
             Sections = new SE[1];
             Sections[0] = Channel;
-            parts = new ME[2];
+            parts = new List<GroupSectionPart>(new ME[2]);
 
             UpdateSection();
         }
@@ -52,7 +55,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 // The width here uses the flange thickness: W = 2*B + tf. For example, B = 10 and
                 // tf = 11 give 31.
-                return new RectangularSection( GussetPlateThickness,2*B+Channel.FlangeThickness);
+                return new RectangleSection((float)(2*B+Channel.FlangeThickness), GussetPlateThickness);
             }
         
         }
@@ -65,11 +68,10 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
             else
             {
-                var deger = (GetDominantSection(1) as RectangularSection);
-                deger.FromOtherSection(section as RectangularSection );
+                var deger = section as RectangleSection;
                 GussetPlateThickness = deger.H;
                  // This inverts that width: B = (W - tf) / 2.
-                 B=(deger.W- Channel.FlangeThickness)/2;
+                 B=(float)(deger.B- Channel.FlangeThickness)/2;
             }
         }
         protected override void CreateParts()
@@ -77,47 +79,29 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
          
             this.Sections = new SE[1] { this.Channel };
-            parts = new ME[2];
-            parts[0] = new ME(Channel, new Vector3(0, 0, 0));
-            // 3.14159274f is pi as a float. The second channel is half-turned and lowered by B +
-            // tf + gusset thickness, so the two face each other across the plate.
-            parts[1] = new ME(Channel, new Vector3(0, AraMesafe, -(B+Channel.FlangeThickness + GussetPlateThickness)), new Vector3(0, 0, 3.14159274f));
-            CreateGussetPlate();
+            parts = new List<GroupSectionPart>(new ME[2]);
+            // Back to back: the second channel is half-turned, and the backs of their webs stand
+            // the gusset plate's thickness apart, the plate between them.
+            parts[0] = new ME(Channel, new Vector3(GussetPlateThickness / 2, 0, 0));
+            parts[1] = new ME(Channel, new Vector3(-GussetPlateThickness / 2, 0, 0), new Vector3(0, 0, 3.14159274f));
             UpdateName();
         }
         public override void SetGussetPlateThickness(float thickness)
         {
             GussetPlateThickness = thickness;
-            // The parts are rebuilt with the new thickness before the base method runs.
-            CreateParts();
+            // The parts are laid out again with the new thickness and the values worked out anew.
+            UpdateSection();
             base.SetGussetPlateThickness(thickness);
 
         }
         protected override void UpdateName()
         {
-            Name = $"{Channel.Name.ToString().Replace("CH", "DBLCH")} t={GussetPlateThickness}mm";
+            Name = $"{Channel.SectionName?.Replace("CH", "DBLCH")} t={GussetPlateThickness}mm";
         }
         public ChannelSection Channel { get; set; }
         /// <summary>
         /// An alias for the base B.
         /// </summary>
         public float AraMesafe { get => B; set => B = value; }
-        public override DetailBase[] CreateDetails(Frame[] frames)
-        {
-            var detail0 = new Connections.CoverPlate();
-            detail0.for_group_Initialiaze(frames);
-            var detail1 = new BeamToBeamGroup();
-            detail1.for_group_Initialiaze(frames);
-            // The cover plate detail always comes first in the returned array, and the
-            // beam-to-beam detail second.
-            return new DetailBase[]{detail0,detail1 };
-        }
-
-        public override void AssingManuelSectionProperty()
-        {
-            base.AssingManuelSectionProperty();
-            // The area increase is applied on top of whatever the base call has just set.
-            SectionProperty.Ax += 5000; // 5000 mm2 ekstra ekledim
-        }
     }
 }

@@ -27,6 +27,14 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public static WideFlangeSection WideFlangeSectionD(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<WideFlangeSection>("Flange", index, copy);
     }
 
+    /// <summary>
+    /// The index-th row of the catalogue's channels (UPN).
+    /// </summary>
+    public static class ChannelSectionStd
+    {
+        public static ChannelSection ChannelSectionD(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<ChannelSection>("Tapper_Channel", index, copy);
+    }
+
     static class SectionStd
     {
         /// <summary>
