@@ -2,6 +2,7 @@ using ZENTEZO.Structures.FrameSections.GroupSections;
 using ZENTEZO.Structures.Usermakros;
 using System.Windows;
 using System.Windows.Controls;
+using System.Linq;
 
 namespace ZENTEZO.Editor.General.Sections.CompoundSections
 {
@@ -15,21 +16,26 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
             InitializeComponent();
         }
 
+        public static readonly DependencyProperty SectionsProperty = DependencyProperty.Register(nameof(Sections), typeof(MultiValueProperty), typeof(DoubleAngleTersCompoundEditor));
+        public static readonly DependencyProperty SectionProperty = DependencyProperty.Register(nameof(SectionAngle), typeof(MultiValueProperty), typeof(DoubleAngleTersCompoundEditor));
+        public static readonly DependencyProperty SpacestackpropertyXProperty = DependencyProperty.Register(nameof(SpacepropertyX), typeof(MultiValueProperty), typeof(DoubleAngleTersCompoundEditor));
+        public static readonly DependencyProperty SpacestackpropertyYProperty = DependencyProperty.Register(nameof(SpacepropertyY), typeof(MultiValueProperty), typeof(DoubleAngleTersCompoundEditor));
+
         public MultiValueProperty Sections { get => (MultiValueProperty)GetValue(SectionsProperty); set => SetValue(SectionsProperty, value); }
         /// <summary>
-        /// Copies the angle choice and both spacings of the chosen DoubleAngleTers into the three
-        /// option lists.
+        /// The angle and both spacings of the chosen reversed four-angle sections, each edited
+        /// across all of them.
         /// </summary>
         public void SetData(MultiValueProperty sectionproperty)
         {
-            // Assigned first because each cast below reads Sections.SelectedValue back. A selected
-            // value of any other type makes the cast throw.
             Sections = sectionproperty;
-            // SectionAngle, SpacepropertyX and SpacepropertyY must already hold objects, because
-            // only their selections are set.
-            SectionAngle.SelectedValue = ((DoubleAngleTers)Sections.SelectedValue).ASectionAngle;
-            SpacepropertyX.SelectedValue = ((DoubleAngleTers)Sections.SelectedValue).SpaceX;
-            SpacepropertyY.SelectedValue = ((DoubleAngleTers)Sections.SelectedValue).SpaceY;
+            var groups = sectionproperty.Values.OfType<SteelGroupSectionFourAngelsTers>().ToArray();
+            SectionAngle = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.Angel), groups);
+            SpacepropertyX = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.AraMesafeX), groups);
+            SpacepropertyY = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.AraMesafeY), groups);
+            label_angle.Content = string.Join(", ", groups.Select(g => g.Angel?.ToString()).Distinct());
+            textbox_spacex.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = SpacepropertyX });
+            textbox_spacey.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = SpacepropertyY });
         }
 
         public MultiValueProperty SectionAngle { get => (MultiValueProperty)GetValue(SectionProperty); set => SetValue(SectionProperty, value); }
