@@ -219,6 +219,23 @@ namespace Tests
             Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
 
+        // A pinned 4 m column, welded I 400 x 400 (tw 4, tf 6 mm) of S235 under 380 kN, EC3 under
+        // 1.35G: class 4, Aeff = 6352 - 4 (1 - 0.50447) 198 x 6 - (1 - 0.51013) 388 x 4 =
+        // 3236.94 mm² (as the slender web column above). With the section's iy = 179.984, iz =
+        // 100.379 mm, It = 152.858e3 mm⁴, Iw = Iz (h - tf)² / 4 = 2.48386e12 mm⁶ and G = E / 2.6:
+        // Ncr,T = (G It + π² E Iw / 4000²) / (iy² + iz²) = 7.86675e6 N (6.3.1.4), λ̄T = √(Aeff
+        // 235 / Ncr,T) = 0.31096, curve c: Φ = 0.57553, χ = 0.94355, N_b,Rd = χ Aeff 235 / 1.35 =
+        // 531658 N, below its flexural buckling about z (533978 N): 513000 N gives 0.96491.
+        [Fact]
+        public void WideThinColumnBucklesInTorsion()
+        {
+            var structure = MemberModels.PinnedColumn(4, new WideFlangeSection(0.4f, 0.004f, 0.006f, 0.4f), 380000, "G", out var dead);
+
+            var designer = MemberModels.Ec3Designed(structure, dead, out _).Frames.Single();
+            Assert.Equal(531658, designer.GetBad_CompressionResult(out _).Pn, 0);
+            Assert.Equal(0.96491, designer.SafeFactor, 4);
+        }
+
         // A simply supported girder 20 m long, welded I 800 x 200 (tw 4, tf 12 mm) of S235, held by
         // a diaphragm, under G = 30 kN at midspan, EC3 under 1.35G: its web c / t = 776 / 4 = 194 >
         // 124 ε is class 4 in bending (ψ = -1, kσ = 23.9, EN 1993-1-5 4.4): λ̄p = 194 / (28.4
@@ -242,7 +259,34 @@ namespace Tests
 
             Assert.Equal(0.55407, MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().SafeFactor, 4);
         }
+        // A simply supported beam 4 m long, welded I 300 x 300 (tw 8, tf 8 mm) of S235, under
+        // G = 20 kN across at midspan (global Y, about its minor axis), EC3 under 1.35G: its
+        // flanges c / t = 146 / 8 = 18.25 > 14 ε make it class 4; bent about z each flange's
+        // compressed outstand (ψ = 0, kσ = 0.57, EN 1993-1-5 Table 4.2) has λ̄p = 18.25 / (28.4
+        // √0.57) = 0.85115, ρ = (λ̄p - 0.188) / λ̄p² = 0.91537, so a 12.355 mm tip is lost: the
+        // axis moves 4.1359 mm to the tension side, Ieff = 31.8029e6 mm⁴ over 150 - 4.1359 mm,
+        // Weff,z = 218.031e3 mm³ (Wel,z = 240.081e3); Mz = 1.35 x 20 x 4 / 4 = 27 kNm against
+        // Weff fy / γM0 = 51.237 kNm: 0.52696.
+        [Fact]
+        public void SlenderFlangeBeamBendsAboutItsMinorAxisWithItsEffectiveModulus()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.3f, 0.008f, 0.008f, 0.3f), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+
+            var bending = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single().GetBad_BendingResult(out _);
+            Assert.Equal(51237.3, bending.Mn3, 0);
+            Assert.Equal(0.52696, bending.Safe, 4);
+        }
     }
+
     public class AiscMemberDesignTests
     {
         // A simply supported beam 4 m long, an IPE 200 as its plates (h 200, b 100, tw 5.6, tf 8.5
