@@ -61,6 +61,8 @@ namespace Tests
             Assert.All(tables["JOINT RESTRAINT ASSIGNMENTS"], r => Assert.Equal("Yes", r["R3"]));
             var ipe = tables["FRAME SECTION PROPERTIES 01 - GENERAL"].Single(s => s["SectionName"] == "IPE240");
             Assert.Equal(("\"I/Wide Flange\"", "0.24"), (ipe["Shape"], ipe["t3"].Substring(0, 4)));
+            // I33 the major inertia: (0.12 · 0.24³ - 0.1138 · 0.2204³) / 12 = 3.6710e-5 m⁴
+            Assert.Equal(3.6710e-5, double.Parse(ipe["I33"], System.Globalization.CultureInfo.InvariantCulture), 9);
             Assert.Equal(2.1e11, double.Parse(tables["MATERIAL PROPERTIES 02 - BASIC MECHANICAL PROPERTIES"].Single()["E1"], System.Globalization.CultureInfo.InvariantCulture), 1e4);
             var load = tables["FRAME LOADS - DISTRIBUTED"].Single();
             var frame = tables["CONNECTIVITY - FRAME"].Single(f => f["Frame"] == load["Frame"]);

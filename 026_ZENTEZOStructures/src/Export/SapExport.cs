@@ -279,12 +279,14 @@ namespace ZENTEZO.Structures.Export
                 writeseries(builder, "Section", ShellSectionName(shell.Kesit), "Material", shell.Malzeme == null ? "None" : malzemeler[shell.Malzeme], "AreaType", "Shell", "Type", "Shell-Thick", "Thickness", shell.Kesit.h_membrane, "BendThick", shell.Kesit.h_Bending);
         }
         /// <summary>
-        /// Row values for an FE section table; a null result means no row.
+        /// Row values for an FE section table; a null result means no row. SAP2000's I33 is the
+        /// major inertia, about which the depth t3 bends, with AS2 the shear area along the depth:
+        /// the FE section's I2 (about the shape's x axis) and As3 (shear along its y axis).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object[] writefesection(FrameSectionFE sec)
         {
-            return new object[] { "Area", sec.A, "TorsConst", sec.I1, "I33", sec.I3, "I22", sec.I2, "AS2", sec.As2, "AS3", sec.As3 };
+            return new object[] { "Area", sec.A, "TorsConst", sec.I1, "I33", sec.I2, "I22", sec.I3, "AS2", sec.As3, "AS3", sec.As2 };
         }
         /// <summary>
         /// The dimensions SAP2000 reads for the shape (t3 the depth, t2 the width, tf and tw the
