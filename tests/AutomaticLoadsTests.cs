@@ -107,6 +107,33 @@ namespace Tests
             Assert.Equal(0.225 * vtex, Fx(near), 3);
         }
 
+        // Two 4 m columns stacked, 100 kN at 4 and at 8 m; EC8 (as above) with the basement top at
+        // 4 m over the lowest node: the code gives a 4 m basement, so only the top counts, m =
+        // 100000 / 9.81 + 22.370 × 2 = 10238.42 kg, H = 4 m, T1 = 0.24042 s on the plateau,
+        // Fb = 10238.42 × 2.4525 = 25109.7 N, all at the top, none at the basement top.
+        [Fact]
+        public void Ec8BaseShearAboveTheBasement()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var upper = new SteelColumn(new Vector3d(0, 0, 4), new Vector3d(0, 0, 8), Ipe(), Steel());
+            structure.AddElements(lower);
+            structure.AddElements(upper);
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment, BodrumKatÜstKotu = 4 };
+            var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, code.GetDepremAltKotuYüksekliği() ?? 0, null);
+
+            Assert.Equal(25109.7, vtex, 1);
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            Assert.Equal(vtex, structure.GetLoadsOfObject(upper.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 3);
+            Assert.DoesNotContain(structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>(), l => l.LoadPattern == ex);
+        }
+
         // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
         // + 22.370 × 2 = 10238.42 kg at the top. TDY 2007 (as above, R 5): Vt = 1.962 m = 20087.8
         // N at the top, Δ = Vt L³ / 3EI = 0.105026 m; δ = R Δ = 0.525132 m against 0.02 × 4;

@@ -128,6 +128,27 @@ namespace Tests
             Assert.Equal(new[] { 0, 1, 2 }, structure.YapıBlocks.Select(b => b.Id));
             Assert.Equal(4, structure.YapıBlocks[2].Designdata.SteelFrameDesignResults.Single().Members.Count);
         }
+
+        // The structure's EC8 code puts the basement top at 3 m above its lowest node (no node on a
+        // foundation): the first storey is the basement's block; without a basement it is a storey
+        // block again; a column added on top (6 to 9 m) makes a fourth block.
+        [Fact]
+        public void BlocksFollowTheCodesBasementAndTheModel()
+        {
+            var structure = MemberModels.TwoStoreyFrame(out _);
+            var info = new TsEarthquakeInfoEc8 { BodrumKatÜstKotu = 3 };
+            structure.DesignCodeGroup = new CodeGroup();
+            structure.DesignCodeGroup.EartQuakeCode = new EarthquakeEc8(structure, structure.DesignCodeGroup, info);
+
+            structure.CalculateBlocks();
+            Assert.Equal(new[] { false, true, false }, structure.YapıBlocks.Select(b => b.IsBodrumKat));
+            info.BodrumKatVarmı = false;
+            structure.CalculateBlocks();
+            Assert.Equal(new[] { false, false, false }, structure.YapıBlocks.Select(b => b.IsBodrumKat));
+            structure.AddElements(new SteelColumn(new Vector3d(0, 0, 6), new Vector3d(0, 0, 9), new WideFlangeSection(0.3f, 0.007f, 0.011f, 0.15f), MemberModels.Steel()));
+            structure.CalculateBlocks();
+            Assert.Equal(new[] { 0, 3, 6, 9.0 }, structure.YapıBlocks.Select(b => b.Zmax));
+        }
     }
 
     public class EarthquakeEc8Tests
@@ -339,7 +360,7 @@ namespace Tests
     /// </summary>
     static class MemberModels
     {
-        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+        internal static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
 
         internal static Structure PinnedColumn(float height, WideFlangeSection section, float load, string casename, out LoadCaseStatic dead)
         {

@@ -407,7 +407,7 @@ namespace ZENTEZO.Structures
             [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
             get
             {
-                return null;
+                return DesignCodeGroup?.EartQuakeCode;
             }
         }
         public SteelCodeBase SteelDesignCode

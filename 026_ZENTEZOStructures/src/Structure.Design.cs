@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.DesingCodes.FrameDesignInfos;
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures
@@ -15,13 +17,28 @@ namespace ZENTEZO.Structures
         public List<BuildingBlock> YapıBlocks { get; } = new List<BuildingBlock>();
 
         /// <summary>
-        /// Splits the structure into its building blocks (foundation, basement and storeys) when
-        /// it holds none yet; blocks made before keep their design data.
+        /// The basement height and the elements' levels the blocks were made from.
         /// </summary>
-        public void CalculateBlocks()
+        double? blocksbodrum;
+        Dictionary<StructureElement, double> blockslevels;
+
+        /// <summary>
+        /// Splits the structure into its building blocks (foundation, basement and storeys), the
+        /// basement as high as the earthquake code (the structure's when none is given) says.
+        /// Blocks made before keep their design data unless the basement height or the model (an
+        /// element added, removed or moved to another level) changed since.
+        /// </summary>
+        public void CalculateBlocks(EartQuakeCodeBase code = null)
         {
-            if (YapıBlocks.Count == 0)
-                YapıBlocks.AddRange(new BuildingBlockCalculator(this, null).Calculate());
+            var bodrumkatıyüksekliği = (code ?? EarthQuakeCode)?.GetDepremAltKotuYüksekliği();
+            var levels = Elements.Where(e => e.Nodes?.Any(n => n != null) == true).Distinct().ToDictionary(e => e, e => e.Nodes.Where(n => n != null).Sum(n => n.NodeLocation.Z));
+            if (YapıBlocks.Count > 0 && blocksbodrum == bodrumkatıyüksekliği && blockslevels != null && blockslevels.Count == levels.Count
+                && levels.All(l => blockslevels.TryGetValue(l.Key, out var z) && System.Math.Abs(z - l.Value) < 0.001))
+                return;
+            YapıBlocks.Clear();
+            YapıBlocks.AddRange(new BuildingBlockCalculator(this, bodrumkatıyüksekliği).Calculate());
+            blocksbodrum = bodrumkatıyüksekliği;
+            blockslevels = levels;
         }
 
         /// <summary>

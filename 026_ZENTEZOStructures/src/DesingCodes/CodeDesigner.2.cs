@@ -32,7 +32,7 @@ namespace ZENTEZO.Structures.DesingCodes
         {
             (this as CodeDesignerBase).Yapı.Results.DetailedAnalysisResults = new FiniteElements.LimitStates.DetailLimitStates();
             // The design results are kept by the structure's blocks.
-            (this as CodeDesignerBase).Yapı.CalculateBlocks();
+            (this as CodeDesignerBase).Yapı.CalculateBlocks(Group?.EartQuakeCode);
             CalculateInner();
 
         }

@@ -55,7 +55,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
 
         /// <summary>
         /// Returns null without a basement. Otherwise it returns the basement top level minus the Z
-        /// of the first ground node. It throws if no node is marked as ground. Example: a top level
+        /// of the first ground node (the lowest node where none is marked as ground). Example: a top level
         /// of 0.6 and ground Z of 0 give 0.6.
         /// </summary>
         public override double? GetDepremAltKotuYüksekliği()
@@ -66,7 +66,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             var zeminkotu = Yapı.StructuralBlockData.BuildingNodes.Where(c => c.IsZeminNode).ToList();
 
             var bodrumustkotim = Info.BodrumKatÜstKotu;
-            var zeminkotu1 = zeminkotu[0].Z;
+            var zeminkotu1 = zeminkotu.Count > 0 ? zeminkotu[0].Z : Yapı.StructuralBlockData.BuildingNodes.Min(c => c.Z);
             var abbodrumyüksekliği = bodrumustkotim - zeminkotu1;
 
             return abbodrumyüksekliği;
