@@ -25,15 +25,16 @@ namespace ZENTEZO.Structures
         /// <summary>
         /// Splits the structure into its building blocks (foundation, basement and storeys), the
         /// basement as high as the earthquake code (the structure's when none is given) says.
-        /// Blocks made before keep their design data unless the basement height or the model (an
-        /// element added, removed or moved to another level) changed since.
+        /// Blocks made before (or given, as a saved model's) keep their design data unless they were
+        /// made here and the basement height or the model (an element added, removed or moved to
+        /// another level) changed since.
         /// </summary>
         public void CalculateBlocks(EartQuakeCodeBase code = null)
         {
             var bodrumkatıyüksekliği = (code ?? EarthQuakeCode)?.GetDepremAltKotuYüksekliği();
             var levels = Elements.Where(e => e.Nodes?.Any(n => n != null) == true).Distinct().ToDictionary(e => e, e => e.Nodes.Where(n => n != null).Sum(n => n.NodeLocation.Z));
-            if (YapıBlocks.Count > 0 && blocksbodrum == bodrumkatıyüksekliği && blockslevels != null && blockslevels.Count == levels.Count
-                && levels.All(l => blockslevels.TryGetValue(l.Key, out var z) && System.Math.Abs(z - l.Value) < 0.001))
+            if (YapıBlocks.Count > 0 && (blockslevels == null || blocksbodrum == bodrumkatıyüksekliği && blockslevels.Count == levels.Count
+                && levels.All(l => blockslevels.TryGetValue(l.Key, out var z) && System.Math.Abs(z - l.Value) < 0.001)))
                 return;
             YapıBlocks.Clear();
             YapıBlocks.AddRange(new BuildingBlockCalculator(this, bodrumkatıyüksekliği).Calculate());

@@ -66,7 +66,7 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             var zeminkotu = Yapı.StructuralBlockData.BuildingNodes.Where(c => c.IsZeminNode).ToList();
 
             var bodrumustkotim = Info.BodrumKatÜstKotu;
-            var zeminkotu1 = zeminkotu.Count > 0 ? zeminkotu[0].Z : Yapı.StructuralBlockData.BuildingNodes.Min(c => c.Z);
+            var zeminkotu1 = zeminkotu.Count > 0 ? zeminkotu[0].Z : Yapı.StructuralBlockData.BuildingNodes.Select(c => c.Z).DefaultIfEmpty(0).Min();
             var abbodrumyüksekliği = bodrumustkotim - zeminkotu1;
 
             return abbodrumyüksekliği;
