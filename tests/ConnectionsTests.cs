@@ -349,6 +349,32 @@ namespace Tests
 
 namespace Tests
 {
+    public class ColumnSpliceTests
+    {
+        // Two HEA200 columns (190 deep, 200 wide) one on the other at 3000: the welded splice lays
+        // its plate of the end plate's defaults (20 thick, 200 wide, 190 + 2 x 20 = 230 long) on
+        // the lower column's top, from 3000 to 3020, welded to both columns.
+        [Fact]
+        public void WeldedColumnSpliceLaysItsPlateOnTheLowerColumn()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var upper = new SteelColumn(new Vector3d(0, 0, 3000), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { lower, upper });
+            var splice = new ZENTEZO.Structures.Connections.ColumnSplices.ColumnSpliceWeldPlate { Structure = structure };
+            splice.CreateConnection(lower, upper);
+            Assert.Same(splice.EndPlate, Assert.Single(splice.Parts));
+            Assert.Equal("PL20x200x230", splice.EndPlate.GetSectionString());
+            var z = splice.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.Z, 6)).ToArray();
+            Assert.Equal((3000d, 3020d), (z.Min(), z.Max()));
+            Assert.Equal(new object[] { lower, upper }, splice.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().Select(w => w.MainPart));
+        }
+    }
+}
+
+namespace Tests
+{
     using ZENTEZO.Structures.Connections.Brace;
     using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 

@@ -6,7 +6,8 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.Connections.ColumnSplices
 {
 	/// <summary>
-	/// Adds an end plate and a frame-end cut to the two columns inherited from ColumnSpliceBase.
+	/// Adds an end plate, welded to both, and a frame-end cut to the two columns inherited from
+	/// ColumnSpliceBase.
 	/// </summary>
 	public class ColumnSpliceWeldPlate : ColumnSpliceBase
 	{
@@ -19,8 +20,16 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 		public CutFrameFrameEnd Cut { get; set; }
 
+		/// <summary>
+		/// The plate of its defaults on the lower column's top, the upper column standing on it,
+		/// welded to both columns.
+		/// </summary>
 		public override void SetPartsInner()
 		{
+			EndPlate = new PartPlateFrameEndRectangle("CSW.EndPlate", Column1, Utility.ReferanceSide.H1);
+			AddConnectionElementsInner(EndPlate);
+			EndPlate.SetDefault();
+			new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column1, Column2 }, EndPlate);
 		}
 
 		public override void SetDefaults()
@@ -55,9 +64,15 @@ namespace ZENTEZO.Structures.Connections.ColumnSplices
 
 		}
 
+		/// <summary>
+		/// The splice of the lower column (kolon1) and the one standing on it (kolon2).
+		/// </summary>
 		public void CreateConnection(SteelColumn kolon1, SteelColumn kolon2)
 		{
-
+			Column1 = kolon1; Column2 = kolon2;
+			SetConnectionStructureElements(kolon1, kolon2);
+			SetParts();
+			SetDefaults();
 		}
 
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
