@@ -172,6 +172,16 @@ namespace Tests
             Assert.Equal(Math.PI / 4, p.PrincipalAngle, 1e-6);
         }
 
+        // A welded I 400 x 400, tw 4, tf 6 is open and thin-walled: It = Σ b t³ / 3 =
+        // 2·400·6³/3 + 388·4³/3 = 57 600 + 8 277 = 65 877 (Saint-Venant's A⁴ / (4π² Ip) gave 152 900).
+        [Fact]
+        public void WeldedIHasTheTorsionConstantOfItsThinWalls()
+        {
+            var i = new SectionPolygon(new[] { new Vector2d(-200, -200), new Vector2d(200, -200), new Vector2d(200, -194), new Vector2d(2, -194), new Vector2d(2, 194), new Vector2d(200, 194),
+                new Vector2d(200, 200), new Vector2d(-200, 200), new Vector2d(-200, 194), new Vector2d(-2, 194), new Vector2d(-2, -194), new Vector2d(-200, -194) });
+            Assert.Equal(65877, i.Properties.J, 1.0);
+        }
+
         // IPE 300 from the section catalogue has its table values: A 53.81 cm², Iy 8356 cm⁴,
         // Iz 603.8 cm⁴, Wpl,y 628.4 cm³, It 20.12 cm⁴ (in mm).
         [Fact]

@@ -54,8 +54,7 @@ namespace SectionDesigner.Calculater
         /// <summary>
         /// The section values of the shape with its coordinates multiplied by çarpan (1 keeps its
         /// units): see SectionProperties; all zero for a section without shape. The torsion
-        /// constant is Saint-Venant's approximation A⁴ / (4π² Ip), exact for circles and ellipses;
-        /// the shear areas come from the shear flow (A_s = I² / ∫ Q² / b).
+        /// constant is TorsionConstant's; the shear areas come from the shear flow (A_s = I² / ∫ Q² / b).
         /// </summary>
         internal static SectionProperties CalculateShapeProperties(ShapeSectionGraphicsData data, double çarpan)
         {
@@ -115,7 +114,7 @@ namespace SectionDesigner.Calculater
             result.ShearAreaLocalX = ShearArea(bx, result.Iy, xc, xmin, xmax);
             result.Wplx = PlasticModulus(outlines, holes, ymin, ymax, false);
             result.Wply = PlasticModulus(outlines, holes, xmin, xmax, true);
-            result.J = a * a * a * a / (4 * Math.PI * Math.PI * (result.Ix + result.Iy));
+            result.J = outlines.Sum(p => TorsionConstant(p, holes.Where(h => ChordCuts(p, h[0].Y, false).Count(x => x > h[0].X) % 2 == 1).ToList()));
             return result;
         }
 
@@ -229,9 +228,55 @@ namespace SectionDesigner.Calculater
         }
 
         /// <summary>
-        /// Length of the polygon's inside on the line y = t (x = t when alongx).
+        /// Torsion constant of one outline: with holes, a closed cell by Bredt, 4 A_m² t / s on the
+        /// mid line (A_m, s the mean of the outer and inner areas and perimeters, t = A / s); else
+        /// thin walls, (1/3)∫ t² dA with t the shortest chord through the point at 0°, 45°, 90°
+        /// and 135° (Σ b t³ / 3 of its walls); neither above Saint-Venant's A⁴ / (4π² Ip) of the
+        /// outline, exact for circles and ellipses and near for compact solids.
         /// </summary>
-        private static double ChordLength(Vector2d[] p, double t, bool alongx)
+        private static double TorsionConstant(Vector2d[] p, List<Vector2d[]> holes)
+        {
+            double Perimeter(Vector2d[] q) => q.Select((v, i) => (q[(i + 1) % q.Length] - v).Length).Sum();
+            PolygonIntegrals(p, out double a, out double sx, out double sy, out double ixx, out double iyy, out _);
+            double saintvenant = a * a * a * a / (4 * Math.PI * Math.PI * Math.Abs(ixx + iyy - (sx * sx + sy * sy) / a));
+            a = Math.Abs(a);
+            if (holes.Count > 0)
+            {
+                double ah = holes.Sum(h => { PolygonIntegrals(h, out double ha, out _, out _, out _, out _, out _); return Math.Abs(ha); });
+                double s = (Perimeter(p) + holes.Sum(Perimeter)) / 2;
+                return Math.Min(saintvenant, (a + ah) * (a + ah) * (a - ah) / (s * s));
+            }
+            var directions = new[] { new Vector2d(1, 0), new Vector2d(0, 1), new Vector2d(Math.Sqrt(0.5), Math.Sqrt(0.5)), new Vector2d(Math.Sqrt(0.5), -Math.Sqrt(0.5)) };
+            double Chord(Vector2d q, Vector2d d)
+            {
+                double before = double.MaxValue, after = double.MaxValue;
+                for (int i = 0; i < p.Length; i++)
+                {
+                    Vector2d e = p[(i + 1) % p.Length] - p[i], w = p[i] - q;
+                    double den = d.X * e.Y - d.Y * e.X, s = (w.X * e.Y - w.Y * e.X) / den, u = (w.X * d.Y - w.Y * d.X) / den;
+                    if (Math.Abs(den) < 1e-12 || u < 0 || u > 1) continue;
+                    if (s >= 0) after = Math.Min(after, s); else before = Math.Min(before, -s);
+                }
+                return before + after;
+            }
+            double ymin = p.Min(v => v.Y), h = (p.Max(v => v.Y) - ymin) / shearstrips, sum = 0;
+            for (int i = 0; i < shearstrips; i++)
+            {
+                var cuts = ChordCuts(p, ymin + (i + 0.5) * h, false);
+                for (int k = 0; k + 1 < cuts.Count; k += 2)
+                    for (int m = 0; m < 40; m++)
+                    {
+                        double w = (cuts[k + 1] - cuts[k]) / 40, t = directions.Min(d => Chord(new Vector2d(cuts[k] + (m + 0.5) * w, ymin + (i + 0.5) * h), d));
+                        sum += t * t * w * h / 3;
+                    }
+            }
+            return Math.Min(saintvenant, sum);
+        }
+
+        /// <summary>
+        /// Where the line at t (across y, or across x when alongx) crosses the polygon's edges, sorted.
+        /// </summary>
+        private static List<double> ChordCuts(Vector2d[] p, double t, bool alongx)
         {
             var cuts = new List<double>();
             for (int i = 0; i < p.Length; i++)
@@ -243,6 +288,15 @@ namespace SectionDesigner.Calculater
                     cuts.Add(u0 + (t - v0) / (v1 - v0) * (u1 - u0));
             }
             cuts.Sort();
+            return cuts;
+        }
+
+        /// <summary>
+        /// Length of the polygon's inside on the line y = t (x = t when alongx).
+        /// </summary>
+        private static double ChordLength(Vector2d[] p, double t, bool alongx)
+        {
+            var cuts = ChordCuts(p, t, alongx);
             double length = 0;
             for (int i = 0; i + 1 < cuts.Count; i += 2)
                 length += cuts[i + 1] - cuts[i];
