@@ -384,7 +384,10 @@ namespace Tests
         // the gusset pair, so each gusset stands last on the socket (the first of its plates),
         // which takes the turning form; one bolt group for the one brace. The plates lie in the
         // column's axes (its axis (0, 0, 1) along them, its z axis (1, 0, 0) their normal) at the
-        // brace's end on the column, (0, 0, 1000).
+        // brace's end on the column, (0, 0, 1000). Default sizes from the 100 x 55 brace: socket
+        // 55 wide, 100 high, flange 5.7 rounded up to 6 for socket and gussets; bolt grip
+        // 6 + 6 + 25 = 37, so the shortest standard bolt is M20 x 40; the gussets stand on the
+        // socket's faces, (6 + 6) / 2 = 6 off its middle.
         [Fact]
         public void BraceEndGussetsStandOnTheSocket()
         {
@@ -402,7 +405,10 @@ namespace Tests
             Assert.All(gussets, g => Assert.Equal(new[] { socket, joint.PartPlate }, g.Plates));
             Assert.True(socket.Is2DRotionForm);
             Assert.Single(joint.BoltsSubFrame);
-            Assert.All(gussets.Concat(new[] { joint.PartPlate, socket }), g => Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(1, 0, 0)), (g.Position, g.MainDirection, g.Normal)));
+            Assert.Equal((55f, 100f, 6f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness, joint.sb1GussetThickness));
+            Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
+            Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(1, 0, 0)), (g.Position, g.MainDirection, g.Normal)));
+            Assert.Equal(new[] { new Vector3d(6, 0, 1000), new Vector3d(-6, 0, 1000) }, gussets.Select(g => g.Position));
         }
     }
 }

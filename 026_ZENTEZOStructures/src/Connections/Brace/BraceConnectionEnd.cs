@@ -5,6 +5,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.Saving;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -33,6 +34,8 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override void SetPartsInner()
         {
+            if (sbPlate1Thickness <= 0)
+                SetDefaults();
             var plate = new PartPlate();
             // The main plate lies in the main frame's axes, at the brace's end on the main frame.
             var main = mainFrame[0];
@@ -129,9 +132,24 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override string ConnectionType => "Brace-Connection-Base-p2";
 
+        /// <summary>
+        /// Sizes the socket from the brace's section (its outline's width and depth, its flange
+        /// thickness rounded up to whole mm, which the gussets take too) and the bolts as the
+        /// plate-to-plate bolts: the shortest standard bolt for both plates plus 25.
+        /// </summary>
         public override void SetDefaults()
         {
-         
+            SetDefaultsBase();
+            var section = SubFrame?.FirstOrDefault()?.ActualSection;
+            if (section == null)
+                return;
+            sbPlate1Width = (float)section.gamawidth();
+            sbPlate1Height = (float)section.gamadepth();
+            sb1GussetThickness = sbPlate1Thickness = (float)System.Math.Ceiling(section.tf);
+            var bolt = BoltLibrary.GetBoltMin(sbPlate1Thickness + sb1GussetThickness + 25, BoltLibrary.StandartBoltLenghtList);
+            sb1Diameter = bolt.BoltDiameter;
+            sb1BoltLength = bolt.BoltLength;
+            matBolt = matBolt ?? BoltMaterial.BoltGroupB;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Numerics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
@@ -5,6 +6,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 using UnitConversionLib;
 
@@ -35,6 +37,8 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override void SetPartsInner()
         {
+            if (sbPlate1Thickness <= 0)
+                SetDefaults();
             var plate = new PartPlate();
 
             var socket = new Plate(p1: Vector(-0, 0, -sbPlate1Width / 2), p2: Vector(-0, -0, sbPlate1Width / 2), p3: Vector(sbPlate1Height, 0, sbPlate1Width / 2), p4: Vector(sbPlate1Height, 0, -sbPlate1Width / 2), thickness: sbPlate1Thickness)
@@ -211,9 +215,23 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         public override string ConnectionType => "Brace-Connection-TwoSide-p2";
 
+        /// <summary>
+        /// Sizes the sockets from the first brace's section and the bolts from the plates they
+        /// join, as the end connection does.
+        /// </summary>
         public override void SetDefaults()
         {
-           
+            SetDefaultsBase();
+            var section = SubFrame1?.FirstOrDefault()?.ActualSection;
+            if (section == null)
+                return;
+            sbPlate1Width = (float)section.gamawidth();
+            sbPlate1Height = (float)section.gamadepth();
+            sb1GussetThickness = sbPlate1Thickness = (float)System.Math.Ceiling(section.tf);
+            var bolt = BoltLibrary.GetBoltMin(sbPlate1Thickness + sb1GussetThickness + 25, BoltLibrary.StandartBoltLenghtList);
+            sb1Diameter = bolt.BoltDiameter;
+            sb1BoltLength = bolt.BoltLength;
+            matBolt = matBolt ?? BoltMaterial.BoltGroupB;
         }
 
     }
