@@ -243,18 +243,19 @@ namespace Tests
         // A pinned 4 m column, welded I 400 x 400 (tw 4, tf 6 mm) of S235 under 380 kN, EC3 under
         // 1.35G: class 4, Aeff = 6352 - 4 (1 - 0.50447) 198 x 6 - (1 - 0.51013) 388 x 4 =
         // 3236.94 mm² (as the slender web column above). With the section's iy = 179.984, iz =
-        // 100.379 mm, It = 152.858e3 mm⁴, Iw = Iz (h - tf)² / 4 = 2.48386e12 mm⁶ and G = E / 2.6:
-        // Ncr,T = (G It + π² E Iw / 4000²) / (iy² + iz²) = 7.86675e6 N (6.3.1.4), λ̄T = √(Aeff
-        // 235 / Ncr,T) = 0.31096, curve c: Φ = 0.57553, χ = 0.94355, N_b,Rd = χ Aeff 235 / 1.35 =
-        // 531658 N, below its flexural buckling about z (533978 N): 513000 N gives 0.96491.
+        // 100.379 mm, It = Σ b t³ / 3 = 2·400·6³/3 + 388·4³/3 = 65.877e3 mm⁴, Iw = Iz (h - tf)² / 4
+        // = 2.48386e12 mm⁶ and G = E / 2.6: Ncr,T = (G It + π² E Iw / 4000²) / (iy² + iz²) =
+        // 7.70132e6 N (6.3.1.4), λ̄T = √(Aeff 235 / Ncr,T) = 0.31428, curve c: Φ = 0.57739, χ =
+        // 0.94185, N_b,Rd = χ Aeff 235 / 1.35 = 530701 N, below its flexural buckling about z
+        // (533978 N): 513000 N gives 0.96665.
         [Fact]
         public void WideThinColumnBucklesInTorsion()
         {
             var structure = MemberModels.PinnedColumn(4, new WideFlangeSection(0.4f, 0.004f, 0.006f, 0.4f), 380000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Frames.Single();
-            Assert.Equal(531658, designer.GetBad_CompressionResult(out _).Pn, 0);
-            Assert.Equal(0.96491, designer.SafeFactor, 4);
+            Assert.Equal(530701, designer.GetBad_CompressionResult(out _).Pn, 1.0);
+            Assert.Equal(0.96665, designer.SafeFactor, 1e-4);
         }
 
         // A simply supported girder 20 m long, welded I 800 x 200 (tw 4, tf 12 mm) of S235, held by

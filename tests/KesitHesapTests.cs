@@ -26,7 +26,8 @@ namespace Tests
         // tf ≤ 100 mm give curve b about y-y and c about z-z (α = 0.49); c/tf = 7.9 ≤ 9 and
         // c/tw = 20.6 ≤ 33 give class 1. λ1 = π √(210000 / 235) = 93.91, iz = √(1336 / 53.8) =
         // 4.983 cm, λz = 400 / 4.983 / 93.91 = 0.8547, Φ = 0.5 (1 + 0.49 (0.8547 - 0.2) +
-        // 0.8547²) = 1.0257, χz = 1 / (Φ + √(Φ² - λz²)) = 0.6279, Nb,Rd = χz A fy = 793.8 kN.
+        // 0.8547²) = 1.0257, χz = 1 / (Φ + √(Φ² - λz²)) = 0.6279, Nb,Rd = χz A fy = 793.8 kN
+        // (with its table It = 20.98 cm⁴, Ncr,T = 3.3 MN keeps torsional buckling above it).
         [Fact]
         public void SteelColumnIsDesignedToEc3ShownAndReported()
         {
@@ -38,7 +39,7 @@ namespace Tests
                 var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f)
                 {
                     r1 = 0.018f, SectionName = "HEA200", Area = 0.00538f, MomentOfInertiaY = 3.692e-5f, MomentOfInertiaZ = 1.336e-5f,
-                    PlasticModulusY = 4.298e-4f, PlasticModulusZ = 2.04e-4f, ElasticModulusY = 3.886e-4f, ElasticModulusZ = 1.336e-4f,
+                    PlasticModulusY = 4.298e-4f, PlasticModulusZ = 2.04e-4f, ElasticModulusY = 3.886e-4f, ElasticModulusZ = 1.336e-4f, TorsionConstant = 2.098e-7f,
                 };
                 yapi.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, new FrameSteelMaterial("S235") { fy = 235 }) { Name = "C1" });
 
