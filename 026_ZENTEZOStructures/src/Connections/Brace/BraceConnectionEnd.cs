@@ -133,9 +133,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         public override string ConnectionType => "Brace-Connection-Base-p2";
 
         /// <summary>
-        /// Sizes the socket from the brace's section (its outline's width and depth, its flange
-        /// thickness rounded up to whole mm, which the gussets take too) and the bolts as the
-        /// plate-to-plate bolts: the shortest standard bolt for both plates plus 25.
+        /// Sizes the socket, gussets and bolts from the brace's section (SocketSizes).
         /// </summary>
         public override void SetDefaults()
         {
@@ -143,13 +141,22 @@ namespace ZENTEZO.Structures.Connections.Brace
             var section = SubFrame?.FirstOrDefault()?.ActualSection;
             if (section == null)
                 return;
-            sbPlate1Width = (float)section.gamawidth();
-            sbPlate1Height = (float)section.gamadepth();
-            sb1GussetThickness = sbPlate1Thickness = (float)System.Math.Ceiling(section.tf);
-            var bolt = BoltLibrary.GetBoltMin(sbPlate1Thickness + sb1GussetThickness + 25, BoltLibrary.StandartBoltLenghtList);
-            sb1Diameter = bolt.BoltDiameter;
-            sb1BoltLength = bolt.BoltLength;
+            BoltLibraryItem bolt;
+            (sbPlate1Width, sbPlate1Height, sbPlate1Thickness, bolt) = SocketSizes(section);
+            sb1GussetThickness = sbPlate1Thickness;
+            (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
             matBolt = matBolt ?? BoltMaterial.BoltGroupB;
+        }
+
+        /// <summary>
+        /// A socket sized from the brace's section: its outline's width and depth, its flange
+        /// thickness rounded up to whole mm (the gussets take it too), and the plate-to-plate bolt
+        /// through the socket and a gusset, the shortest standard bolt for both plates plus 25.
+        /// </summary>
+        internal static (float width, float height, float thickness, BoltLibraryItem bolt) SocketSizes(SectionDesigner.GeometricSection section)
+        {
+            float t = (float)System.Math.Ceiling(section.tf);
+            return ((float)section.gamawidth(), (float)section.gamadepth(), t, BoltLibrary.GetBoltMin(t + t + 25, BoltLibrary.StandartBoltLenghtList));
         }
 
         /// <summary>

@@ -225,12 +225,10 @@ namespace ZENTEZO.Structures.Connections.Brace
             var section = SubFrame1?.FirstOrDefault()?.ActualSection;
             if (section == null)
                 return;
-            sbPlate1Width = (float)section.gamawidth();
-            sbPlate1Height = (float)section.gamadepth();
-            sb1GussetThickness = sbPlate1Thickness = (float)System.Math.Ceiling(section.tf);
-            var bolt = BoltLibrary.GetBoltMin(sbPlate1Thickness + sb1GussetThickness + 25, BoltLibrary.StandartBoltLenghtList);
-            sb1Diameter = bolt.BoltDiameter;
-            sb1BoltLength = bolt.BoltLength;
+            BoltLibraryItem bolt;
+            (sbPlate1Width, sbPlate1Height, sbPlate1Thickness, bolt) = BraceConnectionEnd.SocketSizes(section);
+            sb1GussetThickness = sbPlate1Thickness;
+            (sb1Diameter, sb1BoltLength) = (bolt.BoltDiameter, bolt.BoltLength);
             matBolt = matBolt ?? BoltMaterial.BoltGroupB;
         }
 
