@@ -27,7 +27,13 @@ namespace KesitHesap
         }
 
         public override string ToString() => Isim ?? string.Join(" + ", Cases.Select(c => c.Carpan + "·" + c.Name));
+
+        /// <summary>The combination as the reports name it: its name, else its cases with their factors.</summary>
+        internal string getTip(StructureLanguage dil) => ToString();
     }
+
+    /// <summary>The language of a report's labels.</summary>
+    internal enum StructureLanguage { Turkish, English }
 
     /// <summary>
     /// One load case of a combination: the case, its factor and its slot in the result arrays.

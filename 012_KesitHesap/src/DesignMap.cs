@@ -1927,6 +1927,8 @@ namespace KesitHesap
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					private PlastikOzellikYeni(Frame Frm, Tipler Tip, Frame Frm2ForOrtaNd){ }
 
+					internal PlastikOzellikYeni() { }
+
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					internal static double SurekliAciklik(Frame StartFrm, bool M2Tutar, byte GidisYon, out bool Konsol, NodeSt FrmNodeToStart = null)
 					{

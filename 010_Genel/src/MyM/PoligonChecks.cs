@@ -8,6 +8,8 @@ namespace Genel.MyM
 	{
 		public class PoliKen
 		{
+			/// <summary>The edge's end points.</summary>
+			public Vec2 p0, p1;
 		}
 		public class PoliKenTol : PoliKen
 		{
@@ -17,6 +19,8 @@ namespace Genel.MyM
 		}
 		public class PoliKenIzdTol : PoliKenIzd
 		{
+			/// <summary>How far off the edge a point still counts as on it (TolN = -Tol).</summary>
+			public static double Tol, TolN;
 		}
 	}
 }

@@ -3,19 +3,13 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Purlin;
-using ZENTEZO.Structures.Connections.ConnectionParts.Shear;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using KesitHesap.Kernel;
-using KesitHesap.Kernel.Porposal;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using nDocument;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.StructureElements.Concretes;
-using ZENTEZO.Numerics.Basic;
 using KesitHesap.Conn.Temp;
 using CoreApi;
 
@@ -27,6 +21,8 @@ namespace KesitHesap.Conn
     /// </summary>
     class BeamBeamSpliceEndPlate : ConnectionGeneral
     {
+        internal BeamBeamSpliceEndPlate(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.TempBulonHes.OnemliBilgiler abOB;
         deprecated_AlinKaynak.OnemliBilgiler akOB;
 
@@ -55,6 +51,8 @@ namespace KesitHesap.Conn
     /// </summary>
     class BeamBeamStiffenerEndPlate : ConnectionGeneral
     {
+        internal BeamBeamStiffenerEndPlate(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.TempBulonHes.OnemliBilgiler obBul;
         float KayGovSaklaGK;
 
@@ -95,6 +93,8 @@ namespace KesitHesap.Conn
     #region BeamBeamDoubleFinMoment
     class BeamBeamDoubleFinMoment : ConnectionGeneral
     {
+        internal BeamBeamDoubleFinMoment(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.BaslikLevhasi.OnemliBilgiler bb1OB;
         Temp.BaslikLevhasi.OnemliBilgiler bb2OB;
         Temp.GovdeLevhasi.OnemliBilgiler gb1OB;
@@ -117,6 +117,8 @@ namespace KesitHesap.Conn
     #region BeamBeamFinPlate
     class BeamBeamFinPlate : ConnectionGeneral
     {
+        internal BeamBeamFinPlate(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.GovdeLevhasi.OnemliBilgiler tgbOB;
         deprecated_AlinKaynak.OnemliBilgiler takOB;
 
@@ -144,6 +146,8 @@ namespace KesitHesap.Conn
     #region PurlinConnectionAngle
     class PurlinConnectionAngle : ConnectionGeneral
     {
+        internal PurlinConnectionAngle(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.AlinBulon2B.OnemliBilgiler ab2aOB; Temp.TempKaynakHes.OnemliBilgiler khOB;
         /// <summary>
         /// SablonHata is const, so its value 1 is compiled into each use in this class.
@@ -187,6 +191,8 @@ namespace KesitHesap.Conn
     /// </summary>
     class ConnectionAngelAngel : ConnectionGeneral
     {
+        internal ConnectionAngelAngel(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.AlinBulon2B.OnemliBilgiler ab2bOB;
         Temp.GovdeLevhasi.OnemliBilgiler[] gbOB;
 
@@ -214,6 +220,8 @@ namespace KesitHesap.Conn
     #region ConnectionAngel
     class ConnectionAngel : ConnectionGeneral
     {
+        internal ConnectionAngel(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         object ab2Hes;
         Temp.GovdeLevhasi.OnemliBilgiler tgbOB;
 

@@ -7,6 +7,8 @@ namespace KesitHesap.Conn
 {
     class BeamBeamDoubleFullShearMoment : ConnectionGeneral
     {
+        internal BeamBeamDoubleFullShearMoment(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         BaslikLevhasi.OnemliBilgiler bb1OB;
         BaslikLevhasi.OnemliBilgiler bb2OB;
 

@@ -1,6 +1,6 @@
-using KesitHesap.Conn.Temp.MakCapBir;
+using static KesitHesap.Conn.Temp.MakCapBir;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

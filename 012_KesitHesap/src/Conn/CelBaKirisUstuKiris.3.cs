@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 
 namespace KesitHesap.Conn
 {

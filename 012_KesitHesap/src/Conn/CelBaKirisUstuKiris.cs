@@ -1,6 +1,6 @@
 using KesitHesap.Conn.Temp;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -9,6 +9,8 @@ namespace KesitHesap.Conn
 {
 	internal class CelBaKirisUstuKiris : ConnectionGeneral
 	{
+	    internal CelBaKirisUstuKiris(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
 		/// <summary>
 		/// C# requires every out parameter to be assigned before returning. Here callers receive
 		/// null frames and plates and false flags.

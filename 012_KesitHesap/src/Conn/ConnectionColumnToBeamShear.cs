@@ -4,10 +4,7 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Shear;
-using ZENTEZO.Structures.Connections.ConnectionParts.Stiffn;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
-using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlts;
 
 
 namespace KesitHesap.Conn
@@ -22,6 +19,8 @@ namespace KesitHesap.Conn
     /// </summary>
     class ConnectionColumnToBeamShear : ConnectionGeneral
     {
+        internal ConnectionColumnToBeamShear(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         Temp.GovdeLevhasi.OnemliBilgiler tglob;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

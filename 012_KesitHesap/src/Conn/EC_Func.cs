@@ -63,6 +63,7 @@ namespace KesitHesap.Conn
         /// </summary>
         internal class LevhaAkmaBulon : LevhaAkma
         {
+            internal LevhaAkmaBulon(PartPlate PlateChk, Frame BeamForPlateChk, List<Temp.AlinBulon.Bulon> AllBolts) : base(PlateChk, BeamForPlateChk, AllBolts) { }
             internal double[] FBulonLevhaAkma;
             private double[] UzakKenar;
             /// <summary>
@@ -86,6 +87,7 @@ namespace KesitHesap.Conn
         /// </summary>
         internal class LevhaAkmaKirBit : LevhaAkma
         {
+            internal LevhaAkmaKirBit(PartPlate PlateChk, Frame BeamForPlateChk, List<Temp.AlinBulon.Bulon> AllBolts) : base(PlateChk, BeamForPlateChk, AllBolts) { }
             private List<int>[] BulUsAlSaSo;
             internal Dictionary<int, double>[] KesUzak;
             internal double MaxAlanUzak;
@@ -110,6 +112,7 @@ namespace KesitHesap.Conn
 
         internal class LevhaAkmaAraYuk : LevhaAkma
         {
+            internal LevhaAkmaAraYuk(PartPlate PlateChk, Frame BeamForPlateChk, List<Temp.AlinBulon.Bulon> AllBolts) : base(PlateChk, BeamForPlateChk, AllBolts) { }
             private double AkmaCizUzak;
             private double FTekKolLevhaAkma;
             private double LEffDik;
@@ -200,6 +203,7 @@ namespace KesitHesap.Conn
         /// </summary>
         internal class KaynakDayanimEC : KaynakDayanimTasimaGucu
         {
+            internal KaynakDayanimEC(bool ThoCarp) : base(ThoCarp) { }
             internal float Bw;
 
             [MethodImpl(MethodImplOptions.NoInlining)]

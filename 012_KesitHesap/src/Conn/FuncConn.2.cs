@@ -1,11 +1,11 @@
-using Genel.MyM.PoligonChecks;
+using static Genel.MyM.PoligonChecks;
 
 
 namespace KesitHesap.Conn
 {
 	internal static partial class FuncConn
 	{
-		internal class YirtilmaTahkik
+		internal partial class YirtilmaTahkik
 		{
 			/// <summary>
 			/// Adds no members. It only gives PoliKenIzd a name under this nesting.

@@ -1,6 +1,6 @@
 using Genel;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -9,7 +9,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
-using ZENTEZO.Structures.StructureElements.Concretes;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -17,10 +16,8 @@ using System.Runtime.CompilerServices;
 namespace KesitHesap.Conn
 {
     using Temp;
-    using KesitHesap.Kernel;
-    using KesitHesap.Kernel.Porposal;
 
-    internal static class FuncConn
+    internal static partial class FuncConn
     {
         /// <summary>
         /// This field is static and not readonly, so any code can change the 0.003 for every later
@@ -192,7 +189,7 @@ namespace KesitHesap.Conn
             }
         }
 
-        internal class YirtilmaTahkik
+        internal partial class YirtilmaTahkik
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal YirtilmaTahkik(PartPlate plate, Vector3d Center, Vector3d DirX, Vector3d DirY)

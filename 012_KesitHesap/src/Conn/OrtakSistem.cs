@@ -1,24 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using nDocument.DocObject.DocElements;
-using nDocument.DocObject.EquationSystem;
-using nDocument.DocObject.HeaderObject;
-using STA.HelperFunctions;
+using static nDocument.DocObject.EquationSystem;
+using static STA.HelperFunctions;
 using ZENTEZO.Serialization;
 using static KesitHesap.Conn.FuncConn;
 using static KesitHesap.Conn.OrtakSistem.IOrtakSistem;
 using nDocument;
 using ZENTEZO.Graphics;
 using Genel;
-using STA.GeometryHelpers;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.DetailFunctions;
-using ZENTEZO.Structures.Connections.ConnectionParts.ConnectedElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace KesitHesap.Conn

@@ -2,7 +2,7 @@ using Genel;
 using Genel.MyM;
 using KesitHesap.Conn.Temp;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using System;
 using System.Collections.Generic;
 using STA;
@@ -13,7 +13,6 @@ using ZENTEZO.Structures;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.Connectors.Plates;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using static KesitHesap.Conn.Temp.ForceTransFrame.KaynakTrans;
 using fe = KesitHesap.Conn.FEModels;
@@ -25,7 +24,9 @@ namespace KesitHesap.Conn
     /// call and its own stack frame.
     /// </summary>
     class SolidWeldConnection : ConnectionGeneral
-        {
+    {
+        internal SolidWeldConnection(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) : base(conn, PreCalc) { }
+
         internal class GenWeldOB : Temp.TempBirlBase.OnemliBilgiler
             {
             internal float AxialForce, ThroatThickness, SingleWeldStress;

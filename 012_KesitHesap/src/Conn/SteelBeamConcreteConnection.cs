@@ -1,6 +1,6 @@
 using Genel.Tools3D;
 using nDocument;
-using nDocument.DocObject;
+using static nDocument.DocObject;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
@@ -12,6 +12,7 @@ namespace KesitHesap.Conn
 {
     class SteelBeamConcreteConnection : ConnectionGeneral
     {
+
         KesitHesap.Conn.Temp.AlinKaynakGenMuk.OnemliBilgiler takOB;
         KesitHesap.Conn.Temp.TempBulonHes.OnemliBilgiler bulOB;
         float BetonMaxEzilGerilme;

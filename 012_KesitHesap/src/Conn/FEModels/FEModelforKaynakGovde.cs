@@ -1,6 +1,4 @@
-using Genel.ExceptionHelpers;
 
-using ZENTEZO.Structures.Connections.SectionCut;
 
 namespace KesitHesap.Conn.FEModels
 {

@@ -515,7 +515,7 @@ namespace KesitHesap.Conn.Temp
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal CompMethod(ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunchCorner conn, DocBase dbase)
+		internal CompMethod(ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunchCornerWelded conn, DocBase dbase)
 		{
 		}
 
@@ -633,6 +633,7 @@ namespace KesitHesap.Conn.Temp
 	{
 		internal class BldData : FuncConn.BoltAraChck.BoltBilgi
 		{
+			internal BldData(Vec2 nok) : base(nok) { }
 			internal double Abulon;
 
 			internal double FbRd1;

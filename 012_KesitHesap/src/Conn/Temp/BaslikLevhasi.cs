@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using STA.Generics;
-using ZENTEZO.Structures.Connections.ConnectionBolts;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
-using ZENTEZO.Structures.Connections.ConnectionWelding;
 
 namespace KesitHesap.Conn.Temp
 {

@@ -1,38 +1,24 @@
 using System;
 using System.Collections.Generic;
-using STA.Generic;
 using nDocument;
 using Genel;
+using static KesitHesap.Conn.ConnectionGeneral;
 using BaseDefinitions;
-using ConnectionStandart;
-using STA.Connections;
-using STA.Connections.Databases;
-using keta.KesitTespitYardimcilari;
-using WELD.Hesaplar;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures;
-using KesitDokum;
 using ZENTEZO.FiniteElements;
-using ZENTEZO.FiniteElements.FrameForces;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
-using ZENTEZO.Structures.Connections.Connectors.Abstraction;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
-using ZENTEZO.Structures.Connections.ConnectionParts.StandardEndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
-using ZENTEZO.Structures.Connections.ConnectionParts.Beams;
-using ZENTEZO.Structures.Connections.ConnectionParts.Braces;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
-using ConnectionStandart.MontajKarisikliklari;
-using ConnectionGeneral;
 using ZENTEZO.Structures.Connections.ConnectionParts;
 using Metraj;
-using ZENTEZO.Structures.Connections.Connectors.Common;
-using nDocument.Spcl;
+using static nDocument.Spcl;
 
 namespace KesitHesap.Conn.Temp
 {

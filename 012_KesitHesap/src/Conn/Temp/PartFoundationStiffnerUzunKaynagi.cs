@@ -8,14 +8,10 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using STA;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using nDocument;
-using WELD.Hesaplar;
-using nDocument.Spcl;
+using static nDocument.Spcl;
 using Metraj;
-using ZENTEZO.Structures.Connections.Connectors.Abstraction;
-using WELD;
 using BaseDefinitions;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using STA.Generic;
 
 namespace KesitHesap.Conn.Temp
 {

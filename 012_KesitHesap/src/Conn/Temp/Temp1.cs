@@ -1,5 +1,5 @@
 using Genel;
-using Genel.MyM.PoligonChecks;
+using static Genel.MyM.PoligonChecks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -9,7 +9,7 @@ namespace KesitHesap.Conn.Temp
 	{
         internal abstract partial class BulonCompMeth
 		{
-			internal class YieldLineModeller
+			internal partial class YieldLineModeller
 			{
 				internal class LevhaKenar : PoliKenTol
 				{

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Genel;
-using GenelKesit.Betonarme;
+using static GenelKesit.Betonarme;
 using nDocument;
-using STA.Connection;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Bolts;
@@ -12,19 +11,12 @@ using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
-using ZENTEZO.Structures.Connections.Remarks;
 using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
-using ZENTEZO.Structures.StructureElements.Masses;
-using ZENTEZO.Structures.StructureElements.Materials;
 using StaticFunc;
-using static StaticFunc.Hes;
-using static StaticFunc.Hes.TP;
 using static StaticFunc.Section;
 using System.Windows.Forms;
-using ZENTEZO.Structures.Connections.ConnectionParts.HoleMaterials;
-using nDocument.DocObject;
-using static ZENTEZO.Structures.Connections.ConnectorRow;
+using static nDocument.DocObject;
 
 
 namespace KesitHesap.Conn.Temp

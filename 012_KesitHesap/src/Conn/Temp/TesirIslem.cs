@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using STA.Connections.Databases;
 using ZENTEZO.FiniteElements;
 namespace KesitHesap.Conn.Temp
 {

@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using Genel;
+using nDocument;
+using static Genel.MyM.PoligonChecks;
+
+namespace KesitHesap.Conn.Temp
+{
+    /// <summary>
+    /// Base of the connection part calculations (bolts, welds, plates): each keeps what its check
+    /// found in an OnemliBilgiler, written as one row of the connection's result table.
+    /// </summary>
+    internal abstract class TempBirlBase
+    {
+        internal abstract class OnemliBilgiler
+        {
+            protected OnemliBilgiler() { }
+
+            /// <summary>Made from the calculation whose findings it keeps.</summary>
+            protected OnemliBilgiler(TempBirlBase hesap) { }
+
+            /// <summary>Cells of the result table's row for this check.</summary>
+            internal abstract string[] GovdeBuff(Bir b);
+        }
+    }
+
+    /// <summary>Bolt resistances of a design code, per bolt.</summary>
+    internal abstract class BulonDayanim
+    {
+        public abstract float ShowTensionArea();
+        internal abstract bool Ayni(BulonDayanim diger);
+        internal abstract float GuvTension(CombEkYonetmelik cmb, float F_TekBulon_ABS);
+        internal abstract float KesmeKap();
+        internal abstract float GuvShear(CombEkYonetmelik cmb, float V_TekBulon_ABS);
+        internal abstract float GuvShearOnlyBold(CombEkYonetmelik cmb, float V_TekBulon_ABS);
+        internal abstract float GuvShearOnlyPlate(CombEkYonetmelik cmb, float V_TekBulon_ABS);
+        internal abstract float GuvTensionShear(CombEkYonetmelik cmb, float F_TekBulon_ABS, float V_TekBulon_ABS);
+        internal abstract void CiktiOlus(Bir b, DocBase dbase, float F_TekBulon_ABS = 0f, float V_TekBulon_ABS = 0f, float ShowGK = 0f);
+    }
+
+    /// <summary>Plate stress resistances of a design code.</summary>
+    internal abstract class LevhaDayanim
+    {
+        internal abstract bool Ayni(LevhaDayanim diger);
+        internal abstract float CheckBearingStress(CombEkYonetmelik cmb, float Sig_ABS);
+        internal abstract float GK_BasCokEks(CombEkYonetmelik cmb, float SigCokEksenli_ABS);
+        internal abstract float CheckShearStress(CombEkYonetmelik cmb, float Tho_ABS);
+        internal abstract float CheckBearingAndShear(CombEkYonetmelik cmb, float Sig_ABS, float Tho_ABS);
+        internal abstract float GK_BasTho(CombEkYonetmelik cmb, float SigX, float SigY, float Tho);
+        internal abstract float GK_BasThoKARE(CombEkYonetmelik cmb, float Sig_KARE, float Tho_KARE);
+        internal abstract void CiktiOlustur(DocBase dbase, Bir b, CombEk cmb, float SigMax, float ThoMax, string PreInfo = "");
+    }
+
+    /// <summary>Weld stress resistances of a design code.</summary>
+    internal abstract class KaynakGerilmeDayanim
+    {
+        /// <summary>Material and thickness of a part a weld joins.</summary>
+        internal class MalzVeKalinlik
+        {
+            internal float Fy, Fu, Kalinlik;
+        }
+
+        internal abstract bool Ayni(KaynakGerilmeDayanim diger);
+        internal abstract double GK_KoseKaynak(CombEkYonetmelik cmb, double ThoPar, double ThoDik_LevhaYuzey);
+        internal abstract float GK_ThoPar(CombEkYonetmelik cmb, float ThoPar);
+        internal abstract double GK_ThoPar(CombEkYonetmelik cmb, double ThoPar);
+        internal abstract float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float SigDik);
+        internal abstract double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double SigDik);
+        internal abstract float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float ThoDik, float SigDik);
+        internal abstract double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik);
+        internal abstract void CiktiOlus(Bir b, DocBase dbase, CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik);
+    }
+
+    /// <summary>Bolt layout of a bolted plate (rows and their bolts), kept apart from its check.</summary>
+    internal abstract class TempBulonHesGeom : TempBirlBase
+    {
+    }
+
+    /// <summary>Moves end forces of a frame into the axes of a connection part.</summary>
+    internal abstract class ForceTrans
+    {
+    }
+
+    /// <summary>End plate bolts: the bolt positions of the plate.</summary>
+    internal class AlinBulon
+    {
+        internal class Bulon
+        {
+            internal Vec2 Yer;
+        }
+    }
+
+    /// <summary>End plate bolts in two rows each side of the web.</summary>
+    internal class AlinBulon2B : TempBirlBase
+    {
+        internal class BulonDizilim
+        {
+            internal List<Vec2> Yerler;
+        }
+    }
+
+    /// <summary>Web plate (fin plate) check: the parts it hands force on to and its result row.</summary>
+    internal class GovdeLevhasi : TempBirlBase
+    {
+        internal class BagliAktarim
+        {
+            internal ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate Levha;
+        }
+    }
+
+    /// <summary>Weld group strength of a welded end.</summary>
+    internal class KayGenMukavemet : TempBirlBase
+    {
+    }
+
+    /// <summary>Butt weld group strength of a welded end.</summary>
+    internal class AlinKaynakGenMuk : TempBirlBase
+    {
+    }
+
+    /// <summary>Weld group under torsion of a welded plate.</summary>
+    internal class TempKaynakHes : TempBirlBase
+    {
+    }
+
+    /// <summary>Welds of a group about their centre under torsion.</summary>
+    internal class KaynakBurulHes
+    {
+        internal class Kaynak
+        {
+            internal Vec2 YerI, YerJ;
+            internal double Kalinlik;
+        }
+    }
+
+    /// <summary>Bolts of a group about their centre under torsion.</summary>
+    internal class BulonBurulmaHesap
+    {
+    }
+
+    /// <summary>Unit forces of a weld group.</summary>
+    internal class KaynakBirimKuvvetHesap
+    {
+    }
+
+    /// <summary>The welds and their mechanical values (area, inertias) of a welded frame end.</summary>
+    internal class WeldMechanics
+    {
+    }
+}
+
+namespace KesitHesap.Conn
+{
+    /// <summary>
+    /// A connection whose check may be shared with others of the same design (one AyniTasarimBase
+    /// for the group).
+    /// </summary>
+    internal interface IConnectionAyniTasar
+    {
+        AyniTasarimBase tasar { get; set; }
+    }
+
+    /// <summary>Older end weld check, kept for the connections saved with it.</summary>
+    internal class deprecated_AlinKaynak : Temp.TempBirlBase
+    {
+    }
+}
+
+namespace KesitHesap.Conn.Temp
+{
+    internal partial class ForceTransFrame
+    {
+        internal partial class KaynakTrans
+        {
+            /// <summary>A weld's cross-section: its two ends, length and throat.</summary>
+            internal partial struct WeldSection
+            {
+                internal Genel.Vec2 x, z;
+                internal double l, tw;
+            }
+        }
+    }
+}
