@@ -166,8 +166,13 @@ namespace Tests
             Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
             Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
             Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
-            var shapes = ShapeSaver.ReadShapes(new[] { Write(s => ShapeSaver.SaveShapes(new ZENTEZO.Structures.Shapes.ShapeBase[] { new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3)) }, null, null, s)) });
-            Assert.IsType<ZENTEZO.Structures.Shapes.ShapePoint>(Assert.Single(shapes));
+            // A line between two points: the points it holds are saved before it, and it comes
+            // back naming those two points, at their places.
+            var line = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(1, 2, 3)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(4, 5, 6)));
+            var shapes = ShapeSaver.ReadShapes(new[] { Write(s => ShapeSaver.SaveShapes(new ZENTEZO.Structures.Shapes.ShapeBase[] { line }, null, null, s)) });
+            var line2 = shapes.OfType<ZENTEZO.Structures.Shapes.EdgeLine>().Single();
+            Assert.Equal(new[] { line2.P1, line2.P2 }, shapes.OfType<ZENTEZO.Structures.Shapes.ShapePoint>());
+            Assert.Equal((new Vector3d(1, 2, 3), new Vector3d(4, 5, 6)), (line2.P1.Position, line2.P2.Position));
         }
     }
 }

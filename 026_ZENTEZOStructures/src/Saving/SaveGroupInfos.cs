@@ -10,8 +10,10 @@ namespace ZENTEZO.Structures.Saving
 {
     /// <summary>
     /// The saved data of one object in the part savers' text: its type and the values of its
-    /// fields that are numbers, texts or enums, chained to the data of the object saved before it
-    /// (GetSwapDatas). A chain reads as the list of its records, the first saved first.
+    /// fields that are numbers, texts or enums (those of its struct fields under "field.name"),
+    /// and, as "@index", the fields that hold objects saved in the same chain (lists of them as
+    /// "@i,@j"), chained to the data of the object saved before it (GetSwapDatas). A chain reads
+    /// as the list of its records, the first saved first.
     /// </summary>
     public class SaveGroupInfos : IEnumerable<SaveGroupInfos>
     {
@@ -20,6 +22,11 @@ namespace ZENTEZO.Structures.Saving
         public SaveGroupInfos Previous;
 
         public Type Type;
+
+        /// <summary>
+        /// The object the record was made of (not written).
+        /// </summary>
+        public object Object;
 
         public List<KeyValuePair<string, string>> Values = new List<KeyValuePair<string, string>>();
 
@@ -41,44 +48,112 @@ namespace ZENTEZO.Structures.Saving
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
+        static bool IsValue(Type type) => type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal);
+
+        static bool IsStruct(Type type) => type.IsValueType && !IsValue(type) && Nullable.GetUnderlyingType(type) == null;
+
         /// <summary>
-        /// The fields written: an object's own and its base classes', of a number, text or enum
-        /// type, unless NonSerialized.
+        /// The fields written: an object's own and its base classes', unless NonSerialized.
         /// </summary>
-        static IEnumerable<FieldInfo> ValueFields(Type type)
+        static IEnumerable<FieldInfo> Fields(Type type)
         {
             for (var t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsNotSerialized && (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)))
+                    if (!f.IsNotSerialized)
                         yield return f;
         }
 
         /// <summary>
         /// The records of the objects, one a line.
         /// </summary>
-        public static string GetDatas(IEnumerable<object> objects) => string.Join(Environment.NewLine, objects.Select(o => Create(o, null)));
+        public static string GetDatas(IEnumerable<object> objects) => string.Join(Environment.NewLine, Chain(objects, null));
 
-        public static SaveGroupInfos Create(object obje, SaveGroupInfos previous)
+        /// <summary>
+        /// The objects' records chained after the previous ones; an object may name any other
+        /// object of the chain, saved before or after it.
+        /// </summary>
+        public static SaveGroupInfos Chain(IEnumerable<object> objects, SaveGroupInfos previous)
         {
-            var info = new SaveGroupInfos { Previous = previous, Type = obje.GetType() };
-            foreach (var f in ValueFields(info.Type))
-            {
-                var value = f.GetValue(obje);
-                if (value != null)
-                    info.Values.Add(new KeyValuePair<string, string>(f.Name, value is IFormattable n && !(value is Enum) ? n.ToString(value is float || value is double ? "R" : null, CultureInfo.InvariantCulture) : value.ToString()));
-            }
+            var all = (previous ?? new SaveGroupInfos()).Select(r => r.Object).Concat(objects).ToList();
+            return all.Skip(previous?.Length ?? 0).Aggregate(previous, (chain, o) => Create(o, chain, all));
+        }
+
+        public static SaveGroupInfos Create(object obje, SaveGroupInfos previous) => Create(obje, previous, null);
+
+        static SaveGroupInfos Create(object obje, SaveGroupInfos previous, IList<object> all)
+        {
+            var info = new SaveGroupInfos { Previous = previous, Type = obje.GetType(), Object = obje };
+            all = all ?? (previous ?? new SaveGroupInfos()).Select(r => r.Object).ToList();
+            foreach (var f in Fields(info.Type))
+                info.Add(f.Name, f.FieldType, f.GetValue(obje), all);
             return info;
         }
 
-        /// <summary>
-        /// Gives the object the saved values of the fields it has under the same names.
-        /// </summary>
-        public void SetTo(object obje)
+        void Add(string name, Type type, object value, IList<object> all)
         {
-            var fields = ValueFields(obje.GetType()).GroupBy(f => f.Name).ToDictionary(g => g.Key, g => g.First());
+            int Index(object o)
+            {
+                for (int k = 0; k < all.Count; k++)
+                    if (ReferenceEquals(all[k], o))
+                        return k;
+                return -1;
+            }
+            if (value == null)
+                return;
+            if (IsValue(type))
+                Values.Add(new KeyValuePair<string, string>(name, value is IFormattable n && !(value is Enum) ? n.ToString(value is float || value is double ? "R" : null, CultureInfo.InvariantCulture) : value.ToString()));
+            else if (IsStruct(type))
+                foreach (var f in Fields(type))
+                    Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all);
+            else if (Index(value) is int i && i >= 0)
+                Values.Add(new KeyValuePair<string, string>(name, "@" + i));
+            else if (value is IList list && list.Count > 0 && list.Cast<object>().All(o => Index(o) >= 0))
+                Values.Add(new KeyValuePair<string, string>(name, string.Join(",", list.Cast<object>().Select(o => "@" + Index(o)))));
+        }
+
+        /// <summary>
+        /// Gives the object the saved values of the fields it has under the same names; the
+        /// objects named "@index" are taken from the given list.
+        /// </summary>
+        public void SetTo(object obje, IList<object> objects = null)
+        {
             foreach (var value in Values)
-                if (fields.TryGetValue(value.Key, out var f))
-                    f.SetValue(obje, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value.Value) : Convert.ChangeType(value.Value, f.FieldType, CultureInfo.InvariantCulture));
+                Set(obje, value.Key.Split('.'), 0, value.Value, objects);
+        }
+
+        static object Set(object obje, string[] path, int depth, string text, IList<object> objects)
+        {
+            var f = Fields(obje.GetType()).FirstOrDefault(x => x.Name == path[depth]);
+            if (f == null)
+                return obje;
+            if (depth < path.Length - 1)
+            {
+                if (f.GetValue(obje) is object inner)
+                    f.SetValue(obje, Set(inner, path, depth + 1, text, objects));
+            }
+            else if (IsValue(f.FieldType))
+                f.SetValue(obje, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, text) : Convert.ChangeType(text, f.FieldType, CultureInfo.InvariantCulture));
+            else if (objects != null)
+            {
+                var named = text.Split(',').Select(r => objects[int.Parse(r.Substring(1))]).ToArray();
+                var element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType ? f.FieldType.GetGenericArguments()[0] : null;
+                if (f.FieldType.IsInstanceOfType(named[0]) && named.Length == 1)
+                    f.SetValue(obje, named[0]);
+                else if (f.FieldType.IsArray)
+                {
+                    var array = Array.CreateInstance(element, named.Length);
+                    Array.Copy(named, array, named.Length);
+                    f.SetValue(obje, array);
+                }
+                else if (element != null && typeof(IList).IsAssignableFrom(f.FieldType))
+                {
+                    var list = (IList)Activator.CreateInstance(f.FieldType);
+                    foreach (var o in named)
+                        list.Add(o);
+                    f.SetValue(obje, list);
+                }
+            }
+            return obje;
         }
 
         /// <summary>
@@ -90,6 +165,18 @@ namespace ZENTEZO.Structures.Saving
             var obje = Activator.CreateInstance(Type, true);
             SetTo(obje);
             return obje;
+        }
+
+        /// <summary>
+        /// The objects of the chain's records, with the objects they name.
+        /// </summary>
+        public object[] CreateObjects()
+        {
+            var records = this.ToArray();
+            var objects = records.Select(r => Activator.CreateInstance(r.Type, true)).ToArray();
+            for (int i = 0; i < records.Length; i++)
+                records[i].SetTo(objects[i], objects);
+            return objects;
         }
 
         /// <summary>
