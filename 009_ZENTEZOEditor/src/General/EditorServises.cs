@@ -54,6 +54,7 @@ namespace ZENTEZO.Editor.General
     {
         public static class editor_languagestring
         {
+            public const string BeamColumnConnection_HaunchEditor_Name = "Haunch End Plate";
             public const string BeamColumnConnection_HaunchCornerTopBoltedTwoSideEditor_Name = "Haunch Corner Top Bolted Two Side";
             public const string BeamColumnConnection_HaunchCornerWeldedEditor_Name = "Haunch Corner Welded";
             public const string FoundationConnection1Editor_Name = "Foundation Connection 1";

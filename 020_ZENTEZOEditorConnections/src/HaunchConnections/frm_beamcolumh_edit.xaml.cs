@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.HaunchConnections;
@@ -12,9 +15,18 @@ namespace ZENTEZO.Editor.Connections.HaunchConnections
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The top plate's alignment in the combo box and its offset in the text box, over every
+        /// welded corner among the connections.
+        /// </summary>
         public void SetData(Connection[] connecions)
         {
-
+            var corners = connecions.OfType<ConnectionHaunchCornerWelded>().ToArray();
+            if (corners.Length == 0)
+                return;
+            combobox.ItemsSource = Enum.GetValues(typeof(TopPlateAlingOption));
+            combobox.SetBinding(ComboBox.SelectedItemProperty, this.GetPropertyValue<ConnectionHaunchCornerWelded, TopPlateAlingOption>(corners, c => c.TopPlateAlingOption).ToBinding());
+            textbox.SetBinding(TextBox.TextProperty, this.GetPropertyValue<ConnectionHaunchCornerWelded, float>(corners, c => c.TopPlateOfset).ToBinding());
         }
 
     }

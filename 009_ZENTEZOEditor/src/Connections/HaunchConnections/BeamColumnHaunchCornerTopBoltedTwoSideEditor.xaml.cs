@@ -13,58 +13,48 @@ using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Anchors;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Welds;
+using ZENTEZO.Structures.Connections.DoubleBeamColumn;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {
     /// <summary>
     /// Interaction logic for BeamColumnHaunchCornerTopBoltedTwoSideEditor.xaml
     /// </summary>
+    [EditorType(typeof(ConnectionHaunchCornerTopBoltedTwoSide))]
     public partial class BeamColumnHaunchCornerTopBoltedTwoSideEditor : UserControl,IEditorControl
     {
-       
+        ConnectionHaunchCornerTopBoltedTwoSide[] connecions;
         public BeamColumnHaunchCornerTopBoltedTwoSideEditor()
         {
             InitializeComponent();
         }
         /// <summary>
-        /// Runs Initialize on every connection in every ConnectionHC6 array before any editor is
-        /// filled, so the part selectors below read the state after Initialize. Objects of other
-        /// types are ignored.
+        /// Each editor gets the parts of both beams of every selected two-sided corner: the two end
+        /// plates, the two haunches, the column's stiffeners at the beams' top flanges (under the
+        /// top plate) and bottom flanges (held by the web plates), the web plates and the end
+        /// plates' top and bottom bolts.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-
-            foreach (var obj in objects)
-            {
-                if (obj is ConnectionHC6[] connArray)
-                {
-                    foreach (var conn in connArray)
-                    {
-                        conn.Initialize();
-                    }
-                }
-            }
-
-            foreach (var obj in objects)
-            {
-                // Each part array is parallel to connArray: index i holds the part of connection
-                // i. With several HC6 arrays the last one wins, because each pass overwrites the
-                // editors.
-                if (obj is ConnectionHC6[] connArray)
-                {
-                    editor_endplate.SetData(connArray.Select((sk) => sk.EndPlate).ToArray());
-                    editor_hounchsize.SetData(connArray.Select((sk) => sk.HaunchSize).ToArray());
-                    editor_stiffener_bottom.SetData(connArray.Select((sk) => sk.Stiffener_1).ToArray());
-                    editor_stiffener_mid.SetData(connArray.Select((sk) => sk.Stiffener_2).ToArray());
-                    editor_stiffener_beam.SetData(connArray.Select((sk) => sk.ColumnStiffener).ToArray());
-                    editor_webplate_size.SetData(connArray.Select((sk) => sk.WebPlate).ToArray());
-                    // The bolt editors take the whole connections rather than one part.
-                    bolt_property_editor.SetData(connArray);
-                    bolt_editor.SetData(connArray);
-
-                }
-            }
-
+            connecions = objects.OfType<ConnectionHaunchCornerTopBoltedTwoSide>().ToArray();
+            if (connecions.Length == 0)
+                return;
+            editor_endplate.SetData(connecions.SelectMany(c => new[] { c.EndPlate1, c.EndPlate2 }).Where(p => p != null).ToArray());
+            editor_hounchsize.SetData(connecions.SelectMany(c => new[] { c.GussetTriangle, c.GussetTriangle2 }).Where(p => p != null).ToArray(),
+                connecions.SelectMany(c => new[] { c.GussetTriangleBottomPlate, c.GussetTriangleBottomPlate2 }).Where(p => p != null).ToArray());
+            var left = connecions.Select(c => c.WebPlateLeft).Where(p => p != null).ToArray();
+            var right = connecions.Select(c => c.WebPlateRight).Where(p => p != null).ToArray();
+            editor_stiffener_mid.SetSource(left.Concat(right).ToArray(), 0);
+            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 1);
+            if (left.Length > 0)
+                editor_webplate_size.SetData(left, right);
+            var top = connecions.SelectMany(c => new BoltLinear[] { c.BoltTop, c.BoltTop2 }).Where(b => b != null).ToArray();
+            var bottom = connecions.SelectMany(c => new BoltLinear[] { c.BoltBottom, c.BoltBottom2 }).Where(b => b != null).ToArray();
+            bolt_property_editor.SetData(connecions.SelectMany(c => c.Bolts ?? new Connector[0]).OfType<BoltConnector>().ToArray(), objects);
+            if (top.Length + bottom.Length > 0)
+                bolt_editor.SetData(top.Length > 0 ? top : null, bottom.Length > 0 ? bottom : null);
         }
         public string Header => MultilanguageEditor.editor_languagestring.BeamColumnConnection_HaunchCornerTopBoltedTwoSideEditor_Name;
     }

@@ -9,60 +9,44 @@ using Forces = ZENTEZO.Structures;
 using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Editor.General;
-using ZENTEZO.Structures.Connections.HaunchConnections;
 using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Anchors;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Welds;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {
     /// <summary>
     /// Interaction logic for BeamColumnHaunchCornerWeldedEditor.xaml
     /// </summary>
+    [EditorType(typeof(ConnectionHaunchCornerWelded))]
     public partial class BeamColumnHaunchCornerWeldedEditor : UserControl,IEditorControl
     {
-       
+        ConnectionHaunchCornerWelded[] connecions;
         public BeamColumnHaunchCornerWeldedEditor()
         {
             InitializeComponent();
         }
         /// <summary>
-        /// Same two-pass order as the other haunch editors: every ConnectionHC5 is initialized
-        /// first, then the editors get their parts. Non-HC5 objects are skipped.
+        /// Each editor gets its part of every selected welded corner: the column's top plate
+        /// (its alignment and offset), the haunch, the column's stiffeners at the beam's top and
+        /// bottom flanges (held by the web plates) and the web plates.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-
-            foreach (var obj in objects)
-            {
-                if (obj is ConnectionHC5[] connArray)
-                {
-                    foreach (var conn in connArray)
-                    {
-                        conn.Initialize();
-                    }
-                }
-            }
-
-            foreach (var obj in objects)
-            {
-                if (obj is ConnectionHC5[] connArray)
-                {
-                    // The top plate editor gets the whole connections, not a part.
-                    editor_topplate.SetData(connArray);
-                    editor_hounchsize.SetData(connArray.Select((sk) => sk.HaunchSize).ToArray());
-                    // Numbered stiffeners map by position: Stiffener_1 to the bottom panel,
-                    // Stiffener_2 to the middle and Stiffener_3 to the top. Swapping two of these
-                    // lines swaps which panel edits which stiffener.
-                    editor_stiffener_bottom.SetData(connArray.Select((sk) => sk.Stiffener_1).ToArray());
-                    editor_stiffener_mid.SetData(connArray.Select((sk) => sk.Stiffener_2).ToArray());
-                    editor_stiffener_top.SetData(connArray.Select((sk) => sk.Stiffener_3).ToArray());
-                    editor_stiffener_beam.SetData(connArray.Select((sk) => sk.ColumnStiffener).ToArray());
-                    editor_webplate_size.SetData(connArray.Select((sk) => sk.WebPlate).ToArray());
-                }
-            }
-
+            connecions = objects.OfType<ConnectionHaunchCornerWelded>().ToArray();
+            if (connecions.Length == 0)
+                return;
+            editor_topplate.SetData(connecions);
+            editor_hounchsize.SetData(connecions.Select(c => c.GussetTriangle).Where(p => p != null).ToArray(),
+                connecions.Select(c => c.GussetTriangleBottomPlate).Where(p => p != null).ToArray());
+            var left = connecions.Select(c => c.WebPlateLeft).Where(p => p != null).ToArray();
+            var right = connecions.Select(c => c.WebPlateRight).Where(p => p != null).ToArray();
+            editor_stiffener_top.SetSource(left.Concat(right).ToArray(), 0);
+            editor_stiffener_bottom.SetSource(left.Concat(right).ToArray(), 1);
+            if (left.Length > 0)
+                editor_webplate_size.SetData(left, right.Length > 0 ? right : left);
         }
         public string Header => MultilanguageEditor.editor_languagestring.BeamColumnConnection_HaunchCornerWeldedEditor_Name;
     }

@@ -13,84 +13,49 @@ using ZENTEZO.Editor.Connections.Parts;
 using ZENTEZO.Editor.Connections.Anchors;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.Connections.Welds;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
 namespace ZENTEZO.Editor.Connections.HaunchConnections
 {
     /// <summary>
     /// Interaction logic for BeamColumnHaunchEditor.xaml
     /// </summary>
+    [EditorType(typeof(ConnectionHaunch))]
     public partial class BeamColumnHaunchEditor : UserControl,IEditorControl
     {
-       
+        ConnectionHaunch[] connecions;
         public BeamColumnHaunchEditor()
         {
             InitializeComponent();
         }
         /// <summary>
-        /// Accepts ConnectionHC2 and ConnectionHC3 arrays; other objects fall through the switch
-        /// untouched. All matching arrays are initialized before any editor gets data.
+        /// Each editor gets its part of every selected haunched end plate connection: the end
+        /// plate, the haunch's triangle gusset and its bottom plate, the top gusset, the column's
+        /// stiffeners at the beam's flanges (held by the web plates), the web plates, and the bolts
+        /// (the two upper groups as the top pattern, the bottom group in the haunch).
         /// </summary>
         public void SetSource(params object[] objects)
         {
-
-            foreach (var obj in objects)
-            {
-                switch (obj)
-                {
-                    case ConnectionHC2[] connArray:
-                        foreach (var conn in connArray)
-                        {
-                            conn.Initialize();
-                        }
-                        break;
-                    case ConnectionHC3[] connArray:
-                        foreach (var conn in connArray)
-                        {
-                            conn.Initialize();
-                        }
-                        break;
-                }
-            }
-
-            foreach (var obj in objects)
-            {
-                switch (obj)
-                {
-                    // For HC2 the gusset editor receives nothing in this call; only HC3 carries a
-                    // Gusset.
-                    case ConnectionHC2[] connArray:
-                        editor_endplate.SetData(connArray.Select((sk) => sk.EndPlate).ToArray());
-                        editor_hounchsize.SetData(connArray.Select((sk) => sk.HaunchSize).ToArray());
-                        // Stiffener_1 goes to the bottom panel, Stiffener_2 to the middle and
-                        // Stiffener_3 to the top, and each array keeps connection order.
-                        editor_stiffener_bottom.SetData(connArray.Select((sk) => sk.Stiffener_1).ToArray());
-                        editor_stiffener_mid.SetData(connArray.Select((sk) => sk.Stiffener_2).ToArray());
-                        editor_stiffener_top.SetData(connArray.Select((sk) => sk.Stiffener_3).ToArray());
-                        editor_stiffener_beam.SetData(connArray.Select((sk) => sk.ColumnStiffener).ToArray());
-                        editor_webplate_size.SetData(connArray.Select((sk) => sk.WebPlate).ToArray());
-                        bolt_property_editor.SetData(connArray);
-                        bolt_editor.SetData(connArray);
-
-                        break;
-                    // Same mapping as HC2 plus the gusset. If both an HC2 and an HC3 array are
-                    // passed, the one later in objects overwrites the shared editors.
-                    case ConnectionHC3[] connArray:
-                        editor_endplate.SetData(connArray.Select((sk) => sk.EndPlate).ToArray());
-                        editor_hounchsize.SetData(connArray.Select((sk) => sk.HaunchSize).ToArray());
-                        editor_stiffener_bottom.SetData(connArray.Select((sk) => sk.Stiffener_1).ToArray());
-                        editor_stiffener_mid.SetData(connArray.Select((sk) => sk.Stiffener_2).ToArray());
-                        editor_stiffener_top.SetData(connArray.Select((sk) => sk.Stiffener_3).ToArray());
-                        editor_stiffener_beam.SetData(connArray.Select((sk) => sk.ColumnStiffener).ToArray());
-                        editor_webplate_size.SetData(connArray.Select((sk) => sk.WebPlate).ToArray());
-                        editor_gusset.SetData(connArray.Select((sk) => sk.Gusset).ToArray());
-                        bolt_property_editor.SetData(connArray);
-                        bolt_editor.SetData(connArray);
-
-                        break;
-                }
-            }
-
+            connecions = objects.OfType<ConnectionHaunch>().ToArray();
+            if (connecions.Length == 0)
+                return;
+            editor_endplate.SetData(connecions.Select(c => c.EndPlate).Where(p => p != null).ToArray());
+            editor_hounchsize.SetData(connecions.Select(c => c.GussetTriangle).Where(p => p != null).ToArray(),
+                connecions.Select(c => c.GussetTriangleBottomPlate).Where(p => p != null).ToArray());
+            editor_gusset.SetData(connecions.Select(c => c.GussetTop).Where(p => p != null).ToArray(), objects);
+            var webplates = connecions.SelectMany(c => new[] { c.WebPlateLeft, c.WebPlateRight }).Where(p => p != null).ToArray();
+            editor_stiffener_top.SetSource(webplates, 0);
+            editor_stiffener_bottom.SetSource(webplates, 1);
+            if (webplates.Length > 0)
+                editor_webplate_size.SetData(connecions.Select(c => c.WebPlateLeft ?? c.WebPlateRight).Where(p => p != null).ToArray(),
+                    connecions.Select(c => c.WebPlateRight ?? c.WebPlateLeft).Where(p => p != null).ToArray());
+            var top = connecions.SelectMany(c => new BoltLinear[] { c.BoltTop, c.BoltMidTop }).Where(b => b != null).ToArray();
+            var bottom = connecions.Select(c => c.BoltBottom).Where(b => b != null).ToArray();
+            bolt_property_editor.SetData(top.Concat(bottom).ToArray<BoltConnector>(), objects);
+            if (top.Length + bottom.Length > 0)
+                bolt_editor.SetData(top.Length > 0 ? top : null, bottom.Length > 0 ? bottom : null);
         }
-        public string Header => MultilanguageEditor.editor_languagestring.BeamColumnConnection_HaunchCornerWeldedEditor_Name;
+        public string Header => MultilanguageEditor.editor_languagestring.BeamColumnConnection_HaunchEditor_Name;
     }
 }

@@ -59,6 +59,17 @@ namespace ZENTEZO.Editor.Connections.Parts
             setdata(connections.Select(stiffener).ToArray());
         }
 
+        /// <summary>
+        /// The column stiffeners that the web plates hold at the beam's top (0) or bottom (1)
+        /// flange; nothing when no plate has made them.
+        /// </summary>
+        public void SetSource(WebPlate[] webplates, int flange)
+        {
+            var found = webplates.Where(p => p != null && p.Stiffeners.Count > flange).Select(p => p.Stiffeners[flange]).ToArray();
+            if (found.Length > 0)
+                setdata(found);
+        }
+
         MultiValueProperty material, thickness;
         public MultiValueProperty Material { get => material; set { material = value; editor_material.setdata(value); } }
         public MultiValueProperty Thickness { get => thickness; set { thickness = value; editor_thisckness.SetBinding(ThicknessEditor.ThicknessProperty, value.ToBinding()); } }
