@@ -10,7 +10,6 @@ using Doc;
 using Calculator = Designer.Calculator;
 using Microsoft.Win32;
 using nDrawing;
-using YapiCizim;
 using YapiCizim.Forms;
 using ZENTEZO.Editor.Connections;
 using ZENTEZO.Editor.General;
@@ -154,15 +153,7 @@ namespace ZENTEZO.Editor
                 ("Shop drawing of the selected parts with sections and details...", () => Save("DXF|*.dxf", file => ShopDrawing(file, true))),
                 ("Connection drawing of the selected connection...", () => Save("DXF|*.dxf", file => ConnectionDrawing(file))),
                 ("Shop drawing view of the selected parts", () => { var viewer = new CadDrawing.Editors.ModelViewer(); viewer.SetDrawer(new CadDrawing.AssemblyDrawing(new DrawingAssembly(Selected.OfType<IDrawingPart>().ToArray()), CadDrawing.DrawViewType.Back)); viewer.Show(); }),
-                ("Older drawings: members...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.CubukCizHepsi(data, out format, drawingoptions, "")))),
-                ("Older drawings: connections...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.BirlesCizHepsi(data, out format, drawingoptions, "")))),
-                ("Older drawings: foundations...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.TemelCizHepsi(structure, out format, drawingoptions, "")))),
-                ("Older drawings: scaffolds...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.IskeleCizHepsi(data, out format, drawingoptions, "")))),
-                ("Older drawings: assemblies with their plate details...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.AssmVeDetayCiz(data, null, out format, drawingoptions, "", false)))),
-                ("Older drawings: trusses...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(true, data, out format, drawingoptions, "")))),
-                ("Older drawings: braces...", () => Save("DXF|*.dxf", file => OlderDrawing(file, (StrctDataHolder data, out DrawingFormats format) => GenelCizim.MakCapCizHepsi(false, data, out format, drawingoptions, "")))),
-                ("Older drawings options...", () => new CizimOzellikForm(drawingoptions).ShowDialog()),
-                ("Older drawing editor", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", true, 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
+                ("Older drawings...", () => { var drawer = new WPFDrawer(); drawer.ChangeStructure(structure, "", new KilitKontrol.KilitSteel().Kontrol(), 0); new Window { Title = "Drawings", Content = drawer }.Show(); }),
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
@@ -196,8 +187,6 @@ namespace ZENTEZO.Editor
         }
 
         Frame[] Frames => Selected.OfType<Frame>().ToArray();
-
-        readonly CizimOps drawingoptions = new CizimOps();
 
         readonly TsEarthquakeInfo2018 earthquakeinfo = new TsEarthquakeInfo2018();
 
@@ -360,19 +349,6 @@ namespace ZENTEZO.Editor
             var truss = (Truss)template.CreateCopyProperties();
             truss.CreateTruss(columns[0].End, columns[1].End, columns[0], columns[1]);
             AddStructuralObjects(truss);
-        }
-
-        delegate nDrawing.CadEditor.Pafta.PaftaYonet OlderDrawer(StrctDataHolder data, out DrawingFormats format);
-
-        /// <summary>
-        /// The older line's drawings of the model, their sheets side by side in one DXF file.
-        /// </summary>
-        void OlderDrawing(string file, OlderDrawer draw)
-        {
-            var data = new StrctDataHolder();
-            data.YapiYukle(structure);
-            var sheets = draw(data, out var format).Paftalar();
-            GenelCizim.Pafta.PaftaKaydet(format, sheets, file, 0);
         }
 
         /// <summary>
