@@ -270,6 +270,45 @@ namespace Tests
             }
         }
 
+        // The beam of the test above on its own, with the steel's safety factor of the settings
+        // (BetonarmeMalzemeBilgi) set to γms = 1: Md = 150 kNm at midspan still needs the block
+        // a = 86.80 mm (0.85 fcd b a (d - a/2) = Md, fcd = 25 / 1.5 MPa), now carried by bars at
+        // fyd = 420 MPa: As = 0.85 · 16.667 · 300 · 86.80 / 420 = 878.4 mm² (1010.1 at γms = 1.15).
+        [Fact]
+        public void ConcreteBeamBarsTakeTheSafetyFactorsOfTheSettings()
+        {
+            var malz = MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
+            try
+            {
+                malz.CELIKGUVENLIKFAKTORU = 1;
+                var yapi = new Structure(false, true);
+                var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new RectangleSection(0.3f, 0.5f), beton)
+                {
+                    Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+                };
+                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 0.05f };
+                yapi.AddElements(new StructureBaseElement[] { kiris });
+                var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+                yapi.LoadManager.Add(G, Q);
+                kiris.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 40000, LoadDistance = 0.5f });
+                kiris.AddLoad(new TekilLoadsFrame(Q, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 27500, LoadDistance = 0.5f });
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var orta = DesignMap.desmap.Frames.Single().output.ToConc.demata.ToKir.NokTasar.OrderBy(n => n.MAlt).Last();
+                Assert.Equal(150, orta.MAlt, 2);
+                Assert.Equal(878.4, orta.AlanAlt * 1e6, 0.1);
+            }
+            finally
+            {
+                malz.CELIKGUVENLIKFAKTORU = 1.15;
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
         // A C25 column 200 x 200 mm, 5 m, held at both ends, under G = 200 kN: ℓk/i = 5 / 0.06 = 83.3
         // (≤ 100), Rm = 1, EI = 0.4 · 30250 MPa · 0.2⁴/12 / 2 = 806.7 kNm², Nk = π² EI / 25 = 318.5 kN;
         // under 1.4G, 1.3 Nd = 364 kN reaches Nk: the column buckles and the structure is marked.

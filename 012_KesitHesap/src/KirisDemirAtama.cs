@@ -56,7 +56,7 @@ namespace KesitHesap
         /// <summary>
         /// The TS 500 bars a rectangular beam needs at each of its design points, under the
         /// combinations of its last check (desfrm.output.LastCombs), in kN and m: fcd = fck /
-        /// 1.5, fyd = fyk / 1.15 (S420 unless the beam's rebar info names its steel), the bars'
+        /// γmc, fyd = fyk / γms (Dayanimlar; S420 unless the beam's rebar info names its steel), the bars'
         /// axis at the cover from the faces; then the bars laid out for them (DemirCapAdetBelirle)
         /// under the beam rules of the design settings where tasbil is null.
         /// </summary>
@@ -100,19 +100,20 @@ namespace KesitHesap
         const double EnAzEtriyeAralik = 0.05;
 
         /// <summary>
-        /// The beam's design strengths in kN/m² (fcd = fck / 1.5, fyd = fyk / 1.15, fctd = 0.35
-        /// √fck / 1.5; the bars S420 unless its rebar info names their steel), Es and the bars'
-        /// cover to their axis.
+        /// The beam's design strengths in kN/m² (fcd = fck / γmc, fyd = fyk / γms, fctd = 0.35
+        /// √fck / γmc, the safety factors of the settings' BetonarmeMalzemeBilgi; the bars S420
+        /// unless its rebar info names their steel), Es and the bars' cover to their axis.
         /// </summary>
         static void Dayanimlar(DesignMap.MapFrame desfrm, out double fcd, out double fyd, out double fctd, out double Es, out double c)
         {
             var beton = (ZENTEZO.Structures.Materials.FrameConcreteMaterial)desfrm.Mat;
             var info = (desfrm.Frames[0].Frame as ConcreteBeam)?.ConcreRebarInfo;
             var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
-            fyd = (info?.Material != null ? info.Material.fy : rebar.fyk) / 1.15 * 1000;
+            var malz = BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
+            fyd = (info?.Material != null ? info.Material.fy : rebar.fyk) / malz.CELIKGUVENLIKFAKTORU * 1000;
             Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
-            fcd = beton.fck / 1.5 * 1000;
-            fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000;
+            fcd = malz.Fcd(beton.fck) * 1000;
+            fctd = malz.Fctd(beton.fck) * 1000;
             c = info?.PasPayı ?? 0;
         }
 
@@ -132,7 +133,7 @@ namespace KesitHesap
         public bool TersKiris { [MethodImpl(MethodImplOptions.NoInlining)] get { return terskiris; } }
 
         public BaseDefinitions.MainData.DesignCodeData.BetonarmeMalzemeBilgisi Malzeme
-        { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        { [MethodImpl(MethodImplOptions.NoInlining)] get { return BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal CombHolder BATasarComb() { return null; }

@@ -28,7 +28,7 @@ namespace KesitHesap
         /// each design point the least symmetric bars, a quarter in each corner at the cover,
         /// whose N-M capacity at Nd (Betonarme.KesitKap: block 0.85 fcd, εcu = 0.003, bars at
         /// fyd) reaches Md about each axis on its own; at least 1 % and at most 4 % of the section
-        /// (7.4.2). fcd = fck / 1.5 and fyd = fyk / 1.15, the bars S420 unless the column's rebar
+        /// (7.4.2). fcd = fck / γmc and fyd = fyk / γms (the settings' BetonarmeMalzemeBilgi), the bars S420 unless the column's rebar
         /// info names their steel. Md about each axis is at least Nd (15 mm + 0.03 h) and, in a
         /// slender column, its larger end moment magnified (7.6, Moment); the stirrups carry the
         /// shear about each axis (8.1: Vcr = 0.65 fctd bw d (1 + γ Nd / Ac), γ = 0.07 under
@@ -48,7 +48,8 @@ namespace KesitHesap
             var info = (frame as ConcreteColumn)?.ConcreRebarInfo;
             var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
             double fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
-            double fcd = beton.fck / 1.5 * 1000, fyd = fyk / 1.15 * 1000, c = info?.PasPayı ?? 0, B = kes?.B ?? 2 * daire.R, H = kes?.H ?? 2 * daire.R, R = H / 2;
+            var malz = BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
+            double fcd = malz.Fcd(beton.fck) * 1000, fyd = fyk / malz.CELIKGUVENLIKFAKTORU * 1000, c = info?.PasPayı ?? 0, B = kes?.B ?? 2 * daire.R, H = kes?.H ?? 2 * daire.R, R = H / 2;
             double Ac = kes != null ? B * H : Math.PI * R * R, AsMin = 0.01 * Ac, AsMax = 0.04 * Ac;
             var kesit = kes != null ? new List<Vec2> { new Vec2(0, 0), new Vec2(B, 0), new Vec2(B, H), new Vec2(0, H) }
                 : Enumerable.Range(0, 64).Select(i => new Vec2(R + R * Math.Cos(i * Math.PI / 32), R + R * Math.Sin(i * Math.PI / 32))).ToList();
@@ -79,7 +80,7 @@ namespace KesitHesap
                 }
                 return ust;
             }
-            double Ec = beton.E * 1000, fctd = 0.35 * Math.Sqrt(beton.fck) / 1.5 * 1000, AsMukv = 0, Beta2 = 1, Beta3 = 1;
+            double Ec = beton.E * 1000, fctd = malz.Fctd(beton.fck) * 1000, AsMukv = 0, Beta2 = 1, Beta3 = 1;
             bool kararsiz = false;
             var Lk = desfrm.LCrDesign;
             // Stirrups for the shear about one axis (bw across it, d along it) at one point.

@@ -925,9 +925,9 @@ namespace BaseDefinitions
             public BetonarmeMalzemeBilgisi BetonarmeMalzemeBilgi
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                get { return null; }
+                get { return malzemeBilgi ?? (malzemeBilgi = new BetonarmeMalzemeBilgisi()); }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-                set { }
+                set { malzemeBilgi = value; }
             }
 
             public string TSEN
@@ -1475,9 +1475,9 @@ namespace BaseDefinitions
                 public double CELIKGUVENLIKFAKTORU
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return CelGuvFak; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { CelGuvFak = value; }
                 }
 
                 /// <summary>
@@ -1486,9 +1486,9 @@ namespace BaseDefinitions
                 public double BETONGUVENLIKFAKTORU
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return BetGuvFak; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { BetGuvFak = value; }
                 }
                 /// <summary>
                 /// Donatı karateristik dayanım
@@ -1496,9 +1496,9 @@ namespace BaseDefinitions
                 public double FYK
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return Fyk; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { Fyk = value; }
                 }
                 /// <summary>
                 /// Donatı tasarım dayanımı
@@ -1506,12 +1506,12 @@ namespace BaseDefinitions
                 public double Fyd
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return Fyk / CelGuvFak; }
                 }
                 public double FydDoseme
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return FykDoseme / CelGuvFak; }
                 }
 
                 /// <summary>
@@ -1520,35 +1520,36 @@ namespace BaseDefinitions
                 public double Fywd
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return Fywk / CelGuvFak; }
                 }
 
                 #region TBDY
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double Fcd(double Fck)
                 {
-                    return 0;
+                    return Fck / BetGuvFak;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double Fctk(double Fck)
                 {
-                    return 0;
+                    // TS 500 3.3.1: fctk = 0.35 √fck, in MPa.
+                    return 0.35 * Math.Sqrt(Fck);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public double Fctd(double Fck)
                 {
-                    return 0;
+                    return Fctk(Fck) / BetGuvFak;
                 }
 
                 /// <summary> Betonarme elemanların betonunda tanımlı en büyük birim şekildeğişimi</summary>
                 public double EpsCu
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return ekKatsayi1; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { ekKatsayi1 = value; }
                 }
 
                 /// <summary>
@@ -1556,28 +1557,37 @@ namespace BaseDefinitions
                 /// </summary>
                 public double EpsSu
                 {
-                    [MethodImpl(MethodImplOptions.NoInlining)] get { return 0; }
-                    [MethodImpl(MethodImplOptions.NoInlining)] set { }
+                    [MethodImpl(MethodImplOptions.NoInlining)] get { return ekKatsayi2; }
+                    [MethodImpl(MethodImplOptions.NoInlining)] set { ekKatsayi2 = value; }
                 }
 
                 public double EpsY
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return ekKatsayi3; }
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    set { }
+                    set { ekKatsayi3 = value; }
                 }
 
                 public double EpsYd
                 {
                     [MethodImpl(MethodImplOptions.NoInlining)]
-                    get { return 0; }
+                    get { return Fyd / 200000; }
                 }
                 #endregion
 
+                /// <summary>
+                /// TS 500's values, in MPa: S420 bars and stirrups (εy = fyk / Es, Es = 200000 MPa),
+                /// γms = 1.15, γmc = 1.5, εcu = 0.003.
+                /// </summary>
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 public BetonarmeMalzemeBilgisi()
                 {
+                    Fyk = Fywk = FykDoseme = 420;
+                    CelGuvFak = 1.15;
+                    BetGuvFak = 1.5;
+                    ekKatsayi1 = 0.003;
+                    ekKatsayi3 = Fyk / 200000;
                 }
             }
             #endregion
