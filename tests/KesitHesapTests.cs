@@ -309,6 +309,48 @@ namespace Tests
             }
         }
 
+        // Two C25 cantilevers 400 x 400, 3 m, one storey, each pushed along X by G = 20 kN at its
+        // top, the first also carrying G = 2000 kN; under 1.4G: Δ = 28 · 3³ / (3 · 30250 MPa · 0.4⁴/12)
+        // = 3.905 mm each, ϕ = ΣNd Δ / (Vf h) = 2800 · 3.905 / (56 · 3000) = 0.065 > 0.05: the
+        // storey sways along X (the columns' axis 3, their M2) but not along Y. ℓk/i = 3 / 0.1155 =
+        // 26 > 22, Nk = π² 0.4 Ec Ic / (1 + Rm) / ℓk² = 14154 kN (Rm = 1) and 28308 kN (the unloaded
+        // one), βs = 1 / (1 - 1.3 · 2800 / 42461) = 1.0938; along Y the column alone: β = 1 / (1 -
+        // 1.3 · 2800 / 14154) = 1.3462.
+        [Fact]
+        public void SwayingStoreyMagnifiesItsColumnsByTs500()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
+                var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(G);
+                foreach (var (ad, x, P) in new[] { ("K1", 0, 2000000f), ("K2", 5, 0f) })
+                {
+                    var kolon = new ConcreteColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
+                    {
+                        Name = ad, Start_Restrain = new NodeRestraint(true, true, true, true, true, true), End_Restrain = new NodeRestraint(false, false, false, false, false, false),
+                    };
+                    kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 0.05f };
+                    yapi.AddElements(new StructureBaseElement[] { kolon });
+                    kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+                    if (P > 0) kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = 1 });
+                }
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var k1 = DesignMap.desmap.Frames.Single(f => f.Name == "K1");
+                Assert.Equal(new[] { false, true }, k1.SwayPreventedColumnLocal(out _));
+                Assert.Equal(1.0938, k1.output.ToConc.demata.ToKol.Beta2, 3);
+                Assert.Equal(1.3462, k1.output.ToConc.demata.ToKol.Beta3, 3);
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
+
         // A C25 column 200 x 200 mm, 5 m, held at both ends, under G = 200 kN: ℓk/i = 5 / 0.06 = 83.3
         // (≤ 100), Rm = 1, EI = 0.4 · 30250 MPa · 0.2⁴/12 / 2 = 806.7 kNm², Nk = π² EI / 25 = 318.5 kN;
         // under 1.4G, 1.3 Nd = 364 kN reaches Nk: the column buckles and the structure is marked.

@@ -603,10 +603,16 @@ namespace KesitHesap
 
 			#region Tasarım Katsayıları
 			[MethodImpl(MethodImplOptions.NoInlining)]
+			/// <summary>
+			/// TS 500 7.6.2: whether the column's storey keeps it from swaying in the plane of its
+			/// M2 (along its local axis 3) and of its M3 (along its axis 2): the stability index ϕ =
+			/// ΣNd Δ / (Vf h) ≤ 0.05 under every TS 500 combination. Ax2Izd is its axis 2 in plan.
+			/// </summary>
 			public bool[] SwayPreventedColumnLocal(out Genel.Vec2 Ax2Izd)
 			{
-				Ax2Izd = default(Genel.Vec2);
-				return new bool[] { false, false};
+				var tutulu = TS500StrucCheck.YanalTutulu(this, TasarYonet.Yonet().TasarimKomb(false, FrameDesignType.ConcreteColumn).Combs, out var e2, out _);
+				Ax2Izd = new Genel.Vec2(e2.X, e2.Y);
+				return tutulu;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -92,14 +92,17 @@ namespace KesitHesap
             }
             double Vd2 = 0, Vd3 = 0, AswS2 = 0, AswS3 = 0;
             string yonetici = null;
+            var tutulu = YanalTutulu(desfrm, fcmbs.Combs, out var e2, out var e3);
             foreach (var cmb in fcmbs.Combs)
             {
                 var t = fcmbs.Noktalar.Select(n => n.Cmbs.First(c => c.Cmb == cmb)).ToList();
+                // The storey's sums in each plane the storey does not hold from swaying (7.6.3).
+                KatToplam? kat2 = tutulu[0] ? (KatToplam?)null : KatToplamlari(desfrm, cmb, e3), kat3 = tutulu[1] ? (KatToplam?)null : KatToplamlari(desfrm, cmb, e2);
                 foreach (var cb in t)
                 {
                     double Nd = -cb.T.N, Rm = Nd > 0 ? Math.Max(0, -cmb.Cases.Where(c => c.CaseType == LoadCaseType.Dead).Sum(c => c.Res(cb.Pnt).N) / Nd) : 0;
-                    double M2 = Moment(cb.T.M2, t[0].T.M2, t[t.Count - 1].T.M2, Nd, Rm, Lk.x, H, i2, I2, Ec, ref Beta2, ref kararsiz);
-                    double M3 = Moment(cb.T.M3, t[0].T.M3, t[t.Count - 1].T.M3, Nd, Rm, Lk.y, B, i3, I3, Ec, ref Beta3, ref kararsiz);
+                    double M2 = Moment(cb.T.M2, t[0].T.M2, t[t.Count - 1].T.M2, Nd, Rm, Lk.x, H, i2, I2, Ec, kat2, ref Beta2, ref kararsiz);
+                    double M3 = Moment(cb.T.M3, t[0].T.M3, t[t.Count - 1].T.M3, Nd, Rm, Lk.y, B, i3, I3, Ec, kat3, ref Beta3, ref kararsiz);
                     AswS3 = Math.Max(AswS3, Etriye(cb.T.V3, Nd, bw3, d3, ref Vd3));
                     AswS2 = Math.Max(AswS2, Etriye(cb.T.V2, Nd, bw2, d2, ref Vd2));
                     double As = kes != null ? Math.Max(Gerekli(Nd, M2, new Vec2(0, 1)), Gerekli(Nd, M3, new Vec2(1, 0))) : Gerekli(Nd, Math.Sqrt(M2 * M2 + M3 * M3), new Vec2(0, 1));
@@ -125,23 +128,118 @@ namespace KesitHesap
         }
 
         /// <summary>
+        /// The sums of a storey (TS 500 7.6.2) under one combination along a plan direction, in kN
+        /// and m: ΣNd of its columns, its drift Δ (their mean first-order relative displacement),
+        /// its shear Vf, its height h and ΣNk of its columns bending that way.
+        /// </summary>
+        internal struct KatToplam
+        {
+            internal double Nd, Delta, Vf, h, Nk;
+
+            /// <summary>The stability index ϕ = ΣNd Δ / (Vf h); 0 where the storey neither drifts nor takes shear that way.</summary>
+            internal double Phi => Math.Abs(Delta) < 1e-12 ? 0 : Math.Abs(Vf) < 1e-9 ? double.PositiveInfinity : Math.Max(0, Nd) * Math.Abs(Delta) / (Math.Abs(Vf) * h);
+        }
+
+        /// <summary>
+        /// TS 500 7.6.2: whether the column's storey keeps it from swaying in the plane of its M2
+        /// (along its local axis 3, e3) and of its M3 (along its axis 2, e2): ϕ ≤ 0.05 under every
+        /// combination. Without analysis results it counts as held.
+        /// </summary>
+        internal static bool[] YanalTutulu(MapFrame desfrm, List<CombEk> combs, out Vector3d e2, out Vector3d e3)
+        {
+            var frame = desfrm.Frames[0].Frame;
+            var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start, frame.End);
+            e2 = e3 = default(Vector3d);
+            if (fe == null) return new[] { true, true };
+            var eksen = fe.GlobalToLocal;
+            e2 = new Vector3d(eksen[1, 0], eksen[1, 1], eksen[1, 2]);
+            e3 = new Vector3d(eksen[2, 0], eksen[2, 1], eksen[2, 2]);
+            return new[] { e3, e2 }.Select(u => combs.All(c => KatToplamlari(desfrm, c, u).Phi <= 0.05)).ToArray();
+        }
+
+        /// <summary>
+        /// The storey of a concrete column: the design's concrete columns spanning the same levels.
+        /// </summary>
+        internal static List<MapFrame> KatKolonlari(MapFrame desfrm)
+        {
+            (double alt, double ust) Seviye(MapFrame m) { var z = m.Frames.SelectMany(a => new[] { a.Frame.Start.Z, a.Frame.End.Z }).ToArray(); return (z.Min(), z.Max()); }
+            var s = Seviye(desfrm);
+            double tol = 1e-3 * Math.Max(1e-9, s.ust - s.alt);
+            return DesignMap.desmap.Frames.Where(m => m.Frames[0].Frame is ConcreteColumn && m.Mat is FrameConcreteMaterial)
+                .Where(m => { var k = Seviye(m); return Math.Abs(k.alt - s.alt) < tol && Math.Abs(k.ust - s.ust) < tol; }).ToList();
+        }
+
+        /// <summary>
+        /// KatToplam of desfrm's storey under cmb along the plan direction u: each column's axial
+        /// force and shear at its foot and the drift of its top over its foot, its cases
+        /// summed with their factors (the analysis in N and m); Nk = π² EI / lk² with EI = 0.4 Ec
+        /// Ic / (1 + Rm) (7.6), Ic and lk those of the column's local axes as they lie along u
+        /// (axis 3 for M2, axis 2 for M3).
+        /// </summary>
+        internal static KatToplam KatToplamlari(MapFrame desfrm, CombEk cmb, Vector3d u)
+        {
+            var fe = DesignMap.desmap.Yapi.LastFEyapı;
+            var kat = new KatToplam();
+            var kolonlar = KatKolonlari(desfrm);
+            foreach (var m in kolonlar)
+            {
+                var frm = fe?.FindFrame(m.Frames[0].Frame.Start, m.Frames[0].Frame.End);
+                var ust = m.Frames[m.Frames.Count - 1].Frame;
+                var feUst = fe?.FindFrame(ust.Start, ust.End);
+                if (frm == null || feUst == null) continue;
+                bool asagi = frm.Node1.Position.Z <= frm.Node2.Position.Z;
+                var alt = asagi ? frm.Node1 : frm.Node2;
+                var tepe = feUst.Node1.Position.Z > feUst.Node2.Position.Z ? feUst.Node1 : feUst.Node2;
+                var eksen = frm.GlobalToLocal;
+                double u2 = eksen[1, 0] * u.X + eksen[1, 1] * u.Y + eksen[1, 2] * u.Z, u3 = eksen[2, 0] * u.X + eksen[2, 1] * u.Y + eksen[2, 2] * u.Z;
+                double N = 0, NG = 0, V = 0, D = 0;
+                foreach (var c in cmb.Cases)
+                {
+                    // N, V2, V3 at the foot; the shear along u from the local axes.
+                    var kuv = frm.GetResult(c.LCase).CalculateForceAtRelativeDistance(asagi ? 0 : 1);
+                    double n = c.Carpan * kuv[0] / 1000;
+                    N += n;
+                    if (c.CaseType == LoadCaseType.Dead) NG += n;
+                    V += c.Carpan * (kuv[1] * u2 + kuv[2] * u3) / 1000;
+                    var d1 = alt.GetDisplacement(c.LCase);
+                    var d2 = tepe.GetDisplacement(c.LCase);
+                    D += c.Carpan * ((d2[0] - d1[0]) * u.X + (d2[1] - d1[1]) * u.Y + (d2[2] - d1[2]) * u.Z);
+                }
+                double Nd = -N, Rm = Nd > 0 ? Math.Max(0, -NG / Nd) : 0;
+                kat.Nd += Nd;
+                kat.Vf += V;
+                kat.Delta += D / kolonlar.Count;
+                kat.h = Math.Abs(tepe.Position.Z - alt.Position.Z);
+                double w3 = u3 * u3, w2 = 1 - w3;
+                var kes = m.Frames[0].Frame.Section as RectangleSection;
+                var daire = m.Frames[0].Frame.Section as CircleSection;
+                double I2 = kes != null ? kes.B * Math.Pow(kes.H, 3) / 12 : Math.PI * Math.Pow(2 * daire.R, 4) / 64, I3 = kes != null ? kes.H * Math.Pow(kes.B, 3) / 12 : I2;
+                double Ic = w3 * I2 + w2 * I3, lk = w3 * m.LCrDesign.x + w2 * m.LCrDesign.y;
+                kat.Nk += Math.PI * Math.PI * 0.4 * ((FrameConcreteMaterial)m.Mat).E * 1000 * Ic / (1 + Rm) / (lk * lk);
+            }
+            return kat;
+        }
+
+        /// <summary>
         /// TS 500 7.6: the design moment of a column at a point (Mp there, Ma and Mb at its ends)
         /// about one axis, h the depth that way, i and Ic the section's radius of gyration and
         /// second moment, lk its buckling length, in kN and m: the larger end moment M2 at least
         /// Nd (15 mm + 0.03 h); where lk / i exceeds 34 - 12 M1/M2 (M1/M2 positive in single
         /// curvature, 1 where the least eccentricity governs), M2 times β = Cm / (1 - 1.3 Nd / Nk)
         /// ≥ 1, Cm = 0.6 + 0.4 M1/M2 ≥ 0.4, Nk = π² EI / lk², EI = 0.4 Ec Ic / (1 + Rm), Rm the
-        /// share of Nd from permanent loads. β keeps the largest magnifier; kararsiz is set where
-        /// 1.3 Nd reaches Nk.
+        /// share of Nd from permanent loads. Where the storey does not hold the column from
+        /// swaying that way (kat, its sums), the limit is lk / i ≤ 22 and β = βs = 1 / (1 - 1.3
+        /// ΣNd / ΣNk) of the storey (7.6.3). β keeps the largest magnifier; kararsiz is set where
+        /// 1.3 Nd (1.3 ΣNd) reaches Nk (ΣNk).
         /// </summary>
-        static double Moment(double Mp, double Ma, double Mb, double Nd, double Rm, double lk, double h, double i, double Ic, double Ec, ref double beta, ref bool kararsiz)
+        static double Moment(double Mp, double Ma, double Mb, double Nd, double Rm, double lk, double h, double i, double Ic, double Ec, KatToplam? kat, ref double beta, ref bool kararsiz)
         {
             double M1 = Math.Abs(Ma) < Math.Abs(Mb) ? Ma : Mb, M2 = Math.Abs(Ma) < Math.Abs(Mb) ? Mb : Ma;
             double emin = Math.Max(0, Nd) * (0.015 + 0.03 * h), r = Math.Abs(M2) <= emin ? 1 : M1 / M2, M = Math.Max(Math.Abs(M2), emin);
-            if (Nd <= 0 || lk / i <= 34 - 12 * r) return Math.Max(Math.Abs(Mp), M);
-            double Nk = Math.PI * Math.PI * 0.4 * Ec * Ic / (1 + Rm) / (lk * lk);
-            if (1.3 * Nd >= Nk) { kararsiz = true; return double.PositiveInfinity; }
-            double B = Math.Max(1, Math.Max(0.4, 0.6 + 0.4 * r) / (1 - 1.3 * Nd / Nk));
+            if (Nd <= 0 || lk / i <= (kat != null ? 22 : 34 - 12 * r)) return Math.Max(Math.Abs(Mp), M);
+            double Nk = kat?.Nk ?? Math.PI * Math.PI * 0.4 * Ec * Ic / (1 + Rm) / (lk * lk);
+            if (1.3 * (kat?.Nd ?? Nd) >= Nk) { kararsiz = true; return double.PositiveInfinity; }
+            double B = kat != null ? 1 / (1 - 1.3 * kat.Value.Nd / Nk) : Math.Max(1, Math.Max(0.4, 0.6 + 0.4 * r) / (1 - 1.3 * Nd / Nk));
             beta = Math.Max(beta, B);
             return Math.Max(Math.Abs(Mp), B * M);
         }
