@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -205,14 +205,13 @@ namespace Tests
         // solid, the I outline (12 corners) along the member, 12 sides of 2 triangles and 2 ends of
         // 12 - 2 = 10, 44 triangles a member, in steel blue (70, 130, 180). Turned z-up to glTF's
         // y-up, it spans x -95 to 6095 (the columns' depth along x), y 0 to 3000 + 120 and z -(+-100)
-        // (the columns' flanges).
+        // (the columns' flanges). With the first column's end plate (as in the IFC test), six faces more.
         [Fact]
         public void PortalFrameIsWrittenToGltfAsItsMeshes()
         {
-            var (structure, _, _, _) = Portal();
+            var (structure, column, _, beam) = Portal();
             var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
             new GLtfExporter().Write(file, structure.Elements.ToArray());
-
             var model = ModelRoot.Load(file);
             var nodes = model.DefaultScene.VisualChildren.ToArray();
             Assert.Equal(3 * 14, nodes.Length);
@@ -221,6 +220,17 @@ namespace Tests
             var points = nodes.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
             double[] span(Func<System.Numerics.Vector3, float> axis) => new[] { Math.Round(points.Min(axis), 3), Math.Round(points.Max(axis), 3) };
             Assert.Equal(new[] { -95d, 6095, 0, 3120, -100, 100 }, span(p => p.X).Concat(span(p => p.Y)).Concat(span(p => p.Z)));
+
+            var endplate = new ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(new StructureBaseElement[] { endplate });
+            var withDetails = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
+            new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
+            // As the menu writes it, with the details: the end plate's box, x -20 to 0, z 2860 to 3140, 120 wide.
+            var added = ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Skip(3 * 14).ToArray();
+            Assert.Equal(6, added.Length);
+            var plate = added.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
+            Assert.Equal(new[] { -20f, 0, 2860, 3140, -60, 60 }, new[] { plate.Min(p => p.X), plate.Max(p => p.X), plate.Min(p => p.Y), plate.Max(p => p.Y), plate.Min(p => p.Z), plate.Max(p => p.Z) }.Select(v => (float)Math.Round(v, 3)));
         }
 
         // The portal written to STL as the menu does (each member's solid, in mm) and read back:

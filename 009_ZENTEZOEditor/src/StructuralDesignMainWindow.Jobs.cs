@@ -184,7 +184,7 @@ namespace ZENTEZO.Editor
                 ("Tekla model", () => new TeklaExport2018.TeklaExporter().Export(new Structures.Export.TeklaExport(structure).CreateData())),
                 ("IFC...", () => Save("IFC|*.ifc", file => new BimExporter(structure).WriteBim(file, structure.Elements.ToArray(), structure.Details.SelectMany(d => d.GetAllElements()).ToArray()))),
                 ("IFC import...", () => Open("IFC|*.ifc", file => AddStructuralObjects(new BimImporter(file).getElements()))),
-                ("glTF...", () => Save("glTF|*.gltf", file => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.ToArray()))),
+                ("glTF...", () => Save("glTF|*.gltf", file => new Structures.Export.Gltf.GLtfExporter().Write(file, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray()))),
                 ("SAP2000...", () => new SapExport(structure).Export()),
                 ("STL...", () => Save("STL|*.stl", file => Stl(file))),
                 ("Building import...", () => Open("Building|*.*", file => { using (var reader = new StreamReader(file)) ShowList("Building", new[] { BuildInfo.ReadInfo(reader, out _) }); })));

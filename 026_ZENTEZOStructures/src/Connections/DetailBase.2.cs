@@ -1,4 +1,4 @@
-using ZENTEZO.Graphics.Drawing.Entities;
+﻿using ZENTEZO.Graphics.Drawing.Entities;
 using Drawing.Entities;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
@@ -325,16 +325,18 @@ namespace ZENTEZO.Structures.Connections
         public EntityGroup DrawingEntity
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                // Null whenever read, even after CreateEntity has been called.
-                return null;
-            }
+            get { return drawinEnt; }
         }
+        EntityGroup drawinEnt = new EntityGroup();
 
+        /// <summary>
+        /// The solids of the detail's enabled parts and connectors, drawn as StructureElement.CreateEntity draws a member.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateEntity()
         {
+            drawinEnt.Clear();
+            drawinEnt.Add(GetAllVisibleElements().Where(x => !(x is Cut)).SelectMany(x => x.GetBrepSolid(Namings.DrawingSolidOption.DefaultOption) ?? new SolidBrep[0]).ToArray());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
