@@ -14,14 +14,14 @@ namespace ZENTEZO.FiniteElements
         {
             return (this.D1 || this.D2 || this.D3 || this.R1 || this.R2 || this.R3);
         }
-        public bool D1 { get; }
+        public bool D1 { get; set; }
 
-        public bool D2 { get; }
+        public bool D2 { get; set; }
 
-        public bool D3 { get; }
-        public bool R1 { get; }
-        public bool R2 { get; }
-        public bool R3 { get; }
+        public bool D3 { get; set; }
+        public bool R1 { get; set; }
+        public bool R2 { get; set; }
+        public bool R3 { get; set; }
 
         public FrameEndRelease GetRelease()
         {

@@ -436,7 +436,8 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ConnectionFemModelInfo GetFemModelInfo()
         {
-            return null;
+            // What the connection's own kind says of how it joins its members in the FE model.
+            return GetFemModelInfoInner();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -45,6 +45,12 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         public RelaseInfo[] RelaseInfos { get; set; }
 
+        /// <summary>
+        /// What the link frees at the other frame's end (a constraint's release); null keeps the
+        /// link's own.
+        /// </summary>
+        public LinkRelease Release { get; set; }
+
         public Frame MainFrame { get; private set; }
         public Frame OtherFrame { get; private set; }
         public double ToleranceSameNode { get; private set; }
@@ -114,6 +120,7 @@ namespace ZENTEZO.Structures.ElementConnectors
             Nodelink = NodeLink.CreateNodelinkIfNot(node(MainFrame, Point1), node(OtherFrame, Point2));
             Nodelink.isused = true;
             Nodelink.isconstraint = IsConstarint;
+            assingreleaseinfotolink();
         }
 
 
@@ -127,6 +134,8 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         internal void assingreleaseinfotolink()
         {
+            if (Release != null)
+                Nodelink.Release = Release;
         }
 
         private bool assingreleaseinfotoframe(NodeSt linknode1, NodeSt linknode2)

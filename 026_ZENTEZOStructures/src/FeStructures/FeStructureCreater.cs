@@ -74,7 +74,8 @@ namespace ZENTEZO.Structures.FeStructures
             };
             var elements = Structure.Elements.ToArray();
             AutoRestraint.Calculate(elements, Structure.Details);
-            ElementConnectorManager.ConnectAllStructure(Structure, null, connectsurface);
+            var constraints = Structure.Details.Select(d => d.GetFemModelInfo()).Where(i => i != null).SelectMany(i => i.ForceConnectInfos).ToArray();
+            ElementConnectorManager.ConnectAllStructure(Structure, constraints, connectsurface);
             sortelements(elements);
             var frames = elements.OfType<Frame>().Where(f => f.SectionProfileModel != null && f.Material != null && f.Length > tolerance).ToArray();
             foreach (var frame in frames)

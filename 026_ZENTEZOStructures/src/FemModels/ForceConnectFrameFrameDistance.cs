@@ -4,6 +4,7 @@ using ZENTEZO.Structures.ElementConnectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FemModels
 {
@@ -55,11 +56,17 @@ namespace ZENTEZO.Structures.FemModels
         }
 
         /// <summary>
-        /// Creates no linkers, and callers get null rather than an empty array.
+        /// The links from either frame's axis to the other's ends lying inside it, no longer than
+        /// MaxNodeDistance, each releasing what Release frees.
         /// </summary>
         public override NodeLinker[] CreateLinkers(double SameNodeTolerance)
         {
-            return (null);
+            var linkers = ConnectorFrame.ConnectTwoFrame(Frame1, Frame2, SameNodeTolerance)
+                .Concat(ConnectorFrame.ConnectTwoFrame(Frame2, Frame1, SameNodeTolerance))
+                .Where(l => l.GetDistance() <= MaxNodeDistance).ToArray();
+            foreach (var linker in linkers)
+                linker.Release = Release;
+            return linkers;
         }
     }
 }

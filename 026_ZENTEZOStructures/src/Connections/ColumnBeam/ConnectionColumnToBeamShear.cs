@@ -80,12 +80,19 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         }
 
         /// <summary>
-        /// Reports no FEM model info (null) for this joint.
+        /// A shear plate joins the beam to the column pinned: the link from the column's axis to
+        /// the beam's end (within the column's section) frees the bending about both axes there.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            var info = new ConnectionFemModelInfo();
+            if (Column != null && Beam != null)
+                info.AddFemConnectionConstarint(new ForceConnectFrameFrameDistance(Column, Beam, System.Math.Max(Column.Height, Column.Width))
+                {
+                    Release = new ZENTEZO.FiniteElements.LinkRelease { R2 = true, R3 = true },
+                });
+            return info;
         }
 
 
