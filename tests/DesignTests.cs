@@ -673,6 +673,27 @@ namespace Tests
             Assert.Equal(0.19429, endplate.DesignResult.SafeFactor, 4);
         }
 
+        // The end plate of that frame (280 x 120 x 20, S235, bolts 60 apart across and 230.2
+        // along, d0 = 22): of the blocks its group may tear out along and across it, either way,
+        // the weakest (EN 1993-1-8 3.10.2) is sheared along one bolt line from the far bolt to
+        // the plate's end, 115.1 + 140 - 1.5 x 22 = 222.1 net, and pulled across from that line
+        // to the far side, 30 + 60 - 1.5 x 22 = 57 net: Anv = 4442, Ant = 1140 mm²,
+        // 360 x 1140 / 1.25 + 235 x 4442 / √3 = 930998.4 N.
+        [Fact]
+        public void EndPlateBlockShearIsItsWeakestTearOut()
+        {
+            var endplate = EndPlatePortal(95, out _, out var steel);
+            endplate.EndPlate.PlateMaterial = steel;
+
+            var blocks = Designer.Steel.Connections.Cuts.BlockShearFinder.CalculateBlockShear(endplate.EndPlate);
+
+            Assert.Equal(12, blocks.Length);
+            var weakest = blocks.OrderBy(b => b.Resistance(true, 1)).First();
+            Assert.Equal(4442, weakest.Anv, 1);
+            Assert.Equal(1140, weakest.Ant, 1);
+            Assert.Equal(930998.4, weakest.Resistance(true, 1), tolerance: 1);
+        }
+
         /// <summary>
         /// A portal frame in mm (HEA200-like columns 3 m, fixed feet; IPE240-like beam hinged at
         /// both ends, from face to face mm off the columns' axes) under D = 50 kN and L = 50 kN at

@@ -280,24 +280,14 @@ public class BoltAnalysisInfo
 
 	/// <summary>
 	/// Distance from a point along a direction (in the group's plane, about its centre) to the
-	/// first edge of the ply's outline it crosses (infinity when it crosses none).
+	/// first edge of the ply's outline it crosses (infinity when it crosses none); dir a unit vector.
 	/// </summary>
 	public double Ray(Ply ply, Vector2d from, Vector2d dir)
 	{
-		var outline = ply.Outline;
-		double best = double.PositiveInfinity;
-		for (int k = 0; k < outline.Length; k++)
-		{
-			var a = outline[k];
-			var b = outline[(k + 1) % outline.Length];
-			var ab = b - a;
-			double den = dir.X * ab.Y - dir.Y * ab.X;
-			if (System.Math.Abs(den) < 1e-12) continue;
-			var ap = a - from;
-			double t = (ap.X * ab.Y - ap.Y * ab.X) / den, s = (ap.X * dir.Y - ap.Y * dir.X) / den;
-			if (t > 0 && s >= -1e-9 && s <= 1 + 1e-9) best = System.Math.Min(best, t);
-		}
-		return best;
+		var across = new Vector2d(-dir.Y, dir.X);
+		Vector2d start = default, end = default;
+		var next = ply.Outline.Skip(1).Concat(ply.Outline.Take(1)).ToArray();
+		return Cuts.Helper.splitinner(ply.Outline, next, dir, across, Vector2d.Dot(from, dir), double.PositiveInfinity, Vector2d.Dot(from, across), ref start, ref end) ? (end - start).Length : double.PositiveInfinity;
 	}
 
 	/// <summary>

@@ -200,7 +200,7 @@ namespace Designer.Steel.Connections.Bolts
                 {
                     var dir = (info.Axis1 * shear.X + info.Axis2 * shear.Y) * (side / shear.Length);
                     var block = Cuts.BlockShearFinder.FindMinBlockShearInfo(linear, ply.Part, dir);
-                    double rn = block.Resistance(ply.fy, ply.fu, ec3, factor);
+                    double rn = block.Resistance(ec3, factor);
                     if (rn <= 0 || shear.Length / rn <= worst)
                         continue;
                     worst = shear.Length / rn;

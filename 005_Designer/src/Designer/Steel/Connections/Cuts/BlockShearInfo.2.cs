@@ -8,11 +8,25 @@ namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
     /// Kesme blok göçmesi bilgisi: the block a bolt group may tear out of a plate, its gross and
-    /// net areas in shear (along the force) and its net area in tension (across it), mm².
+    /// net areas in shear (along the force) and its net area in tension (across it), mm²; the
+    /// bolt group, the plate's thickness and steel (BlockShearFinder.assinginfo).
     /// </summary>
     public struct BlockShearInfo
     {
         public double Agv, Anv, Ant;
+        public BoltLinear Bolt;
+        public float Thickness;
+        public ZENTEZO.Structures.Materials.FrameMaterial Material;
+
+        /// <summary>
+        /// The block made of both cuts (their areas added).
+        /// </summary>
+        public static BlockShearInfo operator +(BlockShearInfo a, BlockShearInfo b) => new BlockShearInfo { Agv = a.Agv + b.Agv, Anv = a.Anv + b.Anv, Ant = a.Ant + b.Ant };
+
+        /// <summary>
+        /// The resistance with the block's own steel (0 when it has none).
+        /// </summary>
+        public double Resistance(bool ec3, double factor) => Material is ZENTEZO.Structures.Materials.FrameSteelMaterial steel ? Resistance(steel.fy, steel.fu, ec3, factor) : 0;
 
         /// <summary>
         /// The block's design resistance (N) with the plate's fy, fu (N/mm²): EN 1993-1-8 3.10.2

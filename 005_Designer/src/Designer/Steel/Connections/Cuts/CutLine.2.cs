@@ -12,14 +12,22 @@ using ZENTEZO.Graphics.Drawing.Entities;
 namespace Designer.Steel.Connections.Cuts
 {
     /// <summary>
-    /// A cut segment between two points with a plate thickness. Length and areas on the cut come
-    /// from it.
+    /// A cut segment between two points with a plate thickness, through Holes holes of diameter
+    /// D0 (a hole at an end of the cut counts half). Length and areas on the cut come from it.
     /// </summary>
     public struct CutLine
     {
+        public Vector2f P1, P2;
+        public float Thickness;
+        public double Holes, D0;
+
         [MethodImpl(NoInlining)]
         public CutLine(Vector2f p1, Vector2f p2, float thickness)
         {
+            P1 = p1;
+            P2 = p2;
+            Thickness = thickness;
+            Holes = D0 = 0;
         }
         /// <summary>
         /// The entity is placed from origin along v1 and v2 and drawn in the given color.
@@ -27,26 +35,27 @@ namespace Designer.Steel.Connections.Cuts
         [MethodImpl(NoInlining)]
         public Entity createentity(Vector3f origin, Vector3f v1, Vector3f v2, Color renk)
         {
-            return null;
+            return new ZENTEZO.Graphics.Drawing.Entities.LinedEntities.LineEntity(origin + v1 * P1.x + v2 * P1.y, origin + v1 * P2.x + v2 * P2.y, renk);
         }
         [MethodImpl(NoInlining)]
         public float GetLength()
         {
-			return 0;
+			return (P2 - P1).Length;
         }
+        /// <summary>
+        /// The net area on the cut, the holes taken off: Ant on a cut pulled apart, Anv on one
+        /// sheared.
+        /// </summary>
         [MethodImpl(NoInlining)]
         public double calculate_Ant()
         {
-            // Ant is the net area in tension along this line.
-            double Ant = 0;
-            return Ant;
+            return System.Math.Max(0, GetLength() - Holes * D0) * Thickness;
         }
         [MethodImpl(NoInlining)]
         public double calculate_Agv()
         {
             // Agv is the gross area in shear along this line.
-            double Agv = 0;
-            return Agv;
+            return GetLength() * Thickness;
         }
     }
 }
