@@ -153,8 +153,8 @@ namespace Tests
         }
 
         // Numbering the bases of three identical HEA200 columns 6000 apart (in mm): the two
-        // 322 x 332 x 20 base plates are one part and share a mark wherever they stand; the third,
-        // made 25 thick, is another.
+        // 322 x 332 x 20 base plates, each with the 5 x 4 = 20 holes of its anchors, are one part
+        // and share a mark wherever they stand; the third, made 25 thick, is another.
         [Fact]
         public void IdenticalBasePlatesShareAMarkAThickerOneTakesAnother()
         {
@@ -172,6 +172,7 @@ namespace Tests
             var marks = plates.Select(p => p.Naming.GetName()).ToArray();
             Assert.Equal(marks[0], marks[1]);
             Assert.NotEqual(marks[0], marks[2]);
+            Assert.Equal(20, plates[0].GetHoles().Length);
         }
 
         // Shear studs on a 6000 long IPE240-like beam (in mm, 120 wide): 300 from each end every
@@ -197,17 +198,21 @@ namespace Tests
         // mm): the two with their M20 bolts laid along the section, 115.1 off the axis (as in the
         // portal frame above) and 30 off the web, in 22 holes (20 + the 2 hole offset), are one
         // part and share a mark; the third, its bolts laid on the fixed layout, (240 - 15) / 2 =
-        // 112.5 off the axis, is another.
+        // 112.5 off the axis, is another. The bolts go through the columns (not the beams the
+        // plates are welded to): the third column, with other holes, takes another mark than the
+        // first two, while the three beams share one.
         [Fact]
         public void EndPlatesWithOtherHolesTakeAnotherMark()
         {
             var structure = new Structure(false, true);
+            var members = new System.Collections.Generic.List<Frame>();
             var plates = new[] { 0, 10000, 20000 }.Select(x =>
             {
                 var column = new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
                 var beam = new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
                 structure.Frames.Add(column);
                 structure.Frames.Add(beam);
+                members.AddRange(new Frame[] { column, beam });
                 var endplate = new ConnectionColumnToBeam1 { Structure = structure };
                 endplate.CreateConnection(column, beam);
                 structure.Connections.Add(endplate);
@@ -225,6 +230,12 @@ namespace Tests
             var marks = plates.Select(p => p.Naming.GetName()).ToArray();
             Assert.Equal(marks[0], marks[1]);
             Assert.NotEqual(marks[0], marks[2]);
+            Assert.Equal(4, members[0].GetHoles().Length);
+            Assert.Empty(members[1].GetHoles());
+            var columns = new[] { 0, 2, 4 }.Select(i => members[i].Naming.GetName()).ToArray();
+            Assert.Equal(columns[0], columns[1]);
+            Assert.NotEqual(columns[0], columns[2]);
+            Assert.Single(new[] { 1, 3, 5 }.Select(i => members[i].Naming.GetName()).Distinct());
         }
 
         // Inner plates of a laced member (two 6 m chords 0.4 m apart, in m): the battens detail

@@ -36,6 +36,11 @@ namespace ZENTEZO.Structures.Connections
         /// A vector given in these axes, in global axes.
         /// </summary>
         public Vector3d ToGlobal(Vector3d v) => X * v.x + Y * v.y + Z * v.z;
+
+        /// <summary>
+        /// A point given in global axes, in these axes.
+        /// </summary>
+        public Vector3d ToLocal(Vector3d p) => new Vector3d(Vector3d.Dot(p - Origin, X), Vector3d.Dot(p - Origin, Y), Vector3d.Dot(p - Origin, Z));
     }
 
     /// <summary>

@@ -185,39 +185,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
 
         /// <summary>
         /// The holes of the bolts and anchors of the part's connection that go through the part:
-        /// each hole's centre in the part's axes and its diameter. Laid-out bolts are taken where
-        /// they stand, each hole its bolt's diameter plus the hole offset; else the connector's
-        /// grid positions with its hole diameter.
+        /// each hole's centre in the part's axes and its diameter.
         /// </summary>
         public (Vector3d Centre, float Diameter)[] GetHoles()
         {
             var axes = PartAxes;
             if (axes == null || ParentConnection == null)
                 return new (Vector3d, float)[0];
-            return ParentConnection.Connectors.OfType<Connectors.BoltAnchorBase>().Where(b => b.ConnectedPart?.Contains(this) == true)
-                .SelectMany(b => b is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts.Select(bolt => (bolt.Point, bolt.BoltDiameter + bolt.HoleOfset))
-                    : b.BoltsPositions == null ? new (Vector3d, float)[0] : b.Calculate3dBoltPositions().Select(p => (p, b.CutDiameter)))
-                .Select(h => (new Vector3d(Vector3d.Dot(h.Item1 - axes.Origin, axes.X), Vector3d.Dot(h.Item1 - axes.Origin, axes.Y), Vector3d.Dot(h.Item1 - axes.Origin, axes.Z)), h.Item2)).ToArray();
+            return ParentConnection.Connectors.OfType<Connectors.BoltAnchorBase>().Where(b => b.ConnectedPart?.Contains(this) == true).SelectMany(b => b.GetHoles())
+                .Select(h => (axes.ToLocal(h.Centre), h.Diameter)).ToArray();
         }
 
         /// <summary>
-        /// Whether each hole of the part stands where one of the other's does (within 0.5), with
-        /// the same diameter; sign -1 for the other turned half round in its plane (x and y
-        /// negated).
+        /// Whether each hole of the part stands where one of the other's does; sign -1 for the
+        /// other turned half round in its plane.
         /// </summary>
-        public bool HasSameHoles(Part other, int sign)
-        {
-            var holes = GetHoles();
-            var others = other.GetHoles().ToList();
-            return holes.Length == others.Count && holes.All(h =>
-            {
-                var at = new Vector3d(h.Centre.x * sign, h.Centre.y * sign, h.Centre.z);
-                var i = others.FindIndex(o => System.Math.Abs(o.Diameter - h.Diameter) < 1e-3 && o.Centre.DistanceTo(at) <= 0.5);
-                if (i < 0) return false;
-                others.RemoveAt(i);
-                return true;
-            });
-        }
+        public bool HasSameHoles(Part other, int sign) => Connectors.BoltAnchorBase.AreSameHoles(GetHoles(), other.GetHoles(), sign);
 
         #endregion
 

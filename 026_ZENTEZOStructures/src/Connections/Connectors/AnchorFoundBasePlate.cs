@@ -45,9 +45,10 @@ namespace ZENTEZO.Structures.Connections.Connectors
         #region Inherited from base
         public override StructureElement[] ConnectedStructureElement { [MethodImpl(MethodImplOptions.NoInlining)] get => new StructureElement[] { this.foundation }; }
         /// <summary>
-        /// Empty array, not null.
+        /// The parts the anchors go through: their plates and the anchored parts (empty, not null,
+        /// when there are none).
         /// </summary>
-        public override ConnectionParts.Part[] ConnectedPart { [MethodImpl(MethodImplOptions.NoInlining)] get => new ConnectionParts.Part[] { }; }
+        public override ConnectionParts.Part[] ConnectedPart { [MethodImpl(MethodImplOptions.NoInlining)] get => Plates.Concat(AncHorParts.OfType<ConnectionParts.Part>()).Where(p => p != null).Distinct().ToArray(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector3d GetAnchorConcreteDirection()

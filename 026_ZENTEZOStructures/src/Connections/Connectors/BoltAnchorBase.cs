@@ -147,6 +147,38 @@ namespace ZENTEZO.Structures.Connections.Connectors
             return mine.Length == points.Length && mine.Zip(points, (a, b) => (a - b).Length <= 0.5f).All(t => t);
         }
         /// <summary>
+        /// The members the holes go through: those the bolts or anchors connect.
+        /// </summary>
+        public virtual StructureElement[] HoledStructureElements => ConnectedStructureElement;
+
+        /// <summary>
+        /// The holes, each its centre and diameter: laid-out bolts where they stand, each its
+        /// bolt's diameter plus the hole offset; else the grid positions with the hole diameter.
+        /// </summary>
+        public (Vector3d Centre, float Diameter)[] GetHoles()
+        {
+            return this is BoltLinear linear && linear.AllBolts?.Count > 0 ? linear.AllBolts.Select(bolt => (bolt.Point, bolt.BoltDiameter + bolt.HoleOfset)).ToArray()
+                : BoltsPositions == null ? new (Vector3d, float)[0] : Calculate3dBoltPositions().Select(p => (p, CutDiameter)).ToArray();
+        }
+
+        /// <summary>
+        /// Whether each hole stands where one of the others does (within 0.5), with the same
+        /// diameter; sign -1 for the others turned half round (x and y negated).
+        /// </summary>
+        public static bool AreSameHoles((Vector3d Centre, float Diameter)[] holes, (Vector3d Centre, float Diameter)[] others, int sign)
+        {
+            var left = others.ToList();
+            return holes.Length == left.Count && holes.All(h =>
+            {
+                var at = new Vector3d(h.Centre.x * sign, h.Centre.y * sign, h.Centre.z);
+                var i = left.FindIndex(o => System.Math.Abs(o.Diameter - h.Diameter) < 1e-3 && o.Centre.DistanceTo(at) <= 0.5);
+                if (i < 0) return false;
+                left.RemoveAt(i);
+                return true;
+            });
+        }
+
+        /// <summary>
         /// Empty hooks for derived anchors to override.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,7 +29,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         /// <summary>
         /// Two members are the same part when they are of one kind, with equal sections, the same
-        /// material and the same length (within 1e-6).
+        /// material and the same length (within 1e-6), and the same holes.
         /// </summary>
         public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
         {
@@ -40,9 +40,20 @@ namespace ZENTEZO.Structures.StructureElements.Frames
                 return false;
             if (FrameMaterial?.Name != frame.FrameMaterial?.Name)
                 return false;
-            if (SectionProfileModel == null || frame.SectionProfileModel == null)
-                return SectionProfileModel == frame.SectionProfileModel;
-            return SectionProfileModel.IsEqualSection(frame.SectionProfileModel);
+            if (SectionProfileModel == null || frame.SectionProfileModel == null ? SectionProfileModel != frame.SectionProfileModel : !SectionProfileModel.IsEqualSection(frame.SectionProfileModel))
+                return false;
+            return ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase.AreSameHoles(GetHoles(), frame.GetHoles(), 1);
+        }
+
+        /// <summary>
+        /// The holes of the bolts and anchors of the member's connections that go through it: each
+        /// hole's centre in the member's axes and its diameter.
+        /// </summary>
+        public (Graphics.Vector3d Centre, float Diameter)[] GetHoles()
+        {
+            var axes = ToGlobalAxes;
+            return StructureElementDetails.SelectMany(d => d.Connectors).OfType<ZENTEZO.Structures.Connections.Connectors.BoltAnchorBase>().Where(b => b.HoledStructureElements?.Contains(this) == true)
+                .SelectMany(b => b.GetHoles()).Select(h => (axes.ToLocal(h.Centre), h.Diameter)).ToArray();
         }
 
         /// <summary>

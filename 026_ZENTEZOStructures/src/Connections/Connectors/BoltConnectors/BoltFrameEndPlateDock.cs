@@ -1,6 +1,7 @@
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
     using System;
+    using System.Linq;
     using System.Collections.Generic;
     using ZENTEZO.Structures.Connections.ConnectionParts;
     using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
@@ -77,6 +78,13 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             {
                 Frame,
             };
+
+        /// <summary>
+        /// The plate is welded to Frame's end, so the bolts go through the plate and, without a
+        /// second plate, the member it bears on: the connection's other members.
+        /// </summary>
+        public override StructureElements.StructureElement[] HoledStructureElements => Plate2 != null || ParentConnection == null ? new StructureElements.StructureElement[0]
+            : ParentConnection.ConnectionStructureElements.Where(e => e != Frame).ToArray();
 
         /// <summary>
         /// Çerçeveye pafta üzerinden bağlanan cıvata oluşturucuyu çalıştırır
