@@ -210,8 +210,7 @@ namespace Tests
             {
                 var column = new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
                 var beam = new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
-                structure.Frames.Add(column);
-                structure.Frames.Add(beam);
+                structure.AddElements(new ZENTEZO.Structures.StructureBaseElement[] { column, beam });
                 members.AddRange(new Frame[] { column, beam });
                 var endplate = new ConnectionColumnToBeam1 { Structure = structure };
                 endplate.CreateConnection(column, beam);
