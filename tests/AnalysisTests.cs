@@ -374,6 +374,35 @@ namespace Tests
             Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(column.End).GetDisplacement(dead)[0], 9);
         }
 
+        // A strip footing 12 m long, 1 m wide and 0.5 m deep (C25/30, E = 31000 MPa) on soil of
+        // k = 20000 kN/m³, under a column carrying P = 100 kN at its middle: a beam on an elastic
+        // foundation, k B per length, λ = (k B / 4EI)^¼; Hetényi's finite beam gives under the load
+        // w = Pλ/2kB (cosh λL + cos λL + 2)/(sinh λL + sin λL) and
+        // M = P/4λ (cosh λL - cos λL)/(sinh λL + sin λL) (sagging).
+        [Fact]
+        public void StripFootingIsABeamOnAnElasticFoundation()
+        {
+            var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
+            structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(12, 0, 0)) { B = 1, D2 = 0.2f, D3 = 0.3f };
+            // Its section B x D without shear areas: a Bernoulli beam, as in the hand result.
+            strip.Section = new RectangleSection(1, 0.5f) { ShearAreaY = 0, ShearAreaZ = 0 };
+            var column = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), Ipe(), Steel());
+            structure.AddElements(new StructureBaseElement[] { strip, column });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            double kb = 2e7, EI = 3.1e10 * 0.5 * 0.5 * 0.5 / 12, l = Math.Pow(kb / (4 * EI), 0.25), L = 12 * l, P = 100000;
+            double sum = Math.Sinh(L) + Math.Sin(L);
+            Assert.Equal(-P * l / (2 * kb) * (Math.Cosh(L) + Math.Cos(L) + 2) / sum, fe.FindNode(column.Start).GetDisplacement(dead)[2], 7);
+            Assert.Equal(P / (4 * l) * (Math.Cosh(L) - Math.Cos(L)) / sum, fe.FindFrame(column.Start, new Vector3d(6.5, 0, 0)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
+        }
+
         // A concrete balcony slab 2 m out and 1 m wide, 0.2 m thick (E = 30000 MPa, ν = 0,
         // 25 kN/m³), held on its inner edge: under its own weight q = γ t its tip sinks
         // qL⁴/8EI + qL²/2κGA per metre.

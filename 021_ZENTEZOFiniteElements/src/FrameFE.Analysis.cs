@@ -216,6 +216,19 @@ namespace ZENTEZO.FiniteElements
             double f2 = sec.As3 > 0 ? 12 * E * i2 / (G * sec.As3 * L * L) : 0;
             put(new[] { 1, 5, 7, 11 }, Bending(L, f3, 1), E * i3 / (L * L * L * (1 + f3)));
             put(new[] { 2, 4, 8, 10 }, Bending(L, f2, -1), E * i2 / (L * L * L * (1 + f2)));
+            // A beam on an elastic (Winkler) foundation along axis 3, the section's depth: the
+            // consistent matrix of the soil's spring per length from the bending shape functions.
+            if (ElasticFoundationFactor_K > 0)
+            {
+                double b = -L;
+                put(new[] { 2, 4, 8, 10 }, new double[,]
+                {
+                    { 156, 22 * b, 54, -13 * b },
+                    { 22 * b, 4 * L * L, 13 * b, -3 * L * L },
+                    { 54, 13 * b, 156, -22 * b },
+                    { -13 * b, -3 * L * L, -22 * b, 4 * L * L },
+                }, ElasticFoundationFactor_K.Value * L / 420);
+            }
             return k;
         }
 
@@ -299,10 +312,14 @@ namespace ZENTEZO.FiniteElements
         /// </summary>
         public Vector GetInternalForces(LoadCase loadcase, double x)
         {
-            return InternalForces(GetEndForcesLocal(loadcase), GetLoadPieces(loadcase), x);
+            return InternalForces(GetEndForcesLocal(loadcase), GetLoadPieces(loadcase), x, GetLocalDisplacement(loadcase));
         }
 
-        Vector InternalForces(double[] f, List<FrameLoadPiece> pieces, double x)
+        /// <summary>
+        /// The forces at x from those at Node1 and the loads before x; on an elastic foundation
+        /// also the soil's reaction, -K u3 of the element's displacements d.
+        /// </summary>
+        Vector InternalForces(double[] f, List<FrameLoadPiece> pieces, double x, Vector d)
         {
             var F = new double[] { f[0], f[1], f[2] };
             var M = new double[] { f[3], f[4] + x * f[2], f[5] - x * f[1] };
@@ -330,6 +347,14 @@ namespace ZENTEZO.FiniteElements
                     add(s, piece.At(s), half * gaussweights[g]);
                 }
             }
+            if (ElasticFoundationFactor_K > 0 && x > 0)
+                for (int g = 0; g < 4; g++)
+                {
+                    double s = x / 2 * (1 + gausspoints[g]), w = 0;
+                    var row = ShapeRow(2, s);
+                    for (int i = 0; i < 12; i++) w += row[i] * d[i];
+                    add(s, new double[] { 0, 0, -ElasticFoundationFactor_K.Value * w, 0, 0, 0 }, x / 2 * gaussweights[g]);
+                }
             return new Vector(-F[0], F[1], F[2], -M[0], M[1], M[2]);
         }
 
@@ -354,7 +379,7 @@ namespace ZENTEZO.FiniteElements
                 for (int i = 0; i <= n; i++)
                 {
                     double s = i * h, c = (i == 0 || i == n ? 1 : i % 2 == 1 ? 4 : 2) * h / 3;
-                    var m = InternalForces(f, pieces, s);
+                    var m = InternalForces(f, pieces, s, d);
                     double k3 = m[4] / (E * Section.I2), k2 = -m[5] / (E * Section.I3);
                     w2 += (upto - s) * k2 * c; w3 += (upto - s) * k3 * c;
                     t2 += k2 * c; t3 += k3 * c;

@@ -191,6 +191,10 @@ namespace ZENTEZO.FiniteElements
             }
         }
 
+        /// <summary>
+        /// The soil's spring under the element along its axis 3, per length (the subgrade modulus
+        /// times the width of contact, N/m²); null: not on soil.
+        /// </summary>
         public float? ElasticFoundationFactor_K
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

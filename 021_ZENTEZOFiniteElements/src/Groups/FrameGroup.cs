@@ -71,7 +71,8 @@ namespace ZENTEZO.FiniteElements.Groups
         public FrameEndRelease EndEndRelese { get; set; }
 
         /// <summary>
-        /// Winkler foundation factor as force/unit area of contact/unit deflection
+        /// Winkler foundation factor as force/unit length/unit deflection (the subgrade modulus
+        /// times the width of contact)
         /// </summary>
         public float? ElasticFoundationFactor_K { get; set; }
 

@@ -54,6 +54,11 @@ namespace ZENTEZO.Structures.FeStructures
         readonly Dictionary<(long, long, long), NodeFE> nodes = new Dictionary<(long, long, long), NodeFE>();
 
         /// <summary>
+        /// The soil's subgrade modulus (N/m³) of the code group's foundation settings.
+        /// </summary>
+        double subgrade;
+
+        /// <summary>
         /// connectsurface defaults to true; the first flag controls removal of external cases and
         /// automatic loads.
         /// </summary>
@@ -77,6 +82,8 @@ namespace ZENTEZO.Structures.FeStructures
             var constraints = Structure.Details.Select(d => d.GetFemModelInfo()).Where(i => i != null).SelectMany(i => i.ForceConnectInfos).ToArray();
             ElementConnectorManager.ConnectAllStructure(Structure, constraints, connectsurface);
             sortelements(elements);
+            foreach (var strip in elements.OfType<FoundationContinuous>().Where(f => f.Section == null && f.B > 0 && f.D > 0))
+                strip.Section = strip.CreateGeometricSection();
             var frames = elements.OfType<Frame>().Where(f => f.SectionProfileModel != null && f.Material != null && f.Length > tolerance).ToArray();
             foreach (var frame in frames)
             {
@@ -84,8 +91,11 @@ namespace ZENTEZO.Structures.FeStructures
                 Restrain(GetNode(frame.End, frame), frame.End_Restrain);
             }
             var soil = Structure.DesignCodeGroup?.FoundationInfo ?? new TsFoundationInfo();
+            subgrade = soil.YatakKatsayısıKnm * 1000;
             foreach (var footing in elements.OfType<FoundationSingle>().Where(f => f.Node != null && f.Bx > 0 && f.By > 0))
-                AddFootingSprings(footing, soil.YatakKatsayısıKnm * 1000);
+                AddFootingSprings(footing, subgrade);
+            foreach (var strip in frames.OfType<FoundationContinuous>())
+                AddStripFootingNodes(strip);
             var links = frames.SelectMany(f => f.Joints).Where(n => n != null).SelectMany(n => n.Links).Distinct().ToArray();
             foreach (var link in links)
             {
@@ -168,6 +178,27 @@ namespace ZENTEZO.Structures.FeStructures
         }
 
         /// <summary>
+        /// A strip footing is a beam on the soil: nodes along it no farther apart than
+        /// meshlength, held from sliding and from turning about the vertical, with the soil's
+        /// resistance to its twisting, k B³/12 per length, on them (along the footing's axis).
+        /// </summary>
+        void AddStripFootingNodes(FoundationContinuous strip)
+        {
+            int pieces = (int)Math.Ceiling(strip.Length / meshlength - tolerance);
+            var axis = strip.DirectionX;
+            for (int i = 0; i <= pieces; i++)
+            {
+                var node = GetNode(strip.Start + axis * (strip.Length * i / pieces), strip);
+                var spring = new NodeSpring();
+                double twist = subgrade * strip.B * strip.B * strip.B / 12 * strip.Length / pieces * (i == 0 || i == pieces ? 0.5 : 1);
+                spring.Direction.Rx = twist * axis.X * axis.X;
+                spring.Direction.Ry = twist * axis.Y * axis.Y;
+                node.AddSprings(spring);
+                Restrain(node, new NodeRestraint(true, true, false, false, false, true));
+            }
+        }
+
+        /// <summary>
         /// The member as frame elements between its end nodes and the nodes lying on it, with its
         /// releases at its two ends and its loads split over the elements.
         /// </summary>
@@ -194,6 +225,8 @@ namespace ZENTEZO.Structures.FeStructures
                     PhysicalElement = frame,
                     StartEndRelese = i == 0 ? frame.Start_Release : null,
                     EndEndRelese = i + 2 == points.Count ? frame.End_Release : null,
+                    // A strip footing rests on the soil over its width.
+                    ElasticFoundationFactor_K = frame is FoundationContinuous strip ? (float)(subgrade * strip.B) : (float?)null,
                 };
                 foreach (var load in loads)
                     element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);

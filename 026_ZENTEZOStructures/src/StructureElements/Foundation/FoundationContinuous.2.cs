@@ -69,10 +69,12 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         {
         }
 
+        /// <summary>
+        /// The footing's section for its analysis: B wide and D deep.
+        /// </summary>
         internal SectionDesigner.GeometricSection CreateGeometricSection()
         {
-           
-            return null;
+            return new FrameSections.SingleSections.RectangleSection(B, D);
         }
 
         #endregion
