@@ -179,8 +179,11 @@ namespace KesitHesap
         internal static KatToplam KatToplamlari(MapFrame desfrm, CombEk cmb, Vector3d u)
         {
             var fe = DesignMap.desmap.Yapi.LastFEyapı;
-            var kat = new KatToplam();
             var kolonlar = KatKolonlari(desfrm);
+            // Each storey's sums are worked out once per analysis, buckling lengths, combination and direction.
+            if (onbellek.fe != fe) onbellek = (fe, new Dictionary<string, KatToplam>());
+            string anahtar = string.Join(",", kolonlar.Select(k => k.GetHashCode() + ":" + k.LCrDesign.x + ":" + k.LCrDesign.y)) + "|" + cmb + "|" + Math.Round(u.X, 6) + "," + Math.Round(u.Y, 6);
+            if (onbellek.sonuc.TryGetValue(anahtar, out var kat)) return kat;
             foreach (var m in kolonlar)
             {
                 var frm = fe?.FindFrame(m.Frames[0].Frame.Start, m.Frames[0].Frame.End);
@@ -217,8 +220,10 @@ namespace KesitHesap
                 double Ic = w3 * I2 + w2 * I3, lk = w3 * m.LCrDesign.x + w2 * m.LCrDesign.y;
                 kat.Nk += Math.PI * Math.PI * 0.4 * ((FrameConcreteMaterial)m.Mat).E * 1000 * Ic / (1 + Rm) / (lk * lk);
             }
-            return kat;
+            return onbellek.sonuc[anahtar] = kat;
         }
+
+        static (FeStructure fe, Dictionary<string, KatToplam> sonuc) onbellek;
 
         /// <summary>
         /// TS 500 7.6: the design moment of a column at a point (Mp there, Ma and Mb at its ends)
