@@ -83,6 +83,12 @@ namespace Tests
             code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, null);
 
             Assert.Equal(12438.9, vtex, 1);
+            // The seismic base is the basement's top where there is a basement, by either Turkish code.
+            Assert.Null(code.GetDepremAltKotuYüksekliği());
+            info.BodrumKatVarmı = true;
+            info.BodrumKatÜstKotu = 3;
+            var info2018 = new TsEarthquakeInfo2018 { BodrumKatVarmı = true, BodrumKatÜstKotu = 3 };
+            Assert.Equal(new double?[] { 3, 3 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
         // EN 1998-1 on two portals 5 m apart (2 × 6339.91 kg at 4 m), A0 0.4, I 1, TB 0.6 s, q 4,

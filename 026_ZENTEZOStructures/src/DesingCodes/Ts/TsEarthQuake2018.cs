@@ -49,8 +49,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         public override double? GetDepremAltKotuYüksekliği()
         {
-            // Returns null, which means no lower level is given for the earthquake height.
-            return default;
+            // The basement's top level; null without a basement.
+            return Info.BodrumKatVarmı ? Info.BodrumKatÜstKotu : (double?)null;
         }
 
         public override float GetMassEksantiriste()

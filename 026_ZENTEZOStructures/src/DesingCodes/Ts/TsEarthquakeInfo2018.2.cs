@@ -58,14 +58,10 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         {
             return null;
         }
-        /// <summary>
-        /// Setters here and below discard the value and getters return fixed constants, so
-        /// assigning these properties has no effect on later reads.
-        /// </summary>
-        public bool IsUserEşdeğerTx { get => true; set { } }
-        public bool IsUserEşdeğerTy { get => true; set { } }
-        public float UserEşdeğerTx { get => 0f; set { } }
-        public float UserEşdeğerTy { get => 0; set { } }
+        public bool IsUserEşdeğerTx { get => avm; set => avm = value; }
+        public bool IsUserEşdeğerTy { get => avn; set => avn = value; }
+        public float UserEşdeğerTx { get => avo; set => avo = value; }
+        public float UserEşdeğerTy { get => avp; set => avp = value; }
         /// <summary>
         /// Returns null rather than a copy; callers that mutate the result must handle null.
         /// </summary>
@@ -116,7 +112,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// mafsallı analizde öteleme sınırı yüzde 50 artırılabilir maddesi
         /// </summary>
-        public bool ÖtelemeSınırYüzde50Arttır { get => true; set { } }
+        public bool ÖtelemeSınırYüzde50Arttır { get => avq; set => avq = value; }
         public Ea2018BuildType BuildingTypeX
         {
             get => buildtype_x;
@@ -192,34 +188,34 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// bina önem katsayısı
         /// </summary>
         public float I { get; set; } = 1;
-        public float n { get => 0; set { } }
-        public float eksantiriste { get { return 0; } set { } }
-        public float ye { get => 0; set { } }
-        public YerHareketiDuzeyi YerHareketiDuzeyi { get => default; set { } }
-        public YerelZeminSınıfı YerelZeminSınıfı { get => default; set { } }
-        public DolguDuvarBağlantı DuvarBağlantıTipi { get => default; set { } }
-        public float Enlem { get => 0; set { } }
-        public float Boylam { get => 0; set { } }
-        public float Ss { get => 0; set { } }
-        public float S1 { get => 0; set { } }
+        public float n { get => avr; set => avr = value; }
+        public float eksantiriste { get => avs; set => avs = value; }
+        public float ye { get => avt; set => avt = value; }
+        public YerHareketiDuzeyi YerHareketiDuzeyi { get => avu; set => avu = value; }
+        public YerelZeminSınıfı YerelZeminSınıfı { get => avv; set => avv = value; }
+        public DolguDuvarBağlantı DuvarBağlantıTipi { get => avw; set => avw = value; }
+        public float Enlem { get => avx; set => avx = value; }
+        public float Boylam { get => avy; set => avy = value; }
+        public float Ss { get => avz; set => avz = value; }
+        public float S1 { get => awa; set => awa = value; }
         public float Sds { get; set; }
         public float Sd1 { get; set; }
 
         public bool IsOnlyTensionBrace => true;
-        public float Sds1 { get => 0; set { } }
-        public float Sds2 { get => 0f; set { } }
-        public float Sds3 { get => 0; set { } }
-        public float Sds4 { get => 0; set { } }
-        public float Sd11 { get => 0; set { } }
-        public float Sd12 { get => 0; set { } }
-        public float Sd13 { get => 0; set { } }
-        public float Sd14 { get => 0; set { } }
-        public float BodrumKatÜstKotu { get => 0; set { } }
-        public bool ISDüşeyModelDeprem { get => true; set { } }
-        public bool DynamicAccidentalTorsion { get => true; set { } }
-        public bool BodrumKatVarmı { get => true; set { } }
-        public float Cz { get => 0; set { } }
-        public float DepremZeminGerilmeArttırım { get => 0; set { } }
+        public float Sds1 { get => awb; set => awb = value; }
+        public float Sds2 { get => awc; set => awc = value; }
+        public float Sds3 { get => awd; set => awd = value; }
+        public float Sds4 { get => awe; set => awe = value; }
+        public float Sd11 { get => awf; set => awf = value; }
+        public float Sd12 { get => awg; set => awg = value; }
+        public float Sd13 { get => awh; set => awh = value; }
+        public float Sd14 { get => awi; set => awi = value; }
+        public float BodrumKatÜstKotu { get => awj; set => awj = value; }
+        public bool ISDüşeyModelDeprem { get => awm; set => awm = value; }
+        public bool DynamicAccidentalTorsion { get => awn; set => awn = value; }
+        public bool BodrumKatVarmı { get => awo; set => awo = value; }
+        public float Cz { get => awk; set => awk = value; }
+        public float DepremZeminGerilmeArttırım { get => awl; set => awl = value; }
 
         /// <summary>
         /// Deprem yükü azaltma katsayısı Ra(T) (TBDY 2018, 4.2.2), with the R given and the D of

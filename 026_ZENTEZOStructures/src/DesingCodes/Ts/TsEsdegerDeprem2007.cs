@@ -11,9 +11,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double? GetDepremAltKotuYüksekliği()
     {
-        // Returning null means this rule set supplies no separate lower earthquake level height to
-        // callers.
-        return null;
+        // The basement's top level; null without a basement.
+        return Info.BodrumKatVarmı ? Info.BodrumKatÜstKotu : (double?)null;
     }
 
     /// <inheritdoc/>

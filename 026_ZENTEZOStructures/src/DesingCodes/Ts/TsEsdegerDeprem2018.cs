@@ -14,7 +14,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double? GetDepremAltKotuYüksekliği()
     {
-        return null;
+        // The basement's top level; null without a basement.
+        return Info.BodrumKatVarmı ? Info.BodrumKatÜstKotu : (double?)null;
     }
 
     /// <inheritdoc/>
