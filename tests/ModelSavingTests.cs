@@ -152,19 +152,27 @@ namespace Tests
             var setting = (ZENTEZO.Structures.Details.GroupBattenSetting)SettingsSaver.ReadSettings(new[] { "", "", System.Text.Encoding.UTF8.GetString(stream.ToArray()) }).Single();
             Assert.Equal((500f, 10f, false), (setting.Distance, setting.PlateThickness, setting.IsMaxWeld));
 
-            // The structure's naming order (Z first, descending), its named selection group and a
-            // story 3000 high, each read back where its reader looks (the naming option fifth from
-            // the end, the groups fourth from the end, the user parameters the third entry).
+            // The structure's naming order (Z first, descending), its named selection group with
+            // the second of its two beams and a story 3000 high, each read back where its reader
+            // looks (the naming option fifth from the end, the groups fourth from the end, the
+            // user parameters the third entry); the group holds the beam of the structure it is
+            // read into at the same place.
             var structure = new Structure(false, true) { NamingOption = new ZENTEZO.Structures.Namings.NamingSortOption { Direction1 = ZENTEZO.Structures.Namings.NamingDirection.Z, Dir1Ascending = false } };
-            structure.AddSelectionGroup(new ZENTEZO.Structures.Tools.SelectionGroup("Roof"));
+            SteelBeam[] Beams() => new[] { 0, 1000 }.Select(y => new SteelBeam(new Vector3d(0, y, 0), new Vector3d(6000, y, 0), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(Beams());
+            var roof = new ZENTEZO.Structures.Tools.SelectionGroup("Roof");
+            roof.AddObject(new object[] { structure.Elements[1] });
+            structure.AddSelectionGroup(roof);
             string Write(System.Action<Stream> write) { var s = new MemoryStream(); write(s); return System.Text.Encoding.UTF8.GetString(s.ToArray()); }
             var datas = new[] { Write(s => NamingOptionSaving.WriteNamingOption(structure, s)), Write(s => SelectingGroupingSaver.WriteSelectingGroup(structure, s)),
                 Write(s => UserParameterSaver.WriteParameters(new ZENTEZO.Structures.Usermakros.UserMacroContainer[] { new ZENTEZO.Structures.Grids.Story(3000) }, s)), "", "" };
             var opened = new Structure(false, true);
+            opened.AddElements(Beams());
             NamingOptionSaving.ReadNamingOption(opened, datas);
             SelectingGroupingSaver.ReadSelectingGroup(opened, datas);
             Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
             Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
+            Assert.Same(opened.Elements[1], Assert.Single(opened.Selectiongroups[0].elements));
             Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
             // A line between two points: the points it holds are saved before it, and it comes
             // back naming those two points, at their places.

@@ -12,7 +12,8 @@ namespace ZENTEZO.Structures.Saving
     /// The saved data of one object in the part savers' text: its type and the values of its
     /// fields that are numbers, texts or enums (those of its struct fields under "field.name"),
     /// and, as "@index", the fields that hold objects saved in the same chain (lists of them as
-    /// "@i,@j"), chained to the data of the object saved before it (GetSwapDatas). A chain reads
+    /// "@i,@j"; "#index" for an object of a list given beside the chain, such as the model's
+    /// elements), chained to the data of the object saved before it (GetSwapDatas). A chain reads
     /// as the list of its records, the first saved first.
     /// </summary>
     public class SaveGroupInfos : IEnumerable<SaveGroupInfos>
@@ -70,58 +71,60 @@ namespace ZENTEZO.Structures.Saving
 
         /// <summary>
         /// The objects' records chained after the previous ones; an object may name any other
-        /// object of the chain, saved before or after it.
+        /// object of the chain, saved before or after it, and any of the outside list.
         /// </summary>
-        public static SaveGroupInfos Chain(IEnumerable<object> objects, SaveGroupInfos previous)
+        public static SaveGroupInfos Chain(IEnumerable<object> objects, SaveGroupInfos previous, IList<object> outside = null)
         {
             var all = (previous ?? new SaveGroupInfos()).Select(r => r.Object).Concat(objects).ToList();
-            return all.Skip(previous?.Length ?? 0).Aggregate(previous, (chain, o) => Create(o, chain, all));
+            return all.Skip(previous?.Length ?? 0).Aggregate(previous, (chain, o) => Create(o, chain, all, outside));
         }
 
-        public static SaveGroupInfos Create(object obje, SaveGroupInfos previous) => Create(obje, previous, null);
+        public static SaveGroupInfos Create(object obje, SaveGroupInfos previous) => Create(obje, previous, null, null);
 
-        static SaveGroupInfos Create(object obje, SaveGroupInfos previous, IList<object> all)
+        static SaveGroupInfos Create(object obje, SaveGroupInfos previous, IList<object> all, IList<object> outside)
         {
             var info = new SaveGroupInfos { Previous = previous, Type = obje.GetType(), Object = obje };
             all = all ?? (previous ?? new SaveGroupInfos()).Select(r => r.Object).ToList();
             foreach (var f in Fields(info.Type))
-                info.Add(f.Name, f.FieldType, f.GetValue(obje), all);
+                info.Add(f.Name, f.FieldType, f.GetValue(obje), all, outside ?? new object[0]);
             return info;
         }
 
-        void Add(string name, Type type, object value, IList<object> all)
+        void Add(string name, Type type, object value, IList<object> all, IList<object> outside)
         {
-            int Index(object o)
+            int Index(IList<object> list, object o)
             {
-                for (int k = 0; k < all.Count; k++)
-                    if (ReferenceEquals(all[k], o))
+                for (int k = 0; k < list.Count; k++)
+                    if (ReferenceEquals(list[k], o))
                         return k;
                 return -1;
             }
+            string Reference(object o) => Index(all, o) is int i && i >= 0 ? "@" + i : Index(outside, o) is int j && j >= 0 ? "#" + j : null;
             if (value == null)
                 return;
             if (IsValue(type))
                 Values.Add(new KeyValuePair<string, string>(name, value is IFormattable n && !(value is Enum) ? n.ToString(value is float || value is double ? "R" : null, CultureInfo.InvariantCulture) : value.ToString()));
             else if (IsStruct(type))
                 foreach (var f in Fields(type))
-                    Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all);
-            else if (Index(value) is int i && i >= 0)
-                Values.Add(new KeyValuePair<string, string>(name, "@" + i));
-            else if (value is IList list && list.Count > 0 && list.Cast<object>().All(o => Index(o) >= 0))
-                Values.Add(new KeyValuePair<string, string>(name, string.Join(",", list.Cast<object>().Select(o => "@" + Index(o)))));
+                    Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all, outside);
+            else if (Reference(value) is string reference)
+                Values.Add(new KeyValuePair<string, string>(name, reference));
+            else if (value is IList list && list.Count > 0 && list.Cast<object>().All(o => Reference(o) != null))
+                Values.Add(new KeyValuePair<string, string>(name, string.Join(",", list.Cast<object>().Select(Reference))));
         }
 
         /// <summary>
         /// Gives the object the saved values of the fields it has under the same names; the
-        /// objects named "@index" are taken from the given list.
+        /// objects named "@index" are taken from the given list, those named "#index" from the
+        /// outside list.
         /// </summary>
-        public void SetTo(object obje, IList<object> objects = null)
+        public void SetTo(object obje, IList<object> objects = null, IList<object> outside = null)
         {
             foreach (var value in Values)
-                Set(obje, value.Key.Split('.'), 0, value.Value, objects);
+                Set(obje, value.Key.Split('.'), 0, value.Value, objects, outside);
         }
 
-        static object Set(object obje, string[] path, int depth, string text, IList<object> objects)
+        static object Set(object obje, string[] path, int depth, string text, IList<object> objects, IList<object> outside)
         {
             var f = Fields(obje.GetType()).FirstOrDefault(x => x.Name == path[depth]);
             if (f == null)
@@ -129,13 +132,16 @@ namespace ZENTEZO.Structures.Saving
             if (depth < path.Length - 1)
             {
                 if (f.GetValue(obje) is object inner)
-                    f.SetValue(obje, Set(inner, path, depth + 1, text, objects));
+                    f.SetValue(obje, Set(inner, path, depth + 1, text, objects, outside));
             }
             else if (IsValue(f.FieldType))
                 f.SetValue(obje, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, text) : Convert.ChangeType(text, f.FieldType, CultureInfo.InvariantCulture));
             else if (objects != null)
             {
-                var named = text.Split(',').Select(r => objects[int.Parse(r.Substring(1))]).ToArray();
+                var named = text.Split(',').Select(r => (List: r[0] == '@' ? objects : outside, Index: int.Parse(r.Substring(1))))
+                    .Select(r => r.Index < r.List.Count ? r.List[r.Index] : null).ToArray();
+                if (named.Contains(null))
+                    return obje;
                 var element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType ? f.FieldType.GetGenericArguments()[0] : null;
                 if (f.FieldType.IsInstanceOfType(named[0]) && named.Length == 1)
                     f.SetValue(obje, named[0]);
@@ -168,14 +174,15 @@ namespace ZENTEZO.Structures.Saving
         }
 
         /// <summary>
-        /// The objects of the chain's records, with the objects they name.
+        /// The objects of the chain's records, with the objects they name (of the chain or of the
+        /// outside list).
         /// </summary>
-        public object[] CreateObjects()
+        public object[] CreateObjects(IList<object> outside = null)
         {
             var records = this.ToArray();
             var objects = records.Select(r => Activator.CreateInstance(r.Type, true)).ToArray();
             for (int i = 0; i < records.Length; i++)
-                records[i].SetTo(objects[i], objects);
+                records[i].SetTo(objects[i], objects, outside ?? new object[0]);
             return objects;
         }
 

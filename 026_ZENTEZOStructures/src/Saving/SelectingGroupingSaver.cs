@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ZENTEZO.Structures.Tools;
@@ -7,16 +8,19 @@ namespace ZENTEZO.Structures.Saving
     public class SelectingGroupingSaver
     {
         /// <summary>
-        /// Only named groups are saved, chained through GetSwapDatas.
+        /// The model's objects a group may hold, in the model's order: its elements, groups,
+        /// connections and their parts (a group names each of its objects by its place here).
+        /// </summary>
+        static IList<object> ModelObjects(Structure yapı) => yapı.Elements.Cast<object>().Concat(yapı.StructureGroups).Concat(yapı.Connections)
+            .Concat(yapı.Connections.SelectMany(d => d.ConnectionElements ?? new Connections.ConnectionElement[0])).ToList();
+
+        /// <summary>
+        /// Only named groups are saved, chained, with the model objects they hold.
         /// </summary>
         public static void WriteSelectingGroup(Structure yapı, Stream stream)
         {
-            SaveGroupInfos item = null;
             var groups = yapı.Selectiongroups.Where(g => !string.IsNullOrEmpty(g.Name)).ToArray();
-            foreach (var itm in groups)
-            {
-                item =   itm.GetSwapDatas (item) as SaveGroupInfos;
-            }
+            var item = SaveGroupInfos.Chain(groups, null, ModelObjects(yapı));
             var group = new Group<SelectionGroup>(SavingInfos.F_I_SelectingGroup_F, SavingInfos.G_I_Disc, item);
 
 
@@ -29,18 +33,15 @@ namespace ZENTEZO.Structures.Saving
 
         /// <summary>
         /// Existing groups are cleared first, so the loaded set replaces the old one rather than
-        /// merging into it.
+        /// merging into it; the groups take their objects from the model, opened before them.
         /// </summary>
         public static void ReadSelectingGroup(Structure yapı, string[] arrayinfos)
         {
            
             var sgroup = arrayinfos[arrayinfos.Length - 4].SearchGroupInfo<SelectionGroup>(SavingInfos.F_I_SelectingGroup_F , null, null);
             yapı.RemoveSelectiongrroup(yapı.Selectiongroups);
-            for (int i = 0; i < sgroup.Length; i++)
-            {
-                var item = (SelectionGroup)sgroup[i].CreateObject();
+            foreach (SelectionGroup item in sgroup.CreateObjects(ModelObjects(yapı)))
                 yapı.AddSelectionGroup(item);
-            }
 
 
           
