@@ -294,7 +294,11 @@ namespace ZENTEZO.Editor
                 (design.Value.Kap[0].M3, design.Value.Kap[1].M3) = (s2k.PlasticMoment(design.Key), -s2k.PlasticMoment(design.Key));
             model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
             var earthquake = model.LoadCases.First(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake);
-            model.AnalCases.Add(new SonluEleman.AnalPush("Push", model.LoadCases.First(c => c != earthquake), earthquake, model.Joints.OrderBy(j => j.Z).Last(), new Genel.Vec3(1, 0, 0)));
+            var top = model.Joints.OrderBy(j => j.Z).Last();
+            model.AnalCases.Add(new SonluEleman.AnalPush("Push", model.LoadCases.First(c => c != earthquake), earthquake, top, new Genel.Vec3(1, 0, 0)));
+            // With the model's masses, also pushed by its first mode.
+            if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
+                model.AnalCases.Add(new SonluEleman.AnalPush("Modal", model.LoadCases.First(c => c != earthquake), new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 }), top, new Genel.Vec3(1, 0, 0)));
             model.RunAnal();
             new SonElForms.FItmeAnalSonuc(model).Show();
         }
