@@ -11,6 +11,7 @@ using System.Runtime.CompilerServices;namespace KesitHesap.Conn
         internal class KaynakDayanimYDKT : EC_Func.KaynakDayanimTasimaGucu
 
         {
+            internal KaynakDayanimYDKT(bool ThoCarp) : base(ThoCarp) { }
 
             
 
@@ -34,7 +35,7 @@ using System.Runtime.CompilerServices;namespace KesitHesap.Conn
             
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-internal override void Hesap(Genel.Bir gid, nDocument.DocBase dok, CombEkYonetmelik ec, double nedeni, double nn_ser, double nkaynak_gi)
+internal override void CiktiOlus(Genel.Bir gid, nDocument.DocBase dok, CombEkYonetmelik ec, double nedeni, double nn_ser, double nkaynak_gi)
 
             {
 
