@@ -412,3 +412,37 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class ShearPlateConnectionTests
+    {
+        // An IPE240 beam (web 6.2) on the face of an HEA200 column: the rule's plate (100 along
+        // the beam, 200 high, 15 thick) on the beam's web (y from 3.1 to 18.1), from the column's
+        // face (half its depth, 95, off its axis: x from 95 to 195); the 2 x 2 M20 bolts 1.5 x (20 + 2) = 33 in from its edges (x face + 33 and
+        // face + 67, z 3000 -/+ 67) at its mid plane (y 10.6); grip 15 + 6.2 + 25 = 46.2 gives the
+        // 50 long bolt. The plate, of no steel of its own, is of the beam's.
+        [Fact]
+        public void ShearPlateStandsOnTheBeamWebFromTheColumnFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeamShear { Structure = structure };
+            joint.CreateConnection(column, beam);
+            Assert.Same(joint.ShearPlate, Assert.Single(joint.Parts));
+            Assert.Equal((100f, 200f, 15f), (joint.ShearPlate.B, joint.ShearPlate.H0, joint.ShearPlate.Thickness));
+            Assert.Same(steel, joint.ShearPlate.PlateMaterial);
+            var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            var box = new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3)));
+            Assert.Equal(new[] { (95d, 195d), (3.1, 18.1), (2900d, 3100d) }, box);
+            var bolts = joint.BoltEndPlate.AllBolts;
+            Assert.Equal(new[] { (128d, 10.6, 2933d), (128d, 10.6, 3067d), (162d, 10.6, 2933d), (162d, 10.6, 3067d) },
+                bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(bolts, b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
+            Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == joint.ShearPlate);
+        }
+    }
+}

@@ -623,7 +623,8 @@ namespace Tests
         // D = 50 kN and L = 50 kN at midspan, its beam on the left column by an end plate with four
         // M20 8.8 bolts, designed by AISC LRFD: by symmetry each end of the beam takes half the load,
         // 1.2D + 1.6L = 140 kN gives 70 kN, 17.5 kN a bolt; threads out of the shear plane,
-        // φ Fnv Ab = 0.75 x 0.563 x 800 x π 20² / 4 = 106123.0 N (J3.6): ratio 0.16490.
+        // φ Fnv Ab = 0.75 x 0.563 x 800 x π 20² / 4 = 106123.0 N (J3.6): ratio 0.16490. The plate,
+        // of the beam's steel, governs by the top bolts' tear-out, 0.19429 (as on a column face).
         [Fact]
         public void EndPlateBoltsTakeHalfTheBeamLoad()
         {
@@ -636,8 +637,8 @@ namespace Tests
             var report = Assert.IsType<Designer.Steel.Connections.Bolts.BoltDesigner>(endplate.Elements.Single(e => e.Connector == endplate.BoltEndPlate).DesignReport);
             Assert.Equal(2, report.Results.Count);
             Assert.Equal(17500, report.Results.Max(r => r.Shear), 0);
-            Assert.Equal(0.16490, report.SafeFactor, 4);
-            Assert.Equal(0.16490, endplate.DesignResult.SafeFactor, 4);
+            Assert.Equal(0.16490, report.Results.Max(r => r.Safe_v), 4);
+            Assert.Equal(0.19429, endplate.DesignResult.SafeFactor, 4);
             Assert.True(endplate.DesignResult.IsYeterli);
         }
 

@@ -44,7 +44,20 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-       
+            // The plate of the rule's sizes on the beam's web, welded to the column, and the bolts
+            // through it and the web.
+            if (ConnectionRule == null)
+                SetDefaults();
+            ShearPlate = new PartShearPlate(Beam, ConnectionRule.IsAtFrameStart(this, Column), default(ShearPlatePosition), Column)
+            {
+                B = (float)ConnectionRule.ShearPlateWidth,
+                H0 = (float)ConnectionRule.ShearPlateHeight,
+                Thickness = (float)ConnectionRule.ShearPlateThickness,
+            };
+            AddConnectionElementsInner(ShearPlate);
+            Welder.Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, ShearPlate);
+            BoltEndPlate = new BoltFrameShearPlate(Beam, ShearPlate);
+            AddConnectionElementsInner(BoltEndPlate);
         }
 
        

@@ -314,11 +314,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// Area times thickness times the structure's steel density, in kilograms.
 			return GetArea() * Thickness * ((Structure ?? ParentConnection?.Structure)?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
 		}
+		/// <summary>
+		/// The plate's steel; unless one is set, the steel of the member the plate is on (else of
+		/// its connection's base member), else the structure's default steel.
+		/// </summary>
 		public FrameSteelMaterial PlateMaterial
 		{
 			get
 			{
-				return _platematerial as FrameSteelMaterial;
+				var frame = ReferenceFrame ?? MainStructureElement as Frame ?? (ParentConnection as Connection)?.Base;
+				return _platematerial as FrameSteelMaterial ?? frame?.Material as FrameSteelMaterial
+					?? ((Structure ?? ParentConnection?.Structure) != null ? DefaultMaterials.defaultsteelmaterial : null);
 			}
 			set
 			{

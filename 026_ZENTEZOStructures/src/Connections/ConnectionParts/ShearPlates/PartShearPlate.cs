@@ -29,7 +29,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
         public PartShearPlate(Frame frame, bool IsStartNode,
             ShearPlatePosition dock,StructureElement boundobject, EndPartOfsetMode sizemode = EndPartOfsetMode.Web) : base()
         {
-
+            SetNamed(null, frame, Utility.ReferanceSide.web1_H1);
+            Frame = frame;
+            StartNode = IsStartNode;
+            Dock = dock;
+            BoundObject = boundobject;
+            TopOfsetMode = sizemode;
+            BottomOfsetMode = sizemode;
         }
 
 
@@ -74,12 +80,30 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         public ShearPlateShape Shape { get; set; }
 
+        /// <summary>
+        /// Lays the plate on the frame's web, B along the frame from the face of the element it is
+        /// bound to (a member's half section along the frame off its axis), H0 high about the
+        /// frame's axis.
+        /// </summary>
         protected override void CreateInner()
         {
+            if (Frame == null)
+                return;
+            var end = StartNode ? Frame.DrawStart : Frame.DrawEnd;
+            var along = StartNode ? Frame.DirectionX : -Frame.DirectionX;
+            double face = 0;
+            if (BoundObject is Frame main)
+            {
+                var toaxis = main.DrawStart - end;
+                face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along)
+                    + System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2;
+            }
+            LayOnMemberFace(B, H0, face, 0);
         }
 
         protected override void UpdateInner()
         {
+            CreateInner();
         }
 
         public Frame Frame { get; set; }

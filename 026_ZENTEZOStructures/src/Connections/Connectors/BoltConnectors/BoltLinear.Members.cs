@@ -140,6 +140,29 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         }
 
         /// <summary>
+        /// Lays the bolts on the plate: N1 along its main direction by N2 along its top direction,
+        /// the edge distance (1.5 x the hole, d + 2, when none is given) in from its edges; the
+        /// shortest standard bolt of the grip + 25.
+        /// </summary>
+        protected void LayBoltsOnPlate(PartPlate plate, float grip, double edgedistance)
+        {
+            var points = plate.GetNotChamferedPoints();
+            if (points == null || points.Length == 0)
+                return;
+            var size = BoltLibrary.GetBoltMin(grip + 25, BoltLibrary.StandartBoltLenghtList);
+            SetDimension(size.BoltLength, size.BoltDiameter);
+            double e = edgedistance > 0 ? edgedistance : 1.5 * (BoltDiameter + 2);
+            double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
+            double minx = points.Min(p => p.X), maxx = points.Max(p => p.X);
+            double miny = points.Min(p => p.Y), maxy = points.Max(p => p.Y);
+            Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
+            Direction2 = new xbim.Geometry.Abstractions.IfcDirection(plate.MainDirection.X, plate.MainDirection.Y, plate.MainDirection.Z);
+            for (int i = 0; i < N1; i++)
+                for (int j = 0; j < N2; j++)
+                    CreateBolts(plate.Position + plate.ConvertPoint_2d_to_3d(new ZENTEZO.Graphics.Vector2d(at(i, N1, minx, maxx), at(j, N2, miny, maxy))), plate, plate);
+        }
+
+        /// <summary>
         /// Gives the laid-out bolts this connector's size and washers.
         /// </summary>
         protected void resetlevha(List<BoltLinear> bolts)

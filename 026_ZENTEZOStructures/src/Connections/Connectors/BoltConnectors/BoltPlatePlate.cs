@@ -56,26 +56,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         }
 
         /// <summary>
-        /// Lays the bolts through all the plates on the first one: N1 along its main direction by
-        /// N2 along its top direction, the edge distance (1.5 x the hole, d + 2, when none is
-        /// given) in from its edges; the shortest standard bolt of the plates' grip + 25.
+        /// Lays the bolts through all the plates on the first one (LayBoltsOnPlate), their grip
+        /// the plates' thicknesses.
         /// </summary>
         void laybolts(PartPlate plate)
         {
-            var points = plate.GetNotChamferedPoints();
-            if (points == null || points.Length == 0)
-                return;
-            var size = BoltLibrary.GetBoltMin(System.Linq.Enumerable.Sum(Plates, x => x?.Thickness ?? 0) + 25, BoltLibrary.StandartBoltLenghtList);
-            SetDimension(size.BoltLength, size.BoltDiameter);
-            double e = EdgeDistance > 0 ? EdgeDistance : 1.5 * (BoltDiameter + 2);
-            double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
-            double minx = System.Linq.Enumerable.Min(points, p => p.X), maxx = System.Linq.Enumerable.Max(points, p => p.X);
-            double miny = System.Linq.Enumerable.Min(points, p => p.Y), maxy = System.Linq.Enumerable.Max(points, p => p.Y);
-            Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
-            Direction2 = new xbim.Geometry.Abstractions.IfcDirection(plate.MainDirection.X, plate.MainDirection.Y, plate.MainDirection.Z);
-            for (int i = 0; i < N1; i++)
-                for (int j = 0; j < N2; j++)
-                    CreateBolts(plate.Position + plate.ConvertPoint_2d_to_3d(new ZENTEZO.Graphics.Vector2d(at(i, N1, minx, maxx), at(j, N2, miny, maxy))), plate, plate);
+            LayBoltsOnPlate(plate, System.Linq.Enumerable.Sum(Plates, x => x?.Thickness ?? 0), EdgeDistance);
         }
 
         public override ConnectionElement CreateCopy()
