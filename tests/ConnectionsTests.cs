@@ -344,6 +344,11 @@ namespace Tests
             Assert.Equal(new[] { "PL20x120x280", "PL20x120x280" }, new[] { second.BeamBottomPlate, second.ColumnEndPlate }.Select(p => p.GetSectionString()));
             Assert.Equal(4, second.BoltEndPlate.AllBolts.Count);
             Assert.Contains(second.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == second.ColumnEndPlate);
+            // The column's plate stands on the beam's (x from -20 to 0): x from -40 to -20; the rule
+            // holds the plates' sizes.
+            var x = second.ColumnEndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 6)).ToArray();
+            Assert.Equal((-40d, -20d), (x.Min(), x.Max()));
+            Assert.Equal((20d, 20d, 120d, 280d), (second.ConnectionRule.BeamEndPlateThickness, second.ConnectionRule.ColumnEndPlateThickness, second.ConnectionRule.EndPlateWidth, second.ConnectionRule.EndPlateHeight));
 
             // The welded end plate joint: its plate of the same defaults, welded to the beam and to
             // the column, and no bolts.

@@ -59,7 +59,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         /// The beam's plate, welded to the beam's end, and the column's plate it is bolted
         /// against, welded to the column; each of its own thickness in the rule, both of the
         /// rule's width and height where the rule gives them, else of the end plate's defaults
-        /// on the beam.
+        /// on the beam, which the rule then holds; the column's plate stands on the beam's.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void createEndPlates()
@@ -78,6 +78,10 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             BeamBottomPlate.Weld21.SetDefault();
             ColumnEndPlate = plate("CB2.ColumnEndPlate", ConnectionRule.ColumnEndPlateThickness);
             Welder.Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, ColumnEndPlate);
+            ConnectionRule.BeamEndPlateThickness = BeamBottomPlate.Thickness;
+            ConnectionRule.ColumnEndPlateThickness = ColumnEndPlate.Thickness;
+            ConnectionRule.EndPlateWidth = BeamBottomPlate.Width;
+            ConnectionRule.EndPlateHeight = BeamBottomPlate.Lenght;
             BoltEndPlate = new BoltFrameEndPlate("CB2.BoltEndPlate", Beam, BeamBottomPlate);
             AddConnectionElementsInner(BoltEndPlate);
         }
@@ -146,8 +150,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
                 };
             }
            
-            // The rule is created with no presets. Thicknesses and plate sizes keep whatever
-            // ConnectionRule starts with.
+            // The rule is created with no presets: its plates' sizes are those of the plates
+            // made (createEndPlates).
             if (ConnectionRule == null)
             {
                 ConnectionRule = new ConnectionRule(this);

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static ZENTEZO.Structures.Connections.Utility;
@@ -108,7 +109,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// <summary>
         /// Lays the named plate out across the end of its member that meets the connection:
         /// Lenght along the section's height (TopDifference over the top, BottomDifference under
-        /// the bottom), Width across it, its back face on the member's end.
+        /// the bottom), Width across it, its back face on the member's end, or on the named plates
+        /// its connection laid there before it.
         /// </summary>
         protected override void CreateInner()
         {
@@ -119,7 +121,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             Normal = atstart ? -frame.DirectionX : frame.DirectionX;
             MainDirection = frame.DirectionZ;
             TopDirection = frame.DirectionY;
-            base.Position = (atstart ? frame.DrawStart : frame.DrawEnd) + Normal * (Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
+            var before = ParentConnection?.Parts.OfType<PartPlateFrameEndRectangle>().TakeWhile(p => p != this).Where(p => p.ReferenceFrame == frame && p.PartName != null).Sum(p => p.Thickness) ?? 0;
+            base.Position = (atstart ? frame.DrawStart : frame.DrawEnd) + Normal * (before + Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
             TurnToLocalAxes();
             SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
         }
