@@ -303,6 +303,40 @@ namespace Tests
             Assert.Equal(100, devam.YerdKuv().Last().Y, 3);
         }
 
+        [Fact]
+        public void PortalInTheYZPlanePushedAlongYYieldsItsColumnsAboutTheirMinorAxis()
+        {
+            // The portal above turned into the Y-Z plane: pushed along Y its columns bend about
+            // their local 2 axis (M2) and its beam in its vertical plane (M3). Every end has an M2
+            // hinge at Mpc = 100 and an M3 hinge at Mpb = 80: the bases yield at H = 100/1.2, the
+            // beam ends (top moments 0.8·83.33 + 2ΔH) at ΔH = 6.67, so the sway mechanism stands
+            // at H = 2(Mpc + Mpb)/h = 90 with two M2 and two M3 hinges.
+            var f = new FEModel();
+            var sec = f.AddFrameSec("G", 1, 1e-4, 1e-4, 1e-4, f.AddMaterial("S", 2e8, 0.3));
+            var kolonlar = new[] { f.AddFrame(0, 0, 0, 0, 0, 4, sec), f.AddFrame(0, 6, 0, 0, 6, 4, sec) };
+            var kiris = f.AddFrame(0, 0, 4, 0, 6, 4, sec);
+            var mp = new DesignM3T(sec, null);
+            (mp.Kap[0].M2, mp.Kap[1].M2, mp.Kap[0].M3, mp.Kap[1].M3) = (100, -100, 80, -80);
+            var tipler = new[] { FramePlasHinge.HingeTypes.M2, FramePlasHinge.HingeTypes.M3 };
+            f.Edit.AssignPlasHngToEmptyFrames(f.Frames.OfType<Frame>().SelectMany(c => new[] { 0.0, 1.0 }.SelectMany(r => tipler.Select(t => new FramePlasHinge(c, r, mp, t)))).ToArray());
+            var sabit = f.FindLoadCase("G", AddNew: true);
+            var yatay = f.FindLoadCase("H", AddNew: true);
+            foreach (var k in kolonlar)
+                k.J1.Rest = Restraint.RestFixed;
+            kiris.J1.AddLoad(1, yatay, Restraint.UY);
+            var push = new AnalPush("Push Y", sabit, yatay, kiris.J2, new Vec3(0, 1, 0));
+            f.AnalCases.Add(push);
+
+            Assert.True(f.RunAnal());
+            var egri = push.YerdKuv();
+            Assert.Equal(100 / 1.2, egri[1].Y, 2);
+            Assert.Equal(90, egri.Last().Y, 3);
+            var cozum = (FESolver2.SolvePush)f.Solver2.FindSolve(push);
+            var akan = ((AnalPush.PushStepInfo)cozum.Steps.Last().Tag).HingeSolv.Select((h, i) => h.Active == 1 ? f.PlasHinges[i] : null).Where(h => h != null).ToArray();
+            Assert.Equal(new[] { kolonlar[0], kolonlar[1] }, akan.Where(h => h.HingeType == FramePlasHinge.HingeTypes.M2).Select(h => h.Frame).OrderBy(c => c.J1.Y));
+            Assert.Equal(2, akan.Count(h => h.HingeType == FramePlasHinge.HingeTypes.M3 && h.Frame == kiris));
+        }
+
         private static DesignNM2M3 RectangleDesign(params double[] bars)
         {
             var beton = new MaterialCON("C25", 3e7, 0.2);

@@ -291,14 +291,26 @@ namespace ZENTEZO.Editor
             var frames = model.Frames.OfType<SonluEleman.Frame>().Where(f => f.Section != null && s2k.PlasticMoment(f.Section) > 0).ToArray();
             var capacity = frames.Select(f => f.Section).Distinct().ToDictionary(s => s, s => new SonluEleman.DesignM3T(s, null));
             foreach (var design in capacity)
+            {
                 (design.Value.Kap[0].M3, design.Value.Kap[1].M3) = (s2k.PlasticMoment(design.Key), -s2k.PlasticMoment(design.Key));
-            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
-            var earthquake = model.LoadCases.First(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake);
+                (design.Value.Kap[0].M2, design.Value.Kap[1].M2) = (s2k.PlasticMoment(design.Key, "Z22"), -s2k.PlasticMoment(design.Key, "Z22"));
+            }
+            // Each member end yields about either axis: M3 hinges at Z33·Fy, M2 hinges at Z22·Fy.
+            var types = new[] { SonluEleman.FramePlasHinge.HingeTypes.M3, SonluEleman.FramePlasHinge.HingeTypes.M2 };
+            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], t)))).ToArray());
+            var gravity = model.LoadCases.First(c => c.Type != SonluEleman.LoadCase.LcType.Earthquake);
             var top = model.Joints.OrderBy(j => j.Z).Last();
-            model.AnalCases.Add(new SonluEleman.AnalPush("Push", model.LoadCases.First(c => c != earthquake), earthquake, top, new Genel.Vec3(1, 0, 0)));
-            // With the model's masses, also pushed by its first mode.
-            if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
-                model.AnalCases.Add(new SonluEleman.AnalPush("Modal", model.LoadCases.First(c => c != earthquake), new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 }), top, new Genel.Vec3(1, 0, 0)));
+            // Pushed along X and along Y by the earthquake case loading the joints that way, and,
+            // with the model's masses, by the first mode in that direction.
+            var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 });
+            foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) })
+            {
+                var earthquake = model.LoadCases.FirstOrDefault(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake && model.Joints.Any(j => j.Loads.Any(l => l.LCase == c && l.Dir == load)));
+                if (earthquake != null)
+                    model.AnalCases.Add(new SonluEleman.AnalPush("Push " + name, gravity, earthquake, top, dir));
+                if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
+                    model.AnalCases.Add(new SonluEleman.AnalPush("Modal " + name, gravity, modes, top, dir));
+            }
             model.RunAnal();
             new SonElForms.FItmeAnalSonuc(model).Show();
         }

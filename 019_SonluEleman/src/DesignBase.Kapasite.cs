@@ -4,13 +4,13 @@ namespace SonluEleman
 {
   public partial class DesignBase
   {
-    /// @brief Kesit kuvvetleri: normal kuvvet, M3 eğilme ve T1 burulma momenti
+    /// @brief Kesit kuvvetleri: normal kuvvet, M2 ve M3 eğilme ve T1 burulma momenti
     [Serializable]
     public class Kuvvet
     {
-      public double N, M3, T1;
+      public double N, M2, M3, T1;
 
-      public override string ToString() => $"N={N} M3={M3} T1={T1}";
+      public override string ToString() => $"N={N} M2={M2} M3={M3} T1={T1}";
     }
 
     /// @brief Kesitin kapasitesi: pozitif [0] ve negatif [1] yöndeki kapasite kuvvetleri, akma

@@ -9,7 +9,7 @@ namespace SonluEleman
       Frame.CalcReact(res, Frame.CubYon.M12_M2, RelatifYer), Frame.CalcReact(res, Frame.CubYon.M13_M3_KRS, RelatifYer));
 
     /// @brief Kuvvetler F + oran·dF olarak arttıkça mafsalın akmaya ulaştığı en küçük oran (>= 0);
-    /// ulaşmıyorsa sonsuz. M3 ve N mafsalları Kap[0] (pozitif) ve Kap[1] (negatif) kapasitesine,
+    /// ulaşmıyorsa sonsuz. M3, M2 ve N mafsalları Kap[0] (pozitif) ve Kap[1] (negatif) kapasitesine,
     /// N-M mafsalları kapasite yüzeyine (Kap.Yuzey, N-M2-M3) göre; NM3'te M2 yok sayılır.
     internal double AkmaOrani(Vec3 F, Vec3 dF)
     {
@@ -18,11 +18,12 @@ namespace SonluEleman
         (TasKst as DesignNM2M3)?.KapasiteEgriHesap();
       if ((HingeType & HingeTypes.KolTyp) == 0 || kap.Yuzey == null)
       {
-        bool n = HingeType == HingeTypes.N;
-        double f = n ? F.X : F.Z, df = n ? dF.X : dF.Z;
+        bool n = HingeType == HingeTypes.N, m2 = HingeType == HingeTypes.M2;
+        double f = n ? F.X : m2 ? F.Y : F.Z, df = n ? dF.X : m2 ? dF.Y : dF.Z;
         if (df == 0)
           return double.PositiveInfinity;
-        double sinir = df > 0 ? (n ? kap[0].N : kap[0].M3) : (n ? kap[1].N : kap[1].M3);
+        var k = kap[df > 0 ? 0 : 1];
+        double sinir = n ? k.N : m2 ? k.M2 : k.M3;
         return System.Math.Max(0, (sinir - f) / df);
       }
       if (HingeType == HingeTypes.NM3)
@@ -49,13 +50,14 @@ namespace SonluEleman
       return enKucuk;
     }
 
-    /// @brief Mafsal akınca çubuğun o ucu M3'te serbest bırakılır; ara yerdeki mafsal serbest bırakılamaz (false)
+    /// @brief Mafsal akınca çubuğun o ucu M3'te (M2 mafsalında M2'de) serbest bırakılır; ara yerdeki mafsal serbest bırakılamaz (false)
     internal bool Serbestle()
     {
+      var yon = HingeType == HingeTypes.M2 ? Frame.CubYon.M12_M2 : Frame.CubYon.M13_M3_KRS;
       if (RelatifYer == 0)
-        Frame.MafI = Frame.CubYon.M13_M3_KRS;
+        Frame.MafI = yon;
       else if (RelatifYer == 1)
-        Frame.MafJ = Frame.CubYon.M13_M3_KRS;
+        Frame.MafJ = yon;
       else
         return false;
       return true;

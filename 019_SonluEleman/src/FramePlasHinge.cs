@@ -27,6 +27,7 @@ namespace SonluEleman
       NM2M3 = 1 << 2,
       TM3 = 1 << 3,
       N = 1 << 4,
+      M2 = 1 << 5,
       KirTyp = M3 | TM3,
       KolTyp = NM3 | NM2M3
     }

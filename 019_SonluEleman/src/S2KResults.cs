@@ -90,15 +90,15 @@ namespace SonluEleman
             }
 
             /// <summary>
-            /// Kesitin M3 plastik momenti Mp = Z33·Fy: plastik mukavemet momenti dosyanın kesit
-            /// tablosundan, akma gerilmesi malzemesinin çelik tablosundan; biri yoksa 0.
+            /// Kesitin M3 plastik momenti Mp = Z33·Fy (Modul "Z22" ile M2'ninki): plastik mukavemet
+            /// momenti dosyanın kesit tablosundan, akma gerilmesi malzemesinin çelik tablosundan; biri yoksa 0.
             /// </summary>
-            public double PlasticMoment(FrameSection section)
+            public double PlasticMoment(FrameSection section, string Modul = "Z33")
             {
                 IEnumerable<string[]> Tablo(string tablo) => FindTable(tablo)?.Satirlar ?? new List<string[]>();
                 var sat = Tablo("FRAME SECTION PROPERTIES 01 - GENERAL").FirstOrDefault(x => string.Equals(ExtrctValues("SectionName", x), section.Name, SC));
                 var mat = sat == null ? null : Tablo("MATERIAL PROPERTIES 03A - STEEL DATA").FirstOrDefault(x => string.Equals(ExtrctValues("Material", x), ExtrctValues("Material", sat), SC));
-                return mat == null ? 0 : ExtrctValues("Z33", 0.0, sat) * ExtrctValues("Fy", 0.0, mat);
+                return mat == null ? 0 : ExtrctValues(Modul, 0.0, sat) * ExtrctValues("Fy", 0.0, mat);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
