@@ -126,8 +126,7 @@ namespace Tests
 
         // The part savers write materials, blocks, settings, the naming option, selection groups,
         // user parameters and shapes as text and read them back: two steels and a concrete with their
-        // names and strengths (each reader takes its own type's records), the blocks with their
-        // ids, a batten setting with its values (read from the third entry of the file's data,
+        // names and strengths (each reader takes its own type's records), a batten setting with its values (read from the third entry of the file's data,
         // where the settings saver reads).
         [Fact]
         public void PartSaversReadBackTheMaterialsAndBlocksTheyWrote()
@@ -141,11 +140,6 @@ namespace Tests
             Assert.Equal(new[] { "S235", "S355", "C30" }, materials.Select(m => m.Name));
             Assert.Equal(new[] { 235f, 355f }, materials.OfType<FrameSteelMaterial>().Select(m => m.fy));
             Assert.Equal(470f, materials.OfType<FrameSteelMaterial>().Last().fu);
-
-            stream = new MemoryStream();
-            BlockSaver.SaveBlocks(null, null, new[] { new BuildingBlock { Id = 1 }, new BuildingBlock { Id = 2 } }, stream);
-            var blocks = BlockSaver.ReadBlocks(null, new[] { System.Text.Encoding.UTF8.GetString(stream.ToArray()) }, out _);
-            Assert.Equal(new[] { 1, 2 }, blocks.Select(b => b.Id));
 
             stream = new MemoryStream();
             SettingsSaver.SaveSettings(new CoreApi.Settings.Setting[] { new ZENTEZO.Structures.Details.GroupBattenSetting { Distance = 500, PlateThickness = 10, IsMaxWeld = false } }, stream);
@@ -173,6 +167,12 @@ namespace Tests
             Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
             Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
             Assert.Same(opened.Elements[1], Assert.Single(opened.Selectiongroups[0].elements));
+            // The blocks with their ids, the second holding the second beam (of the opened model).
+            var block = new BuildingBlock { Id = 2 };
+            block.Elements.Add(structure.Elements[1]);
+            var blocks = BlockSaver.ReadBlocks(opened, new[] { Write(s => BlockSaver.SaveBlocks(structure, null, new[] { new BuildingBlock { Id = 1 }, block }, s)) }, out _);
+            Assert.Equal(new[] { 1, 2 }, blocks.Select(b => b.Id));
+            Assert.Same(opened.Elements[1], Assert.Single(blocks[1].Elements));
             Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
             // A line between two points: the points it holds are saved before it, and it comes
             // back naming those two points, at their places.

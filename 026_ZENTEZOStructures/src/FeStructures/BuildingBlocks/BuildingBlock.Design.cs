@@ -11,11 +11,11 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         }
 
         /// <summary>
-        /// The block as BlockSaver saved it.
+        /// The block as BlockSaver saved it, holding the model objects it names.
         /// </summary>
-        public BuildingBlock(Saving.SaveGroupInfos info)
+        public BuildingBlock(Saving.SaveGroupInfos info, System.Collections.Generic.IList<object> modelobjects = null)
         {
-            info?.SetTo(this);
+            info?.SetTo(this, new object[0], modelobjects ?? new object[0]);
         }
 
         /// <summary>
