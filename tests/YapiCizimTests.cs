@@ -230,6 +230,58 @@ namespace Tests
             Assert.Equal(new[] { "1500", "2000", "2000", "500" }, detail.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
         }
 
+        // A strip footing 6 m long under the columns of a 6 m portal, 1.2 m wide, its web 0.4 wide
+        // (its base 0.3 and its web 0.5 high): at 1/20 its outline on the plan is 0.3 by 0.06 with
+        // its middle line along it; its section, named A-A, is dimensioned 1200 wide, 800 deep.
+        [Fact]
+        public void ContinuousFootingIsDrawnOnThePlanAndInSection()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
+            foreach (double x in new[] { 0.0, 6.0 })
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), hea, new FrameSteelMaterial("S235")));
+            structure.Elements.Add(new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0)) { B = 1.2f, B0 = 0.4f, D2 = 0.3f, D3 = 0.5f });
+
+            var blocks = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
+
+            var plan = blocks.Single(b => b.Name == "TEMEL PLANI");
+            var outline = Assert.Single(plan.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel")).ToPoints();
+            Assert.Equal((0.3, 0.06), (System.Math.Round(outline.Max(p => p.X) - outline.Min(p => p.X), 6), System.Math.Round(outline.Max(p => p.Y) - outline.Min(p => p.Y), 6)));
+            Assert.Contains(plan.Entities.OfType<Line>(), l => System.Math.Abs(System.Math.Abs(l.X2 - l.X1) - 0.3) < 1e-6 && System.Math.Abs(l.Y1 - outline.Average(p => p.Y)) < 1e-6);
+            var section = Assert.Single(blocks, b => b.Name.StartsWith("SÜREKLİ TEMEL"));
+            Assert.Equal(new[] { "1200", "800" }, section.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
+            Assert.Contains("KESİT A-A", section.Entities.OfType<Text>().Select(t => t.text));
+        }
+
+        // The anchor layout of a column base (HEA200 column in mm, 2 x 2 M20 anchors: plate 322 x
+        // 332, anchors 256 and 266 apart, holes 22) among the connection drawings, at 1/10 on a
+        // sheet in metres: the plate 0.0322 x 0.0332, four holes of radius 0.0011, dimensioned
+        // in mm.
+        [Fact]
+        public void ColumnBaseAnchorLayoutIsDimensionedInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
+            if (!structure.Connections.Contains(columnbase)) structure.Connections.Add(columnbase);
+            var data = new StrctDataHolder();
+            data.YapiYukle(structure);
+
+            var block = GenelCizim.BirlesCizHepsi(data, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).Single(b => b.Name == "ANKRAJ YERLEŞİMİ");
+
+            var plate = Assert.Single(block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "LevhaDetay")).ToPoints();
+            Assert.Equal((0.0322, 0.0332), (System.Math.Round(plate.Max(p => p.X) - plate.Min(p => p.X), 9), System.Math.Round(plate.Max(p => p.Y) - plate.Min(p => p.Y), 9)));
+            var holes = block.Entities.OfType<Circle>().ToList();
+            Assert.Equal(4, holes.Count);
+            Assert.All(holes, c => Assert.Equal(0.0011, c.R, 9));
+            Assert.Equal(new[] { "256", "266", "322", "332" }, block.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
+            Assert.Contains("4 ANKRAJ", block.Entities.OfType<Text>().Select(t => t.text));
+        }
+
         // Setting-out plan of footings at (0, 0), (6, 0) and (6, 5): beside the plan's overall
         // dimensions, their middles are dimensioned 6000 apart across the plan and 5000 up it.
         [Fact]

@@ -160,6 +160,16 @@ namespace YapiCizim
             {
                 Frame ana = (con.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().FirstOrDefault();
                 PaftaYonet p = GenelCizimYap(con, (int)WPFDrawer.EkranKomut.BirlesHepsi, ana?.DirectionY ?? Vector3d.YAxis, ana?.DirectionZ ?? Vector3d.ZAxis, str, out _, o, FirmaIsim, format);
+                // A column base with its anchor layout beside it.
+                TemelCizim.AnkrajAcilim ank = TemelCizim.AnkrajAcilim.BirlAnkAc(con, o.OlcekKesit);
+                if (ank != null)
+                {
+                    CizimBlok blk = new CizimBlok(format) { Olcek = o.OlcekKesit, Name = "ANKRAJ YERLEŞİMİ" };
+                    ank.AnkrajAcilimCiz(blk.AEC, o, false, true);
+                    PaftaYonet a = new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk, YapiBilgiAl(str.Yapi, 0, "ANKRAJ YERLEŞİMİ", "ANK", FirmaIsim), null);
+                    if (p == null) p = a;
+                    else p.Ekle(a, true);
+                }
                 if (ret == null) ret = p;
                 else ret.Ekle(p, true);
             }
@@ -220,6 +230,15 @@ namespace YapiCizim
                 TemelCizim.TekTekTemCiz(benzer[i], isimler, det.AEC, o, o.OlcekKesit, true, ankrajAtla[i], str);
                 bloklar.Add(det);
             }
+            // Each section of the continuous footings once, with the names of those that have it.
+            TemelCizim.SurekTemOnc(str, null, false, out List<FoundationContinuous> sureks, null);
+            YeniKesitIsim kesitIsim = new YeniKesitIsim();
+            foreach (IGrouping<(float, float, float), FoundationContinuous> g in sureks.GroupBy(s => (s.B, s.B0, s.D)))
+            {
+                CizimBlok det = new CizimBlok(format) { Olcek = o.OlcekKesit, Name = "SÜREKLİ TEMEL " + string.Join(", ", g.Select(Metraj.MetrajYonet.PozIsim).Distinct()) };
+                TemelCizim.TekSurekTemCiz(str, g.First(), det.AEC, o, o.OlcekKesit, kesitIsim);
+                bloklar.Add(det);
+            }
             return new PaftaYonet(bloklar, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
                 YapiBilgiAl(str, 0, "TEMEL PLANI", "TEMEL", FirmaIsim), null);
         }
@@ -233,7 +252,9 @@ namespace YapiCizim
             StrctDataHolder strHld = new StrctDataHolder();
             strHld.YapiYukle(str);
             List<FoundationSingle> hepsi = temeller = str.Elements.OfType<FoundationSingle>().ToList();
-            List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && hepsi.Any(t => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - t.Z) < 1e-3)).ToList();
+            TemelCizim.SurekTemOnc(str, null, false, out List<FoundationContinuous> sureks, null);
+            List<double> kotlar = hepsi.Select(t => t.Z).Concat(sureks.Select(t => t.Z)).ToList();
+            List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && kotlar.Any(z => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - z) < 1e-3)).ToList();
             CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar);
             GenelCizimYonet yonet = new GenelCizimYonet(-Vector3d.ZAxis, Vector3d.YAxis) { Origin = kolonlar.Count > 0 ? kolonlar[0].DrawStart : Vector3d.Zero };
             yonet.SetPaper(blk.Olcek);
@@ -250,11 +271,16 @@ namespace YapiCizim
                 yazi.Layer = o.ds.LayTxt;
                 orta.Add(yonet.Mod2PapP(new Vector3d(t.X, t.Y, t.Z)));
             }
-            // The grid lines across the plan: drawn with the model's origin at the paper's, then
-            // moved to where the plan has it.
+            // The continuous footings, then the grid lines across the plan: drawn with the model's
+            // origin at the paper's, then moved to where the plan has it.
             Vec2 kaydir = yonet.Mod2PapP(Vector3d.Zero);
-            Vec2[] bnd = blk.CalcBounds();
             int bas = blk.AEC.Entities.Count;
+            foreach (FoundationContinuous s in sureks)
+                TemelCizim.SurekTemCizBasit(s, blk.AEC, o, blk.Olcek, new List<List<Vec2>>(), new List<List<Vec2>>(), new List<Text>());
+            foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
+                e.Move(kaydir.X, kaydir.Y);
+            Vec2[] bnd = blk.CalcBounds();
+            bas = blk.AEC.Entities.Count;
             TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek, new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir, new Vec2(bnd[0].X, bnd[1].Y) - kaydir, new Vec2(bnd[1].X, bnd[0].Y) - kaydir }, out _, out _);
             foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
                 e.Move(kaydir.X, kaydir.Y);

@@ -116,6 +116,7 @@ namespace YapiCizim
 
 			double TemelUstY;
 			double Olcek;
+			PartPlateColumnBase TabanLevha;
 
 			/// <summary>
 			/// This constructor has no access modifier, so it is private. Only code inside
@@ -124,15 +125,52 @@ namespace YapiCizim
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			AnkrajAcilim(double Olcek, ZENTEZO.Structures.Connections.Connectors.AnchorFoundBasePlate Anchor,
 				PartPlate ColBasePlate, PartPlateColumnBaseConcrete ColBaseConc)
-			{ }
+			{
+				// The column base is in mm, the sheet in metres as the model: the scale takes both.
+				this.Olcek = Olcek / 1000;
+				this.Anchor = Anchor;
+				TabanLevha = ColBasePlate as PartPlateColumnBase;
+				TemelUstY = 0;
+				TabanLevhaUstY = (ColBaseConc?.Thickness ?? 0) + ColBasePlate.Thickness;
+			}
 
 			#endregion Boş
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static AnkrajAcilim BirlAnkAc(DetailBase cnn, double Olcek) { return null; }
+			internal static AnkrajAcilim BirlAnkAc(DetailBase cnn, double Olcek)
+			{
+				// A column base with its plate and anchors.
+				return cnn is ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase cf && cf.BasePlate != null && cf.Anchor != null
+					? new AnkrajAcilim(Olcek, cf.Anchor, cf.BasePlate, cf.concrete) : null;
+			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void AnkrajAcilimCiz(AllEntityCollections d, CizimOps o, bool SilikCiz, bool Metrajli) { }
+			internal void AnkrajAcilimCiz(AllEntityCollections d, CizimOps o, bool SilikCiz, bool Metrajli)
+			{
+				// The base plate seen from above, its middle at (0, 0) (faint with SilikCiz), the
+				// anchors' holes in it, their places dimensioned in a chain under it and left of it
+				// and the plate's sides beyond those; Metrajli writes the anchors' count under it.
+				Vector3d m = TabanLevha.Position;
+				List<Vec2> yer = Anchor.Calculate3dBoltPositions().Select(p => new Vec2((p - m).Dot(TabanLevha.MainDirection), (p - m).Dot(TabanLevha.TopDirection)) * Olcek).ToList();
+				double bx = TabanLevha.Height / 2 * Olcek, by = TabanLevha.Width / 2 * Olcek;
+				d.PoliLines.Add(true, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(bx, by), new Vec2(-bx, by)).Layer = SilikCiz ? o.ds.LayGizli : o.ds.LayLevDet;
+				foreach (Vec2 p in yer)
+					d.Circles.Add(p, Anchor.CutDiameter / 2 * Olcek).Layer = o.ds.LayBir;
+				void Zincir(IEnumerable<double> v, System.Func<double, Vec2> P, Vec2 kay, double kenar)
+				{
+					List<double> s = v.Select(x => System.Math.Round(x, 9)).Distinct().OrderBy(x => x).ToList();
+					for (int i = 1; i < s.Count; i++)
+						GenelCizim.OlcuEkle(d, P(s[i - 1]), P(s[i]), P(s[i - 1]) + kay, this.Olcek * 1000, o);
+					GenelCizim.OlcuEkle(d, P(-kenar), P(kenar), P(-kenar) + kay * 2, this.Olcek * 1000, o);
+				}
+				Zincir(yer.Select(p => p.X), x => new Vec2(x, -by), new Vec2(0, -o.OlcuCizUzak), bx);
+				Zincir(yer.Select(p => p.Y), y => new Vec2(-bx, y), new Vec2(-o.OlcuCizUzak, 0), by);
+				if (!Metrajli) return;
+				Text yazi = d.AddText(new Vec2(-bx, -by - 3 * o.OlcuCizUzak), yer.Count + " ANKRAJ");
+				yazi.Height = o.ds.txtKucuk.Height;
+				yazi.TextStyle = o.ds.txtKucuk;
+				yazi.Layer = o.ds.LayTxt;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -199,9 +237,24 @@ namespace YapiCizim
 		#region Temel Uzunlamasına Adi Çizme
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void SurekTemCizBasit(FoundationContinuous surek, AllEntityCollections d, CizimOps o, double Olcek,
+		internal static void SurekTemCizBasit(FoundationContinuous surek, AllEntityCollections d, CizimOps o, double Olcek,
 			List<List<Vec2>> KenarCizgiler, List<List<Vec2>> OrtaCizgiler, List<Text> SurekTemIsim)
 		{
+			// The strip on the plan, the model's origin at the paper's: its outline B wide about
+			// its axis, the axis as its middle line, its name by the middle.
+			Vec2 a = new Vec2(surek.DrawStart.x, surek.DrawStart.y) * Olcek, b = new Vec2(surek.DrawEnd.x, surek.DrawEnd.y) * Olcek;
+			Vec2 yan = (b - a).Normalize().Ccw90() * (surek.B / 2 * Olcek);
+			List<Vec2> kenar = new List<Vec2> { a - yan, b - yan, b + yan, a + yan };
+			d.PoliLines.Add(true, kenar.ToArray()).Layer = o.ds.LayTemel;
+			d.AddLine(a, b, o.ds.LayAksCizgi);
+			Text yazi = d.AddText((a + b) * 0.5 + yan, Metraj.MetrajYonet.PozIsim(surek));
+			yazi.Height = o.ds.txtKucuk.Height;
+			yazi.TextStyle = o.ds.txtKucuk;
+			yazi.Just = Text.Justify.BottomLeft;
+			yazi.Layer = o.ds.LayTxt;
+			KenarCizgiler.Add(kenar);
+			OrtaCizgiler.Add(new List<Vec2> { a, b });
+			SurekTemIsim.Add(yazi);
 		}
 
 		/// <summary>
@@ -249,8 +302,8 @@ namespace YapiCizim
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SurekTemOnc(Structure str, IList<StructureElement> members, bool ClearKarsilasBilgi, out List<FoundationContinuous> tems, Bilgi mt)
 		{
-			// tems is an out parameter, so it must be assigned before return.
-			tems = null;
+			// The continuous footings among members (all the structure's without them).
+			tems = (members ?? str.Elements).OfType<FoundationContinuous>().ToList();
 		}
 		/// <summary>
 		/// Tek sürekli temel çizimi.
@@ -259,7 +312,20 @@ namespace YapiCizim
 		internal static void TekSurekTemCiz(Structure str, FoundationContinuous tem, AllEntityCollections d,
 			CizimOps o, double Olcek, YeniKesitIsim KesitIsimGen)
 		{
-			
+			// The strip's section across it: its base B wide and D2 high, on it its web B0 wide up
+			// to D (the base's width where it has no web); its width and depth dimensioned, and
+			// under it the next section's letter.
+			double hb = tem.B / 2, hw = tem.B0 > 0 ? tem.B0 / 2 : hb;
+			Vec2 K(double x, double y) => new Vec2(x * Olcek, y * Olcek);
+			d.PoliLines.Add(true, K(-hb, 0), K(hb, 0), K(hb, tem.D2), K(hw, tem.D2), K(hw, tem.D), K(-hw, tem.D), K(-hw, tem.D2), K(-hb, tem.D2)).Layer = o.ds.LayTemel;
+			GenelCizim.OlcuEkle(d, K(-hb, 0), K(hb, 0), K(-hb, 0) - new Vec2(0, o.OlcuCizUzak), Olcek, o);
+			GenelCizim.OlcuEkle(d, K(hb, 0), K(hb, tem.D), K(hb, 0) + new Vec2(o.OlcuCizUzak, 0), Olcek, o);
+			string harf = KesitIsimGen.KesitHarfYeni();
+			Text yazi = d.AddText(K(0, 0) - new Vec2(0, 2 * o.OlcuCizUzak), "KESİT " + harf + "-" + harf);
+			yazi.Height = o.ds.txtOrta.Height;
+			yazi.TextStyle = o.ds.txtOrta;
+			yazi.Layer = o.ds.LayTxt;
+			yazi.MoveByJustfy(Text.MoveJustfy.MiddleMiddle, 1);
 		}
 
 		#endregion Temel Uzunlamasına Adi Çizme

@@ -18,12 +18,15 @@ namespace YapiCizim
 		List<byte> KesitHarfAtaSayisal;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public YeniKesitIsim() { }
+		public YeniKesitIsim() { KesitHarf = new List<string>(); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal string KesitHarfYeni()
 		{
-			return null;
+			// The letters in turn; past the last, again from A with the round's number (A1, B1...).
+			int n = KesitHarf.Count;
+			KesitHarf.Add(KesitHarfler[n % KesitHarfSa] + (n < KesitHarfSa ? "" : (n / KesitHarfSa).ToString()));
+			return KesitHarf[n];
 		}
 	}
 }

@@ -278,6 +278,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public float EdgeDistance => 1.5f * (AnchorDiameter + 2);
 
         /// <summary>
+        /// The anchors' holes, d0.
+        /// </summary>
+        public override float CutDiameter => AnchorDiameter + 2;
+
+        /// <summary>
         /// Lays the anchors out on the connection's base plate: the outer ones an edge distance
         /// outside the column section, the others evenly between them.
         /// </summary>

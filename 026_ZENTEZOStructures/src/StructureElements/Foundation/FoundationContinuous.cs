@@ -227,6 +227,13 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         public override ElementType ElementType => ElementType.Element2D;
         public void CreateFoundationContinuous(Vector3d node1, Vector3d node2)
         {
+            // As a single footing: of C25/30 concrete, at the level of its nodes; here on the
+            // line between them.
+            CreateFrame(node1, node2);
+            MaterialType = 6;
+            Material = new Materials.FrameConcreteMaterial(31000, 0.2f, (float)Materials.FrameMaterial.ConcreteVolumeWeight, 1e-5f, "C25/30");
+            Z = node1.Z;
+            FootingType = new FoundationSingleShape();
         }
 
         public override void CreateEntity()
