@@ -194,7 +194,8 @@ namespace YapiCizim
 			if (!AnkrajAcilimAtla)
 				foreach (AnchorBolt a in Ankrajlar(tektem, str))
 					foreach (Vector3d p in a.Calculate3dBoltPositions())
-						d.Circles.Add(new Vec2((p.x - tektem.X) * Olcek, (p.y - tektem.Y) * Olcek), a.CutDiameter / 2 * Olcek).Layer = o.ds.LayBir;
+						// The hole is in mm, as the anchor's size is.
+						d.Circles.Add(new Vec2((p.x - tektem.X) * Olcek, (p.y - tektem.Y) * Olcek), a.CutDiameter / 2000 * Olcek).Layer = o.ds.LayBir;
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(-bx, -by - o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(-bx, by), new Vec2(-bx - o.OlcuCizUzak, -by), Olcek, o);
 			Text yazi = d.AddText(new Vec2(-bx, by + o.ds.txtKucuk.Height / 2), string.Join(", ", GrupTemIsim));
