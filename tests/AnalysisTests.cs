@@ -495,6 +495,27 @@ namespace Tests
             Assert.Equal(25000 * 0.2 * 11, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
+        // A gable wall, a triangle 4 m wide and 3 m high, 0.2 m thick (25 kN/m³) held on its
+        // base: under its own weight its base carries γ t (4 · 3 / 2).
+        [Fact]
+        public void TriangularWallCarriesItsWeight()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
+            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new Vector3d(2, 0, 3)));
+            structure.AddElements(wall);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.NotEmpty(fe.GetElementsAll().OfType<Shell3FE>());
+            Assert.Equal(25000 * 0.2 * 6, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
+
         // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)
         // held on its base, carrying w on its top; EI = E t³ / 12 per metre across its plane.
         static ShearWall2PH CantileverWall(Structure structure, LoadCaseStatic dead, double w)

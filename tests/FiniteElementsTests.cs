@@ -1,7 +1,14 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.MKL;
+using System;
+using System.Linq;
 using Xunit;
+using ZENTEZO.FiniteElements.Loads;
+using ZENTEZO.FiniteElements.Loads.NodeLoads;
+using ZENTEZO.FiniteElements.Solvers;
+using ZENTEZO.FiniteElements.Options;
+using ZENTEZO.FiniteElements.Loads.LoadCases.Modals;
 
 namespace Tests
 {
@@ -59,6 +66,42 @@ namespace Tests
             var mode = new ModalCaseResult { e_vectors = new[] { 0.5, 0.5 } };
             Assert.Throws<UserException>(() =>
                 ModalCaseResult.CalculateMassRatio(null, new[] { mode }, 1, 1, 0, 2, XThenY, TwoDofMass()));
+        }
+
+        // A plate strip 2 m x 1 m, 0.1 m thick (E = 30000 MPa, ν = 0) of triangles (DKT plate,
+        // CST membrane), clamped along x = 0 and bent by m = 10 kN·m/m along its free edge: the
+        // curvature m / D is constant (D = E h³/12), so its edge turns up by m L² / 2D and every
+        // triangle carries M11 + M22 = m in its own axes.
+        [Fact]
+        public void TriangularPlateStripBentByAnEdgeMoment()
+        {
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            var manager = new LoadManager();
+            manager.Add(dead);
+            var fe = new FeStructure(new AnalysisOption(), true) { LoadManager = manager, MassSource = new MassSource(1, 1, 1, true, true, true) };
+            var nodes = new NodeFE[5, 3];
+            for (int i = 0; i <= 4; i++)
+                for (int j = 0; j <= 2; j++)
+                {
+                    nodes[i, j] = new NodeFE(new ZENTEZO.Graphics.Vector3d(0.5 * i, 0.5 * j, 0));
+                    if (i == 0) nodes[i, j].Restraint = new NodeRestraint(true, true, true, true, true, true);
+                }
+            var section = new ShellSection(0.1, "S");
+            var material = new MaterialFE(3e10, 0);
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 2; j++)
+                    fe.AddFiniteElements(new Shell3FE(null, nodes[i, j], nodes[i + 1, j], nodes[i + 1, j + 1], section, material),
+                        new Shell3FE(null, nodes[i, j], nodes[i + 1, j + 1], nodes[i, j + 1], section, material));
+            fe.AddNode(nodes.Cast<NodeFE>().ToArray());
+            for (int j = 0; j <= 2; j++)
+                nodes[4, j].AddLoad(new NodePointLoad(dead, LoadAddType.User) { My = -10000 * (j == 1 ? 0.5 : 0.25) });
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            double D = 3e10 * 0.001 / 12;
+            Assert.Equal(10000 * 4 / (2 * D), nodes[4, 1].GetDisplacement(dead)[2], 9);
+            Assert.All(fe.GetElementsAll().OfType<Shell3FE>(), s => Assert.Equal(10000, Math.Abs(s.GetResults().CalculateForces(dead)[3] + s.GetResults().CalculateForces(dead)[4]), 3));
         }
     }
 }

@@ -1,6 +1,8 @@
 using BinarySaver;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Numerics;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Results;
@@ -35,79 +37,58 @@ public partial class Shell3FE : ShellFE
 
 
     /// <summary>
-    /// With Et = 200000, PlateA = 0.2 and Nu_temp = 0.3: a1 = 5,000,000, axial[1,1] = 200000 / (0.2
-    /// * 0.4) = 2,500,000, and smallshear[1,1] = twist[1,1] = 250,000. Only entry [1,1] is filled.
-    /// Nu_temp = 0.5 divides by zero.
-    /// </summary>
-    void GetPlateRigidityMatrices(out SymmetricMatrix a, out SymmetricMatrix b, out SymmetricMatrix c)
-    { 
-        var a1 = Malzeme.E / Math.Pow(this.Kesit.h_membrane, 2);
-
-
-        var axial = new SymmetricMatrix(3); // normal
-        axial[1, 1] = (a1 * this.Kesit.h_membrane) / ((1 -  Malzeme.v * 2));
-
-        var smallshear = new SymmetricMatrix(3);
-        smallshear[1, 1] = axial[1, 1] * this.Kesit.h_membrane / 2;
-
-        var twist = new SymmetricMatrix(3);
-        twist[1, 1] = smallshear[1, 1];
-
-        a = axial;
-        b = smallshear;    // Q
-        c= twist;
-    }
-
-   
-
-    /// <summary>
-    /// Uses a consistent-mass split, with 1/3 on the diagonal and 1/6 coupling between slots 0-6
-    /// and 1-7. The matrix is symmetric. With NonStructuralRho = 7850 and PlateA = 0.2: row = 0.2,
-    /// diagonal = 0.0667, coupling = 0.0333.
+    /// Lumped mass: a third of the shell's mass (unit weight / g x thickness x area) on the
+    /// three translations of each node.
     /// </summary>
     public override Matrix GetMassMatrix()
     {
-        var area = this.Kesit.h_membrane;
-        var row = Malzeme.BirimHacimAgırlık / 7850 * area; // t/m3 unit of mass or force
-
-        var sm = new Matrix(12, 12);
-
-        sm[0, 0] = row / 3;
-        sm[1, 1] = row / 3;
-        sm[6, 6] = row / 3;
-
-        sm[0, 6] = row / 6;
-        sm[6, 0] = row / 6;
-
-        sm[1, 7] = row / 6;
-        sm[7, 1] = row / 6;
-
-        return this.ConvertStifnessLocalToGlobal(sm); ;
+        var m = new Matrix(18, 18);
+        double third = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Kesit.h_membrane * Area / 3;
+        for (int i = 0; i < 3; i++)
+            for (int k = 0; k < 3; k++)
+                m[6 * i + k, 6 * i + k] = third;
+        return m;
     }
 
     /// <summary>
-    /// Only slots 0, 1, 6 and 7 carry stiffness, and the membrane part stays zero. The bending
-    /// scale therefore scales the whole result, and a scale of 0 returns an all-zero matrix.
+    /// The stiffness in the shell's axes (constant-strain membrane, DKT plate); the bending
+    /// scale acts on the plate.
     /// </summary>
     public override Matrix GetStiffnesMatrixLocal(LoadCaseBase loadcase, float bendingsale = 1f)
     {
-        var axial = new Matrix(12, 12, "axial");
-        var db = this.Malzeme.E * this.Kesit.h_membrane;
-        var dbs = this.Malzeme.E * this.Kesit.h_membrane;
-        var bendingstiffness = new Matrix(12, 12, "bend");
-        bendingstiffness[0, 0] = dbs;
-        bendingstiffness[0, 6] = -dbs;
+        Vector3d p1 = Node1.Position, p2 = Node2.Position, p3 = Node3.Position;
+        return FEModels.Shell3.GetStifnessMatrixLocal(ref p1, ref p2, ref p3, Axis, Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, 1, 1, bendingsale);
+    }
 
-        bendingstiffness[1, 1] = db;
-        bendingstiffness[1, 7] = -db;
+    /// <summary>
+    /// The shell's forces per width at its centre for the case: N11, N22, N12, M11, M22, M12,
+    /// Q13, Q23.
+    /// </summary>
+    public double[] GetForcesLocal(LoadCase loadcase)
+    {
+        var local = Axis.T_Global_to_Local(3) * GetDisplacement(loadcase);
+        Vector3d p1 = Node1.Position, p2 = Node2.Position, p3 = Node3.Position;
+        return FEModels.Shell3.GetForces(ref p1, ref p2, ref p3, Axis, Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, local.Data);
+    }
 
-        bendingstiffness[6, 6] = dbs;
-
-        bendingstiffness[7, 7] = db;
-
-        var gr = bendingstiffness * bendingsale;
-        var localmatrix = axial + gr;
-        return localmatrix;
+    /// <summary>
+    /// The shell's loads of the case as node forces in global axes: each body force (per unit
+    /// area) shared equally by the three nodes.
+    /// </summary>
+    public override Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
+    {
+        var load = new Vector(18);
+        foreach (var body in SomeLoads?.OfType<LoadBodyForce>().Where(l => l.LoadPattern == loadcase) ?? Enumerable.Empty<LoadBodyForce>())
+        {
+            var f = body.Csys == Csys.Global ? body.Vector : Axis.axis1 * body.Vector.x + Axis.axis2 * body.Vector.y + Axis.axis3 * body.Vector.z;
+            for (int i = 0; i < 3; i++)
+            {
+                load[6 * i] += f.x * Area / 3;
+                load[6 * i + 1] += f.y * Area / 3;
+                load[6 * i + 2] += f.z * Area / 3;
+            }
+        }
+        return load;
     }
 
     public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
@@ -119,33 +100,18 @@ public partial class Shell3FE : ShellFE
     }
 
     /// <summary>
-    /// Load magnitude is PlateA * NonStructuralRho / 7850 * scale, given in global axes. A scale of
-    /// 0 yields a zero body force.
+    /// The weight per unit area (unit weight x thickness x scale) along the case's gravity
+    /// direction, in global axes.
     /// </summary>
     public override LoadTek CreateSelfWeightLoad(LoadCaseStatic pattern, float scale)
     {
-        var g = pattern.GravityDirection;
-        var gx = this.Node1.Position[0];
-        var gy = this.Node2.Position[0];
-        var gz = this.Node3.Position[0];
-
-
-        var forcevector = (this.Kesit.h_membrane) *
-                          (this.Malzeme.BirimHacimAgırlık / 7850) * new Vector3d(gx, gy, gz) *
-                          scale;
-
-
-        var bf = new LoadBodyForce()
+        return new LoadBodyForce
         {
             Element = this,
-            Vector = forcevector,
-            Csys = Csys.Global
+            LoadPattern = pattern,
+            LoadAddType = LoadAddType.Automatic,
+            Vector = pattern.GravityDirection * (Kesit.h_membrane * Malzeme.BirimHacimAgırlık * scale),
+            Csys = Csys.Global,
         };
-
-        return bf;
     }
-
-
-
-
 }

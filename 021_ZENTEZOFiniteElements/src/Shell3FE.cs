@@ -10,6 +10,7 @@ namespace ZENTEZO.FiniteElements
 	using Results;
 	using Numerics;
 	using ZENTEZO.FiniteElements.Loads;
+	using ZENTEZO.Graphics;
 
 	/// <summary>
 	/// Summary description for Shell3FE.
@@ -41,6 +42,7 @@ namespace ZENTEZO.FiniteElements
 			var k = this.GetCoordinateMatrix();
 			this.FirstAxisPoint1 = k.X1;
 			this._axis = k.Vx;
+			this.Axis = new ShellAxis(n1.Position, n2.Position, n3.Position);
 		}
 
 		public Shell3FE(IPhysicalElement fizikseleleman, NodeFE n1, NodeFE n2, NodeFE n3, ShellSection kesit, MaterialFE malzeme, ShellAxis axis)
@@ -114,7 +116,17 @@ namespace ZENTEZO.FiniteElements
 		/// <returns></returns>
 		public override Matrix GetGeometricMatris(LoadCase loadcase, double compressionscale = 1.0)
 		{
-			return null;
+			// ∫ ∇Nᵀ [N] ∇N dA of the membrane forces at the centre, for w linear over the triangle.
+			var f = GetForcesLocal(loadcase);
+			double n11 = f[0] * compressionscale, n22 = f[1] * compressionscale, n12 = f[2] * compressionscale;
+			Vector3d d2 = Node2.Position - Node1.Position, d3 = Node3.Position - Node1.Position;
+			double x2 = d2.Dot(Axis.axis1), y2 = d2.Dot(Axis.axis2), x3 = d3.Dot(Axis.axis1), y3 = d3.Dot(Axis.axis2), a2 = x2 * y3 - x3 * y2;
+			double[] dx = { (y2 - y3) / a2, y3 / a2, -y2 / a2 }, dy = { (x3 - x2) / a2, -x3 / a2, x2 / a2 };
+			var kg = new Matrix(18, 18);
+			for (int i = 0; i < 3; i++)
+				for (int j = 0; j < 3; j++)
+					kg[6 * i + 2, 6 * j + 2] = a2 / 2 * (dx[i] * (n11 * dx[j] + n12 * dy[j]) + dy[i] * (n12 * dx[j] + n22 * dy[j]));
+			return ConvertStifnessLocalToGlobal(kg);
 		}
 
 		public void GetBucklingForces(LoadCase loadcase, out double n11, out double n22, out double n12)
@@ -166,57 +178,23 @@ namespace ZENTEZO.FiniteElements
 
 		public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
 		{
-			// With neither rotational flag set, the local matrix is returned unchanged and no
-			// per-node rotation is applied.
-			if (this.ZeroRotationalK1 == false && this.ZeroRotationalK2 == false)
-			{
-				return GetStiffnesMatrixLocal(loadcase, framebendingscale);
-			}
-			var sm = GetStiffnesMatrixLocal(loadcase, framebendingscale);
-
-			var vertx = Vector.Combine(this.Nodes[0].LocalCoordinate.Vx, this.Nodes[1].LocalCoordinate.Vx, this.Nodes[2].LocalCoordinate.Vx);
-			var verty = Vector.Combine(this.Nodes[0].LocalCoordinate.Vy, this.Nodes[1].LocalCoordinate.Vy, this.Nodes[2].LocalCoordinate.Vy);
-			var vertz = Vector.Combine(this.Nodes[0].LocalCoordinate.Vz, this.Nodes[1].LocalCoordinate.Vz, this.Nodes[2].LocalCoordinate.Vz);
-
-			Matrix glomatrix = Matrix.ZeroMatrix(18, 18);
-			Matrix t = Matrix.ConvertDiagonalToUpper(vertx, verty, vertz);
-			// Rotates the local stiffness into the nodal frames as T * K * Tᵀ, built from each
-			// node's own local axes.
-			glomatrix = t*sm*Matrix.Transpose(t);
-
-			var kglobal = new SymmetricMatrix(glomatrix);
-			return kglobal;
+			return this.ConvertStifnessLocalToGlobal(GetStiffnesMatrixLocal(loadcase, framebendingscale));
 		}
 
-		[Obsolete("Getresult kullan daha optimize bunu kullanma.", false)]
+		/// <summary>
+		/// End forces of the shell in its own axes, six a node: its local stiffness times its
+		/// local displacements, less its loads' share.
+		/// </summary>
 		public override Vector CalculateForces(LoadCase loadcase)
 		{
-			var so = loadcase as LoadCase;
-
-			Vector result = new Vector(this.NodeCount * 6);
-			FeStructure model = this.Parent;
-			Vector disp = new Vector(6);
-
-			var mt = GetStiffnesMatrix(loadcase);
-			for (int i = 0; i < this.NodeCount; i++)
+			var t = Axis.T_Global_to_Local(3);
+			var forces = GetStiffnesMatrixLocal(loadcase) * (t * GetDisplacement(loadcase));
+			if (loadcase is LoadCaseStatic statics)
 			{
-				for (int j = 0; j < 6; j++)
-				{
-					// Displacements are read by node index times six; the combination number is
-					// one-based, hence the minus one.
-					disp[j] = model.DisplacementVector[this.Nodes[i].NodeId * 6 + j, so.CalculatedCombinationNumber - 1];
-				}
-
-				// Each node's six displacements are multiplied on their own, so coupling between
-				// nodes is not included in f.
-				Vector f = mt * disp;
-
-				f = this.Nodes[i].ConvertLocalToGlobal(f);
-				result.Add(f, i * 6);
-
-
+				var load = t * CalculateLoadGlobal(statics);
+				for (int i = 0; i < 18; i++) forces[i] -= load[i];
 			}
-			return result;
+			return ElementVectorR = forces;
 		}
 	}
 }

@@ -67,7 +67,8 @@ namespace ZENTEZO.FiniteElements.Results
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Vector CalculateForces(LoadCase lcase)
         {
-            return null;
+            // N11, N22, N12, M11, M22, M12, Q13, Q23 of the case at the shell's centre.
+            return new Vector(((Shell3FE)Shell).GetForcesLocal(lcase));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -102,11 +102,11 @@ namespace ZENTEZO.Structures.FeStructures
                 GetNode(link.Node1.NodeLocation, null);
                 GetNode(link.Node2.NodeLocation, null);
             }
-            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length == 4))
+            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length is 3 or 4))
                 AddSurface(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
-            foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length == 4))
+            foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length is 3 or 4))
                 AddSurface(yapı, floor, floor, floor.Material, floor.Bound.GetPoints(), floor.Holes);
-            foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length == 4))
+            foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length is 3 or 4))
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
@@ -235,8 +235,8 @@ namespace ZENTEZO.Structures.FeStructures
         }
 
         /// <summary>
-        /// A wall (or a slab) of four corners as a grid of four-node shells whose sides are no longer than
-        /// meshlength, with grid lines through the member ends on it and the corners of its holes,
+        /// A wall (or a slab) of four or three corners as a grid of four-node shells (three-node
+        /// at a triangle's apex) whose sides are no longer than meshlength, with grid lines through the member ends on it and the corners of its holes,
         /// less the shells whose centres lie in a hole; its nodes are
         /// the structure's nodes, so that members along its edges and ending on it join it. The
         /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
@@ -247,11 +247,20 @@ namespace ZENTEZO.Structures.FeStructures
             if (surface.FeThickness <= 0) return new ShellFE[0];
             if (material.Fematerial == null)
                 material.CreateFeMaterial();
+            // A triangle is meshed as a four-cornered wall whose last two corners are one: the
+            // shells at that corner are triangles.
+            bool triangle = c.Length == 3;
+            if (triangle)
+                c = new[] { c[0], c[1], c[2], c[2] };
             // Grid lines along the sides (parameters s from corner 0 to 1, t from 0 to 3) through
             // the nodes already on the wall (member ends), each space then cut to meshlength.
             Vector3d u = c[1] - c[0], v = c[3] - c[0], normal = u.Cross(v).Normalize();
             double uu = u.Dot(u), uv = u.Dot(v), vv = v.Dot(v), det = uu * vv - uv * uv;
-            (double s, double t) parameters(Vector3d p) => ((p.Dot(u) * vv - p.Dot(v) * uv) / det, (p.Dot(v) * uu - p.Dot(u) * uv) / det);
+            (double s, double t) parameters(Vector3d p)
+            {
+                double a = (p.Dot(u) * vv - p.Dot(v) * uv) / det, b = (p.Dot(v) * uu - p.Dot(u) * uv) / det;
+                return triangle ? (b < 1 - tolerance ? a / (1 - b) : 0, b) : (a, b);
+            }
             var holes = (holewires ?? new StructureElements.SurfaceElements.Wire[0]).Select(h => h.GetPoints().Select(p => parameters(p - c[0])).ToArray()).ToArray();
             var ss = new List<double> { 0, 1 };
             var ts = new List<double> { 0, 1 };
@@ -305,7 +314,13 @@ namespace ZENTEZO.Structures.FeStructures
             var section = new ShellSection(surface.FeThickness, wall.Name);
             var shells = new List<ShellFE>();
             foreach (var (i, j) in cells)
-                shells.Add(new Shell4FE(wall, grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1], section, material.Fematerial));
+            {
+                var corners = new[] { grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1] }.Distinct().ToArray();
+                if (corners.Length == 4)
+                    shells.Add(new Shell4FE(wall, corners[0], corners[1], corners[2], corners[3], section, material.Fematerial));
+                else if (corners.Length == 3)
+                    shells.Add(new Shell3FE(wall, corners[0], corners[1], corners[2], section, material.Fematerial));
+            }
             yapı.AddFiniteElements(shells.ToArray());
             // The wall's own loads onto its shells.
             var group = new ShellUserGroup(wall, shells.ToArray(), material.Fematerial);
