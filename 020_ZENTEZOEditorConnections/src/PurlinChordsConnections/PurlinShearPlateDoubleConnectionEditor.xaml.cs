@@ -16,44 +16,32 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
     /// <summary>
     /// Interaction logic for PurlinShearPlateDoubleConnectionEditor.xaml
     /// </summary>
+    [EditorType(typeof(PurlinConnectionDoublePlate))]
     public partial class PurlinShearPlateDoubleConnectionEditor : UserControl, IEditorControl
     {
+        PurlinConnectionDoublePlate[] connecions;
 
         public PurlinShearPlateDoubleConnectionEditor()
         {
             InitializeComponent();
         }
 
-        // EditorControl
+        /// <summary>
+        /// The shear plate of every selected double purlin connection, and the bolts of both its
+        /// purlins through that plate.
+        /// </summary>
         public void SetSource(params object[] objects)
         {
-            explorer.SelectedItem = null;
-
-            // Only the first object is tested; further selected connections are never edited.
-            if (!(objects.FirstOrDefault() is PurlinConnectionDoubleShearPlateBolt))
+            connecions = objects.OfType<PurlinConnectionDoublePlate>().ToArray();
+            if (connecions.Length == 0)
                 return;
-
-
-
-            PurlinConnectionDoubleShearPlateBolt[] connections = objects.OfType<PurlinConnectionDoubleShearPlateBolt>().ToArray();
-
-                this.angel_editor.SetSource(connections[0].purlinend.part.plateframe);
-            // The bolt is reached through the plate frame, so plateframe and its part must be set.
-            this.subframe1_bolt_property_editor.SetSource(connections[0].purlinend.part.plateframe.part.bolt);
-            // Same bolt as the line above, edited as a pattern.
-            this.editor_boltpattern.SetSource(connections[0].purlinend.part.plateframe.part.bolt);
-            explorer.SelectedItem = angel_editor.spear_explorer;
+            angel_editor.SetData(connecions.Select(c => c.ShearPlate).Where(p => p != null).ToArray());
+            var bolts = connecions.SelectMany(c => new[] { c.BoltSub1, c.BoltSub2 }).Where(b => b != null).ToArray();
+            subframe1_bolt_property_editor.SetData(bolts, connecions);
+            editor_boltpattern.SetData(bolts);
             explorer.ExpandAllItems();
         }
-        public string Header
-        {
-            get
-            {
 
-                // Fixed text, not taken from the current translation.
-                return "Element property";
-            }
-
-        }
+        public string Header => "Purlin Double Shear Connection";
     }
 }
