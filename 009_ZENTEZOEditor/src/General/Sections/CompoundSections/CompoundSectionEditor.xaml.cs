@@ -3,6 +3,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using SectionDesigner;
 using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.FrameSections.GroupSections;
 using System.Windows.Controls;
 using System.Windows;
 using ZENTEZO.Structures.Usermakros;
@@ -84,7 +85,28 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
 
             // Recorded before display, so the next change is checked against these sections.
             _oldvalues = values;
-            ((ContentControl)panel_grouppart.Children[0]).Content = item;
+            ((ContentControl)panel_grouppart.Children[0]).Content = CompoundView(item);
+        }
+
+        /// <summary>
+        /// The view of the sections' compound type, given the sections; none for a type that has
+        /// no view of its own.
+        /// </summary>
+        private UserControl CompoundView(SectionDesigner.GroupSections.SteelGroupSection item)
+        {
+            switch (item)
+            {
+                case SteelGroupSectionFourAngels _:
+                    var fourangle = new FourAngleCompoundEditor();
+                    fourangle.SetData(property);
+                    return fourangle;
+                case SteelGroupSectionFourAngelsTers _:
+                    var fouranglereversed = new DoubleAngleTersCompoundEditor();
+                    fouranglereversed.SetData(property);
+                    return fouranglereversed;
+                default:
+                    return null;
+            }
         }
     }
 }
