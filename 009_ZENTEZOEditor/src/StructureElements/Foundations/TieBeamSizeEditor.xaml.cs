@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.StructureElements.Foundation;
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,9 +16,11 @@ public partial class TieBeamSizeEditor : UserControl
     }
 
     /// <summary>
-    /// Gets the parent's array itself, not a copy.
+    /// The boxes edit the tie beams' width and height.
     /// </summary>
     public void SetData(TieBeam[] tiebeams)
     {
+        box_b.DataContext = new MultiValueProperty(nameof(TieBeam.B), tiebeams);
+        box_h.DataContext = new MultiValueProperty(nameof(TieBeam.H), tiebeams);
     }
 }

@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.StructureGroups.Rods;
+using ZENTEZO.Structures.Usermakros;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 
@@ -16,6 +17,8 @@ namespace ZENTEZO.Editor.StructureElements.Rods
 		/// </summary>
 		public void SetData(RodGroup[] framegroups)
 		{
+			box_topedgeofset.DataContext = new MultiValueProperty(nameof(RodGroup.TopEdgeOfset), framegroups);
+			box_toprodextend.DataContext = new MultiValueProperty(nameof(RodGroup.TopRodExtend), framegroups);
 		}
 	}
 }
