@@ -11,6 +11,7 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
     /// <summary>
     /// ColumnToBeam2ConnectionEditor.xaml etkileşim mantığı
     /// </summary>
+    [EditorType(typeof(ConnectionColumnToBeam2))]
     public partial class ColumnToBeam2ConnectionEditor : UserControl, IEditorControl
     {
         public ColumnToBeam2ConnectionEditor()
@@ -38,6 +39,7 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         public string Header => "Column To Beam Connection";
     }
 
+    [EditorType(typeof(ConnectionColumnToBeam1))]
     public partial class ColumnToBeam1ConnectionEditor : UserControl, IEditorControl
     {
         public ColumnToBeam1ConnectionEditor()

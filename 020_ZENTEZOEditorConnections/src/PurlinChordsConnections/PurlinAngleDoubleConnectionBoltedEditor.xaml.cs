@@ -15,6 +15,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
     /// <summary>
     /// Interaction logic for PurlinAngleDoubleConnectionBoltedEditor.xaml
     /// </summary>
+    [EditorType(typeof(PurlinConnectionDoubleAngleBolt))]
     public partial class PurlinDoubleAngleConnectionBoltEditor : UserControl, IEditorControl
     {
         public PurlinDoubleAngleConnectionBoltEditor()

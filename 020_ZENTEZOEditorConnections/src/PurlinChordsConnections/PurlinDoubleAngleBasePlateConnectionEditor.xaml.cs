@@ -12,6 +12,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
     /// <summary>
     /// Interaction logic for PurlinDoubleAngleBasePlateConnectionEditor.xaml
     /// </summary>
+    [EditorType(typeof(PurlinConnectionDoubleAngleBasePlate))]
     public partial class PurlinDoubleAngleBasePlateConnectionEditor : UserControl, IEditorControl
     {
         public PurlinDoubleAngleBasePlateConnectionEditor()

@@ -16,6 +16,7 @@ namespace ZENTEZO.Editor.Connections.PurlinChordsConnections
     /// <summary>
     /// Interaction logic for PurlinDoubleAngleConnectionEditor.xaml
     /// </summary>
+    [EditorType(typeof(PurlinConnectionDoubleAngle))]
     public partial class PurlinDoubleAngleConnectionEditor : UserControl, IEditorControl
     {
 

@@ -15,6 +15,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
     /// <summary>
     /// Interaction logic for BeamGroupEditor.xaml
     /// </summary>
+    [EditorType(typeof(BeamGroup))]
     public partial class BeamGroupEditor : UserControl,IEditorControl
     {
         public BeamGroupEditor()

@@ -11,6 +11,7 @@ namespace ZENTEZO.Editor.StructureElements.Foundations;
 /// <summary>
 /// Interaction logic for SingleFoundationEditor.xaml
 /// </summary>
+[EditorType(typeof(FoundationSingle))]
 public partial class SingleFoundationEditor : UserControl, IEditorControl
 {
     public MultiValueProperty Material { get; set; }

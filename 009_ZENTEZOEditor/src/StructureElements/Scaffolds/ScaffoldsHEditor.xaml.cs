@@ -11,6 +11,7 @@ using ZENTEZO.Editor.StructureElements.Trusses.GeneralTrussEditors;
 
 namespace ZENTEZO.Editor.StructureElements.Scaffolds
 {
+    [EditorType(typeof(ScaffoldsH_Eski))]
     public partial class ScaffoldsHEditor : UserControl, IEditorControl
     {
         /// <summary>

@@ -17,6 +17,7 @@ namespace ZENTEZO.Editor.StructureElements.Stairs
     /// <summary>
     /// Editor for stair handrails.
     /// </summary>
+    [EditorType(typeof(HandRailling))]
     public partial class HandRaillingEditor : UserControl, IEditorControl
     {
         /// <summary>
