@@ -403,6 +403,29 @@ namespace Tests
     /// The one-member models of the member design tests, of S235: a pinned column loaded at its
     /// head and a simply supported beam loaded at midspan; and their analysis and design.
     /// </summary>
+    public class DeflectionTests
+    {
+        // A simply supported beam 6 m long, I 300 x 150 (tw 7.1, tf 10.7 mm, no roots: I =
+        // (b h³ - (b - tw)(h - 2 tf)³) / 12 = 79.9899e-6 m⁴), E = 210000 MPa, under G = 10 kN and
+        // Q = 20 kN at midspan: P L³ / (48 E I) = 5.3578 mm under Q (L / 250 = 24 mm: 0.22324)
+        // and 8.0367 mm under G + Q (0.33486).
+        [Fact]
+        public void SimpleBeamDeflectsPL3Over48EI()
+        {
+            var structure = MemberModels.SimpleBeam(6, new WideFlangeSection(0.3f, 0.0071f, 0.0107f, 0.15f), 10000, 20000, out var dead, out var live, out _);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+
+            var results = new Designer.Deflection.DeflectionControl(new Ec3Designer(structure, new CodeGroup())).Calculate();
+
+            Assert.Equal(2, results.Count);
+            Assert.False(results[0].iskonsol);
+            Assert.Equal(0.0053578, results[0].MaxDeflection, 6);
+            Assert.Equal(0.22324, results[0].Safe, 4);
+            Assert.Equal(0.0080367, results[1].MaxDeflection, 6);
+            Assert.Equal(0.33486, results[1].Safe, 4);
+        }
+    }
+
     static class MemberModels
     {
         internal static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };

@@ -146,6 +146,7 @@ namespace ZENTEZO.Editor
                 ("AISC ASD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscAsdDesigner(s, g))),
                 ("Turkish YDKT", () => Design((s, g) => new TsSteelYDKT(s, g))),
                 ("Turkish GKT", () => Design((s, g) => new TsSteelGKT(s, g))),
+                ("Beam deflections (last design)", () => ShowList("Deflections", new Designer.Deflection.DeflectionControl(Group.SteelCode).Calculate())),
                 ("TS 500 concrete", () => { new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _); (Group.ConcreteCode = new TsConcrete(structure, Group)).RunDesign(); ShowList("Concrete design", structure.Frames.OfType<Frame>().SelectMany(f => f.Informations)); }),
                 ("Older design checks", () => { KesitHesap.TasarYonet.TasarimKomut(KesitHesap.TasarYonet.Komutlar.YeniTasarim, structure); KesitHesap.TasarYonet.Yonet().RunDesign(); new KesitHesapForm.FCiktilar().Show(); }));
             AddMenu("Drawings",
