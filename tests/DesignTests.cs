@@ -225,6 +225,19 @@ namespace Tests
             Assert.Same(ultimate, governing);
         }
 
+        // The same column given K = 0.7 about its minor axis: λ̄z = 0.7 x 1.86619 = 1.30634, Φ =
+        // 1.54134, χ = 0.423839, N_b,Rd = 201034 N: ratio 0.33576 (about y, K 1: λ̄y = 0.5175,
+        // curve a, χ = 0.9187; in torsion λ̄T = 0.7986).
+        [Fact]
+        public void ColumnBucklesOverItsGivenBucklingLength()
+        {
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
+            structure.Frames.OfType<SteelColumn>().Single().DesignParemters.BucklingFactor3 = 0.7;
+
+            Assert.Equal(0.33576, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
+        }
+
         // A pinned 2 m column, I 400 x 200 (tw 4, tf 12 mm, no roots) of S235 under 400 kN, EC3
         // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
         // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -

@@ -239,8 +239,9 @@ namespace Designer
 
         /// <summary>
         /// The frame's test locations at the control points (relative to its length) under the
-        /// combination. The buckling lengths are the member's length; the compression flange is
-        /// unbraced over it unless a diaphragm holds the member.
+        /// combination. The buckling lengths are the member's length times its effective length
+        /// factors (its design parameters); the compression flange is unbraced over the length
+        /// unless a diaphragm holds the member.
         /// </summary>
         private Infos.SteelFrameTestLocation[] GetTestLocations(LoadCombination combo, float[] controlpoints)
         {
@@ -248,12 +249,13 @@ namespace Designer
             section.Create(ParentFrame);
             var pieces = codebase_pieces();
             float length = (float)ParentFrame.Length, ltb = Properties.DiaphragmBraced ? 0 : length;
+            var k = ParentFrame.DesignParemters;
             return controlpoints.Select(c =>
             {
                 double x = c * length;
                 var piece = pieces.Last(pc => pc.start <= x + 1e-6 || pc.start == pieces[0].start);
                 var analysis = new Infos.AnalysisInfo { Forces = piece.fe.GetInternalForces(combo, Math.Min(x - piece.start, piece.fe.Length)).Data };
-                return new Infos.SteelFrameTestLocation(c, section, analysis, length, length, length, ltb, ltb, length);
+                return new Infos.SteelFrameTestLocation(c, section, analysis, length, (float)(k.BucklingFactor2 * length), (float)(k.BucklingFactor3 * length), ltb, ltb, length);
             }).ToArray();
         }
 

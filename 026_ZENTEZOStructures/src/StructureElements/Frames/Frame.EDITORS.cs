@@ -55,7 +55,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
     /// <summary>
     /// A frame's design options: the kind of cross brace it belongs to, the concrete beam kinds,
-    /// the steel code and that code's options.
+    /// the steel code and that code's options, its buckling lengths.
     /// </summary>
     public class FrameDesignParemeters
     {
@@ -68,6 +68,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public SteelCalculationRule CalculationRule { get; set; }
 
         public FrameAiscParemeters AISC360_16 { get; set; } = new FrameAiscParemeters();
+
+        /// <summary>
+        /// The effective length factors K of the member's flexural buckling about the section's
+        /// major (2) and minor (3) axes: the design takes its buckling lengths as K L (1, the
+        /// member's length, unless given).
+        /// </summary>
+        public double BucklingFactor2 { get; set; } = 1;
+
+        public double BucklingFactor3 { get; set; } = 1;
     }
 
     /// <summary>

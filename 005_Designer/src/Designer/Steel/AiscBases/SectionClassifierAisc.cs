@@ -12,7 +12,10 @@ public class SectionClassifierAisc
     // Methods ........................................................ Methods 
     #region    Methods
 
+    /// <summary>
+    /// The section's own AISC 360 classification (its GetAiscSectionClass); null without a section.
+    /// </summary>
     public static AiscSectionClass CalculateSectionType(GeometricSection? GeometricSection, FrameMaterial material)
-    {return default;}
+    {return GeometricSection?.GetAiscSectionClass(material);}
     #endregion Methods
 }
