@@ -91,6 +91,22 @@ namespace Tests
             Assert.Equal(new double?[] { 3, 3 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
+        // The portal pushed 10 kN along X at its beam: the two fixed column feet are its ground
+        // nodes and carry the whole base shear, 10 kN, as column shear.
+        [Fact]
+        public void BaseShearOnTheColumnsGroundNodes()
+        {
+            var structure = Portal(out var beam);
+            var ex = new LoadCaseStatic("102_EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };
+            structure.LoadManager.Add(ex);
+            structure.Loads.AddLoad(beam.StartNode, new NodePointLoad(ex, LoadAddType.User) { Fx = 10000 });
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { ex }, out _);
+
+            var shear = structure.AnalysisResult[102].GetGlobalForceshear(new ShearForceOptions2());
+
+            Assert.Equal(10000, shear.Site1_Column, 3);
+        }
+
         // EN 1998-1 on two portals 5 m apart (2 × 6339.91 kg at 4 m), A0 0.4, I 1, TB 0.6 s, q 4,
         // a moment frame: T1 = 0.085 × 4^0.75 = 0.24042 s on the plateau, Sd = 0.4 × 2.5 × 9.81
         // / 4 = 2.4525 m/s², λ = 1 (one storey), Fb = 12679.82 × 2.4525 = 31097.3 N (> 0.2 ag m).

@@ -457,6 +457,11 @@ namespace ZENTEZO.Structures
             }
         }
         WeakReference<NodeFE> _nodeFeref = null;
+
+        /// <summary>
+        /// Ties the node to its node in the finite element model just built.
+        /// </summary>
+        internal void SetNodeFe(NodeFE fe) => _nodeFeref = new WeakReference<NodeFE>(fe);
         NodeFE INodeFEContain.NodeFE => NodeFe;
 
         /// <summary>

@@ -66,8 +66,10 @@ namespace ZENTEZO.Structures
         }
 
         /// <summary>
-        /// The node stands on the ground: it is restrained or tied to a foundation.
+        /// The node stands on the ground: it is tied to a foundation, or a column is supported
+        /// at it.
         /// </summary>
-        public bool IsZeminNode => IsConnectedFoundation();
+        public bool IsZeminNode => IsConnectedFoundation() || StructureElements.OfType<StructureElements.Frames.ColumnShapeFrameBase>()
+            .Any(c => c.StartNode == this ? !c.Start_Restrain.IsFree : c.EndNode == this && !c.End_Restrain.IsFree);
     }
 }

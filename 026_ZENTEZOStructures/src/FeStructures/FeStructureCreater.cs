@@ -121,6 +121,7 @@ namespace ZENTEZO.Structures.FeStructures
                 var fenode = FindNode(node.NodeLocation);
                 if (fenode == null) continue;
                 fenode.PhsicalNodeId = node.NodeFeId;
+                node.SetNodeFe(fenode);
                 foreach (var load in Structure.GetLoadsOfObject(node).OfType<NodeLoad>())
                     fenode.AddLoad(load);
             }
