@@ -225,6 +225,19 @@ namespace Tests
             Assert.Same(ultimate, governing);
         }
 
+        // The same column given K = 0.7 about its minor axis: λ̄z = 0.7 x 1.86619 = 1.30634, Φ =
+        // 1.54134, χ = 0.423839, N_b,Rd = 201034 N: ratio 0.33576 (about y, K 1: λ̄y = 0.5175,
+        // curve a, χ = 0.9187; in torsion λ̄T = 0.7986).
+        [Fact]
+        public void ColumnBucklesOverItsGivenBucklingLength()
+        {
+            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
+            var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
+            structure.Frames.OfType<SteelColumn>().Single().DesignParemters.BucklingFactor3 = 0.7;
+
+            Assert.Equal(0.33576, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
+        }
+
         // A pinned 2 m column, I 400 x 200 (tw 4, tf 12 mm, no roots) of S235 under 400 kN, EC3
         // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
         // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -
@@ -403,6 +416,29 @@ namespace Tests
     /// The one-member models of the member design tests, of S235: a pinned column loaded at its
     /// head and a simply supported beam loaded at midspan; and their analysis and design.
     /// </summary>
+    public class DeflectionTests
+    {
+        // A simply supported beam 6 m long, I 300 x 150 (tw 7.1, tf 10.7 mm, no roots: I =
+        // (b h³ - (b - tw)(h - 2 tf)³) / 12 = 79.9899e-6 m⁴), E = 210000 MPa, under G = 10 kN and
+        // Q = 20 kN at midspan: P L³ / (48 E I) = 5.3578 mm under Q (L / 250 = 24 mm: 0.22324)
+        // and 8.0367 mm under G + Q (0.33486).
+        [Fact]
+        public void SimpleBeamDeflectsPL3Over48EI()
+        {
+            var structure = MemberModels.SimpleBeam(6, new WideFlangeSection(0.3f, 0.0071f, 0.0107f, 0.15f), 10000, 20000, out var dead, out var live, out _);
+            new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
+
+            var results = new Designer.Deflection.DeflectionControl(new Ec3Designer(structure, new CodeGroup())).Calculate();
+
+            Assert.Equal(2, results.Count);
+            Assert.False(results[0].iskonsol);
+            Assert.Equal(0.0053578, results[0].MaxDeflection, 6);
+            Assert.Equal(0.22324, results[0].Safe, 4);
+            Assert.Equal(0.0080367, results[1].MaxDeflection, 6);
+            Assert.Equal(0.33486, results[1].Safe, 4);
+        }
+    }
+
     static class MemberModels
     {
         internal static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
