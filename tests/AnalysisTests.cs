@@ -401,6 +401,9 @@ namespace Tests
             double sum = Math.Sinh(L) + Math.Sin(L);
             Assert.Equal(-P * l / (2 * kb) * (Math.Cosh(L) + Math.Cos(L) + 2) / sum, fe.FindNode(column.Start).GetDisplacement(dead)[2], 7);
             Assert.Equal(P / (4 * l) * (Math.Cosh(L) - Math.Cos(L)) / sum, fe.FindFrame(column.Start, new Vector3d(6.5, 0, 0)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
+            // Without the footing the column's foot carries P; with it the node is in balance.
+            Assert.Equal(P, fe.FindNode(column.Start).GetReactionForces(dead, true)[2], 3);
+            Assert.Equal(0, fe.FindNode(column.Start).GetReactionForces(dead)[2], 3);
         }
 
         // A concrete balcony slab 2 m out and 1 m wide, 0.2 m thick (E = 30000 MPa, ν = 0,

@@ -197,7 +197,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsFoundationElement(FiniteElement element)
         {
-            return true;
+            return element.PhysicalElement?.isfoundation() == true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -211,17 +211,19 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double[] GetReactionForces(LoadCase loadcase, bool eliminatefoundation = false)
         {
-            // The forces the node's elements take from it (global axes) less the loads put on it.
+            // The forces the node's elements take from it (global axes) less the loads put on it;
+            // with eliminatefoundation the foundation's elements are left out, so that a node on
+            // the foundation gives what the structure above puts on it.
             var reactions = new double[6];
-            foreach (var frame in ConnectedElement.OfType<FrameFE>())
+            foreach (var frame in ConnectedElement.OfType<FrameFE>().Where(e => !eliminatefoundation || !IsFoundationElement(e)))
             {
                 var forces = frame.GetEndForcesGlobal(loadcase);
                 int start = frame.Node1 == this ? 0 : 6;
                 for (int i = 0; i < 6; i++) reactions[i] += forces[start + i];
             }
-            foreach (var shell in ConnectedElement.OfType<Shell4FE>())
+            foreach (var shell in ConnectedElement.OfType<ShellFE>().Where(e => !eliminatefoundation || !IsFoundationElement(e)))
             {
-                var forces = shell.GetEndForcesGlobal(loadcase);
+                var forces = Matrix.Transpose(shell.Axis.T_Global_to_Local(shell.NodeCount)) * shell.CalculateForces(loadcase);
                 int start = Array.IndexOf(shell.Nodes, this) * 6;
                 for (int i = 0; i < 6; i++) reactions[i] += forces[start + i];
             }

@@ -180,12 +180,11 @@ namespace ZENTEZO.Structures.StructureElements
 
       
         /// <summary>
-        /// Explicit interface member: every element reports itself as a foundation through
-        /// IPhysicalElement.
+        /// Footings, strip footings and mat slabs are the foundation.
         /// </summary>
         bool IPhysicalElement.isfoundation()
         {
-            return true;
+            return this is Foundation.IFoundation;
         }
 
         /// <summary>
