@@ -126,6 +126,29 @@ namespace Tests
             Assert.Equal(2263333, section.MomentOfInertiaZ, 5.0);
         }
 
+        // The same channels four round a 10 plate: the pair above, and the pair turned a quarter
+        // turn, their backs 10 clear of the first pair (60 from the centre): about the horizontal
+        // axis one gives 836 667 + 2·60·26 000 + 60²·1400 = 8 996 667, about the vertical 2 246 667.
+        // So A = 5600, Iy = 4 493 333 + 17 993 333, Iz = 2 263 333 + 4 493 333. A 100 x 60 x 5 tube
+        // (A = 1500, I = (100·60³ − 90·50³)/12 = 862 500 and (60·100³ − 50·90³)/12 = 1 962 500) on
+        // the pair 10 apart: its centre 80 up, so Iy = 4 493 333 + 862 500 + 1500·80² − 120 000²/4300.
+        [Fact]
+        public void FourChannelsAndChannelsWithATubeFromTheirParts()
+        {
+            var four = new FourChannel(new ChannelSection(100, 5, 10, 50), 10);
+            four.SetGussetPlateThickness(10);
+            Assert.Equal((5600.0, 110f, 220f), (Math.Round(four.Area), four.GetBound().Width, four.GetBound().Height));
+            Assert.Equal(22486667, four.MomentOfInertiaY, 5.0);
+            Assert.Equal(6756667, four.MomentOfInertiaZ, 5.0);
+
+            var tube = new SteelGroupSectionDoubleChannelTube(new ChannelSection(100, 5, 10, 50), 10);
+            tube.SetDominantSection(new RectanglePipeSection(100, 60, 5, 0, 0), 1);
+            tube.UpdateSection();
+            Assert.Equal((4300.0, 110f, 160f), (Math.Round(tube.Area), tube.GetBound().Width, tube.GetBound().Height));
+            Assert.Equal(11606996, tube.MomentOfInertiaY, 5.0);
+            Assert.Equal(4225833, tube.MomentOfInertiaZ, 5.0);
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -3,9 +3,12 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner;
+using SectionDesigner.GroupSections;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -13,7 +16,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Four copies of one channel around a gusset plate. Sections holds only that channel, so
     /// editing index 0 changes all four parts.
     /// </summary>
-    public class FourChannel : SteelGroupSection
+    public partial class FourChannel : SteelGroupSection
     {
         public FourChannel() : base()
         {
@@ -25,7 +28,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             // Channel, so Channel is the value that lasts.
             Sections[0] = Channel = ChannelSectionStd.ChannelSectionD(8,ASectionProperty.SteelCode,true) as ChannelSection;
             AraMesafeSide = 10;
-            parts = new ME[4];
+            parts = new List<GroupSectionPart>(new ME[4]);
 
             UpdateSection();
         }
@@ -52,7 +55,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 // The gusset view is the plate thickness by 2*B plus the channel web. For example,
                 // B = 70 and web 8 give a width of 148.
-                return new RectangularSection( GussetPlateThickness,2*B+Channel.WebThickness);
+                return new RectangleSection((float)(2*B+Channel.WebThickness), GussetPlateThickness);
             }
         
         }
@@ -65,12 +68,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
             else
             {
-                var deger = (GetDominantSection(1) as RectangularSection);
-                deger.FromOtherSection(section as RectangularSection );
+                var deger = section as RectangleSection;
                 GussetPlateThickness = deger.H;
                  // This inverts the width above: B = (W - web) / 2, so W = 148 with web 8 gives B
                  // = 70.
-                 B=(deger.W-Channel.WebThickness)/2;
+                 B=(float)(deger.B-Channel.WebThickness)/2;
             }
         }
         protected override void CreateParts()
@@ -78,28 +80,28 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
          
             this.Sections = new SE[1] { this.Channel };
-            parts = new ME[4];
-            parts[0] = new ME(Channel, new Vector3(0, 0, 0));
-            // Turned half a turn about Z and lowered by B + flange + gusset thickness, so it faces
-            // part 0 across the plate, offset sideways by AraMesafeSide.
-            parts[1] = new ME(Channel, new Vector3(0, AraMesafeSide, -(B+Channel.FlangeThickness + GussetPlateThickness)), new Vector3(0, 0, (float)Math.PI));
-            // Parts 2 and 3 repeat parts 0 and 1, each turned a further quarter turn about Z.
-            parts[2] = new ME(Channel, new Vector3(0, 0, 0),new Vector3(0,0,(float )Math.PI/2));
-            parts[3] = new ME(Channel, new Vector3(0, AraMesafeSide, -(B + Channel.FlangeThickness + GussetPlateThickness)), new Vector3(0, 0, (float)Math.PI+ (float)Math.PI / 2));
-            CreateGussetPlate();
+            parts = new List<GroupSectionPart>(new ME[4]);
+            // The first pair back to back, the backs of their webs the gusset plate's thickness
+            // apart; the second pair is the first turned a quarter turn about the centre, its
+            // backs AraMesafeSide clear of the first pair's flanges.
+            var side = (float)(Channel.h / 2 + AraMesafeSide);
+            parts[0] = new ME(Channel, new Vector3(GussetPlateThickness / 2, 0, 0));
+            parts[1] = new ME(Channel, new Vector3(-GussetPlateThickness / 2, 0, 0), new Vector3(0, 0, (float)Math.PI));
+            parts[2] = new ME(Channel, new Vector3(0, side, 0), new Vector3(0, 0, -(float)Math.PI / 2));
+            parts[3] = new ME(Channel, new Vector3(0, -side, 0), new Vector3(0, 0, (float)Math.PI / 2));
             UpdateName();
         }
         public override void SetGussetPlateThickness(float thickness)
         {
             GussetPlateThickness = thickness;
-            CreateParts();
-            // The parts are rebuilt with the new thickness before the base method runs.
+            // The parts are laid out again with the new thickness and the values worked out anew.
+            UpdateSection();
             base.SetGussetPlateThickness(thickness);
 
         }
         protected override void UpdateName()
         {
-            Name = $"{Channel.Name.ToString().Replace("CH", "FOUR-CH")} t={GussetPlateThickness}mm";
+            Name = $"{Channel.SectionName?.Replace("CH", "FOUR-CH")} t={GussetPlateThickness}mm";
         }
         public ChannelSection Channel { get; set; }
         /// <summary>
@@ -107,17 +109,5 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// </summary>
         public float AraMesafe { get =>B ; set => B= value; }
         public float AraMesafeSide { get; set; }
-        public override DetailBase[] CreateDetails(Frame[] frames)
-        {
-            var arayeri = AraMesafe;
-            // The spacing is 70 only while the detail is initialised. The previous value is put
-            // back right after.
-            AraMesafe = 70;
-            var detail2 = new BeamToBeamGroup();
-            detail2.for_group_Initialiaze(frames);
-            AraMesafe = arayeri;
-            return new DetailBase[]{
-                detail2};
-        }
     }
 }

@@ -3,9 +3,12 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner;
+using SectionDesigner.GroupSections;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -13,7 +16,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     /// Two channels with a rectangular tube on top. Sections[1] is the tube object, and index 1
     /// edits go into it.
     /// </summary>
-    public class SteelGroupSectionDoubleChannelTube : SteelGroupSection
+    public partial class SteelGroupSectionDoubleChannelTube : SteelGroupSection
     {
         public SteelGroupSectionDoubleChannelTube() : base()
         {
@@ -24,15 +27,13 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Sections[0] = Channel;
             Sections[1] = RectangularSectionStd.RectangularSectionD(10, ASectionProperty.SteelCode); 
             DetailSetting = new GroupBattenSetting();
-            // This class's AraMesafe hides the base one. The line above sets the local value (10),
-            // and this line sets the base value (150).
-            base.AraMesafe = 150;
-            parts = new ME[3];
+            parts = new List<GroupSectionPart>(new ME[3]);
 
             UpdateSection();
         }
         public SteelGroupSectionDoubleChannelTube(ChannelSection angel, float aramesafe)
         {
+            Sections = new SE[2] { angel, RectangularSectionStd.RectangularSectionD(10, ASectionProperty.SteelCode) };
             Channel = angel;
             AraMesafe = aramesafe;
             UpdateSection();
@@ -43,19 +44,15 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
 
             // The existing tube object is kept at index 1, so edits made through
-            // SetDominantSection survive. The cast throws if Sections[1] is not a
-            // RectangularSection.
-            this.Sections = new SE[2] { this.Channel,(RectangularSection)Sections[1] };
-            var b = ((RectangularSection)Sections[1]).B;
-            var ht= ((RectangularSection)Sections[1]).H;
-            parts = new ME[3];
-            parts[0] = new ME(Channel, new Vector3(0, 0, 0));
-            // The X shift is -(B + tf) + (b + ht) / 4. For example, B = 10, tf = 11 and b = ht =
-            // 100 give 29.
-            parts[1] = new ME(Channel, new Vector3(-B-Channel.FlangeThickness+(b+ht)/4, AraMesafe, -(B + Channel.FlangeThickness + GussetPlateThickness)), new Vector3(0, 0, (float)Math.PI ));
-            // The tube is centred across AraMesafe and raised by half the channel height plus half
-            // its own height, so it sits on the channels.
-            parts[2] = new ME(Sections[1] as RectangularSection, new Vector3(0, AraMesafe/2, Channel.Height/2+ht/2));
+            // SetDominantSection survive.
+            var tube = (RectanglePipeSection)Sections[1];
+            this.Sections = new SE[2] { this.Channel, tube };
+            parts = new List<GroupSectionPart>(new ME[3]);
+            // The channels back to back, the backs of their webs AraMesafe apart; the tube is
+            // centred between them and sits on their top flanges.
+            parts[0] = new ME(Channel, new Vector3(AraMesafe / 2, 0, 0));
+            parts[1] = new ME(Channel, new Vector3(-AraMesafe / 2, 0, 0), new Vector3(0, 0, (float)Math.PI));
+            parts[2] = new ME(tube, new Vector3(0, Channel.h / 2 + tube.H / 2, 0));
             UpdateName();
         }
 
@@ -65,8 +62,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public  GroupBattenSetting DetailSetting { get; set; }
         public override DetailBase[] CreateDetails(Frame[] frames)
         {
-            var detail0 = new Connections.GropBattenBetween2Section();
-            detail0.for_group_Initialiaze(frames);
+            var detail0 = new GroupFrameBattens();
+            detail0.CreateDetail(frames[0], frames[1]);
     
             return new DetailBase[] {detail0};
         }
@@ -84,10 +81,10 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
             else
             {
-                var h = Sections[1] as RectangularSection;
+                var h = Sections[1] as RectanglePipeSection;
                 // A fresh section is returned, so the editor can change it without touching the
-                // tube until SetDominantSection copies it back.
-                return new RectangularSection(h.H, h.B);
+                // tube until SetDominantSection puts it back.
+                return (RectanglePipeSection)h.CreateCopy();
             }
 
         }
@@ -100,12 +97,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
             else
             {
-                var deger = (GetDominantSection(1) as RectangularSection);
-                deger.FromOtherSection(section as RectangularSection);
-                var section_obj = Sections[1] as RectangularSection;
-                // The result is copied into the existing tube object rather than replacing it in
-                // Sections.
-                section_obj.FromOtherSection(deger);
+                Sections[1] = section as RectanglePipeSection;
             }
         }
     }

@@ -35,6 +35,14 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public static ChannelSection ChannelSectionD(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<ChannelSection>("Tapper_Channel", index, copy);
     }
 
+    /// <summary>
+    /// The index-th row of the catalogue's rectangular tubes (RHS).
+    /// </summary>
+    public static class RectangularSectionStd
+    {
+        public static RectanglePipeSection RectangularSectionD(int index, SectionDataBaseType code) => SectionStd.Get<RectanglePipeSection>("Rectangle", index, true);
+    }
+
     static class SectionStd
     {
         /// <summary>
