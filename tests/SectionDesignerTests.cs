@@ -124,6 +124,11 @@ namespace Tests
             Assert.Equal((2800.0, 110f, 100f), (Math.Round(section.Area), section.GetBound().Width, section.GetBound().Height));
             Assert.Equal(4493333, section.MomentOfInertiaY, 5.0);
             Assert.Equal(2263333, section.MomentOfInertiaZ, 5.0);
+
+            // The general double section lays the same pair from its base section.
+            var general = new GeneralDoubleSection(new ChannelSection(100, 5, 10, 50), 10);
+            Assert.Equal(4493333, general.MomentOfInertiaY, 5.0);
+            Assert.Equal(2263333, general.MomentOfInertiaZ, 5.0);
         }
 
         // The same channels four round a 10 plate: the pair above, and the pair turned a quarter
@@ -147,6 +152,27 @@ namespace Tests
             Assert.Equal((4300.0, 110f, 160f), (Math.Round(tube.Area), tube.GetBound().Width, tube.GetBound().Height));
             Assert.Equal(11606996, tube.MomentOfInertiaY, 5.0);
             Assert.Equal(4225833, tube.MomentOfInertiaZ, 5.0);
+        }
+
+        // Two L 100 x 100 x 10 (sharp corners; A = 1900, first moment about a heel line 54 500, I
+        // about it 3 363 333) back to back 10 apart: about the vertical axis one gives
+        // 3 363 333 + 2·5·54 500 + 5²·1900 = 3 955 833, about its centroid 3 363 333 − 54 500²/1900.
+        // A welded I of plates, flanges 200 x 10 on top and 200 x 20 below, web 300 x 8: A = 8400,
+        // its centroid 39.29 below the web's middle, so I = 16 667 + 2000·155² + 18·10⁶ + 133 333
+        // + 4000·160² − 8400·39.29² = 155 635 714 and 6 666 667 + 12 800 + 13 333 333 about y.
+        [Fact]
+        public void DoubleAnglesAndWeldedIFromTheirPlates()
+        {
+            var angles = new SteelGroupSectionDoubleAngels(new AnglesSection(100, 100, 10), 10);
+            Assert.Equal((3800.0, 210f, 100f), (Math.Round(angles.Area), angles.GetBound().Width, angles.GetBound().Height));
+            Assert.Equal(7911667, angles.MomentOfInertiaZ, 5.0);
+            Assert.Equal(3600088, angles.MomentOfInertiaY, 5.0);
+
+            var welded = new SteelGroupSectionWeldedWideFlange { B1 = 200, T1 = 10, T2 = 8, T3 = 20, B2 = 300 };
+            welded.UpdateSection();
+            Assert.Equal((8400.0, 200f, 330f), (Math.Round(welded.Area), welded.GetBound().Width, welded.GetBound().Height));
+            Assert.Equal(155635714, welded.MomentOfInertiaY, 5.0);
+            Assert.Equal(20012800, welded.MomentOfInertiaZ, 5.0);
         }
 
         // The section selector lists a group by size: the numbers in the names compare as numbers.

@@ -4,5 +4,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     public partial class GeneralDoubleSection
     {
         public bool bReplication { get; set; }
+
+        public GroupSectionAttributes Attributes { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -5,6 +5,10 @@ using CoreApi.Design;
 using CoreApi;
 using SectionDesigner;
 using ZENTEZO.Structures.Materials;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -30,6 +34,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             BaseSection = angel;
             AraMesafe = aramesafe;
+            UpdateSection();
         }
 
         public override int[] GetDominantSectionIndex() => new[] { 1 };
@@ -58,77 +63,33 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         protected override void CreateParts()
         {
-            // The stored part must be a ChannelSection or this cast throws. Both parts below are
-            // built from it through Clone.
-            ChannelSection baseSection = (ChannelSection)GetGroupSectionPart("BaseSection");
-            ChannelSection aSection = Clone(baseSection);
-            ChannelSection bSection = Clone(baseSection);
-
-            // Parts start InWeb, so SetGussetPlateThickness leaves their names alone until a
-            // position is changed to OutWeb.
-            aSection.ModelingInformation.PositionType = ChSctionPositionType.InWeb;
-            // SetGussetPlateThickness and UpdateName read the parts back by these DisplayName
-            // keys, so renaming a key breaks those lookups.
-            this.AddPart(aSection, DisplayName: "BaseSection");
-
-            bSection.ModelingInformation.PositionType = ChSctionPositionType.InWeb;
-            this.AddPart(bSection, DisplayName: "AntagonistSection");
+            ChannelSection baseSection = (ChannelSection)BaseSection;
+            // Both channels InWeb: back to back, the backs of their webs AraMesafe apart (the
+            // gusset plate between them), the second half-turned.
+            parts = new List<GroupSectionPart>(new ME[2]);
+            parts[0] = new ME(baseSection, new Vector3(AraMesafe / 2, 0, 0));
+            parts[1] = new ME(baseSection, new Vector3(-AraMesafe / 2, 0, 0), new Vector3(0, 0, (float)System.Math.PI));
+            UpdateName();
         }
-
         public override void SetGussetPlateThickness(float thickness)
         {
-            ChannelSection aSection = (ChannelSection)GetGroupSectionPart("BaseSection");
-            if (aSection.ModelingInformation.PositionType == ChSctionPositionType.OutWeb)
-            {
-                // Strip then append keeps a single suffix: "C100_saçaklı" stays "C100_saçaklı"
-                // instead of doubling.
-                aSection.SectionName = aSection.SectionName.Replace("_saçaklı", "") + "_saçaklı";
-            }
-
-            ChannelSection bSection = (ChannelSection)GetGroupSectionPart("AntagonistSection");
-            if (bSection.ModelingInformation.PositionType == ChSctionPositionType.OutWeb)
-            {
-                bSection.SectionName = bSection.SectionName.Replace("_saçaklı", "") + "_saçaklı";
-            }
-
-            base.SetGussetPlateThickness(thickness);
+            AraMesafe = thickness;
+            UpdateSection();
         }
-
         protected override void UpdateName()
         {
-            // Base naming runs first and is then overwritten: "C100_saçaklı" becomes "C100 Double
-            // Channel".
-            base.UpdateName();
-
-            ChannelSection aSection = (ChannelSection)GetGroupSectionPart("BaseSection");
-            base.Name = $"{aSection.SectionName.Replace("_saçaklı", "")} Double Channel";
+            ChannelSection aSection = (ChannelSection)BaseSection;
+            Name = $"{aSection.SectionName?.Replace("_saçaklı", "")} Double Channel";
         }
-
         #endregion
 
         #region Prop
 
-        /// <summary>
-        /// Typed as GeometricSection, but the getter uses as ChannelSection, so any other section
-        /// stored here reads back as null.
-        /// </summary>
-        public GeometricSection BaseSection
-        {
-            get { return GetGroupSectionPart("BaseSection") as ChannelSection; }
-            set { SetGroupSectionPart(value, "BaseSection"); }
-        }
+        public GeometricSection BaseSection { get; set; }
 
         public float AraMesafe { get; set; }
 
         #endregion
 
-        #region Method
-
-        public override SectionDesigner.AnalysisSection CreateCopy()
-        {
-            return null;
-        }
-
-        #endregion
     }
 }

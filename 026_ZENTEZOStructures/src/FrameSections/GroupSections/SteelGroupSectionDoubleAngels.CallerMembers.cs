@@ -3,8 +3,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     // Values the callers of SteelGroupSectionDoubleAngels set and read under these names.
     public partial class SteelGroupSectionDoubleAngels
     {
-        public bool AssingSectionProperties { get; set; }
-
         public string Name { get; set; }
     }
 }

@@ -5,12 +5,17 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     /// <summary>
-    /// Two parts: the angle at index 0, and a spacer of width AraMesafe and height 0.001 at index
-    /// 1. SetDominantSection and SetGussetPlateThickness rely on this order.
+    /// Two angles back to back, the backs of their upright legs AraMesafe apart (the gusset plate
+    /// between them).
     /// </summary>
     public partial class SteelGroupSectionDoubleAngels : SteelGroupSection
     {
@@ -20,7 +25,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Name = $"DKSEC{1}-{2}";
             var Angel = new AnglesSection();
             this.Angel = Angel;
-            Name = $"DKSEC{Angel.Name}";
+            Name = $"DKSEC{Angel.SectionName}";
             CreateParts();
         }
 
@@ -29,15 +34,15 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Name = $"DKSEC{1}-{2}";
             this.Angel = angel;
 
-            // AraMesafe must be set before CreateParts, which uses it as the spacer width.
+            // AraMesafe must be set before CreateParts, which uses it as the gap.
             AraMesafe = aramesafe;
-            CreateParts();
+            UpdateSection();
         }
 
 
         protected override void UpdateName()
         {
-            Name = $"DKSEC{Angel.GeometricSection.Name}";
+            Name = $"DKSEC{Angel.SectionName}";
         }
 
 
@@ -55,11 +60,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 case 0:
 
-                    return Angel.GeometricSection;
+                    return Angel;
 
 
                 default:
-                    return new AnglesSection().GeometricSection;
+                    return new AnglesSection();
             }
             
             
@@ -67,21 +72,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public override void SetDominantSection(SectionDesigner.GeometricSection section,int index)
         {
-            base.SetDominantSection(section, index);
             switch (index)
             {
-                case (int)SteelGrpSectionAngels.Main:
-                    Angel.GeometricSection = section;
-
-                    UpdateName();
-                    // Clearing this makes the next AssingManuelSectionProperty call recompute with
-                    // the new angle.
-                    AssingSectionProperties = false;
-                    parts[0].GeometricSection = section;
-                    var baseline = parts[1].BaseLine;
-                    // The existing base line start is changed in place by twice the angle's MaxX.
-                    // For example, MaxX 50 and X 10 give 110. Repeated calls accumulate.
-                    parts[1].BaseLine.Start.X = section.MaxX*2 + baseline.Start.X;
+                case 0:
+                    Angel = (AnglesSection)section;
+                    UpdateSection();
                     break;
             }
         }
@@ -93,46 +88,20 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         protected override void CreateParts()
         {
-            // create two angles
-            // create main part
-            var partname = $"AnglesMain";
-            var part = CreatePart(partname, Angel.GeometricSection, 4);
-            var buindupsectionparameter = GetBuildUpParameter(part);
-            buindupsectionparameter.fixInY = true;
-
-            parts.Add(part);
-            partname = $"AnglesAra";
-            // A height of 0.001 keeps the spacer's area close to zero.
-            var geo=new RectGeometry(AraMesafe, 0.001f);
-            part = CreatePart(partname, geo, 4);
-            parts.Add(part);
-
-            buindupsectionparameter = GetBuildUpParameter(part);
-            buindupsectionparameter.HeightMode = BuildUpSectionParameter.GeometricParameter.AutoGeometricParameter;
+            // create two angles: the second mirrored, their upright legs back to back
+            parts = new List<GroupSectionPart>(new ME[2]);
+            parts[0] = new ME(Angel, new Vector3(AraMesafe / 2, 0, 0));
+            parts[1] = new ME(Angel, new Vector3(-AraMesafe / 2, 0, 0), new Vector3(0, (float)Math.PI, 0));
+            UpdateName();
         }
 
+        /// <summary>
+        /// The gusset plate fills the gap between the angles.
+        /// </summary>
         public override void SetGussetPlateThickness(float thickness)
         {
-            var section = parts[0].GeometricSection;
-            var polygons=section .geometry.Polygons;
-            section.UpdateGussetPlateThicknes(thickness);
-            var newpolygons = section.geometry.Polygons;
-            parts[0].GeometricSection = section;
-            // The area is divided by itself, so rate is 1 for any nonzero area.
-            var rate = (float)section.geometry.Area / section.geometry.Area;
-
-
-            var section2 = parts[1].GeometricSection;
-            polygons = section2.geometry.Polygons;
-            // The spacer must be a RectGeometry. Otherwise rectlocal is null.
-            RectGeometry rectlocal = section2.geometry as RectGeometry;
-            // For example, width 10 and thickness 8 give 28.
-            var width = rectlocal.Width *2+ thickness;
-            section2.UpdateGeometry( width/ rate, Parts[1].GeometricSection.geometry.Height);
-            newpolygons = section2.geometry.Polygons;
-            parts[1].GeometricSection = section2;
-            var newrate = (float)section2.geometry.Area / section2.geometry.Area;
-            var rr = rate + newrate;
+            AraMesafe = thickness;
+            UpdateSection();
         }
 
         public AnglesSection Angel { get; set; } = default;
@@ -140,15 +109,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public override DetailBase[] CreateDetails(Frame mainframe, Frame[] frames)
         {
             return new DetailBase[0] { };
-        }
-
-        public override void AssingManuelSectionProperty()
-        {
-            if (AssingSectionProperties == false)
-            {
-                SectionPropertiesAsAngels(AraMesafe);
-                AssingSectionProperties = true;
-            }
         }
     }
 }
