@@ -29,6 +29,7 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
             frameEndReleaseEditor1.setdata(frames);
             frameAnalysisPropertyEditor1.setdata(frames);
             editor_desing.SetData(frames);
+            editor_buckling.setdata(frames);
             editor_desingec3.setdata(frames);
             editor_desing_aisc.setdata(frames);
             editor_material.setdata(frames);

@@ -104,6 +104,10 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
                     var fouranglereversed = new DoubleAngleTersCompoundEditor();
                     fouranglereversed.SetData(property);
                     return fouranglereversed;
+                case SteelGroupSectionDoubleAngels _:
+                    var doubleangle = new DoubleAngleCompoundEditor();
+                    doubleangle.SetData(property);
+                    return doubleangle;
                 default:
                     return null;
             }

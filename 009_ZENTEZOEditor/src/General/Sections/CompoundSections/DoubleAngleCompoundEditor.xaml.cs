@@ -1,4 +1,6 @@
 using ZENTEZO.Structures.FrameSections;
+using ZENTEZO.Structures.FrameSections.GroupSections;
+using System.Linq;
 using SectionDesigner;
 using System.Windows;
 using System.Windows.Controls;
@@ -28,13 +30,16 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
         }
 
         /// <summary>
-        /// Only assigns Sections. Spaceproperty is set separately, and neither value is bound to
-        /// controls here.
+        /// Shows the angle of the chosen double-angle sections and edits the spacing between the
+        /// two angles.
         /// </summary>
         public void SetData(MultiValueProperty sectionproperty)
         {
             Sections = sectionproperty;
-
+            var groups = sectionproperty.Values.OfType<SteelGroupSectionDoubleAngels>().ToArray();
+            Spaceproperty = new MultiValueProperty(nameof(SteelGroupSectionDoubleAngels.AraMesafe), groups);
+            label_angle.Content = string.Join(", ", groups.Select(g => g.Angel?.ToString()).Distinct());
+            textbox_space.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = Spaceproperty });
         }
 
         MultiValueProperty spaceproperty;
