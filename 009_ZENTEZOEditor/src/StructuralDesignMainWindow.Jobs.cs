@@ -252,10 +252,6 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
-        /// first; the Earthquake report shows them.
-        /// </summary>
-        /// <summary>
         /// The basement height the code gives (0 without a basement), and the block the seismic
         /// base stands on: the lowest storey block above the basement, the structure's blocks made
         /// for that basement.
@@ -267,6 +263,10 @@ namespace ZENTEZO.Editor
             return code.GetDepremAltKotuYüksekliği() ?? 0;
         }
 
+        /// <summary>
+        /// The storey checks of the code under its equivalent earthquake cases EX and EY, solved
+        /// first; the Earthquake report shows them.
+        /// </summary>
         void StoryDrifts(EsdegerEarthQuakeBase code)
         {
             var cases = Cases<LoadCaseStatic>().Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
@@ -276,10 +276,11 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The model in the older FE kernel (through its SAP2000 text), pushed along X at its
-        /// highest joint by its first earthquake load case over its first other case, every member
-        /// end yielding in M3 at ±Mp = Z33·Fy of its section (members without one get no hinges);
-        /// the results form shows the capacity curve and the hinges.
+        /// The model in the older FE kernel (through its SAP2000 text), pushed along X and Y at its
+        /// highest joint by its earthquake load cases of that direction (and by its first mode where
+        /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
+        /// in M2 at ±Z22·Fy of its section (members without one get no hinges); the results form
+        /// shows the capacity curves and the hinges.
         /// </summary>
         void OlderPushover()
         {
