@@ -71,26 +71,6 @@ public partial class Shell3FE : ShellFE
         return FEModels.Shell3.GetForces(ref p1, ref p2, ref p3, Axis, Malzeme.v, Malzeme.E, Kesit.h_membrane, Kesit.h_Bending, local.Data);
     }
 
-    /// <summary>
-    /// The shell's loads of the case as node forces in global axes: each body force (per unit
-    /// area) shared equally by the three nodes.
-    /// </summary>
-    public override Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
-    {
-        var load = new Vector(18);
-        foreach (var body in SomeLoads?.OfType<LoadBodyForce>().Where(l => l.LoadPattern == loadcase) ?? Enumerable.Empty<LoadBodyForce>())
-        {
-            var f = body.Csys == Csys.Global ? body.Vector : Axis.axis1 * body.Vector.x + Axis.axis2 * body.Vector.y + Axis.axis3 * body.Vector.z;
-            for (int i = 0; i < 3; i++)
-            {
-                load[6 * i] += f.x * Area / 3;
-                load[6 * i + 1] += f.y * Area / 3;
-                load[6 * i + 2] += f.z * Area / 3;
-            }
-        }
-        return load;
-    }
-
     public override Matrix ConvertStifnessLocalToGlobal(Matrix localmatrix)
     {
 

@@ -180,21 +180,5 @@ namespace ZENTEZO.FiniteElements
 		{
 			return this.ConvertStifnessLocalToGlobal(GetStiffnesMatrixLocal(loadcase, framebendingscale));
 		}
-
-		/// <summary>
-		/// End forces of the shell in its own axes, six a node: its local stiffness times its
-		/// local displacements, less its loads' share.
-		/// </summary>
-		public override Vector CalculateForces(LoadCase loadcase)
-		{
-			var t = Axis.T_Global_to_Local(3);
-			var forces = GetStiffnesMatrixLocal(loadcase) * (t * GetDisplacement(loadcase));
-			if (loadcase is LoadCaseStatic statics)
-			{
-				var load = t * CalculateLoadGlobal(statics);
-				for (int i = 0; i < 18; i++) forces[i] -= load[i];
-			}
-			return ElementVectorR = forces;
-		}
 	}
 }

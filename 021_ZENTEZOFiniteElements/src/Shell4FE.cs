@@ -163,48 +163,12 @@ public partial class Shell4FE : ShellFE
     }
 
     /// <summary>
-    /// End forces of the shell in its own axes, six a node (forces N, moments N·m, in node order):
-    /// its local stiffness times its local displacements, less its loads' share.
-    /// </summary>
-    public override Vector CalculateForces(LoadCase loadcase)
-    {
-        var t = Axis.T_Global_to_Local(4);
-        var forces = GetStiffnesMatrixLocal(loadcase) * (t * GetDisplacement(loadcase));
-        if (loadcase is LoadCaseStatic statics)
-        {
-            var load = t * CalculateLoadGlobal(statics);
-            for (int i = 0; i < 24; i++) forces[i] -= load[i];
-        }
-        return ElementVectorR = forces;
-    }
-
-    /// <summary>
     /// The end forces of <see cref="CalculateForces"/> in global axes: what the shell takes from
     /// each of its nodes.
     /// </summary>
     public Vector GetEndForcesGlobal(LoadCase loadcase)
     {
         return Matrix.Transpose(Axis.T_Global_to_Local(4)) * CalculateForces(loadcase);
-    }
-
-    /// <summary>
-    /// The shell's loads of the case as node forces in global axes: each body force (per unit
-    /// area) shared equally by the four nodes.
-    /// </summary>
-    public override Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
-    {
-        var load = new Vector(24);
-        foreach (var body in SomeLoads?.OfType<LoadBodyForce>().Where(l => l.LoadPattern == loadcase) ?? Enumerable.Empty<LoadBodyForce>())
-        {
-            var f = body.Csys == Csys.Global ? body.Vector : Axis.axis1 * body.Vector.x + Axis.axis2 * body.Vector.y + Axis.axis3 * body.Vector.z;
-            for (int i = 0; i < 4; i++)
-            {
-                load[6 * i] += f.x * Area / 4;
-                load[6 * i + 1] += f.y * Area / 4;
-                load[6 * i + 2] += f.z * Area / 4;
-            }
-        }
-        return load;
     }
 
     /// <summary>

@@ -214,11 +214,40 @@ namespace ZENTEZO.FiniteElements
         }
         
         /// <summary>
-        /// Nodal forces of the element for the given case.
+        /// Nodal forces of the element for the given case, in its own axes, six a node (forces N,
+        /// moments N·m, in node order): its local stiffness times its local displacements, less its
+        /// loads' share.
         /// </summary>
         public virtual Vector CalculateForces(LoadCase loadcase)
         {
-            return null;
+            var t = Axis.T_Global_to_Local(NodeCount);
+            var forces = GetStiffnesMatrixLocal(loadcase) * (t * GetDisplacement(loadcase));
+            if (loadcase is LoadCaseStatic statics)
+            {
+                var load = t * CalculateLoadGlobal(statics);
+                for (int i = 0; i < DOFsNumber; i++) forces[i] -= load[i];
+            }
+            return ElementVectorR = forces;
+        }
+
+        /// <summary>
+        /// The shell's loads of the case as node forces in global axes: each body force (per unit
+        /// area) shared equally by its nodes.
+        /// </summary>
+        public override Vector CalculateLoadGlobal(LoadCaseStatic loadcase)
+        {
+            var load = new Vector(DOFsNumber);
+            foreach (var body in SomeLoads?.OfType<LoadBodyForce>().Where(l => l.LoadPattern == loadcase) ?? Enumerable.Empty<LoadBodyForce>())
+            {
+                var f = body.Csys == Csys.Global ? body.Vector : Axis.axis1 * body.Vector.x + Axis.axis2 * body.Vector.y + Axis.axis3 * body.Vector.z;
+                for (int i = 0; i < NodeCount; i++)
+                {
+                    load[6 * i] += f.x * Area / NodeCount;
+                    load[6 * i + 1] += f.y * Area / NodeCount;
+                    load[6 * i + 2] += f.z * Area / NodeCount;
+                }
+            }
+            return load;
         }
 
         public override void AddSprings(params Spring[] springs)
