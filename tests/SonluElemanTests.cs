@@ -337,6 +337,36 @@ namespace Tests
             Assert.Equal(2, akan.Count(h => h.HingeType == FramePlasHinge.HingeTypes.M3 && h.Frame == kiris));
         }
 
+        [Fact]
+        public void BothHingesAtTheFixedEndOfAProppedBeamStandTogether()
+        {
+            // Beam 0-8 fixed at 0, pinned at 8, loaded at mid-span by P down and P sideways: in each
+            // plane the fixed end takes 3PL/16 = 1.5P and mid-span 5PL/32 = 1.25P. With Mp3 = 100 and
+            // Mp2 = 105 the fixed end yields in M3 at P = 66.67, then in M2 at P = 70; mid-span then
+            // yields in M3 at the propped mechanism P = 6Mp3/L = 75, both releases at 0 standing.
+            var f = new FEModel();
+            var sec = f.AddFrameSec("G", 1, 1e-4, 1e-4, 1e-4, f.AddMaterial("S", 2e8, 0.3));
+            var ab = f.AddFrame(0, 0, 0, 4, 0, 0, sec);
+            var bc = f.AddFrame(4, 0, 0, 8, 0, 0, sec);
+            ab.J1.Rest = Restraint.RestFixed;
+            bc.J2.Rest = Restraint.RestHinged;
+            var mp = new DesignM3T(sec, null);
+            (mp.Kap[0].M2, mp.Kap[1].M2, mp.Kap[0].M3, mp.Kap[1].M3) = (105, -105, 100, -100);
+            var tipler = new[] { FramePlasHinge.HingeTypes.M2, FramePlasHinge.HingeTypes.M3 };
+            f.Edit.AssignPlasHngToEmptyFrames(new[] { 0.0, 1.0 }.SelectMany(r => tipler.Select(t => new FramePlasHinge(ab, r, mp, t))).ToArray());
+            var sabit = f.FindLoadCase("G", AddNew: true);
+            var yuk = f.FindLoadCase("P", AddNew: true);
+            ab.J2.AddLoad(-1, yuk, Restraint.UZ);
+            ab.J2.AddLoad(1, yuk, Restraint.UY);
+            var push = new AnalPush("Push", sabit, yuk, ab.J2, new Vec3(0, 0, -1));
+            f.AnalCases.Add(push);
+
+            Assert.True(f.RunAnal());
+            Assert.Equal(new[] { 0, System.Math.Round(200 / 3.0, 6), 70, 75 }, push.YerdKuv().Select(p => System.Math.Round(p.Y, 6)));
+            var cozum = (FESolver2.SolvePush)f.Solver2.FindSolve(push);
+            Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
+        }
+
         private static DesignNM2M3 RectangleDesign(params double[] bars)
         {
             var beton = new MaterialCON("C25", 3e7, 0.2);

@@ -1014,14 +1014,13 @@ namespace SonluEleman
         }
         return k;
       }
-      /// <summary>Uç mafsalının yerel serbestlik sırası; mafsal yoksa -1.</summary>
-      static int MafNo(Frame.CubYon maf) => maf >= Frame.CubYon.F11_N ? maf - Frame.CubYon.F11_N : -1;
-      /// <summary>Mafsallı serbestlikleri rijitlik matrisinden ve eşdeğer yük vektöründen yoğuşturur.</summary>
+      /// <summary>Mafsallı serbestlikleri (bir uçta birkaç tane olabilir) rijitlik matrisinden ve eşdeğer yük vektöründen yoğuşturur.</summary>
       internal static void Yogustur(Frame frm, double[,] k, double[] p)
       {
-        foreach (var r in new[] { MafNo(frm.MafI), MafNo(frm.MafJ) is int j && j >= 0 ? j + 6 : -1 })
+        var kuvvetler = FEModel.FEOptions.FrameResultSaver.KuvvetAll;
+        foreach (var r in Enumerable.Range(0, 12).Where(r => (r < 6 ? frm.MafI : frm.MafJ).HasFlag(kuvvetler[r % 6])))
         {
-          if (r < 0 || k[r, r] == 0)
+          if (k[r, r] == 0)
             continue;
           double krr = k[r, r], pr = p?[r] ?? 0;
           var kr = Enumerable.Range(0, 12).Select(i => k[i, r]).ToArray();

@@ -14,9 +14,10 @@ public class Frame : IFrame
 {
     /// <summary>
     /// Çubuk yönleri ve uç kuvvetleri: YOK hiçbiri, N1-N3 yerel eksenler, ardından sırasıyla N, V2,
-    /// V3, T, M2, M3.
+    /// V3, T, M2, M3. Bayraktır: bir uçtaki mafsallar (MafI, MafJ) birlikte tutulur.
     /// </summary>
-    public enum CubYon { YOK, N1, N2, N3, F11_N, F12_V2_KRS, F13_V3, M11_T, M12_M2, M13_M3_KRS }
+    [Flags]
+    public enum CubYon { YOK = 0, N1 = 1, N2 = 2, N3 = 4, F11_N = 8, F12_V2_KRS = 16, F13_V3 = 32, M11_T = 64, M12_M2 = 128, M13_M3_KRS = 256 }
 
     /// <summary>
     /// Çubuk kesitindeki etkinin türü.
@@ -157,7 +158,7 @@ public class Frame : IFrame
                 F[5] -= (p - x) * P * q[1];
             }
         }
-        return F[T - CubYon.F11_N];
+        return F[Array.IndexOf(FEModel.FEOptions.FrameResultSaver.KuvvetAll, T)];
     }
 
     public Load AddLoad(double P1, double P2, double RelYer1, double RelYer2, LoadCase LCase, Load.Direction Dir)

@@ -50,14 +50,14 @@ namespace SonluEleman
       return enKucuk;
     }
 
-    /// @brief Mafsal akınca çubuğun o ucu M3'te (M2 mafsalında M2'de) serbest bırakılır; ara yerdeki mafsal serbest bırakılamaz (false)
+    /// @brief Mafsal akınca çubuğun o ucu M3'te (M2 mafsalında M2'de) da serbest bırakılır; ara yerdeki mafsal serbest bırakılamaz (false)
     internal bool Serbestle()
     {
       var yon = HingeType == HingeTypes.M2 ? Frame.CubYon.M12_M2 : Frame.CubYon.M13_M3_KRS;
       if (RelatifYer == 0)
-        Frame.MafI = yon;
+        Frame.MafI |= yon;
       else if (RelatifYer == 1)
-        Frame.MafJ = yon;
+        Frame.MafJ |= yon;
       else
         return false;
       return true;

@@ -183,9 +183,9 @@ namespace SonluEleman
                         for (int i = 0; i < 6; i++)
                         {
                             if (Evet(maf[i] + "I", sat))
-                                frm.MafI = Frame.CubYon.F11_N + i;
+                                frm.MafI |= FEOptions.FrameResultSaver.KuvvetAll[i];
                             if (Evet(maf[i] + "J", sat))
-                                frm.MafJ = Frame.CubYon.F11_N + i;
+                                frm.MafJ |= FEOptions.FrameResultSaver.KuvvetAll[i];
                         }
                     }
                     var kabuk = Tablo("AREA SECTION PROPERTIES").ToDictionary(x => ExtrctValues("Section", x), x => new ShellSect(ExtrctValues("Section", x), m.FindMat(ExtrctValues("Material", x)), D("Thickness", x)), StringComparer.OrdinalIgnoreCase);
@@ -309,7 +309,7 @@ namespace SonluEleman
                         var row = new List<object> { "Frame", frm.Name };
                         foreach (var uc in new[] { ("I", frm.MafI), ("J", frm.MafJ) })
                             for (int i = 0; i < 6; i++)
-                                row.AddRange(new object[] { maf[i] + uc.Item1, uc.Item2 == Frame.CubYon.F11_N + i ? "Yes" : "No" });
+                                row.AddRange(new object[] { maf[i] + uc.Item1, uc.Item2.HasFlag(FEOptions.FrameResultSaver.KuvvetAll[i]) ? "Yes" : "No" });
                         fr.Add(row.ToArray());
                     }
                     foreach (var ld in frm.Loads)
