@@ -139,7 +139,7 @@ namespace ZENTEZO.Editor
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
                 ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
-                ("Older FE kernel: pushover of the model...", () => OlderPushover()));
+                ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())));
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
@@ -276,13 +276,13 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The model in the older FE kernel (through its SAP2000 text), pushed along X and Y at its
-        /// highest joint by its earthquake load cases of that direction (and by its first mode where
+        /// The model in the older FE kernel (through its SAP2000 text), pushed along the directions
+        /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
         /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
         /// in M2 at ±Z22·Fy of its section (members without one get no hinges); the results form
         /// shows the capacity curves and the hinges.
         /// </summary>
-        void OlderPushover()
+        void OlderPushover(string directions)
         {
             structure.UpdateSectionMechanicalproperties();
             var file = Path.Combine(Path.GetTempPath(), "Pushover.s2k");
@@ -302,10 +302,10 @@ namespace ZENTEZO.Editor
             model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, capacity[f.Section], t)))).ToArray());
             var gravity = model.LoadCases.First(c => c.Type != SonluEleman.LoadCase.LcType.Earthquake);
             var top = model.Joints.OrderBy(j => j.Z).Last();
-            // Pushed along X and along Y by the earthquake case loading the joints that way, and,
-            // with the model's masses, by the first mode in that direction.
+            // Pushed along each direction asked by the earthquake case loading the joints that way,
+            // and, with the model's masses, by the first mode in that direction.
             var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 });
-            foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) })
+            foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) }.Where(d => directions.Contains(d.Item1)))
             {
                 var earthquake = model.LoadCases.FirstOrDefault(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake && model.Joints.Any(j => j.Loads.Any(l => l.LCase == c && l.Dir == load)));
                 if (earthquake != null)
