@@ -100,27 +100,33 @@ namespace Tests
 
         // The same portal read by the older FE kernel from its SAP2000 text, as the menu's pushover
         // does: the gravity load given at absolute distances spans the whole beam, and the push
-        // along X by a joint load at the top (as the earthquake cases load the joints) ends in the
-        // sway mechanism with hinges at the column feet and the beam ends, H = 2(Mpc + Mpb)/h,
-        // Mp = Z·fy (fy 235 MPa) of the sharp-cornered I: Z = b tf (h - tf) + tw (h - 2tf)²/4,
-        // HEA200 0.2·0.01·0.18 + 0.0065·0.17²/4 = 4.069625e-4 m³, IPE240 0.12·0.0098·0.2302 +
-        // 0.0062·0.2204²/4 = 3.46008248e-4 m³: H = 2·7.52970748e-4·235e6/3 = 117965.42 N.
-        [Fact]
-        public void PortalFrameSap2000TextIsPushedInTheOlderKernel()
+        // by a joint load at the top (as the earthquake cases load the joints) ends in the sway
+        // mechanism. Mp = Z·fy (fy 235 MPa) of the sharp-cornered I. In the x-z plane, pushed along
+        // X, the column feet and the beam ends yield in M3: H = 2(Mpc + Mpb)/h with Z33 =
+        // b tf (h - tf) + tw (h - 2tf)²/4, HEA200 0.2·0.01·0.18 + 0.0065·0.17²/4 = 4.069625e-4 m³,
+        // IPE240 0.12·0.0098·0.2302 + 0.0062·0.2204²/4 = 3.46008248e-4 m³: H = 117965.42 N. In the
+        // y-z plane, pushed along Y, the columns bend about their minor axis and yield in M2 at
+        // both ends before the beam (Z22 = tf b²/2 + (h - 2tf) tw²/4 = 2.01795625e-4 m³):
+        // H = 4Mpc/h = 4·2.01795625e-4·235e6/3 = 63229.30 N.
+        [Theory]
+        [InlineData(false, 117965.42)]
+        [InlineData(true, 63229.30)]
+        public void PortalFrameSap2000TextIsPushedInTheOlderKernel(bool alongY, double H)
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235 };
             var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
-            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
-            var right = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), left.Section, steel) { Start_Restrain = fixedfoot };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.24f, 0.0062f, 0.0098f, 0.12f) { SectionName = "IPE240" }, steel);
+            Vector3d at(double s, double z) => alongY ? new Vector3d(0, s, z) : new Vector3d(s, 0, z);
+            var left = new SteelColumn(at(0, 0), at(0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
+            var right = new SteelColumn(at(6, 0), at(6, 3), left.Section, steel) { Start_Restrain = fixedfoot };
+            var beam = new SteelBeam(at(0, 3), at(6, 3), new WideFlangeSection(0.24f, 0.0062f, 0.0098f, 0.12f) { SectionName = "IPE240" }, steel);
             structure.AddElements(new StructureBaseElement[] { left, right, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            var quake = new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };
+            var quake = new LoadCaseStatic("E") { CaseType = LoadCaseType.Quake, ExternalCase = false };
             structure.LoadManager.Add(dead);
             structure.LoadManager.Add(quake);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
-            structure.Loads.AddLoad(beam.EndNode, new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
+            structure.Loads.AddLoad(beam.EndNode, alongY ? new NodePointLoad(quake, LoadAddType.User) { Fy = 1 } : new NodePointLoad(quake, LoadAddType.User) { Fx = 1 });
             structure.UpdateSectionMechanicalproperties();
             var file = Path.GetTempFileName();
             using (var writer = new StreamWriter(file))
@@ -132,17 +138,20 @@ namespace Tests
             {
                 var mp = new SonluEleman.DesignM3T(section, null);
                 (mp.Kap[0].M3, mp.Kap[1].M3) = (s2k.PlasticMoment(section), -s2k.PlasticMoment(section));
+                (mp.Kap[0].M2, mp.Kap[1].M2) = (s2k.PlasticMoment(section, "Z22"), -s2k.PlasticMoment(section, "Z22"));
                 return mp;
             }
-            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.Select(r => new SonluEleman.FramePlasHinge(f, r, Mp(f.Section), SonluEleman.FramePlasHinge.HingeTypes.M3))).ToArray());
-            var push = new SonluEleman.AnalPush("Push", model.FindLoadCase("G"), model.FindLoadCase("EX"), model.FindJoint(6, 0, 3), new Genel.Vec3(1, 0, 0));
+            var types = new[] { SonluEleman.FramePlasHinge.HingeTypes.M3, SonluEleman.FramePlasHinge.HingeTypes.M2 };
+            model.Edit.AssignPlasHngToEmptyFrames(frames.SelectMany(f => new[] { 0.0, 1.0 }.SelectMany(r => types.Select(t => new SonluEleman.FramePlasHinge(f, r, Mp(f.Section), t)))).ToArray());
+            var top = model.FindJoint(alongY ? 0 : 6, alongY ? 6 : 0, 3);
+            var push = new SonluEleman.AnalPush("Push", model.FindLoadCase("G"), model.FindLoadCase("E"), top, alongY ? new Genel.Vec3(0, 1, 0) : new Genel.Vec3(1, 0, 0));
             model.AnalCases.Add(push);
 
             var g = frames.SelectMany(f => f.Loads).Single(l => l.LCase.Name == "G");
             Assert.Equal((0.0, 1.0, -10000.0), (g.RelYer1, g.RelYer2, g.P1));
-            Assert.Equal(1.0, model.FindJoint(6, 0, 3).Loads.Single(l => l.LCase.Name == "EX").Value);
+            Assert.Equal(1.0, top.Loads.Single(l => l.LCase.Name == "E").Value);
             Assert.True(model.RunAnal());
-            Assert.Equal(117965.42, push.YerdKuv().Last().Y, 0.5);
+            Assert.Equal(H, push.YerdKuv().Last().Y, 0.5);
         }
 
         // A portal frame (mm): HEA200 columns 3000 high at x = 0 and 6000 (depth along x), a 6000
