@@ -120,6 +120,10 @@ namespace Tests
             var res = g.Solver2.FindResult(g.FindLoadCase("P"));
             Assert.Equal(-10 * 27 / (6 * 2e8 * 8e-5), res.JntDisp(g.FindJoint(3, 0, 0))[2], 9);
             Assert.Equal(10, res.JntReact(g.FindJoint(6, 0, 0))[2], 6);
+            // In the OpenSees input the span is released in M3 (about its local z) at its I end.
+            string tcl = System.IO.Path.ChangeExtension(path, ".tcl");
+            FEModel.OpenSeesData.PrepareAndSave(f, tcl);
+            Assert.Contains(System.IO.File.ReadAllLines(tcl), x => x.StartsWith("element elasticBeamColumn 2 2 3 ") && x.EndsWith(" 2 -releasez 1"));
         }
 
         [Fact]

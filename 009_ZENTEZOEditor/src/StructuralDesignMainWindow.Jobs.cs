@@ -280,7 +280,7 @@ namespace ZENTEZO.Editor
         /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
         /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
         /// in M2 at ±Z22·Fy of its section (members without one get no hinges); the results form
-        /// shows the capacity curves and the hinges.
+        /// shows each push step's deformed shape.
         /// </summary>
         void OlderPushover(string directions)
         {

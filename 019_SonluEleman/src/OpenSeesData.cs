@@ -138,7 +138,12 @@ namespace SonluEleman
                     f.CalcTrans();
                     ElasInfo(f, f.Section, out string A, out string E, out string G, out string J, out string Iy, out string Iz);
                     sat.Add("geomTransf Linear " + (i + 1) + " " + s(f.Dir3.X) + " " + s(f.Dir3.Y) + " " + s(f.Dir3.Z));
-                    sat.Add("element elasticBeamColumn " + (i + 1) + " " + s(f.J1, tagJNT, false) + " " + s(f.J2, tagJNT, false) + " " + string.Join(" ", A, E, G, J, Iy, Iz) + " " + (i + 1));
+                    // Uç mafsalları: M3 (yerel z) -releasez, M2 (yerel y) -releasey ile (1 I ucu, 2 J ucu, 3 ikisi).
+                    string Serbest(Frame.CubYon m, string ad) => (f.MafI.HasFlag(m) ? 1 : 0) + (f.MafJ.HasFlag(m) ? 2 : 0) is int r && r > 0 ? " " + ad + " " + r : "";
+                    sat.Add("element elasticBeamColumn " + (i + 1) + " " + s(f.J1, tagJNT, false) + " " + s(f.J2, tagJNT, false) + " " + string.Join(" ", A, E, G, J, Iy, Iz) + " " + (i + 1)
+                        + Serbest(Frame.CubYon.M13_M3_KRS, "-releasez") + Serbest(Frame.CubYon.M12_M2, "-releasey"));
+                    if (((f.MafI | f.MafJ) & ~(Frame.CubYon.M12_M2 | Frame.CubYon.M13_M3_KRS)) != 0)
+                        UyarEkl(2, FEModel.cl("Çubuğun M2, M3 dışındaki uç serbestlikleri yazılmadı: ", "End releases other than M2, M3 not written: ") + f);
                 }
                 int desen = 0;
                 foreach (var lc in Model.LoadCases)
