@@ -175,6 +175,24 @@ namespace Tests
             Assert.Equal(20012800, welded.MomentOfInertiaZ, 5.0);
         }
 
+        // Two L 100 x 100 x 10 (sharp corners), the second turned a quarter turn 200 above the
+        // first: a channel 200 high with 100 x 10 flanges and a 10 web, so I = (100·200³ − 90·180³)/12.
+        // A 100 x 200 x 10 tube (A = 5600, I = (100·200³ − 80·180³)/12 = 27 786 667) with an
+        // L 50 x 50 x 5 round each corner, 10 clear of its top and bottom: each angle's flat leg
+        // (250) 112.5 from the axis and upright leg (5 x 45) 87.5: 520.8 + 250·112.5² + 37 968.8
+        // + 225·87.5² = 4 925 208 an angle, so I = 27 786 667 + 4·4 925 208 and A = 7500.
+        [Fact]
+        public void AnglesOnTwoSidesAndRoundATubeFromTheirParts()
+        {
+            var channel = new SteelGroupSectionDoubleAngelsTwoSide(new AnglesSection(100, 100, 10), 0, 200);
+            Assert.Equal((3800.0, 100f, 200f), (Math.Round(channel.Area), channel.GetBound().Width, channel.GetBound().Height));
+            Assert.Equal(22926667, channel.MomentOfInertiaY, 5.0);
+
+            var tube = new SteelGroupSectionDoubleAngelsRectangle(new RectanglePipeSection(100, 200, 10, 0, 0), new AnglesSection(50, 50, 5), 0, 10);
+            Assert.Equal((7500.0, 110f, 230f), (Math.Round(tube.Area), tube.GetBound().Width, tube.GetBound().Height));
+            Assert.Equal(47487500, tube.MomentOfInertiaY, 5.0);
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -4,12 +4,21 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     /// <summary>
     /// Five parts in order: main angle, rectangle, right angle, left angle, bottom angle.
-    /// CreateDetails indexes frames 0 to 4 in that order.
+    /// CreateDetails indexes frames 0 to 4 in that order. The rectangular tube stands on the
+    /// origin and an angle wraps each of its corners from outside, its legs along the tube's faces,
+    /// OfsetX clear of its sides and OfsetY of its top and bottom: the main angle at the bottom left
+    /// corner, the right one (mirrored across) at the bottom right, the left one (mirrored
+    /// upwards) at the top left and the bottom one (turned a half turn) at the top right.
     /// </summary>
     public partial class SteelGroupSectionDoubleAngelsRectangle : SteelGroupSection
     {
@@ -18,7 +27,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Name = $"DKSEC{1}-{2}";
             var Angel = new AnglesSection();
             this.Angel = Angel;
-            Name = $"DKSEC{Angel.Name}";
+            Name = $"DKSEC{Angel.SectionName}";
             // name live process
             UpdateName();
             OfsetX = 0;
@@ -35,7 +44,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             OfsetX = aramesafex;
             OfsetY = aramesafey;
             Rectangle = rectangle;
-            CreateParts();
+            UpdateSection();
             // Angles is set only in this constructor, after the parts exist.
             Angles = true;
         }
@@ -61,12 +70,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 case 0:
 
-                    return Angel.GeometricSection;
+                    return Angel;
 
                 case 1:
                     return Rectangle.GeometricSection;
                 default:
-                    return new AnglesSection().GeometricSection;
+                    return new AnglesSection();
             }
 
         }
@@ -76,54 +85,28 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             switch (index)
             {
                 case (int)DoubleAngelRectangle.Angle:
-                    parts[(int)DoubleAngelRectangle.Angle].GeometricSection = section;
-                    // An angle edit updates parts 0 and 2. The left and bottom angles keep their
-                    // previous geometry.
-                    parts[2].GeometricSection = section;
-                    Angel.GeometricSection = section;
+                    Angel = (AnglesSection)section;
                     break;
                 case (int)DoubleAngelRectangle.Rectangle:
-                    MannualPart.GeometricSection = section;
-                    Rectangle.GeometricSection = section;
+                    Rectangle = (RectanglePipeSection)section;
                     break;
             }
-            UpdateName();
+            UpdateSection();
         }
 
 
         protected override void CreateParts()
         {
-            var partname = Global.GetProperty("MainAnglePartName");
-            var part = CreatePart(partname, Angel, 4);
-            part.SetBaseLine(new LineGeometry(OfsetX, OfsetY, 0));
-            parts.Add(part);
-
-            partname = Global.GetProperty("MainPartName");
-            // create main part
-            MannualPart = CreatePart(partname, Rectangle, 4);
-            parts.Add(MannualPart);
-
-            partname = $"Right_{Global.GetProperty("MainAnglePartName")}";
-            part = CreatePart(partname, Angel, 4);
-            part.Angle = -90;
-            // For example, offsets 0, rectangle height 200 and width 100 put the right angle at
-            // (200, 100).
-            part.SetBaseLine(new LineGeometry(OfsetX + Rectangle.Height, (2 * OfsetY) + (MannualPart.BaseSection.Width), 0));
-            parts.Add(part);
-
-            partname = $"Left_{Global.GetProperty("MainAnglePartName")}";
-            part = CreatePart(partname, Angel, 4);
-            // The left angle mirrors the offsets to negative values and is also turned -90
-            // degrees.
-            part.SetBaseLine(new LineGeometry(-OfsetX, -OfsetY, 0));
-            part.Angle = -90;
-            parts.Add(part);
-
-            partname = $"Bottom_{Global.GetProperty("MainAnglePartName")}";
-            part = CreatePart(partname, Angel, 4);
-            // Same base line as the right angle but with no rotation.
-            part.SetBaseLine(new LineGeometry(OfsetX + Rectangle.Height, (2 * OfsetY) + (MannualPart.BaseSection.Width), 0));
-            parts.Add(part);
+            // the heels of the angles, the angle's thickness outside the tube and the gaps
+            var x = Rectangle.B / 2 + OfsetX + Angel.t;
+            var y = Rectangle.H / 2 + OfsetY + Angel.t;
+            parts = new List<GroupSectionPart>(new ME[5]);
+            parts[0] = new ME(Angel, new Vector3(-x, -y, 0));
+            parts[1] = new ME(Rectangle, Vector3.Zero);
+            parts[2] = new ME(Angel, new Vector3(x, -y, 0), new Vector3(0, (float)Math.PI, 0));
+            parts[3] = new ME(Angel, new Vector3(-x, y, 0), new Vector3((float)Math.PI, 0, 0));
+            parts[4] = new ME(Angel, new Vector3(x, y, 0), new Vector3((float)Math.PI, (float)Math.PI, 0));
+            UpdateName();
         }
 
 
@@ -138,18 +121,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public float OfsetX { get; set; } = 0;
 
         public float OfsetY { get; set; } = 0;
-
-
-        public override DetailBase[] CreateDetails(Frame mainframe, Frame[] frames)
-        {
-            // Needs at least five frames. Frame 1's P2 anchors the stiffener detail with frames 3
-            // and 4.
-            var detail = new DetailBuildUp(mainframe, frames[0], BuildUp.BuildupType.FlangeCover);
-            var detail2 = new DetailBuildUp(frames[1], frames[2], BuildUp.BuildupType.IPlate);
-            var detail3 = new DetailBuildUp(frames[1].P2, frames[3], BuildUp.BuildupType.IStiff, frames[4]);
-
-            return new DetailBase[3] { detail, detail2, detail3 };
-        }
 
     }
 }

@@ -4,9 +4,20 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
+using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
+    /// <summary>
+    /// Two angles: the main one with its heel on the origin, the other turned a quarter turn
+    /// clockwise (its legs along x and down) with its heel AraMesafeX across and AraMesafeY above
+    /// the main one's. By default (0 across, twice the angle's height up) the toes of their upright
+    /// legs meet and the pair makes a channel.
+    /// </summary>
     public partial class SteelGroupSectionDoubleAngelsTwoSide : SteelGroupSection
     {
         public SteelGroupSectionDoubleAngelsTwoSide()
@@ -14,11 +25,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Name = $"DKSEC{1}-{2}";
             var Angel = new AnglesSection();
             this.Angel = Angel;
-            Name = $"DKSEC{Angel.Name}";
+            Name = $"DKSEC{Angel.SectionName}";
             // name live process
             UpdateName();
             AraMesafeX = 0;
-            AraMesafeY = (MannualPart.BaseSection.Ymax + Angel.Ymax);
+            // the main angle's top and the angle's height
+            AraMesafeY = 2 * Angel.GetBound().Ymax;
 
             CreateParts();
         }
@@ -29,10 +41,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             this.Angel = angel;
             AraMesafeX = aramesafex;
             AraMesafeY = aramesafey;
-            CreateParts();
-
-
-
+            UpdateSection();
         }
 
         protected override void UpdateName()
@@ -53,44 +62,29 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 case 0:
 
-                    return Angel.GeometricSection;
+                    return Angel;
 
 
                 default:
-                    return new AnglesSection().GeometricSection;
+                    return new AnglesSection();
             }
 
         }
 
         public override void SetDominantSection(SectionDesigner.GeometricSection section, int index)
         {
-            base.SetDominantSection(section, index);
+            if (index == 0)
+            {
+                Angel = (AnglesSection)section;
+                UpdateSection();
+            }
         }
-        /// <summary>
-        /// Three parts: a main section with LeftBottom, then two angle parts. All three are built
-        /// from the same Angel instance.
-        /// </summary>
         protected override void CreateParts()
         {
-            // The group angle is reset to 0 before the parts are built.
-            Angle = 0f;
-            var part = CreatePart("Main Section", Angel, 4);
-            var buindupsectionparameter = GetBuildUpParameter(part);
-            buindupsectionparameter.LeftBottom = true;
-
-            parts.Add(part);
-
-            var partname = Global.GetProperty("MainAnglePartName");
-            var part0 = CreatePart(partname, Angel, 4);
-            parts.Add(part0);
-
-            partname = Global.GetProperty("MainAnglePartName");
-            part0 = CreatePart(partname, Angel, 4);
-            // AngleZ is set on the shared Angel after all three parts are created. Later reads of
-            // Angel see -90.
-            Angel.AngleZ = -90;
-
-            parts.Add(part0);
+            parts = new List<GroupSectionPart>(new ME[2]);
+            parts[0] = new ME(Angel, Vector3.Zero);
+            parts[1] = new ME(Angel, new Vector3(AraMesafeX, AraMesafeY, 0), new Vector3(0, 0, (float)Math.PI / 2));
+            UpdateName();
         }
 
 
@@ -118,8 +112,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             if (AssingSectionProperties == false)
             {
-                // Both spacings are passed, unlike the single spacing used for the double angle.
-                SectionPropertiesAsAngels(AraMesafeX, AraMesafeY);
+                // The values are worked out from the two angles laid at both spacings.
+                UpdateSection();
                 AssingSectionProperties = true;
             }
         }
