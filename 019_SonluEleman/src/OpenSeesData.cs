@@ -62,7 +62,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return Model.Frames.SelectMany(x => x.AllJoints()).Distinct().ToList();
+                    return Model.Objects.SelectMany(x => x.AllJoints()).Distinct().ToList();
                 }
             }
 
@@ -119,7 +119,7 @@ namespace SonluEleman
             public Dictionary<string, List<string>> GenerateSaveFiles(string TCLFilePath)
             {
                 // Düğümler, mesnetler, kütleler, elastik çubuklar (her birinin geomTransf'ı 3. yerel
-                // ekseni vecxz alır), her yük durumu bir Plain yük deseni, ardından doğrusal statik çözüm
+                // ekseni vecxz alır), kabuklar, her yük durumu bir Plain yük deseni, ardından doğrusal statik çözüm
                 // ve düğüm yer değiştirmelerinin kaydı.
                 var sat = new List<string> { "wipe", "model BasicBuilder -ndm 3 -ndf 6" };
                 foreach (var j in AllJoints)
@@ -145,6 +145,14 @@ namespace SonluEleman
                     if (((f.MafI | f.MafJ) & ~(Frame.CubYon.M12_M2 | Frame.CubYon.M13_M3_KRS)) != 0)
                         UyarEkl(2, FEModel.cl("Çubuğun M2, M3 dışındaki uç serbestlikleri yazılmadı: ", "End releases other than M2, M3 not written: ") + f);
                 }
+                // Kabuklar: kesitleri ElasticMembranePlateSection (E, ν, h, birim kütle), dört düğümlüler
+                // ShellMITC4, üç düğümlüler ShellDKGT; eleman numaraları çubuklardan sonra.
+                var kesitler = Model.Shells.Values.Select(x => x.Section).Distinct().ToList();
+                for (int i = 0; i < kesitler.Count; i++)
+                    sat.Add("section ElasticMembranePlateSection " + (i + 1) + " " + string.Join(" ", s(kesitler[i].Material.E), s(kesitler[i].Material.v), s(kesitler[i].h), s(kesitler[i].Material.BirimKutle)));
+                int eleman = cubuklar.Count;
+                foreach (var k in Model.Shells.Values)
+                    sat.Add("element " + (k.AllJoints().Length == 4 ? "ShellMITC4 " : "ShellDKGT ") + ++eleman + string.Concat(k.AllJoints().Select(j => " " + s(j, tagJNT, false))) + " " + (kesitler.IndexOf(k.Section) + 1));
                 int desen = 0;
                 foreach (var lc in Model.LoadCases)
                 {
