@@ -24,6 +24,7 @@ using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.StructureElements.Sheetings;
 
 namespace Tests
 {
@@ -318,6 +319,24 @@ namespace Tests
             Assert.Equal(0.46875f, ((SurfaceLoad)roof.Loads.Single()).Load, 5);
             Assert.Empty(wall.Loads);
             Assert.Equal(0.4, new AutomaticSnowLoadEN(1).calculate_ui(45), 6);
+        }
+
+        // TS 498 snow on sheeting over the rafters of two portals 4 m apart: Pk0 = 0.75 kN/m² on
+        // the flat 6 × 4 m roof is 18 kN, which the four column feet carry, half under each rafter.
+        [Fact]
+        public void SnowOnTheSheetingReachesTheFrames()
+        {
+            var structure = Portal(out _);
+            Portal(out _, structure, 4);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new Vector3d(6, 4, 4), new Vector3d(0, 4, 4) }));
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) };
+            structure.LoadManager.Add(snow);
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { snow }, out _);
+
+            Assert.Equal(18000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
+            Assert.Equal(9000, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
         }
 
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and

@@ -286,7 +286,7 @@ namespace ZENTEZO.FiniteElements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddFiniteElements(params FiniteElement[] elements) { this.elements.AddRange(elements); foreach (var item in elements) item.Parent = this; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddShapes(params Shape[] shapes) { this.shapes.AddRange(shapes); }
+        public void AddShapes(params Shape[] shapes) { this.shapes.AddRange(shapes); foreach (var item in shapes) item.Parent = this; }
         /// <summary>
         /// Sonlu eleman modeline dzenli gruplar ekleme
         /// </summary>

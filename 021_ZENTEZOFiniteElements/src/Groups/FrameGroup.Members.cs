@@ -24,6 +24,18 @@ namespace ZENTEZO.FiniteElements.Groups
         }
 
         /// <summary>
+        /// A group of frame elements already made, in order from the first one's first node to the
+        /// last one's second node (a member split at the nodes on it).
+        /// </summary>
+        public FrameGroup(IPhysicalElement fizikseleleman, FrameFE[] elements)
+            : this(fizikseleleman, elements[0].Node1, elements[elements.Length - 1].Node2, elements[0].Section, elements[0].Malzeme)
+        {
+            groupElements = elements;
+            _nodes = elements.Select(e => e.Node1).Concat(new[] { Node2 }).ToArray();
+            SplitCount = elements.Length;
+        }
+
+        /// <summary>
         /// Number of elements the mesh splits the group into.
         /// </summary>
         public int SplitCount { get; set; } = 1;

@@ -13,6 +13,11 @@ namespace ZENTEZO.FiniteElements.Shapes
         public ShellFE[] Meshes { get; set; } = new ShellFE[0];
 
         /// <summary>
+        /// The finite element model the shape was added to.
+        /// </summary>
+        public FeStructure Parent { get; set; }
+
+        /// <summary>
         /// Loads given on the shape.
         /// </summary>
         public List<Load> Loads { get; } = new List<Load>();

@@ -35,7 +35,40 @@ public partial class SurfaceShape : Shape
     bool gb, gc, gd, ge;
   
     
+    /// <summary>
+    /// The frame groups of the model lying on the surface (both ends in its plane, on or inside
+    /// its bound, to a thousandth of its size): the frames its loads go to.
+    /// </summary>
     void CollectSurfaceFrames() {
+        var plane = BestFitPlane;
+        var normal = plane.Normal;
+        var size = BoundPoints.Max(p => (p - BoundPoints[0]).Length);
+        bool on(Vector3d p) => Math.Abs((p - BoundPoints[0]).Dot(normal)) < size * 1e-3
+            && (LoadDistributer.Inside(BoundPoints, normal, p) || Enumerable.Range(0, EdgeCount).Any(i => DistanceToSegment(p, BoundPoints[i], BoundPoints[(i + 1) % EdgeCount]) < size * 1e-3));
+        SurfaceFrames = (Parent?.grouplist.OfType<FrameGroup>() ?? new FrameGroup[0]).Where(f => on(f.Node1.Position) && on(f.Node2.Position)).ToArray();
+    }
+
+    static double DistanceToSegment(Vector3d p, Vector3d a, Vector3d b)
+    {
+        var ab = b - a;
+        return (p - (a + ab * Math.Max(0, Math.Min(1, (p - a).Dot(ab) / ab.Dot(ab))))).Length;
+    }
+
+    /// <summary>
+    /// Shares the surface loads among the frames under it (SurfaceFrames), each frame taking the
+    /// load of the part of the surface nearest to it, as loads of the load's case
+    /// (LoadDistrubutionMode).
+    /// </summary>
+    public void DistributeLoadsToFrames() {
+        if (SurfaceFrames == null || SurfaceFrames.Length == 0) return;
+        foreach (var load in Loads.SelectMany(l => l.GetInlayers).OfType<SurfaceLoad>())
+        {
+            var main = new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = load.Load, Direction = load.Direction };
+            var result = new LoadDistributer(BoundPoints, HolePoints, BoundPoints, SurfaceFrames, main, PhysicalElement?.Id ?? 0).Calculate();
+            foreach (var frame in result.FrameResults)
+                foreach (var frameload in frame.CreateLoads(LoadDistrubutionMode, load.LoadPattern))
+                    frameload.SplitLoadToFrames(frame.Frame);
+        }
     }
     void CollectSurfaceFramesByFaces() {
     }

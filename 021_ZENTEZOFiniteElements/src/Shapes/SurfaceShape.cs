@@ -89,6 +89,13 @@ namespace ZENTEZO.FiniteElements.Shapes
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void CreateMesh()
         {
+            // A surface without a section (roof or wall sheeting) is no shell: it only carries
+            // loads to the frames under it.
+            if ((PhysicalElement as ISectionElement)?.Section == null)
+            {
+                CollectSurfaceFrames();
+                return;
+            }
             ShellFE[] mesh = Mesher.MeshShell(this);
       
 

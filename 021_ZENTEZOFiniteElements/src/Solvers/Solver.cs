@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZENTEZO.FiniteElements.Shapes;
 using System;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
@@ -106,6 +107,9 @@ namespace ZENTEZO.FiniteElements.Solvers
                 shape.ClearAutomaticAssignment();
             foreach (var loadcase in yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>())
                 loadcase.CreateAutomaticLoad(yapı);
+            // The loads of the surfaces that are no shells (sheeting) onto the frames under them.
+            foreach (var shape in yapı.Shapes.OfType<SurfaceShape>())
+                shape.DistributeLoadsToFrames();
             var freedoms = new List<FreedomType>();
             foreach (var node in yapı.Nodes)
             {

@@ -19,6 +19,7 @@ using ZENTEZO.Structures.StructureElements.Foundation;
 using ZENTEZO.Structures.StructureElements.Floors;
 using ZENTEZO.FiniteElements.Springs;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Structures.StructureElements.Sheetings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -110,6 +111,10 @@ namespace ZENTEZO.Structures.FeStructures
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
+            // Roof and wall sheeting is no shell: its load shape carries the snow and wind on it
+            // to the members under it.
+            foreach (var sheeting in elements.OfType<Sheeting>().Where(s => s.Vertices.Length >= 3))
+                yapı.AddShapes(sheeting.CreateLoadShape());
             foreach (var link in links)
             {
                 link.LinkFe = new LinkFE { Node1 = FindNode(link.Node1.NodeLocation), Node2 = FindNode(link.Node2.NodeLocation), Release = link.Release };
@@ -219,6 +224,7 @@ namespace ZENTEZO.Structures.FeStructures
             points.Insert(0, (FindNode(frame.Start), 0));
             points.Add((FindNode(frame.End), 1));
             var loads = Structure.GetLoadsOfObject(frame).OfType<FrameLoad>().ToArray();
+            var elements = new List<FrameFE>();
             for (int i = 0; i + 1 < points.Count; i++)
             {
                 var element = new FrameFE(frame, points[i].node, points[i + 1].node, section.FeSection, frame.Material.Fematerial, FrameAxis.XZ)
@@ -232,7 +238,10 @@ namespace ZENTEZO.Structures.FeStructures
                 foreach (var load in loads)
                     element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);
                 yapı.AddFiniteElements(element);
+                elements.Add(element);
             }
+            // The member's elements as one group, which surface loads (sheeting) are shared to.
+            yapı.AddFiniteElementGroups(new FrameGroup(frame, elements.ToArray()) { MeshsizeY = meshlength, MeshsizeZ = meshlength, CriticalLenght = tolerance });
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ZENTEZO.FiniteElements.Groups;
 using CoreApi;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
@@ -196,8 +197,19 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
             });
         }
 
+        /// <summary>
+        /// Puts the load, given along the whole group, on the group's elements: each takes the part
+        /// over it (the elements in order, relative places by their lengths).
+        /// </summary>
         internal override void SplitLoadToFrames(FrameGroup framegrup)
         {
+            var lengths = framegrup.Frames.Select(f => f.Length).ToArray();
+            double length = lengths.Sum(), start = 0;
+            for (int i = 0; i < lengths.Length; i++)
+            {
+                SplitLoadToFrames(framegrup.Frames[i], length, start / length, (start + lengths[i]) / length);
+                start += lengths[i];
+            }
         }
 
         private double interpole(double relativedistancevalue)

@@ -26,6 +26,9 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 
         double samenodelocation;
 
+        Vector3d[] boundpoints;
+        Vector3d[][] holepoints;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LoadDistributer(Vector3d[] boundpoints,
                                Vector3d[][] holepoints,
@@ -33,6 +36,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         {
             MainLoad = load;
             this.loadpoints = loadpoints;
+            this.boundpoints = boundpoints;
+            this.holepoints = holepoints ?? new Vector3d[0][];
             Frames = frames;
             Id = phsicalelementid;
 
@@ -63,10 +68,110 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             return new LoadDistributer(bound, holes, bound, frames, null, owner.Id).Calculate();
         }
 
+        /// <summary>
+        /// Shares the load among the frames: the surface (the bound less its holes) is cut into
+        /// cells no wider than the mesh length (ten each way at least), and each cell's load goes
+        /// to the frame nearest its centre, at the point of the frame nearest to it. The cells'
+        /// areas are scaled so that they sum to the surface's area. MainLoad.Load is per area in
+        /// kN/m², given along MainLoad.Direction (Local3: the normal of the plane through the
+        /// first three bound points; a projected direction: per area of the surface's projection
+        /// square to it); the frames take N.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LoadDistributerResult Calculate()
         {
-            return null;
+            if (MainLoad == null)
+                return null;
+            Vector3d origin = boundpoints[0], e1 = (boundpoints[1] - origin).Normalize();
+            var normal = e1.Cross(boundpoints[2] - origin).Normalize();
+            var e2 = normal.Cross(e1);
+            var direction = MainLoad.Direction == YayılıLoadDirection.Local3 ? normal : YayılıLoadsFrame.GlobalDirection(MainLoad.Direction);
+            var pressure = direction * (MainLoad.Load * 1000.0);
+            if (MainLoad.Direction == YayılıLoadDirection.XProjected || MainLoad.Direction == YayılıLoadDirection.YProjected
+                || MainLoad.Direction == YayılıLoadDirection.ZProjected || MainLoad.Direction == YayılıLoadDirection.GravityProjected)
+                pressure *= Math.Abs(normal.Dot(direction));
+            var bound = boundpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
+            var holes = holepoints.Select(h => h.Select(p => Plan(p, origin, e1, e2)).ToArray()).ToArray();
+            double s0 = bound.Min(p => p.x), s1 = bound.Max(p => p.x), t0 = bound.Min(p => p.y), t1 = bound.Max(p => p.y);
+            int count(double width) => meshlength > 0 ? Math.Max(10, (int)Math.Ceiling(width / meshlength)) : 10;
+            int ns = count(s1 - s0), nt = count(t1 - t0);
+            double ds = (s1 - s0) / ns, dt = (t1 - t0) / nt;
+            var loads = Frames.Select(f => new List<double[]>()).ToArray();
+            var locations = Frames.Select(f => new List<Vector3d>()).ToArray();
+            int cells = 0;
+            for (int i = 0; i < ns; i++)
+                for (int j = 0; j < nt; j++)
+                {
+                    var c = new Vector2d(s0 + (i + 0.5) * ds, t0 + (j + 0.5) * dt);
+                    if (!Inside(bound, c) || holes.Any(h => Inside(h, c)))
+                        continue;
+                    cells++;
+                    var point = origin + e1 * c.x + e2 * c.y;
+                    int nearest = -1;
+                    double mindistance = double.MaxValue;
+                    Vector3d onframe = point;
+                    for (int k = 0; k < Frames.Length; k++)
+                    {
+                        Vector3d a = Frames[k].Node1.Position, ab = Frames[k].Node2.Position - a;
+                        var q = a + ab * Math.Max(0, Math.Min(1, (point - a).Dot(ab) / ab.Dot(ab)));
+                        var distance = (point - q).Length;
+                        if (distance < mindistance)
+                        {
+                            mindistance = distance;
+                            nearest = k;
+                            onframe = q;
+                        }
+                    }
+                    loads[nearest].Add(new[] { pressure.X, pressure.Y, pressure.Z });
+                    locations[nearest].Add(onframe);
+                }
+            // Each cell's share of the area.
+            double area = cells == 0 ? 0 : (Area(bound) - holes.Sum(Area)) / cells;
+            return new LoadDistributerResult
+            {
+                FrameResults = Enumerable.Range(0, Frames.Length).Where(k => loads[k].Count > 0)
+                    .Select(k => new FrameLoadDistributionResult(Frames[k], loads[k].Select(f => f.Select(x => x * area).ToArray()).ToArray(), locations[k].ToArray()))
+                    .ToArray(),
+            };
+        }
+
+        /// <summary>
+        /// The point in the plane's axes e1, e2 from its origin.
+        /// </summary>
+        static Vector2d Plan(Vector3d p, Vector3d origin, Vector3d e1, Vector3d e2)
+        {
+            return new Vector2d((p - origin).Dot(e1), (p - origin).Dot(e2));
+        }
+
+        /// <summary>
+        /// Whether the point, seen along the normal, lies inside the plane polygon.
+        /// </summary>
+        internal static bool Inside(Vector3d[] polygon, Vector3d normal, Vector3d p)
+        {
+            var e1 = (polygon[1] - polygon[0]).Normalize();
+            var e2 = normal.Cross(e1);
+            return Inside(polygon.Select(x => Plan(x, polygon[0], e1, e2)).ToArray(), Plan(p, polygon[0], e1, e2));
+        }
+
+        /// <summary>
+        /// Whether the point lies inside the polygon (crossings of a ray along x).
+        /// </summary>
+        static bool Inside(Vector2d[] polygon, Vector2d p)
+        {
+            bool inside = false;
+            for (int i = 0, j = polygon.Length - 1; i < polygon.Length; j = i++)
+                if ((polygon[i].y > p.y) != (polygon[j].y > p.y)
+                    && p.x < polygon[j].x + (p.y - polygon[j].y) * (polygon[i].x - polygon[j].x) / (polygon[i].y - polygon[j].y))
+                    inside = !inside;
+            return inside;
+        }
+
+        static double Area(Vector2d[] polygon)
+        {
+            double sum = 0;
+            for (int i = 0, j = polygon.Length - 1; i < polygon.Length; j = i++)
+                sum += polygon[j].x * polygon[i].y - polygon[i].x * polygon[j].y;
+            return Math.Abs(sum) / 2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,17 +375,46 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
     {
         public double[][] Loads;
 
+        /// <summary>
+        /// Where on the frame each of the Loads acts.
+        /// </summary>
+        Vector3d[] locations;
+
+        /// <summary>
+        /// Forces (X, Y, Z) on the frame at the locations.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FrameLoadDistributionResult(FrameGroup frame, double[][] loads, Vector3d[] locations)
         {
+            Frame = frame;
+            Loads = loads;
+            this.locations = locations;
         }
 
         public FrameGroup Frame { get; set; }
 
+        /// <summary>
+        /// The forces as uniform loads over equal stretches of the frame, each stretch taking the
+        /// forces on it: one stretch in the general mode; in the distributed mode as many as keep
+        /// them no longer than the frame's load mesh (a divisor of 100, so that CreateLoad's
+        /// rounding keeps their ends).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public YayılıLoadsFrame[] CreateLoads(LoadCreationMode mode, LoadCaseStatic pattern)
         {
-            return null;
+            double length = Frame.Length, mesh = Math.Max(Frame.MeshsizeY, Frame.MeshsizeZ);
+            var axis = (Frame.Node2.Position - Frame.Node1.Position) / length;
+            int n = mode == LoadCreationMode.General || mesh <= 0 ? 1 : new[] { 1, 2, 4, 5, 10, 20, 25, 50, 100 }.FirstOrDefault(k => length / k <= mesh);
+            if (n == 0) n = 100;
+            var stretch = locations.Select(p => Math.Max(0, Math.Min(n - 1, (int)((p - Frame.Node1.Position).Dot(axis) / length * n)))).ToArray();
+            var result = new List<YayılıLoadsFrame>();
+            for (int k = 0; k < n; k++)
+            {
+                SumOnlyForceNotMoment(Loads.Where((f, i) => stretch[i] == k).ToArray(), out var x, out var y, out var z);
+                double perlength = n / length;
+                result.AddRange(CreateLoad((double)k / n, (double)(k + 1) / n, x * perlength, y * perlength, z * perlength, pattern).Where(l => l.LoadValue1 != 0));
+            }
+            return result.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -295,7 +429,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             var forces = new[] { xforce, yforce, zforce };
             var directions = new[] { YayılıLoadDirection.X, YayılıLoadDirection.Y, YayılıLoadDirection.Z };
             for (int i = 0; i < 3; i++)
-                retval[i] = new YayılıLoadsFrame(pattern, LoadType.Force, directions[i], LoadAddType.Distrubuted)
+                // Made by the program from the surface's loads at each solve (and dropped before the next).
+                retval[i] = new YayılıLoadsFrame(pattern, LoadType.Force, directions[i], LoadAddType.Automatic)
                 {
                     Direction = directions[i],
                     LoadValue1 = forces[i],

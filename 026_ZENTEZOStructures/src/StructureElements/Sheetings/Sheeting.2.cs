@@ -31,13 +31,13 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public Sheeting()
         {
         }
-        public Sheeting(Vector3d[] floornodes)
+        public Sheeting(Vector3d[] floornodes) : base(floornodes)
         {
         }
         internal override void CreateSampleElement()
         {
         }
-        public Sheeting(Vector3d[] floornodes, SheetingSection sec)
+        public Sheeting(Vector3d[] floornodes, SheetingSection sec) : this(floornodes)
         {
         }
 
@@ -198,14 +198,12 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
             set { }
         }
 
+        /// <summary>
+        /// The load shape is the sheeting's outline with its holes.
+        /// </summary>
         public override SurfaceShape CreateLoadShape()
         {
-            Vector3d[] ssd = this.Vertices;
-            // Only the first three vertices form the load shape, so Vertices needs at least three
-            // entries or this throws IndexOutOfRangeException. For a quad the load shape is the
-            // triangle of its first three corners.
-            return new SurfaceShape(new[] { ssd[0], ssd[1], ssd[2] }, new Vector3d[0][]);
-
+            return new SurfaceShape(this.Vertices, Wires.Skip(1).Select(w => w.GetPoints()).ToArray());
         }
 
         public override NodeSt[] Nodes
