@@ -120,14 +120,17 @@ namespace Tests
             var res = g.Solver2.FindResult(g.FindLoadCase("P"));
             Assert.Equal(-10 * 27 / (6 * 2e8 * 8e-5), res.JntDisp(g.FindJoint(3, 0, 0))[2], 9);
             Assert.Equal(10, res.JntReact(g.FindJoint(6, 0, 0))[2], 6);
-            // In the OpenSees input the span is released in M3 (about its local z) at its I end, and
-            // the slab is a four-node shell on its corners with its E, ν and h.
+            // In the OpenSees input the span is released in M3 (about its local z) at its I end, the
+            // slab is a four-node shell on its corners with its E, ν and h, the spring ties the tip
+            // to a held node along Z.
             string tcl = System.IO.Path.ChangeExtension(path, ".tcl");
             FEModel.OpenSeesData.PrepareAndSave(f, tcl);
             var satir = System.IO.File.ReadAllLines(tcl);
             Assert.Contains(satir, x => x.StartsWith("element elasticBeamColumn 2 2 3 ") && x.EndsWith(" 2 -releasez 1"));
             Assert.Contains("section ElasticMembranePlateSection 1 200000000 0.3 0.2 0", satir);
             Assert.Contains("element ShellMITC4 3 4 5 6 7 1", satir);
+            Assert.Contains("element zeroLength 4 8 2 -mat 1 -dir 3", satir);          // the spring to a held node 8
+            Assert.Contains("uniaxialMaterial Elastic 1 " + (3 * 2e8 * 8e-5 / 27).ToString("R", System.Globalization.CultureInfo.InvariantCulture), satir);
         }
 
         [Fact]

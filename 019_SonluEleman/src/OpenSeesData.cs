@@ -62,7 +62,7 @@ namespace SonluEleman
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return Model.Objects.SelectMany(x => x.AllJoints()).Distinct().ToList();
+                    return Model.Objects.Concat(Model.Springs2Jnt).SelectMany(x => x.AllJoints()).Distinct().ToList();
                 }
             }
 
@@ -119,7 +119,7 @@ namespace SonluEleman
             public Dictionary<string, List<string>> GenerateSaveFiles(string TCLFilePath)
             {
                 // Düğümler, mesnetler, kütleler, elastik çubuklar (her birinin geomTransf'ı 3. yerel
-                // ekseni vecxz alır), kabuklar, her yük durumu bir Plain yük deseni, ardından doğrusal statik çözüm
+                // ekseni vecxz alır), kabuklar, yaylar, her yük durumu bir Plain yük deseni, ardından doğrusal statik çözüm
                 // ve düğüm yer değiştirmelerinin kaydı.
                 var sat = new List<string> { "wipe", "model BasicBuilder -ndm 3 -ndf 6" };
                 foreach (var j in AllJoints)
@@ -153,6 +153,29 @@ namespace SonluEleman
                 int eleman = cubuklar.Count;
                 foreach (var k in Model.Shells.Values)
                     sat.Add("element " + (k.AllJoints().Length == 4 ? "ShellMITC4 " : "ShellDKGT ") + ++eleman + string.Concat(k.AllJoints().Select(j => " " + s(j, tagJNT, false))) + " " + (kesitler.IndexOf(k.Section) + 1));
+                // Yaylar, her serbestliği bir Elastic malzemeyle: zemine yay, aynı yerde tutulu yeni bir
+                // düğüme zeroLength (global eksenlerde; köşegen dışı rijitliği olan yazılmaz), iki düğüm
+                // arası yay global X, Y, Z'de twoNodeLink.
+                int malzeme = 0, dugum = tagJNT.Count;
+                string Malzeme(double k) { sat.Add("uniaxialMaterial Elastic " + ++malzeme + " " + s(k)); return " " + malzeme; }
+                foreach (var yay in AllJoints.SelectMany(j => j.Springs))
+                {
+                    var k = yay.StiffnessMatrix();
+                    var yon = Enumerable.Range(0, 6).Where(d => k[d, d] != 0).ToArray();
+                    if (Enumerable.Range(0, 36).Any(i => i / 6 != i % 6 && k[i / 6, i % 6] != 0))
+                        UyarEkl(3, FEModel.cl("Eğik zemin yayı yazılmadı: ", "Inclined soil spring not written: ") + yay);
+                    else if (yon.Length > 0)
+                    {
+                        string n = (++dugum).ToString(), mat = string.Concat(yon.Select(d => Malzeme(k[d, d])));
+                        sat.AddRange(new[] { "node " + n + " " + s(yay.Jnt.X) + " " + s(yay.Jnt.Y) + " " + s(yay.Jnt.Z), "fix " + n + " 1 1 1 1 1 1" });
+                        sat.Add("element zeroLength " + ++eleman + " " + n + " " + s(yay.Jnt, tagJNT, false) + " -mat" + mat + " -dir" + string.Concat(yon.Select(d => " " + (d + 1))));
+                    }
+                }
+                foreach (var yay in Model.Springs2Jnt)
+                {
+                    string mat = string.Concat(yay.KxKyKz.Select(Malzeme));
+                    sat.Add("element twoNodeLink " + ++eleman + " " + s(yay.Jnt1, tagJNT, false) + " " + s(yay.Jnt2, tagJNT, false) + " -mat" + mat + " -dir 1 2 3 -orient 1 0 0 0 1 0");
+                }
                 int desen = 0;
                 foreach (var lc in Model.LoadCases)
                 {
