@@ -193,6 +193,20 @@ namespace Tests
             Assert.Equal(47487500, tube.MomentOfInertiaY, 5.0);
         }
 
+        // A cross of four I 200 x 100 (web and flanges 10; A = 3800, I = 22 926 667 and 1 681 667):
+        // two turned a quarter turn back to back on the horizontal axis (centres 100 out), two
+        // upright 150 above and below. About the horizontal axis 2·1 681 667 + 2(22 926 667 +
+        // 3800·150²) = 220 216 667, about the vertical 2(22 926 667 + 3800·100²) + 2·1 681 667.
+        [Fact]
+        public void CrossOfWideFlangesFromItsParts()
+        {
+            var cross = new SteelGroupSectionHac2 { MainWideFlange = new WideFlangeSection(200, 10, 10, 100), SideWideFlange = new WideFlangeSection(200, 10, 10, 100), HHalf = 150 };
+            cross.UpdateSection();
+            Assert.Equal((15200.0, 400f, 500f), (Math.Round(cross.Area), cross.GetBound().Width, cross.GetBound().Height));
+            Assert.Equal(220216667, cross.MomentOfInertiaY, 5.0);
+            Assert.Equal(125216667, cross.MomentOfInertiaZ, 5.0);
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -4,15 +4,20 @@ using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Security.Cryptography.X509Certificates;
-using SecE = ZENTEZO.Structures.FrameSections.SingleSections;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
 
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     /// <summary>
-    /// A cruciform of two main and two side wide flanges around a gusset plate.
+    /// A cruciform of two main and two side wide flanges around a gusset plate: the main ones
+    /// turned a quarter turn (webs across), back to back on the vertical axis, the side ones
+    /// upright above and below, HHalf from the horizontal axis. The gusset plate is
+    /// ReferanceLength wide (2B + t): by default across the two main wide flanges.
     /// </summary>
     public partial class SteelGroupSectionHac2 : SteelGroupSection
     {
@@ -25,8 +30,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             GussetPlateThickness = 16;
             MainWideFlange= WideFlangeSectionStd.WideFlangeSection(108,ASectionProperty.SteelCode);
             SideWideFlange= WideFlangeSectionStd.WideFlangeSection(44, ASectionProperty.SteelCode);
-            Sections = new SecE.SteelSingleSection[2] {MainWideFlange, SideWideFlange};
-            parts = new ME[4];
+            Sections = new SE[2] {MainWideFlange, SideWideFlange};
+            ReferanceLength = 2 * MainWideFlange.Height;
+            parts = new List<GroupSectionPart>(new ME[4]);
             UpdateSection();
         }
         public float HHalf { get;set; }
@@ -54,7 +60,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 // The plate width is 2B + t. With B = (L - t) / 2 from CreateParts, this equals
                 // ReferanceLength: for example, L = 400 and t = 16 give B = 192 and W = 400.
-                return new RectangularSection(GussetPlateThickness, (2 * B + GussetPlateThickness));
+                return new RectangleSection((2 * B + GussetPlateThickness), GussetPlateThickness);
             }
          }
 
@@ -62,9 +68,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             if (index == 0 | index == 1)
             {
-                // WideFlangeS is static on SteelSingleSection, so this write is seen by every
-                // instance.
-                SecE.SteelSingleSection.WideFlangeS = section.Name;
                 MainWideFlange = section as WideFlangeSection;
                 // Main and side now reference the same object, which UpdateSection treats as a
                 // single section.
@@ -73,19 +76,18 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             }
             else
             {
-                var deger=(GetDominantSection(2) as RectangularSection);
-                deger.FromOtherSection(section as RectangularSection);
-                GussetPlateThickness = deger.H;
+                GussetPlateThickness = ((RectangleSection)section).H;
                 // Only the thickness is taken from the edit. B is recomputed from ReferanceLength,
                 // so L = 400 and t = 20 give 190.
                 B = ReferanceLength/ 2 - GussetPlateThickness / 2;
             }
+            UpdateSection();
         }
         public override void SetGussetPlateThickness(float thickness)
         {
             GussetPlateThickness = thickness;
             // The parts are rebuilt with the new thickness before the base method runs.
-            CreateParts();
+            UpdateSection();
             base.SetGussetPlateThickness(thickness);
 
         }
@@ -96,25 +98,18 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             // B is tied to ReferanceLength, so the plate width 2B + t always equals
             // ReferanceLength.
             B = (ReferanceLength - GussetPlateThickness) / 2;
-            if (MainWideFlange.Height == 0)
-            {
-                // A static field, so the fixed designation applies to every instance.
-                SecE.SteelSingleSection.WideFlangeS = "W 40x592";
-            }
-         
-            this.Sections = new SecE.SteelSingleSection[2] { MainWideFlange, SideWideFlange};
-            parts = new ME[4];
+            this.Sections = new SE[2] { MainWideFlange, SideWideFlange};
+            parts = new List<GroupSectionPart>(new ME[4]);
 
             // Half the height difference between the flanges. For example, heights 400 and 300
             // give 50.
             var refere_hacme = (MainWideFlange.Height - SideWideFlange.Height )/2;
-            // The main flanges are turned opposite quarter turns about Y, and the side flanges
-            // quarter turns about X at ±HHalf.
-            parts[0] = new ME(MainWideFlange, new Vector3(0, 0, refere_hacme ), new Vector3(0,(float) Math.PI/2,0));
-            parts[1] = new ME(MainWideFlange, new Vector3(0, 0, -(refere_hacme )), new Vector3(0, -(float)Math.PI / 2, 0));
+            // The main flanges are turned opposite quarter turns, their centres half their height
+            // from the axis, and the side flanges stand at ±HHalf.
+            parts[0] = new ME(MainWideFlange, new Vector3(refere_hacme + SideWideFlange.Height / 2, 0, 0), new Vector3(0, 0, (float)Math.PI / 2));
+            parts[1] = new ME(MainWideFlange, new Vector3(-(refere_hacme + SideWideFlange.Height / 2), 0, 0), new Vector3(0, 0, -(float)Math.PI / 2));
             parts[2] = new ME(SideWideFlange, new Vector3(0, HHalf , 0), new Vector3( -(float)Math.PI / 2,0,0));
             parts[3] = new ME(SideWideFlange, new Vector3(0, -(HHalf ), 0), new Vector3((float)Math.PI / 2, 0, 0));
-            CreateGussetPlate();
             UpdateName();
         }
         public override void UpdateSection()
@@ -125,19 +120,20 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
               // object.
               if (MainWideFlange == SideWideFlange)
                 {
-                    SideWideFlange = null;
+                    // The side flanges take a copy of their own.
+                    SideWideFlange = MainWideFlange.Clone();
                     var refere_section = MainWideFlange.Clone();
                     // Both thicknesses take the main section's web thickness.
                     FlangeThickness = refere_section.WebThickness;
                     WebThickness = refere_section.WebThickness;
-                    Sections[0] = refere_section.DesignatedSection;
+                    Sections[0] = refere_section;
                     // ikisi de aynı ise iki tane aynı bölge oluşturursak aslındabiz tek bir  bölgeyi etkitiyoruz ondan dolayı yanı olmayan yere bölgeyi set etmeye çalıştı  için modda takılıyordu
 
                 }
               else
                 {
                     var refere_section = MainWideFlange.Clone();
-                    Sections[0] = refere_section.DesignatedSection;
+                    Sections[0] = refere_section;
                     // Averages the current values with the main clone's. For example, tf 8 and tw
                     // 6 give 7, tw 10 and tf 16 give 13, and the result is 10. Both averages use
                     // the main section.
@@ -148,14 +144,19 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     WebThickness = total_replace;
 
                     var refere_section2 = SideWideFlange.Clone();
-                    Sections[1] = refere_section2.DesignatedSection;
+                    Sections[1] = refere_section2;
 
                 }
   
             }
             // Runs even when Sections is null.
-            CreateParts();
+            base.UpdateSection();
         }
+
+        /// <summary>
+        /// The gusset plate's width, 2B + t.
+        /// </summary>
+        public float ReferanceLength { get; set; }
 
         public WideFlangeSection MainWideFlange { get ; set; }
         public WideFlangeSection SideWideFlange { get; set; }

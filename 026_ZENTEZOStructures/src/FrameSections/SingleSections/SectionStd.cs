@@ -25,6 +25,10 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     public static class WideFlangeSectionStd
     {
         public static WideFlangeSection WideFlangeSectionD(int index, SectionDataBaseType code, bool copy) => SectionStd.Get<WideFlangeSection>("Flange", index, copy);
+
+        public static WideFlangeSection WideFlangeSectionD(int index = 0) => WideFlangeSectionD(index, ASectionProperty.SteelCode, true);
+
+        public static WideFlangeSection WideFlangeSection(int index, SectionDataBaseType code) => WideFlangeSectionD(index, code, true);
     }
 
     /// <summary>

@@ -17,5 +17,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// The web thickness (tw), which the castellated beams size their holes from.
         /// </summary>
         public float Thickness { get => tw; set => tw = value; }
+
+        /// <summary>
+        /// The flange thickness (tf).
+        /// </summary>
+        public float FlangeThickness { get => tf; set => tf = value; }
+
+        /// <summary>
+        /// A copy with the same sizes, which a group edits apart from this one.
+        /// </summary>
+        public WideFlangeSection Clone() => (WideFlangeSection)MemberwiseClone();
     }
 }
