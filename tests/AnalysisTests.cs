@@ -343,6 +343,32 @@ namespace Tests
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
         }
 
+        // A 6 m beam starting on the column's top node, pinned at its far end, joined to the
+        // column by a shear plate: the two share a node, so the connection frees the beam's own
+        // end; simply supported: no moment at the column and wL²/8 at midspan.
+        [Fact]
+        public void ShearPlateConnectionPinsTheBeamOnTheColumnNode()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };
+            shear.CreateConnection(column, beam);
+            structure.AddElements(shear);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            var result = fe.FindFrame(beam.Start, beam.End).GetResult(dead);
+            Assert.Equal(0, result.CalculateForceAtRelativeDistance(0)[4], 3);
+            Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
+        }
+
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that

@@ -438,24 +438,70 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ConnectionFemModelInfo GetFemModelInfo()
         {
-            // What the connection's own kind says of how it joins its members in the FE model.
-            return GetFemModelInfoInner();
+            // What the connection's own kind says of how it joins its members in the FE model
+            // (the user's end release in place of the kind's where given), and the releases it
+            // puts on its members' own ends.
+            var info = GetFemModelInfoInner();
+            ReleaseInfoForExternal = null;
+            if (info != null)
+            {
+                AssignFemModelInfo(info);
+                assingcalculatedendrelease(info);
+            }
+            return info;
         }
 
+        /// <summary>
+        /// Keeps, per member, the releases the connection puts on its ends that lie on another
+        /// of its members (where the two share a node and no link frees them).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void assingcalculatedendrelease(ConnectionFemModelInfo res)
         {
+            ReleaseInfoForExternal = res.ForceConnectInfos.OfType<ForceConnectFramesInfo>()
+                .SelectMany(f => f.GetEndReleaseInfos(Structure.NodeTolerance))
+                .GroupBy(i => i.Frame).ToDictionary(g => g.Key, g => g.ToArray());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ForceConnectFramesInfo FindConnectInfo(ForceConnectFramesInfo[] infos, Frame frame)
         {
-            return null;
+            return infos.FirstOrDefault(i => i.MainFrame == frame);
         }
 
+        /// <summary>
+        /// The user's end release of the connection, where given, takes the place of what its
+        /// kind frees: on its links (a direction with a value is free) and on its members' ends
+        /// (in their local axes: 1 along the member, 2 its depth, 3 its width).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AssignFemModelInfo(ConnectionFemModelInfo info)
         {
+            if (UserEndRelease == null)
+                return;
+            var series = UserEndRelease.GetSeries();
+            foreach (var distance in info.ForceConnectInfos.OfType<ForceConnectFrameFrameDistance>())
+                distance.Release = new LinkRelease
+                {
+                    D1 = series[0] != null, D2 = series[1] != null, D3 = series[2] != null,
+                    R1 = series[3] != null, R2 = series[4] != null, R3 = series[5] != null,
+                    D1Stiff = series[0], D2Stiff = series[1], D3Stiff = series[2],
+                    R1Stiff = series[3], R2Stiff = series[4], R3Stiff = series[5],
+                };
+            var frameinfos = info.ForceConnectInfos.OfType<ForceConnectFramesInfo>().ToArray();
+            foreach (var frame in frameinfos.Select(f => f.MainFrame).Distinct())
+            {
+                var axes = new[] { frame.DirectionX, frame.DirectionZ, frame.DirectionY };
+                var releases = Enumerable.Range(0, 6).Where(k => series[k] != null).Select(k => new RelaseInfo
+                {
+                    Frame = frame,
+                    endreleasevalue = series[k].Value,
+                    releasetype = k < 3 ? ReleaseType.Translation : ReleaseType.Rotation,
+                    Releasex = axes[k % 3],
+                    up = frame.DirectionZ,
+                }).ToArray();
+                FindConnectInfo(frameinfos, frame).ReplaceEndRelease(frame, releases);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -54,6 +54,11 @@ namespace ZENTEZO.Structures.FeStructures
         readonly Dictionary<(long, long, long), NodeFE> nodes = new Dictionary<(long, long, long), NodeFE>();
 
         /// <summary>
+        /// The releases the connections put on their members' own ends, by member.
+        /// </summary>
+        ILookup<Frame, FemModels.RelaseInfo> connectionreleases;
+
+        /// <summary>
         /// The soil's subgrade modulus (N/m³) of the code group's foundation settings.
         /// </summary>
         double subgrade;
@@ -81,6 +86,8 @@ namespace ZENTEZO.Structures.FeStructures
             AutoRestraint.Calculate(elements, Structure.Details);
             var constraints = Structure.Details.Select(d => d.GetFemModelInfo()).Where(i => i != null).SelectMany(i => i.ForceConnectInfos).ToArray();
             ElementConnectorManager.ConnectAllStructure(Structure, constraints, connectsurface);
+            connectionreleases = Structure.Details.Where(d => d.ReleaseInfoForExternal != null)
+                .SelectMany(d => d.ReleaseInfoForExternal.Values.SelectMany(r => r)).ToLookup(r => r.Frame);
             sortelements(elements);
             foreach (var strip in elements.OfType<FoundationContinuous>().Where(f => f.Section == null && f.B > 0 && f.D > 0))
                 strip.Section = strip.CreateGeometricSection();
@@ -229,10 +236,35 @@ namespace ZENTEZO.Structures.FeStructures
                     // A strip footing rests on the soil over its width.
                     ElasticFoundationFactor_K = frame is FoundationContinuous strip ? (float)(subgrade * strip.B) : (float?)null,
                 };
+                if (i == 0)
+                    element.StartEndRelese = EndRelease(element.StartEndRelese, frame, 0, element);
+                if (i + 2 == points.Count)
+                    element.EndEndRelese = EndRelease(element.EndEndRelese, frame, 1, element);
                 foreach (var load in loads)
                     element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);
                 yapı.AddFiniteElements(element);
             }
+        }
+
+        /// <summary>
+        /// The user's release of a member's end with the directions its connections free there
+        /// added (in the element's local axes; the user's value where both give one).
+        /// </summary>
+        FrameEndRelease EndRelease(FrameEndRelease user, Frame frame, int end, FrameFE element)
+        {
+            var infos = connectionreleases[frame].Where(r => r.end == end).ToArray();
+            if (infos.Length == 0) return user;
+            var release = user?.CreateCopy() ?? new FrameEndRelease();
+            var own = release.GetSeries();
+            foreach (var info in infos)
+                info.AddTo(release, element.Axis1, element.Axis2, element.Axis3);
+            release.SetSeries(own.Zip(release.GetSeries(), (u, c) => u ?? c).ToArray());
+            if (user != null)
+            {
+                release.StartYOffset = user.StartYOffset; release.StartZOffset = user.StartZOffset;
+                release.EndYOffset = user.EndYOffset; release.EndZOffset = user.EndZOffset;
+            }
+            return release;
         }
 
         /// <summary>

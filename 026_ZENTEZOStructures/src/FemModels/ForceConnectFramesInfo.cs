@@ -3,6 +3,7 @@ using ZENTEZO.Structures.ElementConnectors;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FemModels
 {
@@ -106,8 +107,35 @@ namespace ZENTEZO.Structures.FemModels
         }
 
         /// <summary>
-        /// No node linkers are built for this join, and callers get null rather than an empty
-        /// array.
+        /// The infos at each end of the main frame lying on one of the other frames (on its axis,
+        /// within tolerance): there the frames share a node, so the main frame's own end is freed
+        /// (an end off the other frame's axis is joined by a link, which frees it).
+        /// </summary>
+        public RelaseInfo[] GetEndReleaseInfos(double tolerance)
+        {
+            var result = new List<RelaseInfo>();
+            for (int end = 0; end < 2; end++)
+            {
+                var point = end == 0 ? MainFrame.Start : MainFrame.End;
+                bool onaxis(Frame f)
+                {
+                    var axis = f.End - f.Start;
+                    double t = System.Math.Max(0, System.Math.Min(1, (point - f.Start).Dot(axis) / axis.Dot(axis)));
+                    return (f.Start + axis * t).DistanceTo(point) <= tolerance;
+                }
+                if (OtherFrames.Any(f => f != null && f.Length > 0 && onaxis(f)))
+                    result.AddRange(infos.Select(i => new RelaseInfo
+                    {
+                        Frame = MainFrame, end = end, endreleasevalue = i.endreleasevalue, releasetype = i.releasetype, position = i.position,
+                        interaction = i.interaction, Releasex = i.Releasex, Rotation = i.Rotation, up = i.up,
+                    }));
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// No node linkers are built for this join (it frees the main frame's own end), and
+        /// callers get null rather than an empty array.
         /// </summary>
         public override NodeLinker[] CreateLinkers(double SameNodeTolerance)
         {

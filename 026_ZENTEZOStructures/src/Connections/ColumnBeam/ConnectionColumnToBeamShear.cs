@@ -94,17 +94,24 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
         /// <summary>
         /// A shear plate joins the beam to the column pinned: the link from the column's axis to
-        /// the beam's end (within the column's section) frees the bending about both axes there.
+        /// the beam's end (within the column's section) frees the bending about both axes there,
+        /// and a beam ending on the column's axis has its own end freed so.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
             var info = new ConnectionFemModelInfo();
             if (Column != null && Beam != null)
+            {
                 info.AddFemConnectionConstarint(new ForceConnectFrameFrameDistance(Column, Beam, System.Math.Max(Column.Height, Column.Width))
                 {
                     Release = new ZENTEZO.FiniteElements.LinkRelease { R2 = true, R3 = true },
                 });
+                var pin = new ForceConnectFramesInfo(Beam, Column);
+                pin.AddInfo(Beam.DirectionY, 0, ReleaseType.Rotation);
+                pin.AddInfo(Beam.DirectionZ, 0, ReleaseType.Rotation);
+                info.AddFemConnectionConstarint(pin);
+            }
             return info;
         }
 
