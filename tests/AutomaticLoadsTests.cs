@@ -92,12 +92,24 @@ namespace Tests
             Assert.Equal(new double?[] { 3, 3 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
-        // The portal pushed 10 kN along X at its beam: the two fixed column feet are its ground
-        // nodes and carry the whole base shear, 10 kN, as column shear.
-        [Fact]
-        public void BaseShearOnTheColumnsGroundNodes()
+        // The portal pushed 10 kN along X at its beam: the two column feet, fixed or standing
+        // free on single footings (held by the footings' soil springs), are its ground nodes and
+        // carry the whole base shear, 10 kN, as column shear.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BaseShearOnTheColumnsGroundNodes(bool onfootings)
         {
             var structure = Portal(out var beam);
+            if (onfootings)
+                foreach (var column in structure.Elements.OfType<SteelColumn>().ToArray())
+                {
+                    column.Start_Restrain = new NodeRestraint(false, false, false, false, false, false);
+                    var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(column.Start);
+                    footing.ShapeX.BT = footing.ShapeY.BT = 2;
+                    footing.h1 = 0.5f;
+                    structure.AddElements(footing);
+                }
             var ex = new LoadCaseStatic("102_EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };
             structure.LoadManager.Add(ex);
             structure.Loads.AddLoad(beam.StartNode, new NodePointLoad(ex, LoadAddType.User) { Fx = 10000 });

@@ -352,7 +352,8 @@ namespace ZENTEZO.Structures
         }
 
         /// <summary>
-        /// Is this node or a linked node restrained by a foundation
+        /// Is this node or a linked node restrained by a foundation (a foundation edge, or the soil
+        /// springs of a single footing the node stands on)
         /// </summary>
         public bool IsConnectedFoundation()
         {
@@ -362,7 +363,8 @@ namespace ZENTEZO.Structures
                 foreach (var node in link.Nodes)
                     if (node.ContainRestaint())
                         return true;
-            return ContainRestaint();
+            return ContainRestaint() || StructureElements.Select(e => e.Structure).FirstOrDefault(s => s != null)?.Elements
+                .OfType<StructureElements.Foundation.FoundationSingle>().Any(f => f.Carries(NodeLocation)) == true;
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace ZENTEZO.Structures.FeStructures
             bool onfooting(Frame f)
             {
                 var foot = f.Start.Z <= f.End.Z ? f.Start : f.End;
-                return footings.Any(t => Math.Abs(foot.X - t.X) < 1e-6 && Math.Abs(foot.Y - t.Y) < 1e-6 && foot.Z > t.Z - 1e-6 && foot.Z < t.Z + t.H + 1e-6);
+                return footings.Any(t => t.Carries(foot));
             }
             assingautocolumnrestraint(auto.OfType<Column>().Where(c => !onfooting(c)).ToArray(), bases);
             assingautocolumnrestraint_workshop(auto.OfType<ColumnShapeFrameBase>().Where(c => !(c is Column) && !onfooting(c)).ToArray(), allelements, bases);

@@ -24,6 +24,15 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         bool invalidDrawingVerified;
 
         /// <summary>
+        /// The point stands on the footing (its soil springs hold it): on the footing's axis,
+        /// between its base and its top.
+        /// </summary>
+        public bool Carries(Vector3d point)
+        {
+            return System.Math.Abs(point.X - X) < 1e-6 && System.Math.Abs(point.Y - Y) < 1e-6 && point.Z > Z - 1e-6 && point.Z < Z + H + 1e-6;
+        }
+
+        /// <summary>
         /// The axis of the footing's second node (its turn), when it has one.
         /// </summary>
         public FrameAxis SecondNodeAxis { get; set; }
