@@ -139,7 +139,8 @@ namespace ZENTEZO.Editor
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
                 ("Time history", () => new Solver(structure.GetFiniteElementStructure()).SolveTimeHistory(Cases<LoadCaseTimeHistory>())),
                 ("Older FE kernel: solve a SAP2000 .s2k model...", () => Open("SAP2000|*.s2k", file => { var model = new SonluEleman.FEModel().ReadS2k(file).MODEL; model.RunAnal(); new SonElForms.FItmeAnalSonuc(model).Show(); })),
-                ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())));
+                ("Older FE kernel: pushover of the model...", () => OlderPushover(Genel.DialogBox.InputBox("Push along (X, Y or X Y)", "Pushover", "X Y").ToUpperInvariant())),
+                ("Older FE kernel: OpenSees input of the model...", () => Save("OpenSees|*.tcl", file => SonluEleman.FEModel.OpenSeesData.PrepareAndSave(OlderModel().MODEL, file))));
             AddMenu("Design",
                 ("EC3", () => Design((s, g) => new Ec3Designer(s, g))),
                 ("AISC LRFD", () => Design((s, g) => new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(s, g))),
@@ -276,6 +277,18 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
+        /// The model in the older FE kernel, read from the SAP2000 text that SapExport writes of it.
+        /// </summary>
+        SonluEleman.FEModel.S2KResults OlderModel()
+        {
+            structure.UpdateSectionMechanicalproperties();
+            var file = Path.Combine(Path.GetTempPath(), "OlderModel.s2k");
+            using (var writer = new StreamWriter(file))
+                new SapExport(structure).Exportiç(false, writer);
+            return new SonluEleman.FEModel().ReadS2k(file);
+        }
+
+        /// <summary>
         /// The model in the older FE kernel (through its SAP2000 text), pushed along the directions
         /// asked (X, Y or both) at its highest joint by its earthquake load cases of that direction (and by its first mode where
         /// it has masses) over its first other case, every member end yielding in M3 at ±Z33·Fy and
@@ -284,11 +297,7 @@ namespace ZENTEZO.Editor
         /// </summary>
         void OlderPushover(string directions)
         {
-            structure.UpdateSectionMechanicalproperties();
-            var file = Path.Combine(Path.GetTempPath(), "Pushover.s2k");
-            using (var writer = new StreamWriter(file))
-                new SapExport(structure).Exportiç(false, writer);
-            var s2k = new SonluEleman.FEModel().ReadS2k(file);
+            var s2k = OlderModel();
             var model = s2k.MODEL;
             var frames = model.Frames.OfType<SonluEleman.Frame>().Where(f => f.Section != null && s2k.PlasticMoment(f.Section) > 0).ToArray();
             var capacity = frames.Select(f => f.Section).Distinct().ToDictionary(s => s, s => new SonluEleman.DesignM3T(s, null));
