@@ -369,6 +369,34 @@ namespace Tests
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
         }
 
+        // Two 6 m beams in line on three supports, joined over the middle one: a fin plate on the
+        // second beam's web pins it (two simple spans, no moment over the support), an end plate
+        // holds it (a continuous beam, -wL²/8 over the support).
+        [Theory]
+        [InlineData(true, 0)]
+        [InlineData(false, -10000 * 6 * 6 / 8.0)]
+        public void BeamJointsArePinnedByWebConnectionsAndRigidOtherwise(bool finplate, double moment)
+        {
+            var structure = new Structure(false, true);
+            var main = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, false, false), End_Restrain = Held(false, true, true, false, false, false) };
+            var sub = new SteelBeam(new Vector3d(6, 0, 3), new Vector3d(12, 0, 3), Ipe(), Steel()) { End_Restrain = Held(false, true, true, false, false, false) };
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = finplate ? (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamConnection)new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate() : new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamEndPlate();
+            joint.Structure = structure;
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            foreach (var beam in new[] { main, sub })
+                beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(moment, fe.FindFrame(sub.Start, sub.End).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
+        }
+
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that

@@ -504,6 +504,33 @@ namespace ZENTEZO.Structures.Connections
             }
         }
 
+        /// <summary>
+        /// How a joint of the other members to the main one stands in the FE model, rigid or
+        /// pinned: each other member's end within the main member's section is linked to its axis
+        /// (a pin frees the bending at that end), and a pinned member ending on the main member's
+        /// axis has its own end freed so.
+        /// </summary>
+        protected static ConnectionFemModelInfo CreateFemModelInfo(Frame main, bool pinned, params Frame[] others)
+        {
+            var info = new ConnectionFemModelInfo();
+            if (main == null)
+                return info;
+            foreach (var other in others.Where(f => f != null && f != main))
+            {
+                info.AddFemConnectionConstarint(new ForceConnectFrameFrameDistance(main, other, Math.Max(main.Height, main.Width))
+                {
+                    Release = new LinkRelease { R2 = pinned, R3 = pinned },
+                });
+                if (!pinned)
+                    continue;
+                var pin = new ForceConnectFramesInfo(other, main);
+                pin.AddInfo(other.DirectionY, 0, ReleaseType.Rotation);
+                pin.AddInfo(other.DirectionZ, 0, ReleaseType.Rotation);
+                info.AddFemConnectionConstarint(pin);
+            }
+            return info;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ForceConnectFramesInfo FindConnectInfoForFrame(ForceConnectFramesInfo[] infos, Frame frame)
         {

@@ -100,5 +100,12 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
         }
+        /// <summary>
+        /// Angles on the secondary beam's web join it pinned.
+        /// </summary>
+        protected override ZENTEZO.Structures.FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return createfemmodelmafsallı();
+        }
     }
 }

@@ -122,19 +122,22 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
               
         }
 
+        /// <summary>
+        /// The secondary beam is held rigidly unless its family joins it by its web alone.
+        /// </summary>
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-           return null;
+           return createfemmodelankastre();
         }
 
         protected ConnectionFemModelInfo createfemmodelankastre()
         {
-            return null;
+            return CreateFemModelInfo(MainBeam, false, SubBeam);
         }
 
         protected ConnectionFemModelInfo createfemmodelmafsallı()
         {
-            return null;
+            return CreateFemModelInfo(MainBeam, true, SubBeam);
         }
     }
 }

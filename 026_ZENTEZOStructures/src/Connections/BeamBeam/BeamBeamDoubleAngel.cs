@@ -59,10 +59,12 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
 
         }
+        /// <summary>
+        /// Angles on the secondary beams' webs join them pinned.
+        /// </summary>
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-
-            return null;
+            return createfemmodelmafsallı();
         }
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {

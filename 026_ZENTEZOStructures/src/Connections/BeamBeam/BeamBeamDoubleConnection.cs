@@ -121,19 +121,22 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         }
 
         #region femModel
+        /// <summary>
+        /// The secondary beams are held rigidly unless the family joins them by their webs alone.
+        /// </summary>
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return createfemmodelankastre();
         }
 
         protected ConnectionFemModelInfo createfemmodelankastre()
         {
-            return null;
+            return CreateFemModelInfo(MainBeam, false, SubBeam1, SubBeam2);
         }
 
         protected ConnectionFemModelInfo createfemmodelmafsallı()
         {
-            return null;
+            return CreateFemModelInfo(MainBeam, true, SubBeam1, SubBeam2);
         }
         #endregion
 

@@ -69,5 +69,12 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         }
 
 
+        /// <summary>
+        /// A fin plate on the secondary beam's web joins it pinned.
+        /// </summary>
+        protected override ZENTEZO.Structures.FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return createfemmodelmafsallı();
+        }
     }
 }

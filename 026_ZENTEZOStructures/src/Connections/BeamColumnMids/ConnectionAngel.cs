@@ -117,9 +117,12 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             RightAngle.SetDefaults();
         }
 
+        /// <summary>
+        /// Clip angles on the beams' webs join them to the column pinned.
+        /// </summary>
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return new ConnectionFemModelInfo();
+            return CreateFemModelInfo(FlangeColumnRight, true, SubFremes2);
         }
     }
 }

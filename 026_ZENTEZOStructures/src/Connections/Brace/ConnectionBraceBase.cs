@@ -85,7 +85,11 @@ namespace ZENTEZO.Structures.Connections.Brace
 
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            // Braces are pinned to the members they bear on.
+            var info = new FemModels.ConnectionFemModelInfo();
+            foreach (var main in mainFrame ?? new Frame[0])
+                info.AddFemConnectionConstarint(CreateFemModelInfo(main, true, SubFrame ?? new Frame[0]).ForceConnectInfos);
+            return info;
         }
     }
 

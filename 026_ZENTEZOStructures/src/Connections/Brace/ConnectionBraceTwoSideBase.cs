@@ -7,6 +7,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
 using UnitConversionLib;
 
 namespace ZENTEZO.Structures.Connections.Brace
@@ -87,7 +88,11 @@ namespace ZENTEZO.Structures.Connections.Brace
         public override string ConnectionType => "Brace-Connection-TwoSideBase-p2";
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            // Braces are pinned to the members they bear on.
+            var info = new FemModels.ConnectionFemModelInfo();
+            foreach (var main in mainFrame ?? new Frame[0])
+                info.AddFemConnectionConstarint(CreateFemModelInfo(main, true, (SubFrame1 ?? new Frame[0]).Concat(SubFrame2 ?? new Frame[0]).ToArray()).ForceConnectInfos);
+            return info;
         }
     }
 }

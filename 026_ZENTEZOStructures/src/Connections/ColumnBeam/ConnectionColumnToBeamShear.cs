@@ -100,19 +100,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            var info = new ConnectionFemModelInfo();
-            if (Column != null && Beam != null)
-            {
-                info.AddFemConnectionConstarint(new ForceConnectFrameFrameDistance(Column, Beam, System.Math.Max(Column.Height, Column.Width))
-                {
-                    Release = new ZENTEZO.FiniteElements.LinkRelease { R2 = true, R3 = true },
-                });
-                var pin = new ForceConnectFramesInfo(Beam, Column);
-                pin.AddInfo(Beam.DirectionY, 0, ReleaseType.Rotation);
-                pin.AddInfo(Beam.DirectionZ, 0, ReleaseType.Rotation);
-                info.AddFemConnectionConstarint(pin);
-            }
-            return info;
+            return CreateFemModelInfo(Column, true, Beam);
         }
 
 

@@ -53,5 +53,12 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 #pragma warning restore 1591
 
         #endregion
+        /// <summary>
+        /// Angles on the beams' webs join them pinned.
+        /// </summary>
+        protected override ZENTEZO.Structures.FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
+        {
+            return createfemmodelmafsallı();
+        }
     }
 }

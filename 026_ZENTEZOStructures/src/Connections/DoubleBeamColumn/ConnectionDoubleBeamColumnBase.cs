@@ -91,17 +91,20 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         #endregion
 
         #region methods
+        /// <summary>
+        /// The beams are held rigidly unless the family joins them by their webs alone.
+        /// </summary>
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return createfemmodelankastre();
         }
         protected ConnectionFemModelInfo createfemmodelankastre()
         {
-            return null;
+            return CreateFemModelInfo(Column, false, Beam1, Beam2);
         }
         protected ConnectionFemModelInfo createfemmodelmafsallı()
         {
-            return null;
+            return CreateFemModelInfo(Column, true, Beam1, Beam2);
         }
 
 

@@ -107,7 +107,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             }
 
             res.GlobalCoordinatPoints = FemPoint;
-
+            // A purlin rests pinned on the member it is joined to.
+            res.AddFemConnectionConstarint(CreateFemModelInfo(MainFrame, true, SubFrame).ForceConnectInfos);
 
 
             return res;

@@ -118,6 +118,8 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             }
 
             res.GlobalCoordinatPoints = FemPoint;
+            // The purlins rest pinned on the member they are joined to.
+            res.AddFemConnectionConstarint(CreateFemModelInfo(MainFrame, true, SubFrame1, SubFrame2).ForceConnectInfos);
 
 
 
