@@ -290,98 +290,116 @@ namespace KesitHesap
             {
             }
 
+            /// <summary>
+            /// The frame's forces under every load case at its start (Bas) or its end, read once.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Tesir[] CubukBasSonTesir(Frame cubuk, bool Bas)
             {
-                return null;
+                if (!cubukbassontesir.TryGetValue(cubuk, out var t))
+                    cubukbassontesir[cubuk] = t = new[] { ResultFrame.AllLCaseTesir(cubuk, 0), ResultFrame.AllLCaseTesir(cubuk, 1) };
+                return t[Bas ? 0 : 1];
             }
 
+            /// <summary>
+            /// Whether the connection holds the frame's start: the end nearer the connection's
+            /// other members.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static bool CubukBas(Frame stafrm, DetailBase cnn)
             {
-                return true;
+                var diger = cnn.ConnectionStructureElements.OfType<Frame>().Where(f => f != stafrm).ToArray();
+                if (diger.Length == 0) return true;
+                double Uzak(Vector3d p) => diger.Min(f =>
+                {
+                    var d = f.End - f.Start;
+                    double t = Math.Max(0, Math.Min(1, (p - f.Start).Dot(d) / d.Dot(d)));
+                    return (p - (f.Start + d * t)).Length;
+                });
+                return Uzak(stafrm.Start) <= Uzak(stafrm.End);
             }
-
-
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CombHolder FrameToConn(Frame frm, DetailBase cnn)
             {
-                return null;
+                return FrameToConn(frm, cnn, out _, out _, out _);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm)
             {
-                desfrm = null;
-                return null;
+                return FrameToConn(frm, cnn, out desfrm, out _, out _);
             }
 
-            /// <summary>
-            /// Every out parameter is assigned before return, as C# requires on every path. The
-            /// overloads differ only in how many of these extra results they hand back.
-            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm, out Tesir[] FrmConnectorForces)
             {
-                desfrm = null;
-                FrmConnectorForces = null;
-                return null;
+                return FrameToConn(frm, cnn, out desfrm, out FrmConnectorForces, out _);
             }
 
             /// <summary>
-            /// ForcePnt defaults to the zero vector until something else is assigned.
+            /// The combinations a connection is checked under (EN 1990's, as the connection checks
+            /// are EN 1993-1-8's), with the frame's forces under each load case at its end in the
+            /// connection and that end's point.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal CombHolder FrameToConn(Frame frm, DetailBase cnn, out MapFrame desfrm,
                 out Tesir[] FrmConnectorForces, out Vector3d ForcePnt)
             {
-                desfrm = null;
-                FrmConnectorForces = null;
-                ForcePnt = default(Vector3d);
-                return null;
+                float StrtGpUzak = 0;
+                FrmConnectorForces = FrameToConn(frm, cnn, out ForcePnt, ref StrtGpUzak, out NodeSt[] nodes);
+                desfrm = FindContainNode(frm, nodes);
+                return TasarYonet.Yonet().TasarimKomb(true, frm.DesingTyper?.DesingType ?? FrameDesignType.NoDesign);
             }
 
+            /// <summary>
+            /// The design member that holds the frame and one of the nodes.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static MapFrame FindContainNode(Frame frm, NodeSt[] nodes)
             {
-                return null;
+                return DesignMap.desmap.DesFrm2Map.TryGetValue(frm, out var l)
+                    ? l.FirstOrDefault(m => m.Frames.Any(a => a.Frame == frm && (nodes.Contains(a.NodeA) || nodes.Contains(a.NodeB)))) ?? l.FirstOrDefault() : null;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt)
             {
-                ForcePnt = default(Vector3d);
-                return null;
+                float StrtGpUzak = 0;
+                return FrameToConn(stafrm, cnn, out ForcePnt, ref StrtGpUzak, out _);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt, ref float StrtGpUzak,
                 bool FromNearestEnd = false)
             {
-                ForcePnt = default(Vector3d);
-                return null;
+                return FrameToConn(stafrm, cnn, out ForcePnt, ref StrtGpUzak, out _, FromNearestEnd);
             }
 
+            /// <summary>
+            /// The frame's end in the connection: its point, its distance from the frame's start
+            /// and its node.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void FrameToConnOzellik(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt,
                 ref float StrtGpUzak, out NodeSt[] nodes, bool FromNearestEnd = false)
             {
-                ForcePnt = default(Vector3d);
-                nodes = null;
+                bool bas = CubukBas(stafrm, cnn);
+                ForcePnt = bas ? stafrm.Start : stafrm.End;
+                StrtGpUzak = bas ? 0 : (float)stafrm.Length;
+                nodes = new[] { bas ? stafrm.StartNode : stafrm.EndNode };
             }
 
             /// <summary>
-            /// Same inputs as the static FrameToConnOzellik, plus a Tesir[] result that needs this
-            /// instance.
+            /// Same inputs as the static FrameToConnOzellik, plus the frame's forces under each
+            /// load case at that end.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Tesir[] FrameToConn(Frame stafrm, DetailBase cnn, out Vector3d ForcePnt, ref float StrtGpUzak,
                 out NodeSt[] nodes, bool FromNearestEnd = false)
             {
-                ForcePnt = default(Vector3d);
-                nodes = null;
-                return null;
+                FrameToConnOzellik(stafrm, cnn, out ForcePnt, ref StrtGpUzak, out nodes, FromNearestEnd);
+                return CubukBasSonTesir(stafrm, StrtGpUzak == 0);
             }
 
 

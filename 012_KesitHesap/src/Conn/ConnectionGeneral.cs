@@ -5,6 +5,7 @@ using ZENTEZO.Serialization;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace KesitHesap.Conn
@@ -26,22 +27,34 @@ namespace KesitHesap.Conn
 
         public virtual bool KonstriktiUygun => true;
 
-        internal static string Localize(string tr) => null;
-        internal static string Localize(string tr, string en) => null;
-        internal static string Localize(string tr, string en, object v) => null;
-        internal static string Localize(string tr, string en, object v, object v0) => null;
+        internal static string Localize(string tr) => DesignMap.Localize(tr);
+        internal static string Localize(string tr, string en) => DesignMap.Localize(tr, en);
+        internal static string Localize(string tr, string en, object v) => DesignMap.Localize(tr, en, v);
+        internal static string Localize(string tr, string en, object v, object v0) => DesignMap.Localize(tr, en, v, v0);
 
+        /// <summary>
+        /// The smallest ratio of resistance to force of the connection's checks (at least 1 where
+        /// it holds).
+        /// </summary>
         float guvenlikkats;
-        public float GuvenlikKatsMek => 0;
+        public float GuvenlikKatsMek => guvenlikkats;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ConnectionGeneral(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc) 
         {
+            this.conn = conn;
+            guvenlikkats = float.PositiveInfinity;
         }
 
+        /// <summary>
+        /// Runs the checks afresh: with a document, writing their details into it.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RunChecksCagir(PreCalcData PreCalc, DocBase dbase)
         {
+            yet = Yetersiz.None;
+            guvenlikkats = float.PositiveInfinity;
+            RunChecks(PreCalc, dbase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,6 +70,7 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void GuvenlikKatsayisiAyarla(params double[] degerler)
         {
+            foreach (var d in degerler) guvenlikkats = (float)Math.Min(guvenlikkats, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,16 +86,25 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KonstriktifHataIslem(string HataMesaj, DocBase dbase)
         {
+            yet |= Yetersiz.Konst;
+            dbase?.Add(HataMesaj);
         }
 
+        /// <summary>
+        /// The connection's heading: its name and the members it joins.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void StandartBaslik(DocBase dbase, string DebugIsaret)
         {
+            if (dbase == null) return;
+            dbase.AddHeading(3, Name);
+            dbase.Add(Localize("Elemanlar: {0}", "Members: {0}", string.Join(", ", FrmName(conn.ConnectionStructureElements.OfType<Frame>().ToArray()))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void StandartBaslik(DocBase dbase, CombHolder OutComb, string DebugIsaret, params object[] CiktiBilgiEk)
         {
+            StandartBaslik(dbase, OutComb, DebugIsaret, out _, CiktiBilgiEk);
         }
 
         /// <summary>
@@ -91,7 +114,11 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void StandartBaslik(DocBase dbase, CombHolder OutComb, string DebugIsaret, out FrameCombGen.YuklemeIsimKatag yik, params object[] CiktiBilgiEk)
         {
-            yik = default(FrameCombGen.YuklemeIsimKatag);
+            yik = OutComb?.GetLoadName();
+            StandartBaslik(dbase, DebugIsaret);
+            if (dbase == null) return;
+            dbase.Add(Localize("{0} kombinasyon", "{0} combinations", OutComb?.Combs.Count ?? 0));
+            foreach (var ek in CiktiBilgiEk) dbase.Add(ek?.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -110,26 +137,39 @@ namespace KesitHesap.Conn
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static string[] FrmName(params Frame[] f) => null;
+        protected static string[] FrmName(params Frame[] f) => f.Select(NmId).ToArray();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string NmId(ZENTEZO.Structures.StructureElements.StructureElement elm) => Localization.NmId(elm);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ConnName(ZENTEZO.Structures.Connections.DetailBase conn) => null;
+        public static string ConnName(ZENTEZO.Structures.Connections.DetailBase conn) => $"{conn.ConnectionType} ({conn.IdNum})";
 
-        public virtual string Name => null;
+        public virtual string Name => ConnName(conn);
         public bool Ankastre => true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ConnectionGeneral GenerateConnCalc(ZENTEZO.Structures.Connections.DetailBase conn, PreCalcData PreCalc)
         {
-            return null;
+            // The check of the detail's kind, run; a kind whose check is not written gets none.
+            ConnectionGeneral ret;
+            switch (conn)
+            {
+                case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear _: ret = new ConnectionColumnToBeamShear(conn, PreCalc); break;
+                default: return null;
+            }
+            ret.RunChecksCagir(PreCalc, null);
+            return ret;
         }
 
+        /// <summary>
+        /// The checks run again, writing their details into the document, and their outcome.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowRes(DocBase dbase)
         {
+            RunChecksCagir(null, dbase);
+            dbase.Add(Localize("Güvenlik katsayısı: {0:0.###}", "Safety factor: {0:0.###}", GuvenlikKatsMek) + (yet == Yetersiz.None ? "" : " - " + yet));
         }
 
         public class PreCalcData
