@@ -412,5 +412,66 @@ namespace Tests
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
             }
         }
+
+        // A beam joined to a column by the shear plate the joint makes (100 x 200 x 15, S235; two
+        // rows of two M20 8.8 bolts, 34 apart along the beam, 134 across, 33 from the plate's
+        // edges; their centre 50 from the weld on the column's flange, at its head), P = 60 kN at
+        // mid-span. The
+        // connection checks (EN 1990) take 1.35G: V = 40.5 kN, M = V e = 2.025 kNm about the
+        // bolts' centre (Σr² = 19112 mm²), the corner bolt √((M 67/Σr²)² + (V/4 + M 17/Σr²)²) =
+        // 13.88 kN. EN 1993-1-8 Table 3.4, d0 = 22: on the 6.2 web (e1 = 110.2 - 67 = 43.2 to the
+        // flange: αb = 43.2 / 66 = 0.6545; p2 = 34: k1 = 1.4 · 34 / 22 - 1.7 = 0.4636) Fb,Rd = k1
+        // αb fu d t / γM2 = 10.84 kN, below Fv,Rd = 0.6 · 800 · 314.2 / 1.25 = 120.6 kN (the shank
+        // in the shear plane): 0.781; and
+        // p2 < 2.4 d0 = 52.8 (Table 3.3). The welds, a = 0.7 tf = 7 both sides along 200:
+        // τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the plate there:
+        // σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597.
+        [Fact]
+        public void ShearPlateConnectionIsCheckedAndReported()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+                { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+                var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+                { Name = "B1", End_Restrain = new NodeRestraint(false, true, true, false, false, false) };
+                yapi.AddElements(new StructureBaseElement[] { column, beam });
+                var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = yapi };
+                joint.CreateConnection(column, beam);
+                yapi.AddElements(joint);
+                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(dead);
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var conn = Assert.Single(DesignMap.desmap.Conns);
+                Assert.Equal(0.781, conn.GuvenlikKatsMek, 3);
+                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Bulon | KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
+
+                // The outputs list the joint among the insufficient items and show its table.
+                using (var form = new FCiktilar())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var rtf = Path.GetTempFileName();
+                    form.Rapor.GenerateRTFDoc(rtf, false);
+                    string text = File.ReadAllText(rtf);
+                    File.Delete(rtf);
+                    Assert.Contains("Column To Beam Shear", text);
+                    Assert.Contains("13.88", text);
+                    Assert.Contains("9.088", text);
+                    Assert.Contains("7.597", text);
+                }
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
     }
 }

@@ -26,6 +26,16 @@ namespace KesitHesap
             return t;
         }
 
+        /// <summary>
+        /// The combined forces of a frame's forces by load case (at StrtGpUzak on it).
+        /// </summary>
+        internal Tesir Res(Tesir[] AllCases, Frame frm, ref float StrtGpUzak)
+        {
+            var t = new Tesir();
+            foreach (var c in Cases) t += c.Res(AllCases, frm, ref StrtGpUzak);
+            return t;
+        }
+
         public override string ToString() => Isim ?? string.Join(" + ", Cases.Select(c => c.Carpan + "·" + c.Name));
 
         /// <summary>The combination as the reports name it: its name, else its cases with their factors.</summary>

@@ -67,6 +67,7 @@ namespace KesitHesap
             // those without results are marked and the message tells of them.
             bool tesirVar = StatikTesir();
             CubukKesitKontrol();
+            BirlesimKontrol();
             return tesirVar ? null : DesignMap.Localize("Bazı elemanlarda analiz sonucu yok: bu elemanlar yalnız kesit değerleriyle tasarlandı.", "Some members have no analysis results: they were designed by their section values only.");
         }
 
@@ -713,8 +714,13 @@ namespace KesitHesap
         #region //Birleşim Kontrolleri
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Checks the structure's connections whose kind has its check (GenerateConnCalc).
+        /// </summary>
         void BirlesimKontrol()
         {
+            var pre = new ConnectionGeneral.PreCalcData();
+            DesignMap.desmap.Conns = DesignMap.desmap.Yapi.Connections.Select(c => ConnectionGeneral.GenerateConnCalc(c, pre)).Where(c => c != null).ToArray();
         }
 
         #endregion

@@ -397,7 +397,8 @@ namespace KesitHesapForm
                reportTypes.Add(tip);
                checkedListBox1.Items.Add(RaporKont.RaporStr(tip), true);
             }
-         insufficientElements = new GenelRapor.YapiYetersizlik().YetersizCubuklar(true).Cast<GenelRapor.YapiYetersizlik.ElemanYetersizlik>().ToList();
+         var yy = new GenelRapor.YapiYetersizlik();
+         insufficientElements = yy.YetersizCubuklar(true).Cast<GenelRapor.YapiYetersizlik.ElemanYetersizlik>().Concat(yy.YetersizBirlesimler(false)).ToList();
          foreach (var y in insufficientElements) checkedListBox2.Items.Add(y.ToString());
          warningState = insufficientElements.Count > 0;
          label1.Text = warningState ? string.Format(cl("{0} yetersiz eleman", "{0} insufficient members"), insufficientElements.Count) : cl("Yetersiz eleman yok", "No insufficient member");

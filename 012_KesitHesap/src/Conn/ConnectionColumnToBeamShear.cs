@@ -2,6 +2,7 @@ using Genel;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -23,9 +24,32 @@ namespace KesitHesap.Conn
 
         Temp.GovdeLevhasi.OnemliBilgiler tglob;
 
+        /// <summary>
+        /// The beam's end forces in the joint, under the connection combinations, on the shear
+        /// plate's bolts, its welds to the column and its section (GovdeLevhasi).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            var cnn = (ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear)conn;
+            var kes = TasarYonet.Yonet().KesKont.LCaseRes;
+            var OutComb = kes.FrameToConn(cnn.Beam, conn, out _, out Tesir[] ucTesir);
+            StandartBaslik(dbase, OutComb, "ColumnToBeamShear");
+            var hes = new GovdeLevhasi(cnn.Beam, cnn.Column, cnn.ShearPlate, cnn.BoltEndPlate, cnn.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().FirstOrDefault(w => w.WeldedPart == cnn.ShearPlate));
+            hes.KonstKontrol(this, dbase);
+            if (ucTesir == null)
+            {
+                // Without the beam's forces the joint is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                dbase?.Add(Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
+                return;
+            }
+            tglob = hes.RunChecks(OutComb, ucTesir, cnn.Beam, dbase);
+            if (tglob == null) return;
+            if (tglob.GKBulon < 1) yet |= Yetersiz.Bulon;
+            if (tglob.GKKaynak < 1) yet |= Yetersiz.Kaynak;
+            if (tglob.GKLevha < 1) yet |= Yetersiz.Levha;
+            GuvenlikKatsayisiAyarla(tglob.GKBulon, tglob.GKKaynak, tglob.GKLevha);
         }
 
         /// <summary>
@@ -35,7 +59,10 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override System.Collections.Generic.List<string> TabloCikti(CiktiTip Flag, nDocument.DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // The table of these joints: its head, then a row a joint (the governing combination).
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (tglob != null) { tab.Add(new[] { Name }.Concat(tglob.GovdeBuff(null)).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion

@@ -10,6 +10,7 @@ using ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
+using Designer.Steel.Connections.Bolts;
 
 namespace KesitHesap.Conn
 {
@@ -20,10 +21,20 @@ namespace KesitHesap.Conn
     internal static class EC_Func
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string Localize(string tr, string en) => null;
+        private static string Localize(string tr, string en) => DesignMap.Localize(tr, en);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string Localize(string tr) => null;
+        private static string Localize(string tr) => DesignMap.Localize(tr);
+
+        /// <summary>
+        /// The partial factors of EN 1993-1-1 6.1 and EN 1993-1-8 Table 2.1 (recommended values).
+        /// </summary>
+        internal const float GamaM0 = 1f, GamaM2 = 1.25f;
+
+        /// <summary>
+        /// Resistance over force: infinite where there is no force.
+        /// </summary>
+        internal static float Oran(double Dayanim, double Kuvvet) => Kuvvet == 0 ? float.PositiveInfinity : (float)(Dayanim / System.Math.Abs(Kuvvet));
 
         /// <summary>
         /// Common base for the plate yielding checks. It keeps the beam used for the plate check.
@@ -158,42 +169,59 @@ namespace KesitHesap.Conn
             internal float LimitSigma;
             private bool ThoCarp;
 
+            /// <summary>
+            /// ThoCarp: the directional method of EN 1993-1-8 4.5.3.2 (√(σ⊥² + 3 (τ⊥² + τ∥²)) ≤
+            /// fu / (βw γM2), σ⊥ ≤ 0.9 fu / γM2); else the simplified one of 4.5.3.3, the resultant
+            /// stress against fu / (√3 βw γM2).
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected KaynakDayanimTasimaGucu(bool ThoCarp)
             {
+                this.ThoCarp = ThoCarp;
             }
 
             /// <summary>
-            /// The float and double overloads of GK_ThoPar and GK_Birl sit side by side. Mirror any
-            /// change across both so results don't depend on the call path.
+            /// A fillet weld whose joined plate pulls on the face it stands on: the force per throat
+            /// across the weld, ThoDik_LevhaYuzey, gives σ⊥ = τ⊥ = its value / √2.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override double GK_KoseKaynak(CombEkYonetmelik cmb, double ThoPar, double ThoDik_LevhaYuzey) => 0;
+            internal override double GK_KoseKaynak(CombEkYonetmelik cmb, double ThoPar, double ThoDik_LevhaYuzey) => GK_Birl(cmb, ThoPar, ThoDik_LevhaYuzey / System.Math.Sqrt(2), ThoDik_LevhaYuzey / System.Math.Sqrt(2));
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_ThoPar(CombEkYonetmelik cmb, float ThoPar) => 0;
+            internal override float GK_ThoPar(CombEkYonetmelik cmb, float ThoPar) => (float)GK_Birl(cmb, ThoPar, 0, 0);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override double GK_ThoPar(CombEkYonetmelik cmb, double ThoPar) => 0;
+            internal override double GK_ThoPar(CombEkYonetmelik cmb, double ThoPar) => GK_Birl(cmb, ThoPar, 0, 0);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float SigDik) => 0;
+            internal override float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float SigDik) => (float)GK_Birl(cmb, ThoPar, 0, SigDik);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double SigDik) => 0;
+            internal override double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double SigDik) => GK_Birl(cmb, ThoPar, 0, SigDik);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float ThoDik, float SigDik) => 0;
+            internal override float GK_Birl(CombEkYonetmelik cmb, float ThoPar, float ThoDik, float SigDik) => (float)GK_Birl(cmb, (double)ThoPar, ThoDik, SigDik);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik) => 0;
+            internal override double GK_Birl(CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik)
+            {
+                double es = ThoCarp ? System.Math.Sqrt(SigDik * SigDik + 3 * (ThoDik * ThoDik + ThoPar * ThoPar))
+                    : System.Math.Sqrt(3 * (SigDik * SigDik + ThoDik * ThoDik + ThoPar * ThoPar));
+                return System.Math.Min(Oran(LimitSigmaTho, es), ThoCarp ? Oran(LimitSigma, SigDik) : float.PositiveInfinity);
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected nDocument.DocObject.EquationSystem.Main KaynakAcikla(DocBase dbase) => null;
+            protected nDocument.DocObject.EquationSystem.Main KaynakAcikla(DocBase dbase)
+            {
+                dbase.Add(DesignMap.Localize("Kaynak: fu = {0:0} MPa, fu / (βw γM2) = {1:0.#} MPa, 0.9 fu / γM2 = {2:0.#} MPa", "Weld: fu = {0:0} MPa, fu / (βw γM2) = {1:0.#} MPa, 0.9 fu / γM2 = {2:0.#} MPa", fu / 1000, LimitSigmaTho / 1000, LimitSigma / 1000));
+                return null;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected void GerilmeGoster(Bir b, DocBase dbase, CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik)
             {
+                dbase.Add(DesignMap.Localize("{0}: τ∥ = {1:0.#} MPa, τ⊥ = {2:0.#} MPa, σ⊥ = {3:0.#} MPa, güvenlik {4:0.###}", "{0}: τ∥ = {1:0.#} MPa, τ⊥ = {2:0.#} MPa, σ⊥ = {3:0.#} MPa, safety {4:0.###}",
+                    cmb?.ToString(), ThoPar / 1000, ThoDik / 1000, SigDik / 1000, GK_Birl(cmb, ThoPar, ThoDik, SigDik)));
             }
         }
 
@@ -206,16 +234,33 @@ namespace KesitHesap.Conn
             internal KaynakDayanimEC(bool ThoCarp) : base(ThoCarp) { }
             internal float Bw;
 
+            /// <summary>
+            /// The weld of a steel's parts: fu (kN/m²) and βw of the steel, with the limits they
+            /// give.
+            /// </summary>
+            internal KaynakDayanimEC(FrameSteelMaterial mat, bool ThoCarp) : this(ThoCarp)
+            {
+                fu = mat.fu * 1000;
+                Bw = Bw_Table4_1(mat);
+                LimitSigmaTho = fu / (Bw * GamaM2);
+                LimitSigma = 0.9f * fu / GamaM2;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override bool Ayni(Temp.KaynakGerilmeDayanim diger) => true;
+            internal override bool Ayni(Temp.KaynakGerilmeDayanim diger) => diger is KaynakDayanimEC k && k.fu == fu && k.Bw == Bw;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal override void CiktiOlus(Bir b, DocBase dbase, CombEkYonetmelik cmb, double ThoPar, double ThoDik, double SigDik)
             {
+                KaynakAcikla(dbase);
+                GerilmeGoster(b, dbase, cmb, ThoPar, ThoDik, SigDik);
             }
 
+            /// <summary>
+            /// EN 1993-1-8 Table 4.1: βw of S235 0.8, S275 0.85, S355 0.9, S420 and S460 1.0.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static float Bw_Table4_1(FrameSteelMaterial mat) => 0;
+            internal static float Bw_Table4_1(FrameSteelMaterial mat) => mat.fy <= 235 ? 0.8f : mat.fy <= 275 ? 0.85f : mat.fy <= 355 ? 0.9f : 1f;
         }
 
         /// <summary>
@@ -246,9 +291,31 @@ namespace KesitHesap.Conn
             /// </summary>
             private const float k2 = 0.9f;
 
+            /// <summary>
+            /// A bolt of the connector (kN, m): its shear resistance per bolt over its shear planes
+            /// (EN 1993-1-8 Table 3.4: αv fub A / γM2, through the threads As with αv 0.6, or 0.5
+            /// for grade 10.9), its tension resistance k2 fub As / γM2 and its bearing on the plies
+            /// it passes through (each of thickness tEtKalin, fu LevhProFu, nTesir alike),
+            /// k1 αb fu d t / γM2 with the end and edge distances and pitches of baraChk.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal BulonDayanimEN90(BoltConnector blt, bool UpdateStaSteelData, FuncConn.BoltAraChck baraChk, IList<float> tEtKalin, IList<int> nTesir, IList<float> LevhProFu)
             {
+                fub = (float)blt.BoltType.FUB;
+                float d = (float)blt.Diameter / 1000, A = (float)(System.Math.PI * d * d / 4);
+                TensionArea = (float)(blt.As * 1e-6);
+                BulonDayanimNormal(fub, d);
+                Rshear_OR_FpcdTOFsRd = (blt.IsThreadinPlate ? (fub > 900000 ? 0.5f : 0.6f) * fub * TensionArea : 0.6f * fub * A) / GamaM2 * System.Math.Max(1, blt.ShearingPlates);
+                baraChk.FindKenarUzak(out e1, out e2, out p1, out p2);
+                float d0 = (float)baraChk.DiameterFull;
+                Rbear = float.PositiveInfinity;
+                for (int i = 0; i < tEtKalin.Count; i++)
+                {
+                    float alfa = System.Math.Min(System.Math.Min(AlfaD(ref e1, ref p1, ref d0), fub / LevhProFu[i]), 1);
+                    Rbear = System.Math.Min(Rbear, nTesir[i] * (float)BoltBearRes(KFactor1(ref e2, ref p2, ref d0), alfa, LevhProFu[i], d, tEtKalin[i]));
+                }
+                AlfaB = System.Math.Min(AlfaD(ref e1, ref p1, ref d0), 1);
+                FinishClc();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -257,38 +324,50 @@ namespace KesitHesap.Conn
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public override float ShowTensionArea() => 0;
+            public override float ShowTensionArea() => TensionArea;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override bool Ayni(Temp.BulonDayanim diger) => true;
+            internal override bool Ayni(Temp.BulonDayanim diger) => diger is BulonDayanimEN90 b && b.Rtens == Rtens && b.Rshear_OR_FpcdTOFsRd == Rshear_OR_FpcdTOFsRd && b.Rbear == Rbear;
 
+            /// <summary>
+            /// Tension area and resistance Ft,Rd = k2 fub As / γM2 of a bolt of diameter DTam (m).
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void BulonDayanimNormal(float Material_fub, float DTam)
             {
+                if (TensionArea <= 0) TensionArea = (float)(BoltAnalysisInfo.StressArea(DTam * 1000) * 1e-6);
+                Rtens = k2 * Material_fub * TensionArea / GamaM2;
             }
 
+            /// <summary>
+            /// Shear with tension (Table 3.4): Fv / Fv,Rd + Ft / (1.4 Ft,Rd) ≤ 1.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void FinishClc()
             {
+                minRshearRtens_OR_FsRd = System.Math.Min(Rshear_OR_FpcdTOFsRd, Rbear);
+                Rtens14 = 1.4f * Rtens;
+                RshearRtens14 = Rshear_OR_FpcdTOFsRd / Rtens14;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GuvTension(CombEkYonetmelik cmb, float F_TekBulon_ABS) => 0;
+            internal override float GuvTension(CombEkYonetmelik cmb, float F_TekBulon_ABS) => Oran(Rtens, F_TekBulon_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float KesmeKap() => 0;
+            internal override float KesmeKap() => minRshearRtens_OR_FsRd;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GuvShear(CombEkYonetmelik cmb, float V_TekBulon_ABS) => 0;
+            internal override float GuvShear(CombEkYonetmelik cmb, float V_TekBulon_ABS) => Oran(minRshearRtens_OR_FsRd, V_TekBulon_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GuvShearOnlyBold(CombEkYonetmelik cmb, float V_TekBulon_ABS) => 0;
+            internal override float GuvShearOnlyBold(CombEkYonetmelik cmb, float V_TekBulon_ABS) => Oran(Rshear_OR_FpcdTOFsRd, V_TekBulon_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GuvShearOnlyPlate(CombEkYonetmelik cmb, float V_TekBulon_ABS) => 0;
+            internal override float GuvShearOnlyPlate(CombEkYonetmelik cmb, float V_TekBulon_ABS) => Oran(Rbear, V_TekBulon_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GuvTensionShear(CombEkYonetmelik cmb, float F_TekBulon_ABS, float V_TekBulon_ABS) => 0;
+            internal override float GuvTensionShear(CombEkYonetmelik cmb, float F_TekBulon_ABS, float V_TekBulon_ABS) =>
+                System.Math.Min(System.Math.Min(Oran(1, System.Math.Abs(V_TekBulon_ABS) / Rshear_OR_FpcdTOFsRd + System.Math.Abs(F_TekBulon_ABS) / Rtens14), GuvShearOnlyPlate(cmb, V_TekBulon_ABS)), GuvTension(cmb, F_TekBulon_ABS));
 
             /// <summary>
             /// Forces and the design factor default to zero, so the output can be produced without
@@ -297,42 +376,47 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal override void CiktiOlus(Bir b, DocBase dbase, float F_TekBulon_ABS = 0f, float V_TekBulon_ABS = 0f, float ShowGK = 0f)
             {
+                dbase.Add(DesignMap.Localize("Bulon (EN 1993-1-8 Tablo 3.4): Fv,Rd = {0:0.##} kN, Fb,Rd = {1:0.##} kN (e1 = {2:0.#}, e2 = {3:0.#}, p1 = {4:0.#}, p2 = {5:0.#} mm), Ft,Rd = {6:0.##} kN",
+                    "Bolt (EN 1993-1-8 Table 3.4): Fv,Rd = {0:0.##} kN, Fb,Rd = {1:0.##} kN (e1 = {2:0.#}, e2 = {3:0.#}, p1 = {4:0.#}, p2 = {5:0.#} mm), Ft,Rd = {6:0.##} kN",
+                    Rshear_OR_FpcdTOFsRd, Rbear, e1 * 1000, e2 * 1000, System.Math.Min(p1, 1e6f) * 1000, System.Math.Min(p2, 1e6f) * 1000, Rtens));
+                if (ShowGK != 0)
+                    dbase.Add(DesignMap.Localize("Bulon başına Fv = {0:0.##} kN, Ft = {1:0.##} kN, güvenlik {2:0.###}", "Per bolt Fv = {0:0.##} kN, Ft = {1:0.##} kN, safety {2:0.###}", V_TekBulon_ABS, F_TekBulon_ABS, ShowGK));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static double BoltTensRes(BoltConnector blt) => 0;
+            internal static double BoltTensRes(BoltConnector blt) => k2 * blt.BoltType.FUB * (blt.As > 0 ? blt.As : BoltAnalysisInfo.StressArea(blt.Diameter)) * 1e-6 / GamaM2;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static double BoltTensRes(AnchorBolt blt) => 0;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static double BoltShearRes(double fub, double Abulon) => 0;
+            internal static double BoltShearRes(double fub, double Abulon) => 0.6 * fub * Abulon / GamaM2;
 
             /// <summary>
             /// The inputs match the EN 1993-1-8 bearing resistance terms: k1, alpha b, fu, diameter
             /// and bearing thickness.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static double BoltBearRes(double k1, double AlfaB, double fu, double CutDiameter, double tEzil) => 0;
+            internal static double BoltBearRes(double k1, double AlfaB, double fu, double CutDiameter, double tEzil) => k1 * AlfaB * fu * CutDiameter * tEzil / GamaM2;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private float AlfaD() => 0;
+            private float AlfaD() => AlfaB;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private float k1() => 0;
 
             /// <summary>
-            /// The end distance, pitch and hole diameter are passed by ref, so callers must supply
-            /// variables rather than literals or properties.
+            /// αd of Table 3.4: e1 / 3d0 for the end bolts, p1 / 3d0 - 1/4 for the inner ones; the
+            /// smaller where the group has both (an unset pitch counts for nothing).
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static float AlfaD(ref float e1, ref float p1, ref float CutDia) => 0;
+            internal static float AlfaD(ref float e1, ref float p1, ref float CutDia) => System.Math.Min(e1 / (3 * CutDia), p1 >= FuncConn.BoltAraChck.BoltBilgi.NotAssigned ? float.PositiveInfinity : p1 / (3 * CutDia) - 0.25f);
 
             /// <summary>
-            /// Like AlfaD, the inputs are passed by ref and need variables from the caller.
+            /// k1 of Table 3.4: min(2.8 e2 / d0 - 1.7, 1.4 p2 / d0 - 1.7, 2.5).
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static float KFactor1(ref float e2, ref float p2, ref float CutDia) => 0;
+            internal static float KFactor1(ref float e2, ref float p2, ref float CutDia) => System.Math.Min(System.Math.Min(2.8f * e2 / CutDia - 1.7f, 1.4f * p2 / CutDia - 1.7f), 2.5f);
         }
 
         /// <summary>
@@ -344,31 +428,39 @@ namespace KesitHesap.Conn
             private float FyGam;
             private float KayDay;
 
+            /// <summary>
+            /// fy / γM0 of the steel at the thickness (kN/m²), and fy / (√3 γM0) in shear.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal LevhaDayanimEC(FrameSteelMaterial Material, float thickmin)
             {
+                FyGam = Material.fy * 1000 / GamaM0;
+                KayDay = FyGam / (float)System.Math.Sqrt(3);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override bool Ayni(Temp.LevhaDayanim diger) => true;
+            internal override bool Ayni(Temp.LevhaDayanim diger) => diger is LevhaDayanimEC l && l.FyGam == FyGam;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float CheckBearingStress(CombEkYonetmelik cmb, float Sig_ABS) => 0;
+            internal override float CheckBearingStress(CombEkYonetmelik cmb, float Sig_ABS) => Oran(FyGam, Sig_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_BasCokEks(CombEkYonetmelik cmb, float SigCokEksenli_ABS) => 0;
+            internal override float GK_BasCokEks(CombEkYonetmelik cmb, float SigCokEksenli_ABS) => Oran(FyGam, SigCokEksenli_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float CheckShearStress(CombEkYonetmelik cmb, float Tho_ABS) => 0;
+            internal override float CheckShearStress(CombEkYonetmelik cmb, float Tho_ABS) => Oran(KayDay, Tho_ABS);
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float CheckBearingAndShear(CombEkYonetmelik cmb, float Sig_ABS, float Tho_ABS) => 0;
+            internal override float CheckBearingAndShear(CombEkYonetmelik cmb, float Sig_ABS, float Tho_ABS) => GK_BasThoKARE(cmb, Sig_ABS * Sig_ABS, Tho_ABS * Tho_ABS);
+
+            /// <summary>
+            /// EN 1993-1-1 6.2.1 (5): σx² + σz² - σx σz + 3τ² ≤ (fy / γM0)².
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal override float GK_BasTho(CombEkYonetmelik cmb, float SigX, float SigY, float Tho) => Oran(FyGam, System.Math.Sqrt(SigX * SigX + SigY * SigY - SigX * SigY + 3 * Tho * Tho));
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_BasTho(CombEkYonetmelik cmb, float SigX, float SigY, float Tho) => 0;
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            internal override float GK_BasThoKARE(CombEkYonetmelik cmb, float Sig_KARE, float Tho_KARE) => 0;
+            internal override float GK_BasThoKARE(CombEkYonetmelik cmb, float Sig_KARE, float Tho_KARE) => Oran(FyGam, System.Math.Sqrt(Sig_KARE + 3 * Tho_KARE));
 
             /// <summary>
             /// PreInfo defaults to an empty string.
@@ -376,6 +468,8 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal override void CiktiOlustur(DocBase dbase, Bir b, CombEk cmb, float SigMax, float ThoMax, string PreInfo = "")
             {
+                dbase.Add(PreInfo + DesignMap.Localize("{0}: σ = {1:0.#} MPa, τ = {2:0.#} MPa, fy / γM0 = {3:0.#} MPa, güvenlik {4:0.###}", "{0}: σ = {1:0.#} MPa, τ = {2:0.#} MPa, fy / γM0 = {3:0.#} MPa, safety {4:0.###}",
+                    cmb?.ToString(), SigMax / 1000, ThoMax / 1000, FyGam / 1000, CheckBearingAndShear(cmb, SigMax, ThoMax)));
             }
         }
     }

@@ -10,7 +10,9 @@ using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace KesitHesap.Conn
@@ -37,7 +39,8 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static float KaynKalMax1(float MinElemEtkal)
         {
-            return 0;
+            // A fillet's throat is at most 0.7 times the thinner part it joins.
+            return 0.7f * MinElemEtkal;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,6 +235,12 @@ namespace KesitHesap.Conn
             internal double tmin;
             internal double DiameterFull;
             /// <summary>
+            /// The outline of the plate the bolts pass through and the direction of the force they
+            /// carry, in the plate's plane.
+            /// </summary>
+            IList<IList<Vec2>> LevhCev;
+            Vec2 AnaYukYon;
+            /// <summary>
             /// TolYirtIzd holds the 0.7 tolerance.
             /// </summary>
             const double TolYirtIzd = 0.7;
@@ -290,6 +299,7 @@ namespace KesitHesap.Conn
 
             internal class BoltBilgi
             {
+                internal Vec2 Yer;
                 internal CutBolts cut;
                 internal float Edge1;
                 internal float Edge2;
@@ -304,11 +314,19 @@ namespace KesitHesap.Conn
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal BoltBilgi(Vec2 nok)
                 {
+                    Yer = nok;
+                    Edge1 = Edge2 = Pitch1 = Pitch2 = NotAssigned;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 internal BoltBilgi(BoltBilgi bb)
                 {
+                    Yer = bb.Yer;
+                    cut = bb.cut;
+                    Edge1 = bb.Edge1;
+                    Edge2 = bb.Edge2;
+                    Pitch1 = bb.Pitch1;
+                    Pitch2 = bb.Pitch2;
                 }
             }
 
@@ -324,6 +342,7 @@ namespace KesitHesap.Conn
                     ConnectionGeneral.PreCalcData PreCalc, bool CheckMax,
                     IList<Vec2> LevhCev,
                     Vec2 AnaYukYon, object YapiElmn)
+                : this(bolt, BldLc, tmin, dTam, PreCalc, CheckMax, new[] { LevhCev }, AnaYukYon, YapiElmn)
             { }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -331,6 +350,7 @@ namespace KesitHesap.Conn
                     ConnectionGeneral.PreCalcData PreCalc, bool CheckMax,
                     IList<Vec2> LevhCev,
                     Vec2 AnaYukYon, object YapiElmn)
+                : this(bolt, Vec2ToBldLc(BldLc), tmin, dTam, PreCalc, CheckMax, new[] { LevhCev }, AnaYukYon, YapiElmn)
             { }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -338,14 +358,26 @@ namespace KesitHesap.Conn
                     ConnectionGeneral.PreCalcData PreCalc, bool CheckMax,
                     IList<IList<Vec2>> LevhCev,
                     Vec2 AnaYukYon, object YapiElmn)
+                : this(bolt, Vec2ToBldLc(BldLc), tmin, dTam, PreCalc, CheckMax, LevhCev, AnaYukYon, YapiElmn)
             { }
 
+            /// <summary>
+            /// The bolts' places on a plate (m) whose outline is LevhCev, the thinner of the parts
+            /// they join, the hole's diameter dTam and the direction of the force.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal BoltAraChck(BoltConnector bolt, List<BoltBilgi> BldLc, double tmin, double dTam,
                     ConnectionGeneral.PreCalcData PreCalc, bool CheckMax,
                     IList<IList<Vec2>> LevhCev,
                     Vec2 AnaYukYon, object YapiElmn)
             {
+                this.BldLc = BldLc;
+                this.tmin = tmin;
+                DiameterFull = dTam;
+                this.CheckMax = CheckMax;
+                this.LevhCev = LevhCev;
+                this.AnaYukYon = AnaYukYon.Normalize();
+                structureElement = YapiElmn;
             }
 
             /// <summary>
@@ -355,13 +387,13 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             static List<BoltBilgi> Vec2ToBldLc(IList<Vec2> BldLc)
             {
-                return null;
+                return BldLc.Select(v => new BoltBilgi(v)).ToList();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             static List<Vec2> BldLcToVec2(List<BoltBilgi> BldLc)
             {
-                return null;
+                return BldLc.Select(b => b.Yer).ToList();
             }
 
             #endregion
@@ -383,10 +415,11 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void FindKenarUzak(out float e1, out float e2, out float p1, out float p2)
             {
-                e1 = 0;
-                e2 = 0;
-                p1 = 0;
-                p2 = 0;
+                if (!e1e2Calculated) BulonECkenarBilgiHesap();
+                e1 = BldLc.Min(b => b.Edge1);
+                e2 = BldLc.Min(b => b.Edge2);
+                p1 = BldLc.Min(b => b.Pitch1);
+                p2 = BldLc.Min(b => b.Pitch2);
             }
             #endregion
 
@@ -395,17 +428,46 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void BulonECkenarBilgiHesap()
             {
-
+                // Each bolt's distances to the plate's edge along the force (e1) and across it
+                // (e2), and to the nearest bolt in line with it along (p1) and across (p2).
+                Vec2 yon = AnaYukYon, yonN = -AnaYukYon, dik = AnaYukYon.Ccw90(), dikN = -dik;
+                double tol = DiameterFull / 2;
+                foreach (var b in BldLc)
+                {
+                    var v = b.Yer;
+                    b.Edge1 = BulonECkenarBilgiHesap(LevhCev, ref v, ref yon, ref yonN);
+                    b.Edge2 = BulonECkenarBilgiHesap(LevhCev, ref v, ref dik, ref dikN);
+                    foreach (var o in BldLc.Where(o => o != b))
+                    {
+                        Vec2 f = o.Yer - b.Yer;
+                        double boy = f % yon, en = f % dik;
+                        if (Math.Abs(en) < tol) b.Pitch1 = (float)Math.Min(b.Pitch1, Math.Abs(boy));
+                        if (Math.Abs(boy) < tol) b.Pitch2 = (float)Math.Min(b.Pitch2, Math.Abs(en));
+                    }
+                }
+                e1e2Calculated = true;
             }
 
             /// <summary>
-            /// The vectors go by ref to avoid copying, and the callee may change the caller's
-            /// values.
+            /// The distance from v to the outline along Yon or YonN, whichever is nearer.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             static float BulonECkenarBilgiHesap(IList<IList<Vec2>> LevhCev, ref Vec2 v, ref Vec2 Yon, ref Vec2 YonN)
             {
-                return 0;
+                double min = BoltBilgi.NotAssigned;
+                foreach (var cev in LevhCev)
+                    for (int i = 0; i < cev.Count; i++)
+                    {
+                        Vec2 a = cev[i], k = cev[(i + 1) % cev.Count] - a;
+                        foreach (var y in new[] { Yon, YonN })
+                        {
+                            double pay = y * k;
+                            if (Math.Abs(pay) < 1e-12) continue;
+                            double t = ((a - v) * k) / pay, s = ((a - v) * y) / pay;
+                            if (t >= 0 && s >= -1e-9 && s <= 1 + 1e-9) min = Math.Min(min, t);
+                        }
+                    }
+                return (float)min;
             }
             #endregion
 
@@ -510,13 +572,23 @@ namespace KesitHesap.Conn
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void YetAta(ref ConnectionGeneral.Yetersiz Yet)
             {
+                FindKenarUzak(out float e1, out float e2, out float p1, out float p2);
+                var mm = BoldMinMaxAra(null, DiameterFull, tmin);
+                bool az = e1 < mm[0].X || e2 < mm[0].X || p1 < mm[0].Y || p2 < mm[0].Z;
+                bool cok = CheckMax && (e1 > mm[1].X && e1 < BoltBilgi.NotAssigned || e2 > mm[1].X && e2 < BoltBilgi.NotAssigned
+                    || p1 > mm[1].Y && p1 < BoltBilgi.NotAssigned || p2 > mm[1].Z && p2 < BoltBilgi.NotAssigned);
+                if (az || cok) Yet |= ConnectionGeneral.Yetersiz.Konst;
             }
 
 
             #region BoldMinMaxAra
+            /// <summary>
+            /// EN 1993-1-8 Table 3.3 for a hole d (m) in parts of thickness tmin: the least edge
+            /// distance (X), pitch along (Y) and across (Z) the force, then the largest.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static Vec3[] BoldMinMaxAra(BoltConnector bolt, double d, double tmin) =>
-                null;
+                new[] { new Vec3(1.2 * d, 2.2 * d, 2.4 * d), new Vec3(4 * tmin + 0.04, Math.Min(14 * tmin, 0.2), Math.Min(14 * tmin, 0.2)) };
             #endregion
             #endregion
         }

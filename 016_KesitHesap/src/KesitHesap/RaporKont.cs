@@ -926,29 +926,42 @@ namespace KesitHesap
                 public class BiresYetersizlik : ElemanYetersizlik
                 {
                     public string Message;
+                    readonly ConnectionGeneral conn;
 
                     public override string MenuName
                     {
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                        get => null;
+                        get => Message;
                     }
 
                     public override float GuvenlikKatsMek
                     {
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                        get => 0;
+                        get => conn.GuvenlikKatsMek;
                     }
 
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal BiresYetersizlik(ConnectionGeneral conn)
                     {
-                        return;
+                        this.conn = conn;
+                        Message = conn.Name;
                     }
 
+                    /// <summary>
+                    /// The parts of the connection that fail.
+                    /// </summary>
                     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     public override string YetStr()
                     {
-                        return null;
+                        var ret = new List<string>();
+                        void Ekle(ConnectionGeneral.Yetersiz y, string tr, string en) { if ((conn.yet & y) != 0) ret.Add(cl(tr, en)); }
+                        Ekle(ConnectionGeneral.Yetersiz.Bilinmeyen, "hesaplanamadı", "not calculated");
+                        Ekle(ConnectionGeneral.Yetersiz.Konst, "konstrüktif kurallar", "detailing rules");
+                        Ekle(ConnectionGeneral.Yetersiz.Bulon, "bulon", "bolts");
+                        Ekle(ConnectionGeneral.Yetersiz.Kaynak, "kaynak", "welds");
+                        Ekle(ConnectionGeneral.Yetersiz.Levha, "levha", "plates");
+                        Ekle(ConnectionGeneral.Yetersiz.Profil, "profil", "members");
+                        return string.Join(", ", ret);
                     }
 
                     /// <summary>
@@ -1145,7 +1158,7 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool Gosterme(bool HesabiEksikDetaylariAtla, ConnectionGeneral cnn)
             {
-                return true;
+                return HesabiEksikDetaylariAtla && (cnn.yet & ConnectionGeneral.Yetersiz.Bilinmeyen) != 0;
             }
 
             #region Bağlantı raporları.............................................................
@@ -1155,7 +1168,13 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void BirlesimHesapRap(DocBase dbase, bool DetayHesap, bool HesabiEksikDetaylariAtla)
             {
-                return ;
+                // A table of each kind of connection, then, asked for, each one's calculation.
+                dbase.AddHeading(1, cl("Birleşim hesapları", "Connection checks"));
+                var conns = DesignMap.desmap.Conns.Where(c => !Gosterme(HesabiEksikDetaylariAtla, c)).ToList();
+                foreach (var tip in conns.GroupBy(c => c.GetType()))
+                    ConnTabloYap(tip.ToList(), dbase);
+                if (DetayHesap)
+                    foreach (var c in conns) c.ShowRes(dbase);
             }
             #endregion
 
@@ -1166,7 +1185,10 @@ namespace KesitHesap
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private static void ConnTabloYap(List<ConnectionGeneral> AllSameType, DocBase dbase)
             {
-                return ;
+                var tab = dbase.Add(new List<string[]>(), 0);
+                int sat = 0;
+                AllSameType[0].TabloCikti(ConnectionGeneral.CiktiTip.Baslik, tab, ref sat);
+                foreach (var c in AllSameType) c.TabloCikti(ConnectionGeneral.CiktiTip.TabloAraSatir, tab, ref sat);
             }
 
             #endregion
@@ -1210,6 +1232,7 @@ namespace KesitHesap
             EkListe = new List<string>();
             // The general reports and those the designed members' results go into.
             var r = RaporTip.YetersizElLis | RaporTip.ElemanHesapDetay | RaporTip.DesignMap;
+            if (DesignMap.desmap.Conns.Length > 0) r |= RaporTip.BirlesimHesap | RaporTip.BirlesimHesapDetay;
             foreach (var f in DesignMap.desmap.Frames.Where(f => f.output != null)) r |= f.output.FrmGerekliRapor();
             return r;
         }
@@ -1226,6 +1249,8 @@ namespace KesitHesap
                 case RaporTip.KesmeDayanimi: return FrameRapor.EC3KesmePlastik();
                 case RaporTip.BirlesikEg: return FrameRapor.EC3Egilme();
                 case RaporTip.DesignMap: return cl("Tasarım elemanları", "Design members");
+                case RaporTip.BirlesimHesap: return cl("Birleşim hesapları", "Connection checks");
+                case RaporTip.BirlesimHesapDetay: return cl("Birleşim hesap detayları", "Connection check details");
                 default: return tip.ToString();
             }
         }
@@ -1328,6 +1353,8 @@ namespace KesitHesap
                 case RaporTip.BasitBurulma: FrameRapor.BasitBurulma(OutDesFrms, dbase, ism); break;
                 case RaporTip.ElemanDepremRapor: FrameRapor.DepremYonRapor(OutDesFrms, dbase, ism); break;
                 case RaporTip.DesignMap: FrameRapor.DesignMapRap(OutDesFrms, dbase, ism); break;
+                case RaporTip.BirlesimHesap: BirlesRap.BirlesimHesapRap(dbase, false, false); break;
+                case RaporTip.BirlesimHesapDetay: BirlesRap.BirlesimHesapRap(dbase, true, false); break;
             }
         }
 

@@ -98,15 +98,6 @@ namespace KesitHesap.Conn.Temp
         }
     }
 
-    /// <summary>Web plate (fin plate) check: the parts it hands force on to and its result row.</summary>
-    internal class GovdeLevhasi : TempBirlBase
-    {
-        internal class BagliAktarim
-        {
-            internal ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate Levha;
-        }
-    }
-
     /// <summary>Weld group strength of a welded end.</summary>
     internal class KayGenMukavemet : TempBirlBase
     {
