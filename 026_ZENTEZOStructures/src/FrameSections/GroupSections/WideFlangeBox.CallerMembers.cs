@@ -3,8 +3,8 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     // Values the callers of WideFlangeBox set and read under these names.
     public partial class WideFlangeBox
     {
-        public int FlangeThickness { get; set; }
+        public double FlangeThickness { get; set; }
 
-        public int GussetPlateThickness { get; set; }
+        public string Name { get => SectionName; set => SectionName = value; }
     }
 }

@@ -3,15 +3,23 @@ using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.StructureElements.Frames;
-using System.Security.Cryptography.X509Certificates;
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using SectionDesigner.GroupSections;
 using ME = SectionDesigner.StandartSections.Manuel.MekanikEleman;
-using SE = ZENTEZO.Structures.FrameSections.SingleSections.SteelSingleSection;
+using SE = SectionDesigner.GeometricSection;
 using SD = SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     /// <summary>
     /// Two wide flanges closed into a box by plates, with gusset plates. Sections: 0 the flange, 1
-    /// the side plate, 2 the reference plate, 3 the cross plate, 4 the square gusset.
+    /// the side plate, 2 the reference plate, 3 the cross plate, 4 the square gusset. The wide
+    /// flanges stand one above the other, ReferanceLengthSide from the lower one's bottom to the
+    /// upper one's top, the cross plate (CrossWidth wide) between them; the side plates
+    /// (ReferanceLengthSide high) close the box at the flanges' edges, and the reference plates
+    /// (ReferanceLength wide) cover it above and below. By default the cross plate fills the gap
+    /// and the reference plates reach over the side plates.
     /// </summary>
     public partial class WideFlangeBox : SteelGroupSection
     {
@@ -25,6 +33,9 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             PlateThicknes = 8;
             GussetPlateThickness = 16;
             WideFlange = WideFlangeSectionStd.WideFlangeSectionD(6);
+            ReferanceLengthSide = 2 * WideFlange.Height + PlateThicknes;
+            ReferanceLength = WideFlange.b + 2 * PlateThicknes;
+            CrossWidth = WideFlange.b;
             Sections = new SE[5];
             Sections[0] = WideFlange;
             // The plate widths are taken from the reference lengths at construction. Later changes
@@ -33,11 +44,26 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             Sections[2] = PlateSectionStd.PlateSectionD(ReferanceLength, PlateThicknes, ASectionProperty.SteelCode);
             Sections[3] = PlateSectionStd.PlateSectionD(CrossWidth, PlateThicknes, ASectionProperty.SteelCode);
             Sections[4] = PlateSectionStd.PlateSectionD(GussetPlateThickness, GussetPlateThickness, ASectionProperty.SteelCode);
-            parts = new ME[10];
+            parts = new List<GroupSectionPart>(new ME[10]);
             UpdateSection();
         }
 
         public float PlateThicknes { get; set; }
+
+        /// <summary>
+        /// The box's height, the side plates' width.
+        /// </summary>
+        public float ReferanceLengthSide { get; set; }
+
+        /// <summary>
+        /// The reference (cover) plates' width.
+        /// </summary>
+        public float ReferanceLength { get; set; }
+
+        /// <summary>
+        /// The cross plate's width.
+        /// </summary>
+        public float CrossWidth { get; set; }
         public WideFlangeSection WideFlange { get; set; }
 
         public override GeometricSection GetDominantSection(int index)
@@ -76,114 +102,53 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             if (index == 0)
             {
-                // Copied into the existing WideFlange, so parts 0 and 1 keep the same object.
+                // A copy, which parts 0 and 1 are laid from.
                 var gelen = section.Clone() as WideFlangeSection;
-                this.WideFlange.FromOtherSection(gelen);
-            }
-            else if (index == 1)
-            {
-                var _s0 = section as PlateSection;
-                var s0 =( Sections[index] as PlateSection);
-                s0.FromOtherSection(section);
-                // vertical = L/2 - tw - tp/2. For example, 400, 6 and 8 give 190.
-                var vertical = ReferanceLength / 2 - WebThickness - PlateThicknes / 2;
-
-                // Indices 1–3 patch the parts in place and return before UpdateSection. A later
-                // CreateParts places these parts by its own formulas. Needs at least 10 parts.
-                parts[4].ObjectProperty = s0;
-                parts[5].ObjectProperty = s0;
-                parts[4].EleManOrientation = new Vector3(_s0.B / 2 + WebThickness / 2, 0, vertical);
-                parts[5].EleManOrientation = new Vector3(0, 0, vertical);
-                return;
-            }
-            else if (index == 2)
-            {
-                var _s0 = section as PlateSection;
-                var s0 = (Sections[index] as PlateSection);
-                s0.FromOtherSection(section);
-                var horizontal = ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2;
-                var vertical = ReferanceLengthSide / 2 - WebThickness - PlateThicknes / 2;
-                parts[2].ObjectProperty = s0;
-                parts[3].ObjectProperty = s0;
-                parts[6].ObjectProperty = s0;
-                parts[7].ObjectProperty = s0;
-                parts[2].EleManOrientation = new Vector3(_s0.B / 2 + WebThickness / 2, 0, vertical);
-                parts[3].EleManOrientation = new Vector3(0, 0, vertical);
-                // Equals 2*horizontal - s with s = B/2 + tw/2, the mirror of part 2 about x =
-                // horizontal. For example, horizontal 189 and s 53 give 325; part 7 lands at 378.
-                parts[6].EleManOrientation = new Vector3(_s0.B / 2 + WebThickness / 2 + 2 * (horizontal - (_s0.B / 2 + WebThickness / 2)), 0, vertical);
-                parts[7].EleManOrientation = new Vector3(0 + 2 * horizontal, 0, vertical);
-                return;
-
-            }
-            else if (index == 3)
-            {
-                var _s0 = section as PlateSection;
-                var s0 = (Sections[index] as PlateSection);
-                s0.FromOtherSection(section);
-
-                parts[8].ObjectProperty = s0;
-                // Parts 8 and 9 sit at x = ±(CrossWidth/2 - t/2).
-                parts[8].EleManOrientation = new Vector3(CrossWidth / 2 - GussetPlateThickness / 2, 0, ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2);
-                parts[9].ObjectProperty = s0;
-                parts[9].EleManOrientation = new Vector3(-(CrossWidth / 2 - GussetPlateThickness / 2), 0, ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2);
-                return;
+                this.WideFlange = gelen;
             }
             else
             {
-                // Sections[4] becomes a new object. Parts built before keep the previous one until
-                // they are rebuilt.
-                var gelen = section.Clone() as PlateSection;
-                gelen.FromOtherSection(section);
-                Sections[4] = gelen;
+                // A plate sets the length its width stands for: the box's height (1), the cover
+                // plates' width (2) or the cross plate's (3).
+                Sections[index] = section;
+                var width = ((RectangleSection)section).B;
+                if (index == 1) ReferanceLengthSide = width;
+                else if (index == 2) ReferanceLength = width;
+                else if (index == 3) CrossWidth = width;
             }
 
             UpdateSection();
             
         }
-
         protected override void CreateParts()
         {
             // Clear existing parts
-            parts = new ME[16];
+            parts = new List<GroupSectionPart>(new ME[7]);
 
             // Add WideFlange
             parts[0] = new ME(WideFlange, new Vector3(0, 0, 0));
             // The second flange is raised by ReferanceLengthSide - Height. For example, 500 and
             // 300 give 200.
-            parts[1] = new ME(WideFlange, new Vector3(0, 0, ReferanceLengthSide - WideFlange.Height));
+            parts[1] = new ME(WideFlange, new Vector3(0, ReferanceLengthSide - WideFlange.Height, 0));
 
-            // Add plates with specific orientations
+            // the plates' thicknesses, their middle height, and the box's bottom and top
+            var side = (RectangleSection)Sections[1];
+            var cover = (RectangleSection)Sections[2];
+            var cross = (RectangleSection)Sections[3];
+            var middle = (ReferanceLengthSide - WideFlange.Height) / 2;
+            var bottom = -WideFlange.Height / 2;
+            var top = ReferanceLengthSide - WideFlange.Height / 2;
 
-            //1. TOP PLATE
-            var vertical = ReferanceLengthSide / 2 - WideFlange.WebThickness - PlateThicknes / 2;
-            var horizontal = ReferanceLength /2 - WebThickness / 2-GussetPlateThickness/2 ;
-            parts[2] = new ME(Sections[1] as PlateSection, new Vector3(WideFlange.FlangeWidth / 2 + WebThickness / 2, 0, vertical));
-            parts[3] = new ME(Sections[1] as PlateSection, new Vector3(0, 0, vertical));
+            //1. SIDE PLATES, stood up at the flanges' edges
+            parts[2] = new ME(side, new Vector3(WideFlange.b / 2 + side.H / 2, middle, 0), new Vector3(0, 0, (float)Math.PI / 2));
+            parts[3] = new ME(side, new Vector3(-(WideFlange.b / 2 + side.H / 2), middle, 0), new Vector3(0, 0, (float)Math.PI / 2));
 
-            parts[4] = new ME(Sections[1] as PlateSection, new Vector3(-(WideFlange.FlangeWidth / 2 + WebThickness / 2), 0, vertical));
-            parts[5] = new ME(Sections[1] as PlateSection, new Vector3(0, 0, vertical));
+            //2. REFERENCE PLATES, below and above
+            parts[4] = new ME(cover, new Vector3(0, bottom - cover.H / 2, 0));
+            parts[5] = new ME(cover, new Vector3(0, top + cover.H / 2, 0));
 
-
-            //2. BOTTOM PLATE
-            parts[6] = new ME(Sections[2] as PlateSection, new Vector3(WideFlange.FlangeWidth / 2 + WebThickness / 2, 0, -vertical));
-            // x = horizontal - FW/2 + tw/2. For example, 189, FW 200 and tw 6 give 92.
-            parts[7] = new ME(Sections[2] as PlateSection, new Vector3(horizontal-WideFlange.FlangeWidth / 2 + WebThickness / 2, 0,- vertical));
-
-            parts[8] = new ME(Sections[2] as PlateSection, new Vector3(-(WideFlange.FlangeWidth / 2 + WebThickness / 2), 0, -vertical));
-            // This resolves to FW/2 - tw/2.
-            parts[9] = new ME(Sections[2] as PlateSection, new Vector3(-( -WideFlange.FlangeWidth / 2 + WebThickness / 2), 0, -vertical));
-
-            //3. TOP GUSSET PLATE
-            parts[10] = new ME(Sections[3] as PlateSection, new Vector3(0, 0, ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2));
-            parts[11] = new ME(Sections[3] as PlateSection, new Vector3(0, 0, -(ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2)));
-
-            // Four gusset squares at the corners, at ±(CrossWidth/2 - t/2) and ±(L/2 - tw/2 -
-            // t/2).
-            parts[12] = new ME(Sections[4] as PlateSection, new Vector3(CrossWidth / 2 - GussetPlateThickness / 2, 0, ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2));
-            parts[13] = new ME(Sections[4] as PlateSection, new Vector3(-(CrossWidth / 2 - GussetPlateThickness / 2), 0,  ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2));
-            parts[14] = new ME(Sections[4] as PlateSection, new Vector3(CrossWidth / 2 - GussetPlateThickness / 2, 0, -(ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2)));
-            parts[15] = new ME(Sections[4] as PlateSection, new Vector3(-(CrossWidth / 2 - GussetPlateThickness / 2), 0, -(ReferanceLength / 2 - WebThickness / 2 - GussetPlateThickness / 2)));
+            //3. CROSS PLATE, between the flanges
+            parts[6] = new ME(cross, new Vector3(0, middle, 0));
             // Called only after all sixteen parts exist, with the current thickness.
             base.SetGussetPlateThickness(GussetPlateThickness);
 

@@ -47,6 +47,14 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public static RectanglePipeSection RectangularSectionD(int index, SectionDataBaseType code) => SectionStd.Get<RectanglePipeSection>("Rectangle", index, true);
     }
 
+    /// <summary>
+    /// A plate: a rectangle as wide and as thick as given, lying.
+    /// </summary>
+    public static class PlateSectionStd
+    {
+        public static RectangleSection PlateSectionD(float width, float thickness, SectionDataBaseType code) => new RectangleSection(width, thickness);
+    }
+
     static class SectionStd
     {
         /// <summary>

@@ -26,6 +26,6 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// <summary>
         /// A copy with the same sizes, which a group edits apart from this one.
         /// </summary>
-        public WideFlangeSection Clone() => (WideFlangeSection)MemberwiseClone();
+        public new WideFlangeSection Clone() => (WideFlangeSection)base.Clone();
     }
 }
