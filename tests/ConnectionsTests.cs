@@ -328,6 +328,16 @@ namespace Tests
             var corners = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((-10d, 0d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
             Assert.Equal((2880d, 3120d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            // Its haunches, of the rule's fresh sizes: under the beam a gusset 20 thick, as high as
+            // the beam is deep (240) at the end plate and 240 / tan 45° = 240 long on the bottom
+            // flange (z = 3000 - 120 = 2880), centred on the web (y from -10 to 10); along its
+            // sloping edge a plate as wide as the flange (120) and 240 √2 = 339.4 long; over the
+            // beam the same from the top flange up.
+            var web = joint.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points)
+                .Select(p => (System.Math.Round(p.X, 6), System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))).Distinct().OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (0d, -10d, 2640d), (0d, -10d, 2880d), (0d, 10d, 2640d), (0d, 10d, 2880d), (240d, -10d, 2880d), (240d, 10d, 2880d) }, web);
+            Assert.Equal("20x339.4113x120", joint.GussetTriangleBottomPlate.Size);
+            Assert.Equal(3360d, System.Math.Round(joint.GussetTriangle_Top.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z), 6));
 
             var welded = new ConnectionColumnToBeamHaunchWelded2 { Structure = structure };
             welded.CreateConnection(column, beam);

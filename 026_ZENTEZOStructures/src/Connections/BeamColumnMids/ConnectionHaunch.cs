@@ -48,6 +48,8 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public override void SetPartsInner()
         {
+            if (FlangeColumnRight == null || FlangeBeam == null)
+                return;
             // The steps run in this order: stiffeners, then bottom haunch, then gussets. Keep this
             // order if the steps come to depend on each other.
             CreateStiffners();
@@ -55,12 +57,36 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             CreateGussets(); 
         }
 
+        /// <summary>
+        /// The column's web plates on either side of its web where the beam meets it, each with
+        /// its stiffeners at the beam's flanges.
+        /// </summary>
         private void CreateStiffners()
         {
+            WebPlateLeft = new WebPlate(FlangeColumnRight, FlangeBeam);
+            WebPlateLeft.CreateStiffeners();
+            WebPlateRight = new WebPlate(FlangeColumnRight, FlangeBeam);
+            WebPlateRight.CreateStiffeners();
         }
 
+        /// <summary>
+        /// The haunch under the beam's end, its gusset against the beam's end plate, which reaches
+        /// down over the haunch; the bottom bolts through the plate; the plates welded to the beam
+        /// and the haunch's to the end plate.
+        /// </summary>
         private void CreateBottomHaunch()
         {
+            var beam = FlangeBeam;
+            GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
+            GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, false);
+            EndPlate = new PartPlateFrameEndRectangle("Haunch.EndPlate", beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(EndPlate);
+            EndPlate.SetDefault();
+            EndPlate.BottomDifference += (float)GussetTriangle.Height;
+            EndPlate.Lenght += (float)GussetTriangle.Height;
+            BoltBottom = new BoltFrameEndPlate("Haunch.BoltBottom", beam, EndPlate);
+            AddConnectionElementsInner(new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate));
         }
 
         private void CreateGussets()

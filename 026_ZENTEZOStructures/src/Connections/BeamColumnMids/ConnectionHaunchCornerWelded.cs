@@ -23,9 +23,17 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         #region Models
+        /// <summary>
+        /// The members are set before the parts, which read them; the defaults once, before the
+        /// first parts.
+        /// </summary>
         public void CreateConnection(Frame column, Frame beam)
         {
-
+            Column = column; Beam = beam;
+            Base = beam;
+            SetConnectionStructureElements(column, beam);
+            SetDefaults();
+            SetParts();
         }
 
 
@@ -81,16 +89,15 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         public CutFrameFrameEnd ColumnTopPlateCut { get; set; }
 
         /// <summary>
-        /// SetTopPlateOptions runs last, so every rebuild resets the top-plate alignment and
-        /// offset, overwriting values set earlier.
+        /// The top plate's alignment and offset are the connection's defaults (SetDefaults), so
+        /// a rebuild keeps what the editor set.
         /// </summary>
         public override void SetPartsInner()
         {
-
+            if (Column == null || Beam == null)
+                return;
             CreateStiffners();
             CreateBottomHaunch();
-
-            SetTopPlateOptions();
         }
       
 
@@ -99,20 +106,29 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         public float TopPlateOfset { get; set; }
         #endregion
 
+        /// <summary>
+        /// The column's web plates on either side of its web where the beam meets it, each with
+        /// its stiffeners at the beam's flanges.
+        /// </summary>
         private void CreateStiffners()
         {
-
+            WebPlateLeft = new WebPlate(Column, Beam);
+            WebPlateLeft.CreateStiffeners();
+            WebPlateRight = new WebPlate(Column, Beam);
+            WebPlateRight.CreateStiffeners();
         }
 
         /// <summary>
-        /// The triangle gusset takes the next part number and its bottom plate takes the one after.
+        /// The triangle gusset takes the next part number and its bottom plate takes the one after;
+        /// the haunch stands under the beam at the column's face, welded to the beam.
         /// </summary>
         private void CreateBottomHaunch()
         {
 
             GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
-
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, true);
+            AddConnectionElementsInner(new Weld(Beam, GussetTriangle), new Weld(Beam, GussetTriangleBottomPlate));
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)
@@ -132,7 +148,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         public override void SetDefaults()
         {
-            
+            SetTopPlateOptions();
         }
 
         public override void CreateSampleConnection()

@@ -39,10 +39,18 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         public bool IsVisibleTopGusset { get; set; } = true;
         public bool IsVisibleBottomGusset { get; set; } = true;
 
+        /// <summary>
+        /// Each visibility flag drives both plates of its haunch (none before the parts are made).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void sethaunchvisible()
         {
+            if (GussetTriangle == null || GussetTriangle_Top == null)
+                return;
+            GussetTriangle_Top.IsVisibleByConnector = GussetTriangleBottomPlate_Top.IsVisibleByConnector = IsVisibleTopGusset;
+            GussetTriangle.IsVisibleByConnector = GussetTriangleBottomPlate.IsVisibleByConnector = IsVisibleBottomGusset;
         }
+
 
 
 
@@ -63,7 +71,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             createEndPlate();
             CreateTopHaunch();
             CreateBottomHaunch();
-
+            sethaunchvisible();
         }
         #region BottomHaunch
         //End Plate 0
@@ -101,7 +109,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             GussetTriangle = new PartGussetTriangle(this, isatStart, false);
 
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(this, isatStart, false);
-          
+            SizeRuleHaunch(GussetTriangle, GussetTriangleBottomPlate, false);
 
             // For a mirrored joint, both gusset materials are mirrored about the frame section.
             if (IsMirrored)
@@ -142,7 +150,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
            
             GussetTriangleBottomPlate_Top = new PartGussetTriangleBottom(this, isatStart, true);
-          
+            SizeRuleHaunch(GussetTriangle_Top, GussetTriangleBottomPlate_Top, true);
 
             if (IsMirrored)
             {

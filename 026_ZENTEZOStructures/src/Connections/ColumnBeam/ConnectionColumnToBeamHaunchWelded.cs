@@ -64,6 +64,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
             CreateTopHaunch();
             CreateBottomHaunch();
+            GussetTriangle_Top.LayHaunch(GussetTriangleBottomPlate_Top, Beam, Column, true, true);
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, true);
             sethaunchvisible();
 
         }

@@ -48,11 +48,16 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             get; [MethodImpl(MethodImplOptions.NoInlining)]set;
         } = true;
 
+        /// <summary>
+        /// Each visibility flag drives both plates of its haunch (none before the parts are made).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void sethaunchvisible()
         {
-       
-
+            if (GussetTriangle == null || GussetTriangle_Top == null)
+                return;
+            GussetTriangle_Top.IsVisibleByConnector = GussetTriangleBottomPlate_Top.IsVisibleByConnector = IsVisibleTopGusset;
+            GussetTriangle.IsVisibleByConnector = GussetTriangleBottomPlate.IsVisibleByConnector = IsVisibleBottomGusset;
         }
 
 
@@ -74,7 +79,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             EndPlate = CreateRuleEndPlate("CBHW.EndPlate");
             CreateTopHaunch();
             CreateBottomHaunch();
-            
+            sethaunchvisible();
         }
 
         //End Plate 0
@@ -96,6 +101,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             GussetTriangle = new PartGussetTriangle(this, isatStart, false);
 
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(this, isatStart, false);
+            SizeRuleHaunch(GussetTriangle, GussetTriangleBottomPlate, false);
 
 
             // With a mirrored joint, both gusset materials are mirrored about the frame section.
@@ -138,6 +144,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
 
             GussetTriangleBottomPlate_Top = new PartGussetTriangleBottom(this, isatStart, true);
+            SizeRuleHaunch(GussetTriangle_Top, GussetTriangleBottomPlate_Top, true);
 
 
             if (IsMirrored)

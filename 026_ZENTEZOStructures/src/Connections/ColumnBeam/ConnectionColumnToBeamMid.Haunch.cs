@@ -163,6 +163,22 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             return (triangle(true), bottom(true), triangle(false), bottom(false));
         }
 
+        /// <summary>
+        /// The rule's haunch at the beam's end: its gusset HaunchPlateHeight high against the end
+        /// plate, running along the beam until its sloping edge meets the flange at
+        /// BottomHaunchAngle, and the plate along that edge HaunchPlateWidth wide, both
+        /// HaunchPlateThickness thick.
+        /// </summary>
+        protected void SizeRuleHaunch(PartGussetTriangle gusset, PartGussetTriangleBottom plate, bool top)
+        {
+            gusset.Height = ConnectionRule.HaunchPlateHeight;
+            gusset.Working_Length = gusset.WorkingLint = gusset.Height / System.Math.Tan(ConnectionRule.BottomHaunchAngle * System.Math.PI / 180);
+            gusset.Thickness = plate.Thickness = (float)ConnectionRule.HaunchPlateThickness;
+            gusset.LayAtBeamEnd(Beam, Column, top);
+            plate.Web = gusset;
+            plate.Width = ConnectionRule.HaunchPlateWidth;
+        }
+
         protected void intersecterrormessage()
         {
             throw new System.InvalidOperationException("The haunch's lines do not meet");

@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -52,6 +53,10 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 
         public override void SetPartsInner()
         {
+            if (Column == null || Beam1 == null || Beam2 == null)
+                return;
+            CreateStiffners();
+            CreateBottomHaunch();
 
             // Bolts holds seven entries in a fixed order: the top and bottom bolts of end plate 1,
             // the same pair for end plate 2, the two beam-to-top-plate bolts, then the
@@ -74,8 +79,8 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         }
 
         /// <summary>
-        /// Each beam gets its own triangle gusset and bottom plate. The parts suffixed 2 always
-        /// belong to Beam2.
+        /// Each beam gets its own triangle gusset and bottom plate, under it at the column's
+        /// face, welded to it. The parts suffixed 2 always belong to Beam2.
         /// </summary>
         private void CreateBottomHaunch()
         {
@@ -83,6 +88,9 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(Beam1, Column);
             GussetTriangle2 = new PartGussetTriangle(Beam2, Column);
             GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(Beam2, Column);
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam1, Column, false, true);
+            GussetTriangle2.LayHaunch(GussetTriangleBottomPlate2, Beam2, Column, false, true);
+            AddConnectionElementsInner(new Weld(Beam1, GussetTriangle), new Weld(Beam1, GussetTriangleBottomPlate), new Weld(Beam2, GussetTriangle2), new Weld(Beam2, GussetTriangleBottomPlate2));
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)
