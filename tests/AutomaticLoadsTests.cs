@@ -368,5 +368,23 @@ namespace Tests
             Assert.Equal(0.48f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
             Assert.Equal(0.24f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
         }
+
+        // EN 1991-1-4 on the same walls, vb 27 m/s, terrain category II (z0 0.05 m): at ze = 12 m
+        // cr = 0.19 ln(12 / 0.05) = 1.041321, vm = 28.11568 m/s, Iv = 0.182460, qp = (1 + 7 Iv)
+        // × 0.625 × vm² = 1.125078 kN/m²; the windward wall takes 0.7 qp = 0.787555 and the
+        // leeward -0.5 qp = -0.562539, both acting along +X.
+        [Fact]
+        public void EnWindOnTheWallsByThePeakVelocityPressure()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            SurfaceShape Wall(double x) => new SurfaceShape(new[] { new Vector3d(x, 0, 0), new Vector3d(x, 6, 0), new Vector3d(x, 6, 12), new Vector3d(x, 0, 12) }, null);
+            SurfaceShape windward = Wall(0), leeward = Wall(6);
+            model.AddShapes(windward, leeward);
+
+            new AutomaticWindLoadEC(0) { Vb = 27 }.CreateAutomaticLoad(model, new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind });
+
+            Assert.Equal(0.787555f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
+            Assert.Equal(0.562539f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
+        }
     }
 }

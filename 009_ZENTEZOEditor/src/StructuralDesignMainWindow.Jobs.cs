@@ -125,6 +125,7 @@ namespace ZENTEZO.Editor
                 ("Snow load case (TS 498)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadTS498(Ask("Pk0 (kN/m²)")))),
                 ("Snow load case (EN 1991-1-3)...", () => AddAutomaticCase("S", LoadCaseType.Snow, new AutomaticSnowLoadEN(Ask("sk (kN/m²)")))),
                 ("Wind load case (TS 498)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadTS498(Ask("Wind angle from X (°)")))),
+                ("Wind load case (EN 1991-1-4)...", () => AddAutomaticCase("W", LoadCaseType.Wind, new AutomaticWindLoadEC(Ask("Wind angle from X (°)")) { Vb = Ask("vb (m/s)"), TerrainCategory = (WindTerrainCategory)(int)Ask("Terrain category (0 to 4)") })),
                 ("Load combinations (EC3)", () => Combinations(new Ec3Designer(structure, Group))),
                 ("Load combinations (EC3, with sway imperfections)", () => structure.LoadManager.AddLoadCombination(new Ec3Designer(structure, Group).CreateLoadCombination(structure, null, true).OfType<LoadCombination>().ToArray())),
                 ("Load combinations (AISC LRFD)", () => Combinations(new Structures.DesingCodes.AiscBases.AiscLrdfDesigner(structure, Group))),
