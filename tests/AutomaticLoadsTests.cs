@@ -333,22 +333,28 @@ namespace Tests
             Assert.Equal(0.4, new AutomaticSnowLoadEN(1).calculate_ui(45), 6);
         }
 
-        // TS 498 snow on sheeting over the rafters of two portals 4 m apart: Pk0 = 0.75 kN/m² on
-        // the flat 6 × 4 m roof is 18 kN, which the four column feet carry, half under each rafter.
+        // TS 498 snow and wind on sheeting over the rafters of two portals 4 m apart and on the
+        // 4 × 4 m wall between their columns at x = 0: Pk0 = 0.75 kN/m² on the flat 6 × 4 m roof
+        // is 18 kN, which the four column feet carry, half under each rafter; wind along X presses
+        // 0.8 × 0.5 kN/m² on the wall, 6.4 kN, which the feet hold back (the roof's suction is
+        // vertical).
         [Fact]
-        public void SnowOnTheSheetingReachesTheFrames()
+        public void SnowAndWindOnTheSheetingReachTheFrames()
         {
             var structure = Portal(out _);
             Portal(out _, structure, 4);
             structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new Vector3d(6, 4, 4), new Vector3d(0, 4, 4) }));
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 4, 0), new Vector3d(0, 4, 4), new Vector3d(0, 0, 4) }));
             var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) };
-            structure.LoadManager.Add(snow);
+            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind, ExternalCase = false, AutomaticLoad = new AutomaticWindLoadTS498(0) };
+            structure.LoadManager.Add(snow, wind);
             var fe = structure.GetFiniteElementStructure();
 
-            new Solver(fe).SolveLinearStatic(new LoadCase[] { snow }, out _);
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { snow, wind }, out _);
 
             Assert.Equal(18000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
             Assert.Equal(9000, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
+            Assert.Equal(-6400, fe.Nodes.Sum(n => n.GetReactionForces(wind)[0]), 1);
         }
 
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and
