@@ -425,7 +425,9 @@ namespace Tests
         // in the shear plane): 0.781; and
         // p2 < 2.4 d0 = 52.8 (Table 3.3). The welds, a = 0.7 tf = 7 both sides along 200:
         // τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the plate there:
-        // σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597.
+        // σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597; its block tearing (3.10.2, eccentric: the
+        // bolt line by the weld to the free edge, Ant = 15 (67 - 1.5 · 22), Anv = 15 (167 - 1.5 ·
+        // 22)) 0.5 · 360 · 510 / 1.25 + 235 · 2010 / √3 = 346.15 kN.
         [Fact]
         public void ShearPlateConnectionIsCheckedAndReported()
         {
@@ -466,6 +468,7 @@ namespace Tests
                     Assert.Contains("13.88", text);
                     Assert.Contains("9.088", text);
                     Assert.Contains("7.597", text);
+                    Assert.Contains("346.15", text);
                 }
             }
             finally

@@ -509,14 +509,21 @@ namespace KesitHesap.Conn
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
+            /// <summary>
+            /// Block tearing, EN 1993-1-8 3.10.2 (FyFu: fy, fu in kN/m²): under a concentric force
+            /// (X) fu Ant / γM2 + fy Anv / (√3 γM0), under an eccentric one (Y) with 0.5 fu Ant.
+            /// </summary>
             internal static Vec2 TearingResistance(double ANetShear, double ANetTens, Vec2f FyFu)
             {
-                return default;
+                double kesme = FyFu.X * ANetShear / (Math.Sqrt(3) * EC_Func.GamaM0), cekme = FyFu.Y * ANetTens / EC_Func.GamaM2;
+                return new Vec2(cekme + kesme, 0.5 * cekme + kesme);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void TearingResistance(DocBase dbase, bool SimetYukl, double Resistance)
             {
+                dbase.Add(DesignMap.Localize("Blok yırtılma (EN 1993-1-8 3.10.2, {0}): Veff,Rd = {1:0.##} kN", "Block tearing (EN 1993-1-8 3.10.2, {0}): Veff,Rd = {1:0.##} kN",
+                    SimetYukl ? "Veff,1,Rd" : "Veff,2,Rd", Resistance));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

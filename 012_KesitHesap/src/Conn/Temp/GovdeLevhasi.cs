@@ -51,6 +51,8 @@ namespace KesitHesap.Conn.Temp
         internal readonly BulonDayanim BulDay;
         internal readonly KaynakGerilmeDayanim KayDay;
         internal readonly LevhaDayanim LevDay;
+        /// <summary>The plate's block tearing resistance (kN) under the bolts' eccentric force.</summary>
+        readonly double Yirtilma;
 
         /// <summary>
         /// The plate welded to Mesnet and bolted to Kiris's web by Bulon.
@@ -67,7 +69,8 @@ namespace KesitHesap.Conn.Temp
             var cev = Levha.PlatePoints.Select(q => Duz(Levha.Position + Levha.ConvertPoint_2d_to_3d(q))).ToArray();
             // The weld runs along the plate's edge nearer the support's axis.
             double destek = Duz(Mesnet.Start).X, umin = cev.Min(p => p.X), umax = cev.Max(p => p.X);
-            e = Math.Abs(destek - umin) < Math.Abs(destek - umax) ? -umin : umax;
+            bool sol = Math.Abs(destek - umin) < Math.Abs(destek - umax);
+            e = sol ? -umin : umax;
             hp = cev.Max(p => p.Y) - cev.Min(p => p.Y);
             t = Levha.Thickness / 1000;
             // The web between the flanges, from the beam's end.
@@ -89,6 +92,15 @@ namespace KesitHesap.Conn.Temp
             nKaynak = 2;
             KayDay = new EC_Func.KaynakDayanimEC(lm, true);
             LevDay = new EC_Func.LevhaDayanimEC(lm, (float)t);
+            // The block between the bolts and the plate's free edge across the force, from the
+            // plate's end to the farthest bolt row along it: shear along the bolt line nearest
+            // the weld, tension from it to the free edge.
+            double tol = d0 / 2, ic = sol ? BulonYer.Min(p => p.X) : BulonYer.Max(p => p.X), serbest = sol ? umax : umin;
+            int Sira(IEnumerable<double> x) { var l = x.OrderBy(y => y).ToList(); return 1 + l.Zip(l.Skip(1), (y0, y1) => y1 - y0).Count(f => f > tol); }
+            int sira = Sira(BulonYer.Select(p => p.Y)), sutun = Sira(BulonYer.Select(p => p.X));
+            double boy = Math.Min(cev.Max(p => p.Y) - BulonYer.Min(p => p.Y), BulonYer.Max(p => p.Y) - cev.Min(p => p.Y));
+            double Anv = t * (boy - (sira - 0.5) * d0), Ant = t * (Math.Abs(serbest - ic) - (sutun - 0.5) * d0);
+            Yirtilma = FuncConn.BoltAraChck.TearingResistance(Anv, Ant, new Vec2f(lm.fy * 1000, lm.fu * 1000)).Y;
         }
 
         static FrameSteelMaterial Malzeme(FrameSteelMaterial m) => m ?? new FrameSteelMaterial("S235") { fy = 235, fu = 360 };
@@ -118,7 +130,7 @@ namespace KesitHesap.Conn.Temp
                     FBulon = (float)Fb,
                     GKBulon = BulDay.GuvShear(cmb, (float)Fb),
                     GKKaynak = (float)KayDay.GK_KoseKaynak(cmb, qPar / a, qDik / a),
-                    GKLevha = LevDay.GK_BasTho(cmb, sig, 0, tho),
+                    GKLevha = Math.Min(LevDay.GK_BasTho(cmb, sig, 0, tho), EC_Func.Oran(Yirtilma, V)),
                 };
                 if (dbase != null)
                 {
@@ -126,6 +138,7 @@ namespace KesitHesap.Conn.Temp
                     BulDay.CiktiOlus(null, dbase, 0, ob.FBulon, ob.GKBulon);
                     KayDay.CiktiOlus(null, dbase, cmb, qPar / a, qDik / a / Math.Sqrt(2), qDik / a / Math.Sqrt(2));
                     LevDay.CiktiOlustur(dbase, null, cmb as CombEk, sig, tho);
+                    FuncConn.BoltAraChck.TearingResistance(dbase, false, Yirtilma);
                 }
                 if (enk == null || ob.GuvenlikKats < enk.GuvenlikKats) enk = ob;
             }
