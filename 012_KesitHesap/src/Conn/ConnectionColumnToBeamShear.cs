@@ -32,6 +32,12 @@ namespace KesitHesap.Conn
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
             var cnn = (ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear)conn;
+            if (cnn.ShearPlate == null || cnn.BoltEndPlate == null || cnn.Beam?.Section == null || cnn.Column?.Section == null)
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
             var kes = TasarYonet.Yonet().KesKont.LCaseRes;
             var OutComb = kes.FrameToConn(cnn.Beam, conn, out _, out Tesir[] ucTesir);
             StandartBaslik(dbase, OutComb, "ColumnToBeamShear");
