@@ -552,14 +552,17 @@ namespace Tests
             Assert.Equal(25000 * 0.2 * 11, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
-        // A gable wall, a triangle 4 m wide and 3 m high, 0.2 m thick (25 kN/m³) held on its
-        // base: under its own weight its base carries γ t (4 · 3 / 2).
-        [Fact]
-        public void TriangularWallCarriesItsWeight()
+        // A gable wall 4 m wide, 0.2 m thick (25 kN/m³), held on its base: a triangle 3 m high
+        // (area 4 · 3 / 2), or a house-shaped wall 2 m high at its sides and 3 m at its ridge (five
+        // corners, area 4 · 2 + 4 · 1 / 2): under its own weight its base carries γ t A.
+        [Theory]
+        [InlineData(6, new double[] { 0, 0, 4, 0, 2, 3 })]
+        [InlineData(10, new double[] { 0, 0, 4, 0, 4, 2, 2, 3, 0, 2 })]
+        public void GableWallCarriesItsWeight(double area, double[] corners)
         {
             var structure = new Structure(false, true);
             var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new Vector3d(2, 0, 3)));
+            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(Enumerable.Range(0, corners.Length / 2).Select(i => new Vector3d(corners[2 * i], 0, corners[2 * i + 1])).ToArray()));
             structure.AddElements(wall);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
@@ -570,7 +573,7 @@ namespace Tests
 
             Assert.Null(zeropivot);
             Assert.NotEmpty(fe.GetElementsAll().OfType<Shell3FE>());
-            Assert.Equal(25000 * 0.2 * 6, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+            Assert.Equal(25000 * 0.2 * area, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
         // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)

@@ -110,11 +110,11 @@ namespace ZENTEZO.Structures.FeStructures
                 GetNode(link.Node1.NodeLocation, null);
                 GetNode(link.Node2.NodeLocation, null);
             }
-            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length is 3 or 4))
+            foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length >= 3))
                 AddSurface(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
-            foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length is 3 or 4))
+            foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length >= 3))
                 AddSurface(yapı, floor, floor, floor.Material, floor.Bound.GetPoints(), floor.Holes);
-            foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length is 3 or 4))
+            foreach (var slab in elements.OfType<MatSlab>().Where(m => m.Material != null && m.Bound != null && m.Bound.GetPoints().Length >= 3))
                 AddMatSlab(yapı, slab, soil.YatakKatsayısıKnm * 1000);
             foreach (var frame in frames)
                 AddFrame(yapı, frame);
@@ -279,7 +279,8 @@ namespace ZENTEZO.Structures.FeStructures
         /// <summary>
         /// A wall (or a slab) of four or three corners as a grid of four-node shells (three-node
         /// at a triangle's apex) whose sides are no longer than meshlength, with grid lines through the member ends on it and the corners of its holes,
-        /// less the shells whose centres lie in a hole; its nodes are
+        /// less the shells whose centres lie in a hole (one of more corners as triangles,
+        /// PolygonFaces); its nodes are
         /// the structure's nodes, so that members along its edges and ending on it join it. The
         /// nodes on an edge the wall is held on (its constraints) are fixed, and its loads are put
         /// on its shells.
@@ -289,6 +290,42 @@ namespace ZENTEZO.Structures.FeStructures
             if (surface.FeThickness <= 0) return new ShellFE[0];
             if (material.Fematerial == null)
                 material.CreateFeMaterial();
+            var faces = c.Length > 4 ? PolygonFaces(wall, c, holewires) : GridFaces(wall, c, holewires);
+            foreach (var constraint in surface.Constraints.Where(k => !k.isdeleted && k.ConstraintType == ConstraintsType.Foundation))
+            {
+                Vector3d a = constraint.Nodes[0].NodeLocation, b = constraint.Nodes[1].NodeLocation;
+                foreach (var node in faces.SelectMany(f => f).Distinct())
+                {
+                    double t = (node.Position - a).Dot(b - a) / (b - a).Dot(b - a);
+                    if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - node.Position).Length < tolerance)
+                        Restrain(node, new NodeRestraint(true, true, true, true, true, true));
+                }
+            }
+            var section = new ShellSection(surface.FeThickness, wall.Name);
+            var shells = new List<ShellFE>();
+            foreach (var corners in faces.Select(f => f.Distinct().ToArray()))
+            {
+                if (corners.Length == 4)
+                    shells.Add(new Shell4FE(wall, corners[0], corners[1], corners[2], corners[3], section, material.Fematerial));
+                else if (corners.Length == 3)
+                    shells.Add(new Shell3FE(wall, corners[0], corners[1], corners[2], section, material.Fematerial));
+            }
+            yapı.AddFiniteElements(shells.ToArray());
+            // The wall's own loads onto its shells.
+            var group = new ShellUserGroup(wall, shells.ToArray(), material.Fematerial);
+            foreach (var load in wall.Loads.Loadst)
+            {
+                load.AssingLoadBeforeMesh(wall);
+                load.AssingLoadAfterMesh(wall, group);
+            }
+            return shells.ToArray();
+        }
+
+        /// <summary>
+        /// The four corners of the grid's cells (a triangle's apex cells with two corners one).
+        /// </summary>
+        List<NodeFE[]> GridFaces(StructureElement wall, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
+        {
             // A triangle is meshed as a four-cornered wall whose last two corners are one: the
             // shells at that corner are triangles.
             bool triangle = c.Length == 3;
@@ -343,35 +380,39 @@ namespace ZENTEZO.Structures.FeStructures
                         double s = sgrid[i], t = tgrid[j];
                         grid[i, j] = grid[i, j] ?? GetNode(c[0] * ((1 - s) * (1 - t)) + c[1] * (s * (1 - t)) + c[2] * (s * t) + c[3] * ((1 - s) * t), wall);
                     }
-            foreach (var constraint in surface.Constraints.Where(k => !k.isdeleted && k.ConstraintType == ConstraintsType.Foundation))
+            return cells.Select(x => new[] { grid[x.i, x.j], grid[x.i + 1, x.j], grid[x.i + 1, x.j + 1], grid[x.i, x.j + 1] }).ToList();
+        }
+
+        /// <summary>
+        /// A wall of more than four corners: its outline, less its holes, cut into triangles in
+        /// its plane, each of them cut alike into n² triangles, n from the longest side of them all
+        /// over meshlength, so that neighbours share the nodes along their common side.
+        /// </summary>
+        List<NodeFE[]> PolygonFaces(StructureElement wall, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
+        {
+            var normal = c.Select((p, i) => p.Cross(c[(i + 1) % c.Length])).Aggregate((a, b) => a + b).Normalize();
+            Vector3d origin = c[0], xaxis = (c[1] - c[0]).Normalize(), yaxis = normal.Cross(xaxis);
+            Poly2Tri.PolygonPoint to2d(Vector3d p) => new Poly2Tri.PolygonPoint((p - origin).Dot(xaxis), (p - origin).Dot(yaxis));
+            var polygon = new Poly2Tri.Polygon(c.Select(to2d).ToList());
+            foreach (var hole in holewires ?? new StructureElements.SurfaceElements.Wire[0])
+                polygon.AddHole(new Poly2Tri.Polygon(hole.GetPoints().Select(to2d).ToList()));
+            Poly2Tri.P2T.Triangulate(polygon);
+            var triangles = polygon.Triangles.Select(t => new[] { t.Points._0, t.Points._1, t.Points._2 }.Select(p => origin + xaxis * p.X + yaxis * p.Y).ToArray())
+                .Select(t => (t[1] - t[0]).Cross(t[2] - t[0]).Dot(normal) < 0 ? new[] { t[0], t[2], t[1] } : t).ToArray();
+            int n = (int)Math.Ceiling(triangles.SelectMany(t => new[] { t[1] - t[0], t[2] - t[1], t[0] - t[2] }).Max(d => d.Length) / meshlength - tolerance);
+            var faces = new List<NodeFE[]>();
+            foreach (var t in triangles)
             {
-                Vector3d a = constraint.Nodes[0].NodeLocation, b = constraint.Nodes[1].NodeLocation;
-                foreach (var node in grid.Cast<NodeFE>().Where(x => x != null))
-                {
-                    double t = (node.Position - a).Dot(b - a) / (b - a).Dot(b - a);
-                    if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - node.Position).Length < tolerance)
-                        Restrain(node, new NodeRestraint(true, true, true, true, true, true));
-                }
+                NodeFE at(int i, int j) => GetNode(t[0] + (t[1] - t[0]) * ((double)i / n) + (t[2] - t[0]) * ((double)j / n), wall);
+                for (int i = 0; i < n; i++)
+                    for (int j = 0; i + j < n; j++)
+                    {
+                        faces.Add(new[] { at(i, j), at(i + 1, j), at(i, j + 1) });
+                        if (i + j + 1 < n)
+                            faces.Add(new[] { at(i + 1, j), at(i + 1, j + 1), at(i, j + 1) });
+                    }
             }
-            var section = new ShellSection(surface.FeThickness, wall.Name);
-            var shells = new List<ShellFE>();
-            foreach (var (i, j) in cells)
-            {
-                var corners = new[] { grid[i, j], grid[i + 1, j], grid[i + 1, j + 1], grid[i, j + 1] }.Distinct().ToArray();
-                if (corners.Length == 4)
-                    shells.Add(new Shell4FE(wall, corners[0], corners[1], corners[2], corners[3], section, material.Fematerial));
-                else if (corners.Length == 3)
-                    shells.Add(new Shell3FE(wall, corners[0], corners[1], corners[2], section, material.Fematerial));
-            }
-            yapı.AddFiniteElements(shells.ToArray());
-            // The wall's own loads onto its shells.
-            var group = new ShellUserGroup(wall, shells.ToArray(), material.Fematerial);
-            foreach (var load in wall.Loads.Loadst)
-            {
-                load.AssingLoadBeforeMesh(wall);
-                load.AssingLoadAfterMesh(wall, group);
-            }
-            return shells.ToArray();
+            return faces;
         }
 
         /// <summary>
