@@ -152,6 +152,10 @@ namespace Tests
             Assert.Equal((4300.0, 110f, 160f), (Math.Round(tube.Area), tube.GetBound().Width, tube.GetBound().Height));
             Assert.Equal(11606996, tube.MomentOfInertiaY, 5.0);
             Assert.Equal(4225833, tube.MomentOfInertiaZ, 5.0);
+
+            // Its editor's spacing, 20: each channel's back 10 out, 836 667 + 2·10·26 000 + 10²·1400.
+            tube.SpaceX = 20;
+            Assert.Equal(2 * 1496667 + 1962500, tube.MomentOfInertiaZ, 5.0);
         }
 
         // Two L 100 x 100 x 10 (sharp corners; A = 1900, first moment about a heel line 54 500, I

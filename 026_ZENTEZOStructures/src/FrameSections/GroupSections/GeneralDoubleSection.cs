@@ -89,6 +89,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public float AraMesafe { get; set; }
 
+        /// <summary>
+        /// The gap between the channels' backs, as the compound editor sets it: the parts are laid
+        /// out again.
+        /// </summary>
+        public float Spacing { get => AraMesafe; set { AraMesafe = value; UpdateSection(); } }
+
         #endregion
 
     }

@@ -122,5 +122,13 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public float OfsetY { get; set; } = 0;
 
+        /// <summary>
+        /// The angles' gaps to the tube's sides and to its top and bottom, as the compound editor
+        /// sets them: the parts are laid out again.
+        /// </summary>
+        public float SpaceX { get => OfsetX; set { OfsetX = value; UpdateSection(); } }
+
+        public float SpaceY { get => OfsetY; set { OfsetY = value; UpdateSection(); } }
+
     }
 }

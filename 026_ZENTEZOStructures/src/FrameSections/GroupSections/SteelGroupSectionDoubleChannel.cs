@@ -103,5 +103,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// An alias for the base B.
         /// </summary>
         public float AraMesafe { get => B; set => B = value; }
+
+        /// <summary>
+        /// The gap between the channels' backs (the gusset plate), as the compound editor sets it:
+        /// the parts are laid out again.
+        /// </summary>
+        public float Spacing { get => GussetPlateThickness; set => SetGussetPlateThickness(value); }
     }
 }

@@ -59,6 +59,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public ChannelSection Channel { get; set; }
         public float AraMesafe { get; set; }
+
+        /// <summary>
+        /// The gap between the channels' backs, as the compound editor sets it: the parts are laid
+        /// out again.
+        /// </summary>
+        public float SpaceX { get => AraMesafe; set { AraMesafe = value; UpdateSection(); } }
         public  GroupBattenSetting DetailSetting { get; set; }
         public override DetailBase[] CreateDetails(Frame[] frames)
         {

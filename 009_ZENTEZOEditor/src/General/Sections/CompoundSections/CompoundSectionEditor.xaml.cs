@@ -108,6 +108,22 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
                     var doubleangle = new DoubleAngleCompoundEditor();
                     doubleangle.SetData(property);
                     return doubleangle;
+                case SteelGroupSectionDoubleChannelTube _:
+                    var channeltube = new DoubleChannelTubeCompoundEditor();
+                    channeltube.SetData(property);
+                    return channeltube;
+                case SteelGroupSectionDoubleChannel _:
+                    var doublechannel = new DoubleChannelCompoundEditor();
+                    doublechannel.SetData(property);
+                    return doublechannel;
+                case GeneralDoubleSection _:
+                    var doublesection = new GeneralDoubleSectionEditor();
+                    doublesection.SetData(property);
+                    return doublesection;
+                case SteelGroupSectionDoubleAngelsRectangle _:
+                    var anglestube = new DoubleAngleRectangleCompoundEditor();
+                    anglestube.SetData(property);
+                    return anglestube;
                 default:
                     return null;
             }
