@@ -92,6 +92,35 @@ namespace Tests
             Assert.Equal(new double?[] { 3, 3 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
+        // The portal above (TDY 2007) and, 20 m off, a free 12 m column carrying 100 kN: two
+        // blocks, each a tower, each loaded from its own masses and period. The portal as above,
+        // Vt = 12438.9 N; the column: m = 100000 / 9.81 + 6 × 22.370 = 10327.90 kg, T1 = 0.08 ×
+        // 12^0.75 = 0.51579 s past TB, S = 2.5 (0.4 / T1)^0.8 = 2.03989, A = 0.81596, Ra = 5,
+        // Vt = 10327.90 × 0.81596 × 9.81 / 5 = 16534.0 N, all at its top.
+        [Fact]
+        public void EachBlockTakesItsOwnEquivalentLoads()
+        {
+            var structure = Portal(out var beam);
+            var column = new SteelColumn(new Vector3d(0, 20, 0), new Vector3d(0, 20, 12), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            structure.AddElements(column);
+            var dead = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().First(c => c.Name == "G");
+            structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+            var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
+            structure.CalculateBlocks(code);
+
+            var shears = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Select(t =>
+            {
+                code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, 0, t.Blocks[0]);
+                return vtex;
+            }).ToArray();
+
+            Assert.Equal(new[] { 12438.9, 16534.0 }, shears, new DoubleComparer(1));
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            var loads = new[] { beam.StartNode, beam.EndNode, column.EndNode }.Select(n => structure.GetLoadsOfObject(n).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx);
+            Assert.Equal(new[] { shears[0] / 2, shears[0] / 2, shears[1] }, loads, new DoubleComparer(3));
+        }
+
         // The portal pushed 10 kN along X at its beam: the two column feet, fixed or standing
         // free on single footings (held by the footings' soil springs), are its ground nodes and
         // carry the whole base shear, 10 kN, as column shear.

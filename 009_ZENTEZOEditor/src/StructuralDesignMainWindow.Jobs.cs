@@ -112,13 +112,13 @@ namespace ZENTEZO.Editor
                 ("Supports", () => AutoRestraint.Calculate(structure.Elements.ToArray(), structure.Details)),
                 ("Automatic loads", () => structure.GetFiniteElementStructure().CreateAutomaticLoad()),
                 ("Earthquake parameters (TBDY 2018)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo); ShowInPanel(header, content); }),
-                ("Equivalent earthquake loads (TBDY 2018)", () => { var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }; code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, Basement(code, out var block), block); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Equivalent earthquake loads (TBDY 2018)", () => { var code = new TsEsdegerDeprem2018 { Yapı = structure, Info = earthquakeinfo }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (TBDY 2018)", () => structure.LoadManager.Add(new TsEarthQuake2018(structure, Group, earthquakeinfo).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Earthquake parameters (TDY 2007)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfo2007); ShowInPanel(header, content); }),
-                ("Equivalent earthquake loads (TDY 2007)", () => { var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }; code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, Basement(code, out var block), block); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Equivalent earthquake loads (TDY 2007)", () => { var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Storey drift checks (TDY 2007)", () => StoryDrifts(new TsEsdegerDeprem2007 { Yapı = structure, Info = earthquakeinfo2007 })),
                 ("Earthquake parameters (EC8)", () => { ObjectEditorFinder.GetEditorWithNavigater(out object content, out string header, earthquakeinfoEc8); ShowInPanel(header, content); }),
-                ("Equivalent earthquake loads (EC8)", () => { var code = new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }; code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, Basement(code, out var block), block); ShowList("Base shears", new[] { vx, vy }); }),
+                ("Equivalent earthquake loads (EC8)", () => { var code = new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 }; EquivalentLoads(code, (h, block) => { code.CreateSeismicLoads(out double vx, out double vy, out _, out _, out _, out _, h, block); return new[] { vx, vy }; }); }),
                 ("Response spectrum cases (EC8)", () => structure.LoadManager.Add(new EarthquakeEc8(structure, Group, earthquakeinfoEc8).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _))),
                 ("Storey drift checks (EC8)", () => StoryDrifts(new EsdegerDepremEc8 { Yapı = structure, Info = earthquakeinfoEc8 })),
                 ("Temperature load case...", () => AddAutomaticCase("T", LoadCaseType.Temperature, new AutoLoadTemperature { DeltaTemperature = Ask("Temperature change (°C)") })),
@@ -253,15 +253,25 @@ namespace ZENTEZO.Editor
         }
 
         /// <summary>
-        /// The basement height the code gives (0 without a basement), and the block the seismic
-        /// base stands on: the lowest storey block above the basement, the structure's blocks made
+        /// The basement height the code gives (0 without a basement), the structure's blocks made
         /// for that basement.
         /// </summary>
-        double Basement(EartQuakeCodeBase code, out ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock block)
+        double Basement(EartQuakeCodeBase code)
         {
             structure.CalculateBlocks(code);
-            block = structure.YapıBlocks.FirstOrDefault(b => !b.IsTemelBlock && !b.IsBodrumKat);
             return code.GetDepremAltKotuYüksekliği() ?? 0;
+        }
+
+        /// <summary>
+        /// The equivalent earthquake loads of each tower of blocks (of the whole structure when it
+        /// has none), made from the basement height and the tower's lowest block; the base shears
+        /// listed X, Y per tower.
+        /// </summary>
+        void EquivalentLoads(EartQuakeCodeBase code, Func<double, ZENTEZO.Structures.FeStructures.BuildingBlocks.BuildingBlock, double[]> create)
+        {
+            var basement = Basement(code);
+            var blocks = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Select(t => t.Blocks[0]).DefaultIfEmpty().ToArray();
+            ShowList("Base shears", blocks.SelectMany(b => create(basement, b)).ToArray());
         }
 
         /// <summary>
@@ -273,7 +283,7 @@ namespace ZENTEZO.Editor
             var cases = Cases<LoadCaseStatic>().Where(c => c.Name == "EX" || c.Name == "EY").ToArray();
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(cases, out _);
             foreach (var earthquake in cases)
-                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(code, out _));
+                code.ControlStoryDrifts(earthquake, earthquake.Name == "EX", Basement(code));
         }
 
         /// <summary>

@@ -28,24 +28,53 @@ namespace ZENTEZO.Structures.DesingCodes
       /// each with its nodes' masses: the members lumped at their ends and the masses of the
       /// mass source's load cases.
       /// </summary>
-      protected IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(double bodrumkatıyüksekliği, out double basez)
+      protected IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(double bodrumkatıyüksekliği, out double basez, NodeSt[] towernodes = null)
       {
-          return GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out basez);
+          return GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out basez, towernodes);
       }
 
-      IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez)
+      /// <summary>
+      /// The nodes of the tower (TowerBlock.CalculateTowers over the structure's blocks) that holds
+      /// the block; null without a block: the whole structure.
+      /// </summary>
+      protected NodeSt[] TowerNodes(FeStructures.BuildingBlocks.BuildingBlock block)
+      {
+          if (block == null) return null;
+          var tower = FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(Yapı.YapıBlocks.ToArray()).FirstOrDefault(t => t.Blocks.Contains(block));
+          return (tower?.Blocks ?? new List<FeStructures.BuildingBlocks.BuildingBlock> { block }).SelectMany(b => b.Nodes).Distinct().ToArray();
+      }
+
+      /// <summary>
+      /// With tower nodes, only the masses of their FE nodes and of the frames' inner nodes between
+      /// them count; the base stays at the structure's lowest level.
+      /// </summary>
+      IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez, NodeSt[] towernodes = null)
       {
           fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
           var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
-          foreach (var frame in fe.GetElementsAll().OfType<FrameFE>())
+          var frames = fe.GetElementsAll().OfType<FrameFE>().ToArray();
+          foreach (var frame in frames)
           {
               var m = frame.GetMassMatrixLocal(false)[0, 0];
               nodemass[frame.Node1] += m;
               nodemass[frame.Node2] += m;
           }
-          var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
-          var bottom = levels[0].Key + bodrumkatıyüksekliği;
+          var bottom = nodemass.Keys.Min(n => Math.Round(n.Position.Z, 3)) + bodrumkatıyüksekliği;
           basez = bottom;
+          if (towernodes != null)
+          {
+              var structurenodes = new HashSet<NodeFE>(Yapı.Elements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Where(n => n?.NodeFe != null).Select(n => n.NodeFe));
+              var tower = new HashSet<NodeFE>(towernodes.Where(n => n.NodeFe != null).Select(n => n.NodeFe));
+              for (int count = -1; count != tower.Count;)
+              {
+                  count = tower.Count;
+                  foreach (var frame in frames)
+                      if (tower.Contains(frame.Node1) != tower.Contains(frame.Node2) && !structurenodes.Contains(tower.Contains(frame.Node1) ? frame.Node2 : frame.Node1))
+                          tower.UnionWith(new[] { frame.Node1, frame.Node2 });
+              }
+              nodemass = nodemass.Where(n => tower.Contains(n.Key)).ToDictionary(n => n.Key, n => n.Value);
+          }
+          var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
           return levels.Where(l => l.Key > bottom + 0.001).ToArray();
       }
 
@@ -57,9 +86,9 @@ namespace ZENTEZO.Structures.DesingCodes
       /// storey's width across the action): the nodes take Fi·e·L·mn·dn / Σ mk·dk² more, dn their
       /// distance across the action from the centre.
       /// </summary>
-      protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection, double eccentricity = 0)
+      protected void CreateStoreyLoads(IGrouping<double, KeyValuePair<NodeFE, double>>[] levels, double basez, string name, double vt, double tepe, bool xdirection, double eccentricity = 0, NodeSt[] towernodes = null)
       {
-          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null).Distinct().ToArray();
+          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null && (towernodes == null || towernodes.Contains(n))).Distinct().ToArray();
           var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
           if (pattern == null)
               Yapı.LoadManager.Add(pattern = new LoadCaseStatic(name) { CaseType = LoadCaseType.Quake, ExternalCase = false, Direction = xdirection ? CaseDirection.X : CaseDirection.Y });

@@ -61,7 +61,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     {
         // TDY 2007, 2.7: Vt = W A(T1) / Ra(T1) >= 0.10 A0 I W of the storey masses, the extra top
         // force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
-        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+        var towernodes = TowerNodes(block);
+        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez, towernodes);
         double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
         double T1 = controlperiot(0.08 * Math.Pow(HN, 0.75), HN);
         double minimum = 0.10 * Info.A0 * Info.I * mt * ZENTEZO.FiniteElements.Calculate.Gravity;
@@ -71,8 +72,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
-        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true);
-        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false);
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, 0, towernodes);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, 0, towernodes);
     }
 
     /// <summary>

@@ -65,7 +65,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     {
         // TBDY 2018, 4.7: the base shear Vt = mt SaR(T1) >= 0.04 mt I SDS g of the storey masses,
         // the extra top force ΔFN = 0.0075 N Vt, and the storey forces as the EX and EY cases.
-        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+        var towernodes = TowerNodes(block);
+        var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez, towernodes);
         double mt = levels.Sum(l => l.Sum(n => n.Value)), HN = levels.Last().Key - basez;
         double minimum = 0.04 * mt * Info.I * Info.Sds * ZENTEZO.FiniteElements.Calculate.Gravity;
         vtex_notmin = mt * Calculate_Sar(true, controlperiot(modexkullan ?? EmpiricalPeriod(HN), HN));
@@ -74,8 +75,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
         vtey = Math.Max(vtey_notmin, minimum);
         tepeFx = 0.0075 * levels.Length * vtex;
         tepeFy = 0.0075 * levels.Length * vtey;
-        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true);
-        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false);
+        CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, 0, towernodes);
+        CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, 0, towernodes);
     }
 
     /// <summary>

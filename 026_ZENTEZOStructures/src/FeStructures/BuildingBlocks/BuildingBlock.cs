@@ -64,11 +64,17 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         {
         }
 
+        /// <summary>
+        /// The block's nodes (AddNode).
+        /// </summary>
+        public NodeSt[] Nodes => nodes.ToArray();
+
+        /// <summary>
+        /// True when the blocks share a node.
+        /// </summary>
         public bool IsConnected(BuildingBlock other)
         {
-            // Always true, so every pair of blocks counts as connected, including a block with
-            // itself.
-            return true;
+            return nodes.Intersect(other.nodes).Any();
         }
 
         public bool IsNullBlock()

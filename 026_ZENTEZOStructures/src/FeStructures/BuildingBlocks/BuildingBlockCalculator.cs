@@ -219,11 +219,24 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BuildingBlock[] CreateGroups(int blokassingno, Story kat)
         {
-            // The storey's block: the elements whose top is at or below the storey's level.
-            var block = new BuildingBlock { Id = blokassingno };
-            foreach (var element in free.Where(e => topof(e) < kat.StoryHeight + tolerance).ToArray())
-                assing_block_to_element(element, block);
-            return block.Elements.Count == 0 ? new BuildingBlock[0] : new[] { block };
+            // The storey's blocks: the elements whose top is at or below the storey's level, one
+            // block for each group of them joined through their nodes.
+            var elements = free.Where(e => topof(e) < kat.StoryHeight + tolerance).ToList();
+            var blocks = new List<BuildingBlock>();
+            while (elements.Count > 0)
+            {
+                var block = new BuildingBlock { Id = blokassingno + blocks.Count };
+                var group = new List<StructureElement> { elements[0] };
+                for (int i = 0; i < group.Count; i++)
+                    group.AddRange(elements.Where(e => !group.Contains(e) && e.Nodes.Intersect(group[i].Nodes).Any(n => n != null)).ToArray());
+                foreach (var element in group)
+                {
+                    elements.Remove(element);
+                    assing_block_to_element(element, block);
+                }
+                blocks.Add(block);
+            }
+            return blocks.ToArray();
         }
         /// <summary>
         /// Bodrum kat için node çağırılan metod

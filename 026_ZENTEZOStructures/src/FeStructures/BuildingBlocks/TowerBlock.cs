@@ -1,5 +1,7 @@
 using ZENTEZO.Structures.FeStructures.BuildingBlocks;
 using CoreApi.AutoSaving;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 {
@@ -22,10 +24,14 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
             return true;
         }
 
+        /// <summary>
+        /// The tower's storey blocks, lowest first.
+        /// </summary>
+        public List<BuildingBlock> Blocks { get; } = new List<BuildingBlock>();
+
         public BuildingBlock GetTopBlock()
         {
-            // Always returns null.
-            return null;
+            return Blocks.LastOrDefault();
         }
 
         private int CalculateNodeCount()
@@ -33,10 +39,22 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
             return 0;
         }
 
+        /// <summary>
+        /// The storey blocks (not the foundation or basement ones) stacked into towers, lowest
+        /// first: a block joins the tower holding a block it shares a node with, else starts one.
+        /// </summary>
         public static TowerBlock[] CalculateTowers(BuildingBlock[] blocks)
         {
-            // Returns null, not an empty array, for any input.
-            return null;
+            var towers = new List<TowerBlock>();
+            foreach (var block in blocks.Where(b => !b.IsTemelBlock && !b.IsBodrumKat).OrderBy(b => b.Zmin))
+            {
+                var tower = towers.FirstOrDefault(t => t.Blocks.Any(b => b.IsConnected(block)));
+                if (tower == null)
+                    towers.Add(tower = new TowerBlock { Zmin = block.Zmin, ZTaban = block.Zmin });
+                tower.Blocks.Add(block);
+                tower.Zmax = System.Math.Max(tower.Zmax, block.Zmax);
+            }
+            return towers.ToArray();
         }
 
         internal void createtowerinfos()

@@ -182,7 +182,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// </summary>
         public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, DepremDataBlocks block)
         {
-            var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez);
+            var towernodes = TowerNodes(block);
+            var levels = GetStoreyMasses(bodrumkatıyüksekliği, out var basez, towernodes);
             double m = levels.Sum(l => l.Sum(n => n.Value)), H = levels.Last().Key - basez;
             double T1 = CalculationModifiers.CubicWoodEQFormulaFactor(Info.StructureTypeX) * Math.Pow(H, 0.75);
             double lambda = T1 <= 2 * Info.Tb && levels.Length > 2 ? 0.85 : 1;
@@ -192,8 +193,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             vtex = Math.Max(vtex_notmin, minimum);
             vtey = Math.Max(vtey_notmin, minimum);
             tepeFx = tepeFy = 0;
-            CreateStoreyLoads(levels, basez, "EX", vtex, 0, true, Info.ye);
-            CreateStoreyLoads(levels, basez, "EY", vtey, 0, false, Info.ye);
+            CreateStoreyLoads(levels, basez, "EX", vtex, 0, true, Info.ye, towernodes);
+            CreateStoreyLoads(levels, basez, "EY", vtey, 0, false, Info.ye, towernodes);
         }
 
 
