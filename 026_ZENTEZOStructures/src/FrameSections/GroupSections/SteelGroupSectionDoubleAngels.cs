@@ -84,6 +84,11 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public float AraMesafe { get; set; }
 
+        /// <summary>
+        /// The gap as the compound editor sets it: the parts are laid out again.
+        /// </summary>
+        public float Spacing { get => AraMesafe; set { AraMesafe = value; UpdateSection(); } }
+
 
 
         protected override void CreateParts()

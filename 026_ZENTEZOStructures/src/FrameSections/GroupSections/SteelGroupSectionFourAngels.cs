@@ -59,6 +59,13 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public AnglesSection Angel { get; set; }
         public float AraMesafeX { get; set; }
         public float AraMesafeY { get; set; }
+
+        /// <summary>
+        /// The spacings as the compound editor sets them: the parts are laid out again.
+        /// </summary>
+        public float SpaceX { get => AraMesafeX; set { AraMesafeX = value; UpdateSection(); } }
+
+        public float SpaceY { get => AraMesafeY; set { AraMesafeY = value; UpdateSection(); } }
         public GroupBattenSetting DetailSetting { get; set; }
         public override DetailBase[] CreateDetails(Frame[] frames)
         {

@@ -37,7 +37,7 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
         {
             Sections = sectionproperty;
             var groups = sectionproperty.Values.OfType<SteelGroupSectionDoubleAngels>().ToArray();
-            Spaceproperty = new MultiValueProperty(nameof(SteelGroupSectionDoubleAngels.AraMesafe), groups);
+            Spaceproperty = new MultiValueProperty(nameof(SteelGroupSectionDoubleAngels.Spacing), groups);
             label_angle.Content = string.Join(", ", groups.Select(g => g.Angel?.ToString()).Distinct());
             textbox_space.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = Spaceproperty });
         }

@@ -31,8 +31,8 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
             Sections = sectionproperty;
             var groups = sectionproperty.Values.OfType<SteelGroupSectionFourAngelsTers>().ToArray();
             SectionAngle = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.Angel), groups);
-            SpacepropertyX = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.AraMesafeX), groups);
-            SpacepropertyY = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.AraMesafeY), groups);
+            SpacepropertyX = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.SpaceX), groups);
+            SpacepropertyY = new MultiValueProperty(nameof(SteelGroupSectionFourAngelsTers.SpaceY), groups);
             label_angle.Content = string.Join(", ", groups.Select(g => g.Angel?.ToString()).Distinct());
             textbox_spacex.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = SpacepropertyX });
             textbox_spacey.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = SpacepropertyY });

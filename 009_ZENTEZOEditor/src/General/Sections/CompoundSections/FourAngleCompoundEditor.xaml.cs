@@ -28,8 +28,8 @@ namespace ZENTEZO.Editor.General.Sections.CompoundSections
             Sections = sectionproperty;
             var groups = sectionproperty.Values.OfType<SteelGroupSectionFourAngels>().ToArray();
             label_angle.Content = string.Join(", ", groups.Select(g => g.Angel?.ToString()).Distinct());
-            textbox_spacex.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(SteelGroupSectionFourAngels.AraMesafeX), groups) });
-            textbox_spacey.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(SteelGroupSectionFourAngels.AraMesafeY), groups) });
+            textbox_spacex.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(SteelGroupSectionFourAngels.SpaceX), groups) });
+            textbox_spacey.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(SteelGroupSectionFourAngels.SpaceY), groups) });
         }
     }
 }
