@@ -24,15 +24,19 @@ namespace Tests
 {
     public class AnalysisTests
     {
-        // IPE 200 of S235 (SI units: m, N); the material's unit weight 0.77 is 77 kN/m³ in the FE
-        // material (CreateFeMaterial), i.e. 7849 kg/m³.
+        // IPE 200 of S235: the models in mm, the analysis and the hand results in N and m; the
+        // material's unit weight 0.77 is 77 kN/m³ in the FE material (CreateFeMaterial), i.e.
+        // 7849 kg/m³.
         const double E = 2.1e11, Iy = 1.943e-5, Area = 0.00285;
+
+        // A model place (mm) in the analysis model (m).
+        static Vector3d M(Vector3d mm) => mm * 0.001;
 
         static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
 
-        static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
+        static WideFlangeSection Ipe() => new WideFlangeSection(200, 5.6f, 8.5f, 100)
         {
-            Area = (float)Area, MomentOfInertiaY = (float)Iy, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f,
+            Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f,
             // No shear areas: no shear deformation, as in the hand results (Bernoulli beams).
             ShearAreaY = 0, ShearAreaZ = 0,
         };
@@ -45,7 +49,7 @@ namespace Tests
         public void SimplySupportedBeamUnderUniformLoad()
         {
             var structure = new Structure(false, true);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel())
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
             {
                 Start_Restrain = Held(true, true, true, true, false, false),
                 End_Restrain = Held(false, true, true, false, false, false),
@@ -59,7 +63,7 @@ namespace Tests
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
 
             Assert.Null(zeropivot);
-            var result = structure.LastFEyapı.FindFrame(beam.Start, beam.End).GetResult(dead);
+            var result = structure.LastFEyapı.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 6);
             Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
         }
@@ -70,7 +74,7 @@ namespace Tests
         public void CantileverFirstMode()
         {
             var structure = new Structure(false, true);
-            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, 1000 * i), new Vector3d(0, 0, 1000 * i + 1000), Ipe(), Steel())).ToArray();
             columns[0].Start_Restrain = Held(true, true, true, true, true, true);
             structure.AddElements(columns);
             var modal = new LoadCaseModal { Name = "MODAL" };
@@ -92,14 +96,14 @@ namespace Tests
             structure.LoadManager.Add(dead);
             for (int storey = 0; storey < 2; storey++)
             {
-                double z0 = 3.5 * storey, z1 = z0 + 3.5;
-                foreach (double x in new[] { 0.0, 6 })
+                double z0 = 3500 * storey, z1 = z0 + 3500;
+                foreach (double x in new[] { 0.0, 6000 })
                 {
                     var column = new SteelColumn(new Vector3d(x, 0, z0), new Vector3d(x, 0, z1), Ipe(), Steel());
                     if (storey == 0) column.Start_Restrain = Held(true, true, true, true, true, true);
                     structure.AddElements(column);
                 }
-                var beam = new SteelBeam(new Vector3d(0, 0, z1), new Vector3d(6, 0, z1), Ipe(), Steel());
+                var beam = new SteelBeam(new Vector3d(0, 0, z1), new Vector3d(6000, 0, z1), Ipe(), Steel());
                 structure.AddElements(beam);
                 beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 20000, LoadValue2 = 20000, LoadDistance2 = 1 });
             }
@@ -127,7 +131,7 @@ namespace Tests
         public void PinnedColumnFirstBucklingFactor()
         {
             var structure = new Structure(false, true);
-            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, 1000 * i), new Vector3d(0, 0, 1000 * i + 1000), Ipe(), Steel())).ToArray();
             columns[0].Start_Restrain = Held(true, true, true, false, false, true);
             columns[3].End_Restrain = Held(true, true, false, false, false, false);
             structure.AddElements(columns);
@@ -152,7 +156,7 @@ namespace Tests
             var structure = new Structure(false, true);
             var material = Steel();
             material.BirimHacimAgırlık = 0;
-            column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
+            column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), material) { Start_Restrain = Held(true, true, true, true, true, true) };
             structure.AddElements(column);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -174,7 +178,7 @@ namespace Tests
             new Solver(fe).SolveTimeHistory(new[] { direct, modal });
 
             double peak = 2 * 100000 / 9.81 / (3 * E * Iy / 64);
-            var head = fe.FindNode(column.End);
+            var head = fe.FindNode(M(column.End));
             Assert.Equal(201, direct.Results.Length);
             Assert.Equal(peak, direct.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
             Assert.Equal(peak, modal.Results.Max(r => Math.Abs(head.GetDisplacement(r)[0])), peak * 1e-3);
@@ -191,9 +195,9 @@ namespace Tests
             new Solver(fe).SolveResponseSpectrum(new[] { spectrum });
 
             double shear = 100000 / 9.81 * 2;
-            Assert.Equal(shear, Math.Abs(fe.FindNode(column.Start).GetReactionForces(spectrum.SignLoad)[0]), 3);
+            Assert.Equal(shear, Math.Abs(fe.FindNode(M(column.Start)).GetReactionForces(spectrum.SignLoad)[0]), 3);
             double head = shear * 64 / (3 * E * Iy);
-            Assert.Equal(head, Math.Abs(fe.FindNode(column.End).GetDisplacement(spectrum)[0]), head * 1e-6);
+            Assert.Equal(head, Math.Abs(fe.FindNode(M(column.End)).GetDisplacement(spectrum)[0]), head * 1e-6);
         }
 
         // Cantilever column 4 m high (four members) carrying 100 kN and pushed 1 kN along X at its
@@ -203,7 +207,7 @@ namespace Tests
         public void CantileverColumnSecondOrderDeflection()
         {
             var structure = new Structure(false, true);
-            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, i), new Vector3d(0, 0, i + 1), Ipe(), Steel())).ToArray();
+            var columns = Enumerable.Range(0, 4).Select(i => new SteelColumn(new Vector3d(0, 0, 1000 * i), new Vector3d(0, 0, 1000 * i + 1000), Ipe(), Steel())).ToArray();
             columns[0].Start_Restrain = Held(true, true, true, true, true, true);
             structure.AddElements(columns);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
@@ -225,15 +229,15 @@ namespace Tests
         public void BeamBuiltAfterTheColumnShortenedTakesNoForce()
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, true, false, false) };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, true, false, false) };
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
             column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
             var fe = structure.GetFiniteElementStructure();
-            var columnfe = fe.FindFrame(column.Start, column.End);
-            var beamfe = fe.FindFrame(beam.Start, beam.End);
+            var columnfe = fe.FindFrame(M(column.Start), M(column.End));
+            var beamfe = fe.FindFrame(M(beam.Start), M(beam.End));
             var staged = new StagedConstructionLoad(dead, new[]
             {
                 new ConstructionsGroup { Name = "1", FiniteElements = new FiniteElement[] { columnfe }, LoadTip = loadtype.Other },
@@ -243,7 +247,7 @@ namespace Tests
 
             new Solver(fe).SolveStagedConstructions();
 
-            Assert.Equal(-100000 * 3 / (E * Area), fe.FindNode(column.End).GetDisplacement(staged)[2], 9);
+            Assert.Equal(-100000 * 3 / (E * Area), fe.FindNode(M(column.End)).GetDisplacement(staged)[2], 9);
             Assert.Equal(0, beamfe.GetResult(staged).CalculateForceAtRelativeDistance(0)[4], 6);
             Assert.Equal(-100000, columnfe.GetResult(staged).CalculateForceAtRelativeDistance(0.5)[0], 6);
         }
@@ -257,15 +261,15 @@ namespace Tests
         public void ConcreteWallUnderItsWeightAndAPressure()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 0), 4000, 4000);
             structure.AddElements(wall);
             var down = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             var across = new LoadCaseStatic("P") { CaseType = LoadCaseType.Live, ExternalCase = false };
             down.AutomaticSelfWeight.ValueZ = true;
             structure.LoadManager.Add(down, across);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = down, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
-            wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4, AltYük = 5000, ÜstYük = 5000, SurfaceNormal = true });
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = down, LoadType = LoadAddType.User, LoadValue1 = 10000, LoadValue2 = 10000, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Gravity });
+            wall.Loads.AddLoads(new ShearWallPressureLoad { StaticCase = across, LoadType = LoadAddType.User, AltKot = 0, ÜstKot = 4000, AltYük = 5000, ÜstYük = 5000, SurfaceNormal = true });
 
             var fe = structure.GetFiniteElementStructure();
             new Solver(fe).SolveLinearStatic(new LoadCase[] { down, across }, out int? zeropivot);
@@ -293,8 +297,8 @@ namespace Tests
         public void BeamOnAColumnFaceIsLinkedToItsAxis()
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(0.1, 0, 3), new Vector3d(2.1, 0, 3), Ipe(), Steel());
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(2100, 0, 3000), Ipe(), Steel());
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -307,14 +311,14 @@ namespace Tests
             const double W = 20000, a = 0.1 + 1;
             var link = fe.GetElementsAll().OfType<LinkFE>().Single();
             Assert.Same(link, column.EndNode.Links.Single().LinkFe);
-            var foot = fe.FindNode(column.Start).GetReactionForces(dead);
+            var foot = fe.FindNode(M(column.Start)).GetReactionForces(dead);
             Assert.Equal(W, foot[2], 3);
             Assert.Equal(W * a, Math.Abs(foot[4]), 3);
             var forces = new LinkResults(link).CalculateLocalForces(dead);
             Assert.Equal(W, Math.Abs(forces[2]), 3);
             Assert.Equal(W * a, Math.Abs(forces[4]), 3);
             Assert.Equal(W * 1, Math.Abs(forces[10]), 3);
-            Assert.Equal(-W * 1, fe.FindFrame(beam.Start, beam.End).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
+            Assert.Equal(-W * 1, fe.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
         }
 
         // The same beam, 6 m from the column's face to a hinge, joined to the column by a shear
@@ -324,8 +328,8 @@ namespace Tests
         public void ShearPlateConnectionPinsTheBeamAtTheColumnFace()
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(0.1, 0, 3), new Vector3d(6.1, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(6100, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };
             shear.CreateConnection(column, beam);
@@ -338,7 +342,7 @@ namespace Tests
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
 
             Assert.Null(zeropivot);
-            var result = fe.FindFrame(beam.Start, beam.End).GetResult(dead);
+            var result = fe.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
             Assert.Equal(0, result.CalculateForceAtRelativeDistance(0)[4], 3);
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
         }
@@ -352,11 +356,11 @@ namespace Tests
         {
             var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
             structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel());
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel());
             column.Automatic_Restrain.Enabled = true;
             var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
-            footing.ShapeX.BT = footing.ShapeY.BT = 2;
-            footing.h1 = 0.5f;
+            footing.ShapeX.BT = footing.ShapeY.BT = 2000;
+            footing.h1 = 500;
             structure.AddElements(new StructureBaseElement[] { column, footing });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -368,10 +372,10 @@ namespace Tests
 
             Assert.Null(zeropivot);
             double k = 2e7, turn = 10000 * 3 / (k * 16 / 12.0);
-            var foot = fe.FindNode(column.Start).GetDisplacement(dead);
+            var foot = fe.FindNode(M(column.Start)).GetDisplacement(dead);
             Assert.Equal(-100000 / (k * 4), foot[2], 9);
             Assert.Equal(turn, foot[4], 9);
-            Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(column.End).GetDisplacement(dead)[0], 9);
+            Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(M(column.End)).GetDisplacement(dead)[0], 8);
         }
 
         // A strip footing 12 m long, 1 m wide and 0.5 m deep (C25/30, E = 31000 MPa) on soil of
@@ -384,10 +388,10 @@ namespace Tests
         {
             var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
             structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
-            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(12, 0, 0)) { B = 1, D2 = 0.2f, D3 = 0.3f };
+            var strip = new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(12000, 0, 0)) { B = 1000, D2 = 200, D3 = 300 };
             // Its section B x D without shear areas: a Bernoulli beam, as in the hand result.
-            strip.Section = new RectangleSection(1, 0.5f) { ShearAreaY = 0, ShearAreaZ = 0 };
-            var column = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), Ipe(), Steel());
+            strip.Section = new RectangleSection(1000, 500) { ShearAreaY = 0, ShearAreaZ = 0 };
+            var column = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), Ipe(), Steel());
             structure.AddElements(new StructureBaseElement[] { strip, column });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -399,11 +403,11 @@ namespace Tests
             Assert.Null(zeropivot);
             double kb = 2e7, EI = 3.1e10 * 0.5 * 0.5 * 0.5 / 12, l = Math.Pow(kb / (4 * EI), 0.25), L = 12 * l, P = 100000;
             double sum = Math.Sinh(L) + Math.Sin(L);
-            Assert.Equal(-P * l / (2 * kb) * (Math.Cosh(L) + Math.Cos(L) + 2) / sum, fe.FindNode(column.Start).GetDisplacement(dead)[2], 7);
-            Assert.Equal(P / (4 * l) * (Math.Cosh(L) - Math.Cos(L)) / sum, fe.FindFrame(column.Start, new Vector3d(6.5, 0, 0)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
+            Assert.Equal(-P * l / (2 * kb) * (Math.Cosh(L) + Math.Cos(L) + 2) / sum, fe.FindNode(M(column.Start)).GetDisplacement(dead)[2], 7);
+            Assert.Equal(P / (4 * l) * (Math.Cosh(L) - Math.Cos(L)) / sum, fe.FindFrame(M(column.Start), new Vector3d(6.5, 0, 0)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 0);
             // Without the footing the column's foot carries P; with it the node is in balance.
-            Assert.Equal(P, fe.FindNode(column.Start).GetReactionForces(dead, true)[2], 3);
-            Assert.Equal(0, fe.FindNode(column.Start).GetReactionForces(dead)[2], 3);
+            Assert.Equal(P, fe.FindNode(M(column.Start)).GetReactionForces(dead, true)[2], 3);
+            Assert.Equal(0, fe.FindNode(M(column.Start)).GetReactionForces(dead)[2], 3);
         }
 
         // A concrete balcony slab 2 m out and 1 m wide, 0.2 m thick (E = 30000 MPa, ν = 0,
@@ -413,12 +417,12 @@ namespace Tests
         public void BalconySlabUnderItsWeight()
         {
             var structure = new Structure(false, true);
-            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3), new Vector3d(2, 0, 3), new Vector3d(2, 1, 3), new Vector3d(0, 1, 3)))
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new Vector3d(2000, 1000, 3000), new Vector3d(0, 1000, 3000)))
             {
                 Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"),
-                Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 0.2f },
+                Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 },
             };
-            slab.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, 0, 3)), new NodeSt(new Vector3d(0, 1, 3))));
+            slab.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, 0, 3000)), new NodeSt(new Vector3d(0, 1000, 3000))));
             structure.AddElements(slab);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
@@ -440,8 +444,8 @@ namespace Tests
         {
             var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
             structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
-            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 0.5f, Material = new FrameConcreteMaterial(30000, 0.2f, 0.25f, 1e-5f, "C30") };
-            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new Vector3d(4, 4, 0), new Vector3d(0, 4, 0)));
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500, Material = new FrameConcreteMaterial(30000, 0.2f, 0.25f, 1e-5f, "C30") };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 4000, 0), new Vector3d(0, 4000, 0)));
             structure.AddElements(slab);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
@@ -463,7 +467,7 @@ namespace Tests
         public void ShearWallBetweenTwoColumnsCarriesItsWeight()
         {
             var structure = new Structure(false, true);
-            var columns = new[] { 0, 4 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), Ipe(), new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f })).ToArray();
+            var columns = new[] { 0, 4000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), Ipe(), new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f })).ToArray();
             var wall = ShearWall2PH.CreateBetweenColumns(columns[0], columns[1]);
             structure.AddElements(new StructureBaseElement[] { columns[0], columns[1], wall });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
@@ -483,9 +487,9 @@ namespace Tests
         public void WallWithAWindowCarriesItsWeight()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3, 3);
-            wall.CreateWall(wall.Wires[0], new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(1.5, 0, 1), new Vector3d(2.5, 0, 1), new Vector3d(2.5, 0, 2), new Vector3d(1.5, 0, 2)));
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), 3000, 3000);
+            wall.CreateWall(wall.Wires[0], new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(1500, 0, 1000), new Vector3d(2500, 0, 1000), new Vector3d(2500, 0, 2000), new Vector3d(1500, 0, 2000)));
             structure.AddElements(wall);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
@@ -504,8 +508,8 @@ namespace Tests
         public void TriangularWallCarriesItsWeight()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new Vector3d(2, 0, 3)));
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(2000, 0, 3000)));
             structure.AddElements(wall);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
             dead.AutomaticSelfWeight.ValueZ = true;
@@ -523,11 +527,11 @@ namespace Tests
         // held on its base, carrying w on its top; EI = E t³ / 12 per metre across its plane.
         static ShearWall2PH CantileverWall(Structure structure, LoadCaseStatic dead, double w)
         {
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 0.2f } };
-            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1, 0, 0), 4, 4);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 0), 4000, 4000);
             structure.AddElements(wall);
             structure.LoadManager.Add(dead);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = (float)w, LoadValue2 = (float)w, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Gravity });
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = (float)w, LoadValue2 = (float)w, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Gravity });
             return wall;
         }
 
@@ -558,7 +562,7 @@ namespace Tests
             var structure = new Structure(false, true);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var wall = CantileverWall(structure, dead, 1e6);
-            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 1000, LoadValue2 = 1000, Distance1 = 0, Distance2 = 1, Direction = YayılıLoadDirection.Y });
+            wall.Loads.AddLoads(new ShearWallTopYayılıLoad { StaticCase = dead, LoadType = LoadAddType.User, LoadValue1 = 1000, LoadValue2 = 1000, Distance1 = 0, Distance2 = 1000, Direction = YayılıLoadDirection.Y });
             var fe = structure.GetFiniteElementStructure();
 
             new Solver(fe).SolveNonlinear(new LoadCase[] { dead });

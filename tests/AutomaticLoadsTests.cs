@@ -31,7 +31,7 @@ namespace Tests
     {
         static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f, IsıKatsayı = 1.2e-5f };
 
-        static WideFlangeSection Ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.42e-6f, TorsionConstant = 6.98e-8f };
+        static WideFlangeSection Ipe() => new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f };
 
         static Structure Portal(out SteelBeam beam, Structure structure = null, double y = 0)
         {
@@ -39,9 +39,9 @@ namespace Tests
             structure ??= new Structure(false, true);
             if (dead == null)
                 structure.LoadManager.Add(dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false });
-            foreach (double x in new[] { 0.0, 6 })
-                structure.AddElements(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
-            beam = new SteelBeam(new Vector3d(0, y, 4), new Vector3d(6, y, 4), Ipe(), Steel());
+            foreach (double x in new[] { 0.0, 6000 })
+                structure.AddElements(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+            beam = new SteelBeam(new Vector3d(0, y, 4000), new Vector3d(6000, y, 4000), Ipe(), Steel());
             structure.AddElements(beam);
             beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
             return structure;
@@ -86,9 +86,9 @@ namespace Tests
             // The seismic base is the basement's top where there is a basement, by either Turkish code.
             Assert.Null(code.GetDepremAltKotuYüksekliği());
             info.BodrumKatVarmı = true;
-            info.BodrumKatÜstKotu = 3;
-            var info2018 = new TsEarthquakeInfo2018 { BodrumKatVarmı = true, BodrumKatÜstKotu = 3 };
-            Assert.Equal(new double?[] { 3, 3 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
+            info.BodrumKatÜstKotu = 3000;
+            var info2018 = new TsEarthquakeInfo2018 { BodrumKatVarmı = true, BodrumKatÜstKotu = 3000 };
+            Assert.Equal(new double?[] { 3000, 3000 }, new[] { code.GetDepremAltKotuYüksekliği(), new TsEsdegerDeprem2018 { Info = info2018 }.GetDepremAltKotuYüksekliği() });
         }
 
         // The portal pushed 10 kN along X at its beam: the two fixed column feet are its ground
@@ -116,7 +116,7 @@ namespace Tests
         public void Ec8LateralForceWithAccidentalEccentricity()
         {
             var structure = Portal(out var near);
-            Portal(out var far, structure, 5);
+            Portal(out var far, structure, 5000);
             var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment };
             var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
 
@@ -139,13 +139,13 @@ namespace Tests
             var structure = new Structure(false, true);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
-            var upper = new SteelColumn(new Vector3d(0, 0, 4), new Vector3d(0, 0, 8), Ipe(), Steel());
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
             structure.AddElements(lower);
             structure.AddElements(upper);
             structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
             structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
-            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment, BodrumKatÜstKotu = 4 };
+            var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, StructureTypeX = StructureType.yndüğümnoktalımoment, BodrumKatÜstKotu = 4000 };
             var code = new EsdegerDepremEc8 { Yapı = structure, Info = info };
 
             code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, code.GetDepremAltKotuYüksekliği() ?? 0, null);
@@ -169,7 +169,7 @@ namespace Tests
             var section = Ipe();
             section.MomentOfInertiaZ = section.MomentOfInertiaY;
             section.ShearAreaY = section.ShearAreaZ = 0;
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), section, Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
             structure.AddElements(column);
             structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
             var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
@@ -212,7 +212,7 @@ namespace Tests
         public void Ec8ResponseSpectrumCasesTabulateTheReducedSpectrum()
         {
             var structure = Portal(out _);
-            structure.AksSystem.AddStories(new Story(4f));
+            structure.AksSystem.AddStories(new Story(4000f));
             var info = new TsEarthquakeInfoEc8 { A0 = 0.4f, I = 1, Tb = 0.6f, Rx = 4, Ry = 4, BodrumKatVarmı = false };
 
             var cases = new EarthquakeEc8(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(structure.GetFiniteElementStructure()), out _);
@@ -238,14 +238,14 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var held = new NodeRestraint(true, true, true, true, true, true);
-            var bar = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), Ipe(), Steel()) { Start_Restrain = held, End_Restrain = held };
+            var bar = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), Ipe(), Steel()) { Start_Restrain = held, End_Restrain = held };
             structure.AddElements(bar);
             var heat = new LoadCaseStatic("T") { CaseType = LoadCaseType.Temperature, ExternalCase = false, AutomaticLoad = new AutoLoadTemperature { DeltaTemperature = 20 } };
             structure.LoadManager.Add(heat);
 
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { heat }, out _);
 
-            var result = structure.LastFEyapı.FindFrame(bar.Start, bar.End).GetResult(heat);
+            var result = structure.LastFEyapı.FindFrame(bar.Start * 0.001, bar.End * 0.001).GetResult(heat);
             Assert.Equal(-143640, result.CalculateForceAtRelativeDistance(0.5)[0], 0);
         }
 

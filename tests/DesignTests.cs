@@ -40,7 +40,7 @@ namespace Tests
             var check = new AllDesignInfoContainer(new DesignResultPart());
             check.Present.Value = 0.85f;
             block.Designdata.Steelcontainers.Add(check);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), new FrameSteelMaterial("S235"));
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
             structure.AddElements(new StructureBaseElement[] { beam });
             var result = new SteelFrameResultContainer(beam) { Title = "LRFD", IsEarthQuake = true, capacityshareratios = new[] { 0.4f, 0.6f } };
             var member = new SteelDesignMember(beam);
@@ -85,7 +85,7 @@ namespace Tests
         [Fact]
         public void LrfdDesignKeepsItsResultsInTheBlocks()
         {
-            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 500000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500000, "D", out var dead);
             var block = new BuildingBlock { Id = 2 };
             structure.YapıBlocks.Add(block);
             structure.YapıBlocks.Add(new BuildingBlock { Id = 3 });
@@ -118,11 +118,11 @@ namespace Tests
         {
             var structure = MemberModels.TwoStoreyFrame(out var dead);
 
-            var blocks = new BuildingBlockCalculator(structure, 3).Calculate();
+            var blocks = new BuildingBlockCalculator(structure, 3000).Calculate();
             Assert.Equal(new[] { 1, 3, 3 }, blocks.Select(b => b.Elements.Count));
             Assert.Equal(new[] { true, false, false }, blocks.Select(b => b.IsTemelBlock));
             Assert.Equal(new[] { false, true, false }, blocks.Select(b => b.IsBodrumKat));
-            Assert.Equal(new[] { 0, 3, 6.0 }, blocks.Select(b => b.Zmax));
+            Assert.Equal(new[] { 0, 3000, 6000.0 }, blocks.Select(b => b.Zmax));
 
             MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead).RunDesign();
             Assert.Equal(new[] { 0, 1, 2 }, structure.YapıBlocks.Select(b => b.Id));
@@ -136,7 +136,7 @@ namespace Tests
         public void BlocksFollowTheCodesBasementAndTheModel()
         {
             var structure = MemberModels.TwoStoreyFrame(out _);
-            var info = new TsEarthquakeInfoEc8 { BodrumKatÜstKotu = 3 };
+            var info = new TsEarthquakeInfoEc8 { BodrumKatÜstKotu = 3000 };
             structure.DesignCodeGroup = new CodeGroup();
             structure.DesignCodeGroup.EartQuakeCode = new EarthquakeEc8(structure, structure.DesignCodeGroup, info);
 
@@ -145,9 +145,9 @@ namespace Tests
             info.BodrumKatVarmı = false;
             structure.CalculateBlocks();
             Assert.Equal(new[] { false, false, false }, structure.YapıBlocks.Select(b => b.IsBodrumKat));
-            structure.AddElements(new SteelColumn(new Vector3d(0, 0, 6), new Vector3d(0, 0, 9), new WideFlangeSection(0.3f, 0.007f, 0.011f, 0.15f), MemberModels.Steel()));
+            structure.AddElements(new SteelColumn(new Vector3d(0, 0, 6000), new Vector3d(0, 0, 9000), new WideFlangeSection(300, 7, 11, 150), MemberModels.Steel()));
             structure.CalculateBlocks();
-            Assert.Equal(new[] { 0, 3, 6, 9.0 }, structure.YapıBlocks.Select(b => b.Zmax));
+            Assert.Equal(new[] { 0, 3000, 6000, 9000.0 }, structure.YapıBlocks.Select(b => b.Zmax));
         }
     }
 
@@ -216,8 +216,8 @@ namespace Tests
         [Fact]
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
-            var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { r1 = 12, Area = 2724.8f, MomentOfInertiaY = 1.8456e7f, MomentOfInertiaZ = 1.4193e6f, TorsionConstant = 6.98e4f };
+            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
             Assert.Equal(0.6012, designer.SafeFactor, 3);
@@ -231,8 +231,8 @@ namespace Tests
         [Fact]
         public void ColumnBucklesOverItsGivenBucklingLength()
         {
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
-            var structure = MemberModels.PinnedColumn(4, section, 50000, "G", out var dead);
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { r1 = 12, Area = 2724.8f, MomentOfInertiaY = 1.8456e7f, MomentOfInertiaZ = 1.4193e6f, TorsionConstant = 6.98e4f };
+            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
             structure.Frames.OfType<SteelColumn>().Single().DesignParemters.BucklingFactor3 = 0.7;
 
             Assert.Equal(0.33576, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
@@ -248,7 +248,7 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnBucklesWithItsEffectiveArea()
         {
-            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 400000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 400000, "G", out var dead);
 
             Assert.Equal(0.61793, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
@@ -264,7 +264,7 @@ namespace Tests
         [Fact]
         public void WideThinColumnBucklesInTorsion()
         {
-            var structure = MemberModels.PinnedColumn(4, new WideFlangeSection(0.4f, 0.004f, 0.006f, 0.4f), 380000, "G", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(400, 4, 6, 400), 380000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Frames.Single();
             Assert.Equal(530701, designer.GetBad_CompressionResult(out _).Pn, 1.0);
@@ -282,7 +282,7 @@ namespace Tests
         public void SlenderWebGirderBendsWithItsEffectiveModulus()
         {
             var structure = new Structure(false, true);
-            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(20, 0, 0), new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(20000, 0, 0), new WideFlangeSection(800, 4, 12, 200), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
             {
                 Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
                 End_Restrain = new NodeRestraint(false, true, true, false, false, false),
@@ -306,7 +306,7 @@ namespace Tests
         public void SlenderFlangeBeamBendsAboutItsMinorAxisWithItsEffectiveModulus()
         {
             var structure = new Structure(false, true);
-            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), new WideFlangeSection(0.3f, 0.008f, 0.008f, 0.3f), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new WideFlangeSection(300, 8, 8, 300), new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 })
             {
                 Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
                 End_Restrain = new NodeRestraint(false, true, true, false, false, false),
@@ -333,7 +333,7 @@ namespace Tests
         [Fact]
         public void BracedBeamRatioIsItsPlasticMoment()
         {
-            var structure = MemberModels.SimpleBeam(4, new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), 10000, 15000, out var dead, out var live, out var ultimate);
+            var structure = MemberModels.SimpleBeam(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 10000, 15000, out var dead, out var live, out var ultimate);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             var designer = code.Beams.Single();
@@ -351,7 +351,7 @@ namespace Tests
         [Fact]
         public void SlenderWebGirderRatioIsItsReducedMoment()
         {
-            var structure = MemberModels.SimpleBeam(20, new WideFlangeSection(0.8f, 0.004f, 0.012f, 0.2f), 20000, 22500, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(20000, new WideFlangeSection(800, 4, 12, 200), 20000, 22500, out var dead, out var live, out _);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.64210, code.Beams.Single().SafeFactor, 4);
@@ -367,7 +367,7 @@ namespace Tests
         [Fact]
         public void NoncompactWebGirderRatioIsItsPlastifiedMoment()
         {
-            var structure = MemberModels.SimpleBeam(10, new WideFlangeSection(0.6f, 0.004f, 0.012f, 0.2f), 40000, 40000, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(10000, new WideFlangeSection(600, 4, 12, 200), 40000, 40000, out var dead, out var live, out _);
 
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead, live);
             Assert.Equal(0.79626, code.Beams.Single().SafeFactor, 4);
@@ -383,7 +383,7 @@ namespace Tests
         [Fact]
         public void SlenderWebColumnRatioIsItsEffectiveArea()
         {
-            var structure = MemberModels.PinnedColumn(2, new WideFlangeSection(0.4f, 0.004f, 0.012f, 0.2f), 500000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(2000, new WideFlangeSection(400, 4, 12, 200), 500000, "D", out var dead);
             var gravity = new LoadCombination("1.4D");
             gravity.AddLoadCases(dead, 1.4f);
             structure.LoadManager.AddLoadCombination(gravity);
@@ -398,7 +398,7 @@ namespace Tests
         [Fact]
         public void GktColumnRatioIsItsElasticBuckling()
         {
-            var structure = MemberModels.PinnedColumn(4, new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f), 50000, "D", out var dead);
+            var structure = MemberModels.PinnedColumn(4000, new WideFlangeSection(200, 5.6f, 8.5f, 100), 50000, "D", out var dead);
             var service = new LoadCombination("D");
             service.AddLoadCases(dead, 1);
             var half = new LoadCombination("0.6D");
@@ -410,6 +410,32 @@ namespace Tests
             Assert.Equal(0.5178, code.Frames.Single().SafeFactor, 3);
         }
 
+        // A model in mm as the program builds it: a 6 m cantilever of the catalogue's IPE 300 (its
+        // table values in mm: Iy = 8.3561e7 mm⁴, Av = 2568.17 mm²) of S235, fixed at its start,
+        // under D = 10 kN at its tip. The analysis in N and m: the tip sinks PL³ / 3EI + PL / (G Av)
+        // = 0.0410308 + 0.0002893 = 0.0413200 m (G = E / 2.6). AISC LRFD, held by its diaphragm,
+        // on its outline's plates (300 x 150, tw 7.1, tf 10.7; the outline has no roots): Zx = 150
+        // x 10.7 x 289.3 + 7.1 x 278.6² / 4 = 602098 mm³; 1.4D gives Mu = 84 kNm against φ Mp =
+        // 0.9 x 235 x 602098e-9 = 127.344 kNm: ratio 0.65963.
+        [Fact]
+        public void DatabaseCantileverInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, MemberModels.Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+            var gravity = new LoadCombination("1.4D");
+            gravity.AddLoadCases(dead, 1.4f);
+            structure.LoadManager.AddLoadCombination(gravity);
+
+            var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
+
+            Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
+            Assert.Equal(0.65963, code.Beams.Single().SafeFactor, 4);
+        }
     }
 
     /// <summary>
@@ -425,7 +451,7 @@ namespace Tests
         [Fact]
         public void SimpleBeamDeflectsPL3Over48EI()
         {
-            var structure = MemberModels.SimpleBeam(6, new WideFlangeSection(0.3f, 0.0071f, 0.0107f, 0.15f), 10000, 20000, out var dead, out var live, out _);
+            var structure = MemberModels.SimpleBeam(6000, new WideFlangeSection(300, 7.1f, 10.7f, 150), 10000, 20000, out var dead, out var live, out _);
             new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(new LoadCase[] { dead, live }, out _);
 
             var results = new Designer.Deflection.DeflectionControl(new Ec3Designer(structure, new CodeGroup())).Calculate();
@@ -465,20 +491,20 @@ namespace Tests
         internal static Structure TwoStoreyFrame(out LoadCaseStatic dead)
         {
             var structure = new Structure(false, true);
-            var section = new WideFlangeSection(0.3f, 0.007f, 0.011f, 0.15f);
+            var section = new WideFlangeSection(300, 7, 11, 150);
             dead = new LoadCaseStatic("D") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
-            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), section, Steel()));
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), section, Steel()));
             for (int storey = 0; storey < 2; storey++)
             {
-                foreach (var x in new[] { 0, 6 })
+                foreach (var x in new[] { 0, 6000 })
                 {
-                    var column = new SteelColumn(new Vector3d(x, 0, 3 * storey), new Vector3d(x, 0, 3 * storey + 3), section, Steel());
+                    var column = new SteelColumn(new Vector3d(x, 0, 3000 * storey), new Vector3d(x, 0, 3000 * storey + 3000), section, Steel());
                     if (storey == 0)
                         column.Start_Restrain = new NodeRestraint(true, true, true, true, true, true);
                     structure.AddElements(column);
                 }
-                var beam = new SteelBeam(new Vector3d(0, 0, 3 * storey + 3), new Vector3d(6, 0, 3 * storey + 3), section, Steel());
+                var beam = new SteelBeam(new Vector3d(0, 0, 3000 * storey + 3000), new Vector3d(6000, 0, 3000 * storey + 3000), section, Steel());
                 structure.AddElements(beam);
                 beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
             }
@@ -855,12 +881,12 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), new RectangleSection(0.3f, 0.5f), concrete)
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new RectangleSection(300, 500), concrete)
             {
                 Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
                 End_Restrain = new NodeRestraint(false, true, true, false, false, false),
             };
-            beam.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(beam) { PasPayı = 0.05f };
+            beam.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(beam) { PasPayı = 50 };
             structure.AddElements(beam);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
@@ -892,12 +918,12 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var concrete = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new RectangleSection(0.4f, 0.4f), concrete)
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), concrete)
             {
                 Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
                 End_Restrain = new NodeRestraint(true, true, false, false, false, false),
             };
-            column.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(column) { PasPayı = 0.05f };
+            column.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(column) { PasPayı = 50 };
             structure.AddElements(column);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };

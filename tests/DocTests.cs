@@ -35,8 +35,8 @@ namespace Tests
             var structure = new Structure(false, true);
             Structure.CurrentUIStructure = structure;
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var section = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { r1 = 0.012f, Area = 0.0027248f, MomentOfInertiaY = 1.8456e-5f, MomentOfInertiaZ = 1.4193e-6f, TorsionConstant = 6.98e-8f };
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), section, steel)
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { r1 = 12, Area = 2724.8f, MomentOfInertiaY = 1.8456e7f, MomentOfInertiaZ = 1.4193e6f, TorsionConstant = 6.98e4f };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), section, steel)
             {
                 Start_Restrain = new NodeRestraint(true, true, true, false, false, true),
                 End_Restrain = new NodeRestraint(true, true, false, false, false, false),

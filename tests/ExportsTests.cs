@@ -34,7 +34,7 @@ namespace Tests
 {
     public class ExportsTests
     {
-        // A portal frame (m, N): two 3 m columns fixed at their feet and a 6 m beam under
+        // A portal frame (mm; the SAP2000 tables in m, N): two 3 m columns fixed at their feet and a 6 m beam under
         // 10 kN/m of dead load, written as a SAP2000 text model and read back table by table.
         [Fact]
         public void PortalFrameIsWrittenAsSap2000Tables()
@@ -42,9 +42,9 @@ namespace Tests
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
             var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
-            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
-            var right = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), left.Section, steel) { Start_Restrain = fixedfoot };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.24f, 0.0062f, 0.0098f, 0.12f) { SectionName = "IPE240" }, steel);
+            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
+            var right = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), left.Section, steel) { Start_Restrain = fixedfoot };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120) { SectionName = "IPE240" }, steel);
             structure.AddElements(new StructureBaseElement[] { left, right, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             structure.LoadManager.Add(dead);
@@ -71,7 +71,7 @@ namespace Tests
             Assert.Equal("DEAD", tables["LOAD PATTERN DEFINITIONS"].Single()["DesignType"]);
         }
 
-        // A 0.3 m concrete wall between two columns 6 m apart and 3 m high (m): its shells are
+        // A 0.3 m concrete wall between two columns 6 m apart and 3 m high (mm; the tables in m): its shells are
         // written as areas of four joints in the wall's plane, 6 x 3 = 18 m² in all, of one 0.3 m
         // thick shell section.
         [Fact]
@@ -79,7 +79,7 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f };
-            var columns = new[] { 0, 6 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f), steel)).ToArray();
+            var columns = new[] { 0, 6000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel)).ToArray();
             structure.AddElements(new StructureBaseElement[] { columns[0], columns[1], ZENTEZO.Structures.StructureElements.ShearWalls.ShearWall2PH.CreateBetweenColumns(columns[0], columns[1]) });
 
             var text = new MemoryStream();
@@ -111,9 +111,9 @@ namespace Tests
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235 };
             var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
-            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
-            var right = new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 3), left.Section, steel) { Start_Restrain = fixedfoot };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new WideFlangeSection(0.24f, 0.0062f, 0.0098f, 0.12f) { SectionName = "IPE240" }, steel);
+            var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
+            var right = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), left.Section, steel) { Start_Restrain = fixedfoot };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120) { SectionName = "IPE240" }, steel);
             structure.AddElements(new StructureBaseElement[] { left, right, beam });
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             var quake = new LoadCaseStatic("EX") { CaseType = LoadCaseType.Quake, ExternalCase = false };

@@ -35,7 +35,7 @@ namespace Tests
             MainData.mdata.Code.DesCodeStl = MainData.Codes.DesignCodesStl.EN199X;
             try
             {
-                var yapi = new Structure(false, true);
+                var yapi = new Structure(false, true) { LengthUnit = "M" };
                 var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f)
                 {
                     r1 = 0.018f, SectionName = "HEA200", Area = 0.00538f, MomentOfInertiaY = 3.692e-5f, MomentOfInertiaZ = 1.336e-5f,
@@ -80,7 +80,7 @@ namespace Tests
         static void BeamAndColumnDesigned(MainData.Codes.DesignCodesStl kod)
         {
             MainData.mdata.Code.DesCodeStl = kod;
-            var yapi = new Structure(false, true);
+            var yapi = new Structure(false, true) { LengthUnit = "M" };
             WideFlangeSection ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
             {
                 r1 = 0.012f, SectionName = "IPE200", Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.424e-6f, TorsionConstant = 6.98e-8f, WarpingConstant = 1.299e-8f,
@@ -199,7 +199,7 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true);
+                var yapi = new Structure(false, true) { LengthUnit = "M" };
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var kolon = new ConcreteColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
                 {
@@ -281,7 +281,7 @@ namespace Tests
             try
             {
                 malz.CELIKGUVENLIKFAKTORU = 1;
-                var yapi = new Structure(false, true);
+                var yapi = new Structure(false, true) { LengthUnit = "M" };
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var kiris = new ConcreteBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new RectangleSection(0.3f, 0.5f), beton)
                 {
@@ -321,7 +321,7 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true);
+                var yapi = new Structure(false, true) { LengthUnit = "M" };
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(G);
@@ -359,7 +359,7 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true);
+                var yapi = new Structure(false, true) { LengthUnit = "M" };
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5), new RectangleSection(0.2f, 0.2f), beton)
                 {

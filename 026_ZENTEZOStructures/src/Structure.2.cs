@@ -96,6 +96,13 @@ namespace ZENTEZO.Structures
         /// the same in both places.
         /// </summary>
         public string LengthUnit = "MM";
+
+        /// <summary>
+        /// Metres in one unit of the model's lengths (LengthUnit "MM": 0.001). The analysis model
+        /// and the member design work in N and m: FeStructureCreater and the design read the
+        /// model's lengths and sections through this.
+        /// </summary>
+        public double LengthScale => SectionDesigner.Calculater.SectionCalculater.MetricScale(Enum.TryParse(LengthUnit, true, out SectionDesigner.Calculater.CalculateMetric unit) ? unit : SectionDesigner.Calculater.CalculateMetric.mm, SectionDesigner.Calculater.CalculateMetric.M);
         public string LengthConnectionUnit = "CM";
 
 

@@ -305,7 +305,7 @@ namespace ZENTEZO.Structures
         /// <summary>
         /// Length of the default axes.
         /// </summary>
-        const double DefaultGridLength = 10;
+        const double DefaultGridLength = 10000;
 
         /// <summary>
         /// The first (user's) structure: it takes the default materials and the section settings,

@@ -248,7 +248,7 @@ namespace Designer
             var section = new Infos.SectionInfo();
             section.Create(ParentFrame);
             var pieces = codebase_pieces();
-            float length = (float)ParentFrame.Length, ltb = Properties.DiaphragmBraced ? 0 : length;
+            float length = (float)(ParentFrame.Length * ParentFrame.Structure.LengthScale), ltb = Properties.DiaphragmBraced ? 0 : length;
             var k = ParentFrame.DesignParemters;
             return controlpoints.Select(c =>
             {
@@ -266,7 +266,7 @@ namespace Designer
         private (FrameFE fe, double start)[] codebase_pieces()
         {
             return Code.Yapı.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == ParentFrame)
-                .Select(f => (fe: f, start: (f.Nodes[0].Position - ParentFrame.Start).Length)).OrderBy(pc => pc.start).ToArray();
+                .Select(f => (fe: f, start: (f.Nodes[0].Position - ParentFrame.Start * Code.Yapı.LengthScale).Length)).OrderBy(pc => pc.start).ToArray();
         }
 
         /// <summary>

@@ -32,11 +32,12 @@ namespace SectionDesigner
         }
 
         /// <summary>
-        /// The section values worked out from its outline and holes (HighQuality points).
+        /// The section values worked out from its outline and holes (HighQuality points), its
+        /// lengths multiplied by çarpan (1 keeps its own units).
         /// </summary>
-        public SectionProperties GetSectionProperties()
+        public SectionProperties GetSectionProperties(double çarpan = 1)
         {
-            return SectionCalculater.CalculateSimpleproperties(GetSectionShapeData(SectionPolygonPointsType.HighQuality), 1);
+            return SectionCalculater.CalculateSimpleproperties(GetSectionShapeData(SectionPolygonPointsType.HighQuality), çarpan);
         }
 
         /// <summary>

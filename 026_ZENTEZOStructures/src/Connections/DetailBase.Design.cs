@@ -239,6 +239,6 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The frame's analysis pieces in its structure's last analysis model, from its start.
         /// </summary>
         public DesignCombinationResult FEResult => new DesignCombinationResult((Structure?.LastFEyapı?.GetElementsAll() ?? new FiniteElement[0])
-            .OfType<FrameFE>().Where(f => f.PhysicalElement == this).OrderBy(f => (f.Nodes[0].Position - Start).Length).ToArray());
+            .OfType<FrameFE>().Where(f => f.PhysicalElement == this).OrderBy(f => (f.Nodes[0].Position - Start * Structure.LengthScale).Length).ToArray());
     }
 }

@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.DesingCodes
             for (int i = 0; i < storeys.Count; i++)
             {
                 var (z, h, max, min) = storeys[i];
-                var story = Yapı.AksSystem.Stories?.FirstOrDefault(s => Math.Abs(s.StoryHeight - z) < 0.01);
+                var story = Yapı.AksSystem.Stories?.FirstOrDefault(s => Math.Abs(s.StoryHeight * Yapı.LengthScale - z) < 0.01);
                 double avg = (max + min) / 2;
                 double weight = masses.Where(l => l.Key >= z - 0.001).Sum(l => l.Sum(n => n.Value)) * FiniteElements.Calculate.Gravity;
                 double shear = Math.Abs(fe.Nodes.Where(n => n.Position.Z >= z - 0.001).Sum(force));

@@ -44,7 +44,8 @@ namespace ZENTEZO.Structures.DesingCodes
               nodemass[frame.Node2] += m;
           }
           var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
-          var bottom = levels[0].Key + bodrumkatıyüksekliği;
+          // The analysis model is in m, the basement's height in the model's units.
+          var bottom = levels[0].Key + bodrumkatıyüksekliği * Yapı.LengthScale;
           basez = bottom;
           return levels.Where(l => l.Key > bottom + 0.001).ToArray();
       }
@@ -77,7 +78,7 @@ namespace ZENTEZO.Structures.DesingCodes
               var polar = levels[i].Sum(n => n.Value * Math.Pow(across(n.Key) - centre, 2));
               foreach (var node in levels[i].Where(n => n.Value > 0))
               {
-                  var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
+                  var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
                   if (joint == null) continue;
                   var F = Fi * node.Value / storeymass;
                   if (eccentricity != 0 && polar > 0)

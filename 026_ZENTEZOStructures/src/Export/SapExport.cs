@@ -259,10 +259,12 @@ namespace ZENTEZO.Structures.Export
                 geosections.TryGetValue(sec.Key, out var geo);
                 var row = new List<object> { "SectionName", sec.Key, "Material", frame.Malzeme == null ? "None" : malzemeler[frame.Malzeme], "Shape", getsectiontip(geo, general) };
                 row.AddRange(writefesection(sec.Value));
+                // The shape's own values and sizes in the model's units, the table's in m.
+                double s = yapı.LengthScale;
                 if (geo != null)
-                    row.AddRange(new object[] { "Z33", geo.PlasticModulusY, "Z22", geo.PlasticModulusZ });
+                    row.AddRange(new object[] { "Z33", geo.PlasticModulusY * s * s * s, "Z22", geo.PlasticModulusZ * s * s * s });
                 if (!general && geo != null)
-                    row.AddRange(writesectionshape(geo, sec.Value) ?? new object[0]);
+                    row.AddRange((writesectionshape(geo, sec.Value) ?? new object[0]).Select(v => v is float || v is double ? (object)(System.Convert.ToDouble(v) * s) : v));
                 writeseries(builder, row.ToArray());
             }
         }

@@ -47,9 +47,16 @@ namespace ZENTEZO.Structures.FeStructures
         const double tolerance = 1e-6;
 
         /// <summary>
-        /// Longest side of the shell elements a wall is meshed into.
+        /// Longest side (m) of the shell elements a wall is meshed into.
         /// </summary>
         const double meshlength = 0.5;
+
+        /// <summary>
+        /// Metres in one unit of the model's lengths (Structure.LengthScale): the finite element
+        /// model is in N and m, its nodes at the model's places times this, and the members'
+        /// sections, the walls' thicknesses and the footings' sizes scaled with it.
+        /// </summary>
+        double scale = 1;
 
         readonly Dictionary<(long, long, long), NodeFE> nodes = new Dictionary<(long, long, long), NodeFE>();
 
@@ -69,6 +76,7 @@ namespace ZENTEZO.Structures.FeStructures
             // node at each member end (with the end's supports), the walls meshed into shells, the
             // members split at the nodes lying on them into frame elements that carry their loads,
             // and the mass source.
+            scale = Structure.LengthScale;
             var loadmanager = Structure.LoadManager;
             if (isdeleteextarnalcaseandautoload)
                 loadmanager.ClearExtarnalCaseAndAutoLoads();
@@ -142,9 +150,14 @@ namespace ZENTEZO.Structures.FeStructures
         {
             var node = FindNode(position);
             if (node == null)
-                nodes[Key(position)] = node = new NodeFE(position, owner);
+                nodes[Key(position)] = node = new NodeFE(position * scale, owner);
             return node;
         }
+
+        /// <summary>
+        /// The node's place in the model's units.
+        /// </summary>
+        Vector3d At(NodeFE node) => node.Position * (1 / scale);
 
         /// <summary>
         /// Adds the end's supports to the node's (a direction held by either is held).
@@ -166,10 +179,10 @@ namespace ZENTEZO.Structures.FeStructures
         /// </summary>
         void AddFootingSprings(FoundationSingle footing, double k)
         {
-            var node = nodes.Values.FirstOrDefault(n => Math.Abs(n.X - footing.X) < tolerance && Math.Abs(n.Y - footing.Y) < tolerance
-                && n.Z > footing.Z - tolerance && n.Z < footing.Z + footing.H + tolerance);
+            var node = nodes.Values.FirstOrDefault(n => Math.Abs(At(n).X - footing.X) < tolerance && Math.Abs(At(n).Y - footing.Y) < tolerance
+                && At(n).Z > footing.Z - tolerance && At(n).Z < footing.Z + footing.H + tolerance);
             if (node == null) return;
-            double bx = footing.Bx, by = footing.By;
+            double bx = footing.Bx * scale, by = footing.By * scale;
             var spring = new NodeSpring();
             spring.Direction.Dz = k * bx * by;
             spring.Direction.Rx = k * bx * by * by * by / 12;
@@ -185,13 +198,14 @@ namespace ZENTEZO.Structures.FeStructures
         /// </summary>
         void AddStripFootingNodes(FoundationContinuous strip)
         {
-            int pieces = (int)Math.Ceiling(strip.Length / meshlength - tolerance);
+            int pieces = (int)Math.Ceiling(strip.Length * scale / meshlength - tolerance);
+            double b = strip.B * scale;
             var axis = strip.DirectionX;
             for (int i = 0; i <= pieces; i++)
             {
                 var node = GetNode(strip.Start + axis * (strip.Length * i / pieces), strip);
                 var spring = new NodeSpring();
-                double twist = subgrade * strip.B * strip.B * strip.B / 12 * strip.Length / pieces * (i == 0 || i == pieces ? 0.5 : 1);
+                double twist = subgrade * b * b * b / 12 * strip.Length * scale / pieces * (i == 0 || i == pieces ? 0.5 : 1);
                 spring.Direction.Rx = twist * axis.X * axis.X;
                 spring.Direction.Ry = twist * axis.Y * axis.Y;
                 node.AddSprings(spring);
@@ -206,14 +220,14 @@ namespace ZENTEZO.Structures.FeStructures
         void AddFrame(FeStructure yapı, Frame frame)
         {
             var section = frame.SectionProfileModel;
-            section.CreateFeSection();
+            section.CreateFeSection(scale);
             if (frame.Material.Fematerial == null)
                 frame.Material.CreateFeMaterial();
             double length = frame.Length;
             var axis = frame.DirectionX;
             var points = nodes.Values
-                .Select(n => (node: n, t: (n.Position - frame.Start).Dot(axis) / length))
-                .Where(p => p.t > tolerance && p.t < 1 - tolerance && (frame.Start + axis * (p.t * length) - p.node.Position).Length < tolerance)
+                .Select(n => (node: n, t: (At(n) - frame.Start).Dot(axis) / length))
+                .Where(p => p.t > tolerance && p.t < 1 - tolerance && (frame.Start + axis * (p.t * length) - At(p.node)).Length < tolerance)
                 .OrderBy(p => p.t)
                 .ToList();
             points.Insert(0, (FindNode(frame.Start), 0));
@@ -227,7 +241,7 @@ namespace ZENTEZO.Structures.FeStructures
                     StartEndRelese = i == 0 ? frame.Start_Release : null,
                     EndEndRelese = i + 2 == points.Count ? frame.End_Release : null,
                     // A strip footing rests on the soil over its width.
-                    ElasticFoundationFactor_K = frame is FoundationContinuous strip ? (float)(subgrade * strip.B) : (float?)null,
+                    ElasticFoundationFactor_K = frame is FoundationContinuous strip ? (float)(subgrade * strip.B * scale) : (float?)null,
                 };
                 foreach (var load in loads)
                     element.AddLoadOfMember(load, length, points[i].t, points[i + 1].t);
@@ -265,7 +279,7 @@ namespace ZENTEZO.Structures.FeStructures
             var holes = (holewires ?? new StructureElements.SurfaceElements.Wire[0]).Select(h => h.GetPoints().Select(p => parameters(p - c[0])).ToArray()).ToArray();
             var ss = new List<double> { 0, 1 };
             var ts = new List<double> { 0, 1 };
-            foreach (var (s0, t0) in nodes.Values.Select(x => x.Position - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance).Select(parameters).Concat(holes.SelectMany(h => h)))
+            foreach (var (s0, t0) in nodes.Values.Select(x => At(x) - c[0]).Where(d => Math.Abs(d.Dot(normal)) < tolerance).Select(parameters).Concat(holes.SelectMany(h => h)))
             {
                 if (s0 < -tolerance || s0 > 1 + tolerance || t0 < -tolerance || t0 > 1 + tolerance) continue;
                 ss.Add(s0);
@@ -284,7 +298,7 @@ namespace ZENTEZO.Structures.FeStructures
                 foreach (var x in sorted.Where(x => x - result.Last() > tolerance))
                 {
                     double start = result.Last();
-                    int pieces = (int)Math.Ceiling((x - start) * length / meshlength - tolerance);
+                    int pieces = (int)Math.Ceiling((x - start) * length * scale / meshlength - tolerance);
                     for (int k = 1; k <= pieces; k++) result.Add(start + (x - start) * k / pieces);
                 }
                 return result.ToArray();
@@ -307,12 +321,12 @@ namespace ZENTEZO.Structures.FeStructures
                 Vector3d a = constraint.Nodes[0].NodeLocation, b = constraint.Nodes[1].NodeLocation;
                 foreach (var node in grid.Cast<NodeFE>().Where(x => x != null))
                 {
-                    double t = (node.Position - a).Dot(b - a) / (b - a).Dot(b - a);
-                    if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - node.Position).Length < tolerance)
+                    double t = (At(node) - a).Dot(b - a) / (b - a).Dot(b - a);
+                    if (t > -tolerance && t < 1 + tolerance && (a + (b - a) * t - At(node)).Length < tolerance)
                         Restrain(node, new NodeRestraint(true, true, true, true, true, true));
                 }
             }
-            var section = new ShellSection(surface.FeThickness, wall.Name);
+            var section = new ShellSection(surface.FeThickness * scale, wall.Name);
             var shells = new List<ShellFE>();
             foreach (var (i, j) in cells)
             {

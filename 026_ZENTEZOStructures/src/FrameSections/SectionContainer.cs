@@ -760,22 +760,24 @@ public partial class SectionContainer : AutoSavable
     #region ---> fe mesh creation
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public void CreateFeSection()
+    public void CreateFeSection(double scale = 1)
     {
         // The section values the frame elements take: I2 about the major axis (MomentOfInertiaY, bending
         // in the 1-3 plane), I3 about the minor axis, I1 the torsion constant; As2 and As3 the shear
-        // areas along the local 2 (section Y) and 3 (section Z) axes.
+        // areas along the local 2 (section Y) and 3 (section Z) axes; lengths times scale (the
+        // model's mm to the analysis' m).
         var s = BaseSection;
+        double a = scale * scale, i = a * a;
         FeSection = new FrameSectionFE
         {
             Name = s.SectionName,
-            A = s.Area,
-            I2 = s.MomentOfInertiaY,
-            I3 = s.MomentOfInertiaZ,
-            I1 = s.TorsionConstant,
-            IT = s.TorsionConstant,
-            As2 = s.ShearAreaY,
-            As3 = s.ShearAreaZ,
+            A = s.Area * a,
+            I2 = s.MomentOfInertiaY * i,
+            I3 = s.MomentOfInertiaZ * i,
+            I1 = s.TorsionConstant * i,
+            IT = s.TorsionConstant * i,
+            As2 = s.ShearAreaY * a,
+            As3 = s.ShearAreaZ * a,
         };
     }
     #endregion

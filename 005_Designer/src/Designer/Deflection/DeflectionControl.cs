@@ -116,7 +116,7 @@ namespace Designer.Deflection
         /// </summary>
         void BeamDeflectionFinder(FrameSystem<SteelBeam> beamgroup, LoadCase loadCase)
         {
-            var start = beamgroup.elements[0].Start;
+            var start = beamgroup.elements[0].Start * Code.Yapı.LengthScale;
             var pieces = Code.Yapı.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => beamgroup.elements.Contains(f.PhysicalElement as SteelBeam)).OrderBy(f => (f.Nodes[0].Position - start).Length).ToArray();
             if (pieces.Length == 0)
                 return;

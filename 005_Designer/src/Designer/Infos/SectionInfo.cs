@@ -60,6 +60,9 @@ namespace Designer.Infos
         {
             malzeme = material;
             geometricsection = section;
+            // The design works in N and m: the section's lengths (the model's) times its
+            // structure's scale.
+            double s = LengthScale = frame?.Structure?.LengthScale ?? 1;
             // A null section leaves earlier section values unchanged, but the material is still
             // replaced.
             if (geometricsection != null)
@@ -67,7 +70,7 @@ namespace Designer.Infos
                 // Axis 2 is the section's x axis (its major axis, I33 of the section, about which
                 // the analysis' M2 bends it) and axis 3 its y axis; Av3 is the area along y (the web
                 // of an I section), which carries V3.
-                var properties = geometricsection.GetSectionProperties();
+                var properties = geometricsection.GetSectionProperties(s);
                 i2 = properties.GetInertiaRadius(SideOption.Left);
                 i3 = properties.GetInertiaRadius(SideOption.Right);
                 A = properties.A;
@@ -85,14 +88,14 @@ namespace Designer.Infos
                 if (geometricsection is IWideFlange iwide)
                 {
                     var wide = iwide.GetWideFlange();
-                    Cw = Iminor * (wide.h - wide.tf) * (wide.h - wide.tf) / 4;
+                    Cw = Iminor * (wide.h - wide.tf) * (wide.h - wide.tf) * s * s / 4;
                 }
             }
             // The steel's strengths in N/m², as E of the analysis (the material's MPa times 1e6),
             // at the section's thickest plate.
             if (malzeme is FrameSteelMaterial && geometricsection != null)
             {
-                double t = geometricsection.GetMaxThicknes();
+                double t = geometricsection.GetMaxThicknes() * s;
                 Fy = malzeme.GetSteelAkmaGerilmesi(t) * 1e6;
                 Fu = malzeme.GetSteelÇekmeGerilmesi(t) * 1e6;
                 E_bol_Fy = malzeme.E * 1e6 / Fy;
@@ -130,6 +133,12 @@ namespace Designer.Infos
         public double We3 { get => We3_p; set => We3_p = value; }
 
         public double Fy, Fu, E_bol_Fy, E_bol_Fy_Karekök;
+
+        /// <summary>
+        /// Metres in one unit of the section's own lengths (its plates' sizes): the values above
+        /// are in m.
+        /// </summary>
+        public double LengthScale { get; private set; } = 1;
 
         /// <summary>
         /// The moment of inertia about the section's minor axis.

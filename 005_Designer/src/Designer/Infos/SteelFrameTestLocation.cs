@@ -53,7 +53,7 @@ namespace Designer.Infos
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fill_eurocode()
         {
-            SectionClassEc3 = SectionClassifierEc3.CalculateEc3SectionType(SectionInfo.GeometricSection, SectionInfo.Malzeme, AnalysisInfo.Forces[0]);
+            SectionClassEc3 = SectionClassifierEc3.CalculateEc3SectionType(SectionInfo.GeometricSection, SectionInfo.Malzeme, AnalysisInfo.Forces[0], SectionInfo.LengthScale);
             SectionInfo.GeometricSection.GetEcBucklingCurve(SectionInfo.Malzeme as FrameSteelMaterial, out BuckCurve2, out BuckCurve3);
         }
 

@@ -97,13 +97,13 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
     internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale = 1)
     {
         // The load goes to the element it stands on (the later one at a shared node, the last one at
-        // the member end), at its real distance on the element.
+        // the member end), at its distance on the element relative to it.
         double at = DistType == LoadDistanceType.Relatif ? LoadDistance : LoadDistance / mainframelength;
         if (at < framestartrel || at > frameendrel || (at == frameendrel && frameendrel < 1)) return;
         frameel.AddLoad(new TekilLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
         {
-            DistType = LoadDistanceType.Gerçek,
-            LoadDistance = (float)((at - framestartrel) * mainframelength),
+            DistType = LoadDistanceType.Relatif,
+            LoadDistance = (float)((at - framestartrel) / (frameendrel - framestartrel)),
             LoadValue = LoadValue * scale,
             SplitResults = SplitResults,
         });

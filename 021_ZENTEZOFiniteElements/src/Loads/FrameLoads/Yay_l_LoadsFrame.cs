@@ -179,7 +179,8 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
         internal override void SplitLoadToFrames(FrameFE frameel, double mainframelength, double framestartrel, double frameendrel, double scale = 1)
         {
             // The part of the load over the element, which runs from framestartrel to frameendrel of the
-            // main frame, given on the element in real distances.
+            // main frame (real distances in the main frame's units), given on the element relative
+            // to it.
             double rel(float d) => DistType == LoadDistanceType.Relatif ? d : d / mainframelength;
             double a = rel(LoadDistance1), b = rel(LoadDistance2);
             if (b < a) { var t = a; a = b; b = t; }
@@ -188,9 +189,9 @@ namespace ZENTEZO.FiniteElements.Loads.FrameLoads
             double value(double r) => b > a ? LoadValue1 + (LoadValue2 - LoadValue1) * (r - a) / (b - a) : LoadValue1;
             frameel.AddLoad(new YayılıLoadsFrame(LoadPattern, LoadType, Direction, LoadAddType)
             {
-                DistType = LoadDistanceType.Gerçek,
-                LoadDistance1 = (float)((start - framestartrel) * mainframelength),
-                LoadDistance2 = (float)((end - framestartrel) * mainframelength),
+                DistType = LoadDistanceType.Relatif,
+                LoadDistance1 = (float)((start - framestartrel) / (frameendrel - framestartrel)),
+                LoadDistance2 = (float)((end - framestartrel) / (frameendrel - framestartrel)),
                 LoadValue1 = value(start) * scale,
                 LoadValue2 = value(end) * scale,
             });

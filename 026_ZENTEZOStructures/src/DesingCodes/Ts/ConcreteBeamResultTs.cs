@@ -48,8 +48,8 @@ public class ConcreteBeamResultTs :FrameResultBase{
     /// </summary>
     protected override void CalculateInner(LoadCombination combination) {
         var pieces = _frame.Structure.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == _frame)
-            .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start).Length)).OrderBy(pc => pc.start).ToArray();
-        double length = _frame.Length;
+            .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start * _frame.Structure.LengthScale).Length)).OrderBy(pc => pc.start).ToArray();
+        double length = _frame.Length * _frame.Structure.LengthScale;
         foreach (var c in new[] { StartPoint, (StartPoint + EndPoint) / 2, EndPoint })
         {
             double x = c * length;
@@ -78,7 +78,7 @@ public class ConcreteBeamResultTs :FrameResultBase{
         var rebar = DataBases.RebarMaterialDataBase.s420;
         double fck = concrete.fck, fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = info?.Material != null ? info.Material.E : rebar.E;
         double fcd = fck / 1.5 * 1e6, fyd = fyk / 1.15 * 1e6, fctd = 0.35 * System.Math.Sqrt(fck) / 1.5 * 1e6;
-        double b = section.B, d = section.H - (info?.PasPayı ?? 0);
+        double s = _frame.Structure.LengthScale, b = section.B * s, d = (section.H - (info?.PasPayı ?? 0)) * s;
         double k1 = System.Math.Max(0.70, System.Math.Min(0.85, 0.85 - 0.006 * (fck - 25)));
         double rhob = 0.85 * k1 * fcd / fyd * 0.003 / (0.003 + fyd / 1e6 / Es);
         double asmax = System.Math.Min(0.02, 0.85 * rhob) * b * d, asmin = 0.8 * fctd / fyd * b * d;

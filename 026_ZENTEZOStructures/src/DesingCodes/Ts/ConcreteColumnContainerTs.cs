@@ -79,8 +79,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         protected override void CalculateInner(LoadCombination combination)
         {
             var pieces = _frame.Structure.LastFEyapı.GetElementsAll().OfType<FrameFE>().Where(f => f.PhysicalElement == _frame)
-                .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start).Length)).OrderBy(pc => pc.start).ToArray();
-            double length = _frame.Length;
+                .Select(f => (fe: f, start: (f.Nodes[0].Position - _frame.Start * _frame.Structure.LengthScale).Length)).OrderBy(pc => pc.start).ToArray();
+            double length = _frame.Length * _frame.Structure.LengthScale;
             foreach (var c in new[] { StartPoint, (StartPoint + EndPoint) / 2, EndPoint })
             {
                 double x = c * length;
@@ -103,8 +103,9 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
             var info = (_frame as ConcreteColumn)?.ConcreRebarInfo;
             var rebar = DataBases.RebarMaterialDataBase.s420;
             double fck = concrete.fck, fyk = info?.Material != null ? info.Material.fy : rebar.fyk, es = info?.Material != null ? info.Material.E : rebar.E;
-            double fcd = fck / 1.5 * 1e6, fyd = fyk / 1.15 * 1e6, cover = info?.PasPayı ?? 0;
-            double ac = section.B * section.H, asmin = 0.01 * ac, asmax = 0.04 * ac;
+            double s = _frame.Structure.LengthScale, B = section.B * s, H = section.H * s;
+            double fcd = fck / 1.5 * 1e6, fyd = fyk / 1.15 * 1e6, cover = (info?.PasPayı ?? 0) * s;
+            double ac = B * H, asmin = 0.01 * ac, asmax = 0.04 * ac;
             double k1 = System.Math.Max(0.70, System.Math.Min(0.85, 0.85 - 0.006 * (fck - 25)));
             double moment(double b, double h, double As)
             {
@@ -132,7 +133,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
                 }
                 return hi;
             }
-            RequiredAs = System.Math.Max(RequiredAs, System.Math.Max(required(section.B, section.H, m2), required(section.H, section.B, m3)));
+            RequiredAs = System.Math.Max(RequiredAs, System.Math.Max(required(B, H, m2), required(H, B, m3)));
             CapacityRatio = (float)(RequiredAs / asmax);
         }
 

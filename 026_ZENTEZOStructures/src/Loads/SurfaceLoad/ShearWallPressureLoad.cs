@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
 {
     /// <summary>
     /// Pressure on a wall, varying in a straight line from AltYük at the level AltKot to ÜstYük at
-    /// ÜstKot (N/m², levels in m), nothing outside them; it acts along the wall's normal with
+    /// ÜstKot (N/m², levels in the model's units), nothing outside them; it acts along the wall's normal with
     /// SurfaceNormal, against it otherwise.
     /// </summary>
     public class ShearWallPressureLoad : StLoad
@@ -35,10 +35,12 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void AssingLoadAfterMesh(StructureElement element, ShellUserGroup shellgroup)
         {
-            // Each shell takes the pressure at the level of its centre, per unit of its area.
+            // Each shell takes the pressure at the level of its centre (its nodes in m), per unit of
+            // its area.
+            double scale = element.Structure.LengthScale;
             foreach (var shell in shellgroup.GroupElements.OfType<ShellFE>())
             {
-                double z = shell.Nodes.Average(n => n.Position.z);
+                double z = shell.Nodes.Average(n => n.Position.z) / scale;
                 if (z < AltKot - 1e-9 || z > ÜstKot + 1e-9) continue;
                 double p = ÜstKot == AltKot ? AltYük : AltYük + (ÜstYük - AltYük) * (z - AltKot) / (ÜstKot - AltKot);
                 shell.AddLoad(new LoadBodyForce

@@ -92,7 +92,7 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         public override void AssingLoadAfterMesh(Structures.StructureElements.StructureElement element, ShellUserGroup shellgroup)
         {
             if (!(element is ShearWall2PH wall)) return;
-            AddTopForce(shellgroup, calculateloadlocation(wall), DirectionVector((int)Direction, shellgroup) * LoadValue, StaticCase, LoadType);
+            AddTopForce(shellgroup, calculateloadlocation(wall) * wall.Structure.LengthScale, DirectionVector((int)Direction, shellgroup) * LoadValue, StaticCase, LoadType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -64,11 +64,12 @@ namespace ZENTEZO.Structures.Loads.SurfaceLoad
         public override void AssingLoadAfterMesh(Structures.StructureElements.StructureElement element, ZENTEZO.FiniteElements.Groups.ShellUserGroup shellgroup)
         {
             if (!(element is ShearWall2PH wall)) return;
-            CreateMesh(wall, 0.1, out var pos, out _, out var qassing);
+            double scale = wall.Structure.LengthScale;
+            CreateMesh(wall, 0.1 / scale, out var pos, out _, out var qassing);
             int index = (int)Direction;
             var direction = ShearWallTopSingleLoad.DirectionVector(index >= 8 ? index - 4 : index % 4, shellgroup);
             for (int i = 0; i < pos.Length; i++)
-                ShearWallTopSingleLoad.AddTopForce(shellgroup, pos[i], direction * qassing[i], StaticCase, LoadType);
+                ShearWallTopSingleLoad.AddTopForce(shellgroup, pos[i] * scale, direction * (qassing[i] * scale), StaticCase, LoadType);
         }
 
         /// <summary>

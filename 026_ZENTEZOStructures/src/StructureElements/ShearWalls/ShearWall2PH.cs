@@ -54,7 +54,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
             }
             else
             {
-                Section = new SheetingSection() { Name = "W25_300", MaximumLength = 0.3f };
+                Section = new SheetingSection() { Name = "W25_300", MaximumLength = 300 };
             }
         }
         public override double GetThickness()

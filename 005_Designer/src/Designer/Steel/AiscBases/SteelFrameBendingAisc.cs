@@ -86,7 +86,7 @@ public class SteelFrameBendingAisc
 		double e = sec.E_bol_Fy * sec.Fy, ry = Math.Sqrt(sec.Iminor / sec.A);
 		if (lb <= 1.76 * ry * sec.E_bol_Fy_Karekök)
 			return mp;
-		double lp = 1.76 * ry * sec.E_bol_Fy_Karekök, sx = sec.We2, h0 = w.h - w.tf;
+		double lp = 1.76 * ry * sec.E_bol_Fy_Karekök, sx = sec.We2, h0 = (w.h - w.tf) * sec.LengthScale;
 		double rts = Math.Sqrt(Math.Sqrt(sec.Iminor * sec.Cw) / sx), jc = sec.I1 / (sx * h0);
 		double lr = 1.95 * rts * e / (0.7 * sec.Fy) * Math.Sqrt(jc + Math.Sqrt(jc * jc + 6.76 * Math.Pow(0.7 * sec.Fy / e, 2)));
 		if (lb <= lr)

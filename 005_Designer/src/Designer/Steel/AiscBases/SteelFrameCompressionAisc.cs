@@ -53,6 +53,6 @@ public class SteelFrameCompressionAisc
 			double r = Math.Sqrt(Math.Pow(c2 * lambdar / lambda, 2) * sec.Fy / fcr);
 			return (b - b * (1 - c1 * r) * r) * t;
 		}
-		return sec.A - 4 * lost(w.b / 2, w.tf, 0.56 * sec.E_bol_Fy_Karekök, 0.22, 1.49) - lost(w.h - 2 * w.tf, w.tw, 1.49 * sec.E_bol_Fy_Karekök, 0.18, 1.31);
+		return sec.A - (4 * lost(w.b / 2, w.tf, 0.56 * sec.E_bol_Fy_Karekök, 0.22, 1.49) + lost(w.h - 2 * w.tf, w.tw, 1.49 * sec.E_bol_Fy_Karekök, 0.18, 1.31)) * sec.LengthScale * sec.LengthScale;
 	}
 }

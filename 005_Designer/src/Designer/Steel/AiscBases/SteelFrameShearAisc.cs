@@ -24,8 +24,8 @@ public class SteelFrameShearAisc
 		var f = TestPoint.AnalysisInfo.Forces;
 		shear.Vu2 = (float)Math.Abs(f[1]);
 		shear.Vu3 = (float)Math.Abs(f[2]);
-		shear.Vn2 = (float)values.Available(0.6 * sec.Fy * (w == null ? sec.Av2 : 2 * w.b * w.tf), values.Shear);
-		shear.Vn3 = (float)values.Available(0.6 * sec.Fy * (w == null ? sec.Av3 : w.h * w.tw) * cv1, factor);
+		shear.Vn2 = (float)values.Available(0.6 * sec.Fy * (w == null ? sec.Av2 : 2 * w.b * w.tf * sec.LengthScale * sec.LengthScale), values.Shear);
+		shear.Vn3 = (float)values.Available(0.6 * sec.Fy * (w == null ? sec.Av3 : w.h * w.tw * sec.LengthScale * sec.LengthScale) * cv1, factor);
 		shear.Safe2 = shear.Vu2 == 0 ? 0 : shear.Vu2 / shear.Vn2;
 		shear.Safe3 = shear.Vu3 == 0 ? 0 : shear.Vu3 / shear.Vn3;
 		shear.CriticalForce = new SectionForces(f, TestPoint.Location);

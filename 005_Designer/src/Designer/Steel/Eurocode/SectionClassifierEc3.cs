@@ -13,19 +13,20 @@ public static class SectionClassifierEc3
     /// <summary>
     /// The class of the section (EN 1993-1-1, Table 5.2): the worst of its compressed parts, the
     /// outstands (Side) in compression, the inner parts under the axial force Ned (compression
-    /// negative, N) with bending; a section without parts is class 1.
+    /// negative, N) with bending; a section without parts is class 1. scale: metres in one unit
+    /// of the section's lengths.
     /// </summary>
-    public static SectionClassEc3 CalculateEc3SectionType(GeometricSection GeometricSection, FrameMaterial material, double? Ned = null)
+    public static SectionClassEc3 CalculateEc3SectionType(GeometricSection GeometricSection, FrameMaterial material, double? Ned = null, double scale = 1)
     {
         var pairs = GeometricSection.GetEc3_ctpairs() ?? new Ec3_ctpair[0];
-        double fy = material.GetSteelAkmaGerilmesi(GeometricSection.GetMaxThicknes());
+        double fy = material.GetSteelAkmaGerilmesi(GeometricSection.GetMaxThicknes() * scale);
         double ϵ = System.Math.Sqrt(235 / fy);
         var sectionclass = SectionClassEc3.Class1;
         foreach (var c in pairs)
         {
             // α, the compressed part of an inner part: a half under bending alone, more under a
             // compressive force taken by the part itself.
-            double α = c.PairType == Ec3pairthicknesstype.Inner ? α_n(c.Outstand, c.Outstand, c.Outstand, c.Thickness, 0, 0, -(Ned ?? 0) / (fy * 1e6)) : 1;
+            double α = c.PairType == Ec3pairthicknesstype.Inner ? α_n(c.Outstand, c.Outstand, c.Outstand, c.Thickness, 0, 0, -(Ned ?? 0) / (fy * 1e6) / (scale * scale)) : 1;
             var partclass = CalculateEc3SubSectionType(ϵ, c, c.Thickness, α, c.Outstand);
             if (partclass > sectionclass)
                 sectionclass = partclass;

@@ -73,7 +73,7 @@ public class SteelFrameBendingEc3
 	/// </summary>
 	internal static double EffectiveModulus(SectionInfo sec, WideFlangeSection w)
 	{
-		double epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h, b = w.b, tw = w.tw, tf = w.tf, hw = h - 2 * tf, c = (b - tw) / 2;
+		double s = sec.LengthScale, epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h * s, b = w.b * s, tw = w.tw * s, tf = w.tf * s, hw = h - 2 * tf, c = (b - tw) / 2;
 		double rho(double ct, double ksigma, double limit, double k)
 		{
 			double lambdap = ct / (28.4 * epsilon * System.Math.Sqrt(ksigma));
@@ -101,7 +101,7 @@ public class SteelFrameBendingEc3
 	/// </summary>
 	internal static double EffectiveModulusMinor(SectionInfo sec, WideFlangeSection w)
 	{
-		double epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h, b = w.b, tw = w.tw, tf = w.tf, hw = h - 2 * tf, c = (b - tw) / 2;
+		double s = sec.LengthScale, epsilon = System.Math.Sqrt(235e6 / sec.Fy), h = w.h * s, b = w.b * s, tw = w.tw * s, tf = w.tf * s, hw = h - 2 * tf, c = (b - tw) / 2;
 		double lambdap = c / tf / (28.4 * epsilon * System.Math.Sqrt(0.57));
 		double lost = (lambdap <= 0.748 ? 0 : 1 - System.Math.Min(1, (lambdap - 0.188) / (lambdap * lambdap))) * c;
 		// Gross plates about the web's axis, and the two lost tips on the compressed side (y < 0).

@@ -67,7 +67,7 @@ public class SteelFrameCompressionEc3
 			double lambdap = c / t / (28.4 * epsilon * Math.Sqrt(ksigma));
 			return c / t <= class3 * epsilon || lambdap <= limit ? 0 : (1 - Math.Min(1, (lambdap - k) / (lambdap * lambdap))) * c * t;
 		}
-		return sec.A - 4 * lost((w.b - w.tw) / 2, w.tf, 14, 0.43, 0.748, 0.188) - lost(w.h - 2 * w.tf, w.tw, 42, 4, 0.673, 0.22);
+		return sec.A - (4 * lost((w.b - w.tw) / 2, w.tf, 14, 0.43, 0.748, 0.188) + lost(w.h - 2 * w.tf, w.tw, 42, 4, 0.673, 0.22)) * sec.LengthScale * sec.LengthScale;
 	}
 
 	/// <summary>

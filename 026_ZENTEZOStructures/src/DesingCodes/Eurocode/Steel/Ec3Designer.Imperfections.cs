@@ -23,7 +23,7 @@ public partial class Ec3Designer
         var frames = Yapı.Elements.OfType<Frame>().ToArray();
         double bottom = frames.Min(f => Math.Min(f.Start.Z, f.End.Z)), h = frames.Max(f => Math.Max(f.Start.Z, f.End.Z)) - bottom;
         double m = frames.OfType<ColumnShapeFrameBase>().Count(c => Math.Abs(Math.Min(c.Start.Z, c.End.Z) - bottom) < 0.001);
-        double αh = Math.Min(1, Math.Max(2.0 / 3, 2 / Math.Sqrt(h)));
+        double αh = Math.Min(1, Math.Max(2.0 / 3, 2 / Math.Sqrt(h * Yapı.LengthScale)));
         return Ec3ScalerValues.CurrentValues.ImperfectionValue * αh * Math.Sqrt(0.5 * (1 + 1 / m));
     }
 
@@ -62,7 +62,7 @@ public partial class Ec3Designer
                         Yapı.Loads.RemoveLoad(load);
                 foreach (var node in weight.Where(n => n.Value != 0))
                 {
-                    var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
+                    var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
                     if (joint != null)
                         Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = d.Item2 * phi * node.Value, Fy = d.Item3 * phi * node.Value });
                 }

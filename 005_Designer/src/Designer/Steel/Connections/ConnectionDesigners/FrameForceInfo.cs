@@ -164,8 +164,8 @@ public partial class FrameForceInfo
 
     /// <summary>
     /// The forces at the frame's connected node reach each bolt group and weld moved to its own
-    /// centre and taken along its own axes (force N, moment N·mm in the model, in mm; N·m to the
-    /// designers). A connector whose place is not known takes the frame's end forces (local: N,
+    /// centre and taken along its own axes (the analysis in N and m, the connectors' centres in
+    /// the model's units; N·m to the designers). A connector whose place is not known takes the frame's end forces (local: N,
     /// V2, V3, T, M2, M3) as a group lying across the frame's axis: { V2, V3, N, M2, M3, T }.
     /// The plates a group passes through take the force in their plane.
     /// </summary>
@@ -174,8 +174,8 @@ public partial class FrameForceInfo
         double[] across = [f[1], f[2], f[0], f[4], f[5], f[3]];
         double[] inaxes(ZENTEZO.Graphics.Vector3d centre, ZENTEZO.Graphics.Vector3d a1, ZENTEZO.Graphics.Vector3d a2, ZENTEZO.Graphics.Vector3d a3)
         {
-            var m = moment + (at - centre).Cross(force);
-            return [force.Dot(a1), force.Dot(a2), force.Dot(a3), m.Dot(a1) / 1000, m.Dot(a2) / 1000, m.Dot(a3) / 1000];
+            var m = moment + (at - centre * Frame.Structure.LengthScale).Cross(force);
+            return [force.Dot(a1), force.Dot(a2), force.Dot(a3), m.Dot(a1), m.Dot(a2), m.Dot(a3)];
         }
         foreach (var bolt in bolts)
         {
