@@ -354,8 +354,8 @@ namespace Tests
         public void ShearPlateConnectionPinsTheBeamOnTheColumnNode()
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };
             shear.CreateConnection(column, beam);
@@ -368,7 +368,7 @@ namespace Tests
             new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
 
             Assert.Null(zeropivot);
-            var result = fe.FindFrame(beam.Start, beam.End).GetResult(dead);
+            var result = fe.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
             Assert.Equal(0, result.CalculateForceAtRelativeDistance(0)[4], 3);
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
         }

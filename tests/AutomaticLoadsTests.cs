@@ -327,8 +327,8 @@ namespace Tests
         public void SnowOnTheSheetingReachesTheFrames()
         {
             var structure = Portal(out _);
-            Portal(out _, structure, 4);
-            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new Vector3d(6, 4, 4), new Vector3d(0, 4, 4) }));
+            Portal(out _, structure, 4000);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
             var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) };
             structure.LoadManager.Add(snow);
             var fe = structure.GetFiniteElementStructure();

@@ -129,7 +129,12 @@ namespace ZENTEZO.Structures.FeStructures
             // Roof and wall sheeting is no shell: its load shape carries the snow and wind on it
             // to the members under it.
             foreach (var sheeting in elements.OfType<Sheeting>().Where(s => s.Vertices.Length >= 3))
-                yapı.AddShapes(sheeting.CreateLoadShape());
+            {
+                var shape = sheeting.CreateLoadShape();
+                shape.BoundPoints = shape.BoundPoints.Select(p => p * scale).ToArray();
+                shape.HolePoints = shape.HolePoints?.Select(h => h.Select(p => p * scale).ToArray()).ToArray();
+                yapı.AddShapes(shape);
+            }
             foreach (var link in links)
             {
                 link.LinkFe = new LinkFE { Node1 = FindNode(link.Node1.NodeLocation), Node2 = FindNode(link.Node2.NodeLocation), Release = link.Release };
