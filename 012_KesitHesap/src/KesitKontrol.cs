@@ -436,7 +436,9 @@ namespace KesitHesap
                 /// </summary>
                 public static Tesir[] AllLCaseTesir(Frame frame, double RelYerStaFrame)
                 {
-                    var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start, frame.End);
+                    // The analysis model is in m, the structure in its own length unit.
+                    double olcek = DesignMap.desmap.Yapi.LengthScale;
+                    var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start * olcek, frame.End * olcek);
                     if (fe == null) return null;
                     var ret = new List<Tesir>();
                     foreach (var lcase in TasarYonet.Yonet().KesKont.LCaseRes.AllCases)

@@ -148,7 +148,8 @@ namespace KesitHesap
         internal static bool[] YanalTutulu(MapFrame desfrm, List<CombEk> combs, out Vector3d e2, out Vector3d e3)
         {
             var frame = desfrm.Frames[0].Frame;
-            var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start, frame.End);
+            double olcek = DesignMap.desmap.Yapi.LengthScale;
+            var fe = DesignMap.desmap.Yapi.LastFEyapı?.FindFrame(frame.Start * olcek, frame.End * olcek);
             e2 = e3 = default(Vector3d);
             if (fe == null) return new[] { true, true };
             var eksen = fe.GlobalToLocal;
@@ -186,9 +187,10 @@ namespace KesitHesap
             if (onbellek.sonuc.TryGetValue(anahtar, out var kat)) return kat;
             foreach (var m in kolonlar)
             {
-                var frm = fe?.FindFrame(m.Frames[0].Frame.Start, m.Frames[0].Frame.End);
+                double olcek = DesignMap.desmap.Yapi.LengthScale;
+                var frm = fe?.FindFrame(m.Frames[0].Frame.Start * olcek, m.Frames[0].Frame.End * olcek);
                 var ust = m.Frames[m.Frames.Count - 1].Frame;
-                var feUst = fe?.FindFrame(ust.Start, ust.End);
+                var feUst = fe?.FindFrame(ust.Start * olcek, ust.End * olcek);
                 if (frm == null || feUst == null) continue;
                 bool asagi = frm.Node1.Position.Z <= frm.Node2.Position.Z;
                 var alt = asagi ? frm.Node1 : frm.Node2;
