@@ -101,7 +101,7 @@ namespace Tests
         public void EachBlockTakesItsOwnEquivalentLoads()
         {
             var structure = Portal(out var beam);
-            var column = new SteelColumn(new Vector3d(0, 20, 0), new Vector3d(0, 20, 12), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var column = new SteelColumn(new Vector3d(0, 20000, 0), new Vector3d(0, 20000, 12000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
             structure.AddElements(column);
             var dead = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().First(c => c.Name == "G");
             structure.Loads.AddLoad(column.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
