@@ -35,6 +35,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         /// True when the member meets the connection's other members with its start (its start
         /// is the nearer of its ends to them).
         /// </summary>
+        /// <summary>
+        /// The steel of a part that has none of its own: that of the member it is on (else of its
+        /// connection's base member), else the structure's default steel.
+        /// </summary>
+        protected Materials.FrameSteelMaterial SteelOfMember(Frame frame)
+        {
+            frame = frame ?? (ParentConnection as Connection)?.Base;
+            return frame?.Material as Materials.FrameSteelMaterial ?? (Structure != null ? DefaultMaterials.defaultsteelmaterial : null);
+        }
+
         protected bool IsConnectedAtStart(Frame frame)
         {
             var others = ParentConnection?.ConnectionStructureElements.OfType<Frame>().Where(x => x != frame).ToArray() ?? new Frame[0];

@@ -322,9 +322,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		{
 			get
 			{
-				var frame = ReferenceFrame ?? MainStructureElement as Frame ?? (ParentConnection as Connection)?.Base;
-				return _platematerial as FrameSteelMaterial ?? frame?.Material as FrameSteelMaterial
-					?? ((Structure ?? ParentConnection?.Structure) != null ? DefaultMaterials.defaultsteelmaterial : null);
+				return _platematerial as FrameSteelMaterial ?? SteelOfMember(ReferenceFrame ?? MainStructureElement as Frame);
 			}
 			set
 			{

@@ -43,7 +43,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         public Cleat(Frame MainPart, Frame subframe1)
         {
-            
+            MainFrame = MainPart;
+            SubFrame = subframe1;
         }
 
 
@@ -108,9 +109,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
             get { return thickness; }
             set { thickness = value; }
         }
+        /// <summary>
+        /// The cleat's steel; unless one is set, that of the member it is on (as a plate's).
+        /// </summary>
         public FrameSteelMaterial PlateMaterial
         {
-            get { return platematerial; }
+            get { return platematerial ?? SteelOfMember(MainFrame ?? ReferenceFrame); }
             set { platematerial = value; }
         }
 
