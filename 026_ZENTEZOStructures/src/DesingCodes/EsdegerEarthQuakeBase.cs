@@ -59,7 +59,8 @@ namespace ZENTEZO.Structures.DesingCodes
               nodemass[frame.Node1] += m;
               nodemass[frame.Node2] += m;
           }
-          var bottom = nodemass.Keys.Min(n => Math.Round(n.Position.Z, 3)) + bodrumkatıyüksekliği;
+          // The analysis model is in m, the basement's height in the model's units.
+          var bottom = nodemass.Keys.Min(n => Math.Round(n.Position.Z, 3)) + bodrumkatıyüksekliği * Yapı.LengthScale;
           basez = bottom;
           if (towernodes != null)
           {
@@ -106,7 +107,7 @@ namespace ZENTEZO.Structures.DesingCodes
               var polar = levels[i].Sum(n => n.Value * Math.Pow(across(n.Key) - centre, 2));
               foreach (var node in levels[i].Where(n => n.Value > 0))
               {
-                  var joint = joints.FirstOrDefault(j => (j.NodeLocation - node.Key.Position).Length < 0.001);
+                  var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
                   if (joint == null) continue;
                   var F = Fi * node.Value / storeymass;
                   if (eccentricity != 0 && polar > 0)
