@@ -302,6 +302,50 @@ namespace Tests
             Assert.Contains("5000", dims);
         }
 
+        // Setting-out plan in mm of a column base (HEA200, 2 x 2 M20 anchors 256 and 266 apart,
+        // holes 22; the section's height along X) on a footing 2000 x 1500, under grid lines x 0
+        // and 12000, y 0 and 5000: the holes stand 256 apart across X and 266 up Y against the
+        // footing's 2000 x 1500 on the sheet, their places dimensioned from the column's axis
+        // (128, 128 and 133, 133); the building's area within the grid lines, 12 x 5 = 60 m², is
+        // written under the plan.
+        [Fact]
+        public void SettingOutPlanPlacesTheAnchorsFromTheColumnsAxis()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0));
+            footing.ShapeX.BT = 2000;
+            footing.ShapeY.BT = 1500;
+            footing.h1 = 500;
+            structure.Elements.Add(footing);
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, footing);
+            if (!structure.Connections.Contains(columnbase)) structure.Connections.Add(columnbase);
+            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(0, 0), new Vector2d(0, 5000), "1"), new ZENTEZO.Structures.Grids.GridLineX(new Vector2d(12000, 0), new Vector2d(12000, 5000), "2"),
+                new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(12000, 0), "A"), new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 5000), new Vector2d(12000, 5000), "B"));
+
+            var block = GenelCizim.TemelAplikasyon(structure, out _, new CizimOps(), "Firma").Paftalar().Single().Blocks.Single();
+
+            var outline = Assert.Single(block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel")).ToPoints();
+            double mm = (outline.Max(p => p.X) - outline.Min(p => p.X)) / 2000;
+            Assert.Equal(1500, (outline.Max(p => p.Y) - outline.Min(p => p.Y)) / mm, 6);
+            var holes = block.Entities.OfType<Circle>().Where(c => c.Layer?.Name == "Birlesim").ToList();
+            Assert.Equal(4, holes.Count);
+            Assert.All(holes, c => Assert.Equal(11, c.R / mm, 6));
+            Assert.Equal(new[] { 256.0, 266.0 }, new[] { holes.Max(c => c.Point1.X) - holes.Min(c => c.Point1.X), holes.Max(c => c.Point1.Y) - holes.Min(c => c.Point1.Y) }.Select(d => System.Math.Round(d / mm, 3)));
+            Assert.Equal(new[] { 128.0, 128.0, 133.0, 133.0 }, block.Entities.OfType<Dimension>().Select(d => System.Math.Round((d.DefPoint2 - d.DefPoint1).Length / mm, 3)).Where(d => d < 150).OrderBy(d => d));
+            Assert.Equal(60, TemelCizim.BinaFaydaliAlani(structure), 9);
+            Assert.Contains(block.Entities.OfType<Text>(), t => t.text == "BİNA ALANI " + 60.ToString("0.00") + " m²");
+            // The footing's detail: its plan, its section across X (2000 by 500), the anchors over
+            // it 256 apart.
+            var detail = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).Single(b => b.Name.StartsWith("TEMEL ") && b.Name != "TEMEL PLANI");
+            var lengths = detail.Entities.OfType<Dimension>().Select(d => (d.DefPoint2 - d.DefPoint1).Length).ToList();
+            Assert.Equal("2000 1500 2000 500 256", string.Join(" ", lengths.Select(l => System.Math.Round(l / lengths.Max() * 2000, 3))));
+        }
+
         // Views of a portal frame (HEA200 columns 4 m at x 0 and 6, the IPE200 beam on them): the
         // plan cut at +4 holds the beam alone, the elevation along grid line A through the frame
         // its three members.

@@ -194,9 +194,15 @@ namespace YapiCizim
         internal static PaftaYonet TemelAplikasyon(Structure str, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
             // The foundation plan with the footings' middles set out: their places across the plan
-            // dimensioned in a chain under it, and up the plan in a chain left of it.
+            // dimensioned in a chain under it, and up the plan in a chain left of it; the column
+            // feet's anchors set out from the columns' axes; the building's area under it.
             format = o.CizimFormati();
-            CizimBlok blk = TemelPlani(str, format, o, out _, out List<Vec2> orta);
+            CizimBlok blk = TemelPlani(str, format, o, out _, out List<Vec2> orta, out Vec2 kaydir);
+            // The column feet with their anchors, drawn with the model's origin at the paper's.
+            int bas = blk.AEC.Entities.Count;
+            double alan = TemelCizim.TemelAplCiz(str, blk, o, FirmaIsim, null);
+            foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
+                e.Move(kaydir.X, kaydir.Y);
             Vec2[] bnd = blk.CalcBounds();
             List<double> Sirali(Func<Vec2, double> f) => orta.Select(f).OrderBy(v => v).Aggregate(new List<double>(), (l, v) => { if (l.Count == 0 || v - l[l.Count - 1] > MakasCizim.MeasurementTolerance * blk.Olcek) l.Add(v); return l; });
             List<double> xs = Sirali(p => p.X), ys = Sirali(p => p.Y);
@@ -204,6 +210,10 @@ namespace YapiCizim
                 OlcuEkle(blk.AEC, new Vec2(xs[i - 1], bnd[0].Y), new Vec2(xs[i], bnd[0].Y), new Vec2(xs[i - 1], bnd[0].Y - o.OlcuCizUzak), blk.Olcek, o);
             for (int i = 1; i < ys.Count; i++)
                 OlcuEkle(blk.AEC, new Vec2(bnd[0].X, ys[i - 1]), new Vec2(bnd[0].X, ys[i]), new Vec2(bnd[0].X - o.OlcuCizUzak, ys[i - 1]), blk.Olcek, o);
+            Text yazi = blk.AEC.AddText(new Vec2(bnd[0].X, bnd[0].Y - 2 * o.OlcuCizUzak), "BİNA ALANI " + alan.ToString("0.00") + " m²");
+            yazi.Height = o.ds.txtKucuk.Height;
+            yazi.TextStyle = o.ds.txtKucuk;
+            yazi.Layer = o.ds.LayTxt;
             blk.Name = "TEMEL APLİKASYON PLANI";
             return new PaftaYonet(new List<CizimBlok> { blk }, o.PaftaEbatUse, o.ds.txtOrta, true, format, o, 2 * o.MinYazYuk,
                 YapiBilgiAl(str, 0, "TEMEL APLİKASYON PLANI", "APL", FirmaIsim), null);
@@ -214,7 +224,7 @@ namespace YapiCizim
             // The foundation plan, seen from above: each single foundation's outline with its name,
             // the columns standing on the foundations, and the plan's overall dimensions.
             format = o.CizimFormati();
-            CizimBlok blk = TemelPlani(str, format, o, out List<FoundationSingle> temeller, out _);
+            CizimBlok blk = TemelPlani(str, format, o, out List<FoundationSingle> temeller, out _, out _);
             ElemanAltMetraj em = new ElemanAltMetraj { KopyaSa = 1, Yapi = str };
             foreach (FoundationSingle t in temeller) em.AddMetrEski(t);
             blk.Name = "TEMEL PLANI";
@@ -245,9 +255,10 @@ namespace YapiCizim
 
         /// <summary>
         /// The foundation plan seen from above: each single foundation (temeller) outlined with
-        /// its name at its middle (orta, on the sheet), and the columns standing on them.
+        /// its name at its middle (orta, on the sheet), and the columns standing on them; kaydir
+        /// is where the model's origin is on the sheet.
         /// </summary>
-        static CizimBlok TemelPlani(Structure str, DrawingFormats format, CizimOps o, out List<FoundationSingle> temeller, out List<Vec2> orta)
+        static CizimBlok TemelPlani(Structure str, DrawingFormats format, CizimOps o, out List<FoundationSingle> temeller, out List<Vec2> orta, out Vec2 kaydir)
         {
             StrctDataHolder strHld = new StrctDataHolder();
             strHld.YapiYukle(str);
@@ -273,7 +284,7 @@ namespace YapiCizim
             }
             // The continuous footings, then the grid lines across the plan: drawn with the model's
             // origin at the paper's, then moved to where the plan has it.
-            Vec2 kaydir = yonet.Mod2PapP(Vector3d.Zero);
+            kaydir = yonet.Mod2PapP(Vector3d.Zero);
             int bas = blk.AEC.Entities.Count;
             foreach (FoundationContinuous s in sureks)
                 TemelCizim.SurekTemCizBasit(s, blk.AEC, o, blk.Olcek, new List<List<Vec2>>(), new List<List<Vec2>>(), new List<Text>());
@@ -281,7 +292,8 @@ namespace YapiCizim
                 e.Move(kaydir.X, kaydir.Y);
             Vec2[] bnd = blk.CalcBounds();
             bas = blk.AEC.Entities.Count;
-            TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek, new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir, new Vec2(bnd[0].X, bnd[1].Y) - kaydir, new Vec2(bnd[1].X, bnd[0].Y) - kaydir }, out _, out _);
+            TemelCizim.AksCevreBelirle(str, blk.Olcek, out _, out List<Vec2> genis, out _, new List<List<Vec2>> { new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir } });
+            TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek, genis, out _, out _);
             foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
                 e.Move(kaydir.X, kaydir.Y);
             return blk;

@@ -72,35 +72,96 @@ namespace YapiCizim
 		/// </summary>
 		private class KolonAyakCiz
 		{
-			internal bool AyakVar { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+			internal bool AyakVar { [MethodImpl(MethodImplOptions.NoInlining)] get { return TabanLevha != null; } }
 
 			internal PartPlateColumnBaseConcrete ColBaseConc;
 			internal ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt Anchor;
 			internal Frame[] cols;
+			/// <summary>
+			/// The base plate, the columns' foot, and the plan it is seen on (the model's origin
+			/// at the paper's, the paper turned by Cevir) with the plan's scale.
+			/// </summary>
+			internal PartPlate TabanLevha;
+			internal Vector3d Ayak;
+			GenelCizim.GenelCizimYonet Plan;
+			double OlcekEksen;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal KolonAyakCiz(IList<Frame> cols, Vector3d PlaneNormal, double OlcekEksen, Vec2 Cevir) { }
+			internal KolonAyakCiz(IList<Frame> cols, Vector3d PlaneNormal, double OlcekEksen, Vec2 Cevir)
+			{
+				// The column base joining the columns: its plate, anchors and the concrete under
+				// the plate; the foot is the first column's lower end.
+				this.cols = cols.ToArray();
+				ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase cf = cols.SelectMany(c => c.StructureElementDetails).OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase>().FirstOrDefault();
+				TabanLevha = cf?.BasePlate;
+				Anchor = cf?.Anchor;
+				ColBaseConc = cf?.concrete;
+				Ayak = cols[0].DrawStart.z < cols[0].DrawEnd.z ? cols[0].DrawStart : cols[0].DrawEnd;
+				Plan = new GenelCizim.GenelCizimYonet(PlaneNormal, System.Math.Abs(PlaneNormal.z) > 0.99 ? Vector3d.YAxis : Vector3d.ZAxis) { Origin = Vector3d.Zero };
+				Plan.SetPaper(Cevir, Vec2.zero, 1);
+				this.OlcekEksen = OlcekEksen;
+			}
+
+			/// <summary>
+			/// A model point on the plan: the foot at its place at the plan's scale, the point
+			/// about the foot at Olcek.
+			/// </summary>
+			internal Vec2 PlanP(Vector3d p, double Olcek) => Plan.Mod2PapP(Ayak) * OlcekEksen + Plan.Mod2PapV(p - Ayak) * Olcek;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void PlandaCiz(List<KolonAyakCiz> kolonayak, CizimBlok blok, CizimOps o,
 				double Olcek, List<List<Vec2>> SurekTemKolonAnkrajOlcuNokta, List<Vec2> SurekTemKolonAnkrajDir)
 			{
-
+				// Each foot with a base plate on the plan with its anchors; its dimension points
+				// (the column's axis, then the anchors' middles) and the plate's main direction on
+				// the plan kept for its dimensions.
+				foreach (KolonAyakCiz k in kolonayak.Where(k => k.AyakVar))
+				{
+					List<Vec2> nokta = new List<Vec2> { k.PlanP(k.Ayak, Olcek) };
+					PlandaLevhaAnkCiz(blok.AEC, o, Olcek, k, nokta);
+					SurekTemKolonAnkrajOlcuNokta.Add(nokta);
+					SurekTemKolonAnkrajDir.Add(k.Plan.Mod2PapV(k.TabanLevha.MainDirection).NormalisedVal());
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static List<KolonAyakCiz> BirlesimleBagliAyaklar(StructureElement elm, Vector3d PlaneNormal, double OlcekEksen, Vec2 Cevir)
 			{
-				return null;
+				// The feet of the column bases that join columns to the element.
+				return elm.StructureElementDetails.OfType<ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase>().Where(c => c.Columns?.Length > 0)
+					.Select(c => new KolonAyakCiz(c.Columns, PlaneNormal, OlcekEksen, Cevir)).ToList();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void AnktajCiz(AllEntityCollections d, CizimOps o, double Olcek, double TemelUstY, 
 				Vector3d LookDir, List<double> CizimYerX, double MidPlanePosition, bool SilikCiz, out double TabanLevhaUstY)
 			{
-				// The out value must be set on every path. NaN compares false with every height,
-				// so callers should check it with double.IsNaN before using it.
+				// The foot in a section seen along LookDir, on the footing's top (TemelUstY on the
+				// sheet), a model point p at (p · (LookDir x Z) - MidPlanePosition) Olcek across
+				// it: the concrete under the plate and the plate (faint with SilikCiz), each
+				// anchor's axis through them and its hole's sides through the plate; the anchors'
+				// places added to CizimYerX. NaN without a plate.
 				TabanLevhaUstY = double.NaN;
+				if (!AyakVar) return;
+				Vector3d sag = LookDir.Cross(Vector3d.ZAxis).Normalize();
+				double X(Vector3d p) => (p.Dot(sag) - MidPlanePosition) * Olcek;
+				double levhaAlt = TemelUstY + (ColBaseConc?.Thickness ?? 0) * Olcek, ust = TabanLevhaUstY = levhaAlt + TabanLevha.Thickness * Olcek;
+				void Kutu(PartPlate l, double y0, double y1, Layer lay)
+				{
+					if (!(l?.PlatePoints?.Length > 0) || y1 <= y0) return;
+					List<double> x = l.ConvertPoint_2d_to_3d(l.PlatePoints).Select(p => X(l.Position + p)).ToList();
+					d.PoliLines.Add(true, new Vec2(x.Min(), y0), new Vec2(x.Max(), y0), new Vec2(x.Max(), y1), new Vec2(x.Min(), y1)).Layer = SilikCiz ? o.ds.LayGizli : lay;
+				}
+				Kutu(ColBaseConc, TemelUstY, levhaAlt, o.ds.LayConc);
+				Kutu(TabanLevha, levhaAlt, ust, o.ds.LayLevDet);
+				double r = (Anchor?.CutDiameter ?? 0) / 2 * Olcek;
+				foreach (double x in (Anchor?.Calculate3dBoltPositions() ?? new Vector3d[0]).Select(p => System.Math.Round(X(p), 9)).Distinct())
+				{
+					d.AddLine(new Vec2(x, TemelUstY), new Vec2(x, ust), o.ds.LayElmEksen);
+					d.AddLine(new Vec2(x - r, levhaAlt), new Vec2(x - r, ust), o.ds.LayBir);
+					d.AddLine(new Vec2(x + r, levhaAlt), new Vec2(x + r, ust), o.ds.LayBir);
+					CizimYerX.Add(x);
+				}
 			}
 		}
 
@@ -212,27 +273,85 @@ namespace YapiCizim
 			d.PoliLines.Add(true, K(-hb, 0), K(hb, 0), K(hb, s.P1), K(ht, s.P1 + s.T1), K(ht, tektem.H), K(-ht, tektem.H), K(-ht, s.P1 + s.T1), K(-hb, s.P1)).Layer = o.ds.LayTemel;
 			GenelCizim.OlcuEkle(d, K(-hb, 0), K(hb, 0), K(-hb, 0) - new Vec2(0, o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, K(hb, 0), K(hb, tektem.H), K(hb, 0) + new Vec2(o.OlcuCizUzak, 0), Olcek, o);
+			// The column bases on it, their anchors' places dimensioned in a chain over them.
+			List<double> yerX = new List<double>();
+			double ust = K(0, tektem.H).Y;
+			foreach (KolonAyakCiz k in KolonAyakCiz.BirlesimleBagliAyaklar(tektem, Vector3d.YAxis, Olcek, Vec2.ux))
+			{
+				k.AnktajCiz(d, o, Olcek, K(0, tektem.H).Y, Vector3d.YAxis, yerX, tektem.X - x0 / Olcek, false, out double levhaUst);
+				if (!double.IsNaN(levhaUst)) ust = System.Math.Max(ust, levhaUst);
+			}
+			yerX = yerX.Distinct().OrderBy(x => x).ToList();
+			for (int i = 1; i < yerX.Count; i++)
+				GenelCizim.OlcuEkle(d, new Vec2(yerX[i - 1], ust), new Vec2(yerX[i], ust), new Vec2(yerX[i - 1], ust + o.OlcuCizUzak), Olcek, o);
 			return cevre;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double BinaFaydaliAlani(Structure str)
 		{
-			return 0;
+			// The plan's area within the outer grid lines, in m² (the model in mm).
+			AksCevreBelirle(str, 1, out _, out _, out List<Vec2> cevre, new List<List<Vec2>>());
+			double alan = 0;
+			for (int i = 2; i < cevre.Count; i++)
+				alan += Tools2D.AreaSin(cevre[0], cevre[i - 1], cevre[i]);
+			return alan / 2 / 1e6;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AksCevreBelirle(Structure str, double OlcekEksen, out Vec2[][] CevreBil, out List<Vec2> GenisCevreOlEks,
 			out List<Vec2> AksCevreOlEks, List<List<Vec2>> TemelDisHepsi)
 		{
-			// All three out lists must be assigned before return.
-			CevreBil = null; GenisCevreOlEks = null; AksCevreOlEks = null;
+			// The grid lines' outline on the paper (the model's origin at the paper's, OlcekEksen
+			// to it): the hull of their crossings, anticlockwise (AksCevreOlEks), its sides
+			// (CevreBil), and the box about it and the foundations' outlines (GenisCevreOlEks).
+			ZENTEZO.Structures.Grids.GridLine[] aks = str.AksSystem.Axes;
+			List<Vec2> kes = new List<Vec2>();
+			for (int i = 0; i < aks.Length; i++)
+				for (int j = i + 1; j < aks.Length; j++)
+					if (aks[i].IntersectInfinite(aks[j]) is Vector2d k)
+						kes.Add(new Vec2(k.X, k.Y) * OlcekEksen);
+			// The lower chain of the crossings along X, then the upper one back (monotone chain).
+			kes = kes.OrderBy(p => p.X).ThenBy(p => p.Y).ToList();
+			List<Vec2> h = AksCevreOlEks = new List<Vec2>();
+			foreach (IEnumerable<Vec2> zincir in new[] { kes, Enumerable.Reverse(kes) })
+			{
+				int bas = h.Count;
+				foreach (Vec2 p in zincir)
+				{
+					while (h.Count >= bas + 2 && Tools2D.AreaSin(h[h.Count - 2], h[h.Count - 1], p) <= 0)
+						h.RemoveAt(h.Count - 1);
+					h.Add(p);
+				}
+				if (h.Count > 0) h.RemoveAt(h.Count - 1);
+			}
+			CevreBil = h.Select((p, i) => new[] { p, h[(i + 1) % h.Count] }).ToArray();
+			List<Vec2> hepsi = h.Concat(TemelDisHepsi.SelectMany(t => t)).ToList();
+			GenisCevreOlEks = hepsi.Count == 0 ? new List<Vec2>() : new List<Vec2> { new Vec2(hepsi.Min(p => p.X), hepsi.Min(p => p.Y)), new Vec2(hepsi.Max(p => p.X), hepsi.Min(p => p.Y)),
+				new Vec2(hepsi.Max(p => p.X), hepsi.Max(p => p.Y)), new Vec2(hepsi.Min(p => p.X), hepsi.Max(p => p.Y)) };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double TemelAplCiz(Structure str, CizimBlok blok, CizimOps o, string FirmaIsim, Bilgi mt)
 		{
-			return 0;
+			// The column feet on the setting-out plan (the model's origin at the paper's, the
+			// block's scale to it): each base plate with its anchors, their places dimensioned in
+			// a chain from the column's axis along the plate's two directions. Gives the
+			// building's area.
+			List<List<Vec2>> nokta = new List<List<Vec2>>();
+			List<Vec2> yon = new List<Vec2>();
+			KolonAyakCiz.PlandaCiz(str.Elements.Where(e => e is IFoundation).SelectMany(e => KolonAyakCiz.BirlesimleBagliAyaklar(e, -Vector3d.ZAxis, blok.Olcek, Vec2.ux)).ToList(),
+				blok, o, blok.Olcek, nokta, yon);
+			for (int i = 0; i < nokta.Count; i++)
+				foreach (Vec2 u in new[] { yon[i], yon[i].Ccw90() })
+				{
+					Vec2 c = nokta[i][0], v = -u.Ccw90();
+					List<double> s = nokta[i].Select(p => System.Math.Round((p - c) % u, 9)).Distinct().OrderBy(x => x).ToList();
+					Vec2 yer = c + v * (nokta[i].Max(p => (p - c) % v) + o.OlcuCizUzak);
+					for (int j = 1; j < s.Count; j++)
+						GenelCizim.OlcuEkle(blok.AEC, c + u * s[j - 1], c + u * s[j], yer + u * s[j - 1], blok.Olcek, o);
+				}
+			return BinaFaydaliAlani(str);
 		}
 
 		#region Temel Uzunlamasına Adi Çizme
@@ -266,7 +385,18 @@ namespace YapiCizim
 		private static PoliLine PlandaLevhaAnkCiz(AllEntityCollections d, CizimOps o, double Olcek, KolonAyakCiz kolay,
 			List<Vec2> AnkrajOlcuNokta)
 		{
-			return null;
+			// The foot's base plate on the plan and its anchors' holes in it, their middles added
+			// to AnkrajOlcuNokta. Gives the plate's outline.
+			PartPlate l = kolay.TabanLevha;
+			PoliLine cevre = d.PoliLines.Add(true, l.ConvertPoint_2d_to_3d(l.PlatePoints).Select(p => kolay.PlanP(l.Position + p, Olcek)).ToArray());
+			cevre.Layer = o.ds.LayLevDet;
+			foreach (Vector3d p in kolay.Anchor?.Calculate3dBoltPositions() ?? new Vector3d[0])
+			{
+				Vec2 m = kolay.PlanP(p, Olcek);
+				d.Circles.Add(m, kolay.Anchor.CutDiameter / 2 * Olcek).Layer = o.ds.LayBir;
+				AnkrajOlcuNokta.Add(m);
+			}
+			return cevre;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
