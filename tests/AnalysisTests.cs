@@ -321,41 +321,19 @@ namespace Tests
             Assert.Equal(-W * 1, fe.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
         }
 
-        // The same beam, 6 m from the column's face to a hinge, joined to the column by a shear
-        // plate: the connection frees the link's bending at the beam, so the beam is simply
-        // supported: no moment at the column's face and wL²/8 at midspan.
-        [Fact]
-        public void ShearPlateConnectionPinsTheBeamAtTheColumnFace()
+        // The same beam, 6 m to a hinge, joined to the column by a shear plate, starting at the
+        // column's face (a link joins it to the column's axis, and the connection frees the link's
+        // bending at the beam) or on the column's top node (the two share a node, and the
+        // connection frees the beam's own end): simply supported either way, no moment at the
+        // column and wL²/8 at midspan.
+        [Theory]
+        [InlineData(100)]
+        [InlineData(0)]
+        public void ShearPlateConnectionPinsTheBeam(double start)
         {
             var structure = new Structure(false, true);
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(100, 0, 3000), new Vector3d(6100, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
-            structure.AddElements(new StructureBaseElement[] { column, beam });
-            var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };
-            shear.CreateConnection(column, beam);
-            structure.AddElements(shear);
-            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-            structure.LoadManager.Add(dead);
-            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
-
-            var fe = structure.GetFiniteElementStructure();
-            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
-
-            Assert.Null(zeropivot);
-            var result = fe.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
-            Assert.Equal(0, result.CalculateForceAtRelativeDistance(0)[4], 3);
-            Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 3);
-        }
-
-        // A 6 m beam starting on the column's top node, pinned at its far end, joined to the
-        // column by a shear plate: the two share a node, so the connection frees the beam's own
-        // end; simply supported: no moment at the column and wL²/8 at midspan.
-        [Fact]
-        public void ShearPlateConnectionPinsTheBeamOnTheColumnNode()
-        {
-            var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
+            var beam = new SteelBeam(new Vector3d(start, 0, 3000), new Vector3d(start + 6000, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };
             shear.CreateConnection(column, beam);
