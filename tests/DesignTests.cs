@@ -207,12 +207,12 @@ namespace Tests
             Assert.Equal(Designer.Steel.Eurocode.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(section, steel));
         }
 
-        // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm; its plates' values,
-        // the 12 mm roots only making it rolled) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
-        // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 = 2724.8 mm², Iz = 2 × 8.5 × 100³ / 12
-        // + 183 × 5.6³ / 12 = 1.419345e6 mm⁴, iz = 22.8232 mm; λ1 = π √(210000 / 235) = 93.913,
-        // λ̄z = 4000 / 22.8232 / 93.913 = 1.86619; curve b (α 0.34): Φ = 2.52459, χ = 0.236696;
-        // N_b,Rd = 0.236696 × 2724.8 × 235 / 1.35 = 112269 N, N_Ed = 67500 N: ratio 0.6012.
+        // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm, roots r1 12 mm, on
+        // its outline) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
+        // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 + (4 − π) 12² = 2848.41 mm² (table
+        // 2848), Iz = 1.42368e6 mm⁴ (table 1.424e6), iz = 22.3566 mm; λ1 = π √(210000 / 235) = 93.913,
+        // λ̄z = 4000 / 22.3566 / 93.913 = 1.90515; curve b (α 0.34): Φ = 2.60467, χ = 0.228267;
+        // N_b,Rd = 0.228267 × 2848.41 × 235 / 1.35 = 113183 N, N_Ed = 67500 N: ratio 0.5964.
         [Fact]
         public void PinnedColumnRatioIsItsMinorAxisBuckling()
         {
@@ -220,14 +220,14 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
 
             var designer = MemberModels.Ec3Designed(structure, dead, out var ultimate).Frames.Single();
-            Assert.Equal(0.6012, designer.SafeFactor, 3);
+            Assert.Equal(0.5964, designer.SafeFactor, 3);
             designer.GetBad_CompressionResult(out var governing);
             Assert.Same(ultimate, governing);
         }
 
-        // The same column given K = 0.7 about its minor axis: λ̄z = 0.7 x 1.86619 = 1.30634, Φ =
-        // 1.54134, χ = 0.423839, N_b,Rd = 201034 N: ratio 0.33576 (about y, K 1: λ̄y = 0.5175,
-        // curve a, χ = 0.9187; in torsion λ̄T = 0.7986).
+        // The same column given K = 0.7 about its minor axis: λ̄z = 0.7 x 1.90515 = 1.33360, Φ =
+        // 1.58196, χ = 0.411031, N_b,Rd = 203803 N: ratio 0.3312 (about y, K 1, and in torsion it
+        // does not govern).
         [Fact]
         public void ColumnBucklesOverItsGivenBucklingLength()
         {
@@ -235,7 +235,7 @@ namespace Tests
             var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
             structure.Frames.OfType<SteelColumn>().Single().DesignParemters.BucklingFactor3 = 0.7;
 
-            Assert.Equal(0.33576, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
+            Assert.Equal(0.3312, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
 
         // A pinned 2 m column, I 400 x 200 (tw 4, tf 12 mm, no roots) of S235 under 400 kN, EC3
@@ -414,9 +414,10 @@ namespace Tests
         // table values in mm: Iy = 8.3561e7 mm⁴, Av = 2568.17 mm²) of S235, fixed at its start,
         // under D = 10 kN at its tip. The analysis in N and m: the tip sinks PL³ / 3EI + PL / (G Av)
         // = 0.0410308 + 0.0002893 = 0.0413200 m (G = E / 2.6). AISC LRFD, held by its diaphragm,
-        // on its outline's plates (300 x 150, tw 7.1, tf 10.7; the outline has no roots): Zx = 150
-        // x 10.7 x 289.3 + 7.1 x 278.6² / 4 = 602098 mm³; 1.4D gives Mu = 84 kNm against φ Mp =
-        // 0.9 x 235 x 602098e-9 = 127.344 kNm: ratio 0.65963.
+        // on its outline (300 x 150, tw 7.1, tf 10.7, root fillets r1 = 15 drawn in 16 chords, so it
+        // gives the table's A 5381 mm², Iy 83.56e6, Iz 6.038e6 mm⁴ within 0.03%): Zx = Wpl,y =
+        // 628.4e3 mm³ (table); 1.4D gives Mu = 84 kNm against φ Mp = 0.9 x 235 x 628.4e3e-9 =
+        // 132.907 kNm: ratio 0.63202 (the chords add 1 mm² of fillet, 0.02% of Zx: to 3 places).
         [Fact]
         public void DatabaseCantileverInMillimetres()
         {
@@ -434,7 +435,7 @@ namespace Tests
             var code = MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead);
 
             Assert.Equal(-0.0413200, beam.EndNode.NodeFe.GetDisplacement(dead)[2], 6);
-            Assert.Equal(0.65963, code.Beams.Single().SafeFactor, 4);
+            Assert.Equal(0.63202, code.Beams.Single().SafeFactor, 3);
         }
     }
 

@@ -26,7 +26,7 @@ namespace Tests
     {
         // The steel report of a pinned IPE 200 column (rolled, 12 mm roots) of S235, 4 m, under 50
         // kN at its head, designed by EC3 under 1.35G (the design test's column): one row, a column, whose
-        // compression ratio is N_Ed / N_b,Rd = 67500 / 112269 = 0.6012 under 1.35G; the section
+        // compression ratio is N_Ed / N_b,Rd = 67500 / 113183 = 0.5964 under 1.35G; the section
         // forces are those of the first point, the foot, under 1.35G (no shear anywhere): N = -67500.
         // The reactions of G hold the load: Fz = 50000.
         [Fact]
@@ -61,7 +61,7 @@ namespace Tests
             var table = ReportManager.Create_steel_full(structure).Bands.OfType<DetailReportBand>().Single();
             var row = (SteelFrameResultData)Assert.Single((object[])table.DataSource);
             Assert.Equal("Column", row.ElementName);
-            Assert.Equal(0.6012, row.Compression.Safe, 3);
+            Assert.Equal(0.5964, row.Compression.Safe, 3);
             Assert.Same(ultimate, row.Combination_compression);
             Assert.Equal(-67500, row.N, 0);
             Assert.Equal(50000, new LoadcaseReactions(model, dead).Fz, 0);

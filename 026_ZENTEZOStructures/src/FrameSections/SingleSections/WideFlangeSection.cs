@@ -5,6 +5,7 @@ using SectionDesigner.Design;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
 using System.ComponentModel;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections;
 
@@ -109,14 +110,15 @@ public partial class WideFlangeSection : GeometricSection, IWideFlange
     /// </summary>
     public override ShapeSectionGraphicsData GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType type)
     {
-        double x = b / 2.0, y = h / 2.0, w = tw / 2.0, f = y - tf;
-        return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(new[]
-        {
-            new ZENTEZO.Graphics.Vector2d(-x, -y), new ZENTEZO.Graphics.Vector2d(x, -y), new ZENTEZO.Graphics.Vector2d(x, -f), new ZENTEZO.Graphics.Vector2d(w, -f),
-            new ZENTEZO.Graphics.Vector2d(w, f), new ZENTEZO.Graphics.Vector2d(x, f), new ZENTEZO.Graphics.Vector2d(x, y), new ZENTEZO.Graphics.Vector2d(-x, y),
-            new ZENTEZO.Graphics.Vector2d(-x, f), new ZENTEZO.Graphics.Vector2d(-w, f), new ZENTEZO.Graphics.Vector2d(-w, -f), new ZENTEZO.Graphics.Vector2d(-x, -f),
-            new ZENTEZO.Graphics.Vector2d(-x, -y),
-        }, 0));
+        // The lower right quarter, then mirrored: the root fillet of radius r1 (centre (w + r, r - f))
+        // runs from the flange's inner face to the web in n chords (16, as a circle's quarter, or 4).
+        double x = b / 2.0, y = h / 2.0, w = tw / 2.0, f = y - tf, r = type == SectionPolygonPointsType.WithoutCornerRadius ? 0 : r1;
+        int n = r > 0 ? (type == SectionPolygonPointsType.LowQuality || type == SectionPolygonPointsType.Preview ? 4 : 16) : 0;
+        var quarter = new System.Collections.Generic.List<Vector2d> { new Vector2d(x, -y), new Vector2d(x, -f) };
+        for (int k = 0; k <= n; k++)
+            quarter.Add(new Vector2d(w + r - r * System.Math.Sin(k * System.Math.PI / 2 / System.Math.Max(n, 1)), r - f - r * System.Math.Cos(k * System.Math.PI / 2 / System.Math.Max(n, 1))));
+        var right = quarter.Concat(Enumerable.Reverse(quarter).Select(p => new Vector2d(p.X, -p.Y))).ToList();
+        return new ShapeSectionGraphicsData(RegionData.CreatePolygonRegion(right.Concat(Enumerable.Reverse(right).Select(p => new Vector2d(-p.X, p.Y))).Concat(new[] { right[0] }).ToArray(), 0));
     }
 
     public override SectionFeMeshInfo[] GetFeMeshInfos() { return null; }
