@@ -16,17 +16,31 @@ namespace Tests
 {
     public class YapiCizimTests
     {
-        // A portal frame 6 m wide and 4 m high: two HEA 200 columns and an IPE 200 beam of S235.
+        // A portal frame 6 m wide and 4 m high, in m: two HEA 200 columns and an IPE 200 beam of S235.
         static Structure PortalFrame()
         {
-            var structure = new Structure(false, true) { ProjectName = "Depo" };
+            var structure = new Structure(false, true) { ProjectName = "Depo", LengthUnit = "M" };
             var steel = new FrameSteelMaterial("S235");
             var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" };
             var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel));
+            structure.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel),
+                new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel),
+                new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel) });
             return structure;
+        }
+
+        // A 6 m IPE 300 beam of a model in mm (the database's section, 5381.2 mm²): 6000 mm long
+        // in the part list, 5381.2e-6 m² x 6 m x 7850 kg/m³ = 253.5 kg (6 x 42.24 kg/m).
+        [Fact]
+        public void PartListReadsAModelInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var ipe = ZENTEZO.Structures.DataBases.SectionDataBase.Getsection<ZENTEZO.Structures.DataBases.ArcelorSection>("Flange", "IPE300");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, new FrameSteelMaterial("S235"));
+            structure.AddElements(beam);
+            var satir = Metraj.MetrajYonet.TabloPoz3_15.Satir(beam, structure.Density);
+            Assert.Equal(6000, satir.Boy);
+            Assert.Equal(253.5, System.Math.Round(satir.Agirlik, 1));
         }
 
         // Member drawings of a portal frame (two HEA200 columns 4 m, an IPE200 beam 6 m): the two
@@ -134,13 +148,13 @@ namespace Tests
         [Fact]
         public void AlikeTrussesAreDrawnOnceWithTheirCount()
         {
-            var structure = new Structure(false, true);
+            var structure = new Structure(false, true) { LengthUnit = "M" };
             foreach (double y in new[] { 0.0, 6.0, 12.0 })
             {
                 var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
                 truss.CreateTruss(new Vector3d(0, y, 4), new Vector3d(y == 12 ? 10 : 8, y, 4));
                 structure.Groups.Add(truss);
-                structure.Frames.AddRange(truss.GetAllFrames());
+                structure.AddElements(truss.GetAllFrames().Cast<StructureBaseElement>().ToArray());
             }
             var data = new StrctDataHolder();
             data.YapiYukle(structure);

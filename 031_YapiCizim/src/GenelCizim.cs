@@ -405,7 +405,7 @@ namespace YapiCizim
             // edge at the right of what was drawn from IlkEntityNo on.
             double h = o.ds.txtOnemli.Height;
             string poz = Metraj.MetrajYonet.PozIsim(beam), kesit = beam.Section?.SectionName;
-            Text t = aec.AddText(KirIsimYer, poz + (kesit != poz ? "  " + kesit : "") + "  L=" + Math.Round(beam.Length * 1000) + "  " + Benzer.Count + " ADET");
+            Text t = aec.AddText(KirIsimYer, poz + (kesit != poz ? "  " + kesit : "") + "  L=" + Metraj.MetrajYonet.TabloPoz3_15.Satir(beam).Boy + "  " + Benzer.Count + " ADET");
             t.Height = (float)h;
             t.TextStyle = o.ds.txtOnemli;
             t.Just = Text.Justify.BottomLeft;

@@ -74,14 +74,16 @@ namespace Metraj
 
             /// <summary>
             /// One part: mark, profile, length in mm, weight of one piece in kg (NaN when it is
-            /// not known).
+            /// not known). Members are in their structure's length unit (mm when they have none),
+            /// connection parts in mm.
             /// </summary>
             internal static (string Poz, string Profil, double Boy, double Agirlik) Satir(object eleman, double yogunluk = double.NaN)
             {
                 switch (eleman)
                 {
                     case Frame f:
-                        return (PozIsim(f), f.Section?.SectionName ?? "", Math.Round(f.Length * 1000), (f.FrameDesign?.CrossSectionArea ?? double.NaN) * f.Length * yogunluk);
+                        double m = f.Structure?.LengthScale ?? 0.001;
+                        return (PozIsim(f), f.Section?.SectionName ?? "", Math.Round(f.Length * m * 1000), (f.FrameDesign?.CrossSectionArea ?? double.NaN) * f.Length * m * m * m * yogunluk);
                     case PartPlate p:
                         Vector2d[] c = p.GetNotChamferedPoints() ?? new Vector2d[0];
                         double alan = 0, enX = 0, enY = 0;
@@ -92,9 +94,9 @@ namespace Metraj
                             enX = c.Max(v => v.X) - c.Min(v => v.X);
                             enY = c.Max(v => v.Y) - c.Min(v => v.Y);
                         }
-                        return (PozIsim(p), "PL" + Math.Round(p.Thickness * 1000) + "x" + Math.Round(Math.Min(enX, enY) * 1000), Math.Round(Math.Max(enX, enY) * 1000), Math.Abs(alan) / 2 * p.Thickness * yogunluk);
+                        return (PozIsim(p), "PL" + Math.Round(p.Thickness) + "x" + Math.Round(Math.Min(enX, enY)), Math.Round(Math.Max(enX, enY)), Math.Abs(alan) / 2 * p.Thickness * 1e-9 * yogunluk);
                     case BoltConnector b:
-                        return (PozIsim(b), "M" + Math.Round(b.Diameter * 1000), Math.Round(b.Length * 1000), double.NaN);
+                        return (PozIsim(b), "M" + Math.Round(b.Diameter), Math.Round(b.Length), double.NaN);
                     default:
                         return (PozIsim(eleman), "", 0, double.NaN);
                 }
