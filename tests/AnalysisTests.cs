@@ -324,15 +324,17 @@ namespace Tests
         // The same beam, 6 m to a hinge, joined to the column by a shear plate, starting at the
         // column's face (a link joins it to the column's axis, and the connection frees the link's
         // bending at the beam) or on the column's top node (the two share a node, and the
-        // connection frees the beam's own end): simply supported either way, no moment at the
-        // column and wL²/8 at midspan.
+        // connection frees the beam's own end), also on a column running on above it (the link
+        // the shear plate makes and the one the members' clash makes are one, with the plate's
+        // release): simply supported each way, no moment at the column and wL²/8 at midspan.
         [Theory]
-        [InlineData(100)]
-        [InlineData(0)]
-        public void ShearPlateConnectionPinsTheBeam(double start)
+        [InlineData(100, 3000)]
+        [InlineData(0, 3000)]
+        [InlineData(100, 3500)]
+        public void ShearPlateConnectionPinsTheBeam(double start, double columnTop)
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, columnTop), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
             var beam = new SteelBeam(new Vector3d(start, 0, 3000), new Vector3d(start + 6000, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, true, false, false, false) };
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var shear = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear { Structure = structure };

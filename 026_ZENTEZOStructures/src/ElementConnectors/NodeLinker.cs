@@ -108,16 +108,19 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         /// <summary>
         /// Builds Nodelink, which has a private setter, so only this class replaces it: a link
-        /// from the main frame's node at Point1 (a new node when the frame has none there) to the
-        /// other frame's node at Point2.
+        /// from the main frame's node at Point1 (the node of a link already made from the other
+        /// frame's node to that place, so that two linkers of one joint share a link, or else a
+        /// new node when the frame has none there) to the other frame's node at Point2.
         /// </summary>
         public void CreateLink()
         {
             DeleteNodelink();
             if (MainFrame == null || OtherFrame == null)
                 return;
-            NodeSt node(Frame frame, Vector3d point) => frame.Joints.FirstOrDefault(n => n != null && n.NodeLocation.DistanceTo(point) <= ToleranceSameNode) ?? new NodeSt(point);
-            Nodelink = NodeLink.CreateNodelinkIfNot(node(MainFrame, Point1), node(OtherFrame, Point2));
+            bool at(NodeSt n, Vector3d point) => n != null && n.NodeLocation.DistanceTo(point) <= ToleranceSameNode;
+            var other = OtherFrame.Joints.FirstOrDefault(n => at(n, Point2)) ?? new NodeSt(Point2);
+            var main = MainFrame.Joints.FirstOrDefault(n => at(n, Point1)) ?? other.Links.SelectMany(l => l.Nodes).FirstOrDefault(n => at(n, Point1)) ?? new NodeSt(Point1);
+            Nodelink = NodeLink.CreateNodelinkIfNot(main, other);
             Nodelink.isused = true;
             Nodelink.isconstraint = IsConstarint;
             assingreleaseinfotolink();
