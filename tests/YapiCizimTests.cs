@@ -216,7 +216,7 @@ namespace Tests
         [Fact]
         public void FoundationPlanDrawsEachFootingAtScale()
         {
-            var structure = new Structure(false, true);
+            var structure = new Structure(false, true) { LengthUnit = "M" };
             var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
             foreach (double x in new[] { 0.0, 6.0 })
             {
@@ -301,7 +301,7 @@ namespace Tests
         [Fact]
         public void FoundationSettingOutDimensionsTheFootingsMiddles()
         {
-            var structure = new Structure(false, true);
+            var structure = new Structure(false, true) { LengthUnit = "M" };
             var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
             foreach ((double x, double y) in new[] { (0.0, 0.0), (6.0, 0.0), (6.0, 5.0) })
             {

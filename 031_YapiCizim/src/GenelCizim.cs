@@ -268,7 +268,7 @@ namespace YapiCizim
             List<Frame> kolonlar = str.Frames.OfType<Frame>().Where(fr => Math.Abs(fr.DirectionX.z) > 0.99 && kotlar.Any(z => Math.Abs(Math.Min(fr.DrawStart.z, fr.DrawEnd.z) - z) < 1e-3)).ToList();
             CizimBlok blk = GenelYerlesim3D(-Vector3d.ZAxis, Vector3d.YAxis, strHld, format, o, null, kolonlar);
             GenelCizimYonet yonet = new GenelCizimYonet(-Vector3d.ZAxis, Vector3d.YAxis) { Origin = kolonlar.Count > 0 ? kolonlar[0].DrawStart : Vector3d.Zero };
-            yonet.SetPaper(blk.Olcek);
+            yonet.SetPaper(blk.Olcek * str.LengthScale);
             orta = new List<Vec2>();
             foreach (FoundationSingle t in temeller)
             {
@@ -604,7 +604,7 @@ namespace YapiCizim
             }
             double olcek = (CizHedef is Frame || CizHedef is DetailBase ? o.OlcekKesit : o.OlcekEksen) * BuyutOran;
             GenelCizimYonet yonet = new GenelCizimYonet(Look, Up) { Origin = frames.Count > 0 ? frames[0].DrawStart : Vector3d.Zero };
-            yonet.SetPaper(olcek);
+            yonet.SetPaper(olcek * strHld.Yapi.LengthScale);
             CizimBlok blk = new CizimBlok(format) { Olcek = olcek, IcerikTanitici = CizHedef?.ToString() };
             BakisCizTeknik(yonet, KesimCizBil.CizimAyar.Yok, strHld, blk, o, false, mt, frames, null, null, false);
 

@@ -340,8 +340,8 @@ namespace YapiCizim
 			// building's area.
 			List<List<Vec2>> nokta = new List<List<Vec2>>();
 			List<Vec2> yon = new List<Vec2>();
-			KolonAyakCiz.PlandaCiz(str.Elements.Where(e => e is IFoundation).SelectMany(e => KolonAyakCiz.BirlesimleBagliAyaklar(e, -Vector3d.ZAxis, blok.Olcek, Vec2.ux)).ToList(),
-				blok, o, blok.Olcek, nokta, yon);
+			KolonAyakCiz.PlandaCiz(str.Elements.Where(e => e is IFoundation).SelectMany(e => KolonAyakCiz.BirlesimleBagliAyaklar(e, -Vector3d.ZAxis, blok.Olcek * str.LengthScale, Vec2.ux)).ToList(),
+				blok, o, blok.Olcek * str.LengthScale, nokta, yon);
 			for (int i = 0; i < nokta.Count; i++)
 				foreach (Vec2 u in new[] { yon[i], yon[i].Ccw90() })
 				{
