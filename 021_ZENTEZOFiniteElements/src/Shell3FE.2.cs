@@ -37,20 +37,6 @@ public partial class Shell3FE : ShellFE
 
 
     /// <summary>
-    /// Lumped mass: a third of the shell's mass (unit weight / g x thickness x area) on the
-    /// three translations of each node.
-    /// </summary>
-    public override Matrix GetMassMatrix()
-    {
-        var m = new Matrix(18, 18);
-        double third = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Kesit.h_membrane * Area / 3;
-        for (int i = 0; i < 3; i++)
-            for (int k = 0; k < 3; k++)
-                m[6 * i + k, 6 * i + k] = third;
-        return m;
-    }
-
-    /// <summary>
     /// The stiffness in the shell's axes (constant-strain membrane, DKT plate); the bending
     /// scale acts on the plate.
     /// </summary>

@@ -124,20 +124,6 @@ public partial class Shell4FE : ShellFE
     }
 
 
-    /// <summary>
-    /// Lumped mass: a quarter of the shell's mass (unit weight / g x thickness x area) on the
-    /// three translations of each node.
-    /// </summary>
-    public override Matrix GetMassMatrix()
-    {
-        var m = new Matrix(24, 24);
-        double quarter = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Kesit.h_membrane * Area / 4;
-        for (int i = 0; i < 4; i++)
-            for (int k = 0; k < 3; k++)
-                m[6 * i + k, 6 * i + k] = quarter;
-        return m;
-    }
-
     public override Matrix GetStiffnesMatrix(LoadCaseBase loadcase, float framebendingscale)
     {
         var localmatrix = this.GetStiffnesMatrixLocal(loadcase, framebendingscale);

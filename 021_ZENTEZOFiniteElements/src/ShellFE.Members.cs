@@ -92,6 +92,20 @@ namespace ZENTEZO.FiniteElements
         }
 
         /// <summary>
+        /// Lumped mass: an equal share of the shell's mass (unit weight / g x thickness x area) on
+        /// the three translations of each node.
+        /// </summary>
+        public override Matrix GetMassMatrix()
+        {
+            var m = new Matrix(DOFsNumber, DOFsNumber);
+            double share = Malzeme.BirimHacimAgırlık / Calculate.Gravity * Kesit.h_membrane * Area / NodeCount;
+            for (int i = 0; i < NodeCount; i++)
+                for (int k = 0; k < 3; k++)
+                    m[6 * i + k, 6 * i + k] = share;
+            return m;
+        }
+
+        /// <summary>
         /// The end forces of the last solved state per node (six values each).
         /// </summary>
         public Vector[] SonHaliElementVectorR()
