@@ -238,6 +238,38 @@ namespace Tests
             Assert.Equal(0.3312, MemberModels.Ec3Designed(structure, dead, out _).Frames.Single().SafeFactor, 4);
         }
 
+        // The buckling lengths found by the analysis (the window's on/off): the pinned column buckles
+        // about each axis at its Euler load π² E I / L² under G (K = 1 about both); fixed at its
+        // foot and free at its head at π² E I / (2L)² (K = 2). Members in four elements give them
+        // to 0.1 % (no shear areas: no shear deformation, as in Euler's load). The factors given
+        // before (0.7) give way to them.
+        [Theory]
+        [InlineData(false, 1.0)]
+        [InlineData(true, 2.0)]
+        public void AnalysisFindsTheColumnsEffectiveLengthFactors(bool cantilever, double k)
+        {
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f, ShearAreaY = 0, ShearAreaZ = 0 };
+            var structure = MemberModels.PinnedColumn(4000, section, 50000, "G", out var dead);
+            var column = structure.Frames.OfType<SteelColumn>().Single();
+            column.DesignParemters.BucklingFactor2 = column.DesignParemters.BucklingFactor3 = 0.7;
+            if (cantilever)
+            {
+                column.Start_Restrain = new NodeRestraint(true, true, true, true, true, true);
+                column.End_Restrain = new NodeRestraint(false, false, false, false, false, false);
+            }
+            var combination = new LoadCombination("G");
+            combination.AddLoadCases(dead, 1);
+            structure.LoadManager.Add(new LoadCaseBuckling { Name = "B", Combination = combination, ExternalCase = false });
+            structure.IsSolveBuckling = true;
+
+            var solver = new Solver(structure.GetFiniteElementStructure());
+            solver.SolveLinearStatic(new LoadCase[] { dead }, out _);
+            new Ec3Designer(structure, new CodeGroup()).CreateLoadsAfterAnalysis(solver);
+
+            Assert.Equal(k, column.DesignParemters.BucklingFactor2, 0.01 * k);
+            Assert.Equal(k, column.DesignParemters.BucklingFactor3, 0.01 * k);
+        }
+
         // A pinned 2 m column, I 400 x 200 (tw 4, tf 12 mm, no roots) of S235 under 400 kN, EC3
         // under 1.35G: its web c / t = 376 / 4 = 94 > 42 ε is class 4 (EN 1993-1-5, 4.4, ψ = 1,
         // kσ = 4): λ̄p = 94 / (28.4 x 2) = 1.65493, ρ = (λ̄p - 0.22) / λ̄p² = 0.52393, Aeff = 6304 -

@@ -125,13 +125,20 @@ namespace ZENTEZO.Structures
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => IsRequireNaming_private; 
         }
+        /// <summary>
+        /// Whether the analysis also finds the members' buckling lengths from the model's
+        /// buckling cases (its members then split into four elements each), which the design
+        /// takes as their effective length factors.
+        /// </summary>
         public bool IsSolveBuckling 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set => issolvebuckling = value;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => default; 
+            get => issolvebuckling; 
         }
+
+        private bool issolvebuckling;
 
         public bool IsAnalysed 
         {

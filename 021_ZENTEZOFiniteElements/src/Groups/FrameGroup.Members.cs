@@ -41,6 +41,14 @@ namespace ZENTEZO.FiniteElements.Groups
         public int SplitCount { get; set; } = 1;
 
         /// <summary>
+        /// The effective length factors K of the member about its axes 2 and 3 that the last
+        /// buckling analysis found (BucklingLengthFinder); null where it found none.
+        /// </summary>
+        public double? BucklingFactor2 { get; set; }
+
+        public double? BucklingFactor3 { get; set; }
+
+        /// <summary>
         /// Nodes of the last mesh, from Node1 to Node2.
         /// </summary>
         private NodeFE[] _nodes;

@@ -3,6 +3,8 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.FiniteElements.Groups;
 using ZENTEZO.Graphics;
 using ZENTEZO.MKL;
+using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.FiniteElements.Solvers
@@ -20,7 +22,8 @@ namespace ZENTEZO.FiniteElements.Solvers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BucklingLengthFinder(Solver solver)
         {
-          
+            fesolver = solver;
+            Solver = solver;
         }
 
         /// <summary>
@@ -47,6 +50,53 @@ namespace ZENTEZO.FiniteElements.Solvers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Calculate()
         {
+            // Each compressed member's effective length factors from the solved buckling cases:
+            // about each axis, the lowest mode that bends the member about that axis more than
+            // about the other gives its critical load λ N, so K = (π / L) √(E I / (λ |N|)), N the
+            // member's largest compression under the case's combination.
+            var structure = fesolver.Structure;
+            var cases = structure.LoadCases.OfType<LoadCaseBuckling>().Where(c => c.Results?.Length > 0 && c.Combination != null).ToArray();
+            foreach (var group in structure.grouplist.OfType<FrameGroup>())
+            {
+                var frames = group.Frames;
+                if (frames == null || frames.Length == 0) continue;
+                double length = frames.Sum(f => f.Length);
+                foreach (var buckcase in cases)
+                {
+                    double compression = -frames.Min(f => f.GetAxialForce(buckcase.Combination));
+                    if (compression <= 0) continue;
+                    var k2 = Factor(buckcase, frames, new[] { 2, 4, 8, 10 }, new[] { 1, 5, 7, 11 }, f => f.Section.I2, compression, length);
+                    var k3 = Factor(buckcase, frames, new[] { 1, 5, 7, 11 }, new[] { 2, 4, 8, 10 }, f => f.Section.I3, compression, length);
+                    // The smallest factors of the cases (the case that loads the member most).
+                    if (k2 != null) group.BucklingFactor2 = Math.Min(k2.Value, group.BucklingFactor2 ?? double.MaxValue);
+                    if (k3 != null) group.BucklingFactor3 = Math.Min(k3.Value, group.BucklingFactor3 ?? double.MaxValue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The factor about one axis: the first mode whose bending of the member in the plane of
+        /// the dofs (the displacement across the axis and the rotation about it, both ends) is
+        /// larger than in the other plane (measured by ∫ v'² dx, the geometric stiffness of a unit
+        /// force); null when no mode bends the member so.
+        /// </summary>
+        static double? Factor(LoadCaseBuckling buckcase, FrameFE[] frames, int[] dofs, int[] others, Func<FrameFE, double> inertia, double compression, double length)
+        {
+            foreach (var mode in buckcase.Results.Where(r => r.Eigenvalue > 0 && r.e_vectors != null))
+            {
+                double bend = 0, other = 0;
+                foreach (var frame in frames)
+                {
+                    var d = frame.GetLocalDisplacement(mode);
+                    var g = frame.GetGeometricMatrisLocal(1.0, mode);
+                    double quadratic(int[] set) => set.Sum(i => set.Sum(j => d.Data[i] * g[i, j] * d.Data[j]));
+                    bend += quadratic(dofs);
+                    other += quadratic(others);
+                }
+                if (bend > 1e-12 && bend >= other)
+                    return Math.PI / length * Math.Sqrt(frames[0].Malzeme.E * inertia(frames[0]) / (mode.Eigenvalue * compression));
+            }
+            return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Solvecaseforiterative(Pardiso pardisosolver, double[] loads, LoadCaseStatic staticcase)

@@ -140,9 +140,16 @@ namespace ZENTEZO.FiniteElements.Solvers
                 PardisoSolver = new Pardiso(MatrixType.ComplexSymmetric, StiffnessMatrix, null)
             };
         }
+        /// <summary>
+        /// The members' effective length factors from the model's buckling cases (solved here on
+        /// this model), left on their frame groups.
+        /// </summary>
         public void DetectBucklingLength()
         {
-            
+            var cases = yapı.LoadCases.OfType<LoadCaseBuckling>().Where(c => c.Combination != null).ToArray();
+            if (cases.Length > 0) SolveBuckling(cases);
+            buckfinder = new BucklingLengthFinder(this);
+            buckfinder.Calculate();
         }
         /// <summary>
         /// The structure being solved.
@@ -236,6 +243,7 @@ namespace ZENTEZO.FiniteElements.Solvers
             CreateSolverAndStifness();
             zeropivotnodenumber = zeropivotnode;
             StaticSolver.SolveLinearStatic(cases);
+            if (yapı.IsSolveBuckling) DetectBucklingLength();
         }
         private void testlinkerror(out double displacementerror, out double rotationerror)
         {

@@ -48,6 +48,14 @@ namespace ZENTEZO.Structures.DesingCodes
         public LoadCaseBase[] CreateLoadsAfterAnalysis(Solver solver)
                 {
             STSolver = solver;
+            // The effective length factors the analysis found (Structure.IsSolveBuckling) become
+            // the members' own, which the design reads.
+            foreach (var group in solver.Structure.grouplist.OfType<FiniteElements.Groups.FrameGroup>())
+                if (group.PhysicalElement is StructureElements.Frames.Frame frame)
+                {
+                    frame.DesignParemters.BucklingFactor2 = group.BucklingFactor2 ?? frame.DesignParemters.BucklingFactor2;
+                    frame.DesignParemters.BucklingFactor3 = group.BucklingFactor3 ?? frame.DesignParemters.BucklingFactor3;
+                }
             return CreateLoadsAfterAnalysisInner(solver);
         }
 

@@ -249,6 +249,20 @@ namespace ZENTEZO.Structures.FeStructures
                 .ToList();
             points.Insert(0, (FindNode(frame.Start), 0));
             points.Add((FindNode(frame.End), 1));
+            // A model solved for its buckling lengths has each element in four, on nodes of the
+            // member's own, which follow its buckled shape (one element puts a pinned strut's
+            // critical load 22 % high).
+            if (Structure.IsSolveBuckling && !(frame is FoundationContinuous))
+            {
+                var ends = points;
+                points = ends.Take(1).Concat(ends.Skip(1).SelectMany((p, i) => Enumerable.Range(1, 3).Select(j =>
+                {
+                    double t = ends[i].t + (p.t - ends[i].t) * j / 4;
+                    var node = new NodeFE((frame.Start + axis * (t * length)) * scale, frame);
+                    yapı.AddNode(node);
+                    return (node, t);
+                }).Concat(new[] { p }))).ToList();
+            }
             var loads = Structure.GetLoadsOfObject(frame).OfType<FrameLoad>().ToArray();
             var elements = new List<FrameFE>();
             for (int i = 0; i + 1 < points.Count; i++)

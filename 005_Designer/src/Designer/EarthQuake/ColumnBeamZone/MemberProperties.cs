@@ -255,9 +255,10 @@ namespace Designer.EarthQuake.ColumnBeamZone
             }
 
             /// <summary>
-            /// The buckling length along the axis: the given percent of the length.
+            /// The buckling length about the axis (0 the major): the given percent of the length
+            /// times the member's effective length factor about it (its design parameters).
             /// </summary>
-            public double BucklingLength(int axis, double percent) => frame.Length * percent / 100;
+            public double BucklingLength(int axis, double percent) => (axis == 0 ? frame.DesignParemters.BucklingFactor2 : frame.DesignParemters.BucklingFactor3) * frame.Length * percent / 100;
         }
     }
 
