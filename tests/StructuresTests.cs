@@ -14,25 +14,27 @@ namespace Tests
 {
     public class StructureWeightTests
     {
-        // Steel weight take-off: sum of section area x member length over the steel members,
-        // times the structure's steel density; concrete members are not counted.
+        // Steel weight take-off of a mm model: sum of section area x member length over the steel
+        // members, in m³, times the structure's steel density (kg/m³); concrete members are not
+        // counted. Beam and column weigh alike by GetWeight.
         [Fact]
         public void SteelFrameWeightIsAreaTimesLengthTimesDensity()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f };
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f };
-            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, steel));
-            structure.Frames.Add(new SteelBeam(new Vector3d(0, 5, 3), new Vector3d(3, 9, 3), ipe, steel)); // 5 long
-            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3), hea, steel));
-            structure.Frames.Add(new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), ipe, new FrameConcreteMaterial()));
+            var ipe = new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850 };
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel);
+            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe, steel));
+            structure.Frames.Add(new SteelBeam(new Vector3d(0, 5000, 3000), new Vector3d(3000, 9000, 3000), ipe, steel)); // 5 m long
+            structure.Frames.Add(column);
+            structure.Frames.Add(new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), ipe, new FrameConcreteMaterial()));
 
             var weight = new StructureWeightCalculater(structure).CalculateSteelFrameWeight();
 
-            double expected = (0.00285 * 6 + 0.00285 * 5 + 0.00538 * 3) * 7850;
-            // The section areas are single precision, so the weight is compared to the gram.
-            Assert.Equal(expected, weight, 3);
+            // (0.00285 m² x 11 m + 0.00538 m² x 3 m) x 7850 kg/m³ = 372.80 kg
+            Assert.Equal(372.80, weight, 2);
+            Assert.Equal(0.00538 * 3 * 7850, column.GetWeight(), 2); // 126.70 kg
 
         }
     }

@@ -181,7 +181,7 @@ namespace Doc
         static XtraReport CreateWeightReport(ZENTEZO.Structures.Structure yapı)
         {
             var weights = new StructureWeightCalculater(yapı);
-            var rows = weights.CalculateSteelFrameWeightForDesingType().Select(w => (object)w).ToList();
+            var rows = weights.CalculateSteelFrameWeightForDesingType().Select(w => (object)new KeyValuePair<string, double>(w.Key, w.Value * yapı.Density)).ToList();
             rows.Add(new KeyValuePair<string, double>("Connection members", weights.CalculateConnectionFrameWeight()));
             rows.Add(new KeyValuePair<string, double>("Connection plates", weights.CalculateConnectionPlateWeight()));
             var creator = new TableReportCreator(false);

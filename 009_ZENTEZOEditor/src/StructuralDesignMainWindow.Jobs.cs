@@ -160,7 +160,7 @@ namespace ZENTEZO.Editor
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
-                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType())),
+                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density)))),
                 ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
             AddMenu("Reports",
                 ("Steel design", () => Report(ReportManager.Create_steel_full)),

@@ -58,8 +58,8 @@ namespace ZENTEZO.Structures
         public bool IsInactiveCreateMod { get; set; }
 
         /// <summary>
-        /// Density of steel used by the weight take-off, in kg per cubic unit of the model's
-        /// area x length (default 7850 kg/m3 for a model in metres).
+        /// Density of steel used by the weight take-off, in kg/m³ (volumes in model units are
+        /// brought to m³ by LengthScale first).
         /// </summary>
         public double Density { get; set; } = SteelDensity;
 

@@ -21,7 +21,8 @@ namespace ZENTEZO.Structures.Metraj
 
         /// <summary>
         /// Sums cross-section area × real length over steel frames, then multiplies by density.
-        /// Frames without a design add nothing.
+        /// Frames without a design add nothing. Volumes are in m³ (model units by LengthScale),
+        /// weights in kg.
         /// </summary>
         public double CalculateSteelFrameWeight()
         {
@@ -35,7 +36,7 @@ namespace ZENTEZO.Structures.Metraj
                 var framedesign = item.frame.FrameDesign;
                 if (framedesign != null)
                 {
-                    weight += framedesign.CrossSectionArea * length;
+                    weight += framedesign.CrossSectionArea * length * Cube(yapı.LengthScale);
                 }
                
             }
@@ -44,7 +45,7 @@ namespace ZENTEZO.Structures.Metraj
         }
 
         /// <summary>
-        /// Sums volume (area × length) per design name. Density is not applied here, unlike
+        /// Sums volume (area × length, in m³) per design name. Density is not applied here, unlike
         /// CalculateSteelFrameWeight.
         /// </summary>
         public Dictionary<string, double> CalculateSteelType()
@@ -60,7 +61,7 @@ namespace ZENTEZO.Structures.Metraj
                 var typename = "";
                 if (framedesign != null)
                 {
-                    var weight = framedesign.CrossSectionArea * length;
+                    var weight = framedesign.CrossSectionArea * length * Cube(yapı.LengthScale);
                     typename = framedesign.ToString();
                     if (result.ContainsKey(typename))
                     {
@@ -78,7 +79,7 @@ namespace ZENTEZO.Structures.Metraj
         }
         /// <summary>
         /// Frames whose design type is missing, or whose text contains "seç", are grouped under the
-        /// literal key "DesignTypes". Values are volumes with no density applied.
+        /// literal key "DesignTypes". Values are volumes (m³) with no density applied.
         /// </summary>
         public Dictionary<string, double> CalculateSteelFrameWeightForDesingType()
         {
@@ -93,7 +94,7 @@ namespace ZENTEZO.Structures.Metraj
                 var typename = "";
                 if (framedesign != null)
                 {
-                    var weight = framedesign.CrossSectionArea * length;
+                    var weight = framedesign.CrossSectionArea * length * Cube(yapı.LengthScale);
                     typename ="DesignTypes";
                     if (item.designtype != null)
                     {
@@ -118,8 +119,7 @@ namespace ZENTEZO.Structures.Metraj
         }
 
         /// <summary>
-        /// Multiplies each connection's CalculateWeight result by density, so that result is taken
-        /// as a volume.
+        /// Sums each connection's CalculateWeight result, the kilograms its parts report.
         /// </summary>
         public double CalculateConnectionFrameWeight()
         {
@@ -136,7 +136,7 @@ namespace ZENTEZO.Structures.Metraj
                 }
             }
 
-            return weight * yapı.Density;
+            return weight;
         }
         public double CalculateConnectionPlateWeight()
         {
@@ -153,9 +153,8 @@ namespace ZENTEZO.Structures.Metraj
                     var item2 = parts[j];
                     if(item2 is PartPlate)
                     {
-                        // Plates only. 7850 is a fixed factor here, not yapı.Density, and it
-                        // multiplies the shape's Month value. Other joint parts add nothing.
-                        weight += 7850 * (item2.Model.GetShape().Month);
+                        // Plates only, their weight in kg. Other joint parts add nothing.
+                        weight += item2.GetWeight();
                     }
                     
                 }
@@ -164,5 +163,7 @@ namespace ZENTEZO.Structures.Metraj
             }
             return weight ;
         }
+
+        static double Cube(double scale) => scale * scale * scale;
     }
 }

@@ -59,12 +59,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
-        /// The member's weight in kilograms: its section's area times its length times the
-        /// structure's steel density.
+        /// The member's weight in kilograms: its section's area times its length (in m³ by the
+        /// structure's length unit, mm when it has none) times the structure's steel density.
         /// </summary>
         public override double GetWeight()
         {
-            return (FrameDesign?.CrossSectionArea ?? 0) * Length * (Structure?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
+            double m = Structure?.LengthScale ?? 0.001;
+            return (FrameDesign?.CrossSectionArea ?? 0) * Length * m * m * m * (Structure?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ public partial class PartPlate : Part, IContainModel, IMoveObject
 
     public double GetArea()
     {
-        // The outline's area (shoelace formula), in square metres.
+        // The outline's area (shoelace formula), in mm².
         var points = PlatePoints;
         if (points == null || points.Length < 3)
             return 0;

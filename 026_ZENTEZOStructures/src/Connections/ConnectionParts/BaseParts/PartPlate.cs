@@ -311,8 +311,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 		}
 		public override double GetWeight()
 		{
-			// Area times thickness times the structure's steel density, in kilograms.
-			return GetArea() * Thickness * ((Structure ?? ParentConnection?.Structure)?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
+			// Area times thickness (connection parts are in mm, 1e-9 m³ a mm³) times the
+			// structure's steel density, in kilograms.
+			return GetArea() * Thickness * 1e-9 * ((Structure ?? ParentConnection?.Structure)?.Density ?? ZENTEZO.Structures.Structure.SteelDensity);
 		}
 		/// <summary>
 		/// The plate's steel; unless one is set, the steel of the member the plate is on (else of
