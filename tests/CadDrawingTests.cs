@@ -22,15 +22,15 @@ namespace Tests
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            var column = new SteelColumn(new Vector3d(0, 0, 0.01), new Vector3d(0, 0, 3.01), hea, steel);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            var column = new SteelColumn(new Vector3d(0, 0, 10), new Vector3d(0, 0, 3010), hea, steel);
             structure.Frames.Add(column);
             column.Naming.PartName = "C1";
             // The base plate (20 thick) under the column: its mid plane at 0, its top face at the
-            // column's foot (0.01).
+            // column's foot (10).
             var plate = new PartPlate { Position = new Vector3d(0, 0, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1) };
-            plate.SetPlatePoints(new Vector2d(-0.2, -0.15), new Vector2d(0.2, -0.15), new Vector2d(0.2, 0.15), new Vector2d(-0.2, 0.15));
-            plate.Thickness = 0.02f;
+            plate.SetPlatePoints(new Vector2d(-200, -150), new Vector2d(200, -150), new Vector2d(200, 150), new Vector2d(-200, 150));
+            plate.Thickness = 20;
             plate.Naming = new NamingOption(plate) { PartName = "P1" };
             return new DrawingAssembly(new IDrawingPart[] { column, plate }) { Name = "A1" };
         }

@@ -118,9 +118,9 @@ namespace CadDrawing
         }
 
         /// <summary>
-        /// Model lengths (metres) times this are drawing lengths (millimetres).
+        /// Model lengths (mm) times this are drawing lengths (millimetres).
         /// </summary>
-        public const double ModelToMilimeter = 1000;
+        public const double ModelToMilimeter = 1;
 
         /// <summary>
         /// The view: the direction looked along, the screen's up and right, and the point the view
