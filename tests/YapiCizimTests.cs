@@ -16,16 +16,16 @@ namespace Tests
 {
     public class YapiCizimTests
     {
-        // A portal frame 6 m wide and 4 m high, in m: two HEA 200 columns and an IPE 200 beam of S235.
+        // A portal frame 6 m wide and 4 m high, in mm: two HEA 200 columns and an IPE 200 beam of S235.
         static Structure PortalFrame()
         {
-            var structure = new Structure(false, true) { ProjectName = "Depo", LengthUnit = "M" };
+            var structure = new Structure(false, true) { ProjectName = "Depo" };
             var steel = new FrameSteelMaterial("S235");
-            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" };
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            structure.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel),
-                new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel),
-                new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), ipe, steel) });
+            var ipe = new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, SectionName = "IPE200" };
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            structure.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), hea, steel),
+                new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 4000), hea, steel),
+                new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), ipe, steel) });
             return structure;
         }
 
@@ -135,8 +135,8 @@ namespace Tests
             Assert.All(kolonlar, k => Assert.True(k.Secili && k.Kaynak is SteelColumn));
             Assert.Equal(3, GenelCizim.SecimListesi(1, structure).Count(k => !k.Secili));
             // Its Düzlem Seç (DuzlemToplu, 15): the stories' plans and the grid lines.
-            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(4f));
-            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
+            structure.AksSystem.AddStories(new ZENTEZO.Structures.Grids.Story(4000f));
+            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6000, 0), "A"));
             Assert.Equal(new[] { "PLAN +4.00", "AKS A" }, GenelCizim.SecimListesi(15, structure).Select(k => k.Yonet.Aciklama));
             var blocks = GenelCizim.SeciliCiz(9, null, kolonlar.Select(k => (Frame)k.Kaynak).ToList(), data, out _, new CizimOps(), "Firma", false).Paftalar().SelectMany(p => p.Blocks).ToList();
             Assert.Equal("KOLON HEA200 (2 ADET)", Assert.Single(blocks).Name);
@@ -148,11 +148,11 @@ namespace Tests
         [Fact]
         public void AlikeTrussesAreDrawnOnceWithTheirCount()
         {
-            var structure = new Structure(false, true) { LengthUnit = "M" };
-            foreach (double y in new[] { 0.0, 6.0, 12.0 })
+            var structure = new Structure(false, true);
+            foreach (double y in new[] { 0.0, 6000.0, 12000.0 })
             {
                 var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
-                truss.CreateTruss(new Vector3d(0, y, 4), new Vector3d(y == 12 ? 10 : 8, y, 4));
+                truss.CreateTruss(new Vector3d(0, y, 4000), new Vector3d(y == 12000 ? 10000 : 8000, y, 4000));
                 structure.Groups.Add(truss);
                 structure.AddElements(truss.GetAllFrames().Cast<StructureBaseElement>().ToArray());
             }
@@ -208,26 +208,26 @@ namespace Tests
             Assert.Equal("a5", Assert.Single(marks.OfType<Text>()).text);
         }
 
-        // Foundation plan of two 2 x 1.5 m footings 0.5 m deep under the columns of a 6 m portal,
-        // at 1/20: each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3 apart, the
-        // grid line A (along X through the origin) across both middles and named at both
-        // ends; the two alike footings detailed once, their base 2000 x 1500, their section 2000
-        // by 500.
+        // Foundation plan (in mm) of two 2 x 1.5 m footings 0.5 m deep under the columns of a 6 m
+        // portal, at 1/20: each footing's outline 0.1 x 0.075 on the sheet, their middles 0.3
+        // apart, the grid line A (along X through the origin) across both middles and named at
+        // both ends; the two alike footings detailed once at 1/10, their base 2000 x 1500 (0.2 on
+        // the sheet), their section 2000 by 500.
         [Fact]
         public void FoundationPlanDrawsEachFootingAtScale()
         {
-            var structure = new Structure(false, true) { LengthUnit = "M" };
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            foreach (double x in new[] { 0.0, 6.0 })
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            foreach (double x in new[] { 0.0, 6000.0 })
             {
-                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), hea, new FrameSteelMaterial("S235")));
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea, new FrameSteelMaterial("S235")));
                 var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, 0, 0));
-                footing.ShapeX.BT = 2;
-                footing.ShapeY.BT = 1.5f;
-                footing.h1 = 0.5f;
+                footing.ShapeX.BT = 2000;
+                footing.ShapeY.BT = 1500;
+                footing.h1 = 500;
                 structure.Elements.Add(footing);
             }
-            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
+            structure.AksSystem.AddGrids(new ZENTEZO.Structures.Grids.GridLineY(new Vector2d(0, 0), new Vector2d(6000, 0), "A"));
 
             var blocks = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
             var block = blocks.Single(b => b.Name == "TEMEL PLANI");
@@ -242,19 +242,21 @@ namespace Tests
             Assert.Equal(2, block.Entities.OfType<Text>().Count(t => t.text == "A"));
             var detail = Assert.Single(blocks, b => b.Name.EndsWith("(2 ADET)"));
             Assert.Equal(new[] { "1500", "2000", "2000", "500" }, detail.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
+            Assert.Contains(detail.Entities.OfType<PoliLine>(), p => System.Math.Abs(p.ToPoints().Max(q => q.X) - p.ToPoints().Min(q => q.X) - 0.2) < 1e-9);
         }
 
-        // A strip footing 6 m long under the columns of a 6 m portal, 1.2 m wide, its web 0.4 wide
-        // (its base 0.3 and its web 0.5 high): at 1/20 its outline on the plan is 0.3 by 0.06 with
-        // its middle line along it; its section, named A-A, is dimensioned 1200 wide, 800 deep.
+        // A strip footing (in mm) 6 m long under the columns of a 6 m portal, 1.2 m wide, its web
+        // 0.4 wide (its base 0.3 and its web 0.5 high): at 1/20 its outline on the plan is 0.3 by
+        // 0.06 with its middle line along it; its section, named A-A, is dimensioned 1200 wide,
+        // 800 deep, 0.12 wide on the sheet at 1/10.
         [Fact]
         public void ContinuousFootingIsDrawnOnThePlanAndInSection()
         {
             var structure = new Structure(false, true);
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            foreach (double x in new[] { 0.0, 6.0 })
-                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4), hea, new FrameSteelMaterial("S235")));
-            structure.Elements.Add(new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6, 0, 0)) { B = 1.2f, B0 = 0.4f, D2 = 0.3f, D3 = 0.5f });
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            foreach (double x in new[] { 0.0, 6000.0 })
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea, new FrameSteelMaterial("S235")));
+            structure.Elements.Add(new ZENTEZO.Structures.StructureElements.Foundation.FoundationContinuous(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0)) { B = 1200, B0 = 400, D2 = 300, D3 = 500 });
 
             var blocks = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
 
@@ -265,6 +267,8 @@ namespace Tests
             var section = Assert.Single(blocks, b => b.Name.StartsWith("SÜREKLİ TEMEL"));
             Assert.Equal(new[] { "1200", "800" }, section.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
             Assert.Contains("KESİT A-A", section.Entities.OfType<Text>().Select(t => t.text));
+            var sectionOutline = Assert.Single(section.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel")).ToPoints();
+            Assert.Equal(0.12, sectionOutline.Max(p => p.X) - sectionOutline.Min(p => p.X), 9);
         }
 
         // The anchor layout of a column base (HEA200 column in mm, 2 x 2 M20 anchors: plate 322 x
@@ -301,11 +305,11 @@ namespace Tests
         [Fact]
         public void FoundationSettingOutDimensionsTheFootingsMiddles()
         {
-            var structure = new Structure(false, true) { LengthUnit = "M" };
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            foreach ((double x, double y) in new[] { (0.0, 0.0), (6.0, 0.0), (6.0, 5.0) })
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            foreach ((double x, double y) in new[] { (0.0, 0.0), (6000.0, 0.0), (6000.0, 5000.0) })
             {
-                structure.Frames.Add(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4), hea, new FrameSteelMaterial("S235")));
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, y, 0), new Vector3d(x, y, 4000), hea, new FrameSteelMaterial("S235")));
                 structure.Elements.Add(new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, y, 0)));
             }
 
@@ -366,17 +370,12 @@ namespace Tests
         [Fact]
         public void PlanAndAxisViewsHoldTheMembersWithinTheirCut()
         {
-            var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235");
-            var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f) { Area = 0.00538f, SectionName = "HEA200" };
-            structure.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelColumn(new Vector3d(6, 0, 0), new Vector3d(6, 0, 4), hea, steel));
-            structure.Frames.Add(new SteelBeam(new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f) { Area = 0.00285f, SectionName = "IPE200" }, steel));
+            var structure = PortalFrame();
             var data = new StrctDataHolder();
             data.YapiYukle(structure);
-            var plan = GenelCizim.PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, 4), new Vec3(0, 0, 1)));
+            var plan = GenelCizim.PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, 4000), new Vec3(0, 0, 1)));
             plan.Aciklama = "PLAN +4.00";
-            var aks = GenelCizim.AksCiz(new ZENTEZO.Structures.Grids.GridLine(new Vector2d(0, 0), new Vector2d(6, 0), "A"));
+            var aks = GenelCizim.AksCiz(new ZENTEZO.Structures.Grids.GridLine(new Vector2d(0, 0), new Vector2d(6000, 0), "A"));
 
             var blocks = GenelCizim.BakisToplu(new List<GenelCizim.GenelCizimYonet> { plan, aks }, data, out _, "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
 

@@ -287,13 +287,13 @@ namespace YapiCizim
             kaydir = yonet.Mod2PapP(Vector3d.Zero);
             int bas = blk.AEC.Entities.Count;
             foreach (FoundationContinuous s in sureks)
-                TemelCizim.SurekTemCizBasit(s, blk.AEC, o, blk.Olcek, new List<List<Vec2>>(), new List<List<Vec2>>(), new List<Text>());
+                TemelCizim.SurekTemCizBasit(s, blk.AEC, o, blk.Olcek * str.LengthScale, new List<List<Vec2>>(), new List<List<Vec2>>(), new List<Text>());
             foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
                 e.Move(kaydir.X, kaydir.Y);
             Vec2[] bnd = blk.CalcBounds();
             bas = blk.AEC.Entities.Count;
-            TemelCizim.AksCevreBelirle(str, blk.Olcek, out _, out List<Vec2> genis, out _, new List<List<Vec2>> { new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir } });
-            TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek, genis, out _, out _);
+            TemelCizim.AksCevreBelirle(str, blk.Olcek * str.LengthScale, out _, out List<Vec2> genis, out _, new List<List<Vec2>> { new List<Vec2> { bnd[0] - kaydir, bnd[1] - kaydir } });
+            TemelCizim.AksCiz(str, blk.AEC, o, blk.Olcek * str.LengthScale, genis, out _, out _);
             foreach (nDrawing.Entity e in blk.AEC.Entities.GetRange(bas, blk.AEC.Entities.Count - bas))
                 e.Move(kaydir.X, kaydir.Y);
             return blk;
@@ -739,7 +739,7 @@ namespace YapiCizim
                 foreach (Story k in str.AksSystem.Stories)
                 {
                     GenelCizimYonet y = PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Plane(new Vec3(0, 0, k.Elevation), new Vec3(0, 0, 1)));
-                    y.Aciklama = "PLAN +" + k.Elevation.ToString("0.00");
+                    y.Aciklama = "PLAN +" + (k.Elevation * str.LengthScale).ToString("0.00");
                     ret.Add((k, y, Tip == (int)WPFDrawer.EkranKomut.PlanToplu));
                 }
             if (Tip == (int)WPFDrawer.EkranKomut.AksToplu || Tip == (int)WPFDrawer.EkranKomut.DuzlemToplu)

@@ -881,7 +881,10 @@ namespace YapiCizim
 
             List<Frame> uyeler = bil.Beams.Select(b => b.frame).ToList();
             List<int> alt = bil.Beams.Select((b, i) => b.AltBaslik ? i : -1).Where(i => i >= 0).ToList();
-            List<Vec2> dugum = TrussFrameNodePoints(uyeler, alt, bil.Camera).SelectMany(l => l).Select(p => p * blk.Olcek + kay)
+            // The camera's sheet is in model units: on the block at its scale by the model's
+            // length unit (mm when the members have no structure).
+            double m = blk.Olcek * (uyeler[0].Structure?.LengthScale ?? 0.001);
+            List<Vec2> dugum = TrussFrameNodePoints(uyeler, alt, bil.Camera).SelectMany(l => l).Select(p => p * m + kay)
                 .OrderBy(p => p.X).Aggregate(new List<Vec2>(), (l, p) => { if (l.Count == 0 || l[l.Count - 1].Uzaklik(p) > MeasurementTolerance * blk.Olcek) l.Add(p); return l; });
             if (dugum.Count > 1)
             {

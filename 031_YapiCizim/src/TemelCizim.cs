@@ -241,8 +241,10 @@ namespace YapiCizim
 			// The footing's plan, its middle at (0, 0): its base, its top step inside, its anchors'
 			// holes unless AnkrajAcilimAtla, its widths dimensioned under and left of it and the
 			// names of the footings alike over it; with KesitAcilimi its section across X beside
-			// the plan, with its base width and height. Gives the base's outline.
-			double bx = tektem.ShapeX.BT / 2 * Olcek, by = tektem.ShapeY.BT / 2 * Olcek;
+			// the plan, with its base width and height. Gives the base's outline. The model's
+			// sizes reach the sheet at m (Olcek by the model's length unit); dimensions read Olcek.
+			double m = Olcek * str.LengthScale;
+			double bx = tektem.ShapeX.BT / 2 * m, by = tektem.ShapeY.BT / 2 * m;
 			PoliLine Kutu(double x0, double y0, double x1, double y1, Layer lay)
 			{
 				PoliLine k = d.PoliLines.Add(true, new Vec2(x0, y0), new Vec2(x1, y0), new Vec2(x1, y1), new Vec2(x0, y1));
@@ -251,12 +253,11 @@ namespace YapiCizim
 			}
 			PoliLine cevre = Kutu(-bx, -by, bx, by, o.ds.LayTemel);
 			if (tektem.ShapeX.BB > 0 && tektem.ShapeY.BB > 0)
-				Kutu(-tektem.ShapeX.BB / 2 * Olcek, -tektem.ShapeY.BB / 2 * Olcek, tektem.ShapeX.BB / 2 * Olcek, tektem.ShapeY.BB / 2 * Olcek, o.ds.LayTemel);
+				Kutu(-tektem.ShapeX.BB / 2 * m, -tektem.ShapeY.BB / 2 * m, tektem.ShapeX.BB / 2 * m, tektem.ShapeY.BB / 2 * m, o.ds.LayTemel);
 			if (!AnkrajAcilimAtla)
 				foreach (AnchorBolt a in Ankrajlar(tektem, str))
 					foreach (Vector3d p in a.Calculate3dBoltPositions())
-						// The hole is in mm, as the anchor's size is.
-						d.Circles.Add(new Vec2((p.x - tektem.X) * Olcek, (p.y - tektem.Y) * Olcek), a.CutDiameter / 2000 * Olcek).Layer = o.ds.LayBir;
+						d.Circles.Add(new Vec2((p.x - tektem.X) * m, (p.y - tektem.Y) * m), a.CutDiameter / 2 * m).Layer = o.ds.LayBir;
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(-bx, -by - o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(-bx, by), new Vec2(-bx - o.OlcuCizUzak, -by), Olcek, o);
 			Text yazi = d.AddText(new Vec2(-bx, by + o.ds.txtKucuk.Height / 2), string.Join(", ", GrupTemIsim));
@@ -269,16 +270,16 @@ namespace YapiCizim
 			// (the base's width without one), P2 high.
 			FoundationSingleShape s = tektem.ShapeX;
 			double x0 = 2 * bx + 3 * o.OlcuCizUzak, hb = s.BT / 2, ht = s.BB > 0 ? s.BB / 2 : hb;
-			Vec2 K(double x, double y) => new Vec2(x0 + x * Olcek, -by + y * Olcek);
+			Vec2 K(double x, double y) => new Vec2(x0 + x * m, -by + y * m);
 			d.PoliLines.Add(true, K(-hb, 0), K(hb, 0), K(hb, s.P1), K(ht, s.P1 + s.T1), K(ht, tektem.H), K(-ht, tektem.H), K(-ht, s.P1 + s.T1), K(-hb, s.P1)).Layer = o.ds.LayTemel;
 			GenelCizim.OlcuEkle(d, K(-hb, 0), K(hb, 0), K(-hb, 0) - new Vec2(0, o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, K(hb, 0), K(hb, tektem.H), K(hb, 0) + new Vec2(o.OlcuCizUzak, 0), Olcek, o);
 			// The column bases on it, their anchors' places dimensioned in a chain over them.
 			List<double> yerX = new List<double>();
 			double ust = K(0, tektem.H).Y;
-			foreach (KolonAyakCiz k in KolonAyakCiz.BirlesimleBagliAyaklar(tektem, Vector3d.YAxis, Olcek, Vec2.ux))
+			foreach (KolonAyakCiz k in KolonAyakCiz.BirlesimleBagliAyaklar(tektem, Vector3d.YAxis, m, Vec2.ux))
 			{
-				k.AnktajCiz(d, o, Olcek, K(0, tektem.H).Y, Vector3d.YAxis, yerX, tektem.X - x0 / Olcek, false, out double levhaUst);
+				k.AnktajCiz(d, o, m, K(0, tektem.H).Y, Vector3d.YAxis, yerX, tektem.X - x0 / m, false, out double levhaUst);
 				if (!double.IsNaN(levhaUst)) ust = System.Math.Max(ust, levhaUst);
 			}
 			yerX = yerX.Distinct().OrderBy(x => x).ToList();
@@ -290,12 +291,12 @@ namespace YapiCizim
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double BinaFaydaliAlani(Structure str)
 		{
-			// The plan's area within the outer grid lines, in m² (the model in mm).
-			AksCevreBelirle(str, 1, out _, out _, out List<Vec2> cevre, new List<List<Vec2>>());
+			// The plan's area within the outer grid lines, in m².
+			AksCevreBelirle(str, str.LengthScale, out _, out _, out List<Vec2> cevre, new List<List<Vec2>>());
 			double alan = 0;
 			for (int i = 2; i < cevre.Count; i++)
 				alan += Tools2D.AreaSin(cevre[0], cevre[i - 1], cevre[i]);
-			return alan / 2 / 1e6;
+			return alan / 2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -445,9 +446,10 @@ namespace YapiCizim
 		{
 			// The strip's section across it: its base B wide and D2 high, on it its web B0 wide up
 			// to D (the base's width where it has no web); its width and depth dimensioned, and
-			// under it the next section's letter.
-			double hb = tem.B / 2, hw = tem.B0 > 0 ? tem.B0 / 2 : hb;
-			Vec2 K(double x, double y) => new Vec2(x * Olcek, y * Olcek);
+			// under it the next section's letter. The model's sizes reach the sheet at Olcek by
+			// the model's length unit; dimensions read Olcek.
+			double hb = tem.B / 2, hw = tem.B0 > 0 ? tem.B0 / 2 : hb, m = Olcek * str.LengthScale;
+			Vec2 K(double x, double y) => new Vec2(x * m, y * m);
 			d.PoliLines.Add(true, K(-hb, 0), K(hb, 0), K(hb, tem.D2), K(hw, tem.D2), K(hw, tem.D), K(-hw, tem.D), K(-hw, tem.D2), K(-hb, tem.D2)).Layer = o.ds.LayTemel;
 			GenelCizim.OlcuEkle(d, K(-hb, 0), K(hb, 0), K(-hb, 0) - new Vec2(0, o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, K(hb, 0), K(hb, tem.D), K(hb, 0) + new Vec2(o.OlcuCizUzak, 0), Olcek, o);
