@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
@@ -7,6 +8,7 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Cranes;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
 namespace ZENTEZO.Editor.Connections.CraneConnections
 {
@@ -26,12 +28,13 @@ namespace ZENTEZO.Editor.Connections.CraneConnections
 
         ConnectionCrane1[] connecions;
 
-        /// <summary>
-        /// Replaces the array with one null slot per object; zero objects give an empty array.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
-            connecions = new ConnectionCrane1[objects.Length];
+            // The seat's bolts shown in the bolt editor; a seat whose parts were never laid out has none.
+            connecions = objects.OfType<ConnectionCrane1>().ToArray();
+            var bolts = connecions.Select(o => o.Bolt).OfType<BoltConnector>().ToArray();
+            if (bolts.Length > 0)
+                bolt_property_editor.SetSource(bolts);
         }
     }
 
@@ -48,12 +51,13 @@ namespace ZENTEZO.Editor.Connections.CraneConnections
 
         ConnectionCrane1[] connecions;
 
-        /// <summary>
-        /// Sizes the array the same way as the window does: a new array with every slot null.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
-            connecions = new ConnectionCrane1[objects.Length];
+            // The seat's bolts shown in the bolt editor; a seat whose parts were never laid out has none.
+            connecions = objects.OfType<ConnectionCrane1>().ToArray();
+            var bolts = connecions.Select(o => o.Bolt).OfType<BoltConnector>().ToArray();
+            if (bolts.Length > 0)
+                bolt_property_editor.SetSource(bolts);
         }
 
         public string Header => Properties.Resources.Header_CraneConnection;
@@ -77,7 +81,11 @@ namespace ZENTEZO.Editor.Connections.CraneConnections
 
         public void SetSource(params object[] objects)
         {
-            connecions = new ConnectionCrane2[objects.Length];
+            // The seat's bolts shown in the bolt editor; a seat whose parts were never laid out has none.
+            connecions = objects.OfType<ConnectionCrane2>().ToArray();
+            var bolts = connecions.SelectMany(o => new BoltConnector[] { o.Bolt1, o.Bolt2, o.Bolt }).OfType<BoltConnector>().ToArray();
+            if (bolts.Length > 0)
+                bolt_property_editor.SetSource(bolts);
         }
     }
 }

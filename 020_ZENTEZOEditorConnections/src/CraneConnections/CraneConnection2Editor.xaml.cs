@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
@@ -7,6 +8,7 @@ using ZENTEZO.Structures;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Cranes;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 
 namespace ZENTEZO.Editor.Connections.CraneConnections
 {
@@ -22,17 +24,17 @@ namespace ZENTEZO.Editor.Connections.CraneConnections
         }
 
         /// <summary>
-        /// Holds one slot per selected object and is replaced on every SetSource call.
+        /// The selected crane seats, replaced on every SetSource call.
         /// </summary>
         ConnectionCrane2[] connecions;
 
-        /// <summary>
-        /// Builds a new array the length of objects with every slot null. An empty selection gives
-        /// an empty array.
-        /// </summary>
         public void SetSource(params object[] objects)
         {
-            connecions = new ConnectionCrane2[objects.Length];
+            // The seat's bolts shown in the bolt editor; a seat whose parts were never laid out has none.
+            connecions = objects.OfType<ConnectionCrane2>().ToArray();
+            var bolts = connecions.SelectMany(o => new BoltConnector[] { o.Bolt1, o.Bolt2, o.Bolt }).OfType<BoltConnector>().ToArray();
+            if (bolts.Length > 0)
+                bolt_property_editor.SetSource(bolts);
         }
 
         public string Header => Properties.Resources.Header_CraneConnection;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Controls;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
@@ -24,9 +25,11 @@ namespace ZENTEZO.Editor.Connections.PartsGeneralEditors
         /// <param name="objects"></param>
         public void SetSource(params object[] objects)
         {
-            // The cast still throws for an empty array or a non-PartPlate argument. The value is
-            // not passed to any control.
-            PartPlate derivedClassPolygon = (PartPlate)objects[0];
+            // The thickness box shows the plates' thickness and writes an edit to all of them.
+            var plates = objects.OfType<PartPlate>().ToArray();
+            if (plates.Length == 0)
+                return;
+            textbox_thickness.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartPlate, float>(plates, p => p.Thickness).ToBinding());
         }
         /// <summary>
         /// Always null, because nothing assigns it.

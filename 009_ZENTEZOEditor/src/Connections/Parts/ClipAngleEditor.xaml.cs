@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Structures.Materials;
+using ZENTEZO.Editor.General;
 
 namespace ZENTEZO.Editor.Connections.Parts;
 /// <summary>
@@ -35,24 +36,22 @@ public partial class ClipAngleEditor : UserControl
 
     }
 
+    /// <summary>
+    /// Each control shows the angles' value and writes an edit to all of them: material, section,
+    /// which end offsets are fixed and the mode each fixed end keeps.
+    /// </summary>
     public void SetData(PartClipAngle[] angle)
     {
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-        return;
+        this.angle = angle;
+        if (angle == null || angle.Length == 0)
+            return;
+        Material = angle.GetElementObjects(a => a.Material);
+        Section = angle.GetElementObjects(a => a.Section);
+        editor_topofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartClipAngle, bool>(angle, a => a.IsTopOfsetFix).ToBinding());
+        editor_bottomofsetfix.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartClipAngle, bool>(angle, a => a.IsBottomOfsetFix).ToBinding());
+        editor_partsizemode.SetData(angle);
+        editor_ofsettype_top.SetData(angle, nameof(PartClipAngle.TopOfsetMode));
+        editor_ofsettype_bottom.SetData(angle, nameof(PartClipAngle.BottomOfsetMode));
     }
 
     public MultiValueProperty OfsetTop

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Structures;
+using ZENTEZO.Structures.FrameArray;
 using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
 using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.General;
@@ -21,6 +23,8 @@ namespace ZENTEZO.Editor.StructureElements.SpaceTrusses
 
         public void SetSource(params Object[] objects)
         {
+            // The edges' splits; the edges are made again after a change.
+            spliteeditor.SetSource(objects.OfType<IcontainSplitInfo>().ToArray(), objects);
         }
     }
 }

@@ -18,9 +18,18 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
 		public void SetData(params BraceGusset [] gussets)
 		{
 			// params lets callers pass one gusset or an array; null or empty input returns at
-			// once.
+			// once. Each box shows the gussets' value and writes an edit to all of them; the
+			// second side's boxes have no member of their own on the gusset and stay unbound.
 			if (gussets == null || gussets.Length == 0)
 				return;
+
+			editor_thicknes.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.Thickness).ToBinding());
+			editor_startedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetStart).ToBinding());
+			editor_midedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetInner).ToBinding());
+			editor_endedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetEnd).ToBinding());
+			editor_angle1.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.StartSideAngle).ToBinding());
+			editor_angle2.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EndSideAngle).ToBinding());
+			editor_L.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.FrameLenght).ToBinding());
 		}
 	}
 
