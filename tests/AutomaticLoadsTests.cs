@@ -386,6 +386,27 @@ namespace Tests
             Assert.Equal(-6400, fe.Nodes.Sum(n => n.GetReactionForces(wind)[0]), 1);
         }
 
+        // TS 498 snow with drift on the flat 6 × 4 m roof of the two portals above, against a wall
+        // rising 4 m from its edge at y = 4 m: the mean angle 45° drifts 2 Pk0 = 1.5 kN/m² at the
+        // wall, falling to Pk0 = 0.75 at y = 0; 6 × 4 × 1.125 = 27 kN, of which the rafter at y = 0
+        // takes the half nearer to it, 6 × (0.75 × 2 + 0.1875 × 2² / 2) = 11.25 kN.
+        [Fact]
+        public void SnowDriftsAgainstAWallRisingFromTheRoof()
+        {
+            var structure = Portal(out _);
+            Portal(out _, structure, 4000);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 4000, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(6000, 4000, 8000), new Vector3d(0, 4000, 8000) }));
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) { IsBirikimUygula = true } };
+            structure.LoadManager.Add(snow);
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { snow }, out _);
+
+            Assert.Equal(27000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
+            Assert.Equal(11250, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
+        }
+
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and
         // 0.8 above, (48 × 0.5 + 24 × 0.8) / 72 = 0.6 on average; the windward wall takes
         // 0.8 × 0.6 = 0.48 and the leeward -0.4 × 0.6 = -0.24, both acting along +X (the walls'

@@ -61,9 +61,10 @@ public partial class SurfaceShape : Shape
     /// </summary>
     public void DistributeLoadsToFrames() {
         if (SurfaceFrames == null || SurfaceFrames.Length == 0) return;
-        foreach (var load in Loads.SelectMany(l => l.GetInlayers).OfType<SurfaceLoad>())
+        foreach (var load in Loads.SelectMany(l => l.GetInlayers).Where(l => l is SurfaceLoad || l is YayılıGroupLoad))
         {
-            var main = new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = load.Load, Direction = load.Direction };
+            // A varying load (its values at points) goes as it is.
+            var main = load as YayılıGroupLoad ?? new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = ((SurfaceLoad)load).Load, Direction = ((SurfaceLoad)load).Direction };
             var result = new LoadDistributer(BoundPoints, HolePoints, BoundPoints, SurfaceFrames, main, PhysicalElement?.Id ?? 0).Calculate();
             foreach (var frame in result.FrameResults)
                 foreach (var frameload in frame.CreateLoads(LoadDistrubutionMode, load.LoadPattern))

@@ -65,7 +65,9 @@ namespace ZENTEZO.FiniteElements.Shapes
                 var pattern = item.LoadPattern;
                 foreach (var inl in item.GetInlayers)
                 {
-                    if (inl is YayılıGroupLoad)
+                    // A surface without a section (sheeting) keeps its loads for its frames
+                    // (DistributeLoadsToFrames).
+                    if (inl is YayılıGroupLoad && scale != null)
                     {
                         var yayılıloadinla = inl as YayılıGroupLoad;
 

@@ -71,8 +71,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         /// <summary>
         /// Shares the load among the frames: the surface (the bound less its holes) is cut into
         /// cells no wider than the mesh length (ten each way at least), and each cell's load goes
-        /// to the frame nearest its centre, at the point of the frame nearest to it. The cells'
-        /// areas are scaled so that they sum to the surface's area. MainLoad.Load is per area in
+        /// to the frame nearest its centre, at the point of the frame nearest to it (a varying load
+        /// by its value there, Ratio). The cells' areas are scaled so that they sum to the surface's area. MainLoad.Load is per area in
         /// kN/m², given along MainLoad.Direction (Local3: the normal of the plane through the
         /// first three bound points; a projected direction: per area of the surface's projection
         /// square to it); the frames take N.
@@ -90,6 +90,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             if (MainLoad.Direction == YayılıLoadDirection.XProjected || MainLoad.Direction == YayılıLoadDirection.YProjected
                 || MainLoad.Direction == YayılıLoadDirection.ZProjected || MainLoad.Direction == YayılıLoadDirection.GravityProjected)
                 pressure *= Math.Abs(normal.Dot(direction));
+            var ratio = Ratio(origin, e1, e2);
             var bound = boundpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
             var holes = holepoints.Select(h => h.Select(p => Plan(p, origin, e1, e2)).ToArray()).ToArray();
             double s0 = bound.Min(p => p.x), s1 = bound.Max(p => p.x), t0 = bound.Min(p => p.y), t1 = bound.Max(p => p.y);
@@ -122,7 +123,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
                             onframe = q;
                         }
                     }
-                    loads[nearest].Add(new[] { pressure.X, pressure.Y, pressure.Z });
+                    var r = ratio(c);
+                    loads[nearest].Add(new[] { pressure.X * r, pressure.Y * r, pressure.Z * r });
                     locations[nearest].Add(onframe);
                 }
             // Each cell's share of the area.
@@ -136,6 +138,32 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         }
 
         /// <summary>
+        /// The load at a point of the plane over MainLoad.Load: 1 for a uniform load; for one
+        /// varying over points (MainLoad.Points, MainLoad.Loads: a drift's trapezoid or triangle),
+        /// the plane through their values (least squares, exact where they lie on one).
+        /// </summary>
+        Func<Vector2d, double> Ratio(Vector3d origin, Vector3d e1, Vector3d e2)
+        {
+            if (MainLoad.Points == null || MainLoad.Loads == null || MainLoad.Load == 0)
+                return c => 1;
+            var m = new double[3, 3];
+            var r = new double[3];
+            for (int i = 0; i < MainLoad.Points.Length; i++)
+            {
+                var p = Plan(MainLoad.Points[i], origin, e1, e2);
+                var row = new[] { 1, p.x, p.y };
+                for (int j = 0; j < 3; j++)
+                {
+                    r[j] += row[j] * MainLoad.Loads[i];
+                    for (int k = 0; k < 3; k++)
+                        m[j, k] += row[j] * row[k];
+                }
+            }
+            var x = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfArray(m).Solve(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.Dense(r));
+            return c => (x[0] + x[1] * c.x + x[2] * c.y) / MainLoad.Load;
+        }
+
+        /// <summary>
         /// The point in the plane's axes e1, e2 from its origin.
         /// </summary>
         static Vector2d Plan(Vector3d p, Vector3d origin, Vector3d e1, Vector3d e2)
@@ -146,7 +174,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         /// <summary>
         /// Whether the point, seen along the normal, lies inside the plane polygon.
         /// </summary>
-        internal static bool Inside(Vector3d[] polygon, Vector3d normal, Vector3d p)
+        public static bool Inside(Vector3d[] polygon, Vector3d normal, Vector3d p)
         {
             var e1 = (polygon[1] - polygon[0]).Normalize();
             var e2 = normal.Cross(e1);

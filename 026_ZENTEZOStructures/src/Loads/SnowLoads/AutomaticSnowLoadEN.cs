@@ -27,14 +27,17 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override double CalculateBirikimYükü(SurfaceShape shape1, SurfaceShape shape2)
         {
-            return 0;
+            // μ2 at the mean angle of the two surfaces (EN 1991-1-3, 5.3.4).
+            return calculate_u2((CalculateSlopeAngle(shape1) + CalculateSlopeAngle(shape2)) / 2) * Ce * Ct * Pk;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CreateAutomaticLoad(FeStructure yapı, LoadCaseStatic pattern)
         {
-            foreach (var surface in GetSnowSurfaces(yapı))
-                ApplySnowLoad(surface, pattern, null);
+            var surfaces = GetSnowSurfaces(yapı);
+            var drifts = FindDrifts(yapı, surfaces);
+            foreach (var surface in surfaces)
+                ApplySnowLoad(surface, pattern, FindDriftInfo(surface, drifts));
         }
 
         /// <summary>
@@ -43,9 +46,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplySnowLoad(SurfaceShape a, LoadCaseStatic b, SnowDriftInfo c)
         {
-            var s = CalculateShapeCoefficient(CalculateSlopeAngle(a)) * Ce * Ct * Pk;
-            if (s > 0)
-                a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(b, (float)s, LoadAddType.Automatic, YayılıLoadDirection.GravityProjected));
+            AddSnowLoad(a, b, c, CalculateShapeCoefficient(CalculateSlopeAngle(a)) * Ce * Ct * Pk);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override double CalculateBirikimYükü(SurfaceShape shape1, SurfaceShape shape2)
         {
-            return 0;
+            return CalculateDriftCoefficient((CalculateSlopeAngle(shape1) + CalculateSlopeAngle(shape2)) / 2) * Pk;
         }
 
         /// <summary>
@@ -36,14 +36,20 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double CalculateDriftCoefficient(double a)
         {
+            // The EN 1991-1-3 (Table 5.2) ratio of the drifted μ2 at the mean angle of the two
+            // surfaces to the undrifted flat value 0.8: 1 + α / 30 up to 30 degrees, 2 up to 60.
+            if (a <= 30) return 1 + a / 30;
+            if (a < 60) return 2;
             return 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CreateAutomaticLoad(FeStructure yapı, LoadCaseStatic pattern)
         {
-            foreach (var surface in GetSnowSurfaces(yapı))
-                ApplySnowLoad(surface, pattern, null);
+            var surfaces = GetSnowSurfaces(yapı);
+            var drifts = FindDrifts(yapı, surfaces);
+            foreach (var surface in surfaces)
+                ApplySnowLoad(surface, pattern, FindDriftInfo(surface, drifts));
         }
 
         /// <summary>
@@ -52,9 +58,7 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplySnowLoad(SurfaceShape a, LoadCaseStatic b, SnowDriftInfo c)
         {
-            var pk = CalculateSlopeCoefficient(CalculateSlopeAngle(a));
-            if (pk > 0)
-                a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(b, (float)pk, LoadAddType.Automatic, YayılıLoadDirection.GravityProjected));
+            AddSnowLoad(a, b, c, CalculateSlopeCoefficient(CalculateSlopeAngle(a)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
