@@ -1,5 +1,8 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.BeamColumnMids;
+using ZENTEZO.Structures.Connections.BeamBeam;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,7 +12,7 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
     /// <summary>
     /// Interaction logic for BeamColumnAngleConnectionEditor.xaml
     /// </summary>
-    [EditorType(typeof(ConnectionAngel))]
+    [EditorType(typeof(ConnectionAngel), typeof(BeamBeamAngel))]
     public partial class BeamColumnAngleConnectionEditor : UserControl, ZENTEZO.Editor.General.IEditorControl
     {
 
@@ -29,16 +32,26 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
         public void SetSource(params object[] objects)
         {
             connecions = objects.OfType<ConnectionAngel>().ToArray();
+            if (connecions.Length > 0)
+                SetParts(connecions, connecions.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray(), connecions.SelectMany(o => new[] { o.BoltLeft, o.BoltRight }).ToArray(), connecions.Select(o => o.BoltWeb).ToArray());
+            // A beam-to-beam angle joint holds the same two angles and three bolts.
+            var beambeams = objects.OfType<BeamBeamAngel>().ToArray();
+            if (beambeams.Length > 0)
+                SetParts(beambeams, beambeams.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray(), beambeams.SelectMany(o => new[] { o.BoltLeft, o.BoltRight }).ToArray(), beambeams.Select(o => o.BoltWeb).ToArray());
+        }
+
+        void SetParts(object[] connections, PartClipAngle[] angles, BoltFrameAngel[] mainbolts, BoltFrameAngel[] webbolts)
+        {
             // Bindings in the accordion show the first selected connection only, while the
             // sub-editors below receive the whole selection.
-            explorer.DataContext = connecions[0];
-            editor_partvisiblty.setda(connecions, nameof(ConnectionAngel.IsvisibleAngel1), nameof(ConnectionAngel.IsvisibleAngel2));
-            angel_editor.SetData(connecions.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray());
-            // The main-bolt editor and the bolt property editor are both given the column-side
-            // bolts of each connection, in selection order; the sub editor the beam web bolts.
-            editor_mainbolt.SetData(connecions.SelectMany(o => new[] { o.BoltLeft, o.BoltRight }).ToArray());
-            editor_subbolt.SetData(connecions.Select(o => o.BoltWeb).ToArray());
-            angle_bolt_property_editor.SetSource(connecions.SelectMany(o => new[] { o.BoltLeft, o.BoltRight, o.BoltWeb }).ToArray());
+            explorer.DataContext = connections[0];
+            editor_partvisiblty.setda(connections, nameof(ConnectionAngel.IsvisibleAngel1), nameof(ConnectionAngel.IsvisibleAngel2));
+            angel_editor.SetData(angles);
+            // The main-bolt editor is given the column-side bolts of each connection, in selection
+            // order, the sub editor the beam web bolts, and the bolt property editor all of them.
+            editor_mainbolt.SetData(mainbolts);
+            editor_subbolt.SetData(webbolts);
+            angle_bolt_property_editor.SetSource(mainbolts.Concat(webbolts).ToArray());
 
         }
         public string Header => ConnectionEditorConstant.Angle_Header;

@@ -15,7 +15,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
     /// <summary>
     /// Interaction logic for BraceConnectionEndEditor.xaml
     /// </summary>
-    [EditorType(typeof(BraceConnectionEnd))]
+    [EditorType(typeof(BraceConnectionEnd), typeof(BraceConnectionEndPipe))]
     public partial class BraceConnectionEndEditor : UserControl, IEditorControl
     {
        
@@ -33,15 +33,14 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             // previous source.
             explorer.SelectedItem = null;
 
-            // FirstOrDefault yields null for an empty array, which fails the type test and
-            // returns.
-            if (!(objects.FirstOrDefault() is BraceConnectionEnd))
-                return;
-
-            // Only objects[0] is edited; any further selected objects are ignored.
-            BraceConnectionEnd connection = (BraceConnectionEnd)objects[0];
-
-            plate_editor.SetData(connection.BracePlate);
+            // Only objects[0] is edited; any further selected objects are ignored. A brace end on
+            // a pipe holds the same gusset. FirstOrDefault yields null for an empty array, which
+            // fails both type tests and returns.
+            var first = objects.FirstOrDefault();
+            if (first is BraceConnectionEnd connection)
+                plate_editor.SetData(connection.BracePlate);
+            else if (first is BraceConnectionEndPipe pipeconnection)
+                plate_editor.SetData(pipeconnection.BracePlate);
         }
 
         public string Header

@@ -13,7 +13,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
     /// <summary>
     /// BraceConnectionTwoSide2Editor.xaml の相互作用ロジック
     /// </summary>
-    [EditorType(typeof(BraceConnectionTwoSide2))]
+    [EditorType(typeof(BraceConnectionTwoSide2), typeof(BraceConnectionTwoSide2Welded))]
     public partial class BraceConnectionTwoSide2Editor : UserControl, IEditorControl
     {
         public BraceConnectionTwoSide2Editor()
@@ -23,10 +23,11 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
 
         public void SetSource(params object[] objects)
         {
-            // The brace plate of each selected connection, in selection order.
-            var cons = objects.OfType<BraceConnectionTwoSide2>().ToArray();
-            if (cons.Length > 0)
-                plate_editor.SetData(cons.Select(o => o.BracePlate).ToArray());
+            // The brace plate of each selected connection, in selection order; the welded kind
+            // holds the same plate.
+            var plates = objects.OfType<BraceConnectionTwoSide2>().Select(o => o.BracePlate).Concat(objects.OfType<BraceConnectionTwoSide2Welded>().Select(o => o.BracePlate)).ToArray();
+            if (plates.Length > 0)
+                plate_editor.SetData(plates);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         public string Header => "Column To Beam Connection";
     }
 
-    [EditorType(typeof(ConnectionColumnToBeam1))]
+    [EditorType(typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam3))]
     public partial class ColumnToBeam1ConnectionEditor : UserControl, IEditorControl
     {
         public ColumnToBeam1ConnectionEditor()
@@ -58,7 +58,8 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
 
             var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
             bolt_property_editor.SetSource(bolts);
-            endplateeditor.SetSource(conns.Select(c => c.EndPlate).ToArray());
+            // A welded column-to-beam end plate (ConnectionColumnToBeam3) has the plate and no bolts.
+            endplateeditor.SetSource(conns.Select(c => c.EndPlate).Concat(objects.OfType<ConnectionColumnToBeam3>().Select(c => c.EndPlate)).ToArray());
             boltedit.SetData(bolts);
         }
         public string Header => "Column To Beam Connection";
