@@ -12,7 +12,7 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
     /// <summary>
     /// Interaction logic for BeamColumnAngleConnectionEditor.xaml
     /// </summary>
-    [EditorType(typeof(ConnectionAngel), typeof(BeamBeamAngel))]
+    [EditorType(typeof(ConnectionAngel), typeof(BeamBeamAngel), typeof(BeamBeamAngelMainWelded), typeof(BeamBeamAngelWelded))]
     public partial class BeamColumnAngleConnectionEditor : UserControl, ZENTEZO.Editor.General.IEditorControl
     {
 
@@ -38,6 +38,14 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var beambeams = objects.OfType<BeamBeamAngel>().ToArray();
             if (beambeams.Length > 0)
                 SetParts(beambeams, beambeams.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray(), beambeams.SelectMany(o => new[] { o.BoltLeft, o.BoltRight }).ToArray(), beambeams.Select(o => o.BoltWeb).ToArray());
+            // Welded to the main beam, the angles keep only their web bolts; welded on both sides,
+            // none.
+            var mainwelded = objects.OfType<BeamBeamAngelMainWelded>().ToArray();
+            if (mainwelded.Length > 0)
+                SetParts(mainwelded, mainwelded.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray(), new BoltFrameAngel[0], mainwelded.Select(o => o.BoltWeb).ToArray());
+            var welded = objects.OfType<BeamBeamAngelWelded>().ToArray();
+            if (welded.Length > 0)
+                SetParts(welded, welded.SelectMany(o => new[] { o.LeftAngle, o.RightAngle }).ToArray(), new BoltFrameAngel[0], new BoltFrameAngel[0]);
         }
 
         void SetParts(object[] connections, PartClipAngle[] angles, BoltFrameAngel[] mainbolts, BoltFrameAngel[] webbolts)
@@ -49,9 +57,13 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             angel_editor.SetData(angles);
             // The main-bolt editor is given the column-side bolts of each connection, in selection
             // order, the sub editor the beam web bolts, and the bolt property editor all of them.
-            editor_mainbolt.SetData(mainbolts);
-            editor_subbolt.SetData(webbolts);
-            angle_bolt_property_editor.SetSource(mainbolts.Concat(webbolts).ToArray());
+            // The bolt editors stay as they were for a joint without those bolts.
+            if (mainbolts.Length > 0)
+                editor_mainbolt.SetData(mainbolts);
+            if (webbolts.Length > 0)
+                editor_subbolt.SetData(webbolts);
+            if (mainbolts.Length + webbolts.Length > 0)
+                angle_bolt_property_editor.SetSource(mainbolts.Concat(webbolts).ToArray());
 
         }
         public string Header => ConnectionEditorConstant.Angle_Header;

@@ -56,10 +56,13 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             List<ConnectionColumnToBeam1> conns =
                 objects.Where(l => l is ConnectionColumnToBeam1).Cast<ConnectionColumnToBeam1>().ToList();
 
-            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
-            bolt_property_editor.SetSource(bolts);
-            // A welded column-to-beam end plate (ConnectionColumnToBeam3) has the plate and no bolts.
+            // A welded column-to-beam end plate (ConnectionColumnToBeam3) has the plate and no
+            // bolts, so the bolt editors are filled only when bolted ones are selected.
             endplateeditor.SetSource(conns.Select(c => c.EndPlate).Concat(objects.OfType<ConnectionColumnToBeam3>().Select(c => c.EndPlate)).ToArray());
+            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            if (bolts.Length == 0)
+                return;
+            bolt_property_editor.SetSource(bolts);
             boltedit.SetData(bolts);
         }
         public string Header => "Column To Beam Connection";

@@ -1,6 +1,7 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Truses;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,7 +10,7 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
     /// <summary>
     /// Interaction logic for TrussColumnTopRectangleConnectionDoubleEditor.xaml
     /// </summary>
-    [EditorType(typeof(TrussColumnTwoRectangleTopConnection), typeof(TrussColumnTwoRectangleTopPipe))]
+    [EditorType(typeof(TrussColumnTwoRectangleTopPipe))]
     public partial class TrussColumnTopRectangleConnectionDouble2Editor : UserControl, IEditorControl
     {
         public TrussColumnTopRectangleConnectionDouble2Editor()
@@ -18,45 +19,21 @@ namespace ZENTEZO.Editor.Connections.TrussConnections
         }
 
         /// <summary>
-        /// This editor serves two connection types. Both branches fill the same plate editors, so
-        /// if both arrays are passed the later one wins.
+        /// The column's top plate, the distance between the two plates, the two brace plates and
+        /// whether each side's gusset is made, on every selected connection.
         /// </summary>
         public void SetSource(params object[] objects)
         {
-            foreach (object o in objects)
-            {
-                if (o is TrussColumnTwoRectangleTopConnection[])
-                {
-                    // Only the first connection is shown, and PlateBrace needs at least two
-                    // entries.
-                    TrussColumnTwoRectangleTopConnection connection = ((TrussColumnTwoRectangleTopConnection[])o)[0];
-
-                   
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-                    editor_platebrace.SetData(connection.PlateBrace[0].EndPlateBrace);
-                    editor_platebrace2.SetData(connection.PlateBrace[1].EndPlateBrace);
-
-                    // IncludeGussets uses the same indexes as PlateBrace: 0 for Gusset 1 and 1 for
-                    // Gusset 2.
-                    checkbox_creategusset1.IsChecked = connection.IncludeGussets[0];
-                    checkbox_creategusset2.IsChecked = connection.IncludeGussets[1];
-
-                }
-                if(o is TrussColumnTwoRectangleTopPipe[])
-                {
-                    // The pipe variant does not set the checkboxes, so they keep their earlier
-                    // state.
-                    TrussColumnTwoRectangleTopPipe connection = ((TrussColumnTwoRectangleTopPipe[])o)[0];
-
-
-                    editor_plate.SetData(connection.EndplateColumn.Endplate);
-                    editor_platebrace.SetData(connection.PlateBrace[0].EndPlateBrace);
-                    editor_platebrace2.SetData(connection.PlateBrace[1].EndPlateBrace);
-                }
-                
-            }
+            var cons = objects.OfType<TrussColumnTwoRectangleTopPipe>().ToArray();
+            if (cons.Length == 0)
+                return;
+            editor_plate.SetSource(cons.Select(o => o.ColumnTopPlate).ToArray());
+            textbox_twoplatedistance.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopPipe, float>(cons, o => o.TwoPlateOfset).ToBinding());
+            editor_platebrace.SetData(cons.Select(o => o.BracePlate1).ToArray());
+            editor_platebrace2.SetData(cons.Select(o => o.BracePlate2).ToArray());
+            checkbox_creategusset1.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopPipe, bool>(cons, o => o.IsVisibleFrontGusset).ToBinding());
+            checkbox_creategusset2.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<TrussColumnTwoRectangleTopPipe, bool>(cons, o => o.IsVisibleBackGusset).ToBinding());
         }
-
         public string Header { get { return "Two rectangle top plates for truss connections to a column"; } }
     }
 }
