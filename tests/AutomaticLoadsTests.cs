@@ -121,6 +121,27 @@ namespace Tests
             Assert.Equal(new[] { shears[0] / 2, shears[0] / 2, shears[1] }, loads, new DoubleComparer(3));
         }
 
+        // Two free 4 m columns 6 m apart are two towers; a storey above them, two more columns and
+        // a beam joining their tops at 8 m, stands on both and merges them: one tower of three
+        // blocks from 0 to 8 m.
+        [Fact]
+        public void ABlockOnTwoTowersMergesThem()
+        {
+            var structure = new Structure(false, true);
+            foreach (double x in new[] { 0.0, 6000 })
+            {
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 4000), new Vector3d(x, 0, 8000), Ipe(), Steel()));
+            }
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 8000), new Vector3d(6000, 0, 8000), Ipe(), Steel()));
+            structure.CalculateBlocks();
+
+            var tower = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Single();
+
+            Assert.Equal(new[] { 0.0, 0, 4000 }, tower.Blocks.Select(b => b.Zmin));
+            Assert.Equal(8000, tower.Zmax);
+        }
+
         // The portal pushed 10 kN along X at its beam: the two column feet, fixed or standing
         // free on single footings (held by the footings' soil springs), are its ground nodes and
         // carry the whole base shear, 10 kN, as column shear.

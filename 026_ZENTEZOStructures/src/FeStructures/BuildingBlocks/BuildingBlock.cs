@@ -83,21 +83,36 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
             return true;
         }
 
+        /// <summary>
+        /// The tower the block stands in (TowerBlock.CalssifyBlocksAndCombine).
+        /// </summary>
+        public TowerBlock Tower { get; set; }
+
+        /// <summary>
+        /// The blocks sharing a node with this one, among those it was classified with.
+        /// </summary>
+        internal BuildingBlock[] connectedblocks = new BuildingBlock[0];
+
+        /// <summary>
+        /// The connected blocks above: those starting higher.
+        /// </summary>
         internal BuildingBlock[] getüstblock()
         {
-            // Returns null, not an empty array; guard before iterating.
-            return null;
+            return getconnectedblocks().Where(b => b.Zmin > Zmin + 0.001).ToArray();
         }
 
+        /// <summary>
+        /// The connected block right under this one (the highest of those starting lower); null
+        /// when it stands on none.
+        /// </summary>
         internal BuildingBlock getaltblock()
         {
-            return null;
+            return getconnectedblocks().Where(b => b.Zmin < Zmin - 0.001).OrderByDescending(b => b.Zmax).FirstOrDefault();
         }
 
         internal BuildingBlock[] getconnectedblocks()
         {
-            // Returns null, not an empty array.
-            return null;
+            return connectedblocks;
         }
 
         public bool CombineSameKat()
@@ -107,10 +122,23 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         }
 
         /// <summary>
-        /// Always true, whatever ismulticontrol and forcecombine are.
+        /// Puts the block in the tower of the block under it (getaltblock); with ismulticontrol in
+        /// the towers of all the blocks under it that it touches, and with forcecombine of all the
+        /// blocks it touches, those towers merged into one. False when it stands on no tower.
         /// </summary>
         public bool CombineBlock(bool ismulticontrol, bool forcecombine = false)
         {
+            var under = forcecombine ? getconnectedblocks() : ismulticontrol ? getconnectedblocks().Where(b => b.Zmin < Zmin - 0.001).ToArray() : new[] { getaltblock() };
+            var towers = under.Where(b => b?.Tower != null && b != this).Select(b => b.Tower).Distinct().ToArray();
+            if (towers.Length == 0)
+                return false;
+            Tower = towers[0];
+            foreach (var block in towers.Skip(1).SelectMany(t => t.Blocks).ToArray())
+            {
+                block.Tower = Tower;
+                Tower.Blocks.Add(block);
+            }
+            Tower.Blocks.Add(this);
             return true;
         }
 

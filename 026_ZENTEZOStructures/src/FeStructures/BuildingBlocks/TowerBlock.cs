@@ -15,7 +15,17 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         /// </summary>
         public static void CalssifyBlocksAndCombine(BuildingBlock[] blocks)
         {
-
+            // Lowest first, each block joins the towers of the blocks placed before it that it
+            // touches, merging them where it touches more than one; a block touching none starts
+            // a tower.
+            foreach (var block in blocks)
+            {
+                block.Tower = null;
+                block.connectedblocks = blocks.Where(b => b != block && b.IsConnected(block)).ToArray();
+            }
+            foreach (var block in blocks.OrderBy(b => b.Zmin))
+                if (!block.CombineBlock(true, true))
+                    block.Tower = createtower(block);
         }
 
         private static bool ispodium(BuildingBlock block, BuildingBlock[] others)
@@ -40,21 +50,21 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
         }
 
         /// <summary>
-        /// The storey blocks (not the foundation or basement ones) stacked into towers, lowest
-        /// first: a block joins the tower holding a block it shares a node with, else starts one.
+        /// The storey blocks (not the foundation or basement ones) stacked into towers, each
+        /// tower's blocks lowest first (CalssifyBlocksAndCombine).
         /// </summary>
         public static TowerBlock[] CalculateTowers(BuildingBlock[] blocks)
         {
-            var towers = new List<TowerBlock>();
-            foreach (var block in blocks.Where(b => !b.IsTemelBlock && !b.IsBodrumKat).OrderBy(b => b.Zmin))
+            var storeys = blocks.Where(b => !b.IsTemelBlock && !b.IsBodrumKat).ToArray();
+            CalssifyBlocksAndCombine(storeys);
+            var towers = storeys.Select(b => b.Tower).Distinct().ToArray();
+            foreach (var tower in towers)
             {
-                var tower = towers.FirstOrDefault(t => t.Blocks.Any(b => b.IsConnected(block)));
-                if (tower == null)
-                    towers.Add(tower = new TowerBlock { Zmin = block.Zmin, ZTaban = block.Zmin });
-                tower.Blocks.Add(block);
-                tower.Zmax = System.Math.Max(tower.Zmax, block.Zmax);
+                tower.Blocks.Sort((a, b) => a.Zmin.CompareTo(b.Zmin));
+                tower.Zmin = tower.ZTaban = tower.Blocks[0].Zmin;
+                tower.Zmax = tower.Blocks.Max(b => b.Zmax);
             }
-            return towers.ToArray();
+            return towers;
         }
 
         internal void createtowerinfos()
@@ -68,8 +78,9 @@ namespace ZENTEZO.Structures.FeStructures.BuildingBlocks
 
         private static TowerBlock createtower(BuildingBlock block)
         {
-            // Always returns null.
-            return null;
+            var tower = new TowerBlock();
+            tower.Blocks.Add(block);
+            return tower;
         }
 
         private void combine_allnormalblocks()
