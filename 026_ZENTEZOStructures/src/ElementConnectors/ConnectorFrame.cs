@@ -23,6 +23,12 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// </summary>
         public ConnectorFrame(Frame controlframe, Frame[] otherframes, SurfaceElement[] Shapes, ElementGroups groups, float solidtesttolerance, double ToleranceSameNode)
         {
+            ControlFrame = controlframe;
+            OtherFrames = otherframes;
+            this.Shapes = Shapes;
+            Groups = groups;
+            ClashCheckTolerance = solidtesttolerance;
+            this.ToleranceSameNode = ToleranceSameNode;
         }
 
         public Frame ControlFrame { get; set; }
@@ -30,11 +36,11 @@ namespace ZENTEZO.Structures.ElementConnectors
         public SurfaceElement[] Shapes { get; set; }
 
         /// <summary>
-        /// Returns the links found for ControlFrame; the body shown always returns null.
+        /// Returns the links found for ControlFrame with the other frames.
         /// </summary>
         public NodeLinker[] Connect()
         {
-            return null;
+            return ConnectFrameFrame();
         }
 
 
@@ -43,7 +49,7 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         private NodeLinker[] ConnectFrameFrame()
         {
-            return null;
+            return OtherFrames.SelectMany(f => ConnectTwoFrame(ControlFrame, f, ToleranceSameNode)).Concat(ConnectMidMidLink()).ToArray();
         }
 
 
@@ -51,9 +57,25 @@ namespace ZENTEZO.Structures.ElementConnectors
         {
         }
 
+        /// <summary>
+        /// The other frames crossing ControlFrame's span away from both frames' ends (the nearest
+        /// points of the two axes inside both, no farther apart than the halves of their sections
+        /// reach): a link from ControlFrame's axis to the other's there, or one shared node where
+        /// the axes meet.
+        /// </summary>
         private NodeLinker[] ConnectMidMidLink()
         {
-            return null;
+            bool inside(double u, double length) => u * length > ToleranceSameNode && (1 - u) * length > ToleranceSameNode;
+            var linkers = new List<NodeLinker>();
+            foreach (var other in OtherFrames)
+            {
+                if (!Crossing(ControlFrame, other, out double s, out double t) || !inside(s, ControlFrame.Length) || !inside(t, other.Length))
+                    continue;
+                var linker = ConnectTwoFrameinnerparametric(ControlFrame, other, other.Start + (other.End - other.Start) * t, ToleranceSameNode);
+                if (linker.GetDistance() <= Reach(ControlFrame) + Reach(other) + ClashCheckTolerance)
+                    linkers.Add(linker);
+            }
+            return linkers.ToArray();
         }
 
 
@@ -62,17 +84,23 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         /// <summary>
         /// Links one main frame to several others in a single NodeLinker, unlike ConnectTwoFrame,
-        /// which returns an array.
+        /// which returns an array: the shortest link, however long, between mainframe and one of
+        /// the others (their ends dropped onto each other's axes, or where their axes cross).
         /// </summary>
         public static NodeLinker ForceConnectTwoFrame(Frame mainframe, Frame[] frame2, double ToleranceSameNode)
         {
-            return null;
+            return frame2.Where(f => f != null && f != mainframe && f.Length > 0)
+                .Select(f => ConnectTwoFrameinner(mainframe, f, ToleranceSameNode, GetShapePoints(mainframe, 1), GetShapePoints(f, 1),
+                    Crossing(mainframe, f, out _, out double t) ? new[] { f.Start + (f.End - f.Start) * Math.Max(0, Math.Min(1, t)) } : null, true))
+                .Where(l => l != null).OrderBy(l => l.GetDistanceSquare()).FirstOrDefault();
         }
 
-
+        /// <summary>
+        /// The points dividing the frame's axis into meshcount equal pieces, ends included.
+        /// </summary>
         static Vector3d[] GetShapePoints(Frame frame, int meshcount)
         {
-            return null;
+            return Enumerable.Range(0, meshcount + 1).Select(i => frame.Start + (frame.End - frame.Start) * ((double)i / meshcount)).ToArray();
         }
 
         /// <summary>
@@ -84,14 +112,12 @@ namespace ZENTEZO.Structures.ElementConnectors
         internal static NodeLinker[] ConnectTwoFrame(Frame mainframe, Frame frame2, double ToleranceSameNode)
         {
             var linkers = new List<NodeLinker>();
-            Vector3d axis = mainframe.End - mainframe.Start;
-            double reach = Math.Max(mainframe.Height, mainframe.Width) / 2 + ElementConnectorManager.ClashCheckTolerance;
+            double reach = Reach(mainframe) + ElementConnectorManager.ClashCheckTolerance;
             foreach (var end in new[] { frame2.Start, frame2.End })
             {
                 if (mainframe.Joints.Any(n => n != null && n.NodeLocation.DistanceTo(end) <= Structure.NodeTolerance))
                     continue;
-                double t = Math.Max(0, Math.Min(1, (end - mainframe.Start).Dot(axis) / axis.Dot(axis)));
-                Vector3d point = mainframe.Start + axis * t;
+                Vector3d point = Nearest(mainframe, end);
                 double distance = point.DistanceTo(end);
                 if (distance > Structure.NodeTolerance && distance <= reach)
                     linkers.Add(new NodeLinker(mainframe, frame2, point, end, ToleranceSameNode));
@@ -99,18 +125,28 @@ namespace ZENTEZO.Structures.ElementConnectors
             return linkers.ToArray();
         }
 
+        /// <summary>
+        /// The link from mainframe's axis, square to it, to pos on frame2.
+        /// </summary>
         internal static NodeLinker ConnectTwoFrameinnerparametric(Frame mainframe, Frame frame2, Vector3d pos, double ToleranceSameNode)
         {
-            return null;
+            return ConnectTwoFrameinner(mainframe, frame2, ToleranceSameNode, new Vector3d[0], new[] { pos }, null, true);
         }
 
         /// <summary>
         /// The israytest flag picks a ray test over the given point sets; addedpoints holds extra
-        /// candidate points.
+        /// candidate points (on frame2). The shortest link between a point of mainframe and one of
+        /// frame2: with the ray test each point is dropped onto the other frame's axis, otherwise
+        /// the points of the two sets are paired. Null when no points are given.
         /// </summary>
         internal static NodeLinker ConnectTwoFrameinner(Frame mainframe, Frame frame2, double ToleranceSameNode, Vector3d[] pointsmain, Vector3d[] pointsframe2, Vector3d[] addedpoints, bool israytest)
         {
-            return null;
+            var points2 = pointsframe2.Concat(addedpoints ?? new Vector3d[0]).ToArray();
+            var pairs = israytest
+                ? points2.Select(p => new[] { Nearest(mainframe, p), p }).Concat(pointsmain.Select(p => new[] { p, Nearest(frame2, p) }))
+                : pointsmain.SelectMany(p => points2.Select(q => new[] { p, q }));
+            var best = pairs.OrderBy(pq => pq[0].DistanceTo(pq[1])).FirstOrDefault();
+            return best == null ? null : new NodeLinker(mainframe, frame2, best[0], best[1], ToleranceSameNode);
         }
 
 
@@ -129,11 +165,44 @@ namespace ZENTEZO.Structures.ElementConnectors
 
 
         /// <summary>
-        /// The body shown always returns true, so every frame pair counts as parallel.
+        /// Whether the two frames' axes are parallel.
         /// </summary>
         private static bool ControlParallel(Frame fr1, Frame fr2)
         {
+            return fr1.DirectionX.Cross(fr2.DirectionX).Length < 1e-6;
+        }
+
+        /// <summary>
+        /// The parameters (0 at the start, 1 at the end) of the nearest points of the two frames'
+        /// axis lines; false for parallel frames.
+        /// </summary>
+        static bool Crossing(Frame fr1, Frame fr2, out double s, out double t)
+        {
+            s = t = 0;
+            if (ControlParallel(fr1, fr2))
+                return false;
+            Vector3d d1 = fr1.End - fr1.Start, d2 = fr2.End - fr2.Start, r = fr1.Start - fr2.Start;
+            double a = d1.Dot(d1), b = d1.Dot(d2), e = d2.Dot(d2), c = d1.Dot(r), f = d2.Dot(r), denominator = a * e - b * b;
+            s = (b * f - c * e) / denominator;
+            t = (a * f - b * c) / denominator;
             return true;
+        }
+
+        /// <summary>
+        /// The point of the frame's axis nearest p.
+        /// </summary>
+        static Vector3d Nearest(Frame frame, Vector3d p)
+        {
+            Vector3d axis = frame.End - frame.Start;
+            return frame.Start + axis * Math.Max(0, Math.Min(1, (p - frame.Start).Dot(axis) / axis.Dot(axis)));
+        }
+
+        /// <summary>
+        /// How far from its axis the frame's section reaches: half its larger side.
+        /// </summary>
+        static double Reach(Frame frame)
+        {
+            return Math.Max(frame.Height, frame.Width) / 2;
         }
 
         private Vector3d GetEndConnectionPoint(Frame fr, bool start)

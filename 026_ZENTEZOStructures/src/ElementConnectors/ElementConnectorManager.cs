@@ -39,15 +39,15 @@ namespace ZENTEZO.Structures.ElementConnectors
             = null, bool connectsurface = true, bool autoclearfeconnectdata = true)
         {
             // Each member's ends that lie inside another member off its axis are linked to that
-            // axis, then the constraints' own links are made.
+            // axis, members crossing each other's spans are joined where they cross, then the
+            // constraints' own links are made.
             var frames = yapı.Elements.OfType<Frame>().Where(f => f.Length > 0).ToArray();
             lock (lockobje)
             {
                 if (autoclearfeconnectdata)
                     DisconnectStructure(frames);
                 foreach (var main in frames)
-                    foreach (var other in frames.Where(f => f != main))
-                        CreateNodelink(ConnectorFrame.ConnectTwoFrame(main, other, SameNodeTolerance));
+                    CreateNodelink(new ConnectorFrame(main, frames.Where(f => f != main).ToArray(), null, null, ClashCheckTolerance, SameNodeTolerance).Connect());
                 if (constaints != null)
                     CreateNodelink(ForceConnect(constaints));
             }
@@ -135,6 +135,12 @@ namespace ZENTEZO.Structures.ElementConnectors
         {
             foreach (var link in elements.SelectMany(e => e.Nodes ?? new NodeSt[0]).Where(n => n != null).SelectMany(n => n.Links).ToArray())
                 link.Delete();
+            foreach (var frame in elements.OfType<Frame>())
+            {
+                foreach (var link in frame.MidNodes.SelectMany(n => n.Links).ToArray())
+                    link.Delete();
+                frame.MidNodes.Clear();
+            }
         }
 
         public static void DisconnectStructure(ElementConnectivityInfoNew[] elemanlar)

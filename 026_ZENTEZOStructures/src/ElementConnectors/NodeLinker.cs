@@ -110,20 +110,37 @@ namespace ZENTEZO.Structures.ElementConnectors
         /// Builds Nodelink, which has a private setter, so only this class replaces it: a link
         /// from the main frame's node at Point1 (the node of a link already made from the other
         /// frame's node to that place, so that two linkers of one joint share a link, or else a
-        /// new node when the frame has none there) to the other frame's node at Point2.
+        /// new node when the frame has none there) to the other frame's node at Point2. Where the
+        /// two points are one, the frames share one node there and no link is made. A new node
+        /// on a frame's span is kept in its MidNodes.
         /// </summary>
         public void CreateLink()
         {
             DeleteNodelink();
             if (MainFrame == null || OtherFrame == null)
                 return;
-            bool at(NodeSt n, Vector3d point) => n != null && n.NodeLocation.DistanceTo(point) <= ToleranceSameNode;
-            var other = OtherFrame.Joints.FirstOrDefault(n => at(n, Point2)) ?? new NodeSt(Point2);
-            var main = MainFrame.Joints.FirstOrDefault(n => at(n, Point1)) ?? other.Links.SelectMany(l => l.Nodes).FirstOrDefault(n => at(n, Point1)) ?? new NodeSt(Point1);
+            bool same = GetDistance() <= ToleranceSameNode;
+            var other = NodeAt(OtherFrame, Point2) ?? (same ? NodeAt(MainFrame, Point1) : null) ?? new NodeSt(Point2);
+            var main = same ? other : NodeAt(MainFrame, Point1) ?? other.Links.SelectMany(l => l.Nodes).FirstOrDefault(n => n.NodeLocation.DistanceTo(Point1) <= ToleranceSameNode) ?? new NodeSt(Point1);
+            AddMidNode(OtherFrame, other);
+            AddMidNode(MainFrame, main);
+            if (same)
+                return;
             Nodelink = NodeLink.CreateNodelinkIfNot(main, other);
             Nodelink.isused = true;
             Nodelink.isconstraint = IsConstarint;
             assingreleaseinfotolink();
+        }
+
+        NodeSt NodeAt(Frame frame, Vector3d point)
+        {
+            return frame.Joints.Concat(frame.MidNodes).FirstOrDefault(n => n != null && n.NodeLocation.DistanceTo(point) <= ToleranceSameNode);
+        }
+
+        static void AddMidNode(Frame frame, NodeSt node)
+        {
+            if (!frame.Joints.Contains(node) && !frame.MidNodes.Contains(node))
+                frame.MidNodes.Add(node);
         }
 
 

@@ -112,12 +112,11 @@ namespace ZENTEZO.Structures.FeStructures
                 AddFootingSprings(footing, subgrade);
             foreach (var strip in frames.OfType<FoundationContinuous>())
                 AddStripFootingNodes(strip);
-            var links = frames.SelectMany(f => f.Joints).Where(n => n != null).SelectMany(n => n.Links).Distinct().ToArray();
-            foreach (var link in links)
-            {
-                GetNode(link.Node1.NodeLocation, null);
-                GetNode(link.Node2.NodeLocation, null);
-            }
+            // The members' links, and the nodes where they join members' spans (or where members
+            // cross and share a node).
+            var links = frames.SelectMany(f => f.Joints.Concat(f.MidNodes)).Where(n => n != null).SelectMany(n => n.Links).Distinct().ToArray();
+            foreach (var node in links.SelectMany(l => l.Nodes).Concat(frames.SelectMany(f => f.MidNodes)))
+                GetNode(node.NodeLocation, null);
             foreach (var wall in elements.OfType<ShearWall>().Where(w => w is FeSurfaceElement && w.Material != null && w.Wires.Count > 0 && w.Wires[0].GetPoints().Length >= 3))
                 AddSurface(yapı, wall, (FeSurfaceElement)wall, wall.Material, wall.Wires[0].GetPoints(), wall.Wires.Skip(1));
             foreach (var floor in elements.OfType<FloorConcrete>().Where(f => f.Material != null && f.Bound != null && f.Bound.GetPoints().Length >= 3))

@@ -14,6 +14,13 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public override NodeSt[] Nodes => new[] { StartNode, EndNode }.Where(d => d != null).ToArray();
 
         /// <summary>
+        /// The nodes on the member's span where links of the FE model join it (to another
+        /// member's end or span), made by NodeLinker.CreateLink and dropped when the structure
+        /// is disconnected.
+        /// </summary>
+        internal System.Collections.Generic.List<NodeSt> MidNodes { get; } = new System.Collections.Generic.List<NodeSt>();
+
+        /// <summary>
         /// The member's local axes: Plane.X along it, Plane.Z the section's depth direction.
         /// </summary>
         public FrameLocalAxis LocalAxis => new FrameLocalAxis(DirectionX, DirectionY, DirectionZ);
