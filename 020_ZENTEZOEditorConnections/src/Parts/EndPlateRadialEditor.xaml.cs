@@ -30,13 +30,18 @@ namespace ZENTEZO.Editor.Connections.Parts
         }
 
         /// <summary>
-        /// Only the plates become the DataContext. A null array leaves the bindings without a
-        /// source.
+        /// Each box shows the plates' value and writes an edit to all of them; a null or empty
+        /// array leaves the boxes as they were.
         /// </summary>
         public void SetData(PartPlateFrameEndRadial[] plate, object[] parentobjects = null)
         {
             this.plate = plate;
             this.DataContext = plate;
+            if (plate == null || plate.Length == 0)
+                return;
+            // The plates' thickness and radius.
+            editor_t.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartPlateFrameEndRadial, float>(plate, p => p.Thickness).ToBinding());
+            editor_R.SetBinding(TextBox.TextProperty, this.GetPropertyValue<PartPlateFrameEndRadial, float>(plate, p => p.R).ToBinding());
         }
 
 

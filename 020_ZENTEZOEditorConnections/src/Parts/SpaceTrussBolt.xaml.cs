@@ -14,11 +14,19 @@ namespace ZENTEZO.Editor.Connections.Parts
 
 
         /// <summary>
-        /// The selected bolts as an array are the DataContext for the XAML bindings.
+        /// Each box shows the bolts' value and writes an edit to all of them.
         /// </summary>
         public void SetData(TrussJointSphereBolt[] spheres)
         {
             this.DataContext = spheres;
+            if (spheres == null || spheres.Length == 0)
+                return;
+            // The cone's length and diameter, the screw's, and the cut edge offset of every bolt.
+            textbox_lconic.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphereBolt, float>(spheres, b => b.LConic).ToBinding());
+            textbox_dconic.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphereBolt, float>(spheres, b => b.D).ToBinding());
+            textbox_lvida.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphereBolt, float>(spheres, b => b.L).ToBinding());
+            textbox_dvida.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphereBolt, float>(spheres, b => b.Dvida).ToBinding());
+            textbox_kesimpay.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphereBolt, float>(spheres, b => b.KesimKenarOfseti).ToBinding());
         }
 
 

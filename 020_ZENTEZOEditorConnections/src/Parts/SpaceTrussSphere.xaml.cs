@@ -14,11 +14,15 @@ namespace ZENTEZO.Editor.Connections.Parts
 
 
         /// <summary>
-        /// The selected spheres as an array are the DataContext for the XAML bindings.
+        /// The box shows the spheres' value and writes an edit to all of them.
         /// </summary>
         public void SetData(TrussJointSphere[] spheres)
         {
             this.DataContext = spheres;
+            if (spheres == null || spheres.Length == 0)
+                return;
+            // The spheres' diameter.
+            textbox_sphered.SetBinding(TextBox.TextProperty, this.GetPropertyValue<TrussJointSphere, float>(spheres, s => s.D).ToBinding());
         }
 
 

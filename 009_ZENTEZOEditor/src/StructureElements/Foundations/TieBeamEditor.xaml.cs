@@ -26,6 +26,8 @@ public partial class TieBeamEditor : UserControl,IEditorControl
         // passed on as the same instance.
         this.tiebeams = objects.Cast<TieBeam>().ToArray();
         this.editor_size.SetData(this.tiebeams);
+        // The material editor edits the tie beams' material.
+        this.material_editor.setdata(new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(TieBeam.Material), this.tiebeams));
     }
     public string Header => "Tie Beam Editor";
 }
