@@ -259,7 +259,11 @@ namespace Tests
             }
             var combination = new LoadCombination("G");
             combination.AddLoadCases(dead, 1);
-            structure.LoadManager.Add(new LoadCaseBuckling { Name = "B", Combination = combination, ExternalCase = false });
+            // The pinned column has no buckling case: its load combination makes one.
+            if (cantilever)
+                structure.LoadManager.Add(new LoadCaseBuckling { Name = "B", Combination = combination, ExternalCase = false });
+            else
+                structure.LoadManager.AddLoadCombination(combination);
             structure.IsSolveBuckling = true;
 
             var solver = new Solver(structure.GetFiniteElementStructure());

@@ -135,7 +135,7 @@ namespace ZENTEZO.Editor
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
-                ("Buckling lengths from the buckling cases in the design (on/off)", () => structure.IsSolveBuckling = !structure.IsSolveBuckling),
+                ("Buckling lengths from a buckling analysis in the design (on/off)", () => structure.IsSolveBuckling = !structure.IsSolveBuckling),
                 ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),

@@ -34,6 +34,11 @@ namespace ZENTEZO.FiniteElements.Solvers
         /// Get-only with no setter or initialiser, so it stays null.
         /// </summary>
         public FeStructure Yapı { [MethodImpl(MethodImplOptions.NoInlining)]get; }
+
+        /// <summary>
+        /// The solved buckling cases the factors are found from.
+        /// </summary>
+        public LoadCaseBuckling[] Cases { get; set; } = new LoadCaseBuckling[0];
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void createloadsuniform()
         {
@@ -50,27 +55,20 @@ namespace ZENTEZO.FiniteElements.Solvers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Calculate()
         {
-            // Each compressed member's effective length factors from the solved buckling cases:
-            // about each axis, the lowest mode that bends the member about that axis more than
-            // about the other gives its critical load λ N, so K = (π / L) √(E I / (λ |N|)), N the
-            // member's largest compression under the case's combination.
-            var structure = fesolver.Structure;
-            var cases = structure.LoadCases.OfType<LoadCaseBuckling>().Where(c => c.Results?.Length > 0 && c.Combination != null).ToArray();
-            foreach (var group in structure.grouplist.OfType<FrameGroup>())
+            // Each compressed member's effective length factors from the buckling case that
+            // compresses it most: about each axis, the lowest mode that bends the member about
+            // that axis more than about the other gives its critical load λ N, so
+            // K = (π / L) √(E I / (λ |N|)), N the member's largest compression in the case.
+            var cases = Cases.Where(c => c.Results?.Length > 0).ToArray();
+            foreach (var group in fesolver.Structure.grouplist.OfType<FrameGroup>())
             {
                 var frames = group.Frames;
-                if (frames == null || frames.Length == 0) continue;
+                if (frames == null || frames.Length == 0 || cases.Length == 0) continue;
+                var (buckcase, compression) = cases.Select(c => (c, -frames.Min(f => f.GetAxialForce(c.Combination)))).OrderByDescending(c => c.Item2).First();
+                if (compression <= 0) continue;
                 double length = frames.Sum(f => f.Length);
-                foreach (var buckcase in cases)
-                {
-                    double compression = -frames.Min(f => f.GetAxialForce(buckcase.Combination));
-                    if (compression <= 0) continue;
-                    var k2 = Factor(buckcase, frames, new[] { 2, 4, 8, 10 }, new[] { 1, 5, 7, 11 }, f => f.Section.I2, compression, length);
-                    var k3 = Factor(buckcase, frames, new[] { 1, 5, 7, 11 }, new[] { 2, 4, 8, 10 }, f => f.Section.I3, compression, length);
-                    // The smallest factors of the cases (the case that loads the member most).
-                    if (k2 != null) group.BucklingFactor2 = Math.Min(k2.Value, group.BucklingFactor2 ?? double.MaxValue);
-                    if (k3 != null) group.BucklingFactor3 = Math.Min(k3.Value, group.BucklingFactor3 ?? double.MaxValue);
-                }
+                group.BucklingFactor2 = Factor(buckcase, frames, new[] { 2, 4, 8, 10 }, new[] { 1, 5, 7, 11 }, f => f.Section.I2, compression, length);
+                group.BucklingFactor3 = Factor(buckcase, frames, new[] { 1, 5, 7, 11 }, new[] { 2, 4, 8, 10 }, f => f.Section.I3, compression, length);
             }
         }
 

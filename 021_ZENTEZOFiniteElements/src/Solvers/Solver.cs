@@ -141,14 +141,17 @@ namespace ZENTEZO.FiniteElements.Solvers
             };
         }
         /// <summary>
-        /// The members' effective length factors from the model's buckling cases (solved here on
-        /// this model), left on their frame groups.
+        /// The members' effective length factors from the model's buckling cases (or, where it
+        /// has none, one for each of its load combinations), solved here on this model and left
+        /// on the members' frame groups.
         /// </summary>
         public void DetectBucklingLength()
         {
             var cases = yapı.LoadCases.OfType<LoadCaseBuckling>().Where(c => c.Combination != null).ToArray();
+            if (cases.Length == 0)
+                cases = yapı.LoadManager.LoadCombinations.Select(c => new LoadCaseBuckling { Name = c.Name, Combination = c }).ToArray();
             if (cases.Length > 0) SolveBuckling(cases);
-            buckfinder = new BucklingLengthFinder(this);
+            buckfinder = new BucklingLengthFinder(this) { Cases = cases };
             buckfinder.Calculate();
         }
         /// <summary>
