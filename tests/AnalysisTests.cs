@@ -25,14 +25,14 @@ namespace Tests
     public class AnalysisTests
     {
         // IPE 200 of S235: the models in mm, the analysis and the hand results in N and m; the
-        // material's unit weight 0.77 is 77 kN/m³ in the FE material (CreateFeMaterial), i.e.
-        // 7849 kg/m³.
+        // material's unit weight 77 kN/m³ is 77000 N/m³ in the FE material (CreateFeMaterial),
+        // i.e. 7849 kg/m³.
         const double E = 2.1e11, Iy = 1.943e-5, Area = 0.00285;
 
         // A model place (mm) in the analysis model (m).
         static Vector3d M(Vector3d mm) => mm * 0.001;
 
-        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
+        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77 };
 
         static WideFlangeSection Ipe() => new WideFlangeSection(200, 5.6f, 8.5f, 100)
         {
@@ -66,6 +66,28 @@ namespace Tests
             var result = structure.LastFEyapı.FindFrame(M(beam.Start), M(beam.End)).GetResult(dead);
             Assert.Equal(10000 * 6 * 6 / 8.0, result.CalculateForceAtRelativeDistance(0.5)[4], 6);
             Assert.Equal(-5 * 10000 * Math.Pow(6, 4) / (384 * E * Iy), result.CalculteDisplacementAtRelativeDistance(0.5, DisplacementType.Absolute)[2], 7);
+        }
+
+        // The same beam under its own weight: w = 77000 N/m³ x 0.00285 m² = 219.45 N/m, each
+        // support carries wL/2 = 658.35 N.
+        [Fact]
+        public void SimplySupportedBeamUnderItsOwnWeight()
+        {
+            var structure = new Structure(false, true);
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel())
+            {
+                Start_Restrain = Held(true, true, true, true, false, false),
+                End_Restrain = Held(false, true, true, false, false, false),
+            });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out _);
+
+            Assert.Equal(658.35, fe.FindNode(new Vector3d(0, 0, 3)).GetReactionForces(dead)[2], 2);
+            Assert.Equal(658.35, fe.FindNode(new Vector3d(6, 0, 3)).GetReactionForces(dead)[2], 2);
         }
 
         // Cantilever column 4 m high (drawn as four members), fixed at its foot: its first mode
@@ -261,7 +283,7 @@ namespace Tests
         public void ConcreteWallUnderItsWeightAndAPressure()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
             wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 0), 4000, 4000);
             structure.AddElements(wall);
             var down = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
@@ -478,7 +500,7 @@ namespace Tests
             var structure = new Structure(false, true);
             var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new Vector3d(2000, 1000, 3000), new Vector3d(0, 1000, 3000)))
             {
-                Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"),
+                Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"),
                 Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 },
             };
             slab.Constraints.Add(new ZENTEZO.Structures.StructureElements.SurfaceElements.EdgeConstraint(new NodeSt(new Vector3d(0, 0, 3000)), new NodeSt(new Vector3d(0, 1000, 3000))));
@@ -503,7 +525,7 @@ namespace Tests
         {
             var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
             structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
-            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500, Material = new FrameConcreteMaterial(30000, 0.2f, 0.25f, 1e-5f, "C30") };
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500, Material = new FrameConcreteMaterial(30000, 0.2f, 25, 1e-5f, "C30") };
             slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 4000, 0), new Vector3d(0, 4000, 0)));
             structure.AddElements(slab);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
@@ -546,7 +568,7 @@ namespace Tests
         public void WallWithAWindowCarriesItsWeight()
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
             wall.CreateWall2PH(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), 3000, 3000);
             wall.CreateWall(wall.Wires[0], new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(1500, 0, 1000), new Vector3d(2500, 0, 1000), new Vector3d(2500, 0, 2000), new Vector3d(1500, 0, 2000)));
             structure.AddElements(wall);
@@ -570,7 +592,7 @@ namespace Tests
         public void GableWallCarriesItsWeight(double area, double[] corners)
         {
             var structure = new Structure(false, true);
-            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0.25f, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
             wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(Enumerable.Range(0, corners.Length / 2).Select(i => new Vector3d(1000 * corners[2 * i], 0, 1000 * corners[2 * i + 1])).ToArray()));
             structure.AddElements(wall);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };

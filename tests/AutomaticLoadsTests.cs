@@ -30,7 +30,7 @@ namespace Tests
 {
     public class AutomaticLoadsTests
     {
-        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f, IsıKatsayı = 1.2e-5f };
+        static FrameSteelMaterial Steel() => new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77, IsıKatsayı = 1.2e-5f };
 
         static WideFlangeSection Ipe() => new WideFlangeSection(200, 5.6f, 8.5f, 100) { Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.42e6f, TorsionConstant = 6.98e4f };
 

@@ -40,7 +40,7 @@ namespace Tests
         public void PortalFrameIsWrittenAsSap2000Tables()
         {
             var structure = new Structure(false, true);
-            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0.77f };
+            var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 77 };
             var fixedfoot = new NodeRestraint(true, true, true, true, true, true);
             var left = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" }, steel) { Start_Restrain = fixedfoot };
             var right = new SteelColumn(new Vector3d(6000, 0, 0), new Vector3d(6000, 0, 3000), left.Section, steel) { Start_Restrain = fixedfoot };

@@ -78,10 +78,10 @@ namespace ZENTEZO.Structures.DataBases
                 Steel("S235", 235, 360), Steel("S275", 275, 430), Steel("S355", 355, 510) } };
             var astm = new FrameMaterialGroup { Code = "ASTM", Materials = new FrameMaterial[] {
                 Steel("A36", 250, 400), Steel("A572 Gr50", 345, 450) } };
-            // Ec = 3250 √fck + 14000 (TS 500); unit weights in the material's unit (× 10⁵ N/m³ in
-            // its FE material): 25 kN/m³ for concrete, 78.5 kN/m³ for steel.
+            // Ec = 3250 √fck + 14000 (TS 500); unit weights 25 kN/m³ for concrete, 78.5 kN/m³ for
+            // steel.
             var ts500 = new FrameMaterialGroup { Code = "TS 500", Materials = new[] { 20, 25, 30, 35, 40 }
-                .Select(fck => (FrameMaterial)new FrameConcreteMaterial((float)(3250 * Math.Sqrt(fck) + 14000), 0.2f, 0.25f, 1e-5f, "C" + fck)).ToArray() };
+                .Select(fck => (FrameMaterial)new FrameConcreteMaterial((float)(3250 * Math.Sqrt(fck) + 14000), 0.2f, 25, 1e-5f, "C" + fck)).ToArray() };
             framematerialgroups = new[] { en, astm, ts500 };
             foreach (var group in framematerialgroups)
                 foreach (var material in group.Materials)
@@ -90,7 +90,7 @@ namespace ZENTEZO.Structures.DataBases
 
         static FrameMaterial Steel(string name, float fy, float fu)
         {
-            return new FrameSteelMaterial(210000, 0.3f, 0.785f, 1.2e-5f, name) { fy = fy, fu = fu };
+            return new FrameSteelMaterial(210000, 0.3f, 78.5f, 1.2e-5f, name) { fy = fy, fu = fu };
         }
 
         public static FrameMaterialGroup[] Groups

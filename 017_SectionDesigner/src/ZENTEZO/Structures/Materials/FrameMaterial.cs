@@ -111,12 +111,13 @@ namespace ZENTEZO.Structures.Materials
         public MaterialFE Fematerial { get => femetaril;  }
 
         /// <summary>
-        /// Fematerial stays null until this runs. E is scaled by 1e6 and unit weight by 1e5, so E =
-        /// 210000 becomes 2.1e11.
+        /// Fematerial stays null until this runs. The FE material is in N and m: E (N/mm²) is scaled
+        /// by 1e6, so E = 210000 becomes 2.1e11, and the unit weight (kN/m³, as SteelVolumeWeight
+        /// and ConcreteVolumeWeight) by 1e3, so 77 kN/m³ becomes 77000 N/m³.
         /// </summary>
         public void CreateFeMaterial()
         {
-            femetaril = new MaterialFE(Name, E * 1000000, PoissonRatio, birimhacimagırlık * (Math.Pow(10, 5)), ısıkatsayısı);
+            femetaril = new MaterialFE(Name, E * 1000000, PoissonRatio, birimhacimagırlık * (Math.Pow(10, 3)), ısıkatsayısı);
             // A forced auto-save runs after the FE material is replaced.
             AutoSavable.AutoSaveAndLoad.OnForceSave();
         }
