@@ -39,8 +39,9 @@ namespace ZENTEZO.FiniteElements.Shapes
             var a = (this.PhysicalElement as ISectionElement).Section;
             var loadname = a.isim + $" KabukSelfWeigtLoad X (1,0,0)*{mat.BirimHacimAgırlık}";
 
-           // Load per area is thickness times specific weight. Example: 0.2 × 25 = 5.
-           return new SurfaceLoad(pattern, (float)(a.h_membrane * mat.BirimHacimAgırlık * scale), LoadAddType.SelfWeight, YayılıLoadDirection.X);
+           // Load per area is thickness (m) times unit weight (N/m³), in kN/m² as the code loads'
+           // surface loads. Example: 0.2 × 25000 = 5000 N/m², 5 kN/m².
+           return new SurfaceLoad(pattern, (float)(a.h_membrane * mat.BirimHacimAgırlık * scale / 1000), LoadAddType.SelfWeight, YayılıLoadDirection.X);
             
         }
         public float BirimAlanAgırlıgı { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
@@ -128,9 +129,9 @@ namespace ZENTEZO.FiniteElements.Shapes
                     if (item is SurfaceLoad)
                     {
                         var q = item as SurfaceLoad;
-                        // The value is divided by 1000 before it reaches the shells. Example: 2000
-                        // becomes 2.
-                        var load = q.Load / 1000;
+                        // The surface load is in kN/m² (as LoadDistributer reads it for frames);
+                        // the shells take N/m². Example: 2 becomes 2000.
+                        var load = q.Load * 1000;
                         foreach (var shl in Meshes)
                         {
                             // The pressure acts against each shell's own direction.

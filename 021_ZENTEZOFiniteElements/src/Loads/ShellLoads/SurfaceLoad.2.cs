@@ -18,7 +18,8 @@ using ZENTEZO.FiniteElements.Loads.LoadCases;
 namespace ZENTEZO.FiniteElements.Loads.ShellLoads
 {
     /// <summary>
-    /// Surface load that takes its value and direction at construction.
+    /// Surface load that takes its value (kN/m², for code loads and self weight alike) and
+    /// direction at construction.
     /// </summary>
     public partial class SurfaceLoad : ShellLoad
     {
