@@ -323,6 +323,23 @@ namespace Tests
             Assert.All(beams, b => Assert.Equal(0.25, b.StartPointCut));
             Assert.False(cut.IsMulti);
         }
+
+        // A footing 2000 x 1000 at its base, 500 deep, at (1000, 2000), its turn typed as 30° in
+        // its editor: its corner (1000, 500) from the middle lies at (1000 cos 30° - 500 sin 30°,
+        // 1000 sin 30° + 500 cos 30°) = (616.025, 933.013) from it, and its plan reaches
+        // 1000 cos 30° + 500 sin 30° = 1116.025 along X.
+        [Fact]
+        public void TypedTurnTurnsTheFootingAboutItsColumn()
+        {
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(1000, 2000, 0)) { BxT = 2000, ByT = 1000, h1 = 500 };
+            ZENTEZO.Structures.Usermakros.MultiValueProperty.setasync = false;
+            new ZENTEZO.Structures.Usermakros.MultiValueProperty(nameof(footing.Rotation), footing).Value = "30";
+
+            Assert.Equal(System.Math.PI / 6, footing.RotateAngle, 6);
+            var corners = new ZENTEZO.SolidL.Solid(Assert.Single(footing.GetBrepSolid(new DrawingSolidOption()))).Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Contains(corners, p => System.Math.Abs(p.X - 1616.025) < 1e-3 && System.Math.Abs(p.Y - 2933.013) < 1e-3 && System.Math.Abs(p.Z) < 1e-6);
+            Assert.Equal(2116.025, corners.Max(p => p.X), 3);
+        }
     }
 }
 

@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 
@@ -26,6 +28,11 @@ namespace ZENTEZO.Editor.Connections.Cuts
                 // A wrong type leaves geometry null, which clears the binding instead of throwing.
                 CutFrame geometry = objects[0] as CutFrame;
                 DataContext = geometry;
+                if (geometry == null)
+                    return;
+                // The offset of the cut at the frame's end and how the end is cut.
+                textbox_cutofset.SetBinding(TextBox.TextProperty, new Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(CutFrame.EndCutOfset), geometry) });
+                combo_endcutaling.BindEnum(new MultiValueProperty(nameof(CutFrame.EndCutAling), geometry));
 
             }
         }

@@ -1,5 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
+using System.Linq;
+using ZENTEZO.Structures.Usermakros;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 
@@ -25,6 +29,17 @@ namespace ZENTEZO.Editor.Connections.Cuts
             {
                 CutFrameElementPlane geometry = objects[0] as CutFrameElementPlane;
                 DataContext = geometry;
+                if (geometry == null)
+                    return;
+                // The offset from the bound elements, the cut's offset and how the cut frames'
+                // ends are cut.
+                var mains = (geometry.Main ?? new CutMain[0]).Where(m => m != null).ToArray();
+                var frames = (geometry.CutFrame ?? new CutFrame[0]).Where(f => f != null).ToArray();
+                if (mains.Length > 0)
+                    textbox_boundofset.SetBinding(TextBox.TextProperty, new Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(CutMain.BoundOfset), mains) });
+                textbox_cutofset.SetBinding(TextBox.TextProperty, new Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(CutFrameElementPlane.CutOfset), geometry) });
+                if (frames.Length > 0)
+                    combo_endcutaling.BindEnum(new MultiValueProperty(nameof(CutFrame.EndCutAling), frames));
 
             }
         }

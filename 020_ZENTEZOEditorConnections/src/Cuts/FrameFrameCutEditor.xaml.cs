@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
+using ZENTEZO.Structures.Usermakros;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 
@@ -26,6 +28,11 @@ namespace ZENTEZO.Editor.Connections.Cuts
             {
                 CutFrameFrameEnd geometry = objects[0] as CutFrameFrameEnd;
                 DataContext = geometry;
+                if (geometry == null)
+                    return;
+                // The cut's type and its offset from the other frame.
+                endcuttype.BindEnum(new MultiValueProperty(nameof(CutFrameFrameEnd.CutType), geometry));
+                textbox_ofset.SetBinding(TextBox.TextProperty, new Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(CutFrameFrameEnd.Ofset), geometry) });
 
             }
         }

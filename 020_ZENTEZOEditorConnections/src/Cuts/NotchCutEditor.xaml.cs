@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 
@@ -25,6 +26,11 @@ namespace ZENTEZO.Editor.Connections.Cuts
             {
                 NotchCut geometry = objects[0] as NotchCut;
                 DataContext = geometry;
+                // The notch's offsets along the edge and down; the cut's frames set them (they
+                // are read-only).
+                textbox_horizontal.IsReadOnly = textbox_vertical.IsReadOnly = true;
+                textbox_horizontal.SetBinding(TextBox.TextProperty, new Binding(nameof(NotchCut.KenarOfset)) { Mode = BindingMode.OneWay });
+                textbox_vertical.SetBinding(TextBox.TextProperty, new Binding(nameof(NotchCut.DuseyOfset)) { Mode = BindingMode.OneWay });
 
             }
         }

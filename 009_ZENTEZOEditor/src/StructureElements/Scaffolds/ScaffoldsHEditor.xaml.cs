@@ -15,8 +15,8 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
     public partial class ScaffoldsHEditor : UserControl, IEditorControl
     {
         /// <summary>
-        /// Carries no EditorType attribute; ScaffoldsHEditornew is the panel tagged for ScaffoldH
-        /// and shares most of this layout.
+        /// The panel of the older scaffolds (ScaffoldsH_Eski); ScaffoldsHEditornew is the panel of
+        /// ScaffoldH and shares most of this layout.
         /// </summary>
         public ScaffoldsHEditor()
         {
@@ -33,6 +33,8 @@ namespace ZENTEZO.Editor.StructureElements.Scaffolds
             editor_size.SetData(scaffolds);
             editor_brace.Setdata(scaffolds);
             editor_truss.SetData(scaffolds);
+            editor_trusssection.Setdata(scaffolds.Select(s => s.propertytruss).ToArray(), scaffolds);
+            editor_stairsize.Setdata(scaffolds.Select(s => s.stairproperty).ToArray(), scaffolds);
             editor_kalas.SetData(scaffolds);
             ScaffoldsHEditornew.SetScaffolds(this, scaffolds);
         }

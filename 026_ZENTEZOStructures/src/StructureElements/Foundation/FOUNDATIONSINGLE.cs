@@ -351,6 +351,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                ShapeX.BT = value;
                 specificSupportActions = false;
             }
         }
@@ -365,6 +366,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                ShapeY.BT = value;
                 specificSupportActions = false;
             }
         }
@@ -379,7 +381,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                ShapeX.BB = value;
             }
         }
 
@@ -393,7 +395,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                ShapeY.BB = value;
             }
         }
 
@@ -538,19 +540,21 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             }
         }
 
+        /// <summary>
+        /// The footing's turn about its column's axis in radians (its X side from the global X),
+        /// held in degrees in Rotation as a frame's turn is.
+        /// </summary>
         public float RotateAngle
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-
-
-                return (float)Math.Atan2(Nodes[1].Y - Nodes[0].Y, Nodes[1].X - Nodes[0].X) + (float)Math.PI / 4;
+                return (float)(Rotation * Math.PI / 180);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                Rotation = (int)Math.Round(value * 180 / Math.PI);
             }
         }
         #endregion
@@ -758,11 +762,14 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
         {
-            double ax = (double)Nodes[0]._X - Bx / 2 - ofset;
-            double ay = (double)Nodes[0]._Y - By / 2 - ofset;
+            // The half sizes of the turned footing's plan along X and Y.
+            double cos = Math.Abs(Math.Cos(RotateAngle)), sin = Math.Abs(Math.Sin(RotateAngle));
+            double bx = (Bx * cos + By * sin) / 2, by = (Bx * sin + By * cos) / 2;
+            double ax = (double)Nodes[0]._X - bx - ofset;
+            double ay = (double)Nodes[0]._Y - by - ofset;
             double az = (double)Nodes[0]._Z - ofset;
-            double ax1 = (double)Nodes[0]._X + Bx / 2 + ofset;
-            double ay1 = (double)Nodes[0]._Y + By / 2 + ofset;
+            double ax1 = (double)Nodes[0]._X + bx + ofset;
+            double ay1 = (double)Nodes[0]._Y + by + ofset;
             double az1 = (double)Nodes[0]._Z + H + 2 * ofset;
             ElementConnectivityInfoNew info = new ElementConnectivityInfoNew(new BoundingBoxD(new Vector3d(ax, ay, az), new Vector3d(ax1, ay1, az1)), infotype, this);
             return new ElementConnectivityInfoNew[] { info };

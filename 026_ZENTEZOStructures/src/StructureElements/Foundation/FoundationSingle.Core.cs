@@ -97,18 +97,17 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         /// <summary>
         /// The footing's blocks from the bottom up, each an outline at its base and a height: the
-        /// bottom step (BB wide), the sloped part and the top step (BT wide).
+        /// bottom step (BB wide), the sloped part and the top step (BT wide), turned about the
+        /// column's axis by RotateAngle.
         /// </summary>
         (Vector3d[] Outline, double Height)[] GetSegments()
         {
             var c = new Vector3d(X, Y, Z);
+            double cos = System.Math.Cos(RotateAngle), sin = System.Math.Sin(RotateAngle);
+            Vector3d P(double x, double y, double z) => c + new Vector3d(x * cos - y * sin, x * sin + y * cos, z);
             Vector3d[] Rect(double bx, double by, double z)
             {
-                return new[]
-                {
-                    c + new Vector3d(-bx / 2, -by / 2, z), c + new Vector3d(bx / 2, -by / 2, z),
-                    c + new Vector3d(bx / 2, by / 2, z), c + new Vector3d(-bx / 2, by / 2, z)
-                };
+                return new[] { P(-bx / 2, -by / 2, z), P(bx / 2, -by / 2, z), P(bx / 2, by / 2, z), P(-bx / 2, by / 2, z) };
             }
             var list = new List<(Vector3d[], double)>();
             if (h1 > 0)

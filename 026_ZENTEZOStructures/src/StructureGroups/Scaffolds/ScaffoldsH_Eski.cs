@@ -193,6 +193,13 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         public float TrussTopLevelOfset { get; set; }
         public SplitInfo TrussSplit { get; set; }
 
+        /// <summary>
+        /// The truss and the stair whose sections and sizes the scaffold's truss and stair take,
+        /// made on defaults as the fuller copy (ScaffoldsH_Eski.2.cs) makes them.
+        /// </summary>
+        public Truses.GeneralTrusses.TrusGeneralChord propertytruss = new Truses.GeneralTrusses.TrusGeneralChord();
+        public Stairs.Stair stairproperty = new Stairs.Stair();
+
         private void CreateColumns_truss()
         {
          
