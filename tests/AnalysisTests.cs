@@ -585,6 +585,31 @@ namespace Tests
             Assert.Equal(25000 * 0.2 * area, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
+        // A 4 m beam under w = 10 kN/m, pinned at a support and at a point (1.37 m, 1.13 m) inside a weightless
+        // house-shaped wall (five corners) held on its base: the wall's base carries wL/2.
+        [Fact]
+        public void BeamEndingInsideAWallOfFiveCornersIsJoinedToIt()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new[] { new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 0, 2000), new Vector3d(2000, 0, 3000), new Vector3d(0, 0, 2000) }));
+            var beam = new SteelBeam(new Vector3d(1370, 0, 1130), new Vector3d(1370, 4000, 1130), Ipe(), Steel())
+            {
+                Start_Release = new FrameEndRelease(false, false, false, false, true, true),
+                End_Restrain = Held(true, true, true, false, true, false),
+            };
+            structure.AddElements(new StructureBaseElement[] { wall, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(20000, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
+
         // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)
         // held on its base, carrying w on its top; EI = E t³ / 12 per metre across its plane.
         static ShearWall2PH CantileverWall(Structure structure, LoadCaseStatic dead, double w)

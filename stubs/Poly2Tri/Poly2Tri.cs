@@ -1,8 +1,8 @@
 // Stand-in for the Poly2Tri polygon triangulation library (not served by any registry here).
 // Only the members the program calls: a polygon of points with holes, its triangulation into
-// Delaunay triangles (holes bridged into the outline, ear clipping, then edge flips until every
-// inner edge is locally Delaunay, the polygon's and holes' own edges kept), and each triangle's
-// points and neighbours.
+// Delaunay triangles (holes bridged into the outline, ear clipping, Steiner points inside split
+// the triangles they lie in, then edge flips until every inner edge is locally Delaunay, the
+// polygon's and holes' own edges kept), and each triangle's points and neighbours.
 using System;
 using System.Collections.Generic;
 
@@ -94,9 +94,19 @@ namespace Poly2Tri
             Points = new List<TriangulationPoint>(points);
         }
 
+        public IList<TriangulationPoint> SteinerPoints { get; } = new List<TriangulationPoint>();
+
         public void AddHole(Polygon hole)
         {
             Holes.Add(hole);
+        }
+
+        /// <summary>
+        /// A point inside the polygon (off its holes) that is to be a corner of the triangles.
+        /// </summary>
+        public void AddSteinerPoint(TriangulationPoint point)
+        {
+            SteinerPoints.Add(point);
         }
     }
 
@@ -128,12 +138,60 @@ namespace Poly2Tri
             var tris = EarClip(pts);
 
             LinkNeighbors(tris);
+            foreach (var p in polygon.SteinerPoints)
+                Insert(tris, p);
             FlipToDelaunay(tris, constrained);
             LinkNeighbors(tris);
 
             polygon.Triangles.Clear();
             foreach (var t in tris)
                 polygon.Triangles.Add(t);
+        }
+
+        /// <summary>
+        /// Splits the triangle p lies in into three, or, p on a side, the triangles on both sides
+        /// of it into two each; p on a corner or outside is left out.
+        /// </summary>
+        static void Insert(List<DelaunayTriangle> tris, TriangulationPoint p)
+        {
+            foreach (var t in tris)
+            {
+                if (!InTriangle(p, t.Points._0, t.Points._1, t.Points._2))
+                    continue;
+                var sides = new List<int>();
+                for (int i = 0; i < 3; i++)
+                {
+                    TriangulationPoint a = t.Points[(i + 1) % 3], b = t.Points[(i + 2) % 3];
+                    if (Math.Abs(Orient(a, b, p)) <= 1e-9 * ((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y)))
+                        sides.Add(i);
+                }
+                if (sides.Count > 1)
+                    return;
+                tris.Remove(t);
+                if (sides.Count == 0)
+                {
+                    for (int i = 0; i < 3; i++)
+                        tris.Add(new DelaunayTriangle(t.Points[i], t.Points[(i + 1) % 3], p));
+                }
+                else
+                {
+                    int side = sides[0];
+                    TriangulationPoint c = t.Points[side], a = t.Points[(side + 1) % 3], b = t.Points[(side + 2) % 3];
+                    tris.Add(new DelaunayTriangle(c, a, p));
+                    tris.Add(new DelaunayTriangle(c, p, b));
+                    var o = t.Neighbors[side];
+                    if (o != null)
+                    {
+                        tris.Remove(o);
+                        int j = 0;
+                        while (ReferenceEquals(o.Points[j], a) || ReferenceEquals(o.Points[j], b)) j++;
+                        tris.Add(new DelaunayTriangle(o.Points[j], b, p));
+                        tris.Add(new DelaunayTriangle(o.Points[j], p, a));
+                    }
+                }
+                LinkNeighbors(tris);
+                return;
+            }
         }
 
         static double SignedArea(IList<TriangulationPoint> pts)

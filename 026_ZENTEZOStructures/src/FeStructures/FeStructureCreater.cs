@@ -404,16 +404,40 @@ namespace ZENTEZO.Structures.FeStructures
         /// <summary>
         /// A wall of more than four corners: its outline, less its holes, cut into triangles in
         /// its plane, each of them cut alike into n² triangles, n from the longest side of them all
-        /// over meshlength, so that neighbours share the nodes along their common side.
+        /// over meshlength, so that neighbours share the nodes along their common side. The
+        /// member ends and links' nodes on the wall are corners of the triangles: those on its
+        /// sides as corners more of its outline, those inside as Steiner points.
         /// </summary>
         List<NodeFE[]> PolygonFaces(StructureElement wall, Vector3d[] c, IEnumerable<StructureElements.SurfaceElements.Wire> holewires)
         {
             var normal = c.Select((p, i) => p.Cross(c[(i + 1) % c.Length])).Aggregate((a, b) => a + b).Normalize();
             Vector3d origin = c[0], xaxis = (c[1] - c[0]).Normalize(), yaxis = normal.Cross(xaxis);
             Poly2Tri.PolygonPoint to2d(Vector3d p) => new Poly2Tri.PolygonPoint((p - origin).Dot(xaxis), (p - origin).Dot(yaxis));
-            var polygon = new Poly2Tri.Polygon(c.Select(to2d).ToList());
-            foreach (var hole in holewires ?? new StructureElements.SurfaceElements.Wire[0])
-                polygon.AddHole(new Poly2Tri.Polygon(hole.GetPoints().Select(to2d).ToList()));
+            var onwall = nodes.Values.Where(x => x.OwnerElement == null || x.OwnerElement is Frame).Select(At)
+                .Where(p => Math.Abs((p - origin).Dot(normal)) < tolerance).ToArray();
+            var outline = new List<Vector3d>();
+            for (int i = 0; i < c.Length; i++)
+            {
+                Vector3d a = c[i], d = c[(i + 1) % c.Length] - a;
+                outline.Add(a);
+                outline.AddRange(onwall.Select(p => (p, t: (p - a).Dot(d) / d.Dot(d)))
+                    .Where(x => x.t * d.Length > tolerance && (1 - x.t) * d.Length > tolerance && (a + d * x.t - x.p).Length < tolerance)
+                    .OrderBy(x => x.t).Select(x => x.p));
+            }
+            var polygon = new Poly2Tri.Polygon(outline.Select(to2d).ToList());
+            var holes = (holewires ?? new StructureElements.SurfaceElements.Wire[0]).Select(h => h.GetPoints().Select(to2d).ToList()).ToArray();
+            foreach (var hole in holes)
+                polygon.AddHole(new Poly2Tri.Polygon(hole));
+            // Whether a point lies inside a ring (crossings of a ray along x).
+            bool inside(IList<Poly2Tri.PolygonPoint> ring, Poly2Tri.PolygonPoint q) => Enumerable.Range(0, ring.Count).Count(k =>
+            {
+                var (a, b) = (ring[k], ring[(k + 1) % ring.Count]);
+                return (a.Y > q.Y) != (b.Y > q.Y) && q.X < a.X + (q.Y - a.Y) * (b.X - a.X) / (b.Y - a.Y);
+            }) % 2 == 1;
+            var outline2d = outline.Select(to2d).ToList();
+            foreach (var point in onwall.Where(p => !outline.Any(o => o.DistanceTo(p) < tolerance)).Select(to2d)
+                .Where(q => inside(outline2d, q) && !holes.Any(h => inside(h, q))))
+                polygon.AddSteinerPoint(point);
             Poly2Tri.P2T.Triangulate(polygon);
             var triangles = polygon.Triangles.Select(t => new[] { t.Points._0, t.Points._1, t.Points._2 }.Select(p => origin + xaxis * p.X + yaxis * p.Y).ToArray())
                 .Select(t => (t[1] - t[0]).Cross(t[2] - t[0]).Dot(normal) < 0 ? new[] { t[0], t[2], t[1] } : t).ToArray();
