@@ -406,6 +406,35 @@ namespace Tests
             Assert.Equal(moment, fe.FindFrame(M(sub.Start), M(sub.End)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
         }
 
+        // A 3 m column with its automatic foot support, held across at its head, under a lateral
+        // w = 10 kN/m: on a base plate (ConnectionCF1) its foot is fixed and carries 5wL/8 (a
+        // propped cantilever), on a base whose end release frees the bending, wL/2.
+        [Theory]
+        [InlineData(false, 5 * 10000 * 3 / 8.0)]
+        [InlineData(true, 10000 * 3 / 2.0)]
+        public void ColumnBaseFixesOrPinsTheColumnFoot(bool pinned, double shear)
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, false, false, false, false) };
+            column.Automatic_Restrain.Enabled = true;
+            structure.AddElements(new StructureBaseElement[] { column });
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
+            if (pinned)
+                columnbase.UserEndRelease = new FrameEndRelease(false, false, false, false, true, true);
+            structure.AddElements(columnbase);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(shear, Math.Abs(fe.FindNode(M(column.Start)).GetReactionForces(dead)[0]), 3);
+        }
+
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that

@@ -460,6 +460,7 @@ namespace ZENTEZO.Structures.Connections
         {
             ReleaseInfoForExternal = res.ForceConnectInfos.OfType<ForceConnectFramesInfo>()
                 .SelectMany(f => f.GetEndReleaseInfos(Structure.NodeTolerance))
+                .Concat(res.ForceConnectInfos.OfType<ForceConnectFoundationInfo>().SelectMany(f => f.GetEndReleaseInfos()))
                 .GroupBy(i => i.Frame).ToDictionary(g => g.Key, g => g.ToArray());
         }
 
@@ -480,14 +481,17 @@ namespace ZENTEZO.Structures.Connections
             if (UserEndRelease == null)
                 return;
             var series = UserEndRelease.GetSeries();
+            LinkRelease release() => new LinkRelease
+            {
+                D1 = series[0] != null, D2 = series[1] != null, D3 = series[2] != null,
+                R1 = series[3] != null, R2 = series[4] != null, R3 = series[5] != null,
+                D1Stiff = series[0], D2Stiff = series[1], D3Stiff = series[2],
+                R1Stiff = series[3], R2Stiff = series[4], R3Stiff = series[5],
+            };
             foreach (var distance in info.ForceConnectInfos.OfType<ForceConnectFrameFrameDistance>())
-                distance.Release = new LinkRelease
-                {
-                    D1 = series[0] != null, D2 = series[1] != null, D3 = series[2] != null,
-                    R1 = series[3] != null, R2 = series[4] != null, R3 = series[5] != null,
-                    D1Stiff = series[0], D2Stiff = series[1], D3Stiff = series[2],
-                    R1Stiff = series[3], R2Stiff = series[4], R3Stiff = series[5],
-                };
+                distance.Release = release();
+            foreach (var foundation in info.ForceConnectInfos.OfType<ForceConnectFoundationInfo>())
+                foundation.Release = release();
             var frameinfos = info.ForceConnectInfos.OfType<ForceConnectFramesInfo>().ToArray();
             foreach (var frame in frameinfos.Select(f => f.MainFrame).Distinct())
             {
@@ -528,6 +532,19 @@ namespace ZENTEZO.Structures.Connections
                 pin.AddInfo(other.DirectionZ, 0, ReleaseType.Rotation);
                 info.AddFemConnectionConstarint(pin);
             }
+            return info;
+        }
+
+        /// <summary>
+        /// How a column base stands in the FE model: each of its columns joined to the
+        /// foundation, fixed (a base plate on its anchors holds the column's bending) unless the
+        /// user's end release of the connection frees it.
+        /// </summary>
+        protected ConnectionFemModelInfo CreateBaseFemModelInfo(Frame[] columns, StructureElements.Foundation.IAncharableObject foundation, ConnectionParts.BaseParts.PartPlate plate, ConnectionFemModelInfo info = null)
+        {
+            info = info ?? new ConnectionFemModelInfo();
+            foreach (var column in (columns ?? new Frame[0]).Where(c => c != null))
+                info.AddFemConnectionConstarint(new ForceConnectFoundationInfo(this, column, foundation, plate) { Release = new LinkRelease() });
             return info;
         }
 

@@ -30,7 +30,9 @@ namespace ZENTEZO.Structures.FeStructures
         {
             // Members whose automatic supports are on get them: columns at their foot, beams at an end
             // that stands on nothing.
-            var bases = alldetails?.OfType<ConnectionCFBase>().ToArray() ?? new ConnectionCFBase[0];
+            // The columns standing on a column base (whatever its family), from the bases' FE model.
+            var bases = (alldetails ?? new DetailBase[0]).Select(d => d.GetFemModelInfo()).Where(i => i != null)
+                .SelectMany(i => i.ForceConnectInfos.OfType<FemModels.ForceConnectFoundationInfo>()).Select(f => f.MainElement).ToArray();
             var auto = allelements.OfType<Frame>().Where(f => f.Automatic_Restrain != null && f.Automatic_Restrain.Enabled).ToArray();
             // A column standing on a single footing rests on the soil springs of the footing.
             var footings = allelements.OfType<FoundationSingle>().ToArray();
@@ -49,13 +51,13 @@ namespace ZENTEZO.Structures.FeStructures
         /// Columns are matched against base connections to decide their supports.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void assingautocolumnrestraint(Column[] columns, ConnectionCFBase[] baseconnection)
+        private static void assingautocolumnrestraint(Column[] columns, Frame[] baseconnection)
         {
-            // A column standing on a base connection is fixed at its foot, any other one pinned (with its
-            // turning about its own axis held).
+            // A column standing on a base connection is fixed at its foot (a pinned base frees the
+            // column's own end there), any other one pinned (with its turning about its own axis held).
             foreach (var column in columns.Where(c => c.IsAutoSetBaseRestraint))
             {
-                bool fixedbase = baseconnection.Any(b => b.Columns != null && b.Columns.Contains(column));
+                bool fixedbase = baseconnection.Contains(column);
                 var restraint = new NodeRestraint(true, true, true, fixedbase, fixedbase, true);
                 if (column.Start.Z <= column.End.Z) column.Start_Restrain = restraint;
                 else column.End_Restrain = restraint;
@@ -79,14 +81,14 @@ namespace ZENTEZO.Structures.FeStructures
         /// Workshop column variant; it also receives all elements beyond the columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void assingautocolumnrestraint_workshop(ColumnShapeFrameBase[] columns, StructureElement[] allelements, ConnectionCFBase[] baseconnection)
+        private static void assingautocolumnrestraint_workshop(ColumnShapeFrameBase[] columns, StructureElement[] allelements, Frame[] baseconnection)
         {
             // Column-like members (workshop parts) are supported at a foot no other member reaches.
             foreach (var column in columns.Where(c => c.IsAutoSetBaseRestraint))
             {
                 var foot = column.Start.Z <= column.End.Z ? column.Start : column.End;
                 if (!IsFreeEnd(foot, column, allelements)) continue;
-                bool fixedbase = baseconnection.Any(b => b.Columns != null && b.Columns.Contains(column));
+                bool fixedbase = baseconnection.Contains(column);
                 var restraint = new NodeRestraint(true, true, true, fixedbase, fixedbase, true);
                 if (column.Start.Z <= column.End.Z) column.Start_Restrain = restraint;
                 else column.End_Restrain = restraint;

@@ -1,6 +1,7 @@
 ﻿#region
 
 using System.Collections.Generic;
+using System.Linq;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.ElementConnectors;
@@ -40,6 +41,27 @@ namespace ZENTEZO.Structures.FemModels
         public Frame MainElement { get; set; }
         public IAncharableObject OtherElement { get => otherElement; set => otherElement = value; }
         public LinkRelease Release { get => release; set => release = value; }
+
+        /// <summary>
+        /// The releases of the column's foot (its lower end) for what Release frees, in the
+        /// column's axes (1 along it, 2 its depth, 3 its width): a pinned base frees the bending
+        /// there, while the foot's support or footing stays as it is.
+        /// </summary>
+        public RelaseInfo[] GetEndReleaseInfos()
+        {
+            if (MainElement == null || Release == null)
+                return new RelaseInfo[0];
+            var freed = new[] { Release.D1, Release.D2, Release.D3, Release.R1, Release.R2, Release.R3 };
+            var axes = new[] { MainElement.DirectionX, MainElement.DirectionZ, MainElement.DirectionY };
+            return Enumerable.Range(0, 6).Where(k => freed[k]).Select(k => new RelaseInfo
+            {
+                Frame = MainElement,
+                end = MainElement.Start.Z <= MainElement.End.Z ? 0 : 1,
+                releasetype = k < 3 ? ReleaseType.Translation : ReleaseType.Rotation,
+                Releasex = axes[k % 3],
+                up = MainElement.DirectionZ,
+            }).ToArray();
+        }
 
         /// <summary>
         /// Always reports connected and always accepts a release replacement, whatever the input.

@@ -64,9 +64,12 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		}
 
+		/// <summary>
+		/// The crane beam rests on the base beam (the seat) as a pin.
+		/// </summary>
 		protected override ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return CreateFemModelInfo(BaseBeam, true, CraneBeam);
 		}
 	}
 
@@ -119,7 +122,7 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		protected override ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return base.GetFemModelInfoInner();
 		}
 	}
 
@@ -163,9 +166,12 @@ namespace ZENTEZO.Structures.Connections.Cranes
 		{
 		}
 
+		/// <summary>
+		/// The crane beams rest on the base beam (the seat) as pins.
+		/// </summary>
 		protected override ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return CreateFemModelInfo(BaseBeam, true, CraneBeam1, CraneBeam2);
 		}
 
 		/// <summary>
@@ -210,7 +216,7 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		protected override ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return base.GetFemModelInfoInner();
 		}
 	}
 
@@ -249,7 +255,7 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		protected override ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return base.GetFemModelInfoInner();
 		}
 	}
 }

@@ -194,11 +194,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
         #region FEM
 
         /// <summary>
-        /// Always returns null, so no FEM model info is produced for this connection.
+        /// The columns fixed on their foundation (CreateBaseFemModelInfo).
         /// </summary>
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate);
         }
 
 

@@ -42,11 +42,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
-        /// Returns null, so callers must allow for this connection giving no FEM model info.
+        /// The columns fixed on their foundation (CreateBaseFemModelInfo).
         /// </summary>
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate);
         }
         public override void CreateSampleConnection()
         {

@@ -127,7 +127,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             // Argument order is frame parts, then connectors, then bolt FEM models, then plate
             // parts. The column and the base plate each go in as a single-element array.
             ConnectionFemModelInfo connectionFemModel = new ConnectionFemModelInfo(new FemModelBase[] { columnPartFemModel }, this.Bolts, basePlateboltFemModels, new FemModelBase[] { basePlateFemModel });
-            return connectionFemModel;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate, connectionFemModel);
         }
 
 

@@ -104,7 +104,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 		protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
 		{
-			return null;
+			return base.GetFemModelInfoInner();
 		}
 
 

@@ -359,7 +359,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate);
         }
     }
 }

@@ -323,7 +323,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         protected override ZENTEZO.Structures.FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate);
         }
         #endregion
     }
