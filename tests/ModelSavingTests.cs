@@ -63,6 +63,42 @@ namespace Tests
             Assert.Equal("G", Assert.Single(opened.LoadManager.LoadCases).Name);
         }
 
+        // An end plate joint whose plate is made 25 thick (its default width 200 and length 190 +
+        // 2 x 20 = 230 kept) and whose bolt rows are set 80 apart (default 50): the detail saver's
+        // text of the model, read into the model opened again without its joint, gives the one
+        // joint on the opened column and beam, with a PL25x200x230 plate and its bolts 80 apart.
+        [Fact]
+        public void DetailSaverReadsTheJointBackOntoTheOpenedMembersWithItsValues()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                var hea = new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" };
+                var steel = new FrameSteelMaterial("S235");
+                model.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), hea, steel), new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), hea, steel) });
+                return model;
+            }
+            var structure = Model();
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
+            joint.EndPlate.Thickness = 25;
+            joint.BoltEndPlate.VerticalGage = 80;
+            foreach (var element in joint.GetAllElements())
+                element.Create();
+            var stream = new MemoryStream();
+            var writer = new StringDataWriter(stream);
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { joint }, writer);
+            stream.Position = 0;
+            var groups = new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None);
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(groups, opened, 0, 100);
+
+            var joint2 = Assert.IsType<ConnectionColumnToBeam1>(Assert.Single(opened.Connections));
+            Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)joint2.Column, (StructureBaseElement)joint2.Beam));
+            Assert.Equal("PL25x200x230", joint2.EndPlate.GetSectionString());
+            Assert.Equal(80, joint2.BoltEndPlate.VerticalGage);
+        }
+
         // A cut element saved and opened: its values come back (bound offset 10, angle 30, the
         // cut option), while the main elements, which CutMain marks ExcludeFromAutoSaveV, are
         // not written and open empty.

@@ -30,7 +30,7 @@ namespace ZENTEZO.Structures.Saving.Dets
     /// family in the regions below. It keeps no instance state; the only shared state is the two
     /// static strings.
     /// </summary>
-    public class DetailElementConnectivity
+    public partial class DetailElementConnectivity
     {
         /// <summary>
         /// This is a public mutable static, so any code can change it. Assigning it after the class
@@ -257,10 +257,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
-        {
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadColumnBeamTopPlate(string[] stringdatas)
@@ -302,10 +298,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
-        {
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadBeambasePlate(string[] stringdatas)
@@ -424,10 +416,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
-        {
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadTwoGussetBottomPlatePlate(string[] datas)
@@ -464,10 +452,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadStiffenerBracePlate(string[] datas)
@@ -534,10 +518,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
-        {
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadGeneralFramePart(string[] datas)
@@ -607,10 +587,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadCutFrameFrameEnd(string[] datas)
-        {
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -20,10 +20,13 @@ using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 using ZENTEZO.Structures.Materials;
 using UnitConversionLib;
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
-    public class DetailElementSaverReferences
+    public partial class DetailElementSaverReferences
     {
         /// <summary>
         /// Public and not readonly, so any code can reassign this prefix at run time.
@@ -44,26 +47,24 @@ namespace ZENTEZO.Structures.Saving.Dets
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteDetailPartSettingsPart(ConnectionElement[] elements, CutFrame[] cutframes, CutMain[] cutmains, StringDataWriter Writer)
         {
-
-           
-           
+            // One record a line under the header, chained so that each names the others it holds
+            // and the model's members, materials and sections by their place.
+            var info = SaveGroupInfos.Chain(elements.Concat<object>(cutframes).Concat(cutmains), null, ModelObjects(elements.Select(e => e.Structure).FirstOrDefault(s => s != null)));
+            Writer.Write(new Group<ConnectionElement>(consettingmainheader, önek, info).ToString());
         }
 
         /// <summary>
-        /// The getter always yields true and the setter discards its value, so assigning false has
-        /// no effect on later reads.
+        /// The model objects connection data names by their place: the model's elements and
+        /// materials, then its members' materials and sections.
         /// </summary>
-        public static bool IsUseForSettings
-        {
-            // NoInlining keeps this accessor as its own frame, so it always appears in stack
-            // traces and is never folded into the caller.
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
-            // Assignments are accepted and then ignored, which means a caller can never turn this
-            // flag off.
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
-        }
+        internal static IList<object> ModelObjects(Structure yapı) => yapı == null ? new object[0] : yapı.Elements.Cast<object>().Concat(yapı.materials)
+            .Concat(yapı.Elements.OfType<Frame>().SelectMany(f => new object[] { f.FrameMaterial, f.Section })).Where(o => o != null).Distinct().ToList();
+
+        /// <summary>
+        /// While true (ReadDetailsSettings), read part values leave the members and other model
+        /// objects the parts name as they are: settings are taken onto another detail.
+        /// </summary>
+        public static bool IsUseForSettings { get; set; }
 
         /// <summary>
         /// Both optional arguments default to null, so a plain call passes only the data lines.
@@ -71,7 +72,24 @@ namespace ZENTEZO.Structures.Saving.Dets
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadDetailPartSettingsPart(string[] datas, DetailBase readinfodetail = null, ConnectionElement propertycopyconel  = null)
         {
-           
+            // Each record under the header goes onto the detail's element (or cut frame or main) at
+            // its place when it is of the same type, or the first of the copied element's type
+            // onto that element; the elements are then made again with their values.
+            var records = string.Join("\n", datas).SearchGroupInfo<object>(consettingmainheader, null, null).ToArray();
+            var outside = IsUseForSettings ? new object[0] : ModelObjects(readinfodetail?.Structure ?? propertycopyconel?.Structure);
+            if (propertycopyconel != null)
+            {
+                records.FirstOrDefault(r => r.Type == propertycopyconel.GetType())?.SetTo(propertycopyconel, new object[0], outside);
+                propertycopyconel.Create();
+                return;
+            }
+            var cuts = readinfodetail.GetAllElements().OfType<Cut>().ToArray();
+            var elements = readinfodetail.GetAllElements().Concat<object>(cuts.SelectMany(c => c.GetCutFrames())).Concat(cuts.SelectMany(c => c.GetCutMains())).ToList();
+            for (int i = 0; i < records.Length && i < elements.Count; i++)
+                if (records[i].Type == elements[i].GetType())
+                    records[i].SetTo(elements[i], elements, outside);
+            foreach (var element in readinfodetail.GetAllElements())
+                element.Create();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,11 +312,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
-        {
-           
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadColumnBeamTopPlate(string[] stringdatas)
         {
            
@@ -338,11 +351,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
-        {
-           
-        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadBeambasePlate(string[] stringdatas)
         {
@@ -476,11 +484,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
-        {
-           
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadTwoGussetBottomPlatePlate(string[] datas)
@@ -523,12 +526,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
-        {
-            
-
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadStiffenerBracePlate(string[] datas)
@@ -605,12 +602,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         public static void ReadWebPlate(string[] datas)
         {
             
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
-        {
-      
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -724,20 +715,8 @@ namespace ZENTEZO.Structures.Saving.Dets
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
-        {
-           
-
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadCutMultiFrame(string[] datas)
         {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteSolidCutModel(SolidCutModel[] hole)
-        {
-           
-
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadSolidCutModel(string[] datas)

@@ -1,4 +1,5 @@
 using ZENTEZO.Structures.Connections;
+using GeneralConnection = ZENTEZO.Structures.Connections.GeneralConnection;
 using ZENTEZO.Structures.Connections.Brace;
 using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.Connections.BeamColumnMids;
@@ -14,6 +15,10 @@ using ZENTEZO.Structures.Connections.BeamBeam;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ColumnSplices;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Saving.Dets
 {
@@ -21,7 +26,7 @@ namespace ZENTEZO.Structures.Saving.Dets
     /// Static class-level holder for writing and reading the detail section of the model's text
     /// data file, one Write/Read pair per connection or detail type.
     /// </summary>
-    public class DetailSaving
+    public partial class DetailSaving
     {  
         /// <summary>
         /// Static, so the value is shared by every save and load in the process rather than kept
@@ -37,21 +42,53 @@ namespace ZENTEZO.Structures.Saving.Dets
         /// NoInlining keeps this method as its own frame in stack traces and stops the JIT from
         /// merging it into callers; every method in this class carries the same attribute.
         /// </summary>
+        /// <summary>
+        /// The writer the details are written with while SaveDetails runs, and the model objects
+        /// they name by their place.
+        /// </summary>
+        private static StringDataWriter writer;
+        private static IList<object> modelobjects;
+
+        /// <summary>
+        /// The line each detail's data starts with.
+        /// </summary>
+        const string detailheader = "DETAIL";
+
+        /// <summary>
+        /// Each detail is one data group (WriteLine ends it): the header, its own record, then
+        /// its parts', connectors' and cuts'.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SaveDetails(DetailBase[] details , StringDataWriter stringwriter)
         {
-             
-
+            writer = stringwriter;
+            modelobjects = DetailElementSaverReferences.ModelObjects(details.Select(d => d.Structure).FirstOrDefault(s => s != null));
+            totaldetailcount = details.Length;
+            for (currentdetailncount = 0; currentdetailncount < totaldetailcount; currentdetailncount++)
+                WriteDetailBase(details[currentdetailncount]);
+            writer.Flush();
         }
         /// <summary>
-        /// The yapı, startyüzde and endyüzde parameters are used under those names wherever this
-        /// method is called.
+        /// The details of the data groups SaveDetails wrote made again in the model, on its
+        /// members at the saved places, with their parts laid out and given the saved values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DetailBase[] ReadDetails( string[] datas, Structure yapı , int startyüzde, int endyüzde)
         {
-            return null;
-
+            modelobjects = DetailElementSaverReferences.ModelObjects(yapı);
+            var groups = datas.Select(g => g.Split('\n').Select(l => l.TrimEnd('\r')).ToArray()).Where(g => g[0] == detailheader).ToArray();
+            totaldetailcount = groups.Length;
+            var details = new DetailBase[totaldetailcount];
+            for (currentdetailncount = 0; currentdetailncount < totaldetailcount; currentdetailncount++)
+            {
+                var lines = groups[currentdetailncount].Skip(1).ToArray();
+                details[currentdetailncount] = (DetailBase)Activator.CreateInstance(SaveGroupInfos.Parse(lines[0], null).Type, true);
+                details[currentdetailncount].Structure = yapı;
+                ReadDetailBase(details[currentdetailncount], lines);
+                Tools.ProgressReportManager.RaiseInfoProgress("DETAILS", startyüzde + (endyüzde - startyüzde) * (currentdetailncount + 1) / totaldetailcount, false);
+            }
+            yapı.AddDetails(details);
+            return details;
         }
 
 
@@ -78,17 +115,7 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteGeneralWeldConnection2(GeneralConnection.CutWeldConnection2[] connections)
-        {
-         
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static GeneralConnection.CutWeldConnection2[] ReadGeneralWeldConnection2(string[] datas)
-        {
-            return null;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteGeneralWeldConnection(GeneralConnection.CutWeldConnection[] connections)
@@ -134,16 +161,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ColumnTopPlateDetail[] ReadColumnTopPlateDetail(string[] datas)
-        {
-            return null;
-        }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -322,16 +339,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }        
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static TrussConnection[] ReadTrussConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrussPipe2Connection(TrussConnectionPipe2[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussConnectionPipe2[] ReadTrussPipe2Connection(string[] datas)
         {
             return null;
         }
@@ -707,15 +714,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteSteelBeamConcreteConnectionHaunch(SteelBeamConcreteHaunchConnection[] connections)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SteelBeamConcreteHaunchConnection[] ReadSteelBeamConcreteConnectionHaunch(string[] datas)
-        {
-            return null;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteEndPlateConnection2(ConnectionAlın2[] connections)
@@ -738,32 +736,12 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionWeldedGusset2[] ReadConnectionWeldedGusset2(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteAngelConnection(ConnectionAngel[] connections)
         {
          
         }        
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static ConnectionAngel[] ReadAngelConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionFinPlate[] ReadFinPlateConnection(string[] datas)
         {
             return null;
         }
@@ -778,32 +756,12 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionHaunchCorner[] ReadHaunchCornerConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteHaunchCornerWeldedConnection(ConnectionHaunchCornerWelded[] connections)
         {
          
         }        
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static ConnectionHaunchCornerWelded[] ReadHaunchCornerWeldedConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteHaunchCornerTopBoltedConnection(ConnectionHaunchCornerTopBolted[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionHaunchCornerTopBolted[] ReadHaunchCornerTopBoltedConnection(string[] datas)
         {
             return null;
         }
@@ -834,16 +792,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }        
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static ConnectionWeakDirAlınWelded[] ReadEndplateWeakdirectionweldedConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteShearWebConnection(ConnectionShearWeb[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionShearWeb[] ReadShearWebConnection(string[] datas)
         {
             return null;
         }
@@ -935,15 +883,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteBeamhaunchConnection(BeamHaunch[] connections)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunch[] ReadBeamhaunchConnection(string[] datas)
-        {
-            return null;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteColumnSplice1(ColumnSplice1[] connections)
@@ -966,15 +905,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteBeamhaunchBottomPlateConnection(BeamHaunchBottomPlate[] connections)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunchBottomPlate[] ReadBeamhaunchBottomPlateConnection(string[] datas)
-        {
-            return null;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WritebeamSplice1Connection(BeamSplice1[] connections)
@@ -1065,24 +995,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteBeamhaunchBottomPlateColumnConnection(BeamHaunchBottomPlateColumn[] connections)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunchBottomPlateColumn[] ReadBeamhaunchBottomPlateColumnConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WritebeamhaunchColumnConnection(BeamHaunchColumn[] connections)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunchColumn[] ReadbeamhaunchColumnConnection(string[] datas)
-        {
-            return null;
-        }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1181,16 +1093,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }        
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static ConnectionCF2[] ReadConnectionCf2(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionCfBox(ConnectionCFBox[] connections)
-        {
-         
-        }        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionCFBox[] ReadConnectionCfBox(string[] datas)
         {
             return null;
         }
@@ -1498,15 +1400,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussColumnTwoRectangleTopConnection[] ReadTrusColumnRectangleTwoTopConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTrusColumnRectangleTwoTopPipe(TrussColumnTwoRectangleTopPipe[] cons)
         {
         }
@@ -1531,33 +1424,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static TrussColumnTwoTopConnectionPipe2[] ReadTrusColumnTwoTopConnectionPipe2(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrusColumnSideBoltedConnectionDouble(TrussColumnSideConnectionBoltedDouble[] cons)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussColumnSideConnectionBoltedDouble[] ReadTrusColumnSideBoltedConnectionDouble(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrusColumnSideBoltedConnection(TrussColumnSideConnectionBolted[] cons)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussColumnSideConnectionBolted[] ReadTrusColumnSideBoltedConnection(string[] datas)
-        {
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteTrusColumnSideBoltedPipeConnection(TrussColumnSideConnectionBoltedPipe[] cons)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static TrussColumnSideConnectionBoltedPipe[] ReadTrusColumnSideBoltedPipeConnection(string[] datas)
         {
             return null;
         }
@@ -1665,15 +1531,6 @@ namespace ZENTEZO.Structures.Saving.Dets
             return 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int ReadDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con, string[] datas)
-        {
-            return 0;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBeamBeamConnectionBase(BeamBeamConnection con)
         {
         }
@@ -1700,15 +1557,24 @@ namespace ZENTEZO.Structures.Saving.Dets
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteDetailBase(DetailBase detbase)
         {
+            writer.Write(detailheader + Environment.NewLine + SaveGroupInfos.Chain(new[] { detbase }, null, modelobjects) + Environment.NewLine);
+            var cuts = detbase.GetAllElements().OfType<Cut>().ToArray();
+            DetailElementSaverReferences.WriteDetailPartSettingsPart(detbase.GetAllElements(), cuts.SelectMany(c => c.GetCutFrames()).ToArray(), cuts.SelectMany(c => c.GetCutMains()).ToArray(), writer);
+            writer.WriteLine(string.Empty);
         }
         /// <summary>
-        /// Internal like WriteDetailBase, and it fills the detail passed in rather than creating
-        /// one.
+        /// Internal like WriteDetailBase: the detail passed in gets the values of its record (the
+        /// first line) and the model's members it joins, lays its parts out on them and gives them
+        /// the saved values; the lines of its record are counted.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static  int ReadDetailBase(DetailBase detail, string[] datas)
         {
-            return 0;
+            SaveGroupInfos.Parse(datas[0], null).SetTo(detail, new object[0], modelobjects);
+            detail.SetConnectionStructureElements(detail.ConnectionStructureElements);
+            detail.SetParts();
+            DetailElementSaverReferences.ReadDetailPartSettingsPart(datas, detail);
+            return 1;
         }
 
     }

@@ -10,6 +10,8 @@ using ZENTEZO.Structures.Connections.Truses;
 using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.Namings;
 using System;
+using System.Linq;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using System.Runtime.CompilerServices;
 using System.Windows;
 
@@ -19,7 +21,7 @@ namespace ZENTEZO.Structures.Saving.Dets
     /// Saves and reads connection detail settings, with one Write and one Read method per
     /// connection type.
     /// </summary>
-    public class DetailSettingSavercs
+    public partial class DetailSettingSavercs
     {
 		#region Settings
 		/// <summary>
@@ -29,11 +31,33 @@ namespace ZENTEZO.Structures.Saving.Dets
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public static void SaveDetailsSettings(DetailBase[] details, StringDataWriter writerrrr)
         {
+            // Each detail's values, then its parts', without the members they join: one data group
+            // a detail.
+            writer = writerrrr;
+            foreach (var detail in details)
+            {
+                WriteDetailId(detail);
+                DetailElementSaverReferences.WriteDetailPartSettingsPart(detail.GetAllElements(), new CutFrame[0], new CutMain[0], writer);
+                writer.WriteLine(string.Empty);
+            }
+            writer.Flush();
         }
 
+        /// <summary>
+        /// The settings saved for a detail of the detail's type (the first such data group) go
+        /// onto it: its values, then its parts, laid out again on its members, get theirs.
+        /// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadDetailsSettings(string[] datas, DetailBase readinfodetail = null)
         {
+            var lines = datas.Select(g => g.Split('\n')).FirstOrDefault(g => SaveGroupInfos.Parse(g[0], null)?.Type == readinfodetail.GetType());
+            if (lines == null)
+                return;
+            SaveGroupInfos.Parse(lines[0], null).SetTo(readinfodetail);
+            readinfodetail.SetParts();
+            DetailElementSaverReferences.IsUseForSettings = true;
+            DetailElementSaverReferences.ReadDetailPartSettingsPart(lines, readinfodetail);
+            DetailElementSaverReferences.IsUseForSettings = false;
         }
 
 		#region Connection
@@ -67,20 +91,12 @@ namespace ZENTEZO.Structures.Saving.Dets
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
-		{
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadConnectionWeldedGusset2(string[] datas)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionCfbox(ConnectionCFBox[] connections)
-        {
-        }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadConnectionCfbox(string[] datas)
@@ -107,10 +123,6 @@ namespace ZENTEZO.Structures.Saving.Dets
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
-		{
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadHaunchCornerConnection(string[] datas)
@@ -188,10 +200,6 @@ namespace ZENTEZO.Structures.Saving.Dets
 		}
 
 		//Truss Double Colum
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void WriteTrussDoubleRectangleColumnTopConnection(TrussColumnTwoRectangleTopConnection[] connections)
-		{
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadTrussDoubleRectangleColumnTopConnection(string[] datas)
@@ -283,7 +291,13 @@ namespace ZENTEZO.Structures.Saving.Dets
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteDetailId(DetailBase detail)
         {
+            writer.Write(SaveGroupInfos.Create(detail, null) + Environment.NewLine);
         }
+
+        /// <summary>
+        /// The writer the settings are written with while SaveDetailsSettings runs.
+        /// </summary>
+        private static StringDataWriter writer;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private static T GetDetail<T>(string[] data, out int index) where T : DetailBase

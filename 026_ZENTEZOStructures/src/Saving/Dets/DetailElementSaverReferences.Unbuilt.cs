@@ -1,0 +1,73 @@
+using System.Runtime.CompilerServices;
+using ZENTEZO.FiniteElements;
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
+using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
+using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
+using ZENTEZO.Structures.Connections.ConnectionParts.SpaceTrussParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
+using ZENTEZO.Structures.Materials;
+using UnitConversionLib;
+
+namespace ZENTEZO.Structures.Saving.Dets
+{
+    public partial class DetailElementSaverReferences
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
+        {
+           
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
+        {
+           
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
+        {
+           
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
+        {
+            
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
+        {
+      
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
+        {
+           
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteSolidCutModel(SolidCutModel[] hole)
+        {
+           
+
+        }
+    }
+}

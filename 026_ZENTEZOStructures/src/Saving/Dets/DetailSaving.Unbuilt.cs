@@ -1,0 +1,240 @@
+using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Connections.Brace;
+using ZENTEZO.Structures.Connections.Truses;
+using ZENTEZO.Structures.Connections.BeamColumnMids;
+using ZENTEZO.Structures.Connections.Foundations;
+using ZENTEZO.Structures.Connections.DoubleBeamColumn;
+using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.Connections.BeamSplices;
+using ZENTEZO.Structures.Connections.PurlinConnections;
+using ZENTEZO.Structures.Connections.SpaceTrussConnections;
+using ZENTEZO.Structures.Connections.Cranes;
+using ZENTEZO.Structures.Connections.SteelConcreteConnections;
+using ZENTEZO.Structures.Connections.BeamBeam;
+using System.Runtime.CompilerServices;
+using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ColumnSplices;
+
+namespace ZENTEZO.Structures.Saving.Dets
+{
+    public partial class DetailSaving
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteGeneralWeldConnection2(GeneralConnection.CutWeldConnection2[] connections)
+        {
+         
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static GeneralConnection.CutWeldConnection2[] ReadGeneralWeldConnection2(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteColumnTopPlateDetail(ColumnTopPlateDetail[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ColumnTopPlateDetail[] ReadColumnTopPlateDetail(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrussPipe2Connection(TrussConnectionPipe2[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussConnectionPipe2[] ReadTrussPipe2Connection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteSteelBeamConcreteConnectionHaunch(SteelBeamConcreteHaunchConnection[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static SteelBeamConcreteHaunchConnection[] ReadSteelBeamConcreteConnectionHaunch(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionWeldedGusset2[] ReadConnectionWeldedGusset2(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionFinPlate[] ReadFinPlateConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerConnection(ConnectionHaunchCorner[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCorner[] ReadHaunchCornerConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteHaunchCornerTopBoltedConnection(ConnectionHaunchCornerTopBolted[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionHaunchCornerTopBolted[] ReadHaunchCornerTopBoltedConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteShearWebConnection(ConnectionShearWeb[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionShearWeb[] ReadShearWebConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchConnection(BeamHaunch[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunch[] ReadBeamhaunchConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchBottomPlateConnection(BeamHaunchBottomPlate[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchBottomPlate[] ReadBeamhaunchBottomPlateConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchBottomPlateColumnConnection(BeamHaunchBottomPlateColumn[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchBottomPlateColumn[] ReadBeamhaunchBottomPlateColumnConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WritebeamhaunchColumnConnection(BeamHaunchColumn[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchColumn[] ReadbeamhaunchColumnConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionCfBox(ConnectionCFBox[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionCFBox[] ReadConnectionCfBox(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnRectangleTwoTopConnection(TrussColumnTwoRectangleTopConnection[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnTwoRectangleTopConnection[] ReadTrusColumnRectangleTwoTopConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedConnectionDouble(TrussColumnSideConnectionBoltedDouble[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBoltedDouble[] ReadTrusColumnSideBoltedConnectionDouble(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedConnection(TrussColumnSideConnectionBolted[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBolted[] ReadTrusColumnSideBoltedConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteTrusColumnSideBoltedPipeConnection(TrussColumnSideConnectionBoltedPipe[] cons)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static TrussColumnSideConnectionBoltedPipe[] ReadTrusColumnSideBoltedPipeConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static int ReadDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con, string[] datas)
+        {
+            return 0;
+        }
+    }
+}
