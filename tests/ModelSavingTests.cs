@@ -203,12 +203,16 @@ namespace Tests
             Assert.Equal((ZENTEZO.Structures.Namings.NamingDirection.Z, false), (opened.NamingOption.Direction1, opened.NamingOption.Dir1Ascending));
             Assert.Equal("Roof", Assert.Single(opened.Selectiongroups).Name);
             Assert.Same(opened.Elements[1], Assert.Single(opened.Selectiongroups[0].elements));
-            // The blocks with their ids, the second holding the second beam (of the opened model).
+            // The blocks with their ids, the second holding the second beam (of the opened model),
+            // and the tower stacking the second block.
             var block = new BuildingBlock { Id = 2 };
             block.Elements.Add(structure.Elements[1]);
-            var blocks = BlockSaver.ReadBlocks(opened, new[] { Write(s => BlockSaver.SaveBlocks(structure, null, new[] { new BuildingBlock { Id = 1 }, block }, s)) }, out _);
+            var tower = new TowerBlock();
+            tower.Blocks.Add(block);
+            var blocks = BlockSaver.ReadBlocks(opened, new[] { Write(s => BlockSaver.SaveBlocks(structure, new[] { tower }, new[] { new BuildingBlock { Id = 1 }, block }, s)) }, out var towers);
             Assert.Equal(new[] { 1, 2 }, blocks.Select(b => b.Id));
             Assert.Same(opened.Elements[1], Assert.Single(blocks[1].Elements));
+            Assert.Same(blocks[1], Assert.Single(Assert.Single(towers).Blocks));
             Assert.Equal(3000f, ((ZENTEZO.Structures.Grids.Story)Assert.Single(UserParameterSaver.ReadParameters(datas))).StoryHeight);
             // A line between two points: the points it holds are saved before it, and it comes
             // back naming those two points, at their places.

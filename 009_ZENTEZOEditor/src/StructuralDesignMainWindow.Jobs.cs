@@ -26,6 +26,8 @@ using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Saving.Dets;
 using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
@@ -69,7 +71,11 @@ namespace ZENTEZO.Editor
                 ("Open...", () => Open("Model|*.zen", file => { using (var stream = File.OpenRead(file)) SetStructure(new Serializer().Open<Structure>(stream)); })),
                 ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })),
                 ("Open design results...", () => Open("Design results|*.design", file => new DesignSaver().Open(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
-                ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))));
+                ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
+                ("Save connections...", () => Save("Connections|*.conn", file => { using (var stream = File.Create(file)) DetailSaving.SaveDetails(structure.Connections.ToArray(), new StringDataWriter(stream)); })),
+                ("Open connections into the model...", () => Open("Connections|*.conn", file => DetailSaving.ReadDetails(DataGroups(file), structure, 0, 100))),
+                ("Save settings of the selected connections...", () => Save("Connection settings|*.consetting", file => { using (var stream = File.Create(file)) DetailSettingSavercs.SaveDetailsSettings(Selected.OfType<DetailBase>().ToArray(), new StringDataWriter(stream)); })),
+                ("Apply saved settings to the selected connections...", () => Open("Connection settings|*.consetting", file => { foreach (var detail in Selected.OfType<DetailBase>()) DetailSettingSavercs.ReadDetailsSettings(DataGroups(file), detail); })));
             AddMenu("Edit",
                 ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
                 ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
@@ -215,6 +221,11 @@ namespace ZENTEZO.Editor
             }
             menu.Items.Add(menuitem);
         }
+
+        /// <summary>
+        /// The data groups of a file the model's part savers wrote.
+        /// </summary>
+        static string[] DataGroups(string file) => File.ReadAllText(file).Split(new[] { StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None);
 
         void Open(string filter, Action<string> job)
         {

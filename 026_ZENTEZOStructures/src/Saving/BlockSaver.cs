@@ -13,8 +13,9 @@ namespace ZENTEZO.Structures.Saving
         static IList<object> ModelObjects(Structure yapı) => yapı == null ? new object[0] : yapı.Elements.Cast<object>().Concat(yapı.AksSystem?.Stories ?? new Grids.Story[0]).ToList();
 
         /// <summary>
-        /// Block data is chained, with the elements and base storey each block holds, and written
-        /// as one group. Closing the writer also closes the passed stream.
+        /// Block data is chained, with the elements and base storey each block holds, then the
+        /// towers with the blocks they stack, and written as one group. Closing the writer also
+        /// closes the passed stream.
         /// </summary>
         public static void SaveBlocks(Structure yapı, TowerBlock[] towers, BuildingBlock[] bloklar, Stream stream)
         {
@@ -22,7 +23,7 @@ namespace ZENTEZO.Structures.Saving
             StreamWriter sw = new StreamWriter(bstream);
 
 
-            var info = SaveGroupInfos.Chain(bloklar, null, ModelObjects(yapı));
+            var info = SaveGroupInfos.Chain(bloklar.Concat<object>(towers ?? new TowerBlock[0]), null, ModelObjects(yapı));
 
             sw.Write(new Group<BuildingBlock>(SavingInfos.F_I_Block_F, SavingInfos.G_I_Body, info).ToString());
 
@@ -34,12 +35,12 @@ namespace ZENTEZO.Structures.Saving
 
         /// <summary>
         /// Blocks are read from the last entry of datas, holding the elements and storeys of the
-        /// model they are read into; towers always come back null.
+        /// model they are read into; the towers saved after them hold the read blocks.
         /// </summary>
         public static BuildingBlock[] ReadBlocks(Structure yapı, string[] datas, out TowerBlock[] towers)
         {
-            towers = null;
             var blocs = datas[datas.Length - 1].SearchGroupInfo<BuildingBlock>(SavingInfos.F_I_Block_W, null, null);
+            var towerinfos = datas[datas.Length - 1].SearchGroupInfo<TowerBlock>(SavingInfos.F_I_Block_W, null, null).ToArray();
             var newblocs = new BuildingBlock[blocs.Length];
             for (int i = 0; i < blocs.Length; i++)
             {
@@ -47,6 +48,9 @@ namespace ZENTEZO.Structures.Saving
                 newblocs[i] = new BuildingBlock(sgr as SaveGroupInfos, ModelObjects(yapı));
             }
 
+            towers = towerinfos.Select(t => new TowerBlock()).ToArray();
+            for (int i = 0; i < towers.Length; i++)
+                towerinfos[i].SetTo(towers[i], newblocs.Concat<object>(towers).ToList(), ModelObjects(yapı));
             return newblocs;
 
         }
