@@ -428,6 +428,27 @@ namespace Tests
             Assert.Equal(11250, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
         }
 
+        // EN 1991-1-4 wind along X (vb 27 m/s, category II) on the flat 6 × 4 m sheeting roof of
+        // the two portals, with the 4 m wall at x = 0: b = 4 m, h = 4 m, e = 4 m; from the upwind
+        // edge F (two 0.4 × 1 m corners, -1.8), G (0.4 × 2 m, -1.2), H (to 2 m, 6.4 m², -0.7) and
+        // I (16 m², -0.2) lift Σ cpe A = -10.08 m² × qp(4 m) = 0.820369 kN/m², 8.2693 kN, which
+        // the feet hold down.
+        [Fact]
+        public void EnWindLiftsAFlatRoofByItsZones()
+        {
+            var structure = Portal(out _);
+            Portal(out _, structure, 4000);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 4000, 0), new Vector3d(0, 4000, 4000), new Vector3d(0, 0, 4000) }));
+            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind, ExternalCase = false, AutomaticLoad = new AutomaticWindLoadEC(0) { Vb = 27 } };
+            structure.LoadManager.Add(wind);
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { wind }, out _);
+
+            Assert.Equal(-8269.3, fe.Nodes.Sum(n => n.GetReactionForces(wind)[2]), 1);
+        }
+
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and
         // 0.8 above, (48 × 0.5 + 24 × 0.8) / 72 = 0.6 on average; the windward wall takes
         // 0.8 × 0.6 = 0.48 and the leeward -0.4 × 0.6 = -0.24, both acting along +X (the walls'

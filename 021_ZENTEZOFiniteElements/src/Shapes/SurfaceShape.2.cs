@@ -65,7 +65,8 @@ public partial class SurfaceShape : Shape
         {
             // A varying load (its values at points) goes as it is.
             var main = load as YayılıGroupLoad ?? new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = ((SurfaceLoad)load).Load, Direction = ((SurfaceLoad)load).Direction };
-            var result = new LoadDistributer(BoundPoints, HolePoints, BoundPoints, SurfaceFrames, main, PhysicalElement?.Id ?? 0).Calculate();
+            // A load given over points acts on their polygon (a zone of the surface).
+            var result = new LoadDistributer(BoundPoints, HolePoints, main.Points ?? BoundPoints, SurfaceFrames, main, PhysicalElement?.Id ?? 0).Calculate();
             foreach (var frame in result.FrameResults)
                 foreach (var frameload in frame.CreateLoads(LoadDistrubutionMode, load.LoadPattern))
                     frameload.SplitLoadToFrames(frame.Frame);

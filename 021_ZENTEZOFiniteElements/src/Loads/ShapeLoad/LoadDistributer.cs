@@ -69,10 +69,11 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         }
 
         /// <summary>
-        /// Shares the load among the frames: the surface (the bound less its holes) is cut into
-        /// cells no wider than the mesh length (ten each way at least), and each cell's load goes
-        /// to the frame nearest its centre, at the point of the frame nearest to it (a varying load
-        /// by its value there, Ratio). The cells' areas are scaled so that they sum to the surface's area. MainLoad.Load is per area in
+        /// Shares the load among the frames: the load's polygon (loadpoints: the surface's bound, or
+        /// a zone of it) is cut into cells no wider than the mesh length (ten each way at least),
+        /// and the load of each cell inside the bound and out of its holes goes to the frame
+        /// nearest its centre, at the point of the frame nearest to it (a varying load by its
+        /// value there, Ratio). The cells inside the polygon share its area. MainLoad.Load is per area in
         /// kN/m², given along MainLoad.Direction (Local3: the normal of the plane through the
         /// first three bound points; a projected direction: per area of the surface's projection
         /// square to it); the frames take N.
@@ -93,7 +94,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
             var ratio = Ratio(origin, e1, e2);
             var bound = boundpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
             var holes = holepoints.Select(h => h.Select(p => Plan(p, origin, e1, e2)).ToArray()).ToArray();
-            double s0 = bound.Min(p => p.x), s1 = bound.Max(p => p.x), t0 = bound.Min(p => p.y), t1 = bound.Max(p => p.y);
+            var polygon = loadpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
+            double s0 = polygon.Min(p => p.x), s1 = polygon.Max(p => p.x), t0 = polygon.Min(p => p.y), t1 = polygon.Max(p => p.y);
             int count(double width) => meshlength > 0 ? Math.Max(10, (int)Math.Ceiling(width / meshlength)) : 10;
             int ns = count(s1 - s0), nt = count(t1 - t0);
             double ds = (s1 - s0) / ns, dt = (t1 - t0) / nt;
@@ -104,9 +106,11 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
                 for (int j = 0; j < nt; j++)
                 {
                     var c = new Vector2d(s0 + (i + 0.5) * ds, t0 + (j + 0.5) * dt);
-                    if (!Inside(bound, c) || holes.Any(h => Inside(h, c)))
+                    if (!Inside(bound, c) || !Inside(polygon, c))
                         continue;
                     cells++;
+                    if (holes.Any(h => Inside(h, c)))
+                        continue;
                     var point = origin + e1 * c.x + e2 * c.y;
                     int nearest = -1;
                     double mindistance = double.MaxValue;
@@ -128,7 +132,7 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
                     locations[nearest].Add(onframe);
                 }
             // Each cell's share of the area.
-            double area = cells == 0 ? 0 : (Area(bound) - holes.Sum(Area)) / cells;
+            double area = cells == 0 ? 0 : Area(polygon) / cells;
             return new LoadDistributerResult
             {
                 FrameResults = Enumerable.Range(0, Frames.Length).Where(k => loads[k].Count > 0)

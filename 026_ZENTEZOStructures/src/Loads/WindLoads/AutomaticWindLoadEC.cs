@@ -46,6 +46,15 @@ namespace ZENTEZO.Structures.Loads.WindLoads
             if (surfaces.Length == 0) return;
             // Heights are taken from the lowest point of the surfaces (the ground).
             ground = surfaces.Min(s => CalculateExtents(s.BoundPoints)[0]);
+            // The building's extent across the wind (b), its height (h), e = min(b, 2h) (EN
+            // 1991-1-4, 7.2.2), and the upwind edge of its roofs.
+            across = new Vector3d(-direction.Y, direction.X, 0);
+            var points = surfaces.SelectMany(s => s.BoundPoints).ToArray();
+            acrossmin = points.Min(p => p.Dot(across));
+            acrossmax = points.Max(p => p.Dot(across));
+            e = Math.Min(acrossmax - acrossmin, 2 * (CalculateExtents(points)[1] - ground));
+            var roofs = surfaces.Where(IsRoof).SelectMany(s => s.BoundPoints).ToArray();
+            roofedge = roofs.Length == 0 ? 0 : roofs.Min(p => p.Dot(direction));
             var normals = FindSurfacesContainWind(surfaces);
             for (int i = 0; i < surfaces.Length; i++)
                 ApplyWindLoad(surfaces[i], normals[i], pattern, direction);
@@ -58,11 +67,129 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyWindLoad(SurfaceShape a, Vector3d b, LoadCaseStatic c, Vector3d d)
         {
-            var w = Cs * CalculateCoefficient(a, b, d) * PeakVelocityPressure(CalculateExtents(a.BoundPoints)[1] - ground);
+            var q = Cs * PeakVelocityPressure(CalculateExtents(a.BoundPoints)[1] - ground);
             // In the surface's local 3 (its plane normal) the pressure acts against the outward normal.
             var sign = a.BestFitPlane.Normal.Dot(b) < 0 ? 1 : -1;
-            a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)(sign * w), LoadAddType.Automatic, YayılıLoadDirection.Local3));
+            // A roof whose loads go to the frames under it (sheeting) takes its zones' loads.
+            if (IsRoof(a) && a.SurfaceFrames != null)
+            {
+                foreach (var zone in CalculateRoofZones(a, b, d))
+                {
+                    var w = (float)(sign * q * zone.Item2);
+                    if (w != 0 && zone.Item1.Length >= 3)
+                        a.AddLoad(new FiniteElements.Loads.ShapeLoad.YayılıGroupLoad(c, LoadAddType.Automatic) { Points = zone.Item1, Loads = zone.Item1.Select(p => w).ToArray(), Load = w, Direction = YayılıLoadDirection.Local3 });
+                }
+                return;
+            }
+            a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)(sign * q * CalculateCoefficient(a, b, d)), LoadAddType.Automatic, YayılıLoadDirection.Local3));
         }
+
+        /// <summary>
+        /// A surface sloping less than 75 degrees.
+        /// </summary>
+        static bool IsRoof(SurfaceShape a) => Math.Abs(a.BestFitPlane.Normal.Normalize().Z) > Math.Cos(75 * Math.PI / 180);
+
+        /// <summary>
+        /// The zones of a roof (outward normal b, wind along d) with their cpe,10, cut from its
+        /// outline at the distances x along the wind from the edge the zones start at, and at
+        /// e/4 from the building's sides: flat roofs (under 5 degrees, 7.2.3, sharp eaves) F, G
+        /// (x under e/10), H (under e/2), I; faces of duopitch roofs (7.2.5) across the wind
+        /// (θ = 0) facing it F, G, H from their eave, facing away J, I from the ridge; along the
+        /// wind (θ = 90) F, G, H, I from the gable. Where the tables give a suction and a
+        /// pressure, the suction.
+        /// </summary>
+        List<Tuple<Vector3d[], double>> CalculateRoofZones(SurfaceShape a, Vector3d b, Vector3d d)
+        {
+            var angle = Math.Acos(Math.Min(1, Math.Abs(b.Z))) * 180 / Math.PI;
+            var slope = new Vector3d(b.X, b.Y, 0);
+            bool across = angle >= 5 && Math.Abs(slope.Normalize().Dot(d)) >= Math.Cos(Math.PI / 4);
+            bool leeward = across && slope.Dot(d) > 0;
+            double start = across ? a.BoundPoints.Min(p => p.Dot(d)) : roofedge;
+            double[] row(string zone) => angle < 5 ? FlatRoof[zone] : across ? DuopitchAcross[zone] : DuopitchAlong[zone];
+            double cpe(string zone) => angle < 5 ? row(zone)[0] : Interpolate(row(zone), angle);
+            var zones = new List<Tuple<Vector3d[], double>>();
+            var near = Clip(a.BoundPoints, d, start + e / 10, false);
+            var far = Clip(a.BoundPoints, d, start + e / 10, true);
+            if (leeward)
+            {
+                zones.Add(Tuple.Create(near, cpe("J")));
+                zones.Add(Tuple.Create(far, cpe("I")));
+                return zones;
+            }
+            zones.Add(Tuple.Create(Clip(near, this.across, acrossmin + e / 4, false), cpe("F")));
+            zones.Add(Tuple.Create(Clip(near, this.across, acrossmax - e / 4, true), cpe("F")));
+            zones.Add(Tuple.Create(Clip(Clip(near, this.across, acrossmin + e / 4, true), this.across, acrossmax - e / 4, false), cpe("G")));
+            if (across)
+                zones.Add(Tuple.Create(far, cpe("H")));
+            else
+            {
+                zones.Add(Tuple.Create(Clip(far, d, start + e / 2, false), cpe("H")));
+                zones.Add(Tuple.Create(Clip(far, d, start + e / 2, true), cpe("I")));
+            }
+            return zones;
+        }
+
+        /// <summary>
+        /// The part of the polygon where p·axis is above (or below) the value (Sutherland-Hodgman).
+        /// </summary>
+        Vector3d[] Clip(Vector3d[] polygon, Vector3d axis, double value, bool above)
+        {
+            var result = new List<Vector3d>();
+            for (int i = 0; i < polygon.Length; i++)
+            {
+                Vector3d p = polygon[i], q = polygon[(i + 1) % polygon.Length];
+                double dp = (p.Dot(axis) - value) * (above ? 1 : -1), dq = (q.Dot(axis) - value) * (above ? 1 : -1);
+                if (dp >= 0)
+                    AddPoint(result, p);
+                if (dp * dq < 0)
+                    AddPoint(result, InterpolatePoint(p, q, dp / (dp - dq)));
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// Linear interpolation in the table's row over the roof angles 5, 15, 30, 45, 60, 75.
+        /// </summary>
+        static double Interpolate(double[] row, double angle)
+        {
+            int i = Array.FindLastIndex(RoofAngles, x => x <= angle);
+            if (i < 0) return row[0];
+            if (i == RoofAngles.Length - 1) return row[i];
+            return row[i] + (row[i + 1] - row[i]) * (angle - RoofAngles[i]) / (RoofAngles[i + 1] - RoofAngles[i]);
+        }
+
+        static readonly double[] RoofAngles = { 5, 15, 30, 45, 60, 75 };
+
+        /// <summary>
+        /// EN 1991-1-4, Table 7.2 (flat roofs, sharp eaves; zone I ±0.2) and Tables 7.4a (θ = 0)
+        /// and 7.4b (θ = 90) of duopitch roofs at the angles RoofAngles: the cpe,10.
+        /// </summary>
+        static readonly Dictionary<string, double[]> FlatRoof = new Dictionary<string, double[]>
+        {
+            ["F"] = new[] { -1.8 }, ["G"] = new[] { -1.2 }, ["H"] = new[] { -0.7 }, ["I"] = new[] { -0.2 },
+        };
+        static readonly Dictionary<string, double[]> DuopitchAcross = new Dictionary<string, double[]>
+        {
+            ["F"] = new[] { -1.7, -0.9, -0.5, 0, 0.7, 0.8 },
+            ["G"] = new[] { -1.2, -0.8, -0.5, 0, 0.7, 0.8 },
+            ["H"] = new[] { -0.6, -0.3, -0.2, 0, 0.7, 0.8 },
+            ["I"] = new[] { -0.6, -0.4, -0.4, -0.2, -0.2, -0.2 },
+            ["J"] = new[] { -0.6, -1.0, -0.5, -0.3, -0.3, -0.3 },
+        };
+        static readonly Dictionary<string, double[]> DuopitchAlong = new Dictionary<string, double[]>
+        {
+            ["F"] = new[] { -1.6, -1.3, -1.1, -1.1, -1.1, -1.1 },
+            ["G"] = new[] { -1.3, -1.3, -1.4, -1.4, -1.2, -1.2 },
+            ["H"] = new[] { -0.7, -0.6, -0.8, -0.9, -0.8, -0.8 },
+            ["I"] = new[] { -0.6, -0.5, -0.5, -0.5, -0.5, -0.5 },
+        };
+
+        /// <summary>
+        /// While loads are made: the horizontal across the wind, the building's extents along it,
+        /// e, and the upwind edge of the roofs (along the wind).
+        /// </summary>
+        Vector3d across;
+        double acrossmin, acrossmax, e, roofedge;
 
         /// <summary>
         /// A surface facing the wind takes the pressure Cfdik (EN 1991-1-4, Table 7.1, zone D:
@@ -121,6 +248,9 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddPoint(List<Vector3d> a, Vector3d b)
         {
+            // A point repeating the last (or the first) is not added again.
+            if (a.Count == 0 || ((a[a.Count - 1] - b).Length > 1e-9 && (a[0] - b).Length > 1e-9))
+                a.Add(b);
         }
 
         /// <summary>
@@ -129,7 +259,7 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Vector3d InterpolatePoint(Vector3d a, Vector3d b, double c)
         {
-            return default;
+            return a + (b - a) * c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
