@@ -471,3 +471,41 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.BeamBeam;
+
+    public class BeamBeamConnectionTests
+    {
+        // Two IPE240 beams (240 deep, flanges 9.8, web 6.2) in line at 3000, joined at 6000 by a
+        // fin plate: the main beam's end closed by the end plate of its defaults (20 thick, 120
+        // wide, 240 + 2 x 20 = 280 long: x from 6000 to 6020); the fin plate 100 along the
+        // secondary beam, 10 thick, 240 - 2 x (9.8 + 10) = 200.4 high, on its web (y from 3.1 to
+        // 13.1) from the end plate's face (x from 6020 to 6120), welded to the end plate; the
+        // 2 x 2 M20 bolts 33 in from its edges (x 6053 and 6087, z 3000 -/+ 67.2) at its mid plane
+        // (y 8.1), grip 10 + 6.2 + 25 = 41.2 giving the 45 long bolt.
+        [Fact]
+        public void FinPlateStandsOnTheSecondaryBeamWebFromTheEndPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamFinPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.EndPlate, joint.ShearPlate }, joint.Parts);
+            Assert.Equal("PL20x120x280", joint.EndPlate.GetSectionString());
+            Assert.Equal((100f, 200.4f, 10f), (joint.ShearPlate.B, joint.ShearPlate.H0, joint.ShearPlate.Thickness));
+            var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            var box = new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3)));
+            Assert.Equal(new[] { (6020d, 6120d), (3.1, 13.1), (2899.8, 3100.2) }, box);
+            var bolts = joint.BoltWeb.AllBolts;
+            Assert.Equal(new[] { (6053d, 8.1, 2932.8), (6053d, 8.1, 3067.2), (6087d, 8.1, 2932.8), (6087d, 8.1, 3067.2) },
+                bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
+            Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
+        }
+    }
+}

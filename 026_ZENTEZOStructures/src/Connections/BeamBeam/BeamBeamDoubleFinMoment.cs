@@ -3,7 +3,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.SplicePlates;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
-using static OpenTK.Graphics.OpenGL.GL;
+using ZENTEZO.Structures.StructureElements.Frames;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {
@@ -40,15 +40,35 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         }
 
         
+        /// <summary>
+        /// A fin plate on each secondary beam's web from the main beam's face (of the single fin
+        /// plate's sizes), welded to the main beam, with its bolts through the web; the top plate
+        /// over both secondary beams' top flanges across the main beam, as wide as their flange,
+        /// reaching over each as far as its fin plate.
+        /// </summary>
         public override void SetPartsInner()
         {
-            
+            ShearPlate1 = finplate(SubBeam1, ShearPlate1);
+            ShearPlate2 = finplate(SubBeam2, ShearPlate2);
+            var reach = Profile1.Width / 2 + ShearPlate1.B;
+            PlateTop = new SplicePlate("BB-SpliceTop", SubBeam1, Utility.ReferanceSide.H1, ShearPlate1, ShearPlate2) { Width = Profile2.Width, Height = 2 * reach, LengthOfsetLeft = -reach, Thickness = ShearPlate1.Thickness }; parts.Add(PlateTop);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { SubBeam1, SubBeam2 }, PlateTop);
         }
 
+        private PartShearPlate finplate(SteelBeam beam, PartShearPlate old)
+        {
+            var atstart = beam.I.Equals(MainBeam.I, 10) || beam.I.Equals(MainBeam.J, 10);
+            var plate = new PartShearPlate(beam, atstart, default(ShearPlatePosition), MainBeam) { B = old?.B ?? 100, Thickness = old?.Thickness ?? 10 };
+            var profile = new FrameProfileDetails(beam.Section);
+            plate.H0 = old?.H0 ?? (float)(profile.Height - 2 * (profile.Depth + 10));
+            parts.Add(plate);
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { MainBeam }, plate);
+            Parts.Add(new BoltFrameShearPlate(beam, plate));
+            return plate;
+        }
 
         public override void SetDefaults()
         {
-           
         }
 
         #region femModel

@@ -5,7 +5,6 @@ using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using System;
-using static OpenTK.Graphics.OpenGL.GL;
 
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {
@@ -53,14 +52,53 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         public bool IsEnableEndPlate { get; set; } = true;
 
 
+        /// <summary>
+        /// The main beam's end closed by the end plate (when enabled), the secondary beam cut Ofset
+        /// off it; the fin plate on the secondary beam's web from the main beam's face, welded to
+        /// it, or, the beams in line, from the end plate's face, welded to the plate; the bolts
+        /// through the fin plate and the web. Sizes the user gave the plate stay.
+        /// </summary>
         public override void SetPartsInner()
         {
-
+            var old = ShearPlate;
+            EndPlate = null; Cut = null;
+#pragma warning disable 618
+            if (IsEnableEndPlate)
+#pragma warning restore 618
+            {
+                EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", MainBeam, Utility.ReferanceSide.H2); parts.Add(EndPlate);
+                EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+            }
+            var atstart = SubBeam.I.Equals(MainBeam.I, 10) || SubBeam.I.Equals(MainBeam.J, 10);
+            ShearPlate = new PartShearPlate(SubBeam, atstart, default(ShearPlatePosition), MainBeam); parts.Add(ShearPlate);
+            if (old == null)
+                SetDefaults();
+            else
+            {
+                ShearPlate.B = old.B; ShearPlate.H0 = old.H0; ShearPlate.Thickness = old.Thickness;
+            }
+            if (EndPlate != null)
+            {
+                Cut = new CutFrameElementPlane(SubBeam, EndPlate, true) { CutOfset = Ofset }; Parts.Add(Cut);
+            }
+            ShearPlate.LengthOfset = EndPlate == null ? 0 : (float)System.Math.Abs(MainBeam.DirectionX.Dot(SubBeam.DirectionX)) * EndPlate.Thickness;
+            new ColumnBeam.ConnectionWelder(this).Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { ShearPlate.LengthOfset > 0 ? (Models.IContainModel)EndPlate : MainBeam }, ShearPlate);
+            BoltWeb = new BoltFrameShearPlate(SubBeam, ShearPlate); Parts.Add(BoltWeb);
         }
 
+        /// <summary>
+        /// The fin plate of the shear plate's sizes beside it (100 along the beam), 10 thick as
+        /// the beam-to-beam plates, as high as the secondary beam's web clear of its flanges by 10
+        /// as its angles are; the secondary beam 10 off the end plate, as the angles' gap.
+        /// </summary>
         public override void SetDefaults()
         {
-            
+            Ofset = 10;
+            if (ShearPlate == null)
+                return;
+            ShearPlate.B = 100;
+            ShearPlate.Thickness = 10;
+            ShearPlate.H0 = (float)(Profile2.Height - 2 * (Profile2.Depth + 10));
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

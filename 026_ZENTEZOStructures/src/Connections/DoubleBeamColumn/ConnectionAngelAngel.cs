@@ -35,9 +35,30 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         {
 
         }
+        /// <summary>
+        /// Each beam held by a clip angle on each side of its web (of the beam-to-beam angles'
+        /// sizes), bolted through its web and to the column.
+        /// </summary>
         public override void SetPartsInner()
         {
+            angel1left = angle("DBC-Angel1Left", Beam1, Utility.ReferanceSide.web1_H1);
+            angel1right = angle("DBC-Angel1Right", Beam1, Utility.ReferanceSide.web2_H1);
+            angel2left = angle("DBC-Angel2Left", Beam2, Utility.ReferanceSide.web1_H1);
+            angel2right = angle("DBC-Angel2Right", Beam2, Utility.ReferanceSide.web2_H1);
+            bolt_gövde1 = new BoltFrameAngel(Beam1, angel1left, angel1right); Parts.Add(bolt_gövde1);
+            bolt_gövde2 = new BoltFrameAngel(Beam2, angel2left, angel2right); Parts.Add(bolt_gövde2);
+            bolt_gövde_ana1 = new BoltFrameAngel(Column, angel1left, angel1right); Parts.Add(bolt_gövde_ana1);
+            bolt_gövde_ana2 = new BoltFrameAngel(Column, angel2left, angel2right); Parts.Add(bolt_gövde_ana2);
+        }
 
+        private PartClipAngle angle(string name, ZENTEZO.Structures.StructureElements.Frames.SteelBeam beam, Utility.ReferanceSide side)
+        {
+            var profile = new ZENTEZO.Structures.StructureElements.Frames.FrameProfileDetails(beam.Section);
+            var angle = new PartClipAngle(name, beam, side, false, 20, 20, 95, 0, 10, 30, 30, 0) { Height = profile.Height - 2 * (profile.Depth + 10) };
+            angle.NewPlane = beam.GetPlaneFromSide(side);
+            angle.Angle.Horizentals = 2;
+            Parts.Add(angle);
+            return angle;
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

@@ -82,8 +82,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
 
         /// <summary>
         /// Lays the plate on the frame's web, B along the frame from the face of the element it is
-        /// bound to (a member's half section along the frame off its axis), H0 high about the
-        /// frame's axis.
+        /// bound to (a member's half section along the frame off its axis) and LengthOfset beyond
+        /// it, H0 high about the frame's axis.
         /// </summary>
         protected override void CreateInner()
         {
@@ -98,8 +98,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates
                 face = (toaxis - main.DirectionX * toaxis.Dot(main.DirectionX)).Dot(along)
                     + System.Math.Abs(main.DirectionZ.Dot(along)) * main.Height / 2 + System.Math.Abs(main.DirectionY.Dot(along)) * main.Width / 2;
             }
-            LayOnMemberFace(B, H0, face, 0);
+            LayOnMemberFace(B, H0, face + LengthOfset, 0);
         }
+
+        /// <summary>
+        /// Distance of the plate from the face of the element it is bound to, along the frame
+        /// (the plate that element's end is closed with, ...).
+        /// </summary>
+        public float LengthOfset { get; set; }
 
         protected override void UpdateInner()
         {
