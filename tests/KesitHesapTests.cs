@@ -476,5 +476,61 @@ namespace Tests
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
             }
         }
+    
+
+        // A 3 m HEA 200 (190 x 200, tw 6.5, tf 10) cantilever of S235 on a ConnectionCF1 base:
+        // plate 322 x 332 x 20 (along the section's height by its width), 2 x 2 M20 anchors at
+        // ±128, ±133, on C25 (E 30250 MPa, fck 25) in a 400 x 400 block; 8 kN along its height
+        // at its top, G: 1.35 G gives M = 32.4 kNm, N = 0, V = 10.8 kN at its foot. The plate
+        // bears linearly over x from its pressed edge, the two pulled anchors (z = 161 + 128 =
+        // 289, As 244.8 mm², n = 210000 / 30250 = 6.942) balance it: 0.5 · 0.332 x² = 2 · 244.8e-6
+        // · 6.942 (0.289 - x), x = 67.37 mm; C = T = 32.4 / (0.289 - x / 3) = 121.56 kN, σc = 2 C
+        // / (0.332 x) = 10.87 MPa against fjd = 2/3 · 25 / 1.5 · √(0.16 / 0.1069) = 13.59 MPa
+        // (EN 1993-1-8 6.2.5): 1.250; each anchor 60.78 kN against 0.9 · 800 · 244.8 / 1.25 =
+        // 141.0 kN: 2.320; the plate beyond the flange (c = 66 mm) 10.87 · 66² / 2 = 23.67
+        // kNm/m against 235 · 20² / 4 = 23.5: 0.993.
+        [Fact]
+        public void ColumnBaseIsCheckedOnItsAnchorsPlateAndConcrete()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+                { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+                yapi.AddElements(new StructureBaseElement[] { column });
+                var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = yapi };
+                columnbase.SetDefaults();
+                columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+                columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500, Material = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25") });
+                yapi.AddElements(columnbase);
+                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(dead);
+                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 8000, LoadDistance = 1 });
+
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var conn = Assert.Single(DesignMap.desmap.Conns);
+                Assert.Equal(0.993, conn.GuvenlikKatsMek, 3);
+                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
+                var doc = new nDocument.DocBase();
+                conn.ShowRes(doc);
+                string file = Path.GetTempFileName();
+                Assert.True(doc.GenerateExcelCSVDoc(file, new[] { ";" }, false, false));
+                string text = File.ReadAllText(file);
+                File.Delete(file);
+                Assert.Contains("10.87", text);
+                Assert.Contains("13.59", text);
+                Assert.Contains("Ft = 60.78", text);
+                Assert.Matches("(güvenlik|safety) 2.32", text);
+                Assert.Matches("MPa, (güvenlik|safety) 1.25", text);
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
     }
 }

@@ -156,6 +156,8 @@ namespace KesitHesap.Conn
             switch (conn)
             {
                 case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear _: ret = new ConnectionColumnToBeamShear(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 _: ret = new ConnectionCF1(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.Foundations.ConnectionCF2 _: ret = new ConnectionCF2(conn, PreCalc); break;
                 default: return null;
             }
             ret.RunChecksCagir(PreCalc, null);

@@ -318,10 +318,30 @@ namespace KesitHesap.Conn
                 FinishClc();
             }
 
+            /// <summary>
+            /// An anchor of the group (kN, m): its tension resistance k2 fub As / γM2 and its shear
+            /// resistance αbc fub As / γM2, αbc = 0.44 - 0.0003 fyb (EN 1993-1-8 6.2.2 (7)); the
+            /// grade from its material's name (ISO 898-1 "8.8": fub 800, fyb 640 MPa), grade 8.8
+            /// where it has none, as the bolts of no preload.
+            /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal BulonDayanimEN90(AnchorBolt anc, bool UpdateStaSteelData)
             {
+                var sinif = (anc.BoltMaterial?.Name ?? "8.8").Split('.');
+                float.TryParse(sinif[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float a);
+                float.TryParse(sinif.Length > 1 ? sinif[1] : "0", System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float b);
+                fub = a * 100000;
+                float fyb = a * b * 10, d = AnkrajCap(anc) / 1000;
+                BulonDayanimNormal(fub, d);
+                Rshear_OR_FpcdTOFsRd = (0.44f - 0.0003f * fyb) * fub * TensionArea / GamaM2;
+                Rbear = float.PositiveInfinity;
+                FinishClc();
             }
+
+            /// <summary>
+            /// The anchor's diameter (mm): the box pattern's, else its hole's less the 2 mm play.
+            /// </summary>
+            internal static float AnkrajCap(AnchorBolt anc) => anc is ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox box ? box.AnchorDiameter : anc.CutDiameter - 2;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override float ShowTensionArea() => TensionArea;
@@ -387,7 +407,7 @@ namespace KesitHesap.Conn
             internal static double BoltTensRes(BoltConnector blt) => k2 * blt.BoltType.FUB * (blt.As > 0 ? blt.As : BoltAnalysisInfo.StressArea(blt.Diameter)) * 1e-6 / GamaM2;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static double BoltTensRes(AnchorBolt blt) => 0;
+            internal static double BoltTensRes(AnchorBolt blt) => new BulonDayanimEN90(blt, false).Rtens;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static double BoltShearRes(double fub, double Abulon) => 0.6 * fub * Abulon / GamaM2;

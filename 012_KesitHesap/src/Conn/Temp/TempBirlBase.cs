@@ -98,11 +98,6 @@ namespace KesitHesap.Conn.Temp
         }
     }
 
-    /// <summary>Weld group strength of a welded end.</summary>
-    internal class KayGenMukavemet : TempBirlBase
-    {
-    }
-
     /// <summary>Butt weld group strength of a welded end.</summary>
     internal class AlinKaynakGenMuk : TempBirlBase
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Genel;
 using static GenelKesit.Betonarme;
 using nDocument;
@@ -106,19 +107,28 @@ namespace KesitHesap.Conn.Temp
                 // this object is built; otherwise this line throws NullReferenceException. The
                 // label is always taken with StructureLanguage.Turkish.
                 Komb = tbh.csBulLevh.Komb.getTip(StructureLanguage.Turkish);
+                GKLevha = (float)tbh.GKLevha;
+                GKBulon = (float)tbh.GKBulon;
+                GKProfil = tbh.GKBetonEzil;
+                GuvenlikKatsHeps = System.Math.Min(GKLevha, System.Math.Min(GKBulon, GKProfil));
             }
+
+            internal float GKLevhaDeger => GKLevha;
+            internal float GKBulonDeger => GKBulon;
+            /// <summary>The concrete's bearing under the plate.</summary>
+            internal float GKBetonDeger => GKProfil;
             #endregion
 
             #region Methods
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string[] BaslikBuff(int EkKarakterNo)
-            {return null;}
+            { return new[] { DesignMap.Localize("Kombinasyon", "Combination"), DesignMap.Localize("Bulon", "Bolt"), DesignMap.Localize("Levha", "Plate"), DesignMap.Localize("Beton", "Concrete") }; }
 
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal override string[] GovdeBuff(Bir b)
-            { return null; }
+            { return new[] { Komb, GKBulon.ToString("0.###"), GKLevha.ToString("0.###"), GKProfil.ToString("0.###") }; }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string[] GovdeBuffEmpty()
@@ -266,6 +276,8 @@ namespace KesitHesap.Conn.Temp
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal CombSonuc(CombEk Komb, double N, List<Rijitlestirici> RijitKabulAlin, ref Vec3 W2W3A, bool BasincKontrol)
             {
+                this.Komb = Komb;
+                Axial = N;
             }
             #endregion
 
@@ -298,10 +310,10 @@ namespace KesitHesap.Conn.Temp
 
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal BoltResult(double k_Rij)
-                { }
+                { StiffenerStiffness = k_Rij; }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal BoltResult(double F, double Ger, double Yer)
-                { }
+                { Force = F; Stress = Ger; Location = Yer; }
 
                 #endregion
 
@@ -1236,6 +1248,56 @@ namespace KesitHesap.Conn.Temp
             PartPlate BulonLevhayaBagli = null
             )
         {
+            // The plate's axes: u along M3Vec (the lever of the major moment M2), v across it
+            // (the lever of M3); places in m about the force's point, the parts being in mm.
+            Vector3d u = M3Vec.Normalize(), v = CompressVec.Cross(M3Vec).Normalize();
+            Vec2 Duz(Vector3d q) => new Vec2((q - ForcePnt).Dot(u) / 1000, (q - ForcePnt).Dot(v) / 1000);
+            var cev = Alinlevha.PlatePoints.Select(q => Duz(Alinlevha.Position + Alinlevha.ConvertPoint_2d_to_3d(q))).ToArray();
+            var yerler = new List<Vec2>();
+            foreach (var a in AnkAll ?? new List<AnchorBolt>())
+            {
+                yerler.AddRange(a.Calculate3dBoltPositions().Select(Duz));
+                bulday = bulday ?? new EC_Func.BulonDayanimEN90(a, SetBoldDesign);
+            }
+            foreach (var b in BltsAll ?? new List<BoltConnector>())
+            {
+                var yb = (b is BoltLinear bl && bl.AllBolts.Count > 0 ? bl.AllBolts.Select(k => k.Point) : b.Calculate3dBoltPositions()).Select(Duz).ToList();
+                yerler.AddRange(yb);
+                double d0 = (b.BoltAssembly?.GetBolt("M" + b.Diameter)?.CutDiameter ?? b.Diameter + 2) / 1000;
+                bulday = bulday ?? new EC_Func.BulonDayanimEN90(b, SetBoldDesign, new FuncConn.BoltAraChck(b, yb, Alinlevha.Thickness / 1000, d0, null, false, cev, Vec2.VecY, Alinlevha),
+                    new[] { Alinlevha.Thickness / 1000 }, new[] { 1 }, new[] { Malzeme(Alinlevha, FrameForBnd).fu * 1000 });
+            }
+            BulonYer = yerler.ToArray();
+            LevhaMin = new Vec2(cev.Min(q => q.X), cev.Min(q => q.Y));
+            LevhaMax = new Vec2(cev.Max(q => q.X), cev.Max(q => q.Y));
+            tLevha = Alinlevha.Thickness / 1000;
+            fyLevha = Malzeme(Alinlevha, FrameForBnd).fy * 1000;
+            ProfilYari = new Vec2(FrameForBnd.Height / 2000, FrameForBnd.Width / 2000);
+        }
+
+        static ZENTEZO.Structures.Materials.FrameSteelMaterial Malzeme(PartPlate p, Frame f) =>
+            p.PlateMaterial ?? f?.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
+
+        /// <summary>Bolt and anchor places on the plate, the plate's extent, thickness and fy, the member's half sizes along u and v.</summary>
+        Vec2[] BulonYer;
+        Vec2 LevhaMin, LevhaMax, ProfilYari;
+        double tLevha, fyLevha;
+        /// <summary>Es / Ec, and the member's end forces under each load case.</summary>
+        double nModul = double.NaN;
+        Tesir[] UcTesir;
+        Frame Cubuk;
+
+        /// <summary>
+        /// The concrete under the plate: fck (kN/m²) and fjd = βj α fcd (EN 1993-1-8 6.2.5 (7),
+        /// βj = 2/3, fcd = fck / 1.5, α = √(Ac1 / Ac0) ≤ 3 of the block's plan Ac1 over the
+        /// plate's Ac0).
+        /// </summary>
+        internal void BetonAta(ZENTEZO.Structures.Materials.FrameConcreteMaterial beton, double Ac1)
+        {
+            ConcreteStrength = beton.fck * 1000;
+            double Ac0 = (LevhaMax.X - LevhaMin.X) * (LevhaMax.Y - LevhaMin.Y);
+            ConcreteDesignStrength = 2.0 / 3 * ConcreteStrength / 1.5 * Math.Min(Ac1 > Ac0 ? Math.Sqrt(Ac1 / Ac0) : 1, 3);
+            nModul = 210000 / beton.E;
         }
         #endregion
 
@@ -1273,7 +1335,24 @@ namespace KesitHesap.Conn.Temp
         {
             CombGenerator = null;
             Hata = 0;
-            return null;
+            // The bolts and anchors through the plate, and the member's end forces.
+            var ank = cnn.Anchors.Where(a => a.ConnectedPart.Contains(Alinlevha)).ToList();
+            var blt = cnn.Connectors.OfType<BoltConnector>().Where(b => b.ConnectedPart.Contains(Alinlevha)).ToList();
+            if (ank.Count + blt.Count == 0)
+            {
+                Hata = 1;
+                if (SendNull4NoBolts) return null;
+            }
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(EndFrame, cnn, out _, out Tesir[] ucTesir, out Vector3d ForcePnt);
+            if (ucTesir == null)
+            {
+                Hata = 2;
+                return null;
+            }
+            var tbh = new TempBulonHes(SetBoldDesign, blt, ank, Alinlevha, BulonYardimLevh, ForcePnt, EndFrame.DirectionX, EndFrame.DirectionZ, EndFrame,
+                AlinlevhaRijitlestirici, KolonEtKal4BoltAraChck, AlinYapisikFrm, AtlaKolonGovEgilChk, KarsiKirisVar, BulonLevhayaBagli)
+            { OutCombColCel = OutComb, UcTesir = ucTesir, Cubuk = EndFrame };
+            return tbh;
         }
 
         /// <summary>
@@ -1296,7 +1375,11 @@ namespace KesitHesap.Conn.Temp
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void RunChecks(bool BulonKesmeDayanimKontrolEt = true)
-        { }
+        {
+            var W2W3A = new Vec3();
+            CombColCelSon = CombCozLineer(OutCombColCel.Combs, !double.IsNaN(nModul), ref W2W3A, true);
+            TahkikBulonLevha(OutCombColCel.Combs, CombColCelSon);
+        }
 
         #endregion
 
@@ -1484,7 +1567,72 @@ namespace KesitHesap.Conn.Temp
         /// <returns></returns>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal List<CombSonuc> CombCozLineer(List<CombEk> OutComb, bool ForBAHesap, ref Vec3 W2W3A, bool BasincKontrol)
-        { return null; }
+        {
+            // Each combination's end forces on the plate, about each of its axes on its own: N
+            // (compression positive) with M2 along u, then with M3 along v; the bolts do not
+            // take compression, the plate bears on the concrete linearly (or, with no concrete,
+            // the bolts take all).
+            var ret = new List<CombSonuc>();
+            double n = ForBAHesap ? nModul : 0, As = bulday?.ShowTensionArea() ?? 0;
+            foreach (var cmb in OutComb)
+            {
+                float StrtGpUzak = 0;
+                var T = cmb.Res(UcTesir, Cubuk, ref StrtGpUzak);
+                for (int yon = 0; yon < 2; yon++)
+                {
+                    double lo = yon == 0 ? LevhaMin.X : LevhaMin.Y, hi = yon == 0 ? LevhaMax.X : LevhaMax.Y, orta = (lo + hi) / 2, L = hi - lo, B = yon == 0 ? LevhaMax.Y - LevhaMin.Y : LevhaMax.X - LevhaMin.X;
+                    // About the plate's middle, the edge it presses taken as +.
+                    double N = -T.N, Mc = (yon == 0 ? T.M2 : T.M3) - N * orta, isaret = Mc < 0 ? -1 : 1, Mo = Math.Abs(Mc);
+                    var y = BulonYer.Select(p => ((yon == 0 ? p.X : p.Y) - orta) * isaret).ToArray();
+                    var F = new double[y.Length];
+                    double sig = Lineer(N, Mo, L, B, y, As, n, F);
+                    // The member's faces in these axes: the pressed plate beyond the one (c) and
+                    // the pulled bolts beyond the other (yf).
+                    double hp = yon == 0 ? ProfilYari.X : ProfilYari.Y, c = L / 2 + orta * isaret - hp, yf = -orta * isaret - hp;
+                    var cs = new CombSonuc(cmb, N, null, ref W2W3A, BasincKontrol)
+                    {
+                        Moment = Mo,
+                        PlateStress = sig,
+                        BulonSonuc = y.Select((yi, i) => new CombSonuc.BoltResult(F[i], As > 0 ? F[i] / As : 0, yi)).ToArray(),
+                        BasincElemaniSonuc0 = new CombSonuc.BoltResult(Math.Sqrt(T.V2 * T.V2 + T.V3 * T.V3), sig, c),
+                        BasincElemaniSonuc1 = new CombSonuc.BoltResult(0, B, yf),
+                    };
+                    ret.Add(cs);
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// A plate of length L and width B on concrete under N (compression positive) and M ≥ 0
+        /// about its middle pressing its +y edge, held by bolts of area As at y; n = Es / Ec (0:
+        /// no concrete). The bolts' tensions in F, and the concrete's largest stress: the whole
+        /// plate pressed where N / A + M / W leaves no tension, else a linear block over the
+        /// depth x where N and M balance with the bolts beyond it, σs = n σc (z - x) / x, else
+        /// (the plate lifts off) the bolts alone, linearly over their places.
+        /// </summary>
+        internal static double Lineer(double N, double M, double L, double B, double[] y, double As, double n, double[] F)
+        {
+            Array.Clear(F, 0, F.Length);
+            if (n > 0 && N > 0 && M <= N * L / 6) return N / (B * L) + 6 * M / (B * L * L);
+            double a(double x) => 0.5 * B * x - y.Where(yi => L / 2 - yi > x).Sum(yi => As * n * (L / 2 - yi - x) / x);
+            double b(double x) => 0.5 * B * x * (L / 2 - x / 3) + y.Where(yi => L / 2 - yi > x).Sum(yi => As * n * (L / 2 - yi - x) / x * (-yi));
+            double g(double x) => a(x) * M - b(x) * N;
+            double x0 = 1e-9 * L, x1 = L;
+            if (n > 0 && g(x0) < 0 && g(x1) > 0)
+            {
+                for (int i = 0; i < 100; i++) { double xm = (x0 + x1) / 2; if (g(xm) < 0) x0 = xm; else x1 = xm; }
+                double xs = (x0 + x1) / 2, sig = Math.Abs(b(xs)) > Math.Abs(a(xs)) * L * 1e-6 ? M / b(xs) : N / a(xs);
+                for (int i = 0; i < y.Length; i++) F[i] = L / 2 - y[i] > xs ? As * n * sig * (L / 2 - y[i] - xs) / xs : 0;
+                return sig;
+            }
+            // The plate off the concrete: F = α + β y with Σ F = -N, Σ F y = -M.
+            int k = y.Length;
+            double Sy = y.Sum(), Syy = y.Sum(v => v * v), det = k * Syy - Sy * Sy;
+            for (int i = 0; i < k; i++)
+                F[i] = det > 1e-12 ? ((-N * Syy + M * Sy) + (-M * k + N * Sy) * y[i]) / det : -N / k;
+            return 0;
+        }
 
 
 
@@ -1543,7 +1691,28 @@ namespace KesitHesap.Conn.Temp
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void TahkikBulonLevha(List<CombEk> OutCombBulon,
             List<CombSonuc> CombBulonSon)
-        { }
+        {
+            // Per combination and axis: the most pulled bolt against Ft,Rd and the shear against
+            // the friction 0.2 Nc,Ed and the bolts' Fv,Rd (EN 1993-1-8 6.2.2 (6)-(8)); the
+            // plate's bending at the member's faces, the concrete's pressure over the plate's
+            // projection (c) and the bolts' pull beyond the faces over its width, against
+            // fy t² / (4 γM0); the concrete against fjd.
+            GKBulon = GKLevha = GKBetonEzil = float.PositiveInfinity;
+            double mRd = fyLevha * tLevha * tLevha / (4 * EC_Func.GamaM0);
+            foreach (var cs in CombBulonSon)
+            {
+                double Fmax = cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0, V = cs.BasincElemaniSonuc0.Force, c = Math.Max(0, cs.BasincElemaniSonuc0.Location), B = cs.BasincElemaniSonuc1.Stress, yf = cs.BasincElemaniSonuc1.Location;
+                double gb = Math.Min(bulday?.GuvTension(cs.Komb, (float)Fmax) ?? (Fmax > 0 ? 0 : float.PositiveInfinity),
+                    EC_Func.Oran(0.2 * Math.Max(0, cs.Axial) + cs.BulonSonuc.Length * (bulday?.KesmeKap() ?? 0), V));
+                double mt = cs.BulonSonuc.Where(r => r.Force > 0).Sum(r => r.Force * Math.Max(0, yf - r.Location)) / B;
+                double gl = EC_Func.Oran(mRd, Math.Max(cs.PlateStress * c * c / 2, mt));
+                double gc = BAEzilTahkikAtla || cs.PlateStress <= 0 ? float.PositiveInfinity : EC_Func.Oran(ConcreteDesignStrength, cs.PlateStress);
+                if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
+                GKBulon = Math.Min(GKBulon, gb);
+                GKLevha = Math.Min(GKLevha, gl);
+                GKBetonEzil = (float)Math.Min(GKBetonEzil, gc);
+            }
+        }
 
 
 
@@ -1557,12 +1726,19 @@ namespace KesitHesap.Conn.Temp
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void CiktiOlus(Bir b, DocBase dbase)
-        {}
+        {
+            if (dbase == null || csBulLevh == null) return;
+            var cs = csBulLevh;
+            dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (basınç +)", "{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (compression +)", cs.Komb, cs.Axial, cs.Moment, cs.BasincElemaniSonuc0.Force));
+            bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), 0, (float)GKBulon);
+            dbase.Add(DesignMap.Localize("Beton: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, güvenlik {2:0.###}", "Concrete: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
+            dbase.Add(DesignMap.Localize("Levha: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, güvenlik {2:0.###}", "Plate: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, safety {2:0.###}", tLevha * 1000, fyLevha * tLevha * tLevha / 4, GKLevha));
+        }
 
         internal double BetonMaksimumGerilme
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return 0; }
+            get { return CombColCelSon == null || CombColCelSon.Count == 0 ? 0 : CombColCelSon.Max(c => c.PlateStress); }
         }
         #endregion
     }
