@@ -121,6 +121,27 @@ namespace Tests
             Assert.Equal(new[] { shears[0] / 2, shears[0] / 2, shears[1] }, loads, new DoubleComparer(3));
         }
 
+        // Two free 4 m columns 6 m apart are two towers; a storey above them, two more columns and
+        // a beam joining their tops at 8 m, stands on both and merges them: one tower of three
+        // blocks from 0 to 8 m.
+        [Fact]
+        public void ABlockOnTwoTowersMergesThem()
+        {
+            var structure = new Structure(false, true);
+            foreach (double x in new[] { 0.0, 6000 })
+            {
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 4000), new Vector3d(x, 0, 8000), Ipe(), Steel()));
+            }
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 8000), new Vector3d(6000, 0, 8000), Ipe(), Steel()));
+            structure.CalculateBlocks();
+
+            var tower = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Single();
+
+            Assert.Equal(new[] { 0.0, 0, 4000 }, tower.Blocks.Select(b => b.Zmin));
+            Assert.Equal(8000, tower.Zmax);
+        }
+
         // The portal pushed 10 kN along X at its beam: the two column feet, fixed or standing
         // free on single footings (held by the footings' soil springs), are its ground nodes and
         // carry the whole base shear, 10 kN, as column shear.
@@ -384,6 +405,27 @@ namespace Tests
             Assert.Equal(18000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
             Assert.Equal(9000, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
             Assert.Equal(-6400, fe.Nodes.Sum(n => n.GetReactionForces(wind)[0]), 1);
+        }
+
+        // TS 498 snow with drift on the flat 6 × 4 m roof of the two portals above, against a wall
+        // rising 4 m from its edge at y = 4 m: the mean angle 45° drifts 2 Pk0 = 1.5 kN/m² at the
+        // wall, falling to Pk0 = 0.75 at y = 0; 6 × 4 × 1.125 = 27 kN, of which the rafter at y = 0
+        // takes the half nearer to it, 6 × (0.75 × 2 + 0.1875 × 2² / 2) = 11.25 kN.
+        [Fact]
+        public void SnowDriftsAgainstAWallRisingFromTheRoof()
+        {
+            var structure = Portal(out _);
+            Portal(out _, structure, 4000);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 4000, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(6000, 4000, 8000), new Vector3d(0, 4000, 8000) }));
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow, ExternalCase = false, AutomaticLoad = new AutomaticSnowLoadTS498(0.75f) { IsBirikimUygula = true } };
+            structure.LoadManager.Add(snow);
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { snow }, out _);
+
+            Assert.Equal(27000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
+            Assert.Equal(11250, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
         }
 
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and
