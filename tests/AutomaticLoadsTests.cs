@@ -121,6 +121,27 @@ namespace Tests
             Assert.Equal(new[] { shears[0] / 2, shears[0] / 2, shears[1] }, loads, new DoubleComparer(3));
         }
 
+        // Two free 4 m columns 6 m apart are two towers; a storey above them, two more columns and
+        // a beam joining their tops at 8 m, stands on both and merges them: one tower of three
+        // blocks from 0 to 8 m.
+        [Fact]
+        public void ABlockOnTwoTowersMergesThem()
+        {
+            var structure = new Structure(false, true);
+            foreach (double x in new[] { 0.0, 6000 })
+            {
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) });
+                structure.AddElements(new SteelColumn(new Vector3d(x, 0, 4000), new Vector3d(x, 0, 8000), Ipe(), Steel()));
+            }
+            structure.AddElements(new SteelBeam(new Vector3d(0, 0, 8000), new Vector3d(6000, 0, 8000), Ipe(), Steel()));
+            structure.CalculateBlocks();
+
+            var tower = ZENTEZO.Structures.FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(structure.YapıBlocks.ToArray()).Single();
+
+            Assert.Equal(new[] { 0.0, 0, 4000 }, tower.Blocks.Select(b => b.Zmin));
+            Assert.Equal(8000, tower.Zmax);
+        }
+
         // The portal pushed 10 kN along X at its beam: the two column feet, fixed or standing
         // free on single footings (held by the footings' soil springs), are its ground nodes and
         // carry the whole base shear, 10 kN, as column shear.
@@ -405,6 +426,27 @@ namespace Tests
 
             Assert.Equal(27000, fe.Nodes.Sum(n => n.GetReactionForces(snow)[2]), 1);
             Assert.Equal(11250, fe.Nodes.Where(n => n.Position.y == 0).Sum(n => n.GetReactionForces(snow)[2]), 1);
+        }
+
+        // EN 1991-1-4 wind along X (vb 27 m/s, category II) on the flat 6 × 4 m sheeting roof of
+        // the two portals, with the 4 m wall at x = 0: b = 4 m, h = 4 m, e = 4 m; from the upwind
+        // edge F (two 0.4 × 1 m corners, -1.8), G (0.4 × 2 m, -1.2), H (to 2 m, 6.4 m², -0.7) and
+        // I (16 m², -0.2) lift Σ cpe A = -10.08 m² × qp(4 m) = 0.820369 kN/m², 8.2693 kN, which
+        // the feet hold down.
+        [Fact]
+        public void EnWindLiftsAFlatRoofByItsZones()
+        {
+            var structure = Portal(out _);
+            Portal(out _, structure, 4000);
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }));
+            structure.AddElements(new Sheeting(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 4000, 0), new Vector3d(0, 4000, 4000), new Vector3d(0, 0, 4000) }));
+            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind, ExternalCase = false, AutomaticLoad = new AutomaticWindLoadEC(0) { Vb = 27 } };
+            structure.LoadManager.Add(wind);
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { wind }, out _);
+
+            Assert.Equal(-8269.3, fe.Nodes.Sum(n => n.GetReactionForces(wind)[2]), 1);
         }
 
         // TS 498 wind along X on two walls 6 m wide and 12 m high: q is 0.5 kN/m² up to 8 m and

@@ -26,6 +26,8 @@ using ZENTEZO.Structures.AutoConnections;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.DataBases;
 using ZENTEZO.Structures.Details;
+using ZENTEZO.Structures.Saving;
+using ZENTEZO.Structures.Saving.Dets;
 using ZENTEZO.Structures.CongruentFinders;
 using ZENTEZO.Structures.CopyOperations;
 using ZENTEZO.Structures.DesingCodes;
@@ -69,7 +71,11 @@ namespace ZENTEZO.Editor
                 ("Open...", () => Open("Model|*.zen", file => { using (var stream = File.OpenRead(file)) SetStructure(new Serializer().Open<Structure>(stream)); })),
                 ("Save...", () => Save("Model|*.zen", file => { using (var stream = File.Create(file)) new Serializer().Save(stream, structure); })),
                 ("Open design results...", () => Open("Design results|*.design", file => new DesignSaver().Open(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
-                ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))));
+                ("Save design results...", () => Save("Design results|*.design", file => new DesignSaver().Save(structure, Path.GetDirectoryName(file), Path.GetFileName(file)))),
+                ("Save connections...", () => Save("Connections|*.conn", file => { using (var stream = File.Create(file)) DetailSaving.SaveDetails(structure.Connections.ToArray(), new StringDataWriter(stream)); })),
+                ("Open connections into the model...", () => Open("Connections|*.conn", file => DetailSaving.ReadDetails(DataGroups(file), structure, 0, 100))),
+                ("Save settings of the selected connections...", () => Save("Connection settings|*.consetting", file => { using (var stream = File.Create(file)) DetailSettingSavercs.SaveDetailsSettings(Selected.OfType<DetailBase>().ToArray(), new StringDataWriter(stream)); })),
+                ("Apply saved settings to the selected connections...", () => Open("Connection settings|*.consetting", file => { foreach (var detail in Selected.OfType<DetailBase>()) DetailSettingSavercs.ReadDetailsSettings(DataGroups(file), detail); })));
             AddMenu("Edit",
                 ("Undo", () => UndoRedoManager.CurrentManager.Undo()),
                 ("Redo", () => UndoRedoManager.CurrentManager.Redo()),
@@ -135,6 +141,7 @@ namespace ZENTEZO.Editor
                 ("Linear static", () => new Solver(structure.GetFiniteElementStructure()).SolveLinearStatic(Cases<LoadCaseStatic>(), out _)),
                 ("Modal", () => new Solver(structure.GetFiniteElementStructure()).SolveModal(Cases<LoadCaseModal>())),
                 ("Buckling", () => new Solver(structure.GetFiniteElementStructure()).SolveBuckling(Cases<LoadCaseBuckling>())),
+                ("Buckling lengths from the buckling cases in the design (on/off)", () => structure.IsSolveBuckling = !structure.IsSolveBuckling),
                 ("Response spectrum", () => new Solver(structure.GetFiniteElementStructure()).SolveResponseSpectrum(Cases<LoadCaseResponseSpectrum>())),
                 ("Second order (nonlinear)", () => new Solver(structure.GetFiniteElementStructure()).SolveNonlinear(Cases<LoadCaseStatic>())),
                 ("Construction stages", () => new Solver(structure.GetFiniteElementStructure()).SolveStagedConstructions()),
@@ -160,7 +167,7 @@ namespace ZENTEZO.Editor
                 ("DXF open...", () => Open("DXF|*.dxf", file => ShowList("DXF", new[] { DrawingBase.LoadDXF(file, dxf = new DrawingBase()) ?? file }))),
                 ("DXF save...", () => Save("DXF|*.dxf", file => dxf.SaveDXF(file))));
             AddMenu("Take-off",
-                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType())),
+                ("Steel weight", () => ShowList("Steel weight (kg)", new StructureWeightCalculater(structure).CalculateSteelType().Select(w => (w.Key, w.Value * structure.Density)))),
                 ("Concrete and formwork", () => { Metraj.MetrajBA.KatBetonKalipMetraji(structure, out double volume, out double formwork); Metraj.MetrajBA.TemKarsBil.TemelBetonKalipMetraji(structure, out double footings, out double footingformwork); ShowList("Concrete and formwork", new[] { volume, formwork, footings, footingformwork }); }));
             AddMenu("Reports",
                 ("Steel design", () => Report(ReportManager.Create_steel_full)),
@@ -215,6 +222,11 @@ namespace ZENTEZO.Editor
             }
             menu.Items.Add(menuitem);
         }
+
+        /// <summary>
+        /// The data groups of a file the model's part savers wrote.
+        /// </summary>
+        static string[] DataGroups(string file) => File.ReadAllText(file).Split(new[] { StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None);
 
         void Open(string filter, Action<string> job)
         {
