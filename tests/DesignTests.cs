@@ -980,4 +980,37 @@ namespace Tests
             Assert.Equal(0.3137, result.CapacityRatio, 1e-4);
         }
     }
+
+    public class CastellatedBeamTests
+    {
+        // A castellated beam cut from a 300 x 150 I (tw 7.1, tf 10.7 mm, S235) with hexagonal
+        // openings b = 100, c = 120 mm: H = 60 + √(100² - 60²) = 140, depth 440, openings 280
+        // high, tees 80 deep (A = 1605 + 69.3 x 7.1 = 2097.03 mm², centroid 14.7353 mm from the
+        // flange face), lever arm 440 - 2 x 14.7353 = 410.529 mm, step √3 x 100 + 120 = 293.205.
+        // Simply supported over 6 m under G = 100 kN at midspan, EC3 under 1.35G: V = 67.5 kN,
+        // the web post takes 67.5 x 293.205 / 410.529 = 48.209 kN over its 120 x 7.1 mm at
+        // 235 / √3: 115.597 kN, ratio 0.41705.
+        [Fact]
+        public void WebPostTakesTheShearOfOneStepOverTheLeverArm()
+        {
+            var structure = new Structure(false, true);
+            var section = new CastellatedSectionHexagonal(new WideFlangeSection(300, 7.1f, 10.7f, 150)) { b = 100, c = 120 };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), section, MemberModels.Steel())
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
+
+            var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
+            var shear = designer.GetBad_Petek_Horizontal_Shear(out _);
+            Assert.True(designer.IsContainPetekInfo());
+            Assert.Equal(48209.3, shear.Vu, 0);
+            Assert.Equal(115597.1, shear.Vn, 0);
+            Assert.Equal(0.41705, shear.Safe, 4);
+        }
+    }
 }

@@ -26,19 +26,34 @@ namespace Designer
         public SteelSectionResults.SingleDesignResult WebPostBukling;
         public SteelSectionResults.PMM Pmm;
 
+        /// <summary>
+        /// The ratio of the check that governs at the point.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return 0;
+            return System.Math.Max(System.Math.Max(System.Math.Max(Bending.Safe, Tension.Safe), System.Math.Max(Compression.Safe, Pmm.Safe)),
+                System.Math.Max(System.Math.Max(ShearVertical.Safe, ShearHorizontal.Safe), WebPostBukling.Safe));
         }
         
         /// <summary>
-        /// This overload takes a SteelFrameInfoType to choose which kind of factor is wanted.
+        /// The ratio of one castellated check (the Castellated_ kinds, or ALL); other kinds are 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor(SteelFrameInfoType infotype)
         {
-            return 0;
+            switch (infotype)
+            {
+                case SteelFrameInfoType.Castellated_ShearVertical: return ShearVertical.Safe;
+                case SteelFrameInfoType.Castellated_ShearHorizontal: return ShearHorizontal.Safe;
+                case SteelFrameInfoType.Castellated_Tension: return Tension.Safe;
+                case SteelFrameInfoType.Castellated_Compression: return Compression.Safe;
+                case SteelFrameInfoType.Castellated_Bending: return Bending.Safe;
+                case SteelFrameInfoType.Castellated_PMM: return Pmm.Safe;
+                case SteelFrameInfoType.Castellated_WebPostBuck: return WebPostBukling.Safe;
+                case SteelFrameInfoType.ALL: return GetSafeFactor();
+                default: return 0;
+            }
         }
     }
 }

@@ -233,8 +233,25 @@ namespace Designer
                     Steel.Eurocode.SteelCombineForcesEc3.Calculate(point, ref res.Bending, ref res.Compression, ref res.Tension, ref res.Pmm);
                     result.PointResults[i] = res;
                 }
+                result.CastellatedPointResults = CastellatedResults(points, Steel.Eurocode.CastellatedSectionDesignerEc3.Calculate);
                 totalresults.Add(result);
             }
+        }
+
+        /// <summary>
+        /// The checks at the openings of a castellated frame at its test locations, by the code's
+        /// designer; null for other frames.
+        /// </summary>
+        private static CastelletedBeamPointResult[] CastellatedResults(Infos.SteelFrameTestLocation[] points, Action<Infos.SteelFrameTestLocation, CastelletedBeamPointResult> calculate)
+        {
+            if (points.Length == 0 || points[0].SectionInfo.PetekKesitInfo == null)
+                return null;
+            return points.Select(p =>
+            {
+                var res = new CastelletedBeamPointResult();
+                calculate(p, res);
+                return res;
+            }).ToArray();
         }
 
         /// <summary>
@@ -247,6 +264,8 @@ namespace Designer
         {
             var section = new Infos.SectionInfo();
             section.Create(ParentFrame);
+            if (new CastellatedSectionFinder().TryCreateCheck(ParentFrame, out var castellated))
+                section.PetekKesitInfo = castellated;
             var pieces = codebase_pieces();
             float length = (float)(ParentFrame.Length * ParentFrame.Structure.LengthScale), ltb = Properties.DiaphragmBraced ? 0 : length;
             var k = ParentFrame.DesignParemters;
@@ -335,9 +354,34 @@ namespace Designer
         /// <param name="caspointres"></param>
         public void GetBad_LocationResult(out SteelFramePointResult pointres, out CastelletedBeamPointResult caspointres, out LoadCombination combo)
         {
-            // Castellated results are not worked out, so caspointres stays null.
+            // The castellated point governs when its ratio passes the ordinary point's.
             pointres = GetBad(SteelFrameInfoType.ALL, out combo);
-            caspointres = null;
+            caspointres = GetBadPetek(SteelFrameInfoType.ALL, out var cascombo);
+            if (caspointres != null && (pointres == null || caspointres.GetSafeFactor() > pointres.GetSafeFactor()))
+            {
+                pointres = null;
+                combo = cascombo;
+            }
+            else
+                caspointres = null;
+        }
+
+        /// <summary>
+        /// The castellated point result that governs the given check, with its combination; null
+        /// for a frame that is not castellated.
+        /// </summary>
+        private CastelletedBeamPointResult GetBadPetek(SteelFrameInfoType infotype, out LoadCombination combo)
+        {
+            combo = null;
+            CastelletedBeamPointResult bad = null;
+            for (int i = 0; i < Results.Count; i++)
+                foreach (var point in Results[i].CastellatedPointResults ?? new CastelletedBeamPointResult[0])
+                    if (bad == null || point.GetSafeFactor(infotype) > bad.GetSafeFactor(infotype))
+                    {
+                        bad = point;
+                        combo = ResultCombinations[i];
+                    }
+            return bad;
         }
 
 
@@ -347,9 +391,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.PMM GetBad_Petek_pmm(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBadPetek(SteelFrameInfoType.Castellated_PMM, out combo);
+            return bad == null ? default : bad.Pmm;
         }
 
 
@@ -358,9 +401,8 @@ namespace Designer
         /// </summary>     
         public SteelSectionResults.SingleDesignResult GetBad_Petek_webbuckling(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBadPetek(SteelFrameInfoType.Castellated_WebPostBuck, out combo);
+            return bad == null ? default : bad.WebPostBukling;
         }
 
         /// <summary>
@@ -368,9 +410,8 @@ namespace Designer
         /// </summary>     
         public SteelSectionResults.SingleDesignResult GetBad_Petek_VerticalShear(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBadPetek(SteelFrameInfoType.Castellated_ShearVertical, out combo);
+            return bad == null ? default : bad.ShearVertical;
         }
 
         /// <summary>
@@ -379,9 +420,8 @@ namespace Designer
         /// <param name="combo"></param>
         public SteelSectionResults.SingleDesignResult GetBad_Petek_Horizontal_Shear(out LoadCombination combo)
         {
-            // The combination is always null and the result is the empty (default) one.
-            combo = null;
-            return default;
+            var bad = GetBadPetek(SteelFrameInfoType.Castellated_ShearHorizontal, out combo);
+            return bad == null ? default : bad.ShearHorizontal;
         }
 
         /// <summary>
@@ -458,8 +498,7 @@ namespace Designer
         /// <returns></returns>
         public bool IsContainPetekInfo()
         {
-            // Always true.
-            return true;
+            return Results.Any(r => r.CastellatedPointResults != null);
         }
 
 

@@ -27,7 +27,8 @@ namespace Designer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return PointResults == null || PointResults.Length == 0 ? 0 : PointResults.Max(p => p.GetSafeFactor());
+            float res = PointResults == null || PointResults.Length == 0 ? 0 : PointResults.Max(p => p.GetSafeFactor());
+            return CastellatedPointResults == null || CastellatedPointResults.Length == 0 ? res : System.Math.Max(res, CastellatedPointResults.Max(p => p.GetSafeFactor()));
         }
     }
 

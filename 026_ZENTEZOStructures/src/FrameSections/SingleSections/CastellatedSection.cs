@@ -53,13 +53,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public WideFlangeSection BaseSection { get; set; }
         public override SectionBound GetBound()
         {
-            return default;
+            return CreateEquivalentWideSection().GetBound();
         }
 
+        /// <summary>
+        /// The outline at a web post: the base profile raised by H (see CreateEquivalentWideSection).
+        /// </summary>
         public override ShapeSectionGraphicsData GetSectionShapeData(SectionPolygonPointsType type)
         {
-            
-            return null;
+            return CreateEquivalentWideSection().GetSectionShapeData(type);
         }
 
         public override SectionConectionPlaneInfo[] GetConnectionPlanesInfo(bool isherşeyial = false)
@@ -78,9 +80,13 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         }
 
 
+        /// <summary>
+        /// The full section at a web post: the base profile's flanges and web, its depth raised by
+        /// the cut's H (the tees moved apart), h + H.
+        /// </summary>
         public WideFlangeSection CreateEquivalentWideSection()
         {
-            return null;
+            return new WideFlangeSection(BaseSection.h + H, BaseSection.tw, BaseSection.tf, BaseSection.b) { r1 = BaseSection.r1 };
         }
         /// <summary>
         /// Explicit cast only; a null section throws NullReferenceException when
@@ -123,12 +129,12 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override float GetMinThicknes()
         {
-            return 0;
+            return BaseSection.GetMinThicknes();
         }
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return BaseSection.GetMaxThicknes();
         }
 
         /// <summary>
@@ -138,7 +144,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float d { get;  } 
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
         {
-            return default;
+            return CreateEquivalentWideSection().GetAiscSectionClass(material);
         }
         /// <summary>
         /// Returns whatever Eurocode.alpha gives for the material's Fy and E and the passed Fcr.
@@ -149,11 +155,11 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         }
         public override Ec3_ctpair[] GetEc3_ctpairs()
         {
-            return null;
+            return CreateEquivalentWideSection().GetEc3_ctpairs();
         }
         public override void GetEcBucklingCurve(FrameSteelMaterial malzemesteel,out BucklingCurveEc BuckCurve2, out BucklingCurveEc BuckCurve3)
         {
-            BuckCurve2 = BuckCurve3 = default;
+            CreateEquivalentWideSection().GetEcBucklingCurve(malzemesteel, out BuckCurve2, out BuckCurve3);
         }
     }
 }
