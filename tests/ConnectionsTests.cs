@@ -308,6 +308,40 @@ namespace Tests
             Assert.Contains(joint.EndPlate2, column.Naming.ParentAssembly.Parts);
         }
 
+        // The welded corner haunch at an HEA200 column (190 deep, flanges 10, web 6.5) where an
+        // IPE240 beam (flanges 9.8) meets it at 3000: a plate on each side of the column's web, as
+        // thick as the web, from the beam's bottom to its top (z from 2880 to 3120), across the
+        // web between the flanges (190 - 2 x 10 = 170); on each side a stiffener in line with
+        // each beam flange (z 3000 -/+ (240 - 9.8) / 2 = 3115.1 and 2884.9, 9.8 thick), between
+        // the column's flanges, from the web's face to the flange's edge (3.25 to 100 off the axis).
+        [Fact]
+        public void CornerHaunchLaysTheColumnsWebPlatesAndStiffeners()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunchCornerWelded { Structure = structure };
+            joint.CreateConnection(column, beam);
+            // Each part's box (x, y, z), its y taken on the plate's side of the web.
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                var y = c.Select(p => System.Math.Abs(p.Y)).ToArray();
+                return new[] { (c.Min(p => p.X), c.Max(p => p.X)), (y.Min(), y.Max()), (c.Min(p => p.Z), c.Max(p => p.Z)) }.Select(r => (System.Math.Round(r.Item1, 3), System.Math.Round(r.Item2, 3))).ToArray();
+            }
+            Assert.All(new[] { joint.WebPlateLeft, joint.WebPlateRight }, p => Assert.Equal(new[] { (-85d, 85d), (3.25, 9.75), (2880d, 3120d) }, Box(p)));
+            Assert.Equal(-joint.WebPlateLeft.Normal, joint.WebPlateRight.Normal);
+            var stiffeners = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>().Select(Box).OrderBy(b => b[2]).ToArray();
+            Assert.Equal(4, stiffeners.Length);
+            Assert.All(stiffeners, b => Assert.Equal(((-85d, 85d), (3.25, 100d)), (b[0], b[1])));
+            var sides = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>()
+                .Select(p => System.Math.Sign(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Average(q => q.Y)));
+            Assert.Equal(new[] { -1, -1, 1, 1 }, sides.OrderBy(x => x));
+            Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
+        }
+
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);

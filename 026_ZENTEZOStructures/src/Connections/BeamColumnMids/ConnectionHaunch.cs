@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Numerics;
 
@@ -65,8 +66,9 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             WebPlateLeft = new WebPlate(FlangeColumnRight, FlangeBeam);
             WebPlateLeft.CreateStiffeners();
-            WebPlateRight = new WebPlate(FlangeColumnRight, FlangeBeam);
+            WebPlateRight = new WebPlate(FlangeColumnRight, FlangeBeam) { IsLeft = false };
             WebPlateRight.CreateStiffeners();
+            AddConnectionElementsInner(WebPlateLeft.Stiffeners.Concat(WebPlateRight.Stiffeners).ToArray());
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
@@ -114,8 +115,9 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         {
             WebPlateLeft = new WebPlate(Column, Beam);
             WebPlateLeft.CreateStiffeners();
-            WebPlateRight = new WebPlate(Column, Beam);
+            WebPlateRight = new WebPlate(Column, Beam) { IsLeft = false };
             WebPlateRight.CreateStiffeners();
+            AddConnectionElementsInner(WebPlateLeft.Stiffeners.Concat(WebPlateRight.Stiffeners).ToArray());
         }
 
         /// <summary>

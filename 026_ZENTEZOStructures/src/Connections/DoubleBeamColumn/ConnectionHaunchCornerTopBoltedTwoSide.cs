@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections;
@@ -74,8 +75,9 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
         {
             WebPlateLeft = new WebPlate(this.Column, this.Beam1);
             WebPlateLeft.CreateStiffeners();
-            WebPlateRight = new WebPlate(this.Column, this.Beam2);
+            WebPlateRight = new WebPlate(this.Column, this.Beam2) { IsLeft = false };
             WebPlateRight.CreateStiffeners();
+            AddConnectionElementsInner(WebPlateLeft.Stiffeners.Concat(WebPlateRight.Stiffeners).ToArray());
         }
 
         /// <summary>

@@ -21,12 +21,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public PartStiffener(Frame frame, Vector3d point, StiffenerDock dock)
+      : this(frame, dock)
     {
+      this.Location = point;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public PartStiffener(Frame frame, StiffenerDock dock)
     {
+      this.Frame = frame;
+      this.Dock = dock;
     }
 
     public Frame Frame
@@ -67,14 +71,36 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
       [MethodImpl(MethodImplOptions.NoInlining)] set;
     }
 
+    /// <summary>
+    /// Lays the stiffener square to its member's axis at the level of its point, between the inner
+    /// faces of the member's flanges; across, from the web's face out PlateHeight (else to the
+    /// flange's edge) on the side of the web its point is on, on both sides when the point is on
+    /// the web.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void CreateInner()
     {
+      if (this.Frame == null)
+        return;
+      Frame frame = this.Frame;
+      Vector3d offaxis = this.Location - frame.DrawStart;
+      double across = offaxis.Dot(frame.DirectionY);
+      double web = frame.GetWebHalfThickness();
+      double depth = frame.Height / 2.0 - (frame.Section?.tf ?? 0.0);
+      double outer = this.PlateHeight > 0.0 ? web + this.PlateHeight : frame.Width / 2.0;
+      double from = across > web ? web : -outer;
+      double to = across < -web ? -web : outer;
+      this.MainDirection = frame.DirectionZ;
+      this.TopDirection = frame.DirectionY;
+      this.Normal = frame.DirectionX;
+      this.Position = frame.DrawStart + frame.DirectionX * offaxis.Dot(frame.DirectionX);
+      this.SetPlatePoints(new Vector2d(-depth, from), new Vector2d(depth, from), new Vector2d(depth, to), new Vector2d(-depth, to));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void UpdateInner()
     {
+      this.CreateInner();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

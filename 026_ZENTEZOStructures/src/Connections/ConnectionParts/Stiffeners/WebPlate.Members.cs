@@ -20,7 +20,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
         }
 
         /// <summary>
-        /// The column's stiffeners at the beam's top and bottom flanges, made by CreateStiffeners.
+        /// The column's stiffeners in line with the beam's top and bottom flanges (at their mid
+        /// planes, as thick as they are) on the plate's side of the web, made by CreateStiffeners.
         /// </summary>
         public System.Collections.Generic.List<PartStiffener> Stiffeners { get; } = new System.Collections.Generic.List<PartStiffener>();
 
@@ -29,8 +30,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
             Stiffeners.Clear();
             var beam = _plateframe;
             var end = Frame.DistanceToAxis(beam.DrawStart) < Frame.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
+            // Off the web on the plate's side, so each stands on that side.
+            var off = Frame.DirectionY * (IsLeft ? Frame.Width / 2 : -Frame.Width / 2);
             foreach (var side in new[] { 1, -1 })
-                Stiffeners.Add(new PartStiffener(Frame, end + beam.DirectionZ * (side * beam.Height / 2), StiffenerDock.UpFlange));
+                Stiffeners.Add(new PartStiffener(Frame, end + beam.DirectionZ * (side * (beam.Height - beam.Section.tf) / 2) + off, StiffenerDock.UpFlange) { Thickness = (float)beam.Section.tf });
         }
 
         /// <summary>

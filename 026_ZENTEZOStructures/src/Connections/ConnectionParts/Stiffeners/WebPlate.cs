@@ -74,12 +74,39 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners
 				_frame = value;
 			}
 		}
+		/// <summary>
+		/// Lays the plate on the face of its column's web, on the left (the web's Y side) or the
+		/// right: along the column from BottomOfset under the beam's bottom to TopOfset over its
+		/// top, across the web's depth (that between the flanges when the dock gives none) and H
+		/// more; as thick as the dock gives, else as the web.
+		/// </summary>
 		private void setup()
 		{
 			// Thickness is re-read from the dock on every create and update.
 			_platesize = (Dock as WebPlateDock).Thickness;
-
+			var column = _frame;
+			var beam = _plateframe;
+			if (column == null || beam == null)
+				return;
+			var web = column.GetWebHalfThickness();
+			Thickness = _platesize > 0 ? _platesize : 2 * web;
+			var depth = (Dock as WebPlateDock).WebDepth > 0 ? (Dock as WebPlateDock).WebDepth : column.Height - 2 * (column.Section?.tf ?? 0);
+			var end = column.DistanceToAxis(beam.DrawStart) < column.DistanceToAxis(beam.DrawEnd) ? beam.DrawStart : beam.DrawEnd;
+			MainDirection = column.DirectionX;
+			TopDirection = column.DirectionZ;
+			Normal = IsLeft ? column.DirectionY : -column.DirectionY;
+			Position = column.DrawStart + column.DirectionX * (end - column.DrawStart).Dot(column.DirectionX) + Normal * (web + Thickness / 2);
+			var top = beam.Height / 2 + TopOfset;
+			var bottom = -beam.Height / 2 - B;
+			var half = (depth + H) / 2;
+			SetPlatePoints(new Vector2d(bottom, -half), new Vector2d(top, -half), new Vector2d(top, half), new Vector2d(bottom, half));
 		}
+
+		/// <summary>
+		/// True for the plate on the left of the web (its Y side); the joints make a left and a
+		/// right one.
+		/// </summary>
+		public bool IsLeft { get; set; } = true;
 		protected override Vector3d BaseMidPlanePosition
 		{
 			get
