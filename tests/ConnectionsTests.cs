@@ -342,6 +342,35 @@ namespace Tests
             Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
+        // Two IPE240 beams (240 deep, 120 wide) in line at 3000, meeting at 6000: the apex haunch
+        // lays a haunch under each beam's end, as long and as high as the beam is deep (x from
+        // 5760 to 6000 and 6000 to 6240, z from 2640 to 2880), and closes each end by a plate
+        // 10 thick, 120 + 40 = 160 wide, from 20 over the beam (3140) to 20 under the haunch
+        // (2620): 520 long, the two bolted together.
+        [Fact]
+        public void ApexHaunchLaysAHaunchAndAnEndPlateOnEachBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
+            joint.CreateConnection(beam1, beam2);
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(joint.GussetTriangle1));
+            Assert.Equal(new[] { (6000d, 6240d), (2640d, 2880d) }, Box(joint.GussetTriangle2));
+            Assert.Equal(new[] { "PL10x160x520", "PL10x160x520" }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetSectionString()));
+            Assert.Equal(new[] { (6000d, 6010d), (2620d, 3140d) }, Box(joint.EndPlate1));
+            Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate2));
+            Assert.Equal(new object[] { joint.EndPlate1, joint.EndPlate2 }, joint.BoltTop.ConnectedPart);
+            Assert.Equal(4, joint.BoltTop.AllBolts.Count);
+        }
+
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);

@@ -5,7 +5,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
-using System.Numerics;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
@@ -56,18 +56,34 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
 
+        /// <summary>
+        /// Each beam's haunch under its end at the apex, its end plate over its end and the haunch
+        /// (the section 20 over it and 20 under the haunch, 40 wider than the flange, 10 thick),
+        /// the plates bolted together; the plates and the haunches welded to their beams, the
+        /// haunches to their plates.
+        /// </summary>
         public override void SetPartsInner()
         {
-
-            // The gusset parts are created here and nowhere else. SetConstraint sets their
-            // Location without creating them, so it only works after this method has run.
             CreateStiffners();
             CreateHaunchs();
-            // The end plate is 40 larger than the section in both directions and 10 thick: a 500
-            // by 200 section gives 540 by 240.
-            EndPlate1 = new PartPlateFrameEndRectangle(Beam1.Section.Height + 40, Beam1.Section.FlangeWidth + 40, 10, Beam1.Geometry, _Frame: Beam1, _Parammeter: 22);
-            EndPlate2 = new PartPlateFrameEndRectangle(Beam2.Section.Height + 40, Beam2.Section.FlangeWidth + 40, 10, Beam2.Geometry, _Frame: Beam2, _Parammeter: 22);
+            SetConstraint(new ConctraintFeedBack());
+            EndPlate1 = endplate("Haunch.EndPlate1", Beam1, GussetTriangle1, GussetTriangleBottomPlate1);
+            EndPlate2 = endplate("Haunch.EndPlate2", Beam2, GussetTriangle2, GussetTriangleBottomPlate2);
+            BoltTop = new BoltFrameEndPlate(Beam1, EndPlate1, EndPlate2) { Name = "Haunch.BoltTop" };
+            AddConnectionElementsInner(BoltTop);
+        }
 
+        private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        {
+            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(endplate);
+            endplate.SetDefault();
+            endplate.Thickness = 10;
+            endplate.Width = (float)beam.Width + 40;
+            endplate.BottomDifference += (float)gusset.Height;
+            endplate.Lenght += (float)gusset.Height;
+            AddConnectionElementsInner(new Weld(beam, endplate), new Weld(beam, gusset), new Weld(endplate, gusset), new Weld(beam, plate), new Weld(endplate, plate));
+            return endplate;
         }
 
 
@@ -75,40 +91,24 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
         private void CreateStiffners()
         {
-            // The gusset sits 300 along the beam's spine and is turned a quarter turn about global
-            // Z.
-            GussetTriangle1 = new PartGussetTriangle(80, 350, 10, Beam1.Geometry.GetCoordinateSystemAt(300).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2), _Frame: Beam1, _Parammeter: 15);
-            GussetTriangle2 = new PartGussetTriangle(80, 350, 10, Beam2.Geometry.GetCoordinateSystemAt(300).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2), _Frame: Beam2, _Parammeter: 15);
+            GussetTriangle1 = new PartGussetTriangle(GetNextPartNumber(), this);
+            GussetTriangle2 = new PartGussetTriangle(GetNextPartNumber(), this);
         }
 
         private void CreateHaunchs()
         {
-            // The haunch plate sits 400 along the spine. The added half turn about the beam's Y
-            // axis reverses its orientation relative to the gusset frame.
-            GussetTriangleBottomPlate1 = new PartGussetTriangleBottom(60, 300, 10, Beam1.Geometry.GetCoordinateSystemAt(400).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2).GetRotatedAxes(Beam1.Geometry.YAxis, Math.PI), _Frame: Beam1, _Parammeter: 17);
-            GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(60, 300, 10, Beam2.Geometry.GetCoordinateSystemAt(400).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2).GetRotatedAxes(Beam2.Geometry.YAxis, Math.PI), _Frame: Beam2, _Parammeter: 17);
+            GussetTriangleBottomPlate1 = new PartGussetTriangleBottom(GetNextPartNumber(), this);
+            GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(GetNextPartNumber(), this);
         }
 
+        /// <summary>
+        /// Lays each haunch under its beam's end at the apex, the other beam standing where a
+        /// column would.
+        /// </summary>
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
-            // These frames repeat the expressions used at creation. Change both places together or
-            // parts will jump when constraints are applied.
-            GussetTriangle1.Location = Beam1.Geometry.GetCoordinateSystemAt(300).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2);
-            GussetTriangle2.Location = Beam2.Geometry.GetCoordinateSystemAt(300).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2);
-
-
-            GussetTriangleBottomPlate1.Location = Beam1.Geometry.GetCoordinateSystemAt(400).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2).GetRotatedAxes(Beam1.Geometry.YAxis, Math.PI);
-            GussetTriangleBottomPlate2.Location = Beam2.Geometry.GetCoordinateSystemAt(400).GetRotatedAxes(new Vector3(0, 0, 1), Math.PI / 2).GetRotatedAxes(Beam2.Geometry.YAxis, Math.PI);
-
-            // Pulls the last node back along X by the haunch plate height and down by the other
-            // beam's depth, corrected by profile and section offsets. With both offsets at zero, a
-            // 500 section gives -500 in Z.
-            Beam1.SetLastNodeConnectionOffset(new Vector3(-GussetTriangleBottomPlate2.Height, 0, -(Beam2.Section.Height + Beam2.Section.Profile.Curve.Offset.Y - Beam2.Section.Offset.Y)));
-            Beam2.SetLastNodeConnectionOffset(new Vector3(-GussetTriangleBottomPlate2.Height, 0, -(Beam1.Section.Height + Beam1.Section.Profile.Curve.Offset.Y - Beam1.Section.Offset.Y)));
-
-            // Raised only after all locations and node offsets are updated.
-            ConnectionGeometryChanged();
-
+            GussetTriangle1.LayHaunch(GussetTriangleBottomPlate1, Beam1, Beam2, false, false);
+            GussetTriangle2.LayHaunch(GussetTriangleBottomPlate2, Beam2, Beam1, false, false);
         }
 
         public override void SetDefaults()
