@@ -152,6 +152,33 @@ namespace Tests
             Assert.Equal(4, hac.Parts.Count());
         }
 
+        // A pipe column (200 across) on the gusseted circular base, its gussets given 100 to
+        // reach: the plate 200 + 2 x 100 = 400 across (its concrete 400, 160 deep), the default
+        // four gussets a quarter turn apart, each 100 out from the pipe's face to the plate's edge
+        // and 100 high (centred 150 off the axis, z from 0 to 100), as thick as the plate (20),
+        // welded to the pipe and the plate.
+        [Fact]
+        public void PipeBaseGussetsStandRoundThePipeToThePlatesEdge()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new CirclePipeSection(100, 8), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFCircleGusset);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+            var joint = (ConnectionCFCircleGusset)structure.Connections.Single();
+            joint.StartOfsetStep = 100;
+            joint.UpdateConnection();
+            Assert.Equal((400f, 400f), (joint.BasePlate.Height, joint.BasePlate.Width));
+            Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
+            Assert.Equal(new[] { 20f, 20f, 20f, 20f }, joint.GussetPlates.Select(g => g.Thickness));
+            Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
+            var boxes = joint.GussetPlates.Select(g => g.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray()).ToArray();
+            Assert.Equal(new[] { (-150d, 0d), (0d, -150d), (0d, 150d), (150d, 0d) }, boxes.Select(c => (System.Math.Round(c.Average(p => p.X), 3), System.Math.Round(c.Average(p => p.Y), 3))).OrderBy(p => p));
+            Assert.All(boxes, c => Assert.Equal((0d, 100d), (System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3))));
+            Assert.Equal(8, joint.Welds.Length);
+        }
+
         // Numbering the bases of three identical HEA200 columns 6000 apart (in mm): the two
         // 322 x 332 x 20 base plates, each with the 5 x 4 = 20 holes of its anchors, are one part
         // and share a mark wherever they stand; the third, made 25 thick, is another.

@@ -142,35 +142,64 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         public override void SetPartsInner()
         {
-            // Column offsets are built first because every part below is placed relative to the
-            // column.
+            //temel pleytini ilk önce hesaplayalım.
+
             this.CreateOffsetedColumns();
 
+            // One end cut, from the pipe plate, as the pipe base (ConnectionCFHac) makes it.
+            this.CreateColumnCut(new ConnectionParts.EndPlate.PartPlatePipeGeneral());
 
-
-            if (Anchor == null)
-            { Anchor = new AnchorFoundBasePlateCircle(); }
-
-            // The anchor sits half the base plate width along X from the column origin. For
-            // example, a 400 wide plate puts it at (200, 0).
-            Anchor.SetCordinatesWRTColumn(new Point(0, 0).GetTranslatedPoint(BasePlate.Width / 2, 0));
-
-
-            if (BasePlate == null)
-            { BasePlate = new ConnectionParts.EndPlate.PartPlateColumnBaseRadial(); }
-
-            // The base plate and the concrete are both centred on the column origin.
-            BasePlate.SetCordinatesWRTColumn(new Point(0, 0));
+            RectOfsetInfo[] tt = ColumnEndCuts.Select((x) => x.GetRectProperties()).ToArray();
 
 
 
-            if (concrete == null)
-            { concrete = new ConnectionParts.EndPlate.PartPlateColumnBaseConcrete(); }
+            //kolon-temel kesitinden elde edilebilen en büyük dikdörtgen > temel plate büyüklüğü
+            //çünkü estetik açıdan temel anchor pleytleri hariç kolondan küçük olamaz.
 
-            concrete.SetCordinatesWRTColumn(new Point(0, 0));
-            
+            AnchorFoundBasePlateCircle anchor = new AnchorFoundBasePlateCircle();
+            ConnectionParts.EndPlate.PartPlateColumnBaseRadial plate = new ConnectionParts.EndPlate.PartPlateColumnBaseRadial();
 
+            // The plate is the largest cut extent plus anchor margin and thickness, and the reach of
+            // the parts on it (PlateReach), on both sides.
+            // For example, 300 + (40 + 20) * 2 = 420.
+            plate.Height = tt.Max((x) => (x.Top - x.Bottom)) + (anchor.Margin + anchor.Thickness + PlateReach) * 2;
+            plate.Width = tt.Max((x) => (x.Right - x.Left)) + (anchor.Margin + anchor.Thickness + PlateReach) * 2;
+
+
+            //Anchorlarda;
+            anchor.SetFromColumnCut(ColumnEndCuts[0]);
+
+            anchor.SetCordinatesWRTColumn( new Point(0, 0).GetTranslatedPoint( plate.Width / 2,0));
+            plate.SetCordinatesWRTColumn(new Point(0, 0));
+
+            Anchor = anchor;
+            BasePlate = plate;
+            concrete = new ConnectionParts.EndPlate.PartPlateColumnBaseConcrete();
+            concrete.SetCordinatesWRTColumn(plate.CordinatesWRTColumn);
+            // Concrete rounds the plate up to the next multiple of 100, so 420 becomes 500. Its
+            // thickness is 0.4 of that width, 200.
+            concrete.Height = (float)(Math.Ceiling((float)plate.Height / 100) * 100);
+            concrete.Width = (float)(Math.Ceiling((float)plate.Width / 100) * 100);
+            concrete.Thickness = concrete.Width * 0.4f;
+
+
+
+            Anchor.SetParents(this);
+            BasePlate.SetParents(this);
+            concrete.SetParents(this);
+
+            // Queues the cut of the anchored concrete element by the pedestal, so it is added on
+            // every rebuild.
+            cutToMake.Add( new ConnectionCuts.CutBaseConcretePlate(AnchorConcreteElement, concrete));
         }
+
+
+
+        /// <summary>
+        /// How far the base plate reaches beyond the column for the parts the connection stands
+        /// on it (its gussets); none for the plain base.
+        /// </summary>
+        protected virtual float PlateReach => 0;
 
         /// <summary>
         /// Kolon end kesitinden çıkarılıcak olan parça

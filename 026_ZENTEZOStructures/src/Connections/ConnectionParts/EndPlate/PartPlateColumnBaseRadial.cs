@@ -8,8 +8,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
     //فلنح اتصال شعاعی ستون
     public partial class PartPlateColumnBaseRadial: PartPlateFrameEndRadial
     {
+        /// <summary>
+        /// 20 thick, as the rectangular column base plate.
+        /// </summary>
         internal PartPlateColumnBaseRadial() : base()
         {
+            Thickness = 20;
         }
 
         /// <summary>

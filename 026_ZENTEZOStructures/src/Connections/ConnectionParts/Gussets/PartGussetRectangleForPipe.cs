@@ -9,8 +9,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         public PartGussetRectangleForPipe() { }
 
         public PartGussetRectangleForPipe(Frame structurelement1, bool IstartNode, float angle)
+            : base(structurelement1, IstartNode, structurelement1.DirectionX)
         {
+            this.angle = angle;
         }
+
+        /// <summary>
+        /// Degrees round the pipe from its Z axis toward its Y axis.
+        /// </summary>
+        public float angle;
 
         /// <summary>
         /// The result is a nullable Vector3d, so callers must allow for no position coming back.
@@ -20,8 +27,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             return null;
         }
 
+        /// <summary>
+        /// On its pipe the gusset stands out radially at its angle from the pipe's face at its
+        /// start: B out from the face, H up along the pipe.
+        /// </summary>
         protected override void kur()
         {
+            var pipe = ElementFrame;
+            if (pipe == null || B <= 0 || H <= 0)
+                return;
+            var a = angle * System.Math.PI / 180;
+            MainDirection = pipe.DirectionZ * System.Math.Cos(a) + pipe.DirectionY * System.Math.Sin(a);
+            TopDirection = pipe.DirectionX;
+            Normal = MainDirection.Cross(TopDirection).Normalize();
+            center = pipe.DrawStart + MainDirection * (pipe.Width / 2);
+            Position = center;
+            SetPlatePoints(new Vector2d(0, 0), new Vector2d(B, 0), new Vector2d(B, H), new Vector2d(0, H));
         }
 
         protected override Vector3d BaseMidPlanePosition
