@@ -23,7 +23,7 @@ namespace CadDrawing.AutomaticCreator
         private double extendLength;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AutomaticConnectionDetailCreator(Part part) { this.part = part; extendLength = 0.05; }
+        public AutomaticConnectionDetailCreator(Part part) { this.part = part; extendLength = 50; }
 
         public Part Part { [MethodImpl(MethodImplOptions.NoInlining)] get => part; [MethodImpl(MethodImplOptions.NoInlining)] set => part = value; }
         /// <summary>

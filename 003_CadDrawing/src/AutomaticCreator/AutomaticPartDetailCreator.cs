@@ -20,7 +20,7 @@ namespace CadDrawing.AutomaticCreator
         private Part part;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AutomaticPartDetailCreator(Part part) { this.part = part; extendLength = 0.05; }
+        public AutomaticPartDetailCreator(Part part) { this.part = part; extendLength = 50; }
 
         /// <summary>
         /// The margin (model metres) kept around the part.

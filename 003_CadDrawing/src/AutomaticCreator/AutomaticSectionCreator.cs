@@ -25,7 +25,7 @@ namespace CadDrawing.AutomaticCreator
         private double extendLength;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AutomaticSectionCreator(Part part) { this.part = part; extendLength = 0.05; }
+        public AutomaticSectionCreator(Part part) { this.part = part; extendLength = 50; }
 
         public Part Part { [MethodImpl(MethodImplOptions.NoInlining)] get => part; [MethodImpl(MethodImplOptions.NoInlining)] set => part = value; }
         /// <summary>
