@@ -532,5 +532,58 @@ namespace Tests
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
             }
         }
+    
+
+        // A 2 m IPE-like cantilever (240 x 120, tw 6.2, tf 9.8) of S235 on a HEA 200 column by a
+        // ConnectionColumnToBeam1 end plate (280 x 120 x 20, 2 x 2 M20 at ±115.1 about the beam's
+        // axis), 20 kN at its tip, G: 1.35 G gives M = 54 kNm, V = 27 kN. The plate bears on the
+        // column's flange linearly (n = 1) over x from its pressed edge, the two pulled bolts (z =
+        // 140 + 115.1 = 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm;
+        // T = 54 / (0.2551 - x / 3) = 223.89 kN, 111.94 kN a bolt against Ft,Rd = 141.0 kN: 1.260
+        // (with Fv = 6.75 kN: 6.75 / 120.64 + 111.94 / (1.4 · 141.0) = 0.623); σ = 2 T / (0.12 x)
+        // = 89.43 MPa; the plate 20 beyond the flange 89.43 · 20² / 2 = 17.89 kNm/m against 23.5:
+        // 1.314; the welds (a = 0.7 · 9.8 on the flanges, 0.7 · 6.2 on the web), Iu = 5041 cm⁴,
+        // at the outer flange σ = 54 · 0.12 / Iu = 128.5 MPa, σ⊥ = τ⊥ = 90.9, 360 / 181.8 = 1.98.
+        [Fact]
+        public void ColumnToBeamEndPlateIsCheckedOnItsBoltsPlateAndWelds()
+        {
+            try
+            {
+                var yapi = new Structure(false, true);
+                var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+                { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+                var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(2095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+                yapi.AddElements(new StructureBaseElement[] { column, beam });
+                var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
+                joint.CreateConnection(column, beam);
+                yapi.AddElements(joint);
+                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+                yapi.LoadManager.Add(dead);
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
+                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
+                TasarYonet.Yonet().RunDesign();
+
+                var conn = Assert.Single(DesignMap.desmap.Conns);
+                Assert.Equal(1.260, conn.GuvenlikKatsMek, 3);
+                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+                var doc = new nDocument.DocBase();
+                conn.ShowRes(doc);
+                string file = Path.GetTempFileName();
+                Assert.True(doc.GenerateExcelCSVDoc(file, new[] { ";" }, false, false));
+                string text = File.ReadAllText(file);
+                File.Delete(file);
+                Assert.Contains("Ft = 111.94", text);
+                Assert.Contains("σ = 89.427", text);
+                Assert.Matches("(güvenlik|safety) 1.314", text);
+                Assert.Matches("(güvenlik|safety) 1.98", text);
+            }
+            finally
+            {
+                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
+            }
+        }
     }
 }

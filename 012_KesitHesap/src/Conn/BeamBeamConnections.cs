@@ -7,6 +7,7 @@ using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using nDocument;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
@@ -71,21 +72,71 @@ namespace KesitHesap.Conn
             AlinKiris = default; ;
             Alinlevha = default;
             AlinlevhaArkaKaynak = default;
+            // The beam's end plate and, where the plate it is bolted to is welded on, that one;
+            // the column-to-beam end plates are checked as this one with the column behind.
+            switch (conn)
+            {
+                case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate c:
+                    MainBeam = c.MainBeam; AlinKiris = c.SubBeam; Alinlevha = c.EndPlate; AlinlevhaArkaKaynak = c.EndPlateMainFull; Bulonlu = c.BoltEndPlate != null;
+                    break;
+                case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 c:
+                    Kolonlu = true; MainBeam = c.Column; AlinKiris = c.Beam; Alinlevha = c.EndPlate; Bulonlu = c.BoltEndPlate != null;
+                    break;
+                case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam2 c:
+                    Kolonlu = true; MainBeam = c.Column; AlinKiris = c.Beam; Alinlevha = c.BeamBottomPlate; AlinlevhaArkaKaynak = c.ColumnEndPlate; Bulonlu = c.BoltEndPlate != null;
+                    break;
+            }
         }
 
         byte SAVEKonstHata;
 
         Temp.KayGenMukavemet.OnemliBilgiler kayOB;
 
+        /// <summary>
+        /// The beam's end forces, under the connection combinations, on its end plate bolted to
+        /// the steel behind it (TempBulonHes with the contact on that steel: the bolts in tension
+        /// and shear, the plate's bending, the contact's bearing) and on the beam's welds round its
+        /// section on the plate (KayGenMukavemet).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            Frames(out bool Kolonlu, out bool Bulonlu, out Frame MainBeam, out Frame AlinKiris, out var Alinlevha, out var AlinlevhaArkaKaynak);
+            if (!Bulonlu || Alinlevha == null || AlinKiris?.Section == null || MainBeam?.Section == null)
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(AlinKiris, conn, out _, out Tesir[] ucTesir);
+            StandartBaslik(dbase, OutComb, "BeamBeamStiffenerEndPlate");
+            var tbh = ucTesir == null ? null : TempBulonHes.StandartCalc(false, false, AlinKiris, MainBeam, conn, Alinlevha, null, null, 0, !Kolonlu, false, true, PreCalc, out _, out _, dbase);
+            if (tbh == null)
+            {
+                yet |= Yetersiz.Bilinmeyen;
+                dbase?.Add(Localize("Kirişin analiz sonucu ya da bulonu yok", "The beam has no analysis results or no bolts"));
+                return;
+            }
+            var celik = Alinlevha.PlateMaterial ?? AlinKiris.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
+            tbh.CelikTemas(AlinlevhaArkaKaynak?.PlateMaterial ?? MainBeam.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? celik);
+            tbh.RunChecks();
+            obBul = new TempBulonHes.OnemliBilgiler(tbh);
+            tbh.CiktiOlus(null, dbase);
+            var kaynak = conn.Welds.OfType<Weld>().FirstOrDefault(w => w.WeldedPart == Alinlevha);
+            kayOB = new KayGenMukavemet(AlinKiris, Alinlevha.Thickness / 1000, (kaynak?.FilletSizeValue ?? 0) / 1000, celik).RunChecks(OutComb, ucTesir, AlinKiris, dbase);
+            if (obBul.GKBulonDeger < 1) yet |= Yetersiz.Bulon;
+            if (obBul.GKLevhaDeger < 1 || obBul.GKBetonDeger < 1) yet |= Yetersiz.Levha;
+            if (kayOB != null && kayOB.GKKaynak < 1) yet |= Yetersiz.Kaynak;
+            GuvenlikKatsayisiAyarla(obBul.GKBulonDeger, obBul.GKLevhaDeger, obBul.GKBetonDeger, kayOB?.GKKaynak ?? float.PositiveInfinity);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // The table of these joints: its head, then a row a joint (the governing combinations).
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(TempBulonHes.OnemliBilgiler.BaslikBuff(0)).Concat(KayGenMukavemet.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (obBul != null) { tab.Add(new[] { Name }.Concat(obBul.GovdeBuff(null)).Concat(kayOB?.GovdeBuff(null) ?? new string[4]).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion

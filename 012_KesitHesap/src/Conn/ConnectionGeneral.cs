@@ -157,6 +157,10 @@ namespace KesitHesap.Conn
             {
                 case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear _: ret = new ConnectionColumnToBeamShear(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 _: ret = new ConnectionCF1(conn, PreCalc); break;
+                // The column-to-beam end plates are the beam-to-beam end plate's check with the column behind.
+                case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate _:
+                case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 _:
+                case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam2 _: ret = new BeamBeamStiffenerEndPlate(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.Foundations.ConnectionCF2 _: ret = new ConnectionCF2(conn, PreCalc); break;
                 default: return null;
             }

@@ -123,7 +123,7 @@ namespace KesitHesap.Conn.Temp
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static string[] BaslikBuff(int EkKarakterNo)
-            { return new[] { DesignMap.Localize("Kombinasyon", "Combination"), DesignMap.Localize("Bulon", "Bolt"), DesignMap.Localize("Levha", "Plate"), DesignMap.Localize("Beton", "Concrete") }; }
+            { return new[] { DesignMap.Localize("Kombinasyon", "Combination"), DesignMap.Localize("Bulon", "Bolt"), DesignMap.Localize("Levha", "Plate"), DesignMap.Localize("Basınç", "Bearing") }; }
 
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1258,13 +1258,14 @@ namespace KesitHesap.Conn.Temp
             {
                 yerler.AddRange(a.Calculate3dBoltPositions().Select(Duz));
                 bulday = bulday ?? new EC_Func.BulonDayanimEN90(a, SetBoldDesign);
+                Ankrajli = true;
             }
             foreach (var b in BltsAll ?? new List<BoltConnector>())
             {
                 var yb = (b is BoltLinear bl && bl.AllBolts.Count > 0 ? bl.AllBolts.Select(k => k.Point) : b.Calculate3dBoltPositions()).Select(Duz).ToList();
                 yerler.AddRange(yb);
                 double d0 = (b.BoltAssembly?.GetBolt("M" + b.Diameter)?.CutDiameter ?? b.Diameter + 2) / 1000;
-                bulday = bulday ?? new EC_Func.BulonDayanimEN90(b, SetBoldDesign, new FuncConn.BoltAraChck(b, yb, Alinlevha.Thickness / 1000, d0, null, false, cev, Vec2.VecY, Alinlevha),
+                bulday = bulday ?? new EC_Func.BulonDayanimEN90(b, SetBoldDesign, new FuncConn.BoltAraChck(b, yb, Alinlevha.Thickness / 1000, d0, null, false, cev, Vec2.VecX, Alinlevha),
                     new[] { Alinlevha.Thickness / 1000 }, new[] { 1 }, new[] { Malzeme(Alinlevha, FrameForBnd).fu * 1000 });
             }
             BulonYer = yerler.ToArray();
@@ -1284,6 +1285,8 @@ namespace KesitHesap.Conn.Temp
         double tLevha, fyLevha;
         /// <summary>Es / Ec, and the member's end forces under each load case.</summary>
         double nModul = double.NaN;
+        /// <summary>Anchors in concrete (their shear with the friction), else bolts (shear with tension, Table 3.4).</summary>
+        bool Ankrajli;
         Tesir[] UcTesir;
         Frame Cubuk;
 
@@ -1292,6 +1295,17 @@ namespace KesitHesap.Conn.Temp
         /// βj = 2/3, fcd = fck / 1.5, α = √(Ac1 / Ac0) ≤ 3 of the block's plan Ac1 over the
         /// plate's Ac0).
         /// </summary>
+        /// <summary>
+        /// A plate bolted against steel (a column's flange, or a plate): the contact bears
+        /// linearly as on concrete with n = 1, against fy / γM0 of the steel behind.
+        /// </summary>
+        internal void CelikTemas(ZENTEZO.Structures.Materials.FrameSteelMaterial celik)
+        {
+            ConcreteStrength = celik.fy * 1000;
+            ConcreteDesignStrength = ConcreteStrength / EC_Func.GamaM0;
+            nModul = 1;
+        }
+
         internal void BetonAta(ZENTEZO.Structures.Materials.FrameConcreteMaterial beton, double Ac1)
         {
             ConcreteStrength = beton.fck * 1000;
@@ -1702,8 +1716,9 @@ namespace KesitHesap.Conn.Temp
             foreach (var cs in CombBulonSon)
             {
                 double Fmax = cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0, V = cs.BasincElemaniSonuc0.Force, c = Math.Max(0, cs.BasincElemaniSonuc0.Location), B = cs.BasincElemaniSonuc1.Stress, yf = cs.BasincElemaniSonuc1.Location;
-                double gb = Math.Min(bulday?.GuvTension(cs.Komb, (float)Fmax) ?? (Fmax > 0 ? 0 : float.PositiveInfinity),
-                    EC_Func.Oran(0.2 * Math.Max(0, cs.Axial) + cs.BulonSonuc.Length * (bulday?.KesmeKap() ?? 0), V));
+                double gb = bulday == null ? (Fmax > 0 || V > 0 ? 0 : float.PositiveInfinity) : Ankrajli
+                    ? Math.Min(bulday.GuvTension(cs.Komb, (float)Fmax), EC_Func.Oran(0.2 * Math.Max(0, cs.Axial) + cs.BulonSonuc.Length * bulday.KesmeKap(), V))
+                    : bulday.GuvTensionShear(cs.Komb, (float)Math.Max(0, Fmax), (float)(V / Math.Max(1, cs.BulonSonuc.Length)));
                 double mt = cs.BulonSonuc.Where(r => r.Force > 0).Sum(r => r.Force * Math.Max(0, yf - r.Location)) / B;
                 double gl = EC_Func.Oran(mRd, Math.Max(cs.PlateStress * c * c / 2, mt));
                 double gc = BAEzilTahkikAtla || cs.PlateStress <= 0 ? float.PositiveInfinity : EC_Func.Oran(ConcreteDesignStrength, cs.PlateStress);
@@ -1731,7 +1746,10 @@ namespace KesitHesap.Conn.Temp
             var cs = csBulLevh;
             dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (basınç +)", "{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (compression +)", cs.Komb, cs.Axial, cs.Moment, cs.BasincElemaniSonuc0.Force));
             bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), 0, (float)GKBulon);
-            dbase.Add(DesignMap.Localize("Beton: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, güvenlik {2:0.###}", "Concrete: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
+            if (nModul == 1)
+                dbase.Add(DesignMap.Localize("Temas: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, güvenlik {2:0.###}", "Contact: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
+            else
+                dbase.Add(DesignMap.Localize("Beton: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, güvenlik {2:0.###}", "Concrete: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
             dbase.Add(DesignMap.Localize("Levha: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, güvenlik {2:0.###}", "Plate: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, safety {2:0.###}", tLevha * 1000, fyLevha * tLevha * tLevha / 4, GKLevha));
         }
 
