@@ -406,6 +406,35 @@ namespace Tests
             Assert.Equal(moment, fe.FindFrame(M(sub.Start), M(sub.End)).GetResult(dead).CalculateForceAtRelativeDistance(0)[4], 3);
         }
 
+        // A 3 m column with its automatic foot support, held across at its head, under a lateral
+        // w = 10 kN/m: on a base plate (ConnectionCF1) its foot is fixed and carries 5wL/8 (a
+        // propped cantilever), on a base whose end release frees the bending, wL/2.
+        [Theory]
+        [InlineData(false, 5 * 10000 * 3 / 8.0)]
+        [InlineData(true, 10000 * 3 / 2.0)]
+        public void ColumnBaseFixesOrPinsTheColumnFoot(bool pinned, double shear)
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel()) { End_Restrain = Held(true, true, false, false, false, false) };
+            column.Automatic_Restrain.Enabled = true;
+            structure.AddElements(new StructureBaseElement[] { column });
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
+            columnbase.SetDefaults();
+            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
+            if (pinned)
+                columnbase.UserEndRelease = new FrameEndRelease(false, false, false, false, true, true);
+            structure.AddElements(columnbase);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            column.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.X, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(shear, Math.Abs(fe.FindNode(M(column.Start)).GetReactionForces(dead)[0]), 3);
+        }
+
         // A 3 m column on a 2 m x 2 m single footing on soil of subgrade modulus k = 20000 kN/m³,
         // carrying P = 100 kN and H = 10 kN along X at its head: the footing sinks P / (k A) and
         // turns H L / (k I), I = b⁴/12, and the head moves H L³ / 3EI (major axis) more than that
@@ -583,6 +612,31 @@ namespace Tests
             Assert.Null(zeropivot);
             Assert.NotEmpty(fe.GetElementsAll().OfType<Shell3FE>());
             Assert.Equal(25000 * 0.2 * area, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
+        }
+
+        // A 4 m beam under w = 10 kN/m, pinned at a support and at a point (1.37 m, 1.13 m) inside a weightless
+        // house-shaped wall (five corners) held on its base: the wall's base carries wL/2.
+        [Fact]
+        public void BeamEndingInsideAWallOfFiveCornersIsJoinedToIt()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ShearWall2PH { Material = new FrameConcreteMaterial(30000, 0, 0, 1e-5f, "C30"), Section = new SheetingSection { Name = "W20", MaximumLength = 200 } };
+            wall.CreateWall(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new[] { new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 0, 2000), new Vector3d(2000, 0, 3000), new Vector3d(0, 0, 2000) }));
+            var beam = new SteelBeam(new Vector3d(1370, 0, 1130), new Vector3d(1370, 4000, 1130), Ipe(), Steel())
+            {
+                Start_Release = new FrameEndRelease(false, false, false, false, true, true),
+                End_Restrain = Held(true, true, true, false, true, false),
+            };
+            structure.AddElements(new StructureBaseElement[] { wall, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(20000, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
         // A weightless concrete wall 1 m long, 4 m high and 0.2 m thick (E = 30000 MPa, ν = 0)
