@@ -476,7 +476,6 @@ namespace Tests
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
             }
         }
-    
 
         // A 3 m HEA 200 (190 x 200, tw 6.5, tf 10) cantilever of S235 on a ConnectionCF1 base:
         // plate 322 x 332 x 20 (along the section's height by its width), 2 x 2 M20 anchors at
@@ -492,47 +491,29 @@ namespace Tests
         [Fact]
         public void ColumnBaseIsCheckedOnItsAnchorsPlateAndConcrete()
         {
-            try
-            {
-                var yapi = new Structure(false, true);
-                var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
-                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
-                { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
-                yapi.AddElements(new StructureBaseElement[] { column });
-                var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = yapi };
-                columnbase.SetDefaults();
-                columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
-                columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500, Material = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25") });
-                yapi.AddElements(columnbase);
-                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-                yapi.LoadManager.Add(dead);
-                column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 8000, LoadDistance = 1 });
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            yapi.AddElements(new StructureBaseElement[] { column });
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = yapi };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500, Material = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25") });
+            yapi.AddElements(columnbase);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 8000, LoadDistance = 1 });
 
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
-                Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
-                TasarYonet.Yonet().RunDesign();
-
-                var conn = Assert.Single(DesignMap.desmap.Conns);
-                Assert.Equal(0.993, conn.GuvenlikKatsMek, 3);
-                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
-                var doc = new nDocument.DocBase();
-                conn.ShowRes(doc);
-                string file = Path.GetTempFileName();
-                Assert.True(doc.GenerateExcelCSVDoc(file, new[] { ";" }, false, false));
-                string text = File.ReadAllText(file);
-                File.Delete(file);
-                Assert.Contains("10.87", text);
-                Assert.Contains("13.59", text);
-                Assert.Contains("Ft = 60.78", text);
-                Assert.Matches("(güvenlik|safety) 2.32", text);
-                Assert.Matches("MPa, (güvenlik|safety) 1.25", text);
-            }
-            finally
-            {
-                TasarYonet.TasarimKomut(TasarYonet.Komutlar.TasarimKapat);
-            }
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(0.993, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
+            Assert.Contains("10.87", text);
+            Assert.Contains("13.59", text);
+            Assert.Contains("Ft = 60.78", text);
+            Assert.Matches("(güvenlik|safety) 2.32", text);
+            Assert.Matches("MPa, (güvenlik|safety) 1.25", text);
         }
-    
 
         // A 2 m IPE-like cantilever (240 x 120, tw 6.2, tf 9.8) of S235 on a HEA 200 column by a
         // ConnectionColumnToBeam1 end plate (280 x 120 x 20, 2 x 2 M20 at ±115.1 about the beam's
@@ -547,38 +528,75 @@ namespace Tests
         [Fact]
         public void ColumnToBeamEndPlateIsCheckedOnItsBoltsPlateAndWelds()
         {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(2095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
+            joint.CreateConnection(column, beam);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(1.260, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Contains("Ft = 111.94", text);
+            Assert.Contains("σ = 89.427", text);
+            Assert.Matches("(güvenlik|safety) 1.314", text);
+            Assert.Matches("(güvenlik|safety) 1.98", text);
+        }
+
+        // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x
+        // 150), joined by a BeamBeamDoubleFinMoment: 20 kN at each tip, G: 1.35 G gives M = 54 kNm
+        // at each. The top plate (120 x 10, 175 over each beam) takes T = M / (240 + 10 / 2 - 9.8
+        // / 2) = 54 / 0.2401 = 224.91 kN against 1200 · 235 = 282 kN: 1.254; its two welds on each
+        // beam (a = 0.7 · 9.8 = 6.86 mm) Aw = 2 · 6.86 · 175 = 2401 mm², τ∥ = 93.67 MPa against
+        // 360 / √3: 2.219. The fin plates take V alone (M with it would be taken twice).
+        [Fact]
+        public void DoubleFinMomentJointTakesTheMomentOnItsTopPlate()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var main = new SteelBeam(new Vector3d(0, -2000, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), s235)
+            { Name = "M1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true), End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            var sub1 = new SteelBeam(new Vector3d(-2000, 0, 3000), new Vector3d(0, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            var sub2 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B2" };
+            yapi.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment { Structure = yapi };
+            joint.CreateConnection(main, sub1, sub2);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0 });
+            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet & ~KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst);
+            Assert.Contains("M = 1.35 kNm", text);
+            Assert.Matches("T = 224.91 kN .* (güvenlik|safety) 1.254; .* Aw = 2401 mm², (güvenlik|safety) 2.219", text);
+        }
+
+        // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
+        // its one connection's check and the details the check writes.
+        static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)
+        {
             try
             {
-                var yapi = new Structure(false, true);
-                var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
-                var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
-                { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
-                var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(2095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
-                yapi.AddElements(new StructureBaseElement[] { column, beam });
-                var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
-                joint.CreateConnection(column, beam);
-                yapi.AddElements(joint);
-                var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
-                yapi.LoadManager.Add(dead);
-                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
-
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
                 Assert.True(TasarYonet.Yonet().RunForceAnal(null, yapi.GetFiniteElementStructure()));
                 TasarYonet.Yonet().RunDesign();
-
                 var conn = Assert.Single(DesignMap.desmap.Conns);
-                Assert.Equal(1.260, conn.GuvenlikKatsMek, 3);
-                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
                 var doc = new nDocument.DocBase();
                 conn.ShowRes(doc);
                 string file = Path.GetTempFileName();
                 Assert.True(doc.GenerateExcelCSVDoc(file, new[] { ";" }, false, false));
-                string text = File.ReadAllText(file);
+                text = File.ReadAllText(file);
                 File.Delete(file);
-                Assert.Contains("Ft = 111.94", text);
-                Assert.Contains("σ = 89.427", text);
-                Assert.Matches("(güvenlik|safety) 1.314", text);
-                Assert.Matches("(güvenlik|safety) 1.98", text);
+                return conn;
             }
             finally
             {

@@ -152,14 +152,50 @@ namespace KesitHesap.Conn
         Temp.GovdeLevhasi.OnemliBilgiler gb2OB;
         Temp.KayGenMukavemet.OnemliBilgiler[] akOB;
 
+        /// <summary>
+        /// Each secondary beam's end: its fin plate on the main beam takes its shear (GovdeLevhasi
+        /// under V alone), the top plate across the main beam its moment and half its N
+        /// (BaslikLevhasi), the bottom flange bearing on the main beam.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment)conn;
+            var kirisler = new[] { c.SubBeam1, c.SubBeam2 };
+            var levhalar = new[] { c.ShearPlate1, c.ShearPlate2 };
+            if (c.MainBeam?.Section == null || kirisler.Any(k => k?.Section == null) || levhalar.Any(l => l == null) || c.PlateTop == null)
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            var govde = new TesirIslem(new TesirIslem.Carp(0, 1, 1, 1, 0, 1));
+            var gb = new GovdeLevhasi.OnemliBilgiler[2];
+            var bb = new BaslikLevhasi.OnemliBilgiler[2];
+            for (int i = 0; i < 2; i++)
+            {
+                var bulon = conn.Connectors.OfType<BoltLinear>().Concat(conn.Parts.OfType<BoltLinear>()).FirstOrDefault(b => b.ConnectedPart.Contains(levhalar[i]));
+                if (bulon == null) { yet |= Yetersiz.Bilinmeyen; return; }
+                gb[i] = GovdeLevhasi.Kontrol(this, kirisler[i], c.MainBeam, levhalar[i], bulon, dbase, "BeamBeamDoubleFinMoment", govde);
+                var bas = new BaslikLevhasi(kirisler[i], conn, PreCalc, 0, 0, 0, kirisler[i]);
+                bas.RunChecks(false, kirisler[i], null, TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(kirisler[i], conn));
+                bas.CiktiOlus(null, dbase);
+                bb[i] = new BaslikLevhasi.OnemliBilgiler(bas);
+                if (bas.GKLevha < 1) yet |= Yetersiz.Levha;
+                if (bas.GKKaynak < 1) yet |= Yetersiz.Kaynak;
+                GuvenlikKatsayisiAyarla(bas.GKLevha, bas.GKKaynak);
+            }
+            gb1OB = gb[0]; gb2OB = gb[1]; bb1OB = bb[0]; bb2OB = bb[1];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
+            // A row a secondary beam: its fin plate's and its top plate's governing rows.
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).Concat(BaslikLevhasi.OnemliBilgiler.BaslikBuff()).ToArray());
+            else
+                foreach (var (g, b) in new[] { (gb1OB, bb1OB), (gb2OB, bb2OB) })
+                    if (g != null && b != null) { tab.Add(new[] { Name }.Concat(g.GovdeBuff(null)).Concat(b.GovdeBuff(null)).ToArray()); SatKul++; }
             return null;
         }
     }
@@ -173,23 +209,40 @@ namespace KesitHesap.Conn
         Temp.GovdeLevhasi.OnemliBilgiler tgbOB;
         deprecated_AlinKaynak.OnemliBilgiler takOB;
 
+        /// <summary>
+        /// The secondary beam's end forces on its fin plate, welded to the main beam (or its end
+        /// plate) and bolted to its web (GovdeLevhasi).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            FrameUse(out Frame beam, out Frame mainframe, out PartPlate EndPlate);
+            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate)conn;
+            if (c.ShearPlate == null || c.BoltWeb == null || beam?.Section == null || mainframe?.Section == null)
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            tgbOB = GovdeLevhasi.Kontrol(this, beam, mainframe, c.ShearPlate, c.BoltWeb, dbase, "BeamBeamFinPlate");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void FrameUse(out Frame beam, out Frame mainframe, out PartPlate EndPlate)
         {
-            beam = default;
-            mainframe = default;
-            EndPlate = default;
+            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate)conn;
+            beam = c.SubBeam;
+            mainframe = c.MainBeam;
+            EndPlate = c.EndPlate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // The table of these joints: its head, then a row a joint (the governing combination).
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (tgbOB != null) { tab.Add(new[] { Name }.Concat(tgbOB.GovdeBuff(null)).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion BeamBeamFinPlate

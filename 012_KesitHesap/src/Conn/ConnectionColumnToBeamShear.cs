@@ -38,24 +38,7 @@ namespace KesitHesap.Conn
                 yet |= Yetersiz.Bilinmeyen;
                 return;
             }
-            var kes = TasarYonet.Yonet().KesKont.LCaseRes;
-            var OutComb = kes.FrameToConn(cnn.Beam, conn, out _, out Tesir[] ucTesir);
-            StandartBaslik(dbase, OutComb, "ColumnToBeamShear");
-            var hes = new GovdeLevhasi(cnn.Beam, cnn.Column, cnn.ShearPlate, cnn.BoltEndPlate, cnn.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>().FirstOrDefault(w => w.WeldedPart == cnn.ShearPlate));
-            hes.KonstKontrol(this, dbase);
-            if (ucTesir == null)
-            {
-                // Without the beam's forces the joint is not checked.
-                yet |= Yetersiz.Bilinmeyen;
-                dbase?.Add(Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
-                return;
-            }
-            tglob = hes.RunChecks(OutComb, ucTesir, cnn.Beam, dbase);
-            if (tglob == null) return;
-            if (tglob.GKBulon < 1) yet |= Yetersiz.Bulon;
-            if (tglob.GKKaynak < 1) yet |= Yetersiz.Kaynak;
-            if (tglob.GKLevha < 1) yet |= Yetersiz.Levha;
-            GuvenlikKatsayisiAyarla(tglob.GKBulon, tglob.GKKaynak, tglob.GKLevha);
+            tglob = GovdeLevhasi.Kontrol(this, cnn.Beam, cnn.Column, cnn.ShearPlate, cnn.BoltEndPlate, dbase, "ColumnToBeamShear");
         }
 
         /// <summary>

@@ -157,6 +157,9 @@ namespace KesitHesap.Conn
             {
                 case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamShear _: ret = new ConnectionColumnToBeamShear(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 _: ret = new ConnectionCF1(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 _: ret = new SteelBeamConcreteConnection(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate _: ret = new BeamBeamFinPlate(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment _: ret = new BeamBeamDoubleFinMoment(conn, PreCalc); break;
                 // The column-to-beam end plates are the beam-to-beam end plate's check with the column behind.
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate _:
                 case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 _:

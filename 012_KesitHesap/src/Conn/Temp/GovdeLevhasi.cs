@@ -103,6 +103,34 @@ namespace KesitHesap.Conn.Temp
             Yirtilma = FuncConn.BoltAraChck.TearingResistance(Anv, Ant, new Vec2f(lm.fy * 1000, lm.fu * 1000)).Y;
         }
 
+        /// <summary>
+        /// The plate of cnn's joint welded to Mesnet and bolted to Kiris's web, under Kiris's end
+        /// forces in the joint (as TesIs takes them, where given): its spacings, then its checks;
+        /// cnn's flags and safety factor from them. Null where the beam has no forces.
+        /// </summary>
+        internal static OnemliBilgiler Kontrol(ConnectionGeneral cnn, Frame Kiris, Frame Mesnet, PartPlate Levha, BoltLinear Bulon, DocBase dbase, string DebugIsaret, TesirIslem TesIs = null)
+        {
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(Kiris, cnn.conn, out _, out Tesir[] ucTesir);
+            cnn.StandartBaslik(dbase, OutComb, DebugIsaret);
+            var hes = new GovdeLevhasi(Kiris, Mesnet, Levha, Bulon, cnn.conn.Welds.OfType<Weld>().FirstOrDefault(w => w.WeldedPart == Levha));
+            hes.KonstKontrol(cnn, dbase);
+            if (ucTesir == null)
+            {
+                // Without the beam's forces the joint is not checked.
+                cnn.yet |= ConnectionGeneral.Yetersiz.Bilinmeyen;
+                dbase?.Add(DesignMap.Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
+                return null;
+            }
+            if (TesIs != null) ucTesir = ucTesir.Select(TesIs.Apply).ToArray();
+            var ob = hes.RunChecks(OutComb, ucTesir, Kiris, dbase);
+            if (ob == null) return null;
+            if (ob.GKBulon < 1) cnn.yet |= ConnectionGeneral.Yetersiz.Bulon;
+            if (ob.GKKaynak < 1) cnn.yet |= ConnectionGeneral.Yetersiz.Kaynak;
+            if (ob.GKLevha < 1) cnn.yet |= ConnectionGeneral.Yetersiz.Levha;
+            cnn.GuvenlikKatsayisiAyarla(ob.GKBulon, ob.GKKaynak, ob.GKLevha);
+            return ob;
+        }
+
         static FrameSteelMaterial Malzeme(FrameSteelMaterial m) => m ?? new FrameSteelMaterial("S235") { fy = 235, fu = 360 };
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ZENTEZO.FiniteElements;
@@ -75,14 +76,17 @@ namespace KesitHesap.Conn.Temp
             float[] crp;
             internal Carp(double N, double V2, double V3, double T, double M2, double M3)
             {
+                crp = new[] { (float)N, (float)V2, (float)V3, (float)T, (float)M2, (float)M3 };
             }
             internal override Tesir Apply(Tesir t)
             {
-                return null;
+                var r = new Tesir(new double[6]);
+                for (int i = 0; i < 6; i++) r[i] = t[i] * crp[i];
+                return r;
             }
             internal override string Aciklama()
             {
-                return null;
+                return "× (" + string.Join(", ", crp) + ")";
             }
         }
         /// <summary>
@@ -150,6 +154,7 @@ namespace KesitHesap.Conn.Temp
 
         internal TesirIslem()
         {
+            Islemler = new List<Islem>();
         }
 
         internal TesirIslem(int Sablon)
@@ -159,23 +164,25 @@ namespace KesitHesap.Conn.Temp
         /// <summary>
         /// Starts the chain with a single step, ekle.
         /// </summary>
-        internal TesirIslem(Islem ekle)
+        internal TesirIslem(Islem ekle) : this()
         {
+            Islemler.Add(ekle);
         }
         internal Tesir Apply(Tesir t)
         {
-            return null;
+            foreach (var i in Islemler) t = i.Apply(t);
+            return t;
         }
         /// <summary>
         /// Takes the six components in the same order as the Carp constructor.
         /// </summary>
         internal Tesir ApplyValues(double N, double V2, double V3, double T, double M2, double M3)
         {
-            return null;
+            return Apply(new Tesir(N, V2, V3, T, M2, M3));
         }
         internal string Aciklama()
         {
-            return null;
+            return string.Join(", ", Islemler.Select(i => i.Aciklama()));
         }
 
     }
