@@ -341,6 +341,9 @@ namespace Tests
             var corners = new ZENTEZO.SolidL.Solid(Assert.Single(footing.GetBrepSolid(new DrawingSolidOption()))).Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Contains(corners, p => System.Math.Abs(p.X - 1616.025) < 1e-3 && System.Math.Abs(p.Y - 2933.013) < 1e-3 && System.Math.Abs(p.Z) < 1e-6);
             Assert.Equal(2116.025, corners.Max(p => p.X), 3);
+            // Moved with a turn of 60° about the vertical through it, it stands turned 90°.
+            footing.Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, 0, 0) { refpoint = new Vector3d(1000, 2000, 0), rotaxis = new Vector3d(0, 0, 1), rotangle = System.Math.PI / 3 });
+            Assert.Equal((1000.0, 2000.0, 90), (footing.X, footing.Y, footing.Rotation));
         }
     }
 }

@@ -189,6 +189,10 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void TransformAxis(MatrixDG data)
         {
+            // The footing turns about its column as the copy or move turns its X side.
+            var x = data.Transform(new Vector3d(1, 0, 0)) - data.Transform(new Vector3d());
+            if (Math.Abs(x.y) > 1e-9)
+                Rotation += (int)Math.Round(Math.Atan2(x.y, x.x) * 180 / Math.PI);
 
             if (SecondNodeAxis != null)
                 SecondNodeAxis = SecondNodeAxis.CreateTransform(data);
