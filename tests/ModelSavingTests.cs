@@ -97,6 +97,17 @@ namespace Tests
             Assert.Equal((opened.Elements[0], opened.Elements[1]), ((StructureBaseElement)joint2.Column, (StructureBaseElement)joint2.Beam));
             Assert.Equal("PL25x200x230", joint2.EndPlate.GetSectionString());
             Assert.Equal(80, joint2.BoltEndPlate.VerticalGage);
+
+            // Its settings taken onto a joint of the defaults on the first model's members: that
+            // one gets the 25 plate and the 80 gage and stays on its own beam.
+            var other = new ConnectionColumnToBeam1 { Structure = structure };
+            other.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
+            stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.SaveDetailsSettings(new ZENTEZO.Structures.Connections.DetailBase[] { joint2 }, new StringDataWriter(stream));
+            stream.Position = 0;
+            ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.ReadDetailsSettings(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), other);
+            Assert.Equal(("PL25x200x230", 80), (other.EndPlate.GetSectionString(), other.BoltEndPlate.VerticalGage));
+            Assert.Same(structure.Elements[1], other.Beam);
         }
 
         // A cut element saved and opened: its values come back (bound offset 10, angle 30, the
