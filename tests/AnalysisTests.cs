@@ -355,7 +355,7 @@ namespace Tests
 
         // A 6 m beam with free ends under w = 10 kN/m crossing a 6 m beam fixed at its ends at
         // both midspans, at its level (one node) or on its top (a link 200 mm long): the crossing
-        // carries wL, and each end of the other beam half of it.
+        // carries wL, and each end of the other beam half of it, as reaction and as shear.
         [Theory]
         [InlineData(0)]
         [InlineData(200)]
@@ -376,6 +376,8 @@ namespace Tests
             Assert.Equal(above == 0 ? 0 : 1, fe.GetElementsAll().OfType<LinkFE>().Count());
             Assert.Equal(30000, fe.FindNode(M(fixedbeam.Start)).GetReactionForces(dead)[2], 3);
             Assert.Equal(30000, fe.FindNode(M(fixedbeam.End)).GetReactionForces(dead)[2], 3);
+            // The fixed beam, split where it is crossed, read whole: the shear at its ends.
+            Assert.Equal(30000, new Designer.EarthQuake.Braces.FiniteElementModelSystem(fe).GetOnlyFrameResult(fixedbeam).GetMaxAbsV(0), 3);
         }
 
         // Two 6 m beams in line on three supports, joined over the middle one: a fin plate on the

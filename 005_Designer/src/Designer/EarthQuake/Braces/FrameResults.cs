@@ -60,12 +60,13 @@ namespace Designer.EarthQuake.Braces
         public FeStructure Model { get; }
 
         /// <summary>
-        /// The results of the frame's element under every load case of the model.
+        /// The results of the frame (its elements, the member split at the nodes on it) under
+        /// every load case of the model.
         /// </summary>
         public FrameResult GetOnlyFrameResult(Frame frame)
         {
-            var element = Model.FindFrame(frame.Start, frame.End);
-            return new FrameResult(frame, Model.LoadCases.OfType<LoadCase>().Select(c => element.GetResult(c)).ToArray());
+            var group = Model.grouplist.OfType<ZENTEZO.FiniteElements.Groups.FrameGroup>().First(g => g.PhysicalElement == frame);
+            return new FrameResult(frame, Model.LoadCases.OfType<LoadCase>().Select(c => (FeFrameResult)new ZENTEZO.FiniteElements.Results.FrameResultGroup(group, c)).ToArray());
         }
 
         /// <summary>
