@@ -219,6 +219,32 @@ namespace Tests
             Assert.DoesNotContain(structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>(), l => l.LoadPattern == ex);
         }
 
+        // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5) with the basement top at
+        // 4 m: the top takes Vt = 10238.42 × 1.962 = 20087.8 N; the basement storey moves with
+        // the ground, its 100000 / 9.81 + 22.370 × 4 = 10283.16 kg taking A0 I g / 1.5 = 2.616
+        // m/s², 26900.7 N.
+        [Fact]
+        public void BasementStoreyTakesItsMassTimesTheGroundSpectrum()
+        {
+            var structure = new Structure(false, true);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            var lower = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), Ipe(), Steel()) { Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var upper = new SteelColumn(new Vector3d(0, 0, 4000), new Vector3d(0, 0, 8000), Ipe(), Steel());
+            structure.AddElements(lower);
+            structure.AddElements(upper);
+            structure.Loads.AddLoad(lower.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            structure.Loads.AddLoad(upper.EndNode, new NodePointLoad(dead, LoadAddType.User) { Fz = -100000 });
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2, BodrumKatVarmı = true, BodrumKatÜstKotu = 4000 };
+            var code = new TsEsdegerDeprem2007 { Yapı = structure, Info = info };
+
+            code.CreateSeismicLoads(out var vtex, out _, out _, out _, out _, out _, code.GetDepremAltKotuYüksekliği() ?? 0, null);
+
+            Assert.Equal(20087.8, vtex, 1);
+            var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
+            Assert.Equal(26900.7, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
+        }
+
         // A 4 m cantilever column (I = 1.943e-5 m⁴ both ways, no shear deformation) carrying 100 kN: m = 100000 / 9.81
         // + 22.370 × 2 = 10238.42 kg at the top. TDY 2007 (as above, R 5): Vt = 1.962 m = 20087.8
         // N at the top, Δ = Vt L³ / 3EI = 0.105026 m; δ = R Δ = 0.525132 m against 0.02 × 4;

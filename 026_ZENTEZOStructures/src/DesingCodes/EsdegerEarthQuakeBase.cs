@@ -48,7 +48,7 @@ namespace ZENTEZO.Structures.DesingCodes
       /// With tower nodes, only the masses of their FE nodes and of the frames' inner nodes between
       /// them count; the base stays at the structure's lowest level.
       /// </summary>
-      IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez, NodeSt[] towernodes = null)
+      IGrouping<double, KeyValuePair<NodeFE, double>>[] GetStoreyMasses(FeStructure fe, double bodrumkatıyüksekliği, out double basez, NodeSt[] towernodes = null, bool basement = false)
       {
           fe.MassSource?.CalculateAndCreateMassAddedLoadCase(fe);
           var nodemass = fe.Nodes.ToDictionary(n => n, n => n.Mass[0]);
@@ -76,7 +76,29 @@ namespace ZENTEZO.Structures.DesingCodes
               nodemass = nodemass.Where(n => tower.Contains(n.Key)).ToDictionary(n => n.Key, n => n.Value);
           }
           var levels = nodemass.GroupBy(n => Math.Round(n.Key.Position.Z, 3)).OrderBy(g => g.Key).ToArray();
+          // The basement's storeys: above the lowest level, up to the base.
+          if (basement)
+              return levels.Where(l => l.Key > levels[0].Key + 0.001 && l.Key < bottom + 0.001).ToArray();
           return levels.Where(l => l.Key > bottom + 0.001).ToArray();
+      }
+
+      /// <summary>
+      /// The basement's storeys move with the ground: each of their nodes takes its mass times the
+      /// code's basement spectral acceleration (Calculate_SarBodrum at T = 0) in the case of the
+      /// name, after its storey loads (CreateStoreyLoads).
+      /// </summary>
+      protected void CreateBasementLoads(double bodrumkatıyüksekliği, string name, bool xdirection, NodeSt[] towernodes = null)
+      {
+          var sar = Calculate_SarBodrum(xdirection, 0);
+          var pattern = Yapı.LoadManager.LoadCases.OfType<LoadCaseStatic>().FirstOrDefault(c => c.CaseType == LoadCaseType.Quake && c.Name == name);
+          if (sar <= 0 || pattern == null) return;
+          var joints = Yapı.Elements.OfType<Frame>().SelectMany(f => f.Joints).Where(n => n != null && (towernodes == null || towernodes.Contains(n))).Distinct().ToArray();
+          foreach (var node in GetStoreyMasses(Yapı.GetFiniteElementStructure(), bodrumkatıyüksekliği, out _, towernodes, true).SelectMany(l => l).Where(n => n.Value > 0))
+          {
+              var joint = joints.FirstOrDefault(j => (j.NodeLocation * Yapı.LengthScale - node.Key.Position).Length < 0.001);
+              if (joint != null)
+                  Yapı.Loads.AddLoad(joint, new NodePointLoad(pattern, LoadAddType.Automatic) { Fx = xdirection ? node.Value * sar : 0, Fy = xdirection ? 0 : node.Value * sar });
+          }
       }
 
       /// <summary>

@@ -74,6 +74,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
         tepeFy = 0.0075 * levels.Length * vtey;
         CreateStoreyLoads(levels, basez, "EX", vtex, tepeFx, true, 0, towernodes);
         CreateStoreyLoads(levels, basez, "EY", vtey, tepeFy, false, 0, towernodes);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EX", true, towernodes);
+        CreateBasementLoads(bodrumkatıyüksekliği, "EY", false, towernodes);
     }
 
     /// <summary>
@@ -115,7 +117,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double Calculate_SarBodrum(bool xdirection, double T)
     {
-        return 0;
+        // The basement's spectrum is the code's (at T = 0: A0 I g / Ra, Ra(0) = 1.5).
+        return Calculate_Sar(xdirection, T);
     }
 
     /// <inheritdoc/>
