@@ -388,7 +388,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         protected override FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            return null;
+            return CreateBaseFemModelInfo(Columns, AnchorConcreteElement, BasePlate);
         }
     }
 }
