@@ -990,8 +990,12 @@ namespace Tests
         // Simply supported over 6 m under G = 100 kN at midspan, EC3 under 1.35G: V = 67.5 kN,
         // the web post takes 67.5 x 293.205 / 410.529 = 48.209 kN over its 120 x 7.1 mm at
         // 235 / √3: 115.597 kN, ratio 0.41705.
-        [Fact]
-        public void WebPostTakesTheShearOfOneStepOverTheLeverArm()
+        // By AISC LRFD under 1.4D: V = 70 kN, the post takes 70 x 293.205 /
+        // 410.529 = 49.995 kN against φ 0.6 Fy w tw = 0.9 x 0.6 x 235 x 120 x 7.1 = 108.119 kN.
+        [Theory]
+        [InlineData(false, 48209.3, 115597.1)]
+        [InlineData(true, 49994.8, 108118.8)]
+        public void WebPostTakesTheShearOfOneStepOverTheLeverArm(bool aisc, double vu, double vn)
         {
             var structure = new Structure(false, true);
             var section = new CastellatedSectionHexagonal(new WideFlangeSection(300, 7.1f, 10.7f, 150)) { b = 100, c = 120 };
@@ -1005,12 +1009,18 @@ namespace Tests
             structure.LoadManager.Add(dead);
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 100000, LoadDistance = 0.5f });
 
-            var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
+            if (aisc)
+            {
+                var ultimate = new LoadCombination("1.4D");
+                ultimate.AddLoadCases(dead, 1.4f);
+                structure.LoadManager.AddLoadCombination(ultimate);
+            }
+            var designer = (aisc ? (SteelCodeBase)MemberModels.DesignedBy(structure, (s, g) => new AiscLrdfDesigner(s, g), dead) : MemberModels.Ec3Designed(structure, dead, out _)).Beams.Single();
             var shear = designer.GetBad_Petek_Horizontal_Shear(out _);
             Assert.True(designer.IsContainPetekInfo());
-            Assert.Equal(48209.3, shear.Vu, 0);
-            Assert.Equal(115597.1, shear.Vn, 0);
-            Assert.Equal(0.41705, shear.Safe, 4);
+            Assert.Equal(vu, shear.Vu, 0);
+            Assert.Equal(vn, shear.Vn, 0);
+            Assert.Equal(vu / vn, shear.Safe, 4);
         }
     }
 }

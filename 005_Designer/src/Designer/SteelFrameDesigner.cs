@@ -181,6 +181,7 @@ namespace Designer
                     AiscBases.SteelCombineForces.Calculate(point, ref res.Bending, ref res.Compression, ref res.Tension, ref res.Pmm);
                     result.PointResults[i] = res;
                 }
+                result.CastellatedPointResults = CastellatedResults(points, (p, r) => AiscBases.CastellatedSectionDesigner.Calculate(p, values, r));
                 totalresults.Add(result);
             }
         }
