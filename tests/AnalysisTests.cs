@@ -402,6 +402,29 @@ namespace Tests
             Assert.Equal(30000, new Designer.EarthQuake.Braces.FiniteElementModelSystem(fe).GetOnlyFrameResult(fixedbeam).GetMaxAbsV(0), 3);
         }
 
+        // A 2 m beam under w = 10 kN/m lying along the middle of a 6 m beam fixed at its ends, on
+        // its top (a link 200 mm long at each end): each end of the fixed beam carries half of wL.
+        [Fact]
+        public void BeamLyingAlongABeamIsJoinedAtItsEnds()
+        {
+            const double above = 200;
+            var structure = new Structure(false, true);
+            var fixedbeam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true), End_Restrain = Held(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(2000, 0, 3000 + above), new Vector3d(4000, 0, 3000 + above), Ipe(), Steel());
+            structure.AddElements(new StructureBaseElement[] { fixedbeam, beam });
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new YayılıLoadsFrame(dead, LoadType.Force, YayılıLoadDirection.Gravity, LoadAddType.User) { LoadValue1 = 10000, LoadValue2 = 10000, LoadDistance2 = 1 });
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.Equal(2, fe.GetElementsAll().OfType<LinkFE>().Count());
+            Assert.Equal(10000, fe.FindNode(M(fixedbeam.Start)).GetReactionForces(dead)[2], 3);
+            Assert.Equal(10000, fe.FindNode(M(fixedbeam.End)).GetReactionForces(dead)[2], 3);
+        }
+
         // Two 6 m beams in line on three supports, joined over the middle one: a fin plate on the
         // second beam's web pins it (two simple spans, no moment over the support), an end plate
         // holds it (a continuous beam, -wL²/8 over the support).

@@ -49,7 +49,7 @@ namespace ZENTEZO.Structures.ElementConnectors
 
         private NodeLinker[] ConnectFrameFrame()
         {
-            return OtherFrames.SelectMany(f => ConnectTwoFrame(ControlFrame, f, ToleranceSameNode)).Concat(ConnectMidMidLink()).ToArray();
+            return OtherFrames.SelectMany(f => ControlParallel(ControlFrame, f) ? ConnectTwoFrame_Parellel(ControlFrame, f, ToleranceSameNode) : ConnectTwoFrame(ControlFrame, f, ToleranceSameNode)).Concat(ConnectMidMidLink()).ToArray();
         }
 
 
@@ -152,9 +152,28 @@ namespace ZENTEZO.Structures.ElementConnectors
 
 
 
+        /// <summary>
+        /// Two parallel frames lying along each other (a beam on a beam, members overlapping in
+        /// line): a link square to the axes from each end of either frame lying over the other's
+        /// span, off its nodes, no farther from its axis than the halves of the two sections
+        /// reach, to that axis; in line, the two share a node there.
+        /// </summary>
         private static NodeLinker[] ConnectTwoFrame_Parellel(Frame frame1, Frame frame2, double ToleranceSameNode)
         {
-            return null;
+            double reach = Reach(frame1) + Reach(frame2) + ElementConnectorManager.ClashCheckTolerance;
+            bool over(Frame frame, Vector3d p)
+            {
+                Vector3d axis = frame.End - frame.Start;
+                double u = (p - frame.Start).Dot(axis) / axis.Length;
+                return u >= -ToleranceSameNode && u <= axis.Length + ToleranceSameNode && !frame.Joints.Any(n => n != null && n.NodeLocation.DistanceTo(p) <= Structure.NodeTolerance);
+            }
+            var pairs = new[] { frame2.Start, frame2.End }.Where(p => over(frame1, p)).Select(p => new[] { Nearest(frame1, p), p })
+                .Concat(new[] { frame1.Start, frame1.End }.Where(p => over(frame2, p)).Select(p => new[] { p, Nearest(frame2, p) }));
+            var linkers = new List<NodeLinker>();
+            foreach (var pq in pairs.Where(pq => pq[0].DistanceTo(pq[1]) <= reach))
+                if (!linkers.Any(l => l.Point1.DistanceTo(pq[0]) <= ToleranceSameNode && l.Point2.DistanceTo(pq[1]) <= ToleranceSameNode))
+                    linkers.Add(new NodeLinker(frame1, frame2, pq[0], pq[1], ToleranceSameNode));
+            return linkers.ToArray();
         }
 
 
