@@ -298,6 +298,8 @@ namespace Tests
             Assert.Equal(5, egri.Count);                    // gravity, two bases, two tops
             Assert.Equal(0, egri[0].Y, 9);
             Assert.Equal(100 / 1.2, egri[1].Y, 2);
+            // Elastic up to the first hinges: V/d is the storey stiffness 24EI/h³·(6k+1)/(6k+4).
+            Assert.Equal(24 * 2e8 * 1e-4 / 64 * 5 / 8, egri[1].Y / egri[1].X, 0);
             Assert.Equal(100, egri[4].Y, 3);
             var cozum = (FESolver2.SolvePush)f.Solver2.FindSolve(push);
             Assert.Equal(FEModel.cl("Mekanizma oluştu", "Mechanism formed"), cozum.Result);
@@ -312,6 +314,21 @@ namespace Tests
             Assert.Equal(90, ilk.YerdKuv().Last().Y, 6);
             Assert.Equal(90, devam.YerdKuv().First().Y, 6);
             Assert.Equal(100, devam.YerdKuv().Last().Y, 3);
+
+            // The results form lists the pushovers and, one selected, its steps beside its curve.
+            using (var form = new FItmeAnalSonuc(f))
+            {
+                form.Show();
+                ((ListBox)form.Controls.Find("listPushAnal", true)[0]).SelectedItem = push;
+                Assert.Equal(5, ((ComboBox)form.Controls.Find("combPushAdim", true)[0]).Items.Count);
+                using (var resim = new System.Drawing.Bitmap(form.Width, form.Height))
+                {
+                    form.DrawToBitmap(resim, new System.Drawing.Rectangle(0, 0, form.Width, form.Height));
+                    var mavi = System.Drawing.Color.Blue.ToArgb();   // only the curve is blue
+                    Assert.Contains(Enumerable.Range(0, resim.Width * resim.Height), i => resim.GetPixel(i % resim.Width, i / resim.Width).ToArgb() == mavi);
+                }
+                form.Close();
+            }
         }
 
         [Fact]

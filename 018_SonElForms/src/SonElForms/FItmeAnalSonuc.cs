@@ -79,6 +79,11 @@ namespace SonElForms
             var noktalar = Model.Joints.SelectMany(j => new[] { Iz((Vec3)j), Iz(Yer(j)) }).ToList();
             float x0 = noktalar.Min(p => p.X), x1 = noktalar.Max(p => p.X), y0 = noktalar.Min(p => p.Y), y1 = noktalar.Max(p => p.Y);
             var alan = new System.Drawing.RectangleF(panel1.Width + 20, 20, ClientSize.Width - panel1.Width - 40, ClientSize.Height - 40);
+            // Seçili itme analizinin kapasite eğrisi sağda, modelin yanında.
+            var egri = (listPushAnal.SelectedItem as AnalPush)?.YerdKuv();
+            var grafik = new System.Drawing.RectangleF(alan.Right - alan.Width * 0.4f + 40, alan.Y, alan.Width * 0.4f - 40, alan.Height / 2);
+            if (egri?.Count > 1)
+                alan.Width -= alan.Width * 0.4f + 20;
             float olcek = Math.Min(alan.Width / Math.Max(x1 - x0, 1e-6f), alan.Height / Math.Max(y1 - y0, 1e-6f));
             System.Drawing.PointF Ekran(System.Drawing.PointF p) => new System.Drawing.PointF(alan.X + (p.X - x0) * olcek, alan.Y + (p.Y - y0) * olcek);
             g.Clear(BackColor);
@@ -94,6 +99,28 @@ namespace SonElForms
                     var p = Ekran(Iz((Vec3)j));
                     g.FillPolygon(System.Drawing.Brushes.Blue, new[] { p, new System.Drawing.PointF(p.X - 6, p.Y + 10), new System.Drawing.PointF(p.X + 6, p.Y + 10) });
                 }
+            if (egri?.Count > 1)
+                EgriCiz(g, grafik, egri, combPushAdim.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Kapasite eğrisini (AnalPush.YerdKuv: kontrol düğümünün yer değiştirmesi - taban kesme
+        /// kuvveti) alana eksenleri ve en büyük değerleriyle çizer; seçili adımın noktası kırmızı.
+        /// </summary>
+        private void EgriCiz(System.Drawing.Graphics g, System.Drawing.RectangleF alan, System.Collections.Generic.List<Vec2> egri, int secili)
+        {
+            double x0 = Math.Min(0, egri.Min(p => p.X)), x1 = Math.Max(0, egri.Max(p => p.X)), y0 = Math.Min(0, egri.Min(p => p.Y)), y1 = Math.Max(0, egri.Max(p => p.Y));
+            System.Drawing.PointF Ekran(double x, double y) => new System.Drawing.PointF(alan.X + (float)((x - x0) / Math.Max(x1 - x0, 1e-12) * alan.Width), alan.Bottom - (float)((y - y0) / Math.Max(y1 - y0, 1e-12) * alan.Height));
+            g.DrawLine(System.Drawing.Pens.Black, Ekran(x0, 0), Ekran(x1, 0));
+            g.DrawLine(System.Drawing.Pens.Black, Ekran(0, y0), Ekran(0, y1));
+            g.DrawString("Taban kesme " + y1.ToString("G4"), Font, System.Drawing.Brushes.Black, Ekran(0, y1));
+            g.DrawString("Yer değiştirme " + x1.ToString("G4"), Font, System.Drawing.Brushes.Black, alan.Right - 150, alan.Bottom + 4);
+            g.DrawLines(System.Drawing.Pens.Blue, egri.Select(p => Ekran(p.X, p.Y)).ToArray());
+            if (secili >= 0 && secili < egri.Count)
+            {
+                var n = Ekran(egri[secili].X, egri[secili].Y);
+                g.FillEllipse(System.Drawing.Brushes.Red, n.X - 4, n.Y - 4, 8, 8);
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void butAnim_Click(object sender, EventArgs e)
