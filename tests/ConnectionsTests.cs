@@ -152,6 +152,33 @@ namespace Tests
             Assert.Equal(4, hac.Parts.Count());
         }
 
+        // A pipe column (200 across) on the gusseted circular base, its gussets given 100 to
+        // reach: the plate 200 + 2 x 100 = 400 across (its concrete 400, 160 deep), the default
+        // four gussets a quarter turn apart, each 100 out from the pipe's face to the plate's edge
+        // and 100 high (centred 150 off the axis, z from 0 to 100), as thick as the plate (20),
+        // welded to the pipe and the plate.
+        [Fact]
+        public void PipeBaseGussetsStandRoundThePipeToThePlatesEdge()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new CirclePipeSection(100, 8), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFCircleGusset);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+            var joint = (ConnectionCFCircleGusset)structure.Connections.Single();
+            joint.StartOfsetStep = 100;
+            joint.UpdateConnection();
+            Assert.Equal((400f, 400f), (joint.BasePlate.Height, joint.BasePlate.Width));
+            Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
+            Assert.Equal(new[] { 20f, 20f, 20f, 20f }, joint.GussetPlates.Select(g => g.Thickness));
+            Assert.All(joint.GussetPlates, g => Assert.Contains(g, joint.Parts));
+            var boxes = joint.GussetPlates.Select(g => g.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray()).ToArray();
+            Assert.Equal(new[] { (-150d, 0d), (0d, -150d), (0d, 150d), (150d, 0d) }, boxes.Select(c => (System.Math.Round(c.Average(p => p.X), 3), System.Math.Round(c.Average(p => p.Y), 3))).OrderBy(p => p));
+            Assert.All(boxes, c => Assert.Equal((0d, 100d), (System.Math.Round(c.Min(p => p.Z), 3), System.Math.Round(c.Max(p => p.Z), 3))));
+            Assert.Equal(8, joint.Welds.Length);
+        }
+
         // Numbering the bases of three identical HEA200 columns 6000 apart (in mm): the two
         // 322 x 332 x 20 base plates, each with the 5 x 4 = 20 holes of its anchors, are one part
         // and share a mark wherever they stand; the third, made 25 thick, is another.
@@ -306,6 +333,69 @@ namespace Tests
             Assert.Equal(3, column.Naming.ParentAssembly.Parts.Length);
             Assert.Equal(6, beam.Naming.ParentAssembly.Parts.Length);
             Assert.Contains(joint.EndPlate2, column.Naming.ParentAssembly.Parts);
+        }
+
+        // The welded corner haunch at an HEA200 column (190 deep, flanges 10, web 6.5) where an
+        // IPE240 beam (flanges 9.8) meets it at 3000: a plate on each side of the column's web, as
+        // thick as the web, from the beam's bottom to its top (z from 2880 to 3120), across the
+        // web between the flanges (190 - 2 x 10 = 170); on each side a stiffener in line with
+        // each beam flange (z 3000 -/+ (240 - 9.8) / 2 = 3115.1 and 2884.9, 9.8 thick), between
+        // the column's flanges, from the web's face to the flange's edge (3.25 to 100 off the axis).
+        [Fact]
+        public void CornerHaunchLaysTheColumnsWebPlatesAndStiffeners()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunchCornerWelded { Structure = structure };
+            joint.CreateConnection(column, beam);
+            // Each part's box (x, y, z), its y taken on the plate's side of the web.
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                var y = c.Select(p => System.Math.Abs(p.Y)).ToArray();
+                return new[] { (c.Min(p => p.X), c.Max(p => p.X)), (y.Min(), y.Max()), (c.Min(p => p.Z), c.Max(p => p.Z)) }.Select(r => (System.Math.Round(r.Item1, 3), System.Math.Round(r.Item2, 3))).ToArray();
+            }
+            Assert.All(new[] { joint.WebPlateLeft, joint.WebPlateRight }, p => Assert.Equal(new[] { (-85d, 85d), (3.25, 9.75), (2880d, 3120d) }, Box(p)));
+            Assert.Equal(-joint.WebPlateLeft.Normal, joint.WebPlateRight.Normal);
+            var stiffeners = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>().Select(Box).OrderBy(b => b[2]).ToArray();
+            Assert.Equal(4, stiffeners.Length);
+            Assert.All(stiffeners, b => Assert.Equal(((-85d, 85d), (3.25, 100d)), (b[0], b[1])));
+            var sides = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>()
+                .Select(p => System.Math.Sign(p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Average(q => q.Y)));
+            Assert.Equal(new[] { -1, -1, 1, 1 }, sides.OrderBy(x => x));
+            Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
+        }
+
+        // Two IPE240 beams (240 deep, 120 wide) in line at 3000, meeting at 6000: the apex haunch
+        // lays a haunch under each beam's end, as long and as high as the beam is deep (x from
+        // 5760 to 6000 and 6000 to 6240, z from 2640 to 2880), and closes each end by a plate
+        // 10 thick, 120 + 40 = 160 wide, from 20 over the beam (3140) to 20 under the haunch
+        // (2620): 520 long, the two bolted together.
+        [Fact]
+        public void ApexHaunchLaysAHaunchAndAnEndPlateOnEachBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
+            joint.CreateConnection(beam1, beam2);
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(joint.GussetTriangle1));
+            Assert.Equal(new[] { (6000d, 6240d), (2640d, 2880d) }, Box(joint.GussetTriangle2));
+            Assert.Equal(new[] { "PL10x160x520", "PL10x160x520" }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetSectionString()));
+            Assert.Equal(new[] { (6000d, 6010d), (2620d, 3140d) }, Box(joint.EndPlate1));
+            Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate2));
+            Assert.Equal(new object[] { joint.EndPlate1, joint.EndPlate2 }, joint.BoltTop.ConnectedPart);
+            Assert.Equal(4, joint.BoltTop.AllBolts.Count);
         }
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
