@@ -160,11 +160,12 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
 
         /// <summary>
         /// Puts the snow load s (per plan area) on the surface: uniform, or with its drift c as a
-        /// load varying over the surface's corners.
+        /// load varying over the surface's corners where the surface's loads go to the frames
+        /// under it (sheeting; a shell takes uniform loads only).
         /// </summary>
         protected void AddSnowLoad(SurfaceShape a, LoadCaseStatic b, SnowDriftInfo c, double s)
         {
-            if (c == null)
+            if (c == null || a.SurfaceFrames == null)
             {
                 if (s > 0)
                     a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(b, (float)s, LoadAddType.Automatic, YayılıLoadDirection.GravityProjected));
