@@ -490,6 +490,26 @@ namespace Tests
             Assert.Equal(10000 * 27 / (3 * E * Iy) + turn * 3, fe.FindNode(M(column.End)).GetDisplacement(dead)[0], 8);
         }
 
+        // A 2 m x 1 m footing turned 90° under a column, k = 20000 kN/m³: its stiffnesses about
+        // its own axes, k·2·1³/12 = 3.333e6 and k·1·2³/12 = 1.333e7 N·m, swap, so about global X
+        // it takes 1.333e7 and about Y 3.333e6.
+        [Fact]
+        public void TurnedFootingSwapsItsRotationalSprings()
+        {
+            var structure = new Structure(false, true) { DesignCodeGroup = new ZENTEZO.Structures.DesingCodes.CodeGroup() };
+            structure.DesignCodeGroup.FoundationInfo.YatakKatsayısıKnm = 20000;
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), Ipe(), Steel());
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Rotation = 90 };
+            footing.ShapeX.BT = 2000;
+            footing.ShapeY.BT = 1000;
+            footing.h1 = 500;
+            structure.AddElements(new StructureBaseElement[] { column, footing });
+
+            var spring = (ZENTEZO.FiniteElements.Springs.NodeSpring)Assert.Single(structure.GetFiniteElementStructure().FindNode(M(column.Start)).Springs);
+            Assert.Equal(2e7 * 8 / 12, spring.Direction.Rx, 3);
+            Assert.Equal(2e7 * 2 / 12, spring.Direction.Ry, 3);
+        }
+
         // A strip footing 12 m long, 1 m wide and 0.5 m deep (C25/30, E = 31000 MPa) on soil of
         // k = 20000 kN/m³, under a column carrying P = 100 kN at its middle: a beam on an elastic
         // foundation, k B per length, λ = (k B / 4EI)^¼; Hetényi's finite beam gives under the load

@@ -345,6 +345,20 @@ namespace Tests
             footing.Move(new ZENTEZO.Structures.CopyOperations.CopyData(0, 0, 0) { refpoint = new Vector3d(1000, 2000, 0), rotaxis = new Vector3d(0, 0, 1), rotangle = System.Math.PI / 3 });
             Assert.Equal((1000.0, 2000.0, 90), (footing.X, footing.Y, footing.Rotation));
         }
+
+        // A footing 2000 x 1000 on top at (0, 0), turned 90°, its column 500 right of its middle
+        // along its X (left edge 1500 from the column, right 500): its corner (-1000, -500) from
+        // its middle lies at (-1500, -500) from the column, turned (500, -1500).
+        [Fact]
+        public void ColumnOffsetShiftsTheFootingUnderIt()
+        {
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { Bx = 1000, By = 1000, BxT = 2000, ByT = 1000, h1 = 500, Rotation = 90 };
+            footing.TopOfsetLeft = 1500;
+
+            Assert.Equal((2000f, 500f, 500f), (footing.Bx, footing.UserTopOfsetX, footing.TopOfsetRight));
+            var corners = new ZENTEZO.SolidL.Solid(Assert.Single(footing.GetBrepSolid(new DrawingSolidOption()))).Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Contains(corners, p => System.Math.Abs(p.X - 500) < 1e-3 && System.Math.Abs(p.Y + 1500) < 1e-3);
+        }
     }
 }
 

@@ -191,7 +191,9 @@ namespace ZENTEZO.Structures.FeStructures
         /// A single footing rests on the soil as a rigid block on springs, k the subgrade modulus
         /// (N/m³) over its plan Bx by By: the member end standing on its axis, between its base
         /// and its top, takes k A vertically and k I about X and Y, and is held from sliding and
-        /// twisting.
+        /// twisting. Turned by θ, its Ix, Iy about its own axes give Ix cos²θ + Iy sin²θ about X
+        /// and Ix sin²θ + Iy cos²θ about Y; a node spring acts along the global axes alone, so
+        /// the cross term (Ix - Iy) sinθ cosθ is not handed on.
         /// </summary>
         void AddFootingSprings(FoundationSingle footing, double k)
         {
@@ -199,10 +201,12 @@ namespace ZENTEZO.Structures.FeStructures
                 && At(n).Z > footing.Z - tolerance && At(n).Z < footing.Z + footing.H + tolerance);
             if (node == null) return;
             double bx = footing.Bx * scale, by = footing.By * scale;
+            double ix = k * bx * by * by * by / 12, iy = k * by * bx * bx * bx / 12;
+            double cos = Math.Cos(footing.RotateAngle), sin = Math.Sin(footing.RotateAngle);
             var spring = new NodeSpring();
             spring.Direction.Dz = k * bx * by;
-            spring.Direction.Rx = k * bx * by * by * by / 12;
-            spring.Direction.Ry = k * by * bx * bx * bx / 12;
+            spring.Direction.Rx = ix * cos * cos + iy * sin * sin;
+            spring.Direction.Ry = ix * sin * sin + iy * cos * cos;
             node.AddSprings(spring);
             Restrain(node, new NodeRestraint(true, true, false, false, false, true));
         }

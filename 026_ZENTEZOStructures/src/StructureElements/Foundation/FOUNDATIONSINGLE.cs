@@ -233,85 +233,113 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             }
         }
 
+        /// <summary>
+        /// The distance from the column's axis to the top step's left (-X) edge, along the
+        /// footing's X: Bx/2 + UserTopOfsetX. Set, it moves the left edge and keeps the right one.
+        /// </summary>
         public float TopOfsetLeft
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return Bx / 2 + UserTopOfsetX;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                float right = TopOfsetRight;
+                Bx = value + right;
+                UserTopOfsetX = (value - right) / 2;
             }
         }
 
+        /// <summary>
+        /// The distance from the column's axis to the top step's right (+X) edge.
+        /// </summary>
         public float TopOfsetRight
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return Bx / 2 - UserTopOfsetX;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                float left = TopOfsetLeft;
+                Bx = left + value;
+                UserTopOfsetX = (left - value) / 2;
             }
         }
 
+        /// <summary>
+        /// The distance from the column's axis to the top step's top (+Y) edge.
+        /// </summary>
         public float TopOfsetTop
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return By / 2 - UserTopOfsetY;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                float bottom = TopOfsetBottom;
+                By = value + bottom;
+                UserTopOfsetY = (bottom - value) / 2;
             }
         }
+        /// <summary>
+        /// The distance from the column's axis to the top step's bottom (-Y) edge.
+        /// </summary>
         public float TopOfsetBottom
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return By / 2 + UserTopOfsetY;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                float top = TopOfsetTop;
+                By = top + value;
+                UserTopOfsetY = (value - top) / 2;
             }
         }
 
+        /// <summary>
+        /// The column's offset from the footing's middle along the footing's X (the footing
+        /// stands this much the other way from the column's axis).
+        /// </summary>
         public float UserTopOfsetX
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return usertopofsetx;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                usertopofsetx = value;
             }
         }
+        /// <summary>
+        /// The column's offset from the footing's middle along the footing's Y.
+        /// </summary>
         public float UserTopOfsetY
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return usertopofsety;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                usertopofsety = value;
             }
         }
 
@@ -766,14 +794,17 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ElementConnectivityInfoNew[] CreateConnectivityInfoNew(double ofset, ConnectivtyInfoType infotype)
         {
-            // The half sizes of the turned footing's plan along X and Y.
-            double cos = Math.Abs(Math.Cos(RotateAngle)), sin = Math.Abs(Math.Sin(RotateAngle));
-            double bx = (Bx * cos + By * sin) / 2, by = (Bx * sin + By * cos) / 2;
-            double ax = (double)Nodes[0]._X - bx - ofset;
-            double ay = (double)Nodes[0]._Y - by - ofset;
+            // The half sizes of the turned footing's plan along X and Y, about its middle (the
+            // column's offset on it turned with it).
+            double cos = Math.Cos(RotateAngle), sin = Math.Sin(RotateAngle);
+            double bx = (Bx * Math.Abs(cos) + By * Math.Abs(sin)) / 2, by = (Bx * Math.Abs(sin) + By * Math.Abs(cos)) / 2;
+            double cx = (double)Nodes[0]._X - UserTopOfsetX * cos + UserTopOfsetY * sin;
+            double cy = (double)Nodes[0]._Y - UserTopOfsetX * sin - UserTopOfsetY * cos;
+            double ax = cx - bx - ofset;
+            double ay = cy - by - ofset;
             double az = (double)Nodes[0]._Z - ofset;
-            double ax1 = (double)Nodes[0]._X + bx + ofset;
-            double ay1 = (double)Nodes[0]._Y + by + ofset;
+            double ax1 = cx + bx + ofset;
+            double ay1 = cy + by + ofset;
             double az1 = (double)Nodes[0]._Z + H + 2 * ofset;
             ElementConnectivityInfoNew info = new ElementConnectivityInfoNew(new BoundingBoxD(new Vector3d(ax, ay, az), new Vector3d(ax1, ay1, az1)), infotype, this);
             return new ElementConnectivityInfoNew[] { info };

@@ -13,6 +13,9 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         RectFoundationInfo _concreteRebarInfo;
 
+        float usertopofsetx;
+        float usertopofsety;
+
         /// <summary>
         /// The footing's mesh points and the elements it is meshed into (rebuilt after a node
         /// change).
@@ -68,6 +71,8 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             to._shapeX = Copy(from._shapeX);
             to._shapeY = Copy(from._shapeY);
             to.Rotation = from.Rotation;
+            to.usertopofsetx = from.usertopofsetx;
+            to.usertopofsety = from.usertopofsety;
             to.MaterialType = from.MaterialType;
             to._material = from._material;
             to._concreteRebarInfo = new RectFoundationInfo(to);
@@ -97,14 +102,14 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         /// <summary>
         /// The footing's blocks from the bottom up, each an outline at its base and a height: the
-        /// bottom step (BB wide), the sloped part and the top step (BT wide), turned about the
-        /// column's axis by RotateAngle.
+        /// bottom step (BB wide), the sloped part and the top step (BT wide), their middle
+        /// UserTopOfsetX/Y off the column's axis, turned about it by RotateAngle.
         /// </summary>
         (Vector3d[] Outline, double Height)[] GetSegments()
         {
             var c = new Vector3d(X, Y, Z);
             double cos = System.Math.Cos(RotateAngle), sin = System.Math.Sin(RotateAngle);
-            Vector3d P(double x, double y, double z) => c + new Vector3d(x * cos - y * sin, x * sin + y * cos, z);
+            Vector3d P(double x, double y, double z) => c + new Vector3d((x - UserTopOfsetX) * cos - (y - UserTopOfsetY) * sin, (x - UserTopOfsetX) * sin + (y - UserTopOfsetY) * cos, z);
             Vector3d[] Rect(double bx, double by, double z)
             {
                 return new[] { P(-bx / 2, -by / 2, z), P(bx / 2, -by / 2, z), P(bx / 2, by / 2, z), P(-bx / 2, by / 2, z) };
