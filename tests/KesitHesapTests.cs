@@ -580,6 +580,46 @@ namespace Tests
             Assert.Matches("T = 224.91 kN .* (güvenlik|safety) 1.254; .* Aw = 2401 mm², (güvenlik|safety) 2.219", text);
         }
 
+        // A HEA 200 column (190 x 200, tw 6.5, tf 10) between two 6 m beams (240 x 120, tw 6.2) of
+        // S235 on a ConnectionAngelAngel, each beam's angles 200 high with 4 M20 (8.8) through
+        // its web and 4 on each angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22;
+        // 60 kN at each beam's middle, G: 1.35 G gives V = 40.5 kN at each beam's end. The web
+        // bolts in double shear, 40.5 / 4 = 10.13 kN a bolt, 5.06 kN a plane against Fv,Rd =
+        // 0.6 · 800 · 314.16 / 1.25 = 120.64 kN, bearing on the web αb = 30 / 66, k1 = 2.8 · 30 /
+        // 22 - 1.7 = 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20 · 6.2 / 1.25 = 34.38 kN: 4 · 34.38
+        // / 40.5 = 3.396 (double shear 4 · 2 · 120.64 / 40.5 = 23.83 does not govern); the 8 on
+        // the column's flange 5.06 kN each against 34.38 · 10 / 6.2 = 55.46 kN: 10.955.
+        [Fact]
+        public void DoubleBeamColumnAnglesTakeTheBeamsShearOnTheirBolts()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam1 = new SteelBeam(new Vector3d(-6095, 0, 3000), new Vector3d(-95, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            var beam2 = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B2", End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            yapi.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel { Structure = yapi };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.SetParts();
+            foreach (var bolts in new[] { joint.bolt_gövde1, joint.bolt_gövde2, joint.bolt_gövde_ana1, joint.bolt_gövde_ana2 }) bolts.Diameter = 20;
+            foreach (var angle in new[] { joint.angel1left, joint.angel1right, joint.angel2left, joint.angel2right }) angle.Height = 200;
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            foreach (var beam in new[] { beam1, beam2 })
+                beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(3.396, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Contains("Fv,Rd = 120.64 kN, Fb,Rd = 34.38 kN", text);
+            Assert.Matches("Fv = 10.13 kN, Ft = 0 kN, (güvenlik|safety) 3.396", text);
+            Assert.Matches("Fv = 5.06 kN, Ft = 0 kN, (güvenlik|safety) 10.955", text);
+        }
+
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
         // its one connection's check and the details the check writes.
         static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)

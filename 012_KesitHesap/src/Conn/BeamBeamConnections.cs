@@ -3,6 +3,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
+using ZENTEZO.Structures.Connections.ConnectionParts.Angles;
 using ZENTEZO.Structures.Connections.Connectors;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -300,23 +301,122 @@ namespace KesitHesap.Conn
         Temp.AlinBulon2B.OnemliBilgiler ab2bOB;
         Temp.GovdeLevhasi.OnemliBilgiler[] gbOB;
 
+        /// <summary>
+        /// Each beam's end forces (kN) on its two clip angles (EN 1993-1-8 Table 3.4): the bolts
+        /// through the angles and the web in double shear, V / n a bolt bearing on the web (and
+        /// half of it on each angle), V / 2n on each shear plane; the bolts of the two outstanding
+        /// legs on the column (a pattern on each) in single shear V / 2n with the tension N / 2n,
+        /// bearing on the column's face; the angles' legs in shear over their height, where they
+        /// have a section.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            FrameUse(out Frame Beam1, out Frame Beam2, out Frame mainframe);
+            var c = (ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel)conn;
+            var ciftler = new[] { (Beam1, c.angel1left, c.angel1right, c.bolt_gövde1, c.bolt_gövde_ana1), (Beam2, c.angel2left, c.angel2right, c.bolt_gövde2, c.bolt_gövde_ana2) };
+            if (mainframe?.Section == null || ciftler.Any(k => k.Item1?.Section == null || k.Item2 == null || k.Item3 == null || k.Item4 == null || k.Item5 == null || k.Item2.Height <= 0 || k.Item4.Diameter <= 0 || k.Item5.Diameter <= 0))
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            gbOB = ciftler.Select(k => AciKontrol(k.Item1, mainframe, k.Item2, k.Item4, k.Item5, dbase)).ToArray();
+        }
+
+        /// <summary>
+        /// The bolts' places on an angle's leg (m, u across the leg, v along the angle's height):
+        /// where the group is laid out its own, else its bolts in a line over the angle's height
+        /// at its edge distance from the angle's ends and side; the leg's outline.
+        /// </summary>
+        static Vec2[] AciBulonYer(PartClipAngle Aci, BoltLinear Bulon, out Vec2[] Cevre)
+        {
+            double h = Aci.Height / 1000, e1 = Aci.EdgeDistance1 / 1000, e2 = Aci.EdgeDistance2 / 1000;
+            Cevre = new[] { new Vec2(0, 0), new Vec2(2 * e2, 0), new Vec2(2 * e2, h), new Vec2(0, h) };
+            int n = Bulon.AllBolts.Count > 0 ? Bulon.AllBolts.Count : System.Math.Max(1, Bulon.N);
+            return Enumerable.Range(0, n).Select(i => new Vec2(e2, n == 1 ? h / 2 : e1 + i * (h - 2 * e1) / (n - 1))).ToArray();
+        }
+
+        Temp.GovdeLevhasi.OnemliBilgiler AciKontrol(Frame Kiris, Frame Kolon, PartClipAngle Aci, BoltLinear Govde, BoltLinear Ana, DocBase dbase)
+        {
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(Kiris, conn, out _, out Tesir[] ucTesir);
+            StandartBaslik(dbase, OutComb, "ConnectionAngelAngel");
+            if (ucTesir == null)
+            {
+                yet |= Yetersiz.Bilinmeyen;
+                dbase?.Add(Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
+                return null;
+            }
+            var s235 = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
+            var km = Kiris.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
+            var am = Aci.Material ?? km;
+            var cm = Kolon.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
+            // The angle's thickness where it has a section; without one only the web and the column bear.
+            float ta = (float)(Aci.PartFrame?.Section?.tw ?? 0);
+            float tw = (float)Kiris.Section.tw, tKolon = (float)(System.Math.Abs(Kiris.DirectionX.Dot(Kolon.DirectionZ)) > 0.7 ? Kolon.Section.tfs : Kolon.Section.tw);
+            EC_Func.BulonDayanimEN90 Dayanim(BoltLinear b, float t, float fu)
+            {
+                var yer = AciBulonYer(Aci, b, out Vec2[] cev);
+                double d0 = (b.BoltAssembly?.GetBolt("M" + b.Diameter)?.CutDiameter ?? b.Diameter + 2) / 1000;
+                var bara = new FuncConn.BoltAraChck(b, yer, System.Math.Min(t, ta > 0 ? ta : t) / 1000, d0, null, false, cev, Vec2.VecY, Aci);
+                var kal = new List<float> { t / 1000 }; var nt = new List<int> { 1 }; var fus = new List<float> { fu * 1000 };
+                if (ta > 0) { kal.Add(ta / 1000); nt.Add(Govde == b ? 2 : 1); fus.Add(am.fu * 1000); }
+                return new EC_Func.BulonDayanimEN90(b, false, bara, kal, nt, fus);
+            }
+            var gDay = Dayanim(Govde, tw, km.fu);
+            var aDay = Dayanim(Ana, tKolon, cm.fu);
+            int n = AciBulonYer(Aci, Govde, out _).Length, na = 2 * AciBulonYer(Aci, Ana, out _).Length;
+            var LevDay = ta > 0 ? new EC_Func.LevhaDayanimEC(am, ta) : null;
+            Temp.GovdeLevhasi.OnemliBilgiler enk = null;
+            foreach (var cmb in OutComb.Combs)
+            {
+                float StrtGpUzak = 0;
+                var T = cmb.Res(ucTesir, Kiris, ref StrtGpUzak);
+                double N = System.Math.Abs(T.N), V = System.Math.Abs(T.V3), Fb = System.Math.Sqrt(N * N + V * V) / n;
+                float gk = System.Math.Min(gDay.GuvShearOnlyBold(cmb, (float)(Fb / 2)), gDay.GuvShearOnlyPlate(cmb, (float)Fb));
+                float gka = aDay.GuvTensionShear(cmb, (float)(N / na), (float)(V / na));
+                float tho = ta > 0 ? (float)(V / (2 * Aci.Height / 1000 * ta / 1000)) : 0;
+                var ob = new Temp.GovdeLevhasi.OnemliBilgiler(null)
+                {
+                    Komb = cmb.ToString(),
+                    FBulon = (float)Fb,
+                    GKBulon = System.Math.Min(gk, gka),
+                    GKKaynak = float.PositiveInfinity,
+                    GKLevha = LevDay?.CheckShearStress(cmb, tho) ?? float.PositiveInfinity,
+                };
+                if (dbase != null)
+                {
+                    dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V = {2:0.##} kN; gövdeden {3} bulon iki kesme yüzeyli, kolona {4} bulon", "{0}: N = {1:0.##} kN, V = {2:0.##} kN; {3} bolts through the web in double shear, {4} bolts on the column", ob.Komb, N, V, n, na));
+                    gDay.CiktiOlus(null, dbase, 0, ob.FBulon, gk);
+                    aDay.CiktiOlus(null, dbase, (float)(N / na), (float)(V / na), gka);
+                    if (LevDay == null) dbase.Add(Localize("Korniyerin kesiti yok: kolları denetlenmedi", "The angle has no section: its legs are not checked"));
+                    else LevDay.CiktiOlustur(dbase, null, cmb as CombEk, 0, tho);
+                }
+                if (enk == null || ob.GuvenlikKats < enk.GuvenlikKats) enk = ob;
+            }
+            if (enk.GKBulon < 1) yet |= Yetersiz.Bulon;
+            if (enk.GKLevha < 1) yet |= Yetersiz.Levha;
+            GuvenlikKatsayisiAyarla(enk.GKBulon, enk.GKLevha);
+            return enk;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void FrameUse(out Frame Beam1, out Frame Beam2, out Frame mainframe)
         {
-            Beam1 = default;
-            Beam2 = default;
-            mainframe = default;
+            var c = (ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel)conn;
+            Beam1 = c.Beam1;
+            Beam2 = c.Beam2;
+            mainframe = c.Column;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // A row a beam: its angles' governing combination.
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (gbOB != null)
+                foreach (var g in gbOB.Where(g => g != null)) { tab.Add(new[] { Name }.Concat(g.GovdeBuff(null)).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion ConnectionAngelAngel

@@ -160,6 +160,7 @@ namespace KesitHesap.Conn
                 case ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 _: ret = new SteelBeamConcreteConnection(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate _: ret = new BeamBeamFinPlate(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment _: ret = new BeamBeamDoubleFinMoment(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel _: ret = new ConnectionAngelAngel(conn, PreCalc); break;
                 // The column-to-beam end plates are the beam-to-beam end plate's check with the column behind.
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate _:
                 case ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 _:
