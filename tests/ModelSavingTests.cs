@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Linq;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Graphics;
@@ -61,6 +63,31 @@ namespace Tests
             Assert.Equal(4, bolts.Count);
             Assert.All(bolts, b => Assert.Equal(45, b.Length));
             Assert.Equal("G", Assert.Single(opened.LoadManager.LoadCases).Name);
+        }
+
+        // Opening a file that is no model, as the main window's Open does: an empty file, a text
+        // file and a cut-off model are refused by the model's binary reader (SerializationException),
+        // and a saved graph whose root is no Structure by the cast to Structure.
+        [Fact]
+        public void FileThatIsNoModelIsRefusedOnOpen()
+        {
+            var saved = new MemoryStream();
+            new Serializer().Save(saved, new Structure(false, true));
+            var model = saved.ToArray();
+            var path = Path.GetTempFileName();
+            Structure Open(byte[] bytes)
+            {
+                File.WriteAllBytes(path, bytes);
+                using (var file = File.OpenRead(path))
+                    return new Serializer().Open<Structure>(file);
+            }
+            Assert.Throws<SerializationException>(() => Open(new byte[0]));
+            Assert.Throws<SerializationException>(() => Open(System.Text.Encoding.UTF8.GetBytes("1 2 3\n")));
+            Assert.Throws<SerializationException>(() => Open(model.Take(model.Length / 2).ToArray()));
+            saved = new MemoryStream();
+            new Serializer().Save(saved, new SerializationTests.Node());
+            Assert.Throws<InvalidCastException>(() => Open(saved.ToArray()));
+            File.Delete(path);
         }
 
         // An end plate joint whose plate is made 25 thick (its default width 200 and length 190 +

@@ -50,13 +50,14 @@ namespace ZENTEZO.Serialization
         }
 
         /// <summary>
-        /// Opens the graph Writer saved through Saver and gives its root.
+        /// Opens the graph Writer saved through Saver and gives its root; a root of another type
+        /// than T is an InvalidCastException.
         /// </summary>
         internal T Open<T>(TypeBinder binder) where T : Savable
         {
             var graph = new Saver(BaseStream, new DataBaseObjeWriter[0]).OpenObjectGraphBinary();
             OpenProgressEvent?.Invoke(100);
-            return graph.Length > 0 ? graph[0] as T : null;
+            return graph.Length > 0 ? (T)graph[0] : null;
         }
 
         /// <summary>
