@@ -140,20 +140,20 @@ namespace Tests
     public class TrussJobTests
     {
         // The first template of TrussManager (flat bottom chord, top chord rising from 0.4 m at the
-        // ends to 1 m at mid-span, verticals at the division points) laid on an 8 m span with its
-        // default 4 panels: 1 bottom chord member of 8 m, 2 top chord members of sqrt(4² + 0.6²),
-        // and 5 verticals of 0.4, 0.7, 1.0, 0.7 and 0.4 m.
+        // ends to 1 m at mid-span, verticals at the division points) laid on an 8 m span in a mm
+        // model (no structure: mm) with its default 4 panels: 1 bottom chord member of 8000 mm,
+        // 2 top chord members of sqrt(4000² + 600²), and 5 verticals of 400, 700, 1000, 700 and 400 mm.
         [Fact]
         public void TemplateTrussLaidBetweenTwoPoints()
         {
             var truss = TrussManager.GetTruss()[0];
-            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8, 0, 0));
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
 
-            Assert.Equal(new[] { 8.0 }, truss.BottomChordBeams.Select(f => System.Math.Round(f.Length, 4)));
-            var rafter = System.Math.Round(System.Math.Sqrt(16 + 0.36), 4);
-            Assert.Equal(new[] { rafter, rafter }, truss.TopChordBeams.Select(f => System.Math.Round(f.Length, 4)));
+            Assert.Equal(new[] { 8000.0 }, truss.BottomChordBeams.Select(f => System.Math.Round(f.Length, 1)));
+            var rafter = System.Math.Round(System.Math.Sqrt(16e6 + 0.36e6), 1);
+            Assert.Equal(new[] { rafter, rafter }, truss.TopChordBeams.Select(f => System.Math.Round(f.Length, 1)));
             var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams);
-            Assert.Equal(new[] { 0.4, 0.7, 1.0, 0.7, 0.4 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 4)));
+            Assert.Equal(new[] { 400.0, 700, 1000, 700, 400 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 1)));
             Assert.Equal(8, truss.Elements.Length);
         }
     }

@@ -365,8 +365,9 @@ namespace Tests
         }
 
         // Views of a portal frame (HEA200 columns 4 m at x 0 and 6, the IPE200 beam on them): the
-        // plan cut at +4 holds the beam alone, the elevation along grid line A through the frame
-        // its three members.
+        // plan cut at +4 holds the beam alone, and so does the plan cut at +3.70 (the beam 300 mm
+        // off it, within the 0.6 m default cut depth); the elevation along grid line A through
+        // the frame its three members.
         [Fact]
         public void PlanAndAxisViewsHoldTheMembersWithinTheirCut()
         {
@@ -375,11 +376,14 @@ namespace Tests
             data.YapiYukle(structure);
             var plan = GenelCizim.PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, 4000), new Vec3(0, 0, 1)));
             plan.Aciklama = "PLAN +4.00";
+            var low = GenelCizim.PlanCiz(-Vector3d.ZAxis, Vector3d.YAxis, new Genel.Plane(new Vec3(0, 0, 3700), new Vec3(0, 0, 1)));
+            low.Aciklama = "PLAN +3.70";
             var aks = GenelCizim.AksCiz(new ZENTEZO.Structures.Grids.GridLine(new Vector2d(0, 0), new Vector2d(6000, 0), "A"));
 
-            var blocks = GenelCizim.BakisToplu(new List<GenelCizim.GenelCizimYonet> { plan, aks }, data, out _, "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
+            var blocks = GenelCizim.BakisToplu(new List<GenelCizim.GenelCizimYonet> { plan, low, aks }, data, out _, "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
 
             Assert.IsType<SteelBeam>(blocks.Single(b => b.Name == "PLAN +4.00").Frames.Single().YapElm);
+            Assert.IsType<SteelBeam>(blocks.Single(b => b.Name == "PLAN +3.70").Frames.Single().YapElm);
             Assert.Equal(3, blocks.Single(b => b.Name == "AKS A").Frames.Count);
         }
 

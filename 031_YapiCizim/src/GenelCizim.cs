@@ -79,8 +79,10 @@ namespace YapiCizim
         internal static GenelCizimYonet PlanCiz(Frame frm0, Frame frm1, Vector3d Look)
         {
             // The plan through two members: along the first, cut deep enough to hold the second.
+            // The cut depths are in metres: the distance between the members is taken from model
+            // units by the structure's LengthScale (mm when it has none).
             GenelCizimYonet y = PlanCiz(Look, frm0.DirectionX.Cross(Look), Look.Dot(frm0.DrawStart));
-            double d = Look.Dot(frm1.DrawStart) - y.LookKesim;
+            double d = (Look.Dot(frm1.DrawStart) - y.LookKesim) * (frm0.Structure?.LengthScale ?? 0.001);
             y.KesimDerinIleri = Math.Max(y.KesimDerinIleri, d + GenelCizimYonet.DefaultKesimDerin);
             y.KesimDerinGeri = Math.Max(y.KesimDerinGeri, -d + GenelCizimYonet.DefaultKesimDerin);
             y.Origin = frm0.DrawStart;
@@ -714,7 +716,8 @@ namespace YapiCizim
             List<CizimBlok> bloklar = new List<CizimBlok>();
             foreach (GenelCizimYonet y in TopluSecim)
             {
-                bool Icinde(Vector3d p) => y.LookDir.Dot(p) >= y.IzdKesGeri() - MakasCizim.MeasurementTolerance && y.LookDir.Dot(p) <= y.IzdKesIleri() + MakasCizim.MeasurementTolerance;
+                double m = strHld.Yapi.LengthScale;
+                bool Icinde(Vector3d p) => y.LookDir.Dot(p) >= y.IzdKesGeri(m) - MakasCizim.MeasurementTolerance && y.LookDir.Dot(p) <= y.IzdKesIleri(m) + MakasCizim.MeasurementTolerance;
                 List<Frame> kesik = strHld.Yapi.Frames.OfType<Frame>().Where(fr => Icinde(fr.DrawStart) && Icinde(fr.DrawEnd)).ToList();
                 if (kesik.Count == 0) continue;
                 CizimBlok blk = GenelYerlesim3D(y.LookDir, y.UpDir, strHld, format, o, null, kesik);
@@ -3049,7 +3052,15 @@ namespace YapiCizim
         {
             #region Fields
 
+            /// <summary>
+            /// The direction cosine within which a member counts as lying in the paper's plane or
+            /// pointing at the viewer (UcBoyCiz): no unit.
+            /// </summary>
             internal const double DefaultIzdusumTolerans = 0.01;
+            /// <summary>
+            /// The cut's depth behind and before its plane, in metres like KesimDerinGeri and
+            /// KesimDerinIleri; IzdKesGeri and IzdKesIleri turn them into model units.
+            /// </summary>
             internal const double DefaultKesimDerin = 0.6;
 
             internal double KesimDerinGeri;
@@ -3154,15 +3165,15 @@ namespace YapiCizim
             #region Methods
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal double IzdKesGeri()
+            internal double IzdKesGeri(double LengthScale)
             {
-                return LookKesim - KesimDerinGeri;
+                return LookKesim - KesimDerinGeri / LengthScale;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal double IzdKesIleri()
+            internal double IzdKesIleri(double LengthScale)
             {
-                return LookKesim + KesimDerinIleri;
+                return LookKesim + KesimDerinIleri / LengthScale;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

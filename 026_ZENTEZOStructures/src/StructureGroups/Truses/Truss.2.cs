@@ -29,12 +29,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
         /// <summary>
         /// A truss laid on chord points: the bottom and inner (top) chord follow their points, the
-        /// parts are built between them.
+        /// parts are built between them. Chord point heights are in metres (the templates' 0.4 and
+        /// 1), turned into model units by the structure's LengthScale (mm when it has none).
         /// </summary>
         protected virtual void CreteAndUpdateChord()
         {
             var axis = TrussCurve;
-            var up = TrussUpDirection(axis.StartPoint, axis.EndPoint);
+            var up = TrussUpDirection(axis.StartPoint, axis.EndPoint) / (Structure?.LengthScale ?? 0.001);
             TopChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
             BottomChord.LayOnChordPoints(axis.StartPoint, axis.EndPoint, up);
             CreateTrussPart();

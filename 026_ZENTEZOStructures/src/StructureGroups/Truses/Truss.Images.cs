@@ -24,12 +24,13 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
 
         /// <summary>
         /// The truss's members drawn in its plane on a white picture of the given size. A template
-        /// not yet laid is laid on a 10 m span first.
+        /// not yet laid is laid on a 10 m span first (in model units by LengthScale, mm when it has
+        /// no structure).
         /// </summary>
         public BitmapSource CreateImage(int width, int height)
         {
             if (GetAllFrames().Length == 0)
-                CreateTruss(Vector3d.ZeroVector, new Vector3d(10, 0, 0));
+                CreateTruss(Vector3d.ZeroVector, new Vector3d(10 / (Structure?.LengthScale ?? 0.001), 0, 0));
             var frames = GetAllFrames();
             var start = StartPoint;
             var dir = (EndPoint - StartPoint).Normalize();
