@@ -195,7 +195,8 @@ namespace Tests
         // Two 4 m columns stacked, 100 kN at 4 and at 8 m; EC8 (as above) with the basement top at
         // 4 m over the lowest node: the code gives a 4 m basement, so only the top counts, m =
         // 100000 / 9.81 + 22.370 × 2 = 10238.42 kg, H = 4 m, T1 = 0.24042 s on the plateau,
-        // Fb = 10238.42 × 2.4525 = 25109.7 N, all at the top, none at the basement top.
+        // Fb = 10238.42 × 2.4525 = 25109.7 N, all at the top; the basement storey's 100000 / 9.81
+        // + 22.370 × 4 = 10283.16 kg take ag = A0 I g = 3.924 m/s², 40351.1 N.
         [Fact]
         public void Ec8BaseShearAboveTheBasement()
         {
@@ -216,7 +217,7 @@ namespace Tests
             Assert.Equal(25109.7, vtex, 1);
             var ex = structure.LoadManager.LoadCases.OfType<LoadCaseStatic>().Single(c => c.Name == "EX");
             Assert.Equal(vtex, structure.GetLoadsOfObject(upper.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 3);
-            Assert.DoesNotContain(structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>(), l => l.LoadPattern == ex);
+            Assert.Equal(40351.1, structure.GetLoadsOfObject(lower.EndNode).OfType<NodePointLoad>().Single(l => l.LoadPattern == ex).Fx, 1);
         }
 
         // The two stacked columns above by TDY 2007 (A0 0.4, I 1, R 5) with the basement top at

@@ -540,6 +540,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             float dx = (Info.StructureTypeX == StructureType.yndüğümnoktalımoment || Info.StructureTypeX == StructureType.ssüneklik || Info.StructureTypeX == StructureType.sbuduvar) ? 1.0f : 0.8f;
             float dy = (Info.StructureTypeY == StructureType.yndüğümnoktalımoment || Info.StructureTypeY == StructureType.ssüneklik || Info.StructureTypeY == StructureType.sbuduvar) ? 1.0f : 0.8f;
 
+            // Design ground acceleration ag = γI·agR = A0·I·g (EN 1998-1, 3.2.1(3)).
+            Yapı.State.DepremState.ag = (float)(Info.A0 * Info.I * ZENTEZO.FiniteElements.Calculate.Gravity);
             var newStaticInfo = new EarthQuakeState.StaticBasestoryCalculationSectionGroup()
             {
                 As1 = (float)Calculate_SarBodrum(false, Info.Ta),

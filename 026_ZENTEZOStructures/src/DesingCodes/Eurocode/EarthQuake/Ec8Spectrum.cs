@@ -22,11 +22,12 @@ namespace ZENTEZO.Structures.DesingCodes
         }
 
         /// <summary>
-        /// Normalized elastic spectrum at T = 0, where S(0) = 1: the importance factor alone.
+        /// Elastic spectrum at T = 0 normalized by the design ground acceleration ag (which holds
+        /// I already): S(0) = 1 + 1.5·0/TA = 1.
         /// </summary>
         protected double calculateat0(bool xdirection)
         {
-            return Ec8Info.I;
+            return 1;
         }
 
         /// <summary>

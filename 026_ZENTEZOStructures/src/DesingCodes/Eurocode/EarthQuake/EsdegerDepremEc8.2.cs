@@ -178,7 +178,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
         /// EN 1998-1, 4.3.3.2: T1 = Ct H^(3/4), Fb = Sd(T1) m λ with Sd(T1) >= 0.2 ag (3.2.2.5(4),
         /// ag = A0 I g) and λ = 0.85 where T1 <= 2 TC over more than two storeys; Fi = Fb zi mi /
         /// Σ zj mj as the EX and EY cases, acting at the accidental eccentricity ye of the storey's
-        /// width (4.3.2); no extra top force.
+        /// width (4.3.2); no extra top force. The basement's storeys take their masses times the
+        /// state's ag, set here (CreateBasementLoads).
         /// </summary>
         public void CreateSeismicLoads(out double vtex, out double vtey, out double vtex_notmin, out double vtey_notmin, out double tepeFx, out double tepeFy, double bodrumkatıyüksekliği, DepremDataBlocks block)
         {
@@ -187,7 +188,8 @@ namespace ZENTEZO.Structures.DesingCodes.Eurocode.EarthQuake
             double m = levels.Sum(l => l.Sum(n => n.Value)), H = levels.Last().Key - basez;
             double T1 = CalculationModifiers.CubicWoodEQFormulaFactor(Info.StructureTypeX) * Math.Pow(H, 0.75);
             double lambda = T1 <= 2 * Info.Tb && levels.Length > 2 ? 0.85 : 1;
-            double minimum = 0.2 * Info.A0 * Info.I * ZENTEZO.FiniteElements.Calculate.Gravity * m * lambda;
+            Yapı.State.DepremState.ag = (float)(Info.A0 * Info.I * ZENTEZO.FiniteElements.Calculate.Gravity);
+            double minimum = 0.2 * Yapı.State.DepremState.ag * m * lambda;
             vtex_notmin = Calculate_Sar(true, T1, Info.Rx) * m * lambda;
             vtey_notmin = Calculate_Sar(false, T1, Info.Ry) * m * lambda;
             vtex = Math.Max(vtex_notmin, minimum);
