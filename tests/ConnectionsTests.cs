@@ -598,4 +598,33 @@ namespace Tests
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
         }
     }
+
+    public class DoubleBeamColumnConnectionTests
+    {
+        // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)
+        // ending on its flanges at x = -/+95: each clip angle 240 - 2 x (9.8 + 10) = 200.4 high;
+        // the 2 x 2 M20 bolts of each group on the first (left, +y) angle, 30 in from its ends
+        // (z 3000 -/+ 70.2) and spread over its 95 leg 30 in from its edges: through the web at
+        // 30 and 65 from the beam's end (x -125 and -160 on the first beam), on the column's face
+        // at 3.1 + 30 and 3.1 + 65 from the beam's axis (y 33.1 and 68.1).
+        [Fact]
+        public void AngleAngleLaysTheBoltsOnTheAnglesBetweenTheBeamFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-6095, 0, 3000), new Vector3d(-95, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.SetParts();
+            Assert.All(new[] { joint.angel1left, joint.angel1right, joint.angel2left, joint.angel2right }, a => Assert.Equal(200.4, a.Height, 3));
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (-160d, 0d, 2929.8), (-160d, 0d, 3070.2), (-125d, 0d, 2929.8), (-125d, 0d, 3070.2) }, at(joint.bolt_gövde1));
+            Assert.Equal(new[] { (-95d, 33.1, 2929.8), (-95d, 33.1, 3070.2), (-95d, 68.1, 2929.8), (-95d, 68.1, 3070.2) }, at(joint.bolt_gövde_ana1));
+            Assert.Equal(new[] { (125d, 0d, 2929.8), (125d, 0d, 3070.2), (160d, 0d, 2929.8), (160d, 0d, 3070.2) }, at(joint.bolt_gövde2));
+            Assert.All(new[] { joint.bolt_gövde1, joint.bolt_gövde2, joint.bolt_gövde_ana1, joint.bolt_gövde_ana2 }, g => Assert.Equal(20, g.Diameter));
+        }
+    }
 }

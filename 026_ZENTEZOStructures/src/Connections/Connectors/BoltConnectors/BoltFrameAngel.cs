@@ -31,13 +31,50 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public PartAngle Angel2 { get; set; }
         #endregion
         #region Methods
+        /// <summary>
+        /// Lays the group's N1 x N2 bolts on the first angle, N1 over its height and N2 across its
+        /// leg (L), each spread between the angle's edge distances as the plates' bolts are
+        /// (LayBoltsOnPlate): through the beam's web leg (and the web) when the group's frame is
+        /// the angle's beam, else through the leg on the main member at the beam's end; the
+        /// shortest standard bolt of the grip + 25.
+        /// </summary>
         protected override void createwbolts()
         {
+            AllBolts = new System.Collections.Generic.List<BoltLinear>();
+            var angle = (Angel1 ?? Angel2) as PartClipAngle;
+            var beam = angle?.ParentFrame;
+            if (beam == null || Frame == null || angle.Height <= 0 || N1 < 1 || N2 < 1)
+                return;
+            bool onweb = Frame == beam;
+            var main = onweb ? (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column : Frame;
+            double off(ZENTEZO.Graphics.Vector3d p) => main == null ? 0 : (p - main.DrawStart - main.DirectionX * (p - main.DrawStart).Dot(main.DirectionX)).Length;
+            bool atstart = main == null || off(beam.DrawStart) <= off(beam.DrawEnd);
+            var end = atstart ? beam.DrawStart : beam.DrawEnd;
+            var along = atstart ? beam.DirectionX : -beam.DirectionX;
+            var side = angle.NewPlane?.Normal ?? beam.DirectionY;
+            double tw = 2 * beam.GetWebHalfThickness(), ta = angle.PartFrame?.Section?.tw ?? 0;
+            var size = BoltLibrary.GetBoltMin((float)(onweb ? tw + 2 * ta : ta + (Frame.Section?.tfs ?? 0)) + 25, BoltLibrary.StandartBoltLenghtList);
+            SetDimension(size.BoltLength, size.BoltDiameter);
+            double at(int i, int n, double max, double e) => n == 1 ? max / 2 : e + i * (max - 2 * e) / (n - 1);
+            for (int i = 0; i < N1; i++)
+                for (int j = 0; j < N2; j++)
+                {
+                    var bolt = (BoltFrameAngel)CreateCopy();
+                    var v = beam.DirectionZ * (at(i, N1, angle.Height, angle.EdgeDistance1) - angle.Height / 2);
+                    double u = at(j, N2, angle.L, angle.EdgeDistance2);
+                    bolt.Point = onweb ? end + along * u + v : end + side * (tw / 2 + u) + v;
+                    var axis = onweb ? side : -along;
+                    bolt.Direction1 = new xbim.Geometry.Abstractions.IfcDirection(axis.X, axis.Y, axis.Z);
+                    bolt.ConnectionBoltParr = this;
+                    AllBolts.Add(bolt);
+                }
         }
         #endregion
         public override Connections.ConnectionElement CreateCopy()
         {
-            return null;
+            var copy = new BoltFrameAngel(Frame, Angel1, Angel2, IsPurlinConnection) { Matrix = Matrix, Point = Point, Direction1 = Direction1, Direction2 = Direction2 };
+            copy.SetDimension(Length, BoltDiameter);
+            return copy;
         }
     }
 }

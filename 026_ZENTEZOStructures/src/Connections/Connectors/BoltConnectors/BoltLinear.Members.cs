@@ -94,7 +94,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// <summary>
         /// The bolt group a laid-out bolt was made by.
         /// </summary>
-        public BoltLinear ConnectionBoltParr { get; private set; }
+        public BoltLinear ConnectionBoltParr { get; protected set; }
 
         void removeallbolts()
         {
