@@ -127,17 +127,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteBeamhaunchConnection(BeamHaunch[] connections)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunch[] ReadBeamhaunchConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteBeamhaunchBottomPlateConnection(BeamHaunchBottomPlate[] connections)
         {
         }

@@ -885,6 +885,17 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchConnection(BeamHaunch[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunch[] ReadBeamhaunchConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteColumnSplice1(ColumnSplice1[] connections)
         {
         }
