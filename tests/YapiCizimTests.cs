@@ -245,6 +245,34 @@ namespace Tests
             Assert.Contains(detail.Entities.OfType<PoliLine>(), p => System.Math.Abs(p.ToPoints().Max(q => q.X) - p.ToPoints().Min(q => q.X) - 0.2) < 1e-9);
         }
 
+        // The same two footings with the one at x 6000 turned 30°: on the plan at 1/20 (5e-5 a
+        // mm) its corners (1000, -750) and (1000, 750) about its middle stand turned, at
+        // (1000 cos30 + 750 sin30, 1000 sin30 - 750 cos30) = (1241.03, -149.52) mm, i.e.
+        // (0.0620513, -0.0074760), and (1000 cos30 - 750 sin30, 1000 sin30 + 750 cos30) =
+        // (491.03, 1149.52) mm, i.e. (0.0245513, 0.0574760).
+        [Fact]
+        public void TurnedFootingIsTurnedOnThePlan()
+        {
+            var structure = new Structure(false, true);
+            var hea = new WideFlangeSection(190, 6.5f, 10, 200) { Area = 5380, SectionName = "HEA200" };
+            foreach (double x in new[] { 0.0, 6000.0 })
+            {
+                structure.Frames.Add(new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea, new FrameSteelMaterial("S235")));
+                var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(x, 0, 0)) { RotateAngle = x > 0 ? (float)(System.Math.PI / 6) : 0 };
+                footing.ShapeX.BT = 2000;
+                footing.ShapeY.BT = 1500;
+                footing.h1 = 500;
+                structure.Elements.Add(footing);
+            }
+
+            var block = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).Single(b => b.Name == "TEMEL PLANI");
+
+            var turned = block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "Temel").Select(p => p.ToPoints()).OrderBy(o => o.Average(p => p.X)).Last();
+            var middle = new Vec2(turned.Average(p => p.X), turned.Average(p => p.Y));
+            Assert.Contains(turned, p => p.Uzaklik(middle + new Vec2(0.0620513, -0.0074760)) < 1e-6);
+            Assert.Contains(turned, p => p.Uzaklik(middle + new Vec2(0.0245513, 0.0574760)) < 1e-6);
+        }
+
         // A strip footing (in mm) 6 m long under the columns of a 6 m portal, 1.2 m wide, its web
         // 0.4 wide (its base 0.3 and its web 0.5 high): at 1/20 its outline on the plan is 0.3 by
         // 0.06 with its middle line along it; its section, named A-A, is dimensioned 1200 wide,

@@ -256,7 +256,7 @@ namespace YapiCizim
         }
 
         /// <summary>
-        /// The foundation plan seen from above: each single foundation (temeller) outlined with
+        /// The foundation plan seen from above: each single foundation (temeller) outlined, turned by its RotateAngle, with
         /// its name at its middle (orta, on the sheet), and the columns standing on them; kaydir
         /// is where the model's origin is on the sheet.
         /// </summary>
@@ -275,7 +275,7 @@ namespace YapiCizim
             foreach (FoundationSingle t in temeller)
             {
                 double bx = t.ShapeX.BT / 2, by = t.ShapeY.BT / 2;
-                Vec2[] kose = new[] { new Vector3d(t.X - bx, t.Y - by, t.Z), new Vector3d(t.X + bx, t.Y - by, t.Z), new Vector3d(t.X + bx, t.Y + by, t.Z), new Vector3d(t.X - bx, t.Y + by, t.Z) }.Select(yonet.Mod2PapP).ToArray();
+                Vec2[] kose = new[] { new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(bx, by), new Vec2(-bx, by) }.Select(k => k.RotatedVal(t.RotateAngle)).Select(k => yonet.Mod2PapP(new Vector3d(t.X + k.X, t.Y + k.Y, t.Z))).ToArray();
                 blk.AEC.PoliLines.Add(kose, true).Layer = o.ds.LayTemel;
                 Text yazi = blk.AEC.AddText(kose[3] + new Vec2(0, o.ds.txtKucuk.Height / 2), Metraj.MetrajYonet.PozIsim(t));
                 yazi.Height = o.ds.txtKucuk.Height;

@@ -61,11 +61,17 @@ namespace YapiCizim
 			bool Ustunde(Frame f)
 			{
 				Vector3d alt = f.DrawStart.z < f.DrawEnd.z ? f.DrawStart : f.DrawEnd;
+				Vec2 y = Yerel(tem, alt);
 				return System.Math.Abs(f.DirectionX.z) > 0.99 && System.Math.Abs(alt.z - tem.Z) < 1e-3
-					&& System.Math.Abs(alt.x - tem.X) <= tem.ShapeX.BT / 2 && System.Math.Abs(alt.y - tem.Y) <= tem.ShapeY.BT / 2;
+					&& System.Math.Abs(y.X) <= tem.ShapeX.BT / 2 && System.Math.Abs(y.Y) <= tem.ShapeY.BT / 2;
 			}
 			return str.Connections.Where(c => (c.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().Any(Ustunde)).SelectMany(c => c.Anchors);
 		}
+
+		/// <summary>
+		/// A model point in the footing's own plan: about its middle, turned back by its RotateAngle.
+		/// </summary>
+		static Vec2 Yerel(FoundationSingle tem, Vector3d p) => new Vec2(p.x - tem.X, p.y - tem.Y).RotatedVal(-tem.RotateAngle);
 
 		/// <summary>
 		/// This nested type is private, so only TemelCizim can name it or create it.
@@ -238,7 +244,7 @@ namespace YapiCizim
 		internal static PoliLine TekTekTemCiz(FoundationSingle tektem, List<string> GrupTemIsim, AllEntityCollections d,
 			CizimOps o, double Olcek, bool KesitAcilimi, bool AnkrajAcilimAtla, Structure str)
 		{
-			// The footing's plan, its middle at (0, 0): its base, its top step inside, its anchors'
+			// The footing's plan in its own axes (turned back by its RotateAngle), its middle at (0, 0): its base, its top step inside, its anchors'
 			// holes unless AnkrajAcilimAtla, its widths dimensioned under and left of it and the
 			// names of the footings alike over it; with KesitAcilimi its section across X beside
 			// the plan, with its base width and height. Gives the base's outline. The model's
@@ -257,7 +263,7 @@ namespace YapiCizim
 			if (!AnkrajAcilimAtla)
 				foreach (AnchorBolt a in Ankrajlar(tektem, str))
 					foreach (Vector3d p in a.Calculate3dBoltPositions())
-						d.Circles.Add(new Vec2((p.x - tektem.X) * m, (p.y - tektem.Y) * m), a.CutDiameter / 2 * m).Layer = o.ds.LayBir;
+						d.Circles.Add(Yerel(tektem, p) * m, a.CutDiameter / 2 * m).Layer = o.ds.LayBir;
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(bx, -by), new Vec2(-bx, -by - o.OlcuCizUzak), Olcek, o);
 			GenelCizim.OlcuEkle(d, new Vec2(-bx, -by), new Vec2(-bx, by), new Vec2(-bx - o.OlcuCizUzak, -by), Olcek, o);
 			Text yazi = d.AddText(new Vec2(-bx, by + o.ds.txtKucuk.Height / 2), string.Join(", ", GrupTemIsim));
@@ -266,7 +272,7 @@ namespace YapiCizim
 			yazi.Just = Text.Justify.BottomLeft;
 			yazi.Layer = o.ds.LayTxt;
 			if (!KesitAcilimi || tektem.H <= 0) return cevre;
-			// The section: the base step P1 high, the slope T1 up to the top step BB wide
+			// The section across its X: the base step P1 high, the slope T1 up to the top step BB wide
 			// (the base's width without one), P2 high.
 			FoundationSingleShape s = tektem.ShapeX;
 			double x0 = 2 * bx + 3 * o.OlcuCizUzak, hb = s.BT / 2, ht = s.BB > 0 ? s.BB / 2 : hb;
@@ -277,9 +283,11 @@ namespace YapiCizim
 			// The column bases on it, their anchors' places dimensioned in a chain over them.
 			List<double> yerX = new List<double>();
 			double ust = K(0, tektem.H).Y;
-			foreach (KolonAyakCiz k in KolonAyakCiz.BirlesimleBagliAyaklar(tektem, Vector3d.YAxis, m, Vec2.ux))
+			Vec2 ex = new Vec2(tektem.RotateAngle);
+			Vector3d ey = new Vector3d(-ex.Y, ex.X, 0);
+			foreach (KolonAyakCiz k in KolonAyakCiz.BirlesimleBagliAyaklar(tektem, ey, m, Vec2.ux))
 			{
-				k.AnktajCiz(d, o, m, K(0, tektem.H).Y, Vector3d.YAxis, yerX, tektem.X - x0 / m, false, out double levhaUst);
+				k.AnktajCiz(d, o, m, K(0, tektem.H).Y, ey, yerX, tektem.X * ex.X + tektem.Y * ex.Y - x0 / m, false, out double levhaUst);
 				if (!double.IsNaN(levhaUst)) ust = System.Math.Max(ust, levhaUst);
 			}
 			yerX = yerX.Distinct().OrderBy(x => x).ToList();
