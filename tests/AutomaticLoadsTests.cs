@@ -511,5 +511,38 @@ namespace Tests
             Assert.Equal(0.787555f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
             Assert.Equal(0.562539f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
         }
+
+        // The flat 6 × 4 m roof above as a 0.2 m shell on 4 m walls, against the wall rising 4 m
+        // from its edge at y = 4 m: TS 498 snow with drift puts 27 kN down on its shells (as on the sheeting),
+        // and EN wind along X (vb 27 m/s) lifts its zones by 10.08 m² × 0.820369 kN/m² = 8269.3 N
+        // (as the sheeting roof above: b 4 m, h 8 m, e 4 m), each load once.
+        [Fact]
+        public void SnowDriftAndWindZonesOnAShellRoof()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            var roof = new SurfaceShape(new[] { new Vector3d(0, 0, 4), new Vector3d(6, 0, 4), new Vector3d(6, 4, 4), new Vector3d(0, 4, 4) }, null) { PhysicalElement = new Slab() };
+            SurfaceShape Wall(double x) => new SurfaceShape(new[] { new Vector3d(x, 0, 0), new Vector3d(x, 4, 0), new Vector3d(x, 4, 4), new Vector3d(x, 0, 4) }, null);
+            model.AddShapes(roof, Wall(0), Wall(6), new SurfaceShape(new[] { new Vector3d(0, 4, 4), new Vector3d(6, 4, 4), new Vector3d(6, 4, 8), new Vector3d(0, 4, 8) }, null));
+            model.CreateMesh();
+            var snow = new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow };
+            var wind = new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind };
+
+            new AutomaticSnowLoadTS498(0.75f) { IsBirikimUygula = true }.CreateAutomaticLoad(model, snow);
+            new AutomaticWindLoadEC(0) { Vb = 27 }.CreateAutomaticLoad(model, wind);
+
+            double Fz(LoadCaseStatic c) => roof.Meshes.Sum(s => s.CalculateLoadGlobal(c).Split(s.NodeCount).Sum(f => f[2]));
+            Assert.Equal(-27000, Fz(snow), 1);
+            Assert.Equal(8269.3, Fz(wind), 1);
+        }
+
+        class Slab : IPhysicalElement, ISectionElement, IHaveMaterial
+        {
+            public int Id => 1;
+            public NodeFE[] Nodes => null;
+            public bool isfoundation() => false;
+            public bool IsPdeltaKapalıDoseme() => false;
+            public ShellSection Section { get; } = new ShellSection(0.2, "S20");
+            public MaterialFE Material { get; } = new MaterialFE(3e10, 0.2);
+        }
     }
 }

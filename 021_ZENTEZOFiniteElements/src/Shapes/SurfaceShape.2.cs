@@ -63,14 +63,20 @@ public partial class SurfaceShape : Shape
         if (SurfaceFrames == null || SurfaceFrames.Length == 0) return;
         foreach (var load in Loads.SelectMany(l => l.GetInlayers).Where(l => l is SurfaceLoad || l is YayılıGroupLoad))
         {
-            // A varying load (its values at points) goes as it is.
-            var main = load as YayılıGroupLoad ?? new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = ((SurfaceLoad)load).Load, Direction = ((SurfaceLoad)load).Direction };
+            var main = AsGroupLoad(load);
             // A load given over points acts on their polygon (a zone of the surface).
             var result = new LoadDistributer(BoundPoints, HolePoints, main.Points ?? BoundPoints, SurfaceFrames, main, PhysicalElement?.Id ?? 0).Calculate();
             foreach (var frame in result.FrameResults)
                 foreach (var frameload in frame.CreateLoads(LoadDistrubutionMode, load.LoadPattern))
                     frameload.SplitLoadToFrames(frame.Frame);
         }
+    }
+    /// <summary>
+    /// A surface load as a group load (a varying one, given at points, as it is).
+    /// </summary>
+    static YayılıGroupLoad AsGroupLoad(Load load)
+    {
+        return load as YayılıGroupLoad ?? new YayılıGroupLoad(load.LoadPattern, load.LoadAddType) { Load = ((SurfaceLoad)load).Load, Direction = ((SurfaceLoad)load).Direction };
     }
     void CollectSurfaceFramesByFaces() {
     }

@@ -37,7 +37,7 @@ namespace ZENTEZO.FiniteElements.Shapes
         /// </summary>
         public override void AssignLoad()
         {
-            assingloadtoshell();
+            assingloadtoshell(Loads);
         }
 
         /// <summary>

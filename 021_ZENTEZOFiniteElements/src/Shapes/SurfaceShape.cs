@@ -57,35 +57,12 @@ namespace ZENTEZO.FiniteElements.Shapes
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void AddLoad(params Load[] loads)
         {
-            // The section thickness becomes the multiplier for every uniform inlayer.
-            var scale = (this.PhysicalElement as ISectionElement)?.Section;
             this.Loads.AddRange(loads);
-
-            foreach (var item in loads)
-            {
-                var pattern = item.LoadPattern;
-                foreach (var inl in item.GetInlayers)
-                {
-                    // A surface without a section (sheeting) keeps its loads for its frames
-                    // (DistributeLoadsToFrames).
-                    if (inl is YayılıGroupLoad && scale != null)
-                    {
-                        var yayılıloadinla = inl as YayılıGroupLoad;
-
-                        yayılıloadinla.Multiplier = scale.h_membrane;
-
-
-                        distributeyayılıload(yayılıloadinla);
-
-                    }
-                    else if (inl is SurfaceLoad)
-                    {
-                        var yayılıloadinla = inl as SurfaceLoad;
-
-                        assingloadtoshell();
-                    }
-                }
-            }
+            // A meshed shell takes the loads at once (before its mesh, AssignLoad puts them on); a
+            // surface without a section (sheeting) keeps them for its frames
+            // (DistributeLoadsToFrames).
+            if ((this.PhysicalElement as ISectionElement)?.Section != null)
+                assingloadtoshell(loads);
         }
         
 
@@ -116,35 +93,23 @@ namespace ZENTEZO.FiniteElements.Shapes
         }
        
         /// <summary>
-        /// This section assign surface loads to shell elements
+        /// This section assign surface loads to shell elements: each surface load (uniform, or
+        /// over a zone's points, varying) as the force per area it puts on each shell of the mesh
+        /// (LoadDistributer.ForceOnShell), in its own direction.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void assingloadtoshell()
+        private void assingloadtoshell(IEnumerable<Load> loads)
         {
-
-            foreach (var itm in Loads)
+            foreach (var item in loads.SelectMany(l => l.GetInlayers).Where(l => l is SurfaceLoad || l is YayılıGroupLoad))
             {
-                foreach (var item in itm.GetInlayers)
+                var main = AsGroupLoad(item);
+                foreach (var shl in Meshes)
                 {
-                    if (item is SurfaceLoad)
-                    {
-                        var q = item as SurfaceLoad;
-                        // The surface load is in kN/m² (as LoadDistributer reads it for frames);
-                        // the shells take N/m². Example: 2 becomes 2000.
-                        var load = q.Load * 1000;
-                        foreach (var shl in Meshes)
-                        {
-                            // The pressure acts against each shell's own direction.
-                            shl.AddLoad(new ShellAreaLoadConstant(itm.LoadPattern, LoadAddType.Distrubuted) { Load = -load, Direction = YayılıLoadDirection.Local3 });
-                        }
-                        // Only the first SurfaceLoad found is applied; the method returns after
-                        // it.
-                        return;
-                    }
+                    var force = LoadDistributer.ForceOnShell(main, BoundPoints, shl.Nodes.Select(n => n.Position).ToArray());
+                    if (force.Length > 0)
+                        shl.AddLoad(new LoadBodyForce { Element = shl, LoadPattern = item.LoadPattern, LoadAddType = item.LoadAddType, Vector = force * (1 / shl.Area), Csys = Csys.Global });
                 }
             }
-           
-
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

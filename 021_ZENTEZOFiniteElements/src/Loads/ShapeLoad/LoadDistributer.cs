@@ -83,15 +83,8 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         {
             if (MainLoad == null)
                 return null;
-            Vector3d origin = boundpoints[0], e1 = (boundpoints[1] - origin).Normalize();
-            var normal = e1.Cross(boundpoints[2] - origin).Normalize();
-            var e2 = normal.Cross(e1);
-            var direction = MainLoad.Direction == YayılıLoadDirection.Local3 ? normal : YayılıLoadsFrame.GlobalDirection(MainLoad.Direction);
-            var pressure = direction * (MainLoad.Load * 1000.0);
-            if (MainLoad.Direction == YayılıLoadDirection.XProjected || MainLoad.Direction == YayılıLoadDirection.YProjected
-                || MainLoad.Direction == YayılıLoadDirection.ZProjected || MainLoad.Direction == YayılıLoadDirection.GravityProjected)
-                pressure *= Math.Abs(normal.Dot(direction));
-            var ratio = Ratio(origin, e1, e2);
+            var pressure = Pressure(MainLoad, boundpoints, out var origin, out var e1, out var e2);
+            var ratio = Ratio(MainLoad, origin, e1, e2);
             var bound = boundpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
             var holes = holepoints.Select(h => h.Select(p => Plan(p, origin, e1, e2)).ToArray()).ToArray();
             var polygon = loadpoints.Select(p => Plan(p, origin, e1, e2)).ToArray();
@@ -142,29 +135,93 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
         }
 
         /// <summary>
-        /// The load at a point of the plane over MainLoad.Load: 1 for a uniform load; for one
-        /// varying over points (MainLoad.Points, MainLoad.Loads: a drift's trapezoid or triangle),
+        /// The pressure (N/m², global axes) of the load's value Load on the surface of the bound,
+        /// and the surface's plane axes (origin, e1, e2) through its first three points.
+        /// </summary>
+        static Vector3d Pressure(YayılıGroupLoad load, Vector3d[] boundpoints, out Vector3d origin, out Vector3d e1, out Vector3d e2)
+        {
+            origin = boundpoints[0];
+            e1 = (boundpoints[1] - origin).Normalize();
+            var normal = e1.Cross(boundpoints[2] - origin).Normalize();
+            e2 = normal.Cross(e1);
+            var direction = load.Direction == YayılıLoadDirection.Local3 ? normal : YayılıLoadsFrame.GlobalDirection(load.Direction);
+            var pressure = direction * (load.Load * 1000.0);
+            if (load.Direction == YayılıLoadDirection.XProjected || load.Direction == YayılıLoadDirection.YProjected
+                || load.Direction == YayılıLoadDirection.ZProjected || load.Direction == YayılıLoadDirection.GravityProjected)
+                pressure *= Math.Abs(normal.Dot(direction));
+            return pressure;
+        }
+
+        /// <summary>
+        /// The force (N, global axes) the load on the surface of the bound puts on a shell of it
+        /// (its corners): the pressure over the part of the shell inside the load's polygon (its
+        /// Points, a zone; else the whole shell), at that part's centroid (exact for a load varying
+        /// linearly).
+        /// </summary>
+        public static Vector3d ForceOnShell(YayılıGroupLoad load, Vector3d[] boundpoints, Vector3d[] shell)
+        {
+            var pressure = Pressure(load, boundpoints, out var origin, out var e1, out var e2);
+            var part = shell.Select(p => Plan(p, origin, e1, e2)).ToArray();
+            if (load.Points != null)
+            {
+                // The zone clipped by each side of the (convex) shell, kept on the shell's inner side.
+                var sign = Math.Sign(SignedArea(part));
+                var zone = load.Points.Select(p => Plan(p, origin, e1, e2)).ToList();
+                for (int i = 0; i < part.Length && zone.Count > 0; i++)
+                {
+                    Vector2d a = part[i], b = part[(i + 1) % part.Length];
+                    double side(Vector2d p) => sign * ((b.x - a.x) * (p.y - a.y) - (b.y - a.y) * (p.x - a.x));
+                    var clipped = new List<Vector2d>();
+                    for (int k = 0; k < zone.Count; k++)
+                    {
+                        Vector2d p = zone[k], q = zone[(k + 1) % zone.Count];
+                        double sp = side(p), sq = side(q);
+                        if (sp >= 0) clipped.Add(p);
+                        if (sp * sq < 0) clipped.Add(new Vector2d(p.x + (q.x - p.x) * sp / (sp - sq), p.y + (q.y - p.y) * sp / (sp - sq)));
+                    }
+                    zone = clipped;
+                }
+                part = zone.ToArray();
+            }
+            double area = Area(part);
+            if (area == 0)
+                return new Vector3d(0, 0, 0);
+            // The centroid of the part.
+            double cx = 0, cy = 0;
+            for (int i = 0, j = part.Length - 1; i < part.Length; j = i++)
+            {
+                var cross = part[j].x * part[i].y - part[i].x * part[j].y;
+                cx += (part[j].x + part[i].x) * cross;
+                cy += (part[j].y + part[i].y) * cross;
+            }
+            var a6 = 6 * SignedArea(part);
+            return pressure * (area * Ratio(load, origin, e1, e2)(new Vector2d(cx / a6, cy / a6)));
+        }
+
+        /// <summary>
+        /// The load at a point of the plane over its Load: 1 for a uniform load; for one
+        /// varying over points (Points, Loads: a drift's trapezoid or triangle),
         /// the plane through their values (least squares, exact where they lie on one).
         /// </summary>
-        Func<Vector2d, double> Ratio(Vector3d origin, Vector3d e1, Vector3d e2)
+        static Func<Vector2d, double> Ratio(YayılıGroupLoad load, Vector3d origin, Vector3d e1, Vector3d e2)
         {
-            if (MainLoad.Points == null || MainLoad.Loads == null || MainLoad.Load == 0)
+            if (load.Points == null || load.Loads == null || load.Load == 0)
                 return c => 1;
             var m = new double[3, 3];
             var r = new double[3];
-            for (int i = 0; i < MainLoad.Points.Length; i++)
+            for (int i = 0; i < load.Points.Length; i++)
             {
-                var p = Plan(MainLoad.Points[i], origin, e1, e2);
+                var p = Plan(load.Points[i], origin, e1, e2);
                 var row = new[] { 1, p.x, p.y };
                 for (int j = 0; j < 3; j++)
                 {
-                    r[j] += row[j] * MainLoad.Loads[i];
+                    r[j] += row[j] * load.Loads[i];
                     for (int k = 0; k < 3; k++)
                         m[j, k] += row[j] * row[k];
                 }
             }
             var x = MathNet.Numerics.LinearAlgebra.Matrix<double>.Build.DenseOfArray(m).Solve(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.Dense(r));
-            return c => (x[0] + x[1] * c.x + x[2] * c.y) / MainLoad.Load;
+            return c => (x[0] + x[1] * c.x + x[2] * c.y) / load.Load;
         }
 
         /// <summary>
@@ -200,10 +257,18 @@ namespace ZENTEZO.FiniteElements.Loads.ShapeLoad
 
         static double Area(Vector2d[] polygon)
         {
+            return Math.Abs(SignedArea(polygon));
+        }
+
+        /// <summary>
+        /// The area of the polygon, positive when its corners run anticlockwise.
+        /// </summary>
+        static double SignedArea(Vector2d[] polygon)
+        {
             double sum = 0;
             for (int i = 0, j = polygon.Length - 1; i < polygon.Length; j = i++)
                 sum += polygon[j].x * polygon[i].y - polygon[i].x * polygon[j].y;
-            return Math.Abs(sum) / 2;
+            return sum / 2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -160,12 +160,11 @@ namespace ZENTEZO.Structures.Loads.SnowLoads
 
         /// <summary>
         /// Puts the snow load s (per plan area) on the surface: uniform, or with its drift c as a
-        /// load varying over the surface's corners where the surface's loads go to the frames
-        /// under it (sheeting; a shell takes uniform loads only).
+        /// load varying over the surface's corners.
         /// </summary>
         protected void AddSnowLoad(SurfaceShape a, LoadCaseStatic b, SnowDriftInfo c, double s)
         {
-            if (c == null || a.SurfaceFrames == null)
+            if (c == null)
             {
                 if (s > 0)
                     a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(b, (float)s, LoadAddType.Automatic, YayılıLoadDirection.GravityProjected));

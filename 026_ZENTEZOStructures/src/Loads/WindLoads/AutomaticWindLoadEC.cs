@@ -70,8 +70,8 @@ namespace ZENTEZO.Structures.Loads.WindLoads
             var q = Cs * PeakVelocityPressure(CalculateExtents(a.BoundPoints)[1] - ground);
             // In the surface's local 3 (its plane normal) the pressure acts against the outward normal.
             var sign = a.BestFitPlane.Normal.Dot(b) < 0 ? 1 : -1;
-            // A roof whose loads go to the frames under it (sheeting) takes its zones' loads.
-            if (IsRoof(a) && a.SurfaceFrames != null)
+            // A roof takes its zones' loads.
+            if (IsRoof(a))
             {
                 foreach (var zone in CalculateRoofZones(a, b, d))
                 {
