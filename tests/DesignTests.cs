@@ -1022,5 +1022,17 @@ namespace Tests
             Assert.Equal(vn, shear.Vn, 0);
             Assert.Equal(vu / vn, shear.Safe, 4);
         }
+
+        // The same cut (b = 100, c = 120, H = 140): each opening is 280 high with its flats c at
+        // the tees and its corners at mid-depth half the step less the post apart, √3 x 100 / 2 =
+        // 86.6025 from its centre.
+        [Fact]
+        public void HexagonalOpeningHasItsFlatsAtTheTeesAndItsCornersAtMidDepth()
+        {
+            var section = new CastellatedSectionHexagonal(new WideFlangeSection(300, 7.1f, 10.7f, 150)) { b = 100, c = 120 };
+
+            var corners = section.GetHolePointsFull().Select(p => (System.Math.Round(p.X, 4), System.Math.Round(p.Y, 4)));
+            Assert.Equal(new[] { (86.6025, 0.0), (60.0, 140.0), (-60.0, 140.0), (-86.6025, 0.0), (-60.0, -140.0), (60.0, -140.0) }, corners);
+        }
     }
 }

@@ -6,6 +6,7 @@ using SectionDesigner;
 using SectionDesigner.ModelingInfo;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
+using System.Linq;
 
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {
@@ -42,9 +43,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             
         }
+        /// <summary>
+        /// The outline of one opening in the web's plane (x along the member from the opening's
+        /// centre, y up from mid-depth): its upper half (GetHolePoints) and that half mirrored
+        /// below mid-depth, its corners on the mid-depth line taken once.
+        /// </summary>
         public virtual Vector2d[] GetHolePointsFull(int meshcountyarımdelik = 8)
         {
-            return null;
+            var half = GetHolePoints(meshcountyarımdelik);
+            return half?.Concat(half.Reverse().Where(p => System.Math.Abs(p.Y) > 1e-6).Select(p => new Vector2d(p.X, -p.Y))).ToArray();
         }
         public void CalculateSplitInfo(Frame frame,out int splitcount)
         {

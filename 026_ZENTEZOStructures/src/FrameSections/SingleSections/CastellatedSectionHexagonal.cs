@@ -75,26 +75,16 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             // With the defaults this gives √3·20 + 6 ≈ 40.6.
             return (float)Math.Sqrt(3) * b + c;
         }
+        /// <summary>
+        /// The opening's upper half, as the castellated design reads it: from its corner at
+        /// mid-depth (half the step less the post c, √3 b / 2, from the centre) up to its flat c at
+        /// the tee, H above mid-depth, and down to the other corner. Straight edges: split is not
+        /// used.
+        /// </summary>
         public override Vector2d[] GetHolePoints(int split = 8)
         {
-            float stert = -Convert.ToSingle(Math.PI)/3*2;
-            float end =Convert.ToSingle(Math.PI/3*2);
-            // split must be at least 1. It gives split+1 points from −120° to +120°, so split 8
-            // gives 30° steps.
-            float step = (end - stert) / (split);
-            var yy = this.GetHoleHeight();
-            Vector2d[] res = new Vector2d[split+1];
-            for (int k = 0; k <= split; k++)
-            {
-
-                // Points lie on a circle of radius b, shifted left by half the hole height.
-                float xe = (float)System.Math.Cos(stert + k * step) * this.b-yy/2;
-                float ye = (float)System.Math.Sin(stert + k * step) * this.b;
-
-                res[k] = new Vector2d(xe, ye);
-            }
-
-            return (Vector2d[])res;
+            double x = Math.Sqrt(3) * b / 2;
+            return new[] { new Vector2d(x, 0), new Vector2d(c / 2, H), new Vector2d(-c / 2, H), new Vector2d(-x, 0) };
         }
         public override Curves3dBase[] GetHoleCurves(Vector3d center, Vector3d v1, Vector3d v2)
         {

@@ -71,27 +71,15 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         {
             return (float)Math.Sqrt(3) * b + c;
         }
+        /// <summary>
+        /// The opening's upper half: as the plain hexagon's, with the spacer plate hs between the
+        /// halves, its corners hs / 2 above mid-depth and its flat c at H - hs / 2 (the opening
+        /// 2 H - hs high).
+        /// </summary>
         public override Vector2d[] GetHolePoints(int split = 8)
         {
-            // split must be at least 1; split 8 gives nine points at 30° steps from −120° to
-            // +120°.
-            float stert = -Convert.ToSingle(Math.PI) / 3 * 2;
-            float end = Convert.ToSingle(Math.PI / 3 * 2);
-            float step = (end - stert) / (split);
-            var yy = this.GetHoleHeight();
-            Vector2d[] res = new Vector2d[split + 1];
-            for (int k = 0; k <= split; k++)
-            {
-
-                float xe = (float)System.Math.Cos(stert + k * step) * this.b - yy / 2;
-                // Every point moves down by hs, while x keeps the same half-height shift as the
-                // plain hexagon.
-                float ye = (float)System.Math.Sin(stert + k * step) * this.b - this.hs;
-
-                res[k] = new Vector2d(xe, ye);
-            }
-
-            return (Vector2d[])res;
+            double x = Math.Sqrt(3) * b / 2;
+            return new[] { new Vector2d(x, hs / 2), new Vector2d(c / 2, H - hs / 2), new Vector2d(-c / 2, H - hs / 2), new Vector2d(-x, hs / 2) };
         }
 
         public override Curves3dBase[] GetHoleCurves(Vector3d center, Vector3d v1, Vector3d v2)

@@ -54,9 +54,16 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             return 2 * d + w;
         }
 
+        /// <summary>
+        /// The opening's upper half: the half circle of radius d over mid-depth in split
+        /// segments, from (d, 0) to (-d, 0).
+        /// </summary>
         public override Vector2d[] GetHolePoints(int split = 8)
         {
-            return null;
+            var res = new Vector2d[split + 1];
+            for (int k = 0; k <= split; k++)
+                res[k] = new Vector2d(d * System.Math.Cos(System.Math.PI * k / split), k == split ? 0 : d * System.Math.Sin(System.Math.PI * k / split));
+            return res;
         }
 
         public override Curves3dBase[] GetHoleCurves(Vector3d center, Vector3d v1, Vector3d v2)
