@@ -245,6 +245,27 @@ namespace Tests
             Assert.Equal(expected, fe.FindNode(new Vector3d(0, 0, 4)).GetDisplacement(dead)[0], expected * 1e-3);
         }
 
+        // Two 1 m members along X held at their far ends, pushed 100 kN along X where they meet;
+        // the second marked tension-only (its design options' box) is left out while compressed,
+        // so the first carries it all: u = P L / (E A) (both would take half).
+        [Fact]
+        public void TensionOnlyMemberLeftOutInCompression()
+        {
+            var structure = new Structure(false, true);
+            var first = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 0), Ipe(), Steel()) { Start_Restrain = Held(true, true, true, true, true, true) };
+            var second = new SteelBeam(new Vector3d(1000, 0, 0), new Vector3d(2000, 0, 0), Ipe(), Steel()) { End_Restrain = Held(true, true, true, true, true, true), OnlyTension = true };
+            structure.AddElements(new StructureBaseElement[] { first, second });
+            var live = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
+            structure.LoadManager.Add(live);
+            first.AddLoad(new TekilLoadsFrame(live, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 100000, LoadDistance = 1 });
+            var fe = structure.GetFiniteElementStructure();
+
+            new Solver(fe).SolveNonlinear(new LoadCase[] { live });
+
+            double expected = 100000 * 1 / (E * Area);
+            Assert.Equal(expected, fe.FindNode(new Vector3d(1, 0, 0)).GetDisplacement(live)[0], expected * 1e-4);
+        }
+
         // Staged construction: a 3 m column carrying 100 kN is built first, then a beam from its
         // head to a pinned support. The head has sunk PL/EA by then, so the beam takes no force.
         [Fact]

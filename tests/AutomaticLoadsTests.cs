@@ -410,6 +410,24 @@ namespace Tests
             Assert.Equal(0.4, new AutomaticSnowLoadEN(1).calculate_ui(45), 6);
         }
 
+        // A flat sheeting takes TS 498 snow m Pk0 = 1 × 0.75 kN/m²; one whose snow box is cleared
+        // (its editor's) takes none.
+        [Fact]
+        public void SheetingWithItsSnowOffTakesNoSnow()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            Sheeting Roof(double x) => new Sheeting(new[] { new Vector3d(x, 0, 4000), new Vector3d(x + 6000, 0, 4000), new Vector3d(x + 6000, 4000, 4000), new Vector3d(x, 4000, 4000) });
+            var off = Roof(6000);
+            off.IsSnowLoad = false;
+            SurfaceShape snowed = Roof(0).CreateLoadShape(), bare = off.CreateLoadShape();
+            model.AddShapes(snowed, bare);
+
+            new AutomaticSnowLoadTS498(0.75f).CreateAutomaticLoad(model, new LoadCaseStatic("S") { CaseType = LoadCaseType.Snow });
+
+            Assert.Equal(0.75f, ((SurfaceLoad)snowed.Loads.Single()).Load, 5);
+            Assert.Empty(bare.Loads);
+        }
+
         // TS 498 snow and wind on sheeting over the rafters of two portals 4 m apart and on the
         // 4 × 4 m wall between their columns at x = 0: Pk0 = 0.75 kN/m² on the flat 6 × 4 m roof
         // is 18 kN, which the four column feet carry, half under each rafter; wind along X presses

@@ -273,6 +273,7 @@ namespace ZENTEZO.Structures.FeStructures
                 var element = new FrameFE(frame, points[i].node, points[i + 1].node, section.FeSection, frame.Material.Fematerial, FrameAxis.XZ)
                 {
                     PhysicalElement = frame,
+                    OnlyTension = frame.OnlyTension,
                     StartEndRelese = i == 0 ? frame.Start_Release : null,
                     EndEndRelese = i + 2 == points.Count ? frame.End_Release : null,
                     // A strip footing rests on the soil over its width.

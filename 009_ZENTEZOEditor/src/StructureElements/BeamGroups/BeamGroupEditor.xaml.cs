@@ -39,7 +39,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             this.editor_ofset.SetData(beamgroups);
 
             this.editor_mainaling.SetData(new MultiValueProperty(nameof(BeamGroup.PlaneOutMainAling), beamgroups));
-            this.editor_sheetingsec.SetData(beamgroups.SelectMany(b => b.CreatedSheetings ?? new System.Collections.Generic.List<Structures.StructureElements.StructureElement>()).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            this.editor_sheetingsec.SetData(beamgroups.SelectMany(b => b.CreatedSheetings ?? new System.Collections.Generic.List<Structures.StructureElements.StructureElement>()).ToArray(), beamgroups);
 
             this.editor_design.SetData(beamgroups, new MultiValueProperty(nameof(BeamGroup.Material), beamgroups));
 

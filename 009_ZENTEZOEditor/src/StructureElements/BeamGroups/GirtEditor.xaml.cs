@@ -46,7 +46,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             editor_rod.setdata(rods);
             seceditor_rod.LabelText = "Rod Section";
             seceditor_rod.SetSource(rods.Select(r => r.SectionSelector).ToArray());
-            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.StructureElement>().ToArray(), beamgroups);
             editor_design.SetData(beamgroups, new MultiValueProperty(nameof(Girt.Material), beamgroups));
             // Checked when every selected girt has a top chord.
             checkbox_visibletopchord.IsChecked = beamgroups.All(b => b.IsContainTopSectionSelector);

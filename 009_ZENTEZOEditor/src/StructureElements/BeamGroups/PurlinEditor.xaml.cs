@@ -51,7 +51,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             editor_rod.setdata(rods);
             seceditor_rod.LabelText = "Rod Section";
             seceditor_rod.SetSource(rods.Select(r => r.SectionSelector).ToArray());
-            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.StructureElement>().ToArray(), beamgroups);
             // The material editor edits the purlins' material.
             editor_design.SetData(beamgroups, new MultiValueProperty(nameof(Purlin.Material), beamgroups));
             // Registers the same selection with the main window after every sub-editor is bound.

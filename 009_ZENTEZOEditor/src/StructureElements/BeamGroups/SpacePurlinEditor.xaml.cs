@@ -43,7 +43,7 @@ namespace ZENTEZO.Editor.StructureElements.BeamGroups
             editor_aralık.SetData(beamgroups);
             editor_ofset.SetData(beamgroups);
             editor_spacepurlinsize.SetData(beamgroups);
-            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.SurfaceElements.SurfaceElement>().ToArray(), beamgroups);
+            editor_sheetingsec.SetData(beamgroups.Select(b => b.basesheting).OfType<Structures.StructureElements.StructureElement>().ToArray(), beamgroups);
             editor_design.SetData(beamgroups, new MultiValueProperty(nameof(SpacePurlin.Material), beamgroups));
         }
         public string Header => "Space Purlin";

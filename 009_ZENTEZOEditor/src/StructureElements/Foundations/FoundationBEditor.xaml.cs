@@ -27,6 +27,8 @@ public partial class FoundationBEditor : UserControl
         this.OffsetY = new MultiValueProperty(nameof(FoundationSingle.By), foundations);
         this.OffsetXTarget = new MultiValueProperty(nameof(FoundationSingle.BxT), foundations);
         this.OffsetYTarget = new MultiValueProperty(nameof(FoundationSingle.ByT), foundations);
+        // Auto Size: the footings' top size follows their bearing area.
+        this.checkbıx_enableautosize.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(FoundationSingle.IsSetAutomaticTopSize), foundations) { UserdefaultValue = true } });
         this.OffsetX.ValueChanged += bxChanged;
         this.OffsetY.ValueChanged += byChanged;
         this.UpdateSelection();

@@ -24,7 +24,10 @@ namespace ZENTEZO.Editor.StructureElements.Frames {
             desingtype_combo.ItemsSource = System.Enum.GetValues(typeof(SteelCalculationRule));
             desingtype_combo.SetBinding(System.Windows.Controls.Primitives.Selector.SelectedItemProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(FrameDesignParemeters.CalculationRule), frames.Select(p => p.DesignParemters).ToArray()) { UserdefaultValue = true } });
             if (frames.Length > 0)
+            {
                 editor_material.setdata(new MultiValueProperty(nameof(ZENTEZO.Structures.StructureElements.Frames.Frame.Material), frames));
+                editor_onlytension.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding(nameof(MultiValueProperty.Value)) { Source = new MultiValueProperty(nameof(ZENTEZO.Structures.StructureElements.Frames.Frame.OnlyTension), frames) { UserdefaultValue = true } });
+            }
             if (frames.Length > 0) {
                 grid_frame.Visibility = System.Windows.Visibility.Visible;
             }

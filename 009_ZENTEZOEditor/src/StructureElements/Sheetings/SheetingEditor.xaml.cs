@@ -2,6 +2,7 @@ using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 using ZENTEZO.Graphics;
 using System;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace ZENTEZO.Editor.StructureElements.Sheetings
@@ -17,9 +18,12 @@ namespace ZENTEZO.Editor.StructureElements.Sheetings
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The load boxes edit the selected sheetings' snow and wind.
+        /// </summary>
         public void SetSource(params Object[] objects)
         {
-
+            editor_section.SetData(objects.OfType<Sheeting>().ToArray(), objects);
         }
 
         public string Header

@@ -35,7 +35,7 @@ namespace ZENTEZO.Editor.StructureElements.SpaceTrusses
                 return;
             editor_size.setdata(trusses);
             checkbox_iscreatesheeet.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding("Value") { Source = new MultiValueProperty(nameof(SpaceTruss.IscreateSheeting), trusses) { UserdefaultValue = true }, Mode = System.Windows.Data.BindingMode.TwoWay });
-            editör_sheeting.SetData(trusses.SelectMany(t => t.Sheetings ?? new Sheeting[0]).OfType<SurfaceElement>().ToArray(), objects);
+            editör_sheeting.SetData(trusses.SelectMany(t => t.Sheetings ?? new Sheeting[0]).ToArray(), objects);
             editor_sectionbottom.SetData(trusses.Select(t => t.BottomSection).ToArray(), objects);
             editor_sectiontop.SetData(trusses.Select(t => t.TopSection).ToArray(), objects);
             editor_sectiondiagonal.SetData(trusses.Select(t => t.DiagonalSection).ToArray(), objects);

@@ -23,16 +23,22 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
 			if (gussets == null || gussets.Length == 0)
 				return;
 
-			editor_startedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetStart).ToBinding());
-			editor_midedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetInner).ToBinding());
-			editor_endedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetEnd).ToBinding());
-			editor_angle1.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.StartSideAngle).ToBinding());
-			editor_angle2.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EndSideAngle).ToBinding());
-			editor_L.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.FrameLenght).ToBinding());
-			editor_thicknes.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.Thickness).ToBinding());
+			BindSizes(gussets, editor_startedgeofset, editor_midedgeofset, editor_endedgeofset, editor_angle1, editor_angle2, editor_L, editor_thicknes);
 			editor_material.setdata(this.GetPropertyValue<BraceGusset, FrameSteelMaterial>(gussets, a => a.PlateMaterial));
 			check_a1force.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BraceGusset, bool>(gussets, a => a.IsForceStartAngle).ToBinding());
 			check_a2force.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<BraceGusset, bool>(gussets, a => a.IsForceEndAngle).ToBinding());
+		}
+
+		/// <summary>
+		/// The seven size boxes of the gusset size editors (this, the corner and the two-side one),
+		/// in order the start, middle and end edge offsets, the two side angles, the frame length
+		/// and the thickness: each shows the gussets' value and writes an edit to all of them.
+		/// </summary>
+		internal static void BindSizes(BraceGusset[] gussets, params TextBox[] boxes)
+		{
+			System.Linq.Expressions.Expression<System.Func<BraceGusset, float>>[] members = { a => a.EdgeOfsetStart, a => a.EdgeOfsetInner, a => a.EdgeOfsetEnd, a => a.StartSideAngle, a => a.EndSideAngle, a => a.FrameLenght, a => a.Thickness };
+			for (int i = 0; i < members.Length; i++)
+				boxes[i].SetBinding(TextBox.TextProperty, boxes[i].GetPropertyValue(gussets, members[i]).ToBinding());
 		}
 	}
 

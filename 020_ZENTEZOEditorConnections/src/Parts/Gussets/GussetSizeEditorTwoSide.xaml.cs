@@ -23,13 +23,7 @@ namespace ZENTEZO.Editor.Connections.Parts.Gussets
 			if (gussets == null || gussets.Length == 0)
 				return;
 
-			editor_thicknes.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.Thickness).ToBinding());
-			editor_startedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetStart).ToBinding());
-			editor_midedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetInner).ToBinding());
-			editor_endedgeofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EdgeOfsetEnd).ToBinding());
-			editor_angle1.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.StartSideAngle).ToBinding());
-			editor_angle2.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.EndSideAngle).ToBinding());
-			editor_L.SetBinding(TextBox.TextProperty, this.GetPropertyValue<BraceGusset, float>(gussets, a => a.FrameLenght).ToBinding());
+			GussetSizeEditor.BindSizes(gussets, editor_startedgeofset, editor_midedgeofset, editor_endedgeofset, editor_angle1, editor_angle2, editor_L, editor_thicknes);
 		}
 	}
 

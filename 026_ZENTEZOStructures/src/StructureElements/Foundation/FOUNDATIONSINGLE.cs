@@ -1,4 +1,4 @@
-using ZENTEZO.FiniteElements;
+﻿using ZENTEZO.FiniteElements;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing.Entities;
@@ -215,21 +215,24 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
 
         private bool specificSupportActions = false;
 
+        private bool isSetAutomaticTopSize = true;
+
+        /// <summary>
+        /// The top size (Ax, Ay) follows the bearing area (on by default); set, the top size is
+        /// worked out again.
+        /// </summary>
         public bool IsSetAutomaticTopSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isSetAutomaticTopSize;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
-
-
-
-
+                isSetAutomaticTopSize = value;
+                setautosize();
             }
         }
 

@@ -73,6 +73,7 @@ namespace ZENTEZO.Structures.StructureElements.Foundation
             to.Rotation = from.Rotation;
             to.usertopofsetx = from.usertopofsetx;
             to.usertopofsety = from.usertopofsety;
+            to.isSetAutomaticTopSize = from.isSetAutomaticTopSize;
             to.MaterialType = from.MaterialType;
             to._material = from._material;
             to._concreteRebarInfo = new RectFoundationInfo(to);

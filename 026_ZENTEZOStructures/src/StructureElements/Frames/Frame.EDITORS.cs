@@ -39,6 +39,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The steel code the frame is checked by, as chosen in its design options.
         /// </summary>
         public SteelCalculationRule CalculationRule => DesignParemters.CalculationRule;
+
+        /// <summary>
+        /// The member takes tension only (its design options' box): the nonlinear analysis leaves
+        /// it out while it is compressed.
+        /// </summary>
+        public bool OnlyTension { get; set; }
     }
 
     public enum CrossBraceType

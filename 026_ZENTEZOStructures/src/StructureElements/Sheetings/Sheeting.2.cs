@@ -199,11 +199,12 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         }
 
         /// <summary>
-        /// The load shape is the sheeting's outline with its holes.
+        /// The load shape is the sheeting's outline with its holes, taking snow (where its slope
+        /// lets it lie) and wind as the sheeting's boxes say.
         /// </summary>
         public override SurfaceShape CreateLoadShape()
         {
-            return new SurfaceShape(this.Vertices, Wires.Skip(1).Select(w => w.GetPoints()).ToArray());
+            return new SurfaceShape(this.Vertices, Wires.Skip(1).Select(w => w.GetPoints()).ToArray()) { AutomaticDetectionSnow = IsSnowLoad, ContainSnowLoad = IsSnowLoad, ContainWindLoad = IsWindLoad };
         }
 
         public override NodeSt[] Nodes

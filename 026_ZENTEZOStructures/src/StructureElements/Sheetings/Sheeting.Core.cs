@@ -30,5 +30,13 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         public SolidFaceBrep TestFace => new SolidFaceBrep(new CurveBrep(Vertices.Concat(Vertices.Take(1)).ToArray()));
 
         public SolidFaceBrep CenterFace => TestFace;
+
+        /// <summary>
+        /// Whether the automatic snow and wind loads load the sheeting (its editor's boxes); its
+        /// load shape carries them.
+        /// </summary>
+        public bool IsSnowLoad { get; set; } = true;
+
+        public bool IsWindLoad { get; set; } = true;
     }
 }
