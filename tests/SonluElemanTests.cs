@@ -366,6 +366,42 @@ namespace Tests
         }
 
         [Fact]
+        public void PerformancePointOfAnElasticPerfectlyPlasticColumnFollowsTDY2007()
+        {
+            // Column h = 4, fixed, mass 10 on top, Mp = 100 at the base: k = 3EI/h³ = 937.5,
+            // ω² = 93.75, T = 0.6489 s; modal push: Γ·φ = 1, M* = 10, so the capacity diagram
+            // yields at ay = 25/10 = 2.5, dy = 25/937.5 = 0.02667, then a mechanism (plateau).
+            // TDY 2007 spectrum Z4 (TA 0.2, TB 0.9): S = 1 at T; Sae = Ao·24.525.
+            var f = new FEModel();
+            var kol = f.AddFrame(0, 0, 0, 0, 0, 4, f.AddFrameSec("G", 1, 1e-4, 5e-5, 1e-4, f.AddMaterial("S", 2e8, 0.3)));
+            kol.J1.Rest = Restraint.RestFixed;
+            kol.J2.Kutle = new double[] { 10, 10, 10, 0, 0, 0 };
+            var mp = new DesignM3T(kol.Section, null);
+            (mp.Kap[0].M3, mp.Kap[1].M3) = (100, -100);
+            f.Edit.AssignPlasHngToEmptyFrames(new[] { new FramePlasHinge(kol, 0, mp, FramePlasHinge.HingeTypes.M3) });
+            var deprem = new AnalDeprem("Dep", new AnalDinamik("Modlar", f) { MaxModeNum = 3 }, new AnalDeprem.Spectrum("Z4", 0.2, 0.9), 24.525, Restraint.UX);
+            var push = new AnalPush("Push", f.FindLoadCase("G", AddNew: true), deprem, kol.J2, new Vec3(1, 0, 0));
+            var perf = new AnalPerformNonlin("Perf", push, 0.2);
+            f.AnalCases.Add(perf);
+
+            // Ao = 0.2: Sae = 4.905, Sde = 0.05232, Ry = 1.962 and T < TB: CR = (1 + 0.962·0.9/0.6489)/1.962
+            // = 1.18971, Sdi = 0.062246 on the plateau (2.334·dy after the yield step); the column
+            // hinge has yielded: life safety.
+            Assert.True(f.RunAnal());
+            Assert.Same(perf, push.APerf);
+            Assert.Equal(0.062246, perf.d_ep_max, 5);
+            Assert.Equal(1, perf.PerfNokSagItmeNo);
+            Assert.Equal(2.3342, perf.PerfNokSagCarpan, 3);
+            Assert.Equal(AnalPerformNonlin.YapiHasari.CanGuvenligi, perf.YapiHasar);
+            // Ao = 0.05: Sae = 1.226 < ay, Ry = 1: Sdi = Sde = 0.01308, half way up the elastic step.
+            perf.Ao = 0.05;
+            Assert.True(f.RunAnal());
+            Assert.Equal(0.01308, perf.d_ep_max, 5);
+            Assert.Equal(0.4905, perf.PerfNokSagCarpan, 3);
+            Assert.Equal(AnalPerformNonlin.YapiHasari.HemenKullanim, perf.YapiHasar);
+        }
+
+        [Fact]
         public void BothHingesAtTheFixedEndOfAProppedBeamStandTogether()
         {
             // Beam 0-8 fixed at 0, pinned at 8, loaded at mid-span by P down and P sideways: in each

@@ -112,23 +112,97 @@ namespace SonluEleman
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void Hesapla()
         {
+            PerformansNoktasiBul();
+            YapiHasar = YapiHasariBul();
         }
+        /// <summary>
+        /// Performans noktasındaki yapı hasarı: noktanın düştüğü itme adımından önceki adımın sonunda
+        /// (nokta adımın sonunda ya da mekanizma platosundaysa o adımın sonunda) akmış mafsallar
+        /// AdimiDegerlendir ile değerlendirilir; akma öncesi nokta hasarsızdır.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal YapiHasari YapiHasariBul()
         {
-            return YapiHasari.HemenKullanim;
+            if (!PerfNokBulundu)
+                return YapiHasari.PerformansNoktasiYok;
+            int s = PerfNokSagCarpan < 1 ? PerfNokSagItmeNo - 1 : PerfNokSagItmeNo;
+            if (s < 0)
+                return YapiHasari.HemenKullanim;
+            var adim = (AnalPush.PushStepInfo)APush.Solved.Steps[s].Tag;
+            AdimiDegerlendir(APush.ADepIncrmnt, adim);
+            return adim.YapiHasari;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void HasarBagliliklariKur()
         {
         }
+        /// <summary>
+        /// Adımın yapı hasarı, itmenin kaydettiği mafsal durumlarından (TDY 2007 7.7.2): kolonlarda
+        /// hiç, kirişlerde en çok %10 akmış mafsal varsa Hemen Kullanım, yoksa Can Güvenliği. Akmış
+        /// mafsal Minimum Hasar sınırını geçmiş sayılır; ileri hasar ve göçme bölgeleri mafsal şekil
+        /// değiştirmesi ister, itme onu kaydetmez. Düşeyle eğik çubuk kolondur.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void AdimiDegerlendir(AnalDeprem deprem, AnalPush.PushStepInfo adim)
         {
+            var mafsallar = APush.MyMod.PlasHinges.Where(h => h.TasKst != null).ToList();
+            int kiris = 0, kirisAkan = 0, kolonAkan = 0;
+            for (int i = 0; i < mafsallar.Count; i++)
+            {
+                var e = (Vec3)mafsallar[i].Frame.J2 - (Vec3)mafsallar[i].Frame.J1;
+                bool kolon = Math.Abs(e.Z) > Math.Sqrt(e.X * e.X + e.Y * e.Y);
+                kiris += kolon ? 0 : 1;
+                if (adim.HingeSolv[i].Active == 1)
+                    _ = kolon ? kolonAkan++ : kirisAkan++;
+            }
+            adim.YapiHasari = kolonAkan == 0 && kirisAkan <= 0.1 * kiris ? YapiHasari.HemenKullanim : YapiHasari.CanGuvenligi;
         }
+        /// <summary>
+        /// TDY 2007 7.6.6 ile performans noktası: itilen modun kapasite diyagramı (APush.YerdIvmeSdSaN,
+        /// Sd - Sa) ve elastik spektral yer değiştirme Sde = Sae/ω₁², Sae = Ao·SpektrumCarpani·Spect(T₁)
+        /// (itmenin deprem analizinden). T₁ ≥ TB'de Sdi = Sde (eşit yer değiştirme); T₁ &lt; TB'de
+        /// Sdi = CR₁·Sde, CR₁ = (1 + (Ry₁ - 1)·TB/T₁)/Ry₁, Ry₁ = Sae/ay₁ (en az 1), ay₁ diyagramın
+        /// Sdi'ye dek eşit alanla ω₁² eğimli iki doğruya indirgenmesinden; en çok MaxKapNokIterSa kez
+        /// yinelenir. Nokta Sdi'nin düştüğü itme adımı (PerfNokSagItmeNo) ve adım içindeki oranıdır
+        /// (PerfNokSagCarpan); mekanizmayla biten itmede son adımdan sonra sabit kuvvetle sürer (oran &gt; 1).
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         bool PerformansNoktasiBul()
         {
+            PerfNokSagItmeNo = -1;
+            var egri = APush.YerdIvmeSdSaN().FirstOrDefault();
+            if (egri == null || egri.Count == 0)
+                return false;
+            var mod = APush.Solved.Mod;
+            var deprem = APush.ADepIncrmnt;
+            double w2 = mod.Eigen, T = mod.Period, TB = deprem.Spect.TB;
+            double Sae = Ao * deprem.SpektrumCarpani * deprem.Spect.Value(T), Sde = Sae / w2, Sdi = Sde;
+            for (int i = 0; i < MaxKapNokIterSa && T < TB; i++)
+            {
+                // Eşit alan: ay·d - ay²/(2ω²) = diyagramın 0 - d arasındaki alanı.
+                double A = 0, x = 0, y = 0;
+                foreach (var p in egri.Append(new Vec2(double.MaxValue, egri.Last().Y)))
+                {
+                    double x2 = Math.Min(p.X, Sdi), y2 = p.X > x ? y + (p.Y - y) * (x2 - x) / (p.X - x) : p.Y;
+                    A += x2 > x ? (y + y2) / 2 * (x2 - x) : 0;
+                    (x, y) = (Math.Max(x, x2), y2);
+                }
+                double ay = w2 * (Sdi - Math.Sqrt(Math.Max(0, Sdi * Sdi - 2 * A / w2)));
+                double Ry = Math.Max(1, Sae / ay), yeni = Sde * (1 + (Ry - 1) * TB / T) / Ry;
+                bool bitti = Math.Abs(yeni - Sdi) <= SifirTol * Sde;
+                Sdi = yeni;
+                if (bitti)
+                    break;
+            }
+            d_ep_max = Sdi;
+            int n = egri.FindIndex(p => p.X >= Sdi);
+            if (n < 0 && APush.Solved.Result == FEModel.cl("Mekanizma oluştu", "Mechanism formed"))
+                n = egri.Count - 1;
+            if (n < 0)
+                return false;
+            double onceki = n > 0 ? egri[n - 1].X : 0;
+            PerfNokSagItmeNo = n;
+            PerfNokSagCarpan = egri[n].X > onceki ? (Sdi - onceki) / (egri[n].X - onceki) : 1;
             return true;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -142,9 +216,9 @@ namespace SonluEleman
         { return null; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override string ToString()
-        { return null; }
+        { return Name; }
         public bool PerfNokBulundu
-        { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return true; } }
+        { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return PerfNokSagItmeNo >= 0; } }
         public override Types Type
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -155,11 +229,18 @@ namespace SonluEleman
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
-            { return null; }
+            { return new INamed[] { APush }; }
         }
+        /// <summary>İtmenin performans analizi: itme (modal itme olmalı) bunu APerf'inde tutar ve çözülünce hesaplatır.</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AnalPerformNonlin(string Name, AnalPush APush, double Ao)
-        { }
+        {
+            this.Name = Name;
+            this.APush = APush;
+            this.Ao = Ao;
+            APush.APerf = this;
+            PerfNokSagItmeNo = -1;
+        }
         /// <summary>
         /// Static and shared by every performance case in the process; the static constructor sets
         /// it to 15 iterations before first use.

@@ -178,7 +178,8 @@ namespace SonluEleman
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Arayuz.List2<Vec2>[] YerdKuvN()
         {
-            return null;
+            // İtilen modun kapasite eğrisi (YerdKuv); statik yükle itmede mod yok, eğri de yok.
+            return Solved?.Mod == null ? new Arayuz.List2<Vec2>[0] : new[] { YerdKuv() };
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Arayuz.List2<Vec2>[] YerdIvmeSdSaN()
@@ -192,7 +193,7 @@ namespace SonluEleman
             int d = CONTROLDIRi;
             double gf = mod.rn[d] * mod.DispMat[ControlJoint.SerbNo[d]];
             var egri = new Arayuz.List2<Vec2>();
-            foreach (var p in YerdKuv())
+            foreach (var p in YerdKuvN()[0])
                 egri.Add(new Vec2(p.X / gf, p.Y / mod.Fn[d]));
             return new[] { egri };
         }

@@ -172,6 +172,9 @@ namespace SonluEleman
             case AnalPush apush:
               PushEkle(apush);
               break;
+            case AnalPerformNonlin aperf:
+              PushEkle(aperf.APush);
+              break;
             case AnalDeprem adep:
               // Spektrum analizi modal analizinin modlarına dayanır: o önce çözülür, yoksa kendi modal analizi eklenir.
               adep.DinAnal ??= new AnalDinamik(adep.Name + " Modal", f);
@@ -614,6 +617,7 @@ namespace SonluEleman
           foreach (var u in uclar)
             (u.Key.MafI, u.Key.MafJ) = u.Value;
         }
+        APush.APerf?.Hesapla();
       }
       /// <summary>İtmenin son durumu: toplam yer değiştirmeler, mafsal kuvvetleri, akmış mafsallar (devam eden itme için).</summary>
       internal double[] SonToplam;
