@@ -35,13 +35,13 @@ namespace Tests
             MainData.mdata.Code.DesCodeStl = MainData.Codes.DesignCodesStl.EN199X;
             try
             {
-                var yapi = new Structure(false, true) { LengthUnit = "M" };
-                var hea = new WideFlangeSection(0.19f, 0.0065f, 0.01f, 0.2f)
+                var yapi = new Structure(false, true);
+                var hea = new WideFlangeSection(190, 6.5f, 10, 200)
                 {
-                    r1 = 0.018f, SectionName = "HEA200", Area = 0.00538f, MomentOfInertiaY = 3.692e-5f, MomentOfInertiaZ = 1.336e-5f,
-                    PlasticModulusY = 4.298e-4f, PlasticModulusZ = 2.04e-4f, ElasticModulusY = 3.886e-4f, ElasticModulusZ = 1.336e-4f, TorsionConstant = 2.098e-7f,
+                    r1 = 18, SectionName = "HEA200", Area = 5380, MomentOfInertiaY = 3.692e7f, MomentOfInertiaZ = 1.336e7f,
+                    PlasticModulusY = 4.298e5f, PlasticModulusZ = 2.04e5f, ElasticModulusY = 3.886e5f, ElasticModulusZ = 1.336e5f, TorsionConstant = 2.098e5f,
                 };
-                yapi.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4), hea, new FrameSteelMaterial("S235") { fy = 235 }) { Name = "C1" });
+                yapi.Frames.Add(new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 4000), hea, new FrameSteelMaterial("S235") { fy = 235 }) { Name = "C1" });
 
                 TasarYonet.TasarimKomut(TasarYonet.Komutlar.YeniTasarim, yapi);
                 TasarYonet.Yonet().RunDesign();
@@ -80,18 +80,18 @@ namespace Tests
         static void BeamAndColumnDesigned(MainData.Codes.DesignCodesStl kod)
         {
             MainData.mdata.Code.DesCodeStl = kod;
-            var yapi = new Structure(false, true) { LengthUnit = "M" };
-            WideFlangeSection ipe() => new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f)
+            var yapi = new Structure(false, true);
+            WideFlangeSection ipe() => new WideFlangeSection(200, 5.6f, 8.5f, 100)
             {
-                r1 = 0.012f, SectionName = "IPE200", Area = 0.00285f, MomentOfInertiaY = 1.943e-5f, MomentOfInertiaZ = 1.424e-6f, TorsionConstant = 6.98e-8f, WarpingConstant = 1.299e-8f,
-                PlasticModulusY = 2.206e-4f, PlasticModulusZ = 4.461e-5f, ElasticModulusY = 1.943e-4f, ElasticModulusZ = 2.847e-5f, ShearAreaY = 0, ShearAreaZ = 0,
+                r1 = 12, SectionName = "IPE200", Area = 2850, MomentOfInertiaY = 1.943e7f, MomentOfInertiaZ = 1.424e6f, TorsionConstant = 6.98e4f, WarpingConstant = 1.299e10f,
+                PlasticModulusY = 2.206e5f, PlasticModulusZ = 4.461e4f, ElasticModulusY = 1.943e5f, ElasticModulusZ = 2.847e4f, ShearAreaY = 0, ShearAreaZ = 0,
             };
             FrameSteelMaterial s235() => new FrameSteelMaterial("S235") { fy = 235, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
-            var beam = new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe(), s235())
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe(), s235())
             {
                 Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
             };
-            var column = new SteelColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 4), ipe(), s235())
+            var column = new SteelColumn(new Vector3d(10000, 0, 0), new Vector3d(10000, 0, 4000), ipe(), s235())
             {
                 Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
             };
@@ -199,23 +199,23 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true) { LengthUnit = "M" };
+                var yapi = new Structure(false, true);
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-                var kolon = new ConcreteColumn(new Vector3d(10, 0, 0), new Vector3d(10, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
+                var kolon = new ConcreteColumn(new Vector3d(10000, 0, 0), new Vector3d(10000, 0, 3000), new RectangleSection(400, 400), beton)
                 {
                     Name = "K1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
                 };
-                kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 0.05f };
-                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new RectangleSection(0.3f, 0.5f), beton)
+                kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 50 };
+                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), beton)
                 {
                     Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
                 };
-                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 0.05f };
-                var daire = new ConcreteColumn(new Vector3d(20, 0, 0), new Vector3d(20, 0, 3), new CircleSection(0.25f), beton)
+                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 50 };
+                var daire = new ConcreteColumn(new Vector3d(20000, 0, 0), new Vector3d(20000, 0, 3000), new CircleSection(250), beton)
                 {
                     Name = "K2", Start_Restrain = kolon.Start_Restrain, End_Restrain = kolon.End_Restrain,
                 };
-                daire.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(daire) { PasPayı = 0.05f };
+                daire.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(daire) { PasPayı = 50 };
                 yapi.AddElements(new StructureBaseElement[] { kolon, kiris, daire });
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
@@ -281,13 +281,13 @@ namespace Tests
             try
             {
                 malz.CELIKGUVENLIKFAKTORU = 1;
-                var yapi = new Structure(false, true) { LengthUnit = "M" };
+                var yapi = new Structure(false, true);
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), new RectangleSection(0.3f, 0.5f), beton)
+                var kiris = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), beton)
                 {
                     Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(false, true, true, false, false, false),
                 };
-                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 0.05f };
+                kiris.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(kiris) { PasPayı = 50 };
                 yapi.AddElements(new StructureBaseElement[] { kiris });
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 var Q = new LoadCaseStatic("Q") { CaseType = LoadCaseType.Live, ExternalCase = false };
@@ -321,17 +321,17 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true) { LengthUnit = "M" };
+                var yapi = new Structure(false, true);
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
                 var G = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
                 yapi.LoadManager.Add(G);
-                foreach (var (ad, x, P) in new[] { ("K1", 0, 2000000f), ("K2", 5, 0f) })
+                foreach (var (ad, x, P) in new[] { ("K1", 0, 2000000f), ("K2", 5000, 0f) })
                 {
-                    var kolon = new ConcreteColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3), new RectangleSection(0.4f, 0.4f), beton)
+                    var kolon = new ConcreteColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new RectangleSection(400, 400), beton)
                     {
                         Name = ad, Start_Restrain = new NodeRestraint(true, true, true, true, true, true), End_Restrain = new NodeRestraint(false, false, false, false, false, false),
                     };
-                    kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 0.05f };
+                    kolon.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ColumnConcreteInfo(kolon) { PasPayı = 50 };
                     yapi.AddElements(new StructureBaseElement[] { kolon });
                     kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.X, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
                     if (P > 0) kolon.AddLoad(new TekilLoadsFrame(G, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = P, LoadDistance = 1 });
@@ -359,9 +359,9 @@ namespace Tests
         {
             try
             {
-                var yapi = new Structure(false, true) { LengthUnit = "M" };
+                var yapi = new Structure(false, true);
                 var beton = new FrameConcreteMaterial((float)(3250 * System.Math.Sqrt(25) + 14000), 0.2f, 25, 1e-5f, "C25");
-                var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5), new RectangleSection(0.2f, 0.2f), beton)
+                var kolon = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 5000), new RectangleSection(200, 200), beton)
                 {
                     Name = "K1", Start_Restrain = new NodeRestraint(true, true, true, false, false, true), End_Restrain = new NodeRestraint(true, true, false, false, false, false),
                 };

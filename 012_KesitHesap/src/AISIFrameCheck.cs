@@ -37,7 +37,7 @@ namespace KesitHesap
 
         /// <summary>
         /// The parts and the centred outline points of the member's cold-formed section, of the
-        /// sheet thickness the section holds.
+        /// sheet thickness the section holds, in m (the section's by the structure's LengthScale).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InceCidarKesitOzellik(DesignMap.MapFrame desfrm, DocBase dbase)
@@ -49,7 +49,7 @@ namespace KesitHesap
             // throws.
             var cfSec = desfrm.Frames[0].Frame.Section as ColdFormSection;
             desfrm.IncCidKsitNokt = CldFrmParca.KesitNokta(cfSec, desfrm.KesitCevir);
-            desfrm.IncCidClds = CldFrmParca.Kesit(cfSec, cfSec.Thickness, desfrm.KesitCevir);
+            desfrm.IncCidClds = CldFrmParca.Kesit(cfSec, (float)(cfSec.Thickness * DesignMap.desmap.Yapi.LengthScale), desfrm.KesitCevir);
         }
 
 
@@ -140,7 +140,8 @@ namespace KesitHesap
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static Vec3f[] KesitNokta(ColdFormSection cfSec, bool KesitCevir)
             {
-                Vec3f[] pts = (cfSec.SectionDatas ?? new ColdFormPointData[0]).Select(p => new Vec3f(p.X, p.Y, 0.0f)).ToArray();
+                double s = DesignMap.desmap.Yapi.LengthScale;
+                Vec3f[] pts = (cfSec.SectionDatas ?? new ColdFormPointData[0]).Select(p => new Vec3f(p.X * s, p.Y * s, 0.0f)).ToArray();
                 if (pts.Length == 0) return pts;
 
                 Vec3f min = new Vec3f(double.MaxValue);

@@ -2184,7 +2184,10 @@ namespace KesitHesap
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public bool Kapsar(double uzak) { return true; }
-				public double Length { [MethodImpl(MethodImplOptions.NoInlining)] get => Frame.Length; }
+				/// <summary>
+				/// The piece's length in m (the model's by the structure's LengthScale).
+				/// </summary>
+				public double Length { [MethodImpl(MethodImplOptions.NoInlining)] get => Frame.Length * desmap.Yapi.LengthScale; }
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public override string ToString() { return null; }

@@ -165,22 +165,23 @@ namespace KesitHesap
             #region ec1993 buckling helper
             [MethodImpl(MethodImplOptions.NoInlining)]
             /// <summary>
-            /// The buckling curves of EN 1993-1-1 Table 6.2 about the y-y and z-z axes; an unknown
-            /// section gets curve d and HataliKesit.
+            /// The buckling curves of EN 1993-1-1 Table 6.2 about the y-y and z-z axes (tf in m, the
+            /// section's in the model's length unit); an unknown section gets curve d and HataliKesit.
             /// </summary>
             public static DesignMap.MapFrame.DesignOut.HesapSonuc.EC3TasOrtak.BucklingTypes BuclingCurve(SectionDesigner.GeometricSection SectUse, EC3FrameChk.ColdForm cfMek, ZENTEZO.Structures.Materials.FrameSteelMaterial mat, ref bool HataliKesit)
             {
                 var wf = (SectUse as ZENTEZO.Structures.FrameSections.SingleSections.IWideFlange)?.GetWideFlange();
                 bool s460 = mat.fy >= 460;
+                double tf = (wf?.tf ?? 0) * DesignMap.desmap.Yapi.LengthScale;
                 int y, z;
                 switch (SectUse.SectionType)
                 {
                     case Kesittipi.I when wf != null && wf.h / wf.b > 1.2:
-                        if (wf.tf <= 0.04) { y = s460 ? 0x1 : 0x2; z = s460 ? 0x1 : 0x4; }
+                        if (tf <= 0.04) { y = s460 ? 0x1 : 0x2; z = s460 ? 0x1 : 0x4; }
                         else { y = s460 ? 0x2 : 0x4; z = s460 ? 0x2 : 0x8; }
                         break;
                     case Kesittipi.I when wf != null:
-                        if (wf.tf <= 0.1) { y = s460 ? 0x2 : 0x4; z = s460 ? 0x2 : 0x8; }
+                        if (tf <= 0.1) { y = s460 ? 0x2 : 0x4; z = s460 ? 0x2 : 0x8; }
                         else { y = s460 ? 0x8 : 0x10; z = s460 ? 0x8 : 0x10; }
                         break;
                     case Kesittipi.Gerilmis_I:
@@ -304,13 +305,13 @@ namespace KesitHesap
 
             /// <summary>
             /// The profile of the frame's section, compressed in the given direction; its gross
-            /// area is the area its drawn outline encloses.
+            /// area is the area its drawn outline encloses, in m² (the model's by LengthScale).
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal ColdForm(SectionContainer sec, BasincYonleri BasincYonu, float BasincCizgisiOrtayaUzaklik, ZENTEZO.Structures.StructureElements.Frames.Frame Frame, DocBase dbase)
             {
                 var sp = sec.SectionModel.Points;
-                AburutKesit = (float)Math.Abs(Enumerable.Range(0, sp.Length).Sum(i => sp[i].X * sp[(i + 1) % sp.Length].Y - sp[(i + 1) % sp.Length].X * sp[i].Y) / 2);
+                AburutKesit = (float)(Math.Abs(Enumerable.Range(0, sp.Length).Sum(i => sp[i].X * sp[(i + 1) % sp.Length].Y - sp[(i + 1) % sp.Length].X * sp[i].Y) / 2) * Math.Pow(DesignMap.desmap.Yapi.LengthScale, 2));
                 Profiller = new List<Profile>();
             }
 

@@ -57,7 +57,8 @@ namespace KesitHesap
 
         /// <summary>
         /// The section values a check works with, in m, kN and kN/m² (EN 1993-1-1 3.2.6: E =
-        /// 210000 MPa, G = 81000 MPa). The y axis is the major one, whose moment is M2.
+        /// 210000 MPa, G = 81000 MPa), the section's own (in the model's length unit) brought to m
+        /// by the structure's LengthScale. The y axis is the major one, whose moment is M2.
         /// </summary>
         internal class CalcForSection
         {
@@ -72,24 +73,25 @@ namespace KesitHesap
                 EC3FrameChk.fyEps(frm.Frames[0].Frame, out float fyMPa, out float e);
                 fy = fyMPa * 1000.0;
                 eps = e;
-                A = Kes.Area;
-                Iy = Kes.MomentOfInertiaY;
-                Iz = Kes.MomentOfInertiaZ;
-                It = Kes.TorsionConstant;
-                Iw = Kes.WarpingConstant;
-                Wely = Kes.ElasticModulusY;
-                Welz = Kes.ElasticModulusZ;
-                Wply = Kes.PlasticModulusY > 0 ? Kes.PlasticModulusY : Wely;
-                Wplz = Kes.PlasticModulusZ > 0 ? Kes.PlasticModulusZ : Welz;
+                double s = DesignMap.desmap.Yapi.LengthScale, s2 = s * s, s3 = s2 * s, s4 = s2 * s2;
+                A = Kes.Area * s2;
+                Iy = Kes.MomentOfInertiaY * s4;
+                Iz = Kes.MomentOfInertiaZ * s4;
+                It = Kes.TorsionConstant * s4;
+                Iw = Kes.WarpingConstant * s4 * s2;
+                Wely = Kes.ElasticModulusY * s3;
+                Welz = Kes.ElasticModulusZ * s3;
+                Wply = Kes.PlasticModulusY > 0 ? Kes.PlasticModulusY * s3 : Wely;
+                Wplz = Kes.PlasticModulusZ > 0 ? Kes.PlasticModulusZ * s3 : Welz;
                 var wf = (Kes as IWideFlange)?.GetWideFlange();
                 if (wf != null)
                 {
-                    h = wf.h; b = wf.b; tw = wf.tw; tf = wf.tf; r = wf.r1;
+                    h = wf.h * s; b = wf.b * s; tw = wf.tw * s; tf = wf.tf * s; r = wf.r1 * s;
                 }
                 // EN 1993-1-1 6.2.6(3): the shear area of a rolled I section loaded parallel to its
                 // web, and the area of its flanges across it.
-                Avz = Kes.ShearAreaZ > 0 ? Kes.ShearAreaZ : wf != null ? Math.Max(A - 2 * b * tf + (tw + 2 * r) * tf, (h - 2 * tf) * tw) : A / 2;
-                Avy = Kes.ShearAreaY > 0 ? Kes.ShearAreaY : wf != null ? 2 * b * tf : A / 2;
+                Avz = Kes.ShearAreaZ > 0 ? Kes.ShearAreaZ * s2 : wf != null ? Math.Max(A - 2 * b * tf + (tw + 2 * r) * tf, (h - 2 * tf) * tw) : A / 2;
+                Avy = Kes.ShearAreaY > 0 ? Kes.ShearAreaY * s2 : wf != null ? 2 * b * tf : A / 2;
             }
         }
     }

@@ -378,7 +378,7 @@ namespace KesitHesap
             }
 
             /// <summary>
-            /// The frame's end in the connection: its point, its distance from the frame's start
+            /// The frame's end in the connection: its point, its distance (m) from the frame's start
             /// and its node.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -387,7 +387,7 @@ namespace KesitHesap
             {
                 bool bas = CubukBas(stafrm, cnn);
                 ForcePnt = bas ? stafrm.Start : stafrm.End;
-                StrtGpUzak = bas ? 0 : (float)stafrm.Length;
+                StrtGpUzak = bas ? 0 : (float)(stafrm.Length * DesignMap.desmap.Yapi.LengthScale);
                 nodes = new[] { bas ? stafrm.StartNode : stafrm.EndNode };
             }
 

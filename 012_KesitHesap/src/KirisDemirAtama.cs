@@ -68,19 +68,20 @@ namespace KesitHesap
             terskiris = TersKiris;
             var kes = (ZENTEZO.Structures.FrameSections.SingleSections.RectangleSection)desfrm.Frames[0].Frame.Section;
             Dayanimlar(desfrm, out double fcd, out double fyd, out double fctd, out double Es, out double c);
-            KirBrutYuks = kes.H;
-            KirFaydYuks = kes.H - c;
-            FaydaliAlan = kes.B * KirFaydYuks;
+            double s = DesignMap.desmap.Yapi.LengthScale, B = kes.B * s, H = kes.H * s;
+            KirBrutYuks = H;
+            KirFaydYuks = H - c;
+            FaydaliAlan = B * KirFaydYuks;
             RhoDenge = DikdortgenKesitDengeliDonatiOrani(0.003, fyd / Es, fcd, fyd);
             MinPursTS500 = 0.8 * fctd / fyd;
-            var duz = new KesitMekBil(new List<Vec2> { new Vec2(0, 0), new Vec2(kes.B, 0), new Vec2(kes.B, kes.H), new Vec2(0, kes.H) });
+            var duz = new KesitMekBil(new List<Vec2> { new Vec2(0, 0), new Vec2(B, 0), new Vec2(B, H), new Vec2(0, H) });
             var ters = duz.Reverse();
             var fcmbs = desfrm.output.LastCombs;
             NokTasar = fcmbs.Noktalar.Select(n =>
             {
                 var nt = new NoktaTasar(n.Pnt.StrtGpUzak);
                 nt.AsignComb(n.Cmbs.Select(cb => cb.T).ToList());
-                nt.DemirGerekAlanBelirle(MinPursTS500, duz, c, ters, c - kes.H, fcd, fyd);
+                nt.DemirGerekAlanBelirle(MinPursTS500, duz, c, ters, c - H, fcd, fyd);
                 return nt;
             }).ToArray();
             EtriyeKontrol(tasbil, desfrm, DemirKullanEtriye);
@@ -114,7 +115,7 @@ namespace KesitHesap
             Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
             fcd = malz.Fcd(beton.fck) * 1000;
             fctd = malz.Fctd(beton.fck) * 1000;
-            c = info?.PasPayı ?? 0;
+            c = (info?.PasPayı ?? 0) * DesignMap.desmap.Yapi.LengthScale;
         }
 
         /// <summary>

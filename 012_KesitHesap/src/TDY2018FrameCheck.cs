@@ -95,7 +95,7 @@ namespace KesitHesap
         /// </summary>
         static byte ICNarin(float b, float tf, float h, float tw, float E_Fy, MapFrame desfrm, FrameTasarSabit fcmbs, bool YukSun, ref float nrnProRjt, ref float nrnLimRjt, ref float nrnProAck, ref float nrnLimAck, ref Vec2f NmaxCa)
         {
-            float k = (float)Math.Sqrt(E_Fy), A = desfrm.Frames[0].Frame.Section.Area;
+            float k = (float)Math.Sqrt(E_Fy), A = (float)(desfrm.Frames[0].Frame.Section.Area * Math.Pow(DesignMap.desmap.Yapi.LengthScale, 2));
             EC3FrameChk.fyEps(desfrm.Frames[0].Frame, out float fy, out _);
             float Nmax = Math.Max(0, fcmbs.Hepsi.Select(c => -c.T.N).DefaultIfEmpty(0).Max());
             float Ca = Nmax / (0.9f * fy * 1000 * A);

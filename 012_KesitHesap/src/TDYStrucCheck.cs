@@ -56,7 +56,7 @@ namespace KesitHesap
             var en = mf.output.Sonuclar.newTDY07Enkesit();
             if (wf == null) return;
             EC3FrameChk.fyEps(mf.Frames[0].Frame, out float fy, out _);
-            double k = System.Math.Sqrt(YDKTAkis.E / 1000 / fy), NdNy = System.Math.Max(0, fcmbs.Hepsi.Select(c => -c.T.N).DefaultIfEmpty(0).Max()) / (fy * 1000 * mf.Frames[0].Frame.Section.Area);
+            double k = System.Math.Sqrt(YDKTAkis.E / 1000 / fy), NdNy = System.Math.Max(0, fcmbs.Hepsi.Select(c => -c.T.N).DefaultIfEmpty(0).Max()) / (fy * 1000 * mf.Frames[0].Frame.Section.Area * System.Math.Pow(DesignMap.desmap.Yapi.LengthScale, 2));
             en.NarinOr1 = wf.b / 2 / wf.tf;
             en.Sinir1 = (float)(0.30 * k);
             en.NarinOr2 = (wf.h - 2 * wf.tf - 2 * wf.r1) / wf.tw;

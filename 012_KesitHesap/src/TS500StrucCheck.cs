@@ -49,7 +49,7 @@ namespace KesitHesap
             var rebar = ZENTEZO.Structures.DataBases.RebarMaterialDataBase.s420;
             double fyk = info?.Material != null ? info.Material.fy : rebar.fyk, Es = (info?.Material != null ? info.Material.E : rebar.E) * 1000;
             var malz = BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
-            double fcd = malz.Fcd(beton.fck) * 1000, fyd = fyk / malz.CELIKGUVENLIKFAKTORU * 1000, c = info?.PasPayı ?? 0, B = kes?.B ?? 2 * daire.R, H = kes?.H ?? 2 * daire.R, R = H / 2;
+            double fcd = malz.Fcd(beton.fck) * 1000, fyd = fyk / malz.CELIKGUVENLIKFAKTORU * 1000, s = DesignMap.desmap.Yapi.LengthScale, c = (info?.PasPayı ?? 0) * s, B = (kes?.B ?? 2 * daire.R) * s, H = (kes?.H ?? 2 * daire.R) * s, R = H / 2;
             double Ac = kes != null ? B * H : Math.PI * R * R, AsMin = 0.01 * Ac, AsMax = 0.04 * Ac;
             var kesit = kes != null ? new List<Vec2> { new Vec2(0, 0), new Vec2(B, 0), new Vec2(B, H), new Vec2(0, H) }
                 : Enumerable.Range(0, 64).Select(i => new Vec2(R + R * Math.Cos(i * Math.PI / 32), R + R * Math.Sin(i * Math.PI / 32))).ToList();
@@ -219,7 +219,7 @@ namespace KesitHesap
                 var kes = m.Frames[0].Frame.Section as RectangleSection;
                 var daire = m.Frames[0].Frame.Section as CircleSection;
                 double I2 = kes != null ? kes.B * Math.Pow(kes.H, 3) / 12 : Math.PI * Math.Pow(2 * daire.R, 4) / 64, I3 = kes != null ? kes.H * Math.Pow(kes.B, 3) / 12 : I2;
-                double Ic = w3 * I2 + w2 * I3, lk = w3 * m.LCrDesign.x + w2 * m.LCrDesign.y;
+                double Ic = (w3 * I2 + w2 * I3) * Math.Pow(olcek, 4), lk = w3 * m.LCrDesign.x + w2 * m.LCrDesign.y;
                 kat.Nk += Math.PI * Math.PI * 0.4 * ((FrameConcreteMaterial)m.Mat).E * 1000 * Ic / (1 + Rm) / (lk * lk);
             }
             return onbellek.sonuc[anahtar] = kat;

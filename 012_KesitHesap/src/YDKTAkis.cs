@@ -181,7 +181,7 @@ namespace KesitHesap
             Designer.SteelSectionResults.Compression Show,
             Frame ShowF, out float Ag, out float Fcr, out float Pn)
         {
-            Ag = ShowF.Section.Area;
+            Ag = (float)(ShowF.Section.Area * Math.Pow(DesignMap.desmap.Yapi.LengthScale, 2));
             Pn = Show.Pn;
             Fcr = Ag > 0 ? Pn / Ag : 0;
         }
