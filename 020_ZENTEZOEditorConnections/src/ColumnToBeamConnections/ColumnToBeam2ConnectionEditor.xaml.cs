@@ -4,7 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using ZENTEZO.Editor.Connections.Bolts;
 using ZENTEZO.Editor.General;
+using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.Connections.ColumnBeam;
+using ZENTEZO.Structures.Connections.ColumnSplices;
 
 namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
 {
@@ -39,7 +41,7 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         public string Header => "Column To Beam Connection";
     }
 
-    [EditorType(typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam3))]
+    [EditorType(typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam3), typeof(BeamBeamStiffenerEndPlate), typeof(BeamBeamStiffenerEndPlateWelded), typeof(ColumnSpliceWeldPlate))]
     public partial class ColumnToBeam1ConnectionEditor : UserControl, IEditorControl
     {
         public ColumnToBeam1ConnectionEditor()
@@ -56,10 +58,19 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
             List<ConnectionColumnToBeam1> conns =
                 objects.Where(l => l is ConnectionColumnToBeam1).Cast<ConnectionColumnToBeam1>().ToList();
 
-            // A welded column-to-beam end plate (ConnectionColumnToBeam3) has the plate and no
-            // bolts, so the bolt editors are filled only when bolted ones are selected.
-            endplateeditor.SetSource(conns.Select(c => c.EndPlate).Concat(objects.OfType<ConnectionColumnToBeam3>().Select(c => c.EndPlate)).ToArray());
-            var bolts = conns.Select(l => l.BoltEndPlate).ToArray();
+            // A beam's end plate bolted to the main beam's closing plate (BeamBeamStiffenerEndPlate)
+            // has the same plate and bolts; the welded end plates (ConnectionColumnToBeam3, the
+            // welded beam-to-beam one, the welded column splice) the plate and no bolts, so the
+            // bolt editors are filled only when bolted ones are selected.
+            var stiffened = objects.OfType<BeamBeamStiffenerEndPlate>().ToArray();
+            endplateeditor.SetSource(conns.Select(c => c.EndPlate).Concat(stiffened.Select(c => c.EndPlate)).Concat(objects.Select(o => o switch
+            {
+                ConnectionColumnToBeam3 c => c.EndPlate,
+                BeamBeamStiffenerEndPlateWelded c => c.EndPlate,
+                ColumnSpliceWeldPlate c => c.EndPlate,
+                _ => null,
+            }).Where(p => p != null)).ToArray());
+            var bolts = conns.Select(l => l.BoltEndPlate).Concat(stiffened.Select(c => c.BoltEndPlate)).ToArray();
             if (bolts.Length == 0)
                 return;
             bolt_property_editor.SetSource(bolts);
