@@ -601,6 +601,48 @@ namespace Tests
 
     public class DoubleBeamColumnConnectionTests
     {
+        // An IPE240 beam on the flange of a HEA200 column (face at x = 95) joined by two clip
+        // angles 240 - 2 x (9.8 + 10) = 200.4 high: the 2 x 2 M20 bolts of each group 30 in from
+        // the angles' ends (z 3000 -/+ 70.2) and over the 95 leg 30 in from its edges: through the
+        // web at 30 and 65 from the beam's end (x 125 and 160), on the column's face each angle's
+        // on its own side of the web, 3.1 + 30 and 3.1 + 65 off the beam's axis (y -/+ 33.1, 68.1).
+        [Fact]
+        public void ClipAnglesBoltTheBeamToTheColumnFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Parts);
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (125d, 0d, 2929.8), (125d, 0d, 3070.2), (160d, 0d, 2929.8), (160d, 0d, 3070.2) }, at(joint.BoltWeb));
+            var face = new[] { (95d, 33.1, 2929.8), (95d, 33.1, 3070.2), (95d, 68.1, 2929.8), (95d, 68.1, 3070.2) };
+            Assert.Equal(face, at(joint.BoltLeft));
+            Assert.Equal(face.Select(p => (p.Item1, -p.Item2, p.Item3)).OrderBy(p => p), at(joint.BoltRight));
+            Assert.All(new[] { joint.BoltLeft, joint.BoltRight, joint.BoltWeb }, g => Assert.Equal(20, g.Diameter));
+        }
+
+        // A purlin (IPE120) on an IPE240 rafter, ending on it at (3000, 0, 3120): the angle joint
+        // lays its two angles and its named bolt (M22 x 50) at the purlin's end moved by
+        // (0, 0, 10) turned 270° about x round (1, 1, 0): (0, 11, 1).
+        [Fact]
+        public void PurlinAngleJointBoltsThePurlinsEnd()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
+            var bolt = Assert.Single(joint.Bolt.AllBolts);
+            Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+        }
+
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)
         // ending on its flanges at x = -/+95: each clip angle 240 - 2 x (9.8 + 10) = 200.4 high;
         // the 2 x 2 M20 bolts of each group on the first (left, +y) angle, 30 in from its ends

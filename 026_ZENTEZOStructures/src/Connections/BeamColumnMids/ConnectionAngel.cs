@@ -81,16 +81,25 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
             // Both angles reference ParentColumn.Flange, so ParentColumn must be set before
             // SetPartsInner.
-            LeftAngle = new PartClipAngle();
+            LeftAngle = PartClipAngle.OnWeb("BC-AngelLeft", FlangeBeam, Utility.ReferanceSide.web1_H1);
             LeftAngle.Set(true);
             LeftAngle.ParentConnection = this;
             LeftAngle.ParentColumnFlange = ParentColumn.Flange;
 
 
-            RightAngle = new PartClipAngle();
+            RightAngle = PartClipAngle.OnWeb("BC-AngelRight", FlangeBeam, Utility.ReferanceSide.web2_H1);
             RightAngle.Set(false);
             RightAngle.ParentConnection = this;
             RightAngle.ParentColumnFlange = ParentColumn.Flange;
+
+            // Each angle's bolts on the column's face; the web's through both angles and the web.
+            BoltLeft.Frame = BoltRight.Frame = FlangeColumnRight;
+            BoltWeb.Frame = FlangeBeam;
+            BoltLeft.Angel1 = LeftAngle;
+            BoltRight.Angel1 = BoltWeb.Angel1 = RightAngle;
+            BoltWeb.Angel2 = LeftAngle;
+            foreach (var part in new ConnectionElement[] { LeftAngle, RightAngle, BoltLeft, BoltRight, BoltWeb })
+                Parts.Add(part);
         }
 
 

@@ -26,6 +26,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             Rotation = rotation;
         }
 
+        /// <summary>
+        /// A clip angle on the side of the beam's web (95 leg, 20 off each flange's root, bolts
+        /// 30 in from its edges), as high as the web between its flanges less 10 at each root.
+        /// </summary>
+        public static PartClipAngle OnWeb(string name, Frame beam, ReferanceSide side)
+        {
+            var profile = new FrameProfileDetails(beam.Section);
+            var angle = new PartClipAngle(name, beam, side, false, 20, 20, 95, 0, 10, 30, 30, 0) { Height = profile.Height - 2 * (profile.Depth + 10) };
+            angle.NewPlane = beam.GetPlaneFromSide(side);
+            angle.Angle.Horizentals = 2;
+            return angle;
+        }
+
         public float Gap { get; set; }
 
         public float EdgeDistance1 { get; set; }

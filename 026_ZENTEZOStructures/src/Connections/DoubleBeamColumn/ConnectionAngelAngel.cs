@@ -53,10 +53,7 @@ namespace ZENTEZO.Structures.Connections.DoubleBeamColumn
 
         private PartClipAngle angle(string name, ZENTEZO.Structures.StructureElements.Frames.SteelBeam beam, Utility.ReferanceSide side)
         {
-            var profile = new ZENTEZO.Structures.StructureElements.Frames.FrameProfileDetails(beam.Section);
-            var angle = new PartClipAngle(name, beam, side, false, 20, 20, 95, 0, 10, 30, 30, 0) { Height = profile.Height - 2 * (profile.Depth + 10) };
-            angle.NewPlane = beam.GetPlaneFromSide(side);
-            angle.Angle.Horizentals = 2;
+            var angle = PartClipAngle.OnWeb(name, beam, side);
             Parts.Add(angle);
             return angle;
         }

@@ -119,6 +119,12 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             Bolt = new BoltFrameAngel(this, true, CoreApi.FuncLib.Plane.XY, f, "ıso-m22*50-k");
             Bolt.SetAngelOfXyPlane(Math.PI);
+            // The bolt goes through the purlin's web and the two angles.
+            Bolt.Frame = SubFrame;
+            Bolt.Angel1 = angel;
+            Bolt.Angel2 = angel2;
+            foreach (var part in new ConnectionElement[] { angel, angel2, Bolt })
+                Parts.Add(part);
 
 
 

@@ -92,6 +92,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             BoltSub1 = new BoltFrameAngel(this, true, CoreApi.FuncLib.Plane.XY, boltPoint, "ıso-m22*50-k");
             BoltSub1.SetAngelOfXyPlane(Math.PI);
+            // The bolt goes through the first purlin's web and the angle.
+            BoltSub1.Frame = SubFrame1;
+            BoltSub1.Angel1 = angel2;
+            foreach (var part in new ConnectionElement[] { angel2, BoltSub1 })
+                Parts.Add(part);
 
             dy = this.SubFrame1.sectionProperties.h + 0.1;
             var size = new Point3d(a1,this.EndPoint.Y-b1/2,da - d / 2 - dy/2);

@@ -20,8 +20,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             var connection = Connection;
 
             // Point 0 is re-expressed in the connection plate's frame before the offsets and the
-            // snapping below, so both work in plate-local coordinates.
-            local_points[0] = connection.ConnectionPlate.GlobalToLocal(Position);
+            // snapping below, so both work in plate-local coordinates (in model axes where the
+            // connection has no plate: clip and purlin angles).
+            local_points[0] = connection?.ConnectionPlate?.GlobalToLocal(Position) ?? (Vector3f)Position;
             // InvertPosition defaults to true, so the Y axis is flipped on every update unless the
             // flag is cleared.
             if(InvertPosition)

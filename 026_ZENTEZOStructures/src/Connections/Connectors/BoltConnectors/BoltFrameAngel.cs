@@ -41,12 +41,24 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         protected override void createwbolts()
         {
             AllBolts = new System.Collections.Generic.List<BoltLinear>();
+            if (BoltName != null && Frame != null)
+            {
+                // The named bolt ("ıso-m22*50-k": M22, 50 long) at its point, across the frame's web.
+                var name = System.Text.RegularExpressions.Regex.Match(BoltName, @"m(\d+)\*(\d+)");
+                SetDimension(float.Parse(name.Groups[2].Value), float.Parse(name.Groups[1].Value));
+                var named = (BoltFrameAngel)CreateCopy();
+                named.Point = BoltPoint;
+                named.Direction1 = new xbim.Geometry.Abstractions.IfcDirection(Frame.DirectionY.X, Frame.DirectionY.Y, Frame.DirectionY.Z);
+                named.ConnectionBoltParr = this;
+                AllBolts.Add(named);
+                return;
+            }
             var angle = (Angel1 ?? Angel2) as PartClipAngle;
             var beam = angle?.ParentFrame;
             if (beam == null || Frame == null || angle.Height <= 0 || N1 < 1 || N2 < 1)
                 return;
             bool onweb = Frame == beam;
-            var main = onweb ? (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column : Frame;
+            var main = onweb ? (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight : Frame;
             double off(ZENTEZO.Graphics.Vector3d p) => main == null ? 0 : (p - main.DrawStart - main.DirectionX * (p - main.DrawStart).Dot(main.DirectionX)).Length;
             bool atstart = main == null || off(beam.DrawStart) <= off(beam.DrawEnd);
             var end = atstart ? beam.DrawStart : beam.DrawEnd;
