@@ -356,6 +356,31 @@ namespace Tests
             Assert.Equal(51237.3, bending.Mn3, 0);
             Assert.Equal(0.52696, bending.Safe, 4);
         }
+
+        // A crane runway beam (a runway line of a crane group), a 300 x 150 I (tw 7.1, tf 10.7 mm)
+        // of S235 simply supported over 6 m, with G = 30 kN down and 2 kN across at midspan, EC3
+        // under 1.35G. At midspan the flange under the rail takes M2 / (h - tf) = 60.75e6 / 289.3 =
+        // 209990 N against 150 x 10.7 x 235 = 377175 N (0.556743) and the whole lateral moment
+        // M3 = 4.05 kN m against 10.7 x 150² / 4 x 235 = 14.1441 kN m (0.286339): ratio 0.843082.
+        [Fact]
+        public void RunwayFlangeUnderTheRailTakesTheLateralMoment()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), MemberModels.Steel())
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            structure.AddElements(new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { beam }, new Frame[] { new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), null, null) }));
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 0.5f });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 2000, LoadDistance = 0.5f });
+
+            var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
+            Assert.Equal(0.843082, designer.Results.Max(r => r.PointResults[2].KrenFlangePmm.Safe), 4);
+        }
     }
 
     public class AiscMemberDesignTests

@@ -232,6 +232,8 @@ namespace Designer
                     Steel.Eurocode.SteelFrameShearEc3.Calculate(point, ref res.Shear);
                     Steel.Eurocode.SteelFrameTorsionEc3.Calculate(point, ref res.Torsion);
                     Steel.Eurocode.SteelCombineForcesEc3.Calculate(point, ref res.Bending, ref res.Compression, ref res.Tension, ref res.Pmm);
+                    if (point.SectionInfo.CraneRunwayInfo != null)
+                        Steel.AiscBases.CraneRunwayDesigner.DesignPoint(point, res);
                     result.PointResults[i] = res;
                 }
                 result.CastellatedPointResults = CastellatedResults(points, Steel.Eurocode.CastellatedSectionDesignerEc3.Calculate);
@@ -267,6 +269,7 @@ namespace Designer
             section.Create(ParentFrame);
             if (new CastellatedSectionFinder().TryCreateCheck(ParentFrame, out var castellated))
                 section.PetekKesitInfo = castellated;
+            section.CraneRunwayInfo = Steel.AiscBases.CraneRunwayDesigner.CreateInfo(ParentFrame, section.LengthScale);
             var pieces = codebase_pieces();
             float length = (float)(ParentFrame.Length * ParentFrame.Structure.LengthScale), ltb = Properties.DiaphragmBraced ? 0 : length;
             var k = ParentFrame.DesignParemters;

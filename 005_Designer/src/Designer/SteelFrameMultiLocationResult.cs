@@ -41,6 +41,12 @@ namespace Designer
         public Designer.SteelSectionResults.Shear Shear;
         public Designer.SteelSectionResults.Torsion Torsion;
         public Designer.SteelSectionResults.PMM Pmm;
+        /// <summary>
+        /// On a crane runway, its flange under the rail against the lateral forces
+        /// (CraneRunwayDesigner.DesignPoint).
+        /// </summary>
+        public Designer.SteelSectionResults.PMM KrenFlangePmm;
+        public Designer.SteelSectionResults.SingleDesignResult KrenFlangeShear;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor(SteelFrameInfoType infotype)
@@ -64,7 +70,7 @@ namespace Designer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return new[] { Shear.Safe, Tension.Safe, Compression.Safe, Bending.Safe, Torsion.Safe, Pmm.Safe }.Max();
+            return new[] { Shear.Safe, Tension.Safe, Compression.Safe, Bending.Safe, Torsion.Safe, Pmm.Safe, KrenFlangePmm.Safe, KrenFlangeShear.Safe }.Max();
         }
 
     }

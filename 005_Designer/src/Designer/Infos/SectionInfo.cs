@@ -158,9 +158,19 @@ namespace Designer.Infos
 
 
     /// <summary>
-    /// The crane runway values of a section (wheel loads and rail), for the runway checks.
+    /// The crane runway values of a section, for the runway checks: the flange the rail sits on
+    /// (its area b tf and plastic modulus tf b² / 4 about the web's plane) and the lever arm
+    /// h - tf between the flanges' centres, in m.
     /// </summary>
     internal class CraneRunwayInfo
     {
+        public double FlangeArea, FlangeWpl, LeverArm;
+
+        public CraneRunwayInfo(WideFlangeSection wide, double scale)
+        {
+            FlangeArea = wide.b * wide.tf * scale * scale;
+            FlangeWpl = wide.tf * wide.b * wide.b / 4 * scale * scale * scale;
+            LeverArm = (wide.h - wide.tf) * scale;
+        }
     }
 }
