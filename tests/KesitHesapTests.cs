@@ -582,13 +582,14 @@ namespace Tests
 
         // A HEA 200 column (190 x 200, tw 6.5, tf 10) between two 6 m beams (240 x 120, tw 6.2) of
         // S235 on a ConnectionAngelAngel, each beam's angles 200 high with 4 M20 (8.8) through
-        // its web and 4 on each angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22;
-        // 60 kN at each beam's middle, G: 1.35 G gives V = 40.5 kN at each beam's end. The web
-        // bolts in double shear, 40.5 / 4 = 10.13 kN a bolt, 5.06 kN a plane against Fv,Rd =
-        // 0.6 · 800 · 314.16 / 1.25 = 120.64 kN, bearing on the web αb = 30 / 66, k1 = 2.8 · 30 /
-        // 22 - 1.7 = 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20 · 6.2 / 1.25 = 34.38 kN: 4 · 34.38
-        // / 40.5 = 3.396 (double shear 4 · 2 · 120.64 / 40.5 = 23.83 does not govern); the 8 on
-        // the column's flange 5.06 kN each against 34.38 · 10 / 6.2 = 55.46 kN: 10.955.
+        // its web and 4 on each angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22:
+        // p1 < 2.2 d0 = 48.4 (EN 1993-1-8 Table 3.3). 60 kN at each beam's middle, G: 1.35 G gives
+        // V = 40.5 kN at each beam's end, M = V e = 40.5 · 0.03 = 1.215 kNm on the web bolts
+        // (Σr² = 2 (70² + 23.33²) = 10889 mm²): the corner bolt √((1.215 · 70 / 10889)² + (40.5 /
+        // 4)²) = 12.79 kN against bearing on the web αb = 30 / 66, k1 = 2.8 · 30 / 22 - 1.7 =
+        // 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20 · 6.2 / 1.25 = 34.38 kN: 2.689 (Fv,Rd = 0.6 ·
+        // 800 · 314.16 / 1.25 = 120.64 kN a plane does not govern); the 8 on the column's flange
+        // 5.06 kN each against 34.38 · 10 / 6.2 = 55.46 kN: 10.955.
         [Fact]
         public void DoubleBeamColumnAnglesTakeTheBeamsShearOnTheirBolts()
         {
@@ -613,11 +614,49 @@ namespace Tests
                 beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(3.396, conn.GuvenlikKatsMek, 3);
-            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Equal(2.689, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
+            Assert.Matches("p1 = 46.7, .*(en az|least) e = 26.4, p1 = 48.4", text);
             Assert.Contains("Fv,Rd = 120.64 kN, Fb,Rd = 34.38 kN", text);
-            Assert.Matches("Fv = 10.13 kN, Ft = 0 kN, (güvenlik|safety) 3.396", text);
+            Assert.Matches("Fv = 12.79 kN, Ft = 0 kN, (güvenlik|safety) 2.689", text);
             Assert.Matches("Fv = 5.06 kN, Ft = 0 kN, (güvenlik|safety) 10.955", text);
+        }
+
+        // A 6 m beam (240 x 120, tw 6.2) of S235, pinned at both ends, on a HEA 200 column's flange
+        // (tf 10) by a ConnectionAngel: angles L 90 x 90 x 10, 200 high, 3 M20 (8.8) through the
+        // web and 3 on each angle on the column, e1 = e2 = 30, p1 = 70 mm, d0 = 22 (the parts set
+        // here: 026 makes none yet). 60 kN at its middle, G: 1.35 G gives V = 40.5 kN at its end,
+        // M = V e = 1.215 kNm on the web bolts (Σr² = 2 · 70² mm²): the end bolt √((1.215 · 70 /
+        // 9800)² + 13.5²) = 16.05 kN against Fb,Rd = 34.38 kN on the web: 2.142; the 6 on the
+        // column 6.75 kN each against 55.46 kN: 8.216; the two angles' blocks (EN 1993-1-8
+        // 3.10.2) Anv = 10 (170 - 2.5 · 22) = 1150, Ant = 10 (30 - 11) = 190 mm², 2 (0.5 · 360 ·
+        // 190 / 1.25 + 235 · 1150 / √3) = 366.78 kN.
+        [Fact]
+        public void ClipAnglesOnTheColumnTakeTheBeamsShearOffItsBolts()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, false, false, false), End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var angle = new ZENTEZO.Structures.Connections.ConnectionParts.Angles.PartClipAngle { Height = 200, EdgeDistance1 = 30, EdgeDistance2 = 30 };
+            angle.PartFrame.Section = new AnglesSection(90, 90, 10);
+            ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameAngel bolts() => new ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameAngel { N1 = 3, N2 = 1, Diameter = 20 };
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel
+            { Structure = yapi, ParentColumn = column, ParentBeams = new Frame[] { beam }, LeftAngle = angle, BoltWeb = bolts(), BoltLeft = bolts() };
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.142, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Matches("Fv = 16.05 kN, Ft = 0 kN, (güvenlik|safety) 2.142", text);
+            Assert.Matches("Fv = 6.75 kN, Ft = 0 kN, (güvenlik|safety) 8.216", text);
+            Assert.Contains("Veff,Rd = 366.78 kN", text);
         }
 
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives

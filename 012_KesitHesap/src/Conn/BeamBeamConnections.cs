@@ -302,12 +302,7 @@ namespace KesitHesap.Conn
         Temp.GovdeLevhasi.OnemliBilgiler[] gbOB;
 
         /// <summary>
-        /// Each beam's end forces (kN) on its two clip angles (EN 1993-1-8 Table 3.4): the bolts
-        /// through the angles and the web in double shear, V / n a bolt bearing on the web (and
-        /// half of it on each angle), V / 2n on each shear plane; the bolts of the two outstanding
-        /// legs on the column (a pattern on each) in single shear V / 2n with the tension N / 2n,
-        /// bearing on the column's face; the angles' legs in shear over their height, where they
-        /// have a section.
+        /// Each beam's end forces on its two clip angles (AciKontrol).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
@@ -321,7 +316,8 @@ namespace KesitHesap.Conn
                 yet |= Yetersiz.Bilinmeyen;
                 return;
             }
-            gbOB = ciftler.Select(k => AciKontrol(k.Item1, mainframe, k.Item2, k.Item4, k.Item5, dbase)).ToArray();
+            ab2bOB = null;
+            gbOB = ciftler.Select(k => AciKontrol(this, k.Item1, mainframe, k.Item2, k.Item4, k.Item5, dbase, "ConnectionAngelAngel", ref ab2bOB)).ToArray();
         }
 
         /// <summary>
@@ -337,16 +333,20 @@ namespace KesitHesap.Conn
             return Enumerable.Range(0, n).Select(i => new Vec2(e2, n == 1 ? h / 2 : e1 + i * (h - 2 * e1) / (n - 1))).ToArray();
         }
 
-        Temp.GovdeLevhasi.OnemliBilgiler AciKontrol(Frame Kiris, Frame Kolon, PartClipAngle Aci, BoltLinear Govde, BoltLinear Ana, DocBase dbase)
+        /// <summary>
+        /// A beam's end forces (kN) on its two clip angles (EN 1993-1-8 Table 3.4), their bolts'
+        /// spacings first (Table 3.3): the bolts through the angles and the web in double shear
+        /// under N, V and the moment V e of V, taken at the column's face, about their centre e
+        /// from it (the most loaded bolt bearing on the web, and half of it on each angle; half on
+        /// each shear plane); the bolts of the two outstanding legs on the column (a pattern on
+        /// each) under N and V shared evenly (AlinBulon2B), bearing on the column's face; where the
+        /// angles have a section, their legs in shear over their height and their block tearing
+        /// (3.10.2: shear along the web bolts' line, tension from it to the leg's toe).
+        /// </summary>
+        internal static Temp.GovdeLevhasi.OnemliBilgiler AciKontrol(ConnectionGeneral cnn, Frame Kiris, Frame Kolon, PartClipAngle Aci, BoltLinear Govde, BoltLinear Ana, DocBase dbase, string DebugIsaret, ref AlinBulon2B.OnemliBilgiler AnaOB)
         {
-            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(Kiris, conn, out _, out Tesir[] ucTesir);
-            StandartBaslik(dbase, OutComb, "ConnectionAngelAngel");
-            if (ucTesir == null)
-            {
-                yet |= Yetersiz.Bilinmeyen;
-                dbase?.Add(Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
-                return null;
-            }
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(Kiris, cnn.conn, out _, out Tesir[] ucTesir);
+            cnn.StandartBaslik(dbase, OutComb, DebugIsaret);
             var s235 = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
             var km = Kiris.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
             var am = Aci.Material ?? km;
@@ -354,49 +354,67 @@ namespace KesitHesap.Conn
             // The angle's thickness where it has a section; without one only the web and the column bear.
             float ta = (float)(Aci.PartFrame?.Section?.tw ?? 0);
             float tw = (float)Kiris.Section.tw, tKolon = (float)(System.Math.Abs(Kiris.DirectionX.Dot(Kolon.DirectionZ)) > 0.7 ? Kolon.Section.tfs : Kolon.Section.tw);
-            EC_Func.BulonDayanimEN90 Dayanim(BoltLinear b, float t, float fu)
+            EC_Func.BulonDayanimEN90 Dayanim(BoltLinear b, float t, float fu, out FuncConn.BoltAraChck bara)
             {
                 var yer = AciBulonYer(Aci, b, out Vec2[] cev);
                 double d0 = (b.BoltAssembly?.GetBolt("M" + b.Diameter)?.CutDiameter ?? b.Diameter + 2) / 1000;
-                var bara = new FuncConn.BoltAraChck(b, yer, System.Math.Min(t, ta > 0 ? ta : t) / 1000, d0, null, false, cev, Vec2.VecY, Aci);
+                bara = new FuncConn.BoltAraChck(b, yer, System.Math.Min(t, ta > 0 ? ta : t) / 1000, d0, null, false, cev, Vec2.VecY, Aci);
                 var kal = new List<float> { t / 1000 }; var nt = new List<int> { 1 }; var fus = new List<float> { fu * 1000 };
                 if (ta > 0) { kal.Add(ta / 1000); nt.Add(Govde == b ? 2 : 1); fus.Add(am.fu * 1000); }
                 return new EC_Func.BulonDayanimEN90(b, false, bara, kal, nt, fus);
             }
-            var gDay = Dayanim(Govde, tw, km.fu);
-            var aDay = Dayanim(Ana, tKolon, cm.fu);
-            int n = AciBulonYer(Aci, Govde, out _).Length, na = 2 * AciBulonYer(Aci, Ana, out _).Length;
+            var gDay = Dayanim(Govde, tw, km.fu, out var gBara);
+            var aDay = Dayanim(Ana, tKolon, cm.fu, out var aBara);
+            GovdeLevhasi.AraKontrol(cnn, Govde, dbase, gBara);
+            GovdeLevhasi.AraKontrol(cnn, Ana, dbase, aBara);
+            if (ucTesir == null)
+            {
+                cnn.yet |= Yetersiz.Bilinmeyen;
+                dbase?.Add(Localize("Kirişin analiz sonucu yok", "The beam has no analysis results"));
+                return null;
+            }
+            var yer = AciBulonYer(Aci, Govde, out Vec2[] cevre);
+            int n = yer.Length;
+            double xc = yer.Average(p => p.X), yc = yer.Average(p => p.Y), Ip = yer.Sum(p => (p.X - xc) * (p.X - xc) + (p.Y - yc) * (p.Y - yc));
+            var ab2 = new AlinBulon2B(aDay, new AlinBulon2B.BulonDizilim { Yerler = AciBulonYer(Aci, Ana, out _).Concat(AciBulonYer(Aci, Ana, out _)).ToList() });
             var LevDay = ta > 0 ? new EC_Func.LevhaDayanimEC(am, ta) : null;
+            // Both angles' blocks, one bolt line on each.
+            double d0g = gBara.DiameterFull, boy = System.Math.Min(cevre.Max(p => p.Y) - yer.Min(p => p.Y), yer.Max(p => p.Y) - cevre.Min(p => p.Y));
+            double Yirtilma = ta > 0 ? 2 * FuncConn.BoltAraChck.TearingResistance(ta / 1000 * (boy - (n - 0.5) * d0g), ta / 1000 * (cevre.Max(p => p.X) - yer.Max(p => p.X) - 0.5 * d0g), new Vec2f(am.fy * 1000, am.fu * 1000)).Y : 0;
             Temp.GovdeLevhasi.OnemliBilgiler enk = null;
             foreach (var cmb in OutComb.Combs)
             {
                 float StrtGpUzak = 0;
                 var T = cmb.Res(ucTesir, Kiris, ref StrtGpUzak);
-                double N = System.Math.Abs(T.N), V = System.Math.Abs(T.V3), Fb = System.Math.Sqrt(N * N + V * V) / n;
+                double N = System.Math.Abs(T.N), V = System.Math.Abs(T.V3), M = V * xc;
+                double Fb = yer.Max(p => System.Math.Sqrt(System.Math.Pow(N / n + (Ip > 0 ? M * System.Math.Abs(p.Y - yc) / Ip : 0), 2) + System.Math.Pow(V / n + (Ip > 0 ? M * System.Math.Abs(p.X - xc) / Ip : 0), 2)));
                 float gk = System.Math.Min(gDay.GuvShearOnlyBold(cmb, (float)(Fb / 2)), gDay.GuvShearOnlyPlate(cmb, (float)Fb));
-                float gka = aDay.GuvTensionShear(cmb, (float)(N / na), (float)(V / na));
                 float tho = ta > 0 ? (float)(V / (2 * Aci.Height / 1000 * ta / 1000)) : 0;
+                if (dbase != null)
+                {
+                    dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V = {2:0.##} kN, M = V e = {3:0.###} kNm (e = {4:0.#} mm); gövdeden {5} bulon iki kesme yüzeyli, kolona {6} bulon", "{0}: N = {1:0.##} kN, V = {2:0.##} kN, M = V e = {3:0.###} kNm (e = {4:0.#} mm); {5} bolts through the web in double shear, {6} bolts on the column", cmb.ToString(), N, V, M, xc * 1000, n, 2 * AciBulonYer(Aci, Ana, out _).Length));
+                    gDay.CiktiOlus(null, dbase, 0, (float)Fb, gk);
+                }
+                var ab = ab2.RunChecks(cmb, N, V, dbase);
+                if (AnaOB == null || ab.GKBulon < AnaOB.GKBulon) AnaOB = ab;
                 var ob = new Temp.GovdeLevhasi.OnemliBilgiler(null)
                 {
                     Komb = cmb.ToString(),
                     FBulon = (float)Fb,
-                    GKBulon = System.Math.Min(gk, gka),
+                    GKBulon = System.Math.Min(gk, ab.GKBulon),
                     GKKaynak = float.PositiveInfinity,
-                    GKLevha = LevDay?.CheckShearStress(cmb, tho) ?? float.PositiveInfinity,
+                    GKLevha = LevDay == null ? float.PositiveInfinity : System.Math.Min(LevDay.CheckShearStress(cmb, tho), EC_Func.Oran(Yirtilma, V)),
                 };
                 if (dbase != null)
                 {
-                    dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V = {2:0.##} kN; gövdeden {3} bulon iki kesme yüzeyli, kolona {4} bulon", "{0}: N = {1:0.##} kN, V = {2:0.##} kN; {3} bolts through the web in double shear, {4} bolts on the column", ob.Komb, N, V, n, na));
-                    gDay.CiktiOlus(null, dbase, 0, ob.FBulon, gk);
-                    aDay.CiktiOlus(null, dbase, (float)(N / na), (float)(V / na), gka);
                     if (LevDay == null) dbase.Add(Localize("Korniyerin kesiti yok: kolları denetlenmedi", "The angle has no section: its legs are not checked"));
-                    else LevDay.CiktiOlustur(dbase, null, cmb as CombEk, 0, tho);
+                    else { LevDay.CiktiOlustur(dbase, null, cmb as CombEk, 0, tho); FuncConn.BoltAraChck.TearingResistance(dbase, false, Yirtilma); }
                 }
                 if (enk == null || ob.GuvenlikKats < enk.GuvenlikKats) enk = ob;
             }
-            if (enk.GKBulon < 1) yet |= Yetersiz.Bulon;
-            if (enk.GKLevha < 1) yet |= Yetersiz.Levha;
-            GuvenlikKatsayisiAyarla(enk.GKBulon, enk.GKLevha);
+            if (enk.GKBulon < 1) cnn.yet |= Yetersiz.Bulon;
+            if (enk.GKLevha < 1) cnn.yet |= Yetersiz.Levha;
+            cnn.GuvenlikKatsayisiAyarla(enk.GKBulon, enk.GKLevha);
             return enk;
         }
 
@@ -412,10 +430,10 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            // A row a beam: its angles' governing combination.
-            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).ToArray());
+            // A row a beam: its angles' governing combination, and the column bolts' of the joint.
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).Concat(AlinBulon2B.OnemliBilgiler.BaslikBuff()).ToArray());
             else if (gbOB != null)
-                foreach (var g in gbOB.Where(g => g != null)) { tab.Add(new[] { Name }.Concat(g.GovdeBuff(null)).ToArray()); SatKul++; }
+                foreach (var g in gbOB.Where(g => g != null)) { tab.Add(new[] { Name }.Concat(g.GovdeBuff(null)).Concat(ab2bOB?.GovdeBuff(null) ?? new string[4]).ToArray()); SatKul++; }
             return null;
         }
     }
@@ -429,31 +447,53 @@ namespace KesitHesap.Conn
         object ab2Hes;
         Temp.GovdeLevhasi.OnemliBilgiler tgbOB;
 
+        /// <summary>
+        /// The beam's end forces on its two clip angles on the column (ConnectionAngelAngel's
+        /// check of one beam: the web bolts, the left angle's bolts on the column as the right's).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            FrameUse(out Frame Beam, out Frame Column);
+            var c = (ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel)conn;
+            if (Beam?.Section == null || Column?.Section == null || c.LeftAngle == null || c.BoltWeb == null || c.BoltLeft == null || c.LeftAngle.Height <= 0 || c.BoltWeb.Diameter <= 0 || c.BoltLeft.Diameter <= 0)
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            AlinBulon2B.OnemliBilgiler ab = null;
+            tgbOB = ConnectionAngelAngel.AciKontrol(this, Beam, Column, c.LeftAngle, c.BoltWeb, c.BoltLeft, dbase, "ConnectionAngel", ref ab);
+            ab2Hes = ab;
+            if (KirKolAciHatali(Column, Beam))
+                KonstriktifHataIslem(Localize("Kiriş kolona dik değil: korniyerler oturmaz", "The beam is not square to the column: the clip angles do not sit"), dbase);
         }
 
         /// <summary>
+        /// The clip angles' legs are square: the beam must come square to the column (within 1°).
         /// This is static so a column and beam pair can be tested without a connection instance.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool KirKolAciHatali(Frame Column, Frame Beam)
         {
-            return true;
+            return System.Math.Abs(Column.DirectionX.Dot(Beam.DirectionX)) > System.Math.Sin(System.Math.PI / 180);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void FrameUse(out Frame Beam, out Frame Column)
         {
-            Beam = default;
-            Column = default;
+            var c = (ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel)conn;
+            Beam = c.FlangeBeam;
+            Column = c.FlangeColumnRight;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // The table of these joints: its head, then a row a joint (the governing combination).
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(GovdeLevhasi.OnemliBilgiler.BaslikBuff()).Concat(AlinBulon2B.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (tgbOB != null) { tab.Add(new[] { Name }.Concat(tgbOB.GovdeBuff(null)).Concat((ab2Hes as AlinBulon2B.OnemliBilgiler)?.GovdeBuff(null) ?? new string[4]).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion ConnectionAngel

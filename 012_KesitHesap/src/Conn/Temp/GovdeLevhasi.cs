@@ -179,19 +179,28 @@ namespace KesitHesap.Conn.Temp
         /// </summary>
         internal void KonstKontrol(ConnectionGeneral cnn, DocBase dbase)
         {
+            AraKontrol(cnn, Bulon, dbase, BaraLevha, BaraGovde);
+            if (a < FuncConn.KayKalMin1)
+                cnn.KonstriktifHataIslem(DesignMap.Localize("Kaynak kalınlığı a = {0:0.#} mm < 3 mm", "Weld throat a = {0:0.#} mm < 3 mm", a * 1000), dbase);
+        }
+
+        /// <summary>
+        /// A bolt group's spacings on its plates against EN 1993-1-8 Table 3.3, those of the first
+        /// plate written where one of them falls outside.
+        /// </summary>
+        internal static void AraKontrol(ConnectionGeneral cnn, BoltLinear Bulon, DocBase dbase, params FuncConn.BoltAraChck[] Bara)
+        {
             var yet = ConnectionGeneral.Yetersiz.None;
-            BaraLevha.YetAta(ref yet);
-            BaraGovde.YetAta(ref yet);
+            foreach (var b in Bara) b.YetAta(ref yet);
             if (yet != ConnectionGeneral.Yetersiz.None)
             {
+                var BaraLevha = Bara[0];
                 BaraLevha.FindKenarUzak(out float e1, out float e2, out float p1, out float p2);
                 var mm = FuncConn.BoltAraChck.BoldMinMaxAra(Bulon, BaraLevha.DiameterFull, BaraLevha.tmin);
                 cnn.KonstriktifHataIslem(DesignMap.Localize("Bulon aralıkları (EN 1993-1-8 Tablo 3.3): e1 = {0:0.#}, e2 = {1:0.#}, p1 = {2:0.#}, p2 = {3:0.#} mm; en az e = {4:0.#}, p1 = {5:0.#}, p2 = {6:0.#} mm",
                     "Bolt spacings (EN 1993-1-8 Table 3.3): e1 = {0:0.#}, e2 = {1:0.#}, p1 = {2:0.#}, p2 = {3:0.#} mm; least e = {4:0.#}, p1 = {5:0.#}, p2 = {6:0.#} mm",
                     e1 * 1000, e2 * 1000, Math.Min(p1, 1e6f) * 1000, Math.Min(p2, 1e6f) * 1000, mm[0].X * 1000, mm[0].Y * 1000, mm[0].Z * 1000), dbase);
             }
-            if (a < FuncConn.KayKalMin1)
-                cnn.KonstriktifHataIslem(DesignMap.Localize("Kaynak kalınlığı a = {0:0.#} mm < 3 mm", "Weld throat a = {0:0.#} mm < 3 mm", a * 1000), dbase);
         }
     }
 }

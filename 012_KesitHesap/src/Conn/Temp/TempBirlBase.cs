@@ -89,12 +89,46 @@ namespace KesitHesap.Conn.Temp
         }
     }
 
-    /// <summary>End plate bolts in two rows each side of the web.</summary>
+    /// <summary>
+    /// End plate bolts in two rows each side of the web (or on two legs, one each side): a
+    /// joint that takes no moment shares its N in tension and its V in shear evenly among them
+    /// (EN 1993-1-8 Table 3.4, the two together by its last row).
+    /// </summary>
     internal class AlinBulon2B : TempBirlBase
     {
         internal class BulonDizilim
         {
             internal List<Vec2> Yerler;
+        }
+
+        internal class OnemliBilgiler : TempBirlBase.OnemliBilgiler
+        {
+            internal string Komb;
+            internal float Ft, Fv, GKBulon;
+
+            internal OnemliBilgiler(AlinBulon2B hesap) : base(hesap) { }
+
+            internal static string[] BaslikBuff() => new[] { DesignMap.Localize("Kombinasyon", "Combination"), "Ft (kN)", "Fv (kN)", DesignMap.Localize("Bulon", "Bolt") };
+
+            internal override string[] GovdeBuff(Bir b) => new[] { Komb, Ft.ToString("0.##"), Fv.ToString("0.##"), GKBulon.ToString("0.###") };
+        }
+
+        readonly BulonDayanim BulDay;
+        readonly int n;
+
+        internal AlinBulon2B(BulonDayanim BulDay, BulonDizilim Dizilim)
+        {
+            this.BulDay = BulDay;
+            n = Dizilim.Yerler.Count;
+        }
+
+        /// <summary>The bolts under N and V (kN) of the combination.</summary>
+        internal OnemliBilgiler RunChecks(CombEkYonetmelik cmb, double N, double V, DocBase dbase)
+        {
+            var ob = new OnemliBilgiler(this) { Komb = cmb.ToString(), Ft = (float)(System.Math.Abs(N) / n), Fv = (float)(System.Math.Abs(V) / n) };
+            ob.GKBulon = BulDay.GuvTensionShear(cmb, ob.Ft, ob.Fv);
+            if (dbase != null) BulDay.CiktiOlus(null, dbase, ob.Ft, ob.Fv, ob.GKBulon);
+            return ob;
         }
     }
 

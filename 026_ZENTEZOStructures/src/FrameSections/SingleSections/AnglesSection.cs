@@ -67,7 +67,10 @@ public partial class AnglesSection : GeometricSection
 
     public float h { get; set; }
 
-    public float t { get; set; }
+    /// <summary>
+    /// The legs' thickness, which is the section's web thickness (tw).
+    /// </summary>
+    public float t { get => (float)WebThickness; set => WebThickness = value; }
 
     public float r1 { get; set; }
 
