@@ -300,30 +300,37 @@ namespace Tests
         }
 
         // The anchor layout of a column base (HEA200 column in mm, 2 x 2 M20 anchors: plate 322 x
-        // 332, anchors 256 and 266 apart, holes 22) among the connection drawings, at 1/10 on a
-        // sheet in metres: the plate 0.0322 x 0.0332, four holes of radius 0.0011, dimensioned
-        // in mm.
+        // 332, anchors 190 + 3 x 22 = 256 and 200 + 66 = 266 apart, holes 22) among the
+        // connection drawings, at 1/10 on a sheet in metres: the plate 0.0322 x 0.0332 about
+        // its middle, the four holes of radius 0.0011 at (±0.0128, ±0.0133), dimensioned in mm.
+        // Two such bases are drawn once, counted 2; a third with M24 anchors (holes 26) apart.
         [Fact]
         public void ColumnBaseAnchorLayoutIsDimensionedInMillimetres()
         {
             var structure = new Structure(false, true);
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
-            structure.Frames.Add(column);
-            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
-            columnbase.SetDefaults();
-            columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
-            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
-            if (!structure.Connections.Contains(columnbase)) structure.Connections.Add(columnbase);
+            foreach ((double x, int d) in new[] { (0.0, 20), (6000.0, 20), (12000.0, 24) })
+            {
+                var column = new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+                structure.Frames.Add(column);
+                var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = structure };
+                columnbase.SetDefaults();
+                columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(d, 2, 2);
+                columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500 });
+                if (!structure.Connections.Contains(columnbase)) structure.Connections.Add(columnbase);
+            }
             var data = new StrctDataHolder();
             data.YapiYukle(structure);
 
-            var block = GenelCizim.BirlesCizHepsi(data, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).Single(b => b.Name == "ANKRAJ YERLEŞİMİ");
+            var blocks = GenelCizim.BirlesCizHepsi(data, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
 
+            Assert.Single(blocks, b => b.Name.StartsWith("BİRLEŞİM") && b.Name.EndsWith("(2 ADET)"));
+            var layouts = blocks.Where(b => b.Name == "ANKRAJ YERLEŞİMİ").ToList();
+            Assert.Equal(2, layouts.Count);
+            var block = Assert.Single(layouts, b => b.Entities.OfType<Circle>().All(c => System.Math.Abs(c.R - 0.0011) < 1e-9));
             var plate = Assert.Single(block.Entities.OfType<PoliLine>().Where(p => p.Layer?.Name == "LevhaDetay")).ToPoints();
-            Assert.Equal((0.0322, 0.0332), (System.Math.Round(plate.Max(p => p.X) - plate.Min(p => p.X), 9), System.Math.Round(plate.Max(p => p.Y) - plate.Min(p => p.Y), 9)));
-            var holes = block.Entities.OfType<Circle>().ToList();
-            Assert.Equal(4, holes.Count);
-            Assert.All(holes, c => Assert.Equal(0.0011, c.R, 9));
+            Assert.All(plate, p => Assert.Equal((0.0161, 0.0166), (System.Math.Round(System.Math.Abs(p.X), 9), System.Math.Round(System.Math.Abs(p.Y), 9))));
+            var holes = block.Entities.OfType<Circle>().Select(c => (System.Math.Round(c.Point1.X, 9), System.Math.Round(c.Point1.Y, 9))).OrderBy(c => c).ToArray();
+            Assert.Equal(new[] { (-0.0128, -0.0133), (-0.0128, 0.0133), (0.0128, -0.0133), (0.0128, 0.0133) }, holes);
             Assert.Equal(new[] { "256", "266", "322", "332" }, block.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
             Assert.Contains("4 ANKRAJ", block.Entities.OfType<Text>().Select(t => t.text));
         }

@@ -155,13 +155,15 @@ namespace YapiCizim
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PaftaYonet BirlesCizHepsi(StrctDataHolder str, out DrawingFormats format, CizimOps o, string FirmaIsim)
         {
-            // Each connection with its members and parts, seen from the side of its first member.
+            // Each connection with its members and parts, seen from the side of its first member;
+            // alike ones (BirlesimCizim.BirlesGrup) drawn once with their count.
             format = o.CizimFormati();
             PaftaYonet ret = null;
-            foreach (DetailBase con in str.Yapi.Connections)
+            foreach (BirlesimCizim.BirlesimGrp bir in BirlesimCizim.BirlesGrup(str, false, null))
             {
+                DetailBase con = bir.hepsi[0];
                 Frame ana = (con.ConnectionStructureElements ?? new StructureElement[0]).OfType<Frame>().FirstOrDefault();
-                PaftaYonet p = GenelCizimYap(con, (int)WPFDrawer.EkranKomut.BirlesHepsi, ana?.DirectionY ?? Vector3d.YAxis, ana?.DirectionZ ?? Vector3d.ZAxis, str, out _, o, FirmaIsim, format);
+                PaftaYonet p = GenelCizimYap(con, (int)WPFDrawer.EkranKomut.BirlesHepsi, ana?.DirectionY ?? Vector3d.YAxis, ana?.DirectionZ ?? Vector3d.ZAxis, str, out _, o, FirmaIsim, format, bir.hepsi.Count);
                 // A column base with its anchor layout beside it.
                 TemelCizim.AnkrajAcilim ank = TemelCizim.AnkrajAcilim.BirlAnkAc(con, o.OlcekKesit);
                 if (ank != null)

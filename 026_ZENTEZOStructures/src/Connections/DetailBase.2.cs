@@ -996,8 +996,14 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool IsShapeCongruent(StructureBaseElement other, ShapeCongruentOption mode)
         {
-            // Any other element counts as congruent under every mode.
-            return true;
+            // The same kind of connection, each of its parts and connectors (bolts, anchors,
+            // welds) matched by one of the other's of the same kind and shape.
+            bool Eslesir(ConnectionElement[] a, ConnectionElement[] b)
+            {
+                var kalan = b.ToList();
+                return a.Length == b.Length && a.All(x => kalan.Remove(kalan.FirstOrDefault(y => y.GetType() == x.GetType() && x.IsShapeCongruent(y, mode))));
+            }
+            return other is DetailBase d && d.GetType() == GetType() && Eslesir(Parts, d.Parts) && Eslesir(Connectors, d.Connectors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
