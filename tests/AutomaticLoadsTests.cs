@@ -20,6 +20,7 @@ using ZENTEZO.Structures.Loads.TemperatureLoads;
 using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.FrameLoads;
 using ZENTEZO.FiniteElements.Loads.NodeLoads;
+using ZENTEZO.FiniteElements.Loads.ShapeLoad;
 using ZENTEZO.FiniteElements.Solvers;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
@@ -494,22 +495,47 @@ namespace Tests
             Assert.Equal(0.24f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
         }
 
-        // EN 1991-1-4 on the same walls, vb 27 m/s, terrain category II (z0 0.05 m): at ze = 12 m
-        // cr = 0.19 ln(12 / 0.05) = 1.041321, vm = 28.11568 m/s, Iv = 0.182460, qp = (1 + 7 Iv)
-        // × 0.625 × vm² = 1.125078 kN/m²; the windward wall takes 0.7 qp = 0.787555 and the
-        // leeward -0.5 qp = -0.562539, both acting along +X.
+        // EN 1991-1-4 on the same walls and a side wall along the wind at y = 0, vb 27 m/s, terrain
+        // category II (z0 0.05 m): at ze = 12 m cr = 0.19 ln(12 / 0.05) = 1.041321, vm =
+        // 28.11568 m/s, Iv = 0.182460, qp = (1 + 7 Iv) × 0.625 × vm² = 1.125078 kN/m². Table 7.1
+        // at h/d = 12 / 6 = 2: D +0.8, E -0.5 - 0.2 × (2 - 1) / 4 = -0.55; the windward wall takes
+        // 0.900062, the leeward -0.618793, both acting along +X. e = min(6, 2 × 12) = 6 m = d: the
+        // side wall takes A (-1.2) to e/5 = 1.2 m from the upwind face and B (-0.8) beyond,
+        // 1.350094 and 0.900062 pulling it out (its local 3 is -Y).
         [Fact]
-        public void EnWindOnTheWallsByThePeakVelocityPressure()
+        public void EnWindOnTheWallsByTheirZones()
         {
             var model = new FeStructure(new AnalysisOption(), true);
             SurfaceShape Wall(double x) => new SurfaceShape(new[] { new Vector3d(x, 0, 0), new Vector3d(x, 6, 0), new Vector3d(x, 6, 12), new Vector3d(x, 0, 12) }, null);
-            SurfaceShape windward = Wall(0), leeward = Wall(6);
+            SurfaceShape windward = Wall(0), leeward = Wall(6), side = new SurfaceShape(new[] { new Vector3d(0, 0, 0), new Vector3d(6, 0, 0), new Vector3d(6, 0, 12), new Vector3d(0, 0, 12) }, null);
+            model.AddShapes(windward, leeward, side);
+
+            new AutomaticWindLoadEC(0) { Vb = 27 }.CreateAutomaticLoad(model, new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind });
+
+            Assert.Equal(0.900062f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
+            Assert.Equal(0.618793f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
+            var zones = side.Loads.Cast<YayılıGroupLoad>().ToArray();
+            Assert.Equal(new[] { 1.350094, 0.900062 }, zones.Select(z => (double)z.Load), new DoubleComparer(5));
+            Assert.Equal(1.2, zones[0].Points.Max(p => p.X), 6);
+        }
+
+        // EN 1991-1-4, Table 7.4a (θ = 0) on a duopitch roof of 15°, faces 4 m wide and 10 m long,
+        // eaves on the ground, wind along X across the ridge: z below zmin, qp(2 m) = 0.648547
+        // kN/m²; the windward face takes F -0.9 (two corners), G -0.8 and H -0.3, the leeward J
+        // -1.0 and I -0.4, times qp (suctions; both faces' local 3 points inwards).
+        [Fact]
+        public void EnWindOnADuopitchRoofByTable74a()
+        {
+            var model = new FeStructure(new AnalysisOption(), true);
+            double r = 4 * System.Math.Tan(15 * System.Math.PI / 180);
+            var windward = new SurfaceShape(new[] { new Vector3d(0, 0, 0), new Vector3d(0, 10, 0), new Vector3d(4, 10, r), new Vector3d(4, 0, r) }, null);
+            var leeward = new SurfaceShape(new[] { new Vector3d(4, 0, r), new Vector3d(4, 10, r), new Vector3d(8, 10, 0), new Vector3d(8, 0, 0) }, null);
             model.AddShapes(windward, leeward);
 
             new AutomaticWindLoadEC(0) { Vb = 27 }.CreateAutomaticLoad(model, new LoadCaseStatic("W") { CaseType = LoadCaseType.Wind });
 
-            Assert.Equal(0.787555f, ((SurfaceLoad)windward.Loads.Single()).Load, 5);
-            Assert.Equal(0.562539f, ((SurfaceLoad)leeward.Loads.Single()).Load, 5);
+            Assert.Equal(new[] { -0.583692, -0.583692, -0.518838, -0.194564 }, windward.Loads.Cast<YayılıGroupLoad>().Select(z => (double)z.Load), new DoubleComparer(5));
+            Assert.Equal(new[] { -0.648547, -0.259419 }, leeward.Loads.Cast<YayılıGroupLoad>().Select(z => (double)z.Load), new DoubleComparer(5));
         }
 
         // The flat 6 × 4 m roof above as a 0.2 m shell on 4 m walls, against the wall rising 4 m

@@ -47,12 +47,16 @@ namespace ZENTEZO.Structures.Loads.WindLoads
             // Heights are taken from the lowest point of the surfaces (the ground).
             ground = surfaces.Min(s => CalculateExtents(s.BoundPoints)[0]);
             // The building's extent across the wind (b), its height (h), e = min(b, 2h) (EN
-            // 1991-1-4, 7.2.2), and the upwind edge of its roofs.
+            // 1991-1-4, 7.2.2), its upwind face and depth along the wind (d), and the upwind edge
+            // of its roofs.
             across = new Vector3d(-direction.Y, direction.X, 0);
             var points = surfaces.SelectMany(s => s.BoundPoints).ToArray();
             acrossmin = points.Min(p => p.Dot(across));
             acrossmax = points.Max(p => p.Dot(across));
-            e = Math.Min(acrossmax - acrossmin, 2 * (CalculateExtents(points)[1] - ground));
+            var h = CalculateExtents(points)[1] - ground;
+            e = Math.Min(acrossmax - acrossmin, 2 * h);
+            upwind = points.Min(p => p.Dot(direction));
+            hd = h / (points.Max(p => p.Dot(direction)) - upwind);
             var roofs = surfaces.Where(IsRoof).SelectMany(s => s.BoundPoints).ToArray();
             roofedge = roofs.Length == 0 ? 0 : roofs.Min(p => p.Dot(direction));
             var normals = FindSurfacesContainWind(surfaces);
@@ -81,6 +85,20 @@ namespace ZENTEZO.Structures.Loads.WindLoads
                 }
                 return;
             }
+            // A wall along the wind takes the zones A (to e/5 from the upwind face), B (to e) and C
+            // (EN 1991-1-4, 7.2.2(2), Figure 7.5).
+            if (Math.Abs(b.Dot(d)) <= 0.001)
+            {
+                var zones = new[] { Tuple.Create("A", 0.0, e / 5), Tuple.Create("B", e / 5, e), Tuple.Create("C", e, double.MaxValue) };
+                foreach (var zone in zones)
+                {
+                    var points = Clip(Clip(a.BoundPoints, d, upwind + zone.Item2, true), d, upwind + zone.Item3, false);
+                    var w = (float)(sign * q * Interpolate(Walls[zone.Item1], WallRatios, hd));
+                    if (points.Length >= 3)
+                        a.AddLoad(new FiniteElements.Loads.ShapeLoad.YayılıGroupLoad(c, LoadAddType.Automatic) { Points = points, Loads = points.Select(p => w).ToArray(), Load = w, Direction = YayılıLoadDirection.Local3 });
+                }
+                return;
+            }
             a.AddLoad(new FiniteElements.Loads.ShellLoads.SurfaceLoad(c, (float)(sign * q * CalculateCoefficient(a, b, d)), LoadAddType.Automatic, YayılıLoadDirection.Local3));
         }
 
@@ -106,7 +124,7 @@ namespace ZENTEZO.Structures.Loads.WindLoads
             bool leeward = across && slope.Dot(d) > 0;
             double start = across ? a.BoundPoints.Min(p => p.Dot(d)) : roofedge;
             double[] row(string zone) => angle < 5 ? FlatRoof[zone] : across ? DuopitchAcross[zone] : DuopitchAlong[zone];
-            double cpe(string zone) => angle < 5 ? row(zone)[0] : Interpolate(row(zone), angle);
+            double cpe(string zone) => angle < 5 ? row(zone)[0] : Interpolate(row(zone), RoofAngles, angle);
             var zones = new List<Tuple<Vector3d[], double>>();
             var near = Clip(a.BoundPoints, d, start + e / 10, false);
             var far = Clip(a.BoundPoints, d, start + e / 10, true);
@@ -148,14 +166,15 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         }
 
         /// <summary>
-        /// Linear interpolation in the table's row over the roof angles 5, 15, 30, 45, 60, 75.
+        /// Linear interpolation in the table's row over its columns (the roof angles 5, 15, 30,
+        /// 45, 60, 75; the walls' h/d), beyond them the end values.
         /// </summary>
-        static double Interpolate(double[] row, double angle)
+        static double Interpolate(double[] row, double[] columns, double x)
         {
-            int i = Array.FindLastIndex(RoofAngles, x => x <= angle);
+            int i = Array.FindLastIndex(columns, c => c <= x);
             if (i < 0) return row[0];
-            if (i == RoofAngles.Length - 1) return row[i];
-            return row[i] + (row[i + 1] - row[i]) * (angle - RoofAngles[i]) / (RoofAngles[i + 1] - RoofAngles[i]);
+            if (i == columns.Length - 1) return row[i];
+            return row[i] + (row[i + 1] - row[i]) * (x - columns[i]) / (columns[i + 1] - columns[i]);
         }
 
         static readonly double[] RoofAngles = { 5, 15, 30, 45, 60, 75 };
@@ -185,20 +204,31 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         };
 
         /// <summary>
-        /// While loads are made: the horizontal across the wind, the building's extents along it,
-        /// e, and the upwind edge of the roofs (along the wind).
+        /// EN 1991-1-4, Table 7.1: the cpe,10 of the zones A to E of vertical walls at h/d 0.25, 1
+        /// and 5 (WallRatios).
         /// </summary>
-        Vector3d across;
-        double acrossmin, acrossmax, e, roofedge;
+        static readonly double[] WallRatios = { 0.25, 1, 5 };
+        static readonly Dictionary<string, double[]> Walls = new Dictionary<string, double[]>
+        {
+            ["A"] = new[] { -1.2, -1.2, -1.2 }, ["B"] = new[] { -0.8, -0.8, -0.8 }, ["C"] = new[] { -0.5, -0.5, -0.5 },
+            ["D"] = new[] { 0.7, 0.8, 0.8 }, ["E"] = new[] { -0.3, -0.5, -0.7 },
+        };
 
         /// <summary>
-        /// A surface facing the wind takes the pressure Cfdik (EN 1991-1-4, Table 7.1, zone D:
-        /// +0.7 to +0.8), the others the suction Cfparalel (zones C and E: -0.5).
+        /// While loads are made: the horizontal across the wind, the building's extents across
+        /// it, e, the upwind edge of the roofs and the upwind face (along the wind), and h/d.
+        /// </summary>
+        Vector3d across;
+        double acrossmin, acrossmax, e, roofedge, upwind, hd;
+
+        /// <summary>
+        /// A wall facing the wind takes zone D's pressure, one facing away zone E's suction (EN
+        /// 1991-1-4, Table 7.1, at the building's h/d).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double CalculateCoefficient(SurfaceShape a, Vector3d b, Vector3d c)
         {
-            return b.Dot(c) < -0.001 ? Cfdik : -Cfparalel;
+            return Interpolate(Walls[b.Dot(c) < 0 ? "D" : "E"], WallRatios, hd);
         }
 
         /// <summary>
@@ -269,11 +299,8 @@ namespace ZENTEZO.Structures.Loads.WindLoads
         }
 
         /// <summary>
-        /// Same defaults as the ASCE class, 1.0, 0.7 and 0.5. Changing one class does not change
-        /// the other.
+        /// The structural factor cs cd (EN 1991-1-4, 6.1), 1 by default.
         /// </summary>
         public double Cs = 1.0;
-        public double Cfdik = 0.7;
-        public double Cfparalel = 0.5;
     }
 }
