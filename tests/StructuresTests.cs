@@ -466,3 +466,30 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Models;
+
+    public class FrameModelTests
+    {
+        // A member's model is its section swept along it: an I 200x100 (web 5.6, flanges 8.5)
+        // has A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm², so a 6000 long beam's
+        // solid holds 2724.8 x 6000 = 16 348 800 mm³. Its end cuts (start 100, end 200) shorten
+        // it to 5700: 2724.8 x 5700 = 15 531 360 mm³.
+        [Fact]
+        public void MemberModelIsSectionAlongItsCutLength()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+
+            Assert.Equal(16348800, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
+            beam.StartPointCut = 100;
+            beam.EndPointCut = 200;
+            Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
+        }
+
+        // Volume the solid's outward faces enclose (divergence theorem over their triangles).
+        static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
+            Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
+    }
+}

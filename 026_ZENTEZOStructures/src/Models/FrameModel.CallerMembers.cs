@@ -5,8 +5,6 @@ namespace ZENTEZO.Structures.Models
     // Values the callers of FrameModel set and read under these names.
     public partial class FrameModel
     {
-        public SolidBrep BRepSolidframe { get; set; }
-
         public Solid Solidframe { get; set; }
     }
 }

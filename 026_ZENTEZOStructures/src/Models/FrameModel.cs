@@ -19,7 +19,7 @@ namespace ZENTEZO.Structures.Models
     public partial class FrameModel : Model
     {
         #region Ctor
-        public FrameModel(Frame frame) : base(frame)
+        public FrameModel(Frame frame)
         {
             Frame = frame;
         }
@@ -31,27 +31,11 @@ namespace ZENTEZO.Structures.Models
 
         }
         /// <summary>
-        /// Returns the first end bounding surface the ray hits with a positive result from
-        /// Intersect, or null if none does.
-        /// </summary>
-        public ConnectionSurface IntersectEndBoundignSurface(RayD ray)
-        {
-            var bounds = this.getendboundingplane();
-            foreach (var surface in bounds)
-            {
-                if (surface.Intersect(ray) > 0)
-                    return surface;
-            }
-            return null;
-        }
-        /// <summary>
-        /// Registers this model with the frame's structure model and stores both extents. The
-        /// single-argument constructor does neither, so its extents stay zero.
+        /// Stores both extents. The single-argument constructor leaves them zero.
         /// </summary>
         public FrameModel(Frame frame, double startextent, double endextent)
         {
             Frame = frame;
-            frame.StructureModel.AddElementModel(this);
             startextendofset = startextent;
             endextendofset = endextent;
         }
@@ -65,247 +49,7 @@ namespace ZENTEZO.Structures.Models
         }
         #endregion
 
-        #region BoundingPlane
-        private ConnectionSurface[] onlyendbound;
-        public ConnectionSurface[] BoundingPlaneAll
-        {
-            get;
-            set;
-        }
 
-        public override ConnectionSurface[] GetBoundingPlanesAll()
-        {
-            if (BoundingPlaneAll == null)
-            {
-                CreateBoundingPlanes();
-            }
-            return BoundingPlaneAll;
-        }
-
-        private ConnectionSurface[] createendboundplane()
-        {
-            var bounds = GetBoundingPlanesAll();
-            // Both slots stay null unless the full set has exactly four surfaces. Slot 0 takes
-            // index 3 and slot 1 takes index 1.
-            ConnectionSurface[] onlyend = new ConnectionSurface[2];
-            if (bounds.Length == 4)
-            {
-                var end1 = bounds[3];
-                var end2 = bounds[1];
-                onlyend[0] = end1;
-                onlyend[1] = end2;
-            }
-            return onlyend;
-        }
-
-        public ConnectionSurface[] BoundingPlane { get; set; }
-        public override ConnectionSurface[] GetBoundingPlanes()
-        {
-            if (BoundingPlane == null)
-            {
-                CreateBoundingPlanes();
-            }
-            // With rounded corners the two end planes come from the full bounding set and are
-            // cached in onlyendbound. Otherwise the plain BoundingPlane array is returned.
-            if (Frame.RoundingCorner)
-            {
-                if (onlyendbound == null)
-                    onlyendbound = createendboundplane();
-                return onlyendbound;
-            }
-            else
-                return BoundingPlane;
-        }
-
-        public override ModelShape GetShape()
-        {
-            if (this.lastmodelshape == null)
-            {
-                lastmodelshape = new ModelShape(this);
-                // Both address triples are registered, but the active address is the one that
-                // includes the member id.
-                lastmodelshape.SettedAdresses.Add((ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddres));
-                lastmodelshape.SettedAdresses.Add((ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddresWithMemberId));
-                lastmodelshape.SetAddres(ModelShapeAddres.StructureAddres, ModelShapeAddres.MemberAddres, ModelShapeAddres.ElementAddresWithMemberId);
-            }
-            return this.lastmodelshape;
-        }
-
-        /// <summary>
-        /// Fills BoundingPlaneAll and BoundingPlane together, so either lazy getter triggers this
-        /// once for both.
-        /// </summary>
-        private void CreateBoundingPlanes()
-        {
-            StartBoundingP2D = BoundingSectionModel.StartSection.GraphicsPoints;
-            EndBoundingP2D = BoundingSectionModel.EndSection.GraphicsPoints;
-            startinsertsections = (List<Vector3d>[])BoundingSectionModel.StartSection.GetSectionCenters();
-
-            endinsertsections = (List<Vector3d>[])BoundingSectionModel.EndSection.GetSectionCenters();
-
-
-            ConnectionSurface[] onlyends = new ConnectionSurface[2];
-
-
-            // The full array is sized by the combined number of start and end section centre
-            // lists.
-            ConnectionSurface[] allbounds = new ConnectionSurface[startinsertsections.Length + endinsertsections.Length];
-
-            // One end surface joins the first two start and end bounding points. The other joins
-            // points 2 and 3.
-            var endboundstart = this.createboundsurfacefrom_fourpoints(StartBoundingP2D[0], StartBoundingP2D[1], EndBoundingP2D[0], EndBoundingP2D[1]);
-            var endboundend = this.createboundsurfacefrom_fourpoints(StartBoundingP2D[2], StartBoundingP2D[3], EndBoundingP2D[2], EndBoundingP2D[3]);
-
-            onlyends[0] = endboundstart;
-            onlyends[1] = endboundend;
-            allbounds[0] = endboundstart;
-            allbounds[3] = endboundend;
-            // Side surfaces are built from consecutive pairs of end bounding points, written from
-            // slot 4 on.
-            for (int i = 1; i < startinsertsections.Length + 1; i++)
-            {
-                var pstart = this.EndBoundingP2D[i - 1];
-                var pend = this.EndBoundingP2D[i];
-                var boundsurface = this.createboundsurfacefrom_twopoints(pstart, pend);
-                allbounds[3 + i] = boundsurface;
-            }
-            // Side surfaces from consecutive start bounding points are written from slot 2 on.
-            for (int i = 1; i < endinsertsections.Length + 1; i++)
-            {
-                var pstart = this.StartBoundingP2D[i - 1];
-                var pend = this.StartBoundingP2D[i];
-                var boundsurface = this.createboundsurfacefrom_twopoints(pstart, pend);
-                allbounds[1 + i] = boundsurface;
-            }
-
-
-            this.BoundingPlaneAll = allbounds;
-            this.BoundingPlane =  onlyends;
-        }
-
-        /// <summary>
-        /// Only the second copy of each point goes through GlobalMatrix. The first copy stays in
-        /// local coordinates.
-        /// </summary>
-        private ConnectionSurface createboundsurfacefrom_twopoints(Vector2d p1, Vector2d p2)
-        {
-            var p2start = p2.ToVector3d;
-            var p1start = p1.ToVector3d;
-            var p2end = p2start.TransformToWorld(this.GlobalMatrix);
-            var p1end = p1start.TransformToWorld(this.GlobalMatrix);
-
-            var boundsurface = new SurfaceD(new Curves.Curve(p2start, p1start, p2end, p1end));
-            var plane = new ConnectionSurface(boundsurface);
-            return plane;
-        }
-        /// <summary>
-        /// Start points are kept local and end points are moved to world space before the surface
-        /// curve is built.
-        /// </summary>
-        private ConnectionSurface createboundsurfacefrom_fourpoints(Vector2d p1, Vector2d p2, Vector2d p1end, Vector2d p2end)
-        {
-
-            var p2start = p2.ToVector3d;
-            var p1start = p1.ToVector3d;
-            var p2endt = p2end.ToVector3d.TransformToWorld(this.GlobalMatrix);
-            var p1endt = p1end.ToVector3d.TransformToWorld(this.GlobalMatrix);
-
-            var boundsurface = new SurfaceD(new Curves.Curve(p2start, p1start, p2endt, p1endt));
-            var plane = new ConnectionSurface(boundsurface);
-            return plane;
-        }
-        /// <summary>
-        /// LeftToRight casts from the start node along the local X axis. Otherwise it casts from
-        /// the end node along the reversed axis.
-        /// </summary>
-        public override RayD[] GetModelRays(bool LeftToRight, double extendlenght)
-        {
-            ZENTEZO.Graphics.Vector3d startpoint, Startdier, endpoint;
-            if (LeftToRight)
-            {
-                startpoint = this.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix);
-                endpoint = this.EndNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else
-            {
-                startpoint = Frame.EndNode.Location.ToVector3d().TransformToWorld(GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix) * -1;
-                endpoint = Frame.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-
-            // Ray length is the frame length plus extendlenght, narrowed to float. For example,
-            // Length 3000 with extend 200 gives 3200.
-            var ray = new RayD(startpoint, Startdier, (float)(extendlenght + Length));
-            return new RayD[1] { ray };
-        }
-        /// <summary>
-        /// The flag must agree with the node. startnode true needs the frame's start node, false
-        /// needs its end node. Any other combination throws.
-        /// </summary>
-        public override RayD[] GetModelRays(NodeSt Node, bool startnode, double extendlenght)
-        {
-            if (Node == null)
-            {
-                throw new System.Exception("verilen uzuvun başlangıç veya bitiş düğümleriyle kesişmiyor lütfen doğru uzuv geçin");
-            }
-            ZENTEZO.Graphics.Vector3d startpoint, Startdier, endpoint;
-            if (startnode && Frame.StartNode == Node)
-            {
-                startpoint = this.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix);
-                endpoint = this.EndNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else if (!startnode && Frame.EndNode == Node)
-            {
-                startpoint = Frame.EndNode.Location.ToVector3d().TransformToWorld(GlobalMatrix);
-                Startdier = this.UcsOrtToYAxis.XAxis.TransformToWorld(this.GlobalMatrix) * -1;
-                endpoint = Frame.StartNode.Location.ToVector3d().TransformToWorld(this.GlobalMatrix);
-            }
-            else
-            {
-                throw new System.Exception("verilen uzuvun başlangıç veya bitiş düğümleriyle kesişmiyor lütfen doğru uzuv geçin");
-            }
-            var ray = new RayD(startpoint, Startdier, (float)(extendlenght + Length));
-            return new RayD[1] { ray };
-        }
-
-        #endregion
-
-        #region ConnectionPlanes
-        internal ConnectionSurface[] ConnectionPlanes
-        {
-            get;
-            set;
-        }
-        /// <summary>
-        /// Built lazily on first call and reused after that.
-        /// </summary>
-        public override ConnectionSurface[] GetConectionPlanes()
-        {
-            if (ConnectionPlanes == null)
-            {
-                this.GetConnectionsPlanes();
-            }
-            return ConnectionPlanes;
-        }
-        internal ConnectionSurface[] ConnectionPlanesFull
-        {
-            get;
-            set;
-        }
-        /// <summary>
-        /// Built lazily on first call and reused after that.
-        /// </summary>
-        public override ConnectionSurface[] GetConectionPlanesFull()
-        {
-            if (ConnectionPlanesFull == null)
-            {
-                this.createconnectionplanesFullinfrom();
-            }
-            return ConnectionPlanesFull;
-        }
-        #endregion
 
         #region InfoCreation
         private double startextendofset;
@@ -314,338 +58,21 @@ namespace ZENTEZO.Structures.Models
         public double StartExtendOfset => startextendofset;
         public double EndExtendOfset => endextendofset;
 
-        #region ConnectionPlanesInfrom
-        public BoltConnectionSurface[][] BoltConnectionPlanes
-        {
-            get;
-            set;
-        }
-        /// <summary>
-        /// The useroundingcorner argument does not affect the cached result. The planes are built
-        /// once from section info.
-        /// </summary>
-        protected override BoltConnectionSurface[][] GetBoltConectionPlanesInner(bool useroundingcorner)
-        {
-            if (this.BoltConnectionPlanes == null)
-            {
-                createbolctconnectionplanesfrominfo();
-            }
-            return BoltConnectionPlanes;
-        }
-
-
-        public WeldConnectionSurface[] WeldConnectionPlanes
-        {
-            get;
-            set;
-        }
-        protected override WeldConnectionSurface[] GetWeldConectionPlanesInner()
-        {
-            if (this.WeldConnectionPlanes == null)
-            {
-                createweldconnectionplanesfrominfo();
-            }
-            return this.WeldConnectionPlanes;
-        }
-
-        private ZENTEZO.Structures.Models.ModelGeometry.ModelShape lastmodelshape;
-
-        /// <summary>
-        /// Reference points are lifted to z = 0 in local space and then moved to world space before
-        /// the surface is built.
-        /// </summary>
-        private ConnectionSurface createconnectionplanefrominfo(SectionConectionPlaneInfo infostart, SectionConectionPlaneInfo infoend)
-        {
-            List<Vector3d> StartControlPointsXYZHolder = new List<Vector3d>();
-            List<Vector3d> EndControlPointsXYZHolder = new List<Vector3d>();
-            foreach (var item in infostart.SectionReferencePoints)
-            {
-                Vector3d itemCP = new Vector3d(item.X, item.Y, 0);
-                StartControlPointsXYZHolder.Add(itemCP.TransformToWorld(GlobalMatrix));
-            }
-            foreach (var item in infoend.SectionReferencePoints)
-            {
-                Vector3d itemCP = new Vector3d(item.X, item.Y, 0);
-                EndControlPointsXYZHolder.Add(itemCP.TransformToWorld(GlobalMatrix));
-            }
-
-            // Two points at each end give a flat plane and three give the three-point form. Any
-            // other count, or mismatched counts, returns null.
-            if ((StartControlPointsXYZHolder.Count == 2) && (EndControlPointsXYZHolder.Count == 2))
-            {
-                return createconnectionplane(StartControlPointsXYZHolder.ToArray(), EndControlPointsXYZHolder.ToArray());
-            }
-            if ((StartControlPointsXYZHolder.Count == 3) && (EndControlPointsXYZHolder.Count == 3))
-            {
-                return createconnectionplane3(StartControlPointsXYZHolder.ToArray(), EndControlPointsXYZHolder.ToArray());
-            }
-            return null;
-        }
-        private BoltConnectionSurface createboltconnectionplanefrominfo(SectionBoltConnecttablePlaneInfo info)
-        {
-            List<Vector3d> StartControlPointsXYZHolder = new List<Vector3d>();
-            foreach (var item in info.SectionBoltholePoints)
-            {
-                Vector3d itemCP = new Vector3d(item.X, item.Y, 0);
-                StartControlPointsXYZHolder.Add(itemCP.TransformToWorld(GlobalMatrix));
-            }
-
-            // A bolt surface needs exactly two hole points. Any other count returns null.
-            if (StartControlPointsXYZHolder.Count == 2)
-            {
-                return createboltconnectionplane(StartControlPointsXYZHolder.ToArray(), info.area);
-            }
-
-            return null;
-        }
-        private WeldConnectionSurface createweldconnectionplanefrominfo(SectionWeldConnecttablePlaneInfo infostart, SectionWeldConnecttablePlaneInfo infoend)
-        {
-            List<Vector3d> StartControlPointsXYZHolder = new List<Vector3d>();
-            List<Vector3d> EndControlPointsXYZHolder = new List<Vector3d>();
-            foreach (var item in infostart.SectionWeldPoints)
-            {
-                Vector3d itemCP = new Vector3d(item.X, item.Y, 0);
-                StartControlPointsXYZHolder.Add(itemCP.TransformToWorld(GlobalMatrix));
-            }
-            foreach (var item in infoend.SectionWeldPoints)
-            {
-                Vector3d itemCP = new Vector3d(item.X, item.Y, 0);
-                EndControlPointsXYZHolder.Add(itemCP.TransformToWorld(GlobalMatrix));
-            }
-
-            if ((StartControlPointsXYZHolder.Count == 2) && (EndControlPointsXYZHolder.Count == 2))
-            {
-                return createweldconnectionplane(StartControlPointsXYZHolder.ToArray(), EndControlPointsXYZHolder.ToArray());
-            }
-            // Two points at both ends give a flat weld plane. More than two at either end gives a
-            // curved surface. Fewer points return null.
-            if ((StartControlPointsXYZHolder.Count > 2) || (EndControlPointsXYZHolder.Count > 2))
-            {
-                return createweldconnectionplanecurved(StartControlPointsXYZHolder.ToArray(), EndControlPointsXYZHolder.ToArray());
-            }
-            return null;
-        }
-
         #endregion
 
-
-
-        public WeldSectionInfo[] WeldSectionInfos
-        {
-            get;
-            set;
-        }
-        /// <summary>
-        /// Built lazily by getinfo on first call.
-        /// </summary>
-        public override WeldSectionInfo[] GetWeldSectionInfo()
-        {
-            if (WeldSectionInfos == null)
-            {
-                getinfo();
-            }
-            return WeldSectionInfos;
-        }
-        /// <summary>
-        /// Walks each info's edges. When another edge shares an edge's location, that other edge is
-        /// appended to the current run. When no match exists, the run so far becomes a new
-        /// WeldSectionInfo and the run restarts.
-        /// </summary>
-        private WeldSectionInfo[] SortWeldSectionInfos(WeldSectionInfo[] infos)
-        {
-            var listof = new List<WeldSectionInfo>();
-            for (int i = 0; i < infos.Length; i++)
-            {
-                var info = infos[i];
-                var item = info.Edges.ToList();
-                List<WeldSectionInfoEdge> weldSectionInfoEdges = new List<WeldSectionInfoEdge>();
-                for (int j = 0; j < item.Count; j++)
-                {
-                    var lastpoint = item[j].location;
-                    bool finded = false;
-                    for (int k = 0; k < item.Count; k++)
-                    {
-                        if (k == j)
-                            continue;
-                        if (item[k].location == lastpoint)
-                        {
-                            weldSectionInfoEdges.Add(item[k]);
-                            finded = true;
-                            break;
-                        }
-                    }
-                    if (!finded)
-                    {
-                        var info2 = new WeldSectionInfo(weldSectionInfoEdges.ToArray());
-                        listof.Add(info2);
-                        weldSectionInfoEdges.Clear();
-                    }
-                }
-            }
-            return listof.ToArray();
-        }
-
-        private WeldSectionInfo[] ConvertToWeldSectionInfo(SectionWeldSectionInfo startinfo, SectionWeldSectionInfo endinfo)
-        {
-            // Start and end sections must have the same number of segments, because they are
-            // paired by index.
-            if (startinfo.SectionWeldInfoSegments.Length != endinfo.SectionWeldInfoSegments.Length)
-            {
-                throw new Exception("info segment lengths different please check! maybe revit model geometry gotted to wrong way");
-            }
-
-            var starttransform = startinfo.Location.ToVector3d().TransformToWorld(GlobalMatrix);
-            var infos = new WeldSectionInfo[startinfo.SectionWeldInfoSegments.Length];
-            for (int i = 0; i < infos.Length; i++)
-            {
-                var segmentstart = startinfo.SectionWeldInfoSegments[i];
-                var segmentend = endinfo.SectionWeldInfoSegments[i];
-                // Weld infos are paired by index as well. The end segment must have at least as
-                // many entries as the start segment.
-                var info = new WeldSectionInfoEdge[segmentstart.WeldInfos.Length];
-                for (int j = 0; j < segmentstart.WeldInfos.Length; j++)
-                {
-                    var sstart = segmentstart.WeldInfos[j];
-                    var send = segmentend.WeldInfos[j];
-                    var v2 = new Vector3d(sstart.location.X, sstart.location.Y, 0);
-                    var v3 = new Vector3d(send.location.X, send.location.Y, 0);
-                    info[j] = Convert(starttransform, v2, v3, segmentstart);
-
-                }
-                infos[i] = new WeldSectionInfo(info);
-
-            }
-            return infos;
-        }
-
-        /// <summary>
-        /// The edge direction is the normalised world vector from the start weld point to the
-        /// matching end point. The edge location is relative to startpoint.
-        /// </summary>
-        public WeldSectionInfoEdge Convert(Vector3d startpoint, Vector3d v2, Vector3d v3, SectionWeldSectionInfoSegment segment)
-        {
-            var pstarttransformed1 = v2.TransformToWorld(GlobalMatrix);
-            var transformedenddir1 = v3.TransformToWorld(GlobalMatrix);
-            var dir1 = (transformedenddir1 - pstarttransformed1).Normalize();
-            var weld = segment.WeldInformation;
-            var weldinfo = new WeldSectionLocationInfo(weld.weldX, weld.weldY, weld.weldXchange, weld.weldYchange, weld.weldXstrongness, weld.weldXylabstrongness, WeldChuque.NoPrepare);
-            // The 2D weld location maps X to local X and Y to local Z before the world transform.
-            var locationedge = new Vector3d(weld.location.X, 0, weld.location.Y).TransformToWorld(GlobalMatrix) - startpoint;
-
-            return new WeldSectionInfoEdge(pstarttransformed1, dir1, 1, segment.edgelenght, weldinfo, locationedge, segment.hasstarteDge, segment.hasendedDge);
-
-        }
-        #endregion
-
-        #region WeldableInfo
-        private object lockobject = new object();
-        private Dictionary<WeldEdgeTip, WeldableEdge[]> weldableedges = new Dictionary<WeldEdgeTip, WeldableEdge[]>();
-        public WeldableEdge[] GetWeldableEdgesCurvedSpecial(WeldEdgeTip tip)
-        {
-            if (weldableedges.ContainsKey(tip))
-            {
-                return weldableedges[tip];
-            }
-            return new WeldableEdge[0];
-        }
-        /// <summary>
-        /// Results are cached per tip. The first lookup runs outside the lock, and the build inside
-        /// it overwrites the entry for that tip.
-        /// </summary>
-        public override WeldableEdge[] GetWeldableEdges(WeldEdgeTip tip)
-        {
-            if (weldableedges.ContainsKey(tip))
-            {
-                return weldableedges[tip];
-            }
-
-            lock (lockobject)
-            {
-                var weldingsectioninfos = GetWeldSectionInfo();
-                List<WeldableEdge> weldableEdges = new List<WeldableEdge>();
-                for (int i = 0; i < weldingsectioninfos.Length; i++)
-                {
-                    var weldsectioninfo = weldingsectioninfos[i];
-                    for (int j = 0; j < weldsectioninfo.Edges.Length; j++)
-                    {
-                        var edge = weldsectioninfo.Edges[j];
-
-                        // Edges already assigned to a connection table are never weldable.
-                        if (edge.HasAssighnedConnectionTable)
-                        {
-                            continue;
-                        }
-
-                        // HasStartEdge is tested first, so an edge flagged for both start and end
-                        // is only offered for StartEdge. Edges with no tip flags are offered for
-                        // every tip.
-                        if (edge.HasStartEdge)
-                        {
-                            if (tip == WeldEdgeTip.StartEdge)
-                            {
-                                weldableEdges.Add(edge);
-                            }
-                        }
-                        else if (edge.HasEndEdge)
-                        {
-                            if (tip == WeldEdgeTip.EndEdge)
-                            {
-                                weldableEdges.Add(edge);
-                            }
-                        }
-                        else if (edge.HasBothEdge)
-                        {
-                            if (edge.HasStartEdge)
-                            {
-                                if (tip == WeldEdgeTip.StartEdge)
-                                {
-                                    weldableEdges.Add(edge);
-                                }
-                            }
-                            if (edge.HasEndEdge)
-                            {
-                                if (tip == WeldEdgeTip.EndEdge)
-                                {
-                                    weldableEdges.Add(edge);
-                                }
-                            }
-                        }
-                        else
-                        {
-                            weldableEdges.Add(edge);
-                        }
-                    }
-                }
-                weldableedges[tip] = weldableEdges.ToArray();
-            }
-            return weldableedges[tip];
-
-        }
-
-        #endregion
 
         #region Solid
         private ModelSolidOption lastoption;
         private double lastsectionboundofset;
         private double laststartextent;
         private double lastendextend;
-        private ZENTEZO.SolidL.SolidBrep lastbrepsolid;
-        private ModelSolidOption lastoptionbrep;
         /// <summary>
-        /// Returns the last built solid without rebuilding. The option is not used here.
+        /// The solid built for the option (getsolidframe).
         /// </summary>
         public override Solid getsolid(ModelSolidOption option)
         {
-            return this.Solidframe;
+            return getsolidframe(option);
         }
-        /// <summary>
-        /// Returns the last built BRep without rebuilding. The option is not used here.
-        /// </summary>
-        public override SolidBrep getsolidBrep(ModelSolidOption option)
-        {
-            return this.BRepSolidframe;
-        }
-
         /// <summary>
         /// Rebuilds when the option, the bound offset or either end extent has changed since the
         /// last build. Otherwise the cached solid is returned.
@@ -663,146 +90,35 @@ namespace ZENTEZO.Structures.Models
             return this.Solidframe;
         }
 
-        public SolidBrep getbrepsolidframe(ModelSolidOption option, double sectionboundofset = 0)
-        {
-            // This check does not look at the extents. It shares lastsectionboundofset with
-            // getsolidframe, so a call to one can change whether the other rebuilds.
-            if (option != lastoptionbrep || sectionboundofset != lastsectionboundofset)
-            {
-                this.BRepSolidframe = createbrepsolid(option, sectionboundofset);
-                lastoptionbrep = option;
-                lastsectionboundofset = sectionboundofset;
-            }
-            return this.BRepSolidframe;
-        }
-
-        private SolidBrep createbrepsolid(ModelSolidOption option, double sectionboundofset = 0)
-        {
-            var component = Frame.SectionRegionDatas;
-            var sec0 = component[0];
-            // Each section becomes a tuple of points at z = 0, arc data or null for each segment,
-            // and per-segment arc flags.
-            var startdata = (sec0.sectionControlPoints2d.Select(item => new Vector3d(item.X, item.Y, 0)).ToArray(),
-                           sec0.segments.Select(item => item.IsarcSegment ? new RegionInfoIsArc(item.ArcCenter.ToVector3d, item.ArcRadius, item.ArcStartAngle, item.ArcEndAngle) : null).ToArray(),
-                           sec0.segments.Select(item => item.IsarcSegment).ToArray());
-            var sec1 = component[1];
-            var enddata = (sec1.sectionControlPoints2d.Select(item => new Vector3d(item.X, item.Y, 0)).ToArray(),
-                           sec1.segments.Select(item => item.IsarcSegment ? new RegionInfoIsArc(item.ArcCenter.ToVector3d, item.ArcRadius, item.ArcStartAngle, item.ArcEndAngle) : null).ToArray(),
-                           sec1.segments.Select(item => item.IsarcSegment).ToArray());
-            var items = component.Select(item => (item.sectionControlPoints2d.Select(item => new Vector3d(item.X, item.Y, 0)).ToArray(),
-                           item.segments.Select(item => item.IsarcSegment ? new RegionInfoIsArc(item.ArcCenter.ToVector3d, item.ArcRadius, item.ArcStartAngle, item.ArcEndAngle) : null).ToArray(),
-                           item.segments.Select(item => item.IsarcSegment).ToArray())).ToArray();
-            var processors = (Frame.procStartSection, Frame.procEndSection);
-            // Built in local coordinates, then moved to world space by GlobalMatrix.
-            BrepSolid solid = new(startdata, items, enddata, processors, CreateBrepData(), 1);
-            return solid.ConvertTransfrom(GlobalMatrix);
-        }
 
         private Solid createsolid(ModelSolidOption option, double sectionboundofset = 0)
         {
-            var component = Frame.SectionRegionDatas;
-            var solid = Solid.Empty;
-            solid = getsolid_düz(component, option);
-
-            // The sweep and cuts are done in local coordinates, then moved to world space.
-            return solid.ConvertTransfrom(GlobalMatrix);
+            return getsolid_düz(option);
         }
 
         private Solid getsolidarc(RegionData[] datas, ModelSolidOption option)
         {
             return null;
         }
-        private Solid CreateEndPlaneCut(bool start, Curves.Curve curve)
-        {
-            var metadata = Frame.sectionMetaData;
-            var procstart = Frame.procStartSection;
-            var procend = Frame.procEndSection;
-            Vector3d[] cpoints;
-            switch (procstart.proc)
-            {
-                case ProcessType.normal:
-                    break;
-                case ProcessType.isexactcutting:
-                    break;
-                case ProcessType.simplecutting:
-                    cpoints = metadata.FirstSectionControlPoints(HasPlateState.With);
-                    break;
-            }
-
-            return Solid.Empty;
-        }
         /// <summary>
-        /// Sweeps the final section along the frame axis, then subtracts cutting boxes at each
-        /// extended end.
+        /// Sweeps the member's section along its axis from the extended start point to the
+        /// extended end point.
         /// </summary>
-        private Solid getsolid_düz(RegionData[] datas, ModelSolidOption option)
+        private Solid getsolid_düz(ModelSolidOption option)
         {
-            var data = datas[0];
-            var b1 = getboundforcut(Frame.StartNode.Location.ToVector3d(), StartPlane, datas[0]);
-
-            var start = Solid.Empty;
-            var ends = Solid.Empty;
-            Solid extendstart, extendend, solid;
-
-            // A zero extent leaves this end as Solid.Empty, so its cut has nothing to remove.
-            if (startextendofset != 0.0)
-            {
-                var c = data.sectionControlPoints2d.ToVector3dArray(item => item.ToVector3d);
-                var minx = c.Select(item => item.X).Min();
-                var miny = c.Select(item => item.Y).Min();
-
-                // The box is 10 thick along the axis. Its cross size is twice the minimum X and Y
-                // of the section points.
-                var sizes = new Vector3((float)(minx * 2), (float)(miny * 2), 10);
-                // The box centre sits extent + 10 before the start point. For example, an extent
-                // of 50 places it 60 units back along -DirectionX.
-                var center = StartGraphicsPoint - Frame.DirectionX * (startextendofset + 10);
-                start = Solid.CreateCuboid(center, Frame.DirectionX, -1 * Frame.DirectionZ, -1 * Frame.DirectionY, sizes);
-            }
-
-            if (endextendofset != 0.0)
-            {
-                var c = data.sectionControlPoints2d.ToVector3dArray(item => item.ToVector3d);
-                var minx = c.Select(item => item.X).Min();
-                var miny = c.Select(item => item.Y).Min();
-                var sizes = new Vector3((float)(minx * 2), (float)(miny * 2), 10);
-
-                // Mirrors the start cut: the centre sits extent + 10 past the end point along
-                // DirectionX.
-                var center = EndGraphicsPoint + Frame.DirectionX * (endextendofset + 10);
-                ends = Solid.CreateCuboid(center, Frame.DirectionX, Frame.DirectionZ, Frame.DirectionY, sizes);
-            }
-            extendstart = start;
-            extendend = ends;
-
-            // Only the Default option is supported. Any other option throws before the cuts run.
-            if (option == ModelSolidOption.Default)
-            {
-                var component = Frame.FinalSectionRegionMesh;
-                var p2dv3 = new Vector3d[component.Length];
-                for (int i = 0; i < p2dv3.Length; i++)
-                {
-                    Vector2d item = component[i];
-                    p2dv3[i] = new Vector3d(item.X, item.Y, 0);
-                }
-                solid = Solid.CreateLinearSweep(new Curves.Curve(p2dv3),
-                Curves.Curve.LineAt(StartGraphicsPoint, EndGraphicsPoint), 0);
-            }
-            else
-            {
-                throw new Exception("no define option");
-            }
-            // The end box is subtracted first and the start box second. Each step works on the
-            // result of the one before.
-            solid = solid.BooleanDifference(solid, extendend);
-            solid = solid.BooleanDifference(solid, extendstart);
-
-
-            return solid;
+            var start = GetStartGraphicPoint();
+            return Frame.CreateSectionSolid(start, start.DistanceTo(GetEndGraphicPoint()));
         }
         #endregion
 
         #region Info
+
+        /// <summary>
+        /// The member's ends after its start and end point cuts (StartPointCut, EndPointCut: the
+        /// frame end offsets of its editor); a negative cut lengthens the member.
+        /// </summary>
+        Vector3d StartGraphicsPoint => Frame.DrawStart + Frame.DirectionX.Normalize() * Frame.StartPointCut;
+        Vector3d EndGraphicsPoint => Frame.DrawEnd - Frame.DirectionX.Normalize() * Frame.EndPointCut;
 
         internal Vector3d GetStartGraphicPoint()
         {
@@ -816,26 +132,6 @@ namespace ZENTEZO.Structures.Models
             return EndGraphicsPoint + Frame.DirectionX.Normalize() * endextendofset;
         }
 
-        /// <summary>
-        /// The plane passes through the extended start point, with its normal along the
-        /// world-transformed local X axis.
-        /// </summary>
-        private PlaneD GetStartPlane()
-        {
-            var point = GetStartGraphicPoint();
-            var dir = UcsOrtToYAxis.XAxis.TransformToWorld(GlobalMatrix);
-            return new PlaneD(point, dir);
-        }
-        /// <summary>
-        /// The plane passes through the extended end point and shares its normal with the start
-        /// plane.
-        /// </summary>
-        private PlaneD GetEndPlane()
-        {
-            var point = GetEndGraphicPoint();
-            var dir = UcsOrtToYAxis.XAxis.TransformToWorld(GlobalMatrix);
-            return new PlaneD(point, dir);
-        }
         #endregion
 
     }

@@ -8,6 +8,10 @@ namespace ZENTEZO.Structures.Models {
     /// no surfaces, rays, edges or hits from it.
     /// </summary>
     public class FrameModelCurved : FrameModel {
+            public FrameModelCurved(Frame frame) : base(frame)
+            {
+            }
+
             public void createcurveddata()
             {
 

@@ -60,9 +60,14 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public Connections.FrameBoltLayout SectionProperties => new Connections.FrameBoltLayout(this);
 
         /// <summary>
-        /// The member's model for a cut that reaches extend past its ends (the member's own
-        /// model; FrameModel, which would lengthen it, stays out of the build).
+        /// The member's model lengthened by extend past both its ends, for a cut that reaches
+        /// past them.
         /// </summary>
-        public Models.Model GetModel(float extend) => GetModel();
+        public Models.Model GetModel(float extend) => new Models.FrameModel(this, extend);
+
+        /// <summary>
+        /// The member's model: the solid of its section along its length (FrameModel).
+        /// </summary>
+        protected override Models.Model CreateMathematicModel() => new Models.FrameModel(this);
 }
 }

@@ -9,22 +9,25 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The member's solid: each region of its section, centred on the axis (width along
         /// DirectionY, depth along DirectionZ), drawn along the member from its start to its end.
         /// </summary>
-        public SolidL.Solid Solid
+        public SolidL.Solid Solid => CreateSectionSolid(DrawStart, Length);
+
+        /// <summary>
+        /// Each region of the member's section, centred on the axis (width along DirectionY,
+        /// depth along DirectionZ), drawn along DirectionX from start over length.
+        /// </summary>
+        internal SolidL.Solid CreateSectionSolid(Graphics.Vector3d start, double length)
         {
-            get
+            var data = Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality);
+            if (data == null)
+                return null;
+            var bound = data.GetBound();
+            var center = new Graphics.Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
+            var solids = data.Regions.Select(region =>
             {
-                var data = Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality);
-                if (data == null)
-                    return null;
-                var bound = data.GetBound();
-                var center = new Graphics.Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
-                var solids = data.Regions.Select(region =>
-                {
-                    var points = region.calculatePathPoints().Select(p => DrawStart + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray();
-                    return SolidL.Solid.CreateExtrudeSolid(points, DirectionX, Length, points.Length > 1 && points[0].DistanceTo(points[points.Length - 1]) < 1e-9);
-                }).ToArray();
-                return SolidL.Solid.CombineAll(solids);
-            }
+                var points = region.calculatePathPoints().Select(p => start + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray();
+                return SolidL.Solid.CreateExtrudeSolid(points, DirectionX, length, points.Length > 1 && points[0].DistanceTo(points[points.Length - 1]) < 1e-9);
+            }).ToArray();
+            return SolidL.Solid.CombineAll(solids);
         }
 
         /// <summary>
