@@ -597,6 +597,39 @@ namespace Tests
             Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
         }
+        // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
+        // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,
+        // 120 wide, 240 + 2 x 20 = 280 long) outside its end; the 2 x 2 M20 bolts at the plate's
+        // mid plane, 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis. The single joint's
+        // plate on the beam starting at 6000 (x from 5980 to 6000, bolts at 5990) cuts the main
+        // beam; the double's plates stand back to back at 6000 (the first beam's from 6000 to
+        // 6020), its bolts through both.
+        [Fact]
+        public void EndPlatesCloseTheSecondaryBeamsEndsAndAreBolted()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(6000, -6000, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            var sub1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            var sub2 = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            (double, double)[] x(ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle p) => new[] { p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.X, 6)) }.Select(c => (c.Min(), c.Max())).ToArray();
+            var single = new BeamBeamEndPlate { Structure = structure };
+            single.CreateConnection(main, sub2);
+            Assert.Same(single.EndPlate, Assert.Single(single.Parts));
+            Assert.Equal("PL20x120x280", single.EndPlate.GetSectionString());
+            Assert.Equal(new[] { (5980d, 6000d) }, x(single.EndPlate));
+            Assert.Equal(new[] { (5990d, -30d, 2884.9), (5990d, -30d, 3115.1), (5990d, 30d, 2884.9), (5990d, 30d, 3115.1) },
+                single.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.Same(main, Assert.Single(single.Cuts.OfType<CutFrameElementPlane>()).ParentElement);
+
+            var twin = new BeamBeamDoubleEndPlate { Structure = structure };
+            twin.CreateConnection(main, sub1, sub2);
+            Assert.Equal(new[] { twin.EndPlate1, twin.EndPlate2 }, twin.Parts);
+            Assert.Equal(new[] { (6000d, 6020d), (5980d, 6000d) }, new[] { twin.EndPlate1, twin.EndPlate2 }.SelectMany(x));
+            Assert.Equal(4, twin.Bolt.AllBolts.Count);
+        }
     }
 
     public class DoubleBeamColumnConnectionTests

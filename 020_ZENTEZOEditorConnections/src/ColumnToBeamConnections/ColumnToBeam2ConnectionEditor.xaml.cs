@@ -41,7 +41,7 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
         public string Header => "Column To Beam Connection";
     }
 
-    [EditorType(typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam3), typeof(BeamBeamStiffenerEndPlate), typeof(BeamBeamStiffenerEndPlateWelded), typeof(ColumnSpliceWeldPlate))]
+    [EditorType(typeof(ConnectionColumnToBeam1), typeof(ConnectionColumnToBeam3), typeof(BeamBeamStiffenerEndPlate), typeof(BeamBeamStiffenerEndPlateWelded), typeof(ColumnSpliceWeldPlate), typeof(BeamBeamEndPlate), typeof(BeamBeamDoubleEndPlate))]
     public partial class ColumnToBeam1ConnectionEditor : UserControl, IEditorControl
     {
         public ColumnToBeam1ConnectionEditor()
@@ -59,7 +59,8 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
                 objects.Where(l => l is ConnectionColumnToBeam1).Cast<ConnectionColumnToBeam1>().ToList();
 
             // A beam's end plate bolted to the main beam's closing plate (BeamBeamStiffenerEndPlate)
-            // has the same plate and bolts; the welded end plates (ConnectionColumnToBeam3, the
+            // or to the main beam (BeamBeamEndPlate) has the same plate and bolts, the two-sided one
+            // its first plate and its bolts; the welded end plates (ConnectionColumnToBeam3, the
             // welded beam-to-beam one, the welded column splice) the plate and no bolts, so the
             // bolt editors are filled only when bolted ones are selected.
             var stiffened = objects.OfType<BeamBeamStiffenerEndPlate>().ToArray();
@@ -68,9 +69,16 @@ namespace ZENTEZO.Editor.Connections.ColumnToBeamConnections
                 ConnectionColumnToBeam3 c => c.EndPlate,
                 BeamBeamStiffenerEndPlateWelded c => c.EndPlate,
                 ColumnSpliceWeldPlate c => c.EndPlate,
+                BeamBeamEndPlate c => c.EndPlate,
+                BeamBeamDoubleEndPlate c => c.EndPlate1,
                 _ => null,
             }).Where(p => p != null)).ToArray());
-            var bolts = conns.Select(l => l.BoltEndPlate).Concat(stiffened.Select(c => c.BoltEndPlate)).ToArray();
+            var bolts = conns.Select(l => l.BoltEndPlate).Concat(stiffened.Select(c => c.BoltEndPlate)).Concat(objects.Select(o => o switch
+            {
+                BeamBeamEndPlate c => c.BoltEndPlate,
+                BeamBeamDoubleEndPlate c => c.Bolt,
+                _ => null,
+            }).Where(b => b != null)).ToArray();
             if (bolts.Length == 0)
                 return;
             bolt_property_editor.SetSource(bolts);

@@ -18,8 +18,18 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         public BoltFrameEndPlate BoltEndPlate { get; set; }
         public CutFrameElementPlane Cut { get; set; }
 
+        /// <summary>
+        /// The secondary beam's end closed by a plate of its end plate defaults, welded all round,
+        /// bolted through the main beam; the main beam cut at the plate.
+        /// </summary>
         public override void SetPartsInner()
         {
+            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame2, Utility.ReferanceSide.H2); parts.Add(EndPlate);
+            EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+
+            BoltEndPlate = new BoltFrameEndPlate("BB-BoltEndPlate", Frame2, EndPlate); Parts.Add(BoltEndPlate);
+
+            Cut = new CutFrameElementPlane(Frame1, EndPlate, true); Parts.Add(Cut);
         }
         public override void SetDefaults()
         {
