@@ -488,6 +488,23 @@ namespace Tests
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
         }
 
+        // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
+        // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
+        // 20 x 120 x 280 = 672 000 mm³.
+        [Fact]
+        public void PlateModelIsItsPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+
+            Assert.Equal(672000, Volume(endplate.EndPlate.GetModel().getsolid(new ModelSolidOption())), 0);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

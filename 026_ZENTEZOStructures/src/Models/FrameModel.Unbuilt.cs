@@ -14,9 +14,6 @@ using ZENTEZO.SolidL;
 using System.Numerics;
 using Curves = ZENTEZO.Graphics.Curves;
 
-namespace ZENTEZO.Structures.Models
-{
-
 // Members of FrameModel that nothing built calls, written against an API no part holds (section
 // connection, bolt and weld infos of another shape, bound section models, model shapes, a B-rep
 // sweep builder, processed end sections): left out of the build (ZENTEZO.Structures.csproj);

@@ -9,11 +9,10 @@ using ZENTEZO.Structures.Models.ModelGeometry;
 
 using System.Linq;
 
-using static SectionDesigner.Analysis.SectionPlate;
 
 namespace ZENTEZO.Structures.Models
 {
-  public class PlateModel : Model
+  public partial class PlateModel : Model
   {
     #region Fields
     #endregion
@@ -30,135 +29,21 @@ namespace ZENTEZO.Structures.Models
       set;
     }
     #endregion
-    private WeldSectionInfo[] lastWeldSectionInfo;
-    private WeldableEdge[] lastWeldableEdges;
     private WeldConnectionSurface[] lastWeldConectionPlanes;
     /// <summary>
-    /// Builds the plate corners in a local frame: width along x, length along y, and the bottom
-    /// lifted by PushDir*PushDist. The top is the bottom plus Thicknes in z. Both are rotated from
-    /// the reference axis (Z for XY alignment, otherwise Y) onto Plate.Normal and moved to
-    /// BottomRefPoint.
+    /// The plate's corners: the rectangle round its outline (plate-axis points) on its bottom
+    /// face, width along its main direction and length along its top direction. The top is the
+    /// bottom plus the thickness along the normal.
     /// </summary>
     private void GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints)
     {
-      Vector3d Vector3dNormal = (Plate.Alignment == PartAlignment.XY) ? Vector3d.UnitZ : Vector3d.UnitY;
-      Vector3d Normal = Plate.Normal;
-      Vector3d nn = Vector3dNormal.CrossProduct(Normal);
-      // A zero cross product means the normal is parallel to the reference axis, and no rotation
-      // is applied. The antiparallel case also gives a zero cross product, so it is not rotated
-      // either.
-      double Rotation = nn.LengthSquared == 0 ? 0 : Vector3dNormal.GetAngle(Normal);
-      Vector3d CenterPoint = Plate.BottomRefPoint;
-      Vector3d[] BottomPointTranslated = new Vector3d[4] {
-        new Vector3d(-Plate.Width / 2, -Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
-        new Vector3d(Plate.Width / 2, -Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
-        new Vector3d(Plate.Width / 2,  Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
-        new Vector3d(-Plate.Width / 2,  Plate.Lenght / 2, Plate.PushDir * Plate.PushDist),
-};
-      Vector3d[] BottomPointRotated = new Vector3d[4];
-      Vector3d[] BottomPointsTransformed = new Vector3d[4];
-
-      Vector3d[] TopPointTranslated = new Vector3d[4];
-      Vector3d[] TopPointRotated = new Vector3d[4];
-      Vector3d[] TopPointsTransformed = new Vector3d[4];
-      for (int i = 0; i < 4; ++i)
-      {
-        if (Rotation != 0)
-        {
-          BottomPointRotated[i] = BottomPointTranslated[i].GetRotated(Vector3D.GetRay(Vector3d.Zeros, nn), Rotation);
-          TopPointTranslated[i] = BottomPointTranslated[i] + new Vector3d(0, 0, Plate.Thicknes);
-          TopPointRotated[i] = TopPointTranslated[i].GetRotated(Vector3D.GetRay(Vector3d.Zeros, nn), Rotation);
-
-        }
-        else
-        {
-          BottomPointRotated[i] = BottomPointTranslated[i];
-          TopPointTranslated[i] = BottomPointTranslated[i] + new Vector3d(0, 0, Plate.Thicknes);
-          TopPointRotated[i] = TopPointTranslated[i];
-        }
-        BottomPointsTransformed[i] = BottomPointRotated[i] + CenterPoint;
-        TopPointsTransformed[i] = TopPointRotated[i] + CenterPoint;
-
-      }
-      BottomPoints = BottomPointsTransformed;
-      TopPoints = TopPointsTransformed;
-
+      var outline = Plate.GetNotChamferedPoints();
+      double xmin = outline.Min(p => p.X), xmax = outline.Max(p => p.X), ymin = outline.Min(p => p.Y), ymax = outline.Max(p => p.Y);
+      BottomPoints = new[] { new Vector2d(xmin, ymin), new Vector2d(xmax, ymin), new Vector2d(xmax, ymax), new Vector2d(xmin, ymax) }.Select(p => Plate.Bottomposition + Plate.ConvertPoint_2d_to_3d(p)).ToArray();
+      TopPoints = BottomPoints.Select(p => p + Plate.Normal * Plate.Thickness).ToArray();
     }
     #region Public Methodes
 
-    /// <summary>
-    /// The result is cached after the first build and never cleared, so later changes to the plate
-    /// are not picked up.
-    /// </summary>
-    public override WeldSectionInfo[] GetWeldSectionInfo()
-    {
-      if (lastWeldSectionInfo != null)
-        return lastWeldSectionInfo;
-      return createWeldSectionInfo();
-    }
-    private WeldSectionInfo[] createWeldSectionInfo()
-    {
-      Vector3d[] TopPoints;
-      Vector3d[] BottomPoints;
-      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
-
-      // pointsArray is the same array as TopPoints, so the transform overwrites the corner points
-      // in place.
-      Vector3d[] pointsArray = TopPoints;
-      for (int i = 0; i < 4; ++i)
-      {
-        // These edges are in global coordinates, unlike the weldable edges and surfaces, which
-        // stay in the plate's local placement.
-        pointsArray[i] = Plate.GlobalTransform.Transform(pointsArray[i]);
-      }
-      WeldSectionInfo[] topWeldInfo = new WeldSectionInfo[4]{
-                new WeldSectionInfo(WeldEdgeTip.TOP1, new Vector3d[] { pointsArray[0], pointsArray[1] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.TOP2, new Vector3d[] { pointsArray[1], pointsArray[2] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.TOP3, new Vector3d[] { pointsArray[2], pointsArray[3] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.TOP4, new Vector3d[] { pointsArray[3], pointsArray[0] }, Plate.Thicknes,Plate)
-            };
-      pointsArray = BottomPoints;
-      for (int i = 0; i < 4; ++i)
-      {
-        pointsArray[i] = Plate.GlobalTransform.Transform(pointsArray[i]);
-      }
-      WeldSectionInfo[] bottomWeldInfo = new WeldSectionInfo[4]{
-                new WeldSectionInfo(WeldEdgeTip.BOTTOM1, new Vector3d[] { pointsArray[0], pointsArray[1] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.BOTTOM2, new Vector3d[] { pointsArray[1], pointsArray[2] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.BOTTOM3, new Vector3d[] { pointsArray[2], pointsArray[3] }, Plate.Thicknes,Plate),
-                new WeldSectionInfo(WeldEdgeTip.BOTTOM4, new Vector3d[] { pointsArray[3], pointsArray[0] }, Plate.Thicknes,Plate)
-            };
-      // Order is TOP1..TOP4 and then BOTTOM1..BOTTOM4; each edge runs from corner i to corner i+1.
-      lastWeldSectionInfo = topWeldInfo.Concat(bottomWeldInfo).ToArray();
-      return lastWeldSectionInfo;
-    }
-    /// <summary>
-    /// The cache holds all eight edges, and each call filters them by tip.
-    /// </summary>
-    public override WeldableEdge[] GetWeldableEdges(WeldEdgeTip tip)
-    {
-      if (lastWeldableEdges != null)
-        return lastWeldableEdges.Where(i => i.EdgesType == tip).ToArray();
-      return createWeldableEdges(tip);
-    }
-    private WeldableEdge[] createWeldableEdges(WeldEdgeTip tip)
-    {
-      Vector3d[] TopPoints;
-      Vector3d[] BottomPoints;
-      GetPlateTopBottomPoints(out TopPoints, out BottomPoints);
-      WeldableEdge[] edges = new WeldableEdge[8]{
-                new WeldableEdge(TopPoints[0],TopPoints[1], Plate, WeldEdgeTip.TOP1),
-                new WeldableEdge(TopPoints[1],TopPoints[2], Plate, WeldEdgeTip.TOP2),
-                new WeldableEdge(TopPoints[2],TopPoints[3], Plate, WeldEdgeTip.TOP3),
-                new WeldableEdge(TopPoints[3],TopPoints[0], Plate, WeldEdgeTip.TOP4),
-                new WeldableEdge(BottomPoints[0],BottomPoints[1], Plate, WeldEdgeTip.BOTTOM1),
-                 new WeldableEdge(BottomPoints[1],BottomPoints[2], Plate, WeldEdgeTip.BOTTOM2),
-                                  new WeldableEdge(BottomPoints[2],BottomPoints[3], Plate, WeldEdgeTip.BOTTOM3),
-                                                   new WeldableEdge(BottomPoints[3],BottomPoints[0], Plate, WeldEdgeTip.BOTTOM4)
-            };
-      lastWeldableEdges = edges;
-      return edges.Where(i => i.EdgesType == tip).ToArray();
-    }
     public override ModelShape GetShape()
     {
       return null;
@@ -181,7 +66,7 @@ namespace ZENTEZO.Structures.Models
       // section groups 1 to 4, and the bottom face (offset -Thicknes). The bottom corners run in
       // reverse order so its normal is opposite the top's.
       WeldConnectionSurface[] edges = new WeldConnectionSurface[10]{
-         new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],TopPoints[3],TopPoints[0] }, Plate.Thicknes, false,-1),
+         new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],TopPoints[3],TopPoints[0] }, Plate.Thickness, false,-1),
     new WeldConnectionSurface(new Vector3d[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0]}, 0, false, 1),
     new WeldConnectionSurface(new Vector3d[] { TopPoints[0],TopPoints[1],BottomPoints[1],BottomPoints[0]}, 0, false, 1),
     new WeldConnectionSurface(new Vector3d[] { TopPoints[1],TopPoints[2],BottomPoints[2],BottomPoints[1]}, 0, false, 2),
@@ -190,7 +75,7 @@ namespace ZENTEZO.Structures.Models
     new WeldConnectionSurface(new Vector3d[] { TopPoints[2],TopPoints[3],BottomPoints[3],BottomPoints[2]}, 0, false, 3),
          new WeldConnectionSurface(new Vector3d[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }, 0, false, 4),
     new WeldConnectionSurface(new Vector3d[] { TopPoints[3],TopPoints[0],BottomPoints[0],BottomPoints[3] }, 0, false, 4),
-                new WeldConnectionSurface(new Vector3d[] { BottomPoints[0],BottomPoints[3],BottomPoints[2],BottomPoints[1]}, -Plate.Thicknes, false,-1)
+                new WeldConnectionSurface(new Vector3d[] { BottomPoints[0],BottomPoints[3],BottomPoints[2],BottomPoints[1]}, -Plate.Thickness, false,-1)
             };
       lastWeldConectionPlanes = edges;
       return lastWeldConectionPlanes;
@@ -242,16 +127,12 @@ namespace ZENTEZO.Structures.Models
     public override Solid getsolid(ModelSolidOption option)
     {
       GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
-      double thickness = Plate.Thicknes;
-      Creator solidTest = new Creator(TopPoints[0], TopPoints[1], TopPoints[2], TopPoints[3], thickness);
-      return solidTest.GetSolid();
+      double thickness = Plate.Thickness;
+      return Solid.CreateExtrudeSolid(TopPoints, -Plate.Normal, thickness);
     }
     public override SolidBrep getsolidBrep(ModelSolidOption option)
     {
-      GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
-      double thickness = Plate.Thicknes;
-      Creator solidTest = new Creator(TopPoints[0], TopPoints[1], TopPoints[2], TopPoints[3], thickness);
-      return solidTest.GetSolidBrep();
+      return StructureElements.ShapeElementBase.ToBrep(getsolid(option));
     }
     #endregion
   }

@@ -640,8 +640,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 			// No model is built when there are no points.
 			if (plateprofile == null || plateprofile.Length == 0) return null;
 			var model = CreateFromPlanePoints(PlatePoints, this.PlateMaterial, MidPlanePosition + Normal * Thickness / 2, Normal, null, null, null);
-			// PlateModel stays out of the build (written against an API no part holds).
-			return null;
+			return new PlateModel(this);
 		}
 		/// <summary>
 		/// A plate's holes are measured from its mid plane position along its main and top
