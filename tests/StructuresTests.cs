@@ -476,7 +476,8 @@ namespace Tests
         // A member's model is its section swept along it: an I 200x100 (web 5.6, flanges 8.5)
         // has A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm², so a 6000 long beam's
         // solid holds 2724.8 x 6000 = 16 348 800 mm³. Its end cuts (start 100, end 200) shorten
-        // it to 5700: 2724.8 x 5700 = 15 531 360 mm³.
+        // it to 5700: 2724.8 x 5700 = 15 531 360 mm³; the model a cut takes 50 past both ends
+        // is 5800 long: 2724.8 x 5800 = 15 803 840 mm³.
         [Fact]
         public void MemberModelIsSectionAlongItsCutLength()
         {
@@ -486,6 +487,7 @@ namespace Tests
             beam.StartPointCut = 100;
             beam.EndPointCut = 200;
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
+            Assert.Equal(15803840, Volume(beam.GetModel(50).getsolid(new ModelSolidOption())), 0);
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
