@@ -476,7 +476,8 @@ namespace Tests
         // A member's model is its section swept along it: an I 200x100 (web 5.6, flanges 8.5)
         // has A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm², so a 6000 long beam's
         // solid holds 2724.8 x 6000 = 16 348 800 mm³. Its end cuts (start 100, end 200) shorten
-        // it to 5700: 2724.8 x 5700 = 15 531 360 mm³.
+        // it to 5700: 2724.8 x 5700 = 15 531 360 mm³; the model a cut takes 50 past both ends
+        // is 5800 long: 2724.8 x 5800 = 15 803 840 mm³.
         [Fact]
         public void MemberModelIsSectionAlongItsCutLength()
         {
@@ -486,6 +487,24 @@ namespace Tests
             beam.StartPointCut = 100;
             beam.EndPointCut = 200;
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
+            Assert.Equal(15803840, Volume(beam.GetModel(50).getsolid(new ModelSolidOption())), 0);
+        }
+
+        // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
+        // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
+        // 20 x 120 x 280 = 672 000 mm³.
+        [Fact]
+        public void PlateModelIsItsPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+
+            Assert.Equal(672000, Volume(endplate.EndPlate.GetModel().getsolid(new ModelSolidOption())), 0);
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
