@@ -659,6 +659,39 @@ namespace Tests
             Assert.Contains("Veff,Rd = 366.78 kN", text);
         }
 
+        // Two 2 m cantilevers (240 x 120, tw 6.2, tf 9.8) of S235 either side of a fixed main
+        // beam's end, joined by a BeamBeamDoubleEndPlate: each beam's end plate of the defaults
+        // (280 x 120 x 20) bolted to the other's by 2 x 2 M20 at ±115.1 about the axis. 10 kN at
+        // each tip, G: 1.35 G gives M = 27 kNm, V = 13.5 kN at each beam's end. Each plate bears
+        // on the other linearly (n = 1) over x from its pressed edge, the two pulled bolts (z =
+        // 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm; T = 27 /
+        // (0.2551 - x / 3) = 111.94 kN, 55.97 kN a bolt against Ft,Rd = 141.0 kN: 2.519; σ = 2 T /
+        // (0.12 x) = 44.71 MPa.
+        [Fact]
+        public void DoubleEndPlateSpliceTakesTheMomentOnItsBolts()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var main = new SteelBeam(new Vector3d(2000, -2000, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), s235)
+            { Name = "M1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var sub1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            var sub2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B2" };
+            yapi.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate { Structure = yapi };
+            joint.CreateConnection(main, sub1, sub2);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0 });
+            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Contains("Ft = 55.97", text);
+            Assert.Contains("σ = 44.71", text);
+        }
+
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
         // its one connection's check and the details the check writes.
         static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)

@@ -27,13 +27,62 @@ namespace KesitHesap.Conn
 
         Temp.TempBulonHes.OnemliBilgiler abOB;
         deprecated_AlinKaynak.OnemliBilgiler akOB;
+        Temp.KayGenMukavemet.OnemliBilgiler kayOB;
 
+        /// <summary>
+        /// The two beams whose end plates (EndPlate1, EndPlate2) are bolted together.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        Frame[] Beams() { return null; }
+        Frame[] Beams()
+        {
+            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn;
+            return new[] { c.SubBeam1, c.SubBeam2 };
+        }
 
+        /// <summary>
+        /// Each beam's end forces, under the connection combinations, on its end plate bolted to
+        /// the other beam's (TempBulonHes with the contact on that plate: the bolts in tension and
+        /// shear, the plate's bending, the contact's bearing) and on its welds round its section
+        /// on the plate (KayGenMukavemet); the governing beam's rows kept.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn;
+            var kirisler = Beams();
+            var levhalar = new[] { c.EndPlate1, c.EndPlate2 };
+            if (c.Bolt == null || kirisler.Any(k => k?.Section == null) || levhalar.Any(l => l == null))
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            abOB = null; kayOB = null;
+            for (int i = 0; i < 2; i++)
+            {
+                var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(kirisler[i], conn, out _, out Tesir[] ucTesir);
+                StandartBaslik(dbase, OutComb, "BeamBeamSpliceEndPlate");
+                var tbh = ucTesir == null ? null : TempBulonHes.StandartCalc(false, false, kirisler[i], kirisler[1 - i], conn, levhalar[i], null, null, 0, true, true, true, PreCalc, out _, out _, dbase);
+                if (tbh == null)
+                {
+                    yet |= Yetersiz.Bilinmeyen;
+                    dbase?.Add(Localize("Kirişin analiz sonucu ya da bulonu yok", "The beam has no analysis results or no bolts"));
+                    return;
+                }
+                var celik = levhalar[i].PlateMaterial ?? kirisler[i].Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
+                tbh.CelikTemas(levhalar[1 - i].PlateMaterial ?? celik);
+                tbh.RunChecks();
+                var ob = new TempBulonHes.OnemliBilgiler(tbh);
+                tbh.CiktiOlus(null, dbase);
+                var kaynak = conn.Welds.OfType<Weld>().FirstOrDefault(w => w.WeldedPart == levhalar[i]);
+                var kay = new KayGenMukavemet(kirisler[i], levhalar[i].Thickness / 1000, (kaynak?.FilletSizeValue ?? 0) / 1000, celik).RunChecks(OutComb, ucTesir, kirisler[i], dbase);
+                if (ob.GKBulonDeger < 1) yet |= Yetersiz.Bulon;
+                if (ob.GKLevhaDeger < 1 || ob.GKBetonDeger < 1) yet |= Yetersiz.Levha;
+                if (kay != null && kay.GKKaynak < 1) yet |= Yetersiz.Kaynak;
+                GuvenlikKatsayisiAyarla(ob.GKBulonDeger, ob.GKLevhaDeger, ob.GKBetonDeger, kay?.GKKaynak ?? float.PositiveInfinity);
+                if (abOB == null || System.Math.Min(ob.GKBulonDeger, ob.GKLevhaDeger) < System.Math.Min(abOB.GKBulonDeger, abOB.GKLevhaDeger)) abOB = ob;
+                if (kay != null && (kayOB == null || kay.GKKaynak < kayOB.GKKaynak)) kayOB = kay;
+            }
         }
 
         /// <summary>
@@ -42,7 +91,10 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // The table of these joints: its head, then a row a joint (the governing beam's combinations).
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(TempBulonHes.OnemliBilgiler.BaslikBuff(0)).Concat(KayGenMukavemet.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (abOB != null) { tab.Add(new[] { Name }.Concat(abOB.GovdeBuff(null)).Concat(kayOB?.GovdeBuff(null) ?? new string[4]).ToArray()); SatKul++; }
+            return null;
         }
     }
     #endregion BeamBeamSpliceEndPlate
