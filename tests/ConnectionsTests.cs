@@ -398,6 +398,25 @@ namespace Tests
             Assert.Equal(4, joint.BoltTop.AllBolts.Count);
         }
 
+        // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end
+        // plate joint: its 2 x 2 bolts, as the shop drawings and the bolt design read them, stand
+        // at the two T-stubs, a quarter of the flange width off the web (y -/+ 30) and on the
+        // flanges' mid planes (z 3000 -/+ (240 - 9.8) / 2 = 115.1), on the 20 thick plate's mid
+        // plane (x 95 - 10 = 85).
+        [Fact]
+        public void EndPlateBoltPositionsAreTheBoltsLaidAtTheFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ConnectionColumnToBeam1 { Structure = structure };
+            joint.CreateConnection(column, beam);
+            Assert.Equal(new[] { (85d, -30d, 2884.9), (85d, -30d, 3115.1), (85d, 30d, 2884.9), (85d, 30d, 3115.1) },
+                joint.BoltEndPlate.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);
@@ -534,9 +553,10 @@ namespace Tests
     {
         // An IPE240 beam (web 6.2) on the face of an HEA200 column: the rule's plate (100 along
         // the beam, 200 high, 15 thick) on the beam's web (y from 3.1 to 18.1), from the column's
-        // face (half its depth, 95, off its axis: x from 95 to 195); the 2 x 2 M20 bolts 1.5 x (20 + 2) = 33 in from its edges (x face + 33 and
-        // face + 67, z 3000 -/+ 67) at its mid plane (y 10.6); grip 15 + 6.2 + 25 = 46.2 gives the
-        // 50 long bolt. The plate, of no steel of its own, is of the beam's.
+        // face (half its depth, 95, off its axis: x from 95 to 195); its M20 bolts 1.5 x (20 + 2) =
+        // 33 in from its edges at its mid plane (y 10.6): two across it (z 3000 -/+ 67), but along
+        // it 100 - 2 x 33 = 34 < 2.4 x 22 leaves room for one, in the middle (x 145); grip 15 +
+        // 6.2 + 25 = 46.2 gives the 50 long bolt. The plate, of no steel of its own, is of the beam's.
         [Fact]
         public void ShearPlateStandsOnTheBeamWebFromTheColumnFace()
         {
@@ -554,7 +574,7 @@ namespace Tests
             var box = new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3)));
             Assert.Equal(new[] { (95d, 195d), (3.1, 18.1), (2900d, 3100d) }, box);
             var bolts = joint.BoltEndPlate.AllBolts;
-            Assert.Equal(new[] { (128d, 10.6, 2933d), (128d, 10.6, 3067d), (162d, 10.6, 2933d), (162d, 10.6, 3067d) },
+            Assert.Equal(new[] { (145d, 10.6, 2933d), (145d, 10.6, 3067d) },
                 bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(bolts, b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == joint.ShearPlate);
@@ -572,9 +592,10 @@ namespace Tests
         // fin plate: the main beam's end closed by the end plate of its defaults (20 thick, 120
         // wide, 240 + 2 x 20 = 280 long: x from 6000 to 6020); the fin plate 100 along the
         // secondary beam, 10 thick, 240 - 2 x (9.8 + 10) = 200.4 high, on its web (y from 3.1 to
-        // 13.1) from the end plate's face (x from 6020 to 6120), welded to the end plate; the
-        // 2 x 2 M20 bolts 33 in from its edges (x 6053 and 6087, z 3000 -/+ 67.2) at its mid plane
-        // (y 8.1), grip 10 + 6.2 + 25 = 41.2 giving the 45 long bolt.
+        // 13.1) from the end plate's face (x from 6020 to 6120), welded to the end plate; its M20
+        // bolts at its mid plane (y 8.1), one in the middle along it (x 6070: 100 - 2 x 33 holds no
+        // two 2.4 x 22 apart), two across 33 in from its edges (z 3000 -/+ 67.2), grip 10 + 6.2 +
+        // 25 = 41.2 giving the 45 long bolt.
         [Fact]
         public void FinPlateStandsOnTheSecondaryBeamWebFromTheEndPlate()
         {
@@ -592,7 +613,7 @@ namespace Tests
             var box = new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3)));
             Assert.Equal(new[] { (6020d, 6120d), (3.1, 13.1), (2899.8, 3100.2) }, box);
             var bolts = joint.BoltWeb.AllBolts;
-            Assert.Equal(new[] { (6053d, 8.1, 2932.8), (6053d, 8.1, 3067.2), (6087d, 8.1, 2932.8), (6087d, 8.1, 3067.2) },
+            Assert.Equal(new[] { (6070d, 8.1, 2932.8), (6070d, 8.1, 3067.2) },
                 bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);

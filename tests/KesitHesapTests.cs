@@ -413,21 +413,20 @@ namespace Tests
             }
         }
 
-        // A beam joined to a column by the shear plate the joint makes (100 x 200 x 15, S235; two
-        // rows of two M20 8.8 bolts, 34 apart along the beam, 134 across, 33 from the plate's
-        // edges; their centre 50 from the weld on the column's flange, at its head), P = 60 kN at
-        // mid-span. The
+        // A beam joined to a column by the shear plate the joint makes (100 x 200 x 15, S235; a
+        // line of two M20 8.8 bolts 134 apart across the beam, 33 from the plate's edges, at its
+        // middle, 50 from the weld on the column's flange, at its head: two bolts 100 - 2 x 33 =
+        // 34 apart along it would stand closer than 2.4 d0), P = 60 kN at mid-span. The
         // connection checks (EN 1990) take 1.35G: V = 40.5 kN, M = V e = 2.025 kNm about the
-        // bolts' centre (Σr² = 19112 mm²), the corner bolt √((M 67/Σr²)² + (V/4 + M 17/Σr²)²) =
-        // 13.88 kN. EN 1993-1-8 Table 3.4, d0 = 22: on the 6.2 web (e1 = 110.2 - 67 = 43.2 to the
-        // flange: αb = 43.2 / 66 = 0.6545; p2 = 34: k1 = 1.4 · 34 / 22 - 1.7 = 0.4636) Fb,Rd = k1
-        // αb fu d t / γM2 = 10.84 kN, below Fv,Rd = 0.6 · 800 · 314.2 / 1.25 = 120.6 kN (the shank
-        // in the shear plane): 0.781; and
-        // p2 < 2.4 d0 = 52.8 (Table 3.3). The welds, a = 0.7 tf = 7 both sides along 200:
-        // τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the plate there:
-        // σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597; its block tearing (3.10.2, eccentric: the
-        // bolt line by the weld to the free edge, Ant = 15 (67 - 1.5 · 22), Anv = 15 (167 - 1.5 ·
-        // 22)) 0.5 · 360 · 510 / 1.25 + 235 · 2010 / √3 = 346.15 kN.
+        // bolts' centre (Σr² = 2 x 67² = 8978 mm²), each bolt √((M 67/Σr²)² + (V/2)²) = 25.27 kN.
+        // EN 1993-1-8 Table 3.4, d0 = 22: on the 6.2 web (e1 = 110.2 - 67 = 43.2 to the flange:
+        // αb = 43.2 / 66 = 0.6545; e2 = 50 to the beam's end: k1 = min(2.8 · 50 / 22 - 1.7, 2.5)
+        // = 2.5) Fb,Rd = k1 αb fu d t / γM2 = 58.44 kN, below Fv,Rd = 0.6 · 800 · 314.2 / 1.25 =
+        // 120.6 kN (the shank in the shear plane): 2.313. The welds, a = 0.7 tf = 7 both sides
+        // along 200: τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the
+        // plate there: σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597; its block tearing (3.10.2,
+        // eccentric: the bolt line to the free edge, Ant = 15 (50 - 0.5 · 22), Anv = 15 (167 -
+        // 1.5 · 22)) 0.5 · 360 · 585 / 1.25 + 235 · 2010 / √3 = 356.95 kN.
         [Fact]
         public void ShearPlateConnectionIsCheckedAndReported()
         {
@@ -452,10 +451,10 @@ namespace Tests
                 TasarYonet.Yonet().RunDesign();
 
                 var conn = Assert.Single(DesignMap.desmap.Conns);
-                Assert.Equal(0.781, conn.GuvenlikKatsMek, 3);
-                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Bulon | KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
+                Assert.Equal(2.313, conn.GuvenlikKatsMek, 3);
+                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
 
-                // The outputs list the joint among the insufficient items and show its table.
+                // The outputs show its table.
                 using (var form = new FCiktilar())
                 {
                     form.Show();
@@ -465,10 +464,10 @@ namespace Tests
                     string text = File.ReadAllText(rtf);
                     File.Delete(rtf);
                     Assert.Contains("Column To Beam Shear", text);
-                    Assert.Contains("13.88", text);
+                    Assert.Contains("25.27", text);
                     Assert.Contains("9.088", text);
                     Assert.Contains("7.597", text);
-                    Assert.Contains("346.15", text);
+                    Assert.Contains("356.95", text);
                 }
             }
             finally

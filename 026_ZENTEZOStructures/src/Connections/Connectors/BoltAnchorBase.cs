@@ -94,7 +94,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
         public Vector3d Dir2 { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.Plane2.Normal; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Vector3d[] Calculate3dBoltPositions()
+        public virtual Vector3d[] Calculate3dBoltPositions()
         {
             // The pattern's positions in the plane of the two directions, from Position.
             return BoltsPositions.Select(p => Position + Dir1 * p.x + Dir2 * p.y).ToArray();

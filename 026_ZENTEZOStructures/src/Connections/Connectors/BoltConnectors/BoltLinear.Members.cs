@@ -96,6 +96,12 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// </summary>
         public BoltLinear ConnectionBoltParr { get; protected set; }
 
+        /// <summary>
+        /// The bolts' points where the group has laid them out (its pattern through the parts),
+        /// else the pattern's places about its position.
+        /// </summary>
+        public override Vector3d[] Calculate3dBoltPositions() => AllBolts?.Count > 0 ? AllBolts.Select(b => b.Point).ToArray() : base.Calculate3dBoltPositions();
+
         void removeallbolts()
         {
             AllBolts?.Clear();
@@ -141,8 +147,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 
         /// <summary>
         /// Lays the bolts on the plate: N1 along its main direction by N2 along its top direction,
-        /// the edge distance (1.5 x the hole, d + 2, when none is given) in from its edges; the
-        /// shortest standard bolt of the grip + 25.
+        /// the edge distance (1.5 x the hole, d + 2, when none is given) in from its edges, as
+        /// many of each as the plate holds at least 2.4 x the hole apart (EN 1993-1-8 Table 3.3;
+        /// one in the middle where two do not fit); the shortest standard bolt of the grip + 25.
         /// </summary>
         protected void LayBoltsOnPlate(PartPlate plate, float grip, double edgedistance)
         {
@@ -155,6 +162,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
             double minx = points.Min(p => p.X), maxx = points.Max(p => p.X);
             double miny = points.Min(p => p.Y), maxy = points.Max(p => p.Y);
+            int fit(int n, double length) => Math.Max(1, Math.Min(n, 1 + (int)Math.Floor((length - 2 * e) / (2.4 * (BoltDiameter + 2)) + 1e-9)));
+            N1 = fit(N1, maxx - minx);
+            N2 = fit(N2, maxy - miny);
             Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
             Direction2 = new xbim.Geometry.Abstractions.IfcDirection(plate.MainDirection.X, plate.MainDirection.Y, plate.MainDirection.Z);
             for (int i = 0; i < N1; i++)
