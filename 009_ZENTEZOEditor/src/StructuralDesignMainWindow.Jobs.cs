@@ -335,15 +335,25 @@ namespace ZENTEZO.Editor
             var gravity = model.LoadCases.First(c => c.Type != SonluEleman.LoadCase.LcType.Earthquake);
             var top = model.Joints.OrderBy(j => j.Z).Last();
             // Pushed along each direction asked by the earthquake case loading the joints that way,
-            // and, with the model's masses, by the first mode in that direction.
-            var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 });
+            // and, with the model's masses, by the first mode in that direction, its performance
+            // point found when solved (AnalPush.APerf).
+            // The modes carry the TDY 2007 spectrum of the model's seismic settings (TA, TB of its site
+            // class where not given; Sae = A0·I·S(T)·g), so a modal push finds its performance point.
+            var info = earthquakeinfo2007;
+            var site = new[] { SonluEleman.AnalDeprem.Spectrum.Z1TaTb, SonluEleman.AnalDeprem.Spectrum.Z2TaTb, SonluEleman.AnalDeprem.Spectrum.Z3TaTb, SonluEleman.AnalDeprem.Spectrum.Z4TaTb }[(int)info.ZeminSınıfı];
+            var spectrum = new SonluEleman.AnalDeprem.Spectrum("TDY 2007", info.Ta > 0 ? info.Ta : site.X, info.Tb > 0 ? info.Tb : site.Y);
+            var modes = new SonluEleman.AnalDeprem("Mod", new SonluEleman.AnalDinamik("Modlar", model) { MaxModeNum = 3 }, spectrum, 2.5 * info.I * ZENTEZO.FiniteElements.Calculate.Gravity, SonluEleman.Restraint.UX);
             foreach (var (name, dir, load) in new[] { ("X", new Genel.Vec3(1, 0, 0), SonluEleman.Restraint.UX), ("Y", new Genel.Vec3(0, 1, 0), SonluEleman.Restraint.UY) }.Where(d => directions.Contains(d.Item1)))
             {
                 var earthquake = model.LoadCases.FirstOrDefault(c => c.Type == SonluEleman.LoadCase.LcType.Earthquake && model.Joints.Any(j => j.Loads.Any(l => l.LCase == c && l.Dir == load)));
                 if (earthquake != null)
                     model.AnalCases.Add(new SonluEleman.AnalPush("Push " + name, gravity, earthquake, top, dir));
                 if (model.Joints.Any(j => j.Kutle?.Any(m => m > 0) == true))
-                    model.AnalCases.Add(new SonluEleman.AnalPush("Modal " + name, gravity, modes, top, dir));
+                {
+                    var push = new SonluEleman.AnalPush("Modal " + name, gravity, modes, top, dir);
+                    model.AnalCases.Add(push);
+                    new SonluEleman.AnalPerformNonlin("Performance " + name, push, info.A0);
+                }
             }
             model.RunAnal();
             new SonElForms.FItmeAnalSonuc(model).Show();

@@ -210,10 +210,11 @@ namespace SonluEleman
         { }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string YapiHasariStr(YapiHasari has)
-        { return null; }
+        { return YapiHasariStr(has, false); }
+        /// <summary>Hasar düzeyinin adı; kısa ise IO, LS, CP, C (performans noktası yoksa -).</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string YapiHasariStr(YapiHasari has, bool kisa)
-        { return null; }
+        { return kisa ? new[] { "IO", "LS", "CP", "C", "-" }[(int)has] : new[] { FEModel.cl("Hemen Kullanım", "Immediate occupancy"), FEModel.cl("Can Güvenliği", "Life safety"), FEModel.cl("Göçme Öncesi", "Collapse prevention"), FEModel.cl("Göçme", "Collapse"), FEModel.cl("Performans noktası yok", "No performance point") }[(int)has]; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override string ToString()
         { return Name; }

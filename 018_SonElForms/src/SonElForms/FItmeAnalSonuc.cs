@@ -100,14 +100,16 @@ namespace SonElForms
                     g.FillPolygon(System.Drawing.Brushes.Blue, new[] { p, new System.Drawing.PointF(p.X - 6, p.Y + 10), new System.Drawing.PointF(p.X + 6, p.Y + 10) });
                 }
             if (egri?.Count > 1)
-                EgriCiz(g, grafik, egri, combPushAdim.SelectedIndex);
+                EgriCiz(g, grafik, egri, combPushAdim.SelectedIndex, (listPushAnal.SelectedItem as AnalPush).APerf);
         }
 
         /// <summary>
         /// Kapasite eğrisini (AnalPush.YerdKuv: kontrol düğümünün yer değiştirmesi - taban kesme
-        /// kuvveti) alana eksenleri ve en büyük değerleriyle çizer; seçili adımın noktası kırmızı.
+        /// kuvveti) alana eksenleri ve en büyük değerleriyle çizer; seçili adımın noktası kırmızı,
+        /// bulunduysa performans noktası (itme adımı içindeki oranıyla; platoda sabit kuvvetle) yeşil,
+        /// yapı hasarıyla.
         /// </summary>
-        private void EgriCiz(System.Drawing.Graphics g, System.Drawing.RectangleF alan, System.Collections.Generic.List<Vec2> egri, int secili)
+        private void EgriCiz(System.Drawing.Graphics g, System.Drawing.RectangleF alan, System.Collections.Generic.List<Vec2> egri, int secili, AnalPerformNonlin perf)
         {
             double x0 = Math.Min(0, egri.Min(p => p.X)), x1 = Math.Max(0, egri.Max(p => p.X)), y0 = Math.Min(0, egri.Min(p => p.Y)), y1 = Math.Max(0, egri.Max(p => p.Y));
             System.Drawing.PointF Ekran(double x, double y) => new System.Drawing.PointF(alan.X + (float)((x - x0) / Math.Max(x1 - x0, 1e-12) * alan.Width), alan.Bottom - (float)((y - y0) / Math.Max(y1 - y0, 1e-12) * alan.Height));
@@ -120,6 +122,14 @@ namespace SonElForms
             {
                 var n = Ekran(egri[secili].X, egri[secili].Y);
                 g.FillEllipse(System.Drawing.Brushes.Red, n.X - 4, n.Y - 4, 8, 8);
+            }
+            if (perf?.PerfNokBulundu == true)
+            {
+                Vec2 a = perf.PerfNokSagItmeNo > 0 ? egri[perf.PerfNokSagItmeNo - 1] : new Vec2(0, 0), b = egri[perf.PerfNokSagItmeNo];
+                double c = perf.PerfNokSagCarpan;
+                var p = Ekran(a.X + (b.X - a.X) * c, c > 1 ? b.Y : a.Y + (b.Y - a.Y) * c);
+                g.FillEllipse(System.Drawing.Brushes.Green, p.X - 5, p.Y - 5, 10, 10);
+                g.DrawString(AnalPerformNonlin.YapiHasariStr(perf.YapiHasar), Font, System.Drawing.Brushes.Green, p);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
