@@ -487,7 +487,10 @@ namespace Tests
         // / (0.332 x) = 10.87 MPa against fjd = 2/3 · 25 / 1.5 · √(0.16 / 0.1069) = 13.59 MPa
         // (EN 1993-1-8 6.2.5): 1.250; each anchor 60.78 kN against 0.9 · 800 · 244.8 / 1.25 =
         // 141.0 kN: 2.320; the plate beyond the flange (c = 66 mm) 10.87 · 66² / 2 = 23.67
-        // kNm/m against 235 · 20² / 4 = 23.5: 0.993.
+        // kNm/m against 235 · 20² / 4 = 23.5: 0.993. The anchors' bond (TS 500 9.1.2, their
+        // default L = 20 Ø = 400): fyd = 640 / 1.15 = 556.5, fctd = 0.35 √25 / 1.5 = 1.167 MPa,
+        // lb = 0.12 · 556.5 / 1.167 · 20 = 1144.8 mm, Nb = 314.16 · 556.5 · 400 / 1144.8 =
+        // 61.09 kN against 60.78: 1.005.
         [Fact]
         public void ColumnBaseIsCheckedOnItsAnchorsPlateAndConcrete()
         {
@@ -513,6 +516,7 @@ namespace Tests
             Assert.Contains("Ft = 60.78", text);
             Assert.Matches("(güvenlik|safety) 2.32", text);
             Assert.Matches("MPa, (güvenlik|safety) 1.25", text);
+            Assert.Matches("lb = 1144.8 mm, Nb = 61.09 kN, (güvenlik|safety) 1.005", text);
         }
 
         // A 2 m IPE-like cantilever (240 x 120, tw 6.2, tf 9.8) of S235 on a HEA 200 column by a

@@ -304,6 +304,7 @@ namespace Tests
         // connection drawings, at 1/10 on a sheet in metres: the plate 0.0322 x 0.0332 about
         // its middle, the four holes of radius 0.0011 at (±0.0128, ±0.0133), dimensioned in mm.
         // Two such bases are drawn once, counted 2; a third with M24 anchors (holes 26) apart.
+        // The count names the anchors' default shape: M20, 20 diameters = 400 long.
         [Fact]
         public void ColumnBaseAnchorLayoutIsDimensionedInMillimetres()
         {
@@ -332,7 +333,7 @@ namespace Tests
             var holes = block.Entities.OfType<Circle>().Select(c => (System.Math.Round(c.Point1.X, 9), System.Math.Round(c.Point1.Y, 9))).OrderBy(c => c).ToArray();
             Assert.Equal(new[] { (-0.0128, -0.0133), (-0.0128, 0.0133), (0.0128, -0.0133), (0.0128, 0.0133) }, holes);
             Assert.Equal(new[] { "256", "266", "322", "332" }, block.Entities.OfType<Dimension>().Select(d => d.Text).OrderBy(t => t, System.StringComparer.Ordinal));
-            Assert.Contains("4 ANKRAJ", block.Entities.OfType<Text>().Select(t => t.text));
+            Assert.Contains("4 ANKRAJ M20 L=400", block.Entities.OfType<Text>().Select(t => t.text));
         }
 
         // Setting-out plan of footings at (0, 0), (6, 0) and (6, 5): beside the plan's overall
@@ -393,10 +394,12 @@ namespace Tests
             Assert.Equal(60, TemelCizim.BinaFaydaliAlani(structure), 9);
             Assert.Contains(block.Entities.OfType<Text>(), t => t.text == "BİNA ALANI " + 60.ToString("0.00") + " m²");
             // The footing's detail: its plan, its section across X (2000 by 500), the anchors over
-            // it 256 apart.
+            // it 256 apart, each reaching its default length 20 · 20 = 400 down from the plate.
             var detail = GenelCizim.TemelCizHepsi(structure, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).Single(b => b.Name.StartsWith("TEMEL ") && b.Name != "TEMEL PLANI");
             var lengths = detail.Entities.OfType<Dimension>().Select(d => (d.DefPoint2 - d.DefPoint1).Length).ToList();
             Assert.Equal("2000 1500 2000 500 256", string.Join(" ", lengths.Select(l => System.Math.Round(l / lengths.Max() * 2000, 3))));
+            var anchors = detail.Entities.OfType<Line>().Where(l => l.Layer?.Name == "Eksen" && l.X1 == l.X2).Select(l => System.Math.Round(System.Math.Abs(l.Y2 - l.Y1) / lengths.Max() * 2000, 3));
+            Assert.Equal(new[] { 400.0, 400.0 }, anchors);
         }
 
         // Views of a portal frame (HEA200 columns 4 m at x 0 and 6, the IPE200 beam on them): the

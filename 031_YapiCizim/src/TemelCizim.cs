@@ -145,8 +145,9 @@ namespace YapiCizim
 				// The foot in a section seen along LookDir, on the footing's top (TemelUstY on the
 				// sheet), a model point p at (p · (LookDir x Z) - MidPlanePosition) Olcek across
 				// it: the concrete under the plate and the plate (faint with SilikCiz), each
-				// anchor's axis through them and its hole's sides through the plate; the anchors'
-				// places added to CizimYerX. NaN without a plate.
+				// anchor's axis through them (down its shape's length L from the plate's top, into
+				// the footing; to the footing's top when it has none) and its hole's sides through
+				// the plate; the anchors' places added to CizimYerX. NaN without a plate.
 				TabanLevhaUstY = double.NaN;
 				if (!AyakVar) return;
 				Vector3d sag = LookDir.Cross(Vector3d.ZAxis).Normalize();
@@ -160,10 +161,10 @@ namespace YapiCizim
 				}
 				Kutu(ColBaseConc, TemelUstY, levhaAlt, o.ds.LayConc);
 				Kutu(TabanLevha, levhaAlt, ust, o.ds.LayLevDet);
-				double r = (Anchor?.CutDiameter ?? 0) / 2 * Olcek;
+				double r = (Anchor?.CutDiameter ?? 0) / 2 * Olcek, alt = Anchor?.Shape?.L > 0 ? ust - Anchor.Shape.L * Olcek : TemelUstY;
 				foreach (double x in (Anchor?.Calculate3dBoltPositions() ?? new Vector3d[0]).Select(p => System.Math.Round(X(p), 9)).Distinct())
 				{
-					d.AddLine(new Vec2(x, TemelUstY), new Vec2(x, ust), o.ds.LayElmEksen);
+					d.AddLine(new Vec2(x, alt), new Vec2(x, ust), o.ds.LayElmEksen);
 					d.AddLine(new Vec2(x - r, levhaAlt), new Vec2(x - r, ust), o.ds.LayBir);
 					d.AddLine(new Vec2(x + r, levhaAlt), new Vec2(x + r, ust), o.ds.LayBir);
 					CizimYerX.Add(x);
@@ -216,7 +217,8 @@ namespace YapiCizim
 			{
 				// The base plate seen from above, its middle at (0, 0) (faint with SilikCiz), the
 				// anchors' holes in it, their places dimensioned in a chain under it and left of it
-				// and the plate's sides beyond those; Metrajli writes the anchors' count under it.
+				// and the plate's sides beyond those; Metrajli writes the anchors' count under it,
+				// with their diameter and length where they have a shape.
 				Vector3d m = TabanLevha.Position;
 				List<Vec2> yer = Anchor.Calculate3dBoltPositions().Select(p => new Vec2((p - m).Dot(TabanLevha.MainDirection), (p - m).Dot(TabanLevha.TopDirection)) * Olcek).ToList();
 				double bx = TabanLevha.Height / 2 * Olcek, by = TabanLevha.Width / 2 * Olcek;
@@ -233,7 +235,7 @@ namespace YapiCizim
 				Zincir(yer.Select(p => p.X), x => new Vec2(x, -by), new Vec2(0, -o.OlcuCizUzak), bx);
 				Zincir(yer.Select(p => p.Y), y => new Vec2(-bx, y), new Vec2(-o.OlcuCizUzak, 0), by);
 				if (!Metrajli) return;
-				Text yazi = d.AddText(new Vec2(-bx, -by - 3 * o.OlcuCizUzak), yer.Count + " ANKRAJ");
+				Text yazi = d.AddText(new Vec2(-bx, -by - 3 * o.OlcuCizUzak), yer.Count + " ANKRAJ" + (Anchor.Shape == null ? "" : " M" + Anchor.Shape.D + " L=" + Anchor.Shape.L));
 				yazi.Height = o.ds.txtKucuk.Height;
 				yazi.TextStyle = o.ds.txtKucuk;
 				yazi.Layer = o.ds.LayTxt;

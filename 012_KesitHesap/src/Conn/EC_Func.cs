@@ -283,6 +283,8 @@ namespace KesitHesap.Conn
             private float p1;
             private float p2;
             private float fub;
+            /// <summary>An anchor's yield strength, MPa.</summary>
+            internal float fyb;
             private float AlfaB;
             private float Rtens14;
             private float RshearRtens14;
@@ -331,7 +333,8 @@ namespace KesitHesap.Conn
                 float.TryParse(sinif[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float a);
                 float.TryParse(sinif.Length > 1 ? sinif[1] : "0", System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float b);
                 fub = a * 100000;
-                float fyb = a * b * 10, d = AnkrajCap(anc) / 1000;
+                fyb = a * b * 10;
+                float d = AnkrajCap(anc) / 1000;
                 BulonDayanimNormal(fub, d);
                 Rshear_OR_FpcdTOFsRd = (0.44f - 0.0003f * fyb) * fub * TensionArea / GamaM2;
                 Rbear = float.PositiveInfinity;

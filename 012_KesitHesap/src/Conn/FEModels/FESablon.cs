@@ -726,6 +726,12 @@ namespace KesitHesap.Conn.Temp
 		{
 		}
 	}
+	/// <summary>
+	/// An anchor's bond in its concrete by TS 500 (kN, m): fyd = fyb / γms of its grade, fctd =
+	/// 0.35 √fck / γmc of its column base's concrete; it needs lb = 0.12 fyd / fctd Ø, at least
+	/// 20 Ø (9.1.2), and its shape's length L holds Nb = As fyd L / lb (the bond over lb holding
+	/// its yield), As of its diameter Ø: KenetYeterli where L ≥ lb. UcuLevhali: its end has a plate.
+	/// </summary>
 	internal class AnkKenetTS500
 	{
 		internal double Fck;
@@ -738,20 +744,43 @@ namespace KesitHesap.Conn.Temp
 
 		internal bool UcuLevhali;
 
+		/// <summary>
+		/// lb needed (X) and L had (Y), m; Nb, kN; Nb over the most pulled anchor.
+		/// </summary>
+		internal Vec2 Lb;
+
+		internal double CekmeKap;
+
+		internal float GuvenlikKats = float.PositiveInfinity;
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal AnkKenetTS500(ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt ank)
 		{
+			var beton = (ank.ParentConnection as ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase)?.AnchorConcreteElement?.Material ?? ZENTEZO.Structures.DefaultMaterials.defaultconcretematerial;
+			var malz = BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
+			Fck = beton.fck * 1000;
+			Fctd = malz.Fctd(beton.fck) * 1000;
+			AnkAkmaGer = new EC_Func.BulonDayanimEN90(ank, false).fyb * 1000 / malz.CELIKGUVENLIKFAKTORU;
+			UcuLevhali = ank.Shape is ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes.AnchorShapeFlootBolt;
+			Lb = KenetUzunLbTS500(ank, AnkAkmaGer, Fctd);
+			KenetYeterli = Lb.Y >= Lb.X;
+			double d = EC_Func.BulonDayanimEN90.AnkrajCap(ank) / 1000;
+			CekmeKap = Math.PI * d * d / 4 * AnkAkmaGer * Lb.Y / Lb.X;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void CiktiOlus(Bir b, DocBase dbase)
 		{
+			dbase.Add(DesignMap.Localize("Kenetlenme (TS 500 9.1.2): fyd = {0:0.#} MPa, fctd = {1:0.###} MPa, L = {2:0.#} mm {3} lb = {4:0.#} mm{5}, Nb = {6:0.##} kN, güvenlik {7:0.###}",
+				"Anchorage (TS 500 9.1.2): fyd = {0:0.#} MPa, fctd = {1:0.###} MPa, L = {2:0.#} mm {3} lb = {4:0.#} mm{5}, Nb = {6:0.##} kN, safety {7:0.###}",
+				AnkAkmaGer / 1000, Fctd / 1000, Lb.Y * 1000, KenetYeterli ? "≥" : "<", Lb.X * 1000, UcuLevhali ? DesignMap.Localize(" (ucu levhalı)", " (end plate)") : "", CekmeKap, GuvenlikKats));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static Vec2 KenetUzunLbTS500(ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt anch, double AnkAkmaGer, double Fctd)
 		{
-			return default(Vec2);
+			double d = EC_Func.BulonDayanimEN90.AnkrajCap(anch) / 1000;
+			return new Vec2(Math.Max(20, 0.12 * AnkAkmaGer / Fctd) * d, (anch.Shape?.L ?? 0) / 1000);
 		}
 	}
 	internal class CelBaUstuBulonAnkraj : TempBirlBase

@@ -108,7 +108,7 @@ namespace KesitHesap.Conn.Temp
                 // label is always taken with StructureLanguage.Turkish.
                 Komb = tbh.csBulLevh.Komb.getTip(StructureLanguage.Turkish);
                 GKLevha = (float)tbh.GKLevha;
-                GKBulon = (float)tbh.GKBulon;
+                GKBulon = (float)Math.Min(tbh.GKBulon, tbh.ankKenet?.GuvenlikKats ?? float.PositiveInfinity);
                 GKProfil = tbh.GKBetonEzil;
                 GuvenlikKatsHeps = System.Math.Min(GKLevha, System.Math.Min(GKBulon, GKProfil));
             }
@@ -1258,6 +1258,7 @@ namespace KesitHesap.Conn.Temp
             {
                 yerler.AddRange(a.Calculate3dBoltPositions().Select(Duz));
                 bulday = bulday ?? new EC_Func.BulonDayanimEN90(a, SetBoldDesign);
+                ankKenet = ankKenet ?? (BaseDefinitions.MainData.mdata.OptDesign.AnkrajCubuguBetonTahkikIhmal ? null : new AnkKenetTS500(a));
                 Ankrajli = true;
             }
             foreach (var b in BltsAll ?? new List<BoltConnector>())
@@ -1710,8 +1711,10 @@ namespace KesitHesap.Conn.Temp
             // the friction 0.2 Nc,Ed and the bolts' Fv,Rd (EN 1993-1-8 6.2.2 (6)-(8)); the
             // plate's bending at the member's faces, the concrete's pressure over the plate's
             // projection (c) and the bolts' pull beyond the faces over its width, against
-            // fy t² / (4 γM0); the concrete against fjd.
+            // fy t² / (4 γM0); the concrete against fjd; the anchors' bond (ankKenet) against
+            // the most pulled one.
             GKBulon = GKLevha = GKBetonEzil = float.PositiveInfinity;
+            if (ankKenet != null) ankKenet.GuvenlikKats = float.PositiveInfinity;
             double mRd = fyLevha * tLevha * tLevha / (4 * EC_Func.GamaM0);
             foreach (var cs in CombBulonSon)
             {
@@ -1724,6 +1727,7 @@ namespace KesitHesap.Conn.Temp
                 double gc = BAEzilTahkikAtla || cs.PlateStress <= 0 ? float.PositiveInfinity : EC_Func.Oran(ConcreteDesignStrength, cs.PlateStress);
                 if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
                 GKBulon = Math.Min(GKBulon, gb);
+                if (ankKenet != null) ankKenet.GuvenlikKats = Math.Min(ankKenet.GuvenlikKats, EC_Func.Oran(ankKenet.CekmeKap, Math.Max(0, Fmax)));
                 GKLevha = Math.Min(GKLevha, gl);
                 GKBetonEzil = (float)Math.Min(GKBetonEzil, gc);
             }
@@ -1746,6 +1750,7 @@ namespace KesitHesap.Conn.Temp
             var cs = csBulLevh;
             dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (basınç +)", "{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (compression +)", cs.Komb, cs.Axial, cs.Moment, cs.BasincElemaniSonuc0.Force));
             bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), 0, (float)GKBulon);
+            ankKenet?.CiktiOlus(b, dbase);
             if (nModul == 1)
                 dbase.Add(DesignMap.Localize("Temas: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, güvenlik {2:0.###}", "Contact: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
             else

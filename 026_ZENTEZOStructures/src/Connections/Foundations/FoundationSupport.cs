@@ -254,13 +254,16 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
-        /// Anchors of the diameter, rows and columns given.
+        /// Anchors of the diameter, rows and columns given, L-shaped (the shape a saved anchor
+        /// reads as, StringDataReader.ReadAnchorShape) and 20 diameters long (TS 500 9.1.2's
+        /// shortest anchorage) until the anchor shape editor sets them.
         /// </summary>
         public AnchorFoundBasePlateBox(int diameter, int rows, int columns)
         {
             AnchorDiameter = diameter;
             Rows = rows;
             Columns = columns;
+            Shape = new Connectors.AnchorBolts.AnchorShapes.AnchorShapeL { D = diameter, L = 20 * diameter };
         }
 
         public int AnchorDiameter { get; set; }

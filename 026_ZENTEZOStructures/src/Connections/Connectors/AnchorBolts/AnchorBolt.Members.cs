@@ -71,10 +71,11 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts
         }
 
         /// <summary>
-        /// Gives the copy the group's place and material.
+        /// Gives the copy the group's place, material and a copy of its shape.
         /// </summary>
         protected void UpdateCopy(AnchorBolt copy)
         {
+            copy.Shape = Shape?.CreateCopy();
             copy.Position = Position;
             copy.Plane1 = Plane1;
             copy.Plane2 = Plane2;

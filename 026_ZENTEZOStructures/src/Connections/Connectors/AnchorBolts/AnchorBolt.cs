@@ -48,8 +48,8 @@ public abstract partial class AnchorBolt : BoltAnchorBase
 
     public AnchorShapeBase Shape
     {
-        get { return null; }
-        set { }
+        get { return shape; }
+        set { shape = value; }
     }
 
     protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption drawoption, out bool assingautoparentobject)

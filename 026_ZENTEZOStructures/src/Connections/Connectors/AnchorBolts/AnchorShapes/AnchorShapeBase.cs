@@ -147,8 +147,9 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorShapes
 
         public AnchorShapeBase CreateCopy()
         {
-            // The copy goes through an XML round trip, so only members that serialise carry over.
-            return CoreApi.CloneHelper.XmlSafeClone(this) as AnchorShapeBase;
+            // A member-wise copy of the runtime type, so a derived shape keeps its own sizes (an
+            // XML round trip fails on AutoSavable's StructureChanged event).
+            return (AnchorShapeBase)MemberwiseClone();
         }
 
         public object Clone()
