@@ -524,6 +524,39 @@ namespace Tests
             Assert.Equal((20f, 40f), (joint.BoltsSubFrame[0].BoltDiameter, joint.sb1BoltLength));
             Assert.All(new[] { joint.PartPlate, socket }, g => Assert.Equal((new Vector3d(0, 0, 1000), new Vector3d(0, 0, 1), new Vector3d(1, 0, 0)), (g.Position, g.MainDirection, g.Normal)));
             Assert.Equal(new[] { new Vector3d(6, 0, 1000), new Vector3d(-6, 0, 1000) }, gussets.Select(g => g.Position));
+            // The welded two-frame kind the auto-connection offers lays the same plates, its brace
+            // plate welded.
+            var welded = new BraceConnectionTwoFrameWelded { Structure = structure };
+            welded.CreateConnection(column, brace);
+            Assert.Equal((new Vector3d(0, 0, 1000), 2, true), (welded.PartPlate.Position, welded.Parts.OfType<Plate>().Single().Parts.Count, welded.BracePlate.IsWelded));
+        }
+
+        // X braces (100 x 55, flange 5.7) crossing at a purlin: the brace-at-purlin joint the
+        // auto-connection makes by default (the through brace and the purlin its main members)
+        // holds the two-sided joint's parts (BraceConnectionTwoSide): a socket on each side, 55 wide, 100 high, 6 thick
+        // (flange 5.7 rounded up), and one M20 bolt for each brace ending there (grip
+        // 6 + 6 + 25 = 37: the 40 long bolt).
+        [Fact]
+        public void BraceAtPurlinHoldsTheTwoSidedJointsParts()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var section = new WideFlangeSection(100, 4.1f, 5.7f, 55);
+            var through = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(3000, 0, 3000), section, steel);
+            var purlin = new SteelBeam(new Vector3d(1500, -3000, 1500), new Vector3d(1500, 3000, 1500), section, steel);
+            var side1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(1500, 0, 1500), section, steel);
+            var side2 = new SteelBeam(new Vector3d(1500, 0, 1500), new Vector3d(3000, 0, 0), section, steel);
+            structure.AddElements(new StructureBaseElement[] { through, purlin, side1, side2 });
+            var joint = new BraceConnectionTwoSide2 { Structure = structure };
+            joint.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
+            Assert.Equal(new[] { "socket1", "socket1" }, joint.Parts.OfType<Plate>().Select(p => p.Name));
+            Assert.Equal((55f, 100f, 6f), (joint.sbPlate1Width, joint.sbPlate1Height, joint.sbPlate1Thickness));
+            Assert.All(joint.BoltsSubFrame1.Concat(joint.BoltsSubFrame2), b => Assert.Equal((20f, 40f), (b.BoltDiameter, joint.sb1BoltLength)));
+            Assert.Equal((1, 1), (joint.BoltsSubFrame1.Length, joint.BoltsSubFrame2.Length));
+            // Its welded kind makes the same parts, the brace plate welded.
+            var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
+            welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
+            Assert.True(welded.BracePlate.IsWelded);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
     /// <summary>
     /// Interaction logic for BraceConnectionEndEditor.xaml
     /// </summary>
-    [EditorType(typeof(BraceConnectionEnd), typeof(BraceConnectionEndPipe))]
+    [EditorType(typeof(BraceConnectionEnd), typeof(BraceConnectionEndPipe), typeof(BraceConnectionTwoFrame), typeof(BraceConnectionTwoFrameWelded))]
     public partial class BraceConnectionEndEditor : UserControl, IEditorControl
     {
        
@@ -34,7 +34,7 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
             explorer.SelectedItem = null;
 
             // Only objects[0] is edited; any further selected objects are ignored. A brace end on
-            // a pipe holds the same gusset. FirstOrDefault yields null for an empty array, which
+            // a pipe, and the two-frame kinds (brace ends), hold the same gusset. FirstOrDefault yields null for an empty array, which
             // fails both type tests and returns.
             var first = objects.FirstOrDefault();
             if (first is BraceConnectionEnd connection)

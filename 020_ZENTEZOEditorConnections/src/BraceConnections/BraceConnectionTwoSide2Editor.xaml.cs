@@ -23,9 +23,9 @@ namespace ZENTEZO.Editor.Connections.BraceConnections
 
         public void SetSource(params object[] objects)
         {
-            // The brace plate of each selected connection, in selection order; the welded kind
-            // holds the same plate.
-            var plates = objects.OfType<BraceConnectionTwoSide2>().Select(o => o.BracePlate).Concat(objects.OfType<BraceConnectionTwoSide2Welded>().Select(o => o.BracePlate)).ToArray();
+            // The brace plate of each selected connection, in selection order; the welded kind is
+            // one of them.
+            var plates = objects.OfType<BraceConnectionTwoSide2>().Select(o => o.BracePlate).ToArray();
             if (plates.Length > 0)
                 plate_editor.SetData(plates);
         }

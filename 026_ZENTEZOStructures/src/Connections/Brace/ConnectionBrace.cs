@@ -123,7 +123,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// <summary>
     /// Bolted brace connection joining two frames through one gusset, with frame-to-plate bolts.
     /// </summary>
-    public class BraceConnectionTwoFrame : ConnectionBraceBase
+    public class BraceConnectionTwoFrame : BraceConnectionEnd
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -153,34 +153,14 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
         }
 
-        public BraceGusset BracePlate { get; set; }
-        public BoltFramePlate[] BoltsSubFrame { get; set; }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void SetPartsInner()
-        {
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected virtual void CreateCut()
-        {
-
-        }
+        // The brace plate, its socket and gussets and the bolt of each brace are the brace end's
+        // (BraceConnectionEnd), laid on the first main frame.
 
         public override string ConnectionType
         {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return "BraceConnectionTwoFrame"; }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void SetDefaults()
-        {
-            SetDefaultsBase();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -206,7 +186,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// <summary>
     /// Brace connection between two frames in which the gusset is welded instead of bolted.
     /// </summary>
-    public class BraceConnectionTwoFrameWelded : ConnectionBraceBase
+    public class BraceConnectionTwoFrameWelded : BraceConnectionTwoFrame
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -236,25 +216,17 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         {
         }
 
-        public BraceGusset BracePlate { get; set; }
-
+        /// <summary>
+        /// The parts of the bolted kind, its brace plate then welded.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            base.SetPartsInner();
             {
-
-                // BracePlate must already be assigned here, or this call throws a
-                // NullReferenceException.
                 this.BracePlate.SetIsWelded( true);
             }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected virtual void CreateCut()
-        {
-
         }
 
         public override string ConnectionType
@@ -288,7 +260,7 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     /// Two-sided brace connection with a welded gusset. It carries an extra frame besides the main
     /// frame and the two sub-frame groups.
     /// </summary>
-    public partial class BraceConnectionTwoSide2Welded : ConnectionBraceTwoSideBase
+    public partial class BraceConnectionTwoSide2Welded : BraceConnectionTwoSide2
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -320,42 +292,17 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             return true;
         }
 
-        public Frame OtherFrame { get; set; }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void CreateConnection(Frame[] mainframe, Frame[] subframe1 , Frame[] subframe2, Frame other)
-        {
-            // Frames are stored before CheckChangeLevel and Build run on this instance, so both
-            // calls see the frames passed here and not earlier ones.
-            this.mainFrame = mainframe;
-            this.SubFrames1 = subframe1;
-            this.SubFrames2 = subframe2;
-            this.OtherFrame = other;
-            CheckChangeLevel();
-            base.Build();
-        }
-
-     
-
-
-        public BraceGusset BracePlate { get; set; }
-
+        /// <summary>
+        /// The parts of the bolted kind, its brace plate then welded.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            base.SetPartsInner();
             {
-                // Requires BracePlate to be set beforehand; a null plate throws here.
                 this.BracePlate.SetIsWelded( true);
             }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected virtual void CreateCut()
-        {
-
         }
 
         public override string ConnectionType
@@ -560,9 +507,9 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
     /// <summary>
     /// Two-sided bolted brace connection with frame-to-plate bolts for each sub-frame side and one
-    /// extra frame.
+    /// extra frame: the parts of BraceConnectionTwoSide.
     /// </summary>
-    public partial class BraceConnectionTwoSide2 : ConnectionBraceTwoSideBase
+    public partial class BraceConnectionTwoSide2 : BraceConnectionTwoSide
     {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -613,22 +560,8 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
 
 
-        public BraceGusset BracePlate { get; set; }
-        public BoltFramePlate[] BoltsSubFrame1 { get; set; }
-        public BoltFramePlate[] BoltsSubFrame2 { get; set; }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void SetPartsInner()
-        {
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(
-        System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected virtual void CreateCut()
-        {
-
-        }
+        // The brace plate, the sockets, the gussets and the bolts of each side are the two-sided
+        // connection's (BraceConnectionTwoSide): the purlin or girt is one more main member.
 
         public override string ConnectionType
         {
