@@ -279,21 +279,44 @@ namespace Tests
             Assert.Equal(1, structure.EarthQuakeData.StoryTorsions.Single().Ratio, 6);
         }
 
-        // The TBDY 2018 response spectrum cases (SDS 1.0, SD1 0.4, R 8, D 3, I 1) tabulate
-        // SaR(T): at T = 0, Sae = 0.4 SDS and Ra = D, 0.4 × 9.81 / 3 = 1.308 m/s²; at T = 1 s,
-        // Sae = SD1 / T = 0.4 and Ra = R, 0.4 × 9.81 / 8 = 0.4905 m/s².
+        // The TBDY 2018 response spectrum cases of the portal (SDS 1.0, SD1 0.4, R 8, D 3, I 1)
+        // tabulate SaR(T): at T = 0, Sae = 0.4 SDS and Ra = D, 0.4 × 9.81 / 3 = 1.308 m/s²; at
+        // T = 1 s, Sae = SD1 / T = 0.4 and Ra = R, 0.4 × 9.81 / 8 = 0.4905 m/s². Its sway mode
+        // (T ≈ 0.52 s, SaR ≈ 0.95 m/s², about 6.0 kN) is past the cap 1.4 × 0.22627 = 0.31678 s
+        // of the equivalent method: Ra = 3 + 5 × 0.31678 / 0.4 = 6.95980, SaR = 1.40952 m/s²,
+        // Vt = 6339.91 × 1.40953 = 8936.3 N; the modal base shear is raised to 0.80 Vt = 7149.0 N.
         [Fact]
-        public void ResponseSpectrumCasesTabulateTheReducedSpectrum()
+        public void ResponseSpectrumBaseShearRaisedToTheEquivalentShare()
         {
+            var structure = Portal(out _);
             var info = new TsEarthquakeInfo2018 { Sds = 1.0f, Sd1 = 0.4f, I = 1, BuildingTypeX = Ea2018BuildType.ÇerçeveliYapı, BuildingTypeY = Ea2018BuildType.ÇerçeveliYapı };
-            var code = new TsEarthQuake2018(new Structure(false, true), new CodeGroup(), info);
+            var code = new TsEarthQuake2018(structure, new CodeGroup(), info);
+            var fe = structure.GetFiniteElementStructure();
 
-            var cases = code.CreateResponseSpectrumLoads(null, out _);
+            var cases = code.CreateResponseSpectrumLoads(new Solver(fe), out _);
 
             var ex = (LoadCaseResponseSpectrum)cases[1];
             Assert.Same(cases[0], ex.ModalCase);
-            Assert.Equal(1.308, ex.GetSpectralAcceleration(0), 6);
-            Assert.Equal(0.4905, ex.GetSpectralAcceleration(1.0), 6);
+            Assert.Equal(new[] { 1.308, 0.4905 }, new[] { code.Calculate_Sar(true, 0), code.Calculate_Sar(true, 1.0) }, new DoubleComparer(6));
+            Assert.Equal(7149.0, ex.CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
+        }
+
+        // The TDY 2007 cases of the portal (A0 0.4, I 1, TA 0.15, TB 0.4 s, R 5): at T = 1 s,
+        // S = 2.5 × (0.4 / 1)^0.8 = 1.20112, A = 0.48045, Sar = 0.48045 × 9.81 / 5 = 0.94264 m/s².
+        // Along X the sway mode (T ≈ 0.52 s, Sar ≈ 1.6 m/s², about 10.1 kN) is above 0.80 Vt =
+        // 0.80 × 12438.9 = 9951.1 N and keeps its spectrum; along Y, out of the frame's plane
+        // (T ≈ 3 s, about 2.5 kN), it is raised to 9951.1 N.
+        [Fact]
+        public void Tdy2007ResponseSpectrumCases()
+        {
+            var structure = Portal(out _);
+            var info = new TsEarthquakeInfo2007 { A0 = 0.4f, I = 1, Ta = 0.15f, Tb = 0.4f, StructureTypeX = StructureType.ÇelikMoment_CEL2, StructureTypeY = StructureType.ÇelikMoment_CEL2 };
+            var fe = structure.GetFiniteElementStructure();
+
+            var cases = new TsEarthQuake2007(structure, new CodeGroup(), info).CreateResponseSpectrumLoads(new Solver(fe), out _);
+
+            Assert.Equal(0.94264, ((LoadCaseResponseSpectrum)cases[1]).GetSpectralAcceleration(1.0), 5);
+            Assert.Equal(9951.1, ((LoadCaseResponseSpectrum)cases[2]).CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
 
         // The EC8 response spectrum cases of the portal (storeys at 0 and 4 m; A0 0.4, I 1, TA 0.1,

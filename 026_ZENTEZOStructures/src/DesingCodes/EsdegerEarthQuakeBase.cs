@@ -45,6 +45,31 @@ namespace ZENTEZO.Structures.DesingCodes
       }
 
       /// <summary>
+      /// The modal base shear raised to the code's share of the equivalent one (TBDY 2018 4.8.4.1,
+      /// TDY 2007 2.8.5): the spectrum cases solved, each tower's modal base shear (the modes'
+      /// reactions at its ground nodes in the solver's model combined; the whole structure
+      /// without blocks) set against the equivalent base shears its lowest block gives (one per
+      /// case) by CalculateEşdeperScale; each case's spectrum takes the largest scale of the
+      /// towers, and the cases are solved again.
+      /// </summary>
+      public void ScaleToEquivalent(FiniteElements.Solvers.Solver solver, LoadCaseResponseSpectrum[] cases, Func<FeStructures.BuildingBlocks.BuildingBlock, double[]> equivalent)
+      {
+          Yapı.CalculateBlocks(this);
+          solver.SolveResponseSpectrum(cases);
+          var scales = new double[cases.Length];
+          foreach (var block in FeStructures.BuildingBlocks.TowerBlock.CalculateTowers(Yapı.YapıBlocks.ToArray()).Select(t => t.Blocks[0]).DefaultIfEmpty())
+          {
+              var shears = equivalent(block);
+              var ground = (TowerNodes(block) ?? Yapı.StructuralBlockData.BuildingNodes).Where(n => n.IsZeminNode).Select(n => solver.Structure.FindNode(n.NodeLocation * Yapı.LengthScale)).ToArray();
+              for (int i = 0; i < cases.Length; i++)
+                  scales[i] = Math.Max(scales[i], CalculateEşdeperScale(cases[i].CalculateBaseShear(ground), shears[i]));
+          }
+          for (int i = 0; i < cases.Length; i++)
+              cases[i].SpectrumAccelerations = cases[i].SpectrumAccelerations.Select(a => a * scales[i]).ToArray();
+          solver.SolveResponseSpectrum(cases);
+      }
+
+      /// <summary>
       /// With tower nodes, only the masses of their FE nodes and of the frames' inner nodes between
       /// them count; the base stays at the structure's lowest level.
       /// </summary>

@@ -257,6 +257,17 @@ namespace ZENTEZO.FiniteElements.Loads.LoadCases
 
 
 
+        /// <summary>
+        /// The base shear of the spectrum in its direction at the given nodes: each mode's
+        /// reactions there summed, the modes' sums combined (CombinationType).
+        /// </summary>
+        public double CalculateBaseShear(NodeFE[] nodes)
+        {
+            var shear = new double[1];
+            Combine(ModeResponses.Select(m => new[] { nodes.Sum(n => n.GetReactionForces(m)[(int)SpectrumDirection]) }).ToArray(), GetCqckatsayı(), null, shear, 0);
+            return shear[0];
+        }
+
         public void ClearResults()
         {
             ModeResponses = null;

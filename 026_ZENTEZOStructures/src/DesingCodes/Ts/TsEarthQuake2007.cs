@@ -6,6 +6,7 @@ using ZENTEZO.Structures.DesingCodes.CodeInfos;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Walls;
 using System.Windows.Media.Media3D;
+using System.Linq;
 
 namespace ZENTEZO.Structures.DesingCodes.Ts
 {
@@ -27,7 +28,10 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public TsEarthQuake2007(Structure yapı, CodeGroup group, TsEarthquakeInfo2007 info) : base(yapı, group, info)
         {
+            Info = info;
         }
+
+        public TsEarthquakeInfo2007 Info;
 
         /// <summary>
         /// Deprem Hesabı İleitmler
@@ -99,14 +103,11 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
 
         public double MomentY { get => default; set => _ = value; }
 
-        /// <summary>
-        /// Both R values read 0, so dividing by them yields infinity or NaN.
-        /// </summary>
         public override DepremStandart StandartType => DepremStandart.TDY2007;
 
-        public override double Rx => default;
+        public override double Rx => Info.GetRvalue(Info.StructureTypeX);
 
-        public override double Ry => default;
+        public override double Ry => Info.GetRvalue(Info.StructureTypeY);
 
         /// <summary>
         /// NoInlining keeps this method as its own frame when it is examined at run time.
@@ -114,9 +115,24 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
         {
-            // The out array is set to null, so callers must check it before use.
-            newstates = default;
-            return default;
+            // The modal case and the EX and EY response spectrum cases (CQC) of Sar(T) (TDY 2007,
+            // 2.8), tabulated every 0.01 s to 10 s (each soil class's TA and TB among them) with the
+            // given TA and TB; the modal base shears raised to 0.80 of the equivalent ones (2.8.5,
+            // TsEsdegerDeprem2007). The code gives no states.
+            newstates = null;
+            var modal = new LoadCaseModal { Name = "MODAL" };
+            var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();
+            LoadCaseResponseSpectrum create(string name, CaseDirection direction, bool x) => new LoadCaseResponseSpectrum(modal, direction)
+            {
+                Name = name,
+                CombinationType = ModeCombinationType.CQC,
+                SpectrumPeriods = periods,
+                SpectrumAccelerations = periods.Select(t => Calculate_Sar(x, t)).ToArray(),
+            };
+            var cases = new[] { create("EX", CaseDirection.X, true), create("EY", CaseDirection.Y, false) };
+            var equivalent = new TsEsdegerDeprem2007 { Yapı = Yapı, Info = Info };
+            equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block); return new[] { vx, vy }; });
+            return new LoadCaseBase[] { modal, cases[0], cases[1] };
         }
 
         /// <summary>
@@ -127,8 +143,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <returns>(m/sn2)</returns>
         public override double Calculate_Sar(bool xdirection, double T, double? userR = null)
         {
-            // Returns 0 for any direction, period or userR, including a null userR.
-            return default;
+            // Sar = A(T) g / Ra(T) (TDY 2007, 2.4), with the user's R or that of the direction.
+            return Info.calculate_Ra(T, xdirection, userR ?? (xdirection ? Rx : Ry));
         }
 
         /// <summary>

@@ -141,7 +141,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// The modal case and the EX and EY response spectrum cases (CQC) of the reduced design
         /// spectrum SaR(T) (TBDY 2018, 4.8), tabulated every 0.02 s to 10 s with the corners TA and
-        /// TB; the code gives no states.
+        /// TB; the code gives no states. Their modal base shears are raised to 0.80 of the
+        /// equivalent ones of the dominant modes' periods (4.8.4.1, TsEsdegerDeprem2018).
         /// </summary>
         public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)
         {
@@ -156,7 +157,11 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
                 SpectrumPeriods = periods,
                 SpectrumAccelerations = periods.Select(t => Calculate_Sar(x, spectrum, t)).ToArray(),
             };
-            return new LoadCaseBase[] { modal, create("EX", CaseDirection.X, true), create("EY", CaseDirection.Y, false) };
+            var cases = new[] { create("EX", CaseDirection.X, true), create("EY", CaseDirection.Y, false) };
+            var equivalent = new TsEsdegerDeprem2018 { Yapı = Yapı, Info = Info };
+            double period(LoadCaseResponseSpectrum c) => ((ModalCaseResult)c.SignLoad).Period;
+            equivalent.ScaleToEquivalent(solver, cases, block => { equivalent.CreateSeismicLoads(out var vx, out var vy, out _, out _, out _, out _, equivalent.GetDepremAltKotuYüksekliği() ?? 0, block, period(cases[0]), period(cases[1])); return new[] { vx, vy }; });
+            return new LoadCaseBase[] { modal, cases[0], cases[1] };
         }
 
         private void setmafsallısisteminfo()

@@ -124,9 +124,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
     {
-        // A scale factor of 0 zeroes every modal result it multiplies, not leaving it unchanged.
-        double scaler = 0;
-        return scaler;
+        // TDY 2007, 2.8.5: the modal base shear is raised to at least 0.80 of the equivalent one.
+        return modalkesme < 0.8 * blokeşdeğerkesme ? 0.8 * blokeşdeğerkesme / modalkesme : 1;
     }
 
     /// <inheritdoc/>
