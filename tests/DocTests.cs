@@ -66,5 +66,24 @@ namespace Tests
             Assert.Equal(-67500, row.N, 0);
             Assert.Equal(50000, new LoadcaseReactions(model, dead).Fz, 0);
         }
+
+        // The plate list shows each connection plate's thickness: the end plate joining an IPE240
+        // beam to its column is 20 thick (the end plate connection's default).
+        [Fact]
+        public void PlateListGivesThePlatesThickness()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            structure.AddElements(new StructureBaseElement[] { endplate });
+
+            var table = ReportManager.CreatePlateListReport(structure).Bands.OfType<DetailReportBand>().Single();
+            var plate = (ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)Assert.Single((object[])table.DataSource);
+            Assert.Equal(20, plate.Thicknes);
+        }
     }
 }

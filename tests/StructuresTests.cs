@@ -490,6 +490,19 @@ namespace Tests
             Assert.Equal(15803840, Volume(beam.GetModel(50).getsolid(new ModelSolidOption())), 0);
         }
 
+        // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
+        // (A = 2724.8 mm²) cut at its end by the plane through the axis at x = 5700 sloping 45°
+        // (normal (1, 0, 1)) keeps at a height z over the axis the length 5700 - z; the section
+        // is symmetric about the axis, so the volume is 5700 x A = 15 531 360 mm³.
+        [Fact]
+        public void PlaneEndCutTakesItsHalfSpaceOutOfTheMemberModel()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral(beam, new PlaneD(new Vector3d(5700, 0, 3000), new Vector3d(1, 0, 1)), false).Create();
+
+            Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
         // column is 20 thick, 120 wide and 240 + 2 x 20 = 280 long, so its solid holds
         // 20 x 120 x 280 = 672 000 mm³.

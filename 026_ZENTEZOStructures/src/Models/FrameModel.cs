@@ -2,6 +2,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.Connectors;
+using ZENTEZO.Structures.Connections.ConnectionCuts;
 using ZENTEZO.Structures.Models.ModelGeometry;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -91,9 +92,19 @@ namespace ZENTEZO.Structures.Models
         }
 
 
+        /// <summary>
+        /// With the frame's end cuts on (isuseframeendcut), the solids of the frame's cuts are
+        /// taken out of the sweep: a solid cut's cut solids, another cut's solids (a plane end
+        /// cut's half space beyond its plane).
+        /// </summary>
         private Solid createsolid(ModelSolidOption option, double sectionboundofset = 0)
         {
-            return getsolid_düz(option);
+            var solid = getsolid_düz(option);
+            if (option.isuseframeendcut)
+                foreach (var cut in Frame.Cuts)
+                    foreach (var cutter in cut is CutSolid solidcut ? solidcut.GetCutSolid(option) : cut.ToTechSolids())
+                        solid = solid.SplitSolid(cutter);
+            return solid;
         }
 
         private Solid getsolidarc(RegionData[] datas, ModelSolidOption option)

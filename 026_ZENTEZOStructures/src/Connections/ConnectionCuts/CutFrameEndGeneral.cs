@@ -75,5 +75,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 		{
 			this.ParentFrame.AddCut(this);
 		}
+		/// <summary>
+		/// The half space beyond the cut plane, on the side of the frame end it cuts (against the
+		/// frame's axis at its start, along it at its end); none without a plane.
+		/// </summary>
+		public override SolidL.Solid[] ToTechSolids()
+		{
+			if (this.CutPlane == null)
+				return base.ToTechSolids();
+			var plane = this.CutPlane.Value;
+			var outward = this.IsFrameStart ? -this.ParentFrame.DirectionX : this.ParentFrame.DirectionX;
+			return new[] { SolidL.Solid.CreatePlaneCutSolid(new PlaneD(plane.Origin, plane.Normal.Dot(outward) < 0 ? -plane.Normal : plane.Normal)) };
+		}
 	}
 }

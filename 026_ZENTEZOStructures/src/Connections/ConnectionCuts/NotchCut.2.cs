@@ -116,7 +116,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         public override SolidL.Solid[] GetCutSolid(ModelSolidOption option)
         {
-            return null;
+            return new SolidL.Solid[0];
         }
         public override SolidL.SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
         {

@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
     // Values the callers of PartPlate set and read under these names.
     public partial class PartPlate
     {
-        public Vector3d BottomRefPoint { get; set; }
+        public Vector3d BottomRefPoint => Bottomposition;
 
         public Frame Chord1 { get; set; }
 
@@ -43,7 +43,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public float RowOfset { get; set; }
 
-        public double Thicknes { get; set; }
+        public double Thicknes => Thickness;
 
         public Frame _frame { get; set; }
 
