@@ -304,7 +304,8 @@ namespace Tests
         // connection drawings, at 1/10 on a sheet in metres: the plate 0.0322 x 0.0332 about
         // its middle, the four holes of radius 0.0011 at (±0.0128, ±0.0133), dimensioned in mm.
         // Two such bases are drawn once, counted 2; a third with M24 anchors (holes 26) apart.
-        // The count names the anchors' default shape: M20, 20 diameters = 400 long.
+        // The count names the anchors' default shape: M20, 20 diameters = 400 long; the joint's
+        // view draws the four anchors' axes 0.04 long.
         [Fact]
         public void ColumnBaseAnchorLayoutIsDimensionedInMillimetres()
         {
@@ -324,7 +325,8 @@ namespace Tests
 
             var blocks = GenelCizim.BirlesCizHepsi(data, out _, new CizimOps(), "Firma").Paftalar().SelectMany(p => p.Blocks).ToList();
 
-            Assert.Single(blocks, b => b.Name.StartsWith("BİRLEŞİM") && b.Name.EndsWith("(2 ADET)"));
+            var joint = Assert.Single(blocks, b => b.Name.StartsWith("BİRLEŞİM") && b.Name.EndsWith("(2 ADET)"));
+            Assert.Equal(4, joint.Entities.OfType<Line>().Count(l => l.Layer?.Name == "Eksen" && System.Math.Abs(new Vec2(l.X2 - l.X1, l.Y2 - l.Y1).Length - 0.04) < 1e-9));
             var layouts = blocks.Where(b => b.Name == "ANKRAJ YERLEŞİMİ").ToList();
             Assert.Equal(2, layouts.Count);
             var block = Assert.Single(layouts, b => b.Entities.OfType<Circle>().All(c => System.Math.Abs(c.R - 0.0011) < 1e-9));

@@ -625,6 +625,15 @@ namespace YapiCizim
                     if (p is PartPlate plt)
                         yonet.GorunenKenarlariCiz(LevhaCizimYN.UbvQ7eFB0O2(null, plt, false), blk.AEC, o.ds.KatmanGetir(plt, true), new HashSet<string>());
                 }
+            // A connection's anchors: each one's axis down its shape's length L from the top of
+            // the plate it holds (the plate's normal points down).
+            if (CizHedef is DetailBase ankli)
+                foreach (AnchorFoundBasePlate a in ankli.Anchors.OfType<AnchorFoundBasePlate>().Where(a => a.Shape?.L > 0 && a.Plates[0] != null))
+                    foreach (Vector3d p in a.Calculate3dBoltPositions())
+                    {
+                        Vector3d ust = p - a.Plates[0].Normal * (a.Plates[0].Thickness / 2);
+                        blk.AEC.AddLine(yonet.Mod2PapP(ust), yonet.Mod2PapP(ust + a.Plates[0].Normal * a.Shape.L), o.ds.LayElmEksen);
+                    }
             if (CizHedef is DetailBase kaynakli && KaynakCiz)
                 KaynakIsaretleriCiz(kaynakli, yonet, blk, o);
             blk.Metraj = em;
