@@ -381,6 +381,36 @@ namespace Tests
             var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
             Assert.Equal(0.843082, designer.Results.Max(r => r.PointResults[2].KrenFlangePmm.Safe), 4);
         }
+
+        // The web of the same runway beam under a wheel (EN 1993-6 5.7.1) of a crane of 100 kN
+        // lifting 200 kN on 8 wheels: Qr,max = (100 / 2 + 200) / 4 = 62.5 kN, Fz,Ed = 1.35 x 62.5 =
+        // 84.375 kN, on a 50 x 30 mm rail not fixed to the flange (Table 5.1 (b)): Ir = 50 x 30³ /
+        // 12 = 112500 mm⁴, beff = 50 + 30 + 10.7 = 90.7 mm, If,eff = 90.7 x 10.7³ / 12 = 9259.3 mm⁴,
+        // leff = 3.25 (121759.3 / 7.1)^(1/3) = 83.810 mm; σoz,Ed = 84375 / (83.810 x 7.1) = 141.79
+        // MPa against 235: ratio 0.60338.
+        [Fact]
+        public void RunwayWebUnderTheWheel()
+        {
+            var structure = new Structure(false, true);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), MemberModels.Steel())
+            {
+                Start_Restrain = new NodeRestraint(true, true, true, true, false, false),
+                End_Restrain = new NodeRestraint(false, true, true, false, false, false),
+            };
+            structure.AddElements(beam);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { beam }, new Frame[] { new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), null, null) });
+            macro.Rails[0] = new ZENTEZO.Structures.StructureGroups.Cranes.RectangleRails { B = 0.05f, H = 0.03f };
+            var crane = macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>().First();
+            crane.KrenkaldırmaYükü = 200000;
+            crane.KrenkendiAğırlığı = 100000;
+            structure.AddElements(macro);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            structure.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 1000, LoadDistance = 0.5f });
+
+            var designer = MemberModels.Ec3Designed(structure, dead, out _).Beams.Single();
+            Assert.Equal(0.60338, designer.Results.Max(r => r.PointResults[2].KrenWebStress.Safe), 4);
+        }
     }
 
     public class AiscMemberDesignTests

@@ -283,6 +283,40 @@ namespace Tests
         }
     }
 
+    public class CraneLoadJobTests
+    {
+        // A small crane of 20 kN lifting 50 kN on 4 wheels (2 a rail, 3 m apart) over runways of
+        // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
+        // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
+        // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
+        // places, the hook at each rail in turn: 14 cases; in the third (first wheel at 3 m) the
+        // wheels stand at mid-span (0.5) and at the beam's start (0).
+        [Fact]
+        public void WheelLoadsFromCapacityAndSelfWeightStepAlongTheRunway()
+        {
+            var structure = new Structure(false, true);
+            var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var right = new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            structure.AddElements(left);
+            structure.AddElements(right);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { left }, new Frame[] { right });
+            structure.AddElements(macro);
+            foreach (var crane in macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>())
+            {
+                crane.KrenkaldırmaYükü = 50000;
+                crane.KrenkendiAğırlığı = 20000;
+                crane.TekerlekSayısı = 4;
+            }
+
+            var cases = macro.CraneLoadCase();
+
+            Assert.Equal(14, cases.Length);
+            string Wheels(Frame beam) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[2]).Select(l => l.LoadValue + "@" + l.LoadDistance));
+            Assert.Equal("30000@0.5 30000@0", Wheels(left));
+            Assert.Equal("5000@0.5 5000@0", Wheels(right));
+        }
+    }
+
     public class HandRailingJobTests
     {
         // A railing 1.1 m high on an L of two floor beams, (0,0)-(4,0) then (4,0)-(4,3), posts at

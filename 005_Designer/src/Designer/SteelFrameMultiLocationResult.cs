@@ -47,6 +47,10 @@ namespace Designer
         /// </summary>
         public Designer.SteelSectionResults.PMM KrenFlangePmm;
         public Designer.SteelSectionResults.SingleDesignResult KrenFlangeShear;
+        /// <summary>
+        /// On a crane runway, its web's stress under a wheel (Vu σoz,Ed, Vn fy / γM0).
+        /// </summary>
+        public Designer.SteelSectionResults.SingleDesignResult KrenWebStress;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor(SteelFrameInfoType infotype)
@@ -70,7 +74,7 @@ namespace Designer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSafeFactor()
         {
-            return new[] { Shear.Safe, Tension.Safe, Compression.Safe, Bending.Safe, Torsion.Safe, Pmm.Safe, KrenFlangePmm.Safe, KrenFlangeShear.Safe }.Max();
+            return new[] { Shear.Safe, Tension.Safe, Compression.Safe, Bending.Safe, Torsion.Safe, Pmm.Safe, KrenFlangePmm.Safe, KrenFlangeShear.Safe, KrenWebStress.Safe }.Max();
         }
 
     }

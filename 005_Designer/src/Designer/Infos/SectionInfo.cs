@@ -160,17 +160,26 @@ namespace Designer.Infos
     /// <summary>
     /// The crane runway values of a section, for the runway checks: the flange the rail sits on
     /// (its area b tf and plastic modulus tf b² / 4 about the web's plane) and the lever arm
-    /// h - tf between the flanges' centres, in m.
+    /// h - tf between the flanges' centres, in m; the web's thickness and the length of web a
+    /// wheel's load spreads over under the rail (EN 1993-6 Table 5.1 (b), the rail not rigidly
+    /// fixed to the flange): leff = 3.25 ((Ir + If,eff) / tw)^(1/3), If,eff = beff tf³ / 12,
+    /// beff = bfr + hr + tf ≤ b (a rail of no given width and height: b); and the crane's
+    /// largest wheel load (N).
     /// </summary>
     internal class CraneRunwayInfo
     {
-        public double FlangeArea, FlangeWpl, LeverArm;
+        public double FlangeArea, FlangeWpl, LeverArm, WebThickness, Leff, WheelLoad;
 
-        public CraneRunwayInfo(WideFlangeSection wide, double scale)
+        public CraneRunwayInfo(WideFlangeSection wide, double scale, ZENTEZO.Structures.StructureGroups.Cranes.CraneRails rail, double wheelload)
         {
             FlangeArea = wide.b * wide.tf * scale * scale;
             FlangeWpl = wide.tf * wide.b * wide.b / 4 * scale * scale * scale;
             LeverArm = (wide.h - wide.tf) * scale;
+            WebThickness = wide.tw * scale;
+            double b = wide.b * scale, tf = wide.tf * scale;
+            double beff = rail is ZENTEZO.Structures.StructureGroups.Cranes.RectangleRails r ? Math.Min(b, r.B + r.H + tf) : b;
+            Leff = 3.25 * Math.Pow((rail.Ix + beff * tf * tf * tf / 12) / WebThickness, 1.0 / 3);
+            WheelLoad = wheelload;
         }
     }
 }

@@ -28,6 +28,14 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public float TekerleklerArasıMesafe { get; set; } = 3f;
         public int TekerlekSayısı { get; set; } = 8;
 
+        /// <summary>
+        /// A wheel's vertical loads (EN 1991-3 2.5.2.1, Figure 2.2), in N as the model's loads:
+        /// the self weight shared by the two rails and, the crane holding no hook approach, the
+        /// load lifted all on the rail the hook is at, over the TekerlekSayısı / 2 wheels of a
+        /// rail: RMax = (self weight / 2 + load lifted) / wheels, Rmin = self weight / 2 / wheels.
+        /// </summary>
+        public WheelLoad WheelLoad => new WheelLoad { RMax = (KrenkendiAğırlığı / 2 + KrenkaldırmaYükü) / (TekerlekSayısı / 2), Rmin = KrenkendiAğırlığı / 2 / (TekerlekSayısı / 2) };
+
 
         public override bool IsAvaibleForSteelAssembly()
         {

@@ -47,6 +47,7 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
             BeamLeft = frameleft;
             BeamRight = frameright;
+            Rails = new CraneRails[] { new ShapedRails(), new ShapedRails() };
             UpdateStructureGroups();
         }
 

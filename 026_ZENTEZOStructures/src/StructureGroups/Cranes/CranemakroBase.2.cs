@@ -2,7 +2,7 @@ using ZENTEZO.FiniteElements.Loads;
 using ZENTEZO.FiniteElements.Loads.LoadCases;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
-using System.Numerics;
+using System.Linq;
 
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
@@ -63,11 +63,25 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
         }
         /// <summary>
-        /// Returns null, so callers must not assume an empty array.
+        /// The rails the crane runs on, on the left and the right frames.
+        /// </summary>
+        public CraneRails[] Rails;
+
+        /// <summary>
+        /// The crane's cases along its runway (CraneRunwayLoadInfo), the hook at the left rail and
+        /// then at the right one: that rail's wheels take RMax, the other's Rmin (Crane.WheelLoad),
+        /// each rail's wheels TekerleklerArasıMesafe (m) apart. The crane holds no drive or
+        /// dynamic values, so the wheels take their vertical loads only.
         /// </summary>
         public LoadCaseBase[] CraneLoadCase()
         {
-            return null;
+            var crane = ElementList.GetAll<Crane>().First();
+            int n = crane.TekerlekSayısı / 2;
+            var distances = Enumerable.Range(0, n).Select(i => crane.TekerleklerArasıMesafe / Structure.LengthScale * i).ToArray();
+            var max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.RMax, n).ToArray(), null, null);
+            var min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.Rmin, n).ToArray(), null, null);
+            var runway = new CraneLoads.CraneRunwayLoadInfo(GetleftFrames(), GetRightFrames());
+            return runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)).ToArray();
         }
         /// <summary>
         /// Subclasses supply the left and right support frames; either may be null.

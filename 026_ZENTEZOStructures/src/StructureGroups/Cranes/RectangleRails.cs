@@ -8,17 +8,17 @@ using ZENTEZO.Structures.StructureElements.Frames;
 namespace ZENTEZO.Structures.StructureGroups.Cranes
 {
     /// <summary>
-    /// Rectangular rail. B and H are stored, but the section properties keep the same fixed
-    /// defaults and do not follow them.
+    /// Rectangular rail B wide and H high (m): its section values follow them, Ix and Wx about
+    /// its horizontal axis, IY about its vertical one.
     /// </summary>
     public class RectangleRails : CraneRails
     {
         public float B { get; set; }
         public float H { get; set; }
-        public override float Area { get; set; } = 0.043f;
-        public override float Ix { get; set; } = 1.50e-5f;
-        public override float IY { get; set; } = 4.17e-4f;
-        public override float Wx { get; set; } = 5.211e-5f;
+        public override float Area { get => B * H; set { } }
+        public override float Ix { get => B * H * H * H / 12; set { } }
+        public override float IY { get => H * B * B * B / 12; set { } }
+        public override float Wx { get => B * H * H / 6; set { } }
         public override float TensileStress { get; set; } = 235e3f;
         /// <summary>
         /// No geometric section is drawn for this rail type, so callers must handle null.

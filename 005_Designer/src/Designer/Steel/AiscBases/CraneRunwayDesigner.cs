@@ -22,9 +22,12 @@ internal class CraneRunwayDesigner
 /// </summary>
 public static CraneRunwayInfo CreateInfo(Frame frame, double scale)
 {
-    bool runway = frame.Structure != null && frame.Structure.StructureGroups.OfType<CranemakroBase>()
-        .Any(g => (g.GetleftFrames() ?? new Frame[0]).Concat(g.GetRightFrames() ?? new Frame[0]).Contains(frame));
-    return runway && frame.Section is IWideFlange wide ? new CraneRunwayInfo(wide.GetWideFlange(), scale) : null;
+    var group = frame.Structure?.StructureGroups.OfType<CranemakroBase>()
+        .FirstOrDefault(g => (g.GetleftFrames() ?? new Frame[0]).Concat(g.GetRightFrames() ?? new Frame[0]).Contains(frame));
+    if (group == null || frame.Section is not IWideFlange wide)
+        return null;
+    var rail = group.Rails[(group.GetleftFrames() ?? new Frame[0]).Contains(frame) ? 0 : 1];
+    return new CraneRunwayInfo(wide.GetWideFlange(), scale, rail, group.ElementList.GetAll<Crane>().First().WheelLoad.RMax);
 }
 
 /// <summary>
@@ -32,7 +35,7 @@ public static CraneRunwayInfo CreateInfo(Frame frame, double scale)
 /// on that flange alone: it takes the whole lateral moment M3 and shear V2, and as its axial force
 /// the major moment over the lever arm, M2 / (h - tf), with its share (by area) of the member's
 /// axial force. Flange P-M: N / (A_f fy / γM0) + M3 / (W_pl,f fy / γM0) (6.2.1(7)); flange shear:
-/// V2 / (A_f fy / (√3 γM0)) (6.2.6).
+/// V2 / (A_f fy / (√3 γM0)) (6.2.6). And the web's stress under a wheel (KrenWebStress).
 /// </summary>
 public static void DesignPoint(SteelFrameTestLocation testpoint, SteelFramePointResult pointResult)
 {
@@ -51,6 +54,12 @@ public static void DesignPoint(SteelFrameTestLocation testpoint, SteelFramePoint
     shear.Vu = (float)Math.Abs(f[1]);
     shear.Vn = (float)(info.FlangeArea * fy / Math.Sqrt(3));
     shear.Safe = shear.Vu / shear.Vn;
+    // The web under the wheel (EN 1993-6 5.7.1): σoz,Ed = Fz,Ed / (leff tw) against fy / γM0,
+    // Fz,Ed the largest wheel load times γQ = 1.35 of crane actions (EN 1991-3 Table A.1).
+    ref var web = ref pointResult.KrenWebStress;
+    web.Vu = (float)(1.35 * info.WheelLoad / (info.Leff * info.WebThickness));
+    web.Vn = (float)fy;
+    web.Safe = web.Vu / web.Vn;
 }
     #endregion Methods
 }

@@ -10,9 +10,16 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes.CraneLoads
         public double[] SideLoads;
         public double[] AxisLoads;
 
+        /// <summary>
+        /// The wheels of one rail: each wheel's distance behind the first along the runway and its
+        /// vertical, side (across the runway) and axis (along it) loads; side and axis may be null.
+        /// </summary>
         public WheelLoadInfo(double[] distances, double[] verticalLoads, double[] sideLoads, double[] axisLoads)
         {
-
+            Distances = distances;
+            VerticaLoads = verticalLoads;
+            SideLoads = sideLoads;
+            AxisLoads = axisLoads;
         }
     }
 
