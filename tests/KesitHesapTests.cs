@@ -413,21 +413,20 @@ namespace Tests
             }
         }
 
-        // A beam joined to a column by the shear plate the joint makes (100 x 200 x 15, S235; two
-        // rows of two M20 8.8 bolts, 34 apart along the beam, 134 across, 33 from the plate's
-        // edges; their centre 50 from the weld on the column's flange, at its head), P = 60 kN at
-        // mid-span. The
+        // A beam joined to a column by the shear plate the joint makes (100 x 200 x 15, S235; a
+        // line of two M20 8.8 bolts 134 apart across the beam, 33 from the plate's edges, at its
+        // middle, 50 from the weld on the column's flange, at its head: two bolts 100 - 2 x 33 =
+        // 34 apart along it would stand closer than 2.4 d0), P = 60 kN at mid-span. The
         // connection checks (EN 1990) take 1.35G: V = 40.5 kN, M = V e = 2.025 kNm about the
-        // bolts' centre (Σr² = 19112 mm²), the corner bolt √((M 67/Σr²)² + (V/4 + M 17/Σr²)²) =
-        // 13.88 kN. EN 1993-1-8 Table 3.4, d0 = 22: on the 6.2 web (e1 = 110.2 - 67 = 43.2 to the
-        // flange: αb = 43.2 / 66 = 0.6545; p2 = 34: k1 = 1.4 · 34 / 22 - 1.7 = 0.4636) Fb,Rd = k1
-        // αb fu d t / γM2 = 10.84 kN, below Fv,Rd = 0.6 · 800 · 314.2 / 1.25 = 120.6 kN (the shank
-        // in the shear plane): 0.781; and
-        // p2 < 2.4 d0 = 52.8 (Table 3.3). The welds, a = 0.7 tf = 7 both sides along 200:
-        // τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the plate there:
-        // σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597; its block tearing (3.10.2, eccentric: the
-        // bolt line by the weld to the free edge, Ant = 15 (67 - 1.5 · 22), Anv = 15 (167 - 1.5 ·
-        // 22)) 0.5 · 360 · 510 / 1.25 + 235 · 2010 / √3 = 346.15 kN.
+        // bolts' centre (Σr² = 2 x 67² = 8978 mm²), each bolt √((M 67/Σr²)² + (V/2)²) = 25.27 kN.
+        // EN 1993-1-8 Table 3.4, d0 = 22: on the 6.2 web (e1 = 110.2 - 67 = 43.2 to the flange:
+        // αb = 43.2 / 66 = 0.6545; e2 = 50 to the beam's end: k1 = min(2.8 · 50 / 22 - 1.7, 2.5)
+        // = 2.5) Fb,Rd = k1 αb fu d t / γM2 = 58.44 kN, below Fv,Rd = 0.6 · 800 · 314.2 / 1.25 =
+        // 120.6 kN (the shank in the shear plane): 2.313. The welds, a = 0.7 tf = 7 both sides
+        // along 200: τ∥ = 14.46, σ⊥ = τ⊥ = 15.34 MPa, fu / (βw γM2) = 360 / 39.61 = 9.088; the
+        // plate there: σ = 20.25, τ = 13.5 MPa, 235 / 30.93 = 7.597; its block tearing (3.10.2,
+        // eccentric: the bolt line to the free edge, Ant = 15 (50 - 0.5 · 22), Anv = 15 (167 -
+        // 1.5 · 22)) 0.5 · 360 · 585 / 1.25 + 235 · 2010 / √3 = 356.95 kN.
         [Fact]
         public void ShearPlateConnectionIsCheckedAndReported()
         {
@@ -452,10 +451,10 @@ namespace Tests
                 TasarYonet.Yonet().RunDesign();
 
                 var conn = Assert.Single(DesignMap.desmap.Conns);
-                Assert.Equal(0.781, conn.GuvenlikKatsMek, 3);
-                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Bulon | KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
+                Assert.Equal(2.313, conn.GuvenlikKatsMek, 3);
+                Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
 
-                // The outputs list the joint among the insufficient items and show its table.
+                // The outputs show its table.
                 using (var form = new FCiktilar())
                 {
                     form.Show();
@@ -465,10 +464,10 @@ namespace Tests
                     string text = File.ReadAllText(rtf);
                     File.Delete(rtf);
                     Assert.Contains("Column To Beam Shear", text);
-                    Assert.Contains("13.88", text);
+                    Assert.Contains("25.27", text);
                     Assert.Contains("9.088", text);
                     Assert.Contains("7.597", text);
-                    Assert.Contains("346.15", text);
+                    Assert.Contains("356.95", text);
                 }
             }
             finally
@@ -487,7 +486,10 @@ namespace Tests
         // / (0.332 x) = 10.87 MPa against fjd = 2/3 · 25 / 1.5 · √(0.16 / 0.1069) = 13.59 MPa
         // (EN 1993-1-8 6.2.5): 1.250; each anchor 60.78 kN against 0.9 · 800 · 244.8 / 1.25 =
         // 141.0 kN: 2.320; the plate beyond the flange (c = 66 mm) 10.87 · 66² / 2 = 23.67
-        // kNm/m against 235 · 20² / 4 = 23.5: 0.993.
+        // kNm/m against 235 · 20² / 4 = 23.5: 0.993. The anchors' bond (TS 500 9.1.2, their
+        // default L = 20 Ø = 400): fyd = 640 / 1.15 = 556.5, fctd = 0.35 √25 / 1.5 = 1.167 MPa,
+        // lb = 0.12 · 556.5 / 1.167 · 20 = 1144.8 mm, Nb = 314.16 · 556.5 · 400 / 1144.8 =
+        // 61.09 kN against 60.78: 1.005.
         [Fact]
         public void ColumnBaseIsCheckedOnItsAnchorsPlateAndConcrete()
         {
@@ -513,6 +515,7 @@ namespace Tests
             Assert.Contains("Ft = 60.78", text);
             Assert.Matches("(güvenlik|safety) 2.32", text);
             Assert.Matches("MPa, (güvenlik|safety) 1.25", text);
+            Assert.Matches("lb = 1144.8 mm, Nb = 61.09 kN, (güvenlik|safety) 1.005", text);
         }
 
         // A 2 m IPE-like cantilever (240 x 120, tw 6.2, tf 9.8) of S235 on a HEA 200 column by a
@@ -657,6 +660,39 @@ namespace Tests
             Assert.Matches("Fv = 16.05 kN, Ft = 0 kN, (güvenlik|safety) 2.142", text);
             Assert.Matches("Fv = 6.75 kN, Ft = 0 kN, (güvenlik|safety) 8.216", text);
             Assert.Contains("Veff,Rd = 366.78 kN", text);
+        }
+
+        // Two 2 m cantilevers (240 x 120, tw 6.2, tf 9.8) of S235 either side of a fixed main
+        // beam's end, joined by a BeamBeamDoubleEndPlate: each beam's end plate of the defaults
+        // (280 x 120 x 20) bolted to the other's by 2 x 2 M20 at ±115.1 about the axis. 10 kN at
+        // each tip, G: 1.35 G gives M = 27 kNm, V = 13.5 kN at each beam's end. Each plate bears
+        // on the other linearly (n = 1) over x from its pressed edge, the two pulled bolts (z =
+        // 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm; T = 27 /
+        // (0.2551 - x / 3) = 111.94 kN, 55.97 kN a bolt against Ft,Rd = 141.0 kN: 2.519; σ = 2 T /
+        // (0.12 x) = 44.71 MPa.
+        [Fact]
+        public void DoubleEndPlateSpliceTakesTheMomentOnItsBolts()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var main = new SteelBeam(new Vector3d(2000, -2000, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(300, 7.1f, 10.7f, 150), s235)
+            { Name = "M1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var sub1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            var sub2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B2" };
+            yapi.AddElements(new StructureBaseElement[] { main, sub1, sub2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate { Structure = yapi };
+            joint.CreateConnection(main, sub1, sub2);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            sub1.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 0 });
+            sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Contains("Ft = 55.97", text);
+            Assert.Contains("σ = 44.71", text);
         }
 
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
