@@ -319,6 +319,19 @@ namespace Tests
             Assert.Equal(9951.1, ((LoadCaseResponseSpectrum)cases[2]).CalculateBaseShear(new[] { fe.FindNode(new Vector3d(0, 0, 0)), fe.FindNode(new Vector3d(6, 0, 0)) }), 1);
         }
 
+        // A modal base shear of 5 kN against an equivalent 10 kN is raised by 0.80 × 10 / 5 = 1.6,
+        // by 0.90 × 10 / 5 = 1.8 once the storey checks found a torsional (A1) irregularity
+        // (ηb 1.3 > 1.2); one of 9.5 kN needs no raise.
+        [Fact]
+        public void ModalBaseShearShareOfAnIrregularBuilding()
+        {
+            var code = new TsEsdegerDeprem2018 { Yapı = new Structure(false, true) };
+            double regular = code.CalculateEşdeperScale(5000, 10000);
+            code.Yapı.EarthQuakeData.StoryTorsions.Add(new ZENTEZO.Structures.DesingCodes.ResultBases.EarthQuake.StoryTorsionRes(null, CaseDirection.X) { Ratio = 1.3, MaxLimit = 1.2 });
+
+            Assert.Equal(new[] { 1.6, 1.8, 1 }, new[] { regular, code.CalculateEşdeperScale(5000, 10000), code.CalculateEşdeperScale(9500, 10000) }, new DoubleComparer(9));
+        }
+
         // The EC8 response spectrum cases of the portal (storeys at 0 and 4 m; A0 0.4, I 1, TA 0.1,
         // TB 0.6 s, q 4) tabulate Sar(T): at T = 0, A = 0.4 and Ra = 1.5, 0.4 × 9.81 / 1.5 =
         // 2.616 m/s²; at T = 1 s, A = 0.4 × 2.5 × 0.6^0.8 = 0.66454 and Ra = q, 1.62978 m/s².

@@ -24,6 +24,12 @@ namespace ZENTEZO.Structures.DesingCodes
         }
 
         /// <summary>
+        /// The share of the equivalent base shear the modal one is raised to (TBDY 2018 4.8.4.1 γE,
+        /// TDY 2007 2.8.5 β): 0.90 where the storey checks found an A1 or B2 irregularity, else 0.80.
+        /// </summary>
+        protected double EşdeğerShare => Yapı.EarthQuakeData.StoryTorsions.Any(r => r.Ratio > r.MaxLimit) || Yapı.EarthQuakeData.StorySoftness.Any(r => r.Ratio > r.MaxLimit) ? 0.9 : 0.8;
+
+        /// <summary>
         /// Checks each storey above the base under the solved earthquake case of the direction and
         /// puts the results in the structure's earthquake data (the earlier ones of the direction
         /// go): Δ of a node is its displacement less that of the node below it (the storey below's

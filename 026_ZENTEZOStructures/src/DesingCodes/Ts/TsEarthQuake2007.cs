@@ -117,8 +117,8 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         {
             // The modal case and the EX and EY response spectrum cases (CQC) of Sar(T) (TDY 2007,
             // 2.8), tabulated every 0.01 s to 10 s (each soil class's TA and TB among them) with the
-            // given TA and TB; the modal base shears raised to 0.80 of the equivalent ones (2.8.5,
-            // TsEsdegerDeprem2007). The code gives no states.
+            // given TA and TB; the modal base shears raised to β (0.80, 0.90) of the equivalent
+            // ones (2.8.5, TsEsdegerDeprem2007). The code gives no states.
             newstates = null;
             var modal = new LoadCaseModal { Name = "MODAL" };
             var periods = Enumerable.Range(0, 1001).Select(i => i * 0.01).Concat(new double[] { Info.Ta, Info.Tb }).Distinct().OrderBy(t => t).ToArray();

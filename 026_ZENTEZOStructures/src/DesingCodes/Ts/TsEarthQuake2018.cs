@@ -141,7 +141,7 @@ namespace ZENTEZO.Structures.DesingCodes.Ts
         /// <summary>
         /// The modal case and the EX and EY response spectrum cases (CQC) of the reduced design
         /// spectrum SaR(T) (TBDY 2018, 4.8), tabulated every 0.02 s to 10 s with the corners TA and
-        /// TB; the code gives no states. Their modal base shears are raised to 0.80 of the
+        /// TB; the code gives no states. Their modal base shears are raised to γE (0.80, 0.90) of the
         /// equivalent ones of the dominant modes' periods (4.8.4.1, TsEsdegerDeprem2018).
         /// </summary>
         public override LoadCaseBase[] CreateResponseSpectrumLoads(Solver solver, out FeaState[] newstates)

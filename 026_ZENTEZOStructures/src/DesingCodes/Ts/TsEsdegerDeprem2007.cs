@@ -124,8 +124,8 @@ public class TsEsdegerDeprem2007 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
     {
-        // TDY 2007, 2.8.5: the modal base shear is raised to at least 0.80 of the equivalent one.
-        return modalkesme < 0.8 * blokeşdeğerkesme ? 0.8 * blokeşdeğerkesme / modalkesme : 1;
+        // TDY 2007, 2.8.5: the modal base shear is raised to at least β of the equivalent one.
+        return modalkesme < EşdeğerShare * blokeşdeğerkesme ? EşdeğerShare * blokeşdeğerkesme / modalkesme : 1;
     }
 
     /// <inheritdoc/>

@@ -137,8 +137,8 @@ public partial class TsEsdegerDeprem2018 : EsdegerEarthQuakeBase
     /// <inheritdoc/>
     public override double CalculateEşdeperScale(double modalkesme, double blokeşdeğerkesme)
     {
-        // TBDY 2018, 4.8.4.1: the modal base shear is raised to at least 0.80 of the equivalent.
-        double scaler = modalkesme < 0.8 * blokeşdeğerkesme ? 0.8 * blokeşdeğerkesme / modalkesme : 1;
+        // TBDY 2018, 4.8.4.1: the modal base shear is raised to at least γE of the equivalent.
+        double scaler = modalkesme < EşdeğerShare * blokeşdeğerkesme ? EşdeğerShare * blokeşdeğerkesme / modalkesme : 1;
         return scaler;
     }
 
