@@ -81,7 +81,10 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             var max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.RMax, n).ToArray(), null, null);
             var min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.Rmin, n).ToArray(), null, null);
             var runway = new CraneLoads.CraneRunwayLoadInfo(GetleftFrames(), GetRightFrames());
-            return runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)).ToArray();
+            var cases = runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)).ToArray();
+            for (int i = 0; i < cases.Length; i++)
+                cases[i].Name = "CRANE" + (i + 1);
+            return cases;
         }
         /// <summary>
         /// Subclasses supply the left and right support frames; either may be null.
