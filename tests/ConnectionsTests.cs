@@ -221,6 +221,22 @@ namespace Tests
             Assert.All(studs, s => Assert.Equal(100, s.h));
         }
 
+        // The radial top plate on an HEA200 column (190 x 200, in mm) 3000 high: 20 thick on the
+        // column's top (z from 3000 to 3020), round the column's axis, its radius half the
+        // section's diagonal widened by a tenth: sqrt(190^2 + 200^2) x 1.1 / 2 = 151.724.
+        [Fact]
+        public void RadialTopPlateClosesTheColumnsTop()
+        {
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            var detail = new ZENTEZO.Structures.Details.ColumnTopPlateRadialDetail();
+            detail.CreateDetail(column);
+
+            Assert.Same(detail.ColumnTopPlate, Assert.Single(detail.Parts));
+            var corners = Assert.Single(detail.ColumnTopPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())).Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal((3000d, 3020d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            Assert.All(corners, p => Assert.Equal(151.724, System.Math.Round(System.Math.Sqrt(p.X * p.X + p.Y * p.Y), 3)));
+        }
+
         // Three end plates of one outline (PL20x120x280, an IPE240 beam on an HEA200 column, in
         // mm): the two with their M20 bolts laid along the section, 115.1 off the axis (as in the
         // portal frame above) and 30 off the web, in 22 holes (20 + the 2 hole offset), are one
@@ -683,6 +699,28 @@ namespace Tests
             Assert.Equal(new[] { twin.EndPlate1, twin.EndPlate2 }, twin.Parts);
             Assert.Equal(new[] { (6000d, 6020d), (5980d, 6000d) }, new[] { twin.EndPlate1, twin.EndPlate2 }.SelectMany(x));
             Assert.Equal(4, twin.Bolt.AllBolts.Count);
+        }
+
+        // A secondary IPE240 beam (in mm) ending at 6000 on the mid-span of a 12000 long main
+        // beam across it: its end plate of the defaults (20 thick) outside its end, x from 6000
+        // to 6020; the 2 x 2 M20 bolts at the plate's mid plane (x 6010), 30 off the web and
+        // (240 - 9.8) / 2 = 115.1 off the axis.
+        [Fact]
+        public void SecondaryBeamAtTheMainBeamsMidSpanGetsItsEndPlate()
+        {
+            var structure = new Structure(false, true);
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var main = new SteelBeam(new Vector3d(6000, -6000, 3000), new Vector3d(6000, 6000, 3000), ipe240, new FrameSteelMaterial("S235"));
+            var sub = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+
+            Assert.Same(joint.EndPlate, Assert.Single(joint.Parts));
+            var x = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(c => System.Math.Round(c.X, 6)).ToArray();
+            Assert.Equal((6000d, 6020d), (x.Min(), x.Max()));
+            Assert.Equal(new[] { (6010d, -30d, 2884.9), (6010d, -30d, 3115.1), (6010d, 30d, 2884.9), (6010d, 30d, 3115.1) },
+                joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
         }
     }
 

@@ -10,23 +10,30 @@ namespace ZENTEZO.Structures.Details
     {
         public ColumnTopPlateRadialDetail() { }
         /// <summary>
-        /// Sets only ParentFrame. ColumnTopPlate and ColumnCut stay as they were.
+        /// Registers the detail on the column and lays its top plate.
         /// </summary>
         public void CreateDetail(SteelColumn frame)
         {
 
             ParentFrame=frame;
+            IConnectionUpdate();
         }
 
-        public SteelColumn ParentFrame { get; set; }
+        public SteelColumn ParentFrame { get => ParentElement as SteelColumn; set => ParentElement = value; }
         public PartPlateFrameEndRadial ColumnTopPlate { get; set; }
         public CutFrameEndGeneral ColumnCut { get; set; }
 
 
 
 
+        /// <summary>
+        /// The column's top closed by a radial plate 20 thick (as the rectangular top plate),
+        /// across the section's diagonal (its hull) widened by a tenth, as the pipe splices'
+        /// radial end plates.
+        /// </summary>
         public override void SetPartsInner()
         {
+            ColumnTopPlate = new PartPlateFrameEndRadial(ParentFrame, false) { Thickness = 20, R = (float)System.Math.Sqrt(ParentFrame.Height * ParentFrame.Height + ParentFrame.Width * ParentFrame.Width) * 1.1f / 2 };
         }
 
         protected override void SetConstraint(ConctraintFeedBack feedback)

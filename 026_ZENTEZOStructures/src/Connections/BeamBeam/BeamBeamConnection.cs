@@ -8,8 +8,8 @@ using System;
 namespace ZENTEZO.Structures.Connections.BeamBeam
 {
     /// <summary>
-    /// Base for types that join one main beam to one secondary beam. The joint is the main-beam end
-    /// that matches either end of SubBeam under Equals(…, 10).
+    /// Base for types that join one main beam to one secondary beam. The joint is the end of
+    /// SubBeam that stands on the main beam's axis (at its end or mid-span), within 10.
     /// </summary>
     public abstract partial class BeamBeamConnection: Connection
     {
@@ -29,28 +29,16 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
 
         /// <summary>
-        /// Both beams are assigned before the joint check, so they stay set even when no shared end
-        /// is found and nothing is built. A null beam throws at the first end access.
+        /// Both beams are assigned before the joint check, so they stay set even when no end of
+        /// SubBeam stands on the main beam and nothing is built. A null beam throws at the first
+        /// end access.
         /// </summary>
         public void CreateConnection(Frame anabeam,
             Frame beam)
         {
             this.MainBeam = anabeam;
             this.SubBeam = beam;
-            FrameEnd e1 = null, e2 = null;
-            if (MainBeam.I.Equals(SubBeam.I, 10) || MainBeam.I.Equals(SubBeam.J, 10))
-            {
-                e1 = MainBeam.J;
-                e2 = MainBeam.I;
-            }
-            else if (MainBeam.J.Equals(SubBeam.I, 10) || MainBeam.J.Equals(SubBeam.J, 10))
-            {
-                e1 = MainBeam.I;
-                e2 = MainBeam.J;
-            }
-            // When no main-beam end matches SubBeam, this returns without calling
-            // base.CreateConnection.
-            if (e1 == null || e2 == null)
+            if (MainBeam.DistanceToAxis(SubBeam.I.Point) > 10 && MainBeam.DistanceToAxis(SubBeam.J.Point) > 10)
             {
                 return;
             }

@@ -30,8 +30,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
 
         /// <summary>
-        /// All three beams are stored before the joint check, so they remain set even when no
-        /// shared end is found.
+        /// All three beams are stored before the joint check, so they remain set even when
+        /// SubBeam1 does not stand on the main beam.
         /// </summary>
         public void CreateConnection(Frame anabeam,
             SteelBeam beam1, SteelBeam beam2)
@@ -39,19 +39,9 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
             this.MainBeam = anabeam;
             this.SubBeam1 = beam1;
             this.SubBeam2 = beam2;
-            FrameEnd e1 = null, e2 = null;
-            if (MainBeam.I.Equals(SubBeam1.I, 10) || MainBeam.I.Equals(SubBeam1.J, 10))
-            {
-                e1 = MainBeam.J;
-                e2 = MainBeam.I;
-            }
-            else if (MainBeam.J.Equals(SubBeam1.I, 10) || MainBeam.J.Equals(SubBeam1.J, 10))
-            {
-                e1 = MainBeam.I;
-                e2 = MainBeam.J;
-            }
-            // When no main-beam end matches SubBeam1, base.CreateConnection is skipped.
-            if (e1 == null || e2 == null)
+            // When no end of SubBeam1 stands on the main beam's axis (at its end or mid-span),
+            // base.CreateConnection is skipped.
+            if (MainBeam.DistanceToAxis(SubBeam1.I.Point) > 10 && MainBeam.DistanceToAxis(SubBeam1.J.Point) > 10)
             {
                 return;
             }

@@ -138,11 +138,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         #region points
         /// <summary>
-        /// Empty here, so this class builds no points; subclasses place them.
+        /// A round plate of radius R on its frame's end, Thickness thick outside the end along
+        /// Dir, laid in the section's axes; a plate on no frame keeps its points.
         /// </summary>
         protected virtual void SetupPlate() 
         {
-
+            if (EndPlateFrame == null)
+                return;
+            Normal = Dir;
+            MainDirection = EndPlateFrame.DirectionZ;
+            TopDirection = EndPlateFrame.DirectionY;
+            base.Position = Position = (IsStartNode ? EndPlateFrame.DrawStart : EndPlateFrame.DrawEnd) + Dir * (Thickness / 2);
+            SetPlatePoints(Enumerable.Range(0, 36).Select(i => new Vector2d(R * Math.Cos(i * Math.PI / 18), R * Math.Sin(i * Math.PI / 18))).ToArray());
         }
         #endregion
     }
