@@ -152,6 +152,28 @@ namespace Tests
             Assert.Equal(4, hac.Parts.Count());
         }
 
+        // The angle base the foundation menu offers, on one HEA200 column (190 x 200, in mm),
+        // with its default 5 x 4 M20 anchors: edge distance 1.5 x (20 + 2) = 33, the plate
+        // 190 + 4 x 33 = 322 by 200 + 4 x 33 = 332, 20 thick; its concrete rounded up to 400 x
+        // 400, 0.4 x 400 = 160 deep, with the hole of radius 150 cut under the plate.
+        [Fact]
+        public void AngleColumnBaseStandsOnItsConcreteWithItsAnchors()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFAngle);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+
+            var joint = (ConnectionCFAngle)structure.Connections.Single();
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.BasePlate, joint.concrete }, joint.Parts);
+            Assert.Equal((322f, 332f, 20f), (joint.BasePlate.Height, joint.BasePlate.Width, joint.BasePlate.Thickness));
+            Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
+            Assert.Equal(20, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
+            Assert.Equal(300, Assert.IsType<CutBaseConcreteHole>(Assert.Single(joint.Cuts)).D);
+        }
+
         // A pipe column (200 across) on the gusseted circular base, its gussets given 100 to
         // reach: the plate 200 + 2 x 100 = 400 across (its concrete 400, 160 deep), the default
         // four gussets a quarter turn apart, each 100 out from the pipe's face to the plate's edge

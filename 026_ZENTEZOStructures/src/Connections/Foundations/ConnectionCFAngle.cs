@@ -26,9 +26,26 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public FoundationShearFrame ShearFrame { get; set; }
         public CutBaseConcreteHole Hole { get; set; }
 
+        /// <summary>
+        /// The wide-flange base's parts (as ConnectionCF1): base plate, box anchors, concrete and
+        /// the hole cut in it.
+        /// </summary>
         public override void SetPartsInner()
         {
-
+            this.CreateOffsetedColumns();
+            if (BasePlate == null)
+                BasePlate = new PartBasePlateBoxSection();
+            BasePlate.SetCordinatesWRTColumn(new Point(0, 0));
+            this.CreateColumnCut();
+            if (Anchor == null)
+                Anchor = new AnchorFoundBasePlateBox();
+            if (concrete == null)
+                concrete = new ConnectionParts.EndPlate.PartPlateColumnBaseConcrete();
+            concrete.SetCordinatesWRTColumn(new Point(0, 0));
+            if (Hole == null)
+                Hole = new CutBaseConcreteHole();
+            Hole.Radius = 150;
+            Hole.SetCordinatesWRTColumn(new Point(0, 0));
         }
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
@@ -38,7 +55,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         public override void SetDefaults()
         {
-
+            // 20 mm anchors, 5 by 4, as the wide-flange base's.
+            Anchor = new AnchorFoundBasePlateBox(20, 5, 4);
         }
 
         /// <summary>
