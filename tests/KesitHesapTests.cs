@@ -695,6 +695,30 @@ namespace Tests
             Assert.Contains("σ = 44.71", text);
         }
 
+        // A splice (BeamBeamSpliceEndPlateBolt) of the same two beams in line, the first fixed at
+        // its start, 10 kN at the second's tip: the same 27 kNm and 13.5 kN on the same default
+        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.519).
+        [Fact]
+        public void SpliceEndPlatesAreMadeAndBoltedBackToBack()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var b1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var b2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B2" };
+            yapi.AddElements(new StructureBaseElement[] { b1, b2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt { Structure = yapi };
+            joint.CreateConnection(b1, b2);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Contains("Ft = 55.97", text);
+        }
+
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
         // its one connection's check and the details the check writes.
         static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)

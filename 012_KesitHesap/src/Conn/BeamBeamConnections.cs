@@ -30,13 +30,32 @@ namespace KesitHesap.Conn
         Temp.KayGenMukavemet.OnemliBilgiler kayOB;
 
         /// <summary>
-        /// The two beams whose end plates (EndPlate1, EndPlate2) are bolted together.
+        /// The two beams whose end plates (EndPlate1, EndPlate2) are bolted together: the
+        /// secondary beams of a double end plate, a splice's Beam2 then Beam1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         Frame[] Beams()
         {
-            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn;
-            return new[] { c.SubBeam1, c.SubBeam2 };
+            switch (conn)
+            {
+                case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt s: return new[] { s.Beam2, s.Beam1 };
+                case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset s: return new[] { s.Beam2, s.Beam1 };
+                default: var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn; return new[] { c.SubBeam1, c.SubBeam2 };
+            }
+        }
+
+        /// <summary>
+        /// The end plates on Beams() in their order, and the bolts through them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle[] Levhalar(out BoltFrameEndPlate bulon)
+        {
+            switch (conn)
+            {
+                case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt s: bulon = s.Bolt; return new[] { s.EndPlate1, s.EndPlate2 };
+                case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset s: bulon = s.Bolt; return new[] { s.EndPlate1, s.EndPlate2 };
+                default: var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn; bulon = c.Bolt; return new[] { c.EndPlate1, c.EndPlate2 };
+            }
         }
 
         /// <summary>
@@ -48,10 +67,9 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
-            var c = (ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate)conn;
             var kirisler = Beams();
-            var levhalar = new[] { c.EndPlate1, c.EndPlate2 };
-            if (c.Bolt == null || kirisler.Any(k => k?.Section == null) || levhalar.Any(l => l == null))
+            var levhalar = Levhalar(out var bulon);
+            if (bulon == null || kirisler.Any(k => k?.Section == null) || levhalar.Any(l => l == null))
             {
                 // A joint whose parts are not made yet is not checked.
                 yet |= Yetersiz.Bilinmeyen;

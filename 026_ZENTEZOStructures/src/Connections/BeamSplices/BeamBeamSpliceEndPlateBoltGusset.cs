@@ -28,12 +28,15 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
         public PartPlateFrameEndRectangle EndPlate1 { get; set; }
         public PartPlateFrameEndRectangle EndPlate2 { get; set; }
+        public BoltFrameEndPlate Bolt { get; set; }
         public override void SetPartsInner()
         {
             var spltGusset = new SpliceGusset();
 
-            var endplate1 = new PartPlateFrameEndRectangle();
-            var endplate2 = new PartPlateFrameEndRectangle();
+            // EndPlate1 closes the secondary beam's end (Beam2), EndPlate2 the main beam's (Beam1),
+            // back to back.
+            var endplate1 = new PartPlateFrameEndRectangle("endplate1", Beam2, Utility.ReferanceSide.H2);
+            var endplate2 = new PartPlateFrameEndRectangle("endplate2", Beam1, Utility.ReferanceSide.H2);
             // The inner plates exist only when EndPlateCreate is set. The End plate takes the SB
             // profile material; the Start plate takes MB.
             var endplate1Matrix = new PartPlateFrameEndRectangle() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material };
@@ -76,6 +79,11 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
             Parts.Add(endplate2);
             Parts.Add(spltGusset);
+
+            // Each plate of its beam's end plate defaults, welded all round; the bolts through both.
+            EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
+            EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
+            Bolt = new BoltFrameEndPlate(Beam2, EndPlate1, EndPlate2) { Name = "bolt" }; Parts.Add(Bolt);
 
         }
 
