@@ -719,6 +719,40 @@ namespace Tests
             Assert.Contains("Ft = 55.97", text);
         }
 
+        // A 2 m cantilever (240 x 120, tw 6.2, tf 9.8) of S235 off a C25 column's face (E 30250,
+        // fck 25) by a SteelBeamConcreteConnection1: its end plate, and behind it the plate on the
+        // concrete 372 x 252 x 20 (the section and 2 · 33 a side) held by 2 x 2 M20 anchors at
+        // ±153, ±93. 10 kN at its tip, G: 1.35 G gives M = 27 kNm, V = 13.5 kN. The plate bears
+        // linearly over x, the two pulled anchors (z = 186 + 153 = 339 mm, n = 6.942) balance it:
+        // 0.5 · 0.252 x² = 2 · 244.8e-6 · 6.942 (0.339 - x), x = 83.09 mm; T = 27 / (0.339 - x /
+        // 3) = 86.73 kN, 43.37 kN an anchor (141.0 / 43.37 = 3.251; bond Nb = 61.09 kN as the
+        // column base's: 1.409); σc = 2 T / (0.252 x) = 8.285 MPa against fjd = 2/3 · 25 / 1.5
+        // = 11.111 (no block given, α = 1): 1.341; the plate 66 beyond the section 8.285 · 66² / 2
+        // = 18.04 kNm/m against 23.5: 1.302, which governs.
+        [Fact]
+        public void SteelBeamOnConcreteIsCheckedOnItsAnchoredPlate()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var c25 = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), c25)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 { Structure = yapi };
+            joint.CreateConnection(column, beam);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(1.302, conn.GuvenlikKatsMek, 3);
+            Assert.Contains("Ft = 43.37", text);
+            Assert.Contains("σc = 8.285 MPa, fjd = 11.111", text);
+        }
+
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
         // its one connection's check and the details the check writes.
         static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)

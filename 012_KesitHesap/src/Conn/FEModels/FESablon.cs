@@ -728,7 +728,7 @@ namespace KesitHesap.Conn.Temp
 	}
 	/// <summary>
 	/// An anchor's bond in its concrete by TS 500 (kN, m): fyd = fyb / γms of its grade, fctd =
-	/// 0.35 √fck / γmc of its column base's concrete; it needs lb = 0.12 fyd / fctd Ø, at least
+	/// 0.35 √fck / γmc of its connection's concrete; it needs lb = 0.12 fyd / fctd Ø, at least
 	/// 20 Ø (9.1.2), and its shape's length L holds Nb = As fyd L / lb (the bond over lb holding
 	/// its yield), As of its diameter Ø: KenetYeterli where L ≥ lb. UcuLevhali: its end has a plate.
 	/// </summary>
@@ -756,7 +756,7 @@ namespace KesitHesap.Conn.Temp
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal AnkKenetTS500(ZENTEZO.Structures.Connections.Connectors.AnchorBolts.AnchorBolt ank)
 		{
-			var beton = (ank.ParentConnection as ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase)?.AnchorConcreteElement?.Material ?? ZENTEZO.Structures.DefaultMaterials.defaultconcretematerial;
+			var beton = (ank.ParentConnection as ZENTEZO.Structures.Connections.Foundations.ConnectionCFBase)?.AnchorConcreteElement?.Material ?? (ank.ParentConnection as ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.ConcreteElement?.Material ?? ZENTEZO.Structures.DefaultMaterials.defaultconcretematerial;
 			var malz = BaseDefinitions.MainData.mdata.OptDesign.BetonarmeMalzemeBilgi;
 			Fck = beton.fck * 1000;
 			Fctd = malz.Fctd(beton.fck) * 1000;

@@ -286,14 +286,15 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public override float CutDiameter => AnchorDiameter + 2;
 
         /// <summary>
-        /// Lays the anchors out on the connection's base plate: the outer ones an edge distance
-        /// outside the column section, the others evenly between them.
+        /// Lays the anchors out on the connection's base plate (a steel beam's on concrete: the
+        /// plate in slot 0 on the beam's end): the outer ones an edge distance outside the column
+        /// (beam) section, the others evenly between them.
         /// </summary>
         protected override void CreateInner()
         {
             var connection = ParentConnection as ConnectionCFBase;
-            var column = connection?.Columns?.FirstOrDefault();
-            var plate = connection?.BasePlate;
+            var column = connection?.Columns?.FirstOrDefault() ?? (ParentConnection as SteelConcreteConnections.SteelBeamConcreteEndPlateBase)?.Beam;
+            var plate = connection?.BasePlate ?? Plates[0];
             if (column == null || plate == null)
                 return;
             Plates[0] = plate;

@@ -48,6 +48,27 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 
             this.ConcreteElement.AddReportParagraph("Column or Coloumn-ST");
 
+            #region Plates
+
+            // The beam's end closed by its end plate (welded all round), and behind it the plate
+            // on the concrete the anchors hold (PlateBase, the concrete's end plate), wider than
+            // the section by two anchor edge distances a side, as a column's base plate is.
+            // Made once, so the sizes SetDefaults and the editor give them stay on a rebuild.
+            if (Anchor == null) Anchor = new Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            if (EndPlate == null)
+            {
+                EndPlate = new PartPlateFrameEndRectangle("EndPlate", Beam, Utility.ReferanceSide.H2);
+                EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
+                EndPlateConcrete = new PartPlateFrameEndRectangle("EndPlateConcrete", Beam, Utility.ReferanceSide.H2);
+                EndPlateConcrete.SetDefault();
+                var e = (Anchor as Foundations.AnchorFoundBasePlateBox)?.EdgeDistance ?? 0;
+                EndPlateConcrete.Lenght = (float)Beam.Height + 4 * e;
+                EndPlateConcrete.Width = (float)Beam.Width + 4 * e;
+            }
+            Parts.Add(EndPlate); Parts.Add(EndPlateConcrete);
+            PlateBase = EndPlateConcrete;
+            #endregion
+
             var rapor = this.SetReportParagraphPartsTest(this.PlateBase);
             // Bolt Settings
             #region Bolt
@@ -59,9 +80,9 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
 
             #region Cut
 
-            // Cuts the concrete element at the base plate with a 0.150 offset, at the top with
+            // Cuts the concrete element at the base plate with a 150 offset, at the top with
             // priority 1.
-            this.Cut = new CutFrameElementPlane(ConcreteElement, PlateBase, 0.150);
+            this.Cut = new CutFrameElementPlane(ConcreteElement, PlateBase, 150);
 
             this.Cut.Position =  ConnectionPosition.TOP;
             this.Cut.Proritize = 1;
@@ -88,33 +109,33 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             //senaryo 1 
             #region Beams
 
-            this.EndPlate.Thickness = 0.020f;
-            this.EndPlate.PlatePositions.StartHorizontal = 0.010;
-            this.EndPlate.PlatePositions.StartVertical = 0.010;
-            // For example, height 0.40, width 0.18 and Tf 0.012 give a long side of 0.38 and a
-            // short side of 0.172.
-            this.EndPlate.SetPhasesShortTop(longsize: BeamProfilDetaylar.Height - 0.020, shortsize: BeamProfilDetaylar.Width + BeamProfilDetaylar.Tf - 0.020);
+            this.EndPlate.Thickness = 20;
+            this.EndPlate.PlatePositions.StartHorizontal = 10;
+            this.EndPlate.PlatePositions.StartVertical = 10;
+            // For example, height 400, width 180 and Tf 12 give a long side of 380 and a short
+            // side of 172.
+            this.EndPlate.SetPhasesShortTop(longsize: BeamProfilDetaylar.Height - 20, shortsize: BeamProfilDetaylar.Width + BeamProfilDetaylar.Tf - 20);
 
 
-            this.EndPlateConcrete.Thickness = 0.018f;
-            this.EndPlateConcrete.PlatePositions.StartHorizontal = 0.010;
-            this.EndPlateConcrete.PlatePositions.StartVertical = 0.010;
-            this.EndPlateConcrete.SetPhasesShortTop(longsize: 0.7, shortsize: 0.500);
+            this.EndPlateConcrete.Thickness = 18;
+            this.EndPlateConcrete.PlatePositions.StartHorizontal = 10;
+            this.EndPlateConcrete.PlatePositions.StartVertical = 10;
+            this.EndPlateConcrete.SetPhasesShortTop(longsize: 700, shortsize: 500);
             #endregion
 
 
             #region Anchor
             Anchor.AnchorDirection = ConnectionDirection3D.DOWN;
-            // 0.150 / 2 = 0.075.
-            Anchor.PlatePosition.StartHorizontal = 0.150/2;
+            // 150 / 2 = 75.
+            Anchor.PlatePosition.StartHorizontal = 150/2;
 
-            Anchor.SetPhasesShortTop(longsize: 0.500, shortsize: 0.200);
+            Anchor.SetPhasesShortTop(longsize: 500, shortsize: 200);
 
-            // Resizes the slot 0 plate, which SetPartsInner assigns as PlateBase, to 0.25 by 0.25
-            // by 0.040.
-            Anchor.Plates[0].Set(height: 0.25, width: 0.25, thickness: 0.040);
-            Anchor.Plates[0].PlatePositions.StartHorizontal = 0.020;
-            Anchor.Plates[0].PlatePositions.StartVertical = 0.03;
+            // Resizes the slot 0 plate, which SetPartsInner assigns as PlateBase, to 250 by 250 by
+            // 40.
+            Anchor.Plates[0].Set(height: 250, width: 250, thickness: 40);
+            Anchor.Plates[0].PlatePositions.StartHorizontal = 20;
+            Anchor.Plates[0].PlatePositions.StartVertical = 30;
             #endregion
             #region Gussets
             #endregion

@@ -24,8 +24,9 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
         public IAncharableObject ConcreteElement { get; set; }
 
         /// <summary>
-        /// Both properties are set before base.CreateConnection runs. The concrete element joins
-        /// the edit objects only after the beam connection exists.
+        /// Both properties are set before the parts are made, the beam and the concrete element
+        /// the connection's members (the beam's end in it is the one at the concrete). The
+        /// concrete element joins the edit objects only after the beam connection exists.
         /// </summary>
         public void CreateConnection(IAncharableObject concreteelement, Frame beam)
         {
@@ -33,7 +34,8 @@ namespace ZENTEZO.Structures.Connections.SteelConcreteConnections
             this.ConcreteElement = concreteelement;
             this.Beam = beam;
 
-            base.CreateConnection(beam);
+            SetConnectionStructureElements(beam, concreteelement.StructureElement);
+            base.CreateConnection();
             base.ConnectedEditObjects.Add(this.ConcreteElement);
 
 
