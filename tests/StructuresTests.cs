@@ -554,6 +554,25 @@ namespace Tests
             Assert.Equal(672000, Volume(endplate.EndPlate.GetModel().getsolid(new ModelSolidOption())), 0);
         }
 
+        // A plate's model follows its outline: the haunch's gusset under an IPE240 beam is a
+        // triangle 240 long and 240 high, 20 thick; its corner cut 30 x 30 (the snipe over the
+        // flange's weld) leaves (240 x 240 / 2 - 30 x 30 / 2) x 20 = 567 000 mm³.
+        [Fact]
+        public void PlateModelFollowsItsCutOutline()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeamHaunch { Structure = structure };
+            joint.CreateConnection(column, beam);
+            joint.GussetTriangle.Offset = new Vector2d(30, 30);
+            joint.GussetTriangle.Update();
+
+            Assert.Equal(567000, Volume(joint.GussetTriangle.GetModel().getsolid(new ModelSolidOption())), 0);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -121,13 +121,13 @@ namespace ZENTEZO.Structures.Models
       return edges;
     }
     /// <summary>
-    /// The solid is built from the top corners extruded by the thickness; the bottom points are not
-    /// used.
+    /// The plate's outline (PlatePoints, its cut corners too) on its top face, extruded by the
+    /// thickness against the normal.
     /// </summary>
     public override Solid getsolid(ModelSolidOption option)
     {
-      GetPlateTopBottomPoints(out Vector3d[] TopPoints, out Vector3d[] BottomPoints);
       double thickness = Plate.Thickness;
+      var TopPoints = Plate.PlatePoints.Select(p => Plate.Bottomposition + Plate.ConvertPoint_2d_to_3d(p) + Plate.Normal * thickness).ToArray();
       return Solid.CreateExtrudeSolid(TopPoints, -Plate.Normal, thickness);
     }
     public override SolidBrep getsolidBrep(ModelSolidOption option)
