@@ -105,9 +105,11 @@ namespace ZENTEZO.Structures.Connections.Connectors
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionElement CreateCopy()
         {
-            // Copies the foundation and each anchor part; UpdateCopy then copies the remaining
-            // state.
-            AnchorFoundBasePlate bolt = new AnchorFoundBasePlate(this.foundation.CreateCopy(), this.AncHorParts.Select((x) => (IContainModel)x.CreateCopy()).ToArray());
+            // A copy of the same type (a box anchor stays a box anchor) with copies of the
+            // foundation and each anchor part; UpdateCopy then copies the remaining state.
+            AnchorFoundBasePlate bolt = (AnchorFoundBasePlate)System.Activator.CreateInstance(GetType());
+            bolt.foundation = this.foundation.CreateCopy();
+            bolt.AncHorParts = this.AncHorParts.Select((x) => (IContainModel)x.CreateCopy()).ToArray();
             this.UpdateCopy(bolt);
             return bolt;
         }

@@ -311,6 +311,19 @@ namespace ZENTEZO.Structures.Connections.Foundations
             CreateInner();
         }
 
+        /// <summary>
+        /// A box anchor copy keeping the diameter, rows, columns and corner layout.
+        /// </summary>
+        public override ConnectionElement CreateCopy()
+        {
+            var copy = (AnchorFoundBasePlateBox)base.CreateCopy();
+            copy.AnchorDiameter = AnchorDiameter;
+            copy.Rows = Rows;
+            copy.Columns = Columns;
+            copy.AnchorPosition = AnchorPosition;
+            return copy;
+        }
+
         public TypeAnchorPosition AnchorPosition { get; set; }
 
         /// <summary>
