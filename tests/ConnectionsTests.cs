@@ -735,7 +735,11 @@ namespace Tests
         // the 2 x 2 M20 bolts of each group on the first (left, +y) angle, 30 in from its ends
         // (z 3000 -/+ 70.2) and spread over its 95 leg 30 in from its edges: through the web at
         // 30 and 65 from the beam's end (x -125 and -160 on the first beam), on the column's face
-        // at 3.1 + 30 and 3.1 + 65 from the beam's axis (y 33.1 and 68.1).
+        // at 3.1 + 30 and 3.1 + 65 from the beam's axis (y 33.1 and 68.1). Each angle is the
+        // catalogue's thinnest holding the 95 leg, L 100 x 100 x 8, its heel on the web's face at
+        // the beam's end (x -95, y 3.1): one leg along the web to x -195, the other on the column
+        // to y 103.1; grips 6.2 + 2 x 8 + 25 = 47.2 through the web (50 long bolts) and 8 + 10 +
+        // 25 = 43 on the column (45 long).
         [Fact]
         public void AngleAngleLaysTheBoltsOnTheAnglesBetweenTheBeamFlanges()
         {
@@ -754,6 +758,9 @@ namespace Tests
             Assert.Equal(new[] { (-95d, 33.1, 2929.8), (-95d, 33.1, 3070.2), (-95d, 68.1, 2929.8), (-95d, 68.1, 3070.2) }, at(joint.bolt_gövde_ana1));
             Assert.Equal(new[] { (125d, 0d, 2929.8), (125d, 0d, 3070.2), (160d, 0d, 2929.8), (160d, 0d, 3070.2) }, at(joint.bolt_gövde2));
             Assert.All(new[] { joint.bolt_gövde1, joint.bolt_gövde2, joint.bolt_gövde_ana1, joint.bolt_gövde_ana2 }, g => Assert.Equal(20, g.Diameter));
+            var corners = joint.angel1left.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (-195d, -95d), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal((50f, 45f), (joint.bolt_gövde1.Length, joint.bolt_gövde_ana1.Length));
         }
     }
 }

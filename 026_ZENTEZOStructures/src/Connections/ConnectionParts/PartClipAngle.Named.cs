@@ -1,3 +1,9 @@
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.SolidL;
+using ZENTEZO.Structures.DataBases;
+using ZENTEZO.Structures.FrameSections.SingleSections;
+using ZENTEZO.Structures.Namings;
 using ZENTEZO.Structures.StructureElements.Frames;
 using static ZENTEZO.Structures.Connections.Utility;
 
@@ -36,7 +42,43 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Angles
             var angle = new PartClipAngle(name, beam, side, false, 20, 20, 95, 0, 10, 30, 30, 0) { Height = profile.Height - 2 * (profile.Depth + 10) };
             angle.NewPlane = beam.GetPlaneFromSide(side);
             angle.Angle.Horizentals = 2;
+            // The catalogue's thinnest equal angle whose legs hold the 95 leg.
+            angle.Section = SectionDataBase.GetSectionGroup("Angle").Sections.Cast<ArcelorSection>().First(r => r.Shape is AnglesSection a && a.b >= angle.L).CreateShapeCopy();
             return angle;
+        }
+
+        /// <summary>
+        /// The member the angle's beam ends on (the column).
+        /// </summary>
+        internal Frame Support => (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight;
+
+        /// <summary>
+        /// The beam's end on its support (the end nearer the support's axis), the direction into
+        /// the beam from it and the web's normal on the angle's side.
+        /// </summary>
+        internal void AtBeamEnd(out Vector3d end, out Vector3d along, out Vector3d side)
+        {
+            var main = Support;
+            bool atstart = main == null || main.LengthTo(ParentFrame.DrawStart).Length <= main.LengthTo(ParentFrame.DrawEnd).Length;
+            end = atstart ? ParentFrame.DrawStart : ParentFrame.DrawEnd;
+            along = atstart ? ParentFrame.DirectionX : -ParentFrame.DirectionX;
+            side = NewPlane?.Normal ?? ParentFrame.DirectionY;
+        }
+
+        /// <summary>
+        /// The angle's L outline (its section's legs and thickness), its heel on the web's face at
+        /// the beam's end: one leg along the web, the other on the support's face, Height high
+        /// about the beam's axis.
+        /// </summary>
+        protected override Solid[] GetTechDrawingSolidInner(DrawingSolidOption option, out bool assingautoparentobject)
+        {
+            assingautoparentobject = true;
+            if (!(Section is AnglesSection a) || ParentFrame == null || Height <= 0)
+                return null;
+            AtBeamEnd(out Vector3d end, out Vector3d along, out Vector3d side);
+            var heel = end + side * ParentFrame.GetWebHalfThickness() - ParentFrame.DirectionZ * (Height / 2);
+            var outline = new[] { (0, 0), (a.b, 0), (a.b, a.t), (a.t, a.t), (a.t, a.h), (0, a.h) }.Select(p => heel + along * p.Item1 + side * p.Item2).ToArray();
+            return new[] { Solid.CreateExtrudeSolid(outline, ParentFrame.DirectionZ, Height) };
         }
 
         public float Gap { get; set; }

@@ -58,12 +58,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             if (beam == null || Frame == null || angle.Height <= 0 || N1 < 1 || N2 < 1)
                 return;
             bool onweb = Frame == beam;
-            var main = onweb ? (ParentConnection as DoubleBeamColumn.ConnectionDoubleBeamColumnBase)?.Column ?? (ParentConnection as BeamColumnMids.ConnectionBeamToColumnMidBase)?.FlangeColumnRight : Frame;
-            double off(ZENTEZO.Graphics.Vector3d p) => main == null ? 0 : (p - main.DrawStart - main.DirectionX * (p - main.DrawStart).Dot(main.DirectionX)).Length;
-            bool atstart = main == null || off(beam.DrawStart) <= off(beam.DrawEnd);
-            var end = atstart ? beam.DrawStart : beam.DrawEnd;
-            var along = atstart ? beam.DirectionX : -beam.DirectionX;
-            var side = angle.NewPlane?.Normal ?? beam.DirectionY;
+            angle.AtBeamEnd(out ZENTEZO.Graphics.Vector3d end, out ZENTEZO.Graphics.Vector3d along, out ZENTEZO.Graphics.Vector3d side);
             double tw = 2 * beam.GetWebHalfThickness(), ta = angle.PartFrame?.Section?.tw ?? 0;
             var size = BoltLibrary.GetBoltMin((float)(onweb ? tw + 2 * ta : ta + (Frame.Section?.tfs ?? 0)) + 25, BoltLibrary.StandartBoltLenghtList);
             SetDimension(size.BoltLength, size.BoltDiameter);
