@@ -289,7 +289,7 @@ namespace Tests
         // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
         // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
         // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
-        // places, the hook at each rail in turn: 14 cases; in the third (first wheel at 3 m) the
+        // places, the hook at each rail in turn: 14 cases among the model's default loads; in the third (first wheel at 3 m) the
         // wheels stand at mid-span (0.5) and at the beam's start (0).
         [Fact]
         public void WheelLoadsFromCapacityAndSelfWeightStepAlongTheRunway()
@@ -308,7 +308,8 @@ namespace Tests
                 crane.TekerlekSayısı = 4;
             }
 
-            var cases = macro.CraneLoadCase();
+            structure.SetDefaultLoads();
+            var cases = structure.LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase>().Where(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Crane).ToArray();
 
             Assert.Equal(14, cases.Length);
             string Wheels(Frame beam) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[2]).Select(l => l.LoadValue + "@" + l.LoadDistance));

@@ -309,8 +309,9 @@ namespace ZENTEZO.Structures
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public void ClearAutomaticLoad()
         {
-            // The automatic (snow, wind, self weight) and external cases go with their loads.
+            // The automatic (snow, wind, self weight, crane) and external cases go with their loads.
             LoadManager?.ClearExtarnalCaseAndAutoLoads();
+            LoadManager?.RemoveLoadCase(LoadManager.LoadCases.OfType<ZENTEZO.FiniteElements.Loads.LoadCases.LoadCase>().Where(c => c.CaseType == ZENTEZO.FiniteElements.Loads.LoadCases.LoadCaseType.Crane).ToArray());
             AutomaticLoadLoadmanager = null;
         }
 

@@ -335,6 +335,8 @@ namespace ZENTEZO.Structures
 				this.SetİskeleLoad();
 			else
 				this.SetDefaultLoadCases();
+			// Each crane group's cases, one for each place of its crane along the runway.
+			this.LoadManager.AddLoadCase(this.StructureGroups.OfType<ZENTEZO.Structures.StructureGroups.Cranes.CranemakroBase>().SelectMany(c => c.CraneLoadCase()).ToArray());
 		}
 
         public bool IsZentezo4SteelProject 

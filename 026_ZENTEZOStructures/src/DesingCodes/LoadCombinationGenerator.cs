@@ -67,6 +67,9 @@ namespace ZENTEZO.Structures.DesingCodes
         public static IEnumerable<LoadCase>[] GetCases(Structure yapı, LoadCaseType type, bool eachalone)
         {
             var cases = yapı.LoadManager.LoadCases.OfType<LoadCase>().Where(c => !(c is LoadCombination) && c.CaseType == type).ToArray();
+            // The crane is an imposed action: each place of the crane (an alternative) joins the live cases.
+            var cranes = type == LoadCaseType.Live ? GetCases(yapı, LoadCaseType.Crane, true) : new IEnumerable<LoadCase>[0];
+            if (cranes.Length > 0) return cranes.Select(g => g.Concat(cases)).ToArray();
             return eachalone ? cases.Select(c => (IEnumerable<LoadCase>)new[] { c }).ToArray() : new IEnumerable<LoadCase>[] { cases };
         }
 
