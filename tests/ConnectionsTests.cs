@@ -455,6 +455,26 @@ namespace Tests
                 joint.BoltEndPlate.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
+        // An IPE240 beam ending on a HEA200 column's face (x = 95) by the haunched end plate: the
+        // haunch 240 deep under it, the plate 20 thick on the beam's end (x from 75 to 95), 120
+        // wide, from 20 over the beam (3140) to 20 under the haunch (2880 - 240 - 20 = 2620);
+        // its bolts at the T-stubs (y -/+ 120 / 4 = 30, z 3000 -/+ 115.1) on its mid plane (x 85).
+        [Fact]
+        public void HaunchedEndPlateIsBoltedAtTheBeamsFlanges()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(95, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunch { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (75d, 95d), (-60d, 60d), (2620d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            Assert.Equal(new[] { (85d, -30d, 2884.9), (85d, -30d, 3115.1), (85d, 30d, 2884.9), (85d, 30d, 3115.1) },
+                joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
         // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);
@@ -749,10 +769,11 @@ namespace Tests
     public class DoubleBeamColumnConnectionTests
     {
         // An IPE240 beam on the flange of a HEA200 column (face at x = 95) joined by two clip
-        // angles 240 - 2 x (9.8 + 10) = 200.4 high: the 2 x 2 M20 bolts of each group 30 in from
-        // the angles' ends (z 3000 -/+ 70.2) and over the 95 leg 30 in from its edges: through the
-        // web at 30 and 65 from the beam's end (x 125 and 160), on the column's face each angle's
-        // on its own side of the web, 3.1 + 30 and 3.1 + 65 off the beam's axis (y -/+ 33.1, 68.1).
+        // angles 240 - 2 x (9.8 + 10) = 200.4 high: the M20 bolts of each group 30 in from the
+        // angles' ends (z 3000 -/+ 70.2), one across the 95 leg, in its middle (95 - 2 x 30 holds
+        // no two 2.4 x 22 apart): through the web 47.5 from the beam's end (x 142.5), on the
+        // column's face each angle's on its own side of the web, 3.1 + 47.5 off the beam's axis
+        // (y -/+ 50.6).
         [Fact]
         public void ClipAnglesBoltTheBeamToTheColumnFace()
         {
@@ -765,8 +786,8 @@ namespace Tests
             joint.SetParts();
             Assert.Equal(new[] { joint.LeftAngle, joint.RightAngle }, joint.Parts);
             (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { (125d, 0d, 2929.8), (125d, 0d, 3070.2), (160d, 0d, 2929.8), (160d, 0d, 3070.2) }, at(joint.BoltWeb));
-            var face = new[] { (95d, 33.1, 2929.8), (95d, 33.1, 3070.2), (95d, 68.1, 2929.8), (95d, 68.1, 3070.2) };
+            Assert.Equal(new[] { (142.5, 0d, 2929.8), (142.5, 0d, 3070.2) }, at(joint.BoltWeb));
+            var face = new[] { (95d, 50.6, 2929.8), (95d, 50.6, 3070.2) };
             Assert.Equal(face, at(joint.BoltLeft));
             Assert.Equal(face.Select(p => (p.Item1, -p.Item2, p.Item3)).OrderBy(p => p), at(joint.BoltRight));
             Assert.All(new[] { joint.BoltLeft, joint.BoltRight, joint.BoltWeb }, g => Assert.Equal(20, g.Diameter));
@@ -792,10 +813,10 @@ namespace Tests
 
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)
         // ending on its flanges at x = -/+95: each clip angle 240 - 2 x (9.8 + 10) = 200.4 high;
-        // the 2 x 2 M20 bolts of each group on the first (left, +y) angle, 30 in from its ends
-        // (z 3000 -/+ 70.2) and spread over its 95 leg 30 in from its edges: through the web at
-        // 30 and 65 from the beam's end (x -125 and -160 on the first beam), on the column's face
-        // at 3.1 + 30 and 3.1 + 65 from the beam's axis (y 33.1 and 68.1). Each angle is the
+        // the M20 bolts of each group on the first (left, +y) angle, 30 in from its ends (z 3000
+        // -/+ 70.2), one in the middle of its 95 leg (95 - 2 x 30 holds no two 2.4 x 22 apart):
+        // through the web 47.5 from the beam's end (x -142.5 on the first beam), on the column's
+        // face 3.1 + 47.5 from the beam's axis (y 50.6). Each angle is the
         // catalogue's thinnest holding the 95 leg, L 100 x 100 x 8, its heel on the web's face at
         // the beam's end (x -95, y 3.1): one leg along the web to x -195, the other on the column
         // to y 103.1; grips 6.2 + 2 x 8 + 25 = 47.2 through the web (50 long bolts) and 8 + 10 +
@@ -814,9 +835,9 @@ namespace Tests
             joint.SetParts();
             Assert.All(new[] { joint.angel1left, joint.angel1right, joint.angel2left, joint.angel2right }, a => Assert.Equal(200.4, a.Height, 3));
             (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { (-160d, 0d, 2929.8), (-160d, 0d, 3070.2), (-125d, 0d, 2929.8), (-125d, 0d, 3070.2) }, at(joint.bolt_gövde1));
-            Assert.Equal(new[] { (-95d, 33.1, 2929.8), (-95d, 33.1, 3070.2), (-95d, 68.1, 2929.8), (-95d, 68.1, 3070.2) }, at(joint.bolt_gövde_ana1));
-            Assert.Equal(new[] { (125d, 0d, 2929.8), (125d, 0d, 3070.2), (160d, 0d, 2929.8), (160d, 0d, 3070.2) }, at(joint.bolt_gövde2));
+            Assert.Equal(new[] { (-142.5, 0d, 2929.8), (-142.5, 0d, 3070.2) }, at(joint.bolt_gövde1));
+            Assert.Equal(new[] { (-95d, 50.6, 2929.8), (-95d, 50.6, 3070.2) }, at(joint.bolt_gövde_ana1));
+            Assert.Equal(new[] { (142.5, 0d, 2929.8), (142.5, 0d, 3070.2) }, at(joint.bolt_gövde2));
             Assert.All(new[] { joint.bolt_gövde1, joint.bolt_gövde2, joint.bolt_gövde_ana1, joint.bolt_gövde_ana2 }, g => Assert.Equal(20, g.Diameter));
             var corners = joint.angel1left.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (-195d, -95d), (3.1, 103.1), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));

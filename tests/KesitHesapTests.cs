@@ -585,19 +585,18 @@ namespace Tests
 
         // A HEA 200 column (190 x 200, tw 6.5, tf 10) between two 6 m beams (240 x 120, tw 6.2) of
         // S235 on a ConnectionAngelAngel, each beam's angles (L 100 x 100 x 8, the catalogue's
-        // thinnest holding their 95 leg) 200 high with 4 M20 (8.8) through its web and 4 on each
-        // angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22:
-        // p1 < 2.2 d0 = 48.4 (EN 1993-1-8 Table 3.3). 60 kN at each beam's middle, G: 1.35 G gives
-        // V = 40.5 kN at each beam's end, M = V e = 40.5 · 0.03 = 1.215 kNm on the web bolts
-        // (Σr² = 2 (70² + 23.33²) = 10889 mm²): the corner bolt √((1.215 · 70 / 10889)² + (40.5 /
-        // 4)²) = 12.79 kN against bearing on the web αb = 30 / 66, k1 = 2.8 · 30 / 22 - 1.7 =
-        // 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20 · 6.2 / 1.25 = 34.38 kN: 2.689 (Fv,Rd = 0.6 ·
-        // 800 · 314.16 / 1.25 = 120.64 kN a plane does not govern; the two angles, 2 x 8 thick,
-        // bear more than the web); the 8 on the column's flange 5.06 kN each bearing on the 8
-        // thick angle (thinner than the 10 flange) 34.38 · 8 / 6.2 = 44.37 kN: 8.764; the angles'
-        // legs τ = 40.5 / (2 · 200 · 8) = 12.66 MPa against 235 / √3 = 135.7: 10.72; their blocks
-        // Anv = 8 (170 - 3.5 · 22) = 744, Ant = 8 (30 - 11) = 152 mm², 2 (0.5 · 360 · 152 / 1.25 +
-        // 235 · 744 / √3) = 245.66 kN.
+        // thinnest holding their 95 leg) 200 high with 2 M20 (8.8) through its web and 2 on each
+        // angle's leg on the column (the 95 leg holds one line: 95 - 2 x 30 < 2.4 d0), e1 = e2 =
+        // 30, p1 = 140 mm, d0 = 22. 60 kN at each beam's middle, G: 1.35 G gives V = 40.5 kN at
+        // each beam's end, M = V e = 40.5 · 0.03 = 1.215 kNm on the web bolts (Σr² = 2 · 70² =
+        // 9800 mm²): each bolt √((1.215 · 70 / 9800)² + (40.5 / 2)²) = 22.03 kN against bearing on
+        // the web αb = 30 / 66, k1 = 2.8 · 30 / 22 - 1.7 = 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20
+        // · 6.2 / 1.25 = 34.38 kN: 1.561 (Fv,Rd = 0.6 · 800 · 314.16 / 1.25 = 120.64 kN a plane does
+        // not govern; the two angles, 2 x 8 thick, bear more than the web); the 4 on the column's
+        // flange 10.13 kN each bearing on the 8 thick angle (thinner than the 10 flange) 34.38 · 8
+        // / 6.2 = 44.37 kN: 4.382; the angles' legs τ = 40.5 / (2 · 200 · 8) = 12.66 MPa against
+        // 235 / √3 = 135.7: 10.72; their blocks Anv = 8 (170 - 1.5 · 22) = 1096, Ant = 8 (30 - 11)
+        // = 152 mm², 2 (0.5 · 360 · 152 / 1.25 + 235 · 1096 / √3) = 341.18 kN.
         [Fact]
         public void DoubleBeamColumnAnglesTakeTheBeamsShearOnTheirBolts()
         {
@@ -622,14 +621,13 @@ namespace Tests
                 beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 60000, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(2.689, conn.GuvenlikKatsMek, 3);
-            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
-            Assert.Matches("p1 = 46.7, .*(en az|least) e = 26.4, p1 = 48.4", text);
+            Assert.Equal(1.561, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
             Assert.Contains("Fv,Rd = 120.64 kN, Fb,Rd = 34.38 kN", text);
-            Assert.Matches("Fv = 12.79 kN, Ft = 0 kN, (güvenlik|safety) 2.689", text);
-            Assert.Matches("Fv = 5.06 kN, Ft = 0 kN, (güvenlik|safety) 8.764", text);
+            Assert.Matches("Fv = 22.03 kN, Ft = 0 kN, (güvenlik|safety) 1.561", text);
+            Assert.Matches("Fv = 10.13 kN, Ft = 0 kN, (güvenlik|safety) 4.382", text);
             Assert.Matches("τ = 12.7 MPa, .* (güvenlik|safety) 10.72", text);
-            Assert.Contains("Veff,Rd = 245.66 kN", text);
+            Assert.Contains("Veff,Rd = 341.18 kN", text);
         }
 
         // A 6 m beam (240 x 120, tw 6.2) of S235, pinned at both ends, on a HEA 200 column's flange

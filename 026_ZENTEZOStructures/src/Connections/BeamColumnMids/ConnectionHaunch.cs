@@ -88,7 +88,7 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             EndPlate.BottomDifference += (float)GussetTriangle.Height;
             EndPlate.Lenght += (float)GussetTriangle.Height;
             BoltBottom = new BoltFrameEndPlate("Haunch.BoltBottom", beam, EndPlate);
-            AddConnectionElementsInner(new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate));
+            AddConnectionElementsInner(BoltBottom, new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate));
         }
 
         private void CreateGussets()

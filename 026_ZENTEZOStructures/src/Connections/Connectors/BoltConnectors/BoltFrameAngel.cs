@@ -34,7 +34,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         /// <summary>
         /// Lays the group's N1 x N2 bolts on the first angle, N1 over its height and N2 across its
         /// leg (L), each spread between the angle's edge distances as the plates' bolts are
-        /// (LayBoltsOnPlate): through the beam's web leg (and the web) when the group's frame is
+        /// (LayBoltsOnPlate, as many as stand 2.4 d0 apart): through the beam's web leg (and the web) when the group's frame is
         /// the angle's beam, else through the leg on the main member at the beam's end; the
         /// shortest standard bolt of the grip + 25.
         /// </summary>
@@ -62,6 +62,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             double tw = 2 * beam.GetWebHalfThickness(), ta = angle.PartFrame?.Section?.tw ?? 0;
             var size = BoltLibrary.GetBoltMin((float)(onweb ? tw + 2 * ta : ta + (Frame.Section?.tfs ?? 0)) + 25, BoltLibrary.StandartBoltLenghtList);
             SetDimension(size.BoltLength, size.BoltDiameter);
+            N1 = Fitting(N1, angle.Height, angle.EdgeDistance1);
+            N2 = Fitting(N2, angle.L, angle.EdgeDistance2);
             double at(int i, int n, double max, double e) => n == 1 ? max / 2 : e + i * (max - 2 * e) / (n - 1);
             for (int i = 0; i < N1; i++)
                 for (int j = 0; j < N2; j++)

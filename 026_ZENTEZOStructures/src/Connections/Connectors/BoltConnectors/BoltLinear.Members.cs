@@ -162,15 +162,20 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             double at(int i, int n, double min, double max) => n == 1 ? (min + max) / 2 : min + e + i * (max - min - 2 * e) / (n - 1);
             double minx = points.Min(p => p.X), maxx = points.Max(p => p.X);
             double miny = points.Min(p => p.Y), maxy = points.Max(p => p.Y);
-            int fit(int n, double length) => Math.Max(1, Math.Min(n, 1 + (int)Math.Floor((length - 2 * e) / (2.4 * (BoltDiameter + 2)) + 1e-9)));
-            N1 = fit(N1, maxx - minx);
-            N2 = fit(N2, maxy - miny);
+            N1 = Fitting(N1, maxx - minx, e);
+            N2 = Fitting(N2, maxy - miny, e);
             Direction1 = new xbim.Geometry.Abstractions.IfcDirection(plate.Normal.X, plate.Normal.Y, plate.Normal.Z);
             Direction2 = new xbim.Geometry.Abstractions.IfcDirection(plate.MainDirection.X, plate.MainDirection.Y, plate.MainDirection.Z);
             for (int i = 0; i < N1; i++)
                 for (int j = 0; j < N2; j++)
                     CreateBolts(plate.Position + plate.ConvertPoint_2d_to_3d(new ZENTEZO.Graphics.Vector2d(at(i, N1, minx, maxx), at(j, N2, miny, maxy))), plate, plate);
         }
+
+        /// <summary>
+        /// How many of n bolts a length holds between its edge distances e, at least 2.4 x the
+        /// hole (d + 2) apart (EN 1993-1-8 Table 3.3); one where two do not fit.
+        /// </summary>
+        protected int Fitting(int n, double length, double e) => Math.Max(1, Math.Min(n, 1 + (int)Math.Floor((length - 2 * e) / (2.4 * (BoltDiameter + 2)) + 1e-9)));
 
         /// <summary>
         /// Gives the laid-out bolts this connector's size and washers.
