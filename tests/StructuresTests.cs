@@ -554,6 +554,25 @@ namespace Tests
             Assert.Equal(672000, Volume(endplate.EndPlate.GetModel().getsolid(new ModelSolidOption())), 0);
         }
 
+        // A model cut takes its tool's solid out of the member: the end plate joining an IPE240
+        // beam to its column (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
+        // along x, web 6.5 on its axis, A = 2 x 200 x 10 + 170 x 6.5 = 5105 mm², up to z 3000)
+        // takes 20 x 6.5 x 140 = 18 200 mm³ out of its web: 5105 x 3000 - 18 200 = 15 296 800 mm³.
+        [Fact]
+        public void ModelCutTakesItsToolOutOfTheMemberModel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
+            endplate.CreateConnection(column, beam);
+            new ZENTEZO.Structures.Connections.ConnectionCuts.SolidCutModel(endplate.EndPlate, column) { ParentDetail = endplate }.Create();
+
+            Assert.Equal(15296800, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
         // A plate's model follows its outline: the haunch's gusset under an IPE240 beam is a
         // triangle 240 long and 240 high, 20 thick; its corner cut 30 x 30 (the snipe over the
         // flange's weld) leaves (240 x 240 / 2 - 30 x 30 / 2) x 20 = 567 000 mm³.

@@ -64,35 +64,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         #region OverridesMethods
 
         /// <summary>
-        /// Adds the cut model at most once, so repeated calls leave the list unchanged.
+        /// Adds the cut model at most once, so repeated calls leave the list unchanged; a cut
+        /// member takes the cut among its cuts.
         /// </summary>
         internal override void AddCutToConnectedElements()
         {
-            if (ConnectedElements.Contains(CutedElement) == false)
-            {
-                ConnectedElements.Add(CutedElement);
-            }
+            AddConnectedElement(CutedElement as StructureElements.StructureElement);
+            (CutedElement as StructureElements.StructureElement)?.AddCut(this);
         }
 
         /// <summary>
-        /// The part is registered with the detail and the cut model is linked before the cut
-        /// entities are built.
+        /// The cut is registered with the detail and the cut model is linked.
         /// </summary>
         protected override void CreateInner()
         {
-            ParentDetail.AddPart(this);
+            ParentDetail.AddConnectionElements(this);
             AddCutToConnectedElements();
-            ConnectionCuts = CreateCutEntities();           
-        }
-
-        /// <summary>
-        /// Entities are rebuilt on every update, and each one is then updated.
-        /// </summary>
-        protected override void UpdateInner()
-        {
-
-            ConnectionCuts = CreateCutEntities();
-            ConnectionCuts.forEach((entity) => entity.Update());                 
         }
 
         #endregion
@@ -103,34 +90,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         public IContainModel CutedElement { get; set; }
 
         /// <summary>
-        /// Builds the shape from newly created entities, not from ConnectionCuts. Only graphics
-        /// bodies contribute, and other entities are dropped.
+        /// The cut has no shape of its own: its tool is the solid model (the shape of graphics
+        /// bodies' polygon surfaces is of an API no part holds).
         /// </summary>
         public override SolidCutShape GetSolidCutShape()
         {
-
-            var plane1 = CreateCutEntities();
-
-            var shape = new SolidCutShape(SolidL.CutType.IntersectionConsider);
-
-            foreach (var item1 in plane1)
-            {
-                if (item1 is IGraphicsBody)
-                {
-                    shape.AddPolygonSurface((item1 as IGraphicsBody).SolidPolySurface);
-                }
-
-            }
-
-            return shape;
+            return null;
         }
 
         /// <summary>
-        /// This cut yields no solid of its own, only the cut shape.
+        /// The solid of the tool model.
         /// </summary>
         public override SolidL.Solid[] GetCutSolid(ModelSolidOption option)
         {
-            return new SolidL.Solid[0];
+            return new[] { SolidModel.GetModel().getsolid(option) };
         }
 
         public override SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
