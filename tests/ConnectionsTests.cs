@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -78,6 +78,33 @@ namespace Tests
             var hole = Assert.IsType<CutBaseConcreteHole>(Assert.Single(columnbase.Cuts));
             Assert.Same(columnbase.BasePlate, hole.BasePlate);
             Assert.Equal(300, hole.D);
+        }
+
+        // Copying an HEA200 column (190 x 200, in mm) with its base of 2 x 2 M24 anchors and a
+        // 25 thick plate 6000 along x, as the copy menu does: the copy stands on the copied
+        // column with the same settings. Edge distance 1.5 x (24 + 2) = 39: anchors at 95 + 39 =
+        // 134 and 100 + 39 = 139 off the column axis (now at x = 6000), plate 190 + 4 x 39 = 346
+        // by 200 + 4 x 39 = 356, 25 thick.
+        [Fact]
+        public void CopyingAColumnWithItsBaseCopiesTheBaseOntoTheCopiedColumn()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var columnbase = new ConnectionCF1 { Structure = structure, Anchor = new AnchorFoundBasePlateBox(24, 2, 2) };
+            columnbase.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            columnbase.BasePlate.Thickness = 25;
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[] { columnbase },
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(6000, 0, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ConnectionCF1>(Assert.Single(result.CopyiedConnection));
+            Assert.Same(Assert.Single(result.CopyiedElements), copy.Columns.Single());
+            Assert.Contains(copy, structure.Connections);
+            Assert.Equal((346f, 356f, 25f), (copy.BasePlate.Height, copy.BasePlate.Width, copy.BasePlate.Thickness));
+            var anchors = Assert.Single(copy.Anchors).Calculate3dBoltPositions();
+            Assert.Equal(4, anchors.Length);
+            Assert.All(anchors, a => Assert.Equal((134, 139), (System.Math.Abs(a.X - 6000), System.Math.Abs(a.Y))));
         }
     }
 }

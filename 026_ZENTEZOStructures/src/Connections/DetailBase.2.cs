@@ -395,21 +395,37 @@ namespace ZENTEZO.Structures.Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void CreateCopy(out DetailBase detcopy)
         {
-            // An out parameter must be assigned before return, so null is given; callers must
-            // treat a null copy as "no copy made".
-            detcopy = null;
+            // The copy enters the model under an id of its own.
+            CreateCopyLegacy(out detcopy);
+            detcopy.IdNum = 0;
+            Structure?.AddDetails(detcopy);
         }
 
+        /// <summary>
+        /// A detail of the same type with this one's values, on the copies of its members (the
+        /// fields naming its members name their copies).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateCopyInner(out DetailBase detcopy)
         {
-            detcopy = null;
+            detcopy = (DetailBase)Activator.CreateInstance(GetType());
+            var members = structures;
+            SaveGroupInfos.Chain(new object[] { this }, null, members).SetTo(detcopy, new object[0], members.Select(e => e.CopiedElement).ToArray());
+            detcopy.SetConnectionStructureElements(members.Select(e => e.CopiedElement).ToArray());
         }
 
+        /// <summary>
+        /// Through the settings saver: this detail's settings written and read onto the copy,
+        /// which lays its parts out on its members and gives them the settings of this one's.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateCopyLegacy(out DetailBase detcopy)
         {
-            detcopy = null;
+            CreateCopyInner(out detcopy);
+            var stream = new System.IO.MemoryStream();
+            Saving.Dets.DetailSettingSavercs.SaveDetailsSettings(new[] { this }, new StringDataWriter(stream));
+            var text = new System.IO.StreamReader(new System.IO.MemoryStream(stream.ToArray())).ReadToEnd();
+            Saving.Dets.DetailSettingSavercs.ReadDetailsSettings(text.Split(new[] { StringDataWriter.GroupDataSeperatorString }, StringSplitOptions.None), detcopy);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
