@@ -736,6 +736,23 @@ namespace Tests
             Assert.All(bolts, b => Assert.Equal((45f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == joint.EndPlate && w.WeldedPart == joint.ShearPlate);
         }
+        // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
+        // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
+        // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
+        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000.
+        [Fact]
+        public void FinPlateGoesOnTheSecondaryBeamEndAtTheMainBeamMidSpan()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 6000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new BeamBeamFinPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2986.9, 2996.9), (60d, 160d), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+        }
         // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,
         // 120 wide, 240 + 2 x 20 = 280 long) outside its end; the 2 x 2 M20 bolts at the plate's

@@ -57,7 +57,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
         private PartShearPlate finplate(SteelBeam beam, PartShearPlate old)
         {
-            var atstart = beam.I.Equals(MainBeam.I, 10) || beam.I.Equals(MainBeam.J, 10);
+            var atstart = MainBeam.DistanceToAxis(beam.I.Point) <= MainBeam.DistanceToAxis(beam.J.Point);
             var plate = new PartShearPlate(beam, atstart, default(ShearPlatePosition), MainBeam) { B = old?.B ?? 100, Thickness = old?.Thickness ?? 10 };
             var profile = new FrameProfileDetails(beam.Section);
             plate.H0 = old?.H0 ?? (float)(profile.Height - 2 * (profile.Depth + 10));

@@ -69,7 +69,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
                 EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", MainBeam, Utility.ReferanceSide.H2); parts.Add(EndPlate);
                 EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
             }
-            var atstart = SubBeam.I.Equals(MainBeam.I, 10) || SubBeam.I.Equals(MainBeam.J, 10);
+            var atstart = MainBeam.DistanceToAxis(SubBeam.I.Point) <= MainBeam.DistanceToAxis(SubBeam.J.Point);
             ShearPlate = new PartShearPlate(SubBeam, atstart, default(ShearPlatePosition), MainBeam); parts.Add(ShearPlate);
             if (old == null)
                 SetDefaults();
