@@ -525,9 +525,14 @@ namespace Tests
         // 140 + 115.1 = 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm;
         // T = 54 / (0.2551 - x / 3) = 223.89 kN, 111.94 kN a bolt against Ft,Rd = 141.0 kN: 1.260
         // (with Fv = 6.75 kN: 6.75 / 120.64 + 111.94 / (1.4 · 141.0) = 0.623); σ = 2 T / (0.12 x)
-        // = 89.43 MPa; the plate 20 beyond the flange 89.43 · 20² / 2 = 17.89 kNm/m against 23.5:
-        // 1.314; the welds (a = 0.7 · 9.8 on the flanges, 0.7 · 6.2 on the web), Iu = 5041 cm⁴,
-        // at the outer flange σ = 54 · 0.12 / Iu = 128.5 MPa, σ⊥ = τ⊥ = 90.9, 360 / 181.8 = 1.98.
+        // = 89.43 MPa; the welds (a = 0.7 · 9.8 on the flanges, 0.7 · 6.2 on the web), Iu = 5041
+        // cm⁴, at the outer flange σ = 54 · 0.12 / Iu = 128.5 MPa, σ⊥ = τ⊥ = 90.9, 360 / 181.8 =
+        // 1.98. Components (EN 1993-1-8 6.2, bolts at v = ±30): the pulled row's end plate T-stub
+        // m = 30 - 3.1 = 26.9, e = 30, leff = min(2π m, 4 m + 1.25 e = 145.1), mode 2 (2 · 0.1451 ·
+        // 23.5 + 0.03 · 282.0) / 0.0569 = 268.54 kN: 1.199; the column flange's m = 26.75, e = 70,
+        // leff = 2π m = 168.08, mode 1 4 · 0.16808 · 5.875 / 0.02675 = 147.65 kN; its web (Avc =
+        // 1170 mm²) in compression beff = 9.8 + 5 · 10 + 2 · 20 = 99.8, λp = 0.625, ω = 0.8453:
+        // 0.8453 · 99.8 · 6.5 · 235 = 128.86 kN against 223.89: 0.576.
         [Fact]
         public void ColumnToBeamEndPlateIsCheckedOnItsBoltsPlateAndWelds()
         {
@@ -545,11 +550,13 @@ namespace Tests
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(1.260, conn.GuvenlikKatsMek, 3);
-            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Equal(0.576, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
             Assert.Contains("Ft = 111.94", text);
             Assert.Contains("σ = 89.427", text);
-            Assert.Matches("(güvenlik|safety) 1.314", text);
+            Assert.Matches("(güvenlik|safety) 1.199", text);
+            Assert.Matches("FT,Rd = 268.54 kN; .* 147.65 kN", text);
+            Assert.Contains("128.86", text);
             Assert.Matches("(güvenlik|safety) 1.98", text);
         }
 

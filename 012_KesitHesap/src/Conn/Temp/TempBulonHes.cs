@@ -565,18 +565,32 @@ namespace KesitHesap.Conn.Temp
                     {
                         return true;
                     }
+                    /// <summary>
+                    /// Eşdeğer T parçası (EN 1993-1-8 6.2.4): mplrd = 0.25 t² fy / γM0 birim
+                    /// boyda, Mpl,1 = Mpl,2 = leff mplrd; arka levhanın mplrdBckkPlt'i ile Mbp.
+                    /// </summary>
                     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal virtual void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
                     {
+                        outMplRd1 = outMplRd2 = leff * mplrd;
+                        outMplRdBP = leff * mplrdBckkPlt;
+                        TekBulonTamamla();
                     }
 
+                    /// <summary>
+                    /// Table 6.2: mod 1 FT,1,Rd = (4 Mpl,1 + 2 Mbp) / m, mod 2 FT,2,Rd = (2 Mpl,2 +
+                    /// n ΣFt,Rd) / (m + n), n = emin ≤ 1.25 m, mod 3 ΣFt,Rd; en küçüğü TensionRd.
+                    /// </summary>
                     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     protected void TekBulonTamamla()
                     {
+                        double n = Math.Min(emin, 1.25 * MomentArm), FtRd = BoltForceNumbers.Count * TekBulonFtRd;
+                        TensionRd = Math.Min(Math.Min((4 * outMplRd1 + 2 * outMplRdBP) / MomentArm, (2 * outMplRd2 + n * FtRd) / (MomentArm + n)), FtRd);
                     }
+                    /// <summary>Bu T parçasının bulonlarını çeken kuvvetlerin toplamı.</summary>
                     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal double FTop(CombSonuc.BoltResult[] BulKuvGer)
-                    { return 0; }
+                    { return BoltForceNumbers.Sum(i => Math.Max(0, BulKuvGer[i].Force)); }
 
 
                     #endregion
@@ -682,9 +696,19 @@ namespace KesitHesap.Conn.Temp
                         return null;
                     }
 
+                    /// <summary>
+                    /// Tek bulon sırası (Table 6.4-6.6): mod 1 leff,1 = min(leff,cp, leff,nc),
+                    /// mod 2 leff,2 = leff,nc.
+                    /// </summary>
                     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal override void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
-                    { }
+                    {
+                        (leff, Sekil) = leff_Crc < leff_NonC ? (leff_Crc, Sekil_Crc) : (leff_NonC, Sekil_NonC);
+                        outMplRd1 = leff * mplrd;
+                        outMplRd2 = leff_NonC * mplrd;
+                        outMplRdBP = leff * mplrdBckkPlt;
+                        TekBulonTamamla();
+                    }
                     #endregion
                     #region Constructors and destructors
 
@@ -1004,9 +1028,16 @@ namespace KesitHesap.Conn.Temp
                 /// Comp1 takes a Comp2 instance, so the Comp2 component has to be built before this
                 /// one, whatever order the fields are declared in.
                 /// </summary>
+                /// <summary>
+                /// EN 1993-1-8 6.2.6.1: Vwp,Rd = 0.9 fy Avc / (√3 γM0), as the flange force it
+                /// bounds Vwp,Rd / β (c2's β; 6.2.7.2 (7)); k1 z = 0.38 Avc / β (Table 6.11).
+                /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp1(Frame Column, double Avc, Comp2 c2)
-                { }
+                {
+                    WebPlateShearRd = 0.9 * Fy(Column) * Avc / (Math.Sqrt(3) * EC_Func.GamaM0) / c2.Beta;
+                    k1BoltRow_LevArm = 0.38 * Avc / c2.Beta;
+                }
                 #endregion
             }
             internal class Comp2
@@ -1025,10 +1056,27 @@ namespace KesitHesap.Conn.Temp
                 }
                 #region Constructors and destructors
 
+                /// <summary>
+                /// EN 1993-1-8 6.2.6.2, kolon gövdesi enine basınçta: beff,c,wc = tfb + 5 (tfc + s)
+                /// + sp (sp = 2 tp alın levhadan 45°, başlık kaynağı sayılmadan), dwc = hc - 2 (tfc
+                /// + s), λp = 0.932 √(beff dwc fy / (E twc²)), ρ; β (Table 5.4: tek yanlı 1, karşı
+                /// kirişle 0) ile ω (Table 6.3), kwc = 1: Fc,wc,Rd = ω ρ beff twc fy / γM0; k2 =
+                /// 0.7 beff twc / dc.
+                /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp2(Frame Column, Frame Beam, PartPlate Alinlevha,
                     double Avc, List<KesitParcalari> KolDikParca, List<KesitParcalari> AlinLevhYapisikParca, bool KarsiKirisVar)
-                { }
+                {
+                    double tfc = Column.Section.tfs / 1000, s = ((Column.Section as ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0) / 1000;
+                    WebThickness = Column.Section.tw / 1000;
+                    WebDepth = Column.Height / 1000 - 2 * (tfc + s);
+                    double beff = Beam.Section.tfs / 1000 + 5 * (tfc + s) + 2 * Alinlevha.Thickness / 1000;
+                    Lambda = 0.932 * Math.Sqrt(beff * WebDepth * Fy(Column) / (2.1e8 * WebThickness * WebThickness));
+                    Beta = KarsiKirisVar ? 0 : 1;
+                    double rho = Lambda <= 0.72 ? 1 : (Lambda - 0.2) / (Lambda * Lambda), omega = Beta <= 0.5 ? 1 : 1 / Math.Sqrt(1 + 1.3 * Math.Pow(beff * WebThickness / Avc, 2));
+                    WebCompressionRd = omega * rho * beff * WebThickness * Fy(Column) / EC_Func.GamaM0;
+                    k2BoltRow = 0.7 * beff * WebThickness / WebDepth;
+                }
                 #endregion
             }
             internal class Comp3
@@ -1048,9 +1096,19 @@ namespace KesitHesap.Conn.Temp
                 }
                 #region Constructors and destructors
 
+                /// <summary>
+                /// EN 1993-1-8 6.2.6.3, kolon gövdesi enine çekmede: beff,t,wc sıranın kolon başlığı T
+                /// parçasının leff'i (m, e onunki), ω = ω1 (β = 1): Ft,wc,Rd = ω beff twc fy / γM0;
+                /// k3 = 0.7 beff twc / dc.
+                /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp3(List<TempBulonHes.SingleBoltInfo> Bulon2D, Frame Column, double Avc, double dwc, double twc)
                 {
+                    var t = Bulon2D[0].Comp4KolBasEgil.GocmeBilgisi2;
+                    (beff_t_wc, mMin, eMin) = (t.leff, t.MomentArm, t.emin);
+                    omega = 1 / Math.Sqrt(1 + 1.3 * Math.Pow(beff_t_wc * twc / Avc, 2));
+                    WebTensionRd = omega * beff_t_wc * twc * Fy(Column) / EC_Func.GamaM0;
+                    k3BoltRow = 0.7 * beff_t_wc * twc / dwc;
                 }
                 #endregion
 
@@ -1206,7 +1264,14 @@ namespace KesitHesap.Conn.Temp
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void CalcComp123(Frame Column, Frame Beam, PartPlate Alinlevha, List<TempBulonHes.SingleBoltInfo> Bulon2D,
                 List<Rijitlestirici> RijitKabulAlin, bool KarsiKirisVar)
-            {  }
+            {
+                // The rolled column's shear area Avc = A - 2 b tf + (tw + 2 r) tf (EN 1993-1-1 6.2.6 (3)).
+                double h = Column.Height / 1000, tw = Column.Section.tw / 1000, tf = Column.Section.tfs / 1000, r = ((Column.Section as ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0) / 1000;
+                double Avc = (h - 2 * tf) * tw + (4 - Math.PI) * r * r + (tw + 2 * r) * tf;
+                Comp2KolGovEzil = new SingleBoltInfo.Comp2(Column, Beam, Alinlevha, Avc, null, null, KarsiKirisVar);
+                Comp1KolGovKes = new SingleBoltInfo.Comp1(Column, Avc, Comp2KolGovEzil);
+                Comp3KolGovCek = new SingleBoltInfo.Comp3(Bulon2D, Column, Avc, Comp2KolGovEzil.WebDepth, tw);
+            }
             #endregion
 
         }
@@ -1275,7 +1340,52 @@ namespace KesitHesap.Conn.Temp
             tLevha = Alinlevha.Thickness / 1000;
             fyLevha = Malzeme(Alinlevha, FrameForBnd).fy * 1000;
             ProfilYari = new Vec2(FrameForBnd.Height / 2000, FrameForBnd.Width / 2000);
+            if (!Ankrajli && BulonYer.Length > 0)
+                BilesenKur(FrameForBnd, AtlaKolonGovEgilChk ? null : Column, KarsiKirisVar, Alinlevha);
         }
+
+        /// <summary>
+        /// Bulon sıraları (u'da aynı yerdeki bulonlar) ve kolon gövdesi (Comp1-3) bileşenleri.
+        /// </summary>
+        List<(List<SingleBoltInfo> Bulonlar, SingleBoltInfo.Comp3 Govde)> Siralar;
+        KolonYuzeySistemi KolonSis;
+
+        /// <summary>
+        /// The component method (EN 1993-1-8 6.2.6, 6.2.7) on an end plate's bolts: each bolt row
+        /// a T-stub of the end plate (Comp5; beside the beam's web Table 6.6's inner row, m = v -
+        /// twb / 2, e to the plate's side; beyond its flange the row outside the flange, mx = u -
+        /// hb / 2, ex to the plate's end, w = 2 v) and, against a column, of its flange (Comp4,
+        /// Table 6.4 inner row, m = v - twc / 2 - 0.8 rc, e = bc / 2 - v), with the column web in
+        /// tension (Comp3), shear and compression (Comp1, Comp2); the flange welds are left out of m.
+        /// </summary>
+        void BilesenKur(Frame Kiris, Frame Column, bool KarsiKirisVar, PartPlate Alinlevha)
+        {
+            double FtRd = (bulday as EC_Func.BulonDayanimEN90)?.Rtens ?? 0, bp = LevhaMax.Y - LevhaMin.Y, mplAlin = 0.25 * tLevha * tLevha * fyLevha / EC_Func.GamaM0;
+            double twc = (Column?.Section.tw ?? 0) / 1000, tfc = (Column?.Section.tfs ?? 0) / 1000, rc = ((Column?.Section as ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0) / 1000, mplKolon = Column == null ? 0 : 0.25 * tfc * tfc * Fy(Column) / EC_Func.GamaM0;
+            KolonSis = Column == null ? null : new KolonYuzeySistemi();
+            Siralar = new List<(List<SingleBoltInfo>, SingleBoltInfo.Comp3)>();
+            foreach (var sira in Enumerable.Range(0, BulonYer.Length).GroupBy(i => Math.Round(BulonYer[i].X, 4)))
+            {
+                var no = sira.ToList();
+                double u = Math.Abs(sira.Key), v = no.Min(i => Math.Abs(BulonYer[i].Y)), e = no.Min(i => BulonYer[i].Y > 0 ? LevhaMax.Y - BulonYer[i].Y : BulonYer[i].Y - LevhaMin.Y);
+                SingleBoltInfo.Comp4_5 T(double m, double emin, double cp, double nc, double mpl)
+                {
+                    var t = new BulonCompMeth.YieldLineModeller.GocmeTekBul { MomentArm = m, emin = emin, leff_Crc = cp, leff_NonC = nc, TekBulonFtRd = FtRd, BoltForceNumbers = no };
+                    t.Calc((float)mpl, 0, 0, true);
+                    return new SingleBoltInfo.Comp4_5 { GocmeBilgisi2 = t, TensionRd = t.TensionRd };
+                }
+                double mx = u - ProfilYari.X, ex = sira.Key > 0 ? LevhaMax.X - sira.Key : sira.Key - LevhaMin.X, m = v - Kiris.Section.tw / 2000, mk = v - twc / 2 - 0.8 * rc;
+                var alin = mx > 0 ? T(mx, ex, Math.Min(2 * Math.PI * mx, Math.Min(Math.PI * mx + 2 * v, Math.PI * mx + 2 * e)), Math.Min(Math.Min(4 * mx + 1.25 * ex, e + 2 * mx + 0.625 * ex), Math.Min(0.5 * bp, v + 2 * mx + 0.625 * ex)), mplAlin)
+                    : T(m, e, 2 * Math.PI * m, 4 * m + 1.25 * e, mplAlin);
+                var kolon = Column == null ? null : T(mk, Column.Width / 2000 - v, 2 * Math.PI * mk, 4 * mk + 1.25 * (Column.Width / 2000 - v), mplKolon);
+                var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon }).ToList();
+                KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
+                Siralar.Add((bulonlar, KolonSis?.Comp3KolGovCek));
+            }
+        }
+
+        /// <summary>The member's steel fy in kN/m² (S235 where it has none).</summary>
+        static double Fy(Frame f) => ((f.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial)?.fy ?? 235) * 1000;
 
         static ZENTEZO.Structures.Materials.FrameSteelMaterial Malzeme(PartPlate p, Frame f) =>
             p.PlateMaterial ?? f?.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
@@ -1716,6 +1826,7 @@ namespace KesitHesap.Conn.Temp
             GKBulon = GKLevha = GKBetonEzil = float.PositiveInfinity;
             if (ankKenet != null) ankKenet.GuvenlikKats = float.PositiveInfinity;
             double mRd = fyLevha * tLevha * tLevha / (4 * EC_Func.GamaM0);
+            int k = 0;
             foreach (var cs in CombBulonSon)
             {
                 double Fmax = cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0, V = cs.BasincElemaniSonuc0.Force, c = Math.Max(0, cs.BasincElemaniSonuc0.Location), B = cs.BasincElemaniSonuc1.Stress, yf = cs.BasincElemaniSonuc1.Location;
@@ -1725,6 +1836,22 @@ namespace KesitHesap.Conn.Temp
                 double mt = cs.BulonSonuc.Where(r => r.Force > 0).Sum(r => r.Force * Math.Max(0, yf - r.Location)) / B;
                 double gl = EC_Func.Oran(mRd, Math.Max(cs.PlateStress * c * c / 2, mt));
                 double gc = BAEzilTahkikAtla || cs.PlateStress <= 0 ? float.PositiveInfinity : EC_Func.Oran(ConcreteDesignStrength, cs.PlateStress);
+                // The components along u (each combination's first result): each row's pull on its
+                // end plate T-stub, on the column flange's and web in tension, the rows' sum on the
+                // column web in shear and compression.
+                if (Siralar != null && k++ % 2 == 0)
+                {
+                    double Ft = 0;
+                    foreach (var (bulonlar, govde) in Siralar)
+                    {
+                        var b = bulonlar[0];
+                        double F = b.Comp5AlinEgil.GocmeBilgisi2.FTop(cs.BulonSonuc);
+                        Ft += F;
+                        gl = Math.Min(gl, EC_Func.Oran(b.Comp5AlinEgil.TensionRd, F));
+                        gc = Math.Min(gc, govde == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(b.Comp4KolBasEgil.TensionRd, govde.WebTensionRd), F));
+                    }
+                    gc = Math.Min(gc, KolonSis == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, KolonSis.Comp2KolGovEzil.WebCompressionRd), Ft));
+                }
                 if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
                 GKBulon = Math.Min(GKBulon, gb);
                 if (ankKenet != null) ankKenet.GuvenlikKats = Math.Min(ankKenet.GuvenlikKats, EC_Func.Oran(ankKenet.CekmeKap, Math.Max(0, Fmax)));
@@ -1756,6 +1883,15 @@ namespace KesitHesap.Conn.Temp
             else
                 dbase.Add(DesignMap.Localize("Beton: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, güvenlik {2:0.###}", "Concrete: σc = {0:0.###} MPa, fjd = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
             dbase.Add(DesignMap.Localize("Levha: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, güvenlik {2:0.###}", "Plate: t = {0:0.#} mm, fy t² / 4 = {1:0.###} kNm/m, safety {2:0.###}", tLevha * 1000, fyLevha * tLevha * tLevha / 4, GKLevha));
+            int sn = 0;
+            foreach (var (bulonlar, govde) in Siralar ?? new List<(List<SingleBoltInfo>, SingleBoltInfo.Comp3)>())
+            {
+                var a = bulonlar[0].Comp5AlinEgil.GocmeBilgisi2;
+                dbase.Add(DesignMap.Localize("Sıra {0}: alın levha T parçası m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", "Row {0}: end plate T-stub m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", ++sn, a.MomentArm * 1000, a.leff * 1000, a.TensionRd)
+                    + (govde == null ? "" : DesignMap.Localize("; kolon başlığı {0:0.##} kN, gövdesi çekmede {1:0.##} kN", "; column flange {0:0.##} kN, its web in tension {1:0.##} kN", bulonlar[0].Comp4KolBasEgil.TensionRd, govde.WebTensionRd)));
+            }
+            if (KolonSis != null)
+                dbase.Add(DesignMap.Localize("Kolon gövdesi: kesme Vwp,Rd / β = {0:0.##} kN, basınç Fc,wc,Rd = {1:0.##} kN, güvenlik {2:0.###}", "Column web: shear Vwp,Rd / β = {0:0.##} kN, compression Fc,wc,Rd = {1:0.##} kN, safety {2:0.###}", KolonSis.Comp1KolGovKes.WebPlateShearRd, KolonSis.Comp2KolGovEzil.WebCompressionRd, GKBetonEzil));
         }
 
         internal double BetonMaksimumGerilme
