@@ -283,6 +283,40 @@ namespace Tests
         }
     }
 
+    public class CraneLoadJobTests
+    {
+        // A small crane of 20 kN lifting 50 kN on 4 wheels (2 a rail, 3 m apart) over runways of
+        // one 6 m beam each, 10 m apart (mm model). With the hook at a rail (EN 1991-3 Fig. 2.2,
+        // no hook approach given): Qr,max = (20 / 2 + 50) / 2 = 30 kN a wheel on that rail,
+        // Qr,min = 20 / 2 / 2 = 5 kN on the other. The first wheel steps 1.5 m from 0 to 9 m: 7
+        // places, the hook at each rail in turn: 14 cases; in the third (first wheel at 3 m) the
+        // wheels stand at mid-span (0.5) and at the beam's start (0).
+        [Fact]
+        public void WheelLoadsFromCapacityAndSelfWeightStepAlongTheRunway()
+        {
+            var structure = new Structure(false, true);
+            var left = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var right = new SteelBeam(new Vector3d(0, 10000, 0), new Vector3d(6000, 10000, 0), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            structure.AddElements(left);
+            structure.AddElements(right);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { left }, new Frame[] { right });
+            structure.AddElements(macro);
+            foreach (var crane in macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>())
+            {
+                crane.KrenkaldırmaYükü = 50000;
+                crane.KrenkendiAğırlığı = 20000;
+                crane.TekerlekSayısı = 4;
+            }
+
+            var cases = macro.CraneLoadCase();
+
+            Assert.Equal(14, cases.Length);
+            string Wheels(Frame beam) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[2]).Select(l => l.LoadValue + "@" + l.LoadDistance));
+            Assert.Equal("30000@0.5 30000@0", Wheels(left));
+            Assert.Equal("5000@0.5 5000@0", Wheels(right));
+        }
+    }
+
     public class HandRailingJobTests
     {
         // A railing 1.1 m high on an L of two floor beams, (0,0)-(4,0) then (4,0)-(4,3), posts at
@@ -488,6 +522,19 @@ namespace Tests
             beam.EndPointCut = 200;
             Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption())), 0);
             Assert.Equal(15803840, Volume(beam.GetModel(50).getsolid(new ModelSolidOption())), 0);
+        }
+
+        // A plane end cut takes its half space out of the member's model: the 6000 long I 200x100
+        // (A = 2724.8 mm²) cut at its end by the plane through the axis at x = 5700 sloping 45°
+        // (normal (1, 0, 1)) keeps at a height z over the axis the length 5700 - z; the section
+        // is symmetric about the axis, so the volume is 5700 x A = 15 531 360 mm³.
+        [Fact]
+        public void PlaneEndCutTakesItsHalfSpaceOutOfTheMemberModel()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameEndGeneral(beam, new PlaneD(new Vector3d(5700, 0, 3000), new Vector3d(1, 0, 1)), false).Create();
+
+            Assert.Equal(15531360, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
         }
 
         // A plate's model is its plate: the end plate joining an IPE240 beam (120 wide) to its
