@@ -676,7 +676,8 @@ namespace Tests
         // on the other linearly (n = 1) over x from its pressed edge, the two pulled bolts (z =
         // 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm; T = 27 /
         // (0.2551 - x / 3) = 111.94 kN, 55.97 kN a bolt against Ft,Rd = 141.0 kN: 2.519; σ = 2 T /
-        // (0.12 x) = 44.71 MPa.
+        // (0.12 x) = 44.71 MPa; the pulled row's end plate T-stub (mode 2, as on the column-to-beam
+        // end plate) 268.54 kN: 2.399.
         [Fact]
         public void DoubleEndPlateSpliceTakesTheMomentOnItsBolts()
         {
@@ -696,7 +697,7 @@ namespace Tests
             sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(2.399, conn.GuvenlikKatsMek, 3);
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
             Assert.Contains("Ft = 55.97", text);
             Assert.Contains("σ = 44.71", text);
