@@ -591,15 +591,20 @@ namespace Tests
         }
 
         // A HEA 200 column (190 x 200, tw 6.5, tf 10) between two 6 m beams (240 x 120, tw 6.2) of
-        // S235 on a ConnectionAngelAngel, each beam's angles 200 high with 4 M20 (8.8) through
-        // its web and 4 on each angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22:
+        // S235 on a ConnectionAngelAngel, each beam's angles (L 100 x 100 x 8, the catalogue's
+        // thinnest holding their 95 leg) 200 high with 4 M20 (8.8) through its web and 4 on each
+        // angle's leg on the column, e1 = e2 = 30, p1 = 140 / 3 mm, d0 = 22:
         // p1 < 2.2 d0 = 48.4 (EN 1993-1-8 Table 3.3). 60 kN at each beam's middle, G: 1.35 G gives
         // V = 40.5 kN at each beam's end, M = V e = 40.5 · 0.03 = 1.215 kNm on the web bolts
         // (Σr² = 2 (70² + 23.33²) = 10889 mm²): the corner bolt √((1.215 · 70 / 10889)² + (40.5 /
         // 4)²) = 12.79 kN against bearing on the web αb = 30 / 66, k1 = 2.8 · 30 / 22 - 1.7 =
         // 2.118, Fb,Rd = 2.118 · 0.4545 · 360 · 20 · 6.2 / 1.25 = 34.38 kN: 2.689 (Fv,Rd = 0.6 ·
-        // 800 · 314.16 / 1.25 = 120.64 kN a plane does not govern); the 8 on the column's flange
-        // 5.06 kN each against 34.38 · 10 / 6.2 = 55.46 kN: 10.955.
+        // 800 · 314.16 / 1.25 = 120.64 kN a plane does not govern; the two angles, 2 x 8 thick,
+        // bear more than the web); the 8 on the column's flange 5.06 kN each bearing on the 8
+        // thick angle (thinner than the 10 flange) 34.38 · 8 / 6.2 = 44.37 kN: 8.764; the angles'
+        // legs τ = 40.5 / (2 · 200 · 8) = 12.66 MPa against 235 / √3 = 135.7: 10.72; their blocks
+        // Anv = 8 (170 - 3.5 · 22) = 744, Ant = 8 (30 - 11) = 152 mm², 2 (0.5 · 360 · 152 / 1.25 +
+        // 235 · 744 / √3) = 245.66 kN.
         [Fact]
         public void DoubleBeamColumnAnglesTakeTheBeamsShearOnTheirBolts()
         {
@@ -629,7 +634,9 @@ namespace Tests
             Assert.Matches("p1 = 46.7, .*(en az|least) e = 26.4, p1 = 48.4", text);
             Assert.Contains("Fv,Rd = 120.64 kN, Fb,Rd = 34.38 kN", text);
             Assert.Matches("Fv = 12.79 kN, Ft = 0 kN, (güvenlik|safety) 2.689", text);
-            Assert.Matches("Fv = 5.06 kN, Ft = 0 kN, (güvenlik|safety) 10.955", text);
+            Assert.Matches("Fv = 5.06 kN, Ft = 0 kN, (güvenlik|safety) 8.764", text);
+            Assert.Matches("τ = 12.7 MPa, .* (güvenlik|safety) 10.72", text);
+            Assert.Contains("Veff,Rd = 245.66 kN", text);
         }
 
         // A 6 m beam (240 x 120, tw 6.2) of S235, pinned at both ends, on a HEA 200 column's flange
@@ -701,6 +708,64 @@ namespace Tests
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
             Assert.Contains("Ft = 55.97", text);
             Assert.Contains("σ = 44.71", text);
+        }
+
+        // A splice (BeamBeamSpliceEndPlateBolt) of the same two beams in line, the first fixed at
+        // its start, 10 kN at the second's tip: the same 27 kNm and 13.5 kN on the same default
+        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.519).
+        [Fact]
+        public void SpliceEndPlatesAreMadeAndBoltedBackToBack()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var b1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var b2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B2" };
+            yapi.AddElements(new StructureBaseElement[] { b1, b2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt { Structure = yapi };
+            joint.CreateConnection(b1, b2);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Contains("Ft = 55.97", text);
+        }
+
+        // A 2 m cantilever (240 x 120, tw 6.2, tf 9.8) of S235 off a C25 column's face (E 30250,
+        // fck 25) by a SteelBeamConcreteConnection1: its end plate, and behind it the plate on the
+        // concrete 372 x 252 x 20 (the section and 2 · 33 a side) held by 2 x 2 M20 anchors at
+        // ±153, ±93. 10 kN at its tip, G: 1.35 G gives M = 27 kNm, V = 13.5 kN. The plate bears
+        // linearly over x, the two pulled anchors (z = 186 + 153 = 339 mm, n = 6.942) balance it:
+        // 0.5 · 0.252 x² = 2 · 244.8e-6 · 6.942 (0.339 - x), x = 83.09 mm; T = 27 / (0.339 - x /
+        // 3) = 86.73 kN, 43.37 kN an anchor (141.0 / 43.37 = 3.251; bond Nb = 61.09 kN as the
+        // column base's: 1.409); σc = 2 T / (0.252 x) = 8.285 MPa against fjd = 2/3 · 25 / 1.5
+        // = 11.111 (no block given, α = 1): 1.341; the plate 66 beyond the section 8.285 · 66² / 2
+        // = 18.04 kNm/m against 23.5: 1.302, which governs.
+        [Fact]
+        public void SteelBeamOnConcreteIsCheckedOnItsAnchoredPlate()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var c25 = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25");
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), c25)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "B1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 { Structure = yapi };
+            joint.CreateConnection(column, beam);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(1.302, conn.GuvenlikKatsMek, 3);
+            Assert.Contains("Ft = 43.37", text);
+            Assert.Contains("σc = 8.285 MPa, fjd = 11.111", text);
         }
 
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
