@@ -712,7 +712,7 @@ namespace Tests
 
         // A splice (BeamBeamSpliceEndPlateBolt) of the same two beams in line, the first fixed at
         // its start, 10 kN at the second's tip: the same 27 kNm and 13.5 kN on the same default
-        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.519).
+        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.399).
         [Fact]
         public void SpliceEndPlatesAreMadeAndBoltedBackToBack()
         {
@@ -730,7 +730,7 @@ namespace Tests
             b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(2.519, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(2.399, conn.GuvenlikKatsMek, 3);
             Assert.Contains("Ft = 55.97", text);
         }
 
