@@ -62,12 +62,5 @@ namespace ZENTEZO.Structures.Saving.Dets
            
 
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteSolidCutModel(SolidCutModel[] hole)
-        {
-           
-
-        }
     }
 }

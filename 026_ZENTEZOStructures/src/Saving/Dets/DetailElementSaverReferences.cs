@@ -724,6 +724,13 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteSolidCutModel(SolidCutModel[] hole)
+        {
+           
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteCutNotch(NotchCut[] hole)
         {
 
