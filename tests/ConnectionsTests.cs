@@ -808,6 +808,33 @@ namespace Tests
             Assert.Equal(new[] { (6010d, -30d, 2884.9), (6010d, -30d, 3115.1), (6010d, 30d, 2884.9), (6010d, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
         }
+
+        // Two HEA300 crane beams (290 deep, flanges 300 x 14) ending 20 either side of an HEA300
+        // base beam's axis (along y at x 0, z 5000) and resting on it (axes 145 + 145 above): each
+        // bolted down through both flanges (grip 28 + 25: M20 x 55) on the contact face z 5145,
+        // 1.5 x 22 = 33 in from the flange edges: two along the base beam (y -/+ 117), two across
+        // it over the 130 of its flange under the beam (from 20 to 150 off its axis: x 53, 117);
+        // the ends closed by 20 thick plates (x -20 to 0 and 0 to 20), their bolts (grip 40 + 25:
+        // M20 x 65) at x -10, y -/+ 117 and 330 / 2 - 33 = 132 above and below the axes.
+        [Fact]
+        public void CraneBeamsOverTheirSeatAreBoltedDownAndTogether()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea300 = new WideFlangeSection(290, 8.5f, 14, 300);
+            var seat = new SteelBeam(new Vector3d(0, -1000, 5000), new Vector3d(0, 1000, 5000), hea300, steel);
+            var beam1 = new SteelBeam(new Vector3d(-6000, 0, 5290), new Vector3d(-20, 0, 5290), hea300, steel);
+            var beam2 = new SteelBeam(new Vector3d(20, 0, 5290), new Vector3d(6000, 0, 5290), hea300, steel);
+            structure.AddElements(new StructureBaseElement[] { seat, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.Cranes.ConnectionCrane2 { Structure = structure };
+            joint.CreateConnection(seat, beam1, beam2);
+
+            (double, double, double, float)[] at(BoltLinear g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (-117d, -117d, 5145d, 55f), (-117d, 117d, 5145d, 55f), (-53d, -117d, 5145d, 55f), (-53d, 117d, 5145d, 55f) }, at(joint.Bolt1));
+            Assert.Equal(new[] { (53d, -117d, 5145d, 55f), (53d, 117d, 5145d, 55f), (117d, -117d, 5145d, 55f), (117d, 117d, 5145d, 55f) }, at(joint.Bolt2));
+            Assert.Equal(new[] { joint.EndPlate1, joint.EndPlate2 }, joint.Parts);
+            Assert.Equal(new[] { (-10d, -117d, 5158d, 65f), (-10d, -117d, 5422d, 65f), (-10d, 117d, 5158d, 65f), (-10d, 117d, 5422d, 65f) }, at(joint.Bolt));
+        }
     }
 
     public class DoubleBeamColumnConnectionTests

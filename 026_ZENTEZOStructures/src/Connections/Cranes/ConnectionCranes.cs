@@ -1,3 +1,4 @@
+using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -151,19 +152,27 @@ namespace ZENTEZO.Structures.Connections.Cranes
 		public void CreateConnection(SteelColumn column, SteelBeam basebeam, SteelBeam beam1,
 			SteelBeam beam2)
 		{
+			Column = column;
+			BaseBeam = basebeam;
+			CraneBeam1 = beam1;
+			CraneBeam2 = beam2;
+			CreateConnection(new Frame[] { column, basebeam, beam1, beam2 });
 		}
 
 		public void CreateConnection(SteelBeam basebeam, SteelBeam beam1,
 			SteelBeam beam2)
 		{
+			CreateConnection((SteelColumn)null, basebeam, beam1, beam2);
 		}
 
 		public void CreateConnection(SteelColumn column, SteelBeam basebeam, SteelBeam beam1)
 		{
+			CreateConnection(column, basebeam, beam1, (SteelBeam)null);
 		}
 
 		public void CreateConnection(SteelBeam basebeam, SteelBeam beam1)
 		{
+			CreateConnection((SteelColumn)null, basebeam, beam1, (SteelBeam)null);
 		}
 
 		/// <summary>
@@ -196,8 +205,12 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		public BoltFrameFrame Bolt { get; set; }
 
+		/// <summary>
+		/// The crane beam bolted down through its flange to the base beam's.
+		/// </summary>
 		public override void SetPartsInner()
 		{
+			Bolt = new BoltFrameFrame(BaseBeam, CraneBeam1); Parts.Add(Bolt);
 		}
 
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
@@ -235,8 +248,22 @@ namespace ZENTEZO.Structures.Connections.Cranes
 
 		public BoltPlatePlate Bolt { get; set; }
 
+		public PartPlateFrameEndRectangle EndPlate1 { get; set; }
+		public PartPlateFrameEndRectangle EndPlate2 { get; set; }
+
+		/// <summary>
+		/// Each crane beam bolted down through its flange to the base beam's; their ends meeting
+		/// over it closed by plates of the end plate defaults, welded all round, bolted together.
+		/// </summary>
 		public override void SetPartsInner()
 		{
+			Bolt1 = new BoltFrameFrame(BaseBeam, CraneBeam1); Parts.Add(Bolt1);
+			Bolt2 = new BoltFrameFrame(BaseBeam, CraneBeam2); Parts.Add(Bolt2);
+			EndPlate1 = new PartPlateFrameEndRectangle("CR-EndPlate1", CraneBeam1, Utility.ReferanceSide.H2); Parts.Add(EndPlate1);
+			EndPlate1.SetDefault(); EndPlate1.Weld21.SetDefault();
+			EndPlate2 = new PartPlateFrameEndRectangle("CR-EndPlate2", CraneBeam2, Utility.ReferanceSide.H2); Parts.Add(EndPlate2);
+			EndPlate2.SetDefault(); EndPlate2.Weld21.SetDefault();
+			Bolt = new BoltPlatePlate(EndPlate1, EndPlate2); Parts.Add(Bolt);
 		}
 
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
