@@ -757,7 +757,7 @@ namespace Tests
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,
         // 120 wide, 240 + 2 x 20 = 280 long) outside its end; the 2 x 2 M20 bolts at the plate's
         // mid plane, 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis. The single joint's
-        // plate on the beam starting at 6000 (x from 5980 to 6000, bolts at 5990) cuts the main
+        // plate on the beam starting at 6000 (x from 5980 to 6000, bolts at 5990) cuts that
         // beam; the double's plates stand back to back at 6000 (the first beam's from 6000 to
         // 6020), its bolts through both.
         [Fact]
@@ -778,7 +778,7 @@ namespace Tests
             Assert.Equal(new[] { (5980d, 6000d) }, x(single.EndPlate));
             Assert.Equal(new[] { (5990d, -30d, 2884.9), (5990d, -30d, 3115.1), (5990d, 30d, 2884.9), (5990d, 30d, 3115.1) },
                 single.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
-            Assert.Same(main, Assert.Single(single.Cuts.OfType<CutFrameElementPlane>()).ParentElement);
+            Assert.Same(sub2, Assert.Single(single.Cuts.OfType<CutFrameElementPlane>()).ParentElement);
 
             var twin = new BeamBeamDoubleEndPlate { Structure = structure };
             twin.CreateConnection(main, sub1, sub2);

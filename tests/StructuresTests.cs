@@ -593,6 +593,24 @@ namespace Tests
             Assert.Equal(567000, Volume(joint.GussetTriangle.GetModel().getsolid(new ModelSolidOption())), 0);
         }
 
+        // A joint's plane cut reaches the member's model: the fin plate joint of two IPE240 beams in
+        // line at x = 6000 closes the main beam's end with its 20 thick end plate (x 6000 to 6020)
+        // and cuts the secondary beam 10 off the plate's face, at x = 6030; of its 6000 it keeps
+        // 5970: A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm², 3718.48 x 5970 =
+        // 22 199 325.6 mm³.
+        [Fact]
+        public void JointPlaneCutShortensTheSecondaryBeamsModel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure }.CreateConnection(main, sub);
+
+            Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

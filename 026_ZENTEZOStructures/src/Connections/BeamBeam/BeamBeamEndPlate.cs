@@ -20,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
         /// <summary>
         /// The secondary beam's end closed by a plate of its end plate defaults, welded all round,
-        /// bolted through the main beam; the main beam cut at the plate.
+        /// bolted through the main beam; the secondary beam cut at the plate.
         /// </summary>
         public override void SetPartsInner()
         {
@@ -29,7 +29,7 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
             BoltEndPlate = new BoltFrameEndPlate("BB-BoltEndPlate", Frame2, EndPlate); Parts.Add(BoltEndPlate);
 
-            Cut = new CutFrameElementPlane(Frame1, EndPlate, true); Parts.Add(Cut);
+            Cut = new CutFrameElementPlane(Frame2, EndPlate, true); Parts.Add(Cut);
         }
         public override void SetDefaults()
         {

@@ -27,14 +27,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         /// element may be given as no arguments, which leaves an empty main list to cut against.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public CutFrameElementPlane(CutFrame frame, params CutMain[] element) : base()
+        public CutFrameElementPlane(CutFrame frame, params CutMain[] element) : this(new[] { frame }, element)
         {
-          
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CutFrameElementPlane(CutFrame[] frame, params CutMain[] element) : base()
         {
-
+            CutFrame = frame;
+            Main = element;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool AvaibleForUserConnection()
@@ -112,7 +112,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateInner()
         {
-
+            this.setcut();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Entity[] CreateCutEntities()
@@ -128,9 +128,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void setcut()
         {
-            return;
-
-
+            // The member's end nearest the plate is cut square to the plate, on the member's side of
+            // it: at the plate's face when OfsetByPlate (else at its mid plane), CutOfset further on.
+            // The end cut this joint made before on the member gives way to it.
+            if (!(ParentElement is Frame frame) || CutPlate == null) return;
+            frame.RemoveCut(frame.Cuts.OfType<CutFrameEndGeneral>().Where(c => c.cutedDetail == ParentConnection).ToArray());
+            var isstart = CutPlate.Position.DistanceTo(frame.DrawStart) <= CutPlate.Position.DistanceTo(frame.DrawEnd);
+            var normal = CutPlate.Normal.Normalize();
+            var side = normal.Dot((isstart ? frame.DrawEnd : frame.DrawStart) - CutPlate.Position) < 0 ? -normal : normal;
+            var origin = CutPlate.Position + side * ((OfsetByPlate ? CutPlate.Thickness / 2.0 : 0) + CutOfset);
+            new CutFrameEndGeneral(frame, new PlaneD(origin, side), isstart) { cutedDetail = ParentConnection }.Create();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private CutFrameEndPlane findnearestcutinfo(CutFrame ctfrm, CutFrameEndPlane[] planes, bool[] isstartarray, out bool isstart)
