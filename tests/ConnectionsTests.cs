@@ -150,6 +150,34 @@ namespace Tests
             });
         }
 
+        // The first truss template on an 8 m span (in mm): its five verticals (x 0, 2000, 4000,
+        // 6000, 8000) end on the bottom chord and on the top chord members; the truss creater
+        // joins each end to the chord it ends on by a gusset joint: 10 joints, five on the bottom
+        // chord, each vertical in two, each holding its gusset on its chord.
+        [Fact]
+        public void TrussAutoConnectionJoinsEachVerticalEndToItsChord()
+        {
+            var structure = new Structure(false, true);
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            foreach (var frame in truss.GetAllFrames())
+                frame.Section = new WideFlangeSection(100, 6, 8, 100);
+            structure.AddElements(truss);
+
+            new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater().CreateDetails(structure, new object[] { truss }, true, false);
+
+            var joints = structure.Connections.Cast<ZENTEZO.Structures.Connections.Truses.TrussConnection>().ToArray();
+            var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams).ToArray();
+            Assert.Equal(10, joints.Length);
+            Assert.Equal(5, joints.Count(j => j.Chord == truss.BottomChordBeams.Single()));
+            Assert.All(verticals, v => Assert.Equal(2, joints.Count(j => j.Brace == v)));
+            Assert.All(joints, j =>
+            {
+                Assert.Same(j.BracePlate, Assert.Single(j.Parts));
+                Assert.Same(j.Chord, j.BracePlate.Chord);
+            });
+        }
+
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The
         // circular base is the column's end cut widened by the anchor's margin and thickness (0
         // by default): 190 x 200, its concrete rounded up to 200 x 200, 0.4 x 200 = 80 deep. The

@@ -77,11 +77,5 @@ namespace ZENTEZO.Structures.Connections.Truses
 			return ((ISpringSolutionSupport)this.TrussTopPlate1).GetFeBounds().Concat(((ISpringSolutionSupport)this.TrussTopPlate2).GetFeBounds()).Concat(((ISpringSolutionSupport)this.TrussBottomPlate1).GetFeBounds()).Concat(((ISpringSolutionSupport)this.TrussBottomPlate2).GetFeBounds()).ToArray();
         }
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void CreateSampleConnection()
-		{
-			SetSampleParameters(40, 30, 30, 30, 40, 400, 20, 500, 20, 10, 150, 50, 40,null);
-		}
-
     }
 }

@@ -123,6 +123,11 @@ namespace ZENTEZO.Structures.Connections.Truses
 		
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void CreateSampleConnection()
+		{
+			SetSampleParameters(40, 30, 30, 30, 40, 400, 20, 500, 20, 10, 150, 50, 40,null);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CreateWeld()
 		{
 		}

@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections.Truses
         /// The connection's structural elements (slot 1: the gusset) and the structures (sections
         /// and containers) it is made of.
         /// </summary>
-        public List<object> m_StructureElements { get; } = new List<object> { null, null };
+        public StructureElementSlots m_StructureElements { get; } = new StructureElementSlots { null, null };
 
         public List<object> m_Structures { get; } = new List<object>();
 
@@ -45,6 +45,19 @@ namespace ZENTEZO.Structures.Connections.Truses
         protected void SetInclinition(Frame brace, GussetWeld dropweld)
         {
             Inclinition = brace == null || dropweld == null ? 0 : brace.DirectionX.Angle(dropweld.Direction);
+        }
+    }
+
+    /// <summary>
+    /// Structural elements of a connection by slot. Emptying keeps slot 0, which the truss
+    /// connection leaves empty, so the gusset it adds after emptying stands in slot 1 again.
+    /// </summary>
+    public class StructureElementSlots : List<object>
+    {
+        public new void Clear()
+        {
+            base.Clear();
+            Add(null);
         }
     }
 
