@@ -150,14 +150,22 @@ namespace Tests
             });
         }
 
-        // The first truss template on an 8 m span (in mm): its five verticals (x 0, 2000, 4000,
-        // 6000, 8000) end on the bottom chord and on the top chord members; the truss creater
-        // joins each end to the chord it ends on by a gusset joint: 10 joints, five on the bottom
-        // chord, each vertical in two, each holding its gusset on its chord.
+        // The first truss template on an 8 m span (in mm) over two HEA200 columns (190 x 200)
+        // 4000 high: its five verticals (x 0, 2000, 4000, 6000, 8000) end on the bottom chord and
+        // on the top chord members, and the truss creater joins each end to the chord it ends on
+        // by a gusset joint: 10 joints, five on the bottom chord, each vertical in two, each
+        // holding its gusset on its chord. Each column top gets its top plate (the end plate
+        // defaults: 20 thick, 190 + 2 x 20 = 230 by 200, z 4000 to 4020) with the truss's bottom
+        // plate on it (4020 to 4040), bolted together by 2 x 2 M20 x 65 (grip 40 + 25) 1.5 x 22 =
+        // 33 in from the plate's edges: x -/+ 82, y -/+ 67 off the column's axis, at z 4010.
         [Fact]
-        public void TrussAutoConnectionJoinsEachVerticalEndToItsChord()
+        public void TrussOnColumnsIsJoinedAtItsVerticalsAndSeatedOnTheColumnTops()
         {
             var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea200, steel)).ToArray();
+            structure.AddElements(columns);
             var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
             truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
             foreach (var frame in truss.GetAllFrames())
@@ -166,7 +174,7 @@ namespace Tests
 
             new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater().CreateDetails(structure, new object[] { truss }, true, false);
 
-            var joints = structure.Connections.Cast<ZENTEZO.Structures.Connections.Truses.TrussConnection>().ToArray();
+            var joints = structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussConnection>().ToArray();
             var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams).ToArray();
             Assert.Equal(10, joints.Length);
             Assert.Equal(5, joints.Count(j => j.Chord == truss.BottomChordBeams.Single()));
@@ -175,6 +183,15 @@ namespace Tests
             {
                 Assert.Same(j.BracePlate, Assert.Single(j.Parts));
                 Assert.Same(j.Chord, j.BracePlate.Chord);
+            });
+            var tops = structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>().ToArray();
+            Assert.Equal(columns, tops.Select(t => t.Column.Single()));
+            Assert.All(tops, t =>
+            {
+                Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { t.ColumnTopPlate, t.TrussBottomPlate }, t.Parts);
+                Assert.Equal((20f, 230f, 200f), (t.ColumnTopPlate.Thickness, t.ColumnTopPlate.Lenght, t.ColumnTopPlate.Width));
+                Assert.Equal(new[] { (-82d, -67d, 4010d, 65f), (-82d, 67d, 4010d, 65f), (82d, -67d, 4010d, 65f), (82d, 67d, 4010d, 65f) },
+                    t.BoltBottomPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X - t.Column[0].StartPoint.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
             });
         }
 

@@ -367,7 +367,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateConnection(ZENTEZO.Structures.StructureElements.Frames.SteelColumn[] column, ZENTEZO.Structures.StructureElements.Frames.Frame top, ZENTEZO.Structures.StructureElements.Frames.Frame bottom, ZENTEZO.Structures.StructureElements.Frames.Frame[] subframes)
         {
-
+            Column = column;
+            TopFrame = top;
+            BottomFrame = bottom;
+            SubFrames = subframes;
+            CreateConnection(column.Concat(new[] { top, bottom }).Concat(subframes).ToArray());
         }
 
         public ZENTEZO.Structures.StructureElements.Frames.SteelColumn[] Column { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
@@ -396,9 +400,18 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         public BoltPlatePlate BoltBottomPlate { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 
+        /// <summary>
+        /// The column's top closed by a plate of the end plate defaults, the truss's bottom plate
+        /// laid on it under the bottom chord, the two bolted together.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
+            ColumnTopPlate = new PartPlateFrameEndRectangle("TC-TopPlate", Column[0], Utility.ReferanceSide.H2); Parts.Add(ColumnTopPlate);
+            ColumnTopPlate.SetDefault();
+            TrussBottomPlate = new TrussBottomPlate("TC-BottomPlate", Column[0], BottomFrame, Utility.ReferanceSide.H2); Parts.Add(TrussBottomPlate);
+            TrussBottomPlate.SetDefault();
+            BoltBottomPlate = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate); Parts.Add(BoltBottomPlate);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
