@@ -318,6 +318,28 @@ namespace Tests
         }
     }
 
+    public class ColumnGroupJobTests
+    {
+        // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
+        // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
+        // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the
+        // section's outline (PartColumn.GetColumnOfset).
+        [Fact]
+        public void FourAngleColumnStandsBetweenItsNodes()
+        {
+            var section = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionFourAngels();
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup(new Vector3d(1000, 2000, 0), 3000) { ColumnSection = section };
+            group.UpdateStructureGroups();
+
+            var column = Assert.Single(group.Elements.OfType<SteelColumn>());
+            var start = new Vector3d(1000 + section.Width / 2, 2000 + section.Height / 4, 0);
+            Assert.Equal(start, column.StartPoint);
+            Assert.Equal(start + new Vector3d(0, 0, 3000), column.EndPoint);
+            Assert.Equal(90, column.RotationAngle);
+            Assert.Same(section, column.Section);
+        }
+    }
+
     public class HandRailingJobTests
     {
         // A railing 1.1 m high on an L of two floor beams, (0,0)-(4,0) then (4,0)-(4,3), posts at

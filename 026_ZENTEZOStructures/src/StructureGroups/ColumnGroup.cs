@@ -56,6 +56,13 @@ namespace ZENTEZO.Structures.StructureGroups
                 CreateColumnGroup(p1, h);
             }
 
+            /// <summary>
+            /// A column standing from the first node to the last one above it.
+            /// </summary>
+            public ColumnGroup(ZENTEZO.FiniteElements.NodeFE[] nodes) : this(nodes[0].Position, (float)(nodes[nodes.Length - 1].Position - nodes[0].Position).Length)
+            {
+            }
+
             #endregion
 
             #region Properties
@@ -94,9 +101,15 @@ namespace ZENTEZO.Structures.StructureGroups
 
 
             }
+            /// <summary>
+            /// Lays the parts again and holds the columns of the column parts.
+            /// </summary>
             protected override void UpdateStructureGroupsInner()
             {
-
+                base.UpdateStructureGroupsInner();
+                Elements.Clear();
+                CreateParts();
+                ElementList.AddElements(PartColumns.SelectMany(p => p.CreateColumns()).ToArray(), ColumnPartKey);
             }
 
 

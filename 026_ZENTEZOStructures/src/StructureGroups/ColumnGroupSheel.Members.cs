@@ -32,6 +32,11 @@ namespace ZENTEZO.Structures.StructureGroups
                 public Vector3d HorizontalOfset { get; set; }
 
                 /// <summary>
+                /// Where the part's columns stand on plan (their base is at HBase).
+                /// </summary>
+                public Vector2f Ofset { get; set; }
+
+                /// <summary>
                 /// Names the part's columns are registered under (one column: the part's kind).
                 /// </summary>
                 protected virtual string[] ColumnNames => new[] { GetType().Name };

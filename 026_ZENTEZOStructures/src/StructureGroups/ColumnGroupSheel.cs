@@ -149,6 +149,8 @@ namespace ZENTEZO.Structures.StructureGroups
                 {
                     HBase = hbase;
                     HTop = htop;
+                    Ofset = ofset;
+                    Section = section;
 
                     for (int i = 0; i < ColumnNames.Count(); i++)
                     {
@@ -177,7 +179,7 @@ namespace ZENTEZO.Structures.StructureGroups
 
                 protected SteelColumn CreateColumn()
                 {
-                    var ofset = GetColumnOfset(out var rotationangle);
+                    var ofset = GetColumnOfset(out var rotationangle) + new Vector3d(Ofset.X, Ofset.Y, HBase);
                     var col = new SteelColumn(ofset, HTop);
                     col.RotationAngle = rotationangle;
                     col.Section = Section;

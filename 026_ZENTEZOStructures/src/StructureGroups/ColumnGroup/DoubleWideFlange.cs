@@ -3,6 +3,7 @@ using System.ComponentModel;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using SectionDesigner;
+using ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
 {
@@ -14,7 +15,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
     {
         //==========================================================
         [Category("Size")]
-        public float Bx { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetShapesSection().Shapes[0].W, Unit.cm); } set { } }
+        public float Bx { get { return (float)C2S.ConvertToSIUnit(((FrameSections.GroupSections.SteelGroupSection)ColumnSection).Sections[0].Width, Unit.cm); } set { } }
 
 
         /// <summary>
@@ -28,7 +29,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         }
         //=====================================================
         public DoubleWideFlange(Vector3d p1,float h) : 
-            base(new Node3D[] { new Node3D(p1), new Node3D(p1 + new Vector3d(0, 0, h)) })
+            base(new NodeFE[] { new NodeFE(p1), new NodeFE(p1 + new Vector3d(0, 0, h)) })
         {
 
         }
@@ -40,7 +41,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         //=====================================================
         protected override void CreateParts()
         {
-
+            AddPartColumn(new PartColumnDüz((float)P1.Z, H, new Vector2f((float)P1.X, (float)P1.Y), ColumnSection));
         }
         //=====================================================
     }

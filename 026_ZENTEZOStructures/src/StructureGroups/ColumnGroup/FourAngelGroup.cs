@@ -3,6 +3,7 @@ using System.ComponentModel;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Graphics;
 using SectionDesigner;
+using ZENTEZO.Structures.StructureGroups.ColumnGroup.ColumnGroupPart;
 
 namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
 {
@@ -14,14 +15,14 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
     {
         //==========================================================
         [Category("Size")]
-        public float Bx { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetSectionWidth(), Unit.cm); } set { } }
+        public float Bx { get { return (float)C2S.ConvertToSIUnit(ColumnSection.Width, Unit.cm); } set { } }
 
 
         /// <summary>
         /// Overall section depth, converted the same way as Bx and likewise read-only in effect.
         /// </summary>
         [Category("Size")]
-        public float By { get { return (float)C2S.ConvertToSIUnit(ColumnSection.GetSectionDepth(), Unit.cm); } set { } }
+        public float By { get { return (float)C2S.ConvertToSIUnit(ColumnSection.Depth, Unit.cm); } set { } }
 
 
         /// <summary>
@@ -35,7 +36,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         }
         //=====================================================
         public FourAngelGroup(Vector3d p1,float h) : 
-            base(new Node3D[] { new Node3D(p1), new Node3D(p1 + new Vector3d(0, 0, h)) })
+            base(new NodeFE[] { new NodeFE(p1), new NodeFE(p1 + new Vector3d(0, 0, h)) })
         {
 
         }
@@ -47,7 +48,7 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
         //=====================================================
         protected override void CreateParts()
         {
-
+            AddPartColumn(new PartColumnDüz((float)P1.Z, H, new Vector2f((float)P1.X, (float)P1.Y), ColumnSection));
         }
         //=====================================================
     }
