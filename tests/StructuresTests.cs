@@ -39,6 +39,27 @@ namespace Tests
         }
     }
 
+    public class RebarJobTests
+    {
+        // Bars are laid along a concrete beam in its own axes: a beam from (0,0,0) to (4,3,0) m,
+        // its section turned 90°: axis 1 = (4,3,0)/5 = (0.8,0.6,0); the section's up (global Z)
+        // turned 90° about axis 1 is axis1 x Z = (0.6,-0.8,0) = axis 2; axis 3 = axis1 x axis2 =
+        // (0,0,-1).
+        [Fact]
+        public void BarsOfATurnedBeamLieInItsSectionAxes()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), new RectangleSection(0.3f, 0.5f), new FrameConcreteMaterial()) { RotationAngle = 90 };
+            var info = new ZENTEZO.Structures.ConcreteRebar.FrameInfos.RebarFrameInfoFromFrame(beam);
+
+            info.CalculateAxis(0.5, out var axis1, out var axis2, out var axis3);
+
+            Assert.Equal(0, axis1.DistanceTo(new Vector3d(0.8, 0.6, 0)), 9);
+            Assert.Equal(0, axis2.DistanceTo(new Vector3d(0.6, -0.8, 0)), 9);
+            Assert.Equal(0, axis3.DistanceTo(new Vector3d(0, 0, -1)), 9);
+            Assert.Equal(5, info.FrameCurve.GetLength(), 9);
+        }
+    }
+
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
