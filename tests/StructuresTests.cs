@@ -39,6 +39,27 @@ namespace Tests
         }
     }
 
+    public class RebarJobTests
+    {
+        // Bars are laid along a concrete beam in its own axes: a beam from (0,0,0) to (4,3,0) m,
+        // its section turned 90°: axis 1 = (4,3,0)/5 = (0.8,0.6,0); the section's up (global Z)
+        // turned 90° about axis 1 is axis1 x Z = (0.6,-0.8,0) = axis 2; axis 3 = axis1 x axis2 =
+        // (0,0,-1).
+        [Fact]
+        public void BarsOfATurnedBeamLieInItsSectionAxes()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), new RectangleSection(0.3f, 0.5f), new FrameConcreteMaterial()) { RotationAngle = 90 };
+            var info = new ZENTEZO.Structures.ConcreteRebar.FrameInfos.RebarFrameInfoFromFrame(beam);
+
+            info.CalculateAxis(0.5, out var axis1, out var axis2, out var axis3);
+
+            Assert.Equal(0, axis1.DistanceTo(new Vector3d(0.8, 0.6, 0)), 9);
+            Assert.Equal(0, axis2.DistanceTo(new Vector3d(0.6, -0.8, 0)), 9);
+            Assert.Equal(0, axis3.DistanceTo(new Vector3d(0, 0, -1)), 9);
+            Assert.Equal(5, info.FrameCurve.GetLength(), 9);
+        }
+    }
+
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
@@ -315,6 +336,28 @@ namespace Tests
             string Wheels(Frame beam) => string.Join(" ", beam.AppliedLoads.OfType<ZENTEZO.FiniteElements.Loads.FrameLoads.TekilLoadsFrame>().Where(l => l.LoadPattern == cases[2]).Select(l => l.LoadValue + "@" + l.LoadDistance));
             Assert.Equal("30000@0.5 30000@0", Wheels(left));
             Assert.Equal("5000@0.5 5000@0", Wheels(right));
+        }
+    }
+
+    public class ColumnGroupJobTests
+    {
+        // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
+        // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
+        // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the
+        // section's outline (PartColumn.GetColumnOfset).
+        [Fact]
+        public void FourAngleColumnStandsBetweenItsNodes()
+        {
+            var section = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionFourAngels();
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup(new Vector3d(1000, 2000, 0), 3000) { ColumnSection = section };
+            group.UpdateStructureGroups();
+
+            var column = Assert.Single(group.Elements.OfType<SteelColumn>());
+            var start = new Vector3d(1000 + section.Width / 2, 2000 + section.Height / 4, 0);
+            Assert.Equal(start, column.StartPoint);
+            Assert.Equal(start + new Vector3d(0, 0, 3000), column.EndPoint);
+            Assert.Equal(90, column.RotationAngle);
+            Assert.Same(section, column.Section);
         }
     }
 
