@@ -434,6 +434,35 @@ namespace Tests
             Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
+        // An IPE240 beam (240 deep) on an HEA200 column's flange face (x = 95) at 3000: the
+        // welded gusset joint lays the column's two web plates and their four stiffeners (as the
+        // corner haunch does) and four gussets 100 (half the column's 200 flange) along the beam
+        // from its end, 30 high, 10 thick, their mid planes 50 (GussetSideOfset) either side of
+        // the web: the top ones on the top flange (z 3120 to 3150), the bottom ones under the
+        // bottom flange (z 2850 to 2880).
+        [Fact]
+        public void WeldedGussetJointLaysFourGussetsOnTheBeamsFlangesAtTheColumn()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeldedGusset2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal(4, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>().Count());
+            Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.WebPlate>().Count());
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (95d, 195d), (-55d, -45d), (3120d, 3150d) }, Box(joint.GussetTop));
+            Assert.Equal(new[] { (95d, 195d), (45d, 55d), (3120d, 3150d) }, Box(joint.GussetTop2));
+            Assert.Equal(new[] { (95d, 195d), (45d, 55d), (2850d, 2880d) }, Box(joint.GussetBottom));
+            Assert.Equal(new[] { (95d, 195d), (-55d, -45d), (2850d, 2880d) }, Box(joint.GussetBottom2));
+        }
+
         // Two IPE240 beams (240 deep, 120 wide) in line at 3000, meeting at 6000: the apex haunch
         // lays a haunch under each beam's end, as long and as high as the beam is deep (x from
         // 5760 to 6000 and 6000 to 6240, z from 2640 to 2880), and closes each end by a plate

@@ -27,22 +27,21 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             connecions = objects.OfType<ConnectionWeldedGusset2>().ToArray();
             explorer.DataContext = connecions[0];
 
-            var topgussetsources = connecions.Select(o => o.BottomGusset).ToArray();
-            var bottomgussetsources = connecions.Select(o => o.TopGusset).ToArray();
+            var topgussetsources = connecions.SelectMany(o => new[] { o.GussetBottom, o.GussetBottom2 }).ToArray();
+            var bottomgussetsources = connecions.SelectMany(o => new[] { o.GussetTop, o.GussetTop2 }).ToArray();
             // SelectMany flattens the stiffeners of all selected connections into one array, so a
             // single editor edits them all together.
-            var stiffenersourcestop = connecions.SelectMany(o => o.StiffenerTop).ToArray();
-            var stiffenersourceBottom = connecions.SelectMany(o => o.StiffenerBottom).ToArray();
+            var stiffenersourcestop = connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray();
+            var stiffenersourceBottom = connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray();
 
-            editor_gussetbottom.SetSource(topgussetsources);
-            editor_gussettop.SetSource(bottomgussetsources);
+            editor_gussetbottom.SetData(topgussetsources, connecions);
+            editor_gussettop.SetData(bottomgussetsources, connecions);
 
-            // The web plate editor receives one plate, from the first connection only, unlike the
+            // The web plate editor receives the plates of the first connection only, unlike the
             // array-based editors.
-            editor_webplate.SetSource(connecions[0].WebPlate);
-            editor_stiffener_size_top.SetSource(stiffenersourcestop);
-            editor_stiffener_size_bottom.SetSource(stiffenersourceBottom);
-            editor_webplate.SetSource(connecions[0].WebPlate);
+            editor_stiffener_size_top.setdata(stiffenersourcestop);
+            editor_stiffener_size_bottom.setdata(stiffenersourceBottom);
+            editor_webplate.SetData(new[] { connecions[0].WebPlateLeft }, new[] { connecions[0].WebPlateRight });
         }
         public string Header => ConnectionEditorConstant.Welded_Gusset_Plate_Header;
 

@@ -1,9 +1,6 @@
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
-using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.StructureElements.Frames;
-using Matrix4x4 = System.Numerics.Matrix4x4;
-using Vector3 = System.Numerics.Vector3;
 namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 {
 	/// <summary>
@@ -14,8 +11,8 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 	{
 
 		/// <summary>
-		/// Subtracted along the column Y direction in every gusset location, so changing it moves
-		/// all four gussets together.
+		/// How far each gusset stands off the beam's web, so changing it moves all four gussets
+		/// together.
 		/// </summary>
 		public float GussetSideOfset { get; set; } = 50;
 
@@ -33,8 +30,7 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 		#region Overriding Functions
 
 		/// <summary>
-		/// The order matters. CreateGussets reads GussetTop.Thickness and GussetBottom.Height when
-		/// it places the bottom gussets, so those parts must exist before that code runs.
+		/// The stiffeners are made on the web plates, so those come first.
 		/// </summary>
 		public override void SetPartsInner()
 		{
@@ -56,86 +52,73 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 		public WebPlate WebPlateLeft { get; set; }
 		public WebPlate WebPlateRight { get; set; }
 
+		/// <summary>
+		/// The column and the (first) beam the joint is made between.
+		/// </summary>
+		private Frame Column => ParentColumn;
+		private Frame Beam => ParentBeams[0];
 
 		private void createwebplate ()
 		{
-			// Both web plates sit at BeamEndLocation on opposite column flange sides and face
-			// opposite beam Y directions.
-			WebPlateLeft = new WebPlate (ColumnFlangeSide("left"), Beam.Geometry.YAxis, BeamEndLocation, _Frame: Beam, _Parammeter: 45);
+			// Both web plates sit where the beam meets the column, on opposite sides of its web.
+			WebPlateLeft = new WebPlate (Column, Beam);
 
-			WebPlateRight = new WebPlate (ColumnFlangeSide("right"), -Beam.Geometry.YAxis, BeamEndLocation, _Frame: Beam, _Parammeter: 45);
+			WebPlateRight = new WebPlate (Column, Beam) { IsLeft = false };
 		}
 
 		
 
+		/// <summary>
+		/// The column's stiffeners in line with the beam's top and bottom flanges, one pair on
+		/// each web plate's side of the web.
+		/// </summary>
 		private void CreateStiffners()
 		{
-			// Top stiffeners are placed at the column start: half the flange width along column X,
-			// then half the web height plus 10 along the flange thickness direction. A web height
-			// of 300 gives an offset of 160.
-			this.StiffnerTopleft = new PartStiffener(ColumnFlangeSide("left") + Column.Geometry.GetCoordinateSystemAt(0) + Column.Geometry.XAxis * Column.Section.FlangeWidth / 2 + Column.Section.FlangeThickness.VDirection() * (Column.Section.WebHeight / 2+10), Beam.Geometry.XAxis, Column.Geometry.XAxis, 15, 5);
-			// This mirrors the left stiffener. The offset sign and the facing axis are both
-			// reversed.
-			this.StiffnerTopRight = new PartStiffener(ColumnFlangeSide("left") + Column.Geometry.GetCoordinateSystemAt(0) + Column.Geometry.XAxis * Column.Section.FlangeWidth / 2 - Column.Section.FlangeThickness.VDirection() * (Column.Section.WebHeight / 2+10), Beam.Geometry.XAxis, -Column.Geometry.XAxis, 15, 5);
-
-
-			// Bottom stiffeners use the frame at the far end of the column, where the local box Y
-			// dimension gives the spine length. They are corrected by the profile curve offset
-			// minus the section offset.
-			this.StiffnerBottomleft = new PartStiffener (ColumnFlangeSide("right") - Column.Geometry.GetCoordinateSystemAt (Column.Geometry.GetLocalBox ().Dimensions.Y).XAxis * Column.Section.FlangeWidth / 2
-				                                 + Column.Section.Profile.Curve.Offset - Column.Section.Offset + Column.Section.FlangeThickness.VDirection() * (Column.Section.WebHeight / 2+10)
-				, Beam.Geometry.XAxis, Column.Geometry.XAxis, 15, 5);
-			
-			this.StiffnerBottomRight = new PartStiffener (ColumnFlangeSide("right") - Column.Geometry.GetCoordinateSystemAt (Column.Geometry.GetLocalBox ().Dimensions.Y).XAxis * Column.Section.FlangeWidth / 2
-				                                  + Column.Section.Profile.Curve.Offset - Column.Section.Offset - Column.Section.FlangeThickness.VDirection() * (Column.Section.WebHeight / 2+10)
-				, Beam.Geometry.XAxis, -Column.Geometry.XAxis, 15, 5);
-
-			
+			WebPlateLeft.CreateStiffeners();
+			WebPlateRight.CreateStiffeners();
+			this.StiffnerTopleft = WebPlateLeft.Stiffeners[0];
+			this.StiffnerBottomleft = WebPlateLeft.Stiffeners[1];
+			this.StiffnerTopRight = WebPlateRight.Stiffeners[0];
+			this.StiffnerBottomRight = WebPlateRight.Stiffeners[1];
 		}
 
 
+		/// <summary>
+		/// Four gussets 30 high, half the column's flange wide (along the beam) and 10 thick at
+		/// the beam's end at the column: a pair on its top flange and a pair under its bottom
+		/// flange, each pair mirrored GussetSideOfset either side of the beam's web.
+		/// </summary>
 		private  void CreateGussets()
 		{
-			// The part is built at the origin and positioned only through Location.
-			// System.Numerics matrices compose left to right, so the translation is applied first
-			// and then carried by the ColumnFlangeSide frame.
-			GussetTop = new PartGussetRectangle(30, Column.Section.FlangeWidth / 2, 10,
-				new Vector3(), Column.Geometry.XAxis.VDirection(), Column.Geometry.YAxis.VDirection(),_Frame: Beam, _Parammeter: 12);
-			// Offsets: a quarter of the flange width along column X, plus the section Y offset and
-			// half the flange thickness along column Y, minus GussetSideOfset.
-			GussetTop.Location = Matrix4x4.CreateTranslation(Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                 + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                 + Column.Geometry.YAxis * Column.Section.FlangeThickness/2
-			                                                 -GussetSideOfset * Column.Geometry.YAxis.VDirection() )* ColumnFlangeSide("left") ;
+			GussetTop = new PartGussetRectangle { H = 30, Thickness = 10 };
+			GussetTop2 = new PartGussetRectangle { H = 30, Thickness = 10 };
+			GussetBottom = new PartGussetRectangle { H = 30, Thickness = 10 };
+			GussetBottom2 = new PartGussetRectangle { H = 30, Thickness = 10 };
+			SetGussetPositions();
+		}
 
-			// Same location as GussetTop with the X direction reversed, so the pair mirror about
-			// the same point.
-			GussetTop2 = new PartGussetRectangle(30, Column.Section.FlangeWidth / 2, 10,
-				new Vector3(), -Column.Geometry.XAxis.VDirection(), Column.Geometry.YAxis.VDirection(),_Frame: Beam, _Parammeter: 12);
-			GussetTop2.Location = Matrix4x4.CreateTranslation(Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                 + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                 + Column.Geometry.YAxis * Column.Section.FlangeThickness/2
-			                                                 -GussetSideOfset * Column.Geometry.YAxis.VDirection() )* ColumnFlangeSide("left") ;
+		private void SetGussetPositions()
+		{
+			SetGussetPosition(GussetTop, 1, 1);
+			SetGussetPosition(GussetTop2, 1, -1);
+			SetGussetPosition(GussetBottom, -1, 1);
+			SetGussetPosition(GussetBottom2, -1, -1);
+		}
 
-
-			
-			GussetBottom = new PartGussetRectangle(30, Column.Section.FlangeWidth / 2, 10,
-				new Vector3(),  Column.Geometry.XAxis.VDirection(), Column.Geometry.YAxis.VDirection(), _Frame: Beam, _Parammeter: 13);
-			// This uses the right flange side and a negative quarter width. It drops by half of
-			// flange plus gusset thickness and rises by gusset height: a 15 flange, 10 gusset and
-			// 30 height give -12.5 + 30 = 17.5 along Y.
-			GussetBottom.Location = Matrix4x4.CreateTranslation(-Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                    + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                    - Column.Geometry.YAxis * (Column.Section.FlangeThickness+GussetTop.Thickness)/2
-			                                                    + Column.Geometry.YAxis * GussetBottom.Height - GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("right");
-
-			GussetBottom2 = new PartGussetRectangle(30, Column.Section.FlangeWidth / 2, 10,
-				new Vector3(), - Column.Geometry.XAxis.VDirection(), Column.Geometry.YAxis.VDirection(),_Frame: Beam, _Parammeter: 12);
-			GussetBottom2.Location = Matrix4x4.CreateTranslation(-Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                    + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                    - Column.Geometry.YAxis * (Column.Section.FlangeThickness+GussetTop.Thickness)/2
-			                                                    + Column.Geometry.YAxis * GussetBottom.Height - GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("right");
-
+		/// <summary>
+		/// Stands the gusset on the beam's flange face (up 1 the top one, -1 the bottom one) from
+		/// the beam's end at the column, out from the flange, on the given side of the web.
+		/// </summary>
+		private void SetGussetPosition(PartGussetRectangle gusset, int up, int side)
+		{
+			var atstart = Column.DistanceToAxis(Beam.DrawStart) < Column.DistanceToAxis(Beam.DrawEnd);
+			var end = atstart ? Beam.DrawStart : Beam.DrawEnd;
+			gusset.B = (float)Column.Width / 2;
+			gusset.MainDirection = atstart ? Beam.DirectionX : -Beam.DirectionX;
+			gusset.TopDirection = Beam.DirectionZ * up;
+			gusset.Normal = gusset.MainDirection.Cross(gusset.TopDirection).Normalize();
+			gusset.center = end + gusset.TopDirection * (Beam.Height / 2);
+			gusset.SideOfset = side * GussetSideOfset;
 		}
 		#endregion
 
@@ -144,39 +127,29 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 		#region Overriding Functions
 
 		/// <summary>
-		/// Only the gussets are repositioned here, using the same expressions as CreateGussets.
-		/// Keep the two in step. Web plates and stiffeners keep their creation positions.
+		/// Only the gussets are repositioned here; web plates and stiffeners keep their creation
+		/// positions.
 		/// </summary>
 		protected override void SetConstraint (ConctraintFeedBack feedback)
 		{
-			GussetTop.Location = Matrix4x4.CreateTranslation(Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                 + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                 + Column.Geometry.YAxis * Column.Section.FlangeThickness/2
-			                                                 - GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("left");;
-			
-			GussetTop2.Location = Matrix4x4.CreateTranslation(Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                 + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                 + Column.Geometry.YAxis * Column.Section.FlangeThickness/2
-			                                                 -  GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("left");;
-
-
-			GussetBottom.Location = Matrix4x4.CreateTranslation(-Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                    + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                    - Column.Geometry.YAxis * (Column.Section.FlangeThickness+GussetTop.Thickness)/2
-			                                                    + Column.Geometry.YAxis * GussetBottom.Height- GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("right");;
-			
-			
-			GussetBottom2.Location = Matrix4x4.CreateTranslation(-Column.Geometry.XAxis * Column.Section.FlangeWidth/4
-			                                                    + Column.Geometry.YAxis * Column.Section.Offset.Y
-			                                                    - Column.Geometry.YAxis * (Column.Section.FlangeThickness+GussetTop.Thickness)/2
-			                                                    + Column.Geometry.YAxis * GussetBottom.Height- GussetSideOfset * Column.Geometry.YAxis.VDirection())* ColumnFlangeSide("right");
-			
-			ConnectionGeometryChanged();
+			SetGussetPositions();
 		}
 		
 
 		
 		
+		public override void CreateSampleConnection()
+		{
+			// Sample joint: the column runs 1000 along X and the beam 4000 along Y, both starting
+			// at the origin.
+			var steel = new Materials.FrameSteelMaterial("S275");
+			ParentColumn = new SteelColumn(new Graphics.Vector3d(0, 0, 0), new Graphics.Vector3d(1000, 0, 0), new FrameSections.SingleSections.WideFlangeSection(400, 15, 22, 250), steel);
+			ParentBeams = new Frame[] { new SteelBeam(new Graphics.Vector3d(0, 0, 0), new Graphics.Vector3d(0, 4000, 0), new FrameSections.SingleSections.WideFlangeSection(300, 15, 12, 120), steel) };
+
+			// The column is set first and the beam second.
+			SetParts();
+		}
+
 		public override string ConnectionType=>"ConnectionWeldedGusset2";
 		
 		#endregion

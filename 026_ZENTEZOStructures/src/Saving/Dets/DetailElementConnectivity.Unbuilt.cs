@@ -37,11 +37,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
-        {
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
         {
         }

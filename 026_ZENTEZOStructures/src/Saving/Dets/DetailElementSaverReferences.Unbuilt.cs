@@ -37,12 +37,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
-        {
-           
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteStiffenerBracePlate(PartStiffenerBracePlate[] frameparts)
         {
             

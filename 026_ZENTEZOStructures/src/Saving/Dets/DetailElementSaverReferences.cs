@@ -140,6 +140,12 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
            
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteTwoGussetBottomPlatePlate(TwoGussetBottomPlatePlate[] frameparts)
+        {
+           
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadGussettriangle(string[] stringdatas)
         {

@@ -67,18 +67,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
-        {
-         
-        }        
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConnectionWeldedGusset2[] ReadConnectionWeldedGusset2(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteFinPlateConnection(ConnectionFinPlate[] connections)
         {
          

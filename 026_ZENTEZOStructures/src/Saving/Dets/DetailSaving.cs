@@ -735,6 +735,18 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
             return null;
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
+        {
+         
+        }        
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConnectionWeldedGusset2[] ReadConnectionWeldedGusset2(string[] datas)
+        {
+            return null;
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteAngelConnection(ConnectionAngel[] connections)
         {

@@ -18,11 +18,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailSettingSavercs
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
-		{
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteConnectionCfbox(ConnectionCFBox[] connections)
         {
         }

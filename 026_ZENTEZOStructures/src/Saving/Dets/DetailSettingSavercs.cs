@@ -93,6 +93,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteConnectionWeldedGusset2(ConnectionWeldedGusset2[] connections)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ReadConnectionWeldedGusset2(string[] datas)
 		{
 		}

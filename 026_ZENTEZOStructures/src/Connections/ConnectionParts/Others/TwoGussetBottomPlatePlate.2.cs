@@ -68,15 +68,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
         {
             // The plate axis sits at the midpoint of the two gusset axes.
             SetAxisPositionBetweenPlates();
-            var elems = GetDependedElements();
+            var elems = new[] { Plate1, Plate2 };
             // H is the Y spread and B the X spread of the gusset mid-planes. Mid-planes at (0,0)
             // and (300,150) give B = 300 and H = 150, and gussets at the same X give B = 0.
             var maxh = (elems.Max(x => x.MidPlanePosition.Y) - elems.Min(y => y.MidPlanePosition.Y));
             var maxx = (elems.Max(x => x.MidPlanePosition.X) - elems.Min(y => y.MidPlanePosition.X));
-            B = maxx;
-            H = maxh;
+            B = (float)maxx;
+            H = (float)maxh;
             // Thickness follows Plate1 only.
-            THICKNESS = Plate1.MaxThickness;
+            Thickness = Plate1.Thickness;
         }
 
 
@@ -113,10 +113,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
 
         private void SetAxisPositionBetweenPlates()
         {
-            this.AxisPosition = (Plate1.AxisPosition + Plate2.AxisPosition).GetMultipliedBy(0.5f);
+            this.Position = (Plate1.Position + Plate2.Position) * 0.5;
         }
 
-        protected override Vector3d BaseMidPlanePosition => AxisPosition.GetClonedObject() as Vector3d;
+        protected override Vector3d BaseMidPlanePosition => Position;
 
         protected override void SetAutoSize(BoltPartAutoSizerInfo info)
         {
