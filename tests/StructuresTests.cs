@@ -611,6 +611,39 @@ namespace Tests
             Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // A notch takes the cutting member's section out of the notched one: an IPE240 (A =
+        // 3718.48 mm², 6000 long: 22 310 880 mm³) ending on the axis of an IPE240 across it at its
+        // level loses, beside the other's web (x 5940 to 5996.9), its flanges' 9.8 x 120 each:
+        // 56.9 x 2352 = 133 828.8, and in the other's web (x 5996.9 to 6000) its whole section:
+        // 3.1 x 3718.48 = 11 527.288; it keeps 22 165 523.912 mm³. The notch reaches
+        // (120 - 6.2) / 2 = 56.9 past the web face, 9.8 deep.
+        [Fact]
+        public void NotchTakesTheCuttingSectionOutOfTheNotchedMember()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(6000, -3000, 3000), new Vector3d(6000, 3000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var notch = new ZENTEZO.Structures.Connections.ConnectionCuts.NotchCut(sub, main, default);
+            notch.Create();
+
+            Assert.Equal(22165523.912, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+            Assert.Equal((56.9f, 9.8f), (notch.KenarOfset, notch.DuseyOfset));
+        }
+
+        // A frame-frame end cut stops the member at the other's face: an IPE240 (A = 3718.48 mm²)
+        // starting on the axis of a HEA200 column (190 deep along x) is cut 10 off its flange's
+        // face, at x = 95 + 10 = 105: 3718.48 x (6000 - 105) = 21 920 439.6 mm³.
+        [Fact]
+        public void FrameFrameEndCutStopsTheMemberAtTheOthersFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 2800), new Vector3d(6000, 0, 2800), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameFrameEnd(beam, column, default, 10).Create();
+
+            Assert.Equal(21920439.6, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

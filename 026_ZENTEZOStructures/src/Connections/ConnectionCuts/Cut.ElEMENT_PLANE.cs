@@ -130,14 +130,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         {
             // The member's end nearest the plate is cut square to the plate, on the member's side of
             // it: at the plate's face when OfsetByPlate (else at its mid plane), CutOfset further on.
-            // The end cut this joint made before on the member gives way to it.
             if (!(ParentElement is Frame frame) || CutPlate == null) return;
-            frame.RemoveCut(frame.Cuts.OfType<CutFrameEndGeneral>().Where(c => c.cutedDetail == ParentConnection).ToArray());
             var isstart = CutPlate.Position.DistanceTo(frame.DrawStart) <= CutPlate.Position.DistanceTo(frame.DrawEnd);
             var normal = CutPlate.Normal.Normalize();
             var side = normal.Dot((isstart ? frame.DrawEnd : frame.DrawStart) - CutPlate.Position) < 0 ? -normal : normal;
             var origin = CutPlate.Position + side * ((OfsetByPlate ? CutPlate.Thickness / 2.0 : 0) + CutOfset);
-            new CutFrameEndGeneral(frame, new PlaneD(origin, side), isstart) { cutedDetail = ParentConnection }.Create();
+            SetFrameEndCut(frame, new PlaneD(origin, side), isstart);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private CutFrameEndPlane findnearestcutinfo(CutFrame ctfrm, CutFrameEndPlane[] planes, bool[] isstartarray, out bool isstart)

@@ -47,7 +47,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CutFrameFrameEnd(Frame frame1, Frame frame2, FrameFrameCutType type, float ofset = 0) : base()
         {
-           
+            Frame1 = frame1;
+            Frame2 = frame2;
+            CutType = type;
+            Ofset = ofset;
         }
         public float Ofset
         {
@@ -79,13 +82,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateInner()
         {
-
+            cutframe_to_other(Frame2, Frame1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateInner()
         {
-           
+            cutframe_to_other(Frame2, Frame1);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cut_centerline()
@@ -94,9 +97,23 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             if (CenterAlingType == AlingCenterType.None) return;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// The sub member's end nearest the main one is cut square to its way in at the main
+        /// member's face (its section's half extent that way off its axis), the offset further
+        /// off.
+        /// </summary>
         private void cutframe_to_other(Frame main, Frame sub)
         {
-            
+            if (main == null || sub == null) return;
+            var isstart = main.DistanceToAxis(sub.DrawStart) <= main.DistanceToAxis(sub.DrawEnd);
+            var end = isstart ? sub.DrawStart : sub.DrawEnd;
+            var x = main.DirectionX.Normalize();
+            var way = (isstart ? sub.DrawEnd - sub.DrawStart : sub.DrawStart - sub.DrawEnd);
+            var n = (way - x * x.Dot(way)).Normalize();
+            var bound = main.Section.GetBound();
+            var face = System.Math.Abs(n.Dot(main.DirectionY.Normalize())) * bound.Width / 2 + System.Math.Abs(n.Dot(main.DirectionZ.Normalize())) * bound.Height / 2;
+            var origin = main.DrawStart + x * x.Dot(end - main.DrawStart) + n * (face + getofset());
+            SetFrameEndCut(sub, new PlaneD(origin, n), isstart);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cutframe_to_other_subplaneray(Frame main, Frame sub)

@@ -50,6 +50,16 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         /// <summary>
         /// Gives a copy of the cut the values every cut has.
         /// </summary>
+        /// <summary>
+        /// Cuts the member's end with the plane (a frame end cut of the cut's joint); the end cut
+        /// the joint made at that end before gives way to it.
+        /// </summary>
+        protected void SetFrameEndCut(Frame frame, PlaneD plane, bool isstart)
+        {
+            frame.RemoveCut(frame.Cuts.OfType<CutFrameEndGeneral>().Where(c => c.cutedDetail == ParentConnection && c.IsFrameStart == isstart).ToArray());
+            new CutFrameEndGeneral(frame, plane, isstart) { cutedDetail = ParentConnection }.Create();
+        }
+
         protected void CopyBaseValuesToCopyParts(Cut copy)
         {
             copy.ParentDetail = ParentDetail;

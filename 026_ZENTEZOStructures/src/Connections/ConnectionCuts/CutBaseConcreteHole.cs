@@ -78,11 +78,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
 
         /// <summary>
-        /// Returns null rather than an empty array.
+        /// The base plate's outline drawn the hole's depth (GetSolidInfo) against its normal.
         /// </summary>
         public override Solid[] GetCutSolid(ModelSolidOption option)
         {
-            return null;
+            GetSolidInfo(out var points, out var normal, out var boy);
+            return new[] { Solid.CreateExtrudeSolid(points, -normal, boy) };
         }
 
         public override SolidCutShape GetSolidCutShape()

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics.Drawing.Entities;
 using Drawing.Entities;
 using ZENTEZO.Graphics;
@@ -60,9 +61,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         public Frame frame_cutting { get => framecutting; set => framecutting = value; }
         public CutBeambeamDock dock { get => cutdock; set => cutdock = value; }
 
+        /// <summary>
+        /// The notched member takes the notch among its cuts.
+        /// </summary>
         internal override void AddCutToConnectedElements()
         {
-
+            frame_main?.AddCut(this);
         }
 
         public override bool IsEnableForFrameGraphicPoints(Frame frame)
@@ -87,26 +91,59 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             AddConnectedElement(frame_cutting);
             AddConnectedElement(frame_main);
+            AddCutToConnectedElements();
         }
         protected override void UpdateInner()
         {
         }
+        /// <summary>
+        /// The notch of the cutting member's section along its axes; none for other sections.
+        /// </summary>
         public override SolidCutShape GetSolidCutShape()
         {
+            var x = frame_cutting.DirectionX.Normalize();
+            if (frame_cutting.Section is WideFlangeSection wf)
+                return create_I_cut(wf, x, frame_cutting.DirectionY, frame_cutting.DirectionZ);
+            if (frame_cutting.Section is ChannelSection ch)
+                return create_C_cut(ch, x, frame_cutting.DirectionY, frame_cutting.DirectionZ);
             return null;
-
         }
 
+        /// <summary>
+        /// The notch of an I: its flanges (b wide, tf + r1 deep from their outer faces) and its web
+        /// between them (axis2 across the flanges, axis3 along the depth), drawn along axis1 across
+        /// the notched member (its section's width and height), centred on the joint (the point of
+        /// the cutting member's axis nearest the notched member's end). KenarOfset is
+        /// the flange's reach past the web face, DuseyOfset the notch's depth.
+        /// </summary>
         public SolidCutShape create_I_cut(WideFlangeSection wf, Vector3d axis1, Vector3d axis2, Vector3d axis3)
         {
-           
-            return null;
+            kenarofset = (wf.b - wf.tw) / 2;
+            duseyofset = wf.tf + wf.r1;
+            double hb = wf.b / 2, hh = wf.h / 2, hw = wf.tw / 2, fi = hh - duseyofset;
+            return createcut(axis1, axis2, axis3, new[] { (-hb, -hh), (hb, -hh), (hb, -fi), (hw, -fi), (hw, fi), (hb, fi), (hb, hh), (-hb, hh), (-hb, fi), (-hw, fi), (-hw, -fi), (-hb, -fi) });
         }
 
+        /// <summary>
+        /// As create_I_cut for a channel, its web on the axis2 side opposite its flanges' tips (the
+        /// section centred on its bounding box).
+        /// </summary>
         public SolidCutShape create_C_cut(ChannelSection ch, Vector3d axis1, Vector3d axis2, Vector3d axis3)
         {
-           
-            return null;
+            kenarofset = ch.b - ch.tw;
+            duseyofset = ch.tf + ch.r1;
+            double hb = ch.b / 2, hh = ch.h / 2, hw = -hb + ch.tw, fi = hh - duseyofset;
+            return createcut(axis1, axis2, axis3, new[] { (-hb, -hh), (hb, -hh), (hb, -fi), (hw, -fi), (hw, fi), (hb, fi), (hb, hh), (-hb, hh) });
+        }
+
+        private SolidCutShape createcut(Vector3d axis1, Vector3d axis2, Vector3d axis3, (double u, double v)[] outline)
+        {
+            var end = frame_cutting.DistanceToAxis(frame_main.DrawStart) <= frame_cutting.DistanceToAxis(frame_main.DrawEnd) ? frame_main.DrawStart : frame_main.DrawEnd;
+            var joint = frame_cutting.DrawStart + axis1 * axis1.Dot(end - frame_cutting.DrawStart);
+            var bound = frame_main.Section.GetBound();
+            double length = bound.Width + bound.Height;
+            var start = joint - axis1 * (length / 2);
+            return new SolidCutShape(outline.Select(p => start + axis2 * p.u + axis3 * p.v).ToArray(), axis1, length);
         }
 
         protected override bool? CalculateContitionalVisibleinner()
@@ -116,7 +153,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         public override SolidL.Solid[] GetCutSolid(ModelSolidOption option)
         {
-            return new SolidL.Solid[0];
+            var shape = GetSolidCutShape();
+            return shape == null ? new SolidL.Solid[0] : new[] { shape.GetSolid() };
         }
         public override SolidL.SolidBrep[] GetCutBrepSolid(ModelSolidOption option)
         {

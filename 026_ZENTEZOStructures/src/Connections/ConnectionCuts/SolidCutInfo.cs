@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Graphics.Drawing;
 using ZENTEZO.SolidL;
@@ -50,7 +51,24 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         /// <param name="points"></param>
         public SolidCutShape(Vector3d[] points,Vector3d extrudedir,double extrudelenght)
         {
-            
+            // The plane through the first point, square to the extrusion, its Vector1 along the
+            // first edge; the edges join the points in their order, the last back to the first.
+            var plane = new PlaneD(points[0], extrudedir.Normalize()) { Vector1 = (points[1] - points[0]).Normalize() };
+            var v2 = plane.Normal.Cross(plane.Vector1);
+            var p2 = points.Select(p => new Vector2d((p - plane.Origin).Dot(plane.Vector1), (p - plane.Origin).Dot(v2))).ToArray();
+            Plane = plane;
+            Edges = p2.Select((p, i) => new SolidCutEdge { P1 = p, P2 = p2[(i + 1) % p2.Length] }).ToArray();
+            ExtrudeDir = extrudedir;
+            ExtrudeLenght = extrudelenght;
+        }
+
+        /// <summary>
+        /// The outline moved ExtrudeLenght along ExtrudeDir.
+        /// </summary>
+        public ZENTEZO.SolidL.Solid GetSolid()
+        {
+            var v2 = Plane.Normal.Cross(Plane.Vector1);
+            return ZENTEZO.SolidL.Solid.CreateExtrudeSolid(Edges.Select(e => Plane.Origin + Plane.Vector1 * e.P1.x + v2 * e.P1.y).ToArray(), ExtrudeDir, ExtrudeLenght);
         }
 
         private SolidCutEdge[] edges;
