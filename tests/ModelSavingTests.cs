@@ -126,8 +126,9 @@ namespace Tests
             Assert.Equal(80, joint2.BoltEndPlate.VerticalGage);
 
             // Its settings taken onto a joint of the defaults on the first model's members: that
-            // one gets the 25 plate and the 80 gage and stays on its own beam.
-            var other = new ConnectionColumnToBeam1 { Structure = structure };
+            // one gets the 25 plate and the 80 gage and stays on its own beam under its own id (2;
+            // joint2's is 1, the opened model's first).
+            var other = new ConnectionColumnToBeam1 { Structure = structure, IdNum = 2 };
             other.CreateConnection((Frame)structure.Elements[0], (Frame)structure.Elements[1]);
             stream = new MemoryStream();
             ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.SaveDetailsSettings(new ZENTEZO.Structures.Connections.DetailBase[] { joint2 }, new StringDataWriter(stream));
@@ -135,6 +136,35 @@ namespace Tests
             ZENTEZO.Structures.Saving.Dets.DetailSettingSavercs.ReadDetailsSettings(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), other);
             Assert.Equal(("PL25x200x230", 80), (other.EndPlate.GetSectionString(), other.BoltEndPlate.VerticalGage));
             Assert.Same(structure.Elements[1], other.Beam);
+            Assert.Equal((1, 2), (joint2.IdNum, other.IdNum));
+        }
+
+        // A radial top plate on an HEA200 column made 25 thick and of radius 180 (defaults 20 and
+        // sqrt(190^2 + 200^2) x 1.1 / 2 = 151.7), saved by the detail saver and read into the
+        // model opened again: the detail stands on the opened column with the 25 x R180 plate.
+        [Fact]
+        public void RadialTopPlateKeepsItsValuesThroughTheDetailSaver()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                model.AddElements(new StructureBaseElement[] { new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200) { SectionName = "HEA200" }, new FrameSteelMaterial("S235")) });
+                return model;
+            }
+            var structure = Model();
+            var detail = new ZENTEZO.Structures.Details.ColumnTopPlateRadialDetail { Structure = structure };
+            detail.CreateDetail((SteelColumn)structure.Elements[0]);
+            detail.ColumnTopPlate.Thickness = 25;
+            detail.ColumnTopPlate.R = 180;
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { detail }, new StringDataWriter(stream));
+            stream.Position = 0;
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+
+            var read = Assert.IsType<ZENTEZO.Structures.Details.ColumnTopPlateRadialDetail>(Assert.Single(opened.Connections));
+            Assert.Same(opened.Elements[0], read.ParentFrame);
+            Assert.Equal((25f, 180f), ((float)read.ColumnTopPlate.Thickness, (float)read.ColumnTopPlate.R));
         }
 
         // A cut element saved and opened: its values come back (bound offset 10, angle 30, the

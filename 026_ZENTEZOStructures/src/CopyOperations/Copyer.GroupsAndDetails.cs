@@ -48,7 +48,11 @@ namespace ZENTEZO.Structures.CopyOperations
         /// </summary>
         private void initilizecopyiedconnectionelements(DetailBase item, CopyData data)
         {
-            item.CreateCopy(out var copy);
+            // The copy enters the model (Structure.AddDetails) through the settings saver's shared
+            // writer: one detail at a time while the details are copied in parallel.
+            DetailBase copy;
+            lock (data.copyiedDetails)
+                item.CreateCopy(out copy);
             if (copy == null)
                 return;
             var elements = copy.GetConnectedItems();

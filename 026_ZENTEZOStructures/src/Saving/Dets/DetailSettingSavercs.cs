@@ -53,7 +53,10 @@ namespace ZENTEZO.Structures.Saving.Dets
             var lines = datas.Select(g => g.Split('\n')).FirstOrDefault(g => SaveGroupInfos.Parse(g[0], null)?.Type == readinfodetail.GetType());
             if (lines == null)
                 return;
+            // The detail keeps its own id in the model; the saved one is the other detail's.
+            var id = readinfodetail.IdNum;
             SaveGroupInfos.Parse(lines[0], null).SetTo(readinfodetail);
+            readinfodetail.IdNum = id;
             readinfodetail.SetParts();
             DetailElementSaverReferences.IsUseForSettings = true;
             DetailElementSaverReferences.ReadDetailPartSettingsPart(lines, readinfodetail);
