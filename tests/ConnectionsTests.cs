@@ -855,6 +855,32 @@ namespace Tests
             Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
+        // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
+        // x = 3000 and running along y: its cleat plate of the fin plate's sizes, 100 along it from
+        // the rafter's flange edge (120 / 2: y from 60 to 160), 10 thick on its web's side (x from
+        // 3000 - 2.5 - 10 = 2987.5 to 2997.5), 160 - 2 x (7.4 + 10) = 125.2 high, welded to the
+        // rafter; its two M20 bolts at the plate's mid plane (x 2992.5), in the middle along it
+        // (y 110: 100 - 2 x 33 holds no two 2.4 x 22 apart), 33 in from its edges across (z 3000
+        // -/+ 29.6), grip 10 + 5 + 25 = 40 giving the 40 long bolt.
+        [Fact]
+        public void PurlinCleatPlateIsWeldedToTheRafterAndBoltsThePurlinsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 5000, 3000), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Same(joint.CleatPlate, Assert.Single(joint.Parts));
+            var corners = joint.CleatPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2987.5, 2997.5), (60d, 160d), (2937.4, 3062.6) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new[] { (2992.5, 110d, 2970.4), (2992.5, 110d, 3029.6) },
+                joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((40f, 20f), (b.Length, b.BoltDiameter)));
+            Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
+        }
+
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)
         // ending on its flanges at x = -/+95: each clip angle 240 - 2 x (9.8 + 10) = 200.4 high;
         // the M20 bolts of each group on the first (left, +y) angle, 30 in from its ends (z 3000

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionParts.ShearPlates;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.StructureElements;
 
 
@@ -23,28 +26,47 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
         #region Public
 
+        public PartShearPlate CleatPlate { get; set; }
+
+        public BoltFrameShearPlate Bolt { get; set; }
+
         /// <summary>
-        /// This type places no parts and sets no defaults, so only base class behaviour applies.
+        /// The cleat plate on the purlin's web at its end from the main frame's face, welded to
+        /// the main frame (as the beam-to-beam fin plate), the purlin's web bolted to it. Sizes the
+        /// user gave the plate stay.
         /// </summary>
         public override void SetPartsInner()
         {
-
-
+            var old = CleatPlate;
+            var atstart = MainFrame.DistanceToAxis(SubFrame.I.Point) <= MainFrame.DistanceToAxis(SubFrame.J.Point);
+            CleatPlate = new PartShearPlate(SubFrame, atstart, default(ShearPlatePosition), MainFrame); Parts.Add(CleatPlate);
+            if (old == null)
+                SetDefaults();
+            else
+            {
+                CleatPlate.B = old.B; CleatPlate.H0 = old.H0; CleatPlate.Thickness = old.Thickness;
+            }
+            new ColumnBeam.ConnectionWelder(this).Weld(WeldType.Single, 0, 0, new Models.IContainModel[] { MainFrame }, CleatPlate);
+            Bolt = new BoltFrameShearPlate(SubFrame, CleatPlate); Parts.Add(Bolt);
         }
 
 
+        /// <summary>
+        /// The cleat of the fin plate's sizes: 100 along the purlin, 10 thick, as high as the
+        /// purlin's web clear of its flanges by 10.
+        /// </summary>
         public override void SetDefaults()
         {
-
-
-            #region Plates
-
-
-
-            #endregion
-
-
-
+            ConnectionPoints = new List<Point3d>()
+            {
+                this.EndPoint
+            };
+            if (CleatPlate == null)
+                return;
+            var profile = new FrameProfileDetails(SubFrame.Section);
+            CleatPlate.B = 100;
+            CleatPlate.Thickness = 10;
+            CleatPlate.H0 = (float)(profile.Height - 2 * (profile.Depth + 10));
         }
 
 
