@@ -1,4 +1,4 @@
-﻿using System.Linq;
+using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -57,6 +57,28 @@ namespace Tests
             Assert.Equal(0, axis2.DistanceTo(new Vector3d(0.6, -0.8, 0)), 9);
             Assert.Equal(0, axis3.DistanceTo(new Vector3d(0, 0, -1)), 9);
             Assert.Equal(5, info.FrameCurve.GetLength(), 9);
+        }
+
+        // A concrete beam copied 5 m aside (the main window's Copy) takes its own copy of the
+        // beam's rebar data: bars' axis 50 mm from the face, S500 bars; the copy's data is the
+        // copy's (the original keeps 50 when the copy's cover is set to 40).
+        [Fact]
+        public void CopiedConcreteBeamKeepsItsCoverAndBarSteel()
+        {
+            var structure = new Structure(false, true);
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), new RectangleSection(300, 500), new FrameConcreteMaterial());
+            var s500 = new FrameSteelMaterial("S500");
+            beam.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(beam) { PasPayı = 50, Material = s500 };
+            structure.AddElements(beam);
+
+            var copy = (ConcreteBeam)new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { beam }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements.Single();
+            copy.ConcreRebarInfo.PasPayı -= 10;
+
+            Assert.Equal(40, copy.ConcreRebarInfo.PasPayı);
+            Assert.Equal(50, beam.ConcreRebarInfo.PasPayı);
+            Assert.Same(s500, copy.ConcreRebarInfo.Material);
+            Assert.Same(copy, copy.ConcreRebarInfo.Parent);
         }
     }
 

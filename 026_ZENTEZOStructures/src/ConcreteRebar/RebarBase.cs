@@ -30,7 +30,7 @@ public abstract partial class RebarBase : IDrawableObject, ISelectable, IDrawing
 
     public RebarBase(IRebarParent parent)
     {
-
+        rebarparent = parent;
     }
 
 

@@ -4,6 +4,7 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 {
@@ -20,7 +21,7 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 
         public ConcreteInfoBase(IRebarParent parent)
         {
-
+            this.parent = parent;
         }
 
         /// <summary>
@@ -37,12 +38,12 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         /// </summary>
         public List<RebarBase> rebarslist;
 
-        public IRebarParent Parent { get => null; set { } }
+        public IRebarParent Parent { get => parent; set => parent = value; }
         /// <summary>
         /// Distance (m) from the concrete's face to the longitudinal bars' axis.
         /// </summary>
         public float PasPayı { get => pasayı; set => pasayı = value; }
-        public RebarBase[] Rebars { get { return null; } }
+        public RebarBase[] Rebars { get { return rebarslist?.ToArray(); } }
 
         public Entity[] CreateEntity()
         {
@@ -64,7 +65,10 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         /// </summary>
         public ConcreteInfoBase CreateCopy(IRebarParent parent)
         {
-            return null;
+            var copy = (ConcreteInfoBase)MemberwiseClone();
+            copy.parent = parent;
+            copy.rebarslist = rebarslist?.Select(r => r.CreateCopy(parent)).ToList();
+            return copy;
         }
 
         private void ChangeReferenceCopy()

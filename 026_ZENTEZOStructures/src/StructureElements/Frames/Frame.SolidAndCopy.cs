@@ -94,7 +94,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         /// <summary>
         /// A member of the same kind, section, material and design type between the two moved
-        /// end points.
+        /// end points; a concrete member's rebar data (cover, bar steel) is copied onto it.
         /// </summary>
         public override StructureElement NewDublicate(Graphics.MatrixDG transformation)
         {
@@ -105,6 +105,8 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             copy.SectionAlignment = SectionAlignment;
             copy.Structure = Structure;
             copy.CreateFrame(transformation.Transform(DrawStart), transformation.Transform(DrawEnd));
+            if (this is ConcreteRebar.IRebarParent rebarparent && copy is ConcreteRebar.IRebarParent copyparent)
+                copyparent.ConcreRebarInfo = rebarparent.ConcreRebarInfo?.CreateCopy(copyparent);
             return copy;
         }
 
