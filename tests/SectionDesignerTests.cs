@@ -211,6 +211,26 @@ namespace Tests
             Assert.Equal(125216667, cross.MomentOfInertiaZ, 5.0);
         }
 
+        // Two channels 200 x 75, web 8.5, flanges 11.5 (sharp corners; A = 3229.5, I = 19 270 167,
+        // about the back 2·11.5·75³/3 + 177·8.5³/3 = 3 270 608 with a first moment of 71 081.6)
+        // welded toe to toe: a box 150 x 200, A = 6459, Iy = 2·19 270 167, and about the middle
+        // 75 from each back 2(3 270 608 − 2·75·71 081.6 + 75²·3229.5) = 21 548 604.
+        // A haunch: I 200 x 100 (web and flanges 10; A = 3800, I = 22 926 667), under it a
+        // 10 x 100 gusset and a 100 x 10 plate: A = 5800, centres 0, −150, −205, so
+        // I = 22 926 667 + 833 333 + 8333 + 1000·150² + 1000·205² − 355 000²/5800 = 66 564 885.
+        [Fact]
+        public void WeldedDoubleChannelAndHaunchFromTheirParts()
+        {
+            var welded = new GroupSectionDoubleChannelWelded(new ChannelSection(200, 8.5f, 11.5f, 75));
+            Assert.Equal((6459.0, 150f, 200f), (Math.Round(welded.Area), welded.GetBound().Width, welded.GetBound().Height));
+            Assert.Equal(38540333, welded.MomentOfInertiaY, 10.0);
+            Assert.Equal(21548604, welded.MomentOfInertiaZ, 10.0);
+
+            var haunch = new HaunchSection(new WideFlangeSection(200, 10, 10, 100), 100, 10, 10, 100);
+            Assert.Equal((5800.0, 310f), (Math.Round(haunch.Area), haunch.GetBound().Height));
+            Assert.Equal(66564885, haunch.MomentOfInertiaY, 10.0);
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -51,6 +51,16 @@ namespace SectionDesigner
 
         public double MaxX => GetBound().Xmax;
 
+        /// <summary>
+        /// The middle of the outline's width.
+        /// </summary>
+        public double CenterX => (GetBound().Xmin + GetBound().Xmax) / 2;
+
+        /// <summary>
+        /// The section's name (SectionName).
+        /// </summary>
+        public string Name { get => SectionName; set => SectionName = value; }
+
         public float MaxY => GetBound().Ymax;
 
         public double MinX => GetBound().Xmin;

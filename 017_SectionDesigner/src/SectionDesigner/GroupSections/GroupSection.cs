@@ -4,6 +4,7 @@ using SectionDesigner.ModelingInfo;
 using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
+using ZENTEZO.Structures.FrameSections.GroupSections;
 
 namespace SectionDesigner.GroupSections
 {
@@ -37,6 +38,28 @@ namespace SectionDesigner.GroupSections
         public bool FlipY { get => _flipy; set => _flipy = value; }
         public PartsDockX DockX { get => _dockx; set => _dockx = value; }
         public PartsDockY DockY { get => _docky; set => _docky = value; }
+
+        /// <summary>
+        /// The name the group gives the part (CreatePart).
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// How the part is laid on the part before it when no base line places it.
+        /// </summary>
+        public BuildUpSectionParameter BuildUpParameter { get; set; } = new BuildUpSectionParameter();
+
+        private LineGeometry _baseline;
+        /// <summary>
+        /// The line along the member the part's origin lies on: its start's x and y are the
+        /// part's place in the group (Translate).
+        /// </summary>
+        public LineGeometry BaseLine { get => _baseline; set { _baseline = value; _translate = new Vector2d(value.Start.X, value.Start.Y); } }
+
+        /// <summary>
+        /// The part's turn in degrees (RotationAngle).
+        /// </summary>
+        public float Angle { get => _rotationangle; set => _rotationangle = value; }
 
         /// <summary>
         /// The part's outline in the group: its section's outline mirrored (FlipX about its
@@ -86,11 +109,11 @@ namespace SectionDesigner.GroupSections
 
         public virtual GroupSectionPart CreateCopy()
         {
-            return new GroupSectionPart(_section) { _translate = _translate, _rotationangle = _rotationangle, _flipx = _flipx, _flipy = _flipy, _dockx = _dockx, _docky = _docky, Angle = Angle };
+            return new GroupSectionPart(_section) { _translate = _translate, _rotationangle = _rotationangle, _flipx = _flipx, _flipy = _flipy, _dockx = _dockx, _docky = _docky, Name = Name, _baseline = _baseline, BuildUpParameter = BuildUpParameter.CreateCopy() };
         }
     }
     /// <summary>
-    /// Subclasses must supply dominance through the three abstract members below.
+    /// A group of sections laid as parts; a kind of group names the sections its editor changes (dominance).
     /// </summary>
     public abstract partial class SteelGroupSection : GeometricSection
     {
@@ -103,9 +126,12 @@ namespace SectionDesigner.GroupSections
         }
         #endregion
         #region Dominance
-        public abstract int[] GetDominantSectionIndex();
-        public abstract GeometricSection GetDominantSection(int index);
-        public abstract void SetDominantSection(GeometricSection section, int index);
+        /// <summary>
+        /// Unless a group says otherwise, each part's section is one the editor may change.
+        /// </summary>
+        public virtual int[] GetDominantSectionIndex() => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Range(0, parts.Count));
+        public virtual GeometricSection GetDominantSection(int index) => this[index];
+        public virtual void SetDominantSection(GeometricSection section, int index) => this[index] = section;
         /// <summary>
         /// IndexerName changes the compiled name of this indexer from Item to
         /// IndexedSectionProperty. Reflection and other .NET languages see that name. C# callers

@@ -16,6 +16,11 @@ namespace SectionDesigner.GroupSections
         /// Lays the base line through the origin along x (one unit long) before the parts are
         /// placed on it.
         /// </summary>
+        /// <summary>
+        /// The build-up parameter of each part, in part order.
+        /// </summary>
+        public virtual BuildUpSectionParameter[] BuildUpSectionParameters => parts.ConvertAll(p => p.BuildUpParameter).ToArray();
+
         protected void CreateBaseLine()
         {
             BaseLineStart = new Vector2d(0, 0);

@@ -24,6 +24,7 @@ public partial class GroupSectionDoubleChannelWelded : SteelGroupSection
     public GroupSectionDoubleChannelWelded(ChannelSection angel) : this()
     {
         Channel = angel;
+        UpdateSection();
     }
 
     #region inh
@@ -54,10 +55,14 @@ public partial class GroupSectionDoubleChannelWelded : SteelGroupSection
 
     protected override void CreateParts()
     {
+        parts.Clear();
         ChannelSection baseSection = (ChannelSection)GetGroupSectionPart("mainsection");
         // Keeps the stored part. When it is absent, the channel is looked up by Name, which
         // UpdateName sets to CAM plus randomid.
         Channel = (baseSection is not null) ? (ChannelSection)baseSection : ChannelSection.FindByName(Name);
+        // The group's flange and web are the channel's (its c/t pairs read them).
+        tfs = Channel.tf;
+        WebThickness = Channel.tw;
         base.AddPart(Channel);
     }
 
@@ -82,65 +87,33 @@ public partial class GroupSectionDoubleChannelWelded : SteelGroupSection
         return default(SectionDesigner.ShapeSectionGraphicsData);
     }
 
-    public override SectionWeldSectionInfo[] GetWeldSectionInfo()
-    {
-        ChannelSection channel = Channel;
-        // Both lines derive from the Side1 flange line, the second offset by -2.4 through
-        // GetParationLine. GetWeldInfo uses the same two lines in the same order.
-        return new SectionWeldSectionInfo[2]
-        {
-            new SectionWeldSectionInfo(channel.GetFlangeLine(CXSubectionSide.Side1), isclosedsgement:  true),
-            new SectionWeldSectionInfo(channel.GetFlangeLine(CXSubectionSide.Side1).GetParationLine(-2.4f), isclosedsgement: true)
-        };
-    }
-
-    public override SectionWeldInfo[] GetWeldInfo()
-    {
-        ChannelSection channel = Channel;
-        // Both welds share type, arguments and shop assembly; only the line differs.
-        return new SectionWeldInfo[2]
-        {
-            new SectionWeldInfo(channel.GetFlangeLine(CXSubectionSide.Side1), 6.0, 3.0, 0.0, false, true, JointWeldType.FW, FilletWeldType.Concavex, partialsection: true, flipwelddirection: false, "").SetAssembling(AssemblingType.Shop),
-            new SectionWeldInfo(channel.GetFlangeLine(CXSubectionSide.Side1).GetParationLine(-2.4f), 6.0, 3.0, 0.0, false, true, JointWeldType.FW, FilletWeldType.Concavex, partialsection: true, flipwelddirection: false, "").SetAssembling(AssemblingType.Shop)
-        };
-    }
-
     /// <summary>
     /// One unit is added to the thickness: tf 8 gives tf_design 9.
     /// </summary>
-    public float tf_design => tf + 1;
+    public double tf_design => tf + 1;
 
-    public float tw_design => tw + 1;
+    public double tw_design => tw + 1;
 
     /// <summary>
     /// Two channel widths plus one web: B 50 and web 5 give 105.
     /// </summary>
-    public float B => Channel.B * 2.0f + Channel.webthickness;
+    public double B => Channel.B * 2.0f + Channel.webthickness;
 
     public float H => Channel.H;
 
     /// <summary>
     /// H less both flanges: H 100 with flanges of 8 gives 84.
     /// </summary>
-    public float d_H => H - 2 * Channel.FlangeThickness;
+    public double d_H => H - 2 * Channel.FlangeThickness;
 
     /// <summary>
     /// Uses the combined B: 105 less two webs of 5 gives 95.
     /// </summary>
-    public float d_B => B - 2 * Channel.webthickness;
+    public double d_B => B - 2 * Channel.webthickness;
 
     #endregion props
 
     #region method
-
-    public override AiscSectionClass GetAiscSectionClass(ZENTEZO.Structures.Materials.FrameMaterial material)
-    {
-        AiscSectionClass aiscSectionClass = new AiscSectionClass();
-        // Arguments are positional and must follow the AiscSectionClass constructor order.
-        aiscSectionClass.CopyProperty(new AiscSectionClass(GetArea(), GetTorsionalShapeFactor(), GetSectionModulasZ(), GetSectionModulasZ(isPlustic: true), GetSectionModulasY(),
-            GetSectionModulasY(isPlustic: true), GetTorsinalConstant(), GetWarping(), GetAxisXRadiusOfGyration(), GetAxisYRadiusOfGyration(), 0.0, 0.0, GetCw(), 0.0f));
-        return aiscSectionClass;
-    }
 
     public override Ec3_ctpair[] GetEc3_ctpairs()
     {
@@ -150,20 +123,17 @@ public partial class GroupSectionDoubleChannelWelded : SteelGroupSection
         {
             new Ec3_ctpair()
             {
-                c = Channel.B2,
-                t = tf
+                Outstand = Channel.B2,
+                Thickness = tf,
+                PairType = Ec3pairthicknesstype.Side
             },
             new Ec3_ctpair()
             {
-                c = Channel.h_full - 2.0 * tf,
-                t = tw
+                Outstand = Channel.h_full - 2.0 * tf,
+                Thickness = tw,
+                PairType = Ec3pairthicknesstype.Inner
             }
         };
-    }
-
-    public override void AssingManuelSectionProperty()
-    {
-        if (isassignedsectionproperty) return;
     }
 
     public override string ConvertToString()

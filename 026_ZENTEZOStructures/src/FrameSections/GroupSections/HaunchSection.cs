@@ -1,6 +1,7 @@
 using SectionDesigner;
 using SectionDesigner.GroupSections;
 using ZENTEZO.Numerics;
+using ZENTEZO.Structures.FrameSections.SingleSections;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -20,7 +21,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             this.gussetthickness = gussetthickness;
             // The dimensions are stored before CreateParts because CreateParts reads them to size
             // the gusset and plate.
-            CreateParts();
+            UpdateSection();
         }
 
         private float GussetH;
@@ -35,6 +36,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         protected override void CreateParts()
         {
+            parts.Clear();
             var partname = "Main Section";
             // create main part
             mainpart = CreatePart(partname,BaseSection, 4);
@@ -50,7 +52,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             // instead of part 2.
             if (GussetH > 0)
             {
-                var guusetsection = new RectGeometry(gussetthickness, GussetH);
+                var guusetsection = new RectangleSection(gussetthickness, GussetH);
                 // create gusset part
                 guusetpart = CreatePart("Gusset part", guusetsection, 4);
                 buindupsectionparameter = GetBuildUpParameter(guusetpart);
@@ -64,7 +66,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             if (Bottomplatet > 0)
             {
                 // create bottom part
-                var bottomplate_ = new RectGeometry(Bottomplatew, Bottomplatet);
+                var bottomplate_ = new RectangleSection(Bottomplatew, Bottomplatet);
                 bottompart = CreatePart("Bottom part", bottomplate_, 4);
                 buindupsectionparameter = GetBuildUpParameter(bottompart);
                 buindupsectionparameter.LeftBottom = true;

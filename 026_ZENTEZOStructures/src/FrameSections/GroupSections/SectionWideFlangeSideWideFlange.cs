@@ -21,7 +21,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             this.SideWideFlange = Channel;
             this.WideFlange = WideFlange;
             Name = $"CWF{WideFlange.Name}x{Channel.Name}";
-            CreateParts();
+            UpdateSection();
         }
 
         public SectionWideFlangeSideWideFlange(WideFlangeSection wideflange, WideFlangeSection channel)
@@ -30,12 +30,13 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             this.SideWideFlange = channel;
             this.WideFlange = wideflange;
             Name = $"CWF{wideflange.Name}x{channel.Name}";
-            CreateParts();
+            UpdateSection();
 
         }
 
         protected override void CreateParts()
         {
+            parts.Clear();
             var partname = $"{nameof(WideFlange)}";
             // create main part
             var part = CreatePart(partname, WideFlange.GeometricSection);
@@ -85,7 +86,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 case (int)ChannelWideFlangeProp.Wideflange:
                     WideFlange.UpdateGeometricSection(section);
-                    parts[(int)ChannelWideFlangeProp.Wideflange].GeometricSection = section.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp.Wideflange].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
                     // An edit of the main flange resets its base line to the origin.
                     parts[(int)ChannelWideFlangeProp.Wideflange].BaseLine = new LineGeometry(0, 0,0);
 
@@ -95,12 +96,12 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
                     // update side wide flange position
 
 
-                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = SideWideFlange.GeometricSection.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = (SectionDesigner.GeometricSection)SideWideFlange.GeometricSection.CreateCopy();
                     // The offset is recomputed from the new main section with the same rule as in
                     // CreateParts.
                     parts[(int)ChannelWideFlangeProp.Channel].BaseLine = new LineGeometry(0, section.MinX -SideWideFlange.GeometricSection.MaxX, (section.MaxY + section.MinY) );
 
-                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = SideWideFlange.GeometricSection.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = (SectionDesigner.GeometricSection)SideWideFlange.GeometricSection.CreateCopy();
 
                     ChangeBaseSection();
                     UpdateName();
@@ -108,7 +109,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
                 case (int)ChannelWideFlangeProp.Channel:
                     SideWideFlange.UpdateGeometricSection(section);
-                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = section.CreateCopy();
+                    parts[(int)ChannelWideFlangeProp.Channel].GeometricSection = (SectionDesigner.GeometricSection)section.CreateCopy();
                     // Z adds half the new height to the previous Z. Repeated channel edits
                     // therefore accumulate.
                     parts[(int)ChannelWideFlangeProp.Channel].BaseLine = new LineGeometry(section.CenterX, section.MaxY, parts[(int)ChannelWideFlangeProp.Channel].BaseLine.Start.Z + ((section.MaxY + section.MinY) * 0.5f));

@@ -7,6 +7,10 @@ using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Linq;
+using System.Collections.Generic;
+using SectionDesigner.GroupSections;
+using SectionDesigner.ModelingInfo;
+using ZENTEZO.Graphics;
 
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
@@ -61,8 +65,92 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public override void UpdateSection()
         {
             CreateParts();
+            LayParts();
             base.UpdateSection();
         }
+
+        /// <summary>
+        /// A part made by CreatePart and placed by no base line stands on the part before it,
+        /// their middles in line, or hangs under it when its build-up parameter says LeftBottom;
+        /// with Non_Translation the parts keep the places AddPart gave them.
+        /// </summary>
+        private void LayParts()
+        {
+            if (Attributes == GroupSectionAttributes.Non_Translation) return;
+            for (int i = 1; i < parts.Count; i++)
+            {
+                if (parts[i].Name == null || parts[i].BaseLine != null) continue;
+                var b = parts[i - 1].GetSectionGraphicsData(SectionPolygonPointsType.LowQuality).GetBound();
+                parts[i].Translate = default;
+                var own = parts[i].GetSectionGraphicsData(SectionPolygonPointsType.LowQuality).GetBound();
+                var under = parts[i].BuildUpParameter.LeftBottom;
+                parts[i].Translate = new Vector2d((b.Xmin + b.Xmax - own.Xmin - own.Xmax) / 2, under ? b.Ymin - own.Ymax : b.Ymax - own.Ymin);
+            }
+        }
+
+        /// <summary>
+        /// A part of the section, named; its thicknesses go to its build-up parameter.
+        /// </summary>
+        protected GroupSectionPart CreatePart(string name, GeometricSection section)
+        {
+            var part = new GroupSectionPart(section) { Name = name };
+            part.BuildUpParameter.Thickness = section.GetMaxThicknes();
+            part.BuildUpParameter.MinThicknes = section.GetMinThicknes();
+            return part;
+        }
+
+        /// <summary>
+        /// The same, for the callers that pass a count beside the section (HaunchSection's 4),
+        /// which no part of the layout reads.
+        /// </summary>
+        protected GroupSectionPart CreatePart(string name, GeometricSection section, int count) => CreatePart(name, section);
+
+        /// <summary>
+        /// The group's outline and values follow its parts as they stand now.
+        /// </summary>
+        protected void ChangeBaseSection()
+        {
+            LayParts();
+            base.UpdateSection();
+        }
+
+        protected BuildUpSectionParameter GetBuildUpParameter(GroupSectionPart part) => part.BuildUpParameter;
+
+        /// <summary>
+        /// Null: the parts are laid by their build-up parameters (LayParts).
+        /// </summary>
+        public new GroupSectionAttributes? Attributes { get; set; }
+
+        /// <summary>
+        /// AddPart lays the mirror image of each section it adds beside it as well.
+        /// </summary>
+        public bool bReplication { get; set; }
+
+        private readonly Dictionary<string, GeometricSection> namedsections = new Dictionary<string, GeometricSection>();
+
+        /// <summary>
+        /// The section the group holds under the name (null when none).
+        /// </summary>
+        public GeometricSection GetGroupSectionPart(string name) => namedsections.TryGetValue(name, out var section) ? section : null;
+
+        public void SetGroupSectionPart(GeometricSection section, string name) => namedsections[name] = section;
+
+        /// <summary>
+        /// Adds the section as a part at its own place; with bReplication its mirror image
+        /// joins it at its far (right) side, as two channels toe to toe.
+        /// </summary>
+        protected void AddPart(GeometricSection section)
+        {
+            var part = new GroupSectionPart(section);
+            parts.Add(part);
+            if (bReplication)
+                parts.Add(new GroupSectionPart(section) { FlipY = true, DockX = PartsDockX.Left, TranslateX = part.GetSectionGraphicsData(SectionPolygonPointsType.LowQuality).GetBound().Xmax });
+        }
+
+        /// <summary>
+        /// A number the group's name takes when it has no other (GroupSectionDoubleChannelWelded).
+        /// </summary>
+        protected readonly int randomid = new Random().Next(1000, 10000);
 
         public override SectionDesigner.AnalysisSection CreateCopy()
         {

@@ -23,5 +23,34 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public float Thickness { get => tw; set => tw = value; }
 
         public double webthickness { get => tw; set => tw = (float)value; }
+
+        /// <summary>
+        /// The height (h).
+        /// </summary>
+        public float H { get => h; set => h = value; }
+
+        /// <summary>
+        /// The section itself, for callers that take the geometric section of a part.
+        /// </summary>
+        public SectionDesigner.GeometricSection GeometricSection => this;
+
+        /// <summary>
+        /// The full height, h.
+        /// </summary>
+        public double h_full => h;
+
+        /// <summary>
+        /// The flange's width clear of the web, b - tw.
+        /// </summary>
+        public double B2 => b - tw;
+
+        /// <summary>
+        /// A copy of the channel of that name in the section catalogue (null when none).
+        /// </summary>
+        public static ChannelSection FindByName(string name)
+        {
+            var row = System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == name) as DataBases.ArcelorSection;
+            return row?.CreateShapeCopy() as ChannelSection;
+        }
     }
 }

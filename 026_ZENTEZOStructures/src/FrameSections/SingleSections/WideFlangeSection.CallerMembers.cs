@@ -27,5 +27,16 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// A copy with the same sizes, which a group edits apart from this one.
         /// </summary>
         public new WideFlangeSection Clone() => (WideFlangeSection)base.Clone();
+
+        /// <summary>
+        /// Takes the sizes and name of the given I section (a compound editor's choice) and its
+        /// values from its outline.
+        /// </summary>
+        public void UpdateGeometricSection(SectionDesigner.GeometricSection section)
+        {
+            var w = (WideFlangeSection)section;
+            (h, d, b, tw, tf, r1, SectionName) = (w.h, w.d, w.b, w.tw, w.tf, w.r1, w.SectionName);
+            UpdateSectionMeshanicalProperty();
+        }
     }
 }
