@@ -204,7 +204,7 @@ namespace Tests
             var section = new WideFlangeSection(0.524f, 0.005f, 0.012f, 0.2f);
             var steel = new FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
 
-            Assert.Equal(Designer.Steel.Eurocode.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(section, steel));
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(section, steel));
         }
 
         // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm, roots r1 12 mm, on

@@ -231,6 +231,22 @@ namespace Tests
             Assert.Equal(66564885, haunch.MomentOfInertiaY, 10.0);
         }
 
+        // EN 1993-1-1 Table 5.2 for S235 (ϵ = 1): an I 400 x 250, web and flanges 10, in bending
+        // alone has flange outstands c / t = 120 / 10 = 12 between 10ϵ and 14ϵ, class 3 (web
+        // 380 / 10 = 38 ≤ 72ϵ). An I 600 x 200, web 8, flanges 20 (A = 12 480) has a web
+        // 560 / 8 = 70 ≤ 72ϵ, class 1 in bending, but under Ned = −A·fy (α = ψ = 1) 70 > 42ϵ:
+        // class 4.
+        [Fact]
+        public void SectionClassifierGivesTheClassOfTable52()
+        {
+            var steel = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var classify = (Func<SectionDesigner.GeometricSection, double?, SectionDesigner.Design.SectionClassEc3>)((s, n) => ZENTEZO.Structures.FrameSections.SectionClassifiers.SectionClassifier.CalculateEc3SectionType(s, steel, n));
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, classify(new WideFlangeSection(400, 10, 10, 250), null));
+            var deep = new WideFlangeSection(600, 8, 20, 200);
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class1, classify(deep, null));
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class4, classify(deep, -12480 * 235.0));
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -1,3 +1,4 @@
+using SectionDesigner.Design;
 using System.Collections.Generic;
 using ZENTEZO.Structures.DesingCodes;
 using ZENTEZO.Structures.StructureElements;

@@ -1,3 +1,4 @@
+using SectionDesigner.Design;
 using System;
 using System.Linq;
 using ZENTEZO.Structures;

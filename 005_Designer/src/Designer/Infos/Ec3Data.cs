@@ -1,3 +1,4 @@
+using SectionDesigner.Design;
 using CoreApi.Design;
 using CoreApi.Design.SectionClass;
 using Designer.Steel.Eurocode;

@@ -1,3 +1,4 @@
+using SectionDesigner.Design;
 using ZENTEZO.Structures.Materials;
 using CoreApi.AutoSaving;
 using CoreApi.Design.SectionClass;

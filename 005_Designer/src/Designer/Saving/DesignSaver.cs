@@ -499,7 +499,7 @@ namespace Designer.Saving
                     petekresult[j].AiscDesingResult.SectionCheckResults = reader.ReadInto<SectionCheckResult>("AlChecks", 0);
                     var calculator = reader.ReadInto<bool>("CalculatorAl", 0);
                     petekresult[j].IsOnlyTension = reader.ReadInto<bool>("OnlyTension", 0);
-                    petekresult[j].SectionClassEc3 = (Designer.Steel.Eurocode.SectionClassEc3)reader.ReadInto<int>("SectionClassEc3", 0);
+                    petekresult[j].SectionClassEc3 = (SectionDesigner.Design.SectionClassEc3)reader.ReadInto<int>("SectionClassEc3", 0);
                     petekresult[j].I2LTBCheckResult_Top.SectionCheckResults = reader.ReadInto<SectionCheckResult>("I2LTB_Top", 0);
                     petekresult[j].I2LTBCheckResult_Bottom.SectionCheckResults = reader.ReadInto<SectionCheckResult>("I2LTB_Bottom", 0);
                     petekresult[j].I3LTBCheckResult_Top.SectionCheckResults = reader.ReadInto<SectionCheckResult>("I3LTB_Top", 0);
