@@ -881,6 +881,34 @@ namespace Tests
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
         }
 
+        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
+        // round plate 20 thick across the section's hull widened by a tenth (radius sqrt(200^2 +
+        // 200^2) x 1.1 / 2 = 155.563): the second pipe's from x 1980 to 2000, the first's from
+        // 2000 to 2020; four M20 bolts a quarter turn apart on the circle midway between the
+        // pipe's side and the plates' edge ((155.563 + 100) / 2 = 127.782), at the first plate's
+        // mid plane (x 1990), grip 20 + 20 + 25 = 65 giving the 65 long bolt.
+        [Fact]
+        public void PipeSpliceBoltsItsRoundPlatesOnACircle()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var pipe1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new CirclePipeSection(100, 8), steel);
+            var pipe2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new CirclePipeSection(100, 8), steel);
+            structure.AddElements(new StructureBaseElement[] { pipe1, pipe2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe { Structure = structure };
+            joint.CreateConnection(pipe1, pipe2);
+            (double, double)[] along(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+            {
+                var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
+            }
+            Assert.Equal(new[] { (1980d, 2000d), (155.563, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (2000d, 2020d), (155.563, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { (1990d, -127.782, 3000d), (1990d, 0d, 2872.218), (1990d, 0d, 3127.782), (1990d, 127.782, 3000d) },
+                joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
+        }
+
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)
         // ending on its flanges at x = -/+95: each clip angle 240 - 2 x (9.8 + 10) = 200.4 high;
         // the M20 bolts of each group on the first (left, +y) angle, 30 in from its ends (z 3000

@@ -30,6 +30,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
         public PartPlateFrameEndRadial EndPlate1 { get; set; }
         public PartPlateFrameEndRadial EndPlate2 { get; set; }
+        public BoltPlatePlateCircle Bolt { get; set; }
 
 
         public FrameArray.SplitInfo GussetSplit { get; set; }
@@ -62,8 +63,11 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             var spltPipe = new PipeSplice();
 
-            var endplate1 = new PartPlateFrameEndRadial();
-            var endplate2 = new PartPlateFrameEndRadial();
+            // EndPlate1 closes the secondary beam's end (Beam2), EndPlate2 the main beam's (Beam1),
+            // back to back: round, 20 thick as the radial top plate, across the section's hull
+            // widened by a tenth.
+            var endplate1 = new PartPlateFrameEndRadial(Beam2, Beam2.I.Equals(Beam1.I, 10) || Beam2.I.Equals(Beam1.J, 10)) { Thickness = 20, R = BaseProfileSB.HullDiameter * 1.1f / 2 };
+            var endplate2 = new PartPlateFrameEndRadial(Beam1, Beam1.I.Equals(Beam2.I, 10) || Beam1.I.Equals(Beam2.J, 10)) { Thickness = 20, R = BaseProfileMB.HullDiameter * 1.1f / 2 };
             // The end plate diameter is 1.1 × the hull diameter, so 200 gives 220.
             var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material, Diameter = BaseProfileSB.HullDiameter * 1.1f };
             endplate1Matrix.SplicePosition = BeamSpliceGussetPosition.End;
@@ -146,6 +150,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
             Parts.Add(endplate2);
             Parts.Add(spltPipe);
+            // Four bolts through both plates (as the linear groups' 2 x 2), on the circle midway
+            // between the section's side and the plates' edge.
+            Bolt = new BoltPlatePlateCircle(EndPlate1, EndPlate2) { R = (EndPlate1.R + (float)Beam2.Width / 2) / 2, NRadial = new FrameArray.SplitInfo { RayCount = 4, Values = new[] { 1 } } };
+            Parts.Add(Bolt);
 
         }
 

@@ -30,7 +30,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         {
             this.IsStartNode = IsstartNode;
             this.DirAngle = 3.14f / 2;
-            this.Dir = frame.Direction.Normalize();
+            // Outside the frame's end: back along the frame at its start.
+            this.Dir = IsstartNode ? -frame.Direction.Normalize() : frame.Direction.Normalize();
 
             this.EndPlateFrame = frame;
             IsCap = true;

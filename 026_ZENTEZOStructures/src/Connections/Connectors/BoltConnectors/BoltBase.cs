@@ -35,6 +35,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         protected override void UpdateInner()
         {
             CreateDefaultBolts();
+            createwbolts();
         }
 
         #endregion Create
@@ -149,12 +150,19 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public PartPlate[] Plates { get; set; }
 
         /// <summary>
-        /// This override places no bolts of its own.
+        /// The circle's centre on the first plate's centre, in its plane (its main and top
+        /// directions); the shortest standard bolt of the plates' grip + 25.
         /// </summary>
         protected override void createwbolts()
         {
-            return;
-
+            var plate = Plates?.FirstOrDefault();
+            if (plate == null)
+                return;
+            var size = BoltLibrary.GetBoltMin(Plates.Sum(p => p.Thickness) + 25, BoltLibrary.StandartBoltLenghtList);
+            SetDimension(size.BoltLength, size.BoltDiameter);
+            Position = plate.Position;
+            Plane1 = new PlaneD(plate.Position, plate.MainDirection);
+            Plane2 = new PlaneD(plate.Position, plate.TopDirection);
         }
 
   
