@@ -855,6 +855,43 @@ namespace Tests
             Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
+        // The bolted angle joint of a 200 wide purlin (HEA200) on an IPE240 rafter: its two angles
+        // and their bolt group through the purlin, two rows on the first leg, 20 under the top,
+        // 200 / 2 - 20 - 40 = 40 apart, 50 in from the purlin's end (in mm, as the sections).
+        [Fact]
+        public void PurlinAngleBoltJointMakesItsAnglesAndBoltRowsInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
+            Assert.Equal((purlin, 2, 20d, 40d, 50d), ((Frame)joint.Bolt.Frame, joint.Bolt.Countrow1, joint.Bolt.VerticalTopDistance1, joint.Bolt.VerticalTopDistance2, joint.Bolt.Lmin));
+        }
+
+        // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one
+        // from -y: the double angle joint bolts each to its angle by its named bolt (M22 x 50), the
+        // first at the meeting point moved by (0, 0, 15 + 10) turned 270° about x: (0, 25, 0), the
+        // second as far on the other side: (0, -25, 0).
+        [Fact]
+        public void PurlinDoubleAngleJointBoltsBothPurlins()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3120), new Vector3d(3000, -5000, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            (double, double, double, Frame) at(BoltFrameAngel g) { var b = Assert.Single(g.AllBolts); return (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6), g.Frame); }
+            Assert.Equal((3000d, 25d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
+            Assert.Equal((3000d, -25d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
+        }
+
         // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
         // x = 3000 and running along y: its cleat plate of the fin plate's sizes, 100 along it from
         // the rafter's flange edge (120 / 2: y from 60 to 160), 10 thick on its web's side (x from

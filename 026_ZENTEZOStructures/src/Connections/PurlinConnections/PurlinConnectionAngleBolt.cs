@@ -45,9 +45,28 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
         #region Public
 
+        /// <summary>
+        /// The two angles of the angle joint (PurlinConnectionAngle) on the main frame at the
+        /// purlin's end, the purlin's web bolted to them in two rows (lengths in mm, as the
+        /// sections').
+        /// </summary>
         public override void SetPartsInner()
         {
-
+            var index1 = this.MainFrame.GetLocalpointIndex(this, this.EndPoint);
+            var angles = this.SubFrame.StartEndEulerAngles;
+            angel = new PartAngleAsık(this) { Section = SteelSection.GetAngleProfile("L150X100X15"), BaseOnRotationAngel1 = true, BaseOnSetPoint = true };
+            angel.Tranform(index1, new Euler(-angles.X, angles.Y, angles.Z), this);
+            angel.Rotationangel = System.Math.PI / 2;
+            angel.AutoWeldSetting(20, 10, 6, WeldLocation.Outer, this.IsTwoSideAngle);
+            angel.SetPart(false);
+            angel2 = new PartAngleAsık(this) { Section = angel.Section, BaseOnRotationAngel1 = true, BaseOnSetPoint = true };
+            angel2.Tranform(index1, new Euler(-angles.X, -angles.Y, -angles.Z), this);
+            angel2.Rotationangel = System.Math.PI / 2;
+            angel2.AutoWeldSetting(20, 10, 6, WeldLocation.Outer, true);
+            angel2.SetPart(false);
+            Bolt = new BoltFrameAngel(SubFrame, angel, angel2, true);
+            foreach (var part in new ConnectionElement[] { angel, angel2, Bolt })
+                Parts.Add(part);
 
             // Two rows on the first leg and none on the second.
             Bolt.Countrow1 = 2;
@@ -58,12 +77,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             Bolt.TranslateDirection = ConnectionDirection3D.SHORTTOSHORT;
 
-            Bolt.VerticalTopDistance1 = 0.02;
-            // Half the width minus 0.02 and 0.040. For example, width 0.20 gives 0.10 - 0.06 =
-            // 0.04.
-            var veticallength =(ParentConnectedBeamFrames.Width / 2.0) - 0.02 - 0.040;
+            Bolt.VerticalTopDistance1 = 20;
+            // Half the width minus 20 and 40. For example, width 200 gives 100 - 60 = 40.
+            var veticallength =(ParentConnectedBeamFrames.Width / 2.0) - 20 - 40;
             Bolt.VerticalTopDistance2 = veticallength;
-            Bolt.Lmin = 0.050;
+            Bolt.Lmin = 50;
 
             // Registers the bolt with the connection's bolt list.
             this.SetBoots.Add(Bolt);

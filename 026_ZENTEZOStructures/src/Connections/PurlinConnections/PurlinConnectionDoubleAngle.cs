@@ -95,22 +95,27 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
             // The bolt goes through the first purlin's web and the angle.
             BoltSub1.Frame = SubFrame1;
             BoltSub1.Angel1 = angel2;
-            foreach (var part in new ConnectionElement[] { angel2, BoltSub1 })
+            // The second purlin bolted to the angle as the first, on the other side of the joint.
+            BoltSub2 = new BoltFrameAngel(this, true, CoreApi.FuncLib.Plane.XY, x + (x - (ZENTEZO.Graphics.Vector3d)boltPoint), "ıso-m22*50-k");
+            BoltSub2.SetAngelOfXyPlane(Math.PI);
+            BoltSub2.Frame = SubFrame2;
+            BoltSub2.Angel1 = angel2;
+            foreach (var part in new ConnectionElement[] { angel2, BoltSub1, BoltSub2 })
                 Parts.Add(part);
 
-            dy = this.SubFrame1.sectionProperties.h + 0.1;
+            dy = this.SubFrame1.sectionProperties.h + 100;
             var size = new Point3d(a1,this.EndPoint.Y-b1/2,da - d / 2 - dy/2);
             // For two-sided angles, Y moves to the other side of EndPoint, by b1/2 plus half of
-            // 0.15.
+            // 150.
             if(this.IsTwoSideAngle)
             {
-                size.Y = this.EndPoint.Y + b1 / 2 + 0.15 / 2;
+                size.Y = this.EndPoint.Y + b1 / 2 + 150 / 2;
             }
             size.Transform(sz, Euler339, this);
             size = x + size;
 
             // Called again after SetPart, with the position taken from size.
-            angel2.SetLineType(angel2.Section.Z-tp-0.15/2, size.Y, size.Z);
+            angel2.SetLineType(angel2.Section.Z-tp-150/2, size.Y, size.Z);
 
             angel2.SectionOrijantationPoint = size;
             if (IsTwoSideAngle)
