@@ -855,9 +855,11 @@ namespace Tests
             Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
-        // The bolted angle joint of a 200 wide purlin (HEA200) on an IPE240 rafter: its two angles
-        // and their bolt group through the purlin, two rows on the first leg, 20 under the top,
-        // 200 / 2 - 20 - 40 = 40 apart, 50 in from the purlin's end (in mm, as the sections).
+        // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240
+        // rafter, its end at (3000, 0, 3120): its two angles (L150x100x15) and their bolt group
+        // through the purlin, two rows 20 under its top (3120 + 95 - 20 = 3195) and 200 / 2 - 20 -
+        // 40 = 40 lower (3155), 50 in from its end (y 50; in mm, as the sections); grip 6.5 + 2 x
+        // 15 + 25 = 61.5 giving the 65 long M20.
         [Fact]
         public void PurlinAngleBoltJointMakesItsAnglesAndBoltRowsInMillimetres()
         {
@@ -869,7 +871,8 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt { Structure = structure };
             joint.CreateConnection(rafter, purlin);
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
-            Assert.Equal((purlin, 2, 20d, 40d, 50d), ((Frame)joint.Bolt.Frame, joint.Bolt.Countrow1, joint.Bolt.VerticalTopDistance1, joint.Bolt.VerticalTopDistance2, joint.Bolt.Lmin));
+            Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
         }
 
         // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one

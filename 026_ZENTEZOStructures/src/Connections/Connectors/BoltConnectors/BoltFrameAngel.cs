@@ -53,6 +53,27 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
                 AllBolts.Add(named);
                 return;
             }
+            if (IsPurlinConnection && Frame != null && FirstModelFrames != null)
+            {
+                // Countrow1 rows through the purlin's web and its angles' legs, Lmin in from its
+                // end on the main frame, the first VerticalTopDistance1 under its top, the next
+                // VerticalTopDistance2 lower; the shortest standard bolt of the grip + 25.
+                bool atstart = FirstModelFrames.DistanceToAxis(Frame.I.Point) <= FirstModelFrames.DistanceToAxis(Frame.J.Point);
+                var purlinend = atstart ? Frame.DrawStart : Frame.DrawEnd;
+                var into = atstart ? Frame.DirectionX : -Frame.DirectionX;
+                var legs = System.Linq.Enumerable.Sum(System.Linq.Enumerable.OfType<PartAngleAsık>(new[] { Angel1, Angel2 }), a => a.Section?.T ?? 0);
+                var grip = BoltLibrary.GetBoltMin((float)(2 * Frame.GetWebHalfThickness() + legs) + 25, BoltLibrary.StandartBoltLenghtList);
+                SetDimension(grip.BoltLength, grip.BoltDiameter);
+                for (int i = 0; i < Countrow1; i++)
+                {
+                    var row = (BoltFrameAngel)CreateCopy();
+                    row.Point = purlinend + into * Lmin + Frame.DirectionZ * (Frame.Height / 2 - VerticalTopDistance1 - i * VerticalTopDistance2);
+                    row.Direction1 = new xbim.Geometry.Abstractions.IfcDirection(Frame.DirectionY.X, Frame.DirectionY.Y, Frame.DirectionY.Z);
+                    row.ConnectionBoltParr = this;
+                    AllBolts.Add(row);
+                }
+                return;
+            }
             var angle = (Angel1 ?? Angel2) as PartClipAngle;
             var beam = angle?.ParentFrame;
             if (beam == null || Frame == null || angle.Height <= 0 || N1 < 1 || N2 < 1)
