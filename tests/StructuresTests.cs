@@ -644,6 +644,26 @@ namespace Tests
             Assert.Equal(21920439.6, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // A member cut against the elements it meets stops at the nearest: an IPE240 (A = 3718.48
+        // mm²) starting on the axis of a HEA200 column (190 deep along x), its end offset 5, the
+        // column's bound offset 10, and a second column at x = 3000 beyond its start: cut at
+        // 95 + 10 + 5 = 110, it keeps 3718.48 x (6000 - 110) = 21 901 847.2 mm³.
+        [Fact]
+        public void MemberCutAgainstItsBoundsStopsAtTheNearest()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var far = new SteelColumn(new Vector3d(-3000, 0, 0), new Vector3d(-3000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 2800), new Vector3d(6000, 0, 2800), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var option = ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel;
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 5, 0, default, option),
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(far, 10, option),
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 10, option)).Create();
+
+            Assert.Equal(21901847.2, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -235,6 +235,7 @@ namespace ZENTEZO.Graphics {
         public bool IsColinearTo(Vector3d v) => Cross(v).Length <= Eps * Length * v.Length;
         public static bool AreParallel(Vector3d a, Vector3d b) => a.IsColinearTo(b);
         public static bool GetIsParallel(Vector3d a, Vector3d b) => a.IsColinearTo(b);
+        public bool IsParallel(Vector3d b) => IsColinearTo(b);
 
         /// <summary>True when this point lies on the segment a-b (within a small tolerance when epsilon is set).</summary>
         public bool IsPointOnLine(Vector3d a, Vector3d b, bool epsilon = false) {

@@ -128,29 +128,64 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void setcut()
         {
+            // Each cut member's end is cut at the nearest of the elements it meets.
+            foreach (var ctframe in CutFrame ?? new CutFrame[0])
+            {
+                var mains = Main ?? new CutMain[0];
+                var isstarts = new bool[mains.Length];
+                var planes = mains.Select((m, i) => setendcut(ctframe, m, out isstarts[i])).ToArray();
+                var nearest = findnearestcutinfo(ctframe, planes, isstarts, out var isstart);
+                if (nearest != null)
+                    SetFrameEndCut(ctframe.Frame, nearest.Plane.Value, isstart);
+            }
             // The member's end nearest the plate is cut square to the plate, on the member's side of
             // it: at the plate's face when OfsetByPlate (else at its mid plane), CutOfset further on.
-            if (!(ParentElement is Frame frame) || CutPlate == null) return;
-            var isstart = CutPlate.Position.DistanceTo(frame.DrawStart) <= CutPlate.Position.DistanceTo(frame.DrawEnd);
-            var normal = CutPlate.Normal.Normalize();
-            var side = normal.Dot((isstart ? frame.DrawEnd : frame.DrawStart) - CutPlate.Position) < 0 ? -normal : normal;
-            var origin = CutPlate.Position + side * ((OfsetByPlate ? CutPlate.Thickness / 2.0 : 0) + CutOfset);
-            SetFrameEndCut(frame, new PlaneD(origin, side), isstart);
+            // A plate not laid out yet (no normal, as the pipe bases' offset plates) gives no plane.
+            if (!(ParentElement is Frame frame) || CutPlate == null || CutPlate.Normal.Length == 0) return;
+            var atstart = CutPlate.Position.DistanceTo(frame.DrawStart) <= CutPlate.Position.DistanceTo(frame.DrawEnd);
+            SetFrameEndCut(frame, PlateFacePlane(CutPlate, frame, atstart, OfsetByPlate, CutOfset), atstart);
         }
+        /// <summary>
+        /// Of the planes found, the one that takes most of the member (nearest its middle).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private CutFrameEndPlane findnearestcutinfo(CutFrame ctfrm, CutFrameEndPlane[] planes, bool[] isstartarray, out bool isstart)
         {
             // The out value is set first, as C# requires it to be assigned on every return path.
             isstart = false;
-
-            return null;
+            var mid = (ctfrm.Frame.DrawStart + ctfrm.Frame.DrawEnd) * 0.5;
+            var best = -1;
+            for (int i = 0; i < planes.Length; i++)
+                if (planes[i]?.Plane != null && (best < 0 || System.Math.Abs(planes[i].Plane.Value.Distance(mid)) < System.Math.Abs(planes[best].Plane.Value.Distance(mid))))
+                    best = i;
+            if (best < 0)
+                return null;
+            isstart = isstartarray[best];
+            return planes[best];
         }
+        /// <summary>
+        /// The plane the member's end nearest the bound element stops at: a member's face or a
+        /// plate's face, the bound's and the member's end offsets further off; none for other
+        /// elements.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CutFrameEndPlane setendcut(CutFrame ctframe, CutMain man, out bool isstartframe)
         {
 
             // Reports the frame end as not being the start when no plane is returned.
             isstartframe = false;
+            var frame = ctframe.Frame;
+            var ofset = man.GetTotalBoundOfset() + ctframe.GetTotalEndCutOfset();
+            if (man.GetElement() is Frame main)
+            {
+                isstartframe = main.DistanceToAxis(frame.DrawStart) <= main.DistanceToAxis(frame.DrawEnd);
+                return new CutFrameEndPlane(FrameFacePlane(main, frame, isstartframe, ofset), this);
+            }
+            if (man.GetElement() is PartPlate plate)
+            {
+                isstartframe = plate.Position.DistanceTo(frame.DrawStart) <= plate.Position.DistanceTo(frame.DrawEnd);
+                return new CutFrameEndPlane(PlateFacePlane(plate, frame, isstartframe, true, ofset), this);
+            }
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -98,22 +98,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
-        /// The sub member's end nearest the main one is cut square to its way in at the main
-        /// member's face (its section's half extent that way off its axis), the offset further
-        /// off.
+        /// The sub member's end nearest the main one is cut at the main member's face, the offset
+        /// further off.
         /// </summary>
         private void cutframe_to_other(Frame main, Frame sub)
         {
             if (main == null || sub == null) return;
             var isstart = main.DistanceToAxis(sub.DrawStart) <= main.DistanceToAxis(sub.DrawEnd);
-            var end = isstart ? sub.DrawStart : sub.DrawEnd;
-            var x = main.DirectionX.Normalize();
-            var way = (isstart ? sub.DrawEnd - sub.DrawStart : sub.DrawStart - sub.DrawEnd);
-            var n = (way - x * x.Dot(way)).Normalize();
-            var bound = main.Section.GetBound();
-            var face = System.Math.Abs(n.Dot(main.DirectionY.Normalize())) * bound.Width / 2 + System.Math.Abs(n.Dot(main.DirectionZ.Normalize())) * bound.Height / 2;
-            var origin = main.DrawStart + x * x.Dot(end - main.DrawStart) + n * (face + getofset());
-            SetFrameEndCut(sub, new PlaneD(origin, n), isstart);
+            SetFrameEndCut(sub, FrameFacePlane(main, sub, isstart, getofset()), isstart);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cutframe_to_other_subplaneray(Frame main, Frame sub)

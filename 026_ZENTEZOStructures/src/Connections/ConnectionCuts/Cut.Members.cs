@@ -60,6 +60,32 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             new CutFrameEndGeneral(frame, plane, isstart) { cutedDetail = ParentConnection }.Create();
         }
 
+        /// <summary>
+        /// The plane of the main member's face the sub member's end comes to: square to the sub's
+        /// way in, the main section's half extent that way off its axis, ofset further off.
+        /// </summary>
+        protected static PlaneD FrameFacePlane(Frame main, Frame sub, bool isstart, double ofset)
+        {
+            var x = main.DirectionX.Normalize();
+            var end = isstart ? sub.DrawStart : sub.DrawEnd;
+            var way = isstart ? sub.DrawEnd - sub.DrawStart : sub.DrawStart - sub.DrawEnd;
+            var n = (way - x * x.Dot(way)).Normalize();
+            var bound = main.Section.GetBound();
+            var face = System.Math.Abs(n.Dot(main.DirectionY.Normalize())) * bound.Width / 2 + System.Math.Abs(n.Dot(main.DirectionZ.Normalize())) * bound.Height / 2;
+            return new PlaneD(main.DrawStart + x * x.Dot(end - main.DrawStart) + n * (face + ofset), n);
+        }
+
+        /// <summary>
+        /// The plane of the plate's face on the member's side (its mid plane when not atface),
+        /// square to the plate, ofset further on.
+        /// </summary>
+        protected static PlaneD PlateFacePlane(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate, Frame frame, bool isstart, bool atface, double ofset)
+        {
+            var normal = plate.Normal.Normalize();
+            var side = normal.Dot((isstart ? frame.DrawEnd : frame.DrawStart) - plate.Position) < 0 ? -normal : normal;
+            return new PlaneD(plate.Position + side * ((atface ? plate.Thickness / 2.0 : 0) + ofset), side);
+        }
+
         protected void CopyBaseValuesToCopyParts(Cut copy)
         {
             copy.ParentDetail = ParentDetail;

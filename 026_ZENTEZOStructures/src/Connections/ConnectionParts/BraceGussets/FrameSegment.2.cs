@@ -12,6 +12,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         }
 
         /// <summary>
+        /// The segment's ends and the direction it is moved along.
+        /// </summary>
+        public Vector3d P1 { get; set; }
+        public Vector3d P2 { get; set; }
+        public Vector3d Dir { get; set; }
+
+        /// <summary>
         /// Both ends move by Dir * amount, so the distance travelled is amount times the length of
         /// Dir. The segment's length and direction stay the same.
         /// </summary>
