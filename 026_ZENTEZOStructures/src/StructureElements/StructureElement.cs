@@ -255,6 +255,8 @@ namespace ZENTEZO.Structures.StructureElements
             {
                 if (item == null) continue;
                 _Details.Remove(item);
+                // The cuts the detail made on the element go with it.
+                RemoveCuts(item);
             }
             Cache.UpdateCache(this);
         }
