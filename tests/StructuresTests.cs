@@ -662,7 +662,8 @@ namespace Tests
         // line at x = 6000 closes the main beam's end with its 20 thick end plate (x 6000 to 6020)
         // and cuts the secondary beam 10 off the plate's face, at x = 6030; of its 6000 it keeps
         // 5970: A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm², 3718.48 x 5970 =
-        // 22 199 325.6 mm³.
+        // 22 199 325.6 mm³. The joint deleted, the beam is whole again: 3718.48 x 6000 =
+        // 22 310 880 mm³.
         [Fact]
         public void JointPlaneCutShortensTheSecondaryBeamsModel()
         {
@@ -671,9 +672,13 @@ namespace Tests
             var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { main, sub });
-            new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure }.CreateConnection(main, sub);
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
 
             Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+            structure.RemoveElements(joint);
+            Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
         // A notch takes the cutting member's section out of the notched one: an IPE240 (A =
@@ -707,6 +712,26 @@ namespace Tests
             new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameFrameEnd(beam, column, default, 10).Create();
 
             Assert.Equal(21920439.6, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
+        // A member cut against the elements it meets stops at the nearest: an IPE240 (A = 3718.48
+        // mm²) starting on the axis of a HEA200 column (190 deep along x), its end offset 5, the
+        // column's bound offset 10, and a second column at x = 3000 beyond its start: cut at
+        // 95 + 10 + 5 = 110, it keeps 3718.48 x (6000 - 110) = 21 901 847.2 mm³.
+        [Fact]
+        public void MemberCutAgainstItsBoundsStopsAtTheNearest()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var far = new SteelColumn(new Vector3d(-3000, 0, 0), new Vector3d(-3000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 2800), new Vector3d(6000, 0, 2800), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var option = ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel;
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 5, 0, default, option),
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(far, 10, option),
+                new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 10, option)).Create();
+
+            Assert.Equal(21901847.2, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
