@@ -560,6 +560,32 @@ namespace Tests
             Assert.Matches("(güvenlik|safety) 1.98", text);
         }
 
+        // The column-to-beam end plate above with its bolts 30 nearer the beam's axis (u = ±85.1,
+        // under the flanges' inner faces at 110.2): each row is the first under its flange (Table
+        // 6.6), leff,nc = α m of Figure 6.11, m = 26.9, e = 30, m2 = 110.2 - 85.1 = 25.1 mm: λ1 =
+        // 26.9 / 56.9 = 0.4728, λ2 = 25.1 / 56.9 = 0.4411; between the curves (λ2 0.4: 6.7 at λ1
+        // 0.4, 6.1 at 0.5; λ2 0.5: 6.2, 5.75) α = 6.1027, leff = min(2π m = 169.02, 164.16) mm.
+        [Fact]
+        public void EndPlateRowUnderTheFlangeTakesAlphaOfFigure611()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(2095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
+            joint.CreateConnection(column, beam);
+            foreach (var b in joint.BoltEndPlate.AllBolts) b.Point += new Vector3d(0, 0, -30 * System.Math.Sign(b.Point.Z - 3000));
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+
+            BirlesimTasarla(yapi, out string text);
+            Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
+        }
+
         // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x
         // 150), joined by a BeamBeamDoubleFinMoment: 20 kN at each tip, G: 1.35 G gives M = 54 kNm
         // at each. The top plate (120 x 10, 175 over each beam) takes T = M / (240 + 10 / 2 - 9.8

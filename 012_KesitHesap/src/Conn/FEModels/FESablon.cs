@@ -387,10 +387,22 @@ namespace KesitHesap.Conn.Temp
 
 			private static int YSon;
 
+			/// <summary>
+			/// α of EN 1993-1-8 Figure 6.11 for a bolt row beside a stiffener or flange: λ1 = m /
+			/// (m + e) along LamX, λ2 = m2 / (m + e) along LamY, read linearly between the
+			/// table's curves (held at its edges beyond them).
+			/// </summary>
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static double Calc(double m, double m2, double e)
 			{
-				return 0;
+				double Yer(double[] Lam, int Son, double lam, out int i)
+				{
+					lam = Math.Max(Lam[0], Math.Min(Lam[Son], lam));
+					i = Math.Min(Son - 1, (int)((lam - Lam[0]) / (Lam[1] - Lam[0])));
+					return (lam - Lam[i]) / (Lam[i + 1] - Lam[i]);
+				}
+				double tx = Yer(LamX, XSon, m / (m + e), out int x), ty = Yer(LamY, YSon, m2 / (m + e), out int y);
+				return (1 - ty) * ((1 - tx) * Alpha[y, x] + tx * Alpha[y, x + 1]) + ty * ((1 - tx) * Alpha[y + 1, x] + tx * Alpha[y + 1, x + 1]);
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1353,8 +1353,8 @@ namespace KesitHesap.Conn.Temp
         /// <summary>
         /// The component method (EN 1993-1-8 6.2.6, 6.2.7) on an end plate's bolts: each bolt row
         /// a T-stub of the end plate (Comp5; beside the beam's web Table 6.6's inner row, m = v -
-        /// twb / 2, e to the plate's side; beyond its flange the row outside the flange, mx = u -
-        /// hb / 2, ex to the plate's end, w = 2 v) and, against a column, of its flange (Comp4,
+        /// twb / 2, e to the plate's side, the first under the flange leff,nc = α m; beyond its
+        /// flange the row outside the flange, mx = u - hb / 2, ex to the plate's end, w = 2 v) and, against a column, of its flange (Comp4,
         /// Table 6.4 inner row, m = v - twc / 2 - 0.8 rc, e = bc / 2 - v), with the column web in
         /// tension (Comp3), shear and compression (Comp1, Comp2); the flange welds are left out of m.
         /// </summary>
@@ -1375,8 +1375,12 @@ namespace KesitHesap.Conn.Temp
                     return new SingleBoltInfo.Comp4_5 { GocmeBilgisi2 = t, TensionRd = t.TensionRd };
                 }
                 double mx = u - ProfilYari.X, ex = sira.Key > 0 ? LevhaMax.X - sira.Key : sira.Key - LevhaMin.X, m = v - Kiris.Section.tw / 2000, mk = v - twc / 2 - 0.8 * rc;
+                // The first row under the flange (none between it and the flange's inner face, m2
+                // from it) takes leff,nc = α m of Figure 6.11, the others 4 m + 1.25 e.
+                double ic = ProfilYari.X - Kiris.Section.tfs / 1000, m2 = ic - u;
+                bool ilk = m2 > 0 && !BulonYer.Any(p => Math.Sign(p.X) == Math.Sign(sira.Key) && Math.Abs(p.X) > u + 1e-6 && Math.Abs(p.X) < ic);
                 var alin = mx > 0 ? T(mx, ex, Math.Min(2 * Math.PI * mx, Math.Min(Math.PI * mx + 2 * v, Math.PI * mx + 2 * e)), Math.Min(Math.Min(4 * mx + 1.25 * ex, e + 2 * mx + 0.625 * ex), Math.Min(0.5 * bp, v + 2 * mx + 0.625 * ex)), mplAlin)
-                    : T(m, e, 2 * Math.PI * m, 4 * m + 1.25 * e, mplAlin);
+                    : T(m, e, 2 * Math.PI * m, ilk ? CompMethod.Alpha_Fig6_11.Calc(m, m2, e) * m : 4 * m + 1.25 * e, mplAlin);
                 var kolon = Column == null ? null : T(mk, Column.Width / 2000 - v, 2 * Math.PI * mk, 4 * mk + 1.25 * (Column.Width / 2000 - v), mplKolon);
                 var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon }).ToList();
                 KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
