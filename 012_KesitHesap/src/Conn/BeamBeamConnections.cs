@@ -329,33 +329,91 @@ namespace KesitHesap.Conn
         /// </summary>
         const int SablonHata = 1;
 
+        /// <summary>
+        /// The purlin's end forces (kN) on the joint: the bolts through its web and the angles
+        /// take N and V3 in shear (one plane a side where the angles stand on both sides of the
+        /// web, the whole force bearing on the web) and V2 in tension, shared evenly (EN 1993-1-8
+        /// Table 3.4), their spacings first (Table 3.3) on the web, from the purlin's end and over
+        /// its depth; the angles' welds on the main frame (each angle's auto weld: its throat along
+        /// its length, on one or both sides) the whole end force (TempKaynakHes).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
+            if (!Frames(out Frame MainFrame, out Frame SubFrame1, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame))
+            {
+                // A joint whose parts are not made yet is not checked.
+                yet |= Yetersiz.Bilinmeyen;
+                return;
+            }
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(SubFrame1, conn, out _, out Tesir[] ucTesir);
+            StandartBaslik(dbase, OutComb, "PurlinConnectionAngle");
+            var c = (ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle)conn;
+            var s235 = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
+            var pm = SubFrame1.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
+            var bolts = BltSubFrame.SelectMany(b => b.AllBolts).ToList();
+            var uc = c.EndPoint;
+            var yer = bolts.Select(b => new Vec2(System.Math.Abs((b.Point - uc).Dot(SubFrame1.DirectionX)) / 1000, (b.Point - uc).Dot(SubFrame1.DirectionZ) / 1000)).ToArray();
+            double h = SubFrame1.Height / 2000, tw = SubFrame1.Section.tw / 1000, n = yer.Length, kesme = c.IsTwoSideAngle ? 2 : 1;
+            var cevre = new[] { new Vec2(0, -h), new Vec2(SubFrame1.Length / 1000, -h), new Vec2(SubFrame1.Length / 1000, h), new Vec2(0, h) };
+            var b0 = BltSubFrame[0];
+            double d0 = (b0.BoltAssembly?.GetBolt("M" + b0.Diameter)?.CutDiameter ?? b0.Diameter + 2) / 1000;
+            var bara = new FuncConn.BoltAraChck(b0, yer, System.Math.Min(tw, PartMinThickness), d0, null, false, cevre, Vec2.VecY, SubFrame1);
+            var BulDay = new EC_Func.BulonDayanimEN90(b0, false, bara, new[] { (float)tw, (float)PartMinThickness }, new[] { 1, 2 }, new[] { pm.fu * 1000, pm.fu * 1000 });
+            GovdeLevhasi.AraKontrol(this, b0, dbase, bara);
+            var kh = new TempKaynakHes(AciMainFrame.Select(a => (a.AutoWeldThroat / 1000.0, a.LineLength / 1000 * (a.AutoWeldBothSides ? 2 : 1))),
+                new EC_Func.KaynakDayanimEC(MainFrame.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235, true));
+            if (ucTesir == null)
+            {
+                yet |= Yetersiz.Bilinmeyen;
+                dbase?.Add(Localize("Aşığın analiz sonucu yok", "The purlin has no analysis results"));
+                return;
+            }
+            ab2aOB = null; khOB = null;
+            foreach (var cmb in OutComb.Combs)
+            {
+                float StrtGpUzak = 0;
+                var T = cmb.Res(ucTesir, SubFrame1, ref StrtGpUzak);
+                double Fv = System.Math.Sqrt(T.N * T.N + T.V3 * T.V3) / n, Ft = System.Math.Abs(T.V2) / n;
+                var ab = new AlinBulon2B.OnemliBilgiler(null) { Komb = cmb.ToString(), Ft = (float)Ft, Fv = (float)Fv };
+                ab.GKBulon = System.Math.Min(BulDay.GuvTensionShear(cmb, ab.Ft, (float)(Fv / kesme)), BulDay.GuvShearOnlyPlate(cmb, ab.Fv));
+                if (dbase != null)
+                {
+                    dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; aşık gövdesinden {4} bulon, {5} kesme yüzeyli", "{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; {4} bolts through the purlin's web, {5} shear planes", cmb.ToString(), T.N, T.V2, T.V3, n, kesme));
+                    BulDay.CiktiOlus(null, dbase, ab.Ft, ab.Fv, ab.GKBulon);
+                }
+                var kb = kh.RunChecks(cmb, System.Math.Sqrt(T.N * T.N + T.V2 * T.V2 + T.V3 * T.V3), dbase);
+                if (ab2aOB == null || ab.GKBulon < ab2aOB.GKBulon) ab2aOB = ab;
+                if (khOB == null || kb.GKKaynak < khOB.GKKaynak) khOB = kb;
+            }
+            if (ab2aOB == null) return;
+            if (ab2aOB.GKBulon < 1) yet |= Yetersiz.Bulon;
+            if (khOB.GKKaynak < 1) yet |= Yetersiz.Kaynak;
+            GuvenlikKatsayisiAyarla(ab2aOB.GKBulon, khOB.GKKaynak);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override List<string> TabloCikti(CiktiTip Flag, DocObject.Table tab, ref int SatKul)
         {
-            return default;
+            // A row a joint: its bolts' and its welds' governing combinations.
+            if (Flag == CiktiTip.Baslik) tab.AddHead(new[] { Localize("Birleşim", "Connection") }.Concat(AlinBulon2B.OnemliBilgiler.BaslikBuff()).Concat(TempKaynakHes.OnemliBilgiler.BaslikBuff()).ToArray());
+            else if (ab2aOB != null) { tab.Add(new[] { Name }.Concat(ab2aOB.GovdeBuff(null)).Concat(khOB.GovdeBuff(null)).ToArray()); SatKul++; }
+            return null;
         }
 
         /// <summary>
-        /// The bool result comes back alongside eight out values, all of which are assigned
-        /// whatever the result.
+        /// The joint's main frame and purlin, its angles' least thickness (m), the bolts through
+        /// the purlin's web and the angles welded on the main frame; false where they are not made.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        bool Frames(out Frame MainFrame, out Frame SubFrame1, out Frame SubFrame2, out double PartMinThickness, out Vector3d PartCenter4BasincYon, out BoltLinear[] BltSubFrame, out BoltLinear[] BltMainFrame, out Weld[] weldMainFrame)
+        bool Frames(out Frame MainFrame, out Frame SubFrame1, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame)
         {
-            MainFrame = default; ;
-            SubFrame1 = default; ;
-            SubFrame2 = default; ;
-            PartMinThickness = default;
-            PartCenter4BasincYon = default;
-            BltSubFrame = default;
-            BltMainFrame = default;
-            weldMainFrame = default;
-            return default;
+            var c = (ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle)conn;
+            MainFrame = c.MainFrame;
+            SubFrame1 = c.SubFrame;
+            AciMainFrame = new[] { c.angel, c.angel2 }.Where(a => a?.Section != null).ToArray();
+            PartMinThickness = AciMainFrame.Length > 0 ? AciMainFrame.Min(a => a.Section.T) / 1000 : 0;
+            BltSubFrame = c.Bolt == null ? new BoltLinear[0] : new BoltLinear[] { c.Bolt };
+            return MainFrame != null && SubFrame1?.Section != null && AciMainFrame.Length > 0 && BltSubFrame.Sum(b => b.AllBolts.Count) > 0 && BltSubFrame[0].Diameter > 0;
         }
     }
     #endregion PurlinConnectionAngle

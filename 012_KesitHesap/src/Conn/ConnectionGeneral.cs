@@ -162,6 +162,7 @@ namespace KesitHesap.Conn
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment _: ret = new BeamBeamDoubleFinMoment(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel _: ret = new ConnectionAngelAngel(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel _: ret = new ConnectionAngel(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle _: ret = new PurlinConnectionAngle(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt _:
                 case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset _:
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleEndPlate _: ret = new BeamBeamSpliceEndPlate(conn, PreCalc); break;

@@ -137,9 +137,46 @@ namespace KesitHesap.Conn.Temp
     {
     }
 
-    /// <summary>Weld group under torsion of a welded plate.</summary>
+    /// <summary>
+    /// Fillet welds of parts on a member taken together (EN 1993-1-8 4.5.3.3, the simplified
+    /// method): each its throat a along its length l (m), the force on the group (kN) shared over
+    /// their throat area A = Σ a l, τ = F / A against fvw,d = fu / (√3 βw γM2).
+    /// </summary>
     internal class TempKaynakHes : TempBirlBase
     {
+        internal class OnemliBilgiler : TempBirlBase.OnemliBilgiler
+        {
+            internal string Komb;
+            internal float F, Tho, GKKaynak;
+
+            internal OnemliBilgiler(TempKaynakHes hesap) : base(hesap) { }
+
+            internal static string[] BaslikBuff() => new[] { DesignMap.Localize("Kaynak kombinasyonu", "Weld combination"), "F (kN)", "τ (MPa)", DesignMap.Localize("Kaynak", "Weld") };
+
+            internal override string[] GovdeBuff(Bir b) => new[] { Komb, F.ToString("0.##"), (Tho / 1000).ToString("0.##"), GKKaynak.ToString("0.###") };
+        }
+
+        internal readonly double A;
+        readonly KaynakGerilmeDayanim KayDay;
+
+        internal TempKaynakHes(IEnumerable<(double a, double l)> Kaynaklar, KaynakGerilmeDayanim KayDay)
+        {
+            foreach (var k in Kaynaklar) A += k.a * k.l;
+            this.KayDay = KayDay;
+        }
+
+        /// <summary>The welds under the force F (kN) of the combination.</summary>
+        internal OnemliBilgiler RunChecks(CombEkYonetmelik cmb, double F, DocBase dbase)
+        {
+            var ob = new OnemliBilgiler(this) { Komb = cmb.ToString(), F = (float)F, Tho = (float)(F / A) };
+            ob.GKKaynak = KayDay.GK_ThoPar(cmb, ob.Tho);
+            if (dbase != null)
+            {
+                dbase.Add(DesignMap.Localize("Kaynaklar: Aw = {0:0.#} mm², F = {1:0.##} kN", "Welds: Aw = {0:0.#} mm², F = {1:0.##} kN", A * 1e6, F));
+                KayDay.CiktiOlus(null, dbase, cmb, ob.Tho, 0, 0);
+            }
+            return ob;
+        }
     }
 
     /// <summary>Welds of a group about their centre under torsion.</summary>
