@@ -976,6 +976,27 @@ namespace Tests
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
         }
 
+        // Two 200 wide purlins (HEA200, web 6.5) meeting on an IPE240 rafter at (3000, 0, 3120),
+        // one from +y, one from -y: the double bolted angle joint bolts each to its angle in the
+        // bolted angle joint's rows, 50 in from its end (y +/-50), 3195 and 3155 high; grip 6.5 +
+        // 15 + 25 = 46.5 giving the 50 long M20.
+        [Fact]
+        public void PurlinDoubleAngleBoltJointBoltsBothPurlinsInRows()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3120), new Vector3d(3000, -5000, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngleBolt { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, at(joint.BoltSub1));
+            Assert.Equal(new[] { (3000d, -50d, 3155d), (3000d, -50d, 3195d) }, at(joint.BoltSub2));
+            Assert.All(joint.BoltSub1.AllBolts.Concat(joint.BoltSub2.AllBolts), b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
+        }
+
         // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one
         // from -y: the double angle joint bolts each to its angle by its named bolt (M22 x 50), the
         // first at the meeting point moved by (0, 0, 15 + 10) turned 270° about x: (0, 25, 0), the

@@ -19,11 +19,34 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
         /// Starts true, so a new instance assumes angles on both sides until this is set otherwise.
         /// </summary>
         public bool IsTwoSideAngle { get; set; } = true;
+        /// <summary>
+        /// The angle of the double angle joint on the main frame where the purlins meet, each
+        /// purlin's web bolted to it in the rows of the bolted angle joint
+        /// (PurlinConnectionAngleBolt, in mm).
+        /// </summary>
         public override void SetPartsInner()
         {
-
-
+            var index1 = this.MainFrame.GetLocalpointIndex(this, this.EndPoint);
+            var angles = this.SubFrame1.StartEndEulerAngles;
+            angel2 = new ConnectionParts.Angles.PartAngleAsık(this) { Section = SteelSection.GetAngleProfile("L150X100X15"), BaseOnRotationAngel1 = true, BaseOnSetPoint = true };
+            angel2.Tranform(index1, new Euler(-angles.X, angles.Y, angles.Z), this);
+            angel2.Rotationangel = System.Math.PI / 2;
+            angel2.AutoWeldSetting(20, 10, 6, WeldLocation.Outer, this.IsTwoSideAngle);
+            angel2.SetPart();
+            BoltSub1 = Rows(SubFrame1);
+            BoltSub2 = Rows(SubFrame2);
+            foreach (var part in new ConnectionElement[] { angel2, BoltSub1, BoltSub2 })
+                Parts.Add(part);
         }
+
+        /// <summary>
+        /// Two rows through the purlin's web and the angle, 20 under its top, half its width less
+        /// 20 and 40 apart, 50 in from its end.
+        /// </summary>
+        BoltFrameAngel Rows(StructureElements.Frames.Frame purlin) => new BoltFrameAngel(purlin, angel2, null, true)
+        {
+            FirstModelFrames = MainFrame, Countrow1 = 2, VerticalTopDistance1 = 20, VerticalTopDistance2 = purlin.Width / 2.0 - 20 - 40, Lmin = 50
+        };
 
         public override void SetDefaults()
         {
