@@ -463,6 +463,40 @@ namespace Tests
             Assert.Equal(4, joint.BoltTop.AllBolts.Count);
         }
 
+        // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
+        // deep), each ending 20 off its face (x = -/+ 115), chosen as the user picks them: each
+        // beam's haunch under its end, as long and as high as the beam is deep (Beam2's x from 115
+        // to 355, z from 2640 to 2880), and its end plate of the defaults, 20 thick, 120 wide,
+        // from 20 over the beam (3140) to 20 under the haunch (2620): 520 long, on the beam's end
+        // against the column's face (x from 95 to 115); each plate's 2 x 2 bolts at the flanges.
+        [Fact]
+        public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            var parameters = joint.GetConstructorparameter().Cast<ZENTEZO.Structures.Connections.ConnectionCreaterParameterElement>().ToArray();
+            parameters[0].SelectedElements = new[] { column };
+            parameters[1].SelectedElements = new[] { beam1 };
+            parameters[2].SelectedElements = new[] { beam2 };
+            Assert.True(joint.CreateWithConcturcutionparameters(parameters));
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (115d, 355d), (2640d, 2880d) }, Box(joint.GussetTriangle2));
+            Assert.Equal(new[] { "PL20x120x520", "PL20x120x520" }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetSectionString()));
+            Assert.Equal(new[] { (-115d, -95d), (2620d, 3140d) }, Box(joint.EndPlate1));
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(joint.EndPlate2));
+            Assert.Equal((4, 4), (joint.BoltTop.AllBolts.Count, joint.BoltBottom.AllBolts.Count));
+        }
+
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end
         // plate joint: its 2 x 2 bolts, as the shop drawings and the bolt design read them, stand
         // at the two T-stubs, a quarter of the flange width off the web (y -/+ 30) and on the

@@ -1,4 +1,4 @@
-using System.IO;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -9,8 +9,9 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     /// <summary>
-    /// Haunched column connection whose SetDefaults creates only the top and bottom end plate bolt
-    /// groups; SetPartsInner builds stiffeners first, then end plates.
+    /// Haunched column connection: a beam on each side of the column, each with a haunch under
+    /// its end and an end plate bolted to the column; SetPartsInner builds the haunches first,
+    /// then the end plates.
     /// </summary>
     public class BeamHaunchColumn : DoubleBeamColumnHaunchBase
     {
@@ -33,67 +34,22 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Same part set as the bottom plate variant, minus the two BoltPlatePlate groups. A part
-        /// replaced later needs its Consistency entry reassigned.
+        /// The haunch's sizes come from its beams when the parts are laid (SetPartsInner).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
             base.SetDefaults();
-            Part.EndPlate1 = new PartPlateFrameEndRectangle();
-            Part.EndPlate2 = new PartPlateFrameEndRectangle();
-            Part.PlateTop = new PartPlateHSectionPointInterSectionElement();
-            Part.PlateBottom = new PartPlateHSectionPointInterSectionElement();
-            Part.PlateRight = new PartPlateHSectionPointInterSectionElement();
-            Part.PlateLeft = new PartPlateHSectionPointInterSectionElement();
-
-            Part.GussetTriangle1 = new PartGussetTriangle();
-            Part.GussetTriangle2 = new PartGussetTriangle();
-
-            Part.GussetTriangleBottomPlate1 = new PartGussetTriangleBottom();
-            Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom();
-
-
-            // Must follow the part constructors above, since each line reads the new part's Ref.
-            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
-            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
-            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
-            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
-            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
-            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
-
-            Part.EndPlate1.Id = 1;
-            Part.EndPlate2.Id = 2;
-
-            Part.EndPlate1.Id = 3;
-            Part.EndPlate2.Id = 4;
-
-
-
-            Part.BoltTop = new BoltFrameEndPlate();
-            Part.BoltBottom = new BoltFrameEndPlate();
-            // Ids 3 and 4 match the top and bottom bolt Ids used by the bottom plate variants.
-            Part.BoltTop.Id = 3;
-            Part.BoltBottom.Id = 4;
-
-            Consistency.BoltBottom.Ref = Part.BoltBottom;
-            Consistency.BoltTop.Ref = Part.BoltTop;
         }
 
 
         /// <summary>
-        /// Adds the feedback to each member that is present; null members are skipped.
+        /// Registers the joint on each member that is present; null members are skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
-            if (Part.Beam1 != null)
-                Part.Beam1.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
-            if (Part.Beam2 != null)
-                Part.Beam2.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
-
-            if (Part.Column != null)
-                Part.Column.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
+            SetConnectionStructureElements(Part.Column, Part.Beam1, Part.Beam2);
         }
 
 
@@ -161,107 +117,60 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Lists are cleared before filling, so repeated calls leave exactly two parts in each. The
-        /// stiffeners are placed before the end plates.
+        /// The haunches are laid before the end plates, which reach down over them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
-
-
-            Part.BoltBottom.IntersectionParts.Clear();
-            Part.BoltBottom.IntersectionParts.Add(Part.Beam2);
-            Part.BoltBottom.IntersectionParts.Add(Part.EndPlate2);
-
-
-            Part.BoltTop.IntersectionParts.Clear();
-            Part.BoltTop.IntersectionParts.Add(Part.Beam1);
-            Part.BoltTop.IntersectionParts.Add(Part.EndPlate1);
-
+            if (Part.Column == null || Part.Beam1 == null || Part.Beam2 == null)
+                return;
             CreateStiffners();
             CreateHaunchs();
         }
 
 
         /// <summary>
-        /// Places the two bottom gussets as a mirrored pair, both sized from Beam1's web thickness
-        /// with opposite signs on x.
+        /// Each beam's haunch under its end at the column's face: the gusset as thick as the
+        /// beam's web, as long and as high as the beam is deep, the plate along its sloping edge
+        /// as thick and as wide as the beam's flange; both welded to their beam.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
-            var axisL = Path.ToLine;
-            var wl = Part.Beam1.WebThickness;
-            Part.GussetTriangleBottomPlate2.Ref.SetXLocalDirToYAxis();
-            // The x size is +wl here and -wl for the other gusset; e.g. a 10 web gives 10 and -10.
-            Part.GussetTriangleBottomPlate2.Ref.SetSizeParameters(wl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
-            Part.GussetTriangleBottomPlate2.Ref.SetLocalLocationParameters(axisL.From);
-            Part.GussetTriangleBottomPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(0, 0, 0);
-
-            Part.GussetTriangleBottomPlate2.Ref.ApplyGeometry();
-            Part.GussetTriangleBottomPlate2.Ref.Location.SetValue(Part.GussetTriangleBottomPlate2.Ref.LocalLocation.Origin);
-            Part.GussetTriangleBottomPlate2.Ref.UpdateConcreteLocation();
-
-            // Anchored where Beam2's centerline projects onto Beam1's, while the first gusset sits
-            // at the start of Path.ToLine.
-            var axisR = Part.Beam2.Centerline.GetProjectionOfSkewLine(Part.Beam1.Centerline);
-            Part.GussetTriangleBottomPlate1.Ref.SetXLocalDirToYAxis();
-            Part.GussetTriangleBottomPlate1.Ref.SetSizeParameters(-wl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
-            Part.GussetTriangleBottomPlate1.Ref.SetLocalLocationParameters(axisR.From);
-            // The 180 turn about x and y flips this gusset against the first one, which keeps zero
-            // rotation.
-            Part.GussetTriangleBottomPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 180, 0);
-
-            Part.GussetTriangleBottomPlate1.Ref.ApplyGeometry();
-            Part.GussetTriangleBottomPlate1.Ref.Location.SetValue(Part.GussetTriangleBottomPlate1.Ref.LocalLocation.Origin);
-            Part.GussetTriangleBottomPlate1.Ref.UpdateConcreteLocation();
-
-
-
+            Part.GussetTriangle1 = new PartGussetTriangle(Part.Beam1, Part.Column);
+            Part.GussetTriangleBottomPlate1 = new PartGussetTriangleBottom(Part.Beam1, Part.Column);
+            Part.GussetTriangle1.LayHaunch(Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, false, true);
+            Part.GussetTriangle2 = new PartGussetTriangle(Part.Beam2, Part.Column);
+            Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(Part.Beam2, Part.Column);
+            Part.GussetTriangle2.LayHaunch(Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, false, true);
+            AddConnectionElementsInner(new Weld(Part.Beam1, Part.GussetTriangle1), new Weld(Part.Beam1, Part.GussetTriangleBottomPlate1), new Weld(Part.Beam2, Part.GussetTriangle2), new Weld(Part.Beam2, Part.GussetTriangleBottomPlate2));
         }
 
 
         /// <summary>
-        /// Same end plate placement as the bottom plate column variant: offsets from Path,
-        /// thickness Path.Radius and a fixed tighten thickness of 50. Unlike that variant, it does
-        /// not refresh the Consistency entries afterwards.
+        /// Each beam's end plate of its defaults (20 thick, as wide as the beam, 20 over it),
+        /// reaching 20 under its haunch; BoltTop bolts Beam1's plate, BoltBottom Beam2's to the
+        /// column. The plates are welded to their beams and haunches.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
+            Part.EndPlate1 = endplate("HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
+            Part.EndPlate2 = endplate("HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
+            Part.BoltTop = new BoltFrameEndPlate("HC.BoltTop", Part.Beam1, Part.EndPlate1);
+            Part.BoltBottom = new BoltFrameEndPlate("HC.BoltBottom", Part.Beam2, Part.EndPlate2);
+            AddConnectionElementsInner(Part.BoltTop, Part.BoltBottom);
+        }
 
-            ////////////////////////////Endplate right
-            Part.EndPlate2.Ref.SetXLocalDirToYAxis();
-            Part.EndPlate2.Ref.YDim.SetValue(Part.Beam2.YDim);
-            Part.EndPlate2.Ref.TightenThickness.SetValue(50);
-            Part.EndPlate2.Ref.SetSizeParameters(Part.EndPlate2.XDim, Part.EndPlate2.YDim, Path.Radius.Value);
-            // Moves +web thickness in x and -radius in z from Path.To; 90 about z mirrors the left
-            // plate's -90.
-            Part.EndPlate2.Ref.SetLocalLocationParameters(Path.To + new UI.UIVector(Part.Beam2.WebThickness, 0, -Path.Radius.Value));
-            Part.EndPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, 90);
-
-            Part.EndPlate2.Ref.ApplyGeometry();
-            // Keep this after ApplyGeometry and before UpdateConcreteLocation, the order used for
-            // every part here.
-            Part.EndPlate2.Ref.Location.SetValue(Part.EndPlate2.Ref.LocalLocation.Origin);
-            Part.EndPlate2.Ref.UpdateConcreteLocation();
-            ///////////////////////Endplate left
-
-
-
-            Part.EndPlate1.Ref.SetXLocalDirToYAxis();
-            Part.EndPlate1.Ref.YDim.SetValue(Part.Beam1.YDim);
-            Part.EndPlate1.Ref.TightenThickness.SetValue(50);
-            Part.EndPlate1.Ref.SetSizeParameters(Part.EndPlate1.XDim, Part.EndPlate1.YDim, Path.Radius.Value);
-            // Moves -web thickness in x and -radius in z from Path.From.
-            Part.EndPlate1.Ref.SetLocalLocationParameters(Path.From - new UI.UIVector(Part.Beam1.WebThickness, 0, Path.Radius.Value));
-            Part.EndPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, -90);
-
-            Part.EndPlate1.Ref.ApplyGeometry();
-            Part.EndPlate1.Ref.Location.SetValue(Part.EndPlate1.Ref.LocalLocation.Origin);
-            Part.EndPlate1.Ref.UpdateConcreteLocation();
-
-
+        private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        {
+            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(endplate);
+            endplate.SetDefault();
+            endplate.BottomDifference += (float)gusset.Height;
+            endplate.Lenght += (float)gusset.Height;
+            AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
+            return endplate;
         }
 
     }

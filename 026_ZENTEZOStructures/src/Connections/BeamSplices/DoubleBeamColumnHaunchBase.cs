@@ -1,4 +1,5 @@
-using System.IO;
+using System.Linq;
+using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -38,134 +39,42 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             this.Name = "";
             this.SetDefaults();
-            Column = new SteelColumn() { Name = "" };
-            Beam1 = new SteelBeam { Name = "" };
-            Beam2 = new SteelBeam { Name = "" };
-
-            var section = new BlockParameters.HSection();
-            section.IProfileHeightValue.SetValue(500);
-            section.IProfileWidthValue.SetValue(200);
-            section.IProfileDistance.SetValue(10);
-
-            var section1 = new BlockParameters.HSection();
-            section1.IProfileHeightValue.SetValue(300);
-            section1.IProfileWidthValue.SetValue(120);
-            section1.IProfileDistance.SetValue(8);
-
-            var section2 = new BlockParameters.HSection();
-            section2.IProfileHeightValue.SetValue(400);
-            section2.IProfileWidthValue.SetValue(150);
-            section2.IProfileDistance.SetValue(9);
-
-
-
-
-            Column.Start = new UI.UIVector();
-            Column.End = Column.Start + new UI.UIVector(0, 0, -200);
-            Column.Section = section1;
-
-
-            Beam1.Start = new UI.UIVector() + new UI.UIVector(0, 0, -100);
-            Beam1.End = Beam1.Start + new UI.UIVector(-300, 0, -90);
-            Beam1.Section = section;
-
-
-            Beam2.Start = new UI.UIVector() + new UI.UIVector(0, 0, -100);
-            Beam2.End = Beam2.Start + new UI.UIVector(200, 0, 100);
-            Beam2.Section = section2;
-
+            SetSampleMembers(-100);
         }
 
         /// <summary>
-        /// Rebuilds the sample on the existing members. It reads their names first, so Column,
-        /// Beam1 and Beam2 must be non-null on entry. Here the beams start at z -50, so Beam1 ends
-        /// at (-300,0,-140) and Beam2 at (200,0,50).
+        /// The sample's members on H sections (web and flange as thick): the column 300 x 120 x 8
+        /// from the origin to (0,0,-200), Beam1 500 x 200 x 10 and Beam2 400 x 150 x 9 from the
+        /// column's axis at z, Beam1 by (-300,0,-90), Beam2 by (200,0,100).
+        /// </summary>
+        private void SetSampleMembers(double z)
+        {
+            var steel = Factory.StandardMaterialLibrary.CreateMaterial("S275", "") as Materials.FrameSteelMaterial;
+            Column = new SteelColumn(new Vector3d(), new Vector3d(0, 0, -200), Factory.StandardSectionLibrary.CreateIsection(300, 120, 8, 8), steel) { Name = "" };
+            Beam1 = new SteelBeam(new Vector3d(0, 0, z), new Vector3d(-300, 0, z - 90), Factory.StandardSectionLibrary.CreateIsection(500, 200, 10, 10), steel) { Name = "" };
+            Beam2 = new SteelBeam(new Vector3d(0, 0, z), new Vector3d(200, 0, z + 100), Factory.StandardSectionLibrary.CreateIsection(400, 150, 9, 9), steel) { Name = "" };
+        }
+
+        /// <summary>
+        /// Rebuilds the sample on new members starting at z -50, so Beam1 ends at (-300,0,-140)
+        /// and Beam2 at (200,0,50), and lays its parts; egimli gives the first end plate the fixed
+        /// sizes 150 wide, 400 long, 25 thick.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void CreateSampleConnectionInner(bool egimli)
         {
-
             Name = "";
-            Column.Name = "";
-            Beam1.Name = "";
-            Beam2.Name = "";
-
-            Remove();
-
-            var section = new BlockParameters.HSection();
-            section.IProfileHeightValue.SetValue(500);
-            section.IProfileWidthValue.SetValue(200);
-            section.IProfileDistance.SetValue(10);
-
-            var section1 = new BlockParameters.HSection();
-            section1.IProfileHeightValue.SetValue(300);
-            section1.IProfileWidthValue.SetValue(120);
-            section1.IProfileDistance.SetValue(8);
-
-            var section2 = new BlockParameters.HSection();
-            section2.IProfileHeightValue.SetValue(400);
-            section2.IProfileWidthValue.SetValue(150);
-            section2.IProfileDistance.SetValue(9);
-
-
-
-
-            Column.Start = new UI.UIVector();
-            Column.End = Column.Start + new UI.UIVector(0, 0, -200);
-            Column.Section = section1;
-
-
-            Beam1.Start = new UI.UIVector() + new UI.UIVector(0, 0, -50);
-            Beam1.End = Beam1.Start + new UI.UIVector(-300, 0, -90);
-            Beam1.Section = section;
-
-
-            Beam2.Start = new UI.UIVector() + new UI.UIVector(0, 0, -50);
-            Beam2.End = Beam2.Start + new UI.UIVector(200, 0, 100);
-            Beam2.Section = section2;
-
-            var spliceParameters = new BlockParameters.SpliceParameters();
-            spliceParameters.BottomPlateWidth.SetValue(50);
-            spliceParameters.DimBetweenframTopBottom.SetValue(60);
-            spliceParameters.FilletRadiusSmall.SetValue(5);
-
-            var stiffenrParameters = new BlockParameters.StiffnerParameters();
-
-            stiffenrParameters.StiffnerHypotinesHeight.SetValue(50);
-            stiffenrParameters.StiffnerCatheter2Height.SetValue(30);
-
-            spliceParameters.EndPlateTightnerWelded2Thickness.SetValue(20);
-            spliceParameters.WeldSize.SetValue(8);
-            spliceParameters.EndPlateLength.SetValue(0.6);
-            spliceParameters.EndPlateDistance.SetValue(70);
-
-            var boltParameters = new BlockParameters.BoltsParameters();
-            // Reassigns the same members; SetDefaults then replaces every part with a new
-            // instance.
-            this.CreateConnection(Column, Beam1, Beam2);
-
+            SetSampleMembers(-50);
             this.SetDefaults();
-            // The overrides come after SetDefaults, which would discard them, and before
-            // SetPartsInner, which builds geometry from them.
-            if (egimli == true)
+            this.CreateConnection(Column, Beam1, Beam2);
+            var plate = parts.OfType<PartPlateFrameEndRectangle>().FirstOrDefault();
+            if (egimli == true && plate != null)
             {
-                Part.EndPlate1.XDim.SetValue(150);
-                Part.BottomPlate.Ref.YDim.SetValue(500);
-                Part.EndPlate1.TightenThickness.SetValue(100);
-                Part.GussetTriangle1.Ref.XDim.SetValue(70);
-                Part.EndPlate1.YDim.SetValue(400);
-                Part.EndPlate1.ZDim.SetValue(25);
+                plate.Width = 150;
+                plate.Lenght = 400;
+                plate.Thickness = 25;
+                plate.Create();
             }
-
-
-            SetPartsInner();
-
-            // Names are cleared both before and after, so the sample ends unnamed whatever the
-            // build steps assign.
-            Name = "";
-            Column.Name = "";
-            Beam1.Name = "";
-            Beam2.Name = "";
         }
 
 
@@ -175,6 +84,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Column = column;
             Beam1 = beam1;
             Beam2 = beam2;
+            base.CreateConnection(column, beam1, beam2);
         }
 
 
@@ -184,47 +94,34 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
-            return new[] { GetConstructorParameter(Column), GetConstructorParameter(Beam1), GetConstructorParameter(Beam2) };
+            return new[] { "Column", "Beam1", "Beam2" }.Select(n => new ConnectionCreaterParameterElement(n, n + " of connection", "Frame", "Frame of connection", ConnectionCreaterParameterBase.Condition.RequiredOnce)
+            {
+                Type = ConnectionCreaterParameterElement.ConAttachedElementType.Frame,
+            }).ToArray();
         }
 
 
         /// <summary>
-        /// Returns false and changes nothing when fewer than three parameters are given or any of
-        /// the first three fails to resolve to its member type. Entries past the third are ignored.
+        /// Returns false and changes nothing when any of the three frames is not given or is not
+        /// of its member type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
         {
-            if (parameters == null || parameters.Length < 3)
+            if (parameters == null)
             {
                 return false;
             }
 
-            var column = GetParameter(parameters[0]) as SteelColumn;
-            var beam1 = GetParameter(parameters[1]) as SteelBeam;
-            var beam2 = GetParameter(parameters[2]) as SteelBeam;
+            var column = GetFrames("Column", parameters).FirstOrDefault() as SteelColumn;
+            var beam1 = GetFrames("Beam1", parameters).FirstOrDefault() as SteelBeam;
+            var beam2 = GetFrames("Beam2", parameters).FirstOrDefault() as SteelBeam;
 
 
             if (column == default || beam1 == default || beam2 == default)
             {
                 return false;
             }
-
-
-            // The old members drop the act registered under 999999 while these properties still
-            // refer to them; after CreateConnection they refer to the new members.
-            if (Column != null)
-                Column.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
-
-
-            if (Beam1 != null)
-                Beam1.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
-
-
-            if (Beam2 != null)
-                Beam2.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
-
-
 
             CreateConnection(column, beam1, beam2);
 
@@ -252,31 +149,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// Models the whole joint as one frame member from the start of Beam1's centerline to the
-        /// end of Beam2's.
+        /// The beams held rigidly on the column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
-            var info = new ConnectionFemModelInfo();
-            var femMember = info.GetFrameMember(Beam1.Centerline.From, Beam2.Centerline.To);
-
-            // Six entries each, all left at the enum's default value.
-            femMember.EndFixities = new LoadMatrix.ConstraintType[6];
-            femMember.StartFixities = new LoadMatrix.ConstraintType[6];
-
-            femMember.ConectionStartPoint = Path.From.NumericClone();
-            femMember.ConectionEndPoint = Path.To.NumericClone();
-
-            femMember.MaximumShearForceDependencyIndex = 0;
-            femMember.MaximumYMomentDependencyIndex = 0;
-            femMember.MaximumXMomentDependencyIndex = 0;
-
-            // Section and Drag both come from Beam2; Beam1's section is not used.
-            femMember.Section = Beam2.Section.Clone();
-            femMember.Drag = Beam2.Section.Clone();
-
-            return info;
+            return CreateFemModelInfo(Column, false, Beam1, Beam2);
         }
 
         /// <summary>

@@ -149,17 +149,6 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WritebeamhaunchColumnConnection(BeamHaunchColumn[] connections)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BeamHaunchColumn[] ReadbeamhaunchColumnConnection(string[] datas)
-        {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteConnectionCfBox(ConnectionCFBox[] connections)
         {
          
@@ -215,15 +204,5 @@ namespace ZENTEZO.Structures.Saving.Dets
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con)
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int ReadDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con, string[] datas)
-        {
-            return 0;
-        }
     }
 }

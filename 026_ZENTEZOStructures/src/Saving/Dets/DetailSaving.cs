@@ -896,6 +896,28 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WritebeamhaunchColumnConnection(BeamHaunchColumn[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchColumn[] ReadbeamhaunchColumnConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static int ReadDoublebeamhaunchConnectionBase(DoubleBeamColumnHaunchBase con, string[] datas)
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteColumnSplice1(ColumnSplice1[] connections)
         {
         }
