@@ -434,6 +434,35 @@ namespace Tests
             Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
+        // An IPE240 beam (240 deep) on an HEA200 column's flange face (x = 95) at 3000: the
+        // welded gusset joint lays the column's two web plates and their four stiffeners (as the
+        // corner haunch does) and four gussets 100 (half the column's 200 flange) along the beam
+        // from its end, 30 high, 10 thick, their mid planes 50 (GussetSideOfset) either side of
+        // the web: the top ones on the top flange (z 3120 to 3150), the bottom ones under the
+        // bottom flange (z 2850 to 2880).
+        [Fact]
+        public void WeldedGussetJointLaysFourGussetsOnTheBeamsFlangesAtTheColumn()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeldedGusset2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
+            joint.SetParts();
+            Assert.Equal(4, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.PartStiffener>().Count());
+            Assert.Equal(2, joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.WebPlate>().Count());
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (95d, 195d), (-55d, -45d), (3120d, 3150d) }, Box(joint.GussetTop));
+            Assert.Equal(new[] { (95d, 195d), (45d, 55d), (3120d, 3150d) }, Box(joint.GussetTop2));
+            Assert.Equal(new[] { (95d, 195d), (45d, 55d), (2850d, 2880d) }, Box(joint.GussetBottom));
+            Assert.Equal(new[] { (95d, 195d), (-55d, -45d), (2850d, 2880d) }, Box(joint.GussetBottom2));
+        }
+
         // Two IPE240 beams (240 deep, 120 wide) in line at 3000, meeting at 6000: the apex haunch
         // lays a haunch under each beam's end, as long and as high as the beam is deep (x from
         // 5760 to 6000 and 6000 to 6240, z from 2640 to 2880), and closes each end by a plate
@@ -791,7 +820,7 @@ namespace Tests
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,
         // 120 wide, 240 + 2 x 20 = 280 long) outside its end; the 2 x 2 M20 bolts at the plate's
         // mid plane, 30 off the web and (240 - 9.8) / 2 = 115.1 off the axis. The single joint's
-        // plate on the beam starting at 6000 (x from 5980 to 6000, bolts at 5990) cuts the main
+        // plate on the beam starting at 6000 (x from 5980 to 6000, bolts at 5990) cuts that
         // beam; the double's plates stand back to back at 6000 (the first beam's from 6000 to
         // 6020), its bolts through both.
         [Fact]
@@ -812,7 +841,7 @@ namespace Tests
             Assert.Equal(new[] { (5980d, 6000d) }, x(single.EndPlate));
             Assert.Equal(new[] { (5990d, -30d, 2884.9), (5990d, -30d, 3115.1), (5990d, 30d, 2884.9), (5990d, 30d, 3115.1) },
                 single.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
-            Assert.Same(main, Assert.Single(single.Cuts.OfType<CutFrameElementPlane>()).ParentElement);
+            Assert.Same(sub2, Assert.Single(single.Cuts.OfType<CutFrameElementPlane>()).ParentElement);
 
             var twin = new BeamBeamDoubleEndPlate { Structure = structure };
             twin.CreateConnection(main, sub1, sub2);
@@ -841,6 +870,33 @@ namespace Tests
             Assert.Equal((6000d, 6020d), (x.Min(), x.Max()));
             Assert.Equal(new[] { (6010d, -30d, 2884.9), (6010d, -30d, 3115.1), (6010d, 30d, 2884.9), (6010d, 30d, 3115.1) },
                 joint.BoltEndPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+        }
+
+        // Two HEA300 crane beams (290 deep, flanges 300 x 14) ending 20 either side of an HEA300
+        // base beam's axis (along y at x 0, z 5000) and resting on it (axes 145 + 145 above): each
+        // bolted down through both flanges (grip 28 + 25: M20 x 55) on the contact face z 5145,
+        // 1.5 x 22 = 33 in from the flange edges: two along the base beam (y -/+ 117), two across
+        // it over the 130 of its flange under the beam (from 20 to 150 off its axis: x 53, 117);
+        // the ends closed by 20 thick plates (x -20 to 0 and 0 to 20), their bolts (grip 40 + 25:
+        // M20 x 65) at x -10, y -/+ 117 and 330 / 2 - 33 = 132 above and below the axes.
+        [Fact]
+        public void CraneBeamsOverTheirSeatAreBoltedDownAndTogether()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea300 = new WideFlangeSection(290, 8.5f, 14, 300);
+            var seat = new SteelBeam(new Vector3d(0, -1000, 5000), new Vector3d(0, 1000, 5000), hea300, steel);
+            var beam1 = new SteelBeam(new Vector3d(-6000, 0, 5290), new Vector3d(-20, 0, 5290), hea300, steel);
+            var beam2 = new SteelBeam(new Vector3d(20, 0, 5290), new Vector3d(6000, 0, 5290), hea300, steel);
+            structure.AddElements(new StructureBaseElement[] { seat, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.Cranes.ConnectionCrane2 { Structure = structure };
+            joint.CreateConnection(seat, beam1, beam2);
+
+            (double, double, double, float)[] at(BoltLinear g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (-117d, -117d, 5145d, 55f), (-117d, 117d, 5145d, 55f), (-53d, -117d, 5145d, 55f), (-53d, 117d, 5145d, 55f) }, at(joint.Bolt1));
+            Assert.Equal(new[] { (53d, -117d, 5145d, 55f), (53d, 117d, 5145d, 55f), (117d, -117d, 5145d, 55f), (117d, 117d, 5145d, 55f) }, at(joint.Bolt2));
+            Assert.Equal(new[] { joint.EndPlate1, joint.EndPlate2 }, joint.Parts);
+            Assert.Equal(new[] { (-10d, -117d, 5158d, 65f), (-10d, -117d, 5422d, 65f), (-10d, 117d, 5158d, 65f), (-10d, 117d, 5422d, 65f) }, at(joint.Bolt));
         }
     }
 
@@ -887,6 +943,32 @@ namespace Tests
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
             var bolt = Assert.Single(joint.Bolt.AllBolts);
             Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+        }
+
+        // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
+        // x = 3000 and running along y: its cleat plate of the fin plate's sizes, 100 along it from
+        // the rafter's flange edge (120 / 2: y from 60 to 160), 10 thick on its web's side (x from
+        // 3000 - 2.5 - 10 = 2987.5 to 2997.5), 160 - 2 x (7.4 + 10) = 125.2 high, welded to the
+        // rafter; its two M20 bolts at the plate's mid plane (x 2992.5), in the middle along it
+        // (y 110: 100 - 2 x 33 holds no two 2.4 x 22 apart), 33 in from its edges across (z 3000
+        // -/+ 29.6), grip 10 + 5 + 25 = 40 giving the 40 long bolt.
+        [Fact]
+        public void PurlinCleatPlateIsWeldedToTheRafterAndBoltsThePurlinsWeb()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 0, 3000), new Vector3d(3000, 5000, 3000), new WideFlangeSection(160, 5, 7.4f, 82), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionCleatPlate { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Same(joint.CleatPlate, Assert.Single(joint.Parts));
+            var corners = joint.CleatPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            Assert.Equal(new[] { (2987.5, 2997.5), (60d, 160d), (2937.4, 3062.6) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new[] { (2992.5, 110d, 2970.4), (2992.5, 110d, 3029.6) },
+                joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((40f, 20f), (b.Length, b.BoltDiameter)));
+            Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
         }
 
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)

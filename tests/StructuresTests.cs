@@ -39,6 +39,27 @@ namespace Tests
         }
     }
 
+    public class RebarJobTests
+    {
+        // Bars are laid along a concrete beam in its own axes: a beam from (0,0,0) to (4,3,0) m,
+        // its section turned 90°: axis 1 = (4,3,0)/5 = (0.8,0.6,0); the section's up (global Z)
+        // turned 90° about axis 1 is axis1 x Z = (0.6,-0.8,0) = axis 2; axis 3 = axis1 x axis2 =
+        // (0,0,-1).
+        [Fact]
+        public void BarsOfATurnedBeamLieInItsSectionAxes()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), new RectangleSection(0.3f, 0.5f), new FrameConcreteMaterial()) { RotationAngle = 90 };
+            var info = new ZENTEZO.Structures.ConcreteRebar.FrameInfos.RebarFrameInfoFromFrame(beam);
+
+            info.CalculateAxis(0.5, out var axis1, out var axis2, out var axis3);
+
+            Assert.Equal(0, axis1.DistanceTo(new Vector3d(0.8, 0.6, 0)), 9);
+            Assert.Equal(0, axis2.DistanceTo(new Vector3d(0.6, -0.8, 0)), 9);
+            Assert.Equal(0, axis3.DistanceTo(new Vector3d(0, 0, -1)), 9);
+            Assert.Equal(5, info.FrameCurve.GetLength(), 9);
+        }
+    }
+
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
@@ -318,6 +339,28 @@ namespace Tests
         }
     }
 
+    public class ColumnGroupJobTests
+    {
+        // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
+        // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
+        // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the
+        // section's outline (PartColumn.GetColumnOfset).
+        [Fact]
+        public void FourAngleColumnStandsBetweenItsNodes()
+        {
+            var section = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionFourAngels();
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup(new Vector3d(1000, 2000, 0), 3000) { ColumnSection = section };
+            group.UpdateStructureGroups();
+
+            var column = Assert.Single(group.Elements.OfType<SteelColumn>());
+            var start = new Vector3d(1000 + section.Width / 2, 2000 + section.Height / 4, 0);
+            Assert.Equal(start, column.StartPoint);
+            Assert.Equal(start + new Vector3d(0, 0, 3000), column.EndPoint);
+            Assert.Equal(90, column.RotationAngle);
+            Assert.Same(section, column.Section);
+        }
+    }
+
     public class HandRailingJobTests
     {
         // A railing 1.1 m high on an L of two floor beams, (0,0)-(4,0) then (4,0)-(4,3), posts at
@@ -591,6 +634,57 @@ namespace Tests
             joint.GussetTriangle.Update();
 
             Assert.Equal(567000, Volume(joint.GussetTriangle.GetModel().getsolid(new ModelSolidOption())), 0);
+        }
+
+        // A joint's plane cut reaches the member's model: the fin plate joint of two IPE240 beams in
+        // line at x = 6000 closes the main beam's end with its 20 thick end plate (x 6000 to 6020)
+        // and cuts the secondary beam 10 off the plate's face, at x = 6030; of its 6000 it keeps
+        // 5970: A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm², 3718.48 x 5970 =
+        // 22 199 325.6 mm³.
+        [Fact]
+        public void JointPlaneCutShortensTheSecondaryBeamsModel()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamFinPlate { Structure = structure }.CreateConnection(main, sub);
+
+            Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
+        // A notch takes the cutting member's section out of the notched one: an IPE240 (A =
+        // 3718.48 mm², 6000 long: 22 310 880 mm³) ending on the axis of an IPE240 across it at its
+        // level loses, beside the other's web (x 5940 to 5996.9), its flanges' 9.8 x 120 each:
+        // 56.9 x 2352 = 133 828.8, and in the other's web (x 5996.9 to 6000) its whole section:
+        // 3.1 x 3718.48 = 11 527.288; it keeps 22 165 523.912 mm³. The notch reaches
+        // (120 - 6.2) / 2 = 56.9 past the web face, 9.8 deep.
+        [Fact]
+        public void NotchTakesTheCuttingSectionOutOfTheNotchedMember()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(6000, -3000, 3000), new Vector3d(6000, 3000, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var notch = new ZENTEZO.Structures.Connections.ConnectionCuts.NotchCut(sub, main, default);
+            notch.Create();
+
+            Assert.Equal(22165523.912, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+            Assert.Equal((56.9f, 9.8f), (notch.KenarOfset, notch.DuseyOfset));
+        }
+
+        // A frame-frame end cut stops the member at the other's face: an IPE240 (A = 3718.48 mm²)
+        // starting on the axis of a HEA200 column (190 deep along x) is cut 10 off its flange's
+        // face, at x = 95 + 10 = 105: 3718.48 x (6000 - 105) = 21 920 439.6 mm³.
+        [Fact]
+        public void FrameFrameEndCutStopsTheMemberAtTheOthersFace()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 2800), new Vector3d(6000, 0, 2800), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameFrameEnd(beam, column, default, 10).Create();
+
+            Assert.Equal(21920439.6, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
