@@ -535,6 +535,19 @@ namespace Tests
             Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate2));
             Assert.Equal(new object[] { joint.EndPlate1, joint.EndPlate2 }, joint.BoltTop.ConnectedPart);
             Assert.Equal(4, joint.BoltTop.AllBolts.Count);
+            // Each beam's web stiffener where its haunch ends (x = 6000 -/+ 240), as thick as the
+            // haunch's plate (the flange, 9.8), between the flanges (z 3000 -/+ (120 - 9.8)).
+            Assert.Equal(new[] { new[] { (5755.1, 5764.9), (2889.8, 3110.2) }, new[] { (6235.1, 6244.9), (2889.8, 3110.2) } }, joint.Stiffeners.Select(Box));
+
+            // With the bottom plate: the same haunches, the plate between their plates bolted to
+            // each by the default 2 x 2 grid laid on the haunch's plate (240 √2 = 339.4 long, 120
+            // wide: two bolts fit each way at 2.4 x the hole apart).
+            var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlate { Structure = structure };
+            bottom.CreateConnection(beam1, beam2);
+            Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(bottom.GussetTriangle1));
+            Assert.Equal((bottom.GussetTriangleBottomPlate1, bottom.GussetTriangleBottomPlate2), (bottom.BottomPlate.Plate1, bottom.BottomPlate.Plate2));
+            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate2, bottom.BottomPlate }, bottom.BoltBottomPlate1.ConnectedPart);
+            Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
         }
 
         // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
@@ -569,6 +582,14 @@ namespace Tests
             Assert.Equal(new[] { (-115d, -95d), (2620d, 3140d) }, Box(joint.EndPlate1));
             Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(joint.EndPlate2));
             Assert.Equal((4, 4), (joint.BoltTop.AllBolts.Count, joint.BoltBottom.AllBolts.Count));
+
+            // With the bottom plate: the same end plates, the plate between the haunches' plates
+            // bolted to each by the default 2 x 2 grid.
+            var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlateColumn { Structure = structure };
+            bottom.CreateConnection(column, beam1, beam2);
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(bottom.EndPlate2));
+            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate1, bottom.BottomPlate }, bottom.BoltBottomPlate2.ConnectedPart);
+            Assert.Equal(4, bottom.BoltBottomPlate2.AllBolts.Count);
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end

@@ -60,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// Each beam's haunch under its end at the apex, its end plate over its end and the haunch
         /// (the section 20 over it and 20 under the haunch, 40 wider than the flange, 10 thick),
         /// the plates bolted together; the plates and the haunches welded to their beams, the
-        /// haunches to their plates.
+        /// haunches to their plates; each beam stiffened where its haunch ends.
         /// </summary>
         public override void SetPartsInner()
         {
@@ -70,7 +70,19 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             EndPlate1 = endplate("Haunch.EndPlate1", Beam1, GussetTriangle1, GussetTriangleBottomPlate1);
             EndPlate2 = endplate("Haunch.EndPlate2", Beam2, GussetTriangle2, GussetTriangleBottomPlate2);
             BoltTop = new BoltFrameEndPlate(Beam1, EndPlate1, EndPlate2) { Name = "Haunch.BoltTop" };
-            AddConnectionElementsInner(BoltTop);
+            AddConnectionElementsInner(BoltTop, stiffener(Beam1, GussetTriangle1, GussetTriangleBottomPlate1), stiffener(Beam2, GussetTriangle2, GussetTriangleBottomPlate2));
+        }
+
+        /// <summary>
+        /// The beam's web stiffener where its haunch's sloping plate meets its flange (the
+        /// gusset's far corner): across the web on both sides, between the flanges, as thick as
+        /// the haunch's plate; welded to the beam.
+        /// </summary>
+        private PartStiffener stiffener(Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        {
+            var stiffener = new PartStiffener(beam, gusset.Position + gusset.MainDirection * gusset.Working_Length, StiffenerDock.UpFlange) { Thickness = plate.Thickness };
+            AddConnectionElementsInner(new Weld(beam, stiffener));
+            return stiffener;
         }
 
         private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)

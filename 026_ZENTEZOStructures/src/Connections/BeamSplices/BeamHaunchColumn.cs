@@ -1,4 +1,4 @@
-using ZENTEZO.Structures.Connections.Connectors.Welds;
+using System.IO;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -130,47 +130,28 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Each beam's haunch under its end at the column's face: the gusset as thick as the
-        /// beam's web, as long and as high as the beam is deep, the plate along its sloping edge
-        /// as thick and as wide as the beam's flange; both welded to their beam.
+        /// Each beam's haunch under its end at the column's face.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
-            Part.GussetTriangle1 = new PartGussetTriangle(Part.Beam1, Part.Column);
-            Part.GussetTriangleBottomPlate1 = new PartGussetTriangleBottom(Part.Beam1, Part.Column);
-            Part.GussetTriangle1.LayHaunch(Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, false, true);
-            Part.GussetTriangle2 = new PartGussetTriangle(Part.Beam2, Part.Column);
-            Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(Part.Beam2, Part.Column);
-            Part.GussetTriangle2.LayHaunch(Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, false, true);
-            AddConnectionElementsInner(new Weld(Part.Beam1, Part.GussetTriangle1), new Weld(Part.Beam1, Part.GussetTriangleBottomPlate1), new Weld(Part.Beam2, Part.GussetTriangle2), new Weld(Part.Beam2, Part.GussetTriangleBottomPlate2));
+            (Part.GussetTriangle1, Part.GussetTriangleBottomPlate1) = LayHaunch(Part.Beam1);
+            (Part.GussetTriangle2, Part.GussetTriangleBottomPlate2) = LayHaunch(Part.Beam2);
         }
 
 
         /// <summary>
-        /// Each beam's end plate of its defaults (20 thick, as wide as the beam, 20 over it),
-        /// reaching 20 under its haunch; BoltTop bolts Beam1's plate, BoltBottom Beam2's to the
-        /// column. The plates are welded to their beams and haunches.
+        /// Each beam's end plate over its end and haunch; BoltTop bolts Beam1's plate, BoltBottom
+        /// Beam2's to the column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
-            Part.EndPlate1 = endplate("HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
-            Part.EndPlate2 = endplate("HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
+            Part.EndPlate1 = LayEndPlate("HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
+            Part.EndPlate2 = LayEndPlate("HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
             Part.BoltTop = new BoltFrameEndPlate("HC.BoltTop", Part.Beam1, Part.EndPlate1);
             Part.BoltBottom = new BoltFrameEndPlate("HC.BoltBottom", Part.Beam2, Part.EndPlate2);
             AddConnectionElementsInner(Part.BoltTop, Part.BoltBottom);
-        }
-
-        private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
-        {
-            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
-            AddConnectionElementsInner(endplate);
-            endplate.SetDefault();
-            endplate.BottomDifference += (float)gusset.Height;
-            endplate.Lenght += (float)gusset.Height;
-            AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
-            return endplate;
         }
 
     }

@@ -6,6 +6,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.FemModels;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 using System.Runtime.CompilerServices;
 
 namespace ZENTEZO.Structures.Connections.BeamSplices
@@ -155,6 +156,35 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         protected override ConnectionFemModelInfo GetFemModelInfoInner()
         {
             return CreateFemModelInfo(Column, false, Beam1, Beam2);
+        }
+
+        /// <summary>
+        /// The beam's haunch under its end at the column's face: the gusset as thick as the beam's
+        /// web, as long and as high as the beam is deep, the plate along its sloping edge as thick
+        /// and as wide as the beam's flange; both welded to the beam.
+        /// </summary>
+        protected (PartGussetTriangle, PartGussetTriangleBottom) LayHaunch(SteelBeam beam)
+        {
+            var gusset = new PartGussetTriangle(beam, Column);
+            var plate = new PartGussetTriangleBottom(beam, Column);
+            gusset.LayHaunch(plate, beam, Column, false, true);
+            AddConnectionElementsInner(new Weld(beam, gusset), new Weld(beam, plate));
+            return (gusset, plate);
+        }
+
+        /// <summary>
+        /// The beam's end plate of its defaults (20 thick, as wide as the beam, 20 over it),
+        /// reaching 20 under its haunch, welded to the beam and the haunch.
+        /// </summary>
+        protected PartPlateFrameEndRectangle LayEndPlate(string name, SteelBeam beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        {
+            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
+            AddConnectionElementsInner(endplate);
+            endplate.SetDefault();
+            endplate.BottomDifference += (float)gusset.Height;
+            endplate.Lenght += (float)gusset.Height;
+            AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
+            return endplate;
         }
 
         /// <summary>

@@ -908,6 +908,28 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchBottomPlateConnection(BeamHaunchBottomPlate[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchBottomPlate[] ReadBeamhaunchBottomPlateConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void WriteBeamhaunchBottomPlateColumnConnection(BeamHaunchBottomPlateColumn[] connections)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BeamHaunchBottomPlateColumn[] ReadBeamhaunchBottomPlateColumnConnection(string[] datas)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WritebeamhaunchColumnConnection(BeamHaunchColumn[] connections)
         {
         }
