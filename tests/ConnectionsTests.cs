@@ -545,6 +545,7 @@ namespace Tests
             var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlate { Structure = structure };
             bottom.CreateConnection(beam1, beam2);
             Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(bottom.GussetTriangle1));
+            Assert.Equal(joint.Stiffeners.Select(Box), bottom.Stiffeners.Select(Box));
             Assert.Equal((bottom.GussetTriangleBottomPlate1, bottom.GussetTriangleBottomPlate2), (bottom.BottomPlate.Plate1, bottom.BottomPlate.Plate2));
             Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate2, bottom.BottomPlate }, bottom.BoltBottomPlate1.ConnectedPart);
             Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
@@ -1011,6 +1012,46 @@ namespace Tests
             Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
+        // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240
+        // rafter, its end at (3000, 0, 3120): its two angles (L150x100x15) and their bolt group
+        // through the purlin, two rows 20 under its top (3120 + 95 - 20 = 3195) and 200 / 2 - 20 -
+        // 40 = 40 lower (3155), 50 in from its end (y 50; in mm, as the sections); grip 6.5 + 2 x
+        // 15 + 25 = 61.5 giving the 65 long M20.
+        [Fact]
+        public void PurlinAngleBoltJointMakesItsAnglesAndBoltRowsInMillimetres()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt { Structure = structure };
+            joint.CreateConnection(rafter, purlin);
+            Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
+            Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p));
+            Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
+        }
+
+        // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one
+        // from -y: the double angle joint bolts each to its angle by its named bolt (M22 x 50), the
+        // first at the meeting point moved by (0, 0, 15 + 10) turned 270° about x: (0, 25, 0), the
+        // second as far on the other side: (0, -25, 0).
+        [Fact]
+        public void PurlinDoubleAngleJointBoltsBothPurlins()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3120), new Vector3d(3000, -5000, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            (double, double, double, Frame) at(BoltFrameAngel g) { var b = Assert.Single(g.AllBolts); return (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6), g.Frame); }
+            Assert.Equal((3000d, 25d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
+            Assert.Equal((3000d, -25d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
+        }
+
         // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
         // x = 3000 and running along y: its cleat plate of the fin plate's sizes, 100 along it from
         // the rafter's flange edge (120 / 2: y from 60 to 160), 10 thick on its web's side (x from
@@ -1035,6 +1076,34 @@ namespace Tests
                 joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((40f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == rafter && w.WeldedPart == joint.CleatPlate);
+        }
+
+        // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
+        // round plate 20 thick across the section's hull widened by a tenth (radius sqrt(200^2 +
+        // 200^2) x 1.1 / 2 = 155.563): the second pipe's from x 1980 to 2000, the first's from
+        // 2000 to 2020; four M20 bolts a quarter turn apart on the circle midway between the
+        // pipe's side and the plates' edge ((155.563 + 100) / 2 = 127.782), at the first plate's
+        // mid plane (x 1990), grip 20 + 20 + 25 = 65 giving the 65 long bolt.
+        [Fact]
+        public void PipeSpliceBoltsItsRoundPlatesOnACircle()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var pipe1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(2000, 0, 3000), new CirclePipeSection(100, 8), steel);
+            var pipe2 = new SteelBeam(new Vector3d(2000, 0, 3000), new Vector3d(4000, 0, 3000), new CirclePipeSection(100, 8), steel);
+            structure.AddElements(new StructureBaseElement[] { pipe1, pipe2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltPipe { Structure = structure };
+            joint.CreateConnection(pipe1, pipe2);
+            (double, double)[] along(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+            {
+                var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
+            }
+            Assert.Equal(new[] { (1980d, 2000d), (155.563, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (2000d, 2020d), (155.563, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { (1990d, -127.782, 3000d), (1990d, 0d, 2872.218), (1990d, 0d, 3127.782), (1990d, 127.782, 3000d) },
+                joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
         }
 
         // A HEA200 column (190 deep) between two IPE240 beams (240 deep, flanges 9.8, web 6.2)

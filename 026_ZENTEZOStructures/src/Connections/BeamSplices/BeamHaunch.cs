@@ -73,18 +73,6 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             AddConnectionElementsInner(BoltTop, stiffener(Beam1, GussetTriangle1, GussetTriangleBottomPlate1), stiffener(Beam2, GussetTriangle2, GussetTriangleBottomPlate2));
         }
 
-        /// <summary>
-        /// The beam's web stiffener where its haunch's sloping plate meets its flange (the
-        /// gusset's far corner): across the web on both sides, between the flanges, as thick as
-        /// the haunch's plate; welded to the beam.
-        /// </summary>
-        private PartStiffener stiffener(Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
-        {
-            var stiffener = new PartStiffener(beam, gusset.Position + gusset.MainDirection * gusset.Working_Length, StiffenerDock.UpFlange) { Thickness = plate.Thickness };
-            AddConnectionElementsInner(new Weld(beam, stiffener));
-            return stiffener;
-        }
-
         private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
         {
             var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);

@@ -58,14 +58,13 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Part.BoltBottomPlate1 = new BoltPlatePlate(Part.GussetTriangleBottomPlate2, Part.BottomPlate);
             Part.BoltBottomPlate2 = new BoltPlatePlate(Part.GussetTriangleBottomPlate1, Part.BottomPlate);
 
-            // Runs after all relation lists are rebuilt.
             CreateHaunchs();
         }
 
 
         /// <summary>
         /// Each beam's haunch under its end at the apex, the other beam standing where a column
-        /// would, welded to its beam.
+        /// would, welded to its beam; each beam stiffened where its haunch ends.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
@@ -77,6 +76,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             Part.GussetTriangle2.LayHaunch(Part.GussetTriangleBottomPlate2, Beam2, Beam1, false, false);
             AddConnectionElementsInner(new Weld(Beam1, Part.GussetTriangle1), new Weld(Beam1, Part.GussetTriangleBottomPlate1), new Weld(Beam2, Part.GussetTriangle2), new Weld(Beam2, Part.GussetTriangleBottomPlate2));
+            AddConnectionElementsInner(stiffener(Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1), stiffener(Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2));
         }
 
 

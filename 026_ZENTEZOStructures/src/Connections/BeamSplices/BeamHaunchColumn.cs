@@ -16,8 +16,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     public class BeamHaunchColumn : DoubleBeamColumnHaunchBase
     {
         /// <summary>
-        /// The connection's parts are its own members; SetDefaults and SetPartsInner reach them as
-        /// Part.X.
+        /// The connection's parts are its own members; SetPartsInner reaches them as Part.X.
         /// </summary>
         private BeamHaunchColumn Part => this;
 
@@ -54,8 +53,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Passes true, so the sample gets the fixed end plate, bottom plate and gusset sizes set
-        /// in CreateSampleConnectionInner.
+        /// Passes true, so the sample gets the fixed end plate sizes set in
+        /// CreateSampleConnectionInner.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CreateSampleConnection()
