@@ -9,8 +9,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
     public partial class BeamHaunchBottomPlateColumn
     {
         /// <summary>
-        /// The connection's parts are its own members; SetDefaults and SetPartsInner reach them as
-        /// Part.X.
+        /// The connection's parts are its own members; SetPartsInner reaches them as Part.X.
         /// </summary>
         private BeamHaunchBottomPlateColumn Part => this;
 
@@ -21,7 +20,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate2, not
+        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate2, not
         /// BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate1
@@ -37,7 +36,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// SetPartsInner lists this gusset as an intersection part of BoltBottomPlate1.
+        /// SetPartsInner bolts this plate to the bottom plate by BoltBottomPlate1.
         /// </summary>
         public PartGussetTriangleBottom GussetTriangleBottomPlate2
         {
@@ -60,7 +59,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Intersects Beam1 and EndPlate1; SetDefaults gives it Id 3.
+        /// Bolts EndPlate1 on Beam1.
         /// </summary>
         public BoltFrameEndPlate BoltTop
         {
@@ -69,7 +68,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Intersects Beam2 and EndPlate2; SetDefaults gives it Id 4.
+        /// Bolts EndPlate2 on Beam2.
         /// </summary>
         public BoltFrameEndPlate BoltBottom
         {
@@ -79,7 +78,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// After SetPartsInner its Gussets list holds exactly the two bottom gussets.
+        /// After SetPartsInner its Plate1 and Plate2 are the two haunches' plates.
         /// </summary>
         public TwoGussetBottomPlatePlate BottomPlate
         {
@@ -88,7 +87,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Intersects BottomPlate and GussetTriangleBottomPlate2; Id 2.
+        /// Bolts GussetTriangleBottomPlate2 to BottomPlate.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate1
         {
@@ -97,7 +96,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             set;
         }
         /// <summary>
-        /// Intersects BottomPlate and GussetTriangleBottomPlate1; Id 1.
+        /// Bolts GussetTriangleBottomPlate1 to BottomPlate.
         /// </summary>
         public BoltPlatePlate BoltBottomPlate2
         {
