@@ -734,6 +734,21 @@ namespace Tests
             Assert.Equal(21901847.2, Volume(beam.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // A plate along a member closes no end of it: the plate of a steel beam on the face of a
+        // 400 x 400 concrete column (SteelBeamConcreteConnection1) leaves the column whole:
+        // 400 x 400 x 3000 = 480 000 000 mm³.
+        [Fact]
+        public void PlateOnAMembersFaceLeavesItWhole()
+        {
+            var structure = new Structure(false, true);
+            var column = new ConcreteColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectangleSection(400, 400), new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25"));
+            var beam = new SteelBeam(new Vector3d(200, 0, 3000), new Vector3d(2200, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
+            structure.AddElements(new StructureBaseElement[] { column, beam });
+            new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 { Structure = structure }.CreateConnection(column, beam);
+
+            Assert.Equal(480000000, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -140,8 +140,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             }
             // The member's end nearest the plate is cut square to the plate, on the member's side of
             // it: at the plate's face when OfsetByPlate (else at its mid plane), CutOfset further on.
-            // A plate not laid out yet (no normal, as the pipe bases' offset plates) gives no plane.
-            if (!(ParentElement is Frame frame) || CutPlate == null || CutPlate.Normal.Length == 0) return;
+            if (!(ParentElement is Frame frame) || CutPlate == null) return;
             var atstart = CutPlate.Position.DistanceTo(frame.DrawStart) <= CutPlate.Position.DistanceTo(frame.DrawEnd);
             SetFrameEndCut(frame, PlateFacePlane(CutPlate, frame, atstart, OfsetByPlate, CutOfset), atstart);
         }

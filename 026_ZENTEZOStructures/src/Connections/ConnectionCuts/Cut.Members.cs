@@ -52,23 +52,27 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         /// </summary>
         /// <summary>
         /// Cuts the member's end with the plane (a frame end cut of the cut's joint); the end cut
-        /// the joint made at that end before gives way to it.
+        /// the joint made at that end before gives way to it (no plane: the end stays whole).
         /// </summary>
-        protected void SetFrameEndCut(Frame frame, PlaneD plane, bool isstart)
+        protected void SetFrameEndCut(Frame frame, PlaneD? plane, bool isstart)
         {
             frame.RemoveCut(frame.Cuts.OfType<CutFrameEndGeneral>().Where(c => c.cutedDetail == ParentConnection && c.IsFrameStart == isstart).ToArray());
-            new CutFrameEndGeneral(frame, plane, isstart) { cutedDetail = ParentConnection }.Create();
+            if (plane != null)
+                new CutFrameEndGeneral(frame, plane, isstart) { cutedDetail = ParentConnection }.Create();
         }
 
         /// <summary>
         /// The plane of the main member's face the sub member's end comes to: square to the sub's
-        /// way in, the main section's half extent that way off its axis, ofset further off.
+        /// way in, the main section's half extent that way off its axis, ofset further off; none
+        /// when the sub runs along the main.
         /// </summary>
-        protected static PlaneD FrameFacePlane(Frame main, Frame sub, bool isstart, double ofset)
+        protected static PlaneD? FrameFacePlane(Frame main, Frame sub, bool isstart, double ofset)
         {
             var x = main.DirectionX.Normalize();
             var end = isstart ? sub.DrawStart : sub.DrawEnd;
             var way = isstart ? sub.DrawEnd - sub.DrawStart : sub.DrawStart - sub.DrawEnd;
+            if (way.IsColinearTo(x))
+                return null;
             var n = (way - x * x.Dot(way)).Normalize();
             var bound = main.Section.GetBound();
             var face = System.Math.Abs(n.Dot(main.DirectionY.Normalize())) * bound.Width / 2 + System.Math.Abs(n.Dot(main.DirectionZ.Normalize())) * bound.Height / 2;
@@ -77,10 +81,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         /// <summary>
         /// The plane of the plate's face on the member's side (its mid plane when not atface),
-        /// square to the plate, ofset further on.
+        /// square to the plate, ofset further on; none for a plate along the member (it closes no
+        /// end) or not laid out yet (no normal, as the pipe bases' offset plates).
         /// </summary>
-        protected static PlaneD PlateFacePlane(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate, Frame frame, bool isstart, bool atface, double ofset)
+        protected static PlaneD? PlateFacePlane(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate, Frame frame, bool isstart, bool atface, double ofset)
         {
+            if (plate.Normal.Length == 0 || System.Math.Abs(plate.Normal.Dot(frame.DirectionX)) < 1e-9 * plate.Normal.Length * frame.DirectionX.Length)
+                return null;
             var normal = plate.Normal.Normalize();
             var side = normal.Dot((isstart ? frame.DrawEnd : frame.DrawStart) - plate.Position) < 0 ? -normal : normal;
             return new PlaneD(plate.Position + side * ((atface ? plate.Thickness / 2.0 : 0) + ofset), side);
