@@ -535,6 +535,62 @@ namespace Tests
             Assert.Equal(new[] { (5990d, 6000d), (2620d, 3140d) }, Box(joint.EndPlate2));
             Assert.Equal(new object[] { joint.EndPlate1, joint.EndPlate2 }, joint.BoltTop.ConnectedPart);
             Assert.Equal(4, joint.BoltTop.AllBolts.Count);
+            // Each beam's web stiffener where its haunch ends (x = 6000 -/+ 240), as thick as the
+            // haunch's plate (the flange, 9.8), between the flanges (z 3000 -/+ (120 - 9.8)).
+            Assert.Equal(new[] { new[] { (5755.1, 5764.9), (2889.8, 3110.2) }, new[] { (6235.1, 6244.9), (2889.8, 3110.2) } }, joint.Stiffeners.Select(Box));
+
+            // With the bottom plate: the same haunches, the plate between their plates bolted to
+            // each by the default 2 x 2 grid laid on the haunch's plate (240 √2 = 339.4 long, 120
+            // wide: two bolts fit each way at 2.4 x the hole apart).
+            var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlate { Structure = structure };
+            bottom.CreateConnection(beam1, beam2);
+            Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(bottom.GussetTriangle1));
+            Assert.Equal(joint.Stiffeners.Select(Box), bottom.Stiffeners.Select(Box));
+            Assert.Equal((bottom.GussetTriangleBottomPlate1, bottom.GussetTriangleBottomPlate2), (bottom.BottomPlate.Plate1, bottom.BottomPlate.Plate2));
+            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate2, bottom.BottomPlate }, bottom.BoltBottomPlate1.ConnectedPart);
+            Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
+        }
+
+        // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
+        // deep), each ending 20 off its face (x = -/+ 115), chosen as the user picks them: each
+        // beam's haunch under its end, as long and as high as the beam is deep (Beam2's x from 115
+        // to 355, z from 2640 to 2880), and its end plate of the defaults, 20 thick, 120 wide,
+        // from 20 over the beam (3140) to 20 under the haunch (2620): 520 long, on the beam's end
+        // against the column's face (x from 95 to 115); each plate's 2 x 2 bolts at the flanges.
+        [Fact]
+        public void ColumnHaunchLaysAHaunchAndABoltedEndPlateOnEachBeam()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            var parameters = joint.GetConstructorparameter().Cast<ZENTEZO.Structures.Connections.ConnectionCreaterParameterElement>().ToArray();
+            parameters[0].SelectedElements = new[] { column };
+            parameters[1].SelectedElements = new[] { beam1 };
+            parameters[2].SelectedElements = new[] { beam2 };
+            Assert.True(joint.CreateWithConcturcutionparameters(parameters));
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (115d, 355d), (2640d, 2880d) }, Box(joint.GussetTriangle2));
+            Assert.Equal(new[] { "PL20x120x520", "PL20x120x520" }, new[] { joint.EndPlate1, joint.EndPlate2 }.Select(p => p.GetSectionString()));
+            Assert.Equal(new[] { (-115d, -95d), (2620d, 3140d) }, Box(joint.EndPlate1));
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(joint.EndPlate2));
+            Assert.Equal((4, 4), (joint.BoltTop.AllBolts.Count, joint.BoltBottom.AllBolts.Count));
+
+            // With the bottom plate: the same end plates, the plate between the haunches' plates
+            // bolted to each by the default 2 x 2 grid.
+            var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlateColumn { Structure = structure };
+            bottom.CreateConnection(column, beam1, beam2);
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(bottom.EndPlate2));
+            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate1, bottom.BottomPlate }, bottom.BoltBottomPlate2.ConnectedPart);
+            Assert.Equal(4, bottom.BoltBottomPlate2.AllBolts.Count);
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end
@@ -974,6 +1030,27 @@ namespace Tests
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
             Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, joint.Bolt.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p));
             Assert.All(joint.Bolt.AllBolts, b => Assert.Equal((65f, 20f), (b.Length, b.BoltDiameter)));
+        }
+
+        // Two 200 wide purlins (HEA200, web 6.5) meeting on an IPE240 rafter at (3000, 0, 3120),
+        // one from +y, one from -y: the double bolted angle joint bolts each to its angle in the
+        // bolted angle joint's rows, 50 in from its end (y +/-50), 3195 and 3155 high; grip 6.5 +
+        // 15 + 25 = 46.5 giving the 50 long M20.
+        [Fact]
+        public void PurlinDoubleAngleBoltJointBoltsBothPurlinsInRows()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin1 = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var purlin2 = new SteelBeam(new Vector3d(3000, 0, 3120), new Vector3d(3000, -5000, 3120), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin1, purlin2 });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngleBolt { Structure = structure };
+            joint.CreateConnection(rafter, purlin1, purlin2);
+            (double, double, double)[] at(BoltFrameAngel g) => g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (3000d, 50d, 3155d), (3000d, 50d, 3195d) }, at(joint.BoltSub1));
+            Assert.Equal(new[] { (3000d, -50d, 3155d), (3000d, -50d, 3195d) }, at(joint.BoltSub2));
+            Assert.All(joint.BoltSub1.AllBolts.Concat(joint.BoltSub2.AllBolts), b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
         }
 
         // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one

@@ -2,6 +2,9 @@ using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Windows.Media.Media3D;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
+using ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners;
+using ZENTEZO.Structures.Connections.Connectors.Welds;
 
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
@@ -101,6 +104,18 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         public override void SetPartsInner()
         {
 
+        }
+
+        /// <summary>
+        /// The beam's web stiffener where its haunch's sloping plate meets its flange (the
+        /// gusset's far corner): across the web on both sides, between the flanges, as thick as
+        /// the haunch's plate; welded to the beam.
+        /// </summary>
+        protected PartStiffener stiffener(Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        {
+            var stiffener = new PartStiffener(beam, gusset.Position + gusset.MainDirection * gusset.Working_Length, StiffenerDock.UpFlange) { Thickness = plate.Thickness };
+            AddConnectionElementsInner(new Weld(beam, stiffener));
+            return stiffener;
         }
   
     }
