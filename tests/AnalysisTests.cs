@@ -657,6 +657,38 @@ namespace Tests
             Assert.Equal(25000 * 0.3 * 4 * 3, fe.Nodes.Where(n => n.Position.z == 0).Sum(n => n.GetReactionForces(dead)[2]), 1.0);
         }
 
+        // A 4 m x 4 m slab 0.2 m thick (25 kN/m³) resting on four weightless beams that cross
+        // at its corners and run 1 m past them to pinned ends: its weight γ t A = 80 kN reaches
+        // the beams only where its shells share their nodes, and by the plan's symmetry each of
+        // the eight beam ends carries 10 kN.
+        [Fact]
+        public void SlabOnFourBeamsHandsItsWeightToTheirEnds()
+        {
+            var structure = new Structure(false, true);
+            var slab = new ZENTEZO.Structures.StructureElements.Floors.FloorConcrete(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new Vector3d(4000, 4000, 3000), new Vector3d(0, 4000, 3000)))
+            {
+                Material = new FrameConcreteMaterial(30000, 0, 25, 1e-5f, "C30"),
+                Section = new ZENTEZO.Structures.StructureElements.Floors.FloorSectionDuz { TConcrete = 200 },
+            };
+            var steel = new FrameSteelMaterial("S0") { E = 210000, PoissonRatio = 0.3f };
+            var beams = new[] { 0, 4000 }.SelectMany(a => new[] { new SteelBeam(new Vector3d(a, -1000, 3000), new Vector3d(a, 5000, 3000), Ipe(), steel), new SteelBeam(new Vector3d(-1000, a, 3000), new Vector3d(5000, a, 3000), Ipe(), steel) }).ToArray();
+            foreach (var beam in beams)
+            {
+                beam.Start_Restrain = Held(true, true, true, false, false, false);
+                beam.End_Restrain = Held(true, true, true, false, false, false);
+            }
+            structure.AddElements(beams.Cast<StructureBaseElement>().Concat(new[] { slab }).ToArray());
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false, SelfWeightFactor = 1 };
+            dead.AutomaticSelfWeight.ValueZ = true;
+            structure.LoadManager.Add(dead);
+
+            var fe = structure.GetFiniteElementStructure();
+            new Solver(fe).SolveLinearStatic(new LoadCase[] { dead }, out int? zeropivot);
+
+            Assert.Null(zeropivot);
+            Assert.All(beams.SelectMany(b => new[] { b.Start, b.End }), p => Assert.Equal(10000, fe.FindNode(M(p)).GetReactionForces(dead)[2], 1));
+        }
+
         // A concrete wall 4 m long, 3 m high and 0.2 m thick (25 kN/m³) held on its base, with a
         // 1 m x 1 m window: under its own weight its base carries γ t (4 · 3 - 1 · 1).
         [Fact]

@@ -32,8 +32,10 @@ namespace ZENTEZO.Structures.ElementConnectors
         }
 
         /// <summary>
-        /// By default surfaces are connected and finite-element connection data is cleared
-        /// automatically; passing false keeps existing data.
+        /// By default finite-element connection data is cleared automatically; passing false keeps
+        /// existing data. Walls and slabs need no links here (connectsurface is not read): the
+        /// FeStructureCreater meshes them on the structure's nodes, so members along and ending on
+        /// them share their nodes.
         /// </summary>
         public static void ConnectAllStructure(Structure yapı, ForceConnectElementInfoBase[] constaints
             = null, bool connectsurface = true, bool autoclearfeconnectdata = true)
