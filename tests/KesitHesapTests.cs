@@ -565,8 +565,12 @@ namespace Tests
         // 6.6), leff,nc = α m of Figure 6.11, m = 26.9, e = 30, m2 = 110.2 - 85.1 = 25.1 mm: λ1 =
         // 26.9 / 56.9 = 0.4728, λ2 = 25.1 / 56.9 = 0.4411; between the curves (λ2 0.4: 6.7 at λ1
         // 0.4, 6.1 at 0.5; λ2 0.5: 6.2, 5.75) α = 6.1027, leff = min(2π m = 169.02, 164.16) mm.
+        // 30 kN at the tip: the column's top N = -40.5 kN, M2 = 40.5 · 2.095 = 84.85 kNm (A =
+        // 5105 mm², Iy = 3509.45 cm⁴, z = 95 - 10 = 85 mm), σcom,Ed = 7.93 + 205.5 = 213.44 MPa >
+        // 0.7 · 235, kwc = 1.7 - 213.44 / 235 = 0.792 (6.2.6.2 (2)), Fc,wc,Rd = 0.792 · 128.86 =
+        // 102.02 kN.
         [Fact]
-        public void EndPlateRowUnderTheFlangeTakesAlphaOfFigure611()
+        public void EndPlateRowUnderTheFlangeTakesAlphaAndTheColumnWebKwc()
         {
             var yapi = new Structure(false, true);
             var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
@@ -580,10 +584,11 @@ namespace Tests
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
-            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
 
             BirlesimTasarla(yapi, out string text);
             Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
+            Assert.Contains("σcom,Ed = 213.44 MPa, kwc = 0.792, Fc,wc,Rd = 102.02 kN", text);
         }
 
         // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x

@@ -1060,8 +1060,8 @@ namespace KesitHesap.Conn.Temp
                 /// EN 1993-1-8 6.2.6.2, kolon gövdesi enine basınçta: beff,c,wc = tfb + 5 (tfc + s)
                 /// + sp (sp = 2 tp alın levhadan 45°, başlık kaynağı sayılmadan), dwc = hc - 2 (tfc
                 /// + s), λp = 0.932 √(beff dwc fy / (E twc²)), ρ; β (Table 5.4: tek yanlı 1, karşı
-                /// kirişle 0) ile ω (Table 6.3), kwc = 1: Fc,wc,Rd = ω ρ beff twc fy / γM0; k2 =
-                /// 0.7 beff twc / dc.
+                /// kirişle 0) ile ω (Table 6.3): Fc,wc,Rd = ω ρ beff twc fy / γM0, kombinasyonun kwc'si
+                /// ile çarpılır (TempBulonHes.Kwc); k2 = 0.7 beff twc / dc.
                 /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp2(Frame Column, Frame Beam, PartPlate Alinlevha,
@@ -1363,6 +1363,7 @@ namespace KesitHesap.Conn.Temp
             double FtRd = (bulday as EC_Func.BulonDayanimEN90)?.Rtens ?? 0, bp = LevhaMax.Y - LevhaMin.Y, mplAlin = 0.25 * tLevha * tLevha * fyLevha / EC_Func.GamaM0;
             double twc = (Column?.Section.tw ?? 0) / 1000, tfc = (Column?.Section.tfs ?? 0) / 1000, rc = ((Column?.Section as ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0) / 1000, mplKolon = Column == null ? 0 : 0.25 * tfc * tfc * Fy(Column) / EC_Func.GamaM0;
             KolonSis = Column == null ? null : new KolonYuzeySistemi();
+            Kolon = Column;
             Siralar = new List<(List<SingleBoltInfo>, SingleBoltInfo.Comp3)>();
             foreach (var sira in Enumerable.Range(0, BulonYer.Length).GroupBy(i => Math.Round(BulonYer[i].X, 4)))
             {
@@ -1404,6 +1405,25 @@ namespace KesitHesap.Conn.Temp
         bool Ankrajli;
         Tesir[] UcTesir;
         Frame Cubuk;
+        /// <summary>The column behind the plate (its web's components) and its end forces at the joint by load case.</summary>
+        Frame Kolon;
+        Tesir[] KolonTesir;
+
+        /// <summary>
+        /// EN 1993-1-8 6.2.6.2 (2): the column web's largest longitudinal compression at its root
+        /// radius under the combination, σcom,Ed = -N / A + |M2| z / Iy (z = hc / 2 - tfc - rc, its
+        /// end forces at the joint); kwc = 1 where σcom,Ed ≤ 0.7 fy,wc, else 1.7 - σcom,Ed / fy,wc.
+        /// </summary>
+        double Kwc(CombEkYonetmelik cmb, out double sigcom)
+        {
+            sigcom = 0;
+            if (KolonTesir == null) return 1;
+            float StrtGpUzak = 0;
+            var T = cmb.Res(KolonTesir, Kolon, ref StrtGpUzak);
+            double z = Kolon.Height / 2000 - Kolon.Section.tfs / 1000 - ((Kolon.Section as ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection)?.r1 ?? 0) / 1000, fy = Fy(Kolon);
+            sigcom = -T.N / (Kolon.Section.Area * 1e-6) + Math.Abs(T.M2) * z / (Kolon.Section.MomentOfInertiaY * 1e-12);
+            return sigcom <= 0.7 * fy ? 1 : 1.7 - sigcom / fy;
+        }
 
         /// <summary>
         /// The concrete under the plate: fck (kN/m²) and fjd = βj α fcd (EN 1993-1-8 6.2.5 (7),
@@ -1481,6 +1501,7 @@ namespace KesitHesap.Conn.Temp
             var tbh = new TempBulonHes(SetBoldDesign, blt, ank, Alinlevha, BulonYardimLevh, ForcePnt, EndFrame.DirectionX, EndFrame.DirectionZ, EndFrame,
                 AlinlevhaRijitlestirici, KolonEtKal4BoltAraChck, AlinYapisikFrm, AtlaKolonGovEgilChk, KarsiKirisVar, BulonLevhayaBagli)
             { OutCombColCel = OutComb, UcTesir = ucTesir, Cubuk = EndFrame };
+            if (tbh.Kolon != null) TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(tbh.Kolon, cnn, out _, out tbh.KolonTesir);
             return tbh;
         }
 
@@ -1854,7 +1875,7 @@ namespace KesitHesap.Conn.Temp
                         gl = Math.Min(gl, EC_Func.Oran(b.Comp5AlinEgil.TensionRd, F));
                         gc = Math.Min(gc, govde == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(b.Comp4KolBasEgil.TensionRd, govde.WebTensionRd), F));
                     }
-                    gc = Math.Min(gc, KolonSis == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, KolonSis.Comp2KolGovEzil.WebCompressionRd), Ft));
+                    gc = Math.Min(gc, KolonSis == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, Kwc(cs.Komb, out _) * KolonSis.Comp2KolGovEzil.WebCompressionRd), Ft));
                 }
                 if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
                 GKBulon = Math.Min(GKBulon, gb);
@@ -1895,7 +1916,10 @@ namespace KesitHesap.Conn.Temp
                     + (govde == null ? "" : DesignMap.Localize("; kolon başlığı {0:0.##} kN, gövdesi çekmede {1:0.##} kN", "; column flange {0:0.##} kN, its web in tension {1:0.##} kN", bulonlar[0].Comp4KolBasEgil.TensionRd, govde.WebTensionRd)));
             }
             if (KolonSis != null)
-                dbase.Add(DesignMap.Localize("Kolon gövdesi: kesme Vwp,Rd / β = {0:0.##} kN, basınç Fc,wc,Rd = {1:0.##} kN, güvenlik {2:0.###}", "Column web: shear Vwp,Rd / β = {0:0.##} kN, compression Fc,wc,Rd = {1:0.##} kN, safety {2:0.###}", KolonSis.Comp1KolGovKes.WebPlateShearRd, KolonSis.Comp2KolGovEzil.WebCompressionRd, GKBetonEzil));
+            {
+                double kwc = Kwc(cs.Komb, out double sigcom);
+                dbase.Add(DesignMap.Localize("Kolon gövdesi: kesme Vwp,Rd / β = {0:0.##} kN, basınç σcom,Ed = {3:0.##} MPa, kwc = {4:0.###}, Fc,wc,Rd = {1:0.##} kN, güvenlik {2:0.###}", "Column web: shear Vwp,Rd / β = {0:0.##} kN, compression σcom,Ed = {3:0.##} MPa, kwc = {4:0.###}, Fc,wc,Rd = {1:0.##} kN, safety {2:0.###}", KolonSis.Comp1KolGovKes.WebPlateShearRd, kwc * KolonSis.Comp2KolGovEzil.WebCompressionRd, GKBetonEzil, sigcom / 1000, kwc));
+            }
         }
 
         internal double BetonMaksimumGerilme
