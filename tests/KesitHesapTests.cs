@@ -568,7 +568,9 @@ namespace Tests
         // 30 kN at the tip: the column's top N = -40.5 kN, M2 = 40.5 · 2.095 = 84.85 kNm (A =
         // 5105 mm², Iy = 3509.45 cm⁴, z = 95 - 10 = 85 mm), σcom,Ed = 7.93 + 205.5 = 213.44 MPa >
         // 0.7 · 235, kwc = 1.7 - 213.44 / 235 = 0.792 (6.2.6.2 (2)), Fc,wc,Rd = 0.792 · 128.86 =
-        // 102.02 kN.
+        // 102.02 kN. The beam's flange in compression (6.2.6.7, class 1: 56.9 / 9.8 ≤ 10, 220.4 /
+        // 6.2 ≤ 83): Wpl = 120 · 9.8 · 230.2 + 6.2 · 220.4² / 4 = 346.0 cm³, Mc,Rd = 81.31 kNm,
+        // Fc,fb,Rd = 81.31 / 0.2302 = 353.22 kN.
         [Fact]
         public void EndPlateRowUnderTheFlangeTakesAlphaAndTheColumnWebKwc()
         {
@@ -589,6 +591,7 @@ namespace Tests
             BirlesimTasarla(yapi, out string text);
             Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
             Assert.Contains("σcom,Ed = 213.44 MPa, kwc = 0.792, Fc,wc,Rd = 102.02 kN", text);
+            Assert.Contains("Fc,fb,Rd = 353.22 kN", text);
         }
 
         // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x

@@ -1118,12 +1118,24 @@ namespace KesitHesap.Conn.Temp
             internal class Comp7
             {
                 internal bool Elastik;
+                internal double FlangeCompressionRd;
 
                 #region Constructors and destructors
 
+                /// <summary>
+                /// EN 1993-1-8 6.2.6.7, kirişin başlığı ve gövdesi basınçta: Fc,fb,Rd = Mc,Rd / (h -
+                /// tfb), Mc,Rd = Wpl fy / γM0, Wpl = b tf (h - tf) + tw (h - 2 tf)² / 4; kesit sınıf 3
+                /// ise (EN 1993-1-1 Table 5.2: başlık c / tf > 10 ε ya da gövde c / tw > 83 ε)
+                /// Elastik, Wel = Iy / (h / 2) ile.
+                /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp7(List<Rijitlestirici> RijitKabulAlin, Frame beam)
-                {  }
+                {
+                    double h = beam.Height, tf = beam.Section.tfs, tw = beam.Section.tw, eps = Math.Sqrt(235e3 / Fy(beam));
+                    Elastik = (beam.Width - tw) / 2 / tf > 10 * eps || (h - 2 * tf) / tw > 83 * eps;
+                    double W = Elastik ? beam.Section.MomentOfInertiaY / (h / 2) : beam.Width * tf * (h - tf) + tw * (h - 2 * tf) * (h - 2 * tf) / 4;
+                    FlangeCompressionRd = W * 1e-9 * Fy(beam) / EC_Func.GamaM0 / ((h - tf) / 1000);
+                }
                 #endregion
             }
 
@@ -1356,7 +1368,8 @@ namespace KesitHesap.Conn.Temp
         /// twb / 2, e to the plate's side, the first under the flange leff,nc = α m; beyond its
         /// flange the row outside the flange, mx = u - hb / 2, ex to the plate's end, w = 2 v) and, against a column, of its flange (Comp4,
         /// Table 6.4 inner row, m = v - twc / 2 - 0.8 rc, e = bc / 2 - v), with the column web in
-        /// tension (Comp3), shear and compression (Comp1, Comp2); the flange welds are left out of m.
+        /// tension (Comp3), shear and compression (Comp1, Comp2) and the beam's flange in
+        /// compression (Comp7); the flange welds are left out of m.
         /// </summary>
         void BilesenKur(Frame Kiris, Frame Column, bool KarsiKirisVar, PartPlate Alinlevha)
         {
@@ -1387,6 +1400,7 @@ namespace KesitHesap.Conn.Temp
                 KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
                 Siralar.Add((bulonlar, KolonSis?.Comp3KolGovCek));
             }
+            Comp7KirGuseBas = new SingleBoltInfo.Comp7(null, Kiris);
         }
 
         /// <summary>The member's steel fy in kN/m² (S235 where it has none).</summary>
@@ -1876,6 +1890,7 @@ namespace KesitHesap.Conn.Temp
                         gc = Math.Min(gc, govde == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(b.Comp4KolBasEgil.TensionRd, govde.WebTensionRd), F));
                     }
                     gc = Math.Min(gc, KolonSis == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, Kwc(cs.Komb, out _) * KolonSis.Comp2KolGovEzil.WebCompressionRd), Ft));
+                    gc = Math.Min(gc, EC_Func.Oran(Comp7KirGuseBas.FlangeCompressionRd, Ft));
                 }
                 if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
                 GKBulon = Math.Min(GKBulon, gb);
@@ -1915,6 +1930,8 @@ namespace KesitHesap.Conn.Temp
                 dbase.Add(DesignMap.Localize("Sıra {0}: alın levha T parçası m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", "Row {0}: end plate T-stub m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", ++sn, a.MomentArm * 1000, a.leff * 1000, a.TensionRd)
                     + (govde == null ? "" : DesignMap.Localize("; kolon başlığı {0:0.##} kN, gövdesi çekmede {1:0.##} kN", "; column flange {0:0.##} kN, its web in tension {1:0.##} kN", bulonlar[0].Comp4KolBasEgil.TensionRd, govde.WebTensionRd)));
             }
+            if (Comp7KirGuseBas != null)
+                dbase.Add(DesignMap.Localize("Kiriş başlığı basınçta: Fc,fb,Rd = {0:0.##} kN{1}", "Beam flange in compression: Fc,fb,Rd = {0:0.##} kN{1}", Comp7KirGuseBas.FlangeCompressionRd, Comp7KirGuseBas.Elastik ? " (Wel)" : ""));
             if (KolonSis != null)
             {
                 double kwc = Kwc(cs.Komb, out double sigcom);
