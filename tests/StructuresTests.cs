@@ -80,6 +80,23 @@ namespace Tests
             Assert.Same(s500, copy.ConcreRebarInfo.Material);
             Assert.Same(copy, copy.ConcreRebarInfo.Parent);
         }
+
+        // A 6 x 4 m roof sheeting at z = 4 m copied 5 m along Y (the main window's Copy): the copy
+        // lies at y = 5000..9000 on the same corners' x and z, and keeps its cleared snow box.
+        [Fact]
+        public void CopiedSheetingMovesItsOutlineAndKeepsItsLoadBoxes()
+        {
+            var structure = new Structure(false, true);
+            var roof = new ZENTEZO.Structures.StructureElements.Sheetings.Sheeting(new[] { new Vector3d(0, 0, 4000), new Vector3d(6000, 0, 4000), new Vector3d(6000, 4000, 4000), new Vector3d(0, 4000, 4000) }) { IsSnowLoad = false };
+            structure.AddElements(roof);
+
+            var copy = (ZENTEZO.Structures.StructureElements.Sheetings.Sheeting)new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { roof }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements.Single();
+
+            Assert.Equal(new[] { new Vector3d(0, 5000, 4000), new Vector3d(6000, 5000, 4000), new Vector3d(6000, 9000, 4000), new Vector3d(0, 9000, 4000) }, copy.Vertices);
+            Assert.Equal(new Vector3d(0, 0, 4000), roof.Vertices[0]);
+            Assert.False(copy.IsSnowLoad);
+        }
     }
 
     public class IdenticalPartsTests

@@ -43,9 +43,9 @@ namespace ZENTEZO.Editor.Connections.Anchors
         }
 
         /// <summary>
-        /// The button of the selected shapes' kind is checked and its fields edit every selected
-        /// shape; the buttons of the other kinds are hidden. No part holds a straight anchor, so
-        /// its button stays hidden.
+        /// The button of the selected shapes' kind is checked (none when their kinds differ) and
+        /// its fields edit every selected shape; the other kinds' buttons change the shapes' kind.
+        /// No part holds a straight anchor, so its button stays hidden.
         /// </summary>
         private void SetMode()
         {
@@ -57,9 +57,9 @@ namespace ZENTEZO.Editor.Connections.Anchors
             this.checkBox.SetBinding(ToggleButton.IsCheckedProperty, this.GetPropertyValue<AnchorShapeBase, bool>(all, p => p.IsAutoTopLength).ToBinding());
             this.textbox_autotoplength.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeBase, float>(all, p => p.MinBoltOfsetLength).ToBinding());
             this.button_anchordüz.Visibility = Visibility.Hidden;
+            this.button_anchorsade.IsChecked = this.button_L.IsChecked = this.button_Lround.IsChecked = false;
 
             var plate = all.OfType<AnchorShapeFlootBolt>().ToArray();
-            this.button_anchorsade.Visibility = plate.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
             if (plate.Length == all.Length)
             {
                 this.button_anchorsade.IsChecked = true;
@@ -69,7 +69,6 @@ namespace ZENTEZO.Editor.Connections.Anchors
                 this.editor_bottomplateT.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeFlootBolt, float>(plate, p => p.BottomPlateT).ToBinding());
             }
             var l = all.OfType<AnchorShapeL>().ToArray();
-            this.button_L.Visibility = l.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
             if (l.Length == all.Length)
             {
                 this.button_L.IsChecked = true;
@@ -78,7 +77,6 @@ namespace ZENTEZO.Editor.Connections.Anchors
                 this.editor_Lwidth.SetBinding(TextBox.TextProperty, this.GetPropertyValue<AnchorShapeL, float>(l, p => p.b).ToBinding());
             }
             var radius = all.OfType<AnchorShapeRadius>().ToArray();
-            this.button_Lround.Visibility = radius.Length == all.Length ? Visibility.Visible : Visibility.Hidden;
             if (radius.Length == all.Length)
             {
                 this.button_Lround.IsChecked = true;
@@ -123,6 +121,7 @@ namespace ZENTEZO.Editor.Connections.Anchors
             this.grid_Lround.Visibility = Visibility.Collapsed;
             this.grid_editor_tip1.Visibility = Visibility.Collapsed;
             this.grid_editor_tip2.Visibility = Visibility.Visible;
+            this.ChangeShapeKind(sender);
         }
 
         private void button_Lround_Click(object sender, RoutedEventArgs e)
@@ -130,6 +129,7 @@ namespace ZENTEZO.Editor.Connections.Anchors
             this.grid_düz.Visibility = Visibility.Collapsed;
             this.grid_L.Visibility = Visibility.Collapsed;
             this.grid_Lround.Visibility = Visibility.Visible;
+            this.ChangeShapeKind(sender);
         }
 
         /// <summary>
@@ -142,6 +142,30 @@ namespace ZENTEZO.Editor.Connections.Anchors
             this.grid_Lround.Visibility = Visibility.Collapsed;
             this.grid_editor_tip1.Visibility = Visibility.Visible;
             this.grid_editor_tip2.Visibility = Visibility.Collapsed;
+            this.ChangeShapeKind(sender);
+        }
+
+        /// <summary>
+        /// A kind chosen by the user: each selected anchor takes a new shape of that kind holding
+        /// the sizes its old shape had, as the chamfer editor gives each part a new cut of the
+        /// chosen kind. Calls from SetMode (no sender) change nothing.
+        /// </summary>
+        private void ChangeShapeKind(object sender)
+        {
+            var type = this.GetShapeType();
+            if (sender == null || this.Anchors == null || type == null || this.shapes.All(p => p?.GetType() == type))
+                return;
+            var newshapes = this.Anchors.Select(a =>
+            {
+                var shape = (AnchorShapeBase)Activator.CreateInstance(type);
+                foreach (var property in typeof(AnchorShapeBase).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly).Where(p => p.CanWrite && a.Shape != null))
+                    property.SetValue(shape, property.GetValue(a.Shape));
+                return shape;
+            }).ToArray();
+            new MultiValueProperty(nameof(AnchorBolt.Shape), this.Anchors).SetPropertyValues(newshapes);
+            EditorServises.RequestRedraw(this, this.ParentObjects ?? this.Anchors);
+            this.shapes = newshapes;
+            this.SetMode();
         }
         #endregion
     }

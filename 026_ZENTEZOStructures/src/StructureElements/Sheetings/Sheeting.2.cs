@@ -124,13 +124,33 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
 
 
+        /// <summary>
+        /// The copy takes the sheeting's properties and its outline and holes moved by the copy's
+        /// transformation.
+        /// </summary>
         public override ICopyObject CreateCopy(ZENTEZO.Structures.CopyOperations.CopyData data)
         {
-            return null;
+            var copy = (Sheeting)this.CreateCopyProperties();
+            var wires = this.Wires.Select(w => new SurfaceElements.Wire(w.GetPoints().Select(data.MovePoint).ToArray())).ToArray();
+            copy.CreateWireShape(wires[0], wires.Skip(1).ToArray());
+            copy.RawNormal = data.TransformNormal(this.RawNormal);
+            return copy;
         }
+        /// <summary>
+        /// The copier's copy: the sheeting moved by the transformation, in the same structure.
+        /// </summary>
+        public override StructureElement NewDublicate(MatrixDG transformation)
+        {
+            var copy = (Sheeting)this.CreateCopy(new ZENTEZO.Structures.CopyOperations.CopyData { Transform = transformation });
+            copy.Structure = this.Structure;
+            return copy;
+        }
+        /// <summary>
+        /// A sheeting with this one's properties (name, material, thickness, load boxes), no outline.
+        /// </summary>
         public override StructureElement CreateCopyProperties()
         {
-            return null;
+            return new Sheeting { Name = this.Name, Material = this.Material, _thicknes = this._thicknes, IsSnowLoad = this.IsSnowLoad, IsWindLoad = this.IsWindLoad, RawNormal = this.RawNormal, MeshOfsetFromSolid = this.MeshOfsetFromSolid };
         }
         public override string GetObjectStringInfo(bool issimple)
         {
