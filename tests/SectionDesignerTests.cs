@@ -225,6 +225,10 @@ namespace Tests
             Assert.Equal((6459.0, 150f, 200f), (Math.Round(welded.Area), welded.GetBound().Width, welded.GetBound().Height));
             Assert.Equal(38540333, welded.MomentOfInertiaY, 10.0);
             Assert.Equal(21548604, welded.MomentOfInertiaZ, 10.0);
+            // A copy (as a member's design takes it) given another channel leaves the group's own.
+            var copy = (GroupSectionDoubleChannelWelded)welded.CreateCopy();
+            copy.Channel = new ChannelSection(100, 5, 10, 50);
+            Assert.Equal(200f, welded.Channel.H);
 
             var haunch = new HaunchSection(new WideFlangeSection(200, 10, 10, 100), 100, 10, 10, 100);
             Assert.Equal((5800.0, 310f), (Math.Round(haunch.Area), haunch.GetBound().Height));

@@ -126,7 +126,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// </summary>
         public bool bReplication { get; set; }
 
-        private readonly Dictionary<string, GeometricSection> namedsections = new Dictionary<string, GeometricSection>();
+        private Dictionary<string, GeometricSection> namedsections = new Dictionary<string, GeometricSection>();
 
         /// <summary>
         /// The section the group holds under the name (null when none).
@@ -152,9 +152,14 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// </summary>
         protected readonly int randomid = new Random().Next(1000, 10000);
 
+        /// <summary>
+        /// A copy holds its named sections apart from the group's.
+        /// </summary>
         public override SectionDesigner.AnalysisSection CreateCopy()
         {
-            return base.CreateCopy();
+            var copy = (SteelGroupSection)base.CreateCopy();
+            copy.namedsections = new Dictionary<string, GeometricSection>(namedsections);
+            return copy;
         }
 
 
