@@ -381,6 +381,31 @@ namespace Tests
             Assert.Equal(90, column.RotationAngle);
             Assert.Same(section, column.Section);
         }
+
+        // The main window's Copy of a four-angle column group 5 m aside: a group of the same kind
+        // on its base point (1000, 2000, 0) + (0, 5000, 0), with the same section, holding the
+        // copy of its column, which stands 5 m aside of the column as the copy's own part does.
+        [Fact]
+        public void CopiedColumnGroupStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var section = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionFourAngels();
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup(new Vector3d(1000, 2000, 0), 3000) { ColumnSection = section };
+            group.UpdateStructureGroups();
+            var column = group.Elements.Single();
+            structure.AddElements(column);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new[] { column }, new ZENTEZO.Structures.StructureGroups.StructureGroup[] { group }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.ColumnGroup.FourAngelGroup>(Assert.Single(result.CopyiedGroups));
+            Assert.Equal(new Vector3d(1000, 7000, 0), copy.P1);
+            Assert.Same(section, copy.Section);
+            var copiedcolumn = (SteelColumn)Assert.Single(copy.Elements);
+            Assert.Same(result.CopyiedElements.Single(), copiedcolumn);
+            Assert.Equal(((SteelColumn)column).StartPoint + new Vector3d(0, 5000, 0), copiedcolumn.StartPoint);
+            Assert.Equal(copiedcolumn.StartPoint, copy.StartPoint);
+        }
     }
 
     public class HandRailingJobTests

@@ -114,9 +114,17 @@ namespace ZENTEZO.Structures.StructureGroups
 
 
 
+            /// <summary>
+            /// The group with this one's settings, standing on its base point moved by the copy,
+            /// its parts laid there; the copier fills it with the copies of its columns.
+            /// </summary>
             public override StructureGroup CreateCopy(CopyData data)
             {
-                return null;
+                var g = (ColumnGroup)CreateCopyProperties();
+                g.P1 = data.TransformVector(P1);
+                g.CreateParts();
+                data.SetNewGroup(g);
+                return g;
             }
 
             public override void Move(CopyData data)
@@ -125,11 +133,19 @@ namespace ZENTEZO.Structures.StructureGroups
             }
             public override MoveInfo MoveInfo => default;
 
+            /// <summary>
+            /// A new group of the same kind with this one's settings: those its kind declares
+            /// (such as its section) and those declared here.
+            /// </summary>
             public override StructureGroup CreateCopyProperties()
             {
-                return null;
-
-
+                var g = (ColumnGroup)System.Activator.CreateInstance(GetType());
+                for (var type = GetType(); type != typeof(ColumnGroup); type = type.BaseType)
+                    foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                        field.SetValue(g, field.GetValue(this));
+                g.P1 = P1; g.H = H; g.SplitInfo = SplitInfo; g.Material = Material; g.RotationAngle = RotationAngle;
+                g.VerticalDock = VerticalDock; g.VerticalOfset = VerticalOfset; g.HorizontalDock = HorizontalDock; g.HorizontalOfset = HorizontalOfset; g.RotateDock = RotateDock;
+                return g;
             }
             public Vector3d GetCenter()
             {
