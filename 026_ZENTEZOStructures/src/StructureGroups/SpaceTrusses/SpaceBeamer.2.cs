@@ -50,6 +50,7 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         /// </summary>
         protected override void UpdateStructureGroupsInner()
         {
+            base.UpdateStructureGroupsInner();
             var Surface= Regions.Select(p => p as SurfaceBase).ToArray();
 
 
@@ -103,10 +104,9 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
                     }
 
                     SteelBeam beam = CreateBeam(basestartnode, basestopnode);
-                    // The collected beams and their U keys stay local to this loop. Nothing in
-                    // this method adds them to the group.
                     ls.Add(new Tuple<double, double, Vector2d, IFiniteElement>(startkeynode.X, stopkeynode.X,item, beam));
                 }
+                ElementList.AddElements(ls.Select(t => (StructureElement)t.Item4).ToArray(), FrameKey);
 
             }
 
