@@ -154,7 +154,7 @@ namespace Tests
         // 4000 high: its five verticals (x 0, 2000, 4000, 6000, 8000) end on the bottom chord and
         // on the top chord members, and the truss creater joins each end to the chord it ends on
         // by a gusset joint: 10 joints, five on the bottom chord, each vertical in two, each
-        // holding its gusset on its chord. Each column top gets its top plate (the end plate
+        // holding its gusset on its chord and linked to its chord and vertical. Each column top gets its top plate (the end plate
         // defaults: 20 thick, 190 + 2 x 20 = 230 by 200, z 4000 to 4020) with the truss's bottom
         // plate on it (4020 to 4040), bolted together by 2 x 2 M20 x 65 (grip 40 + 25) 1.5 x 22 =
         // 33 in from the plate's edges: x -/+ 82, y -/+ 67 off the column's axis, at z 4010.
@@ -183,6 +183,7 @@ namespace Tests
             {
                 Assert.Same(j.BracePlate, Assert.Single(j.Parts));
                 Assert.Same(j.Chord, j.BracePlate.Chord);
+                Assert.Equal(new ZENTEZO.Structures.StructureElements.StructureElement[] { j.Chord, j.Brace }, j.ConnectionStructureElements);
             });
             var tops = structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnTopConnection>().ToArray();
             Assert.Equal(columns, tops.Select(t => t.Column.Single()));
@@ -193,6 +194,36 @@ namespace Tests
                 Assert.Equal(new[] { (-82d, -67d, 4010d, 65f), (-82d, 67d, 4010d, 65f), (82d, -67d, 4010d, 65f), (82d, 67d, 4010d, 65f) },
                     t.BoltBottomPlate.AllBolts.Select(b => (System.Math.Round(b.Point.X - t.Column[0].StartPoint.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
             });
+        }
+
+        // Two such trusses (0 to 8000 and 8000 to 16000) on three HEA200 columns: the middle
+        // column, where both bottom chords end, gets the two-top connection. Its top plate and
+        // the two trusses' bottom plates take the end plate defaults on the column: 20 thick,
+        // 190 + 2 x 20 = 230 by 200; each edge plate stands on its own truss's bottom plate.
+        [Fact]
+        public void TwoTrussesOnOneColumnGetTheTwoTopConnection()
+        {
+            var structure = new Structure(false, true);
+            var hea200 = new WideFlangeSection(190, 6.5f, 10, 200);
+            var columns = new[] { 0, 8000, 16000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), hea200, new FrameSteelMaterial("S235"))).ToArray();
+            structure.AddElements(columns);
+            var trusses = new[] { 0, 8000 }.Select(x =>
+            {
+                var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+                truss.CreateTruss(new Vector3d(x, 0, 4000), new Vector3d(x + 8000, 0, 4000));
+                foreach (var frame in truss.GetAllFrames())
+                    frame.Section = new WideFlangeSection(100, 6, 8, 100);
+                structure.AddElements(truss);
+                return truss;
+            }).ToArray();
+
+            new ZENTEZO.Structures.AutoConnections.Truses.TrussConnectionCreater().CreateDetails(structure, trusses, true, false);
+
+            var two = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Truses.TrussColumnTwoTopConnection>());
+            Assert.Same(columns[1], two.Column.Single());
+            Assert.All(new ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2 },
+                p => Assert.Equal((20f, 230f, 200f), (p.Thickness, p.Lenght, p.Width)));
+            Assert.Equal((two.TrussBottomPlate1, two.TrussBottomPlate2), (two.EdgePlate1.ParentPlate, two.EdgePlate2.ParentPlate));
         }
 
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The

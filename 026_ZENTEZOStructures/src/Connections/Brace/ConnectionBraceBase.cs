@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Numerics;
 using ZENTEZO.Numerics;
 using ZENTEZO.Serialization;
@@ -57,7 +58,7 @@ namespace ZENTEZO.Structures.Connections.Brace
         {
             mainFrame = mainframe;
             ConnectionFrame = SubFrame = subframe;
-            SetParts();
+            base.CreateConnection(mainframe.Concat(subframe).ToArray());
 
         }
         #endregion

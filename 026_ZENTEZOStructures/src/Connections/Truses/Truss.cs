@@ -155,7 +155,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.GussetParts.Add(0, this.GussetFront);
             this.GussetParts.Add(1, this.GussetBack);
 
-            this.ColumnTopPlate = new PartPlateFrameEndRectangle() { Name = "ColumnTopPlate" };
+            this.ColumnTopPlate = new PartPlateFrameEndRectangle("ColumnTopPlate", Column[0], Utility.ReferanceSide.H2);
+            ColumnTopPlate.SetDefault();
             // The column top plate goes in GussetParts at key 2, after the front and back gussets
             // at 0 and 1.
             this.GussetParts.Add(2, this.ColumnTopPlate);
@@ -169,15 +170,18 @@ namespace ZENTEZO.Structures.Connections.Truses
             BoltParts.Add(2, BoltEdgePlateEdgePlate);
 
 
-            this.TrussBottomPlate1 = new TrussBottomPlate();
-            this.TrussBottomPlate2 = new TrussBottomPlate();
+            // Each truss's bottom plate laid on the column top plate, as the single column top lays its one.
+            this.TrussBottomPlate1 = new TrussBottomPlate("TrussBottomPlate1", Column[0], BottomFrame1, Utility.ReferanceSide.H2);
+            TrussBottomPlate1.SetDefault();
+            this.TrussBottomPlate2 = new TrussBottomPlate("TrussBottomPlate2", Column[0], BottomFrame2, Utility.ReferanceSide.H2);
+            TrussBottomPlate2.SetDefault();
             // Bottom plates go in PlatePartsTwoPart, apart from the edge plates in PlateParts.
             // Each collection keys its parts from 0.
             PlatePartsTwoPart.Add(0, TrussBottomPlate1);
             PlatePartsTwoPart.Add(1, TrussBottomPlate2);
 
-            this.EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1" };
-            this.EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2" };
+            this.EdgePlate1 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate1", ParentPlate = TrussBottomPlate1 };
+            this.EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
             PlateParts.Add(0, EdgePlate1);
             PlateParts.Add(1, EdgePlate2);
 
