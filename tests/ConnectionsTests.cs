@@ -246,6 +246,26 @@ namespace Tests
             Assert.Equal(300, Assert.IsType<CutBaseConcreteHole>(Assert.Single(joint.Cuts)).D);
         }
 
+        // The box column base the foundation menu offers, on one SHS 200x10 column, with its
+        // default 5 x 4 M20 anchors: edge distance 1.5 x (20 + 2) = 33, the plate 200 + 4 x 33 =
+        // 332 square, 20 thick; the outer anchors 100 + 33 = 133 off the axis both ways.
+        [Fact]
+        public void BoxColumnBaseStandsOnItsPlateWithItsAnchors()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFKutu);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+
+            var joint = (ConnectionCFKutu)structure.Connections.Single();
+            Assert.Equal((332f, 332f, 20f), (joint.BasePlate.Height, joint.BasePlate.Width, joint.BasePlate.Thickness));
+            var anchors = Assert.Single(joint.Anchors).Calculate3dBoltPositions();
+            Assert.Equal(20, anchors.Length);
+            Assert.Equal((133, 133), (anchors.Max(a => System.Math.Abs(a.X)), anchors.Max(a => System.Math.Abs(a.Y))));
+        }
+
         // A pipe column (200 across) on the gusseted circular base, its gussets given 100 to
         // reach: the plate 200 + 2 x 100 = 400 across (its concrete 400, 160 deep), the default
         // four gussets a quarter turn apart, each 100 out from the pipe's face to the plate's edge

@@ -64,7 +64,6 @@ namespace ZENTEZO.Structures.AutoConnections
             {
                 case ConnectionCFBase cf: cf.CreateConnection(column, foundation); break;
                 case ConnectionCFCircleBase circle: circle.CreateConnection(column, foundation); break;
-                case ConnectionCFKutu box: box.CreateConnection(column, foundation); break;
                 default: return null;
             }
             return connection;

@@ -8,21 +8,9 @@ using ZENTEZO.Structures.StructureElements;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {
-    public class ConnectionCFKutu : Connection
+    public class ConnectionCFKutu : ConnectionCFBase
     {
        
-        /// <summary>
-        /// Plate the column stands on. The concrete plate below sits between it and the anchor
-        /// element.
-        /// </summary>
-        ConnectionParts.EndPlate.PartPlateColumnBase basePlate;
-        ConnectionParts.EndPlate.PartPlateColumnBaseConcrete concretePlate;
-        StructureElements.Frames.Frame[] columns;
-        StructureElements.Foundation.IAncharableObject anchorElement;
-        /// <summary>
-        /// Used when the connection holds only one column.
-        /// </summary>
-        StructureElements.Frames.Frame singlcolumn; //For Single Column
         ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame shearframe1;
         ZENTEZO.Structures.Connections.ConnectionParts.Others.FoundationShearFrame shearframe2;
         ConnectionParts.PlatesBase.InnerGeneralPlate üstplate1;
@@ -72,61 +60,27 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 
 
-        public ConnectionParts.EndPlate.PartPlateColumnBase BasePlate
-        {
-            get { return null; }
-            set { }
-        }
-        public ConnectionParts.EndPlate.PartPlateColumnBaseConcrete concrete
-        {
-            get { return null; }
-            set { }
-        }
-
-        public ZENTEZO.Structures.StructureElements.Frames.Frame[] Columns
-        {
-            get { return null; }
-            set { }
-        }
-
-        public StructureElements.Foundation.IAncharableObject AnchorConcreteElement
-        {
-            get { return null; }
-            set { }
-        }
-
-        /// <summary>
-        /// Receives the column set and the foundation they anchor to.
-        /// </summary>
-        public void CreateConnection(StructureElements.Frames.Frame[] column, StructureElements.Foundation.IAncharableObject temel)
-        {
-        }
-
-        protected StructureElements.Frames.Frame SingleColumn
-        {
-            get { return null; }
-        }
-
         #endregion
         #region OverrideMethods
 
 
 
 
-        public override ConnectionCreaterParameterBase[] GetConstructorparameter()
-        {
-            return default;
-        }
-              
-
-
-        public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
-        {
-            return true;
-        }
-
+        /// <summary>
+        /// The box column's base (as ConnectionCF1): base plate, box anchors and concrete.
+        /// </summary>
         public override void SetPartsInner()
         {
+            this.CreateOffsetedColumns();
+            if (BasePlate == null)
+                BasePlate = new PartBasePlateBoxSection();
+            BasePlate.SetCordinatesWRTColumn(new Point(0, 0));
+            this.CreateColumnCut();
+            if (Anchor == null)
+                Anchor = new AnchorFoundBasePlateBox();
+            if (concrete == null)
+                concrete = new ConnectionParts.EndPlate.PartPlateColumnBaseConcrete();
+            concrete.SetCordinatesWRTColumn(new Point(0, 0));
         }
 
         private void PrepareColumns()
@@ -196,22 +150,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
         {
         }
 
-        /// <summary>
-        /// Accepts any number of plates; the column end is cut against them.
-        /// </summary>
-        protected void CreateColumnCut(params ConnectionParts.BaseParts.PartPlate[] ofsetplates)
-        {
-        }
-
-        public Structures.Connections.ConnectionCuts.CutFrameElementPlane[] ColumnEndCuts
-        {
-            get
-            {
-                return null;
-            }
-            set { }
-        }
-
         public ConnectionParts.Gussets.PartFoundationStiffnerUzun[] GetGussetLong()
         {
             return null;
@@ -249,9 +187,12 @@ namespace ZENTEZO.Structures.Connections.Foundations
             
         }
 
+        /// <summary>
+        /// 20 mm anchors, 5 by 4, as the wide-flange base's.
+        /// </summary>
         public override void SetDefaults()
         {
-            
+            Anchor = new AnchorFoundBasePlateBox(20, 5, 4);
         }
 
         private bool isrotateconnection;
@@ -312,11 +253,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         private ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk CopyDockEk(ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk dock)
-        {
-            return null;
-        }
-
-        protected override StructureBaseElement CreateStructureBaseElementCopy()
         {
             return null;
         }
