@@ -217,6 +217,11 @@ namespace Tests
             Assert.Equal((190f, 200f), (circle.BasePlate.Height, circle.BasePlate.Width));
             Assert.Equal((200f, 200f, 80f), (circle.concrete.Height, circle.concrete.Width, circle.concrete.Thickness));
             Assert.Single(circle.ColumnEndCuts);
+            // Its four anchors (one a ray) on R 100, the first ray at 45°, the second deleted:
+            // 100 x cos 45° = 70.711 at 45°, 225° and 315°.
+            var anchor = circle.Anchor;
+            (anchor.R, anchor.StartOfsetStep, anchor.DeleteBoltIndex) = (100, 45, new[] { 1 });
+            Assert.Equal(new[] { (70.711, 70.711), (-70.711, -70.711), (70.711, -70.711) }, anchor.BoltsPositions.Select(p => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3))));
             var hac = Create(typeof(ConnectionCFHac));
             Assert.Equal((50.5f, 45f), (hac.BasePlate.Height, hac.BasePlate.Width));
             Assert.Equal((100f, 100f, 40f), (hac.concrete.Height, hac.concrete.Width, hac.concrete.Thickness));

@@ -139,6 +139,17 @@ namespace Tests
             Assert.Equal((1, 2), (joint2.IdNum, other.IdNum));
         }
 
+        // A bolt group of 3 bolts set 60 and 80 apart, the third deleted, saved and read back: its
+        // bolts stand at 0 and 60 (the third would be at 60 + 80 = 140).
+        [Fact]
+        public void BoltGroupKeepsItsSetSpacingsThroughTheSavedText()
+        {
+            var bolt = new BoltLinearGeneral { N1 = 3, N2 = 1, Distances1 = new[] { 60f, 80f }, DeleteBoltIndex = new[] { 2 } };
+            var read = (BoltLinearGeneral)SaveGroupInfos.Parse(SaveGroupInfos.Create(bolt, null).ToString(), null).CreateObject();
+            Assert.Equal(new[] { 60f, 80f }, read.Distances1);
+            Assert.Equal(new[] { (0f, 0f), (60f, 0f) }, read.BoltsPositions.Select(p => (p.x, p.y)));
+        }
+
         // A radial top plate on an HEA200 column made 25 thick and of radius 180 (defaults 20 and
         // sqrt(190^2 + 200^2) x 1.1 / 2 = 151.7), saved by the detail saver and read into the
         // model opened again: the detail stands on the opened column with the 25 x R180 plate.

@@ -10,8 +10,9 @@ namespace ZENTEZO.Structures.Saving
 {
     /// <summary>
     /// The saved data of one object in the part savers' text: its type and the values of its
-    /// fields that are numbers, texts or enums (those of its struct fields under "field.name"),
-    /// and, as "@index", the fields that hold objects saved in the same chain (lists of them as
+    /// fields that are numbers, texts or enums, or arrays of numbers or enums ("1,2,3") (those of
+    /// its struct fields and of the plain objects it holds alone under "field.name"), and, as
+    /// "@index", the fields that hold objects saved in the same chain (lists of them as
     /// "@i,@j"; "#index" for an object of a list given beside the chain, such as the model's
     /// elements), chained to the data of the object saved before it (GetSwapDatas). A chain reads
     /// as the list of its records, the first saved first.
@@ -50,6 +51,8 @@ namespace ZENTEZO.Structures.Saving
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         static bool IsValue(Type type) => type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal);
+
+        static bool IsValueArray(Type type) => type.IsArray && IsValue(type.GetElementType()) && type.GetElementType() != typeof(string);
 
         static bool IsStruct(Type type) => type.IsValueType && !IsValue(type) && Nullable.GetUnderlyingType(type) == null;
 
@@ -100,15 +103,21 @@ namespace ZENTEZO.Structures.Saving
                 return -1;
             }
             string Reference(object o) => Index(all, o) is int i && i >= 0 ? "@" + i : Index(outside, o) is int j && j >= 0 ? "#" + j : null;
+            string Text(object v) => v is IFormattable n && !(v is Enum) ? n.ToString(v is float || v is double ? "R" : null, CultureInfo.InvariantCulture) : v.ToString();
             if (value == null)
                 return;
             if (IsValue(type))
-                Values.Add(new KeyValuePair<string, string>(name, value is IFormattable n && !(value is Enum) ? n.ToString(value is float || value is double ? "R" : null, CultureInfo.InvariantCulture) : value.ToString()));
+                Values.Add(new KeyValuePair<string, string>(name, Text(value)));
+            else if (IsValueArray(type))
+                Values.Add(new KeyValuePair<string, string>(name, string.Join(",", ((Array)value).Cast<object>().Select(Text))));
             else if (IsStruct(type))
                 foreach (var f in Fields(type))
                     Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all, outside);
             else if (Reference(value) is string reference)
                 Values.Add(new KeyValuePair<string, string>(name, reference));
+            else if (value.GetType().BaseType == typeof(object) && !(value is IEnumerable) && name.Count(c => c == '.') < 3)
+                foreach (var f in Fields(value.GetType()))
+                    Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all, outside);
             else if (value is IList list && list.Count > 0 && list.Cast<object>().All(o => Reference(o) != null))
                 Values.Add(new KeyValuePair<string, string>(name, string.Join(",", list.Cast<object>().Select(Reference))));
         }
@@ -124,6 +133,8 @@ namespace ZENTEZO.Structures.Saving
                 Set(obje, value.Key.Split('.'), 0, value.Value, objects, outside);
         }
 
+        static object Parse(string text, Type type) => type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+
         static object Set(object obje, string[] path, int depth, string text, IList<object> objects, IList<object> outside)
         {
             var f = Fields(obje.GetType()).FirstOrDefault(x => x.Name == path[depth]);
@@ -135,7 +146,15 @@ namespace ZENTEZO.Structures.Saving
                     f.SetValue(obje, Set(inner, path, depth + 1, text, objects, outside));
             }
             else if (IsValue(f.FieldType))
-                f.SetValue(obje, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, text) : Convert.ChangeType(text, f.FieldType, CultureInfo.InvariantCulture));
+                f.SetValue(obje, Parse(text, f.FieldType));
+            else if (IsValueArray(f.FieldType))
+            {
+                var texts = text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                var array = Array.CreateInstance(f.FieldType.GetElementType(), texts.Length);
+                for (int i = 0; i < texts.Length; i++)
+                    array.SetValue(Parse(texts[i], f.FieldType.GetElementType()), i);
+                f.SetValue(obje, array);
+            }
             else if (objects != null)
             {
                 var named = text.Split(',').Select(r => (List: r[0] == '@' ? objects : outside, Index: int.Parse(r.Substring(1))))

@@ -7,7 +7,10 @@ namespace ZENTEZO.Structures.Connections.Connectors
 
         public float MinMargin { get; set; }
 
-        public int N { get; set; }
+        /// <summary>
+        /// The anchors of the circle; setting it lays that many rays of one anchor each at R.
+        /// </summary>
+        public new int N { get => base.N; set => NRadial = new FrameArray.SplitInfo { RayCount = value, Values = new[] { 1 } }; }
 
         public int NConcrete { get; set; }
 

@@ -5,6 +5,7 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltProperties;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.FrameArray;
 using System.ComponentModel;
+using System.Linq;
 using static ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltSlot;
 
 namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts;
@@ -47,31 +48,34 @@ public abstract partial class AnchorBoltRadial : AnchorBolt, ICircleBoltAnchor
 
     public float R
     {
-        get { return 0; }
-        set { }
+        get { return r; }
+        set { r = value; }
     }
 
     public float StartOfsetStep
     {
-        get { return 0; }
-        set { }
+        get { return startofsetstep; }
+        set { startofsetstep = value; }
     }
 
+    /// <summary>
+    /// The anchors left after the deleted ones, as the linear pattern counts them.
+    /// </summary>
     public override int N
     {
-        get { return 0; }
+        get { return BoltsPositions.Length; }
     }
 
     public SplitInfo NRadial
     {
-        get { return null; }
-        set { }
+        get { return nradial; }
+        set { nradial = value; }
     }
 
     public int[] DeleteBoltIndex
     {
-        get { return null; }
-        set { }
+        get { return deleteboltindex; }
+        set { deleteboltindex = value; }
     }
 
     private Vector2f[] TransformPositions(Vector2f[] positions)
@@ -79,9 +83,25 @@ public abstract partial class AnchorBoltRadial : AnchorBolt, ICircleBoltAnchor
         return null;
     }
 
+    /// <summary>
+    /// NRadial.RayCount rays around the centre (the first turned by StartOfsetStep degrees), on
+    /// each Values.Sum() anchors evenly out to R, as the radial bolt group lays them; none without
+    /// NRadial, the deleted ones left out.
+    /// </summary>
     public override Vector2f[] BoltsPositions
     {
-        get { return null; }
+        get
+        {
+            if (nradial == null)
+                return new Vector2f[0];
+            int rays = nradial.RayCount, onray = nradial.Values.Sum();
+            var positions = Enumerable.Range(0, rays).SelectMany(k =>
+            {
+                var a = 2 * System.Math.PI * k / System.Math.Max(rays, 1) + startofsetstep * System.Math.PI / 180;
+                return Enumerable.Range(1, onray).Select(j => new Vector2f((float)(System.Math.Cos(a) * r * j / onray), (float)(System.Math.Sin(a) * r * j / onray)));
+            }).ToArray();
+            return positions.Where((p, i) => deleteboltindex == null || !deleteboltindex.Contains(i)).ToArray();
+        }
     }
 
     /// <summary>
@@ -91,15 +111,15 @@ public abstract partial class AnchorBoltRadial : AnchorBolt, ICircleBoltAnchor
     [Category("BoltConnectorLinearGenel")]
     public BoltSlot BoltSlot
     {
-        get { return null; }
-        set { }
+        get { return boltslot; }
+        set { boltslot = value; }
     }
 
     [Category("BoltConnectorLinearGenel")]
     public StaggeredType StaggeredType
     {
-        get { return default; }
-        set { }
+        get { return staggeredtype; }
+        set { staggeredtype = value; }
     }
 
     /// <summary>
