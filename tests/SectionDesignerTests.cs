@@ -251,6 +251,17 @@ namespace Tests
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class4, classify(deep, -12480 * 235.0));
         }
 
+        // A channel 200 x 110, web 6, flanges 8, root 10, S235 (ϵ = 1), in bending alone: flange
+        // c / t = (110 − 6 − 10) / 8 = 11.75, between 10ϵ and 14ϵ: class 3 (web
+        // (200 − 16 − 20) / 6 = 27.3 ≤ 72ϵ).
+        [Fact]
+        public void ChannelWithSlenderFlangeIsClass3()
+        {
+            var steel = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var channel = new ChannelSection(200, 6, 8, 110) { r1 = 10 };
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, ZENTEZO.Structures.FrameSections.SectionClassifiers.SectionClassifier.CalculateEc3SectionType(channel, steel, null));
+        }
+
         // The section selector lists a group by size: the numbers in the names compare as numbers.
         [Fact]
         public void SelectorOrdersSectionNamesBySize()

@@ -217,9 +217,8 @@ public partial class AnglesSection : GeometricSection
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override Ec3_ctpair[] GetEc3_ctpairs()
     {
-        // An empty array rather than null, so callers can loop over the result without a null
-        // check.
-        return new Ec3_ctpair[0];
+        // Both legs are outstands of EN 1993-1-1 Table 5.2.
+        return new[] { new Ec3_ctpair(h - t - r1, t, Ec3pairthicknesstype.Side), new Ec3_ctpair(b - t - r1, t, Ec3pairthicknesstype.Side) };
     }
 
     #endregion

@@ -82,12 +82,12 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override float GetMinThicknes()
         {
-            return 0;
+            return System.Math.Min(tw, tf);
         }
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return System.Math.Max(tw, tf);
         }
 
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
@@ -112,9 +112,17 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             eksen3 = BucklingCurveEc.ci;
         }
 
+        /// <summary>
+        /// The compressed parts of EN 1993-1-1 Table 5.2: the flange outstands (c = b - tw - r)
+        /// and the web between the flanges and their roots.
+        /// </summary>
         public override Ec3_ctpair[] GetEc3_ctpairs()
         {
-            return null;
+            return new[]
+            {
+                new Ec3_ctpair(b - tw - r1, tf, Ec3pairthicknesstype.Side),
+                new Ec3_ctpair(h - 2 * tf - 2 * r1, tw, Ec3pairthicknesstype.Inner),
+            };
         }
 
     }

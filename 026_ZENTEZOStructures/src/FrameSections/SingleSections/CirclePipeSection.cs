@@ -115,7 +115,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return this.t;
         }
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
         {

@@ -108,7 +108,7 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
         public override float GetMaxThicknes()
         {
-            return 0;
+            return this.t;
         }
 
         public override AiscSectionClass GetAiscSectionClass(FrameMaterial material)
@@ -128,9 +128,12 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             eksen3 = BucklingCurveEc.ci;
         }
 
+        /// <summary>
+        /// The four walls are internal parts of EN 1993-1-1 Table 5.2, with c = h - 3t.
+        /// </summary>
         public override Ec3_ctpair[] GetEc3_ctpairs()
         {
-            return null;
+            return new[] { new Ec3_ctpair(H - 3 * t, t, Ec3pairthicknesstype.Inner), new Ec3_ctpair(B - 3 * t, t, Ec3pairthicknesstype.Inner) };
         }
     }
 }

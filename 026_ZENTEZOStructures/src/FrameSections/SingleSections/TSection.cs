@@ -108,8 +108,16 @@ public class TSection : GeometricSection
         eksen3 = default;
     }
 
+    /// <summary>
+    /// The outstands of EN 1993-1-1 Table 5.2: the flange either side of the stem and the stem
+    /// below the flange.
+    /// </summary>
     public override SectionDesigner.Design.Ec3_ctpair[] GetEc3_ctpairs()
     {
-        return null;
+        return new[]
+        {
+            new SectionDesigner.Design.Ec3_ctpair((B - tw) / 2 - r1, tf, SectionDesigner.Design.Ec3pairthicknesstype.Side),
+            new SectionDesigner.Design.Ec3_ctpair(H - tf - r1, tw, SectionDesigner.Design.Ec3pairthicknesstype.Side),
+        };
     }
 }
