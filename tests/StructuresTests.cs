@@ -97,6 +97,25 @@ namespace Tests
             Assert.Equal(new Vector3d(0, 0, 4000), roof.Vertices[0]);
             Assert.False(copy.IsSnowLoad);
         }
+
+        // A 6 m wall 3 m high and 200 thick on the X axis copied 5 m along Y: its outline runs
+        // 100 (half the thickness) past both ends, so the copy's corners are x = -100 and 6100,
+        // z = 0 and 3000 at y = 5000; the wall itself stays at y = 0.
+        [Fact]
+        public void CopiedWallMovesItsOutline()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), 3000, 3000) { Thickness = 200 };
+            structure.AddElements(wall);
+
+            var copy = (ZENTEZO.Structures.StructureElements.Walls.Wall2PH)new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { wall }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements.Single();
+            structure.AddElements(copy);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall, copy });
+
+            Assert.Equal(new[] { new Vector3d(-100, 5000, 0), new Vector3d(6100, 5000, 0), new Vector3d(6100, 5000, 3000), new Vector3d(-100, 5000, 3000) }, copy.Wires[0].GetPoints());
+            Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
+        }
     }
 
     public class IdenticalPartsTests

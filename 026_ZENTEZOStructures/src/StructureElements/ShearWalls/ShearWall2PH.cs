@@ -319,7 +319,7 @@ namespace ZENTEZO.Structures.StructureElements.ShearWalls
             result.Thickness = Thickness;
             result.Radius = Radius;
             result.IsEqualHeight = IsEqualHeight;
-            result.CreateWall2PH(P1 + data.Direction, P2 + data.Direction, H1, H2);
+            result.CreateWall2PH(data.MovePoint(P1), data.MovePoint(P2), H1, H2);
 
             return result;
         }

@@ -87,8 +87,11 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ICopyObject CreateCopy(CopyData data)
         {
-            // Copying yields null, so copy operations must expect no copy object.
-            return null; 
+            var copy = new SteelPlate();
+            copy.CopyFrom(this);
+            copy.Wires.ForEach(w => w.TransForm(data));
+            copy.Normal = data.TransformNormal(Normal);
+            return copy;
         }
          
 

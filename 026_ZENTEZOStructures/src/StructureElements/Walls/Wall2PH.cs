@@ -551,7 +551,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
         }
         #region From UndoRedoElement
         /// <summary>
-        /// The copy keeps this wall's settings and only moves P1 and P2 by the copy matrix.
+        /// The copy keeps this wall's settings and heights and moves P1 and P2 by the copy matrix.
         /// </summary>
         public override ICopyObject CreateCopy(CopyOperations.CopyData data)
         {
@@ -561,8 +561,7 @@ namespace ZENTEZO.Structures.StructureElements.Walls
             Wall2PH wall = new Wall2PH();
             wall.CopyFrom(this);
 
-            wall.P1 = data.Matrix.Transform(P1);
-            wall.P2 = data.Matrix.Transform(P2);
+            wall.CreateWall2PH(data.Matrix.Transform(P1), data.Matrix.Transform(P2), H1, H2);
 
             UpdateStructureElement();
 

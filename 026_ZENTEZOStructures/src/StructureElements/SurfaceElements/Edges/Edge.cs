@@ -291,10 +291,10 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
             DrawingEntity.Clear();
             DrawingEntity.AddRange(ents);
         }
-        internal Edge CreateCopy()
-        {
-            return null;
-        }
+        /// <summary>
+        /// A new edge of the same kind through the same points, with no nodes of its own yet.
+        /// </summary>
+        internal abstract Edge CreateCopy();
         public virtual Vector3d[] GetEdgePoints(double steplength)
         {
             return null;

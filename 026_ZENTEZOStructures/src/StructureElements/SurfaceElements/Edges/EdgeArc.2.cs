@@ -151,6 +151,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public override void TransForm(ZENTEZO.Structures.CopyOperations.CopyData data)
         {
+            Vector3d start = data.MovePoint(Point1), end = data.MovePoint(Point2), mid = data.MovePoint(Pmid);
+            Build(ref start, ref end, ref mid);
+            SN?.SetLocation(data.MovePoint(SN.Location));
+            EN?.SetLocation(data.MovePoint(EN.Location));
+        }
+
+        internal override Edge CreateCopy()
+        {
+            return new EdgeArc(StartLocation, EndLocation, Pmid);
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -129,6 +129,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements.Edges
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public override void TransForm(ZENTEZO.Structures.CopyOperations.CopyData data)
         {
+            Point1 = data.MovePoint(Point1);
+            Point2 = data.MovePoint(Point2);
+            SN?.SetLocation(data.MovePoint(SN.Location));
+            EN?.SetLocation(data.MovePoint(EN.Location));
+        }
+
+        internal override Edge CreateCopy()
+        {
+            return new EdgeLine(StartLocation, EndLocation);
         }
 
         
