@@ -570,9 +570,13 @@ namespace Tests
         // 0.7 · 235, kwc = 1.7 - 213.44 / 235 = 0.792 (6.2.6.2 (2)), Fc,wc,Rd = 0.792 · 128.86 =
         // 102.02 kN. The beam's flange in compression (6.2.6.7, class 1: 56.9 / 9.8 ≤ 10, 220.4 /
         // 6.2 ≤ 83): Wpl = 120 · 9.8 · 230.2 + 6.2 · 220.4² / 4 = 346.0 cm³, Mc,Rd = 81.31 kNm,
-        // Fc,fb,Rd = 81.31 / 0.2302 = 353.22 kN.
+        // Fc,fb,Rd = 81.31 / 0.2302 = 353.22 kN. A second row 60 further in on each side (u =
+        // ±25.1) makes each side a group (6.2.7.2 (6), Table 6.6 as part of a group, p = 60): the
+        // first row π m + p = 144.51, 0.5 p + α m - (2 m + 0.625 e) = 121.61; the end row π m + p,
+        // 2 m + 0.625 e + 0.5 p = 102.55; leff = min(289.02, 224.16) mm, mode 2 (2 · 0.22416 ·
+        // 23.5 + 0.03 · 4 · 141.0) / 0.0569 = 482.53 kN (mode 1 783.32, mode 3 564.02).
         [Fact]
-        public void EndPlateRowUnderTheFlangeTakesAlphaAndTheColumnWebKwc()
+        public void EndPlateRowsUnderTheFlangeTakeAlphaAndGroupsAgainstTheColumnWebKwc()
         {
             var yapi = new Structure(false, true);
             var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
@@ -582,7 +586,13 @@ namespace Tests
             yapi.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
             joint.CreateConnection(column, beam);
-            foreach (var b in joint.BoltEndPlate.AllBolts) b.Point += new Vector3d(0, 0, -30 * System.Math.Sign(b.Point.Z - 3000));
+            foreach (var b in joint.BoltEndPlate.AllBolts.ToList())
+            {
+                b.Point += new Vector3d(0, 0, -30 * System.Math.Sign(b.Point.Z - 3000));
+                var ic = (ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltLinear)b.CreateCopy();
+                ic.Point = b.Point + new Vector3d(0, 0, -60 * System.Math.Sign(b.Point.Z - 3000));
+                joint.BoltEndPlate.AllBolts.Add(ic);
+            }
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
@@ -592,6 +602,7 @@ namespace Tests
             Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
             Assert.Contains("σcom,Ed = 213.44 MPa, kwc = 0.792, Fc,wc,Rd = 102.02 kN", text);
             Assert.Contains("Fc,fb,Rd = 353.22 kN", text);
+            Assert.Contains("p = 60 mm): leff = 224.16 mm, FT,Rd = 482.5", text);
         }
 
         // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x

@@ -745,9 +745,14 @@ namespace KesitHesap.Conn.Temp
                         return null;
                     }
 
+                    /// <summary>
+                    /// The group's leff_Crc and leff_NonC are its rows' sums (Table 6.6 as part of a
+                    /// group): modes 1-3 as a single row's over all its bolts.
+                    /// </summary>
                     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                     internal override void Calc(float mplrd, float t, float mplrdBckkPlt, bool AlinLevh)
                     {
+                        base.Calc(mplrd, t, mplrdBckkPlt, AlinLevh);
                     }
                     #endregion
                     #region Constructors and destructors
@@ -1360,6 +1365,8 @@ namespace KesitHesap.Conn.Temp
         /// Bulon sıraları (u'da aynı yerdeki bulonlar) ve kolon gövdesi (Comp1-3) bileşenleri.
         /// </summary>
         List<(List<SingleBoltInfo> Bulonlar, SingleBoltInfo.Comp3 Govde)> Siralar;
+        /// <summary>Bolt-row groups of the end plate beside the web, a side each.</summary>
+        List<BulonCompMeth.YieldLineModeller.GocmeSiraGrubu> Gruplar;
         KolonYuzeySistemi KolonSis;
 
         /// <summary>
@@ -1378,6 +1385,7 @@ namespace KesitHesap.Conn.Temp
             KolonSis = Column == null ? null : new KolonYuzeySistemi();
             Kolon = Column;
             Siralar = new List<(List<SingleBoltInfo>, SingleBoltInfo.Comp3)>();
+            var icSira = new List<(double Yer, double m, double e, double alfam, List<int> no)>();
             foreach (var sira in Enumerable.Range(0, BulonYer.Length).GroupBy(i => Math.Round(BulonYer[i].X, 4)))
             {
                 var no = sira.ToList();
@@ -1393,14 +1401,34 @@ namespace KesitHesap.Conn.Temp
                 // from it) takes leff,nc = α m of Figure 6.11, the others 4 m + 1.25 e.
                 double ic = ProfilYari.X - Kiris.Section.tfs / 1000, m2 = ic - u;
                 bool ilk = m2 > 0 && !BulonYer.Any(p => Math.Sign(p.X) == Math.Sign(sira.Key) && Math.Abs(p.X) > u + 1e-6 && Math.Abs(p.X) < ic);
+                double am = ilk ? CompMethod.Alpha_Fig6_11.Calc(m, m2, e) * m : double.NaN;
+                if (mx <= 0) icSira.Add((sira.Key, m, e, am, no));
                 var alin = mx > 0 ? T(mx, ex, Math.Min(2 * Math.PI * mx, Math.Min(Math.PI * mx + 2 * v, Math.PI * mx + 2 * e)), Math.Min(Math.Min(4 * mx + 1.25 * ex, e + 2 * mx + 0.625 * ex), Math.Min(0.5 * bp, v + 2 * mx + 0.625 * ex)), mplAlin)
-                    : T(m, e, 2 * Math.PI * m, ilk ? CompMethod.Alpha_Fig6_11.Calc(m, m2, e) * m : 4 * m + 1.25 * e, mplAlin);
+                    : T(m, e, 2 * Math.PI * m, ilk ? am : 4 * m + 1.25 * e, mplAlin);
                 var kolon = Column == null ? null : T(mk, Column.Width / 2000 - v, 2 * Math.PI * mk, 4 * mk + 1.25 * (Column.Width / 2000 - v), mplKolon);
                 var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon }).ToList();
                 KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
                 Siralar.Add((bulonlar, KolonSis?.Comp3KolGovCek));
             }
             Comp7KirGuseBas = new SingleBoltInfo.Comp7(null, Kiris);
+            // The rows beside the web on each side together (6.2.7.2 (6), Table 6.6 as part of a
+            // group, p to the next row): the first under the flange π m + p and 0.5 p + α m - (2 m
+            // + 0.625 e), an end row π m + p and 2 m + 0.625 e + 0.5 p, the others 2 p and p.
+            Gruplar = new List<BulonCompMeth.YieldLineModeller.GocmeSiraGrubu>();
+            foreach (var yan in icSira.GroupBy(r => Math.Sign(r.Yer)).Where(y => y.Count() > 1))
+            {
+                var r = yan.OrderByDescending(q => Math.Abs(q.Yer)).ToList();
+                double cp = 0, nc = 0;
+                for (int i = 0; i < r.Count; i++)
+                {
+                    double pu = i > 0 ? Math.Abs(r[i - 1].Yer - r[i].Yer) : 0, pd = i < r.Count - 1 ? Math.Abs(r[i].Yer - r[i + 1].Yer) : 0, m = r[i].m, e = r[i].e;
+                    if (i > 0 && i < r.Count - 1) { cp += pu + pd; nc += (pu + pd) / 2; }
+                    else { cp += Math.PI * m + pu + pd; nc += double.IsNaN(r[i].alfam) ? 2 * m + 0.625 * e + 0.5 * (pu + pd) : 0.5 * pd + r[i].alfam - (2 * m + 0.625 * e); }
+                }
+                var g = new BulonCompMeth.YieldLineModeller.GocmeSiraGrubu { MomentArm = r.Max(q => q.m), emin = r.Min(q => q.e), leff_Crc = cp, leff_NonC = nc, TekBulonFtRd = FtRd, BoltForceNumbers = r.SelectMany(q => q.no).ToList(), Pitch = Enumerable.Range(1, r.Count - 1).Min(i => Math.Abs(r[i - 1].Yer - r[i].Yer)) };
+                g.Calc((float)mplAlin, 0, 0, true);
+                Gruplar.Add(g);
+            }
         }
 
         /// <summary>The member's steel fy in kN/m² (S235 where it has none).</summary>
@@ -1891,6 +1919,7 @@ namespace KesitHesap.Conn.Temp
                     }
                     gc = Math.Min(gc, KolonSis == null ? float.PositiveInfinity : EC_Func.Oran(Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, Kwc(cs.Komb, out _) * KolonSis.Comp2KolGovEzil.WebCompressionRd), Ft));
                     gc = Math.Min(gc, EC_Func.Oran(Comp7KirGuseBas.FlangeCompressionRd, Ft));
+                    foreach (var g in Gruplar) gl = Math.Min(gl, EC_Func.Oran(g.TensionRd, g.FTop(cs.BulonSonuc)));
                 }
                 if (csBulLevh == null || Math.Min(gb, Math.Min(gl, gc)) < Math.Min(GKBulon, Math.Min(GKLevha, GKBetonEzil))) csBulLevh = cs;
                 GKBulon = Math.Min(GKBulon, gb);
@@ -1930,6 +1959,8 @@ namespace KesitHesap.Conn.Temp
                 dbase.Add(DesignMap.Localize("Sıra {0}: alın levha T parçası m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", "Row {0}: end plate T-stub m = {1:0.##} mm, leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", ++sn, a.MomentArm * 1000, a.leff * 1000, a.TensionRd)
                     + (govde == null ? "" : DesignMap.Localize("; kolon başlığı {0:0.##} kN, gövdesi çekmede {1:0.##} kN", "; column flange {0:0.##} kN, its web in tension {1:0.##} kN", bulonlar[0].Comp4KolBasEgil.TensionRd, govde.WebTensionRd)));
             }
+            foreach (var g in Gruplar ?? new List<BulonCompMeth.YieldLineModeller.GocmeSiraGrubu>())
+                dbase.Add(DesignMap.Localize("Sıra grubu ({0} bulon, p = {1:0.#} mm): leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", "Row group ({0} bolts, p = {1:0.#} mm): leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", g.BoltForceNumbers.Count, g.Pitch * 1000, g.leff * 1000, g.TensionRd));
             if (Comp7KirGuseBas != null)
                 dbase.Add(DesignMap.Localize("Kiriş başlığı basınçta: Fc,fb,Rd = {0:0.##} kN{1}", "Beam flange in compression: Fc,fb,Rd = {0:0.##} kN{1}", Comp7KirGuseBas.FlangeCompressionRd, Comp7KirGuseBas.Elastik ? " (Wel)" : ""));
             if (KolonSis != null)
