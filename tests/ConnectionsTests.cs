@@ -479,19 +479,19 @@ namespace Tests
             Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
-        // An IPE240 beam (240 deep) on an HEA200 column's flange face (x = 95) at 3000: the
-        // welded gusset joint lays the column's two web plates and their four stiffeners (as the
-        // corner haunch does) and four gussets 100 (half the column's 200 flange) along the beam
-        // from its end, 30 high, 10 thick, their mid planes 50 (GussetSideOfset) either side of
-        // the web: the top ones on the top flange (z 3120 to 3150), the bottom ones under the
-        // bottom flange (z 2850 to 2880).
+        // An IPE240 beam (240 deep) from an HEA200 column's axis at 3000: the welded gusset joint
+        // lays the column's two web plates and their four stiffeners (as the corner haunch does)
+        // and four gussets 100 (half the column's 200 flange) along the beam from the column's
+        // face (x = 190 / 2 = 95), 30 high, 10 thick, their mid planes 50 (GussetSideOfset)
+        // either side of the web: the top ones on the top flange (z 3120 to 3150), the bottom
+        // ones under the bottom flange (z 2850 to 2880).
         [Fact]
         public void WeldedGussetJointLaysFourGussetsOnTheBeamsFlangesAtTheColumn()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeldedGusset2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();

@@ -84,9 +84,9 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 
 
 		/// <summary>
-		/// Four gussets 30 high, half the column's flange wide (along the beam) and 10 thick at
-		/// the beam's end at the column: a pair on its top flange and a pair under its bottom
-		/// flange, each pair mirrored GussetSideOfset either side of the beam's web.
+		/// Four gussets 30 high, half the column's flange wide (along the beam) and 10 thick from
+		/// the column's face: a pair on the beam's top flange and a pair under its bottom flange,
+		/// each pair mirrored GussetSideOfset either side of the beam's web.
 		/// </summary>
 		private  void CreateGussets()
 		{
@@ -107,7 +107,8 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 
 		/// <summary>
 		/// Stands the gusset on the beam's flange face (up 1 the top one, -1 the bottom one) from
-		/// the beam's end at the column, out from the flange, on the given side of the web.
+		/// the column's face (half its depth off its axis, where the beam's end is nearer), out
+		/// from the flange, on the given side of the web.
 		/// </summary>
 		private void SetGussetPosition(PartGussetRectangle gusset, int up, int side)
 		{
@@ -115,6 +116,8 @@ namespace  ZENTEZO.Structures.Connections.BeamColumnMids
 			var end = atstart ? Beam.DrawStart : Beam.DrawEnd;
 			gusset.B = (float)Column.Width / 2;
 			gusset.MainDirection = atstart ? Beam.DirectionX : -Beam.DirectionX;
+			var s = (end - Column.DrawStart - Column.DirectionX * (end - Column.DrawStart).Dot(Column.DirectionX)).Dot(gusset.MainDirection);
+			end += gusset.MainDirection * System.Math.Max(0, Column.Height / 2 - s);
 			gusset.TopDirection = Beam.DirectionZ * up;
 			gusset.Normal = gusset.MainDirection.Cross(gusset.TopDirection).Normalize();
 			gusset.center = end + gusset.TopDirection * (Beam.Height / 2);
