@@ -560,6 +560,40 @@ namespace Tests
             Assert.Matches("(güvenlik|safety) 1.98", text);
         }
 
+        // The column-to-beam end plate above with its bolts 30 nearer the beam's axis (u = ±85.1,
+        // under the flanges' inner faces at 110.2): each row is the first under its flange (Table
+        // 6.6), leff,nc = α m of Figure 6.11, m = 26.9, e = 30, m2 = 110.2 - 85.1 = 25.1 mm: λ1 =
+        // 26.9 / 56.9 = 0.4728, λ2 = 25.1 / 56.9 = 0.4411; between the curves (λ2 0.4: 6.7 at λ1
+        // 0.4, 6.1 at 0.5; λ2 0.5: 6.2, 5.75) α = 6.1027, leff = min(2π m = 169.02, 164.16) mm.
+        // 30 kN at the tip: the column's top N = -40.5 kN, M2 = 40.5 · 2.095 = 84.85 kNm (A =
+        // 5105 mm², Iy = 3509.45 cm⁴, z = 95 - 10 = 85 mm), σcom,Ed = 7.93 + 205.5 = 213.44 MPa >
+        // 0.7 · 235, kwc = 1.7 - 213.44 / 235 = 0.792 (6.2.6.2 (2)), Fc,wc,Rd = 0.792 · 128.86 =
+        // 102.02 kN. The beam's flange in compression (6.2.6.7, class 1: 56.9 / 9.8 ≤ 10, 220.4 /
+        // 6.2 ≤ 83): Wpl = 120 · 9.8 · 230.2 + 6.2 · 220.4² / 4 = 346.0 cm³, Mc,Rd = 81.31 kNm,
+        // Fc,fb,Rd = 81.31 / 0.2302 = 353.22 kN.
+        [Fact]
+        public void EndPlateRowUnderTheFlangeTakesAlphaAndTheColumnWebKwc()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(2095, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235) { Name = "B1" };
+            yapi.AddElements(new StructureBaseElement[] { column, beam });
+            var joint = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = yapi };
+            joint.CreateConnection(column, beam);
+            foreach (var b in joint.BoltEndPlate.AllBolts) b.Point += new Vector3d(0, 0, -30 * System.Math.Sign(b.Point.Z - 3000));
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 30000, LoadDistance = 1 });
+
+            BirlesimTasarla(yapi, out string text);
+            Assert.Contains("m = 26.9 mm, leff = 164.16 mm", text);
+            Assert.Contains("σcom,Ed = 213.44 MPa, kwc = 0.792, Fc,wc,Rd = 102.02 kN", text);
+            Assert.Contains("Fc,fb,Rd = 353.22 kN", text);
+        }
+
         // Two 2 m cantilevers (240 x 120, tf 9.8) of S235 either side of a main beam's end (300 x
         // 150), joined by a BeamBeamDoubleFinMoment: 20 kN at each tip, G: 1.35 G gives M = 54 kNm
         // at each. The top plate (120 x 10, 175 over each beam) takes T = M / (240 + 10 / 2 - 9.8
@@ -764,6 +798,41 @@ namespace Tests
             Assert.Equal(1.302, conn.GuvenlikKatsMek, 3);
             Assert.Contains("Ft = 43.37", text);
             Assert.Contains("σc = 8.285 MPa, fjd = 11.111", text);
+        }
+
+        // An IPE 120-like purlin (120 x 64, tw 4.4, tf 6.3) of S235, 5 m along y, held at both
+        // ends, ending on an IPE 240 rafter's axis by a PurlinConnectionAngle: two L 150 x 100 x 15
+        // angles (150 long) welded on the rafter (a = 6: the first on one side, the second on
+        // both), an M22 (8.8) bolt through the web, here 50 from the purlin's end (026 lays it at
+        // 11, under e2 = 1.2 d0). 20 kN along the purlin at its middle, G: 1.35 G gives N = 13.5
+        // kN at its end. The bolt in one shear plane: Fv,Rd = 0.6 · 800 · 380.13 / 1.25 = 145.97
+        // kN; bearing on the web (e1 = 60 - 1 = 59 to its face over the depth, e2 = 50, d0 = 24)
+        // k1 = 2.5, αb = 59 / 72 = 0.8194, Fb,Rd = 2.5 · 0.8194 · 360 · 22 · 4.4 / 1.25 = 57.11
+        // kN: 4.231. The welds Aw = 3 · 6 · 150 = 2700 mm², τ = 13.5 / 2700 = 5 MPa against 360 /
+        // (√3 · 0.8 · 1.25) = 207.85 MPa: 41.57.
+        [Fact]
+        public void PurlinAngleJointIsCheckedOnItsBoltAndWelds()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "R1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(120, 4.4f, 6.3f, 64), s235)
+            { Name = "P1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            yapi.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = yapi };
+            joint.CreateConnection(rafter, purlin);
+            joint.Bolt.AllBolts.Single().Point += new Vector3d(0, 39, 0);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(4.231, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
+            Assert.Contains("Fv,Rd = 145.97 kN, Fb,Rd = 57.11 kN", text);
+            Assert.Matches("τ∥ = 5 MPa.* (güvenlik|safety) 41.569", text);
         }
 
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
