@@ -240,6 +240,28 @@ namespace Tests
             Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
             Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
         }
+
+        // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose
+        // purlins run from (x, 5000, 3000) to (x, 11000, 3000) at x = 0, 2000, ..., 10000; the
+        // source's purlins stay from y = 0 to 6000.
+        [Fact]
+        public void CopiedPurlinGroupStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(10000, 0, 3000), null, null), new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(10000, 6000, 3000), null, null));
+            var frames = purlin.GetGroupFrames();
+            structure.AddElements(frames);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, frames, new ZENTEZO.Structures.StructureGroups.StructureGroup[] { purlin }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
+
+            var copy = Assert.IsType<Purlin>(Assert.Single(result.CopyiedGroups));
+            Assert.Equal(new[] { 0.0, 2000, 4000, 6000, 8000, 10000 }, copy.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 2)));
+            Assert.All(copy.GetGroupFrames(), f => Assert.Equal((5000.0, 11000.0, 3000.0), (f.Start.y, f.End.y, f.Start.z)));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((0.0, 6000.0), (f.Start.y, f.End.y)));
+        }
     }
 
     public class GirtJobTests

@@ -82,18 +82,38 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 
             base.SetDependedElements();
         }
+        /// <summary>
+        /// The group with this one's settings spanning its main frames moved by the copy; the
+        /// copier fills it with the copies of its members.
+        /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
-            return null;
+            var g = (Group)CreateCopyProperties();
+            Frame moved(Frame f) => f == null ? null : Frame.CreateRod(data.TransformVector(f.Start), data.TransformVector(f.End));
+            g.MainFrame1 = moved(MainFrame1);
+            g.MainFrame2 = moved(MainFrame2);
+            g.MainFrames = new[] { g.MainFrame1, g.MainFrame2 };
+            data.SetNewGroup(g);
+            return g;
         }
         public override void Move(CopyData data)
         {
         }
         public override MoveInfo MoveInfo => null;
 
+        /// <summary>
+        /// A new group of the same kind with this one's settings (those declared here and by its
+        /// kind), its split and section its own.
+        /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var g = (Group)Activator.CreateInstance(GetType());
+            for (var type = GetType(); type != typeof(StructureGroup); type = type.BaseType)
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly).Where(f => !f.IsInitOnly))
+                    field.SetValue(g, field.GetValue(this));
+            g.SplitInfo = (SplitInfo)SplitInfo?.Clone();
+            g.SectionSelector = (SectionSelector)SectionSelector?.Clone();
+            return g;
         }
 
 

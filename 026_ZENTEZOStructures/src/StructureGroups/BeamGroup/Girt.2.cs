@@ -173,13 +173,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         private void AlignFrame(FrameAlinger alinger , SectionSelector selector , params Vector3d[] points)
         {
         }
-        /// <summary>
-        /// Returns null; callers must not assume a copy was made.
-        /// </summary>
-        public override StructureGroup  CreateCopy(CopyData data)
-        {
-            return null;
-        }
         public override void Move(CopyData data)
         {
 

@@ -77,15 +77,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         }
 
         /// <summary>
-        /// Returns null; derived groups must handle the copy themselves.
-        /// </summary>
-        public override StructureGroup CreateCopyProperties()
-        {
-
-            return null;
-         }
-
-        /// <summary>
         /// Always reads true; the setter is empty.
         /// </summary>
         public bool IsCreateRod

@@ -368,13 +368,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
           
         }
-        /// <summary>
-        /// Returns null; callers must not assume a property copy exists.
-        /// </summary>
-        public override StructureGroup CreateCopyProperties()
-        {
-            return null;
-        }
     }
   
 

@@ -186,19 +186,21 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         }
 
         /// <summary>
-        /// The brace laid again between the copies of its two frames; none while either frame has
-        /// no copy in this pass.
+        /// The brace laid again between the copies of its two frames; while either frame has no
+        /// copy in this pass, on its corners moved by the copy.
         /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
+            var g = (BraceGroup)CreateCopyProperties();
             if (MainFrame1?.CopiedElement is Frame frame1 && MainFrame2?.CopiedElement is Frame frame2)
-            {
-                var g = (BraceGroup)CreateCopyProperties();
                 g.CreateBrace(frame1, frame2);
-                data.SetNewGroup(g);
-                return g;
+            else
+            {
+                var p = data.TransformVector(corners);
+                g.CreateBrace(p[0], p[1], p[2], p[3]);
             }
-            return null;
+            data.SetNewGroup(g);
+            return g;
         }
 
 

@@ -528,18 +528,31 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
 		protected internal override void SetDependedElements() { }
 
 		/// <summary>
+		/// The railing with this one's settings on the copies of its frames (the frames moved by
+		/// the copy where they have none); the copier fills it with the copies of its members.
 		/// </summary>
-		/// <param name="data"></param>
-		/// <returns></returns>
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override StructureGroup CreateCopy(CopyData data) { return null; }
+		public override StructureGroup CreateCopy(CopyData data)
+		{
+			var g = (HandRailling2)CreateCopyProperties();
+			g.mainframes = Array.ConvertAll(mainframes, f => f.CopiedElement as Frame ?? Frame.CreateRod(data.TransformVector(f.StartPoint), data.TransformVector(f.EndPoint)));
+			g.startframe = g.mainframes[Array.IndexOf(mainframes, startframe)];
+			data.SetNewGroup(g);
+			return g;
+		}
 
 		/// <summary>
-		/// Overrides both copy entry points like HandRailling does; copies should bring along the
-		/// kick-plate and closure fields added here.
+		/// A railing with this one's settings, the kick-plate and closure fields added here too.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override StructureGroup CreateCopyProperties() { return null; }
+		public override StructureGroup CreateCopyProperties()
+		{
+			var g = new HandRailling2();
+			foreach (var field in typeof(HandRailling2).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+				field.SetValue(g, field.GetValue(this));
+			g.sectionselector = (SectionSelector)sectionselector?.Clone();
+			return g;
+		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static HandRailling2()
