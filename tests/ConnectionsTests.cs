@@ -874,7 +874,8 @@ namespace Tests
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
-        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000.
+        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000;
+        // no end plate (the main beam runs on, 3000 off both its ends).
         [Fact]
         public void FinPlateGoesOnTheSecondaryBeamEndAtTheMainBeamMidSpan()
         {
@@ -887,6 +888,7 @@ namespace Tests
             joint.CreateConnection(main, sub);
             var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (2986.9, 2996.9), (60d, 160d), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ShearPlate }, joint.Parts);
         }
         // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,

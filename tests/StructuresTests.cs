@@ -681,6 +681,26 @@ namespace Tests
             Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
+        // A stiffened end-plate joint of two IPE240 (A = 3718.48 mm²) in line at x 6000: the main
+        // beam's plate (20 thick) closes its end, x 6000 to 6020; the secondary beam's plate lies
+        // on it, 6020 to 6040 (plate centres 6010, 6030), and that beam is cut at its face:
+        // 3718.48 x (12000 - 6040) = 22 162 140.8 mm³.
+        [Fact]
+        public void StiffenerEndPlateJointLaysTheSecondaryPlateOnTheMainPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+
+            Assert.Equal((6010d, 6030d), (((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlateMainFull).Position.X, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X));
+            Assert.Equal(22162140.8, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
         // A notch takes the cutting member's section out of the notched one: an IPE240 (A =
         // 3718.48 mm², 6000 long: 22 310 880 mm³) ending on the axis of an IPE240 across it at its
         // level loses, beside the other's web (x 5940 to 5996.9), its flanges' 9.8 x 120 each:

@@ -53,7 +53,8 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
 
 
         /// <summary>
-        /// The main beam's end closed by the end plate (when enabled), the secondary beam cut Ofset
+        /// The main beam's end closed by the end plate (when enabled and the secondary beam ends
+        /// there, not at mid-span), the secondary beam cut Ofset
         /// off it; the fin plate on the secondary beam's web from the main beam's face, welded to
         /// it, or, the beams in line, from the end plate's face, welded to the plate; the bolts
         /// through the fin plate and the web. Sizes the user gave the plate stay.
@@ -62,14 +63,15 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         {
             var old = ShearPlate;
             EndPlate = null; Cut = null;
+            var atstart = MainBeam.DistanceToAxis(SubBeam.I.Point) <= MainBeam.DistanceToAxis(SubBeam.J.Point);
+            var subend = atstart ? SubBeam.DrawStart : SubBeam.DrawEnd;
 #pragma warning disable 618
-            if (IsEnableEndPlate)
+            if (IsEnableEndPlate && System.Math.Min(subend.DistanceTo(MainBeam.DrawStart), subend.DistanceTo(MainBeam.DrawEnd)) <= 10)
 #pragma warning restore 618
             {
                 EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", MainBeam, Utility.ReferanceSide.H2); parts.Add(EndPlate);
                 EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
             }
-            var atstart = MainBeam.DistanceToAxis(SubBeam.I.Point) <= MainBeam.DistanceToAxis(SubBeam.J.Point);
             ShearPlate = new PartShearPlate(SubBeam, atstart, default(ShearPlatePosition), MainBeam); parts.Add(ShearPlate);
             if (old == null)
                 SetDefaults();

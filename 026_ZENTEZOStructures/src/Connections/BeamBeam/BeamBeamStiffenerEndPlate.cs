@@ -38,21 +38,20 @@ namespace ZENTEZO.Structures.Connections.BeamBeam
         }
         /// <summary>
         /// The main beam's end closed by a plate of its end plate defaults, welded all round; the
-        /// secondary beam's end plate of the same defaults on it, bolted through both; the
-        /// secondary beam cut at the main beam's plate.
+        /// secondary beam's end plate of the same defaults on it (laid after it on the main beam's
+        /// end), bolted through both; the secondary beam cut at its end plate.
         /// </summary>
         public override void SetPartsInner()
         {
             EndPlateMainFull = new PartPlateFrameEndRectangle("BB-EndPlateMainFull", Frame1, Utility.ReferanceSide.H2) { IsFullWeld = true }; parts.Add(EndPlateMainFull);
             EndPlateMainFull.SetDefault(); EndPlateMainFull.Weld21.SetDefault();
 
-            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame2, Utility.ReferanceSide.H2); parts.Add(EndPlate);
+            EndPlate = new PartPlateFrameEndRectangle("BB-EndPlate", Frame1, Utility.ReferanceSide.H2); parts.Add(EndPlate);
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
 
             BoltEndPlate = new BoltFrameEndPlate(Frame2, EndPlate, EndPlateMainFull) { Name = "BB-BoltEndPlate" }; Parts.Add(BoltEndPlate);
 
-            // Reads the main beam's plate, so it is made after it.
-            Cut = new CutFrameElementPlane(Frame2, EndPlateMainFull, true); Parts.Add(Cut);
+            Cut = new CutFrameElementPlane(Frame2, EndPlate, true); Parts.Add(Cut);
         }
 
         public override void SetDefaults()
