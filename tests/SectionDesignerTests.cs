@@ -225,6 +225,10 @@ namespace Tests
             Assert.Equal((6459.0, 150f, 200f), (Math.Round(welded.Area), welded.GetBound().Width, welded.GetBound().Height));
             Assert.Equal(38540333, welded.MomentOfInertiaY, 10.0);
             Assert.Equal(21548604, welded.MomentOfInertiaZ, 10.0);
+            // A copy (as a member's design takes it) given another channel leaves the group's own.
+            var copy = (GroupSectionDoubleChannelWelded)welded.CreateCopy();
+            copy.Channel = new ChannelSection(100, 5, 10, 50);
+            Assert.Equal(200f, welded.Channel.H);
 
             var haunch = new HaunchSection(new WideFlangeSection(200, 10, 10, 100), 100, 10, 10, 100);
             Assert.Equal((5800.0, 310f), (Math.Round(haunch.Area), haunch.GetBound().Height));
@@ -245,6 +249,17 @@ namespace Tests
             var deep = new WideFlangeSection(600, 8, 20, 200);
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class1, classify(deep, null));
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class4, classify(deep, -12480 * 235.0));
+        }
+
+        // A channel 200 x 110, web 6, flanges 8, root 10, S235 (ϵ = 1), in bending alone: flange
+        // c / t = (110 − 6 − 10) / 8 = 11.75, between 10ϵ and 14ϵ: class 3 (web
+        // (200 − 16 − 20) / 6 = 27.3 ≤ 72ϵ).
+        [Fact]
+        public void ChannelWithSlenderFlangeIsClass3()
+        {
+            var steel = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
+            var channel = new ChannelSection(200, 6, 8, 110) { r1 = 10 };
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, ZENTEZO.Structures.FrameSections.SectionClassifiers.SectionClassifier.CalculateEc3SectionType(channel, steel, null));
         }
 
         // The section selector lists a group by size: the numbers in the names compare as numbers.
