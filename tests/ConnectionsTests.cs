@@ -248,6 +248,11 @@ namespace Tests
             Assert.Equal((190f, 200f), (circle.BasePlate.Height, circle.BasePlate.Width));
             Assert.Equal((200f, 200f, 80f), (circle.concrete.Height, circle.concrete.Width, circle.concrete.Thickness));
             Assert.Single(circle.ColumnEndCuts);
+            // Its four anchors (one a ray) on R 100, the first ray at 45°, the second deleted:
+            // 100 x cos 45° = 70.711 at 45°, 225° and 315°.
+            var anchor = circle.Anchor;
+            (anchor.R, anchor.StartOfsetStep, anchor.DeleteBoltIndex) = (100, 45, new[] { 1 });
+            Assert.Equal(new[] { (70.711, 70.711), (-70.711, -70.711), (70.711, -70.711) }, anchor.BoltsPositions.Select(p => (System.Math.Round(p.x, 3), System.Math.Round(p.y, 3))));
             var hac = Create(typeof(ConnectionCFHac));
             Assert.Equal((50.5f, 45f), (hac.BasePlate.Height, hac.BasePlate.Width));
             Assert.Equal((100f, 100f, 40f), (hac.concrete.Height, hac.concrete.Width, hac.concrete.Thickness));
@@ -275,6 +280,26 @@ namespace Tests
             Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
             Assert.Equal(20, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
             Assert.Equal(300, Assert.IsType<CutBaseConcreteHole>(Assert.Single(joint.Cuts)).D);
+        }
+
+        // The box column base the foundation menu offers, on one SHS 200x10 column, with its
+        // default 5 x 4 M20 anchors: edge distance 1.5 x (20 + 2) = 33, the plate 200 + 4 x 33 =
+        // 332 square, 20 thick; the outer anchors 100 + 33 = 133 off the axis both ways.
+        [Fact]
+        public void BoxColumnBaseStandsOnItsPlateWithItsAnchors()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFKutu);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+
+            var joint = (ConnectionCFKutu)structure.Connections.Single();
+            Assert.Equal((332f, 332f, 20f), (joint.BasePlate.Height, joint.BasePlate.Width, joint.BasePlate.Thickness));
+            var anchors = Assert.Single(joint.Anchors).Calculate3dBoltPositions();
+            Assert.Equal(20, anchors.Length);
+            Assert.Equal((133, 133), (anchors.Max(a => System.Math.Abs(a.X)), anchors.Max(a => System.Math.Abs(a.Y))));
         }
 
         // A pipe column (200 across) on the gusseted circular base, its gussets given 100 to
@@ -510,19 +535,19 @@ namespace Tests
             Assert.Equal(new[] { (2880d, 2889.8), (2880d, 2889.8), (3110.2, 3120d), (3110.2, 3120d) }, stiffeners.Select(b => b[2]));
         }
 
-        // An IPE240 beam (240 deep) on an HEA200 column's flange face (x = 95) at 3000: the
-        // welded gusset joint lays the column's two web plates and their four stiffeners (as the
-        // corner haunch does) and four gussets 100 (half the column's 200 flange) along the beam
-        // from its end, 30 high, 10 thick, their mid planes 50 (GussetSideOfset) either side of
-        // the web: the top ones on the top flange (z 3120 to 3150), the bottom ones under the
-        // bottom flange (z 2850 to 2880).
+        // An IPE240 beam (240 deep) from an HEA200 column's axis at 3000: the welded gusset joint
+        // lays the column's two web plates and their four stiffeners (as the corner haunch does)
+        // and four gussets 100 (half the column's 200 flange) along the beam from the column's
+        // face (x = 190 / 2 = 95), 30 high, 10 thick, their mid planes 50 (GussetSideOfset)
+        // either side of the web: the top ones on the top flange (z 3120 to 3150), the bottom
+        // ones under the bottom flange (z 2850 to 2880).
         [Fact]
         public void WeldedGussetJointLaysFourGussetsOnTheBeamsFlangesAtTheColumn()
         {
             var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var beam = new SteelBeam(new Vector3d(95, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionWeldedGusset2 { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
@@ -900,7 +925,8 @@ namespace Tests
         // A secondary IPE240 starting on the main beam's mid-span (x = 3000) and running along y:
         // its start lies on the main beam's axis (its end 6000 off), so its fin plate stands at its
         // start, 100 long from the main beam's flange edge (120 / 2: y from 60 to 160), 10 thick
-        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000.
+        // on its web's side (x from 3000 - 3.1 - 10 = 2986.9 to 2996.9), 200.4 high about 3000;
+        // no end plate (the main beam runs on, 3000 off both its ends).
         [Fact]
         public void FinPlateGoesOnTheSecondaryBeamEndAtTheMainBeamMidSpan()
         {
@@ -913,6 +939,7 @@ namespace Tests
             joint.CreateConnection(main, sub);
             var corners = joint.ShearPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal(new[] { (2986.9, 2996.9), (60d, 160d), (2899.8, 3100.2) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))));
+            Assert.Equal(new ZENTEZO.Structures.Connections.ConnectionParts.Part[] { joint.ShearPlate }, joint.Parts);
         }
         // The beam group's default joints between IPE240 beams (120 wide, flanges 9.8) in line at
         // 3000 meeting at x = 6000: each secondary beam's end plate of the defaults (20 thick,

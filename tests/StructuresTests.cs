@@ -97,6 +97,25 @@ namespace Tests
             Assert.Equal(new Vector3d(0, 0, 4000), roof.Vertices[0]);
             Assert.False(copy.IsSnowLoad);
         }
+
+        // A 6 m wall 3 m high and 200 thick on the X axis copied 5 m along Y: its outline runs
+        // 100 (half the thickness) past both ends, so the copy's corners are x = -100 and 6100,
+        // z = 0 and 3000 at y = 5000; the wall itself stays at y = 0.
+        [Fact]
+        public void CopiedWallMovesItsOutline()
+        {
+            var structure = new Structure(false, true);
+            var wall = new ZENTEZO.Structures.StructureElements.Walls.Wall2PH(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), 3000, 3000) { Thickness = 200 };
+            structure.AddElements(wall);
+
+            var copy = (ZENTEZO.Structures.StructureElements.Walls.Wall2PH)new ZENTEZO.Structures.CopyOperations.Copyer(structure, new StructureElement[] { wall }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy().CopyiedElements.Single();
+            structure.AddElements(copy);
+            ZENTEZO.Structures.Updaters.Updater.UpdateObjectTree(new object[] { wall, copy });
+
+            Assert.Equal(new[] { new Vector3d(-100, 5000, 0), new Vector3d(6100, 5000, 0), new Vector3d(6100, 5000, 3000), new Vector3d(-100, 5000, 3000) }, copy.Wires[0].GetPoints());
+            Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
+        }
     }
 
     public class IdenticalPartsTests
@@ -239,6 +258,28 @@ namespace Tests
             var frames = purlin.GetGroupFrames();
             Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, frames.Select(f => System.Math.Round(f.Start.x, 6)));
             Assert.All(frames, f => Assert.Equal(6, f.Length, 6));
+        }
+
+        // The main window's Copy of that purlin group (in mm) 5000 along Y: a purlin group whose
+        // purlins run from (x, 5000, 3000) to (x, 11000, 3000) at x = 0, 2000, ..., 10000; the
+        // source's purlins stay from y = 0 to 6000.
+        [Fact]
+        public void CopiedPurlinGroupStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var purlin = new Purlin();
+            purlin.SplitInfo.N = 5;
+            purlin.CreatePurlin(new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(10000, 0, 3000), null, null), new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(10000, 6000, 3000), null, null));
+            var frames = purlin.GetGroupFrames();
+            structure.AddElements(frames);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, frames, new ZENTEZO.Structures.StructureGroups.StructureGroup[] { purlin }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
+
+            var copy = Assert.IsType<Purlin>(Assert.Single(result.CopyiedGroups));
+            Assert.Equal(new[] { 0.0, 2000, 4000, 6000, 8000, 10000 }, copy.GetGroupFrames().Select(f => System.Math.Round(f.Start.x, 2)));
+            Assert.All(copy.GetGroupFrames(), f => Assert.Equal((5000.0, 11000.0, 3000.0), (f.Start.y, f.End.y, f.Start.z)));
+            Assert.All(purlin.GetGroupFrames(), f => Assert.Equal((0.0, 6000.0), (f.Start.y, f.End.y)));
         }
     }
 
@@ -721,6 +762,26 @@ namespace Tests
             Assert.Equal(22199325.6, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
             structure.RemoveElements(joint);
             Assert.Equal(22310880, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
+        }
+
+        // A stiffened end-plate joint of two IPE240 (A = 3718.48 mm²) in line at x 6000: the main
+        // beam's plate (20 thick) closes its end, x 6000 to 6020; the secondary beam's plate lies
+        // on it, 6020 to 6040 (plate centres 6010, 6030), and that beam is cut at its face:
+        // 3718.48 x (12000 - 6040) = 22 162 140.8 mm³.
+        [Fact]
+        public void StiffenerEndPlateJointLaysTheSecondaryPlateOnTheMainPlate()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var main = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var sub = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { main, sub });
+            var joint = new ZENTEZO.Structures.Connections.BeamBeam.BeamBeamStiffenerEndPlate { Structure = structure };
+            joint.CreateConnection(main, sub);
+            structure.AddElements(joint);
+
+            Assert.Equal((6010d, 6030d), (((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlateMainFull).Position.X, ((ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate)joint.EndPlate).Position.X));
+            Assert.Equal(22162140.8, Volume(sub.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 1);
         }
 
         // A notch takes the cutting member's section out of the notched one: an IPE240 (A =
