@@ -200,6 +200,8 @@ namespace Tests
         // column, where both bottom chords end, gets the two-top connection. Its top plate and
         // the two trusses' bottom plates take the end plate defaults on the column: 20 thick,
         // 190 + 2 x 20 = 230 by 200; each edge plate stands on its own truss's bottom plate.
+        // Each bottom plate is bolted to the top plate as the single truss's: 2 x 2 M20 x 65 at
+        // x 8000 -/+ 82, y -/+ 67, z 4010.
         [Fact]
         public void TwoTrussesOnOneColumnGetTheTwoTopConnection()
         {
@@ -224,6 +226,8 @@ namespace Tests
             Assert.All(new ZENTEZO.Structures.Connections.ConnectionParts.EndPlate.PartPlateFrameEndRectangle[] { two.ColumnTopPlate, two.TrussBottomPlate1, two.TrussBottomPlate2 },
                 p => Assert.Equal((20f, 230f, 200f), (p.Thickness, p.Lenght, p.Width)));
             Assert.Equal((two.TrussBottomPlate1, two.TrussBottomPlate2), (two.EdgePlate1.ParentPlate, two.EdgePlate2.ParentPlate));
+            Assert.All(new[] { two.TopPlateBolt1, two.TopPlateBolt2 }, g => Assert.Equal(new[] { (7918d, -67d, 4010d, 65f), (7918d, 67d, 4010d, 65f), (8082d, -67d, 4010d, 65f), (8082d, 67d, 4010d, 65f) },
+                g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p)));
         }
 
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The

@@ -161,14 +161,6 @@ namespace ZENTEZO.Structures.Connections.Truses
             // at 0 and 1.
             this.GussetParts.Add(2, this.ColumnTopPlate);
 
-            this.TopPlateBolt1 = new BoltPlatePlate() { Name = "TopPlateBolt1" };
-            this.TopPlateBolt2 = new BoltPlatePlate() { Name = "TopPlateBolt2" };
-            this.BoltEdgePlateEdgePlate = new BoltPlatePlate() { Name = "BoltEdgePlateEdgePlate" };
-
-            BoltParts.Add(0, TopPlateBolt1);
-            BoltParts.Add(1, TopPlateBolt2);
-            BoltParts.Add(2, BoltEdgePlateEdgePlate);
-
 
             // Each truss's bottom plate laid on the column top plate, as the single column top lays its one.
             this.TrussBottomPlate1 = new TrussBottomPlate("TrussBottomPlate1", Column[0], BottomFrame1, Utility.ReferanceSide.H2);
@@ -184,6 +176,14 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
             PlateParts.Add(0, EdgePlate1);
             PlateParts.Add(1, EdgePlate2);
+
+            // Each bottom plate bolted to the column top plate, as the single column top bolts its one.
+            this.TopPlateBolt1 = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate1) { Name = "TopPlateBolt1" };
+            this.TopPlateBolt2 = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate2) { Name = "TopPlateBolt2" };
+            this.BoltEdgePlateEdgePlate = new BoltPlatePlate(EdgePlate1, EdgePlate2) { Name = "BoltEdgePlateEdgePlate" };
+            BoltParts.Add(0, TopPlateBolt1);
+            BoltParts.Add(1, TopPlateBolt2);
+            BoltParts.Add(2, BoltEdgePlateEdgePlate);
 
         }
 

@@ -16,6 +16,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public PartPlatePlateEdgeRectanglePlate() : base() { }
         public PartPlatePlateEdgeRectanglePlate(PartPlate parentplate, int pointindex, Vector3d dir) 
         {
+            ParentPlate = parentplate;
+            edgeindex = pointindex;
+            EdgeDir = dir;
         }
 
         internal override ConnectionElement[] GetDependedElements()
