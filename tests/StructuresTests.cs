@@ -235,6 +235,28 @@ namespace Tests
             Assert.Equal(new[] { 400.0, 700, 1000, 700, 400 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 1)));
             Assert.Equal(8, truss.Elements.Length);
         }
+
+        // The main window's Copy of that truss laid from (0, 0, 3000) to (8000, 0, 3000), 5 m along
+        // Y: a truss of the same kind whose bottom chord runs from (0, 5000, 3000) to
+        // (8000, 5000, 3000); the source stays on y = 0.
+        [Fact]
+        public void CopiedTrussStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 3000), new Vector3d(8000, 0, 3000));
+            var frames = truss.GetAllFrames().ToArray();
+            structure.AddElements(frames);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, frames, new ZENTEZO.Structures.StructureGroups.StructureGroup[] { truss }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5000, 0))).CreateCopy();
+
+            var copy = (Truss)Assert.Single(result.CopyiedGroups);
+            Assert.IsType(truss.GetType(), copy);
+            var chord = Assert.Single(copy.BottomChordBeams);
+            Assert.Equal((new Vector3d(0, 5000, 3000), new Vector3d(8000, 5000, 3000)), (chord.Start, chord.End));
+            Assert.Equal((new Vector3d(0, 0, 3000), new Vector3d(8000, 0, 3000)), (truss.BottomChordBeams.Single().Start, truss.BottomChordBeams.Single().End));
+        }
     }
 }
 

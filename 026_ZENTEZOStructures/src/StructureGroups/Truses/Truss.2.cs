@@ -256,6 +256,10 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         public override StructureGroup CreateCopyProperties()
         {
             var instance = (Truss)base.CreateCopyProperties();
+            // The clone shares this truss's chords and parts: the copy gets its own to lay anew.
+            ReflectionManager.CloneTo(topchord, instance.topchord = new Chord());
+            ReflectionManager.CloneTo(bottomchord, instance.bottomchord = new Chord());
+            instance.parts = new List<ArrayFrame>();
             instance.material =Material;
             instance.isenableautoslopeangle = isenableautoslopeangle;
             instance.slopeangle = slopeangle;
@@ -294,19 +298,19 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             instance.isaddaraeleman = isaddaraeleman;
             instance.verticaldock=verticaldock;
             // splitinfodata is copied member by member into the instance's own object, not shared.
-            ReflectionManager.CloneTo(splitinfodata, instance.splitinfodata);
+            ReflectionManager.CloneTo(splitinfodata, instance.splitinfodata = new SplitInfo());
 
             return instance;
         }
         /// <summary>
-        /// Builds the copy's geometry first from this truss's points and reference columns. The
+        /// Builds the copy's geometry first between this truss's points moved by the copy. The
         /// settings are then written again, so that setters calling properatialign act on an
         /// existing truss.
         /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
             var temptruss = (Truss)CreateCopyProperties();
-            temptruss.CreateTruss(StartPoint, EndPoint, RefrenceColumn1, RefrenceColumn2);
+            temptruss.CreateTruss(data.MovePoint(StartPoint), data.MovePoint(EndPoint));
             temptruss.material = material;
             temptruss.isenableautoslopeangle = isenableautoslopeangle;
             temptruss.slopeangle = slopeangle;
@@ -370,6 +374,7 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
             temptruss.isaddaraeleman = isaddaraeleman;
             temptruss.verticaldock=verticaldock;
             ReflectionManager.CloneTo(splitinfodata, temptruss.splitinfodata);
+            data.SetNewGroup(temptruss);
             return temptruss;
         }
 
