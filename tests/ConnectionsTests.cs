@@ -1054,7 +1054,7 @@ namespace Tests
 
         // A purlin (IPE120) on an IPE240 rafter, ending on it at (3000, 0, 3120): the angle joint
         // lays its two angles and its named bolt (M22 x 50) at the purlin's end moved by
-        // (0, 0, 10) turned 270° about x round (1, 1, 0): (0, 11, 1).
+        // (0, 0, 50) (the bolted angle joint's Lmin) turned 270° about x round the origin: (0, 50, 0).
         [Fact]
         public void PurlinAngleJointBoltsThePurlinsEnd()
         {
@@ -1067,7 +1067,7 @@ namespace Tests
             joint.CreateConnection(rafter, purlin);
             Assert.Equal(new[] { joint.angel, joint.angel2 }, joint.Parts);
             var bolt = Assert.Single(joint.Bolt.AllBolts);
-            Assert.Equal((3000d, 11d, 3121d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
+            Assert.Equal((3000d, 50d, 3120d, 22f, 50f), (System.Math.Round(bolt.Point.X, 6), System.Math.Round(bolt.Point.Y, 6), System.Math.Round(bolt.Point.Z, 6), bolt.BoltDiameter, bolt.Length));
         }
 
         // The bolted angle joint of a 200 wide purlin (HEA200, 190 deep, web 6.5) on an IPE240

@@ -814,12 +814,11 @@ namespace Tests
         // An IPE 120-like purlin (120 x 64, tw 4.4, tf 6.3) of S235, 5 m along y, held at both
         // ends, ending on an IPE 240 rafter's axis by a PurlinConnectionAngle: two L 150 x 100 x 15
         // angles (150 long) welded on the rafter (a = 6: the first on one side, the second on
-        // both), an M22 (8.8) bolt through the web, here 50 from the purlin's end (026 lays it at
-        // 11, under e2 = 1.2 d0). 20 kN along the purlin at its middle, G: 1.35 G gives N = 13.5
-        // kN at its end. The bolt in one shear plane: Fv,Rd = 0.6 · 800 · 380.13 / 1.25 = 145.97
-        // kN; bearing on the web (e1 = 60 - 1 = 59 to its face over the depth, e2 = 50, d0 = 24)
-        // k1 = 2.5, αb = 59 / 72 = 0.8194, Fb,Rd = 2.5 · 0.8194 · 360 · 22 · 4.4 / 1.25 = 57.11
-        // kN: 4.231. The welds Aw = 3 · 6 · 150 = 2700 mm², τ = 13.5 / 2700 = 5 MPa against 360 /
+        // both), an M22 (8.8) bolt through the web on its axis, 50 from the purlin's end. 20 kN
+        // along the purlin at its middle, G: 1.35 G gives N = 13.5 kN at its end. The bolt in one
+        // shear plane: Fv,Rd = 0.6 · 800 · 380.13 / 1.25 = 145.97 kN; bearing on the web (e1 = 60
+        // to its face over the depth, e2 = 50, d0 = 24) k1 = 2.5, αb = 60 / 72 = 0.8333, Fb,Rd =
+        // 2.5 · 0.8333 · 360 · 22 · 4.4 / 1.25 = 58.08 kN: 4.302. The welds Aw = 3 · 6 · 150 = 2700 mm², τ = 13.5 / 2700 = 5 MPa against 360 /
         // (√3 · 0.8 · 1.25) = 207.85 MPa: 41.57.
         [Fact]
         public void PurlinAngleJointIsCheckedOnItsBoltAndWelds()
@@ -833,16 +832,15 @@ namespace Tests
             yapi.AddElements(new StructureBaseElement[] { rafter, purlin });
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = yapi };
             joint.CreateConnection(rafter, purlin);
-            joint.Bolt.AllBolts.Single().Point += new Vector3d(0, 39, 0);
             yapi.AddElements(joint);
             var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
             yapi.LoadManager.Add(dead);
             purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(4.231, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(4.302, conn.GuvenlikKatsMek, 3);
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
-            Assert.Contains("Fv,Rd = 145.97 kN, Fb,Rd = 57.11 kN", text);
+            Assert.Contains("Fv,Rd = 145.97 kN, Fb,Rd = 58.08 kN", text);
             Assert.Matches("τ∥ = 5 MPa.* (güvenlik|safety) 41.569", text);
         }
 

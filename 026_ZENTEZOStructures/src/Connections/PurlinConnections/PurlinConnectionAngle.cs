@@ -110,11 +110,11 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             Euler euler339 = new Euler(3 * Math.PI / 2, 0, 0);
 
-            // The offset rw = 10 along local Z is rotated by euler339 and then shifted by
-            // EndPoint.
-            f = new Point3d(0, 0, rw);
+            // The offset 50 along local Z (Lmin of the bolted angle joint's rows) is turned by
+            // euler339 about the origin and then shifted by EndPoint.
+            f = new Point3d(0, 0, 50);
 
-            f.Transform(new Point3d(1, 1, 0), euler339, this);
+            f.Transform(Point3d.O, euler339, this);
             f = this.EndPoint + f;
 
             Bolt = new BoltFrameAngel(this, true, CoreApi.FuncLib.Plane.XY, f, "ıso-m22*50-k");
