@@ -784,6 +784,44 @@ namespace Tests
 
 namespace Tests
 {
+    public class ColumnBaseConnectionTests
+    {
+        static (double, double, double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+        {
+            var p = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return (System.Math.Round(p.Min(c => c.X), 3), System.Math.Round(p.Max(c => c.X), 3), System.Math.Round(p.Min(c => c.Y), 3), System.Math.Round(p.Max(c => c.Y), 3), System.Math.Round(p.Min(c => c.Z), 3), System.Math.Round(p.Max(c => c.Z), 3));
+        }
+
+        // The wide-flange base with stiffeners (ConnectionCF2) on an HEA200 column (190 deep, 200
+        // wide, web 6.5, in mm): ten docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
+        // top one beyond the flange 0.15 x 200 = 30 out from 95 and 0.2 x 200 = 40 high, the left
+        // ones beyond the flange tips 40 out from 100 and 30 high, all from the plate's top (z 0).
+        // Hiding the top centre one leaves nine.
+        [Fact]
+        public void WideFlangeBaseStiffenersStandAtTheirShownDocks()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCF2 { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.All(joint.Stiffeners, s => Assert.Contains(s, joint.Parts));
+            Assert.Equal((95d, 125d, -6.25, 6.25, 0d, 40d), Box(joint.Stiffeners[0]));
+            // left top: flush with the flange's outer face (95 - 12.5 = 82.5 to 95), on the
+            // section's width axis (global -y here)
+            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[5]));
+            joint.TopCenterVisible = false;
+            joint.UpdateConnection();
+            Assert.Equal(9, joint.Stiffeners.Length);
+            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
+        }
+    }
+}
+
+namespace Tests
+{
     using ZENTEZO.Structures.Connections.Brace;
     using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 

@@ -5,6 +5,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase;
 using ZENTEZO.Structures.FemModels;
 using System;
+using System.Linq;
 
 namespace ZENTEZO.Structures.Connections.Foundations
 {
@@ -150,11 +151,34 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
         /// <summary>
-        /// Empty, so this connection places no gusset plates here.
+        /// The short stiffeners at the docks shown (SetVisiblity), sized as
+        /// GetTopBottomGussetsinner and GetLeftRightGussetsinner size them from the section's
+        /// width b: as thick as the web and the weld's leg; those beyond the flanges (top at 0°,
+        /// bottom at 180°) 0.15 b out and 0.2 b high, those beyond the flange tips (left at 90°,
+        /// right at 270°) 0.2 b out and 0.15 b high; the corner ones flush with the section's
+        /// sides. Each is welded to the column and the base plate.
         /// </summary>
         private void CreateGussetPlate()
         {
-
+            SetVisiblity();
+            var column = Columns[0];
+            float h = (float)column.Height / 2, b = (float)column.Width / 2, t = column.EndSectionInfo.Web + WeldSizes.Leg;
+            float side = b - t / 2, sideh = h - t / 2;
+            // Each dock with its angle, its start off the axis and its offset a quarter turn on.
+            var docks = new (FoundStiffDockEk dock, float angle, float ofset, float normal)[]
+            {
+                (TopFrontBack, 0, h, 0), (TopLeftFrontBack, 0, h, side), (TopRightFrontBack, 0, h, -side), (BottomFrontBack, 180, h, 0),
+                (LeftFrontBack, 90, b, 0), (LeftTopFrontBack, 90, b, -sideh), (LeftBottomFrontBack, 90, b, sideh),
+                (RightFrontBack, 270, b, 0), (RightTopFrontBack, 270, b, sideh), (RightBottomFrontBack, 270, b, -sideh),
+            };
+            Stiffeners = docks.Where(d => d.dock.Visible).Select(d =>
+            {
+                (d.dock.RotationZ, d.dock.ofset, d.dock.normalofset) = (d.angle, d.ofset, d.normal);
+                var flange = d.angle % 180 == 0;
+                return new PartFoundationStiffnerEk(column, d.dock, true) { Thickness = t, B = (flange ? 0.15f : 0.2f) * 2 * b, H = (flange ? 0.2f : 0.15f) * 2 * b };
+            }).ToArray();
+            foreach (var stiffener in Stiffeners)
+                AddConnectionElementsInner(new Connectors.Welds.Weld(column, stiffener), new Connectors.Welds.Weld(BasePlate, stiffener));
         }
 
 
@@ -274,23 +298,23 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 
         /// <summary>
-        /// Copies each flag onto the matching dock part, taken as a copy turned 180° about Z.
+        /// Copies each flag onto the matching dock.
         /// </summary>
         private void SetVisiblity()
         {
 
-            var topLeft = this.Getrotated(TopLeftFrontBack);
-            var bottomLeft = this.Getrotated(LeftFrontBack);
-            var topCenter = this.Getrotated(TopFrontBack);
-            var bottomCenter = this.Getrotated(BottomFrontBack);
-            var topRight = this.Getrotated(TopRightFrontBack);
-            var bottomRight = this.Getrotated(RightFrontBack);
-            var leftTop = this.Getrotated(LeftTopFrontBack);
-            var leftCenter = this.Getrotated(LeftFrontBack);
-            var leftBottom = this.Getrotated(LeftBottomFrontBack);
-            var rightTop = this.Getrotated(RightTopFrontBack);
-            var rightCenter = this.Getrotated(RightFrontBack);
-            var rightBottom = this.Getrotated(RightBottomFrontBack);
+            var topLeft = (TopLeftFrontBack);
+            var bottomLeft = (LeftFrontBack);
+            var topCenter = (TopFrontBack);
+            var bottomCenter = (BottomFrontBack);
+            var topRight = (TopRightFrontBack);
+            var bottomRight = (RightFrontBack);
+            var leftTop = (LeftTopFrontBack);
+            var leftCenter = (LeftFrontBack);
+            var leftBottom = (LeftBottomFrontBack);
+            var rightTop = (RightTopFrontBack);
+            var rightCenter = (RightFrontBack);
+            var rightBottom = (RightBottomFrontBack);
 
 
 

@@ -205,6 +205,15 @@ namespace ZENTEZO.Structures.Connections.Foundations
     public static class ColumnFoot
     {
         /// <summary>
+        /// The column's foot (its lower end) and the direction up along it.
+        /// </summary>
+        public static Vector3d Foot(Frame column, out Vector3d up)
+        {
+            up = column.DrawStart.Z <= column.DrawEnd.Z ? column.DirectionX : -column.DirectionX;
+            return column.DrawStart.Z <= column.DrawEnd.Z ? column.DrawStart : column.DrawEnd;
+        }
+
+        /// <summary>
         /// Lays the plate out across the column axis under its foot, below the given depth: its
         /// top face there, its height along the section's height, its width along the section's
         /// width, moved by the point from the column axis.

@@ -2,18 +2,29 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.ComponentModel;
+using System.Linq;
 using ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.CornersChamfer;
 
 namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
 {
+    /// <summary>
+    /// Short foundation stiffener (its fuller copy, PartFoundationStiffnerEk.2.cs, is written
+    /// against another part-axis and chamfer model): a plate standing on the base plate at the
+    /// foot of its column, along its dock's direction in the plate's plane, from Ofset off the
+    /// column axis B out and H up, NormalOfset toward the next quarter turn of that direction.
+    /// </summary>
     public class PartFoundationStiffnerEk : PartFoundationStiffner
     {
+        public bool IsStartNode = true;
+
         public PartFoundationStiffnerEk() { }
 
         public Vector3d center { get; set; }
 
-        public PartFoundationStiffnerEk(Frame column, FoundStiffDockEk dock, bool isstartnode)
+        public PartFoundationStiffnerEk(Frame column, FoundStiffDockEk dock, bool isstartnode) : base(column, null, isstartnode)
         {
+            Dock = dock;
+            IsStartNode = isstartnode;
         }
 
         public ChamferBase ChamferOut { get; set; }
@@ -32,29 +43,65 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// Browsable(false) hides Dock from property grids, as the base class does with Column.
         /// </summary>
         [Browsable(false)]
-        public FoundStiffDockEk Dock { get; set; }
+        public FoundStiffDockEk Dock
+        {
+            get => dock; set
+            {
+                // A null dock is stored, but Ofset and NormalOfset keep their previous values.
+                dock = value;
+                if (value != null)
+                {
+                    Ofset = value.ofset;
+                    NormalOfset = value.normalofset;
+                }
+            }
+        }
+        FoundStiffDockEk dock;
 
         protected override void CreateInner()
         {
+            SetupPlate();
         }
 
         protected override void UpdateInner()
         {
+            SetupPlate();
         }
 
+        /// <summary>
+        /// Stands the plate on the column's foot at its dock's angle (RotationZ, degrees from the
+        /// section's height axis toward its width axis): B by H, its upper outer corner cut by
+        /// ChamferOut (d1 along B, d2 down).
+        /// </summary>
         private void SetupPlate()
         {
+            if (Column == null || Dock == null || B <= 0 || H <= 0)
+                return;
+            var a = Dock.RotationZ * System.Math.PI / 180;
+            var foot = Foundations.ColumnFoot.Foot(Column, out var up);
+            MainDirection = Column.DirectionZ * System.Math.Cos(a) + Column.DirectionY * System.Math.Sin(a);
+            TopDirection = up;
+            Normal = MainDirection.Cross(TopDirection).Normalize();
+            findcenter();
+            Position = center + (Column.DirectionY * System.Math.Cos(a) - Column.DirectionZ * System.Math.Sin(a)) * NormalOfset;
+            float c1 = ChamferOut?.d1 ?? 0, c2 = ChamferOut?.d2 ?? 0;
+            SetPlatePoints(new[] { new Vector2d(0, 0), new Vector2d(B, 0), new Vector2d(B, H - c2), new Vector2d(B - c1, H), new Vector2d(0, H) }.Distinct().ToArray());
         }
 
+        /// <summary>
+        /// The point on the plate's plane under the stiffener's inner edge: Ofset off the column
+        /// axis along its direction.
+        /// </summary>
         private void findcenter()
         {
+            center = Foundations.ColumnFoot.Foot(Column, out _) + MainDirection * Ofset;
         }
 
         protected override Vector3d BaseMidPlanePosition
         {
             get
             {
-                return default(Vector3d);
+                return Position;
             }
         }
 
