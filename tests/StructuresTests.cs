@@ -118,6 +118,21 @@ namespace Tests
         }
     }
 
+    public class ConcreteRebarTests
+    {
+        // A cantilever retaining wall laid from (0,0,0) to (5,0,0) m: its footing 3 wide and 0.4
+        // thick at both edges, its stem 0.4 thick, 1.1 high over the footing's bottom:
+        // 3 x 0.4 + 0.4 x (1.1 - 0.4) = 1.48 m² along 5 m = 7.4 m³ of wall and footing.
+        [Fact]
+        public void RetainingWallOnALineMakesItsWallAndFooting()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.RetainWalls.RetainWallKonsol(new Vector3d(0, 0, 0), new Vector3d(5, 0, 0)) { TBaseRight = 0.4f };
+
+            Assert.Equal(5, wall.Length, 9);
+            Assert.Equal(7.4, FrameModelTests.Volume(wall.CreateSolid()), 4);
+        }
+    }
+
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
@@ -875,7 +890,7 @@ namespace Tests
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
-        static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
+        internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
     }
 }

@@ -6,7 +6,6 @@ using ZENTEZO.Graphics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static ZENTEZO.SolidL.SolidCreations.Faces;
 
 
 namespace ZENTEZO.Structures.StructureElements.RetainWalls
@@ -20,7 +19,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
     using ZENTEZO.Structures.Namings;
     using ZENTEZO.Structures.StructureElements.Foundation;
     using ZENTEZO.Structures.StructureElements.Frames;
-    using static Materials.MaterialsNames;
+    using ZENTEZO.Structures.StructureElements.GeneralShapeElements;
 
     /// <summary>
     /// Retaining wall modelled as a concrete beam so it reuses beam placement, design properties
@@ -117,14 +116,14 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         /// </summary>
         public override void CreateEntity()
         {
-            this.Entities.Clear();
+            this.DrawingEntity.Clear();
             GlueProperties glueProperties = this.GlueProperties;
 
             if (!glueProperties.IsGlueVisible)
             {
                 //create outline entities 
                 var outiles = this.GetOutLineEntityInner(this.CreateSolid());
-                this.Entities.AddRange(outiles);
+                this.DrawingEntity.AddRange(outiles);
             }
         }
 
@@ -243,8 +242,8 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         /// The anchorable material maps to the concrete beam material, and the anchor height is the
         /// design section depth.
         /// </summary>
-        FrameConcreteMaterial IAncharableObject.Material { get => ((ConcreteBeam)this).Material; set => ((ConcreteBeam)this).Material = value; }
-        float IAncharableObject.GetH() => this.DesignProperties.SectionDepth;
+        FrameConcreteMaterial IAncharableObject.Material { get => (FrameConcreteMaterial)this.FrameMaterial; set => this.FrameMaterial = value; }
+        float IAncharableObject.GetH() => this.H;
         static RetainWall()
         {
             EntityCreater.IntilizeEntities();

@@ -21,6 +21,10 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         {
         }
 
+        public RetainWallKonsol(Vector3d node1, Vector3d node2) : base(node1, node2)
+        {
+        }
+
         /// <summary>
         /// This hides the inherited H with the new keyword. IAncharableObject.GetH in the base
         /// reads the base member, not this one.
