@@ -1,5 +1,6 @@
 using ZENTEZO.Editor.General;
 using ZENTEZO.Structures.Connections.BeamColumnMids;
+using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -34,6 +35,9 @@ namespace ZENTEZO.Editor.Connections.BeamToColumnConnections
             var stiffenersourcestop = connecions.SelectMany(o => new[] { o.StiffnerTopleft, o.StiffnerTopRight }).ToArray();
             var stiffenersourceBottom = connecions.SelectMany(o => new[] { o.StiffnerBottomleft, o.StiffnerBottomRight }).ToArray();
 
+            textbox_sideofset.SetBinding(TextBox.TextProperty, this.GetPropertyValue<ConnectionWeldedGusset2, float>(connecions, c => c.GussetSideOfset).ToBinding());
+            editor_topgussetvisible.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartGussetRectangle, bool>(bottomgussetsources, g => g.IsEnable).ToBinding());
+            editor_bottomgussetvisible.SetBinding(CheckBox.IsCheckedProperty, this.GetPropertyValue<PartGussetRectangle, bool>(topgussetsources, g => g.IsEnable).ToBinding());
             editor_gussetbottom.SetData(topgussetsources, connecions);
             editor_gussettop.SetData(bottomgussetsources, connecions);
 
