@@ -607,7 +607,7 @@ namespace Tests
             Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(bottom.GussetTriangle1));
             Assert.Equal(joint.Stiffeners.Select(Box), bottom.Stiffeners.Select(Box));
             Assert.Equal((bottom.GussetTriangleBottomPlate1, bottom.GussetTriangleBottomPlate2), (bottom.BottomPlate.Plate1, bottom.BottomPlate.Plate2));
-            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate2, bottom.BottomPlate }, bottom.BoltBottomPlate1.ConnectedPart);
+            Assert.Equal(new object[] { bottom.BottomPlate, bottom.GussetTriangleBottomPlate2 }, bottom.BoltBottomPlate1.ConnectedPart);
             Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
         }
 
@@ -649,8 +649,28 @@ namespace Tests
             var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlateColumn { Structure = structure };
             bottom.CreateConnection(column, beam1, beam2);
             Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(bottom.EndPlate2));
-            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate1, bottom.BottomPlate }, bottom.BoltBottomPlate2.ConnectedPart);
+            Assert.Equal(new object[] { bottom.BottomPlate, bottom.GussetTriangleBottomPlate1 }, bottom.BoltBottomPlate2.ConnectedPart);
             Assert.Equal(4, bottom.BoltBottomPlate2.AllBolts.Count);
+        }
+
+        // The column haunch makes its parts once (SetDefaults): laid again, Beam2's end plate
+        // keeps the 25 the user gave it, on the beam's end at 115: x from 115 - 25 = 90 to 115.
+        [Fact]
+        public void ColumnHaunchKeepsTheUsersPartSizesWhenLaidAgain()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.EndPlate2.Thickness = 25;
+            joint.SetParts();
+            var x = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
+            Assert.Equal((90d, 115d), (x.Min(), x.Max()));
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end

@@ -1,4 +1,3 @@
-using System.IO;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -23,12 +22,60 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// The haunch's sizes come from its beams when the parts are laid (SetPartsInner).
+        /// Creates fresh parts and bolt groups and points the Consistency entries at them. Any
+        /// later replacement of a part needs its Consistency entry reassigned, or the entry keeps
+        /// the old object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
             base.SetDefaults();
+            Part.EndPlate1 = new PartPlateFrameEndRectangle();
+            Part.EndPlate2 = new PartPlateFrameEndRectangle();
+
+            Part.GussetTriangle1 = new PartGussetTriangle();
+            Part.GussetTriangle2 = new PartGussetTriangle();
+
+            Part.GussetTriangleBottomPlate1 = new PartGussetTriangleBottom();
+            Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom();
+            Part.BottomPlate = new TwoGussetBottomPlatePlate();
+
+            // These read Ref from the parts just created, so they must stay after the constructors
+            // above.
+            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
+            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
+            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
+            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
+            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
+            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
+
+
+            Part.EndPlate1.Id = 1;
+            Part.EndPlate2.Id = 2;
+
+            Part.EndPlate1.Id = 3;
+            Part.EndPlate2.Id = 4;
+
+            Part.BoltBottomPlate1 = new BoltPlatePlate();
+
+
+            Part.BoltBottomPlate2 = new BoltPlatePlate();
+
+            // Bolt group Ids run 1 to 4 as BoltBottomPlate2, BoltBottomPlate1, BoltTop,
+            // BoltBottom.
+            Part.BoltBottomPlate2.Id = 1;
+            Part.BoltBottomPlate1.Id = 2;
+            Part.BoltTop = new BoltFrameEndPlate();
+            Part.BoltBottom = new BoltFrameEndPlate();
+
+            Part.BoltTop.Id = 3;
+            Part.BoltBottom.Id = 4;
+            // Bolt entries take the group itself, while the plate and gusset entries above take
+            // its Ref.
+            Consistency.BoltBottomPlate1.Ref = Part.BoltBottomPlate1;
+            Consistency.BoltBottomPlate2.Ref = Part.BoltBottomPlate2;
+            Consistency.BoltBottom.Ref = Part.BoltBottom;
+            Consistency.BoltTop.Ref = Part.BoltTop;
         }
 
 
@@ -43,23 +90,46 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// The haunches, the bottom plate between their plates bolted to each, then the end
-        /// plates.
+        /// Rebuilds the part relations and then the end plate geometry. Each list is cleared before
+        /// filling, so repeated calls leave exactly two entries and no duplicates.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
             if (Part.Column == null || Part.Beam1 == null || Part.Beam2 == null)
                 return;
+            if (Part.EndPlate1 == null)
+                SetDefaults();
             CreateStiffners();
 
-            // The pairing is crossed: BoltBottomPlate1 goes with gusset 2 and BoltBottomPlate2
-            // with gusset 1; the bolts are laid on the haunch's plate, the bottom plate having no
-            // outline of its own.
-            Part.BottomPlate = new TwoGussetBottomPlatePlate(Part.GussetTriangleBottomPlate1, Part.GussetTriangleBottomPlate2);
-            Part.BoltBottomPlate1 = new BoltPlatePlate(Part.GussetTriangleBottomPlate2, Part.BottomPlate);
-            Part.BoltBottomPlate2 = new BoltPlatePlate(Part.GussetTriangleBottomPlate1, Part.BottomPlate);
 
+
+            // The pairing is crossed: BoltBottomPlate1 goes with gusset 2 and BoltBottomPlate2
+            // with gusset 1.
+            Part.BoltBottomPlate1.IntersectionParts.Clear();
+            Part.BoltBottomPlate1.IntersectionParts.Add(Part.BottomPlate);
+            Part.BoltBottomPlate1.IntersectionParts.Add(Part.GussetTriangleBottomPlate2);
+
+            Part.BoltBottomPlate2.IntersectionParts.Clear();
+            Part.BoltBottomPlate2.IntersectionParts.Add(Part.BottomPlate);
+            Part.BoltBottomPlate2.IntersectionParts.Add(Part.GussetTriangleBottomPlate1);
+
+
+            Part.BottomPlate.Gussets.Clear();
+            Part.BottomPlate.Gussets.Add(Part.GussetTriangleBottomPlate1);
+            Part.BottomPlate.Gussets.Add(Part.GussetTriangleBottomPlate2);
+
+            Part.BoltBottom.IntersectionParts.Clear();
+            Part.BoltBottom.IntersectionParts.Add(Part.Beam2);
+            Part.BoltBottom.IntersectionParts.Add(Part.EndPlate2);
+
+
+            Part.BoltTop.IntersectionParts.Clear();
+            Part.BoltTop.IntersectionParts.Add(Part.Beam1);
+            Part.BoltTop.IntersectionParts.Add(Part.EndPlate1);
+
+
+            // Runs after all relation lists are rebuilt.
             CreateHaunchs();
         }
 
@@ -70,8 +140,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
-            (Part.GussetTriangle1, Part.GussetTriangleBottomPlate1) = LayHaunch(Part.Beam1);
-            (Part.GussetTriangle2, Part.GussetTriangleBottomPlate2) = LayHaunch(Part.Beam2);
+            LayHaunch(this, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, true);
+            LayHaunch(this, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, true);
         }
 
 
@@ -82,10 +152,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
-            Part.EndPlate1 = LayEndPlate("HBC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
-            Part.EndPlate2 = LayEndPlate("HBC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
-            Part.BoltTop = new BoltFrameEndPlate("HBC.BoltTop", Part.Beam1, Part.EndPlate1);
-            Part.BoltBottom = new BoltFrameEndPlate("HBC.BoltBottom", Part.Beam2, Part.EndPlate2);
+            LayEndPlate(this, Part.EndPlate1, "HBC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
+            LayEndPlate(this, Part.EndPlate2, "HBC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
         }
 
     }

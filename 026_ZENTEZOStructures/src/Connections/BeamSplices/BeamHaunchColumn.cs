@@ -1,4 +1,3 @@
-using System.IO;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
@@ -33,12 +32,49 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// The haunch's sizes come from its beams when the parts are laid (SetPartsInner).
+        /// Same part set as the bottom plate variant, minus the two BoltPlatePlate groups; their
+        /// sizes come from the beams when they are first laid (SetPartsInner), and the user's
+        /// changes to them stay when the connection is laid again. A part replaced later needs
+        /// its Consistency entry reassigned.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetDefaults()
         {
             base.SetDefaults();
+            Part.EndPlate1 = new PartPlateFrameEndRectangle();
+            Part.EndPlate2 = new PartPlateFrameEndRectangle();
+
+            Part.GussetTriangle1 = new PartGussetTriangle();
+            Part.GussetTriangle2 = new PartGussetTriangle();
+
+            Part.GussetTriangleBottomPlate1 = new PartGussetTriangleBottom();
+            Part.GussetTriangleBottomPlate2 = new PartGussetTriangleBottom();
+
+
+            // Must follow the part constructors above, since each line reads the new part's Ref.
+            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
+            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
+            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
+            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
+            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
+            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
+
+            Part.EndPlate1.Id = 1;
+            Part.EndPlate2.Id = 2;
+
+            Part.EndPlate1.Id = 3;
+            Part.EndPlate2.Id = 4;
+
+
+
+            Part.BoltTop = new BoltFrameEndPlate();
+            Part.BoltBottom = new BoltFrameEndPlate();
+            // Ids 3 and 4 match the top and bottom bolt Ids used by the bottom plate variants.
+            Part.BoltTop.Id = 3;
+            Part.BoltBottom.Id = 4;
+
+            Consistency.BoltBottom.Ref = Part.BoltBottom;
+            Consistency.BoltTop.Ref = Part.BoltTop;
         }
 
 
@@ -116,13 +152,26 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// The haunches are laid before the end plates, which reach down over them.
+        /// Lists are cleared before filling, so repeated calls leave exactly two parts in each. The
+        /// stiffeners are placed before the end plates; the parts are made once (SetDefaults).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetPartsInner()
         {
             if (Part.Column == null || Part.Beam1 == null || Part.Beam2 == null)
                 return;
+            if (Part.EndPlate1 == null)
+                SetDefaults();
+
+            Part.BoltBottom.IntersectionParts.Clear();
+            Part.BoltBottom.IntersectionParts.Add(Part.Beam2);
+            Part.BoltBottom.IntersectionParts.Add(Part.EndPlate2);
+
+
+            Part.BoltTop.IntersectionParts.Clear();
+            Part.BoltTop.IntersectionParts.Add(Part.Beam1);
+            Part.BoltTop.IntersectionParts.Add(Part.EndPlate1);
+
             CreateStiffners();
             CreateHaunchs();
         }
@@ -134,8 +183,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
-            (Part.GussetTriangle1, Part.GussetTriangleBottomPlate1) = LayHaunch(Part.Beam1);
-            (Part.GussetTriangle2, Part.GussetTriangleBottomPlate2) = LayHaunch(Part.Beam2);
+            LayHaunch(this, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, true);
+            LayHaunch(this, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, true);
         }
 
 
@@ -146,10 +195,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
-            Part.EndPlate1 = LayEndPlate("HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
-            Part.EndPlate2 = LayEndPlate("HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
-            Part.BoltTop = new BoltFrameEndPlate("HC.BoltTop", Part.Beam1, Part.EndPlate1);
-            Part.BoltBottom = new BoltFrameEndPlate("HC.BoltBottom", Part.Beam2, Part.EndPlate2);
+            LayEndPlate(this, Part.EndPlate1, "HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
+            LayEndPlate(this, Part.EndPlate2, "HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
             AddConnectionElementsInner(Part.BoltTop, Part.BoltBottom);
         }
 

@@ -159,32 +159,36 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
         /// <summary>
-        /// The beam's haunch under its end at the column's face: the gusset as thick as the beam's
-        /// web, as long and as high as the beam is deep, the plate along its sloping edge as thick
-        /// and as wide as the beam's flange; both welded to the beam.
+        /// The beam's haunch, on the gusset and plate its connection made, under its end against
+        /// the other member (the column, or the other beam at an apex), at the column's face when
+        /// atface: the gusset as thick as the beam's web, as long and as high as the beam is deep,
+        /// the plate along its sloping edge as thick and as wide as the beam's flange; both welded
+        /// to the beam.
         /// </summary>
-        protected (PartGussetTriangle, PartGussetTriangleBottom) LayHaunch(SteelBeam beam)
+        internal static void LayHaunch(DetailBase connection, PartGussetTriangle gusset, PartGussetTriangleBottom plate, Frame beam, Frame column, bool atface)
         {
-            var gusset = new PartGussetTriangle(beam, Column);
-            var plate = new PartGussetTriangleBottom(beam, Column);
-            gusset.LayHaunch(plate, beam, Column, false, true);
-            AddConnectionElementsInner(new Weld(beam, gusset), new Weld(beam, plate));
-            return (gusset, plate);
+            gusset.LayHaunch(plate, beam, column, false, atface);
+            connection.AddConnectionElementsInner(new Weld(beam, gusset), new Weld(beam, plate));
         }
 
         /// <summary>
-        /// The beam's end plate of its defaults (20 thick, as wide as the beam, 20 over it),
-        /// reaching 20 under its haunch, welded to the beam and the haunch.
+        /// The beam's end plate, on the plate its connection made, of the end plate's defaults
+        /// when it has none yet (20 thick, as wide as the beam, 20 over it), reaching 20 under its
+        /// haunch, welded to the beam and the haunch.
         /// </summary>
-        protected PartPlateFrameEndRectangle LayEndPlate(string name, SteelBeam beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
+        internal static void LayEndPlate(DetailBase connection, PartPlateFrameEndRectangle endplate, string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
         {
-            var endplate = new PartPlateFrameEndRectangle(name, beam, Utility.ReferanceSide.H2);
-            AddConnectionElementsInner(endplate);
-            endplate.SetDefault();
-            endplate.BottomDifference += (float)gusset.Height;
-            endplate.Lenght += (float)gusset.Height;
-            AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
-            return endplate;
+            endplate.PartName = name;
+            endplate.ReferenceFrame = beam;
+            endplate.ReferenceSide = Utility.ReferanceSide.H2;
+            connection.AddConnectionElementsInner(endplate);
+            if (endplate.Thickness <= 0)
+            {
+                endplate.SetDefault();
+                endplate.BottomDifference += (float)gusset.Height;
+                endplate.Lenght += (float)gusset.Height;
+            }
+            connection.AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
         }
 
         /// <summary>

@@ -6,6 +6,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
     // Values the callers of Part set and read under these names.
     public partial class Part
     {
+        /// <summary>
+        /// The part as its connection's record (Consistency) refers to it.
+        /// </summary>
+        public Part Ref => this;
+
         public bool ContainsSubElement { get; set; }
 
         public bool FaceRotated { get; set; }

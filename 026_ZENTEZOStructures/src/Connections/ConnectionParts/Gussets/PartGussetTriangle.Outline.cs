@@ -40,6 +40,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// </summary>
         public void LayHaunch(PartGussetTriangleBottom plate, Frame beam, Frame column, bool top, bool atface)
         {
+            foreach (var part in new PartGusset[] { this, plate })
+                if (part.ElementFrame == null)
+                {
+                    part.ElementFrame = beam;
+                    part.Frames.Add(beam);
+                    part.Kesilen = column;
+                }
             if (Height <= 0 || Working_Length <= 0)
                 Height = Working_Length = WorkingLint = beam.Height;
             Thickness = (float)beam.Section.tw;

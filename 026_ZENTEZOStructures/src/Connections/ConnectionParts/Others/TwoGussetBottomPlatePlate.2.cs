@@ -10,6 +10,17 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Others
     /// </summary>
     public partial class TwoGussetBottomPlatePlate : BaseParts.PartPlate
     {
+        /// <summary>
+        /// The haunch plates the plate lies between: Plate1, then Plate2.
+        /// </summary>
+        public JoinedParts Gussets => new JoinedParts(() => Plate1 = Plate2 = null, x =>
+        {
+            if (Plate1 == null)
+                Plate1 = (PartGussetTriangleBottom)x;
+            else
+                Plate2 = (PartGussetTriangleBottom)x;
+        });
+
         PartGussetTriangleBottom plate1 = new();
         PartGussetTriangleBottom plate2 = new();
 

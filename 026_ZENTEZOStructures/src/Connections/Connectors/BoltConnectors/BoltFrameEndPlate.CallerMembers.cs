@@ -14,5 +14,19 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public int VerticalGage { get; set; }
 
         public int VerticalPlacement { get; set; }
+
+        /// <summary>
+        /// The member and the end plates the bolts join: a member is the Frame, a plate Plate1,
+        /// then Plate2.
+        /// </summary>
+        public JoinedParts IntersectionParts => new JoinedParts(() => { Frame = null; Plate1 = Plate2 = null; }, x =>
+        {
+            if (x is StructureElements.Frames.Frame frame)
+                Frame = frame;
+            else if (Plate1 == null)
+                Plate1 = (ConnectionParts.EndPlate.PartPlateFrameEndRectangle)x;
+            else
+                Plate2 = (ConnectionParts.EndPlate.PartPlateFrameEndRectangle)x;
+        });
     }
 }

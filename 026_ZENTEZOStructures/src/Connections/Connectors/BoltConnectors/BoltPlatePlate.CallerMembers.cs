@@ -15,5 +15,10 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         public int Id { get; set; }
 
         public PartPlateFrameEndRectangle ParentObject { get; set; }
+
+        /// <summary>
+        /// The plates the bolts go through, in the order added.
+        /// </summary>
+        public JoinedParts IntersectionParts => new JoinedParts(() => Plates = new ConnectionParts.BaseParts.PartPlate[0], x => Plates = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(Plates, (ConnectionParts.BaseParts.PartPlate)x)));
     }
 }

@@ -36,7 +36,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
         protected override void createwbolts()
         {
             var lst = new List<BoltLinear>();
-            var first = System.Linq.Enumerable.FirstOrDefault(Plates, x => x != null);
+            // Laid on the first plate with an outline (a bottom plate between two haunches has none).
+            var first = System.Linq.Enumerable.FirstOrDefault(Plates, x => x?._plateprofile != null) ?? System.Linq.Enumerable.FirstOrDefault(Plates, x => x != null);
             if (first != null && first.AttachedBolts.Count == 0)
                 laybolts(first);
 

@@ -1,0 +1,38 @@
+using ZENTEZO.Structures.Connections.ConnectionParts;
+using ZENTEZO.Structures.Connections.Connectors;
+
+namespace ZENTEZO.Structures.Connections.BeamSplices
+{
+    /// <summary>
+    /// The haunch connections' record of the object each of their named parts and bolt groups
+    /// holds (Consistency.X.Ref): set when SetDefaults makes them.
+    /// </summary>
+    public class HaunchConsistency
+    {
+        public class Entry<T>
+        {
+            public T Ref { get; set; }
+        }
+
+        public Entry<Part> GussetTriangle1 { get; } = new Entry<Part>();
+        public Entry<Part> GussetTriangle2 { get; } = new Entry<Part>();
+        public Entry<Part> GussetTriangleBottomPlate1 { get; } = new Entry<Part>();
+        public Entry<Part> GussetTriangleBottomPlate2 { get; } = new Entry<Part>();
+        public Entry<Part> EndPlate1 { get; } = new Entry<Part>();
+        public Entry<Part> EndPlate2 { get; } = new Entry<Part>();
+        public Entry<Connector> BoltBottomPlate1 { get; } = new Entry<Connector>();
+        public Entry<Connector> BoltBottomPlate2 { get; } = new Entry<Connector>();
+        public Entry<Connector> BoltTop { get; } = new Entry<Connector>();
+        public Entry<Connector> BoltBottom { get; } = new Entry<Connector>();
+    }
+
+    public abstract partial class DoubleBeamColumnHaunchBase
+    {
+        protected HaunchConsistency Consistency { get; } = new HaunchConsistency();
+    }
+
+    public partial class BeamHaunchBottomPlate
+    {
+        protected HaunchConsistency Consistency { get; } = new HaunchConsistency();
+    }
+}
