@@ -844,6 +844,36 @@ namespace Tests
             Assert.Matches("τ∥ = 5 MPa.* (güvenlik|safety) 41.569", text);
         }
 
+        // The purlin joint above as a PurlinConnectionAngleBolt on a 190 deep purlin (tw 6.5):
+        // its two angles on both sides of the web, welded on both sides (a = 6, as long as the
+        // purlin is deep: Aw = 4 · 6 · 190 = 4560 mm²), two M20 (8.8) rows 20 under its top and 40
+        // lower, 50 from its end, d0 = 22: e1 = 20 < 1.2 d0 = 26.4 (Table 3.3, Konst). N = 13.5
+        // kN, 6.75 kN a bolt; bearing on the web αb = 20 / 66, k1 = 2.5: Fb,Rd = 2.5 · 0.303 · 360
+        // · 20 · 6.5 / 1.25 = 28.36 kN: 4.202.
+        [Fact]
+        public void PurlinAngleBoltJointIsCheckedOnItsBoltRows()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), s235)
+            { Name = "R1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3000), new Vector3d(3000, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "P1", Start_Restrain = new NodeRestraint(true, true, true, true, false, false), End_Restrain = new NodeRestraint(true, true, true, false, false, false) };
+            yapi.AddElements(new StructureBaseElement[] { rafter, purlin });
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt { Structure = yapi };
+            joint.CreateConnection(rafter, purlin);
+            yapi.AddElements(joint);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            purlin.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Y, LoadAddType.User) { LoadValue = 20000, LoadDistance = 0.5f });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(4.202, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Konst, conn.yet);
+            Assert.Contains("Fb,Rd = 28.36 kN", text);
+            Assert.Contains("Aw = 4560 mm²", text);
+        }
+
         // Designs the structure by the older line's checks (its forces, then RunDesign) and gives
         // its one connection's check and the details the check writes.
         static KesitHesap.Conn.ConnectionGeneral BirlesimTasarla(Structure yapi, out string text)

@@ -340,30 +340,41 @@ namespace KesitHesap.Conn
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void RunChecks(PreCalcData PreCalc, DocBase dbase)
         {
-            if (!Frames(out Frame MainFrame, out Frame SubFrame1, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame))
+            if (!Frames(out Frame MainFrame, out Frame[] SubFrames, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame))
             {
                 // A joint whose parts are not made yet is not checked.
                 yet |= Yetersiz.Bilinmeyen;
                 return;
             }
-            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(SubFrame1, conn, out _, out Tesir[] ucTesir);
+            // Each purlin (two on the double angle joint, each on its own bolt through the angle)
+            // on its bolts; the angles' welds take the purlins' end forces together.
+            var OutComb = TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(SubFrames[0], conn, out _, out Tesir[] ucTesir);
             StandartBaslik(dbase, OutComb, "PurlinConnectionAngle");
-            var c = (ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle)conn;
+            var ucTesirler = SubFrames.Select((f, i) => i == 0 ? ucTesir : TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(f, conn, out _, out Tesir[] t) == null ? null : t).ToArray();
             var s235 = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { fy = 235, fu = 360 };
-            var pm = SubFrame1.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
-            var bolts = BltSubFrame.SelectMany(b => b.AllBolts).ToList();
-            var uc = c.EndPoint;
-            var yer = bolts.Select(b => new Vec2(System.Math.Abs((b.Point - uc).Dot(SubFrame1.DirectionX)) / 1000, (b.Point - uc).Dot(SubFrame1.DirectionZ) / 1000)).ToArray();
-            double h = SubFrame1.Height / 2000, tw = SubFrame1.Section.tw / 1000, n = yer.Length, kesme = c.IsTwoSideAngle ? 2 : 1;
-            var cevre = new[] { new Vec2(0, -h), new Vec2(SubFrame1.Length / 1000, -h), new Vec2(SubFrame1.Length / 1000, h), new Vec2(0, h) };
-            var b0 = BltSubFrame[0];
-            double d0 = (b0.BoltAssembly?.GetBolt("M" + b0.Diameter)?.CutDiameter ?? b0.Diameter + 2) / 1000;
-            var bara = new FuncConn.BoltAraChck(b0, yer, System.Math.Min(tw, PartMinThickness), d0, null, false, cevre, Vec2.VecY, SubFrame1);
-            var BulDay = new EC_Func.BulonDayanimEN90(b0, false, bara, new[] { (float)tw, (float)PartMinThickness }, new[] { 1, 2 }, new[] { pm.fu * 1000, pm.fu * 1000 });
-            GovdeLevhasi.AraKontrol(this, b0, dbase, bara);
-            var kh = new TempKaynakHes(AciMainFrame.Select(a => (a.AutoWeldThroat / 1000.0, a.LineLength / 1000 * (a.AutoWeldBothSides ? 2 : 1))),
+            double kesme = (conn as ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle)?.IsTwoSideAngle ?? (conn as ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt)?.IsTwoSideAngle ?? false ? 2 : 1;
+            var BulDaylar = new EC_Func.BulonDayanimEN90[SubFrames.Length];
+            var nler = new int[SubFrames.Length];
+            for (int i = 0; i < SubFrames.Length; i++)
+            {
+                var SubFrame1 = SubFrames[i];
+                var pm = SubFrame1.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235;
+                var bolts = BltSubFrame[i].AllBolts;
+                var uc = SubFrame1.StartPoint.Distance(BltSubFrame[i].AllBolts[0].Point) < SubFrame1.EndPoint.Distance(BltSubFrame[i].AllBolts[0].Point) ? SubFrame1.StartPoint : SubFrame1.EndPoint;
+                var yer = bolts.Select(b => new Vec2(System.Math.Abs((b.Point - uc).Dot(SubFrame1.DirectionX)) / 1000, (b.Point - uc).Dot(SubFrame1.DirectionZ) / 1000)).ToArray();
+                double h = SubFrame1.Height / 2000, tw = SubFrame1.Section.tw / 1000;
+                nler[i] = yer.Length;
+                var cevre = new[] { new Vec2(0, -h), new Vec2(SubFrame1.Length / 1000, -h), new Vec2(SubFrame1.Length / 1000, h), new Vec2(0, h) };
+                var b0 = BltSubFrame[i];
+                double d0 = (b0.BoltAssembly?.GetBolt("M" + b0.Diameter)?.CutDiameter ?? b0.Diameter + 2) / 1000;
+                var bara = new FuncConn.BoltAraChck(b0, yer, System.Math.Min(tw, PartMinThickness), d0, null, false, cevre, Vec2.VecY, SubFrame1);
+                BulDaylar[i] = new EC_Func.BulonDayanimEN90(b0, false, bara, new[] { (float)tw, (float)PartMinThickness }, new[] { 1, 2 }, new[] { pm.fu * 1000, pm.fu * 1000 });
+                GovdeLevhasi.AraKontrol(this, b0, dbase, bara);
+            }
+            // The bolted angle joint's angles lay no line: they are as long as the purlin is deep.
+            var kh = new TempKaynakHes(AciMainFrame.Select(a => (a.AutoWeldThroat / 1000.0, (a.LineLength > 0 ? a.LineLength : SubFrames[0].Height) / 1000 * (a.AutoWeldBothSides ? 2 : 1))),
                 new EC_Func.KaynakDayanimEC(MainFrame.Material as ZENTEZO.Structures.Materials.FrameSteelMaterial ?? s235, true));
-            if (ucTesir == null)
+            if (ucTesirler.Contains(null))
             {
                 yet |= Yetersiz.Bilinmeyen;
                 dbase?.Add(Localize("Aşığın analiz sonucu yok", "The purlin has no analysis results"));
@@ -372,18 +383,24 @@ namespace KesitHesap.Conn
             ab2aOB = null; khOB = null;
             foreach (var cmb in OutComb.Combs)
             {
-                float StrtGpUzak = 0;
-                var T = cmb.Res(ucTesir, SubFrame1, ref StrtGpUzak);
-                double Fv = System.Math.Sqrt(T.N * T.N + T.V3 * T.V3) / n, Ft = System.Math.Abs(T.V2) / n;
-                var ab = new AlinBulon2B.OnemliBilgiler(null) { Komb = cmb.ToString(), Ft = (float)Ft, Fv = (float)Fv };
-                ab.GKBulon = System.Math.Min(BulDay.GuvTensionShear(cmb, ab.Ft, (float)(Fv / kesme)), BulDay.GuvShearOnlyPlate(cmb, ab.Fv));
-                if (dbase != null)
+                double Fkaynak = 0;
+                for (int i = 0; i < SubFrames.Length; i++)
                 {
-                    dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; aşık gövdesinden {4} bulon, {5} kesme yüzeyli", "{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; {4} bolts through the purlin's web, {5} shear planes", cmb.ToString(), T.N, T.V2, T.V3, n, kesme));
-                    BulDay.CiktiOlus(null, dbase, ab.Ft, ab.Fv, ab.GKBulon);
+                    float StrtGpUzak = 0;
+                    var T = cmb.Res(ucTesirler[i], SubFrames[i], ref StrtGpUzak);
+                    var BulDay = BulDaylar[i];
+                    double n = nler[i], Fv = System.Math.Sqrt(T.N * T.N + T.V3 * T.V3) / n, Ft = System.Math.Abs(T.V2) / n;
+                    var ab = new AlinBulon2B.OnemliBilgiler(null) { Komb = cmb.ToString(), Ft = (float)Ft, Fv = (float)Fv };
+                    ab.GKBulon = System.Math.Min(BulDay.GuvTensionShear(cmb, ab.Ft, (float)(Fv / kesme)), BulDay.GuvShearOnlyPlate(cmb, ab.Fv));
+                    if (dbase != null)
+                    {
+                        dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; aşık gövdesinden {4} bulon, {5} kesme yüzeyli", "{0}: N = {1:0.##} kN, V2 = {2:0.##} kN, V3 = {3:0.##} kN; {4} bolts through the purlin's web, {5} shear planes", cmb.ToString(), T.N, T.V2, T.V3, n, kesme));
+                        BulDay.CiktiOlus(null, dbase, ab.Ft, ab.Fv, ab.GKBulon);
+                    }
+                    Fkaynak += System.Math.Sqrt(T.N * T.N + T.V2 * T.V2 + T.V3 * T.V3);
+                    if (ab2aOB == null || ab.GKBulon < ab2aOB.GKBulon) ab2aOB = ab;
                 }
-                var kb = kh.RunChecks(cmb, System.Math.Sqrt(T.N * T.N + T.V2 * T.V2 + T.V3 * T.V3), dbase);
-                if (ab2aOB == null || ab.GKBulon < ab2aOB.GKBulon) ab2aOB = ab;
+                var kb = kh.RunChecks(cmb, Fkaynak, dbase);
                 if (khOB == null || kb.GKKaynak < khOB.GKKaynak) khOB = kb;
             }
             if (ab2aOB == null) return;
@@ -405,15 +422,23 @@ namespace KesitHesap.Conn
         /// The joint's main frame and purlin, its angles' least thickness (m), the bolts through
         /// the purlin's web and the angles welded on the main frame; false where they are not made.
         /// </summary>
-        bool Frames(out Frame MainFrame, out Frame SubFrame1, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame)
+        bool Frames(out Frame MainFrame, out Frame[] SubFrames, out double PartMinThickness, out BoltLinear[] BltSubFrame, out PartAngleAsık[] AciMainFrame)
         {
-            var c = (ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle)conn;
-            MainFrame = c.MainFrame;
-            SubFrame1 = c.SubFrame;
-            AciMainFrame = new[] { c.angel, c.angel2 }.Where(a => a?.Section != null).ToArray();
+            // The angle joint, the bolted angle joint (its two angles and their bolt rows through
+            // the purlin's web) and the double angle joint (one angle, a bolt through each purlin).
+            switch (conn)
+            {
+                case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle c:
+                    (MainFrame, SubFrames, AciMainFrame, BltSubFrame) = (c.MainFrame, new[] { c.SubFrame }, new[] { c.angel, c.angel2 }, new BoltLinear[] { c.Bolt }); break;
+                case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt c:
+                    (MainFrame, SubFrames, AciMainFrame, BltSubFrame) = (c.MainFrame, new[] { c.SubFrame }, new[] { c.angel, c.angel2 }, new BoltLinear[] { c.Bolt }); break;
+                default:
+                    var d = (ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle)conn;
+                    (MainFrame, SubFrames, AciMainFrame, BltSubFrame) = (d.MainFrame, new[] { d.SubFrame1, d.SubFrame2 }, new[] { d.angel2 }, new BoltLinear[] { d.BoltSub1, d.BoltSub2 }); break;
+            }
+            AciMainFrame = AciMainFrame.Where(a => a?.Section != null).ToArray();
             PartMinThickness = AciMainFrame.Length > 0 ? AciMainFrame.Min(a => a.Section.T) / 1000 : 0;
-            BltSubFrame = c.Bolt == null ? new BoltLinear[0] : new BoltLinear[] { c.Bolt };
-            return MainFrame != null && SubFrame1?.Section != null && AciMainFrame.Length > 0 && BltSubFrame.Sum(b => b.AllBolts.Count) > 0 && BltSubFrame[0].Diameter > 0;
+            return MainFrame != null && SubFrames.All(f => f?.Section != null) && AciMainFrame.Length > 0 && BltSubFrame.All(b => b?.AllBolts.Count > 0 && b.Diameter > 0);
         }
     }
     #endregion PurlinConnectionAngle

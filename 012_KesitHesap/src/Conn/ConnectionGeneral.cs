@@ -162,6 +162,8 @@ namespace KesitHesap.Conn
                 case ZENTEZO.Structures.Connections.BeamBeam.BeamBeamDoubleFinMoment _: ret = new BeamBeamDoubleFinMoment(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.DoubleBeamColumn.ConnectionAngelAngel _: ret = new ConnectionAngelAngel(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionAngel _: ret = new ConnectionAngel(conn, PreCalc); break;
+                case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngleBolt _:
+                case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle _:
                 case ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle _: ret = new PurlinConnectionAngle(conn, PreCalc); break;
                 case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBolt _:
                 case ZENTEZO.Structures.Connections.BeamSplices.BeamBeamSpliceEndPlateBoltGusset _:
