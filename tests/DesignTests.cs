@@ -207,6 +207,16 @@ namespace Tests
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(section, steel));
         }
 
+        // A tube 219.1 x 4 of S355 (Table 5.2 sheet 3): ϵ² = 235 / 355 = 0.662, d / t = 54.8 lies
+        // between 70ϵ² = 46.3 and 90ϵ² = 59.6: class 3.
+        [Fact]
+        public void TubeIsClassedByItsDiameterOverThickness()
+        {
+            var tube = new CirclePipeSection(109.55f, 4);
+            var steel = new FrameSteelMaterial("S355") { E = 210000, PoissonRatio = 0.3f, fy = 355, fu = 490 };
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(tube, steel, null, 0.001));
+        }
+
         // A pinned column 4 m high, an IPE 200 (h 200, b 100, tw 5.6, tf 8.5 mm, roots r1 12 mm, on
         // its outline) of S235, analysed under 50 kN at its head and designed by EC3 under 1.35G with
         // the code's γM1 = 1.35. A = 2 × 100 × 8.5 + 183 × 5.6 + (4 − π) 12² = 2848.41 mm² (table

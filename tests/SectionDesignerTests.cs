@@ -244,7 +244,7 @@ namespace Tests
         public void SectionClassifierGivesTheClassOfTable52()
         {
             var steel = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
-            var classify = (Func<SectionDesigner.GeometricSection, double?, SectionDesigner.Design.SectionClassEc3>)((s, n) => ZENTEZO.Structures.FrameSections.SectionClassifiers.SectionClassifier.CalculateEc3SectionType(s, steel, n));
+            var classify = (Func<SectionDesigner.GeometricSection, double?, SectionDesigner.Design.SectionClassEc3>)((s, n) => Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(s, steel, n, 0.001));
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, classify(new WideFlangeSection(400, 10, 10, 250), null));
             var deep = new WideFlangeSection(600, 8, 20, 200);
             Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class1, classify(deep, null));
@@ -259,7 +259,7 @@ namespace Tests
         {
             var steel = new ZENTEZO.Structures.Materials.FrameSteelMaterial("S235") { E = 210000, PoissonRatio = 0.3f, fy = 235, fu = 360 };
             var channel = new ChannelSection(200, 6, 8, 110) { r1 = 10 };
-            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, ZENTEZO.Structures.FrameSections.SectionClassifiers.SectionClassifier.CalculateEc3SectionType(channel, steel, null));
+            Assert.Equal(SectionDesigner.Design.SectionClassEc3.Class3, Designer.Steel.Eurocode.SectionClassifierEc3.CalculateEc3SectionType(channel, steel, null, 0.001));
         }
 
         // The section selector lists a group by size: the numbers in the names compare as numbers.

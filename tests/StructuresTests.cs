@@ -443,6 +443,17 @@ namespace Tests
 
     public class ColumnGroupJobTests
     {
+        // The upper half of an I 400 x 200 (tw 10, tf 20): a T 200 deep, A = 200·20 + 180·10 = 5800,
+        // centroid (4000·190 + 1800·90) / 5800 = 158.97 up, Iy = 200·20³/12 + 4000·31.03² +
+        // 10·180³/12 + 1800·68.97² = 17 407 126.
+        [Fact]
+        public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
+        {
+            var half = new HalfWideFlangeSection(new WideFlangeSection(400, 10, 20, 200));
+            Assert.Equal(5800, half.Area, 3);
+            Assert.Equal(17407126, half.MomentOfInertiaY, 5.0);
+        }
+
         // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
         // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
         // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the

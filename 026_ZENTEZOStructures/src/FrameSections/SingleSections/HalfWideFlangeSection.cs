@@ -13,17 +13,17 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
     public class HalfWideFlangeSection : GeometricSection
     {
         /// <summary>
-        /// This constructor leaves H at 0.
+        /// The upper half of the flange, H / 2 deep.
         /// </summary>
-        public HalfWideFlangeSection(WideFlangeSection flange)
+        public HalfWideFlangeSection(WideFlangeSection flange) : this(flange, flange.h / 2)
         {
-            this.ParentWideFlange = flange;
         }
 
         public HalfWideFlangeSection(WideFlangeSection flange,float hhalf)
         {
             this.ParentWideFlange = flange;
             this.H = hhalf;
+            UpdateSectionMeshanicalProperty();
         }
 
 

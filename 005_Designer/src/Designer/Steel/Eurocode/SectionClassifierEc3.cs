@@ -13,7 +13,7 @@ public static class SectionClassifierEc3
     /// <summary>
     /// The class of the section (EN 1993-1-1, Table 5.2): the worst of its compressed parts, the
     /// outstands (Side) in compression, the inner parts under the axial force Ned (compression
-    /// negative, N) with bending; a section without parts is class 1. scale: metres in one unit
+    /// negative, N) with bending, a tube by its d / t; a section without parts is class 1. scale: metres in one unit
     /// of the section's lengths.
     /// </summary>
     public static SectionClassEc3 CalculateEc3SectionType(GeometricSection GeometricSection, FrameMaterial material, double? Ned = null, double scale = 1)
@@ -22,6 +22,12 @@ public static class SectionClassifierEc3
         double fy = material.GetSteelAkmaGerilmesi(GeometricSection.GetMaxThicknes() * scale);
         double ϵ = System.Math.Sqrt(235 / fy);
         var sectionclass = SectionClassEc3.Class1;
+        // A tube (Table 5.2 sheet 3): d / t against 50ϵ², 70ϵ², 90ϵ².
+        if (GeometricSection is ZENTEZO.Structures.FrameSections.SingleSections.CirclePipeSection pipe)
+        {
+            double dt = pipe.D / pipe.t;
+            return dt <= 50 * ϵ * ϵ ? SectionClassEc3.Class1 : dt <= 70 * ϵ * ϵ ? SectionClassEc3.Class2 : dt <= 90 * ϵ * ϵ ? SectionClassEc3.Class3 : SectionClassEc3.Class4;
+        }
         foreach (var c in pairs)
         {
             // α, the compressed part of an inner part: a half under bending alone, more under a
