@@ -230,6 +230,30 @@ namespace Tests
                 g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p)));
         }
 
+        // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
+        // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
+        // creater joins the beam's two ends, one end plate joint on each column, and not the
+        // truss's chord (the truss creater joins that).
+        [Fact]
+        public void ColumnToBeamJoinsBeamsButNotTrussChords()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel)).ToArray();
+            var beam = new SteelBeam(new Vector3d(0, 0, 2000), new Vector3d(8000, 0, 2000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(columns);
+            structure.AddElements(new[] { beam });
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            structure.AddElements(truss);
+
+            new ZENTEZO.Structures.AutoConnections.ColumnToBeamAutoConnect().CreateDetails(structure, structure.Elements.ToArray<object>(), true, false);
+
+            var joints = structure.Connections.OfType<ConnectionColumnToBeam1>().ToArray();
+            Assert.Equal(new Frame[] { beam, beam }, joints.Select(j => j.Beam));
+            Assert.Equal(columns, joints.Select(j => j.Column).OrderBy(c => c.StartPoint.X));
+        }
+
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The
         // circular base is the column's end cut widened by the anchor's margin and thickness (0
         // by default): 190 x 200, its concrete rounded up to 200 x 200, 0.4 x 200 = 80 deep. The

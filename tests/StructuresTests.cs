@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -234,6 +234,17 @@ namespace Tests
             var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams);
             Assert.Equal(new[] { 400.0, 700, 1000, 700, 400 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 1)));
             Assert.Equal(8, truss.Elements.Length);
+        }
+
+        // Its members take the catalogue's default I section, the first row of the section
+        // tables: IPE80 (EN 10365: h 80, b 46), chords, verticals and diagonals alike.
+        [Fact]
+        public void TemplateTrussMembersTakeTheCatalogueSection()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+
+            Assert.All(truss.GetAllFrames(), f => Assert.Equal(("IPE80", 80f, 46f), (f.Section.SectionName, ((WideFlangeSection)f.Section).h, ((WideFlangeSection)f.Section).b)));
         }
 
         // The main window's Copy of that truss laid from (0, 0, 3000) to (8000, 0, 3000), 5 m along

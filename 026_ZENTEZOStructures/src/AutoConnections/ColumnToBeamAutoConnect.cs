@@ -8,7 +8,8 @@ using System.Runtime.CompilerServices;
 namespace ZENTEZO.Structures.AutoConnections
 {
     /// <summary>
-    /// Joins each steel beam end that stands on a steel column with the column-to-beam type.
+    /// Joins each steel beam end that stands on a steel column with the column-to-beam type; a
+    /// truss's chords and members are joined by the truss creater, not here.
     /// </summary>
     public partial class ColumnToBeamAutoConnect : AutoConnectionCreaterBase
     {
@@ -39,7 +40,7 @@ namespace ZENTEZO.Structures.AutoConnections
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
             var columns = objects.OfType<SteelColumn>().ToArray();
-            return objects.OfType<SteelBeam>()
+            return objects.OfType<SteelBeam>().Where(beam => !(beam.ParentGroup is StructureGroups.Truses.Truss || beam.ParentGroup is StructureGroups.Truses.Truss2))
                 .SelectMany(beam => new[] { beam.StartPoint, beam.EndPoint }
                     .Select(end => columns.FirstOrDefault(column => IsOnAxis(column, end)))
                     .Where(column => column != null)

@@ -302,13 +302,13 @@ namespace ZENTEZO.Structures.Connections.Truses
                new DataBaseParameter() { RelatedElement = this.Column[0] }
 
            };
-            // Both top plate bolt groups share one array and relate to BracePlate1, with bolt size
-            // 16.
+            // Both top plate bolt groups share one array and relate to the column top plate they
+            // bolt the bottom plates to, with bolt size 16.
             TopPlateBolt1.CreaterParameters = TopPlateBolt2.CreaterParameters = new ConnectionCreaterParameterBase[]
             {
               new BoltPlatePlateBoltRectangle() { },
                 new Point3DConcreateParameter() { KeyPoint = this.Column[0].StartKeyPoint },
-                new DataBaseParameter() { RelatedElement = BracePlate1 },
+                new DataBaseParameter() { RelatedElement = this.ColumnTopPlate },
                 new RedBoltSizeParameter() { Value = 16 }
 
            };

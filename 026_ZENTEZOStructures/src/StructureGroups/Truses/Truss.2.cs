@@ -90,11 +90,12 @@ namespace ZENTEZO.Structures.StructureGroups.Truses
         internal bool issplitpfsetsidex;
         internal bool isaddaraeleman;
 
-        // A new truss has section selectors with no section chosen yet.
-        protected ChordSection sectiontopchord = new ChordSection(new FrameSections.SectionSelector());
-        protected ChordSection sectionbottomchord = new ChordSection(new FrameSections.SectionSelector());
-        protected VerticalDiagonalSection sectionvertical = new VerticalDiagonalSection(new FrameSections.SectionSelector());
-        protected VerticalDiagonalSection sectiondiagonal = new VerticalDiagonalSection(new FrameSections.SectionSelector());
+        // A new truss's chords and members take the catalogue's default I section (its first row),
+        // as the group sections take their default parts; each selector holds its own copy.
+        protected ChordSection sectiontopchord = new ChordSection(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD());
+        protected ChordSection sectionbottomchord = new ChordSection(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD());
+        protected VerticalDiagonalSection sectionvertical = new VerticalDiagonalSection(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD());
+        protected VerticalDiagonalSection sectiondiagonal = new VerticalDiagonalSection(FrameSections.SingleSections.WideFlangeSectionStd.WideFlangeSectionD());
         Chord[] OtherChords;
        
 
