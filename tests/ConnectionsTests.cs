@@ -916,6 +916,45 @@ namespace Tests
 
 namespace Tests
 {
+    using ZENTEZO.Structures.Connections.Truses;
+
+    public class TrussConnectionTests
+    {
+        // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
+        // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
+        // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate
+        // stands up from its bottom plate over the column's axis facing the other's: as wide as
+        // the plate (y -/+ 100), 200 high, 20 thick: x 7980 to 8000, z 4040 to 4240, and x 8000 to
+        // 8020, z 4060 to 4260. Their 2 x 2 M20 go 33 in from the first's edges (y -/+ 67, z 4073
+        // and 4207) at its mid plane (x 7990), 20 + 20 + 25 = 65 long. The top plate bolts relate
+        // to the column top plate they bolt the bottom plates to.
+        [Fact]
+        public void TwoTopEdgePlatesStandOverTheColumnAndAreBoltedTogether()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 0, 16000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 4000), new Vector3d(8000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var two = new TrussColumnTwoTopConnection { Structure = new Structure(false, true) };
+            two.CreateConnection(new Column[] { column }, chords[0], chords[0], new Frame[0], chords[1], chords[1], new Frame[0]);
+
+            System.Func<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate, object> box = p =>
+            {
+                var corners = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))).ToArray();
+            };
+            Assert.Equal(new[] { (7980d, 8000d), (-100d, 100d), (4040d, 4240d) }, box(two.EdgePlate1));
+            Assert.Equal(new[] { (8000d, 8020d), (-100d, 100d), (4060d, 4260d) }, box(two.EdgePlate2));
+            Assert.Equal(new[] { (7990d, -67d, 4073d, 65f), (7990d, -67d, 4207d, 65f), (7990d, 67d, 4073d, 65f), (7990d, 67d, 4207d, 65f) },
+                two.BoltEdgePlateEdgePlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            two.Beam = chords[0];
+            two.SetDefaults();
+            Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);
+        }
+    }
+}
+
+namespace Tests
+{
     using ZENTEZO.Structures.Connections.BeamBeam;
 
     public class BeamBeamConnectionTests

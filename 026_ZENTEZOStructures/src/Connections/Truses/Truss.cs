@@ -176,6 +176,8 @@ namespace ZENTEZO.Structures.Connections.Truses
             this.EdgePlate2 = new PartPlatePlateEdgeRectanglePlate() { Name = "EdgePlate2", ParentPlate = TrussBottomPlate2 };
             PlateParts.Add(0, EdgePlate1);
             PlateParts.Add(1, EdgePlate2);
+            SizeEdgePlate(EdgePlate1, TrussBottomPlate1, BottomFrame1);
+            SizeEdgePlate(EdgePlate2, TrussBottomPlate2, BottomFrame2);
 
             // Each bottom plate bolted to the column top plate, as the single column top bolts its one.
             this.TopPlateBolt1 = new BoltPlatePlate(ColumnTopPlate, TrussBottomPlate1) { Name = "TopPlateBolt1" };
@@ -188,6 +190,23 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
 
+
+        /// <summary>
+        /// The edge plate stands up from the middle of its bottom plate (over the column's axis),
+        /// facing the other truss's, across the bottom plate's width, 200 high (the 200 by 200 of
+        /// SetDefaults) and as thick as the bottom plate.
+        /// </summary>
+        private void SizeEdgePlate(PartPlatePlateEdgeRectanglePlate edge, TrussBottomPlate bottom, ZENTEZO.Structures.StructureElements.Frames.Frame chord)
+        {
+            var top = Column[0].EndPoint;
+            var up = (top - Column[0].StartPoint).Normalize();
+            var toward = top - (chord.StartPoint.DistanceTo(top) > chord.EndPoint.DistanceTo(top) ? chord.StartPoint : chord.EndPoint);
+            edge.EdgeDir = (toward - up * toward.Dot(up)).Normalize();
+            edge.Dir = up;
+            edge.B = bottom.Width;
+            edge.H = 200;
+            edge.Thickness = bottom.Thickness;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateWeld()

@@ -56,6 +56,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// </summary>
         protected override void CreateInner()
         {
+            // The plate stands on its parent (GetDependedElements), so the parent is laid first.
+            ParentPlate.Create();
             ChamferBreaker.ChamferChacks(C1, null);
             PlatesBase.CornersChamfer.ChamferBase[] chams = ChamferBreaker.ChamferArrange(C1, null);
 
@@ -117,6 +119,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
             Vector3d sumstif = DirVec * ((dirmin + (dirmin2 < 0 ? -dirmin2 : 0))) + EdgeDir * ((normmin + (normmin2 < 0 ? -normmin2 : 0)));
             Position = mainpos - sumstif;
+
+            // The plate stands out of its parent along Dir from the parent's upper face, H high and
+            // B wide along the edge, one face on Position and its thickness back against EdgeDir.
+            Normal = EdgeDir;
+            MainDirection = DirVec;
+            TopDirection = EdgeDir.Cross(DirVec).Normalize();
+            base.Position = Position - EdgeDir * (Thickness / 2);
+            float bottom = ParentPlate.Thickness / 2;
+            SetPlatePoints(new Vector2d(bottom, -B / 2), new Vector2d(bottom + H, -B / 2), new Vector2d(bottom + H, B / 2), new Vector2d(bottom, B / 2));
         }
 
         protected override Vector3d BaseMidPlanePosition
