@@ -817,6 +817,26 @@ namespace Tests
             Assert.Equal(9, joint.Stiffeners.Length);
             Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
         }
+
+        // A square tube column (200 x 200 x 10, in mm) leaning 1000 in 3000 on the circular base:
+        // its end square to its axis dips 100 x 1000 / sqrt(1000² + 3000²) = 31.623 below its foot;
+        // the base plate lies level under the foot (20 thick, z from -20 to 0) and the column's end
+        // cut at the plate's top face leaves nothing of the column below z = 0.
+        [Fact]
+        public void LeaningColumnIsCutLevelOnItsBasePlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            double Bottom() => System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3);
+            Assert.Equal(-31.623, Bottom());
+            var joint = new ConnectionCFCircle { Structure = structure };
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            var plate = Box(joint.BasePlate);
+            Assert.Equal((-20d, 0d), (plate.Item5, plate.Item6));
+            Assert.Same(joint.BasePlate, Assert.Single(joint.ColumnEndCuts).CutPlate);
+            Assert.Equal(0, Bottom());
+        }
     }
 }
 

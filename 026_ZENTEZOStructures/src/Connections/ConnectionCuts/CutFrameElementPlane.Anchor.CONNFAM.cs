@@ -29,6 +29,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         public bool OfsetByPlate { get; set; }
 
         /// <summary>
+        /// Of a member cut at a placed plate: the half space beyond the plate's face toward the
+        /// member (its mid plane unless OfsetByPlate), on the plate's side; none before the plate
+        /// has its outline.
+        /// </summary>
+        public override SolidL.Solid[] ToTechSolids()
+        {
+            if (!(ParentElement is StructureElements.Frames.Frame member) || CutPlate?.PlatePoints == null || CutPlate.PlatePoints.Length == 0)
+                return base.ToTechSolids();
+            var away = CutPlate.Normal.Dot((member.DrawStart + member.DrawEnd) * 0.5 - CutPlate.Position) > 0 ? -CutPlate.Normal : CutPlate.Normal;
+            var face = CutPlate.Position - away * (OfsetByPlate ? CutPlate.Thickness / 2 : 0);
+            return new[] { SolidL.Solid.CreatePlaneCutSolid(new ZENTEZO.Graphics.PlaneD(face, away)) };
+        }
+
+        /// <summary>
         /// Extents of the cut column's section about its axis.
         /// </summary>
         public Foundations.RectOfsetInfo GetRectProperties()

@@ -123,6 +123,7 @@ public class CutFrameElementPlane : Cut
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void CreateInner()
 	{
+		ApplyCuts();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,11 +135,16 @@ public class CutFrameElementPlane : Cut
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void UpdateInner()
 	{
+		ApplyCuts();
 	}
 
+	/// <summary>
+	/// A cut of a member at a plate is put on the member, which takes it out of its model.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void ApplyCuts()
 	{
+		(ParentElement as Frame)?.AddCut(this);
 	}
 
 	/// <summary>

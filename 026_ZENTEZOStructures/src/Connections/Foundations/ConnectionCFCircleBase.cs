@@ -146,8 +146,10 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
             this.CreateOffsetedColumns();
 
-            // One end cut, from the pipe plate, as the pipe base (ConnectionCFHac) makes it.
-            this.CreateColumnCut(new ConnectionParts.EndPlate.PartPlatePipeGeneral());
+            ConnectionParts.EndPlate.PartPlateColumnBaseRadial plate = new ConnectionParts.EndPlate.PartPlateColumnBaseRadial();
+
+            // One end cut, at the base plate: the column stands on its top face.
+            this.CreateColumnCut(plate);
 
             RectOfsetInfo[] tt = ColumnEndCuts.Select((x) => x.GetRectProperties()).ToArray();
 
@@ -157,8 +159,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
             //çünkü estetik açıdan temel anchor pleytleri hariç kolondan küçük olamaz.
 
             AnchorFoundBasePlateCircle anchor = new AnchorFoundBasePlateCircle();
-            ConnectionParts.EndPlate.PartPlateColumnBaseRadial plate = new ConnectionParts.EndPlate.PartPlateColumnBaseRadial();
-
             // The plate is the largest cut extent plus anchor margin and thickness, and the reach of
             // the parts on it (PlateReach), on both sides.
             // For example, 300 + (40 + 20) * 2 = 420.

@@ -84,18 +84,12 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
             this.CreateOffsetedColumns();
 
-            // Makes two end cuts. ColumnEndCuts[0], from the pipe plate, drives the sizes below.
-            this.CreateColumnCut(new PartPlatePipeGeneral(),new PartPlate());
-
-
-
-
-
-
-
-
             if (BasePlate == null)
             { BasePlate = new ConnectionParts.EndPlate.PartPlateColumnBaseRadial(); }
+
+            // Makes two end cuts: ColumnEndCuts[0], at the base plate (the column stands on its
+            // top face), drives the sizes below; the plain plate's is none.
+            this.CreateColumnCut(BasePlate,new PartPlate());
 
 
             var PlateThk = SingleColumn.EndSectionInfo.Web + WeldSizes.Leg;

@@ -540,13 +540,6 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         }
     }
 
-    /// <summary>
-    /// A plain plate on a pipe column's end: the plate its end cut is offset by.
-    /// </summary>
-    public class PartPlatePipeGeneral : PartPlate
-    {
-    }
-
     public class ColumnBaseWelds
     {
         public float TabanLevhasıKaynakAktarımOranı { get; set; }
