@@ -862,6 +862,28 @@ namespace Tests
             Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
         }
 
+        // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
+        // (edge distance 1.5 x 22 = 33, plate edge 2 x 33 = 66 beyond the tube): two stiffeners
+        // on each side, as thick as the base plate (20), in line with the walls (y from 80 to
+        // 100 and -100 to -80 on the +x side), 66 out from 100 and 66 high; on each pair a chair
+        // plate 20 thick, 66 by 200, from z = 66 to 86.
+        [Fact]
+        public void BoxBaseStiffenersCarryTheirTopPlates()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            var stiffeners = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk>().Select(Box).ToArray();
+            var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
+            Assert.Equal(8, stiffeners.Length);
+            Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));
+            Assert.Equal(4, tops.Length);
+            Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
+        }
+
         // A square tube column (200 x 200 x 10, in mm) leaning 1000 in 3000 on the circular base:
         // its end square to its axis dips 100 x 1000 / sqrt(1000² + 3000²) = 31.623 below its foot;
         // the base plate lies level under the foot (20 thick, z from -20 to 0) and the column's end

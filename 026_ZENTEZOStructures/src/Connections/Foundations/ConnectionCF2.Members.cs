@@ -14,11 +14,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         public PartFoundationStiffnerEk[] Stiffeners { get; set; }
 
-        /// <summary>
-        /// The fillet weld of the column and its stiffeners.
-        /// </summary>
-        public ColumnBaseWeldSize WeldSizes { get; } = new ColumnBaseWeldSize { Leg = 6 };
-
         // The docks of the short (Ek) stiffeners around the column, each named by its side and
         // place: SetVisiblity copies the matching *Visible flag onto it.
         public FoundStiffDockEk TopLeftFrontBack { get; set; } = new FoundStiffDockEk();

@@ -43,6 +43,11 @@ namespace ZENTEZO.Structures.Connections.Foundations
         protected virtual void CreateGussetPlate()
         {
         }
+
+        /// <summary>
+        /// The fillet weld of the column and its stiffeners.
+        /// </summary>
+        public ColumnBaseWeldSize WeldSizes { get; } = new ColumnBaseWeldSize { Leg = 6 };
     }
 
     public class ColumnBaseParameters

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Graphics = ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using Structures = ZENTEZO.Structures;
@@ -81,6 +82,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
             if (concrete == null)
                 concrete = new ConnectionParts.EndPlate.PartPlateColumnBaseConcrete();
             concrete.SetCordinatesWRTColumn(new Point(0, 0));
+            CreateGussets();
+            CreateTopPlates();
         }
 
         private void PrepareColumns()
@@ -88,8 +91,23 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
        
+        /// <summary>
+        /// Lays a side's stiffeners on the column at the angle (degrees from the section's height
+        /// axis toward its width axis), distance off its axis: the first in line with the wall on
+        /// the next quarter turn's side, the second with the other, set in by the side's offset;
+        /// levhauzunluk out and as high, as thick as the base plate (as the circular base's gussets).
+        /// </summary>
         private void ArrangeGussets(int columnIndex, float distance, ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] gussets, double angle)
         {
+            var column = Columns[columnIndex];
+            var flange = angle % 180 == 0;
+            var t = BasePlate.Thickness;
+            var across = (float)(flange ? column.Width : column.Height) / 2 - (flange ? gussedsideofset_tb : gussedsideofset_lr) - t / 2;
+            for (int i = 0; i < gussets.Length; i++)
+            {
+                (gussets[i].Thickness, gussets[i].B, gussets[i].H) = (t, (float)levhauzunluk, (float)levhauzunluk);
+                gussets[i].Dock = new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk { RotationZ = (float)angle, ofset = distance, normalofset = i == 0 ? across : -across };
+            }
         }
 
 
@@ -142,12 +160,46 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
             return points;
         }
+        /// <summary>
+        /// Two stiffeners on each side of the box (gus1 to gus4 at 0°, 90°, 180° and 270°), from
+        /// its face to the base plate's edge, two anchor edge distances out (as the plate is
+        /// sized); welded to the column and the plate.
+        /// </summary>
         private void CreateGussets()
         {
+            var column = Columns[0];
+            levhauzunluk = 2 * ((Anchor as AnchorFoundBasePlateBox)?.EdgeDistance ?? 0);
+            ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] Pair() => new[] { new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk(column, null, true), new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk(column, null, true) };
+            (gus1, gus2, gus3, gus4) = (Pair(), Pair(), Pair(), Pair());
+            ArrangeGussets(0, (float)column.Height / 2, gus1, 0);
+            ArrangeGussets(0, (float)column.Width / 2, gus2, 90);
+            ArrangeGussets(0, (float)column.Height / 2, gus3, 180);
+            ArrangeGussets(0, (float)column.Width / 2, gus4, 270);
+            foreach (var g in gus1.Concat(gus2).Concat(gus3).Concat(gus4))
+                AddConnectionElementsInner(g, new Connectors.Welds.Weld(column, g), new Connectors.Welds.Weld(BasePlate, g));
         }
 
+        /// <summary>
+        /// A plate on each side's pair of stiffeners (üstplate1 to üstplate4, the anchors' chair):
+        /// level on their tops, across from one's outer face to the other's and as far out as they
+        /// reach, as thick as the base plate; welded to both.
+        /// </summary>
         private void CreateTopPlates()
         {
+            var column = Columns[0];
+            var foot = ColumnFoot.Foot(column, out var up);
+            ConnectionParts.PlatesBase.InnerGeneralPlate Top(ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] pair)
+            {
+                var a = pair[0].Dock.RotationZ * Math.PI / 180;
+                var d = column.DirectionZ * Math.Cos(a) + column.DirectionY * Math.Sin(a);
+                var across = pair[0].NormalOfset + pair[0].Thickness / 2;
+                var plate = new ConnectionParts.PlatesBase.InnerGeneralPlate { Thickness = BasePlate.Thickness, Normal = up, MainDirection = d, TopDirection = up.Cross(d) };
+                plate.Position = foot + d * (pair[0].Ofset + pair[0].B / 2) + up * (pair[0].H + plate.Thickness / 2);
+                plate.SetPlatePoints(new Graphics.Vector2d(-pair[0].B / 2, -across), new Graphics.Vector2d(pair[0].B / 2, -across), new Graphics.Vector2d(pair[0].B / 2, across), new Graphics.Vector2d(-pair[0].B / 2, across));
+                AddConnectionElementsInner(plate, new Connectors.Welds.Weld(pair[0], plate), new Connectors.Welds.Weld(pair[1], plate));
+                return plate;
+            }
+            (üstplate1, üstplate2, üstplate3, üstplate4) = (Top(gus1), Top(gus2), Top(gus3), Top(gus4));
         }
 
         public ConnectionParts.Gussets.PartFoundationStiffnerUzun[] GetGussetLong()
@@ -212,22 +264,22 @@ namespace ZENTEZO.Structures.Connections.Foundations
         {
             get
             { 
-                return 0;
+                return gussedsideofset_lr;
             }
             set
             {
-               
+                gussedsideofset_lr = value;
             }
         }
         public float GussetSideOfsetTB
         {
             get
             { 
-                return 0;
+                return gussedsideofset_tb;
             }
             set
             {
-               
+                gussedsideofset_tb = value;
             }
         }
         private void UpdateGussetOffsets()
