@@ -876,7 +876,7 @@ namespace Tests
             var joint = new ConnectionCFKutu { Structure = structure };
             joint.SetDefaults();
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
-            var stiffeners = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk>().Select(Box).ToArray();
+            var stiffeners = joint.GetTopBottomGussets().Concat(joint.GetLeftRightGussets()).Select(Box).ToArray();
             var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
             Assert.Equal(8, stiffeners.Length);
             Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));

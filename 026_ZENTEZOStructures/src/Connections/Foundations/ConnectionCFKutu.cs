@@ -208,14 +208,18 @@ namespace ZENTEZO.Structures.Connections.Foundations
         }
 
 
+        /// <summary>
+        /// The stiffeners laid on the sides at 0° and 180° (beyond the section's height), and on
+        /// those at 90° and 270°.
+        /// </summary>
         public ConnectionParts.Gussets.PartFoundationStiffnerEk[] GetTopBottomGussets()
         {
-            return null;
+            return gus1?.Concat(gus3).ToArray();
         }
 
         public ConnectionParts.Gussets.PartFoundationStiffnerEk[] GetLeftRightGussets()
         {
-            return null;
+            return gus2?.Concat(gus4).ToArray();
         }
 
         
