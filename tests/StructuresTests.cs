@@ -130,6 +130,28 @@ namespace Tests
 
             Assert.Equal(5, wall.Length, 9);
             Assert.Equal(7.4, FrameModelTests.Volume(wall.CreateSolid()), 4);
+            // Its rebar info lays a bar layer for each face with a cover, the surface bars
+            // running up its section (the wall's axis 3, global Z).
+            wall.Cover = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.Cover { Top = 0.05f, Bottom = 0.07f };
+            wall.ConcreRebarInfo.Update();
+            var layers = ((ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.ReatinWallConcreteInfo)wall.ConcreRebarInfo).RebarInfos;
+            Assert.Equal(new[] { (0.05f, 0.07f), (0.05f, 0.07f) }, layers.Select(l => (l.TopAdvance, l.BottomAdvance)));
+            Assert.Equal(0, wall.ConcreRebarInfo.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(0, 0, 1)), 9);
+        }
+
+        // A footing's concrete info gives a bar layer for each covered face (50 from its top, none
+        // at its bottom: one layer), its bars along the footing's Y: turned 90°, Y is (-1, 0, 0).
+        [Fact]
+        public void SingleFootingInfoGivesItsBars()
+        {
+            var footing = new ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle(new Vector3d(0, 0, 0)) { BxT = 2000, ByT = 1000, h1 = 500, Rotation = 90 };
+            footing.Cover = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.Cover { Top = 50 };
+            var info = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.SingleFoundConcreteInfo { Parent = footing };
+
+            info.Update();
+
+            Assert.Equal(50, Assert.Single(info.RebarInfos).TopAdvance);
+            Assert.Equal(0, info.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(-1, 0, 0)), 6);
         }
     }
 

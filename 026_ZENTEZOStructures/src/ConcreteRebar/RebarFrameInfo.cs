@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.ConcreteRebar
 
         public RebarFrameInfo(Frame frame)
         {
-            FrameCurve = frame.Curve;
+            FrameCurve = Curve.LineAt(frame.DrawStart, frame.DrawEnd);
         }
 
         public RebarFrameInfo(ShearWall2PH shearwall)
@@ -37,7 +37,7 @@ namespace ZENTEZO.Structures.ConcreteRebar
             Frame frame = parent as Frame;
 
 
-            axis3 = CreateCenterCurveFromGlobalPointsInPoint(frame.GlobalAlphaAngle, reldistance, out axis1, out axis2, true);
+            new FrameInfos.RebarFrameInfoFromFrame(frame).CalculateAxis(reldistance, out axis1, out axis2, out axis3);
         }
 
         /// <summary>
@@ -49,12 +49,7 @@ namespace ZENTEZO.Structures.ConcreteRebar
             Frame frame = parent as Frame;
 
 
-            Vector2d alpha2d = frame.GetLocalAxis(pos).T.To3D();
-
-            Vector3den vect = new Vector3den(alpha2d, 31 / 48d);
-            axis1 = frame.GlobalZAxes;
-            axis2 = Vector3d.cross(frame.GlobalZAxes, vect);
-            axis3 = -Vector3d.cross(axis2, axis1);
+            new FrameInfos.RebarFrameInfoFromFrame(frame).CalculateAxis(pos, out axis1, out axis2, out axis3);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// Base of all concrete reinforcement holders. Subclasses pass their owning IRebarParent
     /// through to this constructor.
     /// </summary>
-    public abstract class ConcreteInfoBase
+    public abstract partial class ConcreteInfoBase
     {
         public FrameSteelMaterial Material;
         IRebarParent parent;

@@ -1,6 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using JointInfo = ZENTEZO.Structures.NodeSt;
+using ReatinWall = ZENTEZO.Structures.StructureElements.RetainWalls.RetainWall;
 
 namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 {
@@ -37,9 +39,9 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         {
             RebarFrameInfo frameInfo = new RebarFrameInfo();
 
-            // Cover is resolved at runtime through dynamic. An element type without a Cover member
-            // throws RuntimeBinderException here.
-            dynamic _element = this.ElementStructure;
+            // Cover is read through ICoverElement. An element type without a Cover throws
+            // InvalidCastException here.
+            ICoverElement _element = (ICoverElement)this.ElementStructure;
             // A missing Cover is replaced on the element itself, so this call mutates the element.
             if (_element.Cover == null)
                 _element.Cover = new Cover();

@@ -1,6 +1,8 @@
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.FrameSections;
 using ZENTEZO.Structures.StructureElements.SurfaceElements;
+using JointInfo = ZENTEZO.Structures.NodeSt;
+using SingleFound = ZENTEZO.Structures.StructureElements.Foundation.FoundationSingle;
 
 namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 {
@@ -35,9 +37,9 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         {
             RebarFrameInfo frameInfo = new RebarFrameInfo();
 
-            // Cover is bound at runtime. If the element type has no Cover member, a
-            // RuntimeBinderException is thrown.
-            dynamic _element = this.ElementStructure;
+            // Cover is read through ICoverElement. If the element type has no Cover, an
+            // InvalidCastException is thrown.
+            ICoverElement _element = (ICoverElement)this.ElementStructure;
             // A null Cover is replaced on the element, which persists beyond this call.
             if (_element.Cover == null)
                 _element.Cover = new Cover();

@@ -8,9 +8,20 @@ using ZENTEZO.Structures.StructureElements.GeneralShapeElements;
 namespace ZENTEZO.Structures.StructureElements.RetainWalls
 {
     // Values the callers of RetainWall set and read under these names.
-    public partial class RetainWall
+    public partial class RetainWall : SurfaceElements.ISurfaceElement, ConcreteRebar.ConcreteInfos.ICoverElement
     {
         public bool IsLocatable { get; set; } = true;
+
+        /// <summary>
+        /// Distances from the wall's faces to its bars; null until its rebar info sets one.
+        /// </summary>
+        public ConcreteRebar.ConcreteInfos.Cover Cover { get; set; }
+
+        /// <summary>
+        /// The plane of the wall's section: its X the section's width (DirectionY), its Y the
+        /// section's up (DirectionZ), its Z along the wall.
+        /// </summary>
+        public LocateSystem CrossSection => LocateSystem.FromAxes(DrawStart, DirectionY, DirectionZ, DirectionX);
 
         /// <summary>
         /// Reverse lays the wall from its second node to its first.
@@ -95,6 +106,19 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         public Vector3d ToLocateSystemPoint(Vector3d point) => Matrix.Transform(point);
 
         public LocateSystem Inverse() => new LocateSystem { Matrix = Matrix.Invert() };
+
+        /// <summary>
+        /// A direction of this system in the world's.
+        /// </summary>
+        public Vector3d TranslateVector(Vector3d vector) => Matrix.Transform(vector) - Matrix.Translation;
+
+        /// <summary>
+        /// The system at origin whose X, Y and Z run along x, y and z.
+        /// </summary>
+        public static LocateSystem FromAxes(Vector3d origin, Vector3d x, Vector3d y, Vector3d z) => new LocateSystem
+        {
+            Matrix = new MatrixDG { row0 = new Vector4d(x.X, x.Y, x.Z, 0), row1 = new Vector4d(y.X, y.Y, y.Z, 0), row2 = new Vector4d(z.X, z.Y, z.Z, 0), row3 = new Vector4d(origin.X, origin.Y, origin.Z, 1) }
+        };
     }
 
     /// <summary>

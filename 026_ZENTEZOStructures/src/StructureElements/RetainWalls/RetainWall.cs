@@ -55,6 +55,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
             node2 = LocateSystems.SmallWorld.ConvertPoint(node2);
             node1.Z = node2.Z = this.Z;
             this.ControlDirection(node1, node2);
+            this.ConcreRebarInfo = new ReatinWallConcreteInfo { Parent = this };
         }
         /// <summary>
         /// Gets or sets the design Z-coordinate of the retaining wall.
@@ -130,6 +131,7 @@ namespace ZENTEZO.Structures.StructureElements.RetainWalls
         protected override void UpdateStructureElementInner()
         {
             this.CreateEntity();
+            this.ConcreRebarInfo?.Update();
         }
         /// <summary>
         /// Chooses which node becomes the start so the wall runs in a consistent direction. Nothing

@@ -18,6 +18,22 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             caculate();
         }
         public SurfaceRebarDirection MainAxisAngle;
+
+        /// <summary>
+        /// A layout described by its owner, bar direction, covers, end joints and settings.
+        /// </summary>
+        public SurfaceRebarInfo()
+        {
+        }
+
+        public ConcreteRebar.ConcreteInfos.ConcreteInfoBase OwnerConcreteCore { get; set; }
+        public Vector3d Direction { get; set; }
+        public ConcreteRebar.ConcreteInfos.Cover CoverPropert { get; set; }
+        public NodeSt StartJoint { get; set; }
+        public NodeSt EndJoint { get; set; }
+        public ISurfaceElement BaseElementDesigner { get; set; }
+        public ConcreteRebar.ConcreteInfos.SurfaceReinforcementProperty SurfaceRebarProperty { get; set; }
+        public SurfaceMeshCutInfo CutContext { get; set; }
         float fullThickness;
         float concreteThickness;
 
@@ -58,6 +74,15 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
             }
         }
     }
+    /// <summary>
+    /// A surface element laid between two joints.
+    /// </summary>
+    public interface ISurfaceElement
+    {
+        NodeSt StartJoint { get; }
+        NodeSt EndJoint { get; }
+    }
+
     /// <summary>
     /// Rebar direction given as an angle or as a vector.
     /// </summary>
