@@ -139,6 +139,24 @@ namespace Tests
             Assert.Equal(0, wall.ConcreRebarInfo.GetRebarSurfaceInfo().Direction.DistanceTo(new Vector3d(0, 0, 1)), 9);
         }
 
+        // A 5 m beam 300 x 500 with stirrups at 0.15 from its start to its end: floor(5 / 0.15) + 1
+        // = 34 stirrups, the last at 33 x 0.15 = 4.95; each ring 0.03 in from the faces to its
+        // axis: y = ±(0.15 - 0.03) = ±0.12, z = ±(0.25 - 0.03) = ±0.22.
+        [Fact]
+        public void BeamStirrupsLieAlongItAtTheirSpacing()
+        {
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 0), new Vector3d(5, 0, 0), new RectangleSection(0.3f, 0.5f), new FrameConcreteMaterial());
+            var info = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.BeamConcreteInfo(beam);
+            info.etriye = new ZENTEZO.Structures.ConcreteRebar.StirrupRectangle { Parent = beam, ofset = 0.03f, Lk = 0.15f, ParentBar = new ZENTEZO.Structures.ConcreteRebar.FrameBarBase(beam) };
+
+            info.Update();
+
+            Assert.Equal(34, info.Rebars.Length);
+            var last = info.Rebars.Last().GetBoundingBox();
+            Assert.Equal(0, last.Min.DistanceTo(new Vector3d(4.95, -0.12, -0.22)), 6);
+            Assert.Equal(0, last.Max.DistanceTo(new Vector3d(4.95, 0.12, 0.22)), 6);
+        }
+
         // A footing's concrete info gives a bar layer for each covered face (50 from its top, none
         // at its bottom: one layer), its bars along the footing's Y: turned 90°, Y is (-1, 0, 0).
         [Fact]

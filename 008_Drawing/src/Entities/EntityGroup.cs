@@ -213,6 +213,21 @@ namespace Drawing.Entities
 
         public object OwnerGroup { get; set; }
 
+        // The group of one drawn object (a bar): its owner as Tag, its bound, its one entity and
+        // the groups of its parts (Enitites), each drawn wired or filled.
+        public EntityGroup(object owner)
+        {
+            Tag = owner;
+        }
+
+        public BoundingBoxD BoundingBox { get; set; }
+
+        public Entity entity { get => ents?.FirstOrDefault(); set => ents = new[] { value }; }
+
+        public System.Collections.Generic.List<EntityGroup> Enitites => groups;
+
+        public bool Wired { get; set; }
+
         /// <summary>
         /// The placement the group is drawn with.
         /// </summary>

@@ -65,5 +65,9 @@ public enum Mode
 	/// Drawn in the colours set on the object (Renk, RenkKenar).
 	/// </summary>
 	RenkValue,
-	StructureGroupsSelection
+	StructureGroupsSelection,
+	/// <summary>
+	/// Drawn as wires (a bar's outline).
+	/// </summary>
+	WIRED
 }

@@ -6,5 +6,10 @@ namespace ZENTEZO.Structures.ConcreteRebar
         public RebarBase Tag { get; set; }
 
         public int width { get; set; }
+
+        /// <summary>
+        /// The bar's size number (DmBase).
+        /// </summary>
+        public int Number { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using Drawing.Entities;
 using ZENTEZO.Graphics.Drawing.Entities;
 
@@ -11,11 +12,44 @@ public abstract partial class RebarBase
     /// </summary>
     private EntityGroup enn;
 
-    // How a rebar is drawn and selected is left to the rebar kinds: the drawing RebarBase had for
-    // them (RebarBase.Unbuilt.cs) is written against a drawing API no part holds.
-    public abstract void CreateEntity();
+    /// <summary>
+    /// For a bar made before its parent is known (a stirrup laid by its info); Parent is set later.
+    /// </summary>
+    protected RebarBase()
+    {
+    }
 
-    public abstract void SelectEntity(Color? color, Color? edgecolor, Mode mode);
+    /// <summary>
+    /// The box round the bar's points.
+    /// </summary>
+    public ZENTEZO.Graphics.BoundingBoxD GetBoundingBox()
+    {
+        var points = GetRebarPoints()?.SelectMany(p => p).ToArray();
+        if (points == null || points.Length == 0)
+            return default;
+        return new ZENTEZO.Graphics.BoundingBoxD(new ZENTEZO.Graphics.Vector3d(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
+            new ZENTEZO.Graphics.Vector3d(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)));
+    }
 
-    public abstract void DeSelectEntity();
+    /// <summary>
+    /// The bar's group is highlighted in the bar's colour with the rebar edge colour.
+    /// </summary>
+    private void SetHighLightedColors()
+    {
+        enn.lastselectedcolor = GetColor();
+        enn.lastselectedgecolor = DefaultColors.RebarColor;
+    }
+
+    /// <summary>
+    /// A copy of the bar in parent, with no drawing of its own yet.
+    /// </summary>
+    protected RebarBase CloneFor(IRebarParent parent)
+    {
+        var copy = (RebarBase)MemberwiseClone();
+        copy.Parent = parent;
+        copy.enn = null;
+        return copy;
+    }
+
+    private static ZENTEZO.Graphics.Vector2d multiplyVector(ZENTEZO.Graphics.Vector2d vector, double scale) => vector * scale;
 }

@@ -8,6 +8,7 @@ using ZENTEZO.Graphics.Curves;
 using ZENTEZO.Graphics.Drawing.Entities;
 using ZENTEZO.SolidL;
 using Structures.Namings;
+using ZENTEZO.Mathematics;
 
 public abstract class StirrupBase : RebarBase, IRebarFrameInfoContain
 {
@@ -50,6 +51,38 @@ public abstract class StirrupBase : RebarBase, IRebarFrameInfoContain
     #endregion
 
     internal float lk;
+
+    /// <summary>
+    /// The member the stirrup is laid in.
+    /// </summary>
+    public new IStirrupParent Parent { get => (IStirrupParent)base.Parent; set => base.Parent = value; }
+
+    /// <summary>
+    /// The stirrup, of the same kind and sizes, in parent at the same place.
+    /// </summary>
+    public override RebarBase CreateCopy(IRebarParent parent)
+    {
+        var copy = (StirrupBase)CloneFor(parent);
+        copy.ParentBar = new FrameBarBase(parent) { Distance = ParentBar.Distance };
+        return copy;
+    }
+
+    /// <summary>
+    /// The stirrups laid along a member length long at spacing Lk, the first and the last
+    /// ParentBar.Distance from its ends (getdistances): floor((length - 2 distance) / Lk) + 1 of them.
+    /// </summary>
+    public StirrupBase[] LayAlong(double length)
+    {
+        float[] distances = getdistances();
+        int count = (int)System.Math.Floor((length - distances[0] - distances[2]) / distances[1] + 1e-6) + 1;
+        var stirrups = new StirrupBase[count];
+        for (int i = 0; i < count; i++)
+        {
+            stirrups[i] = (StirrupBase)CreateCopy(Parent);
+            stirrups[i].ParentBar.Distance = distances[0] + i * distances[1];
+        }
+        return stirrups;
+    }
 
     public override Solid[] GetSolidModel(RebarSolidOption option)
     {
@@ -108,8 +141,8 @@ public class StirrupCircle : StirrupBase
         {
             // The angle steps by 2π / ss, so point ss coincides with point 0 and the loop closes.
             // ss must be non-zero.
-            ans[0][i] = new Vector3d((vec * axis1 * boy + axis2 * System.Math.Cos(((double)(i * 6.2831853071796) / ss)) * boy
-                    + axis3 * System.Math.Sin(((double)(i * 6.2831853071796) / ss)) * boy) + vec, pos);
+            ans[0][i] = (axis2 * System.Math.Cos(((double)(i * 6.2831853071796) / ss)) * boy
+                    + axis3 * System.Math.Sin(((double)(i * 6.2831853071796) / ss)) * boy) + vec + pos;
         }
 
 

@@ -9,6 +9,16 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// </summary>
     public partial class BeamConcreteInfo : FrameConcreteInfo
     {
+        public BeamRebarEk SolÜstDonatı;
+        public BeamRebarEk SolAltDonatı;
+        public BeamRebarEk SağÜstDonatı;
+        public BeamRebarEk SağAltDonatı;
+        public BeamRebarPilye Pilye1;
+        public BeamRebarPilye Pilye2;
+        public FrameReBarRectangle MontajDonatısı;
+        public FrameReBarRectangle DüzDonatı;
+        public FrameReBarRectangle GövdeDonatı;
+        public StirrupBase etriye;
 
         public BeamConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -23,9 +33,13 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
             return null;
         }
 
+        /// <summary>
+        /// The stirrups: etriye laid along the beam at its spacing.
+        /// </summary>
         public override void Update()
         {
-
+            if (etriye != null)
+                rebarslist = new System.Collections.Generic.List<RebarBase>(etriye.LayAlong(((StructureElements.Frames.Frame)Parent).Length));
         }
     }
 
@@ -36,6 +50,9 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// </summary>
     public partial class ColumnConcreteInfo : FrameConcreteInfo
     {
+        public FrameBarBase BaşlıkDonatısı;
+        public FrameBarBase GövdeDonatısı;
+        public StirrupBase etriye;
 
         public ColumnConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -54,6 +71,9 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
 
     public partial class PileConcreteInfo : FrameConcreteInfo
     {
+        public FrameBarBase BaşlıkDonatısı;
+        public FrameBarBase GövdeDonatısı;
+        public StirrupBase etriye;
 
         public PileConcreteInfo(IRebarParent parent) : base(parent)
         {
@@ -74,6 +94,10 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
     /// </summary>
     public partial class TieBeamConcreteInfo : FrameConcreteInfo
     {
+        public FrameReBarRectangle MontajDonatısı;
+        public FrameReBarRectangle DüzDonatı;
+        public FrameReBarRectangle GövdeDonatı;
+        public StirrupBase etriye;
 
         public TieBeamConcreteInfo(IRebarParent parent) : base(parent)
         {

@@ -12,7 +12,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     /// <summary>
     /// Concrete beam that adds foundation anchorage and rebar data on top of ConcreteBeamBase.
     /// </summary>
-    public class ConcreteBeam : ConcreteBeamBase, Foundation.IAncharableObject, ConcreteRebar.IRebarParent
+    public class ConcreteBeam : ConcreteBeamBase, Foundation.IAncharableObject, ConcreteRebar.IStirrupParent
     {
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public ConcreteBeam()
@@ -75,6 +75,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             get;
             set;
         }
+
+        SectionDesigner.GeometricSection ConcreteRebar.IStirrupParent.RCBeam => Section;
+
+        /// <summary>
+        /// The section's axes turned by RotationAngle (degrees).
+        /// </summary>
+        ConcreteRebar.SectionAxes ConcreteRebar.IStirrupParent.AlfaAngle => new ConcreteRebar.SectionAxes(RotationAngle * System.Math.PI / 180);
+
+        public System.Drawing.Color GetColor() => ColorMaterial;
 
         #endregion
 

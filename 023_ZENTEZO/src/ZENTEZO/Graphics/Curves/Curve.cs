@@ -64,5 +64,38 @@ namespace ZENTEZO.Graphics.Curves {
             }
             return bestAt / total;
         }
+
+        /// <summary>The curve of the given degree on the control points (clamped uniform B-spline: a
+        /// Bezier when degree is one less than their count; closed adds the first point again at the end),
+        /// drawn through as many points as the control points.</summary>
+        public static Curve createBezier(Vector2d[] controlpoints, int degree, bool closed) {
+            var cp = new Vector2d[controlpoints.Length + (closed ? 1 : 0)];
+            Array.Copy(controlpoints, cp, controlpoints.Length);
+            if (closed) cp[cp.Length - 1] = controlpoints[0];
+            int n = cp.Length, p = Math.Max(1, Math.Min(degree, n - 1));
+            var knots = new double[n + p + 1];
+            for (int i = 0; i < knots.Length; i++) knots[i] = Math.Max(0, Math.Min(1, (double)(i - p) / (n - p)));
+            var points = new Vector3d[controlpoints.Length];
+            for (int k = 0; k < points.Length; k++) {
+                double t = points.Length == 1 ? 0 : (double)k / (points.Length - 1);
+                int span = p;
+                while (span < n - 1 && knots[span + 1] <= t) span++;
+                var d = new Vector2d[p + 1];
+                for (int j = 0; j <= p; j++) d[j] = cp[span - p + j];
+                for (int r = 1; r <= p; r++)
+                    for (int j = p; j >= r; j--) {
+                        int i = span - p + j;
+                        double den = knots[i + p - r + 1] - knots[i];
+                        double a = den == 0 ? 0 : (t - knots[i]) / den;
+                        d[j] = d[j - 1] * (1 - a) + d[j] * a;
+                    }
+                points[k] = new Vector3d(d[p], 0);
+            }
+            return new Curve(points);
+        }
+
+        public Vector3d[] GetPolygonalizedPoints3D() => Points;
+
+        public Vector2d[] GetPolygonalizedPoints2D() => Array.ConvertAll(Points, q => new Vector2d(q.X, q.Y));
     }
 }
