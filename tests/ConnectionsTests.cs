@@ -230,6 +230,30 @@ namespace Tests
                 g.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p)));
         }
 
+        // Columns 8000 apart (HEA200, 4000 high) carrying the first truss template, its bottom
+        // chord's ends on the column tops, with a beam between them at 2000: the column-to-beam
+        // creater joins the beam's two ends, one end plate joint on each column, and not the
+        // truss's chord (the truss creater joins that).
+        [Fact]
+        public void ColumnToBeamJoinsBeamsButNotTrussChords()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var columns = new[] { 0, 8000 }.Select(x => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel)).ToArray();
+            var beam = new SteelBeam(new Vector3d(0, 0, 2000), new Vector3d(8000, 0, 2000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(columns);
+            structure.AddElements(new[] { beam });
+            var truss = ZENTEZO.Structures.StructureGroups.Truses.TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 4000), new Vector3d(8000, 0, 4000));
+            structure.AddElements(truss);
+
+            new ZENTEZO.Structures.AutoConnections.ColumnToBeamAutoConnect().CreateDetails(structure, structure.Elements.ToArray<object>(), true, false);
+
+            var joints = structure.Connections.OfType<ConnectionColumnToBeam1>().ToArray();
+            Assert.Equal(new Frame[] { beam, beam }, joints.Select(j => j.Beam));
+            Assert.Equal(columns, joints.Select(j => j.Column).OrderBy(c => c.StartPoint.X));
+        }
+
         // The pipe bases the menu offers, on one HEA200 column (190 x 200, web 6.5, in mm). The
         // circular base is the column's end cut widened by the anchor's margin and thickness (0
         // by default): 190 x 200, its concrete rounded up to 200 x 200, 0.4 x 200 = 80 deep. The
@@ -607,7 +631,7 @@ namespace Tests
             Assert.Equal(new[] { (5760d, 6000d), (2640d, 2880d) }, Box(bottom.GussetTriangle1));
             Assert.Equal(joint.Stiffeners.Select(Box), bottom.Stiffeners.Select(Box));
             Assert.Equal((bottom.GussetTriangleBottomPlate1, bottom.GussetTriangleBottomPlate2), (bottom.BottomPlate.Plate1, bottom.BottomPlate.Plate2));
-            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate2, bottom.BottomPlate }, bottom.BoltBottomPlate1.ConnectedPart);
+            Assert.Equal(new object[] { bottom.BottomPlate, bottom.GussetTriangleBottomPlate2 }, bottom.BoltBottomPlate1.ConnectedPart);
             Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
         }
 
@@ -649,8 +673,28 @@ namespace Tests
             var bottom = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchBottomPlateColumn { Structure = structure };
             bottom.CreateConnection(column, beam1, beam2);
             Assert.Equal(new[] { (95d, 115d), (2620d, 3140d) }, Box(bottom.EndPlate2));
-            Assert.Equal(new object[] { bottom.GussetTriangleBottomPlate1, bottom.BottomPlate }, bottom.BoltBottomPlate2.ConnectedPart);
+            Assert.Equal(new object[] { bottom.BottomPlate, bottom.GussetTriangleBottomPlate1 }, bottom.BoltBottomPlate2.ConnectedPart);
             Assert.Equal(4, bottom.BoltBottomPlate2.AllBolts.Count);
+        }
+
+        // The column haunch makes its parts once (SetDefaults): laid again, Beam2's end plate
+        // keeps the 25 the user gave it, on the beam's end at 115: x from 115 - 25 = 90 to 115.
+        [Fact]
+        public void ColumnHaunchKeepsTheUsersPartSizesWhenLaidAgain()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(-115, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(115, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            joint.EndPlate2.Thickness = 25;
+            joint.SetParts();
+            var x = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
+            Assert.Equal((90d, 115d), (x.Min(), x.Max()));
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end
@@ -784,6 +828,44 @@ namespace Tests
 
 namespace Tests
 {
+    public class ColumnBaseConnectionTests
+    {
+        static (double, double, double, double, double, double) Box(ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate)
+        {
+            var p = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+            return (System.Math.Round(p.Min(c => c.X), 3), System.Math.Round(p.Max(c => c.X), 3), System.Math.Round(p.Min(c => c.Y), 3), System.Math.Round(p.Max(c => c.Y), 3), System.Math.Round(p.Min(c => c.Z), 3), System.Math.Round(p.Max(c => c.Z), 3));
+        }
+
+        // The wide-flange base with stiffeners (ConnectionCF2) on an HEA200 column (190 deep, 200
+        // wide, web 6.5, in mm): ten docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
+        // top one beyond the flange 0.15 x 200 = 30 out from 95 and 0.2 x 200 = 40 high, the left
+        // ones beyond the flange tips 40 out from 100 and 30 high, all from the plate's top (z 0).
+        // Hiding the top centre one leaves nine.
+        [Fact]
+        public void WideFlangeBaseStiffenersStandAtTheirShownDocks()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCF2 { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.All(joint.Stiffeners, s => Assert.Contains(s, joint.Parts));
+            Assert.Equal((95d, 125d, -6.25, 6.25, 0d, 40d), Box(joint.Stiffeners[0]));
+            // left top: flush with the flange's outer face (95 - 12.5 = 82.5 to 95), on the
+            // section's width axis (global -y here)
+            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[5]));
+            joint.TopCenterVisible = false;
+            joint.UpdateConnection();
+            Assert.Equal(9, joint.Stiffeners.Length);
+            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
+        }
+    }
+}
+
+namespace Tests
+{
     using ZENTEZO.Structures.Connections.Brace;
     using ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets;
 
@@ -886,6 +968,45 @@ namespace Tests
                 bolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3))).OrderBy(p => p));
             Assert.All(bolts, b => Assert.Equal((50f, 20f), (b.Length, b.BoltDiameter)));
             Assert.Contains(joint.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == joint.ShearPlate);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Connections.Truses;
+
+    public class TrussConnectionTests
+    {
+        // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
+        // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
+        // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate
+        // stands up from its bottom plate over the column's axis facing the other's: as wide as
+        // the plate (y -/+ 100), 200 high, 20 thick: x 7980 to 8000, z 4040 to 4240, and x 8000 to
+        // 8020, z 4060 to 4260. Their 2 x 2 M20 go 33 in from the first's edges (y -/+ 67, z 4073
+        // and 4207) at its mid plane (x 7990), 20 + 20 + 25 = 65 long. The top plate bolts relate
+        // to the column top plate they bolt the bottom plates to.
+        [Fact]
+        public void TwoTopEdgePlatesStandOverTheColumnAndAreBoltedTogether()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var column = new SteelColumn(new Vector3d(8000, 0, 0), new Vector3d(8000, 0, 4000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var chords = new[] { 0, 16000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 4000), new Vector3d(8000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel)).ToArray();
+            var two = new TrussColumnTwoTopConnection { Structure = new Structure(false, true) };
+            two.CreateConnection(new Column[] { column }, chords[0], chords[0], new Frame[0], chords[1], chords[1], new Frame[0]);
+
+            System.Func<ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate, object> box = p =>
+            {
+                var corners = p.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 1, 2 }.Select(i => (System.Math.Round(corners.Min(c => c[i]), 3), System.Math.Round(corners.Max(c => c[i]), 3))).ToArray();
+            };
+            Assert.Equal(new[] { (7980d, 8000d), (-100d, 100d), (4040d, 4240d) }, box(two.EdgePlate1));
+            Assert.Equal(new[] { (8000d, 8020d), (-100d, 100d), (4060d, 4260d) }, box(two.EdgePlate2));
+            Assert.Equal(new[] { (7990d, -67d, 4073d, 65f), (7990d, -67d, 4207d, 65f), (7990d, 67d, 4073d, 65f), (7990d, 67d, 4207d, 65f) },
+                two.BoltEdgePlateEdgePlate.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3), System.Math.Round(b.Point.Z, 3), b.Length)).OrderBy(p => p));
+            two.Beam = chords[0];
+            two.SetDefaults();
+            Assert.Same(two.ColumnTopPlate, two.TopPlateBolt1.CreaterParameters.OfType<DataBaseParameter>().Single().RelatedElement);
         }
     }
 }

@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using Xunit;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
@@ -291,6 +291,17 @@ namespace Tests
             Assert.Equal(8, truss.Elements.Length);
         }
 
+        // Its members take the catalogue's default I section, the first row of the section
+        // tables: IPE80 (EN 10365: h 80, b 46), chords, verticals and diagonals alike.
+        [Fact]
+        public void TemplateTrussMembersTakeTheCatalogueSection()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+
+            Assert.All(truss.GetAllFrames(), f => Assert.Equal(("IPE80", 80f, 46f), (f.Section.SectionName, ((WideFlangeSection)f.Section).h, ((WideFlangeSection)f.Section).b)));
+        }
+
         // The main window's Copy of that truss laid from (0, 0, 3000) to (8000, 0, 3000), 5 m along
         // Y: a truss of the same kind whose bottom chord runs from (0, 5000, 3000) to
         // (8000, 5000, 3000); the source stays on y = 0.
@@ -498,6 +509,17 @@ namespace Tests
 
     public class ColumnGroupJobTests
     {
+        // The upper half of an I 400 x 200 (tw 10, tf 20): a T 200 deep, A = 200·20 + 180·10 = 5800,
+        // centroid (4000·190 + 1800·90) / 5800 = 158.97 up, Iy = 200·20³/12 + 4000·31.03² +
+        // 10·180³/12 + 1800·68.97² = 17 407 126.
+        [Fact]
+        public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
+        {
+            var half = new HalfWideFlangeSection(new WideFlangeSection(400, 10, 20, 200));
+            Assert.Equal(5800, half.Area, 3);
+            Assert.Equal(17407126, half.MomentOfInertiaY, 5.0);
+        }
+
         // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
         // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
         // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the
