@@ -853,6 +853,27 @@ namespace Tests
             Assert.True(welded.BracePlate.IsWelded);
         }
     }
+
+    public class ConnectionCutTests
+    {
+        static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
+            Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
+
+        // A purlin (IPE120: A = 2 x 64 x 6.3 + (120 - 2 x 6.3) x 4.4 = 1278.96 mm²) 5000 long
+        // ending over an IPE240 rafter's axis: the angle joint's end cut stops it at the
+        // rafter's flange edge, 120 / 2 = 60 off the axis: 1278.96 x 4940 = 6 318 062.4 mm³.
+        [Fact]
+        public void PurlinEndCutStopsThePurlinAtTheRaftersFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = structure }.CreateConnection(rafter, purlin);
+            Assert.Equal(6318062.4, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+    }
 }
 
 namespace Tests

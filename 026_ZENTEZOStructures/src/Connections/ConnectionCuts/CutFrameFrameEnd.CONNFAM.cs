@@ -7,8 +7,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     public partial class CutFrameFrameEnd
     {
         /// <summary>
-        /// An end cut of the frame (of the connection's purlin when null) through the point, at
-        /// the bevel angle, at the given end.
+        /// An end cut of the frame (of the connection's purlin when null) at its end on the
+        /// connection's main member: it stops at the member's face, which meets it at the bevel
+        /// angle the joint gives (π/2 less the purlin's angle to the member). The connection
+        /// holds the cut and makes it with its parts.
         /// </summary>
         public CutFrameFrameEnd(DetailBase connection, Frame frame, Point3d point, double angle, FrameEnds end) : this()
         {
@@ -17,6 +19,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             CutPoint = point;
             CutAngle = angle;
             CutEnd = end;
+            Frame1 = frame ?? (connection as PurlinConnectionBase)?.SubFrame ?? (connection as PurlinDoubleConnectionBase)?.SubFrame1;
+            Frame2 = (connection as PurlinConnectionBase)?.MainFrame ?? (connection as PurlinDoubleConnectionBase)?.MainFrame;
+            connection?.AddConnectionElements(this);
         }
 
         public Frame CutFrame { get; set; }
