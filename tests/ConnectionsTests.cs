@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Foundations;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -872,6 +873,22 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { rafter, purlin });
             new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = structure }.CreateConnection(rafter, purlin);
             Assert.Equal(6318062.4, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing
+        // at (3000, 0, 3000), a beam along x and a column along z (its depth along x): the
+        // multi-frame cut takes from each what lies between the other's faces, from the beam x
+        // 2900 to 3100: 2724.8 x (6000 - 200) = 15 803 840 mm³.
+        [Fact]
+        public void MultiFrameCutTakesTheCrossingMemberOutOfTheMember()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), section, steel);
+            var column = new SteelColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 6000), section, steel);
+            CutFrame cutframe(Frame f) => new CutFrame(f, 0, 0, default, PlaneCutOptionMulti.plane);
+            new CutMultiFrames(new[] { cutframe(beam), cutframe(column) }, new[] { new CutMain(column, 0, PlaneCutOptionMulti.partialrayparallel) });
+            Assert.Equal(15803840, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
         }
 
-        internal abstract void AddCutToConnectedElements();
+        internal abstract override void AddCutToConnectedElements();
 
         public abstract SolidCutShape GetSolidCutShape();
      

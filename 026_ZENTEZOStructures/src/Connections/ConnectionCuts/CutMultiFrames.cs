@@ -12,6 +12,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using FrameSquare = ZENTEZO.Structures.StructureElements.Frames.Frame;
+using FrameWeb = ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.WebPlate;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
@@ -56,12 +58,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             foreach (CutElements.CutMain cutMain in MainFrame)
             {
-                elementsDepended.Add(cutMain.CuttedElement);
+                elementsDepended.Add(cutMain.CuttedElement as ConnectionElement);
             }
 
             foreach (CutElements.CutFrame cutFrame in CutFrames)
             {
-                elementsDepended.Add(cutFrame.CuttedElement);
+                elementsDepended.Add(cutFrame.CuttedElement as ConnectionElement);
             }
 
             return elementsDepended.ToArray();

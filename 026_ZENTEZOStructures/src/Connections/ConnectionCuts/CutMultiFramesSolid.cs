@@ -11,6 +11,8 @@ using ZENTEZO.Structures.StructureElements.Frames;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FrameSquare = ZENTEZO.Structures.StructureElements.Frames.Frame;
+using FrameWeb = ZENTEZO.Structures.Connections.ConnectionParts.Stiffeners.WebPlate;
 
 namespace ZENTEZO.Structures.Connections.ConnectionCuts
 {
@@ -58,12 +60,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 
             foreach (CutElement cutMain in MainFrame)
             {
-                elementsDepended.Add(cutMain.CuttedElement);
+                elementsDepended.Add(cutMain.CuttedElement as ConnectionElement);
             }
 
             foreach (CutElement cutFrame in CutFrames)
             {
-                elementsDepended.Add(cutFrame.CuttedElement);
+                elementsDepended.Add(cutFrame.CuttedElement as ConnectionElement);
             }
 
             return elementsDepended.ToArray();

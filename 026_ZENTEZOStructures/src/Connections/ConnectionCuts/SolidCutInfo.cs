@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// <summary>
     /// göri çıkarıcı içeren solidrin birinde kesme yapıyor
     /// </summary>
-    public class SolidCutShape
+    public partial class SolidCutShape
     {
         /// <summary>
         /// Profil düzlemine göre dahili kesit olarak çizim için

@@ -29,12 +29,13 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         {
             mainframe = (Frame)frame_main;
             this.otherframes = otherframes;
-            parentdetail.AddBuildInChild(this);
+            parentdetail?.AddBuildInChild(this);
         }
 
         internal override void AddCutToConnectedElements()
         {
             AddConnectedElement(frame_main);
+            frame_main.AddCut(this);
 
             foreach (var item in OtherFrames)
             {
