@@ -890,6 +890,19 @@ namespace Tests
             new CutMultiFrames(new[] { cutframe(beam), cutframe(column) }, new[] { new CutMain(column, 0, PlaneCutOptionMulti.partialrayparallel) });
             Assert.Equal(15803840, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
+
+        // A 20 x 20 bar along y through the web (5.6 thick) of the I 200x100 beam above (A =
+        // 2724.8 mm², 6000 long): the rod hole takes the bar's 20 x 20 x 5.6 = 2240 mm³ out of the
+        // web: 2724.8 x 6000 - 2240 = 16 346 560 mm³.
+        [Fact]
+        public void RodHoleCutTakesTheRodOutOfTheFrame()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), steel);
+            var rod = new SteelBeam(new Vector3d(3000, -500, 3000), new Vector3d(3000, 500, 3000), new RectangleSection(20, 20), steel);
+            new RodHoleCut(beam, rod, 20).Create();
+            Assert.Equal(16346560, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
     }
 }
 
