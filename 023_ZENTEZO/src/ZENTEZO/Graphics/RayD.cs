@@ -28,6 +28,10 @@ namespace ZENTEZO.Graphics {
         public Vector3d Position => Origin;
         public Vector3d Source => Origin;
         public Vector3d Location => Origin;
+        public Vector3d Point1 => Origin;
+        public Vector3d Vector1 => Direction;
+        /// <summary>A direction square to the ray's.</summary>
+        public Vector3d Vector2 => Direction.GetPerpendicular();
 
         public static RayD CreateRayFromPoint(Vector3d origin, Vector3d direction) => new RayD(origin, direction);
         public static RayD FromPoints(Vector3d from, Vector3d to) => new RayD(from, to - from, (to - from).Length);

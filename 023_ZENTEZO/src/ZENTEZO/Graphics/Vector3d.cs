@@ -286,6 +286,9 @@ namespace ZENTEZO.Graphics {
         public static Vector3d Transform(Vector3d v, MatrixDG m) => m.Transform(v);
         public static Vector3d Transform(ref Vector3d v, MatrixDG m) => m.Transform(v);
 
+        /// <summary>How far along v from p the plane through planepoint square to planenormal lies.</summary>
+        public static double FindDistanceClosestPoint(Vector3d p, Vector3d v, Vector3d planepoint, Vector3d planenormal) => (planepoint - p).Dot(planenormal) / v.Dot(planenormal);
+
         /// <summary>Closest point of line a1-a2 to line b1-b2; null when the lines are parallel.</summary>
         public static Vector3d? FindIntersectionForLines(Vector3d a1, Vector3d a2, Vector3d b1, Vector3d b2) {
             var d1 = a2 - a1;

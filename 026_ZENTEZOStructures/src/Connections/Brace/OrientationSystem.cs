@@ -7,7 +7,7 @@ namespace ZENTEZO.Structures
     /// A right-handed coordinate system in single precision: its origin and unit axes. Frames,
     /// plates and bolts give their orientation as one of these.
     /// </summary>
-    public struct OrientationSystem
+    public partial struct OrientationSystem
     {
         public OrientationSystem(Vector3 origin, Vector3 xaxis, Vector3 yaxis, Vector3 zaxis)
         {

@@ -127,5 +127,123 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
 
 
         #endregion
+        /// <summary>
+        /// The default minimum angle is pi / 12 radians, which is 15 degrees.
+        /// </summary>
+        public static PlaneD? CalculateCut(CutFrame cutpart, CutElement boundpart,out double t, out Vector3d? v,out bool IsStartNode, float extendofset = 0)
+        {
+           return CalculateCutinner(cutpart, boundpart, out t, out v,out IsStartNode, Pi.pi / 12, extendofset);
+        }
+
+        public static PlaneD? CalculateCutinner(CutFrame cutpart, CutElement boundpart, out double t, out Vector3d? v, out bool IsStartNode, double minangle, float extendofset = 0)
+        {
+
+            // v and IsStartNode keep these starting values. t is set to the parent line length
+            // before returning.
+            t = -1;
+            v = null;
+            IsStartNode = true;
+            // boundpart.ParentCut.CutFrame must be set, and PointAt and Length below require it to
+            // be a Line.
+            var parent = boundpart.ParentCut.CutFrame;
+
+            var model = parent.CutedElement.GetModel();
+
+            var minv = new RayD();
+
+            FindClosestSurface(boundpart, cutpart.Ray, extendofset, model,  out var node,  out var surface,out var nc , minangle);
+
+            var norm = minv.Vector1.cross(minv.Vector2);
+            var dp = (parent as Line).PointAt(0).DotProduct(norm);
+            double ex = dp - minv.Point1.DotProduct(norm);
+            // Scales the L axis by ex / (ElementVector · norm). For example, ex 50 with a dot of
+            // 0.5 moves the point 100 along L.
+            var distance = cutpart.ElementCoordinateSystem.OrigonalL * (ex/ (cutpart.ElementVector.DotProduct(norm)));
+
+            var newpoint = (parent as  Line).PointAt(0) - (distance);
+
+            // With a positive extendofset, the point moves to PointAt(0) + L * extendofset when
+            // the surface point is farther than the computed point. For example, extendofset 10
+            // places it 10 along L.
+            if (extendofset > 0 && (parent as Line).PointAt(0).DotDistance(minv.Point1) > (parent as Line).PointAt(0).DotDistance(newpoint))
+            {
+                newpoint = (parent as Line).PointAt(0) - (cutpart.ElementCoordinateSystem.OrigonalL * (-extendofset));
+            }
+            t = (parent as Line).Length;
+
+            // The plane vector takes x and y from norm and z from the L axis.
+            var plane = new PlaneD(newpoint, new Vector3d( norm.x, norm.y, cutpart.ElementCoordinateSystem.OrigonalL.z), cutpart.ElementCoordinateSystem.OrigonalH);
+            return plane;
+        }
+
+        /// <summary>
+        /// Scans every surface cluster of the model for the nearest non-parallel plane whose hit
+        /// point lies on that plane within 1e-6. If none qualifies, the distance stays
+        /// double.MaxValue and minv stays null.
+        /// </summary>
+        private static void FindClosestSurface(CutElement boundpart,RayD cutEdge,float extendofset, Model model, out double minDistance, out ConnectionSurface minSuface, out Vector3d? minv,double minangle)
+        {
+               
+                minDistance = double.MaxValue;
+
+                minSuface = new ConnectionSurface();
+
+                ConnectionSurface[] surlist;
+
+                minv = null;
+                var Nodelist = model.GetModelSurface();
+
+                foreach (var item in Nodelist.SelfSurfaces)
+                {
+                    surlist = item.GetSurfaceCluster();
+
+                    foreach (var itemy in surlist)
+                    {
+                            // Each plane is shifted by extendofset before testing.
+                            var boundplane = itemy.GetLocalPlaneWithChange(itemy.MainPlane, extendofset);
+
+                        var computeV =cutEdge.Vector1.cross(boundplane.Vector1);
+                        // Exact parallel test: only a cross product equal to default counts as
+                        // parallel.
+                        var isparallel = computeV.IsEquals(default);
+
+                        
+                            
+
+                        if (!isparallel)
+                        {
+                            var min = Vector3d.FindDistanceClosestPoint(cutEdge.Point1,cutEdge.Vector1, boundplane.Point,boundplane.Vector1);
+                            
+
+                            // Distances under 1e-12 are only logged and are still considered as
+                            // candidates.
+                            if (min<1e-12)
+                            {
+                                Debug.WriteLine("Distance is too small.");
+                            }
+
+                            // The comparison is strict, so among equal distances the first surface
+                            // found wins.
+                            if (minDistance > min && boundplane.IsLocated(cutEdge.Point1 + cutEdge.Vector1 * min,1e-6))
+                            {
+                                
+                                minDistance = min;
+                                minv = computeV;
+                                minSuface = itemy;
+
+                            }
+                        
+                       
+                        
+                    }
+                    
+
+                    }
+
+
+                    
+                }
+            }
+
     }
 }
