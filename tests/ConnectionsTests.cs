@@ -903,6 +903,18 @@ namespace Tests
             new RodHoleCut(beam, rod, 20).Create();
             Assert.Equal(16346560, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
+
+        // The weld direction of a beam along x (I 200x100) found on its section's bounding box: X
+        // takes the box's second edge, up its 200 high side, (0, 0, 1); the weld drops down the
+        // section's depth, (0, 0, -1), 200 deep.
+        [Fact]
+        public void WeldFrameDirectionFinderTakesTheBoundingBoxEdge()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            var finder = new ZENTEZO.Structures.Connections.Connectors.Welds.WeldFrameDirectionFinder(beam, ZENTEZO.Structures.Connections.Connectors.DirectionMode.BoundingBox, ZENTEZO.Structures.Connections.Connectors.Welds.WeldDirection.X);
+            var info = finder.FindSectionInfo(null);
+            Assert.Equal((new Vector3d(0, 0, 1), new Vector3d(0, 0, -1), 200d), (info.Direction, info.DropDirection, info.Depth.H));
+        }
     }
 }
 

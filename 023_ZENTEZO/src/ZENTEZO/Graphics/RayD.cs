@@ -29,6 +29,7 @@ namespace ZENTEZO.Graphics {
         public Vector3d Source => Origin;
         public Vector3d Location => Origin;
         public Vector3d Point1 => Origin;
+        public Vector3d GetDirection() => Direction.Normalize();
         public Vector3d Vector1 => Direction;
         /// <summary>A direction square to the ray's.</summary>
         public Vector3d Vector2 => Direction.GetPerpendicular();

@@ -317,3 +317,48 @@ namespace ZENTEZO.Structures.Connections
         }
     }
 }
+
+namespace ZENTEZO.Structures.StructureElements.Frames
+{
+    // Directions the weld direction finders read from a member.
+    public partial class Frame
+    {
+        /// <summary>
+        /// The section's x (across the flanges) and y (along the web) axes on the member.
+        /// </summary>
+        public Vector3d GetXDirection() => DirectionY;
+
+        public Vector3d GetYDirection() => DirectionZ;
+
+        public Vector3d GetWebDirection() => DirectionZ;
+
+        /// <summary>
+        /// The rectangle bounding the section at the member's start (its corners round it from
+        /// the -x -y one: its first edge along the section's x, its second along its y), its
+        /// centre and its normal (along the member); false without a section.
+        /// </summary>
+        public bool GetBoundingBoxInformation(out Connections.Truses.Rectangle rectangle, out Vector3d pos, out Vector3d nor)
+        {
+            pos = DrawStart;
+            nor = DirectionX;
+            rectangle = null;
+            if (Section == null)
+                return false;
+            var bound = Section.GetBound();
+            Vector3d x = DirectionY * (bound.Width / 2), y = DirectionZ * (bound.Height / 2);
+            rectangle = new Connections.Truses.Rectangle { Width = bound.Width, Corners = new[] { pos - x - y, pos + x - y, pos + x + y, pos - x + y } };
+            return true;
+        }
+    }
+}
+
+namespace SectionDesigner
+{
+    public abstract partial class GeometricSection
+    {
+        /// <summary>
+        /// The flanges' edges run along the section's x axis.
+        /// </summary>
+        public Vector3d GetFlangeEdgeDirection() => new Vector3d(1, 0, 0);
+    }
+}

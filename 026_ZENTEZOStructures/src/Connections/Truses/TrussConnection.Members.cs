@@ -67,6 +67,7 @@ namespace ZENTEZO.Structures.Connections.Truses
     public enum GeneralConnectionDirectionMode
     {
         ToNext,
+        FromCenter,
     }
 
     /// <summary>
@@ -83,6 +84,11 @@ namespace ZENTEZO.Structures.Connections.Truses
         }
 
         public GeneralConnectionDirectionMode Mode { get; }
+
+        public GeneralDirectionAndDepthFinder(Frame frame, FindDirectionMode mode)
+            : this(frame, mode == FindDirectionMode.ToNext ? GeneralConnectionDirectionMode.ToNext : GeneralConnectionDirectionMode.FromCenter)
+        {
+        }
 
         /// <summary>
         /// Down the member's section depth (its local Z reversed).
@@ -141,6 +147,19 @@ namespace ZENTEZO.Structures.Connections.Truses
     public class Rectangle
     {
         public float Width { get; set; }
+
+        /// <summary>
+        /// The corners in order round it.
+        /// </summary>
+        public Vector3d[] Corners { get; set; }
+
+        /// <summary>
+        /// The edge from the corner to the next.
+        /// </summary>
+        public RayD GetEdgeAsLine(int index)
+        {
+            return RayD.FromPoints(Corners[index], Corners[(index + 1) % Corners.Length]);
+        }
     }
 
     /// <summary>

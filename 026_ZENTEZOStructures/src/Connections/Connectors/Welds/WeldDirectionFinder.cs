@@ -20,5 +20,23 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         public abstract WeldDirectionFinder CreateCopy();
 
         public abstract WeldSectionInfo FindSectionInfo(WeldSectionInfo[] infos);
+
+        /// <summary>
+        /// The finder's value of the name (the default when not set; kept as its value when
+        /// keepdefault).
+        /// </summary>
+        protected T TryGetValue<T>(string name, T defaultvalue, bool keepdefault)
+        {
+            if (Attributes.GetValue(name, null) is T value)
+                return value;
+            if (keepdefault)
+                Attributes.SetValue(name, defaultvalue);
+            return defaultvalue;
+        }
+
+        protected void TrySetValue(string name, object value)
+        {
+            Attributes.SetValue(name, value);
+        }
     }
 }

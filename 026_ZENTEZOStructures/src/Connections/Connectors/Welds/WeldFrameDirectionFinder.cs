@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics;
+using ZENTEZO.Structures.Connections.Truses;
 
 namespace ZENTEZO.Structures.Connections.Connectors.Welds
 {

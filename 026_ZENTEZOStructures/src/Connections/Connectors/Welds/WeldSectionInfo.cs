@@ -11,6 +11,31 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         {
 
         }
+        /// <summary>
+        /// The section a weld drops into: the way it drops, the section's depth, and the weld's
+        /// direction.
+        /// </summary>
+        public WeldSectionInfo(Vector3d dropdirection, ZENTEZO.Structures.Connections.Truses.SectionDepthInfo depth, Vector3d direction)
+        {
+            DropDirection = dropdirection;
+            Depth = depth;
+            Direction = direction;
+        }
+
+        public Vector3d DropDirection { get; }
+
+        public ZENTEZO.Structures.Connections.Truses.SectionDepthInfo Depth { get; }
+
+        public Vector3d Direction { get; }
+
+        /// <summary>
+        /// This section with the mean of its and the other's depth.
+        /// </summary>
+        public WeldSectionInfo GetAveraheDepth(WeldSectionInfo other)
+        {
+            return new WeldSectionInfo(DropDirection, new ZENTEZO.Structures.Connections.Truses.SectionDepthInfo { H = (Depth.H + other.Depth.H) / 2 }, Direction);
+        }
+
         private void createbox()
         {
           
