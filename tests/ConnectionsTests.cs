@@ -997,6 +997,17 @@ namespace Tests
             var info = finder.FindSectionInfo(null);
             Assert.Equal((new Vector3d(0, 0, 1), new Vector3d(0, 0, -1), 200d), (info.Direction, info.DropDirection, info.Depth.H));
         }
+
+        // The automatic gauge of a bolt group on an I 200x100 (web 5.6): a quarter of the flange
+        // outstand, (100 - 5.6) / 4 = 23.6 mm, given in metres, 0.0236, at all four edges.
+        [Fact]
+        public void BoltGaugeOnAWideFlangeIsAQuarterOfItsOutstand()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            var bolts = new BoltLinearGeneral();
+            ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
+            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(0.0236, e, 1e-6));
+        }
     }
 }
 

@@ -3,7 +3,7 @@ namespace ZENTEZO.Structures.Connections.Connectors
     /// <summary>
     /// A bolt or anchor group laid out on a rectangular grid (the linear pattern editors edit it).
     /// </summary>
-    public interface ILinearBoltAnchor
+    public partial interface ILinearBoltAnchor
     {
         int N1 { get; set; }
         int N2 { get; set; }

@@ -7,6 +7,8 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltModeling;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer;
+using BoltSplice = ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameSplicePlate;
+using BoltSpliceBeam = ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltFrameEndPlate;
 
 namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
 {
