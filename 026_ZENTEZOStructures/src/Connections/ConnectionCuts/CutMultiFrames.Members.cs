@@ -44,8 +44,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             return frame != null && IsEnableForFrameGraphicPoints(frame);
         }
 
+        /// <summary>
+        /// Raised when a value of the cut changes.
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
         protected void OnProperyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyname = null)
         {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyname));
         }
     }
 
