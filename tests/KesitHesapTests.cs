@@ -518,6 +518,35 @@ namespace Tests
             Assert.Matches("lb = 1144.8 mm, Nb = 61.09 kN, (güvenlik|safety) 1.005", text);
         }
 
+        // The column base above under 300 kN down its axis alone, G: 1.35 G gives N = 405 kN. The
+        // plate's equivalent T-stubs in compression (EN 1993-1-8 6.2.5): c = 20 √(235 / (3 ·
+        // 13.593)) = 48.01 mm, each flange's min(200 + 2c, 332) (10 + 2c) = 296.02 · 106.02 = 31385
+        // mm², the web's (170 - 2c) (6.5 + 2c) = 7584 mm²; Nc,Rd = 13.593 · 70354 mm² = 956.34
+        // kN, a flange's Fc,fl,Rd = 426.62 kN against N / 2 = 202.5: 2.107 (the plate wholly
+        // pressed, σ = 405 / (0.322 · 0.332) = 3.788 MPa, bends 3.788 · 66² / 2 = 8.25 kNm/m:
+        // 2.848).
+        [Fact]
+        public void ColumnBaseInCompressionTakesItsTStubs()
+        {
+            var yapi = new Structure(false, true);
+            var s235 = new FrameSteelMaterial("S235") { fy = 235, fu = 360, E = 210000, PoissonRatio = 0.3f, BirimHacimAgırlık = 0 };
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), s235)
+            { Name = "C1", Start_Restrain = new NodeRestraint(true, true, true, true, true, true) };
+            yapi.AddElements(new StructureBaseElement[] { column });
+            var columnbase = new ZENTEZO.Structures.Connections.Foundations.ConnectionCF1 { Structure = yapi };
+            columnbase.SetDefaults();
+            columnbase.Anchor = new ZENTEZO.Structures.Connections.Foundations.AnchorFoundBasePlateBox(20, 2, 2);
+            columnbase.CreateConnection(new Frame[] { column }, new ZENTEZO.Structures.Connections.Foundations.CuboidConcreteElement { Height = 500, Material = new FrameConcreteMaterial(30250, 0.2f, 0, 0, "C25") });
+            yapi.AddElements(columnbase);
+            var dead = new LoadCaseStatic("G") { CaseType = LoadCaseType.Dead, ExternalCase = false };
+            yapi.LoadManager.Add(dead);
+            column.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 300000, LoadDistance = 1 });
+
+            var conn = BirlesimTasarla(yapi, out string text);
+            Assert.Equal(2.107, conn.GuvenlikKatsMek, 3);
+            Assert.Contains("Fc,fl,Rd = 426.62 kN, Nc,Rd = 956.34 kN", text);
+        }
+
         // A 2 m IPE-like cantilever (240 x 120, tw 6.2, tf 9.8) of S235 on a HEA 200 column by a
         // ConnectionColumnToBeam1 end plate (280 x 120 x 20, 2 x 2 M20 at ±115.1 about the beam's
         // axis), 20 kN at its tip, G: 1.35 G gives M = 54 kNm, V = 27 kN. The plate bears on the
@@ -532,7 +561,14 @@ namespace Tests
         // 23.5 + 0.03 · 282.0) / 0.0569 = 268.54 kN: 1.199; the column flange's m = 26.75, e = 70,
         // leff = 2π m = 168.08, mode 1 4 · 0.16808 · 5.875 / 0.02675 = 147.65 kN; its web (Avc =
         // 1170 mm²) in compression beff = 9.8 + 5 · 10 + 2 · 20 = 99.8, λp = 0.625, ω = 0.8453:
-        // 0.8453 · 99.8 · 6.5 · 235 = 128.86 kN against 223.89: 0.576.
+        // 0.8453 · 99.8 · 6.5 · 235 = 128.86 kN against 223.89: 0.576. By the component method
+        // (6.2.7.2) the row's min(268.54, 147.65, web in tension 175.77) is held to the web's
+        // 128.86 kN, hr = 120 - 4.9 + 115.1 = 230.2 mm: Mj,Rd = 29.66 kNm against 54: 0.549. Its
+        // stiffness (6.3, mm): k5 = 0.9 · 145.1 · 20³ / 26.9³ = 53.67, k4 = 0.9 · 168.08 · 10³ /
+        // 26.75³ = 7.903, k3 = 0.7 · 168.08 · 6.5 / 170 = 4.498, k10 = 1.6 · 244.8 / (20 + 10 +
+        // (12.5 + 18) / 2) = 8.656, keq = 2.0704; k1 = 0.38 · 1170 / 230.2 = 1.9314, k2 = 0.7 ·
+        // 99.8 · 6.5 / 170 = 2.6711: Sj,ini = 210000 · 230.2² / (1 / k1 + 1 / k2 + 1 / keq) =
+        // 8092.5 kNm/rad.
         [Fact]
         public void ColumnToBeamEndPlateIsCheckedOnItsBoltsPlateAndWelds()
         {
@@ -550,8 +586,10 @@ namespace Tests
             beam.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 20000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(0.576, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(0.549, conn.GuvenlikKatsMek, 3);
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.Levha, conn.yet);
+            Assert.Contains("Mj,Rd = 29.66 kNm", text);
+            Assert.Contains("Sj,ini = 8092.5 kNm/rad", text);
             Assert.Contains("Ft = 111.94", text);
             Assert.Contains("σ = 89.427", text);
             Assert.Matches("(güvenlik|safety) 1.199", text);
@@ -727,7 +765,8 @@ namespace Tests
         // 255.1 mm) balance it: 0.06 x² = 2 · 244.8e-6 (0.2551 - x), x = 41.73 mm; T = 27 /
         // (0.2551 - x / 3) = 111.94 kN, 55.97 kN a bolt against Ft,Rd = 141.0 kN: 2.519; σ = 2 T /
         // (0.12 x) = 44.71 MPa; the pulled row's end plate T-stub (mode 2, as on the column-to-beam
-        // end plate) 268.54 kN: 2.399.
+        // end plate) 268.54 kN: 2.399; by the component method (6.2.7.2) its 268.54 kN at hr = 120
+        // - 4.9 + 115.1 = 230.2 mm: Mj,Rd = 61.82 kNm against 27: 2.29.
         [Fact]
         public void DoubleEndPlateSpliceTakesTheMomentOnItsBolts()
         {
@@ -747,15 +786,16 @@ namespace Tests
             sub2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(2.399, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(2.29, conn.GuvenlikKatsMek, 3);
             Assert.Equal(KesitHesap.Conn.ConnectionGeneral.Yetersiz.None, conn.yet);
             Assert.Contains("Ft = 55.97", text);
             Assert.Contains("σ = 44.71", text);
+            Assert.Contains("Mj,Rd = 61.82 kNm", text);
         }
 
         // A splice (BeamBeamSpliceEndPlateBolt) of the same two beams in line, the first fixed at
         // its start, 10 kN at the second's tip: the same 27 kNm and 13.5 kN on the same default
-        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.399).
+        // plates and bolts, so the same hand result as DoubleEndPlateSplice... above (2.29).
         [Fact]
         public void SpliceEndPlatesAreMadeAndBoltedBackToBack()
         {
@@ -773,7 +813,7 @@ namespace Tests
             b2.AddLoad(new TekilLoadsFrame(dead, LoadType.Force, FramePointLoadDirection.Gravity, LoadAddType.User) { LoadValue = 10000, LoadDistance = 1 });
 
             var conn = BirlesimTasarla(yapi, out string text);
-            Assert.Equal(2.399, conn.GuvenlikKatsMek, 3);
+            Assert.Equal(2.29, conn.GuvenlikKatsMek, 3);
             Assert.Contains("Ft = 55.97", text);
         }
 

@@ -230,6 +230,7 @@ namespace KesitHesap.Conn
                 internal StiffnessData(Frame Frame, double[,] StiffIniSec = null)
                 {
                     this.Frame = Frame;
+                    this.StiffIniSec = StiffIniSec;
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]

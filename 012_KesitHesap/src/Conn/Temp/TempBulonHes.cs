@@ -68,6 +68,7 @@ namespace KesitHesap.Conn.Temp
         private Tesir tBetonarme;
         private TempBulonHes.CombSonuc csBulLevh;
         private TempBulonHes.CombSonuc csBetonarme;
+        private TempBulonHes.CombSonuc csEC;
         /// <summary>
         /// Kept finite on purpose. 1/1e10 = 1e-10, and two such stiffnesses in series give
         /// 1e10·1e10/2e10 = 5e9. With double.PositiveInfinity the same expressions would give 0 and
@@ -218,6 +219,7 @@ namespace KesitHesap.Conn.Temp
             internal double PlateStress;  //Bulonların bağlandığı kesitteki levha yapısı yönünde teorik gerilme
             internal double Moment;
             internal double Axial;
+            internal double MjRd, MjRdLevha;   //Bileşen yöntemi: birleşimin ve yalnız alın levhasının moment dayanımı
             internal CombEk Komb;
             private byte ozellik;
 
@@ -1157,7 +1159,11 @@ namespace KesitHesap.Conn.Temp
                 /// </summary>
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 internal Comp10(Dictionary<object, double> F_t_RdAll, BulonCompMeth bul)
-                {  }
+                {
+                    // EN 1993-1-8 Table 6.11: k10 = 1.6 As / Lb a row of two bolts, half of it a bolt.
+                    TensionRd = F_t_RdAll.TryGetValue(bul, out double f) ? f : 0;
+                    k10SingleBolt = bul.BoltLength > 0 ? 0.8 * bul.Alan / bul.BoltLength : 0;
+                }
 
 
                 #endregion
@@ -1357,6 +1363,9 @@ namespace KesitHesap.Conn.Temp
             tLevha = Alinlevha.Thickness / 1000;
             fyLevha = Malzeme(Alinlevha, FrameForBnd).fy * 1000;
             ProfilYari = new Vec2(FrameForBnd.Height / 2000, FrameForBnd.Width / 2000);
+            // Half the bolt's head and nut heights (their assembly's), for its elongation length Lb.
+            var b0 = BltsAll?.FirstOrDefault();
+            BasSomunYari = ((b0?.BoltAssembly?.GetBolt("M" + b0.Diameter)?.HeadHeight ?? 0) + (b0?.BoltAssembly?.GetNut1("M" + b0.Diameter)?.Height ?? 0)) / 2000.0;
             if (!Ankrajli && BulonYer.Length > 0)
                 BilesenKur(FrameForBnd, AtlaKolonGovEgilChk ? null : Column, KarsiKirisVar, Alinlevha);
         }
@@ -1406,7 +1415,10 @@ namespace KesitHesap.Conn.Temp
                 var alin = mx > 0 ? T(mx, ex, Math.Min(2 * Math.PI * mx, Math.Min(Math.PI * mx + 2 * v, Math.PI * mx + 2 * e)), Math.Min(Math.Min(4 * mx + 1.25 * ex, e + 2 * mx + 0.625 * ex), Math.Min(0.5 * bp, v + 2 * mx + 0.625 * ex)), mplAlin)
                     : T(m, e, 2 * Math.PI * m, ilk ? am : 4 * m + 1.25 * e, mplAlin);
                 var kolon = Column == null ? null : T(mk, Column.Width / 2000 - v, 2 * Math.PI * mk, 4 * mk + 1.25 * (Column.Width / 2000 - v), mplKolon);
-                var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon }).ToList();
+                // Lb (Table 6.11): the grip, the plate and the column's flange (else a plate of its
+                // own thickness, as a splice's), and half the head and nut.
+                var bulonlar = no.Select(i => new SingleBoltInfo(BulonYer[i].X, BulonYer[i].Y, default, null, true) { Comp5AlinEgil = alin, Comp4KolBasEgil = kolon, Alan = (float)(bulday?.ShowTensionArea() ?? 0), BoltLength = (float)(tLevha + (Column == null ? tLevha : tfc) + BasSomunYari) }).ToList();
+                foreach (var b in bulonlar) b.Comp10BulUza = new SingleBoltInfo.Comp10(new Dictionary<object, double> { { b, FtRd } }, b);
                 KolonSis?.CalcComp123(Column, Kiris, Alinlevha, bulonlar, null, KarsiKirisVar);
                 Siralar.Add((bulonlar, KolonSis?.Comp3KolGovCek));
             }
@@ -1440,7 +1452,7 @@ namespace KesitHesap.Conn.Temp
         /// <summary>Bolt and anchor places on the plate, the plate's extent, thickness and fy, the member's half sizes along u and v.</summary>
         Vec2[] BulonYer;
         Vec2 LevhaMin, LevhaMax, ProfilYari;
-        double tLevha, fyLevha;
+        double tLevha, fyLevha, BasSomunYari;
         /// <summary>Es / Ec, and the member's end forces under each load case.</summary>
         double nModul = double.NaN;
         /// <summary>Anchors in concrete (their shear with the friction), else bolts (shear with tension, Table 3.4).</summary>
@@ -1544,6 +1556,10 @@ namespace KesitHesap.Conn.Temp
                 AlinlevhaRijitlestirici, KolonEtKal4BoltAraChck, AlinYapisikFrm, AtlaKolonGovEgilChk, KarsiKirisVar, BulonLevhayaBagli)
             { OutCombColCel = OutComb, UcTesir = ucTesir, Cubuk = EndFrame };
             if (tbh.Kolon != null) TasarYonet.Yonet().KesKont.LCaseRes.FrameToConn(tbh.Kolon, cnn, out _, out tbh.KolonTesir);
+            // The plate's initial stiffness (6.3) for the member's end spring.
+            byte IProfilOrtaKAynakli = 0;
+            if (PreCalc != null && tbh.UseBulonYukDagilimECComp)
+                (PreCalc.StiffData = PreCalc.StiffData ?? new List<ConnectionGeneral.PreCalcData.StiffnessData>()).Add(new ConnectionGeneral.PreCalcData.StiffnessData(EndFrame, tbh.StiffIniSec(null, ref IProfilOrtaKAynakli)));
             return tbh;
         }
 
@@ -1571,6 +1587,17 @@ namespace KesitHesap.Conn.Temp
             var W2W3A = new Vec3();
             CombColCelSon = CombCozLineer(OutCombColCel.Combs, !double.IsNaN(nModul), ref W2W3A, true);
             TahkikBulonLevha(OutCombColCel.Combs, CombColCelSon);
+            if (Ankrajli) CheckAnchorCompression(OutCombColCel.Combs, CombColCelSon, null);
+            // Beside the linear check, the joint's moment resistance by the component method: its
+            // end plate's against the plate, else the column's or the compression's.
+            csEC = null;
+            foreach (var cs in CombCozECComponent(OutCombColCel.Combs, ref W2W3A, true) ?? new List<CombSonuc>())
+            {
+                float g = EC_Func.Oran(cs.MjRd, cs.Moment);
+                if (cs.MjRdLevha > cs.MjRd * (1 + 1e-9)) GKBetonEzil = Math.Min(GKBetonEzil, g);
+                else GKLevha = Math.Min(GKLevha, g);
+                if (csEC == null || g < EC_Func.Oran(csEC.MjRd, csEC.Moment)) csEC = cs;
+            }
         }
 
         #endregion
@@ -1588,7 +1615,46 @@ namespace KesitHesap.Conn.Temp
         internal bool UseBulonYukDagilimECComp
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return Siralar != null && Siralar.Count > 0 && Cubuk != null; }
+        }
+
+        /// <summary>The bolts (places in BulonYer) of each row of Siralar.</summary>
+        List<List<int>> SiraNo => Siralar.Select(r => r.Bulonlar[0].Comp5AlinEgil.GocmeBilgisi2.BoltForceNumbers).ToList();
+
+        /// <summary>
+        /// EN 1993-1-8 6.2.7.2: the compressed flange's centre on the side isaret presses, hr of
+        /// each row to it; the rows beyond the axis on the other side from the farthest in, each
+        /// its least T-stub (end plate, column flange, column web in tension), its group's rest
+        /// (6.2.7.2 (6)), the compression's rest, Fc = min(Fc,fb,Rd, kwc Fc,wc,Rd, Vwp,Rd / β)
+        /// (6.2.7.2 (7)), and below a row over 1.9 Ft,Rd its force by hr / hx (6.2.7.2 (9));
+        /// Mj,Rd = Σ hr Ft,r,Rd, and the same of the end plate's T-stubs alone.
+        /// </summary>
+        double[] SiraKuvvet(double isaret, double kwc, out double[] hr, out double MjRd, out double MjRdLevha)
+        {
+            var no = SiraNo;
+            var u = no.Select(n => BulonYer[n[0]].X * isaret).ToArray();
+            var h = hr = u.Select(x => ProfilYari.X - Cubuk.Section.tfs / 2000 - x).ToArray();
+            var Ft = new double[u.Length];
+            double Fc = Math.Min(Comp7KirGuseBas.FlangeCompressionRd, KolonSis == null ? double.PositiveInfinity : Math.Min(KolonSis.Comp1KolGovKes.WebPlateShearRd, kwc * KolonSis.Comp2KolGovEzil.WebCompressionRd));
+            double top = 0, FtRd = (bulday as EC_Func.BulonDayanimEN90)?.Rtens ?? 0, hx = 0, Fx = 0;
+            var grup = new double[Gruplar.Count, 2];
+            MjRd = MjRdLevha = 0;
+            foreach (int i in Enumerable.Range(0, u.Length).Where(i => u[i] < 0).OrderByDescending(i => h[i]))
+            {
+                var b = Siralar[i].Bulonlar[0];
+                double f = Math.Min(b.Comp5AlinEgil.TensionRd, b.Comp4KolBasEgil == null ? double.PositiveInfinity : Math.Min(b.Comp4KolBasEgil.TensionRd, Siralar[i].Govde.WebTensionRd)), fl = b.Comp5AlinEgil.TensionRd;
+                var gi = Enumerable.Range(0, Gruplar.Count).Where(g => Gruplar[g].BoltForceNumbers.Contains(no[i][0])).ToList();
+                foreach (int g in gi) { f = Math.Min(f, Gruplar[g].TensionRd - grup[g, 0]); fl = Math.Min(fl, Gruplar[g].TensionRd - grup[g, 1]); }
+                f = Math.Max(0, Math.Min(f, Fc - top));
+                if (hx > 0) f = Math.Min(f, Fx * h[i] / hx);
+                else if (f > 1.9 * FtRd * no[i].Count / 2) (hx, Fx) = (h[i], f);
+                foreach (int g in gi) { grup[g, 0] += f; grup[g, 1] += Math.Max(0, fl); }
+                Ft[i] = f;
+                top += f;
+                MjRd += f * h[i];
+                MjRdLevha += Math.Max(0, fl) * h[i];
+            }
+            return Ft;
         }
 
 
@@ -1625,7 +1691,40 @@ namespace KesitHesap.Conn.Temp
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal double[,] StiffIniSec(DocBase dbase, ref byte IProfilOrtaKAynakli)
         {
-            return null;
+            // EN 1993-1-8 6.3.1, 6.3.3.1 (μ = 1): each pulled row's keff,r = 1 / Σ 1 / ki, its end
+            // plate k5 = 0.9 leff tp³ / m³, against a column its flange k4 = 0.9 leff tfc³ / m³ and
+            // web k3, its bolts k10 (Comp10); zeq = Σ keff hr² / Σ keff hr, keq = Σ keff hr / zeq;
+            // Sj,ini = E zeq² / (1 / k1 + 1 / k2 + 1 / keq), k1 = 0.38 Avc / (β zeq), k2 the
+            // column web in compression (none on a plate). [0, 0] with the +u side pressed, [1, 1]
+            // with the -u side (kNm/rad); 0 where no row is pulled.
+            if (!UseBulonYukDagilimECComp) return null;
+            var S = new double[2, 2];
+            var no = SiraNo;
+            for (int s = 0; s < 2; s++)
+            {
+                double isaret = 1 - 2 * s, A = 0, B = 0;
+                for (int i = 0; i < no.Count; i++)
+                {
+                    double u = BulonYer[no[i][0]].X * isaret, hr = ProfilYari.X - Cubuk.Section.tfs / 2000 - u;
+                    if (u >= 0) continue;
+                    var b = Siralar[i].Bulonlar[0];
+                    var t5 = b.Comp5AlinEgil.GocmeBilgisi2;
+                    double ters = Math.Pow(t5.MomentArm, 3) / (0.9 * t5.leff * Math.Pow(tLevha, 3)) + 1 / Siralar[i].Bulonlar.Sum(k => k.Comp10BulUza.k10SingleBolt);
+                    if (b.Comp4KolBasEgil != null)
+                    {
+                        var t4 = b.Comp4KolBasEgil.GocmeBilgisi2;
+                        ters += Math.Pow(t4.MomentArm, 3) / (0.9 * t4.leff * Math.Pow(Kolon.Section.tfs / 1000, 3)) + 1 / Siralar[i].Govde.k3BoltRow;
+                    }
+                    A += hr / ters;
+                    B += hr * hr / ters;
+                }
+                if (A <= 0) continue;
+                double zeq = B / A, keq = A / zeq;
+                double k12 = KolonSis == null ? 0 : zeq / KolonSis.Comp1KolGovKes.k1BoltRow_LevArm + 1 / KolonSis.Comp2KolGovEzil.k2BoltRow;
+                S[s, s] = 2.1e8 * zeq * zeq / (k12 + 1 / keq);
+                dbase?.Add(DesignMap.Localize("Başlangıç dönme rijitliği ({0}): zeq = {1:0.#} mm, keq = {2:0.###} mm, Sj,ini = {3:0.#} kNm/rad", "Initial rotational stiffness ({0}): zeq = {1:0.#} mm, keq = {2:0.###} mm, Sj,ini = {3:0.#} kNm/rad", isaret > 0 ? "+u" : "-u", zeq * 1000, keq * 1000, S[s, s]));
+            }
+            return S;
         }
         #region Rijitlestirici Comp1,2,ve3 şartların hesaplanmadığı durum
 
@@ -1709,7 +1808,35 @@ namespace KesitHesap.Conn.Temp
         /// çıkmışsa o da dahil null döner</returns>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal List<CombSonuc> CombCozECComponent(List<CombEk> OutComb, ref Vec3 W2W3A, bool BasincKontrol)
-        { return null; }
+        {
+            // Each combination's M2 about the member's axis on the rows' plastic distribution
+            // (SiraKuvvet, its kwc): the pulled rows' Ft,r,Rd MEd / Mj,Rd shared by their bolts,
+            // the compressed flange's centre their sum; N is left to the linear check.
+            if (!UseBulonYukDagilimECComp) return null;
+            var ret = new List<CombSonuc>();
+            double As = bulday?.ShowTensionArea() ?? 0;
+            var no = SiraNo;
+            foreach (var cmb in OutComb)
+            {
+                float StrtGpUzak = 0;
+                var T = cmb.Res(UcTesir, Cubuk, ref StrtGpUzak);
+                double isaret = T.M2 < 0 ? -1 : 1, Mo = Math.Abs(T.M2);
+                var Ft = SiraKuvvet(isaret, Kwc(cmb, out _), out _, out double MjRd, out double MjRdLevha);
+                if (!(MjRd > 0) || double.IsInfinity(MjRd)) return null;
+                var F = new double[BulonYer.Length];
+                for (int i = 0; i < no.Count; i++)
+                    foreach (int k in no[i]) F[k] = Ft[i] / no[i].Count * Mo / MjRd;
+                ret.Add(new CombSonuc(cmb, -T.N, null, ref W2W3A, BasincKontrol)
+                {
+                    Moment = Mo,
+                    MjRd = MjRd,
+                    MjRdLevha = MjRdLevha,
+                    BulonSonuc = F.Select((f, k) => new CombSonuc.BoltResult(f, As > 0 ? f / As : 0, BulonYer[k].X * isaret)).ToArray(),
+                    BasincElemaniSonuc0 = new CombSonuc.BoltResult(Ft.Sum() * Mo / MjRd, 0, ProfilYari.X - Cubuk.Section.tfs / 2000),
+                });
+            }
+            return ret;
+        }
 
 
 
@@ -1935,7 +2062,37 @@ namespace KesitHesap.Conn.Temp
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void CheckAnchorCompression(List<CombEk> OutCombBA,
             List<CombSonuc> CombBASon, AnchorBolt anch)
-        { }
+        {
+            // EN 1993-1-8 6.2.5, 6.2.6.9: the base plate's equivalent T-stubs in compression about
+            // the column's section (the anchors, anch, take none), c = t √(fy / (3 fjd γM0))
+            // beyond its faces, outward to the plate's edges, inward to half the flanges' clear
+            // distance: each flange's beff leff = min(b + 2c, B) (tf + c + c'), the web's (h - 2 tf
+            // - 2c) (tw + 2c) where it is longer than 2c (a section not an I: (b + 2c) (h + 2c)).
+            // Nc,Rd = fjd Σ A against N (6.2.8.2), and along the section's height (each
+            // combination's first result) the pressed flange's Fc,fl,Rd = fjd Af against N / 2 +
+            // M / (h - tf) (6.2.8.3).
+            if (Cubuk == null || !(ConcreteDesignStrength > 0)) return;
+            double h = Cubuk.Height / 1000, b = Cubuk.Width / 1000, L = LevhaMax.X - LevhaMin.X, B = LevhaMax.Y - LevhaMin.Y;
+            bool I = Cubuk.Section is ZENTEZO.Structures.FrameSections.SingleSections.WideFlangeSection;
+            double tf = Cubuk.Section.tfs / 1000, tw = Cubuk.Section.tw / 1000;
+            cBasinc = tLevha * Math.Sqrt(fyLevha / (3 * ConcreteDesignStrength * EC_Func.GamaM0));
+            double c = cBasinc, ic = Math.Min(c, I ? (h - 2 * tf) / 2 : c);
+            AfBasinc = Math.Min(b + 2 * c, B) * ((I ? tf + ic : h + c) + Math.Min(c, (L - h) / 2));
+            AwBasinc = I && h - 2 * tf > 2 * c ? (h - 2 * tf - 2 * c) * (tw + 2 * c) : 0;
+            double Nc = NcBasinc = ConcreteDesignStrength * (I ? 2 * AfBasinc + AwBasinc : AfBasinc), Ffl = ConcreteDesignStrength * AfBasinc;
+            GKBasinc = float.PositiveInfinity;
+            for (int k = 0; k < CombBASon.Count; k++)
+            {
+                var cs = CombBASon[k];
+                double N = Math.Max(0, cs.Axial), F = I && k % 2 == 0 ? N / 2 + cs.Moment / (h - tf) : 0;
+                GKBasinc = Math.Min(GKBasinc, Math.Min(EC_Func.Oran(Nc, N), EC_Func.Oran(Ffl, F)));
+            }
+            GKBetonEzil = Math.Min(GKBetonEzil, GKBasinc);
+        }
+
+        /// <summary>The base's T-stubs in compression: c, a flange's and the web's areas (m, m²) and their safety.</summary>
+        double cBasinc, AfBasinc, AwBasinc, NcBasinc;
+        float GKBasinc = float.NaN;
         #endregion
         #region Çıktı oluşturma
 
@@ -1947,6 +2104,9 @@ namespace KesitHesap.Conn.Temp
             dbase.Add(DesignMap.Localize("{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (basınç +)", "{0}: N = {1:0.##} kN, M = {2:0.###} kNm, V = {3:0.##} kN (compression +)", cs.Komb, cs.Axial, cs.Moment, cs.BasincElemaniSonuc0.Force));
             bulday?.CiktiOlus(b, dbase, (float)(cs.BulonSonuc.Length > 0 ? cs.BulonSonuc.Max(r => r.Force) : 0), 0, (float)GKBulon);
             ankKenet?.CiktiOlus(b, dbase);
+            if (!float.IsNaN(GKBasinc))
+                dbase.Add(DesignMap.Localize("Basınçta eşdeğer T parçaları (6.2.5): c = {0:0.##} mm, başlık {1:0} mm², gövde {2:0} mm², Fc,fl,Rd = {3:0.##} kN, Nc,Rd = {4:0.##} kN, güvenlik {5:0.###}", "Equivalent T-stubs in compression (6.2.5): c = {0:0.##} mm, flange {1:0} mm², web {2:0} mm², Fc,fl,Rd = {3:0.##} kN, Nc,Rd = {4:0.##} kN, safety {5:0.###}",
+                    cBasinc * 1000, AfBasinc * 1e6, AwBasinc * 1e6, ConcreteDesignStrength * AfBasinc, NcBasinc, GKBasinc));
             if (nModul == 1)
                 dbase.Add(DesignMap.Localize("Temas: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, güvenlik {2:0.###}", "Contact: σ = {0:0.###} MPa, fy / γM0 = {1:0.###} MPa, safety {2:0.###}", cs.PlateStress / 1000, ConcreteDesignStrength / 1000, GKBetonEzil));
             else
@@ -1963,6 +2123,11 @@ namespace KesitHesap.Conn.Temp
                 dbase.Add(DesignMap.Localize("Sıra grubu ({0} bulon, p = {1:0.#} mm): leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", "Row group ({0} bolts, p = {1:0.#} mm): leff = {2:0.##} mm, FT,Rd = {3:0.##} kN", g.BoltForceNumbers.Count, g.Pitch * 1000, g.leff * 1000, g.TensionRd));
             if (Comp7KirGuseBas != null)
                 dbase.Add(DesignMap.Localize("Kiriş başlığı basınçta: Fc,fb,Rd = {0:0.##} kN{1}", "Beam flange in compression: Fc,fb,Rd = {0:0.##} kN{1}", Comp7KirGuseBas.FlangeCompressionRd, Comp7KirGuseBas.Elastik ? " (Wel)" : ""));
+            if (csEC != null)
+                dbase.Add(DesignMap.Localize("Bileşen yöntemi (6.2.7.2), {0}: Ft,r,Rd = {1} kN, Mj,Rd = {2:0.##} kNm (alın levhası {3:0.##} kNm), Mj,Ed = {4:0.##} kNm, güvenlik {5:0.###}", "Component method (6.2.7.2), {0}: Ft,r,Rd = {1} kN, Mj,Rd = {2:0.##} kNm (end plate {3:0.##} kNm), Mj,Ed = {4:0.##} kNm, safety {5:0.###}",
+                    csEC.Komb, string.Join(", ", SiraNo.Select(n => (csEC.BulonSonuc[n[0]].Force * n.Count * csEC.MjRd / csEC.Moment).ToString("0.##"))), csEC.MjRd, csEC.MjRdLevha, csEC.Moment, EC_Func.Oran(csEC.MjRd, csEC.Moment)));
+            byte IProfilOrtaKAynakli = 0;
+            StiffIniSec(dbase, ref IProfilOrtaKAynakli);
             if (KolonSis != null)
             {
                 double kwc = Kwc(cs.Komb, out double sigcom);
