@@ -901,6 +901,8 @@ namespace Tests
             joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
             var plate = Box(joint.BasePlate);
             Assert.Equal((-20d, 0d), (plate.Item5, plate.Item6));
+            // its concrete 200 x 200, 0.4 x 200 = 80 deep, level under it
+            Assert.Equal((-100d, 100d, -100d, 100d, -100d, -20d), Box(joint.concrete));
             Assert.Same(joint.BasePlate, Assert.Single(joint.ColumnEndCuts).CutPlate);
             Assert.Equal(0, Bottom());
         }

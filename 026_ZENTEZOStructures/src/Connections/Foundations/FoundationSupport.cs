@@ -497,10 +497,19 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         /// <summary>
         /// Lays the block out under its connection's base plate. A block not sized by its
         /// connection takes the plate's size rounded up to the next 100, and 0.4 of that width as
-        /// its depth (as the circular column bases size theirs).
+        /// its depth (as the circular column bases size theirs). Under a circular base's level
+        /// plate it lies level too.
         /// </summary>
         protected override void CreateInner()
         {
+            var radial = (ParentConnection as Foundations.ConnectionCFCircleBase)?.BasePlate;
+            if (radial?.PlatePoints?.Length > 0)
+            {
+                (Normal, MainDirection, TopDirection) = (radial.Normal, radial.MainDirection, radial.TopDirection);
+                Position = ((PartPlate)radial).Position + radial.Normal * ((radial.Thickness + Thickness) / 2);
+                SetPlatePoints(new Vector2d(-Height / 2, -Width / 2), new Vector2d(Height / 2, -Width / 2), new Vector2d(Height / 2, Width / 2), new Vector2d(-Height / 2, Width / 2));
+                return;
+            }
             var connection = ParentConnection as Foundations.ConnectionCFBase;
             var column = connection?.Columns?.FirstOrDefault();
             var plate = connection?.BasePlate;
