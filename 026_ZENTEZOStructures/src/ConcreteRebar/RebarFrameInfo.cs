@@ -30,7 +30,7 @@ namespace ZENTEZO.Structures.ConcreteRebar
         }
 
         /// <summary>
-        /// Parent must be a Frame. Otherwise frame is null and reading GlobalAlphaAngle throws.
+        /// The member's axes at reldistance (RebarFrameInfoFromFrame). Parent must be a Frame.
         /// </summary>
         public void CalculateAxis(object parent, double reldistance, out Vector3d axis1, out Vector3d axis2, out Vector3d axis3)
         {
@@ -41,8 +41,8 @@ namespace ZENTEZO.Structures.ConcreteRebar
         }
 
         /// <summary>
-        /// axis1 is the frame's global Z. axis2 is perpendicular to both Z and the tangent-based
-        /// vector, and axis3 completes the set from axis1 and axis2.
+        /// The member's axes at pos (RebarFrameInfoFromFrame): axis1 along it, axis2 its section's
+        /// up, axis3 = axis1 x axis2.
         /// </summary>
         public void CalculateAxis(object parent, Vector3d pos, out Vector3d axis1, out Vector3d axis2, out Vector3d axis3)
         {
