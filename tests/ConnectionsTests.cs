@@ -4,6 +4,7 @@ using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections.ColumnBeam;
 using ZENTEZO.Structures.Connections.ConnectionCuts;
+using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.Foundations;
 using ZENTEZO.Structures.FrameSections.SingleSections;
@@ -861,6 +862,48 @@ namespace Tests
             Assert.Equal(9, joint.Stiffeners.Length);
             Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
         }
+
+        // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
+        // (edge distance 1.5 x 22 = 33, plate edge 2 x 33 = 66 beyond the tube): two stiffeners
+        // on each side, as thick as the base plate (20), in line with the walls (y from 80 to
+        // 100 and -100 to -80 on the +x side), 66 out from 100 and 66 high; on each pair a chair
+        // plate 20 thick, 66 by 200, from z = 66 to 86.
+        [Fact]
+        public void BoxBaseStiffenersCarryTheirTopPlates()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFKutu { Structure = structure };
+            joint.SetDefaults();
+            joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            var stiffeners = joint.GetTopBottomGussets().Concat(joint.GetLeftRightGussets()).Select(Box).ToArray();
+            var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
+            Assert.Equal(8, stiffeners.Length);
+            Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));
+            Assert.Equal(4, tops.Length);
+            Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
+        }
+
+        // A square tube column (200 x 200 x 10, in mm) leaning 1000 in 3000 on the circular base:
+        // its end square to its axis dips 100 x 1000 / sqrt(1000² + 3000²) = 31.623 below its foot;
+        // the base plate lies level under the foot (20 thick, z from -20 to 0) and the column's end
+        // cut at the plate's top face leaves nothing of the column below z = 0.
+        [Fact]
+        public void LeaningColumnIsCutLevelOnItsBasePlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(1000, 0, 3000), new RectanglePipeSection(200, 200, 10, 0, 0), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            double Bottom() => System.Math.Round(column.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true }).Faces.SelectMany(f => f.Bound.Points).Min(p => p.Z), 3);
+            Assert.Equal(-31.623, Bottom());
+            var joint = new ConnectionCFCircle { Structure = structure };
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            var plate = Box(joint.BasePlate);
+            Assert.Equal((-20d, 0d), (plate.Item5, plate.Item6));
+            Assert.Same(joint.BasePlate, Assert.Single(joint.ColumnEndCuts).CutPlate);
+            Assert.Equal(0, Bottom());
+        }
     }
 }
 
@@ -933,6 +976,79 @@ namespace Tests
             var welded = new BraceConnectionTwoSide2Welded { Structure = structure };
             welded.CreateConnection(new Frame[] { through, purlin }, new Frame[] { side1 }, new Frame[] { side2 });
             Assert.True(welded.BracePlate.IsWelded);
+        }
+    }
+
+    public class ConnectionCutTests
+    {
+        static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
+            Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
+
+        // A purlin (IPE120: A = 2 x 64 x 6.3 + (120 - 2 x 6.3) x 4.4 = 1278.96 mm²) 5000 long
+        // ending over an IPE240 rafter's axis: the angle joint's end cut stops it at the
+        // rafter's flange edge, 120 / 2 = 60 off the axis: 1278.96 x 4940 = 6 318 062.4 mm³.
+        [Fact]
+        public void PurlinEndCutStopsThePurlinAtTheRaftersFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
+            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
+            new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = structure }.CreateConnection(rafter, purlin);
+            Assert.Equal(6318062.4, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing
+        // at (3000, 0, 3000), a beam along x and a column along z (its depth along x): the
+        // multi-frame cut takes from each what lies between the other's faces, from the beam x
+        // 2900 to 3100: 2724.8 x (6000 - 200) = 15 803 840 mm³.
+        [Fact]
+        public void MultiFrameCutTakesTheCrossingMemberOutOfTheMember()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var section = new WideFlangeSection(200, 5.6f, 8.5f, 100);
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), section, steel);
+            var column = new SteelColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 6000), section, steel);
+            CutFrame cutframe(Frame f) => new CutFrame(f, 0, 0, default, PlaneCutOptionMulti.plane);
+            new CutMultiFrames(new[] { cutframe(beam), cutframe(column) }, new[] { new CutMain(column, 0, PlaneCutOptionMulti.partialrayparallel) });
+            Assert.Equal(15803840, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // A 20 x 20 bar along y through the web (5.6 thick) of the I 200x100 beam above (A =
+        // 2724.8 mm², 6000 long): the rod hole takes the bar's 20 x 20 x 5.6 = 2240 mm³ out of the
+        // web: 2724.8 x 6000 - 2240 = 16 346 560 mm³.
+        [Fact]
+        public void RodHoleCutTakesTheRodOutOfTheFrame()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), steel);
+            var rod = new SteelBeam(new Vector3d(3000, -500, 3000), new Vector3d(3000, 500, 3000), new RectangleSection(20, 20), steel);
+            new RodHoleCut(beam, rod, 20).Create();
+            Assert.Equal(16346560, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+        }
+
+        // The weld direction of a beam along x (I 200x100) found on its section's bounding box: X
+        // takes the box's second edge, up its 200 high side, (0, 0, 1); the weld drops down the
+        // section's depth, (0, 0, -1), 200 deep.
+        [Fact]
+        public void WeldFrameDirectionFinderTakesTheBoundingBoxEdge()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            var finder = new ZENTEZO.Structures.Connections.Connectors.Welds.WeldFrameDirectionFinder(beam, ZENTEZO.Structures.Connections.Connectors.DirectionMode.BoundingBox, ZENTEZO.Structures.Connections.Connectors.Welds.WeldDirection.X);
+            var info = finder.FindSectionInfo(null);
+            Assert.Equal((new Vector3d(0, 0, 1), new Vector3d(0, 0, -1), 200d), (info.Direction, info.DropDirection, info.Depth.H));
+        }
+
+        // The automatic gauge of a bolt group on an I 200x100 (web 5.6): a quarter of the flange
+        // outstand, (100 - 5.6) / 4 = 23.6 mm, given in metres, 0.0236, at all four edges.
+        [Fact]
+        public void BoltGaugeOnAWideFlangeIsAQuarterOfItsOutstand()
+        {
+            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
+            var bolts = new BoltLinearGeneral();
+            ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
+            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(0.0236, e, 1e-6));
         }
     }
 }
