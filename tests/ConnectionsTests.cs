@@ -1148,6 +1148,38 @@ namespace Tests
             Assert.Equal(new[] { joint.EndPlate1, joint.EndPlate2 }, joint.Parts);
             Assert.Equal(new[] { (-10d, -117d, 5158d, 65f), (-10d, -117d, 5422d, 65f), (-10d, 117d, 5158d, 65f), (-10d, 117d, 5422d, 65f) }, at(joint.Bolt));
         }
+
+        // An HEA300 crane runway (290 deep, flanges 300 x 14) along x at y -700, z 5290: two
+        // beams ending 20 either side of x 0, the second ending at x 6000, resting on HEA300
+        // brackets (axes 145 + 145 lower) standing out along -y at z 5000 from columns at x 0
+        // and 6000. The auto connections: at x 0 a double seat, each beam bolted down 2 x 2,
+        // 1.5 x 22 = 33 in from the flange edges (x -117, -53 and 53, 117), the two ends' plates
+        // bolted by 4; at x 6000 a single seat, its flange over the bracket's from 5850 to 6000:
+        // x 5883, 5967 by y -700 -/+ 117.
+        [Fact]
+        public void AutoConnectionsSeatCraneBeamsOnColumnBrackets()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea300 = new WideFlangeSection(290, 8.5f, 14, 300);
+            SteelColumn Column(double x) => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 6000), hea300, steel);
+            SteelBeam Beam(double x1, double y1, double z, double x2, double y2) => new SteelBeam(new Vector3d(x1, y1, z), new Vector3d(x2, y2, z), hea300, steel);
+            var column = Column(6000);
+            var beam1 = Beam(-6000, -700, 5290, -20, -700);
+            var beam2 = Beam(20, -700, 5290, 6000, -700);
+            structure.AddElements(new StructureBaseElement[] { Column(0), column, Beam(0, 0, 5000, 0, -1000), Beam(6000, 0, 5000, 6000, -1000), beam1, beam2 });
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { beam1, beam2 }, new Frame[0]);
+
+            new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(new object[] { macro }).CreateAutoConnections(structure, false);
+
+            var dual = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble>());
+            double[] xs(BoltLinear g) => g.AllBolts.Select(b => System.Math.Round(b.Point.X, 3)).Distinct().OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { -117d, -53d, 53d, 117d }, xs(dual.Bolt1).Concat(xs(dual.Bolt2)));
+            Assert.Equal((2, 4), (dual.EndPlates.Length, dual.Bolt.AllBolts.Count));
+            var single = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Cranes.ConnectionCrane>());
+            Assert.Same(column, single.Column);
+            Assert.Equal(new[] { (5883d, -817d), (5883d, -583d), (5967d, -817d), (5967d, -583d) }, single.Bolt1.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3))).OrderBy(p => p));
+        }
     }
 
     public class DoubleBeamColumnConnectionTests

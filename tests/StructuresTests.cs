@@ -430,6 +430,31 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(0, 0, 6), new Vector3d(0, 10, 6) }, cranes.Select(c => c.Bas));
             Assert.Equal(new[] { new Vector3d(12, 0, 6), new Vector3d(12, 10, 6) }, cranes.Select(c => c.Son));
         }
+
+        // The main window's Copy of a crane on runways of one 6000 beam each along x (y 0 and
+        // 10000, z 6000), with its cranes, 20000 along Y: a crane group on the runways' copies,
+        // its cranes from (0, 20000, 6000) to (6000, 20000, 6000) and from (0, 30000, 6000), the
+        // first keeping its 50000 lifting load; the source's cranes stay on y 0 and 10000.
+        [Fact]
+        public void CopiedCraneStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            Frame Runway(double y) => new SteelBeam(new Vector3d(0, y, 6000), new Vector3d(6000, y, 6000), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var runways = new[] { Runway(0), Runway(10000) };
+            structure.AddElements(runways);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new[] { runways[0] }, new[] { runways[1] });
+            var cranes = macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>().ToArray();
+            cranes[0].KrenkaldırmaYükü = 50000;
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, runways.Concat<StructureElement>(cranes).ToArray(), new ZENTEZO.Structures.StructureGroups.StructureGroup[] { macro }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 20000, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral>(Assert.Single(result.CopyiedGroups));
+            var copied = copy.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(0, 20000, 6000), new Vector3d(6000, 20000, 6000)), (new Vector3d(0, 30000, 6000), new Vector3d(6000, 30000, 6000)) }, copied.Select(c => (c.Bas, c.Son)));
+            Assert.Equal(50000, copied[0].KrenkaldırmaYükü);
+            Assert.Equal(new[] { 0.0, 10000 }, cranes.Select(c => c.Bas.y));
+        }
     }
 
     public class CraneLoadJobTests

@@ -74,7 +74,7 @@ namespace ZENTEZO.Structures.AutoConnections
             creaters = new AutoConnectionCreaterBase[]
             {
                 new FoundationConnectionCreater(), new ColumnConnectionCreater(), new ColumnToBeamAutoConnect(), new BraceConnectionCreater(),
-                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(),
+                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(), new CraneConnectionCreater(),
             };
             set(elements);
         }

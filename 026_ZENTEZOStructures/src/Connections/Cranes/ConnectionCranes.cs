@@ -31,8 +31,12 @@ namespace ZENTEZO.Structures.Connections.Cranes
 		public BoltFrameFrame Bolt1 { get; set; }
 		public BoltPlatePlate Bolt { get; set; }
 
+		/// <summary>
+		/// The crane beam bolted down through its flange to the base beam's (the bracket's).
+		/// </summary>
 		public override void SetPartsInner()
 		{
+			Bolt1 = new BoltFrameFrame(BaseBeam, CraneBeam); Parts.Add(Bolt1);
 		}
 
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()
@@ -53,7 +57,10 @@ namespace ZENTEZO.Structures.Connections.Cranes
 		public void CreateConnection(SteelColumn steelcolumn, SteelBeam basebeam,
 			SteelBeam beam)
 		{
-
+			Column = steelcolumn;
+			BaseBeam = basebeam;
+			CraneBeam = beam;
+			CreateConnection(new Frame[] { steelcolumn, basebeam, beam });
 		}
 
 		public override void SetDefaults()
@@ -98,8 +105,19 @@ namespace ZENTEZO.Structures.Connections.Cranes
 		public BoltFrameFrame Bolt2 { get; set; }
 		public BoltPlatePlate Bolt { get; set; }
 
+		/// <summary>
+		/// Each crane beam bolted down through its flange to the base beam's; their ends meeting
+		/// over it closed by plates of the end plate defaults, welded all round, bolted together.
+		/// </summary>
 		public override void SetPartsInner()
 		{
+			Bolt1 = new BoltFrameFrame(BaseBeam, CraneBeam1); Parts.Add(Bolt1);
+			Bolt2 = new BoltFrameFrame(BaseBeam, CraneBeam2); Parts.Add(Bolt2);
+			var endplate1 = new PartPlateFrameEndRectangle("CR-EndPlate1", CraneBeam1, Utility.ReferanceSide.H2); Parts.Add(endplate1);
+			endplate1.SetDefault(); endplate1.Weld21.SetDefault();
+			var endplate2 = new PartPlateFrameEndRectangle("CR-EndPlate2", CraneBeam2, Utility.ReferanceSide.H2); Parts.Add(endplate2);
+			endplate2.SetDefault(); endplate2.Weld21.SetDefault();
+			Bolt = new BoltPlatePlate(endplate1, endplate2); Parts.Add(Bolt);
 		}
 
 		public override ConnectionCreaterParameterBase[] GetConstructorparameter()

@@ -176,5 +176,16 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         {
             return base.CreateCopyPropertiesBase<Crane>();
         }
+
+        /// <summary>
+        /// A crane of the same values between the two moved end points.
+        /// </summary>
+        public override StructureElement NewDublicate(MatrixDG transformation)
+        {
+            var copy = (Crane)CreateCopyProperties();
+            copy.Bas = transformation.Transform(Bas);
+            copy.Son = transformation.Transform(Son);
+            return copy;
+        }
     }
 }

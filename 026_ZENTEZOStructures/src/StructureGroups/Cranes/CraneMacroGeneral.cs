@@ -51,6 +51,20 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             UpdateStructureGroups();
         }
 
+        /// <summary>
+        /// The crane laid again on the copies of its runway frames (a frame not copied in this
+        /// pass leaves its line out).
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            var g = (CraneMacroGeneral)CreateCopyProperties();
+            g.BeamLeft = BeamLeft?.Select(f => f.CopiedElement).OfType<Frame>().ToArray();
+            g.BeamRight = BeamRight?.Select(f => f.CopiedElement).OfType<Frame>().ToArray();
+            g.UpdateStructureGroups();
+            data.SetNewGroup(g);
+            return g;
+        }
+
         protected internal override void SetDependedElements()
         {
         }

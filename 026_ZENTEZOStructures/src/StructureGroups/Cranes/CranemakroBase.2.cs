@@ -102,9 +102,14 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             return null;
         }
 
+        /// <summary>
+        /// A crane group of the same kind with copies of the rails, not yet laid on runways.
+        /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var cr = (CranemakroBase)System.Activator.CreateInstance(GetType());
+            cr.Rails = Rails?.Select(r => (CraneRails)r.Clone()).ToArray();
+            return cr;
         }
     }
     /// <summary>
