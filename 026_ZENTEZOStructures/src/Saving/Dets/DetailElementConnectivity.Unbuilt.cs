@@ -45,10 +45,5 @@ namespace ZENTEZO.Structures.Saving.Dets
         public static void WriteGeneralFramePart(GeneralFramePart[] frameparts)
         {
         }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
-        {
-        }
     }
 }

@@ -595,6 +595,10 @@ namespace ZENTEZO.Structures.Saving.Dets
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ReadCutMultiFrame(string[] datas)
         {
         }

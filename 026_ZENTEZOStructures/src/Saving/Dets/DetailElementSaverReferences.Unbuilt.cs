@@ -49,12 +49,5 @@ namespace ZENTEZO.Structures.Saving.Dets
       
 
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
-        {
-           
-
-        }
     }
 }

@@ -721,6 +721,12 @@ namespace ZENTEZO.Structures.Saving.Dets
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteCutMultiFrame(CutMultiFrames[] hole)
+        {
+           
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadCutMultiFrame(string[] datas)
         {
         }
