@@ -405,8 +405,8 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// Projects a transfinite-blended grid position onto each edge's curve and averages the
-        /// projections. The result is (division+1)² points, or an empty array if any side is unset.
+        /// The Coons patch of the four edges at a (division+1) by (division+1) grid of (u, v), or an
+        /// empty array if any side is unset.
         /// </summary>
         public Vector3d[,] CreatePoints(int meshu, int meshv)
         {
@@ -415,68 +415,22 @@ namespace ZENTEZO.Structures.Shapes
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitInfo.N + 1;
-            countv = SplitInfo.N + 1;
+            countu = SplitU.N + 1;
+            countv = SplitV.N + 1;
 
 
             Vector3d[,] points = new Vector3d[countu, countv];
 
             double inc = 1.0 / (countu - 1);
 
-
-            var boundarypoints = getmeshcurves(out Vector3d[] pos);
-            foreach (EdgeBase edge in edges)
-            {
-                Vector3d[,] temp = new Vector3d[countu, countv];
-
-                if (boundarypoints.Length != 0)
-                {
-                    for (int i = 0; i < countu; i++)
-                    {
-                        for (int j = 0; j < countv; j++)
-                        {
-                            double u = (double)(i * inc);
-                            double v = (double)(j * inc);
-
-                            Vector3d res = GetPosition(boundarypoints, pos, u, v);
-                            temp[i, j] = edge.EdgeCurve.ClosestPointTo(res);
-
-                        }
-                    }
-                }
-                else
-                {
-                    for (int i = 0; i < countu; i++)
-                    {
-                        for (int j = 0; j < countv; j++)
-                        {
-                            double u = (double)(i * inc);
-                            double v = (double)(j * inc);
-
-                            Vector3d res = GetPosition(u, v);
-                            temp[i, j] = edge.EdgeCurve.ClosestPointTo(res);
-
-                        }
-                    }
-                }
-
-
-
-
-                // Edges is never cleared here, so a repeat call averages in the grids from earlier
-                // calls as well.
-                Edges.Add(temp);
-            }
-
             for (int i = 0; i < countu; i++)
             {
                 for (int j = 0; j < countv; j++)
                 {
-                    for (int k = 0; k < Edges.Count; k++)
-                    {
-                        if (k == 0) points[i, j] = new Vector3d();
-                        points[i, j] += (Edges[k][i, j]) / Edges.Count;
-                    }
+                    double u = (double)(i * inc);
+                    double v = (double)j / (countv - 1);
+
+                    points[i, j] = GetPosition(u, v);
                 }
             }
 
@@ -507,8 +461,8 @@ namespace ZENTEZO.Structures.Shapes
             return result;
         }
         /// <summary>
-        /// Averages four blends of opposite sides. Each blend evaluates the curves at v, u, 1-v and
-        /// 1-u, so the sides are assumed to run in alternating directions around the loop.
+        /// The Coons patch of the four sides, which run head to tail round the loop (Edge1_1 from A
+        /// to B, Edge2_1 B to C, Edge1_2 C to D, Edge2_2 D to A): u along Edge1_1, v from it to Edge1_2.
         /// </summary>
         Vector3d GetPosition(double u, double v)
         {
@@ -521,15 +475,15 @@ namespace ZENTEZO.Structures.Shapes
 
 
 
-            var c1 = first * Edge1_1.EdgeCurve.Evaluate(v) + u * Edge1_2.EdgeCurve.Evaluate(v);
-            var c2 = sec * Edge2_1.EdgeCurve.Evaluate(u) + v * Edge2_2.EdgeCurve.Evaluate(u);
-            var c3 = u * Edge1_2.EdgeCurve.Evaluate(1 - v) + first * Edge1_1.EdgeCurve.Evaluate(1 - v);
-            var c4 = v * Edge2_2.EdgeCurve.Evaluate(1 - u) + sec * Edge2_1.EdgeCurve.Evaluate(1 - u);
+            var c1 = sec * Edge1_1.EdgeCurve.Evaluate(u) + v * Edge1_2.EdgeCurve.Evaluate(1 - u);
+            var c2 = first * Edge2_2.EdgeCurve.Evaluate(1 - v) + u * Edge2_1.EdgeCurve.Evaluate(v);
+            var c3 = first * sec * Edge1_1.EdgeCurve.Evaluate(0) + u * sec * Edge1_1.EdgeCurve.Evaluate(1);
+            var c4 = u * v * Edge1_2.EdgeCurve.Evaluate(0) + first * v * Edge1_2.EdgeCurve.Evaluate(1);
 
 
 
 
-            return ((c1 + c2 + c3 + c4) / 4);
+            return c1 + c2 - c3 - c4;
         }
 
 

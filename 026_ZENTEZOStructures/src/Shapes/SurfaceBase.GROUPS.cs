@@ -10,7 +10,7 @@ namespace ZENTEZO.Structures.Shapes
         /// </summary>
         public ComputeData ComputeData { get; set; }
 
-        public ComputeData GetComputeData()
+        public virtual ComputeData GetComputeData()
         {
             return ComputeData;
         }
