@@ -666,6 +666,22 @@ namespace Tests
             var middle = new Vector3d(1500, 1500, 250);
             Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
         }
+
+        // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
+        // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
+        // beam's span.
+        [Fact]
+        public void FastColumnBeamConnectorPutsTheColumnTopOnTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), null);
+            var column = new ConcreteColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 3000), new RectangleSection(400, 400), null);
+            structure.AddElements(new StructureBaseElement[] { beam, column });
+            new ZENTEZO.Structures.ElementConnectors.ModelConnectors.FastColumnBeamConnectors().Connect(structure);
+
+            Assert.Same(column.EndNode, Assert.Single(beam.MidNodes));
+            Assert.Equal(new Vector3d(3000, 0, 3000), column.EndNode.NodeLocation);
+        }
     }
 }
 

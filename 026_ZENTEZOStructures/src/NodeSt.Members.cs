@@ -58,6 +58,21 @@ namespace ZENTEZO.Structures
         }
 
         /// <summary>
+        /// The elements meeting the node: those ending on it, and its structure's frames whose
+        /// span passes through it.
+        /// </summary>
+        public System.Collections.Generic.List<NodeNeighbour> Neighbours
+        {
+            get
+            {
+                var structure = StructureElements.Select(e => e.Structure).FirstOrDefault(s => s != null);
+                var passing = structure?.Elements.OfType<StructureElements.Frames.Frame>().Where(f => !StructureElements.Contains(f) && f.Length > 0
+                    && (f.Start + (f.End - f.Start) * System.Math.Max(0, System.Math.Min(1, (NodeLocation - f.Start).Dot(f.End - f.Start) / (f.End - f.Start).Dot(f.End - f.Start)))).DistanceTo(NodeLocation) <= Structure.NodeTolerance);
+                return StructureElements.Concat(passing ?? Enumerable.Empty<StructureElement>()).Select(e => new NodeNeighbour { Node = this, Element = e }).ToList();
+            }
+        }
+
+        /// <summary>
         /// Some element still uses the node (elements marked deleted do not count).
         /// </summary>
         public bool Employed(double ofset)
@@ -71,5 +86,15 @@ namespace ZENTEZO.Structures
         /// </summary>
         public bool IsZeminNode => IsConnectedFoundation() || StructureElements.OfType<StructureElements.Frames.ColumnShapeFrameBase>()
             .Any(c => c.StartNode == this ? !c.Start_Restrain.IsFree : c.EndNode == this && !c.End_Restrain.IsFree);
+    }
+
+    /// <summary>
+    /// An element meeting a node.
+    /// </summary>
+    public class NodeNeighbour
+    {
+        public NodeSt Node { get; set; }
+
+        public StructureElement Element { get; set; }
     }
 }

@@ -13,7 +13,6 @@ namespace ZENTEZO.Structures.FrameSystems
     /// <summary>
     /// Yapı elemanlarından çerçeve sistemleri üret.(Gruplama)
     /// </summary>
-   [ZENTEZO.Structures.Usermakros.STANativeObject()]
 	public partial class FrameSystemCreater
     {
         /// <summary>

@@ -19,15 +19,17 @@ namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         StructureElement[] extractcolumns(StructureElement[] all)
         {
-            return default;
+            return all.Where(e => e is Column).ToArray();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Connect(Structure yapı, StructureElement[] testelements)
         {
+            Connectinner(extractcolumns(testelements), yapı.Elements.OfType<ConcreteBeam>().ToArray());
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Connect(Structure yapı)
         {
+            Connect(yapı, yapı.Elements.ToArray());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -103,5 +105,26 @@ namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
             }
         }
 
+    }
+
+    /// <summary>
+    /// Joins a column to a concrete beam it meets: the shortest link between them (the column's
+    /// end dropped onto the beam's axis), or one node shared where they touch.
+    /// </summary>
+    class beamelementslinker
+    {
+        readonly ConcreteBeam beam;
+        readonly Frame column;
+
+        public beamelementslinker(ConcreteBeam beam, Frame column)
+        {
+            this.beam = beam;
+            this.column = column;
+        }
+
+        public void Update()
+        {
+            ConnectorFrame.ForceConnectTwoFrame(beam, new[] { column }, ElementConnectorManager.SameNodeTolerance)?.CreateLink();
+        }
     }
 }

@@ -47,7 +47,10 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public bool IsBeam { get; set; }
 
-        public bool IsInModel { get; set; }
+        /// <summary>
+        /// The member stands in a structure.
+        /// </summary>
+        public bool IsInModel => Structure != null;
 
         public bool IsRotated { get; set; }
 

@@ -18,7 +18,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// member's end or span), made by NodeLinker.CreateLink and dropped when the structure
         /// is disconnected.
         /// </summary>
-        internal System.Collections.Generic.List<NodeSt> MidNodes { get; } = new System.Collections.Generic.List<NodeSt>();
+        public System.Collections.Generic.List<NodeSt> MidNodes { get; } = new System.Collections.Generic.List<NodeSt>();
 
         /// <summary>
         /// The member's local axes: Plane.X along it, Plane.Z the section's depth direction.
