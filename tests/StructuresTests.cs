@@ -682,6 +682,22 @@ namespace Tests
             Assert.Same(column.EndNode, Assert.Single(beam.MidNodes));
             Assert.Equal(new Vector3d(3000, 0, 3000), column.EndNode.NodeLocation);
         }
+
+        // Beams of 5 m end to end along y = 0 from x = 0 to 15 m, a 6 m beam along y = 6 m and a
+        // column under the first joint: grouping the beams gives the 6 m line (longest first),
+        // then the 5 + 5 + 5 = 15 m line of three members; the column is left out.
+        [Fact]
+        public void FrameSystemCreaterGroupsTheBeamsOfEachLine()
+        {
+            var beams = new[] { 0, 5000, 10000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 5000, 0, 3000), null, null)).ToList();
+            beams.Add(new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(6000, 6000, 3000), null, null));
+            var column = new SteelColumn(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 3000), null, null);
+
+            var systems = new ZENTEZO.Structures.FrameSystems.FrameSystemCreater(new ZENTEZO.Structures.FrameSystems.CreationOption())
+                .Calculate(beams.Concat(new StructureElement[] { column }).ToArray(), true, new[] { typeof(SteelBeam) });
+
+            Assert.Equal(new[] { (1, 6000.0), (3, 15000.0) }, systems.Select(s => (s.Frames.Length, s.Frames.Sum(f => f.Length))));
+        }
     }
 }
 

@@ -6,6 +6,7 @@ using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Graphics; using ZENTEZO.Numerics;
 using ZENTEZO.Structures.FrameSystems;
+using ZENTEZO.Structures.Design;
 using System.Linq;
 
 namespace ZENTEZO.Structures.FrameSystems
@@ -41,11 +42,24 @@ namespace ZENTEZO.Structures.FrameSystems
         
         public FrameSystem[] Calculate(StructureElements.StructureElement[] testelements, bool calculateresult = true, Type[] testtype = null)
         {
-            return null;
+            return CreateFrameSystems(testelements.OfType<Frame>().ToArray(), testtype);
         }
+        /// <summary>
+        /// One system for each line of members joined end to end, from the longest member left.
+        /// </summary>
         private FrameSystem[] CreateFrameSystems(Frame[] a, Type[] b)
         {
-            return null;
+            var systems = new List<FrameSystem>();
+            for (var rest = CollectFrames(a, b); rest.Length > 0;)
+            {
+                var line = GetFramesAlongDirection(rest, GetLongestFrame(rest).Direction2.Normalize(), b);
+                var system = new FrameSystem();
+                system.Add(line);
+                system.Create();
+                systems.Add(system);
+                rest = rest.Except(line).ToArray();
+            }
+            return systems.ToArray();
         }
         private Frame[] GetFramesAlongDirection(Frame[] a, ZENTEZO.Graphics.Vector3d b, Type[] c)
         {
@@ -59,7 +73,7 @@ namespace ZENTEZO.Structures.FrameSystems
         }
         private Frame[] CollectFrames(Frame[] a, Type[] b)
         {
-            return null;
+            return a.Where(f => b == null || b.Any(t => t.IsInstanceOfType(f))).ToArray();
         }
         private void CollectCollinearFrames(HashSet<Frame> a, ZENTEZO.Structures.StructureElements.Frames.Frame b, ZENTEZO.Graphics.Vector3d c, Frame[] d)
         {
@@ -87,7 +101,7 @@ namespace ZENTEZO.Structures.FrameSystems
         
         private ZENTEZO.Structures.StructureElements.Frames.Frame GetLongestFrame(ZENTEZO.Structures.StructureElements.Frames.Frame[] a)
         {
-            return null;
+            return a.OrderByDescending(f => f.Length).First();
         }
     }
 }
