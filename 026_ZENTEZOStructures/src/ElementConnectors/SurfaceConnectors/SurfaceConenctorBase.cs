@@ -13,6 +13,17 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         public abstract void Connect();
 
         /// <summary>
+        /// Prepares and connects, where the connector is suitable.
+        /// </summary>
+        public void Update()
+        {
+            if (!IsUygun())
+                return;
+            Prepare();
+            Connect();
+        }
+
+        /// <summary>
         /// Gerekli olmaduğu için virtual
         /// </summary>
         public virtual void Prepare()

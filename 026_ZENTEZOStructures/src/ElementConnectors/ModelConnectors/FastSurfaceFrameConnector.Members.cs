@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZENTEZO.Graphics;
+using ZENTEZO.Structures.StructureElements.SurfaceElements;
+
+namespace ZENTEZO.Structures.StructureElements
+{
+    // Element kind tests and surface edge models that FastSurfaceFrameConnector calls.
+    public abstract partial class StructureElement
+    {
+        public bool IsColumn() => this is Frames.Column;
+
+        public bool IsFrame() => this is Frames.Frame;
+
+        /// <summary>
+        /// A surface's edges as connectivity models (its last ones where it has them); none for
+        /// other elements.
+        /// </summary>
+        public SurfaceEdgeConnectivityModel[] GetSurfaceEdgeConnectivityModels()
+        {
+            if (!(this is SurfaceElement surface))
+                return new SurfaceEdgeConnectivityModel[0];
+            return surface.LastEdgeModels ?? surface.GetAllEdges().Select(e => new SurfaceEdgeConnectivityModel(surface, e, new StructureElement[0])).ToArray();
+        }
+    }
+
+    public static class StructureElementSelfTypes
+    {
+        /// <summary>
+        /// The elements' own parts of type T: their surface edge models.
+        /// </summary>
+        public static List<T> GetSelfTypes<T>(this StructureElement[] all)
+        {
+            return all.SelectMany(e => e.GetSurfaceEdgeConnectivityModels()).OfType<T>().ToList();
+        }
+    }
+}
+
+namespace ZENTEZO.Structures.StructureElements.SurfaceElements
+{
+    public partial class SurfaceEdgeConnectivityModel
+    {
+        /// <summary>
+        /// The edge's end points in the model.
+        /// </summary>
+        public (Vector3d Start, Vector3d End) GlobalLine2d => (CloseEdge.StartLocation, CloseEdge.EndLocation);
+    }
+}
+
+namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
+{
+    static class VectorMagnitude
+    {
+        public static double Magnitude(this Vector3d v) => v.Length;
+    }
+}
