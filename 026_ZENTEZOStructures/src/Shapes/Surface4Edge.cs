@@ -405,8 +405,8 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// The Coons patch of the four edges at a (division+1) by (division+1) grid of (u, v), or an
-        /// empty array if any side is unset.
+        /// The Coons patch of the four edges at a (SplitU.N + 1) by (SplitV.N + 1) grid of (u, v), or
+        /// an empty array if any side is unset.
         /// </summary>
         public Vector3d[,] CreatePoints(int meshu, int meshv)
         {
