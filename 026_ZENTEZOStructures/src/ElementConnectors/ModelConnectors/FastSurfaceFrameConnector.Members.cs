@@ -5,13 +5,9 @@ using ZENTEZO.Structures.StructureElements.SurfaceElements;
 
 namespace ZENTEZO.Structures.StructureElements
 {
-    // Element kind tests and surface edge models that FastSurfaceFrameConnector calls.
+    // Surface edge models that FastSurfaceFrameConnector calls.
     public abstract partial class StructureElement
     {
-        public bool IsColumn() => this is Frames.Column;
-
-        public bool IsFrame() => this is Frames.Frame;
-
         /// <summary>
         /// A surface's edges as connectivity models (its last ones where it has them); none for
         /// other elements.
@@ -49,8 +45,13 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
 
 namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
 {
-    static class VectorMagnitude
+    // The element kind tests and the vector length that FastSurfaceFrameConnector calls.
+    static class FastSurfaceFrameConnectorExtensions
     {
+        public static bool IsColumn(this StructureElements.StructureElement element) => element is StructureElements.Frames.Column;
+
+        public static bool IsFrame(this StructureElements.StructureElement element) => element is StructureElements.Frames.Frame;
+
         public static double Magnitude(this Vector3d v) => v.Length;
     }
 }
