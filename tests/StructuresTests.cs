@@ -747,6 +747,64 @@ namespace Tests
 
 namespace Tests
 {
+    using ZENTEZO.Structures.Shapes;
+    using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
+
+    public class ModelSystemTests
+    {
+        // A 3 m square surface with its corner C raised 1 m, each edge in 2: a 3 x 3 grid of nodes,
+        // 3 rows x 2 + 3 columns x 2 = 12 beams; the middle node is the corners' mean
+        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet.
+        [Fact]
+        public void SpaceBeamerLaysABeamOnEachGridLineOfItsSurface()
+        {
+            var p = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 1000), new Vector3d(0, 3000, 0) }.Select(v => new ShapePoint(v)).ToArray();
+            var edges = Enumerable.Range(0, 4).Select(i => new EdgeLine(p[i], p[(i + 1) % 4])).ToArray();
+            foreach (var edge in edges) { edge.RefreshPosition(); edge.SplitInfo.N = 2; }
+            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _)) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
+            beamer.UpdateStructureGroups();
+
+            Assert.Equal(12, beamer.Frames.Length);
+            var middle = new Vector3d(1500, 1500, 250);
+            Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
+        }
+
+        // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
+        // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
+        // beam's span.
+        [Fact]
+        public void FastColumnBeamConnectorPutsTheColumnTopOnTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), null);
+            var column = new ConcreteColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 3000), new RectangleSection(400, 400), null);
+            structure.AddElements(new StructureBaseElement[] { beam, column });
+            new ZENTEZO.Structures.ElementConnectors.ModelConnectors.FastColumnBeamConnectors().Connect(structure);
+
+            Assert.Same(column.EndNode, Assert.Single(beam.MidNodes));
+            Assert.Equal(new Vector3d(3000, 0, 3000), column.EndNode.NodeLocation);
+        }
+
+        // Beams of 5 m end to end along y = 0 from x = 0 to 15 m, a 6 m beam along y = 6 m and a
+        // column under the first joint: grouping the beams gives the 6 m line (longest first),
+        // then the 5 + 5 + 5 = 15 m line of three members; the column is left out.
+        [Fact]
+        public void FrameSystemCreaterGroupsTheBeamsOfEachLine()
+        {
+            var beams = new[] { 0, 5000, 10000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 5000, 0, 3000), null, null)).ToList();
+            beams.Add(new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(6000, 6000, 3000), null, null));
+            var column = new SteelColumn(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 3000), null, null);
+
+            var systems = new ZENTEZO.Structures.FrameSystems.FrameSystemCreater(new ZENTEZO.Structures.FrameSystems.CreationOption())
+                .Calculate(beams.Concat(new StructureElement[] { column }).ToArray(), true, new[] { typeof(SteelBeam) });
+
+            Assert.Equal(new[] { (1, 6000.0), (3, 15000.0) }, systems.Select(s => (s.Frames.Length, s.Frames.Sum(f => f.Length))));
+        }
+    }
+}
+
+namespace Tests
+{
     using ZENTEZO.Structures.Connections.ColumnBeam;
     using ZENTEZO.Structures.Updaters;
 
