@@ -693,9 +693,10 @@ namespace Tests
         }
 
         // An IPE240 beam ending on a HEA200 column's face (x = 95) by the haunched end plate: the
-        // haunch 240 deep under it, the plate 20 thick on the beam's end (x from 75 to 95), 120
-        // wide, from 20 over the beam (3140) to 20 under the haunch (2880 - 240 - 20 = 2620);
-        // its bolts at the T-stubs (y -/+ 120 / 4 = 30, z 3000 -/+ 115.1) on its mid plane (x 85).
+        // plate 20 thick on the column's face (x from 95 to 115, the beam cut there), 120 wide,
+        // from 20 over the beam (3140) to 20 under the haunch (2880 - 240 - 20 = 2620); the
+        // haunch 240 long from the plate (x from 115 to 355); the bolts at the T-stubs
+        // (y -/+ 120 / 4 = 30, z 3000 -/+ 115.1) on the plate's mid plane (x 105).
         [Fact]
         public void HaunchedEndPlateIsBoltedAtTheBeamsFlanges()
         {
@@ -707,8 +708,11 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunch { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
             var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal(new[] { (75d, 95d), (-60d, 60d), (2620d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
-            Assert.Equal(new[] { (85d, -30d, 2884.9), (85d, -30d, 3115.1), (85d, 30d, 2884.9), (85d, 30d, 3115.1) },
+            Assert.Equal(new[] { (95d, 115d), (-60d, 60d), (2620d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
+            var x = joint.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
+            Assert.Equal((115d, 355d), (x.Min(), x.Max()));
+            Assert.Single(joint.Cuts);
+            Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) },
                 joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 

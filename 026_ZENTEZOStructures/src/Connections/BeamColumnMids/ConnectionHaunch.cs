@@ -72,23 +72,23 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
         }
 
         /// <summary>
-        /// The haunch under the beam's end, its gusset against the beam's end plate, which reaches
-        /// down over the haunch; the bottom bolts through the plate; the plates welded to the beam
-        /// and the haunch's to the end plate.
+        /// The beam's end plate on the column's face, the beam cut at it; the haunch under the
+        /// beam's end against the plate, the plate reaching down over it; the bottom bolts through
+        /// the plate; the plates welded to the beam and the haunch's to the end plate.
         /// </summary>
         private void CreateBottomHaunch()
         {
             var beam = FlangeBeam;
-            GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
-            GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
-            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, false);
-            EndPlate = new PartPlateFrameEndRectangle("Haunch.EndPlate", beam, Utility.ReferanceSide.H2);
+            EndPlate = new PartPlateFrameEndRectangle("Haunch.EndPlate", beam, Utility.ReferanceSide.H2) { OnColumnFace = FlangeColumnRight };
             AddConnectionElementsInner(EndPlate);
             EndPlate.SetDefault();
+            GussetTriangle = new PartGussetTriangle(GetNextPartNumber(), this);
+            GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, true, EndPlate.Thickness);
             EndPlate.BottomDifference += (float)GussetTriangle.Height;
             EndPlate.Lenght += (float)GussetTriangle.Height;
             BoltBottom = new BoltFrameEndPlate("Haunch.BoltBottom", beam, EndPlate);
-            AddConnectionElementsInner(BoltBottom, new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate));
+            AddConnectionElementsInner(BoltBottom, new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate), new CutFrameElementPlane(beam, EndPlate, true));
         }
 
         private void CreateGussets()

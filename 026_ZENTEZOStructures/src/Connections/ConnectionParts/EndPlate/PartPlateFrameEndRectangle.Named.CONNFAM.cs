@@ -35,6 +35,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
         public System.Drawing.Color PlateColor { get; set; }
 
         /// <summary>
+        /// The column whose face the plate stands on (its member's plates stacked out to the
+        /// face), or null for the plate on its member's end.
+        /// </summary>
+        public Frame OnColumnFace { get; set; }
+
+        /// <summary>
         /// Axes the plate is turned into, given in its own axes (X main direction, Y top
         /// direction, Z normal), and its turn about its normal (degrees): both applied after the
         /// plate is laid out.
@@ -121,8 +127,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
             Normal = atstart ? -frame.DirectionX : frame.DirectionX;
             MainDirection = frame.DirectionZ;
             TopDirection = frame.DirectionY;
-            var before = ParentConnection?.Parts.OfType<PartPlateFrameEndRectangle>().TakeWhile(p => p != this).Where(p => p.ReferenceFrame == frame && p.PartName != null).Sum(p => p.Thickness) ?? 0;
-            base.Position = (atstart ? frame.DrawStart : frame.DrawEnd) + Normal * (before + Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
+            var stack = ParentConnection?.Parts.OfType<PartPlateFrameEndRectangle>().Where(p => p.ReferenceFrame == frame && p.PartName != null).ToArray() ?? new PartPlateFrameEndRectangle[0];
+            var before = stack.TakeWhile(p => p != this).Sum(p => p.Thickness);
+            var end = atstart ? frame.DrawStart : frame.DrawEnd;
+            // On the column's face (half its depth off its axis): the stack's outer face on it,
+            // wherever the beam ends.
+            if (OnColumnFace is Frame column)
+            {
+                var axis = column.DirectionX;
+                var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(-Normal);
+                end -= Normal * (column.Height / 2 + stack.Sum(p => p.Thickness) - s);
+            }
+            base.Position = end + Normal * (before + Thickness / 2) + MainDirection * ((TopDifference - BottomDifference) / 2);
             TurnToLocalAxes();
             SetPlatePoints(new Vector2d(-Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, -Width / 2), new Vector2d(Lenght / 2, Width / 2), new Vector2d(-Lenght / 2, Width / 2));
         }

@@ -11,10 +11,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// <summary>
         /// Stands the gusset in the beam's web plane, over (top) or under its flange, where the
         /// beam's end meets the column: at the beam's end, or at the column's face when the
-        /// end lies inside the column (atface). Its corner is on the flange's outer face,
-        /// Working_Length runs along the beam, Height away from it.
+        /// end lies inside the column (atface; face further along, past the plates on the face).
+        /// Its corner is on the flange's outer face, Working_Length runs along the beam, Height
+        /// away from it.
         /// </summary>
-        public void LayAtBeamEnd(Frame beam, Frame column, bool top, bool atface = false)
+        public void LayAtBeamEnd(Frame beam, Frame column, bool top, bool atface = false, double face = 0)
         {
             IsTop = top;
             IsAtStart = column.DistanceToAxis(beam.DrawStart) <= column.DistanceToAxis(beam.DrawEnd);
@@ -28,7 +29,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
                 // column's depth.
                 var axis = column.DirectionX;
                 var s = (end - column.DrawStart - axis * (end - column.DrawStart).Dot(axis)).Dot(MainDirection);
-                end += MainDirection * Math.Max(0, column.Height / 2 - s);
+                end += MainDirection * Math.Max(0, column.Height / 2 + face - s);
             }
             Position = end + TopDirection * (beam.Height / 2);
         }
@@ -38,7 +39,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         /// (LayAtBeamEnd): the gusset as thick as the beam's web, the plate as thick and as wide
         /// as its flange; a gusset of no size yet is as long and as high as the beam is deep.
         /// </summary>
-        public void LayHaunch(PartGussetTriangleBottom plate, Frame beam, Frame column, bool top, bool atface)
+        public void LayHaunch(PartGussetTriangleBottom plate, Frame beam, Frame column, bool top, bool atface, double face = 0)
         {
             foreach (var part in new PartGusset[] { this, plate })
                 if (part.ElementFrame == null)
@@ -50,7 +51,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             if (Height <= 0 || Working_Length <= 0)
                 Height = Working_Length = WorkingLint = beam.Height;
             Thickness = (float)beam.Section.tw;
-            LayAtBeamEnd(beam, column, top, atface);
+            LayAtBeamEnd(beam, column, top, atface, face);
             plate.Thickness = (float)beam.Section.tf;
             plate.Web = this;
             plate.Width = beam.Width;
