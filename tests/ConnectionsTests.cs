@@ -611,6 +611,24 @@ namespace Tests
             Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
         }
 
+        // The apex haunch's bottom bolts (BoltBottom) bolt its two end plates at the haunch's
+        // flange: the beam's bottom flange pair (y -/+ 120 / 4 = 30, z 3000 - (240 - 9.8) / 2 =
+        // 2884.9) taken down by the haunch's 240 (z 2644.9), on Beam1's plate's mid plane
+        // (x 6000 + 10 / 2 = 6005).
+        [Fact]
+        public void ApexHaunchBoltsItsPlatesAtTheHaunchsFlange()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
+            joint.CreateConnection(beam1, beam2);
+            Assert.Equal(new[] { (6005d, -30d, 2644.9), (6005d, 30d, 2644.9) },
+                joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
         // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
         // deep), each ending 20 off its face (x = -/+ 115), chosen as the user picks them: each
         // beam's haunch under its end, as long and as high as the beam is deep (Beam2's x from 115

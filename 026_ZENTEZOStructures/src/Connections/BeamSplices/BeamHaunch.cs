@@ -60,7 +60,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// Each beam's haunch under its end at the apex, its end plate over its end and the haunch
         /// (the section 20 over it and 20 under the haunch, 40 wider than the flange, 10 thick),
         /// the plates bolted together; the plates and the haunches welded to their beams, the
-        /// haunches to their plates; each beam stiffened where its haunch ends.
+        /// haunches to their plates; each beam stiffened where its haunch ends. BoltTop bolts the
+        /// plates at the beam's flanges, BoltBottom at the haunch's flange.
         /// </summary>
         public override void SetPartsInner()
         {
@@ -70,7 +71,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             EndPlate1 = endplate("Haunch.EndPlate1", Beam1, GussetTriangle1, GussetTriangleBottomPlate1);
             EndPlate2 = endplate("Haunch.EndPlate2", Beam2, GussetTriangle2, GussetTriangleBottomPlate2);
             BoltTop = new BoltFrameEndPlate(Beam1, EndPlate1, EndPlate2) { Name = "Haunch.BoltTop" };
-            AddConnectionElementsInner(BoltTop, stiffener(Beam1, GussetTriangle1, GussetTriangleBottomPlate1), stiffener(Beam2, GussetTriangle2, GussetTriangleBottomPlate2));
+            BoltBottom = new BoltFrameEndPlate(Beam1, EndPlate1, EndPlate2) { Name = "Haunch.BoltBottom", HaunchDepth = GussetTriangle1.Height };
+            AddConnectionElementsInner(BoltTop, BoltBottom, stiffener(Beam1, GussetTriangle1, GussetTriangleBottomPlate1), stiffener(Beam2, GussetTriangle2, GussetTriangleBottomPlate2));
         }
 
         private PartPlateFrameEndRectangle endplate(string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
 {
     // Members the end plate connections use on their bolts.
@@ -47,11 +48,22 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltConnectors
             MoveBoltsToPlate();
         }
 
+        /// <summary>
+        /// Depth of the haunch under the member's end: the group then bolts the haunch's flange,
+        /// its bolts those of the member's bottom flange taken down by it.
+        /// </summary>
+        public double HaunchDepth { get; set; }
+
         private void MoveBoltsToPlate()
         {
             if (Plate1 == null || Frame == null)
                 return;
             var along = Frame.DirectionX * Frame.DirectionX.Dot(((ConnectionParts.BaseParts.PartPlate)Plate1).Position - Frame.DrawEnd);
+            if (HaunchDepth > 0)
+            {
+                AllBolts = AllBolts.Where(b => (b.Point - Frame.DrawEnd).Dot(Frame.DirectionZ) < 0).ToList();
+                along -= Frame.DirectionZ * HaunchDepth;
+            }
             foreach (var bolt in AllBolts)
                 bolt.Point += along;
         }
