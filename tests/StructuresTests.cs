@@ -118,6 +118,21 @@ namespace Tests
         }
     }
 
+    public class ConcreteRebarTests
+    {
+        // A cantilever retaining wall laid from (0,0,0) to (5,0,0) m: its footing 3 wide and 0.4
+        // thick at both edges, its stem 0.4 thick, 1.1 high over the footing's bottom:
+        // 3 x 0.4 + 0.4 x (1.1 - 0.4) = 1.48 m² along 5 m = 7.4 m³ of wall and footing.
+        [Fact]
+        public void RetainingWallOnALineMakesItsWallAndFooting()
+        {
+            var wall = new ZENTEZO.Structures.StructureElements.RetainWalls.RetainWallKonsol(new Vector3d(0, 0, 0), new Vector3d(5, 0, 0)) { TBaseRight = 0.4f };
+
+            Assert.Equal(5, wall.Length, 9);
+            Assert.Equal(7.4, FrameModelTests.Volume(wall.CreateSolid()), 4);
+        }
+    }
+
     public class IdenticalPartsTests
     {
         // Identical parts: two 6 m IPE 200 beams are one part and take one mark (PA1, the prefix
@@ -234,6 +249,17 @@ namespace Tests
             var verticals = truss.GetAllFrames().Except(truss.TopChordBeams).Except(truss.BottomChordBeams);
             Assert.Equal(new[] { 400.0, 700, 1000, 700, 400 }, verticals.OrderBy(f => f.Start.x).Select(f => System.Math.Round(f.Length, 1)));
             Assert.Equal(8, truss.Elements.Length);
+        }
+
+        // Its members take the catalogue's default I section, the first row of the section
+        // tables: IPE80 (EN 10365: h 80, b 46), chords, verticals and diagonals alike.
+        [Fact]
+        public void TemplateTrussMembersTakeTheCatalogueSection()
+        {
+            var truss = TrussManager.GetTruss()[0];
+            truss.CreateTruss(new Vector3d(0, 0, 0), new Vector3d(8000, 0, 0));
+
+            Assert.All(truss.GetAllFrames(), f => Assert.Equal(("IPE80", 80f, 46f), (f.Section.SectionName, ((WideFlangeSection)f.Section).h, ((WideFlangeSection)f.Section).b)));
         }
 
         // The main window's Copy of that truss laid from (0, 0, 3000) to (8000, 0, 3000), 5 m along
@@ -443,6 +469,17 @@ namespace Tests
 
     public class ColumnGroupJobTests
     {
+        // The upper half of an I 400 x 200 (tw 10, tf 20): a T 200 deep, A = 200·20 + 180·10 = 5800,
+        // centroid (4000·190 + 1800·90) / 5800 = 158.97 up, Iy = 200·20³/12 + 4000·31.03² +
+        // 10·180³/12 + 1800·68.97² = 17 407 126.
+        [Fact]
+        public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
+        {
+            var half = new HalfWideFlangeSection(new WideFlangeSection(400, 10, 20, 200));
+            Assert.Equal(5800, half.Area, 3);
+            Assert.Equal(17407126, half.MomentOfInertiaY, 5.0);
+        }
+
         // A four-angle built-up column from (1000, 2000, 0) up 3000: one part column of the group
         // section, standing from its base level 0 to 3000 and turned 90° (first dock, None), set
         // off from its point by ((0, by, 0) / 2 + (bx, 0, 0)) / 2 = (bx / 2, by / 4) of the
@@ -875,7 +912,7 @@ namespace Tests
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
-        static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
+        internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
     }
 }
