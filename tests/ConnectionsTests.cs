@@ -734,11 +734,14 @@ namespace Tests
                 joint.BoltEndPlate.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
-        // An IPE240 beam ending on a HEA200 column's face (x = 95) by the haunched end plate: the
-        // plate 20 thick on the column's face (x from 95 to 115, the beam cut there), 120 wide,
-        // from 20 over the beam (3140) to 20 under the haunch (2880 - 240 - 20 = 2620); the
-        // haunch 240 long from the plate (x from 115 to 355); the bolts at the T-stubs
-        // (y -/+ 120 / 4 = 30, z 3000 -/+ 115.1) on the plate's mid plane (x 105).
+        // An IPE240 beam (240 deep, 120 wide, web 6.2, flanges 9.8) ending on a HEA200 column's
+        // face (x = 95) by the haunched end plate: the plate 20 thick on the column's face (x from
+        // 95 to 115, the beam cut there), 120 wide, from 2 x 1.5 x (20 + 2) = 66 over the beam
+        // (3186) to 20 under the haunch (2880 - 240 - 20 = 2620); the haunch 240 long from the
+        // plate (x from 115 to 355); the top gusset 66 x 66 on the top flange (x 115 to 181, z
+        // 3120 to 3186); on the plate's mid plane (x 105), a quarter of the width off the web (y
+        // -/+ 30), the bolts: BoltTop 33 over the top flange (3153), BoltMidTop 33 under it
+        // (3120 - 9.8 - 33 = 3077.2), BoltBottom at the haunch's flange (3000 - 115.1 - 240).
         [Fact]
         public void HaunchedEndPlateIsBoltedAtTheBeamsFlanges()
         {
@@ -749,13 +752,19 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunch { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
-            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal(new[] { (95d, 115d), (-60d, 60d), (2620d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
-            var x = joint.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
-            Assert.Equal((115d, 355d), (x.Min(), x.Max()));
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3186d) }, Box(joint.EndPlate));
+            Assert.Equal(new[] { (115d, 355d), (2640d, 2880d) }, Box(joint.GussetTriangle));
+            Assert.Equal(new[] { (115d, 181d), (3120d, 3186d) }, Box(joint.GussetTop));
             Assert.Single(joint.Cuts);
-            Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) },
-                joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            (double, double, double)[] Points(ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltLinear bolts) => bolts.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (105d, -30d, 3153d), (105d, 30d, 3153d) }, Points(joint.BoltTop));
+            Assert.Equal(new[] { (105d, -30d, 3077.2), (105d, 30d, 3077.2) }, Points(joint.BoltMidTop));
+            Assert.Equal(new[] { (105d, -30d, 2644.9), (105d, 30d, 2644.9) }, Points(joint.BoltBottom));
         }
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the

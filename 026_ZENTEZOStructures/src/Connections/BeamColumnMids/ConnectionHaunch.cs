@@ -73,8 +73,10 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
 
         /// <summary>
         /// The beam's end plate on the column's face, the beam cut at it; the haunch under the
-        /// beam's end against the plate, the plate reaching down over it; the bottom bolts through
-        /// the plate; the plates welded to the beam and the haunch's to the end plate.
+        /// beam's end against the plate, the plate reaching down over it and up over the beam by
+        /// twice the top bolts' edge distance (2 x 1.5 x (20 + 2) = 66 for M20); the bolts
+        /// through the plate: BoltTop over the top flange, BoltMidTop under it, BoltBottom at the
+        /// haunch's flange; the plates welded to the beam and the haunch's to the end plate.
         /// </summary>
         private void CreateBottomHaunch()
         {
@@ -86,13 +88,28 @@ namespace ZENTEZO.Structures.Connections.BeamColumnMids
             GussetTriangleBottomPlate = new PartGussetTriangleBottom(GetNextPartNumber(), this);
             GussetTriangle.LayHaunch(GussetTriangleBottomPlate, beam, FlangeColumnRight, false, true, EndPlate.Thickness);
             EndPlate.BottomDifference += (float)GussetTriangle.Height;
-            EndPlate.Lenght += (float)GussetTriangle.Height;
-            BoltBottom = new BoltFrameEndPlate("Haunch.BoltBottom", beam, EndPlate);
-            AddConnectionElementsInner(BoltBottom, new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate), new CutFrameElementPlane(beam, EndPlate, true));
+            EndPlate.Lenght += (float)GussetTriangle.Height + 66 - EndPlate.TopDifference;
+            EndPlate.TopDifference = 66;
+            BoltBottom = new BoltFrameEndPlate("Haunch.BoltBottom", beam, EndPlate) { HaunchDepth = GussetTriangle.Height };
+            BoltTop = new BoltFrameEndPlateDock(beam, DockMode.Upper, EndPlate);
+            BoltMidTop = new BoltFrameEndPlateDock(beam, DockMode.Under, EndPlate);
+            AddConnectionElementsInner(BoltBottom, BoltTop, BoltMidTop, new Weld(beam, EndPlate), new Weld(beam, GussetTriangle), new Weld(EndPlate, GussetTriangle), new Weld(beam, GussetTriangleBottomPlate), new Weld(EndPlate, GussetTriangleBottomPlate), new CutFrameElementPlane(beam, EndPlate, true));
         }
 
+        /// <summary>
+        /// The top gusset: a rib in the beam's web plane on its top flange against the end plate,
+        /// as long and as high as the plate reaches over the beam, as thick as the web; welded to
+        /// the beam and the plate.
+        /// </summary>
         private void CreateGussets()
         {
+            var beam = FlangeBeam;
+            GussetTop = new PartGussetRectangle(GetNextPartNumber(), this) { B = EndPlate.TopDifference, H = EndPlate.TopDifference, Thickness = (float)beam.Section.tw };
+            GussetTop.MainDirection = GussetTriangle.MainDirection;
+            GussetTop.TopDirection = -GussetTriangle.TopDirection;
+            GussetTop.Normal = GussetTop.MainDirection.Cross(GussetTop.TopDirection).Normalize();
+            GussetTop.center = GussetTriangle.Position + GussetTop.TopDirection * beam.Height;
+            AddConnectionElementsInner(GussetTop, new Weld(beam, GussetTop), new Weld(EndPlate, GussetTop));
         }
 
         public override void SetDefaults()
