@@ -696,7 +696,7 @@ namespace Tests
         }
 
         // The column haunch makes its parts once (SetDefaults): laid again, Beam2's end plate
-        // keeps the 25 the user gave it, on the beam's end at 115: x from 115 - 25 = 90 to 115.
+        // keeps the 25 the user gave it, on the column's face: x from 95 to 95 + 25 = 120.
         [Fact]
         public void ColumnHaunchKeepsTheUsersPartSizesWhenLaidAgain()
         {
@@ -712,7 +712,31 @@ namespace Tests
             joint.EndPlate2.Thickness = 25;
             joint.SetParts();
             var x = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
-            Assert.Equal((90d, 115d), (x.Min(), x.Max()));
+            Assert.Equal((95d, 120d), (x.Min(), x.Max()));
+        }
+
+        // Beams from a HEA200 column's axis: the column haunch stands Beam2's end plate on the
+        // column's face (x from 190 / 2 = 95 to 95 + 20 = 115) and its haunch against the plate
+        // (x from 115 to 115 + 240 = 355).
+        [Fact]
+        public void ColumnHaunchStandsItsPlatesOnTheColumnsFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            double[] X(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var x = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
+                return new[] { x.Min(), x.Max() };
+            }
+            Assert.Equal(new[] { 95d, 115d }, X(joint.EndPlate2));
+            Assert.Equal(new[] { 115d, 355d }, X(joint.GussetTriangle2));
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end

@@ -174,7 +174,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// <summary>
         /// The beam's end plate, on the plate its connection made, of the end plate's defaults
         /// when it has none yet (20 thick, as wide as the beam, 20 over it), reaching 20 under its
-        /// haunch, welded to the beam and the haunch.
+        /// haunch, welded to the beam and the haunch; at a column, on the column's face, the beam
+        /// cut at it and the haunch against it.
         /// </summary>
         internal static void LayEndPlate(DetailBase connection, PartPlateFrameEndRectangle endplate, string name, Frame beam, PartGussetTriangle gusset, PartGussetTriangleBottom plate)
         {
@@ -189,6 +190,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
                 endplate.Lenght += (float)gusset.Height;
             }
             connection.AddConnectionElementsInner(new Weld(beam, endplate), new Weld(endplate, gusset), new Weld(endplate, plate));
+            if ((endplate.OnColumnFace = (connection as DoubleBeamColumnHaunchBase)?.Column) == null)
+                return;
+            gusset.LayAtBeamEnd(beam, endplate.OnColumnFace, false, true, endplate.Thickness);
+            connection.AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(beam, endplate, true));
         }
 
         /// <summary>
