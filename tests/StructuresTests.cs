@@ -446,6 +446,23 @@ namespace Tests
         // The upper half of an I 400 x 200 (tw 10, tf 20): a T 200 deep, A = 200·20 + 180·10 = 5800,
         // centroid (4000·190 + 1800·90) / 5800 = 158.97 up, Iy = 200·20³/12 + 4000·31.03² +
         // 10·180³/12 + 1800·68.97² = 17 407 126.
+        // A double channel 200 x 75 (tw 6, tf 8) backs 16 apart on a 6 m beam along x: each
+        // channel a member of A = 2·75·8 + 184·6 = 2304, its outline's middle 8 + 75 / 2 = 45.5
+        // either side of the beam's axis; the group's details: its cover plates and the battens
+        // joining the two channels.
+        [Fact]
+        public void DoubleChannelGivesAMemberForEachChannelAndItsDetails()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionDoubleChannel(new ChannelSection(200, 6, 8, 75), 10);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), group, new FrameSteelMaterial("S235"));
+            var frames = ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection.CreateFramesFromGroupSection(group, beam);
+            Assert.Equal(new[] { -45.5, 45.5 }, frames.Select(f => System.Math.Round(f.StartPoint.y, 2)).OrderBy(y => y));
+            Assert.All(frames, f => Assert.Equal(2304, f.Section.Area, 3));
+            var details = group.CreateDetails(frames);
+            Assert.IsType<ZENTEZO.Structures.Connections.CoverPlate>(details[0]);
+            Assert.IsType<ZENTEZO.Structures.Details.BeamToBeamGroup>(details[1]);
+        }
+
         [Fact]
         public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
         {

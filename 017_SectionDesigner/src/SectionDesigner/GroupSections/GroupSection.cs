@@ -107,6 +107,22 @@ namespace SectionDesigner.GroupSections
             return MatrixDG.RotationZ(_rotationangle * Math.PI / 180) * MatrixDG.CreateTranslateMatrix(new Vector3d(_translate.X, _translate.Y, 0));
         }
 
+        /// <summary>
+        /// The part's section turned, flipped and docked as it lies in the group, its middle on
+        /// its origin, as a section of its own; RefY and RefZ: where that middle lies from the
+        /// part's place (Translate).
+        /// </summary>
+        public GeneralShapeSection CreateAnalysisSection(string name)
+        {
+            var data = GetSectionGraphicsData(SectionPolygonPointsType.HighQuality);
+            var b = data.GetBound();
+            double x = (b.Xmin + b.Xmax) / 2, y = (b.Ymin + b.Ymax) / 2;
+            data.Translate(new Vector2d(-x, -y));
+            var section = new GeneralShapeSection(data) { SectionName = name, RefY = x - _translate.X, RefZ = y - _translate.Y };
+            section.UpdateSectionMeshanicalProperty();
+            return section;
+        }
+
         public virtual GroupSectionPart CreateCopy()
         {
             return new GroupSectionPart(_section) { _translate = _translate, _rotationangle = _rotationangle, _flipx = _flipx, _flipy = _flipy, _dockx = _dockx, _docky = _docky, Name = Name, _baseline = _baseline, BuildUpParameter = BuildUpParameter.CreateCopy() };

@@ -109,5 +109,18 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// </summary>
         public float AraMesafe { get =>B ; set => B= value; }
         public float AraMesafeSide { get; set; }
+
+        public override DetailBase[] CreateDetails(Frame[] frames)
+        {
+            var arayeri = AraMesafe;
+            // The spacing is 70 only while the detail is initialised. The previous value is put
+            // back right after.
+            AraMesafe = 70;
+            var detail2 = new BeamToBeamGroup();
+            detail2.for_group_Initialiaze(frames);
+            AraMesafe = arayeri;
+            return new DetailBase[]{
+                detail2};
+        }
     }
 }

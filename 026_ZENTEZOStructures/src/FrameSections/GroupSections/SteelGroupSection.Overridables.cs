@@ -14,6 +14,5 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
     public abstract partial class SteelGroupSection
     {
         public virtual DetailBase[] CreateDetails(Frame[] frames) { return default; }
-        public virtual DetailBase[] CreateDetails(Frame mainframe, Frame[] frames) { return CreateDetails(frames); }
     }
 }

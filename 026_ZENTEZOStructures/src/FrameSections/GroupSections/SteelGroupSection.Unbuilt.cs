@@ -26,74 +26,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         }
 
         /// <summary>
-        /// One frame per part, in Parts order. Each frame copies the main frame's end points,
-        /// story, type, material and gusset plate.
-        /// </summary>
-        public static Frame[] CreateFramesFromGroupSection(SteelGroupSection groupsection,Frame mainframe)
-        {
-            
-            var frames=new Frame[groupsection.Parts.Count];
-            for (int i = 0; i < groupsection.Parts.Count; i++)
-            {
-                var frame = CreateFrameFromPart(groupsection, groupsection.Parts[i],mainframe);
-                frames[i]=frame;
-            }
-            return frames;
-        }
-
-        public static Frame CreateFrameFromPart(SteelGroupSection groupsection,SectionDesigner.GroupSections.GroupSectionPart part,Frame mainframe)
-        {
-            var newframe = new Frame(mainframe.P1Id, mainframe.P2Id, mainframe.Story, mainframe.FrameType);
-
-            var sect = part.CreateAnalysisSection("");
-            newframe.AnalysisSection = sect;
-
-
-            newframe.Material = mainframe.Material;
-            newframe.GussetPlate = mainframe.GussetPlate;
-            return newframe;
-
-        }
-
-        public static Frame[] CreateFramesFromGroupSection_originalsection(SteelGroupSection groupsection, Frame mainframe)
-        {
-            var frames = new Frame[groupsection.Parts.Count];
-            for (int i = 0; i < groupsection.Parts.Count; i++)
-            {
-                var frame = CreateFrameFromPart_OriginalSection(groupsection, groupsection.Parts[i], mainframe);
-                frames[i] = frame;
-            }
-            return frames;
-        }
-
-        /// <summary>
-        /// The analysis section is built with the part angle set to 0, and the angle is restored
-        /// afterwards.
-        /// </summary>
-        public static Frame CreateFrameFromPart_OriginalSection(SteelGroupSection groupsection, SectionDesigner.GroupSections.GroupSectionPart part, Frame mainframe)
-        {
-            var newframe = new Frame(mainframe.P1Id, mainframe.P2Id, mainframe.Story, mainframe.FrameType);
-            var OriginalAngle = part.Angle;
-            part.Angle = 0;
-            var sect = part.CreateAnalysisSection("");
-            part.Angle = OriginalAngle;
-            // The reference point is moved by the base line start. For example, RefY 50 and start
-            // X 120 give 170.
-            sect.RefY = sect.RefY + part.BaseLine.Start.X;
-            sect.RefZ = sect.RefZ+part.BaseLine.Start.Y;
-            newframe.AnalysisSection = sect;
-            newframe.Material = mainframe.Material;
-            newframe.GussetPlate = mainframe.GussetPlate;
-            return newframe;
-
-        }
-
-        /// <summary>
-        /// These settings are passed to DetailBuildUp_v2 in CreateDetails.
-        /// </summary>
-        public BuildUpSectionParameter DetailSetting { get; set; } = new BuildUpSectionParameter();
-
-        /// <summary>
         /// Both are filled by GetMaxThicknes and read by GetAiscCompressionEffectiveArea. They stay
         /// 0 until GetMaxThicknes has run.
         /// </summary>
@@ -106,12 +38,6 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             {
                 return base.BuildUpSectionParameters;
             }
-        }
-
-        public virtual DetailBase[] CreateDetails(Frame mainframe, Frame[] frames)
-        {
-            var detail = new DetailBuildUp_v2(mainframe, frames, DetailSetting);
-            return new DetailBase[1] { detail };
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using CoreApi.Design.SectionClass;
 using SectionDesigner;
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -171,6 +172,90 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         {
             // creat baseline always
             CreateBaseLine();
+        }
+
+        /// <summary>
+        /// One frame per part, in Parts order. Each frame runs along the main frame, moved to its
+        /// part's place in the group, with the part's section and the main frame's material.
+        /// </summary>
+        public static Frame[] CreateFramesFromGroupSection(SteelGroupSection groupsection,Frame mainframe)
+        {
+            
+            var frames=new Frame[groupsection.Parts.Length];
+            for (int i = 0; i < groupsection.Parts.Length; i++)
+            {
+                var frame = CreateFrameFromPart(groupsection, groupsection.Parts[i],mainframe);
+                frames[i]=frame;
+            }
+            return frames;
+        }
+
+        public static Frame CreateFrameFromPart(SteelGroupSection groupsection,SectionDesigner.GroupSections.GroupSectionPart part,Frame mainframe)
+        {
+            var sect = part.CreateAnalysisSection("");
+            sect.RefY = sect.RefY + part.TranslateX;
+            sect.RefZ = sect.RefZ + part.TranslateY;
+            var newframe = CreatePartFrame(groupsection, sect, mainframe);
+            newframe.AnalysisSection = sect;
+
+
+            newframe.Material = mainframe.Material;
+            return newframe;
+
+        }
+
+        public static Frame[] CreateFramesFromGroupSection_originalsection(SteelGroupSection groupsection, Frame mainframe)
+        {
+            var frames = new Frame[groupsection.Parts.Length];
+            for (int i = 0; i < groupsection.Parts.Length; i++)
+            {
+                var frame = CreateFrameFromPart_OriginalSection(groupsection, groupsection.Parts[i], mainframe);
+                frames[i] = frame;
+            }
+            return frames;
+        }
+
+        /// <summary>
+        /// The analysis section is built with the part angle set to 0, and the angle is restored
+        /// afterwards.
+        /// </summary>
+        public static Frame CreateFrameFromPart_OriginalSection(SteelGroupSection groupsection, SectionDesigner.GroupSections.GroupSectionPart part, Frame mainframe)
+        {
+            var OriginalAngle = part.Angle;
+            part.Angle = 0;
+            var sect = part.CreateAnalysisSection("");
+            part.Angle = OriginalAngle;
+            // The reference point is moved by the base line start. For example, RefY 50 and start
+            // X 120 give 170.
+            sect.RefY = sect.RefY + part.BaseLine.Start.X;
+            sect.RefZ = sect.RefZ+part.BaseLine.Start.Y;
+            var newframe = CreatePartFrame(groupsection, sect, mainframe);
+            newframe.AnalysisSection = sect;
+            newframe.Material = mainframe.Material;
+            return newframe;
+
+        }
+
+        /// <summary>
+        /// A frame along the main frame, moved along its local y and z from its axis (the middle
+        /// of the group's outline) to the part's middle (the section's RefY, RefZ in the group).
+        /// </summary>
+        private static Frame CreatePartFrame(SteelGroupSection groupsection, GeneralShapeSection sect, Frame mainframe)
+        {
+            var b = groupsection.getinnershapedatanotcentered(SectionPolygonPointsType.LowQuality).GetBound();
+            var ofset = mainframe.DirectionY * (sect.RefY - (b.Xmin + b.Xmax) / 2) + mainframe.DirectionZ * (sect.RefZ - (b.Ymin + b.Ymax) / 2);
+            return new Frame(mainframe.StartPoint + ofset, mainframe.EndPoint + ofset);
+        }
+
+        /// <summary>
+        /// These settings are passed to DetailBuildUp_v2 in CreateDetails.
+        /// </summary>
+        public BuildUpSectionParameter DetailSetting { get; set; } = new BuildUpSectionParameter();
+
+        public virtual DetailBase[] CreateDetails(Frame mainframe, Frame[] frames)
+        {
+            var detail = new DetailBuildUp_v2(mainframe, frames, DetailSetting);
+            return new DetailBase[1] { detail };
         }
     }
 

@@ -1,6 +1,7 @@
 using ZENTEZO.FiniteElements;
 using ZENTEZO.Numerics;
 using ZENTEZO.Structures.Connections;
+using ZENTEZO.Structures.Details;
 using ZENTEZO.Structures.FrameSections.SingleSections;
 using ZENTEZO.Structures.Materials;
 using ZENTEZO.Structures.StructureElements.Frames;
@@ -130,5 +131,15 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
         public float SpaceY { get => OfsetY; set { OfsetY = value; UpdateSection(); } }
 
+        public override DetailBase[] CreateDetails(Frame mainframe, Frame[] frames)
+        {
+            // Needs at least five frames. Frame 1's P2 anchors the stiffener detail with frames 3
+            // and 4.
+            var detail = new DetailBuildUp(mainframe, frames[0], BuildUp.BuildupType.FlangeCover);
+            var detail2 = new DetailBuildUp(frames[1], frames[2], BuildUp.BuildupType.IPlate);
+            var detail3 = new DetailBuildUp(frames[1].P2, frames[3], BuildUp.BuildupType.IStiff, frames[4]);
+
+            return new DetailBase[3] { detail, detail2, detail3 };
+        }
     }
 }

@@ -109,5 +109,16 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         /// the parts are laid out again.
         /// </summary>
         public float Spacing { get => GussetPlateThickness; set => SetGussetPlateThickness(value); }
+
+        public override DetailBase[] CreateDetails(Frame[] frames)
+        {
+            var detail0 = new Connections.CoverPlate();
+            detail0.for_group_Initialiaze(frames);
+            var detail1 = new BeamToBeamGroup();
+            detail1.for_group_Initialiaze(frames);
+            // The cover plate detail always comes first in the returned array, and the
+            // beam-to-beam detail second.
+            return new DetailBase[]{detail0,detail1 };
+        }
     }
 }

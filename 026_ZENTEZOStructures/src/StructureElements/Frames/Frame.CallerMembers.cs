@@ -11,6 +11,16 @@ namespace ZENTEZO.Structures.StructureElements.Frames
     {
         public bool AddHoles { get; set; }
 
+        /// <summary>
+        /// The section the member is analysed with (its section).
+        /// </summary>
+        public SectionDesigner.GeometricSection AnalysisSection { get => Section; set => Section = value; }
+
+        /// <summary>
+        /// The end point.
+        /// </summary>
+        public Vector3d P2 => EndPoint;
+
         public ArcDirection ArcDir { get; set; }
 
         public float ArcRadius { get; set; }
