@@ -489,6 +489,18 @@ namespace Tests
             Assert.IsType<ZENTEZO.Structures.Details.BeamToBeamGroup>(details[1]);
         }
 
+        // A double channel girt of channels 200 x 75 (tw 6, tf 8), each laid with its mirror toe
+        // to toe, the top pair standing on the bottom one: A = 4 · 2304 = 9216; each channel
+        // about its own axis 2(75·8³/12 + 600·96²) + 6·184³/12 = 14 180 352, 100 off the
+        // girt's: Iy = 4(14 180 352 + 2304·100²) = 148 881 408.
+        [Fact]
+        public void DoubleChannelGirtStandsItsTopPairOnItsBottomPair()
+        {
+            var girt = new ZENTEZO.Structures.FrameSections.GroupSections.DoubleChannelGirt(new ChannelSection(200, 6, 8, 75), new ChannelSection(200, 6, 8, 75));
+            Assert.Equal(9216, girt.Area, 3);
+            Assert.Equal(148881408, girt.MomentOfInertiaY, 5.0);
+        }
+
         [Fact]
         public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
         {

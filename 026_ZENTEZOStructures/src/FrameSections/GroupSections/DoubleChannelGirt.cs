@@ -32,6 +32,7 @@ public partial class DoubleChannelGirt : SteelGroupSection
 
         TopChannel = topsection;
         BottomChannel = bottomsection;
+        UpdateSection();
     }
 
     #endregion ctor
@@ -74,14 +75,13 @@ public partial class DoubleChannelGirt : SteelGroupSection
     /// </summary>
     protected override void CreateParts()
     {
-        ZENTEZO.Structures.Materials.FrameMaterial material = GetFrameMaterial();
-
-        // A missing top channel is looked up by Name first, then built from the material's elastic
-        // modulus and yield stress. The top part is added before the bottom one.
+        parts.Clear();
+        // A missing top channel is the catalogue's channel of the group's Name, standing over
+        // the web. The top part is added before the bottom one.
         if (TopChannel == null)
         {
             TopChannel = ChannelSection.FindByName(Name);
-            if (TopChannel == null) TopChannel = (new ZENTEZO.Engine.Sections().GetChannelGirtSection(material.ModulusofElasticity, material.YieldStress, Name)); ;
+            TopChannel.ModelingInformation = new ChannelModelingInformation { PositionType = TSectionPositionType.OverWeb };
         }
         base.AddPart(TopChannel);
 

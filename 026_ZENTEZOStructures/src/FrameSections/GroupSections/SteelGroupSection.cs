@@ -137,15 +137,17 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
         public void SetGroupSectionPart(GeometricSection section, string name) => namedsections[name] = section;
 
         /// <summary>
-        /// Adds the section as a part at its own place; with bReplication its mirror image
+        /// Adds the section as a part at its own place (a channel over the web standing on the
+        /// group's line, a normal one hanging under it); with bReplication its mirror image
         /// joins it at its far (right) side, as two channels toe to toe.
         /// </summary>
         protected void AddPart(GeometricSection section)
         {
-            var part = new GroupSectionPart(section);
+            var position = (section as ChannelSection)?.ModelingInformation.PositionType;
+            var part = new GroupSectionPart(section) { DockY = position == TSectionPositionType.OverWeb ? PartsDockY.Bottom : position == TSectionPositionType.Normal ? PartsDockY.Top : PartsDockY.Center };
             parts.Add(part);
             if (bReplication)
-                parts.Add(new GroupSectionPart(section) { FlipY = true, DockX = PartsDockX.Left, TranslateX = part.GetSectionGraphicsData(SectionPolygonPointsType.LowQuality).GetBound().Xmax });
+                parts.Add(new GroupSectionPart(section) { FlipY = true, DockX = PartsDockX.Left, DockY = part.DockY, TranslateX = part.GetSectionGraphicsData(SectionPolygonPointsType.LowQuality).GetBound().Xmax });
         }
 
         /// <summary>

@@ -6,6 +6,11 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public int AngleZ { get; set; }
 
         /// <summary>
+        /// How the channel stands in a group (GroupSections.TSectionPositionType).
+        /// </summary>
+        public ChannelModelingInformation ModelingInformation { get; set; } = new ChannelModelingInformation();
+
+        /// <summary>
         /// The flange width (b).
         /// </summary>
         public float B { get => b; set => b = value; }
@@ -52,5 +57,10 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             var row = System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == name) as DataBases.ArcelorSection;
             return row?.CreateShapeCopy() as ChannelSection;
         }
+    }
+
+    public class ChannelModelingInformation
+    {
+        public GroupSections.TSectionPositionType PositionType { get; set; }
     }
 }
