@@ -81,7 +81,7 @@ public partial class DoubleChannelGirt : SteelGroupSection
         if (TopChannel == null)
         {
             TopChannel = ChannelSection.FindByName(Name);
-            TopChannel.ModelingInformation = new ChannelModelingInformation { PositionType = TSectionPositionType.OverWeb };
+            TopChannel.ModelingInformation.PositionType = TSectionPositionType.OverWeb;
         }
         base.AddPart(TopChannel);
 

@@ -6,9 +6,12 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public int AngleZ { get; set; }
 
         /// <summary>
-        /// How the channel stands in a group (GroupSections.TSectionPositionType).
+        /// How the channel stands in a group (GroupSections.TSectionPositionType), held by the
+        /// channel itself so that its copies hold their own.
         /// </summary>
-        public ChannelModelingInformation ModelingInformation { get; set; } = new ChannelModelingInformation();
+        public ChannelModelingInformation ModelingInformation => new ChannelModelingInformation(this);
+
+        internal GroupSections.TSectionPositionType positiontype;
 
         /// <summary>
         /// The flange width (b).
@@ -61,6 +64,10 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
 
     public class ChannelModelingInformation
     {
-        public GroupSections.TSectionPositionType PositionType { get; set; }
+        private readonly ChannelSection channel;
+
+        public ChannelModelingInformation(ChannelSection channel) => this.channel = channel;
+
+        public GroupSections.TSectionPositionType PositionType { get => channel.positiontype; set => channel.positiontype = value; }
     }
 }
