@@ -9,7 +9,11 @@ using System;
 using System.Linq;
 
 // Members of SteelGroupSection that nothing calls, written against an API no part holds:
-// left out of the build (ZENTEZO.Structures.csproj); moved here unchanged from SteelGroupSection.cs.
+// GetGroupSections makes SectionDoubleChannelWideFlange and SectionChannelWideFlange2 (left out);
+// the AISC values read each part's flange and web infos (GetFlangeInfo, GetWebLenght,
+// GetAltLeft, CalculateIntersectionAngle, WebStatus) and a default analysis material's Fc, which
+// no section holds. Left out of the build (ZENTEZO.Structures.csproj); moved here unchanged from
+// SteelGroupSection.cs.
 namespace ZENTEZO.Structures.FrameSections.GroupSections
 {
     public abstract partial class SteelGroupSection
