@@ -6,6 +6,14 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         public int AngleZ { get; set; }
 
         /// <summary>
+        /// How the channel stands in a group (GroupSections.TSectionPositionType), held by the
+        /// channel itself so that its copies hold their own.
+        /// </summary>
+        public ChannelModelingInformation ModelingInformation => new ChannelModelingInformation(this);
+
+        internal GroupSections.TSectionPositionType positiontype;
+
+        /// <summary>
         /// The flange width (b).
         /// </summary>
         public float B { get => b; set => b = value; }
@@ -52,5 +60,14 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             var row = System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == name) as DataBases.ArcelorSection;
             return row?.CreateShapeCopy() as ChannelSection;
         }
+    }
+
+    public class ChannelModelingInformation
+    {
+        private readonly ChannelSection channel;
+
+        public ChannelModelingInformation(ChannelSection channel) => this.channel = channel;
+
+        public GroupSections.TSectionPositionType PositionType { get => channel.positiontype; set => channel.positiontype = value; }
     }
 }
