@@ -927,6 +927,10 @@ namespace ZENTEZO.Structures.Connections
             SetPartsInner();
             AddConnectionElementsInner(GetAllElements().Concat(GetPropertyElements()).ToArray());
             AddConnectionElementsInner(parts.Select(x => x.CreateSettingWeld()).Where(x => x != null).ToArray());
+            // Before the secondary operations, the acts the members hold record this connection.
+            foreach (var frame in ConnectionStructureElements.OfType<StructureElements.Frames.Frame>())
+                foreach (var act in frame.SetFeedBack.BeforeSecondaryOperationActs.Where(a => !a.Relations.Any(r => r.Element == this && r.Frame == frame)))
+                    act.Add(this, frame, ConnectionType);
             // The parts first: the connectors and the cuts are laid out on them.
             foreach (var element in parts.Cast<ConnectionElement>().Concat(connector).Concat(cuts).ToArray())
                 element.Create();

@@ -4,6 +4,8 @@ using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using System.Runtime.CompilerServices;
 
+using ZENTEZO.Structures.Connections.ConnectionsExplorer;
+
 namespace ZENTEZO.Structures.Connections.BeamSplices
 {
     public partial class BeamHaunchBottomPlate
@@ -12,6 +14,21 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         /// The connection's parts are its own members; SetPartsInner reaches them as Part.X.
         /// </summary>
         private BeamHaunchBottomPlate Part => this;
+
+        /// <summary>
+        /// The column under the apex, when the joint is given one (none by default); its member
+        /// holds the joint's act as the beams do.
+        /// </summary>
+        public StructureElements.Frames.Frame Column { get; set; }
+
+        /// <summary>
+        /// Plates inside the H section where the beams meet; made with the parts but
+        /// internal, so not laid as the public parts are.
+        /// </summary>
+        internal PartPlateHSectionPointInterSectionElement PlateTop { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateBottom { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateRight { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateLeft { get; set; }
 
         public PartGussetTriangle GussetTriangle1
         {

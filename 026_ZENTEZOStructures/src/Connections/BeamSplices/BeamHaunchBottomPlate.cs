@@ -3,6 +3,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionsExplorer;
 using System.Runtime.CompilerServices;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 
@@ -34,6 +35,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             {
                 Part.EndPlate1 = new PartPlateFrameEndRectangle();
                 Part.EndPlate2 = new PartPlateFrameEndRectangle();
+                Part.PlateTop = new PartPlateHSectionPointInterSectionElement();
+                Part.PlateBottom = new PartPlateHSectionPointInterSectionElement();
+                Part.PlateRight = new PartPlateHSectionPointInterSectionElement();
+                Part.PlateLeft = new PartPlateHSectionPointInterSectionElement();
 
                 Part.GussetTriangle1 = new PartGussetTriangle();
                 Part.GussetTriangle2 = new PartGussetTriangle();
@@ -88,6 +93,13 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
             SetConnectionStructureElements(Part.Beam1, Part.Beam2);
+            if (Part.Beam1 != null)
+                Part.Beam1.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
+            if (Part.Beam2 != null)
+                Part.Beam2.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
+
+            if (Part.Column != null)
+                Part.Column.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
         }
 
 

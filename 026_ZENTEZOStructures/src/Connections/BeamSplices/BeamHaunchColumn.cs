@@ -2,6 +2,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
+using ZENTEZO.Structures.Connections.ConnectionsExplorer;
 using ZENTEZO.Structures.StructureElements.Frames;
 using System.Runtime.CompilerServices;
 
@@ -43,6 +44,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             base.SetDefaults();
             Part.EndPlate1 = new PartPlateFrameEndRectangle();
             Part.EndPlate2 = new PartPlateFrameEndRectangle();
+            Part.PlateTop = new PartPlateHSectionPointInterSectionElement();
+            Part.PlateBottom = new PartPlateHSectionPointInterSectionElement();
+            Part.PlateRight = new PartPlateHSectionPointInterSectionElement();
+            Part.PlateLeft = new PartPlateHSectionPointInterSectionElement();
 
             Part.GussetTriangle1 = new PartGussetTriangle();
             Part.GussetTriangle2 = new PartGussetTriangle();
@@ -85,6 +90,13 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         protected override void SetConstraint(ConctraintFeedBack feedback)
         {
             SetConnectionStructureElements(Part.Column, Part.Beam1, Part.Beam2);
+            if (Part.Beam1 != null)
+                Part.Beam1.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
+            if (Part.Beam2 != null)
+                Part.Beam2.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
+
+            if (Part.Column != null)
+                Part.Column.SetFeedBack.AddBeforeSecondaryOperationAct(feedback);
         }
 
 

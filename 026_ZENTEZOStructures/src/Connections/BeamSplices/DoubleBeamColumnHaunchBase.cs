@@ -5,6 +5,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.Connectors.BoltConnectors;
 using ZENTEZO.Structures.Connections.ConnectionParts.Others;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Connections.ConnectionsExplorer;
 using ZENTEZO.Structures.FemModels;
 using ZENTEZO.Structures.Connections.Connectors.Welds;
 using System.Runtime.CompilerServices;
@@ -124,6 +125,22 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
                 return false;
             }
 
+
+            // The old members drop the act registered under 999999 while these properties still
+            // refer to them; after CreateConnection they refer to the new members.
+            if (Column != null)
+                Column.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
+
+
+            if (Beam1 != null)
+                Beam1.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
+
+
+            if (Beam2 != null)
+                Beam2.SetFeedBack.RemoveBeforeSecondaryOperationAct(999999);
+
+
+
             CreateConnection(column, beam1, beam2);
 
             return true;
@@ -142,6 +159,14 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             get; [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
+        /// <summary>
+        /// Plates inside the column's H section where the beams meet it; made with the parts
+        /// but internal, so not laid as the public parts are.
+        /// </summary>
+        internal PartPlateHSectionPointInterSectionElement PlateTop { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateBottom { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateRight { get; set; }
+        internal PartPlateHSectionPointInterSectionElement PlateLeft { get; set; }
         public SteelColumn Column
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
