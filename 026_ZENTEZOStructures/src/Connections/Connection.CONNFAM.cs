@@ -68,6 +68,26 @@ namespace ZENTEZO.Structures.Connections
         public List<object> ConnectedEditObjects { get; } = new List<object>();
 
         /// <summary>
+        /// A parameter of one frame, required once, holding the member given (none when null).
+        /// </summary>
+        protected ConnectionCreaterParameterElement GetConstructorParameter(StructureElements.Frames.Frame frame)
+        {
+            return new ConnectionCreaterParameterElement("Frame", "Frame of connection", "Frame", "Frame of connection", ConnectionCreaterParameterBase.Condition.RequiredOnce)
+            {
+                Type = ConnectionCreaterParameterElement.ConAttachedElementType.Frame,
+                SelectedElements = frame == null ? new StructureElements.StructureElement[0] : new StructureElements.StructureElement[] { frame },
+            };
+        }
+
+        /// <summary>
+        /// The first element the user selected for the parameter (null when none).
+        /// </summary>
+        protected StructureElements.StructureElement GetParameter(ConnectionCreaterParameterBase parameter)
+        {
+            return (parameter as ConnectionCreaterParameterElement)?.SelectedElements.FirstOrDefault();
+        }
+
+        /// <summary>
         /// The frames the user selected for the named parameter.
         /// </summary>
         protected StructureElements.Frames.Frame[] GetFrames(string name, ConnectionCreaterParameterBase[] parameters)

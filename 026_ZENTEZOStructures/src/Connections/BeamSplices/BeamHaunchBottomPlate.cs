@@ -168,6 +168,14 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             DoubleBeamColumnHaunchBase.LayEndPlate(this, Part.EndPlate1, "HB.EndPlate1", Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
             DoubleBeamColumnHaunchBase.LayEndPlate(this, Part.EndPlate2, "HB.EndPlate2", Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
+
+            // Re-pointed after geometry so Consistency tracks the current Ref objects.
+            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
+            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
+            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
+            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
+            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
+            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
         }
 
     }

@@ -166,6 +166,15 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             LayEndPlate(this, Part.EndPlate1, "HBC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
             LayEndPlate(this, Part.EndPlate2, "HBC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
+
+            // Re-pointed here so Consistency tracks the Ref objects as they stand after geometry
+            // is applied.
+            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
+            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
+            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
+            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
+            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
+            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
         }
 
     }

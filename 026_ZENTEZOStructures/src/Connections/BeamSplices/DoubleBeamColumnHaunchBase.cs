@@ -96,28 +96,25 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionCreaterParameterBase[] GetConstructorparameter()
         {
-            return new[] { "Column", "Beam1", "Beam2" }.Select(n => new ConnectionCreaterParameterElement(n, n + " of connection", "Frame", "Frame of connection", ConnectionCreaterParameterBase.Condition.RequiredOnce)
-            {
-                Type = ConnectionCreaterParameterElement.ConAttachedElementType.Frame,
-            }).ToArray();
+            return new[] { GetConstructorParameter(Column), GetConstructorParameter(Beam1), GetConstructorParameter(Beam2) };
         }
 
 
         /// <summary>
-        /// Returns false and changes nothing when any of the three frames is not given or is not
-        /// of its member type.
+        /// Returns false and changes nothing when fewer than three parameters are given or any of
+        /// the first three fails to resolve to its member type. Entries past the third are ignored.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CreateWithConcturcutionparameters(ConnectionCreaterParameterBase[] parameters)
         {
-            if (parameters == null)
+            if (parameters == null || parameters.Length < 3)
             {
                 return false;
             }
 
-            var column = GetFrames("Column", parameters).FirstOrDefault() as SteelColumn;
-            var beam1 = GetFrames("Beam1", parameters).FirstOrDefault() as SteelBeam;
-            var beam2 = GetFrames("Beam2", parameters).FirstOrDefault() as SteelBeam;
+            var column = GetParameter(parameters[0]) as SteelColumn;
+            var beam1 = GetParameter(parameters[1]) as SteelBeam;
+            var beam2 = GetParameter(parameters[2]) as SteelBeam;
 
 
             if (column == default || beam1 == default || beam2 == default)
