@@ -107,6 +107,45 @@ namespace Tests
             Assert.Equal(4, anchors.Length);
             Assert.All(anchors, a => Assert.Equal((134, 139), (System.Math.Abs(a.X - 6000), System.Math.Abs(a.Y))));
         }
+
+        // A circle column base whose anchors were set to 6 rays on R 100, copied 6000 along x:
+        // the copy keeps the 6 anchors on R 100, the second at 60°: (100 cos 60°, 100 sin 60°) =
+        // (50, 86.603).
+        [Fact]
+        public void CopyingACircleColumnBaseKeepsItsAnchorLayout()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFCircle);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+            var circle = (ConnectionCFCircleBase)structure.Connections.Single();
+            (circle.Anchor.R, circle.Anchor.N) = (100, 6);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[] { circle },
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(6000, 0, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ConnectionCFCircle>(Assert.Single(result.CopyiedConnection)).Anchor;
+            Assert.Equal((100f, 6), (copy.R, copy.BoltsPositions.Length));
+            Assert.Equal((50, 86.603), (System.Math.Round(copy.BoltsPositions[1].x, 3), System.Math.Round(copy.BoltsPositions[1].y, 3)));
+        }
+
+        // A column base's 2 x 2 anchors set 150 and 120 apart, the group copied on its own
+        // (CreateCopy): the copy's anchors stand at x 0 and 150, y 0 and 120.
+        [Fact]
+        public void CopiedAnchorGroupKeepsItsSpacings()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var columnbase = new ConnectionCF1 { Structure = structure, Anchor = new AnchorFoundBasePlateBox(24, 2, 2) };
+            columnbase.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            (columnbase.Anchor.Distances1, columnbase.Anchor.Distances2) = (new[] { 150f }, new[] { 120f });
+
+            var copy = (AnchorFoundBasePlateBox)columnbase.Anchor.CreateCopy();
+            Assert.Equal(new[] { 0f, 150f, 0f, 120f }, copy.getX().Concat(copy.getY()));
+        }
     }
 }
 

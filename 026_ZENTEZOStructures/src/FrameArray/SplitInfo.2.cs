@@ -197,5 +197,7 @@ public partial class SplitInfo : AutoSavable, ICloneable
         MeshDirection = MeshDirection.CreateCopy(),
         LinearProjectOnCurve = LinearProjectOnCurve,
         IsRealDistance = IsRealDistance,
+        Values = [.. Values],
+        RayCount = RayCount,
     };
 }

@@ -11,7 +11,7 @@ namespace ZENTEZO.Structures.Saving
     /// <summary>
     /// The saved data of one object in the part savers' text: its type and the values of its
     /// fields that are numbers, texts or enums, or arrays of numbers or enums ("1,2,3") (those of
-    /// its struct fields and of the plain objects it holds alone under "field.name"), and, as
+    /// its struct fields and of the plain objects and splits it holds alone under "field.name"), and, as
     /// "@index", the fields that hold objects saved in the same chain (lists of them as
     /// "@i,@j"; "#index" for an object of a list given beside the chain, such as the model's
     /// elements), chained to the data of the object saved before it (GetSwapDatas). A chain reads
@@ -115,7 +115,7 @@ namespace ZENTEZO.Structures.Saving
                     Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all, outside);
             else if (Reference(value) is string reference)
                 Values.Add(new KeyValuePair<string, string>(name, reference));
-            else if (value.GetType().BaseType == typeof(object) && !(value is IEnumerable) && name.Count(c => c == '.') < 3)
+            else if ((value.GetType().BaseType == typeof(object) || value is FrameArray.SplitInfo) && !(value is IEnumerable) && name.Count(c => c == '.') < 3)
                 foreach (var f in Fields(value.GetType()))
                     Add(name + "." + f.Name, f.FieldType, f.GetValue(value), all, outside);
             else if (value is IList list && list.Count > 0 && list.Cast<object>().All(o => Reference(o) != null))

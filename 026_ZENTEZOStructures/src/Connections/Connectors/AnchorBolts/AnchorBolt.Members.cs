@@ -71,7 +71,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts
         }
 
         /// <summary>
-        /// Gives the copy the group's place, material and a copy of its shape.
+        /// Gives the copy the group's place, material, a copy of its shape and its layout (radius and rays, or counts and spacings).
         /// </summary>
         protected void UpdateCopy(AnchorBolt copy)
         {
@@ -81,6 +81,13 @@ namespace ZENTEZO.Structures.Connections.Connectors.AnchorBolts
             copy.Plane2 = Plane2;
             copy.BoltMaterial = BoltMaterial;
             copy.IsExtentBoltLength = IsExtentBoltLength;
+            if (this is AnchorBoltRadial radial && copy is AnchorBoltRadial radialcopy)
+                (radialcopy.R, radialcopy.NRadial, radialcopy.StartOfsetStep, radialcopy.DeleteBoltIndex) = (radial.R, (FrameArray.SplitInfo)radial.NRadial?.Clone(), radial.StartOfsetStep, (int[])radial.DeleteBoltIndex?.Clone());
+            if (this is AnchorBoltLinear linear && copy is AnchorBoltLinear linearcopy)
+            {
+                (linearcopy.N1, linearcopy.N2, linearcopy.Distances1, linearcopy.Distances2, linearcopy.DeleteBoltIndex) = (linear.N1, linear.N2, (float[])linear.Distances1?.Clone(), (float[])linear.Distances2?.Clone(), (int[])linear.DeleteBoltIndex?.Clone());
+                (linearcopy.eDir1Start, linearcopy.eDir1End, linearcopy.eDir2Start, linearcopy.eDir2End, linearcopy.Dir1Alingment, linearcopy.Dir2Alingment) = (linear.eDir1Start, linear.eDir1End, linear.eDir2Start, linear.eDir2End, linear.Dir1Alingment, linear.Dir2Alingment);
+            }
         }
     }
 
