@@ -116,6 +116,35 @@ namespace ZENTEZO.Structures.Models
         {
             return getsolid(new ModelSolidOption());
         }
+
+        /// <summary>
+        /// The hollow inside the model's outer solid (none for a solid model).
+        /// </summary>
+        public virtual Solid GetInnerSolid() => new Solid(new SolidFace[0]);
+
+        /// <summary>
+        /// The cap plates closing the model's ends (none for a model without them).
+        /// </summary>
+        public virtual Solid GetCapSolid() => new Solid(new SolidFace[0]);
+    }
+
+    public partial class FrameModel
+    {
+        /// <summary>
+        /// The hollows of the member's section (a pipe's or tube's inside), swept as its outer
+        /// solid is, from its start to its end.
+        /// </summary>
+        public override Solid GetInnerSolid()
+        {
+            var start = GetStartGraphicPoint();
+            return Frame.CreateSectionSolid(start, start.DistanceTo(GetEndGraphicPoint()), true) ?? base.GetInnerSolid();
+        }
+
+        /// <summary>
+        /// The cap plates of the member's details (PartPlate.IsCap) that close its ends.
+        /// </summary>
+        public override Solid GetCapSolid() => Solid.CombineAll(Frame.StructureElementDetails.SelectMany(d => d.JointParts)
+            .OfType<Connections.ConnectionParts.BaseParts.PartPlate>().Where(p => p.IsCap).Select(p => p.GetModel()?.GetOuterSolid()).ToArray());
     }
 }
 

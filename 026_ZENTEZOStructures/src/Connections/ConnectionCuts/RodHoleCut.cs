@@ -35,6 +35,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
 			return new Solid[]
 			{
 				model.GetOuterSolid(),
+				model.GetInnerSolid(),
+				model.GetCapSolid()
 			};
 		}
 		public override SolidCutShape GetSolidCutShape()

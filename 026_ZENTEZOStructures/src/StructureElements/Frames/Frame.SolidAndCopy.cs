@@ -13,18 +13,19 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         /// <summary>
         /// Each region of the member's section, centred on the axis (width along DirectionY,
-        /// depth along DirectionZ), drawn along DirectionX from start over length.
+        /// depth along DirectionZ), drawn along DirectionX from start over length; with holes, the
+        /// regions' holes instead.
         /// </summary>
-        internal SolidL.Solid CreateSectionSolid(Graphics.Vector3d start, double length)
+        internal SolidL.Solid CreateSectionSolid(Graphics.Vector3d start, double length, bool holes = false)
         {
             var data = Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality);
             if (data == null)
                 return null;
             var bound = data.GetBound();
             var center = new Graphics.Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
-            var solids = data.Regions.Select(region =>
+            var solids = data.Regions.SelectMany(region => holes ? region.calculateHolePoints() : new[] { region.calculatePathPoints() }).Select(path =>
             {
-                var points = region.calculatePathPoints().Select(p => start + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray();
+                var points = path.Select(p => start + DirectionY * (p.X - center.X) + DirectionZ * (p.Y - center.Y)).ToArray();
                 return SolidL.Solid.CreateExtrudeSolid(points, DirectionX, length, points.Length > 1 && points[0].DistanceTo(points[points.Length - 1]) < 1e-9);
             }).ToArray();
             return SolidL.Solid.CombineAll(solids);
