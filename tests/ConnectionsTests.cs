@@ -940,6 +940,23 @@ namespace Tests
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
         }
 
+        // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
+        // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
+        // plane (z = -10); they keep their settings when the base is built again.
+        [Fact]
+        public void CircularBaseAnchorsStandInItsPlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFCircle { Structure = structure };
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            (joint.Anchor.R, joint.Anchor.StartOfsetStep) = (100, 45);
+            joint.UpdateConnection();
+            Assert.Equal(new[] { (-70.711, -70.711, -10d), (-70.711, 70.711, -10d), (70.711, -70.711, -10d), (70.711, 70.711, -10d) },
+                joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
         // A square tube column (200 x 200 x 10, in mm) leaning 1000 in 3000 on the circular base:
         // its end square to its axis dips 100 x 1000 / sqrt(1000² + 3000²) = 31.623 below its foot;
         // the base plate lies level under the foot (20 thick, z from -20 to 0) and the column's end

@@ -29,5 +29,24 @@ namespace ZENTEZO.Structures.Connections.Connectors
         {
             ParentConnection = connection;
         }
+
+        /// <summary>
+        /// Lays the anchors on their column base's plate: the pattern about the column axis in the
+        /// plate's mid plane, x along the plate's height and y along its width.
+        /// </summary>
+        protected override void CreateInner()
+        {
+            var plate = (ParentConnection as Foundations.ConnectionCFCircleBase)?.BasePlate;
+            if (plate?.PlatePoints == null || plate.PlatePoints.Length == 0)
+                return;
+            Position = ((ConnectionParts.BaseParts.PartPlate)plate).Position;
+            Plane1 = new ZENTEZO.Graphics.PlaneD(Position, plate.MainDirection);
+            Plane2 = new ZENTEZO.Graphics.PlaneD(Position, plate.TopDirection);
+        }
+
+        protected override void UpdateInner()
+        {
+            CreateInner();
+        }
     }
 }

@@ -158,7 +158,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
             //kolon-temel kesitinden elde edilebilen en büyük dikdörtgen > temel plate büyüklüğü
             //çünkü estetik açıdan temel anchor pleytleri hariç kolondan küçük olamaz.
 
-            AnchorFoundBasePlateCircle anchor = new AnchorFoundBasePlateCircle();
+            // The anchors keep their settings (radius, rays) from one build to the next.
+            AnchorFoundBasePlateCircle anchor = Anchor ?? new AnchorFoundBasePlateCircle();
             // The plate is the largest cut extent plus anchor margin and thickness, and the reach of
             // the parts on it (PlateReach), on both sides.
             // For example, 300 + (40 + 20) * 2 = 420.
