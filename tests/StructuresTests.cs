@@ -116,6 +116,58 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(-100, 5000, 0), new Vector3d(6100, 5000, 0), new Vector3d(6100, 5000, 3000), new Vector3d(-100, 5000, 3000) }, copy.Wires[0].GetPoints());
             Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
         }
+
+        // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
+        // of its 24 members, each standing at its source's place + (0, 5, 0).
+        [Fact]
+        public void CopiedStairStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), 3);
+            var frames = stair.ElementList.GetAll<Frame>();
+            structure.AddElements(frames);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, frames, new[] { stair }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.Stair>(Assert.Single(result.CopyiedGroups));
+            Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
+        }
+
+        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y (the copier's Dublicate) runs from
+        // (0,5,3) to (6,5,3).
+        [Fact]
+        public void CopiedRBeamStandsBesideItsSource()
+        {
+            var rbeam = new ZENTEZO.Structures.StructureGroups.RBeams.RBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(rbeam.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            Assert.Equal((new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)), (copy.StartPoint, copy.EndPoint));
+        }
+
+        // A railing (the older kind) along a beam (0,0,0)-(4,0,0) copied 5 along Y (the copier's
+        // Dublicate) without its beam runs along (0,5,0)-(4,5,0).
+        [Fact]
+        public void CopiedRailingRunsAlongItsMovedFrames()
+        {
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null) } };
+
+            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(railing.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).MainFrames);
+            Assert.Equal((new Vector3d(0, 5, 0), new Vector3d(4, 5, 0)), (frame.StartPoint, frame.EndPoint));
+        }
+
+        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y (the
+        // copier's Dublicate): the copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's
+        // edge unmoved.
+        [Fact]
+        public void CopiedScaffoldStandsOnItsMovedEdge()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(10, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, WorkingStoryCount = 4 };
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(scaffold.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            Assert.Equal(new[] { new Vector3d(0, 5, 0), new Vector3d(10, 5, 0) }, Assert.Single(copy.Edges).GetEdgePoints().Select(p => p.pos));
+            Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
+        }
     }
 
     public class ConcreteRebarTests

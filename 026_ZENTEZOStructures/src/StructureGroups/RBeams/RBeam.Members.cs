@@ -14,13 +14,12 @@ namespace ZENTEZO.Structures.StructureGroups.RBeams
         }
 
         /// <summary>
-        /// Moves the beam's points by the copy's move.
+        /// Moves the beam's points as the copy moves points.
         /// </summary>
         public void ApplyCopyData(CopyOperations.CopyData data)
         {
-            var move = data.GetMoveVector(this);
-            StartPoint += move;
-            EndPoint += move;
+            StartPoint = data.TransformVector(StartPoint);
+            EndPoint = data.TransformVector(EndPoint);
         }
     }
 }

@@ -66,8 +66,8 @@ namespace ZENTEZO.Structures.StructureGroups.RBeams
             }
 
             // The copy runs without automatic saving. The new beam is registered in RBeamGroupList
-            // before its entity is created. It is handed over through data.SetNewGroup, and the
-            // return value stays null.
+            // before its entity is created. It is handed over through data.SetNewGroup and
+            // returned.
             ZENTEZO.Structures.Document.ProjectBase.Instance.RunMethodWithoutAutomisedSave(null, () =>
             {
                 var beam = new RBeam();
@@ -91,7 +91,7 @@ namespace ZENTEZO.Structures.StructureGroups.RBeams
             }, true);
             
             
-            return null;
+            return data.NewObject as StructureGroup;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1027,14 +1027,31 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
             }
         }
 
+        /// <summary>
+        /// The scaffold with this one's settings on copies of its edges moved by the copy; the
+        /// copier fills it with the copies of its members.
+        /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
-            return null;
+            var g = (ScaffoldBase)CreateCopyProperties();
+            g.Edges = Edges?.Select(e => e.CreateCopy()).ToArray();
+            foreach (var point in g.Edges?.SelectMany(e => e.GetEdgePoints()) ?? new ShapePoint[0])
+                point.pos = data.TransformVector(point.pos);
+            data.SetNewGroup(g);
+            return g;
         }
 
+        /// <summary>
+        /// A scaffold of the same kind with this one's settings, its section selectors and splits
+        /// its own.
+        /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-            return null;
+            var g = (ScaffoldBase)Activator.CreateInstance(GetType());
+            for (var type = GetType(); type != typeof(StructureGroup); type = type.BaseType)
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly).Where(f => !f.IsInitOnly))
+                    field.SetValue(g, field.GetValue(this) is ZENTEZO.Structures.FrameSections.SectionSelector or ZENTEZO.Structures.FrameArray.SplitInfo ? ((ICloneable)field.GetValue(this)).Clone() : field.GetValue(this));
+            return g;
         }
 
         /// <summary>

@@ -294,21 +294,25 @@ namespace ZENTEZO.Structures.StructureGroups.Scaffolds
         public override MoveInfo MoveInfo { get; }
 
         /// <summary>
-        /// Returns null, so callers must not assume a copy was made.
+        /// The scaffold with this one's settings; the copier fills it with the copies of its
+        /// members.
         /// </summary>
         public override StructureGroup CreateCopy(CopyData data)
         {
-
-            return default;
+            var g = CreateCopyProperties();
+            data.SetNewGroup(g);
+            return g;
         }
 
         /// <summary>
-        /// Returns null, like CreateCopy.
+        /// A scaffold with this one's settings, its section selectors and splits its own.
         /// </summary>
         public override StructureGroup CreateCopyProperties()
         {
-        
-            return default;
+            var g = new ScaffoldsH_Eski();
+            foreach (var field in typeof(ScaffoldsH_Eski).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                field.SetValue(g, field.GetValue(this) is ZENTEZO.Structures.FrameSections.SectionSelector or ZENTEZO.Structures.FrameArray.SplitInfo ? ((System.ICloneable)field.GetValue(this)).Clone() : field.GetValue(this));
+            return g;
         }
 
         /// <summary>

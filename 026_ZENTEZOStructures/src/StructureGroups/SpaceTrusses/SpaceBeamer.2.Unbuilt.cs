@@ -37,13 +37,5 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             this.Update();
         }
 
-        public override StructureGroup CreateCopyProperties()
-        {
-            return new SpaceBeamer()
-            {
-                Parent = Parent,
-            };
-        }
-
     }
 }

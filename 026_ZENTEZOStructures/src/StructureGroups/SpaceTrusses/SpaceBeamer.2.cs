@@ -189,6 +189,33 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         public override void Move(CopyData data)
         {
         }
+
+        /// <summary>
+        /// The beamer with this one's section on copies of its regions moved by the copy; the
+        /// copier fills it with the copies of its members.
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            var g = (SpaceBeamer)CreateCopyProperties();
+            g.Regions = Array.ConvertAll(Regions, r => (Surface4Edge)r.CreateCopy());
+            foreach (var region in g.Regions)
+            {
+                foreach (var point in region.GetEdges().SelectMany(e => e.GetEdgePoints()))
+                    point.pos = data.TransformVector(point.pos);
+                region.CreateCurves();
+            }
+            data.SetNewGroup(g);
+            return g;
+        }
+
+        public override StructureGroup CreateCopyProperties()
+        {
+            return new SpaceBeamer()
+            {
+                sectionselector = (FrameSections.SectionSelector)sectionselector.Clone(),
+                Regions = Regions,
+            };
+        }
         #endregion
 
         #region MoveInfo

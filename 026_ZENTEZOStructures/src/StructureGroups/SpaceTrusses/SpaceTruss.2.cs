@@ -204,6 +204,38 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         /// </summary>
         public override MoveInfo MoveInfo => new MoveInfo(true, false);
 
+        /// <summary>
+        /// Copies the shape, sections, dock, corner radii and heights; the copier fills the copy
+        /// with the copies of its members.
+        /// </summary>
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            var g = (SpaceTruss)CreateCopyProperties();
+            (g.radius1, g.radius2, g.radius3, g.radius4, g.h1, g.h2, g.h3, g.h4) = (radius1, radius2, radius3, radius4, h1, h2, h3, h4);
+            (g.iscreatesheeting, g.qr) = (iscreatesheeting, qr);
+            data.SetNewGroup(g);
+            return g;
+        }
+
+        /// <summary>
+        /// Same as CreateCopy but without the radii and heights, so the copy holds the shape,
+        /// sections and dock only.
+        /// </summary>
+        public override StructureGroup CreateCopyProperties()
+        {
+            SpaceTruss g = new();
+            g.shape = this.shape;
+
+            if (this.topsection != null)
+            {
+                g.topsection = this.topsection.Clone() as SectionSelector;
+                g.bottomsection = this.bottomsection.Clone() as SectionSelector;
+                g.diagonalsection = this.diagonalsection.Clone() as SectionSelector;
+            }
+            g.verticaldock = this.verticaldock;
+            return g;
+        }
+
        
     }
 }

@@ -342,18 +342,31 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
         protected internal override void SetDependedElements() { }
 
         /// <summary>
+        /// The railing with this one's settings on the copies of its frames (the frames moved by
+        /// the copy where they have none); the copier fills it with the copies of its members.
         /// </summary>
-        /// <param name="data"></param>
-        /// <returns></returns>
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override StructureGroup CreateCopy(CopyData data) { return null; }
+        public override StructureGroup CreateCopy(CopyData data)
+        {
+            var g = (HandRailling)CreateCopyProperties();
+            g.mainframes = mainframes == null ? null : Array.ConvertAll(mainframes, f => f.CopiedElement as Frame ?? Frame.CreateRod(data.TransformVector(f.StartPoint), data.TransformVector(f.EndPoint)));
+            g.startframe = startframe == null ? null : g.mainframes[Array.IndexOf(mainframes, startframe)];
+            data.SetNewGroup(g);
+            return g;
+        }
 
         /// <summary>
-        /// This class gives its own override of both copy entry points, CreateCopy and
-        /// CreateCopyProperties.
+        /// A railing with this one's settings, its section selectors its own.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override StructureGroup CreateCopyProperties() { return null; }
+        public override StructureGroup CreateCopyProperties()
+        {
+            var g = new HandRailling();
+            foreach (var field in typeof(HandRailling).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                field.SetValue(g, field.GetValue(this));
+            (g.sectionselector, g.sectionselectortopchord, g.sectionselectormidchord) = ((SectionSelector)sectionselector?.Clone(), (SectionSelector)sectionselectortopchord?.Clone(), (SectionSelector)sectionselectormidchord?.Clone());
+            return g;
+        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static HandRailling()

@@ -272,6 +272,31 @@ namespace ZENTEZO.Structures.StructureGroups.Stairs
                 return new Structures.MoveInfo();
             }
         }
+
+        /// <summary>
+        /// The stair with this one's settings on its points moved by the copy; the copier fills it
+        /// with the copies of its members.
+        /// </summary>
+        public override StructureGroup CreateCopy(ZENTEZO.Structures.CopyOperations.CopyData data)
+        {
+            var g = (Stair)CreateCopyProperties();
+            (g.p1, g.p2) = (data.TransformVector(p1), data.TransformVector(p2));
+            data.SetNewGroup(g);
+            return g;
+        }
+
+        /// <summary>
+        /// A stair with this one's settings, its section selectors its own.
+        /// </summary>
+        public override StructureGroup CreateCopyProperties()
+        {
+            var g = new Stair();
+            foreach (var field in typeof(Stair).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                field.SetValue(g, field.GetValue(this));
+            g.sectionselector = (SectionSelector)sectionselector?.Clone();
+            g.basamaksectionselector = (SectionSelector)basamaksectionselector?.Clone();
+            return g;
+        }
         #endregion
 
     }
