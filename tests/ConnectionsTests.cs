@@ -675,6 +675,24 @@ namespace Tests
             Assert.Equal((4, 4), (bottom.BoltBottomPlate1.AllBolts.Count, bottom.BoltBottomPlate2.AllBolts.Count));
         }
 
+        // The apex haunch's bottom bolts (BoltBottom) bolt its two end plates at the haunch's
+        // flange: the beam's bottom flange pair (y -/+ 120 / 4 = 30, z 3000 - (240 - 9.8) / 2 =
+        // 2884.9) taken down by the haunch's 240 (z 2644.9), on Beam1's plate's mid plane
+        // (x 6000 + 10 / 2 = 6005).
+        [Fact]
+        public void ApexHaunchBoltsItsPlatesAtTheHaunchsFlange()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            var beam2 = new SteelBeam(new Vector3d(6000, 0, 3000), new Vector3d(12000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            structure.AddElements(new StructureBaseElement[] { beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunch { Structure = structure };
+            joint.CreateConnection(beam1, beam2);
+            Assert.Equal(new[] { (6005d, -30d, 2644.9), (6005d, 30d, 2644.9) },
+                joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+        }
+
         // Two IPE240 beams (240 deep, 120 wide) at 3000 on either side of a HEA200 column (190
         // deep), each ending 20 off its face (x = -/+ 115), chosen as the user picks them: each
         // beam's haunch under its end, as long and as high as the beam is deep (Beam2's x from 115
@@ -718,7 +736,7 @@ namespace Tests
         }
 
         // The column haunch makes its parts once (SetDefaults): laid again, Beam2's end plate
-        // keeps the 25 the user gave it, on the beam's end at 115: x from 115 - 25 = 90 to 115.
+        // keeps the 25 the user gave it, on the column's face: x from 95 to 95 + 25 = 120.
         [Fact]
         public void ColumnHaunchKeepsTheUsersPartSizesWhenLaidAgain()
         {
@@ -734,7 +752,31 @@ namespace Tests
             joint.EndPlate2.Thickness = 25;
             joint.SetParts();
             var x = joint.EndPlate2.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
-            Assert.Equal((90d, 115d), (x.Min(), x.Max()));
+            Assert.Equal((95d, 120d), (x.Min(), x.Max()));
+        }
+
+        // Beams from a HEA200 column's axis: the column haunch stands Beam2's end plate on the
+        // column's face (x from 190 / 2 = 95 to 95 + 20 = 115) and its haunch against the plate
+        // (x from 115 to 115 + 240 = 355).
+        [Fact]
+        public void ColumnHaunchStandsItsPlatesOnTheColumnsFace()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var ipe240 = new WideFlangeSection(240, 6.2f, 9.8f, 120);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3500), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            var beam1 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(-6000, 0, 3000), ipe240, steel);
+            var beam2 = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), ipe240, steel);
+            structure.AddElements(new StructureBaseElement[] { column, beam1, beam2 });
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn { Structure = structure };
+            joint.CreateConnection(column, beam1, beam2);
+            double[] X(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var x = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 3)).ToArray();
+                return new[] { x.Min(), x.Max() };
+            }
+            Assert.Equal(new[] { 95d, 115d }, X(joint.EndPlate2));
+            Assert.Equal(new[] { 115d, 355d }, X(joint.GussetTriangle2));
         }
 
         // An IPE240 beam (120 wide, flanges 9.8) on a HEA200 column's face (x = 95) by the end
@@ -756,10 +798,14 @@ namespace Tests
                 joint.BoltEndPlate.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
-        // An IPE240 beam ending on a HEA200 column's face (x = 95) by the haunched end plate: the
-        // haunch 240 deep under it, the plate 20 thick on the beam's end (x from 75 to 95), 120
-        // wide, from 20 over the beam (3140) to 20 under the haunch (2880 - 240 - 20 = 2620);
-        // its bolts at the T-stubs (y -/+ 120 / 4 = 30, z 3000 -/+ 115.1) on its mid plane (x 85).
+        // An IPE240 beam (240 deep, 120 wide, web 6.2, flanges 9.8) ending on a HEA200 column's
+        // face (x = 95) by the haunched end plate: the plate 20 thick on the column's face (x from
+        // 95 to 115, the beam cut there), 120 wide, from 2 x 1.5 x (20 + 2) = 66 over the beam
+        // (3186) to 20 under the haunch (2880 - 240 - 20 = 2620); the haunch 240 long from the
+        // plate (x from 115 to 355); the top gusset 66 x 66 on the top flange (x 115 to 181, z
+        // 3120 to 3186); on the plate's mid plane (x 105), a quarter of the width off the web (y
+        // -/+ 30), the bolts: BoltTop 33 over the top flange (3153), BoltMidTop 33 under it
+        // (3120 - 9.8 - 33 = 3077.2), BoltBottom at the haunch's flange (3000 - 115.1 - 240).
         [Fact]
         public void HaunchedEndPlateIsBoltedAtTheBeamsFlanges()
         {
@@ -770,10 +816,19 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ZENTEZO.Structures.Connections.BeamColumnMids.ConnectionHaunch { Structure = structure, ParentColumn = column, ParentBeams = new Frame[] { beam } };
             joint.SetParts();
-            var c = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal(new[] { (75d, 95d), (-60d, 60d), (2620d, 3140d) }, new[] { 0, 1, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))));
-            Assert.Equal(new[] { (85d, -30d, 2884.9), (85d, -30d, 3115.1), (85d, 30d, 2884.9), (85d, 30d, 3115.1) },
-                joint.BoltBottom.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
+            (double, double)[] Box(ZENTEZO.Structures.Connections.ConnectionParts.Part part)
+            {
+                var c = part.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
+                return new[] { 0, 2 }.Select(i => (System.Math.Round(c.Min(p => p[i]), 3), System.Math.Round(c.Max(p => p[i]), 3))).ToArray();
+            }
+            Assert.Equal(new[] { (95d, 115d), (2620d, 3186d) }, Box(joint.EndPlate));
+            Assert.Equal(new[] { (115d, 355d), (2640d, 2880d) }, Box(joint.GussetTriangle));
+            Assert.Equal(new[] { (115d, 181d), (3120d, 3186d) }, Box(joint.GussetTop));
+            Assert.Single(joint.Cuts);
+            (double, double, double)[] Points(ZENTEZO.Structures.Connections.Connectors.BoltConnectors.BoltLinear bolts) => bolts.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { (105d, -30d, 3153d), (105d, 30d, 3153d) }, Points(joint.BoltTop));
+            Assert.Equal(new[] { (105d, -30d, 3077.2), (105d, 30d, 3077.2) }, Points(joint.BoltMidTop));
+            Assert.Equal(new[] { (105d, -30d, 2644.9), (105d, 30d, 2644.9) }, Points(joint.BoltBottom));
         }
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
@@ -940,6 +995,8 @@ namespace Tests
             joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
             var plate = Box(joint.BasePlate);
             Assert.Equal((-20d, 0d), (plate.Item5, plate.Item6));
+            // its concrete 200 x 200, 0.4 x 200 = 80 deep, level under it
+            Assert.Equal((-100d, 100d, -100d, 100d, -100d, -20d), Box(joint.concrete));
             Assert.Same(joint.BasePlate, Assert.Single(joint.ColumnEndCuts).CutPlate);
             Assert.Equal(0, Bottom());
         }
@@ -1302,6 +1359,38 @@ namespace Tests
             Assert.Equal(new[] { (53d, -117d, 5145d, 55f), (53d, 117d, 5145d, 55f), (117d, -117d, 5145d, 55f), (117d, 117d, 5145d, 55f) }, at(joint.Bolt2));
             Assert.Equal(new[] { joint.EndPlate1, joint.EndPlate2 }, joint.Parts);
             Assert.Equal(new[] { (-10d, -117d, 5158d, 65f), (-10d, -117d, 5422d, 65f), (-10d, 117d, 5158d, 65f), (-10d, 117d, 5422d, 65f) }, at(joint.Bolt));
+        }
+
+        // An HEA300 crane runway (290 deep, flanges 300 x 14) along x at y -700, z 5290: two
+        // beams ending 20 either side of x 0, the second ending at x 6000, resting on HEA300
+        // brackets (axes 145 + 145 lower) standing out along -y at z 5000 from columns at x 0
+        // and 6000. The auto connections: at x 0 a double seat, each beam bolted down 2 x 2,
+        // 1.5 x 22 = 33 in from the flange edges (x -117, -53 and 53, 117), the two ends' plates
+        // bolted by 4; at x 6000 a single seat, its flange over the bracket's from 5850 to 6000:
+        // x 5883, 5967 by y -700 -/+ 117.
+        [Fact]
+        public void AutoConnectionsSeatCraneBeamsOnColumnBrackets()
+        {
+            var structure = new Structure(false, true);
+            var steel = new FrameSteelMaterial("S235");
+            var hea300 = new WideFlangeSection(290, 8.5f, 14, 300);
+            SteelColumn Column(double x) => new SteelColumn(new Vector3d(x, 0, 0), new Vector3d(x, 0, 6000), hea300, steel);
+            SteelBeam Beam(double x1, double y1, double z, double x2, double y2) => new SteelBeam(new Vector3d(x1, y1, z), new Vector3d(x2, y2, z), hea300, steel);
+            var column = Column(6000);
+            var beam1 = Beam(-6000, -700, 5290, -20, -700);
+            var beam2 = Beam(20, -700, 5290, 6000, -700);
+            structure.AddElements(new StructureBaseElement[] { Column(0), column, Beam(0, 0, 5000, 0, -1000), Beam(6000, 0, 5000, 6000, -1000), beam1, beam2 });
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new Frame[] { beam1, beam2 }, new Frame[0]);
+
+            new ZENTEZO.Structures.AutoConnections.AutoConnectionManager(new object[] { macro }).CreateAutoConnections(structure, false);
+
+            var dual = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble>());
+            double[] xs(BoltLinear g) => g.AllBolts.Select(b => System.Math.Round(b.Point.X, 3)).Distinct().OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { -117d, -53d, 53d, 117d }, xs(dual.Bolt1).Concat(xs(dual.Bolt2)));
+            Assert.Equal((2, 4), (dual.EndPlates.Length, dual.Bolt.AllBolts.Count));
+            var single = Assert.Single(structure.Connections.OfType<ZENTEZO.Structures.Connections.Cranes.ConnectionCrane>());
+            Assert.Same(column, single.Column);
+            Assert.Equal(new[] { (5883d, -817d), (5883d, -583d), (5967d, -817d), (5967d, -583d) }, single.Bolt1.AllBolts.Select(b => (System.Math.Round(b.Point.X, 3), System.Math.Round(b.Point.Y, 3))).OrderBy(p => p));
         }
     }
 

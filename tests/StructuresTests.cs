@@ -522,6 +522,31 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(0, 0, 6), new Vector3d(0, 10, 6) }, cranes.Select(c => c.Bas));
             Assert.Equal(new[] { new Vector3d(12, 0, 6), new Vector3d(12, 10, 6) }, cranes.Select(c => c.Son));
         }
+
+        // The main window's Copy of a crane on runways of one 6000 beam each along x (y 0 and
+        // 10000, z 6000), with its cranes, 20000 along Y: a crane group on the runways' copies,
+        // its cranes from (0, 20000, 6000) to (6000, 20000, 6000) and from (0, 30000, 6000), the
+        // first keeping its 50000 lifting load; the source's cranes stay on y 0 and 10000.
+        [Fact]
+        public void CopiedCraneStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            Frame Runway(double y) => new SteelBeam(new Vector3d(0, y, 6000), new Vector3d(6000, y, 6000), new WideFlangeSection(300, 7.1f, 10.7f, 150), new FrameSteelMaterial("S235"));
+            var runways = new[] { Runway(0), Runway(10000) };
+            structure.AddElements(runways);
+            var macro = new ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral(new[] { runways[0] }, new[] { runways[1] });
+            var cranes = macro.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>().ToArray();
+            cranes[0].KrenkaldırmaYükü = 50000;
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, runways.Concat<StructureElement>(cranes).ToArray(), new ZENTEZO.Structures.StructureGroups.StructureGroup[] { macro }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 20000, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Cranes.CraneMacroGeneral>(Assert.Single(result.CopyiedGroups));
+            var copied = copy.ElementList.GetAll<ZENTEZO.Structures.StructureGroups.Cranes.Crane>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(0, 20000, 6000), new Vector3d(6000, 20000, 6000)), (new Vector3d(0, 30000, 6000), new Vector3d(6000, 30000, 6000)) }, copied.Select(c => (c.Bas, c.Son)));
+            Assert.Equal(50000, copied[0].KrenkaldırmaYükü);
+            Assert.Equal(new[] { 0.0, 10000 }, cranes.Select(c => c.Bas.y));
+        }
     }
 
     public class CraneLoadJobTests
@@ -564,6 +589,35 @@ namespace Tests
         // The upper half of an I 400 x 200 (tw 10, tf 20): a T 200 deep, A = 200·20 + 180·10 = 5800,
         // centroid (4000·190 + 1800·90) / 5800 = 158.97 up, Iy = 200·20³/12 + 4000·31.03² +
         // 10·180³/12 + 1800·68.97² = 17 407 126.
+        // A double channel 200 x 75 (tw 6, tf 8) backs 16 apart on a 6 m beam along x: each
+        // channel a member of A = 2·75·8 + 184·6 = 2304, its outline's middle 8 + 75 / 2 = 45.5
+        // either side of the beam's axis; the group's details: its cover plates and the battens
+        // joining the two channels.
+        [Fact]
+        public void DoubleChannelGivesAMemberForEachChannelAndItsDetails()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSectionDoubleChannel(new ChannelSection(200, 6, 8, 75), 10);
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(6000, 0, 0), group, new FrameSteelMaterial("S235"));
+            var frames = ZENTEZO.Structures.FrameSections.GroupSections.SteelGroupSection.CreateFramesFromGroupSection(group, beam);
+            Assert.Equal(new[] { -45.5, 45.5 }, frames.Select(f => System.Math.Round(f.StartPoint.y, 2)).OrderBy(y => y));
+            Assert.All(frames, f => Assert.Equal(2304, f.Section.Area, 3));
+            var details = group.CreateDetails(frames);
+            Assert.IsType<ZENTEZO.Structures.Connections.CoverPlate>(details[0]);
+            Assert.IsType<ZENTEZO.Structures.Details.BeamToBeamGroup>(details[1]);
+        }
+
+        // A double channel girt of channels 200 x 75 (tw 6, tf 8), each laid with its mirror toe
+        // to toe, the top pair standing on the bottom one: A = 4 · 2304 = 9216; each channel
+        // about its own axis 2(75·8³/12 + 600·96²) + 6·184³/12 = 14 180 352, 100 off the
+        // girt's: Iy = 4(14 180 352 + 2304·100²) = 148 881 408.
+        [Fact]
+        public void DoubleChannelGirtStandsItsTopPairOnItsBottomPair()
+        {
+            var girt = new ZENTEZO.Structures.FrameSections.GroupSections.DoubleChannelGirt(new ChannelSection(200, 6, 8, 75), new ChannelSection(200, 6, 8, 75));
+            Assert.Equal(9216, girt.Area, 3);
+            Assert.Equal(148881408, girt.MomentOfInertiaY, 5.0);
+        }
+
         [Fact]
         public void HalfWideFlangeIsTheUpperHalfOfItsFlange()
         {
@@ -768,6 +822,64 @@ namespace Tests
 
             Assert.Equal(new StructureElement[] { nosection }, structure.Elements);
             Assert.Same(nosection, Assert.Single(manager.Errors).ParentObject);
+        }
+    }
+}
+
+namespace Tests
+{
+    using ZENTEZO.Structures.Shapes;
+    using ZENTEZO.Structures.StructureGroups.SpaceTrusses;
+
+    public class ModelSystemTests
+    {
+        // A 3 m square surface with its corner C raised 1 m, each edge in 2: a 3 x 3 grid of nodes,
+        // 3 rows x 2 + 3 columns x 2 = 12 beams; the middle node is the corners' mean
+        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet.
+        [Fact]
+        public void SpaceBeamerLaysABeamOnEachGridLineOfItsSurface()
+        {
+            var p = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 1000), new Vector3d(0, 3000, 0) }.Select(v => new ShapePoint(v)).ToArray();
+            var edges = Enumerable.Range(0, 4).Select(i => new EdgeLine(p[i], p[(i + 1) % 4])).ToArray();
+            foreach (var edge in edges) { edge.RefreshPosition(); edge.SplitInfo.N = 2; }
+            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _)) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
+            beamer.UpdateStructureGroups();
+
+            Assert.Equal(12, beamer.Frames.Length);
+            var middle = new Vector3d(1500, 1500, 250);
+            Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
+        }
+
+        // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
+        // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
+        // beam's span.
+        [Fact]
+        public void FastColumnBeamConnectorPutsTheColumnTopOnTheBeam()
+        {
+            var structure = new Structure(false, true);
+            var beam = new ConcreteBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new RectangleSection(300, 500), null);
+            var column = new ConcreteColumn(new Vector3d(3000, 0, 0), new Vector3d(3000, 0, 3000), new RectangleSection(400, 400), null);
+            structure.AddElements(new StructureBaseElement[] { beam, column });
+            new ZENTEZO.Structures.ElementConnectors.ModelConnectors.FastColumnBeamConnectors().Connect(structure);
+
+            Assert.Same(column.EndNode, Assert.Single(beam.MidNodes));
+            Assert.Equal(new Vector3d(3000, 0, 3000), column.EndNode.NodeLocation);
+        }
+
+        // Beams of 5 m end to end along y = 0 from x = 0 to 15 m, a 6 m beam along y = 6 m and a
+        // column under the first joint: grouping the beams gives the 6 m line (longest first),
+        // then the 5 + 5 + 5 = 15 m line of three members; the column is left out.
+        [Fact]
+        public void FrameSystemCreaterGroupsTheBeamsOfEachLine()
+        {
+            var beams = new[] { 0, 5000, 10000 }.Select(x => new SteelBeam(new Vector3d(x, 0, 3000), new Vector3d(x + 5000, 0, 3000), null, null)).ToList();
+            beams.Add(new SteelBeam(new Vector3d(0, 6000, 3000), new Vector3d(6000, 6000, 3000), null, null));
+            var column = new SteelColumn(new Vector3d(5000, 0, 0), new Vector3d(5000, 0, 3000), null, null);
+
+            var systems = new ZENTEZO.Structures.FrameSystems.FrameSystemCreater(new ZENTEZO.Structures.FrameSystems.CreationOption())
+                .Calculate(beams.Concat(new StructureElement[] { column }).ToArray(), true, new[] { typeof(SteelBeam) });
+
+            Assert.Equal(new[] { (1, 6000.0), (3, 15000.0) }, systems.Select(s => (s.Frames.Length, s.Frames.Sum(f => f.Length))));
         }
     }
 }
