@@ -168,6 +168,26 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(0, 5, 0), new Vector3d(10, 5, 0) }, Assert.Single(copy.Edges).GetEdgePoints().Select(p => p.pos));
             Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
         }
+
+        // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
+        // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
+        [Fact]
+        public void CopiedSpaceBeamerStandsOnItsMovedSurface()
+        {
+            ZENTEZO.Structures.Shapes.EdgeLine Line(double x1, double y1, double x2, double y2)
+            {
+                var line = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(x1, y1, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(x2, y2, 0)));
+                line.CreateCurve(null);
+                return line;
+            }
+            var surface = ZENTEZO.Structures.Shapes.Surface4Edge.CreateSurface(Line(0, 0, 3, 0), Line(3, 0, 3, 3), Line(0, 3, 3, 3), Line(0, 0, 0, 3), out _, out _);
+            var beamer = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer(surface);
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer>(beamer.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            double[] Ys(ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer b) => Assert.Single(b.Regions).GetEdges().SelectMany(e => e.GetEdgePoints()).Select(p => p.pos.Y).ToArray();
+            Assert.Equal(new[] { 5.0, 5, 5, 8, 8, 8, 5, 8 }, Ys(copy));
+            Assert.Equal(new[] { 0.0, 0, 0, 3, 3, 3, 0, 3 }, Ys(beamer));
+        }
     }
 
     public class ConcreteRebarTests
