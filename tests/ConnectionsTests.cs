@@ -416,6 +416,24 @@ namespace Tests
             Assert.All(corners, p => Assert.Equal(151.724, System.Math.Round(System.Math.Sqrt(p.X * p.X + p.Y * p.Y), 3)));
         }
 
+        // A column-beam top plate (default thickness 6) with b = 200, an HEA200 column standing at
+        // the origin and a beam along X: its centre plane is the column's base centre moved back
+        // along the beam by b / 2 = 100, at (-100, 0, 0), facing world Z; its bottom face is half
+        // the thickness lower, 6 / 2 = 3: (-100, 0, -3).
+        [Fact]
+        public void ColumnBeamTopPlateStandsHalfItsWidthBackAlongTheBeam()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.PartColumnBeamTopPlate() { b = 200 };
+            plate.column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            plate.beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            plate.Update();
+
+            Assert.Equal(6f, plate.Thickness);
+            Assert.Equal(new Vector3d(0, 0, 1), plate.Normal);
+            Assert.Equal(new Vector3d(-100, 0, -3), plate.Position);
+        }
+
         // Three end plates of one outline (PL20x120x280, an IPE240 beam on an HEA200 column, in
         // mm): the two with their M20 bolts laid along the section, 115.1 off the axis (as in the
         // portal frame above) and 30 off the web, in 22 holes (20 + the 2 hole offset), are one

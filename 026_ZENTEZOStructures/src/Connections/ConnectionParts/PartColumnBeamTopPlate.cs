@@ -73,9 +73,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         #region Methods
         private void setup()
         {
-            this.Thickness = 0.006f;
+            this.Thickness = 6;
             this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BoltML_Type, BoltMLEngineType.BL15);
-            this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BarLK, 0.0127f);
+            this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BarLK, 12.7f);
         }
 
         /// <summary>

@@ -27,11 +27,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailElementConnectivity
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
-        {
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
         {
         }

@@ -80,6 +80,11 @@ namespace ZENTEZO.Structures.Saving.Dets
 
         #region Transfer Parts
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void WriteGussetTriangleBottom(PartGussetTriangleBottom[] gusset)
         {
         }

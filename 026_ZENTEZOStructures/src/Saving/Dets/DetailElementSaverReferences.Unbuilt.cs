@@ -25,12 +25,6 @@ namespace ZENTEZO.Structures.Saving.Dets
     public partial class DetailElementSaverReferences
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
-        {
-           
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBeambasePlate(BeamBasePlate[] clipangles)
         {
            

@@ -125,6 +125,12 @@ namespace ZENTEZO.Structures.Saving.Dets
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteColumnBeamTopPlate(PartColumnBeamTopPlate[] gusset)
+        {
+           
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteGussetTriangleBottom(PartGussetTriangleBottom[] gusset)
         {
            

@@ -21,6 +21,20 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// </summary>
         public Vector3d P2 => EndPoint;
 
+        /// <summary>
+        /// The centre of the member's base section: its start (a column's foot).
+        /// </summary>
+        public Vector3d GetBaseCenter() => DrawStart;
+
+        /// <summary>
+        /// The member's local axes in world coordinates.
+        /// </summary>
+        public Vector3d GetWorldX() => DirectionX;
+
+        public Vector3d GetWorldY() => DirectionY;
+
+        public Vector3d GetWorldZ() => DirectionZ;
+
         public ArcDirection ArcDir { get; set; }
 
         public float ArcRadius { get; set; }

@@ -56,5 +56,41 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         public Vector3d open { get; set; }
 
         public Vector3d position { get; set; }
+
+        /// <summary>
+        /// Sets the outline to the polygon through the given world points (projected on the plate's axes).
+        /// </summary>
+        protected void AddPolygonInner(params Vector3d[] points) => SetPlatePoints(ConvertPoint_3d_to_2d(points));
+
+        /// <summary>
+        /// Turns the plate's normal to the world axis and puts the given face of it (bottom, centre
+        /// or top) at the point: Position is the bottom face.
+        /// </summary>
+        public void SetPosition(BaseDirectionType direction, BaseConstructionStage stage, Vector3d point)
+        {
+            Normal = direction == BaseDirectionType.DirectionX ? new Vector3d(1, 0, 0) : direction == BaseDirectionType.DirectionY ? new Vector3d(0, 1, 0) : new Vector3d(0, 0, 1);
+            Position = point - Normal * (Thickness * (int)stage / 2.0);
+        }
+
+        public System.Collections.Generic.Dictionary<ParametricPropertyTypes, object> ParametricProperties { get; } = new System.Collections.Generic.Dictionary<ParametricPropertyTypes, object>();
+
+        public void SetParametricPropertyValue(ParametricPropertyTypes type, object value) => ParametricProperties[type] = value;
     }
+
+    public enum BaseDirectionType { DirectionX, DirectionY, DirectionZ }
+
+    /// <summary>
+    /// Which face of a plate a position gives, in half thicknesses above the bottom face.
+    /// </summary>
+    public enum BaseConstructionStage { Bottom = 0, Center = 1, Top = 2 }
+}
+
+namespace ZENTEZO.Structures.Connections.ConnectionParts
+{
+    /// <summary>
+    /// The parametric properties a part keeps by name: the bolt type and the bar length.
+    /// </summary>
+    public enum ParametricPropertyTypes { BoltML_Type, BarLK }
+
+    public enum BoltMLEngineType { BL15 }
 }
