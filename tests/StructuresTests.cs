@@ -783,19 +783,23 @@ namespace Tests
     {
         // A 3 m square surface with its corner C raised 1 m, each edge in 2: a 3 x 3 grid of nodes,
         // 3 rows x 2 + 3 columns x 2 = 12 beams; the middle node is the corners' mean
-        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet.
+        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet. The surface is drawn as its grid's
+        // 3 rows and 3 columns.
         [Fact]
         public void SpaceBeamerLaysABeamOnEachGridLineOfItsSurface()
         {
             var p = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 1000), new Vector3d(0, 3000, 0) }.Select(v => new ShapePoint(v)).ToArray();
             var edges = Enumerable.Range(0, 4).Select(i => new EdgeLine(p[i], p[(i + 1) % 4])).ToArray();
             foreach (var edge in edges) { edge.RefreshPosition(); edge.SplitInfo.N = 2; }
-            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _)) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
+            var surface = Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _);
+            var beamer = new SpaceBeamer(surface) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
             beamer.UpdateStructureGroups();
+            surface.CreateEntity();
 
             Assert.Equal(12, beamer.Frames.Length);
             var middle = new Vector3d(1500, 1500, 250);
             Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
+            Assert.Equal(6, surface.DrawingEntity.Entities.Count());
         }
 
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast

@@ -48,41 +48,4 @@ namespace ZENTEZO.Structures.Shapes
             }
         }
     }
-
-    /// <summary>
-    /// What a NURBS curve is built from: order, weighted control points, the edges it spans and its
-    /// surface.
-    /// </summary>
-    public class NurbConstruct
-    {
-        public int Order;
-        public Vector4d[] Points;
-        public EdgeBase[] Edges;
-        public SurfaceBase Region;
-    }
-
-    public static class NurbCurveBuilder
-    {
-        /// <summary>
-        /// Interpolates a rational curve of degree Order - 1 through the construct's points and
-        /// samples it into a curve.
-        /// </summary>
-        public static Curve CreateCurve(NurbConstruct nc)
-        {
-            var pts = nc.Points.Select(p => new Vector3d(p.x / p.w, p.y / p.w, p.z / p.w)).ToArray();
-            int degree = System.Math.Min(nc.Order - 1, pts.Length - 1);
-            if (degree < 1)
-            {
-                return new Curve(pts);
-            }
-            var nurbs = NurbsLibrary.NurbsCurveCreator.rationalInterpCurve(pts, degree);
-            int count = System.Math.Max(pts.Length * 4, 2);
-            var samples = new Vector3d[count + 1];
-            for (int i = 0; i <= count; i++)
-            {
-                samples[i] = nurbs.point((double)i / count);
-            }
-            return new Curve(samples);
-        }
-    }
 }

@@ -183,8 +183,7 @@ namespace ZENTEZO.Structures.Shapes
 
 
         /// <summary>
-        /// Returns no curves until all four sides are set. After each block of div rows it fits an
-        /// order-5 NURBS through the collected points, and then does the same for the columns.
+        /// Returns no curves until all four sides are set; else the mesh grid's rows and columns.
         /// </summary>
         Curve[] getmeshcurves(out Vector3d[] points)
         {
@@ -193,74 +192,16 @@ namespace ZENTEZO.Structures.Shapes
                 points = new Vector3d[0];
                 return new Curve[0];
             }
-            int meshu = Edge2_2.EdgeCurve.Points.Length;
-            int meshv = Edge1_1.EdgeCurve.Points.Length;
+            var grid = CreateMeshPoints();
+            points = grid.Cast<Vector3d>().ToArray();
             List<Curve> curves = new List<Curve>();
-            points = CreatePointsforent(meshu, meshv);
-            if (SplitInfo == null) throw new InvalidProgramException();
-            int countu;
-            int countv;
-            countu = SplitInfo.N + 1;
-            countv = SplitInfo.N + 1;
-
-            List<Vector3d> temppois = new List<Vector3d>();
-
-            var min = edges.Min(xx => xx.MinLenght);
-            var max = edges.Max(xx => xx.MinLenght);
-
-            // Integer truncation can make div zero, and then i % div throws DivideByZeroException.
-            int div = (int)((max - min) / (SplitInfo.N)); //get divition according to min lenght of surface
-
-            for (int i = 0; i < countu * countv; i = i + countu)
+            for (int i = 0; i < grid.GetLength(0); i++)
             {
-                for (int j = 0; j < countu; j++)
-                {
-                    temppois.Add(points[i + j]);
-                }
-                if (i != 0 && i % div == 0)
-                {
-                    Vector3d min1 = temppois.Min();
-                    Vector3d max1 = temppois.Max();
-                    NurbConstruct nc = new NurbConstruct();
-                    nc.Order = 5;
-                    nc.Points = temppois.Select(xx => new Vector4d(xx, 1)).ToArray();
-                    nc.Edges = new EdgeBase[] { new EdgeLine(new ShapePoint(min1), new ShapePoint(max1)) };
-                    nc.Region = this;
-                    Curve vCurve = NurbCurveBuilder.CreateCurve(nc);
-                    curves.Add(vCurve);
-                    temppois.Clear();
-                }
+                curves.Add(new Curve(Enumerable.Range(0, grid.GetLength(1)).Select(j => grid[i, j]).ToArray()));
             }
-            for (int i = 0; i < countu; i++)
+            for (int j = 0; j < grid.GetLength(1); j++)
             {
-                Vector3d min1 = Vector3d.MaxValue;
-                Vector3d max1 = Vector3d.MinValue;
-                for (int j = i; j < countu * countv; j = j + countu)
-                {
-
-                    if (points[j].CompareTo(min1) < 0)
-                    {
-                        min1 = points[j];
-                    }
-
-                    if (points[j].CompareTo(max1) > 0)
-                    {
-                        max1 = points[j];
-                    }
-                    temppois.Add(points[j]);
-                }
-                if (i != 0 && i % div == 0)
-                {
-                    NurbConstruct nc = new NurbConstruct();
-                    nc.Order = 5;
-                    nc.Points = temppois.Select(xx => new Vector4d(xx, 1)).ToArray();
-                    nc.Edges = new EdgeBase[] { new EdgeLine(new ShapePoint(min1), new ShapePoint(max1)) };
-                    nc.Region = this;
-                    Curve vCurve = NurbCurveBuilder.CreateCurve(nc);
-
-                    curves.Add(vCurve);
-                    temppois.Clear();
-                }
+                curves.Add(new Curve(Enumerable.Range(0, grid.GetLength(0)).Select(i => grid[i, j]).ToArray()));
             }
 
             return curves.ToArray();
