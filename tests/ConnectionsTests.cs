@@ -107,6 +107,45 @@ namespace Tests
             Assert.Equal(4, anchors.Length);
             Assert.All(anchors, a => Assert.Equal((134, 139), (System.Math.Abs(a.X - 6000), System.Math.Abs(a.Y))));
         }
+
+        // A circle column base whose anchors were set to 6 rays on R 100, copied 6000 along x:
+        // the copy keeps the 6 anchors on R 100, the second at 60°: (100 cos 60°, 100 sin 60°) =
+        // (50, 86.603).
+        [Fact]
+        public void CopyingACircleColumnBaseKeepsItsAnchorLayout()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var creater = new ZENTEZO.Structures.AutoConnections.FoundationConnectionCreater();
+            creater.ConnectionTypeFoundation.contype = typeof(ConnectionCFCircle);
+            creater.CreateDetails(structure, new Frame[] { column }, true, false);
+            var circle = (ConnectionCFCircleBase)structure.Connections.Single();
+            (circle.Anchor.R, circle.Anchor.N) = (100, 6);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, new ZENTEZO.Structures.StructureElements.StructureElement[] { column }, new ZENTEZO.Structures.StructureGroups.StructureGroup[0], new ZENTEZO.Structures.Connections.DetailBase[] { circle },
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(6000, 0, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ConnectionCFCircle>(Assert.Single(result.CopyiedConnection)).Anchor;
+            Assert.Equal((100f, 6), (copy.R, copy.BoltsPositions.Length));
+            Assert.Equal((50, 86.603), (System.Math.Round(copy.BoltsPositions[1].x, 3), System.Math.Round(copy.BoltsPositions[1].y, 3)));
+        }
+
+        // A column base's 2 x 2 anchors set 150 and 120 apart, the group copied on its own
+        // (CreateCopy): the copy's anchors stand at x 0 and 150, y 0 and 120.
+        [Fact]
+        public void CopiedAnchorGroupKeepsItsSpacings()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var columnbase = new ConnectionCF1 { Structure = structure, Anchor = new AnchorFoundBasePlateBox(24, 2, 2) };
+            columnbase.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
+            (columnbase.Anchor.Distances1, columnbase.Anchor.Distances2) = (new[] { 150f }, new[] { 120f });
+
+            var copy = (AnchorFoundBasePlateBox)columnbase.Anchor.CreateCopy();
+            Assert.Equal(new[] { 0f, 150f, 0f, 120f }, copy.getX().Concat(copy.getY()));
+        }
     }
 }
 
@@ -414,6 +453,24 @@ namespace Tests
             var corners = Assert.Single(detail.ColumnTopPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())).Faces.SelectMany(f => f.Bound.Points).ToArray();
             Assert.Equal((3000d, 3020d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
             Assert.All(corners, p => Assert.Equal(151.724, System.Math.Round(System.Math.Sqrt(p.X * p.X + p.Y * p.Y), 3)));
+        }
+
+        // A column-beam top plate (default thickness 6) with b = 200, an HEA200 column standing at
+        // the origin and a beam along X: its centre plane is the column's base centre moved back
+        // along the beam by b / 2 = 100, at (-100, 0, 0), facing world Z; its bottom face is half
+        // the thickness lower, 6 / 2 = 3: (-100, 0, -3).
+        [Fact]
+        public void ColumnBeamTopPlateStandsHalfItsWidthBackAlongTheBeam()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.PartColumnBeamTopPlate() { b = 200 };
+            plate.column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
+            plate.beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
+            plate.Update();
+
+            Assert.Equal(6f, plate.Thickness);
+            Assert.Equal(new Vector3d(0, 0, 1), plate.Normal);
+            Assert.Equal(new Vector3d(-100, 0, -3), plate.Position);
         }
 
         // Three end plates of one outline (PL20x120x280, an IPE240 beam on an HEA200 column, in
@@ -938,6 +995,23 @@ namespace Tests
             Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));
             Assert.Equal(4, tops.Length);
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
+        }
+
+        // The circular base's anchors on an HEA200 column, given R 100 and their first ray at 45°:
+        // four anchors 100 x cos 45° = 70.711 off the axis both ways, in the 20 thick plate's mid
+        // plane (z = -10); they keep their settings when the base is built again.
+        [Fact]
+        public void CircularBaseAnchorsStandInItsPlate()
+        {
+            var structure = new Structure(false, true);
+            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), new WideFlangeSection(190, 6.5f, 10, 200), new FrameSteelMaterial("S235"));
+            structure.Frames.Add(column);
+            var joint = new ConnectionCFCircle { Structure = structure };
+            joint.CreateConnection(column, new CuboidConcreteElement { Height = 500 });
+            (joint.Anchor.R, joint.Anchor.StartOfsetStep) = (100, 45);
+            joint.UpdateConnection();
+            Assert.Equal(new[] { (-70.711, -70.711, -10d), (-70.711, 70.711, -10d), (70.711, -70.711, -10d), (70.711, 70.711, -10d) },
+                joint.Anchor.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
         // A square tube column (200 x 200 x 10, in mm) leaning 1000 in 3000 on the circular base:

@@ -116,6 +116,78 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(-100, 5000, 0), new Vector3d(6100, 5000, 0), new Vector3d(6100, 5000, 3000), new Vector3d(-100, 5000, 3000) }, copy.Wires[0].GetPoints());
             Assert.Equal(new Vector3d(-100, 0, 0), wall.Wires[0].GetPoints()[0]);
         }
+
+        // A stair from (0,0,0) to (4,3,0) climbing 3 copied 5 along Y: a stair holding the copies
+        // of its 24 members, each standing at its source's place + (0, 5, 0).
+        [Fact]
+        public void CopiedStairStandsBesideItsSource()
+        {
+            var structure = new Structure(false, true);
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 3, 0), 3);
+            var frames = stair.ElementList.GetAll<Frame>();
+            structure.AddElements(frames);
+
+            var result = new ZENTEZO.Structures.CopyOperations.Copyer(structure, frames, new[] { stair }, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))).CreateCopy();
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.Stair>(Assert.Single(result.CopyiedGroups));
+            Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
+        }
+
+        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y (the copier's Dublicate) runs from
+        // (0,5,3) to (6,5,3).
+        [Fact]
+        public void CopiedRBeamStandsBesideItsSource()
+        {
+            var rbeam = new ZENTEZO.Structures.StructureGroups.RBeams.RBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(rbeam.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            Assert.Equal((new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)), (copy.StartPoint, copy.EndPoint));
+        }
+
+        // A railing (the older kind) along a beam (0,0,0)-(4,0,0) copied 5 along Y (the copier's
+        // Dublicate) without its beam runs along (0,5,0)-(4,5,0).
+        [Fact]
+        public void CopiedRailingRunsAlongItsMovedFrames()
+        {
+            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null) } };
+
+            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(railing.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).MainFrames);
+            Assert.Equal((new Vector3d(0, 5, 0), new Vector3d(4, 5, 0)), (frame.StartPoint, frame.EndPoint));
+        }
+
+        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y (the
+        // copier's Dublicate): the copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's
+        // edge unmoved.
+        [Fact]
+        public void CopiedScaffoldStandsOnItsMovedEdge()
+        {
+            var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(10, 0, 0)));
+            var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, WorkingStoryCount = 4 };
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(scaffold.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            Assert.Equal(new[] { new Vector3d(0, 5, 0), new Vector3d(10, 5, 0) }, Assert.Single(copy.Edges).GetEdgePoints().Select(p => p.pos));
+            Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
+        }
+
+        // A space beamer on the 3 x 3 square (0,0)-(3,0)-(3,3)-(0,3) copied 5 along Y (the
+        // copier's Dublicate): its edges' points stand at their sources' y + 5 (5 and 8).
+        [Fact]
+        public void CopiedSpaceBeamerStandsOnItsMovedSurface()
+        {
+            ZENTEZO.Structures.Shapes.EdgeLine Line(double x1, double y1, double x2, double y2)
+            {
+                var line = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(x1, y1, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(x2, y2, 0)));
+                line.CreateCurve(null);
+                return line;
+            }
+            var surface = ZENTEZO.Structures.Shapes.Surface4Edge.CreateSurface(Line(0, 0, 3, 0), Line(3, 0, 3, 3), Line(0, 3, 3, 3), Line(0, 0, 0, 3), out _, out _);
+            var beamer = new ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer(surface);
+
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer>(beamer.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            double[] Ys(ZENTEZO.Structures.StructureGroups.SpaceTrusses.SpaceBeamer b) => Assert.Single(b.Regions).GetEdges().SelectMany(e => e.GetEdgePoints()).Select(p => p.pos.Y).ToArray();
+            Assert.Equal(new[] { 5.0, 5, 5, 8, 8, 8, 5, 8 }, Ys(copy));
+            Assert.Equal(new[] { 0.0, 0, 0, 3, 3, 3, 0, 3 }, Ys(beamer));
+        }
     }
 
     public class ConcreteRebarTests
@@ -783,19 +855,23 @@ namespace Tests
     {
         // A 3 m square surface with its corner C raised 1 m, each edge in 2: a 3 x 3 grid of nodes,
         // 3 rows x 2 + 3 columns x 2 = 12 beams; the middle node is the corners' mean
-        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet.
+        // (1500, 1500, 1000 / 4 = 250), where 4 beams meet. The surface is drawn as its grid's
+        // 3 rows and 3 columns.
         [Fact]
         public void SpaceBeamerLaysABeamOnEachGridLineOfItsSurface()
         {
             var p = new[] { new Vector3d(0, 0, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 1000), new Vector3d(0, 3000, 0) }.Select(v => new ShapePoint(v)).ToArray();
             var edges = Enumerable.Range(0, 4).Select(i => new EdgeLine(p[i], p[(i + 1) % 4])).ToArray();
             foreach (var edge in edges) { edge.RefreshPosition(); edge.SplitInfo.N = 2; }
-            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _)) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
+            var surface = Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _);
+            var beamer = new SpaceBeamer(surface) { Section = new WideFlangeSection(200, 5.6f, 8.5f, 100) };
             beamer.UpdateStructureGroups();
+            surface.CreateEntity();
 
             Assert.Equal(12, beamer.Frames.Length);
             var middle = new Vector3d(1500, 1500, 250);
             Assert.Equal(4, beamer.Frames.Count(f => f.Start.DistanceTo(middle) < 1e-6 || f.End.DistanceTo(middle) < 1e-6));
+            Assert.Equal(6, surface.DrawingEntity.Entities.Count());
         }
 
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
