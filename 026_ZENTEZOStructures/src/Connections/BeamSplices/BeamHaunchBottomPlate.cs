@@ -87,7 +87,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Registers the joint on each beam that is present; null beams are skipped.
+        /// Adds the feedback to each beam and column that is present; null members are skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)

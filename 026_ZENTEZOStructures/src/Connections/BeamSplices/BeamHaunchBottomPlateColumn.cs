@@ -85,7 +85,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Registers the joint on each member that is present; a null beam or column is skipped.
+        /// Adds the feedback to each member that is present; a null beam or column is skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)

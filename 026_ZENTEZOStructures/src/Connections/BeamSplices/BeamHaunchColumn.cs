@@ -84,7 +84,7 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Registers the joint on each member that is present; null members are skipped.
+        /// Adds the feedback to each member that is present; null members are skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SetConstraint(ConctraintFeedBack feedback)

@@ -77,6 +77,13 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
                 plate.Thickness = 25;
                 plate.Create();
             }
+
+            // Names are cleared both before and after, so the sample ends unnamed whatever the
+            // build steps assign.
+            Name = "";
+            Column.Name = "";
+            Beam1.Name = "";
+            Beam2.Name = "";
         }
 
 
