@@ -202,6 +202,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
 
 
             newframe.Material = mainframe.Material;
+            newframe.GussetPlate = mainframe.GussetPlate;
             return newframe;
 
         }
@@ -234,6 +235,7 @@ namespace ZENTEZO.Structures.FrameSections.GroupSections
             var newframe = CreatePartFrame(groupsection, sect, mainframe);
             newframe.AnalysisSection = sect;
             newframe.Material = mainframe.Material;
+            newframe.GussetPlate = mainframe.GussetPlate;
             return newframe;
 
         }

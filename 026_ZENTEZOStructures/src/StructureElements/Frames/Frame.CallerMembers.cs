@@ -51,6 +51,12 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
         public Vector3d GlobalZAxes { get; set; }
 
+        /// <summary>
+        /// The gusset plate the member is joined to; the part members of its group section
+        /// (SteelGroupSection.CreateFramesFromGroupSection) are joined to the same one.
+        /// </summary>
+        public Connections.ConnectionParts.BaseParts.PartPlate GussetPlate { get; set; }
+
         public float H1 { get; set; }
 
         public int ID { get; set; }
