@@ -950,10 +950,10 @@ namespace Tests
         }
 
         // The wide-flange base with stiffeners (ConnectionCF2) on an HEA200 column (190 deep, 200
-        // wide, web 6.5, in mm): ten docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
+        // wide, web 6.5, in mm): twelve docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
         // top one beyond the flange 0.15 x 200 = 30 out from 95 and 0.2 x 200 = 40 high, the left
         // ones beyond the flange tips 40 out from 100 and 30 high, all from the plate's top (z 0).
-        // Hiding the top centre one leaves nine.
+        // Hiding the top centre one leaves eleven, and the bottom left one too ten.
         [Fact]
         public void WideFlangeBaseStiffenersStandAtTheirShownDocks()
         {
@@ -963,16 +963,19 @@ namespace Tests
             var joint = new ConnectionCF2 { Structure = structure };
             joint.SetDefaults();
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
-            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.Equal(12, joint.Stiffeners.Length);
             Assert.All(joint.Stiffeners, s => Assert.Contains(s, joint.Parts));
             Assert.Equal((95d, 125d, -6.25, 6.25, 0d, 40d), Box(joint.Stiffeners[0]));
             // left top: flush with the flange's outer face (95 - 12.5 = 82.5 to 95), on the
             // section's width axis (global -y here)
-            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[5]));
-            joint.TopCenterVisible = false;
+            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[7]));
+            // bottom left: beyond the other flange (-95 - 30 = -125 to -95), flush with the same
+            // flange tip as the top left one (-100 + 12.5 = -87.5)
+            Assert.Equal((-125d, -95d, -100d, -87.5, 0d, 40d), Box(joint.Stiffeners[4]));
+            (joint.TopCenterVisible, joint.BottomLeftVisible) = (false, false);
             joint.UpdateConnection();
-            Assert.Equal(9, joint.Stiffeners.Length);
-            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
+            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack || s.Dock == joint.BottomLeftFrontBack);
         }
 
         // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors

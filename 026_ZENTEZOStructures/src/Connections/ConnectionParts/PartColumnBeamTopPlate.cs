@@ -73,9 +73,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         #region Methods
         private void setup()
         {
-            this.Thickness = 6;
+            this.Thickness = 0.006f;
             this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BoltML_Type, BoltMLEngineType.BL15);
-            this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BarLK, 12.7f);
+            this.SetParametricPropertyValue(ConnectionParts.ParametricPropertyTypes.BarLK, 0.0127f);
+            // The defaults above are in metres (the parametric values stay so); the plate is in mm.
+            this.Thickness *= Foundations.WD.UFloat.m;
         }
 
         /// <summary>

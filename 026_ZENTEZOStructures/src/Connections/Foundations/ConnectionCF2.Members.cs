@@ -20,6 +20,8 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public FoundStiffDockEk TopFrontBack { get; set; } = new FoundStiffDockEk();
         public FoundStiffDockEk TopRightFrontBack { get; set; } = new FoundStiffDockEk();
         public FoundStiffDockEk BottomFrontBack { get; set; } = new FoundStiffDockEk();
+        public FoundStiffDockEk BottomLeftFrontBack { get; set; } = new FoundStiffDockEk();
+        public FoundStiffDockEk BottomRightFrontBack { get; set; } = new FoundStiffDockEk();
         public FoundStiffDockEk LeftFrontBack { get; set; } = new FoundStiffDockEk();
         public FoundStiffDockEk RightFrontBack { get; set; } = new FoundStiffDockEk();
         public FoundStiffDockEk LeftTopFrontBack { get; set; } = new FoundStiffDockEk();

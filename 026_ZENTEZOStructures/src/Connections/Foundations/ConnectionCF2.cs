@@ -168,6 +168,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
             var docks = new (FoundStiffDockEk dock, float angle, float ofset, float normal)[]
             {
                 (TopFrontBack, 0, h, 0), (TopLeftFrontBack, 0, h, side), (TopRightFrontBack, 0, h, -side), (BottomFrontBack, 180, h, 0),
+                (BottomLeftFrontBack, 180, h, -side), (BottomRightFrontBack, 180, h, side),
                 (LeftFrontBack, 90, b, 0), (LeftTopFrontBack, 90, b, -sideh), (LeftBottomFrontBack, 90, b, sideh),
                 (RightFrontBack, 270, b, 0), (RightTopFrontBack, 270, b, sideh), (RightBottomFrontBack, 270, b, -sideh),
             };
@@ -298,23 +299,24 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
 
         /// <summary>
-        /// Copies each flag onto the matching dock.
+        /// Copies each flag onto the matching dock part, taken as a copy turned 180° about Z
+        /// (whose flags are the dock's).
         /// </summary>
         private void SetVisiblity()
         {
 
-            var topLeft = (TopLeftFrontBack);
-            var bottomLeft = (LeftFrontBack);
-            var topCenter = (TopFrontBack);
-            var bottomCenter = (BottomFrontBack);
-            var topRight = (TopRightFrontBack);
-            var bottomRight = (RightFrontBack);
-            var leftTop = (LeftTopFrontBack);
-            var leftCenter = (LeftFrontBack);
-            var leftBottom = (LeftBottomFrontBack);
-            var rightTop = (RightTopFrontBack);
-            var rightCenter = (RightFrontBack);
-            var rightBottom = (RightBottomFrontBack);
+            var topLeft = this.Getrotated(TopLeftFrontBack);
+            var bottomLeft = this.Getrotated(BottomLeftFrontBack);
+            var topCenter = this.Getrotated(TopFrontBack);
+            var bottomCenter = this.Getrotated(BottomFrontBack);
+            var topRight = this.Getrotated(TopRightFrontBack);
+            var bottomRight = this.Getrotated(BottomRightFrontBack);
+            var leftTop = this.Getrotated(LeftTopFrontBack);
+            var leftCenter = this.Getrotated(LeftFrontBack);
+            var leftBottom = this.Getrotated(LeftBottomFrontBack);
+            var rightTop = this.Getrotated(RightTopFrontBack);
+            var rightCenter = this.Getrotated(RightFrontBack);
+            var rightBottom = this.Getrotated(RightBottomFrontBack);
 
 
 

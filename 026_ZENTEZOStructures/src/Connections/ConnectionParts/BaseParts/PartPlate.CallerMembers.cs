@@ -88,7 +88,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 namespace ZENTEZO.Structures.Connections.ConnectionParts
 {
     /// <summary>
-    /// The parametric properties a part keeps by name: the bolt type and the bar length.
+    /// The parametric properties a part keeps by name: the bolt type and the bar length (in metres).
     /// </summary>
     public enum ParametricPropertyTypes { BoltML_Type, BarLK }
 
