@@ -1,7 +1,9 @@
+using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.Cranes;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureGroups.Cranes;
+using ZENTEZO.Structures.Tolerance;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.TextFormatting;
@@ -9,24 +11,71 @@ using System.Windows.Media.TextFormatting;
 namespace ZENTEZO.Structures.AutoConnections
 {
     /// <summary>
-    /// Crane runway beams' seats on their brackets.
+    /// Crane runway support welds.
     /// </summary>
     public class CraneConnectionCreater : AutoConnectionCreaterBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
-            return objects.OfType<CranemakroBase>().SelectMany(CreateConnection).ToArray();
+            // Other crane groups: their runway beams seated on their brackets.
+            if (!(objects.FirstOrDefault() is CraneMacro))
+                return objects.OfType<CranemakroBase>().SelectMany(CreateConnection).ToArray();
+            CraneMacro crane = (CraneMacro)objects[0];
+            CreateConnection(crane);
+            return null;
         }
-        ConnectionTypeLinker single = new ConnectionTypeLinker(typeof(ConnectionCrane), new[] { typeof(ConnectionCrane), typeof(ConnectionCrane1) }, "Kren Kirişi Mesnedi");
-        ConnectionTypeLinker dual = new ConnectionTypeLinker(typeof(ConnectionCraneDouble), new[] { typeof(ConnectionCraneDouble), typeof(ConnectionCrane2) }, "Kren Kirişi Ek Mesnedi");
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionTypeLinker[] GetConnectionTips()
         {
             return new[] { single, dual };
         }
+        ConnectionTypeLinker single = new ConnectionTypeLinker(typeof(ConnectionCrane), new[] { typeof(ConnectionCrane), typeof(ConnectionCrane1) }, "Kren Kirişi Mesnedi");
+        ConnectionTypeLinker dual = new ConnectionTypeLinker(typeof(ConnectionCraneDouble), new[] { typeof(ConnectionCraneDouble), typeof(ConnectionCrane2) }, "Kren Kirişi Ek Mesnedi");
 
         public override string Caption => "Kren Bağlamtı Oluşturma";
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DetailBase[] CreateConnection(CraneMacro crane)
+        {
+            // Each horizontal base beam is fitted to the first side flange, and info2 does the
+            // same for the second.
+            DetailBase info1 = new DetailBase()
+            {
+                ElementInfos = crane.HorizontalBaseBeams.Select(x => x.GetFit(crane.HorizontalBaseSideFlanges[0])).ToArray(),
+                OtherSideProperty = new OtherSideProperty()
+                {
+                    WeldTol = new WeldTol(6, TolMod.MSZ14005)
+                }
+
+            };
+            DetailBase info2 = new DetailBase()
+            {
+                ElementInfos = crane.HorizontalBaseBeams.Select(x => x.GetFit(crane.HorizontalBaseSideFlanges[1])).ToArray(),
+                OtherSideProperty = new OtherSideProperty()
+                {
+                    WeldTol = new WeldTol(6, TolMod.MSZ14005)
+                }
+            };
+            DetailBase detail3 =
+            new DetailBase()
+            {
+                ElementInfos = crane.HorizontalBaseSideFlanges.Select(x => x.GetFit(crane.Columns[1])).ToArray(),
+                OtherSideProperty = new OtherSideProperty()
+                {
+                    WeldTol = new WeldTol(6, TolMod.MSZ14005)
+                }
+            };
+            DetailBase detail4 =
+            new DetailBase()
+            {
+                ElementInfos = crane.HorizontalBaseSideFlanges.Select(x => x.GetFit(crane.CraneMesnetPrensibPatch)).ToArray(),
+                OtherSideProperty = new OtherSideProperty()
+                {
+                    WeldTol = new WeldTol(6, TolMod.MSZ14005)
+                }
+            };
+            return null;
+        }
         /// <summary>
         /// Each runway beam end resting on a bracket (a steel beam whose axis lies (hb + hc) / 2
         /// below the end, the end within its flange width); the ends over one bracket make one

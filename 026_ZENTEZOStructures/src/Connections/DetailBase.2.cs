@@ -37,7 +37,7 @@ namespace ZENTEZO.Structures.Connections
     /// Bütün bağlantıların türetildiği temel sınıftır. Tüm bağlantılar method specification de verilen methodların her ikisi de implemente edilerek oluşturulmuştur.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public abstract partial class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
+    public partial class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
     {
         /// <summary>
         /// Backing field for CompoundParentElement; the property accessors in this class neither

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ZENTEZO.Structures.Connections
 {
     // Members of DetailBase that the model and its elements use.
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// The connections this detail is listed in as a sub-detail.

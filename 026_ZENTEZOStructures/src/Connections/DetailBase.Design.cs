@@ -16,7 +16,7 @@ namespace ZENTEZO.Structures.Connections
 {
     // The detail as the connection design reads it: its connectors with their designs, the
     // members it joins with their analysis pieces, and its parts by the role they play.
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         private List<ElementConnector> elements = new List<ElementConnector>();
 

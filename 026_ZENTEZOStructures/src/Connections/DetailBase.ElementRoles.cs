@@ -13,7 +13,7 @@ namespace ZENTEZO.Structures.Connections
     }
 
     // The detail's elements by role, as the copy tools read them.
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// The detail's connectors (bolts, anchors, welds).

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace ZENTEZO.Structures.Connections
 {
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// The detail's picture in the 3D view, also saved to path unless it is empty.

@@ -6,7 +6,7 @@ namespace ZENTEZO.Structures.Connections
 {
     // The loads of a detail and where it stands, as the earthquake codes read them
     // (EartQuakeCodeBase.CreateElementWiseLoads).
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// The point the detail stands at (its view reference point).

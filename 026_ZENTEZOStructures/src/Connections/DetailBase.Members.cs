@@ -4,7 +4,7 @@ using ZENTEZO.Structures.Connections.ConnectionParts;
 
 namespace ZENTEZO.Structures.Connections
 {
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// The connection's parts (the list its CreateConnection fills) under the name the take-off reads.

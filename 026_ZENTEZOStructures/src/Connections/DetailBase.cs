@@ -35,7 +35,7 @@ using ZENTEZO.Structures.Connections.ConnectionCuts.CutElements;
 
 namespace ZENTEZO.Structures.Connections
 {
-    public abstract partial class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
+    public partial class DetailBase : StructureBaseElement, ISelectable, IMoveObject, IDrawableObject
     {
 
         #region copy new and old file system
@@ -210,6 +210,16 @@ namespace ZENTEZO.Structures.Connections
             IsCreateConnection = true;
             controlnonstructureelements = true;
         }
+
+        /// <summary>
+        /// The elements of a detail made of fits, each fitted to the element it is joined to.
+        /// </summary>
+        public AutoDesigns.ElementInfo[] ElementInfos { get; set; }
+
+        /// <summary>
+        /// How the fitted elements are joined to the other side (their weld).
+        /// </summary>
+        public AutoDesigns.OtherSideProperty OtherSideProperty { get; set; }
     }
 
 

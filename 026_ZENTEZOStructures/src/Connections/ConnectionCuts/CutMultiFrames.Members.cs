@@ -311,7 +311,7 @@ namespace ZENTEZO.Structures.StructureElements.Frames
 
 namespace ZENTEZO.Structures.Connections
 {
-    public abstract partial class DetailBase
+    public partial class DetailBase
     {
         /// <summary>
         /// A cut made by another of the detail's elements: the detail holds it.
