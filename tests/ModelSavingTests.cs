@@ -301,5 +301,34 @@ namespace Tests
             Assert.Equal(new[] { line2.P1, line2.P2 }, shapes.OfType<ZENTEZO.Structures.Shapes.ShapePoint>());
             Assert.Equal((new Vector3d(1, 2, 3), new Vector3d(4, 5, 6)), (line2.P1.Position, line2.P2.Position));
         }
+        // The crane double seat of ConnectionsTests (two HEA300 runway beams ending 20 either side
+        // of an HEA300 base beam's axis, each bolted down 2 x 2 at x -117, -53 and 53, 117; the
+        // two end plates bolted by 4) saved by the detail saver and read into the model opened
+        // again: the seat stands on the opened beams with its bolts at the same places.
+        [Fact]
+        public void CraneSeatKeepsItsBeamsAndBoltsThroughTheDetailSaver()
+        {
+            Structure Model()
+            {
+                var model = new Structure(false, true);
+                var hea300 = new WideFlangeSection(290, 8.5f, 14, 300);
+                var steel = new FrameSteelMaterial("S235");
+                model.AddElements(new StructureBaseElement[] { new SteelBeam(new Vector3d(0, -1000, 5000), new Vector3d(0, 1000, 5000), hea300, steel), new SteelBeam(new Vector3d(-6000, 0, 5290), new Vector3d(-20, 0, 5290), hea300, steel), new SteelBeam(new Vector3d(20, 0, 5290), new Vector3d(6000, 0, 5290), hea300, steel) });
+                return model;
+            }
+            var structure = Model();
+            var seat = new ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble { Structure = structure };
+            seat.CreateConnection((SteelBeam)structure.Elements[0], (SteelBeam)structure.Elements[1], (SteelBeam)structure.Elements[2]);
+            var stream = new MemoryStream();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.SaveDetails(new ZENTEZO.Structures.Connections.DetailBase[] { seat }, new StringDataWriter(stream));
+            stream.Position = 0;
+            var opened = Model();
+            ZENTEZO.Structures.Saving.Dets.DetailSaving.ReadDetails(new StreamReader(stream).ReadToEnd().Split(new[] { StringDataWriter.GroupDataSeperatorString }, System.StringSplitOptions.None), opened, 0, 100);
+
+            var read = Assert.IsType<ZENTEZO.Structures.Connections.Cranes.ConnectionCraneDouble>(Assert.Single(opened.Connections));
+            Assert.Equal(opened.Elements, new StructureBaseElement[] { read.BaseBeam, read.CraneBeam1, read.CraneBeam2 });
+            Assert.Equal(new[] { -117d, -53d, 53d, 117d }, read.Bolt1.AllBolts.Concat(read.Bolt2.AllBolts).Select(b => System.Math.Round(b.Point.X, 3)).Distinct().OrderBy(x => x));
+            Assert.Equal(4, read.Bolt.AllBolts.Count);
+        }
     }
 }
