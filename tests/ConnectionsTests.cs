@@ -1172,14 +1172,14 @@ namespace Tests
         }
 
         // The automatic gauge of a bolt group on an I 200x100 (web 5.6): a quarter of the flange
-        // outstand, (100 - 5.6) / 4 = 23.6 mm, given in metres, 0.0236, at all four edges.
+        // outstand, (100 - 5.6) / 4 = 23.6 mm (worked in metres, kept in mm), at all four edges.
         [Fact]
         public void BoltGaugeOnAWideFlangeIsAQuarterOfItsOutstand()
         {
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
             var bolts = new BoltLinearGeneral();
             ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
-            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(0.0236, e, 1e-6));
+            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(23.6, e, 1e-3));
         }
     }
 }
@@ -1517,8 +1517,8 @@ namespace Tests
 
         // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one
         // from -y: the double angle joint bolts each to its angle by its named bolt (M22 x 50), the
-        // first at the meeting point moved by (0, 0, 15 + 10) turned 270° about x: (0, 25, 0), the
-        // second as far on the other side: (0, -25, 0).
+        // first at the meeting point moved by (0, 0, 15 + 10 + 22 / 2 = 1.5 x (22 + 2) = 36)
+        // turned 270° about x: (0, 36, 0), the second as far on the other side: (0, -36, 0).
         [Fact]
         public void PurlinDoubleAngleJointBoltsBothPurlins()
         {
@@ -1531,8 +1531,8 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle { Structure = structure };
             joint.CreateConnection(rafter, purlin1, purlin2);
             (double, double, double, Frame) at(BoltFrameAngel g) { var b = Assert.Single(g.AllBolts); return (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6), g.Frame); }
-            Assert.Equal((3000d, 25d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
-            Assert.Equal((3000d, -25d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
+            Assert.Equal((3000d, 36d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
+            Assert.Equal((3000d, -36d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
         }
 
         // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at

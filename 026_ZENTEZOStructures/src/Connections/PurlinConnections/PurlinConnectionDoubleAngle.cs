@@ -79,8 +79,10 @@ namespace ZENTEZO.Structures.Connections.PurlinConnections
 
             ra = 15;
             rw = 10;
+            // d is the M22 bolt's diameter: the bolt stands ra + rw + d / 2 = 36 = 1.5 (d + 2)
+            // in from the purlin's end, the edge distance the bolt groups take.
+            d = 22;
 
-            // d is 0 here, so the bolt offset is ra + rw = 25 along local Z before the rotation.
             var boltPoint= new Point3d(0, 0, ra + rw+d/2);
             var x = this.EndPoint;
             

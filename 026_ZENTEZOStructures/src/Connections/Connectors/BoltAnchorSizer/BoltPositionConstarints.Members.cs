@@ -46,7 +46,8 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
 
     /// <summary>
     /// One distance of a bolt group (an edge distance, its pitch or gage), read and written on
-    /// the group, with its range, rounding step and whether it is set automatically.
+    /// the group, with its range, rounding step and whether it is set automatically. The sizer
+    /// works in metres; the group keeps its distances in millimetres.
     /// </summary>
     public class BoltEdgeDistance
     {
@@ -59,7 +60,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
             this.set = set;
         }
 
-        public float Distance { get => get(); set => set(value); }
+        public float Distance { get => get() / 1000; set => set(value * 1000); }
 
         public bool IsAutomatic { get; set; }
 

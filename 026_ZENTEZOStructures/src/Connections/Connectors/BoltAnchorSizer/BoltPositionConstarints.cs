@@ -200,7 +200,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer
 			};
 
 			// dikdörtgen deliğin 2.5 e1 ve 5.0 e2
-			float d0 = (float)(anchorbolt.Predicate.ResultGeometry.GetSelfGeometryByType<BoltPredicateGeometry>(p => p is BoltPredicateGeometry).OpeningGeometryRefParams.OpeningShapeSizes[0] / 1000 / 2);
+			float d0 = (float)(anchorbolt.Predicate.ResultGeometry.GetSelfGeometryByType<BoltPredicateGeometry>(p => p is BoltPredicateGeometry).OpeningGeometryRefParams.OpeningShapeSizes[0] / 1000);
 
 			// pmax = min( 14t,200mm) t en ince parça
 			float t0 = Math.Min(14 * tmax, 0.2f);
