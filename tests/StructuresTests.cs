@@ -134,37 +134,42 @@ namespace Tests
             Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
         }
 
-        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y (the copier's Dublicate) runs from
-        // (0,5,3) to (6,5,3).
+        // The copier (Copyer.CreateCopy) run on the members and groups, 5 along Y.
+        static ZENTEZO.Structures.CopyOperations.CopyResult CopyAlongY(StructureElement[] elements, params ZENTEZO.Structures.StructureGroups.StructureGroup[] groups) =>
+            new ZENTEZO.Structures.CopyOperations.Copyer(new Structure(false, true), elements, groups, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))).CreateCopy();
+
+        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y runs from (0,5,3) to (6,5,3).
         [Fact]
         public void CopiedRBeamStandsBesideItsSource()
         {
             var rbeam = new ZENTEZO.Structures.StructureGroups.RBeams.RBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3));
-            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(rbeam.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(Assert.Single(CopyAlongY(new StructureElement[0], rbeam).CopyiedGroups));
             Assert.Equal((new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)), (copy.StartPoint, copy.EndPoint));
         }
 
-        // A railing (the older kind) along a beam (0,0,0)-(4,0,0) copied 5 along Y (the copier's
-        // Dublicate) without its beam runs along (0,5,0)-(4,5,0).
+        // A railing (the older kind) along a beam (0,0,0)-(4,0,0), both copied 5 along Y: the
+        // copy runs along the beam's copy (0,5,0)-(4,5,0).
         [Fact]
         public void CopiedRailingRunsAlongItsMovedFrames()
         {
-            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null) } };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null);
+            var result = CopyAlongY(new StructureElement[] { beam }, new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { beam } });
 
-            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(railing.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).MainFrames);
+            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(Assert.Single(result.CopyiedGroups)).MainFrames);
+            Assert.Same(Assert.Single(result.CopyiedElements), frame);
             Assert.Equal((new Vector3d(0, 5, 0), new Vector3d(4, 5, 0)), (frame.StartPoint, frame.EndPoint));
         }
 
-        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y (the
-        // copier's Dublicate): the copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's
-        // edge unmoved.
+        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y: the
+        // copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's edge unmoved.
         [Fact]
         public void CopiedScaffoldStandsOnItsMovedEdge()
         {
             var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(10, 0, 0)));
             var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, WorkingStoryCount = 4 };
 
-            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(scaffold.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(Assert.Single(CopyAlongY(new StructureElement[0], scaffold).CopyiedGroups));
             Assert.Equal(new[] { new Vector3d(0, 5, 0), new Vector3d(10, 5, 0) }, Assert.Single(copy.Edges).GetEdgePoints().Select(p => p.pos));
             Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
         }

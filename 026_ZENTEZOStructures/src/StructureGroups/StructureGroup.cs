@@ -23,6 +23,9 @@ namespace ZENTEZO.Structures.StructureGroups
         {
             // The group type is stored from ParentAnalysisGroupName once, at construction.
             Analysis.GroupType = ParentAnalysisGroupName;
+            // A group holds a list of its members from the start (empty until it lays them), so
+            // the copier can read it.
+            ElementList = new GroupElementList(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
