@@ -27,5 +27,22 @@ namespace ZENTEZO.Structures.Models
         /// This is a set, so marking the same section group twice still leaves one entry.
         /// </summary>
         internal HashSet<int> usedsectiongroup;
+
+        /// <summary>
+        /// An edge of a plate's face between two of its corners, named by its tip (which face and side).
+        /// </summary>
+        public WeldableEdge(Vector3 p1, Vector3 p2, ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate plate, WeldEdgeTip tip)
+        {
+            P1 = p1;
+            P2 = p2;
+            t = (float)plate.Thickness;
+            EdgesType = tip;
+        }
+
+        public Vector3 P1 { get; }
+
+        public Vector3 P2 { get; }
+
+        public WeldEdgeTip EdgesType { get; }
     }
 }

@@ -45,6 +45,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
 
         public double Thicknes => Thickness;
 
+        /// <summary>
+        /// The plate's placement in the model: its points are held in model coordinates already.
+        /// </summary>
+        public MatrixDG GlobalTransform => MatrixDG.CreateTranslateMatrix(Vector3d.Zero);
+
         public Frame _frame { get; set; }
 
         public Frame _plateframe { get; set; }

@@ -1,3 +1,4 @@
+using ZENTEZO.Graphics;
 using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Structures.Models;
@@ -89,6 +90,26 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         public WeldInfoType WeldInfoType { get; set; }
 
         public bool Weld2Location { get; set; }
+
+        /// <summary>
+        /// A plate's edge a weld can run along: its tip (which face and side), its two end points and
+        /// the plate's thickness.
+        /// </summary>
+        public WeldSectionInfo(Models.WeldEdgeTip tip, Vector3d[] points, double thickness, ConnectionParts.BaseParts.PartPlate plate)
+        {
+            Tip = tip;
+            Points = points;
+            Thickness = thickness;
+            Plate = plate;
+        }
+
+        public Models.WeldEdgeTip Tip { get; }
+
+        public Vector3d[] Points { get; }
+
+        public double Thickness { get; }
+
+        public ConnectionParts.BaseParts.PartPlate Plate { get; }
     }
 
     public static class WeldModelExtensions
