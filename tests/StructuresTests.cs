@@ -1139,6 +1139,21 @@ namespace Tests
             Assert.Equal(480000000, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
         }
 
+        // A 400 x 300 x 20 plate, mid plane at z = 0: its top face at z = 10, bottom at -10; the
+        // weld edge TOP2 runs from corner 1 (200, -150) to corner 2 (200, 150) on the top face, the
+        // weldable edge BOTTOM3 from (200, 150) to (-200, 150) on the bottom.
+        [Fact]
+        public void PlateModelGivesItsEdgesForWelds()
+        {
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1), Thickness = 20 };
+            plate.SetPlatePoints(new Vector2d(-200, -150), new Vector2d(200, -150), new Vector2d(200, 150), new Vector2d(-200, 150));
+            var model = plate.GetModel();
+            var top2 = model.GetWeldSectionInfo().Single(i => i.Tip == ZENTEZO.Structures.Models.WeldEdgeTip.TOP2);
+            var bottom3 = model.GetWeldableEdges(ZENTEZO.Structures.Models.WeldEdgeTip.BOTTOM3).Single();
+
+            Assert.Equal(new[] { new Vector3d(200, -150, 10), new Vector3d(200, 150, 10), new Vector3d(200, 150, -10), new Vector3d(-200, 150, -10) }, top2.Points.Concat(new[] { bottom3.P1, bottom3.P2 }));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
