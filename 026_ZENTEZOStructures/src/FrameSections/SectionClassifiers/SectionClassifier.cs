@@ -10,6 +10,23 @@ namespace ZENTEZO.Structures.FrameSections.SectionClassifiers
 {
     public static partial class SectionClassifier
     {
+        #region Deprem Yönetmeliği Kesiti Kontrol
+
+        /// <summary>
+        /// Kesit bilgisi üzerinden Deprem Yönetmeliği kesit sınıfını hesaplar.
+        /// </summary>
+        /// <param name="section">Kesit</param>
+        /// <param name="frame">Çubuk</param>
+        /// <param name="yükleme">Yük durumu</param>
+        public static EarthquakeSectionClass CalculateEarthquakeSectionType(GeometricSection section, Frame frame, LoadCase yükleme)
+        {
+  
+
+            return null;
+        }
+
+        #endregion Deprem Yönetmeliği Kesiti Kontrol
+
         #region Avrupa Sınıflandırması
 
         public static SectionClassEc3 CalculateEc3SectionType(
@@ -68,6 +85,11 @@ namespace ZENTEZO.Structures.FrameSections.SectionClassifiers
         #endregion Avrupa Sınıflandırması
     }
 
-
-
+    /// <summary>
+    /// A section's class by the Turkish earthquake code (Deprem Yönetmeliği), as
+    /// CalculateEarthquakeSectionType gives it.
+    /// </summary>
+    public class EarthquakeSectionClass
+    {
+    }
 }
