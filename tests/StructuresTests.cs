@@ -1154,6 +1154,19 @@ namespace Tests
             Assert.Equal(new[] { new Vector3d(200, -150, 10), new Vector3d(200, 150, 10), new Vector3d(200, 150, -10), new Vector3d(-200, 150, -10) }, top2.Points.Concat(new[] { bottom3.P1, bottom3.P2 }));
         }
 
+        // A mat slab laid on a 5 m square whose first side runs along (3, 4, 0) / 5 = (0.6, 0.8, 0):
+        // its surface bars run square to that side in its plane, Z x (0.6, 0.8, 0) = (-0.8, 0.6, 0).
+        [Fact]
+        public void MatSlabBarsRunSquareToItsFirstSide()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(3000, 4000, 0), new Vector3d(-1000, 7000, 0), new Vector3d(-4000, 3000, 0)));
+            slab.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.MatSlapConcreteInfo { Parent = slab };
+
+            var direction = slab.ConcreRebarInfo.GetRebarSurfaceInfo().Direction;
+            Assert.Equal((-0.8, 0.6, 0.0), (System.Math.Round(direction.X, 9), System.Math.Round(direction.Y, 9), System.Math.Round(direction.Z, 9)));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

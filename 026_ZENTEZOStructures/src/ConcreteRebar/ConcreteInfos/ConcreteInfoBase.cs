@@ -115,6 +115,11 @@ namespace ZENTEZO.Structures.ConcreteRebar.ConcreteInfos
         }
 
         public float MainRebarAngle { get => 0; set { } }
+
+        /// <summary>
+        /// The surface the info reinforces (its Parent).
+        /// </summary>
+        public new SurfaceElement ElementStructure => Parent as SurfaceElement;
     }
 
 }
