@@ -15,6 +15,19 @@ namespace ZENTEZO.Structures.FrameArray
         public SplitPiece DiagonalSplitPiece { get; set; } = new SplitPiece();
 
         public SplitPiece VerticalSplitPiece { get; set; } = new SplitPiece();
+
+        /// <summary>
+        /// The division over the whole split: its N.
+        /// </summary>
+        public DivisionInfo OverAllDivisionInfo => new DivisionInfo { division = N };
+    }
+
+    /// <summary>
+    /// How many pieces a split divides into.
+    /// </summary>
+    public class DivisionInfo
+    {
+        public int division;
     }
 
     /// <summary>

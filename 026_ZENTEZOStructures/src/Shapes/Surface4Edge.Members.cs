@@ -9,6 +9,16 @@ namespace ZENTEZO.Structures.Shapes
     public partial class Surface4Edge
     {
         /// <summary>
+        /// The grids CreatePoints works out for each edge (averaged into the mesh points).
+        /// </summary>
+        List<Vector3d[,]> Edges = new List<Vector3d[,]>();
+
+        /// <summary>
+        /// The surface on the edges in slot order (a loop of three repeats its last edge).
+        /// </summary>
+        public static Surface4Edge CreateSurface(EdgeBase[] edges) => CreateSurface(edges[0], edges[1], edges[2], edges[edges.Length - 1], out _, out _);
+
+        /// <summary>
         /// The division the mesh grid is built with: the U split.
         /// </summary>
         public SplitInfo SplitInfo => SplitU;
@@ -46,6 +56,72 @@ namespace ZENTEZO.Structures.Shapes
             {
                 edge?.CreateCurve(this);
             }
+        }
+    }
+
+    /// <summary>
+    /// What a NURBS curve is built from: order, weighted control points, the edges it spans and its
+    /// surface.
+    /// </summary>
+    public class NurbConstruct
+    {
+        public int Order;
+        public Vector4d[] Points;
+        public EdgeBase[] Edges;
+        public SurfaceBase Region;
+    }
+
+    public static class NurbCurveBuilder
+    {
+        /// <summary>
+        /// The rational clamped uniform B-spline of degree Order - 1 on the construct's weighted
+        /// control points, sampled at four times as many points (de Boor in homogeneous points).
+        /// </summary>
+        public static Curve CreateCurve(NurbConstruct nc)
+        {
+            var cp = nc.Points;
+            int n = cp.Length, p = System.Math.Max(1, System.Math.Min(nc.Order - 1, n - 1));
+            if (n < 2)
+            {
+                return new Curve(cp.Select(q => new Vector3d(q.x, q.y, q.z)).ToArray());
+            }
+            var knots = Enumerable.Range(0, n + p + 1).Select(i => System.Math.Max(0, System.Math.Min(1, (double)(i - p) / (n - p)))).ToArray();
+            var samples = new Vector3d[n * 4 + 1];
+            for (int k = 0; k < samples.Length; k++)
+            {
+                double t = (double)k / (samples.Length - 1);
+                int span = p;
+                while (span < n - 1 && knots[span + 1] <= t) span++;
+                var d = Enumerable.Range(0, p + 1).Select(j => new[] { cp[span - p + j].x * cp[span - p + j].w, cp[span - p + j].y * cp[span - p + j].w, cp[span - p + j].z * cp[span - p + j].w, cp[span - p + j].w }).ToArray();
+                for (int r = 1; r <= p; r++)
+                    for (int j = p; j >= r; j--)
+                    {
+                        int i = span - p + j;
+                        double den = knots[i + p - r + 1] - knots[i], a = den == 0 ? 0 : (t - knots[i]) / den;
+                        for (int c = 0; c < 4; c++) d[j][c] = d[j - 1][c] * (1 - a) + d[j][c] * a;
+                    }
+                samples[k] = new Vector3d(d[p][0] / d[p][3], d[p][1] / d[p][3], d[p][2] / d[p][3]);
+            }
+            return new Curve(samples);
+        }
+    }
+
+    public static class SurfaceCurveExtensions
+    {
+        /// <summary>
+        /// Turns the curve's points by the matrix, in place.
+        /// </summary>
+        public static void Rotate(this Curve curve, MatrixDG matrix)
+        {
+            curve.Points = curve.Points.Select(matrix.Transform).ToArray();
+        }
+
+        extension(Vector3d[] points)
+        {
+            /// <summary>
+            /// The number of the curve's points.
+            /// </summary>
+            public int Count => points.Length;
         }
     }
 }

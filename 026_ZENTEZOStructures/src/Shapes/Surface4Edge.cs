@@ -35,7 +35,7 @@ namespace ZENTEZO.Structures.Shapes
                 point.TransForm(matrix);
             }
             // The original edge's curve is rotated too, which changes mainedge in place.
-            edge1.EdgeCurve = new Curve(edge1.EdgeCurve.Points.Select(matrix.Transform).ToArray());
+            edge1.EdgeCurve.Rotate(matrix);
 
             EdgeLine edge3 = rotateaxis;
             // p4 to p3 reverses the direction of the rotated edge so the loop closes head to tail.
@@ -45,7 +45,7 @@ namespace ZENTEZO.Structures.Shapes
             edgebases.Add(edge1);
             edgebases.Add(edge2);
             edgebases.Add(edge3);
-            var area = Surface4Edge.CreateSurface(edgebases[0], edgebases[1], edgebases[2], edgebases[2], out _, out _);
+            var area = Surface4Edge.CreateSurface(edgebases.ToArray());
             return area;
         }
 
@@ -183,7 +183,8 @@ namespace ZENTEZO.Structures.Shapes
 
 
         /// <summary>
-        /// Returns no curves until all four sides are set; else the mesh grid's rows and columns.
+        /// Returns no curves until all four sides are set; else an order-5 NURBS through each row
+        /// of the mesh grid, and then through each of its columns.
         /// </summary>
         Curve[] getmeshcurves(out Vector3d[] points)
         {
@@ -192,16 +193,72 @@ namespace ZENTEZO.Structures.Shapes
                 points = new Vector3d[0];
                 return new Curve[0];
             }
-            var grid = CreateMeshPoints();
-            points = grid.Cast<Vector3d>().ToArray();
+            int meshu = Edge2_2.EdgeCurve.Points.Count;
+            int meshv = Edge1_1.EdgeCurve.Points.Count;
             List<Curve> curves = new List<Curve>();
-            for (int i = 0; i < grid.GetLength(0); i++)
+            points = CreateMeshPoints().Cast<Vector3d>().ToArray();
+            if (SplitInfo == null) throw new InvalidProgramException();
+            int countu;
+            int countv;
+            countu = SplitInfo.OverAllDivisionInfo.division + 1;
+            countv = SplitInfo.OverAllDivisionInfo.division + 1;
+
+            List<Vector3d> temppois = new List<Vector3d>();
+
+            var min = edges.Min(xx => xx.MinLenght);
+
+            int div = 1; //every row and column of the grid is drawn
+
+            for (int i = 0; i < countu * countv; i = i + countu)
             {
-                curves.Add(new Curve(Enumerable.Range(0, grid.GetLength(1)).Select(j => grid[i, j]).ToArray()));
+                for (int j = 0; j < countu; j++)
+                {
+                    temppois.Add(points[i + j]);
+                }
+                if (i % div == 0)
+                {
+                    Vector3d min1 = temppois.Min();
+                    Vector3d max1 = temppois.Max();
+                    NurbConstruct nc = new NurbConstruct();
+                    nc.Order = 5;
+                    nc.Points = temppois.Select(xx => new Vector4d(xx, 1)).ToArray();
+                    nc.Edges = new EdgeBase[] { new EdgeLine(new ShapePoint(min1), new ShapePoint(max1)) };
+                    nc.Region = this;
+                    Curve vCurve = NurbCurveBuilder.CreateCurve(nc);
+                    curves.Add(vCurve);
+                    temppois.Clear();
+                }
             }
-            for (int j = 0; j < grid.GetLength(1); j++)
+            for (int i = 0; i < countu; i++)
             {
-                curves.Add(new Curve(Enumerable.Range(0, grid.GetLength(0)).Select(i => grid[i, j]).ToArray()));
+                Vector3d min1 = Vector3d.MaxValue;
+                Vector3d max1 = Vector3d.MinValue;
+                for (int j = i; j < countu * countv; j = j + countu)
+                {
+
+                    if (points[j].CompareTo(min1) < 0)
+                    {
+                        min1 = points[j];
+                    }
+
+                    if (points[j].CompareTo(max1) > 0)
+                    {
+                        max1 = points[j];
+                    }
+                    temppois.Add(points[j]);
+                }
+                if (i % div == 0)
+                {
+                    NurbConstruct nc = new NurbConstruct();
+                    nc.Order = 5;
+                    nc.Points = temppois.Select(xx => new Vector4d(xx, 1)).ToArray();
+                    nc.Edges = new EdgeBase[] { new EdgeLine(new ShapePoint(min1), new ShapePoint(max1)) };
+                    nc.Region = this;
+                    Curve vCurve = NurbCurveBuilder.CreateCurve(nc);
+
+                    curves.Add(vCurve);
+                    temppois.Clear();
+                }
             }
 
             return curves.ToArray();
@@ -219,10 +276,10 @@ namespace ZENTEZO.Structures.Shapes
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitInfo.N + 1;
-            countv = SplitInfo.N + 1;
+            countu = SplitInfo.OverAllDivisionInfo.division + 1;
+            countv = SplitInfo.OverAllDivisionInfo.division + 1;
             // A division of zero makes inc infinite.
-            double inc = 1.0 / (SplitInfo.N);
+            double inc = 1.0 / (SplitInfo.OverAllDivisionInfo.division);
 
             double u;
             double v;
@@ -262,8 +319,8 @@ namespace ZENTEZO.Structures.Shapes
         /// </summary>
         public Vector3d[,] CreateMeshPoints()
         {
-            int meshu = Edge2_2.EdgeCurve.Points.Length;
-            int meshv = Edge1_1.EdgeCurve.Points.Length;
+            int meshu = Edge2_2.EdgeCurve.Points.Count;
+            int meshv = Edge1_1.EdgeCurve.Points.Count;
             Vector3d[,] points = default;
             if (MeshType == MeshTypes.SquardMesh)
             {
@@ -346,8 +403,8 @@ namespace ZENTEZO.Structures.Shapes
         }
 
         /// <summary>
-        /// The Coons patch of the four edges at a (SplitU.N + 1) by (SplitV.N + 1) grid of (u, v), or
-        /// an empty array if any side is unset.
+        /// The Coons patch of the four edges at a (division+1)² grid of (u, v), or an empty array if
+        /// any side is unset.
         /// </summary>
         public Vector3d[,] CreatePoints(int meshu, int meshv)
         {
@@ -356,22 +413,65 @@ namespace ZENTEZO.Structures.Shapes
             if (SplitInfo == null) throw new InvalidProgramException();
             int countu;
             int countv;
-            countu = SplitU.N + 1;
-            countv = SplitV.N + 1;
+            countu = SplitInfo.OverAllDivisionInfo.division + 1;
+            countv = SplitInfo.OverAllDivisionInfo.division + 1;
 
 
             Vector3d[,] points = new Vector3d[countu, countv];
 
             double inc = 1.0 / (countu - 1);
 
+
+            Curve[] boundarypoints = new Curve[0]; Vector3d[] pos = null; // the grid is the edges' own blend (getmeshcurves draws this grid)
+            Edges.Clear();
+            foreach (EdgeBase edge in edges)
+            {
+                Vector3d[,] temp = new Vector3d[countu, countv];
+
+                if (boundarypoints.Length != 0)
+                {
+                    for (int i = 0; i < countu; i++)
+                    {
+                        for (int j = 0; j < countv; j++)
+                        {
+                            double u = (double)(i * inc);
+                            double v = (double)(j * inc);
+
+                            Vector3d res = GetPosition(boundarypoints, pos, u, v);
+                            temp[i, j] = res;
+                        }
+                    }
+                }
+                else
+                {
+                    for (int i = 0; i < countu; i++)
+                    {
+                        for (int j = 0; j < countv; j++)
+                        {
+                            double u = (double)(i * inc);
+                            double v = (double)(j * inc);
+
+                            Vector3d res = GetPosition(u, v);
+                            temp[i, j] = res;
+                        }
+                    }
+                }
+
+
+
+
+                Edges.Add(temp);
+            }
+
             for (int i = 0; i < countu; i++)
             {
                 for (int j = 0; j < countv; j++)
                 {
-                    double u = (double)(i * inc);
-                    double v = (double)j / (countv - 1);
-
-                    points[i, j] = GetPosition(u, v);
+                    for (int k = 0; k < Edges.Count; k++)
+                    {
+                        if (k == 0) points[i, j] = new Vector3d();
+                        points[i, j] += (Edges[k][i, j]) / Edges.Count;
+                    }
                 }
             }
 
