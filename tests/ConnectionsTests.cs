@@ -1225,6 +1225,25 @@ namespace Tests
 
     public class TrussConnectionTests
     {
+        // A vertical (2000, 4000 to 5000) on a chord along X at 4000, both 100 x 100 (web 6,
+        // flange 8), joined by a truss gusset joint: the gusset stands in their plane (X along
+        // the chord, Y up) on the chord's face, z 4000 + 100 / 2 = 4050. Its top runs across the
+        // vertical 3/4" = 19.05 past the face plus 0 + 2 x 6 (the weld, the thinnest wall):
+        // 31.05; its sides 50 + 100 / 4 = 75 either side of the vertical's axis, down along it.
+        [Fact]
+        public void TrussGussetOutlineStandsOnTheChordAroundTheVertical()
+        {
+            var steel = new FrameSteelMaterial("S235");
+            var chord = new SteelBeam(new Vector3d(0, 0, 4000), new Vector3d(4000, 0, 4000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var vertical = new SteelBeam(new Vector3d(2000, 0, 4000), new Vector3d(2000, 0, 5000), new WideFlangeSection(100, 6, 8, 100), steel);
+            var joint = new TrussConnection { Structure = new Structure(false, true) };
+            joint.CreateConnection(chord, vertical);
+
+            var gusset = joint.BracePlate;
+            Assert.Equal((2000d, 0d, 4050d), (gusset.Position.X, gusset.Position.Y, gusset.Position.Z));
+            Assert.Equal(new[] { (-75d, 0d), (-75d, 31.05), (75d, 31.05), (75d, 0d) }, gusset.PlatePoints.Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3))));
+        }
+
         // Two trusses' bottom chords (0 to 8000 and 8000 to 16000 at 4000, in mm) on an HEA200
         // column's top: the bottom plates take the end plate defaults (230 x 200 x 20), the first
         // on the top plate (z 4020 to 4040), the second on it (4040 to 4060). Each edge plate

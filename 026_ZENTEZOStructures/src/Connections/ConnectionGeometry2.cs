@@ -97,6 +97,11 @@ namespace ZENTEZO.Structures.Connections
         public Vector3d Point;
         public Vector3d Direction;
         public double T1, T2;
+
+        /// <summary>
+        /// The line through the point in the second ray's direction.
+        /// </summary>
+        public static implicit operator RayD(RayIntersection r) => new RayD(r.Point, r.Direction);
     }
 
     public static class ConnectionRayExtensions

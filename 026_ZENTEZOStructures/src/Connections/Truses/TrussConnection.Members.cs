@@ -19,13 +19,13 @@ namespace ZENTEZO.Structures.Connections.Truses
 
         /// <summary>
         /// The chord the gusset sits on, the brace it carries, and the frame that controls the
-        /// gusset (the chord's structural frame).
+        /// gusset (the brace, which the gusset is sized for).
         /// </summary>
         public Frame Chord => mainFrame?.FirstOrDefault();
 
         public Frame Brace => SubFrame?.FirstOrDefault();
 
-        public Frame SrtructuralControl => Chord;
+        public Frame SrtructuralControl => Brace;
 
         /// <summary>
         /// Whether the connection follows its frames strongly (after a strong constraint).

@@ -16,6 +16,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         {
             StructuralControl = structuralcontrol;
             Chord = chord;
+            // The gusset on the chord carries the structural control: it is its main plate's
+            // other member and its one asal member.
+            Chord1 = chord;
+            MainPlate = new Plate(structuralcontrol, chord);
+            asal = new[] { structuralcontrol };
         }
 
         public Frame StructuralControl { get; set; }

@@ -45,7 +45,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         /// </summary>
         Vector3d[] rotation;
 
-        public Vector3d[] GussetAxes => rotation ?? new[] { MainDirection, TopDirection, Normal };
+        public GussetAxisLine[] GussetAxes => (rotation ?? new[] { MainDirection, TopDirection, Normal }).Select(d => new GussetAxisLine(Position, d)).ToArray();
+
+        /// <summary>
+        /// The angle (degrees) of the chord's plate, as Chord2Angle is the second chord's.
+        /// </summary>
+        public float Chord1Angle { get; set; }
+
+        /// <summary>
+        /// The thickness of the brace's plate: the gusset's.
+        /// </summary>
+        float bracePlateThickness => Thickness;
+
+        /// <summary>
+        /// The line out of the gusset's plane through its position.
+        /// </summary>
+        RayD normaloutofplane => GussetAxes[2];
 
         /// <summary>
         /// The gusset's axes as lines, for the matching against the members.
@@ -122,6 +137,90 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             g.OutOfPlaneOfset = OutOfPlaneOfset;
             g.ExtendPlateFarBound = ExtendPlateFarBound;
         }
+    }
+
+    /// <summary>
+    /// An axis of a gusset through its position: read as the direction, or as the line.
+    /// </summary>
+    public struct GussetAxisLine
+    {
+        public GussetAxisLine(Vector3d origin, Vector3d direction)
+        {
+            Origin = origin;
+            Direction = direction;
+        }
+
+        public Vector3d Origin, Direction;
+
+        public static implicit operator Vector3d(GussetAxisLine axis) => axis.Direction;
+
+        public static implicit operator RayD(GussetAxisLine axis) => new RayD(axis.Origin, axis.Direction);
+
+        public static Vector3d operator *(GussetAxisLine axis, double factor) => axis.Direction * factor;
+    }
+
+    /// <summary>
+    /// A point or a segment that a move or a projection gives; Mid is its middle.
+    /// </summary>
+    public class GussetSegment
+    {
+        public GussetSegment(Vector3d start, Vector3d end)
+        {
+            Start = start;
+            End = end;
+        }
+
+        public Vector3d Start, End;
+
+        public Vector3d Mid => (Start + End) / 2;
+    }
+
+    public static class GussetGeometryExtensions
+    {
+        /// <summary>
+        /// The ray itself (the line a debugger draws).
+        /// </summary>
+        public static RayD ToDebugTil(this RayD ray) => ray;
+
+        /// <summary>
+        /// The ray's segment (start to GetPoint(1)) moved the distance along its direction; a
+        /// move is the same bounded or not.
+        /// </summary>
+        public static GussetSegment GetTranslated(this RayD ray, double distance, bool bounded)
+        {
+            var move = ray.Direction.Normalize() * distance;
+            return new GussetSegment(ray.Origin + move, ray.GetPoint(1) + move);
+        }
+
+        /// <summary>
+        /// The point moved by the vector.
+        /// </summary>
+        public static GussetSegment GetTranslated(this Vector3d point, Vector3d move, bool bounded = false)
+        {
+            return new GussetSegment(point + move, point + move);
+        }
+
+        /// <summary>
+        /// The point's projection on the ray's line.
+        /// </summary>
+        public static GussetSegment GetProjectOf(this RayD ray, Vector3d point)
+        {
+            var p = ray.ClosestPointTo(point);
+            return new GussetSegment(p, p);
+        }
+
+        /// <summary>
+        /// The enum's value as the number type.
+        /// </summary>
+        public static T GetValue<T>(this System.Enum value) => (T)System.Convert.ChangeType(value, typeof(T));
+    }
+
+    /// <summary>
+    /// Angle conversions.
+    /// </summary>
+    public static class Angles
+    {
+        public const float Deg2Rad = (float)(Math.PI / 180);
     }
 
     /// <summary>

@@ -20,6 +20,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             }
 
             Chord1 = chords[0];
+            Chord2 = chords.ElementAtOrDefault(1);
+            asal = subs;
         }
 
         #region Properties
@@ -39,6 +41,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             }
 
             Chord1 = chord;
+            asal = subs;
         }
 
         public BraceGusset(Frame chord, PartPlate plate, Frame[] subs)
@@ -49,6 +52,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             }
 
             Chord1 = chord;
+            MainPlate = plate;
+            asal = subs;
         }
 
         /// <summary>
@@ -207,6 +212,63 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
         protected virtual void CreatePlatePoints()
         {
+            // The plate lies in the plane of the chord and its subs: X along the chord, Y from the
+            // chord's face towards the subs, Position on the face under the first sub's node. Each
+            // sub's top edge runs across it BracePosition + FrameLenght + 2 weld lengths past the
+            // face, its sides' margins beyond the sub; the outer sides go down to the face at the
+            // side angles (forced) or along the outer subs.
+            var subs = GetSubs().Distinct().ToArray();
+            var c = Chord1.DirectionX.Normalize();
+            var chordray = new RayD(Chord1.DrawStart, c);
+            Vector3d NodeOf(Frame f) => chordray.Intersect(new RayD(f.DrawStart, f.DirectionX), false).Point;
+            var node = NodeOf(subs[0]);
+            var n = c.Cross(Far(subs[0], node) - node).Normalize();
+            var t = n.Cross(c);
+            var hc = Math.Abs(t.Dot(Chord1.DirectionY)) * Chord1.Width / 2 + Math.Abs(t.Dot(Chord1.DirectionZ)) * Chord1.Height / 2;
+            MainDirection = c;
+            TopDirection = t;
+            Normal = n;
+            Position = node + t * hc + n * OutOfPlaneOfset;
+            var gap = BracePositionInterval?.ToMilliMeter() ?? 0;
+            var m1 = EdgeOfsetStart + (FirstSideTopDistance?.ToMilliMeter() ?? 0);
+            var m2 = EdgeOfsetEnd + (SecondSideTopDistance?.ToMilliMeter() ?? 0);
+            var tops = new List<Vector2d>();
+            double a1 = 0, a2 = 0;
+            // From the start side (largest angle to X) to the end side.
+            foreach (var f in subs.OrderByDescending(f => Math.Atan2((Far(f, NodeOf(f)) - NodeOf(f)).Dot(t), (Far(f, NodeOf(f)) - NodeOf(f)).Dot(c))))
+            {
+                var nodef = NodeOf(f);
+                var d = Far(f, nodef) - nodef;
+                var u = new Vector2d(d.Dot(c), d.Dot(t)).Normalize();
+                var p = n.Cross(d).Normalize();
+                var wb = Math.Abs(p.Dot(f.DirectionY)) * f.Width / 2 + Math.Abs(p.Dot(f.DirectionZ)) * f.Height / 2;
+                var onface = new Vector2d((nodef - node).Dot(c) + u.X / u.Y * hc, 0);
+                var a = onface + u * (gap + FrameLenght + 2 * f.GetWeldLenght());
+                var side = new Vector2d(-u.Y, u.X);
+                tops.Add(a + side * (wb + m1));
+                tops.Add(a - side * (wb + m2));
+                a2 = Math.Atan2(u.Y, u.X);
+                if (tops.Count == 2)
+                    a1 = a2;
+            }
+            if (IsForceStartAngle && StartSideAngle > 0)
+                a1 = StartSideAngle * Math.PI / 180;
+            if (IsForceEndAngle && EndSideAngle > 0)
+                a2 = EndSideAngle * Math.PI / 180;
+            var tl = tops[0];
+            var tr = tops[tops.Count - 1];
+            var points = new List<Vector2d> { new Vector2d(tl.X - tl.Y / Math.Tan(a1), 0) };
+            points.AddRange(tops);
+            points.Add(new Vector2d(tr.X - tr.Y / Math.Tan(a2), 0));
+            SetPlatePoints(points.ToArray());
+        }
+
+        /// <summary>
+        /// The end of the frame farther from the point.
+        /// </summary>
+        static Vector3d Far(Frame frame, Vector3d point)
+        {
+            return frame.DrawStart.DistanceTo(point) > frame.DrawEnd.DistanceTo(point) ? frame.DrawStart : frame.DrawEnd;
         }
 
         private void FindFrames()
@@ -352,6 +414,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             return RayD.FromPoints(this.GetWebSubPlate().vertices[0], this.GetWebSubPlate().vertices[1]);
         }
 
+        private void findtwomainray(out RayD ray1, out RayD ray2)
+        {
+            // With a single asal frame the second ray is built from the asal ray and the first ray
+            // positions instead of a second frame.
+            ray1 = RayD.FromPoints(this.asal[0].HeadPoint, this.asal[0].TailPoint);
+
+            if (1 == this.asal.Count())
+            {
+                ray2 = RayD.FromPoints(GetAsalRay(this.asal[0]).ToDebugTil().Position,
+                    ray1.ToDebugTil().Position);
+            }
+            else
+            {
+                ray2 = RayD.FromPoints(this.asal[1].HeadPoint, this.asal[1].TailPoint);
+            }
+        }
 
         public virtual void FindPosition()
         {
@@ -438,7 +516,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
             // teta is the angle left in the triangle by the chord and plate angles, in radians.
             // With 60 and 75 degrees it is 45 degrees, so tan is 1 and xdistance equals q.
-            var teta = (180f - Chord2Angle - BracePlateAngle) * (float)(Math.PI / 180);
+            var teta = (180f - Chord2Angle - BracePlateAngle) * Angles.Deg2Rad;
             // With no extend option q is twice the distance from the frame's right bottom point to
             // its head; otherwise it is the distance from the found point to the plane origin.
             var q = this.ExtendPlateFarBound == BracePlateExtendOption.undefined ? (2 * HelperX.GetFrameRightBottomPoint(GetMainFrame()).DistanceTo(mainframe.HeadPoint)) : v.Value.DistanceTo(plane.Origin);
@@ -541,6 +619,59 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             position = SetPositionForPlane(v);
         }
 
+        private void FindPosition_TwoMain()
+        {
+            var main = GetMainFrame();
+            var sphere = this.GetWebSubPlate();
+
+            if (mainaxes[0].Direction == Vector3d.Zero || mainaxes[1].Direction == Vector3d.Zero)
+            {
+                position = Vector3d.Zero;
+                return;
+            }
+
+            var r = RayD.FromPoints(GetAsalRay(this.asal[0]).ToDebugTil().Position,
+                GetAsalRay(this.GetSubs()[1]).ToDebugTil().Position);
+
+            var rc = RayD.FromPoints(Chord1.HeadPoint, Chord1.TailPoint);
+            var rb = rc.ShortestDistanceBetweenLines(r);
+
+            var ro1 = r.Intersect(sphere.GetSurfaceRay(bracePlateThickness / 2, true), false);
+            var ro2 = rb.Intersect(sphere.GetSurfaceRay(-OutOfPlaneOfset - AssumedGussetPlateWidth, true), false);
+
+            var rarr = new RayD[] { GussetAxes[2], normaloutofplane, ro1, ro2 };
+            // The dock value indexes this array directly, so its integer values must stay within 0
+            // to 3 in this order.
+            var ray = rarr[this.OutOfPlaneDock.GetValue<int>()];
+
+            var br = 2 * HelperX.GetFrameRightBottomPoint(main).DistanceTo(main.HeadPoint) * Math.Tan((180 - Chord1Angle - BracePlateAngle) * Angles.Deg2Rad);
+
+            // If the overhang would make the length negative it is dropped, so the plate is not
+            // moved backwards.
+            if (FrameLenght + 2 * main.GetWeldLenght() + EdgeOfsetEnd - EdgeOfsetStart + Chord1Ofset - br < 0)
+            {
+                br = 0;
+            }
+
+            var secondpos = rb.GetTranslated(
+                    FrameLenght + 2 * main.GetWeldLenght() + EdgeOfsetEnd - EdgeOfsetStart + Chord1Ofset - br, false);
+
+            var ro = r.Intersect(rb, false);
+            var temp = ro.Point.GetTranslated(secondpos.Mid - ro.Point, false);    //ray tranlatedaxes
+            var aa = RayD.FromPoints(temp.Mid, ro.Point);
+            aa = aa.GetReverse();
+
+            var rt = ray.Intersect(aa, false);
+
+            position = rb.GetProjectOf(rt.Point).Mid;
+
+            var ms = position.GetTranslated(ro.Point - position).Mid;
+
+            // A fixed 41 mm shift along the gusset's first axis is applied after the projection.
+            var mf = ms.GetTranslated(GussetAxes[0] * 41 * Units.mm).Mid;
+
+            position = mf;
+        }
 
         private Vector3d? findintersetpoint(Frame main, RayD ray, float boundofset, float surfaceofset, out PlaneD plane)
         {
