@@ -32,7 +32,8 @@ namespace Tests
             structure.Frames.Add(beam);
 
             // End plate: 20 thick, the beam's width (120) wide and its height plus 20 above and
-            // 20 below (280) long, on the beam's end; two M20 bolts at each flange, a quarter of
+            // 20 below (280) long, on the column's face (x = 190 / 2 = 95), the beam cut at it; two
+            // M20 bolts at each flange, on the plate's mid plane (x 105), a quarter of
             // the width (30) off the web, half the distance between the flanges' mid planes
             // ((240 - 9.8) / 2 = 115.1) off the axis; grip 2 x 9.8 + 25 gives the 45 long bolt.
             var endplate = new ConnectionColumnToBeam1 { Structure = structure };
@@ -45,18 +46,18 @@ namespace Tests
             Assert.Equal(4, bolts.Count);
             Assert.All(bolts, b => Assert.Equal(45, b.Length));
             Assert.All(bolts, b => Assert.Equal(20, b.BoltDiameter));
-            Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(-10, 30, 3000 - 115.1)) < 1e-3);
-            Assert.Empty(endplate.Cuts);
+            Assert.Contains(bolts, b => b.Point.DistanceTo(new Vector3d(105, 30, 3000 - 115.1)) < 1e-3);
+            Assert.Single(endplate.Cuts);
             // Its weld (Weld21) is the shop weld of the plate to the beam.
             var weld = (ZENTEZO.Structures.Connections.Connectors.Welds.Weld)Assert.Single(endplate.Welds);
             Assert.Equal((beam, plate), (weld.MainPart as Frame, weld.WeldedPart as ZENTEZO.Structures.Connections.ConnectionParts.Part));
-            // Its drawing solid is its outline through its thickness, on the column side of the
-            // beam's end: x from -20 to 0, y from -60 to 60, z from 3000 - 140 to 3000 + 140.
+            // Its drawing solid is its outline through its thickness, on the column's face: x from
+            // 95 to 115, y from -60 to 60, z from 3000 - 140 to 3000 + 140.
             var solid = Assert.Single(endplate.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()));
             Assert.Equal(6, solid.Faces.Length);
             var corners = solid.Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal((-20d, -60d, 2860d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Min(p => p.Y), 6), System.Math.Round(corners.Min(p => p.Z), 6)));
-            Assert.Equal((0d, 60d, 3140d), (System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Max(p => p.Y), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
+            Assert.Equal((95d, -60d, 2860d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Min(p => p.Y), 6), System.Math.Round(corners.Min(p => p.Z), 6)));
+            Assert.Equal((115d, 60d, 3140d), (System.Math.Round(corners.Max(p => p.X), 6), System.Math.Round(corners.Max(p => p.Y), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
             // Its B-rep (drawn and exported) has the same six faces.
             var brep = new ZENTEZO.SolidL.Solid(Assert.Single(endplate.EndPlate.GetBrepSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption())));
             Assert.Equal(corners.OrderBy(p => p.X).ThenBy(p => p.Y).ThenBy(p => p.Z), brep.Faces.SelectMany(f => f.Bound.Points).OrderBy(p => p.X).ThenBy(p => p.Y).ThenBy(p => p.Z));
@@ -801,7 +802,7 @@ namespace Tests
         // plate joint: its 2 x 2 bolts, as the shop drawings and the bolt design read them, stand
         // at the two T-stubs, a quarter of the flange width off the web (y -/+ 30) and on the
         // flanges' mid planes (z 3000 -/+ (240 - 9.8) / 2 = 115.1), on the 20 thick plate's mid
-        // plane (x 95 - 10 = 85).
+        // plane, the plate on the column's face (x 95 + 10 = 105).
         [Fact]
         public void EndPlateBoltPositionsAreTheBoltsLaidAtTheFlanges()
         {
@@ -812,7 +813,7 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var joint = new ConnectionColumnToBeam1 { Structure = structure };
             joint.CreateConnection(column, beam);
-            Assert.Equal(new[] { (85d, -30d, 2884.9), (85d, -30d, 3115.1), (85d, 30d, 2884.9), (85d, 30d, 3115.1) },
+            Assert.Equal(new[] { (105d, -30d, 2884.9), (105d, -30d, 3115.1), (105d, 30d, 2884.9), (105d, 30d, 3115.1) },
                 joint.BoltEndPlate.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3), System.Math.Round(p.Z, 3))).OrderBy(p => p));
         }
 
@@ -851,7 +852,7 @@ namespace Tests
 
         // The single plate haunch (and its welded sibling) made by CreateConnection, as the
         // auto-connection makes them: the rule's end plate, 10 thick, as wide as the column is
-        // deep (190) and as long as the beam is deep (240), on the beam's end (x from -10 to 0);
+        // deep (190) and as long as the beam is deep (240), on the column's face (x from 95 to 105);
         // the bolted one has the 2 x 2 bolt grid through it.
         [Fact]
         public void JointsMakeTheirRulesPartsOnTheCreateConnectionPath()
@@ -867,16 +868,16 @@ namespace Tests
             Assert.Contains(joint.EndPlate, joint.Parts);
             Assert.Equal(4, joint.BoltEndPlate.AllBolts.Count);
             var corners = joint.EndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
-            Assert.Equal((-10d, 0d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
+            Assert.Equal((95d, 105d), (System.Math.Round(corners.Min(p => p.X), 6), System.Math.Round(corners.Max(p => p.X), 6)));
             Assert.Equal((2880d, 3120d), (System.Math.Round(corners.Min(p => p.Z), 6), System.Math.Round(corners.Max(p => p.Z), 6)));
             // Its haunches, of the rule's fresh sizes: under the beam a gusset 20 thick, as high as
-            // the beam is deep (240) at the end plate and 240 / tan 45° = 240 long on the bottom
+            // the beam is deep (240) at the end plate (x 105) and 240 / tan 45° = 240 long on the bottom
             // flange (z = 3000 - 120 = 2880), centred on the web (y from -10 to 10); along its
             // sloping edge a plate as wide as the flange (120) and 240 √2 = 339.4 long; over the
             // beam the same from the top flange up.
             var web = joint.GussetTriangle.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points)
                 .Select(p => (System.Math.Round(p.X, 6), System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))).Distinct().OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { (0d, -10d, 2640d), (0d, -10d, 2880d), (0d, 10d, 2640d), (0d, 10d, 2880d), (240d, -10d, 2880d), (240d, 10d, 2880d) }, web);
+            Assert.Equal(new[] { (105d, -10d, 2640d), (105d, -10d, 2880d), (105d, 10d, 2640d), (105d, 10d, 2880d), (345d, -10d, 2880d), (345d, 10d, 2880d) }, web);
             Assert.Equal("20x339.4113x120", joint.GussetTriangleBottomPlate.Size);
             Assert.Equal(3360d, System.Math.Round(joint.GussetTriangle_Top.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Max(p => p.Z), 6));
 
@@ -895,10 +896,10 @@ namespace Tests
             Assert.Equal(new[] { "PL20x120x280", "PL20x120x280" }, new[] { second.BeamBottomPlate, second.ColumnEndPlate }.Select(p => p.GetSectionString()));
             Assert.Equal(4, second.BoltEndPlate.AllBolts.Count);
             Assert.Contains(second.Welds.OfType<ZENTEZO.Structures.Connections.Connectors.Welds.Weld>(), w => w.MainPart == column && w.WeldedPart == second.ColumnEndPlate);
-            // The column's plate stands on the beam's (x from -20 to 0): x from -40 to -20; the rule
+            // The column's plate stands on the column's face, the beam's on it (x from 115 to 135): x from 95 to 115; the rule
             // holds the plates' sizes.
             var x = second.ColumnEndPlate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).Select(p => System.Math.Round(p.X, 6)).ToArray();
-            Assert.Equal((-40d, -20d), (x.Min(), x.Max()));
+            Assert.Equal((95d, 115d), (x.Min(), x.Max()));
             Assert.Equal((20d, 20d, 120d, 280d), (second.ConnectionRule.BeamEndPlateThickness, second.ConnectionRule.ColumnEndPlateThickness, second.ConnectionRule.EndPlateWidth, second.ConnectionRule.EndPlateHeight));
 
             // The welded end plate joint: its plate of the same defaults, welded to the beam and to

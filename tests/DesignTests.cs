@@ -899,10 +899,11 @@ namespace Tests
         // A cantilever in mm, IPE240-like (240 x 120, tw 6.2, tf 9.8, no roots) 2 m long from the
         // head of a fixed HEA200-like column, its end plate welded all round by 4 mm fillets, under
         // 1.4 x 10 kN at its tip, AISC LRFD: the weld is the beam's outline (12 lines, 947.6 mm,
-        // A = 3790.4 mm², Ix = 34.0959e6 mm⁴ about the horizontal axis) at the beam's end, its
-        // centre on the node, under V = 14 kN and M = 28 kN·m in the weld's plane: at the outer
-        // flange lines √((14000 / A)² + (28e6 x 120 / Ix)²) = 98.6147 N/mm² against φ 0.60 FEXX =
-        // 0.75 x 0.6 x 360 = 162 (J2.4): ratio 0.60873.
+        // A = 3790.4 mm², Ix = 34.0959e6 mm⁴ about the horizontal axis) where the beam is cut at
+        // its plate on the column's face (95 + 20 = 115 off the node), under V = 14 kN and
+        // M = 14 x 1.885 = 26.39 kN·m in the weld's plane: at the outer flange lines
+        // √((14000 / A)² + (26.39e6 x 120 / Ix)²) = 92.9526 N/mm² against φ 0.60 FEXX =
+        // 0.75 x 0.6 x 360 = 162 (J2.4): ratio 0.57378.
         [Fact]
         public void CantileverEndPlateWeldTakesTheEndMoment()
         {
@@ -932,8 +933,8 @@ namespace Tests
 
             Assert.Equal(12, weld.WeldParts.Length);
             var report = Assert.IsType<Designer.Steel.Connections.Welds.WeldDesigner>(element.DesignReport);
-            Assert.Equal(98.6147, Assert.Single(report.Results).MaxStress, 3);
-            Assert.Equal(0.60873, report.SafeFactor, 4);
+            Assert.Equal(92.9526, Assert.Single(report.Results).MaxStress, 3);
+            Assert.Equal(0.57378, report.SafeFactor, 4);
         }
     }
 

@@ -194,11 +194,11 @@ namespace Tests
             Assert.Equal(6, faces.Count);
             var corners = faces.SelectMany(f => f.Bounds.Single().Bound.Polygon).Distinct().ToArray();
             Assert.Equal(8, corners.Length);
-            Assert.Equal((-0.02, 2.86, 3.14), (Math.Round(corners.Min(p => p.X), 9), Math.Round(corners.Min(p => p.Z), 9), Math.Round(corners.Max(p => p.Z), 9)));
+            Assert.Equal((0.095, 2.86, 3.14), (Math.Round(corners.Min(p => p.X), 9), Math.Round(corners.Min(p => p.Z), 9), Math.Round(corners.Max(p => p.Z), 9)));
             var bolts = ifc.Instances.OfType<IfcMechanicalFastener>().ToArray();
             Assert.Equal(4, bolts.Length);
             Assert.All(bolts, b => Assert.Equal((0.02, 0.045), (b.NominalDiameter.Value, Math.Round(b.NominalLength.Value, 9))));
-            Assert.Contains(bolts, b => new Vector3d(b.ObjectPlacement.RelativePlacement.Location.X, b.ObjectPlacement.RelativePlacement.Location.Y, b.ObjectPlacement.RelativePlacement.Location.Z).DistanceTo(new Vector3d(-0.01, 0.03, 2.8849)) < 1e-6);
+            Assert.Contains(bolts, b => new Vector3d(b.ObjectPlacement.RelativePlacement.Location.X, b.ObjectPlacement.RelativePlacement.Location.Y, b.ObjectPlacement.RelativePlacement.Location.Z).DistanceTo(new Vector3d(0.105, 0.03, 2.8849)) < 1e-6);
 
             var frames = new BimImporter(file).getElements().Cast<Frame>().ToArray();
             var shs = (RectanglePipeSection)frames.OfType<SteelColumn>().Single(c => c.StartPoint.DistanceTo(new Vector3d(6000, 0, 0)) < 1e-6).Section;
@@ -235,11 +235,11 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { endplate });
             var withDetails = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".glb");
             new GLtfExporter().Write(withDetails, structure.Elements.Cast<ZENTEZO.Graphics.Drawing.Entities.IDrawableObject>().Concat(structure.Details).ToArray());
-            // As the menu writes it, with the details: the end plate's box, x -20 to 0, z 2860 to 3140, 120 wide.
+            // As the menu writes it, with the details: the end plate's box on the HEA200's face, x 95 to 115, z 2860 to 3140, 120 wide.
             var added = ModelRoot.Load(withDetails).DefaultScene.VisualChildren.Skip(3 * 14).ToArray();
             Assert.Equal(6, added.Length);
             var plate = added.SelectMany(n => n.Mesh.Primitives.Single().GetVertexAccessor("POSITION").AsVector3Array().Select(p => System.Numerics.Vector3.Transform(p, n.WorldMatrix))).ToArray();
-            Assert.Equal(new[] { -20f, 0, 2860, 3140, -60, 60 }, new[] { plate.Min(p => p.X), plate.Max(p => p.X), plate.Min(p => p.Y), plate.Max(p => p.Y), plate.Min(p => p.Z), plate.Max(p => p.Z) }.Select(v => (float)Math.Round(v, 3)));
+            Assert.Equal(new[] { 95f, 115, 2860, 3140, -60, 60 }, new[] { plate.Min(p => p.X), plate.Max(p => p.X), plate.Min(p => p.Y), plate.Max(p => p.Y), plate.Min(p => p.Z), plate.Max(p => p.Z) }.Select(v => (float)Math.Round(v, 3)));
         }
 
         // The portal written to STL as the menu does (each member's solid, in mm) and read back:

@@ -991,7 +991,7 @@ namespace Tests
         }
 
         // A model cut takes its tool's solid out of the member: the end plate joining an IPE240
-        // beam to its column (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
+        // beam to its column, laid on the beam's end on the column's axis (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
         // along x, web 6.5 on its axis, A = 2 x 200 x 10 + 170 x 6.5 = 5105 mm², up to z 3000)
         // takes 20 x 6.5 x 140 = 18 200 mm³ out of its web: 5105 x 3000 - 18 200 = 15 296 800 mm³.
         [Fact]
@@ -1004,6 +1004,8 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
+            endplate.EndPlate.OnColumnFace = null;
+            endplate.EndPlate.Create();
             new ZENTEZO.Structures.Connections.ConnectionCuts.SolidCutModel(endplate.EndPlate, column) { ParentDetail = endplate }.Create();
 
             Assert.Equal(15296800, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);

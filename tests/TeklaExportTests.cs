@@ -42,16 +42,17 @@ namespace Tests
             Assert.Equal(new[] { "C1", "C2", "B3" }, yapi.elemanlar.OfType<BeamData>().Select(b => b.Name));
             var b3 = yapi.elemanlar.OfType<BeamData>().Last();
             Assert.Equal((BeamType.Beam, "IPE240", "S235", 6000.0, 3000.0), (b3.BeamType, b3.Profile, b3.Material, b3.End.X, b3.End.Z));
-            // Each end plate: 20 thick, 120 wide, 240 + 2 x 20 = 280 long, its back face on the
-            // beam's end (its mid plane 10 beyond it); welded to the beam, which is fitted there.
+            // Each end plate: 20 thick, 120 wide, 240 + 2 x 20 = 280 long, on the column's face
+            // (190 / 2 = 95, its mid plane at 105); welded to the beam, which is cut at its outer face
+            // (115, and 6000 - 115 at the right column).
             var plates = yapi.elemanlar.OfType<PlateData>().ToList();
             Assert.Equal(2, plates.Count);
             Assert.Equal("PL20", plates[0].Profile);
-            Assert.Equal(new[] { -10.0 }, plates[0].PlatePoints.Select(p => p.X).Distinct());
+            Assert.Equal(new[] { 105.0 }, plates[0].PlatePoints.Select(p => p.X).Distinct());
             Assert.Equal(280, plates[0].PlatePoints.Max(p => p.Z) - plates[0].PlatePoints.Min(p => p.Z), 6);
             Assert.Equal(120, plates[0].PlatePoints.Max(p => p.Y) - plates[0].PlatePoints.Min(p => p.Y), 6);
             Assert.All(yapi.welds, w => Assert.Same(b3, w.Main[0]));
-            Assert.Equal(new[] { 0.0, 6000.0 }, yapi.planecuts.Select(c => c.Origin.X).OrderBy(x => x));
+            Assert.Equal(new[] { 115.0, 5885.0 }, yapi.planecuts.Select(c => c.Origin.X).OrderBy(x => x));
             // Each bolt group ties its column to its plate: 2 x 2 M20, 45 long, rows 2 x 115.1
             // apart, columns 2 x 30 apart.
             var bolt = yapi.bolts[0];

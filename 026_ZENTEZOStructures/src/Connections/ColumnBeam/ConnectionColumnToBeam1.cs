@@ -31,6 +31,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             
             //EndPlate
             EndPlate = new PartPlateFrameEndRectangle("EU-1.EndPlate", Beam, ReferanceSide.H2); parts.Add(EndPlate);
+            OnColumnFace(EndPlate);
             // The plate gets its defaults before the bolt group is built from it.
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
 

@@ -66,7 +66,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             PartPlateFrameEndRectangle plate(string name, double thickness)
             {
-                var p = new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2);
+                var p = OnColumnFace(new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2));
                 AddConnectionElementsInner(p);
                 p.SetDefault();
                 if (thickness > 0) p.Thickness = (float)thickness;

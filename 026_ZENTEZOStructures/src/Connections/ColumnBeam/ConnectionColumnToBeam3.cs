@@ -38,7 +38,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             // The end plate of its defaults on the beam's end, welded to the beam and, having no
             // bolts, to the column.
             EndPlate = new PartPlateFrameEndRectangle("CB3.EndPlate", Beam, Utility.ReferanceSide.H2);
-            AddConnectionElementsInner(EndPlate);
+            AddConnectionElementsInner(OnColumnFace(EndPlate));
             EndPlate.SetDefault(); EndPlate.Weld21.SetDefault();
             Welder.Weld(ZENTEZO.Structures.Connections.Connectors.Welds.WeldType.Single, 0, 0, new Models.IContainModel[] { Column }, EndPlate);
         }

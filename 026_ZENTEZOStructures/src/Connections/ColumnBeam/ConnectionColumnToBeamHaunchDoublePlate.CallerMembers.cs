@@ -11,14 +11,14 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
 
         /// <summary>
         /// The beam's end plate, the plate on the column's flange it is bolted to, and their
-        /// bolts; the beam is cut back by both plates.
+        /// bolts; the plates stand on the column's face, the beam cut at them.
         /// </summary>
         private void createEndPlate()
         {
-            EndPlate = new PartPlateFrameEndRectangle("HDP.EndPlate", Beam, Utility.ReferanceSide.H2);
+            EndPlate = OnColumnFace(new PartPlateFrameEndRectangle("HDP.EndPlate", Beam, Utility.ReferanceSide.H2));
             AddConnectionElementsInner(EndPlate);
             EndPlate.SetDefault();
-            EndPlate2 = new PartPlateFrameEndRectangle("HDP.EndPlate2", Beam, Utility.ReferanceSide.H2);
+            EndPlate2 = new PartPlateFrameEndRectangle("HDP.EndPlate2", Beam, Utility.ReferanceSide.H2) { OnColumnFace = Column };
             AddConnectionElementsInner(EndPlate2);
             EndPlate2.SetDefault();
             MainFrame.EndCutOfset = EndPlate.Thickness + EndPlate2.Thickness;

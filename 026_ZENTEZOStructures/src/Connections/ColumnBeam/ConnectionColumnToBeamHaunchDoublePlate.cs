@@ -67,8 +67,8 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             createEndPlate();
             CreateTopHaunch();
             CreateBottomHaunch();
-            GussetTriangle_Top.LayHaunch(GussetTriangleBottomPlate_Top, Beam, Column, true, false);
-            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, false);
+            GussetTriangle_Top.LayHaunch(GussetTriangleBottomPlate_Top, Beam, Column, true, true, MainFrame.EndCutOfset);
+            GussetTriangle.LayHaunch(GussetTriangleBottomPlate, Beam, Column, false, true, MainFrame.EndCutOfset);
             sethaunchvisible();
             weldparts();
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.EndPlate;
 using ZENTEZO.Structures.Connections.ConnectionParts.Gussets;
@@ -115,12 +116,23 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
         {
             if (!ConnectionRule.IsBeamEndPlateAdded)
                 return null;
-            var plate = new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2);
+            var plate = OnColumnFace(new PartPlateFrameEndRectangle(name, Beam, Utility.ReferanceSide.H2));
             AddConnectionElementsInner(plate);
             plate.SetDefault(); plate.Weld21.SetDefault();
             plate.Thickness = (float)ConnectionRule.EndPlateThickness;
             plate.Width = (float)ConnectionRule.EndPlateWidth;
             plate.Lenght = (float)ConnectionRule.EndPlateHeight;
+            return plate;
+        }
+
+        /// <summary>
+        /// The beam's end plate stood on the column's face (its member's plates stacked out to
+        /// the face), the beam cut at it.
+        /// </summary>
+        protected PartPlateFrameEndRectangle OnColumnFace(PartPlateFrameEndRectangle plate)
+        {
+            plate.OnColumnFace = Column;
+            AddConnectionElementsInner(new ConnectionCuts.CutFrameElementPlane(Beam, plate, true));
             return plate;
         }
 
@@ -174,7 +186,7 @@ namespace ZENTEZO.Structures.Connections.ColumnBeam
             gusset.Height = ConnectionRule.HaunchPlateHeight;
             gusset.Working_Length = gusset.WorkingLint = gusset.Height / System.Math.Tan(ConnectionRule.BottomHaunchAngle * System.Math.PI / 180);
             gusset.Thickness = plate.Thickness = (float)ConnectionRule.HaunchPlateThickness;
-            gusset.LayAtBeamEnd(Beam, Column, top);
+            gusset.LayAtBeamEnd(Beam, Column, top, true, parts.OfType<PartPlateFrameEndRectangle>().Where(p => p.OnColumnFace == Column && p.ReferenceFrame == Beam).Sum(p => p.Thickness));
             plate.Web = gusset;
             plate.Width = ConnectionRule.HaunchPlateWidth;
         }

@@ -15,7 +15,7 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
         /// on a face of the main part, each a fillet of the weld's throat. A welded plate gives
         /// its outline's edges, welded on both sides of the plate (one side when the weld is a
         /// butt weld); a welded member gives the edges of its section at the end standing on the
-        /// main part, each welded on the outer side. A main plate's faces are its two sides, a
+        /// main part (where the end is cut, at its cut), each welded on the outer side. A main plate's faces are its two sides, a
         /// main member's the faces along its section's edges. When the welded part lies on no face
         /// of the main part, the two are taken the other way round.
         /// </summary>
@@ -61,10 +61,20 @@ namespace ZENTEZO.Structures.Connections.Connectors.Welds
             if (part is Frame frame && SectionOutlines(frame) is Vector3d[][] outlines)
             {
                 thickness = frame.Section.GetMinThicknes();
-                return new[] { frame.DrawStart, frame.DrawStart + frame.DirectionX * frame.Length }.SelectMany(end => outlines.SelectMany(o =>
+                return new[] { CutEnd(frame, true), CutEnd(frame, false) }.SelectMany(end => outlines.SelectMany(o =>
                     Enumerable.Range(0, o.Length - 1).Select(i => new[] { end + o[i], end + o[i + 1] }))).Where(e => (e[1] - e[0]).Length > 1e-9).ToArray();
             }
             return new Vector3d[0][];
+        }
+
+        /// <summary>
+        /// The member's end, or where its axis meets the plane its end is cut at.
+        /// </summary>
+        static Vector3d CutEnd(Frame frame, bool start)
+        {
+            var end = start ? frame.DrawStart : frame.DrawStart + frame.DirectionX * frame.Length;
+            var plane = frame.Cuts.OfType<ConnectionCuts.CutFrameEndGeneral>().FirstOrDefault(c => c.IsFrameStart == start && c.CutPlane != null)?.CutPlane;
+            return plane != null && plane.Value.IntersectLine(frame.DrawStart, frame.DrawEnd, out var point) ? point : end;
         }
 
         /// <summary>
