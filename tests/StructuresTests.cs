@@ -665,6 +665,20 @@ namespace Tests
             Assert.Same(section, column.Section);
         }
 
+        // A double-channel crane column from (1000, 2000, 0) up 6000: two UNP 200 x 75 (the
+        // catalogue's UPN200: tw 8.5, tf 11.5) standing from its base point up 6000, the second
+        // Bx = 250 along x, turned 270° and 90° so that they face opposite ways.
+        [Fact]
+        public void DoubleChannelCraneColumnStandsItsTwoChannels()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannelCrane(new Vector3d(1000, 2000, 0), 6000);
+            group.UpdateStructureGroups();
+
+            var columns = group.Elements.OfType<Frame>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(1000, 2000, 0), new Vector3d(1000, 2000, 6000), 270.0), (new Vector3d(1250, 2000, 0), new Vector3d(1250, 2000, 6000), 90.0) }, columns.Select(c => (c.StartPoint, c.EndPoint, c.ZRotate)));
+            Assert.All(columns, c => Assert.Equal((200f, 8.5f, 11.5f, 75f), (((ChannelSection)c.FrameSection).h, ((ChannelSection)c.FrameSection).tw, ((ChannelSection)c.FrameSection).tf, ((ChannelSection)c.FrameSection).b)));
+        }
+
         // The main window's Copy of a four-angle column group 5 m aside: a group of the same kind
         // on its base point (1000, 2000, 0) + (0, 5000, 0), with the same section, holding the
         // copy of its column, which stands 5 m aside of the column as the copy's own part does.

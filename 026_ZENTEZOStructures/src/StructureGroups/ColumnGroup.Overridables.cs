@@ -26,6 +26,8 @@ namespace ZENTEZO.Structures.StructureGroups.ColumnGroup
     // Members the subclasses of ColumnGroup override (their overrides name them), declared here.
     public abstract partial class ColumnGroup
     {
-        protected abstract void CreateParts();
+        protected virtual void CreateParts()
+        {
+        }
     }
 }

@@ -110,6 +110,7 @@ namespace ZENTEZO.Structures.StructureGroups
                 Elements.Clear();
                 CreateParts();
                 ElementList.AddElements(PartColumns.SelectMany(p => p.CreateColumns()).ToArray(), ColumnPartKey);
+                ElementList.AddElements(frames.Concat(elements).ToArray(), ColumnPartKey);
             }
 
 

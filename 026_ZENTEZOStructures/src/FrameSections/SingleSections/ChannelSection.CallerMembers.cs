@@ -60,6 +60,33 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             var row = System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == name) as DataBases.ArcelorSection;
             return row?.CreateShapeCopy() as ChannelSection;
         }
+
+        /// <summary>
+        /// The channel of the series (UNP: the catalogue's UPN) of that height and flange width,
+        /// with the catalogue's thicknesses.
+        /// </summary>
+        public ChannelSection(ChannelSections series, double h, double b)
+            : this((ChannelSection)((DataBases.ArcelorSection)System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == "UPN" + h && ((DataBases.ArcelorSection)s).B == b)).CreateShapeCopy())
+        {
+        }
+
+        private ChannelSection(ChannelSection catalogued) : this(catalogued.h, catalogued.tw, catalogued.tf, catalogued.b)
+        {
+            SectionName = catalogued.SectionName;
+        }
+
+        /// <summary>
+        /// The section as the model's members take it.
+        /// </summary>
+        public SectionDesigner.GeometricSection StaticZENTEZOSection => this;
+    }
+
+    /// <summary>
+    /// Series of the channel catalogue.
+    /// </summary>
+    public enum ChannelSections
+    {
+        UNP,
     }
 
     public class ChannelModelingInformation

@@ -44,10 +44,21 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             get
             {
+                if (frametype.HasValue)
+                    return frametype.Value;
                 var z = System.Math.Abs(DirectionX.z);
                 return z > 0.99 ? DataStructure.FrameTypes.Column : z < 0.01 ? DataStructure.FrameTypes.Beam : DataStructure.FrameTypes.Brace;
             }
+            set
+            {
+                frametype = value;
+            }
         }
+
+        /// <summary>
+        /// The kind set on the member (by its slope until one is set).
+        /// </summary>
+        DataStructure.FrameTypes? frametype;
 
         /// <summary>
         /// Direction of the member's axis.

@@ -258,6 +258,11 @@ namespace ZENTEZO.Structures.Materials
                 ASTM = "S355";
             return ASTM;
         }
+
+        /// <summary>
+        /// Steel of grade St42.
+        /// </summary>
+        public static readonly FrameSteelMaterial FSt42 = new FrameSteelMaterial("St42");
     }
     public class FrameWoodMaterial : FrameMaterial
     {
