@@ -187,5 +187,19 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
             copy.Son = transformation.Transform(Son);
             return copy;
         }
+        /// <summary>
+        /// Wheel loads move in opposite directions on the two lines: left runs Bas to Son, right
+        /// runs Son to Bas.
+        /// </summary>
+        public LoadCaseCrane CraneLoadCase(Frame[] beamlefts, Frame[] beamrights)
+        {
+            var sol = new MovingLoad(Bas.ToVectorM(), Son.ToVectorM(), TekerleklerArasıMesafe);
+            var sag = new MovingLoad(Son.ToVectorM(), Bas.ToVectorM(), TekerleklerArasıMesafe);
+
+            sol.ResolveToFrames(beamlefts);
+            sag.ResolveToFrames(beamrights);
+
+            return new LoadCaseCrane(this, sol, sag);
+        }
     }
 }

@@ -68,23 +68,11 @@ namespace ZENTEZO.Structures.StructureGroups.Cranes
         public CraneRails[] Rails;
 
         /// <summary>
-        /// The crane's cases along its runway (CraneRunwayLoadInfo), the hook at the left rail and
-        /// then at the right one: that rail's wheels take RMax, the other's Rmin (Crane.WheelLoad),
-        /// each rail's wheels TekerleklerArasıMesafe (m) apart. The crane holds no drive or
-        /// dynamic values, so the wheels take their vertical loads only.
+        /// The crane's cases along its runway (Crane.CraneLoadCase on the left and right frames).
         /// </summary>
         public LoadCaseBase[] CraneLoadCase()
         {
-            var crane = ElementList.GetAll<Crane>().First();
-            int n = crane.TekerlekSayısı / 2;
-            var distances = Enumerable.Range(0, n).Select(i => crane.TekerleklerArasıMesafe / Structure.LengthScale * i).ToArray();
-            var max = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.RMax, n).ToArray(), null, null);
-            var min = new CraneLoads.WheelLoadInfo(distances, Enumerable.Repeat((double)crane.WheelLoad.Rmin, n).ToArray(), null, null);
-            var runway = new CraneLoads.CraneRunwayLoadInfo(GetleftFrames(), GetRightFrames());
-            var cases = runway.CreateLoadCases(max, min, false).Concat(runway.CreateLoadCases(min, max, false)).ToArray();
-            for (int i = 0; i < cases.Length; i++)
-                cases[i].Name = "CRANE" + (i + 1);
-            return cases;
+            return ElementList.GetAll<Crane>().First().CraneLoadCase(GetleftFrames(), GetRightFrames()).LoadCases;
         }
         /// <summary>
         /// Subclasses supply the left and right support frames; either may be null.
