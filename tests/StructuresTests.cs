@@ -134,37 +134,42 @@ namespace Tests
             Assert.Equal(frames.Select(f => (f.StartPoint + new Vector3d(0, 5, 0), f.EndPoint + new Vector3d(0, 5, 0))), copy.ElementList.GetAll<Frame>().Select(f => (f.StartPoint, f.EndPoint)));
         }
 
-        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y (the copier's Dublicate) runs from
-        // (0,5,3) to (6,5,3).
+        // The copier (Copyer.CreateCopy) run on the members and groups, 5 along Y.
+        static ZENTEZO.Structures.CopyOperations.CopyResult CopyAlongY(StructureElement[] elements, params ZENTEZO.Structures.StructureGroups.StructureGroup[] groups) =>
+            new ZENTEZO.Structures.CopyOperations.Copyer(new Structure(false, true), elements, groups, new ZENTEZO.Structures.Connections.DetailBase[0],
+                new ZENTEZO.Structures.Grids.Grid[0], new ZENTEZO.Structures.Grids.Story[0], new ZENTEZO.Structures.Shapes.ShapeBase[0], MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))).CreateCopy();
+
+        // An R beam from (0,0,3) to (6,0,3) copied 5 along Y runs from (0,5,3) to (6,5,3).
         [Fact]
         public void CopiedRBeamStandsBesideItsSource()
         {
             var rbeam = new ZENTEZO.Structures.StructureGroups.RBeams.RBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3));
-            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(rbeam.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.RBeams.RBeam>(Assert.Single(CopyAlongY(new StructureElement[0], rbeam).CopyiedGroups));
             Assert.Equal((new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)), (copy.StartPoint, copy.EndPoint));
         }
 
-        // A railing (the older kind) along a beam (0,0,0)-(4,0,0) copied 5 along Y (the copier's
-        // Dublicate) without its beam runs along (0,5,0)-(4,5,0).
+        // A railing (the older kind) along a beam (0,0,0)-(4,0,0), both copied 5 along Y: the
+        // copy runs along the beam's copy (0,5,0)-(4,5,0).
         [Fact]
         public void CopiedRailingRunsAlongItsMovedFrames()
         {
-            var railing = new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null) } };
+            var beam = new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), null, null);
+            var result = CopyAlongY(new StructureElement[] { beam }, new ZENTEZO.Structures.StructureGroups.Stairs.HandRailling { MainFrames = new Frame[] { beam } });
 
-            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(railing.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).MainFrames);
+            var frame = Assert.Single(Assert.IsType<ZENTEZO.Structures.StructureGroups.Stairs.HandRailling>(Assert.Single(result.CopyiedGroups)).MainFrames);
+            Assert.Same(Assert.Single(result.CopyiedElements), frame);
             Assert.Equal((new Vector3d(0, 5, 0), new Vector3d(4, 5, 0)), (frame.StartPoint, frame.EndPoint));
         }
 
-        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y (the
-        // copier's Dublicate): the copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's
-        // edge unmoved.
+        // A scaffold on the edge (0,0,0)-(10,0,0) with 4 working storeys copied 5 along Y: the
+        // copy stands on (0,5,0)-(10,5,0) with 4 storeys, the source's edge unmoved.
         [Fact]
         public void CopiedScaffoldStandsOnItsMovedEdge()
         {
             var edge = new ZENTEZO.Structures.Shapes.EdgeLine(new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(0, 0, 0)), new ZENTEZO.Structures.Shapes.ShapePoint(new Vector3d(10, 0, 0)));
             var scaffold = new ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH { Edges = new ZENTEZO.Structures.Shapes.EdgeBase[] { edge }, WorkingStoryCount = 4 };
 
-            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(scaffold.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0))));
+            var copy = Assert.IsType<ZENTEZO.Structures.StructureGroups.Scaffolds.ScaffoldH>(Assert.Single(CopyAlongY(new StructureElement[0], scaffold).CopyiedGroups));
             Assert.Equal(new[] { new Vector3d(0, 5, 0), new Vector3d(10, 5, 0) }, Assert.Single(copy.Edges).GetEdgePoints().Select(p => p.pos));
             Assert.Equal((4, new Vector3d(0, 0, 0)), (copy.WorkingStoryCount, edge.P1.pos));
         }
@@ -1151,6 +1156,34 @@ namespace Tests
             new ZENTEZO.Structures.Connections.SteelConcreteConnections.SteelBeamConcreteConnection1 { Structure = structure }.CreateConnection(column, beam);
 
             Assert.Equal(480000000, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
+        }
+
+        // A 400 x 300 x 20 plate, mid plane at z = 0: its top face at z = 10, bottom at -10; the
+        // weld edge TOP2 runs from corner 1 (200, -150) to corner 2 (200, 150) on the top face, the
+        // weldable edge BOTTOM3 from (200, 150) to (-200, 150) on the bottom.
+        [Fact]
+        public void PlateModelGivesItsEdgesForWelds()
+        {
+            var plate = new ZENTEZO.Structures.Connections.ConnectionParts.BaseParts.PartPlate { Position = new Vector3d(0, 0, 0), MainDirection = new Vector3d(1, 0, 0), TopDirection = new Vector3d(0, 1, 0), Normal = new Vector3d(0, 0, 1), Thickness = 20 };
+            plate.SetPlatePoints(new Vector2d(-200, -150), new Vector2d(200, -150), new Vector2d(200, 150), new Vector2d(-200, 150));
+            var model = plate.GetModel();
+            var top2 = model.GetWeldSectionInfo().Single(i => i.Tip == ZENTEZO.Structures.Models.WeldEdgeTip.TOP2);
+            var bottom3 = model.GetWeldableEdges(ZENTEZO.Structures.Models.WeldEdgeTip.BOTTOM3).Single();
+
+            Assert.Equal(new[] { new Vector3d(200, -150, 10), new Vector3d(200, 150, 10), new Vector3d(200, 150, -10), new Vector3d(-200, 150, -10) }, top2.Points.Concat(new[] { bottom3.P1, bottom3.P2 }));
+        }
+
+        // A mat slab laid on a 5 m square whose first side runs along (3, 4, 0) / 5 = (0.6, 0.8, 0):
+        // its surface bars run square to that side in its plane, Z x (0.6, 0.8, 0) = (-0.8, 0.6, 0).
+        [Fact]
+        public void MatSlabBarsRunSquareToItsFirstSide()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(3000, 4000, 0), new Vector3d(-1000, 7000, 0), new Vector3d(-4000, 3000, 0)));
+            slab.ConcreRebarInfo = new ZENTEZO.Structures.ConcreteRebar.ConcreteInfos.MatSlapConcreteInfo { Parent = slab };
+
+            var direction = slab.ConcreRebarInfo.GetRebarSurfaceInfo().Direction;
+            Assert.Equal((-0.8, 0.6, 0.0), (System.Math.Round(direction.X, 9), System.Math.Round(direction.Y, 9), System.Math.Round(direction.Z, 9)));
         }
 
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
