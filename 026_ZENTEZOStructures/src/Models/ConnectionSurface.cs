@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Models
     public bool? isstartsurface;
     #region Constructor
     public bool IsCurvedSurface;
-    private ConnectionSurface()
+    internal ConnectionSurface()
     {
 
     }

@@ -163,9 +163,10 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             return planes[best];
         }
         /// <summary>
-        /// The plane the member's end nearest the bound element stops at: a member's face or a
-        /// plate's face, the bound's and the member's end offsets further off; none for other
-        /// elements.
+        /// The plane the member's end nearest the bound element stops at: the face of a member's
+        /// solid its axis meets (CutElement.CalculateCut; else the face of the member's section
+        /// box) or a plate's face, the bound's and the member's end offsets further off; none for
+        /// other elements.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CutFrameEndPlane setendcut(CutFrame ctframe, CutMain man, out bool isstartframe)
@@ -178,7 +179,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
             if (man.GetElement() is Frame main)
             {
                 isstartframe = main.DistanceToAxis(frame.DrawStart) <= main.DistanceToAxis(frame.DrawEnd);
-                return new CutFrameEndPlane(FrameFacePlane(main, frame, isstartframe, ofset), this);
+                return new CutFrameEndPlane(BoundFacePlane(ctframe, man, isstartframe, ofset) ?? FrameFacePlane(main, frame, isstartframe, ofset), this);
             }
             if (man.GetElement() is PartPlate plate)
             {
@@ -186,6 +187,21 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
                 return new CutFrameEndPlane(PlateFacePlane(plate, frame, isstartframe, true, ofset), this);
             }
             return null;
+        }
+        /// <summary>
+        /// The plane of the bound's face the member's axis meets from its other end, turned
+        /// towards the member, ofset further on; none where the axis meets no face.
+        /// </summary>
+        private static PlaneD? BoundFacePlane(CutFrame ctframe, CutMain man, bool isstart, double ofset)
+        {
+            ctframe.ClosestInitialLineStart = isstart ? ctframe.InitialLineStart : null;
+            ctframe.ClosestInitialLineEnd = isstart ? null : ctframe.InitialLineEnd;
+            var plane = CutElement.CalculateCut(ctframe, man, out _, out _, out _);
+            if (plane == null)
+                return null;
+            var inward = (isstart ? ctframe.Frame.DrawEnd : ctframe.Frame.DrawStart) - plane.Value.Origin;
+            var normal = plane.Value.Normal.Dot(inward) < 0 ? -plane.Value.Normal : plane.Value.Normal;
+            return new PlaneD(plane.Value.Origin + normal * ofset, normal);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override ConnectionElement CreateCopy()

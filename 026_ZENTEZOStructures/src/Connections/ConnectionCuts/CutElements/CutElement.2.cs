@@ -143,17 +143,20 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
             t = -1;
             v = null;
             IsStartNode = true;
-            // boundpart.ParentCut.CutFrame must be set, and PointAt and Length below require it to
-            // be a Line.
-            var parent = boundpart.ParentCut.CutFrame;
+            // The cut frame is the line cut; the bound's model gives the surfaces it stops at.
+            var parent = cutpart;
 
-            var model = parent.CutedElement.GetModel();
+            var model = boundpart.GetModel();
 
             var minv = new RayD();
 
             FindClosestSurface(boundpart, cutpart.Ray, extendofset, model,  out var node,  out var surface,out var nc , minangle);
+            // No surface of the bound on the frame's axis: no cut.
+            if (nc == null)
+                return null;
+            minv = new RayD(surface.Point, nc.Value);
 
-            var norm = minv.Vector1.cross(minv.Vector2);
+            var norm = surface.Normal.Normalize();
             var dp = (parent as Line).PointAt(0).DotProduct(norm);
             double ex = dp - minv.Point1.DotProduct(norm);
             // Scales the L axis by ex / (ElementVector · norm). For example, ex 50 with a dot of
@@ -171,8 +174,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
             }
             t = (parent as Line).Length;
 
-            // The plane vector takes x and y from norm and z from the L axis.
-            var plane = new PlaneD(newpoint, new Vector3d( norm.x, norm.y, cutpart.ElementCoordinateSystem.OrigonalL.z), cutpart.ElementCoordinateSystem.OrigonalH);
+            // The plane of the surface, through the point where the frame's axis meets it.
+            var plane = new PlaneD(newpoint, norm);
             return plane;
         }
 
@@ -203,9 +206,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
                             var boundplane = itemy.GetLocalPlaneWithChange(itemy.MainPlane, extendofset);
 
                         var computeV =cutEdge.Vector1.cross(boundplane.Vector1);
-                        // Exact parallel test: only a cross product equal to default counts as
-                        // parallel.
-                        var isparallel = computeV.IsEquals(default);
+                        // A surface along the ray (square to its normal) is parallel to it.
+                        var isparallel = System.Math.Abs(cutEdge.Vector1.Normalize().Dot(boundplane.Vector1)) < 1e-9;
 
                         
                             

@@ -36,14 +36,15 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts.CutElements
     {
         public IContainModel CutedElement => CuttedElement;
 
-        public Vector3d ElementVector => Frame.ElementVector;
+        public Vector3d ElementVector => Frame.DirectionX;
 
         public OrientationSystem ElementCoordinateSystem => Frame.Orientation;
 
         /// <summary>
-        /// The frame's axis from its start.
+        /// The frame's axis from its other end towards its end nearest the cut (its start where
+        /// none is given).
         /// </summary>
-        public RayD Ray => new RayD(Frame.DrawStart, Frame.DirectionX, Frame.Length);
+        public RayD Ray => ClosestInitialLineStartOrEnd.IsEquals(Frame.DrawStart) ? new RayD(Frame.DrawEnd, -Frame.DirectionX, Frame.Length) : new RayD(Frame.DrawStart, Frame.DirectionX, Frame.Length);
 
         public Vector3d PointAt(double length) => Frame.DrawStart + Frame.DirectionX * length;
 
@@ -94,9 +95,10 @@ namespace ZENTEZO.Structures.Models
     public abstract partial class Model
     {
         /// <summary>
-        /// The model's bounding surfaces.
+        /// The model's bounding surfaces: where it gives none, the faces of its solid.
         /// </summary>
-        public ModelSurface GetModelSurface() => new ModelSurface(GetBoundingPlanesAll() ?? new ConnectionSurface[0]);
+        public ModelSurface GetModelSurface() => new ModelSurface(GetBoundingPlanesAll() ?? GetOuterSolid()?.Faces.Where(f => f.Bound.Points.Length >= 4)
+            .Select(f => new ConnectionSurface(f.Bound.Points) { Normal = f.Normal }).ToArray() ?? new ConnectionSurface[0]);
     }
 
     public partial class ConnectionSurface
