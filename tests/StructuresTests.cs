@@ -448,6 +448,23 @@ namespace Tests
         }
     }
 
+    public class BeamGroupJobTests
+    {
+        // A beam group made of two picked beams (CreateBeamGroup): a steel beam on each one's
+        // line, (0,0,3)-(6,0,3) and (0,5,3)-(6,5,3), with its IPE 200, both in the group's list.
+        [Fact]
+        public void BeamGroupOfPickedBeamsLaysASteelBeamOnEach()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup();
+            group.CreateBeamGroup(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null), new ConcreteBeam(new Vector3d(0, 5, 3), new Vector3d(6, 5, 3), ipe, null));
+
+            Assert.Equal(new[] { (new Vector3d(0, 0, 3), new Vector3d(6, 0, 3)), (new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)) }, group.Frames.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.All(group.Frames, f => Assert.Same(ipe, f.Section));
+            Assert.Equal<StructureElement>(group.Frames, group.ElementList.GetAll());
+        }
+    }
+
     public class GirtJobTests
     {
         // A girt group on two 6 m columns 6 m apart, split into 3 panels: 4 girts of 6 m at

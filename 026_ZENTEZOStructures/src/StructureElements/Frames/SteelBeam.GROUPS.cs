@@ -38,5 +38,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             SectionSelector = other.SectionSelector;
             SheetingSection = other.SheetingSection;
         }
+
+        /// <summary>
+        /// A steel beam on the frame's line with its section and material (and, from a steel
+        /// beam, its section selector and sheeting).
+        /// </summary>
+        public SteelBeam(Frame frame) : this(frame.StartPoint, frame.EndPoint, frame.Section, frame.FrameMaterial as Materials.FrameSteelMaterial)
+        {
+            if (frame is SteelBeam beam)
+                SetCopyProperty(beam);
+        }
     }
 }

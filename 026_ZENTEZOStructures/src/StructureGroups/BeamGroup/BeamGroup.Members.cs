@@ -19,9 +19,9 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         static string SheetingKey;
 
         /// <summary>
-        /// The frames of the group, in the order they were added (edge beams first).
+        /// The steel beams of the group, in the order they were added (edge beams first).
         /// </summary>
-        List<Frame> _frames = new List<Frame>();
+        List<SteelBeam> _frames = new List<SteelBeam>();
 
         /// <summary>
         /// How the edge beams are repeated across the group.
@@ -51,10 +51,30 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             var frame = new T();
             frame.CreateFrame(p1, p2);
             if (frame is SteelBeam beam)
+            {
                 beam.LocationPoints = new LocationPointVecrtor(p1, p2) { Direction = d1, Direction2 = d2 };
-            _frames.Add(frame);
+                _frames.Add(beam);
+            }
             (ElementList ??= new GroupElementList(this)).AddElements(frame, FrameKey);
             return frame;
+        }
+
+        /// <summary>
+        /// Adds a frame of type T on the line of each frame, its cross directions from the
+        /// group's normal as the edge beams take them, with the frame's section (and material
+        /// and sheeting where both are steel beams).
+        /// </summary>
+        void AddFrame<T>(params Frame[] frames) where T : Frame, new()
+        {
+            foreach (var frame in frames)
+            {
+                var beamdirc = frame.EndPoint - frame.StartPoint;
+                Vector3d d2 = Directions[0] ^ beamdirc;
+                var added = AddFrame<T>(frame.StartPoint, frame.EndPoint, beamdirc ^ d2, d2);
+                added.Section = frame.Section;
+                if (added is SteelBeam beam && frame is SteelBeam other)
+                    beam.SetCopyProperty(other);
+            }
         }
 
         /// <summary>

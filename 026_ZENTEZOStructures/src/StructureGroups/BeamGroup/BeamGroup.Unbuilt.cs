@@ -13,20 +13,6 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
 {
     public partial class BeamGroup
     {
-        public BeamGroup(params Frame[] beams)
-        {
-            _frames = beams
-                .Select(f => new SteelBeam(f))
-                .ToList();
-
-        }
-
-        public void CreateBeamGroup(params Frame[] beams)
-        {
-            IsInitialized = true;
-            AddFrame<SteelBeam>(beams);
-        }
-
         protected void CreateElements()
         {
             Frames[0].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);

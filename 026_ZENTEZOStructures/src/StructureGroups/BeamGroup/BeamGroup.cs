@@ -15,6 +15,20 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public BeamGroup() : base()
         {
         }
+        public BeamGroup(params Frame[] beams)
+        {
+            _frames = beams
+                .Select(f => new SteelBeam(f))
+                .ToList();
+
+        }
+
+        public void CreateBeamGroup(params Frame[] beams)
+        {
+            IsInitialized = true;
+            AddFrame<SteelBeam>(beams);
+        }
+
         public override string MenuGroupType => GetType().Name;
 
         internal override void CreateSampleElement()
