@@ -40,10 +40,10 @@ namespace ZENTEZO.Structures.Connections
         /// The member's right edge line (along the member, half its width to the side), moved along
         /// the member by ofset.
         /// </summary>
-        public static RayD GetRightVert2(this Frame frame, float ofset)
+        public static ConnectionParts.BraceGussets.GussetSegment GetRightVert2(this Frame frame, float ofset)
         {
             var side = frame.DirectionY * (frame.Width / 2) + frame.DirectionX * ofset;
-            return RayD.FromPoints(frame.DrawStart + side, frame.DrawEnd + side);
+            return new ConnectionParts.BraceGussets.GussetSegment(frame.DrawStart + side, frame.DrawEnd + side);
         }
 
         /// <summary>

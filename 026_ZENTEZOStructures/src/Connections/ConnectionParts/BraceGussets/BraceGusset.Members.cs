@@ -173,6 +173,8 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
         public Vector3d Start, End;
 
         public Vector3d Mid => (Start + End) / 2;
+
+        public static implicit operator RayD(GussetSegment segment) => RayD.FromPoints(segment.Start, segment.End);
     }
 
     public static class GussetGeometryExtensions

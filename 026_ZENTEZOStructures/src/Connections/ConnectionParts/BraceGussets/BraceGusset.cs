@@ -114,7 +114,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
 
                 var r = surfaceray.Intersect(vert, false);
 
-                var len = r.Point.DistanceTo(vert.GetPoint(0.5)) - (d / 2);
+                var len = r.Point.DistanceTo(vert.Mid) - (d / 2);
 
                 return (float)len;
             }
