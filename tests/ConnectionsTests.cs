@@ -950,10 +950,10 @@ namespace Tests
         }
 
         // The wide-flange base with stiffeners (ConnectionCF2) on an HEA200 column (190 deep, 200
-        // wide, web 6.5, in mm): ten docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
+        // wide, web 6.5, in mm): twelve docks, each stiffener 6.5 + 6 (weld leg) = 12.5 thick; the
         // top one beyond the flange 0.15 x 200 = 30 out from 95 and 0.2 x 200 = 40 high, the left
         // ones beyond the flange tips 40 out from 100 and 30 high, all from the plate's top (z 0).
-        // Hiding the top centre one leaves nine.
+        // Hiding the top centre one leaves eleven, and the bottom left one too ten.
         [Fact]
         public void WideFlangeBaseStiffenersStandAtTheirShownDocks()
         {
@@ -963,16 +963,19 @@ namespace Tests
             var joint = new ConnectionCF2 { Structure = structure };
             joint.SetDefaults();
             joint.CreateConnection(new Frame[] { column }, new CuboidConcreteElement { Height = 500 });
-            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.Equal(12, joint.Stiffeners.Length);
             Assert.All(joint.Stiffeners, s => Assert.Contains(s, joint.Parts));
             Assert.Equal((95d, 125d, -6.25, 6.25, 0d, 40d), Box(joint.Stiffeners[0]));
             // left top: flush with the flange's outer face (95 - 12.5 = 82.5 to 95), on the
             // section's width axis (global -y here)
-            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[5]));
-            joint.TopCenterVisible = false;
+            Assert.Equal((82.5, 95d, -140d, -100d, 0d, 30d), Box(joint.Stiffeners[7]));
+            // bottom left: beyond the other flange (-95 - 30 = -125 to -95), flush with the same
+            // flange tip as the top left one (-100 + 12.5 = -87.5)
+            Assert.Equal((-125d, -95d, -100d, -87.5, 0d, 40d), Box(joint.Stiffeners[4]));
+            (joint.TopCenterVisible, joint.BottomLeftVisible) = (false, false);
             joint.UpdateConnection();
-            Assert.Equal(9, joint.Stiffeners.Length);
-            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack);
+            Assert.Equal(10, joint.Stiffeners.Length);
+            Assert.DoesNotContain(joint.Stiffeners, s => s.Dock == joint.TopFrontBack || s.Dock == joint.BottomLeftFrontBack);
         }
 
         // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
@@ -1172,14 +1175,14 @@ namespace Tests
         }
 
         // The automatic gauge of a bolt group on an I 200x100 (web 5.6): a quarter of the flange
-        // outstand, (100 - 5.6) / 4 = 23.6 mm, given in metres, 0.0236, at all four edges.
+        // outstand, (100 - 5.6) / 4 = 23.6 mm (worked in metres, kept in mm), at all four edges.
         [Fact]
         public void BoltGaugeOnAWideFlangeIsAQuarterOfItsOutstand()
         {
             var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(200, 5.6f, 8.5f, 100), new FrameSteelMaterial("S235"));
             var bolts = new BoltLinearGeneral();
             ZENTEZO.Structures.Connections.Connectors.BoltAnchorSizer.BoltPositionConstarints.SetAutomaticGaugePositions(beam, bolts, null);
-            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(0.0236, e, 1e-6));
+            Assert.All(new[] { bolts.eDir1Start, bolts.eDir1End, bolts.eDir2Start, bolts.eDir2End }, e => Assert.Equal(23.6, e, 1e-3));
         }
     }
 }
@@ -1536,8 +1539,8 @@ namespace Tests
 
         // Two purlins (IPE120) meeting on an IPE240 rafter at (3000, 0, 3120), one from +y, one
         // from -y: the double angle joint bolts each to its angle by its named bolt (M22 x 50), the
-        // first at the meeting point moved by (0, 0, 15 + 10) turned 270° about x: (0, 25, 0), the
-        // second as far on the other side: (0, -25, 0).
+        // first at the meeting point moved by (0, 0, 15 + 10 + 22 / 2 = 1.5 x (22 + 2) = 36)
+        // turned 270° about x: (0, 36, 0), the second as far on the other side: (0, -36, 0).
         [Fact]
         public void PurlinDoubleAngleJointBoltsBothPurlins()
         {
@@ -1550,8 +1553,8 @@ namespace Tests
             var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionDoubleAngle { Structure = structure };
             joint.CreateConnection(rafter, purlin1, purlin2);
             (double, double, double, Frame) at(BoltFrameAngel g) { var b = Assert.Single(g.AllBolts); return (System.Math.Round(b.Point.X, 6), System.Math.Round(b.Point.Y, 6), System.Math.Round(b.Point.Z, 6), g.Frame); }
-            Assert.Equal((3000d, 25d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
-            Assert.Equal((3000d, -25d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
+            Assert.Equal((3000d, 36d, 3120d, (Frame)purlin1), at(joint.BoltSub1));
+            Assert.Equal((3000d, -36d, 3120d, (Frame)purlin2), at(joint.BoltSub2));
         }
 
         // An IPE160 purlin (160 deep, web 5, flanges 7.4) starting on an IPE240 rafter's axis at
