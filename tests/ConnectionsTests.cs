@@ -65,7 +65,7 @@ namespace Tests
             // stand 33 outside the section (at 95 + 33 = 128 and 100 + 33 = 133), the plate's
             // edge 33 beyond them (190 + 4 x 33 = 322 by 200 + 4 x 33 = 332); the concrete block
             // is the plate rounded up to 400 x 400, 0.4 x 400 = 160 deep, with a hole of radius
-            // 150 cut under the base plate.
+            // 150 cut under the base plate; the column is cut at the plate.
             var columnbase = new ConnectionCF1 { Structure = structure };
             columnbase.SetDefaults();
             columnbase.Anchor = new AnchorFoundBasePlateBox(20, 2, 2);
@@ -76,7 +76,8 @@ namespace Tests
             var anchors = Assert.Single(columnbase.Anchors).Calculate3dBoltPositions();
             Assert.Equal(4, anchors.Length);
             Assert.All(anchors, a => Assert.Equal((128, 133, -10), (System.Math.Abs(a.X), System.Math.Abs(a.Y), a.Z)));
-            var hole = Assert.IsType<CutBaseConcreteHole>(Assert.Single(columnbase.Cuts));
+            var hole = Assert.Single(columnbase.Cuts.OfType<CutBaseConcreteHole>());
+            Assert.Same(columnbase.BasePlate, Assert.Single(columnbase.ColumnEndCuts).CutPlate);
             Assert.Same(columnbase.BasePlate, hole.BasePlate);
             Assert.Equal(300, hole.D);
         }
@@ -186,7 +187,7 @@ namespace Tests
                 var anchors = Assert.Single(b.Anchors).Calculate3dBoltPositions().Select(a => a - b.Columns[0].StartPoint).ToArray();
                 Assert.Equal(20, anchors.Length);
                 Assert.Equal((128, 133), (anchors.Max(a => System.Math.Abs(a.X)), anchors.Max(a => System.Math.Abs(a.Y))));
-                Assert.IsType<CutBaseConcreteHole>(Assert.Single(b.Cuts));
+                Assert.Single(b.Cuts.OfType<CutBaseConcreteHole>());
             });
         }
 
@@ -347,7 +348,7 @@ namespace Tests
             Assert.Equal((322f, 332f, 20f), (joint.BasePlate.Height, joint.BasePlate.Width, joint.BasePlate.Thickness));
             Assert.Equal((400f, 400f, 160f), (joint.concrete.Height, joint.concrete.Width, joint.concrete.Thickness));
             Assert.Equal(20, Assert.Single(joint.Anchors).Calculate3dBoltPositions().Length);
-            Assert.Equal(300, Assert.IsType<CutBaseConcreteHole>(Assert.Single(joint.Cuts)).D);
+            Assert.Equal(300, Assert.Single(joint.Cuts.OfType<CutBaseConcreteHole>()).D);
         }
 
         // The box column base the foundation menu offers, on one SHS 200x10 column, with its
@@ -972,6 +973,10 @@ namespace Tests
             // bottom left: beyond the other flange (-95 - 30 = -125 to -95), flush with the same
             // flange tip as the top left one (-100 + 12.5 = -87.5)
             Assert.Equal((-125d, -95d, -100d, -87.5, 0d, 40d), Box(joint.Stiffeners[4]));
+            // the builders size the top and bottom ones from the cut's width, 200: 0.15 x 200 = 30
+            // out, 0.2 x 200 = 40 high; the corner one 200 / 2 + 100 = 200 off the axis, turned -45°
+            var built = joint.GetTopBottomGussets()[0];
+            Assert.Equal((12.5, 30d, 40d, -200d, -45f), (built.Thickness, System.Math.Round(built.B, 3), System.Math.Round(built.H, 3), built.CordinatesWRTColumn.X, built.Dock.RotationZ));
             (joint.TopCenterVisible, joint.BottomLeftVisible) = (false, false);
             joint.UpdateConnection();
             Assert.Equal(10, joint.Stiffeners.Length);

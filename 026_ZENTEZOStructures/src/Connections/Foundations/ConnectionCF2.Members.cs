@@ -14,6 +14,14 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         public PartFoundationStiffnerEk[] Stiffeners { get; set; }
 
+        /// <summary>
+        /// The sizes the stiffener builders give the top and bottom stiffeners' and the left and
+        /// right ones' plates (GetTopBottomGussets, GetLeftRightGussets).
+        /// </summary>
+        public float TopBottomPlateWidth { get; set; }
+        public float TopBottomPlateHeight { get; set; }
+        public float GussetWidth { get; set; }
+
         // The docks of the short (Ek) stiffeners around the column, each named by its side and
         // place: SetVisiblity copies the matching *Visible flag onto it.
         public FoundStiffDockEk TopLeftFrontBack { get; set; } = new FoundStiffDockEk();

@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures;
 using ZENTEZO.Structures.Connections;
@@ -45,6 +46,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public void CreateConnection(Frame[] column, IAncharableObject temel)
         {
             this.Columns = column;
+            UpdateSingleColumn();
             this.AnchorConcreteElement = temel;
             SetConnectionRelations();
             SetParts();
@@ -139,6 +141,9 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// <param name="ofsetplates"></param>
         protected void CreateColumnCut(params PartPlate[] ofsetplates)
         {
+            // With no plates given, the column is cut at its base plate (its foot).
+            var plates = ofsetplates.Length > 0 ? ofsetplates : new[] { (PartPlate)BasePlate };
+            ColumnEndCuts = plates.Select(x => new ConnectionCuts.CutFrameElementPlane(SingleColumn, x, true)).ToArray();
         }
 
         protected Frame SingleColumn { get { return _singleColumn; } }
@@ -151,7 +156,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
         private void UpdateSingleColumn()
         {
-
+            _singleColumn = Columns?.FirstOrDefault();
         }
         #endregion
 

@@ -43,7 +43,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
 
             if (Columns[0].IsRotated) IsRotateConnection = true;
 
-            // Called with no plates, so ColumnEndCuts is set to an empty array here.
+            // Called with no plates, so the column is cut at its base plate (ColumnEndCuts[0]).
             this.CreateColumnCut();
 
 

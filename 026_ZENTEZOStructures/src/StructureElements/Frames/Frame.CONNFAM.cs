@@ -360,6 +360,24 @@ namespace ZENTEZO.Structures.StructureElements.Frames
             }
             return null;
         }
+
+        /// <summary>
+        /// The cuts square to the frame at its start and at its end: their planes in the axes of a
+        /// column base on its start (Z along the frame).
+        /// </summary>
+        public FrameCutPlaneElement StartCutPlaneElement => new FrameCutPlaneElement(new Connections.ConnectionCuts.ColumnCutPlane(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1), 0));
+
+        public FrameCutPlaneElement EndCutPlaneElement => new FrameCutPlaneElement(new Connections.ConnectionCuts.ColumnCutPlane(new Vector3d(0, 0, Length), new Vector3d(0, 0, 1), 0));
+    }
+
+    public class FrameCutPlaneElement
+    {
+        public FrameCutPlaneElement(Connections.ConnectionCuts.ColumnCutPlane plane)
+        {
+            CutPlane = plane;
+        }
+
+        public Connections.ConnectionCuts.ColumnCutPlane CutPlane { get; }
     }
 
     /// <summary>

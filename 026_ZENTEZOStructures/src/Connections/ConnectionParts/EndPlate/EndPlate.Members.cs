@@ -124,6 +124,29 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
         {
             Column = column;
         }
+
+        /// <summary>
+        /// A stiffener sized by its base's builder: as thick as given, on the side of the column's
+        /// section given, standing on the column's end-cut planes.
+        /// </summary>
+        protected PartFoundationStiffner(float thickness, Foundations.BoundSides side, ConnectionCuts.ColumnCutPlane[] cutplanes)
+        {
+            (Thickness, Side, CutPlanes) = (thickness, side, cutplanes);
+        }
+
+        public Foundations.BoundSides Side { get; set; }
+
+        public ConnectionCuts.ColumnCutPlane[] CutPlanes { get; set; }
+
+        /// <summary>
+        /// Where the stiffener stands off the column axis, in the axes of the column base.
+        /// </summary>
+        public Foundations.Point CordinatesWRTColumn { get; private set; } = new Foundations.Point(0, 0);
+
+        public void SetCordinatesWRTColumn(Foundations.Point point)
+        {
+            CordinatesWRTColumn = point;
+        }
     }
 }
 

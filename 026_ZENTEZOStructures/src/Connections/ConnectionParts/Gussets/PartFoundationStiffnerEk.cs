@@ -27,6 +27,38 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
             IsStartNode = isstartnode;
         }
 
+        /// <summary>
+        /// A stiffener B out and H up, as the column base's stiffener builders size it.
+        /// </summary>
+        public PartFoundationStiffnerEk(float thickness, float b, float h, Foundations.BoundSides side, ConnectionCuts.ColumnCutPlane[] cutplanes) : base(thickness, side, cutplanes)
+        {
+            (B, H, Dock) = (b, h, new FoundStiffDockEk());
+        }
+
+        /// <summary>
+        /// The plate's width and height as the builders set them (its side offsets added).
+        /// </summary>
+        public float Width { get; set; }
+        public float Height { get; set; }
+
+        /// <summary>
+        /// Moves the stiffener by dx, dy off the column axis, and returns it.
+        /// </summary>
+        public PartFoundationStiffnerEk GetTranslatedPoint(float dx, float dy)
+        {
+            SetCordinatesWRTColumn(CordinatesWRTColumn.GetTranslatedPoint(dx, dy));
+            return this;
+        }
+
+        /// <summary>
+        /// Turns the stiffener's dock further by the given angles (degrees), and returns it.
+        /// </summary>
+        public PartFoundationStiffnerEk GetRotatedPlate(float rx, float ry, float rz)
+        {
+            Dock = Dock.GetRotatedPlate(rx, ry, rz);
+            return this;
+        }
+
         public ChamferBase ChamferOut { get; set; }
         public ChamferBase ChamferIn { get; set; }
 

@@ -27,6 +27,23 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.Gussets
        
         
       }
+      /// <summary>
+      /// A long stiffener B wide and H high, as the column base's stiffener builders size it.
+      /// </summary>
+      public PartFoundationStiffnerUzun(float thickness, float b, float h, Foundations.BoundSides side, ConnectionCuts.ColumnCutPlane[] cutplanes)
+         : base(thickness, side, cutplanes)
+      {
+         (B, H) = (b, h);
+      }
+
+      /// <summary>
+      /// Moves the stiffener by dx, dy off the column axis, and returns it.
+      /// </summary>
+      public PartFoundationStiffnerUzun GetTranslatedPoint(float dx, float dy)
+      {
+         SetCordinatesWRTColumn(CordinatesWRTColumn.GetTranslatedPoint(dx, dy));
+         return this;
+      }
       public ChamferBase C1 { get; set; }
       public ChamferBase C2 { get; set; }
       public float H { get; set; }
