@@ -985,9 +985,9 @@ namespace Tests
 
         // The box base (ConnectionCFKutu) on an SHS 200x10 column with its default M20 anchors
         // (edge distance 1.5 x 22 = 33, plate edge 2 x 33 = 66 beyond the tube): two stiffeners
-        // on each side, as thick as the base plate (20), in line with the walls (y from 80 to
-        // 100 and -100 to -80 on the +x side), 66 out from 100 and 66 high; on each pair a chair
-        // plate 20 thick, 66 by 200, from z = 66 to 86.
+        // on each side, as thick as the wall and the weld's leg (10 + 6 = 16), in line with the
+        // walls (y from 84 to 100 and -100 to -84 on the +x side), 66 out from 100 and 66 high;
+        // on each pair a chair plate 20 thick, 66 by 200, from z = 66 to 86.
         [Fact]
         public void BoxBaseStiffenersCarryTheirTopPlates()
         {
@@ -1000,7 +1000,7 @@ namespace Tests
             var stiffeners = joint.GetTopBottomGussets().Concat(joint.GetLeftRightGussets()).Select(Box).ToArray();
             var tops = joint.Parts.OfType<ZENTEZO.Structures.Connections.ConnectionParts.PlatesBase.InnerGeneralPlate>().Select(Box).ToArray();
             Assert.Equal(8, stiffeners.Length);
-            Assert.Equal(new[] { (100d, 166d, -100d, -80d, 0d, 66d), (100d, 166d, 80d, 100d, 0d, 66d) }, stiffeners.Take(2));
+            Assert.Equal(new[] { (100d, 166d, -100d, -84d, 0d, 66d), (100d, 166d, 84d, 100d, 0d, 66d) }, stiffeners.Take(2));
             Assert.Equal(4, tops.Length);
             Assert.Equal((100d, 166d, -100d, 100d, 66d, 86d), tops[0]);
         }

@@ -95,13 +95,14 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// Lays a side's stiffeners on the column at the angle (degrees from the section's height
         /// axis toward its width axis), distance off its axis: the first in line with the wall on
         /// the next quarter turn's side, the second with the other, set in by the side's offset;
-        /// levhauzunluk out and as high, as thick as the base plate (as the circular base's gussets).
+        /// levhauzunluk out and as high, as thick as the tube's wall and the weld's leg (as the
+        /// wide-flange base's).
         /// </summary>
         private void ArrangeGussets(int columnIndex, float distance, ZENTEZO.Structures.Connections.ConnectionParts.Gussets.PartFoundationStiffnerEk[] gussets, double angle)
         {
             var column = Columns[columnIndex];
             var flange = angle % 180 == 0;
-            var t = BasePlate.Thickness;
+            var t = column.EndSectionInfo.Web + WeldSizes.Leg;
             var across = (float)(flange ? column.Width : column.Height) / 2 - (flange ? gussedsideofset_tb : gussedsideofset_lr) - t / 2;
             for (int i = 0; i < gussets.Length; i++)
             {
