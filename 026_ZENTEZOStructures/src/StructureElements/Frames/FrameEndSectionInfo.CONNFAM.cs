@@ -18,9 +18,9 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// <summary>
         /// Web and flange thickness of the section (a rectangular tube's wall, t, for both).
         /// </summary>
-        public float Web => Frame?.Section?.BaseSection is FrameSections.SingleSections.RectanglePipeSection tube ? tube.t : (float)(Frame?.Section?.WebThickness ?? 0);
+        public float Web => Frame?.Section is FrameSections.SingleSections.RectanglePipeSection tube ? tube.t : (float)(Frame?.Section?.WebThickness ?? 0);
 
-        public float Flange => Frame?.Section?.BaseSection is FrameSections.SingleSections.RectanglePipeSection tube ? tube.t : (float)(Frame?.Section?.tfs ?? 0);
+        public float Flange => Frame?.Section is FrameSections.SingleSections.RectanglePipeSection tube ? tube.t : (float)(Frame?.Section?.tfs ?? 0);
 
         /// <summary>
         /// Angle (degrees) the end is cut at in the section's plane, set by the base connection.
