@@ -144,7 +144,7 @@ namespace ZENTEZO.Structures.StructureGroups
                 for (var type = GetType(); type != typeof(ColumnGroup); type = type.BaseType)
                     foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                         field.SetValue(g, field.GetValue(this));
-                g.P1 = P1; g.H = H; g.SplitInfo = SplitInfo; g.Material = Material; g.RotationAngle = RotationAngle;
+                g.P1 = P1; g.H = H; g.types = types; g.SplitInfo = SplitInfo; g.Material = Material; g.RotationAngle = RotationAngle;
                 g.VerticalDock = VerticalDock; g.VerticalOfset = VerticalOfset; g.HorizontalDock = HorizontalDock; g.HorizontalOfset = HorizontalOfset; g.RotateDock = RotateDock;
                 return g;
             }
