@@ -17,7 +17,7 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
     /// Weld-preparation cut on one model, given by two points, two directions and the values a1 and
     /// a2.
     /// </summary>
-    public class WeldSolidCut : CutSolid
+    public partial class WeldSolidCut : CutSolid
     {
 
         #region Constructors
