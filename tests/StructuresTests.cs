@@ -749,6 +749,20 @@ namespace Tests
         }
     }
 
+    public class FrameArrayJobTests
+    {
+        // Members laid along a chord from (0,0,0) to (9000,0,0) split in 3: 9000 / 3 = 3000 a
+        // member, the second from 3000 to 6000.
+        [Fact]
+        public void ChordIsLaidInEqualMembers()
+        {
+            var chord = new ZENTEZO.Structures.FrameArray.Chord(new Vector3d(0, 0, 0), new Vector3d(9000, 0, 0)) { SplitInfo = new ZENTEZO.Structures.FrameArray.SplitInfo { N = 3 } };
+            var frames = ZENTEZO.Structures.FrameArray.FrameArrayHelper.CreateFrames(chord, null, new FrameSteelMaterial("S235"));
+            Assert.Equal(3, frames.Length);
+            Assert.Equal((new Vector3d(3000, 0, 0), new Vector3d(6000, 0, 0)), (frames[1].Start, frames[1].End));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

@@ -23,6 +23,19 @@ namespace ZENTEZO.Structures.FrameArray
         /// The members last made from the array's segment points.
         /// </summary>
         public StructureElements.Frames.Frame[] LastCreatedFrames { get; set; } = new StructureElements.Frames.Frame[0];
+
+        // As a line of members, the array runs along its first chord, one member a division.
+        public int FrameCount => N - 1;
+
+        public bool HasLocationB => false;
+
+        public Graphics.Vector3d StartLocation => Chord1.StartLocation;
+
+        public Graphics.Vector3d EndLocation => Chord1.EndLocation;
+
+        public Graphics.Vector3d FrameLenght => (EndLocation - StartLocation).GetUnitVector() * (Chord1.GetLength() / FrameCount);
+
+        public Graphics.Vector3d GetPoint(double distance) => Chord1.GetPoint(distance);
     }
 
     /// <summary>
@@ -83,5 +96,28 @@ namespace ZENTEZO.Structures.FrameArray
     /// </summary>
     public interface IFrameSpline
     {
+        /// <summary>
+        /// The number of equal members laid along the line.
+        /// </summary>
+        int FrameCount { get; }
+
+        /// <summary>
+        /// Whether a member from the line's start to its end is laid as well.
+        /// </summary>
+        bool HasLocationB { get; }
+
+        Graphics.Vector3d StartLocation { get; }
+
+        Graphics.Vector3d EndLocation { get; }
+
+        /// <summary>
+        /// One member's length along the line, along the line's direction.
+        /// </summary>
+        Graphics.Vector3d FrameLenght { get; }
+
+        /// <summary>
+        /// The point at a distance along the line from its start.
+        /// </summary>
+        Graphics.Vector3d GetPoint(double distance);
     }
 }

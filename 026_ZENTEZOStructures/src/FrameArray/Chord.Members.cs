@@ -62,6 +62,19 @@ namespace ZENTEZO.Structures.FrameArray
         /// The frames last made for the chord.
         /// </summary>
         public Frame[] GetAllFrames() => LastCreatedFrames ?? new Frame[0];
+
+        // As a line of members, the chord is divided by its SplitInfo.
+        public int FrameCount => SplitInfo.N;
+
+        public bool HasLocationB => false;
+
+        public Vector3d StartLocation => GetEndPoint(true);
+
+        public Vector3d EndLocation => GetEndPoint(false);
+
+        public Vector3d FrameLenght => (EndLocation - StartLocation).GetUnitVector() * (GetLength() / FrameCount);
+
+        public Vector3d GetPoint(double distance) => Arc.GetPointAtLenght(distance);
     }
 
     /// <summary>

@@ -66,15 +66,15 @@ namespace ZENTEZO.Structures.FrameArray
             }
 
             Vector3d[] points1 = new Vector3d[Points.Length + 1];
-            points1[0] = Points.First().Clone() as Vector3d;
+            points1[0] = (Vector3d)Points.First().Clone();
             pointdistances = new double[points1.Length];
             for (int i = 1; i < points1.Length - 1; i++)
             {
-                points1[i] = Points[i - 1].Clone() as Vector3d;
+                points1[i] = (Vector3d)Points[i - 1].Clone();
                 pointdistances[i] = pointdistances[i - 1] + points1[i - 1].Distance(points1[i]);
             }
 
-            points1[points1.Length - 1] = Points.Last().Clone() as Vector3d;
+            points1[points1.Length - 1] = (Vector3d)Points.Last().Clone();
             pointdistances[points1.Length - 1] = pointdistances[points1.Length - 2] + points1[points1.Length - 2].Distance(points1[points1.Length - 1]);
             Length = pointdistances.Last();
         }

@@ -138,6 +138,48 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             return new SteelBeam(p1, p2, null, null);
         }
+
+        /// <summary>
+        /// Gives the member the selector's section.
+        /// </summary>
+        public void SetSection(FrameSections.SectionSelector selector)
+        {
+            SectionSelector = selector;
+            Section = selector?.Section;
+        }
+
+        /// <summary>
+        /// The material chosen for the member; setting it gives the member that material.
+        /// </summary>
+        public Materials.MaterialSelector mMaterialSelector
+        {
+            get => FrameMaterial == null ? null : new Materials.MaterialSelector(FrameMaterial);
+            set => FrameMaterial = value?.Material;
+        }
+
+        /// <summary>
+        /// The member's line, laid between two points.
+        /// </summary>
+        public FrameElementShape ElementShape => new FrameElementShape(this);
+    }
+
+    /// <summary>
+    /// The line of a member: its ends set from the elements standing at them.
+    /// </summary>
+    public class FrameElementShape
+    {
+        readonly Frame frame;
+
+        public FrameElementShape(Frame frame)
+        {
+            this.frame = frame;
+        }
+
+        public void SetPoints(FlyingElement start, FlyingElement end)
+        {
+            frame.DrawStart = start.Location;
+            frame.DrawEnd = end.Location;
+        }
     }
 
     /// <summary>
