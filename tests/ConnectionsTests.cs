@@ -774,6 +774,20 @@ namespace Tests
             Assert.Equal((95d, 120d), (x.Min(), x.Max()));
         }
 
+        // The column haunch's sample (the editor's picture): H sections of the sample's sizes
+        // (Beam1 500 deep, the column 300), the beams from the column's axis at z -50, Beam1 by
+        // (-300, 0, -90) to (-300, 0, -140); Beam1's end plate of the sample's block sizes
+        // (XDim 150 wide, YDim 400 long, ZDim 25 thick).
+        [Fact]
+        public void ColumnHaunchSampleIsMadeOfItsBlockSizes()
+        {
+            var joint = new ZENTEZO.Structures.Connections.BeamSplices.BeamHaunchColumn();
+            joint.CreateSampleConnection();
+            Assert.Equal((500d, 300d), (((Frame)joint.Beam1).Height, ((Frame)joint.Column).Height));
+            Assert.Equal(new Vector3d(-300, 0, -140), joint.Beam1.End);
+            Assert.Equal("PL25x150x400", joint.EndPlate1.GetSectionString());
+        }
+
         // Beams from a HEA200 column's axis: the column haunch stands Beam2's end plate on the
         // column's face (x from 190 / 2 = 95 to 95 + 20 = 115) and its haunch against the plate
         // (x from 115 to 115 + 240 = 355).

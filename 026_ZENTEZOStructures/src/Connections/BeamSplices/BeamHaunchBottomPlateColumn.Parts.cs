@@ -104,5 +104,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             get; [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
+
+        protected override (PartPlateFrameEndRectangle EndPlate1, TwoGussetBottomPlatePlate BottomPlate, PartGussetTriangle GussetTriangle1) SampleParts() => (EndPlate1, BottomPlate, GussetTriangle1);
+
     }
 }

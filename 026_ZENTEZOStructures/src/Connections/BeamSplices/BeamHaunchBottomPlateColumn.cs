@@ -146,24 +146,119 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         }
 
 
-        /// <summary>
-        /// Each beam's haunch under its end at the column's face.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
+
+            var axisL = Part.Beam1.Centerline.GetProjectionOfSkewLine(Part.Column.Centerline);
+            var wl = Part.Beam1.WebThickness;
+            var xl = -wl / 2;
+            Part.GussetTriangleBottomPlate1.Ref.SetXLocalDirToYAxis();
+            Part.GussetTriangleBottomPlate1.Ref.SetSizeParameters(xl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangleBottomPlate1.Ref.SetLocalLocationParameters(axisL.From.Add(new UI.UIVector(0, 0, Part.Beam1.Start.Z - (Part.BottomPlate.ZDim + (Part.GussetTriangleBottomPlate1.ZDim)))));
+            Part.GussetTriangleBottomPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 180, 0);
+
+            Part.GussetTriangleBottomPlate1.Ref.ApplyGeometry();
+            Part.GussetTriangleBottomPlate1.Ref.Location.SetValue(Part.GussetTriangleBottomPlate1.Ref.LocalLocation.Origin);
+            Part.GussetTriangleBottomPlate1.Ref.UpdateConcreteLocation();
+            var axisR = Part.Beam2.Centerline.GetProjectionOfSkewLine(Part.Column.Centerline);
+            var wr = Part.Beam2.WebThickness;
+
+            Part.GussetTriangleBottomPlate2.Ref.SetXLocalDirToYAxis();
+            Part.GussetTriangleBottomPlate2.Ref.XDim.SetValue(-wr);
+            Part.GussetTriangleBottomPlate2.Ref.SetSizeParameters(-wr, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangleBottomPlate2.Ref.SetLocalLocationParameters(axisR.From.Add(new UI.UIVector(0, 0, Part.Beam2.End.Z - (Part.BottomPlate.ZDim + (Part.GussetTriangleBottomPlate1.ZDim)))));
+            Part.GussetTriangleBottomPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(0, 0, 0);
+
+            Part.GussetTriangleBottomPlate2.Ref.ApplyGeometry();
+            Part.GussetTriangleBottomPlate2.Ref.Location.SetValue(Part.GussetTriangleBottomPlate2.Ref.LocalLocation.Origin);
+            Part.GussetTriangleBottomPlate2.Ref.UpdateConcreteLocation();
+
+            axisL = Part.Beam1.Centerline.GetProjectionOfSkewLine(Part.Column.Centerline);
+            wl = Part.Beam1.WebThickness;
+            xl = -wl / 2;
+            Part.GussetTriangle1.Ref.SetXLocalDirToYAxis();
+            Part.GussetTriangle1.Ref.SetSizeParameters(xl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangle1.Ref.SetLocalLocationParameters(axisL.From.Add(new UI.UIVector(0, 0, Part.BottomPlate.ZDim - (Part.BottomPlate.ZDim + Part.GussetTriangle1.ZDim))));
+            Part.GussetTriangle1.Ref.LocalLocation.SetRotationDegreeXYZ(0, 0, 0);
+
+            Part.GussetTriangle1.Ref.ApplyGeometry();
+            Part.GussetTriangle1.Ref.Location.SetValue(Part.GussetTriangle1.Ref.LocalLocation.Origin);
+            Part.GussetTriangle1.Ref.UpdateConcreteLocation();
+            axisR = Part.Beam2.Centerline.GetProjectionOfSkewLine(Part.Column.Centerline);
+            wr = Part.Beam2.WebThickness;
+
+            Part.GussetTriangle2.Ref.SetXLocalDirToYAxis();
+            Part.GussetTriangle2.Ref.XDim.SetValue(-wr);
+            Part.GussetTriangle2.Ref.SetSizeParameters(-wr, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangle2.Ref.SetLocalLocationParameters(axisR.From.Add(new UI.UIVector(0, 0, Part.BottomPlate.ZDim - (Part.BottomPlate.ZDim + Part.GussetTriangle1.ZDim))));
+            Part.GussetTriangle2.Ref.LocalLocation.SetRotationDegreeXYZ(180, 180, 0);
+
+            Part.GussetTriangle2.Ref.ApplyGeometry();
+            Part.GussetTriangle2.Ref.Location.SetValue(Part.GussetTriangle2.Ref.LocalLocation.Origin);
+            Part.GussetTriangle2.Ref.UpdateConcreteLocation();
+
+            // The haunches themselves.
             LayHaunch(this, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, true);
             LayHaunch(this, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, true);
         }
 
 
         /// <summary>
-        /// Each beam's end plate over its end and haunch; BoltTop bolts Beam1's plate, BoltBottom
-        /// Beam2's.
+        /// Sizes and places both end plates from Path, then refreshes the Consistency entries. Each
+        /// plate follows the same order: size, local location, rotation, ApplyGeometry, copy of the
+        /// local origin into Location, UpdateConcreteLocation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
+
+            ////////////////////////////Endplate right
+            Part.EndPlate2.Ref.SetXLocalDirToYAxis();
+            // The plate follows the beam's YDim; the thickness passed to SetSizeParameters is
+            // Path.Radius.
+            Part.EndPlate2.Ref.YDim.SetValue(Part.Beam2.YDim);
+            Part.EndPlate2.Ref.TightenThickness.SetValue(50);
+            Part.EndPlate2.Ref.SetSizeParameters(Part.EndPlate2.XDim, Part.EndPlate2.YDim, Path.Radius.Value);
+            // Shifted by the web thickness in x and down by the radius; e.g. Path.To (200,0,0),
+            // web 9 and radius 20 give (209,0,-20).
+            Part.EndPlate2.Ref.SetLocalLocationParameters(Path.To + new UI.UIVector(Part.Beam2.WebThickness, 0, -Path.Radius.Value));
+            // Mirrors the -90 about z used for EndPlate1.
+            Part.EndPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, 90);
+
+            Part.EndPlate2.Ref.ApplyGeometry();
+            // Keep this after ApplyGeometry and before UpdateConcreteLocation, the order used for
+            // every part in these classes.
+            Part.EndPlate2.Ref.Location.SetValue(Part.EndPlate2.Ref.LocalLocation.Origin);
+            Part.EndPlate2.Ref.UpdateConcreteLocation();
+            ///////////////////////Endplate left
+
+
+
+            Part.EndPlate1.Ref.SetXLocalDirToYAxis();
+
+            Part.EndPlate1.Ref.YDim.SetValue(Part.Beam1.YDim);
+            Part.EndPlate1.Ref.TightenThickness.SetValue(50);
+            Part.EndPlate1.Ref.SetSizeParameters(Part.EndPlate1.XDim, Part.EndPlate1.YDim, Path.Radius.Value);
+            // Mirror of the right plate: web thickness and radius are subtracted; e.g. Path.From
+            // (-300,0,-140), web 10 and radius 20 give (-310,0,-160).
+            Part.EndPlate1.Ref.SetLocalLocationParameters(Path.From - new UI.UIVector(Part.Beam1.WebThickness, 0, Path.Radius.Value));
+            Part.EndPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, -90);
+
+            Part.EndPlate1.Ref.ApplyGeometry();
+            Part.EndPlate1.Ref.Location.SetValue(Part.EndPlate1.Ref.LocalLocation.Origin);
+            Part.EndPlate1.Ref.UpdateConcreteLocation();
+
+            // Re-pointed here so Consistency tracks the Ref objects as they stand after geometry
+            // is applied.
+            Consistency.GussetTriangle1.Ref = Part.GussetTriangle1.Ref;
+            Consistency.GussetTriangle2.Ref = Part.GussetTriangle2.Ref;
+            Consistency.GussetTriangleBottomPlate1.Ref = Part.GussetTriangleBottomPlate1.Ref;
+            Consistency.GussetTriangleBottomPlate2.Ref = Part.GussetTriangleBottomPlate2.Ref;
+            Consistency.EndPlate1.Ref = Part.EndPlate1.Ref;
+            Consistency.EndPlate2.Ref = Part.EndPlate2.Ref;
+
+            // The plates themselves.
             LayEndPlate(this, Part.EndPlate1, "HBC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
             LayEndPlate(this, Part.EndPlate2, "HBC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
 

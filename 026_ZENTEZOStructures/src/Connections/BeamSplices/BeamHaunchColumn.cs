@@ -190,27 +190,101 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
 
         /// <summary>
-        /// Each beam's haunch under its end at the column's face.
+        /// Places the two bottom gussets as a mirrored pair, both sized from Beam1's web thickness
+        /// with opposite signs on x.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateStiffners()
         {
+            var axisL = Path.ToLine;
+            var wl = Part.Beam1.WebThickness;
+            Part.GussetTriangleBottomPlate2.Ref.SetXLocalDirToYAxis();
+            // The x size is +wl here and -wl for the other gusset; e.g. a 10 web gives 10 and -10.
+            Part.GussetTriangleBottomPlate2.Ref.SetSizeParameters(wl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangleBottomPlate2.Ref.SetLocalLocationParameters(axisL.From);
+            Part.GussetTriangleBottomPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(0, 0, 0);
+
+            Part.GussetTriangleBottomPlate2.Ref.ApplyGeometry();
+            Part.GussetTriangleBottomPlate2.Ref.Location.SetValue(Part.GussetTriangleBottomPlate2.Ref.LocalLocation.Origin);
+            Part.GussetTriangleBottomPlate2.Ref.UpdateConcreteLocation();
+
+            // Anchored where Beam2's centerline projects onto Beam1's, while the first gusset sits
+            // at the start of Path.ToLine.
+            var axisR = Part.Beam2.Centerline.GetProjectionOfSkewLine(Part.Beam1.Centerline);
+            Part.GussetTriangleBottomPlate1.Ref.SetXLocalDirToYAxis();
+            Part.GussetTriangleBottomPlate1.Ref.SetSizeParameters(-wl, Part.BottomPlate.YDim, Part.BottomPlate.ZDim);
+            Part.GussetTriangleBottomPlate1.Ref.SetLocalLocationParameters(axisR.From);
+            // The 180 turn about x and y flips this gusset against the first one, which keeps zero
+            // rotation.
+            Part.GussetTriangleBottomPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 180, 0);
+
+            Part.GussetTriangleBottomPlate1.Ref.ApplyGeometry();
+            Part.GussetTriangleBottomPlate1.Ref.Location.SetValue(Part.GussetTriangleBottomPlate1.Ref.LocalLocation.Origin);
+            Part.GussetTriangleBottomPlate1.Ref.UpdateConcreteLocation();
+
+
+
+
+            // The haunches themselves.
             LayHaunch(this, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1, Part.Beam1, Part.Column, true);
             LayHaunch(this, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2, Part.Beam2, Part.Column, true);
         }
 
 
         /// <summary>
-        /// Each beam's end plate over its end and haunch; BoltTop bolts Beam1's plate, BoltBottom
-        /// Beam2's to the column.
+        /// Same end plate placement as the bottom plate column variant: offsets from Path,
+        /// thickness Path.Radius and a fixed tighten thickness of 50. Unlike that variant, it does
+        /// not refresh the Consistency entries afterwards.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateHaunchs()
         {
+
+            ////////////////////////////Endplate right
+            Part.EndPlate2.Ref.SetXLocalDirToYAxis();
+            Part.EndPlate2.Ref.YDim.SetValue(Part.Beam2.YDim);
+            Part.EndPlate2.Ref.TightenThickness.SetValue(50);
+            Part.EndPlate2.Ref.SetSizeParameters(Part.EndPlate2.XDim, Part.EndPlate2.YDim, Path.Radius.Value);
+            // Moves +web thickness in x and -radius in z from Path.To; 90 about z mirrors the left
+            // plate's -90.
+            Part.EndPlate2.Ref.SetLocalLocationParameters(Path.To + new UI.UIVector(Part.Beam2.WebThickness, 0, -Path.Radius.Value));
+            Part.EndPlate2.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, 90);
+
+            Part.EndPlate2.Ref.ApplyGeometry();
+            // Keep this after ApplyGeometry and before UpdateConcreteLocation, the order used for
+            // every part here.
+            Part.EndPlate2.Ref.Location.SetValue(Part.EndPlate2.Ref.LocalLocation.Origin);
+            Part.EndPlate2.Ref.UpdateConcreteLocation();
+            ///////////////////////Endplate left
+
+
+
+            Part.EndPlate1.Ref.SetXLocalDirToYAxis();
+            Part.EndPlate1.Ref.YDim.SetValue(Part.Beam1.YDim);
+            Part.EndPlate1.Ref.TightenThickness.SetValue(50);
+            Part.EndPlate1.Ref.SetSizeParameters(Part.EndPlate1.XDim, Part.EndPlate1.YDim, Path.Radius.Value);
+            // Moves -web thickness in x and -radius in z from Path.From.
+            Part.EndPlate1.Ref.SetLocalLocationParameters(Path.From - new UI.UIVector(Part.Beam1.WebThickness, 0, Path.Radius.Value));
+            Part.EndPlate1.Ref.LocalLocation.SetRotationDegreeXYZ(180, 0, -90);
+
+            Part.EndPlate1.Ref.ApplyGeometry();
+            Part.EndPlate1.Ref.Location.SetValue(Part.EndPlate1.Ref.LocalLocation.Origin);
+            Part.EndPlate1.Ref.UpdateConcreteLocation();
+
+            // The plates themselves.
             LayEndPlate(this, Part.EndPlate1, "HC.EndPlate1", Part.Beam1, Part.GussetTriangle1, Part.GussetTriangleBottomPlate1);
             LayEndPlate(this, Part.EndPlate2, "HC.EndPlate2", Part.Beam2, Part.GussetTriangle2, Part.GussetTriangleBottomPlate2);
             AddConnectionElementsInner(Part.BoltTop, Part.BoltBottom);
         }
+
+
+        /// <summary>
+        /// The bottom plate block the haunches' blocks are sized from; the column haunch lays no
+        /// bottom plate, so it is no part of the joint.
+        /// </summary>
+        internal TwoGussetBottomPlatePlate BottomPlate { get; } = new TwoGussetBottomPlatePlate();
+
+        protected override (PartPlateFrameEndRectangle EndPlate1, TwoGussetBottomPlatePlate BottomPlate, PartGussetTriangle GussetTriangle1) SampleParts() => (EndPlate1, BottomPlate, GussetTriangle1);
 
     }
 }

@@ -41,42 +41,131 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             this.Name = "";
             this.SetDefaults();
-            SetSampleMembers(-100);
+            Column = new SteelColumn() { Name = "" };
+            Beam1 = new SteelBeam { Name = "" };
+            Beam2 = new SteelBeam { Name = "" };
+
+            var section = new BlockParameters.HSection();
+            section.IProfileHeightValue.SetValue(500);
+            section.IProfileWidthValue.SetValue(200);
+            section.IProfileDistance.SetValue(10);
+
+            var section1 = new BlockParameters.HSection();
+            section1.IProfileHeightValue.SetValue(300);
+            section1.IProfileWidthValue.SetValue(120);
+            section1.IProfileDistance.SetValue(8);
+
+            var section2 = new BlockParameters.HSection();
+            section2.IProfileHeightValue.SetValue(400);
+            section2.IProfileWidthValue.SetValue(150);
+            section2.IProfileDistance.SetValue(9);
+
+
+
+
+            Column.Start = new UI.UIVector();
+            Column.End = Column.Start + new UI.UIVector(0, 0, -200);
+            Column.Section = section1;
+
+
+            Beam1.Start = new UI.UIVector() + new UI.UIVector(0, 0, -100);
+            Beam1.End = Beam1.Start + new UI.UIVector(-300, 0, -90);
+            Beam1.Section = section;
+
+
+            Beam2.Start = new UI.UIVector() + new UI.UIVector(0, 0, -100);
+            Beam2.End = Beam2.Start + new UI.UIVector(200, 0, 100);
+            Beam2.Section = section2;
+
         }
 
         /// <summary>
-        /// The sample's members on H sections (web and flange as thick): the column 300 x 120 x 8
-        /// from the origin to (0,0,-200), Beam1 500 x 200 x 10 and Beam2 400 x 150 x 9 from the
-        /// column's axis at z, Beam1 by (-300,0,-90), Beam2 by (200,0,100).
-        /// </summary>
-        private void SetSampleMembers(double z)
-        {
-            var steel = Factory.StandardMaterialLibrary.CreateMaterial("S275", "") as Materials.FrameSteelMaterial;
-            Column = new SteelColumn(new Vector3d(), new Vector3d(0, 0, -200), Factory.StandardSectionLibrary.CreateIsection(300, 120, 8, 8), steel) { Name = "" };
-            Beam1 = new SteelBeam(new Vector3d(0, 0, z), new Vector3d(-300, 0, z - 90), Factory.StandardSectionLibrary.CreateIsection(500, 200, 10, 10), steel) { Name = "" };
-            Beam2 = new SteelBeam(new Vector3d(0, 0, z), new Vector3d(200, 0, z + 100), Factory.StandardSectionLibrary.CreateIsection(400, 150, 9, 9), steel) { Name = "" };
-        }
-
-        /// <summary>
-        /// Rebuilds the sample on new members starting at z -50, so Beam1 ends at (-300,0,-140)
-        /// and Beam2 at (200,0,50), and lays its parts; egimli gives the first end plate the fixed
-        /// sizes 150 wide, 400 long, 25 thick.
+        /// Rebuilds the sample on the existing members (new ones where the joint has none yet).
+        /// Here the beams start at z -50, so Beam1 ends at (-300,0,-140) and Beam2 at (200,0,50).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void CreateSampleConnectionInner(bool egimli)
         {
+            Column = Column ?? new SteelColumn();
+            Beam1 = Beam1 ?? new SteelBeam();
+            Beam2 = Beam2 ?? new SteelBeam();
+
             Name = "";
-            SetSampleMembers(-50);
-            this.SetDefaults();
+            Column.Name = "";
+            Beam1.Name = "";
+            Beam2.Name = "";
+
+            Remove();
+
+            var section = new BlockParameters.HSection();
+            section.IProfileHeightValue.SetValue(500);
+            section.IProfileWidthValue.SetValue(200);
+            section.IProfileDistance.SetValue(10);
+
+            var section1 = new BlockParameters.HSection();
+            section1.IProfileHeightValue.SetValue(300);
+            section1.IProfileWidthValue.SetValue(120);
+            section1.IProfileDistance.SetValue(8);
+
+            var section2 = new BlockParameters.HSection();
+            section2.IProfileHeightValue.SetValue(400);
+            section2.IProfileWidthValue.SetValue(150);
+            section2.IProfileDistance.SetValue(9);
+
+
+
+
+            Column.Start = new UI.UIVector();
+            Column.End = Column.Start + new UI.UIVector(0, 0, -200);
+            Column.Section = section1;
+
+
+            Beam1.Start = new UI.UIVector() + new UI.UIVector(0, 0, -50);
+            Beam1.End = Beam1.Start + new UI.UIVector(-300, 0, -90);
+            Beam1.Section = section;
+
+
+            Beam2.Start = new UI.UIVector() + new UI.UIVector(0, 0, -50);
+            Beam2.End = Beam2.Start + new UI.UIVector(200, 0, 100);
+            Beam2.Section = section2;
+
+            var spliceParameters = new BlockParameters.SpliceParameters();
+            spliceParameters.BottomPlateWidth.SetValue(50);
+            spliceParameters.DimBetweenframTopBottom.SetValue(60);
+            spliceParameters.FilletRadiusSmall.SetValue(5);
+
+            var stiffenrParameters = new BlockParameters.StiffnerParameters();
+
+            stiffenrParameters.StiffnerHypotinesHeight.SetValue(50);
+            stiffenrParameters.StiffnerCatheter2Height.SetValue(30);
+
+            spliceParameters.EndPlateTightnerWelded2Thickness.SetValue(20);
+            spliceParameters.WeldSize.SetValue(8);
+            spliceParameters.EndPlateLength.SetValue(0.6);
+            spliceParameters.EndPlateDistance.SetValue(70);
+
+            var boltParameters = new BlockParameters.BoltsParameters();
+            // Reassigns the same members; SetDefaults then replaces every part with a new
+            // instance.
             this.CreateConnection(Column, Beam1, Beam2);
-            var plate = parts.OfType<PartPlateFrameEndRectangle>().FirstOrDefault();
-            if (egimli == true && plate != null)
+
+            this.SetDefaults();
+            // The overrides come after SetDefaults, which would discard them, and before
+            // SetPartsInner, which builds geometry from them.
+            if (egimli == true)
             {
-                plate.Width = 150;
-                plate.Lenght = 400;
-                plate.Thickness = 25;
-                plate.Create();
+                Part.EndPlate1.XDim.SetValue(150);
+                Part.BottomPlate.Ref.YDim.SetValue(500);
+                Part.EndPlate1.TightenThickness.SetValue(100);
+                Part.GussetTriangle1.Ref.XDim.SetValue(70);
+                Part.EndPlate1.YDim.SetValue(400);
+                Part.EndPlate1.ZDim.SetValue(25);
             }
+
+
+            SetPartsInner();
+            // Laid again as a whole: cleared, laid, and made.
+            SetParts();
 
             // Names are cleared both before and after, so the sample ends unnamed whatever the
             // build steps assign.

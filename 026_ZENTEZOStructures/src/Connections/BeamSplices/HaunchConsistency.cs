@@ -14,12 +14,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             public T Ref { get; set; }
         }
 
-        public Entry<Part> GussetTriangle1 { get; } = new Entry<Part>();
-        public Entry<Part> GussetTriangle2 { get; } = new Entry<Part>();
-        public Entry<Part> GussetTriangleBottomPlate1 { get; } = new Entry<Part>();
-        public Entry<Part> GussetTriangleBottomPlate2 { get; } = new Entry<Part>();
-        public Entry<Part> EndPlate1 { get; } = new Entry<Part>();
-        public Entry<Part> EndPlate2 { get; } = new Entry<Part>();
+        public Entry<PartBlockReference> GussetTriangle1 { get; } = new Entry<PartBlockReference>();
+        public Entry<PartBlockReference> GussetTriangle2 { get; } = new Entry<PartBlockReference>();
+        public Entry<PartBlockReference> GussetTriangleBottomPlate1 { get; } = new Entry<PartBlockReference>();
+        public Entry<PartBlockReference> GussetTriangleBottomPlate2 { get; } = new Entry<PartBlockReference>();
+        public Entry<PartBlockReference> EndPlate1 { get; } = new Entry<PartBlockReference>();
+        public Entry<PartBlockReference> EndPlate2 { get; } = new Entry<PartBlockReference>();
         public Entry<Connector> BoltBottomPlate1 { get; } = new Entry<Connector>();
         public Entry<Connector> BoltBottomPlate2 { get; } = new Entry<Connector>();
         public Entry<Connector> BoltTop { get; } = new Entry<Connector>();

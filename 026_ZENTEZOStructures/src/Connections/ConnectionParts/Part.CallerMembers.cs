@@ -7,9 +7,12 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
     public partial class Part
     {
         /// <summary>
-        /// The part as its connection's record (Consistency) refers to it.
+        /// The block the part's reference geometry is laid by, as its connection's record
+        /// (Consistency) refers to it.
         /// </summary>
-        public Part Ref => this;
+        public PartBlockReference Ref => reference ??= new PartBlockReference(this);
+
+        PartBlockReference reference;
 
         public bool ContainsSubElement { get; set; }
 
@@ -28,5 +31,18 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts
         public int YAxis { get; set; }
 
         public FrameSteelMaterial _platematerial { get; set; }
+
+        /// <summary>
+        /// The part's block sizes (along the block's x, y and z) and the thickness it is tightened
+        /// to: sizes of the part where it has them (BlockSize), else values of their own.
+        /// </summary>
+        public BlockParameter XDim => xdim ??= BlockSize(0);
+        public BlockParameter YDim => ydim ??= BlockSize(1);
+        public BlockParameter ZDim => zdim ??= BlockSize(2);
+        public BlockParameter TightenThickness { get; } = new BlockParameter();
+
+        BlockParameter xdim, ydim, zdim;
+
+        protected virtual BlockParameter BlockSize(int axis) => new BlockParameter();
     }
 }

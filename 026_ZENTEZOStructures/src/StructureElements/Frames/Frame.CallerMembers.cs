@@ -122,5 +122,15 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public bool WebRotated { get; set; }
 
         public double ZRotate { get; set; }
+
+        /// <summary>
+        /// The member's axis as a line, its web's thickness, and its depth (its section's extent
+        /// along the haunch blocks' y).
+        /// </summary>
+        public FrameCenterline Centerline => new FrameCenterline(DrawStart, DrawEnd);
+
+        public double WebThickness => Section?.WebThickness ?? 0;
+
+        public double YDim => Height;
     }
 }

@@ -80,6 +80,11 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BaseParts
         public System.Collections.Generic.Dictionary<ParametricPropertyTypes, object> ParametricProperties { get; } = new System.Collections.Generic.Dictionary<ParametricPropertyTypes, object>();
 
         public void SetParametricPropertyValue(ParametricPropertyTypes type, object value) => ParametricProperties[type] = value;
+
+        /// <summary>
+        /// The plate's block thickness (z) is its thickness.
+        /// </summary>
+        protected override BlockParameter BlockSize(int axis) => axis == 2 ? new BlockParameter(() => Thickness, v => Thickness = (float)v) : base.BlockSize(axis);
     }
 
     public enum BaseDirectionType { DirectionX, DirectionY, DirectionZ }

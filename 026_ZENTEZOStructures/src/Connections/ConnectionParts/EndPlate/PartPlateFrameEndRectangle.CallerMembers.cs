@@ -24,6 +24,9 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.EndPlate
 
         public float RowOfsetAuto { get; set; }
 
-        public double ZDim { get; set; }
+        /// <summary>
+        /// The plate's block sizes: its width, its length, its thickness.
+        /// </summary>
+        protected override BlockParameter BlockSize(int axis) => axis == 0 ? new BlockParameter(() => Width, v => Width = (float)v) : axis == 1 ? new BlockParameter(() => Lenght, v => Lenght = (float)v) : base.BlockSize(axis);
     }
 }
