@@ -1167,6 +1167,18 @@ namespace Tests
             Assert.Equal((-0.8, 0.6, 0.0), (System.Math.Round(direction.X, 9), System.Math.Round(direction.Y, 9), System.Math.Round(direction.Z, 9)));
         }
 
+        // Choosing a 300 deep I for a channel-on-I section remakes its 200 x 75 channel (tw 6, tf 8)
+        // to the I: web 300 - 20 (the gap) = 280 deep, flange 8 + 0.8 x 6 = 12.8 thick, 75 wide.
+        [Fact]
+        public void ChannelOnWideFlangeFollowsANewWideFlange()
+        {
+            var group = new ZENTEZO.Structures.FrameSections.GroupSections.SectionChannelWideFlange(new WideFlangeSection(190, 6.5f, 10, 200), new ChannelSection(200, 6, 8, 75));
+            group.SetDominantSection(new WideFlangeSection(300, 7.1f, 10.7f, 150), 0);
+
+            var channel = (ChannelSection)group.Parts[1].GeometricSection;
+            Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

@@ -60,6 +60,39 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
             var row = System.Array.Find(DataBases.SectionDataBase.GetSectionGroup("Tapper_Channel").Sections, s => s.SectionName == name) as DataBases.ArcelorSection;
             return row?.CreateShapeCopy() as ChannelSection;
         }
+
+        /// <summary>
+        /// The radius of the roots between the web and the flanges (r1).
+        /// </summary>
+        public double RollRadius => r1;
+
+        /// <summary>
+        /// Takes the sizes and name of the given channel (a compound editor's choice) and its
+        /// values from its outline.
+        /// </summary>
+        public void UpdateGeometricSection(SectionDesigner.GeometricSection section)
+        {
+            var c = (ChannelSection)section;
+            (h, d, b, tw, tf, r1, r2, SectionName) = (c.h, c.d, c.b, c.tw, c.tf, c.r1, c.r2, c.SectionName);
+            UpdateSectionMeshanicalProperty();
+        }
+    }
+
+    /// <summary>
+    /// Makes sections from their sizes.
+    /// </summary>
+    public static class GeometricSectionGenerator
+    {
+        /// <summary>
+        /// A channel of flange thickness tf, height h, flange width b, web thickness tw and root
+        /// and toe radii r1, r2.
+        /// </summary>
+        public static ChannelSection CreateChannel(double tf, double h, double b, double tw, float r1, float r2)
+        {
+            var channel = new ChannelSection((float)h, (float)tw, (float)tf, (float)b) { r1 = r1, r2 = r2 };
+            channel.UpdateSectionMeshanicalProperty();
+            return channel;
+        }
     }
 
     public class ChannelModelingInformation

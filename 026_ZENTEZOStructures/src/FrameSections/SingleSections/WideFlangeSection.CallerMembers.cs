@@ -1,3 +1,4 @@
+using SectionDesigner;
 namespace ZENTEZO.Structures.FrameSections.SingleSections
 {
     // Values the callers of WideFlangeSection read under these names.
@@ -27,6 +28,11 @@ namespace ZENTEZO.Structures.FrameSections.SingleSections
         /// A copy with the same sizes, which a group edits apart from this one.
         /// </summary>
         public new WideFlangeSection Clone() => (WideFlangeSection)base.Clone();
+
+        /// <summary>
+        /// A section of the same sizes (a group's part takes it apart from the editor's choice).
+        /// </summary>
+        public override AnalysisSection CreateCopy() => Clone();
 
         /// <summary>
         /// Takes the sizes and name of the given I section (a compound editor's choice) and its
