@@ -1179,6 +1179,23 @@ namespace Tests
             Assert.Equal((280f, 12.8f, 75f, 6f), (channel.h, channel.tf, channel.b, channel.tw));
         }
 
+        // Surface edges joined to the surfaces they meet: a 4 x 3 m slab ABCD and a second slab
+        // beside its edge BC, whose edges touch AB at B, BC along it and CD at C, not DA.
+        [Fact]
+        public void SurfaceEdgesHoldTheSurfacesTheyMeet()
+        {
+            var slab = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            slab.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(0, 0, 0), new Vector3d(4000, 0, 0), new Vector3d(4000, 3000, 0), new Vector3d(0, 3000, 0)));
+            var beside = new ZENTEZO.Structures.StructureElements.Foundation.MatSlab { Thickness = 500 };
+            beside.CreateMatSlab(new ZENTEZO.Structures.StructureElements.SurfaceElements.Wire(new Vector3d(4000, 0, 0), new Vector3d(8000, 0, 0), new Vector3d(8000, 3000, 0), new Vector3d(4000, 3000, 0)));
+
+            new ZENTEZO.Structures.ElementConnectors.ModelConnectors.FastSurfaceFrameConnector().ConnectSurfaceEdgeAndFrame(new StructureElement[] { slab, beside });
+
+            // AB, DA, BC, CD by their mid points' y, then x.
+            var edges = slab.GetSurfaceEdgeConnectivityModels().OrderBy(e => e.GlobalLine2d.Start.Y + e.GlobalLine2d.End.Y).ThenBy(e => e.GlobalLine2d.Start.X + e.GlobalLine2d.End.X);
+            Assert.Equal(new[] { 1, 0, 1, 1 }, edges.Select(e => e.connectedmembers.Count(m => m == beside)));
+        }
+
         // Volume the solid's outward faces enclose (divergence theorem over their triangles).
         internal static double Volume(ZENTEZO.SolidL.Solid solid) => solid.Faces.Sum(f =>
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;

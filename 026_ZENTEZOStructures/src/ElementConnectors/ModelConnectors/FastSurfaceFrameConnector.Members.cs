@@ -9,14 +9,14 @@ namespace ZENTEZO.Structures.StructureElements
     public abstract partial class StructureElement
     {
         /// <summary>
-        /// A surface's edges as connectivity models (its last ones where it has them); none for
-        /// other elements.
+        /// A surface's edges as connectivity models (its last ones where it has them, kept with
+        /// the members linked to them); none for other elements.
         /// </summary>
         public SurfaceEdgeConnectivityModel[] GetSurfaceEdgeConnectivityModels()
         {
             if (!(this is SurfaceElement surface))
                 return new SurfaceEdgeConnectivityModel[0];
-            return surface.LastEdgeModels ?? surface.GetAllEdges().Select(e => new SurfaceEdgeConnectivityModel(surface, e, new StructureElement[0])).ToArray();
+            return surface.LastEdgeModels ??= surface.GetAllEdges().Select(e => new SurfaceEdgeConnectivityModel(surface, e, new StructureElement[0])).ToArray();
         }
     }
 

@@ -34,6 +34,8 @@ namespace ZENTEZO.Structures.ElementConnectors.ModelConnectors
                 var element = all[i];
 
                 var nodes = all[i].Nodes;
+                // An element with no nodes (a surface whose nodes are not made) meets nothing here.
+                if (nodes == null) continue;
                 for (int ii = 0; ii < nodes.Length; ii++)
                 {
                     var node = nodes[ii];

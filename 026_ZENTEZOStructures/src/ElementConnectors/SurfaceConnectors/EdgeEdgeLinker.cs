@@ -24,7 +24,8 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public EdgeEdgeLinker(SurfaceEdgeConnectivityModel edge1, SurfaceEdgeConnectivityModel edge2)
         {
-
+            Edge1 = edge1;
+            Edge2 = edge2;
         }
         /// <summary>
         /// Always reports the edges as linkable; callers already filter by end-point distance.
@@ -43,8 +44,14 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void Connect()
         {
-
-
+            // The first edge holds the other edge's surface (the pair's other call links it back);
+            // the edges of one surface meet each other and are not linked.
+            var other = Edge2.surfaceElement;
+            if (other == Edge1.surfaceElement)
+                return;
+            lock (Edge1.connectedmembers)
+                if (!Edge1.connectedmembers.Contains(other))
+                    Edge1.connectedmembers.Add(other);
         }
         /// <summary>
         /// createmesh chooses whether mesh data is built as well as the link data.

@@ -21,6 +21,7 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         bool iscreatesidenodes;
         Curves3dBase FrameCurve;
         public SurfaceEdgeConnectivityModel Edge;
+        Frame frame;
         /// <summary>
         /// Public flags for whether the start or end node of the frame ties into the surface mesh.
         /// </summary>
@@ -34,7 +35,8 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public EdgeFrameLinker(Frame frame, SurfaceEdgeConnectivityModel edge)
         {
-
+            this.frame = frame;
+            Edge = edge;
         }
 
         /// <summary>
@@ -48,17 +50,37 @@ namespace ZENTEZO.Structures.ElementConnectors.SurfaceConnectors
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void Prepare()
         {
-
+            DetectFrameEndOfsetLinekConnectMesh();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void Connect()
         {
-
-
+            // The frame meets the edge where one of its ends stands on the edge, or the edge's ends
+            // on the frame (a frame along the edge, longer than it): the edge then holds the frame.
+            var (start, end) = Edge.GlobalLine2d;
+            if (!startnodeconnectmesh && !endnodeconnectmesh && !IsOnSegment(start, frame.Start, frame.End) && !IsOnSegment(end, frame.Start, frame.End))
+                return;
+            lock (Edge.connectedmembers)
+                if (!Edge.connectedmembers.Contains(frame))
+                    Edge.connectedmembers.Add(frame);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void DetectFrameEndOfsetLinekConnectMesh()
         {
+            // An end of the frame on the edge ties into the surface's mesh there.
+            var (start, end) = Edge.GlobalLine2d;
+            startnodeconnectmesh = IsOnSegment(frame.Start, start, end);
+            endnodeconnectmesh = IsOnSegment(frame.End, start, end);
+        }
+
+        /// <summary>
+        /// The point lies on the segment from a to b, within the structure's node tolerance.
+        /// </summary>
+        static bool IsOnSegment(Vector3d point, Vector3d a, Vector3d b)
+        {
+            var ab = b - a;
+            var t = ab.Dot(ab) > 0 ? System.Math.Max(0, System.Math.Min(1, (point - a).Dot(ab) / ab.Dot(ab))) : 0;
+            return (a + ab * t).DistanceTo(point) <= Structure.NodeTolerance;
         }
 
 

@@ -119,7 +119,9 @@ namespace ZENTEZO.Structures.StructureElements.SurfaceElements
         /// <returns></returns>
         public Edge[] GetAllEdges()
         {
-            return null;
+            // The bound's edges first, then each hole's (EdgeConstraint.EdgeIndex counts them so).
+            if (Bound == null) return new Edge[0];
+            return Bound.edges.Concat(Holes.SelectMany(h => h.edges)).ToArray();
         }
 
 
