@@ -76,11 +76,14 @@ public partial class DoubleChannelGirt : SteelGroupSection
     protected override void CreateParts()
     {
         parts.Clear();
-        // A missing top channel is the catalogue's channel of the group's Name, standing over
-        // the web. The top part is added before the bottom one.
+        ZENTEZO.Structures.Materials.FrameMaterial material = GetFrameMaterial();
+
+        // A missing top channel is looked up by Name first, then built from the material's elastic
+        // modulus and yield stress. The top part is added before the bottom one.
         if (TopChannel == null)
         {
             TopChannel = ChannelSection.FindByName(Name);
+            if (TopChannel == null) TopChannel = (new ZENTEZO.Engine.Sections().GetChannelGirtSection(material.ModulusofElasticity, material.YieldStress, Name)); ;
             TopChannel.ModelingInformation.PositionType = TSectionPositionType.OverWeb;
         }
         base.AddPart(TopChannel);
@@ -103,6 +106,13 @@ public partial class DoubleChannelGirt : SteelGroupSection
         get { return GetGroupSectionPart("BottomChannel") as ChannelSection; }
         set { SetGroupSectionPart(value, "BottomChannel"); }
     }
+
+    /// <summary>
+    /// The steel of the girt: the structure groups' default steel unless given.
+    /// </summary>
+    public ZENTEZO.Structures.Materials.FrameMaterial Material { get; set; }
+
+    ZENTEZO.Structures.Materials.FrameMaterial GetFrameMaterial() => Material ?? FrameSteelMaterial.S235J2G3;
 
     #endregion prop
 }

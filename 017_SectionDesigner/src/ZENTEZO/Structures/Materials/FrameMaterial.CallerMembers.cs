@@ -8,5 +8,15 @@ namespace ZENTEZO.Structures.Materials
         public double Fy { get; set; }
 
         public double Thickness { get; set; }
+
+        /// <summary>
+        /// The modulus of elasticity (E).
+        /// </summary>
+        public double ModulusofElasticity => E;
+
+        /// <summary>
+        /// The yield stress of the thinnest band (a steel's fy).
+        /// </summary>
+        public double YieldStress => GetSteelAkmaGerilmesi(0);
     }
 }
