@@ -448,6 +448,23 @@ namespace Tests
         }
     }
 
+    public class BeamGroupJobTests
+    {
+        // A beam group made of two picked beams (CreateBeamGroup): a steel beam on each one's
+        // line, (0,0,3)-(6,0,3) and (0,5,3)-(6,5,3), with its IPE 200, both in the group's list.
+        [Fact]
+        public void BeamGroupOfPickedBeamsLaysASteelBeamOnEach()
+        {
+            var ipe = new WideFlangeSection(0.2f, 0.0056f, 0.0085f, 0.1f);
+            var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup();
+            group.CreateBeamGroup(new SteelBeam(new Vector3d(0, 0, 3), new Vector3d(6, 0, 3), ipe, null), new ConcreteBeam(new Vector3d(0, 5, 3), new Vector3d(6, 5, 3), ipe, null));
+
+            Assert.Equal(new[] { (new Vector3d(0, 0, 3), new Vector3d(6, 0, 3)), (new Vector3d(0, 5, 3), new Vector3d(6, 5, 3)) }, group.Frames.Select(f => (f.StartPoint, f.EndPoint)));
+            Assert.All(group.Frames, f => Assert.Same(ipe, f.Section));
+            Assert.Equal<StructureElement>(group.Frames, group.ElementList.GetAll());
+        }
+    }
+
     public class GirtJobTests
     {
         // A girt group on two 6 m columns 6 m apart, split into 3 panels: 4 girts of 6 m at
@@ -668,6 +685,20 @@ namespace Tests
             Assert.Equal(start + new Vector3d(0, 0, 3000), column.EndPoint);
             Assert.Equal(90, column.RotationAngle);
             Assert.Same(section, column.Section);
+        }
+
+        // A double-channel crane column from (1000, 2000, 0) up 6000: two UNP 200 x 75 (the
+        // catalogue's UPN200: tw 8.5, tf 11.5) standing from its base point up 6000, the second
+        // Bx = 250 along x, turned 270° and 90° so that they face opposite ways.
+        [Fact]
+        public void DoubleChannelCraneColumnStandsItsTwoChannels()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.ColumnGroup.DoubleChannelCrane(new Vector3d(1000, 2000, 0), 6000);
+            group.UpdateStructureGroups();
+
+            var columns = group.Elements.OfType<Frame>().ToArray();
+            Assert.Equal(new[] { (new Vector3d(1000, 2000, 0), new Vector3d(1000, 2000, 6000), 270.0), (new Vector3d(1250, 2000, 0), new Vector3d(1250, 2000, 6000), 90.0) }, columns.Select(c => (c.StartPoint, c.EndPoint, c.ZRotate)));
+            Assert.All(columns, c => Assert.Equal((200f, 8.5f, 11.5f, 75f), (((ChannelSection)c.FrameSection).h, ((ChannelSection)c.FrameSection).tw, ((ChannelSection)c.FrameSection).tf, ((ChannelSection)c.FrameSection).b)));
         }
 
         // The main window's Copy of a four-angle column group 5 m aside: a group of the same kind
@@ -996,7 +1027,7 @@ namespace Tests
         }
 
         // A model cut takes its tool's solid out of the member: the end plate joining an IPE240
-        // beam to its column (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
+        // beam to its column, laid on the beam's end on the column's axis (x -20 to 0, z 2860 to 3140, 120 wide) cutting the column (190 deep
         // along x, web 6.5 on its axis, A = 2 x 200 x 10 + 170 x 6.5 = 5105 mm², up to z 3000)
         // takes 20 x 6.5 x 140 = 18 200 mm³ out of its web: 5105 x 3000 - 18 200 = 15 296 800 mm³.
         [Fact]
@@ -1009,6 +1040,8 @@ namespace Tests
             structure.AddElements(new StructureBaseElement[] { column, beam });
             var endplate = new ZENTEZO.Structures.Connections.ColumnBeam.ConnectionColumnToBeam1 { Structure = structure };
             endplate.CreateConnection(column, beam);
+            endplate.EndPlate.OnColumnFace = null;
+            endplate.EndPlate.Create();
             new ZENTEZO.Structures.Connections.ConnectionCuts.SolidCutModel(endplate.EndPlate, column) { ParentDetail = endplate }.Create();
 
             Assert.Equal(15296800, Volume(column.GetModel().getsolid(new ModelSolidOption { isuseframeendcut = true })), 0);
