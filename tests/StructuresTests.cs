@@ -874,6 +874,21 @@ namespace Tests
             Assert.Equal(6, surface.DrawingEntity.Entities.Count());
         }
 
+        // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)
+        // through (1.5,-1.5,0) to (3,0,0), copied 5 along Y: the copy's first side is still that
+        // arc, its middle at (1.5, -1.5 + 5, 0) = (1.5, 3.5, 0).
+        [Fact]
+        public void CopiedSpaceBeamerKeepsItsArcSide()
+        {
+            ShapePoint P(double x, double y) => new ShapePoint(new Vector3d(x, y, 0));
+            var edges = new EdgeBase[] { new EdgeArc3Points(P(0, 0), P(3, 0), P(1.5, -1.5)), new EdgeLine(P(3, 0), P(3, 3)), new EdgeLine(P(3, 3), P(0, 3)), new EdgeLine(P(0, 3), P(0, 0)) };
+            foreach (var edge in edges) edge.CreateCurve(null);
+            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _));
+
+            var arc = Assert.IsType<EdgeArc3Points>(Assert.Single(((SpaceBeamer)beamer.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).Regions).Edge1_1);
+            Assert.True(arc.EdgeCurve.Evaluate(0.5).DistanceTo(new Vector3d(1.5, 3.5, 0)) < 1e-9);
+        }
+
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
         // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
         // beam's span.
