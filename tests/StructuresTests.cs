@@ -879,6 +879,21 @@ namespace Tests
             Assert.Equal(6, surface.DrawingEntity.Entities.Count());
         }
 
+        // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
+        // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
+        // sheeting over them.
+        [Fact]
+        public void SpaceTrussLaysItsDockOnItsSurfaces()
+        {
+            Vector3d a = new Vector3d(0, 0, 0), b = new Vector3d(3000, 0, 0), c = new Vector3d(3000, 3000, 0), d = new Vector3d(0, 3000, 0), e = new Vector3d(6000, 0, 0), f = new Vector3d(6000, 3000, 0);
+            var truss = new SpaceTruss(new Surface4Edge(a, b, c, d), new Surface4Edge(b, e, f, c));
+
+            var dock = truss.VerticalDock;
+            Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
+            Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
+            Assert.Single(truss.Sheetings);
+        }
+
         // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)
         // through (1.5,-1.5,0) to (3,0,0), copied 5 along Y: the copy's first side is still that
         // arc, its middle at (1.5, -1.5 + 5, 0) = (1.5, 3.5, 0).

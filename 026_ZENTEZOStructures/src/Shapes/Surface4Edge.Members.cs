@@ -19,6 +19,22 @@ namespace ZENTEZO.Structures.Shapes
         public static Surface4Edge CreateSurface(EdgeBase[] edges) => CreateSurface(edges[0], edges[1], edges[2], edges[edges.Length - 1], out _, out _);
 
         /// <summary>
+        /// The surface on four corners in loop order: its edges are the lines p1 to p2, p2 to p3,
+        /// p3 to p4 and p4 to p1, U split along the first and V along the second.
+        /// </summary>
+        public Surface4Edge(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            var corners = new[] { p1, p2, p3, p4 };
+            for (int i = 0; i < 4; i++)
+            {
+                SetEdge(i, new EdgeLine(new ShapePoint(corners[i]), new ShapePoint(corners[(i + 1) % 4])));
+            }
+            SplitU = Edge1_1.SplitInfo;
+            SplitV = Edge2_1.SplitInfo;
+            CreateCurves();
+        }
+
+        /// <summary>
         /// The division the mesh grid is built with: the U split.
         /// </summary>
         public SplitInfo SplitInfo => SplitU;

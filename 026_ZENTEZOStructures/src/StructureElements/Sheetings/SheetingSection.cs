@@ -192,6 +192,10 @@ namespace ZENTEZO.Structures.StructureElements.Sheetings
 
         }
 
+        /// <summary>
+        /// The sheeting laid with this section (SheetingQuadratic.CreateSheeting).
+        /// </summary>
+        public Sheeting Sheeting { get; set; }
 
     }
 }

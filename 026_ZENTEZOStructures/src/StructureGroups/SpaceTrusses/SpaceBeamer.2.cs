@@ -37,11 +37,26 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         #endregion
 
 
+        internal override void CreateSampleElement()
+        {
+            this.CreateTruss(new Vector3d(), new Vector3d(0, 3000, 0), new Vector3d(3000, 0, 0), new Vector3d(3000, 3000, 0)); 
+        }
 
         #region Methods
 
         #region CreateTruss
+        public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            CNC.Lofts.Surface4PointLoft loft = new CNC.Lofts.Surface4PointLoft(p1, p2, p3, p4, null);
 
+            CreateTruss(loft);
+        }
+
+        public void CreateTruss(params Surface4Edge[] regions)
+        {
+            Regions = regions;
+            this.Update();
+        }
         #endregion
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ZENTEZO.Structures.StructureElements;
 using ZENTEZO.Structures.StructureElements.Frames;
 using ZENTEZO.Structures.StructureElements.Sheetings;
 
@@ -21,5 +23,34 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         {
             return ElementList?.GetElements<Sheeting>(key) ?? new Sheeting[0];
         }
+
+        /// <summary>
+        /// Lays the group's members again on its regions.
+        /// </summary>
+        public void Update()
+        {
+            UpdateStructureGroups();
+        }
+
+        /// <summary>
+        /// The elements the group is made of.
+        /// </summary>
+        public GroupSchema Schema { get; set; } = new GroupSchema();
+
+        /// <summary>
+        /// Keeps the section's sheeting among the group's elements under the key.
+        /// </summary>
+        protected void AddFrameSheeting(string key, SheetingSection section)
+        {
+            ElementList.AddElements(new StructureElement[] { section.Sheeting }, key);
+        }
+    }
+
+    /// <summary>
+    /// The structure elements a group is made of.
+    /// </summary>
+    public class GroupSchema
+    {
+        public List<StructureElement> StructElements { get; } = new List<StructureElement>();
     }
 }

@@ -50,6 +50,19 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         protected static string SheetingKey = "Sheetings";
         public SpaceTruss() { }
         public override string MenuGroupType => null;
+        internal override void CreateSampleElement()
+        {
+            // Sample is a single 5 by 5 square at the origin in the XY plane; z is not used in the
+            // corners.
+            var x = new Vector3d(5, 0, 0);
+            var y = new Vector3d(0, 5, 0);
+            var z = new Vector3d(0, 0, 5);
+            CreateTruss(new Surface4Edge(0 * x + 0 * y + 0 * z, 1 * x + 0 * y, 1 * x + 1 * y, 0 * x + 1 * y));
+        }
+        public SpaceTruss(params Surface4Edge[] regions)
+        {
+            CreateTruss(regions);
+        }
 
         public SheetingSection SheetingSection
         {
@@ -58,6 +71,63 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
             {
                 qr = value;
             }
+        }
+        public void CreateTruss(params Surface4Edge[] regions)
+        {
+            // The sheeting is created and registered in the schema before the truss layout is
+            // built; the layout reads the same surfaces.
+            var sheetquad = new SheetingQuadratic(regions);
+            qr = sheetquad.CreateSheeting(SheetingKey);
+            base.AddFrameSheeting(SheetingKey, qr);
+            Schema.StructElements.Add(qr.Sheeting);
+            // Face colour is scaled to 90 percent per channel, for example 210 * 0.9 = 189, with
+            // the last argument 50.
+            qr.Sheeting.ChangeFaceColorEventHandler(210*.9, 250*.9, 219*.9, 50);
+            
+            // Points are collected from every edge of every surface and de-duplicated, so a corner
+            // shared by adjacent surfaces gets exactly one index. This relies on Vector3d
+            // equality; corners that differ only by rounding become separate points.
+            var points = sheetquad.Surfaces.Values.SelectMany(t => t.SideEdges).SelectMany(t => t.ConnectedPoints).Distinct().ToArray();
+            // Maps each distinct point to its position in the points array, which is also the
+            // index stored in the dock's edges. A duplicate key cannot occur here because the
+            // array is already distinct.
+            var indexMap = new Dictionary<Vector3d, int>();
+            for (int i = 0; i < points.Length; i++)
+            {
+                indexMap.Add(points[i], i);
+            }
+            verticaldock.Points = points;
+            // Edges shared by neighbouring surfaces are added once, so an interior edge does not
+            // appear twice in the dock.
+            foreach(var e in sheetquad.Surfaces.Values.SelectMany(t=>t.SideEdges).Distinct())
+            {
+                var vertex1Index = indexMap[e.P1];
+                var vertex2Index = indexMap[e.P2];
+                verticaldock.Edges.Add(new SpaceTrussEdge(vertex1Index, vertex2Index));
+            }
+            // Faces must be built after all edges exist, because each face looks its edges up in
+            // the dock rather than creating new ones.
+            foreach(var reg in sheetquad.Surfaces.Values)
+            {
+                var face = new TrussFace();
+                foreach(var e in reg.SideEdges)
+                {
+                    // Takes the first match only; an edge missing from the dock would throw here,
+                    // so this must stay consistent with the edge loop above.
+                    face.Edges.Add(verticaldock.FindEdge(indexMap[e.P1], indexMap[e.P2])[0]);
+
+                }
+                verticaldock.Faces.Add(face);
+            }
+        }
+
+        public void CreateTruss(Vector3d p1, Vector3d p2, Vector3d p3, Vector3d p4)
+        {
+            // The last two corners are swapped when building the surface, so callers pass p3 and
+            // p4 in the opposite order to Surface4Edge.
+            var body = new Surface4Edge(p1, p2, p4, p3);
+
+            CreateTruss(body);
         }
 
 
