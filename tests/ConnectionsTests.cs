@@ -155,6 +155,21 @@ namespace Tests
 
     public class AutoConnectionTests
     {
+        // A space truss node: a sphere, its clone and three members on the sphere. The auto
+        // connections weld onto the clone the 1 + 3 = 4 other beams; the sphere's own detail fits
+        // no clones (none is derived from the clone) and is left out as empty.
+        [Fact]
+        public void SpaceTrussNodeWeldsItsMembersOnTheSphereClone()
+        {
+            var sphere = new SteelSphereSplice();
+            var clone = new SteelSphereSpliceClone();
+            var manager = new AutoConnectionManager(new object[] { sphere, clone }.Concat(Enumerable.Range(0, 3).Select(i => new Scatter { ConnectedElement = sphere })).ToArray());
+            manager.CreateAutoConnections(new Structure(false, true), false);
+
+            var fit = Assert.IsType<ZENTEZO.Structures.AutoDesigns.WeldedFit>(Assert.Single(Assert.Single(manager.creaters.OfType<SpaceTrussConnectionCreater>()).Details).ElementInfos.Single());
+            Assert.Equal((clone, 4), (fit.Element, fit.Welded.Length));
+        }
+
         // Column bases made automatically on a portal frame (HEA200 columns, in mm) whose left
         // column is spliced at 3000: only the two feet at ground level get a base, the upper
         // piece of the left column none. Each base is ConnectionCF1 with its default 5 x 4 M20

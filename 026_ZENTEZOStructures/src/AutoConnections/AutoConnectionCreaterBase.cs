@@ -56,7 +56,7 @@ namespace ZENTEZO.Structures.AutoConnections
 
         private DetailBase[] RemoveEmtyConnection(DetailBase[] details)
         {
-            return (details ?? new DetailBase[0]).Where(x => x != null && !(x is EmptyConnection) && (x.JointParts.Length > 0 || x.Connectors.Any())).ToArray();
+            return (details ?? new DetailBase[0]).Where(x => x != null && !(x is EmptyConnection) && (x.JointParts.Length > 0 || x.Connectors.Any() || x.ElementInfos?.Length > 0)).ToArray();
         }
     }
 
@@ -74,7 +74,7 @@ namespace ZENTEZO.Structures.AutoConnections
             creaters = new AutoConnectionCreaterBase[]
             {
                 new FoundationConnectionCreater(), new ColumnConnectionCreater(), new ColumnToBeamAutoConnect(), new BraceConnectionCreater(),
-                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(), new CraneConnectionCreater(),
+                new PurlinGirtConnectionCreater(), new BeamGrupConnectionCreater(), new Truses.TrussConnectionCreater(), new CraneConnectionCreater(), new SpaceTrussConnectionCreater(),
             };
             set(elements);
         }

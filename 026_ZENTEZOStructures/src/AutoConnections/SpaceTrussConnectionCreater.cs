@@ -1,6 +1,8 @@
+using ZENTEZO.Structures.AutoDesigns;
 using ZENTEZO.Structures.Connections;
 using ZENTEZO.Structures.Connections.BeamBeam;
 using ZENTEZO.Structures.StructureElements.Frames;
+using ZENTEZO.Structures.Tolerance;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -32,12 +34,12 @@ namespace ZENTEZO.Structures.AutoConnections
         }
 
         /// <summary>
-        /// objects must really be a SteelBeam[]. Otherwise "as" yields null and Any throws.
+        /// The steel beams among the objects: the spheres, their clones and the members on them.
         /// </summary>
         protected override DetailBase[] CreateDetailsInner(object[] objects)
         {
             List<DetailBase> detailBases = new List<DetailBase>();
-            SteelBeam[] steelBeams = objects as SteelBeam[];
+            SteelBeam[] steelBeams = objects.OfType<SteelBeam>().ToArray();
             var hassphere = steelBeams.Any(x => x is SteelSphereSplice);
             DetailBase spheredetail = null;
             var sabituclu = steelBeams.Where(x => x is Scatter).ToList();

@@ -24,6 +24,21 @@ namespace ZENTEZO.Structures.AutoDesigns
     public class OtherSideProperty
     {
         public WeldTol WeldTol { get; set; }
+
+        public bool BasePlate { get; set; }
+
+        public bool RemovableBack { get; set; }
+
+        public bool HasOutThrottle { get; set; }
+
+        public bool Filler { get; set; }
+
+        public bool RemovableFront { get; set; }
+
+        /// <summary>
+        /// The kind of connection the detail is made as.
+        /// </summary>
+        public Connections.ConnectionTypeLinker TypeLinker { get; set; }
     }
 
     public static class ElementFits
@@ -35,5 +50,26 @@ namespace ZENTEZO.Structures.AutoDesigns
         {
             return new ElementInfo(element, other);
         }
+
+        /// <summary>
+        /// The element with the others welded on it.
+        /// </summary>
+        public static ElementInfo GetFit(this StructureBaseElement element, System.Collections.Generic.IEnumerable<StructureBaseElement> others)
+        {
+            return new WeldedFit(element, System.Linq.Enumerable.ToArray(others));
+        }
+    }
+
+    /// <summary>
+    /// An element with others welded on it (each fitted to it).
+    /// </summary>
+    public class WeldedFit : ElementInfo
+    {
+        public WeldedFit(StructureBaseElement element, StructureBaseElement[] welded) : base(element, null)
+        {
+            Welded = welded;
+        }
+
+        public StructureBaseElement[] Welded { get; }
     }
 }

@@ -85,5 +85,42 @@ namespace ZENTEZO.Structures.Connections
         {
             return new ConnectionTypeLinker(contype, types, definition);
         }
+
+        /// <summary>
+        /// A linker set up member by member (ConnectionType, Name, ...).
+        /// </summary>
+        public ConnectionTypeLinker() : this(null, new Type[0], null)
+        {
+        }
+
+        public string Key { get; set; }
+
+        public string Name { get => Definition; set => Definition = value; }
+
+        /// <summary>
+        /// The ends and joints of the elements the connection is made at.
+        /// </summary>
+        public ConnectionElementType ElementType { get; set; }
+
+        public FaceType FaceType { get; set; }
+    }
+
+    /// <summary>
+    /// The ends and joints of elements a connection is made at.
+    /// </summary>
+    [Flags]
+    public enum ConnectionElementType
+    {
+        SonoktaBitme = 1,
+        Mafsallı = 2,
+        Sabit = 4,
+    }
+
+    /// <summary>
+    /// How the connection's elements face each other.
+    /// </summary>
+    public enum FaceType
+    {
+        Train,
     }
 }

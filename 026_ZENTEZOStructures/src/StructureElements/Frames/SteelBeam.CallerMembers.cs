@@ -26,5 +26,32 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         public string Tag { get; set; }
 
         public double Tolerance { get; set; }
+
+        /// <summary>
+        /// The element this member runs to (a space truss member's sphere).
+        /// </summary>
+        public SteelBeam ConnectedElement { get; set; }
+    }
+
+    /// <summary>
+    /// The sphere at a space truss node, the members meeting there welded on it.
+    /// </summary>
+    public class SteelSphereSplice : SteelBeam
+    {
+    }
+
+    /// <summary>
+    /// A sphere at another node, made after a main sphere and fitted to it.
+    /// </summary>
+    public class SteelSphereSpliceClone : SteelBeam
+    {
+        public AutoDesigns.ElementInfo Connectto(SteelSphereSplice sphere) => AutoDesigns.ElementFits.GetFit(this, sphere);
+    }
+
+    /// <summary>
+    /// A space truss member welded on the sphere it runs to (its ConnectedElement).
+    /// </summary>
+    public class Scatter : SteelBeam
+    {
     }
 }
