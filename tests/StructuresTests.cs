@@ -912,7 +912,7 @@ namespace Tests
 
         // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
         // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
-        // sheeting over them.
+        // sheeting over them, round the sides not shared: A, B, E, F, C, D.
         [Fact]
         public void SpaceTrussLaysItsDockOnItsSurfaces()
         {
@@ -922,7 +922,7 @@ namespace Tests
             var dock = truss.VerticalDock;
             Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
             Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
-            Assert.Single(truss.Sheetings);
+            Assert.Equal(new[] { a, b, e, f, c, d }, Assert.Single(truss.Sheetings).Vertices);
         }
 
         // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)

@@ -72,12 +72,17 @@ namespace ZENTEZO.Structures.StructureGroups.SpaceTrusses
         public Dictionary<Surface4Edge, SheetingQuad> Surfaces { get; } = new Dictionary<Surface4Edge, SheetingQuad>();
 
         /// <summary>
-        /// A section named by the key with the sheeting over the surfaces' corners.
+        /// A section named by the key with the sheeting over the surfaces: its outline runs along
+        /// the sides that no two surfaces share, from corner to corner.
         /// </summary>
         public SheetingSection CreateSheeting(string key)
         {
+            var sides = Surfaces.Values.SelectMany(q => q.SideEdges).ToList();
+            var next = sides.Where(e => sides.Count(o => o.Equals(e)) == 1).ToDictionary(e => e.P1, e => e.P2);
+            var outline = new List<Vector3d> { next.Keys.First() };
+            while (outline.Count < next.Count) outline.Add(next[outline[outline.Count - 1]]);
             var section = new SheetingSection { Name = key };
-            section.Sheeting = new Sheeting(Surfaces.Values.SelectMany(q => q.SideEdges).Select(e => e.P1).Distinct().ToArray(), section);
+            section.Sheeting = new Sheeting(outline.ToArray(), section);
             return section;
         }
     }
