@@ -924,6 +924,36 @@ namespace Tests
             Assert.Equal(6, surface.DrawingEntity.Entities.Count());
         }
 
+        // A space truss on the squares ABCD and BEFC (3 m each, side by side along X) sharing the
+        // side BC: its dock has the 6 corners, 4 + 4 - 1 = 7 sides and 2 faces of 4 sides; one
+        // sheeting over them, round the sides not shared: A, B, E, F, C, D.
+        [Fact]
+        public void SpaceTrussLaysItsDockOnItsSurfaces()
+        {
+            Vector3d a = new Vector3d(0, 0, 0), b = new Vector3d(3000, 0, 0), c = new Vector3d(3000, 3000, 0), d = new Vector3d(0, 3000, 0), e = new Vector3d(6000, 0, 0), f = new Vector3d(6000, 3000, 0);
+            var truss = new SpaceTruss(new Surface4Edge(a, b, c, d), new Surface4Edge(b, e, f, c));
+
+            var dock = truss.VerticalDock;
+            Assert.Equal((6, 7, 2), (dock.Points.Length, dock.Edges.Count, dock.Faces.Count));
+            Assert.All(dock.Faces, face => Assert.Equal(4, face.Edges.Count));
+            Assert.Equal(new[] { a, b, e, f, c, d }, Assert.Single(truss.Sheetings).Vertices);
+        }
+
+        // A space beamer on the 3 x 3 square whose first side is the half circle from (0,0,0)
+        // through (1.5,-1.5,0) to (3,0,0), copied 5 along Y: the copy's first side is still that
+        // arc, its middle at (1.5, -1.5 + 5, 0) = (1.5, 3.5, 0).
+        [Fact]
+        public void CopiedSpaceBeamerKeepsItsArcSide()
+        {
+            ShapePoint P(double x, double y) => new ShapePoint(new Vector3d(x, y, 0));
+            var edges = new EdgeBase[] { new EdgeArc3Points(P(0, 0), P(3, 0), P(1.5, -1.5)), new EdgeLine(P(3, 0), P(3, 3)), new EdgeLine(P(3, 3), P(0, 3)), new EdgeLine(P(0, 3), P(0, 0)) };
+            foreach (var edge in edges) edge.CreateCurve(null);
+            var beamer = new SpaceBeamer(Surface4Edge.CreateSurface(edges[0], edges[1], edges[2], edges[3], out _, out _));
+
+            var arc = Assert.IsType<EdgeArc3Points>(Assert.Single(((SpaceBeamer)beamer.Dublicate(MatrixDG.CreateTranslateMatrix(new Vector3d(0, 5, 0)))).Regions).Edge1_1);
+            Assert.True(arc.EdgeCurve.Evaluate(0.5).DistanceTo(new Vector3d(1.5, 3.5, 0)) < 1e-9);
+        }
+
         // A 3 m concrete column standing under the middle of a 6 m concrete beam: the fast
         // column-beam connector makes the column's top node, (3000, 0, 3000), a node on the
         // beam's span.
