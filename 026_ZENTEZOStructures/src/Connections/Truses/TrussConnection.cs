@@ -56,6 +56,8 @@ namespace ZENTEZO.Structures.Connections.Truses
         public override void SetPartsInner()
         {
             BraceGusset gg = new BraceGusset(this.SrtructuralControl, this.Chord);
+            // The gusset takes every member that ends on the chord at the joint.
+            gg.asal = this.SubFrame;
             gg.CreateGusset();
             // 3/4f is float division (0.75 inch).
             gg.BracePositionInterval = new ZENTEZO.UnitConversionLib.UnitConvertares.Interval(3/4f) { Unit =ZENTEZO.UnitConversionLib.LengthUnit.LengthUnit.Inch };

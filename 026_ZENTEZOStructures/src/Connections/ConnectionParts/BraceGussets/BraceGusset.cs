@@ -217,8 +217,14 @@ namespace ZENTEZO.Structures.Connections.ConnectionParts.BraceGussets
             // sub's top edge runs across it BracePosition + FrameLenght + 2 weld lengths past the
             // face, its sides' margins beyond the sub; the outer sides go down to the face at the
             // side angles (forced) or along the outer subs.
-            var subs = GetSubs().Distinct().ToArray();
+            // A member along the chord crosses no face of it: it gets no gusset.
             var c = Chord1.DirectionX.Normalize();
+            var subs = GetSubs().Distinct().Where(f => f.DirectionX.Normalize().Cross(c).Length > 1e-6).ToArray();
+            if (subs.Length == 0)
+            {
+                SetPlatePoints(new Vector2d[0]);
+                return;
+            }
             var chordray = new RayD(Chord1.DrawStart, c);
             Vector3d NodeOf(Frame f) => chordray.Intersect(new RayD(f.DrawStart, f.DirectionX), false).Point;
             var node = NodeOf(subs[0]);
