@@ -306,12 +306,12 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// </summary>
         private ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDock CopyDock(ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDock dock)
         {
-            return null;
+            return dock == null ? null : new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDock { Visible = dock.Visible, RotationX = dock.RotationX, RotationY = dock.RotationY, RotationZ = dock.RotationZ };
         }
 
         private ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk CopyDockEk(ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk dock)
         {
-            return null;
+            return dock == null ? null : new ZENTEZO.Structures.Connections.ConnectionParts.Gussets.FoundStiffDockEk { Visible = dock.Visible, IsAnchorPlate = dock.IsAnchorPlate, RotationX = dock.RotationX, RotationY = dock.RotationY, RotationZ = dock.RotationZ, ofset = dock.ofset, normalofset = dock.normalofset };
         }
 
         protected override ZENTEZO.Structures.FemModels.ConnectionFemModelInfo GetFemModelInfoInner()
