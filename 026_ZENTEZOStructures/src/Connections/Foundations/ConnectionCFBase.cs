@@ -46,7 +46,6 @@ namespace ZENTEZO.Structures.Connections.Foundations
         public void CreateConnection(Frame[] column, IAncharableObject temel)
         {
             this.Columns = column;
-            UpdateSingleColumn();
             this.AnchorConcreteElement = temel;
             SetConnectionRelations();
             SetParts();
@@ -141,6 +140,7 @@ namespace ZENTEZO.Structures.Connections.Foundations
         /// <param name="ofsetplates"></param>
         protected void CreateColumnCut(params PartPlate[] ofsetplates)
         {
+            UpdateSingleColumn();
             // With no plates given, the column is cut at its base plate (its foot).
             var plates = ofsetplates.Length > 0 ? ofsetplates : new[] { (PartPlate)BasePlate };
             ColumnEndCuts = plates.Select(x => new ConnectionCuts.CutFrameElementPlane(SingleColumn, x, true)).ToArray();
