@@ -1610,11 +1610,11 @@ namespace Tests
         }
 
         // Two 200 pipes (R 100) in line spliced at x = 2000: each closed outside its end by a
-        // round plate 20 thick across the section's hull widened by a tenth (radius sqrt(200^2 +
-        // 200^2) x 1.1 / 2 = 155.563): the second pipe's from x 1980 to 2000, the first's from
-        // 2000 to 2020; four M20 bolts a quarter turn apart on the circle midway between the
-        // pipe's side and the plates' edge ((155.563 + 100) / 2 = 127.782), at the first plate's
-        // mid plane (x 1990), grip 20 + 20 + 25 = 65 giving the 65 long bolt.
+        // round plate 20 thick past the pipe by two M20 edge distances (radius 100 + 2 x 1.5 x
+        // (20 + 2) = 166): the second pipe's from x 1980 to 2000, the first's from 2000 to 2020;
+        // four M20 bolts a quarter turn apart on the circle midway between the pipe's side and the
+        // plates' edge ((166 + 100) / 2 = 133), at the first plate's mid plane (x 1990), grip 20 +
+        // 20 + 25 = 65 giving the 65 long bolt.
         [Fact]
         public void PipeSpliceBoltsItsRoundPlatesOnACircle()
         {
@@ -1630,9 +1630,9 @@ namespace Tests
                 var corners = plate.GetTechDrawingSolid(new ZENTEZO.Structures.Namings.DrawingSolidOption()).Single().Faces.SelectMany(f => f.Bound.Points).ToArray();
                 return new[] { (System.Math.Round(corners.Min(c => c.X), 3), System.Math.Round(corners.Max(c => c.X), 3)), (System.Math.Round(corners.Max(c => System.Math.Sqrt(c.Y * c.Y + (c.Z - 3000) * (c.Z - 3000))), 3), 0d) };
             }
-            Assert.Equal(new[] { (1980d, 2000d), (155.563, 0d) }, along(joint.EndPlate1));
-            Assert.Equal(new[] { (2000d, 2020d), (155.563, 0d) }, along(joint.EndPlate2));
-            Assert.Equal(new[] { (1990d, -127.782, 3000d), (1990d, 0d, 2872.218), (1990d, 0d, 3127.782), (1990d, 127.782, 3000d) },
+            Assert.Equal(new[] { (1980d, 2000d), (166d, 0d) }, along(joint.EndPlate1));
+            Assert.Equal(new[] { (2000d, 2020d), (166d, 0d) }, along(joint.EndPlate2));
+            Assert.Equal(new[] { (1990d, -133d, 3000d), (1990d, 0d, 2867d), (1990d, 0d, 3133d), (1990d, 133d, 3000d) },
                 joint.Bolt.Calculate3dBoltPositions().Select(p => (System.Math.Round(p.X, 3), System.Math.Round(p.Y, 3) + 0, System.Math.Round(p.Z, 3))).OrderBy(p => p));
             Assert.Equal((65f, 20f), (joint.Bolt.Length, joint.Bolt.BoltDiameter));
         }

@@ -64,10 +64,10 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
             var spltPipe = new PipeSplice();
 
             // EndPlate1 closes the secondary beam's end (Beam2), EndPlate2 the main beam's (Beam1),
-            // back to back: round, 20 thick as the radial top plate, across the section's hull
-            // widened by a tenth.
-            var endplate1 = new PartPlateFrameEndRadial(Beam2, Beam2.I.Equals(Beam1.I, 10) || Beam2.I.Equals(Beam1.J, 10)) { Thickness = 20, R = BaseProfileSB.HullDiameter * 1.1f / 2 };
-            var endplate2 = new PartPlateFrameEndRadial(Beam1, Beam1.I.Equals(Beam2.I, 10) || Beam1.I.Equals(Beam2.J, 10)) { Thickness = 20, R = BaseProfileMB.HullDiameter * 1.1f / 2 };
+            // back to back: round, 20 thick as the radial top plate, past the section's hull by two
+            // edge distances of its M20 bolts (1.5 (d + 2) each), the bolts between them.
+            var endplate1 = new PartPlateFrameEndRadial(Beam2, Beam2.I.Equals(Beam1.I, 10) || Beam2.I.Equals(Beam1.J, 10)) { Thickness = 20, R = BaseProfileSB.HullDiameter / 2 + 2 * 1.5f * (20 + 2) };
+            var endplate2 = new PartPlateFrameEndRadial(Beam1, Beam1.I.Equals(Beam2.I, 10) || Beam1.I.Equals(Beam2.J, 10)) { Thickness = 20, R = BaseProfileMB.HullDiameter / 2 + 2 * 1.5f * (20 + 2) };
             // The end plate diameter is 1.1 × the hull diameter, so 200 gives 220.
             var endplate1Matrix = new PartPlateFrameEndRadial() { IsEnable = EndPlateCreate, Material = BaseProfileSB.Material, Diameter = BaseProfileSB.HullDiameter * 1.1f };
             endplate1Matrix.SplicePosition = BeamSpliceGussetPosition.End;

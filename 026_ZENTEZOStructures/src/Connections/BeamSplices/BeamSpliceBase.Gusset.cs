@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.Connections.ConnectionParts.BaseParts;
 using ZENTEZO.Structures.Materials;
@@ -33,7 +34,8 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
 
     /// <summary>
     /// A beam's section at a splice: its material, its size (X its width, Y its height) and the
-    /// diameter of the circle round it.
+    /// diameter of the circle round it (about the middle of its size: twice its outline's farthest
+    /// point off it).
     /// </summary>
     public class SpliceProfile
     {
@@ -41,7 +43,12 @@ namespace ZENTEZO.Structures.Connections.BeamSplices
         {
             Material = frame?.Material;
             Size = new Vector2d(frame?.Width ?? 0, frame?.Height ?? 0);
-            HullDiameter = (float)System.Math.Sqrt(Size.X * Size.X + Size.Y * Size.Y);
+            var data = frame?.Section?.GetSectionShapeData(SectionDesigner.ModelingInfo.SectionPolygonPointsType.HighQuality);
+            if (data == null)
+                return;
+            var bound = data.GetBound();
+            var center = new Vector2d((bound.Xmin + bound.Xmax) / 2, (bound.Ymin + bound.Ymax) / 2);
+            HullDiameter = (float)(2 * data.Regions.SelectMany(region => region.calculatePathPoints()).Max(p => System.Math.Sqrt((p.X - center.X) * (p.X - center.X) + (p.Y - center.Y) * (p.Y - center.Y))));
         }
 
         public FrameMaterial Material { get; }
