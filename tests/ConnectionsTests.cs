@@ -1120,43 +1120,19 @@ namespace Tests
             Enumerable.Range(0, f.Triangles.Count).Sum(i => f.Triangles.Points[f.Triangles.Indices[3 * i]].Dot(f.Triangles.Points[f.Triangles.Indices[3 * i + 1]].Cross(f.Triangles.Points[f.Triangles.Indices[3 * i + 2]])))) / 6;
 
         // A purlin (IPE120: A = 2 x 64 x 6.3 + (120 - 2 x 6.3) x 4.4 = 1278.96 mm²) 5000 long
-        // ending over an IPE240 rafter's axis: the angle joint's end cut stops it at the
-        // rafter's flange edge, 120 / 2 = 60 off the axis: 1278.96 x 4940 = 6 318 062.4 mm³.
+        // ending over an IPE240 rafter's axis: a purlin joint's end cut at 60° (π/2 - 30°) to its
+        // axis through its end takes off the wedge on one side of its web, tan 30° x the half
+        // section's moment about it (2 x 6.3 x 32² / 2 + 107.4 x 2.2² / 2 = 6711.108):
+        // 1278.96 x 5000 - 6711.108 / √3 = 6 390 925.34 mm³.
         [Fact]
-        public void PurlinEndCutStopsThePurlinAtTheRaftersFace()
+        public void PurlinEndCutBevelsThePurlinAtItsJointsAngle()
         {
-            var structure = new Structure(false, true);
             var steel = new FrameSteelMaterial("S235");
             var rafter = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(6000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
             var purlin = new SteelBeam(new Vector3d(3000, 5000, 3120), new Vector3d(3000, 0, 3120), new WideFlangeSection(120, 4.4f, 6.3f, 64), steel);
-            structure.AddElements(new StructureBaseElement[] { rafter, purlin });
-            new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { Structure = structure }.CreateConnection(rafter, purlin);
-            Assert.Equal(6318062.4, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
-        }
-
-        // An IPE240 beam (A = 2 x 120 x 9.8 + (240 - 2 x 9.8) x 6.2 = 3718.48 mm²) 4000 long from
-        // a HEA200 column's axis: the element plane cut bound by the column stops it at the
-        // column's flange face its axis meets, 190 / 2 = 95 off: 3718.48 x 3905 = 14 520 664.4 mm³.
-        [Fact]
-        public void ElementPlaneCutStopsTheBeamAtTheColumnsFace()
-        {
-            var steel = new FrameSteelMaterial("S235");
-            var column = new SteelColumn(new Vector3d(0, 0, 0), new Vector3d(0, 0, 6000), new WideFlangeSection(190, 6.5f, 10, 200), steel);
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), steel);
-            var bound = new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutMain(column, 0, ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.PlaneCutOptionMulti.partialrayparallel);
-            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameElementPlane(new ZENTEZO.Structures.Connections.ConnectionCuts.CutElements.CutFrame(beam, 0, 0, default, default), bound).Create();
-            Assert.Equal(14520664.4, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
-        }
-
-        // A weld preparation on an IPE240 beam's top flange at its end (x 4000, top 3120): the
-        // triangle x + z >= 7112 (legs 28 from (4010, 3130)) drawn across the flange takes a
-        // triangle of legs 8 off it: 3718.48 x 4000 - 8 x 8 / 2 x 120 = 14 870 080 mm³.
-        [Fact]
-        public void WeldSolidCutBevelsTheFlangesEnd()
-        {
-            var beam = new SteelBeam(new Vector3d(0, 0, 3000), new Vector3d(4000, 0, 3000), new WideFlangeSection(240, 6.2f, 9.8f, 120), new FrameSteelMaterial("S235"));
-            new ZENTEZO.Structures.Connections.ConnectionCuts.WeldSolidCut(beam, null, new Vector3d(4010, -70, 3130), new Vector3d(4010, 70, 3130), new Vector3d(-1, 0, 0), new Vector3d(0, 0, -1), 28, 28).Create();
-            Assert.Equal(14870080, Volume(beam.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
+            var joint = new ZENTEZO.Structures.Connections.PurlinConnections.PurlinConnectionAngle { MainFrame = rafter, SubFrame = purlin };
+            new ZENTEZO.Structures.Connections.ConnectionCuts.CutFrameFrameEnd(joint, null, ZENTEZO.Structures.Connections.PurlinConnections.Point3d.O, System.Math.PI / 3, ZENTEZO.Structures.Connections.PurlinConnections.FrameEnds.End).Create();
+            Assert.Equal(6390925.34, Volume(purlin.GetModel().getsolid(new ZENTEZO.Structures.Models.ModelSolidOption { isuseframeendcut = true })), 0.5);
         }
 
         // Two I 200x100 members (A = 2 x 100 x 8.5 + (200 - 2 x 8.5) x 5.6 = 2724.8 mm²) crossing

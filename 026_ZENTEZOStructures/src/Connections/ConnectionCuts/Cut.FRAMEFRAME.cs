@@ -99,11 +99,22 @@ namespace ZENTEZO.Structures.Connections.ConnectionCuts
         [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// The sub member's end nearest the main one is cut at the main member's face, the offset
-        /// further off.
+        /// further off; a joint's end cut (its angle given) at its end, through its point (in the
+        /// member's axes there), at its angle to the member's axis, turned towards the main one.
         /// </summary>
         private void cutframe_to_other(Frame main, Frame sub)
         {
             if (main == null || sub == null) return;
+            if (CutAngle != 0)
+            {
+                var end = CutEnd == PurlinConnections.FrameEnds.Start ? sub.DrawStart : sub.DrawEnd;
+                var x = sub.DirectionX.Normalize();
+                var towardmain = main.DirectionX.Normalize() - x * x.Dot(main.DirectionX.Normalize());
+                var normal = towardmain.Length < 1e-9 ? x : x * System.Math.Sin(CutAngle) - towardmain.Normalize() * System.Math.Cos(CutAngle);
+                var point = end + x * CutPoint.X + sub.DirectionY.Normalize() * CutPoint.Y + sub.DirectionZ.Normalize() * CutPoint.Z;
+                SetFrameEndCut(sub, new PlaneD(point, normal), CutEnd == PurlinConnections.FrameEnds.Start);
+                return;
+            }
             var isstart = main.DistanceToAxis(sub.DrawStart) <= main.DistanceToAxis(sub.DrawEnd);
             SetFrameEndCut(sub, FrameFacePlane(main, sub, isstart, getofset()), isstart);
         }
