@@ -40,6 +40,25 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
+        /// Lays the beam's edge lines in its two side planes, at the offset from them, on each
+        /// side that has none yet.
+        /// </summary>
+        public void InsertEdgeBeamsIfNone(double ofset)
+        {
+            LocationPoints.Aling(Alings.PositionConstarints.PlaneAlingType.Left, (float)ofset, false);
+            LocationPoints.Aling(Alings.PositionConstarints.PlaneAlingType.Right, (float)ofset, false);
+        }
+
+        /// <summary>
+        /// Gives the beam the sheeting where it has none, and divides its mesh by the sheets' length.
+        /// </summary>
+        public void InsertSheetingsIfNot(SheetingSection section)
+        {
+            SheetingSection ??= section;
+            LocationPoints.SheetingMeashOfset(SheetingSection.MaximumLength);
+        }
+
+        /// <summary>
         /// A steel beam on the frame's line with its section and material (and, from a steel
         /// beam, its section selector and sheeting).
         /// </summary>

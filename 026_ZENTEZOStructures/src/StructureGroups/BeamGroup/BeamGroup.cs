@@ -138,6 +138,23 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
             }
 
         }
+        protected void CreateElements()
+        {
+            Frames[0].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
+            // Both beams take their edge offset from the first beam's length. For the sample's
+            // 21.5-long beam that is 1.075.
+            Frames[1].InsertEdgeBeamsIfNone(Frames[0].Length * 0.05);
+            foreach (var item in Frames)
+            {
+                // A section set on the group overrides each beam's own section.
+                var section = (this.SheetingSection == null) ? item.SheetingSection : this.SheetingSection;
+                if (section != null)
+                {
+                    item.InsertSheetingsIfNot(section);
+
+                }
+            }
+        }
         public bool IsCreateSheeting { get; set; } = true;
         public SheetingSection SheetingSection { get; set; }
         public BraceFrameAlingType PlaneOutMainAling { get; set; } = BraceFrameAlingType.Right;
