@@ -763,6 +763,20 @@ namespace Tests
         }
     }
 
+    public class WindWallJobTests
+    {
+        // A wind wall from (0,0,0) to (6000,3000,5000): each truss bar runs from a given corner to
+        // the corner with that corner's X and the other's Y and Z: (0,0,0)-(0,3000,5000) and
+        // (6000,3000,5000)-(6000,0,0).
+        [Fact]
+        public void WindWallTrussBarsCrossTheWall()
+        {
+            var elements = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallCreater().CreateElements(null, null, new Vector3d(0, 0, 0), new Vector3d(6000, 3000, 5000), null, new Vector3d(0, 1, 0));
+            var bars = elements.OfType<Bar>().Select(b => (b.Start, b.End));
+            Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENTEZO.Graphics;
 using ZENTEZO.Structures.StructureElements;
+using Plate = ZENTEZO.Structures.StructureElements.Sheetings.SteelPlate;
+using StructureNode = ZENTEZO.Structures.NodeSt;
 
 namespace ZENTEZO.Structures.StructureGroups.WindWall
 {
