@@ -775,6 +775,17 @@ namespace Tests
             var bars = elements.OfType<Bar>().Select(b => (b.Start, b.End));
             Assert.Equal(new[] { (new Vector3d(0, 0, 0), new Vector3d(0, 3000, 5000)), (new Vector3d(6000, 3000, 5000), new Vector3d(6000, 0, 0)) }, bars);
         }
+
+        // The wall's brace template: a post from z 2700 down 2700 to z 0 and two side posts at
+        // x = 600 and -600 from z -450 up 1800 to z 1350, of the project's 100 x 100 x 4 tube.
+        [Fact]
+        public void WindWallBraceTemplateHoldsThreePosts()
+        {
+            var posts = new ZENTEZO.Structures.StructureGroups.WindWall.WindWallBraceInfo().BraceBase.ElementList.GetAll<Frame>();
+            Assert.Equal(new[] { (2700.0, 0.0), (-450.0, 1350.0), (-450.0, 1350.0) }, posts.Select(f => (System.Math.Round(f.Start.Z, 3), System.Math.Round(f.End.Z, 3))));
+            Assert.Equal(new[] { 0.0, 600.0, -600.0 }, posts.Select(f => System.Math.Round(f.End.X, 3)));
+            Assert.All(posts, f => Assert.Equal(100, f.Section.GetBound().Height, 3));
+        }
     }
 
     public class EditSelectedObjectsTests

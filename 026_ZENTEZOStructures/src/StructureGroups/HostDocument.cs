@@ -44,6 +44,15 @@ namespace ZENTEZO.Structures.Document
     public class ProjectSettings
     {
         public bool IsAutomaticAnalyse { get; set; }
+
+        /// <summary>
+        /// The project's rectangular hollow sections that new members take first: a 100 x 100 x 4
+        /// tube with the corner radii of a cold-formed one (outer 2t, inner t).
+        /// </summary>
+        public List<SectionDesigner.GeometricSection> DefaultRectangularShapes { get; } = new List<SectionDesigner.GeometricSection>
+        {
+            new FrameSections.SingleSections.RectanglePipeSection(100, 100, 4, 8, 4)
+        };
     }
 
     public static class Database

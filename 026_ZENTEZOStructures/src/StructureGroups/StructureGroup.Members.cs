@@ -92,6 +92,11 @@ namespace ZENTEZO.Structures.StructureGroups
         {
             return (StructureGroup)Clone();
         }
+
+        /// <summary>
+        /// The element-list key of the members a group is built of (a template's parts).
+        /// </summary>
+        public static string PartElementKeys = "PartElements";
     }
 
     /// <summary>

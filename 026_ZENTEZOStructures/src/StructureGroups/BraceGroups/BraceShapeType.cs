@@ -13,7 +13,9 @@ namespace ZENTEZO.Structures.StructureGroups.BraceGroups
         YukarıV,
         AşagıV,
         Zigzag,
-        ZigzagTers
+        ZigzagTers,
+        // A brace laid as a template of hollow section members.
+        HSS
 
     }
 }

@@ -1,5 +1,6 @@
 using CoreApi.AutoSaving;
 using ZENTEZO.Structures.StructureGroups.BraceGroups;
+using ZENTEZO.Structures.Document;
 using System.Runtime.CompilerServices;
 using SDrawing = ZENTEZO.Graphics;
 
@@ -22,7 +23,7 @@ namespace ZENTEZO.Structures.StructureGroups.WindWall
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateBraceBase()
         {
-            BraceBase = new BraceGroup();
+            BraceBase = new BraceGroupX();
 
 
             // All three beams use the same key, StructureGroup.PartElementKeys. The first starts
