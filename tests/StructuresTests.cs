@@ -788,6 +788,25 @@ namespace Tests
         }
     }
 
+    public class StairAnalysisModelTests
+    {
+        // A stair from (0,0,0) to (4,0,0) rising 3, with its two landings, under a dead load of 4:
+        // its analysis model holds its 2 main profiles and the 2 side beams of each landing
+        // (2 + 2 + 2 = 6 members), the dead load downward (f2 = -4), and a rigid link where each
+        // of the four outer landing beams meets a main profile's end (4 links).
+        [Fact]
+        public void StairAnalysisModelHoldsItsMembersLoadAndLinks()
+        {
+            var stair = new ZENTEZO.Structures.StructureGroups.Stairs.Stair(new Vector3d(0, 0, 0), new Vector3d(4, 0, 0), 3) { DeadLoad = 4 };
+            stair.SectionSelector = new ZENTEZO.Structures.FrameSections.SectionSelector(new WideFlangeSection(200, 5.6f, 8.5f, 100));
+            stair.Structure = new Structure(false, true);
+            stair.CreateFiniteElement();
+            Assert.Equal(6, stair.FinElements.FiniteElements.Count);
+            Assert.Equal(-4f, stair.FinElements.Loads.Single().f2);
+            Assert.Equal(4, stair.FinElements.Rigids.Count);
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

@@ -67,5 +67,10 @@ namespace ZENTEZO.Structures.FrameSections
         public System.Collections.Generic.List<StructureElements.Frames.Frame> Frames1 { get; } = new System.Collections.Generic.List<StructureElements.Frames.Frame>();
 
         public System.Collections.Generic.List<StructureElements.Frames.Frame> Frames2 { get; } = new System.Collections.Generic.List<StructureElements.Frames.Frame>();
+
+        /// <summary>
+        /// The section chosen (null while none is).
+        /// </summary>
+        public SectionDesigner.GeometricSection SelectedSection => Section;
     }
 }

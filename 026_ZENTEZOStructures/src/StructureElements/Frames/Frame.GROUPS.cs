@@ -1,3 +1,4 @@
+using System.Linq;
 using ZENTEZO.Structures.FrameArray;
 
 namespace ZENTEZO.Structures.StructureElements.Frames
@@ -161,6 +162,17 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// The member's line, laid between two points.
         /// </summary>
         public FrameElementShape ElementShape => new FrameElementShape(this);
+
+        /// <summary>
+        /// Rigid links of the member to the other members of its group (or, in none, of its
+        /// structure) that meet it end to end.
+        /// </summary>
+        public System.Collections.Generic.List<global::ZENTEZO.FiniteElements.RigidLink> GetBuckles()
+        {
+            var others = ParentGroup != null ? ParentGroup.ElementList.GetAll<Frame>() : Structure?.Frames.OfType<Frame>().ToArray() ?? new Frame[0];
+            bool meets(Frame other) => new[] { DrawStart, DrawEnd }.Any(p => other.DrawStart.DistanceTo(p) < 1e-6 || other.DrawEnd.DistanceTo(p) < 1e-6);
+            return others.Where(other => other != this && meets(other)).Select(other => new global::ZENTEZO.FiniteElements.RigidLink(this, other, false)).ToList();
+        }
     }
 
     /// <summary>

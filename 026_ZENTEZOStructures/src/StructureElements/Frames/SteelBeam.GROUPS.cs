@@ -59,6 +59,11 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         }
 
         /// <summary>
+        /// Values a group gives the beam for its analysis model (a stair's members are not drawn there).
+        /// </summary>
+        public AdditionalInformationList AdditionalInformations { get; } = new AdditionalInformationList();
+
+        /// <summary>
         /// A steel beam on the frame's line with its section and material (and, from a steel
         /// beam, its section selector and sheeting).
         /// </summary>
@@ -66,6 +71,28 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         {
             if (frame is SteelBeam beam)
                 SetCopyProperty(beam);
+        }
+    }
+
+    /// <summary>
+    /// A value given to an element by name, with its type and the group that gave it.
+    /// </summary>
+    public class AdditionalInformation
+    {
+        public string Name { get; set; }
+
+        public object Value { get; set; }
+
+        public System.Type Type { get; set; }
+
+        public string Group { get; set; }
+    }
+
+    public class AdditionalInformationList : System.Collections.Generic.List<AdditionalInformation>
+    {
+        public void Add(string name, object value, System.Type type, string group)
+        {
+            Add(new AdditionalInformation { Name = name, Value = value, Type = type, Group = group });
         }
     }
 }

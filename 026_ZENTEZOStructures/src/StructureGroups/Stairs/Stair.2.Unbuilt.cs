@@ -12,115 +12,12 @@ using System.Linq;
 using SectionDesigner;
 using ZENTEZO.SolidL;
 
-// Members nothing calls, written against an API no part holds: left out of the build
+// The first-commit copies of the stair, clashing with the built ones: left out of the build
 // (ZENTEZO.Structures.csproj); moved here unchanged from Stair.2.cs.
 namespace ZENTEZO.Structures.StructureGroups.Stairs
 {
     partial class Stair
     {
-        public override void CreateFiniteElement()
-        {
-            BuildFiniteElements();
-        }
-
-        /// <summary>
-        /// Builds the analysis model from the stair's own beam lists. It does nothing while the
-        /// group has no parent or no selected main section. Beams, Sahanlık1 and Sahanlık2 must
-        /// each hold at least one element, because the [0] and [^1] lookups below throw on an empty
-        /// list.
-        /// </summary>
-        private void BuildFiniteElements()
-        {
-            if (Parent == null)
-            {
-                return;
-            }
-
-            // A null sectionselector throws here rather than returning, so the selector has to be
-            // assigned before finite elements are built.
-            if (sectionselector.SelectedSection == null)
-            {
-                return;
-            }
-
-            if (FinElements == null)
-            {
-                FinElements = new FiniteElementData();
-            }
-
-            // The element data is reused between calls, so it is cleared first to stop a rebuild
-            // from doubling the frames, rigids and loads.
-            FinElements.Clear();
-
-
-            FinElements.FiniteElements.AddRange(Beams);
-            FinElements.FiniteElements.AddRange(Sahanlık2);
-            FinElements.FiniteElements.AddRange(Sahanlık1);
-
-
-            for (int i = 0; i < Beams.Count; i++)
-            {
-                Beams[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
-            }
-
-            // The Sahanlık2 index follows the Sahanlık1 count. Both landing lists must be the same
-            // length, or this loop throws or skips frames.
-            for (int i = 0; i < Sahanlık1.Count; i++)
-            {
-                Sahanlık1[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
-                Sahanlık2[i].AdditionalInformations.Add("Visible", false, typeof(bool), MenuGroupType);
-            }
-
-            LinearLoad loadobj = new LinearLoad();
-            // The dead load is applied as a downward value in the f2 direction and is tagged with
-            // the combination group that is active at build time.
-            loadobj.f2 = -deadload;
-            loadobj.LoadProvision = (int)GlobalStatic.ActiveCombinationGroup;
-
-
-            // The first and last frames of each list supply the end nodes. AddUnique collapses
-            // shared joints, so nodes[0] is always the start of the first stair beam.
-            List<Statik3DNode> nodes = new List<Statik3DNode>();
-            nodes.AddUnique(Beams[0].Start);
-            nodes.AddUnique(Beams[0].End);
-            nodes.AddUnique(Beams[^1].Start);
-            nodes.AddUnique(Beams[^1].End);
-            nodes.AddUnique(Sahanlık2[0].Start);
-            nodes.AddUnique(Sahanlık2[0].End);
-            nodes.AddUnique(Sahanlık2[^1].Start);
-            nodes.AddUnique(Sahanlık2[^1].End);
-            nodes.AddUnique(Sahanlık1[0].Start);
-            nodes.AddUnique(Sahanlık1[0].End);
-            nodes.AddUnique(Sahanlık1[^1].Start);
-            nodes.AddUnique(Sahanlık1[^1].End);
-
-            // The first node is reset to the origin even when no bottom restraint is set.
-            nodes[0].LocalPosition = new Vector3d();
-
-
-            if (bottomrestraint != null)
-            {
-                // The restraint settings are copied onto the node itself, so the node is added as
-                // the support element. Its original position is then restored, which undoes the
-                // reset to the origin made just above.
-                ObjectCopier.Copy(bottomrestraint, nodes[0]);
-                nodes[0].LocalPosition = nodes[0].OriginalLocalPosition;
-                FinElements.FiniteElements.Add(nodes[0]);
-            }
-
-
-
-            // This assignment replaces the rigid list instead of appending to it. Only the outer
-            // landing frames (first and last of each landing) contribute rigid links.
-            FinElements.Rigids = Sahanlık1[0].GetBuckles();
-            FinElements.Rigids.AddRange(Sahanlık2[0].GetBuckles());
-
-            FinElements.Rigids.AddRange(Sahanlık1[^1].GetBuckles());
-            FinElements.Rigids.AddRange(Sahanlık2[^1].GetBuckles());
-
-            FinElements.Loads.Add(loadobj);
-        }
-
         /// <summary>
         /// Deep-copies every frame, optionally transforms it, and then rebuilds the rigid links so
         /// they point at the cloned frames rather than the originals.

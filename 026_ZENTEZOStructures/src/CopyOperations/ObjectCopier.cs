@@ -1,0 +1,22 @@
+using System.Linq;
+using System.Reflection;
+
+namespace ZENTEZO.Structures.CopyOperations
+{
+    public static class ObjectCopier
+    {
+        /// <summary>
+        /// Copies the values of the source's public properties onto the target's writable public
+        /// properties of the same name and type (a restraint's onto a node).
+        /// </summary>
+        public static void Copy(object source, object target)
+        {
+            foreach (var property in source.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            {
+                var targetproperty = target.GetType().GetProperty(property.Name, BindingFlags.Instance | BindingFlags.Public);
+                if (targetproperty != null && targetproperty.CanWrite && targetproperty.PropertyType == property.PropertyType)
+                    targetproperty.SetValue(target, property.GetValue(source));
+            }
+        }
+    }
+}
