@@ -807,6 +807,19 @@ namespace Tests
         }
     }
 
+    public class FrameGroupExtendTests
+    {
+        // A beam group's ends reach as far as its main frames stand off a plane: a frame from
+        // z 0 to z 3000 off the plane z = 0 gives StartExtend = EndExtend = max(0, 3000) = 3000.
+        [Fact]
+        public void ExtendReachesTheFarthestMainFramePoint()
+        {
+            var group = new ZENTEZO.Structures.StructureGroups.BeamGroup.BeamGroup { MainFrames = new Frame[] { new SteelBeam(new Vector3d(0, 0, 0), new Vector3d(0, 0, 3000), null, null) } };
+            group.SetExtendAuto(new PlaneD(new Vector3d(0, 0, 0), new Vector3d(0, 0, 1)));
+            Assert.Equal((3000f, 3000f), (group.StartExtend, group.EndExtend));
+        }
+    }
+
     public class EditSelectedObjectsTests
     {
         // An editor's box edits one value of all the selected objects: a value typed as text is

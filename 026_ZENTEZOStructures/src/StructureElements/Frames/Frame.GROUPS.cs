@@ -167,12 +167,44 @@ namespace ZENTEZO.Structures.StructureElements.Frames
         /// Rigid links of the member to the other members of its group (or, in none, of its
         /// structure) that meet it end to end.
         /// </summary>
+        /// <summary>
+        /// The line through the member's start along dir, distances from it measured across it in
+        /// the plane of the line and the member.
+        /// </summary>
+        public FrameAxisLine CreateAxisLine(ZENTEZO.Graphics.Vector3d dir)
+        {
+            var d = dir.Normalize();
+            var across = (DrawEnd - DrawStart) - d * (DrawEnd - DrawStart).Dot(d);
+            return new FrameAxisLine(DrawStart, d, across.Length == 0 ? across : across.Normalize());
+        }
+
         public System.Collections.Generic.List<global::ZENTEZO.FiniteElements.RigidLink> GetBuckles()
         {
             var others = ParentGroup != null ? ParentGroup.ElementList.GetAll<Frame>() : Structure?.Frames.OfType<Frame>().ToArray() ?? new Frame[0];
             bool meets(Frame other) => new[] { DrawStart, DrawEnd }.Any(p => other.DrawStart.DistanceTo(p) < 1e-6 || other.DrawEnd.DistanceTo(p) < 1e-6);
             return others.Where(other => other != this && meets(other)).Select(other => new global::ZENTEZO.FiniteElements.RigidLink(this, other, false)).ToList();
         }
+    }
+
+    /// <summary>
+    /// A line (origin and direction) and the direction across it in which points' distances from it are measured.
+    /// </summary>
+    public class FrameAxisLine
+    {
+        public FrameAxisLine(ZENTEZO.Graphics.Vector3d origin, ZENTEZO.Graphics.Vector3d direction, ZENTEZO.Graphics.Vector3d across)
+        {
+            Origin = origin;
+            Direction = direction;
+            Across = across;
+        }
+
+        public ZENTEZO.Graphics.Vector3d Origin { get; }
+
+        public ZENTEZO.Graphics.Vector3d Direction { get; }
+
+        public ZENTEZO.Graphics.Vector3d Across { get; }
+
+        public float SignedDistanceTo(ZENTEZO.Graphics.Vector3d point) => (float)(point - Origin).Dot(Across);
     }
 
     /// <summary>

@@ -30,6 +30,11 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         /// The objects moved together with the group (its sub-groups).
         /// </summary>
         public GroupLayerList Layers { get; } = new GroupLayerList();
+
+        /// <summary>
+        /// The group's elements.
+        /// </summary>
+        public StructureElements.StructureElement[] Frames => ElementList?.GetAll() ?? new StructureElements.StructureElement[0];
     }
 
     /// <summary>
@@ -41,6 +46,17 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         {
             foreach (var group in this.OfType<StructureGroup>())
                 group.SetDependedElements();
+        }
+    }
+
+    public static class FrameGroupPointExtensions
+    {
+        /// <summary>
+        /// Whether the point is none of the given points.
+        /// </summary>
+        public static bool IsExcistOtherThan(this Graphics.Vector3d point, Graphics.Vector3d[] points)
+        {
+            return points.All(p => p.DistanceTo(point) > 1e-6);
         }
     }
 }

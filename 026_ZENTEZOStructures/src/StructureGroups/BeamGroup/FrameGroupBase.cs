@@ -135,6 +135,71 @@ namespace ZENTEZO.Structures.StructureGroups.BeamGroup
         public Frame[] MainFrames { get; set; }
 
         /// <summary>
+        /// Only three-frame groups are checked. Each of MainFrame1 and MainFrame2 must have exactly
+        /// one point of another frame between its end points; any other frame count passes.
+        /// </summary>
+        protected bool IsConnectedFrames()
+        {
+            if (this.MainFrames.Length == 3)
+            {
+                var points1 = this.MainFrames.SelectMany(c => c.Points).Where(c => c.IsBetween(this.MainFrame1.Points[0], this.MainFrame1.Points[1]));
+                var points2 = this.MainFrames.SelectMany(c => c.Points).Where(c => c.IsBetween(this.MainFrame2.Points[0], this.MainFrame2.Points[1]));
+                if (points1.Count(c => c.IsExcistOtherThan(this.MainFrame1.Points.ToArray())) != 1 ||
+                    points2.Count(c => c.IsExcistOtherThan(this.MainFrame2.Points.ToArray())) != 1) return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// StartExtend and EndExtend only grow, both to the largest absolute distance of any point
+        /// from the axis line. Points at -300 and 200 give 300. Reset both first if they should
+        /// shrink.
+        /// </summary>
+        public void SetExtendAuto(Vector3d dir,Frame[] alingframe)
+        {
+            foreach (var item in alingframe)
+            {
+                var ls = item.CreateAxisLine(dir);
+                foreach (var p in item.Points)
+                {
+                    StartExtend = Math.Max(StartExtend, Math.Abs(ls.SignedDistanceTo(p)));
+                    EndExtend = Math.Max(EndExtend, Math.Abs(ls.SignedDistanceTo(p)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// As above, both values only grow, here to the largest plane distance of any main-frame
+        /// point.
+        /// </summary>
+        public void SetExtendAuto(PlaneD plane)
+        {
+            foreach (var item in this.MainFrames)
+            {
+                foreach (var p in item.Points)
+                {
+                    StartExtend = (float)Math.Max(StartExtend, plane.Distance(p));
+                    EndExtend = (float)Math.Max(EndExtend, plane.Distance(p));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Because per stays 0, the result is one array holding every frame, or an empty array when
+        /// there are none.
+        /// </summary>
+        public Frame[][] GetFramesParted(Frame[] meshframes = null)
+        {
+            List<Frame[]> frames = new List<Frame[]>(10);
+            var f1 = meshframes ?? Frames.Where(c => c is Frame).Cast<Frame>().ToArray();
+            int per = 0;
+            var lastarray = f1.Skip(per).ToArray();
+            if (lastarray.Length > 0) frames.Add(lastarray);
+            return frames.ToArray();
+
+        }
+
+        /// <summary>
         /// Produces cumulative indexes, each entry plus one added to a running total. For example,
         /// {2,3} gives {3,7}, and null gives an empty array.
         /// </summary>
